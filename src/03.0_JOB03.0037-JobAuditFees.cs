@@ -90,8 +90,8 @@ namespace ErpWeb.Services.Models
             oldValue = valNull(origData.FinancialAuditFK.ToString(CultureInfo.InvariantCulture), true);
             if (newValue != oldValue) SetSQL += ", FinancialAuditFK = " + newValue;
 
-            newValue = valNull(xParam.BillingRate.ToString(), true);
-            oldValue = valNull(origData.BillingRate.ToString(), true);
+            newValue = valNull(xParam.BillingRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = valNull(origData.BillingRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newValue != oldValue) SetSQL += ", BillingRate = " + newValue;
 
             newValue = valNull(xParam.BillingFrequencyFK.ToString(), true);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using System.Web.Configuration;
@@ -106,13 +107,13 @@ namespace ErpWeb.Services.Models
             + (StreetNumber_2  == null?"":(", @StreetNumber_2="  + Utils.valNull(StreetNumber_2.ToString(), true) )) 
             + (LocationName_1  == null?"":(", @LocationName_1=" + Utils.valNull(LocationName_1, false) )) 
             + (GoogleStreetName_1  == null?"":(", @GoogleStreetName_1=" + Utils.valNull(GoogleStreetName_1, false) )) 
-            + (Lat_1  == null?"":(", @Lat_1="  + Utils.valNull(Lat_1.ToString(), true) )) 
-            + (Lat_2  == null?"":(", @Lat_2="  + Utils.valNull(Lat_2.ToString(), true) )) 
-            + (Lng_1  == null?"":(", @Lng_1="  + Utils.valNull(Lng_1.ToString(), true) )) 
-            + (Lng_2  == null?"":(", @Lng_2="  + Utils.valNull(Lng_2.ToString(), true) )) 
+            + (Lat_1  == null?"":(", @Lat_1="  + Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) )) 
+            + (Lat_2  == null?"":(", @Lat_2="  + Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) )) 
+            + (Lng_1  == null?"":(", @Lng_1="  + Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) )) 
+            + (Lng_2  == null?"":(", @Lng_2="  + Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) )) 
             + (BuildingNameOrNumber_1  == null?"":(", @BuildingNameOrNumber_1=" + Utils.valNull(BuildingNameOrNumber_1, false) )) 
-            + (BuildingFootPrintSquareMeter_1  == null?"":(", @BuildingFootPrintSquareMeter_1="  + Utils.valNull(BuildingFootPrintSquareMeter_1.ToString(), true) )) 
-            + (BuildingFootPrintSquareMeter_2  == null?"":(", @BuildingFootPrintSquareMeter_2="  + Utils.valNull(BuildingFootPrintSquareMeter_2.ToString(), true) )) 
+            + (BuildingFootPrintSquareMeter_1  == null?"":(", @BuildingFootPrintSquareMeter_1="  + Utils.valNull(BuildingFootPrintSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) )) 
+            + (BuildingFootPrintSquareMeter_2  == null?"":(", @BuildingFootPrintSquareMeter_2="  + Utils.valNull(BuildingFootPrintSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) )) 
             + (FloorCount_1  == null?"":(", @FloorCount_1="  + Utils.valNull(FloorCount_1.ToString(), true) )) 
             + (FloorCount_2  == null?"":(", @FloorCount_2="  + Utils.valNull(FloorCount_2.ToString(), true) )) 
             + (PlotFK_1  == null?"":(", @PlotFK_1="  + Utils.valNull(PlotFK_1.ToString(), true) )) 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
@@ -143,8 +144,8 @@ MaintenanceDate_2 != null ? "dataSource.inputParams.put('MaintenanceDate_2', " +
 MaintainedBy_1 != null ? "dataSource.inputParams.put('MaintainedBy_1', '" + ErpWeb.Services.MyCode.Utils.valNull(MaintainedBy_1.ToString(), true) + "');" : "",
 MaintainedBy_2 != null ? "dataSource.inputParams.put('MaintainedBy_2', '" + ErpWeb.Services.MyCode.Utils.valNull(MaintainedBy_2.ToString(), true) + "');" : "",
 Notes_1 != null ? "dataSource.inputParams.put('Notes_1', " + ErpWeb.Services.MyCode.Utils.valNull(HttpUtility.JavaScriptStringEncode(Notes_1), false) + ");" : "",
-MaintenanceCharge_1 != null ? "dataSource.inputParams.put('MaintenanceCharge_1', '" + ErpWeb.Services.MyCode.Utils.valNull(MaintenanceCharge_1.ToString(), true) + "');" : "",
-MaintenanceCharge_2 != null ? "dataSource.inputParams.put('MaintenanceCharge_2', '" + ErpWeb.Services.MyCode.Utils.valNull(MaintenanceCharge_2.ToString(), true) + "');" : "",
+MaintenanceCharge_1 != null ? "dataSource.inputParams.put('MaintenanceCharge_1', '" + ErpWeb.Services.MyCode.Utils.valNull(MaintenanceCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "');" : "",
+MaintenanceCharge_2 != null ? "dataSource.inputParams.put('MaintenanceCharge_2', '" + ErpWeb.Services.MyCode.Utils.valNull(MaintenanceCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "');" : "",
 MaintenanceChargeIcePaymentFK_1 != null ? "dataSource.inputParams.put('MaintenanceChargeIcePaymentFK_1', '" + ErpWeb.Services.MyCode.Utils.valNull(MaintenanceChargeIcePaymentFK_1.ToString(), true) + "');" : "",
 MaintenanceChargeIcePaymentFK_2 != null ? "dataSource.inputParams.put('MaintenanceChargeIcePaymentFK_2', '" + ErpWeb.Services.MyCode.Utils.valNull(MaintenanceChargeIcePaymentFK_2.ToString(), true) + "');" : "",
 PeriodStart_1 != null ? "dataSource.inputParams.put('PeriodStart_1', " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PeriodStart_1)) + ");" : "",

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 
@@ -52,8 +53,8 @@ namespace ErpWeb.Services.Models
             (MaintainedBy_1 == null ? "" : ", @MaintainedBy_1 = " + Utils.valNull(MaintainedBy_1.ToString(), true)) +
             (MaintainedBy_2 == null ? "" : ", @MaintainedBy_2 = " + Utils.valNull(MaintainedBy_2.ToString(), true)) +
             (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1)) +
-            (MaintenanceCharge_1 == null ? "" : ", @MaintenanceCharge_1 = " + Utils.valNull(MaintenanceCharge_1.ToString(), true)) +
-            (MaintenanceCharge_2 == null ? "" : ", @MaintenanceCharge_2 = " + Utils.valNull(MaintenanceCharge_2.ToString(), true)) +
+            (MaintenanceCharge_1 == null ? "" : ", @MaintenanceCharge_1 = " + Utils.valNull(MaintenanceCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (MaintenanceCharge_2 == null ? "" : ", @MaintenanceCharge_2 = " + Utils.valNull(MaintenanceCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (MaintenanceChargeIcePaymentFK_1 == null ? "" : ", @MaintenanceChargeIcePaymentFK_1 = " + Utils.valNull(MaintenanceChargeIcePaymentFK_1.ToString(), true)) +
             (MaintenanceChargeIcePaymentFK_2 == null ? "" : ", @MaintenanceChargeIcePaymentFK_2 = " + Utils.valNull(MaintenanceChargeIcePaymentFK_2.ToString(), true)) +
             (PeriodStart_1 == null ? "" : ", @PeriodStart_1 = " + Utils.valNull(Utils.ToDateString(PeriodStart_1))) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -77,14 +78,14 @@ namespace ErpWeb.Services.Models
                          (AddressLocationFK_2 == null ? "" : @", N'" + MyCode.Utils.valNull(AddressLocationFK_2.ToString(), true) + @"'") +
                          (ValuationYear_1 == null ? "" : @", N'" + MyCode.Utils.valNull(ValuationYear_1.ToString(), true) + @"'") +
                          (ValuationYear_2 == null ? "" : @", N'" + MyCode.Utils.valNull(ValuationYear_2.ToString(), true) + @"'") +
-                         (AvgLandRentPerSquareMeter_1 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgLandRentPerSquareMeter_1.ToString(), true) + @"'") +
-                         (AvgLandRentPerSquareMeter_2 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgLandRentPerSquareMeter_2.ToString(), true) + @"'") +
-                         (AvgLandSalesPricePerSquareMeter_1 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgLandSalesPricePerSquareMeter_1.ToString(), true) + @"'") +
-                         (AvgLandSalesPricePerSquareMeter_2 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgLandSalesPricePerSquareMeter_2.ToString(), true) + @"'") +
-                         (AvgPropertyRentPerSquareMeter_1 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgPropertyRentPerSquareMeter_1.ToString(), true) + @"'") +
-                         (AvgPropertyRentPerSquareMeter_2 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgPropertyRentPerSquareMeter_2.ToString(), true) + @"'") +
-                         (AvgPropertySalesPricePerSquareMeter_1 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgPropertySalesPricePerSquareMeter_1.ToString(), true) + @"'") +
-                         (AvgPropertySalesPricePerSquareMeter_2 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgPropertySalesPricePerSquareMeter_2.ToString(), true) + @"'")
+                         (AvgLandRentPerSquareMeter_1 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgLandRentPerSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @"'") +
+                         (AvgLandRentPerSquareMeter_2 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgLandRentPerSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @"'") +
+                         (AvgLandSalesPricePerSquareMeter_1 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgLandSalesPricePerSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @"'") +
+                         (AvgLandSalesPricePerSquareMeter_2 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgLandSalesPricePerSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @"'") +
+                         (AvgPropertyRentPerSquareMeter_1 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgPropertyRentPerSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @"'") +
+                         (AvgPropertyRentPerSquareMeter_2 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgPropertyRentPerSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @"'") +
+                         (AvgPropertySalesPricePerSquareMeter_1 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgPropertySalesPricePerSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @"'") +
+                         (AvgPropertySalesPricePerSquareMeter_2 == null ? "" : @", N'" + MyCode.Utils.valNull(AvgPropertySalesPricePerSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @"'")
              ;
             return whereClause;
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Data.SqlClient;
 
 namespace ErpWeb.Services.Models
@@ -163,10 +164,10 @@ namespace ErpWeb.Services.Models
             + (!StreetNumber_1.HasValue ? "" : ",@StreetNumber_1=" + MyCode.Utils.valNull(StreetNumber_1.ToString(), true))
              + (!StreetNumber_2.HasValue ? "" : ",@StreetNumber_2=" + MyCode.Utils.valNull(StreetNumber_2.ToString(), true))
               + (LocationName_1 == null ? "" : ",@LocationName_1=" + MyCode.Utils.valNull(LocationName_1, false))
-            + (!Lat_1.HasValue ? "" : ",@Lat_1=" + MyCode.Utils.valNull(Lat_1.ToString(), true))
-             + (!Lat_2.HasValue ? "" : ",@Lat_2=" + MyCode.Utils.valNull(Lat_2.ToString(), true))
-             + (!Lng_1.HasValue ? "" : ",@Lng_1=" + MyCode.Utils.valNull(Lng_1.ToString(), true))
-             + (!Lng_2.HasValue ? "" : ",@Lng_2=" + MyCode.Utils.valNull(Lng_2.ToString(), true))
+            + (!Lat_1.HasValue ? "" : ",@Lat_1=" + MyCode.Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+             + (!Lat_2.HasValue ? "" : ",@Lat_2=" + MyCode.Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+             + (!Lng_1.HasValue ? "" : ",@Lng_1=" + MyCode.Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+             + (!Lng_2.HasValue ? "" : ",@Lng_2=" + MyCode.Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
              + (!AddressCountryFK_1.HasValue ? "" : ",@AddressCountryFK_1=" + MyCode.Utils.valNull(AddressCountryFK_1.ToString(), true))
              + (!AddressCountryFK_2.HasValue ? "" : ",@AddressCountryFK_2=" + MyCode.Utils.valNull(AddressCountryFK_2.ToString(), true))
              + (!AddressStateFK_1.HasValue ? "" : ",@AddressStateFK_1=" + MyCode.Utils.valNull(AddressStateFK_1.ToString(), true))
@@ -179,8 +180,8 @@ namespace ErpWeb.Services.Models
              + (!AddressBuildingFK_2.HasValue ? "" : ",@AddressBuildingFK_2=" + MyCode.Utils.valNull(AddressBuildingFK_2.ToString(), true))
              + (!PlotFK_1.HasValue ? "" : ",@PlotFK_1=" + MyCode.Utils.valNull(PlotFK_1.ToString(), true))
              + (!PlotFK_2.HasValue ? "" : ",@PlotFK_2=" + MyCode.Utils.valNull(PlotFK_2.ToString(), true))
-             + (!FloorAreaSquareMeter_1.HasValue ? "" : ",@FloorAreaSquareMeter_1=" + MyCode.Utils.valNull(FloorAreaSquareMeter_1.ToString(), true))
-             + (!FloorAreaSquareMeter_2.HasValue ? "" : ",@FloorAreaSquareMeter_2=" + MyCode.Utils.valNull(FloorAreaSquareMeter_2.ToString(), true))
+             + (!FloorAreaSquareMeter_1.HasValue ? "" : ",@FloorAreaSquareMeter_1=" + MyCode.Utils.valNull(FloorAreaSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+             + (!FloorAreaSquareMeter_2.HasValue ? "" : ",@FloorAreaSquareMeter_2=" + MyCode.Utils.valNull(FloorAreaSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
              + (!MainUsage_1.HasValue ? "" : ",@MainUsage_1=" + MyCode.Utils.valNull(MainUsage_1.ToString(), true))
              + (!MainUsage_2.HasValue ? "" : ",@MainUsage_2=" + MyCode.Utils.valNull(MainUsage_2.ToString(), true))
              + (!PropertyValuationCodeFK_1.HasValue ? "" : ",@PropertyValuationCodeFK_1=" + MyCode.Utils.valNull(PropertyValuationCodeFK_1.ToString(), true))

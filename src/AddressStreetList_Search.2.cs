@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 
@@ -90,10 +91,10 @@ namespace ErpWeb.Services.Models
                 + (AddressTownFK_1.HasValue ? "[str:208781]" + Utils.valNull(AddressTownFK_1.ToString(), true) : "")
                 + (AddressTownFK_2.HasValue ? "[str:208824]" + Utils.valNull(AddressTownFK_2.ToString(), true) : "")
                 + (StreetAreaName_1 != null ? "[str:208867]" + Utils.valNull(StreetAreaName_1, false) : "")
-                + (Lat_1.HasValue ? "[str:182827]" + Utils.valNull(Lat_1.ToString(), true) : "")
-                + (Lat_2.HasValue ? "[str:182850]" + Utils.valNull(Lat_2.ToString(), true) : "")
-                + (Lng_1.HasValue ? "[str:182873]" + Utils.valNull(Lng_1.ToString(), true) : "")
-                + (Lng_2.HasValue ? "[str:182896]" + Utils.valNull(Lng_2.ToString(), true) : "")
+                + (Lat_1.HasValue ? "[str:182827]" + Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (Lat_2.HasValue ? "[str:182850]" + Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (Lng_1.HasValue ? "[str:182873]" + Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (Lng_2.HasValue ? "[str:182896]" + Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (GoogleStreetName_1 != null ? "[str:210803]" + Utils.valNull(GoogleStreetName_1, false) : "")
                 + (AddressStreetFK_1.HasValue ? "[str:238747]" + Utils.valNull(AddressStreetFK_1.ToString(), true) : "")
                 + (AddressStreetFK_2.HasValue ? "[str:238794]" + Utils.valNull(AddressStreetFK_2.ToString(), true) : "");

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Data.SqlClient;
 using System.Diagnostics;
 using System.Web;
@@ -82,14 +83,14 @@ namespace ErpWeb.Services.Models
                         "" + (AddressStreetFK_2.HasValue == false ? "" : ",        @AddressStreetFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AddressStreetFK_2.ToString(),true)) + 
                         "" + (ValuationYear_1.HasValue == false ? "" : ",        @ValuationYear_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ValuationYear_1.ToString(),true)) + 
                         "" + (ValuationYear_2.HasValue == false ? "" : ",        @ValuationYear_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ValuationYear_2.ToString(),true)) + 
-                        "" + (AverageLandRentPerSquareMeter_1.HasValue == false ? "" : ",        @AverageLandRentPerSquareMeter_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AverageLandRentPerSquareMeter_1.ToString(),true)) + 
-                        "" + (AverageLandRentPerSquareMeter_2.HasValue == false ? "" : ",        @AverageLandRentPerSquareMeter_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AverageLandRentPerSquareMeter_2.ToString(),true)) + 
-                        "" + (AverageLandSalesPricePerSquareMeter_1.HasValue == false ? "" : ",        @AverageLandSalesPricePerSquareMeter_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AverageLandSalesPricePerSquareMeter_1.ToString(),true)) + 
-                        "" + (AverageLandSalesPricePerSquareMeter_2.HasValue == false ? "" : ",        @AverageLandSalesPricePerSquareMeter_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AverageLandSalesPricePerSquareMeter_2.ToString(),true)) + 
-                        "" + (AveragePropertyRentPerSquareMeter_1.HasValue == false ? "" : ",        @AveragePropertyRentPerSquareMeter_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AveragePropertyRentPerSquareMeter_1.ToString(),true)) + 
-                        "" + (AveragePropertyRentPerSquareMeter_2.HasValue == false ? "" : ",        @AveragePropertyRentPerSquareMeter_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AveragePropertyRentPerSquareMeter_2.ToString(),true)) + 
-                        "" + (AveragePropertySalesPricePerSquareMeter_1.HasValue == false ? "" : ",        @AveragePropertySalesPricePerSquareMeter_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AveragePropertySalesPricePerSquareMeter_1.ToString(),true)) + 
-                        "" + (AveragePropertySalesPricePerSquareMeter_2.HasValue == false ? "" : ",        @AveragePropertySalesPricePerSquareMeter_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AveragePropertySalesPricePerSquareMeter_2.ToString(),true)) + "";
+                        "" + (AverageLandRentPerSquareMeter_1.HasValue == false ? "" : ",        @AverageLandRentPerSquareMeter_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AverageLandRentPerSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + 
+                        "" + (AverageLandRentPerSquareMeter_2.HasValue == false ? "" : ",        @AverageLandRentPerSquareMeter_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AverageLandRentPerSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + 
+                        "" + (AverageLandSalesPricePerSquareMeter_1.HasValue == false ? "" : ",        @AverageLandSalesPricePerSquareMeter_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AverageLandSalesPricePerSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + 
+                        "" + (AverageLandSalesPricePerSquareMeter_2.HasValue == false ? "" : ",        @AverageLandSalesPricePerSquareMeter_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AverageLandSalesPricePerSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + 
+                        "" + (AveragePropertyRentPerSquareMeter_1.HasValue == false ? "" : ",        @AveragePropertyRentPerSquareMeter_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AveragePropertyRentPerSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + 
+                        "" + (AveragePropertyRentPerSquareMeter_2.HasValue == false ? "" : ",        @AveragePropertyRentPerSquareMeter_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AveragePropertyRentPerSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + 
+                        "" + (AveragePropertySalesPricePerSquareMeter_1.HasValue == false ? "" : ",        @AveragePropertySalesPricePerSquareMeter_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AveragePropertySalesPricePerSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + 
+                        "" + (AveragePropertySalesPricePerSquareMeter_2.HasValue == false ? "" : ",        @AveragePropertySalesPricePerSquareMeter_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AveragePropertySalesPricePerSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + "";
 		}
         #endif
                

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public class AffidavitPayment_Search
@@ -260,7 +261,7 @@ namespace ErpWeb.Services.Models
                 "\r\n    ('" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + 
                 "' \r\n    ,   " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + " ,   " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) +
                 " \r\n    ,   " + ErpWeb.Services.MyCode.Utils.valNull(AffidavitFK_1.ToString(), true) + " ,   " + ErpWeb.Services.MyCode.Utils.valNull(AffidavitFK_2.ToString(), true) +
-                " \r\n    ,   " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) + " ,   " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) +
+                " \r\n    ,   " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + " ,   " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
                 " \r\n    , " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1)) + " , " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_2)) +
                 " \r\n    , " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_1)) + " , " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_2)) +
                 " \r\n    ,   " + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_1.ToString(), true) + " ,   " + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_2.ToString(), true) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -96,8 +97,8 @@ namespace ErpWeb.Services.Models
             (IceCheckFK_2.HasValue? "@IceCheckFK_2=" + Utils.valNull(IceCheckFK_2.ToString(), true): "") +
             (IcePaymentFK_1.HasValue? "@IcePaymentFK_1=" + Utils.valNull(IcePaymentFK_1.ToString(), true): "") +
             (IcePaymentFK_2.HasValue? "@IcePaymentFK_2=" + Utils.valNull(IcePaymentFK_2.ToString(), true): "") +
-            (CommissionDue_1.HasValue? "@CommissionDue_1=" + Utils.valNull(CommissionDue_1.ToString(), true): "") +
-            (CommissionDue_2.HasValue? "@CommissionDue_2=" + Utils.valNull(CommissionDue_2.ToString(), true): "") +
+            (CommissionDue_1.HasValue? "@CommissionDue_1=" + Utils.valNull(CommissionDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
+            (CommissionDue_2.HasValue? "@CommissionDue_2=" + Utils.valNull(CommissionDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
             (CommissionPaymentFK_1.HasValue? "@CommissionPaymentFK_1=" + Utils.valNull(CommissionPaymentFK_1.ToString(), true): "") +
             (CommissionPaymentFK_2.HasValue? "@CommissionPaymentFK_2=" + Utils.valNull(CommissionPaymentFK_2.ToString(), true): "");
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Data.Entity;
 using System.ComponentModel.DataAnnotations;
 #pragma warning disable CS0168
@@ -28,8 +29,8 @@ namespace ErpWeb.Services.Models
                 + (IceCheckFK_2 == null ? "" : "," + MyCode.Utils.valNull(IceCheckFK_2.ToString(), true))
                 + (IcePaymentFK_1 == null ? "" : "," + MyCode.Utils.valNull(IcePaymentFK_1.ToString(), true))
                 + (IcePaymentFK_2 == null ? "" : "," + MyCode.Utils.valNull(IcePaymentFK_2.ToString(), true))
-                + (CommissionDue_1 == null ? "" : "," + MyCode.Utils.valNull(CommissionDue_1.ToString(), true))
-                + (CommissionDue_2 == null ? "" : "," + MyCode.Utils.valNull(CommissionDue_2.ToString(), true))
+                + (CommissionDue_1 == null ? "" : "," + MyCode.Utils.valNull(CommissionDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (CommissionDue_2 == null ? "" : "," + MyCode.Utils.valNull(CommissionDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (CommissionPaymentFK_1 == null ? "" : "," + MyCode.Utils.valNull(CommissionPaymentFK_1.ToString(), true))
                 + (CommissionPaymentFK_2 == null ? "" : "," + MyCode.Utils.valNull(CommissionPaymentFK_2.ToString(), true))
                 + "";

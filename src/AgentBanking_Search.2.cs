@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
@@ -133,14 +134,14 @@ namespace ErpWeb.Services.Models
                                                                     + (DateStopped_1.HasValue != true ? "" : " and ab.DateStopped >= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_1)))
                                                                     + (DateStopped_2.HasValue != true ? "" : " and ab.DateStopped <= " + Utils.valNull(Utils.ToDateString(DateStopped_2)))
                                                                     + (IsSuspended_1.HasValue != true ? "" : " and ab.IsSuspended = " + ErpWeb.Services.MyCode.Utils.valNull(IsSuspended_1.ToString(), true))
-                                                                    + (CashInLimitTotal_1.HasValue != true ? "" : " and ab.CashInLimitTotal >= " + ErpWeb.Services.MyCode.Utils.valNull(CashInLimitTotal_1.ToString(), true))
-                                                                    + (CashInLimitTotal_2.HasValue != true ? "" : " and ab.CashInLimitTotal <= " + Utils.valNull(CashInLimitTotal_2.ToString(), true))
-                                                                    + (CashInLimitPerTransaction_1.HasValue != true ? "" : " and ab.CashInLimitPerTransaction >= " + ErpWeb.Services.MyCode.Utils.valNull(CashInLimitPerTransaction_1.ToString(), true))
-                                                                    + (CashInLimitPerTransaction_2.HasValue != true ? "" : " and ab.CashInLimitPerTransaction <= " + Utils.valNull(CashInLimitPerTransaction_2.ToString(), true))
-                                                                    + (CashOutLimitTotal_1.HasValue != true ? "" : " and ab.CashOutLimitTotal >= " + ErpWeb.Services.MyCode.Utils.valNull(CashOutLimitTotal_1.ToString(), true))
-                                                                    + (CashOutLimitTotal_2.HasValue != true ? "" : " and ab.CashOutLimitTotal <= " + Utils.valNull(CashOutLimitTotal_2.ToString(), true))
-                                                                    + (CashOutLimitPerTransaction_1.HasValue != true ? "" : " and ab.CashOutLimitPerTransaction >= " + ErpWeb.Services.MyCode.Utils.valNull(CashOutLimitPerTransaction_1.ToString(), true))
-                                                                    + (CashOutLimitPerTransaction_2.HasValue != true ? "" : " and ab.CashOutLimitPerTransaction <= " + Utils.valNull(CashOutLimitPerTransaction_2.ToString(), true))
+                                                                    + (CashInLimitTotal_1.HasValue != true ? "" : " and ab.CashInLimitTotal >= " + ErpWeb.Services.MyCode.Utils.valNull(CashInLimitTotal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                                                                    + (CashInLimitTotal_2.HasValue != true ? "" : " and ab.CashInLimitTotal <= " + Utils.valNull(CashInLimitTotal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                                                                    + (CashInLimitPerTransaction_1.HasValue != true ? "" : " and ab.CashInLimitPerTransaction >= " + ErpWeb.Services.MyCode.Utils.valNull(CashInLimitPerTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                                                                    + (CashInLimitPerTransaction_2.HasValue != true ? "" : " and ab.CashInLimitPerTransaction <= " + Utils.valNull(CashInLimitPerTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                                                                    + (CashOutLimitTotal_1.HasValue != true ? "" : " and ab.CashOutLimitTotal >= " + ErpWeb.Services.MyCode.Utils.valNull(CashOutLimitTotal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                                                                    + (CashOutLimitTotal_2.HasValue != true ? "" : " and ab.CashOutLimitTotal <= " + Utils.valNull(CashOutLimitTotal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                                                                    + (CashOutLimitPerTransaction_1.HasValue != true ? "" : " and ab.CashOutLimitPerTransaction >= " + ErpWeb.Services.MyCode.Utils.valNull(CashOutLimitPerTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                                                                    + (CashOutLimitPerTransaction_2.HasValue != true ? "" : " and ab.CashOutLimitPerTransaction <= " + Utils.valNull(CashOutLimitPerTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                                                                     + (AgentProductFK_1.HasValue != true ? "" : " and ab.AgentProductFK >= " + ErpWeb.Services.MyCode.Utils.valNull(AgentProductFK_1.ToString(), true))
                                                                     + (AgentProductFK_2.HasValue != true ? "" : " and ab.AgentProductFK <= " + Utils.valNull(AgentProductFK_2.ToString(), true))
             ;

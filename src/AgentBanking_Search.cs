@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public partial class AgentBanking_Search
@@ -26,14 +27,14 @@ namespace ErpWeb.Services.Models
 			  + ( ! DateStopped_1.HasValue ?   "" : @" , @DateStopped_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_1)) + "" )
 			  + ( ! DateStopped_2.HasValue ?   "" : @" , @DateStopped_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_2)) + "" )
 			  + ( ! IsSuspended_1.HasValue ?   "" : @" , @IsSuspended_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsSuspended_1.ToString(),true) + "" )
-			  + ( ! CashInLimitTotal_1.HasValue ?   "" : @" , @CashInLimitTotal_1=" + ErpWeb.Services.MyCode.Utils.valNull(CashInLimitTotal_1.ToString(),true) + "" )
-			  + ( ! CashInLimitTotal_2.HasValue ?   "" : @" , @CashInLimitTotal_2=" + ErpWeb.Services.MyCode.Utils.valNull(CashInLimitTotal_2.ToString(),true) + "" )
-			  + ( ! CashInLimitPerTransaction_1.HasValue ?   "" : @" , @CashInLimitPerTransaction_1=" + ErpWeb.Services.MyCode.Utils.valNull(CashInLimitPerTransaction_1.ToString(),true) + "" )
-			  + ( ! CashInLimitPerTransaction_2.HasValue ?   "" : @" , @CashInLimitPerTransaction_2=" + ErpWeb.Services.MyCode.Utils.valNull(CashInLimitPerTransaction_2.ToString(),true) + "" )
-			  + ( ! CashOutLimitTotal_1.HasValue ?   "" : @" , @CashOutLimitTotal_1=" + ErpWeb.Services.MyCode.Utils.valNull(CashOutLimitTotal_1.ToString(),true) + "" )
-			  + ( ! CashOutLimitTotal_2.HasValue ?   "" : @" , @CashOutLimitTotal_2=" + ErpWeb.Services.MyCode.Utils.valNull(CashOutLimitTotal_2.ToString(),true) + "" )
-			  + ( ! CashOutLimitPerTransaction_1.HasValue ?   "" : @" , @CashOutLimitPerTransaction_1=" + ErpWeb.Services.MyCode.Utils.valNull(CashOutLimitPerTransaction_1.ToString(),true) + "" )
-			  + ( ! CashOutLimitPerTransaction_2.HasValue ?   "" : @" , @CashOutLimitPerTransaction_2=" + ErpWeb.Services.MyCode.Utils.valNull(CashOutLimitPerTransaction_2.ToString(),true) + "" )
+			  + ( ! CashInLimitTotal_1.HasValue ?   "" : @" , @CashInLimitTotal_1=" + ErpWeb.Services.MyCode.Utils.valNull(CashInLimitTotal_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "" )
+			  + ( ! CashInLimitTotal_2.HasValue ?   "" : @" , @CashInLimitTotal_2=" + ErpWeb.Services.MyCode.Utils.valNull(CashInLimitTotal_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "" )
+			  + ( ! CashInLimitPerTransaction_1.HasValue ?   "" : @" , @CashInLimitPerTransaction_1=" + ErpWeb.Services.MyCode.Utils.valNull(CashInLimitPerTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "" )
+			  + ( ! CashInLimitPerTransaction_2.HasValue ?   "" : @" , @CashInLimitPerTransaction_2=" + ErpWeb.Services.MyCode.Utils.valNull(CashInLimitPerTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "" )
+			  + ( ! CashOutLimitTotal_1.HasValue ?   "" : @" , @CashOutLimitTotal_1=" + ErpWeb.Services.MyCode.Utils.valNull(CashOutLimitTotal_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "" )
+			  + ( ! CashOutLimitTotal_2.HasValue ?   "" : @" , @CashOutLimitTotal_2=" + ErpWeb.Services.MyCode.Utils.valNull(CashOutLimitTotal_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "" )
+			  + ( ! CashOutLimitPerTransaction_1.HasValue ?   "" : @" , @CashOutLimitPerTransaction_1=" + ErpWeb.Services.MyCode.Utils.valNull(CashOutLimitPerTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "" )
+			  + ( ! CashOutLimitPerTransaction_2.HasValue ?   "" : @" , @CashOutLimitPerTransaction_2=" + ErpWeb.Services.MyCode.Utils.valNull(CashOutLimitPerTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "" )
 			  + ( ! AgentProductFK_1.HasValue ?   "" : @" , @AgentProductFK_Text=" + ErpWeb.Services.MyCode.Utils.valNull(AgentProductFK_1.ToString(),true) + "" )
 			  + ( ! AgentProductFK_2.HasValue ?   "" : @" , @AgentProductFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(AgentProductFK_2.ToString(),true) + "" )
 ;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -25,8 +26,8 @@ namespace ErpWeb.Services.Models
 				EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "",
 				EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "",
 				AgentProductName_1 == null ? "" : ", @AgentProductName_1=" + Utils.valNull(AgentProductName_1, false),
-				CommissionDuePercent_1.HasValue ? ", @CommissionDuePercent_1=" + Utils.valNull(CommissionDuePercent_1.ToString(), true) : "",
-				CommissionDuePercent_2.HasValue ? ", @CommissionDuePercent_2=" + Utils.valNull(CommissionDuePercent_2.ToString(), true) : ""
+				CommissionDuePercent_1.HasValue ? ", @CommissionDuePercent_1=" + Utils.valNull(CommissionDuePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "",
+				CommissionDuePercent_2.HasValue ? ", @CommissionDuePercent_2=" + Utils.valNull(CommissionDuePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : ""
 			);
 	 	}
  } // end class AgentProduct_Search

@@ -184,8 +184,8 @@ namespace ErpWeb.Services.Models
                                                      (!this.AllatiaBankAccountId_2.HasValue ? "" : ",AllatiaBankAccountId_2=" + Utils.valNull(this.AllatiaBankAccountId_2.ToString(), true)) +
                                                      (!this.AllatiaBankAccountFK_1.HasValue ? "" : ",AllatiaBankAccountFK_1=" + Utils.valNull(this.AllatiaBankAccountFK_1.ToString(), true)) +
                                                      (!this.AllatiaBankAccountFK_2.HasValue ? "" : ",AllatiaBankAccountFK_2=" + Utils.valNull(this.AllatiaBankAccountFK_2.ToString(), true)) +
-                                                     (!this.SignatoryBVN_1.HasValue ? "" : ",SignatoryBVN_1=" + Utils.valNull(this.SignatoryBVN_1.ToString(), true)) +
-                                                     (!this.SignatoryBVN_2.HasValue ? "" : ",SignatoryBVN_2=" + Utils.valNull(this.SignatoryBVN_2.ToString(), true)) +
+                                                     (!this.SignatoryBVN_1.HasValue ? "" : ",SignatoryBVN_1=" + Utils.valNull(this.SignatoryBVN_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                                                     (!this.SignatoryBVN_2.HasValue ? "" : ",SignatoryBVN_2=" + Utils.valNull(this.SignatoryBVN_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                                                      (this.SignatoryFullname_1 == null ? "" : ",SignatoryFullname_1=" + Utils.valNull(this.SignatoryFullname_1)) +
                                                      (this.SignatoryIdDoc_1 == null ? "" : ",SignatoryIdDoc_1=" + Utils.valNull(this.SignatoryIdDoc_1)) +
                                                      (this.SignatoryIdDocNumber_1 == null ? "" : ",SignatoryIdDocNumber_1=" + Utils.valNull(this.SignatoryIdDocNumber_1)) +

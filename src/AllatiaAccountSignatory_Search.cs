@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.SqlClient;
 using System.Web;
@@ -155,8 +156,8 @@ namespace ErpWeb.Services.Models
                         + (this.AllatiaBankAccountId_2 == null ? "" : @", @AllatiaBankAccountId_2 = " + Services.MyCode.Utils.valNull(this.AllatiaBankAccountId_2.ToString(), true))
                         + (this.AllatiaBankAccountFK_1 == null ? "" : @", @AllatiaBankAccountFK_1 = " + Services.MyCode.Utils.valNull(this.AllatiaBankAccountFK_1.ToString(), true))
                         + (this.AllatiaBankAccountFK_2 == null ? "" : @", @AllatiaBankAccountFK_2 = " + Services.MyCode.Utils.valNull(this.AllatiaBankAccountFK_2.ToString(), true))
-                        + (this.SignatoryBVN_1 == null ? "" : @", @SignatoryBVN_1 = " + Services.MyCode.Utils.valNull(this.SignatoryBVN_1.ToString(), true))
-                        + (this.SignatoryBVN_2 == null ? "" : @", @SignatoryBVN_2 = " + Services.MyCode.Utils.valNull(this.SignatoryBVN_2.ToString(), true))
+                        + (this.SignatoryBVN_1 == null ? "" : @", @SignatoryBVN_1 = " + Services.MyCode.Utils.valNull(this.SignatoryBVN_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                        + (this.SignatoryBVN_2 == null ? "" : @", @SignatoryBVN_2 = " + Services.MyCode.Utils.valNull(this.SignatoryBVN_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                         + (this.SignatoryFullname_1 == null ? "" : @", @SignatoryFullname_1 = " + Services.MyCode.Utils.valNull(this.SignatoryFullname_1, false))
                         + (this.SignatoryIdDoc_1 == null ? "" : @", @SignatoryIdDoc_1 = " + Services.MyCode.Utils.valNull(this.SignatoryIdDoc_1, false))
                         + (this.SignatoryIdDocNumber_1 == null ? "" : @", @SignatoryIdDocNumber_1 = " + Services.MyCode.Utils.valNull(this.SignatoryIdDocNumber_1, false))

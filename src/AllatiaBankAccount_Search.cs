@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public partial class AllatiaBankAccount_Search
@@ -111,7 +112,7 @@ exec " + SysDataSP + @".AllatiaBankAccount_Search" + @"
 
 (Nuban_1.HasValue ?
 @",
-@Nuban_1=" + ErpWeb.Services.MyCode.Utils.valNull(Nuban_1.ToString(), true) :
+@Nuban_1=" + ErpWeb.Services.MyCode.Utils.valNull(Nuban_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) :
 "")
 
 +
@@ -119,7 +120,7 @@ exec " + SysDataSP + @".AllatiaBankAccount_Search" + @"
 
 (Nuban_2.HasValue ?
 @",
-@Nuban_2=" + ErpWeb.Services.MyCode.Utils.valNull(Nuban_2.ToString(), true) :
+@Nuban_2=" + ErpWeb.Services.MyCode.Utils.valNull(Nuban_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) :
 "")
 
 +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
@@ -228,8 +229,8 @@ namespace ErpWeb.Services.Models
                 (AllatiaBankTransId_2 == null ? "" : ",'AllatiaBankTransId_2=" + MyCode.Utils.valNull(AllatiaBankTransId_2.ToString(), true) + "'") +
                 (AllatiaBankTransFK_1 == null ? "" : ",'AllatiaBankTransFK_1=" + MyCode.Utils.valNull(AllatiaBankTransFK_1.ToString(), true) + "'") +
                 (AllatiaBankTransFK_2 == null ? "" : ",'AllatiaBankTransFK_2=" + MyCode.Utils.valNull(AllatiaBankTransFK_2.ToString(), true) + "'") +
-                (VatAmount_1 == null ? "" : ",'VatAmount_1=" + MyCode.Utils.valNull(VatAmount_1.ToString(), true) + "'") +
-                (VatAmount_2 == null ? "" : ",'VatAmount_2=" + MyCode.Utils.valNull(VatAmount_2.ToString(), true) + "'") +
+                (VatAmount_1 == null ? "" : ",'VatAmount_1=" + MyCode.Utils.valNull(VatAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "'") +
+                (VatAmount_2 == null ? "" : ",'VatAmount_2=" + MyCode.Utils.valNull(VatAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "'") +
                 (DateRemitted_1 == null ? "" : ",'DateRemitted_1=" + MyCode.Utils.ToDateString(DateRemitted_1) + "'") +
                 (DateRemitted_2 == null ? "" : ",'DateRemitted_2=" + MyCode.Utils.ToDateString(DateRemitted_2) + "'");
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.SqlClient;
 using System.Web.Configuration;
@@ -49,8 +50,8 @@ namespace ErpWeb.Services.Models
                    (AllatiaBankTransId_2 == null ? "" : ",@AllatiaBankTransId_2 = " + Utils.valNull(AllatiaBankTransId_2.ToString(), true)) +
                    (AllatiaBankTransFK_1 == null ? "" : ",@AllatiaBankTransFK_1 = " + Utils.valNull(AllatiaBankTransFK_1.ToString(), true)) +
                    (AllatiaBankTransFK_2 == null ? "" : ",@AllatiaBankTransFK_2 = " + Utils.valNull(AllatiaBankTransFK_2.ToString(), true)) +
-                   (WhtAmount_1 == null ? "" : ",@WhtAmount_1 = " + Utils.valNull(WhtAmount_1.ToString(), true)) +
-                   (WhtAmount_2 == null ? "" : ",@WhtAmount_2 = " + Utils.valNull(WhtAmount_2.ToString(), true)) +
+                   (WhtAmount_1 == null ? "" : ",@WhtAmount_1 = " + Utils.valNull(WhtAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                   (WhtAmount_2 == null ? "" : ",@WhtAmount_2 = " + Utils.valNull(WhtAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                    (DateRemitted_1 == null ? "" : ",@DateRemitted_1 = " + Utils.valNull(Utils.ToDateString(DateRemitted_1))) +
                    (DateRemitted_2 == null ? "" : ",@DateRemitted_2 = " + Utils.valNull(Utils.ToDateString(DateRemitted_2)));
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -151,13 +152,13 @@ namespace ErpWeb.Services.Models
 			$"{(AllatiaBankReportFK_1 == null ? "" : ", @AllatiaBankReportFK_1 = " + Utils.valNull(AllatiaBankReportFK_1.ToString(), true))}" +
 			$"{(AllatiaBankReportFK_2 == null ? "" : ", @AllatiaBankReportFK_2 = " + Utils.valNull(AllatiaBankReportFK_2.ToString(), true))}" +
 			$"{(UniqueTransactionID_1 == null ? "" : ", @UniqueTransactionID_1 = " + Utils.valNull(UniqueTransactionID_1, false))}" +
-			$"{(PayerNuban_1 == null ? "" : ", @PayerNuban_1 = " + Utils.valNull(PayerNuban_1.ToString(), true))}" +
-			$"{(PayerNuban_2 == null ? "" : ", @PayerNuban_2 = " + Utils.valNull(PayerNuban_2.ToString(), true))}" +
-			$"{(PayeeNuban_1 == null ? "" : ", @PayeeNuban_1 = " + Utils.valNull(PayeeNuban_1.ToString(), true))}" +
-			$"{(PayeeNuban_2 == null ? "" : ", @PayeeNuban_2 = " + Utils.valNull(PayeeNuban_2.ToString(), true))}" +
+			$"{(PayerNuban_1 == null ? "" : ", @PayerNuban_1 = " + Utils.valNull(PayerNuban_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))}" +
+			$"{(PayerNuban_2 == null ? "" : ", @PayerNuban_2 = " + Utils.valNull(PayerNuban_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))}" +
+			$"{(PayeeNuban_1 == null ? "" : ", @PayeeNuban_1 = " + Utils.valNull(PayeeNuban_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))}" +
+			$"{(PayeeNuban_2 == null ? "" : ", @PayeeNuban_2 = " + Utils.valNull(PayeeNuban_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))}" +
 			$"{(TransactionCurrency_1 == null ? "" : ", @TransactionCurrency_1 = " + Utils.valNull(TransactionCurrency_1, false))}" +
-			$"{(TransactionAmount_1 == null ? "" : ", @TransactionAmount_1 = " + Utils.valNull(TransactionAmount_1.ToString(), true))}" +
-			$"{(TransactionAmount_2 == null ? "" : ", @TransactionAmount_2 = " + Utils.valNull(TransactionAmount_2.ToString(), true))}" +
+			$"{(TransactionAmount_1 == null ? "" : ", @TransactionAmount_1 = " + Utils.valNull(TransactionAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))}" +
+			$"{(TransactionAmount_2 == null ? "" : ", @TransactionAmount_2 = " + Utils.valNull(TransactionAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))}" +
 			$"{(TransactionDate_1 == null ? "" : ", @TransactionDate_1 = " + Utils.valNull(Utils.ToDateString(TransactionDate_1)))}" +
 			$"{(TransactionDate_2 == null ? "" : ", @TransactionDate_2 = " + Utils.valNull(Utils.ToDateString(TransactionDate_2)))}";
 			

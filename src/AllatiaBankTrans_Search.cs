@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -194,13 +195,13 @@ namespace ErpWeb.Services.Models
                 (!this.AllatiaBankReportFK_1.HasValue ? "" : $", @AllatiaBankReportFK_1 = {Utils.valNull(this.AllatiaBankReportFK_1.ToString(),true)}") +
                 (!this.AllatiaBankReportFK_2.HasValue ? "" : $", @AllatiaBankReportFK_2 = {Utils.valNull(this.AllatiaBankReportFK_2.ToString(),true)}") +
                 (this.UniqueTransactionID_1 == null ? "" : $", @UniqueTransactionID_1 = {Utils.valNull(this.UniqueTransactionID_1,false)}") +
-                (!this.PayerNuban_1.HasValue ? "" : $", @PayerNuban_1 = {Utils.valNull(this.PayerNuban_1.ToString(),true)}") +
-                (!this.PayerNuban_2.HasValue ? "" : $", @PayerNuban_2 = {Utils.valNull(this.PayerNuban_2.ToString(),true)}") +
-                (!this.PayeeNuban_1.HasValue ? "" : $", @PayeeNuban_1 = {Utils.valNull(this.PayeeNuban_1.ToString(),true)}") +
-                (!this.PayeeNuban_2.HasValue ? "" : $", @PayeeNuban_2 = {Utils.valNull(this.PayeeNuban_2.ToString(),true)}") +
+                (!this.PayerNuban_1.HasValue ? "" : $", @PayerNuban_1 = {Utils.valNull(this.PayerNuban_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)}") +
+                (!this.PayerNuban_2.HasValue ? "" : $", @PayerNuban_2 = {Utils.valNull(this.PayerNuban_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)}") +
+                (!this.PayeeNuban_1.HasValue ? "" : $", @PayeeNuban_1 = {Utils.valNull(this.PayeeNuban_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)}") +
+                (!this.PayeeNuban_2.HasValue ? "" : $", @PayeeNuban_2 = {Utils.valNull(this.PayeeNuban_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)}") +
                 (this.TransactionCurrency_1 == null ? "" : $", @TransactionCurrency_1 = {Utils.valNull(this.TransactionCurrency_1,false)}") +
-                (!this.TransactionAmount_1.HasValue ? "" : $", @TransactionAmount_1 = {Utils.valNull(this.TransactionAmount_1.ToString(),true)}") +
-                (!this.TransactionAmount_2.HasValue ? "" : $", @TransactionAmount_2 = {Utils.valNull(this.TransactionAmount_2.ToString(),true)}") +
+                (!this.TransactionAmount_1.HasValue ? "" : $", @TransactionAmount_1 = {Utils.valNull(this.TransactionAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)}") +
+                (!this.TransactionAmount_2.HasValue ? "" : $", @TransactionAmount_2 = {Utils.valNull(this.TransactionAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)}") +
                 (!this.TransactionDate_1.HasValue ? "" : $", @TransactionDate_1 = {Utils.valNull($"{this.TransactionDate_1.ToDateString()}")}") +
                 (!this.TransactionDate_2.HasValue ? "" : $", @TransactionDate_2 = {Utils.valNull($"{this.TransactionDate_2.ToDateString()}")}");
         }

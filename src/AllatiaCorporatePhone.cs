@@ -189,8 +189,8 @@ namespace ErpWeb.Services.Models
                 + ((AllatiaAccountCorporateId_2 == null) ? "" : ",@AllatiaAccountCorporateId_2=" + ErpWeb.Services.MyCode.Utils.valNull(AllatiaAccountCorporateId_2.ToString(), true))
                 + ((AllatiaAccountCorporateFK_1 == null) ? "" : ",@AllatiaAccountCorporateFK=" + ErpWeb.Services.MyCode.Utils.valNull(AllatiaAccountCorporateFK_1.ToString(), true))
                 + ((AllatiaAccountCorporateFK_2 == null) ? "" : ",@AllatiaAccountCorporateFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(AllatiaAccountCorporateFK_2.ToString(), true))
-                + ((CorporatePhone_1 == null) ? "" : ",@CorporatePhone=" + ErpWeb.Services.MyCode.Utils.valNull(CorporatePhone_1.ToString(), true))
-                + ((CorporatePhone_2 == null) ? "" : ",@CorporatePhone_2=" + ErpWeb.Services.MyCode.Utils.valNull(CorporatePhone_2.ToString(), true))
+                + ((CorporatePhone_1 == null) ? "" : ",@CorporatePhone=" + ErpWeb.Services.MyCode.Utils.valNull(CorporatePhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + ((CorporatePhone_2 == null) ? "" : ",@CorporatePhone_2=" + ErpWeb.Services.MyCode.Utils.valNull(CorporatePhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + "";
             return str;
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web.Mvc;
 using System.Web;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -64,8 +65,8 @@ namespace ErpWeb.Services.Models
                                     (AllatiaAccountCorporateId_2 == null ? "" : ", @AllatiaAccountCorporateId_2=" + Utils.valNull(AllatiaAccountCorporateId_2.ToString(), true)) +
                                     (AllatiaAccountCorporateFK_1 == null ? "" : ", @AllatiaAccountCorporateFK_1=" + Utils.valNull(AllatiaAccountCorporateFK_1.ToString(), true)) +
                                     (AllatiaAccountCorporateFK_2 == null ? "" : ", @AllatiaAccountCorporateFK_2=" + Utils.valNull(AllatiaAccountCorporateFK_2.ToString(), true)) +
-                                    (CorporatePhone_1 == null ? "" : ", @CorporatePhone_1=" + Utils.valNull(CorporatePhone_1.ToString(), true)) +
-                                    (CorporatePhone_2 == null ? "" : ", @CorporatePhone_2=" + Utils.valNull(CorporatePhone_2.ToString(), true));
+                                    (CorporatePhone_1 == null ? "" : ", @CorporatePhone_1=" + Utils.valNull(CorporatePhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                                    (CorporatePhone_2 == null ? "" : ", @CorporatePhone_2=" + Utils.valNull(CorporatePhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endif
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
 	using System;
@@ -163,9 +164,9 @@ namespace ErpWeb.Services.Models
 																																																																																																																																																																															  ? ""
 																																																																																																																																																																															  : @",@AllatiaAccountSignatoryFK_2=" + Utils.valNull(AllatiaAccountSignatoryFK_2.ToString(), true)) + ((SignatoryPhone_1 == null)
 																																																																																																																																																																																																				   ? ""
-																																																																																																																																																																																																				   : @",@SignatoryPhone_1=" + Utils.valNull(SignatoryPhone_1.ToString(), true)) + ((SignatoryPhone_2 == null)
+																																																																																																																																																																																																				   : @",@SignatoryPhone_1=" + Utils.valNull(SignatoryPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + ((SignatoryPhone_2 == null)
 																																																																																																																																																																																																																													? ""
-																																																																																																																																																																																																																													: @",@SignatoryPhone_2=" + Utils.valNull(SignatoryPhone_2.ToString(), true)) + "";
+																																																																																																																																																																																																																													: @",@SignatoryPhone_2=" + Utils.valNull(SignatoryPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + "";
 		}
 	}
 	#endregion

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
@@ -61,8 +62,8 @@ namespace ErpWeb.Services.Models
 						(!AllatiaAccountSignatoryId_2.HasValue ? "" : ",@AllatiaAccountSignatoryId_2 = " + MyCode.Utils.valNull(AllatiaAccountSignatoryId_2.ToString(), true)) +
 						(!AllatiaAccountSignatoryFK_1.HasValue ? "" : ",@AllatiaAccountSignatoryFK_1 = " + MyCode.Utils.valNull(AllatiaAccountSignatoryFK_1.ToString(), true)) +
 						(!AllatiaAccountSignatoryFK_2.HasValue ? "" : ",@AllatiaAccountSignatoryFK_2 = " + MyCode.Utils.valNull(AllatiaAccountSignatoryFK_2.ToString(), true)) +
-						(!SignatoryPhone_1.HasValue ? "" : ",@SignatoryPhone_1 = " + MyCode.Utils.valNull(SignatoryPhone_1.ToString(), true)) +
-						(!SignatoryPhone_2.HasValue ? "" : ",@SignatoryPhone_2 = " + MyCode.Utils.valNull(SignatoryPhone_2.ToString(), true))
+						(!SignatoryPhone_1.HasValue ? "" : ",@SignatoryPhone_1 = " + MyCode.Utils.valNull(SignatoryPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+						(!SignatoryPhone_2.HasValue ? "" : ",@SignatoryPhone_2 = " + MyCode.Utils.valNull(SignatoryPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 						;
         }
         #endif

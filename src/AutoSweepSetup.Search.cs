@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
@@ -216,10 +217,10 @@ namespace ErpWeb.Services.Models
             + (EndDate_2 != null ? (",@EndDate_2=" + Utils.valNull(Utils.ToDateString(EndDate_2))) : "")
             + (FrequencyFK_1 != null ? (",@FrequencyFK_1=" + Utils.valNull(FrequencyFK_1.ToString(), true)) : "")
             + (FrequencyFK_2 != null ? (",@FrequencyFK_2=" + Utils.valNull(FrequencyFK_2.ToString(), true)) : "")
-            + (SweepFixedAmount_1 != null ? (",@SweepFixedAmount_1=" + Utils.valNull(SweepFixedAmount_1.ToString(), true)) : "")
-            + (SweepFixedAmount_2 != null ? (",@SweepFixedAmount_2=" + Utils.valNull(SweepFixedAmount_2.ToString(), true)) : "")
-            + (SweepPercentBalance_1 != null ? (",@SweepPercentBalance_1=" + Utils.valNull(SweepPercentBalance_1.ToString(), true)) : "")
-            + (SweepPercentBalance_2 != null ? (",@SweepPercentBalance_2=" + Utils.valNull(SweepPercentBalance_2.ToString(), true)) : "")
+            + (SweepFixedAmount_1 != null ? (",@SweepFixedAmount_1=" + Utils.valNull(SweepFixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+            + (SweepFixedAmount_2 != null ? (",@SweepFixedAmount_2=" + Utils.valNull(SweepFixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+            + (SweepPercentBalance_1 != null ? (",@SweepPercentBalance_1=" + Utils.valNull(SweepPercentBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+            + (SweepPercentBalance_2 != null ? (",@SweepPercentBalance_2=" + Utils.valNull(SweepPercentBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
             + (Narration_1 != null ? (",@Narration_1=" + Utils.valNull(Narration_1, false)) : "")
             + (PaymentGatewayFK_1 != null ? (",@PaymentGatewayFK_1=" + Utils.valNull(PaymentGatewayFK_1.ToString(), true)) : "")
             + (PaymentGatewayFK_2 != null ? (",@PaymentGatewayFK_2=" + Utils.valNull(PaymentGatewayFK_2.ToString(), true)) : "")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -132,10 +133,10 @@ namespace ErpWeb.Services.Models
                     + (TransDate_2 == null ? "" : ", @TransDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2)))
                     + (ValueDate_1 == null ? "" : ", @ValueDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1)))
                     + (ValueDate_2 == null ? "" : ", @ValueDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_2)))
-                    + (Debit_1 == null ? "" : ", @Debit_1=" + MyCode.Utils.valNull(Debit_1.ToString(), true))
-                    + (Debit_2 == null ? "" : ", @Debit_2=" + MyCode.Utils.valNull(Debit_2.ToString(), true))
-                    + (Credit_1 == null ? "" : ", @Credit_1=" + MyCode.Utils.valNull(Credit_1.ToString(), true))
-                    + (Credit_2 == null ? "" : ", @Credit_2=" + MyCode.Utils.valNull(Credit_2.ToString(), true))
+                    + (Debit_1 == null ? "" : ", @Debit_1=" + MyCode.Utils.valNull(Debit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (Debit_2 == null ? "" : ", @Debit_2=" + MyCode.Utils.valNull(Debit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (Credit_1 == null ? "" : ", @Credit_1=" + MyCode.Utils.valNull(Credit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (Credit_2 == null ? "" : ", @Credit_2=" + MyCode.Utils.valNull(Credit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                     + (Remarks_1 == null ? "" : ", @Remarks_1=" + MyCode.Utils.valNull(Remarks_1))
                     + (Reference_1 == null ? "" : ", @Reference_1=" + MyCode.Utils.valNull(Reference_1))
                     + (TransPartyBankSortcode_1 == null ? "" : ", @TransPartyBankSortcode_1=" + MyCode.Utils.valNull(TransPartyBankSortcode_1))
@@ -145,10 +146,10 @@ namespace ErpWeb.Services.Models
                     + (BankUniqueID_1 == null ? "" : ", @BankUniqueID_1=" + MyCode.Utils.valNull(BankUniqueID_1))
                     + (TransPartyBankAccountFK_1 == null ? "" : ", @TransPartyBankAccountFK_1=" + MyCode.Utils.valNull(TransPartyBankAccountFK_1.ToString(), true))
                     + (TransPartyBankAccountFK_2 == null ? "" : ", @TransPartyBankAccountFK_2=" + MyCode.Utils.valNull(TransPartyBankAccountFK_2.ToString(), true))
-                    + (DrBalance_1 == null ? "" : ", @DrBalance_1=" + MyCode.Utils.valNull(DrBalance_1.ToString(), true))
-                    + (DrBalance_2 == null ? "" : ", @DrBalance_2=" + MyCode.Utils.valNull(DrBalance_2.ToString(), true))
-                    + (CrBalance_1 == null ? "" : ", @CrBalance_1=" + MyCode.Utils.valNull(CrBalance_1.ToString(), true))
-                    + (CrBalance_2 == null ? "" : ", @CrBalance_2=" + MyCode.Utils.valNull(CrBalance_2.ToString(), true));
+                    + (DrBalance_1 == null ? "" : ", @DrBalance_1=" + MyCode.Utils.valNull(DrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (DrBalance_2 == null ? "" : ", @DrBalance_2=" + MyCode.Utils.valNull(DrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (CrBalance_1 == null ? "" : ", @CrBalance_1=" + MyCode.Utils.valNull(CrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (CrBalance_2 == null ? "" : ", @CrBalance_2=" + MyCode.Utils.valNull(CrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endif
     }

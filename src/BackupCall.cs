@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -274,8 +275,8 @@ namespace ErpWeb.Services.Models
                 (GarvaliaDeviceFK_1 == null ? "" : ", @GarvaliaDeviceFK_1 = " + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true)) +
                 (GarvaliaDeviceFK_2 == null ? "" : ", @GarvaliaDeviceFK_2 = " + Utils.valNull(GarvaliaDeviceFK_2.ToString(), true)) +
                 (CallerName_1 == null ? "" : ", @CallerName_1 = " + Utils.valNull(CallerName_1)) +
-                (CalledNumber_1 == null ? "" : ", @CalledNumber_1 = " + Utils.valNull(CalledNumber_1.ToString(), true)) +
-                (CalledNumber_2 == null ? "" : ", @CalledNumber_2 = " + Utils.valNull(CalledNumber_2.ToString(), true)) +
+                (CalledNumber_1 == null ? "" : ", @CalledNumber_1 = " + Utils.valNull(CalledNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (CalledNumber_2 == null ? "" : ", @CalledNumber_2 = " + Utils.valNull(CalledNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (CalledContactFK_1 == null ? "" : ", @CalledContactFK_1 = " + Utils.valNull(CalledContactFK_1.ToString(), true)) +
                 (CalledContactFK_2 == null ? "" : ", @CalledContactFK_2 = " + Utils.valNull(CalledContactFK_2.ToString(), true)) +
                 (CallTypeFK_1 == null ? "" : ", @CallTypeFK_1 = " + Utils.valNull(CallTypeFK_1.ToString(), true)) +

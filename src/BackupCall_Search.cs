@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -108,8 +109,8 @@ namespace ErpWeb.Services.Models
 						               (!GarvaliaDeviceFK_1.HasValue ? "" : ",@intGarvaliaDeviceFK_1 = " + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true) + "") +
 						               (!GarvaliaDeviceFK_2.HasValue ? "" : ",@intGarvaliaDeviceFK_2 = " + Utils.valNull(GarvaliaDeviceFK_2.ToString(), true) + "") +
 						               (CallerName_1 == null ? "" : ",@nvchCallerName_1 = " + Utils.valNull(CallerName_1, false) + "") +
-						               (!CalledNumber_1.HasValue ? "" : ",@decCalledNumber_1 = " + Utils.valNull(CalledNumber_1.ToString(), true) + "") +
-						               (!CalledNumber_2.HasValue ? "" : ",@decCalledNumber_2 = " + Utils.valNull(CalledNumber_2.ToString(), true) + "") +
+						               (!CalledNumber_1.HasValue ? "" : ",@decCalledNumber_1 = " + Utils.valNull(CalledNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+						               (!CalledNumber_2.HasValue ? "" : ",@decCalledNumber_2 = " + Utils.valNull(CalledNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
 						               (!CalledContactFK_1.HasValue ? "" : ",@intCalledContactFK_1 = " + Utils.valNull(CalledContactFK_1.ToString(), true) + "") +
 						               (!CalledContactFK_2.HasValue ? "" : ",@intCalledContactFK_2 = " + Utils.valNull(CalledContactFK_2.ToString(), true) + "") +
 						               (!CallTypeFK_1.HasValue ? "" : ",@intCallTypeFK_1 = " + Utils.valNull(CallTypeFK_1.ToString(), true) + "") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -114,10 +115,10 @@ namespace ErpWeb.Services.Models
             UserDeviceFK_1.HasValue ? ", @UserDeviceFK_1 = " + Utils.valNull(UserDeviceFK_1.ToString(), isNumeric: true) : "",
             UserDeviceFK_2.HasValue ? ", @UserDeviceFK_2 = " + Utils.valNull(UserDeviceFK_2.ToString(), isNumeric: true) : "",
             GoogleStreetName_1 != null ? ", @GoogleStreetName_1 = " + Utils.valNull(GoogleStreetName_1, isNumeric: true) : "",
-            Lat_1.HasValue ? ", @Lat_1 = " + Utils.valNull(Lat_1.ToString(), isNumeric: true) : "",
-            Lat_2.HasValue ? ", @Lat_2 = " + Utils.valNull(Lat_2.ToString(), isNumeric: true) : "",
-            Lng_1.HasValue ? ", @Lng_1 = " + Utils.valNull(Lng_1.ToString(), isNumeric: true) : "",
-            Lng_2.HasValue ? ", @Lng_2 = " + Utils.valNull(Lng_2.ToString(), isNumeric: true) : "",
+            Lat_1.HasValue ? ", @Lat_1 = " + Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true) : "",
+            Lat_2.HasValue ? ", @Lat_2 = " + Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true) : "",
+            Lng_1.HasValue ? ", @Lng_1 = " + Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true) : "",
+            Lng_2.HasValue ? ", @Lng_2 = " + Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true) : "",
             Notes_1 != null ? ", @Notes_1 = " + Utils.valNull(Notes_1, isNumeric: true) : "");
         }
         #endregion Custom Script

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
@@ -25,10 +26,10 @@ namespace ErpWeb.Services.Models
                    + (UserDeviceFK_1 == null ? "" : ", @UserDeviceFK_1 = " + Utils.valNull(UserDeviceFK_1.ToString(), true)) 
                    + (UserDeviceFK_2 == null ? "" : ", @UserDeviceFK_2 = " + Utils.valNull(UserDeviceFK_2.ToString(), true)) 
                    + (GoogleStreetName_1 == null ? "" : ", @GoogleStreetName_1 = " + Utils.valNull(GoogleStreetName_1)) 
-                   + (Lat_1 == null ? "" : ", @Lat_1 = " + Utils.valNull(Lat_1.ToString(), true)) 
-                   + (Lat_2 == null ? "" : ", @Lat_2 = " + Utils.valNull(Lat_2.ToString(), true)) 
-                   + (Lng_1 == null ? "" : ", @Lng_1 = " + Utils.valNull(Lng_1.ToString(), true)) 
-                   + (Lng_2 == null ? "" : ", @Lng_2 = " + Utils.valNull(Lng_2.ToString(), true)) 
+                   + (Lat_1 == null ? "" : ", @Lat_1 = " + Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+                   + (Lat_2 == null ? "" : ", @Lat_2 = " + Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+                   + (Lng_1 == null ? "" : ", @Lng_1 = " + Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+                   + (Lng_2 == null ? "" : ", @Lng_2 = " + Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
                    + (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1)) 
                    + ""; 
         }

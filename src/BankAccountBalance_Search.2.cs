@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -125,19 +126,19 @@ namespace ErpWeb.Services.Models
             StoredProcedureExec += CustomerBankAccountFK_2 == null ? "" : ", " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true);
             StoredProcedureExec += TransDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(TransDate_1));
             StoredProcedureExec += TransDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(TransDate_2));
-            StoredProcedureExec += DrTotalBankBalance_1 == null ? "" : ", " + Utils.valNull(DrTotalBankBalance_1.ToString(), true);
-            StoredProcedureExec += DrTotalBankBalance_2 == null ? "" : ", " + Utils.valNull(DrTotalBankBalance_2.ToString(), true);
-            StoredProcedureExec += CrTotalBankBalance_1 == null ? "" : ", " + Utils.valNull(CrTotalBankBalance_1.ToString(), true);
-            StoredProcedureExec += CrTotalBankBalance_2 == null ? "" : ", " + Utils.valNull(CrTotalBankBalance_2.ToString(), true);
-            StoredProcedureExec += DrAvailBankBalance_1 == null ? "" : ", " + Utils.valNull(DrAvailBankBalance_1.ToString(), true);
-            StoredProcedureExec += DrAvailBankBalance_2 == null ? "" : ", " + Utils.valNull(DrAvailBankBalance_2.ToString(), true);
+            StoredProcedureExec += DrTotalBankBalance_1 == null ? "" : ", " + Utils.valNull(DrTotalBankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += DrTotalBankBalance_2 == null ? "" : ", " + Utils.valNull(DrTotalBankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += CrTotalBankBalance_1 == null ? "" : ", " + Utils.valNull(CrTotalBankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += CrTotalBankBalance_2 == null ? "" : ", " + Utils.valNull(CrTotalBankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += DrAvailBankBalance_1 == null ? "" : ", " + Utils.valNull(DrAvailBankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += DrAvailBankBalance_2 == null ? "" : ", " + Utils.valNull(DrAvailBankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             StoredProcedureExec += Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1, false);
-            StoredProcedureExec += CrAvailBankBalance_1 == null ? "" : ", " + Utils.valNull(CrAvailBankBalance_1.ToString(), true);
-            StoredProcedureExec += CrAvailBankBalance_2 == null ? "" : ", " + Utils.valNull(CrAvailBankBalance_2.ToString(), true);
-            StoredProcedureExec += DrSystemBalance_1 == null ? "" : ", " + Utils.valNull(DrSystemBalance_1.ToString(), true);
-            StoredProcedureExec += DrSystemBalance_2 == null ? "" : ", " + Utils.valNull(DrSystemBalance_2.ToString(), true);
-            StoredProcedureExec += CrSystemBalance_1 == null ? "" : ", " + Utils.valNull(CrSystemBalance_1.ToString(), true);
-            StoredProcedureExec += CrSystemBalance_2 == null ? "" : ", " + Utils.valNull(CrSystemBalance_2.ToString(), true);
+            StoredProcedureExec += CrAvailBankBalance_1 == null ? "" : ", " + Utils.valNull(CrAvailBankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += CrAvailBankBalance_2 == null ? "" : ", " + Utils.valNull(CrAvailBankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += DrSystemBalance_1 == null ? "" : ", " + Utils.valNull(DrSystemBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += DrSystemBalance_2 == null ? "" : ", " + Utils.valNull(DrSystemBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += CrSystemBalance_1 == null ? "" : ", " + Utils.valNull(CrSystemBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            StoredProcedureExec += CrSystemBalance_2 == null ? "" : ", " + Utils.valNull(CrSystemBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
 
             return StoredProcedureExec;

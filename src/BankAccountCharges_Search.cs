@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -182,16 +183,16 @@ namespace ErpWeb.Services.Models
             + (DateStarted_2.HasValue ? ",@DateStarted_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2)) : "")
             + (DateStopped_1.HasValue ? ",@DateStopped_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_1)) : "")
             + (DateStopped_2.HasValue ? ",@DateStopped_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_2)) : "")
-            + (COTRate_1.HasValue ? ",@COTRate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(COTRate_1.ToString(),true) : "")
-            + (COTRate_2.HasValue ? ",@COTRate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(COTRate_2.ToString(),true) : "")
-            + (DebitInterestRate_1.HasValue ? ",@DebitInterestRate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DebitInterestRate_1.ToString(),true) : "")
-            + (DebitInterestRate_2.HasValue ? ",@DebitInterestRate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DebitInterestRate_2.ToString(),true) : "")
-            + (CreditInterestRate_1.HasValue ? ",@CreditInterestRate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CreditInterestRate_1.ToString(),true) : "")
-            + (CreditInterestRate_2.HasValue ? ",@CreditInterestRate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CreditInterestRate_2.ToString(),true) : "")
-            + (FixedMonthlyCharge_1.HasValue ? ",@FixedMonthlyCharge_1 = " + ErpWeb.Services.MyCode.Utils.valNull(FixedMonthlyCharge_1.ToString(),true) : "")
-            + (FixedMonthlyCharge_2.HasValue ? ",@FixedMonthlyCharge_2 = " + ErpWeb.Services.MyCode.Utils.valNull(FixedMonthlyCharge_2.ToString(),true) : "")
-            + (FixedAnnualCharge_1.HasValue ? ",@FixedAnnualCharge_1 = " + ErpWeb.Services.MyCode.Utils.valNull(FixedAnnualCharge_1.ToString(),true) : "")
-            + (FixedAnnualCharge_2.HasValue ? ",@FixedAnnualCharge_2 = " + ErpWeb.Services.MyCode.Utils.valNull(FixedAnnualCharge_2.ToString(),true) : "")
+            + (COTRate_1.HasValue ? ",@COTRate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(COTRate_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
+            + (COTRate_2.HasValue ? ",@COTRate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(COTRate_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
+            + (DebitInterestRate_1.HasValue ? ",@DebitInterestRate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DebitInterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
+            + (DebitInterestRate_2.HasValue ? ",@DebitInterestRate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DebitInterestRate_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
+            + (CreditInterestRate_1.HasValue ? ",@CreditInterestRate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CreditInterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
+            + (CreditInterestRate_2.HasValue ? ",@CreditInterestRate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CreditInterestRate_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
+            + (FixedMonthlyCharge_1.HasValue ? ",@FixedMonthlyCharge_1 = " + ErpWeb.Services.MyCode.Utils.valNull(FixedMonthlyCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
+            + (FixedMonthlyCharge_2.HasValue ? ",@FixedMonthlyCharge_2 = " + ErpWeb.Services.MyCode.Utils.valNull(FixedMonthlyCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
+            + (FixedAnnualCharge_1.HasValue ? ",@FixedAnnualCharge_1 = " + ErpWeb.Services.MyCode.Utils.valNull(FixedAnnualCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
+            + (FixedAnnualCharge_2.HasValue ? ",@FixedAnnualCharge_2 = " + ErpWeb.Services.MyCode.Utils.valNull(FixedAnnualCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
 ;
         }
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -67,8 +68,8 @@ namespace ErpWeb.Services.Models
                 (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (!CustomerBankAccountFK_1.HasValue ? "" : ", @CustomerBankAccountFK_1 = " + MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +
                 (!CustomerBankAccountFK_2.HasValue ? "" : ", @CustomerBankAccountFK_2 = " + MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) +
-                (!MaxAmount_1.HasValue ? "" : ", @MaxAmount_1 = " + MyCode.Utils.valNull(MaxAmount_1.ToString(), true)) +
-                (!MaxAmount_2.HasValue ? "" : ", @MaxAmount_2 = " + MyCode.Utils.valNull(MaxAmount_2.ToString(), true)) +
+                (!MaxAmount_1.HasValue ? "" : ", @MaxAmount_1 = " + MyCode.Utils.valNull(MaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!MaxAmount_2.HasValue ? "" : ", @MaxAmount_2 = " + MyCode.Utils.valNull(MaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (!IsPerTransaction_1.HasValue ? "" : ", @IsPerTransaction_1 = " + MyCode.Utils.valNull(IsPerTransaction_1.ToString(), true)) +
                 (!IsPerDay_1.HasValue ? "" : ", @IsPerDay_1 = " + MyCode.Utils.valNull(IsPerDay_1.ToString(), true)) +
                 (!IsPerWeek_1.HasValue ? "" : ", @IsPerWeek_1 = " + MyCode.Utils.valNull(IsPerWeek_1.ToString(), true)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using A;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -134,8 +135,8 @@ namespace ErpWeb.Services.Models
 	        toReturn += BankDepositFK_2 == null ? "" : "," + Utils.valNull(BankDepositFK_2.ToString(), true);
 	        toReturn += Beneficiary_1 == null ? "" : "," + Utils.valNull(Beneficiary_1.ToString(), true);
 	        toReturn += Beneficiary_2 == null ? "" : "," + Utils.valNull(Beneficiary_2.ToString(), true);
-	        toReturn += Amount_1 == null ? "" : "," + Utils.valNull(Amount_1.ToString(), true);
-	        toReturn += Amount_2 == null ? "" : "," + Utils.valNull(Amount_2.ToString(), true);
+	        toReturn += Amount_1 == null ? "" : "," + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+	        toReturn += Amount_2 == null ? "" : "," + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 	        toReturn += RevenueFK_1 == null ? "" : "," + Utils.valNull(RevenueFK_1.ToString(), true);
 	        toReturn += RevenueFK_2 == null ? "" : "," + Utils.valNull(RevenueFK_2.ToString(), true);
 	        toReturn += AgencyCode_1 == null ? "" : "," + Utils.valNull(AgencyCode_1, false);

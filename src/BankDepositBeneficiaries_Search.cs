@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services;
@@ -23,8 +24,8 @@ namespace ErpWeb.Services.Models
               (BankDepositFK_2 == null?"": " ,@BankDepositFK_2 = " + Utils.valNull(BankDepositFK_2.ToString(), true)) + 
               (Beneficiary_1 == null?"": " ,@Beneficiary_1 = " + Utils.valNull(Beneficiary_1.ToString(), true)) + 
               (Beneficiary_2 == null?"": " ,@Beneficiary_2 = " + Utils.valNull(Beneficiary_2.ToString(), true)) + 
-              (Amount_1 == null?"": " ,@Amount_1 = " + Utils.valNull(Amount_1.ToString(), true)) + 
-              (Amount_2 == null?"": " ,@Amount_2 = " + Utils.valNull(Amount_2.ToString(), true)) + 
+              (Amount_1 == null?"": " ,@Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+              (Amount_2 == null?"": " ,@Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
               (RevenueFK_1 == null?"": " ,@RevenueFK_1 = " + Utils.valNull(RevenueFK_1.ToString(), true)) + 
               (RevenueFK_2 == null?"": " ,@RevenueFK_2 = " + Utils.valNull(RevenueFK_2.ToString(), true)) + 
               (AgencyCode_1 == null?"": " ,@AgencyCode_1 = " + Utils.valNull(AgencyCode_1, false)) + 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Data.SqlClient;
@@ -209,8 +210,8 @@ namespace ErpWeb.Services.Models
 			DoReturn += TransRef_1 == null ? "" : "\n, TransRef_1 = " + Utils.valNull(TransRef_1, false);
 			DoReturn += JobFK_1 == null ? "" : "\n, JobFK_1 = " + Utils.valNull(JobFK_1.ToString(), true);
 			DoReturn += JobFK_2 == null ? "" : "\n, JobFK_2 = " + Utils.valNull(JobFK_2.ToString(), true);
-			DoReturn += Amount_1 == null ? "" : "\n, Amount_1 = " + Utils.valNull(Amount_1.ToString(), true);
-			DoReturn += Amount_2 == null ? "" : "\n, Amount_2 = " + Utils.valNull(Amount_2.ToString(), true);
+			DoReturn += Amount_1 == null ? "" : "\n, Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			DoReturn += Amount_2 == null ? "" : "\n, Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			DoReturn += ValueDate_1 == null ? "" : "\n, ValueDate_1 = " + Utils.valNull(Utils.ToDateString(ValueDate_1));
 			DoReturn += ValueDate_2 == null ? "" : "\n, ValueDate_2 = " + Utils.valNull(Utils.ToDateString(ValueDate_2));
 			DoReturn += BankRef_1 == null ? "" : "\n, BankRef_1 = " + Utils.valNull(BankRef_1, false);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
             // use decimal.ToString(), which follows the current culture rather than the invariant
             // one, so 12.5 may print with a comma. Missing session values fall back to "no_user".
             return Constants.LocalAPIURL + this.SysDataSP + "/Search?userEntryID=" +
-            Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&entryID_1=" + Utils.valNull((this.EntryID_1.ToString()), true) + "&entryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "&bankPaymentFK_1=" + Utils.valNull(BankPaymentFK_1.ToString(), true) + "&bankPaymentFK_2=" + Utils.valNull(BankPaymentFK_2.ToString(), true) + "&beneficiary_1=" + Utils.valNull(Beneficiary_1.ToString(), true) + "&beneficiary_2=" + Utils.valNull(Beneficiary_2.ToString(), true) + "&amount_1=" + Utils.valNull(Amount_1.ToString(), true) + "&amount_2=" + Utils.valNull(Amount_2.ToString(), true) + "&notes_1=" + Utils.valNull(Notes_1, false);
+            Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&entryID_1=" + Utils.valNull((this.EntryID_1.ToString()), true) + "&entryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "&bankPaymentFK_1=" + Utils.valNull(BankPaymentFK_1.ToString(), true) + "&bankPaymentFK_2=" + Utils.valNull(BankPaymentFK_2.ToString(), true) + "&beneficiary_1=" + Utils.valNull(Beneficiary_1.ToString(), true) + "&beneficiary_2=" + Utils.valNull(Beneficiary_2.ToString(), true) + "&amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "&amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "&notes_1=" + Utils.valNull(Notes_1, false);
         }
 
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Security.Policy;
@@ -179,8 +180,8 @@ namespace ErpWeb.Services.Models
 +(TransRef_1 != null ? ",TransRef_1="+ valNull(TransRef_1, false)   :"")
 +(PayrollProcessFK_1.HasValue ? ","+"PayrollProcessFK_1="+ valNull(PayrollProcessFK_1.ToString(), true)  :"")
 +(PayrollProcessFK_2.HasValue ? ","+"PayrollProcessFK_2="+ valNull(PayrollProcessFK_2.ToString(), true)  :"")
-+(AmountPaid_1.HasValue ? ","+"AmountPaid_1="+ valNull(AmountPaid_1.ToString(), true)  :"")
-+(AmountPaid_2.HasValue ? ","+"AmountPaid_2="+ valNull(AmountPaid_2.ToString(), true)  :"")
++(AmountPaid_1.HasValue ? ","+"AmountPaid_1="+ valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)  :"")
++(AmountPaid_2.HasValue ? ","+"AmountPaid_2="+ valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)  :"")
 +(ValueDate_1.HasValue ? ",StartValueDate="+valNull(ToDateString(ValueDate_1))  :"")
 +(ValueDate_2.HasValue ? ",EndValueDate="+valNull(ToDateString(ValueDate_2))  :"")
 +(CurrencyFK_1.HasValue ? ","+"CurrencyFK_1="+ valNull(CurrencyFK_1.ToString(), true)  :"")

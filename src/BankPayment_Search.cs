@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -247,8 +248,8 @@ namespace ErpWeb.Services.Models
                 + (!PayrollProcessFK_1.HasValue ? "" : ", @PayrollProcessFK_1 = " + MyCode.Utils.valNull(PayrollProcessFK_1.ToString(), true))
                 + (!PayrollProcessFK_2.HasValue ? "" : ", @PayrollProcessFK_2 = " + MyCode.Utils.valNull(PayrollProcessFK_2.ToString(), true))
                 
-                + (!AmountPaid_1.HasValue ? "" : ", @AmountPaid_1 = " + MyCode.Utils.valNull(AmountPaid_1.ToString(), true))
-                + (!AmountPaid_2.HasValue ? "" : ", @AmountPaid_2 = " + MyCode.Utils.valNull(AmountPaid_2.ToString(), true))
+                + (!AmountPaid_1.HasValue ? "" : ", @AmountPaid_1 = " + MyCode.Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!AmountPaid_2.HasValue ? "" : ", @AmountPaid_2 = " + MyCode.Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 
                 + (!ValueDate_1.HasValue ? "" : ", @ValueDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1)))
                 + (!ValueDate_2.HasValue ? "" : ", @ValueDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_2)))

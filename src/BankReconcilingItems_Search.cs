@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
@@ -249,8 +250,8 @@ namespace ErpWeb.Services.Models
 			+ (EntryID_2 == null ? "" : "&qec1=BankReconcilingItems.EntryID&qev1=" + Utils.valNull(EntryID_2.ToString(), true)) 
 			+ (BankReconciliationFK_1 == null ? "" : "&qsc2=BankReconcilingItems.BankReconciliationFK&qsv2=" + Utils.valNull(BankReconciliationFK_1.ToString(), true)) 
 			+ (BankReconciliationFK_2 == null ? "" : "&qec2=BankReconcilingItems.BankReconciliationFK&qev2=" + Utils.valNull(BankReconciliationFK_2.ToString(), true)) 
-			+ (Amount_1 == null ? "" : "&qsc3=BankReconcilingItems.Amount&qsv3=" + Utils.valNull(Amount_1.ToString(), true)) 
-			+ (Amount_2 == null ? "" : "&qec3=BankReconcilingItems.Amount&qev3=" + Utils.valNull(Amount_2.ToString(), true)) 
+			+ (Amount_1 == null ? "" : "&qsc3=BankReconcilingItems.Amount&qsv3=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+			+ (Amount_2 == null ? "" : "&qec3=BankReconcilingItems.Amount&qev3=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
 			+ (IsDebitItem_1 == null ? "" : "&qsc4=BankReconcilingItems.IsDebitItem&qsv4=" + Utils.valNull(IsDebitItem_1.ToString(), true)) 
 			+ (IsUnpresentedCheque_1 == null ? "" : "&qsc5=BankReconcilingItems.IsUnpresentedCheque&qsv5=" + Utils.valNull(IsUnpresentedCheque_1.ToString(), true)) 
 			+ (IsUnclearedItem_1 == null ? "" : "&qsc6=BankReconcilingItems.IsUnclearedItem&qsv6=" + Utils.valNull(IsUnclearedItem_1.ToString(), true)) 
@@ -258,15 +259,15 @@ namespace ErpWeb.Services.Models
 			+ (IsBankError_1 == null ? "" : "&qsc8=BankReconcilingItems.IsBankError&qsv8=" + Utils.valNull(IsBankError_1.ToString(), true)) 
 			+ (DateResolved_1 == null ? "" : "&qsc9=BankReconcilingItems.DateResolved&qsv9=" + Utils.valNull(Utils.ToDateString(DateResolved_1))) 
 			+ (DateResolved_2 == null ? "" : "&qec9=BankReconcilingItems.DateResolved&qev9=" + Utils.valNull(Utils.ToDateString(DateResolved_2))) 
-			+ (DrBankBalanceAfterResolution_1 == null ? "" : "&qsc10=BankReconcilingItems.DrBankBalanceAfterResolution&qsv10=" + Utils.valNull(DrBankBalanceAfterResolution_1.ToString(), true)) 
-			+ (DrBankBalanceAfterResolution_2 == null ? "" : "&qec10=BankReconcilingItems.DrBankBalanceAfterResolution&qev10=" + Utils.valNull(DrBankBalanceAfterResolution_2.ToString(), true)) 
+			+ (DrBankBalanceAfterResolution_1 == null ? "" : "&qsc10=BankReconcilingItems.DrBankBalanceAfterResolution&qsv10=" + Utils.valNull(DrBankBalanceAfterResolution_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+			+ (DrBankBalanceAfterResolution_2 == null ? "" : "&qec10=BankReconcilingItems.DrBankBalanceAfterResolution&qev10=" + Utils.valNull(DrBankBalanceAfterResolution_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
 			+ (Notes_1 == null ? "" : "&qsc11=BankReconcilingItems.Notes&qsv11=" + HttpUtility.UrlEncode(Utils.valNull(Notes_1, false))) 
 			+ (DebitBankAccountFK_1 == null ? "" : "&qsc12=BankReconcilingItems.DebitBankAccountFK&qsv12=" + Utils.valNull(DebitBankAccountFK_1.ToString(), true)) 
 			+ (DebitBankAccountFK_2 == null ? "" : "&qec12=BankReconcilingItems.DebitBankAccountFK&qev12=" + Utils.valNull(DebitBankAccountFK_2.ToString(), true)) 
 			+ (CreditBankAccountFK_1 == null ? "" : "&qsc13=BankReconcilingItems.CreditBankAccountFK&qsv13=" + Utils.valNull(CreditBankAccountFK_1.ToString(), true)) 
 			+ (CreditBankAccountFK_2 == null ? "" : "&qec13=BankReconcilingItems.CreditBankAccountFK&qev13=" + Utils.valNull(CreditBankAccountFK_2.ToString(), true)) 
-			+ (CrBankBalanceAfterResolution_1 == null ? "" : "&qsc14=BankReconcilingItems.CrBankBalanceAfterResolution&qsv14=" + Utils.valNull(CrBankBalanceAfterResolution_1.ToString(), true)) 
-			+ (CrBankBalanceAfterResolution_2 == null ? "" : "&qec14=BankReconcilingItems.CrBankBalanceAfterResolution&qev14=" + Utils.valNull(CrBankBalanceAfterResolution_2.ToString(), true)) 
+			+ (CrBankBalanceAfterResolution_1 == null ? "" : "&qsc14=BankReconcilingItems.CrBankBalanceAfterResolution&qsv14=" + Utils.valNull(CrBankBalanceAfterResolution_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+			+ (CrBankBalanceAfterResolution_2 == null ? "" : "&qec14=BankReconcilingItems.CrBankBalanceAfterResolution&qev14=" + Utils.valNull(CrBankBalanceAfterResolution_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
 			+ (BankConfirmationDate_1 == null ? "" : "&qsc15=BankReconcilingItems.BankConfirmationDate&qsv15=" + Utils.valNull(Utils.ToDateString(BankConfirmationDate_1))) 
 			+ (BankConfirmationDate_2 == null ? "" : "&qec15=BankReconcilingItems.BankConfirmationDate&qev15=" + Utils.valNull(Utils.ToDateString(BankConfirmationDate_2))) 
 			+ (ObjectsFK_1 == null ? "" : "&qsc16=BankReconcilingItems.ObjectsFK&qsv16=" + Utils.valNull(ObjectsFK_1.ToString(), true)) 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Diagnostics;
 
@@ -232,8 +233,8 @@ namespace ErpWeb.Services.Models
             + (EntryID_2.HasValue ? ", \"EntryID_2\":" + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (Beneficiary_1.HasValue ? ", \"Beneficiary_1\":" + Utils.valNull(Beneficiary_1.ToString(), true) : "")
             + (Beneficiary_2.HasValue ? ", \"Beneficiary_2\":" + Utils.valNull(Beneficiary_2.ToString(), true) : "")
-            + (Amount_1.HasValue ? ", \"Amount_1\":" + Utils.valNull(Amount_1.ToString(), true) : "")
-            + (Amount_2.HasValue ? ", \"Amount_2\":" + Utils.valNull(Amount_2.ToString(), true) : "")
+            + (Amount_1.HasValue ? ", \"Amount_1\":" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (Amount_2.HasValue ? ", \"Amount_2\":" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             + (RevenueFK_1.HasValue ? ", \"RevenueFK_1\":" + Utils.valNull(RevenueFK_1.ToString(), true) : "")
             + (RevenueFK_2.HasValue ? ", \"RevenueFK_2\":" + Utils.valNull(RevenueFK_2.ToString(), true) : "")
             + (AgencyCode_1 != null ? ", \"AgencyCode_1\":" + Utils.valNull(AgencyCode_1, false) : "")

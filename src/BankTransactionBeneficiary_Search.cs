@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System.Diagnostics;
@@ -180,8 +181,8 @@ namespace ErpWeb.Services.Models
                     (BankTransactionFK_2 == null ?          "" : ",@BankTransactionFK_2 = " + valNull(BankTransactionFK_2.ToString(), true)) +
                     (Beneficiary_1 == null ?                "" : ",@Beneficiary_1 = " + valNull(Beneficiary_1.ToString(), true)) +
                     (Beneficiary_2 == null ?                "" : ",@Beneficiary_2 = " + valNull(Beneficiary_2.ToString(), true)) +
-                    (Amount_1 == null ?                     "" : ",@Amount_1 = " + valNull(Amount_1.ToString(), true)) +
-                    (Amount_2 == null ?                     "" : ",@Amount_2 = " + valNull(Amount_2.ToString(), true)) +
+                    (Amount_1 == null ?                     "" : ",@Amount_1 = " + valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                    (Amount_2 == null ?                     "" : ",@Amount_2 = " + valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                     (RevenueFK_1 == null ?                  "" : ",@RevenueFK_1 = " + valNull(RevenueFK_1.ToString(), true)) +
                     (RevenueFK_2 == null ?                  "" : ",@RevenueFK_2 = " + valNull(RevenueFK_2.ToString(), true)) +
                     (AgencyCode_1 == null ?                 "" : ",@AgencyCode = " + valNull(AgencyCode_1, false)) +

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 			(ObjectsFK_2 == null ? "" : ", @ObjectsFK_2 = " + Utils.valNull(ObjectsFK_2.ToString(), true)) +
 			(Eid_1 == null ? "" : ", @Eid_1 = " + Utils.valNull(Eid_1.ToString(), true)) +
 			(Eid_2 == null ? "" : ", @Eid_2 = " + Utils.valNull(Eid_2.ToString(), true)) +
-			(PaidAmount_1 == null ? "" : ", @PaidAmount_1 = " + Utils.valNull(PaidAmount_1.ToString(), true)) +
-			(PaidAmount_2 == null ? "" : ", @PaidAmount_2 = " + Utils.valNull(PaidAmount_2.ToString(), true));
+			(PaidAmount_1 == null ? "" : ", @PaidAmount_1 = " + Utils.valNull(PaidAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+			(PaidAmount_2 == null ? "" : ", @PaidAmount_2 = " + Utils.valNull(PaidAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 	}
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BankTransactionObject.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "" + (!EntryID_1.HasValue ? "" : @" ,@_EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + "" + (!EntryID_2.HasValue ? "" : @" ,@_EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + "" + (!BankTransactionFK_1.HasValue ? "" : @" ,@_BankTransactionFK_1=" + Utils.valNull(BankTransactionFK_1.ToString(), true)) + "" + (!BankTransactionFK_2.HasValue ? "" : @" ,@_BankTransactionFK_2=" + Utils.valNull(BankTransactionFK_2.ToString(), true)) + "" + (!ObjectsFK_1.HasValue ? "" : @" ,@_ObjectsFK_1=" + Utils.valNull(ObjectsFK_1.ToString(), true)) + "" + (!ObjectsFK_2.HasValue ? "" : @" ,@_ObjectsFK_2=" + Utils.valNull(ObjectsFK_2.ToString(), true)) + "" + (!Eid_1.HasValue ? "" : @" ,@_Eid_1=" + Utils.valNull(Eid_1.ToString(), true)) + "" + (!Eid_2.HasValue ? "" : @" ,@_Eid_2=" + Utils.valNull(Eid_2.ToString(), true)) + "" + (!PaidAmount_1.HasValue ? "" : @" ,@_PaidAmount_1=" + Utils.valNull(PaidAmount_1.ToString(), true)) + "" + (!PaidAmount_2.HasValue ? "" : @" ,@_PaidAmount_2=" + Utils.valNull(PaidAmount_2.ToString(), true)) + "";
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "" + (!EntryID_1.HasValue ? "" : @" ,@_EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + "" + (!EntryID_2.HasValue ? "" : @" ,@_EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + "" + (!BankTransactionFK_1.HasValue ? "" : @" ,@_BankTransactionFK_1=" + Utils.valNull(BankTransactionFK_1.ToString(), true)) + "" + (!BankTransactionFK_2.HasValue ? "" : @" ,@_BankTransactionFK_2=" + Utils.valNull(BankTransactionFK_2.ToString(), true)) + "" + (!ObjectsFK_1.HasValue ? "" : @" ,@_ObjectsFK_1=" + Utils.valNull(ObjectsFK_1.ToString(), true)) + "" + (!ObjectsFK_2.HasValue ? "" : @" ,@_ObjectsFK_2=" + Utils.valNull(ObjectsFK_2.ToString(), true)) + "" + (!Eid_1.HasValue ? "" : @" ,@_Eid_1=" + Utils.valNull(Eid_1.ToString(), true)) + "" + (!Eid_2.HasValue ? "" : @" ,@_Eid_2=" + Utils.valNull(Eid_2.ToString(), true)) + "" + (!PaidAmount_1.HasValue ? "" : @" ,@_PaidAmount_1=" + Utils.valNull(PaidAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + "" + (!PaidAmount_2.HasValue ? "" : @" ,@_PaidAmount_2=" + Utils.valNull(PaidAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + "";
         }
         #endif
     }

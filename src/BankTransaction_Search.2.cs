@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -326,8 +327,8 @@ namespace ErpWeb.Services.Models
                 + (TransRef_1 == null ? "" : " ,@TransRef_1=" + ErpWeb.Services.MyCode.Utils.valNull(TransRef_1))
                 + (JobFK_1 == null ? "" : " ,@JobFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(JobFK_1.ToString(), true))
                 + (JobFK_2 == null ? "" : " ,@JobFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(JobFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : " ,@Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : " ,@Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : " ,@Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : " ,@Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (ValueDate_1 == null ? "" : " ,@ValueDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_1)))
                 + (ValueDate_2 == null ? "" : " ,@ValueDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_2)))
                 + (RecipientFK_1 == null ? "" : " ,@RecipientFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(RecipientFK_1.ToString(), true))

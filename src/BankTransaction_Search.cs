@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -170,8 +171,8 @@ namespace ErpWeb.Services.Models
 	            (TransRef_1 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(TransRef_1, false) : "") +
 	            (JobFK_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(JobFK_1.ToString(), true) : "") +
 	            (JobFK_2.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(JobFK_2.ToString(), true) : "") +
-	            (Amount_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) : "") +
-	            (Amount_2.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) : "") +
+	            (Amount_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+	            (Amount_2.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 	            (ValueDate_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_1)) : "") +
 	            (ValueDate_2.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_2)) : "") +
 	            (RecipientFK_1.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(RecipientFK_1.ToString(), true) : "") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.SqlClient;
 using System.Web;
@@ -55,8 +56,8 @@ namespace ErpWeb.Services.Models
 			+ (!DateStarted_2.HasValue ? "" : ",@DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2)))
 			+ (!DateStopped_1.HasValue ? "" : ",@DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1)))
 			+ (!DateStopped_2.HasValue ? "" : ",@DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)))
-			+ (!MonthlyMonetaryEquivalent_1.HasValue ? "" : ",@MonthlyMonetaryEquivalent_1=" + Utils.valNull(MonthlyMonetaryEquivalent_1.ToString(),true) + "")
-			+ (!MonthlyMonetaryEquivalent_2.HasValue ? "" : ",@MonthlyMonetaryEquivalent_2=" + Utils.valNull(MonthlyMonetaryEquivalent_2.ToString(),true) + "");
+			+ (!MonthlyMonetaryEquivalent_1.HasValue ? "" : ",@MonthlyMonetaryEquivalent_1=" + Utils.valNull(MonthlyMonetaryEquivalent_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "")
+			+ (!MonthlyMonetaryEquivalent_2.HasValue ? "" : ",@MonthlyMonetaryEquivalent_2=" + Utils.valNull(MonthlyMonetaryEquivalent_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "");
 		}
 		#endif
 	}

@@ -215,8 +215,8 @@ namespace ErpWeb.Services.Models
 (DisplayEndDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DisplayEndDate_2))) + //To Date 2
 (Quantity_1 == null ? "" : ", " + Utils.valNull(Quantity_1.ToString(), true)) + //1
 (Quantity_2 == null ? "" : ", " + Utils.valNull(Quantity_2.ToString(), true)) +//2
-(AmountDue_1 == null ? "" : ", " + Utils.valNull(AmountDue_1.ToString(), true)) + //1
-(AmountDue_2 == null ? "" : ", " + Utils.valNull(AmountDue_2.ToString(), true)) +//2
+(AmountDue_1 == null ? "" : ", " + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + //1
+(AmountDue_2 == null ? "" : ", " + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +//2
 (DueDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DueDate_1))) + //From Date 1
 (DueDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DueDate_2))) + //To Date 2
 (BillDetailsFK_1 == null ? "" : ", " + Utils.valNull(BillDetailsFK_1.ToString(), true)) + //Immediate FK 1

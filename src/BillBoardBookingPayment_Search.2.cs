@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $" EXEC  {SysDataSP}  {"1"}, '', {Utils.GetSessionValue(Sessions.UserEntryID, "500")} , '{Utils.GetSessionValue(Sessions.SessionID, "500")}' " +
-                $" , {Utils.valNull(EntryID_1.ToString(), true)} , {Utils.valNull(EntryID_2.ToString(), true)} , {Utils.valNull(BillBoardBookingFK_1.ToString(), true)} , {Utils.valNull(BillBoardBookingFK_2.ToString(), true)} , {Utils.valNull(AmountPaid_1.ToString(), true)} , {Utils.valNull(AmountPaid_2.ToString(), true)} , {Utils.valNull(CurrencyFK_1.ToString(), true)} , {Utils.valNull(CurrencyFK_2.ToString(), true)} , {Utils.valNull(Utils.ToDateString(TransDate_1))} , {Utils.valNull(Utils.ToDateString(TransDate_2))} , {Utils.valNull(Utils.ToDateString(ValueDate_1))} , {Utils.valNull(Utils.ToDateString(ValueDate_2))} , {Utils.valNull(BankAccountFK_1.ToString(), true)} , {Utils.valNull(BankAccountFK_2.ToString(), true)} , {Utils.valNull(PaymentRef_1?.Replace("'", "''"), false)} , {Utils.valNull(ReceiptRef_1?.Replace("'", "''"), false)} , {Utils.valNull(PaidBy_1.ToString(), true)} , {Utils.valNull(PaidBy_2.ToString(), true)}";
+                $" , {Utils.valNull(EntryID_1.ToString(), true)} , {Utils.valNull(EntryID_2.ToString(), true)} , {Utils.valNull(BillBoardBookingFK_1.ToString(), true)} , {Utils.valNull(BillBoardBookingFK_2.ToString(), true)} , {Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)} , {Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)} , {Utils.valNull(CurrencyFK_1.ToString(), true)} , {Utils.valNull(CurrencyFK_2.ToString(), true)} , {Utils.valNull(Utils.ToDateString(TransDate_1))} , {Utils.valNull(Utils.ToDateString(TransDate_2))} , {Utils.valNull(Utils.ToDateString(ValueDate_1))} , {Utils.valNull(Utils.ToDateString(ValueDate_2))} , {Utils.valNull(BankAccountFK_1.ToString(), true)} , {Utils.valNull(BankAccountFK_2.ToString(), true)} , {Utils.valNull(PaymentRef_1?.Replace("'", "''"), false)} , {Utils.valNull(ReceiptRef_1?.Replace("'", "''"), false)} , {Utils.valNull(PaidBy_1.ToString(), true)} , {Utils.valNull(PaidBy_2.ToString(), true)}";
         }
         #endif
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -20,8 +21,8 @@ namespace ErpWeb.Services.Models
                     ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) +
                     ", @BillBoardBookingFK_1 = " + Utils.valNull(BillBoardBookingFK_1.ToString(), true) +
                     ", @BillBoardBookingFK_2 = " + Utils.valNull(BillBoardBookingFK_2.ToString(), true) +
-                    ", @AmountPaid_1 = " + Utils.valNull(AmountPaid_1.ToString(), true) +
-                    ", @AmountPaid_2 = " + Utils.valNull(AmountPaid_2.ToString(), true) +
+                    ", @AmountPaid_1 = " + Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                    ", @AmountPaid_2 = " + Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
                     ", @CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true) +
                     ", @CurrencyFK_2 = " + Utils.valNull(CurrencyFK_2.ToString(), true) +
                     ", @TransDate_1 = " + Utils.valNull(Utils.ToDateString(TransDate_1)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -199,12 +200,12 @@ public int? BillDetailsFK_2 { get; set; }
 			string strAmountDue_1 = "";
 			if(AmountDue_1.HasValue)
 			{
-				strAmountDue_1 = "AmountDue >= " + Utils.valNull(AmountDue_1.ToString(), true);
+				strAmountDue_1 = "AmountDue >= " + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			}
 			string strAmountDue_2 = "";
 			if(AmountDue_2.HasValue)
 			{
-				strAmountDue_2 = "AmountDue <= " + Utils.valNull(AmountDue_2.ToString(), true);
+				strAmountDue_2 = "AmountDue <= " + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			}
 			string strDueDate_1 = "";
 			if(DueDate_1.HasValue)

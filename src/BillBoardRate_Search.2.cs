@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -196,8 +197,8 @@ namespace ErpWeb.Services.Models
 		+ (RateStartDate_2.HasValue ? " ,@RateStartDate_2="+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RateStartDate_2)) : "")
 		+ (RateEndDate_1.HasValue ? " ,@RateEndDate_1="+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RateEndDate_1)) : "")
 		+ (RateEndDate_2.HasValue ? " ,@RateEndDate_2="+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RateEndDate_2)) : "")
-		+ (RatePerDayPerUnit_1.HasValue ? " ,@RatePerDayPerUnit_1="+ErpWeb.Services.MyCode.Utils.valNull(RatePerDayPerUnit_1.ToString(),true) : "")
-		+ (RatePerDayPerUnit_2.HasValue ? " ,@RatePerDayPerUnit_2="+ErpWeb.Services.MyCode.Utils.valNull(RatePerDayPerUnit_2.ToString(),true) : "")
+		+ (RatePerDayPerUnit_1.HasValue ? " ,@RatePerDayPerUnit_1="+ErpWeb.Services.MyCode.Utils.valNull(RatePerDayPerUnit_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
+		+ (RatePerDayPerUnit_2.HasValue ? " ,@RatePerDayPerUnit_2="+ErpWeb.Services.MyCode.Utils.valNull(RatePerDayPerUnit_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
 		+ (CurrencyFK_1.HasValue ? " ,@CurrencyFK_1="+ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(),true) : "")
 		+ (CurrencyFK_2.HasValue ? " ,@CurrencyFK_2="+ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(),true) : "")
 		;

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public partial class BillBoardRate_Search
@@ -44,9 +45,9 @@ namespace ErpWeb.Services.Models
             if (RateEndDate_2.HasValue)
                 r += $"{Delim} {MyCode.Utils.valNull(MyCode.Utils.ToDateString(RateEndDate_2))}";
             if (RatePerDayPerUnit_1.HasValue)
-                r += $"{Delim} {MyCode.Utils.valNull(RatePerDayPerUnit_1.ToString(), true)}";
+                r += $"{Delim} {MyCode.Utils.valNull(RatePerDayPerUnit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}";
             if (RatePerDayPerUnit_2.HasValue)
-                r += $"{Delim} {MyCode.Utils.valNull(RatePerDayPerUnit_2.ToString(), true)}";
+                r += $"{Delim} {MyCode.Utils.valNull(RatePerDayPerUnit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}";
             if (CurrencyFK_1.HasValue)
                 r += $"{Delim} {MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)}";
             if (CurrencyFK_2.HasValue)

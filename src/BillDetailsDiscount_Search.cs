@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -85,8 +86,8 @@ namespace ErpWeb.Services.Models
                 + (BillDetailsFK_2 == null ? "" : ", @BillDetailsFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true))
                 + (DiscountDate_1 == null?  "" : ", @DiscountDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DiscountDate_1)))
                 + (DiscountDate_2 == null?  "" : ", @DiscountDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DiscountDate_2)))
-                + (DiscountAmount_1 == null ? "" : ", @DiscountAmount_1=" + ErpWeb.Services.MyCode.Utils.valNull(DiscountAmount_1.ToString(), true))
-                + (DiscountAmount_2 == null ? "" : ", @DiscountAmount_2=" + ErpWeb.Services.MyCode.Utils.valNull(DiscountAmount_2.ToString(), true))
+                + (DiscountAmount_1 == null ? "" : ", @DiscountAmount_1=" + ErpWeb.Services.MyCode.Utils.valNull(DiscountAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (DiscountAmount_2 == null ? "" : ", @DiscountAmount_2=" + ErpWeb.Services.MyCode.Utils.valNull(DiscountAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (PostingChartFK_1 == null ? "" : ", @PostingChartFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_1.ToString(), true))
                 + (PostingChartFK_2 == null ? "" : ", @PostingChartFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_2.ToString(), true))
                 + (Notes_1 == null? "" : ", @Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1))

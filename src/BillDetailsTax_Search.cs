@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -325,9 +326,9 @@ namespace ErpWeb.Services.Models
 
                         (TaxTypeFK_2.HasValue ? ",@TaxTypeFK_2=" + Utils.valNull(TaxTypeFK_2.ToString(), true) : "") +
 
-                        (TaxAmount_1.HasValue ? ",@TaxAmount_1=" + Utils.valNull(TaxAmount_1.ToString(), true) : "") +
+                        (TaxAmount_1.HasValue ? ",@TaxAmount_1=" + Utils.valNull(TaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 
-                        (TaxAmount_2.HasValue ? ",@TaxAmount_2=" + Utils.valNull(TaxAmount_2.ToString(), true) : "") +
+                        (TaxAmount_2.HasValue ? ",@TaxAmount_2=" + Utils.valNull(TaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 
                         (PostingChartFK_1.HasValue ? ",@PostingChartFK_1=" + Utils.valNull(PostingChartFK_1.ToString(), true) : "") +
 

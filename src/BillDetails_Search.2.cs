@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -203,8 +204,8 @@ namespace ErpWeb.Services.Models
             parts[7] = !EntryID_2.HasValue ? "" : ", @EntryID_C2=" + Utils.valNull(EntryID_2.ToString(), true);
             parts[8] = !BillHeaderFK_1.HasValue ? "" : ", @BillHeaderFK_C1=" + Utils.valNull(BillHeaderFK_1.ToString(), true);
             parts[9] = !BillHeaderFK_2.HasValue ? "" : ", @BillHeaderFK_C2=" + Utils.valNull(BillHeaderFK_2.ToString(), true);
-            parts[10] = !Amount_1.HasValue ? "" : ", @Amount_C1=" + Utils.valNull(Amount_1.ToString(), true);
-            parts[11] = !Amount_2.HasValue ? "" : ", @Amount_C2=" + Utils.valNull(Amount_2.ToString(), true);
+            parts[10] = !Amount_1.HasValue ? "" : ", @Amount_C1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            parts[11] = !Amount_2.HasValue ? "" : ", @Amount_C2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             parts[12] = !CurrencyFK_1.HasValue ? "" : ", @CurrencyFK_C1=" + Utils.valNull(CurrencyFK_1.ToString(), true);
             parts[13] = !CurrencyFK_2.HasValue ? "" : ", @CurrencyFK_C2=" + Utils.valNull(CurrencyFK_2.ToString(), true);
             parts[14] = !DueDate_1.HasValue ? "" : ", @DueDate_C1=" + Utils.valNull(Utils.ToDateString(DueDate_1));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
 using System.Diagnostics;
@@ -370,10 +371,10 @@ namespace ErpWeb.Services.Models
             (this.BillGroupName_1 == null ? "" : ",\r\n" + "@BillGroupName_1" + " = " + "N" + ErpWeb.Services.MyCode.Utils.valNull(BillGroupName_1, false)) +
             (!this.DueDays_1.HasValue ? "" : ",\r\n" + "@DueDays_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.DueDays_1.ToString(), true)) +
             (!this.DueDays_2.HasValue ? "" : ",\r\n" + "@DueDays_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.DueDays_2.ToString(), true)) +
-            (!this.EarlyPaymentDiscountRate_1.HasValue ? "" : ",\r\n" + "@EarlyPaymentDiscountRate_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDiscountRate_1.ToString(), true)) +
-            (!this.EarlyPaymentDiscountRate_2.HasValue ? "" : ",\r\n" + "@EarlyPaymentDiscountRate_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDiscountRate_2.ToString(), true)) +
-            (!this.LatePaymentInterestRate_1.HasValue ? "" : ",\r\n" + "@LatePaymentInterestRate_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentInterestRate_1.ToString(), true)) +
-            (!this.LatePaymentInterestRate_2.HasValue ? "" : ",\r\n" + "@LatePaymentInterestRate_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentInterestRate_2.ToString(), true)) +
+            (!this.EarlyPaymentDiscountRate_1.HasValue ? "" : ",\r\n" + "@EarlyPaymentDiscountRate_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDiscountRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!this.EarlyPaymentDiscountRate_2.HasValue ? "" : ",\r\n" + "@EarlyPaymentDiscountRate_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDiscountRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!this.LatePaymentInterestRate_1.HasValue ? "" : ",\r\n" + "@LatePaymentInterestRate_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentInterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!this.LatePaymentInterestRate_2.HasValue ? "" : ",\r\n" + "@LatePaymentInterestRate_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentInterestRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (!this.EarlyPaymentDaysForDiscount_1.HasValue ? "" : ",\r\n" + "@EarlyPaymentDaysForDiscount_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDaysForDiscount_1.ToString(), true)) +
             (!this.EarlyPaymentDaysForDiscount_2.HasValue ? "" : ",\r\n" + "@EarlyPaymentDaysForDiscount_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.EarlyPaymentDaysForDiscount_2.ToString(), true)) +
             (!this.LatePaymentDaysForInterest_1.HasValue ? "" : ",\r\n" + "@LatePaymentDaysForInterest_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.LatePaymentDaysForInterest_1.ToString(), true)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Web.Security;
@@ -92,10 +93,10 @@ namespace ErpWeb.Services.Models
 			+ (BillGroupName_1 == null ? "" : "&BillGroupName_1=" + Utils.valNull(BillGroupName_1, false))
 			+ (DueDays_1 == null ? "" : "&DueDays_1=" + Utils.valNull(DueDays_1.ToString(), true))
 			+ (DueDays_2 == null ? "" : "&DueDays_2=" + Utils.valNull(DueDays_2.ToString(), true))
-			+ (EarlyPaymentDiscountRate_1 == null ? "" : "&EarlyPaymentDiscountRate_1=" + Utils.valNull(EarlyPaymentDiscountRate_1.ToString(), true))
-			+ (EarlyPaymentDiscountRate_2 == null ? "" : "&EarlyPaymentDiscountRate_2=" + Utils.valNull(EarlyPaymentDiscountRate_2.ToString(), true))
-			+ (LatePaymentInterestRate_1 == null ? "" : "&LatePaymentInterestRate_1=" + Utils.valNull(LatePaymentInterestRate_1.ToString(), true))
-			+ (LatePaymentInterestRate_2 == null ? "" : "&LatePaymentInterestRate_2=" + Utils.valNull(LatePaymentInterestRate_2.ToString(), true))
+			+ (EarlyPaymentDiscountRate_1 == null ? "" : "&EarlyPaymentDiscountRate_1=" + Utils.valNull(EarlyPaymentDiscountRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			+ (EarlyPaymentDiscountRate_2 == null ? "" : "&EarlyPaymentDiscountRate_2=" + Utils.valNull(EarlyPaymentDiscountRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			+ (LatePaymentInterestRate_1 == null ? "" : "&LatePaymentInterestRate_1=" + Utils.valNull(LatePaymentInterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			+ (LatePaymentInterestRate_2 == null ? "" : "&LatePaymentInterestRate_2=" + Utils.valNull(LatePaymentInterestRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 			+ (EarlyPaymentDaysForDiscount_1 == null ? "" : "&EarlyPaymentDaysForDiscount_1=" + Utils.valNull(EarlyPaymentDaysForDiscount_1.ToString(), true))
 			+ (EarlyPaymentDaysForDiscount_2 == null ? "" : "&EarlyPaymentDaysForDiscount_2=" + Utils.valNull(EarlyPaymentDaysForDiscount_2.ToString(), true))
 			+ (LatePaymentDaysForInterest_1 == null ? "" : "&LatePaymentDaysForInterest_1=" + Utils.valNull(LatePaymentDaysForInterest_1.ToString(), true))

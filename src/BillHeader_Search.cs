@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -148,14 +149,14 @@ namespace ErpWeb.Services.Models
                                              + ( BilledVehicleFK_2 != null ? " , @BilledVehicleFK_2=" + MyCode.Utils.valNull(BilledVehicleFK_2.ToString(), true) : "")
                                              + ( BilledCustomerFK_1 != null ? " , @BilledCustomerFK_1=" + MyCode.Utils.valNull(BilledCustomerFK_1.ToString(), true) : "")
                                              + ( BilledCustomerFK_2 != null ? " , @BilledCustomerFK_2=" + MyCode.Utils.valNull(BilledCustomerFK_2.ToString(), true) : "")
-                                             + ( RatePerSquareMeterLand_1 != null ? " , @RatePerSquareMeterLand_1=" + MyCode.Utils.valNull(RatePerSquareMeterLand_1.ToString(), true) : "")
-                                             + ( RatePerSquareMeterLand_2 != null ? " , @RatePerSquareMeterLand_2=" + MyCode.Utils.valNull(RatePerSquareMeterLand_2.ToString(), true) : "")
-                                             + ( RatePerSquareMeterBuilding_1 != null ? " , @RatePerSquareMeterBuilding_1=" + MyCode.Utils.valNull(RatePerSquareMeterBuilding_1.ToString(), true) : "")
-                                             + ( RatePerSquareMeterBuilding_2 != null ? " , @RatePerSquareMeterBuilding_2=" + MyCode.Utils.valNull(RatePerSquareMeterBuilding_2.ToString(), true) : "")
-                                             + ( SquareMeterOccupiedLand_1 != null ? " , @SquareMeterOccupiedLand_1=" + MyCode.Utils.valNull(SquareMeterOccupiedLand_1.ToString(), true) : "")
-                                             + ( SquareMeterOccupiedLand_2 != null ? " , @SquareMeterOccupiedLand_2=" + MyCode.Utils.valNull(SquareMeterOccupiedLand_2.ToString(), true) : "")
-                                             + ( SquareMeterOccupiedBuilding_1 != null ? " , @SquareMeterOccupiedBuilding_1=" + MyCode.Utils.valNull(SquareMeterOccupiedBuilding_1.ToString(), true) : "")
-                                             + ( SquareMeterOccupiedBuilding_2 != null ? " , @SquareMeterOccupiedBuilding_2=" + MyCode.Utils.valNull(SquareMeterOccupiedBuilding_2.ToString(), true) : "")
+                                             + ( RatePerSquareMeterLand_1 != null ? " , @RatePerSquareMeterLand_1=" + MyCode.Utils.valNull(RatePerSquareMeterLand_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                                             + ( RatePerSquareMeterLand_2 != null ? " , @RatePerSquareMeterLand_2=" + MyCode.Utils.valNull(RatePerSquareMeterLand_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                                             + ( RatePerSquareMeterBuilding_1 != null ? " , @RatePerSquareMeterBuilding_1=" + MyCode.Utils.valNull(RatePerSquareMeterBuilding_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                                             + ( RatePerSquareMeterBuilding_2 != null ? " , @RatePerSquareMeterBuilding_2=" + MyCode.Utils.valNull(RatePerSquareMeterBuilding_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                                             + ( SquareMeterOccupiedLand_1 != null ? " , @SquareMeterOccupiedLand_1=" + MyCode.Utils.valNull(SquareMeterOccupiedLand_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                                             + ( SquareMeterOccupiedLand_2 != null ? " , @SquareMeterOccupiedLand_2=" + MyCode.Utils.valNull(SquareMeterOccupiedLand_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                                             + ( SquareMeterOccupiedBuilding_1 != null ? " , @SquareMeterOccupiedBuilding_1=" + MyCode.Utils.valNull(SquareMeterOccupiedBuilding_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                                             + ( SquareMeterOccupiedBuilding_2 != null ? " , @SquareMeterOccupiedBuilding_2=" + MyCode.Utils.valNull(SquareMeterOccupiedBuilding_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                                              + ( AddressStreetValuationFK_1 != null ? " , @AddressStreetValuationFK_1=" + MyCode.Utils.valNull(AddressStreetValuationFK_1.ToString(), true) : "")
                                              + ( AddressStreetValuationFK_2 != null ? " , @AddressStreetValuationFK_2=" + MyCode.Utils.valNull(AddressStreetValuationFK_2.ToString(), true) : "")
                                              + ( PropertyUsageFK_1 != null ? " , @PropertyUsageFK_1=" + MyCode.Utils.valNull(PropertyUsageFK_1.ToString(), true) : "")

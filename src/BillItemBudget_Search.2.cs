@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -66,10 +67,10 @@ namespace ErpWeb.Services.Models
              {(BudgetYear_2.HasValue ? $", @BudgetYear2 = {MyCode.Utils.valNull(BudgetYear_2.ToString(), true)}" : "")}
             {(BudgetMonth_1.HasValue ? $", @BudgetMonth = {MyCode.Utils.valNull(BudgetMonth_1.ToString(), true)}" : "")}
              {(BudgetMonth_2.HasValue ? $", @BudgetMonth2 = {MyCode.Utils.valNull(BudgetMonth_2.ToString(), true)}" : "")}
-            {(BudgetAmount_1.HasValue ? $", @BudgetAmount = {MyCode.Utils.valNull(BudgetAmount_1.ToString(), true)}" : "")}
-             {(BudgetAmount_2.HasValue ? $", @BudgetAmount2 = {MyCode.Utils.valNull(BudgetAmount_2.ToString(), true)}" : "")}
-            {(ActualAmount_1.HasValue ? $", @ActualAmount = {MyCode.Utils.valNull(ActualAmount_1.ToString(), true)}" : "")}
-             {(ActualAmount_2.HasValue ? $", @ActualAmount2 = {MyCode.Utils.valNull(ActualAmount_2.ToString(), true)}" : "")}
+            {(BudgetAmount_1.HasValue ? $", @BudgetAmount = {MyCode.Utils.valNull(BudgetAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "")}
+             {(BudgetAmount_2.HasValue ? $", @BudgetAmount2 = {MyCode.Utils.valNull(BudgetAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "")}
+            {(ActualAmount_1.HasValue ? $", @ActualAmount = {MyCode.Utils.valNull(ActualAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "")}
+             {(ActualAmount_2.HasValue ? $", @ActualAmount2 = {MyCode.Utils.valNull(ActualAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "")}
             {(VarianceNotes_1 != null ? $", @VarianceNotes = {MyCode.Utils.valNull(VarianceNotes_1, false)}" : "")}
             ";
 			return srch;

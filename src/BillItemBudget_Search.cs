@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System.ComponentModel.DataAnnotations;
@@ -48,10 +49,10 @@ namespace ErpWeb.Services.Models
                 + (BudgetYear_2 == null ? "" : ", @BudgetYear_2=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetYear_2.ToString(), true))
                 + (BudgetMonth_1 == null ? "" : ", @BudgetMonth_1=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetMonth_1.ToString(), true))
                 + (BudgetMonth_2 == null ? "" : ", @BudgetMonth_2=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetMonth_2.ToString(), true))
-                + (BudgetAmount_1 == null ? "" : ", @BudgetAmount_1=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetAmount_1.ToString(), true))
-                + (BudgetAmount_2 == null ? "" : ", @BudgetAmount_2=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetAmount_2.ToString(), true))
-                + (ActualAmount_1 == null ? "" : ", @ActualAmount_1=" + ErpWeb.Services.MyCode.Utils.valNull(ActualAmount_1.ToString(), true))
-                + (ActualAmount_2 == null ? "" : ", @ActualAmount_2=" + ErpWeb.Services.MyCode.Utils.valNull(ActualAmount_2.ToString(), true))
+                + (BudgetAmount_1 == null ? "" : ", @BudgetAmount_1=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (BudgetAmount_2 == null ? "" : ", @BudgetAmount_2=" + ErpWeb.Services.MyCode.Utils.valNull(BudgetAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (ActualAmount_1 == null ? "" : ", @ActualAmount_1=" + ErpWeb.Services.MyCode.Utils.valNull(ActualAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (ActualAmount_2 == null ? "" : ", @ActualAmount_2=" + ErpWeb.Services.MyCode.Utils.valNull(ActualAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (VarianceNotes_1 == null ? "" : ", @VarianceNotes_1=" + ErpWeb.Services.MyCode.Utils.valNull(VarianceNotes_1, false))
                 + "";
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
@@ -47,14 +48,14 @@ namespace ErpWeb.Services.Models
             (DaysBeforeDue_2 == null ? "" : ", @DaysBeforeDue_2 = " + Utils.valNull(DaysBeforeDue_2.ToString(), true)) +
             (MonthsBeforeDue_1 == null ? "" : ", @MonthsBeforeDue_1 = " + Utils.valNull(MonthsBeforeDue_1.ToString(), true)) +
             (MonthsBeforeDue_2 == null ? "" : ", @MonthsBeforeDue_2 = " + Utils.valNull(MonthsBeforeDue_2.ToString(), true)) +
-            (EarlyPaymentDiscountRate_1 == null ? "" : ", @EarlyPaymentDiscountRate_1 = " + Utils.valNull(EarlyPaymentDiscountRate_1.ToString(), true)) +
-            (EarlyPaymentDiscountRate_2 == null ? "" : ", @EarlyPaymentDiscountRate_2 = " + Utils.valNull(EarlyPaymentDiscountRate_2.ToString(), true)) +
+            (EarlyPaymentDiscountRate_1 == null ? "" : ", @EarlyPaymentDiscountRate_1 = " + Utils.valNull(EarlyPaymentDiscountRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (EarlyPaymentDiscountRate_2 == null ? "" : ", @EarlyPaymentDiscountRate_2 = " + Utils.valNull(EarlyPaymentDiscountRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (DaysAfterDue_1 == null ? "" : ", @DaysAfterDue_1 = " + Utils.valNull(DaysAfterDue_1.ToString(), true)) +
             (DaysAfterDue_2 == null ? "" : ", @DaysAfterDue_2 = " + Utils.valNull(DaysAfterDue_2.ToString(), true)) +
             (MonthsAfterDue_1 == null ? "" : ", @MonthsAfterDue_1 = " + Utils.valNull(MonthsAfterDue_1.ToString(), true)) +
             (MonthsAfterDue_2 == null ? "" : ", @MonthsAfterDue_2 = " + Utils.valNull(MonthsAfterDue_2.ToString(), true)) +
-            (LatePaymentInterestRate_1 == null ? "" : ", @LatePaymentInterestRate_1 = " + Utils.valNull(LatePaymentInterestRate_1.ToString(), true)) +
-            (LatePaymentInterestRate_2 == null ? "" : ", @LatePaymentInterestRate_2 = " + Utils.valNull(LatePaymentInterestRate_2.ToString(), true)) +
+            (LatePaymentInterestRate_1 == null ? "" : ", @LatePaymentInterestRate_1 = " + Utils.valNull(LatePaymentInterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (LatePaymentInterestRate_2 == null ? "" : ", @LatePaymentInterestRate_2 = " + Utils.valNull(LatePaymentInterestRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (PostingChartFK_1 == null ? "" : ", @PostingChartFK_1 = " + Utils.valNull(PostingChartFK_1.ToString(), true)) +
             (PostingChartFK_2 == null ? "" : ", @PostingChartFK_2 = " + Utils.valNull(PostingChartFK_2.ToString(), true)) +
             (Notes_1 == null ? "" : ", @Notes = " + Utils.valNull(Notes_1, false)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.Web.UI.WebControls;
 using ErpWeb.Services.MyCode;
@@ -40,14 +41,14 @@ namespace ErpWeb.Services.Models
         (!DaysBeforeDue_2.HasValue ? "" : @" and t.DaysBeforeDue <= " + Utils.valNull(DaysBeforeDue_2.ToString(), true)) +
         (!MonthsBeforeDue_1.HasValue ? "" : @" and t.MonthsBeforeDue >= " + Utils.valNull(MonthsBeforeDue_1.ToString(), true)) +
         (!MonthsBeforeDue_2.HasValue ? "" : @" and t.MonthsBeforeDue <= " + Utils.valNull(MonthsBeforeDue_2.ToString(), true)) +
-        (!EarlyPaymentDiscountRate_1.HasValue ? "" : @" and t.EarlyPaymentDiscountRate >= " + Utils.valNull(EarlyPaymentDiscountRate_1.ToString(), true)) +
-        (!EarlyPaymentDiscountRate_2.HasValue ? "" : @" and t.EarlyPaymentDiscountRate <= " + Utils.valNull(EarlyPaymentDiscountRate_2.ToString(), true)) +
+        (!EarlyPaymentDiscountRate_1.HasValue ? "" : @" and t.EarlyPaymentDiscountRate >= " + Utils.valNull(EarlyPaymentDiscountRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (!EarlyPaymentDiscountRate_2.HasValue ? "" : @" and t.EarlyPaymentDiscountRate <= " + Utils.valNull(EarlyPaymentDiscountRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
         (!DaysAfterDue_1.HasValue ? "" : @" and t.DaysAfterDue >= " + Utils.valNull(DaysAfterDue_1.ToString(), true)) +
         (!DaysAfterDue_2.HasValue ? "" : @" and t.DaysAfterDue <= " + Utils.valNull(DaysAfterDue_2.ToString(), true)) +
         (!MonthsAfterDue_1.HasValue ? "" : @" and t.MonthsAfterDue >= " + Utils.valNull(MonthsAfterDue_1.ToString(), true)) +
         (!MonthsAfterDue_2.HasValue ? "" : @" and t.MonthsAfterDue <= " + Utils.valNull(MonthsAfterDue_2.ToString(), true)) +
-        (!LatePaymentInterestRate_1.HasValue ? "" : @" and t.LatePaymentInterestRate >= " + Utils.valNull(LatePaymentInterestRate_1.ToString(), true)) +
-        (!LatePaymentInterestRate_2.HasValue ? "" : @" and t.LatePaymentInterestRate <= " + Utils.valNull(LatePaymentInterestRate_2.ToString(), true)) +
+        (!LatePaymentInterestRate_1.HasValue ? "" : @" and t.LatePaymentInterestRate >= " + Utils.valNull(LatePaymentInterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (!LatePaymentInterestRate_2.HasValue ? "" : @" and t.LatePaymentInterestRate <= " + Utils.valNull(LatePaymentInterestRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
         (!PostingChartFK_1.HasValue ? "" : @" and t.PostingChartFK >= " + Utils.valNull(PostingChartFK_1.ToString(), true)) +
         (!PostingChartFK_2.HasValue ? "" : @" and t.PostingChartFK <= " + Utils.valNull(PostingChartFK_2.ToString(), true)) +
         (Notes_1 == null ? "" : @" and t.Notes = " + Utils.valNull(Notes_1, false)) + "";

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 
@@ -78,8 +79,8 @@ namespace ErpWeb.Services.Models
                     + (BillItemFK_2 == null ? "" : "_@@_BillItemFK_<=_" + ErpWeb.Services.MyCode.Utils.valNull(BillItemFK_2.ToString(), true))
                     + (TaxTypeFK_1 == null ? "" : "_@@_TaxTypeFK_>=_" + ErpWeb.Services.MyCode.Utils.valNull(TaxTypeFK_1.ToString(), true))
                     + (TaxTypeFK_2 == null ? "" : "_@@_TaxTypeFK_<=_" + ErpWeb.Services.MyCode.Utils.valNull(TaxTypeFK_2.ToString(), true))
-                    + (TaxRate_1 == null ? "" : "_@@_TaxRate_>=_" + ErpWeb.Services.MyCode.Utils.valNull(TaxRate_1.ToString(), true))
-                    + (TaxRate_2 == null ? "" : "_@@_TaxRate_<=_" + ErpWeb.Services.MyCode.Utils.valNull(TaxRate_2.ToString(), true))
+                    + (TaxRate_1 == null ? "" : "_@@_TaxRate_>=_" + ErpWeb.Services.MyCode.Utils.valNull(TaxRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (TaxRate_2 == null ? "" : "_@@_TaxRate_<=_" + ErpWeb.Services.MyCode.Utils.valNull(TaxRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                     + (PostingChartFK_1 == null ? "" : "_@@_PostingChartFK_>=_" + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_1.ToString(), true))
                     + (PostingChartFK_2 == null ? "" : "_@@_PostingChartFK_<=_" + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_2.ToString(), true))
                     + "";

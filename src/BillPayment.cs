@@ -1,3 +1,4 @@
+using System.Globalization;
 #pragma warning disable 1591
 #pragma warning disable 649
 
@@ -185,8 +186,8 @@ namespace ErpWeb.Services.Models
             sql += EntryID_2.HasValue ? " ,@pEntryID_2="+Utils.valNull(EntryID_2.ToString(), true) : "";
             sql += BillTrackerFK_1.HasValue ? " ,@pBillTrackerFK_1="+Utils.valNull(BillTrackerFK_1.ToString(), true) : "";
             sql += BillTrackerFK_2.HasValue ? " ,@pBillTrackerFK_2="+Utils.valNull(BillTrackerFK_2.ToString(), true) : "";
-            sql += AmountPaid_1.HasValue ? " ,@pAmountPaid_1="+Utils.valNull(AmountPaid_1.ToString(), true) : "";
-            sql += AmountPaid_2.HasValue ? " ,@pAmountPaid_2="+Utils.valNull(AmountPaid_2.ToString(), true) : "";
+            sql += AmountPaid_1.HasValue ? " ,@pAmountPaid_1="+Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
+            sql += AmountPaid_2.HasValue ? " ,@pAmountPaid_2="+Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
             sql += DatePaid_1.HasValue ? " ,@pDatePaid_1="+Utils.valNull(Utils.ToDateString(DatePaid_1)) : "";
             sql += DatePaid_2.HasValue ? " ,@pDatePaid_2="+Utils.valNull(Utils.ToDateString(DatePaid_2)) : "";
             sql += PaidBy_1.HasValue ? " ,@pPaidBy_1="+Utils.valNull(PaidBy_1.ToString(), true) : "";

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -57,18 +58,18 @@ namespace ErpWeb.Services.Models
                     + (PaymentEndDate_2==null? "" : ", @pPaymentEndDate=" + Utils.valNull(Utils.ToDateString(PaymentEndDate_2)))
                     + (BillItemFK_1==null? "" : ", @pBillItemFK=" + Utils.valNull(BillItemFK_1.ToString(),true))
                     + (BillItemFK_2==null? "" : ", @pBillItemFK=" + Utils.valNull(BillItemFK_2.ToString(),true))
-                    + (ProcessingFeePercent_1==null? "" : ", @pProcessingFeePercent=" + Utils.valNull(ProcessingFeePercent_1.ToString(),true))
-                    + (ProcessingFeePercent_2==null? "" : ", @pProcessingFeePercent=" + Utils.valNull(ProcessingFeePercent_2.ToString(),true))
-                    + (ProcessingFeeMinAmount_1==null? "" : ", @pProcessingFeeMinAmount=" + Utils.valNull(ProcessingFeeMinAmount_1.ToString(),true))
-                    + (ProcessingFeeMinAmount_2==null? "" : ", @pProcessingFeeMinAmount=" + Utils.valNull(ProcessingFeeMinAmount_2.ToString(),true))
-                    + (ProcessingFeeFixedAmount_1==null? "" : ", @pProcessingFeeFixedAmount=" + Utils.valNull(ProcessingFeeFixedAmount_1.ToString(),true))
-                    + (ProcessingFeeFixedAmount_2==null? "" : ", @pProcessingFeeFixedAmount=" + Utils.valNull(ProcessingFeeFixedAmount_2.ToString(),true))
-                    + (ProcessingFeeMaxAmount_1==null? "" : ", @pProcessingFeeMaxAmount=" + Utils.valNull(ProcessingFeeMaxAmount_1.ToString(),true))
-                    + (ProcessingFeeMaxAmount_2==null? "" : ", @pProcessingFeeMaxAmount=" + Utils.valNull(ProcessingFeeMaxAmount_2.ToString(),true))
-                    + (PayeeAmountPercent_1==null? "" : ", @pPayeeAmountPercent=" + Utils.valNull(PayeeAmountPercent_1.ToString(),true))
-                    + (PayeeAmountPercent_2==null? "" : ", @pPayeeAmountPercent=" + Utils.valNull(PayeeAmountPercent_2.ToString(),true))
-                    + (PayeeAmountFixed_1==null? "" : ", @pPayeeAmountFixed=" + Utils.valNull(PayeeAmountFixed_1.ToString(),true))
-                    + (PayeeAmountFixed_2==null? "" : ", @pPayeeAmountFixed=" + Utils.valNull(PayeeAmountFixed_2.ToString(),true))
+                    + (ProcessingFeePercent_1==null? "" : ", @pProcessingFeePercent=" + Utils.valNull(ProcessingFeePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + (ProcessingFeePercent_2==null? "" : ", @pProcessingFeePercent=" + Utils.valNull(ProcessingFeePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + (ProcessingFeeMinAmount_1==null? "" : ", @pProcessingFeeMinAmount=" + Utils.valNull(ProcessingFeeMinAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + (ProcessingFeeMinAmount_2==null? "" : ", @pProcessingFeeMinAmount=" + Utils.valNull(ProcessingFeeMinAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + (ProcessingFeeFixedAmount_1==null? "" : ", @pProcessingFeeFixedAmount=" + Utils.valNull(ProcessingFeeFixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + (ProcessingFeeFixedAmount_2==null? "" : ", @pProcessingFeeFixedAmount=" + Utils.valNull(ProcessingFeeFixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + (ProcessingFeeMaxAmount_1==null? "" : ", @pProcessingFeeMaxAmount=" + Utils.valNull(ProcessingFeeMaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + (ProcessingFeeMaxAmount_2==null? "" : ", @pProcessingFeeMaxAmount=" + Utils.valNull(ProcessingFeeMaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + (PayeeAmountPercent_1==null? "" : ", @pPayeeAmountPercent=" + Utils.valNull(PayeeAmountPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + (PayeeAmountPercent_2==null? "" : ", @pPayeeAmountPercent=" + Utils.valNull(PayeeAmountPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + (PayeeAmountFixed_1==null? "" : ", @pPayeeAmountFixed=" + Utils.valNull(PayeeAmountFixed_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + (PayeeAmountFixed_2==null? "" : ", @pPayeeAmountFixed=" + Utils.valNull(PayeeAmountFixed_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
                     ;
         }
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -142,8 +143,8 @@ namespace ErpWeb.Services.Models
                 + (EntryID_2 != null ? ", @_EntryIDEnd=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (BillTrackerFK_1 != null ? ", @_BillTrackerFKStart=" + Utils.valNull(BillTrackerFK_1.ToString(), true) : "")
                 + (BillTrackerFK_2 != null ? ", @_BillTrackerFKEnd=" + Utils.valNull(BillTrackerFK_2.ToString(), true) : "")
-                + (AmountPaid_1 != null ? ", @_AmountPaidStart=" + Utils.valNull(AmountPaid_1.ToString(), true) : "")
-                + (AmountPaid_2 != null ? ", @_AmountPaidEnd=" + Utils.valNull(AmountPaid_2.ToString(), true) : "")
+                + (AmountPaid_1 != null ? ", @_AmountPaidStart=" + Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (AmountPaid_2 != null ? ", @_AmountPaidEnd=" + Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (DatePaid_1 != null ? ", @_DatePaidStart=" + Utils.valNull(Utils.ToDateString(DatePaid_1)) : "")
                 + (DatePaid_2 != null ? ", @_DatePaidEnd=" + Utils.valNull(Utils.ToDateString(DatePaid_2)) : "")
                 + (PaidBy_1 != null ? ", @_PaidByStart=" + Utils.valNull(PaidBy_1.ToString(), true) : "")

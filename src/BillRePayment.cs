@@ -288,9 +288,9 @@ public partial class BillRePayment_Search
 			(!BillPaymentFK_2.HasValue ? "" : ",@BillPaymentFK_2="
 			+ Utils.valNull(BillPaymentFK_2.ToString(), true)) +
 			(!AmountPaid_1.HasValue ? "" : ",@AmountPaid_1="
-			+ Utils.valNull(AmountPaid_1.ToString(), true)) +
+			+ Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 			(!AmountPaid_2.HasValue ? "" : ",@AmountPaid_2="
-			+ Utils.valNull(AmountPaid_2.ToString(), true)) +
+			+ Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 			(!DatePaid_1.HasValue ? "" : ",@DatePaid_1="
 			+ Utils.valNull(Utils.ToDateString(DatePaid_1))) +
 			(!DatePaid_2.HasValue ? "" : ",@DatePaid_2="

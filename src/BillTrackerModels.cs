@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.Common;
 using System.Linq;
@@ -226,12 +227,12 @@ namespace ErpWeb.Services.Models
 				+ (BillAccountFK_2 == null ? "" : ", @billAccountFK_2 = " + Utils.valNull(BillAccountFK_2.ToString(), true))
 				+ (BillPeriodFK_1 == null ? "" : ", @billPeriodFK_1 = " + Utils.valNull(BillPeriodFK_1.ToString(), true)) //range of values between two numbers [different]
 				+ (BillPeriodFK_2 == null ? "" : ", @billPeriodFK_2 = " + Utils.valNull(BillPeriodFK_2.ToString(), true))
-				+ (AmountDue_1 == null ? "" : ", @amountDue_1 = " + Utils.valNull(AmountDue_1.ToString(), true)) //range of values between two numbers [different]
-				+ (AmountDue_2 == null ? "" : ", @amountDue_2 = " + Utils.valNull(AmountDue_2.ToString(), true))
+				+ (AmountDue_1 == null ? "" : ", @amountDue_1 = " + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) //range of values between two numbers [different]
+				+ (AmountDue_2 == null ? "" : ", @amountDue_2 = " + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (DateDue_1 == null ? "" : ", @dateDue_1 = " + Utils.valNull(Utils.ToDateString(DateDue_1)))
 				+ (DateDue_2 == null ? "" : ", @dateDue_2 = " + Utils.valNull(Utils.ToDateString(DateDue_2)))
-				+ (Balance_1 == null ? "" : ", @balance_1 = " + Utils.valNull(Balance_1.ToString(), true)) //range of values between two numbers [different]
-				+ (Balance_2 == null ? "" : ", @balance_2 = " + Utils.valNull(Balance_2.ToString(), true));
+				+ (Balance_1 == null ? "" : ", @balance_1 = " + Utils.valNull(Balance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) //range of values between two numbers [different]
+				+ (Balance_2 == null ? "" : ", @balance_2 = " + Utils.valNull(Balance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 		}
 		#endif
 	}

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -111,12 +112,12 @@ namespace ErpWeb.Services.Models
 					(BillAccountFK_2 == null ? "" : ",@BillAccountFK_2=" + Utils.valNull(BillAccountFK_2.ToString(), true)) +
 					(BillPeriodFK_1 == null ? "" : ",@BillPeriodFK_1=" + Utils.valNull(BillPeriodFK_1.ToString(), true)) +
 					(BillPeriodFK_2 == null ? "" : ",@BillPeriodFK_2=" + Utils.valNull(BillPeriodFK_2.ToString(), true)) +
-					(AmountDue_1 == null ? "" : ",@AmountDue_1=" + Utils.valNull(AmountDue_1.ToString(), true)) +
-					(AmountDue_2 == null ? "" : ",@AmountDue_2=" + Utils.valNull(AmountDue_2.ToString(), true)) +
+					(AmountDue_1 == null ? "" : ",@AmountDue_1=" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					(AmountDue_2 == null ? "" : ",@AmountDue_2=" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 					(DateDue_1 == null ? "" : ",@DateDue_1=" + Utils.valNull(Utils.ToDateString(DateDue_1))) +
 					(DateDue_2 == null ? "" : ",@DateDue_2=" + Utils.valNull(Utils.ToDateString(DateDue_2))) +
-					(Balance_1 == null ? "" : ",@Balance_1=" + Utils.valNull(Balance_1.ToString(), true)) +
-					(Balance_2 == null ? "" : ",@Balance_2=" + Utils.valNull(Balance_2.ToString(), true)) +
+					(Balance_1 == null ? "" : ",@Balance_1=" + Utils.valNull(Balance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					(Balance_2 == null ? "" : ",@Balance_2=" + Utils.valNull(Balance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				"";
 			return query;
 

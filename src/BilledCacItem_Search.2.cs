@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -589,18 +590,18 @@ namespace ErpWeb.Services.Models
 				(DateStarted_2.HasValue ? ", @pDateStarted_2 = " + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") + 
 				(DateStopped_1.HasValue ? ", @pDateStopped_1 = " + Utils.valNull(Utils.ToDateString(DateStopped_1)) : "") + 
 				(DateStopped_2.HasValue ? ", @pDateStopped_2 = " + Utils.valNull(Utils.ToDateString(DateStopped_2)) : "") + 
-				(FixedAmount_1.HasValue ? ", @pFixedAmount_1 = " + Utils.valNull(FixedAmount_1.ToString(), true) : "") + 
-				(FixedAmount_2.HasValue ? ", @pFixedAmount_2 = " + Utils.valNull(FixedAmount_2.ToString(), true) : "") + 
-				(MinAmount_1.HasValue ? ", @pMinAmount_1 = " + Utils.valNull(MinAmount_1.ToString(), true) : "") + 
-				(MinAmount_2.HasValue ? ", @pMinAmount_2 = " + Utils.valNull(MinAmount_2.ToString(), true) : "") + 
-				(MaxAmount_1.HasValue ? ", @pMaxAmount_1 = " + Utils.valNull(MaxAmount_1.ToString(), true) : "") + 
-				(MaxAmount_2.HasValue ? ", @pMaxAmount_2 = " + Utils.valNull(MaxAmount_2.ToString(), true) : "") + 
+				(FixedAmount_1.HasValue ? ", @pFixedAmount_1 = " + Utils.valNull(FixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + 
+				(FixedAmount_2.HasValue ? ", @pFixedAmount_2 = " + Utils.valNull(FixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + 
+				(MinAmount_1.HasValue ? ", @pMinAmount_1 = " + Utils.valNull(MinAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + 
+				(MinAmount_2.HasValue ? ", @pMinAmount_2 = " + Utils.valNull(MinAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + 
+				(MaxAmount_1.HasValue ? ", @pMaxAmount_1 = " + Utils.valNull(MaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + 
+				(MaxAmount_2.HasValue ? ", @pMaxAmount_2 = " + Utils.valNull(MaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + 
 				(CurrencyFK_1.HasValue ? ", @pCurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true) : "") + 
 				(CurrencyFK_2.HasValue ? ", @pCurrencyFK_2 = " + Utils.valNull(CurrencyFK_2.ToString(), true) : "") + 
-				(ParentPercent_1.HasValue ? ", @pParentPercent_1 = " + Utils.valNull(ParentPercent_1.ToString(), true) : "") + 
-				(ParentPercent_2.HasValue ? ", @pParentPercent_2 = " + Utils.valNull(ParentPercent_2.ToString(), true) : "") + 
-				(PricePerUnit_1.HasValue ? ", @pPricePerUnit_1 = " + Utils.valNull(PricePerUnit_1.ToString(), true) : "") + 
-				(PricePerUnit_2.HasValue ? ", @pPricePerUnit_2 = " + Utils.valNull(PricePerUnit_2.ToString(), true) : "") + 
+				(ParentPercent_1.HasValue ? ", @pParentPercent_1 = " + Utils.valNull(ParentPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + 
+				(ParentPercent_2.HasValue ? ", @pParentPercent_2 = " + Utils.valNull(ParentPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + 
+				(PricePerUnit_1.HasValue ? ", @pPricePerUnit_1 = " + Utils.valNull(PricePerUnit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + 
+				(PricePerUnit_2.HasValue ? ", @pPricePerUnit_2 = " + Utils.valNull(PricePerUnit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + 
 				(UnitsOfMeasureFK_1.HasValue ? ", @pUnitsOfMeasureFK_1 = " + Utils.valNull(UnitsOfMeasureFK_1.ToString(), true) : "") + 
 				(UnitsOfMeasureFK_2.HasValue ? ", @pUnitsOfMeasureFK_2 = " + Utils.valNull(UnitsOfMeasureFK_2.ToString(), true) : "") + 
 				(IsDeduction_1.HasValue ? ", @pIsDeduction_1 = " + Utils.valNull(IsDeduction_1.ToString(), true) : "") + 

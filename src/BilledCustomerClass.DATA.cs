@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -306,8 +307,8 @@ namespace ErpWeb.Services.Models
 				+ "'" + ((EntryID_1 == null) ? "" : ", @EntryID_1="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 				+ ((EntryID_2 == null) ? "" : ", @EntryID_2="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 				+ ((BilledCustomerClassName_1 == null) ? "" : ", @BilledCustomerClassName_1="+ErpWeb.Services.MyCode.Utils.valNull(BilledCustomerClassName_1, false))
-				+ ((CustomerClassRate_1 == null) ? "" : ", @CustomerClassRate_1="+ErpWeb.Services.MyCode.Utils.valNull(CustomerClassRate_1.ToString(), true))
-				+ ((CustomerClassRate_2 == null) ? "" : ", @CustomerClassRate_2="+ErpWeb.Services.MyCode.Utils.valNull(CustomerClassRate_2.ToString(), true));
+				+ ((CustomerClassRate_1 == null) ? "" : ", @CustomerClassRate_1="+ErpWeb.Services.MyCode.Utils.valNull(CustomerClassRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ ((CustomerClassRate_2 == null) ? "" : ", @CustomerClassRate_2="+ErpWeb.Services.MyCode.Utils.valNull(CustomerClassRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 		}
 		#endregion Search
 

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 return
                 "EXEC " + sysDataSP +
                 "  @StrValueParameters = " + "H_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
-                "H_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : "&EntryID_1>=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : "&EntryID_2<=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (BilledCustomerClassName_1 == null ? "" : "&_BilledCustomerClassName_1 like N" + MyCode.Utils.valNull(BilledCustomerClassName_1, false)) + (CustomerClassRate_1 == null ? "" : "&_CustomerClassRate_1>=" + MyCode.Utils.valNull(CustomerClassRate_1.ToString(), true))+ (CustomerClassRate_2 == null ? "" : "&_CustomerClassRate_2<=" + MyCode.Utils.valNull(CustomerClassRate_2.ToString(), true)) 
+                "H_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1 == null ? "" : "&EntryID_1>=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : "&EntryID_2<=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (BilledCustomerClassName_1 == null ? "" : "&_BilledCustomerClassName_1 like N" + MyCode.Utils.valNull(BilledCustomerClassName_1, false)) + (CustomerClassRate_1 == null ? "" : "&_CustomerClassRate_1>=" + MyCode.Utils.valNull(CustomerClassRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))+ (CustomerClassRate_2 == null ? "" : "&_CustomerClassRate_2<=" + MyCode.Utils.valNull(CustomerClassRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
 				 + ""
                 ;
             }

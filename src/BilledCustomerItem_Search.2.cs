@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
@@ -652,22 +653,22 @@ namespace ErpWeb.Services.Models
             (DateStarted_2.HasValue ? " @DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
             (DateStopped_1.HasValue ? " @DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1)) : "") +
             (DateStopped_2.HasValue ? " @DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)) : "") +
-            (FixedAmount_1.HasValue ? " @FixedAmount_1=" + Utils.valNull(FixedAmount_1.ToString(), true) : "") +
-            (FixedAmount_2.HasValue ? " @FixedAmount_2=" + Utils.valNull(FixedAmount_2.ToString(), true) : "") +
-            (MinAmount_1.HasValue ? " @MinAmount_1=" + Utils.valNull(MinAmount_1.ToString(), true) : "") +
-            (MinAmount_2.HasValue ? " @MinAmount_2=" + Utils.valNull(MinAmount_2.ToString(), true) : "") +
-            (MaxAmount_1.HasValue ? " @MaxAmount_1=" + Utils.valNull(MaxAmount_1.ToString(), true) : "") +
-            (MaxAmount_2.HasValue ? " @MaxAmount_2=" + Utils.valNull(MaxAmount_2.ToString(), true) : "") +
+            (FixedAmount_1.HasValue ? " @FixedAmount_1=" + Utils.valNull(FixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (FixedAmount_2.HasValue ? " @FixedAmount_2=" + Utils.valNull(FixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (MinAmount_1.HasValue ? " @MinAmount_1=" + Utils.valNull(MinAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (MinAmount_2.HasValue ? " @MinAmount_2=" + Utils.valNull(MinAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (MaxAmount_1.HasValue ? " @MaxAmount_1=" + Utils.valNull(MaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (MaxAmount_2.HasValue ? " @MaxAmount_2=" + Utils.valNull(MaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
             (CurrencyFK_1.HasValue ? " @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true) : "") +
             (CurrencyFK_2.HasValue ? " @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true) : "") +
-            (MeterRate_1.HasValue ? " @MeterRate_1=" + Utils.valNull(MeterRate_1.ToString(), true) : "") +
-            (MeterRate_2.HasValue ? " @MeterRate_2=" + Utils.valNull(MeterRate_2.ToString(), true) : "") +
-            (ValuationRate_1.HasValue ? " @ValuationRate_1=" + Utils.valNull(ValuationRate_1.ToString(), true) : "") +
-            (ValuationRate_2.HasValue ? " @ValuationRate_2=" + Utils.valNull(ValuationRate_2.ToString(), true) : "") +
-            (ParentPercent_1.HasValue ? " @ParentPercent_1=" + Utils.valNull(ParentPercent_1.ToString(), true) : "") +
-            (ParentPercent_2.HasValue ? " @ParentPercent_2=" + Utils.valNull(ParentPercent_2.ToString(), true) : "") +
-            (PricePerUnit_1.HasValue ? " @PricePerUnit_1=" + Utils.valNull(PricePerUnit_1.ToString(), true) : "") +
-            (PricePerUnit_2.HasValue ? " @PricePerUnit_2=" + Utils.valNull(PricePerUnit_2.ToString(), true) : "") +
+            (MeterRate_1.HasValue ? " @MeterRate_1=" + Utils.valNull(MeterRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (MeterRate_2.HasValue ? " @MeterRate_2=" + Utils.valNull(MeterRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (ValuationRate_1.HasValue ? " @ValuationRate_1=" + Utils.valNull(ValuationRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (ValuationRate_2.HasValue ? " @ValuationRate_2=" + Utils.valNull(ValuationRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (ParentPercent_1.HasValue ? " @ParentPercent_1=" + Utils.valNull(ParentPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (ParentPercent_2.HasValue ? " @ParentPercent_2=" + Utils.valNull(ParentPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (PricePerUnit_1.HasValue ? " @PricePerUnit_1=" + Utils.valNull(PricePerUnit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (PricePerUnit_2.HasValue ? " @PricePerUnit_2=" + Utils.valNull(PricePerUnit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
             (UnitsOfMeasureFK_1.HasValue ? " @UnitsOfMeasureFK_1=" + Utils.valNull(UnitsOfMeasureFK_1.ToString(), true) : "") +
             (UnitsOfMeasureFK_2.HasValue ? " @UnitsOfMeasureFK_2=" + Utils.valNull(UnitsOfMeasureFK_2.ToString(), true) : "") +
             (IsDeduction_1.HasValue ? " @IsDeduction_1=" + Utils.valNull(IsDeduction_1.ToString(), true) : "") +

@@ -184,8 +184,8 @@ namespace ErpWeb.Services.Models
 				"" + (!EntryID_1.HasValue ? "" : "," + Utils.valNull(EntryID_1.ToString(), true)) + 
 				"" + (!EntryID_2.HasValue ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) + 
 				"" + (BilledMeterClassName_1 == null ? "" : "," + Utils.valNull(BilledMeterClassName_1, false)) + 
-				"" + (!MeterClassRate_1.HasValue ? "" : "," + Utils.valNull(MeterClassRate_1.ToString(), true)) + 
-				"" + (!MeterClassRate_2.HasValue ? "" : "," + Utils.valNull(MeterClassRate_2.ToString(), true)) + 
+				"" + (!MeterClassRate_1.HasValue ? "" : "," + Utils.valNull(MeterClassRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+				"" + (!MeterClassRate_2.HasValue ? "" : "," + Utils.valNull(MeterClassRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
 				"";
 		}
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;
 using System.Web;
@@ -300,8 +301,8 @@ namespace ErpWeb.Services.Models
  + (!pYear_2.HasValue ? "" : ",@pYear_2=" + Utils.valNull(pYear_2.ToString(), true))
  + (!pMonth_1.HasValue ? "" : ",@pMonth_1=" + Utils.valNull(pMonth_1.ToString(), true))
  + (!pMonth_2.HasValue ? "" : ",@pMonth_2=" + Utils.valNull(pMonth_2.ToString(), true))
- + (!Amount_1.HasValue ? "" : ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
- + (!Amount_2.HasValue ? "" : ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+ + (!Amount_1.HasValue ? "" : ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+ + (!Amount_2.HasValue ? "" : ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
  + (!CurrencyFK_1.HasValue ? "" : ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))
  + (!CurrencyFK_2.HasValue ? "" : ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true))
  + (!BilledPropertyFK_1.HasValue ? "" : ",@BilledPropertyFK_1=" + Utils.valNull(BilledPropertyFK_1.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Data.Sql;
 using System.Web.Mvc;
 using System.Web;
@@ -61,8 +62,8 @@ namespace ErpWeb.Services.Models
                 + (pYear_2 == null ? "" : ",@pYear_2=" + ErpWeb.Services.MyCode.Utils.valNull(pYear_2.ToString(), true))
                 + (pMonth_1 == null ? "" : ",@pMonth_1=" + ErpWeb.Services.MyCode.Utils.valNull(pMonth_1.ToString(), true))
                 + (pMonth_2 == null ? "" : ",@pMonth_2=" + ErpWeb.Services.MyCode.Utils.valNull(pMonth_2.ToString(), true))
-                + (Amount_1 == null ? "" : ",@Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ",@Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ",@Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ",@Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (CurrencyFK_1 == null ? "" : ",@CurrencyFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true))
                 + (CurrencyFK_2 == null ? "" : ",@CurrencyFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true))
                 + (BilledPropertyFK_1 == null ? "" : ",@BilledPropertyFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(BilledPropertyFK_1.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -29,8 +30,8 @@ namespace ErpWeb.Services.Models
 				+ (BilledPropertyFK_2 == null  ? "" : ", @BilledPropertyFK_2="  + Utils.valNull(BilledPropertyFK_2.ToString(), true))
 				+ (BilledPropertyItemFK_1 == null  ? "" : ", @BilledPropertyItemFK_1="  + Utils.valNull(BilledPropertyItemFK_1.ToString(), true))
 				+ (BilledPropertyItemFK_2 == null  ? "" : ", @BilledPropertyItemFK_2="  + Utils.valNull(BilledPropertyItemFK_2.ToString(), true))
-				+ (Amount_1 == null  ? "" : ", @Amount_1="  + Utils.valNull(Amount_1.ToString(), true))
-				+ (Amount_2 == null  ? "" : ", @Amount_2="  + Utils.valNull(Amount_2.ToString(), true))
+				+ (Amount_1 == null  ? "" : ", @Amount_1="  + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (Amount_2 == null  ? "" : ", @Amount_2="  + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (BillYear_1 == null  ? "" : ", @BillYear_1="  + Utils.valNull(BillYear_1.ToString(), true))
 				+ (BillYear_2 == null  ? "" : ", @BillYear_2="  + Utils.valNull(BillYear_2.ToString(), true))
 				+ (BillMonth_1 == null  ? "" : ", @BillMonth_1="  + Utils.valNull(BillMonth_1.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 
@@ -118,29 +119,29 @@ namespace ErpWeb.Services.Models
 				(DateStopped_1 != null ? "DateStopped_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_1)) : string.Empty) +
 				(DateStopped_2 != null ? "DateStopped_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_2)) : string.Empty) +
 				
-				(FixedAmount_1 != null ? "FixedAmount_1='" + ErpWeb.Services.MyCode.Utils.valNull(FixedAmount_1.ToString(), true) : string.Empty) +
-				(FixedAmount_2 != null ? "FixedAmount_2='" + ErpWeb.Services.MyCode.Utils.valNull(FixedAmount_2.ToString(), true) : string.Empty) +
+				(FixedAmount_1 != null ? "FixedAmount_1='" + ErpWeb.Services.MyCode.Utils.valNull(FixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
+				(FixedAmount_2 != null ? "FixedAmount_2='" + ErpWeb.Services.MyCode.Utils.valNull(FixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
 				
-				(MinAmount_1 != null ? "MinAmount_1='" + ErpWeb.Services.MyCode.Utils.valNull(MinAmount_1.ToString(), true) : string.Empty) +
-				(MinAmount_2 != null ? "MinAmount_2='" + ErpWeb.Services.MyCode.Utils.valNull(MinAmount_2.ToString(), true) : string.Empty) +
+				(MinAmount_1 != null ? "MinAmount_1='" + ErpWeb.Services.MyCode.Utils.valNull(MinAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
+				(MinAmount_2 != null ? "MinAmount_2='" + ErpWeb.Services.MyCode.Utils.valNull(MinAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
 				
-				(MaxAmount_1 != null ? "MaxAmount_1='" + ErpWeb.Services.MyCode.Utils.valNull(MaxAmount_1.ToString(), true) : string.Empty) +
-				(MaxAmount_2 != null ? "MaxAmount_2='" + ErpWeb.Services.MyCode.Utils.valNull(MaxAmount_2.ToString(), true) : string.Empty) +
+				(MaxAmount_1 != null ? "MaxAmount_1='" + ErpWeb.Services.MyCode.Utils.valNull(MaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
+				(MaxAmount_2 != null ? "MaxAmount_2='" + ErpWeb.Services.MyCode.Utils.valNull(MaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
 				
 				(CurrencyFK_1 != null ? "CurrencyFK_1='" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) : string.Empty) +
 				(CurrencyFK_2 != null ? "CurrencyFK_2='" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) : string.Empty) +
 				
-				(MeterRate_1 != null ? "MeterRate_1='" + ErpWeb.Services.MyCode.Utils.valNull(MeterRate_1.ToString(), true) : string.Empty) +
-				(MeterRate_2 != null ? "MeterRate_2='" + ErpWeb.Services.MyCode.Utils.valNull(MeterRate_2.ToString(), true) : string.Empty) +
+				(MeterRate_1 != null ? "MeterRate_1='" + ErpWeb.Services.MyCode.Utils.valNull(MeterRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
+				(MeterRate_2 != null ? "MeterRate_2='" + ErpWeb.Services.MyCode.Utils.valNull(MeterRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
 				
-				(ValuationRate_1 != null ? "ValuationRate_1='" + ErpWeb.Services.MyCode.Utils.valNull(ValuationRate_1.ToString(), true) : string.Empty) +
-				(ValuationRate_2 != null ? "ValuationRate_2='" + ErpWeb.Services.MyCode.Utils.valNull(ValuationRate_2.ToString(), true) : string.Empty) +
+				(ValuationRate_1 != null ? "ValuationRate_1='" + ErpWeb.Services.MyCode.Utils.valNull(ValuationRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
+				(ValuationRate_2 != null ? "ValuationRate_2='" + ErpWeb.Services.MyCode.Utils.valNull(ValuationRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
 				
-				(ParentPercent_1 != null ? "ParentPercent_1='" + ErpWeb.Services.MyCode.Utils.valNull(ParentPercent_1.ToString(), true) : string.Empty) +
-				(ParentPercent_2 != null ? "ParentPercent_2='" + ErpWeb.Services.MyCode.Utils.valNull(ParentPercent_2.ToString(), true) : string.Empty) +
+				(ParentPercent_1 != null ? "ParentPercent_1='" + ErpWeb.Services.MyCode.Utils.valNull(ParentPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
+				(ParentPercent_2 != null ? "ParentPercent_2='" + ErpWeb.Services.MyCode.Utils.valNull(ParentPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
 				
-				(PricePerUnit_1 != null ? "PricePerUnit_1='" + ErpWeb.Services.MyCode.Utils.valNull(PricePerUnit_1.ToString(), true) : string.Empty) +
-				(PricePerUnit_2 != null ? "PricePerUnit_2='" + ErpWeb.Services.MyCode.Utils.valNull(PricePerUnit_2.ToString(), true) : string.Empty) +
+				(PricePerUnit_1 != null ? "PricePerUnit_1='" + ErpWeb.Services.MyCode.Utils.valNull(PricePerUnit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
+				(PricePerUnit_2 != null ? "PricePerUnit_2='" + ErpWeb.Services.MyCode.Utils.valNull(PricePerUnit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : string.Empty) +
 				
 				(UnitsOfMeasureFK_1 != null ? "UnitsOfMeasureFK_1='" + ErpWeb.Services.MyCode.Utils.valNull(UnitsOfMeasureFK_1.ToString(), true) : string.Empty) +
 				(UnitsOfMeasureFK_2 != null ? "UnitsOfMeasureFK_2='" + ErpWeb.Services.MyCode.Utils.valNull(UnitsOfMeasureFK_2.ToString(), true) : string.Empty) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Diagnostics;
@@ -267,16 +268,16 @@ namespace ErpWeb.Services.Models
                 + (BilledPropertyFK_2.HasValue ? "','N','BilledPropertyFK,+" + Utils.valNull(BilledPropertyFK_2.ToString(), true) : "")
                 + (PropertyUsageFK_1.HasValue ? "','N','PropertyUsageFK" + Utils.valNull(PropertyUsageFK_1.ToString(), true) : "")
                 + (PropertyUsageFK_2.HasValue ? "','N','PropertyUsageFK,+" + Utils.valNull(PropertyUsageFK_2.ToString(), true) : "")
-                + (RatePerSquareMeterLand_1.HasValue ? "','N','RatePerSquareMeterLand," + Utils.valNull(RatePerSquareMeterLand_1.ToString(), true) : "")
-                + (RatePerSquareMeterLand_2.HasValue ? "','N','RatePerSquareMeterLand,+" + Utils.valNull(RatePerSquareMeterLand_2.ToString(), true) : "")
-                + (RatePerSquareMeterBuilding_1.HasValue ? "','N','RatePerSquareMeterBuilding," + Utils.valNull(RatePerSquareMeterBuilding_1.ToString(), true) : "")
-                + (RatePerSquareMeterBuilding_2.HasValue ? "','N','RatePerSquareMeterBuilding,+" + Utils.valNull(RatePerSquareMeterBuilding_2.ToString(), true) : "")
-                + (SquareMeterOccupiedLand_1.HasValue ? "','N','SquareMeterOccupiedLand," + Utils.valNull(SquareMeterOccupiedLand_1.ToString(), true) : "")
-                + (SquareMeterOccupiedLand_2.HasValue ? "','N','SquareMeterOccupiedLand,+" + Utils.valNull(SquareMeterOccupiedLand_2.ToString(), true) : "")
-                + (SquareMeterOccupiedBuilding_1.HasValue ? "','N','SquareMeterOccupiedBuilding," + Utils.valNull(SquareMeterOccupiedBuilding_1.ToString(), true) : "")
-                + (SquareMeterOccupiedBuilding_2.HasValue ? "','N','SquareMeterOccupiedBuilding,+" + Utils.valNull(SquareMeterOccupiedBuilding_2.ToString(), true) : "")
-                + (RevisedAssessedValue_1.HasValue ? "','N','RevisedAssessedValue," + Utils.valNull(RevisedAssessedValue_1.ToString(), true) : "")
-                + (RevisedAssessedValue_2.HasValue ? "','N','RevisedAssessedValue,+" + Utils.valNull(RevisedAssessedValue_2.ToString(), true) : "")
+                + (RatePerSquareMeterLand_1.HasValue ? "','N','RatePerSquareMeterLand," + Utils.valNull(RatePerSquareMeterLand_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (RatePerSquareMeterLand_2.HasValue ? "','N','RatePerSquareMeterLand,+" + Utils.valNull(RatePerSquareMeterLand_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (RatePerSquareMeterBuilding_1.HasValue ? "','N','RatePerSquareMeterBuilding," + Utils.valNull(RatePerSquareMeterBuilding_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (RatePerSquareMeterBuilding_2.HasValue ? "','N','RatePerSquareMeterBuilding,+" + Utils.valNull(RatePerSquareMeterBuilding_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (SquareMeterOccupiedLand_1.HasValue ? "','N','SquareMeterOccupiedLand," + Utils.valNull(SquareMeterOccupiedLand_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (SquareMeterOccupiedLand_2.HasValue ? "','N','SquareMeterOccupiedLand,+" + Utils.valNull(SquareMeterOccupiedLand_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (SquareMeterOccupiedBuilding_1.HasValue ? "','N','SquareMeterOccupiedBuilding," + Utils.valNull(SquareMeterOccupiedBuilding_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (SquareMeterOccupiedBuilding_2.HasValue ? "','N','SquareMeterOccupiedBuilding,+" + Utils.valNull(SquareMeterOccupiedBuilding_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (RevisedAssessedValue_1.HasValue ? "','N','RevisedAssessedValue," + Utils.valNull(RevisedAssessedValue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (RevisedAssessedValue_2.HasValue ? "','N','RevisedAssessedValue,+" + Utils.valNull(RevisedAssessedValue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (ValuationDate_1.HasValue ? "','D','ValuationDate," + Utils.valNull(Utils.ToDateString(ValuationDate_1)) : "")
                 + (ValuationDate_2.HasValue ? "','D','ValuationDate,,+ " + Utils.valNull(Utils.ToDateString(ValuationDate_2)) : "");
             return fieldWhere;

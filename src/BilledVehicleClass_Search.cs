@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -46,8 +47,8 @@ namespace ErpWeb.Services.Models
 				(!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)) +
 				(!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
 				(BilledVehicleClassName_1 == null ? "" : ", " + Utils.valNull(BilledVehicleClassName_1, false)) +
-				(!VehicleClassRate_1.HasValue ? "" : ", " + Utils.valNull(VehicleClassRate_1.ToString(), true)) +
-				(!VehicleClassRate_2.HasValue ? "" : ", " + Utils.valNull(VehicleClassRate_2.ToString(), true)) +
+				(!VehicleClassRate_1.HasValue ? "" : ", " + Utils.valNull(VehicleClassRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(!VehicleClassRate_2.HasValue ? "" : ", " + Utils.valNull(VehicleClassRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 			"";
 		}
 	}

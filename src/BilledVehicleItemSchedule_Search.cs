@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -99,8 +100,8 @@ namespace ErpWeb.Services.Models
             query += BilledVehicleFK_2.HasValue ? ",@BilledVehicleFK2=" + Utils.valNull(BilledVehicleFK_2.ToString(), true) : "";
             query += BilledVehicleItemFK_1.HasValue ? ",@BilledVehicleItemFK1=" + Utils.valNull(BilledVehicleItemFK_1.ToString(), true) : "";
             query += BilledVehicleItemFK_2.HasValue ? ",@BilledVehicleItemFK2=" + Utils.valNull(BilledVehicleItemFK_2.ToString(), true) : "";
-            query += Amount_1.HasValue ? ",@Amount1=" + Utils.valNull(Amount_1.ToString(), true) : "";
-            query += Amount_2.HasValue ? ",@Amount2=" + Utils.valNull(Amount_2.ToString(), true) : "";
+            query += Amount_1.HasValue ? ",@Amount1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
+            query += Amount_2.HasValue ? ",@Amount2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
             query += BillYear_1.HasValue ? ",@BillYear1=" + Utils.valNull(BillYear_1.ToString(), true) : "";
             query += BillYear_2.HasValue ? ",@BillYear2=" + Utils.valNull(BillYear_2.ToString(), true) : "";
             query += BillMonth_1.HasValue ? ",@BillMonth1=" + Utils.valNull(BillMonth_1.ToString(), true) : "";

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -227,8 +228,8 @@ namespace ErpWeb.Services.Models
                 + (BilledCustomerFK_2 != null ? ",@BilledCustomerFK_2=" + Utils.valNull(BilledCustomerFK_2.ToString(), true) + "" : "")
                 + (BillDate_1 != null ? ",@BillDate_1=" + Utils.valNull(Utils.ToDateString(BillDate_1)) + "" : "")
                 + (BillDate_2 != null ? ",@BillDate_2=" + Utils.valNull(Utils.ToDateString(BillDate_2)) + "" : "")
-                + (TotalAmount_1 != null ? ",@TotalAmount_1=" + Utils.valNull(TotalAmount_1.ToString(), true) + "" : "")
-                + (TotalAmount_2 != null ? ",@TotalAmount_2=" + Utils.valNull(TotalAmount_2.ToString(), true) + "" : "")
+                + (TotalAmount_1 != null ? ",@TotalAmount_1=" + Utils.valNull(TotalAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "")
+                + (TotalAmount_2 != null ? ",@TotalAmount_2=" + Utils.valNull(TotalAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "")
                 + (BillRef_1 != null ? ",@BillRef_1=" + Utils.valNull(BillRef_1, false) + "" : "")
                 + (BillNotes_1 != null ? ",@BillNotes_1=" + Utils.valNull(BillNotes_1, false) + "" : "")
                 + (BillDueDate_1 != null ? ",@BillDueDate_1=" + Utils.valNull(Utils.ToDateString(BillDueDate_1)) + "" : "")

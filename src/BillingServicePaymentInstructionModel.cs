@@ -294,18 +294,18 @@ namespace ErpWeb.Services.Models
 					 (PaymentEndDate_2==null ? "" : "&PaymentEndDate_2="+Utils.valNull(Utils.ToDateString(PaymentEndDate_2))) +
 					 (InvoiceItemFK_1==null ? "" : "&InvoiceItemFK_1="+Utils.valNull(InvoiceItemFK_1.ToString(), true)) +
 					 (InvoiceItemFK_2==null ? "" : "&InvoiceItemFK_2="+Utils.valNull(InvoiceItemFK_2.ToString(), true)) +
-					 (ProcessingFeePercent_1==null ? "" : "&ProcessingFeePercent_1="+Utils.valNull(ProcessingFeePercent_1.ToString(), true)) +
-					 (ProcessingFeePercent_2==null ? "" : "&ProcessingFeePercent_2="+Utils.valNull(ProcessingFeePercent_2.ToString(), true)) +
-					 (ProcessingFeeMinAmount_1==null ? "" : "&ProcessingFeeMinAmount_1="+Utils.valNull(ProcessingFeeMinAmount_1.ToString(), true)) +
-					 (ProcessingFeeMinAmount_2==null ? "" : "&ProcessingFeeMinAmount_2="+Utils.valNull(ProcessingFeeMinAmount_2.ToString(), true)) +
-					 (ProcessingFeeFixedAmount_1==null ? "" : "&ProcessingFeeFixedAmount_1="+Utils.valNull(ProcessingFeeFixedAmount_1.ToString(), true)) +
-					 (ProcessingFeeFixedAmount_2==null ? "" : "&ProcessingFeeFixedAmount_2="+Utils.valNull(ProcessingFeeFixedAmount_2.ToString(), true)) +
-					 (ProcessingFeeMaxAmount_1==null ? "" : "&ProcessingFeeMaxAmount_1="+Utils.valNull(ProcessingFeeMaxAmount_1.ToString(), true)) +
-					 (ProcessingFeeMaxAmount_2==null ? "" : "&ProcessingFeeMaxAmount_2="+Utils.valNull(ProcessingFeeMaxAmount_2.ToString(), true)) +
-					 (PayeeAmountPercent_1==null ? "" : "&PayeeAmountPercent_1="+Utils.valNull(PayeeAmountPercent_1.ToString(), true)) +
-					 (PayeeAmountPercent_2==null ? "" : "&PayeeAmountPercent_2="+Utils.valNull(PayeeAmountPercent_2.ToString(), true)) +
-					 (PayeeAmountFixed_1==null ? "" : "&PayeeAmountFixed_1="+Utils.valNull(PayeeAmountFixed_1.ToString(), true)) +
-					 (PayeeAmountFixed_2==null ? "" : "&PayeeAmountFixed_2="+Utils.valNull(PayeeAmountFixed_2.ToString(), true))
+					 (ProcessingFeePercent_1==null ? "" : "&ProcessingFeePercent_1="+Utils.valNull(ProcessingFeePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					 (ProcessingFeePercent_2==null ? "" : "&ProcessingFeePercent_2="+Utils.valNull(ProcessingFeePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					 (ProcessingFeeMinAmount_1==null ? "" : "&ProcessingFeeMinAmount_1="+Utils.valNull(ProcessingFeeMinAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					 (ProcessingFeeMinAmount_2==null ? "" : "&ProcessingFeeMinAmount_2="+Utils.valNull(ProcessingFeeMinAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					 (ProcessingFeeFixedAmount_1==null ? "" : "&ProcessingFeeFixedAmount_1="+Utils.valNull(ProcessingFeeFixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					 (ProcessingFeeFixedAmount_2==null ? "" : "&ProcessingFeeFixedAmount_2="+Utils.valNull(ProcessingFeeFixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					 (ProcessingFeeMaxAmount_1==null ? "" : "&ProcessingFeeMaxAmount_1="+Utils.valNull(ProcessingFeeMaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					 (ProcessingFeeMaxAmount_2==null ? "" : "&ProcessingFeeMaxAmount_2="+Utils.valNull(ProcessingFeeMaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					 (PayeeAmountPercent_1==null ? "" : "&PayeeAmountPercent_1="+Utils.valNull(PayeeAmountPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					 (PayeeAmountPercent_2==null ? "" : "&PayeeAmountPercent_2="+Utils.valNull(PayeeAmountPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					 (PayeeAmountFixed_1==null ? "" : "&PayeeAmountFixed_1="+Utils.valNull(PayeeAmountFixed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					 (PayeeAmountFixed_2==null ? "" : "&PayeeAmountFixed_2="+Utils.valNull(PayeeAmountFixed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 			;
 		}
 		#endif

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
@@ -296,18 +297,18 @@ namespace ErpWeb.Services.Models
         + ((PaymentEndDate_2 == null) ? "" : " , @EndPaymentEndDate = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentEndDate_2)) )
         + ((InvoiceItemFK_1 == null) ? "" : " , @SearchInvoiceItemFK = " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceItemFK_1.ToString(), true) )
         + ((InvoiceItemFK_2 == null) ? "" : " , @EndInvoiceItemFK = " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceItemFK_2.ToString(), true) )
-        + ((ProcessingFeePercent_1 == null) ? "" : " , @SearchProcessingFeePercent = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeePercent_1.ToString(), true) )
-        + ((ProcessingFeePercent_2 == null) ? "" : " , @EndProcessingFeePercent = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeePercent_2.ToString(), true) )
-        + ((ProcessingFeeMinAmount_1 == null) ? "" : " , @SearchProcessingFeeMinAmount = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeMinAmount_1.ToString(), true) )
-        + ((ProcessingFeeMinAmount_2 == null) ? "" : " , @EndProcessingFeeMinAmount = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeMinAmount_2.ToString(), true) )
-        + ((ProcessingFeeFixedAmount_1 == null) ? "" : " , @SearchProcessingFeeFixedAmount = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeFixedAmount_1.ToString(), true) )
-        + ((ProcessingFeeFixedAmount_2 == null) ? "" : " , @EndProcessingFeeFixedAmount = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeFixedAmount_2.ToString(), true) )
-        + ((ProcessingFeeMaxAmount_1 == null) ? "" : " , @SearchProcessingFeeMaxAmount = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeMaxAmount_1.ToString(), true) )
-        + ((ProcessingFeeMaxAmount_2 == null) ? "" : " , @EndProcessingFeeMaxAmount = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeMaxAmount_2.ToString(), true) )
-        + ((PayeeAmountPercent_1 == null) ? "" : " , @SearchPayeeAmountPercent = " + ErpWeb.Services.MyCode.Utils.valNull(PayeeAmountPercent_1.ToString(), true) )
-        + ((PayeeAmountPercent_2 == null) ? "" : " , @EndPayeeAmountPercent = " + ErpWeb.Services.MyCode.Utils.valNull(PayeeAmountPercent_2.ToString(), true) )
-        + ((PayeeAmountFixed_1 == null) ? "" : " , @SearchPayeeAmountFixed = " + ErpWeb.Services.MyCode.Utils.valNull(PayeeAmountFixed_1.ToString(), true) )
-        + ((PayeeAmountFixed_2 == null) ? "" : " , @EndPayeeAmountFixed = " + ErpWeb.Services.MyCode.Utils.valNull(PayeeAmountFixed_2.ToString(), true) )
+        + ((ProcessingFeePercent_1 == null) ? "" : " , @SearchProcessingFeePercent = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
+        + ((ProcessingFeePercent_2 == null) ? "" : " , @EndProcessingFeePercent = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
+        + ((ProcessingFeeMinAmount_1 == null) ? "" : " , @SearchProcessingFeeMinAmount = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeMinAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
+        + ((ProcessingFeeMinAmount_2 == null) ? "" : " , @EndProcessingFeeMinAmount = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeMinAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
+        + ((ProcessingFeeFixedAmount_1 == null) ? "" : " , @SearchProcessingFeeFixedAmount = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeFixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
+        + ((ProcessingFeeFixedAmount_2 == null) ? "" : " , @EndProcessingFeeFixedAmount = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeFixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
+        + ((ProcessingFeeMaxAmount_1 == null) ? "" : " , @SearchProcessingFeeMaxAmount = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeMaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
+        + ((ProcessingFeeMaxAmount_2 == null) ? "" : " , @EndProcessingFeeMaxAmount = " + ErpWeb.Services.MyCode.Utils.valNull(ProcessingFeeMaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
+        + ((PayeeAmountPercent_1 == null) ? "" : " , @SearchPayeeAmountPercent = " + ErpWeb.Services.MyCode.Utils.valNull(PayeeAmountPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
+        + ((PayeeAmountPercent_2 == null) ? "" : " , @EndPayeeAmountPercent = " + ErpWeb.Services.MyCode.Utils.valNull(PayeeAmountPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
+        + ((PayeeAmountFixed_1 == null) ? "" : " , @SearchPayeeAmountFixed = " + ErpWeb.Services.MyCode.Utils.valNull(PayeeAmountFixed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
+        + ((PayeeAmountFixed_2 == null) ? "" : " , @EndPayeeAmountFixed = " + ErpWeb.Services.MyCode.Utils.valNull(PayeeAmountFixed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
 );
         }
     }

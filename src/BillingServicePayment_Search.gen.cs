@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -100,8 +101,8 @@ public string Search()
      (EntryID_2 == null ? "" : @" , @pEntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(),true)) + 
      (BillingServiceFK_1 == null ? "" : @" , @pBillingServiceFK = " + MyCode.Utils.valNull(BillingServiceFK_1.ToString(),true) ) + 
      (BillingServiceFK_2 == null ? "" : @" , @pBillingServiceFK_2 = " + MyCode.Utils.valNull(BillingServiceFK_2.ToString(),true)) + 
-     (AmountPaid_1 == null ? "" : @" , @pAmountPaid = " + MyCode.Utils.valNull(AmountPaid_1.ToString(),true) ) + 
-     (AmountPaid_2 == null ? "" : @" , @pAmountPaid_2 = " + MyCode.Utils.valNull(AmountPaid_2.ToString(),true)) + 
+     (AmountPaid_1 == null ? "" : @" , @pAmountPaid = " + MyCode.Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) ) + 
+     (AmountPaid_2 == null ? "" : @" , @pAmountPaid_2 = " + MyCode.Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + 
      (PaymentGatewayFK_1 == null ? "" : @" , @pPaymentGatewayFK = " + MyCode.Utils.valNull(PaymentGatewayFK_1.ToString(),true) ) + 
      (PaymentGatewayFK_2 == null ? "" : @" , @pPaymentGatewayFK_2 = " + MyCode.Utils.valNull(PaymentGatewayFK_2.ToString(),true)) + 
      (GatewayReference_1 == null ? "" : @" , @pGatewayReference = " + MyCode.Utils.valNull(GatewayReference_1, false) ) + 

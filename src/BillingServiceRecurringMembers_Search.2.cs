@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -133,10 +134,10 @@ namespace ErpWeb.Services.Models
 				+ (BilledCustomerFK_2 == null ? "" : ", @BilledCustomerFK_2=" + Utils.valNull(BilledCustomerFK_2.ToString(), true)) 
 				+ (BillItemFK_1 == null ? "" : ", @BillItemFK_1=" + Utils.valNull(BillItemFK_1.ToString(), true)) 
 				+ (BillItemFK_2 == null ? "" : ", @BillItemFK_2=" + Utils.valNull(BillItemFK_2.ToString(), true)) 
-				+ (ItemAmount_1 == null ? "" : ", @ItemAmount_1=" + Utils.valNull(ItemAmount_1.ToString(), true)) 
-				+ (ItemAmount_2 == null ? "" : ", @ItemAmount_2=" + Utils.valNull(ItemAmount_2.ToString(), true)) 
-				+ (ItemRate_1 == null ? "" : ", @ItemRate_1=" + Utils.valNull(ItemRate_1.ToString(), true)) 
-				+ (ItemRate_2 == null ? "" : ", @ItemRate_2=" + Utils.valNull(ItemRate_2.ToString(), true)) 
+				+ (ItemAmount_1 == null ? "" : ", @ItemAmount_1=" + Utils.valNull(ItemAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ (ItemAmount_2 == null ? "" : ", @ItemAmount_2=" + Utils.valNull(ItemAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ (ItemRate_1 == null ? "" : ", @ItemRate_1=" + Utils.valNull(ItemRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ (ItemRate_2 == null ? "" : ", @ItemRate_2=" + Utils.valNull(ItemRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
 				+ (BillingStartDate_1 == null ? "" : ", @BillingStartDate_1=" + Utils.valNull(Utils.ToDateString(BillingStartDate_1))) 
 				+ (BillingStartDate_2 == null ? "" : ", @BillingStartDate_2=" + Utils.valNull(Utils.ToDateString(BillingStartDate_2))) 
 				+ (BillingEndDate_1 == null ? "" : ", @BillingEndDate_1=" + Utils.valNull(Utils.ToDateString(BillingEndDate_1))) 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Diagnostics;
 
@@ -137,10 +138,10 @@ namespace ErpWeb.Services.Models
                 				+ (BilledCustomerFK_2 == null ? "" : "+ ' and (BilledCustomerFK <= " + MyCode.Utils.valNull(BilledCustomerFK_2.ToString(),true))
                 				+ (BillItemFK_1 == null ? "" : "+ ' and (BillItemFK >= " + MyCode.Utils.valNull(BillItemFK_1.ToString(),true))
                 				+ (BillItemFK_2 == null ? "" : "+ ' and (BillItemFK <= " + MyCode.Utils.valNull(BillItemFK_2.ToString(),true))
-                				+ (ItemAmount_1 == null ? "" : "+ ' and (ItemAmount >= " + MyCode.Utils.valNull(ItemAmount_1.ToString(),true))
-                				+ (ItemAmount_2 == null ? "" : "+ ' and (ItemAmount <= " + MyCode.Utils.valNull(ItemAmount_2.ToString(),true))
-                				+ (ItemRate_1 == null ? "" : "+ ' and (ItemRate >= " + MyCode.Utils.valNull(ItemRate_1.ToString(),true))
-                				+ (ItemRate_2 == null ? "" : "+ ' and (ItemRate <= " + MyCode.Utils.valNull(ItemRate_2.ToString(),true))
+                				+ (ItemAmount_1 == null ? "" : "+ ' and (ItemAmount >= " + MyCode.Utils.valNull(ItemAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                				+ (ItemAmount_2 == null ? "" : "+ ' and (ItemAmount <= " + MyCode.Utils.valNull(ItemAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                				+ (ItemRate_1 == null ? "" : "+ ' and (ItemRate >= " + MyCode.Utils.valNull(ItemRate_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                				+ (ItemRate_2 == null ? "" : "+ ' and (ItemRate <= " + MyCode.Utils.valNull(ItemRate_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
                 				+ (BillingStartDate_1 == null ? "" : "+ ' and (BillingStartDate >= " + MyCode.Utils.valNull(BillingStartDate_1.ToDateString()))
                 				+ (BillingStartDate_2 == null ? "" : "+ ' and (BillingStartDate <= " + MyCode.Utils.valNull(BillingStartDate_2.ToDateString()))
                 				+ (BillingEndDate_1 == null ? "" : "+ ' and (BillingEndDate >= " + MyCode.Utils.valNull(BillingEndDate_1.ToDateString()))

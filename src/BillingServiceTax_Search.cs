@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Diagnostics;
 
 using System.ComponentModel.DataAnnotations;
@@ -59,8 +60,8 @@ namespace ErpWeb.Services.Models
                 				+ (BillingServiceFK_2 == null ? "" : "+ ' and (BillingServiceFK <= " + MyCode.Utils.valNull(BillingServiceFK_2.ToString(),true))
                 				+ (TaxTypeFK_1 == null ? "" : "+ ' and (TaxTypeFK >= " + MyCode.Utils.valNull(TaxTypeFK_1.ToString(),true))
                 				+ (TaxTypeFK_2 == null ? "" : "+ ' and (TaxTypeFK <= " + MyCode.Utils.valNull(TaxTypeFK_2.ToString(),true))
-                				+ (TaxAmount_1 == null ? "" : "+ ' and (TaxAmount >= " + MyCode.Utils.valNull(TaxAmount_1.ToString(),true))
-                				+ (TaxAmount_2 == null ? "" : "+ ' and (TaxAmount <= " + MyCode.Utils.valNull(TaxAmount_2.ToString(),true))
+                				+ (TaxAmount_1 == null ? "" : "+ ' and (TaxAmount >= " + MyCode.Utils.valNull(TaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                				+ (TaxAmount_2 == null ? "" : "+ ' and (TaxAmount <= " + MyCode.Utils.valNull(TaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
                 				;
 		}
 		

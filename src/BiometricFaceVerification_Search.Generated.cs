@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -127,8 +128,8 @@ namespace ErpWeb.Services.Models
 + (VerifiedOn_2.HasValue ? ",@VerifiedOn_2=" + Utils.valNull(Utils.ToDateString(VerifiedOn_2)) : "")
 + (VerificationRoleFK_1.HasValue ? ",@VerificationRoleFK=" + Utils.valNull(VerificationRoleFK_1.ToString(), true) : "")
 + (VerificationRoleFK_2.HasValue ? ",@VerificationRoleFK_2=" + Utils.valNull(VerificationRoleFK_2.ToString(), true) : "")
-+ (Similarity_1.HasValue ? ",@Similarity=" + Utils.valNull(Similarity_1.ToString(), true) : "")
-+ (Similarity_2.HasValue ? ",@Similarity_2=" + Utils.valNull(Similarity_2.ToString(), true) : "")
++ (Similarity_1.HasValue ? ",@Similarity=" + Utils.valNull(Similarity_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ (Similarity_2.HasValue ? ",@Similarity_2=" + Utils.valNull(Similarity_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 + (DeviceID_1 != null ? ",@DeviceID=" + Utils.valNull(DeviceID_1, false): "")
 + (IsVerifiedOk_1.HasValue ? ",@IsVerifiedOk=" + Utils.valNull(IsVerifiedOk_1.ToString(), true) : "")
 + (Notes_1 != null ? ",@Notes=" + Utils.valNull(Notes_1, false): "")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -18,8 +19,8 @@ namespace ErpWeb.Services.Models
 ",@Param3=" +	ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true) +
 ",	@Param4=" +	ErpWeb.Services.MyCode.Utils.valNull(this.BirthsFK_1.ToString(), true) +
 ",	@Param5=" +	ErpWeb.Services.MyCode.Utils.valNull(this.BirthsFK_2.ToString(), true) +
-",	@Param6=" +	ErpWeb.Services.MyCode.Utils.valNull(this.Amount_1.ToString(), true) +
-",	@Param7=" +	ErpWeb.Services.MyCode.Utils.valNull(this.Amount_2.ToString(), true) +
+",	@Param6=" +	ErpWeb.Services.MyCode.Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+",	@Param7=" +	ErpWeb.Services.MyCode.Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
 ",	@Param8=" +	ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DueDate_1)) +
 ",	@Param9=" +	ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DueDate_2)) +
 ",	@Param10=" +	ErpWeb.Services.MyCode.Utils.valNull(this.WebGUID_1, false) + 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Data.SqlClient;
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
             return "Exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) +","+ Utils.GetSessionValue(Sessions.SessionID) + ",0,1000,''" + 
                  ",@EntryID_1 ="+ Utils.valNull(EntryID_1.ToString(),true) + ",@EntryID_2 ="+ Utils.valNull(EntryID_2.ToString(),true) + 
                  ",@BirthRegistrationFeeFK_1 ="+ Utils.valNull(BirthRegistrationFeeFK_1.ToString(),true) + ",@BirthRegistrationFeeFK_2 ="+ Utils.valNull(BirthRegistrationFeeFK_2.ToString(),true) + 
-                 ",@Amount_1 ="+ Utils.valNull(Amount_1.ToString(),true) + ",@Amount_2 ="+ Utils.valNull(Amount_2.ToString(),true) + 
+                 ",@Amount_1 ="+ Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) + ",@Amount_2 ="+ Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) + 
                  ",@TransDate_1 ="+ Utils.valNull(Utils.ToDateString(TransDate_1)) + ",@TransDate_2 ="+ Utils.valNull(Utils.ToDateString(TransDate_2)) + 
                  ",@ValueDate_1 ="+ Utils.valNull(Utils.ToDateString(ValueDate_1)) + ",@ValueDate_2 ="+ Utils.valNull(Utils.ToDateString(ValueDate_2)) + 
                  ",@BankAccountFK_1 ="+ Utils.valNull(BankAccountFK_1.ToString(),true) + ",@BankAccountFK_2 ="+ Utils.valNull(BankAccountFK_2.ToString(),true) + 

@@ -287,10 +287,10 @@ public partial class BudgetAnalysis_Search
             + (ItemCategoryFK_2 == null ? "" : ",@ItemCategoryFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(ItemCategoryFK_2.ToString(),true))
             + (Quantity_1 == null ? "" : ",@Quantity_1=" + ErpWeb.Services.MyCode.Utils.valNull(Quantity_1.ToString(),true))
             + (Quantity_2 == null ? "" : ",@Quantity_2=" + ErpWeb.Services.MyCode.Utils.valNull(Quantity_2.ToString(),true))
-            + (UnitCost_1 == null ? "" : ",@UnitCost_1=" + ErpWeb.Services.MyCode.Utils.valNull(UnitCost_1.ToString(),true))
-            + (UnitCost_2 == null ? "" : ",@UnitCost_2=" + ErpWeb.Services.MyCode.Utils.valNull(UnitCost_2.ToString(),true))
-            + (TotalCost_1 == null ? "" : ",@TotalCost_1=" + ErpWeb.Services.MyCode.Utils.valNull(TotalCost_1.ToString(),true))
-            + (TotalCost_2 == null ? "" : ",@TotalCost_2=" + ErpWeb.Services.MyCode.Utils.valNull(TotalCost_2.ToString(),true))
+            + (UnitCost_1 == null ? "" : ",@UnitCost_1=" + ErpWeb.Services.MyCode.Utils.valNull(UnitCost_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+            + (UnitCost_2 == null ? "" : ",@UnitCost_2=" + ErpWeb.Services.MyCode.Utils.valNull(UnitCost_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+            + (TotalCost_1 == null ? "" : ",@TotalCost_1=" + ErpWeb.Services.MyCode.Utils.valNull(TotalCost_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+            + (TotalCost_2 == null ? "" : ",@TotalCost_2=" + ErpWeb.Services.MyCode.Utils.valNull(TotalCost_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
             ;
     }
     #endif

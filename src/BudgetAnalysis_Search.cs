@@ -1,3 +1,4 @@
+using System.Globalization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.ComponentModel.DataAnnotations;
@@ -90,10 +91,10 @@ namespace ErpWeb.Services.Models
             (ItemCategoryFK_2.HasValue ? ", " + Utils.valNull(ItemCategoryFK_2.ToString(), true) : ""),
             (Quantity_1.HasValue ? ", " + Utils.valNull(Quantity_1.ToString(), true) : ""),
             (Quantity_2.HasValue ? ", " + Utils.valNull(Quantity_2.ToString(), true) : ""),
-            (UnitCost_1.HasValue ? ", " + Utils.valNull(UnitCost_1.ToString(), true) : ""),
-            (UnitCost_2.HasValue ? ", " + Utils.valNull(UnitCost_2.ToString(), true) : ""),
-            (TotalCost_1.HasValue ? ", " + Utils.valNull(TotalCost_1.ToString(), true) : ""),
-            (TotalCost_2.HasValue ? ", " + Utils.valNull(TotalCost_2.ToString(), true) : "")
+            (UnitCost_1.HasValue ? ", " + Utils.valNull(UnitCost_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : ""),
+            (UnitCost_2.HasValue ? ", " + Utils.valNull(UnitCost_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : ""),
+            (TotalCost_1.HasValue ? ", " + Utils.valNull(TotalCost_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : ""),
+            (TotalCost_2.HasValue ? ", " + Utils.valNull(TotalCost_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             );
         }
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Web;
 using System.Web.Helpers;
@@ -28,10 +29,10 @@ namespace ErpWeb.Services.Models
                     (!BudgetYear_2.HasValue ? "" : ",@" + nameof(BudgetYear_2) + " = " + Utils.valNull(BudgetYear_2.ToString(), true)) +
                     (!BudgetMonth_1.HasValue ? "" : ",@" + nameof(BudgetMonth_1) + " = " + Utils.valNull(BudgetMonth_1.ToString(), true)) +
                     (!BudgetMonth_2.HasValue ? "" : ",@" + nameof(BudgetMonth_2) + " = " + Utils.valNull(BudgetMonth_2.ToString(), true)) +
-                    (!MonthBudget_1.HasValue ? "" : ",@" + nameof(MonthBudget_1) + " = " + Utils.valNull(MonthBudget_1.ToString(), true)) +
-                    (!MonthBudget_2.HasValue ? "" : ",@" + nameof(MonthBudget_2) + " = " + Utils.valNull(MonthBudget_2.ToString(), true)) +
-                    (!MonthActual_1.HasValue ? "" : ",@" + nameof(MonthActual_1) + " = " + Utils.valNull(MonthActual_1.ToString(), true)) +
-                    (!MonthActual_2.HasValue ? "" : ",@" + nameof(MonthActual_2) + " = " + Utils.valNull(MonthActual_2.ToString(), true)) +
+                    (!MonthBudget_1.HasValue ? "" : ",@" + nameof(MonthBudget_1) + " = " + Utils.valNull(MonthBudget_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                    (!MonthBudget_2.HasValue ? "" : ",@" + nameof(MonthBudget_2) + " = " + Utils.valNull(MonthBudget_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                    (!MonthActual_1.HasValue ? "" : ",@" + nameof(MonthActual_1) + " = " + Utils.valNull(MonthActual_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                    (!MonthActual_2.HasValue ? "" : ",@" + nameof(MonthActual_2) + " = " + Utils.valNull(MonthActual_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                     (!JobFK_1.HasValue ? "" : ",@" + nameof(JobFK_1) + " = " + Utils.valNull(JobFK_1.ToString(), true)) +
                     (!JobFK_2.HasValue ? "" : ",@" + nameof(JobFK_2) + " = " + Utils.valNull(JobFK_2.ToString(), true)) +
                     (VarianceNotes_1 == null ? "" : ",@" + nameof(VarianceNotes_1) + " = " + Utils.valNull(VarianceNotes_1, false)) +

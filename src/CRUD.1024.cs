@@ -34,9 +34,9 @@ namespace ErpWeb.Services.Models
             I += (", StatusCode");C += (", " + P);U += ("" + ", StatusCode = " + P);
             P = Utils.valNull(T.StatusMessage);
             I += (", StatusMessage");C += (", " + P);U += ("" + ", StatusMessage = " + P);
-            P = Utils.valNull(T.DrAvailableBalance.ToString(), true);
+            P = Utils.valNull(T.DrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             I += (", DrAvailableBalance");C += (", " + P);U += ("" + ", DrAvailableBalance = " + P);
-            P = Utils.valNull(T.CrAvailableBalance.ToString(), true);
+            P = Utils.valNull(T.CrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             I += (", CrAvailableBalance");C += (", " + P);U += ("" + ", CrAvailableBalance = " + P);
             P = Utils.valNull(T.AccountName);
             I += (", AccountName");C += (", " + P);U += ("" + ", AccountName = " + P);
@@ -48,9 +48,9 @@ namespace ErpWeb.Services.Models
             I += (", AccountCurrency");C += (", " + P);U += ("" + ", AccountCurrency = " + P);
             P = Utils.valNull(Utils.ToDateString(T.DateOfBalance));
             I += (", DateOfBalance");C += (", " + P);U += ("" + ", DateOfBalance = " + P);
-            P = Utils.valNull(T.DrBookBalance.ToString(), true);
+            P = Utils.valNull(T.DrBookBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             I += (", DrBookBalance");C += (", " + P);U += ("" + ", DrBookBalance = " + P);
-            P = Utils.valNull(T.CrBookBalance.ToString(), true);
+            P = Utils.valNull(T.CrBookBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             I += (", CrBookBalance");C += (", " + P);U += ("" + ", CrBookBalance = " + P);
             P = Utils.valNull(T.CustomerBankAccountFK.ToString(CultureInfo.InvariantCulture), true);
             I += (", CustomerBankAccountFK");C += (", " + P);U += ("" + ", CustomerBankAccountFK = " + P);

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             check = Utils.valNull(C.ItemDescription);st3+= " and ItemDescription = " + check;Col+= ", ItemDescription";Val+= ", " + check;sqlText +=  ", ItemDescription = "  +  check;
             check = Utils.valNull(C.Quantity?.ToString(CultureInfo.InvariantCulture), true);Col+= ", Quantity";Val+= ", " + check;sqlText +=  ", Quantity = "  +  check;
             check = Utils.valNull(C.UnitsOfMeasureFK.ToString(), true);Col+= ", UnitsOfMeasureFK";Val+= ", " + check;sqlText +=  ", UnitsOfMeasureFK = "  +  check;
-            check = Utils.valNull(C.UnitCost.ToString(), true);Col+= ", UnitCost";Val+= ", " + check;sqlText +=  ", UnitCost = "  +  check;
+            check = Utils.valNull(C.UnitCost?.ToString(CultureInfo.InvariantCulture) ?? "", true);Col+= ", UnitCost";Val+= ", " + check;sqlText +=  ", UnitCost = "  +  check;
             check = Utils.valNull(C.IsDiscount.ToString(CultureInfo.InvariantCulture), true);Col+= ", IsDiscount";Val+= ", " + check;sqlText +=  ", IsDiscount = "  +  check;
             check = Utils.valNull(C.CreatedBy.ToString(), true);Col+= ", CreatedBy";Val+= ", " + check;sqlText +=  ", CreatedBy = "  +  check;
             check = Utils.valNull(Utils.ToDateString(C.CreatedOn));Col+= ", CreatedOn";Val+= ", " + check;sqlText +=  ", CreatedOn = "  +  check;

@@ -42,8 +42,8 @@ namespace ErpWeb.Services.Models
 			FieldValueDB = Utils.valNull(DataFromDB.UnitsOfMeasureFK.ToString(), true) ;
 			if (FieldValueAPI != FieldValueDB) Comments = Comments + " | ستون۴: " +  FieldValueAPI ;
 
-			FieldValueAPI = Utils.valNull(DTO.UnitCost.ToString(), true) ;
-			FieldValueDB = Utils.valNull(DataFromDB.UnitCost.ToString(), true) ;
+			FieldValueAPI = Utils.valNull(DTO.UnitCost?.ToString(CultureInfo.InvariantCulture) ?? "", true) ;
+			FieldValueDB = Utils.valNull(DataFromDB.UnitCost?.ToString(CultureInfo.InvariantCulture) ?? "", true) ;
 			if (FieldValueAPI != FieldValueDB) Comments = Comments + " | ستون۸: " +  FieldValueAPI ;
 
 			FieldValueAPI = Utils.valNull(DTO.IsDiscount.ToString(CultureInfo.InvariantCulture), true) ;

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 			columns += "";
 			pairs += "" + value;
 
-			value = Utils.valNull(newEmployeeNetpay.GrossDeductions.ToString(), true);
+			value = Utils.valNull(newEmployeeNetpay.GrossDeductions?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			values += "" + value;
 			columns += "";
 			pairs += "" + value;
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 			columns += "";
 			pairs += "" + value;
 
-			value = Utils.valNull(newEmployeeNetpay.MaxWithdrawalAllowed.ToString(), true);
+			value = Utils.valNull(newEmployeeNetpay.MaxWithdrawalAllowed?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			values += "" + value;
 			columns += "";
 			pairs += "" + value;

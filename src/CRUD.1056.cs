@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -79,8 +80,8 @@ namespace ErpWeb.Services.Models
 			a = Utils.valNull(x.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			b = Utils.valNull(r.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			if (a != b) p = p + ", IsDeleted=" + a;
-			a = Utils.valNull(x.GrossDeductions.ToString(), true);
-			b = Utils.valNull(r.GrossDeductions.ToString(), true);
+			a = Utils.valNull(x.GrossDeductions?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			b = Utils.valNull(r.GrossDeductions?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (a != b) p = p + ", GrossDeductions=" + a;
 			a = Utils.valNull(Utils.ToDateString(x.EmailSent));
 			b = Utils.valNull(Utils.ToDateString(r.EmailSent));
@@ -97,8 +98,8 @@ namespace ErpWeb.Services.Models
 			a = Utils.valNull(x.MainDeploymentFK.ToString(), true);
 			b = Utils.valNull(r.MainDeploymentFK.ToString(), true);
 			if (a != b) p = p + ", MainDeploymentFK=" + a;
-			a = Utils.valNull(x.MaxWithdrawalAllowed.ToString(), true);
-			b = Utils.valNull(r.MaxWithdrawalAllowed.ToString(), true);
+			a = Utils.valNull(x.MaxWithdrawalAllowed?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			b = Utils.valNull(r.MaxWithdrawalAllowed?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (a != b) p = p + ", MaxWithdrawalAllowed=" + a;
 			a = Utils.valNull(x.PayeeBankAccountFK.ToString(), true);
 			b = Utils.valNull(r.PayeeBankAccountFK.ToString(), true);

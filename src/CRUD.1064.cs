@@ -119,22 +119,22 @@ namespace ErpWeb.Services.Models
             fieldval = fieldval + ", BillPaymentInstructionFK = " + x;
 
             field += ", ProcessingFeePercent";
-            x = Utils.valNull(item.ProcessingFeePercent.ToString(), true);
+            x = Utils.valNull(item.ProcessingFeePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             fieldval = fieldval + ", ProcessingFeePercent = " + x;
             val = val + ", " + x;
 
             field += ", ProcessingFeeMinAmount";
-            x = Utils.valNull(item.ProcessingFeeMinAmount.ToString(), true);
+            x = Utils.valNull(item.ProcessingFeeMinAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             fieldval = fieldval + ", ProcessingFeeMinAmount = " + x;
             val = val + ", " + x;
 
             field += ", ProcessingFeeFixedAmount";
-            x = Utils.valNull(item.ProcessingFeeFixedAmount.ToString(), true);
+            x = Utils.valNull(item.ProcessingFeeFixedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             fieldval = fieldval + ", ProcessingFeeFixedAmount = " + x;
             val = val + ", " + x;
 
             field += ", ProcessingFeeMaxAmount";
-            x = Utils.valNull(item.ProcessingFeeMaxAmount.ToString(), true);
+            x = Utils.valNull(item.ProcessingFeeMaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             fieldval = fieldval + ", ProcessingFeeMaxAmount = " + x;
             val = val + ", " + x;
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             fieldval = fieldval + ", MinTransAmount = " + x;
             val = val + ", " + x;
 
-            x = Utils.valNull(item.MaxTransAmount.ToString(), true);
+            x = Utils.valNull(item.MaxTransAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             _EntityLogRow = _EntityLogRow + " AND MaxTransAmount = " + x;
             field += ", MaxTransAmount";
             fieldval = fieldval + ", MaxTransAmount = " + x;

@@ -131,22 +131,22 @@ namespace ErpWeb.Services.Models
             _FromValues = "" + ", " + dlls1;
             Ks += " AND PayrollPaymentInstructionFK = " + dlls1;
 
-            dlls1 = Utils.valNull(obj.ProcessingFeePercent.ToString(),true);
+            dlls1 = Utils.valNull(obj.ProcessingFeePercent?.ToString(CultureInfo.InvariantCulture) ?? "",true);
             _Fields += ", " + @"ProcessingFeePercent";
             _Values += ", ProcessingFeePercent=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
-            dlls1 = Utils.valNull(obj.ProcessingFeeMinAmount.ToString(),true);
+            dlls1 = Utils.valNull(obj.ProcessingFeeMinAmount?.ToString(CultureInfo.InvariantCulture) ?? "",true);
             _Fields += ", " + @"ProcessingFeeMinAmount";
             _Values += ", ProcessingFeeMinAmount=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
-            dlls1 = Utils.valNull(obj.ProcessingFeeFixedAmount.ToString(),true);
+            dlls1 = Utils.valNull(obj.ProcessingFeeFixedAmount?.ToString(CultureInfo.InvariantCulture) ?? "",true);
             _Fields += ", " + @"ProcessingFeeFixedAmount";
             _Values += ", ProcessingFeeFixedAmount=" + dlls1;
             _FromValues += "" + ", " + dlls1;
 
-            dlls1 = Utils.valNull(obj.ProcessingFeeMaxAmount.ToString(),true);
+            dlls1 = Utils.valNull(obj.ProcessingFeeMaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "",true);
             _Fields += ", " + @"ProcessingFeeMaxAmount";
             _Values += ", ProcessingFeeMaxAmount=" + dlls1;
             _FromValues += "" + ", " + dlls1;
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             _FromValues += "" + ", " + dlls1;
             Ks += " AND MinTransAmount = " + dlls1;
 
-            dlls1 = Utils.valNull(obj.MaxTransAmount.ToString(),true);
+            dlls1 = Utils.valNull(obj.MaxTransAmount?.ToString(CultureInfo.InvariantCulture) ?? "",true);
             _Fields += ", " + @"MaxTransAmount";
             _Values += ", MaxTransAmount=" + dlls1;
             _FromValues += "" + ", " + dlls1;

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
             Column = Utils.valNull(InvoiceDiscount.InvoiceFK.ToString(CultureInfo.InvariantCulture), true); Params = Params + " AND InvoiceFK = " + Column; Columns = Columns + ", InvoiceFK"; Value = Value + ", " + Column; ValuesList = ValuesList + ", InvoiceFK = " + Column;
             Column = Utils.valNull(InvoiceDiscount.DiscountTypeFK.ToString(), true); Params = Params + " AND DiscountTypeFK = " + Column; Columns = Columns + ", DiscountTypeFK"; Value = Value + ", " + Column; ValuesList = ValuesList + ", DiscountTypeFK = " + Column;
-            Column = Utils.valNull(InvoiceDiscount.DiscountAmount.ToString(), true); Columns = Columns + ", DiscountAmount"; Value = Value + ", " + Column; ValuesList = ValuesList + ", DiscountAmount = " + Column;
+            Column = Utils.valNull(InvoiceDiscount.DiscountAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true); Columns = Columns + ", DiscountAmount"; Value = Value + ", " + Column; ValuesList = ValuesList + ", DiscountAmount = " + Column;
             Column = Utils.valNull(InvoiceDiscount.PostingChartFK.ToString(), true); Columns = Columns + ", PostingChartFK"; Value = Value + ", " + Column; ValuesList = ValuesList + ", PostingChartFK = " + Column;
             Column = Utils.valNull(InvoiceDiscount.Notes); Columns = Columns + ", Notes"; Value = Value + ", " + Column; ValuesList = ValuesList + ", Notes = " + Column;
             Column = Utils.valNull(InvoiceDiscount.CreatedBy.ToString(), true); Columns = Columns + ", CreatedBy"; Value = Value + ", " + Column; ValuesList = ValuesList + ", CreatedBy = " + Column;
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             sV1 = Utils.valNull(InvoiceDiscount.EntryID.ToString(CultureInfo.InvariantCulture), true); Params = Params + ", @EntryID = '" + sV1;
             sV1 = Utils.valNull(InvoiceDiscount.InvoiceFK.ToString(CultureInfo.InvariantCulture), true); sV2 = Utils.valNull(oInvoiceDiscount.InvoiceFK.ToString(CultureInfo.InvariantCulture), true); if (sV1 != sV2) ValuesList = ValuesList + ", InvoiceFK = " + sV1;
             sV1 = Utils.valNull(InvoiceDiscount.DiscountTypeFK.ToString(), true); sV2 = Utils.valNull(oInvoiceDiscount.DiscountTypeFK.ToString(), true); if (sV1 != sV2) ValuesList = ValuesList + ", DiscountTypeFK = " + sV1;
-            sV1 = Utils.valNull(InvoiceDiscount.DiscountAmount.ToString(), true); sV2 = Utils.valNull(oInvoiceDiscount.DiscountAmount.ToString(), true); if (sV1 != sV2) ValuesList = ValuesList + ", DiscountAmount = " + sV1;
+            sV1 = Utils.valNull(InvoiceDiscount.DiscountAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true); sV2 = Utils.valNull(oInvoiceDiscount.DiscountAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true); if (sV1 != sV2) ValuesList = ValuesList + ", DiscountAmount = " + sV1;
             sV1 = Utils.valNull(InvoiceDiscount.PostingChartFK.ToString(), true); sV2 = Utils.valNull(oInvoiceDiscount.PostingChartFK.ToString(), true); if (sV1 != sV2) ValuesList = ValuesList + ", PostingChartFK = " + sV1;
             sV1 = Utils.valNull(InvoiceDiscount.Notes); sV2 = Utils.valNull(oInvoiceDiscount.Notes); if (sV1 != sV2) ValuesList = ValuesList + ", Notes = " + sV1;
             sV1 = Utils.valNull(InvoiceDiscount.UpdatedBy.ToString(), true); sV2 = Utils.valNull(oInvoiceDiscount.UpdatedBy.ToString(), true); if (sV1 != sV2) ValuesList = ValuesList + ", UpdatedBy = " + sV1;

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             columns += ", IsDeleted";
             sets = sets + ", IsDeleted = " + val;
 
-            val = Utils.valNull(obj.DiscountedPrice.ToString(), true);
+            val = Utils.valNull(obj.DiscountedPrice?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + ", " + val;
             columns += ", DiscountedPrice";
             sets = sets + ", DiscountedPrice = " + val;

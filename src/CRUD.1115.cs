@@ -151,8 +151,8 @@ namespace ErpWeb.Services.Models
             strPrevfield = Utils.valNull(aPrev.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (strObjfield != strPrevfield) strSQL = strSQL + ", [IsDeleted] = " + strObjfield;
 
-            strObjfield = Utils.valNull(a.DiscountedPrice.ToString(), true);
-            strPrevfield = Utils.valNull(aPrev.DiscountedPrice.ToString(), true);
+            strObjfield = Utils.valNull(a.DiscountedPrice?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            strPrevfield = Utils.valNull(aPrev.DiscountedPrice?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (strObjfield != strPrevfield) strSQL = strSQL + ", [DiscountedPrice] = " + strObjfield;
 
             strObjfield = Utils.valNull(a.PromoCode);

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             FieldName1 = FieldName1 + ", CurrencyFK";
             FieldValue = FieldValue + ", CurrencyFK=" + Value;
 
-            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRateHalfHour.ToString(), true);
+            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRateHalfHour?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Field = Field + ", " + Value;
             FieldName1 = FieldName1 + ", ParkingRateHalfHour";
             FieldValue = FieldValue + ", ParkingRateHalfHour=" + Value;
@@ -170,42 +170,42 @@ namespace ErpWeb.Services.Models
             FieldName1 = FieldName1 + ", ParkingRate1Hour";
             FieldValue = FieldValue + ", ParkingRate1Hour=" + Value;
 
-            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate3Hours.ToString(), true);
+            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate3Hours?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Field = Field + ", " + Value;
             FieldName1 = FieldName1 + ", ParkingRate3Hours";
             FieldValue = FieldValue + ", ParkingRate3Hours=" + Value;
 
-            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate6Hours.ToString(), true);
+            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate6Hours?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Field = Field + ", " + Value;
             FieldName1 = FieldName1 + ", ParkingRate6Hours";
             FieldValue = FieldValue + ", ParkingRate6Hours=" + Value;
 
-            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate12Hours.ToString(), true);
+            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate12Hours?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Field = Field + ", " + Value;
             FieldName1 = FieldName1 + ", ParkingRate12Hours";
             FieldValue = FieldValue + ", ParkingRate12Hours=" + Value;
 
-            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate24Hours.ToString(), true);
+            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate24Hours?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Field = Field + ", " + Value;
             FieldName1 = FieldName1 + ", ParkingRate24Hours";
             FieldValue = FieldValue + ", ParkingRate24Hours=" + Value;
 
-            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate1Week.ToString(), true);
+            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate1Week?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Field = Field + ", " + Value;
             FieldName1 = FieldName1 + ", ParkingRate1Week";
             FieldValue = FieldValue + ", ParkingRate1Week=" + Value;
 
-            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate2Weeks.ToString(), true);
+            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate2Weeks?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Field = Field + ", " + Value;
             FieldName1 = FieldName1 + ", ParkingRate2Weeks";
             FieldValue = FieldValue + ", ParkingRate2Weeks=" + Value;
 
-            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate1Month.ToString(), true);
+            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate1Month?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Field = Field + ", " + Value;
             FieldName1 = FieldName1 + ", ParkingRate1Month";
             FieldValue = FieldValue + ", ParkingRate1Month=" + Value;
 
-            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate3Months.ToString(), true);
+            Value = ErpWeb.Services.MyCode.Utils.valNull(C.ParkingRate3Months?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Field = Field + ", " + Value;
             FieldName1 = FieldName1 + ", ParkingRate3Months";
             FieldValue = FieldValue + ", ParkingRate3Months=" + Value;

@@ -90,44 +90,44 @@ namespace ErpWeb.Services.Models
             CurrentValue = valNull(OldRec.CurrencyFK.ToString(), true);
             if (PostedValue != CurrentValue) { SQLCommand += ", @CurrencyFK=" + PostedValue; }
             // Type: decimal
-            PostedValue = valNull(PostedData.ParkingRateHalfHour.ToString(), true);
-            CurrentValue = valNull(OldRec.ParkingRateHalfHour.ToString(), true);
+            PostedValue = valNull(PostedData.ParkingRateHalfHour?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            CurrentValue = valNull(OldRec.ParkingRateHalfHour?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (PostedValue != CurrentValue) { SQLCommand += ", @ParkingRateHalfHour=" + PostedValue; }
             // Type: decimal
             PostedValue = valNull(PostedData.ParkingRate1Hour.ToString(CultureInfo.InvariantCulture), true);
             CurrentValue = valNull(OldRec.ParkingRate1Hour.ToString(CultureInfo.InvariantCulture), true);
             if (PostedValue != CurrentValue) { SQLCommand += ", @ParkingRate1Hour=" + PostedValue; }
             // Type: decimal
-            PostedValue = valNull(PostedData.ParkingRate3Hours.ToString(), true);
-            CurrentValue = valNull(OldRec.ParkingRate3Hours.ToString(), true);
+            PostedValue = valNull(PostedData.ParkingRate3Hours?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            CurrentValue = valNull(OldRec.ParkingRate3Hours?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (PostedValue != CurrentValue) { SQLCommand += ", @ParkingRate3Hours=" + PostedValue; }
             // Type: decimal
-            PostedValue = valNull(PostedData.ParkingRate6Hours.ToString(), true);
-            CurrentValue = valNull(OldRec.ParkingRate6Hours.ToString(), true);
+            PostedValue = valNull(PostedData.ParkingRate6Hours?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            CurrentValue = valNull(OldRec.ParkingRate6Hours?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (PostedValue != CurrentValue) { SQLCommand += ", @ParkingRate6Hours=" + PostedValue; }
             // Type: decimal
-            PostedValue = valNull(PostedData.ParkingRate12Hours.ToString(), true);
-            CurrentValue = valNull(OldRec.ParkingRate12Hours.ToString(), true);
+            PostedValue = valNull(PostedData.ParkingRate12Hours?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            CurrentValue = valNull(OldRec.ParkingRate12Hours?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (PostedValue != CurrentValue) { SQLCommand += ", @ParkingRate12Hours=" + PostedValue; }
             // Type: decimal
-            PostedValue = valNull(PostedData.ParkingRate24Hours.ToString(), true);
-            CurrentValue = valNull(OldRec.ParkingRate24Hours.ToString(), true);
+            PostedValue = valNull(PostedData.ParkingRate24Hours?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            CurrentValue = valNull(OldRec.ParkingRate24Hours?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (PostedValue != CurrentValue) { SQLCommand += ", @ParkingRate24Hours=" + PostedValue; }
             // Type: decimal
-            PostedValue = valNull(PostedData.ParkingRate1Week.ToString(), true);
-            CurrentValue = valNull(OldRec.ParkingRate1Week.ToString(), true);
+            PostedValue = valNull(PostedData.ParkingRate1Week?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            CurrentValue = valNull(OldRec.ParkingRate1Week?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (PostedValue != CurrentValue) { SQLCommand += ", @ParkingRate1Week=" + PostedValue; }
             // Type: decimal
-            PostedValue = valNull(PostedData.ParkingRate2Weeks.ToString(), true);
-            CurrentValue = valNull(OldRec.ParkingRate2Weeks.ToString(), true);
+            PostedValue = valNull(PostedData.ParkingRate2Weeks?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            CurrentValue = valNull(OldRec.ParkingRate2Weeks?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (PostedValue != CurrentValue) { SQLCommand += ", @ParkingRate2Weeks=" + PostedValue; }
             // Type: decimal
-            PostedValue = valNull(PostedData.ParkingRate1Month.ToString(), true);
-            CurrentValue = valNull(OldRec.ParkingRate1Month.ToString(), true);
+            PostedValue = valNull(PostedData.ParkingRate1Month?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            CurrentValue = valNull(OldRec.ParkingRate1Month?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (PostedValue != CurrentValue) { SQLCommand += ", @ParkingRate1Month=" + PostedValue; }
             // Type: decimal
-            PostedValue = valNull(PostedData.ParkingRate3Months.ToString(), true);
-            CurrentValue = valNull(OldRec.ParkingRate3Months.ToString(), true);
+            PostedValue = valNull(PostedData.ParkingRate3Months?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            CurrentValue = valNull(OldRec.ParkingRate3Months?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (PostedValue != CurrentValue) { SQLCommand += ", @ParkingRate3Months=" + PostedValue; }
             // Type: int
             PostedValue = valNull(PostedData.PostingChartFK.ToString(), true);

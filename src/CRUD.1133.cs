@@ -176,10 +176,10 @@ namespace ErpWeb.Services.Models
 			s1 = MyCode.Utils.valNull(obj.GoogleStreetName);
 			n3 += global::A.OTWB.B(2226) + s1; n0 += global::A.OTWB.B(1530009);
 			n4 += global::A.OTWB.B(1530046) + s1;
-			s1 = MyCode.Utils.valNull(obj.Lat.ToString(), true);
+			s1 = MyCode.Utils.valNull(obj.Lat?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			n3 += global::A.OTWB.B(2226) + s1; n0 += global::A.OTWB.B(1498684);
 			n4 += global::A.OTWB.B(1498695) + s1;
-			s1 = MyCode.Utils.valNull(obj.Lng.ToString(), true);
+			s1 = MyCode.Utils.valNull(obj.Lng?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			n3 += global::A.OTWB.B(2226) + s1; n0 += global::A.OTWB.B(1498712);
 			n4 += global::A.OTWB.B(1498723) + s1;
 			SqlDataReader reader = await MyCode.Utils.I(global::A.OTWB.B(2276711),

@@ -137,12 +137,12 @@ namespace ErpWeb.Services.Models
             txtransvaluedate = valNull(ToDateString(recordBeforeEdit.ValueDate));
             if (valuedate != txtransvaluedate) query = query + ", ValueDate=" + valuedate;
             
-            dramount = valNull(obj.DrAmount.ToString(), true);
-            txtransdramount = valNull(recordBeforeEdit.DrAmount.ToString(), true);
+            dramount = valNull(obj.DrAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            txtransdramount = valNull(recordBeforeEdit.DrAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (dramount != txtransdramount) query = query + ", DrAmount=" + dramount;
             
-            cramount = valNull(obj.CrAmount.ToString(), true);
-            txtranscramount = valNull(recordBeforeEdit.CrAmount.ToString(), true);
+            cramount = valNull(obj.CrAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            txtranscramount = valNull(recordBeforeEdit.CrAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (cramount != txtranscramount) query = query + ", CrAmount=" + cramount;
             
             narration = valNull(obj.Narration);
@@ -153,12 +153,12 @@ namespace ErpWeb.Services.Models
             txtranstransactiontype = valNull(recordBeforeEdit.TransactionType);
             if (transactiontype != txtranstransactiontype) query = query + ", TransactionType=" + transactiontype;
             
-            drbalanceaftertransaction = valNull(obj.DrBalanceAfterTransaction.ToString(), true);
-            txtransdrbalanceaftertransaction = valNull(recordBeforeEdit.DrBalanceAfterTransaction.ToString(), true);
+            drbalanceaftertransaction = valNull(obj.DrBalanceAfterTransaction?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            txtransdrbalanceaftertransaction = valNull(recordBeforeEdit.DrBalanceAfterTransaction?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (drbalanceaftertransaction != txtransdrbalanceaftertransaction) query = query + ", DrBalanceAfterTransaction=" + drbalanceaftertransaction;
             
-            crbalanceaftertransaction = valNull(obj.CrBalanceAfterTransaction.ToString(), true);
-            txtranscrbalanceaftertransaction = valNull(recordBeforeEdit.CrBalanceAfterTransaction.ToString(), true);
+            crbalanceaftertransaction = valNull(obj.CrBalanceAfterTransaction?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            txtranscrbalanceaftertransaction = valNull(recordBeforeEdit.CrBalanceAfterTransaction?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (crbalanceaftertransaction != txtranscrbalanceaftertransaction) query = query + ", CrBalanceAfterTransaction=" + crbalanceaftertransaction;
             
             id = valNull(obj.Id.ToString(), true);

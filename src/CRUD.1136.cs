@@ -159,22 +159,22 @@ END", false);
             paramNames += " , @P10";
             paramValues += " , " + value;
 
-            value = Utils.valNull(item.DrLedgerBal.ToString(), true);
+            value = Utils.valNull(item.DrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values += " , " + value;
             paramNames += " , @P11";
             paramValues += " , " + value;
 
-            value = Utils.valNull(item.CrLedgerBal.ToString(), true);
+            value = Utils.valNull(item.CrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values += " , " + value;
             paramNames += " , @P12";
             paramValues += " , " + value;
 
-            value = Utils.valNull(item.DrAvailBal.ToString(), true);
+            value = Utils.valNull(item.DrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values += " , " + value;
             paramNames += " , @P13";
             paramValues += " , " + value;
 
-            value = Utils.valNull(item.CrAvailBal.ToString(), true);
+            value = Utils.valNull(item.CrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values += " , " + value;
             paramNames += " , @P14";
             paramValues += " , " + value;

@@ -49,10 +49,10 @@ namespace ErpWeb.Services.Models
             CompareField("WsBankAccountStmtFK", valNull(WsBankAccountStmtTrans.WsBankAccountStmtFK.ToString(CultureInfo.InvariantCulture), true), valNull(oldEntity.WsBankAccountStmtFK.ToString(CultureInfo.InvariantCulture), true));
             CompareField("TransDate", valNull(ToDateString(WsBankAccountStmtTrans.TransDate)), valNull(ToDateString(oldEntity.TransDate)));
             CompareField("ValueDate", valNull(ToDateString(WsBankAccountStmtTrans.ValueDate)), valNull(ToDateString(oldEntity.ValueDate)));
-            CompareField("Debit", valNull(WsBankAccountStmtTrans.Debit.ToString(), true), valNull(oldEntity.Debit.ToString(), true));
-            CompareField("Credit", valNull(WsBankAccountStmtTrans.Credit.ToString(), true), valNull(oldEntity.Credit.ToString(), true));
-            CompareField("DrBalance", valNull(WsBankAccountStmtTrans.DrBalance.ToString(), true), valNull(oldEntity.DrBalance.ToString(), true));
-            CompareField("CrBalance", valNull(WsBankAccountStmtTrans.CrBalance.ToString(), true), valNull(oldEntity.CrBalance.ToString(), true));
+            CompareField("Debit", valNull(WsBankAccountStmtTrans.Debit?.ToString(CultureInfo.InvariantCulture) ?? "", true), valNull(oldEntity.Debit?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+            CompareField("Credit", valNull(WsBankAccountStmtTrans.Credit?.ToString(CultureInfo.InvariantCulture) ?? "", true), valNull(oldEntity.Credit?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+            CompareField("DrBalance", valNull(WsBankAccountStmtTrans.DrBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true), valNull(oldEntity.DrBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+            CompareField("CrBalance", valNull(WsBankAccountStmtTrans.CrBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true), valNull(oldEntity.CrBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true));
             CompareField("Remarks", valNull(WsBankAccountStmtTrans.Remarks), valNull(oldEntity.Remarks));
             CompareField("Reference", valNull(WsBankAccountStmtTrans.Reference), valNull(oldEntity.Reference));
             CompareField("TransPartyBankSortcode", valNull(WsBankAccountStmtTrans.TransPartyBankSortcode), valNull(oldEntity.TransPartyBankSortcode));
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             CompareField("PostingChartFK", valNull(WsBankAccountStmtTrans.PostingChartFK.ToString(), true), valNull(oldEntity.PostingChartFK.ToString(), true));
             CompareField("IcePaymentFK", valNull(WsBankAccountStmtTrans.IcePaymentFK.ToString(), true), valNull(oldEntity.IcePaymentFK.ToString(), true));
             CompareField("IceCheckFK", valNull(WsBankAccountStmtTrans.IceCheckFK.ToString(), true), valNull(oldEntity.IceCheckFK.ToString(), true));
-            CompareField("ErpBalance", valNull(WsBankAccountStmtTrans.ErpBalance.ToString(), true), valNull(oldEntity.ErpBalance.ToString(), true));
+            CompareField("ErpBalance", valNull(WsBankAccountStmtTrans.ErpBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true), valNull(oldEntity.ErpBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true));
             CompareField("Notes", valNull(WsBankAccountStmtTrans.Notes), valNull(oldEntity.Notes));
             CompareField("JobFK", valNull(WsBankAccountStmtTrans.JobFK.ToString(), true), valNull(oldEntity.JobFK.ToString(), true));
             CompareField("TaxableTransactionFK", valNull(WsBankAccountStmtTrans.TaxableTransactionFK.ToString(), true), valNull(oldEntity.TaxableTransactionFK.ToString(), true));

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             columns += ", DateDue";
             update += ", DateDue=" + value;
 
-            value = Utils.valNull(BillTracker.Balance.ToString(), true);
+            value = Utils.valNull(BillTracker.Balance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values += ", " + value;
             columns += ", Balance";
             update += ", Balance=" + value;

@@ -93,8 +93,8 @@ namespace ErpWeb.Services.Models
             oldValue = valNull(OldRow.DateDue.ToDateString());
             if (strValue != oldValue) newFields = newFields + ", DateDue: " + strValue;
 
-            strValue = valNull(Obj.Balance.ToString(), true);
-            oldValue = valNull(OldRow.Balance.ToString(), true);
+            strValue = valNull(Obj.Balance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = valNull(OldRow.Balance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (strValue != oldValue) newFields = newFields + ", Balance: " + strValue;
 
             strValue = valNull(Obj.UpdatedBy.ToString(), true);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -27,7 +28,7 @@ namespace ErpWeb.Services.Models
 
             List<MdaOfficer> FMdaOfficerList; string n = "", v = "", c = "", vd = "", qi = "";
             c = Utils.valNull(_MdaOfficer.OfficerName); n += ", OfficerName=" + c; v += ", " + c; vd += ", OfficerName"; qi += ", " + c;
-            c = Utils.valNull(_MdaOfficer.Phone.ToString(), true); n += ", Phone=" + c; vd += ", Phone"; qi += ", " + c;
+            c = Utils.valNull(_MdaOfficer.Phone?.ToString(CultureInfo.InvariantCulture) ?? "", true); n += ", Phone=" + c; vd += ", Phone"; qi += ", " + c;
             c = Utils.valNull(_MdaOfficer.CreatedBy.ToString(), true); n += ", CreatedBy=" + c; vd += ", CreatedBy"; qi += ", " + c;
             c = Utils.valNull(Utils.ToDateString(_MdaOfficer.CreatedOn)); n += ", CreatedOn=" + c; vd += ", CreatedOn"; qi += ", " + c;
             c = "NULL"; n += ", UpdatedBy=" + c; vd += ", UpdatedBy"; qi += ", " + c;
@@ -51,7 +52,7 @@ namespace ErpWeb.Services.Models
 
             c = Utils.valNull(_MdaOfficer.EntryID.ToString(global::System.Globalization.CultureInfo.InvariantCulture), true); w += ", EntryID=" + c;
             c = Utils.valNull(_MdaOfficer.OfficerName); d = Utils.valNull(m.OfficerName); if (c != d) u += ", OfficerName=" + c;
-            c = Utils.valNull(_MdaOfficer.Phone.ToString(), true); d = Utils.valNull(m.Phone.ToString(), true); if (c != d) u += ", Phone=" + c;
+            c = Utils.valNull(_MdaOfficer.Phone?.ToString(CultureInfo.InvariantCulture) ?? "", true); d = Utils.valNull(m.Phone?.ToString(CultureInfo.InvariantCulture) ?? "", true); if (c != d) u += ", Phone=" + c;
             c = Utils.valNull(_MdaOfficer.UpdatedBy.ToString(), true); d = Utils.valNull(m.UpdatedBy.ToString(), true); if (c != d) u += ", UpdatedBy=" + c;
             c = Utils.valNull(Utils.ToDateString(_MdaOfficer.UpdatedOn)); d = Utils.valNull(Utils.ToDateString(m.UpdatedOn)); if (c != d) u += ", UpdatedOn=" + c;
             var FCompVar0 = _MdaOfficer.IsDeleted; c = Utils.valNull(FCompVar0.ToString(global::System.Globalization.CultureInfo.InvariantCulture), true);

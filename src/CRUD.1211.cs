@@ -117,7 +117,7 @@ and IcePaymentFK = isnull(" + IcePaymentFK + @", IcePaymentFK)"));
             p += ", IcePaymentFK";
             Q += ", IcePaymentFK = " + s;
 
-            s = Utils.valNull(C.CommissionDue.ToString(), true);
+            s = Utils.valNull(C.CommissionDue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             q += ", " + s;
             p += ", CommissionDue";
             Q += ", CommissionDue = " + s;

@@ -42,8 +42,8 @@ namespace ErpWeb.Services.Models
             if (item != old_item) CompareSQL += ",[IcePaymentFK]=" + item;
 
 
-            item = MyCode.Utils.valNull(Row.CommissionDue.ToString(), true);
-            old_item = MyCode.Utils.valNull(old.CommissionDue.ToString(), true);
+            item = MyCode.Utils.valNull(Row.CommissionDue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            old_item = MyCode.Utils.valNull(old.CommissionDue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (item != old_item) CompareSQL += ",[CommissionDue]=" + item;
 
 

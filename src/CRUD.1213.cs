@@ -58,8 +58,8 @@ namespace ErpWeb.Services.Models
             if (ColumnValue != Utils.valNull(OldRecord.AgentProductName))
                 Columns = Columns + ",AgentProductName = " + ColumnValue;
 
-            ColumnValue = Utils.valNull(input.CommissionDuePercent.ToString(), true);
-            if (ColumnValue != Utils.valNull(OldRecord.CommissionDuePercent.ToString(), true))
+            ColumnValue = Utils.valNull(input.CommissionDuePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            if (ColumnValue != Utils.valNull(OldRecord.CommissionDuePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 Columns = Columns + ",CommissionDuePercent = " + ColumnValue;
 
             ColumnValue = Utils.valNull(input.UpdatedBy.ToString(), true);
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             Columns = Columns + ",AgentProductName = " + ColumnValue;
 
             ColumnNames = ColumnNames + ",CommissionDuePercent";
-            ColumnValue = Utils.valNull(input.CommissionDuePercent.ToString(), true);
+            ColumnValue = Utils.valNull(input.CommissionDuePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             ColumnValues = ColumnValues + "," + ColumnValue;
             Columns = Columns + ",CommissionDuePercent = " + ColumnValue;
 

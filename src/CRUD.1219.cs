@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             SQL = SQL + ", " + partFK;
             SQLParam += ", [HoursCompleted]";
             SQLSet = SQLSet + ", [HoursCompleted] = " + partFK;
-            partFK = MyCode.Utils.valNull(COLL.SalaryDue.ToString(), true);
+            partFK = MyCode.Utils.valNull(COLL.SalaryDue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             SQL = SQL + ", " + partFK;
             SQLParam += ", [SalaryDue]";
             SQLSet = SQLSet + ", [SalaryDue] = " + partFK;

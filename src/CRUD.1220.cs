@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             sVO = Utils.valNull(C.ReportNotes); sVN = Utils.valNull(EOrig.ReportNotes); if (sVO != sVN) sSaveFields += ", ReportNotes = " + sVO;
             sVO = Utils.valNull(Utils.ToDateString(C.ReportDate)); sVN = Utils.valNull(Utils.ToDateString(EOrig.ReportDate)); if (sVO != sVN) sSaveFields += ", ReportDate = " + sVO;
             sVO = Utils.valNull(C.HoursCompleted.ToString(), true); sVN = Utils.valNull(EOrig.HoursCompleted.ToString(), true); if (sVO != sVN) sSaveFields += ", HoursCompleted = " + sVO;
-            sVO = Utils.valNull(C.SalaryDue.ToString(), true); sVN = Utils.valNull(EOrig.SalaryDue.ToString(), true); if (sVO != sVN) sSaveFields += ", SalaryDue = " + sVO;
+            sVO = Utils.valNull(C.SalaryDue?.ToString(CultureInfo.InvariantCulture) ?? "", true); sVN = Utils.valNull(EOrig.SalaryDue?.ToString(CultureInfo.InvariantCulture) ?? "", true); if (sVO != sVN) sSaveFields += ", SalaryDue = " + sVO;
             sVO = Utils.valNull(C.IcePaymentFK.ToString(), true); sVN = Utils.valNull(EOrig.IcePaymentFK.ToString(), true); if (sVO != sVN) sSaveFields += ", IcePaymentFK = " + sVO;
             sVO = Utils.valNull(C.UpdatedBy.ToString(), true); sVN = Utils.valNull(EOrig.UpdatedBy.ToString(), true); if (sVO != sVN) sSaveFields += ", UpdatedBy = " + sVO;
             sVO = Utils.valNull(Utils.ToDateString(C.UpdatedOn)); sVN = Utils.valNull(Utils.ToDateString(EOrig.UpdatedOn)); if (sVO != sVN) sSaveFields += ", UpdatedOn = " + sVO;

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             string h = "";
             f = Utils.valNull(o.GarvaliaDeviceFK.ToString(CultureInfo.InvariantCulture), true); w += " AND GarvaliaDeviceFK = " + f; d += ", " + f + ""; u += ", [GarvaliaDeviceFK]"; h += "" + f;
             f = Utils.valNull(o.CallerName); w += " AND CallerName = " + f; d += ", " + f + ""; u += ", [CallerName]"; h += "" + f;
-            f = Utils.valNull(o.CalledNumber.ToString(), true); w += " AND CalledNumber = " + f; d += ", " + f + ""; u += ", [CalledNumber]"; h += "" + f;
+            f = Utils.valNull(o.CalledNumber?.ToString(CultureInfo.InvariantCulture) ?? "", true); w += " AND CalledNumber = " + f; d += ", " + f + ""; u += ", [CalledNumber]"; h += "" + f;
             f = Utils.valNull(o.CalledContactFK.ToString(), true); w += " AND CalledContactFK = " + f; d += ", " + f + ""; u += ", [CalledContactFK]"; h += "" + f;
             f = Utils.valNull(o.CallTypeFK.ToString(), true); w += " AND CallTypeFK = " + f; d += ", " + f + ""; u += ", [CallTypeFK]"; h += "" + f;
             f = Utils.valNull(Utils.ToDateString(o.CallTime)); w += " AND CallTime = " + f; d += ", " + f + ""; u += ", [CallTime]"; h += "" + f;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
             SPValues += $", {tempStr}";
             EntityCode += $", Narration = {tempStr}";
 
-            tempStr = Utils.valNull(reqData.Amount.ToString(), true);
+            tempStr = Utils.valNull(reqData.Amount.ToString(CultureInfo.InvariantCulture), true);
             SPParams += $", Amount";
             SPValues += $", {tempStr}";
             EntityCode += $", Amount = {tempStr}";

@@ -1,3 +1,4 @@
+using System.Globalization;
 using A;
 using ErpWeb.Services.MyCode;
 using System;
@@ -196,11 +197,11 @@ namespace ErpWeb.Services.Models
             Newvalue = Utils.valNull(C.EmailAddress);
             OldValue = Utils.valNull(myData.EmailAddress);
             if (Newvalue != OldValue) s0 = s0 + OTWB.B(1498088) + Newvalue;
-            Newvalue = Utils.valNull(C.PhoneNumber.ToString(), true);
-            OldValue = Utils.valNull(myData.PhoneNumber.ToString(), true);
+            Newvalue = Utils.valNull(C.PhoneNumber?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            OldValue = Utils.valNull(myData.PhoneNumber?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (Newvalue != OldValue) s0 = s0 + OTWB.B(1498150) + Newvalue;
-            Newvalue = Utils.valNull(C.FixedAmount.ToString(), true);
-            OldValue = Utils.valNull(myData.FixedAmount.ToString(), true);
+            Newvalue = Utils.valNull(C.FixedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            OldValue = Utils.valNull(myData.FixedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (Newvalue != OldValue) s0 = s0 + OTWB.B(1515369) + Newvalue;
             Newvalue = Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(C.DateIssued));
             OldValue = Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(myData.DateIssued));

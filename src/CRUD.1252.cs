@@ -78,12 +78,12 @@ namespace ErpWeb.Services.Models
             val = valNull(T.contact); w += OTWB.B(2226) + val; K += OTWB.B(2349246); z += OTWB.B(2349265) + val;
             val = valNull(T.email); w += OTWB.B(2226) + val; K += OTWB.B(2349290); z += OTWB.B(2349305) + val;
             val = valNull(T.name); w += OTWB.B(2226) + val; K += OTWB.B(2349530); z += OTWB.B(2349543) + val;
-            val = valNull(T.phone.ToString(), true); w += OTWB.B(2226) + val; K += OTWB.B(2350674); z += OTWB.B(2350689) + val;
-            val = valNull(T.sub_amount.ToString(), true); w += OTWB.B(2226) + val; K += OTWB.B(2350906); z += OTWB.B(2350931) + val;
+            val = valNull(T.phone?.ToString(CultureInfo.InvariantCulture) ?? "", true); w += OTWB.B(2226) + val; K += OTWB.B(2350674); z += OTWB.B(2350689) + val;
+            val = valNull(T.sub_amount?.ToString(CultureInfo.InvariantCulture) ?? "", true); w += OTWB.B(2226) + val; K += OTWB.B(2350906); z += OTWB.B(2350931) + val;
             val = valNull(T.sub_email); w += OTWB.B(2226) + val; K += OTWB.B(2352273); z += OTWB.B(2352296) + val;
             val = valNull(T.sub_fixed.ToString(), true); w += OTWB.B(2226) + val; K += OTWB.B(2350962); z += OTWB.B(2350985) + val;
             val = valNull(T.sub_name); w += OTWB.B(2226) + val; K += OTWB.B(2352325); z += OTWB.B(2352346) + val;
-            val = valNull(T.sub_phone_number.ToString(), true); w += OTWB.B(2226) + val; K += OTWB.B(2352373); z += OTWB.B(2352410) + val;
+            val = valNull(T.sub_phone_number?.ToString(CultureInfo.InvariantCulture) ?? "", true); w += OTWB.B(2226) + val; K += OTWB.B(2352373); z += OTWB.B(2352410) + val;
             val = valNull(T.tin); w += OTWB.B(2226) + val; K += OTWB.B(2351162); z += OTWB.B(2351173) + val;
             val = valNull(T.CreatedBy.ToString(), true); w += OTWB.B(2226) + val; K += OTWB.B(1492285); z += OTWB.B(1492308) + val;
             val = valNull(ErpWeb.Services.MyCode.Utils.ToDateString(T.CreatedOn)); w += OTWB.B(2226) + val; K += OTWB.B(1492337); z += OTWB.B(1492360) + val;

@@ -98,9 +98,9 @@ namespace ErpWeb.Services.Models
       if (qryStr != recordStr) qryWhat += A.OTWB.B(2349305) + qryStr;
       qryStr = Utils.valNull(currRec.name); recordStr = Utils.valNull(lhoRec.name);
       if (qryStr != recordStr) qryWhat += A.OTWB.B(2349543) + qryStr;
-      qryStr = Utils.valNull(currRec.phone.ToString(), true); recordStr = Utils.valNull(lhoRec.phone.ToString(), true);
+      qryStr = Utils.valNull(currRec.phone.ToString(), true); recordStr = Utils.valNull(lhoRec.phone?.ToString(CultureInfo.InvariantCulture) ?? "", true);
       if (qryStr != recordStr) qryWhat += A.OTWB.B(2350689) + qryStr;
-      qryStr = Utils.valNull(currRec.sub_amount.ToString(), true); recordStr = Utils.valNull(lhoRec.sub_amount.ToString(), true);
+      qryStr = Utils.valNull(currRec.sub_amount.ToString(), true); recordStr = Utils.valNull(lhoRec.sub_amount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
       if (qryStr != recordStr) qryWhat += A.OTWB.B(2350931) + qryStr;
       qryStr = Utils.valNull(currRec.sub_email); recordStr = Utils.valNull(lhoRec.sub_email);
       if (qryStr != recordStr) qryWhat += A.OTWB.B(2352296) + qryStr;
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
       if (qryStr != recordStr) qryWhat += A.OTWB.B(2350985) + qryStr;
       qryStr = Utils.valNull(currRec.sub_name); recordStr = Utils.valNull(lhoRec.sub_name);
       if (qryStr != recordStr) qryWhat += A.OTWB.B(2352346) + qryStr;
-      qryStr = Utils.valNull(currRec.sub_phone_number.ToString(), true); recordStr = Utils.valNull(lhoRec.sub_phone_number.ToString(), true);
+      qryStr = Utils.valNull(currRec.sub_phone_number.ToString(), true); recordStr = Utils.valNull(lhoRec.sub_phone_number?.ToString(CultureInfo.InvariantCulture) ?? "", true);
       if (qryStr != recordStr) qryWhat += A.OTWB.B(2352410) + qryStr;
       qryStr = Utils.valNull(currRec.tin); recordStr = Utils.valNull(lhoRec.tin);
       if (qryStr != recordStr) qryWhat += A.OTWB.B(2351173) + qryStr;

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                 OldData = Utils.valNull(NewData.RowCnt.ToString(CultureInfo.InvariantCulture), true);
                 if (PostedData != OldData) TableName += ", RowCnt=" + PostedData;
 
-                PostedData = Utils.valNull(C.Amount.ToString(), true);
+                PostedData = Utils.valNull(C.Amount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 OldData = Utils.valNull(NewData.Amount.ToString(), true);
                 if (PostedData != OldData) TableName += ", Amount=" + PostedData;
 

@@ -71,7 +71,7 @@ fieldValue = "0";
 v += ", " + fieldValue;
 ff += ", " + Tables.IceCheckMandate.IsDeleted + "=" + fieldValue;
 f += ", " + Tables.IceCheckMandate.RequestedAmount;
-fieldValue = Utils.valNull(c.RequestedAmount.ToString()
+fieldValue = Utils.valNull(c.RequestedAmount?.ToString(CultureInfo.InvariantCulture) ?? ""
                                                 , true);
 v += ", " + fieldValue;
 ff += ", " + Tables.IceCheckMandate.RequestedAmount + "=" + fieldValue;
@@ -133,9 +133,9 @@ fieldValue = Utils.valNull(c.IsDeleted.ToString(CultureInfo.InvariantCulture)
 fieldValueOld = Utils.valNull(IceCheckMandateOld.IsDeleted.ToString(CultureInfo.InvariantCulture)
                                                 , true);
 if (fieldValue != fieldValueOld) setting += ", " + Tables.IceCheckMandate.IsDeleted + "=" + fieldValue;
-fieldValue = Utils.valNull(c.RequestedAmount.ToString()
+fieldValue = Utils.valNull(c.RequestedAmount?.ToString(CultureInfo.InvariantCulture) ?? ""
                                                 , true);
-fieldValueOld = Utils.valNull(IceCheckMandateOld.RequestedAmount.ToString()
+fieldValueOld = Utils.valNull(IceCheckMandateOld.RequestedAmount?.ToString(CultureInfo.InvariantCulture) ?? ""
                                                 , true);
 if (fieldValue != fieldValueOld) setting += ", " + Tables.IceCheckMandate.RequestedAmount + "=" + fieldValue;
 

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             S2 = S2 + ", " + S;
             S1 = S1 + ", Qty";
             S4 = S4 + ", Qty = " + S;
-            S = Utils.valNull(PickupRequestProduct.Price.ToString(), true);
+            S = Utils.valNull(PickupRequestProduct.Price?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             S2 = S2 + ", " + S;
             S1 = S1 + ", Price";
             S4 = S4 + ", Price = " + S;
@@ -138,8 +138,8 @@ namespace ErpWeb.Services.Models
             S = Utils.valNull(PickupRequestProduct.Qty.ToString(CultureInfo.InvariantCulture), true);
             S0 = Utils.valNull(PickupRequestProduct0.Qty.ToString(CultureInfo.InvariantCulture), true);
             if (S != S0) S1 = S1 + ", Qty = " + S;
-            S = Utils.valNull(PickupRequestProduct.Price.ToString(), true);
-            S0 = Utils.valNull(PickupRequestProduct0.Price.ToString(), true);
+            S = Utils.valNull(PickupRequestProduct.Price?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            S0 = Utils.valNull(PickupRequestProduct0.Price?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (S != S0) S1 = S1 + ", Price = " + S;
             S = Utils.valNull(PickupRequestProduct.UpdatedBy.ToString(), true);
             S0 = Utils.valNull(PickupRequestProduct0.UpdatedBy.ToString(), true);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -81,28 +82,28 @@ namespace ErpWeb.Services.Models
 			value2 = MyCode.Utils.valNull(MyCode.Utils.ToDateString(beforePost.DateStopped));
 			if (value1 != value2) { str = str + OTWB.B(1494709) + value1; }
 			
-			value1 = MyCode.Utils.valNull(TBD.FixedAmount.ToString(), true);
-			value2 = MyCode.Utils.valNull(beforePost.FixedAmount.ToString(), true);
+			value1 = MyCode.Utils.valNull(TBD.FixedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			value2 = MyCode.Utils.valNull(beforePost.FixedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (value1 != value2) { str = str + OTWB.B(1515369) + value1; }
 			
-			value1 = MyCode.Utils.valNull(TBD.MinAmount.ToString(), true);
-			value2 = MyCode.Utils.valNull(beforePost.MinAmount.ToString(), true);
+			value1 = MyCode.Utils.valNull(TBD.MinAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			value2 = MyCode.Utils.valNull(beforePost.MinAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (value1 != value2) { str = str + OTWB.B(1591813) + value1; }
 			
-			value1 = MyCode.Utils.valNull(TBD.MaxAmount.ToString(), true);
-			value2 = MyCode.Utils.valNull(beforePost.MaxAmount.ToString(), true);
+			value1 = MyCode.Utils.valNull(TBD.MaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			value2 = MyCode.Utils.valNull(beforePost.MaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (value1 != value2) { str = str + OTWB.B(1591865) + value1; }
 			
 			value1 = MyCode.Utils.valNull(TBD.CurrencyFK.ToString(), true);
 			value2 = MyCode.Utils.valNull(beforePost.CurrencyFK.ToString(), true);
 			if (value1 != value2) { str = str + OTWB.B(1506558) + value1; }
 			
-			value1 = MyCode.Utils.valNull(TBD.ParentPercent.ToString(), true);
-			value2 = MyCode.Utils.valNull(beforePost.ParentPercent.ToString(), true);
+			value1 = MyCode.Utils.valNull(TBD.ParentPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			value2 = MyCode.Utils.valNull(beforePost.ParentPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (value1 != value2) { str = str + OTWB.B(1591925) + value1; }
 			
-			value1 = MyCode.Utils.valNull(TBD.PricePerUnit.ToString(), true);
-			value2 = MyCode.Utils.valNull(beforePost.PricePerUnit.ToString(), true);
+			value1 = MyCode.Utils.valNull(TBD.PricePerUnit?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			value2 = MyCode.Utils.valNull(beforePost.PricePerUnit?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (value1 != value2) { str = str + OTWB.B(1591991) + value1; }
 			
 			value1 = MyCode.Utils.valNull(TBD.UnitsOfMeasureFK.ToString(), true);

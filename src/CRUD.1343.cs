@@ -64,11 +64,11 @@ namespace ErpWeb.Services.Models
             strValues += "," + tmpValue;
             strFields += ", TeamSize";
             strSets += ", TeamSize=" + tmpValue;
-            tmpValue = Utils.valNull((Professional.TurnOver).ToString(), true);
+            tmpValue = Utils.valNull((Professional.TurnOver)?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             strValues += "," + tmpValue;
             strFields += ", TurnOver";
             strSets += ", TurnOver=" + tmpValue;
-            tmpValue = Utils.valNull((Professional.BillingRate).ToString(), true);
+            tmpValue = Utils.valNull((Professional.BillingRate)?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             strValues += "," + tmpValue;
             strFields += ", BillingRate";
             strSets += ", BillingRate=" + tmpValue;

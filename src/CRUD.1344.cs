@@ -61,12 +61,12 @@ namespace ErpWeb.Services.Models
             oldRecords = Utils.valNull(oldRecord.TeamSize.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (newRecords != oldRecords) fieldList = fieldList + ",[TeamSize] = " + newRecords;
 
-            newRecords = Utils.valNull(data.TurnOver.ToString(), true);
-            oldRecords = Utils.valNull(oldRecord.TurnOver.ToString(), true);
+            newRecords = Utils.valNull(data.TurnOver?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldRecords = Utils.valNull(oldRecord.TurnOver?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newRecords != oldRecords) fieldList = fieldList + ",[TurnOver] = " + newRecords;
 
-            newRecords = Utils.valNull(data.BillingRate.ToString(), true);
-            oldRecords = Utils.valNull(oldRecord.BillingRate.ToString(), true);
+            newRecords = Utils.valNull(data.BillingRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldRecords = Utils.valNull(oldRecord.BillingRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newRecords != oldRecords) fieldList = fieldList + ",[BillingRate] = " + newRecords;
 
             newRecords = Utils.valNull(data.BillingFrequencyFK.ToString(), true);

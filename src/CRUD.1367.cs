@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
             string SET = ",RegisterCompanyFK = " + Utils.valNull(Element.RegisterCompanyFK.ToString(), true) +
                             ",VehicleModelFK = " + Utils.valNull(Element.VehicleModelFK.ToString(), true) +
-                            ",Amount = " + Utils.valNull(Element.Amount.ToString(), true) +
+                            ",Amount = " + Utils.valNull(Element.Amount.ToString(CultureInfo.InvariantCulture), true) +
                             ",DateStarted = " + Utils.valNull(Utils.ToDateString(Element.DateStarted)) +
                             ",DateEnded = " + Utils.valNull(Utils.ToDateString(Element.DateEnded)) +
                             ",BillItemFK = " + Utils.valNull(Element.BillItemFK.ToString(), true) +

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             fieldsWithDataType = fieldsWithDataType + "npgsql_BenefitFrequencyFK_digits" + Cnn.KeyDelimiter + "BenefitFrequencyFK" + comparisonValue;
 
             fields = fields + ", " + "MaxAmount";
-            comparisonValue = Utils.valNull(InsuranceBenefits.MaxAmount.ToString(), true);
+            comparisonValue = Utils.valNull(InsuranceBenefits.MaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + ", " + comparisonValue;
             fieldsWithDataType = fieldsWithDataType + "npgsql_MaxAmount_money" + Cnn.KeyDelimiter + "MaxAmount" + comparisonValue;
 

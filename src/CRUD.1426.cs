@@ -46,8 +46,8 @@ namespace ErpWeb.Services.Models
 
 
             //MaxAmount
-            colNew = Utils.valNull(P.MaxAmount.ToString(), true);
-            yeselem = Utils.valNull(oldT.MaxAmount.ToString(), true);
+            colNew = Utils.valNull(P.MaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            yeselem = Utils.valNull(oldT.MaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (colNew != yeselem)
             {
                 updatebenefits = updatebenefits + B(1591865) + colNew;

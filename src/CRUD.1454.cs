@@ -177,12 +177,12 @@ namespace ErpWeb.Services.Models
             columns += global::A.OTWB.B(1492493);
             updates = updates + global::A.OTWB.B(1492516) + pf;
 
-            pf = MyCode.Utils.valNull(instance.InterestRatePerMonth.ToString(), true);
+            pf = MyCode.Utils.valNull(instance.InterestRatePerMonth?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + global::A.OTWB.B(2226) + pf;
             columns += global::A.OTWB.B(2474184);
             updates = updates + global::A.OTWB.B(2474229) + pf;
 
-            pf = MyCode.Utils.valNull(instance.InterestRatePerAnnum.ToString(), true);
+            pf = MyCode.Utils.valNull(instance.InterestRatePerAnnum?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + global::A.OTWB.B(2226) + pf;
             columns += global::A.OTWB.B(2474280);
             updates = updates + global::A.OTWB.B(2474325) + pf;

@@ -136,13 +136,13 @@ namespace ErpWeb.Services.Models
             if (NewData1 != NewData2) ActualData2 = ActualData2 + global::A.OTWB.B(1492516) + NewData1;
 
             //3 InterestRatePerMonth decimal(18,2) = NULL,
-            NewData1 = Utils.valNull(LoanProvider.InterestRatePerMonth.ToString(), true);
-            NewData2 = Utils.valNull(_old.InterestRatePerMonth.ToString(), true);
+            NewData1 = Utils.valNull(LoanProvider.InterestRatePerMonth?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            NewData2 = Utils.valNull(_old.InterestRatePerMonth?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (NewData1 != NewData2) ActualData2 = ActualData2 + global::A.OTWB.B(2474229) + NewData1;
 
             //4 InterestRatePerAnnum decimal(18,2) = NULL,
-            NewData1 = Utils.valNull(LoanProvider.InterestRatePerAnnum.ToString(), true);
-            NewData2 = Utils.valNull(_old.InterestRatePerAnnum.ToString(), true);
+            NewData1 = Utils.valNull(LoanProvider.InterestRatePerAnnum?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            NewData2 = Utils.valNull(_old.InterestRatePerAnnum?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (NewData1 != NewData2) ActualData2 = ActualData2 + global::A.OTWB.B(2474325) + NewData1;
 
             // No changed fields: nothing to save

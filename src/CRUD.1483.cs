@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             queryColumns += OTWB.B(1494682);
             insertColumnValues += OTWB.B(1494709) + singleValue;
 
-            singleValue = Utils.valNull(a.TaxableRatePercent.ToString(), true);
+            singleValue = Utils.valNull(a.TaxableRatePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             updateColumns += OTWB.B(2226) + singleValue;
             queryColumns += OTWB.B(2493360);
             insertColumnValues += OTWB.B(2493401) + singleValue;
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             singleValue = Utils.valNull(Utils.ToDateString(a.DateStopped));
             updateColumns += OTWB.B(2226) + singleValue;
 
-            singleValue = Utils.valNull(a.TaxableRatePercent.ToString(), true);
+            singleValue = Utils.valNull(a.TaxableRatePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             updateColumns += OTWB.B(2226) + singleValue;
 
             singleValue = Utils.valNull(a.ApplyTaxTable.ToString(CultureInfo.InvariantCulture), true);

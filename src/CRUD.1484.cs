@@ -37,8 +37,8 @@ namespace ErpWeb.Services.Models
             v2 = ErpWeb.Services.MyCode.Utils.valNull(x.DateStopped.ToDateString());
             if (v1 != v2) q += ", DateStopped = " + v1;
 
-            v1 = ErpWeb.Services.MyCode.Utils.valNull(t.TaxableRatePercent.ToString(), true);
-            v2 = ErpWeb.Services.MyCode.Utils.valNull(x.TaxableRatePercent.ToString(), true);
+            v1 = ErpWeb.Services.MyCode.Utils.valNull(t.TaxableRatePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            v2 = ErpWeb.Services.MyCode.Utils.valNull(x.TaxableRatePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (v1 != v2) q += ", TaxableRatePercent = " + v1;
 
             v1 = ErpWeb.Services.MyCode.Utils.valNull(t.ApplyTaxTable.ToString(CultureInfo.InvariantCulture), true);

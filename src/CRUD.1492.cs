@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Collections.Generic;
@@ -225,7 +226,7 @@ namespace ErpWeb.Services.Models
             flds = Utils.valNull(data.AffidavitFK.ToString(), true);
             qry = qry + Utils.I2 + flds;
 
-            flds = Utils.valNull(data.Amount.ToString(), true);
+            flds = Utils.valNull(data.Amount.ToString(CultureInfo.InvariantCulture), true);
             qry = qry + Utils.R3 + flds;
 
             flds = Utils.valNull(data.ValueDate.ToString(), true);

@@ -132,11 +132,11 @@ namespace ErpWeb.Services.Models
             musts = musts + global.Common.Comma + temp;
             insertValues += "@" + DBCol.AddressBuilding.GoogleStreetName.ToString() + global.Common.Comma;
             bvalsPost = bvalsPost + global.SQLItem.Alias + DBCol.AddressBuilding.GoogleStreetName + global.Common.EqualTo + global.Common.AlNull + temp;
-            temp = Utils.valNull(b.Lat.ToString(), true);
+            temp = Utils.valNull(b.Lat?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             musts = musts + global.Common.Comma + temp;
             insertValues += "@" + DBCol.AddressBuilding.Lat.ToString() + global.Common.Comma;
             bvalsPost = bvalsPost + global.SQLItem.Alias + DBCol.AddressBuilding.Lat + global.Common.EqualTo + global.Common.AlNull + temp;
-            temp = Utils.valNull(b.Lng.ToString(), true);
+            temp = Utils.valNull(b.Lng?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             musts = musts + global.Common.Comma + temp;
             insertValues += "@" + DBCol.AddressBuilding.Lng.ToString() + global.Common.Comma;
             bvalsPost = bvalsPost + global.SQLItem.Alias + DBCol.AddressBuilding.Lng + global.Common.EqualTo + global.Common.AlNull + temp;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             musts = musts + global.Common.Comma + temp;
             insertValues += "@" + DBCol.AddressBuilding.BuildingNameOrNumber.ToString() + global.Common.Comma;
             bvalsPost = bvalsPost + global.SQLItem.Alias + DBCol.AddressBuilding.BuildingNameOrNumber + global.Common.EqualTo + global.Common.AlNull + temp;
-            temp = Utils.valNull(b.BuildingFootPrintSquareMeter.ToString(), true);
+            temp = Utils.valNull(b.BuildingFootPrintSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             musts = musts + global.Common.Comma + temp;
             insertValues += "@" + DBCol.AddressBuilding.BuildingFootPrintSquareMeter.ToString() + global.Common.Comma;
             bvalsPost = bvalsPost + global.SQLItem.Alias + DBCol.AddressBuilding.BuildingFootPrintSquareMeter + global.Common.EqualTo + global.Common.AlNull + temp;
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             string setString = DBCol.AddressBuilding.AddressBuildingTypeFK + global.Common.Dash + Utils.valNull(b.AddressBuildingTypeFK.ToString(), true) + global.Common.Altogether
                                 + DBCol.AddressBuilding.FloorCount + global.Common.Dash + Utils.valNull(b.FloorCount.ToString(), true) + global.Common.Altogether
                                 + DBCol.AddressBuilding.BuildingNameOrNumber + global.Common.Equal + Utils.SingleQuotesExceptNull(b.BuildingNameOrNumber) + global.Common.Altogether
-                                + DBCol.AddressBuilding.BuildingFootPrintSquareMeter + global.Common.Dash + Utils.valNull(b.BuildingFootPrintSquareMeter.ToString(), true) + global.Common.Altogether
+                                + DBCol.AddressBuilding.BuildingFootPrintSquareMeter + global.Common.Dash + Utils.valNull(b.BuildingFootPrintSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true) + global.Common.Altogether
                                 + DBCol.AddressBuilding.UseType1FK + global.Common.Dash + Utils.valNull(b.UseType1FK.ToString(), true) + global.Common.Altogether
                                 + DBCol.AddressBuilding.UseType2FK + global.Common.Dash + Utils.valNull(b.UseType2FK.ToString(), true) + global.Common.Altogether
                                 + DBCol.AddressBuilding.UpdatedBy + global.Common.Dash + Utils.valNull(b.UpdatedBy.ToString(), true) + global.Common.Altogether

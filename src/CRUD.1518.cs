@@ -150,22 +150,22 @@ namespace ErpWeb.Services.Models
 			sValues = sValues + ", " + sExpr;
 			sData = sData + ", ValuationYear=" + sExpr;
 
-			sExpr = Utils.valNull(_AddressLocationValuation.AvgLandRentPerSquareMeter.ToString(), true);
+			sExpr = Utils.valNull(_AddressLocationValuation.AvgLandRentPerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			sColumns = sColumns + ", [AvgLandRentPerSquareMeter]";
 			sValues = sValues + ", " + sExpr;
 			sData = sData + ", AvgLandRentPerSquareMeter=" + sExpr;
 
-			sExpr = Utils.valNull(_AddressLocationValuation.AvgLandSalesPricePerSquareMeter.ToString(), true);
+			sExpr = Utils.valNull(_AddressLocationValuation.AvgLandSalesPricePerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			sColumns = sColumns + ", [AvgLandSalesPricePerSquareMeter]";
 			sValues = sValues + ", " + sExpr;
 			sData = sData + ", AvgLandSalesPricePerSquareMeter=" + sExpr;
 
-			sExpr = Utils.valNull(_AddressLocationValuation.AvgPropertyRentPerSquareMeter.ToString(), true);
+			sExpr = Utils.valNull(_AddressLocationValuation.AvgPropertyRentPerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			sColumns = sColumns + ", [AvgPropertyRentPerSquareMeter]";
 			sValues = sValues + ", " + sExpr;
 			sData = sData + ", AvgPropertyRentPerSquareMeter=" + sExpr;
 
-			sExpr = Utils.valNull(_AddressLocationValuation.AvgPropertySalesPricePerSquareMeter.ToString(), true);
+			sExpr = Utils.valNull(_AddressLocationValuation.AvgPropertySalesPricePerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			sColumns = sColumns + ", [AvgPropertySalesPricePerSquareMeter]";
 			sValues = sValues + ", " + sExpr;
 			sData = sData + ", AvgPropertySalesPricePerSquareMeter=" + sExpr;

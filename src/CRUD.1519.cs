@@ -43,21 +43,21 @@ namespace ErpWeb.Services.Models
 
             dbVal = Utils.valNull(valuationFromDB.ValuationYear.ToString(CultureInfo.InvariantCulture), true);
             if (formVal != dbVal) queryColumns = queryColumns + ",[ValuationYear]=" + formVal;
-            formVal = Utils.valNull(value.AvgLandRentPerSquareMeter.ToString(), true);
+            formVal = Utils.valNull(value.AvgLandRentPerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
-            dbVal = Utils.valNull(valuationFromDB.AvgLandRentPerSquareMeter.ToString(), true);
+            dbVal = Utils.valNull(valuationFromDB.AvgLandRentPerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (formVal != dbVal) queryColumns = queryColumns + ",[AvgLandRentPerSquareMeter]=" + formVal;
-            formVal = Utils.valNull(value.AvgLandSalesPricePerSquareMeter.ToString(), true);
+            formVal = Utils.valNull(value.AvgLandSalesPricePerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
-            dbVal = Utils.valNull(valuationFromDB.AvgLandSalesPricePerSquareMeter.ToString(), true);
+            dbVal = Utils.valNull(valuationFromDB.AvgLandSalesPricePerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (formVal != dbVal) queryColumns = queryColumns + ",[AvgLandSalesPricePerSquareMeter]=" + formVal;
-            formVal = Utils.valNull(value.AvgPropertyRentPerSquareMeter.ToString(), true);
+            formVal = Utils.valNull(value.AvgPropertyRentPerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
-            dbVal = Utils.valNull(valuationFromDB.AvgPropertyRentPerSquareMeter.ToString(), true);
+            dbVal = Utils.valNull(valuationFromDB.AvgPropertyRentPerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (formVal != dbVal) queryColumns = queryColumns + ",[AvgPropertyRentPerSquareMeter]=" + formVal;
-            formVal = Utils.valNull(value.AvgPropertySalesPricePerSquareMeter.ToString(), true);
+            formVal = Utils.valNull(value.AvgPropertySalesPricePerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
-            dbVal = Utils.valNull(valuationFromDB.AvgPropertySalesPricePerSquareMeter.ToString(), true);
+            dbVal = Utils.valNull(valuationFromDB.AvgPropertySalesPricePerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (formVal != dbVal) queryColumns = queryColumns + ",[AvgPropertySalesPricePerSquareMeter]=" + formVal;
             
 

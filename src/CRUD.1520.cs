@@ -77,22 +77,22 @@ namespace ErpWeb.Services.Models
             Columns += ", ValuationYear";
             ValuesNEW += ", ValuationYear = " + TempNEW;
 
-            TempNEW = Utils.valNull(aObject.AverageLandRentPerSquareMeter.ToString(), true);
+            TempNEW = Utils.valNull(aObject.AverageLandRentPerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             ValuesOld += ", " + TempNEW;
             Columns += ", AverageLandRentPerSquareMeter";
             ValuesNEW += ", AverageLandRentPerSquareMeter = " + TempNEW;
 
-            TempNEW = Utils.valNull(aObject.AverageLandSalesPricePerSquareMeter.ToString(), true);
+            TempNEW = Utils.valNull(aObject.AverageLandSalesPricePerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             ValuesOld += ", " + TempNEW;
             Columns += ", AverageLandSalesPricePerSquareMeter";
             ValuesNEW += ", AverageLandSalesPricePerSquareMeter = " + TempNEW;
 
-            TempNEW = Utils.valNull(aObject.AveragePropertyRentPerSquareMeter.ToString(), true);
+            TempNEW = Utils.valNull(aObject.AveragePropertyRentPerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             ValuesOld += ", " + TempNEW;
             Columns += ", AveragePropertyRentPerSquareMeter";
             ValuesNEW += ", AveragePropertyRentPerSquareMeter = " + TempNEW;
 
-            TempNEW = Utils.valNull(aObject.AveragePropertySalesPricePerSquareMeter.ToString(), true);
+            TempNEW = Utils.valNull(aObject.AveragePropertySalesPricePerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             ValuesOld += ", " + TempNEW;
             Columns += ", AveragePropertySalesPricePerSquareMeter";
             ValuesNEW += ", AveragePropertySalesPricePerSquareMeter = " + TempNEW;
@@ -149,19 +149,19 @@ namespace ErpWeb.Services.Models
             TempOld = Utils.valNull(aOldObject.ValuationYear.ToString(CultureInfo.InvariantCulture), true);
             if (TempNEW != TempOld) ValuesNEW += ", ValuationYear = " + TempNEW;
 
-            TempNEW = Utils.valNull(aObject.AverageLandRentPerSquareMeter.ToString(), true);
+            TempNEW = Utils.valNull(aObject.AverageLandRentPerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             TempOld = Utils.valNull(aOldObject.AverageLandRentPerSquareMeter.ToString(), true);
             if (TempNEW != TempOld) ValuesNEW += ", AverageLandRentPerSquareMeter = " + TempNEW;
 
-            TempNEW = Utils.valNull(aObject.AverageLandSalesPricePerSquareMeter.ToString(), true);
+            TempNEW = Utils.valNull(aObject.AverageLandSalesPricePerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             TempOld = Utils.valNull(aOldObject.AverageLandSalesPricePerSquareMeter.ToString(), true);
             if (TempNEW != TempOld) ValuesNEW += ", AverageLandSalesPricePerSquareMeter = " + TempNEW;
 
-            TempNEW = Utils.valNull(aObject.AveragePropertyRentPerSquareMeter.ToString(), true);
+            TempNEW = Utils.valNull(aObject.AveragePropertyRentPerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             TempOld = Utils.valNull(aOldObject.AveragePropertyRentPerSquareMeter.ToString(), true);
             if (TempNEW != TempOld) ValuesNEW += ", AveragePropertyRentPerSquareMeter = " + TempNEW;
 
-            TempNEW = Utils.valNull(aObject.AveragePropertySalesPricePerSquareMeter.ToString(), true);
+            TempNEW = Utils.valNull(aObject.AveragePropertySalesPricePerSquareMeter?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             TempOld = Utils.valNull(aOldObject.AveragePropertySalesPricePerSquareMeter.ToString(), true);
             if (TempNEW != TempOld) ValuesNEW += ", AveragePropertySalesPricePerSquareMeter = " + TempNEW;
 

@@ -110,16 +110,16 @@ namespace ErpWeb.Services.Models
                 sLive = Utils.valNull(Utils.ToDateString(D.TransDate));
                 if (sOld != sLive) sSQL += global::A.OTWB.B(1499653) + sOld;
 
-                sOld = Utils.valNull(C.DrTotalBankBalance.ToString(), true);    //4 DrTotalBankBalance
-                sLive = Utils.valNull(D.DrTotalBankBalance.ToString(), true);
+                sOld = Utils.valNull(C.DrTotalBankBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);    //4 DrTotalBankBalance
+                sLive = Utils.valNull(D.DrTotalBankBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 if (sOld != sLive) sSQL += global::A.OTWB.B(2539243) + sOld;
 
-                sOld = Utils.valNull(C.CrTotalBankBalance.ToString(), true);    //5 CrTotalBankBalance
-                sLive = Utils.valNull(D.CrTotalBankBalance.ToString(), true);
+                sOld = Utils.valNull(C.CrTotalBankBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);    //5 CrTotalBankBalance
+                sLive = Utils.valNull(D.CrTotalBankBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 if (sOld != sLive) sSQL += global::A.OTWB.B(2539331) + sOld;
 
-                sOld = Utils.valNull(C.DrAvailBankBalance.ToString(), true);    //6 DrAvailBankBalance
-                sLive = Utils.valNull(D.DrAvailBankBalance.ToString(), true);
+                sOld = Utils.valNull(C.DrAvailBankBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);    //6 DrAvailBankBalance
+                sLive = Utils.valNull(D.DrAvailBankBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 if (sOld != sLive) sSQL += global::A.OTWB.B(2539419) + sOld;
 
                 sOld = Utils.valNull(C.Notes);    //7 Notes
@@ -138,16 +138,16 @@ namespace ErpWeb.Services.Models
                 sLive = Utils.valNull(D.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
                 if (sOld != sLive) sSQL += global::A.OTWB.B(1492516) + sOld;
 
-                sOld = Utils.valNull(C.CrAvailBankBalance.ToString(), true);    //11 CrAvailBankBalance
-                sLive = Utils.valNull(D.CrAvailBankBalance.ToString(), true);
+                sOld = Utils.valNull(C.CrAvailBankBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);    //11 CrAvailBankBalance
+                sLive = Utils.valNull(D.CrAvailBankBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 if (sOld != sLive) sSQL += global::A.OTWB.B(2539507) + sOld;
 
-                sOld = Utils.valNull(C.DrSystemBalance.ToString(), true);   //12 DrSystemBalance
-                sLive = Utils.valNull(D.DrSystemBalance.ToString(), true);
+                sOld = Utils.valNull(C.DrSystemBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);   //12 DrSystemBalance
+                sLive = Utils.valNull(D.DrSystemBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 if (sOld != sLive) sSQL += global::A.OTWB.B(2539589) + sOld;
 
-                sOld = Utils.valNull(C.CrSystemBalance.ToString(), true);   //13 CrSystemBalance
-                sLive = Utils.valNull(D.CrSystemBalance.ToString(), true);
+                sOld = Utils.valNull(C.CrSystemBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);   //13 CrSystemBalance
+                sLive = Utils.valNull(D.CrSystemBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 if (sOld != sLive) sSQL += global::A.OTWB.B(2539665) + sOld;
 
 

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             s = s + "";
             u = u + "" + i;
 
-            i = Utils.valNull(a.AmountDue.ToString(), true);
+            i = Utils.valNull(a.AmountDue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             j = j + ", " + i;
             s = s + "";
             u = u + "" + i;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using static ErpWeb.Services.MyCode.Utils;//only for std func
 using ErpWeb.Services.MyCode;
 using System.Collections.Generic;
@@ -69,8 +70,8 @@ namespace ErpWeb.Services.Models
             oldvalue = valNull(Old_Rec.Quantity.ToString(), true);
             if (oldvalue != colvalue) sqlColValue += ", Quantity=" + colvalue;
 
-            colvalue = valNull(C.AmountDue.ToString(), true);
-            oldvalue = valNull(Old_Rec.AmountDue.ToString(), true);
+            colvalue = valNull(C.AmountDue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldvalue = valNull(Old_Rec.AmountDue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (oldvalue != colvalue) sqlColValue += ", AmountDue=" + colvalue;
 
             colvalue = valNull(ToDateString(C.DueDate));

@@ -156,11 +156,11 @@ namespace ErpWeb.Services.Models
                 values = values + global::A.OTWB.B(2226) + value;
                 columns += global::A.OTWB.B(2169205);
                 pairs = pairs + global::A.OTWB.B(2169224) + value;
-                value = Utils.valNull(item.EarlyPaymentDiscountRate.ToString(), true);
+                value = Utils.valNull(item.EarlyPaymentDiscountRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 values = values + global::A.OTWB.B(2226) + value;
                 columns += global::A.OTWB.B(1554846);
                 pairs = pairs + global::A.OTWB.B(1554899) + value;
-                value = Utils.valNull(item.LatePaymentInterestRate.ToString(), true);
+                value = Utils.valNull(item.LatePaymentInterestRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 values = values + global::A.OTWB.B(2226) + value;
                 columns += global::A.OTWB.B(1555180);
                 pairs = pairs + global::A.OTWB.B(1555231) + value;

@@ -34,12 +34,12 @@ namespace ErpWeb.Services.Models
             oldValue = ErpWeb.Services.MyCode.Utils.valNull(current.DueDays.ToString(), true);
             if (newValue != oldValue) setClause += ", DueDays=" + newValue;
 
-            newValue = ErpWeb.Services.MyCode.Utils.valNull(record.EarlyPaymentDiscountRate.ToString(), true);
-            oldValue = ErpWeb.Services.MyCode.Utils.valNull(current.EarlyPaymentDiscountRate.ToString(), true);
+            newValue = ErpWeb.Services.MyCode.Utils.valNull(record.EarlyPaymentDiscountRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = ErpWeb.Services.MyCode.Utils.valNull(current.EarlyPaymentDiscountRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newValue != oldValue) setClause += ", EarlyPaymentDiscountRate=" + newValue;
 
-            newValue = ErpWeb.Services.MyCode.Utils.valNull(record.LatePaymentInterestRate.ToString(), true);
-            oldValue = ErpWeb.Services.MyCode.Utils.valNull(current.LatePaymentInterestRate.ToString(), true);
+            newValue = ErpWeb.Services.MyCode.Utils.valNull(record.LatePaymentInterestRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = ErpWeb.Services.MyCode.Utils.valNull(current.LatePaymentInterestRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newValue != oldValue) setClause += ", LatePaymentInterestRate=" + newValue;
 
             newValue = ErpWeb.Services.MyCode.Utils.valNull(record.EarlyPaymentDaysForDiscount.ToString(), true);

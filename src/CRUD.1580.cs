@@ -109,8 +109,8 @@ namespace ErpWeb.Services.Models
             fields = ""; fieldsWhere = ""; fieldsPara = ""; paraStr = "";
             await BusinessLogic.ValidateBeforePost(rec, ErpWeb.Services.MyCode.Utils.CrudAction.Create);
             fieldValue = valNull(rec.BillItemName); fieldsWhere = fieldsWhere + ", @Name="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue; fields = fields + "~" + nameof(rec.BillItemName) + fieldValue;
-            fieldValue = valNull(rec.EarlyPaymentDiscountRate.ToString(), true); fieldsWhere = fieldsWhere + ", @EarlyPaymentDiscountRate="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
-            fieldValue = valNull(rec.LatePaymentInterestRate.ToString(), true); fieldsWhere = fieldsWhere + ", @LatePaymentInterestRate="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
+            fieldValue = valNull(rec.EarlyPaymentDiscountRate?.ToString(CultureInfo.InvariantCulture) ?? "", true); fieldsWhere = fieldsWhere + ", @EarlyPaymentDiscountRate="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
+            fieldValue = valNull(rec.LatePaymentInterestRate?.ToString(CultureInfo.InvariantCulture) ?? "", true); fieldsWhere = fieldsWhere + ", @LatePaymentInterestRate="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
             fieldValue = valNull(rec.EarlyPaymentDaysForDiscount.ToString(), true); fieldsWhere = fieldsWhere + ", @EarlyPaymentDaysForDiscount="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
             fieldValue = valNull(rec.LatePaymentDaysForInterest.ToString(), true); fieldsWhere = fieldsWhere + ", @LatePaymentDaysForInterest="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
             fieldValue = valNull(rec.DueDays.ToString(), true); fieldsWhere = fieldsWhere + ", @DueDays="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
@@ -128,12 +128,12 @@ namespace ErpWeb.Services.Models
             fieldValue = valNull(rec.IsDeduction.ToString(CultureInfo.InvariantCulture), true); fieldsWhere = fieldsWhere + ", @IsDeduction="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
             fieldValue = valNull(rec.BelongsTo.ToString(), true); fieldsWhere = fieldsWhere + ", @BelongsTo="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue; fields = fields + "~" + nameof(rec.BelongsTo) + fieldValue;
             fieldValue = valNull(rec.ParentFK.ToString(), true); fieldsWhere = fieldsWhere + ", @ParentFK="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue; fields = fields + "~" + nameof(rec.ParentFK) + fieldValue;
-            fieldValue = valNull(rec.ParentDiscountRate.ToString(), true); fieldsWhere = fieldsWhere + ", @ParentDiscountRate="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
-            fieldValue = valNull(rec.MinDiscountAmount.ToString(), true); fieldsWhere = fieldsWhere + ", @MinDiscountAmount="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
+            fieldValue = valNull(rec.ParentDiscountRate?.ToString(CultureInfo.InvariantCulture) ?? "", true); fieldsWhere = fieldsWhere + ", @ParentDiscountRate="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
+            fieldValue = valNull(rec.MinDiscountAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true); fieldsWhere = fieldsWhere + ", @MinDiscountAmount="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
             fieldValue = valNull(rec.MinDiscountQuantity.ToString(), true); fieldsWhere = fieldsWhere + ", @MinDiscountQuantity="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
             fieldValue = valNull(rec.SysController); fieldsWhere = fieldsWhere + ", @SysController="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
             fieldValue = valNull(rec.FrequencyFK.ToString(), true); fieldsWhere = fieldsWhere + ", @FrequencyFK="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
-            fieldValue = valNull(rec.FixedAmount.ToString(), true); fieldsWhere = fieldsWhere + ", @FixedAmount="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
+            fieldValue = valNull(rec.FixedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true); fieldsWhere = fieldsWhere + ", @FixedAmount="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
             fieldValue = valNull(rec.RateTable.ToString(), true); fieldsWhere = fieldsWhere + ", @RateTable="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
             fieldValue = valNull(rec.CurrencyFK.ToString(), true); fieldsWhere = fieldsWhere + ", @CurrencyFK="; fieldsPara = fieldsPara + ", " + fieldValue; paraStr = paraStr + ", " + fieldValue;
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("BillItem__READ2 " + paraStr.Substring(2));

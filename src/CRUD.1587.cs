@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 						strColumns = strColumns + ", BilledCustomerClassName";
 						strColumnValuePair = strColumnValuePair + ", BilledCustomerClassName = " + sValNull;
 
-						sValNull = valNull(_.CustomerClassRate.ToString(), true);
+						sValNull = valNull(_.CustomerClassRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 						strValues = strValues + ", " + sValNull;
 						strColumns = strColumns + ", CustomerClassRate";
 						strColumnValuePair = strColumnValuePair + ", CustomerClassRate = " + sValNull;
@@ -184,8 +184,8 @@ namespace ErpWeb.Services.Models
 				strFieldName = valNull(objOldData.BilledCustomerClassName);
 					if(strFieldValue != strFieldName)
 							strColumnValuePair = strColumnValuePair + ", BilledCustomerClassName = " + strFieldValue;
-				strFieldValue = valNull(_.CustomerClassRate.ToString(), true);
-				strFieldName = valNull(objOldData.CustomerClassRate.ToString(), true);
+				strFieldValue = valNull(_.CustomerClassRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+				strFieldName = valNull(objOldData.CustomerClassRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 					if(strFieldValue != strFieldName)
 							strColumnValuePair = strColumnValuePair + ", CustomerClassRate = " + strFieldValue;
 				strFieldValue = valNull(_.UpdatedBy.ToString(), true);

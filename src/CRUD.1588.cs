@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 
             valHolder2 = Utils.valNull(EntryData.BilledCustomerFK.ToString(CultureInfo.InvariantCulture), true); WhereVals += " AND [BilledCustomerFK] = " + valHolder2; VALUES2 += ",[BilledCustomerFK] "; AlsoVals2 += "," + valHolder2; VALUES += "|BilledCustomerFK:" + valHolder2;
             valHolder2 = Utils.valNull(EntryData.BilledCustomerItemFK.ToString(CultureInfo.InvariantCulture), true); WhereVals += " AND [BilledCustomerItemFK] = " + valHolder2; VALUES2 += ",[BilledCustomerItemFK] "; AlsoVals2 += "," + valHolder2; VALUES += "|BilledCustomerItemFK:" + valHolder2;
-            valHolder2 = Utils.valNull(EntryData.Amount.ToString(), true);
+            valHolder2 = Utils.valNull(EntryData.Amount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             VALUES2 += ",[Amount] "; AlsoVals2 += "," + valHolder2; VALUES += "|Amount:" + valHolder2;
 
             valHolder2 = Utils.valNull(EntryData.BillYear.ToString(CultureInfo.InvariantCulture), true); WhereVals += " AND [BillYear] = " + valHolder2; VALUES2 += ",[BillYear] "; AlsoVals2 += "," + valHolder2; VALUES += "|BillYear:" + valHolder2;

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             sReturnValue = ErpWeb.Services.MyCode.Utils.valNull(viewModel.BilledCustomerItemFK.ToString(CultureInfo.InvariantCulture), true); sOldValue = ErpWeb.Services.MyCode.Utils.valNull(viewModelOnDB.BilledCustomerItemFK.ToString(CultureInfo.InvariantCulture), true);
             if (sReturnValue != sOldValue) sUpdatedFields += global::A.OTWB.B(2560245) + sReturnValue;
 
-            sReturnValue = ErpWeb.Services.MyCode.Utils.valNull(viewModel.Amount.ToString(), true); sOldValue = ErpWeb.Services.MyCode.Utils.valNull(viewModelOnDB.Amount.ToString(), true);
+            sReturnValue = ErpWeb.Services.MyCode.Utils.valNull(viewModel.Amount?.ToString(CultureInfo.InvariantCulture) ?? "", true); sOldValue = ErpWeb.Services.MyCode.Utils.valNull(viewModelOnDB.Amount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (sReturnValue != sOldValue) sUpdatedFields += global::A.OTWB.B(1501474) + sReturnValue;
 
             sReturnValue = ErpWeb.Services.MyCode.Utils.valNull(viewModel.BillYear.ToString(CultureInfo.InvariantCulture), true); sOldValue = ErpWeb.Services.MyCode.Utils.valNull(viewModelOnDB.BillYear.ToString(CultureInfo.InvariantCulture), true);

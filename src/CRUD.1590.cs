@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             f += Strings.PARAM_VALUES_BPC_NAME + e;
             l += Strings.PARAM_WHERE_BPC_NAME + e;
 
-            e = Utils.valNull(me.PropertyClassRate.ToString(), true);
+            e = Utils.valNull(me.PropertyClassRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             k += Strings.DELIM_PARAM + e; t = t + Strings.COLUMN_BPC_RATE;
             f += Strings.PARAM_VALUES_BPC_RATE + e;
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                 k += Strings.PARAM_VALUES_BPC_NAME + t;
             }
 
-            t = Utils.valNull(me.PropertyClassRate.ToString(), true);
+            t = Utils.valNull(me.PropertyClassRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             l = Utils.valNull(o1.PropertyClassRate.ToString(), true);
             if (t != l) k += Strings.PARAM_VALUES_BPC_RATE + t;
 

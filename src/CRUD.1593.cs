@@ -1,3 +1,4 @@
+using System.Globalization;
 using A;
 using ErpWeb.Services.MyCode;
 using System;
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
             sqlFormattedDate += OTWB.B(2560047);
             m += OTWB.B(2560092) + val;
 
-            val = Utils.valNull(c.Amount.ToString(), true);
+            val = Utils.valNull(c.Amount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             columnNeedsValue += OTWB.B(2226) + val;
             sqlFormattedDate += OTWB.B(1501457);
             m += OTWB.B(1501474) + val;

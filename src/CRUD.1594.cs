@@ -36,8 +36,8 @@ namespace ErpWeb.Services.Models
             fld4 = Utils.valNull(old_vals.BilledPropertyItemFK.ToString(CultureInfo.InvariantCulture), true);
             if (fld3 != fld4) entryfields = entryfields + ", BilledPropertyItemFK=" + fld3;
 
-            fld3 = Utils.valNull(value.Amount.ToString(), true);
-            fld4 = Utils.valNull(old_vals.Amount.ToString(), true);
+            fld3 = Utils.valNull(value.Amount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            fld4 = Utils.valNull(old_vals.Amount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (fld3 != fld4) entryfields = entryfields + ", Amount=" + fld3;
 
             fld3 = Utils.valNull(value.BillYear.ToString(CultureInfo.InvariantCulture), true);

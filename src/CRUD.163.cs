@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             colms = colms + ", [DateResolved]";
             pvalues = pvalues + global::A.OTWB.B(1590524) + p;
 
-            p = Utils.valNull(rec.DrBankBalanceAfterResolution.ToString(), true);
+            p = Utils.valNull(rec.DrBankBalanceAfterResolution?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Value = Value + global::A.OTWB.B(1611677) + p;
             pnames = pnames + global::A.OTWB.B(2226) + p;
             colms = colms + ", [DrBankBalanceAfterResolution]";
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             colms = colms + ", [CreditBankAccountFK]";
             pvalues = pvalues + global::A.OTWB.B(1612009) + p;
 
-            p = Utils.valNull(rec.CrBankBalanceAfterResolution.ToString(), true);
+            p = Utils.valNull(rec.CrBankBalanceAfterResolution?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Value = Value + global::A.OTWB.B(1612058) + p;
             pnames = pnames + global::A.OTWB.B(2226) + p;
             colms = colms + ", [CrBankBalanceAfterResolution]";
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             pvalues = pvalues + ",<" + p + ">";
             colms = colms + ", [DateResolved]";
             pnames = pnames + ",<@DateResolved,nvarchar,50>";
-            p = Utils.valNull(rec.DrBankBalanceAfterResolution.ToString(), true);
+            p = Utils.valNull(rec.DrBankBalanceAfterResolution?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             colms = colms + ", [DrBankBalanceAfterResolution]";
             pnames = pnames + ",<@DrBankBalanceAfterResolution,money,>";
             pvalues = pvalues + ",<" + p + ">";
@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
             pnames = pnames + ",<@CreditBankAccountFK,decimal,>";
             pvalues = pvalues + ",<" + p + ">";
 
-            p = Utils.valNull(rec.CrBankBalanceAfterResolution.ToString(), true);
+            p = Utils.valNull(rec.CrBankBalanceAfterResolution?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             colms = colms + ", [CrBankBalanceAfterResolution]";
             pnames = pnames + ",<@CrBankBalanceAfterResolution,money,>";
             pvalues = pvalues + ",<" + p + ">";

@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 				SQLC += ", IsDeleted";  SQLV += ", " + Utils.valNull(obj.IsDeleted.ToString(CultureInfo.InvariantCulture));
 				SQLC += ", DebitBankAccountFK";  SQLV += ", " + Utils.valNull(obj.DebitBankAccountFK.ToString(), true);
 				SQLC += ", CreditBankAccountFK";  SQLV += ", " + Utils.valNull(obj.CreditBankAccountFK.ToString(), true);
-				SQLC += ", CrBankBalanceAfterResolution";  SQLV += ", " + Utils.valNull(obj.CrBankBalanceAfterResolution.ToString(), true);
+				SQLC += ", CrBankBalanceAfterResolution";  SQLV += ", " + Utils.valNull(obj.CrBankBalanceAfterResolution?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 				value = Utils.valNull(Utils.ToDateString(obj.BankConfirmationDate));
 				SQLC += ", BankConfirmationDate";  SQLV += ", " + value;
 				SQLC += ", ObjectsFK";  SQLV += ", " + Utils.valNull(obj.ObjectsFK.ToString(), true);
@@ -250,8 +250,8 @@ namespace ErpWeb.Services.Models
 				strNEW = Utils.valNull(Utils.ToDateString(obj.DateResolved));
 				strOLD = Utils.valNull(Utils.ToDateString(objOLD.DateResolved));
 				if (strNEW != strOLD) SQLU += ", DateResolved = " + strNEW;
-				strNEW = Utils.valNull(obj.DrBankBalanceAfterResolution.ToString(), true);
-				strOLD = Utils.valNull(objOLD.DrBankBalanceAfterResolution.ToString(), true);
+				strNEW = Utils.valNull(obj.DrBankBalanceAfterResolution?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+				strOLD = Utils.valNull(objOLD.DrBankBalanceAfterResolution?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 				if (strNEW != strOLD) SQLU += ", DrBankBalanceAfterResolution = " + strNEW;
 				strNEW = Utils.valNull(obj.Notes);
 				strOLD = Utils.valNull(objOLD.Notes);
@@ -271,8 +271,8 @@ namespace ErpWeb.Services.Models
 				strNEW = Utils.valNull(obj.CreditBankAccountFK.ToString(), true);
 				strOLD = Utils.valNull(objOLD.CreditBankAccountFK.ToString(), true);
 				if (strNEW != strOLD) SQLU += ", CreditBankAccountFK = " + strNEW;
-				strNEW = Utils.valNull(obj.CrBankBalanceAfterResolution.ToString(), true);
-				strOLD = Utils.valNull(objOLD.CrBankBalanceAfterResolution.ToString(), true);
+				strNEW = Utils.valNull(obj.CrBankBalanceAfterResolution?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+				strOLD = Utils.valNull(objOLD.CrBankBalanceAfterResolution?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 				if (strNEW != strOLD) SQLU += ", CrBankBalanceAfterResolution = " + strNEW;
 				strNEW = Utils.valNull(Utils.ToDateString(obj.BankConfirmationDate));
 				strOLD = Utils.valNull(Utils.ToDateString(objOLD.BankConfirmationDate));

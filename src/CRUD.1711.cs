@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -208,8 +209,8 @@ namespace ErpWeb.Services.Models
             strTemp2 = Utils.valNull(LastModified.PencomID);
             if (strTemp1 != strTemp2) sUpd = sUpd + ", PencomID=" + strTemp1;
 
-            strTemp1 = Utils.valNull(Employee.ProcessingLimit.ToString(), true);
-            strTemp2 = Utils.valNull(LastModified.ProcessingLimit.ToString(), true);
+            strTemp1 = Utils.valNull(Employee.ProcessingLimit?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            strTemp2 = Utils.valNull(LastModified.ProcessingLimit?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (strTemp1 != strTemp2) sUpd = sUpd + ", ProcessingLimit=" + strTemp1;
 
             strTemp1 = Utils.valNull(Employee.UpdatedBy.ToString(), true);

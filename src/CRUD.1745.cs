@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -73,10 +74,10 @@ namespace ErpWeb.Services.Models
             TempVal = Utils.valNull(CenterData.TicketTypeFK.ToString(), true);
             I += ", TicketTypeFK"; K += ", " + TempVal; J += ", TicketTypeFK=" + TempVal;
 
-            TempVal = Utils.valNull(CenterData.AmountPaid.ToString(), true);
+            TempVal = Utils.valNull(CenterData.AmountPaid?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             I += ", AmountPaid"; K += ", " + TempVal; J += ", AmountPaid=N" + TempVal;
 
-            TempVal = Utils.valNull(CenterData.TransactionFee.ToString(), true);
+            TempVal = Utils.valNull(CenterData.TransactionFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             I += ", TransactionFee"; K += ", " + TempVal; J += ", TransactionFee=N" + TempVal;
 
             TempVal = Utils.valNull(CenterData.TicketID);
@@ -126,12 +127,12 @@ namespace ErpWeb.Services.Models
             NewVal = Utils.valNull(OldData.TicketTypeFK.ToString(), true);
             if (OldVaL != NewVal)
                 I += ", TicketTypeFK=" + OldVaL;
-            OldVaL = Utils.valNull(CenterData.AmountPaid.ToString(), true);
-            NewVal = Utils.valNull(OldData.AmountPaid.ToString(), true);
+            OldVaL = Utils.valNull(CenterData.AmountPaid?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            NewVal = Utils.valNull(OldData.AmountPaid?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (OldVaL != NewVal)
                 I += ", AmountPaid=N" + OldVaL;
-            OldVaL = Utils.valNull(CenterData.TransactionFee.ToString(), true);
-            NewVal = Utils.valNull(OldData.TransactionFee.ToString(), true);
+            OldVaL = Utils.valNull(CenterData.TransactionFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            NewVal = Utils.valNull(OldData.TransactionFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (OldVaL != NewVal)
                 I += ", TransactionFee=N" + OldVaL;
             OldVaL = Utils.valNull(CenterData.TicketID);

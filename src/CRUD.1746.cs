@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                 xColumnNames += ", IsDeleted";
                 xColumnParmValue += ", IsDeleted = " + xValue;
 
-                xValue = Utils.valNull(xExchangeRate.OpenMarketPerUSD.ToString(), true);
+                xValue = Utils.valNull(xExchangeRate.OpenMarketPerUSD?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 xColumnValues += ", " + xValue;
                 xColumnNames += ", OpenMarketPerUSD";
                 xColumnParmValue += ", OpenMarketPerUSD = " + xValue;
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
                 xValue = Utils.valNull(xExchangeRate.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
                 xValue2 = Utils.valNull(xUnchangedExchangeRate.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
                 if (xValue != xValue2) xColumnParmValue += ", IsDeleted = " + xValue;
-                xValue = Utils.valNull(xExchangeRate.OpenMarketPerUSD.ToString(), true);
+                xValue = Utils.valNull(xExchangeRate.OpenMarketPerUSD?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 xValue2 = Utils.valNull(xUnchangedExchangeRate.OpenMarketPerUSD.ToString(), true);
                 if (xValue != xValue2) xColumnParmValue += ", OpenMarketPerUSD = " + xValue;
 

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             sCols += ", DateRegistered";
             sValueNew += ", DateRegistered = " + sValue;
 
-            sValue = Utils.valNull(O.CreditLimit.ToString(), true);
+            sValue = Utils.valNull(O.CreditLimit?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
             sAdd += ", " + sValue;
             sCols += ", CreditLimit";
@@ -107,9 +107,9 @@ namespace ErpWeb.Services.Models
 
             if (sValue != sValue1) sData += ", DateRegistered = " + sValue;
 
-            sValue = Utils.valNull(O.CreditLimit.ToString(), true);
+            sValue = Utils.valNull(O.CreditLimit?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
-            sValue1 = Utils.valNull(Old.CreditLimit.ToString(), true);
+            sValue1 = Utils.valNull(Old.CreditLimit?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
             if (sValue != sValue1) sData += ", CreditLimit = " + sValue;
 

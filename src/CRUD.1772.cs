@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models {
             FieldName = FieldName + ", IsSuspended";
             FieldData = FieldData + ", IsSuspended = " + Value;
 
-            Value = Utils.valNull(O.AnnualRetainerShip.ToString(), true);
+            Value = Utils.valNull(O.AnnualRetainerShip?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Values = Values + ", " + Value;
             FieldName = FieldName + ", AnnualRetainerShip";
             FieldData = FieldData + ", AnnualRetainerShip = " + Value;
@@ -142,8 +142,8 @@ namespace ErpWeb.Services.Models {
             if (Value != OldValue)
                 FieldData = FieldData + ", IsSuspended = " + Value;
 
-            Value = Utils.valNull(O.AnnualRetainerShip.ToString(), true);
-            OldValue = Utils.valNull(edited.AnnualRetainerShip.ToString(), true);
+            Value = Utils.valNull(O.AnnualRetainerShip?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            OldValue = Utils.valNull(edited.AnnualRetainerShip?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (Value != OldValue)
                 FieldData = FieldData + ", AnnualRetainerShip = " + Value;
 

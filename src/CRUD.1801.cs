@@ -158,12 +158,12 @@ namespace ErpWeb.Services.Models
 			columns += ", BelongsTo";
 			updates = updates + ", BelongsTo = " + value;
 
-			value = ErpWeb.Services.MyCode.Utils.valNull(invoiceItem.ParentDiscountRate.ToString(), true);
+			value = ErpWeb.Services.MyCode.Utils.valNull(invoiceItem.ParentDiscountRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			values = values + ", " + value;
 			columns += ", ParentDiscountRate";
 			updates = updates + ", ParentDiscountRate = " + value;
 
-			value = ErpWeb.Services.MyCode.Utils.valNull(invoiceItem.MinDiscountAmount.ToString(), true);
+			value = ErpWeb.Services.MyCode.Utils.valNull(invoiceItem.MinDiscountAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			values = values + ", " + value;
 			columns += ", MinDiscountAmount";
 			updates = updates + ", MinDiscountAmount = " + value;

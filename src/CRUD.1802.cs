@@ -62,11 +62,11 @@ namespace ErpWeb.Services.Models
             sqlOriginal = valNull(row.BelongsTo.ToString(), true);
             sqlNew = valNull(rowOriginal.BelongsTo.ToString(), true);
             if (sqlOriginal != sqlNew) sqlSet += ", " + "BelongsTo" + " = " + sqlOriginal;
-            sqlOriginal = valNull(row.ParentDiscountRate.ToString(), true);
-            sqlNew = valNull(rowOriginal.ParentDiscountRate.ToString(), true);
+            sqlOriginal = valNull(row.ParentDiscountRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            sqlNew = valNull(rowOriginal.ParentDiscountRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (sqlOriginal != sqlNew) sqlSet += ", " + "ParentDiscountRate" + " = " + sqlOriginal;
-            sqlOriginal = valNull(row.MinDiscountAmount.ToString(), true);
-            sqlNew = valNull(rowOriginal.MinDiscountAmount.ToString(), true);
+            sqlOriginal = valNull(row.MinDiscountAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            sqlNew = valNull(rowOriginal.MinDiscountAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (sqlOriginal != sqlNew) sqlSet += ", " + "MinDiscountAmount" + " = " + sqlOriginal;
             sqlOriginal = valNull(row.MinDiscountQuantity.ToString(), true);
             sqlNew = valNull(rowOriginal.MinDiscountQuantity.ToString(), true);

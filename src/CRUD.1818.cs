@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -109,8 +110,8 @@ namespace ErpWeb.Services.Models {
             if (tmp1 != tmp0) {
                 sqlPre = sqlPre + OTWB.B(1492516) + tmp0;    //****COMMON
             }                                               //****COMMON
-            tmp1 = Utils.valNull(q.PostedAmount.ToString(), true);  //****COMMON
-            tmp0 = Utils.valNull(r.PostedAmount.ToString(), true);  //****COMMON
+            tmp1 = Utils.valNull(q.PostedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);  //****COMMON
+            tmp0 = Utils.valNull(r.PostedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);  //****COMMON
             if (tmp1 != tmp0) {
                 sqlPre = sqlPre + OTWB.B(2714398) + tmp0;    //****COMMON
             }                                               //****COMMON
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models {
             sqlWhere = sqlWhere + OTWB.B(2226) + tmp0;           //***COMMON
             sqlPre = sqlPre + OTWB.B(1492493);  //***COMMON
             wStr0 = wStr0 + OTWB.B(1492516) + tmp0;     //***COMMON
-            tmp0 = Utils.valNull(r.PostedAmount.ToString(), true);  //***COMMON
+            tmp0 = Utils.valNull(r.PostedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);  //***COMMON
             sqlWhere = sqlWhere + OTWB.B(2226) + tmp0;           //***COMMON
             sqlPre = sqlPre + OTWB.B(2714369);  //***COMMON
             wStr0 = wStr0 + OTWB.B(2714398) + tmp0;     //***COMMON

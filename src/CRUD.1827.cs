@@ -128,11 +128,11 @@ namespace ErpWeb.Services.Models
             VALUES      +=    ", " + my_LayoutName;
             COLUMNS     +=    ", LayoutName";
             INSTRUCTION +=    ", LayoutName = " + my_LayoutName;
-            my_PlotAreaSqFt  = Utils.valNull(instance.PlotAreaSqFt.ToString(), true);
+            my_PlotAreaSqFt  = Utils.valNull(instance.PlotAreaSqFt?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             VALUES      +=    ", " + my_PlotAreaSqFt;
             COLUMNS     +=    ", PlotAreaSqFt";
             INSTRUCTION +=    ", PlotAreaSqFt = " + my_PlotAreaSqFt;
-            my_PlotAreaSqM   = Utils.valNull(instance.PlotAreaSqM.ToString(), true);
+            my_PlotAreaSqM   = Utils.valNull(instance.PlotAreaSqM?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             VALUES      +=    ", " + my_PlotAreaSqM;
             COLUMNS     +=    ", PlotAreaSqM";
             INSTRUCTION +=    ", PlotAreaSqM = " + my_PlotAreaSqM;
@@ -195,10 +195,10 @@ namespace ErpWeb.Services.Models
 
             local      = Utils.valNull(instance.LayoutName                                                );
             if (local                != Utils.valNull(CurrentData.LayoutName)) Changes += ", LayoutName = " + local;
-            local      = Utils.valNull(instance.PlotAreaSqFt.ToString()                                   , true);
-            if (local                != Utils.valNull(CurrentData.PlotAreaSqFt.ToString(), true)) Changes += ", PlotAreaSqFt = " + local;
-            local      = Utils.valNull(instance.PlotAreaSqM.ToString()                                    , true);
-            if (local                != Utils.valNull(CurrentData.PlotAreaSqM.ToString(), true)) Changes += ", PlotAreaSqM = " + local;
+            local      = Utils.valNull(instance.PlotAreaSqFt?.ToString(CultureInfo.InvariantCulture) ?? ""                                   , true);
+            if (local                != Utils.valNull(CurrentData.PlotAreaSqFt?.ToString(CultureInfo.InvariantCulture) ?? "", true)) Changes += ", PlotAreaSqFt = " + local;
+            local      = Utils.valNull(instance.PlotAreaSqM?.ToString(CultureInfo.InvariantCulture) ?? ""                                    , true);
+            if (local                != Utils.valNull(CurrentData.PlotAreaSqM?.ToString(CultureInfo.InvariantCulture) ?? "", true)) Changes += ", PlotAreaSqM = " + local;
             local      = Utils.valNull(instance.FileRef                                                   );
             if (local                != Utils.valNull(CurrentData.FileRef)) Changes += ", FileRef = " + local ;
             local      = Utils.valNull(instance.Notes                                                     );

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             vals = vals + OTWB.B(2226) + param;
             cols += OTWB.B(2696321);
             sets = sets + OTWB.B(2696362) + param;
-            param = MyCode.Utils.valNull(L.InterestAmountDue.ToString(), true);
+            param = MyCode.Utils.valNull(L.InterestAmountDue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             vals = vals + OTWB.B(2226) + param;
             cols += OTWB.B(2696409);
             sets = sets + OTWB.B(2696448) + param;
@@ -122,11 +122,11 @@ namespace ErpWeb.Services.Models
             vals = vals + OTWB.B(2226) + param;
             cols += OTWB.B(2740250);
             sets = sets + OTWB.B(2740297) + param;
-            param = MyCode.Utils.valNull(L.InterestAmountRepaid.ToString(), true);
+            param = MyCode.Utils.valNull(L.InterestAmountRepaid?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             vals = vals + OTWB.B(2226) + param;
             cols += OTWB.B(2740350);
             sets = sets + OTWB.B(2740395) + param;
-            param = MyCode.Utils.valNull(L.RunningBalance.ToString(), true);
+            param = MyCode.Utils.valNull(L.RunningBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             vals = vals + OTWB.B(2226) + param;
             cols += OTWB.B(2696705);
             sets = sets + OTWB.B(2696738) + param;

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             values = values + OTWB.B(2226) + value;
             columns += OTWB.B(2747273);
             assignments += OTWB.B(2747326) + value;
-            value = Utils.valNull(category.MembershipFee.ToString(), true);
+            value = Utils.valNull(category.MembershipFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + OTWB.B(2226) + value;
             columns += OTWB.B(2747385);
             assignments += OTWB.B(2747416) + value;
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             string mcatold = Utils.valNull(Ascat.MembershipCategoryTypeFK.ToString(CultureInfo.InvariantCulture), true);
             if (mcat != mcatold) assignments = assignments + OTWB.B(2747326) + mcat;
             //MembershipFee
-            string memberFee = Utils.valNull(category.MembershipFee.ToString(), true);
+            string memberFee = Utils.valNull(category.MembershipFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             string memberFeeOld = Utils.valNull(Ascat.MembershipFee.ToString(), true);
             if (memberFee != memberFeeOld) assignments = assignments + OTWB.B(2747416) + memberFee;
             //CurrencyFK

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             columnsTemplate += OTWB.B(1498183);
             values = values + OTWB.B(1498208) + val;
 
-            val = Utils.valNull(nfcRegister.Balance.ToString(), true);
+            val = Utils.valNull(nfcRegister.Balance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
           columnValues = columnValues + OTWB.B(2226) + val;
             columnsTemplate += OTWB.B(2110454);
             values = values + OTWB.B(2110473) + val;
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             columnsTemplate += OTWB.B(2761283);
             values = values + OTWB.B(2761326) + val;
 
-            val = Utils.valNull(nfcRegister.PerdailyLimit.ToString(), true);
+            val = Utils.valNull(nfcRegister.PerdailyLimit?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 columnValues = columnValues + OTWB.B(2226) + val;
             columnsTemplate += OTWB.B(2761375);
              values = values + OTWB.B(2761406) + val;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -100,11 +101,11 @@ namespace ErpWeb.Services.Models
             T = Utils.valNull(C.GoogleStreetName);
             A += "," + T;
             B +=  "GoogleStreetName, "; UPDATEVALUES += ", GoogleStreetName = " + T;
-            T = Utils.valNull(C.Lat.ToString(), true);
+            T = Utils.valNull(C.Lat?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             A += "," + T; B +=  "Lat, "; UPDATEVALUES += ", Lat = " + T;
-            T = Utils.valNull(C.Lng.ToString(), true);
+            T = Utils.valNull(C.Lng?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             A += "," + T; B +=  "Lng, "; UPDATEVALUES += ", Lng = " + T;
-            T = Utils.valNull(C.Fee.ToString(), true);
+            T = Utils.valNull(C.Fee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             A += "," + T;
             B +=  "Fee, "; UPDATEVALUES += ", Fee = " + T;
             T = Utils.valNull(C.CreatedBy.ToString(), true);

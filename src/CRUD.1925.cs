@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             strQ = strQ + global::A.OTWB.B(2226) + v;
             Fields += global::A.OTWB.B(2772174);
             UpdateMsg = UpdateMsg + global::A.OTWB.B(2772207) + v;
-            v = MC.valNull(thisNuisanceType.ViolationFee.ToString(), true);
+            v = MC.valNull(thisNuisanceType.ViolationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             strQ = strQ + global::A.OTWB.B(2226) + v;
             Fields += global::A.OTWB.B(2772246);
             UpdateMsg = UpdateMsg + global::A.OTWB.B(2772275) + v;
@@ -114,8 +114,8 @@ SQL.SqlDataReader dr = await MC.I(global::A.OTWB.B(2772378), Fields.Substring(2)
             v = MC.valNull(thisNuisanceType.ViolationCount.ToString(), true);
             oldStrV = MC.valNull(oldNuisanceType.ViolationCount.ToString(), true);
             if (v != oldStrV) UpdateFields = UpdateFields + global::A.OTWB.B(2772207) + v;
-            v = MC.valNull(thisNuisanceType.ViolationFee.ToString(), true);
-            oldStrV = MC.valNull(oldNuisanceType.ViolationFee.ToString(), true);
+            v = MC.valNull(thisNuisanceType.ViolationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldStrV = MC.valNull(oldNuisanceType.ViolationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (v != oldStrV) UpdateFields = UpdateFields + global::A.OTWB.B(2772275) + v;
             v = MC.valNull(thisNuisanceType.CurrencyFK.ToString(), true);
             oldStrV = MC.valNull(oldNuisanceType.CurrencyFK.ToString(), true);

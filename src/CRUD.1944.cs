@@ -126,7 +126,7 @@ Values = Values + ", " + Val;
 SET = SET + @", CurrencyFK = " + Val;
 Where = Where + @" AND CurrencyFK = " + Val;
 
-Val = Utils.valNull(Details.GrossPayroll.ToString(), true);
+Val = Utils.valNull(Details.GrossPayroll?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 Keys = Keys + @", GrossPayroll";
 Values = Values + ", " + Val;
 SET = SET + @", GrossPayroll = " + Val;

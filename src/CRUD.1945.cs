@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             Current_Database_Entries_val = Utils.valNull(Current_PayrollFiling.CurrencyFK.ToString(), true);
             if (Original_PayrollFilings_val != Current_Database_Entries_val)
                 Original_PayrollFilings += global::A.OTWB.B(1506558) + Original_PayrollFilings_val;
-            Original_PayrollFilings_val = Utils.valNull(payrollfiling.GrossPayroll.ToString(), true);
+            Original_PayrollFilings_val = Utils.valNull(payrollfiling.GrossPayroll?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Current_Database_Entries_val = Utils.valNull(Current_PayrollFiling.GrossPayroll.ToString(), true);
             if (Original_PayrollFilings_val != Current_Database_Entries_val)
                 Original_PayrollFilings += global::A.OTWB.B(2789480) + Original_PayrollFilings_val;

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             FU = "";
 
             FV = ErpWeb.Services.MyCode.Utils.valNull(C.PropertyUsageName); FW += global::A.OTWB.B(2819150) + FV; FVS += global::A.OTWB.B(2226) + FV; FN += global::A.OTWB.B(2819201); FU += global::A.OTWB.B(2819240) + FV;
-            FV = ErpWeb.Services.MyCode.Utils.valNull(C.MillRate.ToString(), true); FVS += global::A.OTWB.B(2226) + FV; FN += global::A.OTWB.B(2819285); FU += global::A.OTWB.B(2819306) + FV;
+            FV = ErpWeb.Services.MyCode.Utils.valNull(C.MillRate?.ToString(CultureInfo.InvariantCulture) ?? "", true); FVS += global::A.OTWB.B(2226) + FV; FN += global::A.OTWB.B(2819285); FU += global::A.OTWB.B(2819306) + FV;
             FV = ErpWeb.Services.MyCode.Utils.valNull(C.CreatedBy.ToString(), true); FVS += global::A.OTWB.B(2226) + FV; FN += global::A.OTWB.B(1492285); FU += global::A.OTWB.B(1492308) + FV;
             FV = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(C.CreatedOn)); FVS += global::A.OTWB.B(2226) + FV; FN += global::A.OTWB.B(1492337); FU += global::A.OTWB.B(1492360) + FV;
             FV = global::A.OTWB.B(1525); FVS += global::A.OTWB.B(2226) + FV; FN += global::A.OTWB.B(1492389); FU += global::A.OTWB.B(1492412) + FV;

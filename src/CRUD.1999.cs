@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
             ColumnValue1 = valNull(Delta.PropertyUsageName);
             ColumnValue2 = valNull(OriginalRecord.PropertyUsageName);
             if (ColumnValue1 != ColumnValue2) { ColumnNames += Q.ZC(852, 10) + ColumnValue1; }
-            ColumnValue1 = valNull(Delta.MillRate.ToString(), true);
+            ColumnValue1 = valNull(Delta.MillRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             ColumnValue2 = valNull(OriginalRecord.MillRate.ToString(), true);
             if (ColumnValue1 != ColumnValue2) { ColumnNames += Q.ZC(862, 10) + ColumnValue1; }
             ColumnValue1 = valNull(Delta.UpdatedBy.ToString(), true);

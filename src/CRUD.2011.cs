@@ -249,25 +249,25 @@ namespace ErpWeb.Services.Models
 				TicketTenorFK";
 			ParamsName = ParamsName + @",
 				@TicketTenorFK=" + ParamValue;
-			ParamValue = Utils.valNull(RouteFare.FareAmountFixed.ToString(), true); // for logging
+			ParamValue = Utils.valNull(RouteFare.FareAmountFixed?.ToString(CultureInfo.InvariantCulture) ?? "", true); // for logging
 			SqlStmt49 = SqlStmt49 + ", " + ParamValue;
 			SqlStmt51 += @",
 				FareAmountFixed";
 			ParamsName = ParamsName + @",
 				@FareAmountFixed=" + ParamValue;
-			ParamValue = Utils.valNull(RouteFare.FareAmountPerMinute.ToString(), true); // for logging
+			ParamValue = Utils.valNull(RouteFare.FareAmountPerMinute?.ToString(CultureInfo.InvariantCulture) ?? "", true); // for logging
 			SqlStmt49 = SqlStmt49 + ", " + ParamValue;
 			SqlStmt51 += @",
 				FareAmountPerMinute";
 			ParamsName = ParamsName + @",
 				@FareAmountPerMinute=" + ParamValue;
-			ParamValue = Utils.valNull(RouteFare.FareAmountPerKilometre.ToString(), true); // for logging
+			ParamValue = Utils.valNull(RouteFare.FareAmountPerKilometre?.ToString(CultureInfo.InvariantCulture) ?? "", true); // for logging
 			SqlStmt49 = SqlStmt49 + ", " + ParamValue;
 			SqlStmt51 += @",
 				FareAmountPerKilometre";
 			ParamsName = ParamsName + @",
 				@FareAmountPerKilometre=" + ParamValue;
-			ParamValue = Utils.valNull(RouteFare.FareCommissionPercent.ToString(), true); // for logging
+			ParamValue = Utils.valNull(RouteFare.FareCommissionPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true); // for logging
 			SqlStmt49 = SqlStmt49 + ", " + ParamValue;
 			SqlStmt51 += @",
 				FareCommissionPercent";
@@ -393,28 +393,28 @@ namespace ErpWeb.Services.Models
 			SqlStmt67 += "," + ParamValue;
 			SqlStmt68 += @",
 				[TicketTenorFK] = @TicketTenorFK";
-			ParamValue = Utils.valNull(RouteFare.FareAmountFixed.ToString(), true);
+			ParamValue = Utils.valNull(RouteFare.FareAmountFixed?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			SqlStmt66 += ",'";
 			SqlStmt66 += ParamValue;
 			SqlStmt66 += "'";
 			SqlStmt67 += "," + ParamValue;
 			SqlStmt68 += @",
 				[FareAmountFixed] = @FareAmountFixed";
-			ParamValue = Utils.valNull(RouteFare.FareAmountPerMinute.ToString(), true);
+			ParamValue = Utils.valNull(RouteFare.FareAmountPerMinute?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			SqlStmt66 += ",'";
 			SqlStmt66 += ParamValue;
 			SqlStmt66 += "'";
 			SqlStmt67 += "," + ParamValue;
 			SqlStmt68 += @",
 				[FareAmountPerMinute] = @FareAmountPerMinute";
-			ParamValue = Utils.valNull(RouteFare.FareAmountPerKilometre.ToString(), true);
+			ParamValue = Utils.valNull(RouteFare.FareAmountPerKilometre?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			SqlStmt66 += ",'";
 			SqlStmt66 += ParamValue;
 			SqlStmt66 += "'";
 			SqlStmt67 += "," + ParamValue;
 			SqlStmt68 += @",
 				[FareAmountPerKilometre] = @FareAmountPerKilometre";
-			ParamValue = Utils.valNull(RouteFare.FareCommissionPercent.ToString(), true);
+			ParamValue = Utils.valNull(RouteFare.FareCommissionPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			SqlStmt66 += ",'";
 			SqlStmt66 += ParamValue;
 			SqlStmt66 += "'";

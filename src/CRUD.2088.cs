@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             values = values + A.OTWB.B(2226) + value;
             columns += A.OTWB.B(1493949);
             updates = updates + A.OTWB.B(1493964) + value;
-            value = Utils.valNull((model.AmountReceived).ToString(), true);
+            value = Utils.valNull((model.AmountReceived)?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + A.OTWB.B(2226) + value;
             columns += A.OTWB.B(1888351);
             updates = updates + A.OTWB.B(1888384) + value;

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             m += Constants.PhoneCountryCodeFK;
             ml = ml + Constants.ValPhoneCountryCodeFK + k;
 
-            k = Utils.valNull(c.PhoneNumber.ToString(), true);
+            k = Utils.valNull(c.PhoneNumber?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             l = l + Constants.ParamSeparator + k;
             m += Constants.PhoneNumber;
             ml = ml + Constants.ValPhoneNumber + k;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -94,8 +95,8 @@ namespace ErpWeb.Services.Models
             sqlValue = Utils.valNull(o.PhoneCountryCodeFK.ToString(), true);
             sqlValue2 = Utils.valNull(eo.PhoneCountryCodeFK.ToString(), true);
             if (sqlValue != sqlValue2) SysCols += global::A.OTWB.B(1629881) + sqlValue;
-            sqlValue = Utils.valNull(o.PhoneNumber.ToString(), true);
-            sqlValue2 = Utils.valNull(eo.PhoneNumber.ToString(), true);
+            sqlValue = Utils.valNull(o.PhoneNumber?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            sqlValue2 = Utils.valNull(eo.PhoneNumber?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (sqlValue != sqlValue2) SysCols += global::A.OTWB.B(1498150) + sqlValue;
             sqlValue = Utils.valNull(o.IsTeamLead.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             sqlValue2 = Utils.valNull(eo.IsTeamLead.ToString(System.Globalization.CultureInfo.InvariantCulture), true);

@@ -40,12 +40,12 @@ namespace ErpWeb.Services.Models
             insCol += ", TicketTenorFK";
             insVal += ", " + val;
 
-            val = valNull(C.AmountPaid.ToString(), true);
+            val = valNull(C.AmountPaid?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             upCol += ",AmountPaid=" + val;
             insCol += ", AmountPaid";
             insVal += ", " + val;
 
-            val = valNull(C.TransactionFee.ToString(), true);
+            val = valNull(C.TransactionFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             upCol += ",TransactionFee=" + val;
             insCol += ", TransactionFee";
             insVal += ", " + val;

@@ -36,11 +36,11 @@ public partial class CRUD
         CallValue = Utils.valNull(a.TicketTenorFK.ToString(), true);
         CallValue1 = Utils.valNull(DataRow.TicketTenorFK.ToString(), true);
         if (CallValue != CallValue1) key = key + ", TicketTenorFK = " + CallValue;
-        CallValue = Utils.valNull(a.AmountPaid.ToString(), true);
-        CallValue1 = Utils.valNull(DataRow.AmountPaid.ToString(), true);
+        CallValue = Utils.valNull(a.AmountPaid?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+        CallValue1 = Utils.valNull(DataRow.AmountPaid?.ToString(CultureInfo.InvariantCulture) ?? "", true);
         if (CallValue != CallValue1) key = key + ", AmountPaid = " + CallValue;
-        CallValue = Utils.valNull(a.TransactionFee.ToString(), true);
-        CallValue1 = Utils.valNull(DataRow.TransactionFee.ToString(), true);
+        CallValue = Utils.valNull(a.TransactionFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+        CallValue1 = Utils.valNull(DataRow.TransactionFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
         if (CallValue != CallValue1) key = key + ", TransactionFee = " + CallValue;
         CallValue = Utils.valNull(a.TicketID);
         CallValue1 = Utils.valNull(DataRow.TicketID);

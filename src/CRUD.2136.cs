@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             AddField("EngineNumber", Utils.valNull(Vehicle.EngineNumber));
             AddField("SeatingCapacity", Utils.valNull(Vehicle.SeatingCapacity.ToString(), true));
             AddField("DateImported", Utils.valNull(Utils.ToDateString(Vehicle.DateImported)));
-            AddField("CifValue", Utils.valNull(Vehicle.CifValue.ToString(), true));
+            AddField("CifValue", Utils.valNull(Vehicle.CifValue?.ToString(CultureInfo.InvariantCulture) ?? "", true));
             AddField("CurrencyFK", Utils.valNull(Vehicle.CurrencyFK.ToString(), true));
             AddField("CustomsDutyFK", Utils.valNull(Vehicle.CustomsDutyFK.ToString(), true));
             AddField("IsRightHandDrive", Utils.valNull(Vehicle.IsRightHandDrive.ToString(CultureInfo.InvariantCulture), true));

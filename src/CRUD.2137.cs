@@ -64,8 +64,8 @@ namespace ErpWeb.Services.Models
             strBefore2 = Utils.valNull(Utils.ToDateString(Vehicle_Before.DateImported));
             if (strAfter2 != strBefore2) strBefore += "DateImported=" + strAfter2;
 
-            strAfter2 = Utils.valNull(Vehicle.CifValue.ToString(), true);
-            strBefore2 = Utils.valNull(Vehicle_Before.CifValue.ToString(), true);
+            strAfter2 = Utils.valNull(Vehicle.CifValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            strBefore2 = Utils.valNull(Vehicle_Before.CifValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (strAfter2 != strBefore2) strBefore += "CifValue=" + strAfter2;
 
             strAfter2 = Utils.valNull(Vehicle.CurrencyFK.ToString(), true);

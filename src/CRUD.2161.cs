@@ -100,12 +100,12 @@ namespace ErpWeb.Services.Models
             cstrInsertFields += ", FuelTypeFK";
             cstrUpdateValues += ", UDVehicleModel.FuelTypeFK=" + PS;
 
-            PS = Utils.valNull(myVehicleModel.FuelCapacity.ToString(), true);
+            PS = Utils.valNull(myVehicleModel.FuelCapacity?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             cstrExecuteSqlString += ", " + PS;
             cstrInsertFields += ", FuelCapacity";
             cstrUpdateValues += ", UDVehicleModel.FuelCapacity=" + PS;
 
-            PS = Utils.valNull(myVehicleModel.EngineCapacity.ToString(), true);
+            PS = Utils.valNull(myVehicleModel.EngineCapacity?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             cstrUniqueCondition += " AND EngineCapacity=" + PS;
             cstrExecuteSqlString += ", " + PS;
             cstrInsertFields += ", EngineCapacity";
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             cstrInsertFields += ", WheelCount";
             cstrUpdateValues += ", UDVehicleModel.WheelCount=" + PS;
 
-            PS = Utils.valNull(myVehicleModel.BrandnewPrice.ToString(), true);
+            PS = Utils.valNull(myVehicleModel.BrandnewPrice?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             cstrExecuteSqlString += ", " + PS;
             cstrInsertFields += ", BrandnewPrice";
             cstrUpdateValues += ", UDVehicleModel.BrandnewPrice=" + PS;

@@ -36,11 +36,11 @@ namespace ErpWeb.Services.Models
             valDB = Utils.valNull(item.FuelTypeFK.ToString(), true);
             valReq = Utils.valNull(itemDB.FuelTypeFK.ToString(), true);
             if (valDB != valReq) SQLSET = SQLSET + ", " + "FuelTypeFK=" + valDB;
-            valDB = Utils.valNull(item.FuelCapacity.ToString(), true);
-            valReq = Utils.valNull(itemDB.FuelCapacity.ToString(), true);
+            valDB = Utils.valNull(item.FuelCapacity?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            valReq = Utils.valNull(itemDB.FuelCapacity?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (valDB != valReq) SQLSET = SQLSET + ", " + "FuelCapacity=" + valDB;
-            valDB = Utils.valNull(item.EngineCapacity.ToString(), true);
-            valReq = Utils.valNull(itemDB.EngineCapacity.ToString(), true);
+            valDB = Utils.valNull(item.EngineCapacity?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            valReq = Utils.valNull(itemDB.EngineCapacity?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (valDB != valReq) SQLSET = SQLSET + ", " + "EngineCapacity=" + valDB;
             valDB = Utils.valNull(item.KgWeight.ToString(), true);
             valReq = Utils.valNull(itemDB.KgWeight.ToString(), true);
@@ -48,8 +48,8 @@ namespace ErpWeb.Services.Models
             valDB = Utils.valNull(item.WheelCount.ToString(), true);
             valReq = Utils.valNull(itemDB.WheelCount.ToString(), true);
             if (valDB != valReq) SQLSET = SQLSET + ", " + "WheelCount=" + valDB;
-            valDB = Utils.valNull(item.BrandnewPrice.ToString(), true);
-            valReq = Utils.valNull(itemDB.BrandnewPrice.ToString(), true);
+            valDB = Utils.valNull(item.BrandnewPrice?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            valReq = Utils.valNull(itemDB.BrandnewPrice?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (valDB != valReq) SQLSET = SQLSET + ", " + "BrandnewPrice=" + valDB;
             valDB = Utils.valNull(item.CurrencyFK.ToString(), true);
             valReq = Utils.valNull(itemDB.CurrencyFK.ToString(), true);

@@ -61,22 +61,22 @@ namespace ErpWeb.Services.Models
             columns = columns + global::A.OTWB.B(1954547);
             assignments = assignments + global::A.OTWB.B(1954568) + value;
 
-            value = Utils.valNull(vendorCard.TransactionLimitDr.ToString(), true);
+            value = Utils.valNull(vendorCard.TransactionLimitDr?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + global::A.OTWB.B(2226) + value;
             columns = columns + global::A.OTWB.B(2936422);
             assignments = assignments + global::A.OTWB.B(2936463) + value;
 
-            value = Utils.valNull(vendorCard.TransactionLimitCr.ToString(), true);
+            value = Utils.valNull(vendorCard.TransactionLimitCr?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + global::A.OTWB.B(2226) + value;
             columns = columns + global::A.OTWB.B(2936510);
             assignments = assignments + global::A.OTWB.B(2936551) + value;
 
-            value = Utils.valNull(vendorCard.DailyLimitDr.ToString(), true);
+            value = Utils.valNull(vendorCard.DailyLimitDr?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + global::A.OTWB.B(2226) + value;
             columns = columns + global::A.OTWB.B(2936598);
             assignments = assignments + global::A.OTWB.B(2936627) + value;
 
-            value = Utils.valNull(vendorCard.DailyLimitCr.ToString(), true);
+            value = Utils.valNull(vendorCard.DailyLimitCr?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + global::A.OTWB.B(2226) + value;
             columns = columns + global::A.OTWB.B(2936662);
             assignments = assignments + global::A.OTWB.B(2936691) + value;
@@ -144,20 +144,20 @@ namespace ErpWeb.Services.Models
             oldValue = Utils.valNull(existing.VendorFK.ToString(CultureInfo.InvariantCulture), true);
             if (value != oldValue) changes = changes + global::A.OTWB.B(1954568) + value;
 
-            value = Utils.valNull(vendorCard.TransactionLimitDr.ToString(), true);
-            oldValue = Utils.valNull(existing.TransactionLimitDr.ToString(), true);
+            value = Utils.valNull(vendorCard.TransactionLimitDr?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(existing.TransactionLimitDr?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (value != oldValue) changes = changes + global::A.OTWB.B(2936463) + value;
 
-            value = Utils.valNull(vendorCard.TransactionLimitCr.ToString(), true);
-            oldValue = Utils.valNull(existing.TransactionLimitCr.ToString(), true);
+            value = Utils.valNull(vendorCard.TransactionLimitCr?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(existing.TransactionLimitCr?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (value != oldValue) changes = changes + global::A.OTWB.B(2936551) + value;
 
-            value = Utils.valNull(vendorCard.DailyLimitDr.ToString(), true);
-            oldValue = Utils.valNull(existing.DailyLimitDr.ToString(), true);
+            value = Utils.valNull(vendorCard.DailyLimitDr?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(existing.DailyLimitDr?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (value != oldValue) changes = changes + global::A.OTWB.B(2936627) + value;
 
-            value = Utils.valNull(vendorCard.DailyLimitCr.ToString(), true);
-            oldValue = Utils.valNull(existing.DailyLimitCr.ToString(), true);
+            value = Utils.valNull(vendorCard.DailyLimitCr?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(existing.DailyLimitCr?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (value != oldValue) changes = changes + global::A.OTWB.B(2936691) + value;
 
             value = Utils.valNull(vendorCard.UpdatedBy.ToString(), true);

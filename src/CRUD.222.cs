@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             sql = sql + B(1492493);
             Q = Q + B(1492516) + V;
 
-            V = ErpWeb.Services.MyCode.Utils.valNull(myRow.EstimatedLegalFees.ToString(), true);
+            V = ErpWeb.Services.MyCode.Utils.valNull(myRow.EstimatedLegalFees?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             J = J + B(2226) + V;
             sql = sql + B(1653841);
             Q = Q + B(1653882) + V;

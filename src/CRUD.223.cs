@@ -53,8 +53,8 @@ namespace ErpWeb.Services.Models
             v = valNull(entity.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             v2 = valNull(r.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (v != v2) history += ", [IsDeleted]=" + v;
-            v = valNull(entity.EstimatedLegalFees.ToString(), true);
-            v2 = valNull(r.EstimatedLegalFees.ToString(), true);
+            v = valNull(entity.EstimatedLegalFees?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            v2 = valNull(r.EstimatedLegalFees?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (v != v2) history += ", [EstimatedLegalFees]=" + v;
 
             if (history == "")

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             HdrVal = HdrVal + OTWB.B(2226) + Val; HdrFld += OTWB.B(1492441); ValVal = ValVal + OTWB.B(1492464) + Val;
             Val = OTWB.B(1534);
             HdrVal = HdrVal + OTWB.B(2226) + Val; HdrFld += OTWB.B(1492493); ValVal = ValVal + OTWB.B(1492516) + Val;
-            Val = ErpWeb.Services.MyCode.Utils.valNull(C.TotalMonetaryClaim.ToString(), true);
+            Val = ErpWeb.Services.MyCode.Utils.valNull(C.TotalMonetaryClaim?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             HdrVal = HdrVal + OTWB.B(2226) + Val; HdrFld += OTWB.B(1656344); ValVal = ValVal + OTWB.B(1656385) + Val;
             SqlDataReader SQLReader = await ErpWeb.Services.MyCode.Utils.I(OTWB.B(1656432), HdrFld.Substring(2), HdrVal.Substring(2), ValVal.Substring(2), ValFld.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621)));
             return DTO.CaseFiling(SQLReader);

@@ -57,8 +57,8 @@ namespace ErpWeb.Services.Models
 			v2 = ErpWeb.Services.MyCode.Utils.valNull(s.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			if (v != v2)
 				audit = audit + ",IsDeleted: " + v;
-			v = ErpWeb.Services.MyCode.Utils.valNull(item.TotalMonetaryClaim.ToString(), true);
-			v2 = ErpWeb.Services.MyCode.Utils.valNull(s.TotalMonetaryClaim.ToString(), true);
+			v = ErpWeb.Services.MyCode.Utils.valNull(item.TotalMonetaryClaim?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			v2 = ErpWeb.Services.MyCode.Utils.valNull(s.TotalMonetaryClaim?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (v != v2)
 				audit = audit + ",TotalMonetaryClaim: " + v;
 

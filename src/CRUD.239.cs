@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             string sSet = "";
             sfld = Utils.valNull(row.CaseRulingFK.ToString(CultureInfo.InvariantCulture), true); sWhere += " and [CaseRulingFK] = " + sfld; vsvals += ", " + sfld; vsHdr += ", [CaseRulingFK]"; sSet += ", [CaseRulingFK] = " + sfld;
             sfld = Utils.valNull(row.RulingTypeFK.ToString(), true); sWhere += " and [RulingTypeFK] = " + sfld; vsvals += ", " + sfld; vsHdr += ", [RulingTypeFK]"; sSet += ", [RulingTypeFK] = " + sfld;
-            sfld = Utils.valNull(row.PenalAmount.ToString(), true); vsvals += ", " + sfld; vsHdr += ", [PenalAmount]"; sSet += ", [PenalAmount] = " + sfld;
+            sfld = Utils.valNull(row.PenalAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true); vsvals += ", " + sfld; vsHdr += ", [PenalAmount]"; sSet += ", [PenalAmount] = " + sfld;
             sfld = Utils.valNull(row.IncarcerationYears.ToString(), true); vsvals += ", " + sfld; vsHdr += ", [IncarcerationYears]"; sSet += ", [IncarcerationYears] = " + sfld;
             sfld = Utils.valNull(row.IncarcerationMonths.ToString(), true); vsvals += ", " + sfld; vsHdr += ", [IncarcerationMonths]"; sSet += ", [IncarcerationMonths] = " + sfld;
             sfld = Utils.valNull(row.IncarcerationDays.ToString(), true); vsvals += ", " + sfld; vsHdr += ", [IncarcerationDays]"; sSet += ", [IncarcerationDays] = " + sfld;

@@ -35,8 +35,8 @@ namespace ErpWeb.Services.Models
                 s += $", [CASERULINGDET_RULINGTYPE_FK]={w}";
             }
 
-            w = valNull(q.PenalAmount.ToString(), true);
-            o = valNull(OLD.PenalAmount.ToString(), true);
+            w = valNull(q.PenalAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            o = valNull(OLD.PenalAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (w != o)
             {
                 s += $", [CASERULINGDET_PENALAMOUNT]={w}";

@@ -121,12 +121,12 @@ namespace ErpWeb.Services.Models
             columns += ", ResultDescription";
             updates = updates + ", ResultDescription = " + value;
 
-            value = Utils.valNull(vTopUpGloResponse.RequestedTopupAmount.ToString(), true);
+            value = Utils.valNull(vTopUpGloResponse.RequestedTopupAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + ", " + value;
             columns += ", RequestedTopupAmount";
             updates = updates + ", RequestedTopupAmount = " + value;
 
-            value = Utils.valNull(vTopUpGloResponse.SenderAccountBalance.ToString(), true);
+            value = Utils.valNull(vTopUpGloResponse.SenderAccountBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + ", " + value;
             columns += ", SenderAccountBalance";
             updates = updates + ", SenderAccountBalance = " + value;

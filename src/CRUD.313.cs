@@ -104,27 +104,27 @@ namespace ErpWeb.Services.Models
             columns += global::A.OTWB.B(1716773);
             u = u + global::A.OTWB.B(1716806) + v;
 
-            v = Utils.valNull(hotelRoomCategory.TotalCategoryRooms.ToString(), true);
+            v = Utils.valNull(hotelRoomCategory.TotalCategoryRooms?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             stmt = stmt + global::A.OTWB.B(2226) + v;
             columns += global::A.OTWB.B(1716845);
             u = u + global::A.OTWB.B(1716886) + v;
 
-            v = Utils.valNull(hotelRoomCategory.DailyRate.ToString(), true);
+            v = Utils.valNull(hotelRoomCategory.DailyRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             stmt = stmt + global::A.OTWB.B(2226) + v;
             columns += global::A.OTWB.B(1713301);
             u = u + global::A.OTWB.B(1713324) + v;
 
-            v = Utils.valNull(hotelRoomCategory.DailyRateExtendedCheckOut.ToString(), true);
+            v = Utils.valNull(hotelRoomCategory.DailyRateExtendedCheckOut?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             stmt = stmt + global::A.OTWB.B(2226) + v;
             columns += global::A.OTWB.B(1716933);
             u = u + global::A.OTWB.B(1716988) + v;
 
-            v = Utils.valNull(hotelRoomCategory.WeeklyRate.ToString(), true);
+            v = Utils.valNull(hotelRoomCategory.WeeklyRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             stmt = stmt + global::A.OTWB.B(2226) + v;
             columns += global::A.OTWB.B(1713353);
             u = u + global::A.OTWB.B(1713378) + v;
 
-            v = Utils.valNull(hotelRoomCategory.MonthlyRate.ToString(), true);
+            v = Utils.valNull(hotelRoomCategory.MonthlyRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             stmt = stmt + global::A.OTWB.B(2226) + v;
             columns += global::A.OTWB.B(1713409);
             u = u + global::A.OTWB.B(1713436) + v;
@@ -164,12 +164,12 @@ namespace ErpWeb.Services.Models
             columns += global::A.OTWB.B(1492493);
             u = u + global::A.OTWB.B(1492516) + v;
 
-            v = Utils.valNull(hotelRoomCategory.AnnualRate.ToString(), true);
+            v = Utils.valNull(hotelRoomCategory.AnnualRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             stmt = stmt + global::A.OTWB.B(2226) + v;
             columns += global::A.OTWB.B(1713469);
             u = u + global::A.OTWB.B(1713494) + v;
 
-            v = Utils.valNull(hotelRoomCategory.HourlyRate.ToString(), true);
+            v = Utils.valNull(hotelRoomCategory.HourlyRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             stmt = stmt + global::A.OTWB.B(2226) + v;
             columns += global::A.OTWB.B(1713245);
             u = u + global::A.OTWB.B(1713270) + v;

@@ -60,18 +60,18 @@ namespace ErpWeb.Services.Models
             F = Utils.valNull(O.EntryID.ToString(CultureInfo.InvariantCulture), true); E += global::A.OTWB.B(1492638) + F;
             F = Utils.valNull(O.HotelFK.ToString(CultureInfo.InvariantCulture), true); G = Utils.valNull(H.HotelFK.ToString(CultureInfo.InvariantCulture), true); if (F != G) D += global::A.OTWB.B(1712735) + F;
             F = Utils.valNull(O.RoomCategoryFK.ToString(CultureInfo.InvariantCulture), true); G = Utils.valNull(H.RoomCategoryFK.ToString(CultureInfo.InvariantCulture), true); if (F != G) D += global::A.OTWB.B(1716806) + F;
-            F = Utils.valNull(O.TotalCategoryRooms.ToString(), true); G = Utils.valNull(H.TotalCategoryRooms.ToString(), true); if (F != G) D += global::A.OTWB.B(1716886) + F;
-            F = Utils.valNull(O.DailyRate.ToString(), true); G = Utils.valNull(H.DailyRate.ToString(), true); if (F != G) D += global::A.OTWB.B(1713324) + F;
-            F = Utils.valNull(O.DailyRateExtendedCheckOut.ToString(), true); G = Utils.valNull(H.DailyRateExtendedCheckOut.ToString(), true); if (F != G) D += global::A.OTWB.B(1716988) + F;
-            F = Utils.valNull(O.WeeklyRate.ToString(), true); G = Utils.valNull(H.WeeklyRate.ToString(), true); if (F != G) D += global::A.OTWB.B(1713378) + F;
-            F = Utils.valNull(O.MonthlyRate.ToString(), true); G = Utils.valNull(H.MonthlyRate.ToString(), true); if (F != G) D += global::A.OTWB.B(1713436) + F;
+            F = Utils.valNull(O.TotalCategoryRooms?.ToString(CultureInfo.InvariantCulture) ?? "", true); G = Utils.valNull(H.TotalCategoryRooms.ToString(), true); if (F != G) D += global::A.OTWB.B(1716886) + F;
+            F = Utils.valNull(O.DailyRate?.ToString(CultureInfo.InvariantCulture) ?? "", true); G = Utils.valNull(H.DailyRate.ToString(), true); if (F != G) D += global::A.OTWB.B(1713324) + F;
+            F = Utils.valNull(O.DailyRateExtendedCheckOut?.ToString(CultureInfo.InvariantCulture) ?? "", true); G = Utils.valNull(H.DailyRateExtendedCheckOut.ToString(), true); if (F != G) D += global::A.OTWB.B(1716988) + F;
+            F = Utils.valNull(O.WeeklyRate?.ToString(CultureInfo.InvariantCulture) ?? "", true); G = Utils.valNull(H.WeeklyRate.ToString(), true); if (F != G) D += global::A.OTWB.B(1713378) + F;
+            F = Utils.valNull(O.MonthlyRate?.ToString(CultureInfo.InvariantCulture) ?? "", true); G = Utils.valNull(H.MonthlyRate.ToString(), true); if (F != G) D += global::A.OTWB.B(1713436) + F;
             F = Utils.valNull(Utils.ToDateString(O.DateStarted)); G = Utils.valNull(Utils.ToDateString(H.DateStarted)); if (F != G) D += global::A.OTWB.B(1494610) + F;
             F = Utils.valNull(Utils.ToDateString(O.DateStopped)); G = Utils.valNull(Utils.ToDateString(H.DateStopped)); if (F != G) D += global::A.OTWB.B(1494709) + F;
             F = Utils.valNull(O.UpdatedBy.ToString(), true); G = Utils.valNull(H.UpdatedBy.ToString(), true); if (F != G) D += global::A.OTWB.B(1492412) + F;
             F = Utils.valNull(Utils.ToDateString(O.UpdatedOn)); G = Utils.valNull(Utils.ToDateString(H.UpdatedOn)); if (F != G) D += global::A.OTWB.B(1492464) + F;
             F = Utils.valNull(O.IsDeleted.ToString(CultureInfo.InvariantCulture), true); G = Utils.valNull(H.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (F != G) D += global::A.OTWB.B(1492516) + F;
-            F = Utils.valNull(O.AnnualRate.ToString(), true); G = Utils.valNull(H.AnnualRate.ToString(), true); if (F != G) D += global::A.OTWB.B(1713494) + F;
-            F = Utils.valNull(O.HourlyRate.ToString(), true); G = Utils.valNull(H.HourlyRate.ToString(), true); if (F != G) D += global::A.OTWB.B(1713270) + F;
+            F = Utils.valNull(O.AnnualRate?.ToString(CultureInfo.InvariantCulture) ?? "", true); G = Utils.valNull(H.AnnualRate.ToString(), true); if (F != G) D += global::A.OTWB.B(1713494) + F;
+            F = Utils.valNull(O.HourlyRate?.ToString(CultureInfo.InvariantCulture) ?? "", true); G = Utils.valNull(H.HourlyRate.ToString(), true); if (F != G) D += global::A.OTWB.B(1713270) + F;
             F = Utils.valNull(O.MinimumHours.ToString(), true); G = Utils.valNull(H.MinimumHours.ToString(), true); if (F != G) D += global::A.OTWB.B(1713554) + F;
 
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -95,12 +96,12 @@ namespace ErpWeb.Services.Models
             oldValue = Utils.valNull(_recordFromDatabase.ResultDescription);
             if (newValue != oldValue) changes += @", ResultDescription = " + newValue;
 
-            newValue = Utils.valNull(m.RequestedTopupAmount.ToString(), true);
-            oldValue = Utils.valNull(_recordFromDatabase.RequestedTopupAmount.ToString(), true);
+            newValue = Utils.valNull(m.RequestedTopupAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(_recordFromDatabase.RequestedTopupAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newValue != oldValue) changes += @", RequestedTopupAmount = " + newValue;
 
-            newValue = Utils.valNull(m.SenderAccountBalance.ToString(), true);
-            oldValue = Utils.valNull(_recordFromDatabase.SenderAccountBalance.ToString(), true);
+            newValue = Utils.valNull(m.SenderAccountBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(_recordFromDatabase.SenderAccountBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newValue != oldValue) changes += @", SenderAccountBalance = " + newValue;
 
             newValue = Utils.valNull(m.status);

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             _cols = _cols + @", BudgetAmount";
             _vals = _vals + @", " + _BudgetAmount + "";
             _ps += ", \"BudgetAmount\":" + _BudgetAmount + "";
-            var _ActualAmount = Utils.valNull(_billitembudget.ActualAmount.ToString(), true);
+            var _ActualAmount = Utils.valNull(_billitembudget.ActualAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             _cols = _cols + @", ActualAmount";
             _vals = _vals + @", " + _ActualAmount + "";
             _ps += ", \"ActualAmount\":" + _ActualAmount + "";

@@ -91,8 +91,8 @@ namespace ErpWeb.Services.Models
             if (OldVal != NewVal) UpdateCommand += Utils.br + "BudgetAmount = " + OldVal;
 
 
-            OldVal = Utils.valNull(Rec.ActualAmount.ToString(), true);
-            NewVal = Utils.valNull(RecBefore.ActualAmount.ToString(), true);
+            OldVal = Utils.valNull(Rec.ActualAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            NewVal = Utils.valNull(RecBefore.ActualAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
             if (OldVal != NewVal) UpdateCommand += Utils.br + "ActualAmount = " + OldVal;
 

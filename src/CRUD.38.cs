@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             Columns += ", Birthdate";
             Updates = Updates + ", Birthdate=" + Value;
 
-            Value = Utils.valNull(j.Phone.ToString(), true);
+            Value = Utils.valNull(j.Phone?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Unique = Unique + " and Phone=" + Value;
             Values = Values + ", " + Value;
             Columns += ", Phone";

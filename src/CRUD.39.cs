@@ -39,8 +39,8 @@ namespace ErpWeb.Services.Models
             OldData = Utils.valNull(oTemp.Birthdate.ToDateString());
             NewData = Utils.valNull(oTempUpdate.Birthdate.ToDateString());
             if (OldData != NewData) Parameters += ", " + "Birthdate" + " = " + NewData;
-            OldData = Utils.valNull(oTemp.Phone.ToString(), true);
-            NewData = Utils.valNull(oTempUpdate.Phone.ToString(), true);
+            OldData = Utils.valNull(oTemp.Phone?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            NewData = Utils.valNull(oTempUpdate.Phone?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (OldData != NewData) Parameters += ", " + "Phone" + " = " + NewData;
             OldData = Utils.valNull(oTemp.EmailAddress);
             NewData = Utils.valNull(oTempUpdate.EmailAddress);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
             ValuesClause = ValuesClause + A.OTWB.B(2226) + FieldValue;
             StringSql = StringSql + A.OTWB.B(1773486);
             whereClause = whereClause + A.OTWB.B(1773535) + FieldValue;
-            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(BilledVehicleClass.VehicleClassRate.ToString(),true);
+            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(BilledVehicleClass.VehicleClassRate?.ToString(CultureInfo.InvariantCulture) ?? "",true);
             ValuesClause = ValuesClause + A.OTWB.B(2226) + FieldValue;
             StringSql = StringSql + A.OTWB.B(1773590);
             whereClause = whereClause + A.OTWB.B(1773627) + FieldValue;
@@ -176,8 +177,8 @@ namespace ErpWeb.Services.Models
             if (FieldValue != DBFieldValue)
                 StringSql = StringSql + A.OTWB.B(1773535) + FieldValue;
 
-            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(BilledVehicleClass.VehicleClassRate.ToString(), true);
-            DBFieldValue = ErpWeb.Services.MyCode.Utils.valNull(DBBilledVehicleClass.VehicleClassRate.ToString(), true);
+            FieldValue = ErpWeb.Services.MyCode.Utils.valNull(BilledVehicleClass.VehicleClassRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            DBFieldValue = ErpWeb.Services.MyCode.Utils.valNull(DBBilledVehicleClass.VehicleClassRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (FieldValue != DBFieldValue)
                 StringSql = StringSql + A.OTWB.B(1773627) + FieldValue;
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -99,8 +100,8 @@ namespace ErpWeb.Services.Models
             oldValue = Utils.valNull((dto.BilledVehicleItemFK).ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (newValue != oldValue) SQL = SQL + ", BilledVehicleItemFK=" + newValue;
 
-            newValue = Utils.valNull((Entity.Amount).ToString(), true);
-            oldValue = Utils.valNull((dto.Amount).ToString(), true);
+            newValue = Utils.valNull((Entity.Amount)?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull((dto.Amount)?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newValue != oldValue) SQL = SQL + ", Amount=" + newValue;
 
             newValue = Utils.valNull((Entity.BillYear).ToString(System.Globalization.CultureInfo.InvariantCulture), true);

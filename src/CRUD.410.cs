@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             strReplace = strReplace + ", " + strVal;
             strValues = strValues + " and TaxTypeFK = " + strVal + "";
             strInsertedFieldsValues = strInsertedFieldsValues + ", TaxTypeFK = " + strVal;
-            strVal = MyCode.Utils.valNull((objBillItemTax.TaxRate).ToString(), true);
+            strVal = MyCode.Utils.valNull((objBillItemTax.TaxRate)?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             strFields = strFields + ", TaxRate";
             strReplace = strReplace + ", " + strVal;
             strInsertedFieldsValues = strInsertedFieldsValues + ", TaxRate = " + strVal;
@@ -113,8 +113,8 @@ namespace ErpWeb.Services.Models
             strVal = MyCode.Utils.valNull((objBillItemTax.TaxTypeFK).ToString(CultureInfo.InvariantCulture), true);
             strValue = MyCode.Utils.valNull((objBillItemTaxOld.TaxTypeFK).ToString(CultureInfo.InvariantCulture), true);
             if (strVal != strValue) strUpdatedFields = strUpdatedFields + ", TaxTypeFK = " + strVal + "";
-            strVal = MyCode.Utils.valNull((objBillItemTax.TaxRate).ToString(), true);
-            strValue = MyCode.Utils.valNull((objBillItemTaxOld.TaxRate).ToString(), true);
+            strVal = MyCode.Utils.valNull((objBillItemTax.TaxRate)?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            strValue = MyCode.Utils.valNull((objBillItemTaxOld.TaxRate)?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (strVal != strValue) strUpdatedFields = strUpdatedFields + ", TaxRate = " + strVal + "";
             strVal = MyCode.Utils.valNull((objBillItemTax.PostingChartFK).ToString(), true);
             strValue = MyCode.Utils.valNull((objBillItemTaxOld.PostingChartFK).ToString(), true);

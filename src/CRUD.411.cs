@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -129,25 +130,25 @@ namespace ErpWeb.Services.Models
             QEdits += ", [ValueDate] = " + DVal;
             QArguments += ", " + DVal;
             //--Master Field Check
-            DVal = Utils.valNull(T.DebitAmount.ToString(), true);
+            DVal = Utils.valNull(T.DebitAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             QFields += ", [DebitAmount]";
             QEdits += ", [DebitAmount] = " + DVal;
             QArguments += ", " + DVal;
             QMasterArguments += " AND [DebitAmount] = " + DVal;
             //--Master Field Check
-            DVal = Utils.valNull(T.CreditAmount.ToString(), true);
+            DVal = Utils.valNull(T.CreditAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             QFields += ", [CreditAmount]";
             QEdits += ", [CreditAmount] = " + DVal;
             QArguments += ", " + DVal;
             QMasterArguments += " AND [CreditAmount] = " + DVal;
             //--Master Field Check
-            DVal = Utils.valNull(T.DebitBalance.ToString(), true);
+            DVal = Utils.valNull(T.DebitBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             QFields += ", [DebitBalance]";
             QEdits += ", [DebitBalance] = " + DVal;
             QArguments += ", " + DVal;
             QMasterArguments += " AND [DebitBalance] = " + DVal;
             //--Master Field Check
-            DVal = Utils.valNull(T.CreditBalance.ToString(), true);
+            DVal = Utils.valNull(T.CreditBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             QFields += ", [CreditBalance]";
             QEdits += ", [CreditBalance] = " + DVal;
             QArguments += ", " + DVal;

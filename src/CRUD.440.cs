@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                 CL += ", RelatedTransactionTypeFK";
                 UP += ", RelatedTransactionTypeFK = " + Val;
 
-                Val = Utils.valNull(T.TransactionAmount.ToString(), true);
+                Val = Utils.valNull(T.TransactionAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 VL += ", " + Val;
                 CL += ", TransactionAmount";
                 UP += ", TransactionAmount = " + Val;

@@ -88,8 +88,8 @@ namespace ErpWeb.Services.Models {
 			soldvalue = Utils.valNull(oTaxIdVerificationLog.RelatedTransactionTypeFK.ToString(), true);
 			snewvalue = Utils.valNull(oOldRow.RelatedTransactionTypeFK.ToString(), true);
 			if (soldvalue != snewvalue) sreturnstr = sreturnstr + global::A.OTWB.B(1801823) + soldvalue;
-			soldvalue = Utils.valNull(oTaxIdVerificationLog.TransactionAmount.ToString(), true);
-			snewvalue = Utils.valNull(oOldRow.TransactionAmount.ToString(), true);
+			soldvalue = Utils.valNull(oTaxIdVerificationLog.TransactionAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			snewvalue = Utils.valNull(oOldRow.TransactionAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (soldvalue != snewvalue) sreturnstr = sreturnstr + global::A.OTWB.B(1801921) + soldvalue;
 			soldvalue = Utils.valNull(oTaxIdVerificationLog.Notes);
 			snewvalue = Utils.valNull(oOldRow.Notes);

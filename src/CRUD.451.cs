@@ -52,8 +52,8 @@ namespace ErpWeb.Services.Models {
             if (loggerValue != oldValue)
                 logger += ",RelatedTransactionTypeFK= " + loggerValue;
 
-            loggerValue = Utils.valNull(VerificationLog.TransactionAmount.ToString(), true);
-            oldValue = Utils.valNull(entity.TransactionAmount.ToString(), true);
+            loggerValue = Utils.valNull(VerificationLog.TransactionAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(entity.TransactionAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (loggerValue != oldValue)
                 logger += ",TransactionAmount= " + loggerValue;
 
@@ -67,13 +67,13 @@ namespace ErpWeb.Services.Models {
             if (loggerValue != oldValue)
                 logger += ",BillDetailsFK= " + loggerValue;
 
-            loggerValue = Utils.valNull(VerificationLog.UsageCharge.ToString(), true);
-            oldValue = Utils.valNull(entity.UsageCharge.ToString(), true);
+            loggerValue = Utils.valNull(VerificationLog.UsageCharge?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(entity.UsageCharge?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (loggerValue != oldValue)
                 logger += ",UsageCharge= " + loggerValue;
 
-            loggerValue = Utils.valNull(VerificationLog.ServiceCharge.ToString(), true);
-            oldValue = Utils.valNull(entity.ServiceCharge.ToString(), true);
+            loggerValue = Utils.valNull(VerificationLog.ServiceCharge?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(entity.ServiceCharge?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (loggerValue != oldValue)
                 logger += ",ServiceCharge= " + loggerValue;
 

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                 sql2 += ", "+tmp;
                 content += ", AssessedDate = " + tmp;
 
-                tmp = Utils.valNull(passedData.AssessedDuty.ToString(), true);
+                tmp = Utils.valNull(passedData.AssessedDuty?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 columns += ", AssessedDuty";
                 sql2 += ", "+tmp;
                 content += ", AssessedDuty = " + tmp;

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             Y = Y + global::A.OTWB.B(2226) + i; W = W + global::A.OTWB.B(1797259); tot = tot + global::A.OTWB.B(1797296) + i;
             i = valNull(Utils.ToDateString(O.DateRegistered));
             Y = Y + global::A.OTWB.B(2226) + i; W = W + global::A.OTWB.B(1685072); tot = tot + global::A.OTWB.B(1685105) + i;
-            i = valNull(O.CreditBalance.ToString(), true);
+            i = valNull(O.CreditBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Y = Y + global::A.OTWB.B(2226) + i; W = W + global::A.OTWB.B(1779163); tot = tot + global::A.OTWB.B(1779194) + i;
             i = valNull(O.CreatedBy.ToString(), true);
             Y = Y + global::A.OTWB.B(2226) + i; W = W + global::A.OTWB.B(1492285); tot = tot + global::A.OTWB.B(1492308) + i;

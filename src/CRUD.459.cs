@@ -74,8 +74,8 @@ namespace ErpWeb.Services.Models
             tempThatValue = Utils.valNull(Utils.ToDateString(existingrow.DateRegistered));
             if (tempThisValue != tempThatValue) value1 = value1 + global::A.OTWB.B(1685105) + tempThisValue;
 
-            tempThisValue = Utils.valNull(undereditrow.CreditBalance.ToString(), true);
-            tempThatValue = Utils.valNull(existingrow.CreditBalance.ToString(), true);
+            tempThisValue = Utils.valNull(undereditrow.CreditBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            tempThatValue = Utils.valNull(existingrow.CreditBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (tempThisValue != tempThatValue) value1 = value1 + global::A.OTWB.B(1779194) + tempThisValue;
 
             tempThisValue = Utils.valNull(undereditrow.UpdatedBy.ToString(), true);

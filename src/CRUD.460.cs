@@ -110,13 +110,13 @@ namespace ErpWeb.Services.Models
 			A = Utils.valNull(Utils.ToDateString(obj.TenancyEndDate)); B = Utils.valNull(Utils.ToDateString(bS.TenancyEndDate));
 			if (A != B) sqlQuery = sqlQuery + ", [TenancyEndDate]=" + A;
 				
-			A = Utils.valNull(obj.TotalRentalAmount.ToString(), true); B = Utils.valNull(bS.TotalRentalAmount.ToString(), true);
+			A = Utils.valNull(obj.TotalRentalAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true); B = Utils.valNull(bS.TotalRentalAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (A != B) sqlQuery = sqlQuery + ", " + Const.tbl_AddressLocationLease.TotalRentalAmount + "=" + A;
 				
 			A = Utils.valNull(Utils.ToDateString(obj.DateRegistered)); B = Utils.valNull(Utils.ToDateString(bS.DateRegistered));
 			if (A != B) sqlQuery = sqlQuery + ", [DateRegistered]=" + A;
 				
-			A = Utils.valNull(obj.StampDuty.ToString(), true); B = Utils.valNull(bS.StampDuty.ToString(), true);
+			A = Utils.valNull(obj.StampDuty?.ToString(CultureInfo.InvariantCulture) ?? "", true); B = Utils.valNull(bS.StampDuty?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (A != B) sqlQuery = sqlQuery + ", " + Const.tbl_AddressLocationLease.StampDuty + "=" + A;
 				
 			A = Utils.valNull(obj.BillDetailsFK.ToString(), true); B = Utils.valNull(bS.BillDetailsFK.ToString(), true);
@@ -140,13 +140,13 @@ namespace ErpWeb.Services.Models
 			A = Utils.valNull(obj.LeaseLawyerFK.ToString(), true); B = Utils.valNull(bS.LeaseLawyerFK.ToString(), true);
 			if (A != B) sqlQuery = sqlQuery + ", " + Const.tbl_AddressLocationLease.LeaseLawyerFK + "=" + A;
 				
-			A = Utils.valNull(obj.AgencyFees.ToString(), true); B = Utils.valNull(bS.AgencyFees.ToString(), true);
+			A = Utils.valNull(obj.AgencyFees?.ToString(CultureInfo.InvariantCulture) ?? "", true); B = Utils.valNull(bS.AgencyFees?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (A != B) sqlQuery = sqlQuery + ", " + Const.tbl_AddressLocationLease.AgencyFees + "=" + A;
 				
-			A = Utils.valNull(obj.LegalFees.ToString(), true); B = Utils.valNull(bS.LegalFees.ToString(), true);
+			A = Utils.valNull(obj.LegalFees?.ToString(CultureInfo.InvariantCulture) ?? "", true); B = Utils.valNull(bS.LegalFees?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (A != B) sqlQuery = sqlQuery + ", " + Const.tbl_AddressLocationLease.LegalFees + "=" + A;
 				
-			A = Utils.valNull(obj.Wht.ToString(), true); B = Utils.valNull(bS.Wht.ToString(), true);
+			A = Utils.valNull(obj.Wht?.ToString(CultureInfo.InvariantCulture) ?? "", true); B = Utils.valNull(bS.Wht?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (A != B) sqlQuery = sqlQuery + ", " + Const.tbl_AddressLocationLease.Wht + "=" + A;
 				
 			A = Utils.valNull(obj.TotalRentalAmountIceCheckFK.ToString(), true); B = Utils.valNull(bS.TotalRentalAmountIceCheckFK.ToString(), true);

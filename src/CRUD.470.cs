@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             SQL_Col_AL += global::A.OTWB.B(2226) + value;
             SQL_Col += global::A.OTWB.B(1821625);
             SQL_Set += global::A.OTWB.B(1821674) + value;
-            value = Utils.valNull(fi.PercentWaiverGranted.ToString(), isNumeric: true);
+            value = Utils.valNull(fi.PercentWaiverGranted?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true);
             SQL_Col_AL += global::A.OTWB.B(2226) + value;
             SQL_Col += global::A.OTWB.B(1821729);
             SQL_Set += global::A.OTWB.B(1821774) + value;
@@ -119,8 +119,8 @@ namespace ErpWeb.Services.Models
             value = Utils.valNull(fi.PercentWaiverRequested.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             value2 = Utils.valNull(essentialEntry.PercentWaiverRequested.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             if (value != value2) SQL_Set = SQL_Set + global::A.OTWB.B(1821674) + value;
-            value = Utils.valNull(fi.PercentWaiverGranted.ToString(), isNumeric: true);
-            value2 = Utils.valNull(essentialEntry.PercentWaiverGranted.ToString(), isNumeric: true);
+            value = Utils.valNull(fi.PercentWaiverGranted?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true);
+            value2 = Utils.valNull(essentialEntry.PercentWaiverGranted?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true);
             if (value != value2) SQL_Set = SQL_Set + global::A.OTWB.B(1821774) + value;
             value = Utils.valNull(fi.UpdatedBy.ToString(), isNumeric: true);
             value2 = Utils.valNull(essentialEntry.UpdatedBy.ToString(), isNumeric: true);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -100,9 +101,9 @@ namespace ErpWeb.Services.Models
             newValue = Utils.valNull(item.TalviniaPurposeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); oldValue = Utils.valNull(current.TalviniaPurposeFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); if (newValue != oldValue) setClause += global::A.OTWB.B(1817703) + newValue;
             newValue = Utils.valNull(item.IndustryClassificationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); oldValue = Utils.valNull(current.IndustryClassificationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); if (newValue != oldValue) setClause += global::A.OTWB.B(1596364) + newValue;
             newValue = Utils.valNull(item.GoodsClassificationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); oldValue = Utils.valNull(current.GoodsClassificationFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true); if (newValue != oldValue) setClause += global::A.OTWB.B(1822800) + newValue;
-            newValue = Utils.valNull(item.MaxPercentWaiver.ToString(), true); oldValue = Utils.valNull(current.MaxPercentWaiver.ToString(), true); if (newValue != oldValue) setClause += global::A.OTWB.B(1822890) + newValue;
-            newValue = Utils.valNull(item.ProcessingFeePercent.ToString(), true); oldValue = Utils.valNull(current.ProcessingFeePercent.ToString(), true); if (newValue != oldValue) setClause += global::A.OTWB.B(1822978) + newValue;
-            newValue = Utils.valNull(item.ProcessingFeeAmount.ToString(), true); oldValue = Utils.valNull(current.ProcessingFeeAmount.ToString(), true); if (newValue != oldValue) setClause += global::A.OTWB.B(1823072) + newValue;
+            newValue = Utils.valNull(item.MaxPercentWaiver?.ToString(CultureInfo.InvariantCulture) ?? "", true); oldValue = Utils.valNull(current.MaxPercentWaiver?.ToString(CultureInfo.InvariantCulture) ?? "", true); if (newValue != oldValue) setClause += global::A.OTWB.B(1822890) + newValue;
+            newValue = Utils.valNull(item.ProcessingFeePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true); oldValue = Utils.valNull(current.ProcessingFeePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true); if (newValue != oldValue) setClause += global::A.OTWB.B(1822978) + newValue;
+            newValue = Utils.valNull(item.ProcessingFeeAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true); oldValue = Utils.valNull(current.ProcessingFeeAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true); if (newValue != oldValue) setClause += global::A.OTWB.B(1823072) + newValue;
             newValue = Utils.valNull(item.UpdatedBy.ToString(), true); oldValue = Utils.valNull(current.UpdatedBy.ToString(), true); if (newValue != oldValue) setClause += global::A.OTWB.B(1492412) + newValue;
             newValue = Utils.valNull(Utils.ToDateString(item.UpdatedOn)); oldValue = Utils.valNull(Utils.ToDateString(current.UpdatedOn)); if (newValue != oldValue) setClause += global::A.OTWB.B(1492464) + newValue;
             newValue = Utils.valNull(item.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true); oldValue = Utils.valNull(current.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true); if (newValue != oldValue) setClause += global::A.OTWB.B(1492516) + newValue;

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
             setParams += @", ShipmentItemsFK=" + parameters;
             #endregion shipmentItemsFK
             #region CifValue
-            parameters = Utils.valNull(itemShipment.CifValue.ToString(), true);
+            parameters = Utils.valNull(itemShipment.CifValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             comma += @", CifValue";
             values += @", " + parameters;
             setParams += @", CifValue=" + parameters;
@@ -112,8 +112,8 @@ namespace ErpWeb.Services.Models
             ColumnFromBER = Utils.valNull(itemShipment.ShipmentItemsFK.ToString(CultureInfo.InvariantCulture), true);
             if (ColumnFromTable != ColumnFromBER) parameters += @", ShipmentItemsFK=" + ColumnFromBER;
 
-            ColumnFromTable = Utils.valNull(existingEntity.CifValue.ToString(), true);
-            ColumnFromBER = Utils.valNull(itemShipment.CifValue.ToString(), true);
+            ColumnFromTable = Utils.valNull(existingEntity.CifValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            ColumnFromBER = Utils.valNull(itemShipment.CifValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (ColumnFromTable != ColumnFromBER) parameters += @", CifValue=" + ColumnFromBER;
 
             ColumnFromTable = Utils.valNull(existingEntity.CurrencyFK.ToString(), true);

@@ -156,12 +156,12 @@ namespace ErpWeb.Services.Models
             key2 += ", ActionBy=" + value;
 
             key += ",  Lat";
-            value = MyCode.Utils.valNull(Parent.Lat.ToString(), true);
+            value = MyCode.Utils.valNull(Parent.Lat?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values += ", " + value;
             key2 += ", Lat=" + value;
 
             key += ",  Lng";
-            value = MyCode.Utils.valNull(Parent.Lng.ToString(), true);
+            value = MyCode.Utils.valNull(Parent.Lng?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values += ", " + value;
             key2 += ", Lng=" + value;
 

@@ -129,12 +129,12 @@ namespace ErpWeb.Services.Models
             valOld = Utils.valNull(inputRecord.ActionBy.ToString(), true);
             if (val != valOld) Log = Log + ", ActionBy=" + val;
 
-            val = Utils.valNull(p.Lat.ToString(), true);
-            valOld = Utils.valNull(inputRecord.Lat.ToString(), true);
+            val = Utils.valNull(p.Lat?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            valOld = Utils.valNull(inputRecord.Lat?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (val != valOld) Log = Log + ", Lat=" + val;
 
-            val = Utils.valNull(p.Lng.ToString(), true);
-            valOld = Utils.valNull(inputRecord.Lng.ToString(), true);
+            val = Utils.valNull(p.Lng?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            valOld = Utils.valNull(inputRecord.Lng?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (val != valOld) Log = Log + ", Lng=" + val;
 
             val = Utils.valNull(p.VehicleFK.ToString(), true);

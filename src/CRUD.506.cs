@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             vValues = vValues + ", "+ vValue;
             vFields = vFields + "\u0027" + " ChatBotClientFK";
             vValuesF = vValuesF + "\u0027" +" ChatBotClientFK = " + vValue;
-            vValue = MyCode.Utils.valNull(pChatBotNumbers.ReceivingNumber.ToString(), true);
+            vValue = MyCode.Utils.valNull(pChatBotNumbers.ReceivingNumber?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             vValuesNF = vValuesNF + global::A.OTWB.B(1841977) + vValue;
             vValues = vValues + ", "+ vValue;
             vFields = vFields + ", "+"\u0027" +" ReceivingNumber";

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -38,8 +39,8 @@ namespace ErpWeb.Services.Models
             if (DV != CV) AT = AT + ", Chat_Bot_ClientFK = " + DV;
 
 
-            DV = Utils.valNull(o.ReceivingNumber.ToString(), true);
-            CV = Utils.valNull(p.ReceivingNumber.ToString(), true);
+            DV = Utils.valNull(o.ReceivingNumber?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            CV = Utils.valNull(p.ReceivingNumber?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (DV != CV) AT = AT + ", ReceivingNumber = " + DV;
             
             DV = Utils.valNull(o.UpdatedBy.ToString(), true);

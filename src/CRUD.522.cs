@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             columns += ", PrincipalAmount";
             updates = updates + ", PrincipalAmount=" + value;
 
-            value = MyCode.Utils.valNull(item.TransactionAmount.ToString(), true);
+            value = MyCode.Utils.valNull(item.TransactionAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + ", " + value;
             columns += ", TransactionAmount";
             updates = updates + ", TransactionAmount=" + value;

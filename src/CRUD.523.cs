@@ -50,8 +50,8 @@ namespace ErpWeb.Services.Models
             prevAmount = (prevWhtCollection.PrincipalAmount);
             sValue2 = Utils.valNull(prevAmount.ToString(CultureInfo.InvariantCulture), true);
             if (sValue1 != sValue2) sColumns = sColumns + (", PrincipalAmount = " + sValue1);
-            sValue1 = Utils.valNull(jC.TransactionAmount.ToString(), true);
-            sValue2 = Utils.valNull(prevWhtCollection.TransactionAmount.ToString(), true);
+            sValue1 = Utils.valNull(jC.TransactionAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            sValue2 = Utils.valNull(prevWhtCollection.TransactionAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (sValue1 != sValue2) sColumns = sColumns + (", TransactionAmount = " + sValue1);
             prev = (jC.TransactionSourceFK);
             sValue1 = Utils.valNull(prev.ToString(CultureInfo.InvariantCulture), true);

@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 			sqlv += ", " + tmpval;
 			sqlc += ", QrCode";
 			sqlu += ", QrCode=" + tmpval;
-			tmpval = Utils.valNull(d.DeliveryFee.ToString(), true);
+			tmpval = Utils.valNull(d.DeliveryFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			sqlv += ", " + tmpval;
 			sqlc += ", DeliveryFee";
 			sqlu += ", DeliveryFee=" + tmpval;

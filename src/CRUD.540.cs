@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             fields += ", TaxTypeName";
             dblog_values = dblog_values + ", TaxTypeName = " + field;
 
-            field = Utils.valNull(obj.TaxRate.ToString(), true);
+            field = Utils.valNull(obj.TaxRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values = values + ", " + field;
             fields += ", TaxRate";
             dblog_values = dblog_values + ", TaxRate = " + field;
@@ -170,8 +170,8 @@ namespace ErpWeb.Services.Models
             main = Utils.valNull(obj2.TaxTypeName);
             if (field != main) fields = fields + ", TaxTypeName = " + field;
 
-            field = Utils.valNull(obj1.TaxRate.ToString(), true);
-            main = Utils.valNull(obj2.TaxRate.ToString(), true);
+            field = Utils.valNull(obj1.TaxRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            main = Utils.valNull(obj2.TaxRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (field != main) fields = fields + ", TaxRate = " + field;
 
             field = Utils.valNull(obj1.IsMonthlyInvoiced.ToString(CultureInfo.InvariantCulture), true);

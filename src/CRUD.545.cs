@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             W = W + ", AllatiaBankAccountFK = " + t;
 
 
-            t = Utils.valNull(mod.SignatoryBVN.ToString(), true);
+            t = Utils.valNull(mod.SignatoryBVN?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Z = Z + " AND SignatoryBVN = " + t;
             X = X + ", " + t;
             fields += ", SignatoryBVN";

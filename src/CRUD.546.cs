@@ -138,8 +138,8 @@ namespace ErpWeb.Services.Models
             ColValOld = Utils.valNull(AllatiaAccountSignatoryOld.AllatiaBankAccountFK.ToString(CultureInfo.InvariantCulture), true);
             if (ColVal != ColValOld) Col = Col + ", " + "AllatiaBankAccountFK=" + ColVal;
 
-            ColVal = Utils.valNull(AllatiaAccountSignatoryRow.SignatoryBVN.ToString(), true);
-            ColValOld = Utils.valNull(AllatiaAccountSignatoryOld.SignatoryBVN.ToString(), true);
+            ColVal = Utils.valNull(AllatiaAccountSignatoryRow.SignatoryBVN?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            ColValOld = Utils.valNull(AllatiaAccountSignatoryOld.SignatoryBVN?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (ColVal != ColValOld) Col = Col + ", " + "SignatoryBVN=" + ColVal;
 
             ColVal = Utils.valNull(AllatiaAccountSignatoryRow.SignatoryFullname);

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 			p += $"{OTWB.B(1880860)}";
 			inserted += $"{OTWB.B(1880893)}{vQs}";
 			
-			vQs = Utils.valNull(x.VatAmount.ToString(), true);
+			vQs = Utils.valNull(x.VatAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			postedFields += $"{OTWB.B(2226)}{vQs}";
 			p += $"{OTWB.B(1852247)}";
 			inserted += $"{OTWB.B(1852270)}{vQs}";
@@ -130,8 +130,8 @@ namespace ErpWeb.Services.Models
 			oldVq = Utils.valNull(OldCopy.AllatiaBankTransFK.ToString(CultureInfo.InvariantCulture), true);
 			if (vq != oldVq) changes += $"{OTWB.B(1880893)}{vq}";
 			
-			vq = Utils.valNull(UserPost.VatAmount.ToString(), true);
-			oldVq = Utils.valNull(OldCopy.VatAmount.ToString(), true);
+			vq = Utils.valNull(UserPost.VatAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			oldVq = Utils.valNull(OldCopy.VatAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (vq != oldVq) changes += $"{OTWB.B(1852270)}{vq}";
 			
 			vq = Utils.valNull(Utils.ToDateString(UserPost.DateRemitted));

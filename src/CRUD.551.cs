@@ -83,8 +83,8 @@ namespace ErpWeb.Services.Models
             vOld = MyCode.Utils.valNull(dbEntry.AllatiaBankTransFK.ToString(CultureInfo.InvariantCulture), true);
             if (vNew != vOld) vSet = vSet + ", AllatiaBankTransFK = " + vNew;
 
-            vNew = MyCode.Utils.valNull(pEntry.WhtAmount.ToString(), true);
-            vOld = MyCode.Utils.valNull(dbEntry.WhtAmount.ToString(), true);
+            vNew = MyCode.Utils.valNull(pEntry.WhtAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            vOld = MyCode.Utils.valNull(dbEntry.WhtAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (vNew != vOld) vSet = vSet + ", WhtAmount = " + vNew;
 
             vNew = MyCode.Utils.valNull(MyCode.Utils.ToDateString(pEntry.DateRemitted));

@@ -123,8 +123,8 @@ namespace ErpWeb.Services.Models
             current = Utils.valNull(item.AllatiaAccountCorporateFK.ToString(CultureInfo.InvariantCulture), true);
             previous = Utils.valNull(temp_original.AllatiaAccountCorporateFK.ToString(CultureInfo.InvariantCulture), true);
             if (current != previous) null_check = null_check + global::A.OTWB.B(1881811) + current;
-            current = Utils.valNull(item.CorporatePhone.ToString(), true);
-            previous = Utils.valNull(temp_original.CorporatePhone.ToString(), true);
+            current = Utils.valNull(item.CorporatePhone?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            previous = Utils.valNull(temp_original.CorporatePhone?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (current != previous) null_check = null_check + global::A.OTWB.B(1883107) + current;
             current = Utils.valNull(item.UpdatedBy.ToString(), true);
             previous = Utils.valNull(temp_original.UpdatedBy.ToString(), true);

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             values = values + global::A.OTWB.B(2226) + value;
             columns += global::A.OTWB.B(1883704);
             assignments = assignments + global::A.OTWB.B(1883751) + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(phone.SignatoryPhone.ToString(), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(phone.SignatoryPhone?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             where = where + global::A.OTWB.B(1859745) + value;
             values = values + global::A.OTWB.B(2226) + value;
             columns += global::A.OTWB.B(1859790);
@@ -120,8 +120,8 @@ namespace ErpWeb.Services.Models
             value = ErpWeb.Services.MyCode.Utils.valNull(phone.AllatiaAccountSignatoryFK.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
             oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.AllatiaAccountSignatoryFK.ToString((IFormatProvider)CultureInfo.InvariantCulture), true);
             if (value != oldValue) changes = changes + global::A.OTWB.B(1883751) + value;
-            value = ErpWeb.Services.MyCode.Utils.valNull(phone.SignatoryPhone.ToString(), true);
-            oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.SignatoryPhone.ToString(), true);
+            value = ErpWeb.Services.MyCode.Utils.valNull(phone.SignatoryPhone?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.SignatoryPhone?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (value != oldValue) changes = changes + global::A.OTWB.B(1859823) + value;
             value = ErpWeb.Services.MyCode.Utils.valNull(phone.UpdatedBy.ToString(), true);
             oldValue = ErpWeb.Services.MyCode.Utils.valNull(original.UpdatedBy.ToString(), true);

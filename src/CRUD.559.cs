@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             ex += A.OTWB.B(2226) + val;
             vc += A.OTWB.B(1885037);
             sqlCols += A.OTWB.B(1885064) + val;
-            val = Utils.valNull(_d.InvoiceAmount.ToString(), true);
+            val = Utils.valNull(_d.InvoiceAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             ex += A.OTWB.B(2226) + val;
             vc += A.OTWB.B(1885097);
             sqlCols += A.OTWB.B(1885128) + val;

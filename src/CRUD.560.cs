@@ -43,8 +43,8 @@ namespace ErpWeb.Services.Models
             _new = Utils.valNull(Utils.ToDateString(T.InvoiceDate));
             _old = Utils.valNull(Utils.ToDateString(Old.InvoiceDate));
             if (_new != _old) _ModifiedFields = _ModifiedFields + ", InvoiceDate = " + _new;
-            _new = Utils.valNull(T.InvoiceAmount.ToString(), true);
-            _old = Utils.valNull(Old.InvoiceAmount.ToString(), true);
+            _new = Utils.valNull(T.InvoiceAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            _old = Utils.valNull(Old.InvoiceAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (_new != _old) _ModifiedFields = _ModifiedFields + ", InvoiceAmount = " + _new;
             _new = Utils.valNull(T.InvoiceRef);
             _old = Utils.valNull(Old.InvoiceRef);

@@ -132,11 +132,11 @@ namespace ErpWeb.Services.Models
             criteria += $", [PosNumber]:{temp}"; values += $", {temp}"; fields += ", [PosNumber]";
             pairs += $", [PosNumber]:{temp}";
 
-            temp = Utils.valNull(Obj.Lat.ToString(), true);
+            temp = Utils.valNull(Obj.Lat?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values += $", {temp}"; fields += ", [Lat]";
             pairs += $", [Lat]:{temp}";
 
-            temp = Utils.valNull(Obj.Lng.ToString(), true);
+            temp = Utils.valNull(Obj.Lng?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values += $", {temp}"; fields += ", [Lng]";
             pairs += $", [Lng]:{temp}";
 
@@ -188,11 +188,11 @@ namespace ErpWeb.Services.Models
             oldValue = Utils.valNull(current.PosNumber);
             if (newValue != oldValue) changes += $", [PosNumber]:{newValue}";
 
-            newValue = Utils.valNull(Obj.Lat.ToString(), true);
+            newValue = Utils.valNull(Obj.Lat?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             oldValue = Utils.valNull(current.Lat.ToString(), true);
             if (newValue != oldValue) changes += $", [Lat]:{newValue}";
 
-            newValue = Utils.valNull(Obj.Lng.ToString(), true);
+            newValue = Utils.valNull(Obj.Lng?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             oldValue = Utils.valNull(current.Lng.ToString(), true);
             if (newValue != oldValue) changes += $", [Lng]:{newValue}";
 

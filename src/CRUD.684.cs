@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             colsName += ", IsTransferred"; colsVal += ", " + tempVal; valList += ", @IsTransferred=" + tempVal;
             tempVal = "true";
             colsName += ", IsStored"; colsVal += ", " + tempVal; valList += ", @IsStored=" + tempVal;
-            tempVal = Utils.valNull(obj.ConsiderationAmount.ToString(), true);
+            tempVal = Utils.valNull(obj.ConsiderationAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             colsName += ", ConsiderationAmount"; colsVal += ", " + tempVal; valList += ", @ConsiderationAmount=" + tempVal;
             tempVal = Utils.valNull(obj.CurrencyFK.ToString(), true);
             colsName += ", CurrencyFK"; colsVal += ", " + tempVal; valList += ", @CurrencyFK=" + tempVal;

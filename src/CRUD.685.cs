@@ -62,8 +62,8 @@ namespace ErpWeb.Services.Models
             v2 = valNull(dbEntry.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (v1 != v2) w += ",IsDeleted=" + v1;
 
-            v1 = valNull(p.ConsiderationAmount.ToString(), true);
-            v2 = valNull(dbEntry.ConsiderationAmount.ToString(), true);
+            v1 = valNull(p.ConsiderationAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            v2 = valNull(dbEntry.ConsiderationAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (v1 != v2) w += ",ConsiderationAmount=" + v1;
 
             v1 = valNull(p.CurrencyFK.ToString(), true);

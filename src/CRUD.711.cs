@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 			fieldNames = fieldNames + OTWB.B(2226) + transCode;
 			fields += OTWB.B(1506533);
 			fieldValues = fieldValues + OTWB.B(1506558) + transCode;
-			transCode = ErpWeb.Services.MyCode.Utils.valNull(obProp.MaxAmount.ToString(), true);
+			transCode = ErpWeb.Services.MyCode.Utils.valNull(obProp.MaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			fieldNames = fieldNames + OTWB.B(2226) + transCode;
 			fields += OTWB.B(1591842);
 			fieldValues = fieldValues + OTWB.B(1591865) + transCode;
@@ -97,8 +97,8 @@ namespace ErpWeb.Services.Models
 			if (fieldValues != fieldValuesOld)
 				fields = fields + OTWB.B(1506558) + fieldValues;
 
-			fieldValues = ErpWeb.Services.MyCode.Utils.valNull(obProp.MaxAmount.ToString(), true);
-			fieldValuesOld = ErpWeb.Services.MyCode.Utils.valNull(obPropOld.MaxAmount.ToString(), true);
+			fieldValues = ErpWeb.Services.MyCode.Utils.valNull(obProp.MaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			fieldValuesOld = ErpWeb.Services.MyCode.Utils.valNull(obPropOld.MaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (fieldValues != fieldValuesOld)
 				fields = fields + OTWB.B(1591865) + fieldValues;
 

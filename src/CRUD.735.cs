@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             fields += ", [DateStopped]";
             updates += ", [DateStopped] = " + value;
 
-            value = Utils.valNull(item.AnnualIncome.ToString(), true);
+            value = Utils.valNull(item.AnnualIncome?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             script += ", " + value;
             fields += ", [AnnualIncome]";
             updates += ", [AnnualIncome] = " + value;
@@ -143,8 +143,8 @@ namespace ErpWeb.Services.Models
                 script += ", [DateStopped] = " + value;
             }
 
-            value = Utils.valNull(item.AnnualIncome.ToString(), true);
-            oldValue = Utils.valNull(oldItem.AnnualIncome.ToString(), true);
+            value = Utils.valNull(item.AnnualIncome?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(oldItem.AnnualIncome?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (value != oldValue)
             {
                 script += ", [AnnualIncome] = " + value;

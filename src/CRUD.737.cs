@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             columns += OTWB.B(2007502);
             updates += OTWB.B(2007529) + value;
 
-            value = Utils.valNull(request.OwnershipInterestPercent.ToString(), true);
+            value = Utils.valNull(request.OwnershipInterestPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             values += OTWB.B(2226) + value;
             columns += OTWB.B(2007562);
             updates += OTWB.B(2007615) + value;

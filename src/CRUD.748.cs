@@ -42,8 +42,8 @@ namespace ErpWeb.Services.Models
 			colOnlyInDB = Utils.valNull(dbObj.RelationshipToDeceased.ToString(CultureInfo.InvariantCulture), true);
 			if (newVal != colOnlyInDB) errStr += global::A.OTWB.B(2013543) + newVal;
 
-			newVal = Utils.valNull(obj.BondAmount.ToString(), true);
-			colOnlyInDB = Utils.valNull(dbObj.BondAmount.ToString(), true);
+			newVal = Utils.valNull(obj.BondAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			colOnlyInDB = Utils.valNull(dbObj.BondAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (newVal != colOnlyInDB) errStr += global::A.OTWB.B(2013623) + newVal;
 
 			newVal = Utils.valNull(obj.BillDetailsFK.ToString(), true);

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             sSQL = sSQL + " and OwnerFK = " + OwnerFK;
             sUpdate = sUpdate + ", OwnerFK = " + OwnerFK;
 
-            var OwnershipInterestPercent = valNull(PropertyOwnershipChangeFrom.OwnershipInterestPercent.ToString(), true);
+            var OwnershipInterestPercent = valNull(PropertyOwnershipChangeFrom.OwnershipInterestPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             sFields += ", OwnershipInterestPercent";
             sData += ", " + OwnershipInterestPercent;
             sUpdate = sUpdate + ", OwnershipInterestPercent = " + OwnershipInterestPercent;
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             var OwnerFKdb = valNull(db.OwnerFK.ToString(CultureInfo.InvariantCulture), true);
             if (OwnerFK != OwnerFKdb) sData = sData + ", OwnerFK = " + OwnerFK;
 
-            var OwnershipInterestPercent = valNull(PropertyOwnershipChangeFrom.OwnershipInterestPercent.ToString(), true);
+            var OwnershipInterestPercent = valNull(PropertyOwnershipChangeFrom.OwnershipInterestPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             var OwnershipInterestPercentdb = valNull(db.OwnershipInterestPercent.ToString(), true);
             if (OwnershipInterestPercent != OwnershipInterestPercentdb) sData = sData + ", OwnershipInterestPercent = " + OwnershipInterestPercent;
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
             columnNames += ",\n[OwnerFK]";
             sqlParameters += ",\n[OwnerFK] = " + strValue;
 
-            strValue = Utils.valNull(oddto.OwnershipInterestPercent.ToString(), true);
+            strValue = Utils.valNull(oddto.OwnershipInterestPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             insertValues += ",\n" + strValue;
             columnNames += ",\n[OwnershipInterestPercent]";
             sqlParameters += ",\n[OwnershipInterestPercent] = " + strValue;
@@ -119,8 +120,8 @@ namespace ErpWeb.Services.Models
             strValue = Utils.valNull(oddto.OwnerFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             strOldValue = Utils.valNull(oldRecord.OwnerFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (strValue != strOldValue) { columnNames += ",\n[OwnerFK] = " + strValue; }
-            strValue = Utils.valNull(oddto.OwnershipInterestPercent.ToString(), true);
-            strOldValue = Utils.valNull(oldRecord.OwnershipInterestPercent.ToString(), true);
+            strValue = Utils.valNull(oddto.OwnershipInterestPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            strOldValue = Utils.valNull(oldRecord.OwnershipInterestPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (strValue != strOldValue) { columnNames += ",\n[OwnershipInterestPercent] = " + strValue; }
             strValue = Utils.valNull(oddto.UpdatedBy.ToString(), true);
             strOldValue = Utils.valNull(oldRecord.UpdatedBy.ToString(), true);

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
             AddColumn("BilledCustomerFK", true);
             vValue = ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(pBillingService.BillDate));
             AddColumn("BillDate", true);
-            vValue = ErpWeb.Services.MyCode.Utils.valNull(pBillingService.TotalAmount.ToString(), true);
+            vValue = ErpWeb.Services.MyCode.Utils.valNull(pBillingService.TotalAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             AddColumn("TotalAmount", false);
             vValue = ErpWeb.Services.MyCode.Utils.valNull(pBillingService.BillRef);
             AddColumn("BillRef", true);

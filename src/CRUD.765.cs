@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.Models.Objects;
 using System;
@@ -58,9 +59,9 @@ namespace ErpWeb.Services.Models
 
 
 
-            val1 = valNull(z.TotalAmount.ToString(), true);
+            val1 = valNull(z.TotalAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
-            if (val1 != (val2 = valNull(prevValue.TotalAmount.ToString(), true))) canUpdate += Text.Comma + EntriesName.TotalAmount + Terms.Equal + val1;
+            if (val1 != (val2 = valNull(prevValue.TotalAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true))) canUpdate += Text.Comma + EntriesName.TotalAmount + Terms.Equal + val1;
 
 
 

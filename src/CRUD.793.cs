@@ -108,12 +108,12 @@ namespace ErpWeb.Services.Models
             Fields += @"[FrequencyFK],";
             Values = Values + @"" + field_txt;
 
-            field_txt = Utils.valNull(AutoSweepSetup.SweepFixedAmount.ToString(), true);
+            field_txt = Utils.valNull(AutoSweepSetup.SweepFixedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Json_Fields = Json_Fields + @",""SweepFixedAmount"":" + field_txt;
             Fields += @"[SweepFixedAmount],";
             Values = Values + @"" + field_txt;
 
-            field_txt = Utils.valNull(AutoSweepSetup.SweepPercentBalance.ToString(), true);
+            field_txt = Utils.valNull(AutoSweepSetup.SweepPercentBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             Json_Fields = Json_Fields + @",""SweepPercentBalance"":" + field_txt;
             Fields += @"[SweepPercentBalance],";
             Values = Values + @"" + field_txt;

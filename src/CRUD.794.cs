@@ -45,10 +45,10 @@ namespace ErpWeb.Services.Models
 			f = Utils.valNull(X.FrequencyFK.ToString(CultureInfo.InvariantCulture), true); f2 = Utils.valNull(LE.FrequencyFK.ToString(CultureInfo.InvariantCulture), true);
 			if (f != f2) validateTxt += ", FrequencyFK was : " + f;
 
-			f = Utils.valNull(X.SweepFixedAmount.ToString(), true); f2 = Utils.valNull(LE.SweepFixedAmount.ToString(), true);
+			f = Utils.valNull(X.SweepFixedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true); f2 = Utils.valNull(LE.SweepFixedAmount.ToString(), true);
 			if (f != f2) validateTxt += ", SweepFixedAmount was : " + f;
 
-			f = Utils.valNull(X.SweepPercentBalance.ToString(), true); f2 = Utils.valNull(LE.SweepPercentBalance.ToString(), true);
+			f = Utils.valNull(X.SweepPercentBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true); f2 = Utils.valNull(LE.SweepPercentBalance.ToString(), true);
 			if (f != f2) validateTxt += ", SweepPercentBalance was : " + f;
 
 			f = Utils.valNull(X.Narration); f2 = Utils.valNull(LE.Narration);

@@ -149,12 +149,12 @@ namespace ErpWeb.Services.Models
             updCols = updCols + ", " + Fx.SenderFK + " = " + fkVal;
 			sqlNames = $"{sqlNames},{Names.AccountBalance}{fkVal}";
 					
-			fkVal = valNull(C.DrLedgerBal.ToString(), true);
+			fkVal = valNull(C.DrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             cols = $"{cols}, {Fx.DrLedgerBal}";
             valCols = $"{valCols}, {fkVal}";
             updCols = updCols + ", " + Fx.DrLedgerBal + " = " + fkVal;
 					
-			fkVal = valNull(C.CrLedgerBal.ToString(), true);
+			fkVal = valNull(C.CrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             cols = $"{cols}, {Fx.CrLedgerBal}";
             valCols = $"{valCols}, {fkVal}";
             updCols = updCols + ", " + Fx.CrLedgerBal + " = " + fkVal;
@@ -195,12 +195,12 @@ namespace ErpWeb.Services.Models
             valCols = $"{valCols}, {fkVal}";
             updCols = updCols + ", " + Fx.ScreenName + " = " + fkVal;
 					
-			fkVal = valNull(C.DrAvailBal.ToString(), true);
+			fkVal = valNull(C.DrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             cols = $"{cols}, {Fx.DrAvailBal}";
             valCols = $"{valCols}, {fkVal}";
             updCols = updCols + ", " + Fx.DrAvailBal + " = " + fkVal;
 					
-			fkVal = valNull(C.CrAvailBal.ToString(), true);
+			fkVal = valNull(C.CrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             cols = $"{cols}, {Fx.CrAvailBal}";
             valCols = $"{valCols}, {fkVal}";
             updCols = updCols + ", " + Fx.CrAvailBal + " = " + fkVal;

@@ -48,11 +48,11 @@ namespace ErpWeb.Services.Models
             X = Utils.valNull(x.SenderFK.ToString(CultureInfo.InvariantCulture), isNumeric: true);
             Y = Utils.valNull(oldData.SenderFK.ToString(CultureInfo.InvariantCulture), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",SenderFK = " + X;
 
-            X = Utils.valNull(x.DrLedgerBal.ToString(), isNumeric: true);
-            Y = Utils.valNull(oldData.DrLedgerBal.ToString(), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",DrLedgerBal = " + X;
+            X = Utils.valNull(x.DrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true);
+            Y = Utils.valNull(oldData.DrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",DrLedgerBal = " + X;
 
-            X = Utils.valNull(x.CrLedgerBal.ToString(), isNumeric: true);
-            Y = Utils.valNull(oldData.CrLedgerBal.ToString(), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",CrLedgerBal = " + X;
+            X = Utils.valNull(x.CrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true);
+            Y = Utils.valNull(oldData.CrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",CrLedgerBal = " + X;
 
             X = Utils.valNull(x.Ccy); Y = Utils.valNull(oldData.Ccy); if (X != Y) COLUMNS = COLUMNS + ",Ccy = " + X;
 
@@ -68,11 +68,11 @@ namespace ErpWeb.Services.Models
 
 
 
-            X = Utils.valNull(x.DrAvailBal.ToString(), isNumeric: true);
-            Y = Utils.valNull(oldData.DrAvailBal.ToString(), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",DrAvailBal = " + X;
+            X = Utils.valNull(x.DrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true);
+            Y = Utils.valNull(oldData.DrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",DrAvailBal = " + X;
 
-            X = Utils.valNull(x.CrAvailBal.ToString(), isNumeric: true);
-            Y = Utils.valNull(oldData.CrAvailBal.ToString(), isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",CrAvailBal = " + X;
+            X = Utils.valNull(x.CrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true);
+            Y = Utils.valNull(oldData.CrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true); if (X != Y) COLUMNS = COLUMNS + ",CrAvailBal = " + X;
 
 
 

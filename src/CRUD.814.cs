@@ -127,12 +127,12 @@ namespace ErpWeb.Services.Models
             cols += A.OTWB.B(2058285);
             updateExpression = updateExpression + A.OTWB.B(2058338) + temp1;
 
-            temp1 = MyCode.Utils.valNull(objTrans.DrLedgerBal.ToString(), true);
+            temp1 = MyCode.Utils.valNull(objTrans.DrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             vals = vals + A.OTWB.B(2226) + temp1;
             cols += A.OTWB.B(2057220);
             updateExpression = updateExpression + A.OTWB.B(2057247) + temp1;
 
-            temp1 = MyCode.Utils.valNull(objTrans.CrLedgerBal.ToString(), true);
+            temp1 = MyCode.Utils.valNull(objTrans.CrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             vals = vals + A.OTWB.B(2226) + temp1;
             cols += A.OTWB.B(2057280);
             updateExpression = updateExpression + A.OTWB.B(2057307) + temp1;
@@ -179,12 +179,12 @@ namespace ErpWeb.Services.Models
             cols += A.OTWB.B(1492493);
             updateExpression = updateExpression + A.OTWB.B(1492516) + temp1;
 
-            temp1 = MyCode.Utils.valNull(objTrans.DrAvailBal.ToString(), true);
+            temp1 = MyCode.Utils.valNull(objTrans.DrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             vals = vals + A.OTWB.B(2226) + temp1;
             cols += A.OTWB.B(2057443);
             updateExpression = updateExpression + A.OTWB.B(2057468) + temp1;
 
-            temp1 = MyCode.Utils.valNull(objTrans.CrAvailBal.ToString(), true);
+            temp1 = MyCode.Utils.valNull(objTrans.CrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             vals = vals + A.OTWB.B(2226) + temp1;
             cols += A.OTWB.B(2057499);
             updateExpression = updateExpression + A.OTWB.B(2057524) + temp1;

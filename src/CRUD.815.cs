@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -52,12 +53,12 @@ namespace ErpWeb.Services.Models{
 			OV = Utils.valNull(LAQ.WsElvedorAccountBalanceAllFK.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			if (NV != OV) US = US + ", WsElvedorAccountBalanceAllFK = " + NV;
 
-			NV = Utils.valNull(Obj.DrLedgerBal.ToString(), true);
-			OV = Utils.valNull(LAQ.DrLedgerBal.ToString(), true);
+			NV = Utils.valNull(Obj.DrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			OV = Utils.valNull(LAQ.DrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (NV != OV) US = US + ", DrLedgerBal = " + NV;
 
-			NV = Utils.valNull(Obj.CrLedgerBal.ToString(), true);
-			OV = Utils.valNull(LAQ.CrLedgerBal.ToString(), true);
+			NV = Utils.valNull(Obj.CrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			OV = Utils.valNull(LAQ.CrLedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (NV != OV) US = US + ", CrLedgerBal = " + NV;
 
 			NV = Utils.valNull(Obj.Ccy);
@@ -84,12 +85,12 @@ namespace ErpWeb.Services.Models{
 			OV = Utils.valNull(LAQ.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			if (NV != OV) US = US + ", IsDeleted = " + NV;
 
-			NV = Utils.valNull(Obj.DrAvailBal.ToString(), true);
-			OV = Utils.valNull(LAQ.DrAvailBal.ToString(), true);
+			NV = Utils.valNull(Obj.DrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			OV = Utils.valNull(LAQ.DrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (NV != OV) US = US + ", DrAvailBal = " + NV;
 
-			NV = Utils.valNull(Obj.CrAvailBal.ToString(), true);
-			OV = Utils.valNull(LAQ.CrAvailBal.ToString(), true);
+			NV = Utils.valNull(Obj.CrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			OV = Utils.valNull(LAQ.CrAvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (NV != OV) US = US + ", CrAvailBal = " + NV;
 
 			if (US == "")

@@ -35,8 +35,8 @@ namespace ErpWeb.Services.Models
             await BusinessLogic.ValidateBeforePost(m, Utils.CrudAction.Create);
             string cols = "", cond = "", x = "", xvalues = "", xpairs = "";
             x = Utils.valNull(m.WsElvedorAccountBalanceFK.ToString(CultureInfo.InvariantCulture), true); cond += " AND WsElvedorAccountBalanceFK=" + x; xvalues += ", " + x; cols += ", WsElvedorAccountBalanceFK"; xpairs += ", WsElvedorAccountBalanceFK=" + x;
-            x = Utils.valNull(m.LedgerBal.ToString(), true); xvalues += ", " + x; cols += ", LedgerBal"; xpairs += ", LedgerBal=" + x;
-            x = Utils.valNull(m.AvailBal.ToString(), true); xvalues += ", " + x; cols += ", AvailBal"; xpairs += ", AvailBal=" + x;
+            x = Utils.valNull(m.LedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true); xvalues += ", " + x; cols += ", LedgerBal"; xpairs += ", LedgerBal=" + x;
+            x = Utils.valNull(m.AvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true); xvalues += ", " + x; cols += ", AvailBal"; xpairs += ", AvailBal=" + x;
             x = Utils.valNull(m.Ccy); xvalues += ", " + x; cols += ", Ccy"; xpairs += ", Ccy=" + x;
             x = Utils.valNull(m.AccountNumber); cond += " AND AccountNumber=" + x; xvalues += ", " + x; cols += ", AccountNumber"; xpairs += ", AccountNumber=" + x;
             x = Utils.valNull(Utils.ToDateString(m.BalDate)); cond += " AND BalDate=" + x; xvalues += ", " + x; cols += ", BalDate"; xpairs += ", BalDate=" + x;
@@ -57,11 +57,11 @@ namespace ErpWeb.Services.Models
             x = Utils.valNull(m.WsElvedorAccountBalanceFK.ToString(CultureInfo.InvariantCulture), true);
             y = Utils.valNull(DbRecord.WsElvedorAccountBalanceFK.ToString(CultureInfo.InvariantCulture), true);
             if (x != y) qry += ", WsElvedorAccountBalanceFK=" + x + "";
-            x = Utils.valNull(m.LedgerBal.ToString(), true);
-            y = Utils.valNull(DbRecord.LedgerBal.ToString(), true);
+            x = Utils.valNull(m.LedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            y = Utils.valNull(DbRecord.LedgerBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (x != y) qry += ", LedgerBal=" + x + "";
-            x = Utils.valNull(m.AvailBal.ToString(), true);
-            y = Utils.valNull(DbRecord.AvailBal.ToString(), true);
+            x = Utils.valNull(m.AvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            y = Utils.valNull(DbRecord.AvailBal?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (x != y) qry += ", AvailBal=" + x + "";
             x = Utils.valNull(m.Ccy);
             y = Utils.valNull(DbRecord.Ccy);

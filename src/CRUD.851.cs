@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
             FieldValues = FieldValues + OTWB.B(2226) + Val; FieldNames += OTWB.B(1492441); UpdateVal = UpdateVal + OTWB.B(1492464) + Val;
             Val = OTWB.B(1534);
             FieldValues = FieldValues + OTWB.B(2226) + Val; FieldNames += OTWB.B(1492493); UpdateVal = UpdateVal + OTWB.B(1492516) + Val;
-            Val = MyCode.Utils.valNull(data.TotalIssuingExpensesAndCommission.ToString(), true); FieldValues = FieldValues + OTWB.B(2226) + Val; FieldNames += OTWB.B(2081871); UpdateVal = UpdateVal + OTWB.B(2081942) + Val;
+            Val = MyCode.Utils.valNull(data.TotalIssuingExpensesAndCommission?.ToString(CultureInfo.InvariantCulture) ?? "", true); FieldValues = FieldValues + OTWB.B(2226) + Val; FieldNames += OTWB.B(2081871); UpdateVal = UpdateVal + OTWB.B(2081942) + Val;
             return DTO.CacCapitalChange(await MyCode.Utils.I(OTWB.B(2082019), FieldNames.Substring(2), FieldValues.Substring(2), UpdateVal.Substring(2), Parameters.Substring(5).Replace(OTWB.B(1492606), OTWB.B(1492621))));
         }
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -156,8 +157,8 @@ namespace ErpWeb.Services.Models
             NV = Utils.valNull(BX.Notes);
             OV = Utils.valNull(PS.Notes);
             if (NV != OV) BS = BS + global::A.OTWB.B(1493964) + NV;
-            NV = Utils.valNull(BX.TotalIssuingExpensesAndCommission.ToString(), true);
-            OV = Utils.valNull(PS.TotalIssuingExpensesAndCommission.ToString(), true);
+            NV = Utils.valNull(BX.TotalIssuingExpensesAndCommission?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            OV = Utils.valNull(PS.TotalIssuingExpensesAndCommission?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (NV != OV) BS = BS + global::A.OTWB.B(2081942) + NV;
             if (BS == "") {
                 return null;

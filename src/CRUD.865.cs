@@ -56,28 +56,28 @@ namespace ErpWeb.Services.Models
              m = MyCode.Utils.valNull(currentObj.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (n != m) t += " " + "IsDeleted='" + n + "'";
 
-            n = MyCode.Utils.valNull(obj.ProcessingFeePercent.ToString(), true);
-             m = MyCode.Utils.valNull(currentObj.ProcessingFeePercent.ToString(), true);
+            n = MyCode.Utils.valNull(obj.ProcessingFeePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+             m = MyCode.Utils.valNull(currentObj.ProcessingFeePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (n != m) t += " " + "ProcessingFeePercent='" + n + "'";
 
-            n = MyCode.Utils.valNull(obj.ProcessingFeeMinAmount.ToString(), true);
-             m = MyCode.Utils.valNull(currentObj.ProcessingFeeMinAmount.ToString(), true);
+            n = MyCode.Utils.valNull(obj.ProcessingFeeMinAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+             m = MyCode.Utils.valNull(currentObj.ProcessingFeeMinAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (n != m) t += " " + "ProcessingFeeMinAmount='" + n + "'";
 
-            n = MyCode.Utils.valNull(obj.ProcessingFeeFixedAmount.ToString(), true);
-             m = MyCode.Utils.valNull(currentObj.ProcessingFeeFixedAmount.ToString(), true);
+            n = MyCode.Utils.valNull(obj.ProcessingFeeFixedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+             m = MyCode.Utils.valNull(currentObj.ProcessingFeeFixedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (n != m) t += " " + "ProcessingFeeFixedAmount='" + n + "'";
 
-            n = MyCode.Utils.valNull(obj.ProcessingFeeMaxAmount.ToString(), true);
-             m = MyCode.Utils.valNull(currentObj.ProcessingFeeMaxAmount.ToString(), true);
+            n = MyCode.Utils.valNull(obj.ProcessingFeeMaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+             m = MyCode.Utils.valNull(currentObj.ProcessingFeeMaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (n != m) t += " " + "ProcessingFeeMaxAmount='" + n + "'";
 
-            n = MyCode.Utils.valNull(obj.PayeeAmountPercent.ToString(), true);
-             m = MyCode.Utils.valNull(currentObj.PayeeAmountPercent.ToString(), true);
+            n = MyCode.Utils.valNull(obj.PayeeAmountPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+             m = MyCode.Utils.valNull(currentObj.PayeeAmountPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (n != m) t += " " + "PayeeAmountPercent='" + n + "'";
 
-            n = MyCode.Utils.valNull(obj.PayeeAmountFixed.ToString(), true);
-             m = MyCode.Utils.valNull(currentObj.PayeeAmountFixed.ToString(), true);
+            n = MyCode.Utils.valNull(obj.PayeeAmountFixed?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+             m = MyCode.Utils.valNull(currentObj.PayeeAmountFixed?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (n != m) t += " " + "PayeeAmountFixed='" + n + "'";
 
             if (t == "")

@@ -77,8 +77,8 @@ namespace ErpWeb.Services.Models
 			oldValue = ErpWeb.Services.MyCode.Utils.valNull(current.SinkTransactionRef);
 			if (newValue != oldValue) changes = changes + OTWB.B(2099211) + newValue;
 
-			newValue = ErpWeb.Services.MyCode.Utils.valNull(item.DrAvailableBalance.ToString(), true);
-			oldValue = ErpWeb.Services.MyCode.Utils.valNull(current.DrAvailableBalance.ToString(), true);
+			newValue = ErpWeb.Services.MyCode.Utils.valNull(item.DrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			oldValue = ErpWeb.Services.MyCode.Utils.valNull(current.DrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (newValue != oldValue) changes = changes + OTWB.B(2099299) + newValue;
 
 			newValue = ErpWeb.Services.MyCode.Utils.valNull(item.AccountStatus);
@@ -101,8 +101,8 @@ namespace ErpWeb.Services.Models
 			oldValue = ErpWeb.Services.MyCode.Utils.valNull(current.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			if (newValue != oldValue) changes = changes + OTWB.B(1492516) + newValue;
 
-			newValue = ErpWeb.Services.MyCode.Utils.valNull(item.CrAvailableBalance.ToString(), true);
-			oldValue = ErpWeb.Services.MyCode.Utils.valNull(current.CrAvailableBalance.ToString(), true);
+			newValue = ErpWeb.Services.MyCode.Utils.valNull(item.CrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			oldValue = ErpWeb.Services.MyCode.Utils.valNull(current.CrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (newValue != oldValue) changes = changes + OTWB.B(2099519) + newValue;
 
 			if (changes == "")

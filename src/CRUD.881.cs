@@ -80,10 +80,10 @@ namespace ErpWeb.Services.Models
             dbValue = "0";
             sqlField += ", IsDeleted"; sqlFieldVal += ", " + dbValue; sqlInsertVal += ", [IsDeleted]=" + dbValue;
 
-            dbValue = Utils.valNull(formData.DrBalanceAmountValue.ToString(), true);
+            dbValue = Utils.valNull(formData.DrBalanceAmountValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             sqlField += ", DrBalanceAmountValue"; sqlFieldVal += ", " + dbValue; sqlInsertVal += ", [DrBalanceAmountValue]=" + dbValue;
 
-            dbValue = Utils.valNull(formData.CrBalanceAmountValue.ToString(), true);
+            dbValue = Utils.valNull(formData.CrBalanceAmountValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             sqlField += ", CrBalanceAmountValue"; sqlFieldVal += ", " + dbValue; sqlInsertVal += ", [CrBalanceAmountValue]=" + dbValue;
 
 
@@ -152,12 +152,12 @@ namespace ErpWeb.Services.Models
             postValue = Utils.valNull(postData.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (dbValue != postValue) sqlUpdateVal += ", [IsDeleted]=" + dbValue;
 
-            dbValue = Utils.valNull(formData.DrBalanceAmountValue.ToString(), true);
-            postValue = Utils.valNull(postData.DrBalanceAmountValue.ToString(), true);
+            dbValue = Utils.valNull(formData.DrBalanceAmountValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            postValue = Utils.valNull(postData.DrBalanceAmountValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (dbValue != postValue) sqlUpdateVal += ", [DrBalanceAmountValue]=" + dbValue;
 
-            dbValue = Utils.valNull(formData.CrBalanceAmountValue.ToString(), true);
-            postValue = Utils.valNull(postData.CrBalanceAmountValue.ToString(), true);
+            dbValue = Utils.valNull(formData.CrBalanceAmountValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            postValue = Utils.valNull(postData.CrBalanceAmountValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (dbValue != postValue) sqlUpdateVal += ", [CrBalanceAmountValue]=" + dbValue;
 
 

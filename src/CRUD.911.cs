@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
             strFields += ", AddressLocationFK";
             strSet = strSet + ", AddressLocationFK = " + strValue;
 
-            strValue = MyCode.Utils.valNull(object_.UsageReading.ToString(), true);
+            strValue = MyCode.Utils.valNull(object_.UsageReading?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             strValues = strValues + ", " + strValue;
             strFields += ", UsageReading";
             strSet = strSet + ", UsageReading = " + strValue;

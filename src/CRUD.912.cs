@@ -39,8 +39,8 @@ namespace ErpWeb.Services.Models
             sVal2 = Utils.valNull(oJobGenFuel.AddressLocationFK.ToString(CultureInfo.InvariantCulture), true);
             if (sVal1 != sVal2) Columns += ", AddressLocationFK = " + sVal1;
 
-            sVal1 = Utils.valNull(JobGenFuel.UsageReading.ToString(), true);
-            sVal2 = Utils.valNull(oJobGenFuel.UsageReading.ToString(), true);
+            sVal1 = Utils.valNull(JobGenFuel.UsageReading?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            sVal2 = Utils.valNull(oJobGenFuel.UsageReading?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (sVal1 != sVal2) Columns += ", UsageReading = " + sVal1;
 
             sVal1 = Utils.valNull(JobGenFuel.ServiceProviderFK.ToString(CultureInfo.InvariantCulture), true);

@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            valFld = Utils.valNull(item.DrAvailableBalance.ToString(), true);
+            valFld = Utils.valNull(item.DrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
             LogExtraColValuesForInsert2 += A.OTWB.B(2226) + valFld;
 
@@ -396,7 +396,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            valFld = Utils.valNull(item.DrAcctOpeningBalance.ToString(), true);
+            valFld = Utils.valNull(item.DrAcctOpeningBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
             LogExtraColValuesForInsert2 += A.OTWB.B(2226) + valFld;
 
@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            valFld = Utils.valNull(item.CrAcctOpeningBalance.ToString(), true);
+            valFld = Utils.valNull(item.CrAcctOpeningBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
             LogExtraColValuesForInsert2 += A.OTWB.B(2226) + valFld;
 
@@ -416,7 +416,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            valFld = Utils.valNull(item.CrAvailableBalance.ToString(), true);
+            valFld = Utils.valNull(item.CrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
             LogExtraColValuesForInsert2 += A.OTWB.B(2226) + valFld;
 
@@ -426,7 +426,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            valFld = Utils.valNull(item.DrClosingBalance.ToString(), true);
+            valFld = Utils.valNull(item.DrClosingBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
             LogExtraColValuesForInsert1 += A.OTWB.B(2142314) + valFld;
 
@@ -438,7 +438,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            valFld = Utils.valNull(item.CrClosingBalance.ToString(), true);
+            valFld = Utils.valNull(item.CrClosingBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 
             LogExtraColValuesForInsert1 += A.OTWB.B(2142363) + valFld;
 

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             Old = Utils.valNull(Utils.ToDateString(wsAccessAccountStmtTransParam.ValueDate));
             New = Utils.valNull(Utils.ToDateString(tempOld.ValueDate));
             if (Old != New) sbOldNewDiff.Append(", " + Constants._ValueDate+" = " + Old);
-            Old = Utils.valNull(wsAccessAccountStmtTransParam.DrAvailableBalance.ToString(), true);
+            Old = Utils.valNull(wsAccessAccountStmtTransParam.DrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             New = Utils.valNull(tempOld.DrAvailableBalance.ToString(), true);
             if (Old != New) sbOldNewDiff.Append(", " + Constants._DrAvailableBalance + " = " + Old);
             Old = Utils.valNull(wsAccessAccountStmtTransParam.TransPartyBankSortcode);
@@ -81,19 +81,19 @@ namespace ErpWeb.Services.Models
             Old = Utils.valNull(wsAccessAccountStmtTransParam.TransPartyBankAccountFK.ToString(), true);
             New = Utils.valNull(tempOld.TransPartyBankAccountFK.ToString(), true);
             if (Old != New) sbOldNewDiff.Append(", " + Constants._TransPartyBankAccountFK+" = " + Old);
-            Old = Utils.valNull(wsAccessAccountStmtTransParam.DrAcctOpeningBalance.ToString(), true);
+            Old = Utils.valNull(wsAccessAccountStmtTransParam.DrAcctOpeningBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             New = Utils.valNull(tempOld.DrAcctOpeningBalance.ToString(), true);
             if (Old != New) sbOldNewDiff.Append(", " + Constants._DrAcctOpeningBalance + " = " + Old);
-            Old = Utils.valNull(wsAccessAccountStmtTransParam.CrAcctOpeningBalance.ToString(), true);
+            Old = Utils.valNull(wsAccessAccountStmtTransParam.CrAcctOpeningBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             New = Utils.valNull(tempOld.CrAcctOpeningBalance.ToString(), true);
             if (Old != New) sbOldNewDiff.Append(", " + Constants._CrAcctOpeningBalance + " = " + Old);
-            Old = Utils.valNull(wsAccessAccountStmtTransParam.CrAvailableBalance.ToString(), true);
+            Old = Utils.valNull(wsAccessAccountStmtTransParam.CrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             New = Utils.valNull(tempOld.CrAvailableBalance.ToString(), true);
             if (Old != New) sbOldNewDiff.Append(", " + Constants._CrAvailableBalance + " = " + Old);
-            Old = Utils.valNull(wsAccessAccountStmtTransParam.DrClosingBalance.ToString(), true);
+            Old = Utils.valNull(wsAccessAccountStmtTransParam.DrClosingBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             New = Utils.valNull(tempOld.DrClosingBalance.ToString(), true);
             if (Old != New) sbOldNewDiff.Append(", " + Constants._DrClosingBalance + " = " + Old);
-            Old = Utils.valNull(wsAccessAccountStmtTransParam.CrClosingBalance.ToString(), true);
+            Old = Utils.valNull(wsAccessAccountStmtTransParam.CrClosingBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             New = Utils.valNull(tempOld.CrClosingBalance.ToString(), true);
             if (Old != New) sbOldNewDiff.Append(", " + Constants._CrClosingBalance + " = " + Old);
             

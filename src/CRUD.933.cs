@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 POST_params = POST_params + @",TeamSize";
                 POST_values = POST_values + @", " + NotNullValue; POST = POST + @",TeamSize = " + NotNullValue;
 
-                NotNullValue = Utils.valNull(C.BillingRate.ToString(), true);
+                NotNullValue = Utils.valNull(C.BillingRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                 POST_params = POST_params + @",BillingRate";
                 POST_values = POST_values + @", " + NotNullValue; POST = POST + @",BillingRate = " + NotNullValue;
 

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             OldValue = Utils.valNull(OldEntity.TeamSize.ToString(CultureInfo.InvariantCulture), true);
             if (NewValue != OldValue) SQl = SQl + ", TeamSize=" + NewValue;
 
-            NewValue = Utils.valNull(Entity.BillingRate.ToString(), true);
+            NewValue = Utils.valNull(Entity.BillingRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             OldValue = Utils.valNull(OldEntity.BillingRate.ToString(), true);
             if (NewValue != OldValue) SQl = SQl + ", BillingRate=" + NewValue;
 

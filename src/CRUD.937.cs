@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             sValue += OTWB.B(2226) + s;
             sColumn += OTWB.B(2148663);
             sPL += OTWB.B(2148700) + s;
-            s = Utils.valNull(f.BillingRate.ToString(), true);
+            s = Utils.valNull(f.BillingRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             sValue += OTWB.B(2226) + s;
             sColumn += OTWB.B(2146306);
             sPL += OTWB.B(2146333) + s;

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             InsertFields += B(2149840);
             InsertFieldsJSONR += B(2149871) + obj4;
             string obj5;
-            obj5 = Utils.valNull(NewObject.GoodsValue.ToString(), true);
+            obj5 = Utils.valNull(NewObject.GoodsValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             InsertFieldsJSON += B(2226) + obj5;
             InsertFields += B(2149908);
             InsertFieldsJSONR += B(2149933) + obj5;

@@ -65,8 +65,8 @@ namespace ErpWeb.Services.Models
             if (strFrom != strTo) strDiff = strDiff + global::A.OTWB.B(2149871) + strFrom;
 
 
-            strFrom = Utils.valNull(objJobCustomsClearanceParam.GoodsValue.ToString(), true);
-            strTo = Utils.valNull(objJobCustomsClearance.GoodsValue.ToString(), true);
+            strFrom = Utils.valNull(objJobCustomsClearanceParam.GoodsValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            strTo = Utils.valNull(objJobCustomsClearance.GoodsValue?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (strFrom != strTo) strDiff = strDiff + global::A.OTWB.B(2149933) + strFrom;
 
 

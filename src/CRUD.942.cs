@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             ValuesList = ValuesList + "," + Value;
             ColumnListAudit = ColumnListAudit + "," + "[TeamSize] = " + Value;
 
-            Value = Utils.valNull(Record.BillingRate.ToString(), true);
+            Value = Utils.valNull(Record.BillingRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             ColumnList = ColumnList + ",[BillingRate]";
             ValuesList = ValuesList + "," + Value;
             ColumnListAudit = ColumnListAudit + "," + "[BillingRate] = " + Value;

@@ -31,8 +31,8 @@ namespace ErpWeb.Services.Models
             pThisValue = valNull(pThis.TeamSize.ToString(CultureInfo.InvariantCulture), true);
             pOtherValue = valNull(pThat.TeamSize.ToString(CultureInfo.InvariantCulture), true);
             if (pThisValue != pOtherValue) Fields += ", TeamSize = " + pThisValue;
-            pThisValue = valNull(pThis.BillingRate.ToString(), true);
-            pOtherValue = valNull(pThat.BillingRate.ToString(), true);
+            pThisValue = valNull(pThis.BillingRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            pOtherValue = valNull(pThat.BillingRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (pThisValue != pOtherValue) Fields += ", BillingRate = " + pThisValue;
             pThisValue = valNull(pThis.BillingFrequencyFK.ToString(), true);
             pOtherValue = valNull(pThat.BillingFrequencyFK.ToString(), true);

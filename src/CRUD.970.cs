@@ -101,12 +101,12 @@ namespace ErpWeb.Services.Models
             oldValue = Utils.valNull(old.ResponseDescription);
             if (newValue != oldValue) setClause = setClause + ", ResponseDescription = " + newValue;
 
-            newValue = Utils.valNull(obj.DrCurrentBalance.ToString(), true);
-            oldValue = Utils.valNull(old.DrCurrentBalance.ToString(), true);
+            newValue = Utils.valNull(obj.DrCurrentBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(old.DrCurrentBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newValue != oldValue) setClause = setClause + ", DrCurrentBalance = " + newValue;
 
-            newValue = Utils.valNull(obj.CrCurrentBalance.ToString(), true);
-            oldValue = Utils.valNull(old.CrCurrentBalance.ToString(), true);
+            newValue = Utils.valNull(obj.CrCurrentBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(old.CrCurrentBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newValue != oldValue) setClause = setClause + ", CrCurrentBalance = " + newValue;
 
             newValue = Utils.valNull(obj.UpdatedBy.ToString(), true);
@@ -121,12 +121,12 @@ namespace ErpWeb.Services.Models
             oldValue = Utils.valNull(old.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (newValue != oldValue) setClause = setClause + ", IsDeleted = " + newValue;
 
-            newValue = Utils.valNull(obj.DrAvailableBalance.ToString(), true);
-            oldValue = Utils.valNull(old.DrAvailableBalance.ToString(), true);
+            newValue = Utils.valNull(obj.DrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(old.DrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newValue != oldValue) setClause = setClause + ", DrAvailableBalance = " + newValue;
 
-            newValue = Utils.valNull(obj.CrAvailableBalance.ToString(), true);
-            oldValue = Utils.valNull(old.CrAvailableBalance.ToString(), true);
+            newValue = Utils.valNull(obj.CrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = Utils.valNull(old.CrAvailableBalance?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newValue != oldValue) setClause = setClause + ", CrAvailableBalance = " + newValue;
 
             newValue = Utils.valNull(Utils.ToDateString(obj.DateConfirmed));

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             lValues += ", " + lTmpVal;
             lUpdateList += ", [IsDeleted] = " + lTmpVal;
             lFieldList += ", [PaidAmount]";
-            lTmpVal = Utils.valNull(item.PaidAmount.ToString(), true);
+            lTmpVal = Utils.valNull(item.PaidAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             lValues += ", " + lTmpVal;
             lUpdateList += ", [PaidAmount] = " + lTmpVal;
             using (SqlDataReader DataReader = await Utils.I("BankTransactionObject", lFieldList.Substring(2), lValues.Substring(2), lUpdateList.Substring(2), lUniqueWhere.Substring(5).Replace("[", "").Replace("]", "")))
@@ -160,8 +160,8 @@ namespace ErpWeb.Services.Models
             lDBVal = Utils.valNull(lDBRow.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             lVal = Utils.valNull(item.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (lVal != lDBVal) lFieldList += ", [IsDeleted] = " + lVal;
-            lDBVal = Utils.valNull(lDBRow.PaidAmount.ToString(), true);
-            lVal = Utils.valNull(item.PaidAmount.ToString(), true);
+            lDBVal = Utils.valNull(lDBRow.PaidAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            lVal = Utils.valNull(item.PaidAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (lVal != lDBVal) lFieldList += ", [PaidAmount] = " + lVal;
             if (lFieldList == "")
                 return null;

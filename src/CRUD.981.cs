@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             columns += ", [ReceivingEmail]";
             assignments = assignments + ", [ReceivingEmail] = " + value;
 
-            value = ErpWeb.Services.MyCode.Utils.valNull( entity.ReceivingPhone.ToString(), true );
+            value = ErpWeb.Services.MyCode.Utils.valNull( entity.ReceivingPhone?.ToString(CultureInfo.InvariantCulture) ?? "", true );
             values = values + ", " + value;
             columns += ", [ReceivingPhone]";
             assignments = assignments + ", [ReceivingPhone] = " + value;
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             columns += ", [DateReceived]";
             assignments = assignments + ", [DateReceived] = " + value;
 
-            value = ErpWeb.Services.MyCode.Utils.valNull( entity.Fee.ToString(), true );
+            value = ErpWeb.Services.MyCode.Utils.valNull( entity.Fee?.ToString(CultureInfo.InvariantCulture) ?? "", true );
             values = values + ", " + value;
             columns += ", [Fee]";
             assignments = assignments + ", [Fee] = " + value;

@@ -72,22 +72,22 @@ namespace ErpWeb.Services.Models
             SQLVals = SQLVals + @", " + colData;
             SQLSets = SQLSets + @", ParkingLocationFK = " + colData;
 
-            colData = valNull(PLS.PercentAttendant.ToString(), true);
+            colData = valNull(PLS.PercentAttendant?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             SQLCols = SQLCols + @", PercentAttendant";
             SQLVals = SQLVals + @", " + colData;
             SQLSets = SQLSets + @", PercentAttendant = " + colData;
 
-            colData = valNull(PLS.PercentOwner.ToString(), true);
+            colData = valNull(PLS.PercentOwner?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             SQLCols = SQLCols + @", PercentOwner";
             SQLVals = SQLVals + @", " + colData;
             SQLSets = SQLSets + @", PercentOwner = " + colData;
 
-            colData = valNull(PLS.PercentPlatform.ToString(), true);
+            colData = valNull(PLS.PercentPlatform?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             SQLCols = SQLCols + @", PercentPlatform";
             SQLVals = SQLVals + @", " + colData;
             SQLSets = SQLSets + @", PercentPlatform = " + colData;
 
-            colData = valNull(PLS.PercentOthers.ToString(), true);
+            colData = valNull(PLS.PercentOthers?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             SQLCols = SQLCols + @", PercentOthers";
             SQLVals = SQLVals + @", " + colData;
             SQLSets = SQLSets + @", PercentOthers = " + colData;
@@ -150,20 +150,20 @@ namespace ErpWeb.Services.Models
             currentVal = valNull(PLSCurrent.ParkingLocationFK.ToString(), true);
             if (newVal.ToString() != currentVal.ToString()) SQLVals = SQLVals + @", ParkingLocationFK" + " = " + newVal;
 
-            newVal = valNull(PLS.PercentAttendant.ToString(), true);
-            currentVal = valNull(PLSCurrent.PercentAttendant.ToString(), true);
+            newVal = valNull(PLS.PercentAttendant?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            currentVal = valNull(PLSCurrent.PercentAttendant?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newVal.ToString() != currentVal.ToString()) SQLVals = SQLVals + @", PercentAttendant" + " = " + newVal;
 
-            newVal = valNull(PLS.PercentOwner.ToString(), true);
-            currentVal = valNull(PLSCurrent.PercentOwner.ToString(), true);
+            newVal = valNull(PLS.PercentOwner?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            currentVal = valNull(PLSCurrent.PercentOwner?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newVal.ToString() != currentVal.ToString()) SQLVals = SQLVals + @", PercentOwner" + " = " + newVal;
 
-            newVal = valNull(PLS.PercentPlatform.ToString(), true);
-            currentVal = valNull(PLSCurrent.PercentPlatform.ToString(), true);
+            newVal = valNull(PLS.PercentPlatform?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            currentVal = valNull(PLSCurrent.PercentPlatform?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newVal.ToString() != currentVal.ToString()) SQLVals = SQLVals + @", PercentPlatform" + " = " + newVal;
 
-            newVal = valNull(PLS.PercentOthers.ToString(), true);
-            currentVal = valNull(PLSCurrent.PercentOthers.ToString(), true);
+            newVal = valNull(PLS.PercentOthers?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            currentVal = valNull(PLSCurrent.PercentOthers?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newVal.ToString() != currentVal.ToString()) SQLVals = SQLVals + @", PercentOthers" + " = " + newVal;
 
             newVal = valNull(ToDateString(PLS.StartDate));

@@ -101,13 +101,13 @@ namespace ErpWeb.Services.Models
             d = d + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.PayDeductionPercent.ToString(), true);
+            p = Utils.valNull(employee_query.PayDeductionPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             collist = collist + "";
             parmlist = parmlist + "" + p;
             d = d + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.PayBalancePercent.ToString(), true);
+            p = Utils.valNull(employee_query.PayBalancePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             collist = collist + "";
             parmlist = parmlist + "" + p;
             d = d + @"
@@ -192,13 +192,13 @@ namespace ErpWeb.Services.Models
             if (p != old_data_text) set = set + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.PayDeductionPercent.ToString(), true);
-            old_data_text = Utils.valNull(old_data.PayDeductionPercent.ToString(), true);
+            p = Utils.valNull(employee_query.PayDeductionPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            old_data_text = Utils.valNull(old_data.PayDeductionPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (p != old_data_text) set = set + @"
                 , " + p;
 
-            p = Utils.valNull(employee_query.PayBalancePercent.ToString(), true);
-            old_data_text = Utils.valNull(old_data.PayBalancePercent.ToString(), true);
+            p = Utils.valNull(employee_query.PayBalancePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            old_data_text = Utils.valNull(old_data.PayBalancePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (p != old_data_text) set = set + @"
                 , " + p;
 

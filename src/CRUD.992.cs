@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -117,22 +118,22 @@ namespace ErpWeb.Services.Models
                     Values += ", "+ FieldValue;
                     ValuesUpdate += ", StudentCapacity = "+ FieldValue;
        
-                    FieldValue = valNull(pSchoolYear.SemesterRegistrationFee.ToString(), true);
+                    FieldValue = valNull(pSchoolYear.SemesterRegistrationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                     Fields += ", SemesterRegistrationFee";
                     Values += ", "+ FieldValue;
                     ValuesUpdate += ", SemesterRegistrationFee = "+ FieldValue;
        
-                    FieldValue = valNull(pSchoolYear.AnnualRegistrationFee.ToString(), true);
+                    FieldValue = valNull(pSchoolYear.AnnualRegistrationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                     Fields += ", AnnualRegistrationFee";
                     Values += ", "+ FieldValue;
                     ValuesUpdate += ", AnnualRegistrationFee = "+ FieldValue;
        
-                    FieldValue = valNull(pSchoolYear.GraduationFee.ToString(), true);
+                    FieldValue = valNull(pSchoolYear.GraduationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                     Fields += ", GraduationFee";
                     Values += ", "+ FieldValue;
                     ValuesUpdate += ", GraduationFee = "+ FieldValue;
        
-                    FieldValue = valNull(pSchoolYear.ApplicationFee.ToString(), true);
+                    FieldValue = valNull(pSchoolYear.ApplicationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                     Fields += ", ApplicationFee";
                     Values += ", "+ FieldValue;
                     ValuesUpdate += ", ApplicationFee = "+ FieldValue;

@@ -118,20 +118,20 @@ namespace ErpWeb.Services.Models
             Old = valNull(Existing.StudentCapacity.ToString(CultureInfo.InvariantCulture), true);
             if (New != Old) Changes = Changes + A.OTWB.B(1720038) + New;
 
-            New = valNull(I.SemesterRegistrationFee.ToString(), true);
-            Old = valNull(Existing.SemesterRegistrationFee.ToString(), true);
+            New = valNull(I.SemesterRegistrationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            Old = valNull(Existing.SemesterRegistrationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (New != Old) Changes = Changes + A.OTWB.B(2189984) + New;
 
-            New = valNull(I.AnnualRegistrationFee.ToString(), true);
-            Old = valNull(Existing.AnnualRegistrationFee.ToString(), true);
+            New = valNull(I.AnnualRegistrationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            Old = valNull(Existing.AnnualRegistrationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (New != Old) Changes = Changes + A.OTWB.B(2190088) + New;
 
-            New = valNull(I.GraduationFee.ToString(), true);
-            Old = valNull(Existing.GraduationFee.ToString(), true);
+            New = valNull(I.GraduationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            Old = valNull(Existing.GraduationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (New != Old) Changes = Changes + A.OTWB.B(2190172) + New;
 
-            New = valNull(I.ApplicationFee.ToString(), true);
-            Old = valNull(Existing.ApplicationFee.ToString(), true);
+            New = valNull(I.ApplicationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            Old = valNull(Existing.ApplicationFee?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (New != Old) Changes = Changes + A.OTWB.B(2190242) + New;
 
             New = valNull(I.UpdatedBy.ToString(), true);

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             SqlFieldsValues = SqlFieldsValues + ", " + TemporaryStr;
             SqlUpdateValues = SqlUpdateValues + ", [BilledMeterClassName]=" + TemporaryStr;
 
-            TemporaryStr = MyCode.Utils.valNull(BilledMeterClass.MeterClassRate.ToString(), true);
+            TemporaryStr = MyCode.Utils.valNull(BilledMeterClass.MeterClassRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             SqlFieldsNames = SqlFieldsNames + ", [MeterClassRate]";
             SqlFieldsValues = SqlFieldsValues + ", " + TemporaryStr;
             SqlUpdateValues = SqlUpdateValues + ", [MeterClassRate]=" + TemporaryStr;
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             TemporaryStr2 = MyCode.Utils.valNull(currentRow.BilledMeterClassName); 
             if (TemporaryStr != TemporaryStr2) SqlFieldsValues = SqlFieldsValues + ", [BilledMeterClassName]=" + TemporaryStr;
 
-            TemporaryStr = MyCode.Utils.valNull(BilledMeterClass.MeterClassRate.ToString(), true);
+            TemporaryStr = MyCode.Utils.valNull(BilledMeterClass.MeterClassRate?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             TemporaryStr2 = MyCode.Utils.valNull(currentRow.MeterClassRate.ToString(), true);
             if (TemporaryStr != TemporaryStr2) SqlFieldsValues = SqlFieldsValues + ", [MeterClassRate]=" + TemporaryStr;
 

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             paramIsNotNull = paramIsNotNull + A.OTWB.B(2226) + paramValue;
             fieldInserts += A.OTWB.B(1880860);
             paramList = paramList + A.OTWB.B(1880893) + paramValue;
-            paramValue = ErpWeb.Services.MyCode.Utils.valNull(oAllatiaBankTransWht.WhtAmount.ToString(), true);
+            paramValue = ErpWeb.Services.MyCode.Utils.valNull(oAllatiaBankTransWht.WhtAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             paramIsNotNull = paramIsNotNull + A.OTWB.B(2226) + paramValue;
             fieldInserts += A.OTWB.B(1854632);
             paramList = paramList + A.OTWB.B(1854655) + paramValue;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -96,8 +97,8 @@ namespace ErpWeb.Services.Models
 			curValue = MyCode.Utils.valNull(entry.Notes);
 			if (prevValue != curValue) field += global::A.OTWB.B(1493964) + prevValue;
 
-			prevValue = MyCode.Utils.valNull(model.AmountReceived.ToString(), true);
-			curValue = MyCode.Utils.valNull(entry.AmountReceived.ToString(), true);
+			prevValue = MyCode.Utils.valNull(model.AmountReceived?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			curValue = MyCode.Utils.valNull(entry.AmountReceived?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			if (prevValue != curValue) field += global::A.OTWB.B(1888384) + prevValue;
 
 			prevValue = MyCode.Utils.valNull(MyCode.Utils.ToDateString(model.DateReceived));

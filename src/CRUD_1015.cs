@@ -216,37 +216,37 @@ namespace ErpWeb.Services.Models
             sUpdate += ", IsReversed = " + sTemp;
 
             // ProcessingFeePercent
-            sTemp = Utils.valNull(Rec.ProcessingFeePercent.ToString(), true);
+            sTemp = Utils.valNull(Rec.ProcessingFeePercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             sFields = sFields + ", ProcessingFeePercent";
             sValues = sValues + ", " + sTemp;
             sUpdate = sUpdate + ", ProcessingFeePercent = " + sTemp;
 
             // ProcessingFeeMinAmount
-            sTemp = Utils.valNull(Rec.ProcessingFeeMinAmount.ToString(), true);
+            sTemp = Utils.valNull(Rec.ProcessingFeeMinAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             sFields = sFields + ", ProcessingFeeMinAmount";
             sValues = sValues + ", " + sTemp;
             sUpdate += ", ProcessingFeeMinAmount = " + sTemp;
 
             // ProcessingFeeFixedAmount
-            sTemp = Utils.valNull(Rec.ProcessingFeeFixedAmount.ToString(), true);
+            sTemp = Utils.valNull(Rec.ProcessingFeeFixedAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             sFields = sFields + ", ProcessingFeeFixedAmount";
             sValues = sValues + ", " + sTemp;
             sUpdate += ", ProcessingFeeFixedAmount = " + sTemp;
 
             // ProcessingFeeMaxAmount
-            sTemp = Utils.valNull(Rec.ProcessingFeeMaxAmount.ToString(), true);
+            sTemp = Utils.valNull(Rec.ProcessingFeeMaxAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             sFields = sFields + ", ProcessingFeeMaxAmount";
             sValues = sValues + ", " + sTemp;
             sUpdate += ", ProcessingFeeMaxAmount = " + sTemp;
 
             // PayeeAmountPercent
-            sTemp = Utils.valNull(Rec.PayeeAmountPercent.ToString(), true);
+            sTemp = Utils.valNull(Rec.PayeeAmountPercent?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             sFields = sFields + ", PayeeAmountPercent";
             sValues = sValues + ", " + sTemp;
             sUpdate += ", PayeeAmountPercent = " + sTemp;
 
             // PayeeAmountFixed
-            sTemp = Utils.valNull(Rec.PayeeAmountFixed.ToString(), true);
+            sTemp = Utils.valNull(Rec.PayeeAmountFixed?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             sFields = sFields + ", PayeeAmountFixed";
             sValues = sValues + ", " + sTemp;
             sUpdate += ", PayeeAmountFixed = " + sTemp;

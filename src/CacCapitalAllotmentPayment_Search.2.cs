@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -101,8 +102,8 @@ namespace ErpWeb.Services.Models
             Where += (!DatePaid_2.HasValue ? "" : " And Table1.DatePaid <= " + Utils.valNull(Utils.ToDateString(DatePaid_2)));
             Where += (!QuantityPaidFor_1.HasValue ? "" : " And Table1.QuantityPaidFor = " + Utils.valNull(QuantityPaidFor_1.ToString(), true));
             Where += (!QuantityPaidFor_2.HasValue ? "" : " And Table1.QuantityPaidFor <= " + Utils.valNull(QuantityPaidFor_2.ToString(), true));
-            Where += (!AmountPaid_1.HasValue ? "" : " And Table1.AmountPaid = " + Utils.valNull(AmountPaid_1.ToString(), true));
-            Where += (!AmountPaid_2.HasValue ? "" : " And Table1.AmountPaid <= " + Utils.valNull(AmountPaid_2.ToString(), true));
+            Where += (!AmountPaid_1.HasValue ? "" : " And Table1.AmountPaid = " + Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+            Where += (!AmountPaid_2.HasValue ? "" : " And Table1.AmountPaid <= " + Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
             Where += (PaymentRef_1 == null ? "" : " And Table1.PaymentRef LIKE " + Utils.valNull(PaymentRef_1, false));
             Where += (!IsPaidInKind_1.HasValue ? "" : " And Table1.IsPaidInKind = " + Utils.valNull(IsPaidInKind_1.ToString(), true));
             Where += (NotesOnConsideration_1 == null ? "" : " And Table1.NotesOnConsideration LIKE " + Utils.valNull(NotesOnConsideration_1, false));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -59,8 +60,8 @@ namespace ErpWeb.Services.Models
                 + (DatePaid_2 == null ? "" : ", @DatePaid_2 = " + Utils.valNull(Utils.ToDateString(DatePaid_2)))
                 + (QuantityPaidFor_1 == null ? "" : ", @QuantityPaidFor_1 = " + Utils.valNull(QuantityPaidFor_1.ToString(), true))
                 + (QuantityPaidFor_2 == null ? "" : ", @QuantityPaidFor_2 = " + Utils.valNull(QuantityPaidFor_2.ToString(), true))
-                + (AmountPaid_1 == null ? "" : ", @AmountPaid_1 = " + Utils.valNull(AmountPaid_1.ToString(), true))
-                + (AmountPaid_2 == null ? "" : ", @AmountPaid_2 = " + Utils.valNull(AmountPaid_2.ToString(), true))
+                + (AmountPaid_1 == null ? "" : ", @AmountPaid_1 = " + Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (AmountPaid_2 == null ? "" : ", @AmountPaid_2 = " + Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (PaymentRef_1 == null ? "" : ", @PaymentRef_1 = " + Utils.valNull(PaymentRef_1, false))
                 + (IsPaidInKind_1 == null ? "" : ", @IsPaidInKind_1 = " + Utils.valNull(IsPaidInKind_1.ToString(), true))
                 + (NotesOnConsideration_1 == null ? "" : ", @NotesOnConsideration_1 = " + Utils.valNull(NotesOnConsideration_1, false))

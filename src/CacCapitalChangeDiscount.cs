@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -142,8 +143,8 @@ namespace ErpWeb.Services.Models
             + (CacCapitalChangeFK_2.HasValue ? (",@CacCapitalChangeFK_2=" + Utils.valNull(CacCapitalChangeFK_2.ToString(), true)) : "")
             + (ValuationDate_1.HasValue ? (",@ValuationDate_1=" + Utils.valNull(Utils.ToDateString(ValuationDate_1))) : "")
             + (ValuationDate_2.HasValue ? (",@ValuationDate_2=" + Utils.valNull(Utils.ToDateString(ValuationDate_2))) : "")
-            + (DiscountPerShare_1.HasValue ? (",@DiscountPerShare_1=" + Utils.valNull(DiscountPerShare_1.ToString(), true)) : "")
-            + (DiscountPerShare_2.HasValue ? (",@DiscountPerShare_2=" + Utils.valNull(DiscountPerShare_2.ToString(), true)) : "");
+            + (DiscountPerShare_1.HasValue ? (",@DiscountPerShare_1=" + Utils.valNull(DiscountPerShare_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+            + (DiscountPerShare_2.HasValue ? (",@DiscountPerShare_2=" + Utils.valNull(DiscountPerShare_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "");
         }
     }
 }

@@ -208,8 +208,8 @@ namespace  ErpWeb.Services.Models
                 +(!(CacCapitalChangeFK_2.HasValue) ? "" : "" + Utils.valNull(CacCapitalChangeFK_2.ToString(), true)) 
                 +(!(ValuationDate_1.HasValue) ? "" : "" + Utils.valNull(Utils.ToDateString(ValuationDate_1))) 
                 +(!(ValuationDate_2.HasValue) ? "" : "" + Utils.valNull(Utils.ToDateString(ValuationDate_2))) 
-                +(!(DiscountPerShare_1.HasValue) ? "" : "" + Utils.valNull(DiscountPerShare_1.ToString(), true)) 
-                +(!(DiscountPerShare_2.HasValue) ? "" : "" + Utils.valNull(DiscountPerShare_2.ToString(), true));
+                +(!(DiscountPerShare_1.HasValue) ? "" : "" + Utils.valNull(DiscountPerShare_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+                +(!(DiscountPerShare_2.HasValue) ? "" : "" + Utils.valNull(DiscountPerShare_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endif
     }

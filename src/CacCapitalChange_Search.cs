@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -410,10 +411,10 @@ namespace ErpWeb.Services.Models
             // Decimal bounds use plain ToString here, not the 0.00 display format. The text
             // follows the value's own scale and the current culture's separator, so an entered
             // 12.50 and 12.5 can appear differently in the summary.
-            returnMsg = returnMsg + (NominalValuePerShare_1.HasValue ? "\r\nNominalValuePerShare_1=" + ErpWeb.Services.MyCode.Utils.valNull(NominalValuePerShare_1.ToString(), true) : "");
-            returnMsg = returnMsg + (NominalValuePerShare_2.HasValue ? "\r\nNominalValuePerShare_2=" + ErpWeb.Services.MyCode.Utils.valNull(NominalValuePerShare_2.ToString(), true) : "");
-            returnMsg = returnMsg + (TotalIssuingExpensesAndCommission_1.HasValue ? "\r\nTotalIssuingExpensesAndCommission_1=" + ErpWeb.Services.MyCode.Utils.valNull(TotalIssuingExpensesAndCommission_1.ToString(), true) : "");
-            returnMsg = returnMsg + (TotalIssuingExpensesAndCommission_2.HasValue ? "\r\nTotalIssuingExpensesAndCommission_2=" + ErpWeb.Services.MyCode.Utils.valNull(TotalIssuingExpensesAndCommission_2.ToString(), true) : "");
+            returnMsg = returnMsg + (NominalValuePerShare_1.HasValue ? "\r\nNominalValuePerShare_1=" + ErpWeb.Services.MyCode.Utils.valNull(NominalValuePerShare_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
+            returnMsg = returnMsg + (NominalValuePerShare_2.HasValue ? "\r\nNominalValuePerShare_2=" + ErpWeb.Services.MyCode.Utils.valNull(NominalValuePerShare_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
+            returnMsg = returnMsg + (TotalIssuingExpensesAndCommission_1.HasValue ? "\r\nTotalIssuingExpensesAndCommission_1=" + ErpWeb.Services.MyCode.Utils.valNull(TotalIssuingExpensesAndCommission_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
+            returnMsg = returnMsg + (TotalIssuingExpensesAndCommission_2.HasValue ? "\r\nTotalIssuingExpensesAndCommission_2=" + ErpWeb.Services.MyCode.Utils.valNull(TotalIssuingExpensesAndCommission_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
 
             // The caller receives a multi-line string that uses \r\n line breaks, with one
             // name=value pair per line after the header.

@@ -282,8 +282,8 @@ namespace ErpWeb.Services.Models
                 + (CacCompanyLienFK_2.HasValue ? "&CacCompanyLienFK_2=" + Utils.valNull(CacCompanyLienFK_2.ToString(), true) : "")
                 + (ValuationDate_1.HasValue ? "&ValuationDate_1=" + Utils.valNull(Utils.ToDateString(ValuationDate_1)) : "")
                 + (ValuationDate_2.HasValue ? "&ValuationDate_2=" + Utils.valNull(Utils.ToDateString(ValuationDate_2)) : "")
-                + (Discount_1.HasValue ? "&Discount_1=" + Utils.valNull(Discount_1.ToString(), true) : "")
-                + (Discount_2.HasValue ? "&Discount_2=" + Utils.valNull(Discount_2.ToString(), true) : "")
+                + (Discount_1.HasValue ? "&Discount_1=" + Utils.valNull(Discount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (Discount_2.HasValue ? "&Discount_2=" + Utils.valNull(Discount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 ;
 		}
 		#endif

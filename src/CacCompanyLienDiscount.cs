@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
@@ -157,8 +158,8 @@ namespace ErpWeb.Services.Models {
             ((CacCompanyLienFK_2 == null)? "" : ", @pCacCompanyLienFK_2  = " + Utils.valNull(CacCompanyLienFK_2.ToString(), true) + "") +
             ((ValuationDate_1 == null)? "" : ", @pValuationDate_1  = " + Utils.valNull(Utils.ToDateString(ValuationDate_1)) + "") +
             ((ValuationDate_2 == null)? "" : ", @pValuationDate_2  = " + Utils.valNull(Utils.ToDateString(ValuationDate_2)) + "") +
-            ((Discount_1 == null)? "" : ", @pDiscount_1  = " + Utils.valNull(Discount_1.ToString(), true) + "") +
-            ((Discount_2 == null)? "" : ", @pDiscount_2  = " + Utils.valNull(Discount_2.ToString(), true) + "") +
+            ((Discount_1 == null)? "" : ", @pDiscount_1  = " + Utils.valNull(Discount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+            ((Discount_2 == null)? "" : ", @pDiscount_2  = " + Utils.valNull(Discount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
             ""
             ;
         }

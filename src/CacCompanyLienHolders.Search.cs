@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -82,9 +83,9 @@ namespace ErpWeb.Services.Models
             
 
             (AmountSecured_1 == null ? "" :
-           ",@AmountSecured_1=" + Utils.valNull(AmountSecured_1.ToString(), true)) +
+           ",@AmountSecured_1=" + Utils.valNull(AmountSecured_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (AmountSecured_2 == null ? "" :
-           ",@AmountSecured_2=" + Utils.valNull(AmountSecured_2.ToString(), true));
+           ",@AmountSecured_2=" + Utils.valNull(AmountSecured_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endregion
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
@@ -325,8 +326,8 @@ public partial class CacCompanyLienHolders_Search
                        (ConfirmedBy_2.HasValue ? $",{Utils.valNull(ConfirmedBy_2.ToString(), true)}" : "") +
                        (BillDetailsFK_1.HasValue ? $",{Utils.valNull(BillDetailsFK_1.ToString(), true)}" : "") +
                        (BillDetailsFK_2.HasValue ? $",{Utils.valNull(BillDetailsFK_2.ToString(), true)}" : "") +
-                       (AmountSecured_1.HasValue ? $",{Utils.valNull(AmountSecured_1.ToString(), true)}" : "") +
-                       (AmountSecured_2.HasValue ? $",{Utils.valNull(AmountSecured_2.ToString(), true)}" : "") +
+                       (AmountSecured_1.HasValue ? $",{Utils.valNull(AmountSecured_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "") +
+                       (AmountSecured_2.HasValue ? $",{Utils.valNull(AmountSecured_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "") +
                        "";
         return resultSP;
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Linq;
 using ErpWeb.Services.MyCode;
@@ -184,8 +185,8 @@ namespace ErpWeb.Services.Models
                     + (ConfirmedBy_2.HasValue ? ",@ConfirmedBy_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ConfirmedBy_2.ToString(), true) : "")
                     + (BillDetailsFK_1.HasValue ? ",@BillDetailsFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true) : "")
                     + (BillDetailsFK_2.HasValue ? ",@BillDetailsFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true) : "")
-                    + (TotalIssuingExpensesAndCommission_1.HasValue ? ",@TotalIssuingExpensesAndCommission_1 = " + ErpWeb.Services.MyCode.Utils.valNull(TotalIssuingExpensesAndCommission_1.ToString(), true) : "")
-                    + (TotalIssuingExpensesAndCommission_2.HasValue ? ",@TotalIssuingExpensesAndCommission_2 = " + ErpWeb.Services.MyCode.Utils.valNull(TotalIssuingExpensesAndCommission_2.ToString(), true) : "")
+                    + (TotalIssuingExpensesAndCommission_1.HasValue ? ",@TotalIssuingExpensesAndCommission_1 = " + ErpWeb.Services.MyCode.Utils.valNull(TotalIssuingExpensesAndCommission_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                    + (TotalIssuingExpensesAndCommission_2.HasValue ? ",@TotalIssuingExpensesAndCommission_2 = " + ErpWeb.Services.MyCode.Utils.valNull(TotalIssuingExpensesAndCommission_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                     + "";
 
 

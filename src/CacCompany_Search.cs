@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -129,8 +130,8 @@ namespace ErpWeb.Services.Models
 				(EntryID_1 != null ? ",@P3=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 				(EntryID_2 != null ? ",@P4=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
 				(CompanyName_1 != null ? ",@P7=" + Utils.valNull(CompanyName_1, false) : "") +
-				(RcNo_1 != null ? ",@P8=" + Utils.valNull(RcNo_1.ToString(), true) : "") +
-				(RcNo_2 != null ? ",@P9=" + Utils.valNull(RcNo_2.ToString(), true) : "") +
+				(RcNo_1 != null ? ",@P8=" + Utils.valNull(RcNo_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+				(RcNo_2 != null ? ",@P9=" + Utils.valNull(RcNo_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 				(RegistrationDate_1 != null ? ",@P10=" + Utils.valNull(Utils.ToDateString(RegistrationDate_1)) : "") +
 				(RegistrationDate_2 != null ? ",@P11=" + Utils.valNull(Utils.ToDateString(RegistrationDate_2)) : "") +
 				(AddressLocation_1 != null ? ",@P12=" + Utils.valNull(AddressLocation_1, false) : "") +

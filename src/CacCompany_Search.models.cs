@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Web;
 
@@ -16,8 +17,8 @@ namespace ErpWeb.Services.Models
             (EntryID_1 != null ? ",@xEntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2 != null ? ",@xEntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (CompanyName_1 != null ? ",@xCompanyName_1=" + Utils.valNull(CompanyName_1, false) : "") +
-            (RcNo_1 != null ? ",@xRcNo_1=" + Utils.valNull(RcNo_1.ToString(), true) : "") +
-            (RcNo_2 != null ? ",@xRcNo_2=" + Utils.valNull(RcNo_2.ToString(), true) : "") +
+            (RcNo_1 != null ? ",@xRcNo_1=" + Utils.valNull(RcNo_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (RcNo_2 != null ? ",@xRcNo_2=" + Utils.valNull(RcNo_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
             (RegistrationDate_1 != null ? ",@xRegistrationDate_1=" + Utils.valNull(Utils.ToDateString(RegistrationDate_1)) : "") +
             (RegistrationDate_2 != null ? ",@xRegistrationDate_2=" + Utils.valNull(Utils.ToDateString(RegistrationDate_2)) : "") +
                 (AddressLocation_1 != null ? ",@xAddressLocation_1=" + Utils.valNull(AddressLocation_1, false) : "") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -25,12 +26,12 @@ namespace ErpWeb.Services.Models
 						+ (this.EntryID_2.HasValue ? ",@FilterEntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "")
 						+ (this.CaseFilingTypeFK_1.HasValue ? ",@FilterCaseFilingTypeFK_1=" + Utils.valNull(this.CaseFilingTypeFK_1.ToString(), true) : "")
 						+ (this.CaseFilingTypeFK_2.HasValue ? ",@FilterCaseFilingTypeFK_2=" + Utils.valNull(this.CaseFilingTypeFK_2.ToString(), true) : "")
-						+ (this.MinMonetaryClaim_1.HasValue ? ",@FilterMinMonetaryClaim_1=" + Utils.valNull(this.MinMonetaryClaim_1.ToString(), true) : "")
-						+ (this.MinMonetaryClaim_2.HasValue ? ",@FilterMinMonetaryClaim_2=" + Utils.valNull(this.MinMonetaryClaim_2.ToString(), true) : "")
-						+ (this.MaxMonetaryClaim_1.HasValue ? ",@FilterMaxMonetaryClaim_1=" + Utils.valNull(this.MaxMonetaryClaim_1.ToString(), true) : "")
-						+ (this.MaxMonetaryClaim_2.HasValue ? ",@FilterMaxMonetaryClaim_2=" + Utils.valNull(this.MaxMonetaryClaim_2.ToString(), true) : "")
-						+ (this.FilingFee_1.HasValue ? ",@FilterFilingFee_1=" + Utils.valNull(this.FilingFee_1.ToString(), true) : "")
-						+ (this.FilingFee_2.HasValue ? ",@FilterFilingFee_2=" + Utils.valNull(this.FilingFee_2.ToString(), true) : "")
+						+ (this.MinMonetaryClaim_1.HasValue ? ",@FilterMinMonetaryClaim_1=" + Utils.valNull(this.MinMonetaryClaim_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+						+ (this.MinMonetaryClaim_2.HasValue ? ",@FilterMinMonetaryClaim_2=" + Utils.valNull(this.MinMonetaryClaim_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+						+ (this.MaxMonetaryClaim_1.HasValue ? ",@FilterMaxMonetaryClaim_1=" + Utils.valNull(this.MaxMonetaryClaim_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+						+ (this.MaxMonetaryClaim_2.HasValue ? ",@FilterMaxMonetaryClaim_2=" + Utils.valNull(this.MaxMonetaryClaim_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+						+ (this.FilingFee_1.HasValue ? ",@FilterFilingFee_1=" + Utils.valNull(this.FilingFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+						+ (this.FilingFee_2.HasValue ? ",@FilterFilingFee_2=" + Utils.valNull(this.FilingFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 						+ (this.DateStarted_1.HasValue ? ",@FilterDateStarted_1=" + Utils.valNull(Utils.ToDateString(this.DateStarted_1)) : "")
 						+ (this.DateStarted_2.HasValue ? ",@FilterDateStarted_2=" + Utils.valNull(Utils.ToDateString(this.DateStarted_2)) : "")
 						+ (this.DateStopped_1.HasValue ? ",@FilterDateStopped_1=" + Utils.valNull(Utils.ToDateString(this.DateStopped_1)) : "")

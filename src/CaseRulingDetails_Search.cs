@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -81,8 +82,8 @@ namespace ErpWeb.Services.Models
 						((CaseRulingFK_2.HasValue ? ", @CaseRulingFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CaseRulingFK_2.ToString(), true) : "")) +  
 							  (RulingTypeFK_1.HasValue ? ", @RulingTypeFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(RulingTypeFK_1.ToString(), true) : "") +  
 						((RulingTypeFK_2.HasValue ? ", @RulingTypeFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(RulingTypeFK_2.ToString(), true) : "")) +  
-							  (PenalAmount_1.HasValue ? ", @PenalAmount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(PenalAmount_1.ToString(), true) : "") +  
-						((PenalAmount_2.HasValue ? ", @PenalAmount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(PenalAmount_2.ToString(), true) : "")) +  
+							  (PenalAmount_1.HasValue ? ", @PenalAmount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(PenalAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +  
+						((PenalAmount_2.HasValue ? ", @PenalAmount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(PenalAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")) +  
 							  (IncarcerationYears_1.HasValue ? ", @IncarcerationYears_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IncarcerationYears_1.ToString(), true) : "") +  
 						((IncarcerationYears_2.HasValue ? ", @IncarcerationYears_2 = " + ErpWeb.Services.MyCode.Utils.valNull(IncarcerationYears_2.ToString(), true) : "")) +  
 							  (IncarcerationMonths_1.HasValue ? ", @IncarcerationMonths_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IncarcerationMonths_1.ToString(), true) : "") +  

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -215,16 +216,16 @@ namespace ErpWeb.Services.Models
             (PayerBankAccount_2.HasValue ? ",@PayerBankAccount2=" + MyCode.Utils.valNull(PayerBankAccount_2.ToString(), true) : "") +
             (ReceiverBankAccount_1.HasValue ? ",@ReceiverBankAccount1=" + MyCode.Utils.valNull(ReceiverBankAccount_1.ToString(), true) : "") +
             (ReceiverBankAccount_2.HasValue ? ",@ReceiverBankAccount2=" + MyCode.Utils.valNull(ReceiverBankAccount_2.ToString(), true) : "") +
-            (PayerStartBalance_1.HasValue ? ",@PayerStartBalance1=" + MyCode.Utils.valNull(PayerStartBalance_1.ToString(), true) : "") +
-            (PayerStartBalance_2.HasValue ? ",@PayerStartBalance2=" + MyCode.Utils.valNull(PayerStartBalance_2.ToString(), true) : "") +
-            (ReceiverStartBalance_1.HasValue ? ",@ReceiverStartBalance1=" + MyCode.Utils.valNull(ReceiverStartBalance_1.ToString(), true) : "") +
-            (ReceiverStartBalance_2.HasValue ? ",@ReceiverStartBalance2=" + MyCode.Utils.valNull(ReceiverStartBalance_2.ToString(), true) : "") +
-            (PayerEndBalance_1.HasValue ? ",@PayerEndBalance1=" + MyCode.Utils.valNull(PayerEndBalance_1.ToString(), true) : "") +
-            (PayerEndBalance_2.HasValue ? ",@PayerEndBalance2=" + MyCode.Utils.valNull(PayerEndBalance_2.ToString(), true) : "") +
-            (ReceiverEndBalanceUnconfirmed_1.HasValue ? ",@ReceiverEndBalanceUnconfirmed1=" + MyCode.Utils.valNull(ReceiverEndBalanceUnconfirmed_1.ToString(), true) : "") +
-            (ReceiverEndBalanceUnconfirmed_2.HasValue ? ",@ReceiverEndBalanceUnconfirmed2=" + MyCode.Utils.valNull(ReceiverEndBalanceUnconfirmed_2.ToString(), true) : "") +
-            (ReceiverEndBalanceConfirmed_1.HasValue ? ",@ReceiverEndBalanceConfirmed1=" + MyCode.Utils.valNull(ReceiverEndBalanceConfirmed_1.ToString(), true) : "") +
-            (ReceiverEndBalanceConfirmed_2.HasValue ? ",@ReceiverEndBalanceConfirmed2=" + MyCode.Utils.valNull(ReceiverEndBalanceConfirmed_2.ToString(), true) : "") +
+            (PayerStartBalance_1.HasValue ? ",@PayerStartBalance1=" + MyCode.Utils.valNull(PayerStartBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (PayerStartBalance_2.HasValue ? ",@PayerStartBalance2=" + MyCode.Utils.valNull(PayerStartBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (ReceiverStartBalance_1.HasValue ? ",@ReceiverStartBalance1=" + MyCode.Utils.valNull(ReceiverStartBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (ReceiverStartBalance_2.HasValue ? ",@ReceiverStartBalance2=" + MyCode.Utils.valNull(ReceiverStartBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (PayerEndBalance_1.HasValue ? ",@PayerEndBalance1=" + MyCode.Utils.valNull(PayerEndBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (PayerEndBalance_2.HasValue ? ",@PayerEndBalance2=" + MyCode.Utils.valNull(PayerEndBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (ReceiverEndBalanceUnconfirmed_1.HasValue ? ",@ReceiverEndBalanceUnconfirmed1=" + MyCode.Utils.valNull(ReceiverEndBalanceUnconfirmed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (ReceiverEndBalanceUnconfirmed_2.HasValue ? ",@ReceiverEndBalanceUnconfirmed2=" + MyCode.Utils.valNull(ReceiverEndBalanceUnconfirmed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (ReceiverEndBalanceConfirmed_1.HasValue ? ",@ReceiverEndBalanceConfirmed1=" + MyCode.Utils.valNull(ReceiverEndBalanceConfirmed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (ReceiverEndBalanceConfirmed_2.HasValue ? ",@ReceiverEndBalanceConfirmed2=" + MyCode.Utils.valNull(ReceiverEndBalanceConfirmed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
             (ParentFK_1.HasValue ? ",@ParentFK1=" + MyCode.Utils.valNull(ParentFK_1.ToString(), true) : "") +
             (ParentFK_2.HasValue ? ",@ParentFK2=" + MyCode.Utils.valNull(ParentFK_2.ToString(), true) : "") +
             (IppFundingAccountFK_1.HasValue ? ",@IppFundingAccountFK1=" + MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(), true) : "") +

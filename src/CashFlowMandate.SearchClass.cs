@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -56,8 +57,8 @@ namespace ErpWeb.Services.Models
 				(!CustomerMandateFK_2.HasValue ? "" : " AND CustomerMandateFK <= " + Utils.valNull(CustomerMandateFK_2.ToString(), true)) +
 				(!DateConfirmed_1.HasValue ? "" : " AND DateConfirmed >= " + Utils.valNull(Utils.ToDateString(DateConfirmed_1))) +
 				(!DateConfirmed_2.HasValue ? "" : " AND DateConfirmed <= " + Utils.valNull(Utils.ToDateString(DateConfirmed_2))) +
-				(!RequestedAmount_1.HasValue ? "" : " AND RequestedAmount >= " + Utils.valNull(RequestedAmount_1.ToString(), true)) +
-				(!RequestedAmount_2.HasValue ? "" : " AND RequestedAmount <= " + Utils.valNull(RequestedAmount_2.ToString(), true)) +
+				(!RequestedAmount_1.HasValue ? "" : " AND RequestedAmount >= " + Utils.valNull(RequestedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(!RequestedAmount_2.HasValue ? "" : " AND RequestedAmount <= " + Utils.valNull(RequestedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				"";
 		}
 

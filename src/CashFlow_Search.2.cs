@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;// Display
 using System.Web;
@@ -1340,8 +1341,8 @@ namespace ErpWeb.Services.Models
                             (this._ValueDate_2.HasValue ? (", @ValueDate_2=" + Utils.valNull(Utils.ToDateString(this._ValueDate_2))) : "") +
                             (this._EscrowDate_1.HasValue ? (", @EscrowDate_1=" + Utils.valNull(Utils.ToDateString(this._EscrowDate_1))) : "") +
                             (this._EscrowDate_2.HasValue ? (", @EscrowDate_2=" + Utils.valNull(Utils.ToDateString(this._EscrowDate_2))) : "") +
-                            (this._Amount_1.HasValue ? (", @Amount_1=" + Utils.valNull(this._Amount_1.ToString(), true)) : "") +
-                            (this._Amount_2.HasValue ? (", @Amount_2=" + Utils.valNull(this._Amount_2.ToString(), true)) : "") +
+                            (this._Amount_1.HasValue ? (", @Amount_1=" + Utils.valNull(this._Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
+                            (this._Amount_2.HasValue ? (", @Amount_2=" + Utils.valNull(this._Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
                             (this._Narration_1 != null ? (", @Narration_1=" + Utils.valNull(this._Narration_1, false)) : "") +
                             (this._PayerBankAccount_1.HasValue ? (", @PayerBankAccount_1=" + Utils.valNull(this._PayerBankAccount_1.ToString(), true)) : "") +
                             (this._PayerBankAccount_2.HasValue ? (", @PayerBankAccount_2=" + Utils.valNull(this._PayerBankAccount_2.ToString(), true)) : "") +
@@ -1349,12 +1350,12 @@ namespace ErpWeb.Services.Models
                             (this._ReceiverBankAccount_2.HasValue ? (", @ReceiverBankAccount_2=" + Utils.valNull(this._ReceiverBankAccount_2.ToString(), true)) : "") +
                             (this._PaidOnBehalfOf_1.HasValue ? (", @PaidOnBehalfOf_1=" + Utils.valNull(this._PaidOnBehalfOf_1.ToString(), true)) : "") +
                             (this._PaidOnBehalfOf_2.HasValue ? (", @PaidOnBehalfOf_2=" + Utils.valNull(this._PaidOnBehalfOf_2.ToString(), true)) : "") +
-                            (this._BalanceFromBank_1.HasValue ? (", @BalanceFromBank_1=" + Utils.valNull(this._BalanceFromBank_1.ToString(), true)) : "") +
-                            (this._BalanceFromBank_2.HasValue ? (", @BalanceFromBank_2=" + Utils.valNull(this._BalanceFromBank_2.ToString(), true)) : "") +
-                            (this._ProcessingFee_1.HasValue ? (", @ProcessingFee_1=" + Utils.valNull(this._ProcessingFee_1.ToString(), true)) : "") +
-                            (this._ProcessingFee_2.HasValue ? (", @ProcessingFee_2=" + Utils.valNull(this._ProcessingFee_2.ToString(), true)) : "") +
-                            (this._VatOnProcessingFee_1.HasValue ? (", @VatOnProcessingFee_1=" + Utils.valNull(this._VatOnProcessingFee_1.ToString(), true)) : "") +
-                            (this._VatOnProcessingFee_2.HasValue ? (", @VatOnProcessingFee_2=" + Utils.valNull(this._VatOnProcessingFee_2.ToString(), true)) : "") +
+                            (this._BalanceFromBank_1.HasValue ? (", @BalanceFromBank_1=" + Utils.valNull(this._BalanceFromBank_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
+                            (this._BalanceFromBank_2.HasValue ? (", @BalanceFromBank_2=" + Utils.valNull(this._BalanceFromBank_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
+                            (this._ProcessingFee_1.HasValue ? (", @ProcessingFee_1=" + Utils.valNull(this._ProcessingFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
+                            (this._ProcessingFee_2.HasValue ? (", @ProcessingFee_2=" + Utils.valNull(this._ProcessingFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
+                            (this._VatOnProcessingFee_1.HasValue ? (", @VatOnProcessingFee_1=" + Utils.valNull(this._VatOnProcessingFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
+                            (this._VatOnProcessingFee_2.HasValue ? (", @VatOnProcessingFee_2=" + Utils.valNull(this._VatOnProcessingFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
                             (this._PaymentCount_1.HasValue ? (", @PaymentCount_1=" + Utils.valNull(this._PaymentCount_1.ToString(), true)) : "") +
                             (this._PaymentCount_2.HasValue ? (", @PaymentCount_2=" + Utils.valNull(this._PaymentCount_2.ToString(), true)) : "") +
                             (this._PaymentChannelFK_1.HasValue ? (", @PaymentChannelFK_1=" + Utils.valNull(this._PaymentChannelFK_1.ToString(), true)) : "") +
@@ -1386,10 +1387,10 @@ namespace ErpWeb.Services.Models
                             (this._PayItemFK_1.HasValue ? (", @PayItemFK_1=" + Utils.valNull(this._PayItemFK_1.ToString(), true)) : "") +
                             (this._PayItemFK_2.HasValue ? (", @PayItemFK_2=" + Utils.valNull(this._PayItemFK_2.ToString(), true)) : "") +
                             (this._ReceiptUrl_1 != null ? (", @ReceiptUrl_1=" + Utils.valNull(this._ReceiptUrl_1, false)) : "") +
-                            (this._VatIncludedInAmount_1.HasValue ? (", @VatIncludedInAmount_1=" + Utils.valNull(this._VatIncludedInAmount_1.ToString(), true)) : "") +
-                            (this._VatIncludedInAmount_2.HasValue ? (", @VatIncludedInAmount_2=" + Utils.valNull(this._VatIncludedInAmount_2.ToString(), true)) : "") +
-                            (this._WhtDeductedFromAmount_1.HasValue ? (", @WhtDeductedFromAmount_1=" + Utils.valNull(this._WhtDeductedFromAmount_1.ToString(), true)) : "") +
-                            (this._WhtDeductedFromAmount_2.HasValue ? (", @WhtDeductedFromAmount_2=" + Utils.valNull(this._WhtDeductedFromAmount_2.ToString(), true)) : "") +
+                            (this._VatIncludedInAmount_1.HasValue ? (", @VatIncludedInAmount_1=" + Utils.valNull(this._VatIncludedInAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
+                            (this._VatIncludedInAmount_2.HasValue ? (", @VatIncludedInAmount_2=" + Utils.valNull(this._VatIncludedInAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
+                            (this._WhtDeductedFromAmount_1.HasValue ? (", @WhtDeductedFromAmount_1=" + Utils.valNull(this._WhtDeductedFromAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
+                            (this._WhtDeductedFromAmount_2.HasValue ? (", @WhtDeductedFromAmount_2=" + Utils.valNull(this._WhtDeductedFromAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
                             (this._PostingChartFK_1.HasValue ? (", @PostingChartFK_1=" + Utils.valNull(this._PostingChartFK_1.ToString(), true)) : "") +
                             (this._PostingChartFK_2.HasValue ? (", @PostingChartFK_2=" + Utils.valNull(this._PostingChartFK_2.ToString(), true)) : "") +
                             (this._IceCheckFK_1.HasValue ? (", @IceCheckFK_1=" + Utils.valNull(this._IceCheckFK_1.ToString(), true)) : "") +

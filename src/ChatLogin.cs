@@ -337,8 +337,8 @@ namespace ErpWeb.Services.Models {
 				(EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 				(PhoneCountryCodeFK_1 == null ? "" : ",@PhoneCountryCodeFK_1=" + Utils.valNull(PhoneCountryCodeFK_1.ToString(), true)) +
 				(PhoneCountryCodeFK_2 == null ? "" : ",@PhoneCountryCodeFK_2=" + Utils.valNull(PhoneCountryCodeFK_2.ToString(), true)) +
-				(PhoneNumber_1 == null ? "" : ",@PhoneNumber_1=" + Utils.valNull(PhoneNumber_1.ToString(), true)) +
-				(PhoneNumber_2 == null ? "" : ",@PhoneNumber_2=" + Utils.valNull(PhoneNumber_2.ToString(), true)) +
+				(PhoneNumber_1 == null ? "" : ",@PhoneNumber_1=" + Utils.valNull(PhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(PhoneNumber_2 == null ? "" : ",@PhoneNumber_2=" + Utils.valNull(PhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(ChatUserFK_1 == null ? "" : ",@ChatUserFK_1=" + Utils.valNull(ChatUserFK_1.ToString(), true)) +
 				(ChatUserFK_2 == null ? "" : ",@ChatUserFK_2=" + Utils.valNull(ChatUserFK_2.ToString(), true)) +
 				(UserDeviceFK_1 == null ? "" : ",@UserDeviceFK_1=" + Utils.valNull(UserDeviceFK_1.ToString(), true)) +

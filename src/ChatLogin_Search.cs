@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 
 using System.Data.SqlClient;
@@ -102,8 +103,8 @@ MyCode.Utils.GetSessionValue(
 ( EntryID_2.HasValue ?               ",@EntryID_2 ="+MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")+
 ( PhoneCountryCodeFK_1.HasValue ?               ",@PhoneCountryCodeFK_1 ="+MyCode.Utils.valNull(PhoneCountryCodeFK_1.ToString(), true) : "")+
 ( PhoneCountryCodeFK_2.HasValue ?               ",@PhoneCountryCodeFK_2 ="+MyCode.Utils.valNull(PhoneCountryCodeFK_2.ToString(), true) : "")+
-( PhoneNumber_1.HasValue ?               ",@PhoneNumber_1 ="+MyCode.Utils.valNull(PhoneNumber_1.ToString(), true) : "")+
-( PhoneNumber_2.HasValue ?               ",@PhoneNumber_2 ="+MyCode.Utils.valNull(PhoneNumber_2.ToString(), true) : "")+
+( PhoneNumber_1.HasValue ?               ",@PhoneNumber_1 ="+MyCode.Utils.valNull(PhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")+
+( PhoneNumber_2.HasValue ?               ",@PhoneNumber_2 ="+MyCode.Utils.valNull(PhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")+
 ( ChatUserFK_1.HasValue ?               ",@ChatUserFK_1 ="+MyCode.Utils.valNull(ChatUserFK_1.ToString(), true) : "")+
 ( ChatUserFK_2.HasValue ?               ",@ChatUserFK_2 ="+MyCode.Utils.valNull(ChatUserFK_2.ToString(), true) : "")+
 ( UserDeviceFK_1.HasValue ?               ",@UserDeviceFK_1 ="+MyCode.Utils.valNull(UserDeviceFK_1.ToString(), true) : "")+

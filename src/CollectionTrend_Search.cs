@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -82,10 +83,10 @@ namespace ErpWeb.Services.Models
                 (pYear_2 == null ? "" : ", @pYear2=" + Utils.valNull(pYear_2.ToString(), true)) +
                 (pMonth_1 == null ? "" : ", @pMonth1=" + Utils.valNull(pMonth_1.ToString(), true)) +
                 (pMonth_2 == null ? "" : ", @pMonth2=" + Utils.valNull(pMonth_2.ToString(), true)) +
-                (TotalAmount_1 == null ? "" : ", @TotalAmount1=" + Utils.valNull(TotalAmount_1.ToString(), true)) +
-                (TotalAmount_2 == null ? "" : ", @TotalAmount2=" + Utils.valNull(TotalAmount_2.ToString(), true)) +
-                (TotalCount_1 == null ? "" : ", @TotalCount1=" + Utils.valNull(TotalCount_1.ToString(), true)) +
-                (TotalCount_2 == null ? "" : ", @TotalCount2=" + Utils.valNull(TotalCount_2.ToString(), true)) +
+                (TotalAmount_1 == null ? "" : ", @TotalAmount1=" + Utils.valNull(TotalAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (TotalAmount_2 == null ? "" : ", @TotalAmount2=" + Utils.valNull(TotalAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (TotalCount_1 == null ? "" : ", @TotalCount1=" + Utils.valNull(TotalCount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (TotalCount_2 == null ? "" : ", @TotalCount2=" + Utils.valNull(TotalCount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (IsReplaced_1 == null ? "" : ", @IsReplaced1=" + Utils.valNull(IsReplaced_1.ToString(), true));
 
         }

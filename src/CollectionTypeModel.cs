@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -253,7 +254,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CollectionType_Search.cs
         public string Search()
         {
-            return @"EXEC " + SysDataSP + " @UsrId = N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionId = N'" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_Ex = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (CollectionTypeName_1 != null ? ", @CollectionTypeName = " + Utils.valNull(CollectionTypeName_1) : "") + (CurrencyFK_1.HasValue ? ", @CurrencyFK = " + Utils.valNull(CurrencyFK_1.ToString(), true) : "") + (CurrencyFK_2.HasValue ? ", @CurrencyFK_Ex = " + Utils.valNull(CurrencyFK_2.ToString(), true) : "") + (MaxAmount_1.HasValue ? ", @MaxAmount = " + Utils.valNull(MaxAmount_1.ToString(), true) : "") + (MaxAmount_2.HasValue ? ", @MaxAmount_Ex = " + Utils.valNull(MaxAmount_2.ToString(), true) : "");
+            return @"EXEC " + SysDataSP + " @UsrId = N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionId = N'" + Utils.GetSessionValue(Sessions.SessionID) + "'" + (EntryID_1.HasValue ? ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_Ex = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (CollectionTypeName_1 != null ? ", @CollectionTypeName = " + Utils.valNull(CollectionTypeName_1) : "") + (CurrencyFK_1.HasValue ? ", @CurrencyFK = " + Utils.valNull(CurrencyFK_1.ToString(), true) : "") + (CurrencyFK_2.HasValue ? ", @CurrencyFK_Ex = " + Utils.valNull(CurrencyFK_2.ToString(), true) : "") + (MaxAmount_1.HasValue ? ", @MaxAmount = " + Utils.valNull(MaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (MaxAmount_2.HasValue ? ", @MaxAmount_Ex = " + Utils.valNull(MaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
         }
         #endif
 

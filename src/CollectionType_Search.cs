@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -31,8 +32,8 @@ namespace ErpWeb.Services.Models
 					+ (CollectionTypeName_1 == null ? "" : "," + Utils.valNull(CollectionTypeName_1.Replace("'", "''")))
 					+ (CurrencyFK_1 == null ? "" : ("," + Utils.valNull(CurrencyFK_1.ToString(),true)))
 					+ (CurrencyFK_2 == null ? "" : ("," + Utils.valNull(CurrencyFK_2.ToString(),true)))
-					+ (MaxAmount_1 == null ? "" : ("," + Utils.valNull(MaxAmount_1.ToString(),true)))
-					+ (MaxAmount_2 == null ? "" : ("," + Utils.valNull(MaxAmount_2.ToString(),true)));
+					+ (MaxAmount_1 == null ? "" : ("," + Utils.valNull(MaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)))
+					+ (MaxAmount_2 == null ? "" : ("," + Utils.valNull(MaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)));
 	}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -87,8 +88,8 @@ namespace ErpWeb.Services.Models
 		               (ComplianceVisitFK_2 == null ? "" : ",@ComplianceVisitFK2="+valNull(ComplianceVisitFK_2.ToString(),true)) + 
 		               (ExpenseDate_1 == null ? "" : ",@ExpenseDate1="+valNull(ToDateString(ExpenseDate_1))) + 
 		               (ExpenseDate_2 == null ? "" : ",@ExpenseDate2="+valNull(ToDateString(ExpenseDate_2))) + 
-		               (ExpenseAmount_1 == null ? "" : ",@ExpenseAmount1="+valNull(ExpenseAmount_1.ToString(),true)) + 
-		               (ExpenseAmount_2 == null ? "" : ",@ExpenseAmount2="+valNull(ExpenseAmount_2.ToString(),true)) + 
+		               (ExpenseAmount_1 == null ? "" : ",@ExpenseAmount1="+valNull(ExpenseAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + 
+		               (ExpenseAmount_2 == null ? "" : ",@ExpenseAmount2="+valNull(ExpenseAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + 
 		               (Purpose_1 == null ? "" : ",@Purpose1="+valNull(Purpose_1,false)) + 
 		               (CashFlowFK_1 == null ? "" : ",@CashFlowFK1="+valNull(CashFlowFK_1.ToString(),true)) + 
 		               (CashFlowFK_2 == null ? "" : ",@CashFlowFK2="+valNull(CashFlowFK_2.ToString(),true)) + 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -132,8 +133,8 @@ namespace ErpWeb.Services.Models
                 (!ComplianceAssignedTo_2.HasValue ? "" : ",@ComplianceAssignedTo_2=" + Utils.valNull(ComplianceAssignedTo_2.ToString(), true)) +
                 (!DateComplied_1.HasValue ? "" : ",@DateComplied_1=" + Utils.valNull(Utils.ToDateString(DateComplied_1))) +
                 (!DateComplied_2.HasValue ? "" : ",@DateComplied_2=" + Utils.valNull(Utils.ToDateString(DateComplied_2))) +
-                (!NonCompliancePenalty_1.HasValue ? "" : ",@NonCompliancePenalty_1=" + Utils.valNull(NonCompliancePenalty_1.ToString(), true)) +
-                (!NonCompliancePenalty_2.HasValue ? "" : ",@NonCompliancePenalty_2=" + Utils.valNull(NonCompliancePenalty_2.ToString(), true));
+                (!NonCompliancePenalty_1.HasValue ? "" : ",@NonCompliancePenalty_1=" + Utils.valNull(NonCompliancePenalty_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!NonCompliancePenalty_2.HasValue ? "" : ",@NonCompliancePenalty_2=" + Utils.valNull(NonCompliancePenalty_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endregion
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -70,7 +71,7 @@ public int? NoncorporateFK_2 { get; set; }
 (ComplianceVisitFK_2.HasValue ? ", @ComplianceVisitFK2 = " + MyCode.Utils.valNull(ComplianceVisitFK_2.ToString(), true) : "") + (NoncorporateFK_1.HasValue ? ", @NoncorporateFK1 = " + MyCode.Utils.valNull(NoncorporateFK_1.ToString(), true) : "") +
 (NoncorporateFK_2.HasValue ? ", @NoncorporateFK2 = " + MyCode.Utils.valNull(NoncorporateFK_2.ToString(), true) : "") + (EmailAddress_1 != null ? ", @EmailAddress1 = " + MyCode.Utils.valNull(EmailAddress_1, false) : "") +
 (PhoneCountryCodeFK_1.HasValue ? ", @PhoneCountryCodeFK1 = " + MyCode.Utils.valNull(PhoneCountryCodeFK_1.ToString(), true) : "") + (PhoneCountryCodeFK_2.HasValue ? ", @PhoneCountryCodeFK2 = " + MyCode.Utils.valNull(PhoneCountryCodeFK_2.ToString(), true) : "") +
-(PhoneNumber_1.HasValue ? ", @PhoneNumber1 = " + MyCode.Utils.valNull(PhoneNumber_1.ToString(), true) : "") + (PhoneNumber_2.HasValue ? ", @PhoneNumber2 = " + MyCode.Utils.valNull(PhoneNumber_2.ToString(), true) : "") +
+(PhoneNumber_1.HasValue ? ", @PhoneNumber1 = " + MyCode.Utils.valNull(PhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (PhoneNumber_2.HasValue ? ", @PhoneNumber2 = " + MyCode.Utils.valNull(PhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 (IsTeamLead_1.HasValue ? ", @IsTeamLead1 = " + MyCode.Utils.valNull(IsTeamLead_1.ToString(), true) : "");
 		}
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -306,14 +307,14 @@ namespace ErpWeb.Services.Models
 				(AwardDate_2 == null ? "" : ",  @AwardDate_2=" + Utils.valNull(Utils.ToDateString(AwardDate_2)) + "") +
 				(ContractAwardTypeFK_1 == null ? "" : ",  @ContractAwardTypeFK_1=" + Utils.valNull(ContractAwardTypeFK_1.ToString(), true) + "") +
 				(ContractAwardTypeFK_2 == null ? "" : ",  @ContractAwardTypeFK_2=" + Utils.valNull(ContractAwardTypeFK_2.ToString(), true) + "") +
-				(TotalContractSum_1 == null ? "" : ",  @TotalContractSum_1=" + Utils.valNull(TotalContractSum_1.ToString(), true) + "") +
-				(TotalContractSum_2 == null ? "" : ",  @TotalContractSum_2=" + Utils.valNull(TotalContractSum_2.ToString(), true) + "") +
-				(VatAmount_1 == null ? "" : ",  @VatAmount_1=" + Utils.valNull(VatAmount_1.ToString(), true) + "") +
-				(VatAmount_2 == null ? "" : ",  @VatAmount_2=" + Utils.valNull(VatAmount_2.ToString(), true) + "") +
-				(WhtAmount_1 == null ? "" : ",  @WhtAmount_1=" + Utils.valNull(WhtAmount_1.ToString(), true) + "") +
-				(WhtAmount_2 == null ? "" : ",  @WhtAmount_2=" + Utils.valNull(WhtAmount_2.ToString(), true) + "") +
-				(OtherTaxAmount_1 == null ? "" : ",  @OtherTaxAmount_1=" + Utils.valNull(OtherTaxAmount_1.ToString(), true) + "") +
-				(OtherTaxAmount_2 == null ? "" : ",  @OtherTaxAmount_2=" + Utils.valNull(OtherTaxAmount_2.ToString(), true) + "") +
+				(TotalContractSum_1 == null ? "" : ",  @TotalContractSum_1=" + Utils.valNull(TotalContractSum_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+				(TotalContractSum_2 == null ? "" : ",  @TotalContractSum_2=" + Utils.valNull(TotalContractSum_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+				(VatAmount_1 == null ? "" : ",  @VatAmount_1=" + Utils.valNull(VatAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+				(VatAmount_2 == null ? "" : ",  @VatAmount_2=" + Utils.valNull(VatAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+				(WhtAmount_1 == null ? "" : ",  @WhtAmount_1=" + Utils.valNull(WhtAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+				(WhtAmount_2 == null ? "" : ",  @WhtAmount_2=" + Utils.valNull(WhtAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+				(OtherTaxAmount_1 == null ? "" : ",  @OtherTaxAmount_1=" + Utils.valNull(OtherTaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+				(OtherTaxAmount_2 == null ? "" : ",  @OtherTaxAmount_2=" + Utils.valNull(OtherTaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
 				(ExpectedStartDate_1 == null ? "" : ",  @ExpectedStartDate_1=" + Utils.valNull(Utils.ToDateString(ExpectedStartDate_1)) + "") +
 				(ExpectedStartDate_2 == null ? "" : ",  @ExpectedStartDate_2=" + Utils.valNull(Utils.ToDateString(ExpectedStartDate_2)) + "") +
 				(ExpectedEndDate_1 == null ? "" : ",  @ExpectedEndDate_1=" + Utils.valNull(Utils.ToDateString(ExpectedEndDate_1)) + "") +

@@ -162,8 +162,8 @@ namespace ErpWeb.Services.Models
                     (DateStarted_2.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateStarted_2.Value)) : "") +
                     (DateStopped_1.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateStopped_1.Value)) : "") +
                     (DateStopped_2.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateStopped_2.Value)) : "") +
-                    (ContractSum_1.HasValue ? ", " + Utils.valNull(ContractSum_1.ToString(), true) : "") +
-                    (ContractSum_2.HasValue ? ", " + Utils.valNull(ContractSum_2.ToString(), true) : "") +
+                    (ContractSum_1.HasValue ? ", " + Utils.valNull(ContractSum_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                    (ContractSum_2.HasValue ? ", " + Utils.valNull(ContractSum_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                     (ContractAwardRoleFK_1.HasValue ? ", " + Utils.valNull(ContractAwardRoleFK_1.ToString(), true) : "") +
                     (ContractAwardRoleFK_2.HasValue ? ", " + Utils.valNull(ContractAwardRoleFK_2.ToString(), true) : "")
                    ;

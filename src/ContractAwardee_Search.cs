@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -212,8 +213,8 @@ namespace ErpWeb.Services.Models
                     ( DateStarted_2 == null ? "" : ", @DateStarted_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStarted_2)))   +
                     ( DateStopped_1 == null ? "" : ", @DateStopped_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStopped_1)))   +
                     ( DateStopped_2 == null ? "" : ", @DateStopped_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStopped_2)))   +
-                    ( ContractSum_1 == null ? "" : ", @ContractSum_1 = " + MyCode.Utils.valNull(ContractSum_1.ToString(), true))   +
-                    ( ContractSum_2 == null ? "" : ", @ContractSum_2 = " + MyCode.Utils.valNull(ContractSum_2.ToString(), true))   +
+                    ( ContractSum_1 == null ? "" : ", @ContractSum_1 = " + MyCode.Utils.valNull(ContractSum_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))   +
+                    ( ContractSum_2 == null ? "" : ", @ContractSum_2 = " + MyCode.Utils.valNull(ContractSum_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))   +
                     ( ContractAwardRoleFK_1 == null ? "" : ", @ContractAwardRoleFK_1 = " + MyCode.Utils.valNull(ContractAwardRoleFK_1.ToString(), true))   +
                     ( ContractAwardRoleFK_2 == null ? "" : ", @ContractAwardRoleFK_2 = " + MyCode.Utils.valNull(ContractAwardRoleFK_2.ToString(), true));
         }

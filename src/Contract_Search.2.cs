@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
@@ -263,8 +264,8 @@ namespace ErpWeb.Services.Models
                 ((ContractStartDate_2!= null?",@ContractStartDate_2 = "+ Utils.valNull(Utils.ToDateString(ContractStartDate_2)): "" )) +
 		((ContractEndDate_1!= null?",@ContractEndDate_1 = "+ Utils.valNull(Utils.ToDateString(ContractEndDate_1)): "" )) +
                 ((ContractEndDate_2!= null?",@ContractEndDate_2 = "+ Utils.valNull(Utils.ToDateString(ContractEndDate_2)): "" )) +
-		((ContractSum_1!= null?",@ContractSum_1 = "+ Utils.valNull(ContractSum_1.ToString(), true): "" ))+
-                ((ContractSum_2!= null?",@ContractSum_2 = "+ Utils.valNull(ContractSum_2.ToString(), true): "" )) +
+		((ContractSum_1!= null?",@ContractSum_1 = "+ Utils.valNull(ContractSum_1?.ToString(CultureInfo.InvariantCulture) ?? "", true): "" ))+
+                ((ContractSum_2!= null?",@ContractSum_2 = "+ Utils.valNull(ContractSum_2?.ToString(CultureInfo.InvariantCulture) ?? "", true): "" )) +
 		((CurrencyFK_1!= null?",@CurrencyFK_1 = "+ Utils.valNull(CurrencyFK_1.ToString(), true): "" ))+
 		((CurrencyFK_2!= null?",@CurrencyFK_2 = "+ Utils.valNull(CurrencyFK_2.ToString(), true): "" ))+
 		((ContractExecutionDate_1!= null?",@ContractExecutionDate_1 = "+ Utils.valNull(Utils.ToDateString(ContractExecutionDate_1)): "" )) +

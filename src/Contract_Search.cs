@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Data.SqlTypes;
 
 using ErpWeb.Services.MyCode;
@@ -22,8 +23,8 @@ namespace ErpWeb.Services.Models
 			+ (ContractStartDate_2    == null   ? "" : ", @ContractStartDate_2  = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ContractStartDate_2)))
 			+ (ContractEndDate_1    == null   ? "" : ", @ContractEndDate_1  = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ContractEndDate_1)))
 			+ (ContractEndDate_2    == null   ? "" : ", @ContractEndDate_2  = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ContractEndDate_2)))
-			+ (ContractSum_1    == null  ? "" : ", @ContractSum_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ContractSum_1.ToString(), true))
-			+ (ContractSum_2    == null  ? "" : ", @ContractSum_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ContractSum_2.ToString(), true))
+			+ (ContractSum_1    == null  ? "" : ", @ContractSum_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ContractSum_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			+ (ContractSum_2    == null  ? "" : ", @ContractSum_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ContractSum_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 			+ (CurrencyFK_1 == null  ? "" : ", @CurrencyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true))
 			+ (CurrencyFK_2 == null  ? "" : ", @CurrencyFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true))
 			+ (ContractExecutionDate_1    == null   ? "" : ", @ContractExecutionDate_1  = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ContractExecutionDate_1)))

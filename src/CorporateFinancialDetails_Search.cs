@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public partial class CorporateFinancialDetails_Search
@@ -16,8 +17,8 @@ namespace ErpWeb.Services.Models
               (!(CorporateFinancialFK_2.HasValue) ? "" : ",\r\n@CorporateFinancialFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull((CorporateFinancialFK_2).ToString(), isNumeric: true)) +
               (!(FinancialItemFK_1.HasValue) ? "" : ",\r\n@FinancialItemFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull((FinancialItemFK_1).ToString(), isNumeric: true)) +
               (!(FinancialItemFK_2.HasValue) ? "" : ",\r\n@FinancialItemFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull((FinancialItemFK_2).ToString(), isNumeric: true)) +
-              (!(Amount_1.HasValue) ? "" : ",\r\n@Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull((Amount_1).ToString(), isNumeric: true)) +
-              (!(Amount_2.HasValue) ? "" : ",\r\n@Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull((Amount_2).ToString(), isNumeric: true)) +
+              (!(Amount_1.HasValue) ? "" : ",\r\n@Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull((Amount_1)?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) +
+              (!(Amount_2.HasValue) ? "" : ",\r\n@Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull((Amount_2)?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) +
               (!(CurrencyFK_1.HasValue) ? "" : ",\r\n@CurrencyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull((CurrencyFK_1).ToString(), isNumeric: true)) +
               (!(CurrencyFK_2.HasValue) ? "" : ",\r\n@CurrencyFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull((CurrencyFK_2).ToString(), isNumeric: true));
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.Models;
 using System;
 using System.Text.RegularExpressions;
@@ -131,8 +132,8 @@ namespace ErpWeb.Services.Models
 				+ (this.RankFK_2 == null ? "" : "," + Utils.valNull(this.RankFK_2.ToString(), true))
 				+ (this.DateLeft_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(this.DateLeft_1)))
 				+ (this.DateLeft_2 == null ? "" : "," + Utils.valNull(Utils.ToDateString(this.DateLeft_2)))
-				+ (this.AnnualGrossSalary_1 == null ? "" : "," + Utils.valNull(this.AnnualGrossSalary_1.ToString(), true))
-				+ (this.AnnualGrossSalary_2 == null ? "" : "," + Utils.valNull(this.AnnualGrossSalary_2.ToString(), true))
+				+ (this.AnnualGrossSalary_1 == null ? "" : "," + Utils.valNull(this.AnnualGrossSalary_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (this.AnnualGrossSalary_2 == null ? "" : "," + Utils.valNull(this.AnnualGrossSalary_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (this.CurrencyFK_1 == null ? "" : "," + Utils.valNull(this.CurrencyFK_1.ToString(), true))
 				+ (this.CurrencyFK_2 == null ? "" : "," + Utils.valNull(this.CurrencyFK_2.ToString(), true))
 				;

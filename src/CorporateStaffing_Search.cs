@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -51,8 +52,8 @@ namespace ErpWeb.Services.Models
             (RankFK_2.HasValue ? (", @SearchRankFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(RankFK_2.ToString(), true)) : "") +
             (DateLeft_1.HasValue ? (", @SearchDateLeft_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateLeft_1))) : "") +
             (DateLeft_2.HasValue ? (", @SearchDateLeft_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateLeft_2))) : "") +
-            (AnnualGrossSalary_1.HasValue ? (", @SearchAnnualGrossSalary_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AnnualGrossSalary_1.ToString(), true)) : "") +
-            (AnnualGrossSalary_2.HasValue ? (", @SearchAnnualGrossSalary_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AnnualGrossSalary_2.ToString(), true)) : "") +
+            (AnnualGrossSalary_1.HasValue ? (", @SearchAnnualGrossSalary_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AnnualGrossSalary_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
+            (AnnualGrossSalary_2.HasValue ? (", @SearchAnnualGrossSalary_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AnnualGrossSalary_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
             (CurrencyFK_1.HasValue ? (", @SearchCurrencyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) : "") +
             (CurrencyFK_2.HasValue ? (", @SearchCurrencyFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) : "");
         }

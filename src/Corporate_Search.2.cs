@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -22,8 +23,8 @@ namespace ErpWeb.Services.Models
                            + (ShortName_1 == null ? "" : ", @ShortName_1= " + MyCode.Utils.valNull(ShortName_1, false))
                            + (IncorpnDate_1 == null ? "" : ", @IncorpnDate_1= " + MyCode.Utils.valNull(IncorpnDate_1.ToDateString()))
                            + (IncorpnDate_2 == null ? "" : ", @IncorpnDate_2= " + MyCode.Utils.valNull(IncorpnDate_2.ToDateString()))
-                           + (RCNo_1 == null ? "" : ", @RCNo_1= " + MyCode.Utils.valNull(RCNo_1.ToString(), true))
-                           + (RCNo_2 == null ? "" : ", @RCNo_2= " + MyCode.Utils.valNull(RCNo_2.ToString(), true))
+                           + (RCNo_1 == null ? "" : ", @RCNo_1= " + MyCode.Utils.valNull(RCNo_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                           + (RCNo_2 == null ? "" : ", @RCNo_2= " + MyCode.Utils.valNull(RCNo_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                            + (YearEndMonth_1 == null ? "" : ", @YearEndMonth_1= " + MyCode.Utils.valNull(YearEndMonth_1.ToString(), true))
                            + (YearEndMonth_2 == null ? "" : ", @YearEndMonth_2= " + MyCode.Utils.valNull(YearEndMonth_2.ToString(), true))
                            + (AcctOfficer_1 == null ? "" : ", @AcctOfficer_1= " + MyCode.Utils.valNull(AcctOfficer_1.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 
@@ -74,8 +75,8 @@ public partial class Corporate_Search
 		(ShortName_1         == null ? "" :", @ShortName_1 = "           +Utils.valNull(ShortName_1,false)) +
 		(IncorpnDate_1       == null ? "" :", @IncorpnDate_1 = "         +Utils.valNull(Utils.ToDateString(IncorpnDate_1))) +
 		(IncorpnDate_2       == null ? "" :", @IncorpnDate_2 = "         +Utils.valNull(Utils.ToDateString(IncorpnDate_2))) +
-		(RCNo_1              == null ? "" :", @RCNo_1 = "                +Utils.valNull(RCNo_1.ToString(),true)) +
-		(RCNo_2              == null ? "" :", @RCNo_2 = "                +Utils.valNull(RCNo_2.ToString(),true)) +
+		(RCNo_1              == null ? "" :", @RCNo_1 = "                +Utils.valNull(RCNo_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
+		(RCNo_2              == null ? "" :", @RCNo_2 = "                +Utils.valNull(RCNo_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
 		(YearEndMonth_1      == null ? "" :", @YearEndMonth_1 = "        +Utils.valNull(YearEndMonth_1.ToString(),true)) +
 		(YearEndMonth_2      == null ? "" :", @YearEndMonth_2 = "        +Utils.valNull(YearEndMonth_2.ToString(),true)) +
 		(AcctOfficer_1       == null ? "" :", @AcctOfficer_1 = "         +Utils.valNull(AcctOfficer_1.ToString(),true)) +

@@ -310,10 +310,10 @@ namespace ErpWeb.Services.Models
                     + (!this.CourierStreetFK_2.HasValue ? "" : "," + Utils.valNull(this.CourierStreetFK_2.ToString(), isNumeric: true))
                     + (this.FlatApt_1 == null ? "" : "," + Utils.valNull(this.FlatApt_1.ToString()))
                     + (this.NearbyLandmark_1 == null ? "" : "," + Utils.valNull(this.NearbyLandmark_1.ToString()))
-                    + (!this.Lat_1.HasValue ? "" : "," + Utils.valNull(this.Lat_1.ToString(), isNumeric: true))
-                    + (!this.Lat_2.HasValue ? "" : "," + Utils.valNull(this.Lat_2.ToString(), isNumeric: true))
-                    + (!this.Lng_1.HasValue ? "" : "," + Utils.valNull(this.Lng_1.ToString(), isNumeric: true))
-                    + (!this.Lng_2.HasValue ? "" : "," + Utils.valNull(this.Lng_2.ToString(), isNumeric: true))
+                    + (!this.Lat_1.HasValue ? "" : "," + Utils.valNull(this.Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
+                    + (!this.Lat_2.HasValue ? "" : "," + Utils.valNull(this.Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
+                    + (!this.Lng_1.HasValue ? "" : "," + Utils.valNull(this.Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
+                    + (!this.Lng_2.HasValue ? "" : "," + Utils.valNull(this.Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
                     ;
         }
     }

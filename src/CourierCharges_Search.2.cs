@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -123,8 +124,8 @@ namespace ErpWeb.Services.Models
                 + (WeightRangeFK_2 == null ? "" : ", @WeightRangeFK_To = " + Utils.valNull(WeightRangeFK_2.ToString(), true))
                 + (DateStopped_1 == null ? "" : ", @DateStopped = " + Utils.valNull(Utils.ToDateString(DateStopped_1)))
                 + (DateStopped_2 == null ? "" : ", @DateStopped_To = " + Utils.valNull(Utils.ToDateString(DateStopped_2)))
-                + (DeliveryFee_1 == null ? "" : ", @DeliveryFee = " + Utils.valNull(DeliveryFee_1.ToString(), true))
-                + (DeliveryFee_2 == null ? "" : ", @DeliveryFee_To = " + Utils.valNull(DeliveryFee_2.ToString(), true))
+                + (DeliveryFee_1 == null ? "" : ", @DeliveryFee = " + Utils.valNull(DeliveryFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (DeliveryFee_2 == null ? "" : ", @DeliveryFee_To = " + Utils.valNull(DeliveryFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (CurrencyFK_1 == null ? "" : ", @CurrencyFK = " + Utils.valNull(CurrencyFK_1.ToString(), true))
                 + (CurrencyFK_2 == null ? "" : ", @CurrencyFK_To = " + Utils.valNull(CurrencyFK_2.ToString(), true))
                 + (Notes_1 == null ? "" : ", @Notes = " + Utils.valNull(Notes_1, false))

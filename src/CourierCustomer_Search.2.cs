@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -140,8 +141,8 @@ namespace ErpWeb.Services.Models
             (Gender_1 != null ?  "&Gender_1=" + Utils.valNull(Gender_1, false): "") +
             (Birthdate_1.HasValue ? "&Birthdate_1=" + Utils.valNull(Utils.ToDateString(Birthdate_1)): "") +
             (Birthdate_2.HasValue ? "&Birthdate_2=" + Utils.valNull(Utils.ToDateString(Birthdate_2)): "") +
-            (Phone_1.HasValue ? "&Phone_1=" + Utils.valNull(Phone_1.ToString(), true): "") +
-            (Phone_2.HasValue ? "&Phone_2=" + Utils.valNull(Phone_2.ToString(), true): "") +
+            (Phone_1.HasValue ? "&Phone_1=" + Utils.valNull(Phone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
+            (Phone_2.HasValue ? "&Phone_2=" + Utils.valNull(Phone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
             (EmailAddress_1 != null ?  "&EmailAddress_1=" + Utils.valNull(EmailAddress_1, false): "") +
             (CustomerFK_1.HasValue ? "&CustomerFK_1=" + Utils.valNull(CustomerFK_1.ToString(), true): "") +
             (CustomerFK_2.HasValue ? "&CustomerFK_2=" + Utils.valNull(CustomerFK_2.ToString(), true): "") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Data.Entity;
 using System; 
 using System.ComponentModel.DataAnnotations; 
@@ -58,8 +59,8 @@ namespace ErpWeb.Services.Models
                                          + (Gender_1 == null ? "" : ", @Gender_1 = " + Utils.valNull(Gender_1, quoteValue:false) ) 
                                          + (Birthdate_1 == null ? "" : ", @Birthdate_1 = " + Utils.valNull(Utils.ToDateString(Birthdate_1))) 
                                          + (Birthdate_2 == null ? "" : ", @Birthdate_2 = " + Utils.valNull(Utils.ToDateString(Birthdate_2))) 
-                                         + (Phone_1 == null ? "" : ", @Phone_1 = " + Utils.valNull(Phone_1.ToString(), true)) 
-                                         + (Phone_2 == null ? "" : ", @Phone_2 = " + Utils.valNull(Phone_2.ToString(), true)) 
+                                         + (Phone_1 == null ? "" : ", @Phone_1 = " + Utils.valNull(Phone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+                                         + (Phone_2 == null ? "" : ", @Phone_2 = " + Utils.valNull(Phone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
                                          + (EmailAddress_1 == null ? "" : ", @EmailAddress_1 = " + Utils.valNull(EmailAddress_1, quoteValue:false) ) 
                                          + (CustomerFK_1 == null ? "" : ", @CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(), true)) 
                                          + (CustomerFK_2 == null ? "" : ", @CustomerFK_2 = " + Utils.valNull(CustomerFK_2.ToString(), true)) 

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models {
     using System;
     using System.Collections.Generic;
@@ -199,8 +200,8 @@ namespace ErpWeb.Services.Models {
                     + (IsRegistrationRequired_1 == null ? "" : @",@IsRegistrationRequired_1="+Utils.valNull(IsRegistrationRequired_1.ToString(), true))
                     + (IsAutoRemind_1 == null ? "" : @",@IsAutoRemind_1="+Utils.valNull(IsAutoRemind_1.ToString(), true))
                     + (IsAutoRenew_1 == null ? "" : @",@IsAutoRenew_1="+Utils.valNull(IsAutoRenew_1.ToString(), true))
-                    + (ParticipantFee_1 == null ? "" : @",@ParticipantFee_1="+Utils.valNull(ParticipantFee_1.ToString(), true))
-                    + (ParticipantFee_2 == null ? "" : @",@ParticipantFee_2="+Utils.valNull(ParticipantFee_2.ToString(), true));
+                    + (ParticipantFee_1 == null ? "" : @",@ParticipantFee_1="+Utils.valNull(ParticipantFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (ParticipantFee_2 == null ? "" : @",@ParticipantFee_2="+Utils.valNull(ParticipantFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
 
         #region From Database - Do NOT Modify, use Partial Class if customizing is needed

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -308,7 +309,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourtFilingFee_Search.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ",@CourtFilingFK_1=" + MyCode.Utils.valNull(CourtFilingFK_1.ToString(), true) + ",@CourtFilingFK_2=" + MyCode.Utils.valNull(CourtFilingFK_2.ToString(), true) + ",@AmountDue_1=" + MyCode.Utils.valNull(AmountDue_1.ToString(), true) + ",@AmountDue_2=" + MyCode.Utils.valNull(AmountDue_2.ToString(), true) + ",@DueDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_1)) + ",@DueDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_2)) + ",@WebGUID_1=" + MyCode.Utils.valNull(WebGUID_1, false) + ",@IsFullyPaid_1=" + MyCode.Utils.valNull(IsFullyPaid_1.ToString(), true);
+            return "EXEC " + SysDataSP + " @TableIDAndFlags=362518,@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + ",@CourtFilingFK_1=" + MyCode.Utils.valNull(CourtFilingFK_1.ToString(), true) + ",@CourtFilingFK_2=" + MyCode.Utils.valNull(CourtFilingFK_2.ToString(), true) + ",@AmountDue_1=" + MyCode.Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",@AmountDue_2=" + MyCode.Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",@DueDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_1)) + ",@DueDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_2)) + ",@WebGUID_1=" + MyCode.Utils.valNull(WebGUID_1, false) + ",@IsFullyPaid_1=" + MyCode.Utils.valNull(IsFullyPaid_1.ToString(), true);
         }
         #endif
         #endregion

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
                   ",@TransDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1)) + ",@TransDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_2)) +
                   ",@ValueDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_1)) + ",@ValueDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_2)) +
                   ",@BankAccountFK1=" + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_1.ToString(), true) + ",@BankAccountFK2=" + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_2.ToString(), true) +
-                  ",@Amount1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) + ",@Amount2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) +
+                  ",@Amount1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",@Amount2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
                   ",@PaymentRef1=" + ErpWeb.Services.MyCode.Utils.valNull(PaymentRef_1, false) +
                   ",@ReceiptRef1=" + ErpWeb.Services.MyCode.Utils.valNull(ReceiptRef_1, false) +
                   ",@CurrencyFK1=" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) + ",@CurrencyFK2=" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.SqlClient;
 using System.Web;
@@ -71,8 +72,8 @@ namespace ErpWeb.Services.Models
                 ", " + Utils.valNull(EntryID_2.ToString(), true) +
                 ", " + Utils.valNull(CourtFilingFK_1.ToString(), true) +
                 ", " + Utils.valNull(CourtFilingFK_2.ToString(), true) +
-                ", " + Utils.valNull(AmountDue_1.ToString(), true) +
-                ", " + Utils.valNull(AmountDue_2.ToString(), true) +
+                ", " + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                ", " + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
                 ", " + Utils.valNull(Utils.ToDateString(DueDate_1)) +
                 ", " + Utils.valNull(Utils.ToDateString(DueDate_2)) +
                 ", " + Utils.valNull(WebGUID_1, false) +

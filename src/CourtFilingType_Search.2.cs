@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models {
     using System;
     using System.ComponentModel.DataAnnotations;
@@ -187,8 +188,8 @@ namespace ErpWeb.Services.Models {
           + (EntryID_2.HasValue ? EncodedStrings.Decode(16700) + Utils.valNull(EntryID_2.ToString(), true) : "")
           + (FilingTypeFK_1.HasValue ? EncodedStrings.Decode(363350) + Utils.valNull(FilingTypeFK_1.ToString(), true) : "")
           + (FilingTypeFK_2.HasValue ? EncodedStrings.Decode(363391) + Utils.valNull(FilingTypeFK_2.ToString(), true) : "")
-          + (FilingFee_1.HasValue ? EncodedStrings.Decode(363432) + Utils.valNull(FilingFee_1.ToString(), true) : "")
-          + (FilingFee_2.HasValue ? EncodedStrings.Decode(363467) + Utils.valNull(FilingFee_2.ToString(), true) : "")
+          + (FilingFee_1.HasValue ? EncodedStrings.Decode(363432) + Utils.valNull(FilingFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+          + (FilingFee_2.HasValue ? EncodedStrings.Decode(363467) + Utils.valNull(FilingFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
           + (CurrencyFK_1.HasValue ? EncodedStrings.Decode(190519) + Utils.valNull(CurrencyFK_1.ToString(), true) : "")
           + (CurrencyFK_2.HasValue ? EncodedStrings.Decode(190556) + Utils.valNull(CurrencyFK_2.ToString(), true) : "")
           + (FeeFrequencyFK_1.HasValue ? EncodedStrings.Decode(363502) + Utils.valNull(FeeFrequencyFK_1.ToString(), true) : "")

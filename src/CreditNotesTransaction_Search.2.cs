@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -201,8 +202,8 @@ namespace ErpWeb.Services.Models
                 + "" + ((TransRef_1 == null) ? "" : ", @TransRef_1 = " + Services.MyCode.Utils.valNull(TransRef_1, false))
                 + "" + ((!JobFK_1.HasValue) ? "" : ", @JobFK_1 = " + Services.MyCode.Utils.valNull(JobFK_1.ToString(), true))
                 + "" + ((!JobFK_2.HasValue) ? "" : ", @JobFK_2 = " + Services.MyCode.Utils.valNull(JobFK_2.ToString(), true))
-                + "" + ((!Amount_1.HasValue) ? "" : ", @Amount_1 = " + Services.MyCode.Utils.valNull(Amount_1.ToString(), true))
-                + "" + ((!Amount_2.HasValue) ? "" : ", @Amount_2 = " + Services.MyCode.Utils.valNull(Amount_2.ToString(), true))
+                + "" + ((!Amount_1.HasValue) ? "" : ", @Amount_1 = " + Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + "" + ((!Amount_2.HasValue) ? "" : ", @Amount_2 = " + Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + "" + ((!ValueDate_1.HasValue) ? "" : ", @ValueDate_1 = " + Services.MyCode.Utils.valNull(Services.MyCode.Utils.ToDateString(ValueDate_1)))
                 + "" + ((!ValueDate_2.HasValue) ? "" : ", @ValueDate_2 = " + Services.MyCode.Utils.valNull(Services.MyCode.Utils.ToDateString(ValueDate_2)))
                 + "" + ((!Credit_1.HasValue) ? "" : ", @Credit_1 = " + Services.MyCode.Utils.valNull(Credit_1.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -26,8 +27,8 @@ namespace ErpWeb.Services.Models
                 + (TransRef_1 == null ? "" : " @TransRef_1 = " + Utils.valNull(TransRef_1, false))
                 + (!JobFK_1.HasValue ? "" : " @JobFK_1 = " + Utils.valNull(JobFK_1.ToString(), true))
                 + (!JobFK_2.HasValue ? "" : " @JobFK_2 = " + Utils.valNull(JobFK_2.ToString(), true))
-                + (!Amount_1.HasValue ? "" : " @Amount_1 = " + Utils.valNull(Amount_1.ToString(), true))
-                + (!Amount_2.HasValue ? "" : " @Amount_2 = " + Utils.valNull(Amount_2.ToString(), true))
+                + (!Amount_1.HasValue ? "" : " @Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!Amount_2.HasValue ? "" : " @Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (!ValueDate_1.HasValue ? "" : " @ValueDate_1 = " + Utils.valNull(Utils.ToDateString(ValueDate_1)))
                 + (!ValueDate_2.HasValue ? "" : " @ValueDate_2 = " + Utils.valNull(Utils.ToDateString(ValueDate_2)))
                 + (!Credit_1.HasValue ? "" : " @Credit_1 = " + Utils.valNull(Credit_1.ToString(), true))

@@ -95,9 +95,9 @@ namespace ErpWeb.Services.Models
                Fields = Fields + OTWB.B(1501358) + str;  ValuesClause = ValuesClause + OTWB.B(2226) + str;  Values = Values + OTWB.B(1501397);  Vals = Vals + OTWB.B(1501424) + str;
                  str = Utils.valNull(WhtOnDividendBeneficiaries.StateOfResidence.ToString() , true);
                ValuesClause = ValuesClause + OTWB.B(2226) + str;  Values = Values + OTWB.B(2410468);  Vals = Vals + OTWB.B(2410505) + str;
-                 str = Utils.valNull(WhtOnDividendBeneficiaries.DividendAmount.ToString() , true);
+                 str = Utils.valNull(WhtOnDividendBeneficiaries.DividendAmount?.ToString(CultureInfo.InvariantCulture) ?? "" , true);
                ValuesClause = ValuesClause + OTWB.B(2226) + str;  Values = Values + OTWB.B(2945791);  Vals = Vals + OTWB.B(2945824) + str;
-                 str = Utils.valNull(WhtOnDividendBeneficiaries.WhtDeducted.ToString() , true);
+                 str = Utils.valNull(WhtOnDividendBeneficiaries.WhtDeducted?.ToString(CultureInfo.InvariantCulture) ?? "" , true);
                ValuesClause = ValuesClause + OTWB.B(2226) + str;  Values = Values + OTWB.B(2712391);  Vals = Vals + OTWB.B(2712418) + str;
                  str = Utils.valNull(WhtOnDividendBeneficiaries.BillDetailsFK.ToString() , true);
                ValuesClause = ValuesClause + OTWB.B(2226) + str;  Values = Values + OTWB.B(1547161);  Vals = Vals + OTWB.B(1547192) + str;

@@ -68,12 +68,12 @@ namespace ErpWeb.Services.Models
             oldValue = valNull(current.GoogleStreetName);
             if (newValue != oldValue)
                 changes += ", GoogleStreetName = " + newValue;
-            newValue = valNull(image.Lat.ToString(), true);
-            oldValue = valNull(current.Lat.ToString(), true);
+            newValue = valNull(image.Lat?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = valNull(current.Lat?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newValue != oldValue)
                 changes += ", Lat = " + newValue;
-            newValue = valNull(image.Lng.ToString(), true);
-            oldValue = valNull(current.Lng.ToString(), true);
+            newValue = valNull(image.Lng?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            oldValue = valNull(current.Lng?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (newValue != oldValue)
                 changes += ", Lng = " + newValue;
             if (changes == "")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.Entity;
@@ -288,8 +289,8 @@ public string SysDataSP
 (DateOpened_2.HasValue ? " @DateOpened2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateOpened_2)) : "")   +
 (DateClosed_1.HasValue ? " @DateClosed1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateClosed_1)) : "")  +
 (DateClosed_2.HasValue ? " @DateClosed2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateClosed_2)) : "")   +
- (SignatoryBVN_1.HasValue ? " @SignatoryBVN1=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryBVN_1.ToString(), true) : "") +
- (SignatoryBVN_2.HasValue ? " @SignatoryBVN2=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryBVN_2.ToString(), true) : "") +
+ (SignatoryBVN_1.HasValue ? " @SignatoryBVN1=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryBVN_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+ (SignatoryBVN_2.HasValue ? " @SignatoryBVN2=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryBVN_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 ((SignatoryFullname_1 == null ? "" : " @SignatoryFullname=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryFullname_1, false))) +
 ((SignatoryIdDoc_1 == null ? "" : " @SignatoryIdDoc=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryIdDoc_1, false))) +
 ((SignatoryIdDocNumber_1 == null ? "" : " @SignatoryIdDocNumber=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryIdDocNumber_1, false))) +
@@ -301,8 +302,8 @@ public string SysDataSP
 (SignatoryStoppedDate_1.HasValue ? " @SignatoryStoppedDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryStoppedDate_1)) : "")  +
 (SignatoryStoppedDate_2.HasValue ? " @SignatoryStoppedDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryStoppedDate_2)) : "")   +
 ((SignatoryEmail_1 == null ? "" : " @SignatoryEmail=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryEmail_1, false))) +
- (SignatoryPhone_1.HasValue ? " @SignatoryPhone1=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryPhone_1.ToString(), true) : "") +
- (SignatoryPhone_2.HasValue ? " @SignatoryPhone2=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryPhone_2.ToString(), true) : "") +
+ (SignatoryPhone_1.HasValue ? " @SignatoryPhone1=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+ (SignatoryPhone_2.HasValue ? " @SignatoryPhone2=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 ((SignatoryAddress_1 == null ? "" : " @SignatoryAddress=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryAddress_1, false))) +
 ((CompanyReg_1 == null ? "" : " @CompanyReg=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyReg_1, false))) +
 ((CompanyFullname_1 == null ? "" : " @CompanyFullname=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyFullname_1, false))) +
@@ -312,8 +313,8 @@ public string SysDataSP
 (CompanyStoppedDate_1.HasValue ? " @CompanyStoppedDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CompanyStoppedDate_1)) : "")  +
 (CompanyStoppedDate_2.HasValue ? " @CompanyStoppedDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CompanyStoppedDate_2)) : "")   +
 ((CompanyEmail_1 == null ? "" : " @CompanyEmail=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyEmail_1, false))) +
- (CompanyPhone_1.HasValue ? " @CompanyPhone1=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyPhone_1.ToString(), true) : "") +
- (CompanyPhone_2.HasValue ? " @CompanyPhone2=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyPhone_2.ToString(), true) : "") +
+ (CompanyPhone_1.HasValue ? " @CompanyPhone1=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+ (CompanyPhone_2.HasValue ? " @CompanyPhone2=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 ((CompanyAddress_1 == null ? "" : " @CompanyAddress=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyAddress_1, false))) +
 ((Notes_1 == null ? "" : " @Notes=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))) +
 ((ErrorMessage_1 == null ? "" : " @ErrorMessage=" + ErpWeb.Services.MyCode.Utils.valNull(ErrorMessage_1, false))) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
@@ -112,8 +113,8 @@ namespace ErpWeb.Services.Models
 				((DateOpened_2 == null) ? "" : ",@DateOpened_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateOpened_2))) +
 				((DateClosed_1 == null) ? "" : ",@DateClosed_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateClosed_1))) +
 				((DateClosed_2 == null) ? "" : ",@DateClosed_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateClosed_2))) +
-				((SignatoryBVN_1 == null) ? "" : ",@SignatoryBVN_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryBVN_1.ToString(), true)) +
-				((SignatoryBVN_2 == null) ? "" : ",@SignatoryBVN_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryBVN_2.ToString(), true)) +
+				((SignatoryBVN_1 == null) ? "" : ",@SignatoryBVN_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryBVN_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				((SignatoryBVN_2 == null) ? "" : ",@SignatoryBVN_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryBVN_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				((SignatoryFullname_1 == null) ? "" : ",@SignatoryFullname_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryFullname_1, false)) +
 				((SignatoryIdDoc_1 == null) ? "" : ",@SignatoryIdDoc_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryIdDoc_1, false)) +
 				((SignatoryIdDocNumber_1 == null) ? "" : ",@SignatoryIdDocNumber_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryIdDocNumber_1, false)) +
@@ -125,8 +126,8 @@ namespace ErpWeb.Services.Models
 				((SignatoryStoppedDate_1 == null) ? "" : ",@SignatoryStoppedDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryStoppedDate_1))) +
 				((SignatoryStoppedDate_2 == null) ? "" : ",@SignatoryStoppedDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryStoppedDate_2))) +
 				((SignatoryEmail_1 == null) ? "" : ",@SignatoryEmail_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryEmail_1, false)) +
-				((SignatoryPhone_1 == null) ? "" : ",@SignatoryPhone_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryPhone_1.ToString(), true)) +
-				((SignatoryPhone_2 == null) ? "" : ",@SignatoryPhone_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryPhone_2.ToString(), true)) +
+				((SignatoryPhone_1 == null) ? "" : ",@SignatoryPhone_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				((SignatoryPhone_2 == null) ? "" : ",@SignatoryPhone_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				((SignatoryAddress_1 == null) ? "" : ",@SignatoryAddress_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SignatoryAddress_1, false)) +
 				((CompanyReg_1 == null) ? "" : ",@CompanyReg_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CompanyReg_1, false)) +
 				((CompanyFullname_1 == null) ? "" : ",@CompanyFullname_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CompanyFullname_1, false)) +
@@ -136,8 +137,8 @@ namespace ErpWeb.Services.Models
 				((CompanyStoppedDate_1 == null) ? "" : ",@CompanyStoppedDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CompanyStoppedDate_1))) +
 				((CompanyStoppedDate_2 == null) ? "" : ",@CompanyStoppedDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CompanyStoppedDate_2))) +
 				((CompanyEmail_1 == null) ? "" : ",@CompanyEmail_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CompanyEmail_1, false)) +
-				((CompanyPhone_1 == null) ? "" : ",@CompanyPhone_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CompanyPhone_1.ToString(), true)) +
-				((CompanyPhone_2 == null) ? "" : ",@CompanyPhone_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CompanyPhone_2.ToString(), true)) +
+				((CompanyPhone_1 == null) ? "" : ",@CompanyPhone_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CompanyPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				((CompanyPhone_2 == null) ? "" : ",@CompanyPhone_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CompanyPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				((CompanyAddress_1 == null) ? "" : ",@CompanyAddress_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CompanyAddress_1, false)) +
 				((Notes_1 == null) ? "" : ",@Notes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) +
 				((ErrorMessage_1 == null) ? "" : ",@ErrorMessage_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErrorMessage_1, false)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -202,28 +203,28 @@ namespace ErpWeb.Services.Models
                 (ReportingDate_2 == null ? "" : ",@ReportingDate_2=" + Utils.valNull(Utils.ToDateString(ReportingDate_2))) +
                 (UniqueTransactionID_1 == null ? "" : ",@UniqueTransactionID_1=" + Utils.valNull(UniqueTransactionID_1)) +
                 (PayerAccountName_1 == null ? "" : ",@PayerAccountName_1=" + Utils.valNull(PayerAccountName_1)) +
-                (PayerNUBAN_1 == null ? "" : ",@PayerNUBAN_1=" + Utils.valNull(PayerNUBAN_1.ToString(), true)) +
-                (PayerNUBAN_2 == null ? "" : ",@PayerNUBAN_2=" + Utils.valNull(PayerNUBAN_2.ToString(), true)) +
+                (PayerNUBAN_1 == null ? "" : ",@PayerNUBAN_1=" + Utils.valNull(PayerNUBAN_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (PayerNUBAN_2 == null ? "" : ",@PayerNUBAN_2=" + Utils.valNull(PayerNUBAN_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (PayerAccountNumber_1 == null ? "" : ",@PayerAccountNumber_1=" + Utils.valNull(PayerAccountNumber_1)) +
                 (PayeeAccountName_1 == null ? "" : ",@PayeeAccountName_1=" + Utils.valNull(PayeeAccountName_1)) +
-                (PayeeNUBAN_1 == null ? "" : ",@PayeeNUBAN_1=" + Utils.valNull(PayeeNUBAN_1.ToString(), true)) +
-                (PayeeNUBAN_2 == null ? "" : ",@PayeeNUBAN_2=" + Utils.valNull(PayeeNUBAN_2.ToString(), true)) +
+                (PayeeNUBAN_1 == null ? "" : ",@PayeeNUBAN_1=" + Utils.valNull(PayeeNUBAN_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (PayeeNUBAN_2 == null ? "" : ",@PayeeNUBAN_2=" + Utils.valNull(PayeeNUBAN_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (PayeeAccountNumber_1 == null ? "" : ",@PayeeAccountNumber_1=" + Utils.valNull(PayeeAccountNumber_1)) +
                 (TransactionCurrency_1 == null ? "" : ",@TransactionCurrency_1=" + Utils.valNull(TransactionCurrency_1)) +
-                (TransactionAmount_1 == null ? "" : ",@TransactionAmount_1=" + Utils.valNull(TransactionAmount_1.ToString(), true)) +
-                (TransactionAmount_2 == null ? "" : ",@TransactionAmount_2=" + Utils.valNull(TransactionAmount_2.ToString(), true)) +
+                (TransactionAmount_1 == null ? "" : ",@TransactionAmount_1=" + Utils.valNull(TransactionAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (TransactionAmount_2 == null ? "" : ",@TransactionAmount_2=" + Utils.valNull(TransactionAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (TransactionDate_1 == null ? "" : ",@TransactionDate_1=" + Utils.valNull(Utils.ToDateString(TransactionDate_1))) +
                 (TransactionDate_2 == null ? "" : ",@TransactionDate_2=" + Utils.valNull(Utils.ToDateString(TransactionDate_2))) +
-                (IncomeAmount_1 == null ? "" : ",@IncomeAmount_1=" + Utils.valNull(IncomeAmount_1.ToString(), true)) +
-                (IncomeAmount_2 == null ? "" : ",@IncomeAmount_2=" + Utils.valNull(IncomeAmount_2.ToString(), true)) +
-                (VatOnTransactionAmount_1 == null ? "" : ",@VatOnTransactionAmount_1=" + Utils.valNull(VatOnTransactionAmount_1.ToString(), true)) +
-                (VatOnTransactionAmount_2 == null ? "" : ",@VatOnTransactionAmount_2=" + Utils.valNull(VatOnTransactionAmount_2.ToString(), true)) +
-                (VatOnIncomeAmount_1 == null ? "" : ",@VatOnIncomeAmount_1=" + Utils.valNull(VatOnIncomeAmount_1.ToString(), true)) +
-                (VatOnIncomeAmount_2 == null ? "" : ",@VatOnIncomeAmount_2=" + Utils.valNull(VatOnIncomeAmount_2.ToString(), true)) +
-                (WhtOnTransactionAmount_1 == null ? "" : ",@WhtOnTransactionAmount_1=" + Utils.valNull(WhtOnTransactionAmount_1.ToString(), true)) +
-                (WhtOnTransactionAmount_2 == null ? "" : ",@WhtOnTransactionAmount_2=" + Utils.valNull(WhtOnTransactionAmount_2.ToString(), true)) +
-                (WhtOnIncomeAmount_1 == null ? "" : ",@WhtOnIncomeAmount_1=" + Utils.valNull(WhtOnIncomeAmount_1.ToString(), true)) +
-                (WhtOnIncomeAmount_2 == null ? "" : ",@WhtOnIncomeAmount_2=" + Utils.valNull(WhtOnIncomeAmount_2.ToString(), true)) +
+                (IncomeAmount_1 == null ? "" : ",@IncomeAmount_1=" + Utils.valNull(IncomeAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (IncomeAmount_2 == null ? "" : ",@IncomeAmount_2=" + Utils.valNull(IncomeAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (VatOnTransactionAmount_1 == null ? "" : ",@VatOnTransactionAmount_1=" + Utils.valNull(VatOnTransactionAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (VatOnTransactionAmount_2 == null ? "" : ",@VatOnTransactionAmount_2=" + Utils.valNull(VatOnTransactionAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (VatOnIncomeAmount_1 == null ? "" : ",@VatOnIncomeAmount_1=" + Utils.valNull(VatOnIncomeAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (VatOnIncomeAmount_2 == null ? "" : ",@VatOnIncomeAmount_2=" + Utils.valNull(VatOnIncomeAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (WhtOnTransactionAmount_1 == null ? "" : ",@WhtOnTransactionAmount_1=" + Utils.valNull(WhtOnTransactionAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (WhtOnTransactionAmount_2 == null ? "" : ",@WhtOnTransactionAmount_2=" + Utils.valNull(WhtOnTransactionAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (WhtOnIncomeAmount_1 == null ? "" : ",@WhtOnIncomeAmount_1=" + Utils.valNull(WhtOnIncomeAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (WhtOnIncomeAmount_2 == null ? "" : ",@WhtOnIncomeAmount_2=" + Utils.valNull(WhtOnIncomeAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (DateVatRemitted_1 == null ? "" : ",@DateVatRemitted_1=" + Utils.valNull(Utils.ToDateString(DateVatRemitted_1))) +
                 (DateVatRemitted_2 == null ? "" : ",@DateVatRemitted_2=" + Utils.valNull(Utils.ToDateString(DateVatRemitted_2))) +
                 (DateWhtRemitted_1 == null ? "" : ",@DateWhtRemitted_1=" + Utils.valNull(Utils.ToDateString(DateWhtRemitted_1))) +

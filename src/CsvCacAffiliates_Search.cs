@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Net.Http;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
@@ -70,8 +71,8 @@ namespace ErpWeb.Services.Models
                     (this.EntryID_2 == null ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) ) +
                     (this.CsvCacCompanyFK_1 == null ? "" : ", @CsvCacCompanyFK_1=" + MyCode.Utils.valNull(this.CsvCacCompanyFK_1.ToString(), true) ) +
                     (this.CsvCacCompanyFK_2 == null ? "" : ", @CsvCacCompanyFK_2=" + MyCode.Utils.valNull(this.CsvCacCompanyFK_2.ToString(), true) ) +
-                    (this.RcNo_1 == null ? "" : ", @RcNo_1=" + MyCode.Utils.valNull(this.RcNo_1.ToString(), true) ) +
-                    (this.RcNo_2 == null ? "" : ", @RcNo_2=" + MyCode.Utils.valNull(this.RcNo_2.ToString(), true) ) +
+                    (this.RcNo_1 == null ? "" : ", @RcNo_1=" + MyCode.Utils.valNull(this.RcNo_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) ) +
+                    (this.RcNo_2 == null ? "" : ", @RcNo_2=" + MyCode.Utils.valNull(this.RcNo_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) ) +
                     (this.DirectorName_1 == null ? "" : ", @DirectorName_1=" + MyCode.Utils.valNull(this.DirectorName_1, false) );
         }
         } // End Search Class

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "CsvCacCompany__search";
         public string Search()
         {
-            return $" EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, 0 {(EntryID_1 == null ? "" : ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true))} {(EntryID_2==null ? "":", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),true))} {(CompanyName_1==null ? "": ", @CompanyName = " + Utils.valNull(CompanyName_1, false))} {(RcNo_1==null ? "": ", @RcNo = " + Utils.valNull(RcNo_1.ToString(), true))} {(RcNo_2==null ? "": ", @RcNo_2 = " + Utils.valNull(RcNo_2.ToString(),true))} {(RegistrationDate_1==null ? "": ", @RegistrationDate = " + Utils.valNull(Utils.ToDateString(RegistrationDate_1)))} {(RegistrationDate_2==null? "":", @RegistrationDate_2 = " +Utils.valNull(Utils.ToDateString(RegistrationDate_2)))} {(AddressLocation_1==null ? "": ", @AddressLocation = " + Utils.valNull(AddressLocation_1, false))} {(AddressCity_1==null ? "": ", @AddressCity = " + Utils.valNull(AddressCity_1, false))} {(AddressState_1==null ? "":", @AddressState = " +Utils.valNull(AddressState_1,false))}";
+            return $" EXEC {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, 0 {(EntryID_1 == null ? "" : ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true))} {(EntryID_2==null ? "":", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(),true))} {(CompanyName_1==null ? "": ", @CompanyName = " + Utils.valNull(CompanyName_1, false))} {(RcNo_1==null ? "": ", @RcNo = " + Utils.valNull(RcNo_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))} {(RcNo_2==null ? "": ", @RcNo_2 = " + Utils.valNull(RcNo_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))} {(RegistrationDate_1==null ? "": ", @RegistrationDate = " + Utils.valNull(Utils.ToDateString(RegistrationDate_1)))} {(RegistrationDate_2==null? "":", @RegistrationDate_2 = " +Utils.valNull(Utils.ToDateString(RegistrationDate_2)))} {(AddressLocation_1==null ? "": ", @AddressLocation = " + Utils.valNull(AddressLocation_1, false))} {(AddressCity_1==null ? "": ", @AddressCity = " + Utils.valNull(AddressCity_1, false))} {(AddressState_1==null ? "":", @AddressState = " +Utils.valNull(AddressState_1,false))}";
         }
         #endif
     }

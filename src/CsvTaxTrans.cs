@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
@@ -97,17 +98,17 @@ namespace ErpWeb.Services.Models
                          ((PayerNuban_1 == null) ? "" : ",PayerNuban1=" + Utils.valNull(PayerNuban_1, isNumeric: false)) +
                          ((PayeeNuban_1 == null) ? "" : ",PayeeNuban1=" + Utils.valNull(PayeeNuban_1, isNumeric: false)) +
                          ((CurrencyName_1 == null) ? "" : ",CurrencyName1=" + Utils.valNull(CurrencyName_1, isNumeric: false)) +
-                         ((!TransactionAmount_1.HasValue) ? "" : ",TransactionAmount1=" + Utils.valNull(TransactionAmount_1.ToString(), isNumeric: true)) +
-                         ((!TransactionAmount_2.HasValue) ? "" : ",TransactionAmount2=" + Utils.valNull(TransactionAmount_2.ToString(), isNumeric: true)) +
+                         ((!TransactionAmount_1.HasValue) ? "" : ",TransactionAmount1=" + Utils.valNull(TransactionAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) +
+                         ((!TransactionAmount_2.HasValue) ? "" : ",TransactionAmount2=" + Utils.valNull(TransactionAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) +
                          ((!TransactionDate_1.HasValue) ? "" : ",TransactionDate1=" + Utils.valNull(Utils.ToDateString(TransactionDate_1))) +
                          ((!TransactionDate_2.HasValue) ? "" : ",TransactionDate2=" + Utils.valNull(Utils.ToDateString(TransactionDate_2))) +
                          ((TransactionNotes_1 == null) ? "" : ",TransactionNotes1=" + Utils.valNull(TransactionNotes_1, isNumeric: false)) +
-                         ((!IncomeAmount_1.HasValue) ? "" : ",IncomeAmount1=" + Utils.valNull(IncomeAmount_1.ToString(), isNumeric: true)) +
-                         ((!IncomeAmount_2.HasValue) ? "" : ",IncomeAmount2=" + Utils.valNull(IncomeAmount_2.ToString(), isNumeric: true)) +
+                         ((!IncomeAmount_1.HasValue) ? "" : ",IncomeAmount1=" + Utils.valNull(IncomeAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) +
+                         ((!IncomeAmount_2.HasValue) ? "" : ",IncomeAmount2=" + Utils.valNull(IncomeAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) +
                          ((TaxTransRef_1 == null) ? "" : ",TaxTransRef1=" + Utils.valNull(TaxTransRef_1, isNumeric: false)) +
                          ((TaxTypeName_1 == null) ? "" : ",TaxTypeName1=" + Utils.valNull(TaxTypeName_1, isNumeric: false)) +
-                         ((!TaxAmount_1.HasValue) ? "" : ",TaxAmount1=" + Utils.valNull(TaxAmount_1.ToString(), isNumeric: true)) +
-                         ((!TaxAmount_2.HasValue) ? "" : ",TaxAmount2=" + Utils.valNull(TaxAmount_2.ToString(), isNumeric: true)) +
+                         ((!TaxAmount_1.HasValue) ? "" : ",TaxAmount1=" + Utils.valNull(TaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) +
+                         ((!TaxAmount_2.HasValue) ? "" : ",TaxAmount2=" + Utils.valNull(TaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) +
                          ((Notes_1 == null) ? "" : ",Notes1=" + Utils.valNull(Notes_1, isNumeric: false)) + "";
             return cmd;
         }

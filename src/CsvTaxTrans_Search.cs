@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -140,17 +141,17 @@ namespace ErpWeb.Services.Models
                  + (PayerNuban_1 == null ? "" : ", @PayerNuban_1=" + MyCode.Utils.valNull(PayerNuban_1))
                  + (PayeeNuban_1 == null ? "" : ", @PayeeNuban_1=" + MyCode.Utils.valNull(PayeeNuban_1))
                  + (CurrencyName_1 == null ? "" : ", @CurrencyName_1=" + MyCode.Utils.valNull(CurrencyName_1))
-                 + (TransactionAmount_1 == null ? "" : ", @TransactionAmount_1=" + MyCode.Utils.valNull(TransactionAmount_1.ToString(), true))
-                 + (TransactionAmount_2 == null ? "" : ", @TransactionAmount_2=" + MyCode.Utils.valNull(TransactionAmount_2.ToString(), true))
+                 + (TransactionAmount_1 == null ? "" : ", @TransactionAmount_1=" + MyCode.Utils.valNull(TransactionAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                 + (TransactionAmount_2 == null ? "" : ", @TransactionAmount_2=" + MyCode.Utils.valNull(TransactionAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                  + (TransactionDate_1 == null ? "" : ", @TransactionDate_1=" + MyCode.Utils.valNull(TransactionDate_1.ToDateString()))
                  + (TransactionDate_2 == null ? "" : ", @TransactionDate_2=" + MyCode.Utils.valNull(TransactionDate_2.ToDateString()))
                  + (TransactionNotes_1 == null ? "" : ", @TransactionNotes_1=" + MyCode.Utils.valNull(TransactionNotes_1))
-                 + (IncomeAmount_1 == null ? "" : ", @IncomeAmount_1=" + MyCode.Utils.valNull(IncomeAmount_1.ToString(), true))
-                 + (IncomeAmount_2 == null ? "" : ", @IncomeAmount_2=" + MyCode.Utils.valNull(IncomeAmount_2.ToString(), true))
+                 + (IncomeAmount_1 == null ? "" : ", @IncomeAmount_1=" + MyCode.Utils.valNull(IncomeAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                 + (IncomeAmount_2 == null ? "" : ", @IncomeAmount_2=" + MyCode.Utils.valNull(IncomeAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                  + (TaxTransRef_1 == null ? "" : ", @TaxTransRef_1=" + MyCode.Utils.valNull(TaxTransRef_1))
                  + (TaxTypeName_1 == null ? "" : ", @TaxTypeName_1=" + MyCode.Utils.valNull(TaxTypeName_1))
-                 + (TaxAmount_1 == null ? "" : ", @TaxAmount_1=" + MyCode.Utils.valNull(TaxAmount_1.ToString(), true))
-                 + (TaxAmount_2 == null ? "" : ", @TaxAmount_2=" + MyCode.Utils.valNull(TaxAmount_2.ToString(), true))
+                 + (TaxAmount_1 == null ? "" : ", @TaxAmount_1=" + MyCode.Utils.valNull(TaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                 + (TaxAmount_2 == null ? "" : ", @TaxAmount_2=" + MyCode.Utils.valNull(TaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                  + (Notes_1 == null ? "" : ", @Notes_1=" + MyCode.Utils.valNull(Notes_1));
 
         }

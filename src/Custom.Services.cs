@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -242,8 +243,8 @@ public string Search()
 				ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "," +
 				ErpWeb.Services.MyCode.Utils.valNull(TaxAuditFK_1.ToString(), true) + "," +
 				ErpWeb.Services.MyCode.Utils.valNull(TaxAuditFK_2.ToString(), true) + "," +
-				ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_1.ToString(), true) + "," +
-				ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_2.ToString(), true) + "," +
+				ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "," +
+				ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "," +
 				ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) + "," +
 				ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) + "," +
 				ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1)) + "," +

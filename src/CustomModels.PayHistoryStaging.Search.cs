@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
@@ -595,8 +596,8 @@ namespace ErpWeb.Services.Models
                             + ("" + (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)))
                             + ("" + (!this.PayItemFK_1.HasValue ? "" : ", @PayItemFK_1 = " + MyCode.Utils.valNull(this.PayItemFK_1.ToString(), true)))
                             + ("" + (!this.PayItemFK_2.HasValue ? "" : ", @PayItemFK_2 = " + MyCode.Utils.valNull(this.PayItemFK_2.ToString(), true)))
-                            + ("" + (!this.Amount_1.HasValue ? "" : ", @Amount_1 = " + MyCode.Utils.valNull(this.Amount_1.ToString(), true)))
-                            + ("" + (!this.Amount_2.HasValue ? "" : ", @Amount_2 = " + MyCode.Utils.valNull(this.Amount_2.ToString(), true)))
+                            + ("" + (!this.Amount_1.HasValue ? "" : ", @Amount_1 = " + MyCode.Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+                            + ("" + (!this.Amount_2.HasValue ? "" : ", @Amount_2 = " + MyCode.Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
                             + ("" + (!this.EmployeeFK_1.HasValue ? "" : ", @EmployeeFK_1 = " + MyCode.Utils.valNull(this.EmployeeFK_1.ToString(), true)))
                             + ("" + (!this.EmployeeFK_2.HasValue ? "" : ", @EmployeeFK_2 = " + MyCode.Utils.valNull(this.EmployeeFK_2.ToString(), true)))
                             + ("" + (!this.PayGradeFK_1.HasValue ? "" : ", @PayGradeFK_1 = " + MyCode.Utils.valNull(this.PayGradeFK_1.ToString(), true)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
@@ -125,10 +126,10 @@ namespace ErpWeb.Services.Models
         (pYear_2 == null ? "" : @", ppYear_2=" + MyCode.Utils.valNull(pYear_2.ToString(), true)) +
         (pMonth_1 == null ? "" : @", ppMonth_1=" + MyCode.Utils.valNull(pMonth_1.ToString(), true)) +
         (pMonth_2 == null ? "" : @", ppMonth_2=" + MyCode.Utils.valNull(pMonth_2.ToString(), true)) +
-        (OpeningBalance_1 == null ? "" : @", pOpeningBalance_1=" + MyCode.Utils.valNull(OpeningBalance_1.ToString(), true)) +
-        (OpeningBalance_2 == null ? "" : @", pOpeningBalance_2=" + MyCode.Utils.valNull(OpeningBalance_2.ToString(), true)) +
-        (ClosingBalance_1 == null ? "" : @", pClosingBalance_1=" + MyCode.Utils.valNull(ClosingBalance_1.ToString(), true)) +
-        (ClosingBalance_2 == null ? "" : @", pClosingBalance_2=" + MyCode.Utils.valNull(ClosingBalance_2.ToString(), true)) +
+        (OpeningBalance_1 == null ? "" : @", pOpeningBalance_1=" + MyCode.Utils.valNull(OpeningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (OpeningBalance_2 == null ? "" : @", pOpeningBalance_2=" + MyCode.Utils.valNull(OpeningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (ClosingBalance_1 == null ? "" : @", pClosingBalance_1=" + MyCode.Utils.valNull(ClosingBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (ClosingBalance_2 == null ? "" : @", pClosingBalance_2=" + MyCode.Utils.valNull(ClosingBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
         (LastIceDate_1 == null ? "" : @", pLastIceDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastIceDate_1))) +
         (LastIceDate_2 == null ? "" : @", pLastIceDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastIceDate_2))) +
         "";

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -23,10 +24,10 @@ namespace ErpWeb.Services.Models
                 (pYear_2.HasValue ? ", @pYear_2 = " + ErpWeb.Services.MyCode.Utils.valNull(pYear_2.ToString(), true) : "" ) +
                 (pMonth_1.HasValue ? ", @pMonth_1 = " + ErpWeb.Services.MyCode.Utils.valNull(pMonth_1.ToString(), true) : "" ) +
                 (pMonth_2.HasValue ? ", @pMonth_2 = " + ErpWeb.Services.MyCode.Utils.valNull(pMonth_2.ToString(), true) : "" ) +
-                (OpeningBalance_1.HasValue ? ", @OpeningBalance_1 = " + ErpWeb.Services.MyCode.Utils.valNull(OpeningBalance_1.ToString(), true) : "" ) +
-                (OpeningBalance_2.HasValue ? ", @OpeningBalance_2 = " + ErpWeb.Services.MyCode.Utils.valNull(OpeningBalance_2.ToString(), true) : "" ) +
-                (ClosingBalance_1.HasValue ? ", @ClosingBalance_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ClosingBalance_1.ToString(), true) : "" ) +
-                (ClosingBalance_2.HasValue ? ", @ClosingBalance_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ClosingBalance_2.ToString(), true) : "" ) +
+                (OpeningBalance_1.HasValue ? ", @OpeningBalance_1 = " + ErpWeb.Services.MyCode.Utils.valNull(OpeningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "" ) +
+                (OpeningBalance_2.HasValue ? ", @OpeningBalance_2 = " + ErpWeb.Services.MyCode.Utils.valNull(OpeningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "" ) +
+                (ClosingBalance_1.HasValue ? ", @ClosingBalance_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ClosingBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "" ) +
+                (ClosingBalance_2.HasValue ? ", @ClosingBalance_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ClosingBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "" ) +
                 (LastIceDate_1.HasValue ? ", @LastIceDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastIceDate_1)) : "" ) +
                 (LastIceDate_2.HasValue ? ", @LastIceDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastIceDate_2)) : "" );
         }

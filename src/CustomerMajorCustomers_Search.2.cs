@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 
@@ -132,12 +133,12 @@ namespace ErpWeb.Services.Models
 
             if (this.AnnualTurnOver_1.HasValue)
             {
-                Rts += ",@AnnualTurnOver=" + Utils.valNull(AnnualTurnOver_1.ToString(), true);
+                Rts += ",@AnnualTurnOver=" + Utils.valNull(AnnualTurnOver_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             }
 
             if (this.AnnualTurnOver_2.HasValue)
             {
-                Rts += ",@AnnualTurnOver1=" + Utils.valNull(AnnualTurnOver_2.ToString(), true);
+                Rts += ",@AnnualTurnOver1=" + Utils.valNull(AnnualTurnOver_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             }
 
             if (this.IsSupplier_1.HasValue)

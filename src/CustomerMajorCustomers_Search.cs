@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public partial class CustomerMajorCustomers_Search
@@ -21,8 +22,8 @@ namespace ErpWeb.Services.Models
                 (MajorCustomerFK_2.HasValue ? ", @MajorCustomerFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(MajorCustomerFK_2.ToString(), true) : "" ) +
                 (pYear_1.HasValue ? ", @pYear_1 = " + ErpWeb.Services.MyCode.Utils.valNull(pYear_1.ToString(), true) : "" ) +
                 (pYear_2.HasValue ? ", @pYear_2 = " + ErpWeb.Services.MyCode.Utils.valNull(pYear_2.ToString(), true) : "" ) +
-                (AnnualTurnOver_1.HasValue ? ", @AnnualTurnOver_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AnnualTurnOver_1.ToString(), true) : "" ) +
-                (AnnualTurnOver_2.HasValue ? ", @AnnualTurnOver_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AnnualTurnOver_2.ToString(), true) : "" ) +
+                (AnnualTurnOver_1.HasValue ? ", @AnnualTurnOver_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AnnualTurnOver_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "" ) +
+                (AnnualTurnOver_2.HasValue ? ", @AnnualTurnOver_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AnnualTurnOver_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "" ) +
                 (IsSupplier_1.HasValue ? ", @IsSupplier_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IsSupplier_1.ToString(), true) : "" ) +
                 (ActivityFK_1.HasValue ? ", @ActivityFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ActivityFK_1.ToString(), true) : "" ) +
                 (ActivityFK_2.HasValue ? ", @ActivityFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ActivityFK_2.ToString(), true) : "" ) +

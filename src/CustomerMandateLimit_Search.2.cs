@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -146,16 +147,16 @@ namespace ErpWeb.Services.Models
             (StartDate_2 == null? "" :",@StartDate_2=" + Utils.valNull(Utils.ToDateString(StartDate_2))) +
             (EndDate_1 == null? "" :",@EndDate_1=" + Utils.valNull(Utils.ToDateString(EndDate_1))) +
             (EndDate_2 == null? "" :",@EndDate_2=" + Utils.valNull(Utils.ToDateString(EndDate_2))) +
-            (LimitPerTransaction_1 == null? "" :",@LimitPerTransaction_1=" + Utils.valNull(LimitPerTransaction_1.ToString(), true)) +
-            (LimitPerTransaction_2 == null? "" :",@LimitPerTransaction_2=" + Utils.valNull(LimitPerTransaction_2.ToString(), true)) +
-            (LimitPerDay_1 == null? "" :",@LimitPerDay_1=" + Utils.valNull(LimitPerDay_1.ToString(), true)) +
-            (LimitPerDay_2 == null? "" :",@LimitPerDay_2=" + Utils.valNull(LimitPerDay_2.ToString(), true)) +
-            (LimitPerWeek_1 == null? "" :",@LimitPerWeek_1=" + Utils.valNull(LimitPerWeek_1.ToString(), true)) +
-            (LimitPerWeek_2 == null? "" :",@LimitPerWeek_2=" + Utils.valNull(LimitPerWeek_2.ToString(), true)) +
-            (LimitPerMonth_1 == null? "" :",@LimitPerMonth_1=" + Utils.valNull(LimitPerMonth_1.ToString(), true)) +
-            (LimitPerMonth_2 == null? "" :",@LimitPerMonth_2=" + Utils.valNull(LimitPerMonth_2.ToString(), true)) +
-            (LimitPerYear_1 == null? "" :",@LimitPerYear_1=" + Utils.valNull(LimitPerYear_1.ToString(), true)) +
-            (LimitPerYear_2 == null? "" :",@LimitPerYear_2=" + Utils.valNull(LimitPerYear_2.ToString(), true)) +
+            (LimitPerTransaction_1 == null? "" :",@LimitPerTransaction_1=" + Utils.valNull(LimitPerTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (LimitPerTransaction_2 == null? "" :",@LimitPerTransaction_2=" + Utils.valNull(LimitPerTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (LimitPerDay_1 == null? "" :",@LimitPerDay_1=" + Utils.valNull(LimitPerDay_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (LimitPerDay_2 == null? "" :",@LimitPerDay_2=" + Utils.valNull(LimitPerDay_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (LimitPerWeek_1 == null? "" :",@LimitPerWeek_1=" + Utils.valNull(LimitPerWeek_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (LimitPerWeek_2 == null? "" :",@LimitPerWeek_2=" + Utils.valNull(LimitPerWeek_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (LimitPerMonth_1 == null? "" :",@LimitPerMonth_1=" + Utils.valNull(LimitPerMonth_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (LimitPerMonth_2 == null? "" :",@LimitPerMonth_2=" + Utils.valNull(LimitPerMonth_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (LimitPerYear_1 == null? "" :",@LimitPerYear_1=" + Utils.valNull(LimitPerYear_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (LimitPerYear_2 == null? "" :",@LimitPerYear_2=" + Utils.valNull(LimitPerYear_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (ApprovedBy_1 == null? "" :",@ApprovedBy_1=" + Utils.valNull(ApprovedBy_1.ToString(), true)) +
             (ApprovedBy_2 == null? "" :",@ApprovedBy_2=" + Utils.valNull(ApprovedBy_2.ToString(), true)) +
             (ApprovedOn_1 == null? "" :",@ApprovedOn_1=" + Utils.valNull(Utils.ToDateString(ApprovedOn_1))) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -100,20 +101,20 @@ namespace ErpWeb.Services.Models
 + (EndDate_1 != null ? ", " + Utils.valNull(Utils.ToDateString(EndDate_1)) : "")
 + (EndDate_2 != null ? ", " + Utils.valNull(Utils.ToDateString(EndDate_2)) : "")
 
-+ (LimitPerTransaction_1 != null ? ", " + Utils.valNull(LimitPerTransaction_1.ToString(), true) : "")
-+ (LimitPerTransaction_2 != null ? ", " + Utils.valNull(LimitPerTransaction_2.ToString(), true) : "")
++ (LimitPerTransaction_1 != null ? ", " + Utils.valNull(LimitPerTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ (LimitPerTransaction_2 != null ? ", " + Utils.valNull(LimitPerTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
-+ (LimitPerDay_1 != null ? ", " + Utils.valNull(LimitPerDay_1.ToString(), true) : "")
-+ (LimitPerDay_2 != null ? ", " + Utils.valNull(LimitPerDay_2.ToString(), true) : "")
++ (LimitPerDay_1 != null ? ", " + Utils.valNull(LimitPerDay_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ (LimitPerDay_2 != null ? ", " + Utils.valNull(LimitPerDay_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
-+ (LimitPerWeek_1 != null ? ", " + Utils.valNull(LimitPerWeek_1.ToString(), true) : "")
-+ (LimitPerWeek_2 != null ? ", " + Utils.valNull(LimitPerWeek_2.ToString(), true) : "")
++ (LimitPerWeek_1 != null ? ", " + Utils.valNull(LimitPerWeek_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ (LimitPerWeek_2 != null ? ", " + Utils.valNull(LimitPerWeek_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
-+ (LimitPerMonth_1 != null ? ", " + Utils.valNull(LimitPerMonth_1.ToString(), true) : "")
-+ (LimitPerMonth_2 != null ? ", " + Utils.valNull(LimitPerMonth_2.ToString(), true) : "")
++ (LimitPerMonth_1 != null ? ", " + Utils.valNull(LimitPerMonth_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ (LimitPerMonth_2 != null ? ", " + Utils.valNull(LimitPerMonth_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
-+ (LimitPerYear_1 != null ? ", " + Utils.valNull(LimitPerYear_1.ToString(), true) : "")
-+ (LimitPerYear_2 != null ? ", " + Utils.valNull(LimitPerYear_2.ToString(), true) : "")
++ (LimitPerYear_1 != null ? ", " + Utils.valNull(LimitPerYear_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ (LimitPerYear_2 != null ? ", " + Utils.valNull(LimitPerYear_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
 + (ApprovedBy_1 != null ? ", " + Utils.valNull(ApprovedBy_1.ToString(), true) : "")
 + (ApprovedBy_2 != null ? ", " + Utils.valNull(ApprovedBy_2.ToString(), true) : "")

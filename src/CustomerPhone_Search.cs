@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -191,8 +192,8 @@ namespace ErpWeb.Services.Models
             + (CustomerFK_2 != null ? ", @CustomerFK_2 = " + Utils.valNull(CustomerFK_2.ToString(), true) : "")
             + (PhoneCountryCodeFK_1 != null ? ", @PhoneCountryCodeFK_1 = " + Utils.valNull(PhoneCountryCodeFK_1.ToString(), true) : "")
             + (PhoneCountryCodeFK_2 != null ? ", @PhoneCountryCodeFK_2 = " + Utils.valNull(PhoneCountryCodeFK_2.ToString(), true) : "")
-            + (PhoneNumber_1 != null ? ", @PhoneNumber_1 = " + Utils.valNull(PhoneNumber_1.ToString(), true) : "")
-            + (PhoneNumber_2 != null ? ", @PhoneNumber_2 = " + Utils.valNull(PhoneNumber_2.ToString(), true) : "")
+            + (PhoneNumber_1 != null ? ", @PhoneNumber_1 = " + Utils.valNull(PhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (PhoneNumber_2 != null ? ", @PhoneNumber_2 = " + Utils.valNull(PhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             + (Extension_1 != null ? ", @Extension_1 = " + Utils.valNull(Extension_1.ToString(), true) : "")
             + (Extension_2 != null ? ", @Extension_2 = " + Utils.valNull(Extension_2.ToString(), true) : "")
             + (DateUsageStarted_1 != null ? ", @DateUsageStarted_1 = " + Utils.valNull(Utils.ToDateString(DateUsageStarted_1)) : "")

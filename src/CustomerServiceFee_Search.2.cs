@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -157,10 +158,10 @@ namespace ErpWeb.Services.Models
             + (CustomerFK_2.HasValue ? "and CustomerFK <=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_2.ToString(), true) : "")
             + (ServiceMenuFK_1.HasValue ? "and ServiceMenuFK >=" + ErpWeb.Services.MyCode.Utils.valNull(ServiceMenuFK_1.ToString(), true) : "")
             + (ServiceMenuFK_2.HasValue ? "and ServiceMenuFK <=" + ErpWeb.Services.MyCode.Utils.valNull(ServiceMenuFK_2.ToString(), true) : "")
-            + (ServiceFeeFixed_1.HasValue ? "and ServiceFeeFixed >=" + ErpWeb.Services.MyCode.Utils.valNull(ServiceFeeFixed_1.ToString(), true) : "")
-            + (ServiceFeeFixed_2.HasValue ? "and ServiceFeeFixed <=" + ErpWeb.Services.MyCode.Utils.valNull(ServiceFeeFixed_2.ToString(), true) : "")
-            + (ServiceFeePercent_1.HasValue ? "and ServiceFeePercent >=" + ErpWeb.Services.MyCode.Utils.valNull(ServiceFeePercent_1.ToString(), true) : "")
-            + (ServiceFeePercent_2.HasValue ? "and ServiceFeePercent <=" + ErpWeb.Services.MyCode.Utils.valNull(ServiceFeePercent_2.ToString(), true) : "")
+            + (ServiceFeeFixed_1.HasValue ? "and ServiceFeeFixed >=" + ErpWeb.Services.MyCode.Utils.valNull(ServiceFeeFixed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (ServiceFeeFixed_2.HasValue ? "and ServiceFeeFixed <=" + ErpWeb.Services.MyCode.Utils.valNull(ServiceFeeFixed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (ServiceFeePercent_1.HasValue ? "and ServiceFeePercent >=" + ErpWeb.Services.MyCode.Utils.valNull(ServiceFeePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (ServiceFeePercent_2.HasValue ? "and ServiceFeePercent <=" + ErpWeb.Services.MyCode.Utils.valNull(ServiceFeePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             + (IsFree_1.HasValue ? "and IsFree =" + ErpWeb.Services.MyCode.Utils.valNull(IsFree_1.ToString(), true) : "")
             + (StartDate_1.HasValue ? "and StartDate >=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1)) : "")
             + (StartDate_2.HasValue ? "and StartDate <=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)) : "")

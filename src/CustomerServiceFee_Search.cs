@@ -1,3 +1,4 @@
+using System.Globalization;
 #pragma warning disable 1591
 using ErpWeb.Services.MyCode;
 using System;
@@ -67,10 +68,10 @@ namespace ErpWeb.Services.Models
                 + (CustomerFK_2 == null ? "" : (", \"customerFK_2\":" + MyCode.Utils.valNull(CustomerFK_2.ToString(), true)))
                 + (ServiceMenuFK_1 == null ? "" : (", \"serviceMenuFK_1\":" + MyCode.Utils.valNull(ServiceMenuFK_1.ToString(), true)))
                 + (ServiceMenuFK_2 == null ? "" : (", \"serviceMenuFK_2\":" + MyCode.Utils.valNull(ServiceMenuFK_2.ToString(), true)))
-                + (ServiceFeeFixed_1 == null ? "" : (", \"serviceFeeFixed_1\":" + MyCode.Utils.valNull(ServiceFeeFixed_1.ToString(), true)))
-                + (ServiceFeeFixed_2 == null ? "" : (", \"serviceFeeFixed_2\":" + MyCode.Utils.valNull(ServiceFeeFixed_2.ToString(), true)))
-                + (ServiceFeePercent_1 == null ? "" : (", \"serviceFeePercent_1\":" + MyCode.Utils.valNull(ServiceFeePercent_1.ToString(), true)))
-                + (ServiceFeePercent_2 == null ? "" : (", \"serviceFeePercent_2\":" + MyCode.Utils.valNull(ServiceFeePercent_2.ToString(), true)))
+                + (ServiceFeeFixed_1 == null ? "" : (", \"serviceFeeFixed_1\":" + MyCode.Utils.valNull(ServiceFeeFixed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+                + (ServiceFeeFixed_2 == null ? "" : (", \"serviceFeeFixed_2\":" + MyCode.Utils.valNull(ServiceFeeFixed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+                + (ServiceFeePercent_1 == null ? "" : (", \"serviceFeePercent_1\":" + MyCode.Utils.valNull(ServiceFeePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+                + (ServiceFeePercent_2 == null ? "" : (", \"serviceFeePercent_2\":" + MyCode.Utils.valNull(ServiceFeePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
                 + (IsFree_1 == null ? "" : (", \"isFree_1\":" + MyCode.Utils.valNull(IsFree_1.ToString(), true)))
                 + (StartDate_1 == null ? "" : (", \"startDate_1\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1))))
                 + (StartDate_2 == null ? "" : (", \"startDate_2\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_2))))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
@@ -273,8 +274,8 @@ public string _SelectSQL
                 + "," + ((!CustomerFK_2.HasValue) ? "null" : MyCode.Utils.valNull(CustomerFK_2.ToString(), true))
                 + "," + ((!pYear_1.HasValue) ? "null" : MyCode.Utils.valNull(pYear_1.ToString(), true))
                 + "," + ((!pYear_2.HasValue) ? "null" : MyCode.Utils.valNull(pYear_2.ToString(), true))
-                + "," + ((!AnnualTurnOver_1.HasValue) ? "null" : MyCode.Utils.valNull(AnnualTurnOver_1.ToString(), true))
-                + "," + ((!AnnualTurnOver_2.HasValue) ? "null" : MyCode.Utils.valNull(AnnualTurnOver_2.ToString(), true))
+                + "," + ((!AnnualTurnOver_1.HasValue) ? "null" : MyCode.Utils.valNull(AnnualTurnOver_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + "," + ((!AnnualTurnOver_2.HasValue) ? "null" : MyCode.Utils.valNull(AnnualTurnOver_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + "," + ((!ActivityFK_1.HasValue) ? "null" : MyCode.Utils.valNull(ActivityFK_1.ToString(), true))
                 + "," + ((!ActivityFK_2.HasValue) ? "null" : MyCode.Utils.valNull(ActivityFK_2.ToString(), true))
                 + "," + ((null == Notes_1) ? "null" : MyCode.Utils.valNull(Notes_1, false));

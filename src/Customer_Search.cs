@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -394,9 +395,9 @@ namespace ErpWeb.Services.Models
                  + ((!NoncorporateFK_2.HasValue ) ? "" :
                     " ,@NoncorporateFK_2=" + MyCode.Utils.valNull(NoncorporateFK_2.ToString(), true))
                 + ((!CreditLimit_1.HasValue ) ? "" :
-                    " ,@CreditLimit_1=" + MyCode.Utils.valNull(CreditLimit_1.ToString(), true))
+                    " ,@CreditLimit_1=" + MyCode.Utils.valNull(CreditLimit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                  + ((!CreditLimit_2.HasValue ) ? "" :
-                    " ,@CreditLimit_2=" + MyCode.Utils.valNull(CreditLimit_2.ToString(), true))
+                    " ,@CreditLimit_2=" + MyCode.Utils.valNull(CreditLimit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + ((TaxId_1==null ) ? "" :
                     " ,@TaxId_1=" + MyCode.Utils.valNull(TaxId_1, false))
                  + ((VATId_1==null ) ? "" :
@@ -416,13 +417,13 @@ namespace ErpWeb.Services.Models
                  + ((!LastPaymentDate_2.HasValue ) ? "" :
                     " ,@LastPaymentDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastPaymentDate_2)))
                 + ((!QrPerTransactionLimit_1.HasValue ) ? "" :
-                    " ,@QrPerTransactionLimit_1=" + MyCode.Utils.valNull(QrPerTransactionLimit_1.ToString(), true))
+                    " ,@QrPerTransactionLimit_1=" + MyCode.Utils.valNull(QrPerTransactionLimit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                  + ((!QrPerTransactionLimit_2.HasValue ) ? "" :
-                    " ,@QrPerTransactionLimit_2=" + MyCode.Utils.valNull(QrPerTransactionLimit_2.ToString(), true))
+                    " ,@QrPerTransactionLimit_2=" + MyCode.Utils.valNull(QrPerTransactionLimit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + ((!QrDailyLimit_1.HasValue ) ? "" :
-                    " ,@QrDailyLimit_1=" + MyCode.Utils.valNull(QrDailyLimit_1.ToString(), true))
+                    " ,@QrDailyLimit_1=" + MyCode.Utils.valNull(QrDailyLimit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                  + ((!QrDailyLimit_2.HasValue ) ? "" :
-                    " ,@QrDailyLimit_2=" + MyCode.Utils.valNull(QrDailyLimit_2.ToString(), true))
+                    " ,@QrDailyLimit_2=" + MyCode.Utils.valNull(QrDailyLimit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + ((!IsMerchantQrSuspended_1.HasValue ) ? "" :
                     " ,@IsMerchantQrSuspended_1=" + MyCode.Utils.valNull(IsMerchantQrSuspended_1.ToString(), true))
                 + ((!IsCustomerQrSuspended_1.HasValue ) ? "" :

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Security.Cryptography;
@@ -21,8 +22,8 @@ namespace ErpWeb.Services.Models
                         + (!EntryID_2.HasValue ? "" : B(16700) + Utils.valNull(EntryID_2.ToString(), true))
                         + (!GoodsClassificationFK_1.HasValue ? "" : B(588672) + Utils.valNull(GoodsClassificationFK_1.ToString(), true))
                         + (!GoodsClassificationFK_2.HasValue ? "" : B(588731) + Utils.valNull(GoodsClassificationFK_2.ToString(), true))
-                        + (!DutyRatePercent_1.HasValue ? "" : B(905377) + Utils.valNull(DutyRatePercent_1.ToString(), true))
-                        + (!DutyRatePercent_2.HasValue ? "" : B(905424) + Utils.valNull(DutyRatePercent_2.ToString(), true))
+                        + (!DutyRatePercent_1.HasValue ? "" : B(905377) + Utils.valNull(DutyRatePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                        + (!DutyRatePercent_2.HasValue ? "" : B(905424) + Utils.valNull(DutyRatePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                         + (!DutyRateStartDate_1.HasValue ? "" : B(905471) + Utils.valNull(Utils.ToDateString(DutyRateStartDate_1)))
                         + (!DutyRateStartDate_2.HasValue ? "" : B(905522) + Utils.valNull(Utils.ToDateString(DutyRateStartDate_2)))
                         + (!DutyRateEndDate_1.HasValue ? "" : B(905573) + Utils.valNull(Utils.ToDateString(DutyRateEndDate_1)))

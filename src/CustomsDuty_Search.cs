@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -164,8 +165,8 @@ namespace ErpWeb.Services.Models
                     + (ArrivalPort_2 != null ? ", @ArrivalPort_2=" + Utils.valNull(ArrivalPort_2.ToString(), true) : "")
                     + (AssessedDate_1 != null ? ", @AssessedDate_1=" + Utils.valNull(Utils.ToDateString(AssessedDate_1)) : "")
                     + (AssessedDate_2 != null ? ", @AssessedDate_2=" + Utils.valNull(Utils.ToDateString(AssessedDate_2)) : "")
-                    + (AssessedDuty_1 != null ? ", @AssessedDuty_1=" + Utils.valNull(AssessedDuty_1.ToString(), true) : "")
-                    + (AssessedDuty_2 != null ? ", @AssessedDuty_2=" + Utils.valNull(AssessedDuty_2.ToString(), true) : "")
+                    + (AssessedDuty_1 != null ? ", @AssessedDuty_1=" + Utils.valNull(AssessedDuty_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                    + (AssessedDuty_2 != null ? ", @AssessedDuty_2=" + Utils.valNull(AssessedDuty_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                     + (CurrencyFK_1 != null ? ", @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true) : "")
                     + (CurrencyFK_2 != null ? ", @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true) : "")
                     + (ClearingAgent_1 != null ? ", @ClearingAgent_1=" + Utils.valNull(ClearingAgent_1.ToString(), true) : "")

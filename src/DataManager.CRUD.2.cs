@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             v_Columns += ", VL_TYPE";
             v_Values += ", " + v_Parameter;
             v_Format += ", VL_TYPE = " + v_Parameter;
-            v_Parameter = Utils.valNull(p_VerificationLog.TransactionAmount.ToString(), true);
+            v_Parameter = Utils.valNull(p_VerificationLog.TransactionAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             v_Columns += ", VL_AMOUNT";
             v_Values += ", " + v_Parameter;
             v_Format += ", VL_AMOUNT = " + v_Parameter;
@@ -65,11 +65,11 @@ namespace ErpWeb.Services.Models
             v_Columns += ", VL_BD_FK";
             v_Values += ", " + v_Parameter;
             v_Format += ", VL_BD_FK = " + v_Parameter;
-            v_Parameter = Utils.valNull(p_VerificationLog.UsageCharge.ToString(), true);
+            v_Parameter = Utils.valNull(p_VerificationLog.UsageCharge?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             v_Columns += ", VL_USAGECHARGE";
             v_Values += ", " + v_Parameter;
             v_Format += ", VL_USAGECHARGE = " + v_Parameter;
-            v_Parameter = Utils.valNull(p_VerificationLog.ServiceCharge.ToString(), true);
+            v_Parameter = Utils.valNull(p_VerificationLog.ServiceCharge?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             v_Columns += ", VL_SERVICECHARGE";
             v_Values += ", " + v_Parameter;
             v_Format += ", VL_SERVICECHARGE = " + v_Parameter;

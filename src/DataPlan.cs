@@ -251,10 +251,10 @@ namespace ErpWeb.Services.Models
           ? @"*DataPlanName = " + ErpWeb.Services.MyCode.Utils.valNull(DataPlanName_1)
         : "")
         + (Price_1.HasValue
-          ? @"*Price >= = " + ErpWeb.Services.MyCode.Utils.valNull(Price_1.ToString(), true)
+          ? @"*Price >= = " + ErpWeb.Services.MyCode.Utils.valNull(Price_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
         : "")
         + (Price_2.HasValue
-          ? @" <= = " + ErpWeb.Services.MyCode.Utils.valNull(Price_2.ToString(), true)
+          ? @" <= = " + ErpWeb.Services.MyCode.Utils.valNull(Price_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
         : "")
         + (Notes_1 != null
           ? @"*Notes = " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1)

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -150,10 +151,10 @@ namespace ErpWeb.Services.Models
 				$"{(IncomeSourceFK_2.HasValue ? ", A0.[IncomeSourceFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(IncomeSourceFK_2.ToString(), true) : "")}" +
 				$"{(CurrencyFK_1.HasValue ? ", A0.[CurrencyFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) : "")}" +
 				$"{(CurrencyFK_2.HasValue ? ", A0.[CurrencyFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) : "")}" +
-				$"{(GrossAmount_1.HasValue ? ", A0.[GrossAmount] >= " + ErpWeb.Services.MyCode.Utils.valNull(GrossAmount_1.ToString(), true) : "")}" +
-				$"{(GrossAmount_2.HasValue ? ", A0.[GrossAmount] <= " + ErpWeb.Services.MyCode.Utils.valNull(GrossAmount_2.ToString(), true) : "")}" +
-				$"{(VatIncluded_1.HasValue ? ", A0.[VatIncluded] >= " + ErpWeb.Services.MyCode.Utils.valNull(VatIncluded_1.ToString(), true) : "")}" +
-				$"{(VatIncluded_2.HasValue ? ", A0.[VatIncluded] <= " + ErpWeb.Services.MyCode.Utils.valNull(VatIncluded_2.ToString(), true) : "")}" +
+				$"{(GrossAmount_1.HasValue ? ", A0.[GrossAmount] >= " + ErpWeb.Services.MyCode.Utils.valNull(GrossAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")}" +
+				$"{(GrossAmount_2.HasValue ? ", A0.[GrossAmount] <= " + ErpWeb.Services.MyCode.Utils.valNull(GrossAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")}" +
+				$"{(VatIncluded_1.HasValue ? ", A0.[VatIncluded] >= " + ErpWeb.Services.MyCode.Utils.valNull(VatIncluded_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")}" +
+				$"{(VatIncluded_2.HasValue ? ", A0.[VatIncluded] <= " + ErpWeb.Services.MyCode.Utils.valNull(VatIncluded_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")}" +
 				$"{(SettlementTypeFK_1.HasValue ? ", A0.[SettlementTypeFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(SettlementTypeFK_1.ToString(), true) : "")}" +
 				$"{(SettlementTypeFK_2.HasValue ? ", A0.[SettlementTypeFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(SettlementTypeFK_2.ToString(), true) : "")}" +
 				$"{(IceCheckFK_1.HasValue ? ", A0.[IceCheckFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(IceCheckFK_1.ToString(), true) : "")}" +

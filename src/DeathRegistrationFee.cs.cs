@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System;
 using System.Collections;
@@ -148,8 +149,8 @@ namespace ErpWeb.Services.Models{
 			", @EntryID_End = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + 
 			", @DeathsFK_Start = " + ErpWeb.Services.MyCode.Utils.valNull(DeathsFK_1.ToString(), true) + 
 			", @DeathsFK_End = " + ErpWeb.Services.MyCode.Utils.valNull(DeathsFK_2.ToString(), true) + 
-			", @Amount_Start = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) + 
-			", @Amount_End = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) + 
+			", @Amount_Start = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + 
+			", @Amount_End = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + 
 			", @DueDate_Start = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_1)) + 
 			", @DueDate_End = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_2)) + 
 			", @WebGUID = N" + ErpWeb.Services.MyCode.Utils.valNull(WebGUID_1, false) + 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @UserEntryID='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "',@SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + "\n" +
              ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)
            + ",@DeathRegistrationFeeFK_1=" + MyCode.Utils.valNull(DeathRegistrationFeeFK_1.ToString(), true) + ",@DeathRegistrationFeeFK_2=" + MyCode.Utils.valNull(DeathRegistrationFeeFK_2.ToString(), true)
-           + ",@Amount_1=" + MyCode.Utils.valNull(Amount_1.ToString(), true) + ",@Amount_2=" + MyCode.Utils.valNull(Amount_2.ToString(), true)
+           + ",@Amount_1=" + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",@Amount_2=" + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
            + ",@TransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)) + ",@TransDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2))
            + ",@ValueDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1)) + ",@ValueDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_2))
            + ",@BankAccountFK_1=" + MyCode.Utils.valNull(BankAccountFK_1.ToString(), true) + ",@BankAccountFK_2=" + MyCode.Utils.valNull(BankAccountFK_2.ToString(), true)

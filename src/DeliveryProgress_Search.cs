@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models {
 	using System;
 	using System.ComponentModel.DataAnnotations;
@@ -22,10 +23,10 @@ namespace ErpWeb.Services.Models {
 				+ (!ActionOn_2.HasValue ? "" : @", @ActionOn_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActionOn_2)))
 				+ (!ActionBy_1.HasValue ? "" : @", @ActionBy_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ActionBy_1.ToString(), true))
 				+ (!ActionBy_2.HasValue ? "" : @", @ActionBy_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ActionBy_2.ToString(), true))
-				+ (!Lat_1.HasValue ? "" : @", @Lat_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Lat_1.ToString(), true))
-				+ (!Lat_2.HasValue ? "" : @", @Lat_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Lat_2.ToString(), true))
-				+ (!Lng_1.HasValue ? "" : @", @Lng_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Lng_1.ToString(), true))
-				+ (!Lng_2.HasValue ? "" : @", @Lng_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Lng_2.ToString(), true))
+				+ (!Lat_1.HasValue ? "" : @", @Lat_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (!Lat_2.HasValue ? "" : @", @Lat_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (!Lng_1.HasValue ? "" : @", @Lng_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (!Lng_2.HasValue ? "" : @", @Lng_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (!VehicleFK_1.HasValue ? "" : @", @VehicleFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_1.ToString(), true))
 				+ (!VehicleFK_2.HasValue ? "" : @", @VehicleFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_2.ToString(), true))
 				+ (Notes_1 == null ? "" : @", @Notes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))

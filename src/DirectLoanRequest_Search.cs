@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -24,8 +25,8 @@ namespace ErpWeb.Services.Models
                     + (LoanPurposeFK_1.HasValue ? (", @LoanPurposeFK_1=" + Utils.valNull(LoanPurposeFK_1.ToString(), true)) : "")
                     + (LoanPurposeFK_2.HasValue ? (", @LoanPurposeFK_2=" + Utils.valNull(LoanPurposeFK_2.ToString(), true)) : "")
 
-                    + (LoanAmount_1.HasValue ? (", @LoanAmount_1=" + Utils.valNull(LoanAmount_1.ToString(), true)) : "")
-                    + (LoanAmount_2.HasValue ? (", @LoanAmount_2=" + Utils.valNull(LoanAmount_2.ToString(), true)) : "")
+                    + (LoanAmount_1.HasValue ? (", @LoanAmount_1=" + Utils.valNull(LoanAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                    + (LoanAmount_2.HasValue ? (", @LoanAmount_2=" + Utils.valNull(LoanAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
 
                     + (LenderFK_1.HasValue ? (", @LenderFK_1=" + Utils.valNull(LenderFK_1.ToString(), true)) : "")
                     + (LenderFK_2.HasValue ? (", @LenderFK_2=" + Utils.valNull(LenderFK_2.ToString(), true)) : "")
@@ -39,8 +40,8 @@ namespace ErpWeb.Services.Models
                     + (LoanTenorDays_1.HasValue ? (", @LoanTenorDays_1=" + Utils.valNull(LoanTenorDays_1.ToString(), true)) : "")
                     + (LoanTenorDays_2.HasValue ? (", @LoanTenorDays_2=" + Utils.valNull(LoanTenorDays_2.ToString(), true)) : "")
 
-                    + (PeriodicRepmtAmount_1.HasValue ? (", @PeriodicRepmtAmount_1=" + Utils.valNull(PeriodicRepmtAmount_1.ToString(), true)) : "")
-                    + (PeriodicRepmtAmount_2.HasValue ? (", @PeriodicRepmtAmount_2=" + Utils.valNull(PeriodicRepmtAmount_2.ToString(), true)) : "")
+                    + (PeriodicRepmtAmount_1.HasValue ? (", @PeriodicRepmtAmount_1=" + Utils.valNull(PeriodicRepmtAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                    + (PeriodicRepmtAmount_2.HasValue ? (", @PeriodicRepmtAmount_2=" + Utils.valNull(PeriodicRepmtAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
 
                     + (RepmtCount_1.HasValue ? (", @RepmtCount_1=" + Utils.valNull(RepmtCount_1.ToString(), true)) : "")
                     + (RepmtCount_2.HasValue ? (", @RepmtCount_2=" + Utils.valNull(RepmtCount_2.ToString(), true)) : "")
@@ -64,11 +65,11 @@ namespace ErpWeb.Services.Models
                     + (ApprovedOn_1.HasValue ? (", @ApprovedOn_1=" + Utils.valNull(Utils.ToDateString(ApprovedOn_1))) : "")
                     + (ApprovedOn_2.HasValue ? (", @ApprovedOn_2=" + Utils.valNull(Utils.ToDateString(ApprovedOn_2))) : "")
 
-                    + (ProcessingFee_1.HasValue ? (", @ProcessingFee_1=" + Utils.valNull(ProcessingFee_1.ToString(), true)) : "")
-                    + (ProcessingFee_2.HasValue ? (", @ProcessingFee_2=" + Utils.valNull(ProcessingFee_2.ToString(), true)) : "")
+                    + (ProcessingFee_1.HasValue ? (", @ProcessingFee_1=" + Utils.valNull(ProcessingFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                    + (ProcessingFee_2.HasValue ? (", @ProcessingFee_2=" + Utils.valNull(ProcessingFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
 
-                    + (InterestPayable_1.HasValue ? (", @InterestPayable_1=" + Utils.valNull(InterestPayable_1.ToString(), true)) : "")
-                    + (InterestPayable_2.HasValue ? (", @InterestPayable_2=" + Utils.valNull(InterestPayable_2.ToString(), true)) : "")
+                    + (InterestPayable_1.HasValue ? (", @InterestPayable_1=" + Utils.valNull(InterestPayable_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                    + (InterestPayable_2.HasValue ? (", @InterestPayable_2=" + Utils.valNull(InterestPayable_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
 
                     + (DisbursementFK_1.HasValue ? (", @DisbursementFK_1=" + Utils.valNull(DisbursementFK_1.ToString(), true)) : "")
                     + (DisbursementFK_2.HasValue ? (", @DisbursementFK_2=" + Utils.valNull(DisbursementFK_2.ToString(), true)) : "")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -130,8 +131,8 @@ namespace ErpWeb.Services.Models
 				", " + Utils.valNull(EntryID_2.ToString(), true) +
 				", " + Utils.valNull(DivorceRegistrationFeeFK_1.ToString(), true) +
 				", " + Utils.valNull(DivorceRegistrationFeeFK_2.ToString(), true) +
-				", " + Utils.valNull(Amount_1.ToString(), true) +
-				", " + Utils.valNull(Amount_2.ToString(), true) +
+				", " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+				", " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
 				", " + Utils.valNull(Services.MyCode.Utils.ToDateString(TransDate_1)) +
 				", " + Utils.valNull(Services.MyCode.Utils.ToDateString(TransDate_2)) +
 				", " + Utils.valNull(Services.MyCode.Utils.ToDateString(ValueDate_1)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -176,12 +177,12 @@ namespace ErpWeb.Services.Models
       (!RequestedBy_2.HasValue ? "" : ", " + Utils.valNull(RequestedBy_2.ToString(), true)) +
       (!DonationPurposeFK_1.HasValue ? "" : ", " + Utils.valNull(DonationPurposeFK_1.ToString(), true)) +
       (!DonationPurposeFK_2.HasValue ? "" : ", " + Utils.valNull(DonationPurposeFK_2.ToString(), true)) +
-      (!TargetAmount_1.HasValue ? "" : ", " + Utils.valNull(TargetAmount_1.ToString(), true)) +
-      (!TargetAmount_2.HasValue ? "" : ", " + Utils.valNull(TargetAmount_2.ToString(), true)) +
-      (!MinAmountPerDonor_1.HasValue ? "" : ", " + Utils.valNull(MinAmountPerDonor_1.ToString(), true)) +
-      (!MinAmountPerDonor_2.HasValue ? "" : ", " + Utils.valNull(MinAmountPerDonor_2.ToString(), true)) +
-      (!MaxAmountPerDonor_1.HasValue ? "" : ", " + Utils.valNull(MaxAmountPerDonor_1.ToString(), true)) +
-      (!MaxAmountPerDonor_2.HasValue ? "" : ", " + Utils.valNull(MaxAmountPerDonor_2.ToString(), true)) +
+      (!TargetAmount_1.HasValue ? "" : ", " + Utils.valNull(TargetAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+      (!TargetAmount_2.HasValue ? "" : ", " + Utils.valNull(TargetAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+      (!MinAmountPerDonor_1.HasValue ? "" : ", " + Utils.valNull(MinAmountPerDonor_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+      (!MinAmountPerDonor_2.HasValue ? "" : ", " + Utils.valNull(MinAmountPerDonor_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+      (!MaxAmountPerDonor_1.HasValue ? "" : ", " + Utils.valNull(MaxAmountPerDonor_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+      (!MaxAmountPerDonor_2.HasValue ? "" : ", " + Utils.valNull(MaxAmountPerDonor_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
       (!DonationFrequency_1.HasValue ? "" : ", " + Utils.valNull(DonationFrequency_1.ToString(), true)) +
       (!DonationFrequency_2.HasValue ? "" : ", " + Utils.valNull(DonationFrequency_2.ToString(), true)) +
       (!CanExceedTarget_1.HasValue ? "" : ", " + Utils.valNull(CanExceedTarget_1.ToString(), true)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -124,12 +125,12 @@ namespace ErpWeb.Services.Models
 				+ (!RequestedBy_2.HasValue ? "" : ",@FK_IND_ErpWeb_DonationRequest_Users_2=" + MyCode.Utils.valNull(RequestedBy_2.ToString(), true)) 
 				+ (!DonationPurposeFK_1.HasValue ? "" : ",@DonationPurposeFK_1=" + MyCode.Utils.valNull(DonationPurposeFK_1.ToString(), true)) 
 				+ (!DonationPurposeFK_2.HasValue ? "" : ",@DonationPurposeFK_2=" + MyCode.Utils.valNull(DonationPurposeFK_2.ToString(), true)) 
-				+ (!TargetAmount_1.HasValue ? "" : ",@TargetAmount_1=" + MyCode.Utils.valNull(TargetAmount_1.ToString(), true)) 
-				+ (!TargetAmount_2.HasValue ? "" : ",@TargetAmount_2=" + MyCode.Utils.valNull(TargetAmount_2.ToString(), true)) 
-				+ (!MinAmountPerDonor_1.HasValue ? "" : ",@MinAmountPerDonor_1=" + MyCode.Utils.valNull(MinAmountPerDonor_1.ToString(), true)) 
-				+ (!MinAmountPerDonor_2.HasValue ? "" : ",@MinAmountPerDonor_2=" + MyCode.Utils.valNull(MinAmountPerDonor_2.ToString(), true)) 
-				+ (!MaxAmountPerDonor_1.HasValue ? "" : ",@MaxAmountPerDonor_1=" + MyCode.Utils.valNull(MaxAmountPerDonor_1.ToString(), true)) 
-				+ (!MaxAmountPerDonor_2.HasValue ? "" : ",@MaxAmountPerDonor_2=" + MyCode.Utils.valNull(MaxAmountPerDonor_2.ToString(), true)) 
+				+ (!TargetAmount_1.HasValue ? "" : ",@TargetAmount_1=" + MyCode.Utils.valNull(TargetAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ (!TargetAmount_2.HasValue ? "" : ",@TargetAmount_2=" + MyCode.Utils.valNull(TargetAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ (!MinAmountPerDonor_1.HasValue ? "" : ",@MinAmountPerDonor_1=" + MyCode.Utils.valNull(MinAmountPerDonor_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ (!MinAmountPerDonor_2.HasValue ? "" : ",@MinAmountPerDonor_2=" + MyCode.Utils.valNull(MinAmountPerDonor_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ (!MaxAmountPerDonor_1.HasValue ? "" : ",@MaxAmountPerDonor_1=" + MyCode.Utils.valNull(MaxAmountPerDonor_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ (!MaxAmountPerDonor_2.HasValue ? "" : ",@MaxAmountPerDonor_2=" + MyCode.Utils.valNull(MaxAmountPerDonor_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
 				+ (!DonationFrequency_1.HasValue ? "" : ",@DonationFrequency_1=" + MyCode.Utils.valNull(DonationFrequency_1.ToString(), true)) 
 				+ (!DonationFrequency_2.HasValue ? "" : ",@DonationFrequency_2=" + MyCode.Utils.valNull(DonationFrequency_2.ToString(), true)) 
 				+ (!CanExceedTarget_1.HasValue ? "" : ",@CanExceedTarget_1=" + MyCode.Utils.valNull(CanExceedTarget_1.ToString(), true)) 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
@@ -22,8 +23,8 @@ namespace ErpWeb.Services.Models
                 + (DonorFK_2 == null ? "" : ", @DonorFK_2=" + MyCode.Utils.valNull(DonorFK_2.ToString(), true))
                 + (DonationRequestFK_1 == null ? "" : ", @DonationRequestFK_1=" + MyCode.Utils.valNull(DonationRequestFK_1.ToString(), true))
                 + (DonationRequestFK_2 == null ? "" : ", @DonationRequestFK_2=" + MyCode.Utils.valNull(DonationRequestFK_2.ToString(), true))
-                + (AmountDonated_1 == null ? "" : ", @AmountDonated_1=" + MyCode.Utils.valNull(AmountDonated_1.ToString(), true))
-                + (AmountDonated_2 == null ? "" : ", @AmountDonated_2=" + MyCode.Utils.valNull(AmountDonated_2.ToString(), true))
+                + (AmountDonated_1 == null ? "" : ", @AmountDonated_1=" + MyCode.Utils.valNull(AmountDonated_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (AmountDonated_2 == null ? "" : ", @AmountDonated_2=" + MyCode.Utils.valNull(AmountDonated_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (DonationCount_1 == null ? "" : ", @DonationCount_1=" + MyCode.Utils.valNull(DonationCount_1.ToString(), true))
                 + (DonationCount_2 == null ? "" : ", @DonationCount_2=" + MyCode.Utils.valNull(DonationCount_2.ToString(), true))
                 + (DateDonated_1 == null ? "" : ", @DateDonated_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateDonated_1)))

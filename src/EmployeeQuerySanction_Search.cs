@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Diagnostics;
 using ErpWeb.Services.MyCode;
 
@@ -59,10 +60,10 @@ namespace ErpWeb.Services.Models
                 + (!EmployeeTerminatedFK_2.HasValue ? "" : ", @EmployeeTerminatedFK_2 = " + Utils.valNull(EmployeeTerminatedFK_2.ToString(), true))
                 + (!EmployeeSuspendedFK_1.HasValue ? "" : ", @EmployeeSuspendedFK_1 = " + Utils.valNull(EmployeeSuspendedFK_1.ToString(), true))
                 + (!EmployeeSuspendedFK_2.HasValue ? "" : ", @EmployeeSuspendedFK_2 = " + Utils.valNull(EmployeeSuspendedFK_2.ToString(), true))
-                + (!PayDeductionPercent_1.HasValue ? "" : ", @PayDeductionPercent_1 = " + Utils.valNull(PayDeductionPercent_1.ToString(), true))
-                + (!PayDeductionPercent_2.HasValue ? "" : ", @PayDeductionPercent_2 = " + Utils.valNull(PayDeductionPercent_2.ToString(), true))
-                + (!PayBalancePercent_1.HasValue ? "" : ", @PayBalancePercent_1 = " + Utils.valNull(PayBalancePercent_1.ToString(), true))
-                + (!PayBalancePercent_2.HasValue ? "" : ", @PayBalancePercent_2 = " + Utils.valNull(PayBalancePercent_2.ToString(), true))
+                + (!PayDeductionPercent_1.HasValue ? "" : ", @PayDeductionPercent_1 = " + Utils.valNull(PayDeductionPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!PayDeductionPercent_2.HasValue ? "" : ", @PayDeductionPercent_2 = " + Utils.valNull(PayDeductionPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!PayBalancePercent_1.HasValue ? "" : ", @PayBalancePercent_1 = " + Utils.valNull(PayBalancePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!PayBalancePercent_2.HasValue ? "" : ", @PayBalancePercent_2 = " + Utils.valNull(PayBalancePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 ;
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public partial class EmployeeSuspended_Search
@@ -114,10 +115,10 @@ namespace ErpWeb.Services.Models
                 + (this.SuspensionTypeFK_1 == null ? "" : ", @SuspensionTypeFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.SuspensionTypeFK_1.ToString(), true))
                 + (this.SuspensionTypeFK_2 == null ? "" : ", @SuspensionTypeFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.SuspensionTypeFK_2.ToString(), true))
                 + (this.Notes_1 == null ? "" : ", @Notes_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false))
-                + (this.PayDeductionPercent_1 == null ? "" : ", @PayDeductionPercent_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PayDeductionPercent_1.ToString(), true))
-                + (this.PayDeductionPercent_2 == null ? "" : ", @PayDeductionPercent_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PayDeductionPercent_2.ToString(), true))
-                + (this.PayBalancePercent_1 == null ? "" : ", @PayBalancePercent_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PayBalancePercent_1.ToString(), true))
-                + (this.PayBalancePercent_2 == null ? "" : ", @PayBalancePercent_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PayBalancePercent_2.ToString(), true))
+                + (this.PayDeductionPercent_1 == null ? "" : ", @PayDeductionPercent_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PayDeductionPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (this.PayDeductionPercent_2 == null ? "" : ", @PayDeductionPercent_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PayDeductionPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (this.PayBalancePercent_1 == null ? "" : ", @PayBalancePercent_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PayBalancePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (this.PayBalancePercent_2 == null ? "" : ", @PayBalancePercent_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PayBalancePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (this.PayItemFK_1 == null ? "" : ", @PayItemFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PayItemFK_1.ToString(), true))
                 + (this.PayItemFK_2 == null ? "" : ", @PayItemFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.PayItemFK_2.ToString(), true))
             ;

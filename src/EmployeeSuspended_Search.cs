@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Net.Http;
@@ -28,10 +29,10 @@ namespace ErpWeb.Services.Models
                         (SuspensionTypeFK_1.HasValue ? "," + Utils.valNull(SuspensionTypeFK_1.ToString(), true) : "") +
                         (SuspensionTypeFK_2.HasValue ? "," + Utils.valNull(SuspensionTypeFK_2.ToString(), true) : "") +
                         (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1, false)) +
-                        (PayDeductionPercent_1.HasValue ? "," + Utils.valNull(PayDeductionPercent_1.ToString(), true) : "") +
-                        (PayDeductionPercent_2.HasValue ? "," + Utils.valNull(PayDeductionPercent_2.ToString(), true) : "") +
-                        (PayBalancePercent_1.HasValue ? "," + Utils.valNull(PayBalancePercent_1.ToString(), true) : "") +
-                        (PayBalancePercent_2.HasValue ? "," + Utils.valNull(PayBalancePercent_2.ToString(), true) : "") +
+                        (PayDeductionPercent_1.HasValue ? "," + Utils.valNull(PayDeductionPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                        (PayDeductionPercent_2.HasValue ? "," + Utils.valNull(PayDeductionPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                        (PayBalancePercent_1.HasValue ? "," + Utils.valNull(PayBalancePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                        (PayBalancePercent_2.HasValue ? "," + Utils.valNull(PayBalancePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                         (PayItemFK_1.HasValue ? "," + Utils.valNull(PayItemFK_1.ToString(), true) : "") +
                         (PayItemFK_2.HasValue ? "," + Utils.valNull(PayItemFK_2.ToString(), true) : "");
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -305,8 +306,8 @@ t+=(StateOfResidenceFK_2.HasValue)?", @StateOfResidenceFK_2N="+MyCode.Utils.valN
 t+=(UserDataFK_1.HasValue)?", @UserDataFK_1N="+MyCode.Utils.valNull(UserDataFK_1.ToString(),true):"";
 t+=(UserDataFK_2.HasValue)?", @UserDataFK_2N="+MyCode.Utils.valNull(UserDataFK_2.ToString(),true):"";
 t+=(PencomID_1 != null)?", @PencomID_1T="+MyCode.Utils.valNull(PencomID_1,false):"";
-t+=(ProcessingLimit_1.HasValue)?", @ProcessingLimit_1N="+MyCode.Utils.valNull(ProcessingLimit_1.ToString(),true):"";
-t+=(ProcessingLimit_2.HasValue)?", @ProcessingLimit_2N="+MyCode.Utils.valNull(ProcessingLimit_2.ToString(),true):"";
+t+=(ProcessingLimit_1.HasValue)?", @ProcessingLimit_1N="+MyCode.Utils.valNull(ProcessingLimit_1?.ToString(CultureInfo.InvariantCulture) ?? "",true):"";
+t+=(ProcessingLimit_2.HasValue)?", @ProcessingLimit_2N="+MyCode.Utils.valNull(ProcessingLimit_2?.ToString(CultureInfo.InvariantCulture) ?? "",true):"";
 t+=(NoncorporateFK_1.HasValue)?", @NoncorporateFK_1N="+MyCode.Utils.valNull(NoncorporateFK_1.ToString(),true):"";
 t+=(NoncorporateFK_2.HasValue)?", @NoncorporateFK_2N="+MyCode.Utils.valNull(NoncorporateFK_2.ToString(),true):"";
 t+=(EmployerFK_1.HasValue)?", @EmployerFK_1N="+MyCode.Utils.valNull(EmployerFK_1.ToString(),true):"";

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -158,8 +159,8 @@ namespace ErpWeb.Services.Models
                   + (BookedBy_2 == null ? "" : ", @BookedBy_2 = " + ErpWeb.Services.MyCode.Utils.valNull(BookedBy_2.ToString(), true))
                   + (ReportedBy_1 == null ? "" : ", @ReportedBy_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ReportedBy_1.ToString(), true))
                   + (ReportedBy_2 == null ? "" : ", @ReportedBy_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ReportedBy_2.ToString(), true))
-                  + (AmountDue_1 == null ? "" : ", @AmountDue_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_1.ToString(), true))
-                  + (AmountDue_2 == null ? "" : ", @AmountDue_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_2.ToString(), true))
+                  + (AmountDue_1 == null ? "" : ", @AmountDue_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                  + (AmountDue_2 == null ? "" : ", @AmountDue_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                   + (DueDate_1 == null ? "" : ", @DueDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_1)))
                   + (DueDate_2 == null ? "" : ", @DueDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_2)))
                   + (BillDetailsFK_1 == null ? "" : ", @BillDetailsFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))

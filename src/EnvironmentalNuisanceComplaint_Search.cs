@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Diagnostics;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -64,8 +65,8 @@ namespace ErpWeb.Services.Models
 				+ (!BookedBy_2.HasValue ? "" : ", @rBookedBy_2=" + Utils.valNull(BookedBy_2.ToString(), true))
 				+ (!ReportedBy_1.HasValue ? "" : ", @rReportedBy_1=" + Utils.valNull(ReportedBy_1.ToString(), true))
 				+ (!ReportedBy_2.HasValue ? "" : ", @rReportedBy_2=" + Utils.valNull(ReportedBy_2.ToString(), true))
-				+ (!AmountDue_1.HasValue ? "" : ", @rAmountDue_1=" + Utils.valNull(AmountDue_1.ToString(), true))
-				+ (!AmountDue_2.HasValue ? "" : ", @rAmountDue_2=" + Utils.valNull(AmountDue_2.ToString(), true))
+				+ (!AmountDue_1.HasValue ? "" : ", @rAmountDue_1=" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (!AmountDue_2.HasValue ? "" : ", @rAmountDue_2=" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (!DueDate_1.HasValue ? "" : ", @rDueDate_1=" + Utils.valNull(Utils.ToDateString(DueDate_1)))
 				+ (!DueDate_2.HasValue ? "" : ", @rDueDate_2=" + Utils.valNull(Utils.ToDateString(DueDate_2)))
 				+ (!BillDetailsFK_1.HasValue ? "" : ", @rBillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true))

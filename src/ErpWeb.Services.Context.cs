@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
@@ -242,8 +243,8 @@ namespace ErpWeb.Services.Models
 			(InvoiceRequestFK_2 == null ? "" : ", @InvoiceRequestFK_2 = " + Utils.valNull(InvoiceRequestFK_2.ToString(), true)) +
 			(InvoiceRequestQuotesFK_1 == null ? "" : ", @InvoiceRequestQuotesFK_1 = " + Utils.valNull(InvoiceRequestQuotesFK_1.ToString(), true)) +
 			(InvoiceRequestQuotesFK_2 == null ? "" : ", @InvoiceRequestQuotesFK_2 = " + Utils.valNull(InvoiceRequestQuotesFK_2.ToString(), true)) +
-			(ApprovedAmount_1 == null ? "" : ", @ApprovedAmount_1 = " + Utils.valNull(ApprovedAmount_1.ToString(), true)) +
-			(ApprovedAmount_2 == null ? "" : ", @ApprovedAmount_2 = " + Utils.valNull(ApprovedAmount_2.ToString(), true)) +
+			(ApprovedAmount_1 == null ? "" : ", @ApprovedAmount_1 = " + Utils.valNull(ApprovedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+			(ApprovedAmount_2 == null ? "" : ", @ApprovedAmount_2 = " + Utils.valNull(ApprovedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 			(ExpectedDeliveryDate_1 == null ? "" : ", @ExpectedDeliveryDate_1 = " + Utils.valNull(Utils.ToDateString(ExpectedDeliveryDate_1))) +
 			(ExpectedDeliveryDate_2 == null ? "" : ", @ExpectedDeliveryDate_2 = " + Utils.valNull(Utils.ToDateString(ExpectedDeliveryDate_2))) +
 			(CustomerBankAccountFK_1 == null ? "" : ", @CustomerBankAccountFK_1 = " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -257,8 +258,8 @@ namespace ErpWeb.Services.Models
                 + (!BillDetailsFK_2.HasValue ? "" : ", @BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), isNumeric: true))
                 + (!PenaltyDate_1.HasValue ? "" : ", @PenaltyDate_1=" + Utils.valNull(Utils.ToDateString(PenaltyDate_1)))
                 + (!PenaltyDate_2.HasValue ? "" : ", @PenaltyDate_2=" + Utils.valNull(Utils.ToDateString(PenaltyDate_2)))
-                + (!PenaltyAmount_1.HasValue ? "" : ", @PenaltyAmount_1=" + Utils.valNull(PenaltyAmount_1.ToString(), isNumeric: true))
-                + (!PenaltyAmount_2.HasValue ? "" : ", @PenaltyAmount_2=" + Utils.valNull(PenaltyAmount_2.ToString(), isNumeric: true))
+                + (!PenaltyAmount_1.HasValue ? "" : ", @PenaltyAmount_1=" + Utils.valNull(PenaltyAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
+                + (!PenaltyAmount_2.HasValue ? "" : ", @PenaltyAmount_2=" + Utils.valNull(PenaltyAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
                 + (!PostingChartFK_1.HasValue ? "" : ", @PostingChartFK_1=" + Utils.valNull(PostingChartFK_1.ToString(), isNumeric: true))
                 + (!PostingChartFK_2.HasValue ? "" : ", @PostingChartFK_2=" + Utils.valNull(PostingChartFK_2.ToString(), isNumeric: true))
                 + (Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1));

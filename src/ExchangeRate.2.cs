@@ -101,12 +101,12 @@ namespace ErpWeb.Services.Models
         (EntryID_2 == null ? "" : ",\"EntryID_2\":" + Utils.valNull(EntryID_2.ToString(), true)) +
         (CurrencyFK_1 == null ? "" : ",\"CurrencyFK_1\":" + Utils.valNull(CurrencyFK_1.ToString(), true)) +
         (CurrencyFK_2 == null ? "" : ",\"CurrencyFK_2\":" + Utils.valNull(CurrencyFK_2.ToString(), true)) +
-        (EquivalentPerUSD_1 == null ? "" : ",\"EquivalentPerUSD_1\":" + Utils.valNull(EquivalentPerUSD_1.ToString(), true)) +
-        (EquivalentPerUSD_2 == null ? "" : ",\"EquivalentPerUSD_2\":" + Utils.valNull(EquivalentPerUSD_2.ToString(), true)) +
+        (EquivalentPerUSD_1 == null ? "" : ",\"EquivalentPerUSD_1\":" + Utils.valNull(EquivalentPerUSD_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (EquivalentPerUSD_2 == null ? "" : ",\"EquivalentPerUSD_2\":" + Utils.valNull(EquivalentPerUSD_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
         (ExchangeDate_1 == null ? "" : ",\"ExchangeDate_1\":\"" + Utils.valNull(Utils.ToDateString(ExchangeDate_1)) + '"') +
         (ExchangeDate_2 == null ? "" : ",\"ExchangeDate_2\":\"" + Utils.valNull(Utils.ToDateString(ExchangeDate_2)) + '"') +
-        (OpenMarketPerUSD_1 == null ? "" : ",\"OpenMarketPerUSD_1\":" + Utils.valNull(OpenMarketPerUSD_1.ToString(), true)) +
-        (OpenMarketPerUSD_2 == null ? "" : ",\"OpenMarketPerUSD_2\":" + Utils.valNull(OpenMarketPerUSD_2.ToString(), true)) + "}";
+        (OpenMarketPerUSD_1 == null ? "" : ",\"OpenMarketPerUSD_1\":" + Utils.valNull(OpenMarketPerUSD_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (OpenMarketPerUSD_2 == null ? "" : ",\"OpenMarketPerUSD_2\":" + Utils.valNull(OpenMarketPerUSD_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + "}";
         }
     }
 

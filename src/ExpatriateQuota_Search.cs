@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -96,8 +97,8 @@ namespace ErpWeb.Services.Models
                            + (DateGranted_2 == null ? "" : ",@DateGrantedTo = " + Utils.valNull(Utils.ToDateString(DateGranted_2)))
                            + (DateExpired_1 == null ? "" : ",@DateExpiredFrom = " + Utils.valNull(Utils.ToDateString(DateExpired_1)))
                            + (DateExpired_2 == null ? "" : ",@DateExpiredTo = " + Utils.valNull(Utils.ToDateString(DateExpired_2)))
-                           + (ExpectedAnnualEmolument_1 == null ? "" : ",@ExpectedAnnualEmolumentFrom = " + Utils.valNull(ExpectedAnnualEmolument_1.ToString(), true))
-                           + (ExpectedAnnualEmolument_2 == null ? "" : ",@ExpectedAnnualEmolumentTo = " + Utils.valNull(ExpectedAnnualEmolument_2.ToString(), true))
+                           + (ExpectedAnnualEmolument_1 == null ? "" : ",@ExpectedAnnualEmolumentFrom = " + Utils.valNull(ExpectedAnnualEmolument_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                           + (ExpectedAnnualEmolument_2 == null ? "" : ",@ExpectedAnnualEmolumentTo = " + Utils.valNull(ExpectedAnnualEmolument_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                            + (Ref_1 == null ? "" : ",@RefFrom = " + Utils.valNull(Ref_1, false))
                            + (Notes_1 == null ? "" : ",@NotesFrom = " + Utils.valNull(Notes_1, false));
             return Output;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -67,13 +68,13 @@ namespace ErpWeb.Services.Models
               + (this.DebitBankAccountFK_2 == null ? "" : " and DebitBankAccountFK<=" + Utils.valNull(this.DebitBankAccountFK_2.ToString(), true))
               + (this.CreditBankAccountFK_1 == null ? "" : " and CreditBankAccountFK>=" + Utils.valNull(this.CreditBankAccountFK_1.ToString(), true))
               + (this.CreditBankAccountFK_2 == null ? "" : " and CreditBankAccountFK<=" + Utils.valNull(this.CreditBankAccountFK_2.ToString(), true))
-              + (this.ExpectedAmount_1 == null ? "" : " and ExpectedAmount>=" + Utils.valNull(this.ExpectedAmount_1.ToString(), true))
-              + (this.ExpectedAmount_2 == null ? "" : " and ExpectedAmount<=" + Utils.valNull(this.ExpectedAmount_2.ToString(), true))
+              + (this.ExpectedAmount_1 == null ? "" : " and ExpectedAmount>=" + Utils.valNull(this.ExpectedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+              + (this.ExpectedAmount_2 == null ? "" : " and ExpectedAmount<=" + Utils.valNull(this.ExpectedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
               + (this.ExpectedDate_1 == null ? "" : " and ExpectedDate>=" + Utils.valNull(Utils.ToDateString(this.ExpectedDate_1)))
               + (this.ExpectedDate_2 == null ? "" : " and ExpectedDate<=" + Utils.valNull(Utils.ToDateString(this.ExpectedDate_2)))
               + (this.UniqueDepositReference_1 == null ? "" : " and UniqueDepositReference like '%' + " + Utils.valNull(this.UniqueDepositReference_1, false) + " + '%'")
-              + (this.ActualAmount_1 == null ? "" : " and ActualAmount>=" + Utils.valNull(this.ActualAmount_1.ToString(), true))
-              + (this.ActualAmount_2 == null ? "" : " and ActualAmount<=" + Utils.valNull(this.ActualAmount_2.ToString(), true))
+              + (this.ActualAmount_1 == null ? "" : " and ActualAmount>=" + Utils.valNull(this.ActualAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+              + (this.ActualAmount_2 == null ? "" : " and ActualAmount<=" + Utils.valNull(this.ActualAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
               + (this.ActualDate_1 == null ? "" : " and ActualDate>=" + Utils.valNull(Utils.ToDateString(this.ActualDate_1)))
               + (this.ActualDate_2 == null ? "" : " and ActualDate<=" + Utils.valNull(Utils.ToDateString(this.ActualDate_2)))
               + (this.CustomerNarration_1 == null ? "" : " and CustomerNarration like '%' + " + Utils.valNull(this.CustomerNarration_1, false) + " + '%'")

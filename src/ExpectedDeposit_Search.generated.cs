@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -247,13 +248,13 @@ namespace ErpWeb.Services.Models
 			+ (DebitBankAccountFK_2 == null ? "" : ", @DebitBankAccountFK_2=" + Utils.valNull(DebitBankAccountFK_2.ToString(), true))
 			+ (CreditBankAccountFK_1 == null ? "" : ", @CreditBankAccountFK_1=" + Utils.valNull(CreditBankAccountFK_1.ToString(), true))
 			+ (CreditBankAccountFK_2 == null ? "" : ", @CreditBankAccountFK_2=" + Utils.valNull(CreditBankAccountFK_2.ToString(), true))
-			+ (ExpectedAmount_1 == null ? "" : ", @ExpectedAmount_1=" + Utils.valNull(ExpectedAmount_1.ToString(), true))
-			+ (ExpectedAmount_2 == null ? "" : ", @ExpectedAmount_2=" + Utils.valNull(ExpectedAmount_2.ToString(), true))
+			+ (ExpectedAmount_1 == null ? "" : ", @ExpectedAmount_1=" + Utils.valNull(ExpectedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			+ (ExpectedAmount_2 == null ? "" : ", @ExpectedAmount_2=" + Utils.valNull(ExpectedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 			+ (ExpectedDate_1 == null ? "" : ", @ExpectedDate_1=" + Utils.valNull(Utils.ToDateString(ExpectedDate_1)))
 			+ (ExpectedDate_2 == null ? "" : ", @ExpectedDate_2=" + Utils.valNull(Utils.ToDateString(ExpectedDate_2)))
 			+ (UniqueDepositReference_1 == null ? "" : ", @UniqueDepositReference_1=" + Utils.valNull(UniqueDepositReference_1, false))
-			+ (ActualAmount_1 == null ? "" : ", @ActualAmount_1=" + Utils.valNull(ActualAmount_1.ToString(), true))
-			+ (ActualAmount_2 == null ? "" : ", @ActualAmount_2=" + Utils.valNull(ActualAmount_2.ToString(), true))
+			+ (ActualAmount_1 == null ? "" : ", @ActualAmount_1=" + Utils.valNull(ActualAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			+ (ActualAmount_2 == null ? "" : ", @ActualAmount_2=" + Utils.valNull(ActualAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 			+ (ActualDate_1 == null ? "" : ", @ActualDate_1=" + Utils.valNull(Utils.ToDateString(ActualDate_1)))
 			+ (ActualDate_2 == null ? "" : ", @ActualDate_2=" + Utils.valNull(Utils.ToDateString(ActualDate_2)))
 			+ (CustomerNarration_1 == null ? "" : ", @CustomerNarration_1=" + Utils.valNull(CustomerNarration_1, false))

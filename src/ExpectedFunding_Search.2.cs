@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -96,8 +97,8 @@ namespace ErpWeb.Services.Models
             (EntryID_2 == null ? "" :  ", EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))  +
             (NfcCardFK_1 == null ? "" :  ", NfcCardFK_1=" + Utils.valNull(NfcCardFK_1.ToString(), true))  +
             (NfcCardFK_2 == null ? "" :  ", NfcCardFK_2=" + Utils.valNull(NfcCardFK_2.ToString(), true))  +
-            (ExpectedAmount_1 == null ? "" :  ", ExpectedAmount_1=" + Utils.valNull(ExpectedAmount_1.ToString(), true))  +
-            (ExpectedAmount_2 == null ? "" :  ", ExpectedAmount_2=" + Utils.valNull(ExpectedAmount_2.ToString(), true))  +
+            (ExpectedAmount_1 == null ? "" :  ", ExpectedAmount_1=" + Utils.valNull(ExpectedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))  +
+            (ExpectedAmount_2 == null ? "" :  ", ExpectedAmount_2=" + Utils.valNull(ExpectedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))  +
             (ExpectedDate_1 == null ? "" :  ", ExpectedDate_1=" + Utils.valNull(Utils.ToDateString(ExpectedDate_1))  ) +
             (ExpectedDate_2 == null ? "" :  ", ExpectedDate_2=" + Utils.valNull(Utils.ToDateString(ExpectedDate_2))  ) +
             (BankFK_1 == null ? "" :  ", BankFK_1=" + Utils.valNull(BankFK_1.ToString(), true))  +

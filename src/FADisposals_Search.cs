@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -145,8 +146,8 @@ namespace ErpWeb.Services.Models
                 + (TransDate_1 == null ? "" : (", @TransDate_1 =" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1))))
                 + (TransDate_2 == null ? "" : (", @TransDate_2 =" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2))))
                 + (TransRef_1 == null ? "" : (", @TransRef_1 =" + MyCode.Utils.valNull((TransRef_1), false)))
-                + (Amount_1 == null ? "" : (", @Amount_1 =" + MyCode.Utils.valNull(Amount_1.ToString(), true)))
-                + (Amount_2 == null ? "" : (", @Amount_2 =" + MyCode.Utils.valNull(Amount_2.ToString(), true)))
+                + (Amount_1 == null ? "" : (", @Amount_1 =" + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+                + (Amount_2 == null ? "" : (", @Amount_2 =" + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
                 + (CurrencyFK_1 == null ? "" : (", @CurrencyFK_1 =" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)))
                 + (CurrencyFK_2 == null ? "" : (", @CurrencyFK_2 =" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)))
                 + (EmployeeFK_1 == null ? "" : (", @EmployeeFK_1 =" + MyCode.Utils.valNull(EmployeeFK_1.ToString(), true)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using System;
@@ -323,8 +324,8 @@ namespace ErpWeb.Services.Models
 				this.CarrierFK_2.HasValue ? ",\r\n\t\t\t\t@fCarrierFK_2 = " + Utils.valNull(this.CarrierFK_2.ToString(), true) : "",
 				this.ClearingAgentFK_1.HasValue ? ",\r\n\t\t\t\t@fClearingAgentFK_1 = " + Utils.valNull(this.ClearingAgentFK_1.ToString(), true) : "",
 				this.ClearingAgentFK_2.HasValue ? ",\r\n\t\t\t\t@fClearingAgentFK_2 = " + Utils.valNull(this.ClearingAgentFK_2.ToString(), true) : "",
-				this.DutyAssessed_1.HasValue ? ",\r\n\t\t\t\t@fDutyAssessed_1 = " + Utils.valNull(this.DutyAssessed_1.ToString(), true) : "",
-				this.DutyAssessed_2.HasValue ? ",\r\n\t\t\t\t@fDutyAssessed_2 = " + Utils.valNull(this.DutyAssessed_2.ToString(), true) : "",
+				this.DutyAssessed_1.HasValue ? ",\r\n\t\t\t\t@fDutyAssessed_1 = " + Utils.valNull(this.DutyAssessed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "",
+				this.DutyAssessed_2.HasValue ? ",\r\n\t\t\t\t@fDutyAssessed_2 = " + Utils.valNull(this.DutyAssessed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "",
 				this.DateAssessed_1.HasValue ? ",\r\n\t\t\t\t@fDateAssessed_1 = " + Utils.valNull(Utils.ToDateString(this.DateAssessed_1)) : "",
 				this.DateAssessed_2.HasValue ? ",\r\n\t\t\t\t@fDateAssessed_2 = " + Utils.valNull(Utils.ToDateString(this.DateAssessed_2)) : "",
 				this.ExpectedPaymentDate_1.HasValue ? ",\r\n\t\t\t\t@fExpectedPaymentDate_1 = " + Utils.valNull(Utils.ToDateString(this.ExpectedPaymentDate_1)) : "",

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -60,8 +61,8 @@ namespace ErpWeb.Services.Models
                 (!CarrierFK_2.HasValue ? "" : ", @CarrierFK_2 = " + MyCode.Utils.valNull(CarrierFK_2.ToString(), true)) +
                 (!ClearingAgentFK_1.HasValue ? "" : ", @ClearingAgentFK_1 = " + MyCode.Utils.valNull(ClearingAgentFK_1.ToString(), true)) +
                 (!ClearingAgentFK_2.HasValue ? "" : ", @ClearingAgentFK_2 = " + MyCode.Utils.valNull(ClearingAgentFK_2.ToString(), true)) +
-                (!DutyAssessed_1.HasValue ? "" : ", @DutyAssessed_1 = " + MyCode.Utils.valNull(DutyAssessed_1.ToString(), true)) +
-                (!DutyAssessed_2.HasValue ? "" : ", @DutyAssessed_2 = " + MyCode.Utils.valNull(DutyAssessed_2.ToString(), true)) +
+                (!DutyAssessed_1.HasValue ? "" : ", @DutyAssessed_1 = " + MyCode.Utils.valNull(DutyAssessed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!DutyAssessed_2.HasValue ? "" : ", @DutyAssessed_2 = " + MyCode.Utils.valNull(DutyAssessed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (!DateAssessed_1.HasValue ? "" : ", @DateAssessed_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAssessed_1))) +
                 (!DateAssessed_2.HasValue ? "" : ", @DateAssessed_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAssessed_2))) +
                 (!ExpectedPaymentDate_1.HasValue ? "" : ", @ExpectedPaymentDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExpectedPaymentDate_1))) +

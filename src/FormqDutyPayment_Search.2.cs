@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -136,8 +137,8 @@ namespace ErpWeb.Services.Models
 			+ (EntryID_2.HasValue ? (", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "")
 			+ (FormqDutyAssessmentFK_1.HasValue ? (", @FormqDutyAssessmentFK_1 = " + MyCode.Utils.valNull(FormqDutyAssessmentFK_1.ToString(), true)) : "")
 			+ (FormqDutyAssessmentFK_2.HasValue ? (", @FormqDutyAssessmentFK_2 = " + MyCode.Utils.valNull(FormqDutyAssessmentFK_2.ToString(), true)) : "")
-			+ (AmountPaid_1.HasValue ? (", @AmountPaid_1 = " + MyCode.Utils.valNull(AmountPaid_1.ToString(), true)) : "")
-			+ (AmountPaid_2.HasValue ? (", @AmountPaid_2 = " + MyCode.Utils.valNull(AmountPaid_2.ToString(), true)) : "")
+			+ (AmountPaid_1.HasValue ? (", @AmountPaid_1 = " + MyCode.Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+			+ (AmountPaid_2.HasValue ? (", @AmountPaid_2 = " + MyCode.Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
 			+ (DatePaid_1.HasValue ? (", @DatePaid_1 = " + MyCode.Utils.valNull(Utils.ToDateString(DatePaid_1))) : "")
 			+ (DatePaid_2.HasValue ? (", @DatePaid_2 = " + MyCode.Utils.valNull(Utils.ToDateString(DatePaid_2))) : "")
 			+ (PayerBankAccountFK_1.HasValue ? (", @PayerBankAccountFK_1 = " + MyCode.Utils.valNull(PayerBankAccountFK_1.ToString(), true)) : "")

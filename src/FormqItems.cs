@@ -210,8 +210,8 @@ namespace ErpWeb.Services.Models
                 + (Quantity_2 == null ? "" : "&Quantity_2=" + Utils.valNull(Quantity_2.ToString(), true))
                 + (UnitsOfMeasureFK_1 == null ? "" : "&UnitsOfMeasureFK_1=" + Utils.valNull(UnitsOfMeasureFK_1.ToString(), true))
                 + (UnitsOfMeasureFK_2 == null ? "" : "&UnitsOfMeasureFK_2=" + Utils.valNull(UnitsOfMeasureFK_2.ToString(), true))
-                + (UnitCost_1 == null ? "" : "&UnitCost_1=" + Utils.valNull(UnitCost_1.ToString(), true))
-                + (UnitCost_2 == null ? "" : "&UnitCost_2=" + Utils.valNull(UnitCost_2.ToString(), true))
+                + (UnitCost_1 == null ? "" : "&UnitCost_1=" + Utils.valNull(UnitCost_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (UnitCost_2 == null ? "" : "&UnitCost_2=" + Utils.valNull(UnitCost_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (IsDiscount_1 == null ? "" : "&IsDiscount_1=" + Utils.valNull(IsDiscount_1.ToString(), true))
                 ;
 

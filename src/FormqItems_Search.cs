@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
@@ -87,8 +88,8 @@ namespace ErpWeb.Services.Models
 				+ (!Quantity_2.HasValue ? "" : ", @Quantity_2=" + Utils.valNull(Quantity_2.ToString(), true))
 				+ (!UnitsOfMeasureFK_1.HasValue ? "" : ", @UnitsOfMeasureFK_1=" + Utils.valNull(UnitsOfMeasureFK_1.ToString(), true))
 				+ (!UnitsOfMeasureFK_2.HasValue ? "" : ", @UnitsOfMeasureFK_2=" + Utils.valNull(UnitsOfMeasureFK_2.ToString(), true))
-				+ (!UnitCost_1.HasValue ? "" : ", @UnitCost_1=" + Utils.valNull(UnitCost_1.ToString(), true))
-				+ (!UnitCost_2.HasValue ? "" : ", @UnitCost_2=" + Utils.valNull(UnitCost_2.ToString(), true))
+				+ (!UnitCost_1.HasValue ? "" : ", @UnitCost_1=" + Utils.valNull(UnitCost_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (!UnitCost_2.HasValue ? "" : ", @UnitCost_2=" + Utils.valNull(UnitCost_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (!IsDiscount_1.HasValue ? "" : ", @IsDiscount_1=" + Utils.valNull(IsDiscount_1.ToString(), true))
 				;
 

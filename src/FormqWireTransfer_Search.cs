@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
@@ -55,8 +56,8 @@ namespace ErpWeb.Services.Models
                             Utils.valNull(Utils.ToDateString(TransferDate_1)) : "")
                 + (TransferDate_2.HasValue ? ", TransferDate_2:" +
                             Utils.valNull(Utils.ToDateString(TransferDate_2)) : "")
-                + (Amount_1.HasValue ? ", Amount_1:" + Utils.valNull(Amount_1.ToString(), true) : "")
-                + (Amount_2.HasValue ? ", Amount_2:" + Utils.valNull(Amount_2.ToString(), true) : "")
+                + (Amount_1.HasValue ? ", Amount_1:" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (Amount_2.HasValue ? ", Amount_2:" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (TransferRef_1 != null ? ", TransferRef_1:" + Utils.valNull(TransferRef_1, false) : "") + "}";
         }
         

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web.Mvc;
 namespace ErpWeb.Services.Models
 {
@@ -448,8 +449,8 @@ namespace ErpWeb.Services.Models
                 (ApplicantFK_2.HasValue ? " and ApplicantFK <= " + Utils.valNull(ApplicantFK_2.ToString(), true) : "") +
                 (ApplicationDate_1.HasValue ? " and ApplicationDate >= " + Utils.valNull(Utils.ToDateString(ApplicationDate_1)) : "") +
                 (ApplicationDate_2.HasValue ? " and ApplicationDate <= " + Utils.valNull(Utils.ToDateString(ApplicationDate_2)) : "") +
-                (ImportValue_1.HasValue ? " and ImportValue >= " + Utils.valNull(ImportValue_1.ToString(), true) : "") +
-                (ImportValue_2.HasValue ? " and ImportValue <= " + Utils.valNull(ImportValue_2.ToString(), true) : "") +
+                (ImportValue_1.HasValue ? " and ImportValue >= " + Utils.valNull(ImportValue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (ImportValue_2.HasValue ? " and ImportValue <= " + Utils.valNull(ImportValue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                 (CurrencyFK_1.HasValue ? " and CurrencyFK >= " + Utils.valNull(CurrencyFK_1.ToString(), true) : "") +
                 (CurrencyFK_2.HasValue ? " and CurrencyFK <= " + Utils.valNull(CurrencyFK_2.ToString(), true) : "") +
                 (ApplicantBankAccountFK_1.HasValue ? " and ApplicantBankAccountFK >= " + Utils.valNull(ApplicantBankAccountFK_1.ToString(), true) : "") +

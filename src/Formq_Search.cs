@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -32,8 +33,8 @@ namespace ErpWeb.Services.Models
                 + (ApplicantFK_2 == null ? "" : ",@ApplicantFK_2=" + Utils.valNull(ApplicantFK_2.ToString(), true))
                 + (ApplicationDate_1 == null ? "" : ",@ApplicationDate_1=" + Utils.valNull(Utils.ToDateString(ApplicationDate_1)))
                 + (ApplicationDate_2 == null ? "" : ",@ApplicationDate_2=" + Utils.valNull(Utils.ToDateString(ApplicationDate_2)))
-                + (ImportValue_1 == null ? "" : ",@ImportValue_1=" + Utils.valNull(ImportValue_1.ToString(), true))
-                + (ImportValue_2 == null ? "" : ",@ImportValue_2=" + Utils.valNull(ImportValue_2.ToString(), true))
+                + (ImportValue_1 == null ? "" : ",@ImportValue_1=" + Utils.valNull(ImportValue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (ImportValue_2 == null ? "" : ",@ImportValue_2=" + Utils.valNull(ImportValue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (CurrencyFK_1 == null ? "" : ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))
                 + (CurrencyFK_2 == null ? "" : ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true))
                 + (ApplicantBankAccountFK_1 == null ? "" : ",@ApplicantBankAccountFK_1=" + Utils.valNull(ApplicantBankAccountFK_1.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
@@ -57,10 +58,10 @@ namespace ErpWeb.Services.Models
             // Only null is skipped here, so an empty PosNumber_1 is still sent as a criterion.
             url += PosNumber_1 == null ? "" : "&@posNumber_1=" + Utils.valNull(PosNumber_1, false);
             url += PosNumber_2 == null ? "" : "&@posNumber_2=" + Utils.valNull(PosNumber_2, false);
-            url += !Lat_1.HasValue ? "" : "&@lat_1=" + Utils.valNull(Lat_1.ToString(), true);
-            url += !Lat_2.HasValue ? "" : "&@lat_2=" + Utils.valNull(Lat_2.ToString(), true);
-            url += !Lng_1.HasValue ? "" : "&@lng_1=" + Utils.valNull(Lng_1.ToString(), true);
-            url += !Lng_2.HasValue ? "" : "&@lng_2=" + Utils.valNull(Lng_2.ToString(), true);
+            url += !Lat_1.HasValue ? "" : "&@lat_1=" + Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            url += !Lat_2.HasValue ? "" : "&@lat_2=" + Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            url += !Lng_1.HasValue ? "" : "&@lng_1=" + Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            url += !Lng_2.HasValue ? "" : "&@lng_2=" + Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             return url;
         }
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models {
   using System.ComponentModel.DataAnnotations.Schema;
   using System.ComponentModel.DataAnnotations;
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models {
     #endif
 
     #if REPEAT // built in FsRefund_Search.cs
-    public string Search() { return "EXEC[dbo]." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "" + (!this.EntryID_1.HasValue ? "" : ",@EntryID_1" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) + "" + (!this.EntryID_2.HasValue ? "" : ",@EntryID_2" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) + "" + (!this.FsTransFK_1.HasValue ? "" : ",@FsTransFK_1" + MyCode.Utils.valNull(this.FsTransFK_1.ToString(), true)) + "" + (!this.FsTransFK_2.HasValue ? "" : ",@FsTransFK_2" + MyCode.Utils.valNull(this.FsTransFK_2.ToString(), true)) + "" + (!this.RefundAmount_1.HasValue ? "" : ",@RefundAmount_1" + MyCode.Utils.valNull(this.RefundAmount_1.ToString(), true)) + "" + (!this.RefundAmount_2.HasValue ? "" : ",@RefundAmount_2" + MyCode.Utils.valNull(this.RefundAmount_2.ToString(), true)) + "" + (!this.RefundDate_1.HasValue ? "" : ",@RefundDate_1" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.RefundDate_1))) + "" + (!this.RefundDate_2.HasValue ? "" : ",@RefundDate_2" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.RefundDate_2))) + ""; }
+    public string Search() { return "EXEC[dbo]." + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "" + (!this.EntryID_1.HasValue ? "" : ",@EntryID_1" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) + "" + (!this.EntryID_2.HasValue ? "" : ",@EntryID_2" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) + "" + (!this.FsTransFK_1.HasValue ? "" : ",@FsTransFK_1" + MyCode.Utils.valNull(this.FsTransFK_1.ToString(), true)) + "" + (!this.FsTransFK_2.HasValue ? "" : ",@FsTransFK_2" + MyCode.Utils.valNull(this.FsTransFK_2.ToString(), true)) + "" + (!this.RefundAmount_1.HasValue ? "" : ",@RefundAmount_1" + MyCode.Utils.valNull(this.RefundAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + "" + (!this.RefundAmount_2.HasValue ? "" : ",@RefundAmount_2" + MyCode.Utils.valNull(this.RefundAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + "" + (!this.RefundDate_1.HasValue ? "" : ",@RefundDate_1" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.RefundDate_1))) + "" + (!this.RefundDate_2.HasValue ? "" : ",@RefundDate_2" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.RefundDate_2))) + ""; }
     #endif
   }
 }

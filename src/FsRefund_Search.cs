@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -61,8 +62,8 @@ namespace ErpWeb.Services.Models
             url += !FsTransFK_2.HasValue ? "" : "&@FsTransFK_2=" + Utils.valNull(FsTransFK_2.ToString(), true);
             // Decimal amounts use the current culture's ToString, so the decimal separator follows
             // the server's culture.
-            url += !RefundAmount_1.HasValue ? "" : "&@refundAmount_1=" + Utils.valNull(RefundAmount_1.ToString(), true);
-            url += !RefundAmount_2.HasValue ? "" : "&@refundAmount_2=" + Utils.valNull(RefundAmount_2.ToString(), true);
+            url += !RefundAmount_1.HasValue ? "" : "&@refundAmount_1=" + Utils.valNull(RefundAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            url += !RefundAmount_2.HasValue ? "" : "&@refundAmount_2=" + Utils.valNull(RefundAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             // Dates go through ToDateString and are passed to valNull without the numeric flag,
             // the same way text is, while ids and amounts pass true.
             url += !RefundDate_1.HasValue ? "" : "&@refundDate_1=" + Utils.valNull(Utils.ToDateString(RefundDate_1));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -142,17 +143,17 @@ namespace ErpWeb.Services.Models
             return ((((((((((((((((((((("EXEC " + SysDataSP) + (517 + (906 - 1111))) + Utils.GetSessionValue(Sessions.UserEntryID, null)) + (594 + (6258 - 6265))) + Utils.GetSessionValue(Sessions.SessionID, null)) + ((EntryID_1.HasValue) ? (703 + (1301 - 1955)) + Utils.valNull(EntryID_1.ToString(), true) : "")) + ((EntryID_2.HasValue) ? (503 + (2040 - 1106)) + Utils.valNull(EntryID_2.ToString(), true) : "")) + ((TransDate_1.HasValue) ? 
                             (498 + (6439 - 6071)) + Utils.valNull(Utils.ToDateString(TransDate_1)) : "")) + ((TransDate_2.HasValue) ? 
                             (355 + (5839 - 6202)) + Utils.valNull(Utils.ToDateString(TransDate_2)) : "")) + ((TransAmount_1.HasValue) ? 
-                            (70 + (7023 - 7270)) + Utils.valNull(TransAmount_1.ToString(), true) : "")) + ((TransAmount_2.HasValue) ? 
-                            (3160 - (436 + 2579)) + Utils.valNull(TransAmount_2.ToString(), true) : "")) + ((FsVehicleFk_1.HasValue) ? 
+                            (70 + (7023 - 7270)) + Utils.valNull(TransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")) + ((TransAmount_2.HasValue) ? 
+                            (3160 - (436 + 2579)) + Utils.valNull(TransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")) + ((FsVehicleFk_1.HasValue) ? 
                             (475 + (7253 - 7243)) + Utils.valNull(FsVehicleFk_1.ToString(), true) : "")) + ((FsVehicleFk_2.HasValue) ? 
                             (8103 - (993 + 449)) + Utils.valNull(FsVehicleFk_2.ToString(), true) : "")) + ((FsCardFK_1.HasValue) ? 
                             (9367 - 5619) + Utils.valNull(FsCardFK_1.ToString(), true) : "")) + ((FsCardFK_2.HasValue) ? 
                             (61 + (1678 - 1122)) + Utils.valNull(FsCardFK_2.ToString(), true) : "")) + ((FsPosFK_1.HasValue) ? 
                             (3780 - (409 + 2326)) + Utils.valNull(FsPosFK_1.ToString(), true) : "")) + ((FsPosFK_2.HasValue) ? 
                             (38 + (2591 - 2207)) + Utils.valNull(FsPosFK_2.ToString(), true) : "")) + ((Lat_1.HasValue) ? 
-                            (3751 - (107 + 1856)) + Utils.valNull(Lat_1.ToString(), true) : "")) + ((Lat_2.HasValue) ? 
-                            (7392 - (706 + 1259)) + Utils.valNull(Lat_2.ToString(), true) : "")) + ((Lng_1.HasValue) ? (1371 - 683) + Utils.valNull(Lng_1.ToString(), true) : "")) + 
-                            ((Lng_2.HasValue) ? (2618 - (202 + 682)) + Utils.valNull(Lng_2.ToString(), true) : ""));
+                            (3751 - (107 + 1856)) + Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")) + ((Lat_2.HasValue) ? 
+                            (7392 - (706 + 1259)) + Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")) + ((Lng_1.HasValue) ? (1371 - 683) + Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")) + 
+                            ((Lng_2.HasValue) ? (2618 - (202 + 682)) + Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : ""));
         }
         #endif
     }

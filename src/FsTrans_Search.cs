@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -22,18 +23,18 @@ namespace ErpWeb.Services.Models
                    (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                    (TransDate_1 == null ? "" : ", @TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1))) +
                    (TransDate_2 == null ? "" : ", @TransDate_2=" + Utils.valNull(Utils.ToDateString(TransDate_2))) +
-                   (TransAmount_1 == null ? "" : ", @TransAmount_1=" + Utils.valNull(TransAmount_1.ToString(), true)) +
-                   (TransAmount_2 == null ? "" : ", @TransAmount_2=" + Utils.valNull(TransAmount_2.ToString(), true)) +
+                   (TransAmount_1 == null ? "" : ", @TransAmount_1=" + Utils.valNull(TransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                   (TransAmount_2 == null ? "" : ", @TransAmount_2=" + Utils.valNull(TransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                    (FsVehicleFk_1 == null ? "" : ", @FsVehicleFk_1=" + Utils.valNull(FsVehicleFk_1.ToString(), true)) +
                    (FsVehicleFk_2 == null ? "" : ", @FsVehicleFk_2=" + Utils.valNull(FsVehicleFk_2.ToString(), true)) +
                    (FsCardFK_1 == null ? "" : ", @FsCardFK_1=" + Utils.valNull(FsCardFK_1.ToString(), true)) +
                    (FsCardFK_2 == null ? "" : ", @FsCardFK_2=" + Utils.valNull(FsCardFK_2.ToString(), true)) +
                    (FsPosFK_1 == null ? "" : ", @FsPosFK_1=" + Utils.valNull(FsPosFK_1.ToString(), true)) +
                    (FsPosFK_2 == null ? "" : ", @FsPosFK_2=" + Utils.valNull(FsPosFK_2.ToString(), true)) +
-                   (Lat_1 == null ? "" : ", @Lat_1=" + Utils.valNull(Lat_1.ToString(), true)) +
-                   (Lat_2 == null ? "" : ", @Lat_2=" + Utils.valNull(Lat_2.ToString(), true)) +
-                   (Lng_1 == null ? "" : ", @Lng_1=" + Utils.valNull(Lng_1.ToString(), true)) +
-                   (Lng_2 == null ? "" : ", @Lng_2=" + Utils.valNull(Lng_2.ToString(), true)) +
+                   (Lat_1 == null ? "" : ", @Lat_1=" + Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                   (Lat_2 == null ? "" : ", @Lat_2=" + Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                   (Lng_1 == null ? "" : ", @Lng_1=" + Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                   (Lng_2 == null ? "" : ", @Lng_2=" + Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             "";
         }
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -41,8 +42,8 @@ namespace ErpWeb.Services.Models
                 $"{(CorporateFK_2 != null ? $", @CorporateFK_2={MyCode.Utils.valNull(CorporateFK_2.ToString(), true)}" : "")}" +
                 $"{(DateRegistered_1 != null ? $", @DateRegistered_1={MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRegistered_1))}" : "")}" +
                 $"{(DateRegistered_2 != null ? $", @DateRegistered_2={MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRegistered_2))}" : "")}" +
-                $"{(CreditLimit_1 != null ? $", @CreditLimit_1={MyCode.Utils.valNull(CreditLimit_1.ToString(), true)}" : "")}" +
-                $"{(CreditLimit_2 != null ? $", @CreditLimit_2={MyCode.Utils.valNull(CreditLimit_2.ToString(), true)}" : "")}" +
+                $"{(CreditLimit_1 != null ? $", @CreditLimit_1={MyCode.Utils.valNull(CreditLimit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "")}" +
+                $"{(CreditLimit_2 != null ? $", @CreditLimit_2={MyCode.Utils.valNull(CreditLimit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "")}" +
                 $"{(IsInactive_1 != null ? $", @IsInactive_1={MyCode.Utils.valNull(IsInactive_1.ToString(), true)}" : "")}" +
                  "";
         }

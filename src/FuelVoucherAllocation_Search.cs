@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -92,8 +93,8 @@ namespace  ErpWeb.Services.Models {
 		+ ((StartDate_2.HasValue)?  " ,@StartDate_2 = " + Utils.valNull(Utils.ToDateString(StartDate_2)) : "" )
 		+ ((ExpiryDate_1.HasValue)?  " ,@ExpiryDate_1 = " + Utils.valNull(Utils.ToDateString(ExpiryDate_1)) : "" )
 		+ ((ExpiryDate_2.HasValue)?  " ,@ExpiryDate_2 = " + Utils.valNull(Utils.ToDateString(ExpiryDate_2)) : "" )
-		+ ((AmountAllocated_1.HasValue)?  " ,@AmountAllocated_1 = " + Utils.valNull(AmountAllocated_1.ToString(), true) : "" )
-		+ ((AmountAllocated_2.HasValue)?  " ,@AmountAllocated_2 = " + Utils.valNull(AmountAllocated_2.ToString(), true) : "" )
+		+ ((AmountAllocated_1.HasValue)?  " ,@AmountAllocated_1 = " + Utils.valNull(AmountAllocated_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "" )
+		+ ((AmountAllocated_2.HasValue)?  " ,@AmountAllocated_2 = " + Utils.valNull(AmountAllocated_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "" )
 		+ ((Mileage_1.HasValue)?  " ,@Mileage_1 = " + Utils.valNull(Mileage_1.ToString(), true) : "" )
 		+ ((Mileage_2.HasValue)?  " ,@Mileage_2 = " + Utils.valNull(Mileage_2.ToString(), true) : "" )
 		+ ((PostingChartFK_1.HasValue)?  " ,@PostingChartFK_1 = " + Utils.valNull(PostingChartFK_1.ToString(), true) : "" )

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
@@ -29,8 +30,8 @@ namespace ErpWeb.Services.Models
                    (FuelVoucherAllocationFK_2 == null ? "" : ",@FuelVoucherAllocationFK_2 = " + Utils.valNull(FuelVoucherAllocationFK_2.ToString(), true)) +
                    (UsageDate_1 == null ? "" : ",@UsageDate_1 = " + Utils.valNull(Utils.ToDateString(UsageDate_1))) +
                    (UsageDate_2 == null ? "" : ",@UsageDate_2 = " + Utils.valNull(Utils.ToDateString(UsageDate_2))) +
-                   (AmountConsumed_1 == null ? "" : ",@AmountConsumed_1 = " + Utils.valNull(AmountConsumed_1.ToString(), true)) +
-                   (AmountConsumed_2 == null ? "" : ",@AmountConsumed_2 = " + Utils.valNull(AmountConsumed_2.ToString(), true)) +
+                   (AmountConsumed_1 == null ? "" : ",@AmountConsumed_1 = " + Utils.valNull(AmountConsumed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                   (AmountConsumed_2 == null ? "" : ",@AmountConsumed_2 = " + Utils.valNull(AmountConsumed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                     (EncryptedCardPIN_1 == null ? "" : ",@EncryptedCardPIN_1 = " + Utils.valNull(EncryptedCardPIN_1, false)); 
 
         }

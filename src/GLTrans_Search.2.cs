@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.Models;
 using System;
 namespace ErpWeb.Services.Models
@@ -342,8 +343,8 @@ namespace ErpWeb.Services.Models
                 + (TransRef_1 !=null? Services.TransRef_1 + MyCode.Utils.valNull(TransRef_1): "")
                 + (TransDate_1.HasValue? Services.TransDate_1 + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)): "")
 				+ (TransDate_2.HasValue? Services.TransDate_2 + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2)): "")
-                + (Amount_1.HasValue? Services.Amount_1 + MyCode.Utils.valNull(Amount_1.ToString(),true): "")
-				+ (Amount_2.HasValue? Services.Amount_2 + MyCode.Utils.valNull(Amount_2.ToString(),true): "")
+                + (Amount_1.HasValue? Services.Amount_1 + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true): "")
+				+ (Amount_2.HasValue? Services.Amount_2 + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true): "")
                 + (CurrencyFK_1.HasValue? Services.CurrencyFK_1 + MyCode.Utils.valNull(CurrencyFK_1.ToString(),true): "")
 				+ (CurrencyFK_2.HasValue? Services.CurrencyFK_2 + MyCode.Utils.valNull(CurrencyFK_2.ToString(),true): "")
                 + (TransTypeFK_1.HasValue? Services.TransTypeFK_1 + MyCode.Utils.valNull(TransTypeFK_1.ToString(),true): "")

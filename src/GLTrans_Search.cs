@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models {
     using System;
     using System.Diagnostics;
@@ -135,8 +136,8 @@ namespace ErpWeb.Services.Models {
 				(TransRef_1 == null?"":",@TransRef_1=" + ErpWeb.Services.MyCode.Utils.valNull(TransRef_1, false)  + "") +
 				(!TransDate_1.HasValue?"":", @TransDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1))) +
 				(!TransDate_2.HasValue?"":", @TransDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_2))) +
-				(!Amount_1.HasValue?"": ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) + "") +
-				(!Amount_2.HasValue?"": ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) + "") +
+				(!Amount_1.HasValue?"": ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+				(!Amount_2.HasValue?"": ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
 				(!CurrencyFK_1.HasValue?"": ", @CurrencyFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) + "") +
 				(!CurrencyFK_2.HasValue?"": ", @CurrencyFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) + "") +
 				(!TransTypeFK_1.HasValue?"": ", @TransTypeFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(TransTypeFK_1.ToString(), true) + "") +

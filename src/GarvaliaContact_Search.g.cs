@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -17,7 +18,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in GarvaliaContact.cs
 		public string Search()
 		{
-			return "EXEC "+SysDataSP+" 95, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+""+(!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)+"")+""+(!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)+"")+""+(!GarvaliaDeviceFK_1.HasValue ? "" : ", " + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true)+"")+""+(!GarvaliaDeviceFK_2.HasValue ? "" : ", " + Utils.valNull(GarvaliaDeviceFK_2.ToString(), true)+"")+""+(null == ContactName_1 ? "" : ", " + Utils.valNull(ContactName_1, false)+"")+""+(null == EmailAddress_1 ? "" : ", " + Utils.valNull(EmailAddress_1, false)+"")+""+(!Phone_1.HasValue ? "" : ", " + Utils.valNull(Phone_1.ToString(), true)+"")+""+(!Phone_2.HasValue ? "" : ", " + Utils.valNull(Phone_2.ToString(), true)+"");
+			return "EXEC "+SysDataSP+" 95, "+Utils.GetSessionValue(Sessions.UserEntryID)+", "+Utils.GetSessionValue(Sessions.SessionID)+""+(!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true)+"")+""+(!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)+"")+""+(!GarvaliaDeviceFK_1.HasValue ? "" : ", " + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true)+"")+""+(!GarvaliaDeviceFK_2.HasValue ? "" : ", " + Utils.valNull(GarvaliaDeviceFK_2.ToString(), true)+"")+""+(null == ContactName_1 ? "" : ", " + Utils.valNull(ContactName_1, false)+"")+""+(null == EmailAddress_1 ? "" : ", " + Utils.valNull(EmailAddress_1, false)+"")+""+(!Phone_1.HasValue ? "" : ", " + Utils.valNull(Phone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)+"")+""+(!Phone_2.HasValue ? "" : ", " + Utils.valNull(Phone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)+"");
 		}
 		#endif
 		// Id

@@ -1,3 +1,4 @@
+using System.Globalization;
 // ------------------------------------
 // 2025.08.02 สร้างโดย เจนเนอเรเตอร์ วันที่ 2025/9/5 เวลา 14:44:44
 // (Tables.tbGarvaliaDevice) DevicesGarvaliaApi
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
 			(EmailAddress_1 == null ? "" : ", " + MyCode.Utils.valNull(EmailAddress_1, false)) + 
 			(IpAddress_1 == null ? "" : ", " + MyCode.Utils.valNull(IpAddress_1, false)) + 
 			(DeviceFcmToken_1 == null ? "" : ", " + MyCode.Utils.valNull(DeviceFcmToken_1, false)) + 
-			(Phone_1 == null ? "" : ", " + MyCode.Utils.valNull(Phone_1.ToString(), true))  + (Phone_2 == null ? "" : ", " + MyCode.Utils.valNull(Phone_2.ToString(), true));
+			(Phone_1 == null ? "" : ", " + MyCode.Utils.valNull(Phone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))  + (Phone_2 == null ? "" : ", " + MyCode.Utils.valNull(Phone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 	}
 			public string DeviceFcmToken_1 { get { return _DeviceFcmToken_1; } set { _DeviceFcmToken_1 = value; } }
 			public string DeviceID_1 { get { return _DeviceID_1; } set { _DeviceID_1 = value; } }

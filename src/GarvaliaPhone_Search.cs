@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -25,8 +26,8 @@ namespace ErpWeb.Services.Models
             (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
             (GarvaliaDeviceFK_1 == null ? "" : ", @GarvaliaDeviceFK_1=" + Utils.valNull(GarvaliaDeviceFK_1.ToString(), true)) +
             (GarvaliaDeviceFK_2 == null ? "" : ", @GarvaliaDeviceFK_2=" + Utils.valNull(GarvaliaDeviceFK_2.ToString(), true)) +
-            (Phone_1 == null ? "" : ", @Phone_1=" + Utils.valNull(Phone_1.ToString(), true)) +
-            (Phone_2 == null ? "" : ", @Phone_2=" + Utils.valNull(Phone_2.ToString(), true)) +
+            (Phone_1 == null ? "" : ", @Phone_1=" + Utils.valNull(Phone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (Phone_2 == null ? "" : ", @Phone_2=" + Utils.valNull(Phone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (CustomerFK_1 == null ? "" : ", @CustomerFK_1=" + Utils.valNull(CustomerFK_1.ToString(), true)) +
             (CustomerFK_2 == null ? "" : ", @CustomerFK_2=" + Utils.valNull(CustomerFK_2.ToString(), true)) + "";
         }

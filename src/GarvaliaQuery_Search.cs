@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 
@@ -41,10 +42,10 @@ namespace ErpWeb.Services.Models
             (QueryFor_2 == null ? "" : ", @QueryFor_2=" + Utils.valNull(QueryFor_2.ToString(), true)) +
             (QueryTime_1 == null ? "" : ", @QueryTime_1=" + Utils.valNull(Utils.ToDateString(QueryTime_1))) +
             (QueryTime_2 == null ? "" : ", @QueryTime_2=" + Utils.valNull(Utils.ToDateString(QueryTime_2))) +
-            (Lat_1 == null ? "" : ", @Lat_1=" + Utils.valNull(Lat_1.ToString(), true)) +
-            (Lat_2 == null ? "" : ", @Lat_2=" + Utils.valNull(Lat_2.ToString(), true)) +
-            (Lng_1 == null ? "" : ", @Lng_1=" + Utils.valNull(Lng_1.ToString(), true)) +
-            (Lng_2 == null ? "" : ", @Lng_2=" + Utils.valNull(Lng_2.ToString(), true)) +
+            (Lat_1 == null ? "" : ", @Lat_1=" + Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (Lat_2 == null ? "" : ", @Lat_2=" + Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (Lng_1 == null ? "" : ", @Lng_1=" + Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (Lng_2 == null ? "" : ", @Lng_2=" + Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (GoogleStreetName_1 == null ? "" : ", @GoogleStreetName_1=" + Utils.valNull(GoogleStreetName_1, false)) + "";
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 
@@ -196,12 +197,12 @@ namespace ErpWeb.Services.Models
     + (IssuanceDate_2 == null ? "" : "', @IssuanceDateRange = N'" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(IssuanceDate_2))) 
     + (QuantityIssued_1 == null ? "" : "', @QuantityIssuedCompare = N'" + MyCode.Utils.valNull(QuantityIssued_1.ToString(), true)) 
     + (QuantityIssued_2 == null ? "" : "', @QuantityIssuedRange = N'" + MyCode.Utils.valNull(QuantityIssued_2.ToString(), true)) 
-    + (PercentMarkup_1 == null ? "" : "', @PercentMarkupCompare = N'" + MyCode.Utils.valNull(PercentMarkup_1.ToString(), true)) 
-    + (PercentMarkup_2 == null ? "" : "', @PercentMarkupRange = N'" + MyCode.Utils.valNull(PercentMarkup_2.ToString(), true)) 
-    + (PercentDiscount_1 == null ? "" : "', @PercentDiscountCompare = N'" + MyCode.Utils.valNull(PercentDiscount_1.ToString(), true)) 
-    + (PercentDiscount_2 == null ? "" : "', @PercentDiscountRange = N'" + MyCode.Utils.valNull(PercentDiscount_2.ToString(), true)) 
-    + (FixedPrice_1 == null ? "" : "', @FixedPriceCompare = N'" + MyCode.Utils.valNull(FixedPrice_1.ToString(), true)) 
-    + (FixedPrice_2 == null ? "" : "', @FixedPriceRange = N'" + MyCode.Utils.valNull(FixedPrice_2.ToString(), true)) 
+    + (PercentMarkup_1 == null ? "" : "', @PercentMarkupCompare = N'" + MyCode.Utils.valNull(PercentMarkup_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+    + (PercentMarkup_2 == null ? "" : "', @PercentMarkupRange = N'" + MyCode.Utils.valNull(PercentMarkup_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+    + (PercentDiscount_1 == null ? "" : "', @PercentDiscountCompare = N'" + MyCode.Utils.valNull(PercentDiscount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+    + (PercentDiscount_2 == null ? "" : "', @PercentDiscountRange = N'" + MyCode.Utils.valNull(PercentDiscount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+    + (FixedPrice_1 == null ? "" : "', @FixedPriceCompare = N'" + MyCode.Utils.valNull(FixedPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+    + (FixedPrice_2 == null ? "" : "', @FixedPriceRange = N'" + MyCode.Utils.valNull(FixedPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
     + (GoodsIssuanceAuthorisationFK_1 == null ? "" : "', @GoodsIssuanceAuthorisationFKCompare = N'" + MyCode.Utils.valNull(GoodsIssuanceAuthorisationFK_1.ToString(), true)) 
     + (GoodsIssuanceAuthorisationFK_2 == null ? "" : "', @GoodsIssuanceAuthorisationFKRange = N'" + MyCode.Utils.valNull(GoodsIssuanceAuthorisationFK_2.ToString(), true)) 
     + (IssuedTo_1 == null ? "" : "', @IssuedToCompare = N'" + MyCode.Utils.valNull(IssuedTo_1.ToString(), true)) 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
@@ -124,8 +125,8 @@ namespace ErpWeb.Services.Models
                     + ((HealthInsurancePlanFK_2 == null) ? "" : ",@HealthInsurancePlanFK_2=" + Utils.valNull(HealthInsurancePlanFK_2.ToString(), true))
                     + ((BillItemFK_1 == null) ? "" : ",@BillItemFK_1=" + Utils.valNull(BillItemFK_1.ToString(), true))
                     + ((BillItemFK_2 == null) ? "" : ",@BillItemFK_2=" + Utils.valNull(BillItemFK_2.ToString(), true))
-                    + ((BenefitAmount_1 == null) ? "" : ",@BenefitAmount_1=" + Utils.valNull(BenefitAmount_1.ToString(), true))
-                    + ((BenefitAmount_2 == null) ? "" : ",@BenefitAmount_2=" + Utils.valNull(BenefitAmount_2.ToString(), true))
+                    + ((BenefitAmount_1 == null) ? "" : ",@BenefitAmount_1=" + Utils.valNull(BenefitAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + ((BenefitAmount_2 == null) ? "" : ",@BenefitAmount_2=" + Utils.valNull(BenefitAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                     + ((BenefitAnnualFrequencyFK_1 == null) ? "" : ",@BenefitAnnualFrequencyFK_1=" + Utils.valNull(BenefitAnnualFrequencyFK_1.ToString(), true))
                     + ((BenefitAnnualFrequencyFK_2 == null) ? "" : ",@BenefitAnnualFrequencyFK_2=" + Utils.valNull(BenefitAnnualFrequencyFK_2.ToString(), true))
                     + ((DateStarted_1 == null) ? "" : ",@DateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
@@ -185,8 +186,8 @@ namespace ErpWeb.Services.Models
                 ", @ValueDate2 = " + Utils.valNull(Utils.ToDateString(ValueDate_2)) +
                 ", @BankAccountFK1 = '" + Utils.valNull(BankAccountFK_1.ToString(), true) +
                 "', @BankAccountFK2 = '" + Utils.valNull(BankAccountFK_2.ToString(), true) +
-                "', @Amount1 = '" + Utils.valNull(Amount_1.ToString(), true) +
-                "', @Amount2 = '" + Utils.valNull(Amount_2.ToString(), true) +
+                "', @Amount1 = '" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                "', @Amount2 = '" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
                 "', @PaymentRef = N" + Utils.valNull(PaymentRef_1, false) +
                 ", @ReceiptRef = N" + Utils.valNull(ReceiptRef_1, false) +
                 ", @CurrencyFK1 = '" + Utils.valNull(CurrencyFK_1.ToString(), true) +

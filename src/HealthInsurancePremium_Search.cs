@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using static ErpWeb.Services.MyCode.Utils;
 using System.Data.SqlClient;
@@ -97,8 +98,8 @@ namespace ErpWeb.Services.Models
 				+ (EntryID_2 == null ? "" : ", @pEntryID_2 =" + valNull(EntryID_2.ToString(), true))
 				+ (HealthInsurancePlanFK_1 == null ? "" : ", @pHealthInsurancePlanFK_1 =" + valNull(HealthInsurancePlanFK_1.ToString(), true))
 				+ (HealthInsurancePlanFK_2 == null ? "" : ", @pHealthInsurancePlanFK_2 =" + valNull(HealthInsurancePlanFK_2.ToString(), true))
-				+ (PremiumAmount_1 == null ? "" : ", @pPremiumAmount_1 =" + valNull(PremiumAmount_1.ToString(), true))
-				+ (PremiumAmount_2 == null ? "" : ", @pPremiumAmount_2 =" + valNull(PremiumAmount_2.ToString(), true))
+				+ (PremiumAmount_1 == null ? "" : ", @pPremiumAmount_1 =" + valNull(PremiumAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (PremiumAmount_2 == null ? "" : ", @pPremiumAmount_2 =" + valNull(PremiumAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (PremiumAnnualFrequencyFK_1 == null ? "" : ", @pPremiumAnnualFrequencyFK_1 =" + valNull(PremiumAnnualFrequencyFK_1.ToString(), true))
 				+ (PremiumAnnualFrequencyFK_2 == null ? "" : ", @pPremiumAnnualFrequencyFK_2 =" + valNull(PremiumAnnualFrequencyFK_2.ToString(), true))
 				+ (DateStarted_1 == null ? "" : ", @pDateStarted_1 =" + valNull(ToDateString(DateStarted_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Text;
@@ -95,8 +96,8 @@ namespace ErpWeb.Services.Models
             Stret.Append((WardName_1 == null ? "" : ",@WardName_1=" + MyCode.Utils.valNull(WardName_1, false)));
             Stret.Append((BedCapacity_1 == null ? "" : ",@BedCapacity_1=" + MyCode.Utils.valNull(BedCapacity_1.ToString(), true)));
             Stret.Append((BedCapacity_2 == null ? "" : ",@BedCapacity_2=" + MyCode.Utils.valNull(BedCapacity_2.ToString(), true)));
-            Stret.Append((NightRatePerBed_1 == null ? "" : ",@NightRatePerBed_1=" + MyCode.Utils.valNull(NightRatePerBed_1.ToString(), true)));
-            Stret.Append((NightRatePerBed_2 == null ? "" : ",@NightRatePerBed_2=" + MyCode.Utils.valNull(NightRatePerBed_2.ToString(), true)));
+            Stret.Append((NightRatePerBed_1 == null ? "" : ",@NightRatePerBed_1=" + MyCode.Utils.valNull(NightRatePerBed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)));
+            Stret.Append((NightRatePerBed_2 == null ? "" : ",@NightRatePerBed_2=" + MyCode.Utils.valNull(NightRatePerBed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)));
             Stret.Append((HasTV_1 == null ? "" : ",@HasTV_1=" + MyCode.Utils.valNull(HasTV_1.ToString(), true)));
             Stret.Append((HasCable_1 == null ? "" : ",@HasCable_1=" + MyCode.Utils.valNull(HasCable_1.ToString(), true)));
             Stret.Append((HasWifi_1 == null ? "" : ",@HasWifi_1=" + MyCode.Utils.valNull(HasWifi_1.ToString(), true)));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
@@ -143,8 +144,8 @@ namespace ErpWeb.Services.Models
                              + (IsSuspended_1.HasValue ? ", '[MN_Hospital].[IsSuspended] >= " + Utils.valNull(IsSuspended_1.ToString(), true) : "")
                              + (IsSuspended_2.HasValue ? ", '[MN_Hospital].[IsSuspended] <= " + Utils.valNull(IsSuspended_2.ToString(), true) : "")
 
-                             + (AnnualRetainerShip_1.HasValue ? ", '[MN_Hospital].[AnnualRetainerShip] >= " + Utils.valNull(AnnualRetainerShip_1.ToString(), true) : "")
-                             + (AnnualRetainerShip_2.HasValue ? ", '[MN_Hospital].[AnnualRetainerShip] <= " + Utils.valNull(AnnualRetainerShip_2.ToString(), true) : "")
+                             + (AnnualRetainerShip_1.HasValue ? ", '[MN_Hospital].[AnnualRetainerShip] >= " + Utils.valNull(AnnualRetainerShip_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                             + (AnnualRetainerShip_2.HasValue ? ", '[MN_Hospital].[AnnualRetainerShip] <= " + Utils.valNull(AnnualRetainerShip_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
                              + (BillDetailsFK_1.HasValue ? ", '[MN_Hospital].[BillDetailsFK] >= " + Utils.valNull(BillDetailsFK_1.ToString(), true) : "")
                              + (BillDetailsFK_2.HasValue ? ", '[MN_Hospital].[BillDetailsFK] <= " + Utils.valNull(BillDetailsFK_2.ToString(), true) : "");

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Spatial;
@@ -57,8 +58,8 @@ namespace ErpWeb.Services.Models
 				+ (!DateAdded_1.HasValue         ? "" : $", @DateAdded_1={Utils.valNull(Utils.ToDateString(DateAdded_1))}")
 				+ (!DateAdded_2.HasValue         ? "" : $", @DateAdded_2={Utils.valNull(Utils.ToDateString(DateAdded_2))}")
 				+ (!IsSuspended_1.HasValue      ? "" : $", @IsSuspended_1={Utils.valNull(IsSuspended_1.ToString(), true)}")
-				+ (!AnnualRetainerShip_1.HasValue ? "" : $", @AnnualRetainerShip_1={Utils.valNull(AnnualRetainerShip_1.ToString(), true)}")
-				+ (!AnnualRetainerShip_2.HasValue ? "" : $", @AnnualRetainerShip_2={Utils.valNull(AnnualRetainerShip_2.ToString(), true)}")
+				+ (!AnnualRetainerShip_1.HasValue ? "" : $", @AnnualRetainerShip_1={Utils.valNull(AnnualRetainerShip_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")
+				+ (!AnnualRetainerShip_2.HasValue ? "" : $", @AnnualRetainerShip_2={Utils.valNull(AnnualRetainerShip_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")
 				+ (!BillDetailsFK_1.HasValue    ? "" : $", @BillDetailsFK_1={Utils.valNull(BillDetailsFK_1.ToString(), true)}")
 				+ (!BillDetailsFK_2.HasValue    ? "" : $", @BillDetailsFK_2={Utils.valNull(BillDetailsFK_2.ToString(), true)}")
 			;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.Models;
 using System;
 using System.Data.Common;
@@ -190,16 +191,16 @@ namespace ErpWeb.Services.Models
                 (Quantity_2.HasValue ? "," + MyCode.Utils.valNull(Quantity_2.ToString(), true) : "") +
                 (NameOrSerialNo_1 != null ? "," + MyCode.Utils.valNull(NameOrSerialNo_1, false) : "") +
                 (IsRoomAmenity_1.HasValue ? "," + MyCode.Utils.valNull(IsRoomAmenity_1.ToString(), true) : "") +
-                (HourlyRate_1.HasValue ? "," + MyCode.Utils.valNull(HourlyRate_1.ToString(), true) : "") +
-                (HourlyRate_2.HasValue ? "," + MyCode.Utils.valNull(HourlyRate_2.ToString(), true) : "") +
-                (DailyRate_1.HasValue ? "," + MyCode.Utils.valNull(DailyRate_1.ToString(), true) : "") +
-                (DailyRate_2.HasValue ? "," + MyCode.Utils.valNull(DailyRate_2.ToString(), true) : "") +
-                (WeeklyRate_1.HasValue ? "," + MyCode.Utils.valNull(WeeklyRate_1.ToString(), true) : "") +
-                (WeeklyRate_2.HasValue ? "," + MyCode.Utils.valNull(WeeklyRate_2.ToString(), true) : "") +
-                (MonthlyRate_1.HasValue ? "," + MyCode.Utils.valNull(MonthlyRate_1.ToString(), true) : "") +
-                (MonthlyRate_2.HasValue ? "," + MyCode.Utils.valNull(MonthlyRate_2.ToString(), true) : "") +
-                (AnnualRate_1.HasValue ? "," + MyCode.Utils.valNull(AnnualRate_1.ToString(), true) : "") +
-                (AnnualRate_2.HasValue ? "," + MyCode.Utils.valNull(AnnualRate_2.ToString(), true) : "") +
+                (HourlyRate_1.HasValue ? "," + MyCode.Utils.valNull(HourlyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (HourlyRate_2.HasValue ? "," + MyCode.Utils.valNull(HourlyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (DailyRate_1.HasValue ? "," + MyCode.Utils.valNull(DailyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (DailyRate_2.HasValue ? "," + MyCode.Utils.valNull(DailyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (WeeklyRate_1.HasValue ? "," + MyCode.Utils.valNull(WeeklyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (WeeklyRate_2.HasValue ? "," + MyCode.Utils.valNull(WeeklyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (MonthlyRate_1.HasValue ? "," + MyCode.Utils.valNull(MonthlyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (MonthlyRate_2.HasValue ? "," + MyCode.Utils.valNull(MonthlyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (AnnualRate_1.HasValue ? "," + MyCode.Utils.valNull(AnnualRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (AnnualRate_2.HasValue ? "," + MyCode.Utils.valNull(AnnualRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                 (MinimumHours_1.HasValue ? "," + MyCode.Utils.valNull(MinimumHours_1.ToString(), true) : "") +
                 (MinimumHours_2.HasValue ? "," + MyCode.Utils.valNull(MinimumHours_2.ToString(), true) : ""));
         }

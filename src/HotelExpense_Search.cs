@@ -1,3 +1,4 @@
+using System.Globalization;
 using Newtonsoft.Json;
 using static ErpWeb.Services.MyCode.Utils;
 
@@ -20,8 +21,8 @@ namespace ErpWeb.Services.Models
                    + ",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)
                    + ",@GLTransFK_1 = " + MyCode.Utils.valNull(GLTransFK_1.ToString(), true)
                    + ",@GLTransFK_2 = " + MyCode.Utils.valNull(GLTransFK_2.ToString(), true)
-                   + ",@Amount_1 = " + MyCode.Utils.valNull(Amount_1.ToString(), true)
-                   + ",@Amount_2 = " + MyCode.Utils.valNull(Amount_2.ToString(), true)
+                   + ",@Amount_1 = " + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                   + ",@Amount_2 = " + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
                    + ",@CurrencyFK_1 = " + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)
                    + ",@CurrencyFK_2 = " + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)
                    + ",@EmployeeFK_1 = " + MyCode.Utils.valNull(EmployeeFK_1.ToString(), true)

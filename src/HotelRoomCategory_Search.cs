@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web.Mvc;
 using System.Linq.Expressions;
@@ -137,24 +138,24 @@ namespace ErpWeb.Services.Models
                       (HotelFK_2.HasValue ? ",@HotelFK_2 = " + Utils.valNull(HotelFK_2.ToString(), true) : "") +
                       (RoomCategoryFK_1.HasValue ? ",@RoomCategoryFK_1 = " + Utils.valNull(RoomCategoryFK_1.ToString(), true) : "") +
                       (RoomCategoryFK_2.HasValue ? ",@RoomCategoryFK_2 = " + Utils.valNull(RoomCategoryFK_2.ToString(), true) : "") +
-                      (TotalCategoryRooms_1.HasValue ? ",@TotalCategoryRooms_1 = " + Utils.valNull(TotalCategoryRooms_1.ToString(), true) : "") +
-                      (TotalCategoryRooms_2.HasValue ? ",@TotalCategoryRooms_2 = " + Utils.valNull(TotalCategoryRooms_2.ToString(), true) : "") +
-                      (DailyRate_1.HasValue ? ",@DailyRate_1 = " + Utils.valNull(DailyRate_1.ToString(), true) : "") +
-                      (DailyRate_2.HasValue ? ",@DailyRate_2 = " + Utils.valNull(DailyRate_2.ToString(), true) : "") +
-                      (DailyRateExtendedCheckOut_1.HasValue ? ",@DailyRateExtendedCheckOut_1 = " + Utils.valNull(DailyRateExtendedCheckOut_1.ToString(), true) : "") +
-                      (DailyRateExtendedCheckOut_2.HasValue ? ",@DailyRateExtendedCheckOut_2 = " + Utils.valNull(DailyRateExtendedCheckOut_2.ToString(), true) : "") +
-                      (WeeklyRate_1.HasValue ? ",@WeeklyRate_1 = " + Utils.valNull(WeeklyRate_1.ToString(), true) : "") +
-                      (WeeklyRate_2.HasValue ? ",@WeeklyRate_2 = " + Utils.valNull(WeeklyRate_2.ToString(), true) : "") +
-                      (MonthlyRate_1.HasValue ? ",@MonthlyRate_1 = " + Utils.valNull(MonthlyRate_1.ToString(), true) : "") +
-                      (MonthlyRate_2.HasValue ? ",@MonthlyRate_2 = " + Utils.valNull(MonthlyRate_2.ToString(), true) : "") +
+                      (TotalCategoryRooms_1.HasValue ? ",@TotalCategoryRooms_1 = " + Utils.valNull(TotalCategoryRooms_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                      (TotalCategoryRooms_2.HasValue ? ",@TotalCategoryRooms_2 = " + Utils.valNull(TotalCategoryRooms_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                      (DailyRate_1.HasValue ? ",@DailyRate_1 = " + Utils.valNull(DailyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                      (DailyRate_2.HasValue ? ",@DailyRate_2 = " + Utils.valNull(DailyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                      (DailyRateExtendedCheckOut_1.HasValue ? ",@DailyRateExtendedCheckOut_1 = " + Utils.valNull(DailyRateExtendedCheckOut_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                      (DailyRateExtendedCheckOut_2.HasValue ? ",@DailyRateExtendedCheckOut_2 = " + Utils.valNull(DailyRateExtendedCheckOut_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                      (WeeklyRate_1.HasValue ? ",@WeeklyRate_1 = " + Utils.valNull(WeeklyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                      (WeeklyRate_2.HasValue ? ",@WeeklyRate_2 = " + Utils.valNull(WeeklyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                      (MonthlyRate_1.HasValue ? ",@MonthlyRate_1 = " + Utils.valNull(MonthlyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                      (MonthlyRate_2.HasValue ? ",@MonthlyRate_2 = " + Utils.valNull(MonthlyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                       (DateStarted_1.HasValue ? ",@DateStarted_1 = " + Utils.valNull(Utils.ToDateString(DateStarted_1)) : "") +
                       (DateStarted_2.HasValue ? ",@DateStarted_2 = " + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
                       (DateStopped_1.HasValue ? ",@DateStopped_1 = " + Utils.valNull(Utils.ToDateString(DateStopped_1)) : "") +
                       (DateStopped_2.HasValue ? ",@DateStopped_2 = " + Utils.valNull(Utils.ToDateString(DateStopped_2)) : "") +
-                      (AnnualRate_1.HasValue ? ",@AnnualRate_1 = " + Utils.valNull(AnnualRate_1.ToString(), true) : "") +
-                      (AnnualRate_2.HasValue ? ",@AnnualRate_2 = " + Utils.valNull(AnnualRate_2.ToString(), true) : "") +
-                      (HourlyRate_1.HasValue ? ",@HourlyRate_1 = " + Utils.valNull(HourlyRate_1.ToString(), true) : "") +
-                      (HourlyRate_2.HasValue ? ",@HourlyRate_2 = " + Utils.valNull(HourlyRate_2.ToString(), true) : "") +
+                      (AnnualRate_1.HasValue ? ",@AnnualRate_1 = " + Utils.valNull(AnnualRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                      (AnnualRate_2.HasValue ? ",@AnnualRate_2 = " + Utils.valNull(AnnualRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                      (HourlyRate_1.HasValue ? ",@HourlyRate_1 = " + Utils.valNull(HourlyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                      (HourlyRate_2.HasValue ? ",@HourlyRate_2 = " + Utils.valNull(HourlyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                       (MinimumHours_1.HasValue ? ",@MinimumHours_1 = " + Utils.valNull(MinimumHours_1.ToString(), true) : "") +
                       (MinimumHours_2.HasValue ? ",@MinimumHours_2 = " + Utils.valNull(MinimumHours_2.ToString(), true) : "");
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 // ReSharper disable All
 
 namespace ErpWeb.Services.Models {
@@ -270,8 +271,8 @@ namespace ErpWeb.Services.Models {
                 (!DateConfirmed_2.HasValue ? "" : ", @DateConfirmed_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateConfirmed_2))) +
                 (!IcePaymentLastEid_1.HasValue ? "" : ", @IcePaymentLastEid_1 = " + MyCode.Utils.valNull(IcePaymentLastEid_1.ToString(), true)) +
                 (!IcePaymentLastEid_2.HasValue ? "" : ", @IcePaymentLastEid_2 = " + MyCode.Utils.valNull(IcePaymentLastEid_2.ToString(), true)) +
-                (!RequestedAmount_1.HasValue ? "" : ", @RequestedAmount_1 = " + MyCode.Utils.valNull(RequestedAmount_1.ToString(), true)) +
-                (!RequestedAmount_2.HasValue ? "" : ", @RequestedAmount_2 = " + MyCode.Utils.valNull(RequestedAmount_2.ToString(), true));
+                (!RequestedAmount_1.HasValue ? "" : ", @RequestedAmount_1 = " + MyCode.Utils.valNull(RequestedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!RequestedAmount_2.HasValue ? "" : ", @RequestedAmount_2 = " + MyCode.Utils.valNull(RequestedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endif
 

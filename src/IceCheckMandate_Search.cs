@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -191,8 +192,8 @@ namespace ErpWeb.Services.Models
 					+ (DateConfirmed_2 == null ? "" : ", @DateConfirmed_2 = " + MyCode.Utils.valNull(DateConfirmed_2.ToDateString()))
 					+ (IcePaymentLastEid_1 == null ? "" : ", @IcePaymentLastEid_1 = " + MyCode.Utils.valNull(IcePaymentLastEid_1.ToString(), true))
 					+ (IcePaymentLastEid_2 == null ? "" : ", @IcePaymentLastEid_2 = " + MyCode.Utils.valNull(IcePaymentLastEid_2.ToString(), true))
-					+ (RequestedAmount_1 == null ? "" : ", @RequestedAmount_1 = " + MyCode.Utils.valNull(RequestedAmount_1.ToString(), true))
-					+ (RequestedAmount_2 == null ? "" : ", @RequestedAmount_2 = " + MyCode.Utils.valNull(RequestedAmount_2.ToString(), true))
+					+ (RequestedAmount_1 == null ? "" : ", @RequestedAmount_1 = " + MyCode.Utils.valNull(RequestedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+					+ (RequestedAmount_2 == null ? "" : ", @RequestedAmount_2 = " + MyCode.Utils.valNull(RequestedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                     ;
         }
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -247,8 +248,8 @@ namespace ErpWeb.Services.Models
                 + (this.PaymentModeFK_2.HasValue ? ", @EE_PaymentModeFK=" + Utils.valNull(this.PaymentModeFK_2.ToString(), true) : "")
                 + (this.PaymentDate_1.HasValue ? ", @E_PaymentDate=" + Utils.valNull(Utils.ToDateString(this.PaymentDate_1)) : "")
                 + (this.PaymentDate_2.HasValue ? ", @EE_PaymentDate=" + Utils.valNull(Utils.ToDateString(this.PaymentDate_2)) : "")
-                + (this.AmountPaid_1.HasValue ? ", @E_AmountPaid=" + Utils.valNull(this.AmountPaid_1.ToString(), true) : "")
-                + (this.AmountPaid_2.HasValue ? ", @EE_AmountPaid=" + Utils.valNull(this.AmountPaid_2.ToString(), true) : "")
+                + (this.AmountPaid_1.HasValue ? ", @E_AmountPaid=" + Utils.valNull(this.AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (this.AmountPaid_2.HasValue ? ", @EE_AmountPaid=" + Utils.valNull(this.AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (this.CurrencyFK_1.HasValue ? ", @E_CurrencyFK=" + Utils.valNull(this.CurrencyFK_1.ToString(), true) : "")
                 + (this.CurrencyFK_2.HasValue ? ", @EE_CurrencyFK=" + Utils.valNull(this.CurrencyFK_2.ToString(), true) : "")
                 + (this.BankPaidIntoFK_1.HasValue ? ", @E_BankPaidIntoFK=" + Utils.valNull(this.BankPaidIntoFK_1.ToString(), true) : "")
@@ -281,8 +282,8 @@ namespace ErpWeb.Services.Models
                 + (this.PostedBy_1.HasValue ? ", @E_PostedBy=" + Utils.valNull(this.PostedBy_1.ToString(), true) : "")
                 + (this.PostedBy_2.HasValue ? ", @EE_PostedBy=" + Utils.valNull(this.PostedBy_2.ToString(), true) : "")
                 + (this.ipAddress_1 != null ? ", @E_ipAddress=" + Utils.valNull(this.ipAddress_1, false) : "")
-                + (this.BalanceFromBank_1.HasValue ? ", @E_BalanceFromBank=" + Utils.valNull(this.BalanceFromBank_1.ToString(), true) : "")
-                + (this.BalanceFromBank_2.HasValue ? ", @EE_BalanceFromBank=" + Utils.valNull(this.BalanceFromBank_2.ToString(), true) : "")
+                + (this.BalanceFromBank_1.HasValue ? ", @E_BalanceFromBank=" + Utils.valNull(this.BalanceFromBank_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (this.BalanceFromBank_2.HasValue ? ", @EE_BalanceFromBank=" + Utils.valNull(this.BalanceFromBank_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (this.Clientname_1 != null ? ", @E_Clientname=" + Utils.valNull(this.Clientname_1, false) : "")
                 ;
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -76,8 +77,8 @@ namespace ErpWeb.Services.Models
               , tmp1004 = PaymentModeFK_2 != null ? ", @PaymentModeFK_2= " + ErpWeb.Services.MyCode.Utils.valNull(PaymentModeFK_2.ToString(),true) : ""
               , tmp1005 = PaymentDate_1 != null ? ", @PaymentDate_1= " +  ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_1))  : ""
               , tmp1006 = PaymentDate_2 != null ? ", @PaymentDate_2= " +  ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_2))  : ""
-              , tmp1007 = AmountPaid_1 != null ? ", @AmountPaid_1= " + ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_1.ToString(),true) : ""
-              , tmp1008 = AmountPaid_2 != null ? ", @AmountPaid_2= " + ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_2.ToString(),true) : ""
+              , tmp1007 = AmountPaid_1 != null ? ", @AmountPaid_1= " + ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) : ""
+              , tmp1008 = AmountPaid_2 != null ? ", @AmountPaid_2= " + ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) : ""
               , tmp1009 = CurrencyFK_1 != null ? ", @CurrencyFK_1= " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(),true) : ""
               , tmp1010 = CurrencyFK_2 != null ? ", @CurrencyFK_2= " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(),true) : ""
               , tmp1011 = BankPaidIntoFK_1 != null ? ", @BankPaidIntoFK_1= " + ErpWeb.Services.MyCode.Utils.valNull(BankPaidIntoFK_1.ToString(),true) : ""
@@ -110,8 +111,8 @@ namespace ErpWeb.Services.Models
               , tmp1038 = PostedBy_1 != null ? ", @PostedBy_1= " + ErpWeb.Services.MyCode.Utils.valNull(PostedBy_1.ToString(),true) : ""
               , tmp1039 = PostedBy_2 != null ? ", @PostedBy_2= " + ErpWeb.Services.MyCode.Utils.valNull(PostedBy_2.ToString(),true) : ""
               , tmp1040 = ipAddress_1 != null ? ", @ipAddress_1= " + ErpWeb.Services.MyCode.Utils.valNull(ipAddress_1,false) : ""
-              , tmp1041 = BalanceFromBank_1 != null ? ", @BalanceFromBank_1= " + ErpWeb.Services.MyCode.Utils.valNull(BalanceFromBank_1.ToString(),true) : ""
-              , tmp1042 = BalanceFromBank_2 != null ? ", @BalanceFromBank_2= " + ErpWeb.Services.MyCode.Utils.valNull(BalanceFromBank_2.ToString(),true) : ""
+              , tmp1041 = BalanceFromBank_1 != null ? ", @BalanceFromBank_1= " + ErpWeb.Services.MyCode.Utils.valNull(BalanceFromBank_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) : ""
+              , tmp1042 = BalanceFromBank_2 != null ? ", @BalanceFromBank_2= " + ErpWeb.Services.MyCode.Utils.valNull(BalanceFromBank_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) : ""
               , tmp1043 = Clientname_1 != null ? ", @Clientname_1= " + ErpWeb.Services.MyCode.Utils.valNull(Clientname_1,false) : ""
               ;
             return tmp1000 +  tmp1001  +  tmp1002  +  tmp1003  +  tmp1004  +  tmp1005  +  tmp1006  +  tmp1007  +  tmp1008  +  tmp1009  +  tmp1010  +  tmp1011  +  tmp1012  +  tmp1013  +  tmp1014  +  tmp1015  +  tmp1016  +  tmp1017  +  tmp1018  +  tmp1019  +  tmp1020  +  tmp1021  +  tmp1022  +  tmp1023  +  tmp1024  +  tmp1025  +  tmp1026  +  tmp1027  +  tmp1028  +  tmp1029  +  tmp1030  +  tmp1031  +  tmp1032  +  tmp1033  +  tmp1034  +  tmp1035  +  tmp1036  +  tmp1037  +  tmp1038  +  tmp1039  +  tmp1040  +  tmp1041  +  tmp1042  +  tmp1043 ;

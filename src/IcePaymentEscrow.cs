@@ -249,8 +249,8 @@ namespace ErpWeb.Services.Models
 				(!BeneficiaryFK_2.HasValue ? "" : ", @BeneficiaryFK_2=" + Utils.valNull((BeneficiaryFK_2).ToString(), true)) +
 				(!ExpectedDisbursementDate_1.HasValue ? "" : ", @ExpectedDisbursementDate_1=" + Utils.valNull(Utils.ToDateString(ExpectedDisbursementDate_1))) +
 				(!ExpectedDisbursementDate_2.HasValue ? "" : ", @ExpectedDisbursementDate_2=" + Utils.valNull(Utils.ToDateString(ExpectedDisbursementDate_2))) +
-				(!ProcessingFee_1.HasValue ? "" : ", @ProcessingFee_1=" + Utils.valNull((ProcessingFee_1).ToString(), true)) +
-				(!ProcessingFee_2.HasValue ? "" : ", @ProcessingFee_2=" + Utils.valNull((ProcessingFee_2).ToString(), true)) +
+				(!ProcessingFee_1.HasValue ? "" : ", @ProcessingFee_1=" + Utils.valNull((ProcessingFee_1)?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(!ProcessingFee_2.HasValue ? "" : ", @ProcessingFee_2=" + Utils.valNull((ProcessingFee_2)?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(EscrowReferenceGuid_1 == null ? "" : ", @EscrowReferenceGuid_1=" + Utils.valNull((EscrowReferenceGuid_1).ToString(), false)) +
 				(!IsAgreeWithTC_1.HasValue ? "" : ", @IsAgreeWithTC_1=" + Utils.valNull((IsAgreeWithTC_1).ToString(), true)) +
 				(!ActualDisbursementDate_1.HasValue ? "" : ", @ActualDisbursementDate_1=" + Utils.valNull(Utils.ToDateString(ActualDisbursementDate_1))) +

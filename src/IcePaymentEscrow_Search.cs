@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -214,8 +215,8 @@ namespace ErpWeb.Services.Models
             r += (BeneficiaryFK_2.HasValue ? ",BeneficiaryFK__2=" + Utils.valNull(BeneficiaryFK_2.ToString(), true) : "");
             r += (ExpectedDisbursementDate_1.HasValue ? ",ExpectedDisbursementDate=" + Utils.valNull(Utils.ToDateString(ExpectedDisbursementDate_1)) : "");
             r += (ExpectedDisbursementDate_2.HasValue ? ",ExpectedDisbursementDate__2=" + Utils.valNull(Utils.ToDateString(ExpectedDisbursementDate_2)) : "");
-            r += (ProcessingFee_1.HasValue ? ",ProcessingFee=" + Utils.valNull(ProcessingFee_1.ToString(), true) : "");
-            r += (ProcessingFee_2.HasValue ? ",ProcessingFee__2=" + Utils.valNull(ProcessingFee_2.ToString(), true) : "");
+            r += (ProcessingFee_1.HasValue ? ",ProcessingFee=" + Utils.valNull(ProcessingFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
+            r += (ProcessingFee_2.HasValue ? ",ProcessingFee__2=" + Utils.valNull(ProcessingFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
             r += (EscrowReferenceGuid_1 != null ? ",EscrowReferenceGuid=" + Utils.valNull(EscrowReferenceGuid_1, false) : "");
             r += (IsAgreeWithTC_1.HasValue ? ",IsAgreeWithTC=" + Utils.valNull(IsAgreeWithTC_1.ToString(), true) : "");
             r += (ActualDisbursementDate_1.HasValue ? ",ActualDisbursementDate=" + Utils.valNull(Utils.ToDateString(ActualDisbursementDate_1)) : "");

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 
@@ -92,8 +93,8 @@ namespace ErpWeb.Services.Models
 (EntryID_2.HasValue ?  " ,@EntryID_2 = " +  Utils.valNull(EntryID_2.ToString(), true) : "")+
 (InspectionTypeFK_1.HasValue ?  " ,@InspectionTypeFK_1 = " +  Utils.valNull(InspectionTypeFK_1.ToString(), true) : "")+
 (InspectionTypeFK_2.HasValue ?  " ,@InspectionTypeFK_2 = " +  Utils.valNull(InspectionTypeFK_2.ToString(), true) : "")+
-(InspectionFee_1.HasValue ?  " ,@InspectionFee_1 = " +  Utils.valNull(InspectionFee_1.ToString(), true) : "")+
-(InspectionFee_2.HasValue ?  " ,@InspectionFee_2 = " +  Utils.valNull(InspectionFee_2.ToString(), true) : "")+
+(InspectionFee_1.HasValue ?  " ,@InspectionFee_1 = " +  Utils.valNull(InspectionFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")+
+(InspectionFee_2.HasValue ?  " ,@InspectionFee_2 = " +  Utils.valNull(InspectionFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")+
 (CurrencyFK_1.HasValue ?  " ,@CurrencyFK_1 = " +  Utils.valNull(CurrencyFK_1.ToString(), true) : "")+
 (CurrencyFK_2.HasValue ?  " ,@CurrencyFK_2 = " +  Utils.valNull(CurrencyFK_2.ToString(), true) : "")+
 (FeeFrequencyFK_1.HasValue ?  " ,@FeeFrequencyFK_1 = " +  Utils.valNull(FeeFrequencyFK_1.ToString(), true) : "")+

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -87,7 +88,7 @@ using System.Runtime.CompilerServices;
       public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
       public string Search()
         {
-            return "EXEC " + SysDataSP + " @CurrentUser= " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? (", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "") + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (BenefitName_1 == null ? "" : ", @BenefitName_1=" + MyCode.Utils.valNull(BenefitName_1, false)) + (!BenefitFrequencyFK_1.HasValue ? "" : ", @BenefitFrequencyFK_1=" + MyCode.Utils.valNull(BenefitFrequencyFK_1.ToString(), true)) + (!BenefitFrequencyFK_2.HasValue ? "" : ", @BenefitFrequencyFK_2=" + MyCode.Utils.valNull(BenefitFrequencyFK_2.ToString(), true)) + (!MaxAmount_1.HasValue ? "" : ", @MaxAmount_1=" + MyCode.Utils.valNull(MaxAmount_1.ToString(), true)) + (!MaxAmount_2.HasValue ? "" : ", @MaxAmount_2=" + MyCode.Utils.valNull(MaxAmount_2.ToString(), true)) + (!IsCashable_1.HasValue ? "" : ", @IsCashable_1=" + MyCode.Utils.valNull(IsCashable_1.ToString(), true));
+            return "EXEC " + SysDataSP + " @CurrentUser= " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? (", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "") + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (BenefitName_1 == null ? "" : ", @BenefitName_1=" + MyCode.Utils.valNull(BenefitName_1, false)) + (!BenefitFrequencyFK_1.HasValue ? "" : ", @BenefitFrequencyFK_1=" + MyCode.Utils.valNull(BenefitFrequencyFK_1.ToString(), true)) + (!BenefitFrequencyFK_2.HasValue ? "" : ", @BenefitFrequencyFK_2=" + MyCode.Utils.valNull(BenefitFrequencyFK_2.ToString(), true)) + (!MaxAmount_1.HasValue ? "" : ", @MaxAmount_1=" + MyCode.Utils.valNull(MaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (!MaxAmount_2.HasValue ? "" : ", @MaxAmount_2=" + MyCode.Utils.valNull(MaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (!IsCashable_1.HasValue ? "" : ", @IsCashable_1=" + MyCode.Utils.valNull(IsCashable_1.ToString(), true));
         }
     }
 }

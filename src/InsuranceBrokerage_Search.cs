@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 
@@ -45,7 +46,7 @@ namespace ErpWeb.Services.Models
 		+ (EntryID_1 == null ? "" : ", @EntryID_start="+Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : ", @EntryID_end="+Utils.valNull(EntryID_2.ToString(), true))
 		+ (InsuranceBrokerFK_1 == null ? "" : ", @InsuranceBrokerFK_start="+Utils.valNull(InsuranceBrokerFK_1.ToString(), true)) + (InsuranceBrokerFK_2 == null ? "" : ", @InsuranceBrokerFK_end="+Utils.valNull(InsuranceBrokerFK_2.ToString(), true))
 		+ (InsurancePlanPremiumFK_1 == null ? "" : ", @InsurancePlanPremiumFK_start="+Utils.valNull(InsurancePlanPremiumFK_1.ToString(), true)) + (InsurancePlanPremiumFK_2 == null ? "" : ", @InsurancePlanPremiumFK_end="+Utils.valNull(InsurancePlanPremiumFK_2.ToString(), true))
-		+ (BrokerageRate_1 == null ? "" : ", @BrokerageRate_start="+Utils.valNull(BrokerageRate_1.ToString(), true)) + (BrokerageRate_2 == null ? "" : ", @BrokerageRate_end="+Utils.valNull(BrokerageRate_2.ToString(), true))
+		+ (BrokerageRate_1 == null ? "" : ", @BrokerageRate_start="+Utils.valNull(BrokerageRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (BrokerageRate_2 == null ? "" : ", @BrokerageRate_end="+Utils.valNull(BrokerageRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 		;
 		}
 	}

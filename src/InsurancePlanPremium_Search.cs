@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -92,8 +93,8 @@ namespace ErpWeb.Services.Models
 			+ (FrequencyFK_2 == null ? "" : ", @FrequencyFK_2=" + Utils.valNull(FrequencyFK_2.ToString(), true))
 			+ (FamilySize_1 == null ? "" : ", @FamilySize_1=" + Utils.valNull(FamilySize_1.ToString(), true))
 			+ (FamilySize_2 == null ? "" : ", @FamilySize_2=" + Utils.valNull(FamilySize_2.ToString(), true))
-			+ (PremiumAmount_1 == null ? "" : ", @PremiumAmount_1=" + Utils.valNull(PremiumAmount_1.ToString(), true))
-			+ (PremiumAmount_2 == null ? "" : ", @PremiumAmount_2=" + Utils.valNull(PremiumAmount_2.ToString(), true))
+			+ (PremiumAmount_1 == null ? "" : ", @PremiumAmount_1=" + Utils.valNull(PremiumAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			+ (PremiumAmount_2 == null ? "" : ", @PremiumAmount_2=" + Utils.valNull(PremiumAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 			+ (BrandName_1 == null ? "" : ", @BrandName_1=" + Utils.valNull(BrandName_1, false))
 			;
 

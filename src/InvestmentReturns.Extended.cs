@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -62,14 +63,14 @@ namespace ErpWeb.Services.Models
                              + (DebtorFK_2.HasValue ? (" @DebtorFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DebtorFK_2.ToString(),true)) : (""))
                              + (DaysTenor_1.HasValue ? (" @DaysTenor_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DaysTenor_1.ToString(),true)) : (""))
                              + (DaysTenor_2.HasValue ? (" @DaysTenor_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DaysTenor_2.ToString(),true)) : (""))
-                             + (InvestmentAmount_1.HasValue ? (" @InvestmentAmount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(InvestmentAmount_1.ToString(),true)) : (""))
-                             + (InvestmentAmount_2.HasValue ? (" @InvestmentAmount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(InvestmentAmount_2.ToString(),true)) : (""))
+                             + (InvestmentAmount_1.HasValue ? (" @InvestmentAmount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(InvestmentAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) : (""))
+                             + (InvestmentAmount_2.HasValue ? (" @InvestmentAmount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(InvestmentAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) : (""))
                              + (StartDate_1.HasValue ? (" @StartDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Utils.ToDateString(StartDate_1))) : (""))
                              + (StartDate_2.HasValue ? (" @StartDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Utils.ToDateString(StartDate_2))) : (""))
                              + (MaturityDate_1.HasValue ? (" @MaturityDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Utils.ToDateString(MaturityDate_1))) : (""))
                              + (MaturityDate_2.HasValue ? (" @MaturityDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Utils.ToDateString(MaturityDate_2))) : (""))
-                             + (InterestRate_1.HasValue ? (" @InterestRate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(InterestRate_1.ToString(),true)) : (""))
-                             + (InterestRate_2.HasValue ? (" @InterestRate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(InterestRate_2.ToString(),true)) : (""))
+                             + (InterestRate_1.HasValue ? (" @InterestRate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(InterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) : (""))
+                             + (InterestRate_2.HasValue ? (" @InterestRate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(InterestRate_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) : (""))
                              + (IsUpfrontInterest_1.HasValue ? (" @IsUpfrontInterest_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IsUpfrontInterest_1.ToString(),true)) : (""))
                              + (ReturnsFrequencyFK_1.HasValue ? (" @ReturnsFrequencyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ReturnsFrequencyFK_1.ToString(),true)) : (""))
                              + (ReturnsFrequencyFK_2.HasValue ? (" @ReturnsFrequencyFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ReturnsFrequencyFK_2.ToString(),true)) : (""))

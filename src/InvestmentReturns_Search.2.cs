@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Data.SqlClient;
@@ -90,16 +91,16 @@ namespace ErpWeb.Services.Models
             + (InvestmentFK_2 == null ? "" : " and InvestmentFK <= " + (Utils.valNull(InvestmentFK_2.ToString(), true)))
             + (DateDue_1 == null ? "" : " and DateDue >= " + (Utils.valNull(Utils.ToDateString(DateDue_1))))
             + (DateDue_2 == null ? "" : " and DateDue <= " + (Utils.valNull(Utils.ToDateString(DateDue_2))))
-            + (PrincipalAmountDue_1 == null ? "" : " and PrincipalAmountDue >= " + (Utils.valNull(PrincipalAmountDue_1.ToString(), true)))
-            + (PrincipalAmountDue_2 == null ? "" : " and PrincipalAmountDue <= " + (Utils.valNull(PrincipalAmountDue_2.ToString(), true)))
-            + (InterestAmountDue_1 == null ? "" : " and InterestAmountDue >= " + (Utils.valNull(InterestAmountDue_1.ToString(), true)))
-            + (InterestAmountDue_2 == null ? "" : " and InterestAmountDue <= " + (Utils.valNull(InterestAmountDue_2.ToString(), true)))
-            + (PrincipalAmountReceived_1 == null ? "" : " and PrincipalAmountReceived >= " + (Utils.valNull(PrincipalAmountReceived_1.ToString(), true)))
-            + (PrincipalAmountReceived_2 == null ? "" : " and PrincipalAmountReceived <= " + (Utils.valNull(PrincipalAmountReceived_2.ToString(), true)))
-            + (InterestAmountReceived_1 == null ? "" : " and InterestAmountReceived >= " + (Utils.valNull(InterestAmountReceived_1.ToString(), true)))
-            + (InterestAmountReceived_2 == null ? "" : " and InterestAmountReceived <= " + (Utils.valNull(InterestAmountReceived_2.ToString(), true)))
-            + (RunningBalance_1 == null ? "" : " and RunningBalance >= " + (Utils.valNull(RunningBalance_1.ToString(), true)))
-            + (RunningBalance_2 == null ? "" : " and RunningBalance <= " + (Utils.valNull(RunningBalance_2.ToString(), true)))
+            + (PrincipalAmountDue_1 == null ? "" : " and PrincipalAmountDue >= " + (Utils.valNull(PrincipalAmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+            + (PrincipalAmountDue_2 == null ? "" : " and PrincipalAmountDue <= " + (Utils.valNull(PrincipalAmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+            + (InterestAmountDue_1 == null ? "" : " and InterestAmountDue >= " + (Utils.valNull(InterestAmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+            + (InterestAmountDue_2 == null ? "" : " and InterestAmountDue <= " + (Utils.valNull(InterestAmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+            + (PrincipalAmountReceived_1 == null ? "" : " and PrincipalAmountReceived >= " + (Utils.valNull(PrincipalAmountReceived_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+            + (PrincipalAmountReceived_2 == null ? "" : " and PrincipalAmountReceived <= " + (Utils.valNull(PrincipalAmountReceived_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+            + (InterestAmountReceived_1 == null ? "" : " and InterestAmountReceived >= " + (Utils.valNull(InterestAmountReceived_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+            + (InterestAmountReceived_2 == null ? "" : " and InterestAmountReceived <= " + (Utils.valNull(InterestAmountReceived_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+            + (RunningBalance_1 == null ? "" : " and RunningBalance >= " + (Utils.valNull(RunningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+            + (RunningBalance_2 == null ? "" : " and RunningBalance <= " + (Utils.valNull(RunningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
             + (PostingChartFK_1 == null ? "" : " and PostingChartFK >= " + (Utils.valNull(PostingChartFK_1.ToString(), true)))
             + (PostingChartFK_2 == null ? "" : " and PostingChartFK <= " + (Utils.valNull(PostingChartFK_2.ToString(), true)))
             + (Notes_1 == null ? "" : " and Notes like N'" + Notes_1.Replace("'", "''") + "'")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq.Expressions;
 using System.Net.Http;
 using System.Text.RegularExpressions;
@@ -38,25 +39,25 @@ namespace ErpWeb.Services.Models
             
             + (DateDue_2 == null ? "" : ", @DateDue2 = " + Utils.valNull(Utils.ToDateString(DateDue_2)))
             
-            + (PrincipalAmountDue_1 == null ? "" : ", @PrincipalAmountDue = " + Utils.valNull(PrincipalAmountDue_1.ToString(), true))
+            + (PrincipalAmountDue_1 == null ? "" : ", @PrincipalAmountDue = " + Utils.valNull(PrincipalAmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             
-            + (PrincipalAmountDue_2 == null ? "" : ", @PrincipalAmountDue2 = " + Utils.valNull(PrincipalAmountDue_2.ToString(), true))
+            + (PrincipalAmountDue_2 == null ? "" : ", @PrincipalAmountDue2 = " + Utils.valNull(PrincipalAmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             
-            + (InterestAmountDue_1 == null ? "" : ", @InterestAmountDue = " + Utils.valNull(InterestAmountDue_1.ToString(), true))
+            + (InterestAmountDue_1 == null ? "" : ", @InterestAmountDue = " + Utils.valNull(InterestAmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             
-            + (InterestAmountDue_2 == null ? "" : ", @InterestAmountDue2 = " + Utils.valNull(InterestAmountDue_2.ToString(), true))
+            + (InterestAmountDue_2 == null ? "" : ", @InterestAmountDue2 = " + Utils.valNull(InterestAmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             
-            + (PrincipalAmountReceived_1 == null ? "" : ", @PrincipalAmountReceived = " + Utils.valNull(PrincipalAmountReceived_1.ToString(), true))
+            + (PrincipalAmountReceived_1 == null ? "" : ", @PrincipalAmountReceived = " + Utils.valNull(PrincipalAmountReceived_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             
-            + (PrincipalAmountReceived_2 == null ? "" : ", @PrincipalAmountReceived2 = " + Utils.valNull(PrincipalAmountReceived_2.ToString(), true))
+            + (PrincipalAmountReceived_2 == null ? "" : ", @PrincipalAmountReceived2 = " + Utils.valNull(PrincipalAmountReceived_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             
-            + (InterestAmountReceived_1 == null ? "" : ", @InterestAmountReceived = " + Utils.valNull(InterestAmountReceived_1.ToString(), true))
+            + (InterestAmountReceived_1 == null ? "" : ", @InterestAmountReceived = " + Utils.valNull(InterestAmountReceived_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             
-            + (InterestAmountReceived_2 == null ? "" : ", @InterestAmountReceived2 = " + Utils.valNull(InterestAmountReceived_2.ToString(), true))
+            + (InterestAmountReceived_2 == null ? "" : ", @InterestAmountReceived2 = " + Utils.valNull(InterestAmountReceived_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             
-            + (RunningBalance_1 == null ? "" : ", @RunningBalance = " + Utils.valNull(RunningBalance_1.ToString(), true))
+            + (RunningBalance_1 == null ? "" : ", @RunningBalance = " + Utils.valNull(RunningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             
-            + (RunningBalance_2 == null ? "" : ", @RunningBalance2 = " + Utils.valNull(RunningBalance_2.ToString(), true))
+            + (RunningBalance_2 == null ? "" : ", @RunningBalance2 = " + Utils.valNull(RunningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             
             + (PostingChartFK_1 == null ? "" : ", @PostingChartFK = " + Utils.valNull(PostingChartFK_1.ToString(), true))
             

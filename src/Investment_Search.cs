@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -165,9 +166,9 @@ namespace ErpWeb.Services.Models
  + (DaysTenor_2 == null ? "" : @"
  ,@DaysTenor_2 = " + MyCode.Utils.valNull(DaysTenor_2.ToString(), true ))
  + (InvestmentAmount_1 == null ? "" : @"
- ,@InvestmentAmount_1 = " + MyCode.Utils.valNull(InvestmentAmount_1.ToString(), true ))
+ ,@InvestmentAmount_1 = " + MyCode.Utils.valNull(InvestmentAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true ))
  + (InvestmentAmount_2 == null ? "" : @"
- ,@InvestmentAmount_2 = " + MyCode.Utils.valNull(InvestmentAmount_2.ToString(), true ))
+ ,@InvestmentAmount_2 = " + MyCode.Utils.valNull(InvestmentAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true ))
  + (StartDate_1 == null ? "" : @"
  ,@StartDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1)))
  + (StartDate_2 == null ? "" : @"
@@ -177,9 +178,9 @@ namespace ErpWeb.Services.Models
  + (MaturityDate_2 == null ? "" : @"
  ,@MaturityDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(MaturityDate_2)))
  + (InterestRate_1 == null ? "" : @"
- ,@InterestRate_1 = " + MyCode.Utils.valNull(InterestRate_1.ToString(), true ))
+ ,@InterestRate_1 = " + MyCode.Utils.valNull(InterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true ))
  + (InterestRate_2 == null ? "" : @"
- ,@InterestRate_2 = " + MyCode.Utils.valNull(InterestRate_2.ToString(), true ))
+ ,@InterestRate_2 = " + MyCode.Utils.valNull(InterestRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true ))
  + (IsUpfrontInterest_1 == null ? "" : @"
  ,@IsUpfrontInterest_1 = " + MyCode.Utils.valNull(IsUpfrontInterest_1.ToString(), true ))
  + (ReturnsFrequencyFK_1 == null ? "" : @"

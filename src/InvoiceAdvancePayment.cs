@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System.Collections.Generic;
@@ -176,8 +177,8 @@ namespace ErpWeb.Services.Models
             (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
             (InvoiceRequestFK_1 == null ? "" : ", @InvoiceRequestFK_1 = " + Utils.valNull(InvoiceRequestFK_1.ToString(), true)) +
             (InvoiceRequestFK_2 == null ? "" : ", @InvoiceRequestFK_2 = " + Utils.valNull(InvoiceRequestFK_2.ToString(), true)) +
-            (AdvanceAmount_1 == null ? "" : ", @AdvanceAmount_1 = " + Utils.valNull(AdvanceAmount_1.ToString(), true)) +
-            (AdvanceAmount_2 == null ? "" : ", @AdvanceAmount_2 = " + Utils.valNull(AdvanceAmount_2.ToString(), true)) +
+            (AdvanceAmount_1 == null ? "" : ", @AdvanceAmount_1 = " + Utils.valNull(AdvanceAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (AdvanceAmount_2 == null ? "" : ", @AdvanceAmount_2 = " + Utils.valNull(AdvanceAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (CustomerRecipientFK_1 == null ? "" : ", @CustomerRecipientFK_1 = " + Utils.valNull(CustomerRecipientFK_1.ToString(), true)) +
             (CustomerRecipientFK_2 == null ? "" : ", @CustomerRecipientFK_2 = " + Utils.valNull(CustomerRecipientFK_2.ToString(), true)) +
             (EmployeeRecipientFK_1 == null ? "" : ", @EmployeeRecipientFK_1 = " + Utils.valNull(EmployeeRecipientFK_1.ToString(), true)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -178,8 +179,8 @@ namespace ErpWeb.Services.Models
                     (InvoiceFK_2 == null ? "" : ", " + Utils.valNull(InvoiceFK_2.ToString(), true)) +
                     (InvoiceItemFK_1 == null ? "" : ", " + Utils.valNull(InvoiceItemFK_1.ToString(), true)) +
                     (InvoiceItemFK_2 == null ? "" : ", " + Utils.valNull(InvoiceItemFK_2.ToString(), true)) +
-                    (UnitPrice_1 == null ? "" : ", " + Utils.valNull(UnitPrice_1.ToString(), true)) +
-                    (UnitPrice_2 == null ? "" : ", " + Utils.valNull(UnitPrice_2.ToString(), true)) +
+                    (UnitPrice_1 == null ? "" : ", " + Utils.valNull(UnitPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                    (UnitPrice_2 == null ? "" : ", " + Utils.valNull(UnitPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                     (Quantity_1 == null ? "" : ", " + Utils.valNull(Quantity_1.ToString(), true)) +
                     (Quantity_2 == null ? "" : ", " + Utils.valNull(Quantity_2.ToString(), true)) +
                     (UnitsOfMeasureFK_1 == null ? "" : ", " + Utils.valNull(UnitsOfMeasureFK_1.ToString(), true)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 
@@ -39,8 +40,8 @@ namespace ErpWeb.Services.Models
                  + (InvoiceFK_2 != null ? "" + Utils.valNull(InvoiceFK_2.ToString(), true) + "" : "")
                   + (DiscountTypeFK_1 != null ? ", @DiscountTypeFK=" + Utils.valNull(DiscountTypeFK_1.ToString(), true) + "" : "")
                  + (DiscountTypeFK_2 != null ? "" + Utils.valNull(DiscountTypeFK_2.ToString(), true) + "" : "")
-                  + (DiscountAmount_1 != null ? ", @DiscountAmount=" + Utils.valNull(DiscountAmount_1.ToString(), true) + "" : "")
-                 + (DiscountAmount_2 != null ? "" + Utils.valNull(DiscountAmount_2.ToString(), true) + "" : "")
+                  + (DiscountAmount_1 != null ? ", @DiscountAmount=" + Utils.valNull(DiscountAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "")
+                 + (DiscountAmount_2 != null ? "" + Utils.valNull(DiscountAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "")
                   + (PostingChartFK_1 != null ? ", @PostingChartFK=" + Utils.valNull(PostingChartFK_1.ToString(), true) + "" : "")
                  + (PostingChartFK_2 != null ? "" + Utils.valNull(PostingChartFK_2.ToString(), true) + "" : "")
                   + (Notes_1 != null ? ", @Notes=" + Utils.valNull(Notes_1, false) + "" : "")

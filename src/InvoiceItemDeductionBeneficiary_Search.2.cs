@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
@@ -168,10 +169,10 @@ namespace ErpWeb.Services.Models
 				+ (DeductionID_1 != null ? VelvinixConst.cStrDeductionID_1 + Utils.valNull(DeductionID_1, false) : "")
 				+ (DeductionBeneficiaryAccountFK_1 != null ? VelvinixConst.cStrDeductionBeneficiaryAccountFK_1 + Utils.valNull(DeductionBeneficiaryAccountFK_1.ToString(), true) : "")
 				+ (DeductionBeneficiaryAccountFK_2 != null ? VelvinixConst.cStrDeductionBeneficiaryAccountFK_2 + Utils.valNull(DeductionBeneficiaryAccountFK_2.ToString(), true) : "")
-				+ (FixedAmount_1 != null ? VelvinixConst.cStrFixedAmount_1 + Utils.valNull(FixedAmount_1.ToString(), true) : "")
-				+ (FixedAmount_2 != null ? VelvinixConst.cStrFixedAmount_2 + Utils.valNull(FixedAmount_2.ToString(), true) : "")
-				+ (ParentPercent_1 != null ? VelvinixConst.cStrParentPercent_1 + Utils.valNull(ParentPercent_1.ToString(), true) : "")
-				+ (ParentPercent_2 != null ? VelvinixConst.cStrParentPercent_2 + Utils.valNull(ParentPercent_2.ToString(), true) : "")
+				+ (FixedAmount_1 != null ? VelvinixConst.cStrFixedAmount_1 + Utils.valNull(FixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (FixedAmount_2 != null ? VelvinixConst.cStrFixedAmount_2 + Utils.valNull(FixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (ParentPercent_1 != null ? VelvinixConst.cStrParentPercent_1 + Utils.valNull(ParentPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (ParentPercent_2 != null ? VelvinixConst.cStrParentPercent_2 + Utils.valNull(ParentPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 				+ (ParentInvoiceItemFK_1 != null ? VelvinixConst.cStrParentInvoiceItemFK_1 + Utils.valNull(ParentInvoiceItemFK_1.ToString(), true) : "")
 				+ (ParentInvoiceItemFK_2 != null ? VelvinixConst.cStrParentInvoiceItemFK_2 + Utils.valNull(ParentInvoiceItemFK_2.ToString(), true) : "")
 				+ (Notes_1 != null ? VelvinixConst.cStrNotes_1 + Utils.valNull(Notes_1, false) : "");

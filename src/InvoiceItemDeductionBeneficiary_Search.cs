@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
 	using ErpWeb.Services.MyCode;
@@ -128,10 +129,10 @@ namespace ErpWeb.Services.Models
 					+ (DeductionID_1 == null ? __c.B(1132367) : __c.B(1134350) + Utils.valNull(DeductionID_1, false))
 					+ (DeductionBeneficiaryAccountFK_1 == null ? __c.B(1132367) : __c.B(530339) + Utils.valNull(DeductionBeneficiaryAccountFK_1.ToString(), true))
 					+ (DeductionBeneficiaryAccountFK_2 == null ? __c.B(1132367) : __c.B(530414) + Utils.valNull(DeductionBeneficiaryAccountFK_2.ToString(), true))
-					+ (FixedAmount_1 == null ? __c.B(1132367) : __c.B(197739) + Utils.valNull(FixedAmount_1.ToString(), true))
-					+ (FixedAmount_2 == null ? __c.B(1132367) : __c.B(197778) + Utils.valNull(FixedAmount_2.ToString(), true))
-					+ (ParentPercent_1 == null ? __c.B(1132367) : __c.B(315495) + Utils.valNull(ParentPercent_1.ToString(), true))
-					+ (ParentPercent_2 == null ? __c.B(1132367) : __c.B(315538) + Utils.valNull(ParentPercent_2.ToString(), true))
+					+ (FixedAmount_1 == null ? __c.B(1132367) : __c.B(197739) + Utils.valNull(FixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+					+ (FixedAmount_2 == null ? __c.B(1132367) : __c.B(197778) + Utils.valNull(FixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+					+ (ParentPercent_1 == null ? __c.B(1132367) : __c.B(315495) + Utils.valNull(ParentPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+					+ (ParentPercent_2 == null ? __c.B(1132367) : __c.B(315538) + Utils.valNull(ParentPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 					+ (ParentInvoiceItemFK_1 == null ? __c.B(1132367) : __c.B(1134389) + Utils.valNull(ParentInvoiceItemFK_1.ToString(), true))
 					+ (ParentInvoiceItemFK_2 == null ? __c.B(1132367) : __c.B(1134444) + Utils.valNull(ParentInvoiceItemFK_2.ToString(), true))
 					+ (Notes_1 == null ? __c.B(1132367) : __c.B(17503) + Utils.valNull(Notes_1, false));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -241,10 +242,10 @@ namespace ErpWeb.Services.Models
                  + (DeductionID_1 == null ? "" : " , @DeductionID_1=N" + MyCode.Utils.valNull(DeductionID_1.ToString(), false))
                  + (DeductionBeneficiaryAccountFK_1 == null ? "" : " , @DeductionBeneficiaryAccountFK_1=" + MyCode.Utils.valNull(DeductionBeneficiaryAccountFK_1.ToString(), true))
                  + (DeductionBeneficiaryAccountFK_2 == null ? "" : " , @DeductionBeneficiaryAccountFK_2=" + MyCode.Utils.valNull(DeductionBeneficiaryAccountFK_2.ToString(), true))
-                 + (FixedAmount_1 == null ? "" : " , @FixedAmount_1=" + MyCode.Utils.valNull(FixedAmount_1.ToString(), true))
-                 + (FixedAmount_2 == null ? "" : " , @FixedAmount_2=" + MyCode.Utils.valNull(FixedAmount_2.ToString(), true))
-                 + (ParentPercent_1 == null ? "" : " , @ParentPercent_1=" + MyCode.Utils.valNull(ParentPercent_1.ToString(), true))
-                 + (ParentPercent_2 == null ? "" : " , @ParentPercent_2=" + MyCode.Utils.valNull(ParentPercent_2.ToString(), true))
+                 + (FixedAmount_1 == null ? "" : " , @FixedAmount_1=" + MyCode.Utils.valNull(FixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                 + (FixedAmount_2 == null ? "" : " , @FixedAmount_2=" + MyCode.Utils.valNull(FixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                 + (ParentPercent_1 == null ? "" : " , @ParentPercent_1=" + MyCode.Utils.valNull(ParentPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                 + (ParentPercent_2 == null ? "" : " , @ParentPercent_2=" + MyCode.Utils.valNull(ParentPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                  + (ParentInvoiceItem_1 == null ? "" : " , @ParentInvoiceItem_1=" + MyCode.Utils.valNull(ParentInvoiceItem_1.ToString(), true))
                  + (ParentInvoiceItem_2 == null ? "" : " , @ParentInvoiceItem_2=" + MyCode.Utils.valNull(ParentInvoiceItem_2.ToString(), true))
                  + (Notes_1 == null ? "" : " , @Notes_1=N" + MyCode.Utils.valNull(Notes_1.ToString(), false));

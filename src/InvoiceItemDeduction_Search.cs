@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -32,10 +33,10 @@ namespace ErpWeb.Services.Models
 				+ (this.DeductionID_1 == null ? "" : ",@DeductionID=" + Utils.valNull(this.DeductionID_1, false))
 				+ (this.DeductionBeneficiaryAccountFK_1.HasValue == true? ",@DeductionBeneficiaryAccountFK=" + Utils.valNull(this.DeductionBeneficiaryAccountFK_1.ToString(), true) :"") 
 				+ (this.DeductionBeneficiaryAccountFK_2.HasValue == true? ",@DeductionBeneficiaryAccountFK_=" + Utils.valNull(this.DeductionBeneficiaryAccountFK_2.ToString(), true) :"") 
-				+ (this.FixedAmount_1.HasValue == true? ",@FixedAmount=" + Utils.valNull(this.FixedAmount_1.ToString(), true) :"") 
-				+ (this.FixedAmount_2.HasValue == true? ",@FixedAmount_=" + Utils.valNull(this.FixedAmount_2.ToString(), true) :"") 
-				+ (this.ParentPercent_1.HasValue == true? ",@ParentPercent=" + Utils.valNull(this.ParentPercent_1.ToString(), true) :"") 
-				+ (this.ParentPercent_2.HasValue == true? ",@ParentPercent_=" + Utils.valNull(this.ParentPercent_2.ToString(), true) :"") 
+				+ (this.FixedAmount_1.HasValue == true? ",@FixedAmount=" + Utils.valNull(this.FixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) :"") 
+				+ (this.FixedAmount_2.HasValue == true? ",@FixedAmount_=" + Utils.valNull(this.FixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) :"") 
+				+ (this.ParentPercent_1.HasValue == true? ",@ParentPercent=" + Utils.valNull(this.ParentPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) :"") 
+				+ (this.ParentPercent_2.HasValue == true? ",@ParentPercent_=" + Utils.valNull(this.ParentPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) :"") 
 				+ (this.ParentInvoiceItem_1.HasValue == true? ",@ParentInvoiceItem=" + Utils.valNull(this.ParentInvoiceItem_1.ToString(), true) :"") 
 				+ (this.ParentInvoiceItem_2.HasValue == true? ",@ParentInvoiceItem_=" + Utils.valNull(this.ParentInvoiceItem_2.ToString(), true) :"") 
 				+ (this.Notes_1 == null ? "" : ",@Notes=N" + Utils.valNull(this.Notes_1, false))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -161,10 +162,10 @@ namespace ErpWeb.Services.Models
                 + (DepartmentFK_2 != null ? "&DepartmentFK_2$=" + Utils.valNull(DepartmentFK_2.ToString(), true) : "")
                 + (BelongsTo_1 != null ? "&BelongsTo_1=" + Utils.valNull(BelongsTo_1.ToString(), true) : "")
                 + (BelongsTo_2 != null ? "&BelongsTo_2$=" + Utils.valNull(BelongsTo_2.ToString(), true) : "")
-                + (ParentDiscountRate_1 != null ? "&ParentDiscountRate_1=" + Utils.valNull(ParentDiscountRate_1.ToString(), true) : "")
-                + (ParentDiscountRate_2 != null ? "&ParentDiscountRate_2$=" + Utils.valNull(ParentDiscountRate_2.ToString(), true) : "")
-                + (MinDiscountAmount_1 != null ? "&MinDiscountAmount_1=" + Utils.valNull(MinDiscountAmount_1.ToString(), true) : "")
-                + (MinDiscountAmount_2 != null ? "&MinDiscountAmount_2$=" + Utils.valNull(MinDiscountAmount_2.ToString(), true) : "")
+                + (ParentDiscountRate_1 != null ? "&ParentDiscountRate_1=" + Utils.valNull(ParentDiscountRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (ParentDiscountRate_2 != null ? "&ParentDiscountRate_2$=" + Utils.valNull(ParentDiscountRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (MinDiscountAmount_1 != null ? "&MinDiscountAmount_1=" + Utils.valNull(MinDiscountAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (MinDiscountAmount_2 != null ? "&MinDiscountAmount_2$=" + Utils.valNull(MinDiscountAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (MinDiscountQuantity_1 != null ? "&MinDiscountQuantity_1=" + Utils.valNull(MinDiscountQuantity_1.ToString(), true) : "")
                 + (MinDiscountQuantity_2 != null ? "&MinDiscountQuantity_2$=" + Utils.valNull(MinDiscountQuantity_2.ToString(), true) : "")
                 ;

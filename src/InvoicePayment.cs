@@ -288,8 +288,8 @@ namespace ErpWeb.Services.Models
                 (!InvoiceFK_1.HasValue ? "" : ", @pInvoiceFK_1 = " + Utils.valNull(InvoiceFK_1.ToString(), true)) +
                 (!InvoiceFK_2.HasValue ? "" : ", @pInvoiceFK_2 = " + Utils.valNull(InvoiceFK_2.ToString(), true)) +
                 (PaymentRef_1 == null ? "" : ", @pPaymentRef_1 = " + Utils.valNull(PaymentRef_1, false)) +
-                (!Amount_1.HasValue ? "" : ", @pAmount_1 = " + Utils.valNull(Amount_1.ToString(), true)) +
-                (!Amount_2.HasValue ? "" : ", @pAmount_2 = " + Utils.valNull(Amount_2.ToString(), true)) +
+                (!Amount_1.HasValue ? "" : ", @pAmount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!Amount_2.HasValue ? "" : ", @pAmount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (!PostingChartFK_1.HasValue ? "" : ", @pPostingChartFK_1 = " + Utils.valNull(PostingChartFK_1.ToString(), true)) +
                 (!PostingChartFK_2.HasValue ? "" : ", @pPostingChartFK_2 = " + Utils.valNull(PostingChartFK_2.ToString(), true)) +
                 (Notes_1 == null ? "" : ", @pNotes_1 = " + Utils.valNull(Notes_1, false)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -277,18 +278,18 @@ string sqlQuery = @"
 (PaymentStartDate_2.HasValue ? "\r\n	,@paymentStartDateTo_in date = " + Utils.valNull(Utils.ToDateString(PaymentStartDate_2)) : "") +
 (PaymentEndDate_1.HasValue ? "\r\n	,@paymentEndDate_in date = " + Utils.valNull(Utils.ToDateString(PaymentEndDate_1)) : "") +
 (PaymentEndDate_2.HasValue ? "\r\n	,@paymentEndDateTo_in date = " + Utils.valNull(Utils.ToDateString(PaymentEndDate_2)) : "") +
-(ProcessingFeePercent_1.HasValue ? "\r\n	,@processingFeePercent_in decimal(18,4) = " + Utils.valNull(ProcessingFeePercent_1.ToString(), true) : "") +
-(ProcessingFeePercent_2.HasValue ? "\r\n	,@processingFeePercentTo_in decimal(18,4) = " + Utils.valNull(ProcessingFeePercent_2.ToString(), true) : "") +
-(ProcessingFeeMinAmount_1.HasValue ? "\r\n	,@processingFeeMinAmount_in decimal(18,4) = " + Utils.valNull(ProcessingFeeMinAmount_1.ToString(), true) : "") +
-(ProcessingFeeMinAmount_2.HasValue ? "\r\n	,@processingFeeMinAmountTo_in decimal(18,4) = " + Utils.valNull(ProcessingFeeMinAmount_2.ToString(), true) : "") +
-(ProcessingFeeFixedAmount_1.HasValue ? "\r\n	,@processingFeeFixedAmount_in decimal(18,4) = " + Utils.valNull(ProcessingFeeFixedAmount_1.ToString(), true) : "") +
-(ProcessingFeeFixedAmount_2.HasValue ? "\r\n	,@processingFeeFixedAmountTo_in decimal(18,4) = " + Utils.valNull(ProcessingFeeFixedAmount_2.ToString(), true) : "") +
-(ProcessingFeeMaxAmount_1.HasValue ? "\r\n	,@processingFeeMaxAmount_in decimal(18,4) = " + Utils.valNull(ProcessingFeeMaxAmount_1.ToString(), true) : "") +
-(ProcessingFeeMaxAmount_2.HasValue ? "\r\n	,@processingFeeMaxAmountTo_in decimal(18,4) = " + Utils.valNull(ProcessingFeeMaxAmount_2.ToString(), true) : "") +
-(PayeeAmountPercent_1.HasValue ? "\r\n	,@payeeAmountPercent_in decimal(18,4) = " + Utils.valNull(PayeeAmountPercent_1.ToString(), true) : "") +
-(PayeeAmountPercent_2.HasValue ? "\r\n	,@payeeAmountPercentTo_in decimal(18,4) = " + Utils.valNull(PayeeAmountPercent_2.ToString(), true) : "") +
-(PayeeAmountFixed_1.HasValue ? "\r\n	,@payeeAmountFixed_in decimal(18,4) = " + Utils.valNull(PayeeAmountFixed_1.ToString(), true) : "") +
-(PayeeAmountFixed_2.HasValue ? "\r\n	,@payeeAmountFixedTo_in decimal(18,4) = " + Utils.valNull(PayeeAmountFixed_2.ToString(), true) : "");
+(ProcessingFeePercent_1.HasValue ? "\r\n	,@processingFeePercent_in decimal(18,4) = " + Utils.valNull(ProcessingFeePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+(ProcessingFeePercent_2.HasValue ? "\r\n	,@processingFeePercentTo_in decimal(18,4) = " + Utils.valNull(ProcessingFeePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+(ProcessingFeeMinAmount_1.HasValue ? "\r\n	,@processingFeeMinAmount_in decimal(18,4) = " + Utils.valNull(ProcessingFeeMinAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+(ProcessingFeeMinAmount_2.HasValue ? "\r\n	,@processingFeeMinAmountTo_in decimal(18,4) = " + Utils.valNull(ProcessingFeeMinAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+(ProcessingFeeFixedAmount_1.HasValue ? "\r\n	,@processingFeeFixedAmount_in decimal(18,4) = " + Utils.valNull(ProcessingFeeFixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+(ProcessingFeeFixedAmount_2.HasValue ? "\r\n	,@processingFeeFixedAmountTo_in decimal(18,4) = " + Utils.valNull(ProcessingFeeFixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+(ProcessingFeeMaxAmount_1.HasValue ? "\r\n	,@processingFeeMaxAmount_in decimal(18,4) = " + Utils.valNull(ProcessingFeeMaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+(ProcessingFeeMaxAmount_2.HasValue ? "\r\n	,@processingFeeMaxAmountTo_in decimal(18,4) = " + Utils.valNull(ProcessingFeeMaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+(PayeeAmountPercent_1.HasValue ? "\r\n	,@payeeAmountPercent_in decimal(18,4) = " + Utils.valNull(PayeeAmountPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+(PayeeAmountPercent_2.HasValue ? "\r\n	,@payeeAmountPercentTo_in decimal(18,4) = " + Utils.valNull(PayeeAmountPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+(PayeeAmountFixed_1.HasValue ? "\r\n	,@payeeAmountFixed_in decimal(18,4) = " + Utils.valNull(PayeeAmountFixed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+(PayeeAmountFixed_2.HasValue ? "\r\n	,@payeeAmountFixedTo_in decimal(18,4) = " + Utils.valNull(PayeeAmountFixed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
 
 return sqlQuery;
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -391,8 +392,8 @@ namespace ErpWeb.Services.Models
             +""+ (RequestRef_1 == null ? "" : " AND RequestRef = "+ ErpWeb.Services.MyCode.Utils.valNull(RequestRef_1, false) +"") 
             +""+ (RequestDate_1 == null ? "" : " AND RequestDate >= "+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_1)) +"") 
             +""+ (RequestDate_2 == null ? "" : " AND RequestDate <= "+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_2)) +"") 
-            +""+ (RequestedAmount_1 == null ? "" : " AND RequestedAmount >= "+ ErpWeb.Services.MyCode.Utils.valNull(RequestedAmount_1.ToString(), true) +"") 
-            +""+ (RequestedAmount_2 == null ? "" : " AND RequestedAmount <= "+ ErpWeb.Services.MyCode.Utils.valNull(RequestedAmount_2.ToString(), true) +"") 
+            +""+ (RequestedAmount_1 == null ? "" : " AND RequestedAmount >= "+ ErpWeb.Services.MyCode.Utils.valNull(RequestedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +"") 
+            +""+ (RequestedAmount_2 == null ? "" : " AND RequestedAmount <= "+ ErpWeb.Services.MyCode.Utils.valNull(RequestedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +"") 
             +""+ (CurrencyFK_1 == null ? "" : " AND CurrencyFK >= "+ ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) +"") 
             +""+ (CurrencyFK_2 == null ? "" : " AND CurrencyFK <= "+ ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) +"") 
             +""+ (AccountChartFK_1 == null ? "" : " AND AccountChartFK >= "+ ErpWeb.Services.MyCode.Utils.valNull(AccountChartFK_1.ToString(), true) +"") 

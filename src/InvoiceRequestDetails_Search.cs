@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
@@ -47,8 +48,8 @@ namespace ErpWeb.Services.Models
                 + (InvoiceRequestFK_2 == null ? "" : " and InvoiceRequestFK <= " + Utils.valNull(InvoiceRequestFK_2.ToString(), isNumeric: true) + "")
                 + (InvoiceItemFK_1 == null ? "" : " and InvoiceItemFK >= " + Utils.valNull(InvoiceItemFK_1.ToString(), isNumeric: true) + "")
                 + (InvoiceItemFK_2 == null ? "" : " and InvoiceItemFK <= " + Utils.valNull(InvoiceItemFK_2.ToString(), isNumeric: true) + "")
-                + (UnitPrice_1 == null ? "" : " and UnitPrice >= " + Utils.valNull(UnitPrice_1.ToString(), isNumeric: true) + "")
-                + (UnitPrice_2 == null ? "" : " and UnitPrice <= " + Utils.valNull(UnitPrice_2.ToString(), isNumeric: true) + "")
+                + (UnitPrice_1 == null ? "" : " and UnitPrice >= " + Utils.valNull(UnitPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true) + "")
+                + (UnitPrice_2 == null ? "" : " and UnitPrice <= " + Utils.valNull(UnitPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true) + "")
                 + (Quantity_1 == null ? "" : " and Quantity >= " + Utils.valNull(Quantity_1.ToString(), isNumeric: true) + "")
                 + (Quantity_2 == null ? "" : " and Quantity <= " + Utils.valNull(Quantity_2.ToString(), isNumeric: true) + "")
                 + (UnitsOfMeasureFK_1 == null ? "" : " and UnitsOfMeasureFK >= " + Utils.valNull(UnitsOfMeasureFK_1.ToString(), isNumeric: true) + "")

@@ -229,8 +229,8 @@ namespace ErpWeb.Services.Models
                 (InvoiceRequestQuotesFK_2 == null ? "" : ", @InvoiceRequestQuotesFK_2=" + Utils.valNull(InvoiceRequestQuotesFK_2.ToString(), true)) +
                 (InvoiceItemFK_1 == null ? "" : ", @InvoiceItemFK_1=" + Utils.valNull(InvoiceItemFK_1.ToString(), true)) +
                 (InvoiceItemFK_2 == null ? "" : ", @InvoiceItemFK_2=" + Utils.valNull(InvoiceItemFK_2.ToString(), true)) +
-                (UnitPrice_1 == null ? "" : ", @UnitPrice_1=" + Utils.valNull(UnitPrice_1.ToString(), true)) +
-                (UnitPrice_2 == null ? "" : ", @UnitPrice_2=" + Utils.valNull(UnitPrice_2.ToString(), true)) +
+                (UnitPrice_1 == null ? "" : ", @UnitPrice_1=" + Utils.valNull(UnitPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (UnitPrice_2 == null ? "" : ", @UnitPrice_2=" + Utils.valNull(UnitPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (Quantity_1 == null ? "" : ", @Quantity_1=" + Utils.valNull(Quantity_1.ToString(), true)) +
                 (Quantity_2 == null ? "" : ", @Quantity_2=" + Utils.valNull(Quantity_2.ToString(), true)) +
                 (UnitsOfMeasureFK_1 == null ? "" : ", @UnitsOfMeasureFK_1=" + Utils.valNull(UnitsOfMeasureFK_1.ToString(), true)) +

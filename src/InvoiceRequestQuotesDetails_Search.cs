@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
@@ -108,8 +109,8 @@ namespace ErpWeb.Services.Models
                 ( InvoiceRequestQuotesFK_2 == null ? "" :  " , @x_InvoiceRequestQuotesFK_2="  + Utils.valNull(InvoiceRequestQuotesFK_2.ToString(), true) ) + 
                 (InvoiceItemFK_1 == null ? "" :  " , @x_InvoiceItemFK_1="  + Utils.valNull(InvoiceItemFK_1.ToString(), true) ) +
                 ( InvoiceItemFK_2 == null ? "" :  " , @x_InvoiceItemFK_2="  + Utils.valNull(InvoiceItemFK_2.ToString(), true) ) + 
-                (UnitPrice_1 == null ? "" :  " , @x_UnitPrice_1="  + Utils.valNull(UnitPrice_1.ToString(), true) ) +
-                ( UnitPrice_2 == null ? "" :  " , @x_UnitPrice_2="  + Utils.valNull(UnitPrice_2.ToString(), true) ) + 
+                (UnitPrice_1 == null ? "" :  " , @x_UnitPrice_1="  + Utils.valNull(UnitPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) ) +
+                ( UnitPrice_2 == null ? "" :  " , @x_UnitPrice_2="  + Utils.valNull(UnitPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) ) + 
                 (Quantity_1 == null ? "" :  " , @x_Quantity_1="  + Utils.valNull(Quantity_1.ToString(), true) ) +
                 ( Quantity_2 == null ? "" :  " , @x_Quantity_2="  + Utils.valNull(Quantity_2.ToString(), true) ) + 
                 (UnitsOfMeasureFK_1 == null ? "" :  " , @x_UnitsOfMeasureFK_1="  + Utils.valNull(UnitsOfMeasureFK_1.ToString(), true) ) +

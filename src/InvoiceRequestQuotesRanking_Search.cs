@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Web.Security;
@@ -107,8 +108,8 @@ namespace ErpWeb.Services.Models
 					+ (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), isNumeric: true)) 
 					+ (InvoiceRequestQuotesFK_1 == null ? "" : ", @InvoiceRequestQuotesFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(InvoiceRequestQuotesFK_1.ToString(), isNumeric: true)) 
 					+ (InvoiceRequestQuotesFK_2 == null ? "" : ", @InvoiceRequestQuotesFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(InvoiceRequestQuotesFK_2.ToString(), isNumeric: true)) 
-					+ (PriceRank_1 == null ? "" : ", @PriceRank_1=" + ErpWeb.Services.MyCode.Utils.valNull(PriceRank_1.ToString(), isNumeric: true)) 
-					+ (PriceRank_2 == null ? "" : ", @PriceRank_2=" + ErpWeb.Services.MyCode.Utils.valNull(PriceRank_2.ToString(), isNumeric: true)) 
+					+ (PriceRank_1 == null ? "" : ", @PriceRank_1=" + ErpWeb.Services.MyCode.Utils.valNull(PriceRank_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) 
+					+ (PriceRank_2 == null ? "" : ", @PriceRank_2=" + ErpWeb.Services.MyCode.Utils.valNull(PriceRank_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) 
 					+ (QualityRank_1 == null ? "" : ", @QualityRank_1=" + ErpWeb.Services.MyCode.Utils.valNull(QualityRank_1.ToString(), isNumeric: true)) 
 					+ (QualityRank_2 == null ? "" : ", @QualityRank_2=" + ErpWeb.Services.MyCode.Utils.valNull(QualityRank_2.ToString(), isNumeric: true)) 
 					+ (RelationshipRank_1 == null ? "" : ", @RelationshipRank_1=" + ErpWeb.Services.MyCode.Utils.valNull(RelationshipRank_1.ToString(), isNumeric: true)) 

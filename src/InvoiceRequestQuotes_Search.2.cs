@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -115,13 +116,13 @@ namespace ErpWeb.Services.Models
                             + (QuoteRef_1 == null ? "" : ",@QuoteRef_1=" + Utils.valNull(QuoteRef_1))
                             + (QuoteDate_1 == null ? "" : ",@QuoteDate_1=" + Utils.valNull(Utils.ToDateString(QuoteDate_1)))
                             + (QuoteDate_2 == null ? "" : ",@QuoteDate_2=" + Utils.valNull(Utils.ToDateString(QuoteDate_2)))
-                            + (QuoteAmount_1 == null ? "" : ",@QuoteAmount_1=" + Utils.valNull(QuoteAmount_1.ToString(), true))
-                            + (QuoteAmount_2 == null ? "" : ",@QuoteAmount_2=" + Utils.valNull(QuoteAmount_2.ToString(), true))
+                            + (QuoteAmount_1 == null ? "" : ",@QuoteAmount_1=" + Utils.valNull(QuoteAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                            + (QuoteAmount_2 == null ? "" : ",@QuoteAmount_2=" + Utils.valNull(QuoteAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                             + (CurrencyFK_1 == null ? "" : ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))
                             + (CurrencyFK_2 == null ? "" : ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true))
                             + (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1))
-                            + (ApprovedAmount_1 == null ? "" : ",@ApprovedAmount_1=" + Utils.valNull(ApprovedAmount_1.ToString(), true))
-                            + (ApprovedAmount_2 == null ? "" : ",@ApprovedAmount_2=" + Utils.valNull(ApprovedAmount_2.ToString(), true))
+                            + (ApprovedAmount_1 == null ? "" : ",@ApprovedAmount_1=" + Utils.valNull(ApprovedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                            + (ApprovedAmount_2 == null ? "" : ",@ApprovedAmount_2=" + Utils.valNull(ApprovedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                             + (ApprovedBy_1 == null ? "" : ",@ApprovedBy_1=" + Utils.valNull(ApprovedBy_1.ToString(), true))
                             + (ApprovedBy_2 == null ? "" : ",@ApprovedBy_2=" + Utils.valNull(ApprovedBy_2.ToString(), true))
                             + (DateApproved_1 == null ? "" : ",@DateApproved_1=" + Utils.valNull(Utils.ToDateString(DateApproved_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -47,13 +48,13 @@ public partial class InvoiceRequestQuotes_Search // InvoiceRequestQuotes
 			+ (QuoteRef_1==null? "" : $"{Utils.valNull(QuoteRef_1)}")
 			+ (QuoteDate_1==null? "" : $"{Utils.valNull(Utils.ToDateString(QuoteDate_1))}")
 			+ (QuoteDate_2==null? "" : $"{Utils.valNull(Utils.ToDateString(QuoteDate_2))}")
-			+ (QuoteAmount_1==null? "" : $"{Utils.valNull(QuoteAmount_1.ToString(), true)}")
-			+ (QuoteAmount_2==null? "" : $"{Utils.valNull(QuoteAmount_2.ToString(), true)}")
+			+ (QuoteAmount_1==null? "" : $"{Utils.valNull(QuoteAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")
+			+ (QuoteAmount_2==null? "" : $"{Utils.valNull(QuoteAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")
 			+ (CurrencyFK_1==null? "" : $"{Utils.valNull(CurrencyFK_1.ToString(), true)}")
 			+ (CurrencyFK_2==null? "" : $"{Utils.valNull(CurrencyFK_2.ToString(), true)}")
 			+ (Notes_1==null? "" : $"{Utils.valNull(Notes_1)}")
-			+ (ApprovedAmount_1==null? "" : $"{Utils.valNull(ApprovedAmount_1.ToString(), true)}")
-			+ (ApprovedAmount_2==null? "" : $"{Utils.valNull(ApprovedAmount_2.ToString(), true)}")
+			+ (ApprovedAmount_1==null? "" : $"{Utils.valNull(ApprovedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")
+			+ (ApprovedAmount_2==null? "" : $"{Utils.valNull(ApprovedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")
 			+ (ApprovedBy_1==null? "" : $"{Utils.valNull(ApprovedBy_1.ToString(), true)}")
 			+ (ApprovedBy_2==null? "" : $"{Utils.valNull(ApprovedBy_2.ToString(), true)}")
 			+ (DateApproved_1==null? "" : $"{Utils.valNull(Utils.ToDateString(DateApproved_1))}")

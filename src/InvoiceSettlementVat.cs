@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -267,11 +268,11 @@ namespace ErpWeb.Services.Models
             + ",@InvoiceFK_2 = " + Utils.valNull(InvoiceFK_2.ToString(),true)
             + ",@Date_1 = " + Utils.valNull(Utils.ToDateString(Date_1))
             + ",@Date_2 = " + Utils.valNull(Utils.ToDateString(Date_2))
-            + ",@VatAmountSettled_1 = " + Utils.valNull(VatAmountSettled_1.ToString(),true)
-            + ",@VatAmountSettled_2 = " + Utils.valNull(VatAmountSettled_2.ToString(),true)
+            + ",@VatAmountSettled_1 = " + Utils.valNull(VatAmountSettled_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)
+            + ",@VatAmountSettled_2 = " + Utils.valNull(VatAmountSettled_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)
             + ",@Ref = " + Utils.valNull(Ref_1,false)
-            + ",@BalanceUnsettled_1 = " + Utils.valNull(BalanceUnsettled_1.ToString(),true)
-            + ",@BalanceUnsettled_2 = " + Utils.valNull(BalanceUnsettled_2.ToString(),true)
+            + ",@BalanceUnsettled_1 = " + Utils.valNull(BalanceUnsettled_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)
+            + ",@BalanceUnsettled_2 = " + Utils.valNull(BalanceUnsettled_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)
             + ",@SettlementTypeFK_1 = " + Utils.valNull(SettlementTypeFK_1.ToString(),true)
             + ",@SettlementTypeFK_2 = " + Utils.valNull(SettlementTypeFK_2.ToString(),true)
             + ",@TaxAuthorityBankAccountFK_1 = " + Utils.valNull(TaxAuthorityBankAccountFK_1.ToString(),true)

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -107,13 +108,13 @@ namespace ErpWeb.Services.Models
                 + ", @Date_1=" + Utils.valNull(Utils.ToDateString(Date_1))
                 + ", @Date_2=" + Utils.valNull(Utils.ToDateString(Date_2))
 
-                + ", @WhtAmountSettled_1=" + Utils.valNull(WhtAmountSettled_1.ToString(), true)
-                + ", @WhtAmountSettled_2=" + Utils.valNull(WhtAmountSettled_2.ToString(), true)
+                + ", @WhtAmountSettled_1=" + Utils.valNull(WhtAmountSettled_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                + ", @WhtAmountSettled_2=" + Utils.valNull(WhtAmountSettled_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 
                 + ", @Ref_1=" + Utils.valNull(Ref_1, false)
 
-                + ", @BalanceUnsettled_1=" + Utils.valNull(BalanceUnsettled_1.ToString(), true)
-                + ", @BalanceUnsettled_2=" + Utils.valNull(BalanceUnsettled_2.ToString(), true)
+                + ", @BalanceUnsettled_1=" + Utils.valNull(BalanceUnsettled_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                + ", @BalanceUnsettled_2=" + Utils.valNull(BalanceUnsettled_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 
                 + ", @SettlementTypeFK_1=" + Utils.valNull(SettlementTypeFK_1.ToString(), true)
                 + ", @SettlementTypeFK_2=" + Utils.valNull(SettlementTypeFK_2.ToString(), true)

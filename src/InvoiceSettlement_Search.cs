@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
@@ -136,10 +137,10 @@ namespace ErpWeb.Services.Models
                 + ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)
                 + ", @InvoiceFK_1=" + Utils.valNull(InvoiceFK_1.ToString(), true) + ", @InvoiceFK_2=" + Utils.valNull(InvoiceFK_2.ToString(), true)
                 + ", @Date_1=" + Utils.valNull(Utils.ToDateString(Date_1)) + ", @Date_2=" + Utils.valNull(Utils.ToDateString(Date_2))
-                + ", @AmountSettled_1=" + Utils.valNull(AmountSettled_1.ToString(), true) + ", @AmountSettled_2=" + Utils.valNull(AmountSettled_2.ToString(), true)
-                + ", @WhtDeducted_1=" + Utils.valNull(WhtDeducted_1.ToString(), true) + ", @WhtDeducted_2=" + Utils.valNull(WhtDeducted_2.ToString(), true)
+                + ", @AmountSettled_1=" + Utils.valNull(AmountSettled_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ", @AmountSettled_2=" + Utils.valNull(AmountSettled_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                + ", @WhtDeducted_1=" + Utils.valNull(WhtDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ", @WhtDeducted_2=" + Utils.valNull(WhtDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
                 + ", @Ref_1=" + Utils.valNull(Ref_1, false)
-                + ", @BalanceUnsettled_1=" + Utils.valNull(BalanceUnsettled_1.ToString(), true) + ", @BalanceUnsettled_2=" + Utils.valNull(BalanceUnsettled_2.ToString(), true)
+                + ", @BalanceUnsettled_1=" + Utils.valNull(BalanceUnsettled_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ", @BalanceUnsettled_2=" + Utils.valNull(BalanceUnsettled_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
                 + ", @SettlementTypeFK_1=" + Utils.valNull(SettlementTypeFK_1.ToString(), true) + ", @SettlementTypeFK_2=" + Utils.valNull(SettlementTypeFK_2.ToString(), true)
                 + ", @CustomerBankAccountFK_1=" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true) + ", @CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)
                 + ", @BankPaymentFK_1=" + Utils.valNull(BankPaymentFK_1.ToString(), true) + ", @BankPaymentFK_2=" + Utils.valNull(BankPaymentFK_2.ToString(), true)

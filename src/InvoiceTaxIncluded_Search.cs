@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
 				+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)) + (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
 				+ (InvoiceFK_1 == null ? "" : ", @InvoiceFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceFK_1.ToString(),true)) + (InvoiceFK_2 == null ? "" : ", @InvoiceFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceFK_2.ToString(),true))
-				+ (Amount_1 == null ? "" : ", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(),true)) + (Amount_2 == null ? "" : ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(),true))
+				+ (Amount_1 == null ? "" : ", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + (Amount_2 == null ? "" : ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
 				+ (TaxTypeFK_1 == null ? "" : ", @TaxTypeFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(TaxTypeFK_1.ToString(),true)) + (TaxTypeFK_2 == null ? "" : ", @TaxTypeFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(TaxTypeFK_2.ToString(),true))
 				+ (CustomerTaxAuthorityFK_1 == null ? "" : ", @CustomerTaxAuthorityFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerTaxAuthorityFK_1.ToString(),true)) + (CustomerTaxAuthorityFK_2 == null ? "" : ", @CustomerTaxAuthorityFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerTaxAuthorityFK_2.ToString(),true))
 				+ (PostingChartFK_1 == null ? "" : ", @PostingChartFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_1.ToString(),true)) + (PostingChartFK_2 == null ? "" : ", @PostingChartFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(PostingChartFK_2.ToString(),true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Diagnostics;
 using System.Web;
@@ -214,12 +215,12 @@ namespace ErpWeb.Services.Models
 				+ ((InvoiceDate_2 == null) ? "" : @", @InvoiceDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(InvoiceDate_2)))
 				+ ((DateReceived_1 == null) ? "" : @", @DateReceived_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateReceived_1)))
 				+ ((DateReceived_2 == null) ? "" : @", @DateReceived_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateReceived_2)))
-				+ ((GrossInvoiceAmount_1 == null) ? "" : @", @GrossInvoiceAmount_1 = " + MyCode.Utils.valNull(GrossInvoiceAmount_1.ToString(), true)) 
-				+ ((GrossInvoiceAmount_2 == null) ? "" : @", @GrossInvoiceAmount_2 = " + MyCode.Utils.valNull(GrossInvoiceAmount_2.ToString(), true)) 
-				+ ((TaxIncluded_1 == null) ? "" : @", @TaxIncluded_1 = " + MyCode.Utils.valNull(TaxIncluded_1.ToString(), true)) 
-				+ ((TaxIncluded_2 == null) ? "" : @", @TaxIncluded_2 = " + MyCode.Utils.valNull(TaxIncluded_2.ToString(), true)) 
-				+ ((TaxDeducted_1 == null) ? "" : @", @TaxDeducted_1 = " + MyCode.Utils.valNull(TaxDeducted_1.ToString(), true)) 
-				+ ((TaxDeducted_2 == null) ? "" : @", @TaxDeducted_2 = " + MyCode.Utils.valNull(TaxDeducted_2.ToString(), true)) 
+				+ ((GrossInvoiceAmount_1 == null) ? "" : @", @GrossInvoiceAmount_1 = " + MyCode.Utils.valNull(GrossInvoiceAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ ((GrossInvoiceAmount_2 == null) ? "" : @", @GrossInvoiceAmount_2 = " + MyCode.Utils.valNull(GrossInvoiceAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ ((TaxIncluded_1 == null) ? "" : @", @TaxIncluded_1 = " + MyCode.Utils.valNull(TaxIncluded_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ ((TaxIncluded_2 == null) ? "" : @", @TaxIncluded_2 = " + MyCode.Utils.valNull(TaxIncluded_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ ((TaxDeducted_1 == null) ? "" : @", @TaxDeducted_1 = " + MyCode.Utils.valNull(TaxDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ ((TaxDeducted_2 == null) ? "" : @", @TaxDeducted_2 = " + MyCode.Utils.valNull(TaxDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
 				+ ((CustomerRecipientAccountFK_1 == null) ? "" : @", @CustomerRecipientAccountFK_1 = " + MyCode.Utils.valNull(CustomerRecipientAccountFK_1.ToString(), true)) 
 				+ ((CustomerRecipientAccountFK_2 == null) ? "" : @", @CustomerRecipientAccountFK_2 = " + MyCode.Utils.valNull(CustomerRecipientAccountFK_2.ToString(), true)) 
 				+ ((EmployeeRecipientAccountFK_1 == null) ? "" : @", @EmployeeRecipientAccountFK_1 = " + MyCode.Utils.valNull(EmployeeRecipientAccountFK_1.ToString(), true)) 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -276,8 +277,8 @@ namespace ErpWeb.Services.Models
                 + (!ShipmentFK_2.HasValue ? "" : ", @ShipmentFK_2=" + Utils.valNull(ShipmentFK_2.ToString(), true) + "")
                 + (!ShipmentItemsFK_1.HasValue ? "" : ", @ShipmentItemsFK=" + Utils.valNull(ShipmentItemsFK_1.ToString(), true) + "")
                 + (!ShipmentItemsFK_2.HasValue ? "" : ", @ShipmentItemsFK_2=" + Utils.valNull(ShipmentItemsFK_2.ToString(), true) + "")
-                + (!CifValue_1.HasValue ? "" : ", @CifValue=" + Utils.valNull(CifValue_1.ToString(), true) + "")
-                + (!CifValue_2.HasValue ? "" : ", @CifValue_2=" + Utils.valNull(CifValue_2.ToString(), true) + "")
+                + (!CifValue_1.HasValue ? "" : ", @CifValue=" + Utils.valNull(CifValue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "")
+                + (!CifValue_2.HasValue ? "" : ", @CifValue_2=" + Utils.valNull(CifValue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "")
                 + (!CurrencyFK_1.HasValue ? "" : ", @CurrencyFK=" + Utils.valNull(CurrencyFK_1.ToString(), true) + "")
                 + (!CurrencyFK_2.HasValue ? "" : ", @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true) + "")
                 + "";

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -292,8 +293,8 @@ namespace ErpWeb.Services.Models
             	(PublicationStartDate_2.HasValue ? ", @PublicationStartDate_2 = " + Utils.valNull(Utils.ToDateString(PublicationStartDate_2)) : "") +
             	(PublicationEndDate_1.HasValue ? ", @PublicationEndDate_1 = " + Utils.valNull(Utils.ToDateString(PublicationEndDate_1)) : "") +
             	(PublicationEndDate_2.HasValue ? ", @PublicationEndDate_2 = " + Utils.valNull(Utils.ToDateString(PublicationEndDate_2)) : "") +
-            	(Amount_1.HasValue ? ", @Amount_1 = " + Utils.valNull(Amount_1.ToString(), true) : "") +
-            	(Amount_2.HasValue ? ", @Amount_2 = " + Utils.valNull(Amount_2.ToString(), true) : "") +
+            	(Amount_1.HasValue ? ", @Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            	(Amount_2.HasValue ? ", @Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
             	(CurrencyFK_1.HasValue ? ", @CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true) : "") +
             	(CurrencyFK_2.HasValue ? ", @CurrencyFK_2 = " + Utils.valNull(CurrencyFK_2.ToString(), true) : "") +
             	(TransDate_1.HasValue ? ", @TransDate_1 = " + Utils.valNull(Utils.ToDateString(TransDate_1)) : "") +

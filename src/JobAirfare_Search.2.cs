@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web.UI;
 using System.Data.SqlClient;
@@ -152,8 +153,8 @@ namespace ErpWeb.Services.Models
 				sp +=  StartLocationFK_2.HasValue ? (", @StartLocationFK_To=" + Utils.valNull(StartLocationFK_2.ToString(), true)) : "";
 				sp +=  EndLocationFK_1.HasValue ? (", @EndLocationFK=" + Utils.valNull(EndLocationFK_1.ToString(), true)) : "";
 				sp +=  EndLocationFK_2.HasValue ? (", @EndLocationFK_To=" + Utils.valNull(EndLocationFK_2.ToString(), true)) : "";
-				sp +=  Amount_1.HasValue ? (", @Amount=" + Utils.valNull(Amount_1.ToString(), true)) : "";
-				sp +=  Amount_2.HasValue ? (", @Amount_To=" + Utils.valNull(Amount_2.ToString(), true)) : "";
+				sp +=  Amount_1.HasValue ? (", @Amount=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "";
+				sp +=  Amount_2.HasValue ? (", @Amount_To=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "";
 				sp +=  CurrencyFK_1.HasValue ? (", @CurrencyFK=" + Utils.valNull(CurrencyFK_1.ToString(), true)) : "";
 				sp +=  CurrencyFK_2.HasValue ? (", @CurrencyFK_To=" + Utils.valNull(CurrencyFK_2.ToString(), true)) : "";
 				sp +=  TransDate_1.HasValue ? (", @TransDate=" + Utils.valNull(Utils.ToDateString(TransDate_1))) : "";

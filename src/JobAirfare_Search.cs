@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
@@ -34,8 +35,8 @@ namespace ErpWeb.Services.Models
         			(StartLocationFK_2.HasValue? $", {MyCode.Utils.valNull(StartLocationFK_2.ToString(), true)}":"") +
         			(EndLocationFK_1.HasValue? $", {MyCode.Utils.valNull(EndLocationFK_1.ToString(), true)}":"") +
         			(EndLocationFK_2.HasValue? $", {MyCode.Utils.valNull(EndLocationFK_2.ToString(), true)}":"") +
-        			(Amount_1.HasValue? $", {MyCode.Utils.valNull(Amount_1.ToString(), true)}":"") +
-        			(Amount_2.HasValue? $", {MyCode.Utils.valNull(Amount_2.ToString(), true)}":"") +
+        			(Amount_1.HasValue? $", {MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}":"") +
+        			(Amount_2.HasValue? $", {MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}":"") +
         			(CurrencyFK_1.HasValue? $", {MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)}":"") +
         			(CurrencyFK_2.HasValue? $", {MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)}":"") +
         			(TransDate_1.HasValue? $", {MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1))}":"") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 	
@@ -30,12 +31,12 @@ namespace ErpWeb.Services.Models {
 				$@"{(!this.TeamSize_2.HasValue ? "" : @", @TeamSize_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.TeamSize_2.ToString(), true))}" + 
 				$@"{(!this.FinancialAuditFK_1.HasValue ? "" : @", @FinancialAuditFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.FinancialAuditFK_1.ToString(), true))}" + 
 				$@"{(!this.FinancialAuditFK_2.HasValue ? "" : @", @FinancialAuditFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.FinancialAuditFK_2.ToString(), true))}" + 
-				$@"{(!this.BillingRate_1.HasValue ? "" : @", @BillingRate_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.BillingRate_1.ToString(), true))}" + 
-				$@"{(!this.BillingRate_2.HasValue ? "" : @", @BillingRate_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.BillingRate_2.ToString(), true))}" + 
+				$@"{(!this.BillingRate_1.HasValue ? "" : @", @BillingRate_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.BillingRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))}" + 
+				$@"{(!this.BillingRate_2.HasValue ? "" : @", @BillingRate_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.BillingRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))}" + 
 				$@"{(!this.BillingFrequencyFK_1.HasValue ? "" : @", @BillingFrequencyFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.BillingFrequencyFK_1.ToString(), true))}" + 
 				$@"{(!this.BillingFrequencyFK_2.HasValue ? "" : @", @BillingFrequencyFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.BillingFrequencyFK_2.ToString(), true))}" + 
-				$@"{(!this.Amount_1.HasValue ? "" : @", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.Amount_1.ToString(), true))}" + 
-				$@"{(!this.Amount_2.HasValue ? "" : @", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.Amount_2.ToString(), true))}" + 
+				$@"{(!this.Amount_1.HasValue ? "" : @", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))}" + 
+				$@"{(!this.Amount_2.HasValue ? "" : @", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))}" + 
 				$@"{(!this.CurrencyFK_1.HasValue ? "" : @", @CurrencyFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_1.ToString(), true))}" + 
 				$@"{(!this.CurrencyFK_2.HasValue ? "" : @", @CurrencyFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_2.ToString(), true))}" + 
 				$@"{(!this.TransDate_1.HasValue ? "" : @", @TransDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.TransDate_1)))}" + 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -168,8 +169,8 @@ namespace ErpWeb.Services.Models
             + (AddressLocationFK_2 == null ? "" : ", @pAddressLocationFK2 = " + Utils.valNull(AddressLocationFK_2.ToString(), true))
             + (ServiceProviderFK_1 == null ? "" : ", @pServiceProviderFK1 = " + Utils.valNull(ServiceProviderFK_1.ToString(), true))
             + (ServiceProviderFK_2 == null ? "" : ", @pServiceProviderFK2 = " + Utils.valNull(ServiceProviderFK_2.ToString(), true))
-            + (Amount_1 == null ? "" : ", @pAmount1 = " + Utils.valNull(Amount_1.ToString(), true))
-            + (Amount_2 == null ? "" : ", @pAmount2 = " + Utils.valNull(Amount_2.ToString(), true))
+            + (Amount_1 == null ? "" : ", @pAmount1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (Amount_2 == null ? "" : ", @pAmount2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (CurrencyFK_1 == null ? "" : ", @pCurrencyFK1 = " + Utils.valNull(CurrencyFK_1.ToString(), true))
             + (CurrencyFK_2 == null ? "" : ", @pCurrencyFK2 = " + Utils.valNull(CurrencyFK_2.ToString(), true))
             + (TransDate_1 == null ? "" : ", @pTransDate1 = " + Utils.valNull(Utils.ToDateString(TransDate_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
@@ -166,8 +167,8 @@ namespace ErpWeb.Services.Models
 	+ (_intJobFK2.HasValue ? ",@JobFK2=" + Utils.valNull(_intJobFK2.ToString(), true) : "")
 	+ (_intCustomerBankAccountFK.HasValue ? ",@CustomerBankAccountFK1=" + Utils.valNull(_intCustomerBankAccountFK.ToString(), true) : "")
 	+ (_intCustomerBankAccountFK2.HasValue ? ",@CustomerBankAccountFK2=" + Utils.valNull(_intCustomerBankAccountFK2.ToString(), true) : "")
-	+ (_decAmount.HasValue ? ",@Amount1=" + Utils.valNull(_decAmount.ToString(), true) : "")
-	+ (_decAmount2.HasValue ? ",@Amount2=" + Utils.valNull(_decAmount2.ToString(), true) : "")
+	+ (_decAmount.HasValue ? ",@Amount1=" + Utils.valNull(_decAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+	+ (_decAmount2.HasValue ? ",@Amount2=" + Utils.valNull(_decAmount2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 	+ (_datDate.HasValue ? ",@TransDate1=" + Utils.valNull(_datDate.ToDateString()) : "")
 	+ (_datDate2.HasValue ? ",@TransDate2=" + Utils.valNull(_datDate2.ToDateString()) : "")
 	+ (_intBankChargesTypeFK.HasValue ? ",@BankChargesTypeFK1=" + Utils.valNull(_intBankChargesTypeFK.ToString(), true) : "")

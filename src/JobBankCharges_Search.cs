@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics;
@@ -89,8 +90,8 @@ namespace ErpWeb.Services.Models
 				+ (!JobFK_2.HasValue ? "" : ",@JobFK_2=" + Utils.valNull(JobFK_2.ToString(), true))
 				+ (!CustomerBankAccountFK_1.HasValue ? "" : ",@CustomerBankAccountFK_1=" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true))
 				+ (!CustomerBankAccountFK_2.HasValue ? "" : ",@CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true))
-				+ (!Amount_1.HasValue ? "" : ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-				+ (!Amount_2.HasValue ? "" : ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+				+ (!Amount_1.HasValue ? "" : ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (!Amount_2.HasValue ? "" : ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (!TransDate_1.HasValue ? "" : ",@TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1)))
 				+ (!TransDate_2.HasValue ? "" : ",@TransDate_2=" + Utils.valNull(Utils.ToDateString(TransDate_2)))
 				+ (!BankChargesTypeFK_1.HasValue ? "" : ",@BankChargesTypeFK_1=" + Utils.valNull(BankChargesTypeFK_1.ToString(), true))

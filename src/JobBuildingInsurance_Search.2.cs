@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.SqlClient;
 using ErpWeb.Services;
@@ -122,8 +123,8 @@ namespace ErpWeb.Services.Models
   (JobFK_2 == null ? "" : "\n" + ", @JobFK_2 = " + MyCode.Utils.valNull(JobFK_2.ToString(), true))  +
   (PropertyInsuranceFK_1 == null ? "" : "\n" + ", @PropertyInsuranceFK_1 = " + MyCode.Utils.valNull(PropertyInsuranceFK_1.ToString(), true))  +
   (PropertyInsuranceFK_2 == null ? "" : "\n" + ", @PropertyInsuranceFK_2 = " + MyCode.Utils.valNull(PropertyInsuranceFK_2.ToString(), true))  +
-  (Amount_1 == null ? "" : "\n" + ", @Amount_1 = " + MyCode.Utils.valNull(Amount_1.ToString(), true))  +
-  (Amount_2 == null ? "" : "\n" + ", @Amount_2 = " + MyCode.Utils.valNull(Amount_2.ToString(), true))  +
+  (Amount_1 == null ? "" : "\n" + ", @Amount_1 = " + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))  +
+  (Amount_2 == null ? "" : "\n" + ", @Amount_2 = " + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))  +
   (CurrencyFK_1 == null ? "" : "\n" + ", @CurrencyFK_1 = " + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true))  +
   (CurrencyFK_2 == null ? "" : "\n" + ", @CurrencyFK_2 = " + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true))  +
   (TransDate_1 == null ? "" : "\n" + ", @TransDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)))  +

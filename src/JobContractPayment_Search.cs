@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Diagnostics;
@@ -243,8 +244,8 @@ namespace ErpWeb.Services.Models
                 + (JobFK_2.HasValue ? ", @S_JobFK_2 = " + MyCode.Utils.valNull(JobFK_2.ToString(), true) : "")
                 + (ContractAwardMilestoneFK_1.HasValue ? ", @S_ContractAwardMilestoneFK_1 = " + MyCode.Utils.valNull(ContractAwardMilestoneFK_1.ToString(), true) : "")
                 + (ContractAwardMilestoneFK_2.HasValue ? ", @S_ContractAwardMilestoneFK_2 = " + MyCode.Utils.valNull(ContractAwardMilestoneFK_2.ToString(), true) : "")
-                + (Amount_1.HasValue ? ", @S_Amount_1 = " + MyCode.Utils.valNull(Amount_1.ToString(), true) : "")
-                + (Amount_2.HasValue ? ", @S_Amount_2 = " + MyCode.Utils.valNull(Amount_2.ToString(), true) : "")
+                + (Amount_1.HasValue ? ", @S_Amount_1 = " + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (Amount_2.HasValue ? ", @S_Amount_2 = " + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (CurrencyFK_1.HasValue ? ", @S_CurrencyFK_1 = " + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) : "")
                 + (CurrencyFK_2.HasValue ? ", @S_CurrencyFK_2 = " + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) : "")
                 + (TransDate_1.HasValue ? ", @S_TransDate_1 = " + MyCode.Utils.valNull(Utils.ToDateString(TransDate_1)) : "")

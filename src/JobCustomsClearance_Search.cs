@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -225,14 +226,14 @@ namespace ErpWeb.Services.Models
     (!ClearingAgent_2.HasValue ? "" : "\nClearingAgent_2=" + MyCode.Utils.valNull(ClearingAgent_2.ToString(), isNumeric: true)) +
     (!GoodsWeightKg_1.HasValue ? "" : "\nGoodsWeightKg_1=" + MyCode.Utils.valNull(GoodsWeightKg_1.ToString(), isNumeric: true)) +
     (!GoodsWeightKg_2.HasValue ? "" : "\nGoodsWeightKg_2=" + MyCode.Utils.valNull(GoodsWeightKg_2.ToString(), isNumeric: true)) +
-    (!GoodsValue_1.HasValue ? "" : "\nGoodsValue_1=" + MyCode.Utils.valNull(GoodsValue_1.ToString(), isNumeric: true)) +
-    (!GoodsValue_2.HasValue ? "" : "\nGoodsValue_2=" + MyCode.Utils.valNull(GoodsValue_2.ToString(), isNumeric: true)) +
+    (!GoodsValue_1.HasValue ? "" : "\nGoodsValue_1=" + MyCode.Utils.valNull(GoodsValue_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) +
+    (!GoodsValue_2.HasValue ? "" : "\nGoodsValue_2=" + MyCode.Utils.valNull(GoodsValue_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) +
     (!GoodsCurrencyFK_1.HasValue ? "" : "\nGoodsCurrencyFK_1=" + MyCode.Utils.valNull(GoodsCurrencyFK_1.ToString(), isNumeric: true)) +
     (!GoodsCurrencyFK_2.HasValue ? "" : "\nGoodsCurrencyFK_2=" + MyCode.Utils.valNull(GoodsCurrencyFK_2.ToString(), isNumeric: true)) +
     (!ShippedFrom_1.HasValue ? "" : "\nShippedFrom_1=" + MyCode.Utils.valNull(ShippedFrom_1.ToString(), isNumeric: true)) +
     (!ShippedFrom_2.HasValue ? "" : "\nShippedFrom_2=" + MyCode.Utils.valNull(ShippedFrom_2.ToString(), isNumeric: true)) +
-    (!Amount_1.HasValue ? "" : "\nAmount_1=" + MyCode.Utils.valNull(Amount_1.ToString(), isNumeric: true)) +
-    (!Amount_2.HasValue ? "" : "\nAmount_2=" + MyCode.Utils.valNull(Amount_2.ToString(), isNumeric: true)) +
+    (!Amount_1.HasValue ? "" : "\nAmount_1=" + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) +
+    (!Amount_2.HasValue ? "" : "\nAmount_2=" + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) +
     (!CurrencyFK_1.HasValue ? "" : "\nCurrencyFK_1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), isNumeric: true)) +
     (!CurrencyFK_2.HasValue ? "" : "\nCurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), isNumeric: true)) +
     (!TransDate_1.HasValue ? "" : "\nTransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1))) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public partial class JobDrivingLicense_Search
@@ -242,8 +243,8 @@ namespace ErpWeb.Services.Models
                 (JobFK_2.HasValue ? ", @JobFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(JobFK_2.ToString(), true) : "") +
                 (DrivingLicenseFK_1.HasValue ? ", @DrivingLicenseFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrivingLicenseFK_1.ToString(), true) : "") +
                 (DrivingLicenseFK_2.HasValue ? ", @DrivingLicenseFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrivingLicenseFK_2.ToString(), true) : "") +
-                (Amount_1.HasValue ? ", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) : "") +
-                (Amount_2.HasValue ? ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) : "") +
+                (Amount_1.HasValue ? ", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (Amount_2.HasValue ? ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                 (CurrencyFK_1.HasValue ? ", @CurrencyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) : "") +
                 (CurrencyFK_2.HasValue ? ", @CurrencyFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) : "") +
                 (TransDate_1.HasValue ? ", @TransDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1)) : "") +

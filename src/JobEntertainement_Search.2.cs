@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -114,8 +115,8 @@ namespace ErpWeb.Services.Models
             (!JobFK_2.HasValue?"":(", @JobFK_2=" + Utils.valNull(JobFK_2.ToString(), true)))+
             (!NoncorporateFK_1.HasValue ? "" : (", @NoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true))) +
             (!NoncorporateFK_2.HasValue?"":(", @NoncorporateFK_2=" + Utils.valNull(NoncorporateFK_2.ToString(), true)))+
-            (!Amount_1.HasValue ? "" : (", @Amount_1=" + Utils.valNull(Amount_1.ToString(), true))) +
-            (!Amount_2.HasValue?"":(", @Amount_2=" + Utils.valNull(Amount_2.ToString(), true)))+
+            (!Amount_1.HasValue ? "" : (", @Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
+            (!Amount_2.HasValue?"":(", @Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))+
             (!CurrencyFK_1.HasValue ? "" : (", @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))) +
             (!CurrencyFK_2.HasValue?"":(", @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true)))+
             (!TransDate_1.HasValue ? "" : (", @TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1)))) +

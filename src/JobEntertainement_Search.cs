@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -53,8 +54,8 @@ namespace ErpWeb.Services.Models
                 + (JobFK_2 == null ?   "" : ", @JobFK_2 = " +ErpWeb.Services.MyCode.Utils.valNull( JobFK_2.ToString(), true))
                 + (NoncorporateFK_1 == null ?   "" : ", @NoncorporateFK_1 = " +ErpWeb.Services.MyCode.Utils.valNull( NoncorporateFK_1.ToString(), true))
                 + (NoncorporateFK_2 == null ?   "" : ", @NoncorporateFK_2 = " +ErpWeb.Services.MyCode.Utils.valNull( NoncorporateFK_2.ToString(), true))
-                + (Amount_1 == null ?   "" : ", @Amount_1 = " +ErpWeb.Services.MyCode.Utils.valNull( Amount_1.ToString(), true))
-                + (Amount_2 == null ?   "" : ", @Amount_2 = " +ErpWeb.Services.MyCode.Utils.valNull( Amount_2.ToString(), true))
+                + (Amount_1 == null ?   "" : ", @Amount_1 = " +ErpWeb.Services.MyCode.Utils.valNull( Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ?   "" : ", @Amount_2 = " +ErpWeb.Services.MyCode.Utils.valNull( Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (CurrencyFK_1 == null ?   "" : ", @CurrencyFK_1 = " +ErpWeb.Services.MyCode.Utils.valNull( CurrencyFK_1.ToString(), true))
                 + (CurrencyFK_2 == null ?   "" : ", @CurrencyFK_2 = " +ErpWeb.Services.MyCode.Utils.valNull( CurrencyFK_2.ToString(), true))
                 + (TransDate_1 == null ?   "" : ", @TransDate_1 = " +ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1)))

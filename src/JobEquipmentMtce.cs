@@ -469,9 +469,9 @@ namespace ErpWeb.Services.Models
 				+ (ServiceProviderFK_2 == null ? "" : @"
 				,@ServiceProviderFK_2 = " + Utils.valNull(ServiceProviderFK_2.ToString(), true))
                 + (Amount_1 == null ? "" : @"
-				,@Amount_1 = " + Utils.valNull(Amount_1.ToString(), true))
+				,@Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (Amount_2 == null ? "" : @"
-				,@Amount_2 = " + Utils.valNull(Amount_2.ToString(), true))
+				,@Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (CurrencyFK_1 == null ? "" : @"
 				,@CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true))
 				+ (CurrencyFK_2 == null ? "" : @"

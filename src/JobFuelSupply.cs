@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -232,8 +233,8 @@ namespace ErpWeb.Services.Models
                     + (!this.SupplierFK_2.HasValue ? "" : ", @SupplierFK_2 = " + Utils.valNull(this.SupplierFK_2.ToString(), true))
                     + (!this.AddressLocationFK_1.HasValue ? "" : ", @AddressLocationFK_1 = " + Utils.valNull(this.AddressLocationFK_1.ToString(), true))
                     + (!this.AddressLocationFK_2.HasValue ? "" : ", @AddressLocationFK_2 = " + Utils.valNull(this.AddressLocationFK_2.ToString(), true))
-                    + (!this.Amount_1.HasValue ? "" : ", @Amount_1 = " + Utils.valNull(this.Amount_1.ToString(), true))
-                    + (!this.Amount_2.HasValue ? "" : ", @Amount_2 = " + Utils.valNull(this.Amount_2.ToString(), true))
+                    + (!this.Amount_1.HasValue ? "" : ", @Amount_1 = " + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (!this.Amount_2.HasValue ? "" : ", @Amount_2 = " + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                     + (!this.CurrencyFK_1.HasValue ? "" : ", @CurrencyFK_1 = " + Utils.valNull(this.CurrencyFK_1.ToString(), true))
                     + (!this.CurrencyFK_2.HasValue ? "" : ", @CurrencyFK_2 = " + Utils.valNull(this.CurrencyFK_2.ToString(), true))
                     + (!this.TransDate_1.HasValue ? "" : ", @TransDate_1 = " + Utils.valNull(this.TransDate_1.ToDateString()))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -138,8 +139,8 @@ namespace ErpWeb.Services.Models
                  + (SupplierFK_2 == null ? "" : (", @SupplierFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SupplierFK_2.ToString(), true)))
                  + (AddressLocationFK_1 == null ? "" : (", @AddressLocationFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_1.ToString(), true)))
                  + (AddressLocationFK_2 == null ? "" : (", @AddressLocationFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_2.ToString(), true)))
-                 + (Amount_1 == null ? "" : (", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true)))
-                 + (Amount_2 == null ? "" : (", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true)))
+                 + (Amount_1 == null ? "" : (", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+                 + (Amount_2 == null ? "" : (", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
                  + (CurrencyFK_1 == null ? "" : (", @CurrencyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)))
                  + (CurrencyFK_2 == null ? "" : (", @CurrencyFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)))
                  + (TransDate_1 == null ? "" : (", @TransDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1))))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using System.Data.OleDb;
@@ -33,8 +34,8 @@ namespace ErpWeb.Services.Models
         + (UsageReading_2.HasValue == false ? "" : ", @UsageReading_2 = " + ErpWeb.Services.MyCode.Utils.valNull(UsageReading_2.ToString(), true))
         + (ServiceProviderFK_1.HasValue == false ? "" : ", @ServiceProviderFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ServiceProviderFK_1.ToString(), true))
         + (ServiceProviderFK_2.HasValue == false ? "" : ", @ServiceProviderFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ServiceProviderFK_2.ToString(), true))
-        + (Amount_1.HasValue == false ? "" : ", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true))
-        + (Amount_2.HasValue == false ? "" : ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true))
+        + (Amount_1.HasValue == false ? "" : ", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (Amount_2.HasValue == false ? "" : ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
         + (CurrencyFK_1.HasValue == false ? "" : ", @CurrencyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true))
         + (CurrencyFK_2.HasValue == false ? "" : ", @CurrencyFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true))
         + (TransDate_1.HasValue == false ? "" : ", @TransDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Linq;
 using System.Web;
@@ -263,8 +264,8 @@ namespace ErpWeb.Services.Models
                 + (UsageReading_2.HasValue ? ",@UsageReading_2=" + Utils.valNull(UsageReading_2.ToString(),true) : "")
                 + (ServiceProviderFK_1.HasValue ? ",@ServiceProviderFK_1=" + Utils.valNull(ServiceProviderFK_1.ToString(),true) : "")
                 + (ServiceProviderFK_2.HasValue ? ",@ServiceProviderFK_2=" + Utils.valNull(ServiceProviderFK_2.ToString(),true) : "")
-                + (Amount_1.HasValue ? ",@Amount_1=" + Utils.valNull(Amount_1.ToString(),true) : "")
-                + (Amount_2.HasValue ? ",@Amount_2=" + Utils.valNull(Amount_2.ToString(),true) : "")
+                + (Amount_1.HasValue ? ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
+                + (Amount_2.HasValue ? ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")
                 + (CurrencyFK_1.HasValue ? ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(),true) : "")
                 + (CurrencyFK_2.HasValue ? ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(),true) : "")
                 + (TransDate_1.HasValue ? ",@TransDate_1=" + Utils.valNull(Utils.ToDateString( TransDate_1)) : "")

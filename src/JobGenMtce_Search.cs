@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -346,8 +347,8 @@ namespace ErpWeb.Services.Models
             + ((MaintenanceTypeFK_2 == null) ? "" : ", @MaintenanceTypeFK_2=" + Utils.valNull(MaintenanceTypeFK_2.ToString(), true))
             + ((ServiceProviderFK_1 == null) ? "" : ", @ServiceProviderFK_1=" + Utils.valNull(ServiceProviderFK_1.ToString(), true))
             + ((ServiceProviderFK_2 == null) ? "" : ", @ServiceProviderFK_2=" + Utils.valNull(ServiceProviderFK_2.ToString(), true))
-            + ((Amount_1 == null) ? "" : ", @Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-            + ((Amount_2 == null) ? "" : ", @Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+            + ((Amount_1 == null) ? "" : ", @Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + ((Amount_2 == null) ? "" : ", @Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + ((CurrencyFK_1 == null) ? "" : ", @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))
             + ((CurrencyFK_2 == null) ? "" : ", @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true))
             + ((TransDate_1 == null) ? "" : ", @TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1)))

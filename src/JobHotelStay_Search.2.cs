@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -180,12 +181,12 @@ namespace ErpWeb.Services.Models
         (!this.CheckinDate_2.HasValue ? "" : " ,@CheckinDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.CheckinDate_2))) +
         (!this.CheckoutDate_1.HasValue ? "" : " ,@CheckoutDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.CheckoutDate_1))) +
         (!this.CheckoutDate_2.HasValue ? "" : " ,@CheckoutDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.CheckoutDate_2))) +
-        (!this.DailyRate_1.HasValue ? "" : " ,@DailyRate_1=" + MyCode.Utils.valNull(this.DailyRate_1.ToString(), true)) +
-        (!this.DailyRate_2.HasValue ? "" : " ,@DailyRate_2=" + MyCode.Utils.valNull(this.DailyRate_2.ToString(), true)) +
+        (!this.DailyRate_1.HasValue ? "" : " ,@DailyRate_1=" + MyCode.Utils.valNull(this.DailyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (!this.DailyRate_2.HasValue ? "" : " ,@DailyRate_2=" + MyCode.Utils.valNull(this.DailyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
         (!this.CurrencyFK_1.HasValue ? "" : " ,@CurrencyFK_1=" + MyCode.Utils.valNull(this.CurrencyFK_1.ToString(), true)) +
         (!this.CurrencyFK_2.HasValue ? "" : " ,@CurrencyFK_2=" + MyCode.Utils.valNull(this.CurrencyFK_2.ToString(), true)) +
-        (!this.Amount_1.HasValue ? "" : " ,@Amount_1=" + MyCode.Utils.valNull(this.Amount_1.ToString(), true)) +
-        (!this.Amount_2.HasValue ? "" : " ,@Amount_2=" + MyCode.Utils.valNull(this.Amount_2.ToString(), true)) +
+        (!this.Amount_1.HasValue ? "" : " ,@Amount_1=" + MyCode.Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (!this.Amount_2.HasValue ? "" : " ,@Amount_2=" + MyCode.Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
         (!this.TransDate_1.HasValue ? "" : " ,@TransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.TransDate_1))) +
         (!this.TransDate_2.HasValue ? "" : " ,@TransDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.TransDate_2))) +
         (this.Reference_1 == null ? "" : " ,@Reference_1=" + MyCode.Utils.valNull(this.Reference_1)) +

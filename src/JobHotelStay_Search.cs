@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -67,12 +68,12 @@ namespace ErpWeb.Services.Models
                 + (CheckinDate_2 == null ? "" : ", @CheckinDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(CheckinDate_2)))
                 + (CheckoutDate_1 == null ? "" : ", @CheckoutDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(CheckoutDate_1)))
                 + (CheckoutDate_2 == null ? "" : ", @CheckoutDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(CheckoutDate_2)))
-                + (DailyRate_1 == null ? "" : ", @DailyRate_1=" + MyCode.Utils.valNull(DailyRate_1.ToString(), true))
-                + (DailyRate_2 == null ? "" : ", @DailyRate_2=" + MyCode.Utils.valNull(DailyRate_2.ToString(), true))
+                + (DailyRate_1 == null ? "" : ", @DailyRate_1=" + MyCode.Utils.valNull(DailyRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (DailyRate_2 == null ? "" : ", @DailyRate_2=" + MyCode.Utils.valNull(DailyRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (CurrencyFK_1 == null ? "" : ", @CurrencyFK_1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true))
                 + (CurrencyFK_2 == null ? "" : ", @CurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ", @Amount_1=" + MyCode.Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ", @Amount_2=" + MyCode.Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ", @Amount_1=" + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ", @Amount_2=" + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (TransDate_1 == null ? "" : ", @TransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)))
                 + (TransDate_2 == null ? "" : ", @TransDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2)))
                 + (Reference_1 == null ? "" : ", @Reference_1=" + MyCode.Utils.valNull(Reference_1, false))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -295,14 +296,14 @@ namespace ErpWeb.Services.Models
                 + (ServiceTypeFK_2 == null ? "" : ", ServiceTypeFK <= " + Utils.valNull(ServiceTypeFK_2.ToString(), true))
                 + (TeamSize_1 == null ? "" : ", TeamSize >= " + Utils.valNull(TeamSize_1.ToString(), true))
                 + (TeamSize_2 == null ? "" : ", TeamSize <= " + Utils.valNull(TeamSize_2.ToString(), true))
-                + (TurnOver_1 == null ? "" : ", TurnOver >= " + Utils.valNull(TurnOver_1.ToString(), true))
-                + (TurnOver_2 == null ? "" : ", TurnOver <= " + Utils.valNull(TurnOver_2.ToString(), true))
-                + (BillingRate_1 == null ? "" : ", BillingRate >= " + Utils.valNull(BillingRate_1.ToString(), true))
-                + (BillingRate_2 == null ? "" : ", BillingRate <= " + Utils.valNull(BillingRate_2.ToString(), true))
+                + (TurnOver_1 == null ? "" : ", TurnOver >= " + Utils.valNull(TurnOver_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (TurnOver_2 == null ? "" : ", TurnOver <= " + Utils.valNull(TurnOver_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (BillingRate_1 == null ? "" : ", BillingRate >= " + Utils.valNull(BillingRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (BillingRate_2 == null ? "" : ", BillingRate <= " + Utils.valNull(BillingRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (BillingFrequencyFK_1 == null ? "" : ", BillingFrequencyFK >= " + Utils.valNull(BillingFrequencyFK_1.ToString(), true))
                 + (BillingFrequencyFK_2 == null ? "" : ", BillingFrequencyFK <= " + Utils.valNull(BillingFrequencyFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ", Amount >= " + Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ", Amount <= " + Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ", Amount >= " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ", Amount <= " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (CurrencyFK_1 == null ? "" : ", CurrencyFK >= " + Utils.valNull(CurrencyFK_1.ToString(), true))
                 + (CurrencyFK_2 == null ? "" : ", CurrencyFK <= " + Utils.valNull(CurrencyFK_2.ToString(), true))
                 + (TransDate_1 == null ? "" : ", TransDate >= " + Utils.valNull(Utils.ToDateString(TransDate_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System;
@@ -173,14 +174,14 @@ namespace ErpWeb.Services.Models
 ((!ServiceTypeFK_2.HasValue) ? "" : " , @ServiceTypeFK_2 =" + Utils.valNull(ServiceTypeFK_2.ToString(), true)) +
 ((!TeamSize_1.HasValue) ? "" : " , @TeamSize_1 =" + Utils.valNull(TeamSize_1.ToString(), true)) +
 ((!TeamSize_2.HasValue) ? "" : " , @TeamSize_2 =" + Utils.valNull(TeamSize_2.ToString(), true)) +
-((!TurnOver_1.HasValue) ? "" : " , @TurnOver_1 =" + Utils.valNull(TurnOver_1.ToString(), true)) +
-((!TurnOver_2.HasValue) ? "" : " , @TurnOver_2 =" + Utils.valNull(TurnOver_2.ToString(), true)) +
-((!BillingRate_1.HasValue) ? "" : " , @BillingRate_1 =" + Utils.valNull(BillingRate_1.ToString(), true)) +
-((!BillingRate_2.HasValue) ? "" : " , @BillingRate_2 =" + Utils.valNull(BillingRate_2.ToString(), true)) +
+((!TurnOver_1.HasValue) ? "" : " , @TurnOver_1 =" + Utils.valNull(TurnOver_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+((!TurnOver_2.HasValue) ? "" : " , @TurnOver_2 =" + Utils.valNull(TurnOver_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+((!BillingRate_1.HasValue) ? "" : " , @BillingRate_1 =" + Utils.valNull(BillingRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+((!BillingRate_2.HasValue) ? "" : " , @BillingRate_2 =" + Utils.valNull(BillingRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 ((!BillingFrequencyFK_1.HasValue) ? "" : " , @BillingFrequencyFK_1 =" + Utils.valNull(BillingFrequencyFK_1.ToString(), true)) +
 ((!BillingFrequencyFK_2.HasValue) ? "" : " , @BillingFrequencyFK_2 =" + Utils.valNull(BillingFrequencyFK_2.ToString(), true)) +
-((!Amount_1.HasValue) ? "" : " , @Amount_1 =" + Utils.valNull(Amount_1.ToString(), true)) +
-((!Amount_2.HasValue) ? "" : " , @Amount_2 =" + Utils.valNull(Amount_2.ToString(), true)) +
+((!Amount_1.HasValue) ? "" : " , @Amount_1 =" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+((!Amount_2.HasValue) ? "" : " , @Amount_2 =" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 ((!CurrencyFK_1.HasValue) ? "" : " , @CurrencyFK_1 =" + Utils.valNull(CurrencyFK_1.ToString(), true)) +
 ((!CurrencyFK_2.HasValue) ? "" : " , @CurrencyFK_2 =" + Utils.valNull(CurrencyFK_2.ToString(), true)) +
 ((!TransDate_1.HasValue) ? "" : " , @TransDate_1 =" + Utils.valNull(Utils.ToDateString(TransDate_1))) +

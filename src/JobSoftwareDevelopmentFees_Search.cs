@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -148,12 +149,12 @@ namespace ErpWeb.Services.Models
 			+ (Developer_2 == null ? "" : ", @Developer_2 = " + Utils.valNull(Developer_2.ToString(), true))
 			+ (TeamSize_1 == null ? "" : ", @TeamSize_1 = " + Utils.valNull(TeamSize_1.ToString(), true))
 			+ (TeamSize_2 == null ? "" : ", @TeamSize_2 = " + Utils.valNull(TeamSize_2.ToString(), true))
-			+ (BillingRate_1 == null ? "" : ", @BillingRate_1 = " + Utils.valNull(BillingRate_1.ToString(), true))
-			+ (BillingRate_2 == null ? "" : ", @BillingRate_2 = " + Utils.valNull(BillingRate_2.ToString(), true))
+			+ (BillingRate_1 == null ? "" : ", @BillingRate_1 = " + Utils.valNull(BillingRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			+ (BillingRate_2 == null ? "" : ", @BillingRate_2 = " + Utils.valNull(BillingRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 			+ (BillingFrequencyFK_1 == null ? "" : ", @BillingFrequencyFK_1 = " + Utils.valNull(BillingFrequencyFK_1.ToString(), true))
 			+ (BillingFrequencyFK_2 == null ? "" : ", @BillingFrequencyFK_2 = " + Utils.valNull(BillingFrequencyFK_2.ToString(), true))
-			+ (Amount_1 == null ? "" : ", @Amount_1 = " + Utils.valNull(Amount_1.ToString(), true))
-			+ (Amount_2 == null ? "" : ", @Amount_2 = " + Utils.valNull(Amount_2.ToString(), true))
+			+ (Amount_1 == null ? "" : ", @Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			+ (Amount_2 == null ? "" : ", @Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 			+ (CurrencyFK_1 == null ? "" : ", @CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true))
 			+ (CurrencyFK_2 == null ? "" : ", @CurrencyFK_2 = " + Utils.valNull(CurrencyFK_2.ToString(), true))
 			+ (TransDate_1 == null ? "" : ", @TransDate_1 = " + Utils.valNull(Utils.ToDateString(TransDate_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 //***************Models**********
 using System;
 using System.Web;
@@ -339,10 +340,10 @@ namespace ErpWeb.Services.Models
 			_sp = _sp + ((this.TaxAuthorityFK_1 == null) ? "" : ", " + MyCode.Utils.valNull(this.TaxAuthorityFK_1.ToString(), true) );
 			_sp = _sp + ((this.TaxAuthorityFK_2 == null) ? "" : ", " + MyCode.Utils.valNull(this.TaxAuthorityFK_2.ToString(), true) );
 			_sp = _sp + ((this.CustomerTaxID_1 == null) ? "" : ", " + MyCode.Utils.valNull(this.CustomerTaxID_1, false) );
-			_sp = _sp + ((this.TaxRate_1 == null) ? "" : ", " + MyCode.Utils.valNull(this.TaxRate_1.ToString(), true) );
-			_sp = _sp + ((this.TaxRate_2 == null) ? "" : ", " + MyCode.Utils.valNull(this.TaxRate_2.ToString(), true) );
-			_sp = _sp + ((this.Amount_1 == null) ? "" : ", " + MyCode.Utils.valNull(this.Amount_1.ToString(), true) );
-			_sp = _sp + ((this.Amount_2 == null) ? "" : ", " + MyCode.Utils.valNull(this.Amount_2.ToString(), true) );
+			_sp = _sp + ((this.TaxRate_1 == null) ? "" : ", " + MyCode.Utils.valNull(this.TaxRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) );
+			_sp = _sp + ((this.TaxRate_2 == null) ? "" : ", " + MyCode.Utils.valNull(this.TaxRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) );
+			_sp = _sp + ((this.Amount_1 == null) ? "" : ", " + MyCode.Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) );
+			_sp = _sp + ((this.Amount_2 == null) ? "" : ", " + MyCode.Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) );
 			_sp = _sp + ((this.CurrencyFK_1 == null) ? "" : ", " + MyCode.Utils.valNull(this.CurrencyFK_1.ToString(), true) );
 			_sp = _sp + ((this.CurrencyFK_2 == null) ? "" : ", " + MyCode.Utils.valNull(this.CurrencyFK_2.ToString(), true) );
 			_sp = _sp + ((this.TransDate_1 == null) ? "" : ", " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.TransDate_1)) );

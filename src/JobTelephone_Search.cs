@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -106,8 +107,8 @@ namespace ErpWeb.Services.Models
                 + (CustomerPhoneFK_2 == null ? "" : ", @CustomerPhoneFK_2 = " + valNull(CustomerPhoneFK_2.ToString(), true))
                 + (ServiceProviderFK_1 == null ? "" : ", @ServiceProviderFK_1 = " + valNull(ServiceProviderFK_1.ToString(), true))
                 + (ServiceProviderFK_2 == null ? "" : ", @ServiceProviderFK_2 = " + valNull(ServiceProviderFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ", @Amount_1 = " + valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ", @Amount_2 = " + valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ", @Amount_1 = " + valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ", @Amount_2 = " + valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (CurrencyFK_1 == null ? "" : ", @CurrencyFK_1 = " + valNull(CurrencyFK_1.ToString(), true))
                 + (CurrencyFK_2 == null ? "" : ", @CurrencyFK_2 = " + valNull(CurrencyFK_2.ToString(), true))
                 + (TransDate_1 == null ? "" : ", @TransDate_1 = " + valNull(ToDateString(TransDate_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -209,8 +210,8 @@ namespace ErpWeb.Services.Models
                 + (this.LicenseTypeFK_2 == null ? "" : ",@LicenseTypeFK_2=" + MyCode.Utils.valNull(this.LicenseTypeFK_2.ToString(), true))
                 + (this.ExpirationDate_1 == null ? "" : ",@ExpirationDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ExpirationDate_1)))
                 + (this.ExpirationDate_2 == null ? "" : ",@ExpirationDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ExpirationDate_2)))
-                + (this.Amount_1 == null ? "" : ",@Amount_1=" + MyCode.Utils.valNull(this.Amount_1.ToString(), true))
-                + (this.Amount_2 == null ? "" : ",@Amount_2=" + MyCode.Utils.valNull(this.Amount_2.ToString(), true))
+                + (this.Amount_1 == null ? "" : ",@Amount_1=" + MyCode.Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (this.Amount_2 == null ? "" : ",@Amount_2=" + MyCode.Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (this.CurrencyFK_1 == null ? "" : ",@CurrencyFK_1=" + MyCode.Utils.valNull(this.CurrencyFK_1.ToString(), true))
                 + (this.CurrencyFK_2 == null ? "" : ",@CurrencyFK_2=" + MyCode.Utils.valNull(this.CurrencyFK_2.ToString(), true))
                 + (this.TransDate_1 == null ? "" : ",@TransDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.TransDate_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -118,8 +119,8 @@ namespace ErpWeb.Services.Models
             sSQL += (JobFK_2 == null ? "" : " and JobFK <= " + MyCode.Utils.valNull(JobFK_2.ToString(), true));
             sSQL += (NoncorporateFK_1 == null ? "" : " and NoncorporateFK >= " + MyCode.Utils.valNull(NoncorporateFK_1.ToString(), true));
             sSQL += (NoncorporateFK_2 == null ? "" : " and NoncorporateFK <= " + MyCode.Utils.valNull(NoncorporateFK_2.ToString(), true));
-            sSQL += (Amount_1 == null ? "" : " and Amount >= " + MyCode.Utils.valNull(Amount_1.ToString(), true));
-            sSQL += (Amount_2 == null ? "" : " and Amount <= " + MyCode.Utils.valNull(Amount_2.ToString(), true));
+            sSQL += (Amount_1 == null ? "" : " and Amount >= " + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+            sSQL += (Amount_2 == null ? "" : " and Amount <= " + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
             sSQL += (CurrencyFK_1 == null ? "" : " and CurrencyFK >= " + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true));
             sSQL += (CurrencyFK_2 == null ? "" : " and CurrencyFK <= " + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true));
             sSQL += (TransDate_1 == null ? "" : " and TransDate >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)));

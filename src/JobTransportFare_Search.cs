@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.Entity;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -60,8 +61,8 @@ namespace ErpWeb.Services.Models
                 + (!StartLocationFK_2.HasValue ? "" :$", @StartLocationFK_2={Utils.valNull(StartLocationFK_2.ToString(),true)}")
                 + (!EndLocationFK_1.HasValue ? "" :$", @EndLocationFK_1={Utils.valNull(EndLocationFK_1.ToString(),true)}")
                 + (!EndLocationFK_2.HasValue ? "" :$", @EndLocationFK_2={Utils.valNull(EndLocationFK_2.ToString(),true)}")
-                + (!Amount_1.HasValue ? "" :$", @Amount_1={Utils.valNull(Amount_1.ToString(),true)}")
-                + (!Amount_2.HasValue ? "" :$", @Amount_2={Utils.valNull(Amount_2.ToString(),true)}")
+                + (!Amount_1.HasValue ? "" :$", @Amount_1={Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)}")
+                + (!Amount_2.HasValue ? "" :$", @Amount_2={Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)}")
                 + (!CurrencyFK_1.HasValue ? "" :$", @CurrencyFK_1={Utils.valNull(CurrencyFK_1.ToString(),true)}")
                 + (!CurrencyFK_2.HasValue ? "" :$", @CurrencyFK_2={Utils.valNull(CurrencyFK_2.ToString(),true)}")
                 + (!TransDate_1.HasValue ? "" :$", @TransDate_1={Utils.valNull(Utils.ToDateString(TransDate_1))}")

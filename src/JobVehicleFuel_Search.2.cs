@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -156,8 +157,8 @@ namespace ErpWeb.Services.Models
             _Returns += Quantity_2 != null ? " ,@Quantity2 = " + Utils.valNull(Quantity_2.ToString(), true) : "";
             _Returns += UnitsOfMeasureFK_1 != null ? " ,@UnitsOfMeasureFK1 = " + Utils.valNull(UnitsOfMeasureFK_1.ToString(), true) : "";
             _Returns += UnitsOfMeasureFK_2 != null ? " ,@UnitsOfMeasureFK2 = " + Utils.valNull(UnitsOfMeasureFK_2.ToString(), true) : "";
-            _Returns += Amount_1 != null ? " ,@Amount1 = " + Utils.valNull(Amount_1.ToString(), true) : "";
-            _Returns += Amount_2 != null ? " ,@Amount2 = " + Utils.valNull(Amount_2.ToString(), true) : "";
+            _Returns += Amount_1 != null ? " ,@Amount1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
+            _Returns += Amount_2 != null ? " ,@Amount2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
             _Returns += CurrencyFK_1 != null ? " ,@CurrencyFK1 = " + Utils.valNull(CurrencyFK_1.ToString(), true) : "";
             _Returns += CurrencyFK_2 != null ? " ,@CurrencyFK2 = " + Utils.valNull(CurrencyFK_2.ToString(), true) : "";
             _Returns += TransDate_1 != null ? " ,@TransDate1 = " + Utils.valNull(TransDate_1.ToDateString()) : "";

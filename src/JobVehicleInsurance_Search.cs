@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -114,8 +115,8 @@ namespace ErpWeb.Services.Models
 + (JobFK_2.HasValue ? "\n , @JobFK_2 = " + Utils.valNull(JobFK_2.ToString(), true) : "")
 + (VehicleInsuranceFK_1.HasValue ? "\n , @VehicleInsuranceFK_1 = " + Utils.valNull(VehicleInsuranceFK_1.ToString(), true) : "")
 + (VehicleInsuranceFK_2.HasValue ? "\n , @VehicleInsuranceFK_2 = " + Utils.valNull(VehicleInsuranceFK_2.ToString(), true) : "")
-+ (Amount_1.HasValue ? "\n , @Amount_1 = " + Utils.valNull(Amount_1.ToString(), true) : "")
-+ (Amount_2.HasValue ? "\n , @Amount_2 = " + Utils.valNull(Amount_2.ToString(), true) : "")
++ (Amount_1.HasValue ? "\n , @Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ (Amount_2.HasValue ? "\n , @Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 + (CurrencyFK_1.HasValue ? "\n , @CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true) : "")
 + (CurrencyFK_2.HasValue ? "\n , @CurrencyFK_2 = " + Utils.valNull(CurrencyFK_2.ToString(), true) : "")
 + (TransDate_1.HasValue ? "\n , @TransDate_1 = " + Utils.valNull(Utils.ToDateString(TransDate_1)) : "")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Web.Configuration;
@@ -133,8 +134,8 @@ namespace ErpWeb.Services.Models
             SearchSQL += (this.JobFK_2.HasValue ? ", @JobFK_2=" + Utils.valNull(this.JobFK_2.ToString(), true) : "");
             SearchSQL += (this.VehicleLicenseFK_1.HasValue ? ", @VehicleLicenseFK_1=" + Utils.valNull(this.VehicleLicenseFK_1.ToString(), true) : "");
             SearchSQL += (this.VehicleLicenseFK_2.HasValue ? ", @VehicleLicenseFK_2=" + Utils.valNull(this.VehicleLicenseFK_2.ToString(), true) : "");
-            SearchSQL += (this.Amount_1.HasValue ? ", @Amount_1=" + Utils.valNull(this.Amount_1.ToString(), true) : "");
-            SearchSQL += (this.Amount_2.HasValue ? ", @Amount_2=" + Utils.valNull(this.Amount_2.ToString(), true) : "");
+            SearchSQL += (this.Amount_1.HasValue ? ", @Amount_1=" + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
+            SearchSQL += (this.Amount_2.HasValue ? ", @Amount_2=" + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
             SearchSQL += (this.CurrencyFK_1.HasValue ? ", @CurrencyFK_1=" + Utils.valNull(this.CurrencyFK_1.ToString(), true) : "");
             SearchSQL += (this.CurrencyFK_2.HasValue ? ", @CurrencyFK_2=" + Utils.valNull(this.CurrencyFK_2.ToString(), true) : "");
             SearchSQL += (this.TransDate_1.HasValue ? ", @TransDate_1=" + Utils.valNull(Utils.ToDateString(this.TransDate_1)) : "");

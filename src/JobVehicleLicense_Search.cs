@@ -1,3 +1,4 @@
+using System.Globalization;
 using Newtonsoft.Json;
 using System;
 using System.CodeDom.Compiler;
@@ -60,8 +61,8 @@ namespace ErpWeb.Services.Models
                 + (JobFK_2 == null ? "" : ", " + valNull(JobFK_2.ToString(), true))
                 + (VehicleLicenseFK_1 == null ? "" : ", " + valNull(VehicleLicenseFK_1.ToString(), true))
                 + (VehicleLicenseFK_2 == null ? "" : ", " + valNull(VehicleLicenseFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ", " + valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ", " + valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ", " + valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ", " + valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (CurrencyFK_1 == null ? "" : ", " + valNull(CurrencyFK_1.ToString(), true))
                 + (CurrencyFK_2 == null ? "" : ", " + valNull(CurrencyFK_2.ToString(), true))
                 + (TransDate_1 == null ? "" : ", " + valNull(ToDateString(TransDate_1)))

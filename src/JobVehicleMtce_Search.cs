@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 
@@ -40,8 +41,8 @@ namespace ErpWeb.Services.Models
             JSon += (MaintenanceTypeFK_2.HasValue) ? ",@MaintenanceTypeFK_2=" + Utils.valNull(MaintenanceTypeFK_2.ToString(), true) : "";
             JSon += (ServiceProviderFK_1.HasValue) ? ",@ServiceProviderFK_1=" + Utils.valNull(ServiceProviderFK_1.ToString(), true) : "";
             JSon += (ServiceProviderFK_2.HasValue) ? ",@ServiceProviderFK_2=" + Utils.valNull(ServiceProviderFK_2.ToString(), true) : "";
-            JSon += (Amount_1.HasValue) ? ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true) : "";
-            JSon += (Amount_2.HasValue) ? ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true) : "";
+            JSon += (Amount_1.HasValue) ? ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
+            JSon += (Amount_2.HasValue) ? ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
             JSon += (CurrencyFK_1.HasValue) ? ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true) : "";
             JSon += (CurrencyFK_2.HasValue) ? ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true) : "";
             JSon += (TransDate_1.HasValue) ? ",@TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1)) : "";

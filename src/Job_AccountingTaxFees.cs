@@ -333,17 +333,17 @@ namespace ErpWeb.Services.Models
                                  +
                                 (this.TeamSize_2 == null ? "" : (@", @TeamSize_2=" + Utils.valNull(this.TeamSize_2.ToString(),true)))
                                  +
-                                (this.BillingRate_1 == null ? "" : (@", @BillingRate_1=" + Utils.valNull(this.BillingRate_1.ToString(),true)))
+                                (this.BillingRate_1 == null ? "" : (@", @BillingRate_1=" + Utils.valNull(this.BillingRate_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)))
                                  +
-                                (this.BillingRate_2 == null ? "" : (@", @BillingRate_2=" + Utils.valNull(this.BillingRate_2.ToString(),true)))
+                                (this.BillingRate_2 == null ? "" : (@", @BillingRate_2=" + Utils.valNull(this.BillingRate_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)))
                                  +
                                 (this.BillingFrequencyFK_1 == null ? "" : (@", @BillingFrequencyFK_1=" + Utils.valNull(this.BillingFrequencyFK_1.ToString(),true)))
                                  +
                                 (this.BillingFrequencyFK_2 == null ? "" : (@", @BillingFrequencyFK_2=" + Utils.valNull(this.BillingFrequencyFK_2.ToString(),true)))
                                  +
-                                (this.Amount_1 == null ? "" : (@", @Amount_1=" + Utils.valNull(this.Amount_1.ToString(),true)))
+                                (this.Amount_1 == null ? "" : (@", @Amount_1=" + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)))
                                  +
-                                (this.Amount_2 == null ? "" : (@", @Amount_2=" + Utils.valNull(this.Amount_2.ToString(),true)))
+                                (this.Amount_2 == null ? "" : (@", @Amount_2=" + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)))
                                  +
                                 (this.CurrencyFK_1 == null ? "" : (@", @CurrencyFK_1=" + Utils.valNull(this.CurrencyFK_1.ToString(),true)))
                                  +

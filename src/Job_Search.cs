@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
@@ -96,8 +97,8 @@ namespace ErpWeb.Services.Models
             + (DepartmentFK_2 == null ? "" : (" , @DepartmentFK_2=" + Utils.valNull(DepartmentFK_2.ToString(), true)))
             + (CustomerFK_1 == null ? "" : (" , @CustomerFK_1=" + Utils.valNull(CustomerFK_1.ToString(), true)))
             + (CustomerFK_2 == null ? "" : (" , @CustomerFK_2=" + Utils.valNull(CustomerFK_2.ToString(), true)))
-            + (PostedAmount_1 == null ? "" : (" , @PostedAmount_1=" + Utils.valNull(PostedAmount_1.ToString(), true)))
-            + (PostedAmount_2 == null ? "" : (" , @PostedAmount_2=" + Utils.valNull(PostedAmount_2.ToString(), true)))
+            + (PostedAmount_1 == null ? "" : (" , @PostedAmount_1=" + Utils.valNull(PostedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+            + (PostedAmount_2 == null ? "" : (" , @PostedAmount_2=" + Utils.valNull(PostedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
             + (ContractAwardFK_1 == null ? "" : (" , @ContractAwardFK_1=" + Utils.valNull(ContractAwardFK_1.ToString(), true)))
             + (ContractAwardFK_2 == null ? "" : (" , @ContractAwardFK_2=" + Utils.valNull(ContractAwardFK_2.ToString(), true)))
             ;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -137,10 +138,10 @@ namespace ErpWeb.Services.Models
             search += EntryID_1 == null ? "" : " and  %Y (none%) spLandLayout EntryID >= " + Utils.valNull(EntryID_1.ToString(), true);
             search += EntryID_2 == null ? "" : " and  %Y (none%) spLandLayout EntryID <= " + Utils.valNull(EntryID_2.ToString(), true);
             search += LayoutName_1 == null ? "" : " and  %Y (none%) spLandLayout LayoutName >= " + Utils.valNull(LayoutName_1, false);
-            search += PlotAreaSqFt_1 == null ? "" : " and  %Y (none%) spLandLayout PlotAreaSqFt >= " + Utils.valNull(PlotAreaSqFt_1.ToString(), true);
-            search += PlotAreaSqFt_2 == null ? "" : " and  %Y (none%) spLandLayout PlotAreaSqFt <= " + Utils.valNull(PlotAreaSqFt_2.ToString(), true);
-            search += PlotAreaSqM_1 == null ? "" : " and  %Y (none%) spLandLayout PlotAreaSqM >= " + Utils.valNull(PlotAreaSqM_1.ToString(), true);
-            search += PlotAreaSqM_2 == null ? "" : " and  %Y (none%) spLandLayout PlotAreaSqM <= " + Utils.valNull(PlotAreaSqM_2.ToString(), true);
+            search += PlotAreaSqFt_1 == null ? "" : " and  %Y (none%) spLandLayout PlotAreaSqFt >= " + Utils.valNull(PlotAreaSqFt_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            search += PlotAreaSqFt_2 == null ? "" : " and  %Y (none%) spLandLayout PlotAreaSqFt <= " + Utils.valNull(PlotAreaSqFt_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            search += PlotAreaSqM_1 == null ? "" : " and  %Y (none%) spLandLayout PlotAreaSqM >= " + Utils.valNull(PlotAreaSqM_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            search += PlotAreaSqM_2 == null ? "" : " and  %Y (none%) spLandLayout PlotAreaSqM <= " + Utils.valNull(PlotAreaSqM_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             search += FileRef_1 == null ? "" : " and  %Y (none%) spLandLayout FileRef >= " + Utils.valNull(FileRef_1, false);
             search += Notes_1 == null ? "" : " and  %Y (none%) spLandLayout Notes >= " + Utils.valNull(Notes_1, false);
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System;
 using System.Collections.Generic;
@@ -276,7 +277,7 @@ namespace ErpWeb.Services.Models
                 ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
                       ",@EntryID_1=" +  Utils.valNull(EntryID_1.ToString(), true)  +@",@EntryID_2=" +  Utils.valNull(EntryID_2.ToString(), true)  +
 	  ",@LicensedCustomerFK_1=" +  Utils.valNull(LicensedCustomerFK_1.ToString(), true)  +@",@LicensedCustomerFK_2=" +  Utils.valNull(LicensedCustomerFK_2.ToString(), true)  +
-	  ",@AmountDue_1=" +  Utils.valNull(AmountDue_1.ToString(), true)  +@",@AmountDue_2=" +  Utils.valNull(AmountDue_2.ToString(), true)  +
+	  ",@AmountDue_1=" +  Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)  +@",@AmountDue_2=" +  Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)  +
 	  ",@DueDate_1=" +   Utils.valNull(Utils.ToDateString(DueDate_1))   +@",@DueDate_2=" +   Utils.valNull(Utils.ToDateString(DueDate_2))   +
 	  ",@WebGUID_1=" +   Utils.valNull(WebGUID_1, false)   +
 	  ",@IsFullyPaid_1=" +  Utils.valNull(IsFullyPaid_1.ToString(), true) 

@@ -277,8 +277,8 @@ namespace ErpWeb.Services.Models
                                         @" , @ValueDate_2=" + valNull(ToDateString(ValueDate_2)) +
                                         @" , @BankAccountFK_1=" + valNull(BankAccountFK_1.ToString(), true) +
                                         @" , @BankAccountFK_2=" + valNull(BankAccountFK_2.ToString(), true) +
-                                        @" , @Amount_1=" + valNull(Amount_1.ToString(), true) +
-                                        @" , @Amount_2=" + valNull(Amount_2.ToString(), true) +
+                                        @" , @Amount_1=" + valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                                        @" , @Amount_2=" + valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
                                         @" , @PaymentRef_1=" + valNull(PaymentRef_1, false) +
                                         @" , @ReceiptRef_1=" + valNull(ReceiptRef_1, false) +
                                         @" , @CurrencyFK_1=" + valNull(CurrencyFK_1.ToString(), true) +

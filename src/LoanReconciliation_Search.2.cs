@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
                 (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2 == null ? "" : "" + ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
                 + (IceCheckFK_1 == null ? "" : ", @IceCheckFK_1 = " + Utils.valNull(IceCheckFK_1.ToString(), true)) + (IceCheckFK_2 == null ? "" : "" + ", @IceCheckFK_2 = " + Utils.valNull(IceCheckFK_2.ToString(), true))
                 + (IcePaymentFK_1 == null ? "" : ", @IcePaymentFK_1 = " + Utils.valNull(IcePaymentFK_1.ToString(), true)) + (IcePaymentFK_2 == null ? "" : "" + ", @IcePaymentFK_2 = " + Utils.valNull(IcePaymentFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ", @Amount_1 = " + Utils.valNull(Amount_1.ToString(), true)) + (Amount_2 == null ? "" : "" + ", @Amount_2 = " + Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ", @Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (Amount_2 == null ? "" : "" + ", @Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (CustomerBankAccountFK_1 == null ? "" : ", @CustomerBankAccountFK_1 = " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) + (CustomerBankAccountFK_2 == null ? "" : "" + ", @CustomerBankAccountFK_2 = " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true))
                 + (ObjectsFK_1 == null ? "" : ", @ObjectsFK_1 = " + Utils.valNull(ObjectsFK_1.ToString(), true)) + (ObjectsFK_2 == null ? "" : "" + ", @ObjectsFK_2 = " + Utils.valNull(ObjectsFK_2.ToString(), true))
                 + (Eid_1 == null ? "" : ", @Eid_1 = " + Utils.valNull(Eid_1.ToString(), true)) + (Eid_2 == null ? "" : "" + ", @Eid_2 = " + Utils.valNull(Eid_2.ToString(), true))

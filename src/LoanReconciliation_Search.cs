@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 using System.Diagnostics;
@@ -39,8 +40,8 @@ namespace ErpWeb.Services.Models {
         + (!IceCheckFK_2.HasValue ? "" : ",@IceCheckFK_2=" + Utils.valNull(IceCheckFK_2.ToString(), true))
         + (!IcePaymentFK_1.HasValue ? "" : ",@IcePaymentFK_1=" + Utils.valNull(IcePaymentFK_1.ToString(), true))
         + (!IcePaymentFK_2.HasValue ? "" : ",@IcePaymentFK_2=" + Utils.valNull(IcePaymentFK_2.ToString(), true))
-        + (!Amount_1.HasValue ? "" : ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-        + (!Amount_2.HasValue ? "" : ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+        + (!Amount_1.HasValue ? "" : ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (!Amount_2.HasValue ? "" : ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
         + (!CustomerBankAccountFK_1.HasValue ? "" : ",@CustomerBankAccountFK_1=" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true))
         + (!CustomerBankAccountFK_2.HasValue ? "" : ",@CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true))
         + (!ObjectsFK_1.HasValue ? "" : ",@ObjectsFK_1=" + Utils.valNull(ObjectsFK_1.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -120,16 +121,16 @@ namespace ErpWeb.Services.Models
 + (LoanFK_2 == null ? "" : ", @IN_LoanFK_2=" + Utils.valNull(LoanFK_2.ToString(), true))
 + (DateDue_1 == null ? "" : ", @IN_DateDue_1=" + Utils.valNull(Utils.ToDateString(DateDue_1)))
 + (DateDue_2 == null ? "" : ", @IN_DateDue_2=" + Utils.valNull(Utils.ToDateString(DateDue_2)))
-+ (PrincipalAmountDue_1 == null ? "" : ", @IN_PrincipalAmountDue_1=" + Utils.valNull(PrincipalAmountDue_1.ToString(), true))
-+ (PrincipalAmountDue_2 == null ? "" : ", @IN_PrincipalAmountDue_2=" + Utils.valNull(PrincipalAmountDue_2.ToString(), true))
-+ (InterestAmountDue_1 == null ? "" : ", @IN_InterestAmountDue_1=" + Utils.valNull(InterestAmountDue_1.ToString(), true))
-+ (InterestAmountDue_2 == null ? "" : ", @IN_InterestAmountDue_2=" + Utils.valNull(InterestAmountDue_2.ToString(), true))
-+ (PrincipalAmountRepaid_1 == null ? "" : ", @IN_PrincipalAmountRepaid_1=" + Utils.valNull(PrincipalAmountRepaid_1.ToString(), true))
-+ (PrincipalAmountRepaid_2 == null ? "" : ", @IN_PrincipalAmountRepaid_2=" + Utils.valNull(PrincipalAmountRepaid_2.ToString(), true))
-+ (InterestAmountRepaid_1 == null ? "" : ", @IN_InterestAmountRepaid_1=" + Utils.valNull(InterestAmountRepaid_1.ToString(), true))
-+ (InterestAmountRepaid_2 == null ? "" : ", @IN_InterestAmountRepaid_2=" + Utils.valNull(InterestAmountRepaid_2.ToString(), true))
-+ (RunningBalance_1 == null ? "" : ", @IN_RunningBalance_1=" + Utils.valNull(RunningBalance_1.ToString(), true))
-+ (RunningBalance_2 == null ? "" : ", @IN_RunningBalance_2=" + Utils.valNull(RunningBalance_2.ToString(), true))
++ (PrincipalAmountDue_1 == null ? "" : ", @IN_PrincipalAmountDue_1=" + Utils.valNull(PrincipalAmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
++ (PrincipalAmountDue_2 == null ? "" : ", @IN_PrincipalAmountDue_2=" + Utils.valNull(PrincipalAmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
++ (InterestAmountDue_1 == null ? "" : ", @IN_InterestAmountDue_1=" + Utils.valNull(InterestAmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
++ (InterestAmountDue_2 == null ? "" : ", @IN_InterestAmountDue_2=" + Utils.valNull(InterestAmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
++ (PrincipalAmountRepaid_1 == null ? "" : ", @IN_PrincipalAmountRepaid_1=" + Utils.valNull(PrincipalAmountRepaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
++ (PrincipalAmountRepaid_2 == null ? "" : ", @IN_PrincipalAmountRepaid_2=" + Utils.valNull(PrincipalAmountRepaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
++ (InterestAmountRepaid_1 == null ? "" : ", @IN_InterestAmountRepaid_1=" + Utils.valNull(InterestAmountRepaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
++ (InterestAmountRepaid_2 == null ? "" : ", @IN_InterestAmountRepaid_2=" + Utils.valNull(InterestAmountRepaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
++ (RunningBalance_1 == null ? "" : ", @IN_RunningBalance_1=" + Utils.valNull(RunningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
++ (RunningBalance_2 == null ? "" : ", @IN_RunningBalance_2=" + Utils.valNull(RunningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 + (PostingChartFK_1 == null ? "" : ", @IN_PostingChartFK_1=" + Utils.valNull(PostingChartFK_1.ToString(), true))
 + (PostingChartFK_2 == null ? "" : ", @IN_PostingChartFK_2=" + Utils.valNull(PostingChartFK_2.ToString(), true))
 + (Notes_1 == null ? "" : ", @IN_Notes_1=" + Utils.valNull(Notes_1, false));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 
@@ -70,8 +71,8 @@ namespace ErpWeb.Services.Models
     ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) +
     ",@LucChargeFK_1=" + Utils.valNull(LucChargeFK_1.ToString(), true) +
     ",@LucChargeFK_2=" + Utils.valNull(LucChargeFK_2.ToString(), true) +
-    ",@AmountDue_1=" + Utils.valNull(AmountDue_1.ToString(), true) +
-    ",@AmountDue_2=" + Utils.valNull(AmountDue_2.ToString(), true) +
+    ",@AmountDue_1=" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+    ",@AmountDue_2=" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
     ",@DueDate_1=" + Utils.valNull(Utils.ToDateString(DueDate_1)) +
     ",@DueDate_2=" + Utils.valNull(Utils.ToDateString(DueDate_2)) +
     ",@WebGUID_1=" + Utils.valNull(WebGUID_1, false) +

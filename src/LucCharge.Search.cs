@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
@@ -83,8 +84,8 @@ namespace ErpWeb.Services.Models
 				(EntryID_2 != null ? ", @2ndEntryIDTextBox" + "=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
 				(LucBuildingFK_1 != null ? ", @1stLucBuildingFKTextBox" + "=" + MyCode.Utils.valNull(LucBuildingFK_1.ToString(), true) : "") +
 				(LucBuildingFK_2 != null ? ", @2ndLucBuildingFKTextBox" + "=" + MyCode.Utils.valNull(LucBuildingFK_2.ToString(), true) : "") +
-				(SquareMeterAreaOccupied_1 != null ? ", @1stSquareMeterAreaOccupiedTextBox" + "=" + MyCode.Utils.valNull(SquareMeterAreaOccupied_1.ToString(), true) : "") +
-				(SquareMeterAreaOccupied_2 != null ? ", @2ndSquareMeterAreaOccupiedTextBox" + "=" + MyCode.Utils.valNull(SquareMeterAreaOccupied_2.ToString(), true) : "") +
+				(SquareMeterAreaOccupied_1 != null ? ", @1stSquareMeterAreaOccupiedTextBox" + "=" + MyCode.Utils.valNull(SquareMeterAreaOccupied_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+				(SquareMeterAreaOccupied_2 != null ? ", @2ndSquareMeterAreaOccupiedTextBox" + "=" + MyCode.Utils.valNull(SquareMeterAreaOccupied_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 				(OccupantFK_1 != null ? ", @1stOccupantFKTextBox" + "=" + MyCode.Utils.valNull(OccupantFK_1.ToString(), true) : "") +
 				(OccupantFK_2 != null ? ", @2ndOccupantFKTextBox" + "=" + MyCode.Utils.valNull(OccupantFK_2.ToString(), true) : "") +
 				(StartDate_1 != null ? ", @1stStartDateTextBox" + "=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1)) : "") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -201,8 +202,8 @@ namespace ErpWeb.Services.Models
 				+ (EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (LucBuildingFK_1.HasValue ? "," + Utils.valNull(LucBuildingFK_1.ToString(), true) : "")
 				+ (LucBuildingFK_2.HasValue ? "," + Utils.valNull(LucBuildingFK_2.ToString(), true) : "")
-				+ (SquareMeterAreaOccupied_1.HasValue ? "," + Utils.valNull(SquareMeterAreaOccupied_1.ToString(), true) : "")
-				+ (SquareMeterAreaOccupied_2.HasValue ? "," + Utils.valNull(SquareMeterAreaOccupied_2.ToString(), true) : "")
+				+ (SquareMeterAreaOccupied_1.HasValue ? "," + Utils.valNull(SquareMeterAreaOccupied_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (SquareMeterAreaOccupied_2.HasValue ? "," + Utils.valNull(SquareMeterAreaOccupied_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 				+ (OccupantFK_1.HasValue ? "," + Utils.valNull(OccupantFK_1.ToString(), true) : "")
 				+ (OccupantFK_2.HasValue ? "," + Utils.valNull(OccupantFK_2.ToString(), true) : "")
 				+ (StartDate_1.HasValue ? "," + Utils.valNull(Utils.ToDateString(StartDate_1)) : "")

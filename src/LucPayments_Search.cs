@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -284,8 +285,8 @@ namespace ErpWeb.Services.Models
 				+ "," + Utils.valNull(Utils.ToDateString(ValueDate_2))
 				+ "," + Utils.valNull(BankAccountFK_1.ToString(), true)
 				+ "," + Utils.valNull(BankAccountFK_2.ToString(), true)
-				+ "," + Utils.valNull(Amount_1.ToString(), true)
-				+ "," + Utils.valNull(Amount_2.ToString(), true)
+				+ "," + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+				+ "," + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 				+ "," + Utils.valNull(PaymentRef_1, false)
 				+ "," + Utils.valNull(ReceiptRef_1, false)
 				+ "," + Utils.valNull(CurrencyFK_1.ToString(), true)

@@ -256,8 +256,8 @@ namespace ErpWeb.Services.Models
                 + (PropertyUsageFK_1.HasValue ? ", @PropertyUsageFK1=" + Utils.valNull(PropertyUsageFK_1.ToString(), true) : "")
                 + (PropertyUsageFK_2.HasValue ? ", @PropertyUsageFK2=" + Utils.valNull(PropertyUsageFK_2.ToString(), true) : "")
 
-                + (RatePerSquareMeter_1.HasValue ? ", @RatePerSquareMeter1=" + Utils.valNull(RatePerSquareMeter_1.ToString(), true) : "")
-                + (RatePerSquareMeter_2.HasValue ? ", @RatePerSquareMeter2=" + Utils.valNull(RatePerSquareMeter_2.ToString(), true) : "")
+                + (RatePerSquareMeter_1.HasValue ? ", @RatePerSquareMeter1=" + Utils.valNull(RatePerSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (RatePerSquareMeter_2.HasValue ? ", @RatePerSquareMeter2=" + Utils.valNull(RatePerSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
                 + (StartDate_1.HasValue ? ", @StartDate1=" + Utils.valNull(Utils.ToDateString(StartDate_1)) : "")
                 + (StartDate_2.HasValue ? ", @StartDate2=" + Utils.valNull(Utils.ToDateString(StartDate_2)) : "")

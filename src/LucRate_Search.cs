@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -83,8 +84,8 @@ public string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; 
 		 + (AddressStreetFk_2 != null ? " ,@AddressStreetFk_2 = "+Utils.valNull(AddressStreetFk_2.ToString(), true) : "") //[AddressStreetFk] 
 		 + (PropertyUsageFK_1 != null ? " ,@PropertyUsageFK_1 = "+Utils.valNull(PropertyUsageFK_1.ToString(), true) : "") //[PropertyUsageFK] 
 		 + (PropertyUsageFK_2 != null ? " ,@PropertyUsageFK_2 = "+Utils.valNull(PropertyUsageFK_2.ToString(), true) : "") //[PropertyUsageFK] 
-		 + (RatePerSquareMeter_1 != null ? " ,@RatePerSquareMeter_1 = "+Utils.valNull(RatePerSquareMeter_1.ToString(), true) : "") //[RatePerSquareMeter] 
-		 + (RatePerSquareMeter_2 != null ? " ,@RatePerSquareMeter_2 = "+Utils.valNull(RatePerSquareMeter_2.ToString(), true) : "") //[RatePerSquareMeter] 
+		 + (RatePerSquareMeter_1 != null ? " ,@RatePerSquareMeter_1 = "+Utils.valNull(RatePerSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") //[RatePerSquareMeter] 
+		 + (RatePerSquareMeter_2 != null ? " ,@RatePerSquareMeter_2 = "+Utils.valNull(RatePerSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") //[RatePerSquareMeter] 
 		 + (StartDate_1 != null ? " ,@StartDate_1 = "+Utils.valNull(Utils.ToDateString( StartDate_1)) : "") //[StartDate] 
 		 + (StartDate_2 != null ? " ,@StartDate_2 = "+Utils.valNull(Utils.ToDateString( StartDate_2)) : "") //[StartDate] 
 		 + (EndDate_1 != null ? " ,@EndDate_1 = "+Utils.valNull(Utils.ToDateString( EndDate_1)) : "") //[EndDate] 

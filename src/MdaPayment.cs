@@ -283,8 +283,8 @@ namespace ErpWeb.Services.Models
 					$"{(!MdaCustomerFK_2.HasValue ? "" : $"&MdaCustomerFK=MdaCustomerFK and MdaCustomerFK<={ErpWeb.Services.MyCode.Utils.valNull(MdaCustomerFK_2.ToString(), true)}")}" +
 					$"{(!DatePaid_1.HasValue ? "" : $"&DatePaid=DatePaid and DatePaid>={ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DatePaid_1))}")}" +
 					$"{(!DatePaid_2.HasValue ? "" : $"&DatePaid=DatePaid and DatePaid<={ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DatePaid_2))}")}" +
-					$"{(!AmountPaid_1.HasValue ? "" : $"&AmountPaid=AmountPaid and AmountPaid>={ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_1.ToString(), true)}")}" +
-					$"{(!AmountPaid_2.HasValue ? "" : $"&AmountPaid=AmountPaid and AmountPaid<={ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_2.ToString(), true)}")}" +
+					$"{(!AmountPaid_1.HasValue ? "" : $"&AmountPaid=AmountPaid and AmountPaid>={ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")}" +
+					$"{(!AmountPaid_2.HasValue ? "" : $"&AmountPaid=AmountPaid and AmountPaid<={ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")}" +
 					$"{(ReceiptNo_1 == null ? "" : $"&ReceiptNo=ReceiptNo and ReceiptNo={ErpWeb.Services.MyCode.Utils.valNull(ReceiptNo_1, false)}")}" +
 					$"{(!IcePaymentFK_1.HasValue ? "" : $"&IcePaymentFK=IcePaymentFK and IcePaymentFK>={ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1.ToString(), true)}")}" +
 					$"{(!IcePaymentFK_2.HasValue ? "" : $"&IcePaymentFK=IcePaymentFK and IcePaymentFK<={ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_2.ToString(), true)}")}" +

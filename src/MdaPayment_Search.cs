@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -177,8 +178,8 @@ namespace ErpWeb.Services.Models
 			Where += !MdaCustomerFK_2.HasValue ? "" : ("\r\n And MdaPayment.MdaCustomerFK <= " + MyCode.Utils.valNull(MdaCustomerFK_2.ToString(), true));
 			Where += !DatePaid_1.HasValue ? "" : ("\r\n And MdaPayment.DatePaid >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DatePaid_1)));
 			Where += !DatePaid_2.HasValue ? "" : ("\r\n And MdaPayment.DatePaid <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DatePaid_2)));
-			Where += !AmountPaid_1.HasValue ? "" : ("\r\n And MdaPayment.AmountPaid >= " + MyCode.Utils.valNull(AmountPaid_1.ToString(), true));
-			Where += !AmountPaid_2.HasValue ? "" : ("\r\n And MdaPayment.AmountPaid <= " + MyCode.Utils.valNull(AmountPaid_2.ToString(), true));
+			Where += !AmountPaid_1.HasValue ? "" : ("\r\n And MdaPayment.AmountPaid >= " + MyCode.Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			Where += !AmountPaid_2.HasValue ? "" : ("\r\n And MdaPayment.AmountPaid <= " + MyCode.Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 			Where += ReceiptNo_1 == null ? "" : ("\r\n And MdaPayment.ReceiptNo Like " + MyCode.Utils.valNull(ReceiptNo_1, false));
 			Where += !IcePaymentFK_1.HasValue ? "" : ("\r\n And MdaPayment.IcePaymentFK >= " + MyCode.Utils.valNull(IcePaymentFK_1.ToString(), true));
 			Where += !IcePaymentFK_2.HasValue ? "" : ("\r\n And MdaPayment.IcePaymentFK <= " + MyCode.Utils.valNull(IcePaymentFK_2.ToString(), true));

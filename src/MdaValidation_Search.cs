@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 
@@ -31,8 +32,8 @@ namespace ErpWeb.Services.Models
 				+ (EntryID_2 != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)  : "") 
 				+ (MdaPaymentFK_1 != null ? ", @MdaPaymentFK_1 = " + Utils.valNull(MdaPaymentFK_1.ToString(), true)  : "") 
 				+ (MdaPaymentFK_2 != null ? ", @MdaPaymentFK_2 = " + Utils.valNull(MdaPaymentFK_2.ToString(), true)  : "") 
-				+ (ActualAmount_1 != null ? ", @ActualAmount_1 = " + Utils.valNull(ActualAmount_1.ToString(), true)  : "") 
-				+ (ActualAmount_2 != null ? ", @ActualAmount_2 = " + Utils.valNull(ActualAmount_2.ToString(), true)  : "") 
+				+ (ActualAmount_1 != null ? ", @ActualAmount_1 = " + Utils.valNull(ActualAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)  : "") 
+				+ (ActualAmount_2 != null ? ", @ActualAmount_2 = " + Utils.valNull(ActualAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)  : "") 
 				;
 		} 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

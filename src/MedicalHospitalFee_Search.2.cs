@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -153,8 +154,8 @@ namespace ErpWeb.Services.Models
                    (!InvoiceItemFK_2.HasValue ? "" : ",A.A4043xInvoiceItem<=" + Utils.valNull(InvoiceItemFK_2.ToString(), true)) +
                    (!CareGiver_1.HasValue ? "" : ",A.A4043xClient>=" + Utils.valNull(CareGiver_1.ToString(), true)) +
                    (!CareGiver_2.HasValue ? "" : ",A.A4043xClient<=" + Utils.valNull(CareGiver_2.ToString(), true)) +
-                   (!Amount_1.HasValue ? "" : ",A.A4043Amount>=" + Utils.valNull(Amount_1.ToString(), true)) +
-                   (!Amount_2.HasValue ? "" : ",A.A4043Amount<=" + Utils.valNull(Amount_2.ToString(), true)) +
+                   (!Amount_1.HasValue ? "" : ",A.A4043Amount>=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                   (!Amount_2.HasValue ? "" : ",A.A4043Amount<=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                    (!FrequencyFK_1.HasValue ? "" : ",A.A4043xFrequency>=" + Utils.valNull(FrequencyFK_1.ToString(), true)) +
                    (!FrequencyFK_2.HasValue ? "" : ",A.A4043xFrequency<=" + Utils.valNull(FrequencyFK_2.ToString(), true)) +
                    (!CurrencyFK_1.HasValue ? "" : ",A.A4043xCurrency>=" + Utils.valNull(CurrencyFK_1.ToString(), true)) +

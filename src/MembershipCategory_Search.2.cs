@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models {
     using System;
     using System.ComponentModel.DataAnnotations;
@@ -109,8 +110,8 @@ namespace ErpWeb.Services.Models {
 +(EntryID_2==null?"":", @MembershipCategoryEntryID_2 = "+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 +(MembershipCategoryTypeFK_1==null?"":", @MembershipCategoryMembershipCategoryTypeFK_1 = "+ErpWeb.Services.MyCode.Utils.valNull(MembershipCategoryTypeFK_1.ToString(), true))
 +(MembershipCategoryTypeFK_2==null?"":", @MembershipCategoryMembershipCategoryTypeFK_2 = "+ErpWeb.Services.MyCode.Utils.valNull(MembershipCategoryTypeFK_2.ToString(), true))
-+(MembershipFee_1==null?"":", @MembershipCategoryMembershipFee_1 = "+ErpWeb.Services.MyCode.Utils.valNull(MembershipFee_1.ToString(), true))
-+(MembershipFee_2==null?"":", @MembershipCategoryMembershipFee_2 = "+ErpWeb.Services.MyCode.Utils.valNull(MembershipFee_2.ToString(), true))
++(MembershipFee_1==null?"":", @MembershipCategoryMembershipFee_1 = "+ErpWeb.Services.MyCode.Utils.valNull(MembershipFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
++(MembershipFee_2==null?"":", @MembershipCategoryMembershipFee_2 = "+ErpWeb.Services.MyCode.Utils.valNull(MembershipFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 +(CurrencyFK_1==null?"":", @MembershipCategoryCurrencyFK_1 = "+ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true))
 +(CurrencyFK_2==null?"":", @MembershipCategoryCurrencyFK_2 = "+ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true))
 +(MembershipFeeFrequencyFK_1==null?"":", @MembershipCategoryMembershipFeeFrequencyFK_1 = "+ErpWeb.Services.MyCode.Utils.valNull(MembershipFeeFrequencyFK_1.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -112,8 +113,8 @@ namespace ErpWeb.Services.Models
 " + Utils.valNull(this.ValueDate_2.ToDateString()) + @",
 " + Utils.valNull(this.BankAccountFK_1.ToString(), true) + @",
 " + Utils.valNull(this.BankAccountFK_2.ToString(), true) + @",
-" + Utils.valNull(this.Amount_1.ToString(), true) + @",
-" + Utils.valNull(this.Amount_2.ToString(), true) + @",
+" + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @",
+" + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @",
 " + Utils.valNull(this.PaymentRef_1, false) + @",
 " + Utils.valNull(this.ReceiptRef_1, false) + @",
 " + Utils.valNull(this.CurrencyFK_1.ToString(), true) + @",

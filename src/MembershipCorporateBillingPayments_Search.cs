@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -56,8 +57,8 @@ namespace ErpWeb.Services.Models
                 "@ValueDate_2 = " + Utils.valNull(Utils.ToDateString(ValueDate_2)) + ", " +
                 "@BankAccountFK_1 = " + Utils.valNull(BankAccountFK_1.ToString(), true) + ", " +
                 "@BankAccountFK_2 = " + Utils.valNull(BankAccountFK_2.ToString(), true) + ", " +
-                "@Amount_1 = " + Utils.valNull(Amount_1.ToString(), true) + ", " +
-                "@Amount_2 = " + Utils.valNull(Amount_2.ToString(), true) + ", " +
+                "@Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ", " +
+                "@Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ", " +
                 "@PaymentRef_1 = " + Utils.valNull(PaymentRef_1, false) + ", " +
                 "@ReceiptRef_1 = " + Utils.valNull(ReceiptRef_1, false) + ", " +
                 "@CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true) + ", " +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -82,8 +83,8 @@ namespace ErpWeb.Services.Models
                     (EntryID_2 != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                     (MembershipCorporateFK_1 != null ? ", @MembershipCorporateFK_1 = " + Utils.valNull(MembershipCorporateFK_1.ToString(), true) : "") +
                     (MembershipCorporateFK_2 != null ? ", @MembershipCorporateFK_2 = " + Utils.valNull(MembershipCorporateFK_2.ToString(), true) : "") +
-                    (AmountDue_1 != null ? ", @AmountDue_1 = " + Utils.valNull(AmountDue_1.ToString(), true) : "") +
-                    (AmountDue_2 != null ? ", @AmountDue_2 = " + Utils.valNull(AmountDue_2.ToString(), true) : "") +
+                    (AmountDue_1 != null ? ", @AmountDue_1 = " + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                    (AmountDue_2 != null ? ", @AmountDue_2 = " + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                     (DueDate_1 != null ? ", @DueDate_1 = " + Utils.valNull(Utils.ToDateString(DueDate_1)) : "") +
                     (DueDate_2 != null ? ", @DueDate_2 = " + Utils.valNull(Utils.ToDateString(DueDate_2)) : "") +
                     (CurrencyFK_1 != null ? ", @CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true) : "") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -52,8 +53,8 @@ namespace ErpWeb.Services.Models
                 (!EntryID_2.HasValue ? "" : ", [EntryID_2]=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (!MembershipCorporateFK_1.HasValue ? "" : ", [MembershipCorporateFK_1]=" + Utils.valNull(MembershipCorporateFK_1.ToString(), true)) +
                 (!MembershipCorporateFK_2.HasValue ? "" : ", [MembershipCorporateFK_2]=" + Utils.valNull(MembershipCorporateFK_2.ToString(), true)) +
-                (!AmountDue_1.HasValue ? "" : ", [AmountDue_1]=" + Utils.valNull(AmountDue_1.ToString(), true)) +
-                (!AmountDue_2.HasValue ? "" : ", [AmountDue_2]=" + Utils.valNull(AmountDue_2.ToString(), true)) +
+                (!AmountDue_1.HasValue ? "" : ", [AmountDue_1]=" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!AmountDue_2.HasValue ? "" : ", [AmountDue_2]=" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (!DueDate_1.HasValue ? "" : ", [DueDate_1]=" + Utils.valNull(Utils.ToDateString(DueDate_1))) +
                 (!DueDate_2.HasValue ? "" : ", [DueDate_2]=" + Utils.valNull(Utils.ToDateString(DueDate_2))) +
                 (!CurrencyFK_1.HasValue ? "" : ", [CurrencyFK_1]=" + Utils.valNull(CurrencyFK_1.ToString(), true)) +

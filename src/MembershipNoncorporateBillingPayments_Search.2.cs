@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -119,8 +120,8 @@ namespace ErpWeb.Services.Models
                 "@ValueDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull( ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_2)) + ", " + 				
                 "@BankAccountFK_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_1.ToString(),true) + "', " +
                 "@BankAccountFK_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_2.ToString(),true) + "', " +				
-                "@Amount_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(),true) + "', " +
-                "@Amount_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(),true) + "', " +				
+                "@Amount_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "', " +
+                "@Amount_2 = '" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "', " +				
                 "@PaymentRef_1 = " + ErpWeb.Services.MyCode.Utils.valNull(PaymentRef_1,false) + ", " +
                 "@ReceiptRef_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ReceiptRef_1,false) + ", " +				
                 "@CurrencyFK_1 = '" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(),true) + "', " +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -90,8 +91,8 @@ namespace ErpWeb.Services.Models
 			$", @BankAccountFK_1 = {Utils.valNull(BankAccountFK_1.ToString(),true)}" +
 			$", @BankAccountFK_2 = {Utils.valNull(BankAccountFK_2.ToString(),true)}" +
 
-			$", @Amount_1 = {Utils.valNull(Amount_1.ToString(),true)}" +
-			$", @Amount_2 = {Utils.valNull(Amount_2.ToString(),true)}" +
+			$", @Amount_1 = {Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)}" +
+			$", @Amount_2 = {Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)}" +
 
 			$", @PaymentRef_1 = {Utils.valNull(PaymentRef_1,false)}" +
 

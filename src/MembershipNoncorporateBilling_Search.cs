@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System.Diagnostics;
@@ -35,8 +36,8 @@ namespace ErpWeb.Services.Models
                     + (!EntryID_2.HasValue ? "" : " WHERE and main.EntryID <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "") 
                     + (!MembershipNoncorporateFK_1.HasValue ? "" : " WHERE and main.MembershipNoncorporateFK >= " + MyCode.Utils.valNull(MembershipNoncorporateFK_1.ToString(), true)) 
                     + (!MembershipNoncorporateFK_2.HasValue ? "" : " WHERE and main.MembershipNoncorporateFK <= " + MyCode.Utils.valNull(MembershipNoncorporateFK_2.ToString(), true)) 
-                    + (!AmountDue_1.HasValue ? "" : " WHERE and main.AmountDue >= " + MyCode.Utils.valNull(AmountDue_1.ToString(), true)) 
-                    + (!AmountDue_2.HasValue ? "" : " WHERE and main.AmountDue <= " + MyCode.Utils.valNull(AmountDue_2.ToString(), true)) 
+                    + (!AmountDue_1.HasValue ? "" : " WHERE and main.AmountDue >= " + MyCode.Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+                    + (!AmountDue_2.HasValue ? "" : " WHERE and main.AmountDue <= " + MyCode.Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
                     + (!DueDate_1.HasValue ? "" : " WHERE and main.DueDate >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_1))) 
                     + (!DueDate_2.HasValue ? "" : " WHERE and main.DueDate <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_2))) 
                     + (!CurrencyFK_1.HasValue ? "" : " WHERE and main.CurrencyFK >= " + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) 

@@ -39,10 +39,10 @@ namespace ErpWeb.Services.Models
                    s += EntryID_1==null? "":",\"EntryID_1\":"+G.valNull(EntryID_1.ToString(),true);
                    s += EntryID_2 == null ? "" : ",\"EntryID_2\":" + G.valNull(EntryID_2.ToString(), true);
                    s += LayoutName_1 == null ? "" : ",\"LayoutName_1\":" + G.valNull(LayoutName_1);
-                   s += PlotAreaSqFt_1==null? "":",\"PlotAreaSqFt_1\":"+G.valNull(PlotAreaSqFt_1.ToString(),true);
-                   s += PlotAreaSqFt_2 == null ? "" : ",\"PlotAreaSqFt_2\":" + G.valNull(PlotAreaSqFt_2.ToString(), true);
-                   s += PlotAreaSqM_1==null? "":",\"PlotAreaSqM_1\":"+G.valNull(PlotAreaSqM_1.ToString(),true);
-                   s += PlotAreaSqM_2 == null ? "" : ",\"PlotAreaSqM_2\":" + G.valNull(PlotAreaSqM_2.ToString(), true);
+                   s += PlotAreaSqFt_1==null? "":",\"PlotAreaSqFt_1\":"+G.valNull(PlotAreaSqFt_1?.ToString(CultureInfo.InvariantCulture) ?? "",true);
+                   s += PlotAreaSqFt_2 == null ? "" : ",\"PlotAreaSqFt_2\":" + G.valNull(PlotAreaSqFt_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+                   s += PlotAreaSqM_1==null? "":",\"PlotAreaSqM_1\":"+G.valNull(PlotAreaSqM_1?.ToString(CultureInfo.InvariantCulture) ?? "",true);
+                   s += PlotAreaSqM_2 == null ? "" : ",\"PlotAreaSqM_2\":" + G.valNull(PlotAreaSqM_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
                    s += FileRef_1 == null ? "" : ",\"FileRef_1\":" + G.valNull(FileRef_1);
                    s += Notes_1 == null ? "" : ",\"Notes_1\":" + G.valNull(Notes_1);
             return s;

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (paramsField != prevField) dsql = dsql + ", IsDeleted = " + paramsField;
 
             prevField   = Utils.valNull(prev.TotalIssuingExpensesAndCommission.ToString(), true);
-            paramsField = Utils.valNull(next.TotalIssuingExpensesAndCommission.ToString(), true);
+            paramsField = Utils.valNull(next.TotalIssuingExpensesAndCommission?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (paramsField != prevField) dsql = dsql + ", TotalIssuingExpensesAndCommission = " + paramsField;
 
             if (dsql == "") return null;

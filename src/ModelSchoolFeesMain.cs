@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -199,8 +200,8 @@ namespace ErpWeb.Services.Models
 				(SchoolFK_2 == null ? "" : "  , @schoolFK_2=" + Utils.valNull(SchoolFK_2.ToString(), true)) + 
 				(BillItemFK_1 == null ? "" : "  , @billItemFK_1=" + Utils.valNull(BillItemFK_1.ToString(), true)) + 
 				(BillItemFK_2 == null ? "" : "  , @billItemFK_2=" + Utils.valNull(BillItemFK_2.ToString(), true)) + 
-				(Amount_1 == null ? "" : "  , @amount_1=" + Utils.valNull(Amount_1.ToString(), true)) + 
-				(Amount_2 == null ? "" : "  , @amount_2=" + Utils.valNull(Amount_2.ToString(), true)) + 
+				(Amount_1 == null ? "" : "  , @amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+				(Amount_2 == null ? "" : "  , @amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
 				(DateStarted_1 == null ? "" : "  , @dateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1))) + 
 				(DateStarted_2 == null ? "" : "  , @dateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2))) + 
 				(DateStopped_1 == null ? "" : "  , @dateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1))) + 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 
@@ -140,18 +141,18 @@ namespace ErpWeb.Services.Models
 				(TagId_1 == null ? "" : ",@TagId_1=" +	Utils.valNull(TagId_1, false)) +
 						(CustomerFK_1 == null ? "" : ",@CustomerFK_1=" +	Utils.valNull(CustomerFK_1.ToString(), true)) +
 						(CustomerFK_2 == null ? "" : ",@CustomerFK_2=" +	Utils.valNull(CustomerFK_2.ToString(), true)) +
-						(Balance_1 == null ? "" : ",@Balance_1=" +	Utils.valNull(Balance_1.ToString(), true)) +
-						(Balance_2 == null ? "" : ",@Balance_2=" +	Utils.valNull(Balance_2.ToString(), true)) +
+						(Balance_1 == null ? "" : ",@Balance_1=" +	Utils.valNull(Balance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+						(Balance_2 == null ? "" : ",@Balance_2=" +	Utils.valNull(Balance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 						(CurrencyFK_1 == null ? "" : ",@CurrencyFK_1=" +	Utils.valNull(CurrencyFK_1.ToString(), true)) +
 						(CurrencyFK_2 == null ? "" : ",@CurrencyFK_2=" +	Utils.valNull(CurrencyFK_2.ToString(), true)) +
 				(EncryptedCardPIN_1 == null ? "" : ",@EncryptedCardPIN_1=" +	Utils.valNull(EncryptedCardPIN_1, false)) +
 						(UserDeviceFK_1 == null ? "" : ",@UserDeviceFK_1=" +	Utils.valNull(UserDeviceFK_1.ToString(), true)) +
 						(UserDeviceFK_2 == null ? "" : ",@UserDeviceFK_2=" +	Utils.valNull(UserDeviceFK_2.ToString(), true)) +
 						(IsVendorRestricted_1 == null ? "" : ",@IsVendorRestricted_1=" +	Utils.valNull(IsVendorRestricted_1.ToString(), true)) +
-						(PerTransactionLimit_1 == null ? "" : ",@PerTransactionLimit_1=" +	Utils.valNull(PerTransactionLimit_1.ToString(), true)) +
-						(PerTransactionLimit_2 == null ? "" : ",@PerTransactionLimit_2=" +	Utils.valNull(PerTransactionLimit_2.ToString(), true)) +
-						(PerdailyLimit_1 == null ? "" : ",@PerdailyLimit_1=" +	Utils.valNull(PerdailyLimit_1.ToString(), true)) +
-						(PerdailyLimit_2 == null ? "" : ",@PerdailyLimit_2=" +	Utils.valNull(PerdailyLimit_2.ToString(), true)) +
+						(PerTransactionLimit_1 == null ? "" : ",@PerTransactionLimit_1=" +	Utils.valNull(PerTransactionLimit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+						(PerTransactionLimit_2 == null ? "" : ",@PerTransactionLimit_2=" +	Utils.valNull(PerTransactionLimit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+						(PerdailyLimit_1 == null ? "" : ",@PerdailyLimit_1=" +	Utils.valNull(PerdailyLimit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+						(PerdailyLimit_2 == null ? "" : ",@PerdailyLimit_2=" +	Utils.valNull(PerdailyLimit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 						(IsSuspended_1 == null ? "" : ",@IsSuspended_1=" +	Utils.valNull(IsSuspended_1.ToString(), true)) +
 				(sysNfcCardName_1 == null ? "" : ",@sysNfcCardName_1=" +	Utils.valNull(sysNfcCardName_1, false)) +
 						(DateUsageStopped_1 == null ? "" : ",@DateUsageStopped_1=" +	Utils.valNull(Utils.ToDateString(DateUsageStopped_1))) +

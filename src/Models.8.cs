@@ -195,8 +195,8 @@ namespace ErpWeb.Services.Models
                    (EntryID_1 == null ? "" : ",@sys_search_EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                    (EntryID_2 == null ? "" : ",@sys_search_EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                    (OfficerName_1 == null ? "" : ",@sys_search_OfficerName_1 = " + Utils.valNull(OfficerName_1, false)) +
-               (Phone_1 == null ? "" : ",@sys_search_Phone_1 = " + Utils.valNull(Phone_1.ToString(), true)) +
-               (Phone_2 == null ? "" : ",@sys_search_Phone_2 = " + Utils.valNull(Phone_2.ToString(), true));
+               (Phone_1 == null ? "" : ",@sys_search_Phone_1 = " + Utils.valNull(Phone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+               (Phone_2 == null ? "" : ",@sys_search_Phone_2 = " + Utils.valNull(Phone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
             }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }

@@ -328,8 +328,8 @@ namespace ErpWeb.Services.Models
                     (EntryID_1.HasValue          ? "?EntryID6921@"            + Utils.valNull(EntryID_1.ToString(),true)          : "") +
 			        (EntryID_2.HasValue          ? "?AND EntryID6821@"        + Utils.valNull(EntryID_2.ToString(),true)          : "") +
 			        (EmailAddress_1 == null      ? ""                         : "?AND Not[EmailAddress] LIKE      1126Versa; Versa; Versa; Versa; Versa; Versa; Versa; Versa; Versa11dVersa; Versa; Versa; Versa; Versa; Versa; Versa; Versa1Versa; Versa; Versa; Versa; Versa; Versa; Versa; Versa11Versa; Versa; Versa; Versa; Versa; Versa11Versa; Versa; Versa" + Utils.valNull(EmailAddress_1,false)) +
-			        (PhoneNumber_1.HasValue      ? "?AND PhoneNumber >="      + Utils.valNull(PhoneNumber_1.ToString(),true)      : "") +
-			        (PhoneNumber_2.HasValue      ? "?AND PhoneNumber <="      + Utils.valNull(PhoneNumber_2.ToString(),true)      : "") +
+			        (PhoneNumber_1.HasValue      ? "?AND PhoneNumber >="      + Utils.valNull(PhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)      : "") +
+			        (PhoneNumber_2.HasValue      ? "?AND PhoneNumber <="      + Utils.valNull(PhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)      : "") +
 			        (MerchantName_1 == null      ? ""                         : "?AND Not[MerchantName] LIKE      Versa; Versa; Versa; Versa; Versa; Versa; Versa; Versa; Versa1Versa; Versa; Versa; Versa; Versa; Versa; Versa; Versa" + "1Versa; Versa; Versa; Versa; Versa; Versa; Versa; Versa1Versa; Versa; Versa; Versa; Versa; Versa1Versa; Versa; Versa" + Utils.valNull(MerchantName_1,false)) +
 			        (CustomerFK_1.HasValue       ? "?AND CustomerFK >="       + Utils.valNull(CustomerFK_1.ToString(),true)       : "") +
 			        (CustomerFK_2.HasValue       ? "?AND CustomerFK <="       + Utils.valNull(CustomerFK_2.ToString(),true)       : "")

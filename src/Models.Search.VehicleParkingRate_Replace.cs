@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 namespace ErpWeb.Services.Models
@@ -76,53 +77,53 @@ namespace ErpWeb.Services.Models
 
 
 
-        + (ParkingRateHalfHour_1==null ? "" : ",@ParkingRateHalfHour_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRateHalfHour_1.ToString(), true))
-        + (ParkingRateHalfHour_2==null ? "" : ",@ParkingRateHalfHour_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRateHalfHour_2.ToString(), true))
+        + (ParkingRateHalfHour_1==null ? "" : ",@ParkingRateHalfHour_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRateHalfHour_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (ParkingRateHalfHour_2==null ? "" : ",@ParkingRateHalfHour_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRateHalfHour_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 
 
-        + (ParkingRate1Hour_1==null ? "" : ",@ParkingRate1Hour_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate1Hour_1.ToString(), true))
-        + (ParkingRate1Hour_2==null ? "" : ",@ParkingRate1Hour_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate1Hour_2.ToString(), true))
+        + (ParkingRate1Hour_1==null ? "" : ",@ParkingRate1Hour_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate1Hour_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (ParkingRate1Hour_2==null ? "" : ",@ParkingRate1Hour_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate1Hour_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 
 
-        + (ParkingRate3Hours_1==null ? "" : ",@ParkingRate3Hours_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate3Hours_1.ToString(), true))
-        + (ParkingRate3Hours_2==null ? "" : ",@ParkingRate3Hours_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate3Hours_2.ToString(), true))
+        + (ParkingRate3Hours_1==null ? "" : ",@ParkingRate3Hours_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate3Hours_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (ParkingRate3Hours_2==null ? "" : ",@ParkingRate3Hours_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate3Hours_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 
 
-        + (ParkingRate6Hours_1==null ? "" : ",@ParkingRate6Hours_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate6Hours_1.ToString(), true))
-        + (ParkingRate6Hours_2==null ? "" : ",@ParkingRate6Hours_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate6Hours_2.ToString(), true))
+        + (ParkingRate6Hours_1==null ? "" : ",@ParkingRate6Hours_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate6Hours_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (ParkingRate6Hours_2==null ? "" : ",@ParkingRate6Hours_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate6Hours_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 
 
-        + (ParkingRate12Hours_1==null ? "" : ",@ParkingRate12Hours_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate12Hours_1.ToString(), true))
-        + (ParkingRate12Hours_2==null ? "" : ",@ParkingRate12Hours_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate12Hours_2.ToString(), true))
+        + (ParkingRate12Hours_1==null ? "" : ",@ParkingRate12Hours_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate12Hours_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (ParkingRate12Hours_2==null ? "" : ",@ParkingRate12Hours_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate12Hours_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 
 
-        + (ParkingRate24Hours_1==null ? "" : ",@ParkingRate24Hours_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate24Hours_1.ToString(), true))
-        + (ParkingRate24Hours_2==null ? "" : ",@ParkingRate24Hours_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate24Hours_2.ToString(), true))
+        + (ParkingRate24Hours_1==null ? "" : ",@ParkingRate24Hours_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate24Hours_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (ParkingRate24Hours_2==null ? "" : ",@ParkingRate24Hours_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate24Hours_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 
 
-        + (ParkingRate1Week_1==null ? "" : ",@ParkingRate1Week_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate1Week_1.ToString(), true))
-        + (ParkingRate1Week_2==null ? "" : ",@ParkingRate1Week_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate1Week_2.ToString(), true))
+        + (ParkingRate1Week_1==null ? "" : ",@ParkingRate1Week_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate1Week_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (ParkingRate1Week_2==null ? "" : ",@ParkingRate1Week_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate1Week_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 
 
-        + (ParkingRate2Weeks_1==null ? "" : ",@ParkingRate2Weeks_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate2Weeks_1.ToString(), true))
-        + (ParkingRate2Weeks_2==null ? "" : ",@ParkingRate2Weeks_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate2Weeks_2.ToString(), true))
+        + (ParkingRate2Weeks_1==null ? "" : ",@ParkingRate2Weeks_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate2Weeks_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (ParkingRate2Weeks_2==null ? "" : ",@ParkingRate2Weeks_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate2Weeks_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 
 
-        + (ParkingRate1Month_1==null ? "" : ",@ParkingRate1Month_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate1Month_1.ToString(), true))
-        + (ParkingRate1Month_2==null ? "" : ",@ParkingRate1Month_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate1Month_2.ToString(), true))
+        + (ParkingRate1Month_1==null ? "" : ",@ParkingRate1Month_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate1Month_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (ParkingRate1Month_2==null ? "" : ",@ParkingRate1Month_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate1Month_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 
 
-        + (ParkingRate3Months_1==null ? "" : ",@ParkingRate3Months_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate3Months_1.ToString(), true))
-        + (ParkingRate3Months_2==null ? "" : ",@ParkingRate3Months_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate3Months_2.ToString(), true))
+        + (ParkingRate3Months_1==null ? "" : ",@ParkingRate3Months_1 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate3Months_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (ParkingRate3Months_2==null ? "" : ",@ParkingRate3Months_2 =" + ErpWeb.Services.MyCode.Utils.valNull(ParkingRate3Months_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 
 

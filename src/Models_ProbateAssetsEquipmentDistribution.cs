@@ -141,8 +141,8 @@ namespace ErpWeb.Services.Models
                     + (EquipmentFK_2 == null ? "" : ", @EquipmentFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EquipmentFK_2.ToString(), true))
                     + (AddressLocationFK_1 == null ? "" : ", @AddressLocationFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_1.ToString(), true))
                     + (AddressLocationFK_2 == null ? "" : ", @AddressLocationFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_2.ToString(), true))
-                    + (CurrentValuation_1 == null ? "" : ", @CurrentValuation_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrentValuation_1.ToString(), true))
-                    + (CurrentValuation_2 == null ? "" : ", @CurrentValuation_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrentValuation_2.ToString(), true))
+                    + (CurrentValuation_1 == null ? "" : ", @CurrentValuation_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrentValuation_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (CurrentValuation_2 == null ? "" : ", @CurrentValuation_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CurrentValuation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                     + (Notes_1 == null ? "" : ", @Notes = " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))
                     + (ProbateAttachmentFK_1 == null ? "" : ", @ProbateAttachmentFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ProbateAttachmentFK_1.ToString(), true))
                     + (ProbateAttachmentFK_2 == null ? "" : ", @ProbateAttachmentFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ProbateAttachmentFK_2.ToString(), true));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.Models;
 using System;
 using System.Web;
@@ -86,18 +87,18 @@ namespace ErpWeb.Services.Models
             + (this.TagId_1 != null ? Utils.valNull(this.TagId_1, false) : "")
             + (this.CustomerFK_1 != null ? Utils.valNull(this.CustomerFK_1.ToString(), true) : "")
             + (this.CustomerFK_2 != null ? Utils.valNull(this.CustomerFK_2.ToString(), true) : "")
-            + (this.Balance_1 != null ? Utils.valNull(this.Balance_1.ToString(), true) : "")
-            + (this.Balance_2 != null ? Utils.valNull(this.Balance_2.ToString(), true) : "")
+            + (this.Balance_1 != null ? Utils.valNull(this.Balance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (this.Balance_2 != null ? Utils.valNull(this.Balance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             + (this.CurrencyFK_1 != null ? Utils.valNull(this.CurrencyFK_1.ToString(), true) : "")
             + (this.CurrencyFK_2 != null ? Utils.valNull(this.CurrencyFK_2.ToString(), true) : "")
             + (this.EncryptedCardPIN_1 != null ? Utils.valNull(this.EncryptedCardPIN_1, false) : "")
             + (this.UserDeviceFK_1 != null ? Utils.valNull(this.UserDeviceFK_1.ToString(), true) : "")
             + (this.UserDeviceFK_2 != null ? Utils.valNull(this.UserDeviceFK_2.ToString(), true) : "")
             + (this.IsVendorRestricted_1 != null ? Utils.valNull(this.IsVendorRestricted_1.ToString(), true) : "")
-            + (this.PerTransactionLimit_1 != null ? Utils.valNull(this.PerTransactionLimit_1.ToString(), true) : "")
-            + (this.PerTransactionLimit_2 != null ? Utils.valNull(this.PerTransactionLimit_2.ToString(), true) : "")
-            + (this.PerdailyLimit_1 != null ? Utils.valNull(this.PerdailyLimit_1.ToString(), true) : "")
-            + (this.PerdailyLimit_2 != null ? Utils.valNull(this.PerdailyLimit_2.ToString(), true) : "")
+            + (this.PerTransactionLimit_1 != null ? Utils.valNull(this.PerTransactionLimit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (this.PerTransactionLimit_2 != null ? Utils.valNull(this.PerTransactionLimit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (this.PerdailyLimit_1 != null ? Utils.valNull(this.PerdailyLimit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (this.PerdailyLimit_2 != null ? Utils.valNull(this.PerdailyLimit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             + (this.IsSuspended_1 != null ? Utils.valNull(this.IsSuspended_1.ToString(), true) : "")
             + (this.sysNfcCardName_1 != null ? Utils.valNull(this.sysNfcCardName_1, false) : "")
             + (this.DateUsageStopped_1 != null ? Utils.valNull(Utils.ToDateString(this.DateUsageStopped_1)) : "")

@@ -250,16 +250,16 @@ namespace ErpWeb.Services.Models
 				"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
 				(this.EntryID_1 == null ? "" : "&EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true)) +
 				(this.EntryID_2 == null ? "" : "&EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)) +
-				(this.Amount_1 == null ? "" : "&Amount_1=" + Utils.valNull(this.Amount_1.ToString(), true)) +
-				(this.Amount_2 == null ? "" : "&Amount_2=" + Utils.valNull(this.Amount_2.ToString(), true)) +
+				(this.Amount_1 == null ? "" : "&Amount_1=" + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(this.Amount_2 == null ? "" : "&Amount_2=" + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(this.PayingCardFK_1 == null ? "" : "&PayingCardFK_1=" + Utils.valNull(this.PayingCardFK_1.ToString(), true)) +
 				(this.PayingCardFK_2 == null ? "" : "&PayingCardFK_2=" + Utils.valNull(this.PayingCardFK_2.ToString(), true)) +
 				(this.TransDate_1 == null ? "" : "&TransDate_1=" + Utils.valNull(Utils.ToDateString(this.TransDate_1))) +
 				(this.TransDate_2 == null ? "" : "&TransDate_2=" + Utils.valNull(Utils.ToDateString(this.TransDate_2))) +
 				(this.EncryptedCardPIN_1 == null ? "" : "&EncryptedCardPIN_1=" + Utils.valNull(this.EncryptedCardPIN_1, false)) +
 				(this.ReceivingEmail_1 == null ? "" : "&ReceivingEmail_1=" + Utils.valNull(this.ReceivingEmail_1, false)) +
-				(this.ReceivingPhone_1 == null ? "" : "&ReceivingPhone_1=" + Utils.valNull(this.ReceivingPhone_1.ToString(), true)) +
-				(this.ReceivingPhone_2 == null ? "" : "&ReceivingPhone_2=" + Utils.valNull(this.ReceivingPhone_2.ToString(), true)) +
+				(this.ReceivingPhone_1 == null ? "" : "&ReceivingPhone_1=" + Utils.valNull(this.ReceivingPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(this.ReceivingPhone_2 == null ? "" : "&ReceivingPhone_2=" + Utils.valNull(this.ReceivingPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(this.ReceivingCardFK_1 == null ? "" : "&ReceivingCardFK_1=" + Utils.valNull(this.ReceivingCardFK_1.ToString(), true)) +
 				(this.ReceivingCardFK_2 == null ? "" : "&ReceivingCardFK_2=" + Utils.valNull(this.ReceivingCardFK_2.ToString(), true)) +
 				(this.ExpiryDays_1 == null ? "" : "&ExpiryDays_1=" + Utils.valNull(this.ExpiryDays_1.ToString(), true)) +
@@ -267,8 +267,8 @@ namespace ErpWeb.Services.Models
 				(this.QrCode_1 == null ? "" : "&QrCode_1=" + Utils.valNull(this.QrCode_1, false)) +
 				(this.DateReceived_1 == null ? "" : "&DateReceived_1=" + Utils.valNull(Utils.ToDateString(this.DateReceived_1))) +
 				(this.DateReceived_2 == null ? "" : "&DateReceived_2=" + Utils.valNull(Utils.ToDateString(this.DateReceived_2))) +
-				(this.Fee_1 == null ? "" : "&Fee_1=" + Utils.valNull(this.Fee_1.ToString(), true)) +
-				(this.Fee_2 == null ? "" : "&Fee_2=" + Utils.valNull(this.Fee_2.ToString(), true)) +
+				(this.Fee_1 == null ? "" : "&Fee_1=" + Utils.valNull(this.Fee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(this.Fee_2 == null ? "" : "&Fee_2=" + Utils.valNull(this.Fee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(this.Notes_1 == null ? "" : "&Notes_1=" + Utils.valNull(this.Notes_1, false)) +
 				(this.PinCount_1 == null ? "" : "&PinCount_1=" + Utils.valNull(this.PinCount_1.ToString(), true)) +
 				(this.PinCount_2 == null ? "" : "&PinCount_2=" + Utils.valNull(this.PinCount_2.ToString(), true)) +

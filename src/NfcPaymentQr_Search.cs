@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -193,16 +194,16 @@ namespace ErpWeb.Services.Models
                 + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
                 + (!EntryID_1.HasValue ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-                + (!Amount_1.HasValue ? "" : "&Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-                + (!Amount_2.HasValue ? "" : "&Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+                + (!Amount_1.HasValue ? "" : "&Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!Amount_2.HasValue ? "" : "&Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (!PayingCardFK_1.HasValue ? "" : "&PayingCardFK_1=" + Utils.valNull(PayingCardFK_1.ToString(), true))
                 + (!PayingCardFK_2.HasValue ? "" : "&PayingCardFK_2=" + Utils.valNull(PayingCardFK_2.ToString(), true))
                 + (!TransDate_1.HasValue ? "" : "&TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1)))
                 + (!TransDate_2.HasValue ? "" : "&TransDate_2=" + Utils.valNull(Utils.ToDateString(TransDate_2)))
                 + (EncryptedCardPIN_1 == null ? "" : "&EncryptedCardPIN_1=" + Utils.valNull(EncryptedCardPIN_1, false))
                 + (ReceivingEmail_1 == null ? "" : "&ReceivingEmail_1=" + Utils.valNull(ReceivingEmail_1, false))
-                + (!ReceivingPhone_1.HasValue ? "" : "&ReceivingPhone_1=" + Utils.valNull(ReceivingPhone_1.ToString(), true))
-                + (!ReceivingPhone_2.HasValue ? "" : "&ReceivingPhone_2=" + Utils.valNull(ReceivingPhone_2.ToString(), true))
+                + (!ReceivingPhone_1.HasValue ? "" : "&ReceivingPhone_1=" + Utils.valNull(ReceivingPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!ReceivingPhone_2.HasValue ? "" : "&ReceivingPhone_2=" + Utils.valNull(ReceivingPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (!ReceivingCardFK_1.HasValue ? "" : "&ReceivingCardFK_1=" + Utils.valNull(ReceivingCardFK_1.ToString(), true))
                 + (!ReceivingCardFK_2.HasValue ? "" : "&ReceivingCardFK_2=" + Utils.valNull(ReceivingCardFK_2.ToString(), true))
                 + (!ExpiryDays_1.HasValue ? "" : "&ExpiryDays_1=" + Utils.valNull(ExpiryDays_1.ToString(), true))
@@ -210,8 +211,8 @@ namespace ErpWeb.Services.Models
                 + (QrCode_1 == null ? "" : "&QrCode_1=" + Utils.valNull(QrCode_1, false))
                 + (!DateReceived_1.HasValue ? "" : "&DateReceived_1=" + Utils.valNull(Utils.ToDateString(DateReceived_1)))
                 + (!DateReceived_2.HasValue ? "" : "&DateReceived_2=" + Utils.valNull(Utils.ToDateString(DateReceived_2)))
-                + (!Fee_1.HasValue ? "" : "&Fee_1=" + Utils.valNull(Fee_1.ToString(), true))
-                + (!Fee_2.HasValue ? "" : "&Fee_2=" + Utils.valNull(Fee_2.ToString(), true))
+                + (!Fee_1.HasValue ? "" : "&Fee_1=" + Utils.valNull(Fee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!Fee_2.HasValue ? "" : "&Fee_2=" + Utils.valNull(Fee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (Notes_1 == null ? "" : "&Notes_1=" + Utils.valNull(Notes_1, false))
                 + (!PinCount_1.HasValue ? "" : "&PinCount_1=" + Utils.valNull(PinCount_1.ToString(), true))
                 + (!PinCount_2.HasValue ? "" : "&PinCount_2=" + Utils.valNull(PinCount_2.ToString(), true))

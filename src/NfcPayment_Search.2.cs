@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -150,8 +151,8 @@ namespace ErpWeb.Services.Models
 			return (SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + " " + Utils.GetSessionValue(Sessions.SessionID)
 				+ (EntryID_1 != null ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
 				+ (EntryID_2 != null ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
-				+ (Amount_1 != null ? ", @Amount_1=" + Utils.valNull(Amount_1.ToString(), true) : "")
-				+ (Amount_2 != null ? ", @Amount_2=" + Utils.valNull(Amount_2.ToString(), true) : "")
+				+ (Amount_1 != null ? ", @Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (Amount_2 != null ? ", @Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 				+ (PayingCardFK_1 != null ? ", @PayingCardFK_1=" + Utils.valNull(PayingCardFK_1.ToString(), true) : "")
 				+ (PayingCardFK_2 != null ? ", @PayingCardFK_2=" + Utils.valNull(PayingCardFK_2.ToString(), true) : "")
 				+ (ReceivingCardFK_1 != null ? ", @ReceivingCardFK_1=" + Utils.valNull(ReceivingCardFK_1.ToString(), true) : "")
@@ -163,12 +164,12 @@ namespace ErpWeb.Services.Models
 				+ (Ref_1 != null ? ", @Ref_1=" + Utils.valNull(Ref_1, false) : "")
 				+ (EncryptedCardPIN_1 != null ? ", @EncryptedCardPIN_1=" + Utils.valNull(EncryptedCardPIN_1, false) : "")
 				+ (GoogleStreetName_1 != null ? ", @GoogleStreetName_1=" + Utils.valNull(GoogleStreetName_1, false) : "")
-				+ (Lat_1 != null ? ", @Lat_1=" + Utils.valNull(Lat_1.ToString(), true) : "")
-				+ (Lat_2 != null ? ", @Lat_2=" + Utils.valNull(Lat_2.ToString(), true) : "")
-				+ (Lng_1 != null ? ", @Lng_1=" + Utils.valNull(Lng_1.ToString(), true) : "")
-				+ (Lng_2 != null ? ", @Lng_2=" + Utils.valNull(Lng_2.ToString(), true) : "")
-				+ (Fee_1 != null ? ", @Fee_1=" + Utils.valNull(Fee_1.ToString(), true) : "")
-				+ (Fee_2 != null ? ", @Fee_2=" + Utils.valNull(Fee_2.ToString(), true) : "")
+				+ (Lat_1 != null ? ", @Lat_1=" + Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (Lat_2 != null ? ", @Lat_2=" + Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (Lng_1 != null ? ", @Lng_1=" + Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (Lng_2 != null ? ", @Lng_2=" + Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (Fee_1 != null ? ", @Fee_1=" + Utils.valNull(Fee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (Fee_2 != null ? ", @Fee_2=" + Utils.valNull(Fee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 				+ (Notes_1 != null ? ", @Notes_1=" + Utils.valNull(Notes_1, false) : "")
 				+ (NfcCollectionFK_1 != null ? ", @NfcCollectionFK_1=" + Utils.valNull(NfcCollectionFK_1.ToString(), true) : "")
 				+ (NfcCollectionFK_2 != null ? ", @NfcCollectionFK_2=" + Utils.valNull(NfcCollectionFK_2.ToString(), true) : "")

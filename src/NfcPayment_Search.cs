@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Diagnostics;
 using System.Web;
@@ -79,8 +80,8 @@ namespace ErpWeb.Services.Models
                 ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
                 (EntryID_1 == null ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-                (Amount_1 == null ? "" : ",@Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true)) +
-                (Amount_2 == null ? "" : ",@Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true)) +
+                (Amount_1 == null ? "" : ",@Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (Amount_2 == null ? "" : ",@Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (PayingCardFK_1 == null ? "" : ",@PayingCardFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(PayingCardFK_1.ToString(), true)) +
                 (PayingCardFK_2 == null ? "" : ",@PayingCardFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(PayingCardFK_2.ToString(), true)) +
                 (ReceivingCardFK_1 == null ? "" : ",@ReceivingCardFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(ReceivingCardFK_1.ToString(), true)) +
@@ -92,12 +93,12 @@ namespace ErpWeb.Services.Models
                 (Ref_1 == null ? "" : ",@Ref_1=" + ErpWeb.Services.MyCode.Utils.valNull(Ref_1, false)) +
                 (EncryptedCardPIN_1 == null ? "" : ",@EncryptedCardPIN_1=" + ErpWeb.Services.MyCode.Utils.valNull(EncryptedCardPIN_1, false)) +
                 (GoogleStreetName_1 == null ? "" : ",@GoogleStreetName_1=" + ErpWeb.Services.MyCode.Utils.valNull(GoogleStreetName_1, false)) +
-                (Lat_1 == null ? "" : ",@Lat_1=" + ErpWeb.Services.MyCode.Utils.valNull(Lat_1.ToString(), true)) +
-                (Lat_2 == null ? "" : ",@Lat_2=" + ErpWeb.Services.MyCode.Utils.valNull(Lat_2.ToString(), true)) +
-                (Lng_1 == null ? "" : ",@Lng_1=" + ErpWeb.Services.MyCode.Utils.valNull(Lng_1.ToString(), true)) +
-                (Lng_2 == null ? "" : ",@Lng_2=" + ErpWeb.Services.MyCode.Utils.valNull(Lng_2.ToString(), true)) +
-                (Fee_1 == null ? "" : ",@Fee_1=" + ErpWeb.Services.MyCode.Utils.valNull(Fee_1.ToString(), true)) +
-                (Fee_2 == null ? "" : ",@Fee_2=" + ErpWeb.Services.MyCode.Utils.valNull(Fee_2.ToString(), true)) +
+                (Lat_1 == null ? "" : ",@Lat_1=" + ErpWeb.Services.MyCode.Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (Lat_2 == null ? "" : ",@Lat_2=" + ErpWeb.Services.MyCode.Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (Lng_1 == null ? "" : ",@Lng_1=" + ErpWeb.Services.MyCode.Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (Lng_2 == null ? "" : ",@Lng_2=" + ErpWeb.Services.MyCode.Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (Fee_1 == null ? "" : ",@Fee_1=" + ErpWeb.Services.MyCode.Utils.valNull(Fee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (Fee_2 == null ? "" : ",@Fee_2=" + ErpWeb.Services.MyCode.Utils.valNull(Fee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (Notes_1 == null ? "" : ",@Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) +
                 (NfcCollectionFK_1 == null ? "" : ",@NfcCollectionFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(NfcCollectionFK_1.ToString(), true)) +
                 (NfcCollectionFK_2 == null ? "" : ",@NfcCollectionFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(NfcCollectionFK_2.ToString(), true)) +

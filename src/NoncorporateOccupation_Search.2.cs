@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -128,8 +129,8 @@ namespace ErpWeb.Services.Models
  {(DateStarted_2.HasValue ? ",@DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "")}
  {(DateStopped_1.HasValue ? ",@DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1)) : "")}
  {(DateStopped_2.HasValue ? ",@DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)) : "")}
- {(AnnualIncome_1.HasValue ? ",@AnnualIncome_1=" + Utils.valNull(AnnualIncome_1.ToString(), true) : "")}
- {(AnnualIncome_2.HasValue ? ",@AnnualIncome_2=" + Utils.valNull(AnnualIncome_2.ToString(), true) : "")}
+ {(AnnualIncome_1.HasValue ? ",@AnnualIncome_1=" + Utils.valNull(AnnualIncome_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")}
+ {(AnnualIncome_2.HasValue ? ",@AnnualIncome_2=" + Utils.valNull(AnnualIncome_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")}
  {(Notes_1 != null ? ",@Notes_1=" + Utils.valNull(Notes_1) : "")}";
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -362,8 +363,8 @@ namespace ErpWeb.Services.Models
                      + (NameClean_1 == null ? "" : ", @NameClean_1=" + Utils.valNull(NameClean_1.ToString(), false))
                      + (PhoneCountryCodeFK_1 == null ? "" : ", @PhoneCountryCodeFK_1=" + Utils.valNull(PhoneCountryCodeFK_1.ToString(), true))
                      + (PhoneCountryCodeFK_2 == null ? "" : ", @PhoneCountryCodeFK_2=" + Utils.valNull(PhoneCountryCodeFK_2.ToString(), true))
-                     + (PhoneNumber_1 == null ? "" : ", @PhoneNumber_1=" + Utils.valNull(PhoneNumber_1.ToString(), true))
-                     + (PhoneNumber_2 == null ? "" : ", @PhoneNumber_2=" + Utils.valNull(PhoneNumber_2.ToString(), true))
+                     + (PhoneNumber_1 == null ? "" : ", @PhoneNumber_1=" + Utils.valNull(PhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                     + (PhoneNumber_2 == null ? "" : ", @PhoneNumber_2=" + Utils.valNull(PhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                      + (EmailAddress_1 == null ? "" : ", @EmailAddress_1=" + Utils.valNull(EmailAddress_1.ToString(), false))
                      + (ReligionFK_1 == null ? "" : ", @ReligionFK_1=" + Utils.valNull(ReligionFK_1.ToString(), true))
                      + (ReligionFK_2 == null ? "" : ", @ReligionFK_2=" + Utils.valNull(ReligionFK_2.ToString(), true));

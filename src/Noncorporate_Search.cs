@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -48,8 +49,8 @@ namespace ErpWeb.Services.Models
             (NameClean_1 == null ? "" : ", @NameClean_1 = " + MyCode.Utils.valNull(NameClean_1, false) + "") +
             (PhoneCountryCodeFK_1 == null ? "" : ", @PhoneCountryCodeFK_1 = " + MyCode.Utils.valNull(PhoneCountryCodeFK_1.ToString(), true) + "") +
             (PhoneCountryCodeFK_2 == null ? "" : ", @PhoneCountryCodeFK_2 = " + MyCode.Utils.valNull(PhoneCountryCodeFK_2.ToString(), true) + "") +
-            (PhoneNumber_1 == null ? "" : ", @PhoneNumber_1 = " + MyCode.Utils.valNull(PhoneNumber_1.ToString(), true) + "") +
-            (PhoneNumber_2 == null ? "" : ", @PhoneNumber_2 = " + MyCode.Utils.valNull(PhoneNumber_2.ToString(), true) + "") +
+            (PhoneNumber_1 == null ? "" : ", @PhoneNumber_1 = " + MyCode.Utils.valNull(PhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+            (PhoneNumber_2 == null ? "" : ", @PhoneNumber_2 = " + MyCode.Utils.valNull(PhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
             (EmailAddress_1 == null ? "" : ", @EmailAddress_1 = " + MyCode.Utils.valNull(EmailAddress_1, false) + "") +
             (ReligionFK_1 == null ? "" : ", @ReligionFK_1 = " + MyCode.Utils.valNull(ReligionFK_1.ToString(), true) + "") +
             (ReligionFK_2 == null ? "" : ", @ReligionFK_2 = " + MyCode.Utils.valNull(ReligionFK_2.ToString(), true) + "") +

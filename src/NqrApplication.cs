@@ -259,8 +259,8 @@ namespace ErpWeb.Services.Models
 	            + (!EntryID_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
 	            + (!EntryID_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
 	            + (EmailAddress_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EmailAddress_1, false))
-	            + (!PhoneNumber_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(PhoneNumber_1.ToString(), true))
-	            + (!PhoneNumber_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(PhoneNumber_2.ToString(), true))
+	            + (!PhoneNumber_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(PhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+	            + (!PhoneNumber_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(PhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 	            + (MerchantName_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(MerchantName_1, false))
 	            + (!CustomerFK_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_1.ToString(), true))
 	            + (!CustomerFK_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_2.ToString(), true));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -165,10 +166,10 @@ namespace ErpWeb.Services.Models
                             + (!IndustryClassificationFK_1.HasValue ? "" : (", @IndustryClassificationFK1=" + Utils.valNull(IndustryClassificationFK_1.ToString(), true)))
                             + (!IndustryClassificationFK_2.HasValue ? "" : (", @IndustryClassificationFK2=" + Utils.valNull(IndustryClassificationFK_2.ToString(), true)))
                             + (EmailAddress_1 == null ? "" : (", @EmailAddress1=" + Utils.valNull(EmailAddress_1, false)))
-                            + (!PhoneNumber_1.HasValue ? "" : (", @PhoneNumber1=" + Utils.valNull(PhoneNumber_1.ToString(), true)))
-                            + (!PhoneNumber_2.HasValue ? "" : (", @PhoneNumber2=" + Utils.valNull(PhoneNumber_2.ToString(), true)))
-                            + (!FixedAmount_1.HasValue ? "" : (", @FixedAmount1=" + Utils.valNull(FixedAmount_1.ToString(), true)))
-                            + (!FixedAmount_2.HasValue ? "" : (", @FixedAmount2=" + Utils.valNull(FixedAmount_2.ToString(), true)))
+                            + (!PhoneNumber_1.HasValue ? "" : (", @PhoneNumber1=" + Utils.valNull(PhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+                            + (!PhoneNumber_2.HasValue ? "" : (", @PhoneNumber2=" + Utils.valNull(PhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+                            + (!FixedAmount_1.HasValue ? "" : (", @FixedAmount1=" + Utils.valNull(FixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+                            + (!FixedAmount_2.HasValue ? "" : (", @FixedAmount2=" + Utils.valNull(FixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
                             + (!DateIssued_1.HasValue ? "" : (", @DateIssued1=" + Utils.valNull(Utils.ToDateString(DateIssued_1))))
                             + (!DateIssued_2.HasValue ? "" : (", @DateIssued2=" + Utils.valNull(Utils.ToDateString(DateIssued_2))))
                             + (!MarketerFK_1.HasValue ? "" : (", @MarketerFK1=" + Utils.valNull(MarketerFK_1.ToString(), true)))

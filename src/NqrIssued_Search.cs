@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -59,10 +60,10 @@ namespace ErpWeb.Services.Models
                 + (IndustryClassificationFK_1 == null ? "" : ", @IndustryClassificationFK_1 = " + Utils.valNull(IndustryClassificationFK_1.ToString(), true))
                 + (IndustryClassificationFK_2 == null ? "" : ", @IndustryClassificationFK_2 = " + Utils.valNull(IndustryClassificationFK_2.ToString(), true))
                 + (EmailAddress_1 == null ? "" : ", @EmailAddress_1 = " + Utils.valNull(EmailAddress_1, false))
-                + (PhoneNumber_1 == null ? "" : ", @PhoneNumber_1 = " + Utils.valNull(PhoneNumber_1.ToString(), true))
-                + (PhoneNumber_2 == null ? "" : ", @PhoneNumber_2 = " + Utils.valNull(PhoneNumber_2.ToString(), true))
-                + (FixedAmount_1 == null ? "" : ", @FixedAmount_1 = " + Utils.valNull(FixedAmount_1.ToString(), true))
-                + (FixedAmount_2 == null ? "" : ", @FixedAmount_2 = " + Utils.valNull(FixedAmount_2.ToString(), true))
+                + (PhoneNumber_1 == null ? "" : ", @PhoneNumber_1 = " + Utils.valNull(PhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (PhoneNumber_2 == null ? "" : ", @PhoneNumber_2 = " + Utils.valNull(PhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (FixedAmount_1 == null ? "" : ", @FixedAmount_1 = " + Utils.valNull(FixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (FixedAmount_2 == null ? "" : ", @FixedAmount_2 = " + Utils.valNull(FixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (DateIssued_1 == null ? "" : ", @DateIssued_1 = " + Utils.valNull(Utils.ToDateString(DateIssued_1)))
                 + (DateIssued_2 == null ? "" : ", @DateIssued_2 = " + Utils.valNull(Utils.ToDateString(DateIssued_2)))
                 + (MarketerFK_1 == null ? "" : ", @MarketerFK_1 = " + Utils.valNull(MarketerFK_1.ToString(), true))

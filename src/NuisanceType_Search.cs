@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -15,8 +16,8 @@ namespace ErpWeb.Services.Models
                 (NuisanceTypeName_1 == null ? "" : ", @NuisanceTypeName1=" + ErpWeb.Services.MyCode.Utils.valNull(NuisanceTypeName_1, false))  +
                 (ViolationCount_1 == null ? "" : ", @ViolationCount1=" + ErpWeb.Services.MyCode.Utils.valNull(ViolationCount_1.ToString(), true))  +
                 (ViolationCount_2 == null ? "" : ", @ViolationCount2=" + ErpWeb.Services.MyCode.Utils.valNull(ViolationCount_2.ToString(), true))  +
-                (ViolationFee_1 == null ? "" : ", @ViolationFee1=" + ErpWeb.Services.MyCode.Utils.valNull(ViolationFee_1.ToString(), true))  +
-                (ViolationFee_2 == null ? "" : ", @ViolationFee2=" + ErpWeb.Services.MyCode.Utils.valNull(ViolationFee_2.ToString(), true))  +
+                (ViolationFee_1 == null ? "" : ", @ViolationFee1=" + ErpWeb.Services.MyCode.Utils.valNull(ViolationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))  +
+                (ViolationFee_2 == null ? "" : ", @ViolationFee2=" + ErpWeb.Services.MyCode.Utils.valNull(ViolationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))  +
                 (CurrencyFK_1 == null ? "" : ", @CurrencyFK1=" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true))  +
                 (CurrencyFK_2 == null ? "" : ", @CurrencyFK2=" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true))  +
                 (PayWithinDays_1 == null ? "" : ", @PayWithinDays1=" + ErpWeb.Services.MyCode.Utils.valNull(PayWithinDays_1.ToString(), true))  +

@@ -271,8 +271,8 @@ namespace ErpWeb.Services.Models
                     + (ReportDate_2 == null ? "" : ",\"ReportDate_2\": \"" + Utils.valNull(Utils.ToDateString(ReportDate_2)))
                     + (HoursCompleted_1 == null ? "" : ",\"HoursCompleted_1\": \"" + Utils.valNull(HoursCompleted_1.ToString(), true))
                     + (HoursCompleted_2 == null ? "" : ",\"HoursCompleted_2\": \"" + Utils.valNull(HoursCompleted_2.ToString(), true))
-                    + (SalaryDue_1 == null ? "" : ",\"SalaryDue_1\": \"" + Utils.valNull(SalaryDue_1.ToString(), true))
-                    + (SalaryDue_2 == null ? "" : ",\"SalaryDue_2\": \"" + Utils.valNull(SalaryDue_2.ToString(), true))
+                    + (SalaryDue_1 == null ? "" : ",\"SalaryDue_1\": \"" + Utils.valNull(SalaryDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (SalaryDue_2 == null ? "" : ",\"SalaryDue_2\": \"" + Utils.valNull(SalaryDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                     + (IcePaymentFK_1 == null ? "" : ",\"IcePaymentFK_1\": \"" + Utils.valNull(IcePaymentFK_1.ToString(), true))
                     + (IcePaymentFK_2 == null ? "" : ",\"IcePaymentFK_2\": \"" + Utils.valNull(IcePaymentFK_2.ToString(), true)) + "}";
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
@@ -189,8 +190,8 @@ namespace ErpWeb.Services.Models
                 + ((ReportDate_2.HasValue) ? $",  @ReportDate_To={Utils.valNull(Utils.ToDateString(ReportDate_2))}" : "")
                 + ((HoursCompleted_1.HasValue) ? $",  @HoursCompleted={Utils.valNull(HoursCompleted_1.ToString(), true)}" : "")
                 + ((HoursCompleted_2.HasValue) ? $",  @HoursCompleted_To={Utils.valNull(HoursCompleted_2.ToString(), true)}" : "")
-                + ((SalaryDue_1.HasValue) ? $",  @SalaryDue={Utils.valNull(SalaryDue_1.ToString(), true)}" : "")
-                + ((SalaryDue_2.HasValue) ? $",  @SalaryDue_To={Utils.valNull(SalaryDue_2.ToString(), true)}" : "")
+                + ((SalaryDue_1.HasValue) ? $",  @SalaryDue={Utils.valNull(SalaryDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "")
+                + ((SalaryDue_2.HasValue) ? $",  @SalaryDue_To={Utils.valNull(SalaryDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "")
                 + ((IcePaymentFK_1.HasValue) ? $",  @IcePaymentFK={Utils.valNull(IcePaymentFK_1.ToString(), true)}" : "")
                 + ((IcePaymentFK_2.HasValue) ? $",  @IcePaymentFK_To={Utils.valNull(IcePaymentFK_2.ToString(), true)}" : "");
         }

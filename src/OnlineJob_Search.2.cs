@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
 using System;
@@ -362,8 +363,8 @@ return SysDataSP+" @EntryID = "+ErpWeb.Services.MyCode.Utils.GetSessionValue(Ses
 (StartDate_2.HasValue? ", @StartDate2 = "+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)):"")+
 (EndDate_1.HasValue? ", @EndDate1 = "+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1)):"")+
 (EndDate_2.HasValue? ", @EndDate2 = "+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2)):"")+
-(Salary_1.HasValue? ", @Salary1 = "+ErpWeb.Services.MyCode.Utils.valNull(Salary_1.ToString(),true):"")+
-(Salary_2.HasValue? ", @Salary2 = "+ErpWeb.Services.MyCode.Utils.valNull(Salary_2.ToString(),true):"")+
+(Salary_1.HasValue? ", @Salary1 = "+ErpWeb.Services.MyCode.Utils.valNull(Salary_1?.ToString(CultureInfo.InvariantCulture) ?? "",true):"")+
+(Salary_2.HasValue? ", @Salary2 = "+ErpWeb.Services.MyCode.Utils.valNull(Salary_2?.ToString(CultureInfo.InvariantCulture) ?? "",true):"")+
 (CurrencyFK_1.HasValue? ", @CurrencyFK1 = "+ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(),true):"")+
 (CurrencyFK_2.HasValue? ", @CurrencyFK2 = "+ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(),true):"")+
 (SalaryFrequencyFK_1.HasValue? ", @SalaryFrequencyFK1 = "+ErpWeb.Services.MyCode.Utils.valNull(SalaryFrequencyFK_1.ToString(),true):"")+

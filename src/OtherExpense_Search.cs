@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 
@@ -144,8 +145,8 @@ public partial class OtherExpense_Search
 	              + ",'" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'"
 	         + ",'" + ErpWeb.Services.MyCode.Utils.valNull(GLTransFK_1.ToString(), true) + "'"
 	         + ",'" + ErpWeb.Services.MyCode.Utils.valNull(GLTransFK_2.ToString(), true) + "'"
-	              + ",'" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) + "'"
-	              + ",'" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) + "'"
+	              + ",'" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "'"
+	              + ",'" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "'"
 	         + ",'" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) + "'"
 	         + ",'" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) + "'"
 	         + ",'" + ErpWeb.Services.MyCode.Utils.valNull(EmployeeFK_1.ToString(), true) + "'"

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
@@ -85,14 +86,14 @@ namespace ErpWeb.Services.Models
 			 + (!EntryID_2.HasValue ? "" : ", @EntryID2=" + Utils.valNull(EntryID_2.ToString(),true))
 			 + (!ParkingLocationFK_1.HasValue ? "" : ", @ParkingLocationFK1=" + Utils.valNull(ParkingLocationFK_1.ToString(),true))
 			 + (!ParkingLocationFK_2.HasValue ? "" : ", @ParkingLocationFK2=" + Utils.valNull(ParkingLocationFK_2.ToString(),true))
-			 + (!PercentAttendant_1.HasValue ? "" : ", @PercentAttendant1=" + Utils.valNull(PercentAttendant_1.ToString(),true))
-			 + (!PercentAttendant_2.HasValue ? "" : ", @PercentAttendant2=" + Utils.valNull(PercentAttendant_2.ToString(),true))
-			 + (!PercentOwner_1.HasValue ? "" : ", @PercentOwner1=" + Utils.valNull(PercentOwner_1.ToString(),true))
-			 + (!PercentOwner_2.HasValue ? "" : ", @PercentOwner2=" + Utils.valNull(PercentOwner_2.ToString(),true))
-			 + (!PercentPlatform_1.HasValue ? "" : ", @PercentPlatform1=" + Utils.valNull(PercentPlatform_1.ToString(),true))
-			 + (!PercentPlatform_2.HasValue ? "" : ", @PercentPlatform2=" + Utils.valNull(PercentPlatform_2.ToString(),true))
-			 + (!PercentOthers_1.HasValue ? "" : ", @PercentOthers1=" + Utils.valNull(PercentOthers_1.ToString(),true))
-			 + (!PercentOthers_2.HasValue ? "" : ", @PercentOthers2=" + Utils.valNull(PercentOthers_2.ToString(),true))
+			 + (!PercentAttendant_1.HasValue ? "" : ", @PercentAttendant1=" + Utils.valNull(PercentAttendant_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+			 + (!PercentAttendant_2.HasValue ? "" : ", @PercentAttendant2=" + Utils.valNull(PercentAttendant_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+			 + (!PercentOwner_1.HasValue ? "" : ", @PercentOwner1=" + Utils.valNull(PercentOwner_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+			 + (!PercentOwner_2.HasValue ? "" : ", @PercentOwner2=" + Utils.valNull(PercentOwner_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+			 + (!PercentPlatform_1.HasValue ? "" : ", @PercentPlatform1=" + Utils.valNull(PercentPlatform_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+			 + (!PercentPlatform_2.HasValue ? "" : ", @PercentPlatform2=" + Utils.valNull(PercentPlatform_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+			 + (!PercentOthers_1.HasValue ? "" : ", @PercentOthers1=" + Utils.valNull(PercentOthers_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+			 + (!PercentOthers_2.HasValue ? "" : ", @PercentOthers2=" + Utils.valNull(PercentOthers_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
 			 + (!StartDate_1.HasValue ? "" : ", @StartDate1=" + Utils.valNull(Utils.ToDateString(StartDate_1)))
 			 + (!StartDate_2.HasValue ? "" : ", @StartDate2=" + Utils.valNull(Utils.ToDateString(StartDate_2)))
 			 + (!EndDate_1.HasValue ? "" : ", @EndDate1=" + Utils.valNull(Utils.ToDateString(EndDate_1)))

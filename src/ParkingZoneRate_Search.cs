@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -72,8 +73,8 @@ namespace ErpWeb.Services.Models
             (PrepaidDurationFK_1 != null ? ", @pPrepaidDurationFK_1="+ MyCode.Utils.valNull(PrepaidDurationFK_1.ToString(), true) +"" : "")  +
             (PrepaidDurationFK_2 != null ? ", @pPrepaidDurationFK_2="+ MyCode.Utils.valNull(PrepaidDurationFK_2.ToString(), true) +"" : "")  + 
 
-            (AmountDue_1 != null ? ", @pAmountDue_1="+ MyCode.Utils.valNull(AmountDue_1.ToString(), true) +"" : "")  +
-            (AmountDue_2 != null ? ", @pAmountDue_2="+ MyCode.Utils.valNull(AmountDue_2.ToString(), true) +"" : "")  + 
+            (AmountDue_1 != null ? ", @pAmountDue_1="+ MyCode.Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +"" : "")  +
+            (AmountDue_2 != null ? ", @pAmountDue_2="+ MyCode.Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +"" : "")  + 
 
             (CurrencyFK_1 != null ? ", @pCurrencyFK_1="+ MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) +"" : "")  +
             (CurrencyFK_2 != null ? ", @pCurrencyFK_2="+ MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) +"" : "")  + 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -89,8 +90,8 @@ namespace ErpWeb.Services.Models
                 + (PayGradeFK_2 == null ? "" : (", @PayGradeFK_2 = " + MyCode.Utils.valNull(PayGradeFK_2.ToString(), true)))
                 + (PayItemFK_1 == null ? "" : (", @PayItemFK_1 = " + MyCode.Utils.valNull(PayItemFK_1.ToString(), true)))
                 + (PayItemFK_2 == null ? "" : (", @PayItemFK_2 = " + MyCode.Utils.valNull(PayItemFK_2.ToString(), true)))
-                + (Amount_1 == null ? "" : (", @Amount_1 = " + MyCode.Utils.valNull(Amount_1.ToString(), true)))
-                + (Amount_2 == null ? "" : (", @Amount_2 = " + MyCode.Utils.valNull(Amount_2.ToString(), true)))
+                + (Amount_1 == null ? "" : (", @Amount_1 = " + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+                + (Amount_2 == null ? "" : (", @Amount_2 = " + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
                 + (StartDate_1 == null ? "" : (", @StartDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1))))
                 + (StartDate_2 == null ? "" : (", @StartDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_2))))
                 + (EndDate_1 == null ? "" : (", @EndDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_1))))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -17,8 +18,8 @@ namespace ErpWeb.Services.Models
 			S += PayGradeFK_2 == null ? "" : ", @PayGradeFK_2= " + MyCode.Utils.valNull(PayGradeFK_2.ToString(), true);
 			S += PayItemFK_1 == null ? "" : ", @PayItemFK_1= " + MyCode.Utils.valNull(PayItemFK_1.ToString(), true);
 			S += PayItemFK_2 == null ? "" : ", @PayItemFK_2= " + MyCode.Utils.valNull(PayItemFK_2.ToString(), true);
-			S += Amount_1 == null ? "" : ", @Amount_1= " + MyCode.Utils.valNull(Amount_1.ToString(), true);
-			S += Amount_2 == null ? "" : ", @Amount_2= " + MyCode.Utils.valNull(Amount_2.ToString(), true);
+			S += Amount_1 == null ? "" : ", @Amount_1= " + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			S += Amount_2 == null ? "" : ", @Amount_2= " + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			S += StartDate_1 == null ? "" : ", @StartDate_1= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1));
 			S += StartDate_2 == null ? "" : ", @StartDate_2= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_2));
 			S += EndDate_1 == null ? "" : ", @EndDate_1= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_1));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -89,8 +90,8 @@ namespace ErpWeb.Services.Models
                     (PayGradeEntitlementFK_2.HasValue ? "\nAND (PayGradeEntitlementFK <= " + Utils.valNull(PayGradeEntitlementFK_2.ToString(), true) : "") +
                     (EmployeeFK_1.HasValue ? "\nAND (EmployeeFK = " + Utils.valNull(EmployeeFK_1.ToString(), true) : "") +
                     (EmployeeFK_2.HasValue ? "\nAND (EmployeeFK <= " + Utils.valNull(EmployeeFK_2.ToString(), true) : "") +
-                    (AmountUtilised_1.HasValue ? "\nAND (AmountUtilised = " + Utils.valNull(AmountUtilised_1.ToString(), true) : "") +
-                    (AmountUtilised_2.HasValue ? "\nAND (AmountUtilised <= " + Utils.valNull(AmountUtilised_2.ToString(), true) : "") +
+                    (AmountUtilised_1.HasValue ? "\nAND (AmountUtilised = " + Utils.valNull(AmountUtilised_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                    (AmountUtilised_2.HasValue ? "\nAND (AmountUtilised <= " + Utils.valNull(AmountUtilised_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                     (DateUtilised_1.HasValue ? "\nAND (" + Utils.valNull(Utils.ToDateString(DateUtilised_1)) : "") +
                     (DateUtilised_2.HasValue ? "\nAND (DateUtilised <= " + Utils.valNull(Utils.ToDateString(DateUtilised_2)) : "") +
                     (PostingChartFK_1.HasValue ? "\nAND (PostingChartFK = " + Utils.valNull(PostingChartFK_1.ToString(), true) : "") +

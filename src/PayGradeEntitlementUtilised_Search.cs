@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Runtime.ExceptionServices;
 using ErpWeb.Services.Models;
@@ -36,8 +37,8 @@ namespace ErpWeb.Services.Models
                     (PayGradeEntitlementFK_2.HasValue ?                    ", " + Utils.valNull(PayGradeEntitlementFK_2.ToString(), true)                    : "") +
                     (EmployeeFK_1.HasValue ?                    ", " + Utils.valNull(EmployeeFK_1.ToString(), true)                    : "") +
                     (EmployeeFK_2.HasValue ?                    ", " + Utils.valNull(EmployeeFK_2.ToString(), true)                    : "") +
-                    (AmountUtilised_1.HasValue ?                    ", " + Utils.valNull(AmountUtilised_1.ToString(), true)                    : "") +
-                    (AmountUtilised_2.HasValue ?                    ", " + Utils.valNull(AmountUtilised_2.ToString(), true)                    : "") +
+                    (AmountUtilised_1.HasValue ?                    ", " + Utils.valNull(AmountUtilised_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)                    : "") +
+                    (AmountUtilised_2.HasValue ?                    ", " + Utils.valNull(AmountUtilised_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)                    : "") +
                     (DateUtilised_1.HasValue ?                    ", " + Utils.valNull(Utils.ToDateString(DateUtilised_1))                    : "") +
                     (DateUtilised_2.HasValue ?                    ", " + Utils.valNull(Utils.ToDateString(DateUtilised_2))                    : "") +
                     (PostingChartFK_1.HasValue ?                    ", " + Utils.valNull(PostingChartFK_1.ToString(), true)                    : "") +

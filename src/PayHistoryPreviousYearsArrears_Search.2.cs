@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using System;
@@ -161,8 +162,8 @@ namespace ErpWeb.Services.Models
                     (pYear_2 == null ? "" : ", @pYear_2=" + ErpWeb.Services.MyCode.Utils.valNull(pYear_2.ToString(), true)) +
                     (pMonth_1 == null ? "" : ", @pMonth_1=" + ErpWeb.Services.MyCode.Utils.valNull(pMonth_1.ToString(), true)) +
                     (pMonth_2 == null ? "" : ", @pMonth_2=" + ErpWeb.Services.MyCode.Utils.valNull(pMonth_2.ToString(), true)) +
-                    (Amount_1 == null ? "" : ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true)) +
-                    (Amount_2 == null ? "" : ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true)) +
+                    (Amount_1 == null ? "" : ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                    (Amount_2 == null ? "" : ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                     (CurrencyFK_1 == null ? "" : ", @CurrencyFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) +
                     (CurrencyFK_2 == null ? "" : ", @CurrencyFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) +
                     (CustomerBankAccountFK_1 == null ? "" : ", @CustomerBankAccountFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +

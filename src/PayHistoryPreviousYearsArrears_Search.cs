@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
 
@@ -72,8 +73,8 @@ EXEC " + SysDataSP + @"
     (pYear_2 == null ? "" : "\n \t ,@pYear_2= " + ErpWeb.Services.MyCode.Utils.valNull(pYear_2.ToString(), true)) +
     (pMonth_1 == null ? "" : "\n \t ,@pMonth_1= "+ ErpWeb.Services.MyCode.Utils.valNull(pMonth_1.ToString(), true)) +
     (pMonth_2 == null ? "" : "\n \t ,@pMonth_2= " + ErpWeb.Services.MyCode.Utils.valNull(pMonth_2.ToString(), true)) +
-    (Amount_1 == null ? "" : "\n \t ,@Amount_1= "+ ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true)) +
-    (Amount_2 == null ? "" : "\n \t ,@Amount_2= " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true)) +
+    (Amount_1 == null ? "" : "\n \t ,@Amount_1= "+ ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+    (Amount_2 == null ? "" : "\n \t ,@Amount_2= " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
     (CurrencyFK_1 == null ? "" : "\n \t ,@CurrencyFK_1= "+ ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) +
     (CurrencyFK_2 == null ? "" : "\n \t ,@CurrencyFK_2= " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) +
     (CustomerBankAccountFK_1 == null ? "" : "\n \t ,@CustomerBankAccountFK_1= "+ ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public class PayHistoryRemitted_Search
@@ -74,8 +75,8 @@ namespace ErpWeb.Services.Models
             (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             (PayHistoryUnremittedFK_1 == null ? "" : ", @PayHistoryUnremittedFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(PayHistoryUnremittedFK_1.ToString(), true)) +
             (PayHistoryUnremittedFK_2 == null ? "" : ", @PayHistoryUnremittedFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(PayHistoryUnremittedFK_2.ToString(), true)) +
-            (AmountRemitted_1 == null ? "" : ", @AmountRemitted_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AmountRemitted_1.ToString(), true)) +
-            (AmountRemitted_2 == null ? "" : ", @AmountRemitted_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AmountRemitted_2.ToString(), true)) +
+            (AmountRemitted_1 == null ? "" : ", @AmountRemitted_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AmountRemitted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (AmountRemitted_2 == null ? "" : ", @AmountRemitted_2 = " + ErpWeb.Services.MyCode.Utils.valNull(AmountRemitted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (DateRemitted_1 == null ? "" : ", @DateRemitted_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRemitted_1))) +
             (DateRemitted_2 == null ? "" : ", @DateRemitted_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRemitted_2))) +
             (RemittedProcessFK_1 == null ? "" : ", @RemittedProcessFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(RemittedProcessFK_1.ToString(), true)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
@@ -349,10 +350,10 @@ namespace ErpWeb.Services.Models
 			where += DeductionID_1 == null ? "" : " and PayItemDeductionBeneficiary.DeductionID LIKE " + Utils.valNull(DeductionID_1, false);
 			where += DeductionBeneficiaryAccountFK_1 == null ? "" : " and PayItemDeductionBeneficiary.DeductionBeneficiaryAccountFK >=" + Utils.valNull(DeductionBeneficiaryAccountFK_1.ToString(), true);
 			where += DeductionBeneficiaryAccountFK_2 == null ? "" : " and PayItemDeductionBeneficiary.DeductionBeneficiaryAccountFK <=" + Utils.valNull(DeductionBeneficiaryAccountFK_2.ToString(), true);
-			where += FixedAmount_1 == null ? "" : " and PayItemDeductionBeneficiary.FixedAmount >=" + Utils.valNull(FixedAmount_1.ToString(), true);
-			where += FixedAmount_2 == null ? "" : " and PayItemDeductionBeneficiary.FixedAmount <=" + Utils.valNull(FixedAmount_2.ToString(), true);
-			where += ParentPercent_1 == null ? "" : " and PayItemDeductionBeneficiary.ParentPercent >=" + Utils.valNull(ParentPercent_1.ToString(), true);
-			where += ParentPercent_2 == null ? "" : " and PayItemDeductionBeneficiary.ParentPercent <=" + Utils.valNull(ParentPercent_2.ToString(), true);
+			where += FixedAmount_1 == null ? "" : " and PayItemDeductionBeneficiary.FixedAmount >=" + Utils.valNull(FixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			where += FixedAmount_2 == null ? "" : " and PayItemDeductionBeneficiary.FixedAmount <=" + Utils.valNull(FixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			where += ParentPercent_1 == null ? "" : " and PayItemDeductionBeneficiary.ParentPercent >=" + Utils.valNull(ParentPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+			where += ParentPercent_2 == null ? "" : " and PayItemDeductionBeneficiary.ParentPercent <=" + Utils.valNull(ParentPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 			where += ParentPayItemFK_1 == null ? "" : " and PayItemDeductionBeneficiary.ParentPayItemFK >=" + Utils.valNull(ParentPayItemFK_1.ToString(), true);
 			where += ParentPayItemFK_2 == null ? "" : " and PayItemDeductionBeneficiary.ParentPayItemFK <=" + Utils.valNull(ParentPayItemFK_2.ToString(), true);
 			where += Notes_1 == null ? "" : " and PayItemDeductionBeneficiary.Notes LIKE " + Utils.valNull(Notes_1, false);

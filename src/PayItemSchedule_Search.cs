@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -134,8 +135,8 @@ namespace ErpWeb.Services.Models
                 (EmployeeFK_1 == null ? "" : ", @EmployeeFK_1 = " + Utils.valNull(EmployeeFK_1.ToString(), true)) +
                 (EmployeeFK_2 == null ? "" : ", @EmployeeFK_2 = " + Utils.valNull(EmployeeFK_2.ToString(), true)) +
 
-                (Amount_1 == null ? "" : ", @Amount_1 = " + Utils.valNull(Amount_1.ToString(), true)) +
-                (Amount_2 == null ? "" : ", @Amount_2 = " + Utils.valNull(Amount_2.ToString(), true)) +
+                (Amount_1 == null ? "" : ", @Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (Amount_2 == null ? "" : ", @Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 
                 (CurrencyFK_1 == null ? "" : ", @CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true)) +
                 (CurrencyFK_2 == null ? "" : ", @CurrencyFK_2 = " + Utils.valNull(CurrencyFK_2.ToString(), true)) +

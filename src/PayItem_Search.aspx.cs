@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -110,8 +111,8 @@ namespace ErpWeb.Services.Models
             + (IsDeduction_1 == null ? "" : ", " + MyCode.Utils.valNull(IsDeduction_1.ToString(), true))
             + (ParentFK_1 == null ? "" : ", " + MyCode.Utils.valNull(ParentFK_1.ToString(), true))
             + (ParentFK_2 == null ? "" : ", " + MyCode.Utils.valNull(ParentFK_2.ToString(), true))
-            + (ParentPercent_1 == null ? "" : ", " + MyCode.Utils.valNull(ParentPercent_1.ToString(), true))
-            + (ParentPercent_2 == null ? "" : ", " + MyCode.Utils.valNull(ParentPercent_2.ToString(), true))
+            + (ParentPercent_1 == null ? "" : ", " + MyCode.Utils.valNull(ParentPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (ParentPercent_2 == null ? "" : ", " + MyCode.Utils.valNull(ParentPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (FrequencyFK_1 == null ? "" : ", " + MyCode.Utils.valNull(FrequencyFK_1.ToString(), true))
             + (FrequencyFK_2 == null ? "" : ", " + MyCode.Utils.valNull(FrequencyFK_2.ToString(), true))
             + (IsMandatory_1 == null ? "" : ", " + MyCode.Utils.valNull(IsMandatory_1.ToString(), true))

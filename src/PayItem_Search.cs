@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -553,8 +554,8 @@ namespace ErpWeb.Services.Models
 			parts[10] = this.IsDeduction_1.HasValue ? ", @IsDeduction_1 = " + Utils.valNull(this.IsDeduction_1.ToString(), true) : "";
 			parts[11] = this.ParentFK_1.HasValue ? ", @ParentFK_1 = " + Utils.valNull(this.ParentFK_1.ToString(), true) : "";
 			parts[12] = this.ParentFK_2.HasValue ? ", @ParentFK_2 = " + Utils.valNull(this.ParentFK_2.ToString(), true) : "";
-			parts[13] = this.ParentPercent_1.HasValue ? ", @ParentPercent_1 = " + Utils.valNull(this.ParentPercent_1.ToString(), true) : "";
-			parts[14] = this.ParentPercent_2.HasValue ? ", @ParentPercent_2 = " + Utils.valNull(this.ParentPercent_2.ToString(), true) : "";
+			parts[13] = this.ParentPercent_1.HasValue ? ", @ParentPercent_1 = " + Utils.valNull(this.ParentPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
+			parts[14] = this.ParentPercent_2.HasValue ? ", @ParentPercent_2 = " + Utils.valNull(this.ParentPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
 			parts[15] = this.FrequencyFK_1.HasValue ? ", @FrequencyFK_1 = " + Utils.valNull(this.FrequencyFK_1.ToString(), true) : "";
 			parts[16] = this.FrequencyFK_2.HasValue ? ", @FrequencyFK_2 = " + Utils.valNull(this.FrequencyFK_2.ToString(), true) : "";
 			parts[17] = this.IsMandatory_1.HasValue ? ", @IsMandatory_1 = " + Utils.valNull(this.IsMandatory_1.ToString(), true) : "";

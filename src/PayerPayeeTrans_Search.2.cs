@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
@@ -290,8 +291,8 @@ namespace ErpWeb.Services.Models
                         .Append(null == DebitAccount_2 ? "" : ", @DebitAccount_2=" + Utils.valNull(DebitAccount_2.ToString(), true))
                         .Append(null == CreditAccount_1 ? "" : ", @CreditAccount_1=" + Utils.valNull(CreditAccount_1.ToString(), true))
                         .Append(null == CreditAccount_2 ? "" : ", @CreditAccount_2=" + Utils.valNull(CreditAccount_2.ToString(), true))
-                        .Append(null == Amount_1 ? "" : ", @Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-                        .Append(null == Amount_2 ? "" : ", @Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+                        .Append(null == Amount_1 ? "" : ", @Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                        .Append(null == Amount_2 ? "" : ", @Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                         .Append(null == PaymentReference_1 ? "" : ", @PaymentReference_1=" + Utils.valNull(PaymentReference_1, false))
                         .Append(null == Narration_1 ? "" : ", @Narration_1=" + Utils.valNull(Narration_1, false))
                         .Append(null == VerificationCode_1 ? "" : ", @VerificationCode_1=" + Utils.valNull(VerificationCode_1, false))

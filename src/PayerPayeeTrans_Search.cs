@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 
@@ -313,8 +314,8 @@ namespace ErpWeb.Services.Models
             (!(DebitAccount_2==null)?", @DebitAccount_2 = " + MyCode.Utils.valNull(DebitAccount_2.ToString(),true):"") +
             (!(CreditAccount_1==null)?", @CreditAccount_1 = " + MyCode.Utils.valNull(CreditAccount_1.ToString(),true):"") +
             (!(CreditAccount_2==null)?", @CreditAccount_2 = " + MyCode.Utils.valNull(CreditAccount_2.ToString(),true):"") +
-            (!(Amount_1==null)?", @Amount_1 = " + MyCode.Utils.valNull(Amount_1.ToString(),true):"") +
-            (!(Amount_2==null)?", @Amount_2 = " + MyCode.Utils.valNull(Amount_2.ToString(),true):"") +
+            (!(Amount_1==null)?", @Amount_1 = " + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true):"") +
+            (!(Amount_2==null)?", @Amount_2 = " + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true):"") +
             (PaymentReference_1==null?"":", @PaymentReference_1 = " + MyCode.Utils.valNull(PaymentReference_1,false)) +
             (Narration_1==null?"":", @Narration_1 = " + MyCode.Utils.valNull(Narration_1,false)) +
             (VerificationCode_1==null?"":", @VerificationCode_1 = " + MyCode.Utils.valNull(VerificationCode_1,false)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -107,8 +108,8 @@ namespace ErpWeb.Services.Models
             + (OrderId_1 == null ? "" : ", @pOrderId_Search = " + Utils.valNull(OrderId_1))
             + (PaymentType_1 == null ? "" : ", @pPaymentType_Search = " + Utils.valNull(PaymentType_1))
             + (PaymentRef_1 == null ? "" : ", @pPaymentRef_Search = " + Utils.valNull(PaymentRef_1))
-            + (Amount_1.HasValue ? ", @pAmount_Start = " + Utils.valNull(Amount_1.ToString(), true) : "")
-            + (Amount_2.HasValue ? ", @pAmount_End = " + Utils.valNull(Amount_2.ToString(), true) : "")
+            + (Amount_1.HasValue ? ", @pAmount_Start = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (Amount_2.HasValue ? ", @pAmount_End = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             + (Notes_1 == null ? "" : ", @pNotes_Search = " + Utils.valNull(Notes_1))
             ;
         #endif

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -97,8 +98,8 @@ namespace ErpWeb.Services.Models
 					+ (OrderId_1 == null ? "" : ", @OrderId_1=" + ErpWeb.Services.MyCode.Utils.valNull(OrderId_1)) 
 					+ (PaymentType_1 == null ? "" : ", @PaymentType_1=" + ErpWeb.Services.MyCode.Utils.valNull(PaymentType_1)) 
 					+ (PaymentRef_1 == null ? "" : ", @PaymentRef_1=" + ErpWeb.Services.MyCode.Utils.valNull(PaymentRef_1)) 
-					+ (Amount_1 == null ? "" : ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true)) 
-					+ (Amount_2 == null ? "" : ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true)) 
+					+ (Amount_1 == null ? "" : ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+					+ (Amount_2 == null ? "" : ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
 					+ (Notes_1 == null ? "" : ", @Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1)) ;
         }		
 

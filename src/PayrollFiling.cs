@@ -275,11 +275,11 @@ namespace ErpWeb.Services.Models
 			(CurrencyFK_1.HasValue ? ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true) : "") +
 			(CurrencyFK_2.HasValue ? ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true) : "") +
 
-			(GrossPayroll_1.HasValue ? ",@GrossPayroll_1=" + Utils.valNull(GrossPayroll_1.ToString(), true) : "") +
-			(GrossPayroll_2.HasValue ? ",@GrossPayroll_2=" + Utils.valNull(GrossPayroll_2.ToString(), true) : "") +
+			(GrossPayroll_1.HasValue ? ",@GrossPayroll_1=" + Utils.valNull(GrossPayroll_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+			(GrossPayroll_2.HasValue ? ",@GrossPayroll_2=" + Utils.valNull(GrossPayroll_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 
-			(PayeDue_1.HasValue ? ",@PayeDue_1=" + Utils.valNull(PayeDue_1.ToString(), true) : "") +
-			(PayeDue_2.HasValue ? ",@PayeDue_2=" + Utils.valNull(PayeDue_2.ToString(), true) : "") +
+			(PayeDue_1.HasValue ? ",@PayeDue_1=" + Utils.valNull(PayeDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+			(PayeDue_2.HasValue ? ",@PayeDue_2=" + Utils.valNull(PayeDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 
 			(BillDetailsFK_1.HasValue ? ",@BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
 			(BillDetailsFK_2.HasValue ? ",@BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true) : "")

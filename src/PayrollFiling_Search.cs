@@ -1,3 +1,4 @@
+using System.Globalization;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -193,12 +194,12 @@ WHERE 1 = 1
             _q = _q + ((CurrencyFK_2 == null) ? "" : " AND CurrencyFK <= " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true));
             // GrossPayroll and PayeDue are formatted with decimal.ToString before valNull, in the
             // same way as the integer columns.
-            _q = _q + ((GrossPayroll_1 == null) ? "" : " AND GrossPayroll >= " + ErpWeb.Services.MyCode.Utils.valNull(GrossPayroll_1.ToString(), true));
+            _q = _q + ((GrossPayroll_1 == null) ? "" : " AND GrossPayroll >= " + ErpWeb.Services.MyCode.Utils.valNull(GrossPayroll_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 
-            _q = _q + ((GrossPayroll_2 == null) ? "" : " AND GrossPayroll <= " + ErpWeb.Services.MyCode.Utils.valNull(GrossPayroll_2.ToString(), true));
-            _q = _q + ((PayeDue_1 == null) ? "" : " AND PayeDue >= " + ErpWeb.Services.MyCode.Utils.valNull(PayeDue_1.ToString(), true));
+            _q = _q + ((GrossPayroll_2 == null) ? "" : " AND GrossPayroll <= " + ErpWeb.Services.MyCode.Utils.valNull(GrossPayroll_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+            _q = _q + ((PayeDue_1 == null) ? "" : " AND PayeDue >= " + ErpWeb.Services.MyCode.Utils.valNull(PayeDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 
-            _q = _q + ((PayeDue_2 == null) ? "" : " AND PayeDue <= " + ErpWeb.Services.MyCode.Utils.valNull(PayeDue_2.ToString(), true));
+            _q = _q + ((PayeDue_2 == null) ? "" : " AND PayeDue <= " + ErpWeb.Services.MyCode.Utils.valNull(PayeDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
             _q = _q + ((BillDetailsFK_1 == null) ? "" : " AND BillDetailsFK >= " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true));
 
             _q = _q + ((BillDetailsFK_2 == null) ? "" : " AND BillDetailsFK <= " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true));

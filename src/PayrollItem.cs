@@ -167,8 +167,8 @@ namespace ErpWeb.Services.Models
                 (EntryID_2.HasValue ? Utils.urlParamBool + "EntryID=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (PensionGroupFK_1.HasValue ? Utils.Sep + "PensionGroupFK" + Utils.Sep0 + ">=" + Utils.valNull(PensionGroupFK_1.ToString(), true) : "") +
                 (PensionGroupFK_2.HasValue ? Utils.Sep + "PensionGroupFK" + Utils.Sep0 + "<=" + Utils.valNull(PensionGroupFK_2.ToString(), true) : "") +
-                (Amount_1.HasValue ? Utils.Sep + "Amount" + Utils.Sep0 + ">=" + Utils.valNull(Amount_1.ToString(), true) : "") +
-                (Amount_2.HasValue ? Utils.Sep + "Amount" + Utils.Sep0 + "<=" + Utils.valNull(Amount_2.ToString(), true) : "") +
+                (Amount_1.HasValue ? Utils.Sep + "Amount" + Utils.Sep0 + ">=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (Amount_2.HasValue ? Utils.Sep + "Amount" + Utils.Sep0 + "<=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                 (DateStarted_1.HasValue ? Utils.Sep + "DateStarted" + Utils.Sep0 + ">=" + Utils.valNull(Utils.ToDateString(DateStarted_1)) : "") +
                 (DateStarted_2.HasValue ? Utils.Sep + "DateStarted" + Utils.Sep0 + "<=" + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
                 (DateStopped_1.HasValue ? Utils.Sep + "DateStopped" + Utils.Sep0 + ">=" + Utils.valNull(Utils.ToDateString(DateStopped_1)) : "") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -55,18 +56,18 @@ public string Search() { return @"exec " + SysDataSP + @" @UserEntryID = " + Uti
 (!PaymentStartDate_2.HasValue ? "" : @", @PaymentStartDate_2 = " + Utils.valNull(Utils.ToDateString(PaymentStartDate_2))) +
 (!PaymentEndDate_1.HasValue ? "" : @", @PaymentEndDate_1 = " + Utils.valNull(Utils.ToDateString(PaymentEndDate_1))) +
 (!PaymentEndDate_2.HasValue ? "" : @", @PaymentEndDate_2 = " + Utils.valNull(Utils.ToDateString(PaymentEndDate_2))) +
-(!ProcessingFeePercent_1.HasValue ? "" : @", @ProcessingFeePercent_1 = " + Utils.valNull(ProcessingFeePercent_1.ToString(), true)) +
-(!ProcessingFeePercent_2.HasValue ? "" : @", @ProcessingFeePercent_2 = " + Utils.valNull(ProcessingFeePercent_2.ToString(), true)) +
-(!ProcessingFeeMinAmount_1.HasValue ? "" : @", @ProcessingFeeMinAmount_1 = " + Utils.valNull(ProcessingFeeMinAmount_1.ToString(), true)) +
-(!ProcessingFeeMinAmount_2.HasValue ? "" : @", @ProcessingFeeMinAmount_2 = " + Utils.valNull(ProcessingFeeMinAmount_2.ToString(), true)) +
-(!ProcessingFeeFixedAmount_1.HasValue ? "" : @", @ProcessingFeeFixedAmount_1 = " + Utils.valNull(ProcessingFeeFixedAmount_1.ToString(), true)) +
-(!ProcessingFeeFixedAmount_2.HasValue ? "" : @", @ProcessingFeeFixedAmount_2 = " + Utils.valNull(ProcessingFeeFixedAmount_2.ToString(), true)) +
-(!ProcessingFeeMaxAmount_1.HasValue ? "" : @", @ProcessingFeeMaxAmount_1 = " + Utils.valNull(ProcessingFeeMaxAmount_1.ToString(), true)) +
-(!ProcessingFeeMaxAmount_2.HasValue ? "" : @", @ProcessingFeeMaxAmount_2 = " + Utils.valNull(ProcessingFeeMaxAmount_2.ToString(), true)) +
-(!PayeeAmountPercent_1.HasValue ? "" : @", @PayeeAmountPercent_1 = " + Utils.valNull(PayeeAmountPercent_1.ToString(), true)) +
-(!PayeeAmountPercent_2.HasValue ? "" : @", @PayeeAmountPercent_2 = " + Utils.valNull(PayeeAmountPercent_2.ToString(), true)) +
-(!PayeeAmountFixed_1.HasValue ? "" : @", @PayeeAmountFixed_1 = " + Utils.valNull(PayeeAmountFixed_1.ToString(), true)) +
-(!PayeeAmountFixed_2.HasValue ? "" : @", @PayeeAmountFixed_2 = " + Utils.valNull(PayeeAmountFixed_2.ToString(), true)) +
+(!ProcessingFeePercent_1.HasValue ? "" : @", @ProcessingFeePercent_1 = " + Utils.valNull(ProcessingFeePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(!ProcessingFeePercent_2.HasValue ? "" : @", @ProcessingFeePercent_2 = " + Utils.valNull(ProcessingFeePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(!ProcessingFeeMinAmount_1.HasValue ? "" : @", @ProcessingFeeMinAmount_1 = " + Utils.valNull(ProcessingFeeMinAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(!ProcessingFeeMinAmount_2.HasValue ? "" : @", @ProcessingFeeMinAmount_2 = " + Utils.valNull(ProcessingFeeMinAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(!ProcessingFeeFixedAmount_1.HasValue ? "" : @", @ProcessingFeeFixedAmount_1 = " + Utils.valNull(ProcessingFeeFixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(!ProcessingFeeFixedAmount_2.HasValue ? "" : @", @ProcessingFeeFixedAmount_2 = " + Utils.valNull(ProcessingFeeFixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(!ProcessingFeeMaxAmount_1.HasValue ? "" : @", @ProcessingFeeMaxAmount_1 = " + Utils.valNull(ProcessingFeeMaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(!ProcessingFeeMaxAmount_2.HasValue ? "" : @", @ProcessingFeeMaxAmount_2 = " + Utils.valNull(ProcessingFeeMaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(!PayeeAmountPercent_1.HasValue ? "" : @", @PayeeAmountPercent_1 = " + Utils.valNull(PayeeAmountPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(!PayeeAmountPercent_2.HasValue ? "" : @", @PayeeAmountPercent_2 = " + Utils.valNull(PayeeAmountPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(!PayeeAmountFixed_1.HasValue ? "" : @", @PayeeAmountFixed_1 = " + Utils.valNull(PayeeAmountFixed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(!PayeeAmountFixed_2.HasValue ? "" : @", @PayeeAmountFixed_2 = " + Utils.valNull(PayeeAmountFixed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 "";
 } // Search
 #endif

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -238,8 +239,8 @@ namespace ErpWeb.Services.Models
                     (DeductionBeneficiaryFK_2 == null? "" : ", @DeductionBeneficiaryFK_2 = " +  Utils.valNull(DeductionBeneficiaryFK_2.ToString(), true)) +
                     (PayrollDate_1 == null? "" : ", @PayrollDate_1 = " +  Utils.valNull(Utils.ToDateString(PayrollDate_1))) +
                     (PayrollDate_2 == null? "" : ", @PayrollDate_2 = " +  Utils.valNull(Utils.ToDateString(PayrollDate_2))) +
-                    (TotalAmount_1 == null? "" : ", @TotalAmount_1 = " +  Utils.valNull(TotalAmount_1.ToString(), true)) +
-                    (TotalAmount_2 == null? "" : ", @TotalAmount_2 = " +  Utils.valNull(TotalAmount_2.ToString(), true)) +
+                    (TotalAmount_1 == null? "" : ", @TotalAmount_1 = " +  Utils.valNull(TotalAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                    (TotalAmount_2 == null? "" : ", @TotalAmount_2 = " +  Utils.valNull(TotalAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                     (PayRef_1 == null? "" : ", @PayRef_1 = " +  Utils.valNull(PayRef_1)) +
                     (Notes_1 == null? "" : ", @Notes_1 = " +  Utils.valNull(Notes_1)) +
                     (DeductionBeneficiaryAccountFK_1 == null? "" : ", @DeductionBeneficiaryAccountFK_1 = " +  Utils.valNull(DeductionBeneficiaryAccountFK_1.ToString(), true)) +

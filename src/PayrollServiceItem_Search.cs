@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Web;
 
@@ -23,8 +24,8 @@ namespace ErpWeb.Services.Models
             + (!PayrollServiceFK_2.HasValue ? "" : ", @PayrollServiceFK_2=" + Utils.valNull(PayrollServiceFK_2.ToString(), true))
             + (!PayItemFK_1.HasValue ? "" : ", @PayItemFK_1=" + Utils.valNull(PayItemFK_1.ToString(), true))
             + (!PayItemFK_2.HasValue ? "" : ", @PayItemFK_2=" + Utils.valNull(PayItemFK_2.ToString(), true))
-            + (!ItemAmount_1.HasValue ? "" : ", @ItemAmount_1=" + Utils.valNull(ItemAmount_1.ToString(), true))
-            + (!ItemAmount_2.HasValue ? "" : ", @ItemAmount_2=" + Utils.valNull(ItemAmount_2.ToString(), true))
+            + (!ItemAmount_1.HasValue ? "" : ", @ItemAmount_1=" + Utils.valNull(ItemAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (!ItemAmount_2.HasValue ? "" : ", @ItemAmount_2=" + Utils.valNull(ItemAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             ;
         }
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -223,18 +224,18 @@ namespace ErpWeb.Services.Models
                 + (PaymentEndDate_2 == null ? "" : ",@PaymentEndDate_AsEndValue = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PaymentEndDate_2)))
                 + (PayItemFK_1 == null ? "" : ",@PayItemFK = " + MyCode.Utils.valNull(PayItemFK_1.ToString(), true))
                 + (PayItemFK_2 == null ? "" : ",@PayItemFK_AsEndValue = " + MyCode.Utils.valNull(PayItemFK_2.ToString(), true))
-                + (ProcessingFeePercent_1 == null ? "" : ",@ProcessingFeePercent = " + MyCode.Utils.valNull(ProcessingFeePercent_1.ToString(), true))
-                + (ProcessingFeePercent_2 == null ? "" : ",@ProcessingFeePercent_AsEndValue = " + MyCode.Utils.valNull(ProcessingFeePercent_2.ToString(), true))
-                + (ProcessingFeeMinAmount_1 == null ? "" : ",@ProcessingFeeMinAmount = " + MyCode.Utils.valNull(ProcessingFeeMinAmount_1.ToString(), true))
-                + (ProcessingFeeMinAmount_2 == null ? "" : ",@ProcessingFeeMinAmount_AsEndValue = " + MyCode.Utils.valNull(ProcessingFeeMinAmount_2.ToString(), true))
-                + (ProcessingFeeFixedAmount_1 == null ? "" : ",@ProcessingFeeFixedAmount = " + MyCode.Utils.valNull(ProcessingFeeFixedAmount_1.ToString(), true))
-                + (ProcessingFeeFixedAmount_2 == null ? "" : ",@ProcessingFeeFixedAmount_AsEndValue = " + MyCode.Utils.valNull(ProcessingFeeFixedAmount_2.ToString(), true))
-                + (ProcessingFeeMaxAmount_1 == null ? "" : ",@ProcessingFeeMaxAmount = " + MyCode.Utils.valNull(ProcessingFeeMaxAmount_1.ToString(), true))
-                + (ProcessingFeeMaxAmount_2 == null ? "" : ",@ProcessingFeeMaxAmount_AsEndValue = " + MyCode.Utils.valNull(ProcessingFeeMaxAmount_2.ToString(), true))
-                + (PayeeAmountPercent_1 == null ? "" : ",@PayeeAmountPercent = " + MyCode.Utils.valNull(PayeeAmountPercent_1.ToString(), true))
-                + (PayeeAmountPercent_2 == null ? "" : ",@PayeeAmountPercent_AsEndValue = " + MyCode.Utils.valNull(PayeeAmountPercent_2.ToString(), true))
-                + (PayeeAmountFixed_1 == null ? "" : ",@PayeeAmountFixed = " + MyCode.Utils.valNull(PayeeAmountFixed_1.ToString(), true))
-                + (PayeeAmountFixed_2 == null ? "" : ",@PayeeAmountFixed_AsEndValue = " + MyCode.Utils.valNull(PayeeAmountFixed_2.ToString(), true));
+                + (ProcessingFeePercent_1 == null ? "" : ",@ProcessingFeePercent = " + MyCode.Utils.valNull(ProcessingFeePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (ProcessingFeePercent_2 == null ? "" : ",@ProcessingFeePercent_AsEndValue = " + MyCode.Utils.valNull(ProcessingFeePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (ProcessingFeeMinAmount_1 == null ? "" : ",@ProcessingFeeMinAmount = " + MyCode.Utils.valNull(ProcessingFeeMinAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (ProcessingFeeMinAmount_2 == null ? "" : ",@ProcessingFeeMinAmount_AsEndValue = " + MyCode.Utils.valNull(ProcessingFeeMinAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (ProcessingFeeFixedAmount_1 == null ? "" : ",@ProcessingFeeFixedAmount = " + MyCode.Utils.valNull(ProcessingFeeFixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (ProcessingFeeFixedAmount_2 == null ? "" : ",@ProcessingFeeFixedAmount_AsEndValue = " + MyCode.Utils.valNull(ProcessingFeeFixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (ProcessingFeeMaxAmount_1 == null ? "" : ",@ProcessingFeeMaxAmount = " + MyCode.Utils.valNull(ProcessingFeeMaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (ProcessingFeeMaxAmount_2 == null ? "" : ",@ProcessingFeeMaxAmount_AsEndValue = " + MyCode.Utils.valNull(ProcessingFeeMaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (PayeeAmountPercent_1 == null ? "" : ",@PayeeAmountPercent = " + MyCode.Utils.valNull(PayeeAmountPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (PayeeAmountPercent_2 == null ? "" : ",@PayeeAmountPercent_AsEndValue = " + MyCode.Utils.valNull(PayeeAmountPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (PayeeAmountFixed_1 == null ? "" : ",@PayeeAmountFixed = " + MyCode.Utils.valNull(PayeeAmountFixed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (PayeeAmountFixed_2 == null ? "" : ",@PayeeAmountFixed_AsEndValue = " + MyCode.Utils.valNull(PayeeAmountFixed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
             return search;
         }
 

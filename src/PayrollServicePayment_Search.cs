@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -32,8 +33,8 @@ namespace ErpWeb.Services.Models
 				(!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + 
 				(!PayrollServiceFK_1.HasValue ? "" : ", @PayrollServiceFK_1=" + Utils.valNull(PayrollServiceFK_1.ToString(), true)) + 
 				(!PayrollServiceFK_2.HasValue ? "" : ", @PayrollServiceFK_2=" + Utils.valNull(PayrollServiceFK_2.ToString(), true)) + 
-				(!AmountPaid_1.HasValue ? "" : ", @AmountPaid_1=" + Utils.valNull(AmountPaid_1.ToString(), true)) + 
-				(!AmountPaid_2.HasValue ? "" : ", @AmountPaid_2=" + Utils.valNull(AmountPaid_2.ToString(), true)) + 
+				(!AmountPaid_1.HasValue ? "" : ", @AmountPaid_1=" + Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+				(!AmountPaid_2.HasValue ? "" : ", @AmountPaid_2=" + Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
 				(!PaymentGatewayFK_1.HasValue ? "" : ", @PaymentGatewayFK_1=" + Utils.valNull(PaymentGatewayFK_1.ToString(), true)) + 
 				(!PaymentGatewayFK_2.HasValue ? "" : ", @PaymentGatewayFK_2=" + Utils.valNull(PaymentGatewayFK_2.ToString(), true)) + 
 				(GatewayReference_1 == null ? "" : ", @GatewayReference_1=" + Utils.valNull(GatewayReference_1, false)) + 

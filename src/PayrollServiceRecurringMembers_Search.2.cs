@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -182,10 +183,10 @@ namespace ErpWeb.Services.Models
 + (PayItemFK_1.HasValue ? ", @PayItemFK_1=" + Utils.valNull(PayItemFK_1.ToString(), true) : "")
 + (PayItemFK_2.HasValue ? ", @PayItemFK_2=" + Utils.valNull(PayItemFK_2.ToString(), true) : "")
 + (IsDeduction_1.HasValue ? ", @IsDeduction_1=" + Utils.valNull(IsDeduction_1.ToString(), true) : "")
-+ (ItemAmount_1.HasValue ? ", @ItemAmount_1=" + Utils.valNull(ItemAmount_1.ToString(), true) : "")
-+ (ItemAmount_2.HasValue ? ", @ItemAmount_2=" + Utils.valNull(ItemAmount_2.ToString(), true) : "")
-+ (ItemRate_1.HasValue ? ", @ItemRate_1=" + Utils.valNull(ItemRate_1.ToString(), true) : "")
-+ (ItemRate_2.HasValue ? ", @ItemRate_2=" + Utils.valNull(ItemRate_2.ToString(), true) : "")
++ (ItemAmount_1.HasValue ? ", @ItemAmount_1=" + Utils.valNull(ItemAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ (ItemAmount_2.HasValue ? ", @ItemAmount_2=" + Utils.valNull(ItemAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ (ItemRate_1.HasValue ? ", @ItemRate_1=" + Utils.valNull(ItemRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ (ItemRate_2.HasValue ? ", @ItemRate_2=" + Utils.valNull(ItemRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 + (PayrollStartDate_1.HasValue ? ", @PayrollStartDate_1=" + Utils.valNull(Utils.ToDateString(PayrollStartDate_1)) : "")
 + (PayrollStartDate_2.HasValue ? ", @PayrollStartDate_2=" + Utils.valNull(Utils.ToDateString(PayrollStartDate_2)) : "")
 + (PayrollEndDate_1.HasValue ? ", @PayrollEndDate_1=" + Utils.valNull(Utils.ToDateString(PayrollEndDate_1)) : "")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
@@ -34,10 +35,10 @@ namespace ErpWeb.Services.Models
 								(PayItemFK_1 == null ? "" : ",@PayItemFK_1=" + Utils.valNull(PayItemFK_1.ToString(), true)) +
 								(PayItemFK_2 == null ? "" : ",@PayItemFK_2=" + Utils.valNull(PayItemFK_2.ToString(), true)) +
 								(IsDeduction_1 == null ? "" : ",@IsDeduction_1=" + Utils.valNull(IsDeduction_1.ToString(), true)) +
-								(ItemAmount_1 == null ? "" : ",@ItemAmount_1=" + Utils.valNull(ItemAmount_1.ToString(), true)) +
-								(ItemAmount_2 == null ? "" : ",@ItemAmount_2=" + Utils.valNull(ItemAmount_2.ToString(), true)) +
-								(ItemRate_1 == null ? "" : ",@ItemRate_1=" + Utils.valNull(ItemRate_1.ToString(), true)) +
-								(ItemRate_2 == null ? "" : ",@ItemRate_2=" + Utils.valNull(ItemRate_2.ToString(), true)) +
+								(ItemAmount_1 == null ? "" : ",@ItemAmount_1=" + Utils.valNull(ItemAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+								(ItemAmount_2 == null ? "" : ",@ItemAmount_2=" + Utils.valNull(ItemAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+								(ItemRate_1 == null ? "" : ",@ItemRate_1=" + Utils.valNull(ItemRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+								(ItemRate_2 == null ? "" : ",@ItemRate_2=" + Utils.valNull(ItemRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 								(PayrollStartDate_1 == null ? "" : ",@PayrollStartDate_1=" + Utils.valNull(Utils.ToDateString(PayrollStartDate_1))) +
 								(PayrollStartDate_2 == null ? "" : ",@PayrollStartDate_2=" + Utils.valNull(Utils.ToDateString(PayrollStartDate_2))) +
 								(PayrollEndDate_1 == null ? "" : ",@PayrollEndDate_1=" + Utils.valNull(Utils.ToDateString(PayrollEndDate_1))) +

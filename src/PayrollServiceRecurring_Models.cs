@@ -169,8 +169,8 @@ namespace ErpWeb.Services.Models
 								(PayrollServiceFK_2 == null ? "" : ",@PayrollServiceFK_2=" + Utils.valNull(PayrollServiceFK_2.ToString(), true)) +
 								(TaxTypeFK_1 == null ? "" : ",@TaxTypeFK_1=" + Utils.valNull(TaxTypeFK_1.ToString(), true)) +
 								(TaxTypeFK_2 == null ? "" : ",@TaxTypeFK_2=" + Utils.valNull(TaxTypeFK_2.ToString(), true)) +
-								(TaxAmount_1 == null ? "" : ",@TaxAmount_1=" + Utils.valNull(TaxAmount_1.ToString(), true)) +
-								(TaxAmount_2 == null ? "" : ",@TaxAmount_2=" + Utils.valNull(TaxAmount_2.ToString(), true));
+								(TaxAmount_1 == null ? "" : ",@TaxAmount_1=" + Utils.valNull(TaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+								(TaxAmount_2 == null ? "" : ",@TaxAmount_2=" + Utils.valNull(TaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -558,14 +559,14 @@ namespace ErpWeb.Services.Models
             + (FieldCaption_1 == null ? "" : ", @SearchFieldCaption1 = " + Utils.valNull(FieldCaption_1))
             + (FieldControlType_1 == null ? "" : ", @SearchFieldControlType1 = " + Utils.valNull(FieldControlType_1))
             + (FieldDataType_1 == null ? "" : ", @SearchFieldDataType1 = " + Utils.valNull(FieldDataType_1))
-            + (TopLeftXLocation_1.HasValue == true ? ", @SearchTopLeftXLocation1 = " + Utils.valNull(TopLeftXLocation_1.ToString(), true) : "")
-            + (TopLeftXLocation_2.HasValue == true ? ", @SearchTopLeftXLocation2 = " + Utils.valNull(TopLeftXLocation_2.ToString(), true) : "")
-            + (TopLeftYLocation_1.HasValue == true ? ", @SearchTopLeftYLocation1 = " + Utils.valNull(TopLeftYLocation_1.ToString(), true) : "")
-            + (TopLeftYLocation_2.HasValue == true ? ", @SearchTopLeftYLocation2 = " + Utils.valNull(TopLeftYLocation_2.ToString(), true) : "")
-            + (SizeWidth_1.HasValue == true ? ", @SearchSizeWidth1 = " + Utils.valNull(SizeWidth_1.ToString(), true) : "")
-            + (SizeWidth_2.HasValue == true ? ", @SearchSizeWidth2 = " + Utils.valNull(SizeWidth_2.ToString(), true) : "")
-            + (SizeHeight_1.HasValue == true ? ", @SearchSizeHeight1 = " + Utils.valNull(SizeHeight_1.ToString(), true) : "")
-            + (SizeHeight_2.HasValue == true ? ", @SearchSizeHeight2 = " + Utils.valNull(SizeHeight_2.ToString(), true) : "")
+            + (TopLeftXLocation_1.HasValue == true ? ", @SearchTopLeftXLocation1 = " + Utils.valNull(TopLeftXLocation_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (TopLeftXLocation_2.HasValue == true ? ", @SearchTopLeftXLocation2 = " + Utils.valNull(TopLeftXLocation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (TopLeftYLocation_1.HasValue == true ? ", @SearchTopLeftYLocation1 = " + Utils.valNull(TopLeftYLocation_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (TopLeftYLocation_2.HasValue == true ? ", @SearchTopLeftYLocation2 = " + Utils.valNull(TopLeftYLocation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (SizeWidth_1.HasValue == true ? ", @SearchSizeWidth1 = " + Utils.valNull(SizeWidth_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (SizeWidth_2.HasValue == true ? ", @SearchSizeWidth2 = " + Utils.valNull(SizeWidth_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (SizeHeight_1.HasValue == true ? ", @SearchSizeHeight1 = " + Utils.valNull(SizeHeight_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (SizeHeight_2.HasValue == true ? ", @SearchSizeHeight2 = " + Utils.valNull(SizeHeight_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             + (TableMappingFK_1.HasValue == true ? ", @SearchTableMappingFK1 = " + Utils.valNull(TableMappingFK_1.ToString(), true) : "")
             + (TableMappingFK_2.HasValue == true ? ", @SearchTableMappingFK2 = " + Utils.valNull(TableMappingFK_2.ToString(), true) : "")
             + (ColumnMapping_1 == null ? "" : ", @SearchColumnMapping1 = " + Utils.valNull(ColumnMapping_1))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -126,10 +127,10 @@ public partial class PhoneLogSms_Search
         + "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
         + (EntryID_1.HasValue ? (", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "")
         + (EntryID_2.HasValue ? (", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "")
-        + (SendingPhone_1.HasValue ? (", @SendingPhone_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SendingPhone_1.ToString(), true)) : "")
-        + (SendingPhone_2.HasValue ? (", @SendingPhone_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SendingPhone_2.ToString(), true)) : "")
-        + (ReceivingPhone_1.HasValue ? (", @ReceivingPhone_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ReceivingPhone_1.ToString(), true)) : "")
-        + (ReceivingPhone_2.HasValue ? (", @ReceivingPhone_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ReceivingPhone_2.ToString(), true)) : "")
+        + (SendingPhone_1.HasValue ? (", @SendingPhone_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SendingPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+        + (SendingPhone_2.HasValue ? (", @SendingPhone_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SendingPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+        + (ReceivingPhone_1.HasValue ? (", @ReceivingPhone_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ReceivingPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+        + (ReceivingPhone_2.HasValue ? (", @ReceivingPhone_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ReceivingPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
         + (ActionDate_1.HasValue ? (", @ActionDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActionDate_1))) : "")
         + (ActionDate_2.HasValue ? (", @ActionDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ActionDate_2))) : "")
         + (MessageContent_1 != null ? (", @MessageContent_1 = " + ErpWeb.Services.MyCode.Utils.valNull(MessageContent_1)) : "")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -237,8 +238,8 @@ namespace ErpWeb.Services.Models
                 (ReceiverFK_1.HasValue==false?"":"Res_ReceiverFK_1 " + MyCode.Utils.valNull(ReceiverFK_1.ToString(), true)) +
                 (ReceiverFK_2.HasValue==false?"":"Res_ReceiverFK_2 " + MyCode.Utils.valNull(ReceiverFK_2.ToString(), true)) +
                 (QrCode_1==null?"":"Res_QrCode_1 " + MyCode.Utils.valNull(QrCode_1, false)) +
-                (DeliveryFee_1.HasValue==false?"":"Res_DeliveryFee_1 " + MyCode.Utils.valNull(DeliveryFee_1.ToString(), true)) +
-                (DeliveryFee_2.HasValue==false?"":"Res_DeliveryFee_2 " + MyCode.Utils.valNull(DeliveryFee_2.ToString(), true)) +
+                (DeliveryFee_1.HasValue==false?"":"Res_DeliveryFee_1 " + MyCode.Utils.valNull(DeliveryFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (DeliveryFee_2.HasValue==false?"":"Res_DeliveryFee_2 " + MyCode.Utils.valNull(DeliveryFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (IcePaymentFK_1.HasValue==false?"":"Res_IcePaymentFK_1 " + MyCode.Utils.valNull(IcePaymentFK_1.ToString(), true)) +
                 (IcePaymentFK_2.HasValue==false?"":"Res_IcePaymentFK_2 " + MyCode.Utils.valNull(IcePaymentFK_2.ToString(), true)) +
                 (SenderReference_1==null?"":"Res_SenderReference_1 " + MyCode.Utils.valNull(SenderReference_1, false)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -49,8 +50,8 @@ namespace ErpWeb.Services.Models
                                  (!PickupProductFK_2.HasValue    ?      "":     ", @PickupProductFK_2=" + Utils.valNull(PickupProductFK_2.ToString(),true)         ) +  // Range Search PickupProductFK to PickupProductFK_2
                                  (!Qty_1.HasValue    ?      "":     ", @Qty_1=" + Utils.valNull(Qty_1.ToString(),true)         ) +
                                  (!Qty_2.HasValue    ?      "":     ", @Qty_2=" + Utils.valNull(Qty_2.ToString(),true)         ) +  // Range Search Qty to Qty_2
-                                 (!Price_1.HasValue    ?      "":     ", @Price_1=" + Utils.valNull(Price_1.ToString(),true)         ) +
-                                 (!Price_2.HasValue    ?      "":     ", @Price_2=" + Utils.valNull(Price_2.ToString(),true)         );  // Range Search Price to Price_2
+                                 (!Price_1.HasValue    ?      "":     ", @Price_1=" + Utils.valNull(Price_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)         ) +
+                                 (!Price_2.HasValue    ?      "":     ", @Price_2=" + Utils.valNull(Price_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)         );  // Range Search Price to Price_2
 
         }
         #endregion

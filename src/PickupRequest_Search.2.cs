@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -113,10 +114,10 @@ namespace ErpWeb.Services.Models
                   + (CourierServiceProviderFK_1.HasValue ? ", @CourierServiceProviderFK_1=" + Utils.valNull(CourierServiceProviderFK_1.ToString(), true) : "")
                   + (CourierServiceProviderFK_2.HasValue ? ", @CourierServiceProviderFK_2=" + Utils.valNull(CourierServiceProviderFK_2.ToString(), true) : "")
                   + (IpAddress_1 != null ? ", @IpAddress_1=" + Utils.valNull(IpAddress_1, false) : "")
-                  + (Lat_1.HasValue ? ", @Lat_1=" + Utils.valNull(Lat_1.ToString(), true) : "")
-                  + (Lat_2.HasValue ? ", @Lat_2=" + Utils.valNull(Lat_2.ToString(), true) : "")
-                  + (Lng_1.HasValue ? ", @Lng_1=" + Utils.valNull(Lng_1.ToString(), true) : "")
-                  + (Lng_2.HasValue ? ", @Lng_2=" + Utils.valNull(Lng_2.ToString(), true) : "")
+                  + (Lat_1.HasValue ? ", @Lat_1=" + Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                  + (Lat_2.HasValue ? ", @Lat_2=" + Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                  + (Lng_1.HasValue ? ", @Lng_1=" + Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                  + (Lng_2.HasValue ? ", @Lng_2=" + Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                   + (GoogleStreetName_1 != null ? ", @GoogleStreetName_1=" + Utils.valNull(GoogleStreetName_1, false) : "")
                   + (CourierTeamFK_1.HasValue ? ", @CourierTeamFK_1=" + Utils.valNull(CourierTeamFK_1.ToString(), true) : "")
                   + (CourierTeamFK_2.HasValue ? ", @CourierTeamFK_2=" + Utils.valNull(CourierTeamFK_2.ToString(), true) : "");

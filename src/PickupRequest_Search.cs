@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -68,10 +69,10 @@ namespace ErpWeb.Services.Models
                     + (this.CourierServiceProviderFK_1 == null ? "" : ",@pickup_request_CourierServiceProviderFK_1=" + Utils.valNull(this.CourierServiceProviderFK_1.ToString(), true))
                     + (this.CourierServiceProviderFK_2 == null ? "" : ",@pickup_request_CourierServiceProviderFK_2=" + Utils.valNull(this.CourierServiceProviderFK_2.ToString(), true))
                     + (this.IpAddress_1 == null ? "" : ",@pickup_request_IpAddress_1=" + Utils.valNull(this.IpAddress_1, false))
-                    + (this.Lat_1 == null ? "" : ",@pickup_request_Lat_1=" + Utils.valNull(this.Lat_1.ToString(), true))
-                    + (this.Lat_2 == null ? "" : ",@pickup_request_Lat_2=" + Utils.valNull(this.Lat_2.ToString(), true))
-                    + (this.Lng_1 == null ? "" : ",@pickup_request_Lng_1=" + Utils.valNull(this.Lng_1.ToString(), true))
-                    + (this.Lng_2 == null ? "" : ",@pickup_request_Lng_2=" + Utils.valNull(this.Lng_2.ToString(), true))
+                    + (this.Lat_1 == null ? "" : ",@pickup_request_Lat_1=" + Utils.valNull(this.Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (this.Lat_2 == null ? "" : ",@pickup_request_Lat_2=" + Utils.valNull(this.Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (this.Lng_1 == null ? "" : ",@pickup_request_Lng_1=" + Utils.valNull(this.Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (this.Lng_2 == null ? "" : ",@pickup_request_Lng_2=" + Utils.valNull(this.Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                     + (this.GoogleStreetName_1 == null ? "" : ",@pickup_request_GoogleStreetName_1=" + Utils.valNull(this.GoogleStreetName_1, false))
                     + (this.CourierTeamFK_1 == null ? "" : ",@pickup_request_CourierTeamFK_1=" + Utils.valNull(this.CourierTeamFK_1.ToString(), true))
                     + (this.CourierTeamFK_2 == null ? "" : ",@pickup_request_CourierTeamFK_2=" + Utils.valNull(this.CourierTeamFK_2.ToString(), true))

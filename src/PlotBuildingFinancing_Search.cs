@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public class PlotBuildingFinancing_Search
@@ -69,10 +70,10 @@ namespace ErpWeb.Services.Models
                 ", @FinancingSourceFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(FinancingSourceFK_2.ToString(), true) 
                 ) +
                 ( Amount_1 == null ? "" :
-                ", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) 
+                ", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) 
                 ) +
                 ( Amount_2 == null ? "" :
-                ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) 
+                ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) 
                 ) +
                 ( AvailabilityDate_1 == null ? "" :
                 ", @AvailabilityDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(AvailabilityDate_1)) 

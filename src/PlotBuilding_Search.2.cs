@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web.Mvc;
@@ -54,8 +55,8 @@ public partial class PlotBuilding_Search
             + (PlotOwnershipChangeFK_2 == null ? "" : ",@PlotOwnershipChangeFK_2 = " + Utils.valNull(PlotOwnershipChangeFK_2.ToString(), true))
             + (BuildingTypeFK_1 == null ? "" : ",@BuildingTypeFK_1 = " + Utils.valNull(BuildingTypeFK_1.ToString(), true))
             + (BuildingTypeFK_2 == null ? "" : ",@BuildingTypeFK_2 = " + Utils.valNull(BuildingTypeFK_2.ToString(), true))
-            + (BuildingValuation_1 == null ? "" : ",@BuildingValuation_1 = " + Utils.valNull(BuildingValuation_1.ToString(), true))
-            + (BuildingValuation_2 == null ? "" : ",@BuildingValuation_2 = " + Utils.valNull(BuildingValuation_2.ToString(), true))
+            + (BuildingValuation_1 == null ? "" : ",@BuildingValuation_1 = " + Utils.valNull(BuildingValuation_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (BuildingValuation_2 == null ? "" : ",@BuildingValuation_2 = " + Utils.valNull(BuildingValuation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (ConstructionDurationMonths_1 == null ? "" : ",@ConstructionDurationMonths_1 = " + Utils.valNull(ConstructionDurationMonths_1.ToString(), true))
             + (ConstructionDurationMonths_2 == null ? "" : ",@ConstructionDurationMonths_2 = " + Utils.valNull(ConstructionDurationMonths_2.ToString(), true))
             + (ConstructionStartDate_1 == null ? "" : ",@ConstructionStartDate_1 = " + Utils.valNull(Utils.ToDateString(ConstructionStartDate_1)))

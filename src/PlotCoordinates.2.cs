@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
 using System;
@@ -221,10 +222,10 @@ using System.ComponentModel.DataAnnotations.Schema; using System.Diagnostics; us
                              + (!CoordNumber_1.HasValue ? "" : ", @SearchCoordNumber_1 = " + MyCode.Utils.valNull(CoordNumber_1.ToString(), true))
                              + (!CoordNumber_2.HasValue ? "" : ", @SearchCoordNumber_2 = " + MyCode.Utils.valNull(CoordNumber_2.ToString(), true))
                              + (GoogleStreetName_1 == null ? "" : ", @SearchGoogleStreetName_1 = " + MyCode.Utils.valNull(GoogleStreetName_1))
-                             + (!Lat_1.HasValue ? "" : ", @SearchLat_1 = " + MyCode.Utils.valNull(Lat_1.ToString(), true))
-                             + (!Lat_2.HasValue ? "" : ", @SearchLat_2 = " + MyCode.Utils.valNull(Lat_2.ToString(), true))
-                             + (!Lng_1.HasValue ? "" : ", @SearchLng_1 = " + MyCode.Utils.valNull(Lng_1.ToString(), true))
-                             + (!Lng_2.HasValue ? "" : ", @SearchLng_2 = " + MyCode.Utils.valNull(Lng_2.ToString(), true))
+                             + (!Lat_1.HasValue ? "" : ", @SearchLat_1 = " + MyCode.Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                             + (!Lat_2.HasValue ? "" : ", @SearchLat_2 = " + MyCode.Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                             + (!Lng_1.HasValue ? "" : ", @SearchLng_1 = " + MyCode.Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                             + (!Lng_2.HasValue ? "" : ", @SearchLng_2 = " + MyCode.Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                              + "";
         }
     }

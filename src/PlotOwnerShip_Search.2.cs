@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -370,8 +371,8 @@ namespace ErpWeb.Services.Models
               + (PlotFK_2 == null ? "" : "," + Utils.valNull(PlotFK_2.ToString(), true))
               + (OwnerFK_1 == null ? "" : "," + Utils.valNull(OwnerFK_1.ToString(), true))
               + (OwnerFK_2 == null ? "" : "," + Utils.valNull(OwnerFK_2.ToString(), true))
-              + (OwnershipInterestPercent_1 == null ? "" : "," + Utils.valNull(OwnershipInterestPercent_1.ToString(), true))
-              + (OwnershipInterestPercent_2 == null ? "" : "," + Utils.valNull(OwnershipInterestPercent_2.ToString(), true))
+              + (OwnershipInterestPercent_1 == null ? "" : "," + Utils.valNull(OwnershipInterestPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+              + (OwnershipInterestPercent_2 == null ? "" : "," + Utils.valNull(OwnershipInterestPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
               + (RegisteredDate_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(RegisteredDate_1)))
               + (RegisteredDate_2 == null ? "" : "," + Utils.valNull(Utils.ToDateString(RegisteredDate_2)))
               + (TransferDate_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(TransferDate_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 
@@ -28,9 +29,9 @@ namespace ErpWeb.Services.Models
                    (OwnerFK_2 ==null?"":",@OwnerFK_2 = " + 
                    ErpWeb.Services.MyCode.Utils.valNull(OwnerFK_2 .ToString(),true)) +
                    (OwnershipInterestPercent_1 ==null?"":",@OwnershipInterestPercent_1 = " + 
-                   ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_1 .ToString(),true)) +
+                   ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_1 ?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
                    (OwnershipInterestPercent_2 ==null?"":",@OwnershipInterestPercent_2 = " + 
-                   ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_2 .ToString(),true)) +
+                   ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_2 ?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
                    (WitnessFK_1 ==null?"":",@WitnessFK_1 = " + 
                    ErpWeb.Services.MyCode.Utils.valNull(WitnessFK_1 .ToString(),true)) +
                    (WitnessFK_2 ==null?"":",@WitnessFK_2 = " + 

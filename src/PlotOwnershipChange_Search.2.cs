@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -41,8 +42,8 @@ namespace ErpWeb.Services.Models
             + (TenorStartDate_2.HasValue == false ? "" : Utils.valNull(Utils.ToDateString(TenorStartDate_2)))
             + (TenorEndDate_1.HasValue == false ? "" : Utils.valNull(Utils.ToDateString(TenorEndDate_1)))
             + (TenorEndDate_2.HasValue == false ? "" : Utils.valNull(Utils.ToDateString(TenorEndDate_2)))
-            + (ConsiderationAmount_1.HasValue == false ? "" : Utils.valNull(ConsiderationAmount_1.ToString(), true))
-            + (ConsiderationAmount_2.HasValue == false ? "" : Utils.valNull(ConsiderationAmount_2.ToString(), true))
+            + (ConsiderationAmount_1.HasValue == false ? "" : Utils.valNull(ConsiderationAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (ConsiderationAmount_2.HasValue == false ? "" : Utils.valNull(ConsiderationAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (PropertyUsageFK_1.HasValue == false ? "" : Utils.valNull(PropertyUsageFK_1.ToString(), true))
             + (PropertyUsageFK_2.HasValue == false ? "" : Utils.valNull(PropertyUsageFK_2.ToString(), true))
             + (RentalRateFK_1.HasValue == false ? "" : Utils.valNull(RentalRateFK_1.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -106,10 +107,10 @@ namespace ErpWeb.Services.Models
                        (LandLayoutFK_1.HasValue ? ", " + Utils.valNull(LandLayoutFK_1.ToString(), true) : "") +
                        (LandLayoutFK_2.HasValue ? ", " + Utils.valNull(LandLayoutFK_2.ToString(), true) : "") +
                        (PlotNo_1 != null ? ", " + Utils.valNull(PlotNo_1, false) : "") +
-                       (PlotAreaSqFt_1.HasValue ? ", " + Utils.valNull(PlotAreaSqFt_1.ToString(), true) : "") +
-                       (PlotAreaSqFt_2.HasValue ? ", " + Utils.valNull(PlotAreaSqFt_2.ToString(), true) : "") +
-                       (PlotAreaSqM_1.HasValue ? ", " + Utils.valNull(PlotAreaSqM_1.ToString(), true) : "") +
-                       (PlotAreaSqM_2.HasValue ? ", " + Utils.valNull(PlotAreaSqM_2.ToString(), true) : "") +
+                       (PlotAreaSqFt_1.HasValue ? ", " + Utils.valNull(PlotAreaSqFt_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                       (PlotAreaSqFt_2.HasValue ? ", " + Utils.valNull(PlotAreaSqFt_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                       (PlotAreaSqM_1.HasValue ? ", " + Utils.valNull(PlotAreaSqM_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                       (PlotAreaSqM_2.HasValue ? ", " + Utils.valNull(PlotAreaSqM_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                        (DateOfGrant_1.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateOfGrant_1)) : "") +
                        (DateOfGrant_2.HasValue ? ", " + Utils.valNull(Utils.ToDateString(DateOfGrant_2)) : "") +
                        (PeriodOfGrantYears_1.HasValue ? ", " + Utils.valNull(PeriodOfGrantYears_1.ToString(), true) : "") +

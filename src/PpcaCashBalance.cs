@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
@@ -237,12 +238,12 @@ namespace ErpWeb.Services.Models
                 + (CustomerBankAccountFK_2 == null ? "" : ", " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) + ""
                 + (BalanceDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(BalanceDate_1)))
                 + (BalanceDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(BalanceDate_2)))
-                + (BalanceOnHand_1 == null ? "" : ", " + Utils.valNull(BalanceOnHand_1.ToString(), true)) + ""
-                + (BalanceOnHand_2 == null ? "" : ", " + Utils.valNull(BalanceOnHand_2.ToString(), true)) + ""
-                + (AmountReceivedInPeriod_1 == null ? "" : ", " + Utils.valNull(AmountReceivedInPeriod_1.ToString(), true)) + ""
-                + (AmountReceivedInPeriod_2 == null ? "" : ", " + Utils.valNull(AmountReceivedInPeriod_2.ToString(), true)) + ""
-                + (TopupAmountInPeriod_1 == null ? "" : ", " + Utils.valNull(TopupAmountInPeriod_1.ToString(), true)) + ""
-                + (TopupAmountInPeriod_2 == null ? "" : ", " + Utils.valNull(TopupAmountInPeriod_2.ToString(), true)) + ""
+                + (BalanceOnHand_1 == null ? "" : ", " + Utils.valNull(BalanceOnHand_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + ""
+                + (BalanceOnHand_2 == null ? "" : ", " + Utils.valNull(BalanceOnHand_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + ""
+                + (AmountReceivedInPeriod_1 == null ? "" : ", " + Utils.valNull(AmountReceivedInPeriod_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + ""
+                + (AmountReceivedInPeriod_2 == null ? "" : ", " + Utils.valNull(AmountReceivedInPeriod_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + ""
+                + (TopupAmountInPeriod_1 == null ? "" : ", " + Utils.valNull(TopupAmountInPeriod_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + ""
+                + (TopupAmountInPeriod_2 == null ? "" : ", " + Utils.valNull(TopupAmountInPeriod_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + ""
                 + (ConfirmedBy_1 == null ? "" : ", " + Utils.valNull(ConfirmedBy_1.ToString(), true)) + ""
                 + (ConfirmedBy_2 == null ? "" : ", " + Utils.valNull(ConfirmedBy_2.ToString(), true)) + ""
                 + (ReconciledBy_1 == null ? "" : ", " + Utils.valNull(ReconciledBy_1.ToString(), true)) + ""

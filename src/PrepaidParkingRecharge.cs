@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -182,8 +183,8 @@ namespace ErpWeb.Services.Models
             (EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             (PrepaidParkingFK_1 == null ? "" : ",@PrepaidParkingFK_1=" + MyCode.Utils.valNull(PrepaidParkingFK_1.ToString(), true)) +
             (PrepaidParkingFK_2 == null ? "" : ",@PrepaidParkingFK_2=" + MyCode.Utils.valNull(PrepaidParkingFK_2.ToString(), true)) +
-            (RechargeAmount_1 == null ? "" : ",@RechargeAmount_1=" + MyCode.Utils.valNull(RechargeAmount_1.ToString(), true)) +
-            (RechargeAmount_2 == null ? "" : ",@RechargeAmount_2=" + MyCode.Utils.valNull(RechargeAmount_2.ToString(), true)) +
+            (RechargeAmount_1 == null ? "" : ",@RechargeAmount_1=" + MyCode.Utils.valNull(RechargeAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (RechargeAmount_2 == null ? "" : ",@RechargeAmount_2=" + MyCode.Utils.valNull(RechargeAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (BillDetailsFK_1 == null ? "" : ",@BillDetailsFK_1=" + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true)) +
             (BillDetailsFK_2 == null ? "" : ",@BillDetailsFK_2=" + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true));
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 using Newtonsoft.Json;
@@ -238,8 +239,8 @@ namespace ErpWeb.Services.Models
 				(!PrepaidParkingFK_2.HasValue ? "" : ",'PrepaidParkingFK>" + Utils.valNull(PrepaidParkingFK_2.ToString(), true)) + 
 				(!DateRegistered_1.HasValue ? "" : ",'DateRegistered<" + Utils.valNull(Utils.ToDateString(DateRegistered_1))) + 
 				(!DateRegistered_2.HasValue ? "" : ",'DateRegistered>" + Utils.valNull(Utils.ToDateString(DateRegistered_2))) + 
-				(!CreditBalance_1.HasValue ? "" : ",'CreditBalance<" + Utils.valNull(CreditBalance_1.ToString(), true)) + 
-				(!CreditBalance_2.HasValue ? "" : ",'CreditBalance>" + Utils.valNull(CreditBalance_2.ToString(), true)) + 
+				(!CreditBalance_1.HasValue ? "" : ",'CreditBalance<" + Utils.valNull(CreditBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+				(!CreditBalance_2.HasValue ? "" : ",'CreditBalance>" + Utils.valNull(CreditBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
 				(!IsInactive_1.HasValue ? "" : ",'IsInactive:" + Utils.valNull(IsInactive_1.ToString(), true)); 		} 
 	} 
 } // ErpWeb.Services.Models

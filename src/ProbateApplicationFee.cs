@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 namespace ErpWeb.Services.Models
 {
@@ -233,7 +234,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " 10,'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "','" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
 								 + "," + Utils.valNull(EntryID_1.ToString(), true) + "," + Utils.valNull(EntryID_2.ToString(), true) 
 								 + "," + Utils.valNull(ProbateFK_1.ToString(), true) + "," + Utils.valNull(ProbateFK_2.ToString(), true) 
-								 + "," + Utils.valNull(Amount_1.ToString(), true) + "," + Utils.valNull(Amount_2.ToString(), true) 
+								 + "," + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "," + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) 
 								 + "," + Utils.valNull(Utils.ToDateString(DueDate_1)) + "," + Utils.valNull(Utils.ToDateString(DueDate_2)) 
 								 + "," + Utils.valNull(WebGUID_1, false) + "," + Utils.valNull(Notes_1, false) ;
         }

@@ -349,8 +349,8 @@ namespace ErpWeb.Services.Models
                 + (ProbateAssetsBankAccountsFK_2 == null ? "" : "+';ProbateAssetsBankAccountsFK_2:" + Utils.valNull(ProbateAssetsBankAccountsFK_2.ToString(), true))
                 + (ProbateRelativesFK_1 == null ? "" : "+';ProbateRelativesFK_1:" + Utils.valNull(ProbateRelativesFK_1.ToString(), true))
                 + (ProbateRelativesFK_2 == null ? "" : "+';ProbateRelativesFK_2:" + Utils.valNull(ProbateRelativesFK_2.ToString(), true))
-                + (AmountDue_1 == null ? "" : "+';AmountDue_1:" + Utils.valNull(AmountDue_1.ToString(), true))
-                + (AmountDue_2 == null ? "" : "+';AmountDue_2:" + Utils.valNull(AmountDue_2.ToString(), true));
+                + (AmountDue_1 == null ? "" : "+';AmountDue_1:" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (AmountDue_2 == null ? "" : "+';AmountDue_2:" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endif
     }

@@ -192,8 +192,8 @@ namespace ErpWeb.Services.Models
 				((!this.ProbateFK_2.HasValue) ? "" : " and " + ErpWeb.Services.MyCode.Utils.valNull(this.ProbateFK_2.ToString(), true)) +
 				((!this.CustomerBankAccountFK_1.HasValue) ? "" : " and CustomerBankAccountFK between " + ErpWeb.Services.MyCode.Utils.valNull(this.CustomerBankAccountFK_1.ToString(), true)) +
 				((!this.CustomerBankAccountFK_2.HasValue) ? "" : " and " + ErpWeb.Services.MyCode.Utils.valNull(this.CustomerBankAccountFK_2.ToString(), true)) +
-				((!this.BankBalance_1.HasValue) ? "" : " and BankBalance between " + ErpWeb.Services.MyCode.Utils.valNull(this.BankBalance_1.ToString(), true)) +
-				((!this.BankBalance_2.HasValue) ? "" : " and " + ErpWeb.Services.MyCode.Utils.valNull(this.BankBalance_2.ToString(), true)) +
+				((!this.BankBalance_1.HasValue) ? "" : " and BankBalance between " + ErpWeb.Services.MyCode.Utils.valNull(this.BankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				((!this.BankBalance_2.HasValue) ? "" : " and " + ErpWeb.Services.MyCode.Utils.valNull(this.BankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				((!this.BalanceDate_1.HasValue) ? "" : " and BalanceDate between " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.BalanceDate_1))) +
 				((!this.BalanceDate_2.HasValue) ? "" : " and " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.BalanceDate_2))) +
 				((null == this.Notes_1) ? "" : " and Notes like " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false)) +

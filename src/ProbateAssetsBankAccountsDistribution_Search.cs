@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Linq;
@@ -76,8 +77,8 @@ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"0")+ "" + (Entr
 " and ProbateAssetsBankAccountsFK <= " + ErpWeb.Services.MyCode.Utils.valNull(ProbateAssetsBankAccountsFK_2.ToString(),true)) + "" + (ProbateRelativesFK_1 == null ? "" : 
 " and ProbateRelativesFK >= " + ErpWeb.Services.MyCode.Utils.valNull(ProbateRelativesFK_1.ToString(),true)) + "" + (ProbateRelativesFK_2 == null ? "" : 
 " and ProbateRelativesFK <= " + ErpWeb.Services.MyCode.Utils.valNull(ProbateRelativesFK_2.ToString(),true)) + "" + (AmountDue_1 == null ? "" : 
-" and AmountDue >= " + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_1.ToString(),true)) + "" + (AmountDue_2 == null ? "" : 
-" and AmountDue <= " + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_2.ToString(),true)) ;
+" and AmountDue >= " + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) + "" + (AmountDue_2 == null ? "" : 
+" and AmountDue <= " + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) ;
 return search;
 }
 

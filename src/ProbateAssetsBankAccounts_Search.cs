@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -101,8 +102,8 @@ namespace ErpWeb.Services.Models
             search += CustomerBankAccountFK_1.HasValue ? " and self.CustomerBankAccountFK >= " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true) : "";
             search += CustomerBankAccountFK_2.HasValue ? " and self.CustomerBankAccountFK <= " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true) : "";
 
-            search += BankBalance_1.HasValue ? " and self.BankBalance >= " + Utils.valNull(BankBalance_1.ToString(), true) : "";
-            search += BankBalance_2.HasValue ? " and self.BankBalance <= " + Utils.valNull(BankBalance_2.ToString(), true) : "";
+            search += BankBalance_1.HasValue ? " and self.BankBalance >= " + Utils.valNull(BankBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
+            search += BankBalance_2.HasValue ? " and self.BankBalance <= " + Utils.valNull(BankBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
 
             search += BalanceDate_1.HasValue ? " and self.BalanceDate >= " + Utils.valNull(Utils.ToDateString(BalanceDate_1)) : "";
             search += BalanceDate_2.HasValue ? " and self.BalanceDate <= " + Utils.valNull(Utils.ToDateString(BalanceDate_2)) : "";

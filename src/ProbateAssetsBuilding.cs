@@ -406,8 +406,8 @@ namespace ErpWeb.Services.Models
                 + (ProbateFK_2 == null ? "" : "+';ProbateFK_2:" + Utils.valNull(ProbateFK_2.ToString(), true) + "'")
                 + (AddressLocationFK_1 == null ? "" : "+';AddressLocationFK_1:" + Utils.valNull(AddressLocationFK_1.ToString(), true) + "'")
                 + (AddressLocationFK_2 == null ? "" : "+';AddressLocationFK_2:" + Utils.valNull(AddressLocationFK_2.ToString(), true) + "'")
-                + (CurrentValuation_1 == null ? "" : "+';CurrentValuation_1:" + Utils.valNull(CurrentValuation_1.ToString(), true) + "'")
-                + (CurrentValuation_2 == null ? "" : "+';CurrentValuation_2:" + Utils.valNull(CurrentValuation_2.ToString(), true) + "'");
+                + (CurrentValuation_1 == null ? "" : "+';CurrentValuation_1:" + Utils.valNull(CurrentValuation_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "'")
+                + (CurrentValuation_2 == null ? "" : "+';CurrentValuation_2:" + Utils.valNull(CurrentValuation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "'");
         }
         #endif
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 
@@ -147,8 +148,8 @@ namespace ErpWeb.Services.Models
                 (ProbateAssetsBuildingFK_2.HasValue ? ", EndProbateAssetsBuildingFK=" + Utils.valNull(ProbateAssetsBuildingFK_2.ToString(), true) : "") +
                 (ProbateRelativesFK_1.HasValue ? ", StartProbateRelativesFK=" + Utils.valNull(ProbateRelativesFK_1.ToString(), true) : "") +
                 (ProbateRelativesFK_2.HasValue ? ", EndProbateRelativesFK=" + Utils.valNull(ProbateRelativesFK_2.ToString(), true) : "") +
-                (AmountDue_1.HasValue ? ", StartAmountDue=" + Utils.valNull(AmountDue_1.ToString(), true) : "") +
-                (AmountDue_2.HasValue ? ", EndAmountDue=" + Utils.valNull(AmountDue_2.ToString(), true) : "");
+                (AmountDue_1.HasValue ? ", StartAmountDue=" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (AmountDue_2.HasValue ? ", EndAmountDue=" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
         }
 
     }

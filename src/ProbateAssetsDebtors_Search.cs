@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -184,8 +185,8 @@ namespace ErpWeb.Services.Models
 				, ProbateFK_2 == null ? "" : "\n , [ProbateFK_2]=[ProbateFK_2]=" + Utils.valNull(ProbateFK_2.ToString(), true) + ""
 				, (CustomerFK_1 == null ? "" : "\n , [CustomerFK_1]=[CustomerFK_1]=" + Utils.valNull(CustomerFK_1.ToString(), true) + "")
 				, CustomerFK_2 == null ? "" : "\n , [CustomerFK_2]=[CustomerFK_2]=" + Utils.valNull(CustomerFK_2.ToString(), true) + ""
-				, (AmountReceivable_1 == null ? "" : "\n , [AmountReceivable_1]=[AmountReceivable_1]=" + Utils.valNull(AmountReceivable_1.ToString(), true) + "")
-				, AmountReceivable_2 == null ? "" : "\n , [AmountReceivable_2]=[AmountReceivable_2]=" + Utils.valNull(AmountReceivable_2.ToString(), true) + ""
+				, (AmountReceivable_1 == null ? "" : "\n , [AmountReceivable_1]=[AmountReceivable_1]=" + Utils.valNull(AmountReceivable_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "")
+				, AmountReceivable_2 == null ? "" : "\n , [AmountReceivable_2]=[AmountReceivable_2]=" + Utils.valNull(AmountReceivable_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ""
 				, (DateDue_1 == null ? "" : "\n , [DateDue_1]=[DateDue_1]=" + Utils.valNull(Utils.ToDateString(DateDue_1)) + "")
 				, DateDue_2 == null ? "" : "\n , [DateDue_2]=[DateDue_2]=" + Utils.valNull(Utils.ToDateString(DateDue_2)) + ""
 				, (Notes_1 == null ? "" : "\n , [Notes_1]=[Notes_1]=" + Utils.valNull(Notes_1, false) + "")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Web;
 using System.Web.Mvc;
@@ -25,7 +26,7 @@ namespace ErpWeb.Services.Models
 		
 		public string Search()
 		{
-			return "exec " + SysDataSP + "@" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@" + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" :",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" :",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (!ProbateAssetsEquipmentFK_1.HasValue ? "" :",@ProbateAssetsEquipmentFK_1=" + Utils.valNull(ProbateAssetsEquipmentFK_1.ToString(), true)) + (!ProbateAssetsEquipmentFK_2.HasValue ? "" :",@ProbateAssetsEquipmentFK_2=" + Utils.valNull(ProbateAssetsEquipmentFK_2.ToString(), true)) + (!ProbateRelativesFK_1.HasValue ? "" :",@ProbateRelativesFK_1=" + Utils.valNull(ProbateRelativesFK_1.ToString(), true)) + (!ProbateRelativesFK_2.HasValue ? "" :",@ProbateRelativesFK_2=" + Utils.valNull(ProbateRelativesFK_2.ToString(), true)) + (!AmountDue_1.HasValue ? "" :",@AmountDue_1=" + Utils.valNull(AmountDue_1.ToString(), true)) + (!AmountDue_2.HasValue ? "" :",@AmountDue_2=" + Utils.valNull(AmountDue_2.ToString(), true));
+			return "exec " + SysDataSP + "@" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@" + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" :",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" :",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (!ProbateAssetsEquipmentFK_1.HasValue ? "" :",@ProbateAssetsEquipmentFK_1=" + Utils.valNull(ProbateAssetsEquipmentFK_1.ToString(), true)) + (!ProbateAssetsEquipmentFK_2.HasValue ? "" :",@ProbateAssetsEquipmentFK_2=" + Utils.valNull(ProbateAssetsEquipmentFK_2.ToString(), true)) + (!ProbateRelativesFK_1.HasValue ? "" :",@ProbateRelativesFK_1=" + Utils.valNull(ProbateRelativesFK_1.ToString(), true)) + (!ProbateRelativesFK_2.HasValue ? "" :",@ProbateRelativesFK_2=" + Utils.valNull(ProbateRelativesFK_2.ToString(), true)) + (!AmountDue_1.HasValue ? "" :",@AmountDue_1=" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (!AmountDue_2.HasValue ? "" :",@AmountDue_2=" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System.Web;
@@ -64,8 +65,8 @@ public decimal? AmountDue_2{ get; set; }
                 + (ProbateAssetsMovableItemsFK_2 != null ? ",'ProbateAssetsMovableItemsFK','<='," + Utils.valNull(ProbateAssetsMovableItemsFK_2?.ToString(), true) : "" )
                 + (ProbateRelativesFK_1 != null ? ",'ProbateRelativesFK','='," + Utils.valNull(ProbateRelativesFK_1?.ToString(), true) : "" )
                 + (ProbateRelativesFK_2 != null ? ",'ProbateRelativesFK','<='," + Utils.valNull(ProbateRelativesFK_2?.ToString(), true) : "" )
-                + (AmountDue_1 != null ? ",'AmountDue','>='," + Utils.valNull(AmountDue_1?.ToString(), true) : "" )
-                + (AmountDue_2 != null ? ",'AmountDue','<='," + Utils.valNull(AmountDue_2?.ToString(), true) : "" )
+                + (AmountDue_1 != null ? ",'AmountDue','>='," + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture), true) : "" )
+                + (AmountDue_2 != null ? ",'AmountDue','<='," + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture), true) : "" )
             ;
         }        
         

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     #region ProbateAssetsMovableItemsDistribution_Search
@@ -25,8 +26,8 @@ namespace ErpWeb.Services.Models
             var fldProbateAssetsMovableItemsFK_2 = ProbateAssetsMovableItemsFK_2.HasValue ? Constant.And + "ProbateAssetsMovableItemsFK <= " + MyCode.Utils.valNull(ProbateAssetsMovableItemsFK_2.ToString(), true) : "";
             var fldProbateRelativesFK_1 = ProbateRelativesFK_1.HasValue ? Constant.And + "ProbateRelativesFK >= " + MyCode.Utils.valNull(ProbateRelativesFK_1.ToString(), true) : "";
             var fldProbateRelativesFK_2 = ProbateRelativesFK_2.HasValue ? Constant.And + "ProbateRelativesFK <= " + MyCode.Utils.valNull(ProbateRelativesFK_2.ToString(), true) : "";
-            var fldAmountDue_1 = AmountDue_1.HasValue ? Constant.And + "AmountDue >= " + MyCode.Utils.valNull(AmountDue_1.ToString(), true) : "";
-            var fldAmountDue_2 = AmountDue_2.HasValue ? Constant.And + "AmountDue <= " + MyCode.Utils.valNull(AmountDue_2.ToString(), true) : "";
+            var fldAmountDue_1 = AmountDue_1.HasValue ? Constant.And + "AmountDue >= " + MyCode.Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
+            var fldAmountDue_2 = AmountDue_2.HasValue ? Constant.And + "AmountDue <= " + MyCode.Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
 
             return Constant.Exec + SysDataSP + Constant.Entry + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + Constant.Compress + MyCode.Utils.GetSessionValue(Sessions.SessionID) + fldEntryID_1 + fldEntryID_2 + fldProbateAssetsMovableItemsFK_1 + fldProbateAssetsMovableItemsFK_2 + fldProbateRelativesFK_1 + fldProbateRelativesFK_2 + fldAmountDue_1 + fldAmountDue_2;
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     #region ProbateAssetsMovableItems_Search
@@ -21,8 +22,8 @@ namespace ErpWeb.Services.Models
             var fldProbateFK_1 = ProbateFK_1.HasValue ? Constant.And + "ProbateFK >= " + MyCode.Utils.valNull(ProbateFK_1.ToString(), true) : "";
             var fldProbateFK_2 = ProbateFK_2.HasValue ? Constant.And + "ProbateFK <= " + MyCode.Utils.valNull(ProbateFK_2.ToString(), true) : "";
             var fldItemDescription = ItemDescription_1 != null ? Constant.And + "ItemDescription LIKE " + MyCode.Utils.valNull(ItemDescription_1) : "";
-            var fldCurrentValuation_1 = CurrentValuation_1.HasValue ? Constant.And + "CurrentValuation >= " + MyCode.Utils.valNull(CurrentValuation_1.ToString(), true) : "";
-            var fldCurrentValuation_2 = CurrentValuation_2.HasValue ? Constant.And + "CurrentValuation <= " + MyCode.Utils.valNull(CurrentValuation_2.ToString(), true) : "";
+            var fldCurrentValuation_1 = CurrentValuation_1.HasValue ? Constant.And + "CurrentValuation >= " + MyCode.Utils.valNull(CurrentValuation_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
+            var fldCurrentValuation_2 = CurrentValuation_2.HasValue ? Constant.And + "CurrentValuation <= " + MyCode.Utils.valNull(CurrentValuation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
             var fldNotes = Notes_1 != null ? Constant.And + "Notes LIKE " + MyCode.Utils.valNull(Notes_1) : "";
             var fldProbateAttachmentFK_1 = ProbateAttachmentFK_1.HasValue ? Constant.And + "ProbateAttachmentFK >= " + MyCode.Utils.valNull(ProbateAttachmentFK_1.ToString(), true) : "";
             var fldProbateAttachmentFK_2 = ProbateAttachmentFK_2.HasValue ? Constant.And + "ProbateAttachmentFK <= " + MyCode.Utils.valNull(ProbateAttachmentFK_2.ToString(), true) : "";

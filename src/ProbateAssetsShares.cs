@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -200,8 +201,8 @@ namespace ErpWeb.Services.Models
         + (QuotedStockSymbol_1 == null ? "" : ",@QuotedStockSymbol_1=" + MyCode.Utils.valNull(QuotedStockSymbol_1, false))
         + (!Quantity_1.HasValue ? "" : ",@Quantity_1=" + MyCode.Utils.valNull(Quantity_1.ToString(), true))
         + (!Quantity_2.HasValue ? "" : ",@Quantity_2=" + MyCode.Utils.valNull(Quantity_2.ToString(), true))
-        + (!CurrentPricePerShare_1.HasValue ? "" : ",@CurrentPricePerShare_1=" + MyCode.Utils.valNull(CurrentPricePerShare_1.ToString(), true))
-        + (!CurrentPricePerShare_2.HasValue ? "" : ",@CurrentPricePerShare_2=" + MyCode.Utils.valNull(CurrentPricePerShare_2.ToString(), true))
+        + (!CurrentPricePerShare_1.HasValue ? "" : ",@CurrentPricePerShare_1=" + MyCode.Utils.valNull(CurrentPricePerShare_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+        + (!CurrentPricePerShare_2.HasValue ? "" : ",@CurrentPricePerShare_2=" + MyCode.Utils.valNull(CurrentPricePerShare_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
         + (!PriceDate_1.HasValue ? "" : ",@PriceDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PriceDate_1)))
         + (!PriceDate_2.HasValue ? "" : ",@PriceDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PriceDate_2)))
         + (Notes_1 == null ? "" : ",@Notes_1=" + MyCode.Utils.valNull(Notes_1, false))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -135,8 +136,8 @@ namespace ErpWeb.Services.Models
 				+ (QuotedStockSymbol_1 != null ? "," + Common.SearchOperator.Like.Print() + ErpWeb.Services.MyCode.Utils.valNull(QuotedStockSymbol_1, false) : "")
 				+ (Quantity_1.HasValue ? "," + Common.SearchOperator.Equals.Print() + ErpWeb.Services.MyCode.Utils.valNull(Quantity_1.ToString(), true) : "")
 				+ (Quantity_2.HasValue ? "," + Common.SearchOperator.LessThanOrEqual.Print() + ErpWeb.Services.MyCode.Utils.valNull(Quantity_2.ToString(), true) : "")
-				+ (CurrentPricePerShare_1.HasValue ? "," + Common.SearchOperator.Equals.Print() + ErpWeb.Services.MyCode.Utils.valNull(CurrentPricePerShare_1.ToString(), true) : "")
-				+ (CurrentPricePerShare_2.HasValue ? "," + Common.SearchOperator.LessThanOrEqual.Print() + ErpWeb.Services.MyCode.Utils.valNull(CurrentPricePerShare_2.ToString(), true) : "")
+				+ (CurrentPricePerShare_1.HasValue ? "," + Common.SearchOperator.Equals.Print() + ErpWeb.Services.MyCode.Utils.valNull(CurrentPricePerShare_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (CurrentPricePerShare_2.HasValue ? "," + Common.SearchOperator.LessThanOrEqual.Print() + ErpWeb.Services.MyCode.Utils.valNull(CurrentPricePerShare_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 				+ (PriceDate_1.HasValue ? "," + Common.SearchOperator.Equals.Print() + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PriceDate_1)) : "")
 				+ (PriceDate_2.HasValue ? "," + Common.SearchOperator.LessThanOrEqual.Print() + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PriceDate_2)) : "")
 				+ (Notes_1 != null ? "," + Common.SearchOperator.Like.Print() + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) : "")

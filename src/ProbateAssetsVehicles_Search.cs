@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
 
@@ -36,10 +37,10 @@ namespace ErpWeb.Services.Models
                 (VehicleFK_2 == null ? "" : "&VehicleFK_2=" + Utils.valNull(VehicleFK_2.ToString(), true) + "") +
                 (CurrentValuation_1 == null
                     ? ""
-                    : "&CurrentValuation_1=" + Utils.valNull(CurrentValuation_1.ToString(), true) + "") +
+                    : "&CurrentValuation_1=" + Utils.valNull(CurrentValuation_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
                 (CurrentValuation_2 == null
                     ? ""
-                    : "&CurrentValuation_2=" + Utils.valNull(CurrentValuation_2.ToString(), true) + "") +
+                    : "&CurrentValuation_2=" + Utils.valNull(CurrentValuation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
                 (Notes_1 == null ? "" : "&Notes_1=" + Utils.valNull(Notes_1, false) + "") +
                 (ProbateAttachmentFK_1 == null
                     ? ""
@@ -100,8 +101,8 @@ namespace ErpWeb.Services.Models
                 (ProbateRelativesFK_2 == null
                     ? ""
                     : "&ProbateRelativesFK_2=" + Utils.valNull(ProbateRelativesFK_2.ToString(), true) + "") +
-                (AmountDue_1 == null ? "" : "&AmountDue_1=" + Utils.valNull(AmountDue_1.ToString(), true) + "") +
-                (AmountDue_2 == null ? "" : "&AmountDue_2=" + Utils.valNull(AmountDue_2.ToString(), true) + "");
+                (AmountDue_1 == null ? "" : "&AmountDue_1=" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
+                (AmountDue_2 == null ? "" : "&AmountDue_2=" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "");
         }
     }
 }

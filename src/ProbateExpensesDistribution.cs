@@ -118,8 +118,8 @@ namespace ErpWeb.Services.Models
 			+ (ProbateExpensesFK_2 == null ? "" : " AND ProbateExpensesFK<=" + Utils.valNull(ProbateExpensesFK_2.ToString(), true))
 			+ (ProbateRelativesFK_1 == null ? "" : " AND ProbateRelativesFK>=" + Utils.valNull(ProbateRelativesFK_1.ToString(), true))
 			+ (ProbateRelativesFK_2 == null ? "" : " AND ProbateRelativesFK<=" + Utils.valNull(ProbateRelativesFK_2.ToString(), true))
-			+ (AmountDue_1 == null ? "" : " AND AmountDue>=" + Utils.valNull(AmountDue_1.ToString(), true))
-			+ (AmountDue_2 == null ? "" : " AND AmountDue<=" + Utils.valNull(AmountDue_2.ToString(), true));
+			+ (AmountDue_1 == null ? "" : " AND AmountDue>=" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			+ (AmountDue_2 == null ? "" : " AND AmountDue<=" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 			return generatedSQL;
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -193,17 +194,17 @@ namespace ErpWeb.Services.Models
 
                  + (ExpenseTypeFK_2 != null ? " ,@ExpenseTypeFK_2= " + Utils.valNull(ExpenseTypeFK_2.ToString(), true) : "")
 
-                 + (EstimatedAmount_1 != null ? " ,@EstimatedAmount_1= " + Utils.valNull(EstimatedAmount_1.ToString(), true) : "")
+                 + (EstimatedAmount_1 != null ? " ,@EstimatedAmount_1= " + Utils.valNull(EstimatedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
-                 + (EstimatedAmount_2 != null ? " ,@EstimatedAmount_2= " + Utils.valNull(EstimatedAmount_2.ToString(), true) : "")
+                 + (EstimatedAmount_2 != null ? " ,@EstimatedAmount_2= " + Utils.valNull(EstimatedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
                  + (EstimatedDate_1 != null ? " ,@EstimatedDate_1= " + Utils.valNull(Utils.ToDateString(EstimatedDate_1)) : "")
 
                  + (EstimatedDate_2 != null ? " ,@EstimatedDate_2= " + Utils.valNull(Utils.ToDateString(EstimatedDate_2)) : "")
 
-                 + (ActualAmount_1 != null ? " ,@ActualAmount_1= " + Utils.valNull(ActualAmount_1.ToString(), true) : "")
+                 + (ActualAmount_1 != null ? " ,@ActualAmount_1= " + Utils.valNull(ActualAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
-                 + (ActualAmount_2 != null ? " ,@ActualAmount_2= " + Utils.valNull(ActualAmount_2.ToString(), true) : "")
+                 + (ActualAmount_2 != null ? " ,@ActualAmount_2= " + Utils.valNull(ActualAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
                  + (ActualDate_1 != null ? " ,@ActualDate_1= " + Utils.valNull(Utils.ToDateString(ActualDate_1)) : "")
 

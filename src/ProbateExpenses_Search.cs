@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 
@@ -45,12 +46,12 @@ namespace ErpWeb.Services.Models
 				+ (!ProbateFK_2.HasValue ? "" : ", " + Utils.valNull(ProbateFK_2.ToString(), true))
 				+ (!ExpenseTypeFK_1.HasValue ? "" : ", " + Utils.valNull(ExpenseTypeFK_1.ToString(), true))
 				+ (!ExpenseTypeFK_2.HasValue ? "" : ", " + Utils.valNull(ExpenseTypeFK_2.ToString(), true))
-				+ (!EstimatedAmount_1.HasValue ? "" : ", " + Utils.valNull(EstimatedAmount_1.ToString(), true))
-				+ (!EstimatedAmount_2.HasValue ? "" : ", " + Utils.valNull(EstimatedAmount_2.ToString(), true))
+				+ (!EstimatedAmount_1.HasValue ? "" : ", " + Utils.valNull(EstimatedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (!EstimatedAmount_2.HasValue ? "" : ", " + Utils.valNull(EstimatedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (!EstimatedDate_1.HasValue ? "" : ", " + Utils.valNull(EstimatedDate_1.ToDateString()))
 				+ (!EstimatedDate_2.HasValue ? "" : ", " + Utils.valNull(EstimatedDate_2.ToDateString()))
-				+ (!ActualAmount_1.HasValue ? "" : ", " + Utils.valNull(ActualAmount_1.ToString(), true))
-				+ (!ActualAmount_2.HasValue ? "" : ", " + Utils.valNull(ActualAmount_2.ToString(), true))
+				+ (!ActualAmount_1.HasValue ? "" : ", " + Utils.valNull(ActualAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (!ActualAmount_2.HasValue ? "" : ", " + Utils.valNull(ActualAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (!ActualDate_1.HasValue ? "" : ", " + Utils.valNull(ActualDate_1.ToDateString()))
 				+ (!ActualDate_2.HasValue ? "" : ", " + Utils.valNull(ActualDate_2.ToDateString()))
 				+ (Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1.ToString()))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -30,8 +31,8 @@ set { sysDataSP=value; }
  +(!this.ProbateLiabilitiesFK_2.HasValue? "" : " , @PatholigcalAgreementStageFK_2=" + Utils.valNull(this.ProbateLiabilitiesFK_2.ToString(), true))
  +(!this.ProbateRelativesFK_1.HasValue? "" : " , @PatholigcalAgreementStageNumber_1=" + Utils.valNull(this.ProbateRelativesFK_1.ToString(), true))
  +(!this.ProbateRelativesFK_2.HasValue? "" : " , @PatholigcalAgreementStageNumber_2=" + Utils.valNull(this.ProbateRelativesFK_2.ToString(), true))
- +(!this.AmountDue_1.HasValue? "" : " , @PatholigcalAgreementStageSensitive_1=" + Utils.valNull(this.AmountDue_1.ToString(), true))
- +(!this.AmountDue_2.HasValue? "" : " , @PatholigcalAgreementStageSensitive_2=" + Utils.valNull(this.AmountDue_2.ToString(), true));
+ +(!this.AmountDue_1.HasValue? "" : " , @PatholigcalAgreementStageSensitive_1=" + Utils.valNull(this.AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+ +(!this.AmountDue_2.HasValue? "" : " , @PatholigcalAgreementStageSensitive_2=" + Utils.valNull(this.AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
     }
 }

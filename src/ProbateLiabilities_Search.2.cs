@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -93,8 +94,8 @@ namespace ErpWeb.Services.Models
 				(ProbateFK_2.HasValue == false ? "" : ", " + Utils.valNull(ProbateFK_2.ToString(), true)) +
 				(OwedTo_1.HasValue == false ? "" : ", " + Utils.valNull(OwedTo_1.ToString(), true)) +
 				(OwedTo_2.HasValue == false ? "" : ", " + Utils.valNull(OwedTo_2.ToString(), true)) +
-				(AmountPayable_1.HasValue == false ? "" : ", " + Utils.valNull(AmountPayable_1.ToString(), true)) +
-				(AmountPayable_2.HasValue == false ? "" : ", " + Utils.valNull(AmountPayable_2.ToString(), true)) +
+				(AmountPayable_1.HasValue == false ? "" : ", " + Utils.valNull(AmountPayable_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(AmountPayable_2.HasValue == false ? "" : ", " + Utils.valNull(AmountPayable_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(DateDue_1.HasValue == false ? "" : ", " + Utils.valNull(Utils.ToDateString(DateDue_1))) +
 				(DateDue_2.HasValue == false ? "" : ", " + Utils.valNull(Utils.ToDateString(DateDue_2))) +
 				(Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1, false)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 
@@ -40,8 +41,8 @@ set { sysDataSP=value; }
  +(!this.ProbateFK_2.HasValue? "" : " , @PatholigcalAgreementStageFK_2=" + Utils.valNull(this.ProbateFK_2.ToString(), true))
  +(!this.OwedTo_1.HasValue? "" : " , @PatholigcalAgreementStageNumber_1=" + Utils.valNull(this.OwedTo_1.ToString(), true))
  +(!this.OwedTo_2.HasValue? "" : " , @PatholigcalAgreementStageNumber_2=" + Utils.valNull(this.OwedTo_2.ToString(), true))
- +(!this.AmountPayable_1.HasValue? "" : " , @PatholigcalAgreementStageSensitive_1=" + Utils.valNull(this.AmountPayable_1.ToString(), true))
- +(!this.AmountPayable_2.HasValue? "" : " , @PatholigcalAgreementStageSensitive_2=" + Utils.valNull(this.AmountPayable_2.ToString(), true))
+ +(!this.AmountPayable_1.HasValue? "" : " , @PatholigcalAgreementStageSensitive_1=" + Utils.valNull(this.AmountPayable_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+ +(!this.AmountPayable_2.HasValue? "" : " , @PatholigcalAgreementStageSensitive_2=" + Utils.valNull(this.AmountPayable_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
  +(!this.DateDue_1.HasValue? "" : " , @DateDue_1=" + Utils.valNull(Utils.ToDateString(this.DateDue_1)))
  +(!this.DateDue_2.HasValue? "" : " , @DateDue_2=" + Utils.valNull(Utils.ToDateString(this.DateDue_2)))
  +(this.Notes_1 == null? "" : " , @Notes_1=" + Utils.valNull(this.Notes_1, false))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using ErpWeb.Services.MyCode;
 
@@ -87,8 +88,8 @@ namespace ErpWeb.Services.Models
                     (ProbateRoleFK_2.HasValue ? " where ProbateRoleFK<=" + Utils.valNull(ProbateRoleFK_2.ToString(), true) : "") +
                     (RelationshipToDeceased_1.HasValue ? " where RelationshipToDeceased>=" + Utils.valNull(RelationshipToDeceased_1.ToString(), true) : "") +
                     (RelationshipToDeceased_2.HasValue ? " where RelationshipToDeceased<=" + Utils.valNull(RelationshipToDeceased_2.ToString(), true) : "") +
-                    (BondAmount_1.HasValue ? " where BondAmount>=" + Utils.valNull(BondAmount_1.ToString(), true) : "") +
-                    (BondAmount_2.HasValue ? " where BondAmount<=" + Utils.valNull(BondAmount_2.ToString(), true) : "") +
+                    (BondAmount_1.HasValue ? " where BondAmount>=" + Utils.valNull(BondAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                    (BondAmount_2.HasValue ? " where BondAmount<=" + Utils.valNull(BondAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                     (BillDetailsFK_1.HasValue ? " where BillDetailsFK>=" + Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
                     (BillDetailsFK_2.HasValue ? " where BillDetailsFK<=" + Utils.valNull(BillDetailsFK_2.ToString(), true) : "");
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
 
@@ -38,9 +39,9 @@ namespace ErpWeb.Services.Models
                    (RelationshipToDeceased_2 ==null?"":",@RelationshipToDeceased_2 = " + 
                    ErpWeb.Services.MyCode.Utils.valNull(RelationshipToDeceased_2 .ToString(),true)) +
                    (BondAmount_1 ==null?"":",@BondAmount_1 = " + 
-                   ErpWeb.Services.MyCode.Utils.valNull(BondAmount_1 .ToString(),true)) +
+                   ErpWeb.Services.MyCode.Utils.valNull(BondAmount_1 ?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
                    (BondAmount_2 ==null?"":",@BondAmount_2 = " + 
-                   ErpWeb.Services.MyCode.Utils.valNull(BondAmount_2 .ToString(),true)) +
+                   ErpWeb.Services.MyCode.Utils.valNull(BondAmount_2 ?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
                    (BillDetailsFK_1 ==null?"":",@BillDetailsFK_1 = " + 
                    ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1 .ToString(),true)) +
                    (BillDetailsFK_2 ==null?"":",@BillDetailsFK_2 = " + 

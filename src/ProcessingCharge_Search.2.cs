@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 
@@ -121,10 +122,10 @@ namespace ErpWeb.Services.Models
                + (!TransactionDate_1.HasValue ? "" : ", @TransactionDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransactionDate_1)))
                + (!TransactionDate_2.HasValue ? "" : ", @TransactionDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransactionDate_2)))
                + ((TransactionReference_1 == null && TransactionReference_1 == null) ? "" : ", @TransactionReference_1 = " + MyCode.Utils.valNull(TransactionReference_1, false))
-               + (!TotalDebitAmount_1.HasValue ? "" : ", @TotalDebitAmount_1 = " + MyCode.Utils.valNull(TotalDebitAmount_1.ToString(), true))
-               + (!TotalDebitAmount_2.HasValue ? "" : ", @TotalDebitAmount_2 = " + MyCode.Utils.valNull(TotalDebitAmount_2.ToString(), true))
-               + (!ProcessingChargeAmount_1.HasValue ? "" : ", @ProcessingChargeAmount_1 = " + MyCode.Utils.valNull(ProcessingChargeAmount_1.ToString(), true))
-               + (!ProcessingChargeAmount_2.HasValue ? "" : ", @ProcessingChargeAmount_2 = " + MyCode.Utils.valNull(ProcessingChargeAmount_2.ToString(), true))
+               + (!TotalDebitAmount_1.HasValue ? "" : ", @TotalDebitAmount_1 = " + MyCode.Utils.valNull(TotalDebitAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+               + (!TotalDebitAmount_2.HasValue ? "" : ", @TotalDebitAmount_2 = " + MyCode.Utils.valNull(TotalDebitAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+               + (!ProcessingChargeAmount_1.HasValue ? "" : ", @ProcessingChargeAmount_1 = " + MyCode.Utils.valNull(ProcessingChargeAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+               + (!ProcessingChargeAmount_2.HasValue ? "" : ", @ProcessingChargeAmount_2 = " + MyCode.Utils.valNull(ProcessingChargeAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                + (!ProcessingChargeAccountFK_1.HasValue ? "" : ", @ProcessingChargeAccountFK_1 = " + MyCode.Utils.valNull(ProcessingChargeAccountFK_1.ToString(), true))
                + (!ProcessingChargeAccountFK_2.HasValue ? "" : ", @ProcessingChargeAccountFK_2 = " + MyCode.Utils.valNull(ProcessingChargeAccountFK_2.ToString(), true))
                + ((Notes_1 == null && Notes_1 == null) ? "" : ", @Notes_1 = " + MyCode.Utils.valNull(Notes_1, false))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -259,18 +260,18 @@ namespace ErpWeb.Services.Models
 				(EntryID_2 == null                     ? "" : @"&search[EntryID_2]="                     + Utils.valNull(EntryID_2.ToString()  , true)) +
 				(BillPaymentInstructionFK_1 == null    ? "" : @"&search[BillPaymentInstructionFK_1]="    + Utils.valNull(BillPaymentInstructionFK_1.ToString()  , true)) +
 				(BillPaymentInstructionFK_2 == null    ? "" : @"&search[BillPaymentInstructionFK_2]="    + Utils.valNull(BillPaymentInstructionFK_2.ToString()  , true)) +
-				(ProcessingFeePercent_1 == null        ? "" : @"&search[ProcessingFeePercent_1]="        + Utils.valNull(ProcessingFeePercent_1.ToString()      , true)) +
-				(ProcessingFeePercent_2 == null        ? "" : @"&search[ProcessingFeePercent_2]="        + Utils.valNull(ProcessingFeePercent_2.ToString()      , true)) +
-				(ProcessingFeeMinAmount_1 == null      ? "" : @"&search[ProcessingFeeMinAmount_1]="      + Utils.valNull(ProcessingFeeMinAmount_1.ToString()    , true)) +
-				(ProcessingFeeMinAmount_2 == null      ? "" : @"&search[ProcessingFeeMinAmount_2]="      + Utils.valNull(ProcessingFeeMinAmount_2.ToString()    , true)) +
-				(ProcessingFeeFixedAmount_1 == null    ? "" : @"&search[ProcessingFeeFixedAmount_1]="    + Utils.valNull(ProcessingFeeFixedAmount_1.ToString()  , true)) +
-				(ProcessingFeeFixedAmount_2 == null    ? "" : @"&search[ProcessingFeeFixedAmount_2]="    + Utils.valNull(ProcessingFeeFixedAmount_2.ToString()  , true)) +
-				(ProcessingFeeMaxAmount_1 == null      ? "" : @"&search[ProcessingFeeMaxAmount_1]="      + Utils.valNull(ProcessingFeeMaxAmount_1.ToString()    , true)) +
-				(ProcessingFeeMaxAmount_2 == null      ? "" : @"&search[ProcessingFeeMaxAmount_2]="      + Utils.valNull(ProcessingFeeMaxAmount_2.ToString()    , true)) +
-				(MinTransAmount_1 == null              ? "" : @"&search[MinTransAmount_1]="              + Utils.valNull(MinTransAmount_1.ToString()            , true)) +
-				(MinTransAmount_2 == null              ? "" : @"&search[MinTransAmount_2]="              + Utils.valNull(MinTransAmount_2.ToString()            , true)) +
-				(MaxTransAmount_1 == null              ? "" : @"&search[MaxTransAmount_1]="              + Utils.valNull(MaxTransAmount_1.ToString()            , true)) +
-				(MaxTransAmount_2 == null              ? "" : @"&search[MaxTransAmount_2]="              + Utils.valNull(MaxTransAmount_2.ToString()            , true)) +
+				(ProcessingFeePercent_1 == null        ? "" : @"&search[ProcessingFeePercent_1]="        + Utils.valNull(ProcessingFeePercent_1?.ToString(CultureInfo.InvariantCulture) ?? ""      , true)) +
+				(ProcessingFeePercent_2 == null        ? "" : @"&search[ProcessingFeePercent_2]="        + Utils.valNull(ProcessingFeePercent_2?.ToString(CultureInfo.InvariantCulture) ?? ""      , true)) +
+				(ProcessingFeeMinAmount_1 == null      ? "" : @"&search[ProcessingFeeMinAmount_1]="      + Utils.valNull(ProcessingFeeMinAmount_1?.ToString(CultureInfo.InvariantCulture) ?? ""    , true)) +
+				(ProcessingFeeMinAmount_2 == null      ? "" : @"&search[ProcessingFeeMinAmount_2]="      + Utils.valNull(ProcessingFeeMinAmount_2?.ToString(CultureInfo.InvariantCulture) ?? ""    , true)) +
+				(ProcessingFeeFixedAmount_1 == null    ? "" : @"&search[ProcessingFeeFixedAmount_1]="    + Utils.valNull(ProcessingFeeFixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? ""  , true)) +
+				(ProcessingFeeFixedAmount_2 == null    ? "" : @"&search[ProcessingFeeFixedAmount_2]="    + Utils.valNull(ProcessingFeeFixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? ""  , true)) +
+				(ProcessingFeeMaxAmount_1 == null      ? "" : @"&search[ProcessingFeeMaxAmount_1]="      + Utils.valNull(ProcessingFeeMaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? ""    , true)) +
+				(ProcessingFeeMaxAmount_2 == null      ? "" : @"&search[ProcessingFeeMaxAmount_2]="      + Utils.valNull(ProcessingFeeMaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? ""    , true)) +
+				(MinTransAmount_1 == null              ? "" : @"&search[MinTransAmount_1]="              + Utils.valNull(MinTransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? ""            , true)) +
+				(MinTransAmount_2 == null              ? "" : @"&search[MinTransAmount_2]="              + Utils.valNull(MinTransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? ""            , true)) +
+				(MaxTransAmount_1 == null              ? "" : @"&search[MaxTransAmount_1]="              + Utils.valNull(MaxTransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? ""            , true)) +
+				(MaxTransAmount_2 == null              ? "" : @"&search[MaxTransAmount_2]="              + Utils.valNull(MaxTransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? ""            , true)) +
 				(CustomerBankAccountFK_1 == null       ? "" : @"&search[CustomerBankAccountFK_1]="       + Utils.valNull(CustomerBankAccountFK_1.ToString()     , true)) +
 				(CustomerBankAccountFK_2 == null       ? "" : @"&search[CustomerBankAccountFK_2]="       + Utils.valNull(CustomerBankAccountFK_2.ToString()     , true)) + 
 				(IsAggregatorCharge_1 == null          ? "" : @"&search[IsAggregatorCharge_1]="          + Utils.valNull(IsAggregatorCharge_1.ToString()        , true)) + @"'";

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
@@ -225,24 +226,24 @@ namespace ErpWeb.Services.Models
             + (PayrollPaymentInstructionFK_1.HasValue ? " and PayrollPaymentInstructionFK >= " + Utils.valNull(PayrollPaymentInstructionFK_1.ToString(), true) : "")
             +
             (PayrollPaymentInstructionFK_2.HasValue ? " and PayrollPaymentInstructionFK <= " + Utils.valNull(PayrollPaymentInstructionFK_2.ToString(), true) : "")
-            + (ProcessingFeePercent_1.HasValue ? " and ProcessingFeePercent >= " + Utils.valNull(ProcessingFeePercent_1.ToString(), true) : "")
+            + (ProcessingFeePercent_1.HasValue ? " and ProcessingFeePercent >= " + Utils.valNull(ProcessingFeePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             +
-            (ProcessingFeePercent_2.HasValue ? " and ProcessingFeePercent <= " + Utils.valNull(ProcessingFeePercent_2.ToString(), true) : "")
-            + (ProcessingFeeMinAmount_1.HasValue ? " and ProcessingFeeMinAmount >= " + Utils.valNull(ProcessingFeeMinAmount_1.ToString(), true) : "")
+            (ProcessingFeePercent_2.HasValue ? " and ProcessingFeePercent <= " + Utils.valNull(ProcessingFeePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (ProcessingFeeMinAmount_1.HasValue ? " and ProcessingFeeMinAmount >= " + Utils.valNull(ProcessingFeeMinAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             +
-            (ProcessingFeeMinAmount_2.HasValue ? " and ProcessingFeeMinAmount <= " + Utils.valNull(ProcessingFeeMinAmount_2.ToString(), true) : "")
-            + (ProcessingFeeFixedAmount_1.HasValue ? " and ProcessingFeeFixedAmount >= " + Utils.valNull(ProcessingFeeFixedAmount_1.ToString(), true) : "")
+            (ProcessingFeeMinAmount_2.HasValue ? " and ProcessingFeeMinAmount <= " + Utils.valNull(ProcessingFeeMinAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (ProcessingFeeFixedAmount_1.HasValue ? " and ProcessingFeeFixedAmount >= " + Utils.valNull(ProcessingFeeFixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             +
-            (ProcessingFeeFixedAmount_2.HasValue ? " and ProcessingFeeFixedAmount <= " + Utils.valNull(ProcessingFeeFixedAmount_2.ToString(), true) : "")
-            + (ProcessingFeeMaxAmount_1.HasValue ? " and ProcessingFeeMaxAmount >= " + Utils.valNull(ProcessingFeeMaxAmount_1.ToString(), true) : "")
+            (ProcessingFeeFixedAmount_2.HasValue ? " and ProcessingFeeFixedAmount <= " + Utils.valNull(ProcessingFeeFixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (ProcessingFeeMaxAmount_1.HasValue ? " and ProcessingFeeMaxAmount >= " + Utils.valNull(ProcessingFeeMaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             +
-            (ProcessingFeeMaxAmount_2.HasValue ? " and ProcessingFeeMaxAmount <= " + Utils.valNull(ProcessingFeeMaxAmount_2.ToString(), true) : "")
-            + (MinTransAmount_1.HasValue ? " and MinTransAmount >= " + Utils.valNull(MinTransAmount_1.ToString(), true) : "")
+            (ProcessingFeeMaxAmount_2.HasValue ? " and ProcessingFeeMaxAmount <= " + Utils.valNull(ProcessingFeeMaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (MinTransAmount_1.HasValue ? " and MinTransAmount >= " + Utils.valNull(MinTransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             +
-            (MinTransAmount_2.HasValue ? " and MinTransAmount <= " + Utils.valNull(MinTransAmount_2.ToString(), true) : "")
-            + (MaxTransAmount_1.HasValue ? " and MaxTransAmount >= " + Utils.valNull(MaxTransAmount_1.ToString(), true) : "")
+            (MinTransAmount_2.HasValue ? " and MinTransAmount <= " + Utils.valNull(MinTransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (MaxTransAmount_1.HasValue ? " and MaxTransAmount >= " + Utils.valNull(MaxTransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             +
-            (MaxTransAmount_2.HasValue ? " and MaxTransAmount <= " + Utils.valNull(MaxTransAmount_2.ToString(), true) : "")
+            (MaxTransAmount_2.HasValue ? " and MaxTransAmount <= " + Utils.valNull(MaxTransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             + (CustomerBankAccountFK_1.HasValue ? " and CustomerBankAccountFK >= " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true) : "")
             +
             (CustomerBankAccountFK_2.HasValue ? " and CustomerBankAccountFK <= " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true) : "")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 
@@ -192,18 +193,18 @@ namespace ErpWeb.Services.Models
                         (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString() , true) : "") +
                         (PayrollServicePaymentInstructionFK_1.HasValue ? ",@PayrollServicePaymentInstructionFK_1=" + Utils.valNull(PayrollServicePaymentInstructionFK_1.ToString() , true) : "") +
                         (PayrollServicePaymentInstructionFK_2.HasValue ? ",@PayrollServicePaymentInstructionFK_2=" + Utils.valNull(PayrollServicePaymentInstructionFK_2.ToString() , true) : "") +
-                        (ProcessingFeePercent_1.HasValue ? ",@ProcessingFeePercent_1=" + Utils.valNull(ProcessingFeePercent_1.ToString() , true) : "") +
-                        (ProcessingFeePercent_2.HasValue ? ",@ProcessingFeePercent_2=" + Utils.valNull(ProcessingFeePercent_2.ToString() , true) : "") +
-                        (ProcessingFeeMinAmount_1.HasValue ? ",@ProcessingFeeMinAmount_1=" + Utils.valNull(ProcessingFeeMinAmount_1.ToString() , true) : "") +
-                        (ProcessingFeeMinAmount_2.HasValue ? ",@ProcessingFeeMinAmount_2=" + Utils.valNull(ProcessingFeeMinAmount_2.ToString() , true) : "") +
-                        (ProcessingFeeFixedAmount_1.HasValue ? ",@ProcessingFeeFixedAmount_1=" + Utils.valNull(ProcessingFeeFixedAmount_1.ToString() , true) : "") +
-                        (ProcessingFeeFixedAmount_2.HasValue ? ",@ProcessingFeeFixedAmount_2=" + Utils.valNull(ProcessingFeeFixedAmount_2.ToString() , true) : "") +
-                        (ProcessingFeeMaxAmount_1.HasValue ? ",@ProcessingFeeMaxAmount_1=" + Utils.valNull(ProcessingFeeMaxAmount_1.ToString() , true) : "") +
-                        (ProcessingFeeMaxAmount_2.HasValue ? ",@ProcessingFeeMaxAmount_2=" + Utils.valNull(ProcessingFeeMaxAmount_2.ToString() , true) : "") +
-                        (MinTransAmount_1.HasValue ? ",@MinTransAmount_1=" + Utils.valNull(MinTransAmount_1.ToString() , true) : "") +
-                        (MinTransAmount_2.HasValue ? ",@MinTransAmount_2=" + Utils.valNull(MinTransAmount_2.ToString() , true) : "") +
-                        (MaxTransAmount_1.HasValue ? ",@MaxTransAmount_1=" + Utils.valNull(MaxTransAmount_1.ToString() , true) : "") +
-                        (MaxTransAmount_2.HasValue ? ",@MaxTransAmount_2=" + Utils.valNull(MaxTransAmount_2.ToString() , true) : "") +
+                        (ProcessingFeePercent_1.HasValue ? ",@ProcessingFeePercent_1=" + Utils.valNull(ProcessingFeePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") +
+                        (ProcessingFeePercent_2.HasValue ? ",@ProcessingFeePercent_2=" + Utils.valNull(ProcessingFeePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") +
+                        (ProcessingFeeMinAmount_1.HasValue ? ",@ProcessingFeeMinAmount_1=" + Utils.valNull(ProcessingFeeMinAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") +
+                        (ProcessingFeeMinAmount_2.HasValue ? ",@ProcessingFeeMinAmount_2=" + Utils.valNull(ProcessingFeeMinAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") +
+                        (ProcessingFeeFixedAmount_1.HasValue ? ",@ProcessingFeeFixedAmount_1=" + Utils.valNull(ProcessingFeeFixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") +
+                        (ProcessingFeeFixedAmount_2.HasValue ? ",@ProcessingFeeFixedAmount_2=" + Utils.valNull(ProcessingFeeFixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") +
+                        (ProcessingFeeMaxAmount_1.HasValue ? ",@ProcessingFeeMaxAmount_1=" + Utils.valNull(ProcessingFeeMaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") +
+                        (ProcessingFeeMaxAmount_2.HasValue ? ",@ProcessingFeeMaxAmount_2=" + Utils.valNull(ProcessingFeeMaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") +
+                        (MinTransAmount_1.HasValue ? ",@MinTransAmount_1=" + Utils.valNull(MinTransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") +
+                        (MinTransAmount_2.HasValue ? ",@MinTransAmount_2=" + Utils.valNull(MinTransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") +
+                        (MaxTransAmount_1.HasValue ? ",@MaxTransAmount_1=" + Utils.valNull(MaxTransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") +
+                        (MaxTransAmount_2.HasValue ? ",@MaxTransAmount_2=" + Utils.valNull(MaxTransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") +
                         (CustomerBankAccountFK_1.HasValue ? ",@CustomerBankAccountFK_1=" + Utils.valNull(CustomerBankAccountFK_1.ToString() , true) : "") +
                         (CustomerBankAccountFK_2.HasValue ? ",@CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString() , true) : "") +
                         (IsAggregatorCharge_1.HasValue ? ",@IsAggregatorCharge_1=" + Utils.valNull(IsAggregatorCharge_1.ToString() , true) : "") +

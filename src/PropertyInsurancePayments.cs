@@ -258,8 +258,8 @@ namespace ErpWeb.Services.Models
             #endregion
 
             #region Amount
-                + ", @Amount_1=" + Utils.valNull(Amount_1.ToString(), true)
-                + ", @Amount_2=" + Utils.valNull(Amount_2.ToString(), true)
+                + ", @Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                + ", @Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
             #endregion
 
             #region PaymentRef

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using System.Web.Mvc;
 using System.Data.SqlClient;
@@ -114,8 +115,8 @@ namespace ErpWeb.Services.Models
                 + (PropertyOwnershipChange_2 != null ? (",PropertyOwnershipChange_2=" + ErpWeb.Services.MyCode.Utils.valNull(PropertyOwnershipChange_2.ToString(), true)) : "")
                 + (OwnerFK_1 != null ? (",OwnerFK=" + ErpWeb.Services.MyCode.Utils.valNull(OwnerFK_1.ToString(), true)) : "")
                 + (OwnerFK_2 != null ? (",OwnerFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(OwnerFK_2.ToString(), true)) : "")
-                + (OwnershipInterestPercent_1 != null ? (",OwnershipInterestPercent=" + ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_1.ToString(), true)) : "")
-                + (OwnershipInterestPercent_2 != null ? (",OwnershipInterestPercent_2=" + ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_2.ToString(), true)) : "")
+                + (OwnershipInterestPercent_1 != null ? (",OwnershipInterestPercent=" + ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (OwnershipInterestPercent_2 != null ? (",OwnershipInterestPercent_2=" + ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
             ;
         }
         #endif

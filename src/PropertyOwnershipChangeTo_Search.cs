@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
@@ -71,8 +72,8 @@ namespace ErpWeb.Services.Models
                     ((this.PropertyOwnershipChange_2 == null)   ? "" : ",@PropertyOwnershipChange_2 = " + Utils.valNull(this.PropertyOwnershipChange_2.ToString(), true)) +
                     ((this.OwnerFK_1 == null)                   ? "" : ",@OwnerFK_1 = " + Utils.valNull(this.OwnerFK_1.ToString(), true)) +
                     ((this.OwnerFK_2 == null)                   ? "" : ",@OwnerFK_2 = " + Utils.valNull(this.OwnerFK_2.ToString(), true)) +
-                    ((this.OwnershipInterestPercent_1 == null)  ? "" : ",@OwnershipInterestPercent_1 = " + Utils.valNull(this.OwnershipInterestPercent_1.ToString(), true)) +
-                    ((this.OwnershipInterestPercent_2 == null)  ? "" : ",@OwnershipInterestPercent_2 = " + Utils.valNull(this.OwnershipInterestPercent_2.ToString(), true)) +
+                    ((this.OwnershipInterestPercent_1 == null)  ? "" : ",@OwnershipInterestPercent_1 = " + Utils.valNull(this.OwnershipInterestPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                    ((this.OwnershipInterestPercent_2 == null)  ? "" : ",@OwnershipInterestPercent_2 = " + Utils.valNull(this.OwnershipInterestPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 "";
 
             return search;

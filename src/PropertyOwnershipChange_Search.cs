@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel;
@@ -124,8 +125,8 @@ namespace ErpWeb.Services.Models
             + (!BillDetailsFK_2.HasValue ? "" : ",@BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true)) 
             + (!Applicant_1.HasValue ? "" : ",@Applicant_1=" + Utils.valNull(Applicant_1.ToString(), true)) 
             + (!Applicant_2.HasValue ? "" : ",@Applicant_2=" + Utils.valNull(Applicant_2.ToString(), true)) 
-            + (!ConsiderationAmount_1.HasValue ? "" : ",@ConsiderationAmount_1=" + Utils.valNull(ConsiderationAmount_1.ToString(), true)) 
-            + (!ConsiderationAmount_2.HasValue ? "" : ",@ConsiderationAmount_2=" + Utils.valNull(ConsiderationAmount_2.ToString(), true)) 
+            + (!ConsiderationAmount_1.HasValue ? "" : ",@ConsiderationAmount_1=" + Utils.valNull(ConsiderationAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+            + (!ConsiderationAmount_2.HasValue ? "" : ",@ConsiderationAmount_2=" + Utils.valNull(ConsiderationAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
             + (!CurrencyFK_1.HasValue ? "" : ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true)) 
             + (!CurrencyFK_2.HasValue ? "" : ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true)) 
             ;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services;
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models {
         }
         #if REPEAT // built in PropertyUsage_Search.cs
         public string Search() {
-            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1.HasValue == false ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2.HasValue == false ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + (PropertyUsageName_1 == null ? "" : ", @PropertyUsageName_1 = " + Utils.valNull(PropertyUsageName_1, false)) + (MillRate_1.HasValue == false ? "" : ", @MillRate_1 = " + Utils.valNull(MillRate_1.ToString(), true)) + (MillRate_2.HasValue == false ? "" : ", @MillRate_2 = " + Utils.valNull(MillRate_2.ToString(), true)) + (ParentFK_1.HasValue == false ? "" : ", @ParentFK_1 = " + Utils.valNull(ParentFK_1.ToString(), true)) + (ParentFK_2.HasValue == false ? "" : ", @ParentFK_2 = " + Utils.valNull(ParentFK_2.ToString(), true));
+            return "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1.HasValue == false ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + (EntryID_2.HasValue == false ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + (PropertyUsageName_1 == null ? "" : ", @PropertyUsageName_1 = " + Utils.valNull(PropertyUsageName_1, false)) + (MillRate_1.HasValue == false ? "" : ", @MillRate_1 = " + Utils.valNull(MillRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (MillRate_2.HasValue == false ? "" : ", @MillRate_2 = " + Utils.valNull(MillRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (ParentFK_1.HasValue == false ? "" : ", @ParentFK_1 = " + Utils.valNull(ParentFK_1.ToString(), true)) + (ParentFK_2.HasValue == false ? "" : ", @ParentFK_2 = " + Utils.valNull(ParentFK_2.ToString(), true));
         }
         #endif
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     #region Namespaces
@@ -45,8 +46,8 @@ namespace ErpWeb.Services.Models
                 + (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (PropertyUsageName_1 != null ? ", " + Utils.valNull(PropertyUsageName_1) : "")
-                + (MillRate_1.HasValue ? ", " + Utils.valNull(MillRate_1.ToString(), true) : "")
-                + (MillRate_2.HasValue ? ", " + Utils.valNull(MillRate_2.ToString(), true) : "")
+                + (MillRate_1.HasValue ? ", " + Utils.valNull(MillRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (MillRate_2.HasValue ? ", " + Utils.valNull(MillRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (ParentFK_1.HasValue ? ", " + Utils.valNull(ParentFK_1.ToString(), true) : "")
                 + (ParentFK_2.HasValue ? ", " + Utils.valNull(ParentFK_2.ToString(), true) : "")
                 + "";

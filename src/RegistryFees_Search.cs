@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -89,8 +90,8 @@ namespace ErpWeb.Services.Models
                 ", @RegistryFeesEntryID1=" + Utils.valNull(EntryID_2.ToString(), true) +
                 ", @RegistryFeesRegistrationTypeFK0=" + Utils.valNull(RegistrationTypeFK_1.ToString(), true) +
                 ", @RegistryFeesRegistrationTypeFK1=" + Utils.valNull(RegistrationTypeFK_2.ToString(), true) +
-                ", @RegistryFeesRegistryFee0=" + Utils.valNull(RegistryFee_1.ToString(), true) +
-                ", @RegistryFeesRegistryFee1=" + Utils.valNull(RegistryFee_2.ToString(), true) +
+                ", @RegistryFeesRegistryFee0=" + Utils.valNull(RegistryFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+                ", @RegistryFeesRegistryFee1=" + Utils.valNull(RegistryFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
                 ", @RegistryFeesCurrencyFK0=" + Utils.valNull(CurrencyFK_1.ToString(), true) +
                 ", @RegistryFeesCurrencyFK1=" + Utils.valNull(CurrencyFK_2.ToString(), true) +
                 ", @RegistryFeesStartDate0=" + Utils.valNull(Utils.ToDateString(StartDate_1)) + 

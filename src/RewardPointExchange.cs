@@ -181,8 +181,8 @@ namespace ErpWeb.Services.Models
       + (!EntryID_2.HasValue ? "" : ",@ENTRYID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
       + (!RewardPoints_1.HasValue ? "" : ",@REWARDPOINTS_1 = " + ErpWeb.Services.MyCode.Utils.valNull(RewardPoints_1.ToString(), true))
       + (!RewardPoints_2.HasValue ? "" : ",@REWARDPOINTS_2 = " + ErpWeb.Services.MyCode.Utils.valNull(RewardPoints_2.ToString(), true))
-      + (!Amount_1.HasValue ? "" : ",@AMOUNT_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true))
-      + (!Amount_2.HasValue ? "" : ",@AMOUNT_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true))
+      + (!Amount_1.HasValue ? "" : ",@AMOUNT_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+      + (!Amount_2.HasValue ? "" : ",@AMOUNT_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
         ;
     }
 

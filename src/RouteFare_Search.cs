@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -146,14 +147,14 @@ namespace ErpWeb.Services.Models
                     + (TicketTypeFK_2 == null ? "" : ", @TicketTypeFK_2=" + Utils.valNull(TicketTypeFK_2.ToString(), true))
                     + (TicketTenorFK_1 == null ? "" : ", @TicketTenorFK_1=" + Utils.valNull(TicketTenorFK_1.ToString(), true))
                     + (TicketTenorFK_2 == null ? "" : ", @TicketTenorFK_2=" + Utils.valNull(TicketTenorFK_2.ToString(), true))
-                    + (FareAmountFixed_1 == null ? "" : ", @FareAmountFixed_1=" + Utils.valNull(FareAmountFixed_1.ToString(), true))
-                    + (FareAmountFixed_2 == null ? "" : ", @FareAmountFixed_2=" + Utils.valNull(FareAmountFixed_2.ToString(), true))
-                    + (FareAmountPerMinute_1 == null ? "" : ", @FareAmountPerMinute_1=" + Utils.valNull(FareAmountPerMinute_1.ToString(), true))
-                    + (FareAmountPerMinute_2 == null ? "" : ", @FareAmountPerMinute_2=" + Utils.valNull(FareAmountPerMinute_2.ToString(), true))
-                    + (FareAmountPerKilometre_1 == null ? "" : ", @FareAmountPerKilometre_1=" + Utils.valNull(FareAmountPerKilometre_1.ToString(), true))
-                    + (FareAmountPerKilometre_2 == null ? "" : ", @FareAmountPerKilometre_2=" + Utils.valNull(FareAmountPerKilometre_2.ToString(), true))
-                    + (FareCommissionPercent_1 == null ? "" : ", @FareCommissionPercent_1=" + Utils.valNull(FareCommissionPercent_1.ToString(), true))
-                    + (FareCommissionPercent_2 == null ? "" : ", @FareCommissionPercent_2=" + Utils.valNull(FareCommissionPercent_2.ToString(), true))
+                    + (FareAmountFixed_1 == null ? "" : ", @FareAmountFixed_1=" + Utils.valNull(FareAmountFixed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (FareAmountFixed_2 == null ? "" : ", @FareAmountFixed_2=" + Utils.valNull(FareAmountFixed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (FareAmountPerMinute_1 == null ? "" : ", @FareAmountPerMinute_1=" + Utils.valNull(FareAmountPerMinute_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (FareAmountPerMinute_2 == null ? "" : ", @FareAmountPerMinute_2=" + Utils.valNull(FareAmountPerMinute_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (FareAmountPerKilometre_1 == null ? "" : ", @FareAmountPerKilometre_1=" + Utils.valNull(FareAmountPerKilometre_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (FareAmountPerKilometre_2 == null ? "" : ", @FareAmountPerKilometre_2=" + Utils.valNull(FareAmountPerKilometre_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (FareCommissionPercent_1 == null ? "" : ", @FareCommissionPercent_1=" + Utils.valNull(FareCommissionPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (FareCommissionPercent_2 == null ? "" : ", @FareCommissionPercent_2=" + Utils.valNull(FareCommissionPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                     + (CurrencyFK_1 == null ? "" : ", @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))
                     + (CurrencyFK_2 == null ? "" : ", @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true))
                     + (DateStarted_1 == null ? "" : ", @DateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
@@ -85,14 +86,14 @@ namespace ErpWeb.Services.Models
 				(StartLocation_2 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(StartLocation_2.ToString(),true)) +
 				(EndLocation_1 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(EndLocation_1.ToString(),true)) +
 				(EndLocation_2 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(EndLocation_2.ToString(),true)) +
-				(StartLat_1 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(StartLat_1.ToString(),true)) +
-				(StartLat_2 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(StartLat_2.ToString(),true)) +
-				(StartLng_1 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(StartLng_1.ToString(),true)) +
-				(StartLng_2 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(StartLng_2.ToString(),true)) +
-				(EndLat_1 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(EndLat_1.ToString(),true)) +
-				(EndLat_2 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(EndLat_2.ToString(),true)) +
-				(EndLng_1 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(EndLng_1.ToString(),true)) +
-				(EndLng_2 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(EndLng_2.ToString(),true))
+				(StartLat_1 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(StartLat_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
+				(StartLat_2 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(StartLat_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
+				(StartLng_1 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(StartLng_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
+				(StartLng_2 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(StartLng_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
+				(EndLat_1 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(EndLat_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
+				(EndLat_2 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(EndLat_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
+				(EndLng_1 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(EndLng_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
+				(EndLng_2 == null ? "" : @" " + ErpWeb.Services.MyCode.Utils.valNull(EndLng_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
                 ;
 
             return SQL; 

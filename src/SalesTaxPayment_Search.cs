@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 
@@ -68,8 +69,8 @@ namespace ErpWeb.Services.Models
 			,MyCode.Utils.valNull(EntryID_2.ToString(), true)
 			,MyCode.Utils.valNull(VatFilingFK_1.ToString(), true)
 			,MyCode.Utils.valNull(VatFilingFK_2.ToString(), true)
-			,MyCode.Utils.valNull(AmountPaid_1.ToString(), true)
-			,MyCode.Utils.valNull(AmountPaid_2.ToString(), true)
+			,MyCode.Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+			,MyCode.Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 			,MyCode.Utils.valNull(MyCode.Utils.ToDateString(PaymentDate_1))
 			,MyCode.Utils.valNull(MyCode.Utils.ToDateString(PaymentDate_2))
 			,EscapeLiteral(PaymentRef_1)

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -86,9 +87,9 @@ namespace ErpWeb.Services.Models
 			//Between Fields
 			(AccountChartFK_2.HasValue ? ", @AccountChartFK_2=" + Utils.valNull(AccountChartFK_2.ToString(), true) : "") +
 			//Single Value Fields
-			(Amount_1.HasValue ? ", @Amount_1=" + Utils.valNull(Amount_1.ToString(), true) : "") +
+			(Amount_1.HasValue ? ", @Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 			//Between Fields
-			(Amount_2.HasValue ? ", @Amount_2=" + Utils.valNull(Amount_2.ToString(), true) : "") +
+			(Amount_2.HasValue ? ", @Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 			//Single Value Fields
 			(StartDate_1.HasValue ? ", @StartDate_1=" + Utils.valNull(Utils.ToDateString(StartDate_1)) : "") +
 			//Between Fields

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -132,8 +133,8 @@ namespace ErpWeb.Services.Models
                 + (AcademicPeriodFK_2 == null ? "" : ", " + Utils.valNull(AcademicPeriodFK_2.ToString(), true))
                 + (BillItemFK_1 == null ? "" : ", " + Utils.valNull(BillItemFK_1.ToString(), true))
                 + (BillItemFK_2 == null ? "" : ", " + Utils.valNull(BillItemFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ", " + Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ", " + Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ", " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ", " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (DateStarted_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateStarted_1)))
                 + (DateStarted_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateStarted_2)))
                 + (DateStopped_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(DateStopped_1)))

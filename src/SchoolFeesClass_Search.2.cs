@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -116,8 +117,8 @@ namespace ErpWeb.Services.Models
                 + (SchoolClassFK_2 == null ? "" : ",@SchoolClassFK_2=" + MyCode.Utils.valNull(SchoolClassFK_2.ToString(), true))
                 + (BillItemFK_1 == null ? "" : ",@BillItemFK_1=" + MyCode.Utils.valNull(BillItemFK_1.ToString(), true))
                 + (BillItemFK_2 == null ? "" : ",@BillItemFK_2=" + MyCode.Utils.valNull(BillItemFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ",@Amount_1=" + MyCode.Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ",@Amount_2=" + MyCode.Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ",@Amount_1=" + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ",@Amount_2=" + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (DateStarted_1 == null ? "" : ",@DateStarted_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStarted_1)))
                 + (DateStarted_2 == null ? "" : ",@DateStarted_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStarted_2)))
                 + (DateStopped_1 == null ? "" : ",@DateStopped_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateStopped_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -48,9 +49,9 @@ namespace ErpWeb.Services.Models
           (!BillItemFK_2.HasValue ? "" : @"',
             @BillItemFK_2 = '" + Utils.valNull(BillItemFK_2.ToString(), true)) +
           (!Amount_1.HasValue ? "" : @"',
-            @Amount_1 = '" + Utils.valNull(Amount_1.ToString(), true)) +
+            @Amount_1 = '" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
           (!Amount_2.HasValue ? "" : @"',
-            @Amount_2 = '" + Utils.valNull(Amount_2.ToString(), true)) +
+            @Amount_2 = '" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
           (!DateStarted_1.HasValue ? "" : @"',
             @DateStarted_1 = '" + Utils.valNull(Utils.ToDateString(DateStarted_1))) +
           (!DateStarted_2.HasValue ? "" : @"',

@@ -307,8 +307,8 @@ namespace ErpWeb.Services.Models
                             (!this.StudentFK_2.HasValue ? "" : ", @StudentFK_2=" + Utils.valNull(this.StudentFK_2.ToString(), true)) +
                             (!this.BillItemFK_1.HasValue ? "" : ", @BillItemFK_1=" + Utils.valNull(this.BillItemFK_1.ToString(), true)) +
                             (!this.BillItemFK_2.HasValue ? "" : ", @BillItemFK_2=" + Utils.valNull(this.BillItemFK_2.ToString(), true)) +
-                            (!this.Amount_1.HasValue ? "" : ", @Amount_1=" + Utils.valNull(this.Amount_1.ToString(), true)) +
-                            (!this.Amount_2.HasValue ? "" : ", @Amount_2=" + Utils.valNull(this.Amount_2.ToString(), true)) +
+                            (!this.Amount_1.HasValue ? "" : ", @Amount_1=" + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                            (!this.Amount_2.HasValue ? "" : ", @Amount_2=" + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                             (!this.DateDue_1.HasValue ? "" : ", @DateDue_1=" + Utils.valNull(Utils.ToDateString(this.DateDue_1))) +
                             (!this.DateDue_2.HasValue ? "" : ", @DateDue_2=" + Utils.valNull(Utils.ToDateString(this.DateDue_2))) +
                             "";

@@ -223,8 +223,8 @@ namespace ErpWeb.Services.Models
                 + (!this.BillItemFK_1.HasValue ? "" : ",@BillItemFK_1=" + Utils.valNull(this._BillItemFK_1.ToString(), true))
                 + (!this.BillItemFK_2.HasValue ? "" : ",@BillItemFK_2=" + Utils.valNull(this._BillItemFK_2.ToString(), true))
 
-                + (!this.Amount_1.HasValue ? "" : ",@Amount_1=" + Utils.valNull(this._Amount_1.ToString(), true))
-                + (!this.Amount_2.HasValue ? "" : ",@Amount_2=" + Utils.valNull(this._Amount_2.ToString(), true))
+                + (!this.Amount_1.HasValue ? "" : ",@Amount_1=" + Utils.valNull(this._Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!this.Amount_2.HasValue ? "" : ",@Amount_2=" + Utils.valNull(this._Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
                 + (!this.DateDue_1.HasValue ? "" : ",@DateDue_1=" + Utils.valNull(Utils.ToDateString(this._DateDue_1)))
                 + (!this.DateDue_2.HasValue ? "" : ",@DateDue_2=" + Utils.valNull(Utils.ToDateString(this._DateDue_2)));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Diagnostics;
 using System.Data.SqlClient;
@@ -234,8 +235,8 @@ namespace ErpWeb.Services.Models
                                 (SchoolYearFK_2 == null ? "": ", @SchoolFeesYear_SchoolYearFK_end = " + Utils.valNull(SchoolYearFK_2.ToString(), true)) +
                                 (BillItemFK_1 == null ? "": ", @SchoolFeesYear_BillItemFK_start = " + Utils.valNull(BillItemFK_1.ToString(), true)) +
                                 (BillItemFK_2 == null ? "": ", @SchoolFeesYear_BillItemFK_end = " + Utils.valNull(BillItemFK_2.ToString(), true)) +
-                                (Amount_1 == null ? "": ", @SchoolFeesYear_Amount_start = " + Utils.valNull(Amount_1.ToString(), true)) +
-                                (Amount_2 == null ? "": ", @SchoolFeesYear_Amount_end = " + Utils.valNull(Amount_2.ToString(), true)) +
+                                (Amount_1 == null ? "": ", @SchoolFeesYear_Amount_start = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                                (Amount_2 == null ? "": ", @SchoolFeesYear_Amount_end = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                                 (DateStarted_1 == null ? "": ", @SchoolFeesYear_DateStarted_start = " + Utils.valNull(Utils.ToDateString(DateStarted_1))) +
                                 (DateStarted_2 == null ? "": ", @SchoolFeesYear_DateStarted_end = " + Utils.valNull(Utils.ToDateString(DateStarted_2))) +
                                 (DateStopped_1 == null ? "": ", @SchoolFeesYear_DateStopped_start = " + Utils.valNull(Utils.ToDateString(DateStopped_1))) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     
@@ -20,8 +21,8 @@ namespace ErpWeb.Services.Models
             + (!SchoolYearFK_2.HasValue ? "" : ",@SchoolYearFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SchoolYearFK_2.ToString(), true))
             + (!BillItemFK_1.HasValue ? "" : ",@BillItemFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(BillItemFK_1.ToString(), true))
             + (!BillItemFK_2.HasValue ? "" : ",@BillItemFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(BillItemFK_2.ToString(), true))
-            + (!Amount_1.HasValue ? "" : ",@Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true))
-            + (!Amount_2.HasValue ? "" : ",@Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true))
+            + (!Amount_1.HasValue ? "" : ",@Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (!Amount_2.HasValue ? "" : ",@Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (!DateStarted_1.HasValue ? "" : ",@DateStarted_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1)))
             + (!DateStarted_2.HasValue ? "" : ",@DateStarted_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2)))
             + (!DateStopped_1.HasValue ? "" : ",@DateStopped_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using System.Net.Http;
@@ -164,14 +165,14 @@ namespace ErpWeb.Services.Models
                 (ExpectedDurationMonths_2 == null ? "" : " And ExpectedDurationMonths = " + Utils.valNull(ExpectedDurationMonths_2.ToString(), true)) + 
                 (StudentCapacity_1 == null ? "" : " And StudentCapacity = " + Utils.valNull(StudentCapacity_1.ToString(), true)) + 
                 (StudentCapacity_2 == null ? "" : " And StudentCapacity = " + Utils.valNull(StudentCapacity_2.ToString(), true)) + 
-                (SemesterRegistrationFee_1 == null ? "" : " And SemesterRegistrationFee = " + Utils.valNull(SemesterRegistrationFee_1.ToString(), true)) + 
-                (SemesterRegistrationFee_2 == null ? "" : " And SemesterRegistrationFee = " + Utils.valNull(SemesterRegistrationFee_2.ToString(), true)) + 
-                (AnnualRegistrationFee_1 == null ? "" : " And AnnualRegistrationFee = " + Utils.valNull(AnnualRegistrationFee_1.ToString(), true)) + 
-                (AnnualRegistrationFee_2 == null ? "" : " And AnnualRegistrationFee = " + Utils.valNull(AnnualRegistrationFee_2.ToString(), true)) + 
-                (GraduationFee_1 == null ? "" : " And GraduationFee = " + Utils.valNull(GraduationFee_1.ToString(), true)) + 
-                (GraduationFee_2 == null ? "" : " And GraduationFee = " + Utils.valNull(GraduationFee_2.ToString(), true)) + 
-                (ApplicationFee_1 == null ? "" : " And ApplicationFee = " + Utils.valNull(ApplicationFee_1.ToString(), true)) + 
-                (ApplicationFee_2 == null ? "" : " And ApplicationFee = " + Utils.valNull(ApplicationFee_2.ToString(), true))             
+                (SemesterRegistrationFee_1 == null ? "" : " And SemesterRegistrationFee = " + Utils.valNull(SemesterRegistrationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (SemesterRegistrationFee_2 == null ? "" : " And SemesterRegistrationFee = " + Utils.valNull(SemesterRegistrationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (AnnualRegistrationFee_1 == null ? "" : " And AnnualRegistrationFee = " + Utils.valNull(AnnualRegistrationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (AnnualRegistrationFee_2 == null ? "" : " And AnnualRegistrationFee = " + Utils.valNull(AnnualRegistrationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (GraduationFee_1 == null ? "" : " And GraduationFee = " + Utils.valNull(GraduationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (GraduationFee_2 == null ? "" : " And GraduationFee = " + Utils.valNull(GraduationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (ApplicationFee_1 == null ? "" : " And ApplicationFee = " + Utils.valNull(ApplicationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (ApplicationFee_2 == null ? "" : " And ApplicationFee = " + Utils.valNull(ApplicationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))             
         ;
              return code;
        }

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public partial class SchoolYear_Search
@@ -59,14 +60,14 @@ namespace ErpWeb.Services.Models
                 + (ExpectedDurationMonths_2 == null ? "" : ",@ExpectedDurationMonths2=" + MyCode.Utils.valNull(ExpectedDurationMonths_2.ToString(), true))
             + (StudentCapacity_1 == null ? "" : ",@StudentCapacity1=" + MyCode.Utils.valNull(StudentCapacity_1.ToString(), true))
                 + (StudentCapacity_2 == null ? "" : ",@StudentCapacity2=" + MyCode.Utils.valNull(StudentCapacity_2.ToString(), true))
-            + (SemesterRegistrationFee_1 == null ? "" : ",@SemesterRegistrationFee1=" + MyCode.Utils.valNull(SemesterRegistrationFee_1.ToString(), true))
-                + (SemesterRegistrationFee_2 == null ? "" : ",@SemesterRegistrationFee2=" + MyCode.Utils.valNull(SemesterRegistrationFee_2.ToString(), true))
-            + (AnnualRegistrationFee_1 == null ? "" : ",@AnnualRegistrationFee1=" + MyCode.Utils.valNull(AnnualRegistrationFee_1.ToString(), true))
-                + (AnnualRegistrationFee_2 == null ? "" : ",@AnnualRegistrationFee2=" + MyCode.Utils.valNull(AnnualRegistrationFee_2.ToString(), true))
-            + (GraduationFee_1 == null ? "" : ",@GraduationFee1=" + MyCode.Utils.valNull(GraduationFee_1.ToString(), true))
-                + (GraduationFee_2 == null ? "" : ",@GraduationFee2=" + MyCode.Utils.valNull(GraduationFee_2.ToString(), true))
-            + (ApplicationFee_1 == null ? "" : ",@ApplicationFee1=" + MyCode.Utils.valNull(ApplicationFee_1.ToString(), true))
-                + (ApplicationFee_2 == null ? "" : ",@ApplicationFee2=" + MyCode.Utils.valNull(ApplicationFee_2.ToString(), true))
+            + (SemesterRegistrationFee_1 == null ? "" : ",@SemesterRegistrationFee1=" + MyCode.Utils.valNull(SemesterRegistrationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (SemesterRegistrationFee_2 == null ? "" : ",@SemesterRegistrationFee2=" + MyCode.Utils.valNull(SemesterRegistrationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (AnnualRegistrationFee_1 == null ? "" : ",@AnnualRegistrationFee1=" + MyCode.Utils.valNull(AnnualRegistrationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (AnnualRegistrationFee_2 == null ? "" : ",@AnnualRegistrationFee2=" + MyCode.Utils.valNull(AnnualRegistrationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (GraduationFee_1 == null ? "" : ",@GraduationFee1=" + MyCode.Utils.valNull(GraduationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (GraduationFee_2 == null ? "" : ",@GraduationFee2=" + MyCode.Utils.valNull(GraduationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (ApplicationFee_1 == null ? "" : ",@ApplicationFee1=" + MyCode.Utils.valNull(ApplicationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (ApplicationFee_2 == null ? "" : ",@ApplicationFee2=" + MyCode.Utils.valNull(ApplicationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             ;
         }
         #endif

@@ -33,8 +33,8 @@ namespace ErpWeb.Services.Models
 + (PlotEncumberanceFK_2 == null ? "" : " and [PlotEncumberanceDetails].[PlotEncumberanceFK]<=" + Utils.valNull(PlotEncumberanceFK_2.ToString(), true))
 + (ChargedByFK_1 == null ? "" : " and [PlotEncumberanceDetails].[ChargedByFK]>=" + Utils.valNull(ChargedByFK_1.ToString(), true))
 + (ChargedByFK_2 == null ? "" : " and [PlotEncumberanceDetails].[ChargedByFK]<=" + Utils.valNull(ChargedByFK_2.ToString(), true))
-+ (OwnershipInterestPercent_1 == null ? "" : " and [PlotEncumberanceDetails].[OwnershipInterestPercent]>=" + Utils.valNull(OwnershipInterestPercent_1.ToString(), true))
-+ (OwnershipInterestPercent_2 == null ? "" : " and [PlotEncumberanceDetails].[OwnershipInterestPercent]<=" + Utils.valNull(OwnershipInterestPercent_2.ToString(), true));
++ (OwnershipInterestPercent_1 == null ? "" : " and [PlotEncumberanceDetails].[OwnershipInterestPercent]>=" + Utils.valNull(OwnershipInterestPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
++ (OwnershipInterestPercent_2 == null ? "" : " and [PlotEncumberanceDetails].[OwnershipInterestPercent]<=" + Utils.valNull(OwnershipInterestPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 		}
 
 	}

@@ -43,8 +43,8 @@ namespace ErpWeb.Services.Models
     		(!this.TaxAuthorityFK_2.HasValue ? "" : @"""taxAuthorityFK_2"": " + ErpWeb.Services.MyCode.Utils.valNull(this.TaxAuthorityFK_2.ToString(), true) + @",\n") +
     		(!this.CbnCode_1.HasValue ? "" : @"""cbnCode_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.CbnCode_1.ToString(), true) + @",\n") +
     		(!this.CbnCode_2.HasValue ? "" : @"""cbnCode_2"": " + ErpWeb.Services.MyCode.Utils.valNull(this.CbnCode_2.ToString(), true) + @",\n") +
-    		(!this.Nuban_1.HasValue ? "" : @"""nuban_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.Nuban_1.ToString(), true) + @",\n") +
-    		(!this.Nuban_2.HasValue ? "" : @"""nuban_2"": " + ErpWeb.Services.MyCode.Utils.valNull(this.Nuban_2.ToString(), true) + @",\n") +
+    		(!this.Nuban_1.HasValue ? "" : @"""nuban_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.Nuban_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @",\n") +
+    		(!this.Nuban_2.HasValue ? "" : @"""nuban_2"": " + ErpWeb.Services.MyCode.Utils.valNull(this.Nuban_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @",\n") +
     		(this.Notes_1 == null ? "" : @"""notes_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1) + @",\n") + "}";
         }
     
@@ -828,8 +828,8 @@ namespace ErpWeb.Services.Models
        		(!this.EntryID_1.HasValue ? "" : @"""entryID_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true) + @",\n") +
        		(!this.EntryID_2.HasValue ? "" : @"""entryID_2"": " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true) + @",\n") +
        		(this.TaxTypeName_1 == null ? "" : @"""taxTypeName_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.TaxTypeName_1) + @",\n") +
-       		(!this.TaxRate_1.HasValue ? "" : @"""taxRate_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.TaxRate_1.ToString(), true) + @",\n") +
-       		(!this.TaxRate_2.HasValue ? "" : @"""taxRate_2"": " + ErpWeb.Services.MyCode.Utils.valNull(this.TaxRate_2.ToString(), true) + @",\n") +
+       		(!this.TaxRate_1.HasValue ? "" : @"""taxRate_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.TaxRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @",\n") +
+       		(!this.TaxRate_2.HasValue ? "" : @"""taxRate_2"": " + ErpWeb.Services.MyCode.Utils.valNull(this.TaxRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + @",\n") +
        		(!this.IsMonthlyInvoiced_1.HasValue ? "" : @"""isMonthlyInvoiced_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.IsMonthlyInvoiced_1.ToString(), true) + @",\n") +
        		(!this.IsAnnualyInvoiced_1.HasValue ? "" : @"""isAnnualyInvoiced_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.IsAnnualyInvoiced_1.ToString(), true) + @",\n") +
        		(!this.IsTransactionBased_1.HasValue ? "" : @"""isTransactionBased_1"": " + ErpWeb.Services.MyCode.Utils.valNull(this.IsTransactionBased_1.ToString(), true) + @",\n") + "}";

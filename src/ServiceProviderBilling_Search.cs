@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -90,8 +91,8 @@ namespace ErpWeb.Services.Models
             (BillStartDate_2.HasValue ? " ,@BillStartDate_To=" + (Utils.valNull(Utils.ToDateString(BillStartDate_2))) : "") +
             (BillEndDate_1.HasValue ? " ,@BillEndDate_From=" + (Utils.valNull(Utils.ToDateString(BillEndDate_1))) : "") +
             (BillEndDate_2.HasValue ? " ,@BillEndDate_To=" + (Utils.valNull(Utils.ToDateString(BillEndDate_2))) : "") +
-            (BillAmount_1.HasValue ? " ,@BillAmount_From=" + Utils.valNull(BillAmount_1.ToString(), true) : "") +
-            (BillAmount_2.HasValue ? " ,@BillAmount_To=" + Utils.valNull(BillAmount_2.ToString(), true) : "") +
+            (BillAmount_1.HasValue ? " ,@BillAmount_From=" + Utils.valNull(BillAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (BillAmount_2.HasValue ? " ,@BillAmount_To=" + Utils.valNull(BillAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
             (IsCredit_1.HasValue ? " ,@IsCredit_From=" + Utils.valNull(IsCredit_1.ToString(), true) : "") +
             (DatePaid_1.HasValue ? " ,@DatePaid_From=" + (Utils.valNull(Utils.ToDateString(DatePaid_1))) : "") +
             (DatePaid_2.HasValue ? " ,@DatePaid_To=" + (Utils.valNull(Utils.ToDateString(DatePaid_2))) : "")

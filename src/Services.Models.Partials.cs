@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models   
 {   
     public partial class AddressBuilding_Search   
@@ -32,25 +33,25 @@ namespace ErpWeb.Services.Models
                         GoogleStreetName_1 == null ? "" : $" ,@GoogleStreetName_1 = { MyCode.Utils.valNull(GoogleStreetName_1, false) }"   
                     ) +   
                     (   
-                        Lat_1 == null ? "" : $" ,@Lat_1 = { MyCode.Utils.valNull(Lat_1.ToString(), true) }"   
+                        Lat_1 == null ? "" : $" ,@Lat_1 = { MyCode.Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) }"   
                     ) +   
                     (   
-                        Lat_2 == null ? "" : $" ,@Lat_2 = { MyCode.Utils.valNull(Lat_2.ToString(), true) }"   
+                        Lat_2 == null ? "" : $" ,@Lat_2 = { MyCode.Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) }"   
                     ) +   
                     (   
-                        Lng_1 == null ? "" : $" ,@Lng_1 = { MyCode.Utils.valNull(Lng_1.ToString(), true) }"   
+                        Lng_1 == null ? "" : $" ,@Lng_1 = { MyCode.Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) }"   
                     ) +   
                     (   
-                        Lng_2 == null ? "" : $" ,@Lng_2 = { MyCode.Utils.valNull(Lng_2.ToString(), true) }"   
+                        Lng_2 == null ? "" : $" ,@Lng_2 = { MyCode.Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) }"   
                     ) +   
                     (   
                         BuildingNameOrNumber_1 == null ? "" : $" ,@BuildingNameOrNumber_1 = { MyCode.Utils.valNull(BuildingNameOrNumber_1, false) }"   
                     ) +   
                     (   
-                        BuildingFootPrintSquareMeter_1 == null ? "" : $" ,@BuildingFootPrintSquareMeter_1 = { MyCode.Utils.valNull(BuildingFootPrintSquareMeter_1.ToString(), true) }"   
+                        BuildingFootPrintSquareMeter_1 == null ? "" : $" ,@BuildingFootPrintSquareMeter_1 = { MyCode.Utils.valNull(BuildingFootPrintSquareMeter_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) }"   
                     ) +   
                     (   
-                        BuildingFootPrintSquareMeter_2 == null ? "" : $" ,@BuildingFootPrintSquareMeter_2 = { MyCode.Utils.valNull(BuildingFootPrintSquareMeter_2.ToString(), true) }"   
+                        BuildingFootPrintSquareMeter_2 == null ? "" : $" ,@BuildingFootPrintSquareMeter_2 = { MyCode.Utils.valNull(BuildingFootPrintSquareMeter_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) }"   
                     ) +   
                     (   
                         FloorCount_1 == null ? "" : $" ,@FloorCount_1 = { MyCode.Utils.valNull(FloorCount_1.ToString(), true) }"   

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -74,8 +75,8 @@ namespace ErpWeb.Services.Models
 				(DaysTenor_2 == null ? "" : ",@DaysTenor_2 = " + Utils.valNull(DaysTenor_2.ToString(), true)) +
 				(GracePeriod_1 == null ? "" : ",@GracePeriod_1 = " + Utils.valNull(GracePeriod_1.ToString(), true)) +
 				(GracePeriod_2 == null ? "" : ",@GracePeriod_2 = " + Utils.valNull(GracePeriod_2.ToString(), true)) +
-				(LoanAmount_1 == null ? "" : ",@LoanAmount_1 = " + Utils.valNull(LoanAmount_1.ToString(), true)) +
-				(LoanAmount_2 == null ? "" : ",@LoanAmount_2 = " + Utils.valNull(LoanAmount_2.ToString(), true)) +
+				(LoanAmount_1 == null ? "" : ",@LoanAmount_1 = " + Utils.valNull(LoanAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(LoanAmount_2 == null ? "" : ",@LoanAmount_2 = " + Utils.valNull(LoanAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(DateGranted_1 == null ? "" : ",@DateGranted_1 = " + Utils.valNull(Utils.ToDateString(DateGranted_1))) +
 				(DateGranted_2 == null ? "" : ",@DateGranted_2 = " + Utils.valNull(Utils.ToDateString(DateGranted_2))) +
 				(DateDrawn_1 == null ? "" : ",@DateDrawn_1 = " + Utils.valNull(Utils.ToDateString(DateDrawn_1))) +
@@ -84,10 +85,10 @@ namespace ErpWeb.Services.Models
 				(DateRepaymentStart_2 == null ? "" : ",@DateRepaymentStart_2 = " + Utils.valNull(Utils.ToDateString(DateRepaymentStart_2))) +
 				(MaturityDate_1 == null ? "" : ",@MaturityDate_1 = " + Utils.valNull(Utils.ToDateString(MaturityDate_1))) +
 				(MaturityDate_2 == null ? "" : ",@MaturityDate_2 = " + Utils.valNull(Utils.ToDateString(MaturityDate_2))) +
-				(InterestRate_1 == null ? "" : ",@InterestRate_1 = " + Utils.valNull(InterestRate_1.ToString(), true)) +
-				(InterestRate_2 == null ? "" : ",@InterestRate_2 = " + Utils.valNull(InterestRate_2.ToString(), true)) +
-				(UpfrontCharges_1 == null ? "" : ",@UpfrontCharges_1 = " + Utils.valNull(UpfrontCharges_1.ToString(), true)) +
-				(UpfrontCharges_2 == null ? "" : ",@UpfrontCharges_2 = " + Utils.valNull(UpfrontCharges_2.ToString(), true)) +
+				(InterestRate_1 == null ? "" : ",@InterestRate_1 = " + Utils.valNull(InterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(InterestRate_2 == null ? "" : ",@InterestRate_2 = " + Utils.valNull(InterestRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(UpfrontCharges_1 == null ? "" : ",@UpfrontCharges_1 = " + Utils.valNull(UpfrontCharges_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(UpfrontCharges_2 == null ? "" : ",@UpfrontCharges_2 = " + Utils.valNull(UpfrontCharges_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(RepaymentFrequencyFK_1 == null ? "" : ",@RepaymentFrequencyFK_1 = " + Utils.valNull(RepaymentFrequencyFK_1.ToString(), true)) +
 				(RepaymentFrequencyFK_2 == null ? "" : ",@RepaymentFrequencyFK_2 = " + Utils.valNull(RepaymentFrequencyFK_2.ToString(), true)) +
 				(LoanPrincipalPostingFK_1 == null ? "" : ",@LoanPrincipalPostingFK_1 = " + Utils.valNull(LoanPrincipalPostingFK_1.ToString(), true)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -118,8 +119,8 @@ namespace ErpWeb.Services.Models
 			(ShipmentItemsFK_2.HasValue                ? @":2[ShipmentItemsFK]" + MyCode.Utils.valNull(ShipmentItemsFK_2.ToString(), true)                        : "") +
 			(ChargeTypeFK_1.HasValue                ? @"[ChargeTypeFK]" + MyCode.Utils.valNull(ChargeTypeFK_1.ToString(), true)                          : "") + 
 			(ChargeTypeFK_2.HasValue                ? @":2[ChargeTypeFK]" + MyCode.Utils.valNull(ChargeTypeFK_2.ToString(), true)                        : "") +
-			(ChargeAmount_1.HasValue                ? @"[ChargeAmount]" + MyCode.Utils.valNull(ChargeAmount_1.ToString(), true)                          : "") + 
-			(ChargeAmount_2.HasValue                ? @":2[ChargeAmount]" + MyCode.Utils.valNull(ChargeAmount_2.ToString(), true)                        : "") +
+			(ChargeAmount_1.HasValue                ? @"[ChargeAmount]" + MyCode.Utils.valNull(ChargeAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)                          : "") + 
+			(ChargeAmount_2.HasValue                ? @":2[ChargeAmount]" + MyCode.Utils.valNull(ChargeAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)                        : "") +
 			(CurrencyFK_1.HasValue                ? @"[CurrencyFK]" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)                          : "") + 
 			(CurrencyFK_2.HasValue                ? @":2[CurrencyFK]" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)                        : "") +
 			(DueDate_1.HasValue                ? @"[DueDate]" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DueDate_1))                          : "") + 

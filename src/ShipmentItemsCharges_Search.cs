@@ -1,3 +1,4 @@
+using System.Globalization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -47,8 +48,8 @@ namespace ErpWeb.Services.Models
                               ((ShipmentItemsFK_2 != null) ? (", @ShipmentItemsFK_2=" + Utils.valNull(ShipmentItemsFK_2.ToString(), true)) : "") +
                               ((ChargeTypeFK_1 != null) ? (", @ChargeTypeFK_1=" + Utils.valNull(ChargeTypeFK_1.ToString(), true)) : "") +
                               ((ChargeTypeFK_2 != null) ? (", @ChargeTypeFK_2=" + Utils.valNull(ChargeTypeFK_2.ToString(), true)) : "") +
-                              ((ChargeAmount_1 != null) ? (", @ChargeAmount_1=" + Utils.valNull(ChargeAmount_1.ToString(), true)) : "") +
-                              ((ChargeAmount_2 != null) ? (", @ChargeAmount_2=" + Utils.valNull(ChargeAmount_2.ToString(), true)) : "") +
+                              ((ChargeAmount_1 != null) ? (", @ChargeAmount_1=" + Utils.valNull(ChargeAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
+                              ((ChargeAmount_2 != null) ? (", @ChargeAmount_2=" + Utils.valNull(ChargeAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "") +
                               ((CurrencyFK_1 != null) ? (", @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true)) : "") +
                               ((CurrencyFK_2 != null) ? (", @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true)) : "") +
                               ((DueDate_1 != null) ? (", @DueDate_1=" + Utils.valNull(Utils.ToDateString(DueDate_1))) : "") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -81,17 +82,17 @@ namespace ErpWeb.Services.Models
 
 				+ (Seller_2 == null ? "" : "," + "@_Seller_2=" + Utils.valNull(Seller_2.ToString(), true))
 
-				+ (InitialCost_1 == null ? "" : "," + "@_InitialCost_1=" + Utils.valNull(InitialCost_1.ToString(), true))
+				+ (InitialCost_1 == null ? "" : "," + "@_InitialCost_1=" + Utils.valNull(InitialCost_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
-				+ (InitialCost_2 == null ? "" : "," + "@_InitialCost_2=" + Utils.valNull(InitialCost_2.ToString(), true))
+				+ (InitialCost_2 == null ? "" : "," + "@_InitialCost_2=" + Utils.valNull(InitialCost_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 				+ (InitialCurrencyFK_1 == null ? "" : "," + "@_InitialCurrencyFK_1=" + Utils.valNull(InitialCurrencyFK_1.ToString(), true))
 
 				+ (InitialCurrencyFK_2 == null ? "" : "," + "@_InitialCurrencyFK_2=" + Utils.valNull(InitialCurrencyFK_2.ToString(), true))
 
-				+ (PurchaseCost_1 == null ? "" : "," + "@_PurchaseCost_1=" + Utils.valNull(PurchaseCost_1.ToString(), true))
+				+ (PurchaseCost_1 == null ? "" : "," + "@_PurchaseCost_1=" + Utils.valNull(PurchaseCost_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
-				+ (PurchaseCost_2 == null ? "" : "," + "@_PurchaseCost_2=" + Utils.valNull(PurchaseCost_2.ToString(), true))
+				+ (PurchaseCost_2 == null ? "" : "," + "@_PurchaseCost_2=" + Utils.valNull(PurchaseCost_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 				+ (PurchaseCurrencyFK_1 == null ? "" : "," + "@_PurchaseCurrencyFK_1=" + Utils.valNull(PurchaseCurrencyFK_1.ToString(), true))
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -206,8 +207,8 @@ namespace ErpWeb.Services.Models
                 (NotifyParty_1.HasValue ? ", @NotifyParty_1  = " + Utils.valNull(NotifyParty_1.ToString(), true) : "") +
                 (NotifyParty_2.HasValue ? ", @NotifyParty_2  = " + Utils.valNull(NotifyParty_2.ToString(), true) : "") +
                 ((FormM_1 != null) ? ", @FormM_1  = " + Utils.valNull(FormM_1, false) : "") +
-                (ShipmentValue_1.HasValue ? ", @ShipmentValue_1  = " + Utils.valNull(ShipmentValue_1.ToString(), true) : "") +
-                (ShipmentValue_2.HasValue ? ", @ShipmentValue_2  = " + Utils.valNull(ShipmentValue_2.ToString(), true) : "") +
+                (ShipmentValue_1.HasValue ? ", @ShipmentValue_1  = " + Utils.valNull(ShipmentValue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (ShipmentValue_2.HasValue ? ", @ShipmentValue_2  = " + Utils.valNull(ShipmentValue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                 (CurrencyFK_1.HasValue ? ", @CurrencyFK_1  = " + Utils.valNull(CurrencyFK_1.ToString(), true) : "") +
                 (CurrencyFK_2.HasValue ? ", @CurrencyFK_2  = " + Utils.valNull(CurrencyFK_2.ToString(), true) : "");
 

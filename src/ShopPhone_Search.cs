@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -18,8 +19,8 @@ namespace ErpWeb.Services.Models {
                + (!EntryID_2.HasValue ? "" : ", @EntryID_BiggerThanOREqualTo=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                + (!ShopLocationFK_1.HasValue ? "" : ", @ShopLocationFK=" + ErpWeb.Services.MyCode.Utils.valNull(ShopLocationFK_1.ToString(), true))
                + (!ShopLocationFK_2.HasValue ? "" : ", @ShopLocationFK_BiggerThanOREqualTo=" + ErpWeb.Services.MyCode.Utils.valNull(ShopLocationFK_2.ToString(), true))
-               + (!Phone_1.HasValue ? "" : ", @Phone=" + ErpWeb.Services.MyCode.Utils.valNull(Phone_1.ToString(), true))
-               + (!Phone_2.HasValue ? "" : ", @Phone_BiggerThanOREqualTo=" + ErpWeb.Services.MyCode.Utils.valNull(Phone_2.ToString(), true));
+               + (!Phone_1.HasValue ? "" : ", @Phone=" + ErpWeb.Services.MyCode.Utils.valNull(Phone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+               + (!Phone_2.HasValue ? "" : ", @Phone_BiggerThanOREqualTo=" + ErpWeb.Services.MyCode.Utils.valNull(Phone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endregion
         #endregion

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -112,8 +113,8 @@ namespace ErpWeb.Services.Models
             + " ,@SessionID=" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)
             + (EntryID_1 == null ? "" : " ,@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : " ,@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-            + (DestinationNumber_1 == null ? "" : " ,@DestinationNumber_1=" + Utils.valNull(DestinationNumber_1.ToString(), true))
-            + (DestinationNumber_2 == null ? "" : " ,@DestinationNumber_2=" + Utils.valNull(DestinationNumber_2.ToString(), true))
+            + (DestinationNumber_1 == null ? "" : " ,@DestinationNumber_1=" + Utils.valNull(DestinationNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (DestinationNumber_2 == null ? "" : " ,@DestinationNumber_2=" + Utils.valNull(DestinationNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (MsgCount_1 == null ? "" : " ,@MsgCount_1=" + Utils.valNull(MsgCount_1.ToString(), true))
             + (MsgCount_2 == null ? "" : " ,@MsgCount_2=" + Utils.valNull(MsgCount_2.ToString(), true))
             + (SourceAdress_1 == null ? "" : " ,@SourceAdress_1=" + Utils.valNull(SourceAdress_1))

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
 	
@@ -64,8 +65,8 @@ namespace ErpWeb.Services.Models
 														+ ( Rating_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Rating_1.ToString(),true)  )  
 														 +   (Rating_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Rating_2.ToString(),true)  )  
 														
-																+ ( RatedBy_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_1.ToString(),true)  )  
-																 +   (RatedBy_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_2.ToString(),true)  )  
+																+ ( RatedBy_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)  )  
+																 +   (RatedBy_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(RatedBy_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)  )  
 																
 																	;
 		}

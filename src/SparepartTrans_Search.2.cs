@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -155,8 +156,8 @@ namespace ErpWeb.Services.Models
                             (SellerFK_2 == null ? "" : "," + "@SellerFK2 = " + Utils.valNull(SellerFK_2.ToString(), true)) +
                             (BuyerFK_1 == null ? "" : "," + "@BuyerFK = " + Utils.valNull(BuyerFK_1.ToString(), true)) +
                             (BuyerFK_2 == null ? "" : "," + "@BuyerFK2 = " + Utils.valNull(BuyerFK_2.ToString(), true)) +
-                            (TransactionPrice_1 == null ? "" : "," + "@TransactionPrice = " + Utils.valNull(TransactionPrice_1.ToString(), true)) +
-                            (TransactionPrice_2 == null ? "" : "," + "@TransactionPrice2 = " + Utils.valNull(TransactionPrice_2.ToString(), true));
+                            (TransactionPrice_1 == null ? "" : "," + "@TransactionPrice = " + Utils.valNull(TransactionPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                            (TransactionPrice_2 == null ? "" : "," + "@TransactionPrice2 = " + Utils.valNull(TransactionPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endif
     }

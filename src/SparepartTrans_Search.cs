@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
 	
@@ -112,8 +113,8 @@ namespace ErpWeb.Services.Models
 																														+ ( BuyerFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BuyerFK_1.ToString(),true)  )  
 																														 +   (BuyerFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(BuyerFK_2.ToString(),true)  )  
 																														
-																																+ ( TransactionPrice_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TransactionPrice_1.ToString(),true)  )  
-																																 +   (TransactionPrice_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TransactionPrice_2.ToString(),true)  )  
+																																+ ( TransactionPrice_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TransactionPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)  )  
+																																 +   (TransactionPrice_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TransactionPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)  )  
 																																
 																																	;
 		}

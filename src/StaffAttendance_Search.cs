@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
@@ -68,10 +69,10 @@ namespace ErpWeb.Services.Models
           (UserDeviceFK_1 == null ? "" : ", @UserDeviceFK_1=" + MyCode.Utils.valNull(UserDeviceFK_1.ToString(), true)) +
           (UserDeviceFK_2 == null ? "" : ", @UserDeviceFK_2=" + MyCode.Utils.valNull(UserDeviceFK_2.ToString(), true)) +
           (GoogleStreetName_1 == null ? "" : ", @GoogleStreetName_1=" + MyCode.Utils.valNull(GoogleStreetName_1)) +
-          (Lat_1 == null ? "" : ", @Lat_1=" + MyCode.Utils.valNull(Lat_1.ToString(), true)) +
-          (Lat_2 == null ? "" : ", @Lat_2=" + MyCode.Utils.valNull(Lat_2.ToString(), true)) +
-          (Lng_1 == null ? "" : ", @Lng_1=" + MyCode.Utils.valNull(Lng_1.ToString(), true)) +
-          (Lng_2 == null ? "" : ", @Lng_2=" + MyCode.Utils.valNull(Lng_2.ToString(), true)) +
+          (Lat_1 == null ? "" : ", @Lat_1=" + MyCode.Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+          (Lat_2 == null ? "" : ", @Lat_2=" + MyCode.Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+          (Lng_1 == null ? "" : ", @Lng_1=" + MyCode.Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+          (Lng_2 == null ? "" : ", @Lng_2=" + MyCode.Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
           (EntryTime_1 == null ? "" : ", @EntryTime_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EntryTime_1))) +
           (EntryTime_2 == null ? "" : ", @EntryTime_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EntryTime_2))) +
           (ExitTime_1 == null ? "" : ", @ExitTime_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExitTime_1))) +

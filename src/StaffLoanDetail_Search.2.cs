@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
@@ -323,21 +324,21 @@ namespace ErpWeb.Services.Models
 		(StaffLoanRequestFK_2.HasValue ? @"
 	and a.[StaffLoanRequestFK]<=" + Utils.valNull(StaffLoanRequestFK_2.ToString(), true) : "") +
 		(Amount_1.HasValue ? @"
-	and a.[Amount]=" + Utils.valNull(Amount_1.ToString(), true) : "") +
+	and a.[Amount]=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 		(Amount_2.HasValue ? @"
-	and a.[Amount]<=" + Utils.valNull(Amount_2.ToString(), true) : "") +
+	and a.[Amount]<=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 		(CurrencyFK_1.HasValue ? @"
 	and a.[CurrencyFK]=" + Utils.valNull(CurrencyFK_1.ToString(), true) : "") +
 		(CurrencyFK_2.HasValue ? @"
 	and a.[CurrencyFK]<=" + Utils.valNull(CurrencyFK_2.ToString(), true) : "") +
 		(PeriodicRepmtAmount_1.HasValue ? @"
-	and a.[PeriodicRepmtAmount]=" + Utils.valNull(PeriodicRepmtAmount_1.ToString(), true) : "") +
+	and a.[PeriodicRepmtAmount]=" + Utils.valNull(PeriodicRepmtAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 		(PeriodicRepmtAmount_2.HasValue ? @"
-	and a.[PeriodicRepmtAmount]<=" + Utils.valNull(PeriodicRepmtAmount_2.ToString(), true) : "") +
+	and a.[PeriodicRepmtAmount]<=" + Utils.valNull(PeriodicRepmtAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 		(InterestRate_1.HasValue ? @"
-	and a.[InterestRate]=" + Utils.valNull(InterestRate_1.ToString(), true) : "") +
+	and a.[InterestRate]=" + Utils.valNull(InterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 		(InterestRate_2.HasValue ? @"
-	and a.[InterestRate]<=" + Utils.valNull(InterestRate_2.ToString(), true) : "") +
+	and a.[InterestRate]<=" + Utils.valNull(InterestRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 		(RepmtFrequencyFK_1.HasValue ? @"
 	and a.[RepmtFrequencyFK]=" + Utils.valNull(RepmtFrequencyFK_1.ToString(), true) : "") +
 		(RepmtFrequencyFK_2.HasValue ? @"

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics;
@@ -156,14 +157,14 @@ namespace ErpWeb.Services.Models
       this.EntryID_2.HasValue ? "\n   ,EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "",
       this.StaffLoanRequestFK_1.HasValue ? "\n   ,StaffLoanRequestFK_1=" + Utils.valNull(this.StaffLoanRequestFK_1.ToString(), true) : "",
       this.StaffLoanRequestFK_2.HasValue ? "\n   ,StaffLoanRequestFK_2=" + Utils.valNull(this.StaffLoanRequestFK_2.ToString(), true) : "",
-      this.Amount_1.HasValue ? "\n   ,Amount_1=" + Utils.valNull(this.Amount_1.ToString(), true) : "",
-      this.Amount_2.HasValue ? "\n   ,Amount_2=" + Utils.valNull(this.Amount_2.ToString(), true) : "",
+      this.Amount_1.HasValue ? "\n   ,Amount_1=" + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "",
+      this.Amount_2.HasValue ? "\n   ,Amount_2=" + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "",
       this.CurrencyFK_1.HasValue ? "\n   ,CurrencyFK_1=" + Utils.valNull(this.CurrencyFK_1.ToString(), true) : "",
       this.CurrencyFK_2.HasValue ? "\n   ,CurrencyFK_2=" + Utils.valNull(this.CurrencyFK_2.ToString(), true) : "",
-      this.PeriodicRepmtAmount_1.HasValue ? "\n   ,PeriodicRepmtAmount_1=" + Utils.valNull(this.PeriodicRepmtAmount_1.ToString(), true) : "",
-      this.PeriodicRepmtAmount_2.HasValue ? "\n   ,PeriodicRepmtAmount_2=" + Utils.valNull(this.PeriodicRepmtAmount_2.ToString(), true) : "",
-      this.InterestRate_1.HasValue ? "\n   ,InterestRate_1=" + Utils.valNull(this.InterestRate_1.ToString(), true) : "",
-      this.InterestRate_2.HasValue ? "\n   ,InterestRate_2=" + Utils.valNull(this.InterestRate_2.ToString(), true) : "",
+      this.PeriodicRepmtAmount_1.HasValue ? "\n   ,PeriodicRepmtAmount_1=" + Utils.valNull(this.PeriodicRepmtAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "",
+      this.PeriodicRepmtAmount_2.HasValue ? "\n   ,PeriodicRepmtAmount_2=" + Utils.valNull(this.PeriodicRepmtAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "",
+      this.InterestRate_1.HasValue ? "\n   ,InterestRate_1=" + Utils.valNull(this.InterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "",
+      this.InterestRate_2.HasValue ? "\n   ,InterestRate_2=" + Utils.valNull(this.InterestRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "",
       this.RepmtFrequencyFK_1.HasValue ? "\n   ,RepmtFrequencyFK_1=" + Utils.valNull(this.RepmtFrequencyFK_1.ToString(), true) : "",
       this.RepmtFrequencyFK_2.HasValue ? "\n   ,RepmtFrequencyFK_2=" + Utils.valNull(this.RepmtFrequencyFK_2.ToString(), true) : "",
       this.LoanStartDate_1.HasValue ? "\n   ,LoanStartDate_1=" + Utils.valNull(Utils.ToDateString(this.LoanStartDate_1)) : "",

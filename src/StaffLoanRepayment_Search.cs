@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Data.SqlClient;
@@ -279,8 +280,8 @@ namespace ErpWeb.Services.Models
 		 + (EntryID_2 == null? "": ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) 
 		 + (StaffLoanDetailFK_1 == null? "": ",@StaffLoanDetailFK_1 = " + Utils.valNull(StaffLoanDetailFK_1.ToString(), true)) 
 		 + (StaffLoanDetailFK_2 == null? "": ",@StaffLoanDetailFK_2 = " + Utils.valNull(StaffLoanDetailFK_2.ToString(), true)) 
-		 + (Amount_1 == null? "": ",@Amount_1 = " + Utils.valNull(Amount_1.ToString(), true)) 
-		 + (Amount_2 == null? "": ",@Amount_2 = " + Utils.valNull(Amount_2.ToString(), true)) 
+		 + (Amount_1 == null? "": ",@Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+		 + (Amount_2 == null? "": ",@Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
 		 + (CurrencyFK_1 == null? "": ",@CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true)) 
 		 + (CurrencyFK_2 == null? "": ",@CurrencyFK_2 = " + Utils.valNull(CurrencyFK_2.ToString(), true)) 
 		 + (pYear_1 == null? "": ",@pYear_1 = " + Utils.valNull(pYear_1.ToString(), true)) 

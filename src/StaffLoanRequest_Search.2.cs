@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -245,8 +246,8 @@ namespace ErpWeb.Services.Models
 				+ (!LoanPurposeFK_1.HasValue ? "" : " , @LoanPurposeFK_1=" + Utils.valNull(LoanPurposeFK_1.ToString(), true))
 				+ (!LoanPurposeFK_2.HasValue ? "" : " , @LoanPurposeFK_2=" + Utils.valNull(LoanPurposeFK_2.ToString(), true))
 				
-				+ (!Amount_1.HasValue ? "" : " , @Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-				+ (!Amount_2.HasValue ? "" : " , @Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+				+ (!Amount_1.HasValue ? "" : " , @Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (!Amount_2.HasValue ? "" : " , @Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				
 				+ (!LoanStartDate_1.HasValue ? "" : " , @LoanStartDate_1=" + Utils.valNull(Utils.ToDateString(LoanStartDate_1)))
 				+ (!LoanStartDate_2.HasValue ? "" : " , @LoanStartDate_2=" + Utils.valNull(Utils.ToDateString(LoanStartDate_2)))
@@ -254,8 +255,8 @@ namespace ErpWeb.Services.Models
 				+ (!CurrencyFK_1.HasValue ? "" : " , @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))
 				+ (!CurrencyFK_2.HasValue ? "" : " , @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true))
 				
-				+ (!PeriodicRepmtAmount_1.HasValue ? "" : " , @PeriodicRepmtAmount_1=" + Utils.valNull(PeriodicRepmtAmount_1.ToString(), true))
-				+ (!PeriodicRepmtAmount_2.HasValue ? "" : " , @PeriodicRepmtAmount_2=" + Utils.valNull(PeriodicRepmtAmount_2.ToString(), true))
+				+ (!PeriodicRepmtAmount_1.HasValue ? "" : " , @PeriodicRepmtAmount_1=" + Utils.valNull(PeriodicRepmtAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (!PeriodicRepmtAmount_2.HasValue ? "" : " , @PeriodicRepmtAmount_2=" + Utils.valNull(PeriodicRepmtAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				
 				+ (!RepmtFrequencyFK_1.HasValue ? "" : " , @RepmtFrequencyFK_1=" + Utils.valNull(RepmtFrequencyFK_1.ToString(), true))
 				+ (!RepmtFrequencyFK_2.HasValue ? "" : " , @RepmtFrequencyFK_2=" + Utils.valNull(RepmtFrequencyFK_2.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -89,8 +90,8 @@ namespace ErpWeb.Services.Models
     + (StaffActivityReportFK_2.HasValue ? " @StaffActivityReportFK_2 = " + Utils.valNull(StaffActivityReportFK_2.ToString(), true) : "")
     + (CustomerFK_1.HasValue ? " @CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(), true) : "")
     + (CustomerFK_2.HasValue ? " @CustomerFK_2 = " + Utils.valNull(CustomerFK_2.ToString(), true) : "")
-    + (AmountInvolved_1.HasValue ? " @AmountInvolved_1 = " + Utils.valNull(AmountInvolved_1.ToString(), true) : "")
-    + (AmountInvolved_2.HasValue ? " @AmountInvolved_2 = " + Utils.valNull(AmountInvolved_2.ToString(), true) : "")
+    + (AmountInvolved_1.HasValue ? " @AmountInvolved_1 = " + Utils.valNull(AmountInvolved_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+    + (AmountInvolved_2.HasValue ? " @AmountInvolved_2 = " + Utils.valNull(AmountInvolved_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
     + (ActivityDate_1.HasValue ? " @ActivityDate_1 = " + Utils.valNull(Utils.ToDateString((ActivityDate_1))) : "")
     + (ActivityDate_2.HasValue ? " @ActivityDate_2 = " + Utils.valNull(Utils.ToDateString((ActivityDate_2))) : "")
     + (StaffActivityTypeFK_1.HasValue ? " @StaffActivityTypeFK_1 = " + Utils.valNull(StaffActivityTypeFK_1.ToString(), true) : "")

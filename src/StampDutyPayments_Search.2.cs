@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web.Mvc;
 using Newtonsoft.Json;
@@ -156,8 +157,8 @@ namespace ErpWeb.Services.Models
                 + (ValueDate_2 == null ? "" : ",@ValueDate_2=" + Utils.valNull(Utils.ToDateString(ValueDate_2)))
                 + (BankAccountFK_1 == null ? "" : ",@BankAccountFK_1=" + Utils.valNull(BankAccountFK_1.ToString(), true))
                 + (BankAccountFK_2 == null ? "" : ",@BankAccountFK_2=" + Utils.valNull(BankAccountFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (PaymentRef_1 == null ? "" : ",@PaymentRef_1=" + Utils.valNull(PaymentRef_1, false))
                 + (ReceiptRef_1 == null ? "" : ",@ReceiptRef_1=" + Utils.valNull(ReceiptRef_1, false))
                 + (CurrencyFK_1 == null ? "" : ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))

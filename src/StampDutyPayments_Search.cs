@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -21,8 +22,8 @@ namespace ErpWeb.Services.Models
                 + (ValueDate_2 == null ? "" : " AND [ValueDate] <= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_2)))
                 + (BankAccountFK_1 == null ? "" : " AND [BankAccountFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_1.ToString(), true))
                 + (BankAccountFK_2 == null ? "" : " AND [BankAccountFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(BankAccountFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : " AND [Amount] >= " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : " AND [Amount] <= " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : " AND [Amount] >= " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : " AND [Amount] <= " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (PaymentRef_1 == null ? "" : " AND [PaymentRef] LIKE N" + ErpWeb.Services.MyCode.Utils.valNull(PaymentRef_1))
                 + (ReceiptRef_1 == null ? "" : " AND [ReceiptRef] LIKE N" + ErpWeb.Services.MyCode.Utils.valNull(ReceiptRef_1))
                 + (CurrencyFK_1 == null ? "" : " AND [CurrencyFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true))

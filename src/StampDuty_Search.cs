@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -16,8 +17,8 @@ namespace ErpWeb.Services.Models
                 + (ContractFK_2 == null ? "" : " AND [ContractFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(ContractFK_2.ToString(), true))
                 + (PayableBy_1 == null ? "" : " AND [PayableBy] >= " + ErpWeb.Services.MyCode.Utils.valNull(PayableBy_1.ToString(), true))
                 + (PayableBy_2 == null ? "" : " AND [PayableBy] <= " + ErpWeb.Services.MyCode.Utils.valNull(PayableBy_2.ToString(), true))
-                + (AssessedStampDuty_1 == null ? "" : " AND [AssessedStampDuty] >= " + ErpWeb.Services.MyCode.Utils.valNull(AssessedStampDuty_1.ToString(), true))
-                + (AssessedStampDuty_2 == null ? "" : " AND [AssessedStampDuty] <= " + ErpWeb.Services.MyCode.Utils.valNull(AssessedStampDuty_2.ToString(), true))
+                + (AssessedStampDuty_1 == null ? "" : " AND [AssessedStampDuty] >= " + ErpWeb.Services.MyCode.Utils.valNull(AssessedStampDuty_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (AssessedStampDuty_2 == null ? "" : " AND [AssessedStampDuty] <= " + ErpWeb.Services.MyCode.Utils.valNull(AssessedStampDuty_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (DueDate_1 == null ? "" : " AND [DueDate] >= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_1)))
                 + (DueDate_2 == null ? "" : " AND [DueDate] <= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_2)))
                 + (BillDetailsFK_1 == null ? "" : " AND [BillDetailsFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))

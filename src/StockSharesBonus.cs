@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
@@ -247,8 +248,8 @@ namespace ErpWeb.Services.Models
             (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
             (!StockSharesFK_1.HasValue ? "" : ",@StockSharesFK_1=" + Utils.valNull(StockSharesFK_1.ToString(), true)) +
             (!StockSharesFK_2.HasValue ? "" : ",@StockSharesFK_2=" + Utils.valNull(StockSharesFK_2.ToString(), true)) +
-            (!BonusFactor_1.HasValue ? "" : ",@BonusFactor_1=" + Utils.valNull(BonusFactor_1.ToString(), true)) +
-            (!BonusFactor_2.HasValue ? "" : ",@BonusFactor_2=" + Utils.valNull(BonusFactor_2.ToString(), true)) +
+            (!BonusFactor_1.HasValue ? "" : ",@BonusFactor_1=" + Utils.valNull(BonusFactor_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!BonusFactor_2.HasValue ? "" : ",@BonusFactor_2=" + Utils.valNull(BonusFactor_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (!BonusDate_1.HasValue ? "" : ",@BonusDate_1=" + Utils.valNull(Utils.ToDateString(BonusDate_1))) +
             (!BonusDate_2.HasValue ? "" : ",@BonusDate_2=" + Utils.valNull(Utils.ToDateString(BonusDate_2))) +
             (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1, false)) +

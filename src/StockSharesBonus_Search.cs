@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -25,8 +26,8 @@ namespace ErpWeb.Services.Models
                                                                                                           (!EntryID_2.HasValue ? "" : ',' + Utils.valNull(EntryID_2.ToString(), true)) +
                                                                                                           (!StockSharesFK_1.HasValue ? "" : ',' + Utils.valNull(StockSharesFK_1.ToString(), true)) +
                                                                                                           (!StockSharesFK_2.HasValue ? "" : ',' + Utils.valNull(StockSharesFK_2.ToString(), true)) +
-                                                                                                          (!BonusFactor_1.HasValue ? "" : ',' + Utils.valNull(BonusFactor_1.ToString(), true)) +
-                                                                                                          (!BonusFactor_2.HasValue ? "" : ',' + Utils.valNull(BonusFactor_2.ToString(), true)) +
+                                                                                                          (!BonusFactor_1.HasValue ? "" : ',' + Utils.valNull(BonusFactor_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                                                                                                          (!BonusFactor_2.HasValue ? "" : ',' + Utils.valNull(BonusFactor_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                                                                                                           (!BonusDate_1.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(BonusDate_1))) +
                                                                                                           (!BonusDate_2.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(BonusDate_2))) +
                                                                                                           (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1, false));

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 using System.ComponentModel.DataAnnotations;
@@ -32,16 +33,16 @@ namespace ErpWeb.Services.Models
                                 + (TransRef_1 == null ? "" : @", @TransRef_1 = " + Utils.valNull(TransRef_1, false))
                                 + (!Quantity_1.HasValue ? "" : @", @Quantity_1 = " + Utils.valNull(Quantity_1.ToString(), true))
                                 + (!Quantity_2.HasValue ? "" : @", @Quantity_2 = " + Utils.valNull(Quantity_2.ToString(), true))
-                                + (!UnitPrice_1.HasValue ? "" : @", @UnitPrice_1 = " + Utils.valNull(UnitPrice_1.ToString(), true))
-                                + (!UnitPrice_2.HasValue ? "" : @", @UnitPrice_2 = " + Utils.valNull(UnitPrice_2.ToString(), true))
+                                + (!UnitPrice_1.HasValue ? "" : @", @UnitPrice_1 = " + Utils.valNull(UnitPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                                + (!UnitPrice_2.HasValue ? "" : @", @UnitPrice_2 = " + Utils.valNull(UnitPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                                 + (!StockBrokerFK_1.HasValue ? "" : @", @StockBrokerFK_1 = " + Utils.valNull(StockBrokerFK_1.ToString(), true))
                                 + (!StockBrokerFK_2.HasValue ? "" : @", @StockBrokerFK_2 = " + Utils.valNull(StockBrokerFK_2.ToString(), true))
                                 + (!ExchangeFK_1.HasValue ? "" : @", @ExchangeFK_1 = " + Utils.valNull(ExchangeFK_1.ToString(), true))
                                 + (!ExchangeFK_2.HasValue ? "" : @", @ExchangeFK_2 = " + Utils.valNull(ExchangeFK_2.ToString(), true))
-                                + (!TotalAmount_1.HasValue ? "" : @", @TotalAmount_1 = " + Utils.valNull(TotalAmount_1.ToString(), true))
-                                + (!TotalAmount_2.HasValue ? "" : @", @TotalAmount_2 = " + Utils.valNull(TotalAmount_2.ToString(), true))
-                                + (!TransactionCharges_1.HasValue ? "" : @", @TransactionCharges_1 = " + Utils.valNull(TransactionCharges_1.ToString(), true))
-                                + (!TransactionCharges_2.HasValue ? "" : @", @TransactionCharges_2 = " + Utils.valNull(TransactionCharges_2.ToString(), true))
+                                + (!TotalAmount_1.HasValue ? "" : @", @TotalAmount_1 = " + Utils.valNull(TotalAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                                + (!TotalAmount_2.HasValue ? "" : @", @TotalAmount_2 = " + Utils.valNull(TotalAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                                + (!TransactionCharges_1.HasValue ? "" : @", @TransactionCharges_1 = " + Utils.valNull(TransactionCharges_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                                + (!TransactionCharges_2.HasValue ? "" : @", @TransactionCharges_2 = " + Utils.valNull(TransactionCharges_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                                 + (Notes_1 == null ? "" : @", @Notes_1 = " + Utils.valNull(Notes_1, false))
                                 + (!DateExecuted_1.HasValue ? "" : @", @DateExecuted_1 = " + Utils.valNull(DateExecuted_1.ToDateString()))
                                 + (!DateExecuted_2.HasValue ? "" : @", @DateExecuted_2 = " + Utils.valNull(DateExecuted_2.ToDateString()))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Linq;
 
@@ -310,9 +311,9 @@ namespace ErpWeb.Services.Models
 
                     ((!StockSharesFK_2.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(StockSharesFK_2.ToString(), true)) +
 
-                    ((!QuotedPrice_1.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(QuotedPrice_1.ToString(), true)) +
+                    ((!QuotedPrice_1.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(QuotedPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 
-                    ((!QuotedPrice_2.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(QuotedPrice_2.ToString(), true)) +
+                    ((!QuotedPrice_2.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(QuotedPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 
                     ((!QuoteDate_1.HasValue) ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(QuoteDate_1))) +
 

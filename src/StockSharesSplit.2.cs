@@ -365,8 +365,8 @@ namespace ErpWeb.Services.Models
                     (EntryID_2.HasValue ? $" AND EntryID<=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString() , true) : "") + 
                     (StockSharesFK_1.HasValue ? $" AND StockSharesFK>=" + ErpWeb.Services.MyCode.Utils.valNull(StockSharesFK_1.ToString() , true) : "") + 
                     (StockSharesFK_2.HasValue ? $" AND StockSharesFK<=" + ErpWeb.Services.MyCode.Utils.valNull(StockSharesFK_2.ToString() , true) : "") + 
-                    (SplitFactor_1.HasValue ? $" AND SplitFactor>=" + ErpWeb.Services.MyCode.Utils.valNull(SplitFactor_1.ToString() , true) : "") + 
-                    (SplitFactor_2.HasValue ? $" AND SplitFactor<=" + ErpWeb.Services.MyCode.Utils.valNull(SplitFactor_2.ToString() , true) : "") + 
+                    (SplitFactor_1.HasValue ? $" AND SplitFactor>=" + ErpWeb.Services.MyCode.Utils.valNull(SplitFactor_1?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") + 
+                    (SplitFactor_2.HasValue ? $" AND SplitFactor<=" + ErpWeb.Services.MyCode.Utils.valNull(SplitFactor_2?.ToString(CultureInfo.InvariantCulture) ?? "" , true) : "") + 
                     (SplitDate_1.HasValue ? $" AND SplitDate>=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SplitDate_1)) : "") + 
                     (SplitDate_2.HasValue ? $" AND SplitDate<=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SplitDate_2)) : "") + 
                     (Notes_1 != null ? $" AND Notes LIKE " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1) : "");

@@ -1,3 +1,4 @@
+using System.Globalization;
 #region using
 
 using ErpWeb.Services.MyCode;
@@ -34,7 +35,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}{(EntryID_1 == null ? "" : ", @pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2 == null ? "" : ", @pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))}{(StockSharesFK_1 == null ? "" : ", @pStockSharesFK_1 = " + Utils.valNull(StockSharesFK_1.ToString(), true))}{(StockSharesFK_2 == null ? "" : ", @pStockSharesFK_2 = " + Utils.valNull(StockSharesFK_2.ToString(), true))}{(SplitFactor_1 == null ? "" : ", @pSplitFactor_1 = " + Utils.valNull(SplitFactor_1.ToString(), true))}{(SplitFactor_2 == null ? "" : ", @pSplitFactor_2 = " + Utils.valNull(SplitFactor_2.ToString(), true))}{(SplitDate_1 == null ? "" : ", @pSplitDate_1 = " + Utils.valNull(Utils.ToDateString(SplitDate_1)))}{(SplitDate_2 == null ? "" : ", @pSplitDate_2 = " + Utils.valNull(Utils.ToDateString(SplitDate_2)))}{(Notes_1 == null ? "" : ", @pNotes_1 = " + Utils.valNull(Notes_1))}"
+                $@"exec {SysDataSP}_List @pUserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @pSessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}{(EntryID_1 == null ? "" : ", @pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true))}{(EntryID_2 == null ? "" : ", @pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))}{(StockSharesFK_1 == null ? "" : ", @pStockSharesFK_1 = " + Utils.valNull(StockSharesFK_1.ToString(), true))}{(StockSharesFK_2 == null ? "" : ", @pStockSharesFK_2 = " + Utils.valNull(StockSharesFK_2.ToString(), true))}{(SplitFactor_1 == null ? "" : ", @pSplitFactor_1 = " + Utils.valNull(SplitFactor_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))}{(SplitFactor_2 == null ? "" : ", @pSplitFactor_2 = " + Utils.valNull(SplitFactor_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))}{(SplitDate_1 == null ? "" : ", @pSplitDate_1 = " + Utils.valNull(Utils.ToDateString(SplitDate_1)))}{(SplitDate_2 == null ? "" : ", @pSplitDate_2 = " + Utils.valNull(Utils.ToDateString(SplitDate_2)))}{(Notes_1 == null ? "" : ", @pNotes_1 = " + Utils.valNull(Notes_1))}"
                 ;
         }
         #endif

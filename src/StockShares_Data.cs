@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
@@ -237,8 +238,8 @@ namespace ErpWeb.Services.Models
             ((DateIssued_2 != null) ? ",\"DateIssued_2\":\"" + Utils.valNull(Utils.ToDateString(DateIssued_2)) : "") + "" +
             ((MaturityDate_1 != null) ? ",\"MaturityDate_1\":\"" + Utils.valNull(Utils.ToDateString(MaturityDate_1)) : "") + "" +
             ((MaturityDate_2 != null) ? ",\"MaturityDate_2\":\"" + Utils.valNull(Utils.ToDateString(MaturityDate_2)) : "") + "" +
-            ((Coupon_1 != null) ? ",\"Coupon_1\":" + Utils.valNull(Coupon_1.ToString(), true) : "") + "" +
-            ((Coupon_2 != null) ? ",\"Coupon_2\":" + Utils.valNull(Coupon_2.ToString(), true) : "");
+            ((Coupon_1 != null) ? ",\"Coupon_1\":" + Utils.valNull(Coupon_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + "" +
+            ((Coupon_2 != null) ? ",\"Coupon_2\":" + Utils.valNull(Coupon_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
             return sqlSearch;
         }
     }

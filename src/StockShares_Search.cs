@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 using System;
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
                 + (!ExchangeFK_1.HasValue ? "" : ",@ExchangeFK_1=" + Utils.valNull(ExchangeFK_1.ToString(), true)) + (!ExchangeFK_2.HasValue ? "" : ",@ExchangeFK_2=" + Utils.valNull(ExchangeFK_2.ToString(), true))
                 + (!DateIssued_1.HasValue ? "" : ",@DateIssued_1=" + Utils.valNull(Utils.ToDateString(DateIssued_1))) + (!DateIssued_2.HasValue ? "" : ",@DateIssued_2=" + Utils.valNull(Utils.ToDateString(DateIssued_2)))
                 + (!MaturityDate_1.HasValue ? "" : ",@MaturityDate_1=" + Utils.valNull(Utils.ToDateString(MaturityDate_1))) + (!MaturityDate_2.HasValue ? "" : ",@MaturityDate_2=" + Utils.valNull(Utils.ToDateString(MaturityDate_2)))
-                + (!Coupon_1.HasValue ? "" : ",@Coupon_1=" + Utils.valNull(Coupon_1.ToString(), true)) + (!Coupon_2.HasValue ? "" : ",@Coupon_2=" + Utils.valNull(Coupon_2.ToString(), true))
+                + (!Coupon_1.HasValue ? "" : ",@Coupon_1=" + Utils.valNull(Coupon_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (!Coupon_2.HasValue ? "" : ",@Coupon_2=" + Utils.valNull(Coupon_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 ;
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 using System;
@@ -104,8 +105,8 @@ namespace ErpWeb.Services.Models
 	        (SubscriptionSubscribersFK_2!=null?",@SubscriptionSubscribersFK_2 = " + Utils.valNull(SubscriptionSubscribersFK_2.ToString(), true):"") + 
 	        (InvoiceDate_1!=null?",@InvoiceDate_1 = " + Utils.valNull(Utils.ToDateString(InvoiceDate_1)):"") + 
 	        (InvoiceDate_2!=null?",@InvoiceDate_2 = " + Utils.valNull(Utils.ToDateString(InvoiceDate_2)):"") + 
-	        (InvoiceAmount_1!=null?",@InvoiceAmount_1 = " + Utils.valNull(InvoiceAmount_1.ToString(), true):"") + 
-	        (InvoiceAmount_2!=null?",@InvoiceAmount_2 = " + Utils.valNull(InvoiceAmount_2.ToString(), true):"") + 
+	        (InvoiceAmount_1!=null?",@InvoiceAmount_1 = " + Utils.valNull(InvoiceAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true):"") + 
+	        (InvoiceAmount_2!=null?",@InvoiceAmount_2 = " + Utils.valNull(InvoiceAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true):"") + 
 	        (InvoiceRef_1!=null?",@InvoiceRef_1 = " + Utils.valNull(InvoiceRef_1, false):"") + 
 	        (DatePaid_1!=null?",@DatePaid_1 = " + Utils.valNull(Utils.ToDateString(DatePaid_1)):"") + 
 	        (DatePaid_2!=null?",@DatePaid_2 = " + Utils.valNull(Utils.ToDateString(DatePaid_2)):"") + 

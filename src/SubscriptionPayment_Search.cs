@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Runtime;
@@ -38,8 +39,8 @@ namespace ErpWeb.Services.Models
 				(SubscriptionSubscribersFK_2 == null ? "" : "," + Utils.valNull(SubscriptionSubscribersFK_2.ToString(), true)) +
 				(InvoiceDate_1 == null ? "" : ",N" + Utils.valNull(Utils.ToDateString(InvoiceDate_1))) +
 				(InvoiceDate_2 == null ? "" : ",N" + Utils.valNull(Utils.ToDateString(InvoiceDate_2))) +
-				(InvoiceAmount_1 == null ? "" : "," + Utils.valNull(InvoiceAmount_1.ToString(), true)) +
-				(InvoiceAmount_2 == null ? "" : "," + Utils.valNull(InvoiceAmount_2.ToString(), true)) +
+				(InvoiceAmount_1 == null ? "" : "," + Utils.valNull(InvoiceAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(InvoiceAmount_2 == null ? "" : "," + Utils.valNull(InvoiceAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(InvoiceRef_1 == null ? "" : ",N" + Utils.valNull(InvoiceRef_1, false)) +
 				(DatePaid_1 == null ? "" : ",N" + Utils.valNull(Utils.ToDateString(DatePaid_1))) +
 				(DatePaid_2 == null ? "" : ",N" + Utils.valNull(Utils.ToDateString(DatePaid_2))) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -134,8 +135,8 @@ namespace ErpWeb.Services.Models
 			(!EntryID_2.HasValue ? "" : ",@EntryID_2=N" + Utils.valNull(EntryID_2.ToString(), true))+
 			(!SubscriptionServiceFK_1.HasValue ? "" : ",@SubscriptionServiceFK_1=N" + Utils.valNull(SubscriptionServiceFK_1.ToString(), true))+
 			(!SubscriptionServiceFK_2.HasValue ? "" : ",@SubscriptionServiceFK_2=N" + Utils.valNull(SubscriptionServiceFK_2.ToString(), true))+
-			(!Amount_1.HasValue ? "" : ",@Amount_1=N" + Utils.valNull(Amount_1.ToString(), true))+
-			(!Amount_2.HasValue ? "" : ",@Amount_2=N" + Utils.valNull(Amount_2.ToString(), true))+
+			(!Amount_1.HasValue ? "" : ",@Amount_1=N" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))+
+			(!Amount_2.HasValue ? "" : ",@Amount_2=N" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))+
 			(!CurrencyFK_1.HasValue ? "" : ",@CurrencyFK_1=N" + Utils.valNull(CurrencyFK_1.ToString(), true))+
 			(!CurrencyFK_2.HasValue ? "" : ",@CurrencyFK_2=N" + Utils.valNull(CurrencyFK_2.ToString(), true))+
 			(!IsHourly_1.HasValue ? "" : ",@IsHourly_1=N" + Utils.valNull(IsHourly_1.ToString(), true))+

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -177,8 +178,8 @@ namespace ErpWeb.Services.Models
             + (!ProbateFK_2.HasValue ? "" : "\n	, @ProbateFK_2 = " + Utils.valNull(ProbateFK_2.ToString(), true))
             + (!PlotFK_1.HasValue ? "" : "\n	, @PlotFK_1 = " + Utils.valNull(PlotFK_1.ToString(), true))
             + (!PlotFK_2.HasValue ? "" : "\n	, @PlotFK_2 = " + Utils.valNull(PlotFK_2.ToString(), true))
-            + (!CurrentValuation_1.HasValue ? "" : "\n	, @CurrentValuation_1 = " + Utils.valNull(CurrentValuation_1.ToString(), true))
-            + (!CurrentValuation_2.HasValue ? "" : "\n	, @CurrentValuation_2 = " + Utils.valNull(CurrentValuation_2.ToString(), true))
+            + (!CurrentValuation_1.HasValue ? "" : "\n	, @CurrentValuation_1 = " + Utils.valNull(CurrentValuation_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (!CurrentValuation_2.HasValue ? "" : "\n	, @CurrentValuation_2 = " + Utils.valNull(CurrentValuation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (Notes_1 == null ? "" : "\n	, @Notes_1 = " + Utils.valNull(Notes_1, false))
             + (!ProbateAttachmentFK_1.HasValue ? "" : "\n	, @ProbateAttachmentFK_1 = " + Utils.valNull(ProbateAttachmentFK_1.ToString(), true))
             + (!ProbateAttachmentFK_2.HasValue ? "" : "\n	, @ProbateAttachmentFK_2 = " + Utils.valNull(ProbateAttachmentFK_2.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
@@ -30,14 +31,14 @@ namespace ErpWeb.Services.Models
 				(StartPeriod_2 == null ? "" : ", @StartPeriod_2=" + Utils.valNull(Utils.ToDateString(StartPeriod_2))) +
 				(EndPeriod_1 == null ? "" : ", @EndPeriod_1=" + Utils.valNull(Utils.ToDateString(EndPeriod_1))) +
 				(EndPeriod_2 == null ? "" : ", @EndPeriod_2=" + Utils.valNull(Utils.ToDateString(EndPeriod_2))) +
-				(DividendAmount_1 == null ? "" : ", @DividendAmount_1=" + Utils.valNull(DividendAmount_1.ToString(), true)) +
-				(DividendAmount_2 == null ? "" : ", @DividendAmount_2=" + Utils.valNull(DividendAmount_2.ToString(), true)) +
+				(DividendAmount_1 == null ? "" : ", @DividendAmount_1=" + Utils.valNull(DividendAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(DividendAmount_2 == null ? "" : ", @DividendAmount_2=" + Utils.valNull(DividendAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(DividendPaymentDate_1 == null ? "" : ", @DividendPaymentDate_1=" + Utils.valNull(Utils.ToDateString(DividendPaymentDate_1))) +
 				(DividendPaymentDate_2 == null ? "" : ", @DividendPaymentDate_2=" + Utils.valNull(Utils.ToDateString(DividendPaymentDate_2))) +
 				(Registrar_1 == null ? "" : ", @Registrar_1=" + Utils.valNull(Registrar_1.ToString(), true)) +
 				(Registrar_2 == null ? "" : ", @Registrar_2=" + Utils.valNull(Registrar_2.ToString(), true)) +
-				(WhtDeducted_1 == null ? "" : ", @WhtDeducted_1=" + Utils.valNull(WhtDeducted_1.ToString(), true)) +
-				(WhtDeducted_2 == null ? "" : ", @WhtDeducted_2=" + Utils.valNull(WhtDeducted_2.ToString(), true)) 
+				(WhtDeducted_1 == null ? "" : ", @WhtDeducted_1=" + Utils.valNull(WhtDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(WhtDeducted_2 == null ? "" : ", @WhtDeducted_2=" + Utils.valNull(WhtDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
 				;
 		}
 	}
@@ -177,10 +178,10 @@ namespace ErpWeb.Services.Models
 				(Beneficiary_2 == null ? "" : ", @Beneficiary_2=" + Utils.valNull(Beneficiary_2.ToString(), true)) +
 				(StateOfResidence_1 == null ? "" : ", @StateOfResidence_1=" + Utils.valNull(StateOfResidence_1.ToString(), true)) +
 				(StateOfResidence_2 == null ? "" : ", @StateOfResidence_2=" + Utils.valNull(StateOfResidence_2.ToString(), true)) +
-				(DividendAmount_1 == null ? "" : ", @DividendAmount_1=" + Utils.valNull(DividendAmount_1.ToString(), true)) +
-				(DividendAmount_2 == null ? "" : ", @DividendAmount_2=" + Utils.valNull(DividendAmount_2.ToString(), true)) +
-				(WhtDeducted_1 == null ? "" : ", @WhtDeducted_1=" + Utils.valNull(WhtDeducted_1.ToString(), true)) +
-				(WhtDeducted_2 == null ? "" : ", @WhtDeducted_2=" + Utils.valNull(WhtDeducted_2.ToString(), true)) +
+				(DividendAmount_1 == null ? "" : ", @DividendAmount_1=" + Utils.valNull(DividendAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(DividendAmount_2 == null ? "" : ", @DividendAmount_2=" + Utils.valNull(DividendAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(WhtDeducted_1 == null ? "" : ", @WhtDeducted_1=" + Utils.valNull(WhtDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(WhtDeducted_2 == null ? "" : ", @WhtDeducted_2=" + Utils.valNull(WhtDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(BillDetailsFK_1 == null ? "" : ", @BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true)) +
 				(BillDetailsFK_2 == null ? "" : ", @BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true)) 
 				;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -92,10 +93,10 @@ namespace ErpWeb.Services.Models {
             + (TalviniaApplicationFK_2 == null ? "" : ", @TalviniaApplicationFK2 = " + Utils.valNull(TalviniaApplicationFK_2.ToString(), true))
             + (ShipmentItemsFK_1 == null ? "" : ", @ShipmentItemsFK = " + Utils.valNull(ShipmentItemsFK_1.ToString(), true))
             + (ShipmentItemsFK_2 == null ? "" : ", @ShipmentItemsFK2 = " + Utils.valNull(ShipmentItemsFK_2.ToString(), true))
-            + (PercentWaiverRequested_1 == null ? "" : ", @PercentWaiverRequested = " + Utils.valNull(PercentWaiverRequested_1.ToString(), true))
-            + (PercentWaiverRequested_2 == null ? "" : ", @PercentWaiverRequested2 = " + Utils.valNull(PercentWaiverRequested_2.ToString(), true))
-            + (PercentWaiverGranted_1 == null ? "" : ", @PercentWaiverGranted = " + Utils.valNull(PercentWaiverGranted_1.ToString(), true))
-            + (PercentWaiverGranted_2 == null ? "" : ", @PercentWaiverGranted2 = " + Utils.valNull(PercentWaiverGranted_2.ToString(), true))
+            + (PercentWaiverRequested_1 == null ? "" : ", @PercentWaiverRequested = " + Utils.valNull(PercentWaiverRequested_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (PercentWaiverRequested_2 == null ? "" : ", @PercentWaiverRequested2 = " + Utils.valNull(PercentWaiverRequested_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (PercentWaiverGranted_1 == null ? "" : ", @PercentWaiverGranted = " + Utils.valNull(PercentWaiverGranted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (PercentWaiverGranted_2 == null ? "" : ", @PercentWaiverGranted2 = " + Utils.valNull(PercentWaiverGranted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + "";
         }
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -154,10 +155,10 @@ namespace ErpWeb.Services.Models
                     + (!TaxableItemFK_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxableItemFK_2.ToString(), true)}")
                     + (!CurrencyFK_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(CurrencyFK_1.ToString(), true)}")
                     + (!CurrencyFK_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(CurrencyFK_2.ToString(), true)}")
-                    + (!TaxableAmount_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxableAmount_1.ToString(), true)}")
-                    + (!TaxableAmount_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxableAmount_2.ToString(), true)}")
-                    + (!TaxPayableAmount_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxPayableAmount_1.ToString(), true)}")
-                    + (!TaxPayableAmount_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxPayableAmount_2.ToString(), true)}")
+                    + (!TaxableAmount_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")
+                    + (!TaxableAmount_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")
+                    + (!TaxPayableAmount_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxPayableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")
+                    + (!TaxPayableAmount_2.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(TaxPayableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")
                     + (!PayableDueDate_1.HasValue ? "" : $"{Consts.sepComma}{Utils.valNull(Utils.ToDateString(PayableDueDate_1))}")
                     + (!PayableDueDate_2.HasValue ? "" : $"{Consts.sepComma}{Utils.valNull(Utils.ToDateString(PayableDueDate_2))}")
                     + (!BillDetailsFK_1.HasValue ? "" :  $"{Consts.sepComma}{Utils.valNull(BillDetailsFK_1.ToString(), true)}")

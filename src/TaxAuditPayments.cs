@@ -218,8 +218,8 @@ namespace ErpWeb.Services.Models
 			", @EntryID_2="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)+
 			", @TaxAuditFK_1="+ErpWeb.Services.MyCode.Utils.valNull(TaxAuditFK_1.ToString(),true)+
 			", @TaxAuditFK_2="+ErpWeb.Services.MyCode.Utils.valNull(TaxAuditFK_2.ToString(),true)+
-			", @AmountPaid_1="+ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_1.ToString(),true)+
-			", @AmountPaid_2="+ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_2.ToString(),true)+
+			", @AmountPaid_1="+ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)+
+			", @AmountPaid_2="+ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)+
 			", @CurrencyFK_1="+ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(),true)+
 			", @CurrencyFK_2="+ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(),true)+
 			", @TransDate_1="+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1))+

@@ -158,8 +158,8 @@ namespace ErpWeb.Services.Models
 			", @TaxAuditPaymentsFK_2="+ErpWeb.Services.MyCode.Utils.valNull(TaxAuditPaymentsFK_2.ToString(),true)+
 			", @Beneficiary_1="+ErpWeb.Services.MyCode.Utils.valNull(Beneficiary_1.ToString(),true)+
 			", @Beneficiary_2="+ErpWeb.Services.MyCode.Utils.valNull(Beneficiary_2.ToString(),true)+
-			", @Amount_1="+ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(),true)+
-			", @Amount_2="+ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(),true);
+			", @Amount_1="+ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)+
+			", @Amount_2="+ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true);
 		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -230,10 +231,10 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
                 + (TaxableItemFK_2 == null ? "" : " , @TaxableItemFK_2=" + MyCode.Utils.valNull(TaxableItemFK_2.ToString(), true))
                 + (CurrencyFK_1 == null ? "" : " , @CurrencyFK_1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true))
                 + (CurrencyFK_2 == null ? "" : " , @CurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true))
-                + (TaxableAmount_1 == null ? "" : " , @TaxableAmount_1=" + MyCode.Utils.valNull(TaxableAmount_1.ToString(), true))
-                + (TaxableAmount_2 == null ? "" : " , @TaxableAmount_2=" + MyCode.Utils.valNull(TaxableAmount_2.ToString(), true))
-                + (TaxPayableAmount_1 == null ? "" : " , @TaxPayableAmount_1=" + MyCode.Utils.valNull(TaxPayableAmount_1.ToString(), true))
-                + (TaxPayableAmount_2 == null ? "" : " , @TaxPayableAmount_2=" + MyCode.Utils.valNull(TaxPayableAmount_2.ToString(), true))
+                + (TaxableAmount_1 == null ? "" : " , @TaxableAmount_1=" + MyCode.Utils.valNull(TaxableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (TaxableAmount_2 == null ? "" : " , @TaxableAmount_2=" + MyCode.Utils.valNull(TaxableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (TaxPayableAmount_1 == null ? "" : " , @TaxPayableAmount_1=" + MyCode.Utils.valNull(TaxPayableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (TaxPayableAmount_2 == null ? "" : " , @TaxPayableAmount_2=" + MyCode.Utils.valNull(TaxPayableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (PayableDueDate_1 == null ? "" : " , @PayableDueDate_1=N" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PayableDueDate_1)))
                 + (PayableDueDate_2 == null ? "" : " , @PayableDueDate_2=N" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PayableDueDate_2)))
                 + (BillDetailsFK_1 == null ? "" : " , @BillDetailsFK_1=" + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public partial class TaxAuditProcessingAssessment_Search
@@ -131,10 +132,10 @@ namespace ErpWeb.Services.Models
 				    + ((this.TaxableItemFK_2.HasValue) ? ", @TaxableItemFK2=" + MyCode.Utils.valNull(this.TaxableItemFK_2.ToString(), true) : "")
 				    + ((this.CurrencyFK_1.HasValue) ? ", @CurrencyFK=" + MyCode.Utils.valNull(this.CurrencyFK_1.ToString(), true) : "")
 				    + ((this.CurrencyFK_2.HasValue) ? ", @CurrencyFK2=" + MyCode.Utils.valNull(this.CurrencyFK_2.ToString(), true) : "")
-				    + ((this.TaxableAmount_1.HasValue) ? ", @TaxableAmount=" + MyCode.Utils.valNull(this.TaxableAmount_1.ToString(), true) : "")
-				    + ((this.TaxableAmount_2.HasValue) ? ", @TaxableAmount2=" + MyCode.Utils.valNull(this.TaxableAmount_2.ToString(), true) : "")
-				    + ((this.TaxPayableAmount_1.HasValue) ? ", @TaxPayableAmount=" + MyCode.Utils.valNull(this.TaxPayableAmount_1.ToString(), true) : "")
-				    + ((this.TaxPayableAmount_2.HasValue) ? ", @TaxPayableAmount2=" + MyCode.Utils.valNull(this.TaxPayableAmount_2.ToString(), true) : "")
+				    + ((this.TaxableAmount_1.HasValue) ? ", @TaxableAmount=" + MyCode.Utils.valNull(this.TaxableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				    + ((this.TaxableAmount_2.HasValue) ? ", @TaxableAmount2=" + MyCode.Utils.valNull(this.TaxableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				    + ((this.TaxPayableAmount_1.HasValue) ? ", @TaxPayableAmount=" + MyCode.Utils.valNull(this.TaxPayableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				    + ((this.TaxPayableAmount_2.HasValue) ? ", @TaxPayableAmount2=" + MyCode.Utils.valNull(this.TaxPayableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 				    + ((this.PayableDueDate_1.HasValue) ? ", @PayableDueDate=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.PayableDueDate_1)) : "")
 				    + ((this.PayableDueDate_2.HasValue) ? ", @PayableDueDate2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.PayableDueDate_2)) : "")
 				    + ((this.BillDetailsFK_1.HasValue) ? ", @BillDetailsFK=" + MyCode.Utils.valNull(this.BillDetailsFK_1.ToString(), true) : "")

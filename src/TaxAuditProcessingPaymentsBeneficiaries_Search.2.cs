@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System.Web.Mvc;
@@ -79,8 +80,8 @@ namespace ErpWeb.Services.Models
                     ",\"TaxAuditProcessingPaymentsFK_2\":" + Utils.valNull(TaxAuditProcessingPaymentsFK_2.ToString(), true) + "" +
                     ",\"Beneficiary_1\":" + Utils.valNull(Beneficiary_1.ToString(), true) + "" +
                     ",\"Beneficiary_2\":" + Utils.valNull(Beneficiary_2.ToString(), true) + "" +
-                    ",\"Amount_1\":" + Utils.valNull(Amount_1.ToString(), true) + "" +
-                    ",\"Amount_2\":" + Utils.valNull(Amount_2.ToString(), true) + "}";
+                    ",\"Amount_1\":" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" +
+                    ",\"Amount_2\":" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "}";
         }
     }
 }

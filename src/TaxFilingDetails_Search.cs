@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 
@@ -209,10 +210,10 @@ namespace ErpWeb.Services.Models
 (TaxableItemFK_2 == null ? "" : "\n,[@TaxableItemFK_2]=" + MyCode.Utils.valNull(TaxableItemFK_2.ToString(), true)) +
 (CurrencyFK_1 == null ? "" : "\n,[@CurrencyFK_1]=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) +
 (CurrencyFK_2 == null ? "" : "\n,[@CurrencyFK_2]=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) +
-(TaxableAmount_1 == null ? "" : "\n,[@TaxableAmount_1]=" + MyCode.Utils.valNull(TaxableAmount_1.ToString(), true)) +
-(TaxableAmount_2 == null ? "" : "\n,[@TaxableAmount_2]=" + MyCode.Utils.valNull(TaxableAmount_2.ToString(), true)) +
-(TaxPayableAmount_1 == null ? "" : "\n,[@TaxPayableAmount_1]=" + MyCode.Utils.valNull(TaxPayableAmount_1.ToString(), true)) +
-(TaxPayableAmount_2 == null ? "" : "\n,[@TaxPayableAmount_2]=" + MyCode.Utils.valNull(TaxPayableAmount_2.ToString(), true)) +
+(TaxableAmount_1 == null ? "" : "\n,[@TaxableAmount_1]=" + MyCode.Utils.valNull(TaxableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(TaxableAmount_2 == null ? "" : "\n,[@TaxableAmount_2]=" + MyCode.Utils.valNull(TaxableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(TaxPayableAmount_1 == null ? "" : "\n,[@TaxPayableAmount_1]=" + MyCode.Utils.valNull(TaxPayableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(TaxPayableAmount_2 == null ? "" : "\n,[@TaxPayableAmount_2]=" + MyCode.Utils.valNull(TaxPayableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 (PayableDueDate_1 == null ? "" : "\n,[@PayableDueDate_1]=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PayableDueDate_1))) +
 (PayableDueDate_2 == null ? "" : "\n,[@PayableDueDate_2]=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PayableDueDate_2))) +
 (BillDetailsFK_1 == null ? "" : "\n,[@BillDetailsFK_1]=" + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true)) +

@@ -198,8 +198,8 @@ namespace ErpWeb.Services.Models
              ((!TaxFilingPaymentsFK_2.HasValue) ? ", null" : ", " + Utils.valNull(TaxFilingPaymentsFK_2.ToString(), true)) +
              ((!TaxFilingDetailsFK_1.HasValue) ? ", null" : ", " + Utils.valNull(TaxFilingDetailsFK_1.ToString(), true)) +
              ((!TaxFilingDetailsFK_2.HasValue) ? ", null" : ", " + Utils.valNull(TaxFilingDetailsFK_2.ToString(), true)) +
-             ((!ReconciledAmount_1.HasValue) ? ", null" : ", " + Utils.valNull(ReconciledAmount_1.ToString(), true)) +
-             ((!ReconciledAmount_2.HasValue) ? ", null" : ", " + Utils.valNull(ReconciledAmount_2.ToString(), true)) + ""; 
+             ((!ReconciledAmount_1.HasValue) ? ", null" : ", " + Utils.valNull(ReconciledAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+             ((!ReconciledAmount_2.HasValue) ? ", null" : ", " + Utils.valNull(ReconciledAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + ""; 
         } 
     }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 #pragma warning disable 1591
 
 
@@ -134,8 +135,8 @@ this.SysDataSP +
 (!this.EntryID_2.HasValue? "" : " , @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(),true) ) +
 (!this.TaxFilingFK_1.HasValue? "" : " , @TaxFilingFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.TaxFilingFK_1.ToString(),true) ) +
 (!this.TaxFilingFK_2.HasValue? "" : " , @TaxFilingFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.TaxFilingFK_2.ToString(),true) ) +
-(!this.ExpectedAmount_1.HasValue? "" : " , @ExpectedAmount_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.ExpectedAmount_1.ToString(),true) ) +
-(!this.ExpectedAmount_2.HasValue? "" : " , @ExpectedAmount_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.ExpectedAmount_2.ToString(),true) ) +
+(!this.ExpectedAmount_1.HasValue? "" : " , @ExpectedAmount_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.ExpectedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) ) +
+(!this.ExpectedAmount_2.HasValue? "" : " , @ExpectedAmount_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.ExpectedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) ) +
 (!this.CurrencyFK_1.HasValue? "" : " , @CurrencyFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_1.ToString(),true) ) +
 (!this.CurrencyFK_2.HasValue? "" : " , @CurrencyFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_2.ToString(),true) ) +
 (!this.ExpectedDate_1.HasValue? "" : " , @ExpectedDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.ExpectedDate_1.ToDateString()) ) +
@@ -147,8 +148,8 @@ this.SysDataSP +
 (this.PaymentRef_1 == null? "" : " , @PaymentRef_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.PaymentRef_1, false) ) +
 (this.ReceiptRef_1 == null? "" : " , @ReceiptRef_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.ReceiptRef_1, false) ) +
 (this.Notes_1 == null? "" : " , @Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false) ) +
-(!this.AmountReceived_1.HasValue? "" : " , @AmountReceived_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.AmountReceived_1.ToString(),true) ) +
-(!this.AmountReceived_2.HasValue? "" : " , @AmountReceived_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.AmountReceived_2.ToString(),true) ) +
+(!this.AmountReceived_1.HasValue? "" : " , @AmountReceived_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.AmountReceived_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) ) +
+(!this.AmountReceived_2.HasValue? "" : " , @AmountReceived_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.AmountReceived_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) ) +
 (!this.DateReceived_1.HasValue? "" : " , @DateReceived_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.DateReceived_1.ToDateString()) ) +
 (!this.DateReceived_2.HasValue? "" : " , @DateReceived_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.DateReceived_2.ToDateString()) ) +
 (!this.DateConfirmed_1.HasValue? "" : " , @DateConfirmed_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.DateConfirmed_1.ToDateString()) ) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
@@ -279,10 +280,10 @@ namespace ErpWeb.Services.Models
             (TaxableItemFK_2.HasValue ? ",@TaxableItemFK_2=" + Utils.valNull(TaxableItemFK_2.ToString(), true) : "") +
             (CurrencyFK_1.HasValue ? ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true) : "") +
             (CurrencyFK_2.HasValue ? ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true) : "") +
-            (TaxableAmount_1.HasValue ? ",@TaxableAmount_1=" + Utils.valNull(TaxableAmount_1.ToString(), true) : "") +
-            (TaxableAmount_2.HasValue ? ",@TaxableAmount_2=" + Utils.valNull(TaxableAmount_2.ToString(), true) : "") +
-            (TaxPayableAmount_1.HasValue ? ",@TaxPayableAmount_1=" + Utils.valNull(TaxPayableAmount_1.ToString(), true) : "") +
-            (TaxPayableAmount_2.HasValue ? ",@TaxPayableAmount_2=" + Utils.valNull(TaxPayableAmount_2.ToString(), true) : "") +
+            (TaxableAmount_1.HasValue ? ",@TaxableAmount_1=" + Utils.valNull(TaxableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (TaxableAmount_2.HasValue ? ",@TaxableAmount_2=" + Utils.valNull(TaxableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (TaxPayableAmount_1.HasValue ? ",@TaxPayableAmount_1=" + Utils.valNull(TaxPayableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+            (TaxPayableAmount_2.HasValue ? ",@TaxPayableAmount_2=" + Utils.valNull(TaxPayableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
             (PayableDueDate_1.HasValue ? ",@PayableDueDate_1=" + Utils.valNull(Utils.ToDateString(PayableDueDate_1)) : "") +
             (PayableDueDate_2.HasValue ? ",@PayableDueDate_2=" + Utils.valNull(Utils.ToDateString(PayableDueDate_2)) : "") +
             (BillDetailsFK_1.HasValue ? ",@BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +

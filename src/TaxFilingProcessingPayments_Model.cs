@@ -128,10 +128,10 @@ namespace ErpWeb.Services.Models
             (TaxableItemFK_2 == null ? "" : B(622678) + ErpWeb.Services.MyCode.Utils.valNull(TaxableItemFK_2.ToString(), true)) + 
             (CurrencyFK_1 == null ? "" : B(190519) + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) + 
             (CurrencyFK_2 == null ? "" : B(190556) + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) + 
-            (TaxableAmount_1 == null ? "" : B(622721) + ErpWeb.Services.MyCode.Utils.valNull(TaxableAmount_1.ToString(), true)) + 
-            (TaxableAmount_2 == null ? "" : B(622764) + ErpWeb.Services.MyCode.Utils.valNull(TaxableAmount_2.ToString(), true)) + 
-            (TaxPayableAmount_1 == null ? "" : B(622807) + ErpWeb.Services.MyCode.Utils.valNull(TaxPayableAmount_1.ToString(), true)) + 
-            (TaxPayableAmount_2 == null ? "" : B(622856) + ErpWeb.Services.MyCode.Utils.valNull(TaxPayableAmount_2.ToString(), true)) + 
+            (TaxableAmount_1 == null ? "" : B(622721) + ErpWeb.Services.MyCode.Utils.valNull(TaxableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+            (TaxableAmount_2 == null ? "" : B(622764) + ErpWeb.Services.MyCode.Utils.valNull(TaxableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+            (TaxPayableAmount_1 == null ? "" : B(622807) + ErpWeb.Services.MyCode.Utils.valNull(TaxPayableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+            (TaxPayableAmount_2 == null ? "" : B(622856) + ErpWeb.Services.MyCode.Utils.valNull(TaxPayableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
             (PayableDueDate_1 == null ? "" : B(622905) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PayableDueDate_1))) + 
             (PayableDueDate_2 == null ? "" : B(622950) + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PayableDueDate_2))) + 
             (BillDetailsFK_1 == null ? "" : B(229645) + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true)) + 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -146,11 +147,11 @@ namespace ErpWeb.Services.Models
             + (CurrencyFK_1.HasValue ? ", @CurrencyFK_1 = " + MyCode.Utils.valNull(this.CurrencyFK_1.ToString(), true) : "")
             + (CurrencyFK_2.HasValue ? ", @CurrencyFK_2 = " + MyCode.Utils.valNull(this.CurrencyFK_2.ToString(), true) : "")
 
-            + (TaxableAmount_1.HasValue ? ", @TaxableAmount_1 = " + MyCode.Utils.valNull(this.TaxableAmount_1.ToString(), true) : "")
-            + (TaxableAmount_2.HasValue ? ", @TaxableAmount_2 = " + MyCode.Utils.valNull(this.TaxableAmount_2.ToString(), true) : "")
+            + (TaxableAmount_1.HasValue ? ", @TaxableAmount_1 = " + MyCode.Utils.valNull(this.TaxableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (TaxableAmount_2.HasValue ? ", @TaxableAmount_2 = " + MyCode.Utils.valNull(this.TaxableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
-            + (TaxPayableAmount_1.HasValue ? ", @TaxPayableAmount_1 = " + MyCode.Utils.valNull(this.TaxPayableAmount_1.ToString(), true) : "")
-            + (TaxPayableAmount_2.HasValue ? ", @TaxPayableAmount_2 = " + MyCode.Utils.valNull(this.TaxPayableAmount_2.ToString(), true) : "")
+            + (TaxPayableAmount_1.HasValue ? ", @TaxPayableAmount_1 = " + MyCode.Utils.valNull(this.TaxPayableAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (TaxPayableAmount_2.HasValue ? ", @TaxPayableAmount_2 = " + MyCode.Utils.valNull(this.TaxPayableAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 
             + (PayableDueDate_1.HasValue ? ", @PayableDueDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.PayableDueDate_1)) : "")
             + (PayableDueDate_2.HasValue ? ", @PayableDueDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.PayableDueDate_2)) : "")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Dynamic;
@@ -23,8 +24,8 @@ namespace ErpWeb.Services.Models
                 ", @TaxFilingPaymentsFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(TaxFilingPaymentsFK_2.ToString(), true) + 
                 ", @Beneficiary_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Beneficiary_1.ToString(), true) + 
                 ", @Beneficiary_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Beneficiary_2.ToString(), true) + 
-                ", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) + 
-                ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) + 
+                ", @Amount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + 
+                ", @Amount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + 
                 "";
         }
     }

@@ -235,8 +235,8 @@ namespace ErpWeb.Services.Models
 					"', @TaxFilingPaymentsFK_2 = '" + Utils.valNull(this.TaxFilingPaymentsFK_2.ToString(), true) + 
 					"', @Beneficiary_1 = '" + Utils.valNull(this.Beneficiary_1.ToString(), true) + 
 					"', @Beneficiary_2 = '" + Utils.valNull(this.Beneficiary_2.ToString(), true) +
-					"', @Amount_1 = '" + Utils.valNull(this.Amount_1.ToString(), true) + 
-					"', @Amount_2 = " + Utils.valNull(this.Amount_2.ToString(), true);
+					"', @Amount_1 = '" + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + 
+					"', @Amount_2 = " + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true);
 		}
 		public TaxFilingsPaymentsBeneficiaries_Search()
 		{

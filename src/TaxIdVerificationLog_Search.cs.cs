@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Linq.Expressions;
@@ -210,7 +211,7 @@ namespace ErpWeb.Services.Models
                  ", @VerificationDate_1 = " + Utils.valNull(Utils.ToDateString(VerificationDate_1)) + ", @VerificationDate_2 = " + Utils.valNull(Utils.ToDateString(VerificationDate_2)) +
                  ", @VerificationLocationFK_1 = " + Utils.valNull(VerificationLocationFK_1.ToString(), true) + ", @VerificationLocationFK_2 = " + Utils.valNull(VerificationLocationFK_2.ToString(), true) +
                  ", @RelatedTransactionTypeFK_1 = " + Utils.valNull(RelatedTransactionTypeFK_1.ToString(), true) + ", @RelatedTransactionTypeFK_2 = " + Utils.valNull(RelatedTransactionTypeFK_2.ToString(), true) +
-                 ", @TransactionAmount_1 = " + Utils.valNull(TransactionAmount_1.ToString(), true) + ", @TransactionAmount_2 = " + Utils.valNull(TransactionAmount_2.ToString(), true) +
+                 ", @TransactionAmount_1 = " + Utils.valNull(TransactionAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ", @TransactionAmount_2 = " + Utils.valNull(TransactionAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
                  ", @Notes_1 = " + Utils.valNull(Notes_1, false)
                 ;
 

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public partial class TaxRate_Search
@@ -36,8 +37,8 @@ namespace ErpWeb.Services.Models
             (TaxTypeFK_2 != null ? ", @TaxTypeFK2" + "=" + MyCode.Utils.valNull(TaxTypeFK_2.ToString(), true) + "" : "") +
             (TaxAuthorityFK_1 != null ? ", @TaxAuthorityFK" + "=" + MyCode.Utils.valNull(TaxAuthorityFK_1.ToString(), true) + "" : "") +
             (TaxAuthorityFK_2 != null ? ", @TaxAuthorityFK2" + "=" + MyCode.Utils.valNull(TaxAuthorityFK_2.ToString(), true) + "" : "") +
-            (AppliedRate_1 != null ? ", @AppliedRate" + "=" + MyCode.Utils.valNull(AppliedRate_1.ToString(), true) + "" : "") +
-            (AppliedRate_2 != null ? ", @AppliedRate2" + "=" + MyCode.Utils.valNull(AppliedRate_2.ToString(), true) + "" : "") +
+            (AppliedRate_1 != null ? ", @AppliedRate" + "=" + MyCode.Utils.valNull(AppliedRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "") +
+            (AppliedRate_2 != null ? ", @AppliedRate2" + "=" + MyCode.Utils.valNull(AppliedRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "") +
             (StartYear_1 != null ? ", @StartYear" + "=" + MyCode.Utils.valNull(StartYear_1.ToString(), true) + "" : "") +
             (StartYear_2 != null ? ", @StartYear2" + "=" + MyCode.Utils.valNull(StartYear_2.ToString(), true) + "" : "") +
             (StartMonth_1 != null ? ", @StartMonth" + "=" + MyCode.Utils.valNull(StartMonth_1.ToString(), true) + "" : "") +

@@ -270,12 +270,12 @@ namespace ErpWeb.Services.Models
 			   + (!TaxYear_2.HasValue?"": "&TaxYear_2=" + Utils.valNull(TaxYear_2.ToString(), true))
 			   + (!Position_1.HasValue?"": "&Position_1=" + Utils.valNull(Position_1.ToString(), true))
 			   + (!Position_2.HasValue?"": "&Position_2=" + Utils.valNull(Position_2.ToString(), true))
-			   + (!Amount_1.HasValue?"": "&Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-			   + (!Amount_2.HasValue?"": "&Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
-			   + (!AppliedRate_1.HasValue?"": "&AppliedRate_1=" + Utils.valNull(AppliedRate_1.ToString(), true))
-			   + (!AppliedRate_2.HasValue?"": "&AppliedRate_2=" + Utils.valNull(AppliedRate_2.ToString(), true))
-			   + (!TaxDeducted_1.HasValue?"": "&TaxDeducted_1=" + Utils.valNull(TaxDeducted_1.ToString(), true))
-			   + (!TaxDeducted_2.HasValue?"": "&TaxDeducted_2=" + Utils.valNull(TaxDeducted_2.ToString(), true))
+			   + (!Amount_1.HasValue?"": "&Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			   + (!Amount_2.HasValue?"": "&Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			   + (!AppliedRate_1.HasValue?"": "&AppliedRate_1=" + Utils.valNull(AppliedRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			   + (!AppliedRate_2.HasValue?"": "&AppliedRate_2=" + Utils.valNull(AppliedRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			   + (!TaxDeducted_1.HasValue?"": "&TaxDeducted_1=" + Utils.valNull(TaxDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			   + (!TaxDeducted_2.HasValue?"": "&TaxDeducted_2=" + Utils.valNull(TaxDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 			   	 ;
 		}
 		#endregion methods

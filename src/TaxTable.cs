@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 using System.Web;
@@ -172,12 +173,12 @@ namespace ErpWeb.Services.Models
                  (TaxYear_2 == null ? "" : "&TaxYear_2=" + Utils.valNull(TaxYear_2.ToString(), true)) + 
                  (Position_1 == null ? "" : "&Position_1=" + Utils.valNull(Position_1.ToString(), true)) + 
                  (Position_2 == null ? "" : "&Position_2=" + Utils.valNull(Position_2.ToString(), true)) + 
-                 (Amount_1 == null ? "" : "&Amount_1=" + Utils.valNull(Amount_1.ToString(), true)) + 
-                 (Amount_2 == null ? "" : "&Amount_2=" + Utils.valNull(Amount_2.ToString(), true)) + 
-                 (AppliedRate_1 == null ? "" : "&AppliedRate_1=" + Utils.valNull(AppliedRate_1.ToString(), true)) + 
-                 (AppliedRate_2 == null ? "" : "&AppliedRate_2=" + Utils.valNull(AppliedRate_2.ToString(), true)) + 
-                 (TaxDeducted_1 == null ? "" : "&TaxDeducted_1=" + Utils.valNull(TaxDeducted_1.ToString(), true)) + 
-                 (TaxDeducted_2 == null ? "" : "&TaxDeducted_2=" + Utils.valNull(TaxDeducted_2.ToString(), true)) 
+                 (Amount_1 == null ? "" : "&Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                 (Amount_2 == null ? "" : "&Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                 (AppliedRate_1 == null ? "" : "&AppliedRate_1=" + Utils.valNull(AppliedRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                 (AppliedRate_2 == null ? "" : "&AppliedRate_2=" + Utils.valNull(AppliedRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                 (TaxDeducted_1 == null ? "" : "&TaxDeducted_1=" + Utils.valNull(TaxDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                 (TaxDeducted_2 == null ? "" : "&TaxDeducted_2=" + Utils.valNull(TaxDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
                  +"";
 		}
 		#endif

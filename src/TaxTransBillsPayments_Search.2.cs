@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -178,12 +179,12 @@ public  partial class TaxTransBillsPayments_Search
             + (EntryID_2.HasValue ? " and EntryID <=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
             + (TaxTransBillsFK_1.HasValue ? " and TaxTransBillsFK >=" + MyCode.Utils.valNull(TaxTransBillsFK_1.ToString(), true) : "")
             + (TaxTransBillsFK_2.HasValue ? " and TaxTransBillsFK <=" + MyCode.Utils.valNull(TaxTransBillsFK_2.ToString(), true) : "")
-            + (PayerNuban_1.HasValue ? " and PayerNuban >= " + MyCode.Utils.valNull(PayerNuban_1.ToString(), true) : "")
-            + (PayerNuban_2.HasValue ? " and PayerNuban <= " + MyCode.Utils.valNull(PayerNuban_2.ToString(), true) : "")
-            + (PayeeNuban_1.HasValue ? " and PayeeNuban >= " + MyCode.Utils.valNull(PayeeNuban_1.ToString(), true) : "")
-            + (PayeeNuban_2.HasValue ? " and PayeeNuban <= " + MyCode.Utils.valNull(PayeeNuban_2.ToString(), true) : "")
-            + (AmountPaid_1.HasValue ? " and AmountPaid >= " + MyCode.Utils.valNull(AmountPaid_1.ToString(), true) : "")
-            + (AmountPaid_2.HasValue ? " and AmountPaid <= " + MyCode.Utils.valNull(AmountPaid_2.ToString(), true) : "")
+            + (PayerNuban_1.HasValue ? " and PayerNuban >= " + MyCode.Utils.valNull(PayerNuban_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (PayerNuban_2.HasValue ? " and PayerNuban <= " + MyCode.Utils.valNull(PayerNuban_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (PayeeNuban_1.HasValue ? " and PayeeNuban >= " + MyCode.Utils.valNull(PayeeNuban_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (PayeeNuban_2.HasValue ? " and PayeeNuban <= " + MyCode.Utils.valNull(PayeeNuban_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (AmountPaid_1.HasValue ? " and AmountPaid >= " + MyCode.Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (AmountPaid_2.HasValue ? " and AmountPaid <= " + MyCode.Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             + (DatePaid_1.HasValue ? " and DatePaid >=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DatePaid_1)) : "")
             + (DatePaid_2.HasValue ? " and DatePaid <=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DatePaid_2)) : "")
             + (PmtRef_1 == null ? "" : " and PmtRef like " + MyCode.Utils.valNull(PmtRef_1, false));

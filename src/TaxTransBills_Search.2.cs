@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 
@@ -104,8 +105,8 @@ namespace ErpWeb.Services.Models
             s += (!CustomerEmailFK_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(CustomerEmailFK_2.ToString(), true));
             s += (!InvoiceDate_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString((InvoiceDate_1))));
             s += (!InvoiceDate_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString((InvoiceDate_2))));
-            s += (!InvoiceAmount_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceAmount_1.ToString(), true));
-            s += (!InvoiceAmount_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceAmount_2.ToString(), true));
+            s += (!InvoiceAmount_1.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+            s += (!InvoiceAmount_2.HasValue ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
             s += InvoiceRef_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(InvoiceRef_1, false);
             s += Notes_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false);
 

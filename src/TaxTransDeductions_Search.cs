@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -143,8 +144,8 @@ namespace ErpWeb.Services.Models
             + (this.TaxTransDepositFK_2 == null ? "" : "|TaxTransDepositFK_2=" + Utils.valNull(TaxTransDepositFK_2.ToString(),true))
             + (this.TaxTransTaxDetailsFK_1 == null ? "" : "|TaxTransTaxDetailsFK_1=" + Utils.valNull(TaxTransTaxDetailsFK_1.ToString(),true))
             + (this.TaxTransTaxDetailsFK_2 == null ? "" : "|TaxTransTaxDetailsFK_2=" + Utils.valNull(TaxTransTaxDetailsFK_2.ToString(),true))
-            + (this.TaxAmount_1 == null ? "" : "|TaxAmount_1=" + Utils.valNull(TaxAmount_1.ToString(),true))
-            + (this.TaxAmount_2 == null ? "" : "|TaxAmount_2=" + Utils.valNull(TaxAmount_2.ToString(),true))
+            + (this.TaxAmount_1 == null ? "" : "|TaxAmount_1=" + Utils.valNull(TaxAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+            + (this.TaxAmount_2 == null ? "" : "|TaxAmount_2=" + Utils.valNull(TaxAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
             + (this.TaxTransTaxNubanFK_1 == null ? "" : "|TaxTransTaxNubanFK_1=" + Utils.valNull(TaxTransTaxNubanFK_1.ToString(),true))
             + (this.TaxTransTaxNubanFK_2 == null ? "" : "|TaxTransTaxNubanFK_2=" + Utils.valNull(TaxTransTaxNubanFK_2.ToString(),true))
             + (this.DatePosted_1 == null ? "" : "|DatePosted_1=" + Utils.valNull(Utils.ToDateString(DatePosted_1)))

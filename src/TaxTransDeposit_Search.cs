@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Linq;
@@ -33,8 +34,8 @@ namespace ErpWeb.Services.Models
                 + (TaxTransPayeeNubanFK_1 == null ? "" : ",@TaxTransPayeeNubanFK_1=" + @Utils.valNull(TaxTransPayeeNubanFK_1.ToString(), true))
                 + (TaxTransPayeeNubanFK_2 == null ? "" : ",@TaxTransPayeeNubanFK_2=" + @Utils.valNull(TaxTransPayeeNubanFK_2.ToString(), true))
                 + (BankUniqueTransRef_1 == null ? "" : ",@BankUniqueTransRef_1=" + @Utils.valNull(BankUniqueTransRef_1, false))
-                + (AmountReceived_1 == null ? "" : ",@AmountReceived_1=" + @Utils.valNull(AmountReceived_1.ToString(), true))
-                + (AmountReceived_2 == null ? "" : ",@AmountReceived_2=" + @Utils.valNull(AmountReceived_2.ToString(), true))
+                + (AmountReceived_1 == null ? "" : ",@AmountReceived_1=" + @Utils.valNull(AmountReceived_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (AmountReceived_2 == null ? "" : ",@AmountReceived_2=" + @Utils.valNull(AmountReceived_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (DateReceived_1 == null ? "" : ",@DateReceived_1=" + @Utils.valNull(Utils.ToDateString(DateReceived_1)))
                 + (DateReceived_2 == null ? "" : ",@DateReceived_2=" + @Utils.valNull(Utils.ToDateString(DateReceived_2)))
                 + (PayerNuban_1 == null ? "" : ",@PayerNuban_1=" + @Utils.valNull(PayerNuban_1, false)) + "";

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -116,8 +117,8 @@ namespace ErpWeb.Services.Models
                  + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                  + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                  + (TaxTypeName_1 == null ? "" : ",@TaxTypeName_1=" + Utils.valNull(TaxTypeName_1))
-                 + (!TaxRate_1.HasValue ? "" : ",@TaxRate_1=" + Utils.valNull(TaxRate_1.ToString(), true))
-                 + (!TaxRate_2.HasValue ? "" : ",@TaxRate_2=" + Utils.valNull(TaxRate_2.ToString(), true))
+                 + (!TaxRate_1.HasValue ? "" : ",@TaxRate_1=" + Utils.valNull(TaxRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                 + (!TaxRate_2.HasValue ? "" : ",@TaxRate_2=" + Utils.valNull(TaxRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                  + (!IsMonthlyInvoiced_1.HasValue ? "" : ",@IsMonthlyInvoiced_1=" + Utils.valNull(IsMonthlyInvoiced_1.ToString(), true))
                  + (!IsAnnualyInvoiced_1.HasValue ? "" : ",@IsAnnualyInvoiced_1=" + Utils.valNull(IsAnnualyInvoiced_1.ToString(), true))
                  + (!IsTransactionBased_1.HasValue ? "" : ",@IsTransactionBased_1=" + Utils.valNull(IsTransactionBased_1.ToString(), true))

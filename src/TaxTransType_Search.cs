@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -17,7 +18,7 @@ namespace ErpWeb.Services.Models
         {
             string search_str = "";
 
-            search_str = "EXEC " + SysDataSP + " @CloudUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" + (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (TaxTransTypeName_1 != null ? ", @TaxTransTypeName_1 = " + Utils.valNull(TaxTransTypeName_1, false) : "") + (TaxRate_1.HasValue ? ", @TaxRate_1 = " + Utils.valNull(TaxRate_1.ToString(), true) : "") + (TaxRate_2.HasValue ? ", @TaxRate_2 = " + Utils.valNull(TaxRate_2.ToString(), true) : "");
+            search_str = "EXEC " + SysDataSP + " @CloudUserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" + (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") + (TaxTransTypeName_1 != null ? ", @TaxTransTypeName_1 = " + Utils.valNull(TaxTransTypeName_1, false) : "") + (TaxRate_1.HasValue ? ", @TaxRate_1 = " + Utils.valNull(TaxRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (TaxRate_2.HasValue ? ", @TaxRate_2 = " + Utils.valNull(TaxRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
 
             return search_str;
 

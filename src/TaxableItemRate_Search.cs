@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
                     + (((TaxableItemFK_1 == null) ? "" : ", @TaxableItemFK_1 = " + Utils.valNull(TaxableItemFK_1.ToString(), true))) + (((TaxableItemFK_2 == null) ? "" : ", @TaxableItemFK_2 = " + Utils.valNull(TaxableItemFK_2.ToString(), true)))
                     + (((DateStarted_1 == null) ? "" : ", @DateStarted_1 = " + Utils.valNull(Utils.ToDateString(DateStarted_1)))) + (((DateStarted_2 == null) ? "" : ", @DateStarted_2 = " + Utils.valNull(Utils.ToDateString(DateStarted_2))))
                     + (((DateStopped_1 == null) ? "" : ", @DateStopped_1 = " + Utils.valNull(Utils.ToDateString(DateStopped_1)))) + (((DateStopped_2 == null) ? "" : ", @DateStopped_2 = " + Utils.valNull(Utils.ToDateString(DateStopped_2))))
-                    + (((TaxableRatePercent_1 == null) ? "" : ", @TaxableRatePercent_1 = " + Utils.valNull(TaxableRatePercent_1.ToString(), true))) + (((TaxableRatePercent_2 == null) ? "" : ", @TaxableRatePercent_2 = " + Utils.valNull(TaxableRatePercent_2.ToString(), true)))
+                    + (((TaxableRatePercent_1 == null) ? "" : ", @TaxableRatePercent_1 = " + Utils.valNull(TaxableRatePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))) + (((TaxableRatePercent_2 == null) ? "" : ", @TaxableRatePercent_2 = " + Utils.valNull(TaxableRatePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
                     + (((ApplyTaxTable_1 == null) ? "" : ", @ApplyTaxTable_1 = " + Utils.valNull(ApplyTaxTable_1.ToString(), true)))
                     + (((IsDeduction_1 == null) ? "" : ", @IsDeduction_1 = " + Utils.valNull(IsDeduction_1.ToString(), true)))
                     ;

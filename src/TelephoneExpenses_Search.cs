@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Bson;
@@ -83,8 +84,8 @@ namespace ErpWeb.Services.Models
                  + "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)
                  + "&GLTransFK_1=" + Utils.valNull(GLTransFK_1.ToString(), true)
                  + "&GLTransFK_2=" + Utils.valNull(GLTransFK_2.ToString(), true)
-                 + "&Amount_1=" + Utils.valNull(Amount_1.ToString(), true)
-                 + "&Amount_2=" + Utils.valNull(Amount_2.ToString(), true)
+                 + "&Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                 + "&Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
                  + "&CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true)
                  + "&CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true)
                  + "&EmployeeFK_1=" + Utils.valNull(EmployeeFK_1.ToString(), true)

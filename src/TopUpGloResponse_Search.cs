@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -268,10 +269,10 @@ namespace ErpWeb.Services.Models
 (TopupGloTransFK_2.HasValue ? Utils.valNull(TopupGloTransFK_2.ToString(), true): "") +
 (ErsReference_1 != null ? Utils.valNull(ErsReference_1, false): "")+
 (ResultCode_1 != null ? Utils.valNull(ResultCode_1, false): "")+
-(RequestedTopupAmount_1.HasValue ? Utils.valNull(RequestedTopupAmount_1.ToString(), true): "") +
-(RequestedTopupAmount_2.HasValue ? Utils.valNull(RequestedTopupAmount_2.ToString(), true): "") +
-(SenderAccountBalance_1.HasValue ? Utils.valNull(SenderAccountBalance_1.ToString(), true): "") +
-(SenderAccountBalance_2.HasValue ? Utils.valNull(SenderAccountBalance_2.ToString(), true): "") +
+(RequestedTopupAmount_1.HasValue ? Utils.valNull(RequestedTopupAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
+(RequestedTopupAmount_2.HasValue ? Utils.valNull(RequestedTopupAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
+(SenderAccountBalance_1.HasValue ? Utils.valNull(SenderAccountBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
+(SenderAccountBalance_2.HasValue ? Utils.valNull(SenderAccountBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
 (status_1 != null ? Utils.valNull(status_1, false): "")+
 (Msisdn_1 != null ? Utils.valNull(Msisdn_1, false): "")+
 (PurchaseCount_1.HasValue ? Utils.valNull(PurchaseCount_1.ToString(), true): "") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Data.SqlClient;
@@ -169,12 +170,12 @@ namespace ErpWeb.Services.Models
 				+ (Response_1 != null ? ",@Response_1=" + Utils.valNull(Response_1, false) : "")
 				+ (TopUpGloClientFK_1.HasValue ? ",@TopUpGloClientFK_1=" + Utils.valNull(TopUpGloClientFK_1.ToString(), true) : "")
 				+ (TopUpGloClientFK_2.HasValue ? ",@TopUpGloClientFK_2=" + Utils.valNull(TopUpGloClientFK_2.ToString(), true) : "")
-				+ (Amount_1.HasValue ? ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true) : "")
-				+ (Amount_2.HasValue ? ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true) : "")
+				+ (Amount_1.HasValue ? ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (Amount_2.HasValue ? ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 				+ (ErsReference_1 != null ? ",@ErsReference_1=" + Utils.valNull(ErsReference_1, false) : "")
 				+ (ResultCode_1 != null ? ",@ResultCode_1=" + Utils.valNull(ResultCode_1, false) : "")
-				+ (SenderAccountBalance_1.HasValue ? ",@SenderAccountBalance_1=" + Utils.valNull(SenderAccountBalance_1.ToString(), true) : "")
-				+ (SenderAccountBalance_2.HasValue ? ",@SenderAccountBalance_2=" + Utils.valNull(SenderAccountBalance_2.ToString(), true) : "")
+				+ (SenderAccountBalance_1.HasValue ? ",@SenderAccountBalance_1=" + Utils.valNull(SenderAccountBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (SenderAccountBalance_2.HasValue ? ",@SenderAccountBalance_2=" + Utils.valNull(SenderAccountBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 				+ (status_1 != null ? ",@status_1=" + Utils.valNull(status_1, false) : "")
 				+ (Msisdn_1 != null ? ",@Msisdn_1=" + Utils.valNull(Msisdn_1, false) : "")
 				+ (ProductDetailsSerialKey_1 != null ? ",@ProductDetailsSerialKey_1=" + Utils.valNull(ProductDetailsSerialKey_1, false) : "")

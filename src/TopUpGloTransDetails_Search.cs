@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -69,12 +70,12 @@ namespace ErpWeb.Services.Models
                 + (Response_1 == null ? "" : ", @Response_1=" + ErpWeb.Services.MyCode.Utils.valNull(Response_1, false))
                 + (TopUpGloClientFK_1 == null ? "" : ", @TopUpGloClientFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(TopUpGloClientFK_1.ToString(), true))
                 + (TopUpGloClientFK_2 == null ? "" : ", @TopUpGloClientFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(TopUpGloClientFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (ErsReference_1 == null ? "" : ", @ErsReference_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErsReference_1, false))
                 + (ResultCode_1 == null ? "" : ", @ResultCode_1=" + ErpWeb.Services.MyCode.Utils.valNull(ResultCode_1, false))
-                + (SenderAccountBalance_1 == null ? "" : ", @SenderAccountBalance_1=" + ErpWeb.Services.MyCode.Utils.valNull(SenderAccountBalance_1.ToString(), true))
-                + (SenderAccountBalance_2 == null ? "" : ", @SenderAccountBalance_2=" + ErpWeb.Services.MyCode.Utils.valNull(SenderAccountBalance_2.ToString(), true))
+                + (SenderAccountBalance_1 == null ? "" : ", @SenderAccountBalance_1=" + ErpWeb.Services.MyCode.Utils.valNull(SenderAccountBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (SenderAccountBalance_2 == null ? "" : ", @SenderAccountBalance_2=" + ErpWeb.Services.MyCode.Utils.valNull(SenderAccountBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (status_1 == null ? "" : ", @status_1=" + ErpWeb.Services.MyCode.Utils.valNull(status_1, false))
                 + (Msisdn_1 == null ? "" : ", @Msisdn_1=" + ErpWeb.Services.MyCode.Utils.valNull(Msisdn_1, false))
                 + (ProductDetailsSerialKey_1 == null ? "" : ", @ProductDetailsSerialKey_1=" + ErpWeb.Services.MyCode.Utils.valNull(ProductDetailsSerialKey_1, false))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Web.Script.Serialization;
@@ -141,9 +142,9 @@ namespace ErpWeb.Services.Models
                 + (TopupGloRequestFK_2 == null ? "" : @",
                             @TopupGloRequestFK_2			= " + MyCode.Utils.valNull(TopupGloRequestFK_2.ToString(), true))
                 + (FixedAmount_1 == null ? "" : @",
-                            @FixedAmount_1					= " + MyCode.Utils.valNull(FixedAmount_1.ToString(), true))
+                            @FixedAmount_1					= " + MyCode.Utils.valNull(FixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (FixedAmount_2 == null ? "" : @",
-                            @FixedAmount_2					= " + MyCode.Utils.valNull(FixedAmount_2.ToString(), true))
+                            @FixedAmount_2					= " + MyCode.Utils.valNull(FixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (ParentFK_1 == null ? "" : @",
                             @ParentFK_1						= " + MyCode.Utils.valNull(ParentFK_1.ToString(), true))
                 + (ParentFK_2 == null ? "" : @",
@@ -169,9 +170,9 @@ namespace ErpWeb.Services.Models
                 + (Vendor_1 == null ? "" : @",
                             @Vendor_1						= " + MyCode.Utils.valNull(Vendor_1, false))
                 + (UserCommissionPercent_1 == null ? "" : @",
-                            @UserCommissionPercent_1		= " + MyCode.Utils.valNull(UserCommissionPercent_1.ToString(), true))
+                            @UserCommissionPercent_1		= " + MyCode.Utils.valNull(UserCommissionPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (UserCommissionPercent_2 == null ? "" : @",
-                            @UserCommissionPercent_2		= " + MyCode.Utils.valNull(UserCommissionPercent_2.ToString(), true))
+                            @UserCommissionPercent_2		= " + MyCode.Utils.valNull(UserCommissionPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (DateConfirmed_1 == null ? "" : @",
                             @DateConfirmed_1				= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateConfirmed_1)))
                 + (DateConfirmed_2 == null ? "" : @",

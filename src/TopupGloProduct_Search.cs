@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -21,8 +22,8 @@ namespace ErpWeb.Services.Models
                 + ((ProductType_1 == null) ? "" : "&ProductType_1=" + Utils.valNull(ProductType_1, false))
                 + ((TopupGloRequestFK_1 == null) ? "" : "&TopupGloRequestFK_1=" + Utils.valNull(TopupGloRequestFK_1.ToString(), true))
                 + ((TopupGloRequestFK_2 == null) ? "" : "&TopupGloRequestFK_2=" + Utils.valNull(TopupGloRequestFK_2.ToString(), true))
-                + ((FixedAmount_1 == null) ? "" : "&FixedAmount_1=" + Utils.valNull(FixedAmount_1.ToString(), true))
-                + ((FixedAmount_2 == null) ? "" : "&FixedAmount_2=" + Utils.valNull(FixedAmount_2.ToString(), true))
+                + ((FixedAmount_1 == null) ? "" : "&FixedAmount_1=" + Utils.valNull(FixedAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + ((FixedAmount_2 == null) ? "" : "&FixedAmount_2=" + Utils.valNull(FixedAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + ((ParentFK_1 == null) ? "" : "&ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true))
                 + ((ParentFK_2 == null) ? "" : "&ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), true))
                 + ((NewValidity_1 == null) ? "" : "&NewValidity_1=" + Utils.valNull(NewValidity_1.ToString(), true))
@@ -35,8 +36,8 @@ namespace ErpWeb.Services.Models
                 + ((GloPlanID_2 == null) ? "" : "&GloPlanID_2=" + Utils.valNull(GloPlanID_2.ToString(), true))
                 + ((ServiceProvider_1 == null) ? "" : "&ServiceProvider_1=" + Utils.valNull(ServiceProvider_1, false))
                 + ((Vendor_1 == null) ? "" : "&Vendor_1=" + Utils.valNull(Vendor_1, false))
-                + ((UserCommissionPercent_1 == null) ? "" : "&UserCommissionPercent_1=" + Utils.valNull(UserCommissionPercent_1.ToString(), true))
-                + ((UserCommissionPercent_2 == null) ? "" : "&UserCommissionPercent_2=" + Utils.valNull(UserCommissionPercent_2.ToString(), true))
+                + ((UserCommissionPercent_1 == null) ? "" : "&UserCommissionPercent_1=" + Utils.valNull(UserCommissionPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + ((UserCommissionPercent_2 == null) ? "" : "&UserCommissionPercent_2=" + Utils.valNull(UserCommissionPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + ((DateConfirmed_1 == null) ? "" : "&DateConfirmed_1=" + Utils.valNull(Utils.ToDateString(DateConfirmed_1)))
                 + ((DateConfirmed_2 == null) ? "" : "&DateConfirmed_2=" + Utils.valNull(Utils.ToDateString(DateConfirmed_2)))
                 ;

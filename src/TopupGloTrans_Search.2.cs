@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 
@@ -445,8 +446,8 @@ namespace ErpWeb.Services.Models
 				"" + (!_TopupFK_2.HasValue? "" : ", @TopupFK_2=" + MyCode.Utils.valNull( _TopupFK_2.ToString(),true)) +
 				"" + (!_ProductFK_1.HasValue? "" : ", @ProductFK_1=" + MyCode.Utils.valNull( _ProductFK_1.ToString(),true)) +
 				"" + (!_ProductFK_2.HasValue? "" : ", @ProductFK_2=" + MyCode.Utils.valNull( _ProductFK_2.ToString(),true)) +
-				"" + (!_Amount_1.HasValue? "" : ", @Amount_1=" + MyCode.Utils.valNull( _Amount_1.ToString(),true)) +
-				"" + (!_Amount_2.HasValue? "" : ", @Amount_2=" + MyCode.Utils.valNull( _Amount_2.ToString(),true)) +
+				"" + (!_Amount_1.HasValue? "" : ", @Amount_1=" + MyCode.Utils.valNull( _Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
+				"" + (!_Amount_2.HasValue? "" : ", @Amount_2=" + MyCode.Utils.valNull( _Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)) +
 				"" + (!_CurrencyFK_1.HasValue? "" : ", @CurrencyFK_1=" + MyCode.Utils.valNull( _CurrencyFK_1.ToString(),true)) +
 				"" + (!_CurrencyFK_2.HasValue? "" : ", @CurrencyFK_2=" + MyCode.Utils.valNull( _CurrencyFK_2.ToString(),true)) +
 				"" + (!_TransDate_1.HasValue? "" : ", @TransDate_1=" + MyCode.Utils.valNull( MyCode.Utils.ToDateString(_TransDate_1))) +

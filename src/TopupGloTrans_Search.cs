@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Text;
@@ -50,8 +51,8 @@ namespace ErpWeb.Services.Models
             qcbuilder.Append(ProductFK_2.HasValue ? ", \"ProductFK_2\": \"" + Utils.valNull(ProductFK_2.ToString(), true) : "");
             // Amount goes through decimal.ToString, which follows the current thread culture.
             // Under a culture with a comma decimal separator, 12.5 renders as "12,5".
-            qcbuilder.Append(Amount_1.HasValue ? ", \"Amount_1\": \"" + Utils.valNull(Amount_1.ToString(), true) : "");
-            qcbuilder.Append(Amount_2.HasValue ? ", \"Amount_2\": \"" + Utils.valNull(Amount_2.ToString(), true) : "");
+            qcbuilder.Append(Amount_1.HasValue ? ", \"Amount_1\": \"" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
+            qcbuilder.Append(Amount_2.HasValue ? ", \"Amount_2\": \"" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
             qcbuilder.Append(CurrencyFK_1.HasValue ? ", \"CurrencyFK_1\": \"" + Utils.valNull(CurrencyFK_1.ToString(), true) : "");
             qcbuilder.Append(CurrencyFK_2.HasValue ? ", \"CurrencyFK_2\": \"" + Utils.valNull(CurrencyFK_2.ToString(), true) : "");
             // Date filters go through Utils.ToDateString rather than ToString. valNull is called

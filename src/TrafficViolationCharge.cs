@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -275,8 +276,8 @@ namespace ErpWeb.Services.Models
 				+ (ViolationTypeFK_2 == null ? "" : " ,@ViolationTypeFK_2 = " + Utils.valNull(ViolationTypeFK_2.ToString(), true))
 				+ (BillItemFK_1 == null ? "" : " ,@BillItemFK_1 = " + Utils.valNull(BillItemFK_1.ToString(), true))
 				+ (BillItemFK_2 == null ? "" : " ,@BillItemFK_2 = " + Utils.valNull(BillItemFK_2.ToString(), true))
-				+ (PenaltyAmount_1 == null ? "" : " ,@PenaltyAmount_1 = " + Utils.valNull(PenaltyAmount_1.ToString(), true))
-				+ (PenaltyAmount_2 == null ? "" : " ,@PenaltyAmount_2 = " + Utils.valNull(PenaltyAmount_2.ToString(), true))
+				+ (PenaltyAmount_1 == null ? "" : " ,@PenaltyAmount_1 = " + Utils.valNull(PenaltyAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (PenaltyAmount_2 == null ? "" : " ,@PenaltyAmount_2 = " + Utils.valNull(PenaltyAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (CurrencyFK_1 == null ? "" : " ,@CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true))
 				+ (CurrencyFK_2 == null ? "" : " ,@CurrencyFK_2 = " + Utils.valNull(CurrencyFK_2.ToString(), true));
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
@@ -149,8 +150,8 @@ namespace ErpWeb.Services.Models
                 $"{{'\"Name\"':'\"_ValueDate_2\"','\"Value\"':'{Utils.valNull(Utils.ToDateString(this.ValueDate_2))}'}}," +
                 $"{{'\"Name\"':'\"_BankAccountFK_1\"','\"Value\"':'{Utils.valNull(this.BankAccountFK_1.ToString(), true)}'}}," +
                 $"{{'\"Name\"':'\"_BankAccountFK_2\"','\"Value\"':'{Utils.valNull(this.BankAccountFK_2.ToString(), true)}'}}," +
-                $"{{'\"Name\"':'\"_Amount_1\"','\"Value\"':'{Utils.valNull(this.Amount_1.ToString(), true)}'}}," +
-                $"{{'\"Name\"':'\"_Amount_2\"','\"Value\"':'{Utils.valNull(this.Amount_2.ToString(), true)}'}}," +
+                $"{{'\"Name\"':'\"_Amount_1\"','\"Value\"':'{Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}'}}," +
+                $"{{'\"Name\"':'\"_Amount_2\"','\"Value\"':'{Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}'}}," +
                 $"{{'\"Name\"':'\"_PaymentRef_1\"','\"Value\"':'{Utils.valNull(this.PaymentRef_1, false)}'}}," +
                 $"{{'\"Name\"':'\"_ReceiptRef_1\"','\"Value\"':'{Utils.valNull(this.ReceiptRef_1, false)}'}}," +
                 $"{{'\"Name\"':'\"_CurrencyFK_1\"','\"Value\"':'{Utils.valNull(this.CurrencyFK_1.ToString(), true)}'}}," +

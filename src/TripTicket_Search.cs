@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 
@@ -48,10 +49,10 @@ namespace ErpWeb.Services.Models
 			(TicketTypeFK_2 == null ? "" : $",@pTicketTypeFK_2={Utils.valNull(TicketTypeFK_2.ToString(), true)}") +
 			(TicketTenorFK_1 == null ? "" : $",@pTicketTenorFK_1={Utils.valNull(TicketTenorFK_1.ToString(), true)}") +
 			(TicketTenorFK_2 == null ? "" : $",@pTicketTenorFK_2={Utils.valNull(TicketTenorFK_2.ToString(), true)}") +
-			(AmountPaid_1 == null ? "" : $",@pAmountPaid_1={Utils.valNull(AmountPaid_1.ToString(), true)}") +
-			(AmountPaid_2 == null ? "" : $",@pAmountPaid_2={Utils.valNull(AmountPaid_2.ToString(), true)}") +
-			(TransactionFee_1 == null ? "" : $",@pTransactionFee_1={Utils.valNull(TransactionFee_1.ToString(), true)}") +
-			(TransactionFee_2 == null ? "" : $",@pTransactionFee_2={Utils.valNull(TransactionFee_2.ToString(), true)}") +
+			(AmountPaid_1 == null ? "" : $",@pAmountPaid_1={Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}") +
+			(AmountPaid_2 == null ? "" : $",@pAmountPaid_2={Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}") +
+			(TransactionFee_1 == null ? "" : $",@pTransactionFee_1={Utils.valNull(TransactionFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}") +
+			(TransactionFee_2 == null ? "" : $",@pTransactionFee_2={Utils.valNull(TransactionFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}") +
 			(TicketID_1 == null ? "" : $",@pTicketID_1={Utils.valNull(TicketID_1, false)}") +
 			(ChatLoginFK_1 == null ? "" : $",@pChatLoginFK_1={Utils.valNull(ChatLoginFK_1.ToString(), true)}") +
 			(ChatLoginFK_2 == null ? "" : $",@pChatLoginFK_2={Utils.valNull(ChatLoginFK_2.ToString(), true)}");

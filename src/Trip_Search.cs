@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -188,14 +189,14 @@ namespace ErpWeb.Services.Models
 				(EstimatedStartTime_2.HasValue ? ",@EstimatedStartTime_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EstimatedStartTime_2)) : "")+
 				(EstimatedEndTime_1.HasValue ? ",@EstimatedEndTime_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EstimatedEndTime_1)) : "")+
 				(EstimatedEndTime_2.HasValue ? ",@EstimatedEndTime_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EstimatedEndTime_2)) : "")+
-				(EstimatedDistance_1.HasValue ? ",@EstimatedDistance_1=" + MyCode.Utils.valNull(EstimatedDistance_1.ToString(), true) : "")+
-				(EstimatedDistance_2.HasValue ? ",@EstimatedDistance_2=" + MyCode.Utils.valNull(EstimatedDistance_2.ToString(), true) : "")+
-				(ActualDistance_1.HasValue ? ",@ActualDistance_1=" + MyCode.Utils.valNull(ActualDistance_1.ToString(), true) : "")+
-				(ActualDistance_2.HasValue ? ",@ActualDistance_2=" + MyCode.Utils.valNull(ActualDistance_2.ToString(), true) : "")+
-				(EstimatedFare_1.HasValue ? ",@EstimatedFare_1=" + MyCode.Utils.valNull(EstimatedFare_1.ToString(), true) : "")+
-				(EstimatedFare_2.HasValue ? ",@EstimatedFare_2=" + MyCode.Utils.valNull(EstimatedFare_2.ToString(), true) : "")+
-				(ActualFare_1.HasValue ? ",@ActualFare_1=" + MyCode.Utils.valNull(ActualFare_1.ToString(), true) : "")+
-				(ActualFare_2.HasValue ? ",@ActualFare_2=" + MyCode.Utils.valNull(ActualFare_2.ToString(), true) : "");
+				(EstimatedDistance_1.HasValue ? ",@EstimatedDistance_1=" + MyCode.Utils.valNull(EstimatedDistance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")+
+				(EstimatedDistance_2.HasValue ? ",@EstimatedDistance_2=" + MyCode.Utils.valNull(EstimatedDistance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")+
+				(ActualDistance_1.HasValue ? ",@ActualDistance_1=" + MyCode.Utils.valNull(ActualDistance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")+
+				(ActualDistance_2.HasValue ? ",@ActualDistance_2=" + MyCode.Utils.valNull(ActualDistance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")+
+				(EstimatedFare_1.HasValue ? ",@EstimatedFare_1=" + MyCode.Utils.valNull(EstimatedFare_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")+
+				(EstimatedFare_2.HasValue ? ",@EstimatedFare_2=" + MyCode.Utils.valNull(EstimatedFare_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")+
+				(ActualFare_1.HasValue ? ",@ActualFare_1=" + MyCode.Utils.valNull(ActualFare_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")+
+				(ActualFare_2.HasValue ? ",@ActualFare_2=" + MyCode.Utils.valNull(ActualFare_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
 		
 		}
 	}

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using Newtonsoft.Json;
@@ -30,12 +31,12 @@ namespace ErpWeb.Services.Models
 				  + (EndDate_2 == null ? "" : ", @EndDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2)))
 				  + (MobileNo_1 == null ? "" : ", @MobileNo_1 = " + ErpWeb.Services.MyCode.Utils.valNull(MobileNo_1))
 				  + (GoogleStreetName_1 == null ? "" : ", @GoogleStreetName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(GoogleStreetName_1))
-				  + (Lat_1 == null ? "" : ", @Lat_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Lat_1.ToString(), true))
-				  + (Lat_2 == null ? "" : ", @Lat_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Lat_2.ToString(), true))
-				  + (Lng_1 == null ? "" : ", @Lng_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Lng_1.ToString(), true))
-				  + (Lng_2 == null ? "" : ", @Lng_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Lng_2.ToString(), true))
-				  + (Balance_1 == null ? "" : ", @Balance_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Balance_1.ToString(), true))
-				  + (Balance_2 == null ? "" : ", @Balance_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Balance_2.ToString(), true))
+				  + (Lat_1 == null ? "" : ", @Lat_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				  + (Lat_2 == null ? "" : ", @Lat_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				  + (Lng_1 == null ? "" : ", @Lng_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				  + (Lng_2 == null ? "" : ", @Lng_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				  + (Balance_1 == null ? "" : ", @Balance_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Balance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				  + (Balance_2 == null ? "" : ", @Balance_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Balance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				  + (DefaultNfcCardFK_1 == null ? "" : ", @DefaultNfcCardFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DefaultNfcCardFK_1.ToString(), true))
 				  + (DefaultNfcCardFK_2 == null ? "" : ", @DefaultNfcCardFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DefaultNfcCardFK_2.ToString(), true))
 				  + (IsApproved_1 == null ? "" : ", @IsApproved_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IsApproved_1.ToString(), true))

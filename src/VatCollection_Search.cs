@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -37,12 +38,12 @@ namespace ErpWeb.Services.Models
                      (TransCount_2.HasValue ? ",@A1186       = " + Utils.valNull(TransCount_2.ToString(), true) : "") +
                      (CurrencyFK_1.HasValue ? ",@A1172       = " + Utils.valNull(CurrencyFK_1.ToString(), true) : "") +
                      (CurrencyFK_2.HasValue ? ",@A1173       = " + Utils.valNull(CurrencyFK_2.ToString(), true) : "") +
-                     (VatAmount_1.HasValue ? ",@A1187       = " + Utils.valNull(VatAmount_1.ToString(), true) : "") +
-                     (VatAmount_2.HasValue ? ",@A1188       = " + Utils.valNull(VatAmount_2.ToString(), true) : "") +
-                     (PrincipalAmount_1.HasValue ? ",@A1189       = " + Utils.valNull(PrincipalAmount_1.ToString(), true) : "") +
-                     (PrincipalAmount_2.HasValue ? ",@A1190       = " + Utils.valNull(PrincipalAmount_2.ToString(), true) : "") +
-                     (TransactionAmount_1.HasValue ? ",@A1191       = " + Utils.valNull(TransactionAmount_1.ToString(), true) : "") +
-                     (TransactionAmount_2.HasValue ? ",@A1192       = " + Utils.valNull(TransactionAmount_2.ToString(), true) : "") +
+                     (VatAmount_1.HasValue ? ",@A1187       = " + Utils.valNull(VatAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                     (VatAmount_2.HasValue ? ",@A1188       = " + Utils.valNull(VatAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                     (PrincipalAmount_1.HasValue ? ",@A1189       = " + Utils.valNull(PrincipalAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                     (PrincipalAmount_2.HasValue ? ",@A1190       = " + Utils.valNull(PrincipalAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                     (TransactionAmount_1.HasValue ? ",@A1191       = " + Utils.valNull(TransactionAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                     (TransactionAmount_2.HasValue ? ",@A1192       = " + Utils.valNull(TransactionAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                      (TransactionSourceFK_1.HasValue ? ",@A1193       = " + Utils.valNull(TransactionSourceFK_1.ToString(), true) : "") +
                      (TransactionSourceFK_2.HasValue ? ",@A1194       = " + Utils.valNull(TransactionSourceFK_2.ToString(), true) : "") +
                      (VatRemittanceFK_1.HasValue ? ",@A1195       = " + Utils.valNull(VatRemittanceFK_1.ToString(), true) : "") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.Models;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -137,8 +138,8 @@ namespace ErpWeb.Services.Models
                      + (!PeriodCoveredEnd_1.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PeriodCoveredEnd_1)))) + (!PeriodCoveredEnd_2.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PeriodCoveredEnd_2))))
                      + (!FilingDate_1.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FilingDate_1)))) + (!FilingDate_2.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(FilingDate_2))))
                      + (!CurrencyFK_1.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true))) + (!CurrencyFK_2.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)))
-                     + (!VatInFromSales_1.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(VatInFromSales_1.ToString(), true))) + (!VatInFromSales_2.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(VatInFromSales_2.ToString(), true)))
-                     + (!VatOutFromPurchases_1.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(VatOutFromPurchases_1.ToString(), true))) + (!VatOutFromPurchases_2.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(VatOutFromPurchases_2.ToString(), true)))
+                     + (!VatInFromSales_1.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(VatInFromSales_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))) + (!VatInFromSales_2.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(VatInFromSales_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+                     + (!VatOutFromPurchases_1.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(VatOutFromPurchases_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))) + (!VatOutFromPurchases_2.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(VatOutFromPurchases_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
                      + (!VatBillDetailsFK_1.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(VatBillDetailsFK_1.ToString(), true))) + (!VatBillDetailsFK_2.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(VatBillDetailsFK_2.ToString(), true)))
                      + (!SalesTaxBillDetailsFK_1.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(SalesTaxBillDetailsFK_1.ToString(), true))) + (!SalesTaxBillDetailsFK_2.HasValue ? "" : ("|" + ErpWeb.Services.MyCode.Utils.valNull(SalesTaxBillDetailsFK_2.ToString(), true)))
                      + "";

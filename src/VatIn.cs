@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.Models.Objects;
 using System;
@@ -209,10 +210,10 @@ namespace ErpWeb.Services.Models // VatIn
                 + (!this.IncomeSourceFK_2.HasValue ? "" : ", incomesourcefk_=" + Utils.valNull(this.IncomeSourceFK_2.ToString(), true))
                 + (!this.CurrencyFK_1.HasValue ? "" : ", currencyfk_=" + Utils.valNull(this.CurrencyFK_1.ToString(), true))
                 + (!this.CurrencyFK_2.HasValue ? "" : ", currencyfk_=" + Utils.valNull(this.CurrencyFK_2.ToString(), true))
-                + (!this.GrossAmount_1.HasValue ? "" : ", grossamount_=" + Utils.valNull(this.GrossAmount_1.ToString(), true))
-                + (!this.GrossAmount_2.HasValue ? "" : ", grossamount_=" + Utils.valNull(this.GrossAmount_2.ToString(), true))
-                + (!this.VatIncluded_1.HasValue ? "" : ", vatincluded_=" + Utils.valNull(this.VatIncluded_1.ToString(), true))
-                + (!this.VatIncluded_2.HasValue ? "" : ", vatincluded_=" + Utils.valNull(this.VatIncluded_2.ToString(), true))
+                + (!this.GrossAmount_1.HasValue ? "" : ", grossamount_=" + Utils.valNull(this.GrossAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!this.GrossAmount_2.HasValue ? "" : ", grossamount_=" + Utils.valNull(this.GrossAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!this.VatIncluded_1.HasValue ? "" : ", vatincluded_=" + Utils.valNull(this.VatIncluded_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!this.VatIncluded_2.HasValue ? "" : ", vatincluded_=" + Utils.valNull(this.VatIncluded_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (!this.SettlementTypeFK_1.HasValue ? "" : ", settlementtypefk_=" + Utils.valNull(this.SettlementTypeFK_1.ToString(), true))
                 + (!this.SettlementTypeFK_2.HasValue ? "" : ", settlementtypefk_=" + Utils.valNull(this.SettlementTypeFK_2.ToString(), true))
                 + (!this.IceCheckFK_1.HasValue ? "" : ", icecheckfk_=" + Utils.valNull(this.IceCheckFK_1.ToString(), true))

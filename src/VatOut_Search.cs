@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -116,10 +117,10 @@ namespace ErpWeb.Services.Models
             (ExpenditureSourceFK_2 == null ? "" : " " + Utils.valNull(ExpenditureSourceFK_2.ToString(), true)) +
             (CurrencyFK_1 == null ? "" : " " + Utils.valNull(CurrencyFK_1.ToString(), true)) +
             (CurrencyFK_2 == null ? "" : " " + Utils.valNull(CurrencyFK_2.ToString(), true)) +
-            (GrossAmount_1 == null ? "" : " " + Utils.valNull(GrossAmount_1.ToString(), true)) +
-            (GrossAmount_2 == null ? "" : " " + Utils.valNull(GrossAmount_2.ToString(), true)) +
-            (VatIncluded_1 == null ? "" : " " + Utils.valNull(VatIncluded_1.ToString(), true)) +
-            (VatIncluded_2 == null ? "" : " " + Utils.valNull(VatIncluded_2.ToString(), true)) +
+            (GrossAmount_1 == null ? "" : " " + Utils.valNull(GrossAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (GrossAmount_2 == null ? "" : " " + Utils.valNull(GrossAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (VatIncluded_1 == null ? "" : " " + Utils.valNull(VatIncluded_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (VatIncluded_2 == null ? "" : " " + Utils.valNull(VatIncluded_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (SettlementTypeFK_1 == null ? "" : " " + Utils.valNull(SettlementTypeFK_1.ToString(), true)) +
             (SettlementTypeFK_2 == null ? "" : " " + Utils.valNull(SettlementTypeFK_2.ToString(), true)) +
             (IcePaymentFK_1 == null ? "" : " " + Utils.valNull(IcePaymentFK_1.ToString(), true)) +

@@ -221,8 +221,8 @@ namespace ErpWeb.Services.Models
             ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true) +
             ", @VatFilingFK_1 = " + MyCode.Utils.valNull(VatFilingFK_1.ToString(), true) +
             ", @VatFilingFK_2 = " + MyCode.Utils.valNull(VatFilingFK_2.ToString(), true) +
-            ", @AmountPaid_1 = " + MyCode.Utils.valNull(AmountPaid_1.ToString(), true) +
-            ", @AmountPaid_2 = " + MyCode.Utils.valNull(AmountPaid_2.ToString(), true) +
+            ", @AmountPaid_1 = " + MyCode.Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+            ", @AmountPaid_2 = " + MyCode.Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
             ", @PaymentDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PaymentDate_1)) +
             ", @PaymentDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(PaymentDate_2)) +
             ", @PaymentRef_1 = " + MyCode.Utils.valNull(PaymentRef_1, false) +

@@ -152,8 +152,8 @@ namespace ErpWeb.Services.Models
 				",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) +
 				",@VatFilingFK_1=" + Utils.valNull(VatFilingFK_1.ToString(), true) +
 				",@VatFilingFK_2=" + Utils.valNull(VatFilingFK_2.ToString(), true) +
-				",@AmountPaid_1=" + Utils.valNull(AmountPaid_1.ToString(), true) +
-				",@AmountPaid_2=" + Utils.valNull(AmountPaid_2.ToString(), true) +
+				",@AmountPaid_1=" + Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+				",@AmountPaid_2=" + Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
 				",@PaymentDate_1=" + Utils.valNull(Utils.ToDateString(PaymentDate_1)) +
 				",@PaymentDate_2=" + Utils.valNull(Utils.ToDateString(PaymentDate_2)) +
 				",@PaymentRef_1=" + Utils.valNull(PaymentRef_1, false) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
 	using System;
@@ -188,8 +189,8 @@ namespace ErpWeb.Services.Models
 				+ ((this.EntryID_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))
 				+ ((this.EntryID_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
 				+ ((this.RemittanceRef_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.RemittanceRef_1,false))
-				+ ((this.VatAmountRemitted_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatAmountRemitted_1.ToString(),true))
-				+ ((this.VatAmountRemitted_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatAmountRemitted_2.ToString(),true))
+				+ ((this.VatAmountRemitted_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatAmountRemitted_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+				+ ((this.VatAmountRemitted_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.VatAmountRemitted_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
 				+ ((this.DateRemitted_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateRemitted_1)))
 				+ ((this.DateRemitted_2 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateRemitted_2)))
 				+ ((this.CurrencyFK_1 == null)? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_1.ToString(),true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.Entity;
 using ErpWeb.Services.MyCode;
@@ -105,8 +106,8 @@ public partial class VatRemittance_Search
             (EntryID_1.HasValue == false ? "" : " , @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) + 
             (EntryID_2.HasValue == false ? "" : " , @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) + 
             (RemittanceRef_1 == null ? "" : " , @RemittanceRef_1 = " + Utils.valNull(RemittanceRef_1, false)) + 
-            (VatAmountRemitted_1.HasValue == false ? "" : " , @VatAmountRemitted_1 = " + Utils.valNull(VatAmountRemitted_1.ToString(), true)) + 
-            (VatAmountRemitted_2.HasValue == false ? "" : " , @VatAmountRemitted_2 = " + Utils.valNull(VatAmountRemitted_2.ToString(), true)) + 
+            (VatAmountRemitted_1.HasValue == false ? "" : " , @VatAmountRemitted_1 = " + Utils.valNull(VatAmountRemitted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+            (VatAmountRemitted_2.HasValue == false ? "" : " , @VatAmountRemitted_2 = " + Utils.valNull(VatAmountRemitted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
             (DateRemitted_1.HasValue == false ? "" : " , @DateRemitted_1 = " + Utils.valNull(Utils.ToDateString(DateRemitted_1))) + 
             (DateRemitted_2.HasValue == false ? "" : " , @DateRemitted_2 = " + Utils.valNull(Utils.ToDateString(DateRemitted_2))) + 
             (CurrencyFK_1.HasValue == false ? "" : " , @CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true)) + 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -274,8 +275,8 @@ namespace ErpWeb.Services.Models
 				    (EntryID_2 == null ? "" : ",@__r_EntryIDto = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + 
 				    (VehicleClassFK_1 == null ? "" : ",@VehicleClassFKfrom = " + ErpWeb.Services.MyCode.Utils.valNull(VehicleClassFK_1.ToString(), true)) + 
 				    (VehicleClassFK_2 == null ? "" : ",@VehicleClassFKto = " + ErpWeb.Services.MyCode.Utils.valNull(VehicleClassFK_2.ToString(), true)) + 
-				    (HackneyFee_1 == null ? "" : ",@HackneyFeefrom = " + ErpWeb.Services.MyCode.Utils.valNull(HackneyFee_1.ToString(), true)) + 
-				    (HackneyFee_2 == null ? "" : ",@HackneyFeeto = " + ErpWeb.Services.MyCode.Utils.valNull(HackneyFee_2.ToString(), true)) + 
+				    (HackneyFee_1 == null ? "" : ",@HackneyFeefrom = " + ErpWeb.Services.MyCode.Utils.valNull(HackneyFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+				    (HackneyFee_2 == null ? "" : ",@HackneyFeeto = " + ErpWeb.Services.MyCode.Utils.valNull(HackneyFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
 				    (CurrencyFK_1 == null ? "" : ",@CurrencyFKfrom = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) + 
 				    (CurrencyFK_2 == null ? "" : ",@CurrencyFKto = " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) + 
 				    (FeeFrequencyFK_1 == null ? "" : ",@FeeFrequencyFKfrom = " + ErpWeb.Services.MyCode.Utils.valNull(FeeFrequencyFK_1.ToString(), true)) + 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -128,8 +129,8 @@ namespace ErpWeb.Services.Models
                 EntryID_2.HasValue==false ? "" : "@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true),
                 VehicleClassFK_1.HasValue==false ? "" : "@VehicleClassFK_1=" + Utils.valNull(VehicleClassFK_1.ToString(),true),
                 VehicleClassFK_2.HasValue==false ? "" : "@VehicleClassFK_2=" + Utils.valNull(VehicleClassFK_2.ToString(),true),
-                HackneyFee_1.HasValue==false ? "" : "@HackneyFee_1=" + Utils.valNull(HackneyFee_1.ToString(),true),
-                HackneyFee_2.HasValue==false ? "" : "@HackneyFee_2=" + Utils.valNull(HackneyFee_2.ToString(),true),
+                HackneyFee_1.HasValue==false ? "" : "@HackneyFee_1=" + Utils.valNull(HackneyFee_1?.ToString(CultureInfo.InvariantCulture) ?? "",true),
+                HackneyFee_2.HasValue==false ? "" : "@HackneyFee_2=" + Utils.valNull(HackneyFee_2?.ToString(CultureInfo.InvariantCulture) ?? "",true),
                 CurrencyFK_1.HasValue==false ? "" : "@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(),true),
                 CurrencyFK_2.HasValue==false ? "" : "@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(),true),
                 FeeFrequencyFK_1.HasValue==false ? "" : "@FeeFrequencyFK_1=" + Utils.valNull(FeeFrequencyFK_1.ToString(),true),

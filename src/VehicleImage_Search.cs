@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -204,10 +205,10 @@ namespace ErpWeb.Services.Models
  	strCriteria += (MimeType_1 == null ? "" : " AND tblVehicleImages.MimeType >= " + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false));
  	strCriteria += (Notes_1 == null ? "" : " AND tblVehicleImages.Notes >= " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false));
  	strCriteria += (GoogleStreetName_1 == null ? "" : " AND tblVehicleImages.GoogleStreetName >= " + ErpWeb.Services.MyCode.Utils.valNull(GoogleStreetName_1, false));
- 	strCriteria += (Lat_1 == null ? "" : " AND tblVehicleImages.Lat >= " + ErpWeb.Services.MyCode.Utils.valNull(Lat_1.ToString(), true));
- 	strCriteria += (Lat_2 == null ? "" : " AND tblVehicleImages.Lat <= "  + ErpWeb.Services.MyCode.Utils.valNull(Lat_2.ToString(), true));
- 	strCriteria += (Lng_1 == null ? "" : " AND tblVehicleImages.Lng >= " + ErpWeb.Services.MyCode.Utils.valNull(Lng_1.ToString(), true));
- 	strCriteria += (Lng_2 == null ? "" : " AND tblVehicleImages.Lng <= "  + ErpWeb.Services.MyCode.Utils.valNull(Lng_2.ToString(), true));
+ 	strCriteria += (Lat_1 == null ? "" : " AND tblVehicleImages.Lat >= " + ErpWeb.Services.MyCode.Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+ 	strCriteria += (Lat_2 == null ? "" : " AND tblVehicleImages.Lat <= "  + ErpWeb.Services.MyCode.Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+ 	strCriteria += (Lng_1 == null ? "" : " AND tblVehicleImages.Lng >= " + ErpWeb.Services.MyCode.Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+ 	strCriteria += (Lng_2 == null ? "" : " AND tblVehicleImages.Lng <= "  + ErpWeb.Services.MyCode.Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
   
             return strCriteria;
         }

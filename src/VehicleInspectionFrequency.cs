@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -209,8 +210,8 @@ namespace ErpWeb.Services.Models
                 (IsCommericalUse_1 == null ? "" : "&IsCommericalUse_1=" + Utils.valNull(IsCommericalUse_1.ToString(), true)) +
                 (FrequencyFK_1 == null ? "" : "&FrequencyFK_1=" + Utils.valNull(FrequencyFK_1.ToString(), true)) +
                 (FrequencyFK_2 == null ? "" : "&FrequencyFK_2=" + Utils.valNull(FrequencyFK_2.ToString(), true)) +
-                (InspectionFee_1 == null ? "" : "&InspectionFee_1=" + Utils.valNull(InspectionFee_1.ToString(), true)) +
-                (InspectionFee_2 == null ? "" : "&InspectionFee_2=" + Utils.valNull(InspectionFee_2.ToString(), true)) +
+                (InspectionFee_1 == null ? "" : "&InspectionFee_1=" + Utils.valNull(InspectionFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (InspectionFee_2 == null ? "" : "&InspectionFee_2=" + Utils.valNull(InspectionFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (PostingChartFK_1 == null ? "" : "&PostingChartFK_1=" + Utils.valNull(PostingChartFK_1.ToString(), true)) +
                 (PostingChartFK_2 == null ? "" : "&PostingChartFK_2=" + Utils.valNull(PostingChartFK_2.ToString(), true));
         }

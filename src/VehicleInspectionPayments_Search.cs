@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
 using System;
@@ -80,8 +81,8 @@ namespace ErpWeb.Services.Models
 				",@ValueDate_2=" + Utils.valNull(Utils.ToDateString(this.ValueDate_2)) + " " +
 				",@BankAccountFK_1='" + Utils.valNull(this.BankAccountFK_1.ToString(), true) + "' " +
 				",@BankAccountFK_2='" + Utils.valNull(this.BankAccountFK_2.ToString(), true) + "' " +
-				",@Amount_1='" + Utils.valNull(this.Amount_1.ToString(), true) + "' " +
-				",@Amount_2='" + Utils.valNull(this.Amount_2.ToString(), true) + "' " +
+				",@Amount_1='" + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "' " +
+				",@Amount_2='" + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "' " +
 				",@PaymentRef_1=" + Utils.valNull(this.PaymentRef_1, false) + " " +
 				",@ReceiptRef_1=" + Utils.valNull(this.ReceiptRef_1, false) + " " +
 				",@CurrencyFK_1='" + Utils.valNull(this.CurrencyFK_1.ToString(), true) + "' " +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -136,8 +137,8 @@ namespace ErpWeb.Services.Models
 				"@pValueDate2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.ValueDate_2)) + ", " +
 				"@pBankAccountFK1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.BankAccountFK_1.ToString(), true) + ", " +
 				"@pBankAccountFK2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.BankAccountFK_2.ToString(), true) + ", " +
-				"@pAmount1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.Amount_1.ToString(), true) + ", " +
-				"@pAmount2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.Amount_2.ToString(), true) + ", " +
+				"@pAmount1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ", " +
+				"@pAmount2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ", " +
 				"@pPaymentRef = " + ErpWeb.Services.MyCode.Utils.valNull(SqlText(this.PaymentRef_1), false) + ", " +
 				"@pReceiptRef = " + ErpWeb.Services.MyCode.Utils.valNull(SqlText(this.ReceiptRef_1), false) + ", " +
 				"@pCurrencyFK1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_1.ToString(), true) + ", " +

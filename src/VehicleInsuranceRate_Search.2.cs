@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
 using System;
@@ -154,8 +155,8 @@ public DateTime? DateEnded_2 {get;set;}
 				+ (VehicleTypeFK_2 == null ? "" : ", @VehicleTypeFK_2 = " + Utils.valNull(VehicleTypeFK_2.ToString(), true)) 
 				+ (InsuranceTypeFK_1 == null ? "" : ", @InsuranceTypeFK_1 = " + Utils.valNull(InsuranceTypeFK_1.ToString(), true)) 
 				+ (InsuranceTypeFK_2 == null ? "" : ", @InsuranceTypeFK_2 = " + Utils.valNull(InsuranceTypeFK_2.ToString(), true)) 
-				+ (Premium_1 == null ? "" : ", @Premium_1 = " + Utils.valNull(Premium_1.ToString(), true)) 
-				+ (Premium_2 == null ? "" : ", @Premium_2 = " + Utils.valNull(Premium_2.ToString(), true)) 
+				+ (Premium_1 == null ? "" : ", @Premium_1 = " + Utils.valNull(Premium_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
+				+ (Premium_2 == null ? "" : ", @Premium_2 = " + Utils.valNull(Premium_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
 				+ (DateStarted_1 == null ? "" : ", @DateStarted_1 = " + Utils.valNull(Utils.ToDateString(DateStarted_1))) 
 				+ (DateStarted_2 == null ? "" : ", @DateStarted_2 = " + Utils.valNull(Utils.ToDateString(DateStarted_2))) 
 				+ (DateEnded_1 == null ? "" : ", @DateEnded_1 = " + Utils.valNull(Utils.ToDateString(DateEnded_1))) 

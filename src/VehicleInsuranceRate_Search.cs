@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.SqlClient;
 
@@ -61,8 +62,8 @@ namespace ErpWeb.Services.Models
 											((this.VehicleTypeFK_2 == null) ? "" : ", @VehicleTypeFK_2 = " + Utils.valNull(this.VehicleTypeFK_2.ToString(), true)) +
 											((this.InsuranceTypeFK_1 == null) ? "" : ", @InsuranceTypeFK_1 = " + Utils.valNull(this.InsuranceTypeFK_1.ToString(), true)) +
 											((this.InsuranceTypeFK_2 == null) ? "" : ", @InsuranceTypeFK_2 = " + Utils.valNull(this.InsuranceTypeFK_2.ToString(), true)) +
-											((this.Premium_1 == null) ? "" : ", @Premium_1 = " + Utils.valNull(this.Premium_1.ToString(), true)) +
-											((this.Premium_2 == null) ? "" : ", @Premium_2 = " + Utils.valNull(this.Premium_2.ToString(), true)) +
+											((this.Premium_1 == null) ? "" : ", @Premium_1 = " + Utils.valNull(this.Premium_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+											((this.Premium_2 == null) ? "" : ", @Premium_2 = " + Utils.valNull(this.Premium_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 											((this.DateStarted_1 == null) ? "" : ", @DateStarted_1 = " + Utils.valNull(Utils.ToDateString(this.DateStarted_1))) +
 											((this.DateStarted_2 == null) ? "" : ", @DateStarted_2 = " + Utils.valNull(Utils.ToDateString(this.DateStarted_2))) +
 											((this.DateEnded_1 == null) ? "" : ", @DateEnded_1 = " + Utils.valNull(Utils.ToDateString(this.DateEnded_1))) +

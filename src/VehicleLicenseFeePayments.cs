@@ -211,7 +211,7 @@ private Int32? _PaidBy_2 = null;
 				+ "', " + Utils.valNull(Utils.ToDateString(TransDate_1)) + "," + Utils.valNull(Utils.ToDateString(TransDate_2))
 				+ ", " + Utils.valNull(Utils.ToDateString(ValueDate_1)) + "," + Utils.valNull(Utils.ToDateString(ValueDate_2))
 				+ ", '" + Utils.valNull(BankAccountFK_1.ToString(),true) + "','" + Utils.valNull(BankAccountFK_2.ToString(), true)
-				+ "', '" + Utils.valNull(Amount_1.ToString(),true) + "','" + Utils.valNull(Amount_2.ToString(), true)
+				+ "', '" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "','" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 				+ "', " + Utils.valNull(PaymentRef_1,false) + "," + Utils.valNull(ReceiptRef_1,false)
 				+ ", '" + Utils.valNull(CurrencyFK_1.ToString(),true) + "','" + Utils.valNull(CurrencyFK_2.ToString(), true)
 				+ "', '" + Utils.valNull(PaidBy_1.ToString(),true) + "'," + Utils.valNull(PaidBy_2.ToString(), true);

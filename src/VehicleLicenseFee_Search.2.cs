@@ -1,3 +1,4 @@
+using System.Globalization;
 using CSys = A.OTWB;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -125,9 +126,9 @@ public partial class VehicleLicenseFee_Search
  +
 (VehicleClassFK_2.HasValue? CSys.B(662877) + ErpWeb.Services.MyCode.Utils.valNull(VehicleClassFK_2.ToString(), true): "")
  +
-(LicenseFee_1.HasValue? CSys.B(665260) + ErpWeb.Services.MyCode.Utils.valNull(LicenseFee_1.ToString(), true): "")
+(LicenseFee_1.HasValue? CSys.B(665260) + ErpWeb.Services.MyCode.Utils.valNull(LicenseFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true): "")
  +
-(LicenseFee_2.HasValue? CSys.B(665297) + ErpWeb.Services.MyCode.Utils.valNull(LicenseFee_2.ToString(), true): "")
+(LicenseFee_2.HasValue? CSys.B(665297) + ErpWeb.Services.MyCode.Utils.valNull(LicenseFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true): "")
  +
 (CurrencyFK_1.HasValue? CSys.B(190519) + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true): "")
  +

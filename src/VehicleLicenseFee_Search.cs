@@ -1,3 +1,4 @@
+using System.Globalization;
 #pragma warning disable CS0108 // Member hides inherited member; missing new keyword
 #pragma warning disable CS0105 // Duplicate using directive
 #pragma warning disable CS0162 // Unreachable code detected
@@ -27,8 +28,8 @@ namespace ErpWeb.Services.Models;
 			+ $"{(EntryID_2.HasValue ? " and A.[EntryID] <= " + Utils.valNull(EntryID_2.ToString(),true) : "")}"
 			+ $"{(VehicleClassFK_1.HasValue ? " and A.[VehicleClassFK] >= " + Utils.valNull(VehicleClassFK_1.ToString(),true) : "")}"
 			+ $"{(VehicleClassFK_2.HasValue ? " and A.[VehicleClassFK] <= " + Utils.valNull(VehicleClassFK_2.ToString(),true) : "")}"
-			+ $"{(LicenseFee_1.HasValue ? " and A.[LicenseFee] >= " + Utils.valNull(LicenseFee_1.ToString(),true) : "")}"
-			+ $"{(LicenseFee_2.HasValue ? " and A.[LicenseFee] <= " + Utils.valNull(LicenseFee_2.ToString(),true) : "")}"
+			+ $"{(LicenseFee_1.HasValue ? " and A.[LicenseFee] >= " + Utils.valNull(LicenseFee_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")}"
+			+ $"{(LicenseFee_2.HasValue ? " and A.[LicenseFee] <= " + Utils.valNull(LicenseFee_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "")}"
 			+ $"{(CurrencyFK_1.HasValue ? " and A.[CurrencyFK] >= " + Utils.valNull(CurrencyFK_1.ToString(),true) : "")}"
 			+ $"{(CurrencyFK_2.HasValue ? " and A.[CurrencyFK] <= " + Utils.valNull(CurrencyFK_2.ToString(),true) : "")}"
 			+ $"{(FeeFrequencyFK_1.HasValue ? " and A.[FeeFrequencyFK] >= " + Utils.valNull(FeeFrequencyFK_1.ToString(),true) : "")}"

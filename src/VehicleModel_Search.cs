@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -107,16 +108,16 @@ namespace ErpWeb.Services.Models
 				 + (VehicleMakeFK_2.HasValue ? ",@VehicleMakeFK_2=" + Utils.valNull(VehicleMakeFK_2.ToString(), true) : "")
 				 + (FuelTypeFK_1.HasValue ? ",@FuelTypeFK_1=" + Utils.valNull(FuelTypeFK_1.ToString(), true) : "")
 				 + (FuelTypeFK_2.HasValue ? ",@FuelTypeFK_2=" + Utils.valNull(FuelTypeFK_2.ToString(), true) : "")
-				 + (FuelCapacity_1.HasValue ? ",@FuelCapacity_1=" + Utils.valNull(FuelCapacity_1.ToString(), true) : "")
-				 + (FuelCapacity_2.HasValue ? ",@FuelCapacity_2=" + Utils.valNull(FuelCapacity_2.ToString(), true) : "")
-				 + (EngineCapacity_1.HasValue ? ",@EngineCapacity_1=" + Utils.valNull(EngineCapacity_1.ToString(), true) : "")
-				 + (EngineCapacity_2.HasValue ? ",@EngineCapacity_2=" + Utils.valNull(EngineCapacity_2.ToString(), true) : "")
+				 + (FuelCapacity_1.HasValue ? ",@FuelCapacity_1=" + Utils.valNull(FuelCapacity_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				 + (FuelCapacity_2.HasValue ? ",@FuelCapacity_2=" + Utils.valNull(FuelCapacity_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				 + (EngineCapacity_1.HasValue ? ",@EngineCapacity_1=" + Utils.valNull(EngineCapacity_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				 + (EngineCapacity_2.HasValue ? ",@EngineCapacity_2=" + Utils.valNull(EngineCapacity_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 				 + (KgWeight_1.HasValue ? ",@KgWeight_1=" + Utils.valNull(KgWeight_1.ToString(), true) : "")
 				 + (KgWeight_2.HasValue ? ",@KgWeight_2=" + Utils.valNull(KgWeight_2.ToString(), true) : "")
 				 + (WheelCount_1.HasValue ? ",@WheelCount_1=" + Utils.valNull(WheelCount_1.ToString(), true) : "")
 				 + (WheelCount_2.HasValue ? ",@WheelCount_2=" + Utils.valNull(WheelCount_2.ToString(), true) : "")
-				 + (BrandnewPrice_1.HasValue ? ",@BrandnewPrice_1=" + Utils.valNull(BrandnewPrice_1.ToString(), true) : "")
-				 + (BrandnewPrice_2.HasValue ? ",@BrandnewPrice_2=" + Utils.valNull(BrandnewPrice_2.ToString(), true) : "")
+				 + (BrandnewPrice_1.HasValue ? ",@BrandnewPrice_1=" + Utils.valNull(BrandnewPrice_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				 + (BrandnewPrice_2.HasValue ? ",@BrandnewPrice_2=" + Utils.valNull(BrandnewPrice_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 				 + (CurrencyFK_1.HasValue ? ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true) : "")
 				 + (CurrencyFK_2.HasValue ? ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true) : "")
 				;

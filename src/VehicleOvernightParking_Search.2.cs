@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -96,9 +97,9 @@ namespace ErpWeb.Services.Models
                   + ", @AddressLocationFK_1=" + Utils.valNull(AddressLocationFK_1.ToString(), true) + ""
 
                   + ", @AddressLocationFK_2=" + Utils.valNull(AddressLocationFK_2.ToString(), true) + ""
-                  + ", @ParkingFee_1=" + Utils.valNull(ParkingFee_1.ToString(), true) + ""
+                  + ", @ParkingFee_1=" + Utils.valNull(ParkingFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ""
 
-                  + ", @ParkingFee_2=" + Utils.valNull(ParkingFee_2.ToString(), true) + ""
+                  + ", @ParkingFee_2=" + Utils.valNull(ParkingFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ""
                   + ", @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true) + ""
 
                   + ", @CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true) + ""

@@ -43,16 +43,16 @@ namespace ErpWeb.Services.Models
                 (TransferFrom_2 == null ? "" : ",@TransferFrom_2=" + MyCode.Utils.valNull(TransferFrom_2.ToString(), true)) +
                 (TransferTo_1 == null ? "" : ",@TransferTo_1=" + MyCode.Utils.valNull(TransferTo_1.ToString(), true)) +
                 (TransferTo_2 == null ? "" : ",@TransferTo_2=" + MyCode.Utils.valNull(TransferTo_2.ToString(), true)) +
-                (OdometerReading_1 == null ? "" : ",@OdometerReading_1=" + MyCode.Utils.valNull(OdometerReading_1.ToString(), true)) +
-                (OdometerReading_2 == null ? "" : ",@OdometerReading_2=" + MyCode.Utils.valNull(OdometerReading_2.ToString(), true)) +
+                (OdometerReading_1 == null ? "" : ",@OdometerReading_1=" + MyCode.Utils.valNull(OdometerReading_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (OdometerReading_2 == null ? "" : ",@OdometerReading_2=" + MyCode.Utils.valNull(OdometerReading_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (TransferDate_1 == null ? "" : ",@TransferDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransferDate_1))) +
                 (TransferDate_2 == null ? "" : ",@TransferDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransferDate_2))) +
                 (VehicleConditionFK_1 == null ? "" : ",@VehicleConditionFK_1=" + MyCode.Utils.valNull(VehicleConditionFK_1.ToString(), true)) +
                 (VehicleConditionFK_2 == null ? "" : ",@VehicleConditionFK_2=" + MyCode.Utils.valNull(VehicleConditionFK_2.ToString(), true)) +
                 (BillDetailsFK_1 == null ? "" : ",@BillDetailsFK_1=" + MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true)) +
                 (BillDetailsFK_2 == null ? "" : ",@BillDetailsFK_2=" + MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true)) +
-                (ConsiderationAmount_1 == null ? "" : ",@ConsiderationAmount_1=" + MyCode.Utils.valNull(ConsiderationAmount_1.ToString(), true)) +
-                (ConsiderationAmount_2 == null ? "" : ",@ConsiderationAmount_2=" + MyCode.Utils.valNull(ConsiderationAmount_2.ToString(), true)) +
+                (ConsiderationAmount_1 == null ? "" : ",@ConsiderationAmount_1=" + MyCode.Utils.valNull(ConsiderationAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (ConsiderationAmount_2 == null ? "" : ",@ConsiderationAmount_2=" + MyCode.Utils.valNull(ConsiderationAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (CurrencyFK_1 == null ? "" : ",@CurrencyFK_1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) +
                 (CurrencyFK_2 == null ? "" : ",@CurrencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true));
             return s;

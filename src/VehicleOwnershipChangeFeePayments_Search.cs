@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -32,8 +33,8 @@ namespace ErpWeb.Services.Models
             Constants.cPARZN + Utils.valNull(Utils.ToDateString(ValueDate_2)) +
             Constants.cPARII + Utils.valNull(BankAccountFK_1.ToString(), true) +
             Constants.cPARIJ + Utils.valNull(BankAccountFK_2.ToString(), true) +
-            Constants.cPAROE + Utils.valNull(Amount_1.ToString(), true) +
-            Constants.cPAROF + Utils.valNull(Amount_2.ToString(), true) +
+            Constants.cPAROE + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
+            Constants.cPAROF + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
             Constants.cPARON + Utils.valNull(PaymentRef_1, false) +
             Constants.cPAROO + Utils.valNull(ReceiptRef_1, false) +
             Constants.cPARI + Utils.valNull(CurrencyFK_1.ToString(), true) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -112,8 +113,8 @@ namespace ErpWeb.Services.Models
 				 + ((this.EntryID_2 == null)? "" : (", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)))
 				 + ((this.VehicleClassFK_1 == null)? "" : (", @VehicleClassFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.VehicleClassFK_1.ToString(), true)))
 				 + ((this.VehicleClassFK_2 == null)? "" : (", @VehicleClassFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.VehicleClassFK_2.ToString(), true)))
-				 + ((this.OwnershipChangeFee_1 == null)? "" : (", @OwnershipChangeFee_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.OwnershipChangeFee_1.ToString(), true)))
-				 + ((this.OwnershipChangeFee_2 == null)? "" : (", @OwnershipChangeFee_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.OwnershipChangeFee_2.ToString(), true)))
+				 + ((this.OwnershipChangeFee_1 == null)? "" : (", @OwnershipChangeFee_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.OwnershipChangeFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+				 + ((this.OwnershipChangeFee_2 == null)? "" : (", @OwnershipChangeFee_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.OwnershipChangeFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
 				 + ((this.CurrencyFK_1 == null)? "" : (", @CurrencyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_1.ToString(), true)))
 				 + ((this.CurrencyFK_2 == null)? "" : (", @CurrencyFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(this.CurrencyFK_2.ToString(), true)))
 				 + ((this.FeeFrequencyFK_1 == null)? "" : (", @FeeFrequencyFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(this.FeeFrequencyFK_1.ToString(), true)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -26,8 +27,8 @@ namespace ErpWeb.Services.Models
             (EntryID_2 == null ? "" : Constants.cPARD + Utils.valNull(EntryID_2.ToString(), true)) +
             (VehicleClassFK_1 == null ? "" : Constants.cPARE + Utils.valNull(VehicleClassFK_1.ToString(), true)) +
             (VehicleClassFK_2 == null ? "" : Constants.cPARF + Utils.valNull(VehicleClassFK_2.ToString(), true)) +
-            (OwnershipChangeFee_1 == null ? "" : Constants.cPARG + Utils.valNull(OwnershipChangeFee_1.ToString(), true)) +
-            (OwnershipChangeFee_2 == null ? "" : Constants.cPARH + Utils.valNull(OwnershipChangeFee_2.ToString(), true)) +
+            (OwnershipChangeFee_1 == null ? "" : Constants.cPARG + Utils.valNull(OwnershipChangeFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (OwnershipChangeFee_2 == null ? "" : Constants.cPARH + Utils.valNull(OwnershipChangeFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (CurrencyFK_1 == null ? "" : Constants.cPARI + Utils.valNull(CurrencyFK_1.ToString(), true)) +
             (CurrencyFK_2 == null ? "" : Constants.cPARJ + Utils.valNull(CurrencyFK_2.ToString(), true)) +
             (FeeFrequencyFK_1 == null ? "" : Constants.cPARO + Utils.valNull(FeeFrequencyFK_1.ToString(), true)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -25,8 +26,8 @@ namespace  ErpWeb.Services.Models
 + ",@VehicleClassFK2 = " + MyCode.Utils.valNull(VehicleClassFK_2.ToString(), true)
 + ",@ParkingLocationFK = " + MyCode.Utils.valNull(ParkingLocationFK_1.ToString(), true)
 + ",@ParkingLocationFK2 = " + MyCode.Utils.valNull(ParkingLocationFK_2.ToString(), true)
-+ ",@ParkingFee = " + MyCode.Utils.valNull(ParkingFee_1.ToString(), true)
-+ ",@ParkingFee2 = " + MyCode.Utils.valNull(ParkingFee_2.ToString(), true)
++ ",@ParkingFee = " + MyCode.Utils.valNull(ParkingFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
++ ",@ParkingFee2 = " + MyCode.Utils.valNull(ParkingFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 + ",@CurrencyFK = " + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)
 + ",@CurrencyFK2 = " + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)
 + ",@FeeFrequencyFK = " + MyCode.Utils.valNull(FeeFrequencyFK_1.ToString(), true)

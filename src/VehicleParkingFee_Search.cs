@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -36,9 +37,9 @@ namespace ErpWeb.Services.Models
 				" , ParkingLocationFK2=",
 				Utils.valNull(this.ParkingLocationFK_2.ToString(), true),
 				" , ParkingFee1=",
-				Utils.valNull(this.ParkingFee_1.ToString(), true),
+				Utils.valNull(this.ParkingFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true),
 				" , ParkingFee2=",
-				Utils.valNull(this.ParkingFee_2.ToString(), true),
+				Utils.valNull(this.ParkingFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true),
 				" , CurrencyFK1=",
 				Utils.valNull(this.CurrencyFK_1.ToString(), true),
 				" , CurrencyFK2=",

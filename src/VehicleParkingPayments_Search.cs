@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -46,9 +47,9 @@ namespace ErpWeb.Services.Models
 				" , BankAccountFK2=",
 				Utils.valNull(this.BankAccountFK_2.ToString(), true),
 				" , Amount1=",
-				Utils.valNull(this.Amount_1.ToString(), true),
+				Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true),
 				" , Amount2=",
-				Utils.valNull(this.Amount_2.ToString(), true),
+				Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true),
 				" , PaymentRef1=",
 				Utils.valNull(this.PaymentRef_1, false),
 				" , ReceiptRef1=",

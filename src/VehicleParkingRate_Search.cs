@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel;
@@ -262,26 +263,26 @@ namespace ErpWeb.Services.Models
             (!EndHour_2.HasValue ? "" : ",@EndHour_2=" + Utils.valNull(EndHour_2.ToString(), true)) +
             (!CurrencyFK_1.HasValue ? "" : ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true)) +
             (!CurrencyFK_2.HasValue ? "" : ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true)) +
-            (!ParkingRateHalfHour_1.HasValue ? "" : ",@ParkingRateHalfHour_1=" + Utils.valNull(ParkingRateHalfHour_1.ToString(), true)) +
-            (!ParkingRateHalfHour_2.HasValue ? "" : ",@ParkingRateHalfHour_2=" + Utils.valNull(ParkingRateHalfHour_2.ToString(), true)) +
-            (!ParkingRate1Hour_1.HasValue ? "" : ",@ParkingRate1Hour_1=" + Utils.valNull(ParkingRate1Hour_1.ToString(), true)) +
-            (!ParkingRate1Hour_2.HasValue ? "" : ",@ParkingRate1Hour_2=" + Utils.valNull(ParkingRate1Hour_2.ToString(), true)) +
-            (!ParkingRate3Hours_1.HasValue ? "" : ",@ParkingRate3Hours_1=" + Utils.valNull(ParkingRate3Hours_1.ToString(), true)) +
-            (!ParkingRate3Hours_2.HasValue ? "" : ",@ParkingRate3Hours_2=" + Utils.valNull(ParkingRate3Hours_2.ToString(), true)) +
-            (!ParkingRate6Hours_1.HasValue ? "" : ",@ParkingRate6Hours_1=" + Utils.valNull(ParkingRate6Hours_1.ToString(), true)) +
-            (!ParkingRate6Hours_2.HasValue ? "" : ",@ParkingRate6Hours_2=" + Utils.valNull(ParkingRate6Hours_2.ToString(), true)) +
-            (!ParkingRate12Hours_1.HasValue ? "" : ",@ParkingRate12Hours_1=" + Utils.valNull(ParkingRate12Hours_1.ToString(), true)) +
-            (!ParkingRate12Hours_2.HasValue ? "" : ",@ParkingRate12Hours_2=" + Utils.valNull(ParkingRate12Hours_2.ToString(), true)) +
-            (!ParkingRate24Hours_1.HasValue ? "" : ",@ParkingRate24Hours_1=" + Utils.valNull(ParkingRate24Hours_1.ToString(), true)) +
-            (!ParkingRate24Hours_2.HasValue ? "" : ",@ParkingRate24Hours_2=" + Utils.valNull(ParkingRate24Hours_2.ToString(), true)) +
-            (!ParkingRate1Week_1.HasValue ? "" : ",@ParkingRate1Week_1=" + Utils.valNull(ParkingRate1Week_1.ToString(), true)) +
-            (!ParkingRate1Week_2.HasValue ? "" : ",@ParkingRate1Week_2=" + Utils.valNull(ParkingRate1Week_2.ToString(), true)) +
-            (!ParkingRate2Weeks_1.HasValue ? "" : ",@ParkingRate2Weeks_1=" + Utils.valNull(ParkingRate2Weeks_1.ToString(), true)) +
-            (!ParkingRate2Weeks_2.HasValue ? "" : ",@ParkingRate2Weeks_2=" + Utils.valNull(ParkingRate2Weeks_2.ToString(), true)) +
-            (!ParkingRate1Month_1.HasValue ? "" : ",@ParkingRate1Month_1=" + Utils.valNull(ParkingRate1Month_1.ToString(), true)) +
-            (!ParkingRate1Month_2.HasValue ? "" : ",@ParkingRate1Month_2=" + Utils.valNull(ParkingRate1Month_2.ToString(), true)) +
-            (!ParkingRate3Months_1.HasValue ? "" : ",@ParkingRate3Months_1=" + Utils.valNull(ParkingRate3Months_1.ToString(), true)) +
-            (!ParkingRate3Months_2.HasValue ? "" : ",@ParkingRate3Months_2=" + Utils.valNull(ParkingRate3Months_2.ToString(), true)) +
+            (!ParkingRateHalfHour_1.HasValue ? "" : ",@ParkingRateHalfHour_1=" + Utils.valNull(ParkingRateHalfHour_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRateHalfHour_2.HasValue ? "" : ",@ParkingRateHalfHour_2=" + Utils.valNull(ParkingRateHalfHour_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate1Hour_1.HasValue ? "" : ",@ParkingRate1Hour_1=" + Utils.valNull(ParkingRate1Hour_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate1Hour_2.HasValue ? "" : ",@ParkingRate1Hour_2=" + Utils.valNull(ParkingRate1Hour_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate3Hours_1.HasValue ? "" : ",@ParkingRate3Hours_1=" + Utils.valNull(ParkingRate3Hours_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate3Hours_2.HasValue ? "" : ",@ParkingRate3Hours_2=" + Utils.valNull(ParkingRate3Hours_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate6Hours_1.HasValue ? "" : ",@ParkingRate6Hours_1=" + Utils.valNull(ParkingRate6Hours_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate6Hours_2.HasValue ? "" : ",@ParkingRate6Hours_2=" + Utils.valNull(ParkingRate6Hours_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate12Hours_1.HasValue ? "" : ",@ParkingRate12Hours_1=" + Utils.valNull(ParkingRate12Hours_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate12Hours_2.HasValue ? "" : ",@ParkingRate12Hours_2=" + Utils.valNull(ParkingRate12Hours_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate24Hours_1.HasValue ? "" : ",@ParkingRate24Hours_1=" + Utils.valNull(ParkingRate24Hours_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate24Hours_2.HasValue ? "" : ",@ParkingRate24Hours_2=" + Utils.valNull(ParkingRate24Hours_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate1Week_1.HasValue ? "" : ",@ParkingRate1Week_1=" + Utils.valNull(ParkingRate1Week_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate1Week_2.HasValue ? "" : ",@ParkingRate1Week_2=" + Utils.valNull(ParkingRate1Week_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate2Weeks_1.HasValue ? "" : ",@ParkingRate2Weeks_1=" + Utils.valNull(ParkingRate2Weeks_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate2Weeks_2.HasValue ? "" : ",@ParkingRate2Weeks_2=" + Utils.valNull(ParkingRate2Weeks_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate1Month_1.HasValue ? "" : ",@ParkingRate1Month_1=" + Utils.valNull(ParkingRate1Month_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate1Month_2.HasValue ? "" : ",@ParkingRate1Month_2=" + Utils.valNull(ParkingRate1Month_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate3Months_1.HasValue ? "" : ",@ParkingRate3Months_1=" + Utils.valNull(ParkingRate3Months_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (!ParkingRate3Months_2.HasValue ? "" : ",@ParkingRate3Months_2=" + Utils.valNull(ParkingRate3Months_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (!PostingChartFK_1.HasValue ? "" : ",@PostingChartFK_1=" + Utils.valNull(PostingChartFK_1.ToString(), true)) +
             (!PostingChartFK_2.HasValue ? "" : ",@PostingChartFK_2=" + Utils.valNull(PostingChartFK_2.ToString(), true)) +
             (!IsFreeParking_1.HasValue ? "" : ",@IsFreeParking_1=" + Utils.valNull(IsFreeParking_1.ToString(), true)) +

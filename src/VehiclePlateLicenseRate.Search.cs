@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
 
@@ -278,8 +279,8 @@ namespace ErpWeb.Services.Models
 			functionReturnValue += (VehicleTypeFK_2.HasValue ? ", @VehicleTypeFK2=" + ErpWeb.Services.MyCode.Utils.valNull(VehicleTypeFK_2.ToString(), true) : "");
 			functionReturnValue += (PlateLicenseTypeFK_1.HasValue ? ", @PlateLicenseTypeFK=" + ErpWeb.Services.MyCode.Utils.valNull(PlateLicenseTypeFK_1.ToString(), true) : "");
 			functionReturnValue += (PlateLicenseTypeFK_2.HasValue ? ", @PlateLicenseTypeFK2=" + ErpWeb.Services.MyCode.Utils.valNull(PlateLicenseTypeFK_2.ToString(), true) : "");
-			functionReturnValue += (Amount_1.HasValue ? ", @Amount=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) : "");
-			functionReturnValue += (Amount_2.HasValue ? ", @Amount2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) : "");
+			functionReturnValue += (Amount_1.HasValue ? ", @Amount=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
+			functionReturnValue += (Amount_2.HasValue ? ", @Amount2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
 			// Dates go through ToDateString and the single-argument valNull, not the ToString and
 			// true form used for the numeric filters, so keep the two forms apart when editing.
 			functionReturnValue += (DateStarted_1.HasValue ? ", @DateStarted=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1)) : "");

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Data.SqlClient;
@@ -88,8 +89,8 @@ namespace ErpWeb.Services.Models
 					+ (RegisterCompanyFK_2 == null	? "" : ", @RegisterCompanyFK_2 = " + valNull(RegisterCompanyFK_2.ToString(), true))
 					+ (VehicleModelFK_1 == null	? "" : ", @VehicleModelFK_1 = " + valNull(VehicleModelFK_1.ToString(), true))
 					+ (VehicleModelFK_2 == null	? "" : ", @VehicleModelFK_2 = " + valNull(VehicleModelFK_2.ToString(), true))
-					+ (Amount_1 == null		? "" : ", @Amount_1 = " + valNull(Amount_1.ToString(), true))
-					+ (Amount_2 == null		? "" : ", @Amount_2= " + valNull(Amount_2.ToString(), true))
+					+ (Amount_1 == null		? "" : ", @Amount_1 = " + valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+					+ (Amount_2 == null		? "" : ", @Amount_2= " + valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 					+ (DateStarted_1 == null	? "" : ", @DateStarted_1 = " + valNull(ToDateString(DateStarted_1)))
 					+ (DateStarted_2 == null	? "" : ", @DateStarted_2= " + valNull(ToDateString(DateStarted_2)))
 					+ (DateEnded_1 == null	? "" : ", @DateEnded_1 = " + valNull(ToDateString(DateEnded_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Dapper;
 using System;
 using System.Data.Common;
@@ -61,8 +62,8 @@ namespace ErpWeb.Services.Models
 				(RegisterCompanyFK_2.HasValue       ? $@"&RegisterCompanyFK_2={Utils.valNull(RegisterCompanyFK_2.ToString(), true)}" : "") + 
 				(VehicleModelFK_1.HasValue       ? $@"&VehicleModelFK_1={Utils.valNull(VehicleModelFK_1.ToString(), true)}" : "") +
 				(VehicleModelFK_2.HasValue       ? $@"&VehicleModelFK_2={Utils.valNull(VehicleModelFK_2.ToString(), true)}" : "") + 
-				(Amount_1.HasValue       ? $@"&Amount_1={Utils.valNull(Amount_1.ToString(), true)}" : "") +
-				(Amount_2.HasValue       ? $@"&Amount_2={Utils.valNull(Amount_2.ToString(), true)}" : "") + 
+				(Amount_1.HasValue       ? $@"&Amount_1={Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "") +
+				(Amount_2.HasValue       ? $@"&Amount_2={Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "") + 
 				(DateStarted_1.HasValue       ? $@"&DateStarted_1={Utils.valNull(Utils.ToDateString(DateStarted_1))}" : "") +
 				(DateStarted_2.HasValue       ? $@"&DateStarted_2={Utils.valNull(Utils.ToDateString(DateStarted_2))}" : "") + 
 				(DateEnded_1.HasValue       ? $@"&DateEnded_1={Utils.valNull(Utils.ToDateString(DateEnded_1))}" : "") +

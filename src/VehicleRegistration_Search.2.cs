@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -355,8 +356,8 @@ namespace ErpWeb.Services.Models
         ((RegisterCompanyFK_2 == null) ? "" : ", @RegisterCompanyFK_2 = " + Utils.valNull(RegisterCompanyFK_2.ToString(), true)) +
         ((RegisteredByOwner_1 == null) ? "" : ", @RegisteredByOwner_1 = " + Utils.valNull(RegisteredByOwner_1.ToString(), true)) +
         ((RegisteredByOwner_2 == null) ? "" : ", @RegisteredByOwner_2 = " + Utils.valNull(RegisteredByOwner_2.ToString(), true)) +
-        ((Amount_1 == null) ? "" : ", @Amount_1 = " + Utils.valNull(Amount_1.ToString(), true)) +
-        ((Amount_2 == null) ? "" : ", @Amount_2 = " + Utils.valNull(Amount_2.ToString(), true)) +
+        ((Amount_1 == null) ? "" : ", @Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        ((Amount_2 == null) ? "" : ", @Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
         ((BillItemFK_1 == null) ? "" : ", @BillItemFK_1 = " + Utils.valNull(BillItemFK_1.ToString(), true)) +
         ((BillItemFK_2 == null) ? "" : ", @BillItemFK_2 = " + Utils.valNull(BillItemFK_2.ToString(), true)) +
         ((RegistrationNumber_1 == null) ? "" : ", @RegistrationNumber_1 = " + Utils.valNull(RegistrationNumber_1, false)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using Dapper;
 using System;
 using System.Data.Common;
@@ -74,8 +75,8 @@ namespace ErpWeb.Services.Models
 				(RegisterCompanyFK_2.HasValue       ? $@"&RegisterCompanyFK_2={Utils.valNull(RegisterCompanyFK_2.ToString(), true)}" : "") + 
 				(RegisteredByOwner_1.HasValue       ? $@"&RegisteredByOwner_1={Utils.valNull(RegisteredByOwner_1.ToString(), true)}" : "") +
 				(RegisteredByOwner_2.HasValue       ? $@"&RegisteredByOwner_2={Utils.valNull(RegisteredByOwner_2.ToString(), true)}" : "") + 
-				(Amount_1.HasValue       ? $@"&Amount_1={Utils.valNull(Amount_1.ToString(), true)}" : "") +
-				(Amount_2.HasValue       ? $@"&Amount_2={Utils.valNull(Amount_2.ToString(), true)}" : "") + 
+				(Amount_1.HasValue       ? $@"&Amount_1={Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "") +
+				(Amount_2.HasValue       ? $@"&Amount_2={Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}" : "") + 
 				(BillItemFK_1.HasValue       ? $@"&BillItemFK_1={Utils.valNull(BillItemFK_1.ToString(), true)}" : "") +
 				(BillItemFK_2.HasValue       ? $@"&BillItemFK_2={Utils.valNull(BillItemFK_2.ToString(), true)}" : "") + 
 				(RegistrationNumber_1 is null       ? "" : $@"&RegistrationNumber_1={Utils.valNull(RegistrationNumber_1, false)}") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -177,8 +178,8 @@ namespace ErpWeb.Services.Models
 				 + (EntryID_2 == null ? "" : (", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)))
 				 + (VehicleClassFK_1 == null ? "" : (", @VehicleClassFK_1 = " + Utils.valNull(VehicleClassFK_1.ToString(), true)))
 				 + (VehicleClassFK_2 == null ? "" : (", @VehicleClassFK_2 = " + Utils.valNull(VehicleClassFK_2.ToString(), true)))
-				 + (RoadWorthinessFee_1 == null ? "" : (", @RoadWorthinessFee_1 = " + Utils.valNull(RoadWorthinessFee_1.ToString(), true)))
-				 + (RoadWorthinessFee_2 == null ? "" : (", @RoadWorthinessFee_2 = " + Utils.valNull(RoadWorthinessFee_2.ToString(), true)))
+				 + (RoadWorthinessFee_1 == null ? "" : (", @RoadWorthinessFee_1 = " + Utils.valNull(RoadWorthinessFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
+				 + (RoadWorthinessFee_2 == null ? "" : (", @RoadWorthinessFee_2 = " + Utils.valNull(RoadWorthinessFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)))
 				 + (CurrencyFK_1 == null ? "" : (", @CurrencyFK_1 = " + Utils.valNull(CurrencyFK_1.ToString(), true)))
 				 + (CurrencyFK_2 == null ? "" : (", @CurrencyFK_2 = " + Utils.valNull(CurrencyFK_2.ToString(), true)))
 				 + (FeeFrequencyFK_1 == null ? "" : (", @FeeFrequencyFK_1 = " + Utils.valNull(FeeFrequencyFK_1.ToString(), true)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -83,8 +84,8 @@ namespace ErpWeb.Services.Models {
                  + (EntryID_2 != null ? ",@EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
                  + (VehicleClassFK_1 != null ? ",@VehicleClassFK1=" + MyCode.Utils.valNull(VehicleClassFK_1.ToString(), true) : "")
                  + (VehicleClassFK_2 != null ? ",@VehicleClassFK2=" + MyCode.Utils.valNull(VehicleClassFK_2.ToString(), true) : "")
-                 + (TestFee_1 != null ? ",@TestFee1=" + MyCode.Utils.valNull(TestFee_1.ToString(), true) : "")
-                 + (TestFee_2 != null ? ",@TestFee2=" + MyCode.Utils.valNull(TestFee_2.ToString(), true) : "")
+                 + (TestFee_1 != null ? ",@TestFee1=" + MyCode.Utils.valNull(TestFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                 + (TestFee_2 != null ? ",@TestFee2=" + MyCode.Utils.valNull(TestFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                  + (CurrencyFK_1 != null ? ",@CurrencyFK1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) : "")
                  + (CurrencyFK_2 != null ? ",@CurrencyFK2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) : "")
                  + (FeeFrequencyFK_1 != null ? ",@FeeFrequencyFK1=" + MyCode.Utils.valNull(FeeFrequencyFK_1.ToString(), true) : "")

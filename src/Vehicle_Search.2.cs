@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -336,8 +337,8 @@ namespace ErpWeb.Services.Models
             str += SeatingCapacity_2 == null ? "" : ",@smlSeatingCapacity_2=" + Utils.valNull( SeatingCapacity_2.ToString(), true );
             str += DateImported_1 == null ? "" : ",@dtDateImported_1=" + Utils.valNull(Utils.ToDateString( DateImported_1 ));
             str += DateImported_2 == null ? "" : ",@dtDateImported_2=" + Utils.valNull(Utils.ToDateString( DateImported_2 ));
-            str += CifValue_1 == null ? "" : ",@curCifValue_1=" + Utils.valNull( CifValue_1.ToString(), true );
-            str += CifValue_2 == null ? "" : ",@curCifValue_2=" + Utils.valNull( CifValue_2.ToString(), true );
+            str += CifValue_1 == null ? "" : ",@curCifValue_1=" + Utils.valNull( CifValue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true );
+            str += CifValue_2 == null ? "" : ",@curCifValue_2=" + Utils.valNull( CifValue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true );
             str += CurrencyFK_1 == null ? "" : ",@intCurrencyFK_1=" + Utils.valNull( CurrencyFK_1.ToString(), true );
             str += CurrencyFK_2 == null ? "" : ",@intCurrencyFK_2=" + Utils.valNull( CurrencyFK_2.ToString(), true );
             str += CustomsDutyFK_1 == null ? "" : ",@intCustomsDutyFK_1=" + Utils.valNull( CustomsDutyFK_1.ToString(), true );

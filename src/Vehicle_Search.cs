@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.Common;
 using ErpWeb.Services.MyCode;
@@ -101,9 +102,9 @@ namespace ErpWeb.Services.Models
 		
         + (DateImported_2 == null ? "" :  ", @DateImported_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateImported_2)) )
 		
-        + (CifValue_1 == null ? "" :  ", @CifValue_1 = " + MyCode.Utils.valNull(CifValue_1.ToString(), true) )
+        + (CifValue_1 == null ? "" :  ", @CifValue_1 = " + MyCode.Utils.valNull(CifValue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
 		
-        + (CifValue_2 == null ? "" :  ", @CifValue_2 = " + MyCode.Utils.valNull(CifValue_2.ToString(), true) )
+        + (CifValue_2 == null ? "" :  ", @CifValue_2 = " + MyCode.Utils.valNull(CifValue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) )
 		
         + (CurrencyFK_1 == null ? "" :  ", @CurrencyFK_1 = " + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) )
 		

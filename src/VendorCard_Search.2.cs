@@ -1,3 +1,4 @@
+using System.Globalization;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -121,14 +122,14 @@ namespace ErpWeb.Services.Models
                 (NfcCardFK_2 != null ? " AND NfcCardFK <= "+Utils.valNull(NfcCardFK_2.ToString(), true) : "") +
                 (VendorFK_1 != null ? " AND VendorFK >= "+Utils.valNull(VendorFK_1.ToString(), true) : "") +
                 (VendorFK_2 != null ? " AND VendorFK <= "+Utils.valNull(VendorFK_2.ToString(), true) : "") +
-                (TransactionLimitDr_1 != null ? " AND TransactionLimitDr >= "+Utils.valNull(TransactionLimitDr_1.ToString(), true) : "") +
-                (TransactionLimitDr_2 != null ? " AND TransactionLimitDr <= "+Utils.valNull(TransactionLimitDr_2.ToString(), true) : "") +
-                (TransactionLimitCr_1 != null ? " AND TransactionLimitCr >= "+Utils.valNull(TransactionLimitCr_1.ToString(), true) : "") +
-                (TransactionLimitCr_2 != null ? " AND TransactionLimitCr <= "+Utils.valNull(TransactionLimitCr_2.ToString(), true) : "") +
-                (DailyLimitDr_1 != null ? " AND DailyLimitDr >= "+Utils.valNull(DailyLimitDr_1.ToString(), true) : "") +
-                (DailyLimitDr_2 != null ? " AND DailyLimitDr <= "+Utils.valNull(DailyLimitDr_2.ToString(), true) : "") +
-                (DailyLimitCr_1 != null ? " AND DailyLimitCr >= "+Utils.valNull(DailyLimitCr_1.ToString(), true) : "") +
-                (DailyLimitCr_2 != null ? " AND DailyLimitCr <= "+Utils.valNull(DailyLimitCr_2.ToString(), true) : "");
+                (TransactionLimitDr_1 != null ? " AND TransactionLimitDr >= "+Utils.valNull(TransactionLimitDr_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (TransactionLimitDr_2 != null ? " AND TransactionLimitDr <= "+Utils.valNull(TransactionLimitDr_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (TransactionLimitCr_1 != null ? " AND TransactionLimitCr >= "+Utils.valNull(TransactionLimitCr_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (TransactionLimitCr_2 != null ? " AND TransactionLimitCr <= "+Utils.valNull(TransactionLimitCr_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (DailyLimitDr_1 != null ? " AND DailyLimitDr >= "+Utils.valNull(DailyLimitDr_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (DailyLimitDr_2 != null ? " AND DailyLimitDr <= "+Utils.valNull(DailyLimitDr_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (DailyLimitCr_1 != null ? " AND DailyLimitCr >= "+Utils.valNull(DailyLimitCr_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                (DailyLimitCr_2 != null ? " AND DailyLimitCr <= "+Utils.valNull(DailyLimitCr_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
         }
         #endif
     }

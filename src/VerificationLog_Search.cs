@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Data.SqlClient;
@@ -181,15 +182,15 @@ namespace ErpWeb.Services.Models
                         + (VerificationLocationFK_2== null? "" : "  ,@VerificationLocationFK_2=" + Utils.valNull(VerificationLocationFK_2.ToString(), true))
                         + (RelatedTransactionTypeFK_1== null? "" : "  ,@RelatedTransactionTypeFK_1=" + Utils.valNull(RelatedTransactionTypeFK_1.ToString(), true))
                         + (RelatedTransactionTypeFK_2== null? "" : "  ,@RelatedTransactionTypeFK_2=" + Utils.valNull(RelatedTransactionTypeFK_2.ToString(), true))
-                        + (TransactionAmount_1== null? "" : "  ,@TransactionAmount_1=" + Utils.valNull(TransactionAmount_1.ToString(), true))
-                        + (TransactionAmount_2== null? "" : "  ,@TransactionAmount_2=" + Utils.valNull(TransactionAmount_2.ToString(), true))
+                        + (TransactionAmount_1== null? "" : "  ,@TransactionAmount_1=" + Utils.valNull(TransactionAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                        + (TransactionAmount_2== null? "" : "  ,@TransactionAmount_2=" + Utils.valNull(TransactionAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                         + (Notes_1== null? "" : "  ,@Notes_1=" + Utils.valNull(Notes_1, false))
                         + (BillDetailsFK_1== null? "" : "  ,@BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true))
                         + (BillDetailsFK_2== null? "" : "  ,@BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true))
-                        + (UsageCharge_1== null? "" : "  ,@UsageCharge_1=" + Utils.valNull(UsageCharge_1.ToString(), true))
-                        + (UsageCharge_2== null? "" : "  ,@UsageCharge_2=" + Utils.valNull(UsageCharge_2.ToString(), true))
-                        + (ServiceCharge_1== null? "" : "  ,@ServiceCharge_1=" + Utils.valNull(ServiceCharge_1.ToString(), true))
-                        + (ServiceCharge_2== null? "" : "  ,@ServiceCharge_2=" + Utils.valNull(ServiceCharge_2.ToString(), true))
+                        + (UsageCharge_1== null? "" : "  ,@UsageCharge_1=" + Utils.valNull(UsageCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                        + (UsageCharge_2== null? "" : "  ,@UsageCharge_2=" + Utils.valNull(UsageCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                        + (ServiceCharge_1== null? "" : "  ,@ServiceCharge_1=" + Utils.valNull(ServiceCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                        + (ServiceCharge_2== null? "" : "  ,@ServiceCharge_2=" + Utils.valNull(ServiceCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                         + (PostingChartUsageFK_1== null? "" : "  ,@PostingChartUsageFK_1=" + Utils.valNull(PostingChartUsageFK_1.ToString(), true))
                         + (PostingChartUsageFK_2== null? "" : "  ,@PostingChartUsageFK_2=" + Utils.valNull(PostingChartUsageFK_2.ToString(), true))
                         + (PostingServiceChartFK_1== null? "" : "  ,@PostingServiceChartFK_1=" + Utils.valNull(PostingServiceChartFK_1.ToString(), true))

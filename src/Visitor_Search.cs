@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
   using System;
@@ -114,10 +115,10 @@ public partial class Visitor_Search
             + (UserDeviceFK_1 == null ? "" : ",@UserDeviceFK_1=" + Utils.valNull(UserDeviceFK_1.ToString(), true))
             + (UserDeviceFK_2 == null ? "" : ",@UserDeviceFK_2=" + Utils.valNull(UserDeviceFK_2.ToString(), true))
             + (GoogleStreetName_1 == null ? "" : ",@GoogleStreetName_1=" + Utils.valNull(GoogleStreetName_1, false))
-            + (Lat_1 == null ? "" : ",@Lat_1=" + Utils.valNull(Lat_1.ToString(), true))
-            + (Lat_2 == null ? "" : ",@Lat_2=" + Utils.valNull(Lat_2.ToString(), true))
-            + (Lng_1 == null ? "" : ",@Lng_1=" + Utils.valNull(Lng_1.ToString(), true))
-            + (Lng_2 == null ? "" : ",@Lng_2=" + Utils.valNull(Lng_2.ToString(), true))
+            + (Lat_1 == null ? "" : ",@Lat_1=" + Utils.valNull(Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (Lat_2 == null ? "" : ",@Lat_2=" + Utils.valNull(Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (Lng_1 == null ? "" : ",@Lng_1=" + Utils.valNull(Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (Lng_2 == null ? "" : ",@Lng_2=" + Utils.valNull(Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (EntryTime_1 == null ? "" : ",@EntryTime_1=" + Utils.valNull(Utils.ToDateString(EntryTime_1)))
             + (EntryTime_2 == null ? "" : ",@EntryTime_2=" + Utils.valNull(Utils.ToDateString(EntryTime_2)))
             + (ExitTime_1 == null ? "" : ",@ExitTime_1=" + Utils.valNull(Utils.ToDateString(ExitTime_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -296,18 +297,18 @@ namespace ErpWeb.Services.Models
                 + (WsElvedorAccountBalanceAllFK_1 == null ? "" : ", @WsElvedorAccountBalanceAllFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorAccountBalanceAllFK_1.ToString(), true))
                 + (WsElvedorAccountBalanceAllFK_2 == null ? "" : ", @WsElvedorAccountBalanceAllFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorAccountBalanceAllFK_2.ToString(), true))
 
-                + (DrLedgerBal_1 == null ? "" : ", @DrLedgerBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrLedgerBal_1.ToString(), true))
-                + (DrLedgerBal_2 == null ? "" : ", @DrLedgerBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrLedgerBal_2.ToString(), true))
-                + (CrLedgerBal_1 == null ? "" : ", @CrLedgerBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CrLedgerBal_1.ToString(), true))
-                + (CrLedgerBal_2 == null ? "" : ", @CrLedgerBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CrLedgerBal_2.ToString(), true))
+                + (DrLedgerBal_1 == null ? "" : ", @DrLedgerBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrLedgerBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (DrLedgerBal_2 == null ? "" : ", @DrLedgerBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrLedgerBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (CrLedgerBal_1 == null ? "" : ", @CrLedgerBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CrLedgerBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (CrLedgerBal_2 == null ? "" : ", @CrLedgerBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CrLedgerBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (Ccy_1 == null ? "" : ", @Ccy_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Ccy_1, false))
                 + (AccountNumber_1 == null ? "" : ", @AccountNumber_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1, false))
                 + (BalDate_1 == null ? "" : ", @BalDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(BalDate_1)))
                 + (BalDate_2 == null ? "" : ", @BalDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(BalDate_2)))
-                + (DrAvailBal_1 == null ? "" : ", @DrAvailBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_1.ToString(), true))
-                + (DrAvailBal_2 == null ? "" : ", @DrAvailBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_2.ToString(), true))
-                + (CrAvailBal_1 == null ? "" : ", @CrAvailBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_1.ToString(), true))
-                + (CrAvailBal_2 == null ? "" : ", @CrAvailBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_2.ToString(), true))
+                + (DrAvailBal_1 == null ? "" : ", @DrAvailBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (DrAvailBal_2 == null ? "" : ", @DrAvailBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (CrAvailBal_1 == null ? "" : ", @CrAvailBal_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (CrAvailBal_2 == null ? "" : ", @CrAvailBal_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
 
                 ;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -110,9 +111,9 @@ namespace ErpWeb.Services.Models
                     "',@BankAccountFK_To='" +
                     Utils.valNull(BankAccountFK_2.ToString(), true) +
                     "',@Amount_From='" +
-                    Utils.valNull(Amount_1.ToString(), true) +
+                    Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
                     "',@Amount_To='" +
-                    Utils.valNull(Amount_2.ToString(), true) +
+                    Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) +
                     "',@PaymentRef_From=" +
                     Utils.valNull(PaymentRef_1?.Replace("'", "''"), false) +
                     ",@ReceiptRef_From=" +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
@@ -209,12 +210,12 @@ namespace ErpWeb.Services.Models
 					!BillRate_1.HasValue
 						? ""
 						: ", " +
-						"@BillRate_1 = " + Utils.valNull(BillRate_1.ToString(), true)
+						"@BillRate_1 = " + Utils.valNull(BillRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 				) + (
 					!BillRate_2.HasValue
 						? ""
 						: ", " +
-						"@BillRate_2 = " + Utils.valNull(BillRate_2.ToString(), true)
+						"@BillRate_2 = " + Utils.valNull(BillRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 				) + (
 					!StartDate_1.HasValue
 						? ""

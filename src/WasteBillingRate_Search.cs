@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 
 using ErpWeb.Services.Models;
@@ -47,8 +48,8 @@ namespace ErpWeb.Services.Models
                             + (!PropertyUsageFK_2.HasValue ? "" : ", @PropertyUsageFK2=" + ErpWeb.Services.MyCode.Utils.valNull(PropertyUsageFK_2.ToString(), true))
                             + (!MaximumOccupants_1.HasValue ? "" : ", @MaximumOccupants1=" + ErpWeb.Services.MyCode.Utils.valNull(MaximumOccupants_1.ToString(), true))
                             + (!MaximumOccupants_2.HasValue ? "" : ", @MaximumOccupants2=" + ErpWeb.Services.MyCode.Utils.valNull(MaximumOccupants_2.ToString(), true))
-                            + (!BillRate_1.HasValue ? "" : ", @BillRate1=" + ErpWeb.Services.MyCode.Utils.valNull(BillRate_1.ToString(), true))
-                            + (!BillRate_2.HasValue ? "" : ", @BillRate2=" + ErpWeb.Services.MyCode.Utils.valNull(BillRate_2.ToString(), true))
+                            + (!BillRate_1.HasValue ? "" : ", @BillRate1=" + ErpWeb.Services.MyCode.Utils.valNull(BillRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                            + (!BillRate_2.HasValue ? "" : ", @BillRate2=" + ErpWeb.Services.MyCode.Utils.valNull(BillRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                             + (!StartDate_1.HasValue ? "" : ", @StartDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1)))
                             + (!StartDate_2.HasValue ? "" : ", @StartDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)))
                             + (!EndDate_1.HasValue ? "" : ", @EndDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -201,8 +202,8 @@ namespace ErpWeb.Services.Models
                             + (StartDate_2 == null ? "" : ",@StartDate_2=" + Utils.valNull(Utils.ToDateString(StartDate_2)))
                             + (EndDate_1 == null ? "" : ",@EndDate_1=" + Utils.valNull(Utils.ToDateString(EndDate_1)))
                             + (EndDate_2 == null ? "" : ",@EndDate_2=" + Utils.valNull(Utils.ToDateString(EndDate_2)))
-                            + (AmountDue_1 == null ? "" : ",@AmountDue_1=" + Utils.valNull(AmountDue_1.ToString(), true))
-                            + (AmountDue_2 == null ? "" : ",@AmountDue_2=" + Utils.valNull(AmountDue_2.ToString(), true))
+                            + (AmountDue_1 == null ? "" : ",@AmountDue_1=" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                            + (AmountDue_2 == null ? "" : ",@AmountDue_2=" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                             + (DueDate_1 == null ? "" : ",@DueDate_1=" + Utils.valNull(Utils.ToDateString(DueDate_1)))
                             + (DueDate_2 == null ? "" : ",@DueDate_2=" + Utils.valNull(Utils.ToDateString(DueDate_2)))
                             + (BillDetailsFK_1 == null ? "" : ",@BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 
 using ErpWeb.Services.Models;
@@ -57,8 +58,8 @@ namespace ErpWeb.Services.Models
                             + (!StartDate_2.HasValue ? "" : ", @StartDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)))
                             + (!EndDate_1.HasValue ? "" : ", @EndDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1)))
                             + (!EndDate_2.HasValue ? "" : ", @EndDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2)))
-                            + (!AmountDue_1.HasValue ? "" : ", @AmountDue1=" + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_1.ToString(), true))
-                            + (!AmountDue_2.HasValue ? "" : ", @AmountDue2=" + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_2.ToString(), true))
+                            + (!AmountDue_1.HasValue ? "" : ", @AmountDue1=" + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                            + (!AmountDue_2.HasValue ? "" : ", @AmountDue2=" + ErpWeb.Services.MyCode.Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                             + (!DueDate_1.HasValue ? "" : ", @DueDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_1)))
                             + (!DueDate_2.HasValue ? "" : ", @DueDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DueDate_2)))
                             + (!BillDetailsFK_1.HasValue ? "" : ", @BillDetailsFK1=" + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))

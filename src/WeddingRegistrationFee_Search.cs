@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -73,8 +74,8 @@ namespace ErpWeb.Services.Models
                        + ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)
                        + ",@WeddingFK_1=" + Utils.valNull(WeddingFK_1.ToString(), true)
                        + ",@WeddingFK_2=" + Utils.valNull(WeddingFK_2.ToString(), true)
-                       + ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true)
-                       + ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true)
+                       + ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                       + ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
                        + ",@DueDate_1=" + Utils.valNull(Utils.ToDateString(DueDate_1))
                        + ",@DueDate_2=" + Utils.valNull(Utils.ToDateString(DueDate_2))
                        + ",@WebGUID_1=" + Utils.valNull(WebGUID_1, false)

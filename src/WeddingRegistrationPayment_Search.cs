@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -106,8 +107,8 @@ namespace ErpWeb.Services.Models
             , @p4=" + MyCode.Utils.valNull(EntryID_2.ToString(),true) + @" 
             , @p5=" + MyCode.Utils.valNull(WeddingRegistrationFeeFK_1.ToString(),true) + @" 
             , @p6=" + MyCode.Utils.valNull(WeddingRegistrationFeeFK_2.ToString(),true) + @" 
-            , @p7=" + MyCode.Utils.valNull(Amount_1.ToString(),true) + @" 
-            , @p8=" + MyCode.Utils.valNull(Amount_2.ToString(),true) + @" 
+            , @p7=" + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) + @" 
+            , @p8=" + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) + @" 
             , @p9=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)) + @" 
             , @p10=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2)) + @" 
             , @p11=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1)) + @" 

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
@@ -133,12 +134,12 @@ namespace ErpWeb.Services.Models
     (TransCount_2 == null ? "" : ", \"TransCount_2\": " + ErpWeb.Services.MyCode.Utils.valNull(TransCount_2.ToString(), true)) +
     (CurrencyFK_1 == null ? "" : ", \"CurrencyFK_1\": " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) +
     (CurrencyFK_2 == null ? "" : ", \"CurrencyFK_2\": " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) +
-    (WhtAmount_1 == null ? "" : ", \"WhtAmount_1\": " + ErpWeb.Services.MyCode.Utils.valNull(WhtAmount_1.ToString(), true)) +
-    (WhtAmount_2 == null ? "" : ", \"WhtAmount_2\": " + ErpWeb.Services.MyCode.Utils.valNull(WhtAmount_2.ToString(), true)) +
-    (PrincipalAmount_1 == null ? "" : ", \"PrincipalAmount_1\": " + ErpWeb.Services.MyCode.Utils.valNull(PrincipalAmount_1.ToString(), true)) +
-    (PrincipalAmount_2 == null ? "" : ", \"PrincipalAmount_2\": " + ErpWeb.Services.MyCode.Utils.valNull(PrincipalAmount_2.ToString(), true)) +
-    (TransactionAmount_1 == null ? "" : ", \"TransactionAmount_1\": " + ErpWeb.Services.MyCode.Utils.valNull(TransactionAmount_1.ToString(), true)) +
-    (TransactionAmount_2 == null ? "" : ", \"TransactionAmount_2\": " + ErpWeb.Services.MyCode.Utils.valNull(TransactionAmount_2.ToString(), true)) +
+    (WhtAmount_1 == null ? "" : ", \"WhtAmount_1\": " + ErpWeb.Services.MyCode.Utils.valNull(WhtAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+    (WhtAmount_2 == null ? "" : ", \"WhtAmount_2\": " + ErpWeb.Services.MyCode.Utils.valNull(WhtAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+    (PrincipalAmount_1 == null ? "" : ", \"PrincipalAmount_1\": " + ErpWeb.Services.MyCode.Utils.valNull(PrincipalAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+    (PrincipalAmount_2 == null ? "" : ", \"PrincipalAmount_2\": " + ErpWeb.Services.MyCode.Utils.valNull(PrincipalAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+    (TransactionAmount_1 == null ? "" : ", \"TransactionAmount_1\": " + ErpWeb.Services.MyCode.Utils.valNull(TransactionAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+    (TransactionAmount_2 == null ? "" : ", \"TransactionAmount_2\": " + ErpWeb.Services.MyCode.Utils.valNull(TransactionAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
     (TransactionSourceFK_1 == null ? "" : ", \"TransactionSourceFK_1\": " + ErpWeb.Services.MyCode.Utils.valNull(TransactionSourceFK_1.ToString(), true)) +
     (TransactionSourceFK_2 == null ? "" : ", \"TransactionSourceFK_2\": " + ErpWeb.Services.MyCode.Utils.valNull(TransactionSourceFK_2.ToString(), true)) +
     (WhtRemittanceFK_1 == null ? "" : ", \"WhtRemittanceFK_1\": " + ErpWeb.Services.MyCode.Utils.valNull(WhtRemittanceFK_1.ToString(), true)) +

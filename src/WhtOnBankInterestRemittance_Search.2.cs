@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
@@ -227,8 +228,8 @@ namespace ErpWeb.Services.Models
 " + (EntryID_2 == null?"":",@pindEntryID_2:= " +  Utils.valNull(EntryID_2.ToString(), true)  ) + @"
 " + (WhtOnBankInterestFK_1 == null?"":",@pindWhtOnBankInterestFK_1:= " +  Utils.valNull(WhtOnBankInterestFK_1.ToString(), true)  ) + @"
 " + (WhtOnBankInterestFK_2 == null?"":",@pindWhtOnBankInterestFK_2:= " +  Utils.valNull(WhtOnBankInterestFK_2.ToString(), true)  ) + @"
-" + (AmountPaid_1 == null?"":",@pindAmountPaid_1:= " +  Utils.valNull(AmountPaid_1.ToString(), true)  ) + @"
-" + (AmountPaid_2 == null?"":",@pindAmountPaid_2:= " +  Utils.valNull(AmountPaid_2.ToString(), true)  ) + @"
+" + (AmountPaid_1 == null?"":",@pindAmountPaid_1:= " +  Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)  ) + @"
+" + (AmountPaid_2 == null?"":",@pindAmountPaid_2:= " +  Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)  ) + @"
 " + (CurrencyFK_1 == null?"":",@pindCurrencyFK_1:= " +  Utils.valNull(CurrencyFK_1.ToString(), true)  ) + @"
 " + (CurrencyFK_2 == null?"":",@pindCurrencyFK_2:= " +  Utils.valNull(CurrencyFK_2.ToString(), true)  ) + @"
 " + (TransDate_1 == null?"":",@pindTransDate_1:= " +  Utils.valNull(TransDate_1.ToDateString())  ) + @"

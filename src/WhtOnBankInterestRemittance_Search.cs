@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics;
@@ -62,8 +63,8 @@ namespace ErpWeb.Services.Models
             + (this.EntryID_2 == null ? "" : ", @EntryID2 = " + Utils.valNull(this.EntryID_2.ToString(), true))
             + (this.WhtOnBankInterestFK_1 == null ? "" : ", @WhtOnBankInterestFK1 = " + Utils.valNull(this.WhtOnBankInterestFK_1.ToString(), true))
             + (this.WhtOnBankInterestFK_2 == null ? "" : ", @WhtOnBankInterestFK2 = " + Utils.valNull(this.WhtOnBankInterestFK_2.ToString(), true))
-            + (this.AmountPaid_1 == null ? "" : ", @AmountPaid1 = " + Utils.valNull(this.AmountPaid_1.ToString(), true))
-            + (this.AmountPaid_2 == null ? "" : ", @AmountPaid2 = " + Utils.valNull(this.AmountPaid_2.ToString(), true))
+            + (this.AmountPaid_1 == null ? "" : ", @AmountPaid1 = " + Utils.valNull(this.AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (this.AmountPaid_2 == null ? "" : ", @AmountPaid2 = " + Utils.valNull(this.AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (this.CurrencyFK_1 == null ? "" : ", @CurrencyFK1 = " + Utils.valNull(this.CurrencyFK_1.ToString(), true))
             + (this.CurrencyFK_2 == null ? "" : ", @CurrencyFK2 = " + Utils.valNull(this.CurrencyFK_2.ToString(), true))
             + (this.TransDate_1 == null ? "" : ", @TransDate1 = " + Utils.valNull(Utils.ToDateString(this.TransDate_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.Diagnostics;
 using System.Web;
@@ -56,10 +57,10 @@ namespace ErpWeb.Services.Models
             + (this.CustomerBankAccountFK_2 == null ? "" : ", @CustomerBankAccountFK2 = " + Utils.valNull(this.CustomerBankAccountFK_2.ToString(), true))
             + (this.InvestmentTypeFK_1 == null ? "" : ", @InvestmentTypeFK1 = " + Utils.valNull(this.InvestmentTypeFK_1.ToString(), true))
             + (this.InvestmentTypeFK_2 == null ? "" : ", @InvestmentTypeFK2 = " + Utils.valNull(this.InvestmentTypeFK_2.ToString(), true))
-            + (this.InvestmentAmount_1 == null ? "" : ", @InvestmentAmount1 = " + Utils.valNull(this.InvestmentAmount_1.ToString(), true))
-            + (this.InvestmentAmount_2 == null ? "" : ", @InvestmentAmount2 = " + Utils.valNull(this.InvestmentAmount_2.ToString(), true))
-            + (this.WhtDeducted_1 == null ? "" : ", @WhtDeducted1 = " + Utils.valNull(this.WhtDeducted_1.ToString(), true))
-            + (this.WhtDeducted_2 == null ? "" : ", @WhtDeducted2 = " + Utils.valNull(this.WhtDeducted_2.ToString(), true))
+            + (this.InvestmentAmount_1 == null ? "" : ", @InvestmentAmount1 = " + Utils.valNull(this.InvestmentAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (this.InvestmentAmount_2 == null ? "" : ", @InvestmentAmount2 = " + Utils.valNull(this.InvestmentAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (this.WhtDeducted_1 == null ? "" : ", @WhtDeducted1 = " + Utils.valNull(this.WhtDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (this.WhtDeducted_2 == null ? "" : ", @WhtDeducted2 = " + Utils.valNull(this.WhtDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             ;
         }
         #endif

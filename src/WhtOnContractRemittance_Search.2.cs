@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using static ErpWeb.Services.Models.Common;
@@ -113,8 +114,8 @@ namespace ErpWeb.Services.Models
                  + ", @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true)
                  + ", @WhtOnContractFK_1=" + Utils.valNull(this.WhtOnContractFK_1.ToString(), true)
                  + ", @WhtOnContractFK_2=" + Utils.valNull(this.WhtOnContractFK_2.ToString(), true)
-                 + ", @AmountPaid_1=" + Utils.valNull(this.AmountPaid_1.ToString(), true)
-                 + ", @AmountPaid_2=" + Utils.valNull(this.AmountPaid_2.ToString(), true)
+                 + ", @AmountPaid_1=" + Utils.valNull(this.AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)
+                 + ", @AmountPaid_2=" + Utils.valNull(this.AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
                  + ", @CurrencyFK_1=" + Utils.valNull(this.CurrencyFK_1.ToString(), true)
                  + ", @CurrencyFK_2=" + Utils.valNull(this.CurrencyFK_2.ToString(), true)
                  + ", @TransDate_1=" + Utils.valNull(Utils.ToDateString(this.TransDate_1))

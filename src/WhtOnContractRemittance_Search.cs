@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -88,8 +89,8 @@ namespace ErpWeb.Services.Models
 , @EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}
 , @WhtOnContractFK_1={Utils.valNull(WhtOnContractFK_1.ToString(), true)}
 , @WhtOnContractFK_2={Utils.valNull(WhtOnContractFK_2.ToString(), true)}
-, @AmountPaid_1={Utils.valNull(AmountPaid_1.ToString(), true)}
-, @AmountPaid_2={Utils.valNull(AmountPaid_2.ToString(), true)}
+, @AmountPaid_1={Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}
+, @AmountPaid_2={Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}
 , @CurrencyFK_1={Utils.valNull(CurrencyFK_1.ToString(), true)}
 , @CurrencyFK_2={Utils.valNull(CurrencyFK_2.ToString(), true)}
 , @TransDate_1={Utils.valNull(Utils.ToDateString(TransDate_1))}

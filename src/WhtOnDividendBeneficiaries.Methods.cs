@@ -36,12 +36,12 @@ namespace ErpWeb.Services.Models
             old = MyCode.Utils.valNull(check.StateOfResidence.ToString(), true);
             if (v != old) sql = sql + ", [StateOfResidence] = " + v;
 
-            v = MyCode.Utils.valNull(row.DividendAmount.ToString(), true);
-            old = MyCode.Utils.valNull(check.DividendAmount.ToString(), true);
+            v = MyCode.Utils.valNull(row.DividendAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            old = MyCode.Utils.valNull(check.DividendAmount?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (v != old) sql = sql + ", [DividendAmount] = " + v;
 
-            v = MyCode.Utils.valNull(row.WhtDeducted.ToString(), true);
-            old = MyCode.Utils.valNull(check.WhtDeducted.ToString(), true);
+            v = MyCode.Utils.valNull(row.WhtDeducted?.ToString(CultureInfo.InvariantCulture) ?? "", true);
+            old = MyCode.Utils.valNull(check.WhtDeducted?.ToString(CultureInfo.InvariantCulture) ?? "", true);
             if (v != old) sql = sql + ", [WhtDeducted] = " + v;
 
             v = MyCode.Utils.valNull(row.BillDetailsFK.ToString(), true);

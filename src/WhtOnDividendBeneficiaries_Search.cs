@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -112,10 +113,10 @@ namespace ErpWeb.Services.Models
                 + (Beneficiary_2.HasValue ? " , @Beneficiary_2 = " + Utils.valNull(Beneficiary_2.ToString(), true) : "")
                 + (StateOfResidence_1.HasValue ? " , @StateOfResidence_1 = " + Utils.valNull(StateOfResidence_1.ToString(), true) : "")
                 + (StateOfResidence_2.HasValue ? " , @StateOfResidence_2 = " + Utils.valNull(StateOfResidence_2.ToString(), true) : "")
-                + (DividendAmount_1.HasValue ? " , @DividendAmount_1 = " + Utils.valNull(DividendAmount_1.ToString(), true) : "")
-                + (DividendAmount_2.HasValue ? " , @DividendAmount_2 = " + Utils.valNull(DividendAmount_2.ToString(), true) : "")
-                + (WhtDeducted_1.HasValue ? " , @WhtDeducted_1 = " + Utils.valNull(WhtDeducted_1.ToString(), true) : "")
-                + (WhtDeducted_2.HasValue ? " , @WhtDeducted_2 = " + Utils.valNull(WhtDeducted_2.ToString(), true) : "")
+                + (DividendAmount_1.HasValue ? " , @DividendAmount_1 = " + Utils.valNull(DividendAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (DividendAmount_2.HasValue ? " , @DividendAmount_2 = " + Utils.valNull(DividendAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (WhtDeducted_1.HasValue ? " , @WhtDeducted_1 = " + Utils.valNull(WhtDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (WhtDeducted_2.HasValue ? " , @WhtDeducted_2 = " + Utils.valNull(WhtDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (BillDetailsFK_1.HasValue ? " , @BillDetailsFK_1 = " + Utils.valNull(BillDetailsFK_1.ToString(), true) : "")
                 + (BillDetailsFK_2.HasValue ? " , @BillDetailsFK_2 = " + Utils.valNull(BillDetailsFK_2.ToString(), true) : "")
                 ;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Web.UI;
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
             "\"SrchCol\":\"EntryID\",\"Start\":" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) + ",\"End\":" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) + "}," + 
             "{\"SrchCol\":\"WhtOnDividendFK\",\"Start\":" + MyCode.Utils.valNull(this.WhtOnDividendFK_1.ToString(), true) + ",\"End\":" + MyCode.Utils.valNull(this.WhtOnDividendFK_2.ToString(), true) + "}," + 
             "{\"SrchCol\":\"TaxAuthorityFK\",\"Start\":" + MyCode.Utils.valNull(this.TaxAuthorityFK_1.ToString(), true) + ",\"End\":" + MyCode.Utils.valNull(this.TaxAuthorityFK_2.ToString(), true) + "}," + 
-            "{\"SrchCol\":\"AmountPaid\",\"Start\":" + MyCode.Utils.valNull(this.AmountPaid_1.ToString(), true) + ",\"End\":" + MyCode.Utils.valNull(this.AmountPaid_2.ToString(), true) + "}," + 
+            "{\"SrchCol\":\"AmountPaid\",\"Start\":" + MyCode.Utils.valNull(this.AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ",\"End\":" + MyCode.Utils.valNull(this.AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "}," + 
             "{\"SrchCol\":\"CurrencyFK\",\"Start\":" + MyCode.Utils.valNull(this.CurrencyFK_1.ToString(), true) + ",\"End\":" + MyCode.Utils.valNull(this.CurrencyFK_2.ToString(), true) + "}," + 
             "{\"SrchCol\":\"TransDate\",\"Start\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.TransDate_1))  + ",\"End\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.TransDate_2))  + "}," + 
             "{\"SrchCol\":\"ValueDate\",\"Start\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ValueDate_1))  + ",\"End\":" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ValueDate_2))  + "}," + 

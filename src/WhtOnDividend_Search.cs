@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -96,14 +97,14 @@ namespace ErpWeb.Services.Models
 , @StartPeriod_2={Utils.valNull(Utils.ToDateString(StartPeriod_2))}
 , @EndPeriod_1={Utils.valNull(Utils.ToDateString(EndPeriod_1))}
 , @EndPeriod_2={Utils.valNull(Utils.ToDateString(EndPeriod_2))}
-, @DividendAmount_1={Utils.valNull(DividendAmount_1.ToString(), true)}
-, @DividendAmount_2={Utils.valNull(DividendAmount_2.ToString(), true)}
+, @DividendAmount_1={Utils.valNull(DividendAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}
+, @DividendAmount_2={Utils.valNull(DividendAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}
 , @DividendPaymentDate_1={Utils.valNull(Utils.ToDateString(DividendPaymentDate_1))}
 , @DividendPaymentDate_2={Utils.valNull(Utils.ToDateString(DividendPaymentDate_2))}
 , @Registrar_1={Utils.valNull(Registrar_1.ToString(), true)}
 , @Registrar_2={Utils.valNull(Registrar_2.ToString(), true)}
-, @WhtDeducted_1={Utils.valNull(WhtDeducted_1.ToString(), true)}
-, @WhtDeducted_2={Utils.valNull(WhtDeducted_2.ToString(), true)}";
+, @WhtDeducted_1={Utils.valNull(WhtDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}
+, @WhtDeducted_2={Utils.valNull(WhtDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}";
 		}
 		#endif
 	}

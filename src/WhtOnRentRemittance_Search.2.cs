@@ -1,3 +1,4 @@
+using System.Globalization;
 /*
  Search Criteria for WhtOnRentRemittance
 */
@@ -120,8 +121,8 @@ namespace ErpWeb.Services.Models
                            + (EntryID_2 == null ? "": ", @EntryID_2="  + Utils.valNull(EntryID_2.ToString(),true))
                            + (WhtOnRentFK_1 == null ? "": ", @WhtOnRentFK_1="  + Utils.valNull(WhtOnRentFK_1.ToString(),true))
                            + (WhtOnRentFK_2 == null ? "": ", @WhtOnRentFK_2="  + Utils.valNull(WhtOnRentFK_2.ToString(),true))
-                           + (AmountPaid_1 == null ? "": ", @AmountPaid_1="  + Utils.valNull(AmountPaid_1.ToString(),true))
-                           + (AmountPaid_2 == null ? "": ", @AmountPaid_2="  + Utils.valNull(AmountPaid_2.ToString(),true))
+                           + (AmountPaid_1 == null ? "": ", @AmountPaid_1="  + Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                           + (AmountPaid_2 == null ? "": ", @AmountPaid_2="  + Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
                            + (CurrencyFK_1 == null ? "": ", @CurrencyFK_1="  + Utils.valNull(CurrencyFK_1.ToString(),true))
                            + (CurrencyFK_2 == null ? "": ", @CurrencyFK_2="  + Utils.valNull(CurrencyFK_2.ToString(),true))
                            + (TransDate_1 == null ? "": ", @TransDate_1="  + Utils.valNull(Utils.ToDateString(TransDate_1)))

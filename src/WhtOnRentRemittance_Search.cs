@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
@@ -42,8 +43,8 @@ namespace ErpWeb.Services.Models
             + (!EntryID_2.HasValue ? "" : " +' AND tbWhtOnRentRemittance.EntryID<>' + " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true) +"")
             + (!WhtOnRentFK_1.HasValue ? "" : " +' AND tbWhtOnRentRemittance.WhtOnRentFK=' + " + ErpWeb.Services.MyCode.Utils.valNull(WhtOnRentFK_1.ToString(),true) +"")
             + (!WhtOnRentFK_2.HasValue ? "" : " +' AND tbWhtOnRentRemittance.WhtOnRentFK<>' + " + ErpWeb.Services.MyCode.Utils.valNull(WhtOnRentFK_2.ToString(),true) +"")
-            + (!AmountPaid_1.HasValue ? "" : " +' AND tbWhtOnRentRemittance.AmountPaid=' + " + ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_1.ToString(),true) +"")
-            + (!AmountPaid_2.HasValue ? "" : " +' AND tbWhtOnRentRemittance.AmountPaid<>' + " + ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_2.ToString(),true) +"")
+            + (!AmountPaid_1.HasValue ? "" : " +' AND tbWhtOnRentRemittance.AmountPaid=' + " + ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) +"")
+            + (!AmountPaid_2.HasValue ? "" : " +' AND tbWhtOnRentRemittance.AmountPaid<>' + " + ErpWeb.Services.MyCode.Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) +"")
             + (!CurrencyFK_1.HasValue ? "" : " +' AND tbWhtOnRentRemittance.CurrencyFK=' + " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(),true) +"")
             + (!CurrencyFK_2.HasValue ? "" : " +' AND tbWhtOnRentRemittance.CurrencyFK<>' + " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(),true) +"")
             + (!TransDate_1.HasValue ? "" : " +' AND tbWhtOnRentRemittance.TransDate like ' + " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1)) +"")

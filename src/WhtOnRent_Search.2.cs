@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Specialized;
@@ -111,14 +112,14 @@ namespace ErpWeb.Services.Models
                 , {"Landlord_2", Landlord_2 ==null ? "":"|16|"+ErpWeb.Services.MyCode.Utils.valNull(Landlord_2.ToString(),true)}
                 , {"RentedProperty_1", RentedProperty_1 ==null ? "":"|2|"+ErpWeb.Services.MyCode.Utils.valNull(RentedProperty_1.ToString(),true)}
                 , {"RentedProperty_2", RentedProperty_2 ==null ? "":"|16|"+ErpWeb.Services.MyCode.Utils.valNull(RentedProperty_2.ToString(),true)}
-                , {"RentalPeriodAmount_1", RentalPeriodAmount_1 ==null ? "":"|3|"+ErpWeb.Services.MyCode.Utils.valNull(RentalPeriodAmount_1.ToString(),true)}
-                , {"RentalPeriodAmount_2", RentalPeriodAmount_2 ==null ? "":"|3|"+ErpWeb.Services.MyCode.Utils.valNull(RentalPeriodAmount_2.ToString(),true)}
+                , {"RentalPeriodAmount_1", RentalPeriodAmount_1 ==null ? "":"|3|"+ErpWeb.Services.MyCode.Utils.valNull(RentalPeriodAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)}
+                , {"RentalPeriodAmount_2", RentalPeriodAmount_2 ==null ? "":"|3|"+ErpWeb.Services.MyCode.Utils.valNull(RentalPeriodAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)}
                 , {"RentalPeriodStart_1", RentalPeriodStart_1 ==null ? "":"|151|"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RentalPeriodStart_1))}
                 , {"RentalPeriodStart_2", RentalPeriodStart_2 ==null ? "":"|16|"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RentalPeriodStart_2))}
                 , {"RentalPeriodEnd_1", RentalPeriodEnd_1 ==null ? "":"|151|"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RentalPeriodEnd_1))}
                 , {"RentalPeriodEnd_2", RentalPeriodEnd_2 ==null ? "":"|16|"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RentalPeriodEnd_2))}
-                , {"WhtDeducted_1", WhtDeducted_1 ==null ? "":"|3|"+ErpWeb.Services.MyCode.Utils.valNull(WhtDeducted_1.ToString(),true)}
-                , {"WhtDeducted_2", WhtDeducted_2 ==null ? "":"|16|"+ErpWeb.Services.MyCode.Utils.valNull(WhtDeducted_2.ToString(),true)}
+                , {"WhtDeducted_1", WhtDeducted_1 ==null ? "":"|3|"+ErpWeb.Services.MyCode.Utils.valNull(WhtDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)}
+                , {"WhtDeducted_2", WhtDeducted_2 ==null ? "":"|16|"+ErpWeb.Services.MyCode.Utils.valNull(WhtDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)}
 
             };
 

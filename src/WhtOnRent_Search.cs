@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -66,14 +67,14 @@ namespace ErpWeb.Services.Models
                 (Landlord_2 == null ? "" : "&amp;Landlord_2=" + MyCode.Utils.valNull(Landlord_2.ToString(), true)) +
                 (RentedProperty_1 == null ? "" : "&amp;RentedProperty_1=" + MyCode.Utils.valNull(RentedProperty_1.ToString(), true)) +
                 (RentedProperty_2 == null ? "" : "&amp;RentedProperty_2=" + MyCode.Utils.valNull(RentedProperty_2.ToString(), true)) +
-                (RentalPeriodAmount_1 == null ? "" : "&amp;RentalPeriodAmount_1=" + MyCode.Utils.valNull(RentalPeriodAmount_1.ToString(), true)) +
-                (RentalPeriodAmount_2 == null ? "" : "&amp;RentalPeriodAmount_2=" + MyCode.Utils.valNull(RentalPeriodAmount_2.ToString(), true)) +
+                (RentalPeriodAmount_1 == null ? "" : "&amp;RentalPeriodAmount_1=" + MyCode.Utils.valNull(RentalPeriodAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (RentalPeriodAmount_2 == null ? "" : "&amp;RentalPeriodAmount_2=" + MyCode.Utils.valNull(RentalPeriodAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (RentalPeriodStart_1 == null ? "" : "&amp;RentalPeriodStart_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RentalPeriodStart_1))) +
                 (RentalPeriodStart_2 == null ? "" : "&amp;RentalPeriodStart_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RentalPeriodStart_2))) +
                 (RentalPeriodEnd_1 == null ? "" : "&amp;RentalPeriodEnd_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RentalPeriodEnd_1))) +
                 (RentalPeriodEnd_2 == null ? "" : "&amp;RentalPeriodEnd_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RentalPeriodEnd_2))) +
-                (WhtDeducted_1 == null ? "" : "&amp;WhtDeducted_1=" + MyCode.Utils.valNull(WhtDeducted_1.ToString(), true)) +
-                (WhtDeducted_2 == null ? "" : "&amp;WhtDeducted_2=" + MyCode.Utils.valNull(WhtDeducted_2.ToString(), true));
+                (WhtDeducted_1 == null ? "" : "&amp;WhtDeducted_1=" + MyCode.Utils.valNull(WhtDeducted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (WhtDeducted_2 == null ? "" : "&amp;WhtDeducted_2=" + MyCode.Utils.valNull(WhtDeducted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endif
     }

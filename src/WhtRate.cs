@@ -221,8 +221,8 @@ namespace ErpWeb.Services.Models
 			(EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
 			(WhtTypeFK_1 == null ? "" : ", " + Utils.valNull(WhtTypeFK_1.ToString(), true)) +
 			(WhtTypeFK_2 == null ? "" : ", " + Utils.valNull(WhtTypeFK_2.ToString(), true)) +
-			(AppliedRate_1 == null ? "" : ", " + Utils.valNull(AppliedRate_1.ToString(), true)) +
-			(AppliedRate_2 == null ? "" : ", " + Utils.valNull(AppliedRate_2.ToString(), true)) +
+			(AppliedRate_1 == null ? "" : ", " + Utils.valNull(AppliedRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+			(AppliedRate_2 == null ? "" : ", " + Utils.valNull(AppliedRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 			(StartDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(StartDate_1))) +
 			(StartDate_2 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(StartDate_2))) +
 			(EndDate_1 == null ? "" : ", " + Utils.valNull(Utils.ToDateString(EndDate_1))) +

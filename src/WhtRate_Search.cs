@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -84,8 +85,8 @@ namespace ErpWeb.Services.Models
             + (EntryID_2 == null ? "" : ", @[EntryID_2]=" + Utils.valNull(EntryID_2.ToString(), true))
             + (WhtTypeFK_1 == null ? "" : ", @[WhtTypeFK_1]=" + Utils.valNull(WhtTypeFK_1.ToString(), true))
             + (WhtTypeFK_2 == null ? "" : ", @[WhtTypeFK_2]=" + Utils.valNull(WhtTypeFK_2.ToString(), true))
-            + (AppliedRate_1 == null ? "" : ", @[AppliedRate_1]=" + Utils.valNull(AppliedRate_1.ToString(), true))
-            + (AppliedRate_2 == null ? "" : ", @[AppliedRate_2]=" + Utils.valNull(AppliedRate_2.ToString(), true))
+            + (AppliedRate_1 == null ? "" : ", @[AppliedRate_1]=" + Utils.valNull(AppliedRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (AppliedRate_2 == null ? "" : ", @[AppliedRate_2]=" + Utils.valNull(AppliedRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (StartDate_1 == null ? "" : ", @[StartDate_1]=" + Utils.valNull(Utils.ToDateString(StartDate_1)))
             + (StartDate_2 == null ? "" : ", @[StartDate_2]=" + Utils.valNull(Utils.ToDateString(StartDate_2)))
             + (EndDate_1 == null ? "" : ", @[EndDate_1]=" + Utils.valNull(Utils.ToDateString(EndDate_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 
@@ -112,8 +113,8 @@ namespace ErpWeb.Services.Models
                     + (EntryID_2.HasValue ? @" AND EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                     + (WhtDeductionFK_1.HasValue ? @" AND WhtDeductionFK>=" + Utils.valNull(WhtDeductionFK_1.ToString(), true) : "")
                     + (WhtDeductionFK_2.HasValue ? @" AND WhtDeductionFK<=" + Utils.valNull(WhtDeductionFK_2.ToString(), true) : "")
-                    + (WhtAmountRemitted_1.HasValue ? @" AND WhtAmountRemitted>=" + Utils.valNull(WhtAmountRemitted_1.ToString(), true) : "")
-                    + (WhtAmountRemitted_2.HasValue ? @" AND WhtAmountRemitted<=" + Utils.valNull(WhtAmountRemitted_2.ToString(), true) : "")
+                    + (WhtAmountRemitted_1.HasValue ? @" AND WhtAmountRemitted>=" + Utils.valNull(WhtAmountRemitted_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                    + (WhtAmountRemitted_2.HasValue ? @" AND WhtAmountRemitted<=" + Utils.valNull(WhtAmountRemitted_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                     + (DateRemitted_1.HasValue ? @" AND DateRemitted>=" + Utils.valNull(Utils.ToDateString(DateRemitted_1)) : "")
                     + (DateRemitted_2.HasValue ? @" AND DateRemitted<=" + Utils.valNull(Utils.ToDateString(DateRemitted_2)) : "")
                     + (CurrencyFK_1.HasValue ? @" AND CurrencyFK>=" + Utils.valNull(CurrencyFK_1.ToString(), true) : "")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -22,8 +23,8 @@ namespace ErpWeb.Services.Models
         (EntryID_2   == null ? "" : $", @EntryID_2={valNull(EntryID_2.ToString(),true)}") +
         (WhtDeductionFK_1   == null ? "" : $", @WhtDeductionFK_1={valNull(WhtDeductionFK_1.ToString(),true)}") +
         (WhtDeductionFK_2   == null ? "" : $", @WhtDeductionFK_2={valNull(WhtDeductionFK_2.ToString(),true)}") +
-        (WhtAmountRemitted_1   == null ? "" : $", @WhtAmountRemitted_1={valNull(WhtAmountRemitted_1.ToString(),true)}") +
-        (WhtAmountRemitted_2   == null ? "" : $", @WhtAmountRemitted_2={valNull(WhtAmountRemitted_2.ToString(),true)}") +
+        (WhtAmountRemitted_1   == null ? "" : $", @WhtAmountRemitted_1={valNull(WhtAmountRemitted_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)}") +
+        (WhtAmountRemitted_2   == null ? "" : $", @WhtAmountRemitted_2={valNull(WhtAmountRemitted_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)}") +
         (DateRemitted_1   == null ? "" : $", @DateRemitted_1={valNull(ToDateString(DateRemitted_1))}") +
         (DateRemitted_2   == null ? "" : $", @DateRemitted_2={valNull(ToDateString(DateRemitted_2))}") +
         (CurrencyFK_1   == null ? "" : $", @CurrencyFK_1={valNull(CurrencyFK_1.ToString(),true)}") +

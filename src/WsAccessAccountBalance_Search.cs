@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -57,10 +58,10 @@ namespace ErpWeb.Services.Models
             (Ccy_1 == null ? "" : @",'Ccy_1'," + ErpWeb.Services.MyCode.Utils.valNull(Ccy_1, false)) +
             (AccountNumber_1 == null ? "" : @",'AccountNumber_1'," + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1, false)) +
             (BankSortcode_1 == null ? "" : @",'BankSortcode_1'," + ErpWeb.Services.MyCode.Utils.valNull(BankSortcode_1, false)) +
-            (DrAvailBal_1 == null ? "" : @",'DrAvailBal_1'," + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_1.ToString(), true)) +
-            (DrAvailBal_2 == null ? "" : @",'DrAvailBal_2'," + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_2.ToString(), true)) +
-            (CrAvailBal_1 == null ? "" : @",'CrAvailBal_1'," + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_1.ToString(), true)) +
-            (CrAvailBal_2 == null ? "" : @",'CrAvailBal_2'," + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_2.ToString(), true)) +
+            (DrAvailBal_1 == null ? "" : @",'DrAvailBal_1'," + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (DrAvailBal_2 == null ? "" : @",'DrAvailBal_2'," + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (CrAvailBal_1 == null ? "" : @",'CrAvailBal_1'," + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (CrAvailBal_2 == null ? "" : @",'CrAvailBal_2'," + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (TraceID_1 == null ? "" : @",'TraceID_1'," + ErpWeb.Services.MyCode.Utils.valNull(TraceID_1.ToString(), true)) +
             (TraceID_2 == null ? "" : @",'TraceID_2'," + ErpWeb.Services.MyCode.Utils.valNull(TraceID_2.ToString(), true)) +
             (Hash_1 == null ? "" : @",'Hash_1'," + ErpWeb.Services.MyCode.Utils.valNull(Hash_1, false)) +
@@ -69,10 +70,10 @@ namespace ErpWeb.Services.Models
             (ResponseCode_1 == null ? "" : @",'ResponseCode_1'," + ErpWeb.Services.MyCode.Utils.valNull(ResponseCode_1, false)) +
             (ResponseMsg_1 == null ? "" : @",'ResponseMsg_1'," + ErpWeb.Services.MyCode.Utils.valNull(ResponseMsg_1, false)) +
             (ResponseDesc_1 == null ? "" : @",'ResponseDesc_1'," + ErpWeb.Services.MyCode.Utils.valNull(ResponseDesc_1, false)) +
-            (DrBookBal_1 == null ? "" : @",'DrBookBal_1'," + ErpWeb.Services.MyCode.Utils.valNull(DrBookBal_1.ToString(), true)) +
-            (DrBookBal_2 == null ? "" : @",'DrBookBal_2'," + ErpWeb.Services.MyCode.Utils.valNull(DrBookBal_2.ToString(), true)) +
-            (CrBookBal_1 == null ? "" : @",'CrBookBal_1'," + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_1.ToString(), true)) +
-            (CrBookBal_2 == null ? "" : @",'CrBookBal_2'," + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_2.ToString(), true));
+            (DrBookBal_1 == null ? "" : @",'DrBookBal_1'," + ErpWeb.Services.MyCode.Utils.valNull(DrBookBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (DrBookBal_2 == null ? "" : @",'DrBookBal_2'," + ErpWeb.Services.MyCode.Utils.valNull(DrBookBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (CrBookBal_1 == null ? "" : @",'CrBookBal_1'," + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (CrBookBal_2 == null ? "" : @",'CrBookBal_2'," + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endif
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
@@ -218,16 +219,16 @@ namespace ErpWeb.Services.Models
                 + (WsAccessAccountStmtFK_1.HasValue ? (", @WsAccessAccountStmtFK_1 = " + Utils.valNull(WsAccessAccountStmtFK_1.ToString(), true)) : "")
                 + (WsAccessAccountStmtFK_2.HasValue ? (", @WsAccessAccountStmtFK_2 = " + Utils.valNull(WsAccessAccountStmtFK_2.ToString(), true)) : "")
                 + (TrnRefNo_1 != null ? (", @TrnRefNo_1 = " + Utils.valNull(TrnRefNo_1, false)) : "")
-                + (TranAmount_1.HasValue ? (", @TranAmount_1 = " + Utils.valNull(TranAmount_1.ToString(), true)) : "")
-                + (TranAmount_2.HasValue ? (", @TranAmount_2 = " + Utils.valNull(TranAmount_2.ToString(), true)) : "")
+                + (TranAmount_1.HasValue ? (", @TranAmount_1 = " + Utils.valNull(TranAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (TranAmount_2.HasValue ? (", @TranAmount_2 = " + Utils.valNull(TranAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
                 + (DrCrInd_1 != null ? (", @DrCrInd_1 = " + Utils.valNull(DrCrInd_1, false)) : "")
                 + (TranNarration_1 != null ? (", @TranNarration_1 = " + Utils.valNull(TranNarration_1, false)) : "")
                 + (PostedDate_1.HasValue ? (", @PostedDate_1 = " + Utils.valNull(Utils.ToDateString(PostedDate_1))) : "")
                 + (PostedDate_2.HasValue ? (", @PostedDate_2 = " + Utils.valNull(Utils.ToDateString(PostedDate_2))) : "")
                 + (ValueDate_1.HasValue ? (", @ValueDate_1 = " + Utils.valNull(Utils.ToDateString(ValueDate_1))) : "")
                 + (ValueDate_2.HasValue ? (", @ValueDate_2 = " + Utils.valNull(Utils.ToDateString(ValueDate_2))) : "")
-                + (DrAvailableBalance_1.HasValue ? (", @DrAvailableBalance_1 = " + Utils.valNull(DrAvailableBalance_1.ToString(), true)) : "")
-                + (DrAvailableBalance_2.HasValue ? (", @DrAvailableBalance_2 = " + Utils.valNull(DrAvailableBalance_2.ToString(), true)) : "")
+                + (DrAvailableBalance_1.HasValue ? (", @DrAvailableBalance_1 = " + Utils.valNull(DrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (DrAvailableBalance_2.HasValue ? (", @DrAvailableBalance_2 = " + Utils.valNull(DrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
                 + (TransPartyBankSortcode_1 != null ? (", @TransPartyBankSortcode_1 = " + Utils.valNull(TransPartyBankSortcode_1, false)) : "")
                 + (TransPartyBankAccountNumber_1 != null ? (", @TransPartyBankAccountNumber_1 = " + Utils.valNull(TransPartyBankAccountNumber_1, false)) : "")
                 + (TransPartyEmailCsv_1 != null ? (", @TransPartyEmailCsv_1 = " + Utils.valNull(TransPartyEmailCsv_1, false)) : "")
@@ -235,16 +236,16 @@ namespace ErpWeb.Services.Models
                 + (BankUniqueID_1 != null ? (", @BankUniqueID_1 = " + Utils.valNull(BankUniqueID_1, false)) : "")
                 + (TransPartyBankAccountFK_1.HasValue ? (", @TransPartyBankAccountFK_1 = " + Utils.valNull(TransPartyBankAccountFK_1.ToString(), true)) : "")
                 + (TransPartyBankAccountFK_2.HasValue ? (", @TransPartyBankAccountFK_2 = " + Utils.valNull(TransPartyBankAccountFK_2.ToString(), true)) : "")
-                + (DrAcctOpeningBalance_1.HasValue ? (", @DrAcctOpeningBalance_1 = " + Utils.valNull(DrAcctOpeningBalance_1.ToString(), true)) : "")
-                + (DrAcctOpeningBalance_2.HasValue ? (", @DrAcctOpeningBalance_2 = " + Utils.valNull(DrAcctOpeningBalance_2.ToString(), true)) : "")
-                + (CrAcctOpeningBalance_1.HasValue ? (", @CrAcctOpeningBalance_1 = " + Utils.valNull(CrAcctOpeningBalance_1.ToString(), true)) : "")
-                + (CrAcctOpeningBalance_2.HasValue ? (", @CrAcctOpeningBalance_2 = " + Utils.valNull(CrAcctOpeningBalance_2.ToString(), true)) : "")
-                + (CrAvailableBalance_1.HasValue ? (", @CrAvailableBalance_1 = " + Utils.valNull(CrAvailableBalance_1.ToString(), true)) : "")
-                + (CrAvailableBalance_2.HasValue ? (", @CrAvailableBalance_2 = " + Utils.valNull(CrAvailableBalance_2.ToString(), true)) : "")
-                + (DrClosingBalance_1.HasValue ? (", @DrClosingBalance_1 = " + Utils.valNull(DrClosingBalance_1.ToString(), true)) : "")
-                + (DrClosingBalance_2.HasValue ? (", @DrClosingBalance_2 = " + Utils.valNull(DrClosingBalance_2.ToString(), true)) : "")
-                + (CrClosingBalance_1.HasValue ? (", @CrClosingBalance_1 = " + Utils.valNull(CrClosingBalance_1.ToString(), true)) : "")
-                + (CrClosingBalance_2.HasValue ? (", @CrClosingBalance_2 = " + Utils.valNull(CrClosingBalance_2.ToString(), true)) : "")
+                + (DrAcctOpeningBalance_1.HasValue ? (", @DrAcctOpeningBalance_1 = " + Utils.valNull(DrAcctOpeningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (DrAcctOpeningBalance_2.HasValue ? (", @DrAcctOpeningBalance_2 = " + Utils.valNull(DrAcctOpeningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (CrAcctOpeningBalance_1.HasValue ? (", @CrAcctOpeningBalance_1 = " + Utils.valNull(CrAcctOpeningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (CrAcctOpeningBalance_2.HasValue ? (", @CrAcctOpeningBalance_2 = " + Utils.valNull(CrAcctOpeningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (CrAvailableBalance_1.HasValue ? (", @CrAvailableBalance_1 = " + Utils.valNull(CrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (CrAvailableBalance_2.HasValue ? (", @CrAvailableBalance_2 = " + Utils.valNull(CrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (DrClosingBalance_1.HasValue ? (", @DrClosingBalance_1 = " + Utils.valNull(DrClosingBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (DrClosingBalance_2.HasValue ? (", @DrClosingBalance_2 = " + Utils.valNull(DrClosingBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (CrClosingBalance_1.HasValue ? (", @CrClosingBalance_1 = " + Utils.valNull(CrClosingBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (CrClosingBalance_2.HasValue ? (", @CrClosingBalance_2 = " + Utils.valNull(CrClosingBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
                 ;
         }
         #endregion Public Methods

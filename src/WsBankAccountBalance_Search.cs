@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 
@@ -141,14 +142,14 @@ namespace ErpWeb.Services.Models
 				(this.Responsedesc_1 == null ? "" : ",@Responsedesc_1=" + MyCode.Utils.valNull(this.Responsedesc_1, false)) +
 				(this.SenderFK_1.HasValue == false ? "" : ",@SenderFK_1=" + MyCode.Utils.valNull(this.SenderFK_1.ToString(), true)) +
 				(this.SenderFK_2.HasValue == false ? "" : ",@SenderFK_2=" + MyCode.Utils.valNull(this.SenderFK_2.ToString(), true)) +
-				(this.DrLedgerBal_1.HasValue == false ? "" : ",@DrLedgerBal_1=" + MyCode.Utils.valNull(this.DrLedgerBal_1.ToString(), true)) +
-				(this.DrLedgerBal_2.HasValue == false ? "" : ",@DrLedgerBal_2=" + MyCode.Utils.valNull(this.DrLedgerBal_2.ToString(), true)) +
-				(this.CrLedgerBal_1.HasValue == false ? "" : ",@CrLedgerBal_1=" + MyCode.Utils.valNull(this.CrLedgerBal_1.ToString(), true)) +
-				(this.CrLedgerBal_2.HasValue == false ? "" : ",@CrLedgerBal_2=" + MyCode.Utils.valNull(this.CrLedgerBal_2.ToString(), true)) +
-				(this.DrAvailBal_1.HasValue == false ? "" : ",@DrAvailBal_1=" + MyCode.Utils.valNull(this.DrAvailBal_1.ToString(), true)) +
-				(this.DrAvailBal_2.HasValue == false ? "" : ",@DrAvailBal_2=" + MyCode.Utils.valNull(this.DrAvailBal_2.ToString(), true)) +
-				(this.CrAvailBal_1.HasValue == false ? "" : ",@CrAvailBal_1=" + MyCode.Utils.valNull(this.CrAvailBal_1.ToString(), true)) +
-				(this.CrAvailBal_2.HasValue == false ? "" : ",@CrAvailBal_2=" + MyCode.Utils.valNull(this.CrAvailBal_2.ToString(), true)) +
+				(this.DrLedgerBal_1.HasValue == false ? "" : ",@DrLedgerBal_1=" + MyCode.Utils.valNull(this.DrLedgerBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(this.DrLedgerBal_2.HasValue == false ? "" : ",@DrLedgerBal_2=" + MyCode.Utils.valNull(this.DrLedgerBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(this.CrLedgerBal_1.HasValue == false ? "" : ",@CrLedgerBal_1=" + MyCode.Utils.valNull(this.CrLedgerBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(this.CrLedgerBal_2.HasValue == false ? "" : ",@CrLedgerBal_2=" + MyCode.Utils.valNull(this.CrLedgerBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(this.DrAvailBal_1.HasValue == false ? "" : ",@DrAvailBal_1=" + MyCode.Utils.valNull(this.DrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(this.DrAvailBal_2.HasValue == false ? "" : ",@DrAvailBal_2=" + MyCode.Utils.valNull(this.DrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(this.CrAvailBal_1.HasValue == false ? "" : ",@CrAvailBal_1=" + MyCode.Utils.valNull(this.CrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(this.CrAvailBal_2.HasValue == false ? "" : ",@CrAvailBal_2=" + MyCode.Utils.valNull(this.CrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(this.Ccy_1 == null ? "" : ",@Ccy_1=" + MyCode.Utils.valNull(this.Ccy_1, false)) +
 				(this.BalDate_1.HasValue == false ? "" : ",@BalDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.BalDate_1))) +
 				(this.BalDate_2.HasValue == false ? "" : ",@BalDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.BalDate_2)));

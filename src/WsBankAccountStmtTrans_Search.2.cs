@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -464,14 +465,14 @@ namespace ErpWeb.Services.Models
 				+ (TransDate_2 == null ? "" : ", @pTransDateTo=" + Utils.valNull(Utils.ToDateString(TransDate_2)))
 				+ (ValueDate_1 == null ? "" : ", @pValueDateFrom=" + Utils.valNull(Utils.ToDateString(ValueDate_1)))
 				+ (ValueDate_2 == null ? "" : ", @pValueDateTo=" + Utils.valNull(Utils.ToDateString(ValueDate_2)))
-				+ (Debit_1 == null ? "" : ", @pDebitFrom=" + Utils.valNull(Debit_1.ToString(), true))
-				+ (Debit_2 == null ? "" : ", @pDebitTo=" + Utils.valNull(Debit_2.ToString(), true))
-				+ (Credit_1 == null ? "" : ", @pCreditFrom=" + Utils.valNull(Credit_1.ToString(), true))
-				+ (Credit_2 == null ? "" : ", @pCreditTo=" + Utils.valNull(Credit_2.ToString(), true))
-				+ (DrBalance_1 == null ? "" : ", @pDrBalanceFrom=" + Utils.valNull(DrBalance_1.ToString(), true))
-				+ (DrBalance_2 == null ? "" : ", @pDrBalanceTo=" + Utils.valNull(DrBalance_2.ToString(), true))
-				+ (CrBalance_1 == null ? "" : ", @pCrBalanceFrom=" + Utils.valNull(CrBalance_1.ToString(), true))
-				+ (CrBalance_2 == null ? "" : ", @pCrBalanceTo=" + Utils.valNull(CrBalance_2.ToString(), true))
+				+ (Debit_1 == null ? "" : ", @pDebitFrom=" + Utils.valNull(Debit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (Debit_2 == null ? "" : ", @pDebitTo=" + Utils.valNull(Debit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (Credit_1 == null ? "" : ", @pCreditFrom=" + Utils.valNull(Credit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (Credit_2 == null ? "" : ", @pCreditTo=" + Utils.valNull(Credit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (DrBalance_1 == null ? "" : ", @pDrBalanceFrom=" + Utils.valNull(DrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (DrBalance_2 == null ? "" : ", @pDrBalanceTo=" + Utils.valNull(DrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (CrBalance_1 == null ? "" : ", @pCrBalanceFrom=" + Utils.valNull(CrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (CrBalance_2 == null ? "" : ", @pCrBalanceTo=" + Utils.valNull(CrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (Remarks_1 == null ? "" : ", @pRemarks=" + Utils.valNull(Remarks_1, false))
 				+ (Reference_1 == null ? "" : ", @pReference=" + Utils.valNull(Reference_1, false))
 				+ (TransPartyBankSortcode_1 == null ? "" : ", @pTransPartyBankSortcode=" + Utils.valNull(TransPartyBankSortcode_1, false))
@@ -491,8 +492,8 @@ namespace ErpWeb.Services.Models
 				+ (IcePaymentFK_2 == null ? "" : ", @pIcePaymentFKTo=" + Utils.valNull(IcePaymentFK_2.ToString(), true))
 				+ (IceCheckFK_1 == null ? "" : ", @pIceCheckFKFrom=" + Utils.valNull(IceCheckFK_1.ToString(), true))
 				+ (IceCheckFK_2 == null ? "" : ", @pIceCheckFKTo=" + Utils.valNull(IceCheckFK_2.ToString(), true))
-				+ (ErpBalance_1 == null ? "" : ", @pErpBalanceFrom=" + Utils.valNull(ErpBalance_1.ToString(), true))
-				+ (ErpBalance_2 == null ? "" : ", @pErpBalanceTo=" + Utils.valNull(ErpBalance_2.ToString(), true))
+				+ (ErpBalance_1 == null ? "" : ", @pErpBalanceFrom=" + Utils.valNull(ErpBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (ErpBalance_2 == null ? "" : ", @pErpBalanceTo=" + Utils.valNull(ErpBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (Notes_1 == null ? "" : ", @pNotes=" + Utils.valNull(Notes_1, false))
 				+ (JobFK_1 == null ? "" : ", @pJobFKFrom=" + Utils.valNull(JobFK_1.ToString(), true))
 				+ (JobFK_2 == null ? "" : ", @pJobFKTo=" + Utils.valNull(JobFK_2.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -198,8 +199,8 @@ namespace ErpWeb.Services.Models
                     + (AccountID_1 == null ? "" : ",@AccountID_1=" + Utils.valNull(AccountID_1, false))
                     + (BeneficiaryName_1 == null ? "" : ",@BeneficiaryName_1=" + Utils.valNull(BeneficiaryName_1, false))
                     + (Narration_1 == null ? "" : ",@Narration_1=" + Utils.valNull(Narration_1, false))
-                    + (Amount_1 == null ? "" : ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-                    + (Amount_2 == null ? "" : ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+                    + (Amount_1 == null ? "" : ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                    + (Amount_2 == null ? "" : ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                     + (BeneficiaryFK_1 == null ? "" : ",@BeneficiaryFK_1=" + Utils.valNull(BeneficiaryFK_1.ToString(), true))
                     + (BeneficiaryFK_2 == null ? "" : ",@BeneficiaryFK_2=" + Utils.valNull(BeneficiaryFK_2.ToString(), true))
                     + (status_1 == null ? "" : ",@status_1=" + Utils.valNull(status_1, false))

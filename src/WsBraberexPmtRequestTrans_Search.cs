@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
@@ -60,8 +61,8 @@ namespace ErpWeb.Services.Models {
         + (AccountID_1 == null ? "" : ", @AccountID_1 = " + MyCode.Utils.valNull(AccountID_1,false))
         + (BeneficiaryName_1 == null ? "" : ", @BeneficiaryName_1 = " + MyCode.Utils.valNull(BeneficiaryName_1,false))
         + (Narration_1 == null ? "" : ", @Narration_1 = " + MyCode.Utils.valNull(Narration_1,false))
-        + (!Amount_1.HasValue ? "" : ", @Amount_1 = " + MyCode.Utils.valNull(Amount_1.ToString(),true))
-        + (!Amount_2.HasValue ? "" : ", @Amount_2 = " + MyCode.Utils.valNull(Amount_2.ToString(),true))
+        + (!Amount_1.HasValue ? "" : ", @Amount_1 = " + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+        + (!Amount_2.HasValue ? "" : ", @Amount_2 = " + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
         + (!BeneficiaryFK_1.HasValue ? "" : ", @BeneficiaryFK_1 = " + MyCode.Utils.valNull(BeneficiaryFK_1.ToString(),true))
         + (!BeneficiaryFK_2.HasValue ? "" : ", @BeneficiaryFK_2 = " + MyCode.Utils.valNull(BeneficiaryFK_2.ToString(),true))
         + (status_1 == null ? "" : ", @status_1 = " + MyCode.Utils.valNull(status_1,false))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 
@@ -37,14 +38,14 @@ namespace ErpWeb.Services.Models
                 + (!TransDate_2.HasValue ? "" : ",@_TransDate_2="   + Utils.valNull(Utils.ToDateString(TransDate_2)))
                 + (!ValueDate_1.HasValue ? "" : ",@_ValueDate_1="   + Utils.valNull(Utils.ToDateString(ValueDate_1)))
                 + (!ValueDate_2.HasValue ? "" : ",@_ValueDate_2="   + Utils.valNull(Utils.ToDateString(ValueDate_2)))
-                + (!Debit_1.HasValue ? "" : ",@_Debit_1="   + Utils.valNull(Debit_1.ToString(), true))
-                + (!Debit_2.HasValue ? "" : ",@_Debit_2="   + Utils.valNull(Debit_2.ToString(), true))
-                + (!Credit_1.HasValue ? "" : ",@_Credit_1="   + Utils.valNull(Credit_1.ToString(), true))
-                + (!Credit_2.HasValue ? "" : ",@_Credit_2="   + Utils.valNull(Credit_2.ToString(), true))
-                + (!DrBalance_1.HasValue ? "" : ",@_DrBalance_1="   + Utils.valNull(DrBalance_1.ToString(), true))
-                + (!DrBalance_2.HasValue ? "" : ",@_DrBalance_2="   + Utils.valNull(DrBalance_2.ToString(), true))
-                + (!CrBalance_1.HasValue ? "" : ",@_CrBalance_1="   + Utils.valNull(CrBalance_1.ToString(), true))
-                + (!CrBalance_2.HasValue ? "" : ",@_CrBalance_2="   + Utils.valNull(CrBalance_2.ToString(), true))
+                + (!Debit_1.HasValue ? "" : ",@_Debit_1="   + Utils.valNull(Debit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!Debit_2.HasValue ? "" : ",@_Debit_2="   + Utils.valNull(Debit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!Credit_1.HasValue ? "" : ",@_Credit_1="   + Utils.valNull(Credit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!Credit_2.HasValue ? "" : ",@_Credit_2="   + Utils.valNull(Credit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!DrBalance_1.HasValue ? "" : ",@_DrBalance_1="   + Utils.valNull(DrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!DrBalance_2.HasValue ? "" : ",@_DrBalance_2="   + Utils.valNull(DrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!CrBalance_1.HasValue ? "" : ",@_CrBalance_1="   + Utils.valNull(CrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!CrBalance_2.HasValue ? "" : ",@_CrBalance_2="   + Utils.valNull(CrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (Remarks_1 == null ? "" : ",@_Remarks_1="   + Utils.valNull(Remarks_1, false))
                 + (Reference_1 == null ? "" : ",@_Reference_1="   + Utils.valNull(Reference_1, false))
                 + (TransPartyBankSortcode_1 == null ? "" : ",@_TransPartyBankSortcode_1="   + Utils.valNull(TransPartyBankSortcode_1, false))

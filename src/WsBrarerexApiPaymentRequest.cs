@@ -315,8 +315,8 @@ namespace ErpWeb.Services.Models
                + (BatchDate_1 == null ? "" : $",BatchDate={Utils.valNull(Utils.ToDateString(BatchDate_1))}")
                + (BatchDate_2 == null ? "" : $",BatchDate-={Utils.valNull(Utils.ToDateString(BatchDate_2))}")
 
-               + (TransactionSum_1 == null ? "" : $",TransactionSum={Utils.valNull(TransactionSum_1.ToString(), true)}")
-               + (TransactionSum_2 == null ? "" : $",TransactionSum-={Utils.valNull(TransactionSum_2.ToString(), true)}")
+               + (TransactionSum_1 == null ? "" : $",TransactionSum={Utils.valNull(TransactionSum_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")
+               + (TransactionSum_2 == null ? "" : $",TransactionSum-={Utils.valNull(TransactionSum_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}")
 
                + (TransactionMode_1 == null ? "" : $",TransactionMode={Utils.valNull(TransactionMode_1)}")
                + (DebitAccount_1 == null ? "" : $",DebitAccount={Utils.valNull(DebitAccount_1)}")

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using MyCode;
@@ -293,8 +294,8 @@ namespace ErpWeb.Services.Models
                         (EntryID_2 == null ? "" : @",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                         (WsBrarerexApiPaymentRequestFK_1 == null ? "" : @",@WsBrarerexApiPaymentRequestFK_1=" + Utils.valNull(WsBrarerexApiPaymentRequestFK_1.ToString(), true)) +
                         (WsBrarerexApiPaymentRequestFK_2 == null ? "" : @",@WsBrarerexApiPaymentRequestFK_2=" + Utils.valNull(WsBrarerexApiPaymentRequestFK_2.ToString(), true)) +
-                        (Amount_1 == null ? "" : @",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true)) +
-                        (Amount_2 == null ? "" : @",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true)) +
+                        (Amount_1 == null ? "" : @",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                        (Amount_2 == null ? "" : @",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                         (PaymentDate_1 == null ? "" : @",@PaymentDate_1=" + Utils.valNull(Utils.ToDateString(PaymentDate_1))) +
                         (PaymentDate_2 == null ? "" : @",@PaymentDate_2=" + Utils.valNull(Utils.ToDateString(PaymentDate_2))) +
                         (Reference_1 == null ? "" : @",@Reference_1=" + Utils.valNull(Reference_1, false)) +

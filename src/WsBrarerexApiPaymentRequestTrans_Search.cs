@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -154,9 +155,9 @@ namespace ErpWeb.Services.Models
 				+ (!this.WsBrarerexApiPaymentRequestFK_2.HasValue ? ""
 										: "@WsBrarerexApiPaymentRequestFK_2=" + Utils.valNull(this.WsBrarerexApiPaymentRequestFK_2.ToString(), isNumeric: true))  //Gets, WsBrarerexApiPaymentRequestFK, 
 				+ (!this.Amount_1.HasValue ? ""
-										: "@Amount_1=" + Utils.valNull(this.Amount_1.ToString(), isNumeric: true))  //Gets, Amount, 
+										: "@Amount_1=" + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))  //Gets, Amount, 
 				+ (!this.Amount_2.HasValue ? ""
-										: "@Amount_2=" + Utils.valNull(this.Amount_2.ToString(), isNumeric: true))  //Gets, Amount, 
+										: "@Amount_2=" + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))  //Gets, Amount, 
 				+ (!this.PaymentDate_1.HasValue ? ""
 										: "@PaymentDate_1=" + Utils.valNull(Utils.ToDateString(this.PaymentDate_1)))  //Gets, PaymentDate, 
 				+ (!this.PaymentDate_2.HasValue ? ""

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -153,8 +154,8 @@ namespace ErpWeb.Services.Models {
                 + (EntryID_2.HasValue == false ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (WsCalrariaBulkTransferFK_1.HasValue == false ? "" : ",@WsCalrariaBulkTransferFK_1=" + Utils.valNull(WsCalrariaBulkTransferFK_1.ToString(), true))
                 + (WsCalrariaBulkTransferFK_2.HasValue == false ? "" : ",@WsCalrariaBulkTransferFK_2=" + Utils.valNull(WsCalrariaBulkTransferFK_2.ToString(), true))
-                + (Amount_1.HasValue == false ? "" : ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2.HasValue == false ? "" : ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1.HasValue == false ? "" : ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2.HasValue == false ? "" : ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (PaymentDate_1.HasValue == false ? "" : ",@PaymentDate_1=" + Utils.valNull(Utils.ToDateString(PaymentDate_1)))
                 + (PaymentDate_2.HasValue == false ? "" : ",@PaymentDate_2=" + Utils.valNull(Utils.ToDateString(PaymentDate_2)))
                 + (ScheduleId_1 == null ? "" : ",@ScheduleId_1=" + Utils.valNull(ScheduleId_1, false))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -78,8 +79,8 @@ namespace ErpWeb.Services.Models
                         (EntryID_2 == null ? "" : "|EntryID<=" + ErpWeb.Services.MyCode.Utils.valNull((EntryID_2).ToString(), true)) +
                         (WsCalrariaBulkTransferFK_1 == null ? "" : "|WsCalrariaBulkTransferFK>=" + ErpWeb.Services.MyCode.Utils.valNull((WsCalrariaBulkTransferFK_1).ToString(), true)) +
                         (WsCalrariaBulkTransferFK_2 == null ? "" : "|WsCalrariaBulkTransferFK<=" + ErpWeb.Services.MyCode.Utils.valNull((WsCalrariaBulkTransferFK_2).ToString(), true)) +
-                        (Amount_1 == null ? "" : "|Amount>=" + ErpWeb.Services.MyCode.Utils.valNull((Amount_1).ToString(), true)) +
-                        (Amount_2 == null ? "" : "|Amount<=" + ErpWeb.Services.MyCode.Utils.valNull((Amount_2).ToString(), true)) +
+                        (Amount_1 == null ? "" : "|Amount>=" + ErpWeb.Services.MyCode.Utils.valNull((Amount_1)?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                        (Amount_2 == null ? "" : "|Amount<=" + ErpWeb.Services.MyCode.Utils.valNull((Amount_2)?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                         (PaymentDate_1 == null ? "" : "|PaymentDate>=" + ErpWeb.Services.MyCode.Utils.valNull((ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_1)))) +
                         (PaymentDate_2 == null ? "" : "|PaymentDate<=" + ErpWeb.Services.MyCode.Utils.valNull((ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_2)))) +
                         (ScheduleId_1 == null ? "" : "|ScheduleId>=" + ErpWeb.Services.MyCode.Utils.valNull(ScheduleId_1, false)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -276,8 +277,8 @@ namespace ErpWeb.Services.Models
 
                 + (StatusCode_1 != null ? ( ", @StatusCode_1 = " + MyCode.Utils.valNull(StatusCode_1, false)) : "" )
                 + (StatusMessage_1 != null ? ( ", @StatusMessage_1 = " + MyCode.Utils.valNull(StatusMessage_1, false)) : "" )
-                + (DrAvailableBalance_1 != null ? ( ", @DrAvailableBalance_1 = " + MyCode.Utils.valNull(DrAvailableBalance_1.ToString(), true) ) : "")
-                + ( DrAvailableBalance_2 != null ? (", @DrAvailableBalance_2 = " + MyCode.Utils.valNull(DrAvailableBalance_2.ToString(), true) ) : "")
+                + (DrAvailableBalance_1 != null ? ( ", @DrAvailableBalance_1 = " + MyCode.Utils.valNull(DrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) ) : "")
+                + ( DrAvailableBalance_2 != null ? (", @DrAvailableBalance_2 = " + MyCode.Utils.valNull(DrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) ) : "")
 
                 + (AccountName_1 != null ? ( ", @AccountName_1 = " + MyCode.Utils.valNull(AccountName_1, false)) : "" )
                 + (Nuban_1 != null ? ( ", @Nuban_1 = " + MyCode.Utils.valNull(Nuban_1, false)) : "" )
@@ -288,13 +289,13 @@ namespace ErpWeb.Services.Models
 
                 + (CustomerBankAccountFK_1 != null ? ( ", @CustomerBankAccountFK_1 = " + MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true) ) : "")
                 + ( CustomerBankAccountFK_2 != null ? (", @CustomerBankAccountFK_2 = " + MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true) ) : "")
-                + (CrAvailableBalance_1 != null ? ( ", @CrAvailableBalance_1 = " + MyCode.Utils.valNull(CrAvailableBalance_1.ToString(), true) ) : "")
-                + ( CrAvailableBalance_2 != null ? (", @CrAvailableBalance_2 = " + MyCode.Utils.valNull(CrAvailableBalance_2.ToString(), true) ) : "")
+                + (CrAvailableBalance_1 != null ? ( ", @CrAvailableBalance_1 = " + MyCode.Utils.valNull(CrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) ) : "")
+                + ( CrAvailableBalance_2 != null ? (", @CrAvailableBalance_2 = " + MyCode.Utils.valNull(CrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) ) : "")
 
-                + (DrBookBalance_1 != null ? ( ", @DrBookBalance_1 = " + MyCode.Utils.valNull(DrBookBalance_1.ToString(), true) ) : "")
-                + ( DrBookBalance_2 != null ? (", @DrBookBalance_2 = " + MyCode.Utils.valNull(DrBookBalance_2.ToString(), true) ) : "")
-                + (CrBookBalance_1 != null ? ( ", @CrBookBalance_1 = " + MyCode.Utils.valNull(CrBookBalance_1.ToString(), true) ) : "")
-                + ( CrBookBalance_2 != null ? (", @CrBookBalance_2 = " + MyCode.Utils.valNull(CrBookBalance_2.ToString(), true) ) : "")
+                + (DrBookBalance_1 != null ? ( ", @DrBookBalance_1 = " + MyCode.Utils.valNull(DrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) ) : "")
+                + ( DrBookBalance_2 != null ? (", @DrBookBalance_2 = " + MyCode.Utils.valNull(DrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) ) : "")
+                + (CrBookBalance_1 != null ? ( ", @CrBookBalance_1 = " + MyCode.Utils.valNull(CrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) ) : "")
+                + ( CrBookBalance_2 != null ? (", @CrBookBalance_2 = " + MyCode.Utils.valNull(CrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) ) : "")
                 ;
         }
 

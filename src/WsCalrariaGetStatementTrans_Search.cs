@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
@@ -51,16 +52,16 @@ namespace ErpWeb.Services.Models
 				+ (this.EntryID_2==null ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true))
 				+ (this.WsCalrariaGetStatementFK_1==null ? "" : ", @WsCalrariaGetStatementFK_1 = " + Utils.valNull(this.WsCalrariaGetStatementFK_1.ToString(), true))
 				+ (this.WsCalrariaGetStatementFK_2==null ? "" : ", @WsCalrariaGetStatementFK_2 = " + Utils.valNull(this.WsCalrariaGetStatementFK_2.ToString(), true))
-				+ (this.Amount_1==null ? "" : ", @Amount_1 = " + Utils.valNull(this.Amount_1.ToString(), true))
-				+ (this.Amount_2==null ? "" : ", @Amount_2 = " + Utils.valNull(this.Amount_2.ToString(), true))
+				+ (this.Amount_1==null ? "" : ", @Amount_1 = " + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (this.Amount_2==null ? "" : ", @Amount_2 = " + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (this.Narration_1==null ? "" : ", @Narration_1 = " + Utils.valNull(this.Narration_1, false))
 				+ (this.RecordType_1==null ? "" : ", @RecordType_1 = " + Utils.valNull(this.RecordType_1, false))
 				+ (this.TransactionDate_1==null ? "" : ", @TransactionDate_1 = " + Utils.valNull(this.TransactionDate_1.ToDateString()))
 				+ (this.TransactionDate_2==null ? "" : ", @TransactionDate_2 = " + Utils.valNull(this.TransactionDate_2.ToDateString()))
 				+ (this.ValueDate_1==null ? "" : ", @ValueDate_1 = " + Utils.valNull(this.ValueDate_1.ToDateString()))
 				+ (this.ValueDate_2==null ? "" : ", @ValueDate_2 = " + Utils.valNull(this.ValueDate_2.ToDateString()))
-				+ (this.Balance_1==null ? "" : ", @Balance_1 = " + Utils.valNull(this.Balance_1.ToString(), true))
-				+ (this.Balance_2==null ? "" : ", @Balance_2 = " + Utils.valNull(this.Balance_2.ToString(), true))
+				+ (this.Balance_1==null ? "" : ", @Balance_1 = " + Utils.valNull(this.Balance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (this.Balance_2==null ? "" : ", @Balance_2 = " + Utils.valNull(this.Balance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (this.TransPartyBankSortcode_1==null ? "" : ", @TransPartyBankSortcode_1 = " + Utils.valNull(this.TransPartyBankSortcode_1, false))
 				+ (this.TransPartyBankAccountNumber_1==null ? "" : ", @TransPartyBankAccountNumber_1 = " + Utils.valNull(this.TransPartyBankAccountNumber_1, false))
 				+ (this.TransPartyEmailCsv_1==null ? "" : ", @TransPartyEmailCsv_1 = " + Utils.valNull(this.TransPartyEmailCsv_1, false))

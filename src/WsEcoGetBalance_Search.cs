@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -143,20 +144,20 @@ namespace ErpWeb.Services.Models
 		(!BalanceDate_2.HasValue ? "" : ", @BalanceDate_2 = " + Utils.valNull(Utils.ToDateString(BalanceDate_2))) + 
 		(StatusCode_1 == null ? "" : ", @StatusCode_1 = " + Utils.valNull(StatusCode_1, false)) +
 		(StatusMessage_1 == null ? "" : ", @StatusMessage_1 = " + Utils.valNull(StatusMessage_1, false)) +
-		(!DrAvailableBalance_1.HasValue ? "" : ", @DrAvailableBalance_1 = " + Utils.valNull(DrAvailableBalance_1.ToString(), true)) +
-		(!DrAvailableBalance_2.HasValue ? "" : ", @DrAvailableBalance_2 = " + Utils.valNull(DrAvailableBalance_2.ToString(), true)) +
-		(!CrAvailableBalance_1.HasValue ? "" : ", @CrAvailableBalance_1 = " + Utils.valNull(CrAvailableBalance_1.ToString(), true)) +
-		(!CrAvailableBalance_2.HasValue ? "" : ", @CrAvailableBalance_2 = " + Utils.valNull(CrAvailableBalance_2.ToString(), true)) +
+		(!DrAvailableBalance_1.HasValue ? "" : ", @DrAvailableBalance_1 = " + Utils.valNull(DrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+		(!DrAvailableBalance_2.HasValue ? "" : ", @DrAvailableBalance_2 = " + Utils.valNull(DrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+		(!CrAvailableBalance_1.HasValue ? "" : ", @CrAvailableBalance_1 = " + Utils.valNull(CrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+		(!CrAvailableBalance_2.HasValue ? "" : ", @CrAvailableBalance_2 = " + Utils.valNull(CrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 		(AccountName_1 == null ? "" : ", @AccountName_1 = " + Utils.valNull(AccountName_1, false)) +
 		(Nuban_1 == null ? "" : ", @Nuban_1 = " + Utils.valNull(Nuban_1, false)) +
 		(BankSortCode_1 == null ? "" : ", @BankSortCode_1 = " + Utils.valNull(BankSortCode_1, false)) +
 		(AccountCurrency_1 == null ? "" : ", @AccountCurrency_1 = " + Utils.valNull(AccountCurrency_1, false)) +
 		(!DateOfBalance_1.HasValue ? "" : ", @DateOfBalance_1 = " + Utils.valNull(Utils.ToDateString(DateOfBalance_1))) + 
 		(!DateOfBalance_2.HasValue ? "" : ", @DateOfBalance_2 = " + Utils.valNull(Utils.ToDateString(DateOfBalance_2))) + 
-		(!DrBookBalance_1.HasValue ? "" : ", @DrBookBalance_1 = " + Utils.valNull(DrBookBalance_1.ToString(), true)) +
-		(!DrBookBalance_2.HasValue ? "" : ", @DrBookBalance_2 = " + Utils.valNull(DrBookBalance_2.ToString(), true)) +
-		(!CrBookBalance_1.HasValue ? "" : ", @CrBookBalance_1 = " + Utils.valNull(CrBookBalance_1.ToString(), true)) +
-		(!CrBookBalance_2.HasValue ? "" : ", @CrBookBalance_2 = " + Utils.valNull(CrBookBalance_2.ToString(), true)) +
+		(!DrBookBalance_1.HasValue ? "" : ", @DrBookBalance_1 = " + Utils.valNull(DrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+		(!DrBookBalance_2.HasValue ? "" : ", @DrBookBalance_2 = " + Utils.valNull(DrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+		(!CrBookBalance_1.HasValue ? "" : ", @CrBookBalance_1 = " + Utils.valNull(CrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+		(!CrBookBalance_2.HasValue ? "" : ", @CrBookBalance_2 = " + Utils.valNull(CrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 		(!CustomerBankAccountFK_1.HasValue ? "" : ", @CustomerBankAccountFK_1 = " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +
 		(!CustomerBankAccountFK_2.HasValue ? "" : ", @CustomerBankAccountFK_2 = " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) 
 		;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -124,16 +125,16 @@ namespace ErpWeb.Services.Models{
                                (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true)) +
                                (!WsEcoGetStatementFK_1.HasValue ? "" : ", " + Utils.valNull(WsEcoGetStatementFK_1.ToString(), true)) +
                                (!WsEcoGetStatementFK_2.HasValue ? "" : ", " + Utils.valNull(WsEcoGetStatementFK_2.ToString(), true)) +
-                               (!TransAmount_1.HasValue ? "" : ", " + Utils.valNull(TransAmount_1.ToString(), true)) +
-                               (!TransAmount_2.HasValue ? "" : ", " + Utils.valNull(TransAmount_2.ToString(), true)) +
+                               (!TransAmount_1.HasValue ? "" : ", " + Utils.valNull(TransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                               (!TransAmount_2.HasValue ? "" : ", " + Utils.valNull(TransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                                (Narration_1 == null ? "" : ", " + Utils.valNull(Narration_1, false)) +
                                (TransType_1 == null ? "" : ", " + Utils.valNull(TransType_1, false)) +
                                (!TransactionDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(TransactionDate_1))) +
                                (!TransactionDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(TransactionDate_2))) +
                                (!ValueDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(ValueDate_1))) +
                                (!ValueDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(ValueDate_2))) +
-                               (!Balance_1.HasValue ? "" : ", " + Utils.valNull(Balance_1.ToString(), true)) +
-                               (!Balance_2.HasValue ? "" : ", " + Utils.valNull(Balance_2.ToString(), true)) +
+                               (!Balance_1.HasValue ? "" : ", " + Utils.valNull(Balance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                               (!Balance_2.HasValue ? "" : ", " + Utils.valNull(Balance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                                (TransactionReference_1 == null ? "" : ", " + Utils.valNull(TransactionReference_1, false)) +
                                (TransPartyBankSortcode_1 == null ? "" : ", " + Utils.valNull(TransPartyBankSortcode_1, false)) +
                                (TransPartyBankAccountNumber_1 == null ? "" : ", " + Utils.valNull(TransPartyBankAccountNumber_1, false)) +

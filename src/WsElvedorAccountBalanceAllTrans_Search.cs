@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -128,18 +129,18 @@ namespace ErpWeb.Services.Models
                 + (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                 + (WsElvedorAccountBalanceAllFK_1.HasValue ? ",@WsElvedorAccountBalanceAllFK_1=" + Utils.valNull(WsElvedorAccountBalanceAllFK_1.ToString(), true) : "")
                 + (WsElvedorAccountBalanceAllFK_2.HasValue ? ",@WsElvedorAccountBalanceAllFK_2=" + Utils.valNull(WsElvedorAccountBalanceAllFK_2.ToString(), true) : "")
-                + (DrLedgerBal_1.HasValue ? ",@DrLedgerBal_1=" + Utils.valNull(DrLedgerBal_1.ToString(), true) : "")
-                + (DrLedgerBal_2.HasValue ? ",@DrLedgerBal_2=" + Utils.valNull(DrLedgerBal_2.ToString(), true) : "")
-                + (CrLedgerBal_1.HasValue ? ",@CrLedgerBal_1=" + Utils.valNull(CrLedgerBal_1.ToString(), true) : "")
-                + (CrLedgerBal_2.HasValue ? ",@CrLedgerBal_2=" + Utils.valNull(CrLedgerBal_2.ToString(), true) : "")
+                + (DrLedgerBal_1.HasValue ? ",@DrLedgerBal_1=" + Utils.valNull(DrLedgerBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (DrLedgerBal_2.HasValue ? ",@DrLedgerBal_2=" + Utils.valNull(DrLedgerBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (CrLedgerBal_1.HasValue ? ",@CrLedgerBal_1=" + Utils.valNull(CrLedgerBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (CrLedgerBal_2.HasValue ? ",@CrLedgerBal_2=" + Utils.valNull(CrLedgerBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (Ccy_1 != null ? ",@Ccy_1=" + Utils.valNull(Ccy_1) : "")
                 + (AccountNumber_1 != null ? ",@AccountNumber_1=" + Utils.valNull(AccountNumber_1) : "")
                 + (BalDate_1.HasValue ? ",@BalDate_1=" + Utils.valNull(Utils.ToDateString(BalDate_1)) : "")
                 + (BalDate_2.HasValue ? ",@BalDate_2=" + Utils.valNull(Utils.ToDateString(BalDate_2)) : "")
-                + (DrAvailBal_1.HasValue ? ",@DrAvailBal_1=" + Utils.valNull(DrAvailBal_1.ToString(), true) : "")
-                + (DrAvailBal_2.HasValue ? ",@DrAvailBal_2=" + Utils.valNull(DrAvailBal_2.ToString(), true) : "")
-                + (CrAvailBal_1.HasValue ? ",@CrAvailBal_1=" + Utils.valNull(CrAvailBal_1.ToString(), true) : "")
-                + (CrAvailBal_2.HasValue ? ",@CrAvailBal_2=" + Utils.valNull(CrAvailBal_2.ToString(), true) : "")
+                + (DrAvailBal_1.HasValue ? ",@DrAvailBal_1=" + Utils.valNull(DrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (DrAvailBal_2.HasValue ? ",@DrAvailBal_2=" + Utils.valNull(DrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (CrAvailBal_1.HasValue ? ",@CrAvailBal_1=" + Utils.valNull(CrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (CrAvailBal_2.HasValue ? ",@CrAvailBal_2=" + Utils.valNull(CrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 ;
         }
         #endif

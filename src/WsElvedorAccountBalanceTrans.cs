@@ -213,10 +213,10 @@ namespace ErpWeb.Services.Models
             (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true)) +
             (WsElvedorAccountBalanceFK_1 == null ? "" : "," + Utils.valNull(WsElvedorAccountBalanceFK_1.ToString(), true)) +
             (WsElvedorAccountBalanceFK_2 == null ? "" : "," + Utils.valNull(WsElvedorAccountBalanceFK_2.ToString(), true)) +
-            (LedgerBal_1 == null ? "" : "," + Utils.valNull(LedgerBal_1.ToString(), true)) +
-            (LedgerBal_2 == null ? "" : "," + Utils.valNull(LedgerBal_2.ToString(), true)) +
-            (AvailBal_1 == null ? "" : "," + Utils.valNull(AvailBal_1.ToString(), true)) +
-            (AvailBal_2 == null ? "" : "," + Utils.valNull(AvailBal_2.ToString(), true)) +
+            (LedgerBal_1 == null ? "" : "," + Utils.valNull(LedgerBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (LedgerBal_2 == null ? "" : "," + Utils.valNull(LedgerBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (AvailBal_1 == null ? "" : "," + Utils.valNull(AvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (AvailBal_2 == null ? "" : "," + Utils.valNull(AvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (Ccy_1 == null ? "" : "," + Utils.valNull(Ccy_1, false)) +
             (AccountNumber_1 == null ? "" : "," + Utils.valNull(AccountNumber_1, false)) +
             (BalDate_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(BalDate_1))) +

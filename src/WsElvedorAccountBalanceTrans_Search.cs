@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -134,10 +135,10 @@ namespace ErpWeb.Services.Models
             strSQL = strSQL + ((this.EntryID_2 == null) ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(),true));
             strSQL = strSQL + ((this.WsElvedorAccountBalanceFK_1 == null) ? "" : ", @WsElvedorAccountBalanceFK_1 = " + Utils.valNull(this.WsElvedorAccountBalanceFK_1.ToString(),true));
             strSQL = strSQL + ((this.WsElvedorAccountBalanceFK_2 == null) ? "" : ", @WsElvedorAccountBalanceFK_2 = " + Utils.valNull(this.WsElvedorAccountBalanceFK_2.ToString(),true));
-            strSQL = strSQL + ((this.LedgerBal_1 == null) ? "" : ", @LedgerBal_1 = " + Utils.valNull(this.LedgerBal_1.ToString(),true));
-            strSQL = strSQL + ((this.LedgerBal_2 == null) ? "" : ", @LedgerBal_2 = " + Utils.valNull(this.LedgerBal_2.ToString(),true));
-            strSQL = strSQL + ((this.AvailBal_1 == null) ? "" : ", @AvailBal_1 = " + Utils.valNull(this.AvailBal_1.ToString(),true));
-            strSQL = strSQL + ((this.AvailBal_2 == null) ? "" : ", @AvailBal_2 = " + Utils.valNull(this.AvailBal_2.ToString(),true));
+            strSQL = strSQL + ((this.LedgerBal_1 == null) ? "" : ", @LedgerBal_1 = " + Utils.valNull(this.LedgerBal_1?.ToString(CultureInfo.InvariantCulture) ?? "",true));
+            strSQL = strSQL + ((this.LedgerBal_2 == null) ? "" : ", @LedgerBal_2 = " + Utils.valNull(this.LedgerBal_2?.ToString(CultureInfo.InvariantCulture) ?? "",true));
+            strSQL = strSQL + ((this.AvailBal_1 == null) ? "" : ", @AvailBal_1 = " + Utils.valNull(this.AvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "",true));
+            strSQL = strSQL + ((this.AvailBal_2 == null) ? "" : ", @AvailBal_2 = " + Utils.valNull(this.AvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "",true));
             strSQL = strSQL + ((this.Ccy_1 == null) ? "" : ", @Ccy_1 = " + Utils.valNull(this.Ccy_1,false));
             strSQL = strSQL + ((this.AccountNumber_1 == null) ? "" : ", @AccountNumber_1 = " + Utils.valNull(this.AccountNumber_1,false));
             strSQL = strSQL + ((this.BalDate_1 == null) ? "" : ", @BalDate_1 = " + Utils.valNull(Utils.ToDateString(this.BalDate_1)));

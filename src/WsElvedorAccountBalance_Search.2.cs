@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Mvc;
@@ -154,17 +155,17 @@ namespace ErpWeb.Services.Models
 					(Responsedesc_1 == null?"":" ,@Responsedesc_Start=" + ErpWeb.Services.MyCode.Utils.valNull(Responsedesc_1, false)) +
 					(SenderFK_1 == null?"":" ,@SenderFK_Start=" + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true)) +
 					(SenderFK_2 == null?"":" ,@SenderFK_End=" + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true)) +
-					(DrLedgerBal_1 == null?"":" ,@DrLedgerBal_Start=" + ErpWeb.Services.MyCode.Utils.valNull(DrLedgerBal_1.ToString(), true)) +
-					(DrLedgerBal_2 == null?"":" ,@DrLedgerBal_End=" + ErpWeb.Services.MyCode.Utils.valNull(DrLedgerBal_2.ToString(), true)) +
-					(CrLedgerBal_1 == null?"":" ,@CrLedgerBal_Start=" + ErpWeb.Services.MyCode.Utils.valNull(CrLedgerBal_1.ToString(), true)) +
-					(CrLedgerBal_2 == null?"":" ,@CrLedgerBal_End=" + ErpWeb.Services.MyCode.Utils.valNull(CrLedgerBal_2.ToString(), true)) +
+					(DrLedgerBal_1 == null?"":" ,@DrLedgerBal_Start=" + ErpWeb.Services.MyCode.Utils.valNull(DrLedgerBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					(DrLedgerBal_2 == null?"":" ,@DrLedgerBal_End=" + ErpWeb.Services.MyCode.Utils.valNull(DrLedgerBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					(CrLedgerBal_1 == null?"":" ,@CrLedgerBal_Start=" + ErpWeb.Services.MyCode.Utils.valNull(CrLedgerBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					(CrLedgerBal_2 == null?"":" ,@CrLedgerBal_End=" + ErpWeb.Services.MyCode.Utils.valNull(CrLedgerBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 					(Ccy_1 == null?"":" ,@Ccy_Start=" + ErpWeb.Services.MyCode.Utils.valNull(Ccy_1, false)) +
 					(BalDate_1 == null?"":" ,@BalDate_Start=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.BalDate_1))) +
 					(BalDate_2 == null?"":" ,@BalDate_End=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.BalDate_2))) +
-					(DrAvailBal_1 == null?"":" ,@DrAvailBal_Start=" + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_1.ToString(), true)) +
-					(DrAvailBal_2 == null?"":" ,@DrAvailBal_End=" + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_2.ToString(), true)) +
-					(CrAvailBal_1 == null?"":" ,@CrAvailBal_Start=" + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_1.ToString(), true)) +
-					(CrAvailBal_2 == null?"":" ,@CrAvailBal_End=" + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_2.ToString(), true)) ;
+					(DrAvailBal_1 == null?"":" ,@DrAvailBal_Start=" + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					(DrAvailBal_2 == null?"":" ,@DrAvailBal_End=" + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					(CrAvailBal_1 == null?"":" ,@CrAvailBal_Start=" + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+					(CrAvailBal_2 == null?"":" ,@CrAvailBal_End=" + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) ;
 			return s;
 		}
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -79,17 +80,17 @@ namespace ErpWeb.Services.Models
                 + (Responsedesc_1  == null    ? "" : @", @Responsedesc_1= "       + MyCode.Utils.valNull( Responsedesc_1,                   false))
                 + (SenderFK_1      == null    ? "" : @", @SenderFK_1= "           + MyCode.Utils.valNull( SenderFK_1.ToString(),            true))
                 + (SenderFK_2      == null    ? "" : @", @SenderFK_2= "           + MyCode.Utils.valNull( SenderFK_2.ToString(),            true))
-                + (DrLedgerBal_1   == null    ? "" : @", @DrLedgerBal_1= "        + MyCode.Utils.valNull( DrLedgerBal_1.ToString(),         true))
-                + (DrLedgerBal_2   == null    ? "" : @", @DrLedgerBal_2= "        + MyCode.Utils.valNull( DrLedgerBal_2.ToString(),         true))
-                + (CrLedgerBal_1   == null    ? "" : @", @CrLedgerBal_1= "        + MyCode.Utils.valNull( CrLedgerBal_1.ToString(),         true))
-                + (CrLedgerBal_2   == null    ? "" : @", @CrLedgerBal_2= "        + MyCode.Utils.valNull( CrLedgerBal_2.ToString(),         true))
+                + (DrLedgerBal_1   == null    ? "" : @", @DrLedgerBal_1= "        + MyCode.Utils.valNull( DrLedgerBal_1?.ToString(CultureInfo.InvariantCulture) ?? "",         true))
+                + (DrLedgerBal_2   == null    ? "" : @", @DrLedgerBal_2= "        + MyCode.Utils.valNull( DrLedgerBal_2?.ToString(CultureInfo.InvariantCulture) ?? "",         true))
+                + (CrLedgerBal_1   == null    ? "" : @", @CrLedgerBal_1= "        + MyCode.Utils.valNull( CrLedgerBal_1?.ToString(CultureInfo.InvariantCulture) ?? "",         true))
+                + (CrLedgerBal_2   == null    ? "" : @", @CrLedgerBal_2= "        + MyCode.Utils.valNull( CrLedgerBal_2?.ToString(CultureInfo.InvariantCulture) ?? "",         true))
                 + (Ccy_1           == null    ? "" : @", @Ccy_1= "                + MyCode.Utils.valNull( Ccy_1,                            false))
                 + (BalDate_1       == null    ? "" : @", @BalDate_1 = "           + MyCode.Utils.valNull( MyCode.Utils.ToDateString(BalDate_1)))
                 + (BalDate_2       == null    ? "" : @", @BalDate_2 = "           + MyCode.Utils.valNull( MyCode.Utils.ToDateString(BalDate_2)))
-                + (DrAvailBal_1    == null    ? "" : @", @DrAvailBal_1= "         + MyCode.Utils.valNull( DrAvailBal_1.ToString(),          true))
-                + (DrAvailBal_2    == null    ? "" : @", @DrAvailBal_2= "         + MyCode.Utils.valNull( DrAvailBal_2.ToString(),          true))
-                + (CrAvailBal_1    == null    ? "" : @", @CrAvailBal_1= "         + MyCode.Utils.valNull( CrAvailBal_1.ToString(),          true))
-                + (CrAvailBal_2    == null    ? "" : @", @CrAvailBal_2= "         + MyCode.Utils.valNull( CrAvailBal_2.ToString(),          true));
+                + (DrAvailBal_1    == null    ? "" : @", @DrAvailBal_1= "         + MyCode.Utils.valNull( DrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "",          true))
+                + (DrAvailBal_2    == null    ? "" : @", @DrAvailBal_2= "         + MyCode.Utils.valNull( DrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "",          true))
+                + (CrAvailBal_1    == null    ? "" : @", @CrAvailBal_1= "         + MyCode.Utils.valNull( CrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "",          true))
+                + (CrAvailBal_2    == null    ? "" : @", @CrAvailBal_2= "         + MyCode.Utils.valNull( CrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "",          true));
         }
         #endif
     }

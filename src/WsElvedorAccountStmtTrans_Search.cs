@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -334,10 +335,10 @@ namespace ErpWeb.Services.Models
                 + (TransDate_2.HasValue ? "," + Utils.valNull(Utils.ToDateString(this.TransDate_2)) : "")
                 + (ValueDate_1.HasValue ? "," + Utils.valNull(Utils.ToDateString(this.ValueDate_1)) : "")
                 + (ValueDate_2.HasValue ? "," + Utils.valNull(Utils.ToDateString(this.ValueDate_2)) : "")
-                + (Debit_1.HasValue ? "," + Utils.valNull(this.Debit_1.ToString(), true) : "")
-                + (Debit_2.HasValue ? "," + Utils.valNull(this.Debit_2.ToString(), true) : "")
-                + (Credit_1.HasValue ? "," + Utils.valNull(this.Credit_1.ToString(), true) : "")
-                + (Credit_2.HasValue ? "," + Utils.valNull(this.Credit_2.ToString(), true) : "")
+                + (Debit_1.HasValue ? "," + Utils.valNull(this.Debit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (Debit_2.HasValue ? "," + Utils.valNull(this.Debit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (Credit_1.HasValue ? "," + Utils.valNull(this.Credit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (Credit_2.HasValue ? "," + Utils.valNull(this.Credit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (Remarks_1 != null ? "," + Utils.valNull(this.Remarks_1, false) : "")
                 + (Reference_1 != null ? "," + Utils.valNull(this.Reference_1, false) : "")
                 + (TransPartyBankSortcode_1 != null ? "," + Utils.valNull(this.TransPartyBankSortcode_1, false) : "")
@@ -347,10 +348,10 @@ namespace ErpWeb.Services.Models
                 + (BankUniqueID_1 != null ? "," + Utils.valNull(this.BankUniqueID_1, false) : "")
                 + (TransPartyBankAccountFK_1.HasValue ? "," + Utils.valNull(this.TransPartyBankAccountFK_1.ToString(), true) : "")
                 + (TransPartyBankAccountFK_2.HasValue ? "," + Utils.valNull(this.TransPartyBankAccountFK_2.ToString(), true) : "")
-                + (DrBalance_1.HasValue ? "," + Utils.valNull(this.DrBalance_1.ToString(), true) : "")
-                + (DrBalance_2.HasValue ? "," + Utils.valNull(this.DrBalance_2.ToString(), true) : "")
-                + (CrBalance_1.HasValue ? "," + Utils.valNull(this.CrBalance_1.ToString(), true) : "")
-                + (CrBalance_2.HasValue ? "," + Utils.valNull(this.CrBalance_2.ToString(), true) : "")
+                + (DrBalance_1.HasValue ? "," + Utils.valNull(this.DrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (DrBalance_2.HasValue ? "," + Utils.valNull(this.DrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (CrBalance_1.HasValue ? "," + Utils.valNull(this.CrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                + (CrBalance_2.HasValue ? "," + Utils.valNull(this.CrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 ;
             return result;
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
@@ -180,8 +181,8 @@ namespace ErpWeb.Services.Models
                 (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (!WsElvedorApiUploadFileFK_1.HasValue ? "" : ",@WsElvedorApiUploadFileFK_1=" + Utils.valNull(WsElvedorApiUploadFileFK_1.ToString(), true)) +
                 (!WsElvedorApiUploadFileFK_2.HasValue ? "" : ",@WsElvedorApiUploadFileFK_2=" + Utils.valNull(WsElvedorApiUploadFileFK_2.ToString(), true)) +
-                (!Amount_1.HasValue ? "" : ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true)) +
-                (!Amount_2.HasValue ? "" : ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true)) +
+                (!Amount_1.HasValue ? "" : ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!Amount_2.HasValue ? "" : ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (!PaymentDate_1.HasValue ? "" : ",@PaymentDate_1=" + Utils.valNull(Utils.ToDateString(PaymentDate_1))) +
                 (!PaymentDate_2.HasValue ? "" : ",@PaymentDate_2=" + Utils.valNull(Utils.ToDateString(PaymentDate_2))) +
                 (Reference_1 == null ? "" : ",@Reference_1=" + Utils.valNull(Reference_1, false)) +

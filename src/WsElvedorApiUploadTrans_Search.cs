@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -162,8 +163,8 @@ namespace ErpWeb.Services.Models
 			SearchTxt += EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "";
 			SearchTxt += WsElvedorApiUploadFileFK_1.HasValue ? ", @WsElvedorApiUploadFileFK_1 = " + Utils.valNull(WsElvedorApiUploadFileFK_1.ToString(), true) : "";
 			SearchTxt += WsElvedorApiUploadFileFK_2.HasValue ? ", @WsElvedorApiUploadFileFK_2 = " + Utils.valNull(WsElvedorApiUploadFileFK_2.ToString(), true) : "";
-			SearchTxt += Amount_1.HasValue ? ", @Amount_1 = " + Utils.valNull(Amount_1.ToString(), true) : "";
-			SearchTxt += Amount_2.HasValue ? ", @Amount_2 = " + Utils.valNull(Amount_2.ToString(), true) : "";
+			SearchTxt += Amount_1.HasValue ? ", @Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
+			SearchTxt += Amount_2.HasValue ? ", @Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
 			SearchTxt += PaymentDate_1.HasValue ? ", @PaymentDate_1 = " + Utils.valNull(Utils.ToDateString(PaymentDate_1)) : "";
 			SearchTxt += PaymentDate_2.HasValue ? ", @PaymentDate_2 = " + Utils.valNull(Utils.ToDateString(PaymentDate_2)) : "";
 			SearchTxt += Reference_1!=null ? ", @Reference_1 = " + Utils.valNull(Reference_1, false) : "";

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
@@ -162,8 +163,8 @@ namespace ErpWeb.Services.Models
 				+ (!PayingCustomerFK_1.HasValue ? "" : ",@PayingCustomerFK_1=" + Utils.valNull(PayingCustomerFK_1.ToString(), true))
 				+ (!PayingCustomerFK_2.HasValue ? "" : ",@PayingCustomerFK_2=" + Utils.valNull(PayingCustomerFK_2.ToString(), true))
 				+ (TransRef_1 == null ? "" : ",@TransRef_1=" + Utils.valNull(TransRef_1, false))
-				+ (!TransAmount_1.HasValue ? "" : ",@TransAmount_1=" + Utils.valNull(TransAmount_1.ToString(), true))
-				+ (!TransAmount_2.HasValue ? "" : ",@TransAmount_2=" + Utils.valNull(TransAmount_2.ToString(), true))
+				+ (!TransAmount_1.HasValue ? "" : ",@TransAmount_1=" + Utils.valNull(TransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+				+ (!TransAmount_2.HasValue ? "" : ",@TransAmount_2=" + Utils.valNull(TransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 				+ (!CurrencyFK_1.HasValue ? "" : ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))
 				+ (!CurrencyFK_2.HasValue ? "" : ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true))
 				+ (!TransDate_1.HasValue ? "" : ",@TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models { 
 	using System;
 	using System.ComponentModel.DataAnnotations;
@@ -654,8 +655,8 @@ namespace ErpWeb.Services.Models {
 					+ (EntryID_2!=null ? ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") 
 					+ (WsElvedorUploadFileJsonFK_1!=null ? ", @WsElvedorUploadFileJsonFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorUploadFileJsonFK_1.ToString(), true) : "") 
 					+ (WsElvedorUploadFileJsonFK_2!=null ? ", @WsElvedorUploadFileJsonFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorUploadFileJsonFK_2.ToString(), true) : "") 
-					+ (Amount_1!=null ? ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true) : "") 
-					+ (Amount_2!=null ? ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true) : "") 
+					+ (Amount_1!=null ? ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") 
+					+ (Amount_2!=null ? ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") 
 					+ (PaymentDate_1!=null ? ", @PaymentDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_1)) : "") 
 					+ (PaymentDate_2!=null ? ", @PaymentDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_2)) : "") 
 					+ (Reference_1!=null ? ", @Reference_1=" + ErpWeb.Services.MyCode.Utils.valNull(Reference_1, false) : "") 

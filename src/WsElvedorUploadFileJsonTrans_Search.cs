@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -23,8 +24,8 @@ namespace ErpWeb.Services.Models
                 + (WsElvedorUploadFileJsonFK_1 == null ? "" : ", @WsElvedorUploadFileJsonFK_1=" + Utils.valNull(WsElvedorUploadFileJsonFK_1.ToString(), true))
                 + (WsElvedorUploadFileJsonFK_2 == null ? "" : ", @WsElvedorUploadFileJsonFK_2=" + Utils.valNull(WsElvedorUploadFileJsonFK_2.ToString(), true))
 
-                + (Amount_1 == null ? "" : ", @Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ", @Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ", @Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ", @Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 
                 + (PaymentDate_1 == null ? "" : ", @PaymentDate_1=" + Utils.valNull(Utils.ToDateString(PaymentDate_1)))
                 + (PaymentDate_2 == null ? "" : ", @PaymentDate_2=" + Utils.valNull(Utils.ToDateString(PaymentDate_2)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -109,8 +110,8 @@ namespace ErpWeb.Services.Models
                             + (EntryID_2 != null ? ", @EntryIDTo=" + Utils.valNull(EntryID_2.ToString(), true) : "")
                             + (WsElvedorUploadFileTokenFK_1 != null ? ", @WsElvedorUploadFileTokenFKFrom=" + Utils.valNull(WsElvedorUploadFileTokenFK_1.ToString(), true) : "")
                             + (WsElvedorUploadFileTokenFK_2 != null ? ", @WsElvedorUploadFileTokenFKTo=" + Utils.valNull(WsElvedorUploadFileTokenFK_2.ToString(), true) : "")
-                            + (Amount_1 != null ? ", @AmountFrom=" + Utils.valNull(Amount_1.ToString(), true) : "")
-                            + (Amount_2 != null ? ", @AmountTo=" + Utils.valNull(Amount_2.ToString(), true) : "")
+                            + (Amount_1 != null ? ", @AmountFrom=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                            + (Amount_2 != null ? ", @AmountTo=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                             + (Paymentdate_1 != null ? ", @PaymentdateFrom=" + Utils.valNull(Utils.ToDateString(Paymentdate_1)) : "")
                             + (Paymentdate_2 != null ? ", @PaymentdateTo=" + Utils.valNull(Utils.ToDateString(Paymentdate_2)) : "")
                             + (Reference_1 != null ? ", @ReferenceFrom=" + Utils.valNull(Reference_1) : "")

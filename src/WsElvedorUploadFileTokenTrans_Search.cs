@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics;
@@ -51,8 +52,8 @@ namespace ErpWeb.Services.Models
                 + (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
                 + (WsElvedorUploadFileTokenFK_1 == null ? "" : ", " + Utils.valNull(WsElvedorUploadFileTokenFK_1.ToString(), true))
                 + (WsElvedorUploadFileTokenFK_2 == null ? "" : ", " + Utils.valNull(WsElvedorUploadFileTokenFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ", " + Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ", " + Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ", " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ", " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (Paymentdate_1 == null ? "" : ", " + Utils.valNull(Paymentdate_1.ToDateString()))
                 + (Paymentdate_2 == null ? "" : ", " + Utils.valNull(Paymentdate_2.ToDateString()))
                 + (Reference_1 == null ? "" : ", " + Utils.valNull(Reference_1))

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public partial class WsElvedorUploadFileXmlTrans_Search
@@ -21,8 +22,8 @@ namespace ErpWeb.Services.Models
                 + (EntryID_2 == null ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (WsElvedorUploadFileXmlFK_1 == null ? "" : ", @WsElvedorUploadFileXmlFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorUploadFileXmlFK_1.ToString(), true))
                 + (WsElvedorUploadFileXmlFK_2 == null ? "" : ", @WsElvedorUploadFileXmlFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(WsElvedorUploadFileXmlFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ", @Amount_1=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ", @Amount_2=" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (PaymentDate_1 == null ? "" : ", @PaymentDate_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_1)))
                 + (PaymentDate_2 == null ? "" : ", @PaymentDate_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_2)))
                 + (Reference_1 == null ? "" : ", @Reference_1=" + ErpWeb.Services.MyCode.Utils.valNull(Reference_1, false))

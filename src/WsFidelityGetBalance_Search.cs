@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -522,8 +523,8 @@ private int? _EntryID2 = null;
 			(BalanceDate_2 == null ? "" : " , @BalanceDate2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(BalanceDate_2))) +
 			(StatusCode_1 == null ? "" : " , @StatusCode=" + MyCode.Utils.valNull(StatusCode_1)) +
 			(StatusMessage_1 == null ? "" : " , @StatusMessage=" + MyCode.Utils.valNull(StatusMessage_1)) +
-			(DrAvailableBalance_1 == null ? "" : " , @DrAvailableBalance=" + MyCode.Utils.valNull(DrAvailableBalance_1.ToString(), true)) +
-			(DrAvailableBalance_2 == null ? "" : " , @DrAvailableBalance2=" + MyCode.Utils.valNull(DrAvailableBalance_2.ToString(), true)) +
+			(DrAvailableBalance_1 == null ? "" : " , @DrAvailableBalance=" + MyCode.Utils.valNull(DrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+			(DrAvailableBalance_2 == null ? "" : " , @DrAvailableBalance2=" + MyCode.Utils.valNull(DrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 			(AccountName_1 == null ? "" : " , @AccountName=" + MyCode.Utils.valNull(AccountName_1)) +
 			(Nuban_1 == null ? "" : " , @Nuban=" + MyCode.Utils.valNull(Nuban_1)) +
 			(BankSortCode_1 == null ? "" : " , @BankSortCode=" + MyCode.Utils.valNull(BankSortCode_1)) +
@@ -532,12 +533,12 @@ private int? _EntryID2 = null;
 			(DateOfBalance_2 == null ? "" : " , @DateOfBalance2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateOfBalance_2))) +
 			(CustomerBankAccountFK_1 == null ? "" : " , @CustomerBankAccountFK=" + MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +
 			(CustomerBankAccountFK_2 == null ? "" : " , @CustomerBankAccountFK2=" + MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) +
-			(CrAvailableBalance_1 == null ? "" : " , @CrAvailableBalance=" + MyCode.Utils.valNull(CrAvailableBalance_1.ToString(), true)) +
-			(CrAvailableBalance_2 == null ? "" : " , @CrAvailableBalance2=" + MyCode.Utils.valNull(CrAvailableBalance_2.ToString(), true)) +
-			(DrBookBalance_1 == null ? "" : " , @DrBookBalance=" + MyCode.Utils.valNull(DrBookBalance_1.ToString(), true)) +
-			(DrBookBalance_2 == null ? "" : " , @DrBookBalance2=" + MyCode.Utils.valNull(DrBookBalance_2.ToString(), true)) +
-			(CrBookBalance_1 == null ? "" : " , @CrBookBalance=" + MyCode.Utils.valNull(CrBookBalance_1.ToString(), true)) +
-			(CrBookBalance_2 == null ? "" : " , @CrBookBalance2=" + MyCode.Utils.valNull(CrBookBalance_2.ToString(), true));
+			(CrAvailableBalance_1 == null ? "" : " , @CrAvailableBalance=" + MyCode.Utils.valNull(CrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+			(CrAvailableBalance_2 == null ? "" : " , @CrAvailableBalance2=" + MyCode.Utils.valNull(CrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+			(DrBookBalance_1 == null ? "" : " , @DrBookBalance=" + MyCode.Utils.valNull(DrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+			(DrBookBalance_2 == null ? "" : " , @DrBookBalance2=" + MyCode.Utils.valNull(DrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+			(CrBookBalance_1 == null ? "" : " , @CrBookBalance=" + MyCode.Utils.valNull(CrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+			(CrBookBalance_2 == null ? "" : " , @CrBookBalance2=" + MyCode.Utils.valNull(CrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 
         }
         #endif

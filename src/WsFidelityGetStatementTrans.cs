@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -175,10 +176,10 @@ namespace ErpWeb.Services.Models
                 (EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (WsFidelityGetStatementFK_1 == null ? "" : ", @WsFidelityGetStatementFK_1 = " + MyCode.Utils.valNull(WsFidelityGetStatementFK_1.ToString(), true)) +
                 (WsFidelityGetStatementFK_2 == null ? "" : ", @WsFidelityGetStatementFK_2 = " + MyCode.Utils.valNull(WsFidelityGetStatementFK_2.ToString(), true)) +
-                (Debit_1 == null ? "" : ", @Debit_1 = " + MyCode.Utils.valNull(Debit_1.ToString(), true)) +
-                (Debit_2 == null ? "" : ", @Debit_2 = " + MyCode.Utils.valNull(Debit_2.ToString(), true)) +
-                (Credit_1 == null ? "" : ", @Credit_1 = " + MyCode.Utils.valNull(Credit_1.ToString(), true)) +
-                (Credit_2 == null ? "" : ", @Credit_2 = " + MyCode.Utils.valNull(Credit_2.ToString(), true)) +
+                (Debit_1 == null ? "" : ", @Debit_1 = " + MyCode.Utils.valNull(Debit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (Debit_2 == null ? "" : ", @Debit_2 = " + MyCode.Utils.valNull(Debit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (Credit_1 == null ? "" : ", @Credit_1 = " + MyCode.Utils.valNull(Credit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (Credit_2 == null ? "" : ", @Credit_2 = " + MyCode.Utils.valNull(Credit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (Narration_1 == null ? "" : ", @Narration_1 = " + MyCode.Utils.valNull(Narration_1, false)) +
                 (RecordType_1 == null ? "" : ", @RecordType_1 = " + MyCode.Utils.valNull(RecordType_1, false)) +
                 (TransactionDate_1 == null ? "" : ", @TransactionDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransactionDate_1))) +
@@ -192,10 +193,10 @@ namespace ErpWeb.Services.Models
                 (BankUniqueID_1 == null ? "" : ", @BankUniqueID_1 = " + MyCode.Utils.valNull(BankUniqueID_1, false)) +
                 (TransPartyBankAccountFK_1 == null ? "" : ", @TransPartyBankAccountFK_1 = " + MyCode.Utils.valNull(TransPartyBankAccountFK_1.ToString(), true)) +
                 (TransPartyBankAccountFK_2 == null ? "" : ", @TransPartyBankAccountFK_2 = " + MyCode.Utils.valNull(TransPartyBankAccountFK_2.ToString(), true)) +
-                (DrBalance_1 == null ? "" : ", @DrBalance_1 = " + MyCode.Utils.valNull(DrBalance_1.ToString(), true)) +
-                (DrBalance_2 == null ? "" : ", @DrBalance_2 = " + MyCode.Utils.valNull(DrBalance_2.ToString(), true)) +
-                (CrBalance_1 == null ? "" : ", @CrBalance_1 = " + MyCode.Utils.valNull(CrBalance_1.ToString(), true)) +
-                (CrBalance_2 == null ? "" : ", @CrBalance_2 = " + MyCode.Utils.valNull(CrBalance_2.ToString(), true)) +
+                (DrBalance_1 == null ? "" : ", @DrBalance_1 = " + MyCode.Utils.valNull(DrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (DrBalance_2 == null ? "" : ", @DrBalance_2 = " + MyCode.Utils.valNull(DrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (CrBalance_1 == null ? "" : ", @CrBalance_1 = " + MyCode.Utils.valNull(CrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (CrBalance_2 == null ? "" : ", @CrBalance_2 = " + MyCode.Utils.valNull(CrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 "";
         }
         #endif

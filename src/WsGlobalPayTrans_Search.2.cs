@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
 	using System;
@@ -110,8 +111,8 @@ namespace ErpWeb.Services.Models
 				+ (PayingCustomerFK_1.HasValue ? "  AND PayingCustomerFK >= " + ErpWeb.Services.MyCode.Utils.valNull(PayingCustomerFK_1.ToString(), true) : "")
 				+ (PayingCustomerFK_2.HasValue ? "  AND PayingCustomerFK <= " + ErpWeb.Services.MyCode.Utils.valNull(PayingCustomerFK_2.ToString(), true) : "")
 				+ (TransRef_1 != null ? "  AND TransRef = " + ErpWeb.Services.MyCode.Utils.valNull(TransRef_1, false) : "")
-				+ (TransAmount_1.HasValue ? " AND TransAmount >= " + ErpWeb.Services.MyCode.Utils.valNull(TransAmount_1.ToString(), true) : "")
-				+ (TransAmount_2.HasValue ? " AND TransAmount <= " + ErpWeb.Services.MyCode.Utils.valNull(TransAmount_2.ToString(), true) : "")
+				+ (TransAmount_1.HasValue ? " AND TransAmount >= " + ErpWeb.Services.MyCode.Utils.valNull(TransAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+				+ (TransAmount_2.HasValue ? " AND TransAmount <= " + ErpWeb.Services.MyCode.Utils.valNull(TransAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 				+ (CurrencyFK_1.HasValue ? "  AND CurrencyFK >= " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_1.ToString(), true) : "")
 				+ (CurrencyFK_2.HasValue ? "  AND CurrencyFK <= " + ErpWeb.Services.MyCode.Utils.valNull(CurrencyFK_2.ToString(), true) : "")
 				+ (TransDate_1.HasValue ? " AND TransDate >= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransDate_1)) : "")

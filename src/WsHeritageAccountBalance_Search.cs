@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
@@ -49,17 +50,17 @@ namespace ErpWeb.Services.Models
     + (Ccy_1 == null ? "" : "&Ccy_1=" + ErpWeb.Services.MyCode.Utils.valNull(Ccy_1))
     + (AccountNumber_1 == null ? "" : "&AccountNumber_1=" + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1))
     + (BankSortcode_1 == null ? "" : "&BankSortcode_1=" + ErpWeb.Services.MyCode.Utils.valNull(BankSortcode_1))
-    + (DrAvailBal_1 == null ? "" : "&DrAvailBal_1=" + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_1.ToString(), true))
-    + (DrAvailBal_2 == null ? "" : "&DrAvailBal_2=" + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_2.ToString(), true))
-    + (CrAvailBal_1 == null ? "" : "&CrAvailBal_1=" + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_1.ToString(), true))
-    + (CrAvailBal_2 == null ? "" : "&CrAvailBal_2=" + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_2.ToString(), true))
+    + (DrAvailBal_1 == null ? "" : "&DrAvailBal_1=" + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+    + (DrAvailBal_2 == null ? "" : "&DrAvailBal_2=" + ErpWeb.Services.MyCode.Utils.valNull(DrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+    + (CrAvailBal_1 == null ? "" : "&CrAvailBal_1=" + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+    + (CrAvailBal_2 == null ? "" : "&CrAvailBal_2=" + ErpWeb.Services.MyCode.Utils.valNull(CrAvailBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
     + (ResponseCode_1 == null ? "" : "&ResponseCode_1=" + ErpWeb.Services.MyCode.Utils.valNull(ResponseCode_1))
     + (ResponseMsg_1 == null ? "" : "&ResponseMsg_1=" + ErpWeb.Services.MyCode.Utils.valNull(ResponseMsg_1))
     + (ResponseDesc_1 == null ? "" : "&ResponseDesc_1=" + ErpWeb.Services.MyCode.Utils.valNull(ResponseDesc_1))
-    + (DrBookBal_1 == null ? "" : "&DrBookBal_1=" + ErpWeb.Services.MyCode.Utils.valNull(DrBookBal_1.ToString(), true))
-    + (DrBookBal_2 == null ? "" : "&DrBookBal_2=" + ErpWeb.Services.MyCode.Utils.valNull(DrBookBal_2.ToString(), true))
-    + (CrBookBal_1 == null ? "" : "&CrBookBal_1=" + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_1.ToString(), true))
-    + (CrBookBal_2 == null ? "" : "&CrBookBal_2=" + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_2.ToString(), true))
+    + (DrBookBal_1 == null ? "" : "&DrBookBal_1=" + ErpWeb.Services.MyCode.Utils.valNull(DrBookBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+    + (DrBookBal_2 == null ? "" : "&DrBookBal_2=" + ErpWeb.Services.MyCode.Utils.valNull(DrBookBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+    + (CrBookBal_1 == null ? "" : "&CrBookBal_1=" + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+    + (CrBookBal_2 == null ? "" : "&CrBookBal_2=" + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
 		+ ""; 
 			
 		}

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 
@@ -27,17 +28,17 @@ namespace ErpWeb.Services.Models
             + (WsHeritageAccountStmtFK_1.HasValue ? "," + MyCode.Utils.valNull(WsHeritageAccountStmtFK_1.ToString(), true) + "" : "")
             + (WsHeritageAccountStmtFK_2.HasValue ? ", " + MyCode.Utils.valNull(WsHeritageAccountStmtFK_2.ToString(), true) + "" : "")
             + (TransactionId_1 == null ? "" : "," + MyCode.Utils.valNull(TransactionId_1, false))
-            + (Debit_1.HasValue ? ", " + MyCode.Utils.valNull(Debit_1.ToString(), true) + "" : "")
-            + (Debit_2.HasValue ? ", " + MyCode.Utils.valNull(Debit_2.ToString(), true) + "" : "")
-            + (Credit_1.HasValue ? ", " + MyCode.Utils.valNull(Credit_1.ToString(), true) + "" : "")
-            + (Credit_2.HasValue ? ", " + MyCode.Utils.valNull(Credit_2.ToString(), true) + "" : "")
+            + (Debit_1.HasValue ? ", " + MyCode.Utils.valNull(Debit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "")
+            + (Debit_2.HasValue ? ", " + MyCode.Utils.valNull(Debit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "")
+            + (Credit_1.HasValue ? ", " + MyCode.Utils.valNull(Credit_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "")
+            + (Credit_2.HasValue ? ", " + MyCode.Utils.valNull(Credit_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "")
             + (TranParticular_1 == null ? "" : "," + MyCode.Utils.valNull(TranParticular_1, false))
             + (TransDate_1.HasValue ? "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_1)) : "")
             + (TransDate_2.HasValue ? " ," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(TransDate_2)) : "")
             + (ValueDate_1.HasValue ? "," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_1)) : "")
             + (ValueDate_2.HasValue ? " ," + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ValueDate_2)) : "")
-            + (DrTranBalance_1.HasValue ? "," + MyCode.Utils.valNull(DrTranBalance_1.ToString(), true) + "" : "")
-            + (DrTranBalance_2.HasValue ? ", " + MyCode.Utils.valNull(DrTranBalance_2.ToString(), true) + "" : "")
+            + (DrTranBalance_1.HasValue ? "," + MyCode.Utils.valNull(DrTranBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "")
+            + (DrTranBalance_2.HasValue ? ", " + MyCode.Utils.valNull(DrTranBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "")
             + (TransPartyBankSortcode_1 == null ? "" : "," + MyCode.Utils.valNull(TransPartyBankSortcode_1, false))
             + (TransPartyBankAccountNumber_1 == null ? "" : "," + MyCode.Utils.valNull(TransPartyBankAccountNumber_1, false))
             + (TransPartyEmailCsv_1 == null ? "" : "," + MyCode.Utils.valNull(TransPartyEmailCsv_1, false))
@@ -45,8 +46,8 @@ namespace ErpWeb.Services.Models
             + (BankUniqueID_1 == null ? "" : "," + MyCode.Utils.valNull(BankUniqueID_1, false))
             + (TransPartyBankAccountFK_1.HasValue ? "," + MyCode.Utils.valNull(TransPartyBankAccountFK_1.ToString(), true) + "" : "")
             + (TransPartyBankAccountFK_2.HasValue ? ", " + MyCode.Utils.valNull(TransPartyBankAccountFK_2.ToString(), true) + "" : "")
-            + (CrTranBalance_1.HasValue ? "," + MyCode.Utils.valNull(CrTranBalance_1.ToString(), true) + "" : "")
-            + (CrTranBalance_2.HasValue ? ", " + MyCode.Utils.valNull(CrTranBalance_2.ToString(), true) + "" : "")
+            + (CrTranBalance_1.HasValue ? "," + MyCode.Utils.valNull(CrTranBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "")
+            + (CrTranBalance_2.HasValue ? ", " + MyCode.Utils.valNull(CrTranBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" : "")
             + "";
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -215,19 +216,19 @@ namespace ErpWeb.Services.Models
                      (!RequestDate_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_1))) +
                      (!RequestDate_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RequestDate_2))) +
                      (ResponseCode_1 == null ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(ResponseCode_1, false)) +
-                     (!DrBalance_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(DrBalance_1.ToString(), true)) +
-                     (!DrBalance_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(DrBalance_2.ToString(), true)) +
-                     (!CrBalance_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(CrBalance_1.ToString(), true)) +
-                     (!CrBalance_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(CrBalance_2.ToString(), true)) +
+                     (!DrBalance_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(DrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                     (!DrBalance_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(DrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                     (!CrBalance_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(CrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                     (!CrBalance_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(CrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                      (Currency_1 == null ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(Currency_1, false)) +
-                     (!DrBookBalance_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(DrBookBalance_1.ToString(), true)) +
-                     (!DrBookBalance_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(DrBookBalance_2.ToString(), true)) +
-                     (!CrBookBalance_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(CrBookBalance_1.ToString(), true)) +
-                     (!CrBookBalance_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(CrBookBalance_2.ToString(), true)) +
-                     (!DrAvailableBalance_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(DrAvailableBalance_1.ToString(), true)) +
-                     (!DrAvailableBalance_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(DrAvailableBalance_2.ToString(), true)) +
-                     (!CrAvailableBalance_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(CrAvailableBalance_1.ToString(), true)) +
-                     (!CrAvailableBalance_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(CrAvailableBalance_2.ToString(), true)) +
+                     (!DrBookBalance_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(DrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                     (!DrBookBalance_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(DrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                     (!CrBookBalance_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(CrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                     (!CrBookBalance_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(CrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                     (!DrAvailableBalance_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(DrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                     (!DrAvailableBalance_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(DrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                     (!CrAvailableBalance_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(CrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                     (!CrAvailableBalance_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(CrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                      (!ResponseDate_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ResponseDate_1))) +
                      (!ResponseDate_2.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ResponseDate_2))) +
                      (!DateConfirmed_1.HasValue ? "" : @",null, " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_1))) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 
@@ -88,19 +89,19 @@ namespace ErpWeb.Services.Models
 			urlSearch += (ResponseCode_1 == null ? "" : "&ResponseCode_1=" + MyCode.Utils.valNull(ResponseCode_1, false));
 			// Decimals are turned into text with the current culture's ToString, so the decimal
 			// separator depends on the thread culture.
-			urlSearch += (DrBalance_1 == null ? "" : "&DrBalance_1=" + MyCode.Utils.valNull(DrBalance_1.ToString(), true));
-			urlSearch += (DrBalance_2 == null ? "" : "&DrBalance_2=" + MyCode.Utils.valNull(DrBalance_2.ToString(), true));
-			urlSearch += (CrBalance_1 == null ? "" : "&CrBalance_1=" + MyCode.Utils.valNull(CrBalance_1.ToString(), true));
-			urlSearch += (CrBalance_2 == null ? "" : "&CrBalance_2=" + MyCode.Utils.valNull(CrBalance_2.ToString(), true));
+			urlSearch += (DrBalance_1 == null ? "" : "&DrBalance_1=" + MyCode.Utils.valNull(DrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			urlSearch += (DrBalance_2 == null ? "" : "&DrBalance_2=" + MyCode.Utils.valNull(DrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			urlSearch += (CrBalance_1 == null ? "" : "&CrBalance_1=" + MyCode.Utils.valNull(CrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			urlSearch += (CrBalance_2 == null ? "" : "&CrBalance_2=" + MyCode.Utils.valNull(CrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 			urlSearch += (Currency_1 == null ? "" : "&Currency_1=" + MyCode.Utils.valNull(Currency_1, false));
-			urlSearch += (DrBookBalance_1 == null ? "" : "&DrBookBalance_1=" + MyCode.Utils.valNull(DrBookBalance_1.ToString(), true));
-			urlSearch += (DrBookBalance_2 == null ? "" : "&DrBookBalance_2=" + MyCode.Utils.valNull(DrBookBalance_2.ToString(), true));
-			urlSearch += (CrBookBalance_1 == null ? "" : "&CrBookBalance_1=" + MyCode.Utils.valNull(CrBookBalance_1.ToString(), true));
-			urlSearch += (CrBookBalance_2 == null ? "" : "&CrBookBalance_2=" + MyCode.Utils.valNull(CrBookBalance_2.ToString(), true));
-			urlSearch += (DrAvailableBalance_1 == null ? "" : "&DrAvailableBalance_1=" + MyCode.Utils.valNull(DrAvailableBalance_1.ToString(), true));
-			urlSearch += (DrAvailableBalance_2 == null ? "" : "&DrAvailableBalance_2=" + MyCode.Utils.valNull(DrAvailableBalance_2.ToString(), true));
-			urlSearch += (CrAvailableBalance_1 == null ? "" : "&CrAvailableBalance_1=" + MyCode.Utils.valNull(CrAvailableBalance_1.ToString(), true));
-			urlSearch += (CrAvailableBalance_2 == null ? "" : "&CrAvailableBalance_2=" + MyCode.Utils.valNull(CrAvailableBalance_2.ToString(), true));
+			urlSearch += (DrBookBalance_1 == null ? "" : "&DrBookBalance_1=" + MyCode.Utils.valNull(DrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			urlSearch += (DrBookBalance_2 == null ? "" : "&DrBookBalance_2=" + MyCode.Utils.valNull(DrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			urlSearch += (CrBookBalance_1 == null ? "" : "&CrBookBalance_1=" + MyCode.Utils.valNull(CrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			urlSearch += (CrBookBalance_2 == null ? "" : "&CrBookBalance_2=" + MyCode.Utils.valNull(CrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			urlSearch += (DrAvailableBalance_1 == null ? "" : "&DrAvailableBalance_1=" + MyCode.Utils.valNull(DrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			urlSearch += (DrAvailableBalance_2 == null ? "" : "&DrAvailableBalance_2=" + MyCode.Utils.valNull(DrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			urlSearch += (CrAvailableBalance_1 == null ? "" : "&CrAvailableBalance_1=" + MyCode.Utils.valNull(CrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			urlSearch += (CrAvailableBalance_2 == null ? "" : "&CrAvailableBalance_2=" + MyCode.Utils.valNull(CrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 			urlSearch += (ResponseDate_1 == null ? "" : "&ResponseDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ResponseDate_1)));
 			urlSearch += (ResponseDate_2 == null ? "" : "&ResponseDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ResponseDate_2)));
 			urlSearch += (DateConfirmed_1 == null ? "" : "&DateConfirmed_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateConfirmed_1)));

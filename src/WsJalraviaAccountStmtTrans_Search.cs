@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -38,16 +39,16 @@ namespace ErpWeb.Services.Models
                   + (TransactionDate_2.HasValue ? ",@TransactionDate_2=" + Utils.valNull(Utils.ToDateString(TransactionDate_2)) : "")
                   + (ValueDate_1.HasValue ? ",@ValueDate_1=" + Utils.valNull(Utils.ToDateString(ValueDate_1)) : "")
                   + (ValueDate_2.HasValue ? ",@ValueDate_2=" + Utils.valNull(Utils.ToDateString(ValueDate_2)) : "")
-                  + (DrAmount_1.HasValue ? ",@DrAmount_1=" + Utils.valNull(DrAmount_1.ToString(), true) : "")
-                  + (DrAmount_2.HasValue ? ",@DrAmount_2=" + Utils.valNull(DrAmount_2.ToString(), true) : "")
-                  + (CrAmount_1.HasValue ? ",@CrAmount_1=" + Utils.valNull(CrAmount_1.ToString(), true) : "")
-                  + (CrAmount_2.HasValue ? ",@CrAmount_2=" + Utils.valNull(CrAmount_2.ToString(), true) : "")
+                  + (DrAmount_1.HasValue ? ",@DrAmount_1=" + Utils.valNull(DrAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                  + (DrAmount_2.HasValue ? ",@DrAmount_2=" + Utils.valNull(DrAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                  + (CrAmount_1.HasValue ? ",@CrAmount_1=" + Utils.valNull(CrAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                  + (CrAmount_2.HasValue ? ",@CrAmount_2=" + Utils.valNull(CrAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                   + (Narration_1 != null ? ",@Narration_1=" + Utils.valNull(Narration_1, false) : "")
                   + (TransactionType_1 != null ? ",@TransactionType_1=" + Utils.valNull(TransactionType_1, false) : "")
-                  + (DrBalanceAfterTransaction_1.HasValue ? ",@DrBalanceAfterTransaction_1=" + Utils.valNull(DrBalanceAfterTransaction_1.ToString(), true) : "")
-                  + (DrBalanceAfterTransaction_2.HasValue ? ",@DrBalanceAfterTransaction_2=" + Utils.valNull(DrBalanceAfterTransaction_2.ToString(), true) : "")
-                  + (CrBalanceAfterTransaction_1.HasValue ? ",@CrBalanceAfterTransaction_1=" + Utils.valNull(CrBalanceAfterTransaction_1.ToString(), true) : "")
-                  + (CrBalanceAfterTransaction_2.HasValue ? ",@CrBalanceAfterTransaction_2=" + Utils.valNull(CrBalanceAfterTransaction_2.ToString(), true) : "")
+                  + (DrBalanceAfterTransaction_1.HasValue ? ",@DrBalanceAfterTransaction_1=" + Utils.valNull(DrBalanceAfterTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                  + (DrBalanceAfterTransaction_2.HasValue ? ",@DrBalanceAfterTransaction_2=" + Utils.valNull(DrBalanceAfterTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                  + (CrBalanceAfterTransaction_1.HasValue ? ",@CrBalanceAfterTransaction_1=" + Utils.valNull(CrBalanceAfterTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                  + (CrBalanceAfterTransaction_2.HasValue ? ",@CrBalanceAfterTransaction_2=" + Utils.valNull(CrBalanceAfterTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                   + (TransPartyBankSortcode_1 != null ? ",@TransPartyBankSortcode_1=" + Utils.valNull(TransPartyBankSortcode_1, false) : "")
                   + (TransPartyBankAccountNumber_1 != null ? ",@TransPartyBankAccountNumber_1=" + Utils.valNull(TransPartyBankAccountNumber_1, false) : "")
                   + (TransPartyEmailCsv_1 != null ? ",@TransPartyEmailCsv_1=" + Utils.valNull(TransPartyEmailCsv_1, false) : "")

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
 using System.Diagnostics.CodeAnalysis;
@@ -189,16 +190,16 @@ namespace ErpWeb.Services.Models
             + (contact_1==null?"":("N" + Utils.valNull(contact_1,false )))
             + (email_1==null?"":("N" + Utils.valNull(email_1,false )))
             + (name_1==null?"":("N" + Utils.valNull(name_1,false )))
-            + (phone_1==null?"":("," + Utils.valNull(phone_1.ToString(),true )))
-            + (phone_2==null?"":("," + Utils.valNull(phone_2.ToString(),true )))
-            + (sub_amount_1==null?"":("," + Utils.valNull(sub_amount_1.ToString(),true )))
-            + (sub_amount_2==null?"":("," + Utils.valNull(sub_amount_2.ToString(),true )))
+            + (phone_1==null?"":("," + Utils.valNull(phone_1?.ToString(CultureInfo.InvariantCulture) ?? "",true )))
+            + (phone_2==null?"":("," + Utils.valNull(phone_2?.ToString(CultureInfo.InvariantCulture) ?? "",true )))
+            + (sub_amount_1==null?"":("," + Utils.valNull(sub_amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true )))
+            + (sub_amount_2==null?"":("," + Utils.valNull(sub_amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true )))
             + (sub_email_1==null?"":("N" + Utils.valNull(sub_email_1,false )))
             + (sub_fixed_1==null?"":("," + Utils.valNull(sub_fixed_1.ToString(),true )))
             + (sub_fixed_2==null?"":("," + Utils.valNull(sub_fixed_2.ToString(),true )))
             + (sub_name_1==null?"":("N" + Utils.valNull(sub_name_1,false )))
-            + (sub_phone_number_1==null?"":("," + Utils.valNull(sub_phone_number_1.ToString(),true )))
-            + (sub_phone_number_2==null?"":("," + Utils.valNull(sub_phone_number_2.ToString(),true )))
+            + (sub_phone_number_1==null?"":("," + Utils.valNull(sub_phone_number_1?.ToString(CultureInfo.InvariantCulture) ?? "",true )))
+            + (sub_phone_number_2==null?"":("," + Utils.valNull(sub_phone_number_2?.ToString(CultureInfo.InvariantCulture) ?? "",true )))
             + (tin_1==null?"":("N" + Utils.valNull(tin_1,false )))
             + (usr_notes_1==null?"":("N" + Utils.valNull(usr_notes_1,false )))
             + (EdReference_1==null?"":("N" + Utils.valNull(EdReference_1,false )))

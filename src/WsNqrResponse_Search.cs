@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Linq;
@@ -36,8 +37,8 @@ namespace ErpWeb.Services.Models
     (!(ResponseGuid_1 == null) ? ",@ResponseGuid_1=" + Utils.valNull(ResponseGuid_1, false) : "") +
     (!(AccountName_1 == null) ? ",@AccountName_1=" + Utils.valNull(AccountName_1, false) : "") +
     (!(AccountNumber_1 == null) ? ",@AccountNumber_1=" + Utils.valNull(AccountNumber_1, false) : "") +
-    (!(Amount_1 == null) ? ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true) : "") +
-    (!(Amount_2 == null) ? ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true) : "") +
+    (!(Amount_1 == null) ? ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+    (!(Amount_2 == null) ? ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
     (!(BankVerificationNumber_1 == null) ? ",@BankVerificationNumber_1=" + Utils.valNull(BankVerificationNumber_1, false) : "") +
     (!(BeneficiaryAccountName_1 == null) ? ",@BeneficiaryAccountName_1=" + Utils.valNull(BeneficiaryAccountName_1, false) : "") +
     (!(BeneficiaryAccountNumber_1 == null) ? ",@BeneficiaryAccountNumber_1=" + Utils.valNull(BeneficiaryAccountNumber_1, false) : "") +
@@ -58,8 +59,8 @@ namespace ErpWeb.Services.Models
     (!(MerchantContactName_1 == null) ? ",@MerchantContactName_1=" + Utils.valNull(MerchantContactName_1, false) : "") +
     (!(MerchantEmail_1 == null) ? ",@MerchantEmail_1=" + Utils.valNull(MerchantEmail_1, false) : "") +
     (!(MerchantName_1 == null) ? ",@MerchantName_1=" + Utils.valNull(MerchantName_1, false) : "") +
-    (!(MerchantPhoneNumber_1 == null) ? ",@MerchantPhoneNumber_1=" + Utils.valNull(MerchantPhoneNumber_1.ToString(), true) : "") +
-    (!(MerchantPhoneNumber_2 == null) ? ",@MerchantPhoneNumber_2=" + Utils.valNull(MerchantPhoneNumber_2.ToString(), true) : "") +
+    (!(MerchantPhoneNumber_1 == null) ? ",@MerchantPhoneNumber_1=" + Utils.valNull(MerchantPhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+    (!(MerchantPhoneNumber_2 == null) ? ",@MerchantPhoneNumber_2=" + Utils.valNull(MerchantPhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
     (!(MerchantTIN_1 == null) ? ",@MerchantTIN_1=" + Utils.valNull(MerchantTIN_1, false) : "") +
     (!(NameEnquiryRef_1 == null) ? ",@NameEnquiryRef_1=" + Utils.valNull(NameEnquiryRef_1, false) : "") +
     (!(Narration_1 == null) ? ",@Narration_1=" + Utils.valNull(Narration_1, false) : "") +
@@ -80,10 +81,10 @@ namespace ErpWeb.Services.Models
     (!(SubMerchantName_1 == null) ? ",@SubMerchantName_1=" + Utils.valNull(SubMerchantName_1, false) : "") +
     (!(Sub_mch_no_1 == null) ? ",@Sub_mch_no_1=" + Utils.valNull(Sub_mch_no_1, false) : "") +
     (!(Sub_name_1 == null) ? ",@Sub_name_1=" + Utils.valNull(Sub_name_1, false) : "") +
-    (!(TotalPages_1 == null) ? ",@TotalPages_1=" + Utils.valNull(TotalPages_1.ToString(), true) : "") +
-    (!(TotalPages_2 == null) ? ",@TotalPages_2=" + Utils.valNull(TotalPages_2.ToString(), true) : "") +
-    (!(TotalRows_1 == null) ? ",@TotalRows_1=" + Utils.valNull(TotalRows_1.ToString(), true) : "") +
-    (!(TotalRows_2 == null) ? ",@TotalRows_2=" + Utils.valNull(TotalRows_2.ToString(), true) : "") +
+    (!(TotalPages_1 == null) ? ",@TotalPages_1=" + Utils.valNull(TotalPages_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+    (!(TotalPages_2 == null) ? ",@TotalPages_2=" + Utils.valNull(TotalPages_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+    (!(TotalRows_1 == null) ? ",@TotalRows_1=" + Utils.valNull(TotalRows_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+    (!(TotalRows_2 == null) ? ",@TotalRows_2=" + Utils.valNull(TotalRows_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
     (!(TransactionLocation_1 == null) ? ",@TransactionLocation_1=" + Utils.valNull(TransactionLocation_1, false) : "") +
     (!(order_no_1 == null) ? ",@order_no_1=" + Utils.valNull(order_no_1, false) : "") +
     (!(order_sn_1 == null) ? ",@order_sn_1=" + Utils.valNull(order_sn_1, false) : "");

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
@@ -264,8 +265,8 @@ namespace ErpWeb.Services.Models
                 "" + (WsNqrResponseFK_2 == null ? "" : ",'WsNqrResponseFK-bigEqual," + valNull(WsNqrResponseFK_2.ToString(), true)) +
                 "" + (RowCnt_1 == null ? "" : ",'RowCnt-Equal," + valNull(RowCnt_1.ToString(), true)) +
                 "" + (RowCnt_2 == null ? "" : ",'RowCnt-bigEqual," + valNull(RowCnt_2.ToString(), true)) +
-                "" + (Amount_1 == null ? "" : ",'Amount-Equal," + valNull(Amount_1.ToString(), true)) +
-                "" + (Amount_2 == null ? "" : ",'Amount-bigEqual," + valNull(Amount_2.ToString(), true)) +
+                "" + (Amount_1 == null ? "" : ",'Amount-Equal," + valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                "" + (Amount_2 == null ? "" : ",'Amount-bigEqual," + valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 "" + (Emvco_code_1 == null ? "" : ",'Emvco_code-Equal," + valNull(Emvco_code_1, false)) +
                 "" + (InstitutionName_1 == null ? "" : ",'InstitutionName-Equal," + valNull(InstitutionName_1, false)) +
                 "" + (M_tin_1 == null ? "" : ",'M_tin-Equal," + valNull(M_tin_1, false)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using static Common;
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
                                      +(!EntryID_1.HasValue?"": "{sep1}EntryID{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue?"": "{sep1}EntryID_1{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 +(!WsPmtGateWayApiFK_1.HasValue?"": "{sep1}WsPmtGateWayApiFK{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(WsPmtGateWayApiFK_1.ToString(), true)) + (!WsPmtGateWayApiFK_2.HasValue?"": "{sep1}WsPmtGateWayApiFK_1{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(WsPmtGateWayApiFK_2.ToString(), true))
                 +(!PayerFK_1.HasValue?"": "{sep1}PayerFK{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(PayerFK_1.ToString(), true)) + (!PayerFK_2.HasValue?"": "{sep1}PayerFK_1{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(PayerFK_2.ToString(), true))
-                +(!Amount_1.HasValue?"": "{sep1}Amount{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true)) + (!Amount_2.HasValue?"": "{sep1}Amount_1{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true))
+                +(!Amount_1.HasValue?"": "{sep1}Amount{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (!Amount_2.HasValue?"": "{sep1}Amount_1{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 +(!TransactionDate_1.HasValue?"": "{sep1}TransactionDate{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransactionDate_1))) + (!TransactionDate_2.HasValue?"": "{sep1}TransactionDate_1{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransactionDate_2)))
                 +(TransactionRef_1 == null?"": "{sep1}TransactionRef{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(TransactionRef_1))
                 +(!BillerAccountFK_1.HasValue?"": "{sep1}BillerAccountFK{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(BillerAccountFK_1.ToString(), true)) + (!BillerAccountFK_2.HasValue?"": "{sep1}BillerAccountFK_1{sep2}" + ErpWeb.Services.MyCode.Utils.valNull(BillerAccountFK_2.ToString(), true))

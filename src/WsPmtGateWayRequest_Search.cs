@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -52,8 +53,8 @@ namespace ErpWeb.Services.Models
             $"{(!WsPmtGateWayApiFK_2.HasValue ? "" : Utils.valNull(WsPmtGateWayApiFK_2.ToString(), true))}" +
             $"{(!PayerFK_1.HasValue ? "" : Utils.valNull(PayerFK_1.ToString(), true))}" +
             $"{(!PayerFK_2.HasValue ? "" : Utils.valNull(PayerFK_2.ToString(), true))}" +
-            $"{(!Amount_1.HasValue ? "" : Utils.valNull(Amount_1.ToString(), true))}" +
-            $"{(!Amount_2.HasValue ? "" : Utils.valNull(Amount_2.ToString(), true))}" +
+            $"{(!Amount_1.HasValue ? "" : Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))}" +
+            $"{(!Amount_2.HasValue ? "" : Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))}" +
             $"{(!TransactionDate_1.HasValue ? "" : Utils.valNull(Utils.ToDateString(TransactionDate_1)))}" +
             $"{(!TransactionDate_2.HasValue ? "" : Utils.valNull(Utils.ToDateString(TransactionDate_2)))}" +
             $"{(TransactionRef_1 == null ? "" : Utils.valNull(TransactionRef_1, false))}" +

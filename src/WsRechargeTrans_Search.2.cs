@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -176,12 +177,12 @@ namespace ErpWeb.Services.Models
                    (this.WsRechargeRequestFK_2.HasValue ? @", @WsRechargeRequestFK_2=" + Utils.valNull(this.WsRechargeRequestFK_2.ToString(), true) : "") +
                    (this.CustomerFK_1.HasValue ? @", @CustomerFK_1=" + Utils.valNull(this.CustomerFK_1.ToString(), true) : "") +
                    (this.CustomerFK_2.HasValue ? @", @CustomerFK_2=" + Utils.valNull(this.CustomerFK_2.ToString(), true) : "") +
-                   (this.MobileNumber_1.HasValue ? @", @MobileNumber_1=" + Utils.valNull(this.MobileNumber_1.ToString(), true) : "") +
-                   (this.MobileNumber_2.HasValue ? @", @MobileNumber_2=" + Utils.valNull(this.MobileNumber_2.ToString(), true) : "") +
+                   (this.MobileNumber_1.HasValue ? @", @MobileNumber_1=" + Utils.valNull(this.MobileNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                   (this.MobileNumber_2.HasValue ? @", @MobileNumber_2=" + Utils.valNull(this.MobileNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                    (this.DataPlanFK_1.HasValue ? @", @DataPlanFK_1=" + Utils.valNull(this.DataPlanFK_1.ToString(), true) : "") +
                    (this.DataPlanFK_2.HasValue ? @", @DataPlanFK_2=" + Utils.valNull(this.DataPlanFK_2.ToString(), true) : "") +
-                   (this.Amount_1.HasValue ? @", @Amount_1=" + Utils.valNull(this.Amount_1.ToString(), true) : "") +
-                   (this.Amount_2.HasValue ? @", @Amount_2=" + Utils.valNull(this.Amount_2.ToString(), true) : "") +
+                   (this.Amount_1.HasValue ? @", @Amount_1=" + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                   (this.Amount_2.HasValue ? @", @Amount_2=" + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                    (this.TransRef_1 != null ? @", @TransRef_1=" + Utils.valNull(this.TransRef_1, false) : "") +
                    (this.TransactionDate_1.HasValue ? @", @TransactionDate_1=" + Utils.valNull(Utils.ToDateString(this.TransactionDate_1)) : "") +
                    (this.TransactionDate_2.HasValue ? @", @TransactionDate_2=" + Utils.valNull(Utils.ToDateString(this.TransactionDate_2)) : "") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
@@ -67,12 +68,12 @@ namespace ErpWeb.Services.Models
             (!WsRechargeRequestFK_2.HasValue ?  "" : $", @WsRechargeRequestFK_2={Utils.valNull(WsRechargeRequestFK_2.ToString(), true)}") +
             (!CustomerFK_1.HasValue ?  "" : $", @CustomerFK_1={Utils.valNull(CustomerFK_1.ToString(), true)}") +
             (!CustomerFK_2.HasValue ?  "" : $", @CustomerFK_2={Utils.valNull(CustomerFK_2.ToString(), true)}") +
-            (!MobileNumber_1.HasValue ?  "" : $", @MobileNumber_1={Utils.valNull(MobileNumber_1.ToString(), true)}") +
-            (!MobileNumber_2.HasValue ?  "" : $", @MobileNumber_2={Utils.valNull(MobileNumber_2.ToString(), true)}") +
+            (!MobileNumber_1.HasValue ?  "" : $", @MobileNumber_1={Utils.valNull(MobileNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}") +
+            (!MobileNumber_2.HasValue ?  "" : $", @MobileNumber_2={Utils.valNull(MobileNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}") +
             (!DataPlanFK_1.HasValue ?  "" : $", @DataPlanFK_1={Utils.valNull(DataPlanFK_1.ToString(), true)}") +
             (!DataPlanFK_2.HasValue ?  "" : $", @DataPlanFK_2={Utils.valNull(DataPlanFK_2.ToString(), true)}") +
-            (!Amount_1.HasValue ?  "" : $", @Amount_1={Utils.valNull(Amount_1.ToString(), true)}") +
-            (!Amount_2.HasValue ?  "" : $", @Amount_2={Utils.valNull(Amount_2.ToString(), true)}") +
+            (!Amount_1.HasValue ?  "" : $", @Amount_1={Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}") +
+            (!Amount_2.HasValue ?  "" : $", @Amount_2={Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}") +
             (TransRef_1 == null ?  "" : $", @TransRef_1={Utils.valNull(TransRef_1, false)}") +
             (!TransactionDate_1.HasValue ?  "" : $", @TransactionDate_1={Utils.valNull(Utils.ToDateString(TransactionDate_1))}") +
             (!TransactionDate_2.HasValue ?  "" : $", @TransactionDate_2={Utils.valNull(Utils.ToDateString(TransactionDate_2))}") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq.Dynamic;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -61,8 +62,8 @@ namespace ErpWeb.Services.Models
               (originalPayerAccountNumber_1 == null ? "" : "&originalPayerAccountNumber_1=" + Utils.valNull(originalPayerAccountNumber_1, false)) +
               (originalPayerBvn_1 == null ? "" : "&originalPayerBvn_1=" + Utils.valNull(originalPayerBvn_1, false)) +
               (narration_1 == null ? "" : "&narration_1=" + Utils.valNull(narration_1, false)) +
-              (amount_1 == null ? "" : "&amount_1=" + Utils.valNull(amount_1.ToString(), true)) +
-              (amount_2 == null ? "" : "&amount_2=" + Utils.valNull(amount_2.ToString(), true)) +
+              (amount_1 == null ? "" : "&amount_1=" + Utils.valNull(amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+              (amount_2 == null ? "" : "&amount_2=" + Utils.valNull(amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
               (currencyCode_1 == null ? "" : "&currencyCode_1=" + Utils.valNull(currencyCode_1, false)) +
               (transRef_1 == null ? "" : "&transRef_1=" + Utils.valNull(transRef_1, false)) +
               (paymentReference_1 == null ? "" : "&paymentReference_1=" + Utils.valNull(paymentReference_1, false)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web.Routing;
@@ -106,8 +107,8 @@ namespace ErpWeb.Services.Models
 (batchRef_1 == null ? "" : "/**/,@batchRefFrom = " + ErpWeb.Services.MyCode.Utils.valNull(batchRef_1 == null ? null : batchRef_1, false))+
 (debitAccountToken_1 == null ? "" : "/**/,@debitAccountTokenFrom = " + ErpWeb.Services.MyCode.Utils.valNull(debitAccountToken_1 == null ? null : debitAccountToken_1, false))+
 (bulkRef_1 == null ? "" : "/**/,@bulkRefFrom = " + ErpWeb.Services.MyCode.Utils.valNull(bulkRef_1 == null ? null : bulkRef_1, false))+
-(!totalAmount_1.HasValue ? "" : "/**/,@totalAmountFrom = " + ErpWeb.Services.MyCode.Utils.valNull(totalAmount_1.ToString(),true))+
-(!totalAmount_2.HasValue ? "" : "/**/,@totalAmountTo = " + ErpWeb.Services.MyCode.Utils.valNull(totalAmount_2.ToString(),true))+
+(!totalAmount_1.HasValue ? "" : "/**/,@totalAmountFrom = " + ErpWeb.Services.MyCode.Utils.valNull(totalAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))+
+(!totalAmount_2.HasValue ? "" : "/**/,@totalAmountTo = " + ErpWeb.Services.MyCode.Utils.valNull(totalAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))+
 (!paymentDetailsCount_1.HasValue ? "" : "/**/,@paymentDetailsCountFrom = " + ErpWeb.Services.MyCode.Utils.valNull(paymentDetailsCount_1.ToString(), true))+
 (!paymentDetailsCount_2.HasValue ? "" : "/**/,@paymentDetailsCountTo = " + ErpWeb.Services.MyCode.Utils.valNull(paymentDetailsCount_2.ToString(), true))+
 (narration_1 == null ? "" : "/**/,@narrationFrom = " + ErpWeb.Services.MyCode.Utils.valNull(narration_1 == null ? null : narration_1, false))+

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Web;
 using ErpWeb.Services.MyCode;
 
@@ -34,9 +35,9 @@ namespace ErpWeb.Services.Models
 
                   (bulkRef_1 == null ? "" : ", @bulkRef_1=N" + Utils.valNull(bulkRef_1, false))+
 
-                  (totalAmount_1==null ? "" : @", @totalAmount_1=" + Utils.valNull(totalAmount_1.ToString(), true))+
+                  (totalAmount_1==null ? "" : @", @totalAmount_1=" + Utils.valNull(totalAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))+
 
-                  (totalAmount_2==null ? "" : @", @totalAmount_2=" + Utils.valNull(totalAmount_2.ToString(), true))+
+                  (totalAmount_2==null ? "" : @", @totalAmount_2=" + Utils.valNull(totalAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))+
 
                   (paymentDetailsCount_1==null ? "" : @", @paymentDetailsCount_1=" + Utils.valNull(paymentDetailsCount_1.ToString(), true))+
 

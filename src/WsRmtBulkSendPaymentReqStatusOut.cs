@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -158,8 +159,8 @@ namespace ErpWeb.Services.Models
                 + (WsRmtBulkSendPaymentReqStatusHdrFK_2    == null ? "" : ", @WsRmtBulkSendPaymentReqStatusHdrFK_2=" + Utils.valNull(WsRmtBulkSendPaymentReqStatusHdrFK_2.ToString(), true) + "" ) 
                 + (bulkRef_1                             == null ? "" : ", @BulkRef_1=" + Utils.valNull(bulkRef_1, false) + "" ) 
                 + (debitAccountToken_1                   == null ? "" : ", @DebitAccountToken_1=" + Utils.valNull(debitAccountToken_1, false) + "") 
-                + (totalAmount_1           == null ? "" : ", @TotalAmount_1=" + Utils.valNull(totalAmount_1.ToString(), true) + "" ) 
-                + (totalAmount_2           == null ? "" : ", @TotalAmount_2=" + Utils.valNull(totalAmount_2.ToString(), true) + "" ) 
+                + (totalAmount_1           == null ? "" : ", @TotalAmount_1=" + Utils.valNull(totalAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" ) 
+                + (totalAmount_2           == null ? "" : ", @TotalAmount_2=" + Utils.valNull(totalAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "" ) 
                 + (statusCode_1                          == null ? "" : ", @StatusCode_1=" + Utils.valNull(statusCode_1, false) + "" ) 
                 + (statusMessage_1                       == null ? "" : ", @StatusMessage_1=" + Utils.valNull(statusMessage_1, false) + "" ) 
                 ;

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data.SqlClient;
@@ -70,8 +71,8 @@ namespace ErpWeb.Services.Models
 				+ (WsRmtBulkSendPaymentReqStatusHdrFK_2 == null ? "" : " ,@WsRmtBulkSendPaymentReqStatusHdrFK_2=" + Utils.valNull(WsRmtBulkSendPaymentReqStatusHdrFK_2.ToString(),true))
 				+ (bulkRef_1 == null ? "" : " ,@bulkRef_1=" + Utils.valNull(bulkRef_1,false))
 				+ (debitAccountToken_1 == null ? "" : " ,@debitAccountToken_1=" + Utils.valNull(debitAccountToken_1,false))
-				+ (totalAmount_1 == null ? "" : " ,@totalAmount_1=" + Utils.valNull(totalAmount_1.ToString(),true))
-				+ (totalAmount_2 == null ? "" : " ,@totalAmount_2=" + Utils.valNull(totalAmount_2.ToString(),true))
+				+ (totalAmount_1 == null ? "" : " ,@totalAmount_1=" + Utils.valNull(totalAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+				+ (totalAmount_2 == null ? "" : " ,@totalAmount_2=" + Utils.valNull(totalAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
 				+ (statusCode_1 == null ? "" : " ,@statusCode_1=" + Utils.valNull(statusCode_1,false))
 				+ (statusMessage_1 == null ? "" : " ,@statusMessage_1=" + Utils.valNull(statusMessage_1 , false));
 		}

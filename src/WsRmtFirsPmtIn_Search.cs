@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -32,16 +33,16 @@ namespace ErpWeb.Services.Models
 				(WsRmtFirsPmtHdrFK_2 == null ? "" : " , @WsRmtFirsPmtHdrFK_2 = " + Utils.valNull(WsRmtFirsPmtHdrFK_2.ToString() , true)) +
 				(MerchantId_1 == null ? "" : " , @MerchantId_1 = " + Utils.valNull(MerchantId_1)) +
 				(ServiceTypeId_1 == null ? "" : " , @ServiceTypeId_1 = " + Utils.valNull(ServiceTypeId_1)) +
-				(Amount_1 == null ? "" : " , @Amount_1 = " + Utils.valNull(Amount_1.ToString() , true)) +
-				(Amount_2 == null ? "" : " , @Amount_2 = " + Utils.valNull(Amount_2.ToString() , true)) +
+				(Amount_1 == null ? "" : " , @Amount_1 = " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "" , true)) +
+				(Amount_2 == null ? "" : " , @Amount_2 = " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "" , true)) +
 				(OrderId_1 == null ? "" : " , @OrderId_1 = " + Utils.valNull(OrderId_1)) +
 				(PayerName_1 == null ? "" : " , @PayerName_1 = " + Utils.valNull(PayerName_1)) +
 				(PayerEmail_1 == null ? "" : " , @PayerEmail_1 = " + Utils.valNull(PayerEmail_1)) +
-				(PayerPhone_1 == null ? "" : " , @PayerPhone_1 = " + Utils.valNull(PayerPhone_1.ToString() , true)) +
-				(PayerPhone_2 == null ? "" : " , @PayerPhone_2 = " + Utils.valNull(PayerPhone_2.ToString() , true)) +
+				(PayerPhone_1 == null ? "" : " , @PayerPhone_1 = " + Utils.valNull(PayerPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "" , true)) +
+				(PayerPhone_2 == null ? "" : " , @PayerPhone_2 = " + Utils.valNull(PayerPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "" , true)) +
 				(Description_1 == null ? "" : " , @Description_1 = " + Utils.valNull(Description_1)) +
-				(Tin_1 == null ? "" : " , @Tin_1 = " + Utils.valNull(Tin_1.ToString() , true)) +
-				(Tin_2 == null ? "" : " , @Tin_2 = " + Utils.valNull(Tin_2.ToString() , true)) +
+				(Tin_1 == null ? "" : " , @Tin_1 = " + Utils.valNull(Tin_1?.ToString(CultureInfo.InvariantCulture) ?? "" , true)) +
+				(Tin_2 == null ? "" : " , @Tin_2 = " + Utils.valNull(Tin_2?.ToString(CultureInfo.InvariantCulture) ?? "" , true)) +
 				(TaxPeriod_1 == null ? "" : " , @TaxPeriod_1 = " + Utils.valNull(TaxPeriod_1.ToDateString())) +
 				(TaxPeriod_2 == null ? "" : " , @TaxPeriod_2 = " + Utils.valNull(TaxPeriod_2.ToDateString())) +
 				(ContractDate_1 == null ? "" : " , @ContractDate_1 = " + Utils.valNull(ContractDate_1.ToDateString())) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -275,8 +276,8 @@ namespace ErpWeb.Services.Models
 + (toBank_1 != null ? "|@toBank_1=" + Utils.valNull(toBank_1, false) : "")
 + (creditAccount_1 != null ? "|@creditAccount_1=" + Utils.valNull(creditAccount_1, false) : "")
 + (narration_1 != null ? "|@narration_1=" + Utils.valNull(narration_1, false) : "")
-+ (amount_1.HasValue ? "|@amount_1=" + Utils.valNull(amount_1.ToString(), true) : "")
-+ (amount_2.HasValue ? "|@amount_2=" + Utils.valNull(amount_2.ToString(), true) : "")
++ (amount_1.HasValue ? "|@amount_1=" + Utils.valNull(amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
++ (amount_2.HasValue ? "|@amount_2=" + Utils.valNull(amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 + (transRef_1 != null ? "|@transRef_1=" + Utils.valNull(transRef_1, false) : "")
 + (DatePosted_1.HasValue ? "|@DatePosted_1=" + Utils.valNull(Utils.ToDateString(DatePosted_1)) : "")
 + (DatePosted_2.HasValue ? "|@DatePosted_2=" + Utils.valNull(Utils.ToDateString(DatePosted_2)) : "")

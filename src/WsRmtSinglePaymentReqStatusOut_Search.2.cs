@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -128,8 +129,8 @@ namespace ErpWeb.Services.Models
         		  {(toBank_1 != null ? ",@toBank_1=" + Utils.valNull(toBank_1) : "")}
         		  {(creditAccount_1 != null ? ",@creditAccount_1=" + Utils.valNull(creditAccount_1) : "")}
         		  {(narration_1 != null ? ",@narration_1=" + Utils.valNull(narration_1) : "")}
-        		  {(amount_1 != null ? ",@amount_1=" + Utils.valNull(amount_1.ToString(), true) : "")}
-        		  {(amount_2 != null ? ",@amount_2=" + Utils.valNull(amount_2.ToString(), true) : "")}
+        		  {(amount_1 != null ? ",@amount_1=" + Utils.valNull(amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")}
+        		  {(amount_2 != null ? ",@amount_2=" + Utils.valNull(amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")}
         		  {(transDate_1 != null ? ",@transDate_1=" + Utils.valNull(Utils.ToDateString(transDate_1)) : "")}
         		  {(transDate_2 != null ? ",@transDate_2=" + Utils.valNull(Utils.ToDateString(transDate_2)) : "")}
         		  {(paymentDate_1 != null ? ",@paymentDate_1=" + Utils.valNull(Utils.ToDateString(paymentDate_1)) : "")}

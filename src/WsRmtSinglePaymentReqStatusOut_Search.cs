@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
@@ -27,8 +28,8 @@ namespace ErpWeb.Services.Models
 				(toBank_1 == null ? "" : ",@toBank_1= N" + MyCode.Utils.valNull(toBank_1, false)) +
 				(creditAccount_1 == null ? "" : ",@creditAccount_1= N" + MyCode.Utils.valNull(creditAccount_1, false)) +
 				(narration_1 == null ? "" : ",@narration_1= N" + MyCode.Utils.valNull(narration_1, false)) +
-				(amount_1 == null ? "" : ",@amount_1=" + MyCode.Utils.valNull(amount_1.ToString(), true)) +
-				(amount_2 == null ? "" : ",@amount_2=" + MyCode.Utils.valNull(amount_2.ToString(), true)) +
+				(amount_1 == null ? "" : ",@amount_1=" + MyCode.Utils.valNull(amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(amount_2 == null ? "" : ",@amount_2=" + MyCode.Utils.valNull(amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(transDate_1 == null ? "" : ",@transDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(transDate_1))) +
 				(transDate_2 == null ? "" : ",@transDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(transDate_2))) +
 				(paymentDate_1 == null ? "" : ",@paymentDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(paymentDate_1))) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
@@ -240,10 +241,10 @@ namespace ErpWeb.Services.Models
                  + (!WsStanbicAccountBalanceFK_1.HasValue ? "" : ",@WsStanbicAccountBalanceFK_1=" + Utils.valNull(WsStanbicAccountBalanceFK_1.ToString(), true))
                  + (!WsStanbicAccountBalanceFK_2.HasValue ? "" : ",@WsStanbicAccountBalanceFK_2=" + Utils.valNull(WsStanbicAccountBalanceFK_2.ToString(), true))
                  + (BalanceType_1 == null ? "" : ",@BalanceType_1=" + Utils.valNull(BalanceType_1, false) )
-                 + (!DrBalanceAmountValue_1.HasValue ? "" : ",@DrBalanceAmountValue_1=" + Utils.valNull(DrBalanceAmountValue_1.ToString(), true))
-                 + (!DrBalanceAmountValue_2.HasValue ? "" : ",@DrBalanceAmountValue_2=" + Utils.valNull(DrBalanceAmountValue_2.ToString(), true))
-                 + (!CrBalanceAmountValue_1.HasValue ? "" : ",@CrBalanceAmountValue_1=" + Utils.valNull(CrBalanceAmountValue_1.ToString(), true))
-                 + (!CrBalanceAmountValue_2.HasValue ? "" : ",@CrBalanceAmountValue_2=" + Utils.valNull(CrBalanceAmountValue_2.ToString(), true));
+                 + (!DrBalanceAmountValue_1.HasValue ? "" : ",@DrBalanceAmountValue_1=" + Utils.valNull(DrBalanceAmountValue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                 + (!DrBalanceAmountValue_2.HasValue ? "" : ",@DrBalanceAmountValue_2=" + Utils.valNull(DrBalanceAmountValue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                 + (!CrBalanceAmountValue_1.HasValue ? "" : ",@CrBalanceAmountValue_1=" + Utils.valNull(CrBalanceAmountValue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                 + (!CrBalanceAmountValue_2.HasValue ? "" : ",@CrBalanceAmountValue_2=" + Utils.valNull(CrBalanceAmountValue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
     }
 }

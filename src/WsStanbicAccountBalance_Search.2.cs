@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 
@@ -307,12 +308,12 @@ namespace ErpWeb.Services.Models
 											 + (ResponseStatus_1 != null ? ", @ResponseStatus_1=" + ErpWeb.Services.MyCode.Utils.valNull(ResponseStatus_1, false) : "")
 											 + (ResponseDescription_1 != null ? ", @ResponseDescription_1=" + ErpWeb.Services.MyCode.Utils.valNull(ResponseDescription_1, false) : "")
 											 + (SinkTransactionRef_1 != null ? ", @SinkTransactionRef_1=" + ErpWeb.Services.MyCode.Utils.valNull(SinkTransactionRef_1, false) : "")
-											 + (DrAvailableBalance_1.HasValue ?  ", @DrAvailableBalance_1=" + ErpWeb.Services.MyCode.Utils.valNull(DrAvailableBalance_1.ToString(), true) : "")
-											 + (DrAvailableBalance_2.HasValue ?  ", @DrAvailableBalance_2=" + ErpWeb.Services.MyCode.Utils.valNull(DrAvailableBalance_2.ToString(), true) : "")
+											 + (DrAvailableBalance_1.HasValue ?  ", @DrAvailableBalance_1=" + ErpWeb.Services.MyCode.Utils.valNull(DrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+											 + (DrAvailableBalance_2.HasValue ?  ", @DrAvailableBalance_2=" + ErpWeb.Services.MyCode.Utils.valNull(DrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 											 + (AccountStatus_1 != null ? ", @AccountStatus_1=" + ErpWeb.Services.MyCode.Utils.valNull(AccountStatus_1, false) : "")
 											 + (CurrencyCode_1 != null ? ", @CurrencyCode_1=" + ErpWeb.Services.MyCode.Utils.valNull(CurrencyCode_1, false) : "")
-											 + (CrAvailableBalance_1.HasValue ?  ", @CrAvailableBalance_1=" + ErpWeb.Services.MyCode.Utils.valNull(CrAvailableBalance_1.ToString(), true) : "")
-											 + (CrAvailableBalance_2.HasValue ?  ", @CrAvailableBalance_2=" + ErpWeb.Services.MyCode.Utils.valNull(CrAvailableBalance_2.ToString(), true) : "")
+											 + (CrAvailableBalance_1.HasValue ?  ", @CrAvailableBalance_1=" + ErpWeb.Services.MyCode.Utils.valNull(CrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+											 + (CrAvailableBalance_2.HasValue ?  ", @CrAvailableBalance_2=" + ErpWeb.Services.MyCode.Utils.valNull(CrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
 											 + "";
             return sSelectStatement;
         }

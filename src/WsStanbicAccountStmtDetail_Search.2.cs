@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using static ErpWeb.Services.MyCode.Utils;
@@ -166,10 +167,10 @@ namespace ErpWeb.Services.Models
                 + (ValueDate_1 == null ? "" : ", @ValueDate_1=" + valNull(ToDateString(ValueDate_1)))
                 + (ValueDate_2 == null ? "" : ", @ValueDate_2=" + valNull(ToDateString(ValueDate_2)))
                 + (Narration_1 == null ? "" : ", @Narration_1=" + valNull(Narration_1))
-                + (DebitAmount_1 == null ? "" : ", @DebitAmount_1=" + valNull(DebitAmount_1.ToString(),true))
-                + (DebitAmount_2 == null ? "" : ", @DebitAmount_2=" + valNull(DebitAmount_2.ToString(),true))
-                + (CreditAmount_1 == null ? "" : ", @CreditAmount_1=" + valNull(CreditAmount_1.ToString(),true))
-                + (CreditAmount_2 == null ? "" : ", @CreditAmount_2=" + valNull(CreditAmount_2.ToString(),true))
+                + (DebitAmount_1 == null ? "" : ", @DebitAmount_1=" + valNull(DebitAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                + (DebitAmount_2 == null ? "" : ", @DebitAmount_2=" + valNull(DebitAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                + (CreditAmount_1 == null ? "" : ", @CreditAmount_1=" + valNull(CreditAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                + (CreditAmount_2 == null ? "" : ", @CreditAmount_2=" + valNull(CreditAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
                 + (TransPartyBankSortcode_1 == null ? "" : ", @TransPartyBankSortcode_1=" + valNull(TransPartyBankSortcode_1))
                 + (TransPartyBankAccountNumber_1 == null ? "" : ", @TransPartyBankAccountNumber_1=" + valNull(TransPartyBankAccountNumber_1))
                 + (TransPartyEmailCsv_1 == null ? "" : ", @TransPartyEmailCsv_1=" + valNull(TransPartyEmailCsv_1))
@@ -177,10 +178,10 @@ namespace ErpWeb.Services.Models
                 + (BankUniqueID_1 == null ? "" : ", @BankUniqueID_1=" + valNull(BankUniqueID_1))
                 + (TransPartyBankAccountFK_1 == null ? "" : ", @TransPartyBankAccountFK_1=" + valNull(TransPartyBankAccountFK_1.ToString(), true))
                 + (TransPartyBankAccountFK_2 == null ? "" : ", @TransPartyBankAccountFK_2=" + valNull(TransPartyBankAccountFK_2.ToString(), true))
-                + (DrBalance_1 == null ? "" : ", @DrBalance_1=" + valNull(DrBalance_1.ToString(),true))
-                + (DrBalance_2 == null ? "" : ", @DrBalance_2=" + valNull(DrBalance_2.ToString(),true))
-                + (CrBalance_1 == null ? "" : ", @CrBalance_1=" + valNull(CrBalance_1.ToString(),true))
-                + (CrBalance_2 == null ? "" : ", @CrBalance_2=" + valNull(CrBalance_2.ToString(),true))
+                + (DrBalance_1 == null ? "" : ", @DrBalance_1=" + valNull(DrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                + (DrBalance_2 == null ? "" : ", @DrBalance_2=" + valNull(DrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                + (CrBalance_1 == null ? "" : ", @CrBalance_1=" + valNull(CrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                + (CrBalance_2 == null ? "" : ", @CrBalance_2=" + valNull(CrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
                 ;
 
             return strSearch;          

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics;
@@ -66,49 +67,49 @@ namespace ErpWeb.Services.Models
                           + (StatementDatime_2 == null ? "" : @"
 		@StatementDatime_2=" + Utils.valNull(Utils.ToDateString(StatementDatime_2)))
                           + (DrOpeningBalance_1 == null ? "" : @"
-		@DrOpeningBalance_1=" + Utils.valNull(DrOpeningBalance_1.ToString(), true))
+		@DrOpeningBalance_1=" + Utils.valNull(DrOpeningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (DrOpeningBalance_2 == null ? "" : @"
-		@DrOpeningBalance_2=" + Utils.valNull(DrOpeningBalance_2.ToString(), true))
+		@DrOpeningBalance_2=" + Utils.valNull(DrOpeningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (SumDebitEntries_1 == null ? "" : @"
-		@SumDebitEntries_1=" + Utils.valNull(SumDebitEntries_1.ToString(), true))
+		@SumDebitEntries_1=" + Utils.valNull(SumDebitEntries_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (SumDebitEntries_2 == null ? "" : @"
-		@SumDebitEntries_2=" + Utils.valNull(SumDebitEntries_2.ToString(), true))
+		@SumDebitEntries_2=" + Utils.valNull(SumDebitEntries_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (SumCreditEntries_1 == null ? "" : @"
-		@SumCreditEntries_1=" + Utils.valNull(SumCreditEntries_1.ToString(), true))
+		@SumCreditEntries_1=" + Utils.valNull(SumCreditEntries_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (SumCreditEntries_2 == null ? "" : @"
-		@SumCreditEntries_2=" + Utils.valNull(SumCreditEntries_2.ToString(), true))
+		@SumCreditEntries_2=" + Utils.valNull(SumCreditEntries_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (SumLienEntries_1 == null ? "" : @"
-		@SumLienEntries_1=" + Utils.valNull(SumLienEntries_1.ToString(), true))
+		@SumLienEntries_1=" + Utils.valNull(SumLienEntries_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (SumLienEntries_2 == null ? "" : @"
-		@SumLienEntries_2=" + Utils.valNull(SumLienEntries_2.ToString(), true))
+		@SumLienEntries_2=" + Utils.valNull(SumLienEntries_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (SumUnclearedBalance_1 == null ? "" : @"
-		@SumUnclearedBalance_1=" + Utils.valNull(SumUnclearedBalance_1.ToString(), true))
+		@SumUnclearedBalance_1=" + Utils.valNull(SumUnclearedBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (SumUnclearedBalance_2 == null ? "" : @"
-		@SumUnclearedBalance_2=" + Utils.valNull(SumUnclearedBalance_2.ToString(), true))
+		@SumUnclearedBalance_2=" + Utils.valNull(SumUnclearedBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (DrAvailableBalance_1 == null ? "" : @"
-		@DrAvailableBalance_1=" + Utils.valNull(DrAvailableBalance_1.ToString(), true))
+		@DrAvailableBalance_1=" + Utils.valNull(DrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (DrAvailableBalance_2 == null ? "" : @"
-		@DrAvailableBalance_2=" + Utils.valNull(DrAvailableBalance_2.ToString(), true))
+		@DrAvailableBalance_2=" + Utils.valNull(DrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (AccountStatus_1 == null ? "" : @"
 		@AccountStatus_1=" + Utils.valNull(AccountStatus_1.ToString(), false))
                           + (CurrencyCode_1 == null ? "" : @"
 		@CurrencyCode_1=" + Utils.valNull(CurrencyCode_1.ToString(), false))
                           + (CrOpeningBalance_1 == null ? "" : @"
-		@CrOpeningBalance_1=" + Utils.valNull(CrOpeningBalance_1.ToString(), true))
+		@CrOpeningBalance_1=" + Utils.valNull(CrOpeningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (CrOpeningBalance_2 == null ? "" : @"
-		@CrOpeningBalance_2=" + Utils.valNull(CrOpeningBalance_2.ToString(), true))
+		@CrOpeningBalance_2=" + Utils.valNull(CrOpeningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (CrAvailableBalance_1 == null ? "" : @"
-		@CrAvailableBalance_1=" + Utils.valNull(CrAvailableBalance_1.ToString(), true))
+		@CrAvailableBalance_1=" + Utils.valNull(CrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (CrAvailableBalance_2 == null ? "" : @"
-		@CrAvailableBalance_2=" + Utils.valNull(CrAvailableBalance_2.ToString(), true))
+		@CrAvailableBalance_2=" + Utils.valNull(CrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (DrClosingBalance_1 == null ? "" : @"
-		@DrClosingBalance_1=" + Utils.valNull(DrClosingBalance_1.ToString(), true))
+		@DrClosingBalance_1=" + Utils.valNull(DrClosingBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (DrClosingBalance_2 == null ? "" : @"
-		@DrClosingBalance_2=" + Utils.valNull(DrClosingBalance_2.ToString(), true))
+		@DrClosingBalance_2=" + Utils.valNull(DrClosingBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (CrClosingBalance_1 == null ? "" : @"
-		@CrClosingBalance_1=" + Utils.valNull(CrClosingBalance_1.ToString(), true))
+		@CrClosingBalance_1=" + Utils.valNull(CrClosingBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                           + (CrClosingBalance_2 == null ? "" : @"
-		@CrClosingBalance_2=" + Utils.valNull(CrClosingBalance_2.ToString(), true))				
+		@CrClosingBalance_2=" + Utils.valNull(CrClosingBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))				
         ;
 		    }			
 		

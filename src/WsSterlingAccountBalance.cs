@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -194,19 +195,19 @@ namespace ErpWeb.Services.Models
                 + (!RequestDate_1.HasValue ? "" : ",@Search_RequestDate_1 = " + Utils.valNull(Utils.ToDateString(RequestDate_1)))
                 + (!RequestDate_2.HasValue ? "" : ",@Search_RequestDate_2 = " + Utils.valNull(Utils.ToDateString(RequestDate_2)))
                 + (ResponseCode_1 == null ? "" : ",@Search_ResponseCode_1 = " + Utils.valNull(ResponseCode_1, false))
-                + (!DrBalance_1.HasValue ? "" : ",@Search_DrBalance_1 = " + Utils.valNull(DrBalance_1.ToString(), true))
-                + (!DrBalance_2.HasValue ? "" : ",@Search_DrBalance_2 = " + Utils.valNull(DrBalance_2.ToString(), true))
-                + (!CrBalance_1.HasValue ? "" : ",@Search_CrBalance_1 = " + Utils.valNull(CrBalance_1.ToString(), true))
-                + (!CrBalance_2.HasValue ? "" : ",@Search_CrBalance_2 = " + Utils.valNull(CrBalance_2.ToString(), true))
+                + (!DrBalance_1.HasValue ? "" : ",@Search_DrBalance_1 = " + Utils.valNull(DrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!DrBalance_2.HasValue ? "" : ",@Search_DrBalance_2 = " + Utils.valNull(DrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!CrBalance_1.HasValue ? "" : ",@Search_CrBalance_1 = " + Utils.valNull(CrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!CrBalance_2.HasValue ? "" : ",@Search_CrBalance_2 = " + Utils.valNull(CrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (Currency_1 == null ? "" : ",@Search_Currency_1 = " + Utils.valNull(Currency_1, false))
-                + (!DrBookBalance_1.HasValue ? "" : ",@Search_DrBookBalance_1 = " + Utils.valNull(DrBookBalance_1.ToString(), true))
-                + (!DrBookBalance_2.HasValue ? "" : ",@Search_DrBookBalance_2 = " + Utils.valNull(DrBookBalance_2.ToString(), true))
-                + (!CrBookBalance_1.HasValue ? "" : ",@Search_CrBookBalance_1 = " + Utils.valNull(CrBookBalance_1.ToString(), true))
-                + (!CrBookBalance_2.HasValue ? "" : ",@Search_CrBookBalance_2 = " + Utils.valNull(CrBookBalance_2.ToString(), true))
-                + (!DrAvailableBalance_1.HasValue ? "" : ",@Search_DrAvailableBalance_1 = " + Utils.valNull(DrAvailableBalance_1.ToString(), true))
-                + (!DrAvailableBalance_2.HasValue ? "" : ",@Search_DrAvailableBalance_2 = " + Utils.valNull(DrAvailableBalance_2.ToString(), true))
-                + (!CrAvailableBalance_1.HasValue ? "" : ",@Search_CrAvailableBalance_1 = " + Utils.valNull(CrAvailableBalance_1.ToString(), true))
-                + (!CrAvailableBalance_2.HasValue ? "" : ",@Search_CrAvailableBalance_2 = " + Utils.valNull(CrAvailableBalance_2.ToString(), true))
+                + (!DrBookBalance_1.HasValue ? "" : ",@Search_DrBookBalance_1 = " + Utils.valNull(DrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!DrBookBalance_2.HasValue ? "" : ",@Search_DrBookBalance_2 = " + Utils.valNull(DrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!CrBookBalance_1.HasValue ? "" : ",@Search_CrBookBalance_1 = " + Utils.valNull(CrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!CrBookBalance_2.HasValue ? "" : ",@Search_CrBookBalance_2 = " + Utils.valNull(CrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!DrAvailableBalance_1.HasValue ? "" : ",@Search_DrAvailableBalance_1 = " + Utils.valNull(DrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!DrAvailableBalance_2.HasValue ? "" : ",@Search_DrAvailableBalance_2 = " + Utils.valNull(DrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!CrAvailableBalance_1.HasValue ? "" : ",@Search_CrAvailableBalance_1 = " + Utils.valNull(CrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (!CrAvailableBalance_2.HasValue ? "" : ",@Search_CrAvailableBalance_2 = " + Utils.valNull(CrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (!ResponseDate_1.HasValue ? "" : ",@Search_ResponseDate_1 = " + Utils.valNull(Utils.ToDateString(ResponseDate_1)))
                 + (!ResponseDate_2.HasValue ? "" : ",@Search_ResponseDate_2 = " + Utils.valNull(Utils.ToDateString(ResponseDate_2)));
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -295,16 +296,16 @@ namespace ErpWeb.Services.Models
 			   ",TransactionDate_2:"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TransactionDate_2)))+((!ValueDate_1.HasValue)?"":
 			   ",ValueDate_1:"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_1)))+((!ValueDate_2.HasValue)?"":
 			   ",ValueDate_2:"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ValueDate_2)))+((!DrAmount_1.HasValue)?"":
-			   ",DrAmount_1:"+ErpWeb.Services.MyCode.Utils.valNull(DrAmount_1.ToString(), true))+((!DrAmount_2.HasValue)?"":
-			   ",DrAmount_2:"+ErpWeb.Services.MyCode.Utils.valNull(DrAmount_2.ToString(), true))+((!CrAmount_1.HasValue)?"":
-			   ",CrAmount_1:"+ErpWeb.Services.MyCode.Utils.valNull(CrAmount_1.ToString(), true))+((!CrAmount_2.HasValue)?"":
-			   ",CrAmount_2:"+ErpWeb.Services.MyCode.Utils.valNull(CrAmount_2.ToString(), true))+((DC_1==null)?"":
+			   ",DrAmount_1:"+ErpWeb.Services.MyCode.Utils.valNull(DrAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))+((!DrAmount_2.HasValue)?"":
+			   ",DrAmount_2:"+ErpWeb.Services.MyCode.Utils.valNull(DrAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))+((!CrAmount_1.HasValue)?"":
+			   ",CrAmount_1:"+ErpWeb.Services.MyCode.Utils.valNull(CrAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))+((!CrAmount_2.HasValue)?"":
+			   ",CrAmount_2:"+ErpWeb.Services.MyCode.Utils.valNull(CrAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))+((DC_1==null)?"":
 			   ",DC_1:"+ErpWeb.Services.MyCode.Utils.valNull(DC_1, false))+((Remark_1==null)?"":
 			   ",Remark_1:"+ErpWeb.Services.MyCode.Utils.valNull(Remark_1, false))+((!DrBalanceAfterTransaction_1.HasValue)?"":
-			   ",DrBalanceAfterTransaction_1:"+ErpWeb.Services.MyCode.Utils.valNull(DrBalanceAfterTransaction_1.ToString(), true))+((!DrBalanceAfterTransaction_2.HasValue)?"":
-			   ",DrBalanceAfterTransaction_2:"+ErpWeb.Services.MyCode.Utils.valNull(DrBalanceAfterTransaction_2.ToString(), true))+((!CrBalanceAfterTransaction_1.HasValue)?"":
-			   ",CrBalanceAfterTransaction_1:"+ErpWeb.Services.MyCode.Utils.valNull(CrBalanceAfterTransaction_1.ToString(), true))+((!CrBalanceAfterTransaction_2.HasValue)?"":
-			   ",CrBalanceAfterTransaction_2:"+ErpWeb.Services.MyCode.Utils.valNull(CrBalanceAfterTransaction_2.ToString(), true))+((TransPartyBankSortcode_1==null)?"":
+			   ",DrBalanceAfterTransaction_1:"+ErpWeb.Services.MyCode.Utils.valNull(DrBalanceAfterTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))+((!DrBalanceAfterTransaction_2.HasValue)?"":
+			   ",DrBalanceAfterTransaction_2:"+ErpWeb.Services.MyCode.Utils.valNull(DrBalanceAfterTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))+((!CrBalanceAfterTransaction_1.HasValue)?"":
+			   ",CrBalanceAfterTransaction_1:"+ErpWeb.Services.MyCode.Utils.valNull(CrBalanceAfterTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))+((!CrBalanceAfterTransaction_2.HasValue)?"":
+			   ",CrBalanceAfterTransaction_2:"+ErpWeb.Services.MyCode.Utils.valNull(CrBalanceAfterTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))+((TransPartyBankSortcode_1==null)?"":
 			   ",TransPartyBankSortcode_1:"+ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankSortcode_1, false))+((TransPartyBankAccountNumber_1==null)?"":
 			   ",TransPartyBankAccountNumber_1:"+ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankAccountNumber_1, false))+((TransPartyEmailCsv_1==null)?"":
 			   ",TransPartyEmailCsv_1:"+ErpWeb.Services.MyCode.Utils.valNull(TransPartyEmailCsv_1, false))+((TransPartyPhoneCsv_1==null)?"":

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Data.SqlClient;
@@ -210,9 +211,9 @@ public partial class WsSynenexBalance_Search
 				((BalanceDate_2 == null) ? "" : @",
 				@BalanceDate_2 = " + Utils.valNull(Utils.ToDateString(BalanceDate_2))) + 
 			((DrAmount_1 == null) ? "" : @",
-				@DrAmount_1 = " + Utils.valNull(DrAmount_1.ToString(), true)) +
+				@DrAmount_1 = " + Utils.valNull(DrAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				((DrAmount_2 == null) ? "" : @",
-				@DrAmount_2 = " + Utils.valNull(DrAmount_2.ToString(), true)) + 
+				@DrAmount_2 = " + Utils.valNull(DrAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
 			((Status_1 == null) ? "" : @",
 				@Status_1 = " + Utils.valNull(Status_1)) +
 			((Reason_1 == null) ? "" : @",
@@ -226,9 +227,9 @@ public partial class WsSynenexBalance_Search
 				((CustomerBankAccountFK_2 == null) ? "" : @",
 				@CustomerBankAccountFK_2 = " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) + 
 			((CrAmount_1 == null) ? "" : @",
-				@CrAmount_1 = " + Utils.valNull(CrAmount_1.ToString(), true)) +
+				@CrAmount_1 = " + Utils.valNull(CrAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				((CrAmount_2 == null) ? "" : @",
-				@CrAmount_2 = " + Utils.valNull(CrAmount_2.ToString(), true));
+				@CrAmount_2 = " + Utils.valNull(CrAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 		}
 }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -301,16 +302,16 @@ namespace ErpWeb.Services.Models
                 (CreditAccountNumber_1 == null ? "" : ",[CreditAccountNumber],like," + valNull(CreditAccountNumber_1, false)) +
                 (CreditBankVerificationNumber_1 == null ? "" : ",[CreditBankVerificationNumber],like," + valNull(CreditBankVerificationNumber_1, false)) +
                 (CreditKYCLevel_1 == null ? "" : ",[CreditKYCLevel],like," + valNull(CreditKYCLevel_1, false)) +
-                (!TransactionLocationLat_1.HasValue ? "" : ",[TransactionLocationLat],>=," + valNull(TransactionLocationLat_1.ToString(), true)) +
-                (!TransactionLocationLat_2.HasValue ? "" : ",[TransactionLocationLat],<=," + valNull(TransactionLocationLat_2.ToString(), true)) +
-                (!TransactionLocationLng_1.HasValue ? "" : ",[TransactionLocationLng],>=," + valNull(TransactionLocationLng_1.ToString(), true)) +
-                (!TransactionLocationLng_2.HasValue ? "" : ",[TransactionLocationLng],<=," + valNull(TransactionLocationLng_2.ToString(), true)) +
+                (!TransactionLocationLat_1.HasValue ? "" : ",[TransactionLocationLat],>=," + valNull(TransactionLocationLat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!TransactionLocationLat_2.HasValue ? "" : ",[TransactionLocationLat],<=," + valNull(TransactionLocationLat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!TransactionLocationLng_1.HasValue ? "" : ",[TransactionLocationLng],>=," + valNull(TransactionLocationLng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!TransactionLocationLng_2.HasValue ? "" : ",[TransactionLocationLng],<=," + valNull(TransactionLocationLng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (Narration_1 == null ? "" : ",[Narration],like," + valNull(Narration_1, false)) +
                 (PaymentReference_1 == null ? "" : ",[PaymentReference],like," + valNull(PaymentReference_1, false)) +
-                (!TransactionFee_1.HasValue ? "" : ",[TransactionFee],>=," + valNull(TransactionFee_1.ToString(), true)) +
-                (!TransactionFee_2.HasValue ? "" : ",[TransactionFee],<=," + valNull(TransactionFee_2.ToString(), true)) +
-                (!Amount_1.HasValue ? "" : ",[Amount],>=," + valNull(Amount_1.ToString(), true)) +
-                (!Amount_2.HasValue ? "" : ",[Amount],<=," + valNull(Amount_2.ToString(), true)) +
+                (!TransactionFee_1.HasValue ? "" : ",[TransactionFee],>=," + valNull(TransactionFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!TransactionFee_2.HasValue ? "" : ",[TransactionFee],<=," + valNull(TransactionFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!Amount_1.HasValue ? "" : ",[Amount],>=," + valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!Amount_2.HasValue ? "" : ",[Amount],<=," + valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (ResponseCode_1 == null ? "" : ",[ResponseCode],like," + valNull(ResponseCode_1, false)) +
                 (!ResponseDate_1.HasValue ? "" : ",[ResponseDate],>=," + valNull(ToDateString(ResponseDate_1))) +
                 (!ResponseDate_2.HasValue ? "" : ",[ResponseDate],<=," + valNull(ToDateString(ResponseDate_2))) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -112,16 +113,16 @@ namespace ErpWeb.Services.Models
                 + ((CreditAccountNumber_1 == null) ? "" : ",@CreditAccountNumber_1=" + Utils.valNull(CreditAccountNumber_1, false))
                 + ((CreditBankVerificationNumber_1 == null) ? "" : ",@CreditBankVerificationNumber_1=" + Utils.valNull(CreditBankVerificationNumber_1, false))
                 + ((CreditKYCLevel_1 == null) ? "" : ",@CreditKYCLevel_1=" + Utils.valNull(CreditKYCLevel_1, false))
-                + ((TransactionLocationLat_1 == null) ? "" : ",@TransactionLocationLat_1=" + Utils.valNull(TransactionLocationLat_1.ToString(), true))
-                + ((TransactionLocationLat_2 == null) ? "" : ",@TransactionLocationLat_2=" + Utils.valNull(TransactionLocationLat_2.ToString(), true))
-                + ((TransactionLocationLng_1 == null) ? "" : ",@TransactionLocationLng_1=" + Utils.valNull(TransactionLocationLng_1.ToString(), true))
-                + ((TransactionLocationLng_2 == null) ? "" : ",@TransactionLocationLng_2=" + Utils.valNull(TransactionLocationLng_2.ToString(), true))
+                + ((TransactionLocationLat_1 == null) ? "" : ",@TransactionLocationLat_1=" + Utils.valNull(TransactionLocationLat_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + ((TransactionLocationLat_2 == null) ? "" : ",@TransactionLocationLat_2=" + Utils.valNull(TransactionLocationLat_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + ((TransactionLocationLng_1 == null) ? "" : ",@TransactionLocationLng_1=" + Utils.valNull(TransactionLocationLng_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + ((TransactionLocationLng_2 == null) ? "" : ",@TransactionLocationLng_2=" + Utils.valNull(TransactionLocationLng_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + ((Narration_1 == null) ? "" : ",@Narration_1=" + Utils.valNull(Narration_1, false))
                 + ((PaymentReference_1 == null) ? "" : ",@PaymentReference_1=" + Utils.valNull(PaymentReference_1, false))
-                + ((TransactionFee_1 == null) ? "" : ",@TransactionFee_1=" + Utils.valNull(TransactionFee_1.ToString(), true))
-                + ((TransactionFee_2 == null) ? "" : ",@TransactionFee_2=" + Utils.valNull(TransactionFee_2.ToString(), true))
-                + ((Amount_1 == null) ? "" : ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-                + ((Amount_2 == null) ? "" : ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+                + ((TransactionFee_1 == null) ? "" : ",@TransactionFee_1=" + Utils.valNull(TransactionFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + ((TransactionFee_2 == null) ? "" : ",@TransactionFee_2=" + Utils.valNull(TransactionFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + ((Amount_1 == null) ? "" : ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + ((Amount_2 == null) ? "" : ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + ((ResponseCode_1 == null) ? "" : ",@ResponseCode_1=" + Utils.valNull(ResponseCode_1, false))
                 + ((ResponseDate_1 == null) ? "" : ",@ResponseDate_1=" + Utils.valNull(Utils.ToDateString(ResponseDate_1)))
                 + ((ResponseDate_2 == null) ? "" : ",@ResponseDate_2=" + Utils.valNull(Utils.ToDateString(ResponseDate_2)))

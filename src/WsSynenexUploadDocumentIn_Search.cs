@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -34,8 +35,8 @@ namespace ErpWeb.Services.Models
                 ((VendorName_1 != null) ? ",'VendorName =" + Utils.valNull(VendorName_1,false) : "") +
                 ((InvoiceDate_1.HasValue) ? ",'InvoiceDate >=" + Utils.valNull(Utils.ToDateString(InvoiceDate_1)) : "") +
                 ((InvoiceDate_2.HasValue) ? ",'InvoiceDate <=" + Utils.valNull(Utils.ToDateString(InvoiceDate_2)) : "") +
-                ((AmountPayable_1.HasValue) ? ",'AmountPayable >=" + Utils.valNull(AmountPayable_1.ToString(),true) : "") +
-                ((AmountPayable_2.HasValue) ? ",'AmountPayable <=" + Utils.valNull(AmountPayable_2.ToString(),true) : "") +
+                ((AmountPayable_1.HasValue) ? ",'AmountPayable >=" + Utils.valNull(AmountPayable_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "") +
+                ((AmountPayable_2.HasValue) ? ",'AmountPayable <=" + Utils.valNull(AmountPayable_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "") +
                 ((Status_1 != null) ? ",'Status =" + Utils.valNull(Status_1,false) : "") +
                 ((ErrorReason_1 != null) ? ",'ErrorReason =" + Utils.valNull(ErrorReason_1,false) : "") +
                 ((TransactionId_1 != null) ? ",'TransactionId =" + Utils.valNull(TransactionId_1,false) : "") +

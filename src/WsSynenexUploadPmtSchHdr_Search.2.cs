@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -243,12 +244,12 @@ namespace ErpWeb.Services.Models
             + (DateConfirmed_2 == null ? "" : " " + valNull(Utils.ToDateString(DateConfirmed_2)))
             + (CustomerMandateFK_1 == null ? "" : " " + valNull(CustomerMandateFK_1.ToString(), true))
             + (CustomerMandateFK_2 == null ? "" : " " + valNull(CustomerMandateFK_2.ToString(), true))
-            + (ProcessingCharge_1 == null ? "" : " " + valNull(ProcessingCharge_1.ToString(), true))
-            + (ProcessingCharge_2 == null ? "" : " " + valNull(ProcessingCharge_2.ToString(), true))
+            + (ProcessingCharge_1 == null ? "" : " " + valNull(ProcessingCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (ProcessingCharge_2 == null ? "" : " " + valNull(ProcessingCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (ProcessingBankAccountFK_1 == null ? "" : " " + valNull(ProcessingBankAccountFK_1.ToString(), true))
             + (ProcessingBankAccountFK_2 == null ? "" : " " + valNull(ProcessingBankAccountFK_2.ToString(), true))
-            + (AggregatorCharge_1 == null ? "" : " " + valNull(AggregatorCharge_1.ToString(), true))
-            + (AggregatorCharge_2 == null ? "" : " " + valNull(AggregatorCharge_2.ToString(), true))
+            + (AggregatorCharge_1 == null ? "" : " " + valNull(AggregatorCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (AggregatorCharge_2 == null ? "" : " " + valNull(AggregatorCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (AggregatorBankAccountFK_1 == null ? "" : " " + valNull(AggregatorBankAccountFK_1.ToString(), true))
             + (AggregatorBankAccountFK_2 == null ? "" : " " + valNull(AggregatorBankAccountFK_2.ToString(), true))
             + (IppFundingAccountFK_1 == null ? "" : " " + valNull(IppFundingAccountFK_1.ToString(), true))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Data.SqlClient;
@@ -59,8 +60,8 @@ namespace ErpWeb.Services.Models
 
             myLine += Beneficiary_1 != null ? " AND Beneficiary LIKE " + Utils.valNull(Beneficiary_1, false) : "";
 
-            myLine += Amount_1.HasValue ? " AND Amount >= " + Utils.valNull(Amount_1.ToString(), true) : "";
-            myLine += Amount_2.HasValue ? " AND Amount <= " + Utils.valNull(Amount_2.ToString(), true) : "";
+            myLine += Amount_1.HasValue ? " AND Amount >= " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
+            myLine += Amount_2.HasValue ? " AND Amount <= " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "";
 
             myLine += AccountNumber_1 != null ? " AND AccountNumber LIKE " + Utils.valNull(AccountNumber_1, false) : "";
 

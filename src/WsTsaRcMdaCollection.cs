@@ -206,10 +206,10 @@ namespace ErpWeb.Services.Models
                         (CollectionTypeFK_1 == null ? "" : ",@CollectionTypeFK_1=" + Utils.valNull(CollectionTypeFK_1.ToString(), true)) + 
                         (CollectionTypeFK_2 == null ? "" : ",@CollectionTypeFK_2=" + Utils.valNull(CollectionTypeFK_2.ToString(), true)) +
                         (CollectionCode_1 == null ? "" : ",@CollectionCode_1=" + Utils.valNull(CollectionCode_1, false)) +
-                        (Amount_1 == null ? "" : ",@Amount_1=" + Utils.valNull(Amount_1.ToString(), true)) + 
-                        (Amount_2 == null ? "" : ",@Amount_2=" + Utils.valNull(Amount_2.ToString(), true)) +
-                        (Fee_1 == null ? "" : ",@Fee_1=" + Utils.valNull(Fee_1.ToString(), true)) + 
-                        (Fee_2 == null ? "" : ",@Fee_2=" + Utils.valNull(Fee_2.ToString(), true)) +
+                        (Amount_1 == null ? "" : ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                        (Amount_2 == null ? "" : ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                        (Fee_1 == null ? "" : ",@Fee_1=" + Utils.valNull(Fee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                        (Fee_2 == null ? "" : ",@Fee_2=" + Utils.valNull(Fee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                         (IsReversible_1 == null ? "" : ",@IsReversible_1=" + Utils.valNull(IsReversible_1.ToString(), true)) +
                         (BillItemFK_1 == null ? "" : ",@BillItemFK_1=" + Utils.valNull(BillItemFK_1.ToString(), true)) + 
                         (BillItemFK_2 == null ? "" : ",@BillItemFK_2=" + Utils.valNull(BillItemFK_2.ToString(), true));

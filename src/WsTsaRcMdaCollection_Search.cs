@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 
@@ -166,10 +167,10 @@ namespace ErpWeb.Services.Models
                 + (!CollectionTypeFK_1.HasValue ? "" : "&CollectionTypeFK1=" + Utils.valNull(CollectionTypeFK_1.ToString(), true))
                 + (!CollectionTypeFK_2.HasValue ? "" : "&CollectionTypeFK2=" + Utils.valNull(CollectionTypeFK_2.ToString(), true))
                 + (     CollectionCode_1 == null ? "" : "&CollectionCode1=" + Utils.valNull(CollectionCode_1,       false))
-                + (!Amount_1.HasValue         ? "" : "&Amount1="         + Utils.valNull(Amount_1.ToString(),         true))
-                + (!Amount_2.HasValue         ? "" : "&Amount2="         + Utils.valNull(Amount_2.ToString(),         true))
-                + (!Fee_1.HasValue            ? "" : "&Fee1="            + Utils.valNull(Fee_1.ToString(),            true))
-                + (!Fee_2.HasValue            ? "" : "&Fee2="            + Utils.valNull(Fee_2.ToString(),            true))
+                + (!Amount_1.HasValue         ? "" : "&Amount1="         + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",         true))
+                + (!Amount_2.HasValue         ? "" : "&Amount2="         + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",         true))
+                + (!Fee_1.HasValue            ? "" : "&Fee1="            + Utils.valNull(Fee_1?.ToString(CultureInfo.InvariantCulture) ?? "",            true))
+                + (!Fee_2.HasValue            ? "" : "&Fee2="            + Utils.valNull(Fee_2?.ToString(CultureInfo.InvariantCulture) ?? "",            true))
                 + (!IsReversible_1.HasValue   ? "" : "&IsReversible1="     + Utils.valNull(IsReversible_1.ToString(),     true))
                 + (!BillItemFK_1.HasValue      ? "" : "&BillItemFK1="      + Utils.valNull(BillItemFK_1.ToString(),      true))
                 + (!BillItemFK_2.HasValue      ? "" : "&BillItemFK2="      + Utils.valNull(BillItemFK_2.ToString(),      true));

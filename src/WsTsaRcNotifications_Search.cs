@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.Controllers;
 using ErpWeb.Services.MyCode;
 using System;
@@ -43,8 +44,8 @@ namespace ErpWeb.Services.Models
                 (EntryID_2 == null ? "" : ",@pEntryID_BetweenEnd=" + Utils.valNull(EntryID_2.ToString(), true)) +
                 (WsTsaRcRequestFK_1 == null ? "" : ",@pWsTsaRcRequestFK_BetweenStart=" + Utils.valNull(WsTsaRcRequestFK_1.ToString(), true)) +
                 (WsTsaRcRequestFK_2 == null ? "" : ",@pWsTsaRcRequestFK_BetweenEnd=" + Utils.valNull(WsTsaRcRequestFK_2.ToString(), true)) +
-                (Amount_1 == null ? "" : ",@pAmount_BetweenStart=" + Utils.valNull(Amount_1.ToString(), true)) +
-                (Amount_2 == null ? "" : ",@pAmount_BetweenEnd=" + Utils.valNull(Amount_2.ToString(), true)) +
+                (Amount_1 == null ? "" : ",@pAmount_BetweenStart=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (Amount_2 == null ? "" : ",@pAmount_BetweenEnd=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (BankBranchCode_1 == null ? "" : ",@pBankBranchCode_Start=" + Utils.valNull(BankBranchCode_1, false)) +
                 (BankCode_1 == null ? "" : ",@pBankCode_Start=" + Utils.valNull(BankCode_1, false)) +
                 (BatchId_1 == null ? "" : ",@pBatchId_Start=" + Utils.valNull(BatchId_1, false)) +
@@ -66,8 +67,8 @@ namespace ErpWeb.Services.Models
                 (Tin_1 == null ? "" : ",@pTin_Start=" + Utils.valNull(Tin_1, false)) +
                 (Bvn_1 == null ? "" : ",@pBvn_BetweenStart=" + Utils.valNull(Bvn_1.ToString(), true)) +
                 (Bvn_2 == null ? "" : ",@pBvn_BetweenEnd=" + Utils.valNull(Bvn_2.ToString(), true)) +
-                (Fee_1 == null ? "" : ",@pFee_BetweenStart=" + Utils.valNull(Fee_1.ToString(), true)) +
-                (Fee_2 == null ? "" : ",@pFee_BetweenEnd=" + Utils.valNull(Fee_2.ToString(), true)) +
+                (Fee_1 == null ? "" : ",@pFee_BetweenStart=" + Utils.valNull(Fee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (Fee_2 == null ? "" : ",@pFee_BetweenEnd=" + Utils.valNull(Fee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (PsspCode_1 == null ? "" : ",@pPsspCode_Start=" + Utils.valNull(PsspCode_1, false)) +
                 (SessionId_1 == null ? "" : ",@pSessionId_Start=" + Utils.valNull(SessionId_1, false)) +
                 (ResponseCode_1 == null ? "" : ",@pResponseCode_Start=" + Utils.valNull(ResponseCode_1, false)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     public partial class WsUbaAccountStmt_Search
@@ -44,10 +45,10 @@ namespace ErpWeb.Services.Models
                     + ((CustomerMandateFK_2.HasValue) ? ",@iCustomerMandateFK_2 = " + MyCode.Utils.valNull(CustomerMandateFK_2.ToString(), true) : "")
                     + ((IppFundingAccountFK_1.HasValue) ? ",@iIppFundingAccountFK_1 = " + MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(), true) : "")
                     + ((IppFundingAccountFK_2.HasValue) ? ",@iIppFundingAccountFK_2 = " + MyCode.Utils.valNull(IppFundingAccountFK_2.ToString(), true) : "")
-                    + ((DrAvailableBalance_1.HasValue) ? ",@cDrAvailableBalance_1 = " + MyCode.Utils.valNull(DrAvailableBalance_1.ToString(), true) : "")
-                    + ((DrAvailableBalance_2.HasValue) ? ",@cDrAvailableBalance_2 = " + MyCode.Utils.valNull(DrAvailableBalance_2.ToString(), true) : "")
-                    + ((CrAvailableBalance_1.HasValue) ? ",@cCrAvailableBalance_1 = " + MyCode.Utils.valNull(CrAvailableBalance_1.ToString(), true) : "")
-                    + ((CrAvailableBalance_2.HasValue) ? ",@cCrAvailableBalance_2 = " + MyCode.Utils.valNull(CrAvailableBalance_2.ToString(), true) : "")
+                    + ((DrAvailableBalance_1.HasValue) ? ",@cDrAvailableBalance_1 = " + MyCode.Utils.valNull(DrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                    + ((DrAvailableBalance_2.HasValue) ? ",@cDrAvailableBalance_2 = " + MyCode.Utils.valNull(DrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                    + ((CrAvailableBalance_1.HasValue) ? ",@cCrAvailableBalance_1 = " + MyCode.Utils.valNull(CrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+                    + ((CrAvailableBalance_2.HasValue) ? ",@cCrAvailableBalance_2 = " + MyCode.Utils.valNull(CrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                     ;
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
 using System.Web.Mvc;
@@ -120,10 +121,10 @@ namespace ErpWeb.Services.Models
 (CustomerMandateFK_2 == null ? "" : "declare @customer_mandate_fk_2 bigint = " + Utils.valNull(CustomerMandateFK_2.ToString(), true) + "; ") +
 (IppFundingAccountFK_1 == null ? "" : "declare @ipp_funding_account_fk_1 bigint = " + Utils.valNull(IppFundingAccountFK_1.ToString(), true) + "; ") +
 (IppFundingAccountFK_2 == null ? "" : "declare @ipp_funding_account_fk_2 bigint = " + Utils.valNull(IppFundingAccountFK_2.ToString(), true) + "; ") +
-(DrAvailableBalance_1 == null ? "" : "declare @dr_available_balance_1 numeric(19, 3) = " + Utils.valNull(DrAvailableBalance_1.ToString(), true) + "; ") +
-(DrAvailableBalance_2 == null ? "" : "declare @dr_available_balance_2 numeric(19, 3) = " + Utils.valNull(DrAvailableBalance_2.ToString(), true) + "; ") +
-(CrAvailableBalance_1 == null ? "" : "declare @cr_available_balance_1 numeric(19, 3) = " + Utils.valNull(CrAvailableBalance_1.ToString(), true) + "; ") +
-(CrAvailableBalance_2 == null ? "" : "declare @cr_available_balance_2 numeric(19, 3) = " + Utils.valNull(CrAvailableBalance_2.ToString(), true) + "; ") +
+(DrAvailableBalance_1 == null ? "" : "declare @dr_available_balance_1 numeric(19, 3) = " + Utils.valNull(DrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "; ") +
+(DrAvailableBalance_2 == null ? "" : "declare @dr_available_balance_2 numeric(19, 3) = " + Utils.valNull(DrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "; ") +
+(CrAvailableBalance_1 == null ? "" : "declare @cr_available_balance_1 numeric(19, 3) = " + Utils.valNull(CrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "; ") +
+(CrAvailableBalance_2 == null ? "" : "declare @cr_available_balance_2 numeric(19, 3) = " + Utils.valNull(CrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "; ") +
 "";
 
 

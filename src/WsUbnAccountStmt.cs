@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using System;
@@ -460,20 +461,20 @@ namespace ErpWeb.Services.Models
             + (!StartDate_2.HasValue ? "" : "&StartDate_2=" + Utils.valNull(Utils.ToDateString(StartDate_2)))
             + (!EndDate_1.HasValue ? "" : "&EndDate_1=" + Utils.valNull(Utils.ToDateString(EndDate_1)))
             + (!EndDate_2.HasValue ? "" : "&EndDate_2=" + Utils.valNull(Utils.ToDateString(EndDate_2)))
-            + (!DrOpeningBalance_1.HasValue ? "" : "&DrOpeningBalance_1=" + Utils.valNull(DrOpeningBalance_1.ToString(), true))
-            + (!DrOpeningBalance_2.HasValue ? "" : "&DrOpeningBalance_2=" + Utils.valNull(DrOpeningBalance_2.ToString(), true))
-            + (!CrOpeningBalance_1.HasValue ? "" : "&CrOpeningBalance_1=" + Utils.valNull(CrOpeningBalance_1.ToString(), true))
-            + (!CrOpeningBalance_2.HasValue ? "" : "&CrOpeningBalance_2=" + Utils.valNull(CrOpeningBalance_2.ToString(), true))
+            + (!DrOpeningBalance_1.HasValue ? "" : "&DrOpeningBalance_1=" + Utils.valNull(DrOpeningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (!DrOpeningBalance_2.HasValue ? "" : "&DrOpeningBalance_2=" + Utils.valNull(DrOpeningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (!CrOpeningBalance_1.HasValue ? "" : "&CrOpeningBalance_1=" + Utils.valNull(CrOpeningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (!CrOpeningBalance_2.HasValue ? "" : "&CrOpeningBalance_2=" + Utils.valNull(CrOpeningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (!RequestDate_1.HasValue ? "" : "&RequestDate_1=" + Utils.valNull(Utils.ToDateString(RequestDate_1)))
             + (!RequestDate_2.HasValue ? "" : "&RequestDate_2=" + Utils.valNull(Utils.ToDateString(RequestDate_2)))
             + (Branchid_1 == null ? "" : "&Branchid_1=" + Utils.valNull(Branchid_1, false))
             + (Branchname_1 == null ? "" : "&Branchname_1=" + Utils.valNull(Branchname_1, false))
             + (ResponseCode_1 == null ? "" : "&ResponseCode_1=" + Utils.valNull(ResponseCode_1, false))
             + (ErrorMessage_1 == null ? "" : "&ErrorMessage_1=" + Utils.valNull(ErrorMessage_1, false))
-            + (!DrClosingBalance_1.HasValue ? "" : "&DrClosingBalance_1=" + Utils.valNull(DrClosingBalance_1.ToString(), true))
-            + (!DrClosingBalance_2.HasValue ? "" : "&DrClosingBalance_2=" + Utils.valNull(DrClosingBalance_2.ToString(), true))
-            + (!CrClosingBalance_1.HasValue ? "" : "&CrClosingBalance_1=" + Utils.valNull(CrClosingBalance_1.ToString(), true))
-            + (!CrClosingBalance_2.HasValue ? "" : "&CrClosingBalance_2=" + Utils.valNull(CrClosingBalance_2.ToString(), true));
+            + (!DrClosingBalance_1.HasValue ? "" : "&DrClosingBalance_1=" + Utils.valNull(DrClosingBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (!DrClosingBalance_2.HasValue ? "" : "&DrClosingBalance_2=" + Utils.valNull(DrClosingBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (!CrClosingBalance_1.HasValue ? "" : "&CrClosingBalance_1=" + Utils.valNull(CrClosingBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (!CrClosingBalance_2.HasValue ? "" : "&CrClosingBalance_2=" + Utils.valNull(CrClosingBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endif
 

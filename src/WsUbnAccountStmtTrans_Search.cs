@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
@@ -659,10 +660,10 @@ namespace ErpWeb.Services.Models
             + (WsUbnAccountStmtFK_1.HasValue ? ", @WsUbnAccountStmt_EntryID = " + Utils.valNull(WsUbnAccountStmtFK_1.ToString(), true) : "")
             + (WsUbnAccountStmtFK_2.HasValue ? ", @WsUbnAccountStmt_EntryID_2 = " + Utils.valNull(WsUbnAccountStmtFK_2.ToString(), true) : "")
             + (RefNo_1 != null ? ", @WsUbnAccountStmtTrans_RefNo = " + Utils.valNull(RefNo_1, false) : "")
-            + (Lodgement_1.HasValue ? ", @WsUbnAccountStmtTrans_Lodgement = " + Utils.valNull(Lodgement_1.ToString(), true) : "")
-            + (Lodgement_2.HasValue ? ", @WsUbnAccountStmtTrans_Lodgement_2 = " + Utils.valNull(Lodgement_2.ToString(), true) : "")
-            + (Withdraw_1.HasValue ? ", @WsUbnAccountStmtTrans_Withdraw = " + Utils.valNull(Withdraw_1.ToString(), true) : "")
-            + (Withdraw_2.HasValue ? ", @WsUbnAccountStmtTrans_Withdraw_2 = " + Utils.valNull(Withdraw_2.ToString(), true) : "")
+            + (Lodgement_1.HasValue ? ", @WsUbnAccountStmtTrans_Lodgement = " + Utils.valNull(Lodgement_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (Lodgement_2.HasValue ? ", @WsUbnAccountStmtTrans_Lodgement_2 = " + Utils.valNull(Lodgement_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (Withdraw_1.HasValue ? ", @WsUbnAccountStmtTrans_Withdraw = " + Utils.valNull(Withdraw_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (Withdraw_2.HasValue ? ", @WsUbnAccountStmtTrans_Withdraw_2 = " + Utils.valNull(Withdraw_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             + (Narration_1 != null ? ", @WsUbnAccountStmtTrans_Narration = " + Utils.valNull(Narration_1, false) : "")
             + (TxnDate_1.HasValue ? ", @WsUbnAccountStmtTrans_TxnDate = " + Utils.valNull(Utils.ToDateString(TxnDate_1)) : "")
             + (TxnDate_2.HasValue ? ", @WsUbnAccountStmtTrans_TxnDate_2 = " + Utils.valNull(Utils.ToDateString(TxnDate_2)) : "")
@@ -670,8 +671,8 @@ namespace ErpWeb.Services.Models
             + (ValueDate_2.HasValue ? ", @WsUbnAccountStmtTrans_ValueDate_2 = " + Utils.valNull(Utils.ToDateString(ValueDate_2)) : "")
             + (xrownumber_1.HasValue ? ", @WsUbnAccountStmtTrans_xrownumber = " + Utils.valNull(xrownumber_1.ToString(), true) : "")
             + (xrownumber_2.HasValue ? ", @WsUbnAccountStmtTrans_xrownumber_2 = " + Utils.valNull(xrownumber_2.ToString(), true) : "")
-            + (DrXybalance_1.HasValue ? ", @WsUbnAccountStmtTrans_DrXybalance = " + Utils.valNull(DrXybalance_1.ToString(), true) : "")
-            + (DrXybalance_2.HasValue ? ", @WsUbnAccountStmtTrans_DrXybalance_2 = " + Utils.valNull(DrXybalance_2.ToString(), true) : "")
+            + (DrXybalance_1.HasValue ? ", @WsUbnAccountStmtTrans_DrXybalance = " + Utils.valNull(DrXybalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (DrXybalance_2.HasValue ? ", @WsUbnAccountStmtTrans_DrXybalance_2 = " + Utils.valNull(DrXybalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
             + (TransPartyBankSortcode_1 != null ? ", @WsUbnAccountStmtTrans_TransPartyBankSortcode = " + Utils.valNull(TransPartyBankSortcode_1, false) : "")
             + (TransPartyBankAccountNumber_1 != null ? ", @WsUbnAccountStmtTrans_TransPartyBankAccountNumber = " + Utils.valNull(TransPartyBankAccountNumber_1, false) : "")
             + (TransPartyEmailCsv_1 != null ? ", @WsUbnAccountStmtTrans_TransPartyEmailCsv = " + Utils.valNull(TransPartyEmailCsv_1, false) : "")
@@ -679,8 +680,8 @@ namespace ErpWeb.Services.Models
             + (BankUniqueID_1 != null ? ", @WsUbnAccountStmtTrans_BankUniqueID = " + Utils.valNull(BankUniqueID_1, false) : "")
             + (TransPartyBankAccountFK_1.HasValue ? ", @WsUbnAccountStmtTransParty_EntryID = " + Utils.valNull(TransPartyBankAccountFK_1.ToString(), true) : "")
             + (TransPartyBankAccountFK_2.HasValue ? ", @WsUbnAccountStmtTransParty_EntryID_2 = " + Utils.valNull(TransPartyBankAccountFK_2.ToString(), true) : "")
-            + (CrXybalance_1.HasValue ? ", @WsUbnAccountStmtTrans_CrXybalance = " + Utils.valNull(CrXybalance_1.ToString(), true) : "")
-            + (CrXybalance_2.HasValue ? ", @WsUbnAccountStmtTrans_CrXybalance_2 = " + Utils.valNull(CrXybalance_2.ToString(), true) : "");
+            + (CrXybalance_1.HasValue ? ", @WsUbnAccountStmtTrans_CrXybalance = " + Utils.valNull(CrXybalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+            + (CrXybalance_2.HasValue ? ", @WsUbnAccountStmtTrans_CrXybalance_2 = " + Utils.valNull(CrXybalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -181,14 +182,14 @@ namespace ErpWeb.Services.Models
                 + (BankUniqueID_1 == null ? "" : ", @BankUniqueID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(BankUniqueID_1, false))
                 + (TransPartyBankAccountFK_1 == null ? "" : ", @TransPartyBankAccountFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankAccountFK_1.ToString(), true))
                 + (TransPartyBankAccountFK_2 == null ? "" : ", @TransPartyBankAccountFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankAccountFK_2.ToString(), true))
-                + (DrAmount_1 == null ? "" : ", @DrAmount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrAmount_1.ToString(), true))
-                + (DrAmount_2 == null ? "" : ", @DrAmount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrAmount_2.ToString(), true))
-                + (CrAmount_1 == null ? "" : ", @CrAmount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CrAmount_1.ToString(), true))
-                + (CrAmount_2 == null ? "" : ", @CrAmount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CrAmount_2.ToString(), true))
-                + (DrBalanceAfterTransaction_1 == null ? "" : ", @DrBalanceAfterTransaction_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrBalanceAfterTransaction_1.ToString(), true))
-                + (DrBalanceAfterTransaction_2 == null ? "" : ", @DrBalanceAfterTransaction_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrBalanceAfterTransaction_2.ToString(), true))
-                + (CrBalanceAfterTransaction_1 == null ? "" : ", @CrBalanceAfterTransaction_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CrBalanceAfterTransaction_1.ToString(), true))
-                + (CrBalanceAfterTransaction_2 == null ? "" : ", @CrBalanceAfterTransaction_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CrBalanceAfterTransaction_2.ToString(), true))
+                + (DrAmount_1 == null ? "" : ", @DrAmount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (DrAmount_2 == null ? "" : ", @DrAmount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (CrAmount_1 == null ? "" : ", @CrAmount_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CrAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (CrAmount_2 == null ? "" : ", @CrAmount_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CrAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (DrBalanceAfterTransaction_1 == null ? "" : ", @DrBalanceAfterTransaction_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DrBalanceAfterTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (DrBalanceAfterTransaction_2 == null ? "" : ", @DrBalanceAfterTransaction_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DrBalanceAfterTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (CrBalanceAfterTransaction_1 == null ? "" : ", @CrBalanceAfterTransaction_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CrBalanceAfterTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (CrBalanceAfterTransaction_2 == null ? "" : ", @CrBalanceAfterTransaction_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CrBalanceAfterTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             ;
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Globalization;
 #region referenced namespaces
 
 using System;
@@ -110,14 +111,14 @@ namespace ErpWeb.Services.Models
                            + (BankUniqueID_1 == null ? "" : ", @BankUniqueID_1 = " + Utils.valNull(BankUniqueID_1, false))
                            + (!TransPartyBankAccountFK_1.HasValue ? "" : ", @TransPartyBankAccountFK_1 = " + Utils.valNull(TransPartyBankAccountFK_1.ToString(), true))
                            + (!TransPartyBankAccountFK_2.HasValue ? "" : ", @TransPartyBankAccountFK_2 = " + Utils.valNull(TransPartyBankAccountFK_2.ToString(), true))
-                           + (!DrAmount_1.HasValue ? "" : ", @DrAmount_1 = " + Utils.valNull(DrAmount_1.ToString(), true))
-                           + (!DrAmount_2.HasValue ? "" : ", @DrAmount_2 = " + Utils.valNull(DrAmount_2.ToString(), true))
-                           + (!CrAmount_1.HasValue ? "" : ", @CrAmount_1 = " + Utils.valNull(CrAmount_1.ToString(), true))
-                           + (!CrAmount_2.HasValue ? "" : ", @CrAmount_2 = " + Utils.valNull(CrAmount_2.ToString(), true))
-                           + (!DrBalanceAfterTransaction_1.HasValue ? "" : ", @DrBalanceAfterTransaction_1 = " + Utils.valNull(DrBalanceAfterTransaction_1.ToString(), true))
-                           + (!DrBalanceAfterTransaction_2.HasValue ? "" : ", @DrBalanceAfterTransaction_2 = " + Utils.valNull(DrBalanceAfterTransaction_2.ToString(), true))
-                           + (!CrBalanceAfterTransaction_1.HasValue ? "" : ", @CrBalanceAfterTransaction_1 = " + Utils.valNull(CrBalanceAfterTransaction_1.ToString(), true))
-                           + (!CrBalanceAfterTransaction_2.HasValue ? "" : ", @CrBalanceAfterTransaction_2 = " + Utils.valNull(CrBalanceAfterTransaction_2.ToString(), true));
+                           + (!DrAmount_1.HasValue ? "" : ", @DrAmount_1 = " + Utils.valNull(DrAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                           + (!DrAmount_2.HasValue ? "" : ", @DrAmount_2 = " + Utils.valNull(DrAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                           + (!CrAmount_1.HasValue ? "" : ", @CrAmount_1 = " + Utils.valNull(CrAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                           + (!CrAmount_2.HasValue ? "" : ", @CrAmount_2 = " + Utils.valNull(CrAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                           + (!DrBalanceAfterTransaction_1.HasValue ? "" : ", @DrBalanceAfterTransaction_1 = " + Utils.valNull(DrBalanceAfterTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                           + (!DrBalanceAfterTransaction_2.HasValue ? "" : ", @DrBalanceAfterTransaction_2 = " + Utils.valNull(DrBalanceAfterTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                           + (!CrBalanceAfterTransaction_1.HasValue ? "" : ", @CrBalanceAfterTransaction_1 = " + Utils.valNull(CrBalanceAfterTransaction_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                           + (!CrBalanceAfterTransaction_2.HasValue ? "" : ", @CrBalanceAfterTransaction_2 = " + Utils.valNull(CrBalanceAfterTransaction_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
         #endif
     }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
@@ -81,8 +82,8 @@ namespace ErpWeb.Services.Models
 			(WsUniversalRequestFK_1 != null ? ($",@WsUniversalRequestFK_1={Utils.valNull(WsUniversalRequestFK_1.ToString(), true)}") : "") +
 			(WsUniversalRequestFK_2 != null ? ($",@WsUniversalRequestFK_2={Utils.valNull(WsUniversalRequestFK_2.ToString(), true)}") : "") +
 			(UniqueRef_1 != null ? ($",@UniqueRef_1={Utils.valNull(UniqueRef_1, false)}") : "") +
-			(Amount_1 != null ? ($",@Amount_1={Utils.valNull(Amount_1.ToString(), true)}") : "") +
-			(Amount_2 != null ? ($",@Amount_2={Utils.valNull(Amount_2.ToString(), true)}") : "") +
+			(Amount_1 != null ? ($",@Amount_1={Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)}") : "") +
+			(Amount_2 != null ? ($",@Amount_2={Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)}") : "") +
 			(PIN_1 != null ? ($",@PIN_1={Utils.valNull(PIN_1, false)}") : "");
 		}
 		#endif

@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models {
     public partial class WsUniversalRequestPin_Search {
         #region Properties
@@ -29,8 +30,8 @@ namespace ErpWeb.Services.Models {
                 (!WsUniversalRequestFK_1.HasValue ? "" : @", @Se_WsUniversalRequestFK_1 =             " + MyCode.Utils.valNull(WsUniversalRequestFK_1.ToString(), true)) +
                 (!WsUniversalRequestFK_2.HasValue ? "" : @", @Se_WsUniversalRequestFK_2 =             " + MyCode.Utils.valNull(WsUniversalRequestFK_2.ToString(), true)) +
                 (UniqueRef_1 == null ? "" : @", @Se_UniqueRef_1 =                 " + MyCode.Utils.valNull(UniqueRef_1)) +
-                (!Amount_1.HasValue ? "" : @", @Se_Amount_1 =                        " + MyCode.Utils.valNull(Amount_1.ToString(), true)) +
-                (!Amount_2.HasValue ? "" : @", @Se_Amount_2 =                        " + MyCode.Utils.valNull(Amount_2.ToString(), true)) +
+                (!Amount_1.HasValue ? "" : @", @Se_Amount_1 =                        " + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                (!Amount_2.HasValue ? "" : @", @Se_Amount_2 =                        " + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                 (PIN_1 == null ? "" : @", @Se_PIN_1 =                         " + MyCode.Utils.valNull(PIN_1))); }
 
         #endregion Properties

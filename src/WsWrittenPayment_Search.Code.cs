@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -27,12 +28,12 @@ namespace ErpWeb.Services.Models
                         (SenderFK_2 != null ? " DECLARE @SenderFK_2 INT = " + Utils.valNull(SenderFK_2.ToString(), true) : "") +
                         (SelectionPurposeFK_1 != null ? " DECLARE @SelectionPurposeFK_1 INT = " + Utils.valNull(SelectionPurposeFK_1.ToString(), true) : "") +
                         (SelectionPurposeFK_2 != null ? " DECLARE @SelectionPurposeFK_2 INT = " + Utils.valNull(SelectionPurposeFK_2.ToString(), true) : "") +
-                        (ProcessingCharge_1 != null ? " DECLARE @ProcessingCharge_1 MONEY = " + Utils.valNull(ProcessingCharge_1.ToString(), true) : "") +
-                        (ProcessingCharge_2 != null ? " DECLARE @ProcessingCharge_2 MONEY = " + Utils.valNull(ProcessingCharge_2.ToString(), true) : "") +
+                        (ProcessingCharge_1 != null ? " DECLARE @ProcessingCharge_1 MONEY = " + Utils.valNull(ProcessingCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                        (ProcessingCharge_2 != null ? " DECLARE @ProcessingCharge_2 MONEY = " + Utils.valNull(ProcessingCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                         (ProcessingBankAccountFK_1 != null ? " DECLARE @ProcessingBankAccountFK_1 INT = " + Utils.valNull(ProcessingBankAccountFK_1.ToString(), true) : "") +
                         (ProcessingBankAccountFK_2 != null ? " DECLARE @ProcessingBankAccountFK_2 INT = " + Utils.valNull(ProcessingBankAccountFK_2.ToString(), true) : "") +
-                        (AggregatorCharge_1 != null ? " DECLARE @AggregatorCharge_1 MONEY = " + Utils.valNull(AggregatorCharge_1.ToString(), true) : "") +
-                        (AggregatorCharge_2 != null ? " DECLARE @AggregatorCharge_2 MONEY = " + Utils.valNull(AggregatorCharge_2.ToString(), true) : "") +
+                        (AggregatorCharge_1 != null ? " DECLARE @AggregatorCharge_1 MONEY = " + Utils.valNull(AggregatorCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                        (AggregatorCharge_2 != null ? " DECLARE @AggregatorCharge_2 MONEY = " + Utils.valNull(AggregatorCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                         (AggregatorBankAccountFK_1 != null ? " DECLARE @AggregatorBankAccountFK_1 INT = " + Utils.valNull(AggregatorBankAccountFK_1.ToString(), true) : "") +
                         (AggregatorBankAccountFK_2 != null ? " DECLARE @AggregatorBankAccountFK_2 INT = " + Utils.valNull(AggregatorBankAccountFK_2.ToString(), true) : "") +
                         (IppFundingAccountFK_1 != null ? " DECLARE @IppFundingAccountFK_1 INT = " + Utils.valNull(IppFundingAccountFK_1.ToString(), true) : "") +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Data.SqlClient;
 using System.Web;
@@ -125,8 +126,8 @@ namespace ErpWeb.Services.Models
                    (!EntryID_2.HasValue ? "" : ", @EntryID_2= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                    (!WsZbCibUploadServiceFK_1.HasValue ? "" : ", @WsZbCibUploadServiceFK_1= " + ErpWeb.Services.MyCode.Utils.valNull(WsZbCibUploadServiceFK_1.ToString(), true)) +
                    (!WsZbCibUploadServiceFK_2.HasValue ? "" : ", @WsZbCibUploadServiceFK_2= " + ErpWeb.Services.MyCode.Utils.valNull(WsZbCibUploadServiceFK_2.ToString(), true)) +
-                   (!Amount_1.HasValue ? "" : ", @Amount_1= " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true)) +
-                   (!Amount_2.HasValue ? "" : ", @Amount_2= " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true)) +
+                   (!Amount_1.HasValue ? "" : ", @Amount_1= " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+                   (!Amount_2.HasValue ? "" : ", @Amount_2= " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                    (BeneficiaryAccount_1 == null ? "" : ", @BeneficiaryAccount_1= " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryAccount_1,false)) +
                    (BeneficiaryBankCode_1 == null ? "" : ", @BeneficiaryBankCode_1= " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryBankCode_1,false)) +
                    (BeneficiaryName_1 == null ? "" : ", @BeneficiaryName_1= " + ErpWeb.Services.MyCode.Utils.valNull(BeneficiaryName_1,false)) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -24,8 +25,8 @@ namespace ErpWeb.Services.Models
                 + (EntryID_2 == null ? "" : " AND (EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
                 + (WsZbCibUploadServiceFK_1 == null ? "" : " AND (WsZbCibUploadServiceFK >= " + Utils.valNull(WsZbCibUploadServiceFK_1.ToString(), true))
                 + (WsZbCibUploadServiceFK_2 == null ? "" : " AND (WsZbCibUploadServiceFK <= " + Utils.valNull(WsZbCibUploadServiceFK_2.ToString(), true))
-                + (Amount_1 == null ? "" : " AND (Amount >= " + Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : " AND (Amount <= " + Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : " AND (Amount >= " + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : " AND (Amount <= " + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 + (BeneficiaryAccount_1 == null ? "" : " AND (BeneficiaryAccount LIKE N''" + Utils.valNull(BeneficiaryAccount_1, false))
                 + (BeneficiaryBankCode_1 == null ? "" : " AND (BeneficiaryBankCode LIKE N''" + Utils.valNull(BeneficiaryBankCode_1, false))
                 + (BeneficiaryName_1 == null ? "" : " AND (BeneficiaryName LIKE N''" + Utils.valNull(BeneficiaryName_1, false))

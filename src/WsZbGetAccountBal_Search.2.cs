@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 using System;
@@ -160,14 +161,14 @@ namespace ErpWeb.Services.Models
             (SenderFK_2 == null ? "" : ", @SenderFK_2 = " + Utils.valNull(this.SenderFK_2.ToString(), true)) +
             (ResponseCode_1 == null ? "" : ", @ResponseCode_1 = " + Utils.valNull(this.ResponseCode_1.ToString(), false)) +
             (ResponseDescription_1 == null ? "" : ", @ResponseDescription_1 = " + Utils.valNull(this.ResponseDescription_1.ToString(), false)) +
-            (DrCurrentBalance_1 == null ? "" : ", @DrCurrentBalance_1 = " + Utils.valNull(this.DrCurrentBalance_1.ToString(), true)) +
-            (DrCurrentBalance_2 == null ? "" : ", @DrCurrentBalance_2 = " + Utils.valNull(this.DrCurrentBalance_2.ToString(), true)) +
-            (CrCurrentBalance_1 == null ? "" : ", @CrCurrentBalance_1 = " + Utils.valNull(this.CrCurrentBalance_1.ToString(), true)) +
-            (CrCurrentBalance_2 == null ? "" : ", @CrCurrentBalance_2 = " + Utils.valNull(this.CrCurrentBalance_2.ToString(), true)) +
-            (DrAvailableBalance_1 == null ? "" : ", @DrAvailableBalance_1 = " + Utils.valNull(this.DrAvailableBalance_1.ToString(), true)) +
-            (DrAvailableBalance_2 == null ? "" : ", @DrAvailableBalance_2 = " + Utils.valNull(this.DrAvailableBalance_2.ToString(), true)) +
-            (CrAvailableBalance_1 == null ? "" : ", @CrAvailableBalance_1 = " + Utils.valNull(this.CrAvailableBalance_1.ToString(), true)) +
-            (CrAvailableBalance_2 == null ? "" : ", @CrAvailableBalance_2 = " + Utils.valNull(this.CrAvailableBalance_2.ToString(), true)) +
+            (DrCurrentBalance_1 == null ? "" : ", @DrCurrentBalance_1 = " + Utils.valNull(this.DrCurrentBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (DrCurrentBalance_2 == null ? "" : ", @DrCurrentBalance_2 = " + Utils.valNull(this.DrCurrentBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (CrCurrentBalance_1 == null ? "" : ", @CrCurrentBalance_1 = " + Utils.valNull(this.CrCurrentBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (CrCurrentBalance_2 == null ? "" : ", @CrCurrentBalance_2 = " + Utils.valNull(this.CrCurrentBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (DrAvailableBalance_1 == null ? "" : ", @DrAvailableBalance_1 = " + Utils.valNull(this.DrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (DrAvailableBalance_2 == null ? "" : ", @DrAvailableBalance_2 = " + Utils.valNull(this.DrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (CrAvailableBalance_1 == null ? "" : ", @CrAvailableBalance_1 = " + Utils.valNull(this.CrAvailableBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+            (CrAvailableBalance_2 == null ? "" : ", @CrAvailableBalance_2 = " + Utils.valNull(this.CrAvailableBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (DateConfirmed_1 == null ? "" : ", @DateConfirmed_1 = " + Utils.valNull(Utils.ToDateString(DateConfirmed_1))) +
             (DateConfirmed_2 == null ? "" : ", @DateConfirmed_2 = " + Utils.valNull(Utils.ToDateString(DateConfirmed_2))) +
             (CustomerMandateFK_1 == null ? "" : ", @CustomerMandateFK_1 = " + Utils.valNull(this.CustomerMandateFK_1.ToString(), true)) +

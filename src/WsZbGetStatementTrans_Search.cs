@@ -1,3 +1,4 @@
+using System.Globalization;
 namespace ErpWeb.Services.Models
 {
     using ErpWeb.Services.MyCode;
@@ -31,18 +32,18 @@ namespace ErpWeb.Services.Models
                 (((this.ValueDate_1) == null) ? "" : (";@pValueDate_1=" + Utils.valNull(Utils.ToDateString(this.ValueDate_1)))) +
                 (((this.ValueDate_2) == null) ? "" : (";@pValueDate_2=" + Utils.valNull(Utils.ToDateString(this.ValueDate_2)))) +
                 ((this.DrCr_1 == null) ? "" : (";@pDrCr_1=" + Utils.valNull(this.DrCr_1, false))) +
-                (((this.Amt_1) == null) ? "" : (";@pAmt_1=" + Utils.valNull(this.Amt_1.ToString(), true))) +
-                (((this.Amt_2) == null) ? "" : (";@pAmt_2=" + Utils.valNull(this.Amt_2.ToString(), true))) +
-                (((this.DebitAmt_1) == null) ? "" : (";@pDebitAmt_1=" + Utils.valNull(this.DebitAmt_1.ToString(), true))) +
-                (((this.DebitAmt_2) == null) ? "" : (";@pDebitAmt_2=" + Utils.valNull(this.DebitAmt_2.ToString(), true))) +
-                (((this.CreditAmt_1) == null) ? "" : (";@pCreditAmt_1=" + Utils.valNull(this.CreditAmt_1.ToString(), true))) +
-                (((this.CreditAmt_2) == null) ? "" : (";@pCreditAmt_2=" + Utils.valNull(this.CreditAmt_2.ToString(), true))) +
-                (((this.Uncleared_1) == null) ? "" : (";@pUncleared_1=" + Utils.valNull(this.Uncleared_1.ToString(), true))) +
-                (((this.Uncleared_2) == null) ? "" : (";@pUncleared_2=" + Utils.valNull(this.Uncleared_2.ToString(), true))) +
-                (((this.DrBalance_1) == null) ? "" : (";@pDrBalance_1=" + Utils.valNull(this.DrBalance_1.ToString(), true))) +
-                (((this.DrBalance_2) == null) ? "" : (";@pDrBalance_2=" + Utils.valNull(this.DrBalance_2.ToString(), true))) +
-                (((this.CrBalance_1) == null) ? "" : (";@pCrBalance_1=" + Utils.valNull(this.CrBalance_1.ToString(), true))) +
-                (((this.CrBalance_2) == null) ? "" : (";@pCrBalance_2=" + Utils.valNull(this.CrBalance_2.ToString(), true))) +
+                (((this.Amt_1) == null) ? "" : (";@pAmt_1=" + Utils.valNull(this.Amt_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
+                (((this.Amt_2) == null) ? "" : (";@pAmt_2=" + Utils.valNull(this.Amt_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
+                (((this.DebitAmt_1) == null) ? "" : (";@pDebitAmt_1=" + Utils.valNull(this.DebitAmt_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
+                (((this.DebitAmt_2) == null) ? "" : (";@pDebitAmt_2=" + Utils.valNull(this.DebitAmt_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
+                (((this.CreditAmt_1) == null) ? "" : (";@pCreditAmt_1=" + Utils.valNull(this.CreditAmt_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
+                (((this.CreditAmt_2) == null) ? "" : (";@pCreditAmt_2=" + Utils.valNull(this.CreditAmt_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
+                (((this.Uncleared_1) == null) ? "" : (";@pUncleared_1=" + Utils.valNull(this.Uncleared_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
+                (((this.Uncleared_2) == null) ? "" : (";@pUncleared_2=" + Utils.valNull(this.Uncleared_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
+                (((this.DrBalance_1) == null) ? "" : (";@pDrBalance_1=" + Utils.valNull(this.DrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
+                (((this.DrBalance_2) == null) ? "" : (";@pDrBalance_2=" + Utils.valNull(this.DrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
+                (((this.CrBalance_1) == null) ? "" : (";@pCrBalance_1=" + Utils.valNull(this.CrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
+                (((this.CrBalance_2) == null) ? "" : (";@pCrBalance_2=" + Utils.valNull(this.CrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))) +
                 ((this.Description_1 == null) ? "" : (";@pDescription_1=" + Utils.valNull(this.Description_1, false))) +
                 ((this.Ptid_1 == null) ? "" : (";@pPtid_1=" + Utils.valNull(this.Ptid_1, false))) +
                 ((this.PosterID_1 == null) ? "" : (";@pPosterID_1=" + Utils.valNull(this.PosterID_1, false))) +

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.Controllers;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
@@ -277,8 +278,8 @@ namespace ErpWeb.Services.Models
             + (EntryID_2 == null ? "" : ",EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
             + (WsZbSendRequestUserFK_1 == null ? "" : ",WsZbSendRequestUserFK_1=" + Utils.valNull(WsZbSendRequestUserFK_1.ToString(), true))
             + (WsZbSendRequestUserFK_2 == null ? "" : ",WsZbSendRequestUserFK_2=" + Utils.valNull(WsZbSendRequestUserFK_2.ToString(), true))
-            + (Amount_1 == null ? "" : ",Amount_1=" + Utils.valNull(Amount_1.ToString(), true))
-            + (Amount_2 == null ? "" : ",Amount_2=" + Utils.valNull(Amount_2.ToString(), true))
+            + (Amount_1 == null ? "" : ",Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+            + (Amount_2 == null ? "" : ",Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
             + (BeneficiaryAccount_1 == null ? "" : ",BeneficiaryAccount_1=" + Utils.valNull(BeneficiaryAccount_1, false))
             + (BeneficiaryAddress_1 == null ? "" : ",BeneficiaryAddress_1=" + Utils.valNull(BeneficiaryAddress_1, false))
             + (BeneficiaryBankCode_1 == null ? "" : ",BeneficiaryBankCode_1=" + Utils.valNull(BeneficiaryBankCode_1, false))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System;
@@ -199,9 +200,9 @@ public partial class WsZbSendRequestUser_Search
 (Password_1 == null ? "" : ",@Password_1=" + Utils.valNull(Password_1, false)) + (BulkDebitReference_1 == null ? "" : ",@BulkDebitReference_1=" + Utils.valNull(BulkDebitReference_1, false)) +
 (IsUseSingleDebitMultiplecredit_1 == null ? "" : ",@IsUseSingleDebitMultiplecredit_1=" + Utils.valNull(IsUseSingleDebitMultiplecredit_1.ToString(), true)) + (HashValue_1 == null ? "" : ",@HashValue_1=" + Utils.valNull(HashValue_1, false)) +
 (ResponseDescription_1 == null ? "" : ",@ResponseDescription_1=" + Utils.valNull(ResponseDescription_1, false)) + (ResponseCode_1 == null ? "" : ",@ResponseCode_1=" + Utils.valNull(ResponseCode_1, false)) +
-(TotalFailed_1 == null ? "" : ",@TotalFailed_1=" + Utils.valNull(TotalFailed_1.ToString(), true)) + (TotalFailed_2 == null ? "" : ",@TotalFailed_2=" + Utils.valNull(TotalFailed_2.ToString(), true)) +
-(TotalProcessed_1 == null ? "" : ",@TotalProcessed_1=" + Utils.valNull(TotalProcessed_1.ToString(), true)) + (TotalProcessed_2 == null ? "" : ",@TotalProcessed_2=" + Utils.valNull(TotalProcessed_2.ToString(), true)) +
-(TotalRecordReceived_1 == null ? "" : ",@TotalRecordReceived_1=" + Utils.valNull(TotalRecordReceived_1.ToString(), true)) + (TotalRecordReceived_2 == null ? "" : ",@TotalRecordReceived_2=" + Utils.valNull(TotalRecordReceived_2.ToString(), true)) +
+(TotalFailed_1 == null ? "" : ",@TotalFailed_1=" + Utils.valNull(TotalFailed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (TotalFailed_2 == null ? "" : ",@TotalFailed_2=" + Utils.valNull(TotalFailed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(TotalProcessed_1 == null ? "" : ",@TotalProcessed_1=" + Utils.valNull(TotalProcessed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (TotalProcessed_2 == null ? "" : ",@TotalProcessed_2=" + Utils.valNull(TotalProcessed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+(TotalRecordReceived_1 == null ? "" : ",@TotalRecordReceived_1=" + Utils.valNull(TotalRecordReceived_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + (TotalRecordReceived_2 == null ? "" : ",@TotalRecordReceived_2=" + Utils.valNull(TotalRecordReceived_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 (SenderFK_1 == null ? "" : ",@SenderFK_1=" + Utils.valNull(SenderFK_1.ToString(), true)) + (SenderFK_2 == null ? "" : ",@SenderFK_2=" + Utils.valNull(SenderFK_2.ToString(), true)) +
 (IcePaymentFK_1 == null ? "" : ",@IcePaymentFK_1=" + Utils.valNull(IcePaymentFK_1.ToString(), true)) + (IcePaymentFK_2 == null ? "" : ",@IcePaymentFK_2=" + Utils.valNull(IcePaymentFK_2.ToString(), true)) +
 (DateConfirmed_1 == null ? "" : ",@DateConfirmed_1=" + Utils.valNull(Utils.ToDateString(DateConfirmed_1))) + (DateConfirmed_2 == null ? "" : ",@DateConfirmed_2=" + Utils.valNull(Utils.ToDateString(DateConfirmed_2))) +

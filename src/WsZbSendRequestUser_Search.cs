@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -30,12 +31,12 @@ namespace ErpWeb.Services.Models
             + $"{(this.HashValue_1 == null ? "" : ", @pkHashValue_1=" + Utils.valNull(this.HashValue_1, false))}"
             + $"{(this.ResponseDescription_1 == null ? "" : ", @pkResponseDescription_1=" + Utils.valNull(this.ResponseDescription_1, false))}"
             + $"{(this.ResponseCode_1 == null ? "" : ", @pkResponseCode_1=" + Utils.valNull(this.ResponseCode_1, false))}"
-            + $"{(this.TotalFailed_1 == null ? "" : ", @pkTotalFailed_1=" + Utils.valNull(this.TotalFailed_1.ToString(), true))}"
-            + $"{(this.TotalFailed_2 == null ? "" : ", @pkTotalFailed_2=" + Utils.valNull(this.TotalFailed_2.ToString(), true))}"
-            + $"{(this.TotalProcessed_1 == null ? "" : ", @pkTotalProcessed_1=" + Utils.valNull(this.TotalProcessed_1.ToString(), true))}"
-            + $"{(this.TotalProcessed_2 == null ? "" : ", @pkTotalProcessed_2=" + Utils.valNull(this.TotalProcessed_2.ToString(), true))}"
-            + $"{(this.TotalRecordReceived_1 == null ? "" : ", @pkTotalRecordReceived_1=" + Utils.valNull(this.TotalRecordReceived_1.ToString(), true))}"
-            + $"{(this.TotalRecordReceived_2 == null ? "" : ", @pkTotalRecordReceived_2=" + Utils.valNull(this.TotalRecordReceived_2.ToString(), true))}"
+            + $"{(this.TotalFailed_1 == null ? "" : ", @pkTotalFailed_1=" + Utils.valNull(this.TotalFailed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))}"
+            + $"{(this.TotalFailed_2 == null ? "" : ", @pkTotalFailed_2=" + Utils.valNull(this.TotalFailed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))}"
+            + $"{(this.TotalProcessed_1 == null ? "" : ", @pkTotalProcessed_1=" + Utils.valNull(this.TotalProcessed_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))}"
+            + $"{(this.TotalProcessed_2 == null ? "" : ", @pkTotalProcessed_2=" + Utils.valNull(this.TotalProcessed_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))}"
+            + $"{(this.TotalRecordReceived_1 == null ? "" : ", @pkTotalRecordReceived_1=" + Utils.valNull(this.TotalRecordReceived_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))}"
+            + $"{(this.TotalRecordReceived_2 == null ? "" : ", @pkTotalRecordReceived_2=" + Utils.valNull(this.TotalRecordReceived_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))}"
             + $"{(this.SenderFK_1 == null ? "" : ", @pkSenderFK_1=" + Utils.valNull(this.SenderFK_1.ToString(), true))}"
             + $"{(this.SenderFK_2 == null ? "" : ", @pkSenderFK_2=" + Utils.valNull(this.SenderFK_2.ToString(), true))}"
             + $"{(this.IcePaymentFK_1 == null ? "" : ", @pkIcePaymentFK_1=" + Utils.valNull(this.IcePaymentFK_1.ToString(), true))}"

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Diagnostics;
@@ -131,8 +132,8 @@ namespace ErpWeb.Services.Models
                 + (WsWrittenPaymentFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(WsWrittenPaymentFK_1.ToString(), true))
                 + (WsWrittenPaymentFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(WsWrittenPaymentFK_2.ToString(), true))
                 
-                + (Amount_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1.ToString(), true))
-                + (Amount_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2.ToString(), true))
+                + (Amount_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (Amount_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
                 
                 + (PaymentDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_1)))
                 + (PaymentDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(PaymentDate_2)))

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.Web;
 using System.Web.Security;
@@ -198,8 +199,8 @@ namespace ErpWeb.Services.Models
             + (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), isNumeric: true))
             + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true))
             + (BilledPropertyClassName_1 == null ? "" : ", @BilledPropertyClassName_1 = " + Utils.valNull(BilledPropertyClassName_1))
-            + (PropertyClassRate_1 == null ? "" : ", @PropertyClassRate_1 = " + Utils.valNull(PropertyClassRate_1.ToString(), isNumeric: true))
-            + (PropertyClassRate_2 == null ? "" : ", @PropertyClassRate_2 = " + Utils.valNull(PropertyClassRate_2.ToString(), isNumeric: true));
+            + (PropertyClassRate_1 == null ? "" : ", @PropertyClassRate_1 = " + Utils.valNull(PropertyClassRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
+            + (PropertyClassRate_2 == null ? "" : ", @PropertyClassRate_2 = " + Utils.valNull(PropertyClassRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true));
 
             return sql;
         }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -245,12 +246,12 @@ namespace ErpWeb.Services.Models
                        + ", @SesssionKey=" + Utils.GetSessionValue(Sessions.SessionID, "1")		
                     + ((EntryID_1 == null) ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))
                     + ((EntryID_2 == null) ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true))
-                    + ((SenderPhoneNumber_1 == null) ? "" : ", @SenderPhoneNumber_1=" + Utils.valNull(SenderPhoneNumber_1.ToString(),true))
-                    + ((SenderPhoneNumber_2 == null) ? "" : ", @SenderPhoneNumber_2=" + Utils.valNull(SenderPhoneNumber_2.ToString(),true))
-                    + ((ReceiverPhoneNumber_1 == null) ? "" : ", @ReceiverPhoneNumber_1=" + Utils.valNull(ReceiverPhoneNumber_1.ToString(),true))
-                    + ((ReceiverPhoneNumber_2 == null) ? "" : ", @ReceiverPhoneNumber_2=" + Utils.valNull(ReceiverPhoneNumber_2.ToString(),true))
-                    + ((Amount_1 == null) ? "" : ", @Amount_1=" + Utils.valNull(Amount_1.ToString(),true))
-                    + ((Amount_2 == null) ? "" : ", @Amount_2=" + Utils.valNull(Amount_2.ToString(),true))
+                    + ((SenderPhoneNumber_1 == null) ? "" : ", @SenderPhoneNumber_1=" + Utils.valNull(SenderPhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + ((SenderPhoneNumber_2 == null) ? "" : ", @SenderPhoneNumber_2=" + Utils.valNull(SenderPhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + ((ReceiverPhoneNumber_1 == null) ? "" : ", @ReceiverPhoneNumber_1=" + Utils.valNull(ReceiverPhoneNumber_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + ((ReceiverPhoneNumber_2 == null) ? "" : ", @ReceiverPhoneNumber_2=" + Utils.valNull(ReceiverPhoneNumber_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + ((Amount_1 == null) ? "" : ", @Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true))
+                    + ((Amount_2 == null) ? "" : ", @Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true))
                     + ((SenderReference_1 == null) ? "" : ", @SenderReference_1=" + Utils.valNull(SenderReference_1,false))
                     + ((ValidationReference_1 == null) ? "" : ", @ValidationReference_1=" + Utils.valNull(ValidationReference_1,false))
                     + ((EncryptedPasswordPIN_1 == null) ? "" : ", @EncryptedPasswordPIN_1=" + Utils.valNull(EncryptedPasswordPIN_1,false))

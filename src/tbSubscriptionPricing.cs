@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -200,8 +201,8 @@ namespace ErpWeb.Services.Models
 				(!EntryID_2.HasValue ? "" : ", @entryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(!SubscriptionServiceFK_1.HasValue ? "" : ", @subscriptionServiceFK_1=" + MyCode.Utils.valNull(SubscriptionServiceFK_1.ToString(), true)) +
 				(!SubscriptionServiceFK_2.HasValue ? "" : ", @subscriptionServiceFK_2=" + MyCode.Utils.valNull(SubscriptionServiceFK_2.ToString(), true)) +
-				(!Amount_1.HasValue ? "" : ", @amount_1=" + MyCode.Utils.valNull(Amount_1.ToString(), true)) +
-				(!Amount_2.HasValue ? "" : ", @amount_2=" + MyCode.Utils.valNull(Amount_2.ToString(), true)) +
+				(!Amount_1.HasValue ? "" : ", @amount_1=" + MyCode.Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+				(!Amount_2.HasValue ? "" : ", @amount_2=" + MyCode.Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
 				(!CurrencyFK_1.HasValue ? "" : ", @currencyFK_1=" + MyCode.Utils.valNull(CurrencyFK_1.ToString(), true)) +
 				(!CurrencyFK_2.HasValue ? "" : ", @currencyFK_2=" + MyCode.Utils.valNull(CurrencyFK_2.ToString(), true)) +
 				(!IsHourly_1.HasValue ? "" : ", @isHourly_1=" + MyCode.Utils.valNull(IsHourly_1.ToString(), true)) +

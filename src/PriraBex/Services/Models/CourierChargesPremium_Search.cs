@@ -1,3 +1,4 @@
+using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -104,8 +105,8 @@ public string Search()
                 + (ToFK_2 != null ? " , @ToFK_2=" + Utils.valNull(ToFK_2.ToString(), isNumeric: true) : "")
                 + (PremiumFeatureFK_1 != null ? " , @PremiumFeatureFK_1=" + Utils.valNull(PremiumFeatureFK_1.ToString(), isNumeric: true) : "")
                 + (PremiumFeatureFK_2 != null ? " , @PremiumFeatureFK_2=" + Utils.valNull(PremiumFeatureFK_2.ToString(), isNumeric: true) : "")
-                + (PremiumCharge_1 != null ? " , @PremiumCharge_1=" + Utils.valNull(PremiumCharge_1.ToString(), isNumeric: true) : "")
-                + (PremiumCharge_2 != null ? " , @PremiumCharge_2=" + Utils.valNull(PremiumCharge_2.ToString(), isNumeric: true) : "")
+                + (PremiumCharge_1 != null ? " , @PremiumCharge_1=" + Utils.valNull(PremiumCharge_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true) : "")
+                + (PremiumCharge_2 != null ? " , @PremiumCharge_2=" + Utils.valNull(PremiumCharge_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true) : "")
                 + (DateStopped_1 != null ? " , @DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1)) : "")
                 + (DateStopped_2 != null ? " , @DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2)) : "")
                 + (CurrencyFK_1 != null ? " , @CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), isNumeric: true) : "")

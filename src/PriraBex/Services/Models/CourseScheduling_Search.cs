@@ -1,3 +1,4 @@
+using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text.RegularExpressions;
@@ -134,8 +135,8 @@ namespace PriraBex.Services.Models
  (IsRegistrationRequired_1 == null ? "" : ", @IsRegistrationRequired_1  =" + Utils.valNull(IsRegistrationRequired_1.ToString(), true)) +
  (IsAutoRemind_1 == null ? "" : ", @IsAutoRemind_1  =" + Utils.valNull(IsAutoRemind_1.ToString(), true)) +
  (IsAutoRenew_1 == null ? "" : ", @IsAutoRenew_1  =" + Utils.valNull(IsAutoRenew_1.ToString(), true)) +
- (ParticipantFee_1 == null ? "" : ", @ParticipantFee_1  =" + Utils.valNull(ParticipantFee_1.ToString(), true)) +
- (ParticipantFee_2 == null ? "" : ", @ParticipantFee_2  =" + Utils.valNull(ParticipantFee_2.ToString(), true));
+ (ParticipantFee_1 == null ? "" : ", @ParticipantFee_1  =" + Utils.valNull(ParticipantFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+ (ParticipantFee_2 == null ? "" : ", @ParticipantFee_2  =" + Utils.valNull(ParticipantFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
 	}
 }
