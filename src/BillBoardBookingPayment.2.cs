@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PaidBy"), InverseProperty("BillBoardBookingPaymentPaidBys")]
         public virtual Customer CustomerPaidBy
         {
-            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("and lgCustomerEntryID = " + PaidBy.ToString()).Result.FirstOrDefault()); }
+            get { return PaidBy == null ? null : _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("and lgCustomerEntryID = " + PaidBy.ToString()).Result.FirstOrDefault()); }
         }
         #endif
         private Customer _CustomerPaidBy;

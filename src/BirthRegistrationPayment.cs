@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("BirthRegistrationPaymentBankAccountFKs"), ForeignKey("BankAccountFK")]
 		public virtual BankAccount BankAccountBankAccountFK { get { return _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + this.BankAccountFK).Result.FirstOrDefault()); } }
 		[InverseProperty("BirthRegistrationPaymentPaidBys"), ForeignKey("PaidBy")]
-		public virtual Customer CustomerPaidBy { get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + this.PaidBy).Result.FirstOrDefault()); } }
+		public virtual Customer CustomerPaidBy { get { return this.PaidBy == null ? null : _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + this.PaidBy).Result.FirstOrDefault()); } }
 
 		
 		#endregion

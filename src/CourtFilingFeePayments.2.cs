@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault());
+				return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy.ToString()).Result.FirstOrDefault());
+				return PaidBy == null ? null : _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         {  // read-only
             get
             {
-                if (_CurrencyCurrencyFK == null)
+                if (_CurrencyCurrencyFK == null && CurrencyFK != null)
                     _CurrencyCurrencyFK = (DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())).Result.FirstOrDefault();
                 return _CurrencyCurrencyFK;
             }
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {  // read-only
             get
             {
-                if (_CustomerPaidBy == null)
+                if (_CustomerPaidBy == null && PaidBy != null)
                     _CustomerPaidBy = (DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy.ToString())).Result.FirstOrDefault();
                 return _CustomerPaidBy;
             }

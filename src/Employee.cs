@@ -845,7 +845,7 @@ namespace ErpWeb.Services.Models
         { 
             get 
             {
-                return AllUserDataUserDataFKField ?? (AllUserDataUserDataFKField = DTO.UserData(@"AND [UserDataFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @" AND [Token] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @" And [Un].EntryID=" + this.UserDataFK.ToString()).Result.FirstOrDefault());
+                return this.UserDataFK == null ? null : AllUserDataUserDataFKField ?? (AllUserDataUserDataFKField = DTO.UserData(@"AND [UserDataFK] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @" AND [Token] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @" And [Un].EntryID=" + this.UserDataFK.ToString()).Result.FirstOrDefault());
             }
         }
         #endregion

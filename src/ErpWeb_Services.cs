@@ -360,7 +360,7 @@ namespace ErpWeb.Services.Models {
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("ShipmentChargesPaymentShipmentFKs")]
 		public virtual Shipment ShipmentShipmentFK {
 			get {
-				if (shipmentShipmentFK == null)
+				if (shipmentShipmentFK == null && this.ShipmentFK != null)
 					shipmentShipmentFK = DTO.Shipment("SELECT * FROM tbShipment WHERE EntryID=" + this.ShipmentFK.ToString()).Result.FirstOrDefault();
 				return shipmentShipmentFK;
 			}
@@ -373,7 +373,7 @@ namespace ErpWeb.Services.Models {
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("ShipmentChargesPaymentCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK {
 			get {
-				if (currencyCurrencyFK == null)
+				if (currencyCurrencyFK == null && this.CurrencyFK != null)
 					currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString()).Result.FirstOrDefault();
 				return currencyCurrencyFK;
 			}
@@ -412,7 +412,7 @@ namespace ErpWeb.Services.Models {
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("ShipmentChargesPaymentPaidBys")]
 		public virtual Customer CustomerPaidBy {
 			get {
-				if (customerPaidBy == null)
+				if (customerPaidBy == null && this.PaidBy != null)
 					customerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + this.PaidBy.ToString()).Result.FirstOrDefault();
 				return customerPaidBy;
 			}

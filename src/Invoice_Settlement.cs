@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (null == _SettlementTypeSettlementTypeFK)
+                if (null == _SettlementTypeSettlementTypeFK && this.SettlementTypeFK != null)
                 {
                     // Same lazy pattern as the invoice: fetched once through DTO keyed by
                     // SettlementTypeFK, first element of Result kept.
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (null == _CustomerBankAccountCustomerBankAccountFK)
+                if (null == _CustomerBankAccountCustomerBankAccountFK && this.CustomerBankAccountFK != null)
                 {
                     // Keyed by CustomerBankAccountFK; an empty Result throws on index 0 rather
                     // than returning null.
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (null == _BankPaymentBankPaymentFK)
+                if (null == _BankPaymentBankPaymentFK && this.BankPaymentFK != null)
                 {
                     // Keyed by BankPaymentFK and cached after the first successful read.
                     _BankPaymentBankPaymentFK = DTO.BankPayment("rowFirst:" + this.BankPaymentFK.ToString()).Result.FirstOrDefault();
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (null == _BankAccountBankAccountFK)
+                if (null == _BankAccountBankAccountFK && this.BankAccountFK != null)
                 {
                     // Keyed by BankAccountFK; the cached row is kept for the life of this
                     // instance.

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				LicensedCustomerAttachmentType result = this.attachmentTypeCache;
-				if (result == null)
+				if (result == null && this.AttachmentType != null)
 				{
 					result = (this.attachmentTypeCache = DTO.LicensedCustomerAttachmentType("AttachmentType = " + this.AttachmentType.ToString()).Result.FirstOrDefault());
 				}

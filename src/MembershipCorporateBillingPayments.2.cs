@@ -181,7 +181,7 @@ using ErpWeb.Services.MyCode;
         {
             get
             {
-                return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("SELECT TOP 1 * FROM vwCurrencies WHERE EntryId = " + CurrencyFK.ToString()).Result.FirstOrDefault());
+                return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("SELECT TOP 1 * FROM vwCurrencies WHERE EntryId = " + CurrencyFK.ToString()).Result.FirstOrDefault());
             }
         }
         [InverseProperty("MembershipCorporateBillingPaymentsPaidBys")]
@@ -190,7 +190,7 @@ using ErpWeb.Services.MyCode;
         {
             get
             {
-                return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT TOP 1 * FROM vwCustomers WHERE EntryId = " + PaidBy.ToString()).Result.FirstOrDefault());
+                return PaidBy == null ? null : _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT TOP 1 * FROM vwCustomers WHERE EntryId = " + PaidBy.ToString()).Result.FirstOrDefault());
             }
         }
         #endif

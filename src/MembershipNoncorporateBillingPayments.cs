@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 var v = customerPaidBy;
-                if (v == null)
+                if (v == null && PaidBy != null)
                 {
                     v = customerPaidBy 
                         = DTO.Customer("and tbCustomer.EntryID = " + PaidBy.ToString()).Result.FirstOrDefault();

@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (licensedCustomerAttachmentTypeAttachmentType == null)
+                if (licensedCustomerAttachmentTypeAttachmentType == null && AttachmentType != null)
                 {
                     licensedCustomerAttachmentTypeAttachmentType = DTO.LicensedCustomerAttachmentType("SELECT * FROM tbLicensedCustomerAttachmentType WHERE EntryID=" + AttachmentType.ToString()).Result.FirstOrDefault();
                 }

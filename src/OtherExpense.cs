@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 		public virtual Currency CurrencyCurrencyFK
 		{
 			get {
-				return _CurrencyCurrencyFK ??= DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault();
+				return CurrencyFK == null ? null : (_CurrencyCurrencyFK ??= DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("PaidBy")]
         [InverseProperty("ProbateRegistrationPaymentPaidBys")]
-        public virtual Customer CustomerPaidBy { get { if (_CustomerPaidBy == null) { _CustomerPaidBy = DTO.Customer($@"Select * from dbo.tbCustomer (NOLOCK) where EntryID = {PaidBy.ToString()}").Result.FirstOrDefault(); } return _CustomerPaidBy; } }
+        public virtual Customer CustomerPaidBy { get { if (_CustomerPaidBy == null && PaidBy != null) { _CustomerPaidBy = DTO.Customer($@"Select * from dbo.tbCustomer (NOLOCK) where EntryID = {PaidBy.ToString()}").Result.FirstOrDefault(); } return _CustomerPaidBy; } }
         
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

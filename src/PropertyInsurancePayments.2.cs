@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey(nameof(CurrencyFK))]
         public virtual Currency CurrencyCurrencyFK {
             get {
-                if (_CurrencyCurrencyFK is null)
+                if (_CurrencyCurrencyFK is null && CurrencyFK != null)
                     _CurrencyCurrencyFK = DTO.Currency(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + CurrencyFK).Result.FirstOrDefault();
                 return _CurrencyCurrencyFK;
             }
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey(nameof(PaidBy))]
         public virtual Customer CustomerPaidBy {
             get {
-                if (_CustomerPaidBy is null)
+                if (_CustomerPaidBy is null && PaidBy != null)
                     _CustomerPaidBy = DTO.Customer(ERPSystemSP_GenerativeData + " '-1','-1',-1,EntryID=" + PaidBy).Result.FirstOrDefault();
                 return _CustomerPaidBy;
             }

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (CurrencyCurrencyFK_P == null)
+                if (CurrencyCurrencyFK_P == null && this.CurrencyFK != null)
                     CurrencyCurrencyFK_P = DTO.Currency("&Search_EntryID_1=" + this.CurrencyFK.ToString()).Result.FirstOrDefault();
                 return CurrencyCurrencyFK_P;
             }
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (CustomerPaidBy_P == null)
+                if (CustomerPaidBy_P == null && this.PaidBy != null)
                     CustomerPaidBy_P = DTO.Customer("&Search_EntryID_1=" + this.PaidBy.ToString()).Result.FirstOrDefault();
                 return CustomerPaidBy_P;
             }

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_RevenueRevenueFK == null)
+                if (_RevenueRevenueFK == null && this.RevenueFK != null)
                 {            
                     this._RevenueRevenueFK = DTO.Revenue("select * from dbo.vzSys_Ctrl_DD_Des_vsFilter_Revenue where EntryID=" + this.RevenueFK.ToString()).Result.FirstOrDefault();
                 }

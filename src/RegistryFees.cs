@@ -166,9 +166,8 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CurrencyFK"),InverseProperty("RegistryFeesCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            // When CurrencyFK is null, its ToString is empty, so the lookup is sent with an empty
-            // EntryID.
-            get { return _currencyCurrencyFK  ?? (_currencyCurrencyFK = DTO.Currency("[{\"What\":\"ByEntryID\",\"EntryID\":\"" + CurrencyFK.ToString()).Result.FirstOrDefault()); }
+            // When CurrencyFK is null, no query is made and null is returned.
+            get { return CurrencyFK == null ? null : _currencyCurrencyFK  ?? (_currencyCurrencyFK = DTO.Currency("[{\"What\":\"ByEntryID\",\"EntryID\":\"" + CurrencyFK.ToString()).Result.FirstOrDefault()); }
         }
 		private Currency _currencyCurrencyFK;
         [ForeignKey("AccountNameFK"),InverseProperty("RegistryFeesAccountNameFKs")]

@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this._ShipmentShipmentFK == null)
+                if (this._ShipmentShipmentFK == null && ShipmentFK != null)
                     this._ShipmentShipmentFK = DTO.Shipment("SP_ReturnRecord tbShipment, " + ShipmentFK.ToString())
                         .Result[0];
 
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this._CurrencyCurrencyFK == null)
+                if (this._CurrencyCurrencyFK == null && CurrencyFK != null)
                     this._CurrencyCurrencyFK = DTO.Currency("SP_ReturnRecord tbCurrency, " + CurrencyFK.ToString())
                         .Result[0];
 
@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this._CustomerPaidBy == null)
+                if (this._CustomerPaidBy == null && PaidBy != null)
                     this._CustomerPaidBy = DTO.Customer("SP_ReturnRecord tbCustomer, " + PaidBy.ToString())
                         .Result[0];
 

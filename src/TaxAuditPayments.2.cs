@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CurrencyFK")]
 	    public virtual Currency CurrencyCurrencyFK
         {
-            get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Select * from [dbo].[tbCurrency] WITH (NOLOCK) where EntryID = " + CurrencyFK).Result.FirstOrDefault()); }
+            get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Select * from [dbo].[tbCurrency] WITH (NOLOCK) where EntryID = " + CurrencyFK).Result.FirstOrDefault()); }
 	    }
         #endif
         private BankAccount _BankAccountBankAccountFK;
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PaidBy")]
 	    public virtual Customer CustomerPaidBy
         {
-            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Select * from [dbo].[tbCustomer] WITH (NOLOCK) where EntryID = " + PaidBy).Result.FirstOrDefault()); }
+            get { return PaidBy == null ? null : _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Select * from [dbo].[tbCustomer] WITH (NOLOCK) where EntryID = " + PaidBy).Result.FirstOrDefault()); }
 	    }
         #endif
     }

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _currencyCurrencyFK ??
+                return CurrencyFK == null ? null : _currencyCurrencyFK ??
                    (_currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault());
             }
         }
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _customerPaidBy ??
+                return PaidBy == null ? null : _customerPaidBy ??
                    (_customerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + PaidBy.ToString()).Result.FirstOrDefault());
             }
         }

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CurrencyFK")]
 		public virtual Currency CurrencyCurrencyFK {
 			get {
-				return _CurrencyFK ?? (_CurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault());
+				return CurrencyFK == null ? null : _CurrencyFK ?? (_CurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("TaxAuditProcessingPaymentsPaidBys")]
 		public virtual Customer CustomerPaidBy {
 			get {
-				return _PaidBy ?? (_PaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy.ToString()).Result.FirstOrDefault());
+				return PaidBy == null ? null : _PaidBy ?? (_PaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         public virtual Employee EmployeeReviewedBy { 
             get
             {
-                if (_EmployeeReviewedBy == null)
+                if (_EmployeeReviewedBy == null && ReviewedBy != null)
                 {
                     _EmployeeReviewedBy = DTO.Employee("SELECT * FROM tbEmployee WHERE EmployeePK = " + ReviewedBy.ToString()).Result.FirstOrDefault();
                 }
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         public virtual Employee EmployeeApprovedBy { 
             get
             {
-                if (_EmployeeApprovedBy == null)
+                if (_EmployeeApprovedBy == null && ApprovedBy != null)
                 {
                     _EmployeeApprovedBy = DTO.Employee("SELECT * FROM tbEmployee WHERE EmployeePK = " + ApprovedBy.ToString()).Result.FirstOrDefault();
                 }

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TaxIdVerificationLogVerificationLocationFKs")]
         public virtual  AddressLocation AddressLocationVerificationLocationFK  { 
             get {
-                if( _AddressLocationVerificationLocationFK == null){			
+                if( _AddressLocationVerificationLocationFK == null && VerificationLocationFK != null){			
 			        var t = DTO.AddressLocation("SELECT * FROM tbAddressLocation WHERE EntryID=" + VerificationLocationFK.ToString());
 				    _AddressLocationVerificationLocationFK = t.Result[0];
 			}
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TaxIdVerificationLogRelatedTransactionTypeFKs")]
         public virtual  RelatedTransactionType RelatedTransactionTypeRelatedTransactionTypeFK  { 
             get {
-                if( _RelatedTransactionTypeRelatedTransactionTypeFK == null){			
+                if( _RelatedTransactionTypeRelatedTransactionTypeFK == null && RelatedTransactionTypeFK != null){			
 			        var t = DTO.RelatedTransactionType("SELECT * FROM tbRelatedTransactionType WHERE EntryID=" + RelatedTransactionTypeFK.ToString());
 				    _RelatedTransactionTypeRelatedTransactionTypeFK = t.Result[0];
 			}

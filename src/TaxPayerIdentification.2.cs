@@ -94,13 +94,13 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxPayerIdentification.cs
         [ForeignKey("IssuedBy")]
         [InverseProperty("TaxPayerIdentificationIssuedBys")]
-        public virtual Corporate CorporateIssuedBy { get { if (_corporateIssuedBy == null) _corporateIssuedBy = DTO.Corporate($"@pEntryID={IssuedBy}").Result.FirstOrDefault(); return _corporateIssuedBy; } }
+        public virtual Corporate CorporateIssuedBy { get { if (_corporateIssuedBy == null && IssuedBy != null) _corporateIssuedBy = DTO.Corporate($"@pEntryID={IssuedBy}").Result.FirstOrDefault(); return _corporateIssuedBy; } }
         #endif
 
         #if REPEAT // built in TaxPayerIdentification.cs
         [ForeignKey("StateOfIssue")]
         [InverseProperty("TaxPayerIdentificationStateOfIssues")]
-        public virtual AddressState AddressStateStateOfIssue { get { if (_addressStateStateOfIssue == null) _addressStateStateOfIssue = DTO.AddressState($"@pEntryID={StateOfIssue}").Result.FirstOrDefault(); return _addressStateStateOfIssue; } }
+        public virtual AddressState AddressStateStateOfIssue { get { if (_addressStateStateOfIssue == null && StateOfIssue != null) _addressStateStateOfIssue = DTO.AddressState($"@pEntryID={StateOfIssue}").Result.FirstOrDefault(); return _addressStateStateOfIssue; } }
         #endif
         #endregion
 

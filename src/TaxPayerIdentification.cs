@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             {
                 // This property is cached like the other parents. The lookup is keyed by IssuedBy,
                 // and the first access blocks on the call.
-                return _CorporateIssuedBy ??
+                return IssuedBy == null ? null : _CorporateIssuedBy ??
                        (_CorporateIssuedBy = DTO.Corporate("?_=Corporate&_EntryID=" + IssuedBy.ToString()).Result.FirstOrDefault());
             }
         }
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             {
                 // This property is cached like the other parents. The lookup is keyed by
                 // StateOfIssue, and an empty result throws.
-                return _AddressStateStateOfIssue ??
+                return StateOfIssue == null ? null : _AddressStateStateOfIssue ??
                        (_AddressStateStateOfIssue = DTO.AddressState("?_=AddressState&_EntryID=" + StateOfIssue.ToString()).Result.FirstOrDefault());
             }
         }

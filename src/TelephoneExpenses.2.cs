@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         public virtual Currency CurrencyCurrencyFK
         {
             get {
-                if (_CurrencyCurrencyFK == null)
+                if (_CurrencyCurrencyFK == null && CurrencyFK != null)
                 {
                     _CurrencyCurrencyFK = DTO.Currency("select * from view_Currency where EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault();
                 }

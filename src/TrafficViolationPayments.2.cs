@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (_currencyCurrencyFK == null)
+				if (_currencyCurrencyFK == null && CurrencyFK != null)
 				{
 					_currencyCurrencyFK = DTO.Currency("" + CurrencyFK.ToString()).Result.FirstOrDefault();
 				}
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (_customerPaidBy == null)
+				if (_customerPaidBy == null && PaidBy != null)
 				{
 					_customerPaidBy = DTO.Customer("" + PaidBy.ToString()).Result.FirstOrDefault();
 				}

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TrafficViolationPaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return _CurrencyCurrencyFK ??= DTO.Currency($"tbCurrency_EntryID={this.CurrencyFK}").Result.FirstOrDefault(); }
+            get { return this.CurrencyFK == null ? null : (_CurrencyCurrencyFK ??= DTO.Currency($"tbCurrency_EntryID={this.CurrencyFK}").Result.FirstOrDefault()); }
         }
         #endif
         Currency _CurrencyCurrencyFK;
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TrafficViolationPaymentsPaidBys")]
         public virtual Customer CustomerPaidBy
         {
-            get { return _CustomerPaidBy ??= DTO.Customer($"tbCustomer_EntryID={this.PaidBy}").Result.FirstOrDefault(); }
+            get { return this.PaidBy == null ? null : (_CustomerPaidBy ??= DTO.Customer($"tbCustomer_EntryID={this.PaidBy}").Result.FirstOrDefault()); }
         }
         #endif
         Customer _CustomerPaidBy;

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency("locateEntryID=" + CurrencyFK).Result.FirstOrDefault());
+                return CurrencyFK == null ? null : this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency("locateEntryID=" + CurrencyFK).Result.FirstOrDefault());
             }
         }
         [ForeignKey("PaidBy")]
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this._CustomerPaidBy ?? (this._CustomerPaidBy = DTO.Customer("locateEntryID=" + PaidBy).Result.FirstOrDefault());
+                return PaidBy == null ? null : this._CustomerPaidBy ?? (this._CustomerPaidBy = DTO.Customer("locateEntryID=" + PaidBy).Result.FirstOrDefault());
             }
         }
         #endif

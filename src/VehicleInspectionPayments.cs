@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 
-				if (this.currencyCurrencyFK == null)
+				if (this.currencyCurrencyFK == null && this.CurrencyFK != null)
 				{
 					this.currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID = " + this.CurrencyFK.ToString())
 						.Result[0];
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 
-				if (this.customerPaidBy == null)
+				if (this.customerPaidBy == null && this.PaidBy != null)
 				{
 					this.customerPaidBy = DTO.Customer("tbPartners.EntryID = " + this.PaidBy.ToString())
 						.Result[0];

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("VehicleInsurancePaymentsCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return currencyCurrencyFK!=null ? currencyCurrencyFK : (currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID="+CurrencyFK.ToString()).Result.FirstOrDefault()); } }
+        public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK == null ? null : currencyCurrencyFK!=null ? currencyCurrencyFK : (currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID="+CurrencyFK.ToString()).Result.FirstOrDefault()); } }
         #endif
 
         [Display(Name = "Paid By")]
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Services.Models.VehicleInsurancePayments.cs
         [InverseProperty("VehicleInsurancePaymentsPaidBys")]
         [ForeignKey("PaidBy")]
-        public virtual Customer CustomerPaidBy { get { return customerPaidBy!=null ? customerPaidBy : (customerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID="+PaidBy.ToString()).Result.FirstOrDefault()); } }
+        public virtual Customer CustomerPaidBy { get { return PaidBy == null ? null : customerPaidBy!=null ? customerPaidBy : (customerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID="+PaidBy.ToString()).Result.FirstOrDefault()); } }
         #endif
 
         [Display(Name = "Created By")]

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this._VehicleLicenseFeeAttachmentTypeAttachmentType == null)
+                if (this._VehicleLicenseFeeAttachmentTypeAttachmentType == null && this.AttachmentType != null)
                     this._VehicleLicenseFeeAttachmentTypeAttachmentType = DTO.VehicleLicenseFeeAttachmentType("SELECT * FROM tbVehicleLicenseFeeAttachmentType WHERE EntryID " + "=" + this.AttachmentType.ToString()).Result.FirstOrDefault();
                 return this._VehicleLicenseFeeAttachmentTypeAttachmentType;
             }

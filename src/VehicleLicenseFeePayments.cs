@@ -98,7 +98,7 @@ private String _ModelName;
 		{
 			get
 			{
-				return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = "+this.CurrencyFK.ToString()).Result.FirstOrDefault());
+				return this.CurrencyFK == null ? null : this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = "+this.CurrencyFK.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif
@@ -112,7 +112,7 @@ private String _ModelName;
 		{
 			get
 			{
-				return this._CustomerPaidBy ?? (this._CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = "+this.PaidBy.ToString()).Result.FirstOrDefault());
+				return this.PaidBy == null ? null : this._CustomerPaidBy ?? (this._CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = "+this.PaidBy.ToString()).Result.FirstOrDefault());
 			}
 		}
 		#endif

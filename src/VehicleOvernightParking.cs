@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParking.2.cs
 		[InverseProperty("VehicleOvernightParkingCurrencyFKs")]
 		[ForeignKey("CurrencyFK")]
-		public virtual Currency CurrencyCurrencyFK { get { return Currency ?? (Currency = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault()); } }
+		public virtual Currency CurrencyCurrencyFK { get { return this.CurrencyFK == null ? null : Currency ?? (Currency = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 		/// <summary>
 		/// Parent ErpWeb.Services.Models.Frequency pointed by [VehicleOvernightParking].([FeeFrequencyFK]) (FK_VehicleOvernightParking_Frequency)

@@ -143,9 +143,9 @@ namespace ErpWeb.Services.Models
         public virtual VehicleOvernightParkingFeeAAttachmentType VehicleOvernightParkingFeeAAttachmentTypeAttachmentType {
             get
             {
-                // AttachmentType is nullable. When it is null the address is sent with an empty
-                // value= part.
-                if(VehicleOvernightParkingFeeAAttachmentTypeAttachmentType_ == null) 
+                // AttachmentType is nullable. When it is null no query is made and null is
+                // returned.
+                if(VehicleOvernightParkingFeeAAttachmentTypeAttachmentType_ == null && AttachmentType != null) 
                     VehicleOvernightParkingFeeAAttachmentTypeAttachmentType_  =  DTO.VehicleOvernightParkingFeeAAttachmentType($"vehicleovernightparkingfeeaattachmenttype/entryid?value={AttachmentType}").Result.FirstOrDefault();
                   return VehicleOvernightParkingFeeAAttachmentTypeAttachmentType_; 
             }

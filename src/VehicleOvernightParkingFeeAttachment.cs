@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AttachmentType")]
         public virtual VehicleOvernightParkingFeeAAttachmentType VehicleOvernightParkingFeeAAttachmentTypeAttachmentType
         {
-            get { return _VehicleOvernightParkingFeeAAttachmentTypeAttachmentType ?? (_VehicleOvernightParkingFeeAAttachmentTypeAttachmentType = DTO.VehicleOvernightParkingFeeAAttachmentType("Select * from VehicleOvernightParkingFeeAAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).Result.FirstOrDefault()); }
+            get { return this.AttachmentType == null ? null : _VehicleOvernightParkingFeeAAttachmentTypeAttachmentType ?? (_VehicleOvernightParkingFeeAAttachmentTypeAttachmentType = DTO.VehicleOvernightParkingFeeAAttachmentType("Select * from VehicleOvernightParkingFeeAAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).Result.FirstOrDefault()); }
         }
         #endif
         VehicleOvernightParkingFeeAAttachmentType _VehicleOvernightParkingFeeAAttachmentTypeAttachmentType;

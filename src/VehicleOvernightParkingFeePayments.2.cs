@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_CurrencyCurrencyFK == null)
+                if (_CurrencyCurrencyFK == null && CurrencyFK != null)
                 {
                     _CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID==" + CurrencyFK).Result.FirstOrDefault();
                 }
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (_CustomerPaidBy == null)
+                if (_CustomerPaidBy == null && PaidBy != null)
                 {
                     _CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID==" + PaidBy).Result.FirstOrDefault();
                 }

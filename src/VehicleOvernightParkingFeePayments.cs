@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleOvernightParkingFeePaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Select * from Currency WHERE EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault()); }
+            get { return this.CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("Select * from Currency WHERE EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault()); }
         }
         Currency _CurrencyCurrencyFK;
         #endif
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PaidBy")]
         public virtual Customer CustomerPaidBy
         {
-            get { return _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Select * from Customer WHERE EntryID = " + this.PaidBy.ToString()).Result.FirstOrDefault()); }
+            get { return this.PaidBy == null ? null : _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("Select * from Customer WHERE EntryID = " + this.PaidBy.ToString()).Result.FirstOrDefault()); }
         }
         Customer _CustomerPaidBy;
         #endif

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 		public virtual Currency CurrencyCurrencyFK { 
             get 
             {
-                if (_CurrencyCurrencyFK == null)
+                if (_CurrencyCurrencyFK == null && CurrencyFK != null)
                 {
                     _CurrencyCurrencyFK = DTO.Currency(Constants.DTO_BYID_TEXT + CurrencyFK.ToString()).Result.FirstOrDefault();
                 }
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 		public virtual Customer CustomerPaidBy { 
             get 
             {
-                if (_CustomerPaidBy == null)
+                if (_CustomerPaidBy == null && PaidBy != null)
                 {
                     _CustomerPaidBy = DTO.Customer(Constants.DTO_BYID_TEXT + PaidBy.ToString()).Result.FirstOrDefault();
                 }

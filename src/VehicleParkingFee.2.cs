@@ -140,7 +140,7 @@ namespace  ErpWeb.Services.Models
 		#if REPEAT // built in VehicleParkingFee.cs
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("VehicleParkingFeeCurrencyFKs")]
-		public virtual Currency CurrencyCurrencyFK { get { return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID-" + CurrencyFK.ToString()).Result.FirstOrDefault()); } }
+		public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("EntryID-" + CurrencyFK.ToString()).Result.FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in VehicleParkingFee.cs

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				Currency currency = this.cachedCurrency;
-				if (currency == null)
+				if (currency == null && this.CurrencyFK != null)
 				{
 					currency = (this.cachedCurrency = DTO.Currency("*[@Key = \"" + this.CurrencyFK.ToString()).Result.FirstOrDefault());
 				}

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleParkingPaymentsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK 
         {
-          get => _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).Result.FirstOrDefault());
+          get => CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).Result.FirstOrDefault());
         }
         #endif
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleParkingPaymentsPaidBys")]
         public virtual Customer CustomerPaidBy 
         {
-           get => _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + PaidBy).Result.FirstOrDefault());
+           get => PaidBy == null ? null : _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + PaidBy).Result.FirstOrDefault());
         }
         #endif
 

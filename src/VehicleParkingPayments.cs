@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				Currency currency = this.cachedCurrency;
-				if (currency == null)
+				if (currency == null && this.CurrencyFK != null)
 				{
 					currency = (this.cachedCurrency = DTO.Currency("*[@Key = \"" + this.CurrencyFK.ToString()).Result.FirstOrDefault());
 				}
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				Customer customer = this.cachedPaidBy;
-				if (customer == null)
+				if (customer == null && this.PaidBy != null)
 				{
 					customer = (this.cachedPaidBy = DTO.Customer("*[@Key = \"" + this.PaidBy.ToString()).Result.FirstOrDefault());
 				}

@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
             {
                 // Fetched once and cached, so changing VerificationLocationFK afterwards does not
                 // reload it. Only the first returned row is used.
-                return _AddressLocationVerificationLocationFK ?? 
+                return VerificationLocationFK == null ? null : _AddressLocationVerificationLocationFK ?? 
                     (_AddressLocationVerificationLocationFK = DTO.AddressLocation("http://localhost:48889/Data.svc/prAddressLocationSel?entryID=" + 
                     VerificationLocationFK.ToString()).Result.FirstOrDefault());
             }
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
             {
                 // Fetched once and cached, so changing RelatedTransactionTypeFK afterwards does
                 // not reload it. Only the first returned row is used.
-                return _RelatedTransactionTypeRelatedTransactionTypeFK ?? 
+                return RelatedTransactionTypeFK == null ? null : _RelatedTransactionTypeRelatedTransactionTypeFK ?? 
                     (_RelatedTransactionTypeRelatedTransactionTypeFK = 
                     DTO.RelatedTransactionType("http://localhost:48889/Data.svc/prRelatedTransactionTypeSel?entryID=" + 
                     RelatedTransactionTypeFK.ToString()).Result.FirstOrDefault());

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (_CurrencyCurrencyFK == null)
+				if (_CurrencyCurrencyFK == null && CurrencyFK != null)
 				{
 					_CurrencyCurrencyFK = DTO.Currency($@"Currency_X {CurrencyFK}").Result.FirstOrDefault();
 				}
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (_CustomerPaidBy == null)
+				if (_CustomerPaidBy == null && PaidBy != null)
 				{
 					_CustomerPaidBy = DTO.Customer($@"Customer_X {PaidBy}").Result.FirstOrDefault();
 				}

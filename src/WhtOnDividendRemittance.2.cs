@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __CurrencyCurrencyFK ?? (__CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency($"SELECT * FROM tbCurrency WHERE EntryID = {CurrencyFK}").Result.FirstOrDefault());
+                return CurrencyFK == null ? null : __CurrencyCurrencyFK ?? (__CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency($"SELECT * FROM tbCurrency WHERE EntryID = {CurrencyFK}").Result.FirstOrDefault());
 
             }
         }
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return __CustomerPaidBy ?? (__CustomerPaidBy = ErpWeb.Services.Models.DTO.Customer($"SELECT * FROM tbCustomer WHERE EntryID = {PaidBy}").Result.FirstOrDefault());
+                return PaidBy == null ? null : __CustomerPaidBy ?? (__CustomerPaidBy = ErpWeb.Services.Models.DTO.Customer($"SELECT * FROM tbCustomer WHERE EntryID = {PaidBy}").Result.FirstOrDefault());
 
             }
         }

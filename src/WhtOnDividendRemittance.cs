@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _Currency ?? (_Currency = DTO.Currency($" ID == {CurrencyFK}").Result.FirstOrDefault());
+                return CurrencyFK == null ? null : _Currency ?? (_Currency = DTO.Currency($" ID == {CurrencyFK}").Result.FirstOrDefault());
             }
         }
         [InverseProperty("WhtOnDividendRemittanceBankAccountFKs")]
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _Customer ?? (_Customer = DTO.Customer($"SELECT * FROM tbCustomer WHERE ID == {PaidBy}").Result.FirstOrDefault());
+                return PaidBy == null ? null : _Customer ?? (_Customer = DTO.Customer($"SELECT * FROM tbCustomer WHERE ID == {PaidBy}").Result.FirstOrDefault());
             }
         }
         #endif
