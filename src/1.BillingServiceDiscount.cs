@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if(DiscountTypeFK < 1) return null;
+				if(DiscountTypeFK == null || DiscountTypeFK < 1) return null;
 				if(_DiscountTypeDiscountTypeFK == null) 
 					_DiscountTypeDiscountTypeFK = DTO.DiscountType_X("SELECT * FROM tbDiscountType WHERE EntryID=" + DiscountTypeFK.ToString ())[0];
 				return _DiscountTypeDiscountTypeFK;

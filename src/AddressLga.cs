@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (AddressStateFK < 1) { return null; }
+                if (AddressStateFK == null || AddressStateFK < 1) { return null; }
                 return _AddressState ?? (_AddressState = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + AddressStateFK.ToString())[0]);
             }
         }

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 		public virtual BillHeader BillHeaderBillHeaderFK {
 			get
 			{
-				if (this.BillHeaderFK < 1)
+				if (this.BillHeaderFK == null || this.BillHeaderFK < 1)
 					return null;
 				if (this._BillHeaderBillHeaderFK == null)
 				{

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				return (BillerFK < 1) ? null : _customerBillerFK ?? (_customerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillerFK.ToString())[0]);
+				return (BillerFK == null || BillerFK < 1) ? null : _customerBillerFK ?? (_customerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillerFK.ToString())[0]);
 			}
 		}
 		

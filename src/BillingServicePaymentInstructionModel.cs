@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 				// later change to BillerFK does not refresh it. No query runs when the key is
 				// below 1. The lookup must return at least one row, since indexing an empty result
 				// throws.
-				return BillerFK<1 ? null : fCustomerBillerFK == null ? fCustomerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillerFK)[0] : fCustomerBillerFK;
+				return BillerFK == null || BillerFK<1 ? null : fCustomerBillerFK == null ? fCustomerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillerFK)[0] : fCustomerBillerFK;
 			}
 		}
 		private BillingService fBillingServiceBillingServiceFK;

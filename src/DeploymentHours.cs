@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.DeploymentFK < 1) { return null; }
+                if (this.DeploymentFK == null || this.DeploymentFK < 1) { return null; }
                 return _DeploymentDeploymentFK ?? (_DeploymentDeploymentFK = DTO.Deployment_X(@"SELECT * FROM tbDeployment WHERE EntryID = " + this.DeploymentFK)[0]);
             }
         }

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("DirectLoanRepaymentIceCheckFKs")]
 		public virtual IceCheck IceCheckIceCheckFK {
 			get {
-				return (IceCheckFK < 1 ? null : IceCheckIceCheckFK_EntryID = IceCheckIceCheckFK_EntryID ?? Models.DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK.ToString())[0]);
+				return (IceCheckFK == null || IceCheckFK < 1 ? null : IceCheckIceCheckFK_EntryID = IceCheckIceCheckFK_EntryID ?? Models.DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK.ToString())[0]);
 			}
 		}
 			#endregion IceCheckIceCheckFK

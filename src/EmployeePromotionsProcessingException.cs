@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         public virtual EmployeePromotions EmployeePromotionsEmployeePromotionsFK { //EmployeePromotionsFK
             get
             {
-                    return (EmployeePromotionsFK < 1) ? null : _employeePromotionsEmployeePromotionsFK ?? (_employeePromotionsEmployeePromotionsFK = DTO.EmployeePromotions_X("SELECT * FROM tbEmployeePromotions WHERE EntryID = " + EmployeePromotionsFK.ToString())[0]);
+                    return (EmployeePromotionsFK == null || EmployeePromotionsFK < 1) ? null : _employeePromotionsEmployeePromotionsFK ?? (_employeePromotionsEmployeePromotionsFK = DTO.EmployeePromotions_X("SELECT * FROM tbEmployeePromotions WHERE EntryID = " + EmployeePromotionsFK.ToString())[0]);
                 }
             }
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (TicketTypeFK < 1) return null;
+                if (TicketTypeFK == null || TicketTypeFK < 1) return null;
                 return _ticketTypeTicketTypeFK ?? (_ticketTypeTicketTypeFK = DTO.TicketType_X("SELECT * FROM tbTicketType WHERE EntryID=" + TicketTypeFK.ToString())[0]);
             }
         }

@@ -368,7 +368,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return IceCheckFK < 1 ? null : cachedIceCheck ?? (cachedIceCheck = DTO.IceCheck_X(@"0dbeb5b54d54ef388611d1964e70501d_IceCheck_ICE_Check_Local EntryID=" + IceCheckFK.ToString())[0]);
+				return IceCheckFK == null || IceCheckFK < 1 ? null : cachedIceCheck ?? (cachedIceCheck = DTO.IceCheck_X(@"0dbeb5b54d54ef388611d1964e70501d_IceCheck_ICE_Check_Local EntryID=" + IceCheckFK.ToString())[0]);
 			}
 		}
 

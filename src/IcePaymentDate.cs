@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("IcePaymentDateIcePaymentFKs")]
         public virtual IcePayment IcePaymentIcePaymentFK { 
            get { 
-                return IcePaymentFK < 1 ? null : _icePaymentIcePaymentFK ?? ( _icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString())[0] );
+                return IcePaymentFK == null || IcePaymentFK < 1 ? null : _icePaymentIcePaymentFK ?? ( _icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString())[0] );
            }
         }
         

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ClearingAgent < 1 ? null : _customerClearingAgent != null ? _customerClearingAgent : _customerClearingAgent = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ClearingAgent.ToString())[0];
+                return ClearingAgent == null || ClearingAgent < 1 ? null : _customerClearingAgent != null ? _customerClearingAgent : _customerClearingAgent = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ClearingAgent.ToString())[0];
             }
         }
         private Currency _currencyGoodsCurrencyFK = null;

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateApplicantProbateFKs")]
         public virtual Probate ProbateProbateFK {
             get {
-                return ProbateFK < 1 ? null : _ProbateProbateFK ?? (_ProbateProbateFK = DTO.Probate_X($"SELECT * FROM tbProbate WHERE [EntryID] = {ProbateFK}")[0]); 
+                return ProbateFK == null || ProbateFK < 1 ? null : _ProbateProbateFK ?? (_ProbateProbateFK = DTO.Probate_X($"SELECT * FROM tbProbate WHERE [EntryID] = {ProbateFK}")[0]); 
             }
         }
         private Probate _ProbateProbateFK;
@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateApplicantApplicants")]
         public virtual Customer CustomerApplicant {
             get {
-                return Applicant < 1 ? null : _CustomerApplicant ?? (_CustomerApplicant = DTO.Customer_X($"SELECT * FROM tbCustomer WHERE [EntryID] = {Applicant}")[0]); 
+                return Applicant == null || Applicant < 1 ? null : _CustomerApplicant ?? (_CustomerApplicant = DTO.Customer_X($"SELECT * FROM tbCustomer WHERE [EntryID] = {Applicant}")[0]); 
             }
         }
         private Customer _CustomerApplicant;
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("RelationshipToDeceased")]
         public virtual RelationType RelationTypeRelationshipToDeceased {
             get {
-                return RelationshipToDeceased < 1 ? null : _RelationTypeRelationshipToDeceased ?? (_RelationTypeRelationshipToDeceased = DTO.RelationType_X($"SELECT * FROM tbRelationType WHERE [EntryID] = {RelationshipToDeceased}")[0]); 
+                return RelationshipToDeceased == null || RelationshipToDeceased < 1 ? null : _RelationTypeRelationshipToDeceased ?? (_RelationTypeRelationshipToDeceased = DTO.RelationType_X($"SELECT * FROM tbRelationType WHERE [EntryID] = {RelationshipToDeceased}")[0]); 
             }
         }
         private RelationType _RelationTypeRelationshipToDeceased;

@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                  if (TeamLeadFK < 1)
+                  if (TeamLeadFK == null || TeamLeadFK < 1)
                         return null;
                    return _NoncorporateTeamLeadFK ?? (_NoncorporateTeamLeadFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID =" + TeamLeadFK.ToString())[0]);
             }

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.CustomerFK < 1) ?null: _BilledCustomerCustomerFK ?? (this._BilledCustomerCustomerFK = DTO.Customer_X(" and EntryID=" + this.CustomerFK.ToString())[0]);
+                return (this.CustomerFK == null || this.CustomerFK < 1) ?null: _BilledCustomerCustomerFK ?? (this._BilledCustomerCustomerFK = DTO.Customer_X(" and EntryID=" + this.CustomerFK.ToString())[0]);
             }
         }
         
