@@ -18,5 +18,11 @@ namespace ErpWeb.Services.Tests {
 			Assert.Contains("EntryID=1&CorporateFK=2&Filename=a.pdf&FileSize&", text);
 			Assert.Contains("&IsDeleted=False&SysRowVersion=0&", text);
 		}
+
+		// A coordinate below 1 (south or west of zero, or a fraction of a degree) is written, not taken for an empty field.
+		[Fact]
+		public void AQuerysUrlTextKeepsCoordinatesBelowOne() {
+			Assert.Contains("Lat=-6.45&Lng=0.5&", new GarvaliaQuery { Lat = -6.45m, Lng = 0.5m }.ToStringUrlParameters());
+		}
 	}
 }

@@ -34,5 +34,15 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal("Cash", trans.GLChartAccountDebitFK.AccountName);
 			Assert.Equal("Sales", trans.GLChartAccountCreditFK.AccountName);
 		}
+
+		// A parent read by a nullable key: the row the key names, and none while the key is unset (a payment with no payer
+		// ran "WHERE EntryID=" with no value).
+		[Fact]
+		public async Task APaymentsPayerIsReadByItsKeyAndIsNoneWithoutOne() {
+			Assert.Single(DTO.Customer(await Utils.I("dbo.tbCustomer", "PayerID", "'P-71'", "IsDeleted = 0", "PayerID = 'P-71'")));
+			Customer payer = Assert.Single(DTO.Customer(await Utils.I("dbo.tbCustomer", "PayerID", "'P-72'", "IsDeleted = 0", "PayerID = 'P-72'")));
+			Assert.Equal("P-72", new HealthInsurancePayments { PaidBy = payer.EntryID }.CustomerPaidBy.PayerID);
+			Assert.Null(new HealthInsurancePayments().CustomerPaidBy);
+		}
 	}
 }
