@@ -24,7 +24,8 @@ namespace ErpWeb.Services.Tests {
 
 		// A list page's search with no criteria: the text its _Search class builds runs the entity's search procedure
 		// (AddressState's and CustomerBankAccount's left the session id's quote open; AlertType's selected FROM the procedure;
-		// GalriniaClient's bracketed the procedure's name twice; EmployeeRelatives' had no comma between its first two arguments).
+		// GalriniaClient's bracketed the procedure's name twice; EmployeeRelatives' had no comma between its first two arguments;
+		// InspectionAttachment's left the session's quote open and had no commas; Meeting's ran the procedure's name into its first argument).
 		[Fact]
 		public async Task SearchesWithNoCriteriaRunTheirProcedures() {
 			Utils.SetSessionValue(Sessions.UserEntryID, "1", true);
@@ -39,6 +40,10 @@ namespace ErpWeb.Services.Tests {
 			Assert.Contains("desk@example.org", await Column(new GalriniaClient_Search().Search(), "MainEmailAddress"));
 			using (await Utils.I("dbo.Hris_MV_EmployeeRelatives", "EmployeeFK, Contact", "12, " + Utils.valNull("Next of kin"), "IsDeleted = 0", "Contact = " + Utils.valNull("Next of kin"))) { }
 			Assert.Contains("Next of kin", await Column(new EmployeeRelatives_Search().Search(), "Contact"));
+			using (await Utils.I("dbo.InspectionAttachment", "InspectionFK, Filename", "7, " + Utils.valNull("site.jpg"), "IsDeleted = 0", "Filename = " + Utils.valNull("site.jpg"))) { }
+			using (await Utils.I("dbo.tbMeeting", "MeetingObjective", Utils.valNull("Budget review"), "IsDeleted = 0", "MeetingObjective = " + Utils.valNull("Budget review"))) { }
+			Assert.Contains("site.jpg", await Column(new InspectionAttachment_Search().Search(), "Filename"));
+			Assert.Contains("Budget review", await Column(new Meeting_Search().Search(), "MeetingObjective"));
 		}
 
 		static async Task<List<string>> Column(string sql, string column) {
