@@ -64,8 +64,8 @@ namespace ErpWeb.Services.Models {
 
 		#if REPEAT // built in MembershipCorporate.cs
 		public string Search() {
-			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue( Sessions.UserEntryID, "" ) + ", " + Utils.GetSessionValue( Sessions.SessionID, "" ) + ", "
-				+ (EntryID_1 != null ? "[EntryIDStart]=" + Utils.valNull(EntryID_1.ToString(), true) : "")
+			return "EXEC " + SysDataSP + " " + Utils.GetSessionValue( Sessions.UserEntryID, "" ) + ", " + Utils.GetSessionValue( Sessions.SessionID, "" )
+				+ (EntryID_1 != null ? ",[EntryIDStart]=" + Utils.valNull(EntryID_1.ToString(), true) : "")
 				+ (EntryID_2 != null ? ",[EntryIDEnd]=" + Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (MemberCorporateFK_1 != null ? ",[MemberCorporateFKStart]=" + Utils.valNull(MemberCorporateFK_1.ToString(), true) : "")
 				+ (MemberCorporateFK_2 != null ? ",[MemberCorporateFKEnd]=" + Utils.valNull(MemberCorporateFK_2.ToString(), true) : "")
