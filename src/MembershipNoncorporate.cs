@@ -85,11 +85,11 @@ namespace ErpWeb.Services.Models
                        ((AssociationFK < 1) ? "" : ((withParents) ? "\"CorporateAssociationFK\":" + CorporateAssociationFK.ToStringUrlParameters(withParents) + "," : "\"AssociationFK\":\"" + AssociationFK.ToString() + "\"" + ",")  ) +
                        "\"DateJoined\":\"" + DateJoined + "\"" + "," +
                        ((MembershipCategoryFK == null) ? "" : ((withParents) ? "\"MembershipCategoryMembershipCategoryFK\":" + MembershipCategoryMembershipCategoryFK.ToStringUrlParameters(withParents) + "," : "\"MembershipCategoryFK\":\"" + MembershipCategoryFK.ToString() + "\"" + ",")  ) +
-                       ((DateLeft == null) ? "\"DateLeft\":null" : "\"DateLeft\":\"" + DateLeft + "\"" + ",") +
-                       ((CreatedBy == null) ? "\"CreatedBy\":null" : "\"CreatedBy\":\"" + CreatedBy + "\"" + ",") +
-                       ((CreatedOn == null) ? "\"CreatedOn\":null" : "\"CreatedOn\":\"" + CreatedOn + "\"" + ",") +
-                       ((UpdatedBy == null) ? "\"UpdatedBy\":null" : "\"UpdatedBy\":\"" + UpdatedBy + "\"" + ",") +
-                       ((UpdatedOn == null) ? "\"UpdatedOn\":null" : "\"UpdatedOn\":\"" + UpdatedOn + "\"" + ",") +
+                       ((DateLeft == null) ? "\"DateLeft\":null," : "\"DateLeft\":\"" + DateLeft + "\"" + ",") +
+                       ((CreatedBy == null) ? "\"CreatedBy\":null," : "\"CreatedBy\":\"" + CreatedBy + "\"" + ",") +
+                       ((CreatedOn == null) ? "\"CreatedOn\":null," : "\"CreatedOn\":\"" + CreatedOn + "\"" + ",") +
+                       ((UpdatedBy == null) ? "\"UpdatedBy\":null," : "\"UpdatedBy\":\"" + UpdatedBy + "\"" + ",") +
+                       ((UpdatedOn == null) ? "\"UpdatedOn\":null," : "\"UpdatedOn\":\"" + UpdatedOn + "\"" + ",") +
                        "\"IsDeleted\":" + IsDeleted + "," +
                        "\"SysRowVersion\":" + SysRowVersion + "," +
                        ((string.IsNullOrEmpty(SysRef)) ? "\"SysRef\":null" : "\"SysRef\":\"" + SysRef + "\"" + ",") +
