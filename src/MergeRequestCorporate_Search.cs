@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
       "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " +
       "" + Utils.GetSessionValue(Sessions.SessionID, "0") +
 
-      (EntryID_1 == null ? "" : " p_EntryID_begin =  " + Utils.valNull(EntryID_1.ToString(), true)) +
+      (EntryID_1 == null ? "" : ", p_EntryID_begin =  " + Utils.valNull(EntryID_1.ToString(), true)) +
       (EntryID_2 == null ? "" : ", p_EntryID_End =  " + Utils.valNull(EntryID_2.ToString(), true)) +
       (OldCorporateFullName_1 == null ? "" : ", p_OldCorporateFullName_begin =  " + Utils.valNull(OldCorporateFullName_1, false)) +
       (NewCorporateFullName_1 == null ? "" : ", p_NewCorporateFullName_begin =  " + Utils.valNull(NewCorporateFullName_1, false)) +
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
       (ApprovedOn_1 == null ? "" : ", p_ApprovedOn_begin =  " + Utils.valNull(Utils.ToDateString(ApprovedOn_1))) +
       (ApprovedOn_2 == null ? "" : ", p_ApprovedOn_End =  " + Utils.valNull(Utils.ToDateString(ApprovedOn_2))) +
       (EmployeeQueriesFK_1 == null ? "" : ", p_EmployeeQueriesFK_begin =  " + Utils.valNull(EmployeeQueriesFK_1.ToString(), true)) +
-      (EmployeeQueriesFK_2 == null ? "" : ", p_EmployeeQueriesFK_End =  " + Utils.valNull(EmployeeQueriesFK_2.ToString(), true));
+      (EmployeeQueriesFK_2 == null ? "" : ", p_EmployeeQueriesFK_End =  " + Utils.valNull(EmployeeQueriesFK_2.ToString(), true)) + ")";
             return query;
         }
        
