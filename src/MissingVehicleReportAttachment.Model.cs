@@ -131,23 +131,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in MissingVehicleReport_Attachments.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " @paMissingVehicleReportAttachment_Search=N'{" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @paMissingVehicleReportAttachment_Search=N'{" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ";" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @paMissingVehicleReportAttachment_Search=N'{" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";row;first;" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @paMissingVehicleReportAttachment_Search=N'{" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";row;first;" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @paMissingVehicleReportAttachment_Search=N'{" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";row;last;" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @paMissingVehicleReportAttachment_Search=N'{" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";row;last;" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @paMissingVehicleReportAttachment_Search=N'{" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";row;previous;" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @paMissingVehicleReportAttachment_Search=N'{" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";row;previous;" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " @paMissingVehicleReportAttachment_Search=N'{" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";row;next;" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " @paMissingVehicleReportAttachment_Search=N'{" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ";" + Utils.GetSessionValue(Sessions.SessionID, "0") + ";" + Utils.valNull(search) + ";row;next;" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
         [ForeignKey("MissingVehicleReportFK")]
         [InverseProperty("MissingVehicleReportAttachmentMissingVehicleReportFKs")]
