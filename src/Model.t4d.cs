@@ -93,11 +93,11 @@ namespace ErpWeb.Services.Models
 		{
 			return "{"
 				 + (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString() + ",")
-				 + (string.IsNullOrEmpty(LandSizeUnitName) ? "\"LandSizeUnitName\":null" : "\"LandSizeUnitName\":\"" + LandSizeUnitName + "\",")
-				 + (CreatedBy == null ? "\"CreatedBy\":null" : "\"CreatedBy\":" + CreatedBy.ToString() + ",")
-				 + (CreatedOn == null ? "\"CreatedOn\":null" : "\"CreatedOn\":\"" + CreatedOn.ToString() + "\",")
-				 + (UpdatedBy == null ? "\"UpdatedBy\":null" : "\"UpdatedBy\":" + UpdatedBy.ToString() + ",")
-				 + (UpdatedOn == null ? "\"UpdatedOn\":null" : "\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\",")
+				 + (string.IsNullOrEmpty(LandSizeUnitName) ? "\"LandSizeUnitName\":null," : "\"LandSizeUnitName\":\"" + LandSizeUnitName + "\",")
+				 + (CreatedBy == null ? "\"CreatedBy\":null," : "\"CreatedBy\":" + CreatedBy.ToString() + ",")
+				 + (CreatedOn == null ? "\"CreatedOn\":null," : "\"CreatedOn\":\"" + CreatedOn.ToString() + "\",")
+				 + (UpdatedBy == null ? "\"UpdatedBy\":null," : "\"UpdatedBy\":" + UpdatedBy.ToString() + ",")
+				 + (UpdatedOn == null ? "\"UpdatedOn\":null," : "\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\",")
 				 + "\"IsDeleted\":"+IsDeleted.ToString()+","
 				 + "\"SysRowVersion\":"+SysRowVersion.ToString()
 				 +"}";
@@ -206,11 +206,11 @@ namespace ErpWeb.Services.Models
 				 + (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString() + ",")
 				 + (PlotSurveyFK < 1 ? "" : (withParents? ("\"PlotSurveyPlotSurveyFK\":" + PlotSurveyPlotSurveyFK.ToStringUrlParameters(withParents) + "},") : ("\"PlotSurveyFK\":" + PlotSurveyFK.ToString() + ",")))
 				 + (SurveyorFK < 1 ? "" : (withParents? ("\"CustomerSurveyorFK\":" + CustomerSurveyorFK.ToStringUrlParameters(withParents) + "},") : ("\"SurveyorFK\":" + SurveyorFK.ToString() + ",")))
-				 + (SurveyDate == null ? "\"SurveyDate\":null" : "\"SurveyDate\":\"" + SurveyDate.ToString() + "\",")
-				 + (CreatedBy == null ? "\"CreatedBy\":null" : "\"CreatedBy\":" + CreatedBy.ToString() + ",")
-				 + (CreatedOn == null ? "\"CreatedOn\":null" : "\"CreatedOn\":\"" + CreatedOn.ToString() + "\",")
-				 + (UpdatedBy == null ? "\"UpdatedBy\":null" : "\"UpdatedBy\":" + UpdatedBy.ToString() + ",")
-				 + (UpdatedOn == null ? "\"UpdatedOn\":null" : "\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\",")
+				 + (SurveyDate == null ? "\"SurveyDate\":null," : "\"SurveyDate\":\"" + SurveyDate.ToString() + "\",")
+				 + (CreatedBy == null ? "\"CreatedBy\":null," : "\"CreatedBy\":" + CreatedBy.ToString() + ",")
+				 + (CreatedOn == null ? "\"CreatedOn\":null," : "\"CreatedOn\":\"" + CreatedOn.ToString() + "\",")
+				 + (UpdatedBy == null ? "\"UpdatedBy\":null," : "\"UpdatedBy\":" + UpdatedBy.ToString() + ",")
+				 + (UpdatedOn == null ? "\"UpdatedOn\":null," : "\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\",")
 				 + "\"IsDeleted\":"+IsDeleted.ToString()+","
 				 + "\"SysRowVersion\":"+SysRowVersion.ToString()+","
 				 + (string.IsNullOrEmpty(SysRef) ? "\"SysRef\":null": "\"SysRef\":\"" + SysRef + "\",")
