@@ -253,11 +253,11 @@ namespace ErpWeb.Services.Models
 				+ (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&")
 				+ (JobFK < 1 ? "" : (withParents ? "JobJobFK=" + JobJobFK.ToStringUrlParameters(withParents) + "&" : "JobFK=" + JobFK.ToString() + "&"))
 				+ (DrivingLicenseFK < 1 ? "" : (withParents ? "DrivingLicenseDrivingLicenseFK=" + DrivingLicenseDrivingLicenseFK.ToStringUrlParameters(withParents) + "&" : "DrivingLicenseFK=" + DrivingLicenseFK.ToString() + "&"))
-				+ (Amount >= decimal.One ? "Amount=" + Amount.ToString() + "&" : "Amount=&")
+				+ "Amount=" + Amount.ToString() + "&"
 				+ (CurrencyFK == null ? "" : (withParents ? "CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : "CurrencyFK=" + CurrencyFK.ToString() + "&"))
 				+ "TransDate=" + TransDate.ToString() + "&"
-				+ (string.IsNullOrEmpty(Reference) ? "Reference=&" : "Reference=" + Reference + "&")
-				+ (string.IsNullOrEmpty(Notes) ? "Notes=&" : "Notes=" + Notes + "&")
+				+ (string.IsNullOrEmpty(Reference) ? "Reference=&" : "Reference=" + Uri.EscapeDataString(Reference) + "&")
+				+ (string.IsNullOrEmpty(Notes) ? "Notes=&" : "Notes=" + Uri.EscapeDataString(Notes) + "&")
 				+ (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")
 				+ (CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")
 				+ (UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")
