@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
 
         public string _ModelName { get { return "MeetingVehiclePass"; } }
         public string _TableName { get { return "tbMeetingVehiclePass"; } }
-        public string _SelectSQL { get { return "SELCT * FROM tbMeetingVehiclePass x ;"; } }
+        public string _SelectSQL { get { return "SELECT * FROM tbMeetingVehiclePass x ;"; } }
 
         public override string ToString() { return ToStringUrlParameters().Replace("&", " ").Replace("?", " ").Replace(";", ""); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("&", " ").Replace("?", " ").Replace("|", "'").Replace(";", "").Replace(";/", "/"); }
