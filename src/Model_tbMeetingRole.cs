@@ -100,6 +100,7 @@ namespace ErpWeb.Services.Models
             (!EntryID_1.HasValue ?  "" : $", @EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}") +
             (!EntryID_2.HasValue ?  "" : $", @EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}") +
             (MeetingRoleName_1 == null ?  "" : $", @MeetingRoleName_1={Utils.valNull(MeetingRoleName_1, false)}") +
+            (MeetingRoleName_2 == null ?  "" : $", @MeetingRoleName_2={Utils.valNull(MeetingRoleName_2, false)}") +
       "";
 
 			return sql;
