@@ -297,8 +297,8 @@ namespace ErpWeb.Services.Models {
 
           string rc = "EXEC " + SysDataSP +  " @UserEntryID="
                     + Utils.GetSessionValue(Sessions.UserEntryID, "-1")+ ", @SessionID='"
-                    + Utils.GetSessionValue(Sessions.SessionID, "-1")
-                    + (EntryID_1.HasValue ? "',@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) : "")  + (EntryID_2.HasValue ? "',@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true) : "")+ (JobApplicantFK_1.HasValue ? "',@JobApplicantFK_1=" + Utils.valNull(JobApplicantFK_1.ToString(),true) : "")  + (JobApplicantFK_2.HasValue ? "',@JobApplicantFK_2=" + Utils.valNull(JobApplicantFK_2.ToString(),true) : "")+ (EmailAddress_1.HasValue ? "',@EmailAddress_1=" + Utils.valNull(EmailAddress_1.ToString(),true) : "")  + (EmailAddress_2.HasValue ? "',@EmailAddress_2=" + Utils.valNull(EmailAddress_2.ToString(),true) : "")
+                    + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'"
+                    + (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true) : "")  + (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true) : "")+ (JobApplicantFK_1.HasValue ? ",@JobApplicantFK_1=" + Utils.valNull(JobApplicantFK_1.ToString(),true) : "")  + (JobApplicantFK_2.HasValue ? ",@JobApplicantFK_2=" + Utils.valNull(JobApplicantFK_2.ToString(),true) : "")+ (EmailAddress_1.HasValue ? ",@EmailAddress_1=" + Utils.valNull(EmailAddress_1.ToString(),true) : "")  + (EmailAddress_2.HasValue ? ",@EmailAddress_2=" + Utils.valNull(EmailAddress_2.ToString(),true) : "")
 
             ;
             return rc;
