@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 if (HotelFK >= 1)
                 {
                     if (_hotelHotelFK == null)
-                        _hotelHotelFK = DTO.Hotel_X("SELECT * FROM HotelHotelFK WHERE EntryID=" + HotelFK.ToString())[0];
+                        _hotelHotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID=" + HotelFK.ToString())[0];
                     return _hotelHotelFK;
                 }
                 else
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
                 if (NoncorporateFK >= 1)
                 {
                     if (_noncorporateNoncorporateFK == null)
-                        _noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM NoncorporateNoncorporateFK WHERE EntryID=" + NoncorporateFK.ToString())[0];
+                        _noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0];
                     return _noncorporateNoncorporateFK;
                 }
                 else
