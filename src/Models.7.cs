@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<SparepartAttachment>> SparepartAttachmentAttachmentTypes(string sqlFilter = "")
 		{
 			var db = new sp().init();
-			ICollection<SparepartAttachment> children = (await db.GetTask<SparepartAttachment>($"SparepartAttachment_Select" + sqlFilter)).ToList();
+			ICollection<SparepartAttachment> children = (await db.GetTask<SparepartAttachment>($"SparepartAttachment_Select" + sqlFilter)).Where(x => x.AttachmentType == EntryID).ToList();
 			db.disposeDB();
 			return children;
 		}
