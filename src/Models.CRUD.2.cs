@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<BackupContact>> CreateBackupContact(string sCellPhone, string sEmail, string sSqlSuffix)
         {
-            if (sCellPhone.ToLower() != "null") if (!int.TryParse(sCellPhone, out int _)) throw new Exception("Cell Phone must contain integer only.");
+            if (sCellPhone.ToLower() != "null") if (!long.TryParse(sCellPhone, out long _)) throw new Exception("Cell Phone must contain integer only.");
             if (sEmail.ToLower() != "null") if (sEmail.Length > 500) throw new Exception("Length of email can not exceed 500 characters.");
 
             SqlDataReader res = await MyCode.Utils.V("INSERT BackupContact (CellPhone, Email)"
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                         if (oUsers != null && oUsers.Count > 0 && oUsers[0].IsActive && !oUsers[0].IsDeleted)
                         {
                             System.Data.DataTable oDT = await MyCode.Utils.GetDTAsync("SELECT dbo.fn_GetUserRole(" + oCallType.UpdatedBy.Value.ToString() + ", " + oRCallType.CreatedBy.Value.ToString() + ") as Role", false, "", "");
-                            if (oDT == null || oDT.Rows.Count == 0 || (oDT.Rows[0][0].ToString() == "null"))
+                            if (oDT == null || oDT.Rows.Count == 0 || oDT.Rows[0].IsNull(0) || (oDT.Rows[0][0].ToString() == "null"))
                             {
                                 throw new Exception("Data Access : You do not have access on this record.");
                             }
