@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "&amp;").Replace("=", ":'").Replace("&", "',").Replace("$", "");
+            return ToStringUrlParameters(withParents).Replace("?", "").Replace("=", ":'").Replace("&", "',").Replace("&", "&amp;").Replace("$", "");
         }
 
         /// <summary>
