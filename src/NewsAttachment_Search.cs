@@ -88,17 +88,17 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                (EntryID_1 == null ? "" : ", AND EntryID = " + Utils.valNull(EntryID_1.ToString(), true)) +
-                (EntryID_2 == null ? "" : ", AND EntryID >= " + Utils.valNull(EntryID_2.ToString(), true)) +
-                (NewsFK_1 == null ? "" : ", AND NewsFK = " + Utils.valNull(NewsFK_1.ToString(), true)) +
-                (NewsFK_2 == null ? "" : ", AND NewsFK >= " + Utils.valNull(NewsFK_2.ToString(), true)) +
+                (EntryID_1 == null ? "" : ", AND EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +
+                (EntryID_2 == null ? "" : ", AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) +
+                (NewsFK_1 == null ? "" : ", AND NewsFK >= " + Utils.valNull(NewsFK_1.ToString(), true)) +
+                (NewsFK_2 == null ? "" : ", AND NewsFK <= " + Utils.valNull(NewsFK_2.ToString(), true)) +
                 (Filename_1 == null ? "" : ", AND Filename = " + Utils.valNull(Filename_1, false)) +
-                (FileSize_1 == null ? "" : ", AND FileSize = " + Utils.valNull(FileSize_1.ToString(), true)) +
-                (FileSize_2 == null ? "" : ", AND FileSize >= " + Utils.valNull(FileSize_2.ToString(), true)) +
+                (FileSize_1 == null ? "" : ", AND FileSize >= " + Utils.valNull(FileSize_1.ToString(), true)) +
+                (FileSize_2 == null ? "" : ", AND FileSize <= " + Utils.valNull(FileSize_2.ToString(), true)) +
                 (MimeType_1 == null ? "" : ", AND MimeType = " + Utils.valNull(MimeType_1, false)) +
                 (Notes_1 == null ? "" : ", AND Notes = " + Utils.valNull(Notes_1, false)) +
-                (AttachmentType_1 == null ? "" : ", AND AttachmentType = " + Utils.valNull(AttachmentType_1.ToString(), true)) +
-                (AttachmentType_2 == null ? "" : ", AND AttachmentType >= " + Utils.valNull(AttachmentType_2.ToString(), true));
+                (AttachmentType_1 == null ? "" : ", AND AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString(), true)) +
+                (AttachmentType_2 == null ? "" : ", AND AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true));
         }
         #endif
     }
