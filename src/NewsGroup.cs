@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Sets the system data stored procedure name.
 		/// </summary>
-		public static string SysDataSP { private get; set; } = "'NewsGroup_X'";
+		public static string SysDataSP { private get; set; } = "NewsGroup_X";
 		
 		// --- ALL ---
 		/// <summary>
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Sets the system data stored procedure name.
 		/// </summary>
-		public string SysDataSP { private get; set; } = "'NewsGroup_X'";
+		public string SysDataSP { private get; set; } = "NewsGroup_X";
 		
 		// --- Search ---
 		/// <summary>
@@ -191,12 +191,12 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].["+ SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + 
 							", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + 
-							(EntryID_1 != null ? ", NULL, '[EntryID] = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + 
-							(EntryID_2 != null ? ", NULL, '[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + 
-							(NewsCategoryFK_1 != null ? ", NULL, '[NewsCategoryFK] = " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryFK_1.ToString(), true) : "") + 
-							(NewsCategoryFK_2 != null ? ", NULL, '[NewsCategoryFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryFK_2.ToString(), true) : "") + 
-							(NewsFK_1 != null ? ", NULL, '[NewsFK] = " + ErpWeb.Services.MyCode.Utils.valNull(NewsFK_1.ToString(), true) : "") + 
-							(NewsFK_2 != null ? ", NULL, '[NewsFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(NewsFK_2.ToString(), true) : "");
+							(EntryID_1 != null ? ", NULL, '[EntryID] = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'" : "") + 
+							(EntryID_2 != null ? ", NULL, '[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'" : "") + 
+							(NewsCategoryFK_1 != null ? ", NULL, '[NewsCategoryFK] = " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryFK_1.ToString(), true) + "'" : "") + 
+							(NewsCategoryFK_2 != null ? ", NULL, '[NewsCategoryFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryFK_2.ToString(), true) + "'" : "") + 
+							(NewsFK_1 != null ? ", NULL, '[NewsFK] = " + ErpWeb.Services.MyCode.Utils.valNull(NewsFK_1.ToString(), true) + "'" : "") + 
+							(NewsFK_2 != null ? ", NULL, '[NewsFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(NewsFK_2.ToString(), true) + "'" : "");
 		} // -- /Search
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
