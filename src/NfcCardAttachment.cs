@@ -498,16 +498,16 @@ namespace ErpWeb.Services.Models
 			return SysDataSP + " "
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '"
 				+ Utils.GetSessionValue(Sessions.SessionID, "")
-				+ (!EntryID_1.HasValue? ""                                :" AND EntryID=" +Utils.valNull(EntryID_1.ToString(), true))
+				+ (!EntryID_1.HasValue? ""                                :" AND EntryID>=" +Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue? ""                                :" AND EntryID<=" +Utils.valNull(EntryID_2.ToString(), true))
-				+ (!NfcCardFK_1.HasValue? ""                                :" AND NfcCardFK=" +Utils.valNull(NfcCardFK_1.ToString(), true))
+				+ (!NfcCardFK_1.HasValue? ""                                :" AND NfcCardFK>=" +Utils.valNull(NfcCardFK_1.ToString(), true))
 				+ (!NfcCardFK_2.HasValue? ""                                :" AND NfcCardFK<=" +Utils.valNull(NfcCardFK_2.ToString(), true))
 				+ (Filename_1==null? ""                                :" AND Filename LIKE '%' + " + Utils.valNull(Filename_1, false) + " + '%'")
-				+ (!FileSize_1.HasValue? ""                                :" AND FileSize=" +Utils.valNull(FileSize_1.ToString(), true))
+				+ (!FileSize_1.HasValue? ""                                :" AND FileSize>=" +Utils.valNull(FileSize_1.ToString(), true))
 				+ (!FileSize_2.HasValue? ""                                :" AND FileSize<=" +Utils.valNull(FileSize_2.ToString(), true))
 				+ (MimeType_1==null? ""                                :" AND MimeType LIKE '%' + " + Utils.valNull(MimeType_1, false) + " + '%'")
 				+ (Notes_1==null? ""                                :" AND Notes LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%'")
-				+ (!AttachmentType_1.HasValue? ""                                :" AND AttachmentType=" +Utils.valNull(AttachmentType_1.ToString(), true))
+				+ (!AttachmentType_1.HasValue? ""                                :" AND AttachmentType>=" +Utils.valNull(AttachmentType_1.ToString(), true))
 				+ (!AttachmentType_2.HasValue? ""                                :" AND AttachmentType<=" +Utils.valNull(AttachmentType_2.ToString(), true))
 	;
 		}
