@@ -138,8 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (NoncorporateFK < 1 ? null : _noncorporate ?? (_noncorporate = DTO.Noncorporate_X("{'C':'EntryID'" +
-                    ",'T':'" + NoncorporateFK.ToString())[0]));
+                return (NoncorporateFK < 1 ? null : _noncorporate ?? (_noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0]));
             }
         }
 
@@ -149,16 +148,14 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (NoncorporateGroupFK < 1 ? null : _noncorporateGroup ?? (_noncorporateGroup = DTO.NoncorporateGroup_X("{'C':'EntryID'" +
-                    ",'T':'" + NoncorporateGroupFK.ToString())[0]));
+                return (NoncorporateGroupFK < 1 ? null : _noncorporateGroup ?? (_noncorporateGroup = DTO.NoncorporateGroup_X("SELECT * FROM tbNoncorporateGroup WHERE EntryID=" + NoncorporateGroupFK.ToString())[0]));
             }
         }
 
         public virtual async Task<ICollection<NoncorporateGroupMembersManagement>> NoncorporateGroupMembersManagementNoncorporateGroupMembersFKs(string sqlFilter = "")
         {
-            sqlFilter = sqlFilter.Replace("'", "''");
-            return (EntryID < 1 ? null : await DTO.NoncorporateGroupMembersManagement(sqlFilter + "{'C':'NoncorporateGroupMembersFK'" +
-                ",'T':'" + EntryID.ToString() + "'}"));
+            return (EntryID < 1 ? null : await DTO.NoncorporateGroupMembersManagement("SELECT * FROM tbNoncorporateGroupMembersManagement WHERE NoncorporateGroupMembersFK=" +
+                EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")));
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
