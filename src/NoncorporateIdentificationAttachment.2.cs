@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringJson(bool withParents = true)
 		{
-			return this.ToStringUrlParameters(withParents).Replace(",", @"").Replace(";", @"").Replace("&", "").Replace("=", @""":""").Replace("&", @""",""");
+			return this.ToStringUrlParameters(withParents).Replace(",", @"").Replace(";", @"").Replace("=", @""":""").Replace("&", @""",""");
 		}
 
 		public string ToStringUrlParameters(bool withParents = false)
