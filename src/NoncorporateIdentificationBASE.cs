@@ -92,9 +92,7 @@ namespace ErpWeb.Services.Models
 
       public virtual async Task<System.Collections.Generic.ICollection<GuestRegistration>> GuestRegistrationGuestIdentifications(string sqlFilter = "")
       {
-         if (string.IsNullOrEmpty(sqlFilter))
-            sqlFilter = "EntryID=0";
-         return DTO.GuestRegistration_X(sqlFilter);
+         return DTO.GuestRegistration_X("SELECT * FROM tbGuestRegistration WHERE GuestIdentification=" + EntryID.ToString(CultureInfo.InvariantCulture) + " " + sqlFilter);
       }
 
       #endregion "GuestRegistrationGuestIdentifications"
@@ -103,9 +101,7 @@ namespace ErpWeb.Services.Models
 
       public virtual async Task<System.Collections.Generic.ICollection<HotelStays>> HotelStaysIdentifications(string sqlFilter = "")
       {
-         if (string.IsNullOrEmpty(sqlFilter))
-            sqlFilter = "EntryID=0";
-         return DTO.HotelStays_X(sqlFilter);
+         return DTO.HotelStays_X("SELECT * FROM tbHotelStays WHERE Identification=" + EntryID.ToString(CultureInfo.InvariantCulture) + " " + sqlFilter);
       }
 
       #endregion "HotelStaysIdentifications"
@@ -114,9 +110,7 @@ namespace ErpWeb.Services.Models
 
       public virtual async Task<System.Collections.Generic.ICollection<NoncorporateIdentificationAttachment>> NoncorporateIdentificationAttachmentNoncorporateIdentificationFKs(string sqlFilter = "")
       {
-         if (string.IsNullOrEmpty(sqlFilter))
-            sqlFilter = "EntryID=0";
-         return DTO.NoncorporateIdentificationAttachment_X(sqlFilter);
+         return DTO.NoncorporateIdentificationAttachment_X("SELECT * FROM tbNoncorporateIdentificationAttachment WHERE NoncorporateIdentificationFK=" + EntryID.ToString(CultureInfo.InvariantCulture) + " " + sqlFilter);
       }
 
       #endregion "NoncorporateIdentificationAttachmentNoncorporateIdentificationFKs"
