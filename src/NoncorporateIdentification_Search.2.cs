@@ -109,6 +109,7 @@ namespace ErpWeb.Services.Models
                         IssuedBy_1.HasValue ? "IssuedBy:Start" + MyCode.Utils.valNull(IssuedBy_1.ToString(), true) : "",
                         IssuedBy_2.HasValue ? "IssuedBy:End" + MyCode.Utils.valNull(IssuedBy_2.ToString(), true) : "",
                         RefCode_1 != null ? "RefCode:Start" + MyCode.Utils.valNull(RefCode_1, false) : "",
+                        RefCode_2 != null ? "RefCode:End" + MyCode.Utils.valNull(RefCode_2, false) : "",
                         IssuedDate_1.HasValue ? "IssuedDate:Start" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(IssuedDate_1)) : "",
                         IssuedDate_2.HasValue ? "IssuedDate:End" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(IssuedDate_2)) : "",
                         ExpiryDate_1.HasValue ? "ExpiryDate:Start" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExpiryDate_1)) : "",

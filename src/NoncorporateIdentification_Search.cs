@@ -33,6 +33,7 @@ namespace ErpWeb.Services.Models
                       (IssuedBy_1 == null ? "" : ",@IssuedBy_1=" + Utils.valNull(IssuedBy_1.ToString(), true)) +
                       (IssuedBy_2 == null ? "" : ",@IssuedBy_2=" + Utils.valNull(IssuedBy_2.ToString(), true)) +
                       (RefCode_1 == null ? "" : ",@RefCode_1=" + Utils.valNull(RefCode_1, false)) +
+                      (RefCode_2 == null ? "" : ",@RefCode_2=" + Utils.valNull(RefCode_2, false)) +
                       (IssuedDate_1 == null ? "" : ",@IssuedDate_1=" + Utils.valNull(Utils.ToDateString(IssuedDate_1))) +
                       (IssuedDate_2 == null ? "" : ",@IssuedDate_2=" + Utils.valNull(Utils.ToDateString(IssuedDate_2))) +
                       (ExpiryDate_1 == null ? "" : ",@ExpiryDate_1=" + Utils.valNull(Utils.ToDateString(ExpiryDate_1))) +
