@@ -239,14 +239,14 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "SELECT * FROM " + SysDataSP + "NoncorporateTag_X(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",\r\n" + Utils.GetSessionValue(Sessions.SessionID, "1") + 
-				(EntryID_1 != null ? ",\r\n" + Utils.valNull(EntryID_1.ToString(), true) : "") +
-				(EntryID_2 == null ? "" : ",\r\n" + Utils.valNull(EntryID_2.ToString(), true)) +
-				(NoncorporateFK_1 == null ? "" : ",\r\n" + Utils.valNull(NoncorporateFK_1.ToString(), true)) +
-				(NoncorporateFK_2 == null ? "" : ",\r\n" + Utils.valNull(NoncorporateFK_2.ToString(), true)) +
-				(NoncorporateTypeFK_1 == null ? "" : ",\r\n" + Utils.valNull(NoncorporateTypeFK_1.ToString(), true)) +
-				(NoncorporateTypeFK_2 == null ? "" : ",\r\n" + Utils.valNull(NoncorporateTypeFK_2.ToString(), true)) +
-				(DateAchieved_1 == null ? "" : ",\r\n" + Utils.valNull(Utils.ToDateString(DateAchieved_1))) +
-				(DateAchieved_2 == null ? "" : ",\r\n" + Utils.valNull(Utils.ToDateString(DateAchieved_2)));
+				",\r\n" + Utils.valNull(EntryID_1 == null ? "" : EntryID_1.ToString(), true) +
+				",\r\n" + Utils.valNull(EntryID_2 == null ? "" : EntryID_2.ToString(), true) +
+				",\r\n" + Utils.valNull(NoncorporateFK_1 == null ? "" : NoncorporateFK_1.ToString(), true) +
+				",\r\n" + Utils.valNull(NoncorporateFK_2 == null ? "" : NoncorporateFK_2.ToString(), true) +
+				",\r\n" + Utils.valNull(NoncorporateTypeFK_1 == null ? "" : NoncorporateTypeFK_1.ToString(), true) +
+				",\r\n" + Utils.valNull(NoncorporateTypeFK_2 == null ? "" : NoncorporateTypeFK_2.ToString(), true) +
+				",\r\n" + Utils.valNull(Utils.ToDateString(DateAchieved_1)) +
+				",\r\n" + Utils.valNull(Utils.ToDateString(DateAchieved_2));
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public DateTime? DateAchieved_1 { get { return _DateAchieved_1; } set { _DateAchieved_1 = value; } }
