@@ -76,14 +76,14 @@ namespace ErpWeb.Services.Models
 			return " exec " + SysDataSP
 				+ " @pUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
 				+ ", @pSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-				+  ( EntryID_1    != null ? " and e.EntryID = " + Utils.valNull(EntryID_1.ToString(), true) : "")
-				+  ( EntryID_2    != null ? " and e.EntryID >= " + Utils.valNull(EntryID_2.ToString(), true) : "")
-				+  ( NoncorporateFK_1    != null ? " and e.NoncorporateFK = " + Utils.valNull(NoncorporateFK_1.ToString(), true) : "")
-				+  ( NoncorporateFK_2    != null ? " and e.NoncorporateFK >= " + Utils.valNull(NoncorporateFK_2.ToString(), true) : "")
-				+  ( TaxClassificationFK_1    != null ? " and e.TaxClassificationFK = " + Utils.valNull(TaxClassificationFK_1.ToString(), true) : "")
-				+  ( TaxClassificationFK_2    != null ? " and e.TaxClassificationFK >= " + Utils.valNull(TaxClassificationFK_2.ToString(), true) : "")
-				+  ( TaxAuthorityFK_1    != null ? " and e.TaxAuthorityFK = " + Utils.valNull(TaxAuthorityFK_1.ToString(), true) : "")
-				+  ( TaxAuthorityFK_2    != null ? " and e.TaxAuthorityFK >= " + Utils.valNull(TaxAuthorityFK_2.ToString(), true) : "")
+				+  ( EntryID_1    != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
+				+  ( EntryID_2    != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
+				+  ( NoncorporateFK_1    != null ? ", @NoncorporateFK_1 = " + Utils.valNull(NoncorporateFK_1.ToString(), true) : "")
+				+  ( NoncorporateFK_2    != null ? ", @NoncorporateFK_2 = " + Utils.valNull(NoncorporateFK_2.ToString(), true) : "")
+				+  ( TaxClassificationFK_1    != null ? ", @TaxClassificationFK_1 = " + Utils.valNull(TaxClassificationFK_1.ToString(), true) : "")
+				+  ( TaxClassificationFK_2    != null ? ", @TaxClassificationFK_2 = " + Utils.valNull(TaxClassificationFK_2.ToString(), true) : "")
+				+  ( TaxAuthorityFK_1    != null ? ", @TaxAuthorityFK_1 = " + Utils.valNull(TaxAuthorityFK_1.ToString(), true) : "")
+				+  ( TaxAuthorityFK_2    != null ? ", @TaxAuthorityFK_2 = " + Utils.valNull(TaxAuthorityFK_2.ToString(), true) : "")
 				; 
 		}
 
