@@ -145,6 +145,8 @@ namespace ErpWeb.Services.Models
             if (!string.IsNullOrEmpty(sqlFilter))
                 if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by ") && !sqlFilter.Trim().ToLower().StartsWith("where "))
                     sqlFilter = " and " + sqlFilter;
+                else if (sqlFilter.Trim().ToLower().StartsWith("where "))
+                    sqlFilter = " and " + sqlFilter.Trim().Substring(6);
 
             return await DTO.NoncorporateTag(sql + sqlFilter + ";");
         }
@@ -156,6 +158,8 @@ namespace ErpWeb.Services.Models
             if (!string.IsNullOrEmpty(sqlFilter))
                 if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by ") && !sqlFilter.Trim().ToLower().StartsWith("where "))
                     sqlFilter = " and " + sqlFilter;
+                else if (sqlFilter.Trim().ToLower().StartsWith("where "))
+                    sqlFilter = " and " + sqlFilter.Trim().Substring(6);
 
             return await DTO.NoncorporateType(sql + sqlFilter + ";");
         }
