@@ -74,16 +74,16 @@ namespace ErpWeb.Services.Models
         {
              return 
 "{" +
-(  EntryID < 1 ? "//Id: null," : "Id: " + EntryID.ToString() + ",")  +
-( string.IsNullOrEmpty(NoncorporateWorkHistoryAttachmentTypeName) ? "//Name: null," : "Name: \"" + NoncorporateWorkHistoryAttachmentTypeName + "\",")  +
+(  EntryID < 1 ? "/*Id: null,*/" : "Id: " + EntryID.ToString() + ",")  +
+( string.IsNullOrEmpty(NoncorporateWorkHistoryAttachmentTypeName) ? "/*Name: null,*/" : "Name: \"" + NoncorporateWorkHistoryAttachmentTypeName + "\",")  +
 "Required: " + IsRequired + "," +
-( CreatedBy == null ? "//CreatedBy: null," : "CreatedBy: " + CreatedBy.ToString() + ",")  +
-( CreatedOn == null ? "//CreatedOn: null," : "CreatedOn: " + CreatedOn.ToString() + ",")  +
-( UpdatedBy == null ? "//UpdatedBy: null," : "UpdatedBy: " + UpdatedBy.ToString() + ",")  +
-( UpdatedOn == null ? "//UpdatedOn: null," : "UpdatedOn: " + UpdatedOn.ToString() + ",")  +
-"//Deleted: null," +
+( CreatedBy == null ? "/*CreatedBy: null,*/" : "CreatedBy: " + CreatedBy.ToString() + ",")  +
+( CreatedOn == null ? "/*CreatedOn: null,*/" : "CreatedOn: " + CreatedOn.ToString() + ",")  +
+( UpdatedBy == null ? "/*UpdatedBy: null,*/" : "UpdatedBy: " + UpdatedBy.ToString() + ",")  +
+( UpdatedOn == null ? "/*UpdatedOn: null,*/" : "UpdatedOn: " + UpdatedOn.ToString() + ",")  +
+"/*Deleted: null,*/" +
 "Deleted: " + IsDeleted + "," +
-"//RowVersion: null," +
+"/*RowVersion: null,*/" +
 "RowVersion: " + SysRowVersion + "," +
 "}";
         }
@@ -153,6 +153,7 @@ namespace ErpWeb.Services.Models
  
     }
 
+    [Bind(Exclude = "SysDataSP")]
     public class NoncorporateWorkHistoryAttachmentType_Search
     {
         private string _SysDataSP = "sp_data";
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXECUTE einboxApis.dbo." + SysDataSP + " @pType = 'Search', @pEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                "', @pSessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+                "', @pSessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                  (this.EntryID_1 == null ? "" : ", @pEntryID1 = " + Utils.valNull(this.EntryID_1.ToString(), true)) +
                  (this.EntryID_2 == null ? "" : ", @pEntryID2 = " + Utils.valNull(this.EntryID_2.ToString(), true)) +
                  (this.NoncorporateWorkHistoryAttachmentTypeName_1 == null ? "" : ", @pNoncorporateWorkHistoryAttachmentTypeName1 = " + Utils.valNull(this.NoncorporateWorkHistoryAttachmentTypeName_1, false)) +
