@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return @"select * from tbNoticeType t " + @"\r" + @"\n" + @" " + @"\r" + @"\n" + @" WHERE EntryID = ";
+                return @"select * from tbNoticeType t " + "\r" + "\n" + @" " + "\r" + "\n" + @" WHERE EntryID = ";
             }
         }
         public override string ToString()
