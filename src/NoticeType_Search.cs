@@ -44,7 +44,8 @@ namespace ErpWeb.Services.Models
                 @" @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                 (this.EntryID_1 == null ? "" : @", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)),
                 (this.EntryID_2 == null ? "" : @", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)),
-                (this.NoticeTypeName_1 == null ? "" : @", @NoticeTypeName_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.NoticeTypeName_1, false))
+                (this.NoticeTypeName_1 == null ? "" : @", @NoticeTypeName_1=" + ErpWeb.Services.MyCode.Utils.valNull(this.NoticeTypeName_1, false)),
+                (this.NoticeTypeName_2 == null ? "" : @", @NoticeTypeName_2=" + ErpWeb.Services.MyCode.Utils.valNull(this.NoticeTypeName_2, false))
             );
         }
 
