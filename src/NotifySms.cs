@@ -126,10 +126,10 @@ namespace ErpWeb.Services.Models
         public string ToStringJson(bool withParents = true)
         {
             string txt = "";
-            txt = ToStringUrlParameters(withParents).Replace("~", "&").Replace("!!", "=");
+            txt = ToStringUrlParameters(withParents).Replace("~~", "~").Replace("~}", "}").Replace("~", "&").Replace("!!", "=");
             txt = txt.Replace("&", "\",\"");
             txt = txt.Replace("=", "\":\"");
-            txt = txt.Replace("{\',", "{");
+            txt = txt.Replace("{\",", "{").Replace("}", "\"}").Replace(":\"{", ":{").Replace("}\"", "}");
             return txt;
         }
         public string ToStringUrlParameters(bool withParents = false)
