@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("{","[").Replace("}","{").Replace(",",",\r\n").Replace("\"","'").Replace("/","__"); ; 
+            return ToStringUrlParameters(withParents); 
         }
 		
         public string ToStringUrlParameters(bool withParents = false)
