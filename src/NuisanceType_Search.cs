@@ -8,8 +8,8 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return 
-                "Select " + SysDataSP + " " +
-                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1").ToString() + " " +
+                "Exec " + SysDataSP + " " +
+                ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1").ToString() + ", " +
                 ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1").ToString() + " " +
                 (EntryID_1 == null ? "" : ", @EntryID1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))  +
                 (EntryID_2 == null ? "" : ", @EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))  +
