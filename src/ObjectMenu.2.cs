@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") +
-                   (ObjectsFK < 1 ? "" : (!withParents ? ("ObjectsFK=" + ObjectsFK + "&") : ("&curlyOpen;" + ObjectsObjectsFK.ToStringUrlParameters(withParents) + "&curlyClose;") )) +
+                   (ObjectsFK < 1 ? "" : (!withParents ? ("ObjectsFK=" + ObjectsFK + "&") : ("&curlyOpen;" + ObjectsObjectsFK?.ToStringUrlParameters(withParents) + "&curlyClose;") )) +
                    (string.IsNullOrEmpty(MenuName) ? "MenuName=&" : "MenuName=" + MenuName + "&") +
                    (string.IsNullOrEmpty(SortOrder) ? "SortOrder=&" : "SortOrder=" + SortOrder + "&") + 
                    (!SecLevel.HasValue ? "SecLevel=&" : "SecLevel=" + SecLevel + "&") +
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
                    (string.IsNullOrEmpty(CustomerFilter) ? "CustomerFilter=&" : "CustomerFilter=" + CustomerFilter + "&") +
                    (string.IsNullOrEmpty(DisplayFields) ? "DisplayFields=&" : "DisplayFields=" + DisplayFields + "&") +
                    (string.IsNullOrEmpty(sqlAction) ? "sqlAction=&" : "sqlAction=" + sqlAction + "&") +
-                 (CategoryFK < 1 ? "" : withParents ? "&curlyOpen;" + CategoryCategoryFK.ToStringUrlParameters(withParents) + "&curlyClose;" : "CategoryFK=" + CategoryFK + "&") +
+                 (CategoryFK < 1 ? "" : withParents ? "&curlyOpen;" + CategoryCategoryFK?.ToStringUrlParameters(withParents) + "&curlyClose;" : "CategoryFK=" + CategoryFK + "&") +
                  "IsReportMenu=" + IsReportMenu + "&" +
                    (string.IsNullOrEmpty(SysDataSProc) ? "SysDataSProc=&" : "SysDataSProc=" + SysDataSProc + "&") +
                    (string.IsNullOrEmpty(Controller) ? "Controller=&" : "Controller=" + Controller + "&") +
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ObjectsFK < 1) return null;
-                return _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("and IsDeleted = 0 and EntryID = " + ObjectsFK)[0]);
+                return _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("and IsDeleted = 0 and EntryID = " + ObjectsFK).FirstOrDefault());
             }
         }
         #endif
@@ -376,7 +376,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CategoryFK < 1) return null;
-                return _CategoryCategoryFK ?? (_CategoryCategoryFK = DTO.Category_X("and IsDeleted = 0 and EntryID = " + CategoryFK)[0]);
+                return _CategoryCategoryFK ?? (_CategoryCategoryFK = DTO.Category_X("and IsDeleted = 0 and EntryID = " + CategoryFK).FirstOrDefault());
             }
         }
         #endif
