@@ -215,6 +215,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(withParents)
                             .Replace("&curlyOpen;", "{").Replace("&curlyClose;", "}")
+                            .Replace("\\", "\\\\")
                             .Replace("\"", "\\\"")
                             .Replace("'", "\\\'")
                             .Replace("\n", "\\n");

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ObjectMenu.2.cs
         public string _ModelName => "ObjectMenu"; 
         public string _TableName => "tbObjectMenu"; 
-        public string _SelectSQL => "Select ObjectMenu.*, FROM tbObjectMenu as ObjectMenu" +
+        public string _SelectSQL => "Select ObjectMenu.* FROM tbObjectMenu as ObjectMenu" +
             " left outer join tbObjects as ObjectMenu_ObjectsFK on ObjectMenu_ObjectsFK.EntryID = ObjectMenu.ObjectsFK ";
         #endif
 
@@ -47,48 +47,50 @@ namespace ErpWeb.Services.Models
                 (ObjectsFK < 1 ? "" :
                     (!withParents ? "\"ObjectsFK\":\"" + ObjectsFK.ToString() + "\"," :
                       "\"tbObjects_ObjectsFK\":" + ObjectsObjectsFK.ToStringUrlParameters(withParents) + ",")) +
-                "\"MenuName" + "\":" + (string.IsNullOrEmpty(MenuName) ? "null" : ("\"" + MenuName + "\"")) + "," +
-                "\"SortOrder" + "\":" + (string.IsNullOrEmpty(SortOrder) ? "null" : ("\"" + SortOrder + "\"")) + "," +
+                "\"MenuName" + "\":" + (string.IsNullOrEmpty(MenuName) ? "null" : ("\"" + JsonEsc(MenuName) + "\"")) + "," +
+                "\"SortOrder" + "\":" + (string.IsNullOrEmpty(SortOrder) ? "null" : ("\"" + JsonEsc(SortOrder) + "\"")) + "," +
                 "\"SecLevel" + "\":" + (SecLevel == null ? "null" : ("\"" + SecLevel.ToString() + "\"")) + "," +
             "\"IsInAdminMenu" + "\":" + ("\"" + IsInAdminMenu.ToString() + "\"") + "," +
             "\"IsInUserMenu" + "\":" + ("\"" + IsInUserMenu.ToString() + "\"") + "," +
             "\"IsInCorporateMenu" + "\":" + ("\"" + IsInCorporateMenu.ToString() + "\"") + "," +
             "\"IsInPublicMenu" + "\":" + ("\"" + IsInPublicMenu.ToString() + "\"") + "," +
             "\"IsInCustomerMenu" + "\":" + ("\"" + IsInCustomerMenu.ToString() + "\"") + "," +
-                "\"UserFilter" + "\":" + (string.IsNullOrEmpty(UserFilter) ? "null" : ("\"" + UserFilter + "\"")) + "," +
-                "\"AdminFilter" + "\":" + (string.IsNullOrEmpty(AdminFilter) ? "null" : ("\"" + AdminFilter + "\"")) + "," +
-                "\"CorporateFilter" + "\":" + (string.IsNullOrEmpty(CorporateFilter) ? "null" : ("\"" + CorporateFilter + "\"")) + "," +
-                "\"PublicFilter" + "\":" + (string.IsNullOrEmpty(PublicFilter) ? "null" : ("\"" + PublicFilter + "\"")) + "," +
-                "\"CustomerFilter" + "\":" + (string.IsNullOrEmpty(CustomerFilter) ? "null" : ("\"" + CustomerFilter + "\"")) + "," +
-                "\"DisplayFields" + "\":" + (string.IsNullOrEmpty(DisplayFields) ? "null" : ("\"" + DisplayFields + "\"")) + "," +
-                "\"sqlAction" + "\":" + (string.IsNullOrEmpty(sqlAction) ? "null" : ("\"" + sqlAction + "\"")) + "," +
+                "\"UserFilter" + "\":" + (string.IsNullOrEmpty(UserFilter) ? "null" : ("\"" + JsonEsc(UserFilter) + "\"")) + "," +
+                "\"AdminFilter" + "\":" + (string.IsNullOrEmpty(AdminFilter) ? "null" : ("\"" + JsonEsc(AdminFilter) + "\"")) + "," +
+                "\"CorporateFilter" + "\":" + (string.IsNullOrEmpty(CorporateFilter) ? "null" : ("\"" + JsonEsc(CorporateFilter) + "\"")) + "," +
+                "\"PublicFilter" + "\":" + (string.IsNullOrEmpty(PublicFilter) ? "null" : ("\"" + JsonEsc(PublicFilter) + "\"")) + "," +
+                "\"CustomerFilter" + "\":" + (string.IsNullOrEmpty(CustomerFilter) ? "null" : ("\"" + JsonEsc(CustomerFilter) + "\"")) + "," +
+                "\"DisplayFields" + "\":" + (string.IsNullOrEmpty(DisplayFields) ? "null" : ("\"" + JsonEsc(DisplayFields) + "\"")) + "," +
+                "\"sqlAction" + "\":" + (string.IsNullOrEmpty(sqlAction) ? "null" : ("\"" + JsonEsc(sqlAction) + "\"")) + "," +
                 (CategoryFK < 1 ? "" :
                     (!withParents ? "\"CategoryFK\":\"" + CategoryFK.ToString() + "\"," :
                       "\"tbCategories_CategoryFK\":" + CategoryCategoryFK.ToStringUrlParameters(withParents) + ",")) +
             "\"IsReportMenu" + "\":" + ("\"" + IsReportMenu.ToString() + "\"") + "," +
-                "\"SysDataSProc" + "\":" + (string.IsNullOrEmpty(SysDataSProc) ? "null" : ("\"" + SysDataSProc + "\"")) + "," +
-                "\"Controller" + "\":" + (string.IsNullOrEmpty(Controller) ? "null" : ("\"" + Controller + "\"")) + "," +
-                "\"ViewObject" + "\":" + (string.IsNullOrEmpty(ViewObject) ? "null" : ("\"" + ViewObject + "\"")) + "," +
-                "\"Url" + "\":" + (string.IsNullOrEmpty(Url) ? "null" : ("\"" + Url + "\"")) + "," +
-                "\"IconPath" + "\":" + (string.IsNullOrEmpty(IconPath) ? "null" : ("\"" + IconPath + "\"")) + "," +
-                "\"IconPath2" + "\":" + (string.IsNullOrEmpty(IconPath2) ? "null" : ("\"" + IconPath2 + "\"")) + "," +
+                "\"SysDataSProc" + "\":" + (string.IsNullOrEmpty(SysDataSProc) ? "null" : ("\"" + JsonEsc(SysDataSProc) + "\"")) + "," +
+                "\"Controller" + "\":" + (string.IsNullOrEmpty(Controller) ? "null" : ("\"" + JsonEsc(Controller) + "\"")) + "," +
+                "\"ViewObject" + "\":" + (string.IsNullOrEmpty(ViewObject) ? "null" : ("\"" + JsonEsc(ViewObject) + "\"")) + "," +
+                "\"Url" + "\":" + (string.IsNullOrEmpty(Url) ? "null" : ("\"" + JsonEsc(Url) + "\"")) + "," +
+                "\"IconPath" + "\":" + (string.IsNullOrEmpty(IconPath) ? "null" : ("\"" + JsonEsc(IconPath) + "\"")) + "," +
+                "\"IconPath2" + "\":" + (string.IsNullOrEmpty(IconPath2) ? "null" : ("\"" + JsonEsc(IconPath2) + "\"")) + "," +
                 "\"CodingStarted" + "\":" + (CodingStarted == null ? "null" : ("\"" + CodingStarted.ToString() + "\"")) + "," +
                 "\"CodingCompleted" + "\":" + (CodingCompleted == null ? "null" : ("\"" + CodingCompleted.ToString() + "\"")) + "," +
                 "\"SmsDelayMinutes" + "\":" + (SmsDelayMinutes == null ? "null" : ("\"" + SmsDelayMinutes.ToString() + "\"")) + "," +
                 "\"EmailDelayMinutes" + "\":" + (EmailDelayMinutes == null ? "null" : ("\"" + EmailDelayMinutes.ToString() + "\"")) + "," +
                 "\"DashboardDelayMinutes" + "\":" + (DashboardDelayMinutes == null ? "null" : ("\"" + DashboardDelayMinutes.ToString() + "\"")) + "," +
-                "\"Notes" + "\":" + (string.IsNullOrEmpty(Notes) ? "null" : ("\"" + Notes + "\"")) + "," +
+                "\"Notes" + "\":" + (string.IsNullOrEmpty(Notes) ? "null" : ("\"" + JsonEsc(Notes) + "\"")) + "," +
                 "\"CreatedBy" + "\":" + (CreatedBy == null ? "null" : ("\"" + CreatedBy.ToString() + "\"")) + "," +
                 "\"CreatedOn" + "\":" + (CreatedOn == null ? "null" : ("\"" + CreatedOn.ToString() + "\"")) + "," +
                 "\"UpdatedBy" + "\":" + (UpdatedBy == null ? "null" : ("\"" + UpdatedBy.ToString() + "\"")) + "," +
                 "\"UpdatedOn" + "\":" + (UpdatedOn == null ? "null" : ("\"" + UpdatedOn.ToString() + "\"")) + "," +
             "\"IsDeleted" + "\":" + ("\"" + IsDeleted.ToString() + "\"") + "," +
                 "\"SysRowVersion" + "\":" + ("\"" + SysRowVersion.ToString() + "\"") + "," +
-                "\"SysRef" + "\":" + (string.IsNullOrEmpty(SysRef) ? "null" : ("\"" + SysRef + "\"")) +
+                "\"SysRef" + "\":" + (string.IsNullOrEmpty(SysRef) ? "null" : ("\"" + JsonEsc(SysRef) + "\"")) +
             "}";
         }
 
 
+
+        private static string JsonEsc(string s) => s.Replace("\\", "\\\\").Replace("\"", "\\\"");
 
         public string ToStringUrl()
         {
