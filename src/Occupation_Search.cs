@@ -18,6 +18,7 @@ namespace ErpWeb.Services.Models
         public string Search() => $@"EXEC { SysDataSP } @SessionUserFK = { Utils.GetSessionValue<int>(Sessions.UserEntryID) }, @SessionID = { Utils.GetSessionValue<int>(Sessions.SessionID, 0) }" +
                                   (EntryID_1.HasValue ? $", @EntryID_1 = { Utils.valNull(EntryID_1.ToString(), true) }" : "") +
                                   (EntryID_2.HasValue ? $", @EntryID_2 = { Utils.valNull(EntryID_2.ToString(), true) }" : "") +
-                                  (OccupationName_1 != null ? $", @OccupationName_1 = { Utils.valNull(OccupationName_1) }" : "");
+                                  (OccupationName_1 != null ? $", @OccupationName_1 = { Utils.valNull(OccupationName_1) }" : "") +
+                                  (OccupationName_2 != null ? $", @OccupationName_2 = { Utils.valNull(OccupationName_2) }" : "");
     }
 }
