@@ -18,7 +18,7 @@ namespace ErpWeb.Services.Models
 		public string _ModelName => "OfficerDesignation";
 		public string _TableName => "tbOfficerDesignation";
 		public string _SelectSQL => $"";
-		private static string _QP = "";
+		private string _QP = "";
 		public string ?_QueryParameters { get { return _QP; } set { _QP = value ?? ""; } }
 
 		#endregion =============================================================
@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<Models.CorporateOfficers>> CorporateOfficersOfficerDesignationFKs(string sqlFilter = "")
 		{
-			string SQLCommand = $"addsys.spSysData @p0, @p1 {CorporateOfficers.Fields} FROM tbCorporateOfficers where OfficerDesignationFK = @p0 {sqlFilter}";
+			string SQLCommand = $"addsys.spSysData @p0, @p1 {CorporateOfficers.Fields} FROM tbCorporateOfficers where OfficerDesignationFK = {EntryID.ToString(CultureInfo.InvariantCulture)} {sqlFilter}";
 			object[] param = new object[] { GetSessionValue(Sessions.UserEntryID), GetSessionValue(Sessions.SessionID) };
 
 			ErpWebContext db = new ErpWebContext();
@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<Models.MeetingParticipant>> MeetingParticipantDesignationFKs(string sqlFilter = "")
 		{
-			string SQLCommand = $"addsys.spSysData @p0, @p1 {MeetingParticipant.Fields} FROM tbMeetingParticipant where DesignationFK = @p0 {sqlFilter}";
+			string SQLCommand = $"addsys.spSysData @p0, @p1 {MeetingParticipant.Fields} FROM tbMeetingParticipant where DesignationFK = {EntryID.ToString(CultureInfo.InvariantCulture)} {sqlFilter}";
 			object[] param = new object[] { GetSessionValue(Sessions.UserEntryID), GetSessionValue(Sessions.SessionID) };
 
 			ErpWebContext db = new ErpWebContext();
