@@ -110,12 +110,12 @@ namespace ErpWeb.Services.Models
             return  @"SET NOCOUNT ON;
 DECLARE @RC INT;
 EXECUTE @RC = " + SysDataSP + @"
-@ActionType = 'ALL'
-,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+'ALL'
+," + Utils.GetSessionValue(Sessions.UserEntryID) +
 @"
-,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+," + Utils.GetSessionValue(Sessions.SessionID) +
 @"
-" + Utils.valNull(search) + @"
+," + Utils.valNull(search) + @"
 " + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
 @"
 " + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) +
@@ -126,12 +126,12 @@ EXECUTE @RC = " + SysDataSP + @"
             return  @"SET NOCOUNT ON;
 DECLARE @RC INT;
 EXECUTE @RC = " + SysDataSP + @"
-@ActionType = 'ALL'
-,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+'ALL'
+," + Utils.GetSessionValue(Sessions.UserEntryID) +
 @"
-,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+," + Utils.GetSessionValue(Sessions.SessionID) +
 @"
-" + Utils.valNull(search) + @"
+," + Utils.valNull(search) + @"
 " + ",-1" +
 "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -140,12 +140,12 @@ EXECUTE @RC = " + SysDataSP + @"
             return  @"SET NOCOUNT ON;
 DECLARE @RC INT;
 EXECUTE @RC = " + SysDataSP + @"
-@ActionType = 'ALL'
-,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+'ALL'
+," + Utils.GetSessionValue(Sessions.UserEntryID) +
 @"
-,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+," + Utils.GetSessionValue(Sessions.SessionID) +
 @"
-" + Utils.valNull(search) + @"
+," + Utils.valNull(search) + @"
 " + ",-2" +
 "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -154,12 +154,12 @@ EXECUTE @RC = " + SysDataSP + @"
             return  @"SET NOCOUNT ON;
 DECLARE @RC INT;
 EXECUTE @RC = " + SysDataSP + @"
-@ActionType = 'ALL'
-,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+'ALL'
+," + Utils.GetSessionValue(Sessions.UserEntryID) +
 @"
-,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+," + Utils.GetSessionValue(Sessions.SessionID) +
 @"
-" + Utils.valNull(search) + @"
+," + Utils.valNull(search) + @"
 " + ",-3" +
 "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -168,12 +168,12 @@ EXECUTE @RC = " + SysDataSP + @"
             return  @"SET NOCOUNT ON;
 DECLARE @RC INT;
 EXECUTE @RC = " + SysDataSP + @"
-@ActionType = 'ALL'
-,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
+'ALL'
+," + Utils.GetSessionValue(Sessions.UserEntryID) +
 @"
-,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
+," + Utils.GetSessionValue(Sessions.SessionID) +
 @"
-" + Utils.valNull(search) + @"
+," + Utils.valNull(search) + @"
 " + ",-4" +
 "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
