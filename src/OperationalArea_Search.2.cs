@@ -49,7 +49,8 @@ namespace ErpWeb.Services.Models
                         ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
                 (EntryID_1 ==  null? "" : @",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true))+
                 (EntryID_2 ==  null? "" : @",@EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true))+
-                (OperationalAreaName_1 ==  null? "" : @",@OperationalAreaName_1 = " + MyCode.Utils.valNull(OperationalAreaName_1, false))
+                (OperationalAreaName_1 ==  null? "" : @",@OperationalAreaName_1 = " + MyCode.Utils.valNull(OperationalAreaName_1, false))+
+                (OperationalAreaName_2 ==  null? "" : @",@OperationalAreaName_2 = " + MyCode.Utils.valNull(OperationalAreaName_2, false))
                 ;
 
             return sqlCondition;
