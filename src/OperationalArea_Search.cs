@@ -35,9 +35,10 @@ EXECUTE @RC = " + SysDataSP + @"
 @ActionType = 'ALL'
 ,@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
 @"  ,@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-(EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "") +
-(EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(), true) : "") +
-(OperationalAreaName_1 != null ? ",@OperationalAreaName_1=" + Utils.valNull(OperationalAreaName_1) : "");
+(EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+(EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
+(OperationalAreaName_1 != null ? ",@OperationalAreaName_1=" + Utils.valNull(OperationalAreaName_1) : "") +
+(OperationalAreaName_2 != null ? ",@OperationalAreaName_2=" + Utils.valNull(OperationalAreaName_2) : "");
             return search;
         }
     }
