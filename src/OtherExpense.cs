@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 		public string _TableName => "tbOtherExpense";
 		public string _SelectSQL => $"";
 		#endif
-		private static string _QP = "";
+		private string _QP = "";
 		public string ?_QueryParameters { get { return _QP; } set { _QP = value ?? ""; } }
 
 
