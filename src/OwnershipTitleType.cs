@@ -41,14 +41,14 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
-                $"EntryID={(EntryID < 1 ? "" : EntryID.ToString() + "&")}" +
-                $"OwnershipTitleTypeName={(string.IsNullOrEmpty(OwnershipTitleTypeName) ? "" : "&" + OwnershipTitleTypeName + "&")}" +
-                $"CreatedBy={(!CreatedBy.HasValue ? "" : "&" + CreatedBy.ToString() + "&")}" +
-                $"CreatedOn={(!CreatedOn.HasValue ? "" : "&" + CreatedOn.ToString() + "&")}" +
-                $"UpdatedBy={(!UpdatedBy.HasValue ? "" : "&" + UpdatedBy.ToString() + "&")}" +
-                $"UpdatedOn={(!UpdatedOn.HasValue ? "" : "&" + UpdatedOn.ToString() + "&")}" +
-                $"IsDeleted={"&"}{IsDeleted}&" +
-                $"SysRowVersion={"&"}{SysRowVersion}&" +
+                $"EntryID={(EntryID < 1 ? "" : EntryID.ToString())}&" +
+                $"OwnershipTitleTypeName={(string.IsNullOrEmpty(OwnershipTitleTypeName) ? "" : OwnershipTitleTypeName)}&" +
+                $"CreatedBy={(!CreatedBy.HasValue ? "" : CreatedBy.ToString())}&" +
+                $"CreatedOn={(!CreatedOn.HasValue ? "" : CreatedOn.ToString())}&" +
+                $"UpdatedBy={(!UpdatedBy.HasValue ? "" : UpdatedBy.ToString())}&" +
+                $"UpdatedOn={(!UpdatedOn.HasValue ? "" : UpdatedOn.ToString())}&" +
+                $"IsDeleted={IsDeleted}&" +
+                $"SysRowVersion={SysRowVersion}&" +
                 $"";
         }
 
