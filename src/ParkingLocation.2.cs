@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 		public DateTime? ClosingDate {get; set;}
 
 		[Display(Name="Closing Time")]
-		[DataType(DataType.Date)]
+		[DataType(DataType.DateTime)]
 		[DisplayFormat(DataFormatString="{0:dd-MMM-yyyy HH:mm:ss}", ApplyFormatInEditMode=true)]
 		public DateTime? ClosingTime {get; set;}
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "?" +
 				(EntryID < 1 ? "EntryID=" : "EntryID='" + EntryID.ToString() + "'") +
-				(AddressLocationFK < 1 ? "" :  withParents ? "&AddressLocation=" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) : "&AddressLocationFK='" + AddressLocationFK.ToString() + "'") +
+				(AddressLocationFK < 1 ? "" :  withParents ? "&AddressLocation=" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "}" : "&AddressLocationFK='" + AddressLocationFK.ToString() + "'") +
 				(ParkingCapacity < 1 ? "&ParkingCapacity=" : "&ParkingCapacity='" + ParkingCapacity.ToString() + "'") +
 				"&IsToiletAvailable='" + IsToiletAvailable.ToString() +
 				"'&IsRestaurantAvailable='" + IsRestaurantAvailable.ToString() +
@@ -145,49 +145,49 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<ParkingAttendant>> ParkingAttendantParkingLocationFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
-			return await DTO.ParkingAttendant(new ParkingAttendant()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+			return await DTO.ParkingAttendant(new ParkingAttendant()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<ParkingLocationAttachment>> ParkingLocationAttachmentParkingLocationFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
-			return await DTO.ParkingLocationAttachment(new ParkingLocationAttachment()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+			return await DTO.ParkingLocationAttachment(new ParkingLocationAttachment()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<ParkingLocationOwner>> ParkingLocationOwnerParkingLocationFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
-			return await DTO.ParkingLocationOwner(new ParkingLocationOwner()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+			return await DTO.ParkingLocationOwner(new ParkingLocationOwner()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<ParkingLocationSplit>> ParkingLocationSplitParkingLocationFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
-			return await DTO.ParkingLocationSplit(new ParkingLocationSplit()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+			return await DTO.ParkingLocationSplit(new ParkingLocationSplit()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<ParkingReservation>> ParkingReservationParkingLocationFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
-			return await DTO.ParkingReservation(new ParkingReservation()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+			return await DTO.ParkingReservation(new ParkingReservation()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<ParkingZoneCoverage>> ParkingZoneCoverageParkingLocationFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
-			return await DTO.ParkingZoneCoverage(new ParkingZoneCoverage()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+			return await DTO.ParkingZoneCoverage(new ParkingZoneCoverage()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<VehicleParking>> VehicleParkingParkingLocationFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
-			return await DTO.VehicleParking(new VehicleParking()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+			return await DTO.VehicleParking(new VehicleParking()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		public virtual async Task<ICollection<VehicleParkingRate>> VehicleParkingRateParkingLocationFKs(string sqlFilter = "")
 		{
 			if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " AND " + sqlFilter; };
-			return await DTO.VehicleParkingRate(new VehicleParkingRate()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+			return await DTO.VehicleParkingRate(new VehicleParkingRate()._SelectSQL + " WHERE ParkingLocationFK = " + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + " ORDER BY EntryID"));
 		}
 
 		private AddressLocation _addressLocation;
