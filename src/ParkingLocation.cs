@@ -516,7 +516,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<ParkingAttendant>> ParkingAttendantParkingLocationFKs(string sqlFilter = "")
         {
-            return await DTO.ParkingAttendant_X(ParkingAttendant.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.ParkingAttendant_X(ParkingAttendant.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
 
@@ -541,7 +541,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<ParkingLocationAttachment>> ParkingLocationAttachmentParkingLocationFKs(string sqlFilter = "")
         {
-            return await DTO.ParkingLocationAttachment_X(ParkingLocationAttachment.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.ParkingLocationAttachment_X(ParkingLocationAttachment.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
 
@@ -566,7 +566,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<ParkingLocationOwner>> ParkingLocationOwnerParkingLocationFKs(string sqlFilter = "")
         {
-            return await DTO.ParkingLocationOwner_X(ParkingLocationOwner.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.ParkingLocationOwner_X(ParkingLocationOwner.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
 
@@ -591,7 +591,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<ParkingLocationSplit>> ParkingLocationSplitParkingLocationFKs(string sqlFilter = "")
         {
-            return await DTO.ParkingLocationSplit_X(ParkingLocationSplit.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.ParkingLocationSplit_X(ParkingLocationSplit.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
 
@@ -616,7 +616,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<ParkingReservation>> ParkingReservationParkingLocationFKs(string sqlFilter = "")
         {
-            return await DTO.ParkingReservation_X(ParkingReservation.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.ParkingReservation_X(ParkingReservation.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
 
@@ -641,7 +641,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<ParkingZoneCoverage>> ParkingZoneCoverageParkingLocationFKs(string sqlFilter = "")
         {
-            return await DTO.ParkingZoneCoverage_X(ParkingZoneCoverage.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.ParkingZoneCoverage_X(ParkingZoneCoverage.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
 
@@ -666,7 +666,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<VehicleParking>> VehicleParkingParkingLocationFKs(string sqlFilter = "")
         {
-            return await DTO.VehicleParking_X(VehicleParking.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.VehicleParking_X(VehicleParking.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
 
@@ -691,7 +691,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ParkingLocation.2.cs
         public virtual async Task<ICollection<VehicleParkingRate>> VehicleParkingRateParkingLocationFKs(string sqlFilter = "")
         {
-            return await DTO.VehicleParkingRate_X(VehicleParkingRate.SQLPart + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return await DTO.VehicleParkingRate_X(VehicleParkingRate.SQLPart + " AND ParkingLocationFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endif
 
