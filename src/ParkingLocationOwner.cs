@@ -39,7 +39,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public override string ToString()
 		{
-			return this.ToStringUrlParameters(withParents: false).Replace("{[{", "{").Replace("}]}", "{").Replace("}],", "");
+			return this.ToStringUrlParameters(withParents: false).Replace("{[{", "{").Replace("}]}", "}").Replace("}],", "");
 		}
 		#endif
 
@@ -47,7 +47,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 		{
 			return this.ToStringUrlParameters(withParents: withParents)
 					.Replace("{[{", "{")
-					.Replace("}]}", "{")
+					.Replace("}]}", "}")
 					.Replace("=True", ":true")
 					.Replace("=False", ":false")
 					.Replace("=", ":");
@@ -75,7 +75,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 		#if REPEAT // built in ParkingLocationOwner.2.cs
 		public string ToStringUrl()
 		{
-			return this.ToStringUrlParameters(withParents: false).Replace("{", "").Replace("}", "").Replace("}],", "");
+			return this.ToStringUrlParameters(withParents: false).Replace("[{", "").Replace("}],", "").Replace("}]", "").Replace("{", "").Replace("}", "");
 		}
 		#endif
 
