@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[Display(Name = "ClosingTime")]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy HH:mm:ss}", ApplyFormatInEditMode = true)]
-		[DataType(DataType.Date)]
+		[DataType(DataType.DateTime)]
 		public DateTime? ClosingTime_1 { get; set; }
 
 		/// <summary>
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
 		[Display(Name = "ClosingTime")]
 		[DisplayFormat(DataFormatString = "{0:dd-MMM-yyyy HH:mm:ss}", ApplyFormatInEditMode = true)]
-		[DataType(DataType.Date)]
+		[DataType(DataType.DateTime)]
 		[GenericCompare(CompareToPropertyName="ClosingTime_1", OperatorName= Common.GenericCompareOperator.GreaterThanOrEqual , ErrorMessage = "End value must be greater than or equal to start value")]
 		public DateTime? ClosingTime_2 { get; set; }
 
