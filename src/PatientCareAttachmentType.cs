@@ -185,11 +185,11 @@ namespace ErpWeb.Services.Models
         {
             return "exec " + SysDataSP + "In '" +
             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "','" +
-            ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
-            (EntryID_1 == null ? "" : " 'AND con.EntryID = '," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "") +
-            (EntryID_2 == null ? "" : " 'AND con.EntryID <= '," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "") +
-            (PatientCareAttachmentTypeName_1 == null ? "" : " 'AND con.PatientCareAttachmentTypeName = '," + ErpWeb.Services.MyCode.Utils.valNull(PatientCareAttachmentTypeName_1, false) + "") +
-            (IsRequired_1 == null ? "" : " 'AND con.IsRequired = '," + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) + "")
+            ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'" +
+            (EntryID_1 == null ? "" : ", 'AND con.EntryID >= '," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "") +
+            (EntryID_2 == null ? "" : ", 'AND con.EntryID <= '," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "") +
+            (PatientCareAttachmentTypeName_1 == null ? "" : ", 'AND con.PatientCareAttachmentTypeName = '," + ErpWeb.Services.MyCode.Utils.valNull(PatientCareAttachmentTypeName_1, false) + "") +
+            (IsRequired_1 == null ? "" : ", 'AND con.IsRequired = '," + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) + "")
             ;
         }
 
