@@ -144,13 +144,13 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PatientComplaintPatientFKs")]
         public virtual PatientCare PatientCarePatientFK {
             get {
-                return (this.PatientFK < 1) ? null : _PatientCarePatientFK ?? (_PatientCarePatientFK = DTO.PatientCare_X("AND tbPatientComplaint.EntryID = " + PatientFK.ToString())[0]);
+                return (this.PatientFK < 1) ? null : _PatientCarePatientFK ?? (_PatientCarePatientFK = DTO.PatientCare_X("SELECT * FROM tbPatientCare WHERE EntryID = " + PatientFK.ToString())[0]);
             }}
         [ForeignKey("ComplaintTypeFK")]
         [InverseProperty("PatientComplaintComplaintTypeFKs")]
         public virtual ComplaintType ComplaintTypeComplaintTypeFK {
             get {
-                return (this.ComplaintTypeFK < 1) ? null : _ComplaintTypeComplaintTypeFK ?? (_ComplaintTypeComplaintTypeFK = DTO.ComplaintType_X("AND tbPatientComplaint.EntryID = " + ComplaintTypeFK.ToString())[0]);
+                return (this.ComplaintTypeFK < 1) ? null : _ComplaintTypeComplaintTypeFK ?? (_ComplaintTypeComplaintTypeFK = DTO.ComplaintType_X("SELECT * FROM dbo.ComplaintType WHERE EntryID = " + ComplaintTypeFK.ToString())[0]);
             }}
         PatientCare _PatientCarePatientFK;
         ComplaintType _ComplaintTypeComplaintTypeFK;
