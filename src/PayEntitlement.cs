@@ -26,14 +26,14 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbPayEntitlement]"
 
 		public override string ToString()
 		{
-			return this.ToStringUrlParameters(withParents: false).Replace("{[{", "{").Replace("}]}", "{").Replace("}],", "");
+			return this.ToStringUrlParameters(withParents: false).Replace("{[{", "{").Replace("}]}", "}").Replace("}],", "");
 		}
 
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents: withParents)
 					.Replace("{[{", "{")
-					.Replace("}]}", "{")
+					.Replace("}]}", "}")
 					.Replace("=True", ":true")
 					.Replace("=False", ":false")
 					.Replace("=", ":");
