@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
         public string GradeName
         {
             get { return _GradeName; }
-            set { if (!value.Equals(_GradeName)) { _GradeName = value; IsModified = true; } }
+            set { if (!string.Equals(value, _GradeName)) { _GradeName = value; IsModified = true; } }
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -351,7 +351,7 @@ namespace ErpWeb.Services.Models
         public string SysRef
         {
             get { return _SysRef; }
-            set { if (!value.Equals(_SysRef)) { _SysRef = value; IsModified = true; } }
+            set { if (!string.Equals(value, _SysRef)) { _SysRef = value; IsModified = true; } }
         }
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
