@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 		//OneToMany one
 		public virtual async Task<System.Collections.Generic.ICollection<PayHistory>> PayHistoryPayGradeAmountFKs(string sqlFilter = "")
 		{
-			sqlFilter += "EntryID="+ EntryID.ToString();
+			sqlFilter = "SELECT * FROM tbPayHistory WHERE PayGradeAmountFK="+ EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter);
 			return await DTO.PayHistory(sqlFilter);
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
