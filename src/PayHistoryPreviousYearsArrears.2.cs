@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                    (PayItemFK < 1 ? "" : withParents ? OTWB.B(226680) + PayItemPayItemFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(226651) + PayItemFK.ToString() + OTWB.B(6461)) +
                    (pYear < 1 ? OTWB.B(371585) : OTWB.B(371564) + pYear.ToString() + OTWB.B(6461)) +
                    (pMonth < 1 ? OTWB.B(371631) : OTWB.B(371608) + pMonth.ToString() + OTWB.B(6461)) +
-                   (Amount < 1 ? OTWB.B(26584) : OTWB.B(26561) + Amount.ToString() + OTWB.B(6461)) +
+                   (Amount == 0 ? OTWB.B(26584) : OTWB.B(26561) + Amount.ToString() + OTWB.B(6461)) +
                    (!CurrencyFK.HasValue ? "" : withParents ? OTWB.B(189145) + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(189114) + CurrencyFK.ToString() + OTWB.B(6461)) +
                    (!CustomerBankAccountFK.HasValue ? "" : withParents ? OTWB.B(21360) + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(21307) + CustomerBankAccountFK.ToString() + OTWB.B(6461)) +
                    (!DeductionBeneficiaryFK.HasValue ? "" : withParents ? OTWB.B(529024) + CustomerDeductionBeneficiaryFK.ToStringUrlParameters(withParents) + OTWB.B(3607) : OTWB.B(528969) + DeductionBeneficiaryFK.ToString() + OTWB.B(6461)) +
