@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             {
                 // Ends at "@EntryID=", so the caller must append the numeric id before the text
                 // can be run.
-                return SysDataSP + " @TableN ='tbPayHistoryStaging', @EntryID=";
+                return "exec " + SysDataSP + ".dbo.sp_Table @TableN ='tbPayHistoryStaging', @EntryID=";
             }
         }
 
