@@ -132,8 +132,8 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PayHistoryRemitted>> PayHistoryRemittedPayHistoryUnremittedFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order ")) { sqlFilter = " where " + sqlFilter; }
-            return await DTO.PayHistoryRemitted(" and PayHistoryUnremittedFK='" + EntryID.ToString() + "' " + sqlFilter);
+            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order ")) { sqlFilter = " and " + sqlFilter; }
+            return await DTO.PayHistoryRemitted("SELECT * FROM tbPayHistoryRemitted WHERE PayHistoryUnremittedFK='" + EntryID.ToString() + "' " + sqlFilter);
         }
         #endregion Foreign Keys
 
