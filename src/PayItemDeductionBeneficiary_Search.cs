@@ -9,7 +9,7 @@ namespace ErpWeb.Services.Models
         public PayItemDeductionBeneficiary_Search()
         {
         }
-        private string _sysDataSP = "spWsStanbicAccountBalance_Search";
+        private string _sysDataSP = "spWsPayItemDeductionBeneficiary_Search";
         #if REPEAT // built in PayItemDeductionBeneficiary_Search.2.cs
         public string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
         public string Search()
