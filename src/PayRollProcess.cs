@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcess.2.cs
         public virtual Task<ICollection<PayRollProcessDetails>> PayRollProcessDetailsPayRollProcessFKs(string sqlFilter = "")
         {
-			var sql = PayRollProcessDetails._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
+			var sql = new PayRollProcessDetails()._SelectSQL + " where PayRollProcessFK = " + this.EntryID.ToString();
 			sql += string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter;
             return DTO.PayRollProcessDetails_X(sql);
         }
