@@ -37,11 +37,11 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("?", "{")
-                                                     .Replace("&", "\", ")
-                                                     .Replace("=", ": \"")
+            return (ToStringUrlParameters(withParents).TrimEnd('&') + "}").Replace("?", "{\"")
+                                                     .Replace("&", "\", \"")
+                                                     .Replace("=", "\": \"")
                                                      .Replace("}", "\" }")
-                                                     .Replace(": \"null", ": null");
+                                                     .Replace(": \"null\"", ": null");
         }
 
         public string ToStringUrlParameters(bool withParents = false)
