@@ -91,12 +91,12 @@ namespace ErpWeb.Services.Models
         {
             string[] x = new string[12];
             x[0] = "";
-            x[1] = (EntryID >= 1) ? ("&EntryID=" + EntryID.ToString() + "'") : "&EntryID=0";
+            x[1] = (EntryID >= 1) ? ("&EntryID=" + EntryID.ToString()) : "&EntryID=0";
             x[2] = string.IsNullOrEmpty(MethodOfBirthName) ? "" : "&MethodOfBirthName='" + MethodOfBirthName + "'";
-            x[3] = !CreatedBy.HasValue ? "" : "&CreatedBy=" + CreatedBy.ToString() + "'";
-            x[4] = !CreatedOn.HasValue ? "" : "&CreatedOn=" + CreatedOn.ToString() + "'";
-            x[5] = !UpdatedBy.HasValue ? "" : "&UpdatedBy=" + UpdatedBy.ToString() + "'";
-            x[6] = !UpdatedOn.HasValue ? "" : "&UpdatedOn=" + UpdatedOn.ToString() + "'";
+            x[3] = !CreatedBy.HasValue ? "" : "&CreatedBy=" + CreatedBy.ToString();
+            x[4] = !CreatedOn.HasValue ? "" : "&CreatedOn='" + CreatedOn.ToString() + "'";
+            x[5] = !UpdatedBy.HasValue ? "" : "&UpdatedBy=" + UpdatedBy.ToString();
+            x[6] = !UpdatedOn.HasValue ? "" : "&UpdatedOn='" + UpdatedOn.ToString() + "'";
             x[7] = "&IsDeleted=";
             x[8] = IsDeleted.ToString();
             x[9] = "&SysRowVersion=";
