@@ -347,7 +347,8 @@ namespace ErpWeb.Services.Models
 			    + "]]></Search><crt><![CDATA[FIRST]]></crt><Pg><![CDATA["
 			    + pageNo.ToString(CultureInfo.InvariantCulture) 
 			    + "]]></Pg><Sz><![CDATA["
-			    + pageSize.ToString(CultureInfo.InvariantCulture);
+			    + pageSize.ToString(CultureInfo.InvariantCulture)
+			    + "]]></Sz></Filter></Filters>'";
 		}
 			    
 		public static string RowFirst(int id, string search = "") 
@@ -359,7 +360,8 @@ namespace ErpWeb.Services.Models
 			    + "]]></Session><R><![CDATA[DST]]></R><Search><![CDATA["
 			    + MyCode.Utils.valNull(search).Replace("'", "''")
 			    + "]]></Search><crt><![CDATA[FIRST]]></crt><start_id><![CDATA["
-			    + id.ToString(CultureInfo.InvariantCulture);
+			    + id.ToString(CultureInfo.InvariantCulture)
+			    + "]]></start_id></Filter></Filters>'";
 		}
 		
 		public static string RowLast(int id, string search = "") 
@@ -371,7 +373,8 @@ namespace ErpWeb.Services.Models
 			    + "]]></Session><R><![CDATA[DST]]></R><Search><![CDATA["
 			    + MyCode.Utils.valNull(search).Replace("'", "''")
 			    + "]]></Search><crt><![CDATA[LAST]]></crt><start_id><![CDATA["
-			    + id.ToString(CultureInfo.InvariantCulture);
+			    + id.ToString(CultureInfo.InvariantCulture)
+			    + "]]></start_id></Filter></Filters>'";
 		}
 		
 		public static string RowPrevious(int id, string search = "") 
@@ -383,7 +386,8 @@ namespace ErpWeb.Services.Models
 			    + "]]></Session><R><![CDATA[DST]]></R><Search><![CDATA["
 			    + MyCode.Utils.valNull(search).Replace("'", "''")
 			    + "]]></Search><crt><![CDATA[PREV]]></crt><start_id><![CDATA["
-			    + id.ToString(CultureInfo.InvariantCulture);
+			    + id.ToString(CultureInfo.InvariantCulture)
+			    + "]]></start_id></Filter></Filters>'";
 		}
 		
 		public static string RowNext(int id, string search = "") 
@@ -395,7 +399,8 @@ namespace ErpWeb.Services.Models
 			    + "]]></Session><R><![CDATA[DST]]></R><Search><![CDATA["
 			    + MyCode.Utils.valNull(search).Replace("'", "''")
 			    + "]]></Search><crt><![CDATA[NEXT]]></crt><start_id><![CDATA["
-			    + id.ToString(CultureInfo.InvariantCulture);
+			    + id.ToString(CultureInfo.InvariantCulture)
+			    + "]]></start_id></Filter></Filters>'";
 		}
 		
 		#endregion
