@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
         public string _SelectSQL
         {
-            get { return "select entryID, vesselCrewFK, noncorporateFK, yearObtained, createdBy, createdOn, updatedBy, updatedOn, isDeleted, sysRowVersion, sysRef from tbVesselCrewCertification"; }
+            get { return "select entryID, noncorporateFK, vesselCrewQualificationFK, yearObtained, createdBy, createdOn, updatedBy, updatedOn, isDeleted, sysRowVersion, sysRef from tbVesselCrewCertification"; }
         }
 
         #endregion Properties
