@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             string sql = string.Format(_duplicateChecksql, plotOwnerShipProcessingAction.SortOrder.Replace("'", "''"));
 
             List<PlotOwnerShipProcessingAction> result1 = await CRUD.PlotOwnerShipProcessingAction(sql, 1, 10);
-            if (result1 != null && result1.Count > 0)
+            if (crudAction != Utils.CrudAction.Delete && result1 != null && result1.Any(r => r.EntryID != plotOwnerShipProcessingAction.EntryID))
             {
                 throw new Exception($"This 'Sort Order' exists already - a duplicate 'Sort Order'.\n" +
                                     $"Data-Entry validation should have prevented this, if it came from the data-entry screen.\n" +
