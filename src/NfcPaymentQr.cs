@@ -55,9 +55,9 @@ namespace ErpWeb.Services.Models
 		{
 			// The chain depends on its order. Escaping runs first so the quotes added later stay
 			// unescaped, "=" becomes the key/value separator, and the last two replacements drop
-			// the quotes around a nested "{...}" parent block. The "&" separators are not touched
-			// here, and any "=" inside a value is also turned into a separator.
-			return ToStringUrlParameters(withParents).Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("=", "\":\"").Replace("\",\"{", "\":{").Replace("}\",\"", "},\"");
+			// the quotes around a nested "{...}" parent block. Each "{" opens a quoted key and the
+			// "&" separators become pair delimiters, and any "=" inside a value is also turned into a separator.
+			return ToStringUrlParameters(withParents).Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("{", "{\"").Replace("=", "\":\"").Replace("&}", "\"}").Replace("&", "\",\"").Replace(":\"{", ":{").Replace("}\",\"", "},\"");
 		}
 
 
