@@ -86,17 +86,18 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "select * from " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-				+ (EntryID_1 == null ? "" : ",'> EntryID_1:" + Utils.valNull(EntryID_1.ToString(), true))
-				+ (EntryID_2 == null ? "" : ",'< EntryID_2:" + Utils.valNull(EntryID_2.ToString(), true))
-				+ (NotifyFK_1 == null ? "" : ",'> NotifyFK_1:" + Utils.valNull(NotifyFK_1.ToString(), true))
-				+ (NotifyFK_2 == null ? "" : ",'< NotifyFK_2:" + Utils.valNull(NotifyFK_2.ToString(), true))
-				+ (Filename_1 == null ? "" : ",'> Filename_1:" + Utils.valNull(Filename_1, false))
-				+ (FileSize_1 == null ? "" : ",'> FileSize_1:" + Utils.valNull(FileSize_1.ToString(), true))
-				+ (FileSize_2 == null ? "" : ",'< FileSize_2:" + Utils.valNull(FileSize_2.ToString(), true))
-				+ (MimeType_1 == null ? "" : ",'> MimeType_1:" + Utils.valNull(MimeType_1, false))
-				+ (Notes_1 == null ? "" : ",'> Notes_1:" + Utils.valNull(Notes_1, false))
-				+ (AttachmentType_1 == null ? "" : ",'> AttachmentType_1:" + Utils.valNull(AttachmentType_1.ToString(), true))
-				+ (AttachmentType_2 == null ? "" : ",'< AttachmentType_2:" + Utils.valNull(AttachmentType_2.ToString(), true));
+				+ (EntryID_1 == null ? "" : ",'> EntryID_1:" + Utils.valNull(EntryID_1.ToString(), true) + "'")
+				+ (EntryID_2 == null ? "" : ",'< EntryID_2:" + Utils.valNull(EntryID_2.ToString(), true) + "'")
+				+ (NotifyFK_1 == null ? "" : ",'> NotifyFK_1:" + Utils.valNull(NotifyFK_1.ToString(), true) + "'")
+				+ (NotifyFK_2 == null ? "" : ",'< NotifyFK_2:" + Utils.valNull(NotifyFK_2.ToString(), true) + "'")
+				+ (Filename_1 == null ? "" : ",'> Filename_1:' + " + Utils.valNull(Filename_1, false))
+				+ (FileSize_1 == null ? "" : ",'> FileSize_1:" + Utils.valNull(FileSize_1.ToString(), true) + "'")
+				+ (FileSize_2 == null ? "" : ",'< FileSize_2:" + Utils.valNull(FileSize_2.ToString(), true) + "'")
+				+ (MimeType_1 == null ? "" : ",'> MimeType_1:' + " + Utils.valNull(MimeType_1, false))
+				+ (Notes_1 == null ? "" : ",'> Notes_1:' + " + Utils.valNull(Notes_1, false))
+				+ (AttachmentType_1 == null ? "" : ",'> AttachmentType_1:" + Utils.valNull(AttachmentType_1.ToString(), true) + "'")
+				+ (AttachmentType_2 == null ? "" : ",'< AttachmentType_2:" + Utils.valNull(AttachmentType_2.ToString(), true) + "'")
+				+ ")";
 		}
 	}
 }
