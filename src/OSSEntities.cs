@@ -175,6 +175,9 @@ namespace ErpWeb.Services.Models
                + (EntryID_1 == null ? "" : @", @EntryID, " + Utils.valNull(EntryID_1.ToString(), true))
                + (EntryID_2 == null ? "" : @", @EntryID, " + Utils.valNull(EntryID_2.ToString(), true))
                + (ConfigName_1 == null ? "" : @", @ConfigName, " + Utils.valNull(ConfigName_1, false))
+               + (ConfigValue_1 == null ? "" : @", @ConfigValue, " + Utils.valNull(ConfigValue_1, false))
+               + (ConfigName_2 == null ? "" : @", @ConfigName, " + Utils.valNull(ConfigName_2, false))
+               + (ConfigValue_2 == null ? "" : @", @ConfigValue, " + Utils.valNull(ConfigValue_2, false))
                + (ParentFK_1 == null ? "" : @", @ParentFK, " + Utils.valNull(ParentFK_1.ToString(), true))
                + (ParentFK_2 == null ? "" : @", @ParentFK, " + Utils.valNull(ParentFK_2.ToString(), true))
                ;
@@ -339,6 +342,13 @@ namespace ErpWeb.Services.Models
                + (TelephoneNumber_1 == null ? "" : @", @TelephoneNumber, " + Utils.valNull(TelephoneNumber_1, false))
                + (Email_1 == null ? "" : @", @Email, " + Utils.valNull(Email_1, false))
                + (Subject_1 == null ? "" : @", @Subject, " + Utils.valNull(Subject_1, false))
+               + (Body_1 == null ? "" : @", @Body, " + Utils.valNull(Body_1, false))
+               + (FirstName_2 == null ? "" : @", @FirstName, " + Utils.valNull(FirstName_2, false))
+               + (LastName_2 == null ? "" : @", @LastName, " + Utils.valNull(LastName_2, false))
+               + (TelephoneNumber_2 == null ? "" : @", @TelephoneNumber, " + Utils.valNull(TelephoneNumber_2, false))
+               + (Email_2 == null ? "" : @", @Email, " + Utils.valNull(Email_2, false))
+               + (Subject_2 == null ? "" : @", @Subject, " + Utils.valNull(Subject_2, false))
+               + (Body_2 == null ? "" : @", @Body, " + Utils.valNull(Body_2, false))
                ;
             }
  
