@@ -36,8 +36,8 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("&", ", ").Replace("OverTimeProcessingAction, ", "OverTimeProcessingAction")
-                .Replace("='", ":'").Replace("={", ":{").Replace("'", "\"");
+            return "{\"" + ToStringUrlParameters(withParents).Replace("OverTimeProcessingAction&", "").Replace("&}", "}").TrimEnd('&').Replace("&", ", \"")
+                .Replace("='", "\":'").Replace("={", "\":{\"").Replace("'", "\"") + "}";
         }
 
         public string ToStringUrlParameters(bool withParents = false)
@@ -82,35 +82,35 @@ namespace ErpWeb.Services.Models
             return "select * from " + SysDataSP + ".OverTimeProcessingAction(" +
                        GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) + "," +
                        valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," +
-                       pageSize.ToString(CultureInfo.InvariantCulture);
+                       pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")
         {  //with this code, the database method courses does not need to be used
             return "select * from " + SysDataSP + ".OverTimeProcessingAction(" +
                        GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) + "," +
-                       valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+                       valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "")
         {  //with this code, the database method courses does not need to be used
             return "select * from " + SysDataSP + ".OverTimeProcessingAction(" +
                        GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) + "," +
-                       valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+                       valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "")
         {  //with this code, the database method courses does not need to be used
             return "select * from " + SysDataSP + ".OverTimeProcessingAction(" +
                        GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) + "," +
-                       valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+                       valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "")
         {  //with this code, the database method courses does not need to be used
             return "select * from " + SysDataSP + ".OverTimeProcessingAction(" +
                        GetSessionValue(Sessions.UserEntryID) + "," + GetSessionValue(Sessions.SessionID) + "," +
-                       valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+                       valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public string ToStringUrl()
