@@ -199,7 +199,7 @@ public partial class OverTime_Search
 		return "select * from " + SysDataSP + "("
 		+ "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', "
 		+ "'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
-		+ (EntryID_1.HasValue == false ? "" : "@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))
+		+ (EntryID_1.HasValue == false ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true))
 		+ (EntryID_2.HasValue == false ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true))
 		+ (EmployeeFK_1.HasValue == false ? "" : ",@EmployeeFK_1=" + Utils.valNull(EmployeeFK_1.ToString(),true))
 		+ (EmployeeFK_2.HasValue == false ? "" : ",@EmployeeFK_2=" + Utils.valNull(EmployeeFK_2.ToString(),true))
@@ -210,7 +210,7 @@ public partial class OverTime_Search
 		+ (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1,false))
 		+ (IsWeekend_1.HasValue == false ? "" : ",@IsWeekend_1=" + Utils.valNull(IsWeekend_1.ToString(),true))
 		+ (IsHoliday_1.HasValue == false ? "" : ",@IsHoliday_1=" + Utils.valNull(IsHoliday_1.ToString(),true))
-		+ (IsApprovalComplete_1.HasValue == false ? "" : ",@IsApprovalComplete_1=" + Utils.valNull(IsApprovalComplete_1.ToString(),true));
+		+ (IsApprovalComplete_1.HasValue == false ? "" : ",@IsApprovalComplete_1=" + Utils.valNull(IsApprovalComplete_1.ToString(),true)) + ")";
 	}
 	#endif
 }
