@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 
         public string CareTypeName_2 { get; set; }
 
-        public string SysDataSP { private get; set; } = "sp_SPPATR060_BL'";
+        public string SysDataSP { private get; set; } = "sp_SPPATR060_BL";
 
         public string Search()
         {
