@@ -84,19 +84,19 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string sqlWhere = 
-                    (EntryID_1.HasValue ? "\nAND (EntryID = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                    (EntryID_2.HasValue ? "\nAND (EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                    (PayGradeEntitlementFK_1.HasValue ? "\nAND (PayGradeEntitlementFK = " + Utils.valNull(PayGradeEntitlementFK_1.ToString(), true) : "") +
-                    (PayGradeEntitlementFK_2.HasValue ? "\nAND (PayGradeEntitlementFK <= " + Utils.valNull(PayGradeEntitlementFK_2.ToString(), true) : "") +
-                    (EmployeeFK_1.HasValue ? "\nAND (EmployeeFK = " + Utils.valNull(EmployeeFK_1.ToString(), true) : "") +
-                    (EmployeeFK_2.HasValue ? "\nAND (EmployeeFK <= " + Utils.valNull(EmployeeFK_2.ToString(), true) : "") +
-                    (AmountUtilised_1.HasValue ? "\nAND (AmountUtilised = " + Utils.valNull(AmountUtilised_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                    (AmountUtilised_2.HasValue ? "\nAND (AmountUtilised <= " + Utils.valNull(AmountUtilised_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                    (DateUtilised_1.HasValue ? "\nAND (" + Utils.valNull(Utils.ToDateString(DateUtilised_1)) : "") +
-                    (DateUtilised_2.HasValue ? "\nAND (DateUtilised <= " + Utils.valNull(Utils.ToDateString(DateUtilised_2)) : "") +
-                    (PostingChartFK_1.HasValue ? "\nAND (PostingChartFK = " + Utils.valNull(PostingChartFK_1.ToString(), true) : "") +
-                    (PostingChartFK_2.HasValue ? "\nAND (PostingChartFK <= " + Utils.valNull(PostingChartFK_2.ToString(), true) : "") +
-                    (Notes_1 != null ? "\nAND (STR(" + Utils.valNull(Notes_1, false) : "")
+                    (EntryID_1.HasValue ? "\nAND (EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) + ")" : "") +
+                    (EntryID_2.HasValue ? "\nAND (EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) + ")" : "") +
+                    (PayGradeEntitlementFK_1.HasValue ? "\nAND (PayGradeEntitlementFK >= " + Utils.valNull(PayGradeEntitlementFK_1.ToString(), true) + ")" : "") +
+                    (PayGradeEntitlementFK_2.HasValue ? "\nAND (PayGradeEntitlementFK <= " + Utils.valNull(PayGradeEntitlementFK_2.ToString(), true) + ")" : "") +
+                    (EmployeeFK_1.HasValue ? "\nAND (EmployeeFK >= " + Utils.valNull(EmployeeFK_1.ToString(), true) + ")" : "") +
+                    (EmployeeFK_2.HasValue ? "\nAND (EmployeeFK <= " + Utils.valNull(EmployeeFK_2.ToString(), true) + ")" : "") +
+                    (AmountUtilised_1.HasValue ? "\nAND (AmountUtilised >= " + Utils.valNull(AmountUtilised_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ")" : "") +
+                    (AmountUtilised_2.HasValue ? "\nAND (AmountUtilised <= " + Utils.valNull(AmountUtilised_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + ")" : "") +
+                    (DateUtilised_1.HasValue ? "\nAND (DateUtilised >= " + Utils.valNull(Utils.ToDateString(DateUtilised_1)) + ")" : "") +
+                    (DateUtilised_2.HasValue ? "\nAND (DateUtilised <= " + Utils.valNull(Utils.ToDateString(DateUtilised_2)) + ")" : "") +
+                    (PostingChartFK_1.HasValue ? "\nAND (PostingChartFK >= " + Utils.valNull(PostingChartFK_1.ToString(), true) + ")" : "") +
+                    (PostingChartFK_2.HasValue ? "\nAND (PostingChartFK <= " + Utils.valNull(PostingChartFK_2.ToString(), true) + ")" : "") +
+                    (Notes_1 != null ? "\nAND (Notes LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%')" : "")
                 ;
 
 
