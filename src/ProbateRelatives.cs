@@ -258,14 +258,14 @@ namespace ErpWeb.Services.Models
             return @"Call " + SysDataSP + @"(
 							" + Utils.GetSessionValue(Sessions.UserEntryID,"null") +  @",
 							" + Utils.GetSessionValue(Sessions.SessionID,"null") +  @",
-							0," + Utils.valNull(search) + @",'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"','" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+							0," + Utils.valNull(search) + @",'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"','" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"')";
         }
         public static string RowFirst(int id, string search = "")
         {
             return  @"Call " + SysDataSP + @"(
 							" + Utils.GetSessionValue(Sessions.UserEntryID,"null") +  @",
 							" + Utils.GetSessionValue(Sessions.SessionID,"null") +  @",
-							1," + Utils.valNull(search) + @",null,null, '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+							1," + Utils.valNull(search) + @",null,null, '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"')";
         }
 
         public static string RowLast(int id, string search = "")
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
             return  @"Call " + SysDataSP + @"(
 							" + Utils.GetSessionValue(Sessions.UserEntryID,"null") +  @",
 							" + Utils.GetSessionValue(Sessions.SessionID,"null") +  @",
-							-1," + Utils.valNull(search) + @",null,null, '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+							-1," + Utils.valNull(search) + @",null,null, '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"')";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
             return  @"Call " + SysDataSP + @"(
 							" + Utils.GetSessionValue(Sessions.UserEntryID,"null") +  @",
 							" + Utils.GetSessionValue(Sessions.SessionID,"null") +  @",
-							2," + Utils.valNull(search) + @",null,null, '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+							2," + Utils.valNull(search) + @",null,null, '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"')";
         }
 
         public static string RowNext(int id, string search = "")
@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
             return  @"Call " + SysDataSP + @"(
 							" + Utils.GetSessionValue(Sessions.UserEntryID,"null") +  @",
 							" + Utils.GetSessionValue(Sessions.SessionID,"null") +  @",
-							-2," + Utils.valNull(search) + @",null,null, '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+							-2," + Utils.valNull(search) + @",null,null, '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"')";
         }
         #endregion datalist
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 							+ (this.RelationTypeFK_2 == null ? "" : @",
 							" + Utils.valNull(this.RelationTypeFK_2.ToString(), true))
 							+ (this.Notes_1 == null ? "" : @",
-							" + Utils.valNull(this.Notes_1, false));
+							" + Utils.valNull(this.Notes_1, false)) + @")";
         }
 	}
 }
