@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
 			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + 
 			ErpWeb.Services.MyCode.Utils.valNull(search) + ", " + 
 				pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " +
-				pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+				pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
 ;
 		}
 		
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 			  		return "SELECT * FROM "+SysDataSP+"(" + 
 			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", '" + 
 			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + 
-			ErpWeb.Services.MyCode.Utils.valNull(search) + ", 0, 0, " +id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+			ErpWeb.Services.MyCode.Utils.valNull(search) + ", 0, 0, " +id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
 ;
 			  	}
 				  	
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 			  		return "SELECT * FROM "+SysDataSP+"(" + 
 			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", '" + 
 			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + 
-			ErpWeb.Services.MyCode.Utils.valNull(search) + ", 0, 0, " +id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+			ErpWeb.Services.MyCode.Utils.valNull(search) + ", 0, 0, " +id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
 ;
 			  	}
 				  	
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 			  		return "SELECT * FROM "+SysDataSP+"(" + 
 			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", '" + 
 			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + 
-			ErpWeb.Services.MyCode.Utils.valNull(search) + ", 0, 0, " +id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+			ErpWeb.Services.MyCode.Utils.valNull(search) + ", 0, 0, " +id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
 ;
 			  	}
 
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 			  		return "SELECT * FROM "+SysDataSP+"(" + 
 			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", '" + 
 			ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + 
-			ErpWeb.Services.MyCode.Utils.valNull(search) + ", 0, 0, " +id.ToString(System.Globalization.CultureInfo.InvariantCulture)
+			ErpWeb.Services.MyCode.Utils.valNull(search) + ", 0, 0, " +id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"
 ;
 			  	}
 			

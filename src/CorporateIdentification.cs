@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 				+ "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ "," + MyCode.Utils.valNull(search) + ",'--withRowCount,--orderby:EntryID DESC" 
 				+ "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
-				+ "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "')";
 		}
 
 		public static string RowFirst(int id, string search = "")
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 				+ "dbo._CorporateIdentification_Page(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ "," + MyCode.Utils.valNull(search) 
-				+ ",first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ ",first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowLast(int id, string search = "")
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 				+ "dbo._CorporateIdentification_Page(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ "," + MyCode.Utils.valNull(search) 
-				+ ",last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ ",last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowPrevious(int id, string search = "")
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 				+ "dbo._CorporateIdentification_Page(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ "," + MyCode.Utils.valNull(search) 
-				+ ",previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ ",previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowNext(int id, string search = "")
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 				+ "dbo._CorporateIdentification_Page(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
 				+ "," + MyCode.Utils.valNull(search) 
-				+ ",next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ ",next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 
 		#endregion Advanced

@@ -185,27 +185,27 @@ namespace ErpWeb.Services.Models
               @RequestQueryOption = 'All',
               @RequestPageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + @",
               @RequestPageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) +
-          @"";
+          @")";
         }//--
 
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'BeforeRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)    + "";
+            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'BeforeRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)    + ")";
         }//----
 
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'AfterRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)  + "";
+            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'AfterRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)  + ")";
         }//----
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'PreviousRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)  + "";
+            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'PreviousRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)  + ")";
         }//----
 
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'NextRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)   + "";
+            return "SELECT * FROM " + SysDataSP + "(@RequestUserID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ",  @RequestSessionID= " + Utils.GetSessionValue(Sessions.SessionID) + @",  @RequestSearch = " + Utils.valNull(search) + @",  @RequestQueryOption = 'NextRowId',  @RequestTargetEntryID = " + id.ToString(CultureInfo.InvariantCulture)   + ")";
         }//----
 
         #endregion

@@ -103,35 +103,35 @@ namespace ErpWeb.Services.Models
         {
           return "SELECT * FROM [dbo].[fSys_CrimeReportingAttachmentType_All] (" + SysDataSP +
             "@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            "" + MyCode.Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+            "" + MyCode.Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")
         {
           return "SELECT * FROM [dbo].[sfSys_CrimeReportingAttachmentType_RowFirst] (" + SysDataSP +
             "@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+            "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
         } 
 
         public static string RowLast(int id, string search = "")
         {
           return "SELECT * FROM [dbo].[sfSys_CrimeReportingAttachmentType_RowLast] (" + SysDataSP +
             "@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+            "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
         } 
 
         public static string RowPrevious(int id, string search = "")
         {
           return "SELECT * FROM [dbo].[sfSys_CrimeReportingAttachmentType_RowPrevious] (" + SysDataSP +
             "@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+            "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "")
         {
            return "SELECT * FROM [dbo].[sfSys_CrimeReportingAttachmentType_RowNext] (" + SysDataSP +
             "@UserInfo = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@TransactionMode = " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" +
-            "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+            "" + MyCode.Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }

@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
         public static String RowFirst(Int32 id,String search="")
         {
             return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," 
-            +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
         public static String RowLast(Int32 id,String search="")
         {
             return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," 
-            +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
         public static String RowPrevious(Int32 id,String search="")
         {
             return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," 
-            +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         /// <summary>
@@ -321,7 +321,7 @@ namespace ErpWeb.Services.Models
         public static String RowNext(Int32 id,String search="")
         {
             return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "," 
-            +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            +" "+ ErpWeb.Services.MyCode.Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         #endregion

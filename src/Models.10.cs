@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
                 ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ",@Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
                 ",@PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
-                ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowFirst(int id, string search = "")
         {
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
                 "@LoggedInUserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ",@Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
-                ",@FirstRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",@FirstRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowLast(int id, string search = "")
         {
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
                 "@LoggedInUserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ",@Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
-                ",@LastRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",@LastRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
                 "@LoggedInUserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ",@Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
-                ",@PreviousRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",@PreviousRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowNext(int id, string search = "")
         {
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
                 "@LoggedInUserEntryID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                 ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ",@Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
-                ",@NextRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ",@NextRowEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
     }

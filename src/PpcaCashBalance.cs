@@ -129,27 +129,27 @@ namespace ErpWeb.Services.Models
                                         + "', '" + Utils.GetSessionValue(Sessions.SessionID)
                                         + "', " + Utils.valNull(search == null ? null : search.Replace("'", "''"))
                                         + ", '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                                        + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+                                        + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "')"; }
         public static String RowFirst(int id, String search = "") { return "SELECT * FROM dbo." + SysDataSP + "('"
                                         + Utils.GetSessionValue(Sessions.UserEntryID)
                                         + "', '" + Utils.GetSessionValue(Sessions.SessionID)
                                         + "', " + Utils.valNull(search == null ? null : search.Replace("'", "''"))
-                                        + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+                                        + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "')"; }
         public static String RowLast(int id, String search = "") { return "SELECT * FROM dbo." + SysDataSP + "('"
                                         + Utils.GetSessionValue(Sessions.UserEntryID)
                                         + "', '" + Utils.GetSessionValue(Sessions.SessionID)
                                         + "', " + Utils.valNull(search == null ? null : search.Replace("'", "''"))
-                                        + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+                                        + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "')"; }
         public static String RowPrevious(int id, String search = "") { return "SELECT * FROM dbo." + SysDataSP + "('"
                                         + Utils.GetSessionValue(Sessions.UserEntryID)
                                         + "', '" + Utils.GetSessionValue(Sessions.SessionID)
                                         + "', " + Utils.valNull(search == null ? null : search.Replace("'", "''"))
-                                        + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+                                        + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "')"; }
         public static String RowNext(int id, String search = "") { return "SELECT * FROM dbo." + SysDataSP + "('"
                                         + Utils.GetSessionValue(Sessions.UserEntryID)
                                         + "', '" + Utils.GetSessionValue(Sessions.SessionID)
                                         + "', " + Utils.valNull(search == null ? null : search.Replace("'", "''"))
-                                        + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+                                        + ", '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "')"; }
     }
 
     public partial class PpcaCashBalance_Search

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         //-------------------
         //-------------------
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture); }
+        { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + pageNo.ToString(CultureInfo.InvariantCulture) + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")"; }
 
         public static string RowFirst(int id, string search = "")
         { return "SELECT * FROM " + SysDataSP + ".fnStaffLoanRequestProcessingAction( " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + ", " + Utils.valNull(search) + ", " + "NULL" + ", " + "1" + ") WHERE EntryID <= " + id.ToString(CultureInfo.InvariantCulture); }

@@ -102,27 +102,27 @@ namespace ErpWeb.Services.Models
 		{
 			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N" + Utils.valNull(search) + 
 			", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + //pageNo
-			"," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); //pageSize
+			"," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; //pageSize
 		}
 		public static string RowFirst(int id, string search = "")
 		{
 			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N" + Utils.valNull(search) + 
-			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //EntryID
+			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; //EntryID
 		}
 		public static string RowLast(int id, string search = "")
 		{
 			return "select * from " +SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N" + Utils.valNull(search) + 
-			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //EntryID
+			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; //EntryID
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
 			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N" + Utils.valNull(search) + 
-			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //EntryID
+			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; //EntryID
 		}
 		public static string RowNext(int id, string search = "")
 		{
 			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + ",N" + Utils.valNull(search) + 
-			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); //EntryID
+			", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")"; //EntryID
 		}	
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? BankTransactionFK { get; set; }

@@ -45,14 +45,14 @@ namespace ErpWeb.Services.Models
 				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
 				+ Utils.valNull(search) + ", "
 				+ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", "
-				+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		public static string RowFirst(int id, string search = "") {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
 				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
 				+ Utils.valNull(search) + ", "
-				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		public static string RowLast(int id, string search = "") {
 			return "SELECT * FROM " + SysDataSP + "("
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 				+ Utils.valNull(search) + ", "
 				+ "0" + ", "
 				+ "0" + ", "
-				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		public static string RowPrevious(int id, string search = "") {
 			return "SELECT * FROM " + SysDataSP + "("
@@ -70,14 +70,14 @@ namespace ErpWeb.Services.Models
 				+ Utils.valNull(search) + ", "
 				+ "0" + ", "
 				+ "0" + ", "
-				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		public static string RowNext(int id, string search = "") {
 			return "SELECT * FROM " + SysDataSP + "("
 				+ Utils.GetSessionValue(Sessions.UserEntryID) + ", "
 				+ Utils.GetSessionValue(Sessions.SessionID) + ", "
 				+ Utils.valNull(search) + ", "
-				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				+ id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 	}
 }

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                + Utils.GetSessionValue(Sessions.SessionID) + @""""
                + @",""search"":""" + Utils.valNull(search) + @""""
                + @",""pageNo"":" + pageNo.ToString(CultureInfo.InvariantCulture) + @""
-               + @",""pageSize"":" + pageSize.ToString(CultureInfo.InvariantCulture);
+               + @",""pageSize"":" + pageSize.ToString(CultureInfo.InvariantCulture) + @"})";
 
     }
     public static string RowFirst(int id, string search = "") {
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                + Utils.GetSessionValue(Sessions.SessionID) + @""""
                + @",""search"":""" + Utils.valNull(search) + @""""
                + @"""RowFirst"""
-               + @",""id"":" + id.ToString(CultureInfo.InvariantCulture);
+               + @",""id"":" + id.ToString(CultureInfo.InvariantCulture) + @"})";
 
     }
     public static string RowLast(int id, string search = "") {
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
                + Utils.GetSessionValue(Sessions.SessionID) + @""""
                + @",""search"":""" + Utils.valNull(search) + @""""
                + @"""RowLast"""
-               + @",""id"":" + id.ToString(CultureInfo.InvariantCulture);
+               + @",""id"":" + id.ToString(CultureInfo.InvariantCulture) + @"})";
 
     }
     public static string RowPrevious(int id, string search = "") {
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
                + Utils.GetSessionValue(Sessions.SessionID) + @""""
                + @",""search"":""" + Utils.valNull(search) + @""""
                + @"""RowPrevious"""
-               + @",""id"":" + id.ToString(CultureInfo.InvariantCulture);
+               + @",""id"":" + id.ToString(CultureInfo.InvariantCulture) + @"})";
 
     }
     public static string RowNext(int id, string search = "") {
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                + Utils.GetSessionValue(Sessions.SessionID) + @""""
                + @",""search"":""" + Utils.valNull(search) + @""""
                + @"""RowNext"""
-               + @",""id"":" + id.ToString(CultureInfo.InvariantCulture);
+               + @",""id"":" + id.ToString(CultureInfo.InvariantCulture) + @"})";
 
     }
   }

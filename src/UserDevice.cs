@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models {
 				 + ", @SessionID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
 				 + ", @Search =" + ErpWeb.Services.MyCode.Utils.valNull(search)
 				 + ", @PageNo =" + pageNo.ToString(CultureInfo.InvariantCulture)
-				 + ", @PageSize =" + pageSize.ToString(CultureInfo.InvariantCulture);
+				 + ", @PageSize =" + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowFirst(int id, string search = "")
@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models {
 				 "@UserEntryID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
 				 + ", @SessionID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
 				 + ", @Search =" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				 + ", @RowId =" + id.ToString(CultureInfo.InvariantCulture);
+				 + ", @RowId =" + id.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowLast(int id, string search = "")
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models {
 				 "@UserEntryID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
 				 + ", @SessionID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
 				 + ", @Search =" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				 + ", @RowId =" + id.ToString(CultureInfo.InvariantCulture);
+				 + ", @RowId =" + id.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowPrevious(int id, string search = "")
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models {
 				 "@UserEntryID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
 				 + ", @SessionID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
 				 + ", @Search =" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				 + ", @RowId =" + id.ToString(CultureInfo.InvariantCulture);
+				 + ", @RowId =" + id.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 
 		public static string RowNext(int id, string search = "")
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models {
 				 "@UserEntryID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
 				 + ", @SessionID =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
 				 + ", @Search =" + ErpWeb.Services.MyCode.Utils.valNull(search)
-				 + ", @RowId =" + id.ToString(CultureInfo.InvariantCulture);
+				 + ", @RowId =" + id.ToString(CultureInfo.InvariantCulture) + ")";
 		}
 	}
 }

@@ -105,31 +105,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "SELECT * FROM " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
-                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
-                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'firstRow'," + id.ToString(CultureInfo.InvariantCulture);
+                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'firstRow'," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
-                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'lastRow'," + id.ToString(CultureInfo.InvariantCulture);
+                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'lastRow'," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
-                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'previousRow'," + id.ToString(CultureInfo.InvariantCulture);
+                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'previousRow'," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "")
         {
             return "SELECT * FROM " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
-                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'nextRow'," + id.ToString(CultureInfo.InvariantCulture);
+                Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'nextRow'," + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         #endregion

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models // VatIn
                  + ", " + Utils.GetSessionValue(Sessions.SessionID)
                  + ", " + Utils.valNull(search)
                  + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                 + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowFirst(int id, string search = "")
         {
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models // VatIn
                  + Utils.GetSessionValue(Sessions.UserEntryID)
                  + ", " + Utils.GetSessionValue(Sessions.SessionID)
                  + ", " + Utils.valNull(search)
-                 + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowLast(int id, string search = "")
         {
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models // VatIn
                  + Utils.GetSessionValue(Sessions.UserEntryID)
                  + ", " + Utils.GetSessionValue(Sessions.SessionID)
                  + ", " + Utils.valNull(search)
-                 + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models // VatIn
                  + Utils.GetSessionValue(Sessions.UserEntryID)
                  + ", " + Utils.GetSessionValue(Sessions.SessionID)
                  + ", " + Utils.valNull(search)
-                 + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 + ", 1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         public static string RowNext(int id, string search = "")
         {
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models // VatIn
                  + Utils.GetSessionValue(Sessions.UserEntryID)
                  + ", " + Utils.GetSessionValue(Sessions.SessionID)
                  + ", " + Utils.valNull(search)
-                 + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                 + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }

@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             Utils.GetSessionValue(Sessions.SessionID) + "','" +
             "VehicleUsage', '" +
             Utils.valNull(search) + "', '-2', '" +
-            id.ToString(CultureInfo.InvariantCulture);
+            id.ToString(CultureInfo.InvariantCulture) + "')";
         }
 
         public static string RowLast(int id, string search = "")
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             Utils.GetSessionValue(Sessions.SessionID) + "','" +
             "VehicleUsage', '" +
             Utils.valNull(search) + "', '-3', '" +
-            id.ToString(CultureInfo.InvariantCulture);
+            id.ToString(CultureInfo.InvariantCulture) + "')";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             Utils.GetSessionValue(Sessions.SessionID) + "','" +
             "VehicleUsage', '" +
             Utils.valNull(search) + "', '-4', '" +
-            id.ToString(CultureInfo.InvariantCulture);
+            id.ToString(CultureInfo.InvariantCulture) + "')";
         }
 
         public static string RowNext(int id, string search = "")
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             Utils.GetSessionValue(Sessions.SessionID) + "','" +
             "VehicleUsage', '" +
             Utils.valNull(search) + "', '-5', '" +
-            id.ToString(CultureInfo.InvariantCulture);
+            id.ToString(CultureInfo.InvariantCulture) + "')";
         }
     }
 

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
                 $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
-                $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}')";
         }
 
         public static string RowLast(int id, string search = "")
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
                 $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
-                $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}')";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
                 $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
-                $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachment WHERE {nameof(EntryID)} < {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachment WHERE {nameof(EntryID)} < {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})')";
         }
 
         public static string RowNext(int id, string search = "")
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
                 $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
-                $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachment WHERE {nameof(EntryID)} > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachment WHERE {nameof(EntryID)} > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})')";
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
                     + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
                     + ", " + pageNo.ToString(CultureInfo.InvariantCulture)
-                    + ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+                    + ", " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowFirst(int id, string search = "")
         {
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                 * FROM fnWsRmtUnLinkAccountIn_ALL('" + QuoteText(SysDataSP) + @"',  " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                     + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                    + ", " + "'[FIRST]'-" + id.ToString(CultureInfo.InvariantCulture);
+                    + ", " + "'[FIRST]'-" + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowLast(int id, string search = "")
         {
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                 * FROM fnWsRmtUnLinkAccountIn_ALL('" + QuoteText(SysDataSP) + @"',  " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                     + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                    + ", " + "'[LAST]'-" + id.ToString(CultureInfo.InvariantCulture);
+                    + ", " + "'[LAST]'-" + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
                 * FROM fnWsRmtUnLinkAccountIn_ALL('" + QuoteText(SysDataSP) + @"',  " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                     + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                    + ", " + "'[PREVIOUS]-'-" + id.ToString(CultureInfo.InvariantCulture);
+                    + ", " + "'[PREVIOUS]-'-" + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         public static string RowNext(int id, string search = "")
         {
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                 * FROM fnWsRmtUnLinkAccountIn_ALL('" + QuoteText(SysDataSP) + @"',  " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                     + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                     + ", " + ErpWeb.Services.MyCode.Utils.valNull(search)
-                    + ", " + "'[NEXT]-'-" + id.ToString(CultureInfo.InvariantCulture);
+                    + ", " + "'[NEXT]-'-" + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
 
         public override string ToString()

@@ -89,27 +89,27 @@ public partial class WsSterlingAccountStmtTrans
 
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	{
-		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 	}
 
 	public static string RowFirst(int id, string search = "")
 	{
-		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowOption=1&RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowOption=1&RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\")";
 	}
 
 	public static string RowLast(int id, string search = "")
 	{
-		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowOption=4&RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowOption=4&RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\")";
 	}
 
 	public static string RowPrevious(int id, string search = "")
 	{
-		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowOption=1&RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowOption=1&RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\")";
 	}
 
 	public static string RowNext(int id, string search = "")
 	{
-		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowOption=2&RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowOption=2&RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\")";
 	}
 	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 	public string BankUniqueID { get; set; }
