@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Sets the system data stored procedure name.
 		/// </summary>
-		public static string SysDataSP { private get; set; } = "'NewsCategory_X'";
+		public static string SysDataSP { private get; set; } = "NewsCategory_X";
 		
 		// --- ALL ---
 		/// <summary>
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Sets the system data stored procedure name.
 		/// </summary>
-		public string SysDataSP { private get; set; } = "'NewsCategory_X'";
+		public string SysDataSP { private get; set; } = "NewsCategory_X";
 		
 		// --- Search ---
 		/// <summary>
@@ -175,8 +175,8 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].["+ SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + 
 							", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + 
-							(EntryID_1 != null ? ", NULL, '[EntryID] = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + 
-							(EntryID_2 != null ? ", NULL, '[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") + 
+							(EntryID_1 != null ? ", NULL, '[EntryID] = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'" : "") + 
+							(EntryID_2 != null ? ", NULL, '[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'" : "") + 
 							(NewsCategoryName_1 != null ? ", NULL, '[NewsCategoryName] LIKE ''%' + " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryName_1, false) : "");
 		} // -- /Search
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
