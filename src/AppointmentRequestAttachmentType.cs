@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return $"EXEC {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}'" + (EntryID_1 == null ? "" : $", @EntryID = {Utils.valNull(EntryID_1.ToString(), true)}") + (EntryID_2 == null ? "" : $", @EntryID_2 = {Utils.valNull(EntryID_2.ToString(), true)}") + (AppointmentRequestAttachmentTypeName_1 == null ? "" : $", @AppointmentRequestAttachmentTypeName = '{Utils.valNull(AppointmentRequestAttachmentTypeName_1)}'") + (IsRequired_1 == null ? "" : $", @IsRequired = {Utils.valNull(IsRequired_1.ToString(), true)}");
+            return $"EXEC {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}'" + (EntryID_1 == null ? "" : $", @EntryID = {Utils.valNull(EntryID_1.ToString(), true)}") + (EntryID_2 == null ? "" : $", @EntryID_2 = {Utils.valNull(EntryID_2.ToString(), true)}") + (AppointmentRequestAttachmentTypeName_1 == null ? "" : $", @AppointmentRequestAttachmentTypeName = {Utils.valNull(AppointmentRequestAttachmentTypeName_1)}") + (IsRequired_1 == null ? "" : $", @IsRequired = {Utils.valNull(IsRequired_1.ToString(), true)}");
         }
 
         public string AppointmentRequestAttachmentTypeName_1 { get { return _AppointmentRequestAttachmentTypeName_1; } set { _AppointmentRequestAttachmentTypeName_1 = value; } }

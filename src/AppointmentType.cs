@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return $"EXEC {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}'" + (EntryID_1 == null ? "" : $", @EntryID = {Utils.valNull(EntryID_1.ToString(), true)}") + (EntryID_2 == null ? "" : $", @EntryID_2 = {Utils.valNull(EntryID_2.ToString(), true)}") + (AppointmentTypeName_1 == null ? "" : $", @AppointmentTypeName = '{Utils.valNull(AppointmentTypeName_1)}'");
+            return $"EXEC {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}'" + (EntryID_1 == null ? "" : $", @EntryID = {Utils.valNull(EntryID_1.ToString(), true)}") + (EntryID_2 == null ? "" : $", @EntryID_2 = {Utils.valNull(EntryID_2.ToString(), true)}") + (AppointmentTypeName_1 == null ? "" : $", @AppointmentTypeName = {Utils.valNull(AppointmentTypeName_1)}");
         }
 
         public string AppointmentTypeName_1 { get { return _AppointmentTypeName_1; } set { _AppointmentTypeName_1 = value; } }

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                    "EXEC    \"dbo\"." + QuoteName(SysDataSP) + " "+
                    "@UserEntryID = "+Utils.GetSessionValue(Sessions.UserEntryID, "0") +", "+
                    "@SessionID = "+Utils.GetSessionValue(Sessions.SessionID, "0") +
-                   ($",@SearchAll = '{Utils.valNull(search)}'") +
+                   ($",@SearchAll = {Utils.valNull(search)}") +
                    ($",@PageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}") +
                    ($",@PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}") 
                    ;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                    "EXEC    \"dbo\"." + QuoteName(SysDataSP) + " "+
                    "@UserEntryID = "+Utils.GetSessionValue(Sessions.UserEntryID, "0") +", "+
                    "@SessionID = "+Utils.GetSessionValue(Sessions.SessionID, "0") +
-                   ($",@SearchAll = '{Utils.valNull(search)}'") +
+                   ($",@SearchAll = {Utils.valNull(search)}") +
                    ($",@FirstRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}") 
                    ;
         }
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
                    "EXEC    \"dbo\"." + QuoteName(SysDataSP) + " "+
                    "@UserEntryID = "+Utils.GetSessionValue(Sessions.UserEntryID, "0") +", "+
                    "@SessionID = "+Utils.GetSessionValue(Sessions.SessionID, "0") +
-                   ($",@SearchAll = '{Utils.valNull(search)}'") +
+                   ($",@SearchAll = {Utils.valNull(search)}") +
                    ($",@LastRow = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}") 
                    ;
         }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                    "EXEC    \"dbo\"." + QuoteName(SysDataSP) + " "+
                    "@UserEntryID = "+Utils.GetSessionValue(Sessions.UserEntryID, "0") +", "+
                    "@SessionID = "+Utils.GetSessionValue(Sessions.SessionID, "0") +
-                   ($",@SearchAll = '{Utils.valNull(search)}'") +
+                   ($",@SearchAll = {Utils.valNull(search)}") +
                    ($",@RowPreviousFrom = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}") 
                    ;
         }
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
                    "EXEC    \"dbo\"." + QuoteName(SysDataSP) + " "+
                    "@UserEntryID = "+Utils.GetSessionValue(Sessions.UserEntryID, "0") +", "+
                    "@SessionID = "+Utils.GetSessionValue(Sessions.SessionID, "0") +
-                   ($",@SearchAll = '{Utils.valNull(search)}'") +
+                   ($",@SearchAll = {Utils.valNull(search)}") +
                    ($",@RowNextFrom = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}") 
                    ;
         }

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 EXEC {SysDataSP} 
 	@SysUser			= '{Utils.GetSessionValue(Sessions.UserEntryID)}',
 	@SysSessionID		= '{Utils.GetSessionValue(Sessions.SessionID)}',
-	@SysSearch			= '{Utils.valNull(search)}',
+	@SysSearch			= {Utils.valNull(search)},
 	@SysPageNo			= {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},
 	@SysRowsPerPage		= {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}
 ";
@@ -131,7 +131,7 @@ EXEC {SysDataSP}
 EXEC {SysDataSP} 
 	@SysUser			= '{Utils.GetSessionValue(Sessions.UserEntryID)}',
 	@SysSessionID		= '{Utils.GetSessionValue(Sessions.SessionID)}',
-	@SysSearch			= '{Utils.valNull(search)}',
+	@SysSearch			= {Utils.valNull(search)},
 	@SysFirstRow		= {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}
 ";
 		}
@@ -141,7 +141,7 @@ EXEC {SysDataSP}
 EXEC {SysDataSP} 
 	@SysUser			= '{Utils.GetSessionValue(Sessions.UserEntryID)}',
 	@SysSessionID		= '{Utils.GetSessionValue(Sessions.SessionID)}',
-	@SysSearch			= '{Utils.valNull(search)}',
+	@SysSearch			= {Utils.valNull(search)},
 	@SysLastRow			= {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}
 ";
 		}
@@ -151,7 +151,7 @@ EXEC {SysDataSP}
 EXEC {SysDataSP} 
 	@SysUser			= '{Utils.GetSessionValue(Sessions.UserEntryID)}',
 	@SysSessionID		= '{Utils.GetSessionValue(Sessions.SessionID)}',
-	@SysSearch			= '{Utils.valNull(search)}',
+	@SysSearch			= {Utils.valNull(search)},
 	@SysPreviousRow		= {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}
 ";
 		}
@@ -161,7 +161,7 @@ EXEC {SysDataSP}
 EXEC {SysDataSP} 
 	@SysUser			= '{Utils.GetSessionValue(Sessions.UserEntryID)}',
 	@SysSessionID		= '{Utils.GetSessionValue(Sessions.SessionID)}',
-	@SysSearch			= '{Utils.valNull(search)}',
+	@SysSearch			= {Utils.valNull(search)},
 	@SysNextRow			= {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}
 ";
 		}

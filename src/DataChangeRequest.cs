@@ -36,26 +36,26 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = N'{MyCode.Utils.valNull(search)}', @pageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = {MyCode.Utils.valNull(search)}, @pageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = N'{MyCode.Utils.valNull(search)}', @first = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = {MyCode.Utils.valNull(search)}, @first = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = N'{MyCode.Utils.valNull(search)}', @last = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = {MyCode.Utils.valNull(search)}, @last = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = N'{MyCode.Utils.valNull(search)}', @previous = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = {MyCode.Utils.valNull(search)}, @previous = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = N'{MyCode.Utils.valNull(search)}', @next = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}, @UserEntryId = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @s = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @w = {MyCode.Utils.valNull(search)}, @next = 1, @id0 = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         #endregion

@@ -163,14 +163,14 @@ namespace ErpWeb.Services.Models
         }
 
         public static String ALL(String search = "", int pageNo = 1, int pageSize = 25) =>
-         $"exec {SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID)}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @Search='{Utils.valNull(search)}', @Page={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+         $"exec {SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID)}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @Search={Utils.valNull(search)}, @Page={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         public static String RowFirst(int id, String search = "") =>
-         $"exec {SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID)}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @Search='{Utils.valNull(search)}', @SelectedId={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+         $"exec {SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID)}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @Search={Utils.valNull(search)}, @SelectedId={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         public static String RowLast(int id, String search = "") =>
-         $"exec {SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID)}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @Search='{Utils.valNull(search)}', @First=0, @SelectedId={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+         $"exec {SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID)}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @Search={Utils.valNull(search)}, @First=0, @SelectedId={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         public static String RowPrevious(int id, String search = "") =>
-         $"exec {SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID)}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @Search='{Utils.valNull(search)}', @Previous=1, @SelectedId={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+         $"exec {SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID)}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @Search={Utils.valNull(search)}, @Previous=1, @SelectedId={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         public static String RowNext(int id, String search = "") =>
-         $"exec {SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID)}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @Search='{Utils.valNull(search)}', @Next=1, @SelectedId={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+         $"exec {SysDataSP} @UserEntryID='{Utils.GetSessionValue(Sessions.UserEntryID)}', @SessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @Search={Utils.valNull(search)}, @Next=1, @SelectedId={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 }

@@ -188,27 +188,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', '{Utils.valNull(search)}', {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', '{Utils.valNull(search)}', 'first', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, 'first', {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', '{Utils.valNull(search)}', 'last', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, 'last', {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', '{Utils.valNull(search)}', 'previous', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, 'previous', {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', '{Utils.valNull(search)}', 'next', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)}, {Utils.GetSessionValue(Sessions.SessionID)}, '{nameof(EmailSentAttachment)}', {Utils.valNull(search)}, 'next', {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         #endregion

@@ -108,23 +108,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXEC {FuelSupplier.SysDataSP} @IuserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @IsessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{MyCode.Utils.valNull(search)}', @pageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC {FuelSupplier.SysDataSP} @IuserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @IsessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {MyCode.Utils.valNull(search)}, @pageNo = {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC {FuelSupplier.SysDataSP} @IuserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @IsessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{MyCode.Utils.valNull(search)}', @FirstRowID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC {FuelSupplier.SysDataSP} @IuserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @IsessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {MyCode.Utils.valNull(search)}, @FirstRowID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC {FuelSupplier.SysDataSP} @IuserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @IsessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{MyCode.Utils.valNull(search)}', @LastRowID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC {FuelSupplier.SysDataSP} @IuserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @IsessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {MyCode.Utils.valNull(search)}, @LastRowID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC {FuelSupplier.SysDataSP} @IuserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @IsessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{MyCode.Utils.valNull(search)}', @PreviousRowID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC {FuelSupplier.SysDataSP} @IuserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @IsessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {MyCode.Utils.valNull(search)}, @PreviousRowID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC {FuelSupplier.SysDataSP} @IuserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @IsessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{MyCode.Utils.valNull(search)}', @NextRowID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXEC {FuelSupplier.SysDataSP} @IuserEntryID = '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}', @IsessionID = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {MyCode.Utils.valNull(search)}, @NextRowID = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endregion
 

@@ -391,7 +391,7 @@ namespace ErpWeb.Services.Models
 				+ $"@TargetEntryID = {EntryID}, "
 				+ $"@UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, "
 				+ $"@SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}', "
-				+ $"@SqlFilter = '{Utils.valNull(sqlFilter)}'" );
+				+ $"@SqlFilter = {Utils.valNull(sqlFilter)}" );
 		}
 
 	// Model HotelAmenity, Child	
@@ -403,7 +403,7 @@ namespace ErpWeb.Services.Models
 				+ $"@TargetEntryID = {EntryID}, "
 				+ $"@UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, "
 				+ $"@SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}', "
-				+ $"@SqlFilter = '{Utils.valNull(sqlFilter)}'" );
+				+ $"@SqlFilter = {Utils.valNull(sqlFilter)}" );
 		}
 
 	// Model HotelAmenity, Child	
@@ -415,7 +415,7 @@ namespace ErpWeb.Services.Models
 				+ $"@TargetEntryID = {EntryID}, "
 				+ $"@UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}, "
 				+ $"@SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}', "
-				+ $"@SqlFilter = '{Utils.valNull(sqlFilter)}'" );
+				+ $"@SqlFilter = {Utils.valNull(sqlFilter)}" );
 		}
 
 		#endregion
@@ -460,7 +460,7 @@ namespace ErpWeb.Services.Models
                         + $" @TargetTableName = 'tbHotelAmenity'"
                         + $", @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}"
                         + $", @SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'"
-                        + $", @SqlFilter = '{Utils.valNull(search)}'"
+                        + $", @SqlFilter = {Utils.valNull(search)}"
                         + $", @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}"
                         + $", @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}"
                         ;
@@ -481,7 +481,7 @@ namespace ErpWeb.Services.Models
                         + $" @TargetTableName = 'tbHotelAmenity'"
                         + $", @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}"
                         + $", @SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'"
-                        + $", @SqlFilter = '{Utils.valNull(search)}'"
+                        + $", @SqlFilter = {Utils.valNull(search)}"
                         + $", @SortBy = 'EntryID'"
                         + $", @PageNo = 1"
                         + $", @PageSize = 1"
@@ -503,7 +503,7 @@ namespace ErpWeb.Services.Models
                         + $" @TargetTableName = 'tbHotelAmenity'"
                         + $", @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}"
                         + $", @SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'"
-                        + $", @SqlFilter = '{Utils.valNull(search)}'"
+                        + $", @SqlFilter = {Utils.valNull(search)}"
                         + $", @SortBy = 'EntryID DESC'"
                         + $", @PageNo = 1"
                         + $", @PageSize = 1"
@@ -525,7 +525,7 @@ namespace ErpWeb.Services.Models
                         + $" @TargetTableName = 'tbHotelAmenity'"
                         + $", @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}"
                         + $", @SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'"
-                        + $", @SqlFilter = '{Utils.valNull(search)}'"
+                        + $", @SqlFilter = {Utils.valNull(search)}"
                         + $", @SortBy = 'EntryID DESC'"
                         + $", @PageNo = 1"
                         + $", @PageSize = 1"
@@ -547,7 +547,7 @@ namespace ErpWeb.Services.Models
                         + $" @TargetTableName = 'tbHotelAmenity'"
                         + $", @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)}"
                         + $", @SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'"
-                        + $", @SqlFilter = '{Utils.valNull(search)}'"
+                        + $", @SqlFilter = {Utils.valNull(search)}"
                         + $", @SortBy = 'EntryID ASC'"
                         + $", @PageNo = 1"
                         + $", @PageSize = 1"

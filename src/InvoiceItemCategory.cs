@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"Exec " + SysDataSP + $@" '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', 
                 '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', 
-                '{Utils.valNull(search)}',
+                {Utils.valNull(search)},
                 {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, 
                 {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"Exec " + SysDataSP + $@" '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', 
                 '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', 
-                '{Utils.valNull(search)}',
+                {Utils.valNull(search)},
                 -1, 
                 {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"Exec " + SysDataSP + $@" '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', 
                 '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', 
-                '{Utils.valNull(search)}',
+                {Utils.valNull(search)},
                 -2, 
                 {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"Exec " + SysDataSP + $@" '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', 
                 '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', 
-                '{Utils.valNull(search)}',
+                {Utils.valNull(search)},
                 -3, 
                 {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"Exec " + SysDataSP + $@" '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', 
                 '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', 
-                '{Utils.valNull(search)}',
+                {Utils.valNull(search)},
                 -4, 
                 {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }

@@ -105,19 +105,19 @@ namespace ErpWeb.Services.Models {
 			set { _SysDataSP = value; }
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return $@"EXEC {SysDataSP} 7, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}', '{ ErpWeb.Services.MyCode.Utils.valNull(search) }', {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} 7, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}', { ErpWeb.Services.MyCode.Utils.valNull(search) }, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowFirst(int id, string search = "") {
-			return $@"EXEC {SysDataSP} 3, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}', '{ ErpWeb.Services.MyCode.Utils.valNull(search) }', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} 3, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}', { ErpWeb.Services.MyCode.Utils.valNull(search) }, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowLast(int id, string search = "") {
-			return $@"EXEC {SysDataSP} 2, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}', '{ ErpWeb.Services.MyCode.Utils.valNull(search) }', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} 2, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}', { ErpWeb.Services.MyCode.Utils.valNull(search) }, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return $@"EXEC {SysDataSP} 1, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}', '{ ErpWeb.Services.MyCode.Utils.valNull(search) }', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} 1, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}', { ErpWeb.Services.MyCode.Utils.valNull(search) }, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowNext(int id, string search = "") {
-			return $@"EXEC {SysDataSP} 0, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}', '{ ErpWeb.Services.MyCode.Utils.valNull(search) }', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $@"EXEC {SysDataSP} 0, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"-1")}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"-1")}', { ErpWeb.Services.MyCode.Utils.valNull(search) }, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public decimal Amount { get; set; }
 		public int Auditors { get; set; }

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                 @strAction = 'ALL', 
                 @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
                 @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
-                @strSearch = '{Utils.valNull(search)}',
+                @strSearch = {Utils.valNull(search)},
                 @intPaginatorPage = {pageNo.ToString(CultureInfo.InvariantCulture)}, 
                 @intPaginatorPageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}
             ";
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 @strAction = 'ROW_FIRST', 
                 @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
                 @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
-                @strSearch = '{Utils.valNull(search)}',
+                @strSearch = {Utils.valNull(search)},
                 @strID = {id.ToString(CultureInfo.InvariantCulture)}
             ";
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
                 @strAction = 'ROW_LAST', 
                 @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
                 @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
-                @strSearch = '{Utils.valNull(search)}',
+                @strSearch = {Utils.valNull(search)},
                 @strID = {id.ToString(CultureInfo.InvariantCulture)}
             ";
         }
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
                 @strAction = 'ROW_PREVIOUS', 
                 @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
                 @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
-                @strSearch = '{Utils.valNull(search)}',
+                @strSearch = {Utils.valNull(search)},
                 @strID = {id.ToString(CultureInfo.InvariantCulture)}
             ";
         }
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
                 @strAction = 'ROW_NEXT', 
                 @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
                 @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
-                @strSearch = '{Utils.valNull(search)}',
+                @strSearch = {Utils.valNull(search)},
                 @strID = {id.ToString(CultureInfo.InvariantCulture)}
             ";
         }

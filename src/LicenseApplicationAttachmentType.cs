@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                 @strAction = 'ALL', 
                 @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
                 @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
-                @strSearch = '{Utils.valNull(search)}',
+                @strSearch = {Utils.valNull(search)},
                 @intPaginatorPage = {pageNo.ToString(CultureInfo.InvariantCulture)}, 
                 @intPaginatorPageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}
             ";
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                 @strAction = 'ROW_FIRST', 
                 @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
                 @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
-                @strSearch = '{Utils.valNull(search)}',
+                @strSearch = {Utils.valNull(search)},
                 @strID = {id.ToString(CultureInfo.InvariantCulture)}
             ";
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                 @strAction = 'ROW_LAST', 
                 @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
                 @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
-                @strSearch = '{Utils.valNull(search)}',
+                @strSearch = {Utils.valNull(search)},
                 @strID = {id.ToString(CultureInfo.InvariantCulture)}
             ";
         }
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                 @strAction = 'ROW_PREVIOUS', 
                 @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
                 @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
-                @strSearch = '{Utils.valNull(search)}',
+                @strSearch = {Utils.valNull(search)},
                 @strID = {id.ToString(CultureInfo.InvariantCulture)}
             ";
         }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                 @strAction = 'ROW_NEXT', 
                 @intEntryID = {Utils.GetSessionValue(Sessions.UserEntryID)},
                 @strEntryIDs = '{Utils.GetSessionValue(Sessions.SessionID)}',
-                @strSearch = '{Utils.valNull(search)}',
+                @strSearch = {Utils.valNull(search)},
                 @strID = {id.ToString(CultureInfo.InvariantCulture)}
             ";
         }

@@ -82,11 +82,11 @@ namespace ErpWeb.Services.Models
 			$", @MembershipNoncorporateBillingFK_1 = {Utils.valNull(MembershipNoncorporateBillingFK_1.ToString(),true)}" +
 			$", @MembershipNoncorporateBillingFK_2 = {Utils.valNull(MembershipNoncorporateBillingFK_2.ToString(),true)}" +
 
-			$", @TransDate_1 = '{Utils.valNull(Utils.ToDateString(TransDate_1))}'" +
-			$", @TransDate_2 = '{Utils.valNull(Utils.ToDateString(TransDate_2))}'" +
+			$", @TransDate_1 = {Utils.valNull(Utils.ToDateString(TransDate_1))}" +
+			$", @TransDate_2 = {Utils.valNull(Utils.ToDateString(TransDate_2))}" +
 
-			$", @ValueDate_1 = '{Utils.valNull(Utils.ToDateString(ValueDate_1))}'" +
-			$", @ValueDate_2 = '{Utils.valNull(Utils.ToDateString(ValueDate_2))}'" +
+			$", @ValueDate_1 = {Utils.valNull(Utils.ToDateString(ValueDate_1))}" +
+			$", @ValueDate_2 = {Utils.valNull(Utils.ToDateString(ValueDate_2))}" +
 
 			$", @BankAccountFK_1 = {Utils.valNull(BankAccountFK_1.ToString(),true)}" +
 			$", @BankAccountFK_2 = {Utils.valNull(BankAccountFK_2.ToString(),true)}" +

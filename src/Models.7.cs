@@ -102,23 +102,23 @@ namespace ErpWeb.Services.Models
 		}
 
 		public static String ALL(String search="", int pageNo = 1, int pageSize = 25) {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowNoFirst = {pageNo.ToString(CultureInfo.InvariantCulture)}, @RowNoLast = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNoFirst = {pageNo.ToString(CultureInfo.InvariantCulture)}, @RowNoLast = {pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowFirst(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowFirst = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowFirst = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowLast(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowLast = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowLast = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowPrevious(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowPrevious = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowPrevious = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowNext(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowNext = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNext = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 
@@ -345,23 +345,23 @@ namespace ErpWeb.Services.Models
 		}
 
 		public static String ALL(String search="", int pageNo = 1, int pageSize = 25) {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowNoFirst = {pageNo.ToString(CultureInfo.InvariantCulture)}, @RowNoLast = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNoFirst = {pageNo.ToString(CultureInfo.InvariantCulture)}, @RowNoLast = {pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowFirst(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowFirst = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowFirst = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowLast(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowLast = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowLast = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowPrevious(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowPrevious = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowPrevious = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		public static String RowNext(Int32 id, String search="") {
-			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @RowNext = {id.ToString(CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} @User = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @Session = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}, @ClassProcName = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @RowNext = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
                   $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
-                  $",@Search='{Utils.valNull(search)}'" +
+                  $",@Search={Utils.valNull(search)}" +
                   $",@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}" +
                   $",@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
                   $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
-                  $",@Search='{Utils.valNull(search)}'" +
+                  $",@Search={Utils.valNull(search)}" +
                   $",@FirstEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
                   $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
-                  $",@Search='{Utils.valNull(search)}'" +
+                  $",@Search={Utils.valNull(search)}" +
                   $",@LastEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
                   $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
-                  $",@Search='{Utils.valNull(search)}'" +
+                  $",@Search={Utils.valNull(search)}" +
                   $",@LessThanEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
                   $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
-                  $",@Search='{Utils.valNull(search)}'" +
+                  $",@Search={Utils.valNull(search)}" +
                   $",@MoreThanEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion Sys

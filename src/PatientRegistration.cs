@@ -202,19 +202,19 @@ namespace ErpWeb.Services.Models
 		public static string SysDataSP { private get; set; } = "erp_PatientRegistration_B";
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-		    return $"Exec {SysDataSP} 'RWA', {Utils.GetSessionValue(Sessions.UserEntryID, "2")}, {Utils.GetSessionValue(Sessions.SessionID, "2")}, '{Utils.valNull(search?.Replace("'", "''"))}', {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		    return $"Exec {SysDataSP} 'RWA', {Utils.GetSessionValue(Sessions.UserEntryID, "2")}, {Utils.GetSessionValue(Sessions.SessionID, "2")}, {Utils.valNull(search?.Replace("'", "''"))}, {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowFirst(int id, string search = "") {
-		    return $"Exec {SysDataSP} 'RWF', {Utils.GetSessionValue(Sessions.UserEntryID, "2")}, {Utils.GetSessionValue(Sessions.SessionID, "2")}, '{Utils.valNull(search?.Replace("'", "''"))}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		    return $"Exec {SysDataSP} 'RWF', {Utils.GetSessionValue(Sessions.UserEntryID, "2")}, {Utils.GetSessionValue(Sessions.SessionID, "2")}, {Utils.valNull(search?.Replace("'", "''"))}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowLast(int id, string search = "") {
-		    return $"Exec {SysDataSP} 'RWL', {Utils.GetSessionValue(Sessions.UserEntryID, "2")}, {Utils.GetSessionValue(Sessions.SessionID, "2")}, '{Utils.valNull(search?.Replace("'", "''"))}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		    return $"Exec {SysDataSP} 'RWL', {Utils.GetSessionValue(Sessions.UserEntryID, "2")}, {Utils.GetSessionValue(Sessions.SessionID, "2")}, {Utils.valNull(search?.Replace("'", "''"))}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowPrevious(int id, string search = "") {
-		    return $"Exec {SysDataSP} 'RWP', {Utils.GetSessionValue(Sessions.UserEntryID, "2")}, {Utils.GetSessionValue(Sessions.SessionID, "2")}, '{Utils.valNull(search?.Replace("'", "''"))}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		    return $"Exec {SysDataSP} 'RWP', {Utils.GetSessionValue(Sessions.UserEntryID, "2")}, {Utils.GetSessionValue(Sessions.SessionID, "2")}, {Utils.valNull(search?.Replace("'", "''"))}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowNext(int id, string search = "") {
-		    return $"Exec {SysDataSP} 'RWN', {Utils.GetSessionValue(Sessions.UserEntryID, "2")}, {Utils.GetSessionValue(Sessions.SessionID, "2")}, '{Utils.valNull(search?.Replace("'", "''"))}', {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+		    return $"Exec {SysDataSP} 'RWN', {Utils.GetSessionValue(Sessions.UserEntryID, "2")}, {Utils.GetSessionValue(Sessions.SessionID, "2")}, {Utils.valNull(search?.Replace("'", "''"))}, {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		   
     }

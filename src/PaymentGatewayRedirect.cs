@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
                   $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
-                  $",@Search='{Utils.valNull(search)}'" +
+                  $",@Search={Utils.valNull(search)}" +
                   $",@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}" +
                   $",@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
                   $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
-                  $",@Search='{Utils.valNull(search)}'" +
+                  $",@Search={Utils.valNull(search)}" +
                   $",@FirstEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
                   $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
-                  $",@Search='{Utils.valNull(search)}'" +
+                  $",@Search={Utils.valNull(search)}" +
                   $",@LastEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
                   $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
-                  $",@Search='{Utils.valNull(search)}'" +
+                  $",@Search={Utils.valNull(search)}" +
                   $",@LessThanEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             return $"EXEC {SysDataSP} " +
                   $" @UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}" +
                   $",@SessionFK={Utils.GetSessionValue(Sessions.SessionID)}" +
-                  $",@Search='{Utils.valNull(search)}'" +
+                  $",@Search={Utils.valNull(search)}" +
                   $",@MoreThanEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion Sys

@@ -94,23 +94,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec {SysDataSP}__PostingAuthorisation_ALL '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{ErpWeb.Services.MyCode.Utils.valNull(search)}',{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}__PostingAuthorisation_ALL '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{ErpWeb.Services.MyCode.Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec {SysDataSP}__PostingAuthorisation_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{ErpWeb.Services.MyCode.Utils.valNull(search)}',{nameof(EntryID)}={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}__PostingAuthorisation_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{ErpWeb.Services.MyCode.Utils.valNull(search)},{nameof(EntryID)}={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"exec {SysDataSP}__PostingAuthorisation_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{ErpWeb.Services.MyCode.Utils.valNull(search)}',OrderByDirection='DESC',{nameof(EntryID)}={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}__PostingAuthorisation_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{ErpWeb.Services.MyCode.Utils.valNull(search)},OrderByDirection='DESC',{nameof(EntryID)}={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"exec {SysDataSP}__PostingAuthorisation_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{ErpWeb.Services.MyCode.Utils.valNull(search)}',OrderByDirection='DESC',{nameof(EntryID)}<{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}__PostingAuthorisation_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{ErpWeb.Services.MyCode.Utils.valNull(search)},OrderByDirection='DESC',{nameof(EntryID)}<{id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"exec {SysDataSP}__PostingAuthorisation_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{ErpWeb.Services.MyCode.Utils.valNull(search)}',{nameof(EntryID)}>{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}__PostingAuthorisation_Search '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{ErpWeb.Services.MyCode.Utils.valNull(search)},{nameof(EntryID)}>{id.ToString(CultureInfo.InvariantCulture)}";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? ApprovedBy { get; set; }

@@ -70,19 +70,19 @@ namespace ErpWeb.Services.Models
         #region staticmethods
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-            => $"exec {SysDataSP} @user_id={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @session_id='{Utils.GetSessionValue(Sessions.SessionID, "NULL")}', @search='{Utils.valNull(search)}', @page={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pagesize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} @user_id={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @session_id='{Utils.GetSessionValue(Sessions.SessionID, "NULL")}', @search={Utils.valNull(search)}, @page={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pagesize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         public static string RowFirst(int id, string search = "")
-            => $"exec {SysDataSP} @user_id={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @session_id='{Utils.GetSessionValue(Sessions.SessionID, "NULL")}', @search='{Utils.valNull(search)}', @row_first_id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} @user_id={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @session_id='{Utils.GetSessionValue(Sessions.SessionID, "NULL")}', @search={Utils.valNull(search)}, @row_first_id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         public static string RowLast(int id, string search = "")
-            => $"exec {SysDataSP} @user_id={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @session_id='{Utils.GetSessionValue(Sessions.SessionID, "NULL")}', @search='{Utils.valNull(search)}', @row_last_id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} @user_id={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @session_id='{Utils.GetSessionValue(Sessions.SessionID, "NULL")}', @search={Utils.valNull(search)}, @row_last_id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         public static string RowPrevious(int id, string search = "")
-            => $"exec {SysDataSP} @user_id={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @session_id='{Utils.GetSessionValue(Sessions.SessionID, "NULL")}', @search='{Utils.valNull(search)}', @row_left_id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} @user_id={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @session_id='{Utils.GetSessionValue(Sessions.SessionID, "NULL")}', @search={Utils.valNull(search)}, @row_left_id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         public static string RowNext(int id, string search = "")
-            => $"exec {SysDataSP} @user_id={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @session_id='{Utils.GetSessionValue(Sessions.SessionID, "NULL")}', @search='{Utils.valNull(search)}', @row_right_id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} @user_id={Utils.GetSessionValue(Sessions.UserEntryID, "NULL")}, @session_id='{Utils.GetSessionValue(Sessions.SessionID, "NULL")}', @search={Utils.valNull(search)}, @row_right_id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         #endregion staticmethods
 

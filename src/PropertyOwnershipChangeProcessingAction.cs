@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"DECLARE @RC int EXECUTE @RC = {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @UserLoginGUID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}', @search = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @pageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"DECLARE @RC int EXECUTE @RC = {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @UserLoginGUID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}', @search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @pageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         #endregion
@@ -303,14 +303,14 @@ namespace ErpWeb.Services.Models
         #region RowFirst
         public static string RowFirst(int id, string search = "")
         {
-            return $"DECLARE @RC int EXECUTE @RC = {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @UserLoginGUID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}', @search = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @load_at_row = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"DECLARE @RC int EXECUTE @RC = {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @UserLoginGUID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}', @search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @load_at_row = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion
 
         #region RowLast
         public static string RowLast(int id, string search = "")
         {
-            return $"DECLARE @RC int EXECUTE @RC = {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @UserLoginGUID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}', @search = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @go_last_row = 1, @load_at_row = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"DECLARE @RC int EXECUTE @RC = {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @UserLoginGUID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}', @search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @go_last_row = 1, @load_at_row = {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         #endregion
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
         #region RowPrevious
         public static string RowPrevious(int id, string search = "")
         {
-            return $"DECLARE @RC int EXECUTE @RC = {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @UserLoginGUID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}', @search = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @go_previous_row = 1, @load_at_row = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"DECLARE @RC int EXECUTE @RC = {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @UserLoginGUID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}', @search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @go_previous_row = 1, @load_at_row = {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         #endregion
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
         #region RowNext
         public static string RowNext(int id, string search = "")
         {
-            return $"DECLARE @RC int EXECUTE @RC = {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @UserLoginGUID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}', @search = '{ErpWeb.Services.MyCode.Utils.valNull(search)}', @go_next_row = 1, @load_at_row = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"DECLARE @RC int EXECUTE @RC = {SysDataSP} @UserEntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @UserLoginGUID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}', @search = {ErpWeb.Services.MyCode.Utils.valNull(search)}, @go_next_row = 1, @load_at_row = {id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         #endregion

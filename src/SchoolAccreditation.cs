@@ -56,15 +56,15 @@ namespace ErpWeb.Services.Models
     public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-    { return $"Exec {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{Utils.valNull(search)}', {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}"; }
+    { return $"Exec {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}"; }
     public static string RowFirst(int id, string search = "")
-    { return $"Exec {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{Utils.valNull(search)}', 1, {id.ToString(CultureInfo.InvariantCulture)}"; }
+    { return $"Exec {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', {Utils.valNull(search)}, 1, {id.ToString(CultureInfo.InvariantCulture)}"; }
     public static string RowLast(int id, string search = "")
-    { return $"Exec {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{Utils.valNull(search)}', 2, {id.ToString(CultureInfo.InvariantCulture)}"; }
+    { return $"Exec {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', {Utils.valNull(search)}, 2, {id.ToString(CultureInfo.InvariantCulture)}"; }
     public static string RowPrevious(int id, string search = "")
-    { return $"Exec {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{Utils.valNull(search)}', 3, {id.ToString(CultureInfo.InvariantCulture)}"; }
+    { return $"Exec {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', {Utils.valNull(search)}, 3, {id.ToString(CultureInfo.InvariantCulture)}"; }
     public static string RowNext(int id, string search = "")
-    { return $"Exec {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '{Utils.valNull(search)}', 4, {id.ToString(CultureInfo.InvariantCulture)}"; }
+    { return $"Exec {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', {Utils.valNull(search)}, 4, {id.ToString(CultureInfo.InvariantCulture)}"; }
 
     #region Primitives
     [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]

@@ -155,27 +155,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"exec {SysDataSP} 'SentChatAttachment_ALL',@UserFK='{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SessionID='{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search='{MyCode.Utils.valNull(search)}',@PageNumber={pageNo.ToString()},@PageRowsCount={pageSize.ToString()}";
+			return $"exec {SysDataSP} 'SentChatAttachment_ALL',@UserFK='{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SessionID='{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search={MyCode.Utils.valNull(search)},@PageNumber={pageNo.ToString()},@PageRowsCount={pageSize.ToString()}";
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"exec {SysDataSP} 'SentChatAttachment_RowFirst',@UserFK='{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SessionID='{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search='{MyCode.Utils.valNull(search)}',@PrimaryKey={id.ToString()}"; ;
+			return $"exec {SysDataSP} 'SentChatAttachment_RowFirst',@UserFK='{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SessionID='{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search={MyCode.Utils.valNull(search)},@PrimaryKey={id.ToString()}"; ;
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return $"exec {SysDataSP} 'SentChatAttachment_RowLast',@UserFK='{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SessionID='{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search='{MyCode.Utils.valNull(search)}',@PrimaryKey={id.ToString()}"; ;
+			return $"exec {SysDataSP} 'SentChatAttachment_RowLast',@UserFK='{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SessionID='{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search={MyCode.Utils.valNull(search)},@PrimaryKey={id.ToString()}"; ;
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"exec {SysDataSP} 'SentChatAttachment_RowPrevious',@UserFK='{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SessionID='{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search='{MyCode.Utils.valNull(search)}',@PrimaryKey={id.ToString()}"; ;
+			return $"exec {SysDataSP} 'SentChatAttachment_RowPrevious',@UserFK='{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SessionID='{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search={MyCode.Utils.valNull(search)},@PrimaryKey={id.ToString()}"; ;
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return $"exec {SysDataSP} 'SentChatAttachment_RowNext',@UserFK='{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SessionID='{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search='{MyCode.Utils.valNull(search)}',@PrimaryKey={id.ToString()}"; ;
+			return $"exec {SysDataSP} 'SentChatAttachment_RowNext',@UserFK='{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}',@SessionID='{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',@Search={MyCode.Utils.valNull(search)},@PrimaryKey={id.ToString()}"; ;
 		}
 
 		#endregion

@@ -112,26 +112,26 @@ namespace ErpWeb.Services.Models
         $"EXEC {SysDataSP} " +
         $"@UserEntryID = '{Utils.GetSessionValue(Sessions.UserEntryID)}'," +
         $"@SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'," +
-        $"@EntryID_1 = '{Utils.valNull(this.EntryID_1.ToString())}'," +
-        $"@EntryID_2 = '{Utils.valNull(this.EntryID_2.ToString())}'," +
-        $"@ShipmentFK_1 = '{Utils.valNull(this.ShipmentFK_1.ToString())}'," +
-        $"@ShipmentFK_2 = '{Utils.valNull(this.ShipmentFK_2.ToString())}'," +
-        $"@AmountPaid_1 = '{Utils.valNull(this.AmountPaid_1.ToString())}'," +
-        $"@AmountPaid_2 = '{Utils.valNull(this.AmountPaid_2.ToString())}'," +
-        $"@CurrencyFK_1 = '{Utils.valNull(this.CurrencyFK_1.ToString())}'," +
-        $"@CurrencyFK_2 = '{Utils.valNull(this.CurrencyFK_2.ToString())}'," +
-        $"@TransDate_1 = '{Utils.valNull(this.TransDate_1.ToDateString())}'," +
-        $"@TransDate_2 = '{Utils.valNull(this.TransDate_2.ToDateString())}'," +
-        $"@ValueDate_1 = '{Utils.valNull(this.ValueDate_1.ToDateString())}'," +
-        $"@ValueDate_2 = '{Utils.valNull(this.ValueDate_2.ToDateString())}'," +
-        $"@DebitBankAccountFK_1 = '{Utils.valNull(this.DebitBankAccountFK_1.ToString())}'," +
-        $"@DebitBankAccountFK_2 = '{Utils.valNull(this.DebitBankAccountFK_2.ToString())}'," +
-        $"@CreditBankAccountFK_1 = '{Utils.valNull(this.CreditBankAccountFK_1.ToString())}'," +
-        $"@CreditBankAccountFK_2 = '{Utils.valNull(this.CreditBankAccountFK_2.ToString())}'," +
+        $"@EntryID_1 = {Utils.valNull(this.EntryID_1.ToString())}," +
+        $"@EntryID_2 = {Utils.valNull(this.EntryID_2.ToString())}," +
+        $"@ShipmentFK_1 = {Utils.valNull(this.ShipmentFK_1.ToString())}," +
+        $"@ShipmentFK_2 = {Utils.valNull(this.ShipmentFK_2.ToString())}," +
+        $"@AmountPaid_1 = {Utils.valNull(this.AmountPaid_1.ToString())}," +
+        $"@AmountPaid_2 = {Utils.valNull(this.AmountPaid_2.ToString())}," +
+        $"@CurrencyFK_1 = {Utils.valNull(this.CurrencyFK_1.ToString())}," +
+        $"@CurrencyFK_2 = {Utils.valNull(this.CurrencyFK_2.ToString())}," +
+        $"@TransDate_1 = {Utils.valNull(this.TransDate_1.ToDateString())}," +
+        $"@TransDate_2 = {Utils.valNull(this.TransDate_2.ToDateString())}," +
+        $"@ValueDate_1 = {Utils.valNull(this.ValueDate_1.ToDateString())}," +
+        $"@ValueDate_2 = {Utils.valNull(this.ValueDate_2.ToDateString())}," +
+        $"@DebitBankAccountFK_1 = {Utils.valNull(this.DebitBankAccountFK_1.ToString())}," +
+        $"@DebitBankAccountFK_2 = {Utils.valNull(this.DebitBankAccountFK_2.ToString())}," +
+        $"@CreditBankAccountFK_1 = {Utils.valNull(this.CreditBankAccountFK_1.ToString())}," +
+        $"@CreditBankAccountFK_2 = {Utils.valNull(this.CreditBankAccountFK_2.ToString())}," +
         $"@PaymentRef_1 = '{EscapeQuotes(this.PaymentRef_1)}'," +
         $"@ReceiptRef_1 = '{EscapeQuotes(this.ReceiptRef_1)}'," +
-        $"@PaidBy_1 = '{Utils.valNull(this.PaidBy_1.ToString())}'," +
-        $"@PaidBy_2 = '{Utils.valNull(this.PaidBy_2.ToString())}'";         
+        $"@PaidBy_1 = {Utils.valNull(this.PaidBy_1.ToString())}," +
+        $"@PaidBy_2 = {Utils.valNull(this.PaidBy_2.ToString())}";         
     }
 
     private static string EscapeQuotes(string value)

@@ -109,27 +109,27 @@ namespace ErpWeb.Services.Models;
 
         public static string ALL(string search = "" , int pageNo = 1, int pageSize = 25)
         {
-            return $"{ SysDataSP }[tbVehicleLicenseFeeAll]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}" + $"'{Utils.valNull(search)}'," + $"'{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}'," + $"'{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{ SysDataSP }[tbVehicleLicenseFeeAll]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}" + $"{Utils.valNull(search)}," + $"'{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}'," + $"'{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $"{ SysDataSP }[tbVehicleLicenseFeeRowFirst]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}" + $"'{Utils.valNull(search)}'," + $"'{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{ SysDataSP }[tbVehicleLicenseFeeRowFirst]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}" + $"{Utils.valNull(search)}," + $"'{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $"{ SysDataSP }[tbVehicleLicenseFeeRowLast]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}" + $"'{Utils.valNull(search)}'," + $"'{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{ SysDataSP }[tbVehicleLicenseFeeRowLast]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}" + $"{Utils.valNull(search)}," + $"'{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"{ SysDataSP }[tbVehicleLicenseFeeRowPrevious]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}" + $"'{Utils.valNull(search)}'," + $"'{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{ SysDataSP }[tbVehicleLicenseFeeRowPrevious]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}" + $"{Utils.valNull(search)}," + $"'{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"{ SysDataSP }[tbVehicleLicenseFeeRowNext]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}" + $"'{Utils.valNull(search)}'," + $"'{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"{ SysDataSP }[tbVehicleLicenseFeeRowNext]{Utils.GetSessionValue(Sessions.UserEntryID, "")}{Utils.GetSessionValue(Sessions.SessionID, "")}" + $"{Utils.valNull(search)}," + $"'{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
 		#endregion TOOLS

@@ -117,27 +117,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $@"exec {SysDataSP} 1 ,'{Utils.GetSessionValue(Sessions.UserEntryID, "1")}','{Utils.GetSessionValue(Sessions.SessionID, "1")}', @SearchParameters='{Utils.valNull(search)}',@PageNo={ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},@PageSize={ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP} 1 ,'{Utils.GetSessionValue(Sessions.UserEntryID, "1")}','{Utils.GetSessionValue(Sessions.SessionID, "1")}', @SearchParameters={Utils.valNull(search)},@PageNo={ pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},@PageSize={ pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return $@"exec {SysDataSP} 1 ,'{Utils.GetSessionValue(Sessions.UserEntryID, "1")}','{Utils.GetSessionValue(Sessions.SessionID, "1")}', @SearchParameters='{Utils.valNull(search)}',@RowStatus='F',@Position={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP} 1 ,'{Utils.GetSessionValue(Sessions.UserEntryID, "1")}','{Utils.GetSessionValue(Sessions.SessionID, "1")}', @SearchParameters={Utils.valNull(search)},@RowStatus='F',@Position={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $@"exec {SysDataSP} 1 ,'{Utils.GetSessionValue(Sessions.UserEntryID, "1")}','{Utils.GetSessionValue(Sessions.SessionID, "1")}', @SearchParameters='{Utils.valNull(search)}',@RowStatus='L',@Position={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP} 1 ,'{Utils.GetSessionValue(Sessions.UserEntryID, "1")}','{Utils.GetSessionValue(Sessions.SessionID, "1")}', @SearchParameters={Utils.valNull(search)},@RowStatus='L',@Position={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"exec {SysDataSP} 1 ,'{Utils.GetSessionValue(Sessions.UserEntryID, "1")}','{Utils.GetSessionValue(Sessions.SessionID, "1")}', @SearchParameters='{Utils.valNull(search)}',@RowStatus='P',@Position={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP} 1 ,'{Utils.GetSessionValue(Sessions.UserEntryID, "1")}','{Utils.GetSessionValue(Sessions.SessionID, "1")}', @SearchParameters={Utils.valNull(search)},@RowStatus='P',@Position={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $@"exec {SysDataSP} 1 ,'{Utils.GetSessionValue(Sessions.UserEntryID, "1")}','{Utils.GetSessionValue(Sessions.SessionID, "1")}', @SearchParameters='{Utils.valNull(search)}',@RowStatus='N',@Position={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP} 1 ,'{Utils.GetSessionValue(Sessions.UserEntryID, "1")}','{Utils.GetSessionValue(Sessions.SessionID, "1")}', @SearchParameters={Utils.valNull(search)},@RowStatus='N',@Position={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
     }
 

@@ -104,23 +104,23 @@ $"&";
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText='{Utils.valNull(search)}', @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText='{Utils.valNull(search)}', @GoTo='First', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='First', {id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText='{Utils.valNull(search)}', @GoTo='Last', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='Last', {id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText='{Utils.valNull(search)}', @GoTo='Previous', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='Previous', {id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText='{Utils.valNull(search)}', @GoTo='Next', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='Next', {id.ToString(CultureInfo.InvariantCulture)}";
         }
     }
     public partial class WsSynenexUserAccounts_Search

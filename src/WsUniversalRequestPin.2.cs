@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 		///</returns>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"EXEC {SysDataSP} {  Utils.GetSessionValue(Sessions.UserEntryID) },'{  Utils.GetSessionValue(Sessions.SessionID) }', '{Utils.valNull(search)}', {  pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) }, {  pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) }";
+			return $"EXEC {SysDataSP} {  Utils.GetSessionValue(Sessions.UserEntryID) },'{  Utils.GetSessionValue(Sessions.SessionID) }', {Utils.valNull(search)}, {  pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) }, {  pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) }";
 		}
 
 		///<summary>
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		///</returns>
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} {  Utils.GetSessionValue(Sessions.UserEntryID) },'{  Utils.GetSessionValue(Sessions.SessionID) }', '{Utils.valNull(search)}', 1, {  id.ToString(System.Globalization.CultureInfo.InvariantCulture) }";
+			return $"EXEC {SysDataSP} {  Utils.GetSessionValue(Sessions.UserEntryID) },'{  Utils.GetSessionValue(Sessions.SessionID) }', {Utils.valNull(search)}, 1, {  id.ToString(System.Globalization.CultureInfo.InvariantCulture) }";
 		}
 
 		///<summary>
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 		///</returns>
 		public static string RowLast(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} {  Utils.GetSessionValue(Sessions.UserEntryID) },'{  Utils.GetSessionValue(Sessions.SessionID) }', '{Utils.valNull(search)}', 2, {  id.ToString(System.Globalization.CultureInfo.InvariantCulture) }";
+			return $"EXEC {SysDataSP} {  Utils.GetSessionValue(Sessions.UserEntryID) },'{  Utils.GetSessionValue(Sessions.SessionID) }', {Utils.valNull(search)}, 2, {  id.ToString(System.Globalization.CultureInfo.InvariantCulture) }";
 		}
 
 		///<summary>
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 		///</returns>
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} {  Utils.GetSessionValue(Sessions.UserEntryID) },'{  Utils.GetSessionValue(Sessions.SessionID) }', '{Utils.valNull(search)}', 3, {  id.ToString(System.Globalization.CultureInfo.InvariantCulture) }";
+			return $"EXEC {SysDataSP} {  Utils.GetSessionValue(Sessions.UserEntryID) },'{  Utils.GetSessionValue(Sessions.SessionID) }', {Utils.valNull(search)}, 3, {  id.ToString(System.Globalization.CultureInfo.InvariantCulture) }";
 		}
 
 		///<summary>
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 		///</returns>
 		public static string RowNext(int id, string search = "")
 		{
-			return $"EXEC {SysDataSP} {  Utils.GetSessionValue(Sessions.UserEntryID) },'{  Utils.GetSessionValue(Sessions.SessionID) }', '{Utils.valNull(search)}', 4, {  id.ToString(System.Globalization.CultureInfo.InvariantCulture) }";
+			return $"EXEC {SysDataSP} {  Utils.GetSessionValue(Sessions.UserEntryID) },'{  Utils.GetSessionValue(Sessions.SessionID) }', {Utils.valNull(search)}, 4, {  id.ToString(System.Globalization.CultureInfo.InvariantCulture) }";
 		}
 	}
 }

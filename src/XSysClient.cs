@@ -324,27 +324,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
                         => $"{ErpUtils.SelectSP}{SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'," +
-                           $" '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(QuoteText(search))}'," +
+                           $" '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{MyCode.Utils.valNull(QuoteText(search))}," +
                            $"'ALL',{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         public static string RowFirst(int id, string search = "") 
                         => $"{ErpUtils.SelectSP}{SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'," +
-                           $" '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(QuoteText(search))}'," +
+                           $" '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{MyCode.Utils.valNull(QuoteText(search))}," +
                            $"'First',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         public static string RowLast(int id, string search = "") 
                         => $"{ErpUtils.SelectSP}{SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'," +
-                           $" '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(QuoteText(search))}'," +
+                           $" '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{MyCode.Utils.valNull(QuoteText(search))}," +
                            $"'Last',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         public static string RowPrevious(int id, string search = "") 
                         => $"{ErpUtils.SelectSP}{SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'," +
-                           $" '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(QuoteText(search))}'," +
+                           $" '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{MyCode.Utils.valNull(QuoteText(search))}," +
                            $"'Previous',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         public static string RowNext(int id, string search = "") 
                         => $"{ErpUtils.SelectSP}{SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}'," +
-                           $" '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(QuoteText(search))}'," +
+                           $" '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{MyCode.Utils.valNull(QuoteText(search))}," +
                            $"'Next',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 
         private static string QuoteText(string value)
