@@ -84,22 +84,22 @@ namespace ErpWeb.Services.Models {
         ProcessingAction FK_PublicEventPermitProcessingAction_ProcessingAction;
         [InverseProperty("PublicEventPermitProcessingActionProcessingActionFKs")]
         [ForeignKey("ProcessingActionFK")]
-        public virtual ProcessingAction ProcessingActionProcessingActionFK => ProcessingActionFK < 1 ? null : FK_PublicEventPermitProcessingAction_ProcessingAction ?? (FK_PublicEventPermitProcessingAction_ProcessingAction = DTO.ProcessingAction_X(ProcessingActionFK.ToString())[0]);
+        public virtual ProcessingAction ProcessingActionProcessingActionFK => ProcessingActionFK < 1 ? null : FK_PublicEventPermitProcessingAction_ProcessingAction ?? (FK_PublicEventPermitProcessingAction_ProcessingAction = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString())[0]);
 
         PublicEventPermitProcessingAction FK_PublicEventPermitProcessingAction_PublicEventPermitProcessingAction;
         [InverseProperty("PublicEventPermitProcessingActionParentFKs")]
         [ForeignKey("ParentFK")]
-        public virtual PublicEventPermitProcessingAction PublicEventPermitProcessingActionParentFK => !ParentFK.HasValue ? null : FK_PublicEventPermitProcessingAction_PublicEventPermitProcessingAction ?? (FK_PublicEventPermitProcessingAction_PublicEventPermitProcessingAction = DTO.PublicEventPermitProcessingAction_X(ParentFK.ToString())[0]);
+        public virtual PublicEventPermitProcessingAction PublicEventPermitProcessingActionParentFK => !ParentFK.HasValue ? null : FK_PublicEventPermitProcessingAction_PublicEventPermitProcessingAction ?? (FK_PublicEventPermitProcessingAction_PublicEventPermitProcessingAction = DTO.PublicEventPermitProcessingAction_X("SELECT * FROM tbPublicEventPermitProcessingAction WHERE EntryID=" + ParentFK.ToString())[0]);
 
         Department FK_PublicEventPermitProcessingAction_Department;
         [ForeignKey("ActionBy")]
         [InverseProperty("PublicEventPermitProcessingActionActionBys")]
-        public virtual Department DepartmentActionBy => ActionBy < 1 ? null : FK_PublicEventPermitProcessingAction_Department ?? (FK_PublicEventPermitProcessingAction_Department = DTO.Department_X(ActionBy.ToString())[0]);
+        public virtual Department DepartmentActionBy => ActionBy < 1 ? null : FK_PublicEventPermitProcessingAction_Department ?? (FK_PublicEventPermitProcessingAction_Department = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString())[0]);
 
         Frequency FK_PublicEventPermitProcessingAction_Frequency;
         [InverseProperty("PublicEventPermitProcessingActionDurationUnits")]
         [ForeignKey("DurationUnit")]
-        public virtual Frequency FrequencyDurationUnit => DurationUnit < 1 ? null : FK_PublicEventPermitProcessingAction_Frequency ?? (FK_PublicEventPermitProcessingAction_Frequency = DTO.Frequency_X(DurationUnit.ToString())[0]);
+        public virtual Frequency FrequencyDurationUnit => DurationUnit < 1 ? null : FK_PublicEventPermitProcessingAction_Frequency ?? (FK_PublicEventPermitProcessingAction_Frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString())[0]);
         public int ActionBy { get { return _ActionBy; } set { _ActionBy = value; } }
         public string ActionRequired { get { return _ActionRequired; } set { _ActionRequired = value; } }
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

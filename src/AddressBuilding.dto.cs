@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public virtual async Task<ICollection<AddressBookCustomer>> AddressBookCustomerAddressBuildingFKs(string sqlFilter = "")
         {
-            return DTO.AddressBookCustomer_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
+            return DTO.AddressBookCustomer_X("SELECT * FROM tbAddressBookCustomer WHERE AddressBuildingFK = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
         }
 
         /// <summary>
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeAddressBuildingFKs(string sqlFilter = "")
         {
-            return DTO.AddressBookEmployee_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
+            return DTO.AddressBookEmployee_X("SELECT * FROM tbAddressBookEmployee WHERE AddressBuildingFK = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public virtual async Task<ICollection<AddressBookUser>> AddressBookUserAddressBuildingFKs(string sqlFilter = "")
         {
-            return DTO.AddressBookUser_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
+            return DTO.AddressBookUser_X("SELECT * FROM tbAddressBookUser WHERE AddressBuildingFK = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
         }
 
         /// <summary>
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public virtual async Task<ICollection<AddressBuildingLease>> AddressBuildingLeaseAddressBuildingFKs(string sqlFilter = "")
         {
-            return DTO.AddressBuildingLease_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
+            return DTO.AddressBuildingLease_X("SELECT * FROM tbAddressBuildingLease WHERE AddressBuildingFK = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
         }
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressBuildingFKs(string sqlFilter = "")
         {
-            return DTO.AddressLocation_X("EntryID = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
+            return DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE AddressBuildingFK = " + EntryID + (sqlFilter.Length > 0 ? " And (" + sqlFilter + ")" : ""));
         }
 
         /// <summary>Foreign entity: AddressStreet>AddressBuildings.</summary>

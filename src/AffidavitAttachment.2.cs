@@ -245,8 +245,7 @@ namespace ErpWeb.Services.Models
             {
                 return AffidavitFK < 1
                     ? null
-                    : affidavitAffidavitFK ?? (affidavitAffidavitFK = DTO.Affidavit_X(" AND Affidavit.EntryID = "
-                                                                            + AffidavitFK.ToString())[0]);
+                    : affidavitAffidavitFK ?? (affidavitAffidavitFK = DTO.Affidavit_X("SELECT * FROM tbAffidavit WHERE EntryID = " + AffidavitFK.ToString())[0]);
             }
         }
 
@@ -259,8 +258,7 @@ namespace ErpWeb.Services.Models
             {
                 return AttachmentType == null
                     ? null
-                    : affidavitAttachmentTypeAttachmentType ?? (affidavitAttachmentTypeAttachmentType = DTO.AffidavitAttachmentType_X(" AND AffidavitAttachmentType.EntryID = "
-                                                                            + AttachmentType.ToString())[0]);
+                    : affidavitAttachmentTypeAttachmentType ?? (affidavitAttachmentTypeAttachmentType = DTO.AffidavitAttachmentType_X("SELECT * FROM tbAffidavitAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
             }
         }
         #endregion

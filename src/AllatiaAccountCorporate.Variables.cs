@@ -108,15 +108,15 @@ namespace ErpWeb.Services.Models
         }
 	
 		public virtual async Task<ICollection<AllatiaCorporateAddress>> AllatiaCorporateAddressAllatiaAccountCorporateFKs(string sqlFilter = "") {
-            return DTO.AllatiaCorporateAddress_X("CorporateID=" + EntryID + "&" + sqlFilter);
+            return DTO.AllatiaCorporateAddress_X("SELECT * FROM tbAllatiaCorporateAddress WHERE AllatiaAccountCorporateFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public virtual async Task<ICollection<AllatiaCorporateEmail>> AllatiaCorporateEmailAllatiaAccountCorporateFKs(string sqlFilter = "") {
-            return DTO.AllatiaCorporateEmail_X("CorporateID=" + EntryID + "&" + sqlFilter);
+            return DTO.AllatiaCorporateEmail_X("SELECT * FROM tbAllatiaCorporateEmail WHERE AllatiaAccountCorporateFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
         public virtual async Task<ICollection<AllatiaCorporatePhone>> AllatiaCorporatePhoneAllatiaAccountCorporateFKs(string sqlFilter = "") {
-            return DTO.AllatiaCorporatePhone_X("CorporateID=" + EntryID + "&" + sqlFilter);
+            return DTO.AllatiaCorporatePhone_X("SELECT * FROM tbAllatiaCorporatePhone WHERE AllatiaAccountCorporateFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
         }
 
 		
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 		public virtual AllatiaBankAccount AllatiaBankAccountAllatiaBankAccountFK 
 		{
 			get {
-				return AllatiaBankAccountFK >= 1 ? (_allatiaBankAccountAllatiaBankAccountFK ?? (_allatiaBankAccountAllatiaBankAccountFK = DTO.AllatiaBankAccount_X("ID=" + AllatiaBankAccountFK)[0])) : null;
+				return AllatiaBankAccountFK >= 1 ? (_allatiaBankAccountAllatiaBankAccountFK ?? (_allatiaBankAccountAllatiaBankAccountFK = DTO.AllatiaBankAccount_X("SELECT * FROM tbAllatiaBankAccount WHERE EntryID=" + AllatiaBankAccountFK)[0])) : null;
 			}
 		}
 

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         /// <summary>Many(M) is related to one(1) of these ones</summary>
         [ForeignKey(nameof(ProcessingActionFK))]
         [InverseProperty(nameof(ProcessingAction.VesselNameAppnProcessingActionProcessingActionFKs))]
-        public virtual ProcessingAction ProcessingActionProcessingActionFK => ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("EntryID=" + ProcessingActionFK)[0]);
+        public virtual ProcessingAction ProcessingActionProcessingActionFK => ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK)[0]);
         /// <summary>Many(M) is related to one(1) of these ones</summary>
         [ForeignKey(nameof(ParentFK))]
         [InverseProperty(nameof(VesselNameAppnProcessingAction.VesselNameAppnProcessingActionParentFKs))]

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return StaffIssueAssignmentFK != null ? _StaffIssueAssignmentStaffIssueAssignmentFK ?? (_StaffIssueAssignmentStaffIssueAssignmentFK = DTO.StaffIssueAssignment_X("EntryID=" + StaffIssueAssignmentFK.ToString())[0]) : null;
+                return StaffIssueAssignmentFK != null ? _StaffIssueAssignmentStaffIssueAssignmentFK ?? (_StaffIssueAssignmentStaffIssueAssignmentFK = DTO.StaffIssueAssignment_X("SELECT * FROM tbStaffIssueAssignment WHERE EntryID=" + StaffIssueAssignmentFK.ToString())[0]) : null;
             }
         }
 

@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         public virtual BankAccountBalance BankAccountBalanceBankAccountBalanceFK 
         { get {    
             if (BankAccountBalanceFK<1) {return null;}      
-            if (_bankAccountBalance == null) { _bankAccountBalance = DTO.BankAccountBalance_X(" AND EntryID=" + BankAccountBalanceFK)[0]; }
+            if (_bankAccountBalance == null) { _bankAccountBalance = DTO.BankAccountBalance_X("SELECT * FROM tbBankAccountBalance WHERE EntryID=" + BankAccountBalanceFK)[0]; }
             return _bankAccountBalance;
         } }
 
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         public virtual Employee EmployeeReconciledBy
         { get {    
             if (!ReconciledBy.HasValue ) {return null;}      
-            if (_employeeReconciledBy == null) { _employeeReconciledBy = DTO.Employee_X(" AND EntryID=" + ReconciledBy)[0]; }
+            if (_employeeReconciledBy == null) { _employeeReconciledBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ReconciledBy)[0]; }
             return _employeeReconciledBy;
         } }
 
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         public virtual Employee EmployeeReviewedBy
         { get {    
             if (!ReviewedBy.HasValue ) {return null;}      
-            if (_employeeReviewedBy == null) { _employeeReviewedBy = DTO.Employee_X(" AND EntryID=" + ReviewedBy)[0]; }
+            if (_employeeReviewedBy == null) { _employeeReviewedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ReviewedBy)[0]; }
             return _employeeReviewedBy;
         } }
 

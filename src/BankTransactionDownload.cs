@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models {
 	    get 
 		{ 
 		  return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = 
-	       DTO.CustomerBankAccount_X(" AND EntryID = " + this.CustomerBankAccountFK.ToString())[0]); 
+	       DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString())[0]); 
 		}
 	  }
     
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models {
 	    get 
 		{ 
 		  return TransPartyBankAccountFK == null ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = 
-	       DTO.CustomerBankAccount_X(" AND EntryID = " + this.TransPartyBankAccountFK.ToString())[0]); 
+	       DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.TransPartyBankAccountFK.ToString())[0]); 
 		}
 	  }
     

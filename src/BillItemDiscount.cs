@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
                 if (this._BillItemBillItemFK == null)
                 {
-                    this._BillItemBillItemFK = DTO.BillItem_X("" + "E" + "" + "nt" + "ry" + "ID"+ " " + "=" + " " + this.BillItemFK.ToString())[0];
+                    this._BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + this.BillItemFK.ToString())[0];
                 }
 
                 return this._BillItemBillItemFK;

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.BilledCustomerFK < 1 ? null :   _BilledCustomerBilledCustomerFK
-                ?? (_BilledCustomerBilledCustomerFK =  DTO.BilledCustomer_X("and tbBilledCustomer.EntryID = " + this.BilledCustomerFK)[0])
+                ?? (_BilledCustomerBilledCustomerFK =  DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE EntryID = " + this.BilledCustomerFK)[0])
                     ;            }
         }
         private BilledCustomer _BilledCustomerBilledCustomerFK;
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return !this.AttachmentType.HasValue ? null :   _BilledCustomerAttachmentTypeAttachmentType
-                ?? (_BilledCustomerAttachmentTypeAttachmentType =  DTO.BilledCustomerAttachmentType_X("and tbBilledCustomerAttachmentType.EntryID = " + this.AttachmentType)[0])
+                ?? (_BilledCustomerAttachmentTypeAttachmentType =  DTO.BilledCustomerAttachmentType_X("SELECT * FROM tbBilledCustomerAttachmentType WHERE EntryID = " + this.AttachmentType)[0])
                     ;            }
         }
         private BilledCustomerAttachmentType _BilledCustomerAttachmentTypeAttachmentType;

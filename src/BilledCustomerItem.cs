@@ -319,7 +319,7 @@ namespace ErpWeb.Services.Models {
 				if (ParentFK == null)
 					return null;
 				if (_BilledCustomerItemParentFK == null)
-					_BilledCustomerItemParentFK = DTO.BilledCustomerItem_X("AND i.EntryID = " + ParentFK)[0];
+					_BilledCustomerItemParentFK = DTO.BilledCustomerItem_X("SELECT * FROM tbBilledCustomerItem WHERE EntryID = " + ParentFK)[0];
 
 				return _BilledCustomerItemParentFK;
 			}
@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models {
 				if (BilledCustomerClassFK < 1)
 					return null;
 				if (_BilledCustomerClassBilledCustomerClassFK == null)
-					_BilledCustomerClassBilledCustomerClassFK = DTO.BilledCustomerClass_X("AND i.EntryID = " + BilledCustomerClassFK)[0];
+					_BilledCustomerClassBilledCustomerClassFK = DTO.BilledCustomerClass_X("SELECT * FROM tbBilledCustomerClass WHERE EntryID = " + BilledCustomerClassFK)[0];
 
 				return _BilledCustomerClassBilledCustomerClassFK;
 			}
@@ -347,7 +347,7 @@ namespace ErpWeb.Services.Models {
 				if (BillGroupFK < 1)
 					return null;
 				if (_BillGroupBillGroupFK == null)
-					_BillGroupBillGroupFK = DTO.BillGroup_X("AND i.EntryID = " + BillGroupFK)[0];
+					_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK)[0];
 
 				return _BillGroupBillGroupFK;
 			}
@@ -361,7 +361,7 @@ namespace ErpWeb.Services.Models {
 				if (BillItemFK < 1)
 					return null;
 				if (_BillItemBillItemFK == null)
-					_BillItemBillItemFK = DTO.BillItem_X("AND i.EntryID = " + BillItemFK)[0];
+					_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK)[0];
 
 				return _BillItemBillItemFK;
 			}
@@ -375,7 +375,7 @@ namespace ErpWeb.Services.Models {
 				if (CurrencyFK == null)
 					return null;
 				if (_CurrencyCurrencyFK == null)
-					_CurrencyCurrencyFK = DTO.Currency_X("AND i.EntryID = " + CurrencyFK)[0];
+					_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0];
 
 				return _CurrencyCurrencyFK;
 			}
@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models {
 				if (UnitsOfMeasureFK == null)
 					return null;
 				if (_UnitsOfMeasureUnitsOfMeasureFK == null)
-					_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("AND i.EntryID = " + UnitsOfMeasureFK)[0];
+					_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK)[0];
 
 				return _UnitsOfMeasureUnitsOfMeasureFK;
 			}
@@ -403,7 +403,7 @@ namespace ErpWeb.Services.Models {
 				if (PostingChartFK == null)
 					return null;
 				if (_PostingChartPostingChartFK == null)
-					_PostingChartPostingChartFK = DTO.PostingChart_X("AND i.EntryID = " + PostingChartFK)[0];
+					_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK)[0];
 
 				return _PostingChartPostingChartFK;
 			}

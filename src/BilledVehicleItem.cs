@@ -443,7 +443,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
 		public virtual async Task<ICollection<BillDetails>> BillDetailsBilledVehicleItemFKs(string sqlFilter = "")
 		{
-			return DTO.BillDetails_X("" + " " + sqlFilter);
+			return DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE BilledVehicleItemFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 
 
@@ -455,7 +455,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
 		public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemParentFKs(string sqlFilter = "")
 		{
-			return DTO.BilledVehicleItem_X("" + " " + sqlFilter);
+			return DTO.BilledVehicleItem_X("SELECT * FROM tbBilledVehicleItem WHERE ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 
 
@@ -467,7 +467,7 @@ namespace ErpWeb.Services.Models
 		[DebuggerStepThrough]
 		public virtual async Task<ICollection<BilledVehicleItemSchedule>> BilledVehicleItemScheduleBilledVehicleItemFKs(string sqlFilter = "")
 		{
-			return DTO.BilledVehicleItemSchedule_X("" + " " + sqlFilter);
+			return DTO.BilledVehicleItemSchedule_X("SELECT * FROM tbBilledVehicleItemSchedule WHERE BilledVehicleItemFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 
 

@@ -137,27 +137,27 @@ namespace ErpWeb.Services.Models
         }
 
         public virtual async Task<ICollection<BankTransaction>> BankTransactionBillingServiceFKs(string sqlFilter = "") {
-            return (DTO.BankTransaction_X("EntryID=" + EntryID + sqlFilter));
+            return (DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE BillingServiceFK=" + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<BillingServiceAttachment>> BillingServiceAttachmentBillingServiceFKs(string sqlFilter = "") {
-            return (DTO.BillingServiceAttachment_X("EntryID=" + EntryID + sqlFilter));
+            return (DTO.BillingServiceAttachment_X("SELECT * FROM tbBillingServiceAttachment WHERE BillingServiceFK=" + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<BillingServiceItem>> BillingServiceItemBillingServiceFKs(string sqlFilter = "") {
-            return (DTO.BillingServiceItem_X("EntryID=" + EntryID + sqlFilter));
+            return (DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE BillingServiceFK=" + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<BillingServicePayment>> BillingServicePaymentBillingServiceFKs(string sqlFilter = "") {
-            return (DTO.BillingServicePayment_X("EntryID=" + EntryID + sqlFilter));
+            return (DTO.BillingServicePayment_X("SELECT * FROM tbBillingServicePayment WHERE BillingServiceFK=" + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<BillingServicePaymentInstruction>> BillingServicePaymentInstructionBillingServiceFKs(string sqlFilter = "") {
-            return (DTO.BillingServicePaymentInstruction_X("EntryID=" + EntryID + sqlFilter));
+            return (DTO.BillingServicePaymentInstruction_X("SELECT * FROM tbBillingServicePaymentInstruction WHERE BillingServiceFK=" + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<ExpectedDeposit>> ExpectedDepositBillingServiceFKs(string sqlFilter = "") {
-            return (DTO.ExpectedDeposit_X("EntryID=" + EntryID + sqlFilter));
+            return (DTO.ExpectedDeposit_X("SELECT * FROM tbExpectedDeposit WHERE BillingServiceFK=" + EntryID + sqlFilter));
         }
 
         public decimal? AboveThresholdAmount { get; set; }

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
     public virtual Noncorporate NoncorporateVerifiedByFK { get { return VerifiedByFK < 1 ? null : _NoncorporateVerifiedByFK = _NoncorporateVerifiedByFK ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + VerifiedByFK)[0]; } }
     [ForeignKey("VerificationRoleFK")]
     [InverseProperty("BiometricFaceVerificationVerificationRoleFKs")]
-    public virtual VerificationRole VerificationRoleVerificationRoleFK { get { return VerificationRoleFK == null ? null : _VerificationRoleVerificationRoleFK = _VerificationRoleVerificationRoleFK ?? DTO.VerificationRole_X("EntryID = " + VerificationRoleFK)[0]; } }
+    public virtual VerificationRole VerificationRoleVerificationRoleFK { get { return VerificationRoleFK == null ? null : _VerificationRoleVerificationRoleFK = _VerificationRoleVerificationRoleFK ?? DTO.VerificationRole_X("SELECT * FROM tbVerificationRole WHERE EntryID = " + VerificationRoleFK)[0]; } }
     private BiometricFace _BiometricFaceBiometricFaceFK;
     private Noncorporate _NoncorporateVerifiedByFK;
     private VerificationRole _VerificationRoleVerificationRoleFK;

@@ -117,11 +117,11 @@ namespace ErpWeb.Services.Models
         // Child Tables ---------------------------------------------------------------------
         public virtual async Task<ICollection<BiometricFingerProcessing>> BiometricFingerProcessingBiometricFingerProcessingActionFKs(string sqlFilter = "")   
         {
-            return await Task.FromResult<ICollection<BiometricFingerProcessing>>(DTO.BiometricFingerProcessing_X("" + sqlFilter));  
+            return await Task.FromResult<ICollection<BiometricFingerProcessing>>(DTO.BiometricFingerProcessing_X("SELECT * FROM tbBiometricFingerProcessing WHERE BiometricFingerProcessingActionFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")));  
         }
         public virtual async Task<ICollection<BiometricFingerProcessingAction>> BiometricFingerProcessingActionParentFKs(string sqlFilter = "")   
         {
-            return await Task.FromResult<ICollection<BiometricFingerProcessingAction>>(DTO.BiometricFingerProcessingAction_X("" + sqlFilter));  
+            return await Task.FromResult<ICollection<BiometricFingerProcessingAction>>(DTO.BiometricFingerProcessingAction_X("SELECT * FROM tbBiometricFingerProcessingAction WHERE ParentFK=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")));  
         }
 
         // Parent Tables --------------------------------------------------------------------- 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.ProcessingActionFK >= 1 ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X(" AND EntryID = " + ProcessingActionFK)[0]) : null);
+                return (this.ProcessingActionFK >= 1 ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK)[0]) : null);
             }
         }
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.ParentFK.HasValue ? _BiometricFingerProcessingActionParentFK ?? (_BiometricFingerProcessingActionParentFK = DTO.BiometricFingerProcessingAction_X(" AND EntryID = " + ParentFK)[0]) : null);
+                return (this.ParentFK.HasValue ? _BiometricFingerProcessingActionParentFK ?? (_BiometricFingerProcessingActionParentFK = DTO.BiometricFingerProcessingAction_X("SELECT * FROM tbBiometricFingerProcessingAction WHERE EntryID = " + ParentFK)[0]) : null);
             }
         }
 
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.ActionBy >= 1 ? _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X(" AND EntryID = " + ActionBy)[0]) : null);
+                return (this.ActionBy >= 1 ? _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy)[0]) : null);
             }
         }
 
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.DurationUnit >= 1 ? _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X(" AND EntryID = " + DurationUnit)[0]) : null);
+                return (this.DurationUnit >= 1 ? _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit)[0]) : null);
             }
         }
         #region SPs -------------------------------------------------------------------------

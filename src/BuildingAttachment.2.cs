@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.BuildingFK >= 1)
                 {
-                    return this._BuildingBuildingFK ?? (this._BuildingBuildingFK = DTO.Building_X("BuildingId =" + this.BuildingFK.ToString())[0]);
+                    return this._BuildingBuildingFK ?? (this._BuildingBuildingFK = DTO.Building_X("SELECT * FROM tbBuilding WHERE EntryID =" + this.BuildingFK.ToString())[0]);
                 }
                 else
                 {

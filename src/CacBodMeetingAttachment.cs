@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.CacBodMeetingFK >= 1
-                    ? _CacBodMeetingCacBodMeetingFK ?? (_CacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X(" and EntryID = " + this.CacBodMeetingFK.ToString())[0])
+                    ? _CacBodMeetingCacBodMeetingFK ?? (_CacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("SELECT * FROM tbCacBodMeeting WHERE EntryID = " + this.CacBodMeetingFK.ToString())[0])
                     : null; 
             }
         }
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.AttachmentType != null
-                    ? _CacBodMeetingAttachmentTypeAttachmentType ?? (_CacBodMeetingAttachmentTypeAttachmentType = DTO.CacBodMeetingAttachmentType_X(" and EntryID = " + this.AttachmentType.ToString())[0])
+                    ? _CacBodMeetingAttachmentTypeAttachmentType ?? (_CacBodMeetingAttachmentTypeAttachmentType = DTO.CacBodMeetingAttachmentType_X("SELECT * FROM tbCacBodMeetingAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0])
                     : null; 
             }
         }

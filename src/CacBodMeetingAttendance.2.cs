@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         public virtual CacBodMeeting CacBodMeetingCacBodMeetingFK => CacBodMeetingFK >= 1 ? _cacBodMeetingCacBodMeetingFK ?? (_cacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("SELECT * FROM tbCacBodMeeting WHERE EntryID=" + CacBodMeetingFK.ToString())[0]) : null;
 
         [ForeignKey("CacAffiliatesFK"), InverseProperty("CacBodMeetingAttendanceCacAffiliatesFKs")]
-        public virtual CacAffiliates CacAffiliatesCacAffiliatesFK => CacAffiliatesFK >= 1 ? _cacAffiliatesCacAffiliatesFK ?? (_cacAffiliatesCacAffiliatesFK = DTO.CacAffiliates_X("EntryID=" + CacAffiliatesFK.ToString())[0]) : null;
+        public virtual CacAffiliates CacAffiliatesCacAffiliatesFK => CacAffiliatesFK >= 1 ? _cacAffiliatesCacAffiliatesFK ?? (_cacAffiliatesCacAffiliatesFK = DTO.CacAffiliates_X("SELECT * FROM tbCacAffiliates WHERE EntryID=" + CacAffiliatesFK.ToString())[0]) : null;
 
         [ForeignKey("AlternateFK"), InverseProperty("CacBodMeetingAttendanceAlternateFKs")]
         public virtual Customer CustomerAlternateFK => AlternateFK.HasValue ? _customerAlternateFK ?? (_customerAlternateFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + AlternateFK.ToString())[0]) : null;

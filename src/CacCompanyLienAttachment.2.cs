@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
                 if (CacCompanyLienFK < 1) return null;
                 if (_CacCompanyLienCacCompanyLienFK == null)
                 {
-                    _CacCompanyLienCacCompanyLienFK = DTO.CacCompanyLien_X(" AND EntryID = " + CacCompanyLienFK.ToString())[0];
+                    _CacCompanyLienCacCompanyLienFK = DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID = " + CacCompanyLienFK.ToString())[0];
                 }
                 return _CacCompanyLienCacCompanyLienFK;
             }
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
                 if (!AttachmentType.HasValue) return null;
                 if (_CacCompanyLienAttachmentTypeAttachmentType == null)
                 {
-                    _CacCompanyLienAttachmentTypeAttachmentType = DTO.CacCompanyLienAttachmentType_X(" AND EntryID = " + AttachmentType.ToString())[0];
+                    _CacCompanyLienAttachmentTypeAttachmentType = DTO.CacCompanyLienAttachmentType_X("SELECT * FROM tbCacCompanyLienAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
                 }
                 return _CacCompanyLienAttachmentTypeAttachmentType;
             }

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("EntryId=" + ProcessingActionFK)[0]);
+                return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK)[0]);
             }
         }
         /// <summary>

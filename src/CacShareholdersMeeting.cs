@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacCompanyLien>> CacCompanyLienShareholdersApprovalFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.CacCompanyLien_X("ShareholdersApproval = " + EntryID + sqlFilter));
+            return await Task.Run(() => DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE ShareholdersApprovalFK = " + EntryID + sqlFilter));
         }
 
         public virtual async Task<ICollection<CacShareholdersMeetingAttachment>> CacShareholdersMeetingAttachmentCacShareholdersMeetingFKs(string sqlFilter = "")
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<CacShareholdersMeetingAttendance>> CacShareholdersMeetingAttendanceCacShareholdersMeetingFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.CacShareholdersMeetingAttendance_X("CacShareholdersMeetingFK = " + EntryID + sqlFilter));
+            return await Task.Run(() => DTO.CacShareholdersMeetingAttendance_X("SELECT * FROM tbCacShareholdersMeetingAttendance WHERE CacShareholdersMeetingFK = " + EntryID + sqlFilter));
         }
         /// <summary>
         /// FK form label 

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
          {
             get
             {
-                return CaseHearingFK < 1 ? null : (_CaseHearingFK ?? (_CaseHearingFK = ErpWeb.Services.Models.DTO.CaseHearing_X("CaseHearing_id=" + this.CaseHearingFK)[0]));
+                return CaseHearingFK < 1 ? null : (_CaseHearingFK ?? (_CaseHearingFK = ErpWeb.Services.Models.DTO.CaseHearing_X("SELECT * FROM tbCaseHearing WHERE EntryID=" + this.CaseHearingFK)[0]));
             }
         }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
          {
             get
             {
-                return AttachmentType == null ? null : (_AttachmentType ?? (_AttachmentType = ErpWeb.Services.Models.DTO.CaseHearingAttachmentType_X("CaseHearingAttachmentType_id=" + this.AttachmentType)[0]));
+                return AttachmentType == null ? null : (_AttachmentType ?? (_AttachmentType = ErpWeb.Services.Models.DTO.CaseHearingAttachmentType_X("SELECT * FROM tbCaseHearingAttachmentType WHERE EntryID=" + this.AttachmentType)[0]));
             }
         }
                	

@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CaseRulingFK"), InverseProperty("CaseRulingDetailsCaseRulingFKs")]
 		public virtual CaseRuling CaseRulingCaseRulingFK
 		{
-			get { return CaseRulingFK < 1 ? null : caseRulingCaseRulingFK ?? (caseRulingCaseRulingFK = DTO.CaseRuling_X("id=" + CaseRulingFK.ToString())[0] ); }
+			get { return CaseRulingFK < 1 ? null : caseRulingCaseRulingFK ?? (caseRulingCaseRulingFK = DTO.CaseRuling_X("SELECT * FROM tbCaseRuling WHERE EntryID=" + CaseRulingFK.ToString())[0] ); }
 		}
 
 		#endregion Options: CaseRuling
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("RulingTypeFK"), InverseProperty("CaseRulingDetailsRulingTypeFKs")]
 		public virtual RulingType RulingTypeRulingTypeFK
 		{
-			get { return RulingTypeFK == null ? null : rulingTypeRulingTypeFK ?? (rulingTypeRulingTypeFK = DTO.RulingType_X("id=" + RulingTypeFK.ToString())[0] ); }
+			get { return RulingTypeFK == null ? null : rulingTypeRulingTypeFK ?? (rulingTypeRulingTypeFK = DTO.RulingType_X("SELECT * FROM tbRulingType WHERE EntryID=" + RulingTypeFK.ToString())[0] ); }
 		}
 
 		#endregion Options: RulingType

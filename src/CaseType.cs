@@ -143,12 +143,12 @@ namespace ErpWeb.Services.Models
 
 				public virtual async Task<System.Collections.Generic.ICollection<CaseType>> CaseTypeParentFKs(string sqlFilter = "")
 				{ 
-					return DTO.CaseType_X("" + EntryID);
+					return DTO.CaseType_X("SELECT * FROM tbCaseType WHERE ParentFK=" + EntryID);
 				}
 				
 				public virtual async Task<System.Collections.Generic.ICollection<JudicialCase>> JudicialCaseCaseTypeFKs(string sqlFilter = "")
 				{ 
-					return DTO.JudicialCase_X("" + EntryID);
+					return DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE CaseTypeFK=" + EntryID);
 				}
 				
 				private CaseType _CaseTypeParentFK;
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 					{
 						if (ParentFK != null)
 						{
-							return _CaseTypeParentFK ?? (_CaseTypeParentFK = DTO.CaseType_X("" + ParentFK)[0]);
+							return _CaseTypeParentFK ?? (_CaseTypeParentFK = DTO.CaseType_X("SELECT * FROM tbCaseType WHERE EntryID=" + ParentFK)[0]);
 						}
 						
 						return null;

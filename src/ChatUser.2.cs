@@ -382,7 +382,7 @@ namespace ErpWeb.Services.Models
             {
                 if (NoncorporateFK == null)
                     return null;
-                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X(" AND a.EntryID = " + NoncorporateFK)[0]);
+                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0]);
             }
         }
         

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
               var skip = 0;
 
               // use api to retrieve 'CmsHtmlParentFK'
-              var ret = DTO.CmsHtml_X(" AND a.[ParentFK] = " + EntryID + " " 
+              var ret = DTO.CmsHtml_X("SELECT * FROM tbCmsHtml a WHERE a.[ParentFK] = " + EntryID + " " 
                   + (string.IsNullOrEmpty(sqlFilter) ? " " : " AND " + sqlFilter) 
                   + " ORDER BY a.[ParentFK]  OFFSET " + skip + " ROWS FETCH NEXT " + top + " ROWS ONLY ");
 
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
                 if (CmsFileFK == null)
                     return null;
                 if (_CmsFileCmsFileFK == null)
-                    _CmsFileCmsFileFK = DTO.CmsFile_X(" AND a.[EntryID] = " + CmsFileFK)[0];
+                    _CmsFileCmsFileFK = DTO.CmsFile_X("SELECT * FROM tbCmsFile WHERE EntryID = " + CmsFileFK)[0];
 
             return _CmsFileCmsFileFK;
             }
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
                 if (CmsSiteFK == null)
                     return null;
                 if (_CmsSiteCmsSiteFK == null)
-                    _CmsSiteCmsSiteFK = DTO.CmsSite_X(" AND a.[EntryID] = " + CmsSiteFK)[0];
+                    _CmsSiteCmsSiteFK = DTO.CmsSite_X("SELECT * FROM tbCmsSite WHERE EntryID = " + CmsSiteFK)[0];
 
             return _CmsSiteCmsSiteFK;
             }
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
                 if (CmsClientFK == null)
                     return null;
                 if (_CmsClientCmsClientFK == null)
-                    _CmsClientCmsClientFK = DTO.CmsClient_X(" AND a.[EntryID] = " + CmsClientFK)[0];
+                    _CmsClientCmsClientFK = DTO.CmsClient_X("SELECT * FROM tbCmsClient WHERE EntryID = " + CmsClientFK)[0];
 
             return _CmsClientCmsClientFK;
             }
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
                 if (ParentFK == null)
                     return null;
                 if (_CmsHtmlParentFK == null)
-                    _CmsHtmlParentFK = DTO.CmsHtml_X(" AND a.[EntryID] = " + ParentFK)[0];
+                    _CmsHtmlParentFK = DTO.CmsHtml_X("SELECT * FROM tbCmsHtml WHERE EntryID = " + ParentFK)[0];
 
             return _CmsHtmlParentFK;
             }

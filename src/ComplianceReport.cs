@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return RequestingAuthority < 1 ? null :
-                    _CorporateRequestingAuthority ?? (_CorporateRequestingAuthority = DTO.Corporate_X("Id=" + RequestingAuthority.ToString())[0]);
+                    _CorporateRequestingAuthority ?? (_CorporateRequestingAuthority = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + RequestingAuthority.ToString())[0]);
             }
         }
         
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return FrequencyFK < 1 ? null :
-                    _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("Id=" + FrequencyFK.ToString())[0]);
+                    _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FrequencyFK.ToString())[0]);
             }
         }
 

@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_ProjectProjectFK == null)
 					{
-						_ProjectProjectFK = DTO.Project_X("EntryID=" + ProjectFK.ToString())[0];
+						_ProjectProjectFK = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID=" + ProjectFK.ToString())[0];
 					}
 					return _ProjectProjectFK;
 				}

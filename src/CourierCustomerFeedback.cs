@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 				if(CourierCustomerFK >= 1)
 				{
 					return _CourierCustomerFK 
-						?? (_CourierCustomerFK = DTO.CourierCustomer_X("CourierCustomerFK = " + CourierCustomerFK)[0]);
+						?? (_CourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK)[0]);
 				}
 					
 				return null;
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 				if(PickupDetailsFK >= 1)
 				{
 					return _PickupDetailsFK 
-						?? (_PickupDetailsFK = DTO.PickupDetails_X("PickupDetailsFK = " + PickupDetailsFK)[0]);
+						?? (_PickupDetailsFK = DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE EntryID = " + PickupDetailsFK)[0]);
 				}
 					
 				return null;
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 				if(CourierFeedbackItemFK >= 1)
 				{
 					return _CourierFeedbackItemFK 
-						?? (_CourierFeedbackItemFK = DTO.CourierFeedbackItem_X("CourierFeedbackItemFK = " + CourierFeedbackItemFK)[0]);
+						?? (_CourierFeedbackItemFK = DTO.CourierFeedbackItem_X("SELECT * FROM tbCourierFeedbackItem WHERE EntryID = " + CourierFeedbackItemFK)[0]);
 				}
 					
 				return null;

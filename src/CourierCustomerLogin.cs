@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 				if(CourierCustomerFK >= 1)
 				{
 					return _CourierCustomerFK 
-						?? (_CourierCustomerFK = DTO.CourierCustomer_X("CourierCustomerFK = " + CourierCustomerFK)[0]);
+						?? (_CourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK)[0]);
 				}
 					
 				return null;

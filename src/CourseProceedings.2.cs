@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CourseSchedulingFK >= 1)
                 {
-                    _courseSchedulingCourseSchedulingFK = _courseSchedulingCourseSchedulingFK ?? DTO.CourseScheduling_X("AND CourseSchedulingID = " + CourseSchedulingFK.ToString())[0];
+                    _courseSchedulingCourseSchedulingFK = _courseSchedulingCourseSchedulingFK ?? DTO.CourseScheduling_X("SELECT * FROM tbCourseScheduling WHERE EntryID = " + CourseSchedulingFK.ToString())[0];
                     return _courseSchedulingCourseSchedulingFK;
                 }
                 return null;

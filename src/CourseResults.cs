@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.SchoolCourseRegistrationFK >= 1 ? (_CachedSchoolCourseRegistrationSchoolCourseRegistrationFK == null ? (_CachedSchoolCourseRegistrationSchoolCourseRegistrationFK = DTO.SchoolCourseRegistration_X("SchoolCourseRegistrationFK=" + SchoolCourseRegistrationFK.ToString())[0]) : _CachedSchoolCourseRegistrationSchoolCourseRegistrationFK) : null);
+                return (this.SchoolCourseRegistrationFK >= 1 ? (_CachedSchoolCourseRegistrationSchoolCourseRegistrationFK == null ? (_CachedSchoolCourseRegistrationSchoolCourseRegistrationFK = DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE EntryID=" + SchoolCourseRegistrationFK.ToString())[0]) : _CachedSchoolCourseRegistrationSchoolCourseRegistrationFK) : null);
             }
         }
 

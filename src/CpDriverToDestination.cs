@@ -128,7 +128,7 @@ public partial class CpDriverToDestination
         }
     }
     public virtual async Task<ICollection<CpTravelToDestination>> CpTravelToDestinationDriverToDestinationFKs(string sqlFilter = "") {
-        return await Common.CreateList(DTO.CpTravelToDestination_X("CpDriverToDestinationFK="+EntryID.ToString() + sqlFilter));
+        return await Common.CreateList(DTO.CpTravelToDestination_X("SELECT * FROM tbCpTravelToDestination WHERE DriverToDestinationFK=" + EntryID.ToString() + sqlFilter));
     }
     #endregion
     public int? CreatedBy { get; set; }

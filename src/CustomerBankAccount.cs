@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupDebitAccounts(string sqlFilter = "")
         {
-            var recs = DTO.AutoSweepSetup_X("DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.AutoSweepSetup_X("SELECT * FROM tbAutoSweepSetup WHERE DebitAccount=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupCreditAccounts(string sqlFilter = "")
         {
-            var recs = DTO.AutoSweepSetup_X("CreditAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.AutoSweepSetup_X("SELECT * FROM tbAutoSweepSetup WHERE CreditAccount=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -611,7 +611,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayerPayee>> PayerPayeePayees(string sqlFilter = "")
 		{
-			var recs = DTO.PayerPayee_X("PayeeBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayerPayee_X("SELECT * FROM tbPayerPayee WHERE Payee=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -620,7 +620,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransDebitAccounts(string sqlFilter = "")
 		{
-			var recs = DTO.PayerPayeeTrans_X("DebitBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayerPayeeTrans_X("SELECT * FROM tbPayerPayeeTrans WHERE DebitAccount=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -629,7 +629,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<PayerPayeeTrans>> PayerPayeeTransCreditAccounts(string sqlFilter = "")
 		{
-			var recs = DTO.PayerPayeeTrans_X("CreditBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.PayerPayeeTrans_X("SELECT * FROM tbPayerPayeeTrans WHERE CreditAccount=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -836,7 +836,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingBuyerBankAcounts(string sqlFilter = "")
         {
-            var recs = DTO.StockSharesHolding_X("BuyerBankAcountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.StockSharesHolding_X("SELECT * FROM tbStockSharesHolding WHERE BuyerBankAcount=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -845,7 +845,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<StockSharesHolding>> StockSharesHoldingSellerBankAcounts(string sqlFilter = "")
         {
-            var recs = DTO.StockSharesHolding_X("SellerBankAcountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.StockSharesHolding_X("SELECT * FROM tbStockSharesHolding WHERE SellerBankAcount=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1133,7 +1133,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsElvedorApiUploadTrans>> WsElvedorApiUploadTransVendorFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsElvedorApiUploadTrans_X("VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsElvedorApiUploadTrans_X("SELECT * FROM tbWsElvedorApiUploadTrans WHERE VendorFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1286,7 +1286,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexFundTransfer>> WsSynenexFundTransferDebitAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsSynenexFundTransfer_X("DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexFundTransfer_X("SELECT * FROM tbWsSynenexFundTransfer WHERE DebitAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1295,7 +1295,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexFundTransfer>> WsSynenexFundTransferCreditAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsSynenexFundTransfer_X("CreditAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexFundTransfer_X("SELECT * FROM tbWsSynenexFundTransfer WHERE CreditAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1304,7 +1304,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadDocumentHdr>> WsSynenexUploadDocumentHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsSynenexUploadDocumentHdr_X("UploadingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexUploadDocumentHdr_X("SELECT * FROM tbWsSynenexUploadDocumentHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1322,7 +1322,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadNewVendorsHdr>> WsSynenexUploadNewVendorsHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsSynenexUploadNewVendorsHdr_X("UploadingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexUploadNewVendorsHdr_X("SELECT * FROM tbWsSynenexUploadNewVendorsHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1340,7 +1340,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsSynenexUploadPmtSchHdr_X("SendingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexUploadPmtSchHdr_X("SELECT * FROM tbWsSynenexUploadPmtSchHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1349,7 +1349,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrProcessingBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsSynenexUploadPmtSchHdr_X("ProcessingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexUploadPmtSchHdr_X("SELECT * FROM tbWsSynenexUploadPmtSchHdr WHERE ProcessingBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1358,7 +1358,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUploadPmtSchHdr>> WsSynenexUploadPmtSchHdrAggregatorBankAccountFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsSynenexUploadPmtSchHdr_X("AggregatorBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsSynenexUploadPmtSchHdr_X("SELECT * FROM tbWsSynenexUploadPmtSchHdr WHERE AggregatorBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1376,7 +1376,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsSynenexUserAccountsTrans>> WsSynenexUserAccountsTransCustomerBankAccountFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsSynenexUserAccountsTrans_X("CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsSynenexUserAccountsTrans_X("SELECT * FROM tbWsSynenexUserAccountsTrans WHERE CustomerBankAccountFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1412,7 +1412,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtAccountEnquiryHdr>> WsRmtAccountEnquiryHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtAccountEnquiryHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtAccountEnquiryHdr_X("SELECT * FROM tbWsRmtAccountEnquiryHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1421,7 +1421,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtAddMerchantHdr>> WsRmtAddMerchantHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtAddMerchantHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtAddMerchantHdr_X("SELECT * FROM tbWsRmtAddMerchantHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1430,7 +1430,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtAddMerchantIn>> WsRmtAddMerchantInMerchantFKs(string sqlFilter = "")
 		{
-			var recs = DTO.WsRmtAddMerchantIn_X("MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			var recs = DTO.WsRmtAddMerchantIn_X("SELECT * FROM tbWsRmtAddMerchantIn WHERE MerchantFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 			return recs;
 		}
 
@@ -1439,7 +1439,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBankEnquiryHdr>> WsRmtBankEnquiryHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtBankEnquiryHdr_X("SendingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtBankEnquiryHdr_X("SELECT * FROM tbWsRmtBankEnquiryHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1448,7 +1448,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqHdr>> WsRmtBulkSendPaymentReqHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtBulkSendPaymentReqHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtBulkSendPaymentReqHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1475,7 +1475,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtBulkSendPaymentReqStatusHdr>> WsRmtBulkSendPaymentReqStatusHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqStatusHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1484,7 +1484,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtDeactivateMerchantHdr>> WsRmtDeactivateMerchantHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtDeactivateMerchantHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtDeactivateMerchantHdr_X("SELECT * FROM tbWsRmtDeactivateMerchantHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1502,7 +1502,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtFirsPmtHdr>> WsRmtFirsPmtHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtFirsPmtHdr_X("SendingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtFirsPmtHdr_X("SELECT * FROM tbWsRmtFirsPmtHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1520,7 +1520,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtGetMerchantsHdr>> WsRmtGetMerchantsHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtGetMerchantsHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtGetMerchantsHdr_X("SELECT * FROM tbWsRmtGetMerchantsHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1538,7 +1538,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtReqLinkAccountHdr>> WsRmtReqLinkAccountHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtReqLinkAccountHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtReqLinkAccountHdr_X("SELECT * FROM tbWsRmtReqLinkAccountHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1547,7 +1547,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtSinglePaymentReqHdr>> WsRmtSinglePaymentReqHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtSinglePaymentReqHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtSinglePaymentReqHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1565,7 +1565,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtSinglePaymentReqStatusHdr>> WsRmtSinglePaymentReqStatusHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtSinglePaymentReqStatusHdr_X("FundingBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1574,7 +1574,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtUnLinkAccountHdr>> WsRmtUnLinkAccountHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtUnLinkAccountHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtUnLinkAccountHdr_X("SELECT * FROM tbWsRmtUnLinkAccountHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 
@@ -1583,7 +1583,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsRmtValidateLinkAccountReqHdr>> WsRmtValidateLinkAccountReqHdrSenderFKs(string sqlFilter = "")
         {
-            var recs = DTO.WsRmtValidateLinkAccountReqHdr_X("SenderBankFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
+            var recs = DTO.WsRmtValidateLinkAccountReqHdr_X("SELECT * FROM tbWsRmtValidateLinkAccountReqHdr WHERE SenderFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter)? "" : " and " + sqlFilter));
             return recs;
         }
 

@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.IdentificationTypeFK >= 1 ?
                     identificationTypeIdentificationTypeFK ?? (
-                        identificationTypeIdentificationTypeFK = DTO.IdentificationType_X("IdentificationTypeID = " + this.IdentificationTypeFK.ToString())[0]
+                        identificationTypeIdentificationTypeFK = DTO.IdentificationType_X("SELECT * FROM tbIdentificationType WHERE EntryID = " + this.IdentificationTypeFK.ToString())[0]
                         ) : null;
             }
         }
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.ParentFK != null ?
                     customerIdentificationParentFK ?? (
-                        customerIdentificationParentFK = DTO.CustomerIdentification_X("CustomerIdentificationID = " + this.ParentFK.ToString())[0]
+                        customerIdentificationParentFK = DTO.CustomerIdentification_X("SELECT * FROM tbCustomerIdentification WHERE EntryID = " + this.ParentFK.ToString())[0]
                         ) : null;
             }
         }
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.CorporateFK != null ?
                     corporateCorporateFK ?? (
-                        corporateCorporateFK = DTO.Corporate_X("CorporateID = " + this.CorporateFK.ToString())[0]
+                        corporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + this.CorporateFK.ToString())[0]
                         ) : null;
             }
         }
@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.NoncorporateFK != null ?
                     noncorporateNoncorporateFK ?? (
-                        noncorporateNoncorporateFK = DTO.Noncorporate_X("NoncorporateID = " + this.NoncorporateFK.ToString())[0]
+                        noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString())[0]
                         ) : null;
             }
         }
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.VerifiedBy != null ?
                     noncorporateVerifiedBy ?? (
-                        noncorporateVerifiedBy = DTO.Noncorporate_X("NoncorporateID = " + this.VerifiedBy.ToString())[0]
+                        noncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.VerifiedBy.ToString())[0]
                         ) : null;
             }
         }

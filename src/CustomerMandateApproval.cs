@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 
         WsSynenexFundTransfer WsSynenexFundTransferEntryID;
         [ForeignKey("WsSynenexFundTransferFK"), InverseProperty("CustomerMandateApprovalWsSynenexFundTransferFKs")]
-        public virtual WsSynenexFundTransfer WsSynenexFundTransferWsSynenexFundTransferFK { get { return WsSynenexFundTransferFK.HasValue == false ? null : WsSynenexFundTransferEntryID == null ? WsSynenexFundTransferEntryID = DTO.WsSynenexFundTransfer_X("EntryID=" + WsSynenexFundTransferFK.ToString())[0] : WsSynenexFundTransferEntryID; } }
+        public virtual WsSynenexFundTransfer WsSynenexFundTransferWsSynenexFundTransferFK { get { return WsSynenexFundTransferFK.HasValue == false ? null : WsSynenexFundTransferEntryID == null ? WsSynenexFundTransferEntryID = DTO.WsSynenexFundTransfer_X("SELECT * FROM tbWsSynenexFundTransfer WHERE EntryID=" + WsSynenexFundTransferFK.ToString())[0] : WsSynenexFundTransferEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]

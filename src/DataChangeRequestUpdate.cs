@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         public virtual Models.Noncorporate NoncorporateReviewedBy { get {
             if(ReviewedBy != null) {
                 if(_noncorporateReviewedBy == null){
-                    _noncorporateReviewedBy = Models.DTO.Noncorporate_X("Eid=" + ReviewedBy.ToString())[0];
+                    _noncorporateReviewedBy = Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy.ToString())[0];
                 }
                 return _noncorporateReviewedBy;
             } else {
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         public virtual Models.Noncorporate NoncorporateApprovedBy { get {
             if(ApprovedBy != null) {
                 if(_noncorporateApprovedBy == null){
-                    _noncorporateApprovedBy = Models.DTO.Noncorporate_X("Eid=" + ApprovedBy.ToString())[0];
+                    _noncorporateApprovedBy = Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy.ToString())[0];
                 }
                 return _noncorporateApprovedBy;
             } else {

@@ -118,12 +118,12 @@ namespace ErpWeb.Services.Models
         [InverseProperty("DeathsPlaceOfBurials")]
         [ForeignKey("PlaceOfBurial")]
         public virtual AddressLocation AddressLocationPlaceOfBurial
-        { get { return PlaceOfBurial == null ? null : _AddressLocationPlaceOfBurial == null ? _AddressLocationPlaceOfBurial = DTO.AddressLocation_X("RecordID=" + PlaceOfBurial.ToString())[0] : _AddressLocationPlaceOfBurial; } }
+        { get { return PlaceOfBurial == null ? null : _AddressLocationPlaceOfBurial == null ? _AddressLocationPlaceOfBurial = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + PlaceOfBurial.ToString())[0] : _AddressLocationPlaceOfBurial; } }
 
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("DeathsBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
-        { get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("ParentID=" + BillDetailsFK.ToString())[0] : _BillDetailsBillDetailsFK; } }
+        { get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0] : _BillDetailsBillDetailsFK; } }
 
         [InverseProperty("DeathsApplicants")]
         [ForeignKey("Applicant")]

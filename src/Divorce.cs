@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WeddingFK == null ? null : _WeddingWeddingFK == null ? _WeddingWeddingFK = DTO.Wedding_X("WeddingResultTableId=" + this.WeddingFK.ToString())[0] : _WeddingWeddingFK;
+                return WeddingFK == null ? null : _WeddingWeddingFK == null ? _WeddingWeddingFK = DTO.Wedding_X("SELECT * FROM tbWedding WHERE EntryID=" + this.WeddingFK.ToString())[0] : _WeddingWeddingFK;
             }
         }
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("BillDetailId=" + this.BillDetailsFK.ToString())[0] : _BillDetailsBillDetailsFK;
+                return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString())[0] : _BillDetailsBillDetailsFK;
             }
         }
 

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!ParentFK.HasValue)
                     return null;
-                return _DownloadFolderParentFK ?? (_DownloadFolderParentFK = DTO.DownloadFolder_X("and EntryID = " + ParentFK.ToString())[0]);
+                return _DownloadFolderParentFK ?? (_DownloadFolderParentFK = DTO.DownloadFolder_X("SELECT * FROM tbDownloadFolder WHERE EntryID = " + ParentFK.ToString())[0]);
             }
         }
 

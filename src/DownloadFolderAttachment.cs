@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
             {
                 if (DownloadFolderFK < 1)
                     return null;
-                return _DownloadFolderDownloadFolderFK ?? (_DownloadFolderDownloadFolderFK = DTO.DownloadFolder_X("and EntryID = " + DownloadFolderFK.ToString())[0]);
+                return _DownloadFolderDownloadFolderFK ?? (_DownloadFolderDownloadFolderFK = DTO.DownloadFolder_X("SELECT * FROM tbDownloadFolder WHERE EntryID = " + DownloadFolderFK.ToString())[0]);
             }
         }
 
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!AttachmentType.HasValue)
                     return null;
-                return _DownloadFolderAttachmentTypeAttachmentType ?? (_DownloadFolderAttachmentTypeAttachmentType = DTO.DownloadFolderAttachmentType_X("and EntryID = " + AttachmentType.ToString())[0]);
+                return _DownloadFolderAttachmentTypeAttachmentType ?? (_DownloadFolderAttachmentTypeAttachmentType = DTO.DownloadFolderAttachmentType_X("SELECT * FROM tbDownloadFolderAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
             }
         }
 

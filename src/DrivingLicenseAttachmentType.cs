@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<DrivingLicenseAttachment>> DrivingLicenseAttachmentAttachmentTypes(string sqlFilter = "")
         {
-           return DTO.DrivingLicenseAttachment_X("AttachmentTypeFK=" + this.EntryID + sqlFilter);
+           return DTO.DrivingLicenseAttachment_X("SELECT * FROM tbDrivingLicenseAttachment WHERE AttachmentType=" + this.EntryID + sqlFilter);
         }
 
 

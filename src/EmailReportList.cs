@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
               if (emailReportEmailReportFK == null)
               {
-               emailReportEmailReportFK = DTO.EmailReport_X("AND ps.EntryID = " + EmailReportFK)[0];
+               emailReportEmailReportFK = DTO.EmailReport_X("SELECT * FROM tbEmailReport WHERE EntryID = " + EmailReportFK)[0];
               }
 
               return emailReportEmailReportFK;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
               if (emailUserEmailUserFK == null)
               {
-               emailUserEmailUserFK = DTO.EmailUser_X("AND v.EntryID = " + EmailUserFK)[0];
+               emailUserEmailUserFK = DTO.EmailUser_X("SELECT * FROM tbEmailUser WHERE EntryID = " + EmailUserFK)[0];
               }
 
               return emailUserEmailUserFK;

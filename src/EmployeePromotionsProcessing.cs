@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         public virtual EmployeePromotions EmployeePromotionsEmployeePromotionsFK
         {
             get {
-                return EmployeePromotionsFK < 1 ? null : _EmployeePromotionsEmployeePromotionsFK ?? (_EmployeePromotionsEmployeePromotionsFK = DTO.EmployeePromotions_X("EmployeePromotionsID=" + EmployeePromotionsFK)[0]);
+                return EmployeePromotionsFK < 1 ? null : _EmployeePromotionsEmployeePromotionsFK ?? (_EmployeePromotionsEmployeePromotionsFK = DTO.EmployeePromotions_X("SELECT * FROM tbEmployeePromotions WHERE EntryID=" + EmployeePromotionsFK)[0]);
             }
         }
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         public virtual EmployeePromotionsProcessingAction EmployeePromotionsProcessingActionEmployeePromotionsProcessingActionFK
         {
             get {
-                return EmployeePromotionsProcessingActionFK < 1 ? null : _EmployeePromotionsProcessingActionEmployeePromotionsProcessingActionFK ?? (_EmployeePromotionsProcessingActionEmployeePromotionsProcessingActionFK = DTO.EmployeePromotionsProcessingAction_X("EmployeePromotionsProcessingActionID=" + EmployeePromotionsProcessingActionFK)[0]);
+                return EmployeePromotionsProcessingActionFK < 1 ? null : _EmployeePromotionsProcessingActionEmployeePromotionsProcessingActionFK ?? (_EmployeePromotionsProcessingActionEmployeePromotionsProcessingActionFK = DTO.EmployeePromotionsProcessingAction_X("SELECT * FROM tbEmployeePromotionsProcessingAction WHERE EntryID=" + EmployeePromotionsProcessingActionFK)[0]);
             }
         }
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         public virtual Employee EmployeeActionBy
         {
             get {
-                return ActionBy < 1 ? null : _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("EmployeeID=" + ActionBy)[0]);
+                return ActionBy < 1 ? null : _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy)[0]);
             }
         }
     }

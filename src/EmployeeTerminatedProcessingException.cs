@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EmployeeTerminatedFK < 1 ? null : _EmployeeTerminatedEmployeeTerminatedFK ?? (_EmployeeTerminatedEmployeeTerminatedFK = DTO.EmployeeTerminated_X("id=" + EmployeeTerminatedFK.ToString())[0]);
+                return EmployeeTerminatedFK < 1 ? null : _EmployeeTerminatedEmployeeTerminatedFK ?? (_EmployeeTerminatedEmployeeTerminatedFK = DTO.EmployeeTerminated_X("SELECT * FROM tbEmployeeTerminated WHERE EntryID=" + EmployeeTerminatedFK.ToString())[0]);
             }
         }
         
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("id=" + ExceptionTypeFK.ToString())[0]);
+                return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK.ToString())[0]);
             }
         }
 

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 		{
 			ICollection<EmployeeVehicleAttachment> ret;
 			
-			List<EmployeeVehicleAttachment> list = DTO.EmployeeVehicleAttachment_X(" and AttachmentTypeFK=" + this.EntryID);
+			List<EmployeeVehicleAttachment> list = DTO.EmployeeVehicleAttachment_X("SELECT * FROM tbEmployeeVehicleAttachment WHERE AttachmentType=" + this.EntryID);
 			ret = list.ToList();
 			
 			return ret;

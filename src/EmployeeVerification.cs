@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("ID=" + EmployeeFK)[0]);
+                return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK)[0]);
             }
         }
         Employee _EmployeeEmployeeFK;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VerificationModeFK == null ? null : _VerificationModeVerificationModeFK ?? (_VerificationModeVerificationModeFK = DTO.VerificationMode_X("ID=" + VerificationModeFK)[0]);
+                return VerificationModeFK == null ? null : _VerificationModeVerificationModeFK ?? (_VerificationModeVerificationModeFK = DTO.VerificationMode_X("SELECT * FROM tbVerificationMode WHERE EntryID=" + VerificationModeFK)[0]);
             }
         }
         VerificationMode _VerificationModeVerificationModeFK;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VerificationRoleFK < 1 ? null : _VerificationRoleVerificationRoleFK ?? (_VerificationRoleVerificationRoleFK = DTO.VerificationRole_X("ID=" + VerificationRoleFK)[0]);
+                return VerificationRoleFK < 1 ? null : _VerificationRoleVerificationRoleFK ?? (_VerificationRoleVerificationRoleFK = DTO.VerificationRole_X("SELECT * FROM tbVerificationRole WHERE EntryID=" + VerificationRoleFK)[0]);
             }
         }
         VerificationRole _VerificationRoleVerificationRoleFK;

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 		{
 			ICollection<Interview> ret;
 			
-			List<Interview> list = DTO.Interview_X(" and EmploymentApplicationFK=" + this.EntryID);
+			List<Interview> list = DTO.Interview_X("SELECT * FROM tbInterview WHERE EmploymentApplicationFK=" + this.EntryID);
 			ret = list.ToList();
 			
 			return ret;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 		{
 			ICollection<VacancyRecruited> ret;
 			
-			List<VacancyRecruited> list = DTO.VacancyRecruited_X(" and EmploymentApplicationFK=" + this.EntryID);
+			List<VacancyRecruited> list = DTO.VacancyRecruited_X("SELECT * FROM tbVacancyRecruited WHERE EmploymentApplicationFK=" + this.EntryID);
 			ret = list.ToList();
 			
 			return ret;
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 				{
 				    if (vacancyVacancyFK == null)
 				    {
-						vacancyVacancyFK = DTO.Vacancy_X(" and EntryID=" + this.VacancyFK)[0];
+						vacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID=" + this.VacancyFK)[0];
 				    }
 					return vacancyVacancyFK;
 				}
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 				{
 				    if (noncorporateNoncorporateFK == null)
 				    {
-						noncorporateNoncorporateFK = DTO.Noncorporate_X(" and EntryID=" + this.NoncorporateFK)[0];
+						noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK)[0];
 				    }
 					return noncorporateNoncorporateFK;
 				}

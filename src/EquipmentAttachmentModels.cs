@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
                 if (this.EquipmentFK < 1)
                     return null;
                 if (_equipmentEquipmentFK == null)
-                    _equipmentEquipmentFK = DTO.Equipment_X("AND EntryID = " + this.EquipmentFK.ToString())[0];
+                    _equipmentEquipmentFK = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID = " + this.EquipmentFK.ToString())[0];
                 return _equipmentEquipmentFK;
             }
         }
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                 if (!this.AttachmentType.HasValue)
                     return null;
                 if (_equipmentAttachmentTypeAttachmentType == null)
-                    _equipmentAttachmentTypeAttachmentType = DTO.EquipmentAttachmentType_X("AND EntryID = " + this.AttachmentType.ToString())[0];
+                    _equipmentAttachmentTypeAttachmentType = DTO.EquipmentAttachmentType_X("SELECT * FROM tbEquipmentAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0];
                 return _equipmentAttachmentTypeAttachmentType;
             }
         }

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CurrencyFK == null) return null;
-                return _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("CurrencyEntryID=" + CurrencyFK.ToString())[0]);
+                return _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
             }
         }
         #endregion Public Member Variables

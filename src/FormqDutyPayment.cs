@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                 if (FormqDutyAssessmentFK < 1) return null; // null is allowed
                 if (_FormqDutyAssessmentFormqDutyAssessmentFK == null)
                 {
-                    _FormqDutyAssessmentFormqDutyAssessmentFK = DTO.FormqDutyAssessment_X("AND EntryID=" + FormqDutyAssessmentFK.ToString())[0];
+                    _FormqDutyAssessmentFormqDutyAssessmentFK = DTO.FormqDutyAssessment_X("SELECT * FROM tbFormqDutyAssessment WHERE EntryID=" + FormqDutyAssessmentFK.ToString())[0];
                 }
                 return _FormqDutyAssessmentFormqDutyAssessmentFK;
             }
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
                 if (PayerBankAccountFK < 1) return null; // null is allowed
                 if (_CustomerBankAccountPayerBankAccountFK == null)
                 {
-                    _CustomerBankAccountPayerBankAccountFK = DTO.CustomerBankAccount_X("AND EntryID=" + PayerBankAccountFK.ToString())[0];
+                    _CustomerBankAccountPayerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayerBankAccountFK.ToString())[0];
                 }
                 return _CustomerBankAccountPayerBankAccountFK;
             }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
                 if (PayeeBankAccountFK < 1) return null; // null is allowed
                 if (_CustomerBankAccountPayeeBankAccountFK == null)
                 {
-                    _CustomerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("AND EntryID=" + PayeeBankAccountFK.ToString())[0];
+                    _CustomerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayeeBankAccountFK.ToString())[0];
                 }
                 return _CustomerBankAccountPayeeBankAccountFK;
             }

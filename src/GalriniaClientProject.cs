@@ -121,7 +121,7 @@ FROM tbGalriniaClientProject
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("GalriniaClientProjectGalriniaClientFKs")]
         public virtual GalriniaClient GalriniaClientGalriniaClientFK
         {
-            get => GalriniaClientFK < 1 ? null : this._GalriniaClientGalriniaClientFK ?? (this._GalriniaClientGalriniaClientFK = DTO.GalriniaClient_X(" AND EntryID = " + GalriniaClientFK.ToString())[0]);
+            get => GalriniaClientFK < 1 ? null : this._GalriniaClientGalriniaClientFK ?? (this._GalriniaClientGalriniaClientFK = DTO.GalriniaClient_X("SELECT * FROM tbGalriniaClient WHERE EntryID = " + GalriniaClientFK.ToString())[0]);
         }
         #endregion
 
@@ -321,7 +321,7 @@ FROM tbGalriniaClientProjectFramework
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("GalriniaClientProjectFrameworkGalriniaClientProjectFKs")]
         public virtual GalriniaClientProject GalriniaClientProjectGalriniaClientProjectFK
         {
-            get => GalriniaClientProjectFK < 1 ? null : this._GalriniaClientProjectGalriniaClientProjectFK ?? (this._GalriniaClientProjectGalriniaClientProjectFK = DTO.GalriniaClientProject_X(" AND EntryID = " + GalriniaClientProjectFK.ToString())[0]);
+            get => GalriniaClientProjectFK < 1 ? null : this._GalriniaClientProjectGalriniaClientProjectFK ?? (this._GalriniaClientProjectGalriniaClientProjectFK = DTO.GalriniaClientProject_X("SELECT * FROM tbGalriniaClientProject WHERE EntryID = " + GalriniaClientProjectFK.ToString())[0]);
         }
 
         private GalriniaFramework _GalriniaFrameworkGalriniaFrameworkFK;
@@ -329,7 +329,7 @@ FROM tbGalriniaClientProjectFramework
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("GalriniaClientProjectFrameworkGalriniaFrameworkFKs")]
         public virtual GalriniaFramework GalriniaFrameworkGalriniaFrameworkFK
         {
-            get => GalriniaFrameworkFK < 1 ? null : this._GalriniaFrameworkGalriniaFrameworkFK ?? (this._GalriniaFrameworkGalriniaFrameworkFK = DTO.GalriniaFramework_X(" AND EntryID = " + GalriniaFrameworkFK.ToString())[0]);
+            get => GalriniaFrameworkFK < 1 ? null : this._GalriniaFrameworkGalriniaFrameworkFK ?? (this._GalriniaFrameworkGalriniaFrameworkFK = DTO.GalriniaFramework_X("SELECT * FROM tbGalriniaFramework WHERE EntryID = " + GalriniaFrameworkFK.ToString())[0]);
         }
         #endregion
 

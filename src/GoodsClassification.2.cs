@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
       
         [InverseProperty("GoodsClassificationParentFKs")]
         [ForeignKey("ParentFK")]
-        public virtual GoodsClassification GoodsClassificationParentFK { get { return ParentFK.HasValue ? (_goodsClassificationParentFK ?? (_goodsClassificationParentFK = DTO.GoodsClassification_X("AND Entry_ID = " + ParentFK)[0])) : null; }
+        public virtual GoodsClassification GoodsClassificationParentFK { get { return ParentFK.HasValue ? (_goodsClassificationParentFK ?? (_goodsClassificationParentFK = DTO.GoodsClassification_X("SELECT * FROM tbGoodsClassification WHERE EntryID = " + ParentFK)[0])) : null; }
     }
       
   

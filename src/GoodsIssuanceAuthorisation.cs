@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (GoodsReceivedNotesFK < 1) ? null : _GoodsReceivedNotesGoodsReceivedNotesFK = _GoodsReceivedNotesGoodsReceivedNotesFK ?? DTO.GoodsReceivedNotes_X(" and downlinetable.EntryID = " + GoodsReceivedNotesFK.ToString())[0];
+                return (GoodsReceivedNotesFK < 1) ? null : _GoodsReceivedNotesGoodsReceivedNotesFK = _GoodsReceivedNotesGoodsReceivedNotesFK ?? DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK.ToString())[0];
             }
         }
 
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AuthorisedTo < 1) ? null : _CustomerAuthorisedTo = _CustomerAuthorisedTo ?? DTO.Customer_X(" and downlinetable.EntryID = " + AuthorisedTo.ToString())[0];
+                return (AuthorisedTo < 1) ? null : _CustomerAuthorisedTo = _CustomerAuthorisedTo ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + AuthorisedTo.ToString())[0];
             }
         }
 
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AuthorisedBy == null) ? null : _EmployeeAuthorisedBy = _EmployeeAuthorisedBy ?? DTO.Employee_X(" and downlinetable.EntryID = " + AuthorisedBy.ToString())[0];
+                return (AuthorisedBy == null) ? null : _EmployeeAuthorisedBy = _EmployeeAuthorisedBy ?? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AuthorisedBy.ToString())[0];
             }
         }
 
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ApprovedBy == null) ? null : _EmployeeApprovedBy = _EmployeeApprovedBy ?? DTO.Employee_X(" and downlinetable.EntryID = " + ApprovedBy.ToString())[0];
+                return (ApprovedBy == null) ? null : _EmployeeApprovedBy = _EmployeeApprovedBy ?? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ApprovedBy.ToString())[0];
             }
         }
 

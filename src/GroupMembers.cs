@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             {
                 if (UserDataFK < 1)
                     return null;
-                return _userDataUserDataFK ?? (_userDataUserDataFK = DTO.UserData_X("" + UserDataFK)[0]);
+                return _userDataUserDataFK ?? (_userDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK)[0]);
             }
         }
 
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             {
                 if (UserGroupFK < 1)
                     return null;
-                return _userGroupUserGroupFK ?? (_userGroupUserGroupFK = DTO.UserGroup_X("" + UserGroupFK)[0]);
+                return _userGroupUserGroupFK ?? (_userGroupUserGroupFK = DTO.UserGroup_X("SELECT * FROM tbUserGroup WHERE EntryID=" + UserGroupFK)[0]);
             }
         }
 

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         #region "Relationship Model Props"
         public async virtual Task<ICollection<GuestRating>> GuestRatingGuestStayFKs(string sqlFilter = "")
         {
-            return DTO.GuestRating_X(" AND GuestStayFK = " + EntryID.ToString()  + sqlFilter );
+            return DTO.GuestRating_X("SELECT * FROM tbGuestRating WHERE GuestStayFK = " + EntryID.ToString() + sqlFilter);
         }
         #endregion
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("GuestStayGuestRegistrationFKs")]
         public virtual GuestRegistration GuestRegistrationGuestRegistrationFK { get
             {
-                return GuestRegistrationFK < 1 ? null : (GuestRegistration_KGuestRegistrationFK ?? (GuestRegistration_KGuestRegistrationFK = DTO.GuestRegistration_X(" AND EntryID =  " + GuestRegistrationFK.ToString())[0]));
+                return GuestRegistrationFK < 1 ? null : (GuestRegistration_KGuestRegistrationFK ?? (GuestRegistration_KGuestRegistrationFK = DTO.GuestRegistration_X("SELECT * FROM tbGuestRegistration WHERE EntryID =  " + GuestRegistrationFK.ToString())[0]));
             }
         }
 
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BillingServiceItemFK")]
         public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { get
             {
-                return BillingServiceItemFK == null ? null : (BillingServiceItem_KBillingServiceItemFK ?? (BillingServiceItem_KBillingServiceItemFK = DTO.BillingServiceItem_X(" AND EntryID =  " + BillingServiceItemFK.ToString())[0]));
+                return BillingServiceItemFK == null ? null : (BillingServiceItem_KBillingServiceItemFK ?? (BillingServiceItem_KBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID =  " + BillingServiceItemFK.ToString())[0]));
             }
         }
 
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("GuestStayHotelRoomFKs")]
         public virtual HotelRoom HotelRoomHotelRoomFK { get
             {
-                return HotelRoomFK < 1 ? null : (HotelRoom_KHotelRoomFK ?? (HotelRoom_KHotelRoomFK = DTO.HotelRoom_X(" AND EntryID =  " + HotelRoomFK.ToString())[0]));
+                return HotelRoomFK < 1 ? null : (HotelRoom_KHotelRoomFK ?? (HotelRoom_KHotelRoomFK = DTO.HotelRoom_X("SELECT * FROM tbHotelRoom WHERE EntryID =  " + HotelRoomFK.ToString())[0]));
             }
         }
 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BillTo")]
         public virtual Customer CustomerBillTo { get
             {
-                return BillTo == null ? null : (Customer_KBillTo ?? (Customer_KBillTo = DTO.Customer_X(" AND EntryID =  " + BillTo.ToString())[0]));
+                return BillTo == null ? null : (Customer_KBillTo ?? (Customer_KBillTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID =  " + BillTo.ToString())[0]));
             }
         }
         #endregion

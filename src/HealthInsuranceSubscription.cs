@@ -174,32 +174,28 @@ namespace ErpWeb.Services.Models
                 [InverseProperty("HealthInsuranceSubscriptionHealthInsurancePlanFKs")]
                 public virtual HealthInsurancePlan HealthInsurancePlanHealthInsurancePlanFK {
                     get {
-                        return HealthInsurancePlanFK < 1 ? null : _HealthInsurancePlanHealthInsurancePlanFK ?? (_HealthInsurancePlanHealthInsurancePlanFK = DTO.HealthInsurancePlan_X("" +
-                            "&EntryID=" + HealthInsurancePlanFK)[0]);
+                        return HealthInsurancePlanFK < 1 ? null : _HealthInsurancePlanHealthInsurancePlanFK ?? (_HealthInsurancePlanHealthInsurancePlanFK = DTO.HealthInsurancePlan_X("SELECT * FROM tbHealthInsurancePlan WHERE EntryID=" + HealthInsurancePlanFK)[0]);
                     }
                 }
 				[ForeignKey("BeneficiaryFK")]
                 [InverseProperty("HealthInsuranceSubscriptionBeneficiaryFKs")]
                 public virtual Noncorporate NoncorporateBeneficiaryFK {
                     get {
-                        return BeneficiaryFK < 1 ? null : _NoncorporateBeneficiaryFK ?? (_NoncorporateBeneficiaryFK = DTO.Noncorporate_X("" +
-                            "&EntryID=" + BeneficiaryFK)[0]);
+                        return BeneficiaryFK < 1 ? null : _NoncorporateBeneficiaryFK ?? (_NoncorporateBeneficiaryFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + BeneficiaryFK)[0]);
                     }
                 }
 				[ForeignKey("PayingCustomerFK")]
                 [InverseProperty("HealthInsuranceSubscriptionPayingCustomerFKs")]
                 public virtual Customer CustomerPayingCustomerFK {
                     get {
-                        return PayingCustomerFK < 1 ? null : _CustomerPayingCustomerFK ?? (_CustomerPayingCustomerFK = DTO.Customer_X("" +
-                            "&EntryID=" + PayingCustomerFK)[0]);
+                        return PayingCustomerFK < 1 ? null : _CustomerPayingCustomerFK ?? (_CustomerPayingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PayingCustomerFK)[0]);
                     }
                 }
 				[ForeignKey("BillDetailsFK")]
                 [InverseProperty("HealthInsuranceSubscriptionBillDetailsFKs")]
                 public virtual BillDetails BillDetailsBillDetailsFK {
                     get {
-                        return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("" +
-                            "&EntryID=" + BillDetailsFK)[0]);
+                        return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0]);
                     }
                 }
                 		

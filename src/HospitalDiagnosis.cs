@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
      get { 
          if (MedicalHospitalFK < 1) return null;
          if (this.medicalHospital == null) {	  
-         this.medicalHospital = DTO.MedicalHospital_X("AND EntryID=" + MedicalHospitalFK.ToString())[0];
+         this.medicalHospital = DTO.MedicalHospital_X("SELECT * FROM tbMedicalHospital WHERE EntryID=" + MedicalHospitalFK.ToString())[0];
          }
          return this.medicalHospital;
         } 

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         #region Related Records
         public virtual async Task<ICollection<HotelRoomAmenityMtce>> HotelRoomAmenityMtceHotelRoomAmenityFKs(string sqlFilter = "")
         {
-            return DTO.HotelRoomAmenityMtce_X("" + (String.IsNullOrEmpty(sqlFilter) ? "" : "AND " + sqlFilter));
+            return DTO.HotelRoomAmenityMtce_X("SELECT * FROM tbHotelRoomAmenityMtce WHERE HotelRoomAmenityFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
         #endregion
 

@@ -173,8 +173,7 @@ namespace ErpWeb.Services.Models
                 if (RatedBy < 1) { return null; }
                 if (_RatedBy == null)
                 {
-                    _RatedBy = DTO.Noncorporate_X("UserEntryID="
-                        + RatedBy.ToString())[0];
+                    _RatedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + RatedBy.ToString())[0];
                 }
                 return _RatedBy;
             }

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models {
             get 
             { 
             if ( LegalProceedingFK < 1 ) return null;
-             if (_LegalProceedingLegalProceedingFK == null) { _LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("LegalProceedingID=" + LegalProceedingFK.ToString())[0]; }
+             if (_LegalProceedingLegalProceedingFK == null) { _LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID=" + LegalProceedingFK.ToString())[0]; }
             return _LegalProceedingLegalProceedingFK ;
             }
         }
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models {
             get 
             { 
             if ( LegalProceedingRoleFK < 1 ) return null;
-             if (_LegalProceedingRoleLegalProceedingRoleFK == null) { _LegalProceedingRoleLegalProceedingRoleFK = DTO.LegalProceedingRole_X("LegalProceedingRoleID=" + LegalProceedingRoleFK.ToString())[0]; }
+             if (_LegalProceedingRoleLegalProceedingRoleFK == null) { _LegalProceedingRoleLegalProceedingRoleFK = DTO.LegalProceedingRole_X("SELECT * FROM tbLegalProceedingRole WHERE EntryID=" + LegalProceedingRoleFK.ToString())[0]; }
             return _LegalProceedingRoleLegalProceedingRoleFK ;
             }
         }

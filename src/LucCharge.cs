@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("LucChargeOccupantFKs")]
 		public virtual Customer CustomerOccupantFK
 		{
-			get => OccupantFK < 1 ? null : _CustomerOccupantFK ?? (_CustomerOccupantFK = DTO.Customer_X(" and tbCustomer.EntryID=" + this.OccupantFK)[0]); 
+			get => OccupantFK < 1 ? null : _CustomerOccupantFK ?? (_CustomerOccupantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.OccupantFK)[0]); 
 		}
 		[ForeignKey("BillDetailsFK")]
 		[InverseProperty("LucChargeBillDetailsFKs")]

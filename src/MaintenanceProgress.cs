@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             {
                 if (MaintenanceFK >= 1)
                 {
-                    return _Maintenance ?? (_Maintenance = DTO.Maintenance_X("AND [EntryID]=" + MaintenanceFK.ToString())[0]);
+                    return _Maintenance ?? (_Maintenance = DTO.Maintenance_X("SELECT * FROM tbMaintenance WHERE EntryID=" + MaintenanceFK.ToString())[0]);
                 }else {
                     return null;
                 }
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             {
                 if (MaintenanceActionFK >= 1)
                 {
-                    return _MaintenanceAction ?? (_MaintenanceAction = DTO.MaintenanceAction_X("AND [EntryID]=" + MaintenanceActionFK.ToString())[0]);
+                    return _MaintenanceAction ?? (_MaintenanceAction = DTO.MaintenanceAction_X("SELECT * FROM tbMaintenanceAction WHERE EntryID=" + MaintenanceActionFK.ToString())[0]);
                 }else {
                     return null;
                 }
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ActionBy.HasValue)
                 {
-                    return _CourierAgentActionBy ?? (_CourierAgentActionBy = DTO.CourierAgent_X("AND [UserFK]=" + ActionBy.ToString())[0]);
+                    return _CourierAgentActionBy ?? (_CourierAgentActionBy = DTO.CourierAgent_X("SELECT * FROM tbCourierAgent WHERE EntryID=" + ActionBy.ToString())[0]);
                 }else {
                     return null;
                 }
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CompletedBy.HasValue)
                 {
-                    return _CourierAgentCompletedBy ?? (_CourierAgentCompletedBy = DTO.CourierAgent_X("AND [UserFK]=" + CompletedBy.ToString())[0]);
+                    return _CourierAgentCompletedBy ?? (_CourierAgentCompletedBy = DTO.CourierAgent_X("SELECT * FROM tbCourierAgent WHERE EntryID=" + CompletedBy.ToString())[0]);
                 }else {
                     return null;
                 }

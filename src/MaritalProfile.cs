@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_EmployeeEmployeeFK == null && EmployeeFK >= 1)
                 {
-                    _EmployeeEmployeeFK = DTO.Employee_X("ID=" + EmployeeFK.ToString())[0];
+                    _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0];
                 }
                 return EmployeeFK >= 1 ? _EmployeeEmployeeFK : null;
             }
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_MaritalStatusMaritalStatusFK == null && MaritalStatusFK >= 1)
                 {
-                    _MaritalStatusMaritalStatusFK = DTO.MaritalStatus_X("ID=" + MaritalStatusFK.ToString())[0];
+                    _MaritalStatusMaritalStatusFK = DTO.MaritalStatus_X("SELECT * FROM tbMaritalStatus WHERE EntryID=" + MaritalStatusFK.ToString())[0];
                 }
                 return MaritalStatusFK >= 1 ? _MaritalStatusMaritalStatusFK : null;
             }

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("MeetingToDosEmployeeFKs")]
         public virtual Employee EmployeeEmployeeFK {
             get {
-                return  EmployeeFK < 1 ? null : _employee ?? (_employee = DTO.Employee_X("EmployeeID=" + EmployeeFK.ToString())[0]);
+                return  EmployeeFK < 1 ? null : _employee ?? (_employee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0]);
             }
         }
         private static string _sysDataSP = "sp_Account_Test_Model";

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = membershipnoncorporateMembershipNoncorporateFK 
-                        = DTO.MembershipNoncorporate_X("and tbMembershipNoncorporate.EntryID = " + MembershipNoncorporateFK.ToString())[0];
+                        = DTO.MembershipNoncorporate_X("SELECT * FROM tbMembershipNoncorporate WHERE EntryID = " + MembershipNoncorporateFK.ToString())[0];
                 }
 
                 return v;
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = currencyCurrencyFK 
-                        = DTO.Currency_X("and tbCurrency.EntryID = " + CurrencyFK.ToString())[0];
+                        = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0];
                 }
 
                 return v;
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = billdetailsBillDetailsFK 
-                        = DTO.BillDetails_X("and tbBillDetails.EntryID = " + BillDetailsFK.ToString())[0];
+                        = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0];
                 }
 
                 return v;

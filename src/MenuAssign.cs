@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 		ACLRole __ACLRole;
 		[ForeignKey("ACLRoleFK")]
 		[InverseProperty("MenuAssignACLRoleFKs")]
-		public virtual ACLRole ACLRoleACLRoleFK { get { if (ACLRoleFK >= 1) return (__ACLRole == null ? __ACLRole = DTO.ACLRole_X("ID = " + ACLRoleFK)[0] : __ACLRole); else return null; } }
+		public virtual ACLRole ACLRoleACLRoleFK { get { if (ACLRoleFK >= 1) return (__ACLRole == null ? __ACLRole = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID = " + ACLRoleFK)[0] : __ACLRole); else return null; } }
 
 		ObjectMenu __ObjectMenu;
 		[ForeignKey("ObjectMenuFK")]

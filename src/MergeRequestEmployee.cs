@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 			/// </summary>
 			[ForeignKey("EmployeeQueriesFK")]
 			[InverseProperty("MergeRequestEmployeeEmployeeQueriesFKs")]
-			public virtual EmployeeQueries EmployeeQueriesEmployeeQueriesFK { get { return EmployeeQueriesFK == null ? null : _EmployeeQueriesEmployeeQueriesFK ?? (_EmployeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("EmployeeQueriesPK=" + EmployeeQueriesFK.ToString())[0]); } }
+			public virtual EmployeeQueries EmployeeQueriesEmployeeQueriesFK { get { return EmployeeQueriesFK == null ? null : _EmployeeQueriesEmployeeQueriesFK ?? (_EmployeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("SELECT * FROM tbEmployeeQueries WHERE EntryID=" + EmployeeQueriesFK.ToString())[0]); } }
 		#endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? ApprovedBy { get; set; }

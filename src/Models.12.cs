@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models {
          [System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantEmailJobApplicantFKs")]
         public virtual JobApplicant JobApplicantJobApplicantFK
         {
-            get => JobApplicantFK < 1  ? null : _jobApplicantJobApplicantFK ?? (_jobApplicantJobApplicantFK = DTO.JobApplicant_X("AND EntryID=" + JobApplicantFK.ToString())[0]);
+            get => JobApplicantFK < 1  ? null : _jobApplicantJobApplicantFK ?? (_jobApplicantJobApplicantFK = DTO.JobApplicant_X("SELECT * FROM tbJobApplicant WHERE EntryID=" + JobApplicantFK.ToString())[0]);
         }
         
         private JobApplicant _jobApplicantJobApplicantFK;

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
           get
             {
-              return CaseApplicantFK < 1 ? null : _CaseApplicantCaseApplicantFK ?? (_CaseApplicantCaseApplicantFK = DTO.CaseApplicant_X("AND [tbCaseApplicant].[EntryID] = " + CaseApplicantFK)[0]);
+              return CaseApplicantFK < 1 ? null : _CaseApplicantCaseApplicantFK ?? (_CaseApplicantCaseApplicantFK = DTO.CaseApplicant_X("SELECT * FROM tbCaseApplicant WHERE EntryID = " + CaseApplicantFK)[0]);
             }
         }
 
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
           get
             {
-              return CounselFK < 1 ? null : _LicensedCustomerCounselFK ?? (_LicensedCustomerCounselFK = DTO.LicensedCustomer_X("AND [tbLicensedCustomer].[EntryID] = " + CounselFK)[0]);
+              return CounselFK < 1 ? null : _LicensedCustomerCounselFK ?? (_LicensedCustomerCounselFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + CounselFK)[0]);
             }
         }
 

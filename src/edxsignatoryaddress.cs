@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                 {
                     if(_AllatiaAccountSignatoryAllatiaAccountSignatoryFK == null)
                     {
-                        _AllatiaAccountSignatoryAllatiaAccountSignatoryFK = DTO.AllatiaAccountSignatory_X("AND E.Id=" + this.AllatiaAccountSignatoryFK.ToString())[0];
+                        _AllatiaAccountSignatoryAllatiaAccountSignatoryFK = DTO.AllatiaAccountSignatory_X("SELECT * FROM tbAllatiaAccountSignatory WHERE EntryID=" + this.AllatiaAccountSignatoryFK.ToString())[0];
                     }
                     return _AllatiaAccountSignatoryAllatiaAccountSignatoryFK;
                 }
