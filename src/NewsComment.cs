@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (UserDataFK >= 1) ? _UserDataFK1 ?? (_UserDataFK1 = DTO.UserData_X("" + UserDataFK.ToString())[0]) : null;
+                return (UserDataFK >= 1) ? _UserDataFK1 ?? (_UserDataFK1 = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK.ToString())[0]) : null;
             }
         }
         
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (NewsFK >= 1) ? _NewsFK1 ?? (_NewsFK1 = DTO.News_X("" + NewsFK.ToString())[0]) : null;
+                return (NewsFK >= 1) ? _NewsFK1 ?? (_NewsFK1 = DTO.News_X("SELECT * FROM tbNews WHERE EntryID = " + NewsFK.ToString())[0]) : null;
             }
         }
         

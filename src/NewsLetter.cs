@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<NewsLetterSubscription>> NewsLetterSubscriptionNewsLetterFKs(string sqlFilter = "")
         {
-            return DTO.NewsLetterSubscription_X("" + EntryID.ToString() + sqlFilter);
+            return DTO.NewsLetterSubscription_X("SELECT * FROM tbNewsLetterSubscription WHERE NewsLetterFK = " + EntryID.ToString() + sqlFilter);
         }
         
         [ForeignKey("FrequencyFK")]
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (FrequencyFK.HasValue) ? _FrequencyFK1 ?? (_FrequencyFK1 = DTO.Frequency_X("" + FrequencyFK.ToString())[0]) : null;
+                return (FrequencyFK.HasValue) ? _FrequencyFK1 ?? (_FrequencyFK1 = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString())[0]) : null;
             }
         }
 

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK.HasValue ? _NewsMenuParentFK ?? (_NewsMenuParentFK = DTO.NewsMenu_X(@"WHERE NewsMenu_1.EntryID = " + ParentFK.ToString())[0]) : null;
+                return ParentFK.HasValue ? _NewsMenuParentFK ?? (_NewsMenuParentFK = DTO.NewsMenu_X("SELECT * FROM tbNewsMenu WHERE EntryID = " + ParentFK.ToString())[0]) : null;
             }
         }
 

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                 }				
 				if (_CustomerCustomerFK == null)
 				{
-				    _CustomerCustomerFK = DTO.Customer_X(" and EntryID=" + CustomerFK.ToString())[0];
+				    _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0];
 				}
 				
                 return _CustomerCustomerFK;

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 
                 if (NqrApplicationFK >= 1 ) 
                 { 
-                return NqrApplicationNqrApplicationFK_field ?? (NqrApplicationNqrApplicationFK_field = (DTO.NqrApplication_X("WHERE NqrApplication.IsDeleted=0 AND NqrApplication.EntryID=" + NqrApplicationFK)[0]));
+                return NqrApplicationNqrApplicationFK_field ?? (NqrApplicationNqrApplicationFK_field = (DTO.NqrApplication_X("SELECT * FROM tbNqrApplication WHERE IsDeleted=0 AND EntryID = " + NqrApplicationFK)[0]));
                 }
                 else
                     return null;
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
                 
                 if (AddressLocationFK >= 1 ) 
                 { 
-                return AddressLocationAddressLocationFK_field ?? (AddressLocationAddressLocationFK_field = (DTO.AddressLocation_X("WHERE AddressLocation.IsDeleted=0 AND AddressLocation.EntryID=" + AddressLocationFK)[0]));
+                return AddressLocationAddressLocationFK_field ?? (AddressLocationAddressLocationFK_field = (DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE IsDeleted=0 AND EntryID = " + AddressLocationFK)[0]));
                 }
                 else
                     return null;
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                 
                 if (NqrTypeFK >= 1 ) 
                 { 
-                return NqrTypeNqrTypeFK_field ?? (NqrTypeNqrTypeFK_field = (DTO.NqrType_X("WHERE NqrType.IsDeleted=0 AND NqrType.EntryID=" + NqrTypeFK)[0]));
+                return NqrTypeNqrTypeFK_field ?? (NqrTypeNqrTypeFK_field = (DTO.NqrType_X("SELECT * FROM tbNqrType WHERE IsDeleted=0 AND EntryID = " + NqrTypeFK)[0]));
                 }
                 else
                     return null;
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 
                 if (CustomerBankAccountFK != null ) 
                 { 
-                return CustomerBankAccountCustomerBankAccountFK_field ?? (CustomerBankAccountCustomerBankAccountFK_field = (DTO.CustomerBankAccount_X("WHERE CustomerBankAccount.IsDeleted=0 AND CustomerBankAccount.EntryID=" + CustomerBankAccountFK)[0]));
+                return CustomerBankAccountCustomerBankAccountFK_field ?? (CustomerBankAccountCustomerBankAccountFK_field = (DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE IsDeleted=0 AND EntryID = " + CustomerBankAccountFK)[0]));
                 }
                 else
                     return null;
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                 
                 if (IndustryClassificationFK != null ) 
                 { 
-                return IndustryClassificationIndustryClassificationFK_field ?? (IndustryClassificationIndustryClassificationFK_field = (DTO.IndustryClassification_X("WHERE IndustryClassification.IsDeleted=0 AND IndustryClassification.EntryID=" + IndustryClassificationFK)[0]));
+                return IndustryClassificationIndustryClassificationFK_field ?? (IndustryClassificationIndustryClassificationFK_field = (DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE IsDeleted=0 AND EntryID = " + IndustryClassificationFK)[0]));
                 }
                 else
                     return null;
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
                 
                 if (MarketerFK != null ) 
                 { 
-                return NoncorporateMarketerFK_field ?? (NoncorporateMarketerFK_field = (DTO.Noncorporate_X("WHERE Noncorporate.IsDeleted=0 AND Noncorporate.EntryID=" + MarketerFK)[0]));
+                return NoncorporateMarketerFK_field ?? (NoncorporateMarketerFK_field = (DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE IsDeleted=0 AND EntryID = " + MarketerFK)[0]));
                 }
                 else
                     return null;
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
                 
                 if (BankNameFK != null ) 
                 { 
-                return BankNameBankNameFK_field ?? (BankNameBankNameFK_field = (DTO.BankName_X("WHERE BankName.IsDeleted=0 AND BankName.EntryID=" + BankNameFK)[0]));
+                return BankNameBankNameFK_field ?? (BankNameBankNameFK_field = (DTO.BankName_X("SELECT * FROM tbBankName WHERE IsDeleted=0 AND EntryID = " + BankNameFK)[0]));
                 }
                 else
                     return null;

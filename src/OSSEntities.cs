@@ -94,14 +94,14 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<Config>> ConfigParentFKs(string sqlFilter = "")
         {
-            return DTO.Config_X("" + EntryID.ToString());
+            return DTO.Config_X("SELECT * FROM tbConfig WHERE ParentFK = " + EntryID.ToString());
         }
         private Config _ConfigParentFK = null;
         [InverseProperty("ConfigParentFKs")]
         [ForeignKey("ParentFK")]
         public virtual Config ConfigParentFK
         {
-            get { return !this.ParentFK.HasValue ? null : (_ConfigParentFK == null ? ( _ConfigParentFK = DTO.Config_X("" + this.ParentFK.ToString())[0] ) : _ConfigParentFK); }
+            get { return !this.ParentFK.HasValue ? null : (_ConfigParentFK == null ? ( _ConfigParentFK = DTO.Config_X("SELECT * FROM tbConfig WHERE EntryID = " + this.ParentFK.ToString())[0] ) : _ConfigParentFK); }
         }
 
 

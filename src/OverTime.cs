@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                 if (this.EmployeeFK < 1)
                     return null;
                 if (_EmployeeEmployeeFK == null)
-                    _EmployeeEmployeeFK = DTO.Employee_X("and EntryID=" + this.EmployeeFK)[0];
+                    _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK)[0];
                 return _EmployeeEmployeeFK;
             }
         }

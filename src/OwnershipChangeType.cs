@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         {
             // A null result is not cached, so each call repeats the query until a collection comes
             // back.
-            return PlotOwnershipChangeOwnershipChangeTypeFKs_X != null ? PlotOwnershipChangeOwnershipChangeTypeFKs_X : (PlotOwnershipChangeOwnershipChangeTypeFKs_X = DTO.PlotOwnershipChange_X("PlotOwnershipChangeOwnershipTypeFK=" + EntryID + sqlFilter));
+            return PlotOwnershipChangeOwnershipChangeTypeFKs_X != null ? PlotOwnershipChangeOwnershipChangeTypeFKs_X : (PlotOwnershipChangeOwnershipChangeTypeFKs_X = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE OwnershipChangeTypeFK=" + EntryID + sqlFilter));
         }
         private ICollection<PlotOwnershipChange> PlotOwnershipChangeOwnershipChangeTypeFKs_X;
 

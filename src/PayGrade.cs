@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<LeaveEntitlement>> LeaveEntitlementPayGradeFKs(string sqlFilter = "")
         {
-            return DTO.LeaveEntitlement_X("WHERE LeaveEntitlement.PayGradeFK = " + EntryID + sqlFilter);
+            return DTO.LeaveEntitlement_X("SELECT * FROM tbLeaveEntitlement WHERE PayGradeFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<PayGradeAmount>> PayGradeAmountPayGradeFKs(string sqlFilter = "")
         {
-            return DTO.PayGradeAmount_X("WHERE PayGradeAmount.PayGradeFK = " + EntryID + sqlFilter);
+            return DTO.PayGradeAmount_X("SELECT * FROM tbPayGradeAmount WHERE PayGradeFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<PayGradeEmployee>> PayGradeEmployeePayGradeFKs(string sqlFilter = "")
         {
-            return DTO.PayGradeEmployee_X("WHERE PayGradeEmployee.PayGradeFK = " + EntryID + sqlFilter);
+            return DTO.PayGradeEmployee_X("SELECT * FROM tbPayGradeEmployee WHERE PayGradeFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<PayGradeEntitlement>> PayGradeEntitlementPayGradeFKs(string sqlFilter = "")
         {
-            return DTO.PayGradeEntitlement_X("WHERE PayGradeEntitlement.PayGradeFK = " + EntryID + sqlFilter);
+            return DTO.PayGradeEntitlement_X("SELECT * FROM tbPayGradeEntitlement WHERE PayGradeFK = " + EntryID + sqlFilter);
         }
 
         /// <summary>		
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         /// </summary>		
         public virtual async Task<ICollection<PayHistory>> PayHistoryPayGradeFKs(string sqlFilter = "")
         {
-            return DTO.PayHistory_X("WHERE PayHistory.PayHistoryPayGradeFK = " + EntryID + sqlFilter);
+            return DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE PayGradeFK = " + EntryID + sqlFilter);
         }
 
 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (PaySalaryScaleFK.HasValue ? _PaySalaryScalePaySalaryScaleFK ?? (_PaySalaryScalePaySalaryScaleFK = DTO.PaySalaryScale_X("WHERE PaySalaryScale.EntryID = " + PaySalaryScaleFK)[0]) : null);
+                return (PaySalaryScaleFK.HasValue ? _PaySalaryScalePaySalaryScaleFK ?? (_PaySalaryScalePaySalaryScaleFK = DTO.PaySalaryScale_X("SELECT * FROM tbPaySalaryScale WHERE EntryID = " + PaySalaryScaleFK)[0]) : null);
             }
         }
         private PaySalaryScale _PaySalaryScalePaySalaryScaleFK;

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     var ret = _UserDataUserDataFK;
-                    if(ret == null) ret = _UserDataUserDataFK = DTO.UserData_X("UserDataFKFK=" + UserDataFK)[0];
+                    if(ret == null) ret = _UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK)[0];
                     return ret;
                 }
             }

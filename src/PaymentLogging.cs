@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PaymentGatewayFK >= 1 ? _PaymentGatewayPaymentGatewayFK ?? (_PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X(@"WHERE PaymentGateway_1.EntryID = " + PaymentGatewayFK.ToString())[0]) : null;
+                return PaymentGatewayFK >= 1 ? _PaymentGatewayPaymentGatewayFK ?? (_PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID = " + PaymentGatewayFK.ToString())[0]) : null;
             }
         }
 
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PaymentMethodFK.HasValue ? _PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X(@"WHERE PaymentMethod_1.EntryID = " + PaymentMethodFK.ToString())[0]) : null;
+                return PaymentMethodFK.HasValue ? _PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X("SELECT * FROM tbPaymentMethod WHERE EntryID = " + PaymentMethodFK.ToString())[0]) : null;
             }
         }
 

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayrollFilingCustomerTaxAuthorityFKs")][ForeignKey("CustomerTaxAuthorityFK")]
 		virtual public CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK
 		{ 
-			get { return CustomerTaxAuthorityFK < 1 ? null : _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("WHERE x.EntryID=" + CustomerTaxAuthorityFK.ToString())[0]); }
+			get { return CustomerTaxAuthorityFK < 1 ? null : _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString())[0]); }
 		}
 
 		private Currency _CurrencyCurrencyFK;
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayrollFilingCurrencyFKs")][ForeignKey("CurrencyFK")]
 		virtual public Currency CurrencyCurrencyFK
 		{ 
-			get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("WHERE x.EntryID=" + CurrencyFK.ToString())[0]); }
+			get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]); }
 		}
 
 		private BillDetails _BillDetailsBillDetailsFK;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayrollFilingBillDetailsFKs")][ForeignKey("BillDetailsFK")]
 		virtual public BillDetails BillDetailsBillDetailsFK
 		{ 
-			get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("WHERE x.EntryID=" + BillDetailsFK.ToString())[0]); }
+			get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0]); }
 		}
 
 		public virtual async Task<ICollection<PayrollFilingAttachment>> PayrollFilingAttachmentPayrollFilingFKs(string sqlFilter = "") {

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_Pensioner == null)
-                        _Pensioner = DTO.Pensioner_X(""+this.PensionerFK)[0];
+                        _Pensioner = DTO.Pensioner_X("SELECT * FROM tbPensioner WHERE EntryID = "+this.PensionerFK)[0];
 
 					return _Pensioner;
 				}
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_CustomerVerifiedBy == null)
-                        _CustomerVerifiedBy = DTO.Customer_X("" + this.VerifiedByFK)[0];
+                        _CustomerVerifiedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.VerifiedByFK)[0];
 
 					return _CustomerVerifiedBy;
 				}
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_VerificationMode == null)
-                        _VerificationMode = DTO.VerificationMode_X(""+this.VerificationModeFK)[0];
+                        _VerificationMode = DTO.VerificationMode_X("SELECT * FROM tbVerificationMode WHERE EntryID = "+this.VerificationModeFK)[0];
 
 					return _VerificationMode;
 				}
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_VerificationRole == null)
-                        _VerificationRole = DTO.VerificationRole_X(""+this.VerificationRoleFK)[0];
+                        _VerificationRole = DTO.VerificationRole_X("SELECT * FROM tbVerificationRole WHERE EntryID = "+this.VerificationRoleFK)[0];
 
 					return _VerificationRole;
 				}

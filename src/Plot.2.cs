@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PlotLandLayoutFKs")]
         public virtual LandLayout LandLayoutLandLayoutFK
         {
-            get { return (LandLayoutFK < 1) ? null : _LandLayoutLandLayoutFK == null ? _LandLayoutLandLayoutFK = DTO.LandLayout_X("and EntryID=" + LandLayoutFK.ToString())[0] : _LandLayoutLandLayoutFK; }
+            get { return (LandLayoutFK < 1) ? null : _LandLayoutLandLayoutFK == null ? _LandLayoutLandLayoutFK = DTO.LandLayout_X("SELECT * FROM tbLandLayout WHERE EntryID = " + LandLayoutFK.ToString())[0] : _LandLayoutLandLayoutFK; }
         }
         private LandLayout _LandLayoutLandLayoutFK;
 

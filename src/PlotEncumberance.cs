@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 		
 				// The id is concatenated into the where clause as an int, so only digits and a
 				// minus sign can appear in it.
-				return _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("where Plot.EntryID = " + PlotFK)[0]);
+				return _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID = " + PlotFK)[0]);
 			}
 		}
 		

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("PollAnswerOptionFK"), InverseProperty("PollAnswerPollAnswerOptionFKs")]
 		public virtual PollAnswerOption PollAnswerOptionPollAnswerOptionFK => PollAnswerOptionFK >= 1 ? pollAnswerOption ?? (pollAnswerOption = DTO.PollAnswerOption_X("SELECT * FROM tbPollAnswerOption WHERE tbPollAnswerOption.EntryID="+PollAnswerOptionFK.ToString())[0]) : null;
 		[ForeignKey("NonCorporateFK"), InverseProperty("PollAnswerNonCorporateFKs")]
-		public virtual Noncorporate NoncorporateNonCorporateFK => NonCorporateFK.HasValue ? noncorporate ?? (noncorporate = DTO.Noncorporate_X("WHERE corp.Noncorporate.EntryID="+NonCorporateFK.ToString())[0]) : null;
+		public virtual Noncorporate NoncorporateNonCorporateFK => NonCorporateFK.HasValue ? noncorporate ?? (noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = "+NonCorporateFK.ToString())[0]) : null;
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', " + (Utils.valNull(search)) + " , " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', " + (Utils.valNull(search)) + " , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
                 if (ProbateAssetsBuildingFK < 1 ) // 0 is possible when we add a record
                     return null;
                 else
-                    return ProbateAssetsBuildingProbateAssetsBuildingFK_cmd == null ? ProbateAssetsBuildingProbateAssetsBuildingFK_cmd = DTO.ProbateAssetsBuilding_X("ProbateAssetsBuildingFK=" + ProbateAssetsBuildingFK.ToString())[0] : ProbateAssetsBuildingProbateAssetsBuildingFK_cmd; 
+                    return ProbateAssetsBuildingProbateAssetsBuildingFK_cmd == null ? ProbateAssetsBuildingProbateAssetsBuildingFK_cmd = DTO.ProbateAssetsBuilding_X("SELECT * FROM tbProbateAssetsBuilding WHERE EntryID = " + ProbateAssetsBuildingFK.ToString())[0] : ProbateAssetsBuildingProbateAssetsBuildingFK_cmd; 
             }
         }
 

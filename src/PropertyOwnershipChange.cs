@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PropertyOwnershipChangeAttachment>> PropertyOwnershipChangeAttachmentPropertyOwnershipChangeFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.PropertyOwnershipChangeAttachment_X(" AND [PropertyOwnershipChangeFK]=" + this.EntryID.ToString()));
+            return await Task.Run(() => DTO.PropertyOwnershipChangeAttachment_X("SELECT * FROM tbPropertyOwnershipChangeAttachment WHERE [PropertyOwnershipChangeFK]=" + this.EntryID.ToString()));
         }
 
 
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PropertyOwnershipChangeProcessing>> PropertyOwnershipChangeProcessingPropertyOwnershipChangeFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.PropertyOwnershipChangeProcessing_X(" AND [PropertyOwnershipChange]=" + this.EntryID.ToString()));
+            return await Task.Run(() => DTO.PropertyOwnershipChangeProcessing_X("SELECT * FROM tbPropertyOwnershipChangeProcessing WHERE [PropertyOwnershipChangeFK]=" + this.EntryID.ToString()));
         }
 
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<PropertyOwnershipChangeProcessingException>> PropertyOwnershipChangeProcessingExceptionPropertyOwnershipChangeFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => DTO.PropertyOwnershipChangeProcessingException_X(" AND [PropertyOwnershipChange]=" + this.EntryID.ToString()));
+            return await Task.Run(() => DTO.PropertyOwnershipChangeProcessingException_X("SELECT * FROM tbPropertyOwnershipChangeProcessingException WHERE [PropertyOwnershipChangeFK]=" + this.EntryID.ToString()));
         }
 
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ((PropertyFK >= 1) ? (_addressLocationPropertyFK ?? (_addressLocationPropertyFK = DTO.AddressLocation_X(" AND [tbAddressLocation].[EntryID]=" + this.PropertyFK.ToString())[0])) : null);
+                return ((PropertyFK >= 1) ? (_addressLocationPropertyFK ?? (_addressLocationPropertyFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.PropertyFK.ToString())[0])) : null);
             }
         } // FK_tbPropertyOwnershipChange_tbAddressLocation
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ((BillDetailsFK != null) ? (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X(" AND [tbBillDetails].[EntryID]=" + this.BillDetailsFK.ToString())[0])) : null);
+                return ((BillDetailsFK != null) ? (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString())[0])) : null);
             }
         } // FK_tbPropertyOwnershipChange_tbBillDetails
 
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ((CurrencyFK != null) ? (_currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X(" AND [tbCurrency].[EntryID]=" + this.CurrencyFK.ToString())[0])) : null);
+                return ((CurrencyFK != null) ? (_currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0])) : null);
             }
         } // FK_tbPropertyOwnershipChange_tbCurrency
 

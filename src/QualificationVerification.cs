@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             {
 
 		      return QualificationFK < 1 ? null
-			  	 : _Qualification ?? (_Qualification=DTO.Qualification_X(""+QualificationFK)[0]);
+			  	 : _Qualification ?? (_Qualification=DTO.Qualification_X("SELECT * FROM tbQualification WHERE EntryID = "+QualificationFK)[0]);
 		    }
        }
 		private Customer _Customer;

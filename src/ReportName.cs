@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.MainSourceTable  < 1) return null;
-                return _ObjectsMainSourceTable ?? (_ObjectsMainSourceTable = DTO.Objects_X(" and EntryID = " + this.MainSourceTable )[0]);
+                return _ObjectsMainSourceTable ?? (_ObjectsMainSourceTable = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + this.MainSourceTable )[0]);
             }
         }
 
@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.SourceSP  == null) return null;
-                return _ObjectsSourceSP ?? (_ObjectsSourceSP = DTO.Objects_X(" and EntryID = " + this.SourceSP )[0]);
+                return _ObjectsSourceSP ?? (_ObjectsSourceSP = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + this.SourceSP )[0]);
             }
         }
 

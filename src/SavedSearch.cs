@@ -91,7 +91,7 @@ Target Table: tbUserData, Target Column: UserDataID
 			get {							// GET inner
 				if (UserDataFK < 1) {return null;}
 				if (userDataUserDataFK == null) {
-					userDataUserDataFK = DTO.UserData_X("WHERE UserDataID = "+ UserDataFK.ToString())[0];
+					userDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = "+ UserDataFK.ToString())[0];
 				}
 				return userDataUserDataFK;
 			}								// GET inner

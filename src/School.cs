@@ -499,7 +499,7 @@ namespace ErpWeb.Services.Models {
 	        get {
 	            if (AddressLocationFK < 1) { return null; }
 	            else
-	                return this.AddressLocationFK_value ?? (this.AddressLocationFK_value = DTO.AddressLocation_X("WHERE _ID = " + AddressLocationFK.ToString())[0]);
+	                return this.AddressLocationFK_value ?? (this.AddressLocationFK_value = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]);
 	        }
 	    }
 	    
@@ -516,7 +516,7 @@ namespace ErpWeb.Services.Models {
 	        get {
 	            if (DepartmentFK < 1) { return null; }
 	            else
-	                return this.DepartmentFK_value ?? (this.DepartmentFK_value = DTO.Department_X("WHERE _ID = " + DepartmentFK.ToString())[0]);
+	                return this.DepartmentFK_value ?? (this.DepartmentFK_value = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0]);
 	        }
 	    }
 	    

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 		public virtual SchoolAdmissions SchoolAdmissionsSchoolAdmissionsFK { 
             get { 
                 if (SchoolAdmissionsFK < 1) return null;
-                return _SchoolAdmissionsSchoolAdmissionsFK ?? (_SchoolAdmissionsSchoolAdmissionsFK = DTO.SchoolAdmissions_X("WHERE SchoolAdmissions.EntryID = " + SchoolAdmissionsFK.ToString())[0]); 
+                return _SchoolAdmissionsSchoolAdmissionsFK ?? (_SchoolAdmissionsSchoolAdmissionsFK = DTO.SchoolAdmissions_X("SELECT * FROM tbSchoolAdmissions WHERE EntryID = " + SchoolAdmissionsFK.ToString())[0]); 
             } 
         }
         private SchoolAdmissions _SchoolAdmissionsSchoolAdmissionsFK;
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		public virtual SchoolAdmissionsAttachmentType SchoolAdmissionsAttachmentTypeAttachmentType { 
             get { 
                 if (!AttachmentType.HasValue) return null;
-                return _SchoolAdmissionsAttachmentTypeAttachmentType ?? (_SchoolAdmissionsAttachmentTypeAttachmentType = DTO.SchoolAdmissionsAttachmentType_X("WHERE SchoolAdmissionsAttachmentType.EntryID = " + AttachmentType.ToString())[0]); 
+                return _SchoolAdmissionsAttachmentTypeAttachmentType ?? (_SchoolAdmissionsAttachmentTypeAttachmentType = DTO.SchoolAdmissionsAttachmentType_X("SELECT * FROM tbSchoolAdmissionsAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); 
             } 
         }
         private SchoolAdmissionsAttachmentType _SchoolAdmissionsAttachmentTypeAttachmentType;

@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.StudentFK < 1 ?
                     null :
-                    this.studentRegistrationStudentFK ?? (this.studentRegistrationStudentFK = DTO.StudentRegistration_X(" AND EntryID=" + this.StudentFK)[0]);
+                    this.studentRegistrationStudentFK ?? (this.studentRegistrationStudentFK = DTO.StudentRegistration_X("SELECT * FROM tbStudentRegistration WHERE EntryID = " + this.StudentFK)[0]);
             }
         }
 
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.BillItemFK < 1 ?
                     null :
-                    this.invoiceItemBillItemFK ?? (this.invoiceItemBillItemFK = DTO.InvoiceItem_X(" AND EntryID=" + this.BillItemFK)[0]);
+                    this.invoiceItemBillItemFK ?? (this.invoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + this.BillItemFK)[0]);
             }
         }
         #endregion

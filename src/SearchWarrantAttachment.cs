@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 				}
 				else
 				{
-		            return SearchWarrant ?? ( SearchWarrant = DTO.SearchWarrant_X("SearchWarrant_ID=" + SearchWarrantFK)[0]);
+		            return SearchWarrant ?? ( SearchWarrant = DTO.SearchWarrant_X("SELECT * FROM tbSearchWarrant WHERE EntryID = " + SearchWarrantFK)[0]);
 				}
 			}
 		}
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 				}
 				else
 				{
-		            return SearchWarrantAttachmentType ?? ( SearchWarrantAttachmentType = DTO.SearchWarrantAttachmentType_X("enumSearchWarrantAttachmentType_ID=" + AttachmentType)[0]);
+		            return SearchWarrantAttachmentType ?? ( SearchWarrantAttachmentType = DTO.SearchWarrantAttachmentType_X("SELECT * FROM tbSearchWarrantAttachmentType WHERE EntryID = " + AttachmentType)[0]);
 				}
 			}
 		}

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (SentChatFK < 1 ? null : (_SentChatSentChatFK ?? (_SentChatSentChatFK = DTO.SentChat_X("SentChatSentChatFK=" + SentChatFK.ToString())[0])));
+				return (SentChatFK < 1 ? null : (_SentChatSentChatFK ?? (_SentChatSentChatFK = DTO.SentChat_X("SELECT * FROM tbSentChat WHERE EntryID = " + SentChatFK.ToString())[0])));
 			}
 		}
 		[InverseProperty("SentChatAttachmentAttachmentTypes")]

@@ -552,7 +552,7 @@ public partial class Shipment
 		/// </summary>
 		public async virtual Task<ICollection<ItemShipment>> ItemShipmentShipmentFKs(string sqlFilter="")
 		{
-			sqlFilter += "ShipmentFK=" + this.EntryID;
+			sqlFilter = "SELECT * FROM tbItemShipment WHERE ShipmentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")");
 			var rd = DTO.ItemShipment_X(sqlFilter);
 			return rd;
 		}
@@ -561,7 +561,7 @@ public partial class Shipment
 		/// </summary>
 		public async virtual Task<ICollection<ShipmentAttachment>> ShipmentAttachmentShipmentFKs(string sqlFilter="")
 		{
-			sqlFilter += "ShipmentFK=" + this.EntryID;
+			sqlFilter = "SELECT * FROM tbShipmentAttachment WHERE ShipmentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")");
 			var rd = DTO.ShipmentAttachment_X(sqlFilter);
 			return rd;
 		}
@@ -570,7 +570,7 @@ public partial class Shipment
 		/// </summary>
 		public async virtual Task<ICollection<ShipmentTracking>> ShipmentTrackingShipmentFKs(string sqlFilter="")
 		{
-			sqlFilter += "ShipmentFK=" + this.EntryID;
+			sqlFilter = "SELECT * FROM tbShipmentTracking WHERE ShipmentFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")");
 			var rd = DTO.ShipmentTracking_X(sqlFilter);
 			return rd;
 		}

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ShopLocationFK >= 1 ? _ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = DTO.ShopLocation_X("WHERE x.EntryID=" + ShopLocationFK.ToString())[0]) : null;
+                return ShopLocationFK >= 1 ? _ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID = " + ShopLocationFK.ToString())[0]) : null;
             }
         }
         #if REPEAT // built in ShopLocationAttachment.2.cs
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? _ShopLocationAttachmentTypeAttachmentType ?? (_ShopLocationAttachmentTypeAttachmentType = DTO.ShopLocationAttachmentType_X("WHERE x.EntryID=" + AttachmentType.ToString())[0]) : null;
+                return AttachmentType.HasValue ? _ShopLocationAttachmentTypeAttachmentType ?? (_ShopLocationAttachmentTypeAttachmentType = DTO.ShopLocationAttachmentType_X("SELECT * FROM tbShopLocationAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]) : null;
             }
         }
         #if REPEAT // built in ShopLocationAttachment.2.cs

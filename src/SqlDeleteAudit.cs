@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         public virtual Noncorporate NoncorporateApprovedBy => ApprovedBy != null ? _noncorporateApprovedBy ?? (_noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ApprovedBy)[0]) : null;
         [ForeignKey(nameof(SupportFK))]
         [InverseProperty(nameof(Support.SqlDeleteAuditSupportFKs))]
-        public virtual Support SupportSupportFK => SupportFK != null ? _supportSupportFK ?? (_supportSupportFK = DTO.Support_X(" WHERE joinsupport = " + SupportFK)[0]) : null;
+        public virtual Support SupportSupportFK => SupportFK != null ? _supportSupportFK ?? (_supportSupportFK = DTO.Support_X("SELECT * FROM tbSupport WHERE EntryID = " + SupportFK)[0]) : null;
         #endregion
 
         #region ToString() overrides

@@ -314,7 +314,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.StaffLoanDetailFK ?? 0) >= 1 ? this._staffLoanDetail ?? (this._staffLoanDetail = DTO.StaffLoanDetail_X(" WHERE StaffLoanDetailEntryID=" + this.StaffLoanDetailFK.ToString())[0]) : null;
+                return (this.StaffLoanDetailFK ?? 0) >= 1 ? this._staffLoanDetail ?? (this._staffLoanDetail = DTO.StaffLoanDetail_X("SELECT * FROM tbStaffLoanDetail WHERE EntryID = " + this.StaffLoanDetailFK.ToString())[0]) : null;
             }
         }
 
@@ -324,7 +324,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CurrencyFK.HasValue ? this._currency ?? (this._currency = DTO.Currency_X(" WHERE CurrencyEntryID=" + this.CurrencyFK.ToString())[0]) : null;
+                return this.CurrencyFK.HasValue ? this._currency ?? (this._currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0]) : null;
             }
         }
 
@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PostingChartPrincipalFK.HasValue ? this._postingChartPrincipal ?? (this._postingChartPrincipal = DTO.PostingChart_X(" WHERE PostingChartEntryID=" + this.PostingChartPrincipalFK.ToString())[0]) : null;
+                return this.PostingChartPrincipalFK.HasValue ? this._postingChartPrincipal ?? (this._postingChartPrincipal = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartPrincipalFK.ToString())[0]) : null;
             }
         }
 
@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PostingChartInterestFK.HasValue ? this._postingChartInterest ?? (this._postingChartInterest = DTO.PostingChart_X(" WHERE PostingChartEntryID=" + this.PostingChartInterestFK.ToString())[0]) : null;
+                return this.PostingChartInterestFK.HasValue ? this._postingChartInterest ?? (this._postingChartInterest = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartInterestFK.ToString())[0]) : null;
             }
         }
 
@@ -354,7 +354,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PayHistoryFK.HasValue ? this._payHistory ?? (this._payHistory = DTO.PayHistory_X(" WHERE PayHistoryPayHistoryEntryID=" + this.PayHistoryFK.ToString())[0]) : null;
+                return this.PayHistoryFK.HasValue ? this._payHistory ?? (this._payHistory = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE EntryID = " + this.PayHistoryFK.ToString())[0]) : null;
             }
         }
 
@@ -364,7 +364,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.PayItemFK ?? 0) >= 1 ? this._payItem ?? (this._payItem = DTO.PayItem_X(" WHERE PayItemPayItemEntryID=" + this.PayItemFK.ToString())[0]) : null;
+                return (this.PayItemFK ?? 0) >= 1 ? this._payItem ?? (this._payItem = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + this.PayItemFK.ToString())[0]) : null;
             }
         }
 

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             ///Assuming primary key and not a foreign key, so PK is EntryID
             ///Checking number before going to database
-            List<StockSharesHolding> stockSharesHoldingList = EntryID < 1 ? new List<StockSharesHolding>() : await Task.Run(() => ErpWeb.Services.Models.DTO.StockSharesHolding_X("SplitFK=" + EntryID.ToString() + sqlFilter));
+            List<StockSharesHolding> stockSharesHoldingList = EntryID < 1 ? new List<StockSharesHolding>() : await Task.Run(() => ErpWeb.Services.Models.DTO.StockSharesHolding_X("SELECT * FROM tbStockSharesHolding WHERE StockSharesSplitFK=" + EntryID.ToString() + sqlFilter));
            
             return stockSharesHoldingList;
         }

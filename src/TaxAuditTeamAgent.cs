@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 // Get Parent Class using Parent EntryID , LazyLoading
-                return this.TaxAuditFK < 1 ? null : this.taxAuditTaxAuditFK ?? (this.taxAuditTaxAuditFK = DTO.TaxAudit_X(" AND e.[EntryID] = " + this.TaxAuditFK.ToString())[0]);
+                return this.TaxAuditFK < 1 ? null : this.taxAuditTaxAuditFK ?? (this.taxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + this.TaxAuditFK.ToString())[0]);
             }
         }
 
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 // Get Parent Class using Parent EntryID , LazyLoading
-                return this.Agent < 1 ? null : this.licensedCustomerAgent ?? (this.licensedCustomerAgent = DTO.LicensedCustomer_X(" AND e.[EntryID] = " + this.Agent.ToString())[0]);
+                return this.Agent < 1 ? null : this.licensedCustomerAgent ?? (this.licensedCustomerAgent = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + this.Agent.ToString())[0]);
             }
         }
 

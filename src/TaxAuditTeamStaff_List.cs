@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TaxAuditTeamStaffTaxAuditFKs")]
         public virtual TaxAudit TaxAuditTaxAuditFK {
             get {
-                return TaxAuditFK < 1 ? null : _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X(" AND EntryID=" + TaxAuditFK.ToString())[0]);
+                return TaxAuditFK < 1 ? null : _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + TaxAuditFK.ToString())[0]);
             }
         }
 
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TaxAuditTeamStaffEmployeeFKs")]
         public virtual Employee EmployeeEmployeeFK {
             get {
-                return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X(" AND EntryID=" + EmployeeFK.ToString())[0]);
+                return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0]);
             }
         }
 

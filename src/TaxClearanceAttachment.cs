@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models {
     public virtual TaxClearance TaxClearanceTaxClearanceFK { 
         get { 
             return TaxClearanceFK >= 1 ? _TaxClearanceTaxClearanceFK ??
-				 (_TaxClearanceTaxClearanceFK = DTO.TaxClearance_X("" + TaxClearanceFK)[0])
+				 (_TaxClearanceTaxClearanceFK = DTO.TaxClearance_X("SELECT * FROM tbTaxClearance WHERE EntryID = " + TaxClearanceFK)[0])
 				: null;
         } 
     }
@@ -263,7 +263,7 @@ FROM dbo.tbTaxClearanceAttachment AS TaxClearanceAttachment
     public virtual TaxClearanceAttachmentType TaxClearanceAttachmentTypeAttachmentType { 
         get { 
             return AttachmentType.HasValue ? _TaxClearanceAttachmentTypeAttachmentType ??
-				 (_TaxClearanceAttachmentTypeAttachmentType = DTO.TaxClearanceAttachmentType_X("" + AttachmentType)[0])
+				 (_TaxClearanceAttachmentTypeAttachmentType = DTO.TaxClearanceAttachmentType_X("SELECT * FROM tbTaxClearanceAttachmentType WHERE EntryID = " + AttachmentType)[0])
 				: null;
         } 
     }

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (CustomerTaxAuthorityFK < 1) { return null; } else { return _CustomerTaxAuthorityCustomerTaxAuthorityFK == null ? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("_EntryID = " + CustomerTaxAuthorityFK.ToString())[0]) : _CustomerTaxAuthorityCustomerTaxAuthorityFK; }
+                if (CustomerTaxAuthorityFK < 1) { return null; } else { return _CustomerTaxAuthorityCustomerTaxAuthorityFK == null ? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString())[0]) : _CustomerTaxAuthorityCustomerTaxAuthorityFK; }
             }
         }
 
@@ -43,18 +43,18 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (NoticeTypeFK < 1) { return null; } else { return _NoticeTypeNoticeTypeFK == null ? (_NoticeTypeNoticeTypeFK = DTO.NoticeType_X("_EntryID = " + NoticeTypeFK.ToString())[0]) : _NoticeTypeNoticeTypeFK; }
+                if (NoticeTypeFK < 1) { return null; } else { return _NoticeTypeNoticeTypeFK == null ? (_NoticeTypeNoticeTypeFK = DTO.NoticeType_X("SELECT * FROM tbNoticeType WHERE EntryID = " + NoticeTypeFK.ToString())[0]) : _NoticeTypeNoticeTypeFK; }
             }
         }
 
         public virtual async Task<ICollection<TaxNoticeAttachment>> TaxNoticeAttachmentTaxNoticeFKs(string sqlFilter = "")
         {
-            return DTO.TaxNoticeAttachment_X("_EntryID = " + EntryID.ToString() + $" {(String.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}")}");
+            return DTO.TaxNoticeAttachment_X("SELECT * FROM tbTaxNoticeAttachment WHERE TaxNoticeFK = " + EntryID.ToString() + $" {(String.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}")}");
         }
 
         public virtual async Task<ICollection<TaxNoticeDelivery>> TaxNoticeDeliveryTaxNoticeFKs(string sqlFilter = "")
         {
-            return DTO.TaxNoticeDelivery_X("_EntryID = " + EntryID.ToString() + $" {(String.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}")}");
+            return DTO.TaxNoticeDelivery_X("SELECT * FROM tbTaxNoticeDelivery WHERE TaxNoticeFK = " + EntryID.ToString() + $" {(String.IsNullOrEmpty(sqlFilter) ? "" : $"and {sqlFilter}")}");
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         public virtual TaxCategory TaxCategoryTaxCategoryFK {         // TaxCategoryFK
             get {
                 if (TaxCategoryFK >= 1) {
-                    return _TaxCategoryTaxCategoryFK ?? ( _TaxCategoryTaxCategoryFK = DTO.TaxCategory_X("WHERE X.EntryID=" + TaxCategoryFK)[0] );
+                    return _TaxCategoryTaxCategoryFK ?? ( _TaxCategoryTaxCategoryFK = DTO.TaxCategory_X("SELECT * FROM tbTaxCategory WHERE EntryID = " + TaxCategoryFK)[0] );
                 } else {
                     return null;
                 }

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                 // A key of 0 or below returns null without querying. A key of 1 or more queries
                 // once, and the result is cached. A key changed after loading still returns the
                 // cached parent.
-                return CustomerTaxAuthorityFK >= 1 ? _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X(" AND EntryID = " + CustomerTaxAuthorityFK.ToString())[0]) : null;
+                return CustomerTaxAuthorityFK >= 1 ? _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString())[0]) : null;
             }
         }
 

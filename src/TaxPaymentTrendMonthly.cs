@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             get{
                 if (CustomerTaxAuthorityFK < 1) return null;
-                return customerTaxAuthority ?? (customerTaxAuthority = DTO.CustomerTaxAuthority_X("Id=" + CustomerTaxAuthorityFK.ToString())[0]);
+                return customerTaxAuthority ?? (customerTaxAuthority = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString())[0]);
             }
         }
         
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
             get{
                 if (TaxTypeFK < 1) return null;
-                return taxType ?? (taxType = DTO.TaxType_X("Id=" + TaxTypeFK.ToString())[0]);
+                return taxType ?? (taxType = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID = " + TaxTypeFK.ToString())[0]);
             }
         }
 

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (TitleDocValidationAppnFK < 1) return null;
-                return titleDocValidationAppn ?? (titleDocValidationAppn = DTO.TitleDocValidationAppn_X(" AND [EntryID] = " + TitleDocValidationAppnFK.ToString())[0]);
+                return titleDocValidationAppn ?? (titleDocValidationAppn = DTO.TitleDocValidationAppn_X("SELECT * FROM tbTitleDocValidationAppn WHERE EntryID = " + TitleDocValidationAppnFK.ToString())[0]);
             }
         }
 
@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!AttachmentType.HasValue) return null;
-                return attachmentType ?? (attachmentType = DTO.TitleDocValidationAppnAttachmentType_X(" AND [EntryID] = " + AttachmentType.ToString())[0]);
+                return attachmentType ?? (attachmentType = DTO.TitleDocValidationAppnAttachmentType_X("SELECT * FROM tbTitleDocValidationAppnAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
             }
         }
         #endregion Attributes

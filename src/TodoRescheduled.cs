@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (NextDueTime < 1) return null;
-                return _PickupScheduleNextDueTime = _PickupScheduleNextDueTime ?? DTO.PickupSchedule_X("Id = " + NextDueTime)[0];
+                return _PickupScheduleNextDueTime = _PickupScheduleNextDueTime ?? DTO.PickupSchedule_X("SELECT * FROM tbPickupSchedule WHERE EntryID = " + NextDueTime)[0];
             }
         }
         private PickupSchedule _PickupScheduleNextDueTime = null; // Cache

@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (TopupGloRequestFK == null) ? null : TopupGloRequestFKNavigation ?? (TopupGloRequestFKNavigation = DTO.TopupGloRequest_X("TopupGloRequestFK=" + TopupGloRequestFK.ToString())[0]);
+                return (TopupGloRequestFK == null) ? null : TopupGloRequestFKNavigation ?? (TopupGloRequestFKNavigation = DTO.TopupGloRequest_X("SELECT * FROM tbTopupGloRequest WHERE EntryID = " + TopupGloRequestFK.ToString())[0]);
             }
         }
         //--------------------------

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (TrafficViolationFK < 1) ? null : (_TrafficViolationTrafficViolationFK ?? (_TrafficViolationTrafficViolationFK = DTO.TrafficViolation_X("AND EntryID=" + TrafficViolationFK.ToString())[0]));
+                return (TrafficViolationFK < 1) ? null : (_TrafficViolationTrafficViolationFK ?? (_TrafficViolationTrafficViolationFK = DTO.TrafficViolation_X("SELECT * FROM tbTrafficViolation WHERE EntryID = " + TrafficViolationFK.ToString())[0]));
             }
         }
 
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!this.AttachmentType.HasValue) ? null : (_TrafficViolationAttachmentTypeAttachmentType ?? (_TrafficViolationAttachmentTypeAttachmentType = DTO.TrafficViolationAttachmentType_X("and EntryID=" + this.AttachmentType.ToString())[0]));
+                return (!this.AttachmentType.HasValue) ? null : (_TrafficViolationAttachmentTypeAttachmentType ?? (_TrafficViolationAttachmentTypeAttachmentType = DTO.TrafficViolationAttachmentType_X("SELECT * FROM tbTrafficViolationAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]));
             }
         }
 

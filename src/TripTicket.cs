@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<TripPassengers>> TripPassengersTripTicketFKs(string sqlFilter = "")
 		{
-			return DTO.TripPassengers_X("" +
+			return DTO.TripPassengers_X("SELECT * FROM tbTripPassengers t WHERE " +
 				$"t.TripTicketFK={EntryID}" +
 				sqlFilter);
 		}

@@ -69,22 +69,22 @@ namespace ErpWeb.Services.Models
 
 		// Child-table datasets:
 		public virtual async Task<ICollection<BroadcastMessages>> BroadcastMessagesUserGroupFKs(String sqlFilter = ""){
-			return DTO.BroadcastMessages_X("WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.BroadcastMessages_X("SELECT * FROM tbBroadcastMessages Tablefk WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		public virtual async Task<ICollection<BroadcastObjects>> BroadcastObjectsUserGroupFKs(String sqlFilter = ""){
-			return DTO.BroadcastObjects_X("WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.BroadcastObjects_X("SELECT * FROM tbBroadcastObjects Tablefk WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		public virtual async Task<ICollection<Course>> CourseTargetGroupFKs(String sqlFilter = ""){
-			return DTO.Course_X("WHERE Tablefk.TargetGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.Course_X("SELECT * FROM tbCourse Tablefk WHERE Tablefk.TargetGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		public virtual async Task<ICollection<GroupMembers>> GroupMembersUserGroupFKs(String sqlFilter = ""){
-			return DTO.GroupMembers_X("WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.GroupMembers_X("SELECT * FROM tbGroupMembers Tablefk WHERE Tablefk.UserGroupFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		public virtual async Task<ICollection<ScheduledReport>> ScheduledReportGroupRecipientFKs(String sqlFilter = ""){
-			return DTO.ScheduledReport_X("WHERE Tablefk.GroupRecipientFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.ScheduledReport_X("SELECT * FROM tbScheduledReport Tablefk WHERE Tablefk.GroupRecipientFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 		public virtual async Task<ICollection<UserGroup>> UserGroupParentFKs(String sqlFilter = ""){
-			return DTO.UserGroup_X("WHERE Tablefk.ParentFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+			return DTO.UserGroup_X("SELECT * FROM tbUserGroup Tablefk WHERE Tablefk.ParentFK = " + EntryID.ToString() + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		}
 
 

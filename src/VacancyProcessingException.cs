@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ExceptionTypeFK >= 1 ? (exceptionTypeExceptionTypeFK ?? (exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("Id=" + ExceptionTypeFK.ToString())[0])) : null;
+				return ExceptionTypeFK >= 1 ? (exceptionTypeExceptionTypeFK ?? (exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString())[0])) : null;
 			}
 		}
 

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         {
             try
             {
-                return DTO.VehiclesInvolvedAttachment_X("    WHERE "+(string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter + " AND ")+"A.VehiclesInvolvedAttachmentTypeFK = " + EntryID + "");
+                return DTO.VehiclesInvolvedAttachment_X("SELECT * FROM tbVehiclesInvolvedAttachment A WHERE "+(string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter + " AND ")+"A.AttachmentType = " + EntryID + "");
             } catch (Exception) { return null; }
         }
 

@@ -420,7 +420,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VerifiedBy >= 1)
-                    return noncorporateVerifiedBy ?? (noncorporateVerifiedBy = DTO.Noncorporate_X("NoncorporateEntryID=" + VerifiedBy)[0]);
+                    return noncorporateVerifiedBy ?? (noncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + VerifiedBy)[0]);
                 
                 return null;
             }

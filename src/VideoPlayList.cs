@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PlayListFK < 1 ? null : playListPlayListFK = playListPlayListFK ?? DTO.PlayList_X("AND EntryID=" + this.PlayListFK.ToString())[0];
+                return this.PlayListFK < 1 ? null : playListPlayListFK = playListPlayListFK ?? DTO.PlayList_X("SELECT * FROM tbPlayList WHERE EntryID = " + this.PlayListFK.ToString())[0];
             }
         }
         private PlayList playListPlayListFK;

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.GarvaliaDeviceFK < 1 ? null : garvaliaDeviceGarvaliaDeviceFK = garvaliaDeviceGarvaliaDeviceFK ?? DTO.GarvaliaDevice_X("AND EntryID=" + this.GarvaliaDeviceFK.ToString())[0];
+                return this.GarvaliaDeviceFK < 1 ? null : garvaliaDeviceGarvaliaDeviceFK = garvaliaDeviceGarvaliaDeviceFK ?? DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + this.GarvaliaDeviceFK.ToString())[0];
             }
         }
         private GarvaliaDevice garvaliaDeviceGarvaliaDeviceFK;

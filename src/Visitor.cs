@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             {
                 if (NfcCardFK.HasValue && _nfcCard==null)
                 {
-                    _nfcCard = DTO.NfcCard_X("WHERE NfcCard.[EntryID]={0}" + NfcCardFK.ToString())[0];
+                    _nfcCard = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID = " + NfcCardFK.ToString())[0];
                 }
                 return NfcCardFK.HasValue ? _nfcCard : null;
             }
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
             {
                 if (UserDeviceFK.HasValue && _userDevice==null)
                 {
-                    _userDevice = DTO.UserDevice_X("WHERE UserDevice.[EntryID]={0}" + UserDeviceFK.ToString())[0];
+                    _userDevice = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK.ToString())[0];
                 }
                 return UserDeviceFK.HasValue ? _userDevice : null;
             }

@@ -177,12 +177,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<VisitorFeedbackAttachment>> VisitorFeedbackAttachmentVisitorFeedbackFKs(string sqlFilter = "")
         {
-            return DTO.VisitorFeedbackAttachment_X("VisitorFeedback=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); ;
+            return DTO.VisitorFeedbackAttachment_X("SELECT * FROM tbVisitorFeedbackAttachment WHERE VisitorFeedbackFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); ;
         }
 
         public virtual async Task<ICollection<VisitorFeedbackDetails>> VisitorFeedbackDetailsVisitorFeedbackFKs(string sqlFilter = "")
         {
-            return DTO.VisitorFeedbackDetails_X("VisitorFeedback=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); ;
+            return DTO.VisitorFeedbackDetails_X("SELECT * FROM tbVisitorFeedbackDetails WHERE VisitorFeedbackFK=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); ;
         }
 
         #endregion Methods

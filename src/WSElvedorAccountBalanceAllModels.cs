@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
                 if (WsElvedorAccountBalanceAllFK < 1)
                     return null;
                 if (_WsElvedorAccountBalanceAllWsElvedorAccountBalanceAllFK == null)
-                    _WsElvedorAccountBalanceAllWsElvedorAccountBalanceAllFK = DTO.WsElvedorAccountBalanceAll_X("" + WsElvedorAccountBalanceAllFK.ToString())[0];
+                    _WsElvedorAccountBalanceAllWsElvedorAccountBalanceAllFK = DTO.WsElvedorAccountBalanceAll_X("SELECT * FROM tbWsElvedorAccountBalanceAll WHERE EntryID = " + WsElvedorAccountBalanceAllFK.ToString())[0];
                 return _WsElvedorAccountBalanceAllWsElvedorAccountBalanceAllFK;
             }
         }

@@ -88,42 +88,42 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsElvedorApiUploadFileWsElvedorApiFKs")]
         public virtual WsElvedorApi WsElvedorApiWsElvedorApiFK
         {
-            get { return (WsElvedorApiFK < 1 ? null : _wsElvedorApiWsElvedorApiFK ?? (_wsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X(" AND tbWsElvedorApi.RowID = " + WsElvedorApiFK.ToString())[0])); }
+            get { return (WsElvedorApiFK < 1 ? null : _wsElvedorApiWsElvedorApiFK ?? (_wsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString())[0])); }
         }
 
         [ForeignKey("SenderFK")]
         [InverseProperty("WsElvedorApiUploadFileSenderFKs")]
         public virtual CustomerBankAccount CustomerBankAccountSenderFK
         {
-            get { return (SenderFK < 1 ? null : _customerBankAccountSenderFK ?? (_customerBankAccountSenderFK = DTO.CustomerBankAccount_X(" AND tbCustomerBankAccount.RowID = " + SenderFK.ToString())[0])); }
+            get { return (SenderFK < 1 ? null : _customerBankAccountSenderFK ?? (_customerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString())[0])); }
         }
 
         [ForeignKey("CustomerMandateFK")]
         [InverseProperty("WsElvedorApiUploadFileCustomerMandateFKs")]
         public virtual CustomerMandate CustomerMandateCustomerMandateFK
         {
-            get { return (!CustomerMandateFK.HasValue ? null : _customerMandateCustomerMandateFK ?? (_customerMandateCustomerMandateFK = DTO.CustomerMandate_X(" AND tbCustomerMandate.RowID = " + CustomerMandateFK.ToString())[0])); }
+            get { return (!CustomerMandateFK.HasValue ? null : _customerMandateCustomerMandateFK ?? (_customerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString())[0])); }
         }
 
         [ForeignKey("IppFundingAccountFK")]
         [InverseProperty("WsElvedorApiUploadFileIppFundingAccountFKs")]
         public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK
         {
-            get { return (!IppFundingAccountFK.HasValue ? null : _ippFundingAccountIppFundingAccountFK ?? (_ippFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X(" AND tbIppFundingAccount.RowID = " + IppFundingAccountFK.ToString())[0])); }
+            get { return (!IppFundingAccountFK.HasValue ? null : _ippFundingAccountIppFundingAccountFK ?? (_ippFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK.ToString())[0])); }
         }
 
         [ForeignKey("IceCheckFK")]
         [InverseProperty("WsElvedorApiUploadFileIceCheckFKs")]
         public virtual IceCheck IceCheckIceCheckFK
         {
-            get { return (!IceCheckFK.HasValue ? null : _iceCheckIceCheckFK ?? (_iceCheckIceCheckFK = DTO.IceCheck_X(" AND tbIceCheck.RowID = " + IceCheckFK.ToString())[0])); }
+            get { return (!IceCheckFK.HasValue ? null : _iceCheckIceCheckFK ?? (_iceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + IceCheckFK.ToString())[0])); }
         }
 
         [ForeignKey("IcePaymentFK")]
         [InverseProperty("WsElvedorApiUploadFileIcePaymentFKs")]
         public virtual IcePayment IcePaymentIcePaymentFK
         {
-            get { return (!IcePaymentFK.HasValue ? null : _icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK = DTO.IcePayment_X(" AND tbIcePayment.RowID = " + IcePaymentFK.ToString())[0])); }
+            get { return (!IcePaymentFK.HasValue ? null : _icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString())[0])); }
         }
 
         public static string SysDataSP { private get; set; } = "dbo.api_WsElvedorApiUploadFile_Select";

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
     			return (WsGlobalPayApiFK < 1) ? null : _WsGlobalPayApiWsGlobalPayApiFK ?? 
-    					(_WsGlobalPayApiWsGlobalPayApiFK = DTO.WsGlobalPayApi_X(@"WHERE WsGlobalPayApi.EntryID = " + (WsGlobalPayApiFK))[0]);
+    					(_WsGlobalPayApiWsGlobalPayApiFK = DTO.WsGlobalPayApi_X("SELECT * FROM tbWsGlobalPayApi WHERE EntryID = " + (WsGlobalPayApiFK))[0]);
 			}
         }
         WsGlobalPayApi _WsGlobalPayApiWsGlobalPayApiFK = null;
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
     			return (SenderFK < 1) ? null : _CustomerBankAccountSenderFK ?? 
-    					(_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X(@"WHERE CustomerBankAccount.EntryID = " + (SenderFK))[0]);
+    					(_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + (SenderFK))[0]);
 			}
         }
         CustomerBankAccount _CustomerBankAccountSenderFK = null;
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
     			return (!IcePaymentFK.HasValue) ? null : _IcePaymentIcePaymentFK ?? 
-    					(_IcePaymentIcePaymentFK = DTO.IcePayment_X(@"WHERE IcePayment.EntryID = " + (IcePaymentFK))[0]);
+    					(_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + (IcePaymentFK))[0]);
 			}
         }
         IcePayment _IcePaymentIcePaymentFK = null;
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
     			return (!CustomerMandateFK.HasValue) ? null : _CustomerMandateCustomerMandateFK ?? 
-    					(_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X(@"WHERE CustomerMandate.EntryID = " + (CustomerMandateFK))[0]);
+    					(_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + (CustomerMandateFK))[0]);
 			}
         }
         CustomerMandate _CustomerMandateCustomerMandateFK = null;
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<WsGlobalPayTrans>> WsGlobalPayTransWsGlobalPayMerchantFKs(string sqlFilter = "")
 		{
-			return DTO.WsGlobalPayTrans_X(@"WHERE WsGlobalPayTrans.WsGlobalPayMerchantFK = " + (EntryID) + (sqlFilter != "" ? " AND " + sqlFilter : ""));
+			return DTO.WsGlobalPayTrans_X(@"SELECT * FROM tbWsGlobalPayTrans WHERE WsGlobalPayMerchantFK = " + (EntryID) + (sqlFilter != "" ? " AND " + sqlFilter : ""));
 		}
 
         #endregion

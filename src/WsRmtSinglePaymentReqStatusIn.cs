@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     if (_WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK == null)
-                        _WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK = DTO.WsRmtSinglePaymentReqStatusHdr_X("WHERE WsRmtSinglePaymentReqStatusHdr.EntryID =" + WsRmtSinglePaymentReqStatusHdrFK.ToString())[0];
+                        _WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK = DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString())[0];
                     return _WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK;
                 }
             }

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
 
 	            if(this._WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK == null)
 	            {
-	                this._WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK = DTO.WsRmtUnLinkAccountHdr_X("AND t0.[EntryID] = " + WsRmtUnLinkAccountHdrFK.ToString() + "")[0];
+	                this._WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK = DTO.WsRmtUnLinkAccountHdr_X("SELECT * FROM tbWsRmtUnLinkAccountHdr WHERE EntryID = " + WsRmtUnLinkAccountHdrFK.ToString() + "")[0];
 	            };
 
 	            return this._WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK;

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 
 	            if(this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK == null)
 	            {
-	                this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("AND t0.[EntryID] = " + WsRmtGatewayFunctionsFK.ToString() + "")[0];
+	                this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + WsRmtGatewayFunctionsFK.ToString() + "")[0];
 	            };
 
 	            return this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK;
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 
 	            if(this._CustomerBankAccountSenderFK == null)
 	            {
-	                this._CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("AND t0.[EntryID] = " + SenderFK.ToString() + "")[0];
+	                this._CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString() + "")[0];
 	            };
 
 	            return this._CustomerBankAccountSenderFK;
@@ -181,14 +181,14 @@ namespace ErpWeb.Services.Models
 	  	
 		public virtual async Task<ICollection<WsRmtValidateLinkAccountReqIn>> WsRmtValidateLinkAccountReqInWsRmtValidateLinkAccountReqHdrFKs(String sqlFilter = "")
 		{
-			return DTO.WsRmtValidateLinkAccountReqIn_X(" AND " + 
+			return DTO.WsRmtValidateLinkAccountReqIn_X("SELECT * FROM tbWsRmtValidateLinkAccountReqIn t0 WHERE " + 
 			                                                 " t0.[WsRmtValidateLinkAccountReqHdrFK] = " + EntryID.ToString() + " " + 
 			                                                 sqlFilter);
 		}
 	
 		public virtual async Task<ICollection<WsRmtValidateLinkAccountReqOut>> WsRmtValidateLinkAccountReqOutWsRmtValidateLinkAccountReqHdrFKs(String sqlFilter = "")
 		{
-			return DTO.WsRmtValidateLinkAccountReqOut_X(" AND " + 
+			return DTO.WsRmtValidateLinkAccountReqOut_X("SELECT * FROM tbWsRmtValidateLinkAccountReqOut t0 WHERE " + 
 			                                                  " t0.[WsRmtValidateLinkAccountReqHdrFK] = " + EntryID.ToString() + " " + 
 			                                                  sqlFilter);
 		}

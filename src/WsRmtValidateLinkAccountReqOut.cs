@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.WsRmtValidateLinkAccountReqHdrFK < 1) return null;
-                return this._WsRmtValidateLinkAccountReqHdr = this._WsRmtValidateLinkAccountReqHdr ?? DTO.WsRmtValidateLinkAccountReqHdr_X("id=" + this.WsRmtValidateLinkAccountReqHdrFK)[0];
+                return this._WsRmtValidateLinkAccountReqHdr = this._WsRmtValidateLinkAccountReqHdr ?? DTO.WsRmtValidateLinkAccountReqHdr_X("SELECT * FROM tbWsRmtValidateLinkAccountReqHdr WHERE EntryID = " + this.WsRmtValidateLinkAccountReqHdrFK)[0];
             }
         }
 

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 				if (VendorFK < 1) // OneToMany
                     return null;
 				return _customerBankAccountVendorFK ?? (_customerBankAccountVendorFK =
-                    DTO.CustomerBankAccount_X("HostCompanyFK=" + VendorFK.ToString())[0]);
+                    DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + VendorFK.ToString())[0]);
 			}
 		}
 

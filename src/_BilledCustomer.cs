@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.CustomerFK == null || this.CustomerFK < 1) ?null: _BilledCustomerCustomerFK ?? (this._BilledCustomerCustomerFK = DTO.Customer_X(" and EntryID=" + this.CustomerFK.ToString())[0]);
+                return (this.CustomerFK == null || this.CustomerFK < 1) ?null: _BilledCustomerCustomerFK ?? (this._BilledCustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString())[0]);
             }
         }
         
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.BilledCustomerClassFK == null) ?null: _BilledCustomerBilledCustomerClassFK ?? (this._BilledCustomerBilledCustomerClassFK = DTO.BilledCustomerClass_X(" and EntryID=" + this.BilledCustomerClassFK.ToString())[0]);
+                return (this.BilledCustomerClassFK == null) ?null: _BilledCustomerBilledCustomerClassFK ?? (this._BilledCustomerBilledCustomerClassFK = DTO.BilledCustomerClass_X("SELECT * FROM tbBilledCustomerClass WHERE EntryID = " + this.BilledCustomerClassFK.ToString())[0]);
             }
         }
         
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.BillGroupFK < 1) ?null: _BilledCustomerBillGroupFK ?? (this._BilledCustomerBillGroupFK = DTO.BillGroup_X(" and EntryID=" + this.BillGroupFK.ToString())[0]);
+                return (this.BillGroupFK < 1) ?null: _BilledCustomerBillGroupFK ?? (this._BilledCustomerBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + this.BillGroupFK.ToString())[0]);
             }
         }
         

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             {
                 return (SenderFK == null) 
                         ? null 
-                        : (_customerSenderFK = _customerSenderFK ?? DTO.Customer_X("WHERE entrycode=" + SenderFK.ToString() )[0]);
+                        : (_customerSenderFK = _customerSenderFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + SenderFK.ToString() )[0]);
             }
         }
         private Customer _customerSenderFK;
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             {
                 return (ReceiverFK == null) 
                         ? null 
-                        : (_customerReceiverFK = _customerReceiverFK ?? DTO.Customer_X("WHERE entrycode=" + ReceiverFK.ToString() )[0]);
+                        : (_customerReceiverFK = _customerReceiverFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ReceiverFK.ToString() )[0]);
             }
         }
         private Customer _customerReceiverFK;
