@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
         {
             var res =  
 			"EXEC spDataBankAccountBalanceAttachmentType '" + SysDataSP + "', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) +
-						(EntryID_1 == null ? "" : " and [tbBankAccountBalanceAttachmentType].[EntryID] = " +  Utils.valNull(EntryID_1.ToString(),true)) + 
+						(EntryID_1 == null ? "" : " and [tbBankAccountBalanceAttachmentType].[EntryID] >= " +  Utils.valNull(EntryID_1.ToString(),true)) + 
 						(EntryID_2 == null ? "" : " and [tbBankAccountBalanceAttachmentType].[EntryID] <= " + Utils.valNull(EntryID_2.ToString(),true)) + 
 						(BankAccountBalanceAttachmentTypeName_1 == null ? "" : " and [tbBankAccountBalanceAttachmentType].[BankAccountBalanceAttachmentTypeName] like " + Utils.valNull(BankAccountBalanceAttachmentTypeName_1.ToString(),false)) + 
 						(IsRequired_1 == null ? "" : " and [tbBankAccountBalanceAttachmentType].[IsRequired] = " + Utils.valNull(IsRequired_1.ToString(),true));

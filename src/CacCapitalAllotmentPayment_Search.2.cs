@@ -94,20 +94,20 @@ namespace ErpWeb.Services.Models
         {
             string Where = "";
 
-            Where += (!EntryID_1.HasValue ? "" : " Table1.EntryID = " + Utils.valNull(EntryID_1.ToString(), true));
+            Where += (!EntryID_1.HasValue ? "" : " Table1.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true));
             Where += (!EntryID_2.HasValue ? "" : " And Table1.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true));
-            Where += (!CacCapitalAllotmentFK_1.HasValue ? "" : " And Table1.CacCapitalAllotmentFK = " + Utils.valNull(CacCapitalAllotmentFK_1.ToString(), true));
+            Where += (!CacCapitalAllotmentFK_1.HasValue ? "" : " And Table1.CacCapitalAllotmentFK >= " + Utils.valNull(CacCapitalAllotmentFK_1.ToString(), true));
             Where += (!CacCapitalAllotmentFK_2.HasValue ? "" : " And Table1.CacCapitalAllotmentFK <= " + Utils.valNull(CacCapitalAllotmentFK_2.ToString(), true));
             Where += (!DatePaid_1.HasValue ? "" : " And Table1.DatePaid >= " + Utils.valNull(Utils.ToDateString(DatePaid_1)));
             Where += (!DatePaid_2.HasValue ? "" : " And Table1.DatePaid <= " + Utils.valNull(Utils.ToDateString(DatePaid_2)));
-            Where += (!QuantityPaidFor_1.HasValue ? "" : " And Table1.QuantityPaidFor = " + Utils.valNull(QuantityPaidFor_1.ToString(), true));
+            Where += (!QuantityPaidFor_1.HasValue ? "" : " And Table1.QuantityPaidFor >= " + Utils.valNull(QuantityPaidFor_1.ToString(), true));
             Where += (!QuantityPaidFor_2.HasValue ? "" : " And Table1.QuantityPaidFor <= " + Utils.valNull(QuantityPaidFor_2.ToString(), true));
-            Where += (!AmountPaid_1.HasValue ? "" : " And Table1.AmountPaid = " + Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+            Where += (!AmountPaid_1.HasValue ? "" : " And Table1.AmountPaid >= " + Utils.valNull(AmountPaid_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
             Where += (!AmountPaid_2.HasValue ? "" : " And Table1.AmountPaid <= " + Utils.valNull(AmountPaid_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
             Where += (PaymentRef_1 == null ? "" : " And Table1.PaymentRef LIKE " + Utils.valNull(PaymentRef_1, false));
             Where += (!IsPaidInKind_1.HasValue ? "" : " And Table1.IsPaidInKind = " + Utils.valNull(IsPaidInKind_1.ToString(), true));
             Where += (NotesOnConsideration_1 == null ? "" : " And Table1.NotesOnConsideration LIKE " + Utils.valNull(NotesOnConsideration_1, false));
-            Where += (!SourceOfCapital_1.HasValue ? "" : " And Table1.SourceOfCapital = " + Utils.valNull(SourceOfCapital_1.ToString(), true));
+            Where += (!SourceOfCapital_1.HasValue ? "" : " And Table1.SourceOfCapital >= " + Utils.valNull(SourceOfCapital_1.ToString(), true));
             Where += (!SourceOfCapital_2.HasValue ? "" : " And Table1.SourceOfCapital <= " + Utils.valNull(SourceOfCapital_2.ToString(), true));
 
             return "EXEC " + SysDataSP + " '<Select UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + Where;

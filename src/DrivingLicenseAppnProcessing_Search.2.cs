@@ -80,17 +80,17 @@ namespace ErpWeb.Services.Models
                    SysDataSP + 
                    " @EntryUser=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                    ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                   (EntryID_1!=null?" AND EntryID = "+ Utils.valNull(EntryID_1.ToString(), true): "") +
+                   (EntryID_1!=null?" AND EntryID >= "+ Utils.valNull(EntryID_1.ToString(), true): "") +
                    (EntryID_2==null?"": " AND EntryID<= "+ Utils.valNull(EntryID_2.ToString(), true)) +
-                   (DrivingLicenseAppnFK_1!=null?" AND DrivingLicenseAppnFK = "+ Utils.valNull(DrivingLicenseAppnFK_1.ToString(), true): "") +
+                   (DrivingLicenseAppnFK_1!=null?" AND DrivingLicenseAppnFK >= "+ Utils.valNull(DrivingLicenseAppnFK_1.ToString(), true): "") +
                    (DrivingLicenseAppnFK_2==null?"": " AND DrivingLicenseAppnFK<= "+ Utils.valNull(DrivingLicenseAppnFK_2.ToString(), true)) +
-                   (DrivingLicenseAppnProcessingActionFK_1!=null?" AND DrivingLicenseAppnProcessingActionFK = "+ Utils.valNull(DrivingLicenseAppnProcessingActionFK_1.ToString(), true): "") +
+                   (DrivingLicenseAppnProcessingActionFK_1!=null?" AND DrivingLicenseAppnProcessingActionFK >= "+ Utils.valNull(DrivingLicenseAppnProcessingActionFK_1.ToString(), true): "") +
                    (DrivingLicenseAppnProcessingActionFK_2==null?"": " AND DrivingLicenseAppnProcessingActionFK<= "+ Utils.valNull(DrivingLicenseAppnProcessingActionFK_2.ToString(), true)) +
-                   (ActionBy_1!=null?" AND ActionBy = "+ Utils.valNull(ActionBy_1.ToString(), true): "") +
+                   (ActionBy_1!=null?" AND ActionBy >= "+ Utils.valNull(ActionBy_1.ToString(), true): "") +
                    (ActionBy_2==null?"": " AND ActionBy<= "+ Utils.valNull(ActionBy_2.ToString(), true)) +
-                   (DateStarted_1!=null?" AND DateStarted = "+ Utils.valNull(Utils.ToDateString(DateStarted_1)): "") +
+                   (DateStarted_1!=null?" AND DateStarted >= "+ Utils.valNull(Utils.ToDateString(DateStarted_1)): "") +
                    (DateStarted_2==null?"": " AND DateStarted<= "+ Utils.valNull(Utils.ToDateString(DateStarted_2))) +
-                   (DateCompleted_1!=null?" AND DateCompleted = "+ Utils.valNull(Utils.ToDateString(DateCompleted_1)): "") +
+                   (DateCompleted_1!=null?" AND DateCompleted >= "+ Utils.valNull(Utils.ToDateString(DateCompleted_1)): "") +
                    (DateCompleted_2==null?"": " AND DateCompleted<= "+ Utils.valNull(Utils.ToDateString(DateCompleted_2))) +
                    (Notes_1 ==null ?  "": " AND Notes = " + Utils.valNull(Notes_1));
         }

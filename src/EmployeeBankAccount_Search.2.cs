@@ -124,20 +124,20 @@ namespace ErpWeb.Services.Models
 
             return $@"where 1=1 {SysDataSP} 
 and LinkedModuleName = '{Utils.GetSessionValue(Sessions.UserEntryID)}' and OwnerRowID = {Utils.GetSessionValue(Sessions.SessionID)} 
-{((EntryID_1 == null) ? "" : "and [EntryID] = " + Utils.valNull(EntryID_1.ToString(), true))}
+{((EntryID_1 == null) ? "" : "and [EntryID] >= " + Utils.valNull(EntryID_1.ToString(), true))}
 {((EntryID_2 == null) ? "" : "and [EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true))}
-{((EmployeeFK_1 == null) ? "" : "and [EmployeeFK] = " + Utils.valNull(EmployeeFK_1.ToString(), true))}
+{((EmployeeFK_1 == null) ? "" : "and [EmployeeFK] >= " + Utils.valNull(EmployeeFK_1.ToString(), true))}
 {((EmployeeFK_2 == null) ? "" : "and [EmployeeFK] <= " + Utils.valNull(EmployeeFK_2.ToString(), true))}
-{((BankNameFK_1 == null) ? "" : "and [BankNameFK] = " + Utils.valNull(BankNameFK_1.ToString(), true))}
+{((BankNameFK_1 == null) ? "" : "and [BankNameFK] >= " + Utils.valNull(BankNameFK_1.ToString(), true))}
 {((BankNameFK_2 == null) ? "" : "and [BankNameFK] <= " + Utils.valNull(BankNameFK_2.ToString(), true))}
 {((AccountName_1 == null) ? "" : "and [AccountName] = " + Utils.valNull(AccountName_1))}
 {((AccountNumber_1 == null) ? "" : "and [AccountNumber] = " + Utils.valNull(AccountNumber_1))}
 {((IBAN_1 == null) ? "" : "and [IBAN] = " + Utils.valNull(IBAN_1))}
-{((CurrencyFK_1 == null) ? "" : "and [CurrencyFK] = " + Utils.valNull(CurrencyFK_1.ToString(), true))}
+{((CurrencyFK_1 == null) ? "" : "and [CurrencyFK] >= " + Utils.valNull(CurrencyFK_1.ToString(), true))}
 {((CurrencyFK_2 == null) ? "" : "and [CurrencyFK] <= " + Utils.valNull(CurrencyFK_2.ToString(), true))}
-{((DateOpened_1 == null) ? "" : "and [DateOpened] = " + Utils.valNull(Utils.ToDateString(DateOpened_1)))}
+{((DateOpened_1 == null) ? "" : "and [DateOpened] >= " + Utils.valNull(Utils.ToDateString(DateOpened_1)))}
 {((DateOpened_2 == null) ? "" : "and [DateOpened] <= " + Utils.valNull(Utils.ToDateString(DateOpened_2)))}
-{((DateClosed_1 == null) ? "" : "and [DateClosed] = " + Utils.valNull(Utils.ToDateString(DateClosed_1)))}
+{((DateClosed_1 == null) ? "" : "and [DateClosed] >= " + Utils.valNull(Utils.ToDateString(DateClosed_1)))}
 {((DateClosed_2 == null) ? "" : "and [DateClosed] <= " + Utils.valNull(Utils.ToDateString(DateClosed_2)))}
 {((BVN_1 == null) ? "" : "and [BVN] = " + Utils.valNull(BVN_1))}
 {((AccountID_1 == null) ? "" : "and [AccountID] = " + Utils.valNull(AccountID_1))}

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].["+ SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + 
 							", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + 
-							(EntryID_1 != null ? ", NULL, '[EntryID] = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'" : "") + 
+							(EntryID_1 != null ? ", NULL, '[EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'" : "") + 
 							(EntryID_2 != null ? ", NULL, '[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'" : "") + 
 							(NewsCategoryName_1 != null ? ", NULL, '[NewsCategoryName] LIKE ''%' + " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryName_1, false) : "");
 		} // -- /Search

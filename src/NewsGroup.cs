@@ -191,11 +191,11 @@ namespace ErpWeb.Services.Models
 		{
 			return "EXEC [dbo].["+ SysDataSP + "] " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + 
 							", "+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + 
-							(EntryID_1 != null ? ", NULL, '[EntryID] = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'" : "") + 
+							(EntryID_1 != null ? ", NULL, '[EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) + "'" : "") + 
 							(EntryID_2 != null ? ", NULL, '[EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) + "'" : "") + 
-							(NewsCategoryFK_1 != null ? ", NULL, '[NewsCategoryFK] = " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryFK_1.ToString(), true) + "'" : "") + 
+							(NewsCategoryFK_1 != null ? ", NULL, '[NewsCategoryFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryFK_1.ToString(), true) + "'" : "") + 
 							(NewsCategoryFK_2 != null ? ", NULL, '[NewsCategoryFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(NewsCategoryFK_2.ToString(), true) + "'" : "") + 
-							(NewsFK_1 != null ? ", NULL, '[NewsFK] = " + ErpWeb.Services.MyCode.Utils.valNull(NewsFK_1.ToString(), true) + "'" : "") + 
+							(NewsFK_1 != null ? ", NULL, '[NewsFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(NewsFK_1.ToString(), true) + "'" : "") + 
 							(NewsFK_2 != null ? ", NULL, '[NewsFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(NewsFK_2.ToString(), true) + "'" : "");
 		} // -- /Search
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.

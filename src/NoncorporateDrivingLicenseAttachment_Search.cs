@@ -66,16 +66,16 @@ namespace ErpWeb.Services.Models
                 + " WHERE Try!=0"
                 + " AND Try!=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")
                 + " AND Try!=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
-                + (EntryID_1 == null ? "" : " AND EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_1 == null ? "" : " AND EntryID>=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : " AND EntryID<=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))
-            + (NoncorporateDrivingLicenseFK_1 == null ? "" : " AND NoncorporateDrivingLicenseFK=" + MyCode.Utils.valNull(NoncorporateDrivingLicenseFK_1.ToString(), true))
+            + (NoncorporateDrivingLicenseFK_1 == null ? "" : " AND NoncorporateDrivingLicenseFK>=" + MyCode.Utils.valNull(NoncorporateDrivingLicenseFK_1.ToString(), true))
             + (NoncorporateDrivingLicenseFK_2 == null ? "" : " AND NoncorporateDrivingLicenseFK<=" + MyCode.Utils.valNull(NoncorporateDrivingLicenseFK_2.ToString(), true))
             + (Filename_1 == null ? "" : " AND Filename=" + MyCode.Utils.valNull(Filename_1, false))
-            + (FileSize_1 == null ? "" : " AND FileSize=" + MyCode.Utils.valNull(FileSize_1.ToString(), true))
+            + (FileSize_1 == null ? "" : " AND FileSize>=" + MyCode.Utils.valNull(FileSize_1.ToString(), true))
             + (FileSize_2 == null ? "" : " AND FileSize<=" + MyCode.Utils.valNull(FileSize_2.ToString(), true))
             + (MimeType_1 == null ? "" : " AND MimeType=" + MyCode.Utils.valNull(MimeType_1, false))
             + (Notes_1 == null ? "" : " AND Notes=" + MyCode.Utils.valNull(Notes_1, false))
-            + (AttachmentType_1 == null ? "" : " AND AttachmentType=" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true))
+            + (AttachmentType_1 == null ? "" : " AND AttachmentType>=" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true))
             + (AttachmentType_2 == null ? "" : " AND AttachmentType<=" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true))
             ;
             return sql;

@@ -316,53 +316,53 @@ namespace ErpWeb.Services.Models
 				"	and UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
 				"	and SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
 				"	" + (EntryID_1.HasValue ? @"
-	and a.[EntryID]=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+	and a.[EntryID]>=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
 		(EntryID_2.HasValue ? @"
 	and a.[EntryID]<=" + Utils.valNull(EntryID_2.ToString(), true) : "") + 
 		(StaffLoanRequestFK_1.HasValue ? @"
-	and a.[StaffLoanRequestFK]=" + Utils.valNull(StaffLoanRequestFK_1.ToString(), true) : "") +
+	and a.[StaffLoanRequestFK]>=" + Utils.valNull(StaffLoanRequestFK_1.ToString(), true) : "") +
 		(StaffLoanRequestFK_2.HasValue ? @"
 	and a.[StaffLoanRequestFK]<=" + Utils.valNull(StaffLoanRequestFK_2.ToString(), true) : "") +
 		(Amount_1.HasValue ? @"
-	and a.[Amount]=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+	and a.[Amount]>=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 		(Amount_2.HasValue ? @"
 	and a.[Amount]<=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 		(CurrencyFK_1.HasValue ? @"
-	and a.[CurrencyFK]=" + Utils.valNull(CurrencyFK_1.ToString(), true) : "") +
+	and a.[CurrencyFK]>=" + Utils.valNull(CurrencyFK_1.ToString(), true) : "") +
 		(CurrencyFK_2.HasValue ? @"
 	and a.[CurrencyFK]<=" + Utils.valNull(CurrencyFK_2.ToString(), true) : "") +
 		(PeriodicRepmtAmount_1.HasValue ? @"
-	and a.[PeriodicRepmtAmount]=" + Utils.valNull(PeriodicRepmtAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+	and a.[PeriodicRepmtAmount]>=" + Utils.valNull(PeriodicRepmtAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 		(PeriodicRepmtAmount_2.HasValue ? @"
 	and a.[PeriodicRepmtAmount]<=" + Utils.valNull(PeriodicRepmtAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 		(InterestRate_1.HasValue ? @"
-	and a.[InterestRate]=" + Utils.valNull(InterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+	and a.[InterestRate]>=" + Utils.valNull(InterestRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 		(InterestRate_2.HasValue ? @"
 	and a.[InterestRate]<=" + Utils.valNull(InterestRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
 		(RepmtFrequencyFK_1.HasValue ? @"
-	and a.[RepmtFrequencyFK]=" + Utils.valNull(RepmtFrequencyFK_1.ToString(), true) : "") +
+	and a.[RepmtFrequencyFK]>=" + Utils.valNull(RepmtFrequencyFK_1.ToString(), true) : "") +
 		(RepmtFrequencyFK_2.HasValue ? @"
 	and a.[RepmtFrequencyFK]<=" + Utils.valNull(RepmtFrequencyFK_2.ToString(), true) : "") +
 		(LoanStartDate_1.HasValue ? @"
-	and CONVERT(date,a.[LoanStartDate])=" + Utils.valNull(Utils.ToDateString(LoanStartDate_1)) : "") +
+	and CONVERT(date,a.[LoanStartDate])>=" + Utils.valNull(Utils.ToDateString(LoanStartDate_1)) : "") +
 		(LoanStartDate_2.HasValue ? @"
 	and CONVERT(date,a.[LoanStartDate])<=" + Utils.valNull(Utils.ToDateString(LoanStartDate_2)) : "") +
 		(RepmtStartDate_1.HasValue ? @"
-	and CONVERT(date,a.[RepmtStartDate])=" + Utils.valNull(Utils.ToDateString(RepmtStartDate_1)) : "") +
+	and CONVERT(date,a.[RepmtStartDate])>=" + Utils.valNull(Utils.ToDateString(RepmtStartDate_1)) : "") +
 		(RepmtStartDate_2.HasValue ? @"
 	and CONVERT(date,a.[RepmtStartDate])<=" + Utils.valNull(Utils.ToDateString(RepmtStartDate_2)) : "") +
 		(PostingChartPrincipalFK_1.HasValue ? @"
-	and a.[PostingChartPrincipalFK]=" + Utils.valNull(PostingChartPrincipalFK_1.ToString(), true) : "") +
+	and a.[PostingChartPrincipalFK]>=" + Utils.valNull(PostingChartPrincipalFK_1.ToString(), true) : "") +
 		(PostingChartPrincipalFK_2.HasValue ? @"
 	and a.[PostingChartPrincipalFK]<=" + Utils.valNull(PostingChartPrincipalFK_2.ToString(), true) : "") +
 		(PostingChartInterestFK_1.HasValue ? @"
-	and a.[PostingChartInterestFK]=" + Utils.valNull(PostingChartInterestFK_1.ToString(), true) : "") +
+	and a.[PostingChartInterestFK]>=" + Utils.valNull(PostingChartInterestFK_1.ToString(), true) : "") +
 		(PostingChartInterestFK_2.HasValue ? @"
 	and a.[PostingChartInterestFK]<=" + Utils.valNull(PostingChartInterestFK_2.ToString(), true) : "") +
 		(Notes_1 != null ? @"
 	and a.[Notes] LIKE N'%'+ " + Utils.valNull(Notes_1, false) + " + '%'" : "") +
 		(LoanTenorMonths_1.HasValue ? @"
-	and a.[LoanTenorMonths]=" + Utils.valNull(LoanTenorMonths_1.ToString(), true) : "") +
+	and a.[LoanTenorMonths]>=" + Utils.valNull(LoanTenorMonths_1.ToString(), true) : "") +
 		(LoanTenorMonths_2.HasValue ? @"
 	and a.[LoanTenorMonths]<=" + Utils.valNull(LoanTenorMonths_2.ToString(), true) : "") 
 		+ ""

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             whereClause = " WHERE @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL");
             whereClause += " AND @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL");
 
-            whereClause += EntryID_1 == null ? "" : " AND search.[EntryID] = " + Utils.valNull(EntryID_1.ToString(), true);
+            whereClause += EntryID_1 == null ? "" : " AND search.[EntryID] >= " + Utils.valNull(EntryID_1.ToString(), true);
             whereClause += EntryID_2 == null ? "" : " AND search.[EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true);
             whereClause += FunctionName_1 == null ? "" : " AND search.[FunctionName] LIKE " + Utils.valNull(FunctionName_1, false);
             whereClause += HttpEndPoint_1 == null ? "" : " AND search.[HttpEndPoint] LIKE " + Utils.valNull(HttpEndPoint_1, false);
