@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
              var EntryID = this.EntryID >= 1 ? "EntryID=" + this.EntryID + "&" : "";
              var BankDepositFK = this.BankDepositFK < 1 ? "" :  withParents ? "BankDepositBankDepositFK=" + this.BankDepositBankDepositFK.ToStringUrlParameters(withParents) + "&" : "BankDepositFK=" + this.BankDepositFK + "&" ;
              var Beneficiary = this.Beneficiary < 1 ? "" :  withParents ? "CustomerBeneficiary=" + this.CustomerBeneficiary.ToStringUrlParameters(withParents) + "&" : "Beneficiary=" + this.Beneficiary + "&" ;
-             var Amount = this.Amount >= 1.0M ? "Amount=" + this.Amount + "&" : "";
+             var Amount = this.Amount != 0.0M ? "Amount=" + this.Amount + "&" : "";
              var RevenueFK = this.RevenueFK == null ? "" :  withParents ? "RevenueRevenueFK=" + this.RevenueRevenueFK.ToStringUrlParameters(withParents) + "&" : "RevenueFK=" + this.RevenueFK + "&" ;
              var AgencyCode = !string.IsNullOrEmpty(this.AgencyCode) ? "AgencyCode=" + this.AgencyCode + "&" : "";
              var RevenueCode = !string.IsNullOrEmpty(this.RevenueCode) ? "RevenueCode=" + this.RevenueCode + "&" : "";

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 + "&DateConfirmed=" + (DateConfirmed == null ? " " : DateConfirmed.ToString() + "|")
 + (ConfirmedBy == null ? "" : (withParents ? "&NoncorporateConfirmedBy=" + NoncorporateConfirmedBy.ToStringUrlParameters(withParents) + "!" : "&ConfirmedBy=" + ConfirmedBy.ToString() + "|"))
 + (BillDetailsFK == null ? "" : (withParents ? "&BillDetailsBillDetailsFK=" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "!" : "&BillDetailsFK=" + BillDetailsFK.ToString() + "|"))
-+ "&AmountSecured=" + (AmountSecured >= 1 ? AmountSecured.ToString() + "|" : " ")
++ "&AmountSecured=" + (AmountSecured != 0 ? AmountSecured.ToString() + "|" : " ")
 + "&Notes=" + (string.IsNullOrEmpty(Notes) ? " " : Notes + "|")
 + "&CreatedBy=" + (CreatedBy == null ? " " : CreatedBy.ToString() + "|")
 + "&CreatedOn=" + (CreatedOn == null ? " " : CreatedOn.ToString() + "|")

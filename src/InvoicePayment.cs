@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                   (EntryID < 1 ? "" : "txt_EntryID=" + EntryID + "&") +
                   (InvoiceFK < 1 ? "" : withParents ? this.InvoiceInvoiceFK.ToStringUrlParameters(withParents) + "&" : "InvoiceFK=" + InvoiceFK + "&") +
                   (string.IsNullOrEmpty(PaymentRef) ? "" : "PaymentRef=" + PaymentRef + "&") +
-                  (Amount >= 1.0M ? "Amount=" + Amount + "&" : "") +
+                  (Amount != 0.0M ? "Amount=" + Amount + "&" : "") +
                   (!PostingChartFK.HasValue ? "" : withParents ? this.PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "&" : "PostingChartFK=" + PostingChartFK + "&") +
                   (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&") +
                   (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "&") +

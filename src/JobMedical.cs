@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                     + (Hospital < 1 ? "" : withParents ?
                                     "<br>CorporateHospital{<br>" + CorporateHospital.ToStringUrlParameters(withParents) + "<br>}"
                                   : "<br>Hospital=" + Hospital.ToString() + "<br>")
-                    + "<br>" + (Amount >= 1M ? "Amount=" + Amount.ToString() + "<br>" : "")
+                    + "<br>" + (Amount != 0M ? "Amount=" + Amount.ToString() + "<br>" : "")
                     + (CurrencyFK == null ? "" : withParents ?
                                     "<br>CurrencyCurrency_FK{<br>" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "<br>}"
                                   : "<br>CurrencyFK=" + CurrencyFK.ToString() + "<br>")

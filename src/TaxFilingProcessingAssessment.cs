@@ -156,8 +156,8 @@ namespace ErpWeb.Services.Models
                 @"" + (IncomeSourceFK < 1 ? "" : withParents ? "IncomeSourceIncomeSourceFK=" + IncomeSourceIncomeSourceFK.ToStringUrlParameters(withParents) + "&" : @"IncomeSourceFK=" + IncomeSourceFK.ToString() + @"&") +
                 @"" + (TaxableItemFK < 1 ? "" : withParents ? "TaxableItemTaxableItemFK=" + TaxableItemTaxableItemFK.ToStringUrlParameters(withParents) + "&" : @"TaxableItemFK=" + TaxableItemFK.ToString() + @"&") +
                 @"" + (!CurrencyFK.HasValue ? "" : withParents ? "CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "&" : @"CurrencyFK=" + CurrencyFK.ToString() + @"&") +
-                @"TaxableAmount=" + (TaxableAmount >= 1 ? Convert.ToString(TaxableAmount) + "&" : "&") +
-                @"TaxPayableAmount=" + (TaxPayableAmount >= 1 ? Convert.ToString(TaxPayableAmount) + "&" : "&") +
+                @"TaxableAmount=" + (TaxableAmount != 0 ? Convert.ToString(TaxableAmount) + "&" : "&") +
+                @"TaxPayableAmount=" + (TaxPayableAmount != 0 ? Convert.ToString(TaxPayableAmount) + "&" : "&") +
                 @"PayableDueDate=" + Convert.ToString(PayableDueDate) + "&" +
                 @"" + (!BillDetailsFK.HasValue ? "" : withParents ? "BillDetailsBillDetailsFK=" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "&" : @"BillDetailsFK=" + BillDetailsFK.ToString() + @"&") +
                 @"" + (!CreatedBy.HasValue ? "CreatedBy=&" : @"CreatedBy=" + CreatedBy.ToString() + @"&") +

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 	        return ("<ul>" +
 				        (EntryID >= 1 ? "<li>EntryID=" + EntryID.ToString() + "</li>" : "<li>EntryID=NEW</li> ") + 
 				        (VehicleClassFK >= 1 ? (!withParents ? ("<li>VehicleClassFK=" + VehicleClassFK.ToString() + "</li>") : ("<li>VehicleClassFK=" + VehicleClassVehicleClassFK.ToStringUrlParameters(withParents) + "</li>")) : "") + 
-				        (HackneyFee >= 1M ? "<li>HackneyFee=" + HackneyFee.ToString() + "</li>" : "<li>HackneyFee=NEW</li> ") + 
+				        (HackneyFee != 0M ? "<li>HackneyFee=" + HackneyFee.ToString() + "</li>" : "<li>HackneyFee=NEW</li> ") + 
 					((CurrencyFK != null) ? (!withParents ? ("<li>CurrencyFK=" + CurrencyFK.ToString() + "</li>") : ("<li>CurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "</li>")) : "") + 
 				        (FeeFrequencyFK >= 1 ? (!withParents ? ("<li>FeeFrequencyFK=" + FeeFrequencyFK.ToString() + "</li>") : ("<li>FeeFrequencyFK=" + FrequencyFeeFrequencyFK.ToStringUrlParameters(withParents) + "</li>")) : "") + 
 				        "<li>StartDate=" + StartDate.ToString() + "</li>" + 

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
                 "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" +
                 (RegisterCompanyFK < 1 ? "" : (withParents ? "&" + "CorporateRegisterCompanyFK=" + CorporateRegisterCompanyFK.ToStringUrlParameters(withParents) + "&" : "RegisterCompanyFK=" + RegisterCompanyFK.ToString() + "&")) +
                 (VehicleModelFK < 1 ? "" : (withParents ? "&" + "VehicleModelVehicleModelFK=" + VehicleModelVehicleModelFK.ToStringUrlParameters(withParents) + "&" : "VehicleModelFK=" + VehicleModelFK.ToString() + "&")) +
-                "Amount=" + (Amount >= 1 ? Amount.ToString() : "") + "&" +
+                "Amount=" + (Amount != 0 ? Amount.ToString() : "") + "&" +
                 "DateStarted=" + DateStarted.ToString() + "&" +
                 "DateEnded=" + (DateEnded == null ? "null&" : "" + DateEnded.ToString() + "&") +
                 (BillItemFK < 1 ? "" : (withParents ? "&" + "BillItemBillItemFK=" + BillItemBillItemFK.ToStringUrlParameters(withParents) + "&" : "BillItemFK=" + BillItemFK.ToString() + "&")) +
