@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
                     DataTable userCreator = await Utils.GetDTAsync(" SELECT TOP 1 AppliedByUUID FROM [dbo].[ApprovalLog] "
                         + " WHERE TableNameInvolved = 'SupportKb' AND TableColumnValue = " + data.UpdatedBy.Value.ToString() + " AND TableColumnNameInvolved = 'UpdatedBy' AND AccountUUID = " + vl_0.CreatedBy.Value.ToString()
                         + " ORDER BY CreatedOn DESC ");
-                    if (userCreator == null || userCreator.Rows.Count == 0 || userCreator.Rows[0][0].ToString() == "null")
+                    if (userCreator == null || userCreator.Rows.Count == 0 || userCreator.Rows[0].IsNull(0) || userCreator.Rows[0][0].ToString() == "null")
                     {
                         throw new Exception("Member not found in this Company (CreatedBy, UpdatedBy) mismatched");
                     }

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
                 DataTable myGroup = await GetDTAsync(@" select top 1 ConfigValue from dbo.Config where EntryID =" + C.UpdatedBy.Value.ToString() + " and ConfigType = (select top 1 ConfigType from dbo.Config where EntryID =" + coll.CreatedBy.Value.ToString() + " and ConfigType like '%HOGroupCode%')", false, "", "");
 
-                while (myGroup == null || myGroup.Rows.Count == 0 || myGroup.Rows[0][0].ToString() == "null" )
+                while (myGroup == null || myGroup.Rows.Count == 0 || myGroup.Rows[0].IsNull(0) || myGroup.Rows[0][0].ToString() == "null" )
                 {
                     throw new Exception("Record already exists.");
                 }

@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
                     var DT = await MyCode.Utils.GetDTAsync($@"Select col_AttachmentTypeName From {Models.HotelStaysAttachmentType.TableName} Where EntryID = {_HotelStaysAttachmentType_N.UpdatedBy.Value} " +
                         $@"And 1 IN (Select IsAssist From Application_Role Where 1 IN (Select IsAssist From Applicationuser_Role_Mapping Where UserFK = {_HotelStaysAttachmentType_O.CreatedBy.Value}) and IsActive=1 and IsDeleted=0)");
 
-                    if (DT == null || DT.Rows.Count == 0 || DT.Rows[0][0].ToString() == "null")
+                    if (DT == null || DT.Rows.Count == 0 || DT.Rows[0].IsNull(0) || DT.Rows[0][0].ToString() == "null")
                     {
                         throw new Exception("Deletion failed: Incorrect User");
                     }

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     var dt = await Utils.GetDTAsync(global::A.OTWB.B(1492892) + payGroup.UpdatedBy.Value.ToString() + ", " + current.CreatedBy.Value.ToString() + global::A.OTWB.B(1492969), false, "", "");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "null")
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0].IsNull(0) || dt.Rows[0][0].ToString() == "null")
                         throw new System.Exception(global::A.OTWB.B(1492988));
                 }
             }

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                     if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive == true && lstUserData[0].IsDeleted == false)
                     {
                         dtTemp = await ErpWeb.Services.MyCode.Utils.GetDTAsync("exec " + "[dbo].[sp_GetPublicSectorIdWhereFund]" + " @FundId=" + M.UpdatedBy.Value.ToString() + ",@FinanceYearId=" + CurrentModel.CreatedBy.Value.ToString());
-                        if (dtTemp == null || dtTemp.Rows.Count == 0 || dtTemp.Rows[0][0].ToString() == "null") throw new Exception("MM.AllatiaBankAccount.Edit.ConfigAccountNotFromAFB");
+                        if (dtTemp == null || dtTemp.Rows.Count == 0 || dtTemp.Rows[0].IsNull(0) || dtTemp.Rows[0][0].ToString() == "null") throw new Exception("MM.AllatiaBankAccount.Edit.ConfigAccountNotFromAFB");
                         dtTemp = null;
                     }
                     lstUserData = null;
