@@ -76,6 +76,10 @@ namespace ErpWeb.Services.Models
             {
                 conditions = "and " + conditions;
             }
+            else if (conditions.Trim().ToLower().StartsWith("where"))
+            {
+                conditions = "and " + conditions.Trim().Substring(5);
+            }
 
             var rs = await DTO.CacBodMeetingAttendance("select * from (select dbo.acc_udf_GetCustomValue(EntryID,'BODM', BodMeetingAttendance.Trans_Id,'Date') Date, "
                 + "case BodMeetingAttendance.Attended when 'P' then 'Participated in Person' when 'T' then 'Participated by Teleconferencing' when 'V' then 'Participated by Videoconferencing'"
@@ -141,6 +145,10 @@ namespace ErpWeb.Services.Models
                 {
                     conditions = "and " + conditions;
                 }
+                else if (conditions.Trim().ToLower().StartsWith("where"))
+                {
+                    conditions = "and " + conditions.Trim().Substring(5);
+                }
             }
 
             var rs = await DTO.CacCompanyLien("select dbo.acc_udf_GetCustomValue(EntryID,'ALLT', Trans_Id,'Date') Date, dbo.acc_udf_GetCustomValue(EntryID,'ALLT', Trans_Id,'ShareClass') ShareClass, "
@@ -156,6 +164,10 @@ namespace ErpWeb.Services.Models
                 if (!conditions.Trim().ToLower().StartsWith("where") && !conditions.Trim().ToLower().StartsWith("and"))
                 {
                     conditions = "and " + conditions;
+                }
+                else if (conditions.Trim().ToLower().StartsWith("where"))
+                {
+                    conditions = "and " + conditions.Trim().Substring(5);
                 }
             }
 
@@ -230,6 +242,10 @@ namespace ErpWeb.Services.Models
                 if (!conditions.Trim().ToLower().StartsWith("where") && !conditions.Trim().ToLower().StartsWith("and"))
                 {
                     conditions = "and " + conditions;
+                }
+                else if (conditions.Trim().ToLower().StartsWith("where"))
+                {
+                    conditions = "and " + conditions.Trim().Substring(5);
                 }
             }
 

@@ -17,6 +17,10 @@ namespace ErpWeb.Services.Models
             {
                 param = " and " + param;
             }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
+            }
 
             var b = await DTO.WsSynenexBalance(@"select * from tbHeritageAccountExchg where AccountExchgID=" + this.EntryID.ToString() + param + "");
             return b;
@@ -29,6 +33,10 @@ namespace ErpWeb.Services.Models
             {
                 param = " and " + param;
             }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
+            }
             var result = await DTO.WsHeritageAccountStmt(@"select * from tbSalesRecpt Where BankAccountID=" + this.EntryID.ToString() + " " + param + "");
             return result;
         }
@@ -37,6 +45,10 @@ namespace ErpWeb.Services.Models
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
+            }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
             }
 
             var result = await DTO.WsHeritageAccountStmtTrans(@"select * from tbSalesRecpt Where BankAccountID=" + this.EntryID.ToString() + param + "");
@@ -50,6 +62,10 @@ namespace ErpWeb.Services.Models
             {
                 param = " and " + param;
             }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
+            }
 
 
             var result = await DTO.WsSynenexAccountBalanceTrans(@"select * from tbSynenexAccountBalanceTrans Where BankAccountID=" + this.EntryID.ToString() + param + "");
@@ -62,6 +78,10 @@ namespace ErpWeb.Services.Models
             {
                 param = " and " + param;
             }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
+            }
 
 
             var result = await DTO.WsSynenexCppMerchant(@"select * from tbSynenexCppMerchant Where BankAccountID=" + this.EntryID.ToString() + param + "");
@@ -73,6 +93,10 @@ namespace ErpWeb.Services.Models
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
+            }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
             }
 
             var result = await DTO.WsSynenexCppTrans(@"select * from tbSynenexCppTrans Where BankAccountID=" + this.EntryID.ToString() + param + "");
@@ -90,6 +114,10 @@ namespace ErpWeb.Services.Models
             {
                 param = " and " + param;
             }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
+            }
 
             var result = await DTO.WsSynenexFundTransfer(@"select * from tbSynenexFundTransfer Where BankAccountID=" + this.EntryID.ToString() + param + "");
             return result;
@@ -106,6 +134,10 @@ namespace ErpWeb.Services.Models
             {
                 param = " and " + param;
             }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
+            }
 
             var result = await DTO.WsSynenexUploadDocumentIn(@"select * from tbSynenexUploadDocIn Where BankAccountID=" + this.EntryID.ToString() + param + "");
             return result;
@@ -121,6 +153,10 @@ namespace ErpWeb.Services.Models
             {
                 param = " and " + param;
             }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
+            }
 
             var result = await DTO.WsSynenexUploadNewVendorsIn(@"select * from tbSynenexUploadNewVendorsIn Where BankAccountID=" + this.EntryID.ToString() + " " + param + "");
             return result;
@@ -132,6 +168,10 @@ namespace ErpWeb.Services.Models
             {
                 param = " and " + param;
             }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
+            }
 
             var result = await DTO.WsSynenexUploadPmtSchHdr(@"select * from tbSynenexUploadPmtSchHdr Where BankAccountID=" + this.EntryID.ToString() + param + "");
             return result;
@@ -141,6 +181,10 @@ namespace ErpWeb.Services.Models
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
+            }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
             }
 
             var result = await DTO.WsSynenexUploadPmtSchHdr(@"select * from tbSynenexUploadPmtSchHdr Where BankAccountID=" + this.EntryID.ToString() + param + "");
@@ -152,6 +196,10 @@ namespace ErpWeb.Services.Models
             {
                 param = " and " + param;
             }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
+            }
 
             var result = await DTO.WsSynenexUploadPmtSchHdr(@"select * from tbSynenexUploadPmtSchHdr Where BankAccountID=" + this.EntryID.ToString() + param + "");
             return result;
@@ -162,6 +210,10 @@ namespace ErpWeb.Services.Models
             if (param.Trim() != "" && !param.Trim().ToLower().StartsWith("where"))
             {
                 param = " and " + param;
+            }
+            else if (param.Trim().ToLower().StartsWith("where"))
+            {
+                param = " and " + param.Trim().Substring(5);
             }
 
             var result = await DTO.WsSynenexUploadPmtSchIn(@"select * from tbSynenexUploadPmtSchIn Where BankAccountID=" + this.EntryID.ToString() + param + "");

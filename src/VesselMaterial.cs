@@ -114,6 +114,10 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " and " + sqlFilter;
             }
+            else if (sqlFilter.Trim().ToLower().StartsWith("where "))
+            {
+                sqlFilter = " and " + sqlFilter.Trim().Substring(6);
+            }
 
             List<Vessel> DTOVessel = await Models.DTO.Vessel("SELECT * FROM [dbo].[tbVessel] where VesselMaterialFK = " + EntryID + sqlFilter);
             return DTOVessel;
