@@ -35,6 +35,15 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal("Sales", trans.GLChartAccountCreditFK.AccountName);
 		}
 
+		// A subscription's newsletter is read through its navigation property by its key (the reader, which runs its text
+		// as a whole statement, was handed a bare NewsLetterID filter).
+		[Fact]
+		public async Task ASubscriptionsNewsLetterIsReadThroughItsNavigationProperty() {
+			Assert.Single(DTO.NewsLetter(await Utils.I("dbo.tbNewsLetter", "NewsLetterName", "'Weekly'", "IsDeleted = 0", "NewsLetterName = 'Weekly'")));
+			NewsLetter monthly = Assert.Single(DTO.NewsLetter(await Utils.I("dbo.tbNewsLetter", "NewsLetterName", "'Monthly'", "IsDeleted = 0", "NewsLetterName = 'Monthly'")));
+			Assert.Equal("Monthly", new NewsLetterSubscription { NewsLetterFK = monthly.EntryID }.NewsLetterNewsLetterFK.NewsLetterName);
+		}
+
 		// A parent read by a nullable key: the row the key names, and none while the key is unset (a payment with no payer
 		// ran "WHERE EntryID=" with no value).
 		[Fact]
