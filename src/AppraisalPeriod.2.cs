@@ -140,13 +140,13 @@ FROM dbo.AppraisalPeriod " +
 			return (
 				"~> ~" +
 				(EntryID >= 1 ? "~ EntryID=" + EntryID.ToString() + "|" : "~ EntryID=null|") +
-				(string.IsNullOrEmpty(PeriodName) ? " PeriodName=null" : (" PeriodName=\"" + PeriodName + "|")) +
+				(string.IsNullOrEmpty(PeriodName) ? " PeriodName=null|" : (" PeriodName=\"" + PeriodName + "|")) +
 				" StartDate=" + StartDate.ToString() +
 				" EndDate=" + EndDate.ToString() + "|" +
-				(!CreatedBy.HasValue ? " CreatedBy=null" : (" CreatedBy=" + CreatedBy.ToString() + "|"))	+
-				(!CreatedOn.HasValue ? " CreatedOn=null" : (" CreatedOn=" + CreatedOn.ToString() + "|"))	+
-				(!UpdatedBy.HasValue ? " UpdatedBy=null" : (" UpdatedBy=" + UpdatedBy.ToString() + "|")) +
-				(!UpdatedOn.HasValue ? " UpdatedOn=null" : (" UpdatedOn=" + UpdatedOn.ToString() + "|")) +
+				(!CreatedBy.HasValue ? " CreatedBy=null|" : (" CreatedBy=" + CreatedBy.ToString() + "|"))	+
+				(!CreatedOn.HasValue ? " CreatedOn=null|" : (" CreatedOn=" + CreatedOn.ToString() + "|"))	+
+				(!UpdatedBy.HasValue ? " UpdatedBy=null|" : (" UpdatedBy=" + UpdatedBy.ToString() + "|")) +
+				(!UpdatedOn.HasValue ? " UpdatedOn=null|" : (" UpdatedOn=" + UpdatedOn.ToString() + "|")) +
 				" IsDeleted=" + IsDeleted.ToString() + "|" +
 				" SysRowVersion=" + SysRowVersion.ToString() +
 				" ~<"

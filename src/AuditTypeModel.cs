@@ -50,12 +50,12 @@ namespace ErpWeb.Services.Models
             }
             public string ToStringUrlParameters(bool withParents=false) {
                 return "{"
-                + (EntryID < 1 ? ", Entry_ID : null " : "\"Entry_ID\": \"" + EntryID + "\",")
-                + (string.IsNullOrEmpty(AuditTypeName) ? ", Audit_Type_Name : null " : "\"Audit_Type_Name\": \"" + AuditTypeName + "\",")
-                + (CreatedBy == null ? ", Created_By : null " : "\"Created_By\": \"" + CreatedBy + "\",")
-                + (CreatedOn == null ? ", Created_On : null " : "\"Created_On\": \"" + CreatedOn + "\",")
-                + (UpdatedBy == null ? ", Updated_By : null " : "\"Updated_By\": \"" + UpdatedBy + "\",")
-                + (UpdatedOn == null ? ", Updated_On : null " : "\"Updated_On\": \"" + UpdatedOn + "\",")
+                + (EntryID < 1 ? " Entry_ID : null, " : "\"Entry_ID\": \"" + EntryID + "\",")
+                + (string.IsNullOrEmpty(AuditTypeName) ? " Audit_Type_Name : null, " : "\"Audit_Type_Name\": \"" + AuditTypeName + "\",")
+                + (CreatedBy == null ? " Created_By : null, " : "\"Created_By\": \"" + CreatedBy + "\",")
+                + (CreatedOn == null ? " Created_On : null, " : "\"Created_On\": \"" + CreatedOn + "\",")
+                + (UpdatedBy == null ? " Updated_By : null, " : "\"Updated_By\": \"" + UpdatedBy + "\",")
+                + (UpdatedOn == null ? " Updated_On : null, " : "\"Updated_On\": \"" + UpdatedOn + "\",")
                 + "\"Is_Deleted\": \""+ IsDeleted +"\","
                 + "\"Sys_Row_Version\":\""+ SysRowVersion +"\"}";
             }

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrlParameters(bool withParents=false)
 		{
 			return  ""
-			+ (EntryID ==null || EntryID < 1 ? "EntryID = NULL" : "EntryID = " + EntryID.ToString() + ";")
+			+ (EntryID ==null || EntryID < 1 ? "EntryID = NULL;" : "EntryID = " + EntryID.ToString() + ";")
 			+ (LicenseApplicationFK < 1
 			? ""
 			:(withParents == false
@@ -51,12 +51,12 @@ namespace ErpWeb.Services.Models
                   ))
 			+ "DateRevoked = " + DateRevoked.ToString() + ";"
 
-			+(DateReinstated == null ? "DateReinstated = NULL" : "DateReinstated = " + DateReinstated.ToString() + ";")
-			+(string.IsNullOrEmpty(RevocationReason) ? "RevocationReason = NULL" : "RevocationReason = " + RevocationReason + ";")
-			+(CreatedBy == null ? "CreatedBy = NULL" : "CreatedBy = " + CreatedBy.ToString() + ";")
-			+(CreatedOn == null ? "CreatedOn = NULL" : "CreatedOn = " + CreatedOn.ToString() + ";")
-			+(UpdatedBy == null ? "UpdatedBy = NULL" : "UpdatedBy = " + UpdatedBy.ToString() + ";")
-			+(UpdatedOn == null ? "UpdatedOn = NULL" : "UpdatedOn = " + UpdatedOn.ToString() + ";")
+			+(DateReinstated == null ? "DateReinstated = NULL;" : "DateReinstated = " + DateReinstated.ToString() + ";")
+			+(string.IsNullOrEmpty(RevocationReason) ? "RevocationReason = NULL;" : "RevocationReason = " + RevocationReason + ";")
+			+(CreatedBy == null ? "CreatedBy = NULL;" : "CreatedBy = " + CreatedBy.ToString() + ";")
+			+(CreatedOn == null ? "CreatedOn = NULL;" : "CreatedOn = " + CreatedOn.ToString() + ";")
+			+(UpdatedBy == null ? "UpdatedBy = NULL;" : "UpdatedBy = " + UpdatedBy.ToString() + ";")
+			+(UpdatedOn == null ? "UpdatedOn = NULL;" : "UpdatedOn = " + UpdatedOn.ToString() + ";")
 
 			+(IsDeleted == null ? "" : "IsDeleted = " + IsDeleted.ToString() + ";")
 

@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
         {
             return "{@"
                     
-                    + (this.EntryID >= 1 ? "\"EntryID\": " + (this.EntryID.ToString()) + "," : "\"EntryID\":null")
+                    + (this.EntryID >= 1 ? "\"EntryID\": " + (this.EntryID.ToString()) + "," : "\"EntryID\":null,")
                     
                     + (this.ProcessingActionFK < 1 ? "" : withParents ? "\"ProcessingActionProcessingActionFK\": " + this.ProcessingActionProcessingActionFK.ToStringUrlParameters(withParents) + ", " : "\"ProcessingActionFK\" : " + this.ProcessingActionFK.ToString() + ",")
                     
@@ -38,23 +38,23 @@ namespace ErpWeb.Services.Models
                     
                     + (this.ActionBy < 1 ? "" : withParents ? "\"DepartmentActionBy\": " + this.DepartmentActionBy.ToStringUrlParameters(withParents) + ", " : "\"ActionBy\" : " + this.ActionBy.ToString() + ",")
                     
-                    + (string.IsNullOrEmpty(this.ActionRequired) ? "\"ActionRequired\":null" : "\"ActionRequired\" : \"" + this.ActionRequired + "\",")
+                    + (string.IsNullOrEmpty(this.ActionRequired) ? "\"ActionRequired\":null," : "\"ActionRequired\" : \"" + this.ActionRequired + "\",")
                     
-                    + (this.ExpectedDuration < 1 ? "\"ExpectedDuration\":null" : "\"ExpectedDuration\" : " + this.ExpectedDuration.ToString() + ",")
+                    + (this.ExpectedDuration < 1 ? "\"ExpectedDuration\":null," : "\"ExpectedDuration\" : " + this.ExpectedDuration.ToString() + ",")
                     
                     + (this.DurationUnit < 1 ? "" : withParents ? "\"FrequencyDurationUnit\": " + this.FrequencyDurationUnit.ToStringUrlParameters(withParents) + ", " : "\"DurationUnit\" : " + this.DurationUnit.ToString() + ",")
                     
-                    + (string.IsNullOrEmpty(this.SortOrder) ? "\"SortOrder\":null" : "\"SortOrder\" : \"" + this.SortOrder + "\",")
+                    + (string.IsNullOrEmpty(this.SortOrder) ? "\"SortOrder\":null," : "\"SortOrder\" : \"" + this.SortOrder + "\",")
                     
                     + "\"IsRequired\" : " + this.IsRequired.ToString() + ","
                     
-                    + (this.CreatedBy == null ? "\"CreatedBy\":null" : "\"CreatedBy\" : " + this.CreatedBy.ToString() + ",")
+                    + (this.CreatedBy == null ? "\"CreatedBy\":null," : "\"CreatedBy\" : " + this.CreatedBy.ToString() + ",")
                     
-                    + (this.CreatedOn == null ? "\"CreatedOn\":null" : "\"CreatedOn\" : \"" + this.CreatedOn.ToString() + "\",")
+                    + (this.CreatedOn == null ? "\"CreatedOn\":null," : "\"CreatedOn\" : \"" + this.CreatedOn.ToString() + "\",")
                     
-                    + (this.UpdatedBy == null ? "\"UpdatedBy\":null" : "\"UpdatedBy\" : " + this.UpdatedBy.ToString() + ",")
+                    + (this.UpdatedBy == null ? "\"UpdatedBy\":null," : "\"UpdatedBy\" : " + this.UpdatedBy.ToString() + ",")
                     
-                    + (this.UpdatedOn == null ? "\"UpdatedOn\":null" : "\"UpdatedOn\" : \"" + this.UpdatedOn.ToString() + "\",")
+                    + (this.UpdatedOn == null ? "\"UpdatedOn\":null," : "\"UpdatedOn\" : \"" + this.UpdatedOn.ToString() + "\",")
                     
                     + "\"IsDeleted\" : " + this.IsDeleted.ToString() + ","
                     

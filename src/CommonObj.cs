@@ -233,13 +233,13 @@ namespace ErpWeb.Services.Models
 (InvoiceFK < 1 ? "" : withParents ? @"""InvoiceInvoiceFK"":" + InvoiceInvoiceFK.ToStringUrlParameters(withParents) + ", " : @"""InvoiceFK"":""" + InvoiceFK + @""", ") +
 (ExceptionTypeFK < 1 ? "" : withParents ? @"""ExceptionTypeExceptionTypeFK"":" + ExceptionTypeExceptionTypeFK.ToStringUrlParameters(withParents) + ", " : @"""ExceptionTypeFK"":""" + ExceptionTypeFK + @""", ") +
 @"""DateRaised"":""" + DateRaised + @""", " +
-(!DateResolved.HasValue ? @"""DateResolved"":null" : @"""DateResolved"":""" + DateResolved + @""", ") +
-(string.IsNullOrEmpty(ExceptionNotes) ? @"""ExceptionNotes"":null" : @"""ExceptionNotes"":""" + ExceptionNotes + @""", ") +
-(string.IsNullOrEmpty(ResolutionNotes) ? @"""ResolutionNotes"":null" : @"""ResolutionNotes"":""" + ResolutionNotes + @""", ") +
-(!CreatedBy.HasValue ? @"""CreatedBy"":null" : @"""CreatedBy"":""" + CreatedBy + @""", ") +
-(!CreatedOn.HasValue ? @"""CreatedOn"":null" : @"""CreatedOn"":""" + CreatedOn + @""", ") +
-(!UpdatedBy.HasValue ? @"""UpdatedBy"":null" : @"""UpdatedBy"":""" + UpdatedBy + @""", ") +
-(!UpdatedOn.HasValue ? @"""UpdatedOn"":null" : @"""UpdatedOn"":""" + UpdatedOn + @""", ") +
+(!DateResolved.HasValue ? @"""DateResolved"":null, " : @"""DateResolved"":""" + DateResolved + @""", ") +
+(string.IsNullOrEmpty(ExceptionNotes) ? @"""ExceptionNotes"":null, " : @"""ExceptionNotes"":""" + ExceptionNotes + @""", ") +
+(string.IsNullOrEmpty(ResolutionNotes) ? @"""ResolutionNotes"":null, " : @"""ResolutionNotes"":""" + ResolutionNotes + @""", ") +
+(!CreatedBy.HasValue ? @"""CreatedBy"":null, " : @"""CreatedBy"":""" + CreatedBy + @""", ") +
+(!CreatedOn.HasValue ? @"""CreatedOn"":null, " : @"""CreatedOn"":""" + CreatedOn + @""", ") +
+(!UpdatedBy.HasValue ? @"""UpdatedBy"":null, " : @"""UpdatedBy"":""" + UpdatedBy + @""", ") +
+(!UpdatedOn.HasValue ? @"""UpdatedOn"":null, " : @"""UpdatedOn"":""" + UpdatedOn + @""", ") +
 @"""IsDeleted"":""" + IsDeleted + @""", " +
 @"""SysRowVersion"":""" + SysRowVersion + @""", " +
 (string.IsNullOrEmpty(SysRef) ? @"""SysRef"":null" : @"""SysRef"":""" + SysRef + @""", ") +

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         {
             var s =
                 "|" + (EntryID < 1 ? "EntryID=null" : "EntryID=" + EntryID.ToString() + "") +
-                (!String.IsNullOrEmpty(ComplianceReportAttachmentTypeName) ? "&ComplianceReportAttachmentTypeName=" + ComplianceReportAttachmentTypeName + "" : "ComplianceReportAttachmentTypeName=null") +
+                (!String.IsNullOrEmpty(ComplianceReportAttachmentTypeName) ? "&ComplianceReportAttachmentTypeName=" + ComplianceReportAttachmentTypeName + "" : "&ComplianceReportAttachmentTypeName=null") +
                 "&IsRequired=" + IsRequired.ToString() + "" +
                 (CreatedBy == null ? "&CreatedBy=null" :  "&CreatedBy=" + CreatedBy.ToString() + "") +
                 (CreatedOn == null ? "&CreatedOn=null" :  "&CreatedOn=" + CreatedOn.ToString() + "") +

@@ -76,8 +76,8 @@ namespace ErpWeb.Services.Models
                         "IsDeleted=" + this.IsDeleted.ToString() + "&" +
                         "SysRowVersion=" + this.SysRowVersion.ToString() + "&" +
                         (string.IsNullOrEmpty(this.SysRef) ? "SysRef='null'&" : "SysRef=" + this.SysRef + "&") +
-                        (this.MultipleChoiceCount == null ? "MultipleChoiceCount='null' " : "MultipleChoiceCount=" + this.MultipleChoiceCount.ToString() + "&") +
-                        (this.CorrectAnswerPoints == null ? "CorrectAnswerPoints='null' " : "CorrectAnswerPoints=" + this.CorrectAnswerPoints.ToString() + "&") +
+                        (this.MultipleChoiceCount == null ? "MultipleChoiceCount='null'&" : "MultipleChoiceCount=" + this.MultipleChoiceCount.ToString() + "&") +
+                        (this.CorrectAnswerPoints == null ? "CorrectAnswerPoints='null'&" : "CorrectAnswerPoints=" + this.CorrectAnswerPoints.ToString() + "&") +
                         (this.WrongAnswerPoints == null ? "WrongAnswerPoints='null' " : "WrongAnswerPoints=" + this.WrongAnswerPoints.ToString() + "&") +
                         "=";
         }

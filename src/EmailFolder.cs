@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 
             parameters += "SysRowVersion=" + SysRowVersion + "&";
 
-            parameters += string.IsNullOrEmpty(SysRef) ? "SysRef=null" : "SysRef=" + SysRef + "&";
+            parameters += string.IsNullOrEmpty(SysRef) ? "SysRef=null&" : "SysRef=" + SysRef + "&";
 
             parameters += "EmailFolder";
 

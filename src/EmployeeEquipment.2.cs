@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
     (!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn + "&") +
     "IsDeleted=" + IsDeleted + "&" +
     "SysRowVersion=" + SysRowVersion + "&" +
-    (string.IsNullOrEmpty(SysRef) ? "SysRef=null" : "SysRef=" + SysRef + "&") +
+    (string.IsNullOrEmpty(SysRef) ? "SysRef=null&" : "SysRef=" + SysRef + "&") +
     "EmployeeEquipmentID=";
         }
 

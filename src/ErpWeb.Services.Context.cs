@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 			(UpdatedOn == null ? "UpdatedOn='NULL'&" : "UpdatedOn=" + this.UpdatedOn + "&") +
 			"IsDeleted=" + this.IsDeleted.ToString() + "&" +
 			"SysRowVersion=" + this.SysRowVersion.ToString() + "&" +
-			(String.IsNullOrEmpty(SysRef) ? "SysRef='NULL'" : "SysRef=" + this.SysRef + "&") +
+			(String.IsNullOrEmpty(SysRef) ? "SysRef='NULL'&" : "SysRef=" + this.SysRef + "&") +
 			"dmy=" + "092022" + "";
 		}
 		

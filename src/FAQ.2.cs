@@ -116,14 +116,14 @@ namespace ErpWeb.Services.Models
         {
             string list = "?";
             list += (EntryID>=1)? "EntryID=" + EntryID.ToString() + @"&" : "";
-            list += (string.IsNullOrEmpty(Question)) ? "Question=NULL" : "Question=" + Question + @"&";
-            list += (string.IsNullOrEmpty(Answer)) ? "Answer=NULL" : "Answer=" + Answer + @"&";
-            list += (!upVoteCount.HasValue) ? "upVoteCount=NULL" : "upVoteCount=" + upVoteCount.ToString() + @"&";
-            list += (!downVoteCount.HasValue) ? "downVoteCount=NULL" : "downVoteCount=" + downVoteCount.ToString() + @"&";
-            list += (!CreatedBy.HasValue) ? "CreatedBy=NULL" : "CreatedBy=" + CreatedBy.ToString() + @"&";
-            list += (!CreatedOn.HasValue) ? "CreatedOn=NULL" : "CreatedOn=" + CreatedOn.ToString() + @"&";
-            list += (!UpdatedBy.HasValue) ? "UpdatedBy=NULL" : "UpdatedBy=" + UpdatedBy.ToString() + @"&";
-            list += (!UpdatedOn.HasValue) ? "UpdatedOn=NULL" : "UpdatedOn=" + UpdatedOn.ToString() + @"&";
+            list += (string.IsNullOrEmpty(Question)) ? "Question=NULL&" : "Question=" + Question + @"&";
+            list += (string.IsNullOrEmpty(Answer)) ? "Answer=NULL&" : "Answer=" + Answer + @"&";
+            list += (!upVoteCount.HasValue) ? "upVoteCount=NULL&" : "upVoteCount=" + upVoteCount.ToString() + @"&";
+            list += (!downVoteCount.HasValue) ? "downVoteCount=NULL&" : "downVoteCount=" + downVoteCount.ToString() + @"&";
+            list += (!CreatedBy.HasValue) ? "CreatedBy=NULL&" : "CreatedBy=" + CreatedBy.ToString() + @"&";
+            list += (!CreatedOn.HasValue) ? "CreatedOn=NULL&" : "CreatedOn=" + CreatedOn.ToString() + @"&";
+            list += (!UpdatedBy.HasValue) ? "UpdatedBy=NULL&" : "UpdatedBy=" + UpdatedBy.ToString() + @"&";
+            list += (!UpdatedOn.HasValue) ? "UpdatedOn=NULL&" : "UpdatedOn=" + UpdatedOn.ToString() + @"&";
             list += "IsDeleted=";
             list += IsDeleted.ToString();
             list += @"&";
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             list += SysRowVersion.ToString();
             list += @"&";
             list += (!CategoryFK.HasValue) ? "" : ((withParents) ? @"CategoryCategoryFK=" +CategoryCategoryFK.ToStringUrlParameters(withParents) + @"&" : "CategoryFK=" + CategoryFK.ToString() + @"&");
-            list += (string.IsNullOrEmpty(SysRef)) ? "SysRef=NULL" : "SysRef=" + SysRef + @"&";
+            list += (string.IsNullOrEmpty(SysRef)) ? "SysRef=NULL&" : "SysRef=" + SysRef + @"&";
             list += (string.IsNullOrEmpty(ClientUrl)) ? "ClientUrl=NULL" : "ClientUrl=" + ClientUrl + @"&";
             list += @"$";
             return list;

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrlParameters(bool withParents=false)
 		{
 			return  ""
-			+ (EntryID ==null || EntryID < 1 ? "EntryID = NULL" : "EntryID = " + EntryID.ToString() + ";")
+			+ (EntryID ==null || EntryID < 1 ? "EntryID = NULL;" : "EntryID = " + EntryID.ToString() + ";")
 			+ (LicensedActivityTypeFK < 1
 			? ""
 			:(withParents == false
@@ -66,12 +66,12 @@ namespace ErpWeb.Services.Models
                 : "LicensedCustomerFK = " + LicensedCustomerFK.ToString() + ";" )
 			: "" )
             
-			+(string.IsNullOrEmpty(ActivitySummary) ? "ActivitySummary = NULL" : "ActivitySummary = " + ActivitySummary + ";")
-			+(string.IsNullOrEmpty(ActivityDetails) ? "ActivityDetails = NULL" : "ActivityDetails = " + ActivityDetails + ";")
-			+(CreatedBy == null ? "CreatedBy = NULL" : "CreatedBy = " + CreatedBy.ToString() + ";")
-			+(CreatedOn == null ? "CreatedOn = NULL" : "CreatedOn = " + CreatedOn.ToString() + ";")
-			+(UpdatedBy == null ? "UpdatedBy = NULL" : "UpdatedBy = " + UpdatedBy.ToString() + ";")
-			+(UpdatedOn == null ? "UpdatedOn = NULL" : "UpdatedOn = " + UpdatedOn.ToString() + ";")
+			+(string.IsNullOrEmpty(ActivitySummary) ? "ActivitySummary = NULL;" : "ActivitySummary = " + ActivitySummary + ";")
+			+(string.IsNullOrEmpty(ActivityDetails) ? "ActivityDetails = NULL;" : "ActivityDetails = " + ActivityDetails + ";")
+			+(CreatedBy == null ? "CreatedBy = NULL;" : "CreatedBy = " + CreatedBy.ToString() + ";")
+			+(CreatedOn == null ? "CreatedOn = NULL;" : "CreatedOn = " + CreatedOn.ToString() + ";")
+			+(UpdatedBy == null ? "UpdatedBy = NULL;" : "UpdatedBy = " + UpdatedBy.ToString() + ";")
+			+(UpdatedOn == null ? "UpdatedOn = NULL;" : "UpdatedOn = " + UpdatedOn.ToString() + ";")
 
 			+(IsDeleted == null ? "" : "IsDeleted = " + IsDeleted.ToString() + ";")
 

@@ -43,11 +43,11 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbPayEntitlement]"
 		{
 			 return "{"
 					+ (this.EntryID < 1 ? "" : "[{EntryID=" + this.EntryID.ToString() + "}],") 
-					+ (string.IsNullOrEmpty(this.PayEntitlementName) ? "[{PayEntitlementName=null}]" : "[{PayEntitlementName=" + this.PayEntitlementName + "}],")
-					+ (!this.CreatedBy.HasValue ? "[{CreatedBy=null}]" : "[{CreatedBy=" + this.CreatedBy.ToString() + "}],")
-					+ (!this.CreatedOn.HasValue ? "[{CreatedOn=null}]" : "[{CreatedOn=" + this.CreatedOn.ToString() + "}],")
-					+ (!this.UpdatedBy.HasValue ? "[{UpdatedBy=null}]" : "[{UpdatedBy=" + this.UpdatedBy.ToString() + "}],")
-					+ (!this.UpdatedOn.HasValue ? "[{UpdatedOn=null}]" : "[{UpdatedOn=" + this.UpdatedOn.ToString() + "}],")
+					+ (string.IsNullOrEmpty(this.PayEntitlementName) ? "[{PayEntitlementName=null}]," : "[{PayEntitlementName=" + this.PayEntitlementName + "}],")
+					+ (!this.CreatedBy.HasValue ? "[{CreatedBy=null}]," : "[{CreatedBy=" + this.CreatedBy.ToString() + "}],")
+					+ (!this.CreatedOn.HasValue ? "[{CreatedOn=null}]," : "[{CreatedOn=" + this.CreatedOn.ToString() + "}],")
+					+ (!this.UpdatedBy.HasValue ? "[{UpdatedBy=null}]," : "[{UpdatedBy=" + this.UpdatedBy.ToString() + "}],")
+					+ (!this.UpdatedOn.HasValue ? "[{UpdatedOn=null}]," : "[{UpdatedOn=" + this.UpdatedOn.ToString() + "}],")
 					+ "[{IsDeleted=" + this.IsDeleted.ToString() + "}],"
 					+ "[{SysRowVersion=" + this.SysRowVersion.ToString() + "}]"
 					+ "}";

@@ -53,20 +53,20 @@ namespace ErpWeb.Services.Models
             => "{"
 + (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString() + ",")
 + (LandLayoutFK < 1 ? "" : withParents ? "\"LandLayoutLandLayoutFK\":" + LandLayoutLandLayoutFK.ToStringUrlParameters(withParents) + "}" : "\"LandLayoutFK\":" + LandLayoutFK.ToString() + ",")
-+ (string.IsNullOrEmpty(PlotNo) ? "\"PlotNo\":null" : "\"PlotNo\":\"" + PlotNo + "\",")
-+ (!PlotAreaSqFt.HasValue ? "\"PlotAreaSqFt\":null" : "\"PlotAreaSqFt\":" + PlotAreaSqFt.ToString() + ",")
-+ (!PlotAreaSqM.HasValue ? "\"PlotAreaSqM\":null" : "\"PlotAreaSqM\":" + PlotAreaSqM.ToString() + ",")
-+ (!DateOfGrant.HasValue ? "\"DateOfGrant\":null" : "\"DateOfGrant\":\"" + DateOfGrant.ToString() + "\",")
-+ (!PeriodOfGrantYears.HasValue ? "\"PeriodOfGrantYears\":null" : "\"PeriodOfGrantYears\":" + PeriodOfGrantYears.ToString() + ",")
-+ (!PeriodOfGrantMonths.HasValue ? "\"PeriodOfGrantMonths\":null" : "\"PeriodOfGrantMonths\":" + PeriodOfGrantMonths.ToString() + ",")
-+ (string.IsNullOrEmpty(FileRef) ? "\"FileRef\":null" : "\"FileRef\":\"" + FileRef + "\",")
-+ (string.IsNullOrEmpty(Notes) ? "\"Notes\":null" : "\"Notes\":\"" + Notes + "\",")
-+ (!CreatedBy.HasValue ? "\"CreatedBy\":null" : "\"CreatedBy\":" + CreatedBy.ToString() + ",")
-+ (!CreatedOn.HasValue ? "\"CreatedOn\":null" : "\"CreatedOn\":\"" + CreatedOn.ToString() + "\",")
-+ (!UpdatedBy.HasValue ? "\"UpdatedBy\":null" : "\"UpdatedBy\":" + UpdatedBy.ToString() + ",")
-+ (!UpdatedOn.HasValue ? "\"UpdatedOn\":null" : "\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\",")
++ (string.IsNullOrEmpty(PlotNo) ? "\"PlotNo\":null," : "\"PlotNo\":\"" + PlotNo + "\",")
++ (!PlotAreaSqFt.HasValue ? "\"PlotAreaSqFt\":null," : "\"PlotAreaSqFt\":" + PlotAreaSqFt.ToString() + ",")
++ (!PlotAreaSqM.HasValue ? "\"PlotAreaSqM\":null," : "\"PlotAreaSqM\":" + PlotAreaSqM.ToString() + ",")
++ (!DateOfGrant.HasValue ? "\"DateOfGrant\":null," : "\"DateOfGrant\":\"" + DateOfGrant.ToString() + "\",")
++ (!PeriodOfGrantYears.HasValue ? "\"PeriodOfGrantYears\":null," : "\"PeriodOfGrantYears\":" + PeriodOfGrantYears.ToString() + ",")
++ (!PeriodOfGrantMonths.HasValue ? "\"PeriodOfGrantMonths\":null," : "\"PeriodOfGrantMonths\":" + PeriodOfGrantMonths.ToString() + ",")
++ (string.IsNullOrEmpty(FileRef) ? "\"FileRef\":null," : "\"FileRef\":\"" + FileRef + "\",")
++ (string.IsNullOrEmpty(Notes) ? "\"Notes\":null," : "\"Notes\":\"" + Notes + "\",")
++ (!CreatedBy.HasValue ? "\"CreatedBy\":null," : "\"CreatedBy\":" + CreatedBy.ToString() + ",")
++ (!CreatedOn.HasValue ? "\"CreatedOn\":null," : "\"CreatedOn\":\"" + CreatedOn.ToString() + "\",")
++ (!UpdatedBy.HasValue ? "\"UpdatedBy\":null," : "\"UpdatedBy\":" + UpdatedBy.ToString() + ",")
++ (!UpdatedOn.HasValue ? "\"UpdatedOn\":null," : "\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\",")
 + "\"IsDeleted\":\"" + IsDeleted.ToString() + "\",\"SysRowVersion\":\"" + SysRowVersion.ToString() + "\","
-+ (string.IsNullOrEmpty(SysRef) ? "\"SysRef\":null" : "\"SysRef\":\"" + SysRef + "\",")
++ (string.IsNullOrEmpty(SysRef) ? "\"SysRef\":null," : "\"SysRef\":\"" + SysRef + "\",")
 + "\"IsLeasehold\":" + IsLeasehold.ToString() + ",\"IsFreehold\":" + IsFreehold.ToString() + ""
 + "}";
         #endif

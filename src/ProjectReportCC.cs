@@ -72,13 +72,13 @@ namespace ErpWeb.Services.Models
                       (withParents ? @"""NoncorporateReportTo"":" + this.NoncorporateReportTo.ToStringUrlParameters(withParents) + @"," :
                                      @"""ReportTo"":" + this.ReportTo +@",")
                   )
-                + ("" + (!CreatedBy.HasValue ? @"""CreatedBy"":null" : @"""CreatedBy"":" + this.CreatedBy + @",")
+                + ("" + (!CreatedBy.HasValue ? @"""CreatedBy"":null," : @"""CreatedBy"":" + this.CreatedBy + @",")
                 )
-                +("" + (!CreatedOn.HasValue ? @"""CreatedOn"":null" : @"""CreatedOn"":" + this.CreatedOn + @",")
+                +("" + (!CreatedOn.HasValue ? @"""CreatedOn"":null," : @"""CreatedOn"":" + this.CreatedOn + @",")
                 )
-                + ("" + (!UpdatedBy.HasValue ? @"""UpdatedBy"":null" : @"""UpdatedBy"":" + this.UpdatedBy + @",")
+                + ("" + (!UpdatedBy.HasValue ? @"""UpdatedBy"":null," : @"""UpdatedBy"":" + this.UpdatedBy + @",")
                 )
-                + ("" + (!UpdatedOn.HasValue ? @"""UpdatedOn"":null" : @"""UpdatedOn"":" + this.UpdatedOn + @",")
+                + ("" + (!UpdatedOn.HasValue ? @"""UpdatedOn"":null," : @"""UpdatedOn"":" + this.UpdatedOn + @",")
                 )
                 + @"""IsDeleted"":" + this.IsDeleted.ToString() + @","
                 + @"""SysRowVersion"":" + this.SysRowVersion.ToString() + @","

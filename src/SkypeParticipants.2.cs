@@ -144,11 +144,11 @@ namespace ErpWeb.Services.Models
                 + (SkypeTopicFK < 1 ? "" : withParents ? "[SkypeTopicSkypeTopicFK:" + SkypeTopicSkypeTopicFK.ToStringUrlParameters(withParents) + "]," : "[SkypeTopicFK:" + SkypeTopicFK.ToString() + "],")
                 + (SkypeUserFK < 1 ? "" : withParents ? "[SkypeUserSkypeUserFK:" + SkypeUserSkypeUserFK.ToStringUrlParameters(withParents) + "]," : "[SkypeUserFK:" + SkypeUserFK.ToString() + "],")
                 + ("[DateAdded:" + DateAdded.ToString() + "],")
-                + (ParticipantsID < 1 ? "[ParticipantsID:null]" : "[ParticipantsID:" + ParticipantsID.ToString() + "],")
-                + (!CreatedBy.HasValue ? "[CreatedBy:null]" : "[CreatedBy:" + CreatedBy.ToString() + "],")
-                + (!CreatedOn.HasValue ? "[CreatedOn:null]" : "[CreatedOn:" + CreatedOn.ToString() + "],")
-                + (!UpdatedBy.HasValue ? "[UpdatedBy:null]" : "[UpdatedBy:" + UpdatedBy.ToString() + "],")
-                + (!UpdatedOn.HasValue ? "[UpdatedOn:null]" : "[UpdatedOn:" + UpdatedOn.ToString() + "],")
+                + (ParticipantsID < 1 ? "[ParticipantsID:null]," : "[ParticipantsID:" + ParticipantsID.ToString() + "],")
+                + (!CreatedBy.HasValue ? "[CreatedBy:null]," : "[CreatedBy:" + CreatedBy.ToString() + "],")
+                + (!CreatedOn.HasValue ? "[CreatedOn:null]," : "[CreatedOn:" + CreatedOn.ToString() + "],")
+                + (!UpdatedBy.HasValue ? "[UpdatedBy:null]," : "[UpdatedBy:" + UpdatedBy.ToString() + "],")
+                + (!UpdatedOn.HasValue ? "[UpdatedOn:null]," : "[UpdatedOn:" + UpdatedOn.ToString() + "],")
                 + ("[IsDeleted:")
                 + IsDeleted
                 + "],"

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             return "" +
                 "{" +
                 (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString()+ ",") +
-                (string.IsNullOrEmpty(TaxNoticeAttachmentTypeName) ? "\"TaxNoticeAttachmentTypeName\":null"  : "\"TaxNoticeAttachmentTypeName\":\"" + TaxNoticeAttachmentTypeName+ ",") +
+                (string.IsNullOrEmpty(TaxNoticeAttachmentTypeName) ? "\"TaxNoticeAttachmentTypeName\":null,"  : "\"TaxNoticeAttachmentTypeName\":\"" + TaxNoticeAttachmentTypeName+ ",") +
                 "\"IsRequired\":" + IsRequired.ToString()+ "," +
                 (CreatedBy.HasValue ? "\"CreatedBy\":" + CreatedBy.ToString()+ ","  : "\"CreatedBy\":null,") +
                 (!CreatedOn.HasValue ? "\"CreatedOn\":null,"  : "\"CreatedOn\":\"" + CreatedOn.ToString()+ ",") +

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                 (!ReceivedBy.HasValue ? ""
                 : withParents ? "\"ReceivedBy\":{" + CustomerReceivedBy.ToStringUrlParameters(withParents) + "},"
                 : "\"ReceivedBy\":" + ReceivedBy.ToString()+ ",") +
-                (string.IsNullOrEmpty(Notes) ? "\"Notes\":null"  : "\"Notes\":\"" + Notes+ ",") +
+                (string.IsNullOrEmpty(Notes) ? "\"Notes\":null,"  : "\"Notes\":\"" + Notes+ ",") +
                 (!CreatedBy.HasValue ? "\"CreatedBy\":null,"  : "\"CreatedBy\":" + CreatedBy.ToString()+ ",") +
                 (!CreatedOn.HasValue ? "\"CreatedOn\":null,"  : "\"CreatedOn\":\"" + CreatedOn.ToString()+ ",") +
                 (!UpdatedBy.HasValue ? "\"UpdatedBy\":null,"  : "\"UpdatedBy\":" + UpdatedBy.ToString()+ ",") +

@@ -72,10 +72,10 @@ namespace ErpWeb.Services.Models
                 + (EntryID >= 1 ? "EntryID =" + EntryID.ToString() + "," : "EntryID = 0,")
                 + (TodoGroupFK < 1 ? "" : (withParents ? "TodoGroupTodoGroupFK = " + TodoGroupTodoGroupFK.ToStringUrlParameters(withParents) + "," : "TodoGroupFK = " + TodoGroupFK.ToString() + ","))
                 + (Member < 1 ? "" : (withParents ? "ChatUserMember = " + ChatUserMember.ToStringUrlParameters(withParents) + "," : "Member = " + Member.ToString() + ","))
-                + (!CreatedBy.HasValue ? "CreatedBY = null" : "CreatedBY = " + CreatedBy.ToString() + ",")
-                + (!CreatedOn.HasValue ? "CreatedON = null" : "CreatedON = " + CreatedOn.ToString() + ",")
-                + (!UpdatedBy.HasValue ? "UpdatedBY = null" : "UpdatedBY = " + UpdatedBy.ToString() + ",")
-                + (!UpdatedOn.HasValue ? "UpdatedON = null" : "UpdatedON = " + UpdatedOn.ToString() + ",")
+                + (!CreatedBy.HasValue ? "CreatedBY = null," : "CreatedBY = " + CreatedBy.ToString() + ",")
+                + (!CreatedOn.HasValue ? "CreatedON = null," : "CreatedON = " + CreatedOn.ToString() + ",")
+                + (!UpdatedBy.HasValue ? "UpdatedBY = null," : "UpdatedBY = " + UpdatedBy.ToString() + ",")
+                + (!UpdatedOn.HasValue ? "UpdatedON = null," : "UpdatedON = " + UpdatedOn.ToString() + ",")
                 + "IsDeleted = " + IsDeleted.ToString() + ","
                 + "SysRowVersion = " + SysRowVersion.ToString() + ","
                 + (String.IsNullOrEmpty(SysRef) ? "SysRef = null" : "SysRef = " + SysRef + ",")

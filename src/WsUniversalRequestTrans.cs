@@ -242,10 +242,10 @@ namespace ErpWeb.Services.Models
 			+ @"""InsuranceEndDate"":"""
 			+ InsuranceEndDate.ToString()
 			+ @""","
-			+ (!CreatedBy.HasValue ? @"""CreatedBy"":null" : @"""CreatedBy"":""" + CreatedBy.ToString() + @""",")
-			+ (!CreatedOn.HasValue ? @"""CreatedOn"":null" : @"""CreatedOn"":""" + CreatedOn.ToString() + @""",")
-			+ (!UpdatedBy.HasValue ? @"""UpdatedBy"":null" : @"""UpdatedBy"":""" + UpdatedBy.ToString() + @""",")
-			+ (!UpdatedOn.HasValue ? @"""UpdatedOn"":null" : @"""UpdatedOn"":""" + UpdatedOn.ToString() + @""",")
+			+ (!CreatedBy.HasValue ? @"""CreatedBy"":null," : @"""CreatedBy"":""" + CreatedBy.ToString() + @""",")
+			+ (!CreatedOn.HasValue ? @"""CreatedOn"":null," : @"""CreatedOn"":""" + CreatedOn.ToString() + @""",")
+			+ (!UpdatedBy.HasValue ? @"""UpdatedBy"":null," : @"""UpdatedBy"":""" + UpdatedBy.ToString() + @""",")
+			+ (!UpdatedOn.HasValue ? @"""UpdatedOn"":null," : @"""UpdatedOn"":""" + UpdatedOn.ToString() + @""",")
 			+ @"""IsDeleted"":"""
 			+ IsDeleted.ToString()
 			+ @""","
