@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         public string ToStringJson(bool withParents = true)
         {
             //converted to json string
-            return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "").Replace("=", @""":""")
+            return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", @""",""").Replace("=", @""":""")
                 .Replace("{", @"{""")
                 .Replace("}", @"""}");
         }

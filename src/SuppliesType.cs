@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
 		}
 		public string ToStringJson(bool withParents = true)
 		{
-			return ToStringUrlParameters(withParents).Replace("&", "").Replace("SuppliesType?", "?").Replace("=", @""":""")
+			return ToStringUrlParameters(withParents).Replace("SuppliesType?", "?").Replace("=", @""":""")
 				.Replace("&", @""",""").Replace(@"""f""", @"""=""");
 		}
 		public string ToStringUrlParameters(bool withParents = false)
