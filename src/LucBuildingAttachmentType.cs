@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 		}
 		public string ToStringUrlParameters(bool withParents=false)
 		{
-				return $@"/LucBuildingAttachmentType/Details?EntryID={(EntryID<1? "": EntryID.ToString() + "&")}" + $"LucBuildingAttachmentTypeName={(string.IsNullOrEmpty(LucBuildingAttachmentTypeName)? "&" : LucBuildingAttachmentTypeName + "&")}IsRequired={IsRequired.ToString()}&" + $"CreatedBy={(CreatedBy==null? "" : CreatedBy.ToString() + "&")}{(CreatedOn==null? "" : "CreatedOn=" + CreatedOn.ToString() + "&")}{(UpdatedBy==null? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&")}{(UpdatedOn==null? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&")}IsDeleted={IsDeleted.ToString()}&" + $"SysRowVersion={SysRowVersion.ToString()}&" + $"";
+				return $@"/LucBuildingAttachmentType/Details?EntryID={(EntryID<1? "&": EntryID.ToString() + "&")}" + $"LucBuildingAttachmentTypeName={(string.IsNullOrEmpty(LucBuildingAttachmentTypeName)? "&" : LucBuildingAttachmentTypeName + "&")}IsRequired={IsRequired.ToString()}&" + $"CreatedBy={(CreatedBy==null? "&" : CreatedBy.ToString() + "&")}{(CreatedOn==null? "" : "CreatedOn=" + CreatedOn.ToString() + "&")}{(UpdatedBy==null? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&")}{(UpdatedOn==null? "" : "UpdatedOn=" + UpdatedOn.ToString() + "&")}IsDeleted={IsDeleted.ToString()}&" + $"SysRowVersion={SysRowVersion.ToString()}&" + $"";
 		}
 		public string ToStringUrl()
 		{

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?" +
-                $"EntryID={(EntryID < 1 ? "" : EntryID.ToString() + "&")}" +
+                $"EntryID={(EntryID < 1 ? "&" : EntryID.ToString() + "&")}" +
                 $"{(PaymentGatewayFK < 1 ? "" : withParents ? "PaymentGatewayFK=&" + PaymentGatewayPaymentGatewayFK.ToStringUrlParameters(withParents) + "" : "PaymentGatewayFK=&" + PaymentGatewayFK.ToString() + "&")}" +
                 $"TransactionRef={(string.IsNullOrEmpty(TransactionRef) ? "" : "&" + TransactionRef + "&")}" +
                 $"Clientname={(string.IsNullOrEmpty(Clientname) ? "" : "&" + Clientname + "&")}" +

@@ -111,14 +111,14 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrlParameters(bool withParents = false)
         {
-             return $"?EntryID={(EntryID <1 ? "" : EntryID.ToString() + "&")}" + 
+             return $"?EntryID={(EntryID <1 ? "&" : EntryID.ToString() + "&")}" + 
                      $"{(ProbateAssetsBuildingFK <1 ? "" : (withParents ? ("ProbateAssetsBuildingFK" + ProbateAssetsBuildingProbateAssetsBuildingFK.ToStringUrlParameters(withParents) + "&") :  "ProbateAssetsBuildingFK=" + ProbateAssetsBuildingFK.ToString() + "&"))}" + 
                      $"{(ProbateRelativesFK <1 ? "" : (withParents ? ("ProbateRelativesFK" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "&") :  "ProbateRelativesFK=" + ProbateRelativesFK.ToString() + "&"))}" + 
-                     $"AmountDue={(AmountDue == 0 ? "" : AmountDue.ToString() + "&")}" + 
-                     $"CreatedBy={(CreatedBy == null ? "" : (CreatedBy.ToString() + "&"))}" + 
-                     $"CreatedOn={(CreatedOn == null ? "" : (CreatedOn.ToString() + "&"))}" + 
-                     $"UpdatedBy={(UpdatedBy == null ? "" : (UpdatedBy.ToString() + "&"))}" + 
-                     $"UpdatedOn={(UpdatedOn == null ? "" : (UpdatedOn.ToString() + "&"))}" + 
+                     $"AmountDue={(AmountDue == 0 ? "&" : AmountDue.ToString() + "&")}" + 
+                     $"CreatedBy={(CreatedBy == null ? "&" : (CreatedBy.ToString() + "&"))}" + 
+                     $"CreatedOn={(CreatedOn == null ? "&" : (CreatedOn.ToString() + "&"))}" + 
+                     $"UpdatedBy={(UpdatedBy == null ? "&" : (UpdatedBy.ToString() + "&"))}" + 
+                     $"UpdatedOn={(UpdatedOn == null ? "&" : (UpdatedOn.ToString() + "&"))}" + 
                      "IsDeleted="  + IsDeleted.ToString() + "&" + 
                      "SysRowVersion=" + SysRowVersion.ToString() + "&" + 
                      $"SysRef={(string.IsNullOrEmpty(SysRef) ? "" : (SysRef + "&"))}" ;

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 		public override string ToString() => ToStringUrlParameters().Replace("?", "").Replace("&", ",").Replace("=", "");
 		public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", ",").Replace("=", ": ") + "}";		
 		#endif
-		public string ToStringUrlParameters(bool withParents = false) => $"?Id={(EntryID < 1 ? "0" : EntryID.ToString() + "&")}" +
+		public string ToStringUrlParameters(bool withParents = false) => $"?Id={(EntryID < 1 ? "0&" : EntryID.ToString() + "&")}" +
 									(ParentFK.HasValue ? 
 										(withParents ? 
 											"Unitsofmeasureparent=" + UnitsOfMeasureParentFK.ToStringUrlParameters(withParents) + "&" :

@@ -96,15 +96,15 @@ namespace ErpWeb.Services.Models
         {
             return
                 "{" +
-                $"EntryID: {(EntryID < 1 ? "" : EntryID.ToString() + "&")}" +
+                $"EntryID: {(EntryID < 1 ? "&" : EntryID.ToString() + "&")}" +
                 $"{(WsPmtGateWayRequestFK < 1 ? "" : "WsPmtGateWayRequestFK: " + (withParents ? $"WsPmtGateWayRequest:{WsPmtGateWayRequestWsPmtGateWayRequestFK.ToStringUrlParameters(withParents)}}}&" : WsPmtGateWayRequestFK.ToString() + "&"))}" +
                 $"{(PgPaymentFK < 1 ? "" : "PgPaymentFK: " + (withParents ? $"PgPayment:{PgPaymentPgPaymentFK.ToStringUrlParameters(withParents)}}}&" : PgPaymentFK.ToString() + "&"))}" +
-                $"Pending: {(string.IsNullOrEmpty(Pending) ? "" : Pending + "&")}" +
+                $"Pending: {(string.IsNullOrEmpty(Pending) ? "&" : Pending + "&")}" +
                 $"IsPending: {IsPending.ToString()}&" +
-                $"CreatedBy: {(!CreatedBy.HasValue ? "null" : CreatedBy.ToString() + "&")}" +
-                $"CreatedOn: {(!CreatedOn.HasValue ? "null" : CreatedOn.ToString() + "&")}" +
-                $"UpdatedBy: {(!UpdatedBy.HasValue ? "null" : UpdatedBy.ToString() + "&")}" +
-                $"UpdatedOn: {(!UpdatedOn.HasValue ? "null" : UpdatedOn.ToString() + "&")}" +
+                $"CreatedBy: {(!CreatedBy.HasValue ? "null&" : CreatedBy.ToString() + "&")}" +
+                $"CreatedOn: {(!CreatedOn.HasValue ? "null&" : CreatedOn.ToString() + "&")}" +
+                $"UpdatedBy: {(!UpdatedBy.HasValue ? "null&" : UpdatedBy.ToString() + "&")}" +
+                $"UpdatedOn: {(!UpdatedOn.HasValue ? "null&" : UpdatedOn.ToString() + "&")}" +
                 $"IsDeleted: {IsDeleted.ToString()}&" +
                 $"SysRowVersion: {SysRowVersion.ToString()}&" +
                 $"SysRef: {(string.IsNullOrEmpty(SysRef) ? "null" : SysRef + "&")}" +
