@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrlParameters(bool withParents = false)
 		{
-			return "?EntryID=" + ((EntryID >= 1) ? ("'" + EntryID + "'") : "''") + "&CacShareholdersMeetingAttachmentTypeName=" + (string.IsNullOrEmpty(CacShareholdersMeetingAttachmentTypeName) ? "''" : ("'" + CacShareholdersMeetingAttachmentTypeName + "'")) + "&IsRequired=" + IsRequired + "'" + "&CreatedBy=" + (CreatedBy.HasValue ? ("'" + CreatedBy + "'") : "''") + "&CreatedOn=" + (CreatedOn.HasValue ? ("'" + CreatedOn + "'") : "''") + "&UpdatedBy=" + (UpdatedBy.HasValue ? ("'" + UpdatedBy + "'") : "''") + "&UpdatedOn=" + (UpdatedOn.HasValue ? ("'" + UpdatedOn + "'") : "''") + "&IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion + "&ErrorCode='990000'";
+			return "?EntryID=" + ((EntryID >= 1) ? ("'" + EntryID + "'") : "''") + "&CacShareholdersMeetingAttachmentTypeName=" + (string.IsNullOrEmpty(CacShareholdersMeetingAttachmentTypeName) ? "''" : ("'" + CacShareholdersMeetingAttachmentTypeName + "'")) + "&IsRequired='" + IsRequired + "'" + "&CreatedBy=" + (CreatedBy.HasValue ? ("'" + CreatedBy + "'") : "''") + "&CreatedOn=" + (CreatedOn.HasValue ? ("'" + CreatedOn + "'") : "''") + "&UpdatedBy=" + (UpdatedBy.HasValue ? ("'" + UpdatedBy + "'") : "''") + "&UpdatedOn=" + (UpdatedOn.HasValue ? ("'" + UpdatedOn + "'") : "''") + "&IsDeleted=" + IsDeleted + "&SysRowVersion=" + SysRowVersion + "&ErrorCode='990000'";
 		}
 
 		public string ToStringUrl()

@@ -161,16 +161,16 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
-                + ((EntryID < 1) ? "" : "&EntryID=" + EntryID.ToString() + "'")
-                + ((DestinationScheduleFK < 1) ? "" : withParents ? "&CpDestinationScheduleDestinationScheduleFK=" + this.CpDestinationScheduleDestinationScheduleFK.ToStringUrlParameters(withParents) + "'" : "&DestinationScheduleFK=" + DestinationScheduleFK.ToString() + "'")
-                + ((VehicleFK < 1) ? "" : withParents ? "&CpVehicleVehicleFK=" + this.CpVehicleVehicleFK.ToStringUrlParameters(withParents) + "'" : "&VehicleFK=" + VehicleFK.ToString() + "'")
-                + "&ScheduledDate=" + ScheduledDate.ToString() + "'"
-                + (CreatedBy == null ? "&CreatedBy=' " : "&CreatedBy=" + CreatedBy.ToString() + "'")
-                + (CreatedOn == null ? "&CreatedOn=' " : "&CreatedOn=" + CreatedOn.ToString() + "'")
-                + (UpdatedBy == null ? "&UpdatedBy=' " : "&UpdatedBy=" + UpdatedBy.ToString() + "'")
-                + (UpdatedOn == null ? "&UpdatedOn=' " : "&UpdatedOn=" + UpdatedOn.ToString() + "'")
+                + ((EntryID < 1) ? "" : "&EntryID=" + EntryID.ToString())
+                + ((DestinationScheduleFK < 1) ? "" : withParents ? "&CpDestinationScheduleDestinationScheduleFK='" + this.CpDestinationScheduleDestinationScheduleFK.ToStringUrlParameters(withParents) + "'" : "&DestinationScheduleFK=" + DestinationScheduleFK.ToString())
+                + ((VehicleFK < 1) ? "" : withParents ? "&CpVehicleVehicleFK='" + this.CpVehicleVehicleFK.ToStringUrlParameters(withParents) + "'" : "&VehicleFK=" + VehicleFK.ToString())
+                + "&ScheduledDate='" + ScheduledDate.ToString() + "'"
+                + (CreatedBy == null ? "&CreatedBy=' " : "&CreatedBy=" + CreatedBy.ToString())
+                + (CreatedOn == null ? "&CreatedOn=' " : "&CreatedOn='" + CreatedOn.ToString() + "'")
+                + (UpdatedBy == null ? "&UpdatedBy=' " : "&UpdatedBy=" + UpdatedBy.ToString())
+                + (UpdatedOn == null ? "&UpdatedOn=' " : "&UpdatedOn='" + UpdatedOn.ToString() + "'")
                 + "&IsDeleted=" + IsDeleted.ToString()
-                + "&SysRowVersion=" + SysRowVersion.ToString() + "'"
+                + "&SysRowVersion=" + SysRowVersion.ToString()
                 + (string.IsNullOrEmpty(SysRef) ? "&SysRef=' " : "&SysRef='" + SysRef + "'")
                 + "'";
         }
