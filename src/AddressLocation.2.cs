@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationAmenity> rawrecords = await DTO.AddressLocationAmenity("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
+			List<AddressLocationAmenity> rawrecords = await DTO.AddressLocationAmenity("SELECT * FROM AddressLocationAmenity WHERE AddressLocationFK = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationAttachment> rawrecords = await DTO.AddressLocationAttachment("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
+			List<AddressLocationAttachment> rawrecords = await DTO.AddressLocationAttachment("SELECT * FROM AddressLocationAttachment WHERE AddressLocationFK = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationGroupMembers> rawrecords = await DTO.AddressLocationGroupMembers("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
+			List<AddressLocationGroupMembers> rawrecords = await DTO.AddressLocationGroupMembers("SELECT * FROM AddressLocationGroupMembers WHERE AddressLocationFK = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationLease> rawrecords = await DTO.AddressLocationLease("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
+			List<AddressLocationLease> rawrecords = await DTO.AddressLocationLease("SELECT * FROM tbl_AddressLocationLease WHERE AddressLocationFK = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationOccupant> rawrecords = await DTO.AddressLocationOccupant("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
+			List<AddressLocationOccupant> rawrecords = await DTO.AddressLocationOccupant("SELECT * FROM AddressLocationOccupant WHERE AddressLocationFK = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationOwner> rawrecords = await DTO.AddressLocationOwner("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
+			List<AddressLocationOwner> rawrecords = await DTO.AddressLocationOwner("SELECT * FROM AddressLocationOwner WHERE AddressLocationFK = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<AddressLocationUsage> rawrecords = await DTO.AddressLocationUsage("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
+			List<AddressLocationUsage> rawrecords = await DTO.AddressLocationUsage("SELECT * FROM AddressLocationUsage WHERE AddressLocationFK = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<BankName> rawrecords = await DTO.BankName("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
+			List<BankName> rawrecords = await DTO.BankName("SELECT * FROM tbBankName WHERE AddressLocationFK = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<BillBoardBooking> rawrecords = await DTO.BillBoardBooking("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
+			List<BillBoardBooking> rawrecords = await DTO.BillBoardBooking("SELECT * FROM BillBoardBooking WHERE AddressLocationFK = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<BilledProperty> rawrecords = await DTO.BilledProperty("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
+			List<BilledProperty> rawrecords = await DTO.BilledProperty("SELECT * FROM tbBilledProperty WHERE AddressLocationFK = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<BillHeader> rawrecords = await DTO.BillHeader("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
+			List<BillHeader> rawrecords = await DTO.BillHeader("SELECT * FROM tbBillHeader WHERE AddressLocationFK = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 			if (CustomFilter.Trim() != "" && !CustomFilter.Trim().ToLower().StartsWith("and"))
 				CustomFilter = "and " + CustomFilter;
 
-			List<CacCompany> rawrecords = await DTO.CacCompany("DC_EntryID = " + this.EntryID.ToString() + " " + CustomFilter + " ");
+			List<CacCompany> rawrecords = await DTO.CacCompany("SELECT * FROM tbCacCompany WHERE AddressLocationFK = " + this.EntryID.ToString() + " " + CustomFilter + " ");
 			return rawrecords; 
 		} 		
 

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<AddressLocation>> AddressLocationAddressStreetFKs(string sqlFilter = "")
 		{
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and") ) { sqlFilter = "and " + sqlFilter; }
-            return await DTO.AddressLocation("where StreetFK=" + EntryID.ToString() + sqlFilter + " Order By StreetNumber");
+            return await DTO.AddressLocation("SELECT * FROM AddressLocation WHERE AddressStreetFK=" + EntryID.ToString() + sqlFilter + " Order By StreetNumber");
         }
         //-------------------
 		public virtual async Task<ICollection<AddressStreet>> AddressStreetAdjoiningStreet1s(string sqlFilter = "")

@@ -258,42 +258,42 @@ namespace ErpWeb.Services.Models
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.Employee(" where AddressTownBirthFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.Employee("SELECT * FROM tbEmployee WHERE BirthTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
         }
         public virtual async Task<ICollection<JobAirfare>> JobAirfareStartLocationFKs (string sqlFilter = "")
         {
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.JobAirfare(" where AddressTownStartLocationFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.JobAirfare("SELECT * FROM JobAirfare WHERE StartLocationFK=" + this.EntryID.ToString() + sqlFilter + ";");
         }
         public virtual async Task<ICollection<JobAirfare>> JobAirfareEndLocationFKs (string sqlFilter = "")
         {
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.JobAirfare(" where AddressTownEndLocationFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.JobAirfare("SELECT * FROM JobAirfare WHERE EndLocationFK=" + this.EntryID.ToString() + sqlFilter + ";");
         }
         public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceShippedFroms (string sqlFilter = "")
         {
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.JobCustomsClearance(" where AddressTownShippedFromFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.JobCustomsClearance("SELECT * FROM tbJobCustomsClearance WHERE ShippedFrom=" + this.EntryID.ToString() + sqlFilter + ";");
         }
         public virtual async Task<ICollection<LicensedCustomer>> LicensedCustomerActivityLocationFKs (string sqlFilter = "")
         {
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.LicensedCustomer(" where AddressTownActivityLocationFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.LicensedCustomer("SELECT * FROM LicensedCustomer WHERE ActivityLocationFK=" + this.EntryID.ToString() + sqlFilter + ";");
         }
         public virtual async Task<ICollection<NoncorporateWorkHistory>> NoncorporateWorkHistoryWorkPlaces (string sqlFilter = "")
         {
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.NoncorporateWorkHistory(" where AddressTownWorkPlaceFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.NoncorporateWorkHistory("SELECT * FROM NoncorporateWorkHistory WHERE WorkPlace=" + this.EntryID.ToString() + sqlFilter + ";");
         }
         public virtual async Task<ICollection<TaxAuthority>> TaxAuthorityAddressTownFKs (string sqlFilter = "")
         {
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
 			if (sqlFilter.Trim() != "" && ! sqlFilter.Trim().ToLower().StartsWith("order by"))
 				sqlFilter = " " + sqlFilter;
 
-            return await DTO.Vacancylocation(" where AddressTownFK=" + this.EntryID.ToString() + sqlFilter + ";");
+            return await DTO.Vacancylocation("SELECT * FROM tbVacancylocation WHERE Location=" + this.EntryID.ToString() + sqlFilter + ";");
         }
 
         #if REPEAT // built in AddressTown.2.cs

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models {
     
         public virtual async Task<ICollection<BilledCustomerAttachment>> BilledCustomerAttachmentAttachmentTypes (string sqlFilter = "") {
 
-            return (await DTO.BilledCustomerAttachment("WHERE [_Entry].[AttachmentType]=N_" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter) + "" ));
+            return (await DTO.BilledCustomerAttachment("SELECT * FROM BilledCustomerAttachments WHERE AttachmentType=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter) + "" ));
 
         }
 

@@ -430,7 +430,7 @@ namespace ErpWeb.Services.Models
                 {
                     sqlFilter = " and " + sqlFilter;
                 }
-                return await DTO.BillDetails("EntryID = " + this.EntryID + sqlFilter + " order by EntryID");
+                return await DTO.BillDetails("SELECT * FROM tbBillDetails WHERE BilledPropertyItemFK = " + this.EntryID + sqlFilter + " order by EntryID");
             }
 
         /// <summary>
@@ -444,7 +444,7 @@ namespace ErpWeb.Services.Models
                 {
                     sqlFilter = " and " + sqlFilter;
                 }
-                return await DTO.BilledPropertyItem("EntryID = " + this.EntryID + sqlFilter + " order by EntryID");
+                return await DTO.BilledPropertyItem("SELECT * FROM tbBilledPropertyItem WHERE ParentFK = " + this.EntryID + sqlFilter + " order by EntryID");
             }
 
         /// <summary>
@@ -458,7 +458,7 @@ namespace ErpWeb.Services.Models
                 {
                     sqlFilter = " and " + sqlFilter;
                 }
-                return await DTO.BilledPropertyItemSchedule("EntryID = " + this.EntryID + sqlFilter + " order by EntryID");
+                return await DTO.BilledPropertyItemSchedule("SELECT * FROM BilledPropertyItemSchedule WHERE BilledPropertyItemFK = " + this.EntryID + sqlFilter + " order by EntryID");
             }
         #endregion
 

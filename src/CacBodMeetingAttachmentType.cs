@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">Extra SQL condition appended to the filter.</param>
         public virtual async Task<ICollection<CacBodMeetingAttachment>> CacBodMeetingAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return await DTO.CacBodMeetingAttachment(" and AttachmentType = " + this.EntryID.ToString() + sqlFilter);
+            return await DTO.CacBodMeetingAttachment("SELECT * FROM CacBodMeetingAttachment WHERE AttachmentType = " + this.EntryID.ToString() + sqlFilter);
         }
 
         #endregion

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         
         public virtual async Task<ICollection<ComplianceReported>> ComplianceReportedComplianceReportingFKs(string sqlFilter = "")
 		{
-			return (ICollection<ComplianceReported>)await DTO.ComplianceReported("ComplianceReporting=" + EntryID + (sqlFilter.Trim().Length == 0 ? "" : " AND " + sqlFilter.Trim())) ?? new Collection<ComplianceReported>();
+			return (ICollection<ComplianceReported>)await DTO.ComplianceReported("SELECT * FROM tbComplianceReported WHERE ComplianceReportingFK=" + EntryID + (sqlFilter.Trim().Length == 0 ? "" : " AND " + sqlFilter.Trim())) ?? new Collection<ComplianceReported>();
 		}
                 
 

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
 
         public virtual async Task<ICollection<CorporateAttachment>> CorporateAttachmentAttachmentTypes(string sqlFilter="") {
-            return await DTO.CorporateAttachment("Where _Corporate_AttachmentType.EntryID = " + EntryID.ToString() + " " + sqlFilter);
+            return await DTO.CorporateAttachment("SELECT * FROM CorporateAttachment WHERE AttachmentType = " + EntryID.ToString() + " " + sqlFilter);
         }
         public string CorporateAttachmentTypeName { get; set; }
         public int? CreatedBy { get; set; }

@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
 
-            var rows = await DTO.DeliveryProgress("ActionByFK=" + this.EntryID + sqlFilter);
+            var rows = await DTO.DeliveryProgress("SELECT * FROM DeliveryProgress WHERE ActionBy=" + this.EntryID + sqlFilter);
 
             return rows;
         }
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
 
-            var rows = await DTO.MaintenanceProgress("ActionByFK=" + this.EntryID + sqlFilter);
+            var rows = await DTO.MaintenanceProgress("SELECT * FROM viewMaintenanceProgress WHERE ActionBy=" + this.EntryID + sqlFilter);
 
             return rows;
         }
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                 sqlFilter = "and " + sqlFilter;
 
-            var rows = await DTO.MaintenanceProgress("CompletedByFK=" + this.EntryID + sqlFilter);
+            var rows = await DTO.MaintenanceProgress("SELECT * FROM viewMaintenanceProgress WHERE CompletedBy=" + this.EntryID + sqlFilter);
 
             return rows;
         }

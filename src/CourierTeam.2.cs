@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = "and " + sqlFilter;
             }
-            return await DTO.CourierTeamMembers("TeamDetailsFK = " + EntryID + sqlFilter + "");
+            return await DTO.CourierTeamMembers("SELECT * FROM tbCourierTeamMembers WHERE CourierTeamFK = " + EntryID + sqlFilter + "");
         }
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PickupRequest>> PickupRequestCourierTeamFKs(string sqlFilter="")

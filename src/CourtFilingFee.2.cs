@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<CourtFilingFeePayments>> CourtFilingFeePaymentsCourtFilingFeeFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " where "  + sqlFilter; }
-            return await DTO.CourtFilingFeePayments(" and CourtFilingFeeFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.CourtFilingFeePayments("SELECT * FROM tbCourtFilingFeePayments WHERE CourtFilingFeeFK = " + EntryID.ToString() + sqlFilter);
         }
 
 

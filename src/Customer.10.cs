@@ -18,14 +18,14 @@ namespace ErpWeb.Services.Models {
             if (Filter.Trim() != "") {
                 Filter = " AND (" + (Filter.Trim().ToLower().StartsWith("where") ? Filter.Trim().Substring(5) : Filter) + ")";
             }
-            return await DTO.CorrespondenceContacts("Where Company = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
+            return await DTO.CorrespondenceContacts("SELECT * FROM tbCorrespondenceContacts WHERE CustomerFK = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
         }
 
         public async Task<ICollection<CourtFiling>> CourtFilingList(string Filter = "") {
             if (Filter.Trim() != "") {
                 Filter = " AND (" + (Filter.Trim().ToLower().StartsWith("where") ? Filter.Trim().Substring(5) : Filter) + ")";
             }
-            return await DTO.CourtFiling("Where Company = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
+            return await DTO.CourtFiling("SELECT * FROM ERP_TR_CourtFiling WHERE CustomerFK = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
         }
 
         public async Task<ICollection<CreditNotesTransaction>> CreditNotesTransactionList(string Filter = "") {
@@ -39,56 +39,56 @@ namespace ErpWeb.Services.Models {
             if (Filter.Trim() != "") {
                 Filter = " AND (" + (Filter.Trim().ToLower().StartsWith("where") ? Filter.Trim().Substring(5) : Filter) + ")";
             }
-            return await DTO.CustomerAlert("Where customeralert.Customer = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
+            return await DTO.CustomerAlert("SELECT * FROM CustomerAlert WHERE CustomerFK = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
         }
 
         public async Task<ICollection<CustomerAttachment>> CustomerAttachmentList(string Filter = "") {
             if (Filter.Trim() != "") {
                 Filter = " AND (" + (Filter.Trim().ToLower().StartsWith("where") ? Filter.Trim().Substring(5) : Filter) + ")";
             }
-            return await DTO.CustomerAttachment("Where Customer = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
+            return await DTO.CustomerAttachment("SELECT * FROM CustomerAttachment WHERE CustomerFK = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
         }
 
         public async Task<ICollection<CustomerBankAccount>> CustomerBankAccountList(string Filter = "") {
             if (Filter.Trim() != "") {
                 Filter = " AND (" + (Filter.Trim().ToLower().StartsWith("where") ? Filter.Trim().Substring(5) : Filter) + ")";
             }
-            return await DTO.CustomerBankAccount("Where Customer = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
+            return await DTO.CustomerBankAccount("SELECT * FROM tbCustomerBankAccount WHERE CustomerFK = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
         }
 
         public async Task<ICollection<CustomerEmail>> CustomerEmailList(string Filter = "") {
             if (Filter.Trim() != "") {
                 Filter = " AND (" + (Filter.Trim().ToLower().StartsWith("where") ? Filter.Trim().Substring(5) : Filter) + ")";
             }
-            return await DTO.CustomerEmail("Where Customer = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
+            return await DTO.CustomerEmail("SELECT * FROM tbCustomerEmail WHERE CustomerFK = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
         }
 
         public async Task<ICollection<CustomerGroupMembers>> CustomerGroupMembersList(string Filter = "") {
             if (Filter.Trim() != "") {
                 Filter = " AND (" + (Filter.Trim().ToLower().StartsWith("where") ? Filter.Trim().Substring(5) : Filter) + ")";
             }
-            return await DTO.CustomerGroupMembers("Where Customer = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
+            return await DTO.CustomerGroupMembers("SELECT * FROM tbCustomerGroupMembers WHERE CustomerFK = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
         }
 
         public async Task<ICollection<CustomerMajorCustomers>> CustomerMajorCustomersList(string Filter = "") {
             if (Filter.Trim() != "") {
                 Filter = " AND (" + (Filter.Trim().ToLower().StartsWith("where") ? Filter.Trim().Substring(5) : Filter) + ")";
             }
-            return await DTO.CustomerMajorCustomers("Where Customer = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
+            return await DTO.CustomerMajorCustomers("SELECT * FROM tbCustomerMajorCustomers WHERE CustomerFK = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
         }
 
         public async Task<ICollection<CustomerPaymentGatewayCredentials>> CustomerPaymentGatewayCredentialsList(string Filter = "") {
             if (Filter.Trim() != "") {
                 Filter = " AND (" + (Filter.Trim().ToLower().StartsWith("where") ? Filter.Trim().Substring(5) : Filter) + ")";
             }
-            return await DTO.CustomerPaymentGatewayCredentials("Where Customer = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
+            return await DTO.CustomerPaymentGatewayCredentials("SELECT * FROM tbCustomerPaymentGatewayCredentials WHERE CustomerFK = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
         }
 
         public async Task<ICollection<CustomerPhone>> CustomerPhoneList(string Filter = "") {
             if (Filter.Trim() != "") {
                 Filter = " AND (" + (Filter.Trim().ToLower().StartsWith("where") ? Filter.Trim().Substring(5) : Filter) + ")";
             }
-            return await DTO.CustomerPhone("Where Customer = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
+            return await DTO.CustomerPhone("SELECT * FROM tbCustomerPhone WHERE CustomerFK = " + this.EntryID.ToString() + Filter + " ORDER BY EntryID DESC");
         }
     }
 }

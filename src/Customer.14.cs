@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
-            return await DTO.LandFeeHeader("where tj.EntryID = " + this.EntryID.ToString() + where + "");
+            return await DTO.LandFeeHeader("SELECT * FROM LandFeeHeader WHERE CustomerFK = " + this.EntryID.ToString() + where + "");
         }
         public async Task<ICollection<LandSurveyors>> GetLandSurveyors(string where = null)
         {
@@ -86,14 +86,14 @@ namespace ErpWeb.Services.Models
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
-            return await DTO.LicensedCustomer("where tj.EntryID = " + this.EntryID.ToString() + where + "");
+            return await DTO.LicensedCustomer("SELECT * FROM LicensedCustomer WHERE CustomerFK = " + this.EntryID.ToString() + where + "");
         }
         public async Task<ICollection<LocationServiceProvider>> GetLocationServiceProvider(string where = null)
         {
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
-            return await DTO.LocationServiceProvider("where tj.EntryID = " + this.EntryID.ToString() + where + "");
+            return await DTO.LocationServiceProvider("SELECT * FROM LocationServiceProviderView WHERE CustomerFK = " + this.EntryID.ToString() + where + "");
         }
         public async Task<ICollection<LucBuilding>> GetLucBuilding(string where = null)
         {
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             if (where != null && where.Trim() != "" && !where.Trim().ToLower().StartsWith("and"))
                 where = " and " + where;
 
-            return await DTO.MeetingParticipants("where tj.UserID = " + this.EntryID.ToString() + where + "");
+            return await DTO.MeetingParticipants("SELECT * FROM tbMeetingParticipants WHERE CustomerFK = " + this.EntryID.ToString() + where + "");
         }
     }
 }

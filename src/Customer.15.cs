@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             // desc". The check trims and lowercases first, so "ORDER BY Name" is left unchanged. A
             // blank or whitespace-only value gets no keyword.
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PhoneLogCall("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
+            return await DTO.PhoneLogCall("SELECT * FROM tbPhoneLogCall WHERE CallingCustomerFK = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         /// <summary>
@@ -44,14 +44,14 @@ namespace ErpWeb.Services.Models
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PhoneLogCall("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
+            return await DTO.PhoneLogCall("SELECT * FROM tbPhoneLogCall WHERE ReceivingCustomerFK = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<PhoneLogSms>> GetPhoneLogSmssAsync(string orderBy)
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PhoneLogSms("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
+            return await DTO.PhoneLogSms("SELECT * FROM tbPhoneLogSms WHERE SendingCustomerFK = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
 
@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PhoneLogSms("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
+            return await DTO.PhoneLogSms("SELECT * FROM tbPhoneLogSms WHERE ReceivingCustomerFK = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             orderBy = SanitizeOrderBy(orderBy);
             if (orderBy.Trim() != "" && !orderBy.Trim().ToLower().StartsWith("order by")) orderBy = "order by " + orderBy;
-            return await DTO.PriceCatalog("where LongNum1 = " + this.EntryID.ToString() + " " + orderBy + " ");
+            return await DTO.PriceCatalog("SELECT * FROM tbPriceCatalog WHERE CustomerFK = " + this.EntryID.ToString() + " " + orderBy + " ");
         }
 
         public async Task<ICollection<Probate>> GetProbatesAsync(string orderBy)

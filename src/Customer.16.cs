@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                 strWhere = "and " + strWhere;
             }
 
-            var DataViewModels = await DTO.RestrictedIp(@" where CID=" + this.EntryID + " " + strWhere + @"
+            var DataViewModels = await DTO.RestrictedIp("SELECT * FROM RestrictedIp WHERE CustomerFK=" + this.EntryID + " " + strWhere + @"
             ");
             return DataViewModels;
         }

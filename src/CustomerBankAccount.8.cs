@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         public async Task<ICollection<WsHeritageAccountBalance>> WsHeritageAccountBalance(string Where = "")
         {
             if (Where.Trim() != "" && !Where.Trim().ToLower().StartsWith("where")) Where = "where " + Where;
-            return await DTO.WsHeritageAccountBalance("where CustomerBankAccountId = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
+            return await DTO.WsHeritageAccountBalance("SELECT * FROM tbWsHeritageAccountBalance WHERE CustomerBankAccountFK = " + this.EntryID.ToString() + (Where.Trim() != "" ? " and (" + Where.Trim().Substring(5) + ")" : "") + " ");
         }
     }
 }

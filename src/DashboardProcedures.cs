@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<ObjectsLinks>> ObjectsLinksDashboardProceduresFKs(string sqlFilter = "")
         {
-            var rows = await DTO.ObjectsLinks("ObjectsLinksDashboardProceduresFKs=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
+            var rows = await DTO.ObjectsLinks("SELECT * FROM tbObjectsLinks WHERE DashboardProceduresFK=" + EntryID + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
             return rows;
         }
 

@@ -87,12 +87,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<System.Collections.Generic.ICollection<DeathsAttachment>> DeathsAttachmentDeathsFKs(string sqlFilter = "")
         {
-            return await DTO.DeathsAttachmentAsync("RecordID=" + this.EntryID.ToString());
+            return await DTO.DeathsAttachmentAsync("SELECT * FROM tblDeathsAttachment WHERE DeathsFK=" + this.EntryID.ToString());
         }
 
         public virtual async Task<System.Collections.Generic.ICollection<Probate>> ProbateDeathsFKs(string sqlFilter = "")
         {
-            return await DTO.Probate("Deceased=" + this.EntryID.ToString()+ sqlFilter.Replace("|", "&"));
+            return await DTO.Probate("SELECT * FROM tbProbate WHERE DeathsFK=" + this.EntryID.ToString()+ sqlFilter.Replace("|", "&"));
         }
 
         [ForeignKey("Hospital")]

@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
         public async virtual Task<ICollection<VehicleAccidentReportInvolving>> VehicleAccidentReportInvolvingDriverFKs(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) sqlFilter = " AND " + sqlFilter;
-            List<VehicleAccidentReportInvolving> r = await DTO.VehicleAccidentReportInvolving("DriverRegFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+            List<VehicleAccidentReportInvolving> r = await DTO.VehicleAccidentReportInvolving("SELECT * FROM VehicleAccidentReportInvolving WHERE DriverFK=" + EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return r;
         }
         public async virtual Task<ICollection<VehicleDriver>> VehicleDriverDriverFKs(string sqlFilter = "")

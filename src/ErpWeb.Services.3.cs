@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " and " + sqlFilter;
     
-            return await DTO.NoncorporateQualification("where NoncorporateQualification.ClassAwardedFK=" + EntryID.ToString() + sqlFilter + "") ;
+            return await DTO.NoncorporateQualification("SELECT * FROM tbNoncorporateQualification WHERE ClassAwardedFK=" + EntryID.ToString() + sqlFilter + "") ;
         }
         
         public virtual async Task<ICollection<Qualification>> QualificationClassAwardedFKs(string sqlFilter="") 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             if (sqlFilter.Trim()!="" && !sqlFilter.Trim().ToLower().StartsWith("and"))
                 sqlFilter = " and " + sqlFilter;
     
-            return await DTO.Qualification("where Qualification.ClassAwardedFK=" + EntryID.ToString() + sqlFilter + "") ;
+            return await DTO.Qualification("SELECT * FROM tbQualification WHERE ClassAwardedFK=" + EntryID.ToString() + sqlFilter + "") ;
         }
     
     //--BackChild_CFK_End 

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
 			}
 
 			var rows = new List<EmailReportSchedule>();
-			rows = await DTO.EmailReportSchedule(" AND t0.FrequencyPerMonth = " + EntryID + sqlFilter + " ");
+			rows = await DTO.EmailReportSchedule("SELECT * FROM tbEmailReportSchedule WHERE FrequencyPerMonthFK = " + EntryID + sqlFilter + " ");
 
 			return rows;
 		}

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.AccountChartBankAccount("AccountFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.AccountChartBankAccount("SELECT * FROM AccountChartBankAccount WHERE AccountChartFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<AccountTax>> AccountTaxAccountChartFKs(string sqlFilter = "")
         {
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.AccountTax("AccountFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.AccountTax("SELECT * FROM tbAccountTax WHERE AccountChartFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<BankAccount>> BankAccountAccountChartFKs(string sqlFilter = "")
         {
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.PostingChart("AccountDebitFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.PostingChart("SELECT * FROM tbPostingChart WHERE DebitAccountFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<PostingChart>> PostingChartCreditAccountFKs(string sqlFilter = "")
         {
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " AND " + sqlFilter;
             }
-            return await DTO.PostingChart("AccountCreditFK = " + EntryID.ToString() + sqlFilter);
+            return await DTO.PostingChart("SELECT * FROM tbPostingChart WHERE CreditAccountFK = " + EntryID.ToString() + sqlFilter);
         }        
         public virtual async Task<ICollection<Revenue>> RevenueAccountChartFKs(string sqlFilter = "")
         {

@@ -652,7 +652,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobTransportFare>> JobTransportFareJobFKs(string sqlFilter="") {
 				List<JobTransportFare> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobTransportFare("EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobTransportFare("SELECT * FROM Vendure.JobTransportFare WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 

@@ -175,7 +175,7 @@ public virtual async Task<ICollection<LeaveScheduleAttachment>> LeaveScheduleAtt
 		sqlFilter = " AND " + sqlFilter;
 	}
 
-	return await DTO.LeaveScheduleAttachment("WHERE Z.LeaveScheduleFK = " + EntryID + sqlFilter);
+	return await DTO.LeaveScheduleAttachment("SELECT * FROM LeaveScheduleAttachment WHERE LeaveScheduleFK = " + EntryID + sqlFilter);
 }
 
 
@@ -186,7 +186,7 @@ public virtual async Task<ICollection<LeaveScheduleProcessing>> LeaveSchedulePro
 		sqlFilter = " AND " + sqlFilter;
 	}
 
-	return await DTO.LeaveScheduleProcessing("WHERE Z.LeaveScheduleFK = " + EntryID + sqlFilter);
+	return await DTO.LeaveScheduleProcessing("SELECT * FROM LeaveScheduleProcessing WHERE LeaveScheduleFK = " + EntryID + sqlFilter);
 }
 
 
@@ -197,7 +197,7 @@ public virtual async Task<ICollection<LeaveScheduleProcessingException>> LeaveSc
 		sqlFilter = " AND " + sqlFilter;
 	}
 
-	return await DTO.LeaveScheduleProcessingException("WHERE Z.LeaveScheduleFK = " + EntryID + sqlFilter);
+	return await DTO.LeaveScheduleProcessingException("SELECT * FROM tbLeaveScheduleProcessingException WHERE LeaveScheduleFK = " + EntryID + sqlFilter);
 }
 
 
@@ -208,7 +208,7 @@ public virtual async Task<ICollection<LeaveUtilization>> LeaveUtilizationLeaveSc
 		sqlFilter = " AND " + sqlFilter;
 	}
 
-	return await DTO.LeaveUtilization("WHERE Z.LeaveScheduleFK = " + EntryID + sqlFilter);
+	return await DTO.LeaveUtilization("SELECT * FROM tbLeaveUtilization WHERE LeaveScheduleFK = " + EntryID + sqlFilter);
 }
 
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>Returns a list of LicenseApplicationProcessingActionFK related to 'this' by LicenseApplicationProcessingActionFK</returns> 
 		public virtual  async System.Threading.Tasks.Task<ICollection<LicenseApplicationProcessing>> LicenseApplicationProcessingLicenseApplicationProcessingActionFKs(string sqlFilter = "")
 		{
-			var result = await DTO.LicenseApplicationProcessing("AND " + nameof(LicenseApplicationProcessing.LicenseApplicationProcessingActionFK) + " = " + EntryID.ToString() + "\n" + sqlFilter);
+			var result = await DTO.LicenseApplicationProcessing("SELECT * FROM LicenseApplicationProcessing WHERE LicenseApplicationProcessingActionFK = " + EntryID.ToString() + "\n" + sqlFilter);
 			return (from data in result orderby data.LicenseApplicationProcessingActionFK select data).ToList();
 		}
 		/// <summary>Accessor for child items LicenseApplicationProcessingActionParentFK in LicenseApplicationProcessingActionParentFK</summary>

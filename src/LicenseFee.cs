@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         	if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                sqlFilter = " and " + sqlFilter;
 
-            return await DTO.LicenseFeePayments(" and LicenseFeeFK = " + this.EntryID.ToString() + sqlFilter + @" ");
+            return await DTO.LicenseFeePayments("SELECT * FROM tbLicenseFeePayments WHERE LicenseFeeFK = " + this.EntryID.ToString() + sqlFilter + @" ");
         }
 
         public async virtual Task<ICollection<VehicleLicenseFeeAttachment>> VehicleLicenseFeeAttachmentVehicleLicenseFeeFKs(string sqlFilter = "") 
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         	if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and "))
                sqlFilter = " and " + sqlFilter;
 
-            return await DTO.VehicleLicenseFeeAttachment(" and VehicleLicenseFeeFK = " + this.EntryID.ToString() + sqlFilter + @" ");
+            return await DTO.VehicleLicenseFeeAttachment("SELECT * FROM VehicleLicenseFeeAttachment WHERE VehicleLicenseFeeFK = " + this.EntryID.ToString() + sqlFilter + @" ");
         }
 
         public async virtual Task<ICollection<VehicleLicenseFeePayments>> VehicleLicenseFeePaymentsVehicleLicenseFeeFKs(string sqlFilter = "") 

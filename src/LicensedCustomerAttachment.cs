@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 				{
 					// The assignment stores the loaded row in the cache and also returns it.
 					// Changing LicensedCustomerFK afterwards does not refresh this cached record.
-					result = (this.licensedCustomerCache = DTO.LicensedCustomer("LicensedCustomerFK = " + this.LicensedCustomerFK.ToString()).Result.FirstOrDefault());
+					result = (this.licensedCustomerCache = DTO.LicensedCustomer("SELECT * FROM LicensedCustomer WHERE EntryID = " + this.LicensedCustomerFK.ToString()).Result.FirstOrDefault());
 				}
 				return result;
 			}
@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 				LicensedCustomerAttachmentType result = this.attachmentTypeCache;
 				if (result == null && this.AttachmentType != null)
 				{
-					result = (this.attachmentTypeCache = DTO.LicensedCustomerAttachmentType("AttachmentType = " + this.AttachmentType.ToString()).Result.FirstOrDefault());
+					result = (this.attachmentTypeCache = DTO.LicensedCustomerAttachmentType("SELECT * FROM LicensedCustomerAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).Result.FirstOrDefault());
 				}
 				return result;
 			}

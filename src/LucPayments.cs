@@ -250,7 +250,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_BankAccountBankAccountFK == null && this.BankAccountFK != null)
 				{
-					this._BankAccountBankAccountFK = DTO.BankAccount("ID = " + this.BankAccountFK.ToString()).Result.FirstOrDefault();
+					this._BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID = " + this.BankAccountFK.ToString()).Result.FirstOrDefault();
 				}
 				return this._BankAccountBankAccountFK;
 			}
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_CurrencyCurrencyFK == null && this.CurrencyFK != null)
 				{
-					this._CurrencyCurrencyFK = DTO.Currency("ID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault();
+					this._CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault();
 				}
 				return this._CurrencyCurrencyFK;
 			}

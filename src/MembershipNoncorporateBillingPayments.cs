@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = membershipnoncorporatebillingMembershipNoncorporateBillingFK 
-                        = DTO.MembershipNoncorporateBilling("and tbMembershipNoncorporateBilling.EntryID = " + MembershipNoncorporateBillingFK.ToString()).Result.FirstOrDefault();
+                        = DTO.MembershipNoncorporateBilling("SELECT * FROM tbMembershipNoncorporateBilling WHERE EntryID = " + MembershipNoncorporateBillingFK.ToString()).Result.FirstOrDefault();
                 }
 
                 return v;
@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = bankaccountBankAccountFK 
-                        = DTO.BankAccount("and tbBankAccount.EntryID = " + BankAccountFK.ToString()).Result.FirstOrDefault();
+                        = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID = " + BankAccountFK.ToString()).Result.FirstOrDefault();
                 }
 
                 return v;
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = currencyCurrencyFK 
-                        = DTO.Currency("and tbCurrency.EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault();
+                        = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault();
                 }
 
                 return v;
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
                 if (v == null && PaidBy != null)
                 {
                     v = customerPaidBy 
-                        = DTO.Customer("and tbCustomer.EntryID = " + PaidBy.ToString()).Result.FirstOrDefault();
+                        = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + PaidBy.ToString()).Result.FirstOrDefault();
                 }
 
                 return v;

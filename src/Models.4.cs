@@ -440,7 +440,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsRmtBulkSendPaymentReqIn>> WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqHdrFKs(string sqlFilter = "")
         {
-            return await DTO.WsRmtBulkSendPaymentReqIn(@"where _parentTable_._pkFieldName_ = " + EntryID.ToString() + " " + sqlFilter);
+            return await DTO.WsRmtBulkSendPaymentReqIn("SELECT * FROM tbWsRmtBulkSendPaymentReqIn WHERE WsRmtBulkSendPaymentReqHdrFK = " + EntryID.ToString() + " " + sqlFilter);
         }
 
         public virtual async Task<ICollection<WsRmtBulkSendPaymentReqOut>> WsRmtBulkSendPaymentReqOutWsRmtBulkSendPaymentReqHdrFKs(string sqlFilter = "")

@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models
 	    public virtual async Task<ICollection<MaintenanceProgress>> MaintenanceProgressMaintenanceActionFKs(string sqlFilter = "")
 	    {
 		    if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and")) sqlFilter = " and " + sqlFilter;
-		    return await DTO.MaintenanceProgress(" And MaintenanceActionFK = " + EntryID + sqlFilter + " ");
+		    return await DTO.MaintenanceProgress("SELECT * FROM viewMaintenanceProgress WHERE MaintenanceActionFK = " + EntryID + sqlFilter + " ");
 	    }
 
 	    #endregion
