@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                 select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
             }
 
-            var result = await DTO.DrivingLicense("where [DrivingLicense].NoncorporateID = " +
+            var result = await DTO.DrivingLicense("SELECT * FROM tbDrivingLicense WHERE NoncorporateFK = " +
                                                   this.EntryID.ToString() +
                                                   select + "");
 
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
                 select = " And " + (select.Trim().ToLower().StartsWith("where") ? select.Trim().Substring(5) : select);
             }
 
-            var result = await DTO.Employee("where [Employee].NoncorporateID = " +
+            var result = await DTO.Employee("SELECT * FROM tbEmployee WHERE NoncorporateFK = " +
                                                   this.EntryID.ToString() +
                                                   select + "");
 

@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "and " + sqlFilter;
             }
             ICollection<DashboardProcedures> _DashboardProceduresObjectMenuFKs =
-                await DTO.DashboardProcedures("and IsDeleted=0 and " +
+                await DTO.DashboardProcedures("SELECT * FROM tbDashboardProcedures WHERE IsDeleted=0 and " +
                                                                 "ObjectMenuFK" + "='" + EntryID + "'" + sqlFilter +
                                                                 " Order By SortOrder");
             return _DashboardProceduresObjectMenuFKs;
@@ -320,8 +320,8 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "and " + sqlFilter;
             }
             ICollection<MenuAssign> _MenuAssignObjectMenuFKs =
-                await DTO.MenuAssign("and IsDeleted=0 and " +
-                                                                "MenuFK" + "='" + EntryID + "'" + sqlFilter +
+                await DTO.MenuAssign("SELECT * FROM tbMenuAssign WHERE IsDeleted=0 and " +
+                                                                "ObjectMenuFK" + "='" + EntryID + "'" + sqlFilter +
                                                                 "");
             return _MenuAssignObjectMenuFKs;
         }
@@ -338,7 +338,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "and " + sqlFilter;
             }
             ICollection<Mru> _MruObjectMenuFKs =
-                await DTO.Mru("and IsDeleted=0 and " +
+                await DTO.Mru("SELECT * FROM tbMru WHERE IsDeleted=0 and " +
                                                                 "ObjectMenuFK" + "='" + EntryID + "'" + sqlFilter +
                                                                 "");
             return _MruObjectMenuFKs;
@@ -356,7 +356,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = "and " + sqlFilter;
             }
             ICollection<XSysClientMenu> _XSysClientMenuObjectMenuFKs =
-                await DTO.XSysClientMenu("and IsDeleted=0 and " +
+                await DTO.XSysClientMenu("SELECT * FROM XSysClientMenu WHERE IsDeleted=0 and " +
                                                                 "ObjectMenuFK" + "='" + EntryID + "'" + sqlFilter +
                                                                 "");
             return _XSysClientMenuObjectMenuFKs;

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models {
         public virtual GLTrans GLTransGLTransFK {
             get {
                 if (_GLTransGLTransFK == null) {
-                    _GLTransGLTransFK = DTO.GLTrans("and m.EntryID = " + this.GLTransFK.ToString()).Result.FirstOrDefault();
+                    _GLTransGLTransFK = DTO.GLTrans("SELECT * FROM tbGLTrans WHERE EntryID = " + this.GLTransFK.ToString()).Result.FirstOrDefault();
                 }
                 return _GLTransGLTransFK;
             }
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models {
         public virtual Currency CurrencyCurrencyFK {
             get {
                 if (_CurrencyCurrencyFK == null && this.CurrencyFK != null) {
-                    _CurrencyCurrencyFK = DTO.Currency("and m.EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault();
+                    _CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CurrencyCurrencyFK;
             }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models {
         public virtual Employee EmployeeEmployeeFK {
             get {
                 if (_EmployeeEmployeeFK == null) {
-                    _EmployeeEmployeeFK = DTO.Employee("and m.EntryID = " + this.EmployeeFK.ToString()).Result.FirstOrDefault();
+                    _EmployeeEmployeeFK = DTO.Employee("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK.ToString()).Result.FirstOrDefault();
                 }
                 return _EmployeeEmployeeFK;
             }
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models {
         public virtual Customer CustomerSupplierFK {
             get {
                 if (_CustomerSupplierFK == null) {
-                    _CustomerSupplierFK = DTO.Customer("and m.EntryID = " + this.SupplierFK.ToString()).Result.FirstOrDefault();
+                    _CustomerSupplierFK = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + this.SupplierFK.ToString()).Result.FirstOrDefault();
                 }
                 return _CustomerSupplierFK;
             }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models {
         public virtual Job JobJobFK {
             get {
                 if (_JobJobFK == null) {
-                    _JobJobFK = DTO.Job("and m.EntryID = " + this.JobFK.ToString()).Result.FirstOrDefault();
+                    _JobJobFK = DTO.Job("SELECT * FROM tbJob WHERE EntryID = " + this.JobFK.ToString()).Result.FirstOrDefault();
                 }
                 return _JobJobFK;
             }

@@ -240,7 +240,7 @@ public string ToStringUrl()
             /// cannot widen past this attendant. The filter is joined as raw SQL text.
             /// </summary>
             public virtual async Task<ICollection<VehicleParking>> VehicleParkingParkingAttendantFKs(string sqlFilter="")
-                 { return await DTO.VehicleParking(" Where VehicleParkings.ParkingAttendantFK=" + EntryID + ""+ (sqlFilter==""?"":" AND (" + sqlFilter + ")")); }
+                 { return await DTO.VehicleParking("SELECT * FROM tbVehicleParking WHERE ParkingAttendantFK=" + EntryID + ""+ (sqlFilter==""?"":" AND (" + sqlFilter + ")")); }
             #endregion
 
             #region Get Properties

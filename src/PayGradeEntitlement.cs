@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models {
 		public virtual async Task<ICollection<PayGradeEntitlementUtilised>> PayGradeEntitlementUtilisedPayGradeEntitlementFKs(string sqlFilter = "") {
 			int parentFK = EntryID ;
 			if (sqlFilter != "") sqlFilter = " AND " + sqlFilter;
-			return (await DTO.PayGradeEntitlementUtilised(" WHERE " + _TableName + ".[PayGradeEntitlementFK] = " + parentFK.ToString() + sqlFilter));
+			return (await DTO.PayGradeEntitlementUtilised("SELECT * FROM tbPayGradeEntitlementUtilised WHERE PayGradeEntitlementFK = " + parentFK.ToString() + sqlFilter));
 		}
 		private PayGrade _PayGradePayGradeFK_;
 		// FromMany PayGrade

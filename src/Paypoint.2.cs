@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             {
                 sqlFilter = " and " + sqlFilter;
             }
-            List<EmployeePaypoint> _return = await DTO.EmployeePaypoint(" and EmployeePaypoint.PaypointFK=" + EntryID + sqlFilter + "");
+            List<EmployeePaypoint> _return = await DTO.EmployeePaypoint("SELECT * FROM tbEmployeePaypoint WHERE PaypointFK=" + EntryID + sqlFilter + "");
             return _return;
         }
 

@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PgPayment>> PgPaymentPgSourceFKs(string sqlFilter = "") 
         {
             string myFilter = sqlFilter.Trim() == "" ? sqlFilter : (sqlFilter.Trim().ToLower().StartsWith("where") ? "" : "AND ") + sqlFilter;
-            return await DTO.PgPayment(@" where PgPayment.IsDeleted = 0" + "  and PgPayment.SourceFK = " + this.EntryID + myFilter + @" ");
+            return await DTO.PgPayment(@"SELECT * FROM tbPgPayment WHERE IsDeleted = 0" + "  and PgSourceFK = " + this.EntryID + myFilter + @" ");
         }//get server side lookups
 
         private Bank _BankIssuerFK;

@@ -130,12 +130,12 @@ namespace ErpWeb.Services.Models
 
         public async virtual Task<ICollection<PickupDetailsFrequency>> PickupDetailsFrequencyPickupScheduleFKs(string sqlFilter = "")
         {
-            var dt = await DTO.PickupDetailsFrequency(" AND PickupSchedule = " + this.EntryID + sqlFilter + "");
+            var dt = await DTO.PickupDetailsFrequency("SELECT * FROM tbPickupDetailsFrequency WHERE PickupScheduleFK = " + this.EntryID + sqlFilter + "");
             return dt;
         }
         public async virtual Task<ICollection<PickupRequestSchedule>> PickupRequestSchedulePickupScheduleFKs(string sqlFilter = "")
         {
-            var dt = await DTO.PickupRequestSchedule(" AND PickupSchedule = " + this.EntryID + sqlFilter + "");
+            var dt = await DTO.PickupRequestSchedule("SELECT * FROM tbPickupRequestSchedule WHERE PickupScheduleFK = " + this.EntryID + sqlFilter + "");
             return dt;
         }
 

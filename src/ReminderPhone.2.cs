@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
            { 
                 sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); 
            }
-           return  await DTO.BillReminderCall(" WHERE BillReminderCalls.ReminderPhoneFK = " + this.EntryID + sqlFilter + " /**SORT(ORDER BY EntryID DESC)**/"); 
+           return  await DTO.BillReminderCall("SELECT * FROM tbBillReminderCall WHERE ReminderPhoneFK = " + this.EntryID + sqlFilter + " /**SORT(ORDER BY EntryID DESC)**/"); 
      }
 
      public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<BillReminderSms>> BillReminderSmsReminderPhoneFKs(string sqlFilter = "")
@@ -337,7 +337,7 @@ namespace ErpWeb.Services.Models
            { 
                 sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); 
            }
-           return  await DTO.BillReminderSms(" WHERE BillReminderSmss.ReminderPhoneFK = " + this.EntryID + sqlFilter + " /**SORT(ORDER BY EntryID DESC)**/"); 
+           return  await DTO.BillReminderSms("SELECT * FROM tbBillReminderSms WHERE ReminderPhoneFK = " + this.EntryID + sqlFilter + " /**SORT(ORDER BY EntryID DESC)**/"); 
      }
 
 

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
     
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingAttachment>> TaxFilingAttachmentTaxFilingFKs(string sqlFilter = "")
     {
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingAttachment>)await DTO.TaxFilingAttachment(" AND tbTaxFilingAttachment.TaxFilingFK=" + this.EntryID.ToString() + sqlFilter);
+      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingAttachment>)await DTO.TaxFilingAttachment("SELECT * FROM tbTaxFilingAttachment WHERE TaxFilingFK=" + this.EntryID.ToString() + sqlFilter);
     }
     
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingDetails>> TaxFilingDetailsTaxFilingFKs(string sqlFilter = "")
@@ -169,12 +169,12 @@ namespace ErpWeb.Services.Models
       {
         sqlFilter = " WHERE " + sqlFilter;
       }
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingDetails>)await DTO.TaxFilingDetails(" AND tbTaxFilingDetails.TaxFilingFK=" + this.EntryID.ToString() + sqlFilter + "  ORDER BY EntryID ASC ");
+      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingDetails>)await DTO.TaxFilingDetails("SELECT * FROM tbTaxFilingDetails WHERE TaxFilingFK=" + this.EntryID.ToString() + sqlFilter + "  ORDER BY EntryID ASC ");
     }
     
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingParties>> TaxFilingPartiesTaxFilingFKs(string sqlFilter = "")
     {
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingParties>)await DTO.TaxFilingParties(" AND tbTaxFilingParties.TaxFilingFK=" + this.EntryID.ToString() + sqlFilter);
+      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingParties>)await DTO.TaxFilingParties("SELECT * FROM tbTaxFilingParties WHERE TaxFilingFK=" + this.EntryID.ToString() + sqlFilter);
     }
     
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessing>> TaxFilingProcessingTaxFilingFKs(string sqlFilter = "")
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
       {
         sqlFilter = " WHERE " + sqlFilter;
       }
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessing>)await DTO.TaxFilingProcessing(" AND tbTaxFilingProcessing.TaxFilingFK=" + this.EntryID.ToString() + sqlFilter + "  ORDER BY EntryID ASC ");
+      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessing>)await DTO.TaxFilingProcessing("SELECT * FROM tbTaxFilingProcessing WHERE TaxFilingFK=" + this.EntryID.ToString() + sqlFilter + "  ORDER BY EntryID ASC ");
     }
     
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessingException>> TaxFilingProcessingExceptionTaxFilingFKs(string sqlFilter = "")
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
       {
         sqlFilter = " WHERE " + sqlFilter;
       }
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessingException>)await DTO.TaxFilingProcessingException(" AND tbTaxFilingProcessingException.TaxFilingFK=" + this.EntryID.ToString() + sqlFilter + "  ORDER BY EntryID ASC ");
+      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessingException>)await DTO.TaxFilingProcessingException("SELECT * FROM tbTaxFilingProcessingException WHERE TaxFilingFK=" + this.EntryID.ToString() + sqlFilter + "  ORDER BY EntryID ASC ");
     }
     
     [System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxFilingCustomerTaxAuthorityFKs")]

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 			get { 
 			if (taxFilingPayments == null)
 			{
-				taxFilingPayments = DTO.TaxFilingPayments(" AND tbTaxFilingPayments.EntryID = " + TaxFilingPaymentsFK.ToString()).Result.FirstOrDefault();
+				taxFilingPayments = DTO.TaxFilingPayments("SELECT * FROM tbTaxFilingPayments WHERE EntryID = " + TaxFilingPaymentsFK.ToString()).Result.FirstOrDefault();
 			}
 			return taxFilingPayments; }	
 		}
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 			if (taxPayer == null)
 			{
 				
-				taxPayer = DTO.TaxPayer(" AND tbTaxPayer.EntryID = " + Beneficiary.ToString()).Result.FirstOrDefault();
+				taxPayer = DTO.TaxPayer("SELECT * FROM tbTaxPayer WHERE EntryID = " + Beneficiary.ToString()).Result.FirstOrDefault();
 			}
 			return taxPayer; }	
 		}

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
                 // first load, changing CustomerFK still returns the customer cached from the
                 // earlier key.
                 return _Customer_Customer_CustomerFK == null ? 
-                    (_Customer_Customer_CustomerFK = DTO.Customer(" AND EntryID = " + CustomerFK).Result.FirstOrDefault())
+                    (_Customer_Customer_CustomerFK = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK).Result.FirstOrDefault())
                     : _Customer_Customer_CustomerFK
                 ;
             }

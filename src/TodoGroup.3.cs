@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<ICollection<TodoShared>> TodoSharedSharedGroups(string sqlFilter = "")
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " AND " + sqlFilter;
-            List<TodoShared> list = await DTO.TodoShared("WHERE GroupFK = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
+            List<TodoShared> list = await DTO.TodoShared("SELECT * FROM tbTodoShared WHERE SharedGroup = " + this.EntryID.ToString() + sqlFilter + " ORDER BY EntryID");
             return (list);
         }
 

@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_trafficViolationTrafficViolationFK == null)
 				{
-					_trafficViolationTrafficViolationFK = DTO.TrafficViolation("" + TrafficViolationFK.ToString()).Result.FirstOrDefault();
+					_trafficViolationTrafficViolationFK = DTO.TrafficViolation("SELECT * FROM tbTrafficViolation WHERE EntryID = " + TrafficViolationFK.ToString()).Result.FirstOrDefault();
 				}
 				return _trafficViolationTrafficViolationFK;
 			}
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_bankAccountBankAccountFK == null)
 				{
-					_bankAccountBankAccountFK = DTO.BankAccount("" + BankAccountFK.ToString()).Result.FirstOrDefault();
+					_bankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID = " + BankAccountFK.ToString()).Result.FirstOrDefault();
 				}
 				return _bankAccountBankAccountFK;
 			}
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_currencyCurrencyFK == null && CurrencyFK != null)
 				{
-					_currencyCurrencyFK = DTO.Currency("" + CurrencyFK.ToString()).Result.FirstOrDefault();
+					_currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).Result.FirstOrDefault();
 				}
 				return _currencyCurrencyFK;
 			}
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (_customerPaidBy == null && PaidBy != null)
 				{
-					_customerPaidBy = DTO.Customer("" + PaidBy.ToString()).Result.FirstOrDefault();
+					_customerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + PaidBy.ToString()).Result.FirstOrDefault();
 				}
 				return _customerPaidBy;
 			}

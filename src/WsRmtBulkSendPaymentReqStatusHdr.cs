@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<WsRmtBulkSendPaymentReqStatusIn>> WsRmtBulkSendPaymentReqStatusInWsRmtBulkSendPaymentReqStatusHdrFKs(string sqlFilter = "")
 		{
-			return await DTO.WsRmtBulkSendPaymentReqStatusIn(" WHERE XUserRights.AllowAccess=1 and WsRmtBulkSendPaymentReqStatusHdrFK = " + this.EntryID.ToString() + sqlFilter);
+			return await DTO.WsRmtBulkSendPaymentReqStatusIn("SELECT * FROM tbWsRmtBulkSendPaymentReqStatusIn WHERE WsRmtBulkSendPaymentReqStatusHdrFK = " + this.EntryID.ToString() + sqlFilter);
 		}
 		private WsRmtGatewayFunctions _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK;
 
@@ -72,11 +72,11 @@ namespace ErpWeb.Services.Models
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<WsRmtBulkSendPaymentReqStatusOut>> WsRmtBulkSendPaymentReqStatusOutWsRmtBulkSendPaymentReqStatusHdrFKs(string sqlFilter = "")
 		{
-			return await DTO.WsRmtBulkSendPaymentReqStatusOut(" WHERE XUserRights.AllowAccess=1 and WsRmtBulkSendPaymentReqStatusHdrFK = " + this.EntryID.ToString() + sqlFilter);
+			return await DTO.WsRmtBulkSendPaymentReqStatusOut("SELECT * FROM tbWsRmtBulkSendPaymentReqStatusOut WHERE WsRmtBulkSendPaymentReqStatusHdrFK = " + this.EntryID.ToString() + sqlFilter);
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<WsRmtBulkSendPaymentReqStatusOutDetails>> WsRmtBulkSendPaymentReqStatusOutDetailsWsRmtBulkSendPaymentReqStatusHdrFKs(string sqlFilter = "")
 		{
-			return await DTO.WsRmtBulkSendPaymentReqStatusOutDetails(" WHERE XUserRights.AllowAccess=1 and WsRmtBulkSendPaymentReqStatusHdrFK = " + this.EntryID.ToString() + sqlFilter);
+			return await DTO.WsRmtBulkSendPaymentReqStatusOutDetails("SELECT * FROM tbWsRmtBulkSendPaymentReqStatusOutDetails WHERE WsRmtBulkSendPaymentReqStatusHdrFK = " + this.EntryID.ToString() + sqlFilter);
 		}
 		private CustomerBankAccount _CustomerBankAccountSenderFK;
 
