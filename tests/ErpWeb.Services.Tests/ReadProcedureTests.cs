@@ -46,6 +46,18 @@ namespace ErpWeb.Services.Tests {
 			Assert.Contains("Budget review", await Column(new Meeting_Search().Search(), "MeetingObjective"));
 		}
 
+		// A list page's search with criteria: the procedure takes each filter the search sends and gives the rows in their
+		// range alone (NoncorporateTaxClassification's filters were tacked onto the EXEC as "and e.X = n").
+		[Fact]
+		public async Task ASearchsRangeFilterGivesTheRowsInItsRange() {
+			Utils.SetSessionValue(Sessions.UserEntryID, "1", true);
+			Utils.SetSessionValue(Sessions.SessionID, "42", true);
+			using (await Utils.I("dbo.USP_NoncorporateTaxClassification_INSERT", "NoncorporateFK, TaxClassificationFK", "61, 3", "IsDeleted = 0", "NoncorporateFK = 61")) { }
+			using (await Utils.I("dbo.USP_NoncorporateTaxClassification_INSERT", "NoncorporateFK, TaxClassificationFK", "62, 3", "IsDeleted = 0", "NoncorporateFK = 62")) { }
+			var search = new NoncorporateTaxClassification_Search { NoncorporateFK_1 = 62, NoncorporateFK_2 = 62 };
+			Assert.Equal(new[] { "62" }, await Column(search.Search(), "NoncorporateFK"));
+		}
+
 		static async Task<List<string>> Column(string sql, string column) {
 			var values = new List<string>();
 			using (SqlDataReader read = await Utils.V(sql))
