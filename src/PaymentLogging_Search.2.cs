@@ -102,21 +102,22 @@ namespace ErpWeb.Services.Models
                FROM [" + SysDataSP + @"]
                ({""SessionUserFK"":"
                + Utils.GetSessionValue(Sessions.UserEntryID) + @",""sessionID"":"""
-               + Utils.GetSessionValue(Sessions.SessionID)
-               + (EntryID_1 == null ? "" : @",""start_EntryID"":""" + Utils.valNull(EntryID_1.ToString(), true))
-               + (EntryID_2 == null ? "" : @",""end_EntryID"":""" + Utils.valNull(EntryID_2.ToString(), true))
-               + (WebGuid_1 == null ? "" : @",""start_WebGuid"":""" + Utils.valNull(WebGuid_1, false))
-               + (PaymentReference_1 == null ? "" : @",""start_PaymentReference"":""" + Utils.valNull(PaymentReference_1, false))
-               + (TransactionDate_1 == null ? "" : @",""start_TransactionDate"":""" + Utils.valNull(Utils.ToDateString(TransactionDate_1)))
-               + (TransactionDate_2 == null ? "" : @",""end_TransactionDate"":""" + Utils.valNull(Utils.ToDateString(TransactionDate_2)))
-               + (TransactionStatus_1 == null ? "" : @",""start_TransactionStatus"":""" + Utils.valNull(TransactionStatus_1.ToString(), true))
-               + (PaymentGatewayFK_1 == null ? "" : @",""start_PaymentGatewayFK"":""" + Utils.valNull(PaymentGatewayFK_1.ToString(), true))
-               + (PaymentGatewayFK_2 == null ? "" : @",""end_PaymentGatewayFK"":""" + Utils.valNull(PaymentGatewayFK_2.ToString(), true))
-               + (PaymentMethodFK_1 == null ? "" : @",""start_PaymentMethodFK"":""" + Utils.valNull(PaymentMethodFK_1.ToString(), true))
-               + (PaymentMethodFK_2 == null ? "" : @",""end_PaymentMethodFK"":""" + Utils.valNull(PaymentMethodFK_2.ToString(), true))
-               + (Notes_1 == null ? "" : @",""start_Notes"":""" + Utils.valNull(Notes_1, false))
-               + (ResponseCode_1 == null ? "" : @",""start_ResponseCode"":""" + Utils.valNull(ResponseCode_1, false))
-               + (ResponseDescription_1 == null ? "" : @",""start_ResponseDescription"":""" + Utils.valNull(ResponseDescription_1, false));
+               + Utils.GetSessionValue(Sessions.SessionID) + @""""
+               + (EntryID_1 == null ? "" : @",""start_EntryID"":""" + Utils.valNull(EntryID_1.ToString(), true) + @"""")
+               + (EntryID_2 == null ? "" : @",""end_EntryID"":""" + Utils.valNull(EntryID_2.ToString(), true) + @"""")
+               + (WebGuid_1 == null ? "" : @",""start_WebGuid"":""" + Utils.valNull(WebGuid_1, false) + @"""")
+               + (PaymentReference_1 == null ? "" : @",""start_PaymentReference"":""" + Utils.valNull(PaymentReference_1, false) + @"""")
+               + (TransactionDate_1 == null ? "" : @",""start_TransactionDate"":""" + Utils.valNull(Utils.ToDateString(TransactionDate_1)) + @"""")
+               + (TransactionDate_2 == null ? "" : @",""end_TransactionDate"":""" + Utils.valNull(Utils.ToDateString(TransactionDate_2)) + @"""")
+               + (TransactionStatus_1 == null ? "" : @",""start_TransactionStatus"":""" + Utils.valNull(TransactionStatus_1.ToString(), true) + @"""")
+               + (PaymentGatewayFK_1 == null ? "" : @",""start_PaymentGatewayFK"":""" + Utils.valNull(PaymentGatewayFK_1.ToString(), true) + @"""")
+               + (PaymentGatewayFK_2 == null ? "" : @",""end_PaymentGatewayFK"":""" + Utils.valNull(PaymentGatewayFK_2.ToString(), true) + @"""")
+               + (PaymentMethodFK_1 == null ? "" : @",""start_PaymentMethodFK"":""" + Utils.valNull(PaymentMethodFK_1.ToString(), true) + @"""")
+               + (PaymentMethodFK_2 == null ? "" : @",""end_PaymentMethodFK"":""" + Utils.valNull(PaymentMethodFK_2.ToString(), true) + @"""")
+               + (Notes_1 == null ? "" : @",""start_Notes"":""" + Utils.valNull(Notes_1, false) + @"""")
+               + (ResponseCode_1 == null ? "" : @",""start_ResponseCode"":""" + Utils.valNull(ResponseCode_1, false) + @"""")
+               + (ResponseDescription_1 == null ? "" : @",""start_ResponseDescription"":""" + Utils.valNull(ResponseDescription_1, false) + @"""")
+               + @"})";
     }
   }
 }
