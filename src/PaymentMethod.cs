@@ -97,7 +97,8 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(false)
 				.Replace("?", "")
 				.Replace("&&&", "")
-				.Replace("&", "");
+				.Replace("&", "")
+				.Replace("\n}", "");
 		}
 
 		#endregion View
