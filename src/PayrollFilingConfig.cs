@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
                 Utils.urlParamBool + "UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 Utils.urlParamBool + "SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
                 (EntryID_1.HasValue ? Utils.urlParamBool + "EntryID=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                (EntryID_2.HasValue ? Utils.urlParamBool + "EntryID=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                (EntryID_2.HasValue ? Utils.urlParamBool + "EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (PayrollItemName_1 != null ? Utils.urlParamBool + "PayrollItemName=" + Utils.valNull(PayrollItemName_1, false) : "");
         }
         #endregion
