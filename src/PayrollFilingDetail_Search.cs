@@ -29,15 +29,15 @@ namespace ErpWeb.Services.Models
 
       public string Search() => 
          $"EXECUTE {SysDataSP} {Sessions.UserEntryID.GetSessionValue()}, {Sessions.SessionID.GetSessionValue()}"+
-         $"{(EntryID_1.HasValue ? " ,"+EntryID_1.ToString().valNull(true) : "" )}"+
-         $"{(EntryID_2 == null  ? "" : ","+EntryID_2.ToString().valNull(true) )}"+
-         $"{(PayrollFilingFK_1 == null  ? "" : ","+PayrollFilingFK_1.ToString().valNull(true) )}"+
-         $"{(PayrollFilingFK_2 == null  ? "" : ","+PayrollFilingFK_2.ToString().valNull(true) )}"+
-         $"{(Staff_1 == null  ? "" : ","+Staff_1.ToString().valNull(true) )}"+
-         $"{(Staff_2 == null  ? "" : ","+Staff_2.ToString().valNull(true) )}"+
-         $"{(PayrollItemFK_1 == null  ? "" : ","+PayrollItemFK_1.ToString().valNull(true) )}"+
-         $"{(PayrollItemFK_2 == null  ? "" : ","+PayrollItemFK_2.ToString().valNull(true) )}"+
-         $"{(PayAmount_1 == null  ? "" : ","+PayAmount_1.ToString().valNull(true) )}"+
-         $"{(PayAmount_2 == null  ? "" : ","+PayAmount_2.ToString().valNull(true) )}";
+         $"{(EntryID_1.HasValue ? " ,"+EntryID_1.ToString().valNull(true) : ",NULL" )}"+
+         $"{(EntryID_2 == null  ? ",NULL" : ","+EntryID_2.ToString().valNull(true) )}"+
+         $"{(PayrollFilingFK_1 == null  ? ",NULL" : ","+PayrollFilingFK_1.ToString().valNull(true) )}"+
+         $"{(PayrollFilingFK_2 == null  ? ",NULL" : ","+PayrollFilingFK_2.ToString().valNull(true) )}"+
+         $"{(Staff_1 == null  ? ",NULL" : ","+Staff_1.ToString().valNull(true) )}"+
+         $"{(Staff_2 == null  ? ",NULL" : ","+Staff_2.ToString().valNull(true) )}"+
+         $"{(PayrollItemFK_1 == null  ? ",NULL" : ","+PayrollItemFK_1.ToString().valNull(true) )}"+
+         $"{(PayrollItemFK_2 == null  ? ",NULL" : ","+PayrollItemFK_2.ToString().valNull(true) )}"+
+         $"{(PayAmount_1 == null  ? ",NULL" : ","+PayAmount_1.ToString().valNull(true) )}"+
+         $"{(PayAmount_2 == null  ? ",NULL" : ","+PayAmount_2.ToString().valNull(true) )}";
    }
 }
