@@ -141,7 +141,7 @@ BillDetailsFK
 ,EntryUserFK
 ,dbo.fnForDropDown(3800,EntryUserFK) EntryUserFK_VAL
 ,EntryDate
-,fnSYS_UserEntryIDFormatted(EntryUserFK, '3') AddUserName
+,dbo.fnSYS_UserEntryIDFormatted(EntryUserFK, '3') AddUserName
 FROM PayrollFiling
 WHERE 1 = 1
 
@@ -157,9 +157,9 @@ WHERE 1 = 1
             string _q = SysDataSP;
 
             // Inserts the current user and session ids from the session into the text and calls
-            // spSYS_CheckUserRowAccess with them. The filter conditions below are appended after
-            // this block, so they follow it in the returned text.
-            _q += @"
+            // spSYS_CheckUserRowAccess with them. This block is appended after the filter
+            // conditions below, so it follows them in the returned text.
+            string _access = @"
 			DECLARE @UserID BIGINT       
 			SET @UserID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Int64") + @"
             
@@ -203,6 +203,7 @@ WHERE 1 = 1
             _q = _q + ((BillDetailsFK_1 == null) ? "" : " AND BillDetailsFK >= " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true));
 
             _q = _q + ((BillDetailsFK_2 == null) ? "" : " AND BillDetailsFK <= " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true));
+            _q += _access;
             return _q;
 
         }
