@@ -163,8 +163,8 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + "'<CriteriaBegin/>" +
                 Utils.urlParamBool + "UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 Utils.urlParamBool + "SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-                (EntryID_1.HasValue ? Utils.urlParamBool + "EntryID=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                (EntryID_2.HasValue ? Utils.urlParamBool + "EntryID=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                (EntryID_1.HasValue ? Utils.Sep + "EntryID" + Utils.Sep0 + ">=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                (EntryID_2.HasValue ? Utils.Sep + "EntryID" + Utils.Sep0 + "<=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (PensionGroupFK_1.HasValue ? Utils.Sep + "PensionGroupFK" + Utils.Sep0 + ">=" + Utils.valNull(PensionGroupFK_1.ToString(), true) : "") +
                 (PensionGroupFK_2.HasValue ? Utils.Sep + "PensionGroupFK" + Utils.Sep0 + "<=" + Utils.valNull(PensionGroupFK_2.ToString(), true) : "") +
                 (Amount_1.HasValue ? Utils.Sep + "Amount" + Utils.Sep0 + ">=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
