@@ -108,24 +108,29 @@ namespace ErpWeb.Services.Models
 
         public String ToStringJson(Boolean withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&#x2B;", "+").Replace("\\", @"\\").Replace("\r", "\\r").Replace("\n", "\\n");
+            return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&#x2B;", "+").Replace("\r", "\\r").Replace("\n", "\\n");
+        }
+
+        private static String JsonEscape(String value)
+        {
+            return value.Replace("\\", @"\\").Replace("\"", "\\\"");
         }
 
         public String ToStringUrlParameters(Boolean withParents = false)
         {
             return "{" +
                 ((EntryID >= 1) ? ("\"EntryID\":\"" + EntryID + "\",") : "\"EntryID\":null,") +
-                ((String.IsNullOrEmpty(PdfFileName)) ? "\"PdfFileName\":null," : "\"PdfFileName\":\"" + PdfFileName + "\",") +
-                ((String.IsNullOrEmpty(FileVersion)) ? "\"FileVersion\":null," : "\"FileVersion\":\"" + FileVersion + "\",") +
-                ((String.IsNullOrEmpty(DownloadLink)) ? "\"DownloadLink\":null," : "\"DownloadLink\":\"" + DownloadLink + "\",") +
-                ((String.IsNullOrEmpty(Notes)) ? "\"Notes\":null," : "\"Notes\":\"" + Notes + "\",") +
+                ((String.IsNullOrEmpty(PdfFileName)) ? "\"PdfFileName\":null," : "\"PdfFileName\":\"" + JsonEscape(PdfFileName) + "\",") +
+                ((String.IsNullOrEmpty(FileVersion)) ? "\"FileVersion\":null," : "\"FileVersion\":\"" + JsonEscape(FileVersion) + "\",") +
+                ((String.IsNullOrEmpty(DownloadLink)) ? "\"DownloadLink\":null," : "\"DownloadLink\":\"" + JsonEscape(DownloadLink) + "\",") +
+                ((String.IsNullOrEmpty(Notes)) ? "\"Notes\":null," : "\"Notes\":\"" + JsonEscape(Notes) + "\",") +
                 ((!CreatedBy.HasValue) ? "\"CreatedBy\":null," : "\"CreatedBy\":\"" + CreatedBy + "\",") +
                 ((!CreatedOn.HasValue) ? "\"CreatedOn\":null," : "\"CreatedOn\":\"" + CreatedOn + "\",") +
                 ((!UpdatedBy.HasValue) ? "\"UpdatedBy\":null," : "\"UpdatedBy\":\"" + UpdatedBy + "\",") +
                 ((!UpdatedOn.HasValue) ? "\"UpdatedOn\":null," : "\"UpdatedOn\":\"" + UpdatedOn + "\",") +
                 "\"IsDeleted\":" + IsDeleted.ToString() + "," +
                 "\"SysRowVersion\":" + SysRowVersion + "," +
-                ((String.IsNullOrEmpty(InstructionsLink)) ? "\"InstructionsLink\":null," : "\"InstructionsLink\":\"" + InstructionsLink + "\",") +
+                ((String.IsNullOrEmpty(InstructionsLink)) ? "\"InstructionsLink\":null," : "\"InstructionsLink\":\"" + JsonEscape(InstructionsLink) + "\",") +
                 ((!FieldCount.HasValue) ? "\"FieldCount\":null," : "\"FieldCount\":\"" + FieldCount + "\"," )+
                 "}";
         }
