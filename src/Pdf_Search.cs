@@ -78,9 +78,15 @@ namespace ErpWeb.Services.Models
                   (!EntryID_1.HasValue ? "" : " ,@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                   (!EntryID_2.HasValue ? "" : " ,@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                   (PdfFileName_1 == null ? "" : " ,@PdfFileName_1 = " + Utils.valNull(PdfFileName_1.ToString(), false)) +
+                  (PdfFileName_2 == null ? "" : " ,@PdfFileName_2 = " + Utils.valNull(PdfFileName_2.ToString(), false)) +
                   (FileVersion_1 == null ? "" : " ,@FileVersion_1 = " + Utils.valNull(FileVersion_1.ToString(), false)) +
+                  (FileVersion_2 == null ? "" : " ,@FileVersion_2 = " + Utils.valNull(FileVersion_2.ToString(), false)) +
                   (DownloadLink_1 == null ? "" : " ,@DownloadLink_1 = " + Utils.valNull(DownloadLink_1.ToString(), false)) +
+                  (DownloadLink_2 == null ? "" : " ,@DownloadLink_2 = " + Utils.valNull(DownloadLink_2.ToString(), false)) +
+                  (Notes_1 == null ? "" : " ,@Notes_1 = " + Utils.valNull(Notes_1.ToString(), false)) +
+                  (Notes_2 == null ? "" : " ,@Notes_2 = " + Utils.valNull(Notes_2.ToString(), false)) +
                   (InstructionsLink_1 == null ? "" : " ,@InstructionsLink_1 = " + Utils.valNull(InstructionsLink_1.ToString(), false)) +
+                  (InstructionsLink_2 == null ? "" : " ,@InstructionsLink_2 = " + Utils.valNull(InstructionsLink_2.ToString(), false)) +
                   (!FieldCount_1.HasValue ? "" : " ,@FieldCount_1 = " + Utils.valNull(FieldCount_1.ToString(), true))+
                   (!FieldCount_2.HasValue ? "" : " ,@FieldCount_2 = " + Utils.valNull(FieldCount_2.ToString(), true))
               ;
