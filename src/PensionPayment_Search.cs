@@ -96,6 +96,7 @@ namespace ErpWeb.Services.Models
                     + (PaidDate_1 == null ? "" : ", @PaidDate_1=" + Utils.valNull(Utils.ToDateString(PaidDate_1)))
                     + (PaidDate_2 == null ? "" : ", @PaidDate_2=" + Utils.valNull(Utils.ToDateString(PaidDate_2)))
                     + (PaymentRef_1 == null ? "" : ", @PaymentRef_1=" + Utils.valNull(PaymentRef_1, false))
+                    + (PaymentRef_2 == null ? "" : ", @PaymentRef_2=" + Utils.valNull(PaymentRef_2, false))
                 ;
         }
         #endif
