@@ -90,18 +90,18 @@ namespace ErpWeb.Services.Models
                + @"{"
                + ((EntryID < 1) ? "" :        @"""EntryID"":" + EntryID.ToString() + @",")
                + ((PensionerVerificationFK < 1) ? "" : (withParents ? @"""PensionerVerificationPensionerVerificationFK"":" + PensionerVerificationPensionerVerificationFK.ToStringUrlParameters(withParents) + @",": @"""PensionerVerificationFK"":" + PensionerVerificationFK.ToString() + @","))
-               + ((string.IsNullOrEmpty(Filename)) ? "" :      @"""Filename"":""" + Filename + @",")
+               + ((string.IsNullOrEmpty(Filename)) ? "" :      @"""Filename"":""" + Filename + @""",")
                + ((FileSize == null) ? "" :        @"""FileSize"":" + FileSize.ToString() + @",")
-               + ((string.IsNullOrEmpty(MimeType)) ? "" :      @"""MimeType"":""" + MimeType + @",")
-               + ((string.IsNullOrEmpty(Notes)) ? "" :      @"""Notes"":""" + Notes + @",")
+               + ((string.IsNullOrEmpty(MimeType)) ? "" :      @"""MimeType"":""" + MimeType + @""",")
+               + ((string.IsNullOrEmpty(Notes)) ? "" :      @"""Notes"":""" + Notes + @""",")
                + ((AttachmentType == null) ? "" : (withParents ? @"""PensionerVerificationAttachmentTypeAttachmentType"":" + PensionerVerificationAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + @",": @"""AttachmentType"":" + AttachmentType.ToString() + @","))
                + ((CreatedBy == null) ? "" :        @"""CreatedBy"":" + CreatedBy.ToString() + @",")
-               + ((CreatedOn == null) ? "" :      @"""CreatedOn"":""" + CreatedOn.ToString() + @",")
+               + ((CreatedOn == null) ? "" :      @"""CreatedOn"":""" + CreatedOn.ToString() + @""",")
                + ((UpdatedBy == null) ? "" :        @"""UpdatedBy"":" + UpdatedBy.ToString() + @",")
-               + ((UpdatedOn == null) ? "" :      @"""UpdatedOn"":""" + UpdatedOn.ToString() + @",")
+               + ((UpdatedOn == null) ? "" :      @"""UpdatedOn"":""" + UpdatedOn.ToString() + @""",")
                + @"""IsDeleted"":" + IsDeleted.ToString() + @","
                + @"""SysRowVersion"":" + SysRowVersion.ToString() + @","
-               + ((string.IsNullOrEmpty(SysRef)) ? "" :       @"""SysRef"":""" + SysRef + @",")
+               + ((string.IsNullOrEmpty(SysRef)) ? "" :       @"""SysRef"":""" + SysRef + @""",")
                + @"}"
             ;
         }
