@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 
@@ -207,7 +208,7 @@ namespace ErpWeb.Services.Models
             + (!this.Bin.HasValue ? "" : @"&Bin=" + Bin + @"")
             + (@"&IsCardTypeDebit=" + this.IsCardTypeDebit + @"")
             + (string.IsNullOrEmpty(this.CardCategory) ? "" : @"&CardCategory=" + CardCategory + @"")
-            + (!this.IssuerFK.HasValue ? "" : withParents ? @"&BankIssuerFK=" + BankIssuerFK.ToStringUrlParameters(withParents) : @"&IssuerFK=" + IssuerFK + @"")
+            + (!this.IssuerFK.HasValue ? "" : withParents ? @"&BankIssuerFK=" + BankIssuerFK?.ToStringUrlParameters(withParents) : @"&IssuerFK=" + IssuerFK + @"")
             + (!this.IssuerCountryFK.HasValue ? "" : withParents ? @"&AddressCountryIssuerCountryFK=" + AddressCountryIssuerCountryFK.ToStringUrlParameters(withParents) : @"&IssuerCountryFK=" + IssuerCountryFK + @"")
             + (string.IsNullOrEmpty(this.ProductID) ? "" : @"&ProductID=" + ProductID + @"")
             + (string.IsNullOrEmpty(this.ProductType) ? "" : @"&ProductType=" + ProductType + @"")
@@ -237,7 +238,9 @@ namespace ErpWeb.Services.Models
         //get sel with foreign key filters
         public virtual async Task<ICollection<PgPayment>> PgPaymentPgSourceFKs(string sqlFilter = "") 
         {
-            string myFilter = sqlFilter.Trim() == "" ? sqlFilter : (sqlFilter.Trim().ToLower().StartsWith("where") ? "" : "AND ") + sqlFilter;
+            string trimmedFilter = sqlFilter.Trim();
+            string lowerFilter = trimmedFilter.ToLower();
+            string myFilter = trimmedFilter == "" ? "" : " AND " + (lowerFilter.StartsWith("where") ? trimmedFilter.Substring(5) : lowerFilter.StartsWith("and ") ? trimmedFilter.Substring(3) : trimmedFilter);
             return await DTO.PgPayment(@"SELECT * FROM tbPgPayment WHERE IsDeleted = 0" + "  and PgSourceFK = " + this.EntryID + myFilter + @" ");
         }//get server side lookups
 
@@ -247,7 +250,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PgSource.cs
         [InverseProperty("PgSourceIssuerFKs")]
         [ForeignKey("IssuerFK")]
-        public virtual Bank BankIssuerFK { get { return (IssuerFK == null ? null : _BankIssuerFK = _BankIssuerFK ?? DTO.Bank_X(@" where Bank.IsDeleted = 0" + "  and Bank.EntryID = " + IssuerFK)[0]); } }
+        public virtual Bank BankIssuerFK { get { return (IssuerFK == null ? null : _BankIssuerFK = _BankIssuerFK ?? DTO.Bank_X(@" where Bank.IsDeleted = 0" + "  and Bank.EntryID = " + IssuerFK).FirstOrDefault()); } }
         #endif
 
         #if REPEAT // built in PgSource.cs
