@@ -23,8 +23,8 @@ namespace ErpWeb.Services.Models
             return "" + SysDataSP
                 + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + (EntryID_1 == null ? "" : "@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : "@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
+                + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (Id_1 == null ? "" : ",@Id_1=" + Utils.valNull(Id_1, false))
                 + (Type_1 == null ? "" : ",@Type_1=" + Utils.valNull(Type_1, false))
                 + (BillingAddress_1 == null ? "" : ",@BillingAddress_1=" + Utils.valNull(BillingAddress_1, false))
