@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                 return "EXEC " + SysDataSP + " @_CreatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID) //audit trail
                     + " ,@_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
                     + " ,@_Search = " + Utils.valNull(search)
-                    + " ,@_CurrentRowKeyID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+                    + " ,@_CurrentNextRowKeyID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
             }       //RowNext
 
         #endregion      //#region Search  
