@@ -83,6 +83,9 @@ namespace ErpWeb.Services.Models
                 ) +
                 ( IsFinancingConfirmed_1 == null ? "" :
                 ", @IsFinancingConfirmed_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IsFinancingConfirmed_1.ToString(), true) 
+                ) +
+                ( IsFinancingConfirmed_2 == null ? "" :
+                ", @IsFinancingConfirmed_2 = " + ErpWeb.Services.MyCode.Utils.valNull(IsFinancingConfirmed_2.ToString(), true) 
                 )
             ;
         }
