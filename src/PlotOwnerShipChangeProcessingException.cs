@@ -35,21 +35,27 @@ namespace ErpWeb.Services.Models
                  (ExceptionTypeFK >= 1 ? (withParents ? "'exceptionType':" + ExceptionTypeExceptionTypeFK.ToStringUrlParameters(withParents) + "," : "'exceptionType':'" + ExceptionTypeFK.ToString() + "'," ) : "") +
                   "'dateRaised':'" + DateRaised.ToString() + "'," +
                   (!DateResolved.HasValue ? "'dateResolved':null" : "'dateResolved':'" + DateResolved.ToString() + "'") + "," +
-                  (string.IsNullOrEmpty(ExceptionNotes) ? "'exceptionNotes':null" : "'exceptionNotes':'" + ExceptionNotes + "'") + "," +
-                  (string.IsNullOrEmpty(ResolutionNotes) ? "'resolutionNotes':null" : "'resolutionNotes':'" + ResolutionNotes + "'") + "," +
+                  (string.IsNullOrEmpty(ExceptionNotes) ? "'exceptionNotes':null" : "'exceptionNotes':'" + JsonText(ExceptionNotes) + "'") + "," +
+                  (string.IsNullOrEmpty(ResolutionNotes) ? "'resolutionNotes':null" : "'resolutionNotes':'" + JsonText(ResolutionNotes) + "'") + "," +
                   (!CreatedBy.HasValue ? "'createdBy':null" : "'createdBy':'" + CreatedBy.ToString() + "'") + "," +
                   (!CreatedOn.HasValue ? "'createdOn':null" : "'createdOn':'" + CreatedOn.ToString() + "'") + "," +
                   (!UpdatedBy.HasValue ? "'updatedBy':null" : "'updatedBy':'" + UpdatedBy.ToString() + "'") + "," +
                   (!UpdatedOn.HasValue ? "'updatedOn':null" : "'updatedOn':'" + UpdatedOn.ToString() + "'") + "," +
                   "'isDeleted':'" + IsDeleted.ToString() + "'," +
                   "'sysRowVersion':'" + SysRowVersion.ToString() + "'" + "," +
-                  (string.IsNullOrEmpty(SysRef) ? "'sysRef':null" : "'sysRef':'" + SysRef + "'") + "," +
+                  (string.IsNullOrEmpty(SysRef) ? "'sysRef':null" : "'sysRef':'" + JsonText(SysRef) + "'") +
              "}";
         }
 
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("'", "");
+        }
+
+        private static string JsonText(string value)
+        {
+            string escaped = JsonConvert.ToString(value);
+            return escaped.Substring(1, escaped.Length - 2).Replace("\\\"", "\\u0022").Replace("'", "\\u0027");
         }
 
         private static string _SysDataSP = "spSysData2";
