@@ -71,20 +71,20 @@ namespace ErpWeb.Services.Models
         {
             return "{" +
 
-		$"\"EntryID\":{(EntryID < 1 ? "null" : EntryID.ToString()+", ")}" +
-		$"\"PlotOwnerShipChangeFK\":{(PlotOwnerShipChangeFK < 1 ? "null" : (withParents ? "plotOwnerShipChangeFK\":" + PlotOwnershipChangePlotOwnerShipChangeFK.ToStringUrlParameters(withParents) + ", " : PlotOwnerShipChangeFK.ToString()+", "))}" +
-		$"\"PlotOwnerShipChangeProcessingActionFK\":{(PlotOwnerShipChangeProcessingActionFK < 1 ? "null" : (withParents ? "plotOwnerShipChangeProcessingActionFK\":" + PlotOwnerShipChangeProcessingActionPlotOwnerShipChangeProcessingActionFK.ToStringUrlParameters(withParents) + ", " : PlotOwnerShipChangeProcessingActionFK.ToString()+", "))}" +
-		$"\"ActionBy\":{(ActionBy < 1 ? "null" : (withParents ? "actionBy\":" + EmployeeActionBy.ToStringUrlParameters(withParents) + ", " : ActionBy.ToString()+", "))}" +
+		$"\"EntryID\":{(EntryID < 1 ? "null, " : EntryID.ToString()+", ")}" +
+		$"\"PlotOwnerShipChangeFK\":{(PlotOwnerShipChangeFK < 1 ? "null, " : (withParents ? PlotOwnershipChangePlotOwnerShipChangeFK.ToStringUrlParameters(withParents) + ", " : PlotOwnerShipChangeFK.ToString()+", "))}" +
+		$"\"PlotOwnerShipChangeProcessingActionFK\":{(PlotOwnerShipChangeProcessingActionFK < 1 ? "null, " : (withParents ? PlotOwnerShipChangeProcessingActionPlotOwnerShipChangeProcessingActionFK.ToStringUrlParameters(withParents) + ", " : PlotOwnerShipChangeProcessingActionFK.ToString()+", "))}" +
+		$"\"ActionBy\":{(ActionBy < 1 ? "null, " : (withParents ? EmployeeActionBy.ToStringUrlParameters(withParents) + ", " : ActionBy.ToString()+", "))}" +
 		$"\"DateStarted\":\"{DateStarted.ToString()}\"," +
-		$"\"DateCompleted\":{(!DateCompleted.HasValue ? "null" : "\"" + DateCompleted.ToString()+"\", ")}" +
-		$"\"Notes\":{(string.IsNullOrEmpty(Notes) ? "null" : "\"" + Notes + "\", ")}" + 
-		$"\"CreatedBy\":{(!CreatedBy.HasValue ? "null" : "\"" + CreatedBy.ToString()+"\", ")}" +
-		$"\"CreatedOn\":{(!CreatedOn.HasValue ? "null" : "\"" + CreatedOn.ToString()+"\", ")}" +
-		$"\"UpdatedBy\":{(!UpdatedBy.HasValue ? "null" : "\"" + UpdatedBy.ToString()+"\", ")}" +
-		$"\"UpdatedOn\":{(!UpdatedOn.HasValue ? "null" : "\"" + UpdatedOn.ToString()+"\", ")}" +
+		$"\"DateCompleted\":{(!DateCompleted.HasValue ? "null, " : "\"" + DateCompleted.ToString()+"\", ")}" +
+		$"\"Notes\":{(string.IsNullOrEmpty(Notes) ? "null, " : "\"" + Notes.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("'", "\\u0027") + "\", ")}" + 
+		$"\"CreatedBy\":{(!CreatedBy.HasValue ? "null, " : "\"" + CreatedBy.ToString()+"\", ")}" +
+		$"\"CreatedOn\":{(!CreatedOn.HasValue ? "null, " : "\"" + CreatedOn.ToString()+"\", ")}" +
+		$"\"UpdatedBy\":{(!UpdatedBy.HasValue ? "null, " : "\"" + UpdatedBy.ToString()+"\", ")}" +
+		$"\"UpdatedOn\":{(!UpdatedOn.HasValue ? "null, " : "\"" + UpdatedOn.ToString()+"\", ")}" +
 		$"\"IsDeleted\":\"{IsDeleted.ToString()}\"," +
 		$"\"SysRowVersion\":\"{SysRowVersion.ToString()}\", " +
-		$"\"SysRef\":{(string.IsNullOrEmpty(SysRef) ? "null" : "\"" + SysRef + "\", ")}" + 
+		$"\"SysRef\":{(string.IsNullOrEmpty(SysRef) ? "null, " : "\"" + SysRef.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("'", "\\u0027") + "\", ")}" + 
 		"}";
         }
 
