@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                 (DateStarted_2 != null ? "," + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
                 (DateCompleted_1 != null ? "," + Utils.valNull(Utils.ToDateString(DateCompleted_1)) : "") +
                 (DateCompleted_2 != null ? "," + Utils.valNull(Utils.ToDateString(DateCompleted_2)) : "") +
-                (Notes_1 != null ? "," + Utils.valNull(Notes_1, false) : "");
+                (Notes_1 != null ? "," + Utils.valNull(Notes_1, false) : "") + ")";
         }
         #endif
     }
