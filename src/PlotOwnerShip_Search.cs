@@ -39,23 +39,23 @@ namespace ErpWeb.Services.Models
         {
 		    string qry = "Exec " + SysDataSP + " @ModelName = 'PlotOwnerShip'," +
                 " @whereClause = " + "'UserID= " + Utils.GetSessionValue(Sessions.UserEntryID) + ",SessionID= " + Utils.GetSessionValue(Sessions.SessionID) +
-                (EntryID_1 == null ? "" : Utils.valNull(EntryID_1.ToString(), isStringSql : true)) +
-                (EntryID_2 == null ? "" : Utils.valNull(EntryID_2.ToString(), isStringSql : true)) +
-                (PlotFK_1 == null ? "" : Utils.valNull(PlotFK_1.ToString(), isStringSql : true)) +
-                (PlotFK_2 == null ? "" : Utils.valNull(PlotFK_2.ToString(), isStringSql : true)) +
-                (OwnerFK_1 == null ? "" : Utils.valNull(OwnerFK_1.ToString(), isStringSql : true)) +
-                (OwnerFK_2 == null ? "" : Utils.valNull(OwnerFK_2.ToString(), isStringSql : true)) +
-                (OwnershipInterestPercent_1 == null ? "" : Utils.valNull(OwnershipInterestPercent_1.ToString(), isStringSql : true)) +
-                (OwnershipInterestPercent_2 == null ? "" : Utils.valNull(OwnershipInterestPercent_2.ToString(), isStringSql : true)) +
+                (EntryID_1 == null ? "" : " and tbPlotOwnerShip.EntryID >= " + Utils.valNull(EntryID_1.ToString(), isStringSql : true)) +
+                (EntryID_2 == null ? "" : " and tbPlotOwnerShip.EntryID <= " + Utils.valNull(EntryID_2.ToString(), isStringSql : true)) +
+                (PlotFK_1 == null ? "" : " and tbPlotOwnerShip.PlotFK >= " + Utils.valNull(PlotFK_1.ToString(), isStringSql : true)) +
+                (PlotFK_2 == null ? "" : " and tbPlotOwnerShip.PlotFK <= " + Utils.valNull(PlotFK_2.ToString(), isStringSql : true)) +
+                (OwnerFK_1 == null ? "" : " and tbPlotOwnerShip.OwnerFK >= " + Utils.valNull(OwnerFK_1.ToString(), isStringSql : true)) +
+                (OwnerFK_2 == null ? "" : " and tbPlotOwnerShip.OwnerFK <= " + Utils.valNull(OwnerFK_2.ToString(), isStringSql : true)) +
+                (OwnershipInterestPercent_1 == null ? "" : " and tbPlotOwnerShip.OwnershipInterestPercent >= " + Utils.valNull(OwnershipInterestPercent_1.ToString(), isStringSql : true)) +
+                (OwnershipInterestPercent_2 == null ? "" : " and tbPlotOwnerShip.OwnershipInterestPercent <= " + Utils.valNull(OwnershipInterestPercent_2.ToString(), isStringSql : true)) +
                 (RegisteredDate_1 == null ? "" : " and cast(tbPlotOwnerShip.RegisteredDate as date) >= " + Utils.valNull(Utils.ToDateString(RegisteredDate_1))) +
                 (RegisteredDate_2 == null ? "" : " and cast(tbPlotOwnerShip.RegisteredDate as date) <= " + Utils.valNull(Utils.ToDateString(RegisteredDate_2))) +
                 (TransferDate_1 == null ? "" : " and cast(tbPlotOwnerShip.TransferDate as date) >= " + Utils.valNull(Utils.ToDateString(TransferDate_1))) +
                 (TransferDate_2 == null ? "" : " and cast(tbPlotOwnerShip.TransferDate as date) <= " + Utils.valNull(Utils.ToDateString(TransferDate_2))) +
-                (LandFeeHeaderFK_1 == null ? "" : Utils.valNull(LandFeeHeaderFK_1.ToString(), isStringSql : true)) +
-                (LandFeeHeaderFK_2 == null ? "" : Utils.valNull(LandFeeHeaderFK_2.ToString(), isStringSql : true)) +
-                (FiledByFK_1 == null ? "" : Utils.valNull(FiledByFK_1.ToString(), isStringSql : true)) +
-                (FiledByFK_2 == null ? "" : Utils.valNull(FiledByFK_2.ToString(), isStringSql : true)) +
-                (IsApprovalComplete_1 == null ? "" : Utils.valNull(IsApprovalComplete_1.ToString(), isStringSql : true));
+                (LandFeeHeaderFK_1 == null ? "" : " and tbPlotOwnerShip.LandFeeHeaderFK >= " + Utils.valNull(LandFeeHeaderFK_1.ToString(), isStringSql : true)) +
+                (LandFeeHeaderFK_2 == null ? "" : " and tbPlotOwnerShip.LandFeeHeaderFK <= " + Utils.valNull(LandFeeHeaderFK_2.ToString(), isStringSql : true)) +
+                (FiledByFK_1 == null ? "" : " and tbPlotOwnerShip.FiledByFK >= " + Utils.valNull(FiledByFK_1.ToString(), isStringSql : true)) +
+                (FiledByFK_2 == null ? "" : " and tbPlotOwnerShip.FiledByFK <= " + Utils.valNull(FiledByFK_2.ToString(), isStringSql : true)) +
+                (IsApprovalComplete_1 == null ? "" : " and tbPlotOwnerShip.IsApprovalComplete = " + Utils.valNull(IsApprovalComplete_1.ToString(), isStringSql : true)) + "'";
     		return qry;
         }
         #endif
