@@ -39,20 +39,20 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             string result = "?"
-                 + (EntryID < 1 ? "EntryID=0" : "EntryID=" + EntryID + "" + "&amp;")
+                 + (EntryID < 1 ? "EntryID=0&amp;" : "EntryID=" + EntryID + "" + "&amp;")
                  + (PlotSurveyFK < 1 ? "" : (!withParents ? "PlotSurveyFK=" + PlotSurveyFK + "" + "&amp;" : "" + this.PlotSurveyPlotSurveyFK.ToStringUrlParameters(withParents) + "&amp;"))
-                 + (string.IsNullOrEmpty(Filename) ? "Filename=" : "Filename=" + Filename + "" + "&amp;")
-                 + (!FileSize.HasValue ? "FileSize=" : "FileSize=" + FileSize + "" + "&amp;")
-                 + (string.IsNullOrEmpty(MimeType) ? "MimeType=" : "MimeType=" + MimeType + "" + "&amp;")
-                 + (string.IsNullOrEmpty(Notes) ? "Notes=" : "Notes=" + Notes + "" + "&amp;")
+                 + (string.IsNullOrEmpty(Filename) ? "Filename=&amp;" : "Filename=" + Filename + "" + "&amp;")
+                 + (!FileSize.HasValue ? "FileSize=&amp;" : "FileSize=" + FileSize + "" + "&amp;")
+                 + (string.IsNullOrEmpty(MimeType) ? "MimeType=&amp;" : "MimeType=" + MimeType + "" + "&amp;")
+                 + (string.IsNullOrEmpty(Notes) ? "Notes=&amp;" : "Notes=" + Notes + "" + "&amp;")
                  + (!AttachmentType.HasValue ? "" : (withParents ? "\"AttachmentType\": " + this.PlotSurveyAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&amp;" : "AttachmentType=" + AttachmentType + "" + "&amp;"))
-                 + (!CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy + "" + "&amp;")
-                 + (!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + CreatedOn + "" + "&amp;")
-                 + (!UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy + "" + "&amp;")
-                 + (!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn + "" + "&amp;")
+                 + (!CreatedBy.HasValue ? "CreatedBy=&amp;" : "CreatedBy=" + CreatedBy + "" + "&amp;")
+                 + (!CreatedOn.HasValue ? "CreatedOn=&amp;" : "CreatedOn=" + CreatedOn + "" + "&amp;")
+                 + (!UpdatedBy.HasValue ? "UpdatedBy=&amp;" : "UpdatedBy=" + UpdatedBy + "" + "&amp;")
+                 + (!UpdatedOn.HasValue ? "UpdatedOn=&amp;" : "UpdatedOn=" + UpdatedOn + "" + "&amp;")
                  + "IsDeleted=" + IsDeleted + "" + "&amp;"
                  + "SysRowVersion=" + SysRowVersion + "" + "&amp;"
-                 + (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "" + "&amp;")
+                 + (string.IsNullOrEmpty(SysRef) ? "SysRef=&amp;" : "SysRef=" + SysRef + "" + "&amp;")
                  + "?";
             return result;
         }
