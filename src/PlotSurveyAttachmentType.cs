@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PlotSurveyAttachmentType.2.cs
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("?", "#").Replace("&", ",").Replace("\"=\"", "\":\"").Replace("#", "{\"");
+            return ToStringUrlParameters(withParents).Replace("=", "\":\"").Replace("&amp;", "\",\"").Replace("?", "{\"") + "\"}";
         }
         #endif
 
@@ -40,13 +40,13 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             string result = "?"
-                 + (EntryID < 1 ? "EntryID=0" : "EntryID=" + EntryID + "" + "&amp;")
-                 + (!string.IsNullOrEmpty(PlotSurveyAttachmentTypeName) ? "PlotSurveyAttachmentTypeName=" + PlotSurveyAttachmentTypeName + "" + "&amp;" : "PlotSurveyAttachmentTypeName=")
+                 + (EntryID < 1 ? "EntryID=0&amp;" : "EntryID=" + EntryID + "" + "&amp;")
+                 + (!string.IsNullOrEmpty(PlotSurveyAttachmentTypeName) ? "PlotSurveyAttachmentTypeName=" + PlotSurveyAttachmentTypeName + "" + "&amp;" : "PlotSurveyAttachmentTypeName=&amp;")
                  + "IsRequired=" + IsRequired + "" + "&amp;"
-                 + (!CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy + "" + "&amp;")
-                 + (!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + CreatedOn + "" + "&amp;")
-                 + (!UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy + "" + "&amp;")
-                 + (!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn + "" + "&amp;")
+                 + (!CreatedBy.HasValue ? "CreatedBy=&amp;" : "CreatedBy=" + CreatedBy + "" + "&amp;")
+                 + (!CreatedOn.HasValue ? "CreatedOn=&amp;" : "CreatedOn=" + CreatedOn + "" + "&amp;")
+                 + (!UpdatedBy.HasValue ? "UpdatedBy=&amp;" : "UpdatedBy=" + UpdatedBy + "" + "&amp;")
+                 + (!UpdatedOn.HasValue ? "UpdatedOn=&amp;" : "UpdatedOn=" + UpdatedOn + "" + "&amp;")
                  + "IsDeleted=" + IsDeleted + "" + "&amp;"
                  + "SysRowVersion=" + SysRowVersion + "";
             return result;
