@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             "@SysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
             "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
             "@EntryID=-1 " +
-            ", @SysPageNo=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @SysPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            ", @SysSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @SysPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             "@SysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
             "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
             "@EntryID=-1 " +
-            ", @SysPageNo=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysMove=0, @SysID=" + id.ToString(CultureInfo.InvariantCulture);
+            ", @SysSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysMove=0, @SysID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             "@SysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
             "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
             "@EntryID=-1 " +
-            ", @SysPageNo=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysMove=1, @SysID=" + id.ToString(CultureInfo.InvariantCulture);
+            ", @SysSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysMove=1, @SysID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             "@SysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
             "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
             "@EntryID=-1 " +
-            ", @SysPageNo=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysMove=10, @SysID=" + id.ToString(CultureInfo.InvariantCulture);
+            ", @SysSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysMove=10, @SysID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             "@SysUserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
             "@SysSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " +
             "@EntryID=-1 " +
-            ", @SysPageNo=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysMove=11, @SysID=" + id.ToString(CultureInfo.InvariantCulture);
+            ", @SysSearch=" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @SysMove=11, @SysID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public override string ToString()
         {
@@ -108,8 +108,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", ",").Replace("=", ":")
-                .Replace("SysRowVersion", "\"SysRowVersion\"").Replace("Sys_Age", "\"Sys_Age\"");
+            return ToStringUrlParameters(withParents).Replace("?", "{\"").Replace("&", "\",\"").Replace("=", "\":\"") + "\"}";
         }
 
         public string ToStringUrlParameters(bool withParents = false)
