@@ -69,14 +69,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Poll.2.cs
         public string Search()
         {
-            string returnString = "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID));
-            returnString = returnString + (!EntryID_1.HasValue ? "" : " " + Utils.valNull(EntryID_1.ToString(), true));
-            returnString = returnString + (!EntryID_2.HasValue ? "" : " " + Utils.valNull(EntryID_2.ToString(), true));
-            returnString = returnString + (PollName_1 == null ? "" : ", ' " + Utils.valNull(PollName_1));
-            returnString = returnString + (!StartDate_1.HasValue ? "" : ", ' " + Utils.valNull(Utils.ToDateString(StartDate_1)));
-            returnString = returnString + (!StartDate_2.HasValue ? "" : ", ' " + Utils.valNull(Utils.ToDateString(StartDate_2)));
-            returnString = returnString + (!EndDate_1.HasValue ? "" : ", ' " + Utils.valNull(Utils.ToDateString(EndDate_1)));
-            returnString = returnString + (!EndDate_2.HasValue ? "" : ", ' " + Utils.valNull(Utils.ToDateString(EndDate_2)));
+            string returnString = "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "'";
+            returnString = returnString + (!EntryID_1.HasValue ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true));
+            returnString = returnString + (!EntryID_2.HasValue ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true));
+            returnString = returnString + (PollName_1 == null ? "" : ", " + Utils.valNull(PollName_1));
+            returnString = returnString + (!StartDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(StartDate_1)));
+            returnString = returnString + (!StartDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(StartDate_2)));
+            returnString = returnString + (!EndDate_1.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(EndDate_1)));
+            returnString = returnString + (!EndDate_2.HasValue ? "" : ", " + Utils.valNull(Utils.ToDateString(EndDate_2)));
 
             return returnString;
         }
