@@ -50,11 +50,11 @@ namespace ErpWeb.Services.Models
             return " exec " + SysDataSP
                 + " @UserID = " + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID)
-                + (EntryID_1.HasValue ? (", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
-                + (EntryID_2.HasValue ? (", @EntryID=" + Utils.valNull(EntryID_2.ToString(), true)) : "")
+                + (EntryID_1.HasValue ? (", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
+                + (EntryID_2.HasValue ? (", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "")
                 + (PortLocationName_1 == null ? "" : ", @PortLocationName=" + Utils.valNull(PortLocationName_1))
-                + (AddressLocationFK_1.HasValue ? (", @AddressLocationFK=" + Utils.valNull(AddressLocationFK_1.ToString(), true)) : "")
-                + (AddressLocationFK_2.HasValue ? (", @AddressLocationFK=" + Utils.valNull(AddressLocationFK_2.ToString(), true)) : "")
+                + (AddressLocationFK_1.HasValue ? (", @AddressLocationFK_1=" + Utils.valNull(AddressLocationFK_1.ToString(), true)) : "")
+                + (AddressLocationFK_2.HasValue ? (", @AddressLocationFK_2=" + Utils.valNull(AddressLocationFK_2.ToString(), true)) : "")
                 ;
         }
         #endregion functions
