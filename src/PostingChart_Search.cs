@@ -104,10 +104,10 @@ namespace ErpWeb.Services.Models
 		}
 
 		/// <summary>
-		/// The default value already ends in "?sid=", and Search places it directly after "sp=".
+		/// The default value is the bare procedure name, and Search places it directly after "sp=".
 		/// The session id from the session then follows as a separate "&amp;sid=" pair.
 		/// </summary>
-		string _SysDataSP = "GetPostingChart" + "?sid=";
+		string _SysDataSP = "GetPostingChart";
 		public string SysDataSP
 		{
 			// Only the getter is private. Other code can replace the stored-procedure name but
