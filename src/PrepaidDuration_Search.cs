@@ -57,6 +57,7 @@ namespace ErpWeb.Services.Models
                        + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                        + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                        + (PrepaidDurationName_1 == null ? "" : ", @PrepaidDurationName_1=" + Utils.valNull(PrepaidDurationName_1, false))
+                       + (PrepaidDurationName_2 == null ? "" : ", @PrepaidDurationName_2=" + Utils.valNull(PrepaidDurationName_2, false))
                        + (!DurationInMonths_1.HasValue ? "" : ", @DurationInMonths_1=" + Utils.valNull(DurationInMonths_1.ToString(), true))
                        + (!DurationInMonths_2.HasValue ? "" : ", @DurationInMonths_2=" + Utils.valNull(DurationInMonths_2.ToString(), true))
 
