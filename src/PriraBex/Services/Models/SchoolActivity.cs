@@ -61,13 +61,13 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		public string ToStringJson(bool withParents = true)
 		{
-			string sFilter = this.ToStringUrlParameters(withParents)
+			string sFilter = this.ToStringUrlParameters(withParents).TrimEnd('&')
 				.Replace("\"", "")
 				.Replace("?", "")
-				.Replace(": ", "\":\"")
-				.Replace(", ", "\",\"")
-				.Replace("=", "");
-			return sFilter;
+				.Replace("=", "\":\"")
+				.Replace("&", "\",\"")
+				.Replace("'", "");
+			return "{\"" + sFilter + "\"}";
 		}
 		
 		/// <summary>
