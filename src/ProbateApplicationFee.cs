@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){
                 sqlFilter = "and " + sqlFilter;
             }
-            var recs = await DTO.ProbateRegistrationPayment("Exec sProbateRegistrationPayment_RowsForProbateApplicationFee " + this.EntryID + sqlFilter + "");
+            var recs = await DTO.ProbateRegistrationPayment("Exec sProbateRegistrationPayment_RowsForProbateApplicationFee " + this.EntryID + " " + sqlFilter + "");
             var List = recs as List<ProbateRegistrationPayment>;
             return List;
         }
