@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             return "&SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + (EntryID_1.HasValue ? "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
-                + (ProbateAssetsLandFK_1.HasValue ? "&ProbateAssetsLandFK_1=" + Utils.valNull(ProbateAssetsLandFK_1.ToString(), true) : "") + (ProbateAssetsLandFK_2.HasValue ? "&ProbateAssetsLand_2=" + Utils.valNull(ProbateAssetsLandFK_2.ToString(), true) : "")
+                + (ProbateAssetsLandFK_1.HasValue ? "&ProbateAssetsLandFK_1=" + Utils.valNull(ProbateAssetsLandFK_1.ToString(), true) : "") + (ProbateAssetsLandFK_2.HasValue ? "&ProbateAssetsLandFK_2=" + Utils.valNull(ProbateAssetsLandFK_2.ToString(), true) : "")
                 + (ProbateRelativesFK_1.HasValue ? "&ProbateRelativesFK_1=" + Utils.valNull(ProbateRelativesFK_1.ToString(), true) : "") + (ProbateRelativesFK_2.HasValue ? "&ProbateRelativesFK_2=" + Utils.valNull(ProbateRelativesFK_2.ToString(), true) : "")
                 + (AmountDue_1.HasValue ? "&AmountDue_1=" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (AmountDue_2.HasValue ? "&AmountDue_2=" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 ;
