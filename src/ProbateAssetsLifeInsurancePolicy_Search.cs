@@ -29,11 +29,11 @@ namespace ErpWeb.Services.Models
             return "&SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + (EntryID_1.HasValue ? "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
-                + (ProbateFK_1.HasValue ? "&ProbateFK_1=" + Utils.valNull(ProbateFK_1.ToString(), true) : "") + (ProbateFK_2.HasValue ? "&Probate_2=" + Utils.valNull(ProbateFK_2.ToString(), true) : "")
-                + (CorporateFK_1.HasValue ? "&CorporateFK_1=" + Utils.valNull(CorporateFK_1.ToString(), true) : "") + (CorporateFK_2.HasValue ? "&Corporate_2=" + Utils.valNull(CorporateFK_2.ToString(), true) : "")
+                + (ProbateFK_1.HasValue ? "&ProbateFK_1=" + Utils.valNull(ProbateFK_1.ToString(), true) : "") + (ProbateFK_2.HasValue ? "&ProbateFK_2=" + Utils.valNull(ProbateFK_2.ToString(), true) : "")
+                + (CorporateFK_1.HasValue ? "&CorporateFK_1=" + Utils.valNull(CorporateFK_1.ToString(), true) : "") + (CorporateFK_2.HasValue ? "&CorporateFK_2=" + Utils.valNull(CorporateFK_2.ToString(), true) : "")
                 + (CurrentValuation_1.HasValue ? "&CurrentValuation_1=" + Utils.valNull(CurrentValuation_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (CurrentValuation_2.HasValue ? "&CurrentValuation_2=" + Utils.valNull(CurrentValuation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (Notes_1 != null ? "&Notes_1=" + Utils.valNull(Notes_1) : "") 
-                + (ProbateAttachmentFK_1.HasValue ? "&ProbateAttachmentFK_1=" + Utils.valNull(ProbateAttachmentFK_1.ToString(), true) : "") + (ProbateAttachmentFK_2.HasValue ? "&ProbateAttachment_2=" + Utils.valNull(ProbateAttachmentFK_2.ToString(), true) : "")
+                + (ProbateAttachmentFK_1.HasValue ? "&ProbateAttachmentFK_1=" + Utils.valNull(ProbateAttachmentFK_1.ToString(), true) : "") + (ProbateAttachmentFK_2.HasValue ? "&ProbateAttachmentFK_2=" + Utils.valNull(ProbateAttachmentFK_2.ToString(), true) : "")
                 ;
         }
 
