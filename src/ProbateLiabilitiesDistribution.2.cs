@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 				"" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
 				"" + Utils.valNull(search) + ", " +
 				"" + pageNo + ", " +
-				"" + pageSize;
+				"" + pageSize + ")";
 		}
 		public static string RowFirst(int id, string search = "")
 		{
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 				"" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				"" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
 				"" + Utils.valNull(search) + ", " +
-				"" + id;
+				"" + id + ")";
 		}
 		public static string RowLast(int id, string search = "")
 		{
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 				"" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				"" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
 				"" + Utils.valNull(search) + ", " +
-				"" + id;
+				"" + id + ")";
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 				"" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				"" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
 				"" + Utils.valNull(search) + ", " +
-				"" + id;
+				"" + id + ")";
 		}
 		public static string RowNext(int id, string search = "")
 		{
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
 				"" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				"" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
 				"" + Utils.valNull(search) + ", " +
-				"" + id;
+				"" + id + ")";
 		}
 	}
 }
