@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
+using System.Linq;
 using System.Web;
 using ErpWeb.Services.MyCode;
 
@@ -53,10 +54,10 @@ namespace ErpWeb.Services.Models
         {
             string s = "{";
             s += (EntryID < 1 ? "" : "\"EntryID\" :" + EntryID).ToString() + ",";
-            s += (ProbateFK < 1 ? "" : withParents ? "\"ProbateFK\" : " + ProbateProbateFK.ToStringUrlParameters(withParents) + "," : "\"ProbateFK\" :" + ProbateFK + ",").ToString();
+            s += (ProbateFK < 1 ? "" : withParents && ProbateProbateFK != null ? "\"ProbateFK\" : " + ProbateProbateFK.ToStringUrlParameters(withParents) + "," : "\"ProbateFK\" :" + ProbateFK + ",").ToString();
             s += "\"DatePublished\":" + "\"" + DatePublished.ToString() + "\",";
-            s += (NewsPaperFK < 1 ? "" : withParents ? "\"NewsPaperFK\" : " + NewsPaperNewsPaperFK.ToStringUrlParameters(withParents) + "," : "\"NewsPaperFK\" :" + NewsPaperFK + ",").ToString();
-            s += (ProbateAttachmentFK < 1 ? "" : withParents ? "\"ProbateAttachmentFK\" : " + ProbateAttachmentProbateAttachmentFK.ToStringUrlParameters(withParents) + "," : "\"ProbateAttachmentFK\" :" + ProbateAttachmentFK + ",").ToString();
+            s += (NewsPaperFK < 1 ? "" : withParents && NewsPaperNewsPaperFK != null ? "\"NewsPaperFK\" : " + NewsPaperNewsPaperFK.ToStringUrlParameters(withParents) + "," : "\"NewsPaperFK\" :" + NewsPaperFK + ",").ToString();
+            s += (ProbateAttachmentFK < 1 ? "" : withParents && ProbateAttachmentProbateAttachmentFK != null ? "\"ProbateAttachmentFK\" : " + ProbateAttachmentProbateAttachmentFK.ToStringUrlParameters(withParents) + "," : "\"ProbateAttachmentFK\" :" + ProbateAttachmentFK + ",").ToString();
             s += (!this.CreatedBy.HasValue ? "\"CreatedBy\" : null" : "\"CreatedBy\" : \"" + this.CreatedBy.ToString() + "\"") + ",";
             s += (!this.CreatedOn.HasValue ? "\"CreatedOn\" : null" : "\"CreatedOn\" : \"" + this.CreatedOn.ToString() + "\"") + ",";
             s += (!this.UpdatedBy.HasValue ? "\"UpdatedBy\" : null" : "\"UpdatedBy\" : \"" + this.UpdatedBy.ToString() + "\"") + ",";
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateNoticeProbateFKs")]
         public virtual Probate ProbateProbateFK
         {
-            get { if (ProbateFK >= 1) { if (probate == null) { probate = DTO.Probate_X($"deleted=0 and entryid={this.ProbateFK.ToString()}")[0]; return probate; } else return probate; } else return null; }
+            get { if (ProbateFK >= 1) { if (probate == null) { probate = DTO.Probate_X($"SELECT * FROM tbProbate WHERE IsDeleted = 0 AND EntryID = {this.ProbateFK.ToString()}").FirstOrDefault(); return probate; } else return probate; } else return null; }
         }
         Probate probate;
 
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateNoticeNewsPaperFKs")]
         public virtual NewsPaper NewsPaperNewsPaperFK
         {
-            get { if (NewsPaperFK >= 1) { if (newsPaper == null) { newsPaper = DTO.NewsPaper_X($"deleted=0 and entryid={this.NewsPaperFK.ToString()}")[0]; return newsPaper; } else return newsPaper; } else return null; }
+            get { if (NewsPaperFK >= 1) { if (newsPaper == null) { newsPaper = DTO.NewsPaper_X($"SELECT * FROM tbNewsPaper WHERE IsDeleted = 0 AND EntryID = {this.NewsPaperFK.ToString()}").FirstOrDefault(); return newsPaper; } else return newsPaper; } else return null; }
         }
         NewsPaper newsPaper;
 
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateNoticeProbateAttachmentFKs")]
         public virtual ProbateAttachment ProbateAttachmentProbateAttachmentFK
         {
-            get { if (ProbateAttachmentFK >= 1) { if (probateAttachment == null) { probateAttachment = DTO.ProbateAttachment_X($"deleted=0 and entryid={this.ProbateAttachmentFK.ToString()}")[0]; return probateAttachment; } else return probateAttachment; } else return null; }
+            get { if (ProbateAttachmentFK >= 1) { if (probateAttachment == null) { probateAttachment = DTO.ProbateAttachment_X($"SELECT * FROM tbProbateAttachment WHERE IsDeleted = 0 AND EntryID = {this.ProbateAttachmentFK.ToString()}").FirstOrDefault(); return probateAttachment; } else return probateAttachment; } else return null; }
         }
         ProbateAttachment probateAttachment;
 
