@@ -142,8 +142,8 @@ namespace ErpWeb.Services.Models
             // leading comma. The list therefore stays valid whichever filters are empty. The two
             // session parameters always come first and are never left out.
             return @"EXEC " + QuoteProcedureName(SysDataSP) + @"
-@UserEntryIDAuthenticated=" + Utils.GetSessionValue(Sessions.UserEntryID) + @",
-@SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
+@UserEntryIDAuthenticated='" + Convert.ToString(Utils.GetSessionValue(Sessions.UserEntryID)).Replace("'", "''") + @"',
+@SessionID='" + Convert.ToString(Utils.GetSessionValue(Sessions.SessionID)).Replace("'", "''") + "'" +
                    (EntryID_1.HasValue ? @",
 @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                    (EntryID_2 != null ? @",
