@@ -247,7 +247,9 @@ namespace ErpWeb.Services.Models
             + (CustomerBankAccountFK_1.HasValue ? " and CustomerBankAccountFK >= " + Utils.valNull(CustomerBankAccountFK_1.ToString(), true) : "")
             +
             (CustomerBankAccountFK_2.HasValue ? " and CustomerBankAccountFK <= " + Utils.valNull(CustomerBankAccountFK_2.ToString(), true) : "")
-            + (IsAggregatorCharge_1.HasValue ? " and IsAggregatorCharge >= " + Utils.valNull(IsAggregatorCharge_1.ToString(), true) : "");
+            + (IsAggregatorCharge_1.HasValue ? " and IsAggregatorCharge >= " + Utils.valNull(IsAggregatorCharge_1.ToString(), true) : "")
+            +
+            (IsAggregatorCharge_2.HasValue ? " and IsAggregatorCharge <= " + Utils.valNull(IsAggregatorCharge_2.ToString(), true) : "");
         }
     }
 }
