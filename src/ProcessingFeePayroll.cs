@@ -277,6 +277,7 @@ namespace ErpWeb.Services.Models
               + ((CustomerBankAccountFK_1 == null) ? "" : ",@CustomerBankAccountFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true))
               + ((CustomerBankAccountFK_2 == null) ? "" : ",@CustomerBankAccountFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true))
               + ((IsAggregatorCharge_1 == null) ? "" : ",@IsAggregatorCharge_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsAggregatorCharge_1.ToString(), true))
+              + ((IsAggregatorCharge_2 == null) ? "" : ",@IsAggregatorCharge_2=" + ErpWeb.Services.MyCode.Utils.valNull(IsAggregatorCharge_2.ToString(), true))
             ;
         }
         #endif
