@@ -208,6 +208,7 @@ namespace ErpWeb.Services.Models
                         (CustomerBankAccountFK_1.HasValue ? ",@CustomerBankAccountFK_1=" + Utils.valNull(CustomerBankAccountFK_1.ToString() , true) : "") +
                         (CustomerBankAccountFK_2.HasValue ? ",@CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString() , true) : "") +
                         (IsAggregatorCharge_1.HasValue ? ",@IsAggregatorCharge_1=" + Utils.valNull(IsAggregatorCharge_1.ToString() , true) : "") +
+                        (IsAggregatorCharge_2.HasValue ? ",@IsAggregatorCharge_2=" + Utils.valNull(IsAggregatorCharge_2.ToString() , true) : "") +
                         "";
         }
 
