@@ -86,14 +86,14 @@ namespace ErpWeb.Services.Models
        return "{"+ (EntryID<1?"": $"EntryID:{EntryID},") +
          (ProjectFK<1? "" : withParents?$"ProjectProjectFK:"+ProjectProjectFK.ToStringUrlParameters(withParents: withParents)+"," : $"ProjectFK:{ProjectFK},") +
          (PhaseTypeFK<1? "" : withParents?$"PhaseTypePhaseTypeFK:"+PhaseTypePhaseTypeFK.ToStringUrlParameters(withParents: withParents)+"," : $"PhaseTypeFK:{PhaseTypeFK},") +
-         (string.IsNullOrEmpty(Notes)? "" : $"Notes:\"{Notes}," ) +
+         (string.IsNullOrEmpty(Notes)? "" : $"Notes:\"{Notes}\"," ) +
          (CreatedBy==null? "" : $"CreatedBy:{CreatedBy},") +
          (CreatedOn==null? "" : $"CreatedOn:{CreatedOn},") +
          (UpdatedBy==null? "" : $"UpdatedBy:{UpdatedBy},") +
          (UpdatedOn==null? "" : $"UpdatedOn:{UpdatedOn},") +
          $"IsDeleted:{IsDeleted}," +
          $"SysRowVersion:{SysRowVersion}," +
-         (string.IsNullOrEmpty(SysRef)? "" : $"SysRef:\"{SysRef}," ) +
+         (string.IsNullOrEmpty(SysRef)? "" : $"SysRef:\"{SysRef}\"," ) +
        "}";
     }
     public string ToStringUrl()
