@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
 
-              return @"EXEC "+ SysDataSP + @" sp_Search N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'" +
+              return @"EXEC "+ SysDataSP + @" sp_Search, N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'" +
 
                   (EntryID_1 == null ? "" : ", NULL, " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)) +
                   (EntryID_2 == null ? "" : ", NULL, " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
