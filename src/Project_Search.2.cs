@@ -177,6 +177,7 @@ namespace ErpWeb.Services.Models
 			+ ( ActualCompletionDate_2.HasValue ? ", @ActualCompletionDate_2=" + Utils.valNull( Utils.ToDateString( ActualCompletionDate_2 ) ) : "" )
 			+ ( TeamLeadFK_1.HasValue ? ", @TeamLeadFK_1=" + Utils.valNull( TeamLeadFK_1.ToString(), true ) : "" )
 			+ ( TeamLeadFK_2.HasValue ? ", @TeamLeadFK_2=" + Utils.valNull( TeamLeadFK_2.ToString(), true ) : "" )
+			+ ( Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull( Notes_1, false ) )
 			+ ( Client_1.HasValue ? ", @Client_1=" + Utils.valNull( Client_1.ToString(), true ) : "" )
 			+ ( Client_2.HasValue ? ", @Client_2=" + Utils.valNull( Client_2.ToString(), true ) : "" )
 			+ ( DepartmentFK_1.HasValue ? ", @DepartmentFK_1=" + Utils.valNull( DepartmentFK_1.ToString(), true ) : "" )
