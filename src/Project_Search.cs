@@ -50,11 +50,11 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
 
-              return @"EXEC "+ SysDataSP + @" sp_Search N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'" +
+              return @"EXEC "+ SysDataSP + @" sp_Search, N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+@"', N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"'" +
 
                   (EntryID_1 == null ? "" : ", NULL, " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)) +
                   (EntryID_2 == null ? "" : ", NULL, " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-                  (ProjectName_1 == null ? "" : ", N''' + " + ErpWeb.Services.MyCode.Utils.valNull(ProjectName_1, false)) +
+                  (ProjectName_1 == null ? "" : ", N" + ErpWeb.Services.MyCode.Utils.valNull(ProjectName_1, false)) +
                   (ParentFK_1 == null ? "" : ", NULL, " + ErpWeb.Services.MyCode.Utils.valNull(ParentFK_1.ToString(), true)) +
                   (ParentFK_2 == null ? "" : ", NULL, " + ErpWeb.Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true)) +
                   (TargetStartDate_1 == null ? "" : ", NULL, N" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(TargetStartDate_1))) +
