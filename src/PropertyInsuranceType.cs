@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         public string ToStringJson(bool withParents = true)
         {
 
-            var s = this.ToStringUrlParameters(withParents).Replace("&IsDeleted", "&Search_IsDeleted_1").Replace("&SysRowVersion", "&Search_SysRowVersion_1").Replace("&", "\",\"").Replace("=", "\":\"").Replace("?", "{\"");
+            var s = this.ToStringUrlParameters(withParents).Replace("?&", "?").Replace("&IsDeleted", "&Search_IsDeleted_1").Replace("&SysRowVersion", "&Search_SysRowVersion_1").Replace("&", "\",\"").Replace("=", "\":\"").Replace("?", "{\"") + "\"}";
 
             return s;
         }
@@ -93,10 +93,9 @@ namespace ErpWeb.Services.Models
         {
 
             return this.ToStringUrlParameters()
-                .Replace("?", "")
+                .Replace("?&", "")
                 .Replace("False", "false")
-                .Replace("&",
-                "&Search_IsDeleted_1=false&Search_SysRowVersion_1=0");
+                + "&Search_IsDeleted_1=false&Search_SysRowVersion_1=0";
         }
 
         #endregion
