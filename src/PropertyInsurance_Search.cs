@@ -235,6 +235,7 @@ namespace ErpWeb.Services.Models
 				+ (CoverageExpiryDate_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CoverageExpiryDate_1)))
 				+ (CoverageExpiryDate_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CoverageExpiryDate_2)))
 				+ (InsuranceRef_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(InsuranceRef_1, false))
+				+ (InsuranceRef_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(InsuranceRef_2, false))
 				+ (BillDetailsFK_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true))
 				+ (BillDetailsFK_2 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true));
 		}
