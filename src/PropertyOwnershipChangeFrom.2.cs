@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                 if (OwnerFK < 1) return null;
                 else if (_CustomerOwnerFK == null)
                 {
-                    _CustomerOwnerFK = DTO.Customer_X("SELECT * FROM Customer_X WHERE EntryID=" + OwnerFK)[0];
+                    _CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + OwnerFK)[0];
                 }
                 return _CustomerOwnerFK;
             }
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "select * " +
-                "from dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "from dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
