@@ -122,17 +122,17 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrlParameters(bool withParents = false)
 		{
             return "?" + 
-                "EntryID=" + ((this.EntryID >= 1) ? this.EntryID.ToString() + ";" : "") +
-                "PropertyOwnershipChange=" + ((this.PropertyOwnershipChange >= 1) ? this.PropertyOwnershipChange.ToString() + ";" : "") +
+                "EntryID=" + ((this.EntryID >= 1) ? this.EntryID.ToString() : "") + ";" +
+                "PropertyOwnershipChange=" + ((this.PropertyOwnershipChange >= 1) ? this.PropertyOwnershipChange.ToString() : "") + ";" +
                 ((this.OwnerFK < 1) ? "" : (withParents ? "OwnerFK=$CustomerOwnerFK_" + this.CustomerOwnerFK.ToStringUrlParameters(withParents) + "$" : "OwnerFK=" + this.OwnerFK.ToString() + ";")) +
-                "OwnershipInterestPercent=" + ((this.OwnershipInterestPercent == null) ? "" : this.OwnershipInterestPercent.ToString() + ";") +
-                "CreatedBy=" + ((this.CreatedBy == null) ? "" : this.CreatedBy.ToString() + ";") +
-                "CreatedOn=" + ((this.CreatedOn == null) ? "" : this.CreatedOn.ToString() + ";") +
-                "UpdatedBy=" + ((this.UpdatedBy == null) ? "" : this.UpdatedBy.ToString() + ";") +
-                "UpdatedOn=" + ((this.UpdatedOn == null) ? "" : this.UpdatedOn.ToString() + ";") +
+                "OwnershipInterestPercent=" + ((this.OwnershipInterestPercent == null) ? "" : this.OwnershipInterestPercent.ToString()) + ";" +
+                "CreatedBy=" + ((this.CreatedBy == null) ? "" : this.CreatedBy.ToString()) + ";" +
+                "CreatedOn=" + ((this.CreatedOn == null) ? "" : this.CreatedOn.ToString()) + ";" +
+                "UpdatedBy=" + ((this.UpdatedBy == null) ? "" : this.UpdatedBy.ToString()) + ";" +
+                "UpdatedOn=" + ((this.UpdatedOn == null) ? "" : this.UpdatedOn.ToString()) + ";" +
                 "IsDeleted=" + this.IsDeleted + ";" +
                 "SysRowVersion=" + this.SysRowVersion + ";" +
-                "SysRef=" + ((string.IsNullOrEmpty(this.SysRef)) ? "" : this.SysRef + ";") +
+                "SysRef=" + ((string.IsNullOrEmpty(this.SysRef)) ? "" : this.SysRef) + ";" +
                 "%3F";
 		}
 		#endif
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.OwnerFK >= 1) return this._CustomerOwnerFK ?? (this._CustomerOwnerFK = DTO.Customer_X("OwnerFK=" + this.OwnerFK.ToString())[0]);
+                if (this.OwnerFK >= 1) return this._CustomerOwnerFK ?? (this._CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.OwnerFK.ToString())[0]);
                 return null;
             }
         }
@@ -173,46 +173,46 @@ namespace ErpWeb.Services.Models
         {
             return "{CALL " + PropertyOwnershipChangeFrom.SysDataSP + "(" +
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    "@parameterSessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
                     "@search = " + Utils.valNull(search) + "," +
                     "@pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + "," +
-                    "@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+                    "@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + ")}";
         }
         
         public static string RowFirst(int id, string search = "")
         {
             return "{CALL " + PropertyOwnershipChangeFrom.SysDataSP + "(" +
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    "@parameterSessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
                     "@search = " + Utils.valNull(search) + "," +
-                    "@first = " + id.ToString(CultureInfo.InvariantCulture);
+                    "@first = " + id.ToString(CultureInfo.InvariantCulture) + ")}";
         }
 
         public static string RowLast(int id, string search = "")
         {
             return "{CALL " + PropertyOwnershipChangeFrom.SysDataSP + "(" +
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    "@parameterSessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
                     "@search = " + Utils.valNull(search) + "," +
-                    "@last = " + id.ToString(CultureInfo.InvariantCulture);
+                    "@last = " + id.ToString(CultureInfo.InvariantCulture) + ")}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return "{CALL " + PropertyOwnershipChangeFrom.SysDataSP + "(" +
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    "@parameterSessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
                     "@search = " + Utils.valNull(search) + "," +
-                    "@previous = " + id.ToString(CultureInfo.InvariantCulture);
+                    "@previous = " + id.ToString(CultureInfo.InvariantCulture) + ")}";
         }
         
         public static string RowNext(int id, string search = "")
         {
             return "{CALL " + PropertyOwnershipChangeFrom.SysDataSP + "(" +
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
-                    "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
+                    "@parameterSessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + "'," +
                     "@search = " + Utils.valNull(search) + "," +
-                    "@next = " + id.ToString(CultureInfo.InvariantCulture);
+                    "@next = " + id.ToString(CultureInfo.InvariantCulture) + ")}";
         }
 	}
 }
