@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
                     ? $",\"DepartmentActionBy\":{DepartmentActionBy.ToStringUrlParameters(withParents)}"
                     : $",\"ActionBy\":\"{ActionBy}\"");
             }
-            sb.Append(string.IsNullOrEmpty(ActionRequired) ? ",\"ActionRequired\":null" : $",\"ActionRequired\":\"{ActionRequired}\"");
+            sb.Append(string.IsNullOrEmpty(ActionRequired) ? ",\"ActionRequired\":null" : $",\"ActionRequired\":\"{JsonText(ActionRequired)}\"");
             sb.Append(ExpectedDuration < 1 ? ",\"ExpectedDuration\":null" : $",\"ExpectedDuration\":\"{ExpectedDuration}\"");
             if (DurationUnit >= 1)
             {
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
                     ? $",\"FrequencyDurationUnit\":{FrequencyDurationUnit.ToStringUrlParameters(withParents)}"
                     : $",\"DurationUnit\":\"{DurationUnit}\"");
             }
-            sb.Append(string.IsNullOrEmpty(SortOrder) ? ",\"SortOrder\":null" : $",\"SortOrder\":\"{SortOrder}\"");
+            sb.Append(string.IsNullOrEmpty(SortOrder) ? ",\"SortOrder\":null" : $",\"SortOrder\":\"{JsonText(SortOrder)}\"");
             sb.Append($",\"IsRequired\":\"{IsRequired}\"");
             sb.Append(CreatedBy.HasValue ? $",\"CreatedBy\":\"{CreatedBy}\"" : ",\"CreatedBy\":null");
             sb.Append(CreatedOn.HasValue ? $",\"CreatedOn\":\"{CreatedOn}\"" : ",\"CreatedOn\":null");
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
             sb.Append(UpdatedOn.HasValue ? $",\"UpdatedOn\":\"{UpdatedOn}\"" : ",\"UpdatedOn\":null");
             sb.Append($",\"IsDeleted\":\"{IsDeleted}\"");
             sb.Append($",\"SysRowVersion\":\"{SysRowVersion}\"");
-            sb.Append(string.IsNullOrEmpty(SysRef) ? ",\"SysRef\":null" : $",\"SysRef\":\"{SysRef}\"");
+            sb.Append(string.IsNullOrEmpty(SysRef) ? ",\"SysRef\":null" : $",\"SysRef\":\"{JsonText(SysRef)}\"");
             sb.Append("}");
             return sb.ToString();
         }
@@ -239,6 +239,11 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false).Replace("{", "").Replace("}", "").Replace("\"", "");
+        }
+
+        private static string JsonText(string value)
+        {
+            return value.Replace("\\", "\\\\").Replace("\"", "\\\"");
         }
 
         #endregion
