@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
             + (!DateCompleted_1.HasValue ? "" : ",@DateCompleted_1=" + Utils.valNull(Utils.ToDateString((global::System.DateTime)this.DateCompleted_1)))
             + (!DateCompleted_2.HasValue ? "" : ",@DateCompleted_2=" + Utils.valNull(Utils.ToDateString((global::System.DateTime)this.DateCompleted_2)))
             + (this.Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(this.Notes_1, false))
+            + (this.SysRef_1 == null ? "" : ",@SysRef_1=" + Utils.valNull(this.SysRef_1, false))
             + (!BillDetailsFK_1.HasValue ? "" : ",@BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true)) 
             + (!BillDetailsFK_2.HasValue ? "" : ",@BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true)) 
             + (!Applicant_1.HasValue ? "" : ",@Applicant_1=" + Utils.valNull(Applicant_1.ToString(), true)) 
