@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                 + "PropertyUsage.IsDeleted=" + IsDeleted.ToString() + "&"
                 + "PropertyUsage.SysRowVersion=" + SysRowVersion.ToString() + "&"
                 + (!ParentFK.HasValue ? "" :
-                     withParents ? "&ParentFK={" + PropertyUsageParentFK.ToStringUrlParameters(withParents) + "}" : "&PropertyUsage.ParentFK=" + ParentFK.ToString() + "&"
+                     withParents ? "&ParentFK={" + PropertyUsageParentFK.ToStringUrlParameters(withParents) + "}&" : "&PropertyUsage.ParentFK=" + ParentFK.ToString() + "&"
                   )
                 + (string.IsNullOrEmpty(SysRef) ? "PropertyUsage.SysRef=null&" : "PropertyUsage.SysRef=" + SysRef + "&")
                 + "";
