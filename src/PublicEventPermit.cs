@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("EventTypeFK")]
     public virtual EventType EventTypeEventTypeFK
     {
-      get { return EventTypeFK >= 1 ? eventTypeEventTypeFK ?? (eventTypeEventTypeFK = DTO.EventType_X("eventTypeFK=" + EventTypeFK)[0]) : null; }
+      get { return EventTypeFK >= 1 ? eventTypeEventTypeFK ?? (eventTypeEventTypeFK = DTO.EventType_X("SELECT * FROM tbEventType WHERE EntryID = " + EventTypeFK)[0]) : null; }
     }
     #endif
 
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("BillDetailsFK")]
     public virtual BillDetails BillDetailsBillDetailsFK
     {
-      get { return BillDetailsFK.HasValue ? billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("billDetailsPK=" + BillDetailsFK)[0]) : null; }
+      get { return BillDetailsFK.HasValue ? billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]) : null; }
     }
     #endif
 
