@@ -46,8 +46,33 @@ namespace ErpWeb.Services.Models
 		}
 		public string ToStringJson(bool withParents=true)
 		{
-			return ToStringUrlParameters(withParents).Replace("\r", " ").Replace("\n", " ").Replace("\\", @"\\")
-			.Replace("=", @""":""").Replace("&", @""",""");
+			return "{" +
+			JsonPair("EntryID", this.EntryID >= 1 ? this.EntryID.ToString() : "") + "," +
+			(this.PublicEventPermitFK < 1 ? "" : JsonPair("PublicEventPermitFK", withParents ? PublicEventPermitPublicEventPermitFK.ToStringUrlParameters(withParents) : this.PublicEventPermitFK.ToString()) + ",") +
+			JsonPair("Filename", string.IsNullOrEmpty(this.Filename) ? "NULL" : Filename) + "," +
+			JsonPair("FileSize", !this.FileSize.HasValue ? "NULL" : FileSize.ToString()) + "," +
+			JsonPair("MimeType", string.IsNullOrEmpty(this.MimeType) ? "NULL" : MimeType) + "," +
+			JsonPair("Notes", string.IsNullOrEmpty(this.Notes) ? "NULL" : Notes) + "," +
+			(!this.AttachmentType.HasValue ? "" : JsonPair("AttachmentType", withParents ? PublicEventPermitAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) : this.AttachmentType.ToString()) + ",") +
+			JsonPair("CreatedBy", !this.CreatedBy.HasValue ? "NULL" : CreatedBy.ToString()) + "," +
+			JsonPair("CreatedOn", !this.CreatedOn.HasValue ? "NULL" : CreatedOn.ToString()) + "," +
+			JsonPair("UpdatedBy", !this.UpdatedBy.HasValue ? "NULL" : UpdatedBy.ToString()) + "," +
+			JsonPair("UpdatedOn", !this.UpdatedOn.HasValue ? "NULL" : UpdatedOn.ToString()) + "," +
+			JsonPair("IsDeleted", IsDeleted.ToString()) + "," +
+			JsonPair("SysRowVersion", this.SysRowVersion.ToString()) + "," +
+			JsonPair("SysRef", string.IsNullOrEmpty(this.SysRef) ? "NULL" : SysRef) +
+			"}";
+		}
+		private static string JsonPair(string name, string value)
+		{
+			var sb = new System.Text.StringBuilder();
+			foreach (char c in value ?? "")
+			{
+				if (c == '"' || c == '\\') sb.Append('\\').Append(c);
+				else if (c < ' ') sb.Append("\\u").Append(((int)c).ToString("x4"));
+				else sb.Append(c);
+			}
+			return "\"" + name + "\":\"" + sb.ToString() + "\"";
 		}
 		public string ToStringUrlParameters(bool withParents=false)
 		{
