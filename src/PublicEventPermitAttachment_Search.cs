@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
     public class PublicEventPermitAttachment_Search
     {
         #region Declarations
-        public string SysDataSP { private get; set; } = "exec " + DB.spRPTData + " ";
+        public string SysDataSP { private get; set; } = DB.spRPTData + " ";
 
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
