@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PublicEventPermitProcessing_Search.2.cs
         public string Search()
         {
-            return "EXEC " + SysDataSP + " @Search" +
+            return "EXEC " + SysDataSP + " 'Search'" +
                                        ", @xUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + 
                                        ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + 
 (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + 
