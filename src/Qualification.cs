@@ -520,7 +520,8 @@ namespace ErpWeb.Services.Models
 			"EXEC " + SysDataSP +
 			" 0" +
 			",'" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
-			",'" + Utils.GetSessionValue(Sessions.SessionID) +
+			",'" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
+			" , " + Utils.valNull(
 			((EntryID_1 == null) ? "" : ("&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))) +
 			((EntryID_2 == null) ? "" : ("&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))) +
 			((NoncorporateFK_1 == null) ? "" : ("&NoncorporateFK_1=" + Utils.valNull(NoncorporateFK_1.ToString(), true))) +
@@ -538,7 +539,7 @@ namespace ErpWeb.Services.Models
 			((StudyStartDate_1 == null) ? "" : ("&StudyStartDate_1=" + Utils.valNull(Utils.ToDateString(StudyStartDate_1)))) +
 			((StudyStartDate_2 == null) ? "" : ("&StudyStartDate_2=" + Utils.valNull(Utils.ToDateString(StudyStartDate_2)))) +
 			((StudyEndDate_1 == null) ? "" : ("&StudyEndDate_1=" + Utils.valNull(Utils.ToDateString(StudyEndDate_1)))) +
-			((StudyEndDate_2 == null) ? "" : ("&StudyEndDate_2=" + Utils.valNull(Utils.ToDateString(StudyEndDate_2))));
+			((StudyEndDate_2 == null) ? "" : ("&StudyEndDate_2=" + Utils.valNull(Utils.ToDateString(StudyEndDate_2)))));
 		}
 	}
 
