@@ -77,14 +77,14 @@ namespace ErpWeb.Services.Models {
 	
 		#if REPEAT // built in QualificationAttachmentType.2.cs
 		public virtual async Task<ICollection<NoncorporateQualificationAttachment>> NoncorporateQualificationAttachmentAttachmentTypes(string sqlFilter="") {
-			return await DTO.NoncorporateQualificationAttachment_X("select * from dbo.vNoncorporateQualificationAttachmentAttachmentType where " + "QualificationAttachmentTypeEntryID" + "=" + this.EntryID.ToString());
+			return await DTO.NoncorporateQualificationAttachment_X("select * from dbo.vNoncorporateQualificationAttachmentAttachmentType where " + "QualificationAttachmentTypeEntryID" + "=" + this.EntryID.ToString() + (sqlFilter.Trim() == "" || sqlFilter.Trim().ToLower().StartsWith("order by") ? " " : " AND ") + sqlFilter);
 		}
 		#endif
 		 
 		 
 		#if REPEAT // built in QualificationAttachmentType.2.cs
 		public virtual async Task<ICollection<QualificationAttachment>> QualificationAttachmentAttachmentTypes(string sqlFilter="") {
-			return await DTO.QualificationAttachment_X("select * from dbo.vQualificationAttachmentAttachmentType where " + "QualificationAttachmentTypeEntryID" + "=" + this.EntryID.ToString());
+			return await DTO.QualificationAttachment_X("select * from dbo.vQualificationAttachmentAttachmentType where " + "QualificationAttachmentTypeEntryID" + "=" + this.EntryID.ToString() + (sqlFilter.Trim() == "" || sqlFilter.Trim().ToLower().StartsWith("order by") ? " " : " AND ") + sqlFilter);
 		}
 		#endif
 		 
