@@ -25,6 +25,9 @@ namespace ErpWeb.Services.Models
                + (QuestionCategoryFK_1 == null ? "" : ",@QuestionCategoryFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(QuestionCategoryFK_1.ToString(), true))
                + (QuestionCategoryFK_2 == null ? "" : ",@QuestionCategoryFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(QuestionCategoryFK_2.ToString(), true))
                + (QuestionSummary_1 == null ? "" : ",@QuestionSummary_1=" + ErpWeb.Services.MyCode.Utils.valNull(QuestionSummary_1))
+               + (QuestionSummary_2 == null ? "" : ",@QuestionSummary_2=" + ErpWeb.Services.MyCode.Utils.valNull(QuestionSummary_2))
+               + (QuestionDetails_1 == null ? "" : ",@QuestionDetails_1=" + ErpWeb.Services.MyCode.Utils.valNull(QuestionDetails_1))
+               + (QuestionDetails_2 == null ? "" : ",@QuestionDetails_2=" + ErpWeb.Services.MyCode.Utils.valNull(QuestionDetails_2))
                 ;
         }
     }
