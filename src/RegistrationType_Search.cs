@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 				            // they are left unescaped.
 				            str += ",\"RegistrationTypeName_1\":\"" + System.Web.HttpUtility.JavaScriptStringEncode(ErpWeb.Services.MyCode.Utils.valNull(RegistrationTypeName_1, false)) + "\""; 
 				            str += ",\"RevenueFK_1\":\"" + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_1.ToString(), true) + "\""; 
-				            str += ",\"RevenueFK_2\":\"" + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_2.ToString(), true); 
+				            str += ",\"RevenueFK_2\":\"" + ErpWeb.Services.MyCode.Utils.valNull(RevenueFK_2.ToString(), true) + "\""; 
             str += "}]";
             return str;
         }	
