@@ -51,18 +51,18 @@ namespace ErpWeb.Services.Models
         {
             return "?" +
                 $"EntryID={(EntryID < 1 ? "&" : EntryID.ToString() + "&")}" +
-                $"{(PaymentGatewayFK < 1 ? "" : withParents ? "PaymentGatewayFK=&" + PaymentGatewayPaymentGatewayFK.ToStringUrlParameters(withParents) + "" : "PaymentGatewayFK=&" + PaymentGatewayFK.ToString() + "&")}" +
-                $"TransactionRef={(string.IsNullOrEmpty(TransactionRef) ? "" : "&" + TransactionRef + "&")}" +
-                $"Clientname={(string.IsNullOrEmpty(Clientname) ? "" : "&" + Clientname + "&")}" +
-                $"RedirectUrl={(string.IsNullOrEmpty(RedirectUrl) ? "" : "&" + RedirectUrl + "&")}" +
-                $"Notes={(string.IsNullOrEmpty(Notes) ? "" : "&" + Notes + "&")}" +
-                $"CreatedBy={(!CreatedBy.HasValue ? "" : "&" + CreatedBy.ToString() + "&")}" +
-                $"CreatedOn={(!CreatedOn.HasValue ? "" : "&" + CreatedOn.ToString() + "&")}" +
-                $"UpdatedBy={(!UpdatedBy.HasValue ? "" : "&" + UpdatedBy.ToString() + "&")}" +
-                $"UpdatedOn={(!UpdatedOn.HasValue ? "" : "&" + UpdatedOn.ToString() + "&")}" +
-                $"IsDeleted={"&"}{IsDeleted}&" +
-                $"SysRowVersion={"&"}{SysRowVersion}&" +
-                $"SysRef={(string.IsNullOrEmpty(SysRef) ? "" : "&" + SysRef + "&")}" +
+                $"{(PaymentGatewayFK < 1 ? "" : withParents ? "PaymentGatewayFK=" + PaymentGatewayPaymentGatewayFK.ToStringUrlParameters(withParents) + "" : "PaymentGatewayFK=" + PaymentGatewayFK.ToString() + "&")}" +
+                $"TransactionRef={(string.IsNullOrEmpty(TransactionRef) ? "&" : TransactionRef + "&")}" +
+                $"Clientname={(string.IsNullOrEmpty(Clientname) ? "&" : Clientname + "&")}" +
+                $"RedirectUrl={(string.IsNullOrEmpty(RedirectUrl) ? "&" : RedirectUrl + "&")}" +
+                $"Notes={(string.IsNullOrEmpty(Notes) ? "&" : Notes + "&")}" +
+                $"CreatedBy={(!CreatedBy.HasValue ? "&" : CreatedBy.ToString() + "&")}" +
+                $"CreatedOn={(!CreatedOn.HasValue ? "&" : CreatedOn.ToString() + "&")}" +
+                $"UpdatedBy={(!UpdatedBy.HasValue ? "&" : UpdatedBy.ToString() + "&")}" +
+                $"UpdatedOn={(!UpdatedOn.HasValue ? "&" : UpdatedOn.ToString() + "&")}" +
+                $"IsDeleted={IsDeleted}&" +
+                $"SysRowVersion={SysRowVersion}&" +
+                $"SysRef={(string.IsNullOrEmpty(SysRef) ? "" : SysRef)}" +
                 $"&";
         }
 
