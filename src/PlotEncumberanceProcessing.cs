@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
             (DateStarted_2==null?"":",a.DateStarted="+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2))) + 
             (DateCompleted_1==null?"":",a.DateCompleted="+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_1))) + 
             (DateCompleted_2==null?"":",a.DateCompleted="+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateCompleted_2))) + 
-            (Notes_1==null?"":",a.Notes="+ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false));
+            (Notes_1==null?"":",a.Notes="+ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) + ")";
         }
         #endif
     }
