@@ -190,9 +190,9 @@ namespace ErpWeb.Services.Models{
         #region Foreign Keys Feild Properties
 
 
-        public async virtual Task<ICollection<PlotOwnerShipProcessing>> PlotOwnerShipProcessingPlotOwnerShipProcessingActionFKs(string sqlFilter = "") => await Task.Run(() => DTO.PlotOwnerShipProcessing_X($"SELECT * FROM tbPlotOwnerShipProcessing WHERE EntryID = {EntryID} {sqlFilter}"));
+        public async virtual Task<ICollection<PlotOwnerShipProcessing>> PlotOwnerShipProcessingPlotOwnerShipProcessingActionFKs(string sqlFilter = "") => await Task.Run(() => DTO.PlotOwnerShipProcessing_X($"SELECT * FROM tbPlotOwnerShipProcessing WHERE PlotOwnerShipProcessingActionFK = {EntryID} {sqlFilter}"));
 
-        public async virtual Task<ICollection<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingActionParentFKs(string sqlFilter = "") => await Task.Run(() => DTO.PlotOwnerShipProcessingAction_X($"SELECT * FROM tbPlotOwnerShipProcessingAction WHERE EntryID = {EntryID} {sqlFilter}"));
+        public async virtual Task<ICollection<PlotOwnerShipProcessingAction>> PlotOwnerShipProcessingActionParentFKs(string sqlFilter = "") => await Task.Run(() => DTO.PlotOwnerShipProcessingAction_X($"SELECT * FROM tbPlotOwnerShipProcessingAction WHERE ParentFK = {EntryID} {sqlFilter}"));
 
 
         /// <summary>
