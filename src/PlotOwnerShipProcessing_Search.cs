@@ -77,19 +77,19 @@ namespace ErpWeb.Services.Models
         {
             string Terms = 
              "exec " + SysDataSP + " 'PlotOwnerShipProcessing','Search','" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
-((EntryID_1 != null) ? " @EntryID_1="+Utils.valNull(EntryID_1.ToString(), true) : "") +
-((EntryID_2 != null) ? " @EntryID_2="+Utils.valNull(EntryID_2.ToString(), true) : "") +
-((PlotOwnerShipFK_1 != null) ? " @PlotOwnerShipFK_1="+Utils.valNull(PlotOwnerShipFK_1.ToString(), true) : "") +
-((PlotOwnerShipFK_2 != null) ? " @PlotOwnerShipFK_2="+Utils.valNull(PlotOwnerShipFK_2.ToString(), true) : "") +
-((PlotOwnerShipProcessingActionFK_1 != null) ? " @PlotOwnerShipProcessingActionFK_1="+Utils.valNull(PlotOwnerShipProcessingActionFK_1.ToString(), true) : "") +
-((PlotOwnerShipProcessingActionFK_2 != null) ? " @PlotOwnerShipProcessingActionFK_2="+Utils.valNull(PlotOwnerShipProcessingActionFK_2.ToString(), true) : "") +
-((ActionBy_1 != null) ? " @ActionBy_1="+Utils.valNull(ActionBy_1.ToString(), true) : "") +
-((ActionBy_2 != null) ? " @ActionBy_2="+Utils.valNull(ActionBy_2.ToString(), true) : "") +
-((DateStarted_1 != null) ? " @DateStarted_1="+Utils.valNull(Utils.ToDateString(DateStarted_1)) : "") +
-((DateStarted_2 != null) ? " @DateStarted_2="+Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
-((DateCompleted_1 != null) ? " @DateCompleted_1="+Utils.valNull(Utils.ToDateString(DateCompleted_1)) : "") +
-((DateCompleted_2 != null) ? " @DateCompleted_2="+Utils.valNull(Utils.ToDateString(DateCompleted_2)) : "") +
-((Notes_1!=null) ? " @Notes_1="+ Utils.valNull(Notes_1, false) : "");
+((EntryID_1 != null) ? ", @EntryID_1="+Utils.valNull(EntryID_1.ToString(), true) : "") +
+((EntryID_2 != null) ? ", @EntryID_2="+Utils.valNull(EntryID_2.ToString(), true) : "") +
+((PlotOwnerShipFK_1 != null) ? ", @PlotOwnerShipFK_1="+Utils.valNull(PlotOwnerShipFK_1.ToString(), true) : "") +
+((PlotOwnerShipFK_2 != null) ? ", @PlotOwnerShipFK_2="+Utils.valNull(PlotOwnerShipFK_2.ToString(), true) : "") +
+((PlotOwnerShipProcessingActionFK_1 != null) ? ", @PlotOwnerShipProcessingActionFK_1="+Utils.valNull(PlotOwnerShipProcessingActionFK_1.ToString(), true) : "") +
+((PlotOwnerShipProcessingActionFK_2 != null) ? ", @PlotOwnerShipProcessingActionFK_2="+Utils.valNull(PlotOwnerShipProcessingActionFK_2.ToString(), true) : "") +
+((ActionBy_1 != null) ? ", @ActionBy_1="+Utils.valNull(ActionBy_1.ToString(), true) : "") +
+((ActionBy_2 != null) ? ", @ActionBy_2="+Utils.valNull(ActionBy_2.ToString(), true) : "") +
+((DateStarted_1 != null) ? ", @DateStarted_1="+Utils.valNull(Utils.ToDateString(DateStarted_1)) : "") +
+((DateStarted_2 != null) ? ", @DateStarted_2="+Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
+((DateCompleted_1 != null) ? ", @DateCompleted_1="+Utils.valNull(Utils.ToDateString(DateCompleted_1)) : "") +
+((DateCompleted_2 != null) ? ", @DateCompleted_2="+Utils.valNull(Utils.ToDateString(DateCompleted_2)) : "") +
+((Notes_1!=null) ? ", @Notes_1="+ Utils.valNull(Notes_1, false) : "");
             return Terms;
         }
         #endif
