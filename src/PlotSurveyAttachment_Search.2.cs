@@ -81,17 +81,17 @@ namespace ErpWeb.Services.Models
             string sql = @"EXEC " + SysDataSP
               + " @SessionUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID)
               + ", @SessionSessionID = " + Utils.GetSessionValue(Sessions.SessionID)
-              + (EntryID_1 != null ? ", [EntryID] >= " + Utils.valNull(EntryID_1.ToString(), true) : "")
-              + (EntryID_2 != null ? ", [EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true) : "")
-              + (PlotSurveyFK_1 != null ? ", [PlotSurveyFK] >= " + Utils.valNull(PlotSurveyFK_1.ToString(), true) : "")
-              + (PlotSurveyFK_2 != null ? ", [PlotSurveyFK] <= " + Utils.valNull(PlotSurveyFK_2.ToString(), true) : "")
-              + (Filename_1 != null ? ", [Filename] = " + Utils.valNull(Filename_1, false) : "")
-              + (FileSize_1 != null ? ", [FileSize] >= " + Utils.valNull(FileSize_1.ToString(), true) : "")
-              + (FileSize_2 != null ? ", [FileSize] <= " + Utils.valNull(FileSize_2.ToString(), true) : "")
-              + (MimeType_1 != null ? ", [MimeType] = " + Utils.valNull(MimeType_1, false) : "")
-              + (Notes_1 != null ? ", [Notes] = " + Utils.valNull(Notes_1, false) : "")
-              + (AttachmentType_1 != null ? ", [AttachmentType] >= " + Utils.valNull(AttachmentType_1.ToString(), true) : "")
-              + (AttachmentType_2 != null ? ", [AttachmentType] <= " + Utils.valNull(AttachmentType_2.ToString(), true) : "")
+              + (EntryID_1 != null ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
+              + (EntryID_2 != null ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
+              + (PlotSurveyFK_1 != null ? ", @PlotSurveyFK_1 = " + Utils.valNull(PlotSurveyFK_1.ToString(), true) : "")
+              + (PlotSurveyFK_2 != null ? ", @PlotSurveyFK_2 = " + Utils.valNull(PlotSurveyFK_2.ToString(), true) : "")
+              + (Filename_1 != null ? ", @Filename_1 = " + Utils.valNull(Filename_1, false) : "")
+              + (FileSize_1 != null ? ", @FileSize_1 = " + Utils.valNull(FileSize_1.ToString(), true) : "")
+              + (FileSize_2 != null ? ", @FileSize_2 = " + Utils.valNull(FileSize_2.ToString(), true) : "")
+              + (MimeType_1 != null ? ", @MimeType_1 = " + Utils.valNull(MimeType_1, false) : "")
+              + (Notes_1 != null ? ", @Notes_1 = " + Utils.valNull(Notes_1, false) : "")
+              + (AttachmentType_1 != null ? ", @AttachmentType_1 = " + Utils.valNull(AttachmentType_1.ToString(), true) : "")
+              + (AttachmentType_2 != null ? ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true) : "")
                ;
             return sql;
 
