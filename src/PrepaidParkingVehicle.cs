@@ -151,27 +151,27 @@ namespace ErpWeb.Services.Models
 		}
 
 		public static string ALL(string search="", int pageNo=1, int pageSize=25) { 
-			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+"','" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+"','" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; 
 		}
 
 		public static string RowFirst(int id, string search="")
 		{
-			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",'1','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",'1','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; 
 		}
 
 		public static string RowLast(int id, string search="")
 		{
-			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",'-1','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",'-1','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; 
 		}
 
 		public static string RowPrevious(int id, string search="")
 		{
-			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",'-2','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",'-2','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; 
 		}
 
 		public static string RowNext(int id, string search="")
 		{
-			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",'2','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'," + Utils.valNull(search) + ",'2','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; 
 		}
 	}
 
@@ -231,16 +231,16 @@ namespace ErpWeb.Services.Models
 		public int? EntryID_2 { get; set; }
 
 		public string Search(){
-			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + (!EntryID_1.HasValue ? "" : ",'EntryID:" + Utils.valNull(EntryID_1.ToString(), true)) + 
-				(!EntryID_2.HasValue ? "" : ",'EntryID>" + Utils.valNull(EntryID_2.ToString(), true)) + 
-				(!VehicleFK_1.HasValue ? "" : ",'VehicleFK<" + Utils.valNull(VehicleFK_1.ToString(), true)) + 
-				(!VehicleFK_2.HasValue ? "" : ",'VehicleFK>" + Utils.valNull(VehicleFK_2.ToString(), true)) + 
-				(!PrepaidParkingFK_1.HasValue ? "" : ",'PrepaidParkingFK<" + Utils.valNull(PrepaidParkingFK_1.ToString(), true)) + 
-				(!PrepaidParkingFK_2.HasValue ? "" : ",'PrepaidParkingFK>" + Utils.valNull(PrepaidParkingFK_2.ToString(), true)) + 
-				(!DateRegistered_1.HasValue ? "" : ",'DateRegistered<" + Utils.valNull(Utils.ToDateString(DateRegistered_1))) + 
-				(!DateRegistered_2.HasValue ? "" : ",'DateRegistered>" + Utils.valNull(Utils.ToDateString(DateRegistered_2))) + 
-				(!CreditBalance_1.HasValue ? "" : ",'CreditBalance<" + Utils.valNull(CreditBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
-				(!CreditBalance_2.HasValue ? "" : ",'CreditBalance>" + Utils.valNull(CreditBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
-				(!IsInactive_1.HasValue ? "" : ",'IsInactive:" + Utils.valNull(IsInactive_1.ToString(), true)); 		} 
+			return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' , '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" + (!EntryID_1.HasValue ? "" : ",'EntryID:" + Utils.valNull(EntryID_1.ToString(), true) + "'") + 
+				(!EntryID_2.HasValue ? "" : ",'EntryID>" + Utils.valNull(EntryID_2.ToString(), true) + "'") + 
+				(!VehicleFK_1.HasValue ? "" : ",'VehicleFK<" + Utils.valNull(VehicleFK_1.ToString(), true) + "'") + 
+				(!VehicleFK_2.HasValue ? "" : ",'VehicleFK>" + Utils.valNull(VehicleFK_2.ToString(), true) + "'") + 
+				(!PrepaidParkingFK_1.HasValue ? "" : ",'PrepaidParkingFK<" + Utils.valNull(PrepaidParkingFK_1.ToString(), true) + "'") + 
+				(!PrepaidParkingFK_2.HasValue ? "" : ",'PrepaidParkingFK>" + Utils.valNull(PrepaidParkingFK_2.ToString(), true) + "'") + 
+				(!DateRegistered_1.HasValue ? "" : ",'DateRegistered<" + Utils.ToDateString(DateRegistered_1) + "'") + 
+				(!DateRegistered_2.HasValue ? "" : ",'DateRegistered>" + Utils.ToDateString(DateRegistered_2) + "'") + 
+				(!CreditBalance_1.HasValue ? "" : ",'CreditBalance<" + Utils.valNull(CreditBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "'") + 
+				(!CreditBalance_2.HasValue ? "" : ",'CreditBalance>" + Utils.valNull(CreditBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "'") + 
+				(!IsInactive_1.HasValue ? "" : ",'IsInactive:" + Utils.valNull(IsInactive_1.ToString(), true) + "'"); 		} 
 	} 
 } // ErpWeb.Services.Models
