@@ -69,7 +69,7 @@ namespace PriraBex.Services.Models
         {
             return " EXEC " + sysDataSP
              + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
-             + " @Search = " + Utils.valNull(search)
+             + ", @Search = " + Utils.valNull(search)
              + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
              + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -77,25 +77,25 @@ namespace PriraBex.Services.Models
         {
             return " EXEC " + sysDataSP
              + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
-             + " @Search = " + Utils.valNull(search) + " --Showed-firstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             + ", @Search = " + Utils.valNull(search) + " --Showed-firstEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return " EXEC " + sysDataSP
              + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
-             + " @Search = " + Utils.valNull(search) + " --Showed-lastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             + ", @Search = " + Utils.valNull(search) + " --Showed-lastEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return " EXEC " + sysDataSP
              + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
-             + " @Search = " + Utils.valNull(search) + " --Showed-previousEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             + ", @Search = " + Utils.valNull(search) + " --Showed-previousEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return " EXEC " + sysDataSP
              + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @UserSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "null")
-             + " @Search = " + Utils.valNull(search) + " --Showed-nextEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+             + ", @Search = " + Utils.valNull(search) + " --Showed-nextEntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
