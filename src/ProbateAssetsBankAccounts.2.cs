@@ -343,14 +343,16 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="  + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " ,@SessionID="   + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + (EntryID_1 == null ? "" : "+';EntryID_1:" + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : "+';EntryID_2:" + Utils.valNull(EntryID_2.ToString(), true))
-                + (ProbateAssetsBankAccountsFK_1 == null ? "" : "+';ProbateAssetsBankAccountsFK_1:" + Utils.valNull(ProbateAssetsBankAccountsFK_1.ToString(), true))
-                + (ProbateAssetsBankAccountsFK_2 == null ? "" : "+';ProbateAssetsBankAccountsFK_2:" + Utils.valNull(ProbateAssetsBankAccountsFK_2.ToString(), true))
-                + (ProbateRelativesFK_1 == null ? "" : "+';ProbateRelativesFK_1:" + Utils.valNull(ProbateRelativesFK_1.ToString(), true))
-                + (ProbateRelativesFK_2 == null ? "" : "+';ProbateRelativesFK_2:" + Utils.valNull(ProbateRelativesFK_2.ToString(), true))
-                + (AmountDue_1 == null ? "" : "+';AmountDue_1:" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
-                + (AmountDue_2 == null ? "" : "+';AmountDue_2:" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+                + " ,@SearchString='"
+                + (EntryID_1 == null ? "" : ";EntryID_1:" + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : ";EntryID_2:" + Utils.valNull(EntryID_2.ToString(), true))
+                + (ProbateAssetsBankAccountsFK_1 == null ? "" : ";ProbateAssetsBankAccountsFK_1:" + Utils.valNull(ProbateAssetsBankAccountsFK_1.ToString(), true))
+                + (ProbateAssetsBankAccountsFK_2 == null ? "" : ";ProbateAssetsBankAccountsFK_2:" + Utils.valNull(ProbateAssetsBankAccountsFK_2.ToString(), true))
+                + (ProbateRelativesFK_1 == null ? "" : ";ProbateRelativesFK_1:" + Utils.valNull(ProbateRelativesFK_1.ToString(), true))
+                + (ProbateRelativesFK_2 == null ? "" : ";ProbateRelativesFK_2:" + Utils.valNull(ProbateRelativesFK_2.ToString(), true))
+                + (AmountDue_1 == null ? "" : ";AmountDue_1:" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (AmountDue_2 == null ? "" : ";AmountDue_2:" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + "'";
         }
         #endif
     }
