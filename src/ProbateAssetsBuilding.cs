@@ -400,14 +400,16 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " "
                 + " @UserEntryID="  + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " ,@SessionID="   + Utils.GetSessionValue(Sessions.SessionID, "0")
-                + (EntryID_1 == null ? "" : "+';EntryID_1:" + Utils.valNull(EntryID_1.ToString(), true) + "'")
-                + (EntryID_2 == null ? "" : "+';EntryID_2:" + Utils.valNull(EntryID_2.ToString(), true) + "'")
-                + (ProbateFK_1 == null ? "" : "+';ProbateFK_1:" + Utils.valNull(ProbateFK_1.ToString(), true) + "'")
-                + (ProbateFK_2 == null ? "" : "+';ProbateFK_2:" + Utils.valNull(ProbateFK_2.ToString(), true) + "'")
-                + (AddressLocationFK_1 == null ? "" : "+';AddressLocationFK_1:" + Utils.valNull(AddressLocationFK_1.ToString(), true) + "'")
-                + (AddressLocationFK_2 == null ? "" : "+';AddressLocationFK_2:" + Utils.valNull(AddressLocationFK_2.ToString(), true) + "'")
-                + (CurrentValuation_1 == null ? "" : "+';CurrentValuation_1:" + Utils.valNull(CurrentValuation_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "'")
-                + (CurrentValuation_2 == null ? "" : "+';CurrentValuation_2:" + Utils.valNull(CurrentValuation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "'");
+                + " ,@SearchString='"
+                + (EntryID_1 == null ? "" : ";EntryID_1:" + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : ";EntryID_2:" + Utils.valNull(EntryID_2.ToString(), true))
+                + (ProbateFK_1 == null ? "" : ";ProbateFK_1:" + Utils.valNull(ProbateFK_1.ToString(), true))
+                + (ProbateFK_2 == null ? "" : ";ProbateFK_2:" + Utils.valNull(ProbateFK_2.ToString(), true))
+                + (AddressLocationFK_1 == null ? "" : ";AddressLocationFK_1:" + Utils.valNull(AddressLocationFK_1.ToString(), true))
+                + (AddressLocationFK_2 == null ? "" : ";AddressLocationFK_2:" + Utils.valNull(AddressLocationFK_2.ToString(), true))
+                + (CurrentValuation_1 == null ? "" : ";CurrentValuation_1:" + Utils.valNull(CurrentValuation_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + (CurrentValuation_2 == null ? "" : ";CurrentValuation_2:" + Utils.valNull(CurrentValuation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+                + "'";
         }
         #endif
     }
