@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		public string Search()
 		{
-			string generatedSQL = "Exec " + SysDataSP + "_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"
+			string generatedSQL = "Exec " + SysDataSP + "_Select '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', '"
 			+ (EntryID_1 == null ? "" : " AND EntryID>=" + Utils.valNull(EntryID_1.ToString(), true))
 			+ (EntryID_2 == null ? "" : " AND EntryID<=" + Utils.valNull(EntryID_2.ToString(), true))
 			+ (ProbateExpensesFK_1 == null ? "" : " AND ProbateExpensesFK>=" + Utils.valNull(ProbateExpensesFK_1.ToString(), true))
@@ -119,7 +119,8 @@ namespace ErpWeb.Services.Models
 			+ (ProbateRelativesFK_1 == null ? "" : " AND ProbateRelativesFK>=" + Utils.valNull(ProbateRelativesFK_1.ToString(), true))
 			+ (ProbateRelativesFK_2 == null ? "" : " AND ProbateRelativesFK<=" + Utils.valNull(ProbateRelativesFK_2.ToString(), true))
 			+ (AmountDue_1 == null ? "" : " AND AmountDue>=" + Utils.valNull(AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
-			+ (AmountDue_2 == null ? "" : " AND AmountDue<=" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+			+ (AmountDue_2 == null ? "" : " AND AmountDue<=" + Utils.valNull(AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+			+ "'";
 			return generatedSQL;
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
