@@ -27,12 +27,12 @@ set { sysDataSP=value; }
              return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + " , @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
  +(!this.EntryID_1.HasValue? "" : " , @EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true))
  +(!this.EntryID_2.HasValue? "" : " , @EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true))
- +(!this.ProbateLiabilitiesFK_1.HasValue? "" : " , @PatholigcalAgreementStageFK_1=" + Utils.valNull(this.ProbateLiabilitiesFK_1.ToString(), true))
- +(!this.ProbateLiabilitiesFK_2.HasValue? "" : " , @PatholigcalAgreementStageFK_2=" + Utils.valNull(this.ProbateLiabilitiesFK_2.ToString(), true))
- +(!this.ProbateRelativesFK_1.HasValue? "" : " , @PatholigcalAgreementStageNumber_1=" + Utils.valNull(this.ProbateRelativesFK_1.ToString(), true))
- +(!this.ProbateRelativesFK_2.HasValue? "" : " , @PatholigcalAgreementStageNumber_2=" + Utils.valNull(this.ProbateRelativesFK_2.ToString(), true))
- +(!this.AmountDue_1.HasValue? "" : " , @PatholigcalAgreementStageSensitive_1=" + Utils.valNull(this.AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
- +(!this.AmountDue_2.HasValue? "" : " , @PatholigcalAgreementStageSensitive_2=" + Utils.valNull(this.AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+ +(!this.ProbateLiabilitiesFK_1.HasValue? "" : " , @ProbateLiabilitiesFK_1=" + Utils.valNull(this.ProbateLiabilitiesFK_1.ToString(), true))
+ +(!this.ProbateLiabilitiesFK_2.HasValue? "" : " , @ProbateLiabilitiesFK_2=" + Utils.valNull(this.ProbateLiabilitiesFK_2.ToString(), true))
+ +(!this.ProbateRelativesFK_1.HasValue? "" : " , @ProbateRelativesFK_1=" + Utils.valNull(this.ProbateRelativesFK_1.ToString(), true))
+ +(!this.ProbateRelativesFK_2.HasValue? "" : " , @ProbateRelativesFK_2=" + Utils.valNull(this.ProbateRelativesFK_2.ToString(), true))
+ +(!this.AmountDue_1.HasValue? "" : " , @AmountDue_1=" + Utils.valNull(this.AmountDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
+ +(!this.AmountDue_2.HasValue? "" : " , @AmountDue_2=" + Utils.valNull(this.AmountDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
         }
     }
 }
