@@ -77,21 +77,21 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "select * " +
-                "from dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                    (EntryID_1.HasValue ? " where EntryID>=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                    (EntryID_2.HasValue ? " where EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                    (ProbateFK_1.HasValue ? " where ProbateFK>=" + Utils.valNull(ProbateFK_1.ToString(), true) : "") +
-                    (ProbateFK_2.HasValue ? " where ProbateFK<=" + Utils.valNull(ProbateFK_2.ToString(), true) : "") +
-                    (PartyFK_1.HasValue ? " where PartyFK>=" + Utils.valNull(PartyFK_1.ToString(), true) : "") +
-                    (PartyFK_2.HasValue ? " where PartyFK<=" + Utils.valNull(PartyFK_2.ToString(), true) : "") +
-                    (ProbateRoleFK_1.HasValue ? " where ProbateRoleFK>=" + Utils.valNull(ProbateRoleFK_1.ToString(), true) : "") +
-                    (ProbateRoleFK_2.HasValue ? " where ProbateRoleFK<=" + Utils.valNull(ProbateRoleFK_2.ToString(), true) : "") +
-                    (RelationshipToDeceased_1.HasValue ? " where RelationshipToDeceased>=" + Utils.valNull(RelationshipToDeceased_1.ToString(), true) : "") +
-                    (RelationshipToDeceased_2.HasValue ? " where RelationshipToDeceased<=" + Utils.valNull(RelationshipToDeceased_2.ToString(), true) : "") +
-                    (BondAmount_1.HasValue ? " where BondAmount>=" + Utils.valNull(BondAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                    (BondAmount_2.HasValue ? " where BondAmount<=" + Utils.valNull(BondAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                    (BillDetailsFK_1.HasValue ? " where BillDetailsFK>=" + Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
-                    (BillDetailsFK_2.HasValue ? " where BillDetailsFK<=" + Utils.valNull(BillDetailsFK_2.ToString(), true) : "");
+                "from dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "') where 1=1" +
+                    (EntryID_1.HasValue ? " and EntryID>=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                    (EntryID_2.HasValue ? " and EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                    (ProbateFK_1.HasValue ? " and ProbateFK>=" + Utils.valNull(ProbateFK_1.ToString(), true) : "") +
+                    (ProbateFK_2.HasValue ? " and ProbateFK<=" + Utils.valNull(ProbateFK_2.ToString(), true) : "") +
+                    (PartyFK_1.HasValue ? " and PartyFK>=" + Utils.valNull(PartyFK_1.ToString(), true) : "") +
+                    (PartyFK_2.HasValue ? " and PartyFK<=" + Utils.valNull(PartyFK_2.ToString(), true) : "") +
+                    (ProbateRoleFK_1.HasValue ? " and ProbateRoleFK>=" + Utils.valNull(ProbateRoleFK_1.ToString(), true) : "") +
+                    (ProbateRoleFK_2.HasValue ? " and ProbateRoleFK<=" + Utils.valNull(ProbateRoleFK_2.ToString(), true) : "") +
+                    (RelationshipToDeceased_1.HasValue ? " and RelationshipToDeceased>=" + Utils.valNull(RelationshipToDeceased_1.ToString(), true) : "") +
+                    (RelationshipToDeceased_2.HasValue ? " and RelationshipToDeceased<=" + Utils.valNull(RelationshipToDeceased_2.ToString(), true) : "") +
+                    (BondAmount_1.HasValue ? " and BondAmount>=" + Utils.valNull(BondAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                    (BondAmount_2.HasValue ? " and BondAmount<=" + Utils.valNull(BondAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+                    (BillDetailsFK_1.HasValue ? " and BillDetailsFK>=" + Utils.valNull(BillDetailsFK_1.ToString(), true) : "") +
+                    (BillDetailsFK_2.HasValue ? " and BillDetailsFK<=" + Utils.valNull(BillDetailsFK_2.ToString(), true) : "");
         }
         #endif
     }
