@@ -432,26 +432,27 @@ namespace ErpWeb.Services.Models
             return ("SELECT " + SysDataSP +
                 " FROM dbo.UDF_PropertyInsurance_Select(" +
                 U.GetSessionValue(Sessions.UserEntryID) + ", " +
-                U.GetSessionValue(Sessions.SessionID) +
-                (EntryID_1 == null ? "" : "WHERE EntryID = " + U.valNull(EntryID_1.ToString(), true)) +
-                (EntryID_2 == null ? "" : "AND EntryID = " + U.valNull(EntryID_2.ToString(), true)) +
-                (AddressLocationFK_1 == null ? "" : "AND AddressLocationFK = " + U.valNull(AddressLocationFK_1.ToString(), true)) +
-                (AddressLocationFK_2 == null ? "" : "AND AddressLocationFK = " + U.valNull(AddressLocationFK_2.ToString(), true)) +
-                (PropertyOwnerFK_1 == null ? "" : "AND PropertyOwnerFK = " + U.valNull(PropertyOwnerFK_1.ToString(), true)) +
-                (PropertyOwnerFK_2 == null ? "" : "AND PropertyOwnerFK = " + U.valNull(PropertyOwnerFK_2.ToString(), true)) +
-                (BilledCustomerFK_1 == null ? "" : "AND BilledCustomerFK = " + U.valNull(BilledCustomerFK_1.ToString(), true)) +
-                (BilledCustomerFK_2 == null ? "" : "AND BilledCustomerFK = " + U.valNull(BilledCustomerFK_2.ToString(), true)) +
-                (InsuranceCompany_1 == null ? "" : "AND InsuranceCompany = " + U.valNull(InsuranceCompany_1.ToString(), true)) +
-                (InsuranceCompany_2 == null ? "" : "AND InsuranceCompany = " + U.valNull(InsuranceCompany_2.ToString(), true)) +
-                (PropertyInsuranceTypeFK_1 == null ? "" : "AND PropertyInsuranceTypeFK = " + U.valNull(PropertyInsuranceTypeFK_1.ToString(), true)) +
-                (PropertyInsuranceTypeFK_2 == null ? "" : "AND PropertyInsuranceTypeFK = " + U.valNull(PropertyInsuranceTypeFK_2.ToString(), true)) +
-                (CoverageStartDate_1 == null ? "" : "AND CoverageStartDate = " + U.valNull(U.ToDateString(CoverageStartDate_1))) +
-                (CoverageStartDate_2 == null ? "" : "AND CoverageStartDate = " + U.valNull(U.ToDateString(CoverageStartDate_2))) +
-                (CoverageExpiryDate_1 == null ? "" : "AND CoverageExpiryDate = " + U.valNull(U.ToDateString(CoverageExpiryDate_1))) +
-                (CoverageExpiryDate_2 == null ? "" : "AND CoverageExpiryDate = " + U.valNull(U.ToDateString(CoverageExpiryDate_2))) +
-                (InsuranceRef_1 == null ? "" : "AND InsuranceRef = " + U.valNull(InsuranceRef_1, false)) +
-                (BillDetailsFK_1 == null ? "" : "AND BillDetailsFK = " + U.valNull(BillDetailsFK_1.ToString(), true)) +
-                (BillDetailsFK_2 == null ? "" : "AND BillDetailsFK = " + U.valNull(BillDetailsFK_2.ToString(), true)));
+                U.GetSessionValue(Sessions.SessionID) + ", " +
+                U.valNull("") + ") WHERE 1 = 1" +
+                (EntryID_1 == null ? "" : " AND EntryID >= " + U.valNull(EntryID_1.ToString(), true)) +
+                (EntryID_2 == null ? "" : " AND EntryID <= " + U.valNull(EntryID_2.ToString(), true)) +
+                (AddressLocationFK_1 == null ? "" : " AND AddressLocationFK >= " + U.valNull(AddressLocationFK_1.ToString(), true)) +
+                (AddressLocationFK_2 == null ? "" : " AND AddressLocationFK <= " + U.valNull(AddressLocationFK_2.ToString(), true)) +
+                (PropertyOwnerFK_1 == null ? "" : " AND PropertyOwnerFK >= " + U.valNull(PropertyOwnerFK_1.ToString(), true)) +
+                (PropertyOwnerFK_2 == null ? "" : " AND PropertyOwnerFK <= " + U.valNull(PropertyOwnerFK_2.ToString(), true)) +
+                (BilledCustomerFK_1 == null ? "" : " AND BilledCustomerFK >= " + U.valNull(BilledCustomerFK_1.ToString(), true)) +
+                (BilledCustomerFK_2 == null ? "" : " AND BilledCustomerFK <= " + U.valNull(BilledCustomerFK_2.ToString(), true)) +
+                (InsuranceCompany_1 == null ? "" : " AND InsuranceCompany >= " + U.valNull(InsuranceCompany_1.ToString(), true)) +
+                (InsuranceCompany_2 == null ? "" : " AND InsuranceCompany <= " + U.valNull(InsuranceCompany_2.ToString(), true)) +
+                (PropertyInsuranceTypeFK_1 == null ? "" : " AND PropertyInsuranceTypeFK >= " + U.valNull(PropertyInsuranceTypeFK_1.ToString(), true)) +
+                (PropertyInsuranceTypeFK_2 == null ? "" : " AND PropertyInsuranceTypeFK <= " + U.valNull(PropertyInsuranceTypeFK_2.ToString(), true)) +
+                (CoverageStartDate_1 == null ? "" : " AND CoverageStartDate >= " + U.valNull(U.ToDateString(CoverageStartDate_1))) +
+                (CoverageStartDate_2 == null ? "" : " AND CoverageStartDate <= " + U.valNull(U.ToDateString(CoverageStartDate_2))) +
+                (CoverageExpiryDate_1 == null ? "" : " AND CoverageExpiryDate >= " + U.valNull(U.ToDateString(CoverageExpiryDate_1))) +
+                (CoverageExpiryDate_2 == null ? "" : " AND CoverageExpiryDate <= " + U.valNull(U.ToDateString(CoverageExpiryDate_2))) +
+                (InsuranceRef_1 == null ? "" : " AND InsuranceRef = " + U.valNull(InsuranceRef_1, false)) +
+                (BillDetailsFK_1 == null ? "" : " AND BillDetailsFK >= " + U.valNull(BillDetailsFK_1.ToString(), true)) +
+                (BillDetailsFK_2 == null ? "" : " AND BillDetailsFK <= " + U.valNull(BillDetailsFK_2.ToString(), true)));
         }
         #endif
     }
