@@ -109,14 +109,14 @@ namespace ErpWeb.Services.Models
             return SysDataSP + " "
             +ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "2")
             + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "2")
-                + (EntryID_1 != null ? (",EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "")
-                + (EntryID_2 != null ? (",EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "")
-                + (PropertyOwnershipChange_1 != null ? (",PropertyOwnershipChange=" + ErpWeb.Services.MyCode.Utils.valNull(PropertyOwnershipChange_1.ToString(), true)) : "")
-                + (PropertyOwnershipChange_2 != null ? (",PropertyOwnershipChange_2=" + ErpWeb.Services.MyCode.Utils.valNull(PropertyOwnershipChange_2.ToString(), true)) : "")
-                + (OwnerFK_1 != null ? (",OwnerFK=" + ErpWeb.Services.MyCode.Utils.valNull(OwnerFK_1.ToString(), true)) : "")
-                + (OwnerFK_2 != null ? (",OwnerFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(OwnerFK_2.ToString(), true)) : "")
-                + (OwnershipInterestPercent_1 != null ? (",OwnershipInterestPercent=" + ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
-                + (OwnershipInterestPercent_2 != null ? (",OwnershipInterestPercent_2=" + ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (EntryID_1 != null ? (",@EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "")
+                + (EntryID_2 != null ? (",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "")
+                + (PropertyOwnershipChange_1 != null ? (",@PropertyOwnershipChange=" + ErpWeb.Services.MyCode.Utils.valNull(PropertyOwnershipChange_1.ToString(), true)) : "")
+                + (PropertyOwnershipChange_2 != null ? (",@PropertyOwnershipChange_2=" + ErpWeb.Services.MyCode.Utils.valNull(PropertyOwnershipChange_2.ToString(), true)) : "")
+                + (OwnerFK_1 != null ? (",@OwnerFK=" + ErpWeb.Services.MyCode.Utils.valNull(OwnerFK_1.ToString(), true)) : "")
+                + (OwnerFK_2 != null ? (",@OwnerFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(OwnerFK_2.ToString(), true)) : "")
+                + (OwnershipInterestPercent_1 != null ? (",@OwnershipInterestPercent=" + ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
+                + (OwnershipInterestPercent_2 != null ? (",@OwnershipInterestPercent_2=" + ErpWeb.Services.MyCode.Utils.valNull(OwnershipInterestPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) : "")
             ;
         }
         #endif
