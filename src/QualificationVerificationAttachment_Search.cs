@@ -60,17 +60,17 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return ("EXEC " + SysDataSP + " @UsersSess = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-				(this.EntryID_1 == null ? "" : " EntryID = " + Utils.valNull(this.EntryID_1.ToString(),true)) +
-				(this.EntryID_2 == null ? "" : " EntryID2 = " + Utils.valNull(this.EntryID_2.ToString(),true)) +
-				(this.QualificationVerificationFK_1 == null ? "" : " QualificationVerificationFK = " + Utils.valNull(this.QualificationVerificationFK_1.ToString(),true)) +
-				(this.QualificationVerificationFK_2 == null ? "" : " QualificationVerificationFK2 = " + Utils.valNull(this.QualificationVerificationFK_2.ToString(),true)) +
-				(this.Filename_1 == null ? "" : " Filename = " + Utils.valNull(this.Filename_1, false)) +
-				(this.FileSize_1 == null ? "" : " FileSize = " + Utils.valNull(this.FileSize_1.ToString(),true)) +
-				(this.FileSize_2 == null ? "" : " FileSize2 = " + Utils.valNull(this.FileSize_2.ToString(),true)) +
-				(this.MimeType_1 == null ? "" : " MimeType = " + Utils.valNull(this.MimeType_1, false)) +
-				(this.Notes_1 == null ? "" : " Notes = " + Utils.valNull(this.Notes_1, false)) +
-				(this.AttachmentType_1 == null ? "" : " AttachmentType = " + Utils.valNull(this.AttachmentType_1.ToString(),true)) +
-				(this.AttachmentType_2 == null ? "" : " AttachmentType2 = " + Utils.valNull(this.AttachmentType_2.ToString(),true)));
+				(this.EntryID_1 == null ? "" : ", @EntryID = " + Utils.valNull(this.EntryID_1.ToString(),true)) +
+				(this.EntryID_2 == null ? "" : ", @EntryID2 = " + Utils.valNull(this.EntryID_2.ToString(),true)) +
+				(this.QualificationVerificationFK_1 == null ? "" : ", @QualificationVerificationFK = " + Utils.valNull(this.QualificationVerificationFK_1.ToString(),true)) +
+				(this.QualificationVerificationFK_2 == null ? "" : ", @QualificationVerificationFK2 = " + Utils.valNull(this.QualificationVerificationFK_2.ToString(),true)) +
+				(this.Filename_1 == null ? "" : ", @Filename = " + Utils.valNull(this.Filename_1, false)) +
+				(this.FileSize_1 == null ? "" : ", @FileSize = " + Utils.valNull(this.FileSize_1.ToString(),true)) +
+				(this.FileSize_2 == null ? "" : ", @FileSize2 = " + Utils.valNull(this.FileSize_2.ToString(),true)) +
+				(this.MimeType_1 == null ? "" : ", @MimeType = " + Utils.valNull(this.MimeType_1, false)) +
+				(this.Notes_1 == null ? "" : ", @Notes = " + Utils.valNull(this.Notes_1, false)) +
+				(this.AttachmentType_1 == null ? "" : ", @AttachmentType = " + Utils.valNull(this.AttachmentType_1.ToString(),true)) +
+				(this.AttachmentType_2 == null ? "" : ", @AttachmentType2 = " + Utils.valNull(this.AttachmentType_2.ToString(),true)));
         }
         #endif
     }
