@@ -44,6 +44,15 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal("Monthly", new NewsLetterSubscription { NewsLetterFK = monthly.EntryID }.NewsLetterNewsLetterFK.NewsLetterName);
 		}
 
+		// The owner a property's ownership passes from is read through its navigation property by its key (the reader, which
+		// runs its text as a whole statement, was sent a SELECT from "Customer_X", a table that does not exist).
+		[Fact]
+		public async Task AnOwnershipChangesOwnerIsReadThroughItsNavigationProperty() {
+			Assert.Single(DTO.Customer(await Utils.I("dbo.tbCustomer", "PayerID", "'P-81'", "IsDeleted = 0", "PayerID = 'P-81'")));
+			Customer owner = Assert.Single(DTO.Customer(await Utils.I("dbo.tbCustomer", "PayerID", "'P-82'", "IsDeleted = 0", "PayerID = 'P-82'")));
+			Assert.Equal("P-82", new PropertyOwnershipChangeFrom { OwnerFK = owner.EntryID }.CustomerOwnerFK.PayerID);
+		}
+
 		// A parent read by a nullable key: the row the key names, and none while the key is unset (a payment with no payer
 		// ran "WHERE EntryID=" with no value).
 		[Fact]
