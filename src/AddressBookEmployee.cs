@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("EmployeeFK")]
         public virtual Employee EmployeeEmployeeFK {
             get {
-                return ((this.EmployeeFK >= 1) ? (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("&EntryID=" + this.EmployeeFK.ToString())[0])) : null);
+                return ((this.EmployeeFK >= 1) ? (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK.ToString())[0])) : null);
             }
         }
 
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressCountryFK")]
         public virtual AddressCountry AddressCountryAddressCountryFK {
             get {
-                return ((this.AddressCountryFK == null) ? null :  (_AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("&EntryID=" + this.AddressCountryFK.ToString())[0])) );
+                return ((this.AddressCountryFK == null) ? null :  (_AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + this.AddressCountryFK.ToString())[0])) );
             }
         }
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressStateFK")]
         public virtual AddressState AddressStateAddressStateFK {
             get {
-                return ((this.AddressStateFK == null) ? null :  (_AddressStateAddressStateFK ?? (_AddressStateAddressStateFK = DTO.AddressState_X("&EntryID=" + this.AddressStateFK.ToString())[0])) );
+                return ((this.AddressStateFK == null) ? null :  (_AddressStateAddressStateFK ?? (_AddressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + this.AddressStateFK.ToString())[0])) );
             }
         }
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressTownFK")]
         public virtual AddressTown AddressTownAddressTownFK {
             get {
-                return ((this.AddressTownFK == null) ? null :  (_AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("&EntryID=" + this.AddressTownFK.ToString())[0])) );
+                return ((this.AddressTownFK == null) ? null :  (_AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID = " + this.AddressTownFK.ToString())[0])) );
             }
         }
 
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressStreetFK")]
         public virtual AddressStreet AddressStreetAddressStreetFK {
             get {
-                return ((this.AddressStreetFK == null) ? null :  (_AddressStreetAddressStreetFK ?? (_AddressStreetAddressStreetFK = DTO.AddressStreet_X("&EntryID=" + this.AddressStreetFK.ToString())[0])) );
+                return ((this.AddressStreetFK == null) ? null :  (_AddressStreetAddressStreetFK ?? (_AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID = " + this.AddressStreetFK.ToString())[0])) );
             }
         }
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressBuildingFK")]
         public virtual AddressBuilding AddressBuildingAddressBuildingFK {
             get {
-                return ((this.AddressBuildingFK < 1) ? null :  (_AddressBuildingAddressBuildingFK ?? (_AddressBuildingAddressBuildingFK = DTO.AddressBuilding_X("&EntryID=" + this.AddressBuildingFK.ToString())[0])) );
+                return ((this.AddressBuildingFK < 1) ? null :  (_AddressBuildingAddressBuildingFK ?? (_AddressBuildingAddressBuildingFK = DTO.AddressBuilding_X("SELECT * FROM tbAddressBuilding WHERE EntryID = " + this.AddressBuildingFK.ToString())[0])) );
             }
         }
 
@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressTypesFK")]
         public virtual AddressTypes AddressTypesAddressTypesFK {
             get {
-                return ((this.AddressTypesFK == null) ? null :  (_AddressTypesAddressTypesFK ?? (_AddressTypesAddressTypesFK = DTO.AddressTypes_X("&EntryID=" + this.AddressTypesFK.ToString())[0])) );
+                return ((this.AddressTypesFK == null) ? null :  (_AddressTypesAddressTypesFK ?? (_AddressTypesAddressTypesFK = DTO.AddressTypes_X("SELECT * FROM tbAddressTypes WHERE EntryID = " + this.AddressTypesFK.ToString())[0])) );
             }
         }
         private static string _SysDataSP = "sp_AddressBookEmployee_SSRS";

@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in AddressState.3.cs
 		public virtual async Task<ICollection<Employee>> EmployeeStateOfResidenceFKs(string sqlFilter = "")
 		{
-			return await DTO.Employee_X("StateOfResidence=" + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
+			return await DTO.Employee_X("SELECT * FROM tbEmployee WHERE StateOfResidenceFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter));
 		}
 		#endif
 		

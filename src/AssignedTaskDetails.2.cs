@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.AssignedTaskFK < 1) return null;
-				if (this.m_assignedtaskassignedtaskfk == null) this.m_assignedtaskassignedtaskfk = DTO.AssignedTask_X("?EntryID=" + this.AssignedTaskFK.ToString())[0];
+				if (this.m_assignedtaskassignedtaskfk == null) this.m_assignedtaskassignedtaskfk = DTO.AssignedTask_X("SELECT * FROM tbAssignedTask WHERE EntryID = " + this.AssignedTaskFK.ToString())[0];
 				return this.m_assignedtaskassignedtaskfk;
 			}
 		}

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in AssignedTaskDetails.2.cs
         [ForeignKey(nameof(AssignedTaskFK))]
         [InverseProperty("AssignedTaskDetailsAssignedTaskFKs")]
-        public virtual AssignedTask AssignedTaskAssignedTaskFK { get { return AssignedTaskFK < 1 ? null : _AssignedTaskAssignedTaskFK ?? (_AssignedTaskAssignedTaskFK = DTO.AssignedTask_X("AssignedTaskAssignedTaskFK.EntryID=" + AssignedTaskFK.ToString())[0]); } }
+        public virtual AssignedTask AssignedTaskAssignedTaskFK { get { return AssignedTaskFK < 1 ? null : _AssignedTaskAssignedTaskFK ?? (_AssignedTaskAssignedTaskFK = DTO.AssignedTask_X("SELECT * FROM tbAssignedTask WHERE EntryID = " + AssignedTaskFK.ToString())[0]); } }
         #endif
         #endregion
 

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TransPartyBankAccountFK == null ? null : _customerBankAccount == null ? _customerBankAccount = DTO.CustomerBankAccount_X("tbCustomerBankAccounts.EntryID = " + TransPartyBankAccountFK.ToString())[0] : _customerBankAccount;
+                return TransPartyBankAccountFK == null ? null : _customerBankAccount == null ? _customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK.ToString())[0] : _customerBankAccount;
             }
         }
         #endregion

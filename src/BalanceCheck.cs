@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (NfcCardFK.HasValue)
-                    return _NfcCardFK ?? (_NfcCardFK = DTO.NfcCard_X("[dbo].[tbNfcCard].[NfcCardID] = " + NfcCardFK.ToString())[0]);
+                    return _NfcCardFK ?? (_NfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID = " + NfcCardFK.ToString())[0]);
                 else
                     return null;
             }
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (UserDeviceFK.HasValue)
-                    return _UserDeviceFK ?? (_UserDeviceFK = DTO.UserDevice_X("[dbo].[tbUserDevice].[UserDeviceID] = " + UserDeviceFK.ToString())[0]);
+                    return _UserDeviceFK ?? (_UserDeviceFK = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK.ToString())[0]);
                 else
                     return null;
             }

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("BankAccountMandateClassBankAccountMandateFKs")]
 		public virtual BankAccountMandate BankAccountMandateBankAccountMandateFK
 		{
-			get { return BankAccountMandateFK < 1 ? null : (_BankAccountMandateBankAccountMandateFK == null ? (_BankAccountMandateBankAccountMandateFK = DTO.BankAccountMandate_X("BankAccountMandate.EntryID = " + BankAccountMandateFK.ToString())[0]) : _BankAccountMandateBankAccountMandateFK); }
+			get { return BankAccountMandateFK < 1 ? null : (_BankAccountMandateBankAccountMandateFK == null ? (_BankAccountMandateBankAccountMandateFK = DTO.BankAccountMandate_X("SELECT * FROM tbBankAccountMandate WHERE EntryID = " + BankAccountMandateFK.ToString())[0]) : _BankAccountMandateBankAccountMandateFK); }
 		}
 		#endregion
 

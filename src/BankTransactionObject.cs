@@ -66,33 +66,33 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BankTransactionObject.2.cs
 		[InverseProperty("BankTransactionObjectBankTransactionFKs")]
 		[ForeignKey("BankTransactionFK")]
-		public virtual BankTransaction BankTransactionBankTransactionFK => BankTransactionFK < 1 ? null : bankTransactionBankTransactionFK ?? (bankTransactionBankTransactionFK = Models.DTO.BankTransaction_X("BankTransactionPK = " + BankTransactionFK.ToString())[0]);
+		public virtual BankTransaction BankTransactionBankTransactionFK => BankTransactionFK < 1 ? null : bankTransactionBankTransactionFK ?? (bankTransactionBankTransactionFK = Models.DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString())[0]);
 		#endif
 
 		#if REPEAT // built in BankTransactionObject.2.cs
 		[InverseProperty("BankTransactionObjectObjectsFKs")]
 		[ForeignKey("ObjectsFK")]
-		public virtual Objects ObjectsObjectsFK => ObjectsFK < 1 ? null : objectsObjectsFK ?? (objectsObjectsFK = Models.DTO.Objects_X("ObjectsPK = " + ObjectsFK.ToString())[0]);
+		public virtual Objects ObjectsObjectsFK => ObjectsFK < 1 ? null : objectsObjectsFK ?? (objectsObjectsFK = Models.DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString())[0]);
 		#endif
 
 		#if REPEAT // built in BankTransactionObject.2.cs
-		public virtual async Task<ICollection<CustomsDuty>> CustomsDutyBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.CustomsDuty_X("CustomsDutyBankTransactionObject = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " && (" + sqlFilter + ")"));
+		public virtual async Task<ICollection<CustomsDuty>> CustomsDutyBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.CustomsDuty_X("SELECT * FROM tbCustomsDuty WHERE BankTransactionObjectFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		#endif
 
 		#if REPEAT // built in BankTransactionObject.2.cs
-		public virtual async Task<ICollection<ExpectedFunding>> ExpectedFundingBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.ExpectedFunding_X("ExpectedFundingBankTransactionObject = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " && (" + sqlFilter + ")"));
+		public virtual async Task<ICollection<ExpectedFunding>> ExpectedFundingBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.ExpectedFunding_X("SELECT * FROM tbExpectedFunding WHERE BankTransactionObjectFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		#endif
 
 		#if REPEAT // built in BankTransactionObject.2.cs
-		public virtual async Task<ICollection<FuelVoucherPrepayment>> FuelVoucherPrepaymentBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.FuelVoucherPrepayment_X("FuelVoucherPrepaymentBankTransactionObject = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " && (" + sqlFilter + ")"));
+		public virtual async Task<ICollection<FuelVoucherPrepayment>> FuelVoucherPrepaymentBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.FuelVoucherPrepayment_X("SELECT * FROM tbFuelVoucherPrepayment WHERE BankTransactionObjectFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		#endif
 
 		#if REPEAT // built in BankTransactionObject.2.cs
-		public virtual async Task<ICollection<PayHistory>> PayHistoryBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.PayHistory_X("PayHistoryBankTransactionObject = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " && (" + sqlFilter + ")"));
+		public virtual async Task<ICollection<PayHistory>> PayHistoryBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE BankTransactionObjectFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		#endif
 
 		#if REPEAT // built in BankTransactionObject.2.cs
-		public virtual async Task<ICollection<SubscriptionPayment>> SubscriptionPaymentBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.SubscriptionPayment_X("SubscriptionPaymentBankTransactionObject = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " && (" + sqlFilter + ")"));
+		public virtual async Task<ICollection<SubscriptionPayment>> SubscriptionPaymentBankTransactionObjectFKs(string sqlFilter = "") => await Models.DTO.SubscriptionPayment_X("SELECT * FROM tbSubscriptionPayment WHERE BankTransactionObjectFK = " + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"));
 		#endif
 
 		#if REPEAT // built in BankTransactionObject.2.cs

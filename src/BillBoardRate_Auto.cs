@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillBoardSizeFK < 1 ? null : _BillBoardSize != null ? _BillBoardSize : (_BillBoardSize = DTO.BillBoardSize_X("?EntryID=" + BillBoardSizeFK)[0]);
+                return BillBoardSizeFK < 1 ? null : _BillBoardSize != null ? _BillBoardSize : (_BillBoardSize = DTO.BillBoardSize_X("SELECT * FROM tbBillBoardSize WHERE EntryID = " + BillBoardSizeFK)[0]);
             }
         }
         /// <summary>
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return LocationTypeFK < 1 ? null : _LocationType != null ? _LocationType : (_LocationType = DTO.LocationType_X("?EntryID=" + LocationTypeFK)[0]);
+                return LocationTypeFK < 1 ? null : _LocationType != null ? _LocationType : (_LocationType = DTO.LocationType_X("SELECT * FROM tbLocationType WHERE EntryID = " + LocationTypeFK)[0]);
             }
         }
         /// <summary>
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ContentTypeFK < 1 ? null : _ContentType != null ? _ContentType : (_ContentType = DTO.ContentType_X("?EntryID=" + ContentTypeFK)[0]);
+                return ContentTypeFK < 1 ? null : _ContentType != null ? _ContentType : (_ContentType = DTO.ContentType_X("SELECT * FROM tbContentType WHERE EntryID = " + ContentTypeFK)[0]);
             }
         }
         /// <summary>
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillTypeFK < 1 ? null : _BillType != null ? _BillType : (_BillType = DTO.BillType_X("?EntryID=" + BillTypeFK)[0]);
+                return BillTypeFK < 1 ? null : _BillType != null ? _BillType : (_BillType = DTO.BillType_X("SELECT * FROM tbBillType WHERE EntryID = " + BillTypeFK)[0]);
             }
         }
         /// <summary>
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CurrencyFK.HasValue ? null : _Currency != null ? _Currency : (_Currency = DTO.Currency_X("?EntryID=" + CurrencyFK)[0]);
+                return !CurrencyFK.HasValue ? null : _Currency != null ? _Currency : (_Currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]);
             }
         }
         #endregion

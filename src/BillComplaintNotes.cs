@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (this._BillComplaintsBillComplaintsFK == null)
                 {
-                    this._BillComplaintsBillComplaintsFK = DTO.BillComplaints_X("BillComplaints.EntryID = " + this.BillComplaintsFK)[0];
+                    this._BillComplaintsBillComplaintsFK = DTO.BillComplaints_X("SELECT * FROM tbBillComplaints WHERE EntryID = " + this.BillComplaintsFK)[0];
                 }
                 return this._BillComplaintsBillComplaintsFK;
             }

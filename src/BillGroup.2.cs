@@ -510,7 +510,7 @@ namespace ErpWeb.Services.Models
             get {
                   return (DepartmentFK == null ? null 
                     : this.department ?? 
-                      (this.department = DTO.Department_X("X=" + DepartmentFK)[0]));
+                      (this.department = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK)[0]));
                   
           }
         }
@@ -523,7 +523,7 @@ namespace ErpWeb.Services.Models
             get {
                   return (BelongsTo == null ? null 
                     : this.noncorporate ?? 
-                      (this.noncorporate = DTO.Noncorporate_X("X=" + BelongsTo)[0]));
+                      (this.noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BelongsTo)[0]));
                   
           }
         }
@@ -536,7 +536,7 @@ namespace ErpWeb.Services.Models
             get {
                   return (ParentFK == null ? null 
                     : this.parent ?? 
-                      (this.parent = DTO.BillGroup_X("X=" + ParentFK)[0]));
+                      (this.parent = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + ParentFK)[0]));
                   
           }
         }

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.BillGroupFK < 1) return null;
-                return _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("?EntryID=" + BillGroupFK.ToString())[0]);
+                return _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK.ToString())[0]);
             }
         }
 

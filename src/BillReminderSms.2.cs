@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BillReminderSmsReminderPhoneFKs")]
         public virtual ReminderPhone ReminderPhoneReminderPhoneFK
         {
-        	get { return ReminderPhoneFK < 1 ? null : (_ReminderPhoneReminderPhoneFK ?? (_ReminderPhoneReminderPhoneFK = DTO.ReminderPhone_X("?EntryID=" + ReminderPhoneFK.ToString())[0])); }
+        	get { return ReminderPhoneFK < 1 ? null : (_ReminderPhoneReminderPhoneFK ?? (_ReminderPhoneReminderPhoneFK = DTO.ReminderPhone_X("SELECT * FROM tbReminderPhone WHERE EntryID = " + ReminderPhoneFK.ToString())[0])); }
         }
         private ReminderPhone _ReminderPhoneReminderPhoneFK = null;
         

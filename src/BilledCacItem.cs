@@ -364,7 +364,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("BilledCacItemBillGroupFKs")]
 		[ForeignKey("BillGroupFK")]
 		public virtual BillGroup BillGroupBillGroupFK {
-			get { return BillGroupFK< 1 ? null : _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("BillGroupFK = " + BillGroupFK)[0]); }
+			get { return BillGroupFK< 1 ? null : _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK)[0]); }
 		}
 		#endif
 
@@ -372,7 +372,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("BilledCacItemBillItemFKs")]
 		[ForeignKey("BillItemFK")]
 		public virtual BillItem BillItemBillItemFK {
-			get { return BillItemFK< 1 ? null : _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("BillItemFK = " + BillItemFK)[0]); }
+			get { return BillItemFK< 1 ? null : _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK)[0]); }
 		}
 		#endif
 
@@ -380,7 +380,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("BilledCacItemCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK {
-			get { return CurrencyFK==null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("CurrencyFK = " + CurrencyFK)[0]); }
+			get { return CurrencyFK==null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]); }
 		}
 		#endif
 
@@ -388,7 +388,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("UnitsOfMeasureFK")]
 		[InverseProperty("BilledCacItemUnitsOfMeasureFKs")]
 		public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK {
-			get { return UnitsOfMeasureFK==null ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("UnitsOfMeasureFK = " + UnitsOfMeasureFK)[0]); }
+			get { return UnitsOfMeasureFK==null ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK)[0]); }
 		}
 		#endif
 
@@ -396,7 +396,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("PostingChartFK")]
 		[InverseProperty("BilledCacItemPostingChartFKs")]
 		public virtual PostingChart PostingChartPostingChartFK {
-			get { return PostingChartFK==null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("PostingChartFK = " + PostingChartFK)[0]); }
+			get { return PostingChartFK==null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK)[0]); }
 		}
 		#endif
 

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CacReturnsReturnsTypeFKs")]
         public virtual ReturnsType ReturnsTypeReturnsTypeFK
         {
-            get {return (ReturnsTypeFK >= 1) ? ReturnsTypeFK_ReturnsType  ?? (ReturnsTypeFK_ReturnsType =  DTO.ReturnsType_X("?EntryID=" + ReturnsTypeFK + "")[0]): null; }
+            get {return (ReturnsTypeFK >= 1) ? ReturnsTypeFK_ReturnsType  ?? (ReturnsTypeFK_ReturnsType =  DTO.ReturnsType_X("SELECT * FROM tbReturnsType WHERE EntryID = " + ReturnsTypeFK + "")[0]): null; }
         }
         [InverseProperty("CacReturnsRegisteredOffices")]
         [ForeignKey("RegisteredOffice")]
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CacReturnsBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
         {
-            get {return (BillDetailsFK.HasValue) ? BillDetailsFK_BillDetails  ?? (BillDetailsFK_BillDetails =  DTO.BillDetails_X("?EntryID=" + BillDetailsFK + "")[0]): null; }
+            get {return (BillDetailsFK.HasValue) ? BillDetailsFK_BillDetails  ?? (BillDetailsFK_BillDetails =  DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK + "")[0]): null; }
         }
         [InverseProperty("CacReturnsConfirmedBys")]
         [ForeignKey("ConfirmedBy")]

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             {
 				if (JudicialCaseFK >= 1)
 				{
-					return _judicialCaseJudicialCaseFK ?? (_judicialCaseJudicialCaseFK = DTO.JudicialCase_X("JudicialCase.EntryID = " + JudicialCaseFK)[0]);
+					return _judicialCaseJudicialCaseFK ?? (_judicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + JudicialCaseFK)[0]);
 				}
 				else
 				{
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
             {
 				if (WitnessFK >= 1)
 				{
-					return _noncorporateWitnessFK ?? (_noncorporateWitnessFK = DTO.Noncorporate_X("Noncorporate.EntryID = " + WitnessFK)[0]);
+					return _noncorporateWitnessFK ?? (_noncorporateWitnessFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + WitnessFK)[0]);
 				}
 				else
 				{

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CashFlowMandate.2.cs
 		public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalCashFlowMandateFKs(string sqlFilter = "")
 		{
-			return await DTO.CustomerMandateApproval_X("PickCashFlowMandateFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter));
+			return await DTO.CustomerMandateApproval_X("SELECT * FROM tbCustomerMandateApproval WHERE CashFlowMandateFK = " + EntryID.ToString() + (sqlFilter == "" ? "" : " AND " + sqlFilter));
 		}
 		#endif
 

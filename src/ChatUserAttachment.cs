@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ChatUserFK < 1 ? null : _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("[EntryID=" + ChatUserFK)[0]);
+                return ChatUserFK < 1 ? null : _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK)[0]);
             }
         }
         #endif
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !AttachmentType.HasValue ? null : _ChatUserAttachmentTypeAttachmentType ?? (_ChatUserAttachmentTypeAttachmentType = DTO.ChatUserAttachmentType_X("[EntryID=" + AttachmentType)[0]);
+                return !AttachmentType.HasValue ? null : _ChatUserAttachmentTypeAttachmentType ?? (_ChatUserAttachmentTypeAttachmentType = DTO.ChatUserAttachmentType_X("SELECT * FROM tbChatUserAttachmentType WHERE EntryID = " + AttachmentType)[0]);
             }
         }
         #endif

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                 
                     if (_schoolCourse == null) // // Fetch if null 
                     {
-                        _schoolCourse = DTO.SchoolCourse_X("[ID]=" + SchoolCourseFK)[0];
+                        _schoolCourse = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + SchoolCourseFK)[0];
                     }
                     return _schoolCourse;
                 } 
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                 
                     if (_schoolClass == null) // // Fetch if null 
                     {
-                        _schoolClass = DTO.SchoolClass_X("[ID]=" + SchoolClassFK)[0];
+                        _schoolClass = DTO.SchoolClass_X("SELECT * FROM tbSchoolClass WHERE EntryID = " + SchoolClassFK)[0];
                     }
                     return _schoolClass;
                 } 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
                 
                     if (_classTeacher == null) // // Fetch if null 
                     {
-                        _classTeacher = DTO.ClassTeacher_X("[ID]=" + ClassTeacherFK)[0];
+                        _classTeacher = DTO.ClassTeacher_X("SELECT * FROM tbClassTeacher WHERE EntryID = " + ClassTeacherFK)[0];
                     }
                     return _classTeacher;
                 } 

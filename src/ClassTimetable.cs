@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 if (SchoolCourseFK < 1) return null;
                 if (schoolCourse == null)
                 {
-                    schoolCourse = DTO.SchoolCourse_X("x.EntryID = " + SchoolCourseFK.ToString())[0];
+                    schoolCourse = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + SchoolCourseFK.ToString())[0];
                 }
                 return schoolCourse;
             }
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
                 if (schoolClass == null)
                 {
-                    schoolClass = DTO.SchoolClass_X("x.EntryID = " + SchoolClassFK.ToString())[0];
+                    schoolClass = DTO.SchoolClass_X("SELECT * FROM tbSchoolClass WHERE EntryID = " + SchoolClassFK.ToString())[0];
                 }
                 return schoolClass;
             }
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
                 if (classTeacher == null)
                 {
-                    classTeacher = DTO.ClassTeacher_X("x.EntryID = " + ClassTeacherFK.ToString())[0];
+                    classTeacher = DTO.ClassTeacher_X("SELECT * FROM tbClassTeacher WHERE EntryID = " + ClassTeacherFK.ToString())[0];
                 }
                 return classTeacher;
             }
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 
                 if (schoolTimetable == null)
                 {
-                    schoolTimetable = DTO.SchoolTimetable_X("x.EntryID = " + SchoolTimetableFK.ToString())[0];
+                    schoolTimetable = DTO.SchoolTimetable_X("SELECT * FROM tbSchoolTimetable WHERE EntryID = " + SchoolTimetableFK.ToString())[0];
                 }
                 return schoolTimetable;
             }
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 
                 if (daysOfWeek == null)
                 {
-                    daysOfWeek = DTO.DaysOfWeek_X("x.EntryID = " + DaysOfWeekFK.ToString())[0];
+                    daysOfWeek = DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE EntryID = " + DaysOfWeekFK.ToString())[0];
                 }
                 return daysOfWeek;
             }

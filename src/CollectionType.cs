@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in CollectionTypeModel.cs
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<NfcCollector>> NfcCollectorCollectionTypeFKs(string sqlFilter = "")
     {
-        return await DTO.NfcCollector_X("EntryID = " + this.EntryID.ToString() + (sqlFilter == "" ? "" : " and " + sqlFilter));
+        return await DTO.NfcCollector_X("SELECT * FROM tbNfcCollector WHERE CollectionTypeFK = " + this.EntryID.ToString() + (sqlFilter == "" ? "" : " and " + sqlFilter));
     }
     #endif
 

@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return ContainerTypeFK< 1 ? null : _ContainerTypeContainerTypeFK ?? (_ContainerTypeContainerTypeFK = DTO.ContainerType_X("&EntryID=" + ContainerTypeFK.ToString())[0]);
+        return ContainerTypeFK< 1 ? null : _ContainerTypeContainerTypeFK ?? (_ContainerTypeContainerTypeFK = DTO.ContainerType_X("SELECT * FROM tbContainerType WHERE EntryID = " + ContainerTypeFK.ToString())[0]);
       }
     }
     #endif
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return AttachmentType== null ? null : _ContainerTypeAttachmentTypeAttachmentType ?? (_ContainerTypeAttachmentTypeAttachmentType = DTO.ContainerTypeAttachmentType_X("&EntryID=" + AttachmentType.ToString())[0]);
+        return AttachmentType== null ? null : _ContainerTypeAttachmentTypeAttachmentType ?? (_ContainerTypeAttachmentTypeAttachmentType = DTO.ContainerTypeAttachmentType_X("SELECT * FROM tbContainerTypeAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
       }
     }
     public override string ToString()

@@ -21,31 +21,31 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey(nameof(ContractTypeFK))]
 		[InverseProperty("ContractContractTypeFKs")]
-		public virtual ContractType ContractTypeContractTypeFK { get { return ContractTypeFK >= 1 ? _ContractTypeContractTypeFK ?? (_ContractTypeContractTypeFK = DTO.ContractType_X("T.ContractTypeID = " + ContractTypeFK)[0]) : null; } }
+		public virtual ContractType ContractTypeContractTypeFK { get { return ContractTypeFK >= 1 ? _ContractTypeContractTypeFK ?? (_ContractTypeContractTypeFK = DTO.ContractType_X("SELECT * FROM tbContractType WHERE EntryID = " + ContractTypeFK)[0]) : null; } }
 
 		private ContractType _ContractTypeContractTypeFK;
 
 		[ForeignKey(nameof(CurrencyFK))]
 		[InverseProperty("ContractCurrencyFKs")]
-		public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("T.CurrencyID = " + CurrencyFK)[0]) : null; } }
+		public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]) : null; } }
 
 		private Currency _CurrencyCurrencyFK;
 
 		[ForeignKey(nameof(Location))]
 		[InverseProperty("ContractLocations")]
-		public virtual AddressLocation AddressLocationLocation { get { return Location.HasValue ? _AddressLocationLocation ?? (_AddressLocationLocation = DTO.AddressLocation_X("T.AddressLocationID = " + Location)[0]) : null; } }
+		public virtual AddressLocation AddressLocationLocation { get { return Location.HasValue ? _AddressLocationLocation ?? (_AddressLocationLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + Location)[0]) : null; } }
 
 		private AddressLocation _AddressLocationLocation;
 
 		[ForeignKey(nameof(RenewalFrequency))]
 		[InverseProperty("ContractRenewalFrequencys")]
-		public virtual Frequency FrequencyRenewalFrequency { get { return RenewalFrequency.HasValue ? _FrequencyRenewalFrequency ?? (_FrequencyRenewalFrequency = DTO.Frequency_X("T.FrequencyID = " + RenewalFrequency)[0]) : null; } }
+		public virtual Frequency FrequencyRenewalFrequency { get { return RenewalFrequency.HasValue ? _FrequencyRenewalFrequency ?? (_FrequencyRenewalFrequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + RenewalFrequency)[0]) : null; } }
 
 		private Frequency _FrequencyRenewalFrequency;
 
 		[ForeignKey(nameof(CertifiedBy))]
 		[InverseProperty("ContractCertifiedBys")]
-		public virtual LicensedCustomer LicensedCustomerCertifiedBy { get { return CertifiedBy.HasValue ? _LicensedCustomerCertifiedBy ?? (_LicensedCustomerCertifiedBy = DTO.LicensedCustomer_X("T.LicensedCustomerID = " + CertifiedBy)[0]) : null; } }
+		public virtual LicensedCustomer LicensedCustomerCertifiedBy { get { return CertifiedBy.HasValue ? _LicensedCustomerCertifiedBy ?? (_LicensedCustomerCertifiedBy = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + CertifiedBy)[0]) : null; } }
 
 		private LicensedCustomer _LicensedCustomerCertifiedBy;
 
@@ -87,11 +87,11 @@ namespace ErpWeb.Services.Models
 
 		#region Child tables
 
-		public virtual async Task<ICollection<ContractAttachment>> ContractAttachmentContractFKs(string sqlFilter = "") {return DTO.ContractAttachment_X("T.ContractFK = " + EntryID + " " + sqlFilter);}
+		public virtual async Task<ICollection<ContractAttachment>> ContractAttachmentContractFKs(string sqlFilter = "") {return DTO.ContractAttachment_X("SELECT * FROM tbContractAttachment T WHERE T.ContractFK = " + EntryID + " " + sqlFilter);}
 
-		public virtual async Task<ICollection<ContractParty>> ContractPartyContractFKs(string sqlFilter = "") {return DTO.ContractParty_X("T.ContractFK = " + EntryID + " " + sqlFilter);}
+		public virtual async Task<ICollection<ContractParty>> ContractPartyContractFKs(string sqlFilter = "") {return DTO.ContractParty_X("SELECT * FROM tbContractParty T WHERE T.ContractFK = " + EntryID + " " + sqlFilter);}
 
-		public virtual async Task<ICollection<StampDuty>> StampDutyContractFKs(string sqlFilter = "") {return DTO.StampDuty_X("T.ContractFK = " + EntryID + " " + sqlFilter);}
+		public virtual async Task<ICollection<StampDuty>> StampDutyContractFKs(string sqlFilter = "") {return DTO.StampDuty_X("SELECT * FROM tbStampDuty T WHERE T.ContractFK = " + EntryID + " " + sqlFilter);}
 
 		#endregion Child tables
 

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (!AttachmentType.HasValue) return null;
-				if (_CorporateIdentificationAttachmentTypeAttachmentType == null) _CorporateIdentificationAttachmentTypeAttachmentType = DTO.CorporateIdentificationAttachmentType_X("ID=" + AttachmentType)[0];
+				if (_CorporateIdentificationAttachmentTypeAttachmentType == null) _CorporateIdentificationAttachmentTypeAttachmentType = DTO.CorporateIdentificationAttachmentType_X("SELECT * FROM tbCorporateIdentificationAttachmentType WHERE EntryID = " + AttachmentType)[0];
 				return _CorporateIdentificationAttachmentTypeAttachmentType;
 			}			
 		}

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (CorporateLocationFK < 1) ? null : (_CorporateLocationCorporateLocationFK == null) ? _CorporateLocationCorporateLocationFK = DTO.CorporateLocation_X("corporatelocation.entryid=" + CorporateLocationFK.ToString())[0] : _CorporateLocationCorporateLocationFK;				
+                return (CorporateLocationFK < 1) ? null : (_CorporateLocationCorporateLocationFK == null) ? _CorporateLocationCorporateLocationFK = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID = " + CorporateLocationFK.ToString())[0] : _CorporateLocationCorporateLocationFK;				
             }
         }
 
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AttachmentType == null) ? null : (_CorporateLocationAttachmentTypeAttachmentType == null) ? _CorporateLocationAttachmentTypeAttachmentType = DTO.CorporateLocationAttachmentType_X("corporatelocationattachmenttype.entryid=" + AttachmentType.ToString())[0] : _CorporateLocationAttachmentTypeAttachmentType;				
+                return (AttachmentType == null) ? null : (_CorporateLocationAttachmentTypeAttachmentType == null) ? _CorporateLocationAttachmentTypeAttachmentType = DTO.CorporateLocationAttachmentType_X("SELECT * FROM tbCorporateLocationAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0] : _CorporateLocationAttachmentTypeAttachmentType;				
             }
         }
 

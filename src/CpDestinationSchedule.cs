@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
       get
       {
         return
-          DestinationFK < 1 ? null : (_CpDestinationDestinationFK = _CpDestinationDestinationFK ?? DTO.CpDestination_X("[EntryID] = " + DestinationFK)[0]);
+          DestinationFK < 1 ? null : (_CpDestinationDestinationFK = _CpDestinationDestinationFK ?? DTO.CpDestination_X("SELECT * FROM tbCpDestination WHERE EntryID = " + DestinationFK)[0]);
       }
     }
 

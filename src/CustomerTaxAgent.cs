@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_LicensedCustomerTaxAgentFK == null)
 					{
-						_LicensedCustomerTaxAgentFK = DTO.LicensedCustomer_X("[ParentKeysOnly] { 'where': [ { 'column':'[</c:AliasName />].[EntryID]','compare':'equal','value':'" + TaxAgentFK.ToString())[0];
+						_LicensedCustomerTaxAgentFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + TaxAgentFK.ToString())[0];
 					}
 					return _LicensedCustomerTaxAgentFK;
 				}
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_CustomerTaxAuthorityCustomerTaxAuthorityFK == null)
 					{
-						_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("[ParentKeysOnly] { 'where': [ { 'column':'[</c:AliasName />].[EntryID]','compare':'equal','value':'" + CustomerTaxAuthorityFK.ToString())[0];
+						_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString())[0];
 					}
 					return _CustomerTaxAuthorityCustomerTaxAuthorityFK;
 				}

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return DataChangeRequestFK < 1 ? null : _dataChangeRequestDataChangeRequestFK ?? (_dataChangeRequestDataChangeRequestFK = DTO.DataChangeRequest_X("?entryID=" + DataChangeRequestFK.ToString())[0]);
+				return DataChangeRequestFK < 1 ? null : _dataChangeRequestDataChangeRequestFK ?? (_dataChangeRequestDataChangeRequestFK = DTO.DataChangeRequest_X("SELECT * FROM tbDataChangeRequest WHERE EntryID = " + DataChangeRequestFK.ToString())[0]);
 			}
 		}
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AttachmentType == null ? null : _dataChangeRequestAttachmentTypeAttachmentType ?? (_dataChangeRequestAttachmentTypeAttachmentType = DTO.DataChangeRequestAttachmentType_X("?entryID=" + AttachmentType.ToString())[0]);
+				return AttachmentType == null ? null : _dataChangeRequestAttachmentTypeAttachmentType ?? (_dataChangeRequestAttachmentTypeAttachmentType = DTO.DataChangeRequestAttachmentType_X("SELECT * FROM tbDataChangeRequestAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
 			}
 		}
 

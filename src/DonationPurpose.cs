@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK == null ? null : sysDonationPurposeParentFK ?? (sysDonationPurposeParentFK = DTO.DonationPurpose_X("?EntryID=" + ParentFK.ToString())[0]);
+                return ParentFK == null ? null : sysDonationPurposeParentFK ?? (sysDonationPurposeParentFK = DTO.DonationPurpose_X("SELECT * FROM tbDonationPurpose WHERE EntryID = " + ParentFK.ToString())[0]);
             }
         }
 

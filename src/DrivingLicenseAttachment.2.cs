@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("DrivingLicenseAttachmentDrivingLicenseFKs")]
 		[ForeignKey("DrivingLicenseFK")]
 		public virtual DrivingLicense DrivingLicenseDrivingLicenseFK
-			=> DrivingLicenseFK < 1 ? null : DrivingLicenseDrivingLicenseFKCache ?? (DrivingLicenseDrivingLicenseFKCache = DTO.DrivingLicense_X("SysEntryID=" + DrivingLicenseFK)[0]);
+			=> DrivingLicenseFK < 1 ? null : DrivingLicenseDrivingLicenseFKCache ?? (DrivingLicenseDrivingLicenseFKCache = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID = " + DrivingLicenseFK)[0]);
 		#endif
 		private DrivingLicense DrivingLicenseDrivingLicenseFKCache;
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("DrivingLicenseAttachmentAttachmentTypes")]
 		public virtual DrivingLicenseAttachmentType DrivingLicenseAttachmentTypeAttachmentType
-			=> AttachmentType == null ? null : DrivingLicenseAttachmentTypeAttachmentTypeCache ?? (DrivingLicenseAttachmentTypeAttachmentTypeCache = DTO.DrivingLicenseAttachmentType_X("SysEntryID=" + AttachmentType)[0]);
+			=> AttachmentType == null ? null : DrivingLicenseAttachmentTypeAttachmentTypeCache ?? (DrivingLicenseAttachmentTypeAttachmentTypeCache = DTO.DrivingLicenseAttachmentType_X("SELECT * FROM tbDrivingLicenseAttachmentType WHERE EntryID = " + AttachmentType)[0]);
 		#endif
 		private DrivingLicenseAttachmentType DrivingLicenseAttachmentTypeAttachmentTypeCache;
 

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
                 if (_AllatiaAccountCorporateAllatiaAccountCorporateFK == null)
                 {
-                    _AllatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("?Id=" + AllatiaAccountCorporateFK.ToString())[0];
+                    _AllatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("SELECT * FROM tbAllatiaAccountCorporate WHERE EntryID = " + AllatiaAccountCorporateFK.ToString())[0];
                 }
 
                 return _AllatiaAccountCorporateAllatiaAccountCorporateFK;

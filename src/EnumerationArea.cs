@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 		
 		public virtual async Task<ICollection<EnumerationCustomer>> EnumerationCustomerEnumerationAreaFKs(string sqlFilter = "")
 		{
-			return DTO.EnumerationCustomer_X("EnumerationCustomer.EnumerationAreaFK=" + this.EntryID + sqlFilter);
+			return DTO.EnumerationCustomer_X("SELECT * FROM tbEnumerationCustomer WHERE EnumerationAreaFK = " + this.EntryID + sqlFilter);
 		}
 		
         #endregion Generated Children
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(EnumeratedBy>=1){
 					if (_NoncorporateEnumeratedBy == null)
-						_NoncorporateEnumeratedBy = DTO.Noncorporate_X("Noncorporate.EntryID=" + EnumeratedBy.ToString())[0];
+						_NoncorporateEnumeratedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + EnumeratedBy.ToString())[0];
 					return _NoncorporateEnumeratedBy;
 				}
 				
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(AddressStreetFK !=null){
 					if (_AddressStreetAddressStreetFK == null)
-						_AddressStreetAddressStreetFK = DTO.AddressStreet_X("AddressStreet.EntryID=" + AddressStreetFK.ToString())[0];
+						_AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID = " + AddressStreetFK.ToString())[0];
 					return _AddressStreetAddressStreetFK;
 				}
 				
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(TargetIndustryFK !=null){
 					if (_IndustryClassificationTargetIndustryFK == null)
-						_IndustryClassificationTargetIndustryFK = DTO.IndustryClassification_X("IndustryClassification.EntryID=" + TargetIndustryFK.ToString())[0];
+						_IndustryClassificationTargetIndustryFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID = " + TargetIndustryFK.ToString())[0];
 					return _IndustryClassificationTargetIndustryFK;
 				}
 				

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BillDetailsFK")]
         public virtual BillDetails BillDetailsBillDetailsFK { 
              get {
-                     return BillDetailsFK < 1 ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("?EntryID=" + BillDetailsFK.ToString())[0]);
+                     return BillDetailsFK < 1 ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0]);
                   }
         }
         private BillDetails _BillDetailsBillDetailsFK;
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BillDetailsPenaltyPostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK { 
              get {
-                     return !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("?EntryID=" + PostingChartFK.ToString())[0]);
+                     return !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString())[0]);
                   }
         }
         private PostingChart _PostingChartPostingChartFK;

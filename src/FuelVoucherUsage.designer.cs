@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                 return this.FuelVoucherAllocationFK >= 1
                 ? _FuelVoucherAllocationFuelVoucherAllocationFK ??
                 (_FuelVoucherAllocationFuelVoucherAllocationFK =
-                DTO.FuelVoucherAllocation_X("FuelVoucherAllocation.EntryID=" + this.FuelVoucherAllocationFK.ToString())[0])
+                DTO.FuelVoucherAllocation_X("SELECT * FROM tbFuelVoucherAllocation WHERE EntryID = " + this.FuelVoucherAllocationFK.ToString())[0])
                 : null;
             }
         }

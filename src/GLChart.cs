@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PostingChart>> PostingChartDebitAccountFKs(string sqlFilter = "")
         {
 
-            return await DTO.PostingChart_X("AccountDebitFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE DebitAccountFK = " + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<PostingChart>> PostingChartCreditAccountFKs(string sqlFilter = "")
         {
 
-            return await DTO.PostingChart_X("AccountCreditFK=" + this.EntryID.ToString() + sqlFilter);
+            return await DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE CreditAccountFK = " + this.EntryID.ToString() + sqlFilter);
 
         }
         #endif

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("PropertyOwnershipChangeFK")]
 		public virtual PropertyOwnershipChange PropertyOwnershipChangePropertyOwnershipChangeFK {
 			get {
-				return PropertyOwnershipChangeFK < 1 ? null : PropertyOwnershipChangePropertyOwnershipChangeFKV ?? (PropertyOwnershipChangePropertyOwnershipChangeFKV = DTO.PropertyOwnershipChange_X("LookupID=" + PropertyOwnershipChangeFK.ToString())[0]);
+				return PropertyOwnershipChangeFK < 1 ? null : PropertyOwnershipChangePropertyOwnershipChangeFKV ?? (PropertyOwnershipChangePropertyOwnershipChangeFKV = DTO.PropertyOwnershipChange_X("SELECT * FROM tbPropertyOwnershipChange WHERE EntryID = " + PropertyOwnershipChangeFK.ToString())[0]);
 			}
 		}
 		#endif
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("AttachmentType")]
 		public virtual PropertyOwnershipChangeAttachmentType PropertyOwnershipChangeAttachmentTypeAttachmentType {
 			get {
-				return AttachmentType == null ? null : PropertyOwnershipChangeAttachmentTypeAttachmentTypeV ?? (PropertyOwnershipChangeAttachmentTypeAttachmentTypeV = DTO.PropertyOwnershipChangeAttachmentType_X("LookupID=" + AttachmentType.ToString())[0]);
+				return AttachmentType == null ? null : PropertyOwnershipChangeAttachmentTypeAttachmentTypeV ?? (PropertyOwnershipChangeAttachmentTypeAttachmentTypeV = DTO.PropertyOwnershipChangeAttachmentType_X("SELECT * FROM tbPropertyOwnershipChangeAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
 			}
 		}
 		#endif

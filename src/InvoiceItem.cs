@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
 				if (!RevenueFK.HasValue)
 					return null;
 				else if (_RevenueRevenueFK == null)
-					_RevenueRevenueFK = DTO.Revenue_X("Revenue.EntryID=" + RevenueFK.ToString() + "")[0];
+					_RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString() + "")[0];
 				return _RevenueRevenueFK;
 			}
 		}
@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
 				if (!UnitsOfMeasureFK.HasValue)
 					return null;
 				else if (_UnitsOfMeasureUnitsOfMeasureFK == null)
-					_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("UnitsOfMeasure.EntryID=" + UnitsOfMeasureFK.ToString() + "")[0];
+					_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString() + "")[0];
 				return _UnitsOfMeasureUnitsOfMeasureFK;
 			}
 		}
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
 				if (!InvoiceItemCategoryFK.HasValue)
 					return null;
 				else if (_InvoiceItemCategoryInvoiceItemCategoryFK == null)
-					_InvoiceItemCategoryInvoiceItemCategoryFK = DTO.InvoiceItemCategory_X("InvoiceItemCategory.EntryID=" + InvoiceItemCategoryFK.ToString() + "")[0];
+					_InvoiceItemCategoryInvoiceItemCategoryFK = DTO.InvoiceItemCategory_X("SELECT * FROM tbInvoiceItemCategory WHERE EntryID = " + InvoiceItemCategoryFK.ToString() + "")[0];
 				return _InvoiceItemCategoryInvoiceItemCategoryFK;
 			}
 		}
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
 				if (!PostingChartFK.HasValue)
 					return null;
 				else if (_PostingChartPostingChartFK == null)
-					_PostingChartPostingChartFK = DTO.PostingChart_X("PostingChart.EntryID=" + PostingChartFK.ToString() + "")[0];
+					_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString() + "")[0];
 				return _PostingChartPostingChartFK;
 			}
 		}
@@ -316,7 +316,7 @@ namespace ErpWeb.Services.Models
 				if (!ParentFK.HasValue)
 					return null;
 				else if (_InvoiceItemParentFK == null)
-					_InvoiceItemParentFK = DTO.InvoiceItem_X("InvoiceItem.EntryID=" + ParentFK.ToString() + "")[0];
+					_InvoiceItemParentFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + ParentFK.ToString() + "")[0];
 				return _InvoiceItemParentFK;
 			}
 		}
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
 				if (!DepartmentFK.HasValue)
 					return null;
 				else if (_DepartmentDepartmentFK == null)
-					_DepartmentDepartmentFK = DTO.Department_X("Department.EntryID=" + DepartmentFK.ToString() + "")[0];
+					_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString() + "")[0];
 				return _DepartmentDepartmentFK;
 			}
 		}
@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
 				if (!BelongsTo.HasValue)
 					return null;
 				else if (_NoncorporateBelongsTo == null)
-					_NoncorporateBelongsTo = DTO.Noncorporate_X("Noncorporate.EntryID=" + BelongsTo.ToString() + "")[0];
+					_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BelongsTo.ToString() + "")[0];
 				return _NoncorporateBelongsTo;
 			}
 		}

@@ -294,7 +294,7 @@ select *from dbo.tbInvoiceItemsWithNoBidding theInvoiceItemsWithNoBidding where 
       {
         get 
         {
-          return (InvoiceItemFK >= 1 ? _InvoiceItemInvoiceItemFK ?? (_InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("?InvoiceItemID=" + InvoiceItemFK.ToString())[0]) : null);
+          return (InvoiceItemFK >= 1 ? _InvoiceItemInvoiceItemFK ?? (_InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + InvoiceItemFK.ToString())[0]) : null);
         }
       }
 

@@ -143,11 +143,11 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("InvoiceFK")]
         [InverseProperty("InvoicePaymentInvoiceFKs")]
-        public virtual Invoice InvoiceInvoiceFK => InvoiceFK < 1 ? null : _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X("&txt_EntryID=" + InvoiceFK)[0]);
+        public virtual Invoice InvoiceInvoiceFK => InvoiceFK < 1 ? null : _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + InvoiceFK)[0]);
 
         [ForeignKey("PostingChartFK")]
         [InverseProperty("InvoicePaymentPostingChartFKs")]
-        public virtual PostingChart PostingChartPostingChartFK => !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("&txt_EntryID=" + PostingChartFK)[0]);
+        public virtual PostingChart PostingChartPostingChartFK => !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK)[0]);
 
         #endregion Parents
 

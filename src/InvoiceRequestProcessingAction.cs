@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ProcessingActionFK >= 1) ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("&EntryID=" + ProcessingActionFK.ToString())[0]) : null;
+                return (ProcessingActionFK >= 1) ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString())[0]) : null;
             }
         }
         [InverseProperty("InvoiceRequestProcessingActionParentFKs")]
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ParentFK != null) ? _InvoiceRequestProcessingActionParentFK ?? (_InvoiceRequestProcessingActionParentFK = DTO.InvoiceRequestProcessingAction_X("&EntryID=" + ParentFK.ToString())[0]) : null;
+                return (ParentFK != null) ? _InvoiceRequestProcessingActionParentFK ?? (_InvoiceRequestProcessingActionParentFK = DTO.InvoiceRequestProcessingAction_X("SELECT * FROM tbInvoiceRequestProcessingAction WHERE EntryID = " + ParentFK.ToString())[0]) : null;
             }
         }
         [InverseProperty("InvoiceRequestProcessingActionActionBys")]
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ActionBy >= 1) ? _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("&EntryID=" + ActionBy.ToString())[0]) : null;
+                return (ActionBy >= 1) ? _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy.ToString())[0]) : null;
             }
         }
         [InverseProperty("InvoiceRequestProcessingActionDurationUnits")]
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DurationUnit >= 1) ? _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("&EntryID=" + DurationUnit.ToString())[0]) : null;
+                return (DurationUnit >= 1) ? _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit.ToString())[0]) : null;
             }
         }
 

@@ -378,7 +378,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_InvoiceRequestInvoiceRequestFK == null)
                     {
-                        _InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("?EntryID=" + InvoiceRequestFK)[0];
+                        _InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID = " + InvoiceRequestFK)[0];
                     }
                     return _InvoiceRequestInvoiceRequestFK;
                 }
@@ -401,7 +401,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerFromCustomerFK == null)
                     {
-                        _CustomerFromCustomerFK = ErpWeb.Services.Models.DTO.Customer_X("?EntryID=" + this.FromCustomerFK)[0];
+                        _CustomerFromCustomerFK = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.FromCustomerFK)[0];
                     }
                     return _CustomerFromCustomerFK;
                 }
@@ -424,7 +424,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CurrencyCurrencyFK == null)
                     {
-                        _CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency_X("?EntryID=" + this.CurrencyFK)[0];
+                        _CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK)[0];
                     }
                     return _CurrencyCurrencyFK;
                 }
@@ -447,7 +447,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_EmployeeApprovedBy == null)
                     {
-                        _EmployeeApprovedBy = ErpWeb.Services.Models.DTO.Employee_X("?EntryID=" + this.ApprovedBy)[0];
+                        _EmployeeApprovedBy = ErpWeb.Services.Models.DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ApprovedBy)[0];
                     }
                     return _EmployeeApprovedBy;
                 }

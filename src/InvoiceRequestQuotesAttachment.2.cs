@@ -251,7 +251,7 @@ namespace ErpWeb.Services.Models
                     InvoiceRequestQuotes invoiceRequestQuotesFK = _InvoiceRequestQuotesInvoiceRequestQuotesFK;
                     if (invoiceRequestQuotesFK == null)
                     {
-                        invoiceRequestQuotesFK = (_InvoiceRequestQuotesInvoiceRequestQuotesFK = DTO.InvoiceRequestQuotes_X("?EntryID=" + InvoiceRequestQuotesFK.ToString())[0]);
+                        invoiceRequestQuotesFK = (_InvoiceRequestQuotesInvoiceRequestQuotesFK = DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE EntryID = " + InvoiceRequestQuotesFK.ToString())[0]);
                     }
                     return invoiceRequestQuotesFK;
                 }
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
                     InvoiceRequestQuotesAttachmentType invoiceRequestQuotesAttachmentTypeAttachmentType = _InvoiceRequestQuotesAttachmentTypeAttachmentType;
                     if (invoiceRequestQuotesAttachmentTypeAttachmentType == null)
                     {
-                        invoiceRequestQuotesAttachmentTypeAttachmentType = (_InvoiceRequestQuotesAttachmentTypeAttachmentType = DTO.InvoiceRequestQuotesAttachmentType_X("?EntryID=" + AttachmentType.ToString())[0]);
+                        invoiceRequestQuotesAttachmentTypeAttachmentType = (_InvoiceRequestQuotesAttachmentTypeAttachmentType = DTO.InvoiceRequestQuotesAttachmentType_X("SELECT * FROM tbInvoiceRequestQuotesAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
                     }
                     return invoiceRequestQuotesAttachmentTypeAttachmentType;
                 }

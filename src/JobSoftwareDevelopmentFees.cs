@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobSoftwareDevelopmentFeesJobFKs")]
         public virtual Job JobJobFK
         {
-            get  {  return (JobFK < 1 ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X($"[Entry_ID] = {JobFK}")[0]));  }
+            get  {  return (JobFK < 1 ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {JobFK}")[0]));  }
         }
 
         private Customer  _CustomerDeveloper;
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobSoftwareDevelopmentFeesCostAllocations")]
         public virtual Job JobCostAllocation
         {
-            get  {  return (CostAllocation==null? null : _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X($"[Entry_ID] = {CostAllocation}")[0]));  }
+            get  {  return (CostAllocation==null? null : _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {CostAllocation}")[0]));  }
         }
 
     }

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                return _jobJobFK ?? (_jobJobFK = DTO.Job_X("?EntryID=" + JobFK.ToString())[0]);
+                return _jobJobFK ?? (_jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString())[0]);
             }
         }
         
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                return _vehicleVehicleFK ?? (_vehicleVehicleFK = DTO.Vehicle_X("?EntryID=" + VehicleFK.ToString())[0]);
+                return _vehicleVehicleFK ?? (_vehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0]);
             }
         }
         
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                return _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("?EntryID=" + UnitsOfMeasureFK.ToString())[0]);
+                return _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString())[0]);
             }
         }
         
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                return _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("?EntryID=" + CurrencyFK.ToString())[0]);
+                return _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]);
             }
         }
         
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                return _jobCostAllocation ?? (_jobCostAllocation = DTO.Job_X("?EntryID=" + CostAllocation.ToString())[0]);
+                return _jobCostAllocation ?? (_jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation.ToString())[0]);
             }
         }
         #endregion

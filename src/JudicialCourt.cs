@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AddressLocationFK < 1) ? null : this._AddressLocationAddressLocationFK ?? (this._AddressLocationAddressLocationFK = DTO.AddressLocation_X("?EntryID=" + AddressLocationFK.ToString())[0]);
+                return (AddressLocationFK < 1) ? null : this._AddressLocationAddressLocationFK ?? (this._AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]);
             }
         }
         private AddressLocation _AddressLocationAddressLocationFK { get; set; }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DepartmentFK < 1) ? null : this._DepartmentDepartmentFK ?? (this._DepartmentDepartmentFK = DTO.Department_X("?EntryID=" + DepartmentFK.ToString())[0]);
+                return (DepartmentFK < 1) ? null : this._DepartmentDepartmentFK ?? (this._DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0]);
             }
         }
         private Department _DepartmentDepartmentFK { get; set; }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerStepThrough]
         public virtual async Task<ICollection<JudicialCase>> JudicialCaseJudicialCourtFKs(string sqlFilter = "")
         {
-            return DTO.JudicialCase_X("?JudicialCourtFK="+this.EntryID + sqlFilter);
+            return DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE JudicialCourtFK = "+this.EntryID + sqlFilter);
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 				{
 					// Loaded once and cached; later changes to EmployeeFK do not reload this
 					// employee on the same object.
-					_EmployeeEmployeeFK = DTO.Employee_X("&EntryID=" + EmployeeFK.ToString())[0];
+					_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0];
 				}
 				return _EmployeeEmployeeFK;
 			}
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 				if (LeaveTypeFK == null || LeaveTypeFK < 1) return null;
 				if (_LeaveTypeLeaveTypeFK == null)
 				{
-					_LeaveTypeLeaveTypeFK = DTO.LeaveType_X("&EntryID=" + LeaveTypeFK.ToString())[0];
+					_LeaveTypeLeaveTypeFK = DTO.LeaveType_X("SELECT * FROM tbLeaveType WHERE EntryID = " + LeaveTypeFK.ToString())[0];
 				}
 				return _LeaveTypeLeaveTypeFK;
 			}
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 				{
 					// Indexes [0] directly, so a relief staff id with no matching employee throws
 					// here.
-					_EmployeeProposedReliefStaff = DTO.Employee_X("&EntryID=" + ProposedReliefStaff.ToString())[0];
+					_EmployeeProposedReliefStaff = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ProposedReliefStaff.ToString())[0];
 				}
 				return _EmployeeProposedReliefStaff;
 			}

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (LicensedActivityFK < 1) ? null : _LicensedActivityLicensedActivityFK ?? (_LicensedActivityLicensedActivityFK = DTO.LicensedActivity_X("?EntryID=" + LicensedActivityFK.ToString())[0]);
+                return (LicensedActivityFK < 1) ? null : _LicensedActivityLicensedActivityFK ?? (_LicensedActivityLicensedActivityFK = DTO.LicensedActivity_X("SELECT * FROM tbLicensedActivity WHERE EntryID = " + LicensedActivityFK.ToString())[0]);
             }
         }
 
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AttachmentType == null) ? null : _LicensedActivityAttachmentTypeAttachmentType ?? (_LicensedActivityAttachmentTypeAttachmentType = DTO.LicensedActivityAttachmentType_X("?EntryID=" + AttachmentType.ToString())[0]);
+                return (AttachmentType == null) ? null : _LicensedActivityAttachmentTypeAttachmentType ?? (_LicensedActivityAttachmentTypeAttachmentType = DTO.LicensedActivityAttachmentType_X("SELECT * FROM tbLicensedActivityAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
             }
         }
 

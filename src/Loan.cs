@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BankNameFK")]
         public virtual BankName BankNameBankNameFK
         {
-            get { return (this.BankNameFK < 1 ? null :  _bankNameBankNameFK ?? (_bankNameBankNameFK = DTO.BankName_X("?EntryID=" + this.BankNameFK.ToString())[0])); }
+            get { return (this.BankNameFK < 1 ? null :  _bankNameBankNameFK ?? (_bankNameBankNameFK = DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID = " + this.BankNameFK.ToString())[0])); }
         }
         
         
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("LoanFacilityTypeFKs")]
         public virtual FacilityType FacilityTypeFacilityTypeFK
         {
-            get { return (this.FacilityTypeFK < 1 ? null :  _facilityTypeFacilityTypeFK ?? (_facilityTypeFacilityTypeFK = DTO.FacilityType_X("?EntryID=" + this.FacilityTypeFK.ToString())[0])); }
+            get { return (this.FacilityTypeFK < 1 ? null :  _facilityTypeFacilityTypeFK ?? (_facilityTypeFacilityTypeFK = DTO.FacilityType_X("SELECT * FROM tbFacilityType WHERE EntryID = " + this.FacilityTypeFK.ToString())[0])); }
         }
         
         
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("RepaymentFrequencyFK")]
         public virtual Frequency FrequencyRepaymentFrequencyFK
         {
-            get { return (!this.RepaymentFrequencyFK.HasValue ? null :  _frequencyRepaymentFrequencyFK ?? (_frequencyRepaymentFrequencyFK = DTO.Frequency_X("?EntryID=" + this.RepaymentFrequencyFK.ToString())[0])); }
+            get { return (!this.RepaymentFrequencyFK.HasValue ? null :  _frequencyRepaymentFrequencyFK ?? (_frequencyRepaymentFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.RepaymentFrequencyFK.ToString())[0])); }
         }
         
         
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("LoanPrincipalPostingFK")]
         public virtual PostingChart PostingChartLoanPrincipalPostingFK
         {
-            get { return (!this.LoanPrincipalPostingFK.HasValue ? null :  _postingChartLoanPrincipalPostingFK ?? (_postingChartLoanPrincipalPostingFK = DTO.PostingChart_X("?EntryID=" + this.LoanPrincipalPostingFK.ToString())[0])); }
+            get { return (!this.LoanPrincipalPostingFK.HasValue ? null :  _postingChartLoanPrincipalPostingFK ?? (_postingChartLoanPrincipalPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.LoanPrincipalPostingFK.ToString())[0])); }
         }
         
         
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("LoanRepaymentPostingFK")]
         public virtual PostingChart PostingChartLoanRepaymentPostingFK
         {
-            get { return (!this.LoanRepaymentPostingFK.HasValue ? null :  _postingChartLoanRepaymentPostingFK ?? (_postingChartLoanRepaymentPostingFK = DTO.PostingChart_X("?EntryID=" + this.LoanRepaymentPostingFK.ToString())[0])); }
+            get { return (!this.LoanRepaymentPostingFK.HasValue ? null :  _postingChartLoanRepaymentPostingFK ?? (_postingChartLoanRepaymentPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.LoanRepaymentPostingFK.ToString())[0])); }
         }
         
         
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("LoanInterestPostingFK")]
         public virtual PostingChart PostingChartLoanInterestPostingFK
         {
-            get { return (!this.LoanInterestPostingFK.HasValue ? null :  _postingChartLoanInterestPostingFK ?? (_postingChartLoanInterestPostingFK = DTO.PostingChart_X("?EntryID=" + this.LoanInterestPostingFK.ToString())[0])); }
+            get { return (!this.LoanInterestPostingFK.HasValue ? null :  _postingChartLoanInterestPostingFK ?? (_postingChartLoanInterestPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.LoanInterestPostingFK.ToString())[0])); }
         }
         
         
