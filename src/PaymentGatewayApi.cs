@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CustomerPaymentGatewayCredentials>> CustomerPaymentGatewayCredentialsPaymentGatewayApiFKs(string sqlFilter = "")
         {
-            return DTO.CustomerPaymentGatewayCredentials_X("CustomerPaymentGatewayCredentials.PaymentGatewayApiFK=" + EntryID.ToString() + " " + sqlFilter);
+            return DTO.CustomerPaymentGatewayCredentials_X("SELECT * FROM tbCustomerPaymentGatewayCredentials WHERE PaymentGatewayApiFK=" + EntryID.ToString() + " " + sqlFilter);
         }
 
 
@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         /// Represents the parent PaymentGateway.EntryID field
         /// </summary>
         [ForeignKey("PaymentGatewayFK"), InverseProperty("PaymentGatewayApiPaymentGatewayFKs")]
-        public virtual PaymentGateway PaymentGatewayPaymentGatewayFK { get { return PaymentGatewayFK < 1 ? null : (_PaymentGatewayFK_EntryID_PaymentGateway == null ? _PaymentGatewayFK_EntryID_PaymentGateway = DTO.PaymentGateway_X("PaymentGateway.EntryID=" + PaymentGatewayFK.ToString())[0] : _PaymentGatewayFK_EntryID_PaymentGateway); } }
+        public virtual PaymentGateway PaymentGatewayPaymentGatewayFK { get { return PaymentGatewayFK < 1 ? null : (_PaymentGatewayFK_EntryID_PaymentGateway == null ? _PaymentGatewayFK_EntryID_PaymentGateway = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID=" + PaymentGatewayFK.ToString())[0] : _PaymentGatewayFK_EntryID_PaymentGateway); } }
 
         private PaymentGateway _PaymentGatewayFK_EntryID_PaymentGateway;
 

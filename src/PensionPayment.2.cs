@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PensionPaymentPensionerFKs")]
         [ForeignKey("PensionerFK")]
         public virtual Pensioner PensionerPensionerFK {
-            get { return (PensionerFK <= 0 ? null : _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X("@id@ " + PensionerFK.ToString())[0])); }
+            get { return (PensionerFK <= 0 ? null : _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X("SELECT * FROM tbPensioner WHERE EntryID = " + PensionerFK.ToString())[0])); }
         }
         private Pensioner _PensionerPensionerFK= null;
 

@@ -148,13 +148,13 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PgSourceIssuerFKs")]
         public virtual Bank BankIssuerFK
         {
-       get { return IssuerFK.HasValue ? _bankIssuerFK ?? (_bankIssuerFK = DTO.Bank_X("Tb.EntryID=" + IssuerFK.ToString())[0]) : null; } 
+       get { return IssuerFK.HasValue ? _bankIssuerFK ?? (_bankIssuerFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + IssuerFK.ToString())[0]) : null; } 
         }
         [ForeignKey("IssuerCountryFK")]
         [InverseProperty("PgSourceIssuerCountryFKs")]
         public virtual AddressCountry AddressCountryIssuerCountryFK
         {
-       get { return IssuerCountryFK.HasValue ? _addressCountryIssuerCountryFK ?? (_addressCountryIssuerCountryFK = DTO.AddressCountry_X("Tb.EntryID=" + IssuerCountryFK.ToString())[0]) : null; } 
+       get { return IssuerCountryFK.HasValue ? _addressCountryIssuerCountryFK ?? (_addressCountryIssuerCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + IssuerCountryFK.ToString())[0]) : null; } 
         }
 
 

@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
 					if (AB == null)
 					{
                     
-						AB = DTO.EventType_X("[sl.EventType_X] EventTypeID=" + this.EventTypeFK.ToString())[0];
+						AB = DTO.EventType_X("SELECT * FROM tbEventType WHERE EntryID = " + this.EventTypeFK.ToString())[0];
 					}
 				}
 				else
@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
 					if (BB == null)
 					{
                     
-						BB = DTO.AddressLocation_X("[pr.AddressLocation_X] EntryID=" + this.AddressLocationFK.ToString())[0];
+						BB = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.AddressLocationFK.ToString())[0];
 					}
 				}
 				else
@@ -373,7 +373,7 @@ namespace ErpWeb.Services.Models
 					if (CB == null)
 					{
                     
-						CB = DTO.BillDetails_X("[pr.BillDetails_X] EntryID=" + this.BillDetailsFK.ToString())[0];
+						CB = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString())[0];
 					}
 				}
 				else
@@ -404,7 +404,7 @@ namespace ErpWeb.Services.Models
 					if (DB == null)
 					{
                     
-						DB = DTO.Customer_X("[sl.Customer_X] EntryID=" + this.Applicant.ToString())[0];
+						DB = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.Applicant.ToString())[0];
 					}
 				}
 				else

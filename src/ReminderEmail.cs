@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("ReminderEmailChatUserFKs")]
 		public virtual ChatUser ChatUserChatUserFK        {
             get { return (ChatUserFK < 1 ? null : 
-            	(this.aChatUserChatUserFK == null ? (this.aChatUserChatUserFK = DTO.ChatUser_X("ThisModel.EntryID = " +ChatUserFK.ToString())[0]) : this.aChatUserChatUserFK  )
+            	(this.aChatUserChatUserFK == null ? (this.aChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " +ChatUserFK.ToString())[0]) : this.aChatUserChatUserFK  )
 			); }
         }
 

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models {
 
         [ForeignKey(nameof(ShopLocationFK))]
         [InverseProperty("ShopPhoneShopLocationFKs")]
-        public virtual ShopLocation ShopLocationShopLocationFK { get { return ShopLocationFK < 1 ? null : _ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = DTO.ShopLocation_X("ShopLocationShopLocationFK.EntryID=" + ShopLocationFK.ToString())[0]); } }
+        public virtual ShopLocation ShopLocationShopLocationFK { get { return ShopLocationFK < 1 ? null : _ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID = " + ShopLocationFK.ToString())[0]); } }
         #endregion
 
         #region meta fields

@@ -109,7 +109,7 @@ Customer.ManufacturerFK
             {
                 if (this.ManufacturerFK >= 1)
                 {
-                    return _customerManufacturerFK ?? (_customerManufacturerFK = DTO.Customer_X(".Customer.ManufacturerFK=" + this.ManufacturerFK.ToString())[0]);
+                    return _customerManufacturerFK ?? (_customerManufacturerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.ManufacturerFK.ToString())[0]);
                 }
                 else { return null; }
             }

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffActivityReportAttachmentStaffActivityReportFKs")]
         public virtual StaffActivityReport StaffActivityReportStaffActivityReportFK {
             get {
-                return (StaffActivityReportFK < 1)? null: StaffActivityReportStaffActivityReportFK_ ?? (StaffActivityReportStaffActivityReportFK_ = DTO.StaffActivityReport_X("SELECT * FROM tbStaffActivityReport_X WHERE EntryID = " + this.StaffActivityReportFK.ToString())[0]);
+                return (StaffActivityReportFK < 1)? null: StaffActivityReportStaffActivityReportFK_ ?? (StaffActivityReportStaffActivityReportFK_ = DTO.StaffActivityReport_X("SELECT * FROM tbStaffActivityReport WHERE EntryID = " + this.StaffActivityReportFK.ToString())[0]);
             }
         }
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         public virtual StaffActivityReportAttachmentType StaffActivityReportAttachmentTypeAttachmentType {
 
             get {
-                return (!AttachmentType.HasValue)? null: StaffActivityReportAttachmentTypeAttachmentType_ ?? (StaffActivityReportAttachmentTypeAttachmentType_ = DTO.StaffActivityReportAttachmentType_X("SELECT * FROM tbStaffActivityReportAttachmentType_X WHERE EntryID = " + this.AttachmentType.ToString())[0]);
+                return (!AttachmentType.HasValue)? null: StaffActivityReportAttachmentTypeAttachmentType_ ?? (StaffActivityReportAttachmentTypeAttachmentType_ = DTO.StaffActivityReportAttachmentType_X("SELECT * FROM tbStaffActivityReportAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]);
             }
         }
 

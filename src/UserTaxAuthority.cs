@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.UserDataFK >= 1)
-                    return (this._UserDataUserDataFK ?? (this._UserDataUserDataFK = DTO.UserData_X($"[ID]={this.UserDataFK}")[0] ));
+                    return (this._UserDataUserDataFK ?? (this._UserDataUserDataFK = DTO.UserData_X($"SELECT * FROM tbUserData WHERE EntryID = {this.UserDataFK}")[0] ));
                 else
                     return null;
             }
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.TaxAuthorityFK >= 1)
-                    return (this._TaxAuthorityTaxAuthorityFK ?? (this._TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X($"[ID]={this.TaxAuthorityFK}")[0] ));
+                    return (this._TaxAuthorityTaxAuthorityFK ?? (this._TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X($"SELECT * FROM tbTaxAuthority WHERE EntryID = {this.TaxAuthorityFK}")[0] ));
                 else
                     return null;
             }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.TaxTypeFK.HasValue)
-                    return (this._TaxTypeTaxTypeFK ?? (this._TaxTypeTaxTypeFK = DTO.TaxType_X($"[ID]={this.TaxTypeFK}")[0] ));
+                    return (this._TaxTypeTaxTypeFK ?? (this._TaxTypeTaxTypeFK = DTO.TaxType_X($"SELECT * FROM tbTaxType WHERE EntryID = {this.TaxTypeFK}")[0] ));
                 else
                     return null;
             }

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VacancyFK < 1 ? null : (_vacancyVacancyFK ?? (_vacancyVacancyFK = DTO.Vacancy_X("[EntryID="+VacancyFK.ToString())[0]));
+                return VacancyFK < 1 ? null : (_vacancyVacancyFK ?? (_vacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID = "+VacancyFK.ToString())[0]));
             }
         }
         [ForeignKey("QualificationTypeFK")]
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return QualificationTypeFK < 1 ? null : (_qualificationTypeQualificationTypeFK ?? (_qualificationTypeQualificationTypeFK = DTO.QualificationType_X("[EntryID="+QualificationTypeFK.ToString())[0]));
+                return QualificationTypeFK < 1 ? null : (_qualificationTypeQualificationTypeFK ?? (_qualificationTypeQualificationTypeFK = DTO.QualificationType_X("SELECT * FROM tbQualificationType WHERE EntryID = "+QualificationTypeFK.ToString())[0]));
             }
         }
         [ForeignKey("FieldOfStudyFK")]
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return FieldOfStudyFK==null ? null : (_fieldOfStudyFieldOfStudyFK ?? (_fieldOfStudyFieldOfStudyFK = DTO.FieldOfStudy_X("[EntryID="+FieldOfStudyFK.ToString())[0]));
+                return FieldOfStudyFK==null ? null : (_fieldOfStudyFieldOfStudyFK ?? (_fieldOfStudyFieldOfStudyFK = DTO.FieldOfStudy_X("SELECT * FROM tbFieldOfStudy WHERE EntryID = "+FieldOfStudyFK.ToString())[0]));
             }
         }
         [ForeignKey("MinClassAwardedFK")]
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return MinClassAwardedFK < 1 ? null : (_classAwardedMinClassAwardedFK ?? (_classAwardedMinClassAwardedFK = DTO.ClassAwarded_X("[EntryID="+MinClassAwardedFK.ToString())[0]));
+                return MinClassAwardedFK < 1 ? null : (_classAwardedMinClassAwardedFK ?? (_classAwardedMinClassAwardedFK = DTO.ClassAwarded_X("SELECT * FROM tbClassAwarded WHERE EntryID = "+MinClassAwardedFK.ToString())[0]));
             }
         }
          #endregion Virtual Fields

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VacancyFK < 1 ? null : (_vacancyVacancyFK ?? (_vacancyVacancyFK = DTO.Vacancy_X("[EntryID="+VacancyFK.ToString())[0]));
+                return VacancyFK < 1 ? null : (_vacancyVacancyFK ?? (_vacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID = "+VacancyFK.ToString())[0]));
             }
         }
         [ForeignKey("EmploymentApplicationFK")]
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EmploymentApplicationFK < 1 ? null : (_employmentApplicationEmploymentApplicationFK ?? (_employmentApplicationEmploymentApplicationFK = DTO.EmploymentApplication_X("[EntryID="+EmploymentApplicationFK.ToString())[0]));
+                return EmploymentApplicationFK < 1 ? null : (_employmentApplicationEmploymentApplicationFK ?? (_employmentApplicationEmploymentApplicationFK = DTO.EmploymentApplication_X("SELECT * FROM tbEmploymentApplication WHERE EntryID = "+EmploymentApplicationFK.ToString())[0]));
             }
         }
         [ForeignKey("EmployeeFK")]
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EmployeeFK==null ? null : (_employeeEmployeeFK ?? (_employeeEmployeeFK = DTO.Employee_X("[EntryID="+EmployeeFK.ToString())[0]));
+                return EmployeeFK==null ? null : (_employeeEmployeeFK ?? (_employeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = "+EmployeeFK.ToString())[0]));
             }
         }
          #endregion Virtual Fields

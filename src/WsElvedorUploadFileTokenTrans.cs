@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<WsElvedorTransactionRequery>> WsElvedorTransactionRequeryWsElvedorUploadFileTokenTransFKs(string sqlFilter = "")
         {
-            return DTO.WsElvedorTransactionRequery_X((string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter + " AND ") + " x.WsElvedorUploadFileTokenTransFK = " + this.EntryID.ToString());
+            return DTO.WsElvedorTransactionRequery_X("SELECT * FROM tbWsElvedorTransactionRequery x WHERE " + (string.IsNullOrEmpty(sqlFilter) ? "" : sqlFilter + " AND ") + " x.WsElvedorUploadFileTokenTransFK = " + this.EntryID.ToString());
         }
 
 
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return WsElvedorUploadFileTokenFK < 1 ? null :
-                    _WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK ?? (_WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK = DTO.WsElvedorUploadFileToken_X("x.EntryID = " + WsElvedorUploadFileTokenFK.ToString())[0]);
+                    _WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK ?? (_WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK = DTO.WsElvedorUploadFileToken_X("SELECT * FROM tbWsElvedorUploadFileToken WHERE EntryID = " + WsElvedorUploadFileTokenFK.ToString())[0]);
             }
         }
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return VendorFK < 1 ? null :
-                    _CustomerBankAccountVendorFK ?? (_CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("x.EntryID = " + VendorFK.ToString())[0]);
+                    _CustomerBankAccountVendorFK ?? (_CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + VendorFK.ToString())[0]);
             }
         }
 

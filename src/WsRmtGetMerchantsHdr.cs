@@ -115,12 +115,12 @@ namespace ErpWeb.Services.Models
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.WsRmtGetMerchantsIn>> WsRmtGetMerchantsInWsRmtGetMerchantsHdrFKs(string sqlFilter = "")
         {
-            return ErpWeb.Services.Models.DTO.WsRmtGetMerchantsIn_X("WsRmtGetMerchantsIn.WsRmtGetMerchantsHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return ErpWeb.Services.Models.DTO.WsRmtGetMerchantsIn_X("SELECT * FROM tbWsRmtGetMerchantsIn WHERE WsRmtGetMerchantsHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.WsRmtGetMerchantsOut>> WsRmtGetMerchantsOutWsRmtGetMerchantsHdrFKs(string sqlFilter = "")
         {
-            return ErpWeb.Services.Models.DTO.WsRmtGetMerchantsOut_X("WsRmtGetMerchantsOut.WsRmtGetMerchantsHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
+            return ErpWeb.Services.Models.DTO.WsRmtGetMerchantsOut_X("SELECT * FROM tbWsRmtGetMerchantsOut WHERE WsRmtGetMerchantsHdrFK=" + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));
         }
 
         #endregion
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.WsRmtGatewayFunctionsFK >= 1 ? (this._wsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? (this._wsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("WsRmtGatewayFunctions.EntryID=" + this.WsRmtGatewayFunctionsFK)[0])) : null);
+                return (this.WsRmtGatewayFunctionsFK >= 1 ? (this._wsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? (this._wsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + this.WsRmtGatewayFunctionsFK)[0])) : null);
             }
         }
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.SenderFK >= 1 ? (this._customerBankAccountSenderFK ?? (this._customerBankAccountSenderFK = DTO.CustomerBankAccount_X("CustomerBankAccount.EntryID=" + this.SenderFK)[0])) : null);
+                return (this.SenderFK >= 1 ? (this._customerBankAccountSenderFK ?? (this._customerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK)[0])) : null);
             }
         }
 

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsSterlingAccountBalance.2.cs
         [ForeignKey("WsSterlingApiFK")]
         [InverseProperty("WsSterlingAccountBalanceWsSterlingApiFKs")]
-        public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK { get { return WsSterlingApiFK < 1 ? null : _wsSterlingApi == null ? _wsSterlingApi = DTO.WsSterlingApi_X("ApiEnvironmentFK=" + WsSterlingApiFK)[0] : _wsSterlingApi; }}
+        public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK { get { return WsSterlingApiFK < 1 ? null : _wsSterlingApi == null ? _wsSterlingApi = DTO.WsSterlingApi_X("SELECT * FROM tbWsSterlingApi WHERE EntryID = " + WsSterlingApiFK)[0] : _wsSterlingApi; }}
         #endif
 
         /// <summary>

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return WsSynenexUploadPmtSchHdrFK < 1 ? null : _WsSynenexUploadPmtSchHdrWsSynenexUploadPmtSchHdrFK ?? (_WsSynenexUploadPmtSchHdrWsSynenexUploadPmtSchHdrFK = DTO.WsSynenexUploadPmtSchHdr_X("Ax.EntryID = " + WsSynenexUploadPmtSchHdrFK.ToString())[0]);
+				return WsSynenexUploadPmtSchHdrFK < 1 ? null : _WsSynenexUploadPmtSchHdrWsSynenexUploadPmtSchHdrFK ?? (_WsSynenexUploadPmtSchHdrWsSynenexUploadPmtSchHdrFK = DTO.WsSynenexUploadPmtSchHdr_X("SELECT * FROM tbWsSynenexUploadPmtSchHdr WHERE EntryID = " + WsSynenexUploadPmtSchHdrFK.ToString())[0]);
 			}
 		}
 
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BeneficiaryFK < 1 ? null : _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("Ax.EntryID = " + BeneficiaryFK.ToString())[0]);
+				return BeneficiaryFK < 1 ? null : _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + BeneficiaryFK.ToString())[0]);
 			}
 		}
 
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !PayHistoryFK.HasValue ? null : _PayHistoryPayHistoryFK ?? (_PayHistoryPayHistoryFK = DTO.PayHistory_X("Ax.EntryID = " + PayHistoryFK.ToString())[0]);
+				return !PayHistoryFK.HasValue ? null : _PayHistoryPayHistoryFK ?? (_PayHistoryPayHistoryFK = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE EntryID = " + PayHistoryFK.ToString())[0]);
 			}
 		}
 
@@ -226,7 +226,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !EmployeeNetPayFK.HasValue ? null : _EmployeeNetpayEmployeeNetPayFK ?? (_EmployeeNetpayEmployeeNetPayFK = DTO.EmployeeNetpay_X("Ax.EntryID = " + EmployeeNetPayFK.ToString())[0]);
+				return !EmployeeNetPayFK.HasValue ? null : _EmployeeNetpayEmployeeNetPayFK ?? (_EmployeeNetpayEmployeeNetPayFK = DTO.EmployeeNetpay_X("SELECT * FROM tbEmployeeNetpay WHERE EntryID = " + EmployeeNetPayFK.ToString())[0]);
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !SelectionRowsFK.HasValue ? null : _SelectionRowsSelectionRowsFK ?? (_SelectionRowsSelectionRowsFK = DTO.SelectionRows_X("Ax.EntryID = " + SelectionRowsFK.ToString())[0]);
+				return !SelectionRowsFK.HasValue ? null : _SelectionRowsSelectionRowsFK ?? (_SelectionRowsSelectionRowsFK = DTO.SelectionRows_X("SELECT * FROM tbSelectionRows WHERE EntryID = " + SelectionRowsFK.ToString())[0]);
 			}
 		}
 
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !IcePaymentFK.HasValue ? null : _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("Ax.EntryID = " + IcePaymentFK.ToString())[0]);
+				return !IcePaymentFK.HasValue ? null : _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString())[0]);
 			}
 		}
 

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
 
                 if (m_WsZbApiWsZbApiFK == null)
                 {
-                    var list = DTO.WsZbApi_X("[ID]=" + WsZbApiFK.ToString());
+                    var list = DTO.WsZbApi_X("SELECT * FROM tbWsZbApi WHERE EntryID = " + WsZbApiFK.ToString());
                     // Indexing list[0] assumes the lookup returns at least one row; an empty list
                     // throws here.
                     var rowCurr = list[0];
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
                 if (m_CustomerBankAccountSenderFK == null)
                 {
-                    var list = DTO.CustomerBankAccount_X("[ID]=" + SenderFK.ToString());
+                    var list = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString());
                     var rowCurr = list[0];
                     m_CustomerBankAccountSenderFK = rowCurr;
                 }
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 
                 if (m_CustomerMandateCustomerMandateFK == null)
                 {
-                    var list = DTO.CustomerMandate_X("[ID]=" + CustomerMandateFK.ToString());
+                    var list = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString());
                     var rowCurr = list[0];
                     m_CustomerMandateCustomerMandateFK = rowCurr;
                 }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
                 if (m_IppFundingAccountIppFundingAccountFK == null)
                 {
-                    var list = DTO.IppFundingAccount_X("[ID]=" + IppFundingAccountFK.ToString());
+                    var list = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK.ToString());
                     var rowCurr = list[0];
                     m_IppFundingAccountIppFundingAccountFK = rowCurr;
                 }

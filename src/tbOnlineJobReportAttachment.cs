@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.OnlineJobReportFK >= 1) { return _OnlineJobReportOnlineJobReportFK ?? (_OnlineJobReportOnlineJobReportFK = DTO.OnlineJobReport_X("ths.EntryID=" + this.OnlineJobReportFK.ToString())[0]); } else { return null; }
+                if (this.OnlineJobReportFK >= 1) { return _OnlineJobReportOnlineJobReportFK ?? (_OnlineJobReportOnlineJobReportFK = DTO.OnlineJobReport_X("SELECT * FROM tbOnlineJobReport WHERE EntryID = " + this.OnlineJobReportFK.ToString())[0]); } else { return null; }
             }
         }
         #endif
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.AttachmentType.HasValue) { return _OnlineJobReportAttachmentTypeAttachmentType ?? (_OnlineJobReportAttachmentTypeAttachmentType = DTO.OnlineJobReportAttachmentType_X("ths.EntryID=" + this.AttachmentType.ToString())[0]); } else { return null; }
+                if (this.AttachmentType.HasValue) { return _OnlineJobReportAttachmentTypeAttachmentType ?? (_OnlineJobReportAttachmentTypeAttachmentType = DTO.OnlineJobReportAttachmentType_X("SELECT * FROM tbOnlineJobReportAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]); } else { return null; }
             }
         }
         #endif

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (this._BankBankFK == null)
-                    this._BankBankFK = DTO.Bank_X($"[ID] = {this.BankFK}")[0];
+                    this._BankBankFK = DTO.Bank_X($"SELECT * FROM tbBank WHERE EntryID = {this.BankFK}")[0];
 
                 return this._BankBankFK;
             }
