@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 			{
 				return ParkingLocationFK == null ? null
 					: pParkingLocationParkingLocationFK
-					?? (pParkingLocationParkingLocationFK = DTO.ParkingLocation_X("?EntryID=" + ParkingLocationFK)[0]);
+					?? (pParkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID = " + ParkingLocationFK)[0]);
 			}
 		}
 

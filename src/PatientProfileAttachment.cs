@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             get { 
                 if(PatientProfileFK >= 1)
                 {
-                    return _PatientProfilePatientProfileFK = (_PatientProfilePatientProfileFK ?? DTO.PatientProfile_X("?EntryID=" + PatientProfileFK.ToString())[0]);
+                    return _PatientProfilePatientProfileFK = (_PatientProfilePatientProfileFK ?? DTO.PatientProfile_X("SELECT * FROM tbPatientProfile WHERE EntryID = " + PatientProfileFK.ToString())[0]);
                 } else return null;
             }
         }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             get { 
                 if(AttachmentType.HasValue)
                 {
-                    return _PatientProfileAttachmentTypeAttachmentType = (_PatientProfileAttachmentTypeAttachmentType ?? DTO.PatientProfileAttachmentType_X("?EntryID=" + AttachmentType.ToString())[0]);
+                    return _PatientProfileAttachmentTypeAttachmentType = (_PatientProfileAttachmentTypeAttachmentType ?? DTO.PatientProfileAttachmentType_X("SELECT * FROM tbPatientProfileAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
                 } else return null;
             }
         }

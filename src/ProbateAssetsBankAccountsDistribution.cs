@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProbateAssetsBankAccountsFK < 1 ? null : _ProbateAssetsBankAccountsProbateAssetsBankAccountsFK == null ? (_ProbateAssetsBankAccountsProbateAssetsBankAccountsFK = DTO.ProbateAssetsBankAccounts_X("?EntryID=" + ProbateAssetsBankAccountsFK.ToString())[0]) : _ProbateAssetsBankAccountsProbateAssetsBankAccountsFK;
+                return ProbateAssetsBankAccountsFK < 1 ? null : _ProbateAssetsBankAccountsProbateAssetsBankAccountsFK == null ? (_ProbateAssetsBankAccountsProbateAssetsBankAccountsFK = DTO.ProbateAssetsBankAccounts_X("SELECT * FROM tbProbateAssetsBankAccounts WHERE EntryID = " + ProbateAssetsBankAccountsFK.ToString())[0]) : _ProbateAssetsBankAccountsProbateAssetsBankAccountsFK;
             }
         }
         [ForeignKey("ProbateRelativesFK")]
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProbateRelativesFK < 1 ? null : _ProbateRelativesProbateRelativesFK == null ? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("?EntryID=" + ProbateRelativesFK.ToString())[0]) : _ProbateRelativesProbateRelativesFK;
+                return ProbateRelativesFK < 1 ? null : _ProbateRelativesProbateRelativesFK == null ? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID = " + ProbateRelativesFK.ToString())[0]) : _ProbateRelativesProbateRelativesFK;
             }
         }
         #endif

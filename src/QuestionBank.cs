@@ -109,11 +109,11 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("QuestionBankSchoolFKs")]
         [ForeignKey("SchoolFK")]
-        public virtual School SchoolSchoolFK { get { return SchoolFK < 1 ? null : _SchoolSchoolFK ?? (_SchoolSchoolFK = DTO.School_X("&EntryID=" + SchoolFK.ToString())[0]); } }
+        public virtual School SchoolSchoolFK { get { return SchoolFK < 1 ? null : _SchoolSchoolFK ?? (_SchoolSchoolFK = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID = " + SchoolFK.ToString())[0]); } }
 
         [InverseProperty("QuestionBankQuestionCategoryFKs")]
         [ForeignKey("QuestionCategoryFK")]
-        public virtual QuestionCategory QuestionCategoryQuestionCategoryFK { get { return QuestionCategoryFK < 1 ? null : _QuestionCategoryQuestionCategoryFK ?? (_QuestionCategoryQuestionCategoryFK = DTO.QuestionCategory_X("&EntryID=" + QuestionCategoryFK.ToString())[0]); } }
+        public virtual QuestionCategory QuestionCategoryQuestionCategoryFK { get { return QuestionCategoryFK < 1 ? null : _QuestionCategoryQuestionCategoryFK ?? (_QuestionCategoryQuestionCategoryFK = DTO.QuestionCategory_X("SELECT * FROM tbQuestionCategory WHERE EntryID = " + QuestionCategoryFK.ToString())[0]); } }
 
         private School _SchoolSchoolFK;
         private QuestionCategory _QuestionCategoryQuestionCategoryFK;

@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         #if REPEAT // built in ReminderPhone.2.cs
-        [InverseProperty(nameof(ChatUser.ReminderPhoneChatUserFKs)), ForeignKey(nameof(ChatUserFK))] public virtual ChatUser ChatUserChatUserFK { get { return ChatUserFK < 1 ? null : (_ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("?EntryID=" + ChatUserFK.ToString())[0])); } }
+        [InverseProperty(nameof(ChatUser.ReminderPhoneChatUserFKs)), ForeignKey(nameof(ChatUserFK))] public virtual ChatUser ChatUserChatUserFK { get { return ChatUserFK < 1 ? null : (_ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK.ToString())[0])); } }
         #endif
 
         // One to many

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 				return
 					this.StaffActivityReportFK < 1 ? null :
 					staffActivityReport != null ? staffActivityReport :
-					(staffActivityReport = ErpWeb.Services.Models.DTO.StaffActivityReport_X("?EntryID=" + this.StaffActivityReportFK.ToString())[0]);
+					(staffActivityReport = ErpWeb.Services.Models.DTO.StaffActivityReport_X("SELECT * FROM tbStaffActivityReport WHERE EntryID = " + this.StaffActivityReportFK.ToString())[0]);
 			}
 		}
 		private StaffActivityReport staffActivityReport;
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 				return
 					this.CustomerFK < 1 ? null :
 					customer != null ? customer :
-					(customer = ErpWeb.Services.Models.DTO.Customer_X("?EntryID=" + this.CustomerFK.ToString())[0]);
+					(customer = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString())[0]);
 			}
 		}
 		private Customer customer;
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
 				return
 					this.StaffActivityTypeFK < 1 ? null :
 					staffActivityType != null ? staffActivityType :
-					(staffActivityType = ErpWeb.Services.Models.DTO.StaffActivityType_X("?EntryID=" + this.StaffActivityTypeFK.ToString())[0]);
+					(staffActivityType = ErpWeb.Services.Models.DTO.StaffActivityType_X("SELECT * FROM tbStaffActivityType WHERE EntryID = " + this.StaffActivityTypeFK.ToString())[0]);
 			}
 		}
 		private StaffActivityType staffActivityType;

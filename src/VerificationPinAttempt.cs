@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("CustomerFK")]
 		public virtual Customer CustomerCustomerFK { 
 			get {
-				return this.CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("?EntryID=" + this.CustomerFK)[0]) : null;
+				return this.CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK)[0]) : null;
 			} }
         #endregion
         #region ChildrenCol

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VesselCrewRoleFK < 1 ? null : qVesselCrewRoleVesselCrewRoleFK == null ? qVesselCrewRoleVesselCrewRoleFK = DTO.VesselCrewRole_X("?EntryID=" + VesselCrewRoleFK.ToString())[0] : qVesselCrewRoleVesselCrewRoleFK;
+                return VesselCrewRoleFK < 1 ? null : qVesselCrewRoleVesselCrewRoleFK == null ? qVesselCrewRoleVesselCrewRoleFK = DTO.VesselCrewRole_X("SELECT * FROM tbVesselCrewRole WHERE EntryID = " + VesselCrewRoleFK.ToString())[0] : qVesselCrewRoleVesselCrewRoleFK;
             }
         }
         VesselCrewRole qVesselCrewRoleVesselCrewRoleFK;
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VesselCrewQualificationFK < 1 ? null : qVesselCrewQualificationVesselCrewQualificationFK == null ? qVesselCrewQualificationVesselCrewQualificationFK = DTO.VesselCrewQualification_X("?EntryID=" + VesselCrewQualificationFK.ToString())[0] : qVesselCrewQualificationVesselCrewQualificationFK;
+                return VesselCrewQualificationFK < 1 ? null : qVesselCrewQualificationVesselCrewQualificationFK == null ? qVesselCrewQualificationVesselCrewQualificationFK = DTO.VesselCrewQualification_X("SELECT * FROM tbVesselCrewQualification WHERE EntryID = " + VesselCrewQualificationFK.ToString())[0] : qVesselCrewQualificationVesselCrewQualificationFK;
             }
         }
         VesselCrewQualification qVesselCrewQualificationVesselCrewQualificationFK;

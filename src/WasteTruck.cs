@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_VehicleVehicleFK == null && VehicleFK >= 1)
                 {
-                    _VehicleVehicleFK = DTO.Vehicle_X("&EntryID=" + VehicleFK.ToString())[0];
+                    _VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0];
                 }
                 return VehicleFK >= 1 ? _VehicleVehicleFK : null;
             }
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerOwnerFK == null && OwnerFK!=null)
                 {
-                    _CustomerOwnerFK = DTO.Customer_X("&EntryID=" + OwnerFK.ToString())[0];
+                    _CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + OwnerFK.ToString())[0];
                 }
                 return OwnerFK != null ? _CustomerOwnerFK : null;
             }

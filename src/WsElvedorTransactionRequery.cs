@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WsElvedorUploadFileTokenTransFK")]
         public virtual WsElvedorUploadFileTokenTrans WsElvedorUploadFileTokenTransWsElvedorUploadFileTokenTransFK
         {
-            get { return WsElvedorUploadFileTokenTransFK < 1 ? null : _WsElvedorUploadFileTokenTransWsElvedorUploadFileTokenTransFK ?? (_WsElvedorUploadFileTokenTransWsElvedorUploadFileTokenTransFK = DTO.WsElvedorUploadFileTokenTrans_X("?EntryID=" + WsElvedorUploadFileTokenTransFK)[0]); }
+            get { return WsElvedorUploadFileTokenTransFK < 1 ? null : _WsElvedorUploadFileTokenTransWsElvedorUploadFileTokenTransFK ?? (_WsElvedorUploadFileTokenTransWsElvedorUploadFileTokenTransFK = DTO.WsElvedorUploadFileTokenTrans_X("SELECT * FROM tbWsElvedorUploadFileTokenTrans WHERE EntryID = " + WsElvedorUploadFileTokenTransFK)[0]); }
         }
 
         #endregion FK

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 			{
 				// A key below 1 yields null without any query. Otherwise the first result is
 				// taken, so an empty result throws instead of returning null.
-				return (this.WsJalraviaApiFK < 1 ? null : this.WsJalraviaApiWsJalraviaApiFK_Cached ?? (this.WsJalraviaApiWsJalraviaApiFK_Cached = DTO.WsJalraviaApi_X("&EntryID=" + this.WsJalraviaApiFK)[0]));
+				return (this.WsJalraviaApiFK < 1 ? null : this.WsJalraviaApiWsJalraviaApiFK_Cached ?? (this.WsJalraviaApiWsJalraviaApiFK_Cached = DTO.WsJalraviaApi_X("SELECT * FROM tbWsJalraviaApi WHERE EntryID = " + this.WsJalraviaApiFK)[0]));
 			}
 		}
 
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.CustomerBankAccountFK < 1 ? null : this.CustomerBankAccountCustomerBankAccountFK_Cached ?? (this.CustomerBankAccountCustomerBankAccountFK_Cached = DTO.CustomerBankAccount_X("&EntryID=" + this.CustomerBankAccountFK)[0]));
+				return (this.CustomerBankAccountFK < 1 ? null : this.CustomerBankAccountCustomerBankAccountFK_Cached ?? (this.CustomerBankAccountCustomerBankAccountFK_Cached = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK)[0]));
 			}
 		}
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 			{
 				// This key is nullable, so only null skips the lookup, unlike the "< 1" checks
 				// used for the int keys above.
-				return (this.CustomerMandateFK == null ? null : this.CustomerMandateCustomerMandateFK_Cached ?? (this.CustomerMandateCustomerMandateFK_Cached = DTO.CustomerMandate_X("&EntryID=" + this.CustomerMandateFK)[0]));
+				return (this.CustomerMandateFK == null ? null : this.CustomerMandateCustomerMandateFK_Cached ?? (this.CustomerMandateCustomerMandateFK_Cached = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + this.CustomerMandateFK)[0]));
 			}
 		}
 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.IppFundingAccountFK == null ? null : this.IppFundingAccountIppFundingAccountFK_Cached ?? (this.IppFundingAccountIppFundingAccountFK_Cached = DTO.IppFundingAccount_X("&EntryID=" + this.IppFundingAccountFK)[0]));
+				return (this.IppFundingAccountFK == null ? null : this.IppFundingAccountIppFundingAccountFK_Cached ?? (this.IppFundingAccountIppFundingAccountFK_Cached = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + this.IppFundingAccountFK)[0]));
 			}
 		}
 

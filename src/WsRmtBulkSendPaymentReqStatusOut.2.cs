@@ -141,7 +141,7 @@ FROM  [dbo].[tbWsRmtBulkSendPaymentReqStatusOut] WITH (NOLOCK) WHERE SysRef=SysR
 				{
 					if (WsRmtBulkSendPaymentReqStatusHdr == null)
 					{
-						WsRmtBulkSendPaymentReqStatusHdr = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("&EntryID=" + WsRmtBulkSendPaymentReqStatusHdrFK.ToString())[0];
+						WsRmtBulkSendPaymentReqStatusHdr = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqStatusHdr WHERE EntryID = " + WsRmtBulkSendPaymentReqStatusHdrFK.ToString())[0];
 					}
 					return WsRmtBulkSendPaymentReqStatusHdr;
 				}

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                     if (this._WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK == null)
                     {
                         // wsRmtDeactivateMerchantHdr-single
-                        this._WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK = DTO.WsRmtDeactivateMerchantHdr_X("?EntryID=" + this.WsRmtDeactivateMerchantHdrFK.ToString())[0];
+                        this._WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK = DTO.WsRmtDeactivateMerchantHdr_X("SELECT * FROM tbWsRmtDeactivateMerchantHdr WHERE EntryID = " + this.WsRmtDeactivateMerchantHdrFK.ToString())[0];
                     }
                     return this._WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK;
                 }
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
                     if (this._CustomerBankAccountMerchantFK == null)
                     {
                         // customerBankAccount-single
-                        this._CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X("?EntryID=" + this.MerchantFK.ToString())[0];
+                        this._CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.MerchantFK.ToString())[0];
                     }
                     return this._CustomerBankAccountMerchantFK;
                 }

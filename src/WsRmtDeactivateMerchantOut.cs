@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                     if (this._WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK == null)
                     {
                         // wsRmtDeactivateMerchantHdr-single
-                        this._WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK = DTO.WsRmtDeactivateMerchantHdr_X("?EntryID=" + this.WsRmtDeactivateMerchantHdrFK.ToString())[0];
+                        this._WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK = DTO.WsRmtDeactivateMerchantHdr_X("SELECT * FROM tbWsRmtDeactivateMerchantHdr WHERE EntryID = " + this.WsRmtDeactivateMerchantHdrFK.ToString())[0];
                     }
                     return this._WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK;
                 }

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
     { get {
         return _WsRmtGetMerchantsHdrFK < 1 ? null
             : _WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK ??
-              (_WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK = DTO.WsRmtGetMerchantsHdr_X("&EntryID=" + _WsRmtGetMerchantsHdrFK.ToString())[0]);
+              (_WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK = DTO.WsRmtGetMerchantsHdr_X("SELECT * FROM tbWsRmtGetMerchantsHdr WHERE EntryID = " + _WsRmtGetMerchantsHdrFK.ToString())[0]);
       }
     }
     [ForeignKey("MerchantFK")]
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
     { get {
         return _MerchantFK < 1 ? null
             : _CustomerBankAccountMerchantFK ??
-              (_CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X("&EntryID=" + _MerchantFK.ToString())[0]);
+              (_CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + _MerchantFK.ToString())[0]);
       }
     }
 

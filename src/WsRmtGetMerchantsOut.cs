@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
     { get {
         return _WsRmtGetMerchantsHdrFK < 1 ? null
             : _WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK ??
-              (_WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK = DTO.WsRmtGetMerchantsHdr_X("&EntryID=" + _WsRmtGetMerchantsHdrFK.ToString())[0]);
+              (_WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK = DTO.WsRmtGetMerchantsHdr_X("SELECT * FROM tbWsRmtGetMerchantsHdr WHERE EntryID = " + _WsRmtGetMerchantsHdrFK.ToString())[0]);
       }
     }
 

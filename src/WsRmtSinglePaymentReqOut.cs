@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                 if (WsRmtSinglePaymentReqHdrFK < 1) return null;
                 if (_WsRmtSinglePaymentReqHdrWsRmtSinglePaymentReqHdrFK == null)
                 {
-                    _WsRmtSinglePaymentReqHdrWsRmtSinglePaymentReqHdrFK = DTO.WsRmtSinglePaymentReqHdr_X("&EntryID=" + WsRmtSinglePaymentReqHdrFK.ToString())[0];
+                    _WsRmtSinglePaymentReqHdrWsRmtSinglePaymentReqHdrFK = DTO.WsRmtSinglePaymentReqHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqHdr WHERE EntryID = " + WsRmtSinglePaymentReqHdrFK.ToString())[0];
                 }
                 return _WsRmtSinglePaymentReqHdrWsRmtSinglePaymentReqHdrFK;
             }

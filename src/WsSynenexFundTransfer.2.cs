@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsNibssppApiFK < 1 ? null : (_wsNibssppApiWsNibssppApiFK ?? (_wsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("?EntryID=" + WsNibssppApiFK)[0]));
+                return WsNibssppApiFK < 1 ? null : (_wsNibssppApiWsNibssppApiFK ?? (_wsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID = " + WsNibssppApiFK)[0]));
             }
         }
         /// <summary>
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !WsSynenexChannelCodeFK.HasValue ? null : (_wsSynenexChannelCodeWsSynenexChannelCodeFK ?? (_wsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X("?EntryID=" + WsSynenexChannelCodeFK)[0]));
+                return !WsSynenexChannelCodeFK.HasValue ? null : (_wsSynenexChannelCodeWsSynenexChannelCodeFK ?? (_wsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X("SELECT * FROM tbWsSynenexChannelCode WHERE EntryID = " + WsSynenexChannelCodeFK)[0]));
             }
         }
         /// <summary>
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DebitAccountFK < 1 ? null : (_customerBankAccountDebitAccountFK ?? (_customerBankAccountDebitAccountFK = DTO.CustomerBankAccount_X("?EntryID=" + DebitAccountFK)[0]));
+                return DebitAccountFK < 1 ? null : (_customerBankAccountDebitAccountFK ?? (_customerBankAccountDebitAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DebitAccountFK)[0]));
             }
         }
         /// <summary>
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CreditAccountFK < 1 ? null : (_customerBankAccountCreditAccountFK ?? (_customerBankAccountCreditAccountFK = DTO.CustomerBankAccount_X("?EntryID=" + CreditAccountFK)[0]));
+                return CreditAccountFK < 1 ? null : (_customerBankAccountCreditAccountFK ?? (_customerBankAccountCreditAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CreditAccountFK)[0]));
             }
         }
         /// <summary>
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !IcePaymentFK.HasValue ? null : (_icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK = DTO.IcePayment_X("?EntryID=" + IcePaymentFK)[0]));
+                return !IcePaymentFK.HasValue ? null : (_icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK)[0]));
             }
         }
         /// <summary>
@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CustomerMandateFK.HasValue ? null : (_customerMandateCustomerMandateFK ?? (_customerMandateCustomerMandateFK = DTO.CustomerMandate_X("?EntryID=" + CustomerMandateFK)[0]));
+                return !CustomerMandateFK.HasValue ? null : (_customerMandateCustomerMandateFK ?? (_customerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK)[0]));
             }
         }
         /// <summary>
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !IppFundingAccountFK.HasValue ? null : (_ippFundingAccountIppFundingAccountFK ?? (_ippFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("?EntryID=" + IppFundingAccountFK)[0]));
+                return !IppFundingAccountFK.HasValue ? null : (_ippFundingAccountIppFundingAccountFK ?? (_ippFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK)[0]));
             }
         }
         #endregion Parent Records

@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
                     if (_WsUbnAuthorizationTokenWsUbnAuthorizationTokenFK == null)
                     {
                         // Takes element 0 of the lookup by EntryID.
-                        _WsUbnAuthorizationTokenWsUbnAuthorizationTokenFK = DTO.WsUbnAuthorizationToken_X("?EntryID=" + this.WsUbnAuthorizationTokenFK)[0];
+                        _WsUbnAuthorizationTokenWsUbnAuthorizationTokenFK = DTO.WsUbnAuthorizationToken_X("SELECT * FROM tbWsUbnAuthorizationToken WHERE EntryID = " + this.WsUbnAuthorizationTokenFK)[0];
                     }
                 }
                 else
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerBankAccountCustomerBankAccountFK == null)
                     {
-                        _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("?EntryID=" + this.CustomerBankAccountFK)[0];
+                        _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK)[0];
                     }
                 }
                 else

@@ -202,7 +202,7 @@ namespace PriraBex.Services.Models
         public virtual PublicEventPermit PublicEventPermitPublicEventPermitFK
         {
             get {
-                 return PublicEventPermitFK < 1 ? null : _PublicEventPermitPublicEventPermitFK ?? (_PublicEventPermitPublicEventPermitFK = DTO.PublicEventPermit_X("?EntryID=" + PublicEventPermitFK.ToString())[0]);
+                 return PublicEventPermitFK < 1 ? null : _PublicEventPermitPublicEventPermitFK ?? (_PublicEventPermitPublicEventPermitFK = DTO.PublicEventPermit_X("SELECT * FROM tbPublicEventPermit WHERE EntryID = " + PublicEventPermitFK.ToString())[0]);
             }
         }
 
@@ -214,7 +214,7 @@ namespace PriraBex.Services.Models
         public virtual PublicEventPermitAttachmentType PublicEventPermitAttachmentTypeAttachmentType
         {
             get {
-                 return !AttachmentType.HasValue ? null : _PublicEventPermitAttachmentTypeAttachmentType ?? (_PublicEventPermitAttachmentTypeAttachmentType = DTO.PublicEventPermitAttachmentType_X("?EntryID=" + AttachmentType.ToString())[0]);
+                 return !AttachmentType.HasValue ? null : _PublicEventPermitAttachmentTypeAttachmentType ?? (_PublicEventPermitAttachmentTypeAttachmentType = DTO.PublicEventPermitAttachmentType_X("SELECT * FROM tbPublicEventPermitAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
             }
         }
 
