@@ -149,12 +149,12 @@ namespace ErpWeb.Services.Models
 		
 		
 		public string Search() {
-			return "EXEC [" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'" 
+			return "EXEC [" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull("" 
 				+ (!EntryID_1.HasValue ? "" : " AND [EntryID] BETWEEN " + Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : " AND " + Utils.valNull(EntryID_2.ToString(), true))
 				+ (CorporateLocationAttachmentTypeName_1 == null ? "" : " AND [CorporateLocationAttachmentTypeName] BETWEEN " + Utils.valNull(CorporateLocationAttachmentTypeName_1, false))
 				+ (!IsRequired_1.HasValue ? "" : " AND [IsRequired] BETWEEN " + Utils.valNull(IsRequired_1.ToString(), true))
-			;
+			);
 		}
 	}
 }

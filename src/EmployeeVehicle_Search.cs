@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmployeeVehicle_Search.2.cs
 		public string Search()
 		{
-			return "exec " + SysDataSP +  " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'"
+			return "exec " + SysDataSP +  " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + Utils.valNull(""
 			+ ( EntryID_1.HasValue ? " and t.EntryID >= " + Utils.valNull(EntryID_1.ToString() , true ) : "")
 			+ ( EntryID_2.HasValue ? " and t.EntryID <= " + Utils.valNull(EntryID_2.ToString() , true ) : "")
 			+ ( VehicleFK_1.HasValue ? " and t.VehicleFK >= " + Utils.valNull(VehicleFK_1.ToString() , true ) : "")
@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 			+ ( StartDate_1.HasValue ? " and t.StartDate >= " + Utils.valNull(Utils.ToDateString(StartDate_1) ) : "")
 			+ ( StartDate_2.HasValue ? " and t.StartDate <= " + Utils.valNull(Utils.ToDateString(StartDate_2) ) : "")
 			+ ( EndDate_1.HasValue ? " and t.EndDate >= " + Utils.valNull(Utils.ToDateString(EndDate_1) ) : "")
-			+ ( EndDate_2.HasValue ? " and t.EndDate <= " + Utils.valNull(Utils.ToDateString(EndDate_2) ) : "");
+			+ ( EndDate_2.HasValue ? " and t.EndDate <= " + Utils.valNull(Utils.ToDateString(EndDate_2) ) : ""));
 		}
 		#endif
 

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" @rUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + @", @rSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
+                + @", @rSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', @param1 = " + Utils.valNull(""
                 + (EntryID_1 == null ? "" : " and t.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : " and t.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
                 + (ProcessingActionFK_1 == null ? "" : " and t.ProcessingActionFK >= " + Utils.valNull(ProcessingActionFK_1.ToString(), true))
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 + (DurationUnit_2 == null ? "" : " and t.DurationUnit <= " + Utils.valNull(DurationUnit_2.ToString(), true))
                 + (SortOrder_1 == null ? "" : " and t.SortOrder >= " + Utils.valNull(SortOrder_1, false))
                 + (IsRequired_1 == null ? "" : " and t.IsRequired >= " + Utils.valNull(IsRequired_1.ToString(), true))
-            ;
+            );
         }
 
         #if REPEAT // built in PayRollProcessProcessingAction_Search.cs

@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" @rUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0")
-                + @", @rSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
+                + @", @rSessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', @param1 = " + Utils.valNull(""
                 + (EntryID_1 == null ? "" : " and t.EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : " and t.EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
                 + (PayRollProcessFK_1 == null ? "" : " and t.PayRollProcessFK >= " + Utils.valNull(PayRollProcessFK_1.ToString(), true))
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 + (DateCompleted_1 == null ? "" : " and t.DateCompleted >= " + Utils.valNull(Utils.ToDateString(DateCompleted_1)))
                 + (DateCompleted_2 == null ? "" : " and t.DateCompleted <= " + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
                 + (Notes_1 == null ? "" : " and t.Notes >= " + Utils.valNull(Notes_1, false))
-            ;
+            );
         }
         #endif
 

@@ -351,7 +351,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxFilingProcessing_Search.cs
         public string Search()
             => new string[] {
-                           "exec " + SysDataSP + "sp_GridTaxFilingProcessing_GD '"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"','"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+"'"+ (this.EntryID_1.HasValue == false ? "" : " and [EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
+                           "exec " + SysDataSP + "sp_GridTaxFilingProcessing_GD '"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)+"','"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)+"',"+ ErpWeb.Services.MyCode.Utils.valNull( (this.EntryID_1.HasValue == false ? "" : " and [EntryID] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
 (this.EntryID_2.HasValue == false ? "" : " and [EntryID] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
 (this.TaxFilingFK_1.HasValue == false ? "" : " and [TaxFilingFK] >= " + ErpWeb.Services.MyCode.Utils.valNull(this.TaxFilingFK_1.ToString(), true)) +
 (this.TaxFilingFK_2.HasValue == false ? "" : " and [TaxFilingFK] <= " + ErpWeb.Services.MyCode.Utils.valNull(this.TaxFilingFK_2.ToString(), true)) +
@@ -363,7 +363,7 @@ namespace ErpWeb.Services.Models
 (this.DateStarted_2.HasValue == false ? "" : " and [DateStarted] <= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateStarted_2))) +
 (this.DateCompleted_1.HasValue == false ? "" : " and [DateCompleted] >= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateCompleted_1))) +
 (this.DateCompleted_2.HasValue == false ? "" : " and [DateCompleted] <= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.DateCompleted_2))) +
-(this.Notes_1 == null ?  "" : " and [Notes] like '%' + " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false) + " + '%'") }.Aggregate(String.Concat);
+(this.Notes_1 == null ?  "" : " and [Notes] like '%' + " + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false) + " + '%'")) }.Aggregate(String.Concat);
         #endif
     }
 }

@@ -29,14 +29,14 @@ namespace ErpWeb.Services.Models
         public String Search()
         {
             return "EXEC " + SysDataSP + " @WebMethod=N'ALL', @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, GlobalConfig.SYS_NEG_ONE)
-                + ", @SessionID=N'" + Utils.GetSessionValue(Sessions.SessionID) + "'"
+                + ", @SessionID=N'" + Utils.GetSessionValue(Sessions.SessionID) + "', @search=N'"
                 + (!EntryID_1.HasValue ? "" : " AND EntryID >= " + Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : " AND EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
                 + (!UserDataFK_1.HasValue ? "" : " AND UserDataFK >= " + Utils.valNull(UserDataFK_1.ToString(), true))
                 + (!UserDataFK_2.HasValue ? "" : " AND UserDataFK <= " + Utils.valNull(UserDataFK_2.ToString(), true))
                 + (!ACLRoleFK_1.HasValue ? "" : " AND ACLRoleFK >= " + Utils.valNull(ACLRoleFK_1.ToString(), true))
                 + (!ACLRoleFK_2.HasValue ? "" : " AND ACLRoleFK <= " + Utils.valNull(ACLRoleFK_2.ToString(), true))
-                ;
+                + "'";
         }
 
 

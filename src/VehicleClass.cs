@@ -162,14 +162,14 @@ namespace ErpWeb.Services.Models
 
 		public string Search() 
 		{
-			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'" +
+			return "EXEC dbo." + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + Utils.valNull(
 				(!EntryID_1.HasValue ? "" : "\n AND EntryID >= " + Utils.valNull(EntryID_1.ToString() ,true)) +
 				(!EntryID_2.HasValue ? "" : "\n AND EntryID <= " + Utils.valNull(EntryID_2.ToString() ,true)) +
 				(!VehicleTypeFK_1.HasValue ? "" : "\n AND VehicleTypeFK >= " + Utils.valNull(VehicleTypeFK_1.ToString() ,true)) +
 				(!VehicleTypeFK_2.HasValue ? "" : "\n AND VehicleTypeFK <= " + Utils.valNull(VehicleTypeFK_2.ToString() ,true)) +
 				(EngineCapacityRangeFrom_1 == null ? "" : "\n AND EngineCapacityRangeFrom LIKE " + Utils.valNull(EngineCapacityRangeFrom_1 ,false)) +
 				(EngineCapacityRangeTo_1 == null ? "" : "\n AND EngineCapacityRangeTo LIKE " + Utils.valNull(EngineCapacityRangeTo_1 ,false)) +
-				(!IsPrivateUse_1.HasValue ? "" : "\n AND IsPrivateUse = " + Utils.valNull(IsPrivateUse_1.ToString() ,true));
+				(!IsPrivateUse_1.HasValue ? "" : "\n AND IsPrivateUse = " + Utils.valNull(IsPrivateUse_1.ToString() ,true)));
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public string EngineCapacityRangeFrom_1 { get; set; }

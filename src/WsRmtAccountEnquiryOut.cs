@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             return
 
              @"exec " + SysDataSP + " 'qrySrvAccountEnquiryHdr', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-             @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
+             @"', '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', " + MyCode.Utils.valNull(
              (!EntryID_1.HasValue ? "" : " AND A.EntryID = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
              (!EntryID_2.HasValue ? "" : " OR A.EntryID = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
              (!WsRmtAccountEnquiryHdrFK_1.HasValue ? "" : " AND A.WsRmtAccountEnquiryHdrFK = " + MyCode.Utils.valNull(WsRmtAccountEnquiryHdrFK_1.ToString(), true)) +
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
              (responseId_1 == null ? @"" : " AND A.responseId Like '%' + " + MyCode.Utils.valNull(responseId_1, false) + " + '%'") +
              (responseCode_1 == null ? @"" : " AND A.responseCode Like '%' + " + MyCode.Utils.valNull(responseCode_1, false) + " + '%'") +
              (status_1 == null ? @"" : " AND A.status Like '%' + " + MyCode.Utils.valNull(status_1, false) + " + '%'") +
-             (responseDescription_1 == null ? @"" : " AND A.responseDescription Like '%' + " + MyCode.Utils.valNull(responseDescription_1, false) + " + '%'");
+             (responseDescription_1 == null ? @"" : " AND A.responseDescription Like '%' + " + MyCode.Utils.valNull(responseDescription_1, false) + " + '%'"));
         }
     }
 }
