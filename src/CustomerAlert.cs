@@ -220,18 +220,18 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <param name="search">Filter clauses, e.g. <code>Constants.AndEntryIDEquals + id.ToString()</code></param>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "call " + SysDataSP + "_ALL('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" 
-            + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+            + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + ")";
 
         public static string RowFirst(int id, string search = "") => "call " + SysDataSP + "_RowFirst('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" 
-            + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+            + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
 
         public static string RowLast(int id, string search = "") => "call " + SysDataSP + "_RowLast('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" 
-            + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+            + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
 
         public static string RowPrevious(int id, string search = "") => "call " + SysDataSP + "_RowPrevious('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" 
-            + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+            + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
 
         public static string RowNext(int id, string search = "") => "call " + SysDataSP + "_RowNext('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" 
-            + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture);
+            + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + "," + id.ToString(CultureInfo.InvariantCulture) + ")";
     }
 }

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                     "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
                     "@search = " + Utils.valNull(search) + "," +
                     "@pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + "," +
-                    "@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
+                    "@pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + ")}";
         }
         
         public static string RowFirst(int id, string search = "")
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                     "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
                     "@search = " + Utils.valNull(search) + "," +
-                    "@first = " + id.ToString(CultureInfo.InvariantCulture);
+                    "@first = " + id.ToString(CultureInfo.InvariantCulture) + ")}";
         }
 
         public static string RowLast(int id, string search = "")
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                     "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
                     "@search = " + Utils.valNull(search) + "," +
-                    "@last = " + id.ToString(CultureInfo.InvariantCulture);
+                    "@last = " + id.ToString(CultureInfo.InvariantCulture) + ")}";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                     "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
                     "@search = " + Utils.valNull(search) + "," +
-                    "@previous = " + id.ToString(CultureInfo.InvariantCulture);
+                    "@previous = " + id.ToString(CultureInfo.InvariantCulture) + ")}";
         }
         
         public static string RowNext(int id, string search = "")
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                     "@parameterEntryIdUser = " + Utils.GetSessionValue(Sessions.UserEntryID) + "," +
                     "@parameterSessionId = " + Utils.GetSessionValue(Sessions.SessionID) + "," +
                     "@search = " + Utils.valNull(search) + "," +
-                    "@next = " + id.ToString(CultureInfo.InvariantCulture);
+                    "@next = " + id.ToString(CultureInfo.InvariantCulture) + ")}";
         }
 	}
 }

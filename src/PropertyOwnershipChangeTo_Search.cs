@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                     ((this.OwnerFK_2 == null)                   ? "" : ",@OwnerFK_2 = " + Utils.valNull(this.OwnerFK_2.ToString(), true)) +
                     ((this.OwnershipInterestPercent_1 == null)  ? "" : ",@OwnershipInterestPercent_1 = " + Utils.valNull(this.OwnershipInterestPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                     ((this.OwnershipInterestPercent_2 == null)  ? "" : ",@OwnershipInterestPercent_2 = " + Utils.valNull(this.OwnershipInterestPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-                "";
+                ")}";
 
             return search;
         }

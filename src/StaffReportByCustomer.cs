@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 				",sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 				"',search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
 				",pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
-				",pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				",pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")}";
         }
 		
 		public static string RowFirst(int id, string search = "")
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 				",logged_in_user=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
 				",sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 				"',search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
-				",id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				",id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")}";
         }
 		
 		public static string RowLast(int id, string search = "")
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 				",logged_in_user=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
 				",sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 				"',search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				",id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				",id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")}";
         }
 
 		public static string RowPrevious(int id, string search = "")
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 				"logged_in_user=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
 				",sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 				"',search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				",id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				",id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")}";
         }
 
 		public static string RowNext(int id, string search = "")
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 				",logged_in_user=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
 				",sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
 				"',search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
-				",id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				",id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")}";
         }
 
 

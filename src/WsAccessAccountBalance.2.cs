@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
                 + "," + Utils.GetSessionValue(Sessions.SessionID)
                 + "," + Utils.valNull(search)
                 + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowFirst(int id, string search = "")
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
                 + "(" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "," + Utils.GetSessionValue(Sessions.SessionID)
                 + "," + Utils.valNull(search)
-                + ",0-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ",0-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowLast(int id, string search = "")
@@ -259,7 +259,7 @@ namespace ErpWeb.Services.Models
                 + "(" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "," + Utils.GetSessionValue(Sessions.SessionID)
                 + "," + Utils.valNull(search)
-                + ",2147483647-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ",2147483647-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
                 + "(" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "," + Utils.GetSessionValue(Sessions.SessionID)
                 + "," + Utils.valNull(search)
-                + ",0-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ",0-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         public static string RowNext(int id, string search = "")
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
                 + "(" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "," + Utils.GetSessionValue(Sessions.SessionID)
                 + "," + Utils.valNull(search)
-                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
 
         #endregion Methods
