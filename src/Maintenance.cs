@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
         }
         /*parents - end */
         /*search - begin - used only by List in Controller - normal search is not affected*/
-        static string _SysDataSP = "GetMaintenance" + "?sid=";
+        static string _SysDataSP = "GetMaintenance";
         /// <summary>
         /// Static: shared by all requests, so changing it redirects every later Maintenance list
         /// and navigation query.

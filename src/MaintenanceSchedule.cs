@@ -335,7 +335,7 @@ namespace ErpWeb.Services.Models
 		}
 	/*parents - end */
 		/*search - begin - used only by List in Controller - normal search is not affected*/
-		static string _SysDataSP = "GetMaintenanceSchedule" + "?sid=";
+		static string _SysDataSP = "GetMaintenanceSchedule";
 		/// <summary>
 		/// Static: the procedure name is shared by all instances and requests, so setting it
 		/// changes every later list and navigation query.
