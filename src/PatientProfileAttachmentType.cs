@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "SELECT * FROM " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC " + SysDataSP + " '0', '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) +
                 (EntryID_1.HasValue  ? "" + "'" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (!EntryID_2.HasValue  ? "" : "" + "'" + Utils.valNull(EntryID_2.ToString(), true) ) +
                 (PatientProfileAttachmentTypeName_1 == null ? "" : "" + "'" + Utils.valNull(PatientProfileAttachmentTypeName_1) ) +
