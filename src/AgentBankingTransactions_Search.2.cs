@@ -88,19 +88,19 @@ namespace ErpWeb.Services.Models
             return "" +
             "exec SysData " + SysDataSP +
             "'" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + "'," +
-            "'" + Utils.GetSessionValue(Sessions.SessionID,"0") + "'," +
-            (EntryID_1.HasValue? "@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true): "") +
-            (EntryID_2.HasValue? "@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true): "") +
-            (AgentBankingFK_1.HasValue? "@AgentBankingFK_1=" + Utils.valNull(AgentBankingFK_1.ToString(), true): "") +
-            (AgentBankingFK_2.HasValue? "@AgentBankingFK_2=" + Utils.valNull(AgentBankingFK_2.ToString(), true): "") +
-            (IceCheckFK_1.HasValue? "@IceCheckFK_1=" + Utils.valNull(IceCheckFK_1.ToString(), true): "") +
-            (IceCheckFK_2.HasValue? "@IceCheckFK_2=" + Utils.valNull(IceCheckFK_2.ToString(), true): "") +
-            (IcePaymentFK_1.HasValue? "@IcePaymentFK_1=" + Utils.valNull(IcePaymentFK_1.ToString(), true): "") +
-            (IcePaymentFK_2.HasValue? "@IcePaymentFK_2=" + Utils.valNull(IcePaymentFK_2.ToString(), true): "") +
-            (CommissionDue_1.HasValue? "@CommissionDue_1=" + Utils.valNull(CommissionDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
-            (CommissionDue_2.HasValue? "@CommissionDue_2=" + Utils.valNull(CommissionDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
-            (CommissionPaymentFK_1.HasValue? "@CommissionPaymentFK_1=" + Utils.valNull(CommissionPaymentFK_1.ToString(), true): "") +
-            (CommissionPaymentFK_2.HasValue? "@CommissionPaymentFK_2=" + Utils.valNull(CommissionPaymentFK_2.ToString(), true): "");
+            "'" + Utils.GetSessionValue(Sessions.SessionID,"0") + "'" +
+            (EntryID_1.HasValue? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true): "") +
+            (EntryID_2.HasValue? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true): "") +
+            (AgentBankingFK_1.HasValue? ",@AgentBankingFK_1=" + Utils.valNull(AgentBankingFK_1.ToString(), true): "") +
+            (AgentBankingFK_2.HasValue? ",@AgentBankingFK_2=" + Utils.valNull(AgentBankingFK_2.ToString(), true): "") +
+            (IceCheckFK_1.HasValue? ",@IceCheckFK_1=" + Utils.valNull(IceCheckFK_1.ToString(), true): "") +
+            (IceCheckFK_2.HasValue? ",@IceCheckFK_2=" + Utils.valNull(IceCheckFK_2.ToString(), true): "") +
+            (IcePaymentFK_1.HasValue? ",@IcePaymentFK_1=" + Utils.valNull(IcePaymentFK_1.ToString(), true): "") +
+            (IcePaymentFK_2.HasValue? ",@IcePaymentFK_2=" + Utils.valNull(IcePaymentFK_2.ToString(), true): "") +
+            (CommissionDue_1.HasValue? ",@CommissionDue_1=" + Utils.valNull(CommissionDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
+            (CommissionDue_2.HasValue? ",@CommissionDue_2=" + Utils.valNull(CommissionDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
+            (CommissionPaymentFK_1.HasValue? ",@CommissionPaymentFK_1=" + Utils.valNull(CommissionPaymentFK_1.ToString(), true): "") +
+            (CommissionPaymentFK_2.HasValue? ",@CommissionPaymentFK_2=" + Utils.valNull(CommissionPaymentFK_2.ToString(), true): "");
         }
     }
 }

@@ -80,8 +80,8 @@ namespace ErpWeb.Services.Models
         {
             string strSearchData = SysDataSP
                 + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")
-                + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
-                                + (EntryID_1.HasValue ? " @EntryID = " + EntryID_1.ToString().valNull(true) : "")
+                + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
+                                + (EntryID_1.HasValue ? " , @EntryID = " + EntryID_1.ToString().valNull(true) : "")
                 + (EntryID_2.HasValue ? " , @EntryID_1 = " + EntryID_2.ToString().valNull(true) : "")
                 + (BiometricFingerFK_1.HasValue ? " , @BiometricFingerFK = " + BiometricFingerFK_1.ToString().valNull(true) : "")
                 + (BiometricFingerFK_2.HasValue ? " , @BiometricFingerFK_1 = " + BiometricFingerFK_2.ToString().valNull(true) : "")

@@ -43,26 +43,26 @@ namespace ErpWeb.Services.Models
         {
             return SysDataSP +
                 " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                " @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
-                (EntryID_1 == null ? "" : " @EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-                (EntryID_2 == null ? "" : " @EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-                (ChatRequest_1 == null ? "" : " @ChatRequest=" + MyCode.Utils.valNull(ChatRequest_1, false)) +
-                (ChoiceLetter_1 == null ? "" : " @ChoiceLetter=" + MyCode.Utils.valNull(ChoiceLetter_1, false)) +
-                (ParentFK_1 == null ? "" : " @ParentFK=" + MyCode.Utils.valNull(ParentFK_1.ToString(), true)) +
-                (ParentFK_2 == null ? "" : " @ParentFK2=" + MyCode.Utils.valNull(ParentFK_2.ToString(), true)) +
-                (NotesRequired_1 == null ? "" : " @NotesRequired=" + MyCode.Utils.valNull(NotesRequired_1.ToString(), true)) +
-                (DeleteNotesAfterValidation_1 == null ? "" : " @DeleteNotesAfterValidation=" + MyCode.Utils.valNull(DeleteNotesAfterValidation_1.ToString(), true)) +
-                (ObjectsFK_1 == null ? "" : " @ObjectsFK=" + MyCode.Utils.valNull(ObjectsFK_1.ToString(), true)) +
-                (ObjectsFK_2 == null ? "" : " @ObjectsFK2=" + MyCode.Utils.valNull(ObjectsFK_2.ToString(), true)) +
-                (ColName_1 == null ? "" : " @ColName=" + MyCode.Utils.valNull(ColName_1, false)) +
-                (ChatBotClientFK_1 == null ? "" : " @ChatBotClientFK=" + MyCode.Utils.valNull(ChatBotClientFK_1.ToString(), true)) +
-                (ChatBotClientFK_2 == null ? "" : " @ChatBotClientFK2=" + MyCode.Utils.valNull(ChatBotClientFK_2.ToString(), true)) +
-                (ChatBotIntroFK_1 == null ? "" : " @ChatBotIntroFK=" + MyCode.Utils.valNull(ChatBotIntroFK_1.ToString(), true)) +
-                (ChatBotIntroFK_2 == null ? "" : " @ChatBotIntroFK2=" + MyCode.Utils.valNull(ChatBotIntroFK_2.ToString(), true)) +
-                (SortOrder_1 == null ? "" : " @SortOrder=" + MyCode.Utils.valNull(SortOrder_1, false)) +
-                (FailureMessage_1 == null ? "" : " @FailureMessage=" + MyCode.Utils.valNull(FailureMessage_1, false)) +
-                (FailureStep_1 == null ? "" : " @FailureStep=" + MyCode.Utils.valNull(FailureStep_1.ToString(), true)) +
-                (FailureStep_2 == null ? "" : " @FailureStep2=" + MyCode.Utils.valNull(FailureStep_2.ToString(), true));
+                ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+                (EntryID_1 == null ? "" : ", @EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+                (EntryID_2 == null ? "" : ", @EntryID2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+                (ChatRequest_1 == null ? "" : ", @ChatRequest=" + MyCode.Utils.valNull(ChatRequest_1, false)) +
+                (ChoiceLetter_1 == null ? "" : ", @ChoiceLetter=" + MyCode.Utils.valNull(ChoiceLetter_1, false)) +
+                (ParentFK_1 == null ? "" : ", @ParentFK=" + MyCode.Utils.valNull(ParentFK_1.ToString(), true)) +
+                (ParentFK_2 == null ? "" : ", @ParentFK2=" + MyCode.Utils.valNull(ParentFK_2.ToString(), true)) +
+                (NotesRequired_1 == null ? "" : ", @NotesRequired=" + MyCode.Utils.valNull(NotesRequired_1.ToString(), true)) +
+                (DeleteNotesAfterValidation_1 == null ? "" : ", @DeleteNotesAfterValidation=" + MyCode.Utils.valNull(DeleteNotesAfterValidation_1.ToString(), true)) +
+                (ObjectsFK_1 == null ? "" : ", @ObjectsFK=" + MyCode.Utils.valNull(ObjectsFK_1.ToString(), true)) +
+                (ObjectsFK_2 == null ? "" : ", @ObjectsFK2=" + MyCode.Utils.valNull(ObjectsFK_2.ToString(), true)) +
+                (ColName_1 == null ? "" : ", @ColName=" + MyCode.Utils.valNull(ColName_1, false)) +
+                (ChatBotClientFK_1 == null ? "" : ", @ChatBotClientFK=" + MyCode.Utils.valNull(ChatBotClientFK_1.ToString(), true)) +
+                (ChatBotClientFK_2 == null ? "" : ", @ChatBotClientFK2=" + MyCode.Utils.valNull(ChatBotClientFK_2.ToString(), true)) +
+                (ChatBotIntroFK_1 == null ? "" : ", @ChatBotIntroFK=" + MyCode.Utils.valNull(ChatBotIntroFK_1.ToString(), true)) +
+                (ChatBotIntroFK_2 == null ? "" : ", @ChatBotIntroFK2=" + MyCode.Utils.valNull(ChatBotIntroFK_2.ToString(), true)) +
+                (SortOrder_1 == null ? "" : ", @SortOrder=" + MyCode.Utils.valNull(SortOrder_1, false)) +
+                (FailureMessage_1 == null ? "" : ", @FailureMessage=" + MyCode.Utils.valNull(FailureMessage_1, false)) +
+                (FailureStep_1 == null ? "" : ", @FailureStep=" + MyCode.Utils.valNull(FailureStep_1.ToString(), true)) +
+                (FailureStep_2 == null ? "" : ", @FailureStep2=" + MyCode.Utils.valNull(FailureStep_2.ToString(), true));
         }
     }
 }

@@ -113,14 +113,14 @@ namespace ErpWeb.Services.Models
 
         public string Search() {
             string select_clause = "exec [" + (SysDataSP ?? "").Replace("]", "]]") + "] " + "@UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1");
-			string utilParam = EntryID_1 == null ? "" : "@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true);
-			utilParam += EntryID_2 == null ? "" : "@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true);
-			utilParam += ChatFK_1 == null ? "" : "@ChatFK_1=" + MyCode.Utils.valNull(ChatFK_1.ToString(), true);
-			utilParam += ChatFK_2 == null ? "" : "@ChatFK_2=" + MyCode.Utils.valNull(ChatFK_2.ToString(), true);
-			utilParam += DateNoted_1 == null ? "" : "@DateNoted_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateNoted_1));
-			utilParam += DateNoted_2 == null ? "" : "@DateNoted_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateNoted_2));
-			utilParam += NotedBy_1 == null ? "" : "@NotedBy_1=" + MyCode.Utils.valNull(NotedBy_1.ToString(), true);
-			utilParam += NotedBy_2 == null ? "" : "@NotedBy_2=" + MyCode.Utils.valNull(NotedBy_2.ToString(), true);
+			string utilParam = EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true);
+			utilParam += EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true);
+			utilParam += ChatFK_1 == null ? "" : ",@ChatFK_1=" + MyCode.Utils.valNull(ChatFK_1.ToString(), true);
+			utilParam += ChatFK_2 == null ? "" : ",@ChatFK_2=" + MyCode.Utils.valNull(ChatFK_2.ToString(), true);
+			utilParam += DateNoted_1 == null ? "" : ",@DateNoted_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateNoted_1));
+			utilParam += DateNoted_2 == null ? "" : ",@DateNoted_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateNoted_2));
+			utilParam += NotedBy_1 == null ? "" : ",@NotedBy_1=" + MyCode.Utils.valNull(NotedBy_1.ToString(), true);
+			utilParam += NotedBy_2 == null ? "" : ",@NotedBy_2=" + MyCode.Utils.valNull(NotedBy_2.ToString(), true);
 
             return select_clause + utilParam ;
         }

@@ -273,57 +273,57 @@ public string SysDataSP
     return  
   SysDataSP +
   " @SessionUserID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID , "") +  ", " +
-  " @SessionSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID , "") +  ", " +  
- (EntryID_1.HasValue ? " @EntryID1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
- (EntryID_2.HasValue ? " @EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
-((BankName_1 == null ? "" : " @BankName=" + ErpWeb.Services.MyCode.Utils.valNull(BankName_1, false))) +
- (CbnCode_1.HasValue ? " @CbnCode1=" + ErpWeb.Services.MyCode.Utils.valNull(CbnCode_1.ToString(), true) : "") +
- (CbnCode_2.HasValue ? " @CbnCode2=" + ErpWeb.Services.MyCode.Utils.valNull(CbnCode_2.ToString(), true) : "") +
-(ReportingDate_1.HasValue ? " @ReportingDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ReportingDate_1)) : "")  +
-(ReportingDate_2.HasValue ? " @ReportingDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ReportingDate_2)) : "")   +
-((AccountName_1 == null ? "" : " @AccountName=" + ErpWeb.Services.MyCode.Utils.valNull(AccountName_1, false))) +
-((Nuban_1 == null ? "" : " @Nuban=" + ErpWeb.Services.MyCode.Utils.valNull(Nuban_1, false))) +
-((AccountNumber_1 == null ? "" : " @AccountNumber=" + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1, false))) +
-((AccountCurrency_1 == null ? "" : " @AccountCurrency=" + ErpWeb.Services.MyCode.Utils.valNull(AccountCurrency_1, false))) +
-(DateOpened_1.HasValue ? " @DateOpened1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateOpened_1)) : "")  +
-(DateOpened_2.HasValue ? " @DateOpened2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateOpened_2)) : "")   +
-(DateClosed_1.HasValue ? " @DateClosed1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateClosed_1)) : "")  +
-(DateClosed_2.HasValue ? " @DateClosed2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateClosed_2)) : "")   +
- (SignatoryBVN_1.HasValue ? " @SignatoryBVN1=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryBVN_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
- (SignatoryBVN_2.HasValue ? " @SignatoryBVN2=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryBVN_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-((SignatoryFullname_1 == null ? "" : " @SignatoryFullname=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryFullname_1, false))) +
-((SignatoryIdDoc_1 == null ? "" : " @SignatoryIdDoc=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryIdDoc_1, false))) +
-((SignatoryIdDocNumber_1 == null ? "" : " @SignatoryIdDocNumber=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryIdDocNumber_1, false))) +
-(SignatoryIdDocExpiryDate_1.HasValue ? " @SignatoryIdDocExpiryDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryIdDocExpiryDate_1)) : "")  +
-(SignatoryIdDocExpiryDate_2.HasValue ? " @SignatoryIdDocExpiryDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryIdDocExpiryDate_2)) : "")   +
-((SignatoryTIN_1 == null ? "" : " @SignatoryTIN=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryTIN_1, false))) +
-(SignatoryStartedDate_1.HasValue ? " @SignatoryStartedDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryStartedDate_1)) : "")  +
-(SignatoryStartedDate_2.HasValue ? " @SignatoryStartedDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryStartedDate_2)) : "")   +
-(SignatoryStoppedDate_1.HasValue ? " @SignatoryStoppedDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryStoppedDate_1)) : "")  +
-(SignatoryStoppedDate_2.HasValue ? " @SignatoryStoppedDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryStoppedDate_2)) : "")   +
-((SignatoryEmail_1 == null ? "" : " @SignatoryEmail=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryEmail_1, false))) +
- (SignatoryPhone_1.HasValue ? " @SignatoryPhone1=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
- (SignatoryPhone_2.HasValue ? " @SignatoryPhone2=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-((SignatoryAddress_1 == null ? "" : " @SignatoryAddress=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryAddress_1, false))) +
-((CompanyReg_1 == null ? "" : " @CompanyReg=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyReg_1, false))) +
-((CompanyFullname_1 == null ? "" : " @CompanyFullname=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyFullname_1, false))) +
-((CompanyTIN_1 == null ? "" : " @CompanyTIN=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyTIN_1, false))) +
-(CompanyStartedDate_1.HasValue ? " @CompanyStartedDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CompanyStartedDate_1)) : "")  +
-(CompanyStartedDate_2.HasValue ? " @CompanyStartedDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CompanyStartedDate_2)) : "")   +
-(CompanyStoppedDate_1.HasValue ? " @CompanyStoppedDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CompanyStoppedDate_1)) : "")  +
-(CompanyStoppedDate_2.HasValue ? " @CompanyStoppedDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CompanyStoppedDate_2)) : "")   +
-((CompanyEmail_1 == null ? "" : " @CompanyEmail=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyEmail_1, false))) +
- (CompanyPhone_1.HasValue ? " @CompanyPhone1=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
- (CompanyPhone_2.HasValue ? " @CompanyPhone2=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-((CompanyAddress_1 == null ? "" : " @CompanyAddress=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyAddress_1, false))) +
-((Notes_1 == null ? "" : " @Notes=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))) +
-((ErrorMessage_1 == null ? "" : " @ErrorMessage=" + ErpWeb.Services.MyCode.Utils.valNull(ErrorMessage_1, false))) +
- (CustomerId_1.HasValue ? " @CustomerId1=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerId_1.ToString(), true) : "") +
- (CustomerId_2.HasValue ? " @CustomerId2=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerId_2.ToString(), true) : "") +
- (EmailId_1.HasValue ? " @EmailId1=" + ErpWeb.Services.MyCode.Utils.valNull(EmailId_1.ToString(), true) : "") +
- (EmailId_2.HasValue ? " @EmailId2=" + ErpWeb.Services.MyCode.Utils.valNull(EmailId_2.ToString(), true) : "") +
- (PhoneId_1.HasValue ? " @PhoneId1=" + ErpWeb.Services.MyCode.Utils.valNull(PhoneId_1.ToString(), true) : "") +
- (PhoneId_2.HasValue ? " @PhoneId2=" + ErpWeb.Services.MyCode.Utils.valNull(PhoneId_2.ToString(), true) : "") 
+  " @SessionSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID , "") +  
+ (EntryID_1.HasValue ? ", @EntryID1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
+ (EntryID_2.HasValue ? ", @EntryID2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
+((BankName_1 == null ? "" : ", @BankName=" + ErpWeb.Services.MyCode.Utils.valNull(BankName_1, false))) +
+ (CbnCode_1.HasValue ? ", @CbnCode1=" + ErpWeb.Services.MyCode.Utils.valNull(CbnCode_1.ToString(), true) : "") +
+ (CbnCode_2.HasValue ? ", @CbnCode2=" + ErpWeb.Services.MyCode.Utils.valNull(CbnCode_2.ToString(), true) : "") +
+(ReportingDate_1.HasValue ? ", @ReportingDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ReportingDate_1)) : "")  +
+(ReportingDate_2.HasValue ? ", @ReportingDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(ReportingDate_2)) : "")   +
+((AccountName_1 == null ? "" : ", @AccountName=" + ErpWeb.Services.MyCode.Utils.valNull(AccountName_1, false))) +
+((Nuban_1 == null ? "" : ", @Nuban=" + ErpWeb.Services.MyCode.Utils.valNull(Nuban_1, false))) +
+((AccountNumber_1 == null ? "" : ", @AccountNumber=" + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1, false))) +
+((AccountCurrency_1 == null ? "" : ", @AccountCurrency=" + ErpWeb.Services.MyCode.Utils.valNull(AccountCurrency_1, false))) +
+(DateOpened_1.HasValue ? ", @DateOpened1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateOpened_1)) : "")  +
+(DateOpened_2.HasValue ? ", @DateOpened2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateOpened_2)) : "")   +
+(DateClosed_1.HasValue ? ", @DateClosed1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateClosed_1)) : "")  +
+(DateClosed_2.HasValue ? ", @DateClosed2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateClosed_2)) : "")   +
+ (SignatoryBVN_1.HasValue ? ", @SignatoryBVN1=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryBVN_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+ (SignatoryBVN_2.HasValue ? ", @SignatoryBVN2=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryBVN_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+((SignatoryFullname_1 == null ? "" : ", @SignatoryFullname=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryFullname_1, false))) +
+((SignatoryIdDoc_1 == null ? "" : ", @SignatoryIdDoc=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryIdDoc_1, false))) +
+((SignatoryIdDocNumber_1 == null ? "" : ", @SignatoryIdDocNumber=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryIdDocNumber_1, false))) +
+(SignatoryIdDocExpiryDate_1.HasValue ? ", @SignatoryIdDocExpiryDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryIdDocExpiryDate_1)) : "")  +
+(SignatoryIdDocExpiryDate_2.HasValue ? ", @SignatoryIdDocExpiryDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryIdDocExpiryDate_2)) : "")   +
+((SignatoryTIN_1 == null ? "" : ", @SignatoryTIN=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryTIN_1, false))) +
+(SignatoryStartedDate_1.HasValue ? ", @SignatoryStartedDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryStartedDate_1)) : "")  +
+(SignatoryStartedDate_2.HasValue ? ", @SignatoryStartedDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryStartedDate_2)) : "")   +
+(SignatoryStoppedDate_1.HasValue ? ", @SignatoryStoppedDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryStoppedDate_1)) : "")  +
+(SignatoryStoppedDate_2.HasValue ? ", @SignatoryStoppedDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(SignatoryStoppedDate_2)) : "")   +
+((SignatoryEmail_1 == null ? "" : ", @SignatoryEmail=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryEmail_1, false))) +
+ (SignatoryPhone_1.HasValue ? ", @SignatoryPhone1=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+ (SignatoryPhone_2.HasValue ? ", @SignatoryPhone2=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+((SignatoryAddress_1 == null ? "" : ", @SignatoryAddress=" + ErpWeb.Services.MyCode.Utils.valNull(SignatoryAddress_1, false))) +
+((CompanyReg_1 == null ? "" : ", @CompanyReg=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyReg_1, false))) +
+((CompanyFullname_1 == null ? "" : ", @CompanyFullname=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyFullname_1, false))) +
+((CompanyTIN_1 == null ? "" : ", @CompanyTIN=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyTIN_1, false))) +
+(CompanyStartedDate_1.HasValue ? ", @CompanyStartedDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CompanyStartedDate_1)) : "")  +
+(CompanyStartedDate_2.HasValue ? ", @CompanyStartedDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CompanyStartedDate_2)) : "")   +
+(CompanyStoppedDate_1.HasValue ? ", @CompanyStoppedDate1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CompanyStoppedDate_1)) : "")  +
+(CompanyStoppedDate_2.HasValue ? ", @CompanyStoppedDate2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(CompanyStoppedDate_2)) : "")   +
+((CompanyEmail_1 == null ? "" : ", @CompanyEmail=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyEmail_1, false))) +
+ (CompanyPhone_1.HasValue ? ", @CompanyPhone1=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyPhone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+ (CompanyPhone_2.HasValue ? ", @CompanyPhone2=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyPhone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
+((CompanyAddress_1 == null ? "" : ", @CompanyAddress=" + ErpWeb.Services.MyCode.Utils.valNull(CompanyAddress_1, false))) +
+((Notes_1 == null ? "" : ", @Notes=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))) +
+((ErrorMessage_1 == null ? "" : ", @ErrorMessage=" + ErpWeb.Services.MyCode.Utils.valNull(ErrorMessage_1, false))) +
+ (CustomerId_1.HasValue ? ", @CustomerId1=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerId_1.ToString(), true) : "") +
+ (CustomerId_2.HasValue ? ", @CustomerId2=" + ErpWeb.Services.MyCode.Utils.valNull(CustomerId_2.ToString(), true) : "") +
+ (EmailId_1.HasValue ? ", @EmailId1=" + ErpWeb.Services.MyCode.Utils.valNull(EmailId_1.ToString(), true) : "") +
+ (EmailId_2.HasValue ? ", @EmailId2=" + ErpWeb.Services.MyCode.Utils.valNull(EmailId_2.ToString(), true) : "") +
+ (PhoneId_1.HasValue ? ", @PhoneId1=" + ErpWeb.Services.MyCode.Utils.valNull(PhoneId_1.ToString(), true) : "") +
+ (PhoneId_2.HasValue ? ", @PhoneId2=" + ErpWeb.Services.MyCode.Utils.valNull(PhoneId_2.ToString(), true) : "") 
 ;
     }
     

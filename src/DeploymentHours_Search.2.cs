@@ -90,43 +90,43 @@ set; private get; } = "Tiw7XTE2tymHQdtMVI8a/A==";
 
 		public string Search()
 		{ 
-				return "exec " + this.SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " " +(this.EntryID_1!=null? "@EntryID_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(),true):"" ) + 
- (this.EntryID_2!=null? "@Range_EntryID_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(),true):"" ) + 
+				return "exec " + this.SysDataSP + " " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " " +(this.EntryID_1!=null? ",@EntryID_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(),true):"" ) + 
+ (this.EntryID_2!=null? ",@Range_EntryID_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(),true):"" ) + 
  
- (this.DeploymentFK_1!=null? "@DeploymentFK_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.DeploymentFK_1.ToString(),true):"" ) + 
+ (this.DeploymentFK_1!=null? ",@DeploymentFK_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.DeploymentFK_1.ToString(),true):"" ) + 
 
- (this.DeploymentFK_2!=null? "@Range_DeploymentFK_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.DeploymentFK_2.ToString(),true):"" ) + 
+ (this.DeploymentFK_2!=null? ",@Range_DeploymentFK_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.DeploymentFK_2.ToString(),true):"" ) + 
 
 
- (this.pYear_1!=null? "@pYear_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.pYear_1.ToString(),true):"" ) + 
+ (this.pYear_1!=null? ",@pYear_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.pYear_1.ToString(),true):"" ) + 
 
- (this.pYear_2!=null? "@Range_pYear_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.pYear_2.ToString(),true):"" ) + 
+ (this.pYear_2!=null? ",@Range_pYear_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.pYear_2.ToString(),true):"" ) + 
 
- (this.pMonth_1!=null? "@pMonth_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.pMonth_1.ToString(),true):"" ) + 
+ (this.pMonth_1!=null? ",@pMonth_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.pMonth_1.ToString(),true):"" ) + 
 
- (this.pMonth_2!=null? "@Range_pMonth_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.pMonth_2.ToString(),true):"" ) + 
+ (this.pMonth_2!=null? ",@Range_pMonth_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.pMonth_2.ToString(),true):"" ) + 
 
- (this.WeekdayNormalHoursWorked_1!=null? "@WeekdayNormalHoursWorked_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.WeekdayNormalHoursWorked_1.ToString(),true):"" ) + 
+ (this.WeekdayNormalHoursWorked_1!=null? ",@WeekdayNormalHoursWorked_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.WeekdayNormalHoursWorked_1.ToString(),true):"" ) + 
 
- (this.WeekdayNormalHoursWorked_2!=null? "@Range_WeekdayNormalHoursWorked_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.WeekdayNormalHoursWorked_2.ToString(),true):"" ) + 
+ (this.WeekdayNormalHoursWorked_2!=null? ",@Range_WeekdayNormalHoursWorked_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.WeekdayNormalHoursWorked_2.ToString(),true):"" ) + 
 
- (this.WeekdayOvertimeHoursWorked_1!=null? "@WeekdayOvertimeHoursWorked_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.WeekdayOvertimeHoursWorked_1.ToString(),true):"" ) + 
+ (this.WeekdayOvertimeHoursWorked_1!=null? ",@WeekdayOvertimeHoursWorked_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.WeekdayOvertimeHoursWorked_1.ToString(),true):"" ) + 
 
- (this.WeekdayOvertimeHoursWorked_2!=null? "@Range_WeekdayOvertimeHoursWorked_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.WeekdayOvertimeHoursWorked_2.ToString(),true):"" ) + 
+ (this.WeekdayOvertimeHoursWorked_2!=null? ",@Range_WeekdayOvertimeHoursWorked_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.WeekdayOvertimeHoursWorked_2.ToString(),true):"" ) + 
 
- (this.WeekendOvertimeHoursWorked_1!=null? "@WeekendOvertimeHoursWorked_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.WeekendOvertimeHoursWorked_1.ToString(),true):"" ) + 
+ (this.WeekendOvertimeHoursWorked_1!=null? ",@WeekendOvertimeHoursWorked_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.WeekendOvertimeHoursWorked_1.ToString(),true):"" ) + 
 
- (this.WeekendOvertimeHoursWorked_2!=null? "@Range_WeekendOvertimeHoursWorked_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.WeekendOvertimeHoursWorked_2.ToString(),true):"" ) + 
+ (this.WeekendOvertimeHoursWorked_2!=null? ",@Range_WeekendOvertimeHoursWorked_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.WeekendOvertimeHoursWorked_2.ToString(),true):"" ) + 
 
- (this.HolidayOvertimeHoursWorked_1!=null? "@HolidayOvertimeHoursWorked_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.HolidayOvertimeHoursWorked_1.ToString(),true):"" ) + 
+ (this.HolidayOvertimeHoursWorked_1!=null? ",@HolidayOvertimeHoursWorked_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.HolidayOvertimeHoursWorked_1.ToString(),true):"" ) + 
 
- (this.HolidayOvertimeHoursWorked_2!=null? "@Range_HolidayOvertimeHoursWorked_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.HolidayOvertimeHoursWorked_2.ToString(),true):"" ) + 
+ (this.HolidayOvertimeHoursWorked_2!=null? ",@Range_HolidayOvertimeHoursWorked_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.HolidayOvertimeHoursWorked_2.ToString(),true):"" ) + 
 
- (this.ApprovedBy_1!=null? "@ApprovedBy_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.ApprovedBy_1.ToString(),true):"" ) + 
+ (this.ApprovedBy_1!=null? ",@ApprovedBy_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.ApprovedBy_1.ToString(),true):"" ) + 
 
- (this.ApprovedBy_2!=null? "@Range_ApprovedBy_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.ApprovedBy_2.ToString(),true):"" ) + 
+ (this.ApprovedBy_2!=null? ",@Range_ApprovedBy_2="+ ErpWeb.Services.MyCode.Utils.valNull(this.ApprovedBy_2.ToString(),true):"" ) + 
 
- (this.Notes_1!=null? "@Notes_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1,false):"" );
+ (this.Notes_1!=null? ",@Notes_1="+ ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1,false):"" );
 		}
 }
 }

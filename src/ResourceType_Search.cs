@@ -17,9 +17,9 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-             + ((EntryID_1.HasValue) ? ("@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) : "")
-             + ((EntryID_2.HasValue) ? ("@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) : "")
-             + ((ResourceTypeName_1 == null) ? "" : ("@ResourceTypeName_1 = " + Utils.valNull(ResourceTypeName_1, false)))
+             + ((EntryID_1.HasValue) ? (",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) : "")
+             + ((EntryID_2.HasValue) ? (",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) : "")
+             + ((ResourceTypeName_1 == null) ? "" : (",@ResourceTypeName_1 = " + Utils.valNull(ResourceTypeName_1, false)))
              + "";
         }
 

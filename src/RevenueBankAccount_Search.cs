@@ -104,20 +104,20 @@ namespace ErpWeb.Services.Models
             string Params =
               SysDataSP +
               "@UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + //Intentionally written here, not part of norm
-              "@Session_ID=" + Utils.GetSessionValue(Sessions.SessionID, "") + //Intentionally written here, not part of norm
+              ",@Session_ID=" + Utils.GetSessionValue(Sessions.SessionID, "") + //Intentionally written here, not part of norm
 
-              (EntryID_1 != null ? "@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
-              (EntryID_2 == null ? "" : "@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
-              (RevenueFK_1 == null ? "" : "@RevenueFK_1=" + Utils.valNull(RevenueFK_1.ToString(), true)) +
-              (RevenueFK_2 == null ? "" : "@RevenueFK_2=" + Utils.valNull(RevenueFK_2.ToString(), true)) +
-              (BankFK_1 == null ? "" : "@BankFK_1=" + Utils.valNull(BankFK_1.ToString(), true)) +
-              (BankFK_2 == null ? "" : "@BankFK_2=" + Utils.valNull(BankFK_2.ToString(), true)) +
-              (CustomerBankAccountFK_1 == null ? "" : "@CustomerBankAccountFK_1=" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +
-              (CustomerBankAccountFK_2 == null ? "" : "@CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) +
-              (DateStarted_1 == null ? "" : "@DateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1))) +
-              (DateStarted_2 == null ? "" : "@DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2))) +
-              (DateStopped_1 == null ? "" : "@DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1))) +
-              (DateStopped_2 == null ? "" : "@DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2))) +
+              (EntryID_1 != null ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+              (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
+              (RevenueFK_1 == null ? "" : ",@RevenueFK_1=" + Utils.valNull(RevenueFK_1.ToString(), true)) +
+              (RevenueFK_2 == null ? "" : ",@RevenueFK_2=" + Utils.valNull(RevenueFK_2.ToString(), true)) +
+              (BankFK_1 == null ? "" : ",@BankFK_1=" + Utils.valNull(BankFK_1.ToString(), true)) +
+              (BankFK_2 == null ? "" : ",@BankFK_2=" + Utils.valNull(BankFK_2.ToString(), true)) +
+              (CustomerBankAccountFK_1 == null ? "" : ",@CustomerBankAccountFK_1=" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +
+              (CustomerBankAccountFK_2 == null ? "" : ",@CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) +
+              (DateStarted_1 == null ? "" : ",@DateStarted_1=" + Utils.valNull(Utils.ToDateString(DateStarted_1))) +
+              (DateStarted_2 == null ? "" : ",@DateStarted_2=" + Utils.valNull(Utils.ToDateString(DateStarted_2))) +
+              (DateStopped_1 == null ? "" : ",@DateStopped_1=" + Utils.valNull(Utils.ToDateString(DateStopped_1))) +
+              (DateStopped_2 == null ? "" : ",@DateStopped_2=" + Utils.valNull(Utils.ToDateString(DateStopped_2))) +
               "";
             //NORM END
 

@@ -156,16 +156,16 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 			{
-			return "'" + SysDataSP + "'@SessionUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "@SessionSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-			+ (EntryID_1 != null ? "@Search1EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
-			+ (EntryID_2   != null ? "@Search2EntryID=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
-			+ (RevenueName_1 != null ? "@Search1RevenueName=" + MyCode.Utils.valNull(RevenueName_1) : "")
-			+ (AgencyCode_1 != null ? "@Search1AgencyCode=" + MyCode.Utils.valNull(AgencyCode_1.ToString(), true) : "")
-			+ (AgencyCode_2   != null ? "@Search2AgencyCode=" + MyCode.Utils.valNull(AgencyCode_2.ToString(), true) : "")
-			+ (RevenueCode_1 != null ? "@Search1RevenueCode=" + MyCode.Utils.valNull(RevenueCode_1) : "")
-			+ (AltCode_1 != null ? "@Search1AltCode=" + MyCode.Utils.valNull(AltCode_1) : "")
-			+ (AccountChartFK_1 != null ? "@Search1AccountChartFK=" + MyCode.Utils.valNull(AccountChartFK_1.ToString(), true) : "")
-			+ (AccountChartFK_2   != null ? "@Search2AccountChartFK=" + MyCode.Utils.valNull(AccountChartFK_2.ToString(), true) : "")
+			return "'" + SysDataSP + "'@SessionUserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+			+ (EntryID_1 != null ? ",@Search1EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
+			+ (EntryID_2   != null ? ",@Search2EntryID=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
+			+ (RevenueName_1 != null ? ",@Search1RevenueName=" + MyCode.Utils.valNull(RevenueName_1) : "")
+			+ (AgencyCode_1 != null ? ",@Search1AgencyCode=" + MyCode.Utils.valNull(AgencyCode_1.ToString(), true) : "")
+			+ (AgencyCode_2   != null ? ",@Search2AgencyCode=" + MyCode.Utils.valNull(AgencyCode_2.ToString(), true) : "")
+			+ (RevenueCode_1 != null ? ",@Search1RevenueCode=" + MyCode.Utils.valNull(RevenueCode_1) : "")
+			+ (AltCode_1 != null ? ",@Search1AltCode=" + MyCode.Utils.valNull(AltCode_1) : "")
+			+ (AccountChartFK_1 != null ? ",@Search1AccountChartFK=" + MyCode.Utils.valNull(AccountChartFK_1.ToString(), true) : "")
+			+ (AccountChartFK_2   != null ? ",@Search2AccountChartFK=" + MyCode.Utils.valNull(AccountChartFK_2.ToString(), true) : "")
 			;
 			}
 	}

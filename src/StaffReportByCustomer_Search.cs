@@ -83,19 +83,19 @@ namespace ErpWeb.Services.Models
   public string Search()
   {
    return SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") 
-    + " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
-    + (EntryID_1.HasValue ? " @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
-    + (EntryID_2.HasValue ? " @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
-    + (StaffActivityReportFK_1.HasValue ? " @StaffActivityReportFK_1 = " + Utils.valNull(StaffActivityReportFK_1.ToString(), true) : "")
-    + (StaffActivityReportFK_2.HasValue ? " @StaffActivityReportFK_2 = " + Utils.valNull(StaffActivityReportFK_2.ToString(), true) : "")
-    + (CustomerFK_1.HasValue ? " @CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(), true) : "")
-    + (CustomerFK_2.HasValue ? " @CustomerFK_2 = " + Utils.valNull(CustomerFK_2.ToString(), true) : "")
-    + (AmountInvolved_1.HasValue ? " @AmountInvolved_1 = " + Utils.valNull(AmountInvolved_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
-    + (AmountInvolved_2.HasValue ? " @AmountInvolved_2 = " + Utils.valNull(AmountInvolved_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
-    + (ActivityDate_1.HasValue ? " @ActivityDate_1 = " + Utils.valNull(Utils.ToDateString((ActivityDate_1))) : "")
-    + (ActivityDate_2.HasValue ? " @ActivityDate_2 = " + Utils.valNull(Utils.ToDateString((ActivityDate_2))) : "")
-    + (StaffActivityTypeFK_1.HasValue ? " @StaffActivityTypeFK_1 = " + Utils.valNull(StaffActivityTypeFK_1.ToString(), true) : "")
-    + (StaffActivityTypeFK_2.HasValue ? " @StaffActivityTypeFK_2 = " + Utils.valNull(StaffActivityTypeFK_2.ToString(), true) : "");
+    + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
+    + (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "")
+    + (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "")
+    + (StaffActivityReportFK_1.HasValue ? ", @StaffActivityReportFK_1 = " + Utils.valNull(StaffActivityReportFK_1.ToString(), true) : "")
+    + (StaffActivityReportFK_2.HasValue ? ", @StaffActivityReportFK_2 = " + Utils.valNull(StaffActivityReportFK_2.ToString(), true) : "")
+    + (CustomerFK_1.HasValue ? ", @CustomerFK_1 = " + Utils.valNull(CustomerFK_1.ToString(), true) : "")
+    + (CustomerFK_2.HasValue ? ", @CustomerFK_2 = " + Utils.valNull(CustomerFK_2.ToString(), true) : "")
+    + (AmountInvolved_1.HasValue ? ", @AmountInvolved_1 = " + Utils.valNull(AmountInvolved_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+    + (AmountInvolved_2.HasValue ? ", @AmountInvolved_2 = " + Utils.valNull(AmountInvolved_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
+    + (ActivityDate_1.HasValue ? ", @ActivityDate_1 = " + Utils.valNull(Utils.ToDateString((ActivityDate_1))) : "")
+    + (ActivityDate_2.HasValue ? ", @ActivityDate_2 = " + Utils.valNull(Utils.ToDateString((ActivityDate_2))) : "")
+    + (StaffActivityTypeFK_1.HasValue ? ", @StaffActivityTypeFK_1 = " + Utils.valNull(StaffActivityTypeFK_1.ToString(), true) : "")
+    + (StaffActivityTypeFK_2.HasValue ? ", @StaffActivityTypeFK_2 = " + Utils.valNull(StaffActivityTypeFK_2.ToString(), true) : "");
   }
   }
 }

@@ -146,10 +146,10 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " + Utils.GetSessionValue(Sessions.SessionID, "") +
-             (EntryID_1 == null ? "" : "@_p_entryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + "") +
-             (EntryID_2 == null ? "" : "@_p_entryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + "") +
-             (TalviniaApplicationAttachmentTypeName_1 == null ? "" : "@_p_talviniaApplicationAttachmentTypeName_1 = " + Utils.valNull(TalviniaApplicationAttachmentTypeName_1, false) + "") +
-             (IsRequired_1 == null ? "" : "@_p_isRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true) + "")
+             (EntryID_1 == null ? "" : ",@_p_entryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) + "") +
+             (EntryID_2 == null ? "" : ",@_p_entryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) + "") +
+             (TalviniaApplicationAttachmentTypeName_1 == null ? "" : ",@_p_talviniaApplicationAttachmentTypeName_1 = " + Utils.valNull(TalviniaApplicationAttachmentTypeName_1, false) + "") +
+             (IsRequired_1 == null ? "" : ",@_p_isRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true) + "")
             ;
         }
     }

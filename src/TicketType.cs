@@ -281,9 +281,9 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-            + (EntryID_1 != null ? ("@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
-            + (EntryID_2 != null ? ("@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "")
-            + (TicketTypeName_1 != null ? ("@TicketTypeName_1" + Utils.valNull(TicketTypeName_1, false)) : "");
+            + (EntryID_1 != null ? (",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
+            + (EntryID_2 != null ? (",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "")
+            + (TicketTypeName_1 != null ? (",@TicketTypeName_1" + Utils.valNull(TicketTypeName_1, false)) : "");
         }
         #endif
     }

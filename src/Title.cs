@@ -222,9 +222,9 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
-            + (EntryID_1 != null ? ("@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
-            + (EntryID_2 != null ? ("@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "")
-            + (TitleName_1 != null ? ("@TitleName_1" + Utils.valNull(TitleName_1, false)) : "");
+            + (EntryID_1 != null ? (",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
+            + (EntryID_2 != null ? (",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "")
+            + (TitleName_1 != null ? (",@TitleName_1" + Utils.valNull(TitleName_1, false)) : "");
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }

@@ -158,8 +158,8 @@ namespace ErpWeb.Services.Models
         public string Search()
 		{
             return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) 
-				+ " " + Utils.GetSessionValue(Sessions.SessionID) 
-				+ (EntryID_1.HasValue ? "@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
+				+ "," + Utils.GetSessionValue(Sessions.SessionID) 
+				+ (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "")
 				+ (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (TopUpGloTransFK_1.HasValue ? ",@TopUpGloTransFK_1=" + Utils.valNull(TopUpGloTransFK_1.ToString(), true) : "")
 				+ (TopUpGloTransFK_2.HasValue ? ",@TopUpGloTransFK_2=" + Utils.valNull(TopUpGloTransFK_2.ToString(), true) : "")

@@ -109,23 +109,23 @@ namespace ErpWeb.Services.Models
             return this.SysDataSP +
                " " +
                s.GetSessionValue(Sessions.UserEntryID, Constants.CommonVariables.Zero) +
-               " " +
+               "," +
                s.GetSessionValue(Sessions.SessionID, Constants.CommonVariables.Zero) +
-               (EntryID_1.HasValue ? " @entryID1=" + s.valNull(EntryID_1.ToString(), true) : "") +
-               (!EntryID_2.HasValue ? "" : " @entryID2=" + s.valNull(EntryID_2.ToString(), true)) +
-               (!ProcessingActionFK_1.HasValue ? "" : " @processingActionFK1=" + s.valNull(ProcessingActionFK_1.ToString(), true)) +
-               (!ProcessingActionFK_2.HasValue ? "" : " @processingActionFK2=" + s.valNull(ProcessingActionFK_2.ToString(), true)) +
-               (!ParentFK_1.HasValue ? "" : " @parentFK1=" + s.valNull(ParentFK_1.ToString(), true)) +
-               (!ParentFK_2.HasValue ? "" : " @parentFK2=" + s.valNull(ParentFK_2.ToString(), true)) +
-               (!ActionBy_1.HasValue ? "" : " @actionBy1=" + s.valNull(ActionBy_1.ToString(), true)) +
-               (!ActionBy_2.HasValue ? "" : " @actionBy2=" + s.valNull(ActionBy_2.ToString(), true)) +
-               (ActionRequired_1 == null ? "" : " @actionRequired1=" + s.valNull(ActionRequired_1, false)) +
-               (!ExpectedDuration_1.HasValue ? "" : " @expectedDuration1=" + s.valNull(ExpectedDuration_1.ToString(), true)) +
-               (!ExpectedDuration_2.HasValue ? "" : " @expectedDuration2=" + s.valNull(ExpectedDuration_2.ToString(), true)) +
-               (!DurationUnit_1.HasValue ? "" : " @durationUnit1=" + s.valNull(DurationUnit_1.ToString(), true)) +
-               (!DurationUnit_2.HasValue ? "" : " @durationUnit2=" + s.valNull(DurationUnit_2.ToString(), true)) +
-               (SortOrder_1 == null ? "" : " @sortOrder1=" + s.valNull(SortOrder_1, false)) +
-              (!IsRequired_1.HasValue ? "" : " @isRequired1=" + s.valNull(IsRequired_1.ToString(), true))
+               (EntryID_1.HasValue ? ", @entryID1=" + s.valNull(EntryID_1.ToString(), true) : "") +
+               (!EntryID_2.HasValue ? "" : ", @entryID2=" + s.valNull(EntryID_2.ToString(), true)) +
+               (!ProcessingActionFK_1.HasValue ? "" : ", @processingActionFK1=" + s.valNull(ProcessingActionFK_1.ToString(), true)) +
+               (!ProcessingActionFK_2.HasValue ? "" : ", @processingActionFK2=" + s.valNull(ProcessingActionFK_2.ToString(), true)) +
+               (!ParentFK_1.HasValue ? "" : ", @parentFK1=" + s.valNull(ParentFK_1.ToString(), true)) +
+               (!ParentFK_2.HasValue ? "" : ", @parentFK2=" + s.valNull(ParentFK_2.ToString(), true)) +
+               (!ActionBy_1.HasValue ? "" : ", @actionBy1=" + s.valNull(ActionBy_1.ToString(), true)) +
+               (!ActionBy_2.HasValue ? "" : ", @actionBy2=" + s.valNull(ActionBy_2.ToString(), true)) +
+               (ActionRequired_1 == null ? "" : ", @actionRequired1=" + s.valNull(ActionRequired_1, false)) +
+               (!ExpectedDuration_1.HasValue ? "" : ", @expectedDuration1=" + s.valNull(ExpectedDuration_1.ToString(), true)) +
+               (!ExpectedDuration_2.HasValue ? "" : ", @expectedDuration2=" + s.valNull(ExpectedDuration_2.ToString(), true)) +
+               (!DurationUnit_1.HasValue ? "" : ", @durationUnit1=" + s.valNull(DurationUnit_1.ToString(), true)) +
+               (!DurationUnit_2.HasValue ? "" : ", @durationUnit2=" + s.valNull(DurationUnit_2.ToString(), true)) +
+               (SortOrder_1 == null ? "" : ", @sortOrder1=" + s.valNull(SortOrder_1, false)) +
+              (!IsRequired_1.HasValue ? "" : ", @isRequired1=" + s.valNull(IsRequired_1.ToString(), true))
 
                ;
         }

@@ -145,45 +145,45 @@ namespace ErpWeb.Services.Models
 				"EXEC dbo.GetsWsBrarerexApiPaymentRequestTrans " 
 				+ SysDataSP + ", " 
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", " //EntryID User used for Security Checking
-				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", " //Session Logging
+				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") //Session Logging
 				+ (!this.EntryID_1.HasValue ? ""
-										: "@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), isNumeric: true))  //Gets, EntryID, 
+										: ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), isNumeric: true))  //Gets, EntryID, 
 				+ (!this.EntryID_2.HasValue ? ""
-										: "@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), isNumeric: true))  //Gets, EntryID, 
+										: ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), isNumeric: true))  //Gets, EntryID, 
 				+ (!this.WsBrarerexApiPaymentRequestFK_1.HasValue ? ""
-										: "@WsBrarerexApiPaymentRequestFK_1=" + Utils.valNull(this.WsBrarerexApiPaymentRequestFK_1.ToString(), isNumeric: true))  //Gets, WsBrarerexApiPaymentRequestFK, 
+										: ",@WsBrarerexApiPaymentRequestFK_1=" + Utils.valNull(this.WsBrarerexApiPaymentRequestFK_1.ToString(), isNumeric: true))  //Gets, WsBrarerexApiPaymentRequestFK, 
 				+ (!this.WsBrarerexApiPaymentRequestFK_2.HasValue ? ""
-										: "@WsBrarerexApiPaymentRequestFK_2=" + Utils.valNull(this.WsBrarerexApiPaymentRequestFK_2.ToString(), isNumeric: true))  //Gets, WsBrarerexApiPaymentRequestFK, 
+										: ",@WsBrarerexApiPaymentRequestFK_2=" + Utils.valNull(this.WsBrarerexApiPaymentRequestFK_2.ToString(), isNumeric: true))  //Gets, WsBrarerexApiPaymentRequestFK, 
 				+ (!this.Amount_1.HasValue ? ""
-										: "@Amount_1=" + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))  //Gets, Amount, 
+										: ",@Amount_1=" + Utils.valNull(this.Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))  //Gets, Amount, 
 				+ (!this.Amount_2.HasValue ? ""
-										: "@Amount_2=" + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))  //Gets, Amount, 
+										: ",@Amount_2=" + Utils.valNull(this.Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))  //Gets, Amount, 
 				+ (!this.PaymentDate_1.HasValue ? ""
-										: "@PaymentDate_1=" + Utils.valNull(Utils.ToDateString(this.PaymentDate_1)))  //Gets, PaymentDate, 
+										: ",@PaymentDate_1=" + Utils.valNull(Utils.ToDateString(this.PaymentDate_1)))  //Gets, PaymentDate, 
 				+ (!this.PaymentDate_2.HasValue ? ""
-										: "@PaymentDate_2=" + Utils.valNull(Utils.ToDateString(this.PaymentDate_2)))  //Gets, PaymentDate, 
+										: ",@PaymentDate_2=" + Utils.valNull(Utils.ToDateString(this.PaymentDate_2)))  //Gets, PaymentDate, 
 				+ (this.Reference_1 == null ? ""
-										: "@Reference_1=" + Utils.valNull(this.Reference_1))  //Gets, Reference, 
+										: ",@Reference_1=" + Utils.valNull(this.Reference_1))  //Gets, Reference, 
 				+ (this.Remarks_1 == null ? ""
-										: "@Remarks_1=" + Utils.valNull(this.Remarks_1))  //Gets, Remarks, 
+										: ",@Remarks_1=" + Utils.valNull(this.Remarks_1))  //Gets, Remarks, 
 				+ (this.BeneficiaryCode_1 == null ? ""
-										: "@BeneficiaryCode_1=" + Utils.valNull(this.BeneficiaryCode_1))  //Gets, BeneficiaryCode, 
+										: ",@BeneficiaryCode_1=" + Utils.valNull(this.BeneficiaryCode_1))  //Gets, BeneficiaryCode, 
 				+ (this.BeneficiaryName_1 == null ? ""
-										: "@BeneficiaryName_1=" + Utils.valNull(this.BeneficiaryName_1))  //Gets, BeneficiaryName, 
+										: ",@BeneficiaryName_1=" + Utils.valNull(this.BeneficiaryName_1))  //Gets, BeneficiaryName, 
 				+ (this.BeneficiaryAcctNumber_1 == null ? ""
-										: "@BeneficiaryAcctNumber_1=" + Utils.valNull(this.BeneficiaryAcctNumber_1))  //Gets, BeneficiaryAcctNumber, 
+										: ",@BeneficiaryAcctNumber_1=" + Utils.valNull(this.BeneficiaryAcctNumber_1))  //Gets, BeneficiaryAcctNumber, 
 				+ (this.BeneficiaryBankCode_1 == null ? ""
-										: "@BeneficiaryBankCode_1=" + Utils.valNull(this.BeneficiaryBankCode_1))  //Gets, BeneficiaryBankCode, 
+										: ",@BeneficiaryBankCode_1=" + Utils.valNull(this.BeneficiaryBankCode_1))  //Gets, BeneficiaryBankCode, 
 				+ (this.ResponseDescription_1 == null ? ""
-										: "@ResponseDescription_1=" + Utils.valNull(this.ResponseDescription_1))  //Gets, ResponseDescription, 
+										: ",@ResponseDescription_1=" + Utils.valNull(this.ResponseDescription_1))  //Gets, ResponseDescription, 
 				+ (this.ResponseCode_1 == null ? ""
-										: "@ResponseCode_1=" + Utils.valNull(this.ResponseCode_1))  //Gets, ResponseCode, 
+										: ",@ResponseCode_1=" + Utils.valNull(this.ResponseCode_1))  //Gets, ResponseCode, 
 				+ (!this.BeneficiaryFK_1.HasValue ? ""
-										: "@BeneficiaryFK_1=" + Utils.valNull(this.BeneficiaryFK_1.ToString(), isNumeric: true))  //Gets, BeneficiaryFK, 
+										: ",@BeneficiaryFK_1=" + Utils.valNull(this.BeneficiaryFK_1.ToString(), isNumeric: true))  //Gets, BeneficiaryFK, 
 				+ (!this.BeneficiaryFK_2.HasValue ? ""
-										: "@BeneficiaryFK_2=" + Utils.valNull(this.BeneficiaryFK_2.ToString(), isNumeric: true))  //Gets, BeneficiaryFK, 
+										: ",@BeneficiaryFK_2=" + Utils.valNull(this.BeneficiaryFK_2.ToString(), isNumeric: true))  //Gets, BeneficiaryFK, 
 				+ (this.PaymentStatusRef_1 == null ? ""
-										: "@PaymentStatusRef_1=" + Utils.valNull(this.PaymentStatusRef_1));  //Gets, PaymentStatusRef, 
+										: ",@PaymentStatusRef_1=" + Utils.valNull(this.PaymentStatusRef_1));  //Gets, PaymentStatusRef, 
 		}
 	}
 

@@ -15,18 +15,18 @@ namespace ErpWeb.Services.Models
 		{
       return SysDataSP +
         "@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
-        "@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
-        (this.EntryID_1 != null   ? "@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") +
-        (this.EntryID_2 != null   ? "@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "") +
-        (this.FunctionName_1 != null ? "@FunctionName_1=" + Utils.valNull(this.FunctionName_1, false) : "") +
-        (this.HttpEndPoint_1 != null ? "@HttpEndPoint_1=" + Utils.valNull(this.HttpEndPoint_1, false) : "") +
-        (this.HttpMethod_1 != null ? "@HttpMethod_1=" + Utils.valNull(this.HttpMethod_1, false) : "") +
-        (this.XmlRoot_1 != null ? "@XmlRoot_1=" + Utils.valNull(this.XmlRoot_1, false) : "") +
-        (this.XmlRootHdr_1 != null ? "@XmlRootHdr_1=" + Utils.valNull(this.XmlRootHdr_1, false) : "") +
-        (this.XmlRootIn_1 != null ? "@XmlRootIn_1=" + Utils.valNull(this.XmlRootIn_1, false) : "") +
-        (this.XmlRootOut_1 != null ? "@XmlRootOut_1=" + Utils.valNull(this.XmlRootOut_1, false) : "") +
-        (this.Notes_1 != null ? "@Notes_1=" + Utils.valNull(this.Notes_1, false) : "") +
-        (this.HttpResponseEndPoint_1 != null ? "@HttpResponseEndPoint_1=" + Utils.valNull(this.HttpResponseEndPoint_1, false) : "");
+        ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
+        (this.EntryID_1 != null   ? ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), true) : "") +
+        (this.EntryID_2 != null   ? ",@EntryID_2=" + Utils.valNull(this.EntryID_2.ToString(), true) : "") +
+        (this.FunctionName_1 != null ? ",@FunctionName_1=" + Utils.valNull(this.FunctionName_1, false) : "") +
+        (this.HttpEndPoint_1 != null ? ",@HttpEndPoint_1=" + Utils.valNull(this.HttpEndPoint_1, false) : "") +
+        (this.HttpMethod_1 != null ? ",@HttpMethod_1=" + Utils.valNull(this.HttpMethod_1, false) : "") +
+        (this.XmlRoot_1 != null ? ",@XmlRoot_1=" + Utils.valNull(this.XmlRoot_1, false) : "") +
+        (this.XmlRootHdr_1 != null ? ",@XmlRootHdr_1=" + Utils.valNull(this.XmlRootHdr_1, false) : "") +
+        (this.XmlRootIn_1 != null ? ",@XmlRootIn_1=" + Utils.valNull(this.XmlRootIn_1, false) : "") +
+        (this.XmlRootOut_1 != null ? ",@XmlRootOut_1=" + Utils.valNull(this.XmlRootOut_1, false) : "") +
+        (this.Notes_1 != null ? ",@Notes_1=" + Utils.valNull(this.Notes_1, false) : "") +
+        (this.HttpResponseEndPoint_1 != null ? ",@HttpResponseEndPoint_1=" + Utils.valNull(this.HttpResponseEndPoint_1, false) : "");
 		}
 
 [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers"), Display(Name = "EntryID")]
