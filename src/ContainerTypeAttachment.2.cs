@@ -295,17 +295,17 @@ namespace ErpWeb.Services.Models
                         + SysDataSP + " '"
                         + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '"
                         + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
-                        (!EntryID_1.HasValue ? "" : ", @EntryID = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-						(!EntryID_2.HasValue ? "" : ", @EntryID = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-						(!ContainerTypeFK_1.HasValue ? "" : ", @ContainerTypeFK = " + MyCode.Utils.valNull(ContainerTypeFK_1.ToString(), true)) +
-						(!ContainerTypeFK_2.HasValue ? "" : ", @ContainerTypeFK = " + MyCode.Utils.valNull(ContainerTypeFK_2.ToString(), true)) +
+                        (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+						(!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+						(!ContainerTypeFK_1.HasValue ? "" : ", @ContainerTypeFK_1 = " + MyCode.Utils.valNull(ContainerTypeFK_1.ToString(), true)) +
+						(!ContainerTypeFK_2.HasValue ? "" : ", @ContainerTypeFK_2 = " + MyCode.Utils.valNull(ContainerTypeFK_2.ToString(), true)) +
 						(Filename_1 == null ? "" : ", @Filename = N" + MyCode.Utils.valNull(Filename_1, false)) +
-						(!FileSize_1.HasValue ? "" : ", @FileSize = " + MyCode.Utils.valNull(FileSize_1.ToString(), true)) +
-						(!FileSize_2.HasValue ? "" : ", @FileSize = " + MyCode.Utils.valNull(FileSize_2.ToString(), true)) +
+						(!FileSize_1.HasValue ? "" : ", @FileSize_1 = " + MyCode.Utils.valNull(FileSize_1.ToString(), true)) +
+						(!FileSize_2.HasValue ? "" : ", @FileSize_2 = " + MyCode.Utils.valNull(FileSize_2.ToString(), true)) +
 						(MimeType_1 == null ? "" : ", @MimeType = N" + MyCode.Utils.valNull(MimeType_1, false)) +
 						(Notes_1 == null ? "" : ", @Notes = N" + MyCode.Utils.valNull(Notes_1, false)) +
-						(!AttachmentType_1.HasValue ? "" : ", @AttachmentType = " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
-						(!AttachmentType_2.HasValue ? "" : ", @AttachmentType = " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) +
+						(!AttachmentType_1.HasValue ? "" : ", @AttachmentType_1 = " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
+						(!AttachmentType_2.HasValue ? "" : ", @AttachmentType_2 = " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) +
 				""
             ;
         }

@@ -70,15 +70,15 @@ namespace ErpWeb.Services.Models
             var search =
                  @"EXEC [dbo].[" + SysDataSP + @"] @FlagID=1, @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                  + @", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + (!EntryID_1.HasValue ? "" : @", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true))
-                + (!EntryID_2.HasValue ? "" : @", @EntryID=" + Utils.valNull(EntryID_2.ToString(), true))
-                + (!UserDataFK_1.HasValue ? "" : @", @UserDataFK=" + Utils.valNull(UserDataFK_1.ToString(), true))
-                + (!UserDataFK_2.HasValue ? "" : @", @UserDataFK=" + Utils.valNull(UserDataFK_2.ToString(), true))
-                + (!Errordate_1.HasValue ? "" : @", @Errordate=" + Utils.valNull(Utils.ToDateString(Errordate_1)))
-                + (!Errordate_2.HasValue ? "" : @", @Errordate=" + Utils.valNull(Utils.ToDateString(Errordate_2)))
+                + (!EntryID_1.HasValue ? "" : @", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
+                + (!EntryID_2.HasValue ? "" : @", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
+                + (!UserDataFK_1.HasValue ? "" : @", @UserDataFK_1=" + Utils.valNull(UserDataFK_1.ToString(), true))
+                + (!UserDataFK_2.HasValue ? "" : @", @UserDataFK_2=" + Utils.valNull(UserDataFK_2.ToString(), true))
+                + (!Errordate_1.HasValue ? "" : @", @Errordate_1=" + Utils.valNull(Utils.ToDateString(Errordate_1)))
+                + (!Errordate_2.HasValue ? "" : @", @Errordate_2=" + Utils.valNull(Utils.ToDateString(Errordate_2)))
                 + (MenuName_1 == null ? "" : @", @MenuName=" + Utils.valNull(MenuName_1, false))
-                + (!DateResolved_1.HasValue ? "" : @", @DateResolved=" + Utils.valNull(Utils.ToDateString(DateResolved_1)))
-                + (!DateResolved_2.HasValue ? "" : @", @DateResolved=" + Utils.valNull(Utils.ToDateString(DateResolved_2)));
+                + (!DateResolved_1.HasValue ? "" : @", @DateResolved_1=" + Utils.valNull(Utils.ToDateString(DateResolved_1)))
+                + (!DateResolved_2.HasValue ? "" : @", @DateResolved_2=" + Utils.valNull(Utils.ToDateString(DateResolved_2)));
 
             return search;
         }

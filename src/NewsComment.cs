@@ -234,17 +234,17 @@ namespace ErpWeb.Services.Models
                 + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)+ 
                 (!EntryID_1.HasValue ? "" : (" , @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)))+
-(!EntryID_2.HasValue ? "" : (" , @EntryID=" + Utils.valNull(EntryID_2.ToString(), true)))+
+(!EntryID_2.HasValue ? "" : (" , @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)))+
 (!UserDataFK_1.HasValue ? "" : (" , @UserDataFK_1=" + Utils.valNull(UserDataFK_1.ToString(), true)))+
-(!UserDataFK_2.HasValue ? "" : (" , @UserDataFK=" + Utils.valNull(UserDataFK_2.ToString(), true)))+
+(!UserDataFK_2.HasValue ? "" : (" , @UserDataFK_2=" + Utils.valNull(UserDataFK_2.ToString(), true)))+
 (!NewsFK_1.HasValue ? "" : (" , @NewsFK_1=" + Utils.valNull(NewsFK_1.ToString(), true)))+
-(!NewsFK_2.HasValue ? "" : (" , @NewsFK=" + Utils.valNull(NewsFK_2.ToString(), true)))+
+(!NewsFK_2.HasValue ? "" : (" , @NewsFK_2=" + Utils.valNull(NewsFK_2.ToString(), true)))+
 (Title_1 == null ? "" : (" , @Title_1=" + Utils.valNull(Title_1, false)))+
 (Body_1 == null ? "" : (" , @Body_1=" + Utils.valNull(Body_1, false)))+
 (!upVoteCount_1.HasValue ? "" : (" , @upVoteCount_1=" + Utils.valNull(upVoteCount_1.ToString(), true)))+
-(!upVoteCount_2.HasValue ? "" : (" , @upVoteCount=" + Utils.valNull(upVoteCount_2.ToString(), true)))+
+(!upVoteCount_2.HasValue ? "" : (" , @upVoteCount_2=" + Utils.valNull(upVoteCount_2.ToString(), true)))+
 (!downVoteCount_1.HasValue ? "" : (" , @downVoteCount_1=" + Utils.valNull(downVoteCount_1.ToString(), true)))+
-(!downVoteCount_2.HasValue ? "" : (" , @downVoteCount=" + Utils.valNull(downVoteCount_2.ToString(), true)));
+(!downVoteCount_2.HasValue ? "" : (" , @downVoteCount_2=" + Utils.valNull(downVoteCount_2.ToString(), true)));
                     }
         #endif
         

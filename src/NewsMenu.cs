@@ -227,11 +227,11 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"EXEC " + SysDataSP + @" @SysAction = 'NewsMenu__Search'" + @", @UserEntryID='" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + @"'" + @", @SessionID=N'" + Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)
-            + (!EntryID_1.HasValue ? "" : (@", @EntryID=" + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)))
-            + (!EntryID_2.HasValue ? "" : (@", @EntryID=" + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)))
+            + (!EntryID_1.HasValue ? "" : (@", @EntryID_1=" + Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)))
+            + (!EntryID_2.HasValue ? "" : (@", @EntryID_2=" + Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)))
             + (MenuName_1 == null ? "" : @", @MenuName=N" + Services.MyCode.Utils.valNull(MenuName_1, false))
-            + (!ParentFK_1.HasValue ? "" : (@", @ParentFK=" + Services.MyCode.Utils.valNull(ParentFK_1.ToString(), true)))
-            + (!ParentFK_2.HasValue ? "" : (@", @ParentFK=" + Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true)))
+            + (!ParentFK_1.HasValue ? "" : (@", @ParentFK_1=" + Services.MyCode.Utils.valNull(ParentFK_1.ToString(), true)))
+            + (!ParentFK_2.HasValue ? "" : (@", @ParentFK_2=" + Services.MyCode.Utils.valNull(ParentFK_2.ToString(), true)))
             ;
         }
     }

@@ -46,8 +46,8 @@ namespace ErpWeb.Services.Models
                 "EXEC dbo." + SysDataSP +
                 " @Action = 'SE', @UserEntryID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")) +
                 ", @SessionID = " + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0"))
-                + (!EntryID_1.HasValue ? "" : ", @EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
-                + (!EntryID_2.HasValue ? "" : ", @EntryID = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+                + (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
+                + (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (ParkingLocationAttachmentTypeName_1 == null ? "" : ", @ParkingLocationAttachmentTypeName = " + ErpWeb.Services.MyCode.Utils.valNull(ParkingLocationAttachmentTypeName_1, false))
                 + (!IsRequired_1.HasValue ? "" : ", @IsRequired = " + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true))
                 ;

@@ -267,16 +267,16 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP +
 			" @UserRefNo=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
 			", @SessionToken='" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-			"" + ((EntryID_1 != null) ? ", @EntryID=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "" : "") +
-			"" + ((EntryID_2 == null) ? "" : ", @EntryID=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "") +
-			"" + ((PrepaidParkingZoneFK_1 == null) ? "" : ", @PrepaidParkingZoneFK=" + MyCode.Utils.valNull(PrepaidParkingZoneFK_1.ToString(), true) + "") +
-			"" + ((PrepaidParkingZoneFK_2 == null) ? "" : ", @PrepaidParkingZoneFK=" + MyCode.Utils.valNull(PrepaidParkingZoneFK_2.ToString(), true) + "") +
-			"" + ((ParkingLocationFK_1 == null) ? "" : ", @ParkingLocationFK=" + MyCode.Utils.valNull(ParkingLocationFK_1.ToString(), true) + "") +
-			"" + ((ParkingLocationFK_2 == null) ? "" : ", @ParkingLocationFK=" + MyCode.Utils.valNull(ParkingLocationFK_2.ToString(), true) + "") +
-			"" + ((DateAdded_1 == null) ? "" : ", @DateAdded=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAdded_1)) + "") +
-			"" + ((DateAdded_2 == null) ? "" : ", @DateAdded=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAdded_2)) + "") +
-			"" + ((DateRemoved_1 == null) ? "" : ", @DateRemoved=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_1)) + "") +
-			"" + ((DateRemoved_2 == null) ? "" : ", @DateRemoved=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_2)) + "") +
+			"" + ((EntryID_1 != null) ? ", @EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true) + "" : "") +
+			"" + ((EntryID_2 == null) ? "" : ", @EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true) + "") +
+			"" + ((PrepaidParkingZoneFK_1 == null) ? "" : ", @PrepaidParkingZoneFK_1=" + MyCode.Utils.valNull(PrepaidParkingZoneFK_1.ToString(), true) + "") +
+			"" + ((PrepaidParkingZoneFK_2 == null) ? "" : ", @PrepaidParkingZoneFK_2=" + MyCode.Utils.valNull(PrepaidParkingZoneFK_2.ToString(), true) + "") +
+			"" + ((ParkingLocationFK_1 == null) ? "" : ", @ParkingLocationFK_1=" + MyCode.Utils.valNull(ParkingLocationFK_1.ToString(), true) + "") +
+			"" + ((ParkingLocationFK_2 == null) ? "" : ", @ParkingLocationFK_2=" + MyCode.Utils.valNull(ParkingLocationFK_2.ToString(), true) + "") +
+			"" + ((DateAdded_1 == null) ? "" : ", @DateAdded_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAdded_1)) + "") +
+			"" + ((DateAdded_2 == null) ? "" : ", @DateAdded_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateAdded_2)) + "") +
+			"" + ((DateRemoved_1 == null) ? "" : ", @DateRemoved_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_1)) + "") +
+			"" + ((DateRemoved_2 == null) ? "" : ", @DateRemoved_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRemoved_2)) + "") +
 			"" + ((Notes_1 == null) ? "" : ", @Notes=" + MyCode.Utils.valNull(Notes_1) + "") +
 			"";
 		}
