@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             int pageNo = 1, int pageSize = 25)
         {
             return
-                "EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
+                "DECLARE @return_value int; EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return
-                "EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
+                "DECLARE @return_value int; EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return
-                "EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
+                "DECLARE @return_value int; EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return
-                "EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
+                "DECLARE @return_value int; EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return
-                "EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
+                "DECLARE @return_value int; EXEC @return_value = " + CourseAttendanceAttachment.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ", @Filter=" + ErpWeb.Services.MyCode.Utils.valNull(search) + 
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-                "EXEC @return_value = " + this.SysDataSP + " " +
+                "DECLARE @return_value int; EXEC @return_value = " + this.SysDataSP + " " +
                 "  @User=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 ", @Session='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 (EntryID_1.HasValue ? ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +

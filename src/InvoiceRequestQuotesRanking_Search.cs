@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 		
         public string Search()
         {	
-            return "EXEC @return_value = " + QuoteProcedureName(SysDataSP)
+            return "DECLARE @return_value int; EXEC @return_value = " + QuoteProcedureName(SysDataSP)
 					+ " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) 
 					+ ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
 					+ (EntryID_1 == null ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), isNumeric: true)) 

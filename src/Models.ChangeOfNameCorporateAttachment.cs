@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
     #region SP Mapper
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
+      return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
        + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
       + ",@pSearch=" + MyCode.Utils.valNull(search)
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
     public static string RowFirst(int id, string search = "")
     {
-      return "EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
+      return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
        + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
       + ",@pSearch=" + MyCode.Utils.valNull(search)
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 
     public static string RowLast(int id, string search = "")
     {
-      return "EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
+      return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
        + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
       + ",@pSearch=" + MyCode.Utils.valNull(search)
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 
     public static string RowPrevious(int id, string search = "")
     {
-      return "EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
+      return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
        + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
       + ",@pSearch=" + MyCode.Utils.valNull(search)
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 
     public static string RowNext(int id, string search = "")
     {
-      return "EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
+      return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachment.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
        + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
       + ",@pSearch=" + MyCode.Utils.valNull(search)
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 
     public string Search()
     {
-      return "EXEC @Return_Value = " + SysDataSP +
+      return "DECLARE @Return_Value int; EXEC @Return_Value = " + SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
        + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
       + (!EntryID_1.HasValue ? "" : ",@pEntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
     #region SP Mapper
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
+      return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
        + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
       + ",@pSearch=" + MyCode.Utils.valNull(search)
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
     public static string RowFirst(int id, string search = "")
     {
-      return "EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
+      return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
        + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
       + ",@pSearch=" + MyCode.Utils.valNull(search)
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 
     public static string RowLast(int id, string search = "")
     {
-      return "EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
+      return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
        + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
       + ",@pSearch=" + MyCode.Utils.valNull(search)
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 
     public static string RowPrevious(int id, string search = "")
     {
-      return "EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
+      return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
        + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
       + ",@pSearch=" + MyCode.Utils.valNull(search)
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 
     public static string RowNext(int id, string search = "")
     {
-      return "EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
+      return "DECLARE @Return_Value int; EXEC @Return_Value = " + Models.ChangeOfNameCorporateAttachmentType.SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
        + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
       + ",@pSearch=" + MyCode.Utils.valNull(search)
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 
     public string Search()
     {
-      return "EXEC @Return_Value = " + SysDataSP +
+      return "DECLARE @Return_Value int; EXEC @Return_Value = " + SysDataSP +
       " @pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
        + ",@pSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
       + (!EntryID_1.HasValue ? "" : ",@pEntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))

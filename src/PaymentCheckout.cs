@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC @return_value = " + sysDataSP
+            return "DECLARE @return_value int; EXEC @return_value = " + sysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC @return_value = " + sysDataSP
+            return "DECLARE @return_value int; EXEC @return_value = " + sysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC @return_value = " + sysDataSP
+            return "DECLARE @return_value int; EXEC @return_value = " + sysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC @return_value = " + sysDataSP
+            return "DECLARE @return_value int; EXEC @return_value = " + sysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC @return_value = " + sysDataSP
+            return "DECLARE @return_value int; EXEC @return_value = " + sysDataSP
                 + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @Session=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
