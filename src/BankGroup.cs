@@ -185,17 +185,17 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			// Build the URL
-			return @"&" + (EntryID < 1 ? @"EntryID=" : @"EntryID=" + EntryID.ToString() + "&") + 
+			return @"&" + (EntryID < 1 ? @"EntryID=&" : @"EntryID=" + EntryID.ToString() + "&") + 
 			(ParentFK == null ? "" : withParents ? @"ParentFK=" + BankGroupParentFK.ToStringUrlParameters(withParents) +@"/" : @"ParentFK=" + ParentFK.ToString() + "&") +
-			(string.IsNullOrEmpty(BankGroupName) ? @"BankGroupName=" : @"BankGroupName=" + BankGroupName + "&") + 
-			(string.IsNullOrEmpty(Notes) ? @"Notes=" : @"Notes=" + Notes + "&") + 
-			(CreatedBy == null ? @"CreatedBy=" : @"CreatedBy=" + CreatedBy + "&") + 
-			(CreatedOn == null ? @"CreatedOn=" : @"CreatedOn=" + CreatedOn + "&") + 
-			(UpdatedBy == null ? @"UpdatedBy=" : @"UpdatedBy=" + UpdatedBy + "&") + 
-			(UpdatedOn == null ? @"UpdatedOn=" : @"UpdatedOn=" + UpdatedOn + "&") + 
+			(string.IsNullOrEmpty(BankGroupName) ? @"BankGroupName=&" : @"BankGroupName=" + BankGroupName + "&") + 
+			(string.IsNullOrEmpty(Notes) ? @"Notes=&" : @"Notes=" + Notes + "&") + 
+			(CreatedBy == null ? @"CreatedBy=&" : @"CreatedBy=" + CreatedBy + "&") + 
+			(CreatedOn == null ? @"CreatedOn=&" : @"CreatedOn=" + CreatedOn + "&") + 
+			(UpdatedBy == null ? @"UpdatedBy=&" : @"UpdatedBy=" + UpdatedBy + "&") + 
+			(UpdatedOn == null ? @"UpdatedOn=&" : @"UpdatedOn=" + UpdatedOn + "&") + 
 			@"IsDeleted=" + IsDeleted + "&" + 
 			@"SysRowVersion=" + SysRowVersion + "&" + 
-			(string.IsNullOrEmpty(SysRef) ? @"SysRef=" : @"SysRef=" + SysRef + "&") + 
+			(string.IsNullOrEmpty(SysRef) ? @"SysRef=&" : @"SysRef=" + SysRef + "&") + 
 			"/";
 		}
 

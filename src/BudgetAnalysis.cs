@@ -92,7 +92,7 @@ public partial class BudgetAnalysis
 + ((UpdatedOn == null) ? "UpdatedOn=null&" : "UpdatedOn="+UpdatedOn.ToString() +"&")  
 + "IsDeleted="+IsDeleted.ToString()+"&"
 + "SysRowVersion="+SysRowVersion.ToString()+"&"
-+ ((String.IsNullOrEmpty(SysRef)) ? "SysRef=null" : "SysRef="+SysRef +"&")  
++ ((String.IsNullOrEmpty(SysRef)) ? "SysRef=null&" : "SysRef="+SysRef +"&")  
 + ""; 
     }       
 

@@ -85,7 +85,7 @@ public partial class BudgetItem
 + ((UpdatedOn == null) ? "UpdatedOn=null&" : "UpdatedOn="+UpdatedOn.ToString() +"&")  
 + "IsDeleted="+IsDeleted.ToString()+"&"
 + "SysRowVersion="+SysRowVersion.ToString()+"&"
-+ ((String.IsNullOrEmpty(SysRef)) ? "SysRef=null" : "SysRef="+SysRef +"&")  
++ ((String.IsNullOrEmpty(SysRef)) ? "SysRef=null&" : "SysRef="+SysRef +"&")  
 + ""; 
     }       
     #endif

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
 + @"IsDeleted=" + IsDeleted + "&"
 + @"SysRowVersion=" + SysRowVersion.ToString() + "&"
-+ (string.IsNullOrEmpty(SysRef) ? @"SysRef=" : @"SysRef=" + SysRef + "&")
++ (string.IsNullOrEmpty(SysRef) ? @"SysRef=&" : @"SysRef=" + SysRef + "&")
 + "";
         }
 

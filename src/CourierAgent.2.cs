@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
                 + (CoverageTownFK == null ? "" : (withParents ? "AddressTownCoverageTownFK=" + (AddressTownCoverageTownFK?.ToStringUrlParameters(withParents)) + "&" : "CoverageTownFK=" + CoverageTownFK.ToString() + "&"))
                 + (CourierCustomerFK == null ? "" : (withParents ? "CourierCustomerCourierCustomerFK=" + (CourierCustomerCourierCustomerFK?.ToStringUrlParameters(withParents)) + "&" : "CourierCustomerFK=" + CourierCustomerFK.ToString() + "&"))
                 + "DateStarted=" + DateStarted.ToString() + "&"
-                + (DateStopped == null ? "DateStopped=null" : "DateStopped=" + DateStopped.ToString() + "&")
+                + (DateStopped == null ? "DateStopped=null&" : "DateStopped=" + DateStopped.ToString() + "&")
                 + "-";
         }
 

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                 (!CoverageTownFK.HasValue ? "" : withParents ? @"AddressTownCoverageTownFK" + AddressTownCoverageTownFK.ToStringUrlParameters(withParents) + @"" : @"CoverageTownFK=" + CoverageTownFK.ToString() + "&") + 
                 (!CourierCustomerFK.HasValue ? "" : withParents ? @"CourierCustomerCourierCustomerFK" + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + @"" : @"CourierCustomerFK=" + CourierCustomerFK.ToString() + "&") + 
                 @"DateStarted=" + DateStarted + "&" + 
-                (!DateStopped.HasValue ? @"DateStopped=" : @"DateStopped=" + DateStopped.ToString() + "&");
+                (!DateStopped.HasValue ? @"DateStopped=&" : @"DateStopped=" + DateStopped.ToString() + "&");
         }
         #endif
 

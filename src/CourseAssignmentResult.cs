@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                         (this.UpdatedOn == null ? "UpdatedOn='null'&" : "UpdatedOn=" + this.UpdatedOn.ToString() + "&") +
                         "IsDeleted=" + this.IsDeleted.ToString() + "&" +
                         "SysRowVersion=" + this.SysRowVersion.ToString() + "&" +
-                        (string.IsNullOrEmpty(this.SysRef) ? "SysRef='null'" : "SysRef=" + this.SysRef + "&") +
+                        (string.IsNullOrEmpty(this.SysRef) ? "SysRef='null'&" : "SysRef=" + this.SysRef + "&") +
                         "=";
         }
 

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 + (UpdatedOn == null ? "UpdatedOn=null&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")
                 + "IsDeleted=" + IsDeleted.ToString()
                 + "&SysRowVersion=" + SysRowVersion.ToString() + "&"
-                + (SysRef == null ? "SysRef=null" : (SysRef == "" ? "SysRef=null" : "SysRef=" + SysRef + "&"))
+                + (SysRef == null ? "SysRef=null&" : (SysRef == "" ? "SysRef=null&" : "SysRef=" + SysRef + "&"))
                 + "";
         }
 

@@ -148,20 +148,20 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "/?" +
-            (EntryID < 1 ? "EntryID=" : "EntryID=" + EntryID.ToString() + "&amp;") +
+            (EntryID < 1 ? "EntryID=&amp;" : "EntryID=" + EntryID.ToString() + "&amp;") +
             (!NoncorporateFK.HasValue ? "" : (withParents ? "Noncorporate[]=" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + "&amp;" : "NoncorporateFK=" + NoncorporateFK.ToString() + "&amp;")) +
             "IssueDate=" + IssueDate.ToString() + "&amp;" +
             "ExpiryDate=" + ExpiryDate.ToString() + "&amp;" +
             (StateOfIssue < 1 ? "" : (withParents ? "AddressState[]=" + AddressStateStateOfIssue.ToStringUrlParameters(withParents) + "&amp;" : "StateOfIssue=" + StateOfIssue.ToString() + "&amp;")) +
             (!BillDetailsFK.HasValue ? "" : (withParents ? "BillDetails[]=" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "&amp;" : "BillDetailsFK=" + BillDetailsFK.ToString() + "&amp;")) +
-            (!CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + "&amp;") +
-            (!CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + "&amp;") +
-            (!UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + "&amp;") +
-            (!UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + "&amp;") +
+            (!CreatedBy.HasValue ? "CreatedBy=&amp;" : "CreatedBy=" + CreatedBy.ToString() + "&amp;") +
+            (!CreatedOn.HasValue ? "CreatedOn=&amp;" : "CreatedOn=" + CreatedOn.ToString() + "&amp;") +
+            (!UpdatedBy.HasValue ? "UpdatedBy=&amp;" : "UpdatedBy=" + UpdatedBy.ToString() + "&amp;") +
+            (!UpdatedOn.HasValue ? "UpdatedOn=&amp;" : "UpdatedOn=" + UpdatedOn.ToString() + "&amp;") +
             "IsDeleted=" + IsDeleted.ToString() + "&amp;" +
             "SysRowVersion=" + SysRowVersion.ToString() + "&amp;" +
-            (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "&amp;") +
-            (string.IsNullOrEmpty(LicenseId) ? "LicenseId=" : "LicenseId=" + LicenseId + "&amp;") +
+            (string.IsNullOrEmpty(SysRef) ? "SysRef=&amp;" : "SysRef=" + SysRef + "&amp;") +
+            (string.IsNullOrEmpty(LicenseId) ? "LicenseId=&amp;" : "LicenseId=" + LicenseId + "&amp;") +
             (!DrivingLicenseClassFK.HasValue ? "" : (withParents ? "DrivingLicenseClass[]=" + DrivingLicenseClassDrivingLicenseClassFK.ToStringUrlParameters(withParents) + "&amp;" : "DrivingLicenseClassFK=" + DrivingLicenseClassFK.ToString() + "&amp;")) +
             (!DrivingSchoolFK.HasValue ? "" : (withParents ? "Corporate[]=" + CorporateDrivingSchoolFK.ToStringUrlParameters(withParents) + "&amp;" : "DrivingSchoolFK=" + DrivingSchoolFK.ToString() + "&amp;")) +
             (!DrivingLicenseAppnFK.HasValue ? "" : (withParents ? "DrivingLicenseAppn[]=" + DrivingLicenseAppnDrivingLicenseAppnFK.ToStringUrlParameters(withParents) + "&amp;" : "DrivingLicenseAppnFK=" + DrivingLicenseAppnFK.ToString() + "&amp;")) +

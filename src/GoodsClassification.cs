@@ -51,7 +51,7 @@ return "?"
 + (!UpdatedOn.HasValue ? "UpdatedOn=null&" : "UpdatedOn=" + UpdatedOn + "&")
 + "IsDeleted=" + IsDeleted + "&"
 + "SysRowVersion=" + SysRowVersion + "&"
-+ (string.IsNullOrEmpty(SysRef) ? "SysRef=null" : "SysRef=" + SysRef + "&")
++ (string.IsNullOrEmpty(SysRef) ? "SysRef=null&" : "SysRef=" + SysRef + "&")
 ;
 }
 public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", ""); }

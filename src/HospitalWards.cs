@@ -186,7 +186,7 @@ public string _SelectSQL { get { return "SELECT [EntryID] ,[SectionFK] ,[WardNam
                             +$"{@"IsDeleted="}{IsDeleted.ToString()}"
                             +$"{@"SysRowVersion="}{SysRowVersion.ToString()}"
                             +$"{@"z"}"
-                            +$"{(string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef="+ SysRef + "z")}"
+                            +$"{(string.IsNullOrEmpty(SysRef) ? "SysRef=z" : "SysRef="+ SysRef + "z")}"
                             +$"{@""}";
         }
         

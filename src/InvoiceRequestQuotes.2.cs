@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
         {
             return
                 "?" +
-                    (this.EntryID >= 1 ? "EntryID=" + this.EntryID.ToString() + "&" : "EntryID=") + // common
+                    (this.EntryID >= 1 ? "EntryID=" + this.EntryID.ToString() + "&" : "EntryID=&") + // common
                     (this.InvoiceRequestFK < 1 ? "" : withParents ? "&InvoiceRequestFK=" + this.InvoiceRequestInvoiceRequestFK.ToStringUrlParameters(withParents) + "&" : "InvoiceRequestFK=" + (this.InvoiceRequestFK.ToString()) + "&") + // parent with code
                     (this.FromCustomerFK < 1 ? "" : withParents ? "&FromCustomerFK=" + this.CustomerFromCustomerFK.ToStringUrlParameters(withParents) + "&" : "FromCustomerFK=" + (this.FromCustomerFK.ToString()) + "&") + // parent with code
                     (string.IsNullOrEmpty(this.QuoteRef) ? "&QuoteRef=" : "QuoteRef=" + this.QuoteRef + "&") + 

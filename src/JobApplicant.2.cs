@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
                 (UpdatedOn == null ? "UpdatedOn=|" : "UpdatedOn=" + UpdatedOn.ToString() + "|") +
                 "IsDeleted=" + IsDeleted.ToString() + "|" +
                 "SysRowVersion=" + SysRowVersion.ToString() + "|" +
-                (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef.ToString() + "|") +
+                (string.IsNullOrEmpty(SysRef) ? "SysRef=|" : "SysRef=" + SysRef.ToString() + "|") +
                 "";
         }
         #endif

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
              + @"SysRowVersion=" + SysRowVersion.ToString() + "&"
              + (string.IsNullOrEmpty(SysRef) ? @"SysRef=x&" : @"SysRef=" + SysRef + "&")
              + (CostAllocation == null ? "" : withParents ? @"JobCostAllocation." + JobCostAllocation.ToStringUrlParameters(withParents) + "&" : @"CostAllocation=" + CostAllocation.ToString() + "&")
-             + (ItemCount == null ? @"ItemCount=x" : @"ItemCount=" + ItemCount.ToString() + "&")
+             + (ItemCount == null ? @"ItemCount=x&" : @"ItemCount=" + ItemCount.ToString() + "&")
              + @"X=X";
         }
         /// <summary>

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 				+ (this.UpdatedOn == null ? "UpdatedOn=&" : ("UpdatedOn=" + UpdatedOn.ToString()) + "&")
 				+ "IsDeleted=" + IsDeleted.ToString() + "&"
 				+ "SysRowVersion=" + SysRowVersion.ToString() + "&"
-				+ (string.IsNullOrEmpty(SysRef) ? "SysRef=" : ("SysRef=" + SysRef) + "&")
+				+ (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : ("SysRef=" + SysRef) + "&")
 				+ "";
 		}
 		#endif

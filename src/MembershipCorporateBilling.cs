@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 // SysRowVersion (long)
                 "SysRowVersion=" + SysRowVersion.ToString() + "/" +
                 // SysRef (string)
-                (string.IsNullOrEmpty(SysRef) ? "SysRef=null" : "SysRef=" + SysRef + "/") +
+                (string.IsNullOrEmpty(SysRef) ? "SysRef=null/" : "SysRef=" + SysRef + "/") +
                 "&gt;";
         }
 

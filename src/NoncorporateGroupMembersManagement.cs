@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models {
              + (UpdatedOn == null      ? @"UpdatedOn=&"   : @"UpdatedOn="   + UpdatedOn.ToString()   + @"&")
              + @"IsDeleted=" + IsDeleted.ToString() + @"&"
              + @"SysRowVersion=" + SysRowVersion.ToString() + @"&"
-             + (string.IsNullOrEmpty(SysRef)  ? @"SysRef=" : "SysRef=" + SysRef + @"&")
+             + (string.IsNullOrEmpty(SysRef)  ? @"SysRef=&" : "SysRef=" + SysRef + @"&")
              + @""; }
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace(@"&", ""); }
         [ForeignKey("NoncorporateGroupMembersFK")]

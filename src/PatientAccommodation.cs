@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models {
 				+ "IsDeleted=" + "&"
 				+ IsDeleted.ToString() + "&"
 				+ "SysRowVersion=" + SysRowVersion.ToString() + "&"
-				+ (string.IsNullOrEmpty(SysRef) ? "SysRef=null" : "SysRef='" + SysRef + "&")
+				+ (string.IsNullOrEmpty(SysRef) ? "SysRef=null&" : "SysRef='" + SysRef + "&")
 				+ "#";
 		}
 		public string ToStringUrl()

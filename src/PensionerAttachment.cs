@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
                 IsDeleted.ToString() +
                 "&" + @"SysRowVersion=" +
                 SysRowVersion.ToString() + "&" +
-                (string.IsNullOrEmpty(SysRef) ? @"SysRef=" : @"SysRef=" + SysRef + "&") +
+                (string.IsNullOrEmpty(SysRef) ? @"SysRef=&" : @"SysRef=" + SysRef + "&") +
                 "&";
         }
         #endif

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 				+ (UpdatedBy == null ? "UpdatedBy=null&" : ("UpdatedBy=" + UpdatedBy.ToString() + "&")) + ""
 				+ (UpdatedOn == null ? "UpdatedOn=null&" : ("UpdatedOn=" + UpdatedOn.ToString() + "&")) + "IsDeleted="
 				+ IsDeleted + "&SysRowVersion="
-				+ SysRowVersion + "&" + (string.IsNullOrEmpty(SysRef) ? "SysRef=null" : ("SysRef=" + SysRef + "&")) + "";
+				+ SysRowVersion + "&" + (string.IsNullOrEmpty(SysRef) ? "SysRef=null&" : ("SysRef=" + SysRef + "&")) + "";
 		}
 		#endif
 

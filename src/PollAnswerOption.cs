@@ -72,7 +72,7 @@ SELECT (-1) _DrillDown, (-1) _IsCurrent, (-1) _CanSelect, -1 EntryID, -1 PollQue
 +"SysRowVersion="
 +SysRowVersion.ToString()
 +"&"
-+(String.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef="+SysRef+"&")
++(String.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef="+SysRef+"&")
 +"&="
 ;
         }

@@ -191,10 +191,10 @@ namespace ErpWeb.Services.Models {
 				((CourseFK < 1) ? "" : withParents ? "SchoolCourseCourseFK={" + SchoolCourseCourseFK.ToStringUrlParameters(withParents) + "};" : "CourseFK=" + CourseFK.ToString() + ";") +
 				((AcademicPeriodFK < 1) ? "" : withParents ? "AcademicPeriodAcademicPeriodFK={" + AcademicPeriodAcademicPeriodFK.ToStringUrlParameters(withParents) + "};" : "AcademicPeriodFK=" + AcademicPeriodFK.ToString() + ";") +
 				((!BillingServiceItemFK.HasValue) ? "" : withParents ? "BillingServiceItemBillingServiceItemFK={" + BillingServiceItemBillingServiceItemFK.ToStringUrlParameters(withParents) + "};" : "BillingServiceItemFK=" + BillingServiceItemFK.ToString() + ";") +
-				((!CreatedBy.HasValue) ? "CreatedBy=" : "CreatedBy=" + CreatedBy.ToString() + ";") +
-				((!CreatedOn.HasValue) ? "CreatedOn=" : "CreatedOn=" + CreatedOn.ToString() + ";") +
-				((!UpdatedBy.HasValue) ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy.ToString() + ";") +
-				((!UpdatedOn.HasValue) ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn.ToString() + ";") +
+				((!CreatedBy.HasValue) ? "CreatedBy=;" : "CreatedBy=" + CreatedBy.ToString() + ";") +
+				((!CreatedOn.HasValue) ? "CreatedOn=;" : "CreatedOn=" + CreatedOn.ToString() + ";") +
+				((!UpdatedBy.HasValue) ? "UpdatedBy=;" : "UpdatedBy=" + UpdatedBy.ToString() + ";") +
+				((!UpdatedOn.HasValue) ? "UpdatedOn=;" : "UpdatedOn=" + UpdatedOn.ToString() + ";") +
 				"IsDeleted=" + IsDeleted + ";" +
 				"SysRowVersion=" + SysRowVersion + ";" +
 				"SysRef=" + ((string.IsNullOrEmpty(SysRef)) ? "" : SysRef) + ";" +

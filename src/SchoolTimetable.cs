@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 			$"{(!UpdatedBy.HasValue ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")}" +
 			$"{(!UpdatedOn.HasValue ? "UpdatedOn=&" : "UpdatedOn=" + UpdatedOn.ToString() + "&")}" +
 			"IsDeleted=" + IsDeleted.ToString() + "&" +
-			"SysRowVersion=" + SysRowVersion.ToString() + "&" + (String.IsNullOrEmpty(SysRef) ? "SysRef=" : $"SysRef={SysRef}" + "&") + "?";
+			"SysRowVersion=" + SysRowVersion.ToString() + "&" + (String.IsNullOrEmpty(SysRef) ? "SysRef=&" : $"SysRef={SysRef}" + "&") + "?";
 		public string ToStringUrl() => ToStringUrlParameters().Replace("SchoolTimetable.", "").Replace("?", "").Replace("&", "");
 		#endif
 

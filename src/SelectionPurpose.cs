@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models {
 				(!UpdatedOn.HasValue ? "UpdatedOn=undefined&" : "UpdatedOn=" + UpdatedOn + "&") +
 				"IsDeleted=" + IsDeleted + "&" +
 				"SysRowVersion=" + SysRowVersion + "&" +
-				(string.IsNullOrEmpty(SysRef) ? "SysRef=undefined" : "SysRef=" + SysRef + "&") +
+				(string.IsNullOrEmpty(SysRef) ? "SysRef=undefined&" : "SysRef=" + SysRef + "&") +
 				"";
 		}
 

@@ -539,7 +539,7 @@ public partial class Shipment
 			+ (this.UpdatedOn==null?"UpdatedOn=null&":"UpdatedOn=" + this.UpdatedOn + "&")
 			+ "IsDeleted=" + this.IsDeleted + "&"
 			+ "SysRowVersion=" + this.SysRowVersion + "&"
-			+ (string.IsNullOrEmpty(SysRef)?"SysRef=null":"SysRef=" + SysRef + "&")
+			+ (string.IsNullOrEmpty(SysRef)?"SysRef=null&":"SysRef=" + SysRef + "&")
 			+"";
 		}
 

@@ -54,13 +54,13 @@ namespace ErpWeb.Services.Models
             return "{"
                    + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "?" : "EntryID=0?")
                    + (ChatUserFK < 1 ? "" : (withParents ? "[ChatUserChatUserFK]=" + ChatUserChatUserFK.ToStringUrlParameters(withParents) + "}" : "ChatUserFK=" + ChatUserFK.ToString() + "?"))
-                   + (string.IsNullOrEmpty(TagName) ? "TagName=none" : "TagName=" + TagName + "?" )
+                   + (string.IsNullOrEmpty(TagName) ? "TagName=none?" : "TagName=" + TagName + "?" )
                    + (CreatedBy != null ? "CreatedBy=" + CreatedBy.ToString() + "?" : "CreatedBy=0?")
                    + (CreatedOn != null ? "CreatedOn=" + CreatedOn.ToString() + "?" : "CreatedOn=01/01/1900?")
                    + (UpdatedBy != null ? "UpdatedBy=" + UpdatedBy.ToString() + "?" : "UpdatedBy=0?")
                    + (UpdatedOn != null ? "UpdatedOn=" + UpdatedOn.ToString() + "?" : "UpdatedOn=01/01/1900?")
                    + "IsDeleted=" + IsDeleted.ToString() + "?" + "RowVersion=" + SysRowVersion.ToString() + "?"
-                   + (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "?" )
+                   + (string.IsNullOrEmpty(SysRef) ? "SysRef=?" : "SysRef=" + SysRef + "?" )
                    + "}";
         }
 

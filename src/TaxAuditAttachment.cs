@@ -40,20 +40,20 @@ namespace ErpWeb.Services.Models
         )
         {
             return ""
-                + "," + (this.EntryID < 1 ? "EntryID=" : "EntryID=" + this.EntryID.ToString() + ",")
+                + "," + (this.EntryID < 1 ? "EntryID=," : "EntryID=" + this.EntryID.ToString() + ",")
                 + (this.TaxAuditFK >= 1 ? (withParents ? "TaxAuditFK=" + this.TaxAuditTaxAuditFK.ToStringUrlParameters(withParents) + "," : "TaxAuditFK=" + this.TaxAuditFK.ToString() + ",") : "")
-                + (string.IsNullOrEmpty(this.Filename) ? "Filename=" : "Filename=" + this.Filename + ",")
-                + (!this.FileSize.HasValue ? "FileSize=" : "FileSize=" + this.FileSize.ToString() + ",")
-                + (string.IsNullOrEmpty(this.MimeType) ? "MimeType=" : "MimeType=" + this.MimeType + ",")
-                + (string.IsNullOrEmpty(this.Notes) ? "Notes=" : "Notes=" + this.Notes + ",")
+                + (string.IsNullOrEmpty(this.Filename) ? "Filename=," : "Filename=" + this.Filename + ",")
+                + (!this.FileSize.HasValue ? "FileSize=," : "FileSize=" + this.FileSize.ToString() + ",")
+                + (string.IsNullOrEmpty(this.MimeType) ? "MimeType=," : "MimeType=" + this.MimeType + ",")
+                + (string.IsNullOrEmpty(this.Notes) ? "Notes=," : "Notes=" + this.Notes + ",")
                 + (!this.AttachmentType.HasValue ? "" : (withParents ? "AttachmentType=" + this.TaxAuditAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "," : "AttachmentType=" + this.AttachmentType.ToString() + ","))
-                + (!this.CreatedBy.HasValue ? "CreatedBy=" : "CreatedBy=" + this.CreatedBy.ToString() + ",")
-                + (!this.CreatedOn.HasValue ? "CreatedOn=" : "CreatedOn=" + this.CreatedOn.ToString() + ",")
-                + (!this.UpdatedBy.HasValue ? "UpdatedBy=" : "UpdatedBy=" + this.UpdatedBy.ToString() + ",")
-                + (!this.UpdatedOn.HasValue ? "UpdatedOn=" : "UpdatedOn=" + this.UpdatedOn.ToString() + ",")
+                + (!this.CreatedBy.HasValue ? "CreatedBy=," : "CreatedBy=" + this.CreatedBy.ToString() + ",")
+                + (!this.CreatedOn.HasValue ? "CreatedOn=," : "CreatedOn=" + this.CreatedOn.ToString() + ",")
+                + (!this.UpdatedBy.HasValue ? "UpdatedBy=," : "UpdatedBy=" + this.UpdatedBy.ToString() + ",")
+                + (!this.UpdatedOn.HasValue ? "UpdatedOn=," : "UpdatedOn=" + this.UpdatedOn.ToString() + ",")
                 + "IsDeleted=" + this.IsDeleted.ToString()
                 + ",SysRowVersion=" + this.SysRowVersion.ToString() + ","
-                + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=" : "SysRef=" + this.SysRef + ",")
+                + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=," : "SysRef=" + this.SysRef + ",")
                 + "";
         }
         #endif

@@ -226,20 +226,20 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			// Build the URL
-			return @"&" + (EntryID < 1 ? @"EntryID=" : @"EntryID=" + EntryID.ToString() + "&") + 
+			return @"&" + (EntryID < 1 ? @"EntryID=&" : @"EntryID=" + EntryID.ToString() + "&") + 
 			(TitleDocValidationAppnFK < 1 ? "" : withParents ? @"TitleDocValidationAppnFK=" + TitleDocValidationAppnTitleDocValidationAppnFK.ToStringUrlParameters(withParents) +@"/" : @"TitleDocValidationAppnFK=" + TitleDocValidationAppnFK.ToString() + "&") +
 			(ExceptionTypeFK < 1 ? "" : withParents ? @"ExceptionTypeFK=" + ExceptionTypeExceptionTypeFK.ToStringUrlParameters(withParents) +@"/" : @"ExceptionTypeFK=" + ExceptionTypeFK.ToString() + "&") +
 			@"DateRaised=" + DateRaised + "&" + 
-			(DateResolved == null ? @"DateResolved=" : @"DateResolved=" + DateResolved + "&") + 
-			(string.IsNullOrEmpty(ExceptionNotes) ? @"ExceptionNotes=" : @"ExceptionNotes=" + ExceptionNotes + "&") + 
-			(string.IsNullOrEmpty(ResolutionNotes) ? @"ResolutionNotes=" : @"ResolutionNotes=" + ResolutionNotes + "&") + 
-			(CreatedBy == null ? @"CreatedBy=" : @"CreatedBy=" + CreatedBy + "&") + 
-			(CreatedOn == null ? @"CreatedOn=" : @"CreatedOn=" + CreatedOn + "&") + 
-			(UpdatedBy == null ? @"UpdatedBy=" : @"UpdatedBy=" + UpdatedBy + "&") + 
-			(UpdatedOn == null ? @"UpdatedOn=" : @"UpdatedOn=" + UpdatedOn + "&") + 
+			(DateResolved == null ? @"DateResolved=&" : @"DateResolved=" + DateResolved + "&") + 
+			(string.IsNullOrEmpty(ExceptionNotes) ? @"ExceptionNotes=&" : @"ExceptionNotes=" + ExceptionNotes + "&") + 
+			(string.IsNullOrEmpty(ResolutionNotes) ? @"ResolutionNotes=&" : @"ResolutionNotes=" + ResolutionNotes + "&") + 
+			(CreatedBy == null ? @"CreatedBy=&" : @"CreatedBy=" + CreatedBy + "&") + 
+			(CreatedOn == null ? @"CreatedOn=&" : @"CreatedOn=" + CreatedOn + "&") + 
+			(UpdatedBy == null ? @"UpdatedBy=&" : @"UpdatedBy=" + UpdatedBy + "&") + 
+			(UpdatedOn == null ? @"UpdatedOn=&" : @"UpdatedOn=" + UpdatedOn + "&") + 
 			@"IsDeleted=" + IsDeleted + "&" + 
 			@"SysRowVersion=" + SysRowVersion + "&" + 
-			(string.IsNullOrEmpty(SysRef) ? @"SysRef=" : @"SysRef=" + SysRef + "&") + 
+			(string.IsNullOrEmpty(SysRef) ? @"SysRef=&" : @"SysRef=" + SysRef + "&") + 
 			"/";
 		}
 

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
               + (SysRowVersion.ToString() + "&")
               + (String.IsNullOrEmpty(SysRef) ? @"SysRef=&" : @"SysRef=" + SysRef + "&")
               + (!EstimatedFare.HasValue ? @"EstimatedFare=&" : @"EstimatedFare=" + EstimatedFare.ToString() + "&")
-              + (!ActualFare.HasValue ? @"ActualFare=" : @"ActualFare=" + ActualFare.ToString() + "&")
+              + (!ActualFare.HasValue ? @"ActualFare=&" : @"ActualFare=" + ActualFare.ToString() + "&")
               + @"_new=1";
 
             return str;

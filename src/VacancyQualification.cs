@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 
              + "SysRowVersion=" + SysRowVersion.ToString() + "]["
 
-             + (string.IsNullOrEmpty(SysRef) ? "SysRef=" : "SysRef=" + SysRef + "][")
+             + (string.IsNullOrEmpty(SysRef) ? "SysRef=][" : "SysRef=" + SysRef + "][")
 
              + "]";
         }

@@ -58,16 +58,16 @@ namespace ErpWeb.Services.Models
                     $"{(InsuranceTypeFK < 1 ? "" : (withParents ? "InsuranceTypeInsuranceTypeFK=" + InsuranceTypeInsuranceTypeFK.ToStringUrlParameters(withParents) + "&" : $"InsuranceTypeFK={InsuranceTypeFK.ToString()}&"))}" +
                     $"CoverageStartDate={CoverageStartDate.ToString()}&" +
                     $"CoverageExpiryDate={CoverageExpiryDate.ToString()}&" +
-                    $"{(string.IsNullOrEmpty(InsuranceRef) ? "InsuranceRef=" : $"InsuranceRef={InsuranceRef}&")}" +
+                    $"{(string.IsNullOrEmpty(InsuranceRef) ? "InsuranceRef=&" : $"InsuranceRef={InsuranceRef}&")}" +
                     $"{(!BillDetailsFK.HasValue ? "" : (withParents ? "BillDetailsBillDetailsFK=" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "&" : $"BillDetailsFK={BillDetailsFK.ToString()}&"))}" +
                     $"{(VehicleTypeFK < 1 ? "" : (withParents ? "VehicleTypeVehicleTypeFK=" + VehicleTypeVehicleTypeFK.ToStringUrlParameters(withParents) + "&" : $"VehicleTypeFK={VehicleTypeFK.ToString()}&"))}" +
-                    $"{(!CreatedBy.HasValue ? "CreatedBy" : $"CreatedBy={CreatedBy.ToString()}&")}" +
-                    $"{(!CreatedOn.HasValue ? "CreatedOn" : $"CreatedOn={CreatedOn.ToString()}&")}" +
-                    $"{(!UpdatedBy.HasValue ? "UpdatedBy" : $"UpdatedBy={UpdatedBy.ToString()}&")}" +
-                    $"{(!UpdatedOn.HasValue ? "UpdatedOn" : $"UpdatedOn={UpdatedOn.ToString()}&")}" +
+                    $"{(!CreatedBy.HasValue ? "CreatedBy=&" : $"CreatedBy={CreatedBy.ToString()}&")}" +
+                    $"{(!CreatedOn.HasValue ? "CreatedOn=&" : $"CreatedOn={CreatedOn.ToString()}&")}" +
+                    $"{(!UpdatedBy.HasValue ? "UpdatedBy=&" : $"UpdatedBy={UpdatedBy.ToString()}&")}" +
+                    $"{(!UpdatedOn.HasValue ? "UpdatedOn=&" : $"UpdatedOn={UpdatedOn.ToString()}&")}" +
                     $"IsDeleted={IsDeleted.ToString()}&" +
                     $"SysRowVersion={SysRowVersion.ToString()}&" +
-                    $"{(string.IsNullOrEmpty(SysRef) ? "SysRef=" : $"SysRef={SysRef}&")}" +
+                    $"{(string.IsNullOrEmpty(SysRef) ? "SysRef=&" : $"SysRef={SysRef}&")}" +
                     $"";
         }
 

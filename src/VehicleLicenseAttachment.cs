@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 
                   @"SysRowVersion=" + SysRowVersion.ToString() + @"&" +
 
-                  (string.IsNullOrEmpty(SysRef) ? @"SysRef=" : @"SysRef=" + SysRef + @"&") +
+                  (string.IsNullOrEmpty(SysRef) ? @"SysRef=&" : @"SysRef=" + SysRef + @"&") +
 
                    @"&amp;");
         }

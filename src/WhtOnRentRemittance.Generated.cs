@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
             + (this.UpdatedOn == null ? "UpdatedOn=&" : ("UpdatedOn=" + this.UpdatedOn + "&"))
             + "IsDeleted=" + this.IsDeleted + "&"
             + "SysRowVersion=" + this.SysRowVersion + "&"
-            + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=" : ("SysRef=" + this.SysRef + "&"))
+            + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=&" : ("SysRef=" + this.SysRef + "&"))
             + ""
             ;
         }

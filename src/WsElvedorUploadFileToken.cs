@@ -61,26 +61,26 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrlParameters(bool withParents = false)
 		{
 			return "" +
-				"?" + ((EntryID >= 1) ? "EntryID=" + EntryID + "/" : "EntryID=") +
+				"?" + ((EntryID >= 1) ? "EntryID=" + EntryID + "/" : "EntryID=/") +
 				((WsElvedorApiFK < 1) ? "" : withParents ? "?WsElvedorApiFK=" + WsElvedorApiWsElvedorApiFK.ToStringUrlParameters(withParents) + "/" : "?WsElvedorApiFK=" + WsElvedorApiFK + "/") +
-				((String.IsNullOrEmpty(BatchId)) ? "BatchId=" : "BatchId=" + BatchId + "/") +
-				((String.IsNullOrEmpty(Accesscode)) ? "Accesscode=" : "Accesscode=" + Accesscode + "/") +
-				((String.IsNullOrEmpty(Username)) ? "Username=" : "Username=" + Username + "/") +
-				((String.IsNullOrEmpty(Password)) ? "Password=" : "Password=" + Password + "/") +
-				((String.IsNullOrEmpty(Token)) ? "Token=" : "Token=" + Token + "/") +
-				((String.IsNullOrEmpty(Hash)) ? "Hash=" : "Hash=" + Hash + "/") +
-				((String.IsNullOrEmpty(Responsecode)) ? "Responsecode=" : "Responsecode=" + Responsecode + "/") +
-				((String.IsNullOrEmpty(Responsedesc)) ? "Responsedesc=" : "Responsedesc=" + Responsedesc + "/") +
+				((String.IsNullOrEmpty(BatchId)) ? "BatchId=/" : "BatchId=" + BatchId + "/") +
+				((String.IsNullOrEmpty(Accesscode)) ? "Accesscode=/" : "Accesscode=" + Accesscode + "/") +
+				((String.IsNullOrEmpty(Username)) ? "Username=/" : "Username=" + Username + "/") +
+				((String.IsNullOrEmpty(Password)) ? "Password=/" : "Password=" + Password + "/") +
+				((String.IsNullOrEmpty(Token)) ? "Token=/" : "Token=" + Token + "/") +
+				((String.IsNullOrEmpty(Hash)) ? "Hash=/" : "Hash=" + Hash + "/") +
+				((String.IsNullOrEmpty(Responsecode)) ? "Responsecode=/" : "Responsecode=" + Responsecode + "/") +
+				((String.IsNullOrEmpty(Responsedesc)) ? "Responsedesc=/" : "Responsedesc=" + Responsedesc + "/") +
 				((SenderFK < 1) ? "" : withParents ? "?SenderFK=" + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + "/" : "?SenderFK=" + SenderFK + "/") +
-				((!CreatedBy.HasValue) ? "CreatedBy=" : "CreatedBy=" + CreatedBy + "/") +
-				((!CreatedOn.HasValue) ? "CreatedOn=" : "CreatedOn=" + CreatedOn + "/") +
-				((!UpdatedBy.HasValue) ? "UpdatedBy=" : "UpdatedBy=" + UpdatedBy + "/") +
-				((!UpdatedOn.HasValue) ? "UpdatedOn=" : "UpdatedOn=" + UpdatedOn + "/") +
+				((!CreatedBy.HasValue) ? "CreatedBy=/" : "CreatedBy=" + CreatedBy + "/") +
+				((!CreatedOn.HasValue) ? "CreatedOn=/" : "CreatedOn=" + CreatedOn + "/") +
+				((!UpdatedBy.HasValue) ? "UpdatedBy=/" : "UpdatedBy=" + UpdatedBy + "/") +
+				((!UpdatedOn.HasValue) ? "UpdatedOn=/" : "UpdatedOn=" + UpdatedOn + "/") +
 				"IsDeleted=" + IsDeleted +
 				"/" + "SysRowVersion=" + SysRowVersion + "/" +
-				((string.IsNullOrEmpty(SysRef)) ? "SysRef=" : "SysRef=" + SysRef + "/") +
+				((string.IsNullOrEmpty(SysRef)) ? "SysRef=/" : "SysRef=" + SysRef + "/") +
 				((!IcePaymentFK.HasValue) ? "" : withParents ? "?IcePaymentFK=" + IcePaymentIcePaymentFK.ToStringUrlParameters(withParents) + "/" : "?IcePaymentFK=" + IcePaymentFK + "/") +
-				((!DateConfirmed.HasValue) ? "DateConfirmed=" : "DateConfirmed=" + DateConfirmed + "/") +
+				((!DateConfirmed.HasValue) ? "DateConfirmed=/" : "DateConfirmed=" + DateConfirmed + "/") +
 				((!CustomerMandateFK.HasValue) ? "" : withParents ? "?CustomerMandateFK=" + CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + "/" : "?CustomerMandateFK=" + CustomerMandateFK + "/") +
 				((!IppFundingAccountFK.HasValue) ? "" : withParents ? "?IppFundingAccountFK=" + IppFundingAccountIppFundingAccountFK.ToStringUrlParameters(withParents) + "/" : "?IppFundingAccountFK=" + IppFundingAccountFK + "/") +
 				"/";

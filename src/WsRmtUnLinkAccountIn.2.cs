@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
                 + (SysRowVersion.ToString())
                 + ("&")
                 + (string.IsNullOrEmpty(SysRef) ? "SysRef=undefined&" : "SysRef=" + SysRef + "&")
-                + (string.IsNullOrEmpty(TransactionId) ? "TransactionId=undefined" : "TransactionId=" + TransactionId + "&")
+                + (string.IsNullOrEmpty(TransactionId) ? "TransactionId=undefined&" : "TransactionId=" + TransactionId + "&")
                 + ("")
             ;
         }
