@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 		}
 		public string ToStringJson(bool withParents = true)
 		{
-			return this.ToStringUrlParameters(withParents).Replace("|underscore|", "_").Replace("|AND|", "&").Replace("-2147483648", "null").Replace("|null|", "null").Replace("01/01/1900 00:00:00","null");
+			return this.ToStringUrlParameters(withParents).Replace("|underscore|", "_").Replace("|AND|", "&").Replace("-2147483648", "null").Replace("|null|", "").Replace("01/01/1900 00:00:00","null");
 		}
 		public string ToStringUrlParameters(bool withParents = false)
 		{
