@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false){
             return "&EntryID=" + (EntryID < 1 ? "null" : "'" + EntryID.ToString() + "'") +
                     (BillerFK < 1 ? "" : withParents ? "&BillerFK=" + CustomerBillerFK.ToStringUrlParameters(withParents: withParents) + "" : "&BillerFK='" + BillerFK + "'") +
-                    (BilledCustomerFK < 1 ? "" : withParents ? "&BilledCustomerFK=&" + CustomerBilledCustomerFK.ToStringUrlParameters(withParents: withParents) + "" : "&BilledCustomerFK='" + BilledCustomerFK + "'") +
+                    (BilledCustomerFK < 1 ? "" : withParents ? "&BilledCustomerFK=" + CustomerBilledCustomerFK.ToStringUrlParameters(withParents: withParents) + "" : "&BilledCustomerFK='" + BilledCustomerFK + "'") +
                     "&BillDate='" + BillDate.ToString() + "'" +
                     (TotalAmount == null ? "&TotalAmount=null" : "&TotalAmount='" + TotalAmount + "'") +
                     (string.IsNullOrEmpty(BillRef) ? "&BillRef=null" : "&BillRef='" + BillRef + "'") +

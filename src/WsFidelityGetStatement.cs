@@ -37,7 +37,7 @@ public partial class WsFidelityGetStatement
 	public string ToStringUrlParameters(bool withParents = false)
 	{
 		return "EntryID=" + (EntryID < 1 ? "{ID}" : EntryID.ToString() + "") + 
-				(WsFidelityApiFK < 1 ? "" : withParents ? "&WsFidelityApiFK=&" + WsFidelityApiWsFidelityApiFK.ToStringUrlParameters(withParents) + "" : "&WsFidelityApiFK=" + WsFidelityApiFK.ToString() + "") + 
+				(WsFidelityApiFK < 1 ? "" : withParents ? "&WsFidelityApiFK=" + WsFidelityApiWsFidelityApiFK.ToStringUrlParameters(withParents) + "" : "&WsFidelityApiFK=" + WsFidelityApiFK.ToString() + "") + 
 				"&AppId=" + (string.IsNullOrEmpty(AppId) ? "" : AppId + "") + 
 				"&AppKey=" + (string.IsNullOrEmpty(AppKey) ? "" : AppKey + "") + 
 				"&AccountNumber=" + (string.IsNullOrEmpty(AccountNumber) ? "" : AccountNumber + "") + 
@@ -45,7 +45,7 @@ public partial class WsFidelityGetStatement
 				"&EndDate=" + EndDate.ToString() + "" + 
 				"&StatusCode=" + (string.IsNullOrEmpty(StatusCode) ? "" : StatusCode + "") + 
 				"&StatusMessage=" + (string.IsNullOrEmpty(StatusMessage) ? "" : StatusMessage + "") + 
-				(CustomerBankAccountFK < 1 ? "" : withParents ? "&CustomerBankAccountFK=&" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "" : "&CustomerBankAccountFK=" + CustomerBankAccountFK.ToString() + "") + 
+				(CustomerBankAccountFK < 1 ? "" : withParents ? "&CustomerBankAccountFK=" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "" : "&CustomerBankAccountFK=" + CustomerBankAccountFK.ToString() + "") + 
 				"&CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "") + 
 				"&CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "") + 
 				"&UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "") + 
