@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
     public string ToStringUrlParameters(bool withParents = false)
     {
        return "{"+ (EntryID<1?"": $"EntryID:{EntryID},") +
-         (string.IsNullOrEmpty(PhaseTypeName)? "" : $"PhaseTypeName:\"{PhaseTypeName}," ) +
+         (string.IsNullOrEmpty(PhaseTypeName)? "" : $"PhaseTypeName:\"{PhaseTypeName}\"," ) +
          (CreatedBy==null? "" : $"CreatedBy:{CreatedBy},") +
          (CreatedOn==null? "" : $"CreatedOn:{CreatedOn},") +
          (UpdatedBy==null? "" : $"UpdatedBy:{UpdatedBy},") +
