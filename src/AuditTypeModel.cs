@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                 return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'SELECT " + Utils.valNull(search) + " And Entry_ID < " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             public static string RowPrevious(int id, string search="") {
-                return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'SELECT " + Utils.valNull(search) + " And Entry_ID > " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'SELECT " + Utils.valNull(search) + " And Entry_ID < " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             public static string RowNext(int id, string search="") {
                 return "Select  " + SysDataSP + ".sch.getJsonOrDefault('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', 'SELECT " + Utils.valNull(search) + " And Entry_ID > " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

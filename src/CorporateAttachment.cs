@@ -170,7 +170,7 @@ public partial class CorporateAttachment
 		 @", @WinUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) +
 		 @", @WinSessionID = "   + Utils.GetSessionValue(Sessions.SessionID) +
 		 @", @search = "       + Utils.valNull(search) +
-		 @", @currentId = "    + id.ToString(CultureInfo.InvariantCulture);
+		 @", @NextId = "    + id.ToString(CultureInfo.InvariantCulture);
 	}
 	#endregion
 }

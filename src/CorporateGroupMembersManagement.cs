@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                     + "@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ","
                     + "@SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ","
                     + "@search = " + Utils.valNull(search) + ","
-                    + "@currentID = " + id.ToString(CultureInfo.InvariantCulture);
+                    + "@nextID = " + id.ToString(CultureInfo.InvariantCulture);
                                                         
         }
 

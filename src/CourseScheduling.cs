@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models {
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@ViewID="+Utils.valNull(search)+",@TableIDCurrent="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
+            return "EXEC " + SysDataSP + "_Table @EntryID="+Utils.GetSessionValue(Sessions.UserEntryID)+",@SessionID="+Utils.GetSessionValue(Sessions.SessionID)+",@ViewID="+Utils.valNull(search)+",@TableIDNext="+id.ToString(System.Globalization.CultureInfo.InvariantCulture)+"";
         }
 
         #region From Database - Do NOT Modify, use Partial Class if customizing is needed

@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search=" + MyCode.Utils.valNull(search) + ",@NextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",@SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + ",@Search=" + MyCode.Utils.valNull(search) + ",@LastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
         public static string RowPrevious(int id, string search = "")
         {

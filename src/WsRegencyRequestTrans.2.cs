@@ -430,7 +430,7 @@ namespace ErpWeb.Services.Models
                 + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ""
                 + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ""
                 + ", @Search = " + Utils.valNull(search) + ""
-                + ", @CurrentEntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
+                + ", @NextEntryID = " + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
     }

@@ -357,7 +357,7 @@ namespace ErpWeb.Services.Models
  + " @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
  + ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
  + ", @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
- + ", @CurrentPKID=" + id.ToString(CultureInfo.InvariantCulture);
+ + ", @RowNextPKID=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 
