@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<HealthInsurance>> HealthInsuranceHealthInsuranceTypeFKs(string sqlFilter = "")
         {
-            return await DTO.HealthInsurance("SELECT * FROM tbHealthInsurance WHERE EntryID=" + EntryID.ToString() + sqlFilter);
+            return await DTO.HealthInsurance("SELECT * FROM tbHealthInsurance WHERE HealthInsuranceTypeFK=" + EntryID.ToString() + sqlFilter);
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -289,7 +289,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<BankDeposit>> BankDepositJobFKs(string sqlFilter="") {
 				List<BankDeposit> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.BankDeposit("SELECT * FROM tbBankDeposit WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.BankDeposit("SELECT * FROM tbBankDeposit WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -298,7 +298,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<BankTransaction>> BankTransactionJobFKs(string sqlFilter="") {
 				List<BankTransaction> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.BankTransaction("SELECT * FROM tbBankTransaction WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.BankTransaction("SELECT * FROM tbBankTransaction WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -307,7 +307,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<Budget>> BudgetJobFKs(string sqlFilter="") {
 				List<Budget> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.Budget("SELECT * FROM tbBudget WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.Budget("SELECT * FROM tbBudget WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -316,7 +316,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<CreditNotesTransaction>> CreditNotesTransactionJobFKs(string sqlFilter="") {
 				List<CreditNotesTransaction> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.CreditNotesTransaction("SELECT * FROM tbCreditNotesTransaction WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.CreditNotesTransaction("SELECT * FROM tbCreditNotesTransaction WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -325,7 +325,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<GLTrans>> GLTransJobFKs(string sqlFilter="") {
 				List<GLTrans> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.GLTrans("SELECT * FROM tbGLTrans WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.GLTrans("SELECT * FROM tbGLTrans WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -334,7 +334,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<GoodsIssuance>> GoodsIssuanceJobFKs(string sqlFilter="") {
 				List<GoodsIssuance> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.GoodsIssuance("SELECT * FROM tbGoodsIssuance WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.GoodsIssuance("SELECT * FROM tbGoodsIssuance WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -343,7 +343,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<Invoice>> InvoiceJobFKs(string sqlFilter="") {
 				List<Invoice> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.Invoice("SELECT * FROM tbInvoice WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.Invoice("SELECT * FROM tbInvoice WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -352,7 +352,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsJobFKs(string sqlFilter="") {
 				List<InvoiceDetails> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.InvoiceDetails("SELECT * FROM tbInvoiceDetails WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.InvoiceDetails("SELECT * FROM tbInvoiceDetails WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -361,7 +361,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestJobFKs(string sqlFilter="") {
 				List<InvoiceRequest> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.InvoiceRequest("SELECT * FROM tbInvoiceRequest WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.InvoiceRequest("SELECT * FROM tbInvoiceRequest WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -370,7 +370,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<Job>> JobParentFKs(string sqlFilter="") {
 				List<Job> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.Job("SELECT * FROM tbJob WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.Job("SELECT * FROM tbJob WHERE ParentFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -379,7 +379,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobAccountingTaxFees>> JobAccountingTaxFeesJobFKs(string sqlFilter="") {
 				List<JobAccountingTaxFees> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobAccountingTaxFees("SELECT * FROM tbJobAccountingTaxFees WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobAccountingTaxFees("SELECT * FROM tbJobAccountingTaxFees WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -395,7 +395,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobAdvancePayment>> JobAdvancePaymentJobFKs(string sqlFilter="") {
 				List<JobAdvancePayment> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobAdvancePayment("SELECT * FROM tbJobAdvancePayment WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobAdvancePayment("SELECT * FROM tbJobAdvancePayment WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -404,7 +404,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobAdvancePayment>> JobAdvancePaymentSettlementJobFKs(string sqlFilter="") {
 				List<JobAdvancePayment> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobAdvancePayment("SELECT * FROM tbJobAdvancePayment WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobAdvancePayment("SELECT * FROM tbJobAdvancePayment WHERE SettlementJobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -413,7 +413,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobAdvert>> JobAdvertJobFKs(string sqlFilter="") {
 				List<JobAdvert> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobAdvert("SELECT * FROM tbJobAdvert WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobAdvert("SELECT * FROM tbJobAdvert WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -422,7 +422,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobAirfare>> JobAirfareJobFKs(string sqlFilter="") {
 				List<JobAirfare> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobAirfare("SELECT * FROM tbJobAirfare WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobAirfare("SELECT * FROM tbJobAirfare WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -431,7 +431,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobAllowance>> JobAllowanceJobFKs(string sqlFilter="") {
 				List<JobAllowance> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobAllowance("SELECT * FROM tbJobAllowance WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobAllowance("SELECT * FROM tbJobAllowance WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -440,7 +440,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobAuditFees>> JobAuditFeesJobFKs(string sqlFilter="") {
 				List<JobAuditFees> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobAuditFees("SELECT * FROM tbJobAuditFees WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobAuditFees("SELECT * FROM tbJobAuditFees WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -454,7 +454,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobBandwidth>> JobBandwidthJobFKs(string sqlFilter="") {
 				List<JobBandwidth> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobBandwidth("SELECT * FROM tbJobBandwidth WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobBandwidth("SELECT * FROM tbJobBandwidth WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -463,7 +463,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobBuildingInsurance>> JobBuildingInsuranceJobFKs(string sqlFilter="") {
 				List<JobBuildingInsurance> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobBuildingInsurance("SELECT * FROM tbJobBuildingInsurance WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobBuildingInsurance("SELECT * FROM tbJobBuildingInsurance WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -472,7 +472,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobBuildingMtce>> JobBuildingMtceJobFKs(string sqlFilter="") {
 				List<JobBuildingMtce> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobBuildingMtce("SELECT * FROM tbJobBuildingMtce WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobBuildingMtce("SELECT * FROM tbJobBuildingMtce WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -481,7 +481,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobContractPayment>> JobContractPaymentJobFKs(string sqlFilter="") {
 				List<JobContractPayment> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobContractPayment("SELECT * FROM tbJobContractPayment WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobContractPayment("SELECT * FROM tbJobContractPayment WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -490,7 +490,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobCustomsClearance>> JobCustomsClearanceJobFKs(string sqlFilter="") {
 				List<JobCustomsClearance> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobCustomsClearance("SELECT * FROM tbJobCustomsClearance WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobCustomsClearance("SELECT * FROM tbJobCustomsClearance WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -499,7 +499,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobDrivingLicense>> JobDrivingLicenseJobFKs(string sqlFilter="") {
 				List<JobDrivingLicense> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobDrivingLicense("SELECT * FROM tbJobDrivingLicense WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobDrivingLicense("SELECT * FROM tbJobDrivingLicense WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -508,7 +508,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobElectricty>> JobElectrictyJobFKs(string sqlFilter="") {
 				List<JobElectricty> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobElectricty("SELECT * FROM tbJobElectricty WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobElectricty("SELECT * FROM tbJobElectricty WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -517,7 +517,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobEntertainement>> JobEntertainementJobFKs(string sqlFilter="") {
 				List<JobEntertainement> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobEntertainement("SELECT * FROM tbJobEntertainement WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobEntertainement("SELECT * FROM tbJobEntertainement WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -526,7 +526,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobEquipmentMtce>> JobEquipmentMtceJobFKs(string sqlFilter="") {
 				List<JobEquipmentMtce> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobEquipmentMtce("SELECT * FROM tbJobEquipmentMtce WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobEquipmentMtce("SELECT * FROM tbJobEquipmentMtce WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -535,7 +535,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobFuelSupply>> JobFuelSupplyJobFKs(string sqlFilter="") {
 				List<JobFuelSupply> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobFuelSupply("SELECT * FROM tbJobFuelSupply WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobFuelSupply("SELECT * FROM tbJobFuelSupply WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -544,7 +544,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobGenFuel>> JobGenFuelJobFKs(string sqlFilter="") {
 				List<JobGenFuel> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobGenFuel("SELECT * FROM tbJobGenFuel WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobGenFuel("SELECT * FROM tbJobGenFuel WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -553,7 +553,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobGenMtce>> JobGenMtceJobFKs(string sqlFilter="") {
 				List<JobGenMtce> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobGenMtce("SELECT * FROM tbJobGenMtce WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobGenMtce("SELECT * FROM tbJobGenMtce WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -562,7 +562,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobHotelStay>> JobHotelStayJobFKs(string sqlFilter="") {
 				List<JobHotelStay> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobHotelStay("SELECT * FROM tbJobHotelStay WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobHotelStay("SELECT * FROM tbJobHotelStay WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -571,7 +571,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobLegalFees>> JobLegalFeesJobFKs(string sqlFilter="") {
 				List<JobLegalFees> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobLegalFees("SELECT * FROM tbJobLegalFees WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobLegalFees("SELECT * FROM tbJobLegalFees WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -580,7 +580,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobMedical>> JobMedicalJobFKs(string sqlFilter="") {
 				List<JobMedical> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobMedical("SELECT * FROM tbJobMedical WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobMedical("SELECT * FROM tbJobMedical WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -589,7 +589,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobSoftwareDevelopmentFees>> JobSoftwareDevelopmentFeesJobFKs(string sqlFilter="") {
 				List<JobSoftwareDevelopmentFees> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobSoftwareDevelopmentFees("SELECT * FROM tbJobSoftwareDevelopmentFees WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobSoftwareDevelopmentFees("SELECT * FROM tbJobSoftwareDevelopmentFees WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -598,7 +598,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobSoftwareLicenseFees>> JobSoftwareLicenseFeesJobFKs(string sqlFilter="") {
 				List<JobSoftwareLicenseFees> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobSoftwareLicenseFees("SELECT * FROM tbJobSoftwareLicenseFees WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobSoftwareLicenseFees("SELECT * FROM tbJobSoftwareLicenseFees WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -607,7 +607,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobSupplies>> JobSuppliesJobFKs(string sqlFilter="") {
 				List<JobSupplies> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobSupplies("SELECT * FROM tbJobSupplies WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobSupplies("SELECT * FROM tbJobSupplies WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -616,7 +616,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobTax>> JobTaxJobFKs(string sqlFilter="") {
 				List<JobTax> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobTax("SELECT * FROM tbJobTax WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobTax("SELECT * FROM tbJobTax WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -625,7 +625,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobTelephone>> JobTelephoneJobFKs(string sqlFilter="") {
 				List<JobTelephone> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobTelephone("SELECT * FROM tbJobTelephone WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobTelephone("SELECT * FROM tbJobTelephone WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -634,7 +634,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobTradingLicensePermits>> JobTradingLicensePermitsJobFKs(string sqlFilter="") {
 				List<JobTradingLicensePermits> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobTradingLicensePermits("SELECT * FROM tbJobTradingLicensePermits WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobTradingLicensePermits("SELECT * FROM tbJobTradingLicensePermits WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -643,7 +643,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobTraining>> JobTrainingJobFKs(string sqlFilter="") {
 				List<JobTraining> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobTraining("SELECT * FROM tbJobTraining WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobTraining("SELECT * FROM tbJobTraining WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -661,7 +661,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobVehicleFuel>> JobVehicleFuelJobFKs(string sqlFilter="") {
 				List<JobVehicleFuel> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobVehicleFuel("SELECT * FROM tbJobVehicleFuel WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobVehicleFuel("SELECT * FROM tbJobVehicleFuel WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -670,7 +670,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobVehicleInsurance>> JobVehicleInsuranceJobFKs(string sqlFilter="") {
 				List<JobVehicleInsurance> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobVehicleInsurance("SELECT * FROM tbJobVehicleInsurance WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobVehicleInsurance("SELECT * FROM tbJobVehicleInsurance WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -679,7 +679,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobVehicleLicense>> JobVehicleLicenseJobFKs(string sqlFilter="") {
 				List<JobVehicleLicense> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobVehicleLicense("SELECT * FROM tbJobVehicleLicense WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobVehicleLicense("SELECT * FROM tbJobVehicleLicense WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 
@@ -688,7 +688,7 @@ private ContractAward _ContractAwardContractAwardFK;
         public virtual async Task<ICollection<JobVehicleMtce>> JobVehicleMtceJobFKs(string sqlFilter="") {
 				List<JobVehicleMtce> collection;
 				if (sqlFilter.Trim()!="" && !(sqlFilter.Trim().ToLower().StartsWith("and "))) {  sqlFilter = "and " + sqlFilter;  }
-				collection = await DTO.JobVehicleMtce("SELECT * FROM tbJobVehicleMtce WHERE EntryID = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
+				collection = await DTO.JobVehicleMtce("SELECT * FROM tbJobVehicleMtce WHERE JobFK = " + this.EntryID.ToString() + sqlFilter + " Order By EntryID");
 				return collection;
 		}
 

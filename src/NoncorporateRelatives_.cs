@@ -118,15 +118,15 @@ namespace ErpWeb.Services.Models
 		}
 		public virtual async Task<ICollection<PatientAdmission>> PatientAdmissionNextOfKin01s(string sqlFilter = "")
 		{
-			return await DTO.PatientAdmission("SELECT * FROM tbPatientAdmission WHERE EntryID=" + this.EntryID + ";" + sqlFilter); 
+			return await DTO.PatientAdmission("SELECT * FROM tbPatientAdmission WHERE NextOfKin01=" + this.EntryID + ";" + sqlFilter); 
 		}
 		public virtual async Task<ICollection<PatientAdmission>> PatientAdmissionNextOfKin02s(string sqlFilter = "")
 		{
-			return await DTO.PatientAdmission("SELECT * FROM tbPatientAdmission WHERE EntryID=" + this.EntryID + ";" + sqlFilter); 
+			return await DTO.PatientAdmission("SELECT * FROM tbPatientAdmission WHERE NextOfKin02=" + this.EntryID + ";" + sqlFilter); 
 		}
 		public virtual async Task<ICollection<PatientAdmission>> PatientAdmissionNextOfKin03s(string sqlFilter = "")
 		{
-			return await DTO.PatientAdmission("SELECT * FROM tbPatientAdmission WHERE EntryID=" + this.EntryID + ";" + sqlFilter); 
+			return await DTO.PatientAdmission("SELECT * FROM tbPatientAdmission WHERE NextOfKin03=" + this.EntryID + ";" + sqlFilter); 
 		}
 		#endregion
 		#region Static Functions

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<BilledVehicleItem>> BilledVehicleItemVehicleModelFKs(String sqlFilter = "")
 		{
-			return (DTO.BilledVehicleItem_X("SELECT * FROM tbBilledVehicleItem WHERE EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
+			return (DTO.BilledVehicleItem_X("SELECT * FROM tbBilledVehicleItem WHERE VehicleModelFK=" + EntryID + " AND (" + sqlFilter + ")"));
 		}
 
 		// <summary>
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<Vehicle>> VehicleVehicleModelFKs(String sqlFilter = "")
 		{
-			return (DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
+			return (DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE VehicleModelFK=" + EntryID + " AND (" + sqlFilter + ")"));
 		}
 
 		// <summary>
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public virtual async Task<ICollection<VehicleRegistrationRate>> VehicleRegistrationRateVehicleModelFKs(String sqlFilter = "")
 		{
-			return (DTO.VehicleRegistrationRate_X("SELECT * FROM tbVehicleRegistrationRate WHERE EntryID=" + EntryID + " AND (" + sqlFilter + ")"));
+			return (DTO.VehicleRegistrationRate_X("SELECT * FROM tbVehicleRegistrationRate WHERE VehicleModelFK=" + EntryID + " AND (" + sqlFilter + ")"));
 		}
 
 		private VehicleManufacturer _VehicleManufacturerVehicleManufacturerFK;

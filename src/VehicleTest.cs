@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
 			{
 				sqlFilter = "AND " + sqlFilter;
 			}
-			return await DTO.VehicleTestAttachment("SELECT * FROM tbVehicleTestAttachment WHERE EntryID= " + EntryID + sqlFilter + " ");
+			return await DTO.VehicleTestAttachment("SELECT * FROM tbVehicleTestAttachment WHERE VehicleTestFK= " + EntryID + sqlFilter + " ");
 
         }
 
