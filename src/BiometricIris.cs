@@ -179,27 +179,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysMode = 'all', @wc = N" + Utils.valNull(search) + ", @pageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'all', @wc = N" + Utils.valNull(search) + ", @pageNumber = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysMode = 'first', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'first', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysMode = 'last', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'last', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysMode = 'prev', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'prev', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysMode = 'next', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + BiometricIris.SysDataSP + " @sysSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + ", @sysUserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", @sysMode = 'next', @wc = N" + Utils.valNull(search) + ", @entryid = " + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 	}
