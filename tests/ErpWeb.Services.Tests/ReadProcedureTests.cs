@@ -47,7 +47,8 @@ namespace ErpWeb.Services.Tests {
 		}
 
 		// A list page's search with criteria: the procedure takes each filter the search sends and gives the rows in their
-		// range alone (NoncorporateTaxClassification's filters were tacked onto the EXEC as "and e.X = n").
+		// range alone (NoncorporateTaxClassification's filters were tacked onto the EXEC as "and e.X = n"; PortLocation's
+		// sent both ends of a range under one name, @AddressLocationFK).
 		[Fact]
 		public async Task ASearchsRangeFilterGivesTheRowsInItsRange() {
 			Utils.SetSessionValue(Sessions.UserEntryID, "1", true);
@@ -56,6 +57,9 @@ namespace ErpWeb.Services.Tests {
 			using (await Utils.I("dbo.USP_NoncorporateTaxClassification_INSERT", "NoncorporateFK, TaxClassificationFK", "62, 3", "IsDeleted = 0", "NoncorporateFK = 62")) { }
 			var search = new NoncorporateTaxClassification_Search { NoncorporateFK_1 = 62, NoncorporateFK_2 = 62 };
 			Assert.Equal(new[] { "62" }, await Column(search.Search(), "NoncorporateFK"));
+			using (await Utils.I("dbo.tbPortLocation", "AddressLocationFK, PortLocationName", "71, 'Quay 1'", "IsDeleted = 0", "AddressLocationFK = 71")) { }
+			using (await Utils.I("dbo.tbPortLocation", "AddressLocationFK, PortLocationName", "72, 'Quay 2'", "IsDeleted = 0", "AddressLocationFK = 72")) { }
+			Assert.Equal(new[] { "Quay 2" }, await Column(new PortLocation_Search { AddressLocationFK_1 = 72, AddressLocationFK_2 = 72 }.Search(), "PortLocationName"));
 		}
 
 		static async Task<List<string>> Column(string sql, string column) {
