@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             get
             {
                  
-                return (!this.CurrencyFK.HasValue) ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("&Custom_12=" + CurrencyFK.ToString())[0]);
+                return (!this.CurrencyFK.HasValue) ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]);
             }
         }
         #endif

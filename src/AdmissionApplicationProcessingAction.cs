@@ -124,37 +124,37 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ProcessingActionFK")]
         [InverseProperty("AdmissionApplicationProcessingActionProcessingActionFKs")]
         public virtual ProcessingAction ProcessingActionProcessingActionFK {
-            get { return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("sys.vProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString())[0]); }
+            get { return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString())[0]); }
         }
         ProcessingAction _ProcessingActionProcessingActionFK;
 
         [ForeignKey("ParentFK")]
         [InverseProperty("AdmissionApplicationProcessingActionParentFKs")]
         public virtual AdmissionApplicationProcessingAction AdmissionApplicationProcessingActionParentFK {
-            get { return ParentFK.HasValue ? _AdmissionApplicationProcessingActionParentFK ?? (_AdmissionApplicationProcessingActionParentFK = DTO.AdmissionApplicationProcessingAction_X("sys.vAdmissionApplicationProcessingAction WHERE EntryID = " + ParentFK.ToString())[0]) : null; }
+            get { return ParentFK.HasValue ? _AdmissionApplicationProcessingActionParentFK ?? (_AdmissionApplicationProcessingActionParentFK = DTO.AdmissionApplicationProcessingAction_X("SELECT * FROM tbAdmissionApplicationProcessingAction WHERE EntryID = " + ParentFK.ToString())[0]) : null; }
         }
         AdmissionApplicationProcessingAction _AdmissionApplicationProcessingActionParentFK;
 
         [ForeignKey("ActionBy")]
         [InverseProperty("AdmissionApplicationProcessingActionActionBys")]
         public virtual Department DepartmentActionBy {
-            get { return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("sys.vDepartment WHERE EntryID = " + ActionBy.ToString())[0]); }
+            get { return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy.ToString())[0]); }
         }
         Department _DepartmentActionBy;
 
         [ForeignKey("DurationUnit")]
         [InverseProperty("AdmissionApplicationProcessingActionDurationUnits")]
         public virtual Frequency FrequencyDurationUnit {
-            get { return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("sys.vFrequency WHERE EntryID = " + DurationUnit.ToString())[0]); }
+            get { return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit.ToString())[0]); }
         }
         Frequency _FrequencyDurationUnit;
         public virtual async Task<ICollection<AdmissionApplicationProcessing>> AdmissionApplicationProcessingAdmissionApplicationProcessingActionFKs(string sqlFilter = "")
         {
-            return DTO.AdmissionApplicationProcessing_X("sys.vAdmissionApplicationProcessing WHERE AdmissionApplicationProcessingActionFK = " + this.EntryID + sqlFilter);
+            return DTO.AdmissionApplicationProcessing_X("SELECT * FROM tbAdmissionApplicationProcessing WHERE AdmissionApplicationProcessingActionFK = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<AdmissionApplicationProcessingAction>> AdmissionApplicationProcessingActionParentFKs(string sqlFilter = "")
         {
-            return DTO.AdmissionApplicationProcessingAction_X("sys.vAdmissionApplicationProcessingAction WHERE ParentFK = " + this.EntryID + sqlFilter);
+            return DTO.AdmissionApplicationProcessingAction_X("SELECT * FROM tbAdmissionApplicationProcessingAction WHERE ParentFK = " + this.EntryID + sqlFilter);
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

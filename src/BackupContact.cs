@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             {
                 if (GarvaliaDeviceFK < 1) return null;
                 if (_garvaliaDeviceGarvaliaDeviceFK == null)
-                    _garvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("?WhereSql=tbGarvaliaDevice.EntryID=" + GarvaliaDeviceFK.ToString())[0];
+                    _garvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + GarvaliaDeviceFK.ToString())[0];
                 return _garvaliaDeviceGarvaliaDeviceFK;
             }
         }

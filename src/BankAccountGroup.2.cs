@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                 if (CustomerBankAccountFK < 1)
                     return null;
                 else
-                    return _CustomerBankAccountFK_Object ?? (_CustomerBankAccountFK_Object = DTO.CustomerBankAccount_X("&EntryID_1=" + CustomerBankAccountFK.ToString())[0]);
+                    return _CustomerBankAccountFK_Object ?? (_CustomerBankAccountFK_Object = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]);
             }
         }
 
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                 if (BankAccountGroupFK < 1)
                     return null;
                 else
-                    return _BankAccountGroupFK_Object ?? (_BankAccountGroupFK_Object = DTO.BankAccountGroup_X("&EntryID_1=" + BankAccountGroupFK.ToString())[0]);
+                    return _BankAccountGroupFK_Object ?? (_BankAccountGroupFK_Object = DTO.BankAccountGroup_X("SELECT * FROM tbBankAccountGroup WHERE EntryID = " + BankAccountGroupFK.ToString())[0]);
             }
         }
 

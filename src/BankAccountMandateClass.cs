@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BankAccountMandateClassBankAccountMandateFKs")]
         public virtual BankAccountMandate BankAccountMandateBankAccountMandateFK
         {
-            get => BankAccountMandateFK < 1 ? null : _bankAccountMandateBankAccountMandateFK ?? (_bankAccountMandateBankAccountMandateFK = DTO.BankAccountMandate_X("what_WhereClause := EntryID=" + BankAccountMandateFK.ToString())[0]);
+            get => BankAccountMandateFK < 1 ? null : _bankAccountMandateBankAccountMandateFK ?? (_bankAccountMandateBankAccountMandateFK = DTO.BankAccountMandate_X("SELECT * FROM tbBankAccountMandate WHERE EntryID = " + BankAccountMandateFK.ToString())[0]);
         }
         #endif
 

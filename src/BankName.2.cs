@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (BankFK >= 1 ? _BankBankFK ?? (_BankBankFK = DTO.Bank_X(@"BankNameID=" + BankFK.ToString())[0]) : null);
+                return (BankFK >= 1 ? _BankBankFK ?? (_BankBankFK = DTO.Bank_X(@"SELECT * FROM tbBank WHERE EntryID = " + BankFK.ToString())[0]) : null);
             }
         }
         #endif
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AddressLocationFK.HasValue ? _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(@"AddressLocationID=" + AddressLocationFK.ToString())[0]) : null);
+                return (AddressLocationFK.HasValue ? _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]) : null);
             }
         }
         #endif
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(@"CustomerID=" + CustomerFK.ToString())[0]) : null);
+                return (CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]) : null);
             }
         }
         #endif

@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (BillBoardSizeFK>=1) {if (_BillBoardSizeBillBoardSizeFK == null) {_BillBoardSizeBillBoardSizeFK = DTO.BillBoardSize_X("~/BillBoardSize/RowFirst/?Id=" + BillBoardSizeFK.ToString())[0];}return _BillBoardSizeBillBoardSizeFK; } else return null;
+				if (BillBoardSizeFK>=1) {if (_BillBoardSizeBillBoardSizeFK == null) {_BillBoardSizeBillBoardSizeFK = DTO.BillBoardSize_X("SELECT * FROM tbBillBoardSize WHERE EntryID = " + BillBoardSizeFK.ToString())[0];}return _BillBoardSizeBillBoardSizeFK; } else return null;
 			}
 		}
 		private BillBoardSize _BillBoardSizeBillBoardSizeFK;
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if(AttachmentType.HasValue) {if (_BillBoardSizeAttachmentTypeAttachmentType == null) {_BillBoardSizeAttachmentTypeAttachmentType = DTO.BillBoardSizeAttachmentType_X("~/BillBoardSizeAttachmentType/RowFirst/?Id=" + AttachmentType.ToString())[0];}return _BillBoardSizeAttachmentTypeAttachmentType; } else return null;
+				if(AttachmentType.HasValue) {if (_BillBoardSizeAttachmentTypeAttachmentType == null) {_BillBoardSizeAttachmentTypeAttachmentType = DTO.BillBoardSizeAttachmentType_X("SELECT * FROM tbBillBoardSizeAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];}return _BillBoardSizeAttachmentTypeAttachmentType; } else return null;
 			}
 		}
 

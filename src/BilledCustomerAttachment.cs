@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models {
         public virtual BilledCustomer BilledCustomerBilledCustomerFK { 
             get {
                 if (BilledCustomerFK >= 1)
-                    return _billedCustomer ?? (_billedCustomer = DTO.BilledCustomer_X("WHERE [_Entry].[ID]=" + BilledCustomerFK)[0]);
+                    return _billedCustomer ?? (_billedCustomer = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE EntryID = " + BilledCustomerFK)[0]);
                 return null;
             }
         }
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models {
         public virtual BilledCustomerAttachmentType BilledCustomerAttachmentTypeAttachmentType { 
             get {
                 if (AttachmentType.HasValue)
-                    return _attachmentTypeEntry ?? (_attachmentTypeEntry = DTO.BilledCustomerAttachmentType_X("WHERE [_Entry].[ID]=" + AttachmentType)[0]);
+                    return _attachmentTypeEntry ?? (_attachmentTypeEntry = DTO.BilledCustomerAttachmentType_X("SELECT * FROM tbBilledCustomerAttachmentType WHERE EntryID = " + AttachmentType)[0]);
                 return null;
             }
         }

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AddressLocationFK < 1) return null;
-                return _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(" x.EntryID = " + AddressLocationFK.ToString())[0]);
+                return _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]);
             }
         }
 
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BillGroupFK < 1) return null;
-                return _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X(" x.EntryID = " + BillGroupFK.ToString())[0]);
+                return _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK.ToString())[0]);
             }
         }
 
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BillMeterFK < 1) return null;
-                return _BillMeterBillMeterFK ?? (_BillMeterBillMeterFK = DTO.BillMeter_X(" x.EntryID = " + BillMeterFK.ToString())[0]);
+                return _BillMeterBillMeterFK ?? (_BillMeterBillMeterFK = DTO.BillMeter_X("SELECT * FROM tbBillMeter WHERE EntryID = " + BillMeterFK.ToString())[0]);
             }
         }
 

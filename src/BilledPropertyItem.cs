@@ -178,21 +178,21 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BilledPropertyItem.2.cs
 		public virtual async Task<ICollection<BillDetails>> BillDetailsBilledPropertyItemFKs(string sqlFilter = "")
 		{
-			return await DTO.BillDetails_X("WHERE ModelX.BilledPropertyItemFK = " + this.EntryID.ToString(), sqlFilter);
+			return await DTO.BillDetails_X("SELECT * FROM tbBillDetails ModelX WHERE ModelX.BilledPropertyItemFK = " + this.EntryID.ToString(), sqlFilter);
 		}
 		#endif
 
 		#if REPEAT // built in BilledPropertyItem.2.cs
 		public virtual async Task<ICollection<BilledPropertyItem>> BilledPropertyItemParentFKs(string sqlFilter = "")
 		{
-			return await DTO.BilledPropertyItem_X("WHERE ModelX.ParentFK = " + this.EntryID.ToString(), sqlFilter);
+			return await DTO.BilledPropertyItem_X("SELECT * FROM tbBilledPropertyItem ModelX WHERE ModelX.ParentFK = " + this.EntryID.ToString(), sqlFilter);
 		}
 		#endif
 
 		#if REPEAT // built in BilledPropertyItem.2.cs
 		public virtual async Task<ICollection<BilledPropertyItemSchedule>> BilledPropertyItemScheduleBilledPropertyItemFKs(string sqlFilter = "")
 		{
-			return await DTO.BilledPropertyItemSchedule_X("WHERE ModelX.BilledPropertyItemFK = " + this.EntryID.ToString(), sqlFilter);
+			return await DTO.BilledPropertyItemSchedule_X("SELECT * FROM tbBilledPropertyItemSchedule ModelX WHERE ModelX.BilledPropertyItemFK = " + this.EntryID.ToString(), sqlFilter);
 		}
 		#endif
 
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_billedPropertyItemParentFK == null)
-						_billedPropertyItemParentFK = DTO.BilledPropertyItem_X("WHERE ModelX.EntryID = " + this.ParentFK.ToString() )[0];
+						_billedPropertyItemParentFK = DTO.BilledPropertyItem_X("SELECT * FROM tbBilledPropertyItem WHERE EntryID = " + this.ParentFK.ToString() )[0];
 					return _billedPropertyItemParentFK;
 				}
 			}
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_billedPropertyClassBilledPropertyClassFK == null)
-						_billedPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("WHERE ModelX.EntryID = " + this.BilledPropertyClassFK.ToString())[0];
+						_billedPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("SELECT * FROM tbBilledPropertyClass WHERE EntryID = " + this.BilledPropertyClassFK.ToString())[0];
 					return _billedPropertyClassBilledPropertyClassFK;
 				}
 			}
@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_billGroupBillGroupFK == null)
-						_billGroupBillGroupFK = DTO.BillGroup_X("WHERE ModelX.EntryID = " + this.BillGroupFK.ToString())[0];
+						_billGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + this.BillGroupFK.ToString())[0];
 					return _billGroupBillGroupFK;
 				}
 			}
@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_billItemBillItemFK == null)
-						_billItemBillItemFK = DTO.BillItem_X("WHERE ModelX.EntryID = " + this.BillItemFK.ToString() )[0];
+						_billItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + this.BillItemFK.ToString() )[0];
 					return _billItemBillItemFK;
 				}
 			}
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_currencyCurrencyFK == null)
-						_currencyCurrencyFK = DTO.Currency_X("WHERE ModelX.EntryID = " + this.CurrencyFK.ToString())[0];
+						_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0];
 					return _currencyCurrencyFK;
 				}
 			}
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_unitsOfMeasureUnitsOfMeasureFK == null)
 					{
-						_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("WHERE ModelX.EntryID = " + this.UnitsOfMeasureFK.ToString() )[0];
+						_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + this.UnitsOfMeasureFK.ToString() )[0];
 					}
 					return _unitsOfMeasureUnitsOfMeasureFK;
 				}
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_postingChartPostingChartFK == null)
-						_postingChartPostingChartFK = DTO.PostingChart_X("WHERE ModelX.EntryID = " + this.PostingChartFK.ToString() )[0];
+						_postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartFK.ToString() )[0];
 					return _postingChartPostingChartFK;
 				}
 			}

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (BilledPropertyFK < 1) return null;
 				if (billedProperty == null)
-					billedProperty = DTO.BilledProperty_X("EntryID:eq:" + BilledPropertyFK.ToString())[0];
+					billedProperty = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID = " + BilledPropertyFK.ToString())[0];
 				return billedProperty;
 			}
 		}
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (BilledPropertyItemFK < 1) return null;
 				if (billedPropertyItem == null)
-					billedPropertyItem = DTO.BilledPropertyItem_X("EntryID:eq:" + BilledPropertyItemFK.ToString())[0];
+					billedPropertyItem = DTO.BilledPropertyItem_X("SELECT * FROM tbBilledPropertyItem WHERE EntryID = " + BilledPropertyItemFK.ToString())[0];
 				return billedPropertyItem;
 			}
 		}
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (PostingChartFK == null) return null;
 				if (postingChart == null)
-					postingChart = DTO.PostingChart_X("EntryID:eq:" + PostingChartFK.ToString())[0];
+					postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString())[0];
 				return postingChart;
 			}
 		}

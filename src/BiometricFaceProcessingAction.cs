@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (_ProcessingActionProcessingActionFK == null && ProcessingActionFK >= 1)
-					_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("WHERE EntryID=" + ProcessingActionFK.ToString())[0];
+					_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString())[0];
 				
 				return ((ProcessingActionFK >= 1) ? _ProcessingActionProcessingActionFK : null);
 			}

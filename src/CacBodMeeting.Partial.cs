@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 				// This filter starts with "CacMeetingType_X," before "EntryID=". The other lookups
 				// pass only "EntryID=". It loads once and caches while CacMeetingTypeFK has a
 				// value.
-				return CacMeetingTypeFK == null ? null : _CacMeetingTypeCacMeetingTypeFK ?? (_CacMeetingTypeCacMeetingTypeFK = DTO.CacMeetingType_X("CacMeetingType_X,EntryID=" + CacMeetingTypeFK)[0]);
+				return CacMeetingTypeFK == null ? null : _CacMeetingTypeCacMeetingTypeFK ?? (_CacMeetingTypeCacMeetingTypeFK = DTO.CacMeetingType_X("SELECT * FROM tbCacMeetingType WHERE EntryID = " + CacMeetingTypeFK)[0]);
 			}  
 		}
 		/// <summary>

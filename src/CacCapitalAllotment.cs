@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 			get
 			{		
 				return (CacCapitalChangeFK < 1) ? null : _CacCapitalChangeCacCapitalChangeFK ??
-					(_CacCapitalChangeCacCapitalChangeFK = DTO.CacCapitalChange_X("*Web List*TB X*CacCapitalChangeTODP CacCapitalChange.EntryID = " + CacCapitalChangeFK)[0]);
+					(_CacCapitalChangeCacCapitalChangeFK = DTO.CacCapitalChange_X("SELECT * FROM tbCacCapitalChange WHERE EntryID = " + CacCapitalChangeFK)[0]);
 			}
 		}
 		
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 			get
 			{		
 				return (ShareholderFK < 1) ? null : _CustomerShareholderFK ??
-					(_CustomerShareholderFK = DTO.Customer_X("*Web List*TB X*CustomerTODP Customer.EntryID = " + ShareholderFK)[0]);
+					(_CustomerShareholderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ShareholderFK)[0]);
 			}
 		}
 		
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 			get
 			{		
 				return (FiledBy < 1) ? null : _CustomerFiledBy ??
-					(_CustomerFiledBy = DTO.Customer_X("*Web List*TB X*CustomerTODP Customer.EntryID = " + FiledBy)[0]);
+					(_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + FiledBy)[0]);
 			}
 		}
 		
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 			get
 			{		
 				return !ConfirmedBy.HasValue ? null : _NoncorporateConfirmedBy ??
-					(_NoncorporateConfirmedBy = DTO.Noncorporate_X("*Web List*TB X*NoncorporateTODP Noncorporate.EntryID = " + ConfirmedBy)[0]);
+					(_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ConfirmedBy)[0]);
 			}
 		}
 		
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 			get
 			{		
 				return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ??
-					(_BillDetailsBillDetailsFK = DTO.BillDetails_X("*Web List*TB X*BillDetailsTODP BillDetails.EntryID = " + BillDetailsFK)[0]);
+					(_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
 			}
 		}
         #endregion

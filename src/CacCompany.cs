@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CacCompany.2.cs
 		public virtual async System.Threading.Tasks.Task<ICollection<CacAffiliates>> CacAffiliatesCacCompanyFKs(string sqlFilter = "")
 		{
-			return (await DTO.CacAffiliates_X(@"CacCompanyFK=" + this.EntryID.ToString() + sqlFilter));
+			return (await DTO.CacAffiliates_X(@"SELECT * FROM tbCacAffiliates WHERE CacCompanyFK = " + this.EntryID.ToString() + sqlFilter));
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<CacAffiliatesAdded>> CacAffiliatesAddedCacCompanyFKs(string sqlFilter = "")
 		{

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                 // The first lookup result is cached and kept. Changing CacCompanyLienFK afterwards
                 // still returns the lien that was cached first.
                 if (_cacCompanyLienCacCompanyLienFK == null)
-                    _cacCompanyLienCacCompanyLienFK = DTO.CacCompanyLien_X("?EntryID_1=" + this.CacCompanyLienFK)[0];
+                    _cacCompanyLienCacCompanyLienFK = DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID = " + this.CacCompanyLienFK)[0];
                 return _cacCompanyLienCacCompanyLienFK;
             }
         }

@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !CacCompanyFK.HasValue ? null : (_cacCompany = _cacCompany ?? DTO.CacCompany_X(" AND EntryID=" + CacCompanyFK)[0]);
+				return !CacCompanyFK.HasValue ? null : (_cacCompany = _cacCompany ?? DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID = " + CacCompanyFK)[0]);
 			}
 		}
 		#endif

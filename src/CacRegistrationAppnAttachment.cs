@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CacRegistrationAppnFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CacRegistrationAppnAttachmentCacRegistrationAppnFKs")]
-        public virtual CacRegistrationAppn CacRegistrationAppnCacRegistrationAppnFK { get { return (CacRegistrationAppnFK < 1) ? null : _CacRegistrationAppnCacRegistrationAppnFK ?? (_CacRegistrationAppnCacRegistrationAppnFK = DTO.CacRegistrationAppn_X("WHERE tbCacRegistrationAppnAttachment.EntryID = " + CacRegistrationAppnFK.ToString())[0]); } }
+        public virtual CacRegistrationAppn CacRegistrationAppnCacRegistrationAppnFK { get { return (CacRegistrationAppnFK < 1) ? null : _CacRegistrationAppnCacRegistrationAppnFK ?? (_CacRegistrationAppnCacRegistrationAppnFK = DTO.CacRegistrationAppn_X("SELECT * FROM tbCacRegistrationAppn WHERE EntryID = " + CacRegistrationAppnFK.ToString())[0]); } }
         #endif
         private CacRegistrationAppnAttachmentType _CacRegistrationAppnAttachmentTypeAttachmentType;
         #if REPEAT // built in CacRegistrationAppnAttachment.2.cs

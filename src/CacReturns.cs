@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CacCompanyFK")]
         public virtual CacCompany CacCompanyCacCompanyFK
         {
-            get {return (CacCompanyFK >= 1) ? CacCompanyFK_CacCompany  ?? (CacCompanyFK_CacCompany =  DTO.CacCompany_X("?[EntryID=" + CacCompanyFK)[0]): null; }
+            get {return (CacCompanyFK >= 1) ? CacCompanyFK_CacCompany  ?? (CacCompanyFK_CacCompany =  DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE [EntryID = " + CacCompanyFK)[0]): null; }
         }
         [ForeignKey("ReturnsTypeFK")]
         [InverseProperty("CacReturnsReturnsTypeFKs")]
@@ -128,13 +128,13 @@ namespace ErpWeb.Services.Models
         [ForeignKey("RegisteredOffice")]
         public virtual AddressLocation AddressLocationRegisteredOffice
         {
-            get {return (RegisteredOffice >= 1) ? RegisteredOffice_AddressLocation  ?? (RegisteredOffice_AddressLocation =  DTO.AddressLocation_X("?[EntryID=" + RegisteredOffice)[0]): null; }
+            get {return (RegisteredOffice >= 1) ? RegisteredOffice_AddressLocation  ?? (RegisteredOffice_AddressLocation =  DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE [EntryID = " + RegisteredOffice)[0]): null; }
         }
         [InverseProperty("CacReturnsRegistersLocations")]
         [ForeignKey("RegistersLocation")]
         public virtual AddressLocation AddressLocationRegistersLocation
         {
-            get {return (RegistersLocation.HasValue) ? RegistersLocation_AddressLocation  ?? (RegistersLocation_AddressLocation =  DTO.AddressLocation_X("?[EntryID=" + RegistersLocation)[0]): null; }
+            get {return (RegistersLocation.HasValue) ? RegistersLocation_AddressLocation  ?? (RegistersLocation_AddressLocation =  DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE [EntryID = " + RegistersLocation)[0]): null; }
         }
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("CacReturnsBillDetailsFKs")]
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ConfirmedBy")]
         public virtual Noncorporate NoncorporateConfirmedBy
         {
-            get {return (ConfirmedBy.HasValue) ? ConfirmedBy_Noncorporate  ?? (ConfirmedBy_Noncorporate =  DTO.Noncorporate_X("?[EntryID=" + ConfirmedBy)[0]): null; }
+            get {return (ConfirmedBy.HasValue) ? ConfirmedBy_Noncorporate  ?? (ConfirmedBy_Noncorporate =  DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID = " + ConfirmedBy)[0]): null; }
         }
         #endregion
 

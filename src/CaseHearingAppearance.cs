@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models {
         public virtual CaseHearing CaseHearingCaseHearingFK {
             get {                
                 if (CaseHearingFK < 1) return null;
-                return _CaseHearingCaseHearingFK = _CaseHearingCaseHearingFK ?? DTO.CaseHearing_X("|&EntryID=" + CaseHearingFK.ToString())[0];
+                return _CaseHearingCaseHearingFK = _CaseHearingCaseHearingFK ?? DTO.CaseHearing_X("SELECT * FROM tbCaseHearing WHERE EntryID = " + CaseHearingFK.ToString())[0];
             }
         }
         CaseHearing _CaseHearingCaseHearingFK;
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models {
         public virtual Noncorporate NoncorporateAppearance {
             get {                
                 if (Appearance < 1) return null;
-                return _NoncorporateAppearance = _NoncorporateAppearance ?? DTO.Noncorporate_X("|&EntryID=" + Appearance.ToString())[0];
+                return _NoncorporateAppearance = _NoncorporateAppearance ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + Appearance.ToString())[0];
             }
         }
         Noncorporate _NoncorporateAppearance;
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models {
         public virtual AppearanceRole AppearanceRoleAppearanceRoleFK {
             get {                
                 if (AppearanceRoleFK < 1) return null;
-                return _AppearanceRoleAppearanceRoleFK = _AppearanceRoleAppearanceRoleFK ?? DTO.AppearanceRole_X("|&EntryID=" + AppearanceRoleFK.ToString())[0];
+                return _AppearanceRoleAppearanceRoleFK = _AppearanceRoleAppearanceRoleFK ?? DTO.AppearanceRole_X("SELECT * FROM tbAppearanceRole WHERE EntryID = " + AppearanceRoleFK.ToString())[0];
             }
         }
         AppearanceRole _AppearanceRoleAppearanceRoleFK;
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models {
         public virtual Corporate CorporateOrganisationRepresented {
             get {                
                 if (OrganisationRepresented == null) return null;
-                return _CorporateOrganisationRepresented = _CorporateOrganisationRepresented ?? DTO.Corporate_X("|&EntryID=" + OrganisationRepresented.ToString())[0];
+                return _CorporateOrganisationRepresented = _CorporateOrganisationRepresented ?? DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + OrganisationRepresented.ToString())[0];
             }
         }
         Corporate _CorporateOrganisationRepresented;
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models {
         public virtual CaseInvitation CaseInvitationCaseInvitationFK {
             get {                
                 if (CaseInvitationFK == null) return null;
-                return _CaseInvitationCaseInvitationFK = _CaseInvitationCaseInvitationFK ?? DTO.CaseInvitation_X("|&EntryID=" + CaseInvitationFK.ToString())[0];
+                return _CaseInvitationCaseInvitationFK = _CaseInvitationCaseInvitationFK ?? DTO.CaseInvitation_X("SELECT * FROM tbCaseInvitation WHERE EntryID = " + CaseInvitationFK.ToString())[0];
             }
         }
         CaseInvitation _CaseInvitationCaseInvitationFK;

@@ -123,10 +123,10 @@ namespace ErpWeb.Services.Models
     }
 
     [ForeignKey("JudicialCaseFK"), InverseProperty("CaseJudgeJudicialCaseFKs")]
-    public virtual JudicialCase JudicialCaseJudicialCaseFK { get { return JudicialCaseFK < 1 ? null : _judicialCaseFkObject == null ? _judicialCaseFkObject = DTO.JudicialCase_X("WHERE tbJudicialCase.Id = " + JudicialCaseFK.ToString())[0] : _judicialCaseFkObject; } }
+    public virtual JudicialCase JudicialCaseJudicialCaseFK { get { return JudicialCaseFK < 1 ? null : _judicialCaseFkObject == null ? _judicialCaseFkObject = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + JudicialCaseFK.ToString())[0] : _judicialCaseFkObject; } }
 
     [ForeignKey("JudgeFK"), InverseProperty("CaseJudgeJudgeFKs")]
-    public virtual Employee EmployeeJudgeFK { get { return JudgeFK < 1 ? null : _judgeFkObject == null ? _judgeFkObject = DTO.Employee_X("WHERE tbEmployee.Id = " + JudgeFK.ToString())[0] : _judgeFkObject; } }
+    public virtual Employee EmployeeJudgeFK { get { return JudgeFK < 1 ? null : _judgeFkObject == null ? _judgeFkObject = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + JudgeFK.ToString())[0] : _judgeFkObject; } }
 
 
     static string _sysDataSP = "tbCaseJudge_X";

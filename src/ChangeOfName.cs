@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         /// <returns>NoncorporateMaritalProfile</returns>
         public async virtual Task<ICollection<NoncorporateMaritalProfile>> NoncorporateMaritalProfileChangeOfNameFKs(string sqlFilter = "")
         {
-            return DTO.NoncorporateMaritalProfile_X(@" FormerChangeOfNameFK = " + EntryID + sqlFilter) ;
+            return DTO.NoncorporateMaritalProfile_X(@"SELECT * FROM tbNoncorporateMaritalProfile WHERE ChangeOfNameFK = " + EntryID + sqlFilter) ;
         }
         
       /// <summary>

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ChangeOfNameCorporateFK >= 1 ? changeofnamecorporatechangeofnamecorporatefk ?? (changeofnamecorporatechangeofnamecorporatefk = DTO.ChangeOfNameCorporate_X("WHERE X.EntryID=" + ChangeOfNameCorporateFK.ToString())[0]) : null;
+                return ChangeOfNameCorporateFK >= 1 ? changeofnamecorporatechangeofnamecorporatefk ?? (changeofnamecorporatechangeofnamecorporatefk = DTO.ChangeOfNameCorporate_X("SELECT * FROM tbChangeOfNameCorporate WHERE EntryID = " + ChangeOfNameCorporateFK.ToString())[0]) : null;
             }
         }
         private ChangeOfNameCorporateAttachmentType changeofnamecorporateattachmenttypeattachmenttype;

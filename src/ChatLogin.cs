@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models {
 
 		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<GarvaliaQuery>> GarvaliaQueryQueriedBys(string sqlFilter = "") {
-			return await DTO.GarvaliaQuery_X(" ChatLoginQueriedBy = " + EntryID + " " + sqlFilter);
+			return await DTO.GarvaliaQuery_X("SELECT * FROM tbGarvaliaQuery WHERE QueriedBy = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
@@ -196,13 +196,13 @@ namespace ErpWeb.Services.Models {
 
 		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<TripPassengers>> TripPassengersChatLoginFKs(string sqlFilter = "") {
-			return await DTO.TripPassengers_X(" PassengerBy = " + EntryID + " " + sqlFilter);
+			return await DTO.TripPassengers_X("SELECT * FROM tbTripPassengers WHERE ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 
 		#if REPEAT // built in ChatLogin.2.cs
 		public virtual async Task<ICollection<TripTicket>> TripTicketChatLoginFKs(string sqlFilter = "") {
-			return await DTO.TripTicket_X(" TicketIssueBy = " + EntryID + " " + sqlFilter);
+			return await DTO.TripTicket_X("SELECT * FROM tbTripTicket WHERE ChatLoginFK = " + EntryID + " " + sqlFilter);
 		}
 		#endif
 

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CmsClientFK < 1)
                     return null;
                 bool parentExist = _CmsClientCmsClientFK != null;
-                _CmsClientCmsClientFK = parentExist ? _CmsClientCmsClientFK : (DTO.CmsClient_X("WHERE CmsClient.EntryID=" + obj.CmsClientFK)[0]);
+                _CmsClientCmsClientFK = parentExist ? _CmsClientCmsClientFK : (DTO.CmsClient_X("SELECT * FROM tbCmsClient WHERE EntryID = " + obj.CmsClientFK)[0]);
                 return _CmsClientCmsClientFK;
             }
         }

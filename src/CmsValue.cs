@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CmsFileFK == null)
                     return null;
                 bool parentExist = _CmsFileCmsFileFK != null;
-                _CmsFileCmsFileFK = parentExist ? _CmsFileCmsFileFK : (DTO.CmsFile_X("WHERE CmsFile.EntryID=" + obj.CmsFileFK)[0]);
+                _CmsFileCmsFileFK = parentExist ? _CmsFileCmsFileFK : (DTO.CmsFile_X("SELECT * FROM tbCmsFile WHERE EntryID = " + obj.CmsFileFK)[0]);
                 return _CmsFileCmsFileFK;
             }
         }
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CmsSiteFK == null)
                     return null;
                 bool parentExist = _CmsSiteCmsSiteFK != null;
-                _CmsSiteCmsSiteFK = parentExist ? _CmsSiteCmsSiteFK : (DTO.CmsSite_X("WHERE CmsSite.EntryID=" + obj.CmsSiteFK)[0]);
+                _CmsSiteCmsSiteFK = parentExist ? _CmsSiteCmsSiteFK : (DTO.CmsSite_X("SELECT * FROM tbCmsSite WHERE EntryID = " + obj.CmsSiteFK)[0]);
                 return _CmsSiteCmsSiteFK;
             }
         }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CmsClientFK == null)
                     return null;
                 bool parentExist = _CmsClientCmsClientFK != null;
-                _CmsClientCmsClientFK = parentExist ? _CmsClientCmsClientFK : (DTO.CmsClient_X("WHERE CmsClient.EntryID=" + obj.CmsClientFK)[0]);
+                _CmsClientCmsClientFK = parentExist ? _CmsClientCmsClientFK : (DTO.CmsClient_X("SELECT * FROM tbCmsClient WHERE EntryID = " + obj.CmsClientFK)[0]);
                 return _CmsClientCmsClientFK;
             }
         }

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ComplianceVisitFK < 1 ? null : _ComplianceVisitComplianceVisitFK ?? (_ComplianceVisitComplianceVisitFK = DTO.ComplianceVisit_X("ComplianceVisitPK?Id=" + ComplianceVisitFK.ToString())[0]));
+                return (ComplianceVisitFK < 1 ? null : _ComplianceVisitComplianceVisitFK ?? (_ComplianceVisitComplianceVisitFK = DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID = " + ComplianceVisitFK.ToString())[0]));
             }
         }
 

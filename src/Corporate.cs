@@ -130,9 +130,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.Births_X(" entryID IN ( SELECT HospitalFK FROM Births WHERE " + sqlFilter + " )");
+                return DTO.Births_X("SELECT * FROM tbBirths WHERE Hospital = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.Births_X(" entryID IN ( SELECT HospitalFK FROM Births WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.Births_X("SELECT * FROM tbBirths WHERE Hospital = " + this.EntryID.ToString());
 
         }
 
@@ -140,9 +140,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CacCompany_X(" entryID IN ( SELECT CorporateFK FROM CacCompany WHERE " + sqlFilter + " )");
+                return DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CacCompany_X(" entryID IN ( SELECT CorporateFK FROM CacCompany WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -150,9 +150,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CaseHearingAppearance_X(" entryID IN ( SELECT OrganisationRepresented FROM CaseHearingAppearance WHERE " + sqlFilter + " )");
+                return DTO.CaseHearingAppearance_X("SELECT * FROM tbCaseHearingAppearance WHERE OrganisationRepresented = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CaseHearingAppearance_X(" entryID IN ( SELECT OrganisationRepresented FROM CaseHearingAppearance WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CaseHearingAppearance_X("SELECT * FROM tbCaseHearingAppearance WHERE OrganisationRepresented = " + this.EntryID.ToString());
 
         }
 
@@ -160,9 +160,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.Corporate_X(" entryID IN ( SELECT ParentFK FROM Corporate WHERE " + sqlFilter + " )");
+                return DTO.Corporate_X("SELECT * FROM tbCorporate WHERE ParentFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.Corporate_X(" entryID IN ( SELECT ParentFK FROM Corporate WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.Corporate_X("SELECT * FROM tbCorporate WHERE ParentFK = " + this.EntryID.ToString());
 
         }
 
@@ -170,9 +170,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CorporateAttachment_X(" entryID IN ( SELECT CorporateFK FROM CorporateAttachment WHERE " + sqlFilter + " )");
+                return DTO.CorporateAttachment_X("SELECT * FROM tbCorporateAttachment WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CorporateAttachment_X(" entryID IN ( SELECT CorporateFK FROM CorporateAttachment WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CorporateAttachment_X("SELECT * FROM tbCorporateAttachment WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -180,9 +180,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CorporateFinancial_X(" entryID IN ( SELECT CorporateFK FROM CorporateFinancial WHERE " + sqlFilter + " )");
+                return DTO.CorporateFinancial_X("SELECT * FROM tbCorporateFinancial WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CorporateFinancial_X(" entryID IN ( SELECT CorporateFK FROM CorporateFinancial WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CorporateFinancial_X("SELECT * FROM tbCorporateFinancial WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -190,9 +190,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CorporateGroupMembers_X(" entryID IN ( SELECT CorporateFK FROM CorporateGroupMembers WHERE " + sqlFilter + " )");
+                return DTO.CorporateGroupMembers_X("SELECT * FROM tbCorporateGroupMembers WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CorporateGroupMembers_X(" entryID IN ( SELECT CorporateFK FROM CorporateGroupMembers WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CorporateGroupMembers_X("SELECT * FROM tbCorporateGroupMembers WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -220,9 +220,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CorporateIndustryClassification_X(" entryID IN ( SELECT CorporateFK FROM CorporateIndustryClassification WHERE " + sqlFilter + " )");
+                return DTO.CorporateIndustryClassification_X("SELECT * FROM tbCorporateIndustryClassification WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CorporateIndustryClassification_X(" entryID IN ( SELECT CorporateFK FROM CorporateIndustryClassification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CorporateIndustryClassification_X("SELECT * FROM tbCorporateIndustryClassification WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -230,9 +230,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CorporateLink_X(" entryID IN ( SELECT CorporateFK FROM CorporateLink WHERE " + sqlFilter + " )");
+                return DTO.CorporateLink_X("SELECT * FROM tbCorporateLink WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CorporateLink_X(" entryID IN ( SELECT CorporateFK FROM CorporateLink WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CorporateLink_X("SELECT * FROM tbCorporateLink WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -240,9 +240,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CorporateLocation_X(" entryID IN ( SELECT CorporateFK FROM CorporateLocation WHERE " + sqlFilter + " )");
+                return DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CorporateLocation_X(" entryID IN ( SELECT CorporateFK FROM CorporateLocation WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -250,9 +250,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CorporateOfficers_X(" entryID IN ( SELECT CorporateFK FROM CorporateOfficers WHERE " + sqlFilter + " )");
+                return DTO.CorporateOfficers_X("SELECT * FROM tbCorporateOfficers WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CorporateOfficers_X(" entryID IN ( SELECT CorporateFK FROM CorporateOfficers WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CorporateOfficers_X("SELECT * FROM tbCorporateOfficers WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -260,9 +260,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CorporateShareholders_X(" entryID IN ( SELECT CorporateFK FROM CorporateShareholders WHERE " + sqlFilter + " )");
+                return DTO.CorporateShareholders_X("SELECT * FROM tbCorporateShareholders WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CorporateShareholders_X(" entryID IN ( SELECT CorporateFK FROM CorporateShareholders WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CorporateShareholders_X("SELECT * FROM tbCorporateShareholders WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -270,9 +270,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CorporateStaffing_X(" entryID IN ( SELECT CorporateFK FROM CorporateStaffing WHERE " + sqlFilter + " )");
+                return DTO.CorporateStaffing_X("SELECT * FROM tbCorporateStaffing WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CorporateStaffing_X(" entryID IN ( SELECT CorporateFK FROM CorporateStaffing WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CorporateStaffing_X("SELECT * FROM tbCorporateStaffing WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -280,9 +280,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CorporateTag_X(" entryID IN ( SELECT CorporateFK FROM CorporateTag WHERE " + sqlFilter + " )");
+                return DTO.CorporateTag_X("SELECT * FROM tbCorporateTag WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CorporateTag_X(" entryID IN ( SELECT CorporateFK FROM CorporateTag WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CorporateTag_X("SELECT * FROM tbCorporateTag WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -290,9 +290,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CorporateTaxClassification_X(" entryID IN ( SELECT CorporateFK FROM CorporateTaxClassification WHERE " + sqlFilter + " )");
+                return DTO.CorporateTaxClassification_X("SELECT * FROM tbCorporateTaxClassification WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CorporateTaxClassification_X(" entryID IN ( SELECT CorporateFK FROM CorporateTaxClassification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CorporateTaxClassification_X("SELECT * FROM tbCorporateTaxClassification WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -300,9 +300,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CourseRegistration_X(" entryID IN ( SELECT CorporateFK FROM CourseRegistration WHERE " + sqlFilter + " )");
+                return DTO.CourseRegistration_X("SELECT * FROM tbCourseRegistration WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CourseRegistration_X(" entryID IN ( SELECT CorporateFK FROM CourseRegistration WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CourseRegistration_X("SELECT * FROM tbCourseRegistration WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -310,9 +310,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.Court_X(" entryID IN ( SELECT CorporateFK FROM Court WHERE " + sqlFilter + " )");
+                return DTO.Court_X("SELECT * FROM tbCourt WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.Court_X(" entryID IN ( SELECT CorporateFK FROM Court WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.Court_X("SELECT * FROM tbCourt WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -320,9 +320,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CrimeReporting_X(" entryID IN ( SELECT PoliceStationReportedTo FROM CrimeReporting WHERE " + sqlFilter + " )");
+                return DTO.CrimeReporting_X("SELECT * FROM tbCrimeReporting WHERE PoliceStationReportedTo = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CrimeReporting_X(" entryID IN ( SELECT PoliceStationReportedTo FROM CrimeReporting WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CrimeReporting_X("SELECT * FROM tbCrimeReporting WHERE PoliceStationReportedTo = " + this.EntryID.ToString());
 
         }
 
@@ -330,9 +330,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.Customer_X(" entryID IN ( SELECT CorporateFK FROM Customer WHERE " + sqlFilter + " )");
+                return DTO.Customer_X("SELECT * FROM tbCustomer WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.Customer_X(" entryID IN ( SELECT CorporateFK FROM Customer WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.Customer_X("SELECT * FROM tbCustomer WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -340,9 +340,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.CustomerIdentification_X(" entryID IN ( SELECT CorporateFK FROM CustomerIdentification WHERE " + sqlFilter + " )");
+                return DTO.CustomerIdentification_X("SELECT * FROM tbCustomerIdentification WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.CustomerIdentification_X(" entryID IN ( SELECT CorporateFK FROM CustomerIdentification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.CustomerIdentification_X("SELECT * FROM tbCustomerIdentification WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -350,9 +350,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.Deaths_X(" entryID IN ( SELECT HospitalFK FROM Deaths WHERE " + sqlFilter + " )");
+                return DTO.Deaths_X("SELECT * FROM tbDeaths WHERE Hospital = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.Deaths_X(" entryID IN ( SELECT HospitalFK FROM Deaths WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.Deaths_X("SELECT * FROM tbDeaths WHERE Hospital = " + this.EntryID.ToString());
 
         }
 
@@ -360,9 +360,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.Department_X(" entryID IN ( SELECT CorporateFK FROM Department WHERE " + sqlFilter + " )");
+                return DTO.Department_X("SELECT * FROM tbDepartment WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.Department_X(" entryID IN ( SELECT CorporateFK FROM Department WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.Department_X("SELECT * FROM tbDepartment WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -370,9 +370,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.DrivingLicense_X(" entryID IN ( SELECT DrivingSchoolFK FROM DrivingLicense WHERE " + sqlFilter + " )");
+                return DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE DrivingSchoolFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.DrivingLicense_X(" entryID IN ( SELECT DrivingSchoolFK FROM DrivingLicense WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE DrivingSchoolFK = " + this.EntryID.ToString());
 
         }
 
@@ -380,9 +380,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.DrivingLicenseAppn_X(" entryID IN ( SELECT DrivingSchoolFK FROM DrivingLicenseAppn WHERE " + sqlFilter + " )");
+                return DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE DrivingSchoolFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.DrivingLicenseAppn_X(" entryID IN ( SELECT DrivingSchoolFK FROM DrivingLicenseAppn WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE DrivingSchoolFK = " + this.EntryID.ToString());
 
         }
 
@@ -390,9 +390,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.DuplicatedCorporate_X(" entryID IN ( SELECT DuplicatedCorporateNameFK FROM DuplicatedCorporate WHERE " + sqlFilter + " )");
+                return DTO.DuplicatedCorporate_X("SELECT * FROM tbDuplicatedCorporate WHERE DuplicatedCorporateNameFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.DuplicatedCorporate_X(" entryID IN ( SELECT DuplicatedCorporateNameFK FROM DuplicatedCorporate WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.DuplicatedCorporate_X("SELECT * FROM tbDuplicatedCorporate WHERE DuplicatedCorporateNameFK = " + this.EntryID.ToString());
 
         }
 
@@ -400,9 +400,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.DuplicatedCorporate_X(" entryID IN ( SELECT CorrectedCorporateNameFK FROM DuplicatedCorporate WHERE " + sqlFilter + " )");
+                return DTO.DuplicatedCorporate_X("SELECT * FROM tbDuplicatedCorporate WHERE CorrectedCorporateNameFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.DuplicatedCorporate_X(" entryID IN ( SELECT CorrectedCorporateNameFK FROM DuplicatedCorporate WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.DuplicatedCorporate_X("SELECT * FROM tbDuplicatedCorporate WHERE CorrectedCorporateNameFK = " + this.EntryID.ToString());
 
         }
 
@@ -410,9 +410,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.Employee_X(" entryID IN ( SELECT EmployerFK FROM Employee WHERE " + sqlFilter + " )");
+                return DTO.Employee_X("SELECT * FROM tbEmployee WHERE EmployerFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.Employee_X(" entryID IN ( SELECT EmployerFK FROM Employee WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.Employee_X("SELECT * FROM tbEmployee WHERE EmployerFK = " + this.EntryID.ToString());
 
         }
 
@@ -420,9 +420,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.EmployeePencom_X(" entryID IN ( SELECT PencomManagerFK FROM EmployeePencom WHERE " + sqlFilter + " )");
+                return DTO.EmployeePencom_X("SELECT * FROM tbEmployeePencom WHERE PencomManagerFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.EmployeePencom_X(" entryID IN ( SELECT PencomManagerFK FROM EmployeePencom WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.EmployeePencom_X("SELECT * FROM tbEmployeePencom WHERE PencomManagerFK = " + this.EntryID.ToString());
 
         }
 
@@ -430,9 +430,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.EmployeePreviousWorkHistory_X(" entryID IN ( SELECT Company FROM EmployeePreviousWorkHistory WHERE " + sqlFilter + " )");
+                return DTO.EmployeePreviousWorkHistory_X("SELECT * FROM tbEmployeePreviousWorkHistory WHERE Company = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.EmployeePreviousWorkHistory_X(" entryID IN ( SELECT Company FROM EmployeePreviousWorkHistory WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.EmployeePreviousWorkHistory_X("SELECT * FROM tbEmployeePreviousWorkHistory WHERE Company = " + this.EntryID.ToString());
 
         }
 
@@ -440,9 +440,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.EngineType_X(" entryID IN ( SELECT BuiltBy FROM EngineType WHERE " + sqlFilter + " )");
+                return DTO.EngineType_X("SELECT * FROM tbEngineType WHERE BuiltBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.EngineType_X(" entryID IN ( SELECT BuiltBy FROM EngineType WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.EngineType_X("SELECT * FROM tbEngineType WHERE BuiltBy = " + this.EntryID.ToString());
 
         }
 
@@ -450,9 +450,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.FuelSupplier_X(" entryID IN ( SELECT CorporateFK FROM FuelSupplier WHERE " + sqlFilter + " )");
+                return DTO.FuelSupplier_X("SELECT * FROM tbFuelSupplier WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.FuelSupplier_X(" entryID IN ( SELECT CorporateFK FROM FuelSupplier WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.FuelSupplier_X("SELECT * FROM tbFuelSupplier WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -460,9 +460,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.Hospital_X(" entryID IN ( SELECT CorporateFK FROM Hospital WHERE " + sqlFilter + " )");
+                return DTO.Hospital_X("SELECT * FROM Hospital WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.Hospital_X(" entryID IN ( SELECT CorporateFK FROM Hospital WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.Hospital_X("SELECT * FROM Hospital WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -470,9 +470,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.HotelRating_X(" entryID IN ( SELECT RatedBy FROM HotelRating WHERE " + sqlFilter + " )");
+                return DTO.HotelRating_X("SELECT * FROM tbHotelRating WHERE RatedBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.HotelRating_X(" entryID IN ( SELECT RatedBy FROM HotelRating WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.HotelRating_X("SELECT * FROM tbHotelRating WHERE RatedBy = " + this.EntryID.ToString());
 
         }
 
@@ -480,9 +480,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.JobAirfare_X(" entryID IN ( SELECT AirlineFK FROM JobAirfare WHERE " + sqlFilter + " )");
+                return DTO.JobAirfare_X("SELECT * FROM tbJobAirfare WHERE AirlineFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.JobAirfare_X(" entryID IN ( SELECT AirlineFK FROM JobAirfare WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.JobAirfare_X("SELECT * FROM tbJobAirfare WHERE AirlineFK = " + this.EntryID.ToString());
 
         }
 
@@ -490,9 +490,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.JobHotelStay_X(" entryID IN ( SELECT HotelFK FROM JobHotelStay WHERE " + sqlFilter + " )");
+                return DTO.JobHotelStay_X("SELECT * FROM tbJobHotelStay WHERE HotelFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.JobHotelStay_X(" entryID IN ( SELECT HotelFK FROM JobHotelStay WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.JobHotelStay_X("SELECT * FROM tbJobHotelStay WHERE HotelFK = " + this.EntryID.ToString());
 
         }
 
@@ -500,9 +500,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.JobMedical_X(" entryID IN ( SELECT Hospital FROM JobMedical WHERE " + sqlFilter + " )");
+                return DTO.JobMedical_X("SELECT * FROM tbJobMedical WHERE Hospital = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.JobMedical_X(" entryID IN ( SELECT Hospital FROM JobMedical WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.JobMedical_X("SELECT * FROM tbJobMedical WHERE Hospital = " + this.EntryID.ToString());
 
         }
 
@@ -510,9 +510,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.MeetingParticipant_X(" entryID IN ( SELECT EmployerFK FROM MeetingParticipant WHERE " + sqlFilter + " )");
+                return DTO.MeetingParticipant_X("SELECT * FROM tbMeetingParticipant WHERE EmployerFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.MeetingParticipant_X(" entryID IN ( SELECT EmployerFK FROM MeetingParticipant WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.MeetingParticipant_X("SELECT * FROM tbMeetingParticipant WHERE EmployerFK = " + this.EntryID.ToString());
 
         }
 
@@ -520,9 +520,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.MembershipCorporate_X(" entryID IN ( SELECT MemberCorporateFK FROM MembershipCorporate WHERE " + sqlFilter + " )");
+                return DTO.MembershipCorporate_X("SELECT * FROM tbMembershipCorporate WHERE MemberCorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.MembershipCorporate_X(" entryID IN ( SELECT MemberCorporateFK FROM MembershipCorporate WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.MembershipCorporate_X("SELECT * FROM tbMembershipCorporate WHERE MemberCorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -530,9 +530,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.MembershipCorporate_X(" entryID IN ( SELECT AssociationFK FROM MembershipCorporate WHERE " + sqlFilter + " )");
+                return DTO.MembershipCorporate_X("SELECT * FROM tbMembershipCorporate WHERE AssociationFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.MembershipCorporate_X(" entryID IN ( SELECT AssociationFK FROM MembershipCorporate WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.MembershipCorporate_X("SELECT * FROM tbMembershipCorporate WHERE AssociationFK = " + this.EntryID.ToString());
 
         }
 
@@ -540,9 +540,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.MembershipNoncorporate_X(" entryID IN ( SELECT AssociationFK FROM MembershipNoncorporate WHERE " + sqlFilter + " )");
+                return DTO.MembershipNoncorporate_X("SELECT * FROM tbMembershipNoncorporate WHERE AssociationFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.MembershipNoncorporate_X(" entryID IN ( SELECT AssociationFK FROM MembershipNoncorporate WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.MembershipNoncorporate_X("SELECT * FROM tbMembershipNoncorporate WHERE AssociationFK = " + this.EntryID.ToString());
 
         }
 
@@ -550,9 +550,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.NoncorporateIdentification_X(" entryID IN ( SELECT IssuedBy FROM NoncorporateIdentification WHERE " + sqlFilter + " )");
+                return DTO.NoncorporateIdentification_X("SELECT * FROM tbNoncorporateIdentification WHERE IssuedBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.NoncorporateIdentification_X(" entryID IN ( SELECT IssuedBy FROM NoncorporateIdentification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.NoncorporateIdentification_X("SELECT * FROM tbNoncorporateIdentification WHERE IssuedBy = " + this.EntryID.ToString());
 
         }
 
@@ -560,9 +560,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.NoncorporateQualification_X(" entryID IN ( SELECT Institution FROM NoncorporateQualification WHERE " + sqlFilter + " )");
+                return DTO.NoncorporateQualification_X("SELECT * FROM tbNoncorporateQualification WHERE Institution = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.NoncorporateQualification_X(" entryID IN ( SELECT Institution FROM NoncorporateQualification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.NoncorporateQualification_X("SELECT * FROM tbNoncorporateQualification WHERE Institution = " + this.EntryID.ToString());
 
         }
 
@@ -570,9 +570,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.NoncorporateWorkHistory_X(" entryID IN ( SELECT Company FROM NoncorporateWorkHistory WHERE " + sqlFilter + " )");
+                return DTO.NoncorporateWorkHistory_X("SELECT * FROM tbNoncorporateWorkHistory WHERE Company = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.NoncorporateWorkHistory_X(" entryID IN ( SELECT Company FROM NoncorporateWorkHistory WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.NoncorporateWorkHistory_X("SELECT * FROM tbNoncorporateWorkHistory WHERE Company = " + this.EntryID.ToString());
 
         }
 
@@ -580,9 +580,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.PatientProfile_X(" entryID IN ( SELECT LaboratoryFK FROM PatientProfile WHERE " + sqlFilter + " )");
+                return DTO.PatientProfile_X("SELECT * FROM tbPatientProfile WHERE LaboratoryFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.PatientProfile_X(" entryID IN ( SELECT LaboratoryFK FROM PatientProfile WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.PatientProfile_X("SELECT * FROM tbPatientProfile WHERE LaboratoryFK = " + this.EntryID.ToString());
 
         }
 
@@ -590,9 +590,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.Qualification_X(" entryID IN ( SELECT Institution FROM Qualification WHERE " + sqlFilter + " )");
+                return DTO.Qualification_X("SELECT * FROM tbQualification WHERE Institution = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.Qualification_X(" entryID IN ( SELECT Institution FROM Qualification WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.Qualification_X("SELECT * FROM tbQualification WHERE Institution = " + this.EntryID.ToString());
 
         }
 
@@ -600,9 +600,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.SchoolAccreditation_X(" entryID IN ( SELECT AccreditedBy FROM SchoolAccreditation WHERE " + sqlFilter + " )");
+                return DTO.SchoolAccreditation_X("SELECT * FROM tbSchoolAccreditation WHERE AccreditedBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.SchoolAccreditation_X(" entryID IN ( SELECT AccreditedBy FROM SchoolAccreditation WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.SchoolAccreditation_X("SELECT * FROM tbSchoolAccreditation WHERE AccreditedBy = " + this.EntryID.ToString());
 
         }
 
@@ -610,9 +610,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.SchoolAdmissions_X(" entryID IN ( SELECT School FROM SchoolAdmissions WHERE " + sqlFilter + " )");
+                return DTO.SchoolAdmissions_X("SELECT * FROM tbSchoolAdmissions WHERE School = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.SchoolAdmissions_X(" entryID IN ( SELECT School FROM SchoolAdmissions WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.SchoolAdmissions_X("SELECT * FROM tbSchoolAdmissions WHERE School = " + this.EntryID.ToString());
 
         }
 
@@ -620,9 +620,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.StockShares_X(" entryID IN ( SELECT QuotedCompany FROM StockShares WHERE " + sqlFilter + " )");
+                return DTO.StockShares_X("SELECT * FROM tbStockShares WHERE QuotedCompany = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.StockShares_X(" entryID IN ( SELECT QuotedCompany FROM StockShares WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.StockShares_X("SELECT * FROM tbStockShares WHERE QuotedCompany = " + this.EntryID.ToString());
 
         }
 
@@ -630,9 +630,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.StockShares_X(" entryID IN ( SELECT ExchangeFK FROM StockShares WHERE " + sqlFilter + " )");
+                return DTO.StockShares_X("SELECT * FROM tbStockShares WHERE ExchangeFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.StockShares_X(" entryID IN ( SELECT ExchangeFK FROM StockShares WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.StockShares_X("SELECT * FROM tbStockShares WHERE ExchangeFK = " + this.EntryID.ToString());
 
         }
 
@@ -640,9 +640,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.StockSharesHolding_X(" entryID IN ( SELECT StockBrokerFK FROM StockSharesHolding WHERE " + sqlFilter + " )");
+                return DTO.StockSharesHolding_X("SELECT * FROM tbStockSharesHolding WHERE StockBrokerFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.StockSharesHolding_X(" entryID IN ( SELECT StockBrokerFK FROM StockSharesHolding WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.StockSharesHolding_X("SELECT * FROM tbStockSharesHolding WHERE StockBrokerFK = " + this.EntryID.ToString());
 
         }
 
@@ -650,9 +650,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.StockSharesHolding_X(" entryID IN ( SELECT ExchangeFK FROM StockSharesHolding WHERE " + sqlFilter + " )");
+                return DTO.StockSharesHolding_X("SELECT * FROM tbStockSharesHolding WHERE ExchangeFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.StockSharesHolding_X(" entryID IN ( SELECT ExchangeFK FROM StockSharesHolding WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.StockSharesHolding_X("SELECT * FROM tbStockSharesHolding WHERE ExchangeFK = " + this.EntryID.ToString());
 
         }
 
@@ -660,9 +660,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.StockSharesRegistrar_X(" entryID IN ( SELECT RegistrarFK FROM StockSharesRegistrar WHERE " + sqlFilter + " )");
+                return DTO.StockSharesRegistrar_X("SELECT * FROM tbStockSharesRegistrar WHERE RegistrarFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.StockSharesRegistrar_X(" entryID IN ( SELECT RegistrarFK FROM StockSharesRegistrar WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.StockSharesRegistrar_X("SELECT * FROM tbStockSharesRegistrar WHERE RegistrarFK = " + this.EntryID.ToString());
 
         }
 
@@ -670,9 +670,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.TaxAuthority_X(" entryID IN ( SELECT CorporateFK FROM TaxAuthority WHERE " + sqlFilter + " )");
+                return DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE CorporateFK = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.TaxAuthority_X(" entryID IN ( SELECT CorporateFK FROM TaxAuthority WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE CorporateFK = " + this.EntryID.ToString());
 
         }
 
@@ -685,9 +685,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.VehicleInsurance_X(" entryID IN ( SELECT InsuranceCompany FROM VehicleInsurance WHERE " + sqlFilter + " )");
+                return DTO.VehicleInsurance_X("SELECT * FROM tbVehicleInsurance WHERE InsuranceCompany = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.VehicleInsurance_X(" entryID IN ( SELECT InsuranceCompany FROM VehicleInsurance WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.VehicleInsurance_X("SELECT * FROM tbVehicleInsurance WHERE InsuranceCompany = " + this.EntryID.ToString());
 
         }
 
@@ -695,9 +695,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.VehicleLicense_X(" entryID IN ( SELECT IssuedBy FROM VehicleLicense WHERE " + sqlFilter + " )");
+                return DTO.VehicleLicense_X("SELECT * FROM tbVehicleLicense WHERE IssuedBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.VehicleLicense_X(" entryID IN ( SELECT IssuedBy FROM VehicleLicense WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.VehicleLicense_X("SELECT * FROM tbVehicleLicense WHERE IssuedBy = " + this.EntryID.ToString());
 
         }
 
@@ -705,9 +705,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.VehiclePlateNumber_X(" entryID IN ( SELECT IssuedBy FROM VehiclePlateNumber WHERE " + sqlFilter + " )");
+                return DTO.VehiclePlateNumber_X("SELECT * FROM tbVehiclePlateNumber WHERE IssuedBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.VehiclePlateNumber_X(" entryID IN ( SELECT IssuedBy FROM VehiclePlateNumber WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.VehiclePlateNumber_X("SELECT * FROM tbVehiclePlateNumber WHERE IssuedBy = " + this.EntryID.ToString());
 
         }
 
@@ -715,9 +715,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.VehicleRoadWorthiness_X(" entryID IN ( SELECT IssuedBy FROM VehicleRoadWorthiness WHERE " + sqlFilter + " )");
+                return DTO.VehicleRoadWorthiness_X("SELECT * FROM tbVehicleRoadWorthiness WHERE IssuedBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.VehicleRoadWorthiness_X(" entryID IN ( SELECT IssuedBy FROM VehicleRoadWorthiness WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.VehicleRoadWorthiness_X("SELECT * FROM tbVehicleRoadWorthiness WHERE IssuedBy = " + this.EntryID.ToString());
 
         }
 
@@ -725,9 +725,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.Vessel_X(" entryID IN ( SELECT BuiltBy FROM Vessel WHERE " + sqlFilter + " )");
+                return DTO.Vessel_X("SELECT * FROM tbVessel WHERE BuiltBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.Vessel_X(" entryID IN ( SELECT BuiltBy FROM Vessel WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.Vessel_X("SELECT * FROM tbVessel WHERE BuiltBy = " + this.EntryID.ToString());
 
         }
 
@@ -735,9 +735,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.VesselInsurance_X(" entryID IN ( SELECT InsuranceCompany FROM VesselInsurance WHERE " + sqlFilter + " )");
+                return DTO.VesselInsurance_X("SELECT * FROM tbVesselInsurance WHERE InsuranceCompany = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.VesselInsurance_X(" entryID IN ( SELECT InsuranceCompany FROM VesselInsurance WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.VesselInsurance_X("SELECT * FROM tbVesselInsurance WHERE InsuranceCompany = " + this.EntryID.ToString());
 
         }
 
@@ -745,9 +745,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.VisitorFeedback_X(" entryID IN ( SELECT VisitedMda FROM VisitorFeedback WHERE " + sqlFilter + " )");
+                return DTO.VisitorFeedback_X("SELECT * FROM tbVisitorFeedback WHERE VisitedMda = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.VisitorFeedback_X(" entryID IN ( SELECT VisitedMda FROM VisitorFeedback WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.VisitorFeedback_X("SELECT * FROM tbVisitorFeedback WHERE VisitedMda = " + this.EntryID.ToString());
 
         }
 
@@ -755,9 +755,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.Wedding_X(" entryID IN ( SELECT Registry FROM Wedding WHERE " + sqlFilter + " )");
+                return DTO.Wedding_X("SELECT * FROM tbWedding WHERE Registry = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.Wedding_X(" entryID IN ( SELECT Registry FROM Wedding WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.Wedding_X("SELECT * FROM tbWedding WHERE Registry = " + this.EntryID.ToString());
 
         }
 
@@ -765,9 +765,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.WhtOnDividend_X(" entryID IN ( SELECT DividendDeclaredBy FROM WhtOnDividend WHERE " + sqlFilter + " )");
+                return DTO.WhtOnDividend_X("SELECT * FROM tbWhtOnDividend WHERE DividendDeclaredBy = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.WhtOnDividend_X(" entryID IN ( SELECT DividendDeclaredBy FROM WhtOnDividend WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.WhtOnDividend_X("SELECT * FROM tbWhtOnDividend WHERE DividendDeclaredBy = " + this.EntryID.ToString());
 
         }
 
@@ -775,9 +775,9 @@ namespace ErpWeb.Services.Models
         {
             if (!String.IsNullOrEmpty(sqlFilter))
             {
-                return DTO.WhtOnDividend_X(" entryID IN ( SELECT Registrar FROM WhtOnDividend WHERE " + sqlFilter + " )");
+                return DTO.WhtOnDividend_X("SELECT * FROM tbWhtOnDividend WHERE Registrar = " + this.EntryID.ToString() + " AND " + sqlFilter);
             }
-            return DTO.WhtOnDividend_X(" entryID IN ( SELECT Registrar FROM WhtOnDividend WHERE CorporateFK = " + this.EntryID.ToString() + " ) ");
+            return DTO.WhtOnDividend_X("SELECT * FROM tbWhtOnDividend WHERE Registrar = " + this.EntryID.ToString());
 
         }
 

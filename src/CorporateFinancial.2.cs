@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CorporateFK < 1 ? null : _CorporateCorporateFK != null ? _CorporateCorporateFK : _CorporateCorporateFK = DTO.Corporate_X("WHERE [Corporate].[EntryID] = " + CorporateFK.ToString())[0];
+				return CorporateFK < 1 ? null : _CorporateCorporateFK != null ? _CorporateCorporateFK : _CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE [EntryID] = " + CorporateFK.ToString())[0];
 			}
 		}
 		#endif

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (CorporateFK >= 1) {
 					return corporate == null
-						? (corporate = DTO.Corporate_X("Where _Corporate.EntryID = " + CorporateFK.ToString())[0])
+						? (corporate = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK.ToString())[0])
 						: corporate;
 				}
 				return null;

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 if (CorporateFK < 1) return null;
                 if (CorporateCorporateFKValue == null)
                 {
-                    CorporateCorporateFKValue = DTO.Corporate_X("@entryID_1=" + CorporateFK)[0];
+                    CorporateCorporateFKValue = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK)[0];
                 }
                 return CorporateCorporateFKValue;
             }
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
                 if (TaxClassificationFK < 1) return null;
                 if (TaxClassificationTaxClassificationFKValue == null)
                 {
-                    TaxClassificationTaxClassificationFKValue = DTO.TaxClassification_X("@entryID_1=" + TaxClassificationFK)[0];
+                    TaxClassificationTaxClassificationFKValue = DTO.TaxClassification_X("SELECT * FROM tbTaxClassification WHERE EntryID = " + TaxClassificationFK)[0];
                 }
                 return TaxClassificationTaxClassificationFKValue;
             }
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 if (TaxAuthorityFK < 1) return null;
                 if (TaxAuthorityTaxAuthorityFKValue == null)
                 {
-                    TaxAuthorityTaxAuthorityFKValue = DTO.TaxAuthority_X("@entryID_1=" + TaxAuthorityFK)[0];
+                    TaxAuthorityTaxAuthorityFKValue = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID = " + TaxAuthorityFK)[0];
                 }
                 return TaxAuthorityTaxAuthorityFKValue;
             }

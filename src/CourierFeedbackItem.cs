@@ -99,7 +99,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierFeedbackItemUpdatedOn =
 
 		public virtual async Task<ICollection<CourierCustomerFeedback>> CourierCustomerFeedbackCourierFeedbackItemFKs(string sqlFilter="")
 		{
-			return DTO.CourierCustomerFeedback_X(" tbCourierCustomerFeedbackCourierFeedbackItemFK = " + this.EntryID + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : " And " + sqlFilter));
+			return DTO.CourierCustomerFeedback_X("SELECT * FROM tbCourierCustomerFeedback WHERE CourierFeedbackItemFK = " + this.EntryID + "" + (string.IsNullOrEmpty(sqlFilter) ? "" : " And " + sqlFilter));
 		}
 
 		/// <summary>

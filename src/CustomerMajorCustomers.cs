@@ -110,21 +110,21 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CustomerMajorCustomersCustomerFKs")]
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : 
-            _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("?Customer.EntryID=" + CustomerFK.ToString())[0]);
+            _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]);
 
         Customer _CustomerCustomerFK;
 
         [InverseProperty("CustomerMajorCustomersMajorCustomerFKs")]
         [ForeignKey("MajorCustomerFK")]
         public virtual Customer CustomerMajorCustomerFK => MajorCustomerFK < 1 ? null : 
-            _CustomerMajorCustomerFK ?? (_CustomerMajorCustomerFK = DTO.Customer_X("?Customer.EntryID=" + MajorCustomerFK.ToString())[0]);
+            _CustomerMajorCustomerFK ?? (_CustomerMajorCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + MajorCustomerFK.ToString())[0]);
 
         Customer _CustomerMajorCustomerFK;
 
         [InverseProperty("CustomerMajorCustomersActivityFKs")]
         [ForeignKey("ActivityFK")]
         public virtual LicensedActivityType LicensedActivityTypeActivityFK => ActivityFK == null ? null : 
-            _LicensedActivityTypeActivityFK ?? (_LicensedActivityTypeActivityFK = DTO.LicensedActivityType_X("?CustomerActivityType.EntryID=" + ActivityFK.ToString())[0]);
+            _LicensedActivityTypeActivityFK ?? (_LicensedActivityTypeActivityFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID = " + ActivityFK.ToString())[0]);
 
         LicensedActivityType _LicensedActivityTypeActivityFK;
         #endregion

@@ -131,7 +131,7 @@ public string ToStringJson(bool withParents = true) {
 				// A CustomerFK below 1 returns null without a lookup. Otherwise the first returned
 				// row is cached in _customerCustomerFK, so later reads don't query again even if
 				// CustomerFK changes.
-				return CustomerFK < 1 ? null : _customerCustomerFK ?? ( _customerCustomerFK = DTO.Customer_X("?fullobject=1&entryID=" + CustomerFK.ToString())[0]);
+				return CustomerFK < 1 ? null : _customerCustomerFK ?? ( _customerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]);
 			}
 		}
 

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X(" CourierCustomerID = " + CourierCustomerFK)[0]));
+                return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK)[0]));
             }
         }
         private CourierCustomer _CourierCustomerCourierCustomerFK;
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DateRequestedFK < 1 ? null : _ProcessorDateqDateRequestedFK ?? (_ProcessorDateqDateRequestedFK = DTO.ProcessorDateq_X(" ProcessorDateqID = " + DateRequestedFK)[0]));
+                return (DateRequestedFK < 1 ? null : _ProcessorDateqDateRequestedFK ?? (_ProcessorDateqDateRequestedFK = DTO.ProcessorDateq_X("SELECT * FROM tbProcessorDateq WHERE EntryID = " + DateRequestedFK)[0]));
             }
         }
         private ProcessorDateq _ProcessorDateqDateRequestedFK;
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DateConfirmedFK == null ? null : _ProcessorDateqDateConfirmedFK ?? (_ProcessorDateqDateConfirmedFK = DTO.ProcessorDateq_X(" ProcessorDateqID = " + DateConfirmedFK)[0]));
+                return (DateConfirmedFK == null ? null : _ProcessorDateqDateConfirmedFK ?? (_ProcessorDateqDateConfirmedFK = DTO.ProcessorDateq_X("SELECT * FROM tbProcessorDateq WHERE EntryID = " + DateConfirmedFK)[0]));
             }
         }
         private ProcessorDateq _ProcessorDateqDateConfirmedFK;

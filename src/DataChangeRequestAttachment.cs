@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [ForeignKey(nameof(AttachmentType))]
         [InverseProperty("DataChangeRequestAttachmentAttachmentTypes")]
-        public virtual DataChangeRequestAttachmentType DataChangeRequestAttachmentTypeAttachmentType { get { return !this.AttachmentType.HasValue ? null : this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field ?? (this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field = DTO.DataChangeRequestAttachmentType_X(" AND DataChangeRequestAttachmentType.EntryID = " + AttachmentType.ToString())[0]); } }
+        public virtual DataChangeRequestAttachmentType DataChangeRequestAttachmentTypeAttachmentType { get { return !this.AttachmentType.HasValue ? null : this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field ?? (this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field = DTO.DataChangeRequestAttachmentType_X("SELECT * FROM tbDataChangeRequestAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); } }
         #endif
         private DataChangeRequestAttachmentType DataChangeRequestAttachmentTypeAttachmentType2__internal_field;
 

@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
 				if (DeathsFK >= 1)
 				{
 					if (_DeathsDeathsFK == null)
-						_DeathsDeathsFK = DTO.Deaths_X("ALL?EntryID=" + DeathsFK.ToString())[0];
+						_DeathsDeathsFK = DTO.Deaths_X("SELECT * FROM tbDeaths WHERE EntryID = " + DeathsFK.ToString())[0];
 					return _DeathsDeathsFK;
 				}
 				else return null;
@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
 				if (AttachmentType.HasValue)
 				{
 					if (_DeathsAttachmentTypeAttachmentType == null)
-						_DeathsAttachmentTypeAttachmentType = DTO.DeathsAttachmentType_X("ALL?EntryID=" + AttachmentType.ToString())[0];
+						_DeathsAttachmentTypeAttachmentType = DTO.DeathsAttachmentType_X("SELECT * FROM tbDeathsAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
 					return _DeathsAttachmentTypeAttachmentType;
 				}
 				else return null;

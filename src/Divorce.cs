@@ -188,9 +188,9 @@ namespace ErpWeb.Services.Models
         private Employee _EmployeeEmployeeFK;
         private Employee _EmployeeEmployeeFK2;
         [ForeignKey("EmployeeFK")]
-        public virtual Employee EmployeeEmployeeFK { get { return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("WHERE EmployeeID=" + EmployeeFK.ToString())[0])); } }
+        public virtual Employee EmployeeEmployeeFK { get { return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0])); } }
         [ForeignKey("EmployeeFK2")]
-        public virtual Employee EmployeeEmployeeFK2 { get { return EmployeeFK2 < 1 ? null : (_EmployeeEmployeeFK2 ?? (_EmployeeEmployeeFK2 = DTO.Employee_X("WHERE EmployeeID=" + EmployeeFK2.ToString())[0])); } }
+        public virtual Employee EmployeeEmployeeFK2 { get { return EmployeeFK2 < 1 ? null : (_EmployeeEmployeeFK2 ?? (_EmployeeEmployeeFK2 = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK2.ToString())[0])); } }
     }
 
     public partial class Divorce_Search

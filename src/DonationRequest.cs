@@ -87,19 +87,19 @@ namespace ErpWeb.Services.Models
     #region Public Methods Check for null instances
     [ForeignKey("RequestedBy")]
     [InverseProperty("DonationRequestRequestedBys")]
-    public virtual Customer CustomerRequestedBy { get { return RequestedBy >= 1 ? _CustomerRequestedBy ?? (_CustomerRequestedBy = DTO.Customer_X("-1=" + RequestedBy)[0]) : null; } }
+    public virtual Customer CustomerRequestedBy { get { return RequestedBy >= 1 ? _CustomerRequestedBy ?? (_CustomerRequestedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + RequestedBy)[0]) : null; } }
     [ForeignKey("DonationPurposeFK")]
     [InverseProperty("DonationRequestDonationPurposeFKs")]
-    public virtual DonationPurpose DonationPurposeDonationPurposeFK { get { return DonationPurposeFK >= 1 ? _DonationPurposeDonationPurposeFK ?? (_DonationPurposeDonationPurposeFK = DTO.DonationPurpose_X("-1=" + DonationPurposeFK)[0]) : null; } }
+    public virtual DonationPurpose DonationPurposeDonationPurposeFK { get { return DonationPurposeFK >= 1 ? _DonationPurposeDonationPurposeFK ?? (_DonationPurposeDonationPurposeFK = DTO.DonationPurpose_X("SELECT * FROM tbDonationPurpose WHERE EntryID = " + DonationPurposeFK)[0]) : null; } }
     [ForeignKey("DonationFrequency")]
     [InverseProperty("DonationRequestDonationFrequencys")]
-    public virtual Frequency FrequencyDonationFrequency { get { return DonationFrequency.HasValue ? _FrequencyDonationFrequency ?? (_FrequencyDonationFrequency = DTO.Frequency_X("-1=" + DonationFrequency)[0]) : null; } }
+    public virtual Frequency FrequencyDonationFrequency { get { return DonationFrequency.HasValue ? _FrequencyDonationFrequency ?? (_FrequencyDonationFrequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DonationFrequency)[0]) : null; } }
     [ForeignKey("TargetGroupFK")]
     [InverseProperty("DonationRequestTargetGroupFKs")]
     public virtual CustomerGroup CustomerGroupTargetGroupFK { get { return TargetGroupFK.HasValue ? _CustomerGroupTargetGroupFK ?? (_CustomerGroupTargetGroupFK = DTO.CustomerGroup_X("-1=" + TargetGroupFK)[0]) : null; } }
     [ForeignKey("CurrencyFK")]
     [InverseProperty("DonationRequestCurrencyFKs")]
-    public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("-1=" + CurrencyFK)[0]) : null; } }
+    public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]) : null; } }
     #endregion Public Methods Check for null instances
     #endregion Public Methods
     #endregion Public Children

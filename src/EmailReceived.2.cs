@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 {
                     if(_NoncorporateNoncorporateFK == null)
                     {
-                        _NoncorporateNoncorporateFK = DTO.Noncorporate_X("@EntryID=" + NoncorporateFK)[0];
+                        _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0];
                     }
                     return _NoncorporateNoncorporateFK;
                 }
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
                 {
                     if(_EmailFolderEmailFolderFK == null)
                     {
-                        _EmailFolderEmailFolderFK = DTO.EmailFolder_X("@EntryID=" + EmailFolderFK)[0];
+                        _EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE EntryID = " + EmailFolderFK)[0];
                     }
                     return _EmailFolderEmailFolderFK;
                 }

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!TitleFK.HasValue) return null;
-                return TitleTitleFKField ?? (TitleTitleFKField = DTO.Title_X(@" AND [TitleFK] = " + TitleFK.ToString())[0]);
+                return TitleTitleFKField ?? (TitleTitleFKField = DTO.Title_X(@"SELECT * FROM tbTitle WHERE EntryID = " + TitleFK.ToString())[0]);
             }
         }
         private Rank RankRankFKField;
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!RankFK.HasValue) return null;
-                return RankRankFKField ?? (RankRankFKField = DTO.Rank_X(@" AND [RankFK] = " + RankFK.ToString())[0]);
+                return RankRankFKField ?? (RankRankFKField = DTO.Rank_X(@"SELECT * FROM tbRank WHERE EntryID = " + RankFK.ToString())[0]);
             }
         }
         private AddressTown AddressTownBirthTownFKField;
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!BirthTownFK.HasValue) return null;
-                return AddressTownBirthTownFKField ?? (AddressTownBirthTownFKField = DTO.AddressTown_X(@" AND [BirthTownFK] = " + BirthTownFK.ToString())[0]);
+                return AddressTownBirthTownFKField ?? (AddressTownBirthTownFKField = DTO.AddressTown_X(@"SELECT * FROM tbAddressTown WHERE EntryID = " + BirthTownFK.ToString())[0]);
             }
         }
         private AddressState AddressStateStateOfResidenceFKField;
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!StateOfResidenceFK.HasValue) return null;
-                return AddressStateStateOfResidenceFKField ?? (AddressStateStateOfResidenceFKField = DTO.AddressState_X(@" AND [StateOfResidenceFK] = " + StateOfResidenceFK.ToString())[0]);
+                return AddressStateStateOfResidenceFKField ?? (AddressStateStateOfResidenceFKField = DTO.AddressState_X(@"SELECT * FROM tbAddressState WHERE EntryID = " + StateOfResidenceFK.ToString())[0]);
             }
         }
         private UserData UserDataUserDataFKField;
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!UserDataFK.HasValue) return null;
-                return UserDataUserDataFKField ?? (UserDataUserDataFKField = DTO.UserData_X(@" AND [UserDataFK] = " + UserDataFK.ToString())[0]);
+                return UserDataUserDataFKField ?? (UserDataUserDataFKField = DTO.UserData_X(@"SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK.ToString())[0]);
             }
         }
         private Noncorporate NoncorporateNoncorporateFKField;
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!NoncorporateFK.HasValue) return null;
-                return NoncorporateNoncorporateFKField ?? (NoncorporateNoncorporateFKField = DTO.Noncorporate_X(@" AND [NoncorporateFK] = " + NoncorporateFK.ToString())[0]);
+                return NoncorporateNoncorporateFKField ?? (NoncorporateNoncorporateFKField = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]);
             }
         }
         private Corporate CorporateEmployerFKField;
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!EmployerFK.HasValue) return null;
-                return CorporateEmployerFKField ?? (CorporateEmployerFKField = DTO.Corporate_X(@" AND [EmployerFK] = " + EmployerFK.ToString())[0]);
+                return CorporateEmployerFKField ?? (CorporateEmployerFKField = DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE EntryID = " + EmployerFK.ToString())[0]);
             }
         }
         private Religion ReligionReligionFKField;
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!ReligionFK.HasValue) return null;
-                return ReligionReligionFKField ?? (ReligionReligionFKField = DTO.Religion_X(@" AND [ReligionFK] = " + ReligionFK.ToString())[0]);
+                return ReligionReligionFKField ?? (ReligionReligionFKField = DTO.Religion_X(@"SELECT * FROM tbReligion WHERE EntryID = " + ReligionFK.ToString())[0]);
             }
         }
         private EmploymentType EmploymentTypeEmploymentTypeFKField;
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!EmploymentTypeFK.HasValue) return null;
-                return EmploymentTypeEmploymentTypeFKField ?? (EmploymentTypeEmploymentTypeFKField = DTO.EmploymentType_X(@" AND [EmploymentTypeFK] = " + EmploymentTypeFK.ToString())[0]);
+                return EmploymentTypeEmploymentTypeFKField ?? (EmploymentTypeEmploymentTypeFKField = DTO.EmploymentType_X(@"SELECT * FROM tbEmploymentType WHERE EntryID = " + EmploymentTypeFK.ToString())[0]);
             }
         }
         private Employee EmployeeParentFKField;
@@ -221,54 +221,54 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!ParentFK.HasValue) return null;
-                return EmployeeParentFKField ?? (EmployeeParentFKField = DTO.Employee_X(@" AND [ParentFK] = " + ParentFK.ToString())[0]);
+                return EmployeeParentFKField ?? (EmployeeParentFKField = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID = " + ParentFK.ToString())[0]);
             }
         }
         #endregion
         #region Children
         public virtual async Task<ICollection<AddressBookEmployee>> AddressBookEmployeeEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.AddressBookEmployee_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.AddressBookEmployee_X(@"SELECT * FROM tbAddressBookEmployee WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<AdmissionApplicationProcessing>> AdmissionApplicationProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.AdmissionApplicationProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.AdmissionApplicationProcessing_X(@"SELECT * FROM tbAdmissionApplicationProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<ApplicationSubmittedProcessing>> ApplicationSubmittedProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.ApplicationSubmittedProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.ApplicationSubmittedProcessing_X(@"SELECT * FROM tbApplicationSubmittedProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<AppointmentRequest>> AppointmentRequestRequestForNames(string sqlFilter = "")
         {
-            return DTO.AppointmentRequest_X(@" AND [RequestForNameFK] = " + this.EntryID + sqlFilter);
+            return DTO.AppointmentRequest_X(@"SELECT * FROM tbAppointmentRequest WHERE RequestForName = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<BailRequestProcessing>> BailRequestProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.BailRequestProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.BailRequestProcessing_X(@"SELECT * FROM tbBailRequestProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<BankPaymentBatch>> BankPaymentBatchReviewedBys(string sqlFilter = "")
         {
-            return DTO.BankPaymentBatch_X(@" AND [ReviewedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.BankPaymentBatch_X(@"SELECT * FROM tbBankPaymentBatch WHERE ReviewedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<BankReconciliation>> BankReconciliationReconciledBys(string sqlFilter = "")
         {
-            return DTO.BankReconciliation_X(@" AND [ReconciledByFK] = " + this.EntryID + sqlFilter);
+            return DTO.BankReconciliation_X(@"SELECT * FROM tbBankReconciliation WHERE ReconciledBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<BankReconciliation>> BankReconciliationReviewedBys(string sqlFilter = "")
         {
-            return DTO.BankReconciliation_X(@" AND [ReviewedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.BankReconciliation_X(@"SELECT * FROM tbBankReconciliation WHERE ReviewedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<BillComplaints>> BillComplaintsAssignedToStaffFKs(string sqlFilter = "")
         {
-            return DTO.BillComplaints_X(@" AND [AssignedToStaffFK] = " + this.EntryID + sqlFilter);
+            return DTO.BillComplaints_X(@"SELECT * FROM tbBillComplaints WHERE [AssignedToStaffFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<BiometricFace>> BiometricFaceEnrolledBys(string sqlFilter = "")
         {
-            return DTO.BiometricFace_X(@" AND [EnrolledByFK] = " + this.EntryID + sqlFilter);
+            return DTO.BiometricFace_X(@"SELECT * FROM tbBiometricFace WHERE EnrolledBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<BiometricFaceProcessing>> BiometricFaceProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.BiometricFaceProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.BiometricFaceProcessing_X(@"SELECT * FROM tbBiometricFaceProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<BiometricFinger>> BiometricFingerEnrolledBys(string sqlFilter = "")
         {
@@ -276,311 +276,311 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<BiometricFingerProcessing>> BiometricFingerProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.BiometricFingerProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.BiometricFingerProcessing_X(@"SELECT * FROM tbBiometricFingerProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<BiometricIris>> BiometricIrisEnrolledBys(string sqlFilter = "")
         {
-            return DTO.BiometricIris_X(@" AND [EnrolledByFK] = " + this.EntryID + sqlFilter);
+            return DTO.BiometricIris_X(@"SELECT * FROM tbBiometricIris WHERE EnrolledBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<BiometricIrisProcessing>> BiometricIrisProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.BiometricIrisProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.BiometricIrisProcessing_X(@"SELECT * FROM tbBiometricIrisProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<CacNameReservationAppnProcessing>> CacNameReservationAppnProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.CacNameReservationAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.CacNameReservationAppnProcessing_X(@"SELECT * FROM tbCacNameReservationAppnProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<CacRegistrationAppnProcessing>> CacRegistrationAppnProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.CacRegistrationAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.CacRegistrationAppnProcessing_X(@"SELECT * FROM tbCacRegistrationAppnProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<CaseInvestigatingPoliceOfficer>> CaseInvestigatingPoliceOfficerIpoFKs(string sqlFilter = "")
         {
-            return DTO.CaseInvestigatingPoliceOfficer_X(@" AND [IpoFK] = " + this.EntryID + sqlFilter);
+            return DTO.CaseInvestigatingPoliceOfficer_X(@"SELECT * FROM tbCaseInvestigatingPoliceOfficer WHERE [IpoFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<CaseInvitation>> CaseInvitationInvitedBys(string sqlFilter = "")
         {
-            return DTO.CaseInvitation_X(@" AND [InvitedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.CaseInvitation_X(@"SELECT * FROM tbCaseInvitation WHERE InvitedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<CaseJudge>> CaseJudgeJudgeFKs(string sqlFilter = "")
         {
-            return DTO.CaseJudge_X(@" AND [JudgeFK] = " + this.EntryID + sqlFilter);
+            return DTO.CaseJudge_X(@"SELECT * FROM tbCaseJudge WHERE [JudgeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<CaseRegistrar>> CaseRegistrarRegistrarFKs(string sqlFilter = "")
         {
-            return DTO.CaseRegistrar_X(@" AND [RegistrarFK] = " + this.EntryID + sqlFilter);
+            return DTO.CaseRegistrar_X(@"SELECT * FROM tbCaseRegistrar WHERE [RegistrarFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<Corporate>> CorporateAcctOfficers(string sqlFilter = "")
         {
-            return DTO.Corporate_X(@" AND [AcctOfficersFK] = " + this.EntryID + sqlFilter);
+            return DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE AcctOfficer = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<CorporateType>> CorporateTypeAcctOfficers(string sqlFilter = "")
         {
-            return DTO.CorporateType_X(@" AND [AcctOfficersFK] = " + this.EntryID + sqlFilter);
+            return DTO.CorporateType_X(@"SELECT * FROM tbCorporateType WHERE AcctOfficer = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<CustomerMandateLimit>> CustomerMandateLimitApprovedBys(string sqlFilter = "")
         {
-            return DTO.CustomerMandateLimit_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.CustomerMandateLimit_X(@"SELECT * FROM tbCustomerMandateLimit WHERE ApprovedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<DataChangeRequestProcessing>> DataChangeRequestProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.DataChangeRequestProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.DataChangeRequestProcessing_X(@"SELECT * FROM tbDataChangeRequestProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<Deployment>> DeploymentEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.Deployment_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.Deployment_X(@"SELECT * FROM tbDeployment WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<Deployment>> DeploymentSupervisorFKs(string sqlFilter = "")
         {
-            return DTO.Deployment_X(@" AND [SupervisorFK] = " + this.EntryID + sqlFilter);
+            return DTO.Deployment_X(@"SELECT * FROM tbDeployment WHERE [SupervisorFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<DeploymentHours>> DeploymentHoursApprovedBys(string sqlFilter = "")
         {
-            return DTO.DeploymentHours_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.DeploymentHours_X(@"SELECT * FROM tbDeploymentHours WHERE ApprovedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<DetentionRequestProcessing>> DetentionRequestProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.DetentionRequestProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.DetentionRequestProcessing_X(@"SELECT * FROM tbDetentionRequestProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<DrivingLicenseAppnProcessing>> DrivingLicenseAppnProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.DrivingLicenseAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.DrivingLicenseAppnProcessing_X(@"SELECT * FROM tbDrivingLicenseAppnProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<Employee>> EmployeeParentFKs(string sqlFilter = "")
         {
-            return DTO.Employee_X(@" AND [ParentFK] = " + this.EntryID + sqlFilter);
+            return DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE [ParentFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeAgent>> EmployeeAgentEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeAgent_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeAgent_X(@"SELECT * FROM tbEmployeeAgent WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeAgent>> EmployeeAgentAgentFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeAgent_X(@" AND [AgentFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeAgent_X(@"SELECT * FROM tbEmployeeAgent WHERE [AgentFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeAttachment>> EmployeeAttachmentEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeAttachment_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeAttachment_X(@"SELECT * FROM tbEmployeeAttachment WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeAttendance>> EmployeeAttendanceEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeAttendance_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeAttendance_X(@"SELECT * FROM tbEmployeeAttendance WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeBankAccount>> EmployeeBankAccountEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeBankAccount_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeBankAccount_X(@"SELECT * FROM tbEmployeeBankAccount WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeCv>> EmployeeCvEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeCv_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeCv_X(@"SELECT * FROM tbEmployeeCv WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeEquipment>> EmployeeEquipmentEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeEquipment_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeEquipment_X(@"SELECT * FROM tbEmployeeEquipment WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeGroupMembers>> EmployeeGroupMembersEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeGroupMembers_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeGroupMembers_X(@"SELECT * FROM tbEmployeeGroupMembers WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeGuarantor>> EmployeeGuarantorEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeGuarantor_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeGuarantor_X(@"SELECT * FROM tbEmployeeGuarantor WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeKpi>> EmployeeKpiEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeKpi_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeKpi_X(@"SELECT * FROM tbEmployeeKpi WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeNetpay>> EmployeeNetpayEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeNetpay_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeNetpay_X(@"SELECT * FROM tbEmployeeNetpay WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeePencom>> EmployeePencomEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeePencom_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeePencom_X(@"SELECT * FROM tbEmployeePencom WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeePreviousWorkHistory>> EmployeePreviousWorkHistoryEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeePreviousWorkHistory_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeePreviousWorkHistory_X(@"SELECT * FROM tbEmployeePreviousWorkHistory WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeePromotions>> EmployeePromotionsEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeePromotions_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeePromotions_X(@"SELECT * FROM tbEmployeePromotions WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeePromotionsProcessing>> EmployeePromotionsProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.EmployeePromotionsProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeePromotionsProcessing_X(@"SELECT * FROM tbEmployeePromotionsProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeQueries>> EmployeeQueriesEmployeeQueriedFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeQueries_X(@" AND [EmployeeQueriedFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeQueries_X(@"SELECT * FROM tbEmployeeQueries WHERE [EmployeeQueriedFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeQueries>> EmployeeQueriesQueriedByFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeQueries_X(@" AND [QueriedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeQueries_X(@"SELECT * FROM tbEmployeeQueries WHERE [QueriedByFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeRelatives>> EmployeeRelativesEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeRelatives_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeRelatives_X(@"SELECT * FROM tbEmployeeRelatives WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeSuspended>> EmployeeSuspendedEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeSuspended_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeSuspended_X(@"SELECT * FROM tbEmployeeSuspended WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeTaxAuthority>> EmployeeTaxAuthorityEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeTaxAuthority_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeTaxAuthority_X(@"SELECT * FROM tbEmployeeTaxAuthority WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeTerminated>> EmployeeTerminatedEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeTerminated_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeTerminated_X(@"SELECT * FROM tbEmployeeTerminated WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeTerminatedProcessing>> EmployeeTerminatedProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.EmployeeTerminatedProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeTerminatedProcessing_X(@"SELECT * FROM tbEmployeeTerminatedProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeVehicle>> EmployeeVehicleEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeVehicle_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeVehicle_X(@"SELECT * FROM tbEmployeeVehicle WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EmployeeVerification>> EmployeeVerificationEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.EmployeeVerification_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.EmployeeVerification_X(@"SELECT * FROM tbEmployeeVerification WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<EnvironmentalNuisanceComplaint>> EnvironmentalNuisanceComplaintBookedBys(string sqlFilter = "")
         {
-            return DTO.EnvironmentalNuisanceComplaint_X(@" AND [BookedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.EnvironmentalNuisanceComplaint_X(@"SELECT * FROM tbEnvironmentalNuisanceComplaint WHERE BookedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<FADisposals>> FADisposalsEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.FADisposals_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.FADisposals_X(@"SELECT * FROM tbFADisposals WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<GoodsIssuance>> GoodsIssuanceIssuedBys(string sqlFilter = "")
         {
-            return DTO.GoodsIssuance_X(@" AND [IssuedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.GoodsIssuance_X(@"SELECT * FROM tbGoodsIssuance WHERE IssuedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisationAuthorisedBys(string sqlFilter = "")
         {
-            return DTO.GoodsIssuanceAuthorisation_X(@" AND [AuthorisedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.GoodsIssuanceAuthorisation_X(@"SELECT * FROM tbGoodsIssuanceAuthorisation WHERE AuthorisedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<GoodsIssuanceAuthorisation>> GoodsIssuanceAuthorisationApprovedBys(string sqlFilter = "")
         {
-            return DTO.GoodsIssuanceAuthorisation_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.GoodsIssuanceAuthorisation_X(@"SELECT * FROM tbGoodsIssuanceAuthorisation WHERE ApprovedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<GoodsReceivedNotes>> GoodsReceivedNotesReceivedBys(string sqlFilter = "")
         {
-            return DTO.GoodsReceivedNotes_X(@" AND [ReceivedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.GoodsReceivedNotes_X(@"SELECT * FROM tbGoodsReceivedNotes WHERE ReceivedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<TalviniaApplicationProcessing>> TalviniaApplicationProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.TalviniaApplicationProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.TalviniaApplicationProcessing_X(@"SELECT * FROM tbTalviniaApplicationProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<Inspection>> InspectionAssignedBys(string sqlFilter = "")
         {
-            return DTO.Inspection_X(@" AND [AssignedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.Inspection_X(@"SELECT * FROM tbInspection WHERE AssignedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<InspectionTeamStaff>> InspectionTeamStaffEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.InspectionTeamStaff_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.InspectionTeamStaff_X(@"SELECT * FROM tbInspectionTeamStaff WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<Interview>> InterviewInterviewers(string sqlFilter = "")
         {
-            return DTO.Interview_X(@" AND [InterviewerFK] = " + this.EntryID + sqlFilter);
+            return DTO.Interview_X(@"SELECT * FROM tbInterview WHERE Interviewer = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<Invoice>> InvoiceToFromEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.Invoice_X(@" AND [ToFromEmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.Invoice_X(@"SELECT * FROM tbInvoice WHERE [ToFromEmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<InvoiceAdvancePayment>> InvoiceAdvancePaymentEmployeeRecipientFKs(string sqlFilter = "")
         {
-            return DTO.InvoiceAdvancePayment_X(@" AND [EmployeeRecipientFK] = " + this.EntryID + sqlFilter);
+            return DTO.InvoiceAdvancePayment_X(@"SELECT * FROM tbInvoiceAdvancePayment WHERE [EmployeeRecipientFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<InvoiceDetails>> InvoiceDetailsEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.InvoiceDetails_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.InvoiceDetails_X(@"SELECT * FROM tbInvoiceDetails WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<InvoiceProcessing>> InvoiceProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.InvoiceProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.InvoiceProcessing_X(@"SELECT * FROM tbInvoiceProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<InvoiceRequest>> InvoiceRequestRequestedBys(string sqlFilter = "")
         {
-            return DTO.InvoiceRequest_X(@" AND [RequestedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.InvoiceRequest_X(@"SELECT * FROM tbInvoiceRequest WHERE RequestedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoAuthorisedBys(string sqlFilter = "")
         {
-            return DTO.InvoiceRequestLpo_X(@" AND [AuthorisedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.InvoiceRequestLpo_X(@"SELECT * FROM tbInvoiceRequestLpo WHERE AuthorisedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<InvoiceRequestLpo>> InvoiceRequestLpoApprovedBys(string sqlFilter = "")
         {
-            return DTO.InvoiceRequestLpo_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.InvoiceRequestLpo_X(@"SELECT * FROM tbInvoiceRequestLpo WHERE ApprovedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<InvoiceRequestProcessing>> InvoiceRequestProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.InvoiceRequestProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.InvoiceRequestProcessing_X(@"SELECT * FROM tbInvoiceRequestProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<InvoiceRequestQuotes>> InvoiceRequestQuotesApprovedBys(string sqlFilter = "")
         {
-            return DTO.InvoiceRequestQuotes_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.InvoiceRequestQuotes_X(@"SELECT * FROM tbInvoiceRequestQuotes WHERE ApprovedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<InvoiceRequestQuotesDetails>> InvoiceRequestQuotesDetailsApprovedBys(string sqlFilter = "")
         {
-            return DTO.InvoiceRequestQuotesDetails_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.InvoiceRequestQuotesDetails_X(@"SELECT * FROM tbInvoiceRequestQuotesDetails WHERE ApprovedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<InvoiceRequestQuotesProcessing>> InvoiceRequestQuotesProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.InvoiceRequestQuotesProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.InvoiceRequestQuotesProcessing_X(@"SELECT * FROM tbInvoiceRequestQuotesProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<InvoiceRequestQuotesRanking>> InvoiceRequestQuotesRankingRankedBys(string sqlFilter = "")
         {
-            return DTO.InvoiceRequestQuotesRanking_X(@" AND [RankedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.InvoiceRequestQuotesRanking_X(@"SELECT * FROM tbInvoiceRequestQuotesRanking WHERE RankedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<Job>> JobEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.Job_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.Job_X(@"SELECT * FROM tbJob WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<LeaveSchedule>> LeaveScheduleEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.LeaveSchedule_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.LeaveSchedule_X(@"SELECT * FROM tbLeaveSchedule WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<LeaveSchedule>> LeaveScheduleProposedReliefStaffs(string sqlFilter = "")
         {
-            return DTO.LeaveSchedule_X(@" AND [ProposedReliefStaffFK] = " + this.EntryID + sqlFilter);
+            return DTO.LeaveSchedule_X(@"SELECT * FROM tbLeaveSchedule WHERE ProposedReliefStaff = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<LeaveScheduleProcessing>> LeaveScheduleProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.LeaveScheduleProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.LeaveScheduleProcessing_X(@"SELECT * FROM tbLeaveScheduleProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<LeaveUtilization>> LeaveUtilizationEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.LeaveUtilization_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.LeaveUtilization_X(@"SELECT * FROM tbLeaveUtilization WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<LeaveUtilization>> LeaveUtilizationActualReliefStaffs(string sqlFilter = "")
         {
-            return DTO.LeaveUtilization_X(@" AND [ActualReliefStaffFK] = " + this.EntryID + sqlFilter);
+            return DTO.LeaveUtilization_X(@"SELECT * FROM tbLeaveUtilization WHERE ActualReliefStaff = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<LeaveUtilization>> LeaveUtilizationIsConfirmedByFKs(string sqlFilter = "")
         {
-            return DTO.LeaveUtilization_X(@" AND [IsConfirmedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.LeaveUtilization_X(@"SELECT * FROM tbLeaveUtilization WHERE [IsConfirmedByFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<LicenseApplication>> LicenseApplicationApprovedBys(string sqlFilter = "")
         {
-            return DTO.LicenseApplication_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.LicenseApplication_X(@"SELECT * FROM tbLicenseApplication WHERE ApprovedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<LicenseApplicationProcessing>> LicenseApplicationProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.LicenseApplicationProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.LicenseApplicationProcessing_X(@"SELECT * FROM tbLicenseApplicationProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<MaritalProfile>> MaritalProfileEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.MaritalProfile_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.MaritalProfile_X(@"SELECT * FROM tbMaritalProfile WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<Medical>> MedicalEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.Medical_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.Medical_X(@"SELECT * FROM tbMedical WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<MeetingParticipants>> MeetingParticipantsEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.MeetingParticipants_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.MeetingParticipants_X(@"SELECT * FROM tbMeetingParticipants WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<MeetingToDos>> MeetingToDosEmployeeFKs(string sqlFilter = "")
         {
@@ -588,95 +588,95 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<NfcCollector>> NfcCollectorApprovedBys(string sqlFilter = "")
         {
-            return DTO.NfcCollector_X(@" AND [ApprovedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.NfcCollector_X(@"SELECT * FROM tbNfcCollector WHERE ApprovedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<Noncorporate>> NoncorporateAcctOfficers(string sqlFilter = "")
         {
-            return DTO.Noncorporate_X(@" AND [AcctOfficersFK] = " + this.EntryID + sqlFilter);
+            return DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE AcctOfficer = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<NoncorporateType>> NoncorporateTypeAcctOfficers(string sqlFilter = "")
         {
-            return DTO.NoncorporateType_X(@" AND [AcctOfficersFK] = " + this.EntryID + sqlFilter);
+            return DTO.NoncorporateType_X(@"SELECT * FROM tbNoncorporateType WHERE AcctOfficer = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<OverTime>> OverTimeEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.OverTime_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.OverTime_X(@"SELECT * FROM tbOverTime WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<OverTimeProcessing>> OverTimeProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.OverTimeProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.OverTimeProcessing_X(@"SELECT * FROM tbOverTimeProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PatientCare>> PatientCareCaregivers(string sqlFilter = "")
         {
-            return DTO.PatientCare_X(@" AND [CaregiverFK] = " + this.EntryID + sqlFilter);
+            return DTO.PatientCare_X(@"SELECT * FROM tbPatientCare WHERE Caregiver = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PatientTreatment>> PatientTreatmentAdministeredBys(string sqlFilter = "")
         {
-            return DTO.PatientTreatment_X(@" AND [AdministeredByFK] = " + this.EntryID + sqlFilter);
+            return DTO.PatientTreatment_X(@"SELECT * FROM tbPatientTreatment WHERE AdministeredBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PayGradeEmployee>> PayGradeEmployeeEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.PayGradeEmployee_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.PayGradeEmployee_X(@"SELECT * FROM tbPayGradeEmployee WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PayGradeEntitlementUtilised>> PayGradeEntitlementUtilisedEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.PayGradeEntitlementUtilised_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.PayGradeEntitlementUtilised_X(@"SELECT * FROM tbPayGradeEntitlementUtilised WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PayHistory>> PayHistoryEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.PayHistory_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.PayHistory_X(@"SELECT * FROM tbPayHistory WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PayItemDeductionBeneficiary>> PayItemDeductionBeneficiaryEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.PayItemDeductionBeneficiary_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.PayItemDeductionBeneficiary_X(@"SELECT * FROM tbPayItemDeductionBeneficiary WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PayItemSchedule>> PayItemScheduleEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.PayItemSchedule_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.PayItemSchedule_X(@"SELECT * FROM tbPayItemSchedule WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PayrollPaymentInstruction>> PayrollPaymentInstructionEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.PayrollPaymentInstruction_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.PayrollPaymentInstruction_X(@"SELECT * FROM tbPayrollPaymentInstruction WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PayRollProcessProcessing>> PayRollProcessProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.PayRollProcessProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.PayRollProcessProcessing_X(@"SELECT * FROM tbPayRollProcessProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PlotEncumberanceProcessing>> PlotEncumberanceProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.PlotEncumberanceProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.PlotEncumberanceProcessing_X(@"SELECT * FROM tbPlotEncumberanceProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PlotOwnerShipChangeProcessing>> PlotOwnerShipChangeProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.PlotOwnerShipChangeProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.PlotOwnerShipChangeProcessing_X(@"SELECT * FROM tbPlotOwnerShipChangeProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PlotOwnerShipProcessing>> PlotOwnerShipProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.PlotOwnerShipProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.PlotOwnerShipProcessing_X(@"SELECT * FROM tbPlotOwnerShipProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PropertyOwnershipChangeProcessing>> PropertyOwnershipChangeProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.PropertyOwnershipChangeProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.PropertyOwnershipChangeProcessing_X(@"SELECT * FROM tbPropertyOwnershipChangeProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<PublicEventPermitProcessing>> PublicEventPermitProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.PublicEventPermitProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.PublicEventPermitProcessing_X(@"SELECT * FROM tbPublicEventPermitProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<ReversalRequestProcessing>> ReversalRequestProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.ReversalRequestProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.ReversalRequestProcessing_X(@"SELECT * FROM tbReversalRequestProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<SearchWarrant>> SearchWarrantRequestedBys(string sqlFilter = "")
         {
-            return DTO.SearchWarrant_X(@" AND [RequestedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.SearchWarrant_X(@"SELECT * FROM tbSearchWarrant WHERE RequestedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<SearchWarrant>> SearchWarrantGrantedBys(string sqlFilter = "")
         {
-            return DTO.SearchWarrant_X(@" AND [GrantedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.SearchWarrant_X(@"SELECT * FROM tbSearchWarrant WHERE GrantedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<SearchWarrantProcessing>> SearchWarrantProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.SearchWarrantProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.SearchWarrantProcessing_X(@"SELECT * FROM tbSearchWarrantProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<SoftwareLicenseDeployed>> SoftwareLicenseDeployedAllocatedTos(string sqlFilter = "")
         {
@@ -684,31 +684,31 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<StaffActivityReport>> StaffActivityReportEmployeeFks(string sqlFilter = "")
         {
-            return DTO.StaffActivityReport_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.StaffActivityReport_X(@"SELECT * FROM tbStaffActivityReport WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<StaffActivityReport>> StaffActivityReportReviewedBys(string sqlFilter = "")
         {
-            return DTO.StaffActivityReport_X(@" AND [ReviewedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.StaffActivityReport_X(@"SELECT * FROM tbStaffActivityReport WHERE ReviewedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<StaffIssueFeedback>> StaffIssueFeedbackFeedbackBys(string sqlFilter = "")
         {
-            return DTO.StaffIssueFeedback_X(@" AND [FeedbackByFK] = " + this.EntryID + sqlFilter);
+            return DTO.StaffIssueFeedback_X(@"SELECT * FROM tbStaffIssueFeedback WHERE FeedbackBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<StaffIssuesMonitoring>> StaffIssuesMonitoringTrackingBys(string sqlFilter = "")
         {
-            return DTO.StaffIssuesMonitoring_X(@" AND [TrackingFK] = " + this.EntryID + sqlFilter);
+            return DTO.StaffIssuesMonitoring_X(@"SELECT * FROM tbStaffIssuesMonitoring WHERE TrackingBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<StaffLoanRequest>> StaffLoanRequestEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.StaffLoanRequest_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.StaffLoanRequest_X(@"SELECT * FROM tbStaffLoanRequest WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<StaffLoanRequestProcessing>> StaffLoanRequestProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.StaffLoanRequestProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.StaffLoanRequestProcessing_X(@"SELECT * FROM tbStaffLoanRequestProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<StaffReportIssues>> StaffReportIssuesRaisedBys(string sqlFilter = "")
         {
-            return DTO.StaffReportIssues_X(@" AND [RaisedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.StaffReportIssues_X(@"SELECT * FROM tbStaffReportIssues WHERE RaisedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<SupplierRating>> SupplierRatingRatedBys(string sqlFilter = "")
         {
@@ -716,79 +716,79 @@ namespace ErpWeb.Services.Models
         }
         public virtual async Task<ICollection<TaxAgentRating>> TaxAgentRatingRatedBys(string sqlFilter = "")
         {
-            return DTO.TaxAgentRating_X(@" AND [RatedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.TaxAgentRating_X(@"SELECT * FROM tbTaxAgentRating WHERE RatedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<TaxAudit>> TaxAuditAssignedBys(string sqlFilter = "")
         {
-            return DTO.TaxAudit_X(@" AND [AssignedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.TaxAudit_X(@"SELECT * FROM tbTaxAudit WHERE AssignedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<TaxAuditComplaints>> TaxAuditComplaintsAssignedToStaffFKs(string sqlFilter = "")
         {
-            return DTO.TaxAuditComplaints_X(@" AND [AssignedToStaffFK] = " + this.EntryID + sqlFilter);
+            return DTO.TaxAuditComplaints_X(@"SELECT * FROM tbTaxAuditComplaints WHERE [AssignedToStaffFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<TaxAuditProcessing>> TaxAuditProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.TaxAuditProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.TaxAuditProcessing_X(@"SELECT * FROM tbTaxAuditProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<TaxAuditTeamStaff>> TaxAuditTeamStaffEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.TaxAuditTeamStaff_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.TaxAuditTeamStaff_X(@"SELECT * FROM tbTaxAuditTeamStaff WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<TaxClearanceProcessing>> TaxClearanceProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.TaxClearanceProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.TaxClearanceProcessing_X(@"SELECT * FROM tbTaxClearanceProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<TaxFilingProcessing>> TaxFilingProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.TaxFilingProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.TaxFilingProcessing_X(@"SELECT * FROM tbTaxFilingProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<TaxRegistrationProcessing>> TaxRegistrationProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.TaxRegistrationProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.TaxRegistrationProcessing_X(@"SELECT * FROM tbTaxRegistrationProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<TitleDocValidationAppnProcessing>> TitleDocValidationAppnProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.TitleDocValidationAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.TitleDocValidationAppnProcessing_X(@"SELECT * FROM tbTitleDocValidationAppnProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<TrafficViolation>> TrafficViolationBookedBys(string sqlFilter = "")
         {
-            return DTO.TrafficViolation_X(@" AND [BookedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.TrafficViolation_X(@"SELECT * FROM tbTrafficViolation WHERE BookedBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<VacancyProcessing>> VacancyProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.VacancyProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.VacancyProcessing_X(@"SELECT * FROM tbVacancyProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<VacancyRecruited>> VacancyRecruitedEmployeeFKs(string sqlFilter = "")
         {
-            return DTO.VacancyRecruited_X(@" AND [EmployeeFK] = " + this.EntryID + sqlFilter);
+            return DTO.VacancyRecruited_X(@"SELECT * FROM tbVacancyRecruited WHERE [EmployeeFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<VehicleAllocation>> VehicleAllocationAllocatedToFKs(string sqlFilter = "")
         {
-            return DTO.VehicleAllocation_X(@" AND [AllocatedToFK] = " + this.EntryID + sqlFilter);
+            return DTO.VehicleAllocation_X(@"SELECT * FROM tbVehicleAllocation WHERE [AllocatedToFK] = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<VehicleOwnershipChangeProcessing>> VehicleOwnershipChangeProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.VehicleOwnershipChangeProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.VehicleOwnershipChangeProcessing_X(@"SELECT * FROM tbVehicleOwnershipChangeProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<VehiclePlateNumberAppnProcessing>> VehiclePlateNumberAppnProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.VehiclePlateNumberAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.VehiclePlateNumberAppnProcessing_X(@"SELECT * FROM tbVehiclePlateNumberAppnProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<VesselNameAppnProcessing>> VesselNameAppnProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.VesselNameAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.VesselNameAppnProcessing_X(@"SELECT * FROM tbVesselNameAppnProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<VesselOwnershipAppnProcessing>> VesselOwnershipAppnProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.VesselOwnershipAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.VesselOwnershipAppnProcessing_X(@"SELECT * FROM tbVesselOwnershipAppnProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<VesselRegisterAppnProcessing>> VesselRegisterAppnProcessingActionBys(string sqlFilter = "")
         {
-            return DTO.VesselRegisterAppnProcessing_X(@" AND [ActionByFK] = " + this.EntryID + sqlFilter);
+            return DTO.VesselRegisterAppnProcessing_X(@"SELECT * FROM tbVesselRegisterAppnProcessing WHERE ActionBy = " + this.EntryID + sqlFilter);
         }
         public virtual async Task<ICollection<VisitorFeedback>> VisitorFeedbackVisitedEmployees(string sqlFilter = "")
         {
-            return DTO.VisitorFeedback_X(@" AND [VisitedByFK] = " + this.EntryID + sqlFilter);
+            return DTO.VisitorFeedback_X(@"SELECT * FROM tbVisitorFeedback WHERE VisitedEmployee = " + this.EntryID + sqlFilter);
         }
         #endregion
         #region SP Call String

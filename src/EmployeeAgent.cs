@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("EmployeeFK"), InverseProperty("EmployeeAgentEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK
 		{
-			get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("WHERE c.EntryID = " + EmployeeFK.ToString())[0]); }
+			get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0]); }
 		}
 
 
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("AgentFK"), InverseProperty("EmployeeAgentAgentFKs")]
 		public virtual Employee EmployeeAgentFK
 		{
-			get { return AgentFK < 1 ? null : _EmployeeAgentFK ?? (_EmployeeAgentFK = DTO.Employee_X("WHERE c.EntryID = " + AgentFK.ToString())[0]); }
+			get { return AgentFK < 1 ? null : _EmployeeAgentFK ?? (_EmployeeAgentFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AgentFK.ToString())[0]); }
 		}
 
 		static string _SysDataSP = "EmployeeAgentList";

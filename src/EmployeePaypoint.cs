@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ??
-					(_EmployeeEmployeeFK = ErpWeb.Services.Models.DTO.Employee_X("@EntryID=" + EmployeeFK.ToString())[0]);
+					(_EmployeeEmployeeFK = ErpWeb.Services.Models.DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0]);
 			}
 		}
 		#endif
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return PaypointFK < 1 ? null : _PaypointPaypointFK ??
-					(_PaypointPaypointFK = ErpWeb.Services.Models.DTO.Paypoint_X("@EntryID=" + PaypointFK.ToString())[0]);
+					(_PaypointPaypointFK = ErpWeb.Services.Models.DTO.Paypoint_X("SELECT * FROM tbPaypoint WHERE EntryID = " + PaypointFK.ToString())[0]);
 			}
 		}
 		#endif

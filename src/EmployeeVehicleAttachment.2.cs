@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             {
                 return
 (EmployeeVehicleFK < 1 ? null : 
- _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X(@"EmployeeVehicle_X?EmployeeVehicle="  + EmployeeVehicleFK.ToString())[0])) ;
+ _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X(@"SELECT * FROM tbEmployeeVehicle WHERE EntryID = "  + EmployeeVehicleFK.ToString())[0])) ;
             }
         }
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             {
                 return
 (!AttachmentType.HasValue ? null : 
- _EmployeeVehicleAttachmentTypeAttachmentType ?? (_EmployeeVehicleAttachmentTypeAttachmentType = DTO.EmployeeVehicleAttachmentType_X(@"EmployeeVehicleAttachmentType_X?EmployeeVehicleAttachmentType="  + AttachmentType.ToString())[0])) ;
+ _EmployeeVehicleAttachmentTypeAttachmentType ?? (_EmployeeVehicleAttachmentTypeAttachmentType = DTO.EmployeeVehicleAttachmentType_X(@"SELECT * FROM tbEmployeeVehicleAttachmentType WHERE EntryID = "  + AttachmentType.ToString())[0])) ;
             }
         }
 

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return  this.EmployeeVehicleFK < 1 ? null : _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X(" where t.EntryID=" + this.EmployeeVehicleFK.ToString())[0]);
+				return  this.EmployeeVehicleFK < 1 ? null : _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X("SELECT * FROM tbEmployeeVehicle WHERE EntryID = " + this.EmployeeVehicleFK.ToString())[0]);
 			}
 		}
 		[ForeignKey("AttachmentType")]
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return  !AttachmentType.HasValue ? null : _EmployeeVehicleAttachmentTypeAttachmentType ?? (_EmployeeVehicleAttachmentTypeAttachmentType = DTO.EmployeeVehicleAttachmentType_X(" where t.EntryID=" + this.AttachmentType.ToString())[0]);
+				return  !AttachmentType.HasValue ? null : _EmployeeVehicleAttachmentTypeAttachmentType ?? (_EmployeeVehicleAttachmentTypeAttachmentType = DTO.EmployeeVehicleAttachmentType_X("SELECT * FROM tbEmployeeVehicleAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]);
 			}
 		}
 		#endif

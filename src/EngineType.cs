@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
                 if (BuiltBy == null)
                     return null;
                 else
-                   return _CorporateBuiltBy ?? (_CorporateBuiltBy = DTO.Corporate_X("Corporate/GetCorporate_X/?EntryID=" + BuiltBy.ToString())[0]);
+                   return _CorporateBuiltBy ?? (_CorporateBuiltBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + BuiltBy.ToString())[0]);
             }
         }
 		#endif

@@ -452,7 +452,7 @@ namespace ErpWeb.Services.Models
         private Employee _EmployeeEmployeeFK;
         public Employee EmployeeEmployeeFK
         {
-            get { return EmployeeFK.HasValue ? _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("WHERE EmployeeID=" + EmployeeFK.ToString())[0]) : null; }
+            get { return EmployeeFK.HasValue ? _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0]) : null; }
         }
         public string Notes { get; set; }
         public Position PositionPositionFK { get; set; }

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		/// CustomerFK is a "has value" foreign key, because of CustomerFK (nullable int => int?).
 		/// </summary>
 		[ForeignKey("CustomerFK"), InverseProperty("FsOwnerCustomerFKs")]
-		public virtual Customer CustomerCustomerFK { get { return CustomerFK == null ? null : _customer = _customer ?? DTO.Customer_X(@" TX.EntryID = " + CustomerFK)[0]; } }
+		public virtual Customer CustomerCustomerFK { get { return CustomerFK == null ? null : _customer = _customer ?? DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK)[0]; } }
 
 		Customer _customer;
 		#endregion

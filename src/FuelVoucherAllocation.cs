@@ -72,17 +72,17 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("EmployeeVehicleFK")]
         [InverseProperty("FuelVoucherAllocationEmployeeVehicleFKs")]
-        public virtual EmployeeVehicle EmployeeVehicleEmployeeVehicleFK { get {return EmployeeVehicleFK < 1 ? null : _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X("Where EmployeeVehicle.EntryID = " + EmployeeVehicleFK.ToString() +"")[0] as EmployeeVehicle);}}
+        public virtual EmployeeVehicle EmployeeVehicleEmployeeVehicleFK { get {return EmployeeVehicleFK < 1 ? null : _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X("SELECT * FROM tbEmployeeVehicle WHERE EntryID = " + EmployeeVehicleFK.ToString() +"")[0] as EmployeeVehicle);}}
         private EmployeeVehicle  _EmployeeVehicleEmployeeVehicleFK;
 
         [ForeignKey("FuelTypeFK")]
         [InverseProperty("FuelVoucherAllocationFuelTypeFKs")]
-        public virtual FuelType FuelTypeFuelTypeFK { get {return FuelTypeFK == null ? null : _FuelTypeFuelTypeFK ?? (_FuelTypeFuelTypeFK = DTO.FuelType_X("Where FuelType.EntryID = " + FuelTypeFK.ToString() +"")[0] as FuelType);}}
+        public virtual FuelType FuelTypeFuelTypeFK { get {return FuelTypeFK == null ? null : _FuelTypeFuelTypeFK ?? (_FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID = " + FuelTypeFK.ToString() +"")[0] as FuelType);}}
         private FuelType  _FuelTypeFuelTypeFK;
 
         [ForeignKey("PostingChartFK")]
         [InverseProperty("FuelVoucherAllocationPostingChartFKs")]
-        public virtual PostingChart PostingChartPostingChartFK { get {return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("Where PostingChart.EntryID = " + PostingChartFK.ToString() +"")[0] as PostingChart);}}
+        public virtual PostingChart PostingChartPostingChartFK { get {return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString() +"")[0] as PostingChart);}}
         private PostingChart  _PostingChartPostingChartFK;
 
 
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         //Children
         public virtual async Task<ICollection<FuelVoucherUsage>> FuelVoucherUsageFuelVoucherAllocationFKs(string sqlFilter = "")
         {
-            return DTO.FuelVoucherUsage_X("Where FuelVoucherUsage.FuelVoucherAllocationFK = " + EntryID + " " + sqlFilter + "");
+            return DTO.FuelVoucherUsage_X("SELECT * FROM tbFuelVoucherUsage FuelVoucherUsage WHERE FuelVoucherUsage.FuelVoucherAllocationFK = " + EntryID + " " + sqlFilter + "");
         }
     }
 

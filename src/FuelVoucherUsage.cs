@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
                 get
                 {
                     return FuelVoucherAllocationFK < 1 ? null :m_FuelVoucherAllocationFuelVoucherAllocationFK != null ? m_FuelVoucherAllocationFuelVoucherAllocationFK: m_FuelVoucherAllocationFuelVoucherAllocationFK =
-                    ErpWeb.Services.Models.DTO.FuelVoucherAllocation_X("Entry_ID=" + FuelVoucherAllocationFK.ToString())[0];
+                    ErpWeb.Services.Models.DTO.FuelVoucherAllocation_X("SELECT * FROM tbFuelVoucherAllocation WHERE EntryID = " + FuelVoucherAllocationFK.ToString())[0];
                 }
             }
             #endif

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models {
 		public virtual GLTrans GLTransGLTransFK {
 		    get  {
 		        if(GLTransFK < 1) { return null;}
-		        return _GLTrans ?? (_GLTrans = DTO.GLTrans_X("@EntryID=" + GLTransFK.ToString())[0]);
+		        return _GLTrans ?? (_GLTrans = DTO.GLTrans_X("SELECT * FROM tbGLTrans WHERE EntryID = " + GLTransFK.ToString())[0]);
 		    }
 		}
 		
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Frequency FrequencyFrequencyFK {
 		    get  {
 		        if(FrequencyFK < 1) { return null;}
-		        return _Frequency ?? (_Frequency = DTO.Frequency_X("@EntryID=" + FrequencyFK.ToString())[0]);
+		        return _Frequency ?? (_Frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString())[0]);
 		    }
 		}
 				

@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_NoncorporateBookedBy == null)
                 {
-                    _NoncorporateBookedBy = DTO.Noncorporate_X(@"noncorporate_id=" + BookedBy.ToString())[0];
+                    _NoncorporateBookedBy = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID = " + BookedBy.ToString())[0];
                 }
                 return _NoncorporateBookedBy;
             }
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_BillingServiceItemBillingServiceItemFK == null)
                 {
-                    _BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X(@"entry_id=" + BillingServiceItemFK.ToString())[0];
+                    _BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X(@"SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString())[0];
                 }
                 return _BillingServiceItemBillingServiceItemFK;
             }
@@ -325,7 +325,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_HotelRoomHotelRoomFK == null)
                 {
-                    _HotelRoomHotelRoomFK = DTO.HotelRoom_X(@"hotel_room_id=" + HotelRoomFK.ToString())[0];
+                    _HotelRoomHotelRoomFK = DTO.HotelRoom_X(@"SELECT * FROM tbHotelRoom WHERE EntryID = " + HotelRoomFK.ToString())[0];
                 }
                 return _HotelRoomHotelRoomFK;
             }

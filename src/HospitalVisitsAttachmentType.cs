@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         // * to 1 or 1 to 1
         public virtual async Task<ICollection<HospitalVisitsAttachment>> HospitalVisitsAttachmentAttachmentTypes(string sqlFilter = "")
         {
-            return DTO.HospitalVisitsAttachment_X(" t.[AttachmentType] = " + this.EntryID.ToString() + " " + sqlFilter);
+            return DTO.HospitalVisitsAttachment_X("SELECT * FROM tbHospitalVisitsAttachment t WHERE t.[AttachmentType] = " + this.EntryID.ToString() + " " + sqlFilter);
         }
         #endregion
 

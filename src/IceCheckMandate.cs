@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models {
         public virtual IceCheck IceCheckIceCheckFK {
             get {
                 return IceCheckFK < 1 ? null : _IceCheckIceCheckFK = 
-                    _IceCheckIceCheckFK ?? DTO.IceCheck_X("IceCheck.[EntryID] = " + IceCheckFK.ToString())[0]
+                    _IceCheckIceCheckFK ?? DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE [EntryID] = " + IceCheckFK.ToString())[0]
                 ;
             }//get
         }//prop
@@ -158,17 +158,17 @@ namespace ErpWeb.Services.Models {
         public virtual CustomerMandate CustomerMandateCustomerMandateFK {
             get {
                 return CustomerMandateFK == null ? null : _CustomerMandateCustomerMandateFK = 
-                    _CustomerMandateCustomerMandateFK ?? DTO.CustomerMandate_X("CustomerMandate.[EntryID] = " + CustomerMandateFK.ToString())[0]
+                    _CustomerMandateCustomerMandateFK ?? DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE [EntryID] = " + CustomerMandateFK.ToString())[0]
                 ;
             }//get
         }//prop
 
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalIceCheckMandateFKs(string sqlFilter = "") {
-            return DTO.CustomerMandateApproval_X("CustomerMandateApproval.[IceCheckMandateFK] = " + _EntryID + " " + sqlFilter);
+            return DTO.CustomerMandateApproval_X("SELECT * FROM tbCustomerMandateApproval CustomerMandateApproval WHERE CustomerMandateApproval.[IceCheckMandateFK] = " + _EntryID + " " + sqlFilter);
         }//method
 
         public virtual async Task<ICollection<IcePayment>> IcePaymentIceCheckMandateFKs(string sqlFilter = "") {
-            return DTO.IcePayment_X("IcePayment.[IceCheckMandateFK] = " + _EntryID + " " + sqlFilter);
+            return DTO.IcePayment_X("SELECT * FROM tbIcePayment IcePayment WHERE IcePayment.[IceCheckMandateFK] = " + _EntryID + " " + sqlFilter);
         }//method
 
         #endregion Virtuals

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return InsuranceCompanyFK >= 1 ? _InsuranceCompanyInsuranceCompanyFK ?? (_InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X("where InsuranceCompany.EntryID=" + InsuranceCompanyFK)[0]) : null;
+                return InsuranceCompanyFK >= 1 ? _InsuranceCompanyInsuranceCompanyFK ?? (_InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X("SELECT * FROM tbInsuranceCompany WHERE EntryID = " + InsuranceCompanyFK)[0]) : null;
             }
         }
         private InsuranceCompany _InsuranceCompanyInsuranceCompanyFK;
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType != null ? _InsuranceCompanyAttachmentTypeAttachmentType ?? (_InsuranceCompanyAttachmentTypeAttachmentType = DTO.InsuranceCompanyAttachmentType_X("where InsuranceCompanyAttachmentType.EntryID=" + AttachmentType)[0]) : null;
+                return AttachmentType != null ? _InsuranceCompanyAttachmentTypeAttachmentType ?? (_InsuranceCompanyAttachmentTypeAttachmentType = DTO.InsuranceCompanyAttachmentType_X("SELECT * FROM tbInsuranceCompanyAttachmentType WHERE EntryID = " + AttachmentType)[0]) : null;
             }
         }
         private InsuranceCompanyAttachmentType _InsuranceCompanyAttachmentTypeAttachmentType;

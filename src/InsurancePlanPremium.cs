@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InsurancePlanPremiumInsuranceCompanyFKs")]
         public virtual InsuranceCompany InsuranceCompanyInsuranceCompanyFK
         {
-            get { return InsuranceCompanyFK >= 1 ? _InsuranceCompanyInsuranceCompanyFK ?? (_InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X("\nWHERE InsuranceCompanyView.EntryID = " + InsuranceCompanyFK)[0]) : null; }
+            get { return InsuranceCompanyFK >= 1 ? _InsuranceCompanyInsuranceCompanyFK ?? (_InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X("SELECT * FROM tbInsuranceCompany WHERE EntryID = " + InsuranceCompanyFK)[0]) : null; }
         }
         InsuranceCompany _InsuranceCompanyInsuranceCompanyFK;
 
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InsurancePlanPremiumInsurancePlanFKs")]
         public virtual InsurancePlan InsurancePlanInsurancePlanFK
         {
-            get { return InsurancePlanFK >= 1 ? _InsurancePlanInsurancePlanFK ?? (_InsurancePlanInsurancePlanFK = DTO.InsurancePlan_X("\nWHERE InsurancePlanView.EntryID = " + InsurancePlanFK)[0]) : null; }
+            get { return InsurancePlanFK >= 1 ? _InsurancePlanInsurancePlanFK ?? (_InsurancePlanInsurancePlanFK = DTO.InsurancePlan_X("SELECT * FROM tbInsurancePlan WHERE EntryID = " + InsurancePlanFK)[0]) : null; }
         }
         InsurancePlan _InsurancePlanInsurancePlanFK;
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InsurancePlanPremiumFrequencyFKs")]
         public virtual Frequency FrequencyFrequencyFK
         {
-            get { return FrequencyFK >= 1 ? _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("\nWHERE FrequencyView.EntryID = " + FrequencyFK)[0]) : null; }
+            get { return FrequencyFK >= 1 ? _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK)[0]) : null; }
         }
         Frequency _FrequencyFrequencyFK;
         #endregion

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.BankFK == null) return null;
-				return _Bank ?? (_Bank = DTO.Bank_X(" t0.EntryID=" + this.BankFK)[0]);
+				return _Bank ?? (_Bank = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + this.BankFK)[0]);
 			}
 		}
 		private Bank _Bank = null;
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.DebtorFK == null) return null;
-				return _DebtorFK ?? (_DebtorFK = DTO.CustomerBankAccount_X(" t0.EntryID=" + this.DebtorFK)[0]);
+				return _DebtorFK ?? (_DebtorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.DebtorFK)[0]);
 			}
 		}
 		private CustomerBankAccount _DebtorFK = null;
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.ReturnsFrequencyFK == null) return null;
-				return _ReturnsFrequencyFK ?? (_ReturnsFrequencyFK = DTO.Frequency_X(" t0.EntryID=" + this.ReturnsFrequencyFK)[0]);
+				return _ReturnsFrequencyFK ?? (_ReturnsFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.ReturnsFrequencyFK)[0]);
 			}
 		}
 		private Frequency _ReturnsFrequencyFK = null;
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.InvestmentTypeFK < 1) return null;
-				return _InvestmentTypeFK ?? (_InvestmentTypeFK = DTO.InvestmentType_X(" t0.EntryID=" + this.InvestmentTypeFK)[0]);
+				return _InvestmentTypeFK ?? (_InvestmentTypeFK = DTO.InvestmentType_X("SELECT * FROM tbInvestmentType WHERE EntryID = " + this.InvestmentTypeFK)[0]);
 			}
 		}
 		private InvestmentType _InvestmentTypeFK = null;
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.InvestmentPrincipalPostingFK == null) return null;
-				return _InvestmentPrincipalPostingFK ?? (_InvestmentPrincipalPostingFK = DTO.PostingChart_X(" t0.EntryID=" + this.InvestmentPrincipalPostingFK)[0]);
+				return _InvestmentPrincipalPostingFK ?? (_InvestmentPrincipalPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.InvestmentPrincipalPostingFK)[0]);
 			}
 		}
 		private PostingChart _InvestmentPrincipalPostingFK = null;
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.InvestmentRepaymentPostingFK == null) return null;
-				return _InvestmentRepaymentPostingFK ?? (_InvestmentRepaymentPostingFK = DTO.PostingChart_X(" t0.EntryID=" + this.InvestmentRepaymentPostingFK)[0]);
+				return _InvestmentRepaymentPostingFK ?? (_InvestmentRepaymentPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.InvestmentRepaymentPostingFK)[0]);
 			}
 		}
 		private PostingChart _InvestmentRepaymentPostingFK = null;
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.InvestmentReturnsPostingFK == null) return null;
-				return _InvestmentReturnsPostingFK ?? (_InvestmentReturnsPostingFK = DTO.PostingChart_X(" t0.EntryID=" + this.InvestmentReturnsPostingFK)[0]);
+				return _InvestmentReturnsPostingFK ?? (_InvestmentReturnsPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.InvestmentReturnsPostingFK)[0]);
 			}
 		}
 		private PostingChart _InvestmentReturnsPostingFK = null;
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.InvestorFK < 1) return null;
-				return _InvestorFK ?? (_InvestorFK = DTO.CustomerBankAccount_X(" t0.EntryID=" + this.InvestorFK)[0]);
+				return _InvestorFK ?? (_InvestorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.InvestorFK)[0]);
 			}
 		}
 		private CustomerBankAccount _InvestorFK = null;

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in JobApplicant.2.cs
 		public virtual async Task<ICollection<JobApplicantAttachment>> JobApplicantAttachmentJobApplicantFKs(string sqlFilter = "")
 		{
-			return DTO.JobApplicantAttachment_X("vwJobApplicantAttachment where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
+			return DTO.JobApplicantAttachment_X("SELECT * FROM tbJobApplicantAttachment WHERE JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
 		}
 		#endif
 		/// <summary>
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in JobApplicant.2.cs
 		public virtual async Task<ICollection<JobApplicantEmail>> JobApplicantEmailJobApplicantFKs(string sqlFilter = "")
 		{
-			return DTO.JobApplicantEmail_X("vwJobApplicantEmail where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
+			return DTO.JobApplicantEmail_X("SELECT * FROM tbJobApplicantEmail WHERE JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
 		}
 		#endif
 		/// <summary>
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in JobApplicant.2.cs
 		public virtual async Task<ICollection<JobApplicantPhone>> JobApplicantPhoneJobApplicantFKs(string sqlFilter = "")
 		{
-			return DTO.JobApplicantPhone_X("vwJobApplicantPhone where JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
+			return DTO.JobApplicantPhone_X("SELECT * FROM tbJobApplicantPhone WHERE JobApplicantFK = " + EntryID.ToString() + " " + sqlFilter);
 		}
 		#endif
 		/// <summary>
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantTitleFKs")]
 		public virtual Title TitleTitleFK
 		{
-			get { return TitleFK == null ? null : _TitleTitleFK ?? (_TitleTitleFK = DTO.Title_X("vwTitle where EntryID=" + TitleFK.ToString())[0]); }
+			get { return TitleFK == null ? null : _TitleTitleFK ?? (_TitleTitleFK = DTO.Title_X("SELECT * FROM tbTitle WHERE EntryID = " + TitleFK.ToString())[0]); }
 		}
 		#endif
 		private Title _TitleTitleFK;
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantNationalitys")]
 		public virtual AddressCountry AddressCountryNationality
 		{
-			get { return Nationality == null ? null : _AddressCountryNationality ?? (_AddressCountryNationality = DTO.AddressCountry_X("vwAddressCountry where EntryID=" + Nationality.ToString())[0]); }
+			get { return Nationality == null ? null : _AddressCountryNationality ?? (_AddressCountryNationality = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + Nationality.ToString())[0]); }
 		}
 		#endif
 		private AddressCountry _AddressCountryNationality;
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantNoncorporateFKs")]
 		public virtual Noncorporate NoncorporateNoncorporateFK
 		{
-			get { return NoncorporateFK == null ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("vwNoncorporate where EntryID=" + NoncorporateFK.ToString())[0]); }
+			get { return NoncorporateFK == null ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]); }
 		}
 		#endif
 		private Noncorporate _NoncorporateNoncorporateFK;

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 		public virtual LeaveSchedule LeaveScheduleLeaveScheduleFK { 
 			get
 			{
-				return LeaveScheduleFK < 1 ? null : _LeaveScheduleLeaveScheduleFK ?? (_LeaveScheduleLeaveScheduleFK = DTO.LeaveSchedule_X(" AND a.EntryID = " + LeaveScheduleFK.ToString())[0]);
+				return LeaveScheduleFK < 1 ? null : _LeaveScheduleLeaveScheduleFK ?? (_LeaveScheduleLeaveScheduleFK = DTO.LeaveSchedule_X("SELECT * FROM tbLeaveSchedule WHERE EntryID = " + LeaveScheduleFK.ToString())[0]);
 			}	
 		}
 		[ForeignKey("AttachmentType")]
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		public virtual LeaveScheduleAttachmentType LeaveScheduleAttachmentTypeAttachmentType { 
 			get
 			{
-				return AttachmentType == null ? null : _LeaveScheduleAttachmentTypeAttachmentType ?? (_LeaveScheduleAttachmentTypeAttachmentType = DTO.LeaveScheduleAttachmentType_X(" AND a.EntryID = " + AttachmentType.ToString())[0]);
+				return AttachmentType == null ? null : _LeaveScheduleAttachmentTypeAttachmentType ?? (_LeaveScheduleAttachmentTypeAttachmentType = DTO.LeaveScheduleAttachmentType_X("SELECT * FROM tbLeaveScheduleAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
 			}	
 		}
 		#endif

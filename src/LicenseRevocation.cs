@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Base_123_LicenseRevocation.cs
         [InverseProperty("LicenseRevocationLicenseApplicationFKs")]
         [ForeignKey("LicenseApplicationFK")]
-        public virtual LicenseApplication LicenseApplicationLicenseApplicationFK => LicenseApplicationFK >= 1 ? _LicenseApplicationFK ?? (_LicenseApplicationFK = DTO.LicenseApplication_X("LicenseApplication?EntryID=" + LicenseApplicationFK)[0]) : null;
+        public virtual LicenseApplication LicenseApplicationLicenseApplicationFK => LicenseApplicationFK >= 1 ? _LicenseApplicationFK ?? (_LicenseApplicationFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID = " + LicenseApplicationFK)[0]) : null;
         #endif
         LicenseApplication _LicenseApplicationFK;
  

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("LucChargeBillDetailsFKs")]
 		public virtual BillDetails BillDetailsBillDetailsFK
 		{
-			get => !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X($" and tbBillDetails.EntryID=" + this.BillDetailsFK)[0]); 
+			get => !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X($"SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK)[0]); 
 		}
 
 		public static string ALL(string search="", int pageNo=1, int pageSize=25){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";}

@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models{
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
         { 
-            get{ return CustomerFK>=1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(" WHERE CustomerRef = " + CustomerFK.ToString())[0]) : null; }
+            get{ return CustomerFK>=1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]) : null; }
         }
         #endif
         //n==1
@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models{
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("IndustryClassificationFK")]
         public virtual IndustryClassification IndustryClassificationIndustryClassificationFK
         { 
-            get{ return IndustryClassificationFK>=1 ? _IndustryClassificationIndustryClassificationFK ?? (_IndustryClassificationIndustryClassificationFK = DTO.IndustryClassification_X(" WHERE IndustryClassificationInternalRef = " + IndustryClassificationFK.ToString())[0]) : null; }
+            get{ return IndustryClassificationFK>=1 ? _IndustryClassificationIndustryClassificationFK ?? (_IndustryClassificationIndustryClassificationFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID = " + IndustryClassificationFK.ToString())[0]) : null; }
         }
         #endif
 

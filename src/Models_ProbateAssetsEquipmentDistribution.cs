@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateAssetsEquipmentFK >= 1)
-                    return __ProbateAssetsEquipmentProbateAssetsEquipmentFK ?? (__ProbateAssetsEquipmentProbateAssetsEquipmentFK = DTO.ProbateAssetsEquipment_X("WHERE Entry.ID = " + ProbateAssetsEquipmentFK.ToString())[0]);
+                    return __ProbateAssetsEquipmentProbateAssetsEquipmentFK ?? (__ProbateAssetsEquipmentProbateAssetsEquipmentFK = DTO.ProbateAssetsEquipment_X("SELECT * FROM tbProbateAssetsEquipment WHERE EntryID = " + ProbateAssetsEquipmentFK.ToString())[0]);
                 return null;
             }
         }
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateRelativesFK >= 1)
-                    return __ProbateRelativesProbateRelativesFK ?? (__ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("WHERE Entry.ID = " + ProbateRelativesFK.ToString())[0]);
+                    return __ProbateRelativesProbateRelativesFK ?? (__ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID = " + ProbateRelativesFK.ToString())[0]);
                 return null;
             }
         }
