@@ -246,7 +246,7 @@ namespace ErpWeb.Services.Models
             {
                 if (HotelFK < 1) { return null; }
                 if (_HotelHotelFK == null) 
-                    _HotelHotelFK = DTO.Hotel_X("{'EntryID':" + HotelFK.ToString())[0]; 
+                    _HotelHotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID = " + HotelFK.ToString())[0]; 
                 return _HotelHotelFK;
             }
         }
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
             {
                 if (NoncorporateFK < 1) { return null; }
                 if (_NoncorporateNoncorporateFK == null) 
-                    _NoncorporateNoncorporateFK = DTO.Noncorporate_X("{'EntryID':" + NoncorporateFK.ToString())[0]; 
+                    _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]; 
                 return _NoncorporateNoncorporateFK;
             }
         }

@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!NewsMenuFK.HasValue)
                     return null;
-                return _NewsMenuNewsMenuFK ?? (_NewsMenuNewsMenuFK = DTO.NewsMenu_X("EntryID,Title,PopularityVoting,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef WHERE EntryID = " + this.NewsMenuFK.ToString())[0]);
+                return _NewsMenuNewsMenuFK ?? (_NewsMenuNewsMenuFK = DTO.NewsMenu_X("SELECT * FROM tbNewsMenu WHERE EntryID = " + this.NewsMenuFK.ToString())[0]);
             }
         }
         /// <summary> Internal variable which stores the data corresponding to the public property 'NewsMenuNewsMenuFK' </summary>

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
     {
     return (this.NoncorporateFK < 1) ? null
     : this.noncorporatenoncorporateFK != null ? this.noncorporatenoncorporateFK
-    : this.noncorporatenoncorporateFK = DTO.Noncorporate_X("_=1&entryid=" + this.NoncorporateFK.ToString())[0];
+    : this.noncorporatenoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString())[0];
     }
     }
 
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
     {
     return (this.LinkTypeFK < 1) ? null
     : this.linktypeLinkTypeFK != null ? this.linktypeLinkTypeFK
-    : this.linktypeLinkTypeFK = DTO.LinkType_X("_=1&entryid=" + this.LinkTypeFK.ToString())[0];
+    : this.linktypeLinkTypeFK = DTO.LinkType_X("SELECT * FROM tbLinkType WHERE EntryID = " + this.LinkTypeFK.ToString())[0];
     }
     }
 
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
     {
     return (CodeVerifiedBy == null) ? null
     : this.noncorporatecodeVerifiedBy != null ? this.noncorporatecodeVerifiedBy
-    : this.noncorporatecodeVerifiedBy = DTO.Noncorporate_X("_=1&entryid=" + this.CodeVerifiedBy.ToString())[0];
+    : this.noncorporatecodeVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.CodeVerifiedBy.ToString())[0];
     }
     }
 

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return NoncorporateLocationFK >= 1 ? _NoncorporateLocationNoncorporateLocationFK = _NoncorporateLocationNoncorporateLocationFK ?? DTO.NoncorporateLocation_X("'| EntryID=" + NoncorporateLocationFK) [0] : null;
+                return NoncorporateLocationFK >= 1 ? _NoncorporateLocationNoncorporateLocationFK = _NoncorporateLocationNoncorporateLocationFK ?? DTO.NoncorporateLocation_X("SELECT * FROM tbNoncorporateLocation WHERE EntryID = " + NoncorporateLocationFK) [0] : null;
             }
         }
         NoncorporateLocation _NoncorporateLocationNoncorporateLocationFK;
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return AttachmentType.HasValue ? _NoncorporateLocationAttachmentTypeAttachmentType = _NoncorporateLocationAttachmentTypeAttachmentType ?? DTO.NoncorporateLocationAttachmentType_X("'| EntryID=" + AttachmentType) [0] : null;
+                return AttachmentType.HasValue ? _NoncorporateLocationAttachmentTypeAttachmentType = _NoncorporateLocationAttachmentTypeAttachmentType ?? DTO.NoncorporateLocationAttachmentType_X("SELECT * FROM tbNoncorporateLocationAttachmentType WHERE EntryID = " + AttachmentType) [0] : null;
             }
         }
         NoncorporateLocationAttachmentType _NoncorporateLocationAttachmentTypeAttachmentType;

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("OverTimeProcessingOverTimeFKs")]
         public virtual OverTime OverTimeOverTimeFK
         {
-            get { return this.OverTimeFK >= 1 ? this._overTime ?? (this._overTime = DTO.OverTime_X($"UID=1&t=1&Method=Form_Read&SearchOption=Begin_WithChildren&m.EntryID={this.OverTimeFK}")[0]) : null; }
+            get { return this.OverTimeFK >= 1 ? this._overTime ?? (this._overTime = DTO.OverTime_X($"SELECT * FROM tbOverTime WHERE EntryID = {this.OverTimeFK}")[0]) : null; }
         }
 
         /// <summary>&#32;OverTimeProcessingAction&#32;(LEFT LOOKUP)&#32;</summary>
@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("OverTimeProcessingActionFK")]
         public virtual OverTimeProcessingAction OverTimeProcessingActionOverTimeProcessingActionFK
         {
-            get { return this.OverTimeProcessingActionFK >= 1 ? this._overTimeProcessingAction ?? (this._overTimeProcessingAction = DTO.OverTimeProcessingAction_X($"UID=1&t=4&Method=Form_Read&SearchOption=Begin_WithChildren&m.EntryID={this.OverTimeProcessingActionFK}")[0]) : null; }
+            get { return this.OverTimeProcessingActionFK >= 1 ? this._overTimeProcessingAction ?? (this._overTimeProcessingAction = DTO.OverTimeProcessingAction_X($"SELECT * FROM tbOverTimeProcessingAction WHERE EntryID = {this.OverTimeProcessingActionFK}")[0]) : null; }
         }
 
         /// <summary>&#32;Employee&#32;(LEFT LOOKUP)&#32;</summary>
@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ActionBy")]
         public virtual Employee EmployeeActionBy
         {
-            get { return this.ActionBy >= 1 ? this._employee ?? (this._employee = DTO.Employee_X($"UID=1&t=7&Method=Form_Read&SearchOption=Begin_WithChildren&m.EntryID={this.ActionBy}")[0]) : null; }
+            get { return this.ActionBy >= 1 ? this._employee ?? (this._employee = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE EntryID = {this.ActionBy}")[0]) : null; }
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
 					return null;
 	
 				if (_DepartmentDepartmentFK == null)
-					_DepartmentDepartmentFK = DTO.Department_X("I:0|" + DepartmentFK)[0];
+					_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK)[0];
 
 				return _DepartmentDepartmentFK;
 			}

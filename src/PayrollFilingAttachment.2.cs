@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PayrollFilingFK")]
         public virtual PayrollFiling PayrollFilingPayrollFilingFK
         {
-            get { return PayrollFilingFK < 1 ? null : (_PayrollFilingPayrollFilingFK != null) ? _PayrollFilingPayrollFilingFK : _PayrollFilingPayrollFilingFK = DTO.PayrollFiling_X("EntryID_X?EntryID=" + PayrollFilingFK.ToString())[0]; }
+            get { return PayrollFilingFK < 1 ? null : (_PayrollFilingPayrollFilingFK != null) ? _PayrollFilingPayrollFilingFK : _PayrollFilingPayrollFilingFK = DTO.PayrollFiling_X("SELECT * FROM tbPayrollFiling WHERE EntryID = " + PayrollFilingFK.ToString())[0]; }
         }
         #endif
 
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AttachmentType")]
         public virtual PayrollFilingAttachmentType PayrollFilingAttachmentTypeAttachmentType
         {
-            get { return AttachmentType.HasValue == false ? null : (_PayrollFilingAttachmentTypeAttachmentType != null) ? _PayrollFilingAttachmentTypeAttachmentType : _PayrollFilingAttachmentTypeAttachmentType = DTO.PayrollFilingAttachmentType_X("EntryID_X?EntryID=" + AttachmentType.ToString())[0]; }
+            get { return AttachmentType.HasValue == false ? null : (_PayrollFilingAttachmentTypeAttachmentType != null) ? _PayrollFilingAttachmentTypeAttachmentType : _PayrollFilingAttachmentTypeAttachmentType = DTO.PayrollFilingAttachmentType_X("SELECT * FROM tbPayrollFilingAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]; }
         }
         #endif
 

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PensionerVerificationFK"), InverseProperty("PensionerVerificationAttachmentPensionerVerificationFKs")]
         public virtual PensionerVerification PensionerVerificationPensionerVerificationFK
         {
-            get { return PensionerVerificationFK < 1 ? null : _PensionerVerificationPensionerVerificationFK?? (_PensionerVerificationPensionerVerificationFK = DTO.PensionerVerification_X(@"Filter/EntryID/" + PensionerVerificationFK.ToString())[0]); } 
+            get { return PensionerVerificationFK < 1 ? null : _PensionerVerificationPensionerVerificationFK?? (_PensionerVerificationPensionerVerificationFK = DTO.PensionerVerification_X(@"SELECT * FROM tbPensionerVerification WHERE EntryID = " + PensionerVerificationFK.ToString())[0]); } 
         }
         #endif
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AttachmentType"), InverseProperty("PensionerVerificationAttachmentAttachmentTypes")]
         public virtual PensionerVerificationAttachmentType PensionerVerificationAttachmentTypeAttachmentType
         {
-            get { return AttachmentType == null ? null : _PensionerVerificationAttachmentTypeAttachmentType?? (_PensionerVerificationAttachmentTypeAttachmentType = DTO.PensionerVerificationAttachmentType_X(@"Filter/EntryID/" + AttachmentType.ToString())[0]); } 
+            get { return AttachmentType == null ? null : _PensionerVerificationAttachmentTypeAttachmentType?? (_PensionerVerificationAttachmentTypeAttachmentType = DTO.PensionerVerificationAttachmentType_X(@"SELECT * FROM tbPensionerVerificationAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); } 
         }
         #endif
 

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(ChargeTypeFK < 1) { return null; }
 		
-				return _ChargeTypeChargeTypeFK ?? (_ChargeTypeChargeTypeFK = DTO.ChargeType_X("where ChargeType.EntryID = " + ChargeTypeFK)[0]);
+				return _ChargeTypeChargeTypeFK ?? (_ChargeTypeChargeTypeFK = DTO.ChargeType_X("SELECT * FROM tbChargeType WHERE EntryID = " + ChargeTypeFK)[0]);
 			}
 		}
 		#endif
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 				// triggers a lookup for "EntryID = -1", and [0] throws if that returns no row.
 				if(!BillDetailsFK.HasValue) { return null; }
 		
-				return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("where BillDetails.EntryID = " + BillDetailsFK)[0]);
+				return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
 			}
 		}
 		#endif
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(Applicant < 1) { return null; }
 		
-				return _CustomerApplicant ?? (_CustomerApplicant = DTO.Customer_X("where Customer.EntryID = " + Applicant)[0]);
+				return _CustomerApplicant ?? (_CustomerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Applicant)[0]);
 			}
 		}
 		#endif

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}	
 				return _processingactionProcessingActionFK ?? (_processingactionProcessingActionFK = 
-					DTO.ProcessingAction_X("EntryIDlteq" + this.ProcessingActionFK)[0]);
+					DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK)[0]);
 			}
 		}
 	ProcessingAction _processingactionProcessingActionFK;
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}	
 				return _plotownershipchangeprocessingactionParentFK ?? (_plotownershipchangeprocessingactionParentFK = 
-					DTO.PlotOwnerShipChangeProcessingAction_X("EntryIDlteq" + this.ParentFK)[0]);
+					DTO.PlotOwnerShipChangeProcessingAction_X("SELECT * FROM tbPlotOwnerShipChangeProcessingAction WHERE EntryID = " + this.ParentFK)[0]);
 			}
 		}
 	PlotOwnerShipChangeProcessingAction _plotownershipchangeprocessingactionParentFK;
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}	
 				return _departmentActionBy ?? (_departmentActionBy = 
-					DTO.Department_X("EntryIDlteq" + this.ActionBy)[0]);
+					DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy)[0]);
 			}
 		}
 	Department _departmentActionBy;
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}	
 				return _frequencyDurationUnit ?? (_frequencyDurationUnit = 
-					DTO.Frequency_X("EntryIDlteq" + this.DurationUnit)[0]);
+					DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit)[0]);
 			}
 		}
 	Frequency _frequencyDurationUnit;

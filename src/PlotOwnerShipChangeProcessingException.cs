@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (PlotOwnerShipChangeFK >= 1) { return _PlotOwnershipChangePlotOwnerShipChangeFK ?? (_PlotOwnershipChangePlotOwnerShipChangeFK = DTO.PlotOwnershipChange_X("-1, -1, '0', 'EntryID', " + PlotOwnerShipChangeFK.ToString())[0]); }
+                if (PlotOwnerShipChangeFK >= 1) { return _PlotOwnershipChangePlotOwnerShipChangeFK ?? (_PlotOwnershipChangePlotOwnerShipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID = " + PlotOwnerShipChangeFK.ToString())[0]); }
                 else { return null; }
             }
         }
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (ExceptionTypeFK >= 1) { return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("-1, -1, '0', 'EntryID', " + ExceptionTypeFK.ToString())[0]); }
+                if (ExceptionTypeFK >= 1) { return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString())[0]); }
                 else { return null; }
             }
         }

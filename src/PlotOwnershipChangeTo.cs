@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (PlotOwnershipChangeFK >= 1) { return _PlotOwnershipChangePlotOwnershipChangeFK ?? (_PlotOwnershipChangePlotOwnershipChangeFK = DTO.PlotOwnershipChange_X("-1, -1, '0', 'EntryID', " + PlotOwnershipChangeFK.ToString())[0]); }
+                if (PlotOwnershipChangeFK >= 1) { return _PlotOwnershipChangePlotOwnershipChangeFK ?? (_PlotOwnershipChangePlotOwnershipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID = " + PlotOwnershipChangeFK.ToString())[0]); }
                 else { return null; }
             }
         }
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (OwnerFK >= 1) { return _CustomerOwnerFK ?? (_CustomerOwnerFK = DTO.Customer_X("-1, -1, '0', 'EntryID', " + OwnerFK.ToString())[0]); }
+                if (OwnerFK >= 1) { return _CustomerOwnerFK ?? (_CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + OwnerFK.ToString())[0]); }
                 else { return null; }
             }
         }
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (WitnessFK != null) { return _NoncorporateWitnessFK ?? (_NoncorporateWitnessFK = DTO.Noncorporate_X("-1, -1, '0', 'EntryID', " + WitnessFK.ToString())[0]); }
+                if (WitnessFK != null) { return _NoncorporateWitnessFK ?? (_NoncorporateWitnessFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + WitnessFK.ToString())[0]); }
                 else { return null; }
             }
         }

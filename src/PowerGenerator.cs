@@ -99,14 +99,14 @@ namespace ErpWeb.Services.Models
         [ForeignKey("FuelTypeFK"), InverseProperty("PowerGeneratorFuelTypeFKs")]
         public virtual FuelType FuelTypeFuelTypeFK
         {
-            get { return (FuelTypeFK >= 1) ? _FuelTypeFuelTypeFK ?? (_FuelTypeFuelTypeFK = DTO.FuelType_X("id1=" + FuelTypeFK.ToString())[0]) : null; }
+            get { return (FuelTypeFK >= 1) ? _FuelTypeFuelTypeFK ?? (_FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID = " + FuelTypeFK.ToString())[0]) : null; }
         }
 
 
         [ForeignKey("GoodsReceivedNotesFK"), InverseProperty("PowerGeneratorGoodsReceivedNotesFKs")]
         public virtual GoodsReceivedNotes GoodsReceivedNotesGoodsReceivedNotesFK
         {
-            get { return (GoodsReceivedNotesFK.HasValue) ? _GoodsReceivedNotesGoodsReceivedNotesFK ?? (_GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("id1=" + GoodsReceivedNotesFK.ToString())[0]) : null; }
+            get { return (GoodsReceivedNotesFK.HasValue) ? _GoodsReceivedNotesGoodsReceivedNotesFK ?? (_GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK.ToString())[0]) : null; }
         }
 
 

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 if (this.PrepaidParkingFK < 1)
                     return null;            
                 if (_PrepaidParkingPrepaidParkingFK == null)
-                    _PrepaidParkingPrepaidParkingFK = DTO.PrepaidParking_X("&EntryID[]=" + this.PrepaidParkingFK.ToString())[0];
+                    _PrepaidParkingPrepaidParkingFK = DTO.PrepaidParking_X("SELECT * FROM tbPrepaidParking WHERE EntryID = " + this.PrepaidParkingFK.ToString())[0];
                     
                 return _PrepaidParkingPrepaidParkingFK;
             }
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
                 if (!this.AttachmentType.HasValue)
                     return null;            
                 if (_PrepaidParkingAttachmentTypeAttachmentType == null)
-                    _PrepaidParkingAttachmentTypeAttachmentType = DTO.PrepaidParkingAttachmentType_X("&EntryID[]=" + this.AttachmentType.ToString())[0];
+                    _PrepaidParkingAttachmentTypeAttachmentType = DTO.PrepaidParkingAttachmentType_X("SELECT * FROM tbPrepaidParkingAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0];
                     
                 return _PrepaidParkingAttachmentTypeAttachmentType;
             }

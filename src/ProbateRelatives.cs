@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsBankAccountsDistribution>> ProbateAssetsBankAccountsDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return DTO.ProbateAssetsBankAccountsDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsBankAccountsDistribution_X(@"SELECT * FROM tbProbateAssetsBankAccountsDistribution e WHERE e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsBuildingDistribution>> ProbateAssetsBuildingDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return DTO.ProbateAssetsBuildingDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsBuildingDistribution_X(@"SELECT * FROM tbProbateAssetsBuildingDistribution e WHERE e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsDebtorsDistribution>> ProbateAssetsDebtorsDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return DTO.ProbateAssetsDebtorsDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsDebtorsDistribution_X(@"SELECT * FROM tbProbateAssetsDebtorsDistribution e WHERE e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsEquipmentDistribution>> ProbateAssetsEquipmentDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return DTO.ProbateAssetsEquipmentDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsEquipmentDistribution_X(@"SELECT * FROM tbProbateAssetsEquipmentDistribution e WHERE e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsLandDistribution>> ProbateAssetsLandDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return DTO.ProbateAssetsLandDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsLandDistribution_X(@"SELECT * FROM tbProbateAssetsLandDistribution e WHERE e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsLifeInsurancePolicyDistribution>> ProbateAssetsLifeInsurancePolicyDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return DTO.ProbateAssetsLifeInsurancePolicyDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsLifeInsurancePolicyDistribution_X(@"SELECT * FROM tbProbateAssetsLifeInsurancePolicyDistribution e WHERE e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsMovableItemsDistribution>> ProbateAssetsMovableItemsDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return DTO.ProbateAssetsMovableItemsDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsMovableItemsDistribution_X(@"SELECT * FROM tbProbateAssetsMovableItemsDistribution e WHERE e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsSharesDistribution>> ProbateAssetsSharesDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return DTO.ProbateAssetsSharesDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsSharesDistribution_X(@"SELECT * FROM tbProbateAssetsSharesDistribution e WHERE e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateAssetsVehiclesDistribution>> ProbateAssetsVehiclesDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return DTO.ProbateAssetsVehiclesDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateAssetsVehiclesDistribution_X(@"SELECT * FROM tbProbateAssetsVehiclesDistribution e WHERE e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateExpensesDistribution>> ProbateExpensesDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return DTO.ProbateExpensesDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateExpensesDistribution_X(@"SELECT * FROM tbProbateExpensesDistribution e WHERE e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         /// <summary>
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         /// <param name="sqlFilter">This is a parameter attached to the data source and will look for a match on the foreign key(s) including 'ProbateRelativesFK'</param>
         public virtual async Task<ICollection<ProbateLiabilitiesDistribution>> ProbateLiabilitiesDistributionProbateRelativesFKs(string sqlFilter = "")
         {
-            return DTO.ProbateLiabilitiesDistribution_X(@"e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
+            return DTO.ProbateLiabilitiesDistribution_X(@"SELECT * FROM tbProbateLiabilitiesDistribution e WHERE e.ProbateRelativesFK=" + this.EntryID.ToString() + sqlFilter);
         }
 			
         #endregion CRUD methods
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateRelativesProbateFKs")]
         public virtual Probate ProbateProbateFK 
         {
-            get { return (this.ProbateFK < 1) ? null : this._ProbateProbateFK ?? (this._ProbateProbateFK = DTO.Probate_X(@"e.EntryID=" + this.ProbateFK.ToString())[0]); }
+            get { return (this.ProbateFK < 1) ? null : this._ProbateProbateFK ?? (this._ProbateProbateFK = DTO.Probate_X(@"SELECT * FROM tbProbate WHERE EntryID = " + this.ProbateFK.ToString())[0]); }
         }
 			
         private Noncorporate _NoncorporateNoncorporateFK;
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateRelativesNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK 
         {
-            get { return (this.NoncorporateFK < 1) ? null : this._NoncorporateNoncorporateFK ?? (this._NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"e.EntryID=" + this.NoncorporateFK.ToString())[0]); }
+            get { return (this.NoncorporateFK < 1) ? null : this._NoncorporateNoncorporateFK ?? (this._NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString())[0]); }
         }
 			
         private RelationType _RelationTypeRelationTypeFK;
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateRelativesRelationTypeFKs")]
         public virtual RelationType RelationTypeRelationTypeFK 
         {
-            get { return (this.RelationTypeFK < 1) ? null : this._RelationTypeRelationTypeFK ?? (this._RelationTypeRelationTypeFK = DTO.RelationType_X(@"e.EntryID=" + this.RelationTypeFK.ToString())[0]); }
+            get { return (this.RelationTypeFK < 1) ? null : this._RelationTypeRelationTypeFK ?? (this._RelationTypeRelationTypeFK = DTO.RelationType_X(@"SELECT * FROM tbRelationType WHERE EntryID = " + this.RelationTypeFK.ToString())[0]); }
         }
 			
         #endregion inheritances

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (InvoicePaymentInstructionInvoicePaymentInstructionFK_ == null)
 						InvoicePaymentInstructionInvoicePaymentInstructionFK_ = 
-							DTO.InvoicePaymentInstruction_X("ssp_InvoicePaymentInstruction_X?EntryID=" + this.InvoicePaymentInstructionFK.ToString())[0];
+							DTO.InvoicePaymentInstruction_X("SELECT * FROM tbInvoicePaymentInstruction WHERE EntryID = " + this.InvoicePaymentInstructionFK.ToString())[0];
 					
 					return InvoicePaymentInstructionInvoicePaymentInstructionFK_;
 				}
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (CustomerBankAccountCustomerBankAccountFK_ == null)
 						CustomerBankAccountCustomerBankAccountFK_ = 
-							DTO.CustomerBankAccount_X("ssp_CustomerBankAccount_X?EntryID=" + this.CustomerBankAccountFK.ToString())[0];
+							DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString())[0];
 					
 					return CustomerBankAccountCustomerBankAccountFK_;
 				}

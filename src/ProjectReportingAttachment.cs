@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             {
                 if ((this.ProjectReportingFK >= 1))
                 {
-                    return _projectReportingProjectReportingFK ?? (_projectReportingProjectReportingFK = DTO.ProjectReporting_X((" EntryID=" + this.ProjectReportingFK.ToString()))[0]);
+                    return _projectReportingProjectReportingFK ?? (_projectReportingProjectReportingFK = DTO.ProjectReporting_X(("SELECT * FROM tbProjectReporting WHERE EntryID = " + this.ProjectReportingFK.ToString()))[0]);
                 }
                 else
                 {
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             {
                 if ((this.AttachmentType != null))
                 {
-                    return _projectReportingAttachmentTypeAttachmentType ?? (_projectReportingAttachmentTypeAttachmentType = DTO.ProjectReportingAttachmentType_X((" EntryID=" + this.AttachmentType.ToString()))[0]);
+                    return _projectReportingAttachmentTypeAttachmentType ?? (_projectReportingAttachmentTypeAttachmentType = DTO.ProjectReportingAttachmentType_X(("SELECT * FROM tbProjectReportingAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()))[0]);
                 }
                 else
                 {

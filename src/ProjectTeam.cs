@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerTeamFK == null)
                     {
-                        _CustomerTeamFK = DTO.Customer_X(" and EntryID=" + TeamFK.ToString())[0];
+                        _CustomerTeamFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + TeamFK.ToString())[0];
                     }
                     return _CustomerTeamFK;
                 }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_NoncorporateTeamMemberFK == null)
                     {
-                        _NoncorporateTeamMemberFK = DTO.Noncorporate_X(" and EntryID=" + TeamMemberFK.ToString())[0];
+                        _NoncorporateTeamMemberFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + TeamMemberFK.ToString())[0];
                     }
                     return _NoncorporateTeamMemberFK;
                 }

@@ -106,7 +106,7 @@ public RequestProvider()
 		{
 			get
 			{
-				return RequestTemplateFK < 1 ? null : _RequestTemplateRequestTemplateFK ?? (_RequestTemplateRequestTemplateFK = DTO.RequestTemplate_X($"&EntryID={RequestTemplateFK}")[0]);
+				return RequestTemplateFK < 1 ? null : _RequestTemplateRequestTemplateFK ?? (_RequestTemplateRequestTemplateFK = DTO.RequestTemplate_X($"SELECT * FROM tbRequestTemplate WHERE EntryID = {RequestTemplateFK}")[0]);
 			}
 		}
 
@@ -117,7 +117,7 @@ public RequestProvider()
 		{
 			get
 			{
-				return ProviderFK < 1 ? null : _LicensedCustomerProviderFK ?? (_LicensedCustomerProviderFK = DTO.LicensedCustomer_X($"&EntryID={ProviderFK}")[0]);
+				return ProviderFK < 1 ? null : _LicensedCustomerProviderFK ?? (_LicensedCustomerProviderFK = DTO.LicensedCustomer_X($"SELECT * FROM tbLicensedCustomer WHERE EntryID = {ProviderFK}")[0]);
 			}
 		}
 

@@ -122,7 +122,7 @@ public RequestTemplate()
 		{
 			get
 			{
-				return LicensedActivityTypeFK < 1 ? null : _LicensedActivityTypeLicensedActivityTypeFK ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X($"&EntryID={LicensedActivityTypeFK}")[0]);
+				return LicensedActivityTypeFK < 1 ? null : _LicensedActivityTypeLicensedActivityTypeFK ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X($"SELECT * FROM tbLicensedActivityType WHERE EntryID = {LicensedActivityTypeFK}")[0]);
 			}
 		}
 
@@ -133,7 +133,7 @@ public RequestTemplate()
 		{
 			get
 			{
-				return !ParentFK.HasValue ? null : _RequestTemplateParentFK ?? (_RequestTemplateParentFK = DTO.RequestTemplate_X($"&EntryID={ParentFK}")[0]);
+				return !ParentFK.HasValue ? null : _RequestTemplateParentFK ?? (_RequestTemplateParentFK = DTO.RequestTemplate_X($"SELECT * FROM tbRequestTemplate WHERE EntryID = {ParentFK}")[0]);
 			}
 		}
 

@@ -111,14 +111,14 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("ReversalRequestAttachmentReversalRequestFKs")]
 		public virtual ReversalRequest ReversalRequestReversalRequestFK 
 		{ 
-			get { return ReversalRequestFK >= 1 ? _ReversalRequestReversalRequestFK ?? (_ReversalRequestReversalRequestFK = DTO.ReversalRequest_X("/EntryID/" + ReversalRequestFK)[0]) : null; } 
+			get { return ReversalRequestFK >= 1 ? _ReversalRequestReversalRequestFK ?? (_ReversalRequestReversalRequestFK = DTO.ReversalRequest_X("SELECT * FROM tbReversalRequest WHERE EntryID = " + ReversalRequestFK)[0]) : null; } 
 		}
 		
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("ReversalRequestAttachmentAttachmentTypes")]
 		public virtual ReversalRequestAttachmentType ReversalRequestAttachmentTypeAttachmentType
 		{
-			get { return AttachmentType.HasValue ? _ReversalRequestAttachmentTypeAttachmentType ?? (_ReversalRequestAttachmentTypeAttachmentType = DTO.ReversalRequestAttachmentType_X("/EntryID/" +(AttachmentType))[0]) : null; }
+			get { return AttachmentType.HasValue ? _ReversalRequestAttachmentTypeAttachmentType ?? (_ReversalRequestAttachmentTypeAttachmentType = DTO.ReversalRequestAttachmentType_X("SELECT * FROM tbReversalRequestAttachmentType WHERE EntryID = " +(AttachmentType))[0]) : null; }
 		} 
 
 		#endregion

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return (this.ShipmentFK < 1 ? null : shipmentShipmentFK ?? (shipmentShipmentFK = DTO.Shipment_X("{EntryID:" + ShipmentFK.ToString())[0]));
+                return (this.ShipmentFK < 1 ? null : shipmentShipmentFK ?? (shipmentShipmentFK = DTO.Shipment_X("SELECT * FROM tbShipment WHERE EntryID = " + ShipmentFK.ToString())[0]));
             }
         }
         #endif
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return (!this.AttachmentType.HasValue ? null : shipmentAttachmentTypeAttachmentType ?? (shipmentAttachmentTypeAttachmentType = DTO.ShipmentAttachmentType_X("{EntryID:" + AttachmentType.ToString())[0]));
+                return (!this.AttachmentType.HasValue ? null : shipmentAttachmentTypeAttachmentType ?? (shipmentAttachmentTypeAttachmentType = DTO.ShipmentAttachmentType_X("SELECT * FROM tbShipmentAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]));
             }
         }
         #endif

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SkypeTopicFK < 1 ? null : _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("Entry Id = " + SkypeTopicFK)[0]);
+                return SkypeTopicFK < 1 ? null : _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("SELECT * FROM tbSkypeTopic WHERE EntryID = " + SkypeTopicFK)[0]);
             }
 
         }
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SkypeUserFK < 1 ? null : _SkypeUserSkypeUserFK ?? (_SkypeUserSkypeUserFK = DTO.SkypeUser_X("Entry Id = " + SkypeUserFK)[0]);
+                return SkypeUserFK < 1 ? null : _SkypeUserSkypeUserFK ?? (_SkypeUserSkypeUserFK = DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID = " + SkypeUserFK)[0]);
             }
 
         }

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_SocialMediaAccountSocialMediaAccountFK==null)
 					{
-						_SocialMediaAccountSocialMediaAccountFK=DTO.SocialMediaAccount_X("?pID=" + SocialMediaAccountFK)[0];
+						_SocialMediaAccountSocialMediaAccountFK=DTO.SocialMediaAccount_X("SELECT * FROM tbSocialMediaAccount WHERE EntryID = " + SocialMediaAccountFK)[0];
 					}
 					return _SocialMediaAccountSocialMediaAccountFK;
 				}
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_SocialMediaTalneViotachmentTypeAttachmentType==null)
 					{
-						_SocialMediaTalneViotachmentTypeAttachmentType=DTO.SocialMediaTalneViotachmentType_X("?pID=" + AttachmentType)[0];
+						_SocialMediaTalneViotachmentTypeAttachmentType=DTO.SocialMediaTalneViotachmentType_X("SELECT * FROM tbSocialMediaTalneViotachmentType WHERE EntryID = " + AttachmentType)[0];
 					}
 					return _SocialMediaTalneViotachmentTypeAttachmentType;
 				}

@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 				
 				if (_StaffAttendanceStaffAttendanceFK == null)
 				{
-					_StaffAttendanceStaffAttendanceFK = DTO.StaffAttendance_X("" + this.StaffAttendanceFK)[0];
+					_StaffAttendanceStaffAttendanceFK = DTO.StaffAttendance_X("SELECT * FROM tbStaffAttendance WHERE EntryID = " + this.StaffAttendanceFK)[0];
 				}
 				
 				return _StaffAttendanceStaffAttendanceFK;
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 				
 				if (_StaffAttendanceAttachmentTypeAttachmentType == null)
 				{
-					_StaffAttendanceAttachmentTypeAttachmentType = DTO.StaffAttendanceAttachmentType_X("" + this.AttachmentType)[0];
+					_StaffAttendanceAttachmentTypeAttachmentType = DTO.StaffAttendanceAttachmentType_X("SELECT * FROM tbStaffAttendanceAttachmentType WHERE EntryID = " + this.AttachmentType)[0];
 				}
 				
 				return _StaffAttendanceAttachmentTypeAttachmentType;

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_StaffAttendanceStaffAttendanceFK == null)
                     {
-                        _StaffAttendanceStaffAttendanceFK = DTO.StaffAttendance_X("A.[EntryID] = " + StaffAttendanceFK.ToString())[0];
+                        _StaffAttendanceStaffAttendanceFK = DTO.StaffAttendance_X("SELECT * FROM tbStaffAttendance WHERE EntryID = " + StaffAttendanceFK.ToString())[0];
                     }
                     return _StaffAttendanceStaffAttendanceFK;
                 }
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_StaffAttendanceAttachmentTypeAttachmentType == null)
                     {
-                        _StaffAttendanceAttachmentTypeAttachmentType = DTO.StaffAttendanceAttachmentType_X("A.[EntryID] = " + AttachmentType.ToString())[0];
+                        _StaffAttendanceAttachmentTypeAttachmentType = DTO.StaffAttendanceAttachmentType_X("SELECT * FROM tbStaffAttendanceAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
                     }
                     return _StaffAttendanceAttachmentTypeAttachmentType;
                 }

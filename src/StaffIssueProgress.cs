@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
    get {
     return (this.StaffIssueAssignmentFK < 1) ? null : 
      this.StaffIssueAssignmentStaffIssueAssignmentFK_Value == null ? 
-     this.StaffIssueAssignmentStaffIssueAssignmentFK_Value = DTO.StaffIssueAssignment_X("StaffIssueAssignment_GetBy_EntryID_x?id=" + this.StaffIssueAssignmentFK.ToString())[0] :
+     this.StaffIssueAssignmentStaffIssueAssignmentFK_Value = DTO.StaffIssueAssignment_X("SELECT * FROM tbStaffIssueAssignment WHERE EntryID = " + this.StaffIssueAssignmentFK.ToString())[0] :
      this.StaffIssueAssignmentStaffIssueAssignmentFK_Value;
    }
   }

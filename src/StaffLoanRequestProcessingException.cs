@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 				if (StaffLoanRequestFK < 1) return null;
 				if (_StaffLoanRequestStaffLoanRequestFK == null)
 				{
-					_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("since:0;entryid:" + StaffLoanRequestFK.ToString())[0];
+					_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE EntryID = " + StaffLoanRequestFK.ToString())[0];
 				}
 				return _StaffLoanRequestStaffLoanRequestFK;
 			}
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 				if (ExceptionTypeFK < 1) return null;
 				if (_ExceptionTypeExceptionTypeFK == null)
 				{
-					_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("since:0;upto:9999999;entryid:" + ExceptionTypeFK.ToString())[0];
+					_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString())[0];
 				}
 				return _ExceptionTypeExceptionTypeFK;
 			}

@@ -95,15 +95,15 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 		public string ToStringUrl() { return ToStringUrlParameters(withParents:false).Replace("\"","").Replace("}","").Replace(",",""); }
 
 		// CHILD (many) TABLES to return
-		public virtual async Task<ICollection<SubscriptionPricing>> SubscriptionPricingSubscriptionServiceFKs(string sqlFilter = "") { return await Task.Run(() => DTO.SubscriptionPricing_X("(a.SubscriptionServiceFK= "+ EntryID + ") " + sqlFilter));}
-		public virtual async Task<ICollection<SubscriptionService>> SubscriptionServiceParentFKs(string sqlFilter = "") { return await Task.Run(() => DTO.SubscriptionService_X("(a.ParentFK= "+ EntryID + ") " + sqlFilter));}
-		public virtual async Task<ICollection<SubscriptionServiceFeatures>> SubscriptionServiceFeaturesSubscriptionServiceFKs(string sqlFilter = "") { return await Task.Run(() => DTO.SubscriptionServiceFeatures_X("(a.SubscriptionServiceFK= "+ EntryID + ") " + sqlFilter));}
-		public virtual async Task<ICollection<SubscriptionSubscribers>> SubscriptionSubscribersSubscriptionServiceFKs(string sqlFilter = "") { return await Task.Run(() => DTO.SubscriptionSubscribers_X("(a.SubscriptionServiceFK= "+ EntryID + ") " + sqlFilter));}
+		public virtual async Task<ICollection<SubscriptionPricing>> SubscriptionPricingSubscriptionServiceFKs(string sqlFilter = "") { return await Task.Run(() => DTO.SubscriptionPricing_X("SELECT * FROM tbSubscriptionPricing a WHERE (a.SubscriptionServiceFK= "+ EntryID + ") " + sqlFilter));}
+		public virtual async Task<ICollection<SubscriptionService>> SubscriptionServiceParentFKs(string sqlFilter = "") { return await Task.Run(() => DTO.SubscriptionService_X("SELECT * FROM tbSubscriptionService a WHERE (a.ParentFK= "+ EntryID + ") " + sqlFilter));}
+		public virtual async Task<ICollection<SubscriptionServiceFeatures>> SubscriptionServiceFeaturesSubscriptionServiceFKs(string sqlFilter = "") { return await Task.Run(() => DTO.SubscriptionServiceFeatures_X("SELECT * FROM tbSubscriptionServiceFeatures a WHERE (a.SubscriptionServiceFK= "+ EntryID + ") " + sqlFilter));}
+		public virtual async Task<ICollection<SubscriptionSubscribers>> SubscriptionSubscribersSubscriptionServiceFKs(string sqlFilter = "") { return await Task.Run(() => DTO.SubscriptionSubscribers_X("SELECT * FROM tbSubscriptionSubscribers a WHERE (a.SubscriptionServiceFK= "+ EntryID + ") " + sqlFilter));}
 
 		// REFERENCE (one) TABLES to return - consolidated in App
 		[InverseProperty("SubscriptionServiceParentFKs")]
 		[ForeignKey("ParentFK")]
-		public virtual SubscriptionService SubscriptionServiceParentFK { get { return ParentFK == null ? null : _SubscriptionServiceParentFK ?? (_SubscriptionServiceParentFK = DTO.SubscriptionService_X("(a.EntryID="+ParentFK)[0]); } }
+		public virtual SubscriptionService SubscriptionServiceParentFK { get { return ParentFK == null ? null : _SubscriptionServiceParentFK ?? (_SubscriptionServiceParentFK = DTO.SubscriptionService_X("SELECT * FROM tbSubscriptionService WHERE EntryID = "+ParentFK)[0]); } }
 		private static string _GetSP = "spTableDataGet_Web";
 		public static string SysDataSP { private get { return _GetSP; } set { _GetSP = value; } }
 
@@ -278,10 +278,10 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 		// REFERENCE (one) TABLES to return - consolidated in App
 		[InverseProperty("SubscriptionServiceFeaturesSubscriptionServiceFKs")]
 		[ForeignKey("SubscriptionServiceFK")]
-		public virtual SubscriptionService SubscriptionServiceSubscriptionServiceFK { get { return SubscriptionServiceFK>= 1 ? _SubscriptionServiceSubscriptionServiceFK ?? (_SubscriptionServiceSubscriptionServiceFK = DTO.SubscriptionService_X("(a.EntryID="+SubscriptionServiceFK)[0]) : null; } }
+		public virtual SubscriptionService SubscriptionServiceSubscriptionServiceFK { get { return SubscriptionServiceFK>= 1 ? _SubscriptionServiceSubscriptionServiceFK ?? (_SubscriptionServiceSubscriptionServiceFK = DTO.SubscriptionService_X("SELECT * FROM tbSubscriptionService WHERE EntryID = "+SubscriptionServiceFK)[0]) : null; } }
 		[InverseProperty("SubscriptionServiceFeaturesSubscriptionFeaturesFKs")]
 		[ForeignKey("SubscriptionFeaturesFK")]
-		public virtual SubscriptionFeatures SubscriptionFeaturesSubscriptionFeaturesFK { get { return SubscriptionFeaturesFK>= 1 ? _SubscriptionFeaturesSubscriptionFeaturesFK ?? (_SubscriptionFeaturesSubscriptionFeaturesFK = DTO.SubscriptionFeatures_X("(a.EntryID="+SubscriptionFeaturesFK)[0]) : null; } }
+		public virtual SubscriptionFeatures SubscriptionFeaturesSubscriptionFeaturesFK { get { return SubscriptionFeaturesFK>= 1 ? _SubscriptionFeaturesSubscriptionFeaturesFK ?? (_SubscriptionFeaturesSubscriptionFeaturesFK = DTO.SubscriptionFeatures_X("SELECT * FROM tbSubscriptionFeatures WHERE EntryID = "+SubscriptionFeaturesFK)[0]) : null; } }
 		private static string _GetSP = "spTableDataGet_Web";
 		public static string SysDataSP { private get { return _GetSP; } set { _GetSP = value; } }
 

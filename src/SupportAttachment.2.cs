@@ -151,7 +151,7 @@ using System.Web.Mvc;
         {
 			get
             {
-				return SupportFK < 1 ? null : _SupportSupportFK ?? (_SupportSupportFK = DTO.Support_X(@"SupportFK=" + SupportFK.ToString())[0]);
+				return SupportFK < 1 ? null : _SupportSupportFK ?? (_SupportSupportFK = DTO.Support_X(@"SELECT * FROM tbSupport WHERE EntryID = " + SupportFK.ToString())[0]);
             }
         }
 

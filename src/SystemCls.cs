@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (parentFK == null)
                     {
-                        parentFK = DTO.TaxCategory_X("TaxCategory/?EntryID=" + this.ParentFK.ToString())[0];
+                        parentFK = DTO.TaxCategory_X("SELECT * FROM tbTaxCategory WHERE EntryID = " + this.ParentFK.ToString())[0];
                     }
                     return parentFK;
                 }

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (TaxAuditFK >= 1)
 				{
-					return _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X($"?EntryID_2={TaxAuditFK}")[0]);
+					return _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X($"SELECT * FROM tbTaxAudit WHERE EntryID = {TaxAuditFK}")[0]);
 				}
 				return null;
 			}
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (TaxAuditComplaintTypeFK >= 1)
 				{
-					return _TaxAuditComplaintTypeTaxAuditComplaintTypeFK ?? (_TaxAuditComplaintTypeTaxAuditComplaintTypeFK = DTO.TaxAuditComplaintType_X($"?EntryID_2={TaxAuditComplaintTypeFK}")[0]);
+					return _TaxAuditComplaintTypeTaxAuditComplaintTypeFK ?? (_TaxAuditComplaintTypeTaxAuditComplaintTypeFK = DTO.TaxAuditComplaintType_X($"SELECT * FROM tbTaxAuditComplaintType WHERE EntryID = {TaxAuditComplaintTypeFK}")[0]);
 				}
 				return null;
 			}
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (AssignedToStaffFK.HasValue)
 				{
-					return _EmployeeAssignedToStaffFK ?? (_EmployeeAssignedToStaffFK = DTO.Employee_X($"?EntryID_1={AssignedToStaffFK}")[0]);
+					return _EmployeeAssignedToStaffFK ?? (_EmployeeAssignedToStaffFK = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE EntryID = {AssignedToStaffFK}")[0]);
 				}
 				return null;
 			}

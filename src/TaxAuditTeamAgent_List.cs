@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TaxAuditTeamAgentTaxAuditFKs")]
         public virtual TaxAudit TaxAuditTaxAuditFK {
             get {
-                return TaxAuditFK < 1 ? null : _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X(" AND EntryID=" + TaxAuditFK.ToString())[0]);
+                return TaxAuditFK < 1 ? null : _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + TaxAuditFK.ToString())[0]);
             }
         }
         #endif
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TaxAuditTeamAgentAgents")]
         public virtual LicensedCustomer LicensedCustomerAgent {
             get {
-                return Agent < 1 ? null : _LicensedCustomerAgent ?? (_LicensedCustomerAgent = DTO.LicensedCustomer_X(" AND EntryID=" + Agent.ToString())[0]);
+                return Agent < 1 ? null : _LicensedCustomerAgent ?? (_LicensedCustomerAgent = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + Agent.ToString())[0]);
             }
         }
         #endif

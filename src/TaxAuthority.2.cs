@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AddressCountryFK < 1 ? null : _AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("WHERE ID=" + AddressCountryFK)[0]);
+                return AddressCountryFK < 1 ? null : _AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + AddressCountryFK)[0]);
             }
         }
         #endif
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !AddressStateFK.HasValue ? null : _AddressStateAddressStateFK ?? (_AddressStateAddressStateFK = DTO.AddressState_X("WHERE ID=" + AddressStateFK)[0]);
+                return !AddressStateFK.HasValue ? null : _AddressStateAddressStateFK ?? (_AddressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + AddressStateFK)[0]);
             }
         }
         #endif
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !AddressTownFK.HasValue ? null : _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("WHERE ID=" + AddressTownFK)[0]);
+                return !AddressTownFK.HasValue ? null : _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID = " + AddressTownFK)[0]);
             }
         }
         #endif

@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxCategoryParentFKs")][System.ComponentModel.DataAnnotations.Schema.ForeignKey("ParentFK")]
 		public virtual TaxCategory TaxCategoryParentFK
 		{
-			get { return ParentFK.HasValue ? _TaxCategoryParentFK??= DTO.TaxCategory_X("&entryid=" + ParentFK)[0] : null;}
+			get { return ParentFK.HasValue ? _TaxCategoryParentFK??= DTO.TaxCategory_X("SELECT * FROM tbTaxCategory WHERE EntryID = " + ParentFK)[0] : null;}
 		}
 		#endif
 		

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxClassificationParentFKs")][System.ComponentModel.DataAnnotations.Schema.ForeignKey("ParentFK")]
 		public virtual TaxClassification TaxClassificationParentFK
 		{
-			get { return ParentFK.HasValue ? _TaxClassificationParentFK??= DTO.TaxClassification_X("&entryid=" + ParentFK)[0] : null;}
+			get { return ParentFK.HasValue ? _TaxClassificationParentFK??= DTO.TaxClassification_X("SELECT * FROM tbTaxClassification WHERE EntryID = " + ParentFK)[0] : null;}
 		}
 		#endif
 		

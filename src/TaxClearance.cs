@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 				if (this.CustomerTaxAuthorityFK < 1)
 					return null;
 
-				_CustomerTaxAuthorityCustomerTaxAuthorityFK = _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (DTO.CustomerTaxAuthority_X(@"[tbCustomerTaxAuthority:CustomerTaxAuthorities].[EntryID] = " + this.CustomerTaxAuthorityFK.ToString())[0]);
+				_CustomerTaxAuthorityCustomerTaxAuthorityFK = _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (DTO.CustomerTaxAuthority_X(@"SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + this.CustomerTaxAuthorityFK.ToString())[0]);
 
 				return (_CustomerTaxAuthorityCustomerTaxAuthorityFK);
 			}

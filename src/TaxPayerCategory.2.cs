@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK {         // CustomerTaxAuthorityFK
             get {
                 if (CustomerTaxAuthorityFK >= 1) {
-                    return _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? ( _CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("WHERE X.EntryID=" + CustomerTaxAuthorityFK)[0] );
+                    return _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? ( _CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK)[0] );
                 } else {
                     return null;
                 }

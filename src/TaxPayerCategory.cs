@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             {
                 // Same rule as the tax authority: only keys of 1 or more are looked up, and the
                 // first result is kept.
-                return TaxCategoryFK >= 1 ? _TaxCategory_TaxCategory_TaxCategoryFK ?? (_TaxCategory_TaxCategory_TaxCategoryFK = DTO.TaxCategory_X(" AND EntryID = " + TaxCategoryFK.ToString())[0]) : null;
+                return TaxCategoryFK >= 1 ? _TaxCategory_TaxCategory_TaxCategoryFK ?? (_TaxCategory_TaxCategory_TaxCategoryFK = DTO.TaxCategory_X("SELECT * FROM tbTaxCategory WHERE EntryID = " + TaxCategoryFK.ToString())[0]) : null;
             }
         }
         #endif

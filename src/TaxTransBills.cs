@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.CustomerEmailFK < 1 ? null : this._customerEmail ?? (_customerEmail = DTO.CustomerEmail_X(@"CustomerEmail.intRecID In (" + this.CustomerEmailFK.ToString())[0]);
+				return this.CustomerEmailFK < 1 ? null : this._customerEmail ?? (_customerEmail = DTO.CustomerEmail_X(@"SELECT * FROM tbCustomerEmail WHERE EntryID = " + this.CustomerEmailFK.ToString())[0]);
 			}
 		}
 

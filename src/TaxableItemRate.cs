@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("IncomeSourceFK")]
 		[InverseProperty("TaxableItemRateIncomeSourceFKs")]
-		public virtual IncomeSource IncomeSourceIncomeSourceFK { get { return _IncomeSourceFK < 1 ? null : _IncomeSourceIncomeSourceFK = _IncomeSourceIncomeSourceFK ?? DTO.IncomeSource_X("IncomeSource_EntryID|" + IncomeSourceFK)[0]; } }
+		public virtual IncomeSource IncomeSourceIncomeSourceFK { get { return _IncomeSourceFK < 1 ? null : _IncomeSourceIncomeSourceFK = _IncomeSourceIncomeSourceFK ?? DTO.IncomeSource_X("SELECT * FROM tbIncomeSource WHERE EntryID = " + IncomeSourceFK)[0]; } }
 
         
 
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[ForeignKey("TaxableItemFK")]
 		[InverseProperty("TaxableItemRateTaxableItemFKs")]
-		public virtual TaxableItem TaxableItemTaxableItemFK { get { return _TaxableItemFK < 1 ? null : _TaxableItemTaxableItemFK = _TaxableItemTaxableItemFK ?? DTO.TaxableItem_X("TaxableItem_EntryID|" + TaxableItemFK)[0]; } }
+		public virtual TaxableItem TaxableItemTaxableItemFK { get { return _TaxableItemFK < 1 ? null : _TaxableItemTaxableItemFK = _TaxableItemTaxableItemFK ?? DTO.TaxableItem_X("SELECT * FROM tbTaxableItem WHERE EntryID = " + TaxableItemFK)[0]; } }
         
 
         

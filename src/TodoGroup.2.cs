@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
          get
          {
          return TodoGroupFK >= 1 ? _TodoGroupTodoGroupFK_X ?? 
-                        (_TodoGroupTodoGroupFK_X = DTO.TodoGroup_X($"withSearch EntryID = {TodoGroupFK.ToString()}")[0]) 
+                        (_TodoGroupTodoGroupFK_X = DTO.TodoGroup_X($"SELECT * FROM tbTodoGroup WHERE EntryID = {TodoGroupFK.ToString()}")[0]) 
                             : null;
          }
          }
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
          get
          {
          return Member >= 1 ? _ChatUserMember_X ?? 
-                        (_ChatUserMember_X = DTO.ChatUser_X($"withSearch EntryID = {Member.ToString()}")[0]) 
+                        (_ChatUserMember_X = DTO.ChatUser_X($"SELECT * FROM tbChatUser WHERE EntryID = {Member.ToString()}")[0]) 
                             : null;
          }
          }

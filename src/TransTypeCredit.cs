@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TransTypeFK < 1 ? null :
-                    _TransTypeTransTypeFK ?? (_TransTypeTransTypeFK = DTO.TransType_X("_EntryID: " + TransTypeFK.ToString())[0]);
+                    _TransTypeTransTypeFK ?? (_TransTypeTransTypeFK = DTO.TransType_X("SELECT * FROM tbTransType WHERE EntryID = " + TransTypeFK.ToString())[0]);
             } 
         }
         TransType _TransTypeTransTypeFK;
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return AccountChartFK < 1 ? null :
-                    _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("_EntryID: " + AccountChartFK.ToString())[0]);
+                    _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + AccountChartFK.ToString())[0]);
             } 
         }
         GLChart _GLChartAccountChartFK;

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 		{
 		get {
 				return TripFK >= 1 ?
-					_tripTripFK ?? (_tripTripFK=DTO.Trip_X("entry-id-1="+TripFK.ToString())[0])
+					_tripTripFK ?? (_tripTripFK=DTO.Trip_X("SELECT * FROM tbTrip WHERE EntryID = "+TripFK.ToString())[0])
 					: null; }
 		}
 
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 		{
 		get {
 				return FareTypeFK != null ?
-					_fareTypeFareTypeFK ?? (_fareTypeFareTypeFK=DTO.FareType_X("entry-id-1="+FareTypeFK.ToString())[0])
+					_fareTypeFareTypeFK ?? (_fareTypeFareTypeFK=DTO.FareType_X("SELECT * FROM tbFareType WHERE EntryID = "+FareTypeFK.ToString())[0])
 					: null; }
 		}
 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		{
 		get {
 				return TicketTypeFK != null ?
-					_ticketTypeTicketTypeFK ?? (_ticketTypeTicketTypeFK=DTO.TicketType_X("entry-id-1="+TicketTypeFK.ToString())[0])
+					_ticketTypeTicketTypeFK ?? (_ticketTypeTicketTypeFK=DTO.TicketType_X("SELECT * FROM tbTicketType WHERE EntryID = "+TicketTypeFK.ToString())[0])
 					: null; }
 		}
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 		{
 		get {
 				return TicketTenorFK != null ?
-					_ticketTenorTicketTenorFK ?? (_ticketTenorTicketTenorFK=DTO.TicketTenor_X("entry-id-1="+TicketTenorFK.ToString())[0])
+					_ticketTenorTicketTenorFK ?? (_ticketTenorTicketTenorFK=DTO.TicketTenor_X("SELECT * FROM tbTicketTenor WHERE EntryID = "+TicketTenorFK.ToString())[0])
 					: null; }
 		}
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 		{
 		get {
 				return ChatLoginFK >= 1 ?
-					_chatLoginChatLoginFK ?? (_chatLoginChatLoginFK=DTO.ChatLogin_X("entry-id-1="+ChatLoginFK.ToString())[0])
+					_chatLoginChatLoginFK ?? (_chatLoginChatLoginFK=DTO.ChatLogin_X("SELECT * FROM tbChatLogin WHERE EntryID = "+ChatLoginFK.ToString())[0])
 					: null; }
 		}
 

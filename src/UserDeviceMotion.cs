@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.UserDeviceFK < 1) ? null : _UserDeviceUserDeviceFK = _UserDeviceUserDeviceFK ?? DTO.UserDevice_X(@"EntryID:" + UserDeviceFK.ToString())[0];
+                return (this.UserDeviceFK < 1) ? null : _UserDeviceUserDeviceFK = _UserDeviceUserDeviceFK ?? DTO.UserDevice_X(@"SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK.ToString())[0];
             }
         }
         private UserDevice _UserDeviceUserDeviceFK = null;

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("VehicleAccidentReportAccidentLocations")]
 		public virtual AddressLocation AddressLocationAccidentLocation
 		{
-			get => AccidentLocation < 1 ? null : _AddressLocationAccidentLocation ?? (_AddressLocationAccidentLocation = DTO.AddressLocation_X(" -- tbAddressLocationScriptJoinFKs \r\n AND tbAddressLocation.EntryID = " + AccidentLocation)[0]) ;
+			get => AccidentLocation < 1 ? null : _AddressLocationAccidentLocation ?? (_AddressLocationAccidentLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AccidentLocation)[0]) ;
 		}
 		
 		/// <summary>

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("VehicleFK")]
 		public virtual Vehicle VehicleVehicleFK
 		{
-			get { return VehicleFK>= 1? (_VehicleVehicleFK??(_VehicleVehicleFK=DTO.Vehicle_X("WHERE EntryID_="+VehicleFK.ToString())[0])):null; }
+			get { return VehicleFK>= 1? (_VehicleVehicleFK??(_VehicleVehicleFK=DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = "+VehicleFK.ToString())[0])):null; }
 		}
 		#endif
 
@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("DriverFK")]
 		public virtual DrivingLicense DrivingLicenseDriverFK
 		{
-			get { return DriverFK>= 1? (_DrivingLicenseDriverFK??(_DrivingLicenseDriverFK=DTO.DrivingLicense_X("WHERE EntryID_="+DriverFK.ToString())[0])):null; }
+			get { return DriverFK>= 1? (_DrivingLicenseDriverFK??(_DrivingLicenseDriverFK=DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID = "+DriverFK.ToString())[0])):null; }
 		}
 		#endif
 

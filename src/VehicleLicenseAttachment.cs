@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (VehicleLicenseFK < 1 ? null :
-                    _vehicleLicense = _vehicleLicense ?? DTO.VehicleLicense_X(@"&0=VehicleLicenseFK&q=" + VehicleLicenseFK.ToString())[0]
+                    _vehicleLicense = _vehicleLicense ?? DTO.VehicleLicense_X(@"SELECT * FROM tbVehicleLicense WHERE EntryID = " + VehicleLicenseFK.ToString())[0]
                 );
             }
         }
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (!AttachmentType.HasValue ? null :
-                    _attachmentType = _attachmentType ?? DTO.VehicleLicenseAttachmentType_X(@"&0=AttachmentType&q=" + AttachmentType.ToString())[0]
+                    _attachmentType = _attachmentType ?? DTO.VehicleLicenseAttachmentType_X(@"SELECT * FROM tbVehicleLicenseAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]
                 );
             }
         }

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _VehicleOwnershipChangeFK >= 1 ? (_VehicleOwnershipChangeVehicleOwnershipChangeFK ?? (_VehicleOwnershipChangeVehicleOwnershipChangeFK = DTO.VehicleOwnershipChange_X("WHERE [dbo].[tbvehicleownershipchange].[vehicleownershipchangeid] = " + _VehicleOwnershipChangeFK.ToString())[0])) : null;
+                return _VehicleOwnershipChangeFK >= 1 ? (_VehicleOwnershipChangeVehicleOwnershipChangeFK ?? (_VehicleOwnershipChangeVehicleOwnershipChangeFK = DTO.VehicleOwnershipChange_X("SELECT * FROM tbVehicleOwnershipChange WHERE EntryID = " + _VehicleOwnershipChangeFK.ToString())[0])) : null;
             }
         }
         #endif
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? (_VehicleOwnershipChangeAttachmentTypeAttachmentType ?? (_VehicleOwnershipChangeAttachmentTypeAttachmentType = DTO.VehicleOwnershipChangeAttachmentType_X("WHERE [dbo].[tbvehicleownershipchangeattachmenttype].[maintcertificatetypeid] = " + _AttachmentType.ToString())[0])) : null;
+                return AttachmentType.HasValue ? (_VehicleOwnershipChangeAttachmentTypeAttachmentType ?? (_VehicleOwnershipChangeAttachmentTypeAttachmentType = DTO.VehicleOwnershipChangeAttachmentType_X("SELECT * FROM tbVehicleOwnershipChangeAttachmentType WHERE EntryID = " + _AttachmentType.ToString())[0])) : null;
             }
         }
         #endif

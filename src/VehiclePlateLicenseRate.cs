@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             // Loads the issuing company on first read and caches it. Indexing [0] throws when the
             // lookup returns no rows, and a key below 1 gives null with no lookup.
             get { return (IssuingCompanyFK < 1 ? null : 
-            _CorporateIssuingCompanyFK ?? (_CorporateIssuingCompanyFK = DTO.Corporate_X($"&EntryID={IssuingCompanyFK}")[0])); }
+            _CorporateIssuingCompanyFK ?? (_CorporateIssuingCompanyFK = DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID = {IssuingCompanyFK}")[0])); }
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         public virtual VehicleType VehicleTypeVehicleTypeFK
         {
             get { return (VehicleTypeFK < 1 ? null : 
-            _VehicleTypeVehicleTypeFK ?? (_VehicleTypeVehicleTypeFK = DTO.VehicleType_X($"&EntryID={VehicleTypeFK}")[0])); }
+            _VehicleTypeVehicleTypeFK ?? (_VehicleTypeVehicleTypeFK = DTO.VehicleType_X($"SELECT * FROM tbVehicleType WHERE EntryID = {VehicleTypeFK}")[0])); }
         }
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         public virtual PlateLicenseType PlateLicenseTypePlateLicenseTypeFK
         {
             get { return (PlateLicenseTypeFK < 1 ? null : 
-            _PlateLicenseTypePlateLicenseTypeFK ?? (_PlateLicenseTypePlateLicenseTypeFK = DTO.PlateLicenseType_X($"&EntryID={PlateLicenseTypeFK}")[0])); }
+            _PlateLicenseTypePlateLicenseTypeFK ?? (_PlateLicenseTypePlateLicenseTypeFK = DTO.PlateLicenseType_X($"SELECT * FROM tbPlateLicenseType WHERE EntryID = {PlateLicenseTypeFK}")[0])); }
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         public virtual BillItem BillItemBillItemFK
         {
             get { return (BillItemFK < 1 ? null : 
-            _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X($"&EntryID={BillItemFK}")[0])); }
+            _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X($"SELECT * FROM tbBillItem WHERE EntryID = {BillItemFK}")[0])); }
         }
 
         /// <summary>

@@ -53,7 +53,7 @@ public partial class VesselAttachment
         {
             if (VesselFK >= 1)
             {
-                return _VesselVesselFK ??= DTO.Vessel_X("Id_" + VesselFK)[0];
+                return _VesselVesselFK ??= DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + VesselFK)[0];
             }
             return null;
         }
@@ -67,7 +67,7 @@ public partial class VesselAttachment
         {
             if (AttachmentType.HasValue)
             {
-                return _VesselAttachmentTypeAttachmentType ??= DTO.VesselAttachmentType_X("Id_" + AttachmentType)[0];
+                return _VesselAttachmentTypeAttachmentType ??= DTO.VesselAttachmentType_X("SELECT * FROM tbVesselAttachmentType WHERE EntryID = " + AttachmentType)[0];
             }
             return null;
         }

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
                     obj = this.vesselOwnershipAppn;
                     if (obj == null)
                     {
-                        obj = this.vesselOwnershipAppn = DTO.VesselOwnershipAppn_X("/VesselOwnershipAppn_X/" + this.VesselOwnershipAppnFK.ToString())[0];
+                        obj = this.vesselOwnershipAppn = DTO.VesselOwnershipAppn_X("SELECT * FROM tbVesselOwnershipAppn WHERE EntryID = " + this.VesselOwnershipAppnFK.ToString())[0];
                     }
                 }
                 else
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
                     obj = this.vesselOwnershipAppnProcessingAction;
                     if (obj == null)
                     {
-                        obj = this.vesselOwnershipAppnProcessingAction = DTO.VesselOwnershipAppnProcessingAction_X("/VesselOwnershipAppnProcessingAction_X/" + this.VesselOwnershipAppnProcessingActionFK.ToString())[0];
+                        obj = this.vesselOwnershipAppnProcessingAction = DTO.VesselOwnershipAppnProcessingAction_X("SELECT * FROM tbVesselOwnershipAppnProcessingAction WHERE EntryID = " + this.VesselOwnershipAppnProcessingActionFK.ToString())[0];
                     }
                 }
                 else
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                     obj = this.employeeActionBy;
                     if (obj == null)
                     {
-                        obj = this.employeeActionBy = DTO.Employee_X("/Employee_X/" + this.ActionBy.ToString())[0];
+                        obj = this.employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ActionBy.ToString())[0];
                     }
                 }
                 else

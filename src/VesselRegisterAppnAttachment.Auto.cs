@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}
 				else if (this.VesselRegisterAppnFK_VesselRegisterAppn == null)
-				{	this.VesselRegisterAppnFK_VesselRegisterAppn = DTO.VesselRegisterAppn_X("and tbVesselRegisterAppn.EntryID=" + VesselRegisterAppnFK)[0];
+				{	this.VesselRegisterAppnFK_VesselRegisterAppn = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID = " + VesselRegisterAppnFK)[0];
 				}
 				return this.VesselRegisterAppnFK_VesselRegisterAppn;
 			}
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}
 				else if (this.AttachmentTypeAttachmentTypeVesselRegisterAppnAttachmentTypeAttachmentType == null)
-				{	this.AttachmentTypeAttachmentTypeVesselRegisterAppnAttachmentTypeAttachmentType = DTO.VesselRegisterAppnAttachmentType_X("and tbVesselRegisterAppnAttachmentType.EntryID=" + AttachmentType)[0];
+				{	this.AttachmentTypeAttachmentTypeVesselRegisterAppnAttachmentTypeAttachmentType = DTO.VesselRegisterAppnAttachmentType_X("SELECT * FROM tbVesselRegisterAppnAttachmentType WHERE EntryID = " + AttachmentType)[0];
 				}
 				return this.AttachmentTypeAttachmentTypeVesselRegisterAppnAttachmentTypeAttachmentType;
 			}

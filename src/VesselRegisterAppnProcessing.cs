@@ -33,11 +33,11 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl() { return(ToStringUrlParameters(false).Replace("&Entry_ID=", "").Replace("&", "")); }
 
-		[InverseProperty("VesselRegisterAppnProcessingVesselRegisterAppnFKs")] [ForeignKey("VesselRegisterAppnFK")] public virtual VesselRegisterAppn VesselRegisterAppnVesselRegisterAppnFK { get { return(VesselRegisterAppnFK < 1 ? null : vesselRegisterAppn ?? (vesselRegisterAppn = DTO.VesselRegisterAppn_X("&Entry_ID=" + VesselRegisterAppnFK.ToString())[0])); } }
+		[InverseProperty("VesselRegisterAppnProcessingVesselRegisterAppnFKs")] [ForeignKey("VesselRegisterAppnFK")] public virtual VesselRegisterAppn VesselRegisterAppnVesselRegisterAppnFK { get { return(VesselRegisterAppnFK < 1 ? null : vesselRegisterAppn ?? (vesselRegisterAppn = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID = " + VesselRegisterAppnFK.ToString())[0])); } }
 
-		[ForeignKey("VesselRegisterAppnProcessingActionFK")] [InverseProperty("VesselRegisterAppnProcessingVesselRegisterAppnProcessingActionFKs")] public virtual VesselRegisterAppnProcessingAction VesselRegisterAppnProcessingActionVesselRegisterAppnProcessingActionFK { get { return(VesselRegisterAppnProcessingActionFK < 1 ? null : vesselRegisterAppnProcessingAction ?? (vesselRegisterAppnProcessingAction = DTO.VesselRegisterAppnProcessingAction_X("&Entry_ID=" + VesselRegisterAppnProcessingActionFK.ToString())[0])); } }
+		[ForeignKey("VesselRegisterAppnProcessingActionFK")] [InverseProperty("VesselRegisterAppnProcessingVesselRegisterAppnProcessingActionFKs")] public virtual VesselRegisterAppnProcessingAction VesselRegisterAppnProcessingActionVesselRegisterAppnProcessingActionFK { get { return(VesselRegisterAppnProcessingActionFK < 1 ? null : vesselRegisterAppnProcessingAction ?? (vesselRegisterAppnProcessingAction = DTO.VesselRegisterAppnProcessingAction_X("SELECT * FROM tbVesselRegisterAppnProcessingAction WHERE EntryID = " + VesselRegisterAppnProcessingActionFK.ToString())[0])); } }
 
-		[InverseProperty("VesselRegisterAppnProcessingActionBys")] [ForeignKey("ActionBy")] public virtual Employee EmployeeActionBy { get { return(ActionBy < 1 ? null : employeeActionBy ?? (employeeActionBy = DTO.Employee_X("&Entry_ID=" + ActionBy.ToString())[0])); } }
+		[InverseProperty("VesselRegisterAppnProcessingActionBys")] [ForeignKey("ActionBy")] public virtual Employee EmployeeActionBy { get { return(ActionBy < 1 ? null : employeeActionBy ?? (employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ActionBy.ToString())[0])); } }
 
 		public static string SysDataSP { private get { return(sysDataSP); } set { sysDataSP = value; } }
 

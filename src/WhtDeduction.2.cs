@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return this.TaxPayer >=1? customerTaxPayer ?? (customerTaxPayer = DTO.Customer_X("?tblName=Customer&EntryId=" + this.TaxPayer.ToString())[0]) : null;
+                return this.TaxPayer >=1? customerTaxPayer ?? (customerTaxPayer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.TaxPayer.ToString())[0]) : null;
             }
         }
 
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return this.StateOfResidence >=1? addressStateStateOfResidence ?? (addressStateStateOfResidence = DTO.AddressState_X("?tblName=AddressState&EntryId=" + this.StateOfResidence.ToString())[0]) : null;
+                return this.StateOfResidence >=1? addressStateStateOfResidence ?? (addressStateStateOfResidence = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + this.StateOfResidence.ToString())[0]) : null;
             }
         }
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return this.CurrencyFK != null? currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("?tblName=Currency&EntryId=" + this.CurrencyFK.ToString())[0]) : null;
+                return this.CurrencyFK != null? currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0]) : null;
             }
         }
 

@@ -42,19 +42,19 @@ namespace ErpWeb.Services.Models
           [ForeignKey("TaxPayer")]
           public virtual Customer CustomerTaxPayer
           {
-              get { return TaxPayer < 1 ? null : (_CustomerTaxPayer = _CustomerTaxPayer ?? DTO.Customer_X("CustomerID:" + TaxPayer)[0]); }
+              get { return TaxPayer < 1 ? null : (_CustomerTaxPayer = _CustomerTaxPayer ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + TaxPayer)[0]); }
           }
           [InverseProperty("WhtDeductionStateOfResidences")]
           [ForeignKey("StateOfResidence")]
           public virtual AddressState AddressStateStateOfResidence
           {
-              get { return StateOfResidence < 1 ? null : (_AddressStateStateOfResidence = _AddressStateStateOfResidence ?? DTO.AddressState_X("StateID:" + StateOfResidence)[0]); }
+              get { return StateOfResidence < 1 ? null : (_AddressStateStateOfResidence = _AddressStateStateOfResidence ?? DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + StateOfResidence)[0]); }
           }
           [InverseProperty("WhtDeductionCurrencyFKs")]
           [ForeignKey("CurrencyFK")]
           public virtual Currency CurrencyCurrencyFK
           {
-              get { return !CurrencyFK.HasValue ? null : (_CurrencyCurrencyFK = _CurrencyCurrencyFK ?? DTO.Currency_X("CurrencyID:" + CurrencyFK)[0]); }
+              get { return !CurrencyFK.HasValue ? null : (_CurrencyCurrencyFK = _CurrencyCurrencyFK ?? DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]); }
           }
           #endif
           #endregion

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WhtTypeFK")]
         public virtual WhtType WhtTypeWhtTypeFK
         {
-            get { return WhtTypeFK < 1 ? null : _WhtTypeWhtTypeFK ?? (_WhtTypeWhtTypeFK = DTO.WhtType_X("{z}WhtType|[EntryID]=" + WhtTypeFK.ToString())[0]); }
+            get { return WhtTypeFK < 1 ? null : _WhtTypeWhtTypeFK ?? (_WhtTypeWhtTypeFK = DTO.WhtType_X("SELECT * FROM tbWhtType WHERE EntryID = " + WhtTypeFK.ToString())[0]); }
         }
         #endif
         private WhtType _WhtTypeWhtTypeFK;

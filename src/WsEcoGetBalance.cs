@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsEcoGetBalanceWsEcoApiFKs")]
         public virtual WsEcoApi WsEcoApiWsEcoApiFK
         {
-            get { return WsEcoApiFK >= 1 ? (_WsEcoApiWsEcoApiFK ?? (_WsEcoApiWsEcoApiFK = DTO.WsEcoApi_X("WsEcoApi?EntryID=" + WsEcoApiFK)[0])) : null; }
+            get { return WsEcoApiFK >= 1 ? (_WsEcoApiWsEcoApiFK ?? (_WsEcoApiWsEcoApiFK = DTO.WsEcoApi_X("SELECT * FROM tbWsEcoApi WHERE EntryID = " + WsEcoApiFK)[0])) : null; }
         }
 
         
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsEcoGetBalanceCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         {
-            get { return CustomerBankAccountFK >= 1 ? (_CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("CustomerBankAccount?EntryID=" + CustomerBankAccountFK)[0])) : null; }
+            get { return CustomerBankAccountFK >= 1 ? (_CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK)[0])) : null; }
         }
         #endregion
 

@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsNqrResponseTransWsNqrResponseFKs")]
         public virtual ErpWeb.Services.Models.WsNqrResponse WsNqrResponseWsNqrResponseFK
         {
-            get { return (WsNqrResponseFK < 1) ? null : _WsNqrResponseWsNqrResponseFK ?? (_WsNqrResponseWsNqrResponseFK = DTO.WsNqrResponse_X("<" + WsNqrResponseFK.ToString())[0]); }
+            get { return (WsNqrResponseFK < 1) ? null : _WsNqrResponseWsNqrResponseFK ?? (_WsNqrResponseWsNqrResponseFK = DTO.WsNqrResponse_X("SELECT * FROM tbWsNqrResponse WHERE EntryID = " + WsNqrResponseFK.ToString())[0]); }
         }
 
         public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WsNqrResponseFK")]
         public virtual WsNqrResponse WsNqrResponseWsNqrResponseFK
         {
-            get => WsNqrResponseFK < 1 ? null : (_WsNqrResponseWsNqrResponseFK = _WsNqrResponseWsNqrResponseFK ?? DTO.WsNqrResponse_X("AND EntryID = " + WsNqrResponseFK)[0]);
+            get => WsNqrResponseFK < 1 ? null : (_WsNqrResponseWsNqrResponseFK = _WsNqrResponseWsNqrResponseFK ?? DTO.WsNqrResponse_X("SELECT * FROM tbWsNqrResponse WHERE EntryID = " + WsNqrResponseFK)[0]);
         }
         #endif
         #endregion Parent Property

@@ -347,7 +347,7 @@ namespace ErpWeb.Services.Models
                 if (WsRegencyRequestFK < 1)
                     return null;
 
-                return WsRegencyRequestWsRegencyRequestFKParent ?? (WsRegencyRequestWsRegencyRequestFKParent = DTO.WsRegencyRequest_X("?ApiWsRegencyRequest_X_EntryID=" + WsRegencyRequestFK)[0]);
+                return WsRegencyRequestWsRegencyRequestFKParent ?? (WsRegencyRequestWsRegencyRequestFKParent = DTO.WsRegencyRequest_X("SELECT * FROM tbWsRegencyRequest WHERE EntryID = " + WsRegencyRequestFK)[0]);
             }
         }
         #endif
@@ -363,7 +363,7 @@ namespace ErpWeb.Services.Models
                 if (CustomerFK < 1)
                     return null;
 
-                return CustomerCustomerFKParent ?? (CustomerCustomerFKParent = DTO.Customer_X("?ApiCustomer_X_EntryID=" + CustomerFK)[0]);
+                return CustomerCustomerFKParent ?? (CustomerCustomerFKParent = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK)[0]);
             }
         }
         #endif
@@ -379,7 +379,7 @@ namespace ErpWeb.Services.Models
                 if (VehicleFK < 1)
                     return null;
 
-                return VehicleVehicleFKParent ?? (VehicleVehicleFKParent = DTO.Vehicle_X("?ApiVehicle_X_EntryID=" + VehicleFK)[0]);
+                return VehicleVehicleFKParent ?? (VehicleVehicleFKParent = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK)[0]);
             }
         }
         #endif

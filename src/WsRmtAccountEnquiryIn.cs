@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models {
             get {
                 if (WsRmtAccountEnquiryHdrFK < 1) return null;
                 if (_WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK == null)
-                    _WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK = Models.DTO.WsRmtAccountEnquiryHdr_X("=" + WsRmtAccountEnquiryHdrFK.ToString())[0];
+                    _WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK = Models.DTO.WsRmtAccountEnquiryHdr_X("SELECT * FROM tbWsRmtAccountEnquiryHdr WHERE EntryID = " + WsRmtAccountEnquiryHdrFK.ToString())[0];
                 return _WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK;
             }
         }

@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("WsRmtBankEnquiryInWsRmtBankEnquiryHdrFKs")]
 		public virtual WsRmtBankEnquiryHdr WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK
 		{
-		    get { return (WsRmtBankEnquiryHdrFK >= 1) ? _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK ?? (_WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK = (DTO.WsRmtBankEnquiryHdr_X("@EntryID:=" + WsRmtBankEnquiryHdrFK.ToString()))[0] ) : null; }
+		    get { return (WsRmtBankEnquiryHdrFK >= 1) ? _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK ?? (_WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK = (DTO.WsRmtBankEnquiryHdr_X("SELECT * FROM tbWsRmtBankEnquiryHdr WHERE EntryID = " + WsRmtBankEnquiryHdrFK.ToString()))[0] ) : null; }
 		}
 		#endif
 

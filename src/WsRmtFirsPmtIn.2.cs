@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
                     parent = _WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK;
                     if (parent == null)
                     {
-                        parent = _WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK = DTO.WsRmtFirsPmtHdr_X("?_export=TXT&search=EntryID:" + WsRmtFirsPmtHdrFK.ToString())[0];
+                        parent = _WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK = DTO.WsRmtFirsPmtHdr_X("SELECT * FROM tbWsRmtFirsPmtHdr WHERE EntryID = " + WsRmtFirsPmtHdrFK.ToString())[0];
                     }
                 }
                 return parent;
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
                     parent = _CustomerBankAccountCustomerBankAccountFK;
                     if (parent == null)
                     {
-                        parent = _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("?_export=TXT&search=EntryID:" + CustomerBankAccountFK.ToString())[0];
+                        parent = _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0];
                     }
                 }
                 return parent;

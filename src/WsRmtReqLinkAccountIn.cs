@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in WsRmtReqLinkAccountIn.2.cs
         [ForeignKey("WsRmtReqLinkAccountHdrFK"), InverseProperty("WsRmtReqLinkAccountInWsRmtReqLinkAccountHdrFKs")]
-        public virtual WsRmtReqLinkAccountHdr WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK { get { if (WsRmtReqLinkAccountHdrFK >= 1) { return (_wsRmtReqLinkAccountHdr ?? (_wsRmtReqLinkAccountHdr = DTO.WsRmtReqLinkAccountHdr_X($"&EntryID={WsRmtReqLinkAccountHdrFK.ToString()}")[0])); } else { return (null); } } }
+        public virtual WsRmtReqLinkAccountHdr WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK { get { if (WsRmtReqLinkAccountHdrFK >= 1) { return (_wsRmtReqLinkAccountHdr ?? (_wsRmtReqLinkAccountHdr = DTO.WsRmtReqLinkAccountHdr_X($"SELECT * FROM tbWsRmtReqLinkAccountHdr WHERE EntryID = {WsRmtReqLinkAccountHdrFK.ToString()}")[0])); } else { return (null); } } }
         #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
         private WsRmtReqLinkAccountHdr _wsRmtReqLinkAccountHdr;
 
         [ForeignKey("WsRmtReqLinkAccountHdrFK"), InverseProperty("WsRmtReqLinkAccountOutWsRmtReqLinkAccountHdrFKs")]
-        public virtual WsRmtReqLinkAccountHdr WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK { get { if (WsRmtReqLinkAccountHdrFK >= 1) { return (_wsRmtReqLinkAccountHdr ?? (_wsRmtReqLinkAccountHdr = DTO.WsRmtReqLinkAccountHdr_X($"&EntryID={WsRmtReqLinkAccountHdrFK.ToString()}")[0])); } else { return (null); } } }
+        public virtual WsRmtReqLinkAccountHdr WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK { get { if (WsRmtReqLinkAccountHdrFK >= 1) { return (_wsRmtReqLinkAccountHdr ?? (_wsRmtReqLinkAccountHdr = DTO.WsRmtReqLinkAccountHdr_X($"SELECT * FROM tbWsRmtReqLinkAccountHdr WHERE EntryID = {WsRmtReqLinkAccountHdrFK.ToString()}")[0])); } else { return (null); } } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             {
                 return WsRmtGatewayFunctionsFK < 1
                     ? null
- 	                : _WsRmtSinglePaymentReqStatusHdr_WsRmtGatewayFunctionsFK ?? (_WsRmtSinglePaymentReqStatusHdr_WsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("cboWsRmtGatewayFunctions_EntryID_" + WsRmtGatewayFunctionsFK.ToString())[0]);
+ 	                : _WsRmtSinglePaymentReqStatusHdr_WsRmtGatewayFunctionsFK ?? (_WsRmtSinglePaymentReqStatusHdr_WsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + WsRmtGatewayFunctionsFK.ToString())[0]);
             }
         }
         
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             {
                 return SenderFK < 1
                     ? null
- 	                : _WsRmtSinglePaymentReqStatusHdr_SenderFK ?? (_WsRmtSinglePaymentReqStatusHdr_SenderFK = DTO.CustomerBankAccount_X("cboCustomerBankAccount_EntryID_" + SenderFK.ToString())[0]);
+ 	                : _WsRmtSinglePaymentReqStatusHdr_SenderFK ?? (_WsRmtSinglePaymentReqStatusHdr_SenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString())[0]);
             }
         }
 

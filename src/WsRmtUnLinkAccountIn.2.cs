@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsRmtUnLinkAccountInWsRmtUnLinkAccountHdrFKs")]
         public virtual WsRmtUnLinkAccountHdr WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK
         {
-            get { return WsRmtUnLinkAccountHdrFK < 1 ? null : __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK = __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK ?? DTO.WsRmtUnLinkAccountHdr_X("WHERE woWsRmtUnLinkAccountHdr.EntryID = " + WsRmtUnLinkAccountHdrFK.ToString())[0]; }
+            get { return WsRmtUnLinkAccountHdrFK < 1 ? null : __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK = __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK ?? DTO.WsRmtUnLinkAccountHdr_X("SELECT * FROM tbWsRmtUnLinkAccountHdr WHERE EntryID = " + WsRmtUnLinkAccountHdrFK.ToString())[0]; }
         }
         #endif
         private WsRmtUnLinkAccountHdr __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK;

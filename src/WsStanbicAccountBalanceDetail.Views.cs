@@ -70,6 +70,6 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("WsStanbicAccountBalanceFK")]
         [InverseProperty("WsStanbicAccountBalanceDetailWsStanbicAccountBalanceFKs")]
-        public virtual WsStanbicAccountBalance WsStanbicAccountBalanceWsStanbicAccountBalanceFK { get { return WsStanbicAccountBalanceFK < 1 ? null : WsStanbicAccountBalanceFK_WsStanbicAccountBalance ?? (WsStanbicAccountBalanceFK_WsStanbicAccountBalance = DTO.WsStanbicAccountBalance_X("_ALL = WsStanbicAccountBalance.EntryID WHERE _ALL = " + WsStanbicAccountBalanceFK.ToString())[0]); } }
+        public virtual WsStanbicAccountBalance WsStanbicAccountBalanceWsStanbicAccountBalanceFK { get { return WsStanbicAccountBalanceFK < 1 ? null : WsStanbicAccountBalanceFK_WsStanbicAccountBalance ?? (WsStanbicAccountBalanceFK_WsStanbicAccountBalance = DTO.WsStanbicAccountBalance_X("SELECT * FROM tbWsStanbicAccountBalance WHERE EntryID = " + WsStanbicAccountBalanceFK.ToString())[0]); } }
     }
 }

@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsSynenexCppMerchantFK < 1 ? (null) : (_WsSynenexCppMerchantWsSynenexCppMerchantFK ?? (_WsSynenexCppMerchantWsSynenexCppMerchantFK = DTO.WsSynenexCppMerchant_X("&DTO_EntryID=" + WsSynenexCppMerchantFK.ToString())[0]));
+                return WsSynenexCppMerchantFK < 1 ? (null) : (_WsSynenexCppMerchantWsSynenexCppMerchantFK ?? (_WsSynenexCppMerchantWsSynenexCppMerchantFK = DTO.WsSynenexCppMerchant_X("SELECT * FROM tbWsSynenexCppMerchant WHERE EntryID = " + WsSynenexCppMerchantFK.ToString())[0]));
             }
         }
         private WsSynenexCppMerchant _WsSynenexCppMerchantWsSynenexCppMerchantFK;
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PayingCustomerFK < 1 ? (null) : (_CustomerBankAccountPayingCustomerFK ?? (_CustomerBankAccountPayingCustomerFK = DTO.CustomerBankAccount_X("&PayingCustomerFK_DTO_EntryID=" + PayingCustomerFK.ToString())[0]));
+                return PayingCustomerFK < 1 ? (null) : (_CustomerBankAccountPayingCustomerFK ?? (_CustomerBankAccountPayingCustomerFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayingCustomerFK.ToString())[0]));
             }
         }
         private CustomerBankAccount _CustomerBankAccountPayingCustomerFK;
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CurrencyFK < 1 ? (null) : (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("&DTO_EntryID=" + CurrencyFK.ToString())[0]));
+                return CurrencyFK < 1 ? (null) : (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]));
             }
         }
         private Currency _CurrencyCurrencyFK;
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !PaymentMethodFK.HasValue ? (null) : (_PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X("&DTO_EntryID=" + PaymentMethodFK.ToString())[0]));
+                return !PaymentMethodFK.HasValue ? (null) : (_PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X("SELECT * FROM tbPaymentMethod WHERE EntryID = " + PaymentMethodFK.ToString())[0]));
             }
         }
         private PaymentMethod _PaymentMethodPaymentMethodFK;

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				if (WsNibssppApiFK < 1) return null;
 				if(_WsNibssppApiWsNibssppApiFK == null) {
-					_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("EntryID?int=" + WsNibssppApiFK)[0];
+					_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID = " + WsNibssppApiFK)[0];
 				}
 				return _WsNibssppApiWsNibssppApiFK;
 			}
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				if (SenderFK < 1) return null;
 				if(_CustomerBankAccountSenderFK == null) {
-					_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("EntryID?long=" + SenderFK)[0];
+					_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK)[0];
 				}
 				return _CustomerBankAccountSenderFK;
 			}

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                 // life of this instance, and a call that returns no row throws on [0].
                 return (WsNibssppApiFK < 1) ? null :
                     (_WsNibssppApiWsNibssppApiFK ?? (_WsNibssppApiWsNibssppApiFK =
-                    DTO.WsNibssppApi_X("uspWsNibssppApi/?EntryID=" + WsNibssppApiFK.ToString())[0]));
+                    DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID = " + WsNibssppApiFK.ToString())[0]));
             }
         }
         #endregion

@@ -256,7 +256,7 @@ public partial class WsUbnAccountBalance
       {
       if (CustomerBankAccountFK >= 1)
         {
-        return CustomerBankAccount_WhereClass ?? (CustomerBankAccount_WhereClass = DTO.CustomerBankAccount_X(@"Customer.EntryID=" + CustomerBankAccountFK.ToString())[0]);
+        return CustomerBankAccount_WhereClass ?? (CustomerBankAccount_WhereClass = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]);
         }
       else  {  return null;  }
       }

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		public virtual WsUbnApi WsUbnApiWsUbnApiFK {
 			get {
 				if(WsUbnApiFK < 1) return null; 
-				if (_WsUbnApiWsUbnApiFK == null) _WsUbnApiWsUbnApiFK = DTO.WsUbnApi_X("Table=WsUbnApi EntryID=" + WsUbnApiFK.ToString())[0];
+				if (_WsUbnApiWsUbnApiFK == null) _WsUbnApiWsUbnApiFK = DTO.WsUbnApi_X("SELECT * FROM tbWsUbnApi WHERE EntryID = " + WsUbnApiFK.ToString())[0];
 				return _WsUbnApiWsUbnApiFK;
 			}
 		}

@@ -293,7 +293,7 @@ public string ToStringUrl() => ToStringUrlParameters(false).Replace("?","").Repl
 
   #if REPEAT // built in WsUniversalRequestTrans.cs
   [InverseProperty("WsUniversalRequestTransWsUniversalRequestPinFKs"), ForeignKey("WsUniversalRequestPinFK")]
-  public virtual WsUniversalRequestPin WsUniversalRequestPinWsUniversalRequestPinFK => WsUniversalRequestPinFK<1?null:(_wsUniversalRequestPin ?? (_wsUniversalRequestPin = DTO.WsUniversalRequestPin_X("WHERE tb.EntryID = " + WsUniversalRequestPinFK.ToString())[0]));//Please do not remove, used by auto code generator
+  public virtual WsUniversalRequestPin WsUniversalRequestPinWsUniversalRequestPinFK => WsUniversalRequestPinFK<1?null:(_wsUniversalRequestPin ?? (_wsUniversalRequestPin = DTO.WsUniversalRequestPin_X("SELECT * FROM tbWsUniversalRequestPin WHERE EntryID = " + WsUniversalRequestPinFK.ToString())[0]));//Please do not remove, used by auto code generator
   #endif
 
   #if REPEAT // built in WsUniversalRequestTrans.cs
@@ -303,7 +303,7 @@ public string ToStringUrl() => ToStringUrlParameters(false).Replace("?","").Repl
 
   #if REPEAT // built in WsUniversalRequestTrans.cs
   [InverseProperty("WsUniversalRequestTransVehicleFKs"), ForeignKey("VehicleFK")]
-  public virtual Vehicle VehicleVehicleFK => VehicleFK<1?null:(_vehicle ?? (_vehicle = DTO.Vehicle_X("WHERE tb.EntryID = " + VehicleFK.ToString())[0]));//Please do not remove, used by auto code generator
+  public virtual Vehicle VehicleVehicleFK => VehicleFK<1?null:(_vehicle ?? (_vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0]));//Please do not remove, used by auto code generator
   #endif
 
 

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("xSysClientFK")]
         public virtual XSysClient XSysClientxSysClientFK
         {
-            get { return xSysClientFK < 1 ? null : xSysClientxSysClientFK == null ? (xSysClientxSysClientFK = DTO.XSysClient_X("xSysClientID == " + xSysClientFK)[0]) : xSysClientxSysClientFK; }
+            get { return xSysClientFK < 1 ? null : xSysClientxSysClientFK == null ? (xSysClientxSysClientFK = DTO.XSysClient_X("SELECT * FROM tbxSysClient WHERE EntryID = " + xSysClientFK)[0]) : xSysClientxSysClientFK; }
         }
 
         [InverseProperty("XSysClientMenuObjectMenuFKs")]
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("xSysCategoryMenuFK")]
         public virtual XSysCategoryMenu XSysCategoryMenuxSysCategoryMenuFK
         {
-            get { return xSysCategoryMenuFK == null ? null : xSysCategoryMenuxSysCategoryMenuFK == null ? (xSysCategoryMenuxSysCategoryMenuFK = DTO.XSysCategoryMenu_X("xSysCategoryMenuID == " + xSysCategoryMenuFK)[0]) : xSysCategoryMenuxSysCategoryMenuFK; }
+            get { return xSysCategoryMenuFK == null ? null : xSysCategoryMenuxSysCategoryMenuFK == null ? (xSysCategoryMenuxSysCategoryMenuFK = DTO.XSysCategoryMenu_X("SELECT * FROM tbxSysCategoryMenu WHERE EntryID = " + xSysCategoryMenuFK)[0]) : xSysCategoryMenuxSysCategoryMenuFK; }
         }
         #endregion
         #region parents
