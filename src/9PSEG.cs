@@ -219,8 +219,8 @@ namespace ErpWeb.Services.Models
         {
             return "{" +
                 (EntryID < 1 ? "" : "EntryID:" + EntryID.ToString() + ",") +
-                (HotelFK < 1 ? "" : (withParents ? ("HotelHotelFK:" + HotelHotelFK.ToStringUrlParameters(withParents) + ")") : "HotelFK:" + HotelFK.ToString() + ",")) +
-                (NoncorporateFK < 1 ? "" : (withParents ? ("NoncorporateNoncorporateFK:" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + ")") : "NoncorporateFK:" + NoncorporateFK.ToString() + ",")) +
+                (HotelFK < 1 ? "" : (withParents ? ("HotelHotelFK:" + HotelHotelFK.ToStringUrlParameters(withParents) + "),") : "HotelFK:" + HotelFK.ToString() + ",")) +
+                (NoncorporateFK < 1 ? "" : (withParents ? ("NoncorporateNoncorporateFK:" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + "),") : "NoncorporateFK:" + NoncorporateFK.ToString() + ",")) +
                 (CreatedBy == null ? "" : "CreatedBy:" + CreatedBy.ToString() + ",") +
                 (CreatedOn == null ? "" : "CreatedOn:" + CreatedOn.ToString() + ",") +
                 (UpdatedBy == null ? "" : "UpdatedBy:" + UpdatedBy.ToString() + ",") +

@@ -95,10 +95,10 @@ namespace ErpWeb.Services.Models
             return "{" +
                     (EntryID < 1 ? "" : "EntryID:" + EntryID.ToString() + "&") +
                     (AddressLocationGroupMembersFK < 1 ? "" : withParents 
-                        ? "AddressLocationGroupMembersAddressLocationGroupMembersFK:{" + AddressLocationGroupMembersAddressLocationGroupMembersFK.ToStringUrlParameters(withParents) + "}" 
+                        ? "AddressLocationGroupMembersAddressLocationGroupMembersFK:{" + AddressLocationGroupMembersAddressLocationGroupMembersFK.ToStringUrlParameters(withParents) + "}&" 
                         : "AddressLocationGroupMembersFK:" + AddressLocationGroupMembersFK.ToString() + "&") +
                     (DepartmentFK < 1 ? "" : withParents 
-                        ? "DepartmentDepartmentFK:{" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + "}" 
+                        ? "DepartmentDepartmentFK:{" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + "}&" 
                         : "DepartmentFK:" + DepartmentFK.ToString() + "&") +
                     "DateStarted:" + DateStarted.ToString() + "&" +
                     (!DateStopped.HasValue ? "" : "DateStopped:" + DateStopped.ToString() + "&") +

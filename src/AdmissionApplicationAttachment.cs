@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
                 + (!FileSize.HasValue ? "" : "FileSize=" + FileSize + "&")
                 + (string.IsNullOrEmpty(MimeType) ? "" : "MimeType=" + MimeType + "&")
                 + (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&")
-                + (!AttachmentType.HasValue ? "" : withParents ? "AttachmentTypeAttachmentType=" + AdmissionApplicationAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "~~" : "AttachmentType=" + AttachmentType + "&")
+                + (!AttachmentType.HasValue ? "" : withParents ? "AttachmentTypeAttachmentType=" + AdmissionApplicationAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "~~&" : "AttachmentType=" + AttachmentType + "&")
                 + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "&")
                 + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + "&")
                 + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy + "&")

@@ -84,12 +84,12 @@ namespace ErpWeb.Services.Models
         {
             return "{"
                 + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
-                + (AffidavitFK < 1 ? "" : withParents ? "AffidavitFK=" + AffidavitAffidavitFK.ToStringUrlParameters(withParents)  + "}" : "AffidavitFK=" + AffidavitFK.ToString() + "&")
+                + (AffidavitFK < 1 ? "" : withParents ? "AffidavitFK=" + AffidavitAffidavitFK.ToStringUrlParameters(withParents)  + "}&" : "AffidavitFK=" + AffidavitFK.ToString() + "&")
                 + (string.IsNullOrEmpty(Filename) ? "Filename=null&" : "Filename=" + Filename + "&")
                 + (FileSize == null ? "FileSize=null&" : "FileSize=" + FileSize.ToString() + "&")
                 + (string.IsNullOrEmpty(MimeType) ? "MimeType=null&" : "MimeType=" + MimeType + "&")
                 + (string.IsNullOrEmpty(Notes) ? "Notes=null&" : "Notes=" + Notes + "&")
-                + (AttachmentType == null ? "" : withParents ? "AttachmentType=" + AffidavitAttachmentTypeAttachmentType.ToStringUrlParameters(withParents)  + "}" : "AttachmentType=" + AttachmentType.ToString() + "&")
+                + (AttachmentType == null ? "" : withParents ? "AttachmentType=" + AffidavitAttachmentTypeAttachmentType.ToStringUrlParameters(withParents)  + "}&" : "AttachmentType=" + AttachmentType.ToString() + "&")
                 + (CreatedBy == null ? "CreatedBy=null&" : "CreatedBy=" + CreatedBy.ToString() + "&")
                 + (CreatedOn == null ? "CreatedOn=null&" : "CreatedOn=" + CreatedOn.ToString() + "&")
                 + (UpdatedBy == null ? "UpdatedBy=null&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")

@@ -59,8 +59,8 @@ namespace ErpWeb.Services.Models
 string result = 
 "?"
 + ( EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&" )
-+ ( CustomerBankAccountFK < 1 ? "" : withParents ? "CustomerBankAccountCustomerBankAccountFK=" + this.CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "" : "CustomerBankAccountFK=" + CustomerBankAccountFK.ToString() + "&" )
-+ ( AddressLocationFK < 1 ? "" : withParents ? "AddressLocationAddressLocationFK=" + this.AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "" : "AddressLocationFK=" + AddressLocationFK.ToString() + "&" )
++ ( CustomerBankAccountFK < 1 ? "" : withParents ? "CustomerBankAccountCustomerBankAccountFK=" + this.CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "&" : "CustomerBankAccountFK=" + CustomerBankAccountFK.ToString() + "&" )
++ ( AddressLocationFK < 1 ? "" : withParents ? "AddressLocationAddressLocationFK=" + this.AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "&" : "AddressLocationFK=" + AddressLocationFK.ToString() + "&" )
 + "DateStarted=" + DateStarted.ToString() + "&"
 + ( ! DateStopped.HasValue ? "" : "DateStopped=" + DateStopped.ToString() + "&" )
 + "IsSuspended=" + IsSuspended.ToString() + "&"

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                 (Id < 1 ? "Id=," : "Id=" + Id.ToString() + ",") +
                 (AllatiaBankId < 1 ? "AllatiaBankId=," : "AllatiaBankId=" + AllatiaBankId.ToString() + ",") +
                 (AllatiaBankFK < 1 ? "" : (withParents ?
-                                       "AllatiaBankFK=[" + AllatiaBankAllatiaBankFK.ToStringUrlParameters(withParents) + "]" :
+                                       "AllatiaBankFK=[" + AllatiaBankAllatiaBankFK.ToStringUrlParameters(withParents) + "]," :
                                        "AllatiaBankFK=" + AllatiaBankFK.ToString() + ","
                                       )
                 ) +

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             return "{"
                 + "" + (EntryID >= 1 ? "'EntryID':'" + EntryID + "'&" : "null")
                 + "" + (string.IsNullOrEmpty(AttendanceTypeName) ? "null" : "'AttendanceTypeName':'" + AttendanceTypeName + "'&")
-                + "" + (!RankFK.HasValue ? "" : (withParents ? "'RankRankFK':" + RankRankFK.ToStringUrlParameters(withParents) + "" : "'RankFK':'" + RankFK + "'&"))
+                + "" + (!RankFK.HasValue ? "" : (withParents ? "'RankRankFK':" + RankRankFK.ToStringUrlParameters(withParents) + "&" : "'RankFK':'" + RankFK + "'&"))
                 + "" + (!CreatedBy.HasValue ? "null" : "'CreatedBy':'" + CreatedBy + "'&")
                 + "" + (!CreatedOn.HasValue ? "null" : "'CreatedOn':'" + CreatedOn + "'&")
                 + "" + (!UpdatedBy.HasValue ? "null" : "'UpdatedBy':'" + UpdatedBy + "'&")

@@ -113,11 +113,11 @@ namespace ErpWeb.Services.Models
             return "/?"
                 + "&id=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&"
                 + (ProcessingActionFK < 1 ? "" : (ProcessingActionFK < 1 ? "" : (!withParents ? "ProcessingActionFK=" + ProcessingActionFK.ToString() + "&" : "ProcessingActionProcessingActionFK=" + ProcessingActionProcessingActionFK.ToStringUrlParameters(withParents) + "/")))
-                + (!ParentFK.HasValue ? "" : (withParents ? "BailRequestProcessingActionParentFK=" + BailRequestProcessingActionParentFK.ToStringUrlParameters(withParents) + "/" : "ParentFK=" + ParentFK.ToString() + "&"))
-                + (ActionBy < 1 ? "" : (withParents ? "DepartmentActionBy=" + DepartmentActionBy.ToStringUrlParameters(withParents) + "/" : "ActionBy=" + ActionBy.ToString() + "&"))
+                + (!ParentFK.HasValue ? "" : (withParents ? "BailRequestProcessingActionParentFK=" + BailRequestProcessingActionParentFK.ToStringUrlParameters(withParents) + "/&" : "ParentFK=" + ParentFK.ToString() + "&"))
+                + (ActionBy < 1 ? "" : (withParents ? "DepartmentActionBy=" + DepartmentActionBy.ToStringUrlParameters(withParents) + "/&" : "ActionBy=" + ActionBy.ToString() + "&"))
                 + (string.IsNullOrEmpty(ActionRequired) ? "ActionRequired=&" : "ActionRequired=" + Uri.EscapeDataString(ActionRequired) + "&")
                 + (this.ExpectedDuration < 1 ? "ExpectedDuration=&" : "ExpectedDuration=" + this.ExpectedDuration.ToString() + "&")
-                + (DurationUnit < 1 ? "" : (withParents ? "FrequencyDurationUnit=" + FrequencyDurationUnit.ToStringUrlParameters(withParents) + "/" : "DurationUnit=" + DurationUnit.ToString() + "&"))
+                + (DurationUnit < 1 ? "" : (withParents ? "FrequencyDurationUnit=" + FrequencyDurationUnit.ToStringUrlParameters(withParents) + "/&" : "DurationUnit=" + DurationUnit.ToString() + "&"))
                 + (string.IsNullOrEmpty(SortOrder) ? "SortOrder=&" : "SortOrder=" + SortOrder.ToString() + "&")
                 + "IsRequired=" + IsRequired.ToString() + "&"
                 + (CreatedBy.HasValue ? "CreatedBy=" + CreatedBy.ToString() + "&" : "CreatedBy=&")

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 		{
 			// Build the URL
 			return @"&" + (EntryID < 1 ? @"EntryID=&" : @"EntryID=" + EntryID.ToString() + "&") + 
-			(ParentFK == null ? "" : withParents ? @"ParentFK=" + BankGroupParentFK.ToStringUrlParameters(withParents) +@"/" : @"ParentFK=" + ParentFK.ToString() + "&") +
+			(ParentFK == null ? "" : withParents ? @"ParentFK=" + BankGroupParentFK.ToStringUrlParameters(withParents) +@"/&" : @"ParentFK=" + ParentFK.ToString() + "&") +
 			(string.IsNullOrEmpty(BankGroupName) ? @"BankGroupName=&" : @"BankGroupName=" + BankGroupName + "&") + 
 			(string.IsNullOrEmpty(Notes) ? @"Notes=&" : @"Notes=" + Notes + "&") + 
 			(CreatedBy == null ? @"CreatedBy=&" : @"CreatedBy=" + CreatedBy + "&") + 

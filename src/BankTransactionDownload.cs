@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models {
       return  (
         "BankTransactionDownload?" +
           "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" + 
-    (CustomerBankAccountFK < 1 ? "" : withParents ? "CustomerBankAccountCustomerBankAccountFK={" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "}" : "CustomerBankAccountFK=" + CustomerBankAccountFK.ToString() + "&" ) + 
+    (CustomerBankAccountFK < 1 ? "" : withParents ? "CustomerBankAccountCustomerBankAccountFK={" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "}&" : "CustomerBankAccountFK=" + CustomerBankAccountFK.ToString() + "&" ) + 
           "TransDate=" + TransDate + "&" +
           (!ValueDate.HasValue ? "" : "ValueDate=" + ValueDate + "&") +
           (!DebitAmount.HasValue ? "" : "DebitAmount=" + DebitAmount + "&") +
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models {
           (String.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") +
           (string.IsNullOrEmpty(TransReference) ? "" : "TransReference=" + TransReference + "&") +
           (string.IsNullOrEmpty(BankUniqueID) ? "" : "BankUniqueID=" + BankUniqueID + "&") +
-    (!TransPartyBankAccountFK.HasValue ? "" : withParents ? "CustomerBankAccountTransPartyBankAccountFK={" + CustomerBankAccountTransPartyBankAccountFK.ToStringUrlParameters(withParents) + "}" : "TransPartyBankAccountFK=" + TransPartyBankAccountFK.ToString() + "&" ) + 
+    (!TransPartyBankAccountFK.HasValue ? "" : withParents ? "CustomerBankAccountTransPartyBankAccountFK={" + CustomerBankAccountTransPartyBankAccountFK.ToStringUrlParameters(withParents) + "}&" : "TransPartyBankAccountFK=" + TransPartyBankAccountFK.ToString() + "&" ) + 
 "true");
     }
     

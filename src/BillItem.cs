@@ -336,13 +336,13 @@ namespace ErpWeb.Services.Models
 
             "IsRecurring:" + this.IsRecurring + "," +
 
-            (!this.RevenueFK.HasValue ? "" : withParents ? "RevenueRevenueFK:" + this.RevenueRevenueFK.ToStringUrlParameters(withParents) + "." : "RevenueFK:" + this.RevenueFK + ",") +
+            (!this.RevenueFK.HasValue ? "" : withParents ? "RevenueRevenueFK:" + this.RevenueRevenueFK.ToStringUrlParameters(withParents) + ".," : "RevenueFK:" + this.RevenueFK + ",") +
 
-            (!this.PostingChartFK.HasValue ? "" : withParents ? "PostingChartPostingChartFK:" + this.PostingChartPostingChartFK.ToStringUrlParameters(withParents) + "." : "PostingChartFK:" + this.PostingChartFK + ",") +
+            (!this.PostingChartFK.HasValue ? "" : withParents ? "PostingChartPostingChartFK:" + this.PostingChartPostingChartFK.ToStringUrlParameters(withParents) + ".," : "PostingChartFK:" + this.PostingChartFK + ",") +
 
-            (!this.PostingChartDiscountFK.HasValue ? "" : withParents ? "PostingChartPostingChartDiscountFK:" + this.PostingChartPostingChartDiscountFK.ToStringUrlParameters(withParents) + "." : "PostingChartDiscountFK:" + this.PostingChartDiscountFK + ",") +
+            (!this.PostingChartDiscountFK.HasValue ? "" : withParents ? "PostingChartPostingChartDiscountFK:" + this.PostingChartPostingChartDiscountFK.ToStringUrlParameters(withParents) + ".," : "PostingChartDiscountFK:" + this.PostingChartDiscountFK + ",") +
 
-            (!this.PostingChartPenaltyFK.HasValue ? "" : withParents ? "PostingChartPostingChartPenaltyFK:" + this.PostingChartPostingChartPenaltyFK.ToStringUrlParameters(withParents) + "." : "PostingChartPenaltyFK:" + this.PostingChartPenaltyFK + ",") +
+            (!this.PostingChartPenaltyFK.HasValue ? "" : withParents ? "PostingChartPostingChartPenaltyFK:" + this.PostingChartPostingChartPenaltyFK.ToStringUrlParameters(withParents) + ".," : "PostingChartPenaltyFK:" + this.PostingChartPenaltyFK + ",") +
 
             (!this.CreatedBy.HasValue ? "" : "CreatedBy:" + this.CreatedBy + ",") +
 
@@ -358,13 +358,13 @@ namespace ErpWeb.Services.Models
 
             (string.IsNullOrEmpty(this.SysRef) ? "" : "SysRef:" + this.SysRef + ",") +
 
-            (!this.DepartmentFK.HasValue ? "" : withParents ? "DepartmentDepartmentFK:" + this.DepartmentDepartmentFK.ToStringUrlParameters(withParents) + "." : "DepartmentFK:" + this.DepartmentFK + ",") +
+            (!this.DepartmentFK.HasValue ? "" : withParents ? "DepartmentDepartmentFK:" + this.DepartmentDepartmentFK.ToStringUrlParameters(withParents) + ".," : "DepartmentFK:" + this.DepartmentFK + ",") +
 
             "IsDeduction:" + this.IsDeduction + "," +
 
-            (!this.BelongsTo.HasValue ? "" : withParents ? "NoncorporateBelongsTo:" + this.NoncorporateBelongsTo.ToStringUrlParameters(withParents) + "." : "BelongsTo:" + this.BelongsTo + ",") +
+            (!this.BelongsTo.HasValue ? "" : withParents ? "NoncorporateBelongsTo:" + this.NoncorporateBelongsTo.ToStringUrlParameters(withParents) + ".," : "BelongsTo:" + this.BelongsTo + ",") +
 
-            (!this.ParentFK.HasValue ? "" : withParents ? "BillItemParentFK:" + this.BillItemParentFK.ToStringUrlParameters(withParents) + "." : "ParentFK:" + this.ParentFK + ",") +
+            (!this.ParentFK.HasValue ? "" : withParents ? "BillItemParentFK:" + this.BillItemParentFK.ToStringUrlParameters(withParents) + ".," : "ParentFK:" + this.ParentFK + ",") +
 
             (!this.ParentDiscountRate.HasValue ? "" : "ParentDiscountRate:" + this.ParentDiscountRate + ",") +
 
@@ -374,13 +374,13 @@ namespace ErpWeb.Services.Models
 
             (string.IsNullOrEmpty(this.SysController) ? "" : "SysController:" + this.SysController + ",") +
 
-            (!this.FrequencyFK.HasValue ? "" : withParents ? "FrequencyFrequencyFK:" + this.FrequencyFrequencyFK.ToStringUrlParameters(withParents) + "." : "FrequencyFK:" + this.FrequencyFK + ",") +
+            (!this.FrequencyFK.HasValue ? "" : withParents ? "FrequencyFrequencyFK:" + this.FrequencyFrequencyFK.ToStringUrlParameters(withParents) + ".," : "FrequencyFK:" + this.FrequencyFK + ",") +
 
             (!this.FixedAmount.HasValue ? "" : "FixedAmount:" + this.FixedAmount + ",") +
 
-            (!this.RateTable.HasValue ? "" : withParents ? "ObjectsRateTable:" + this.ObjectsRateTable.ToStringUrlParameters(withParents) + "." : "RateTable:" + this.RateTable + ",") +
+            (!this.RateTable.HasValue ? "" : withParents ? "ObjectsRateTable:" + this.ObjectsRateTable.ToStringUrlParameters(withParents) + ".," : "RateTable:" + this.RateTable + ",") +
 
-            (!this.CurrencyFK.HasValue ? "" : withParents ? "CurrencyCurrencyFK:" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "." : "CurrencyFK:" + this.CurrencyFK + ",") +
+            (!this.CurrencyFK.HasValue ? "" : withParents ? "CurrencyCurrencyFK:" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ".," : "CurrencyFK:" + this.CurrencyFK + ",") +
 
             "model:";
 

@@ -89,8 +89,8 @@ namespace ErpWeb.Services.Models
             return "" +
             "" + "?" +
             "EntryID=" + (EntryID < 1 ? "" : "" + EntryID.ToString()) + "&" +
-            (BilledVehicleFK < 1 ? "" : (withParents ? "BilledVehicleFK=[" + BilledVehicleBilledVehicleFK.ToStringUrlParameters(withParents) + "]" : "BilledVehicleFK=" + BilledVehicleFK.ToString() + "&")) +
-            (CustomerFK < 1 ? "" : (withParents ? "CustomerFK=[" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "]" : "CustomerFK=" + CustomerFK.ToString() + "&")) +
+            (BilledVehicleFK < 1 ? "" : (withParents ? "BilledVehicleFK=[" + BilledVehicleBilledVehicleFK.ToStringUrlParameters(withParents) + "]&" : "BilledVehicleFK=" + BilledVehicleFK.ToString() + "&")) +
+            (CustomerFK < 1 ? "" : (withParents ? "CustomerFK=[" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "]&" : "CustomerFK=" + CustomerFK.ToString() + "&")) +
             "DateStarted=" + "" + DateStarted.ToString() + "&" +
             "DateStopped=" + (!DateStopped.HasValue ? "" : "" + DateStopped.ToString()) + "&" +
             "CreatedBy=" + (!CreatedBy.HasValue ? "" : "" + CreatedBy.ToString()) + "&" +

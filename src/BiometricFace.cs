@@ -187,11 +187,11 @@ namespace ErpWeb.Services.Models
             return
                 "?" +
                 (this.EntryID < 1 ? "" : "EntryID=" + this.EntryID.ToString() + "&") +
-                (this.NoncorporateFK < 1 ? "" : withParents ? "NoncorporateNoncorporateFK=(" + this.NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + ")" : "Noncorporate=" + this.NoncorporateFK.ToString() + "&") +
+                (this.NoncorporateFK < 1 ? "" : withParents ? "NoncorporateNoncorporateFK=(" + this.NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + ")&" : "Noncorporate=" + this.NoncorporateFK.ToString() + "&") +
                 (String.IsNullOrEmpty(this.FacialData) ? "" : "FacialData=" + this.FacialData + "&") +
                 "DateEnrolled=" + this.DateEnrolled + "&" +
-                (this.EnrolledBy < 1 ? "" : withParents ? "EmployeeEnrolledBy=(" + this.EmployeeEnrolledBy.ToStringUrlParameters(withParents) + ")" : "Employee=" + this.EnrolledBy.ToString() + "&") +
-                (this.EnrollmentLocationFK < 1 ? "" : withParents ? "AddressLocationEnrollmentLocationFK=(" + this.AddressLocationEnrollmentLocationFK.ToStringUrlParameters(withParents) + ")" : "AddressLocation=" + this.EnrollmentLocationFK.ToString() + "&") +
+                (this.EnrolledBy < 1 ? "" : withParents ? "EmployeeEnrolledBy=(" + this.EmployeeEnrolledBy.ToStringUrlParameters(withParents) + ")&" : "Employee=" + this.EnrolledBy.ToString() + "&") +
+                (this.EnrollmentLocationFK < 1 ? "" : withParents ? "AddressLocationEnrollmentLocationFK=(" + this.AddressLocationEnrollmentLocationFK.ToStringUrlParameters(withParents) + ")&" : "AddressLocation=" + this.EnrollmentLocationFK.ToString() + "&") +
                 (String.IsNullOrEmpty(this.Notes) ? "" : "Notes=" + this.Notes + "&") +
                 (!this.CreatedBy.HasValue ? "" : "CreatedBy=" + this.CreatedBy.ToString() + "&") +
                 (!this.CreatedOn.HasValue ? "" : "CreatedOn=" + this.CreatedOn.ToString() + "&") +

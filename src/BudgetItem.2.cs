@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
         (String.IsNullOrEmpty(BudgetItemName) ? "" : "BudgetItem.BudgetItemName=" + BudgetItemName + ",")+
 
-        (!ParentFK.HasValue ? "" : withParents ? "BudgetItemParentFK." + BudgetItemParentFK.ToStringUrlParameters(withParents) + "" : "BudgetItem.ParentFK=" + ParentFK.ToString() + ",")+
+        (!ParentFK.HasValue ? "" : withParents ? "BudgetItemParentFK." + BudgetItemParentFK.ToStringUrlParameters(withParents) + "," : "BudgetItem.ParentFK=" + ParentFK.ToString() + ",")+
 
         (!CreatedBy.HasValue ? "" : "BudgetItem.CreatedBy=" + CreatedBy.ToString() + ",")+
 

@@ -102,8 +102,8 @@ namespace ErpWeb.Services.Models
             // gives 'EntryID':'7',. Nullable fields without a value are written as a bare null.
             return "{"
                 + (EntryID >= 1 ? "'EntryID':'" + EntryID.ToString() + "'," : "'EntryID':'0'")
-                + (CacReturnsFK < 1 ? "" : withParents ? "'CacReturnsCacReturnsFK': {" + CacReturnsCacReturnsFK.ToStringUrlParameters(withParents) + "} " : "'CacReturnsCacReturnsFK':'" + CacReturnsFK.ToString() + "',")
-                + (FinancialItemFK < 1 ? "" : withParents ? "'FinancialItemFinancialItemFK': {" + FinancialItemFinancialItemFK.ToStringUrlParameters(withParents) + "} " : "'FinancialItemFinancialItemFK':'" + FinancialItemFK.ToString() + "',")
+                + (CacReturnsFK < 1 ? "" : withParents ? "'CacReturnsCacReturnsFK': {" + CacReturnsCacReturnsFK.ToStringUrlParameters(withParents) + "} ," : "'CacReturnsCacReturnsFK':'" + CacReturnsFK.ToString() + "',")
+                + (FinancialItemFK < 1 ? "" : withParents ? "'FinancialItemFinancialItemFK': {" + FinancialItemFinancialItemFK.ToStringUrlParameters(withParents) + "} ," : "'FinancialItemFinancialItemFK':'" + FinancialItemFK.ToString() + "',")
                 + (Amount == 0 ? "'Amount':''," : "'Amount':'" + Amount.ToString() + "',")
                 + (!CreatedBy.HasValue ? "'CreatedBy':null," : "'CreatedBy':'" + CreatedBy.ToString() + "',")
                 + (!CreatedOn.HasValue ? "'CreatedOn':null," : "'CreatedOn':'" + CreatedOn.ToString() + "',")

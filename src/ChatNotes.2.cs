@@ -165,9 +165,9 @@ namespace ErpWeb.Services.Models
         {
             return @"?"
 + (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : @"EntryID=-1&")
-+ (ChatFK < 1 ? "" : withParents ? @"&ChatChatFK=" + ChatChatFK.ToStringUrlParameters(withParents) + "" : @"ChatFK=" + ChatFK.ToString() + "&")
++ (ChatFK < 1 ? "" : withParents ? @"&ChatChatFK=" + ChatChatFK.ToStringUrlParameters(withParents) + "&" : @"ChatFK=" + ChatFK.ToString() + "&")
 + @"DateNoted=" + DateNoted + "&"
-+ (NotedBy < 1 ? "" : withParents ? @"&ChatUserNotedBy=" + ChatUserNotedBy.ToStringUrlParameters(withParents) + "" : @"NotedBy=" + NotedBy.ToString() + "&")
++ (NotedBy < 1 ? "" : withParents ? @"&ChatUserNotedBy=" + ChatUserNotedBy.ToStringUrlParameters(withParents) + "&" : @"NotedBy=" + NotedBy.ToString() + "&")
 + (string.IsNullOrEmpty(Notes) ? @"Notes=&" : @"Notes=" + Notes + "&")
 + (CreatedBy == null ? @"CreatedBy=&" : @"CreatedBy=" + CreatedBy.ToString() + "&")
 + (CreatedOn == null ? @"CreatedOn=&" : @"CreatedOn=" + CreatedOn + "&")

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 					+ (this.EntryID >= 1 ? "EntryID=" + this.EntryID + "&" : "")
 					+ (string.IsNullOrEmpty(this.Username) ? "" : "Username=" + this.Username + "&")
 					+ (string.IsNullOrEmpty(this.EmailAddress) ? "" : "EmailAddress=" + this.EmailAddress + "&")
-					+ (!NoncorporateFK.HasValue ? "" : (withParents ? "NoncorporateNoncorporateFK=!{" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + "}!" : "NoncorporateFK=" + NoncorporateFK + "&"))
+					+ (!NoncorporateFK.HasValue ? "" : (withParents ? "NoncorporateNoncorporateFK=!{" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + "}!&" : "NoncorporateFK=" + NoncorporateFK + "&"))
 
 					+ (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "&")
 					+ (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + "&")

@@ -45,8 +45,8 @@ namespace ErpWeb.Services.Models
             return
                 "&" +
                 "EntryID=" + (this.EntryID < 1 ? "" : this.EntryID.ToString()) + "&" +
-                "ClassAssignmentFK=" + (this.ClassAssignmentFK < 1 ? "&" : withParents ? "ClassAssignment<<" + this.ClassAssignmentClassAssignmentFK.ToStringUrlParameters(withParents) + ">>" : this.ClassAssignmentFK.ToString() + "&") +
-                "QuestionBankFK=" + (this.QuestionBankFK < 1 ? "&" : withParents ? "QuestionBank<<" + this.QuestionBankQuestionBankFK.ToStringUrlParameters(withParents) + ">>" : this.QuestionBankFK.ToString() + "&") +
+                "ClassAssignmentFK=" + (this.ClassAssignmentFK < 1 ? "&" : withParents ? "ClassAssignment<<" + this.ClassAssignmentClassAssignmentFK.ToStringUrlParameters(withParents) + ">>&" : this.ClassAssignmentFK.ToString() + "&") +
+                "QuestionBankFK=" + (this.QuestionBankFK < 1 ? "&" : withParents ? "QuestionBank<<" + this.QuestionBankQuestionBankFK.ToStringUrlParameters(withParents) + ">>&" : this.QuestionBankFK.ToString() + "&") +
                 "CreatedBy=" + (this.CreatedBy == null ? "" : "CreatedBy:" + this.CreatedBy.ToString()) + "&" +
                 "CreatedOn=" + (this.CreatedOn == null ? "" : "CreatedOn:" + this.CreatedOn.ToString()) + "&" +
                 "UpdatedBy=" + (this.UpdatedBy == null ? "" : "UpdatedBy:" + this.UpdatedBy.ToString()) + "&" +

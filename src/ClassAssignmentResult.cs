@@ -43,8 +43,8 @@ namespace ErpWeb.Services.Models
             return
                 "&" +
                 "EntryID=" + (this.EntryID < 1 ? "" : this.EntryID.ToString()) + "&" +
-                "ClassAssignmentSubmittedFK=" + (this.ClassAssignmentSubmittedFK < 1 ? "&" : withParents ? "ClassAssignmentSubmitted<<" + this.ClassAssignmentSubmittedClassAssignmentSubmittedFK.ToStringUrlParameters(withParents) + ">>" : this.ClassAssignmentSubmittedFK.ToString() + "&") +
-                "StudentFK=" + (this.StudentFK < 1 ? "&" : withParents ? "ClassRegistration<<" + this.ClassRegistrationStudentFK.ToStringUrlParameters(withParents) + ">>" : this.StudentFK.ToString() + "&") +
+                "ClassAssignmentSubmittedFK=" + (this.ClassAssignmentSubmittedFK < 1 ? "&" : withParents ? "ClassAssignmentSubmitted<<" + this.ClassAssignmentSubmittedClassAssignmentSubmittedFK.ToStringUrlParameters(withParents) + ">>&" : this.ClassAssignmentSubmittedFK.ToString() + "&") +
+                "StudentFK=" + (this.StudentFK < 1 ? "&" : withParents ? "ClassRegistration<<" + this.ClassRegistrationStudentFK.ToStringUrlParameters(withParents) + ">>&" : this.StudentFK.ToString() + "&") +
                 "MarksAwarded=" + (this.MarksAwarded < 1 ? "" : "MarksAwarded:" + this.MarksAwarded.ToString()) + "&" +
                 "CreatedBy=" + (this.CreatedBy == null ? "" : "CreatedBy:" + this.CreatedBy.ToString()) + "&" +
                 "CreatedOn=" + (this.CreatedOn == null ? "" : "CreatedOn:" + this.CreatedOn.ToString()) + "&" +

@@ -37,20 +37,20 @@ namespace ErpWeb.Services.Models
 				+ (EntryID < 1 ? "EntryID.equals.--null--"
 					: "EntryID.equals." + EntryID.ToString() + "|")
 				+ (CorporateFK < 1 ? ""
-					: withParents ? "CorporateFK.equals.{" + CorporateCorporateFK.ToStringUrlParameters(withParents) + "}"
+					: withParents ? "CorporateFK.equals.{" + CorporateCorporateFK.ToStringUrlParameters(withParents) + "}|"
 					: "CorporateFK.equals." + CorporateFK.ToString() + "|")
 				+ (IdentificationTypeFK < 1 ? ""
-					: withParents ? "IdentificationTypeFK.equals.{" + IdentificationTypeIdentificationTypeFK.ToStringUrlParameters(withParents) + "}"
+					: withParents ? "IdentificationTypeFK.equals.{" + IdentificationTypeIdentificationTypeFK.ToStringUrlParameters(withParents) + "}|"
 					: "IdentificationTypeFK.equals." + IdentificationTypeFK.ToString() + "|")
 				+ (!IssuedBy.HasValue ? ""
-					: withParents ? "IssuedBy.equals.{" + CorporateIssuedBy.ToStringUrlParameters(withParents) + "}"
+					: withParents ? "IssuedBy.equals.{" + CorporateIssuedBy.ToStringUrlParameters(withParents) + "}|"
 					: "IssuedBy.equals." + IssuedBy.ToString() + "|")
 				+ (string.IsNullOrEmpty(RefCode) ? "RefCode.equals.--null--"
 					: "RefCode.equals." + RefCode + "|")
 				+ "IssuedDate.equals." + IssuedDate.ToString() + "|" 
 				+ "ExpiryDate.equals." + ExpiryDate.ToString() + "|" 
 				+ (!StateOfIssue.HasValue ? ""
-					: withParents ? "StateOfIssue.equals.{" + AddressStateStateOfIssue.ToStringUrlParameters(withParents) + "}"
+					: withParents ? "StateOfIssue.equals.{" + AddressStateStateOfIssue.ToStringUrlParameters(withParents) + "}|"
 					: "StateOfIssue.equals." + StateOfIssue.ToString() + "|")
 				+ (!CreatedBy.HasValue ? "CreatedBy.equals.--null--"
 					: "CreatedBy.equals." + CreatedBy.ToString() + "|")

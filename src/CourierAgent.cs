@@ -54,10 +54,10 @@ namespace ErpWeb.Services.Models
         {
             return "&" +
                 (EntryID < 1 ? @"EntryID=&" : @"EntryID=" + EntryID.ToString() + "&") + 
-                (!NoncorporateFK.HasValue ? "" : withParents ? @"NoncorporateNoncorporateFK" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + @"" : @"NoncorporateFK=" + NoncorporateFK.ToString() + "&") + 
-                (!CoverageStreetFK.HasValue ? "" : withParents ? @"AddressStreetCoverageStreetFK" + AddressStreetCoverageStreetFK.ToStringUrlParameters(withParents) + @"" : @"CoverageStreetFK=" + CoverageStreetFK.ToString() + "&") + 
-                (CourierServiceProviderFK < 1 ? "" : withParents ? @"CourierServiceProviderCourierServiceProviderFK" + CourierServiceProviderCourierServiceProviderFK.ToStringUrlParameters(withParents) + @"" : @"CourierServiceProviderFK=" + CourierServiceProviderFK.ToString() + "&") + 
-                (!AgentRoleFK.HasValue ? "" : withParents ? @"AgentRoleAgentRoleFK" + AgentRoleAgentRoleFK.ToStringUrlParameters(withParents) + @"" : @"AgentRoleFK=" + AgentRoleFK.ToString() + "&") + 
+                (!NoncorporateFK.HasValue ? "" : withParents ? @"NoncorporateNoncorporateFK" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + @"&" : @"NoncorporateFK=" + NoncorporateFK.ToString() + "&") + 
+                (!CoverageStreetFK.HasValue ? "" : withParents ? @"AddressStreetCoverageStreetFK" + AddressStreetCoverageStreetFK.ToStringUrlParameters(withParents) + @"&" : @"CoverageStreetFK=" + CoverageStreetFK.ToString() + "&") + 
+                (CourierServiceProviderFK < 1 ? "" : withParents ? @"CourierServiceProviderCourierServiceProviderFK" + CourierServiceProviderCourierServiceProviderFK.ToStringUrlParameters(withParents) + @"&" : @"CourierServiceProviderFK=" + CourierServiceProviderFK.ToString() + "&") + 
+                (!AgentRoleFK.HasValue ? "" : withParents ? @"AgentRoleAgentRoleFK" + AgentRoleAgentRoleFK.ToStringUrlParameters(withParents) + @"&" : @"AgentRoleFK=" + AgentRoleFK.ToString() + "&") + 
                 (!CreatedBy.HasValue ? "CreatedBy=&" : @"CreatedBy=" + CreatedBy.ToString() + "&") + 
                 (!CreatedOn.HasValue ? "CreatedOn=&" : @"CreatedOn=" + CreatedOn.ToString() + "&") + 
                 (!UpdatedBy.HasValue ? "UpdatedBy=&" : @"UpdatedBy=" + UpdatedBy.ToString() + "&") + 
@@ -65,8 +65,8 @@ namespace ErpWeb.Services.Models
                 @"IsDeleted=" + IsDeleted + "&" + 
                 @"SysRowVersion=" + SysRowVersion + "&" + 
                 (String.IsNullOrEmpty(SysRef) ? @"SysRef=&" : @"SysRef=" + SysRef + "&") + 
-                (!CoverageTownFK.HasValue ? "" : withParents ? @"AddressTownCoverageTownFK" + AddressTownCoverageTownFK.ToStringUrlParameters(withParents) + @"" : @"CoverageTownFK=" + CoverageTownFK.ToString() + "&") + 
-                (!CourierCustomerFK.HasValue ? "" : withParents ? @"CourierCustomerCourierCustomerFK" + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + @"" : @"CourierCustomerFK=" + CourierCustomerFK.ToString() + "&") + 
+                (!CoverageTownFK.HasValue ? "" : withParents ? @"AddressTownCoverageTownFK" + AddressTownCoverageTownFK.ToStringUrlParameters(withParents) + @"&" : @"CoverageTownFK=" + CoverageTownFK.ToString() + "&") + 
+                (!CourierCustomerFK.HasValue ? "" : withParents ? @"CourierCustomerCourierCustomerFK" + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + @"&" : @"CourierCustomerFK=" + CourierCustomerFK.ToString() + "&") + 
                 @"DateStarted=" + DateStarted + "&" + 
                 (!DateStopped.HasValue ? @"DateStopped=&" : @"DateStopped=" + DateStopped.ToString() + "&");
         }

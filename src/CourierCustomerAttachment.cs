@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 				+ "FileSize=" + (FileSize == null ? "" : FileSize.ToString()) + "&"
 				+ "MimeType=" + (String.IsNullOrEmpty(MimeType) ? "": MimeType) + "&"
 				+ "Notes=" + (String.IsNullOrEmpty(Notes) ? "": Notes) + "&"
-				+ (AttachmentType == null ? "" : (withParents ? "CourierCustomerAttachmentTypeAttachmentType=" + CourierCustomerAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "~" : "AttachmentType=" + AttachmentType.ToString() + "&"))
+				+ (AttachmentType == null ? "" : (withParents ? "CourierCustomerAttachmentTypeAttachmentType=" + CourierCustomerAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "~&" : "AttachmentType=" + AttachmentType.ToString() + "&"))
 				+ "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&"
 				+ "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&"
 				+ "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&"

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 		{
 			return ""
 				+ "," + (EntryID < 1 ? "" : "'EntryID':" + EntryID.ToString() + ",")
-	+ "" + (CourierCustomerFK < 1 ? "" : (withParents ? "'CourierCustomerCourierCustomerFK':{" + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + "}" : "'CourierCustomerFK':" + CourierCustomerFK.ToString() +  ","))
+	+ "" + (CourierCustomerFK < 1 ? "" : (withParents ? "'CourierCustomerCourierCustomerFK':{" + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + "}," : "'CourierCustomerFK':" + CourierCustomerFK.ToString() +  ","))
 	+ "" + (string.IsNullOrEmpty(Password) ? "'Password':null,"  : "'Password':'" + Password + "'," )
 	+ "" + (!CreatedBy.HasValue ? "'CreatedBy':null,"  : "'CreatedBy':'" + CreatedBy.ToString() + "'," )
 	+ "" + (!CreatedOn.HasValue ? "'CreatedOn':null,"  : "'CreatedOn':'" + CreatedOn.ToString() + "'," )

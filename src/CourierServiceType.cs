@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 				+ "IsDeleted:" + IsDeleted + ", "
 				+ "SysRowVersion:" + SysRowVersion + ", "
 				+ "IsUrgent:" + IsUrgent + ", "
-				+ ((!PremiumFeatureFK.HasValue) ? "": withParents ? "PremiumFeatureFK: { "+PremiumFeaturePremiumFeatureFK.ToStringUrlParameters(withParents) + " }" : "PremiumFeatureFK: " + PremiumFeatureFK + ", ") 
+				+ ((!PremiumFeatureFK.HasValue) ? "": withParents ? "PremiumFeatureFK: { "+PremiumFeaturePremiumFeatureFK.ToStringUrlParameters(withParents) + " }, " : "PremiumFeatureFK: " + PremiumFeatureFK + ", ") 
 				+ ((string.IsNullOrEmpty(SysRef)) ? "": ("SysRef:'"+SysRef + "', "))
 				+ "" 
 				+ "}";

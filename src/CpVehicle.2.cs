@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public string ToStringUrlParameters(bool withParents = false) => ("CpVehicle/Id?"
 		+ (!(EntryID >= 1) ? "" : ("EntryID=" + EntryID + "&" )) // foreign key or int
-		+ (PatronFK < 1 ? "" : (withParents ? "CpPatronPatronFK/{" + CpPatronPatronFK.ToStringUrlParameters(withParents)  + "}" : "PatronFK=" + PatronFK + "&")) // foreign key or int
+		+ (PatronFK < 1 ? "" : (withParents ? "CpPatronPatronFK/{" + CpPatronPatronFK.ToStringUrlParameters(withParents)  + "}&" : "PatronFK=" + PatronFK + "&")) // foreign key or int
 		+ (string.IsNullOrEmpty(VehicleNumber) ? "" : ("VehicleNumber=" + VehicleNumber + "&" )) // string or baseclass not numeric
 		+ (string.IsNullOrEmpty(VehichleName) ? "" : ("VehichleName=" + VehichleName + "&" )) // string or baseclass not numeric
 		+ (SeatingCapacity < 1 ? "" : ("SeatingCapacity=" + SeatingCapacity + "&" )) // foreign key or int

@@ -34,10 +34,10 @@ namespace ErpWeb.Services.Models
         {
             return "?" +
         (EntryID < 1 ? "EntryID_&" : "EntryID_" + EntryID + "&") +
-        (CourierCustomerFK < 1 ? "" : (withParents ? "CourierCustomerFK_* " + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + " " : "CourierCustomerFK_" + CourierCustomerFK + "&")) +
-        (DateRequestedFK < 1 ? "" : (withParents ? "DateRequestedFK_* " + ProcessorDateqDateRequestedFK.ToStringUrlParameters(withParents) + " " : "DateRequestedFK_" + DateRequestedFK + "&")) +
+        (CourierCustomerFK < 1 ? "" : (withParents ? "CourierCustomerFK_* " + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + " &" : "CourierCustomerFK_" + CourierCustomerFK + "&")) +
+        (DateRequestedFK < 1 ? "" : (withParents ? "DateRequestedFK_* " + ProcessorDateqDateRequestedFK.ToStringUrlParameters(withParents) + " &" : "DateRequestedFK_" + DateRequestedFK + "&")) +
         "IsPriority_" + IsPriority + "&" +
-        (DateConfirmedFK == null ? "" :(withParents ? "DateConfirmedFK_* " + ProcessorDateqDateConfirmedFK.ToStringUrlParameters(withParents) + " " : "DateConfirmedFK_" + DateConfirmedFK + "&")) +
+        (DateConfirmedFK == null ? "" :(withParents ? "DateConfirmedFK_* " + ProcessorDateqDateConfirmedFK.ToStringUrlParameters(withParents) + " &" : "DateConfirmedFK_" + DateConfirmedFK + "&")) +
         (string.IsNullOrEmpty(PaymentRef) ? "PaymentRef_&" : "PaymentRef_" + PaymentRef + "&") +
         (EstimatedStartTime == null ? "EstimatedStartTime_&" : "EstimatedStartTime_" + EstimatedStartTime + "&") +
         (ActualStartTime == null ? "ActualStartTime_&" : "ActualStartTime_" + ActualStartTime + "&") +

@@ -67,14 +67,14 @@ namespace ErpWeb.Services.Models
         {
             return "\r\n"
 + (EntryID < 1 ? @"""EntryID"":null," : @"""EntryID"":" + EntryID.ToString() + ",")
-+ (Wife < 1 ? "" : withParents ?  @"""Wife"":""" + NoncorporateWife.ToStringUrlParameters(withParents) + @"""": @"""Wife"":" + Wife.ToString() + ",")
-+ (Husband < 1 ? "" : withParents ?  @"""Husband"":""" + NoncorporateHusband.ToStringUrlParameters(withParents) + @"""": @"""Husband"":" + Husband.ToString() + ",")
-+ (WeddingFK == null ? "" : withParents ?  @"""WeddingFK"":""" + WeddingWeddingFK.ToStringUrlParameters(withParents) + @"""": @"""WeddingFK"":" + WeddingFK.ToString() + ",")
-+ (LegalProceedingFK < 1 ? "" : withParents ?  @"""LegalProceedingFK"":""" + LegalProceedingLegalProceedingFK.ToStringUrlParameters(withParents) + @"""": @"""LegalProceedingFK"":" + LegalProceedingFK.ToString() + ",")
++ (Wife < 1 ? "" : withParents ?  @"""Wife"":""" + NoncorporateWife.ToStringUrlParameters(withParents) + @""",": @"""Wife"":" + Wife.ToString() + ",")
++ (Husband < 1 ? "" : withParents ?  @"""Husband"":""" + NoncorporateHusband.ToStringUrlParameters(withParents) + @""",": @"""Husband"":" + Husband.ToString() + ",")
++ (WeddingFK == null ? "" : withParents ?  @"""WeddingFK"":""" + WeddingWeddingFK.ToStringUrlParameters(withParents) + @""",": @"""WeddingFK"":" + WeddingFK.ToString() + ",")
++ (LegalProceedingFK < 1 ? "" : withParents ?  @"""LegalProceedingFK"":""" + LegalProceedingLegalProceedingFK.ToStringUrlParameters(withParents) + @""",": @"""LegalProceedingFK"":" + LegalProceedingFK.ToString() + ",")
 + @"""DivorceDate"":""" + DivorceDate.ToString() + @""","
 + (string.IsNullOrEmpty(Notes) ? @"""Notes"":null," : @"""Notes"":" + Notes + ",")
-+ (BillDetailsFK == null ? "" : withParents ?  @"""BillDetailsFK"":""" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + @"""": @"""BillDetailsFK"":" + BillDetailsFK.ToString() + ",")
-+ (Applicant < 1 ? "" : withParents ?  @"""Applicant"":""" + CustomerApplicant.ToStringUrlParameters(withParents) + @"""": @"""Applicant"":" + Applicant.ToString() + ",")
++ (BillDetailsFK == null ? "" : withParents ?  @"""BillDetailsFK"":""" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + @""",": @"""BillDetailsFK"":" + BillDetailsFK.ToString() + ",")
++ (Applicant < 1 ? "" : withParents ?  @"""Applicant"":""" + CustomerApplicant.ToStringUrlParameters(withParents) + @""",": @"""Applicant"":" + Applicant.ToString() + ",")
 + (CreatedBy == null ? @"""CreatedBy"":null," : @"""CreatedBy"":" + CreatedBy.ToString() + ",")
 + (CreatedOn == null ? @"""CreatedOn"":null," : @"""CreatedOn"":""" + CreatedOn.ToString() + @""",")
 + (UpdatedBy == null ? @"""UpdatedBy"":null," : @"""UpdatedBy"":" + UpdatedBy.ToString() + ",")

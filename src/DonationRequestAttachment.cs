@@ -28,12 +28,12 @@ namespace ErpWeb.Services.Models
         {
             return "{" +
                             (EntryID >= 1 ? "EntryID=" + EntryID + "&" : "") +
-                            (DonationRequestFK < 1 ? "" : withParents ? "DonationRequestDonationRequestFK={" + DonationRequestDonationRequestFK.ToStringUrlParameters(withParents) + "}" : "DonationRequestFK=" + DonationRequestFK + "&") +
+                            (DonationRequestFK < 1 ? "" : withParents ? "DonationRequestDonationRequestFK={" + DonationRequestDonationRequestFK.ToStringUrlParameters(withParents) + "}&" : "DonationRequestFK=" + DonationRequestFK + "&") +
                             (string.IsNullOrEmpty(Filename) ? "" : "Filename=" + Filename + "&") +
                             (!FileSize.HasValue ? "" : "FileSize=" + FileSize + "&") +
                             (string.IsNullOrEmpty(MimeType) ? "" : "MimeType=" + MimeType + "&") +
                             (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&") +
-                            (!AttachmentType.HasValue ? "" : withParents ? "DonationRequestAttachmentTypeAttachmentType={" + DonationRequestAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "}" : "AttachmentType=" + AttachmentType + "&") +
+                            (!AttachmentType.HasValue ? "" : withParents ? "DonationRequestAttachmentTypeAttachmentType={" + DonationRequestAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "}&" : "AttachmentType=" + AttachmentType + "&") +
                             (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "&") +
                             (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + "&") +
                             (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy + "&") +

@@ -97,9 +97,9 @@ namespace ErpWeb.Services.Models
 								(!withParents ? "\"ApplicantFK\":" + ApplicantFK.ToString() + "," : "\"NoncorporateApplicantFK\":" + NoncorporateApplicantFK.ToStringUrlParameters(withParents) + "}")) +
 							"\"DateSubmitted\":" + DateSubmitted.ToString() + "," +
 							((DateCompleted==null) ? "" : "\"DateCompleted\":" + DateCompleted.ToString() + ",") +
-							(!DrivingLicenseClassFK.HasValue ? "" : (withParents ? "\"DrivingLicenseClassDrivingLicenseClassFK\":" + DrivingLicenseClassDrivingLicenseClassFK.ToStringUrlParameters(withParents) + "}" : "\"DrivingLicenseClassFK\":" + DrivingLicenseClassFK.ToString() + ",")) +
-							(!DrivingSchoolFK.HasValue ? "" : (withParents ? "\"CorporateDrivingSchoolFK\":" + CorporateDrivingSchoolFK.ToStringUrlParameters(withParents) + "}" : "\"DrivingSchoolFK\":" + DrivingSchoolFK.ToString() + ",")) +
-							(!BillDetailsFK.HasValue ? "" : (withParents ? "\"BillDetailsBillDetailsFK\":" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "}" : "\"BillDetailsFK\":" + BillDetailsFK.ToString() + ",")) +
+							(!DrivingLicenseClassFK.HasValue ? "" : (withParents ? "\"DrivingLicenseClassDrivingLicenseClassFK\":" + DrivingLicenseClassDrivingLicenseClassFK.ToStringUrlParameters(withParents) + "}," : "\"DrivingLicenseClassFK\":" + DrivingLicenseClassFK.ToString() + ",")) +
+							(!DrivingSchoolFK.HasValue ? "" : (withParents ? "\"CorporateDrivingSchoolFK\":" + CorporateDrivingSchoolFK.ToStringUrlParameters(withParents) + "}," : "\"DrivingSchoolFK\":" + DrivingSchoolFK.ToString() + ",")) +
+							(!BillDetailsFK.HasValue ? "" : (withParents ? "\"BillDetailsBillDetailsFK\":" + BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "}," : "\"BillDetailsFK\":" + BillDetailsFK.ToString() + ",")) +
 							(CreatedBy == null ? "" : "\"CreatedBy\":" + CreatedBy.ToString() + ",") +
 							(CreatedOn == null ? "" : "\"CreatedOn\":" + CreatedOn.ToString() + ",") +
 							(UpdatedBy == null ? "" : "\"UpdatedBy\":" + UpdatedBy.ToString() + ",") +

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 			return @"" + 
 				(EntryID < 1 ? "" : "@EntryID=" + EntryID.ToString() + "&") +
 				(string.IsNullOrEmpty(EquipmentName) ? "" : "@EquipmentName=" + EquipmentName + "&") +
-				(GoodsReceivedNotesFK == null ? "" : withParents ? "<GoodsReceivedNotesGoodsReceivedNotesFK>" + GoodsReceivedNotesGoodsReceivedNotesFK.ToStringUrlParameters(withParents) + "</GoodsReceivedNotesGoodsReceivedNotesFK>" : "@GoodsReceivedNotesFK=" + GoodsReceivedNotesFK.ToString() + "&") +
+				(GoodsReceivedNotesFK == null ? "" : withParents ? "<GoodsReceivedNotesGoodsReceivedNotesFK>" + GoodsReceivedNotesGoodsReceivedNotesFK.ToStringUrlParameters(withParents) + "</GoodsReceivedNotesGoodsReceivedNotesFK>&" : "@GoodsReceivedNotesFK=" + GoodsReceivedNotesFK.ToString() + "&") +
 				(CreatedBy == null ? "" : "@CreatedBy=" + CreatedBy.ToString() + "&") +
 				(CreatedOn == null ? "" : "@CreatedOn=" + CreatedOn.ToString() + "&") +
 				(UpdatedBy == null ? "" : "@UpdatedBy=" + UpdatedBy.ToString() + "&") +

@@ -114,11 +114,11 @@ namespace ErpWeb.Services.Models
         {
             return "="
                 + (this.EntryID              < 1    ? "=null&" : "="          + this.EntryID.ToString()                                   + "&")
-                + (this.FormqFK              < 1    ? ""   : (withParents ? "<FormqFormqFK>"            +     this.FormqFormqFK.ToStringUrlParameters(withParents) + ">"            : "="         + this.FormqFK.ToString() + "&"))
-                + (this.DestinationPortFK    < 1    ? ""   : (withParents ? "<PortLocationDestinationPortFK>"   +     this.PortLocationDestinationPortFK.ToStringUrlParameters(withParents) + ">"   : "="         + this.DestinationPortFK.ToString() + "&"))
+                + (this.FormqFK              < 1    ? ""   : (withParents ? "<FormqFormqFK>"            +     this.FormqFormqFK.ToStringUrlParameters(withParents) + ">&"            : "="         + this.FormqFK.ToString() + "&"))
+                + (this.DestinationPortFK    < 1    ? ""   : (withParents ? "<PortLocationDestinationPortFK>"   +     this.PortLocationDestinationPortFK.ToStringUrlParameters(withParents) + ">&"   : "="         + this.DestinationPortFK.ToString() + "&"))
                 + "="          + (this.ClearanceDate        == null ? "null" : this.ClearanceDate.ToString())            + "&"
-                + (this.CarrierFK            == null ? ""     : (withParents ? "<CustomerCarrierFK>"              +     this.CustomerCarrierFK.ToStringUrlParameters(withParents) + ">"              : "="          + this.CarrierFK.ToString()                                 + "&"))
-                + (this.ClearingAgentFK      == null ? ""     : (withParents ? "<CustomerClearingAgentFK>"        +     this.CustomerClearingAgentFK.ToStringUrlParameters(withParents) + ">"        : "="          + this.ClearingAgentFK.ToString()                           + "&"))
+                + (this.CarrierFK            == null ? ""     : (withParents ? "<CustomerCarrierFK>"              +     this.CustomerCarrierFK.ToStringUrlParameters(withParents) + ">&"              : "="          + this.CarrierFK.ToString()                                 + "&"))
+                + (this.ClearingAgentFK      == null ? ""     : (withParents ? "<CustomerClearingAgentFK>"        +     this.CustomerClearingAgentFK.ToStringUrlParameters(withParents) + ">&"        : "="          + this.ClearingAgentFK.ToString()                           + "&"))
                 + (this.DutyAssessed         ==  0    ? "=null&" : "="          + this.DutyAssessed.ToString()                              + "&")
                 + (this.DateAssessed         == null ? "=null&" : "="          + this.DateAssessed.ToString()                              + "&")
                 + (this.ExpectedPaymentDate  == null ? "=null&" : "="          + this.ExpectedPaymentDate.ToString()                       + "&")

@@ -58,10 +58,10 @@ namespace ErpWeb.Services.Models
             return ""
                 + "?"
                 + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() : "") + "&" 
-                + (this.FormqFK < 1 ? "" : (withParents ? "FormqFK={{/" + this.FormqFormqFK.ToStringUrlParameters(withParents) + "/}}": "FormqFK=" + FormqFK.ToString() + "&")) 
+                + (this.FormqFK < 1 ? "" : (withParents ? "FormqFK={{/" + this.FormqFormqFK.ToStringUrlParameters(withParents) + "/}}&": "FormqFK=" + FormqFK.ToString() + "&")) 
                 + "ItemDescription=" + (string.IsNullOrEmpty(ItemDescription) ? "" : ItemDescription) + "&"
                 + "Quantity=" + (Quantity < 1 ? "" : Quantity.ToString()) + "&" 
-                + (!this.UnitsOfMeasureFK.HasValue ? "" : (withParents ? "UnitsOfMeasureFK={{/" + this.UnitsOfMeasureUnitsOfMeasureFK.ToStringUrlParameters(withParents) + "/}}": "UnitsOfMeasureFK=" + UnitsOfMeasureFK.ToString() + "&")) 
+                + (!this.UnitsOfMeasureFK.HasValue ? "" : (withParents ? "UnitsOfMeasureFK={{/" + this.UnitsOfMeasureUnitsOfMeasureFK.ToStringUrlParameters(withParents) + "/}}&": "UnitsOfMeasureFK=" + UnitsOfMeasureFK.ToString() + "&")) 
                 + "UnitCost=" + (!UnitCost.HasValue ? "" : UnitCost.ToString()) + "&"
                 + "IsDiscount=" + IsDiscount.ToString() + "&"
                 + "CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&"

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             return ""
                 + "?"
                 + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&" 
-                + (this.FormqFK < 1 ? "" : (withParents ? "FormqFK={{/" + this.FormqFormqFK.ToStringUrlParameters(withParents) + "/}}": "FormqFK=" + FormqFK.ToString() + "&")) 
+                + (this.FormqFK < 1 ? "" : (withParents ? "FormqFK={{/" + this.FormqFormqFK.ToStringUrlParameters(withParents) + "/}}&": "FormqFK=" + FormqFK.ToString() + "&")) 
                 + "TransferDate=" + TransferDate.ToString() + "&"
                 + "Amount=" + (Amount == 0M ? "" : Amount.ToString()) + "&"
                 + "TransferRef=" + (string.IsNullOrEmpty(TransferRef) ? "" : TransferRef) + "&" 

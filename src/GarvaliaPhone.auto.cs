@@ -113,13 +113,13 @@ namespace ErpWeb.Services.Models
 			EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&"
 			) + 
 			(GarvaliaDeviceFK < 1 ? "" : withParents
-				? "GarvaliaDeviceFK={" + GarvaliaDeviceGarvaliaDeviceFK.ToStringUrlParameters(withParents: withParents) + "}"
+				? "GarvaliaDeviceFK={" + GarvaliaDeviceGarvaliaDeviceFK.ToStringUrlParameters(withParents: withParents) + "}&"
 				: "GarvaliaDeviceFK=" + GarvaliaDeviceFK.ToString() + "&") +
 			(
 			Phone < 1 ? "" : "Phone=" + Phone.ToString() + "&"
 			) + 
 			(!CustomerFK.HasValue ? "" : withParents
-				? "CustomerFK={" + CustomerCustomerFK.ToStringUrlParameters(withParents: withParents) + "}"
+				? "CustomerFK={" + CustomerCustomerFK.ToStringUrlParameters(withParents: withParents) + "}&"
 				: "CustomerFK=" + CustomerFK.ToString() + "&") +
 			(
 			!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&"

@@ -104,12 +104,12 @@ namespace ErpWeb.Services.Models
         {
             return "?" +
             (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "")
-            + (InvoiceRequestLpoFK < 1 ? "" : (withParents ? "InvoiceRequestLpoInvoiceRequestLpoFK=[" + InvoiceRequestLpoInvoiceRequestLpoFK.ToStringUrlParameters(withParents) + "]" : "InvoiceRequestLpoFK=" + InvoiceRequestLpoFK.ToString() + "&"))
+            + (InvoiceRequestLpoFK < 1 ? "" : (withParents ? "InvoiceRequestLpoInvoiceRequestLpoFK=[" + InvoiceRequestLpoInvoiceRequestLpoFK.ToStringUrlParameters(withParents) + "]&" : "InvoiceRequestLpoFK=" + InvoiceRequestLpoFK.ToString() + "&"))
             + (string.IsNullOrEmpty(Filename) ? "" : "Filename=" + Filename + "&")
             + (!FileSize.HasValue ? "" : "FileSize=" + FileSize.ToString() + "&")
             + (string.IsNullOrEmpty(MimeType) ? "" : "MimeType=" + MimeType + "&")
             + (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&")
-            + ((!AttachmentType.HasValue) ? "" : (withParents ? "InvoiceRequestLpoAttachmentTypeAttachmentType=[" + InvoiceRequestLpoAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "]" : "AttachmentType=" + AttachmentType.ToString() + "&"))
+            + ((!AttachmentType.HasValue) ? "" : (withParents ? "InvoiceRequestLpoAttachmentTypeAttachmentType=[" + InvoiceRequestLpoAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "]&" : "AttachmentType=" + AttachmentType.ToString() + "&"))
             + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")
             + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&")
             + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&")

@@ -73,10 +73,10 @@ namespace ErpWeb.Services.Models
 			// depth of the links.
 			return "allowance=" +
 									 (EntryID < 1 ? "" : "AndID.x.x=" + EntryID.ToString() + "&") +
-									 ((JobFK < 1) ? "" : "eY.DTOjob=" + (withParents ? JobJobFK.ToStringUrlParameters(withParents) + "." : JobFK.ToString() + "&")) +
-									 ((NoncorporateFK < 1) ? "" : withParents ? "eY.DTOnoncorporate=" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + "." : "Nox.DTOnoncorporate=" + NoncorporateFK.ToString() + "&") +
+									 ((JobFK < 1) ? "" : "eY.DTOjob=" + (withParents ? JobJobFK.ToStringUrlParameters(withParents) + ".&" : JobFK.ToString() + "&")) +
+									 ((NoncorporateFK < 1) ? "" : withParents ? "eY.DTOnoncorporate=" + NoncorporateNoncorporateFK.ToStringUrlParameters(withParents) + ".&" : "Nox.DTOnoncorporate=" + NoncorporateFK.ToString() + "&") +
 									 "Amoun." + (Amount == 0 ? "" : "t=" + Amount.ToString() + "&") +
-									 ((CurrencyFK == null) ? "" : withParents ? "CurrenccycyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "." : "CurrencycyFK=" + CurrencyFK.ToString() + "&") +
+									 ((CurrencyFK == null) ? "" : withParents ? "CurrenccycyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ".&" : "CurrencycyFK=" + CurrencyFK.ToString() + "&") +
 									 "Trans" + "Date=" + TransDate.ToString() + "&" +
 									 "Refere" + "nce=" + (string.IsNullOrEmpty(Reference) ? "" : Reference) + "&" +
 									 "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes) + "&" +
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 									 "Is" + "Deleted=" + IsDeleted.ToString() + "&" +
 									 "Sys" + "RowVersion=" + SysRowVersion.ToString() + "&" +
 									 "Sys" + "Ref=" + (string.IsNullOrEmpty(SysRef) ? "" : SysRef) + "&" +
-									 ((CostAllocation == null) ? "" : withParents ? "eY.DTOcostAllocation=" + JobCostAllocation.ToStringUrlParameters(withParents) + "." : "CostAllocation=" + CostAllocation.ToString() + "&") +
+									 ((CostAllocation == null) ? "" : withParents ? "eY.DTOcostAllocation=" + JobCostAllocation.ToStringUrlParameters(withParents) + ".&" : "CostAllocation=" + CostAllocation.ToString() + "&") +
 									 "ItemCo" + "unt=" + (ItemCount == null ? "" : ItemCount.ToString() + "&") +
 									 "" + "LastAnd.x.x=x";
 		}

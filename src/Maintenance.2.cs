@@ -57,13 +57,13 @@ namespace ErpWeb.Services.Models
 			return
 				"?"
 				+ (EntryID < 1 ? "" : "EntryID=" + EntryID + "&")
-				+ (ChatUserFK < 1 ? "" : (withParents ? "ChatUserFK=" + ChatUserChatUserFK.ToStringUrlParameters(withParents) + "}" : "ChatUserFK=" + ChatUserFK + "&"))
-				+ (CourierAddressFK < 1 ? "" : (withParents ? "CourierAddressFK=" + CourierAddressCourierAddressFK.ToStringUrlParameters(withParents) + "}" : "CourierAddressFK=" + CourierAddressFK + "&"))
-				+ (MaintenanceTypeFK < 1 ? "" : (withParents ? "MaintenanceTypeFK=" + MaintenanceTypeMaintenanceTypeFK.ToStringUrlParameters(withParents) + "}" : "MaintenanceTypeFK=" + MaintenanceTypeFK + "&"))
+				+ (ChatUserFK < 1 ? "" : (withParents ? "ChatUserFK=" + ChatUserChatUserFK.ToStringUrlParameters(withParents) + "}&" : "ChatUserFK=" + ChatUserFK + "&"))
+				+ (CourierAddressFK < 1 ? "" : (withParents ? "CourierAddressFK=" + CourierAddressCourierAddressFK.ToStringUrlParameters(withParents) + "}&" : "CourierAddressFK=" + CourierAddressFK + "&"))
+				+ (MaintenanceTypeFK < 1 ? "" : (withParents ? "MaintenanceTypeFK=" + MaintenanceTypeMaintenanceTypeFK.ToStringUrlParameters(withParents) + "}&" : "MaintenanceTypeFK=" + MaintenanceTypeFK + "&"))
 				+ "DateReported="
 				+ DateReported.ToString() + "&"
 				+ (!ReportCount.HasValue ? "" : "ReportCount=" + ReportCount + "&")
-				+ (!UrgencyFK.HasValue ? "" : (withParents ? "UrgencyFK=" + UrgencyUrgencyFK.ToStringUrlParameters(withParents) + "}" : "UrgencyFK=" + UrgencyFK + "&"))
+				+ (!UrgencyFK.HasValue ? "" : (withParents ? "UrgencyFK=" + UrgencyUrgencyFK.ToStringUrlParameters(withParents) + "}&" : "UrgencyFK=" + UrgencyFK + "&"))
 				+ (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&")
 				+ (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "&")
 				+ (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + "&")

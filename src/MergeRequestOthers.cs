@@ -74,19 +74,19 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(ReasonForMerge) ? "" : "ReasonForMerge=" + ReasonForMerge + "&")
 
                 + (!ReviewedBy.HasValue ? "" :
-                    withParents ? "ReviewedBy=" + NoncorporateReviewedBy.ToStringUrlParameters(withParents) + "}" :
+                    withParents ? "ReviewedBy=" + NoncorporateReviewedBy.ToStringUrlParameters(withParents) + "}&" :
                     "ReviewedBy=" + ReviewedBy + "&")
 
                 + (!ReviewedOn.HasValue ? "" : "ReviewedOn=" + ReviewedOn + "&")
 
                 + (!ApprovedBy.HasValue ? "" :
-                    withParents ? "ApprovedBy=" + NoncorporateApprovedBy.ToStringUrlParameters(withParents) + "}" :
+                    withParents ? "ApprovedBy=" + NoncorporateApprovedBy.ToStringUrlParameters(withParents) + "}&" :
                     "ApprovedBy=" + ApprovedBy + "&")
 
                 + (!ApprovedOn.HasValue ? "" : "ApprovedOn=" + ApprovedOn + "&")
 
                 + (!EmployeeQueriesFK.HasValue ? "" :
-                    withParents ? "EmployeeQueriesFK=" + EmployeeQueriesEmployeeQueriesFK.ToStringUrlParameters(withParents) + "}" :
+                    withParents ? "EmployeeQueriesFK=" + EmployeeQueriesEmployeeQueriesFK.ToStringUrlParameters(withParents) + "}&" :
                     "EmployeeQueriesFK=" + EmployeeQueriesFK + "&")
 
                 + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "&")

@@ -245,12 +245,12 @@ namespace ErpWeb.Services.Models
 		{
 			return "&"
 				+ (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID.ToString() + "&")
-				+ (NfcCardFK < 1 ? "" : withParents ? "{NfcCardFK:{" + NfcCardNfcCardFK.ToStringUrlParameters(withParents) + "}" : "NfcCardFK=" + NfcCardFK.ToString() + "&")
+				+ (NfcCardFK < 1 ? "" : withParents ? "{NfcCardFK:{" + NfcCardNfcCardFK.ToStringUrlParameters(withParents) + "}&" : "NfcCardFK=" + NfcCardFK.ToString() + "&")
 				+ (string.IsNullOrEmpty(Filename) ? "Filename=&" : "Filename=" + Filename + "&")
 				+ (FileSize == null ? "FileSize=&" : "FileSize=" + FileSize.ToString() + "&")
 				+ (string.IsNullOrEmpty(MimeType) ? "MimeType=&" : "MimeType=" + MimeType + "&")
 				+ (string.IsNullOrEmpty(Notes) ? "Notes=&" : "Notes=" + Notes + "&")
-				+ (AttachmentType == null? "" : withParents ? "{AttachmentType:{" + NfcCardAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "}" : "NfcCardAttachmentTypeAttachmentType=" + AttachmentType.ToString() + "&")
+				+ (AttachmentType == null? "" : withParents ? "{AttachmentType:{" + NfcCardAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "}&" : "NfcCardAttachmentTypeAttachmentType=" + AttachmentType.ToString() + "&")
 				+ (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy.ToString() + "&")
 				+ (CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn.ToString() + "&")
 				+ (UpdatedBy == null ? "UpdatedBy=&" : "UpdatedBy=" + UpdatedBy.ToString() + "&")

@@ -396,14 +396,14 @@ namespace ErpWeb.Services.Models
         {
             return "?"
             + ((EntryID >= 1) ? @"EntryID=" + EntryID.ToString() + @"&" : "")
-            + (WsRmtGatewayFunctionsFK < 1 ? "" : (withParents ? @"""WsRmtGatewayFunctionsFK"":[" + WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK.ToStringUrlParameters(withParents) + @"]" : @"""WsRmtGatewayFunctionsFK"":" + WsRmtGatewayFunctionsFK.ToString() + @"&"))
+            + (WsRmtGatewayFunctionsFK < 1 ? "" : (withParents ? @"""WsRmtGatewayFunctionsFK"":[" + WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK.ToStringUrlParameters(withParents) + @"]&" : @"""WsRmtGatewayFunctionsFK"":" + WsRmtGatewayFunctionsFK.ToString() + @"&"))
             + (string.IsNullOrEmpty(REQUEST_ID) ? @"REQUEST_ID=&" : @"REQUEST_ID=" + REQUEST_ID + @"&")
             + (string.IsNullOrEmpty(MERCHANT_ID) ? @"MERCHANT_ID=&" : @"MERCHANT_ID=" + MERCHANT_ID + @"&")
             + (string.IsNullOrEmpty(REQUEST_TS) ? @"REQUEST_TS=&" : @"REQUEST_TS=" + REQUEST_TS + @"&")
             + (string.IsNullOrEmpty(REQUEST_HASH) ? @"REQUEST_HASH=&" : @"REQUEST_HASH=" + REQUEST_HASH + @"&")
             + (string.IsNullOrEmpty(SenderName) ? @"SenderName=&" : @"SenderName=" + SenderName + @"&")
             + (string.IsNullOrEmpty(SenderId) ? @"SenderId=&" : @"SenderId=" + SenderId + @"&")
-            + (SenderFK < 1 ? "" : (withParents ? @"""SenderFK"":[" + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + @"]" : @"""SenderFK"":" + SenderFK.ToString() + @"&"))
+            + (SenderFK < 1 ? "" : (withParents ? @"""SenderFK"":[" + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + @"]&" : @"""SenderFK"":" + SenderFK.ToString() + @"&"))
             + (CreatedBy == null ? @"CreatedBy=&" : @"CreatedBy=" + CreatedBy.ToString() + @"&")
             + (CreatedOn == null ? @"CreatedOn=&" : @"CreatedOn=" + CreatedOn.ToString() + @"&")
             + (UpdatedBy == null ? @"UpdatedBy=&" : @"UpdatedBy=" + UpdatedBy.ToString() + @"&")
@@ -412,9 +412,9 @@ namespace ErpWeb.Services.Models
             + @"&" + SysRowVersion.ToString()
             + @"&"
             + (string.IsNullOrEmpty(SysRef) ? @"SysRef=&" : @"SysRef=" + SysRef + @"&")
-            + (IcePaymentFK == null ? "" : (withParents ? @"""IcePaymentFK"":[" + IcePaymentIcePaymentFK.ToStringUrlParameters(withParents) + @"]" : @"""IcePaymentFK"":" + IcePaymentFK.ToString() + @"&"))
+            + (IcePaymentFK == null ? "" : (withParents ? @"""IcePaymentFK"":[" + IcePaymentIcePaymentFK.ToStringUrlParameters(withParents) + @"]&" : @"""IcePaymentFK"":" + IcePaymentFK.ToString() + @"&"))
             + (DateConfirmed == null ? @"DateConfirmed=&" : @"DateConfirmed=" + DateConfirmed.ToString() + @"&")
-            + (CustomerMandateFK == null ? "" : (withParents ? @"""CustomerMandateFK"":[" + CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + @"]" : @"""CustomerMandateFK"":" + CustomerMandateFK.ToString() + @"&"))
+            + (CustomerMandateFK == null ? "" : (withParents ? @"""CustomerMandateFK"":[" + CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + @"]&" : @"""CustomerMandateFK"":" + CustomerMandateFK.ToString() + @"&"))
             + (IppFundingAccountFK == null ? "" : (withParents ? @"""IppFundingAccountFK"":[" + IppFundingAccountIppFundingAccountFK.ToStringUrlParameters(withParents) + @"]" : @"""IppFundingAccountFK"":" + IppFundingAccountFK.ToString() + @"&"))
             + @"&";
         }

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                                                                         
                    (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") +
                                                                         
-                   (ParentFK == null ? "" : withParents ? "NoncorporateGroupParentFK=" + NoncorporateGroupParentFK.ToStringUrlParameters(withParents) + ">" :  "ParentFK=" + ParentFK.ToString() + "&") +
+                   (ParentFK == null ? "" : withParents ? "NoncorporateGroupParentFK=" + NoncorporateGroupParentFK.ToStringUrlParameters(withParents) + ">&" :  "ParentFK=" + ParentFK.ToString() + "&") +
                          
                    (string.IsNullOrEmpty(NoncorporateGroupName) ? "" : "NoncorporateGroupName=" + NoncorporateGroupName + "&") +
                          
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                          
                    (string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") +
                                                                         
-                   (DepartmentFK == null ? "" : withParents ? "NoncorporateGroupDepartmentFK=" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + ">" :  "DepartmentFK=" + DepartmentFK.ToString() + "&") +
+                   (DepartmentFK == null ? "" : withParents ? "NoncorporateGroupDepartmentFK=" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + ">&" :  "DepartmentFK=" + DepartmentFK.ToString() + "&") +
                          
                    (string.IsNullOrEmpty(MemberSql) ? "" : "MemberSql=" + MemberSql + "&") +
                          

@@ -117,8 +117,8 @@ namespace ErpWeb.Services.Models
             return "_SelectSQL?" + "&" +
                 (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") +
                 (string.IsNullOrEmpty(NotifyName) ? "NotifyName=null&" : "NotifyName='" + NotifyName + "'" + "&") +
-                (Sender < 1 ? "" : withParents ? "CustomerSender=" + CustomerSender.ToStringUrlParameters(withParents) + "^" : "Sender=" + Sender.ToString() + "&") +
-                (!FrequencyFK.HasValue ? "" : withParents ? "FrequencyFrequencyFK=" + FrequencyFrequencyFK.ToStringUrlParameters(withParents) + "^" : "FrequencyFK=" + FrequencyFK.ToString() + "&") +
+                (Sender < 1 ? "" : withParents ? "CustomerSender=" + CustomerSender.ToStringUrlParameters(withParents) + "^&" : "Sender=" + Sender.ToString() + "&") +
+                (!FrequencyFK.HasValue ? "" : withParents ? "FrequencyFrequencyFK=" + FrequencyFrequencyFK.ToStringUrlParameters(withParents) + "^&" : "FrequencyFK=" + FrequencyFK.ToString() + "&") +
                 "ByEmail='" + ByEmail.ToString() + "'" + "&" +
                 "BySms='" + BySms.ToString() + "'" + "&" +
                 "ByPush='" + ByPush.ToString() + "'" + "&" +

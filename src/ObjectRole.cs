@@ -93,8 +93,8 @@ namespace ErpWeb.Services.Models
         {
             return "?" +
                    (this.EntryID >= 1 ? "EntryID=" + this.EntryID.ToString() + "&" : "")+
-                   (this.ACLRoleFK < 1 ? "" : (withParents ? "ACLRoleACLRoleFK=" + this.ACLRoleACLRoleFK.ToStringUrlParameters(withParents) + "//" : "ACLRoleFK=" + this.ACLRoleFK.ToString() + "&")) +
-                   (this.ObjectsFK < 1 ? "" : (withParents ? "ObjectsObjectsFK=" + this.ObjectsObjectsFK.ToStringUrlParameters(withParents) + "//" : "ObjectsFK=" + this.ObjectsFK.ToString() + "&")) +
+                   (this.ACLRoleFK < 1 ? "" : (withParents ? "ACLRoleACLRoleFK=" + this.ACLRoleACLRoleFK.ToStringUrlParameters(withParents) + "//&" : "ACLRoleFK=" + this.ACLRoleFK.ToString() + "&")) +
+                   (this.ObjectsFK < 1 ? "" : (withParents ? "ObjectsObjectsFK=" + this.ObjectsObjectsFK.ToStringUrlParameters(withParents) + "//&" : "ObjectsFK=" + this.ObjectsFK.ToString() + "&")) +
                    "CanRead=" + this.CanRead.ToString() + "&" + 
                    "CanReadAll=" + this.CanReadAll.ToString() + "&" + 
                    "CanInsert=" + this.CanInsert.ToString() + "&" + 

@@ -58,8 +58,8 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 		{
 			 return "{"
 					+ (this.EntryID < 1 ? "" : "[{EntryID=" + this.EntryID.ToString() + "}],") 
-					+ (this.ParkingLocationFK < 1 ? "" : withParents ? "[{ParkingLocationParkingLocationFK=" + this.ParkingLocationParkingLocationFK.ToStringUrlParameters(withParents) + "}]" : "[{ParkingLocationFK=" + this.ParkingLocationFK.ToString() + "}],") 
-					+ (this.OwnerManager < 1 ? "" : withParents ? "[{CustomerOwnerManager=" + this.CustomerOwnerManager.ToStringUrlParameters(withParents) + "}]" : "[{OwnerManager=" + this.OwnerManager.ToString() + "}],") 
+					+ (this.ParkingLocationFK < 1 ? "" : withParents ? "[{ParkingLocationParkingLocationFK=" + this.ParkingLocationParkingLocationFK.ToStringUrlParameters(withParents) + "}]," : "[{ParkingLocationFK=" + this.ParkingLocationFK.ToString() + "}],") 
+					+ (this.OwnerManager < 1 ? "" : withParents ? "[{CustomerOwnerManager=" + this.CustomerOwnerManager.ToStringUrlParameters(withParents) + "}]," : "[{OwnerManager=" + this.OwnerManager.ToString() + "}],") 
 					+ "[{OwnershipStartDate=" + this.OwnershipStartDate.ToString() + "}],"
 					+ (!this.OwnershipEndDate.HasValue ? "[{OwnershipEndDate=null}]" : "[{OwnershipEndDate=" + this.OwnershipEndDate.ToString() + "}],")
 					+ (!this.CreatedBy.HasValue ? "[{CreatedBy=null}]" : "[{CreatedBy=" + this.CreatedBy.ToString() + "}],")

@@ -96,12 +96,12 @@ namespace ErpWeb.Services.Models
     {
       return "{" +
         (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") +
-        (PatientFK < 1 ? "" : (withParents ? "PatientCarePatientFK=" + PatientCarePatientFK.ToStringUrlParameters(withParents) + "}" : "PatientFK=" + PatientFK.ToString() + "&")) +
-        (HealthProfileItemFK < 1 ? "" : (withParents ? "HealthProfileItemHealthProfileItemFK=" + HealthProfileItemHealthProfileItemFK.ToStringUrlParameters(withParents) + "}" : "HealthProfileItemFK=" + HealthProfileItemFK.ToString() + "&")) +
+        (PatientFK < 1 ? "" : (withParents ? "PatientCarePatientFK=" + PatientCarePatientFK.ToStringUrlParameters(withParents) + "}&" : "PatientFK=" + PatientFK.ToString() + "&")) +
+        (HealthProfileItemFK < 1 ? "" : (withParents ? "HealthProfileItemHealthProfileItemFK=" + HealthProfileItemHealthProfileItemFK.ToStringUrlParameters(withParents) + "}&" : "HealthProfileItemFK=" + HealthProfileItemFK.ToString() + "&")) +
         (string.IsNullOrEmpty(PatientValue) ? "" : "PatientValue=" + PatientValue + "&") +
-        (!LaboratoryFK.HasValue ? "" : (withParents ? "CorporateLaboratoryFK=" + CorporateLaboratoryFK.ToStringUrlParameters(withParents) + "}" : "LaboratoryFK=" + LaboratoryFK.ToString() + "&")) +
+        (!LaboratoryFK.HasValue ? "" : (withParents ? "CorporateLaboratoryFK=" + CorporateLaboratoryFK.ToStringUrlParameters(withParents) + "}&" : "LaboratoryFK=" + LaboratoryFK.ToString() + "&")) +
         (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&") +
-        (!BillingServiceItemFK.HasValue ? "" : (withParents ? "BillingServiceItemBillingServiceItemFK=" + BillingServiceItemBillingServiceItemFK.ToStringUrlParameters(withParents) + "}" : "BillingServiceItemFK=" + BillingServiceItemFK.ToString() + "&")) +
+        (!BillingServiceItemFK.HasValue ? "" : (withParents ? "BillingServiceItemBillingServiceItemFK=" + BillingServiceItemBillingServiceItemFK.ToStringUrlParameters(withParents) + "}&" : "BillingServiceItemFK=" + BillingServiceItemFK.ToString() + "&")) +
         (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") +
         (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") +
         (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +

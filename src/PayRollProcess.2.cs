@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 + (UpdatedOn == null ? "" : "_UpdatedOn=" + UpdatedOn + "&")
                 + "_IsDeleted=" + IsDeleted + "&"
                 + "_SysRowVersion=" + SysRowVersion + "&"
-                + (DepartmentFK == null ? "" : withParents ? "[&[" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + "]&]" : "_DepartmentFK=" + DepartmentFK + "&")
+                + (DepartmentFK == null ? "" : withParents ? "[&[" + DepartmentDepartmentFK.ToStringUrlParameters(withParents) + "]&]&" : "_DepartmentFK=" + DepartmentFK + "&")
                 + (string.IsNullOrEmpty(SysRef) ? "" : "_SysRef=" + SysRef + "&")
                 + "[&]";
             return outStr;

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(Boolean withParents = false)
             => "{"
 + (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString() + ",")
-+ (LandLayoutFK < 1 ? "" : withParents ? "\"LandLayoutLandLayoutFK\":" + LandLayoutLandLayoutFK.ToStringUrlParameters(withParents) + "}" : "\"LandLayoutFK\":" + LandLayoutFK.ToString() + ",")
++ (LandLayoutFK < 1 ? "" : withParents ? "\"LandLayoutLandLayoutFK\":" + LandLayoutLandLayoutFK.ToStringUrlParameters(withParents) + "}," : "\"LandLayoutFK\":" + LandLayoutFK.ToString() + ",")
 + (string.IsNullOrEmpty(PlotNo) ? "\"PlotNo\":null," : "\"PlotNo\":\"" + PlotNo + "\",")
 + (!PlotAreaSqFt.HasValue ? "\"PlotAreaSqFt\":null," : "\"PlotAreaSqFt\":" + PlotAreaSqFt.ToString() + ",")
 + (!PlotAreaSqM.HasValue ? "\"PlotAreaSqM\":null," : "\"PlotAreaSqM\":" + PlotAreaSqM.ToString() + ",")

@@ -95,9 +95,9 @@ namespace ErpWeb.Services.Models
             return
                 "{"
                 + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "&") 
-                + (PlotOwnershipChangeFK < 1 ? "" : (withParents ? "PlotOwnershipChange=" + PlotOwnershipChangePlotOwnershipChangeFK.ToStringUrlParameters(withParents) + "~" : "PlotOwnershipChangeFK=" + PlotOwnershipChangeFK.ToString() + "&"))
-                + (PlotFK < 1 ? "" : (withParents ? "PlotPlotFK=" + PlotPlotFK.ToStringUrlParameters(withParents) + "~" : "PlotFK=" + PlotFK.ToString() + "&"))
-                + (Owner < 1 ? "" : (withParents ? "CustomerOwner=" + CustomerOwner.ToStringUrlParameters(withParents) + "~" : "Owner=" + Owner.ToString() + "&"))
+                + (PlotOwnershipChangeFK < 1 ? "" : (withParents ? "PlotOwnershipChange=" + PlotOwnershipChangePlotOwnershipChangeFK.ToStringUrlParameters(withParents) + "~&" : "PlotOwnershipChangeFK=" + PlotOwnershipChangeFK.ToString() + "&"))
+                + (PlotFK < 1 ? "" : (withParents ? "PlotPlotFK=" + PlotPlotFK.ToStringUrlParameters(withParents) + "~&" : "PlotFK=" + PlotFK.ToString() + "&"))
+                + (Owner < 1 ? "" : (withParents ? "CustomerOwner=" + CustomerOwner.ToStringUrlParameters(withParents) + "~&" : "Owner=" + Owner.ToString() + "&"))
                 + (string.IsNullOrEmpty(Notes) ? "Notes=&" : "Notes=" + Notes + "&")
                 + (CreatedBy == null ? "CreatedBy=&" : "CreatedBy=" + CreatedBy + "&")
                 + (CreatedOn == null ? "CreatedOn=&" : "CreatedOn=" + CreatedOn + "&")

@@ -43,8 +43,8 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrlParameters(bool withParents = false) => "?"
            + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")
-           + (ProbateExpensesFK < 1 ? "" : withParents ? "ProbateExpensesFK=ProbateExpensesProbateExpensesFK.{" + ProbateExpensesProbateExpensesFK.ToStringUrlParameters(withParents) + "}" : "ProbateExpensesFK=" + ProbateExpensesFK.ToString() + "&")
-           + (ProbateRelativesFK < 1 ? "" : withParents ? "ProbateRelativesFK=ProbateRelativesProbateRelativesFK.{" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "}" : "ProbateRelativesFK=" + ProbateRelativesFK.ToString() + "&")
+           + (ProbateExpensesFK < 1 ? "" : withParents ? "ProbateExpensesFK=ProbateExpensesProbateExpensesFK.{" + ProbateExpensesProbateExpensesFK.ToStringUrlParameters(withParents) + "}&" : "ProbateExpensesFK=" + ProbateExpensesFK.ToString() + "&")
+           + (ProbateRelativesFK < 1 ? "" : withParents ? "ProbateRelativesFK=ProbateRelativesProbateRelativesFK.{" + ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "}&" : "ProbateRelativesFK=" + ProbateRelativesFK.ToString() + "&")
            + "AmountDue=" + (AmountDue == 0M ? "" : AmountDue.ToString() + "&")
            + "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&")
            + "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&")

@@ -47,12 +47,12 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrlParameters(bool withParents = false) => "?"
            + "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString() + "&")
-           + (ProbateFK < 1 ? "" : withParents ? "ProbateFK=ProbateProbateFK.{" + ProbateProbateFK.ToStringUrlParameters(withParents) + "}" : "ProbateFK=" + ProbateFK.ToString() + "&")
-           + (OwedTo < 1 ? "" : withParents ? "OwedTo=CustomerOwedTo.{" + CustomerOwedTo.ToStringUrlParameters(withParents) + "}" : "OwedTo=" + OwedTo.ToString() + "&")
+           + (ProbateFK < 1 ? "" : withParents ? "ProbateFK=ProbateProbateFK.{" + ProbateProbateFK.ToStringUrlParameters(withParents) + "}&" : "ProbateFK=" + ProbateFK.ToString() + "&")
+           + (OwedTo < 1 ? "" : withParents ? "OwedTo=CustomerOwedTo.{" + CustomerOwedTo.ToStringUrlParameters(withParents) + "}&" : "OwedTo=" + OwedTo.ToString() + "&")
            + "AmountPayable=" + (AmountPayable == 0M ? "" : AmountPayable.ToString() + "&")
            + "DateDue=" + (DateDue == null ? "" : DateDue.ToString() + "&")
            + "Notes=" + (string.IsNullOrEmpty(Notes) ? "" : Notes + "&")
-           + (ProbateAttachmentFK == null ? "" : withParents ? "ProbateAttachmentFK=ProbateAttachmentProbateAttachmentFK.{" + ProbateAttachmentProbateAttachmentFK.ToStringUrlParameters(withParents) + "}" : "ProbateAttachmentFK=" + ProbateAttachmentFK.ToString() + "&")
+           + (ProbateAttachmentFK == null ? "" : withParents ? "ProbateAttachmentFK=ProbateAttachmentProbateAttachmentFK.{" + ProbateAttachmentProbateAttachmentFK.ToStringUrlParameters(withParents) + "}&" : "ProbateAttachmentFK=" + ProbateAttachmentFK.ToString() + "&")
            + "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString() + "&")
            + "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString() + "&")
            + "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString() + "&")

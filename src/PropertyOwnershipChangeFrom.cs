@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             return "?" + 
                 "EntryID=" + ((this.EntryID >= 1) ? this.EntryID.ToString() : "") + ";" +
                 "PropertyOwnershipChange=" + ((this.PropertyOwnershipChange >= 1) ? this.PropertyOwnershipChange.ToString() : "") + ";" +
-                ((this.OwnerFK < 1) ? "" : (withParents ? "OwnerFK=$CustomerOwnerFK_" + this.CustomerOwnerFK.ToStringUrlParameters(withParents) + "$" : "OwnerFK=" + this.OwnerFK.ToString() + ";")) +
+                ((this.OwnerFK < 1) ? "" : (withParents ? "OwnerFK=$CustomerOwnerFK_" + this.CustomerOwnerFK.ToStringUrlParameters(withParents) + "$;" : "OwnerFK=" + this.OwnerFK.ToString() + ";")) +
                 "OwnershipInterestPercent=" + ((this.OwnershipInterestPercent == null) ? "" : this.OwnershipInterestPercent.ToString()) + ";" +
                 "CreatedBy=" + ((this.CreatedBy == null) ? "" : this.CreatedBy.ToString()) + ";" +
                 "CreatedOn=" + ((this.CreatedOn == null) ? "" : this.CreatedOn.ToString()) + ";" +

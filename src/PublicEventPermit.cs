@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
            (EntryID >= 1 ? "entryID=" + EntryID+"&" : "")+       
            (String.IsNullOrEmpty(EventName) ? "" : "eventName=" + EventName+"&")  +
            (EventTypeFK < 1 ? "" : (withParents ? "&eventTypeEventTypeFK=" + EventTypeEventTypeFK.ToStringUrlParameters(withParents) + "}" : "eventTypeFK=" + EventTypeFK+"&"))+
-           (AddressLocationFK < 1 ? "" : (withParents ? "&addressLocationAddressLocationFK=" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "}" : "addressLocationFK=" + AddressLocationFK+"&"))+
+           (AddressLocationFK < 1 ? "" : (withParents ? "&addressLocationAddressLocationFK=" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "}&" : "addressLocationFK=" + AddressLocationFK+"&"))+
            "eventStartDate=" + EventStartDate+"&"+
            "eventEndDate=" + EventEndDate+"&"+
            (!ExpectedChildren.HasValue ? "" : "expectedChildren=" + ExpectedChildren+"&")  +
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
            "applicationDate=" + ApplicationDate+"&"+
            (!ApprovalDate.HasValue ? "" : "approvalDate=" + ApprovalDate+"&")  +
            (!BillDetailsFK.HasValue ? "" : (withParents ? "&billDetailsBillDetailsFK="+BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "}" : "billDetailsFK="+BillDetailsFK+"&"))+
-           (Applicant < 1 ? "" : (withParents ? "&customerApplicant="+CustomerApplicant.ToStringUrlParameters(withParents) + "}" : "applicantEntityRefID="+Applicant+"&"))+
+           (Applicant < 1 ? "" : (withParents ? "&customerApplicant="+CustomerApplicant.ToStringUrlParameters(withParents) + "}&" : "applicantEntityRefID="+Applicant+"&"))+
            (String.IsNullOrEmpty(Notes) ? "" : "notes=" + Notes+"&")  +
            (!CreatedBy.HasValue ? "" : "createdBy=" + CreatedBy+"&")  +
            (!CreatedOn.HasValue ? "" : "createdOn=" + CreatedOn+"&")  +

@@ -75,12 +75,12 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "&" + (this.EntryID < 1 ? "EntryID&quot;:null" : ("EntryID=" + this.EntryID + "&"))
-                + (this.ProcessingActionFK < 1 ? "" : (withParents ? "ProcessingActionProcessingActionFK=" + this.ProcessingActionProcessingActionFK.ToStringUrlParameters(withParents) + "~" : "ProcessingActionFK=" + this.ProcessingActionFK.ToString() + "&"))
-                + (this.ParentFK == null ? "" : (withParents ? "ReversalRequestProcessingActionParentFK=" + this.ReversalRequestProcessingActionParentFK.ToStringUrlParameters(withParents) + "~" : "ParentFK=" + this.ParentFK.ToString() + "&"))
-                + (this.ActionBy < 1 ? "" : (withParents ? "DepartmentActionBy=" + this.DepartmentActionBy.ToStringUrlParameters(withParents) + "~" : "ActionBy=" + this.ActionBy.ToString() + "&"))
+                + (this.ProcessingActionFK < 1 ? "" : (withParents ? "ProcessingActionProcessingActionFK=" + this.ProcessingActionProcessingActionFK.ToStringUrlParameters(withParents) + "~&" : "ProcessingActionFK=" + this.ProcessingActionFK.ToString() + "&"))
+                + (this.ParentFK == null ? "" : (withParents ? "ReversalRequestProcessingActionParentFK=" + this.ReversalRequestProcessingActionParentFK.ToStringUrlParameters(withParents) + "~&" : "ParentFK=" + this.ParentFK.ToString() + "&"))
+                + (this.ActionBy < 1 ? "" : (withParents ? "DepartmentActionBy=" + this.DepartmentActionBy.ToStringUrlParameters(withParents) + "~&" : "ActionBy=" + this.ActionBy.ToString() + "&"))
                 + (string.IsNullOrEmpty(this.ActionRequired) ? "ActionRequired&quot;:null" : "ActionRequired=" + this.ActionRequired + "&")
                 + (this.ExpectedDuration < 1 ? "ExpectedDuration&quot;:null" : "ExpectedDuration=" + this.ExpectedDuration.ToString() + "&")
-                + (this.DurationUnit < 1 ? "" : (withParents ? "FrequencyDurationUnit=" + this.FrequencyDurationUnit.ToStringUrlParameters(withParents) + "~" : "DurationUnit=" + this.DurationUnit.ToString() + "&"))
+                + (this.DurationUnit < 1 ? "" : (withParents ? "FrequencyDurationUnit=" + this.FrequencyDurationUnit.ToStringUrlParameters(withParents) + "~&" : "DurationUnit=" + this.DurationUnit.ToString() + "&"))
                 + (string.IsNullOrEmpty(this.SortOrder) ? "SortOrder&quot;:null" : "SortOrder=" + this.SortOrder + "&")
                 + "IsRequired=" + this.IsRequired.ToString() + "&"
                 + (this.CreatedBy == null ? "CreatedBy&quot;:null" : "CreatedBy=" + this.CreatedBy.ToString() + "&")

@@ -77,14 +77,14 @@ namespace ErpWeb.Services.Models
     {
       return "&amp;" +
         (EntryID < 1 ? "" : "EntryID:" + EntryID.ToString() + ";") +
-(ObjectsFK < 1 ? "" : (withParents ? "ObjectsFKWπ" + ObjectsObjectsFK.ToStringUrlParameters(withParents) + "≤" : "ObjectsFK:" + ObjectsFK.ToString() + ";")) +
+(ObjectsFK < 1 ? "" : (withParents ? "ObjectsFKWπ" + ObjectsObjectsFK.ToStringUrlParameters(withParents) + "≤;" : "ObjectsFK:" + ObjectsFK.ToString() + ";")) +
         (Eid < 1 ? "" : "Eid:" + Eid.ToString() + ";") +
-(SelectionPurposeFK < 1 ? "" : (withParents ? "SelectionPurposeFKWπ" + SelectionPurposeSelectionPurposeFK.ToStringUrlParameters(withParents) + "≤" : "SelectionPurposeFK:" + SelectionPurposeFK.ToString() + ";")) +
-(SelectedBy < 1 ? "" : (withParents ? "SelectedByWπ" + UserDataSelectedBy.ToStringUrlParameters(withParents) + "≤" : "SelectedBy:" + SelectedBy.ToString() + ";")) +
+(SelectionPurposeFK < 1 ? "" : (withParents ? "SelectionPurposeFKWπ" + SelectionPurposeSelectionPurposeFK.ToStringUrlParameters(withParents) + "≤;" : "SelectionPurposeFK:" + SelectionPurposeFK.ToString() + ";")) +
+(SelectedBy < 1 ? "" : (withParents ? "SelectedByWπ" + UserDataSelectedBy.ToStringUrlParameters(withParents) + "≤;" : "SelectedBy:" + SelectedBy.ToString() + ";")) +
         "DateSelectedDgY: " + DateSelected.ToString() + ";" +
-(!ConfirmedBy.HasValue ? "" : (withParents ? "ConfirmedByWπ" + UserDataConfirmedBy.ToStringUrlParameters(withParents) + "≤" : "ConfirmedBy:" + ConfirmedBy.ToString() + ";")) +
+(!ConfirmedBy.HasValue ? "" : (withParents ? "ConfirmedByWπ" + UserDataConfirmedBy.ToStringUrlParameters(withParents) + "≤;" : "ConfirmedBy:" + ConfirmedBy.ToString() + ";")) +
         (!DateConfirmed.HasValue ? "DateConfirmed:null;" : "DateConfirmedDgY" + DateConfirmed.ToString() + ";") +
-(!ProcessedBy.HasValue ? "" : (withParents ? "ProcessedByWπ" + UserDataProcessedBy.ToStringUrlParameters(withParents) + "≤" : "ProcessedBy:" + ProcessedBy.ToString() + ";")) +
+(!ProcessedBy.HasValue ? "" : (withParents ? "ProcessedByWπ" + UserDataProcessedBy.ToStringUrlParameters(withParents) + "≤;" : "ProcessedBy:" + ProcessedBy.ToString() + ";")) +
         (!DateProcessed.HasValue ? "DateProcessed:null;" : "DateProcessedDgY" + DateProcessed.ToString() + ";") +
         (!CreatedBy.HasValue ? "CreatedBy:null;" : "CreatedBy:" + CreatedBy.ToString() + ";") +
         (!CreatedOn.HasValue ? "CreatedOn:null;" : "CreatedOn:" + CreatedOn.ToString() + ";") +
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         "IsDeleted:" + IsDeleted.ToString() + ";" +
         "SysRowVersion:" + SysRowVersion.ToString() + ";" +
         (string.IsNullOrEmpty(SysRef) ? "SysRef:null;" : "SysRef:" + SysRef + ";") +
-(!ReplacementFK.HasValue ? "" : (withParents ? "ReplacementFKWπ" + SelectionRowsReplacementFK.ToStringUrlParameters(withParents) + "≤" : "ReplacementFK:" + ReplacementFK.ToString() + ";")) +
+(!ReplacementFK.HasValue ? "" : (withParents ? "ReplacementFKWπ" + SelectionRowsReplacementFK.ToStringUrlParameters(withParents) + "≤;" : "ReplacementFK:" + ReplacementFK.ToString() + ";")) +
         (string.IsNullOrEmpty(Notes) ? "Notes:null;" : "Notes:" + Notes + ";") +
         ";";
     }

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         {
             return "?"
                 + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
-                + (LocationServiceProviderFK < 1 ? "" : (withParents ? "LocationServiceProviderLocationServiceProviderFK=" + LocationServiceProviderLocationServiceProviderFK.ToStringUrlParameters(withParents) + "(nested)"
+                + (LocationServiceProviderFK < 1 ? "" : (withParents ? "LocationServiceProviderLocationServiceProviderFK=" + LocationServiceProviderLocationServiceProviderFK.ToStringUrlParameters(withParents) + "(nested)&"
                                                                            : "LocationServiceProviderFK=" + LocationServiceProviderFK.ToString() + "&"))
                 + "BillStartDate=" + BillStartDate.ToString()
                 + "&" + "BillEndDate=" + BillEndDate.ToString() + "&"

@@ -196,12 +196,12 @@ namespace ErpWeb.Services.Models
             // parent costs a database lookup. ParentFK walks up the whole chain of ancestors.
             return ("?" +
                 "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "null" + "&") +
-                (SqlChangeDeleteFK >= 1 ? (withParents ? "SqlChangeDeleteFK=" + SqlChangeDeleteSqlChangeDeleteFK.ToStringUrlParameters(withParents) + "/" : "SqlChangeDeleteFK=" + SqlChangeDeleteFK.ToString() + "&") : "") +
-                (ObjectsFK >= 1 ? (withParents ? "ObjectsFK=" + ObjectsObjectsFK.ToStringUrlParameters(withParents) + "/" : "ObjectsFK=" + ObjectsFK.ToString() + "&") : "") +
+                (SqlChangeDeleteFK >= 1 ? (withParents ? "SqlChangeDeleteFK=" + SqlChangeDeleteSqlChangeDeleteFK.ToStringUrlParameters(withParents) + "/&" : "SqlChangeDeleteFK=" + SqlChangeDeleteFK.ToString() + "&") : "") +
+                (ObjectsFK >= 1 ? (withParents ? "ObjectsFK=" + ObjectsObjectsFK.ToStringUrlParameters(withParents) + "/&" : "ObjectsFK=" + ObjectsFK.ToString() + "&") : "") +
                 "Eid=" + (Eid >= 1 ? Eid.ToString() + "&" : "null" + "&") +
                 "FromCentral=" + FromCentral.ToString() + "&" +
-                (ParentFK != null ? (withParents ? "ParentFK=" + SqlChangeDeleteDetailsParentFK.ToStringUrlParameters(withParents) + "/" : "ParentFK=" + ParentFK.ToString() + "&") : "") +
-                (ExecutedBy != null ? (withParents ? "ExecutedBy=" + NoncorporateExecutedBy.ToStringUrlParameters(withParents) + "/" : "ExecutedBy=" + ExecutedBy.ToString() + "&") : "") +
+                (ParentFK != null ? (withParents ? "ParentFK=" + SqlChangeDeleteDetailsParentFK.ToStringUrlParameters(withParents) + "/&" : "ParentFK=" + ParentFK.ToString() + "&") : "") +
+                (ExecutedBy != null ? (withParents ? "ExecutedBy=" + NoncorporateExecutedBy.ToStringUrlParameters(withParents) + "/&" : "ExecutedBy=" + ExecutedBy.ToString() + "&") : "") +
                 "ExecutionResult=" + (!string.IsNullOrEmpty(ExecutionResult) ? ExecutionResult + "&" : "null" + "&") +
                 "ArchiveSql=" + (!string.IsNullOrEmpty(ArchiveSql) ? ArchiveSql + "&" : "null" + "&") +
                 "CreatedBy=" + (CreatedBy != null ? CreatedBy.ToString() + "&" : "null" + "&") +

@@ -29,20 +29,20 @@ namespace ErpWeb.Services.Models
 		{
 			return "?"
 				+ (EntryID >= 1 ? "entryID="+ EntryID.ToString() + "&" : "entryID=&")
-				+ (ReportedBy < 1 ? "" : withParents ? "reportedBy=>" +NoncorporateReportedBy.ToStringUrlParameters(withParents) + "<" : "reportedBy="+ ReportedBy.ToString() + "&")
-				+ (!CustomerAffectedFK.HasValue ? "" : withParents ? "customerCustomerAffectedFK=>" +CustomerCustomerAffectedFK.ToStringUrlParameters(withParents) + "<" : "customerAffectedFK="+ CustomerAffectedFK.ToString() + "&")
-				+ (IssueCategoryFK < 1 ? "" : withParents ? "issueCategoryIssueCategoryFK=>" +IssueCategoryIssueCategoryFK.ToStringUrlParameters(withParents) + "<" : "issueCategoryFK="+ IssueCategoryFK.ToString() + "&")
+				+ (ReportedBy < 1 ? "" : withParents ? "reportedBy=>" +NoncorporateReportedBy.ToStringUrlParameters(withParents) + "<&" : "reportedBy="+ ReportedBy.ToString() + "&")
+				+ (!CustomerAffectedFK.HasValue ? "" : withParents ? "customerCustomerAffectedFK=>" +CustomerCustomerAffectedFK.ToStringUrlParameters(withParents) + "<&" : "customerAffectedFK="+ CustomerAffectedFK.ToString() + "&")
+				+ (IssueCategoryFK < 1 ? "" : withParents ? "issueCategoryIssueCategoryFK=>" +IssueCategoryIssueCategoryFK.ToStringUrlParameters(withParents) + "<&" : "issueCategoryFK="+ IssueCategoryFK.ToString() + "&")
 				+ (string.IsNullOrEmpty(IssueSummary) ? "issueSummary=&" : "issueSummary="+ IssueSummary + "&")
 				+ (string.IsNullOrEmpty(IssueDetails) ? "issueDetails=&" : "issueDetails="+ IssueDetails + "&")
-				+ (!ParentFK.HasValue ? "" : withParents ? "supportParentFK=>" +SupportParentFK.ToStringUrlParameters(withParents) + "<" : "parentFK="+ ParentFK.ToString() + "&")
-				+ (!PriorityFK.HasValue ? "" : withParents ? "priorityPriorityFK=>" +PriorityPriorityFK.ToStringUrlParameters(withParents) + "<" : "priorityFK="+ PriorityFK.ToString() + "&")
-				+ (!ChatGroupFK.HasValue ? "" : withParents ? "chatGroupChatGroupFK=>" +ChatGroupChatGroupFK.ToStringUrlParameters(withParents) + "<" : "chatGroupFK="+ ChatGroupFK.ToString() + "&")
+				+ (!ParentFK.HasValue ? "" : withParents ? "supportParentFK=>" +SupportParentFK.ToStringUrlParameters(withParents) + "<&" : "parentFK="+ ParentFK.ToString() + "&")
+				+ (!PriorityFK.HasValue ? "" : withParents ? "priorityPriorityFK=>" +PriorityPriorityFK.ToStringUrlParameters(withParents) + "<&" : "priorityFK="+ PriorityFK.ToString() + "&")
+				+ (!ChatGroupFK.HasValue ? "" : withParents ? "chatGroupChatGroupFK=>" +ChatGroupChatGroupFK.ToStringUrlParameters(withParents) + "<&" : "chatGroupFK="+ ChatGroupFK.ToString() + "&")
 				+ (!DateResolved.HasValue ? "dateResolved=&" : "dateResolved="+ DateResolved.ToString() + "&")
-				+ (!ReviewedByFK.HasValue ? "" : withParents ? "noncorporateReviewedByFK=>" +NoncorporateReviewedByFK.ToStringUrlParameters(withParents) + "<" : "reviewedByFK="+ ReviewedByFK.ToString() + "&")
+				+ (!ReviewedByFK.HasValue ? "" : withParents ? "noncorporateReviewedByFK=>" +NoncorporateReviewedByFK.ToStringUrlParameters(withParents) + "<&" : "reviewedByFK="+ ReviewedByFK.ToString() + "&")
 				+ (!DateReviewed.HasValue ? "dateReviewed=&" : "dateReviewed="+ DateReviewed.ToString() + "&")
-				+ (!ConfirmedBy.HasValue ? "" : withParents ? "noncorporateConfirmedBy=>" +NoncorporateConfirmedBy.ToStringUrlParameters(withParents) + "<" : "confirmedBy="+ ConfirmedBy.ToString() + "&")
+				+ (!ConfirmedBy.HasValue ? "" : withParents ? "noncorporateConfirmedBy=>" +NoncorporateConfirmedBy.ToStringUrlParameters(withParents) + "<&" : "confirmedBy="+ ConfirmedBy.ToString() + "&")
 				+ (!DateConfirmed.HasValue ? "dateConfirmed=&" : "dateConfirmed="+ DateConfirmed.ToString() + "&")
-				+ (!ProjectFK.HasValue ? "" : withParents ? "projectProjectFK=>" +ProjectProjectFK.ToStringUrlParameters(withParents) + "<" : "projectFK="+ ProjectFK.ToString() + "&")
+				+ (!ProjectFK.HasValue ? "" : withParents ? "projectProjectFK=>" +ProjectProjectFK.ToStringUrlParameters(withParents) + "<&" : "projectFK="+ ProjectFK.ToString() + "&")
 				+ (!CreatedBy.HasValue ? "createdBy=&" : "createdBy="+ CreatedBy.ToString() + "&")
 				+ (!CreatedOn.HasValue ? "createdOn=&" : "createdOn="+ CreatedOn.ToString() + "&")
 				+ (!UpdatedBy.HasValue ? "updatedBy=&" : "updatedBy="+ UpdatedBy.ToString() + "&")
@@ -50,8 +50,8 @@ namespace ErpWeb.Services.Models
 				+ "isDeleted="+ IsDeleted + "&"
 				+ "sysRowVersion="+ SysRowVersion + "&"
 				+ (string.IsNullOrEmpty(SysRef) ? "sysRef=&" : "sysRef="+ SysRef + "&")
-				+ (!AddressLocationFK.HasValue ? "" : withParents ? "addressLocationAddressLocationFK=>" +AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "<" : "addressLocationFK="+ AddressLocationFK.ToString() + "&")
-				+ (!ClientFK.HasValue ? "" : withParents ? "departmentClientFK=>" +DepartmentClientFK.ToStringUrlParameters(withParents) + "<" : "clientFK="+ ClientFK.ToString() + "&")
+				+ (!AddressLocationFK.HasValue ? "" : withParents ? "addressLocationAddressLocationFK=>" +AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "<&" : "addressLocationFK="+ AddressLocationFK.ToString() + "&")
+				+ (!ClientFK.HasValue ? "" : withParents ? "departmentClientFK=>" +DepartmentClientFK.ToStringUrlParameters(withParents) + "<&" : "clientFK="+ ClientFK.ToString() + "&")
 				+ (!BillDetailsFK.HasValue ? "" : withParents ? "billDetailsBillDetailsFK=>" +BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "<" : "billDetailsFK="+ BillDetailsFK.ToString() + "&")
 				+ "";
 		}

@@ -142,12 +142,12 @@ namespace ErpWeb.Services.Models
             return
                 "?"
                 + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&")
-                + (ProcessingActionFK < 1 ? "" : (withParents ? "TaxRegistrationProcessingProcessingActionFK=(" + ProcessingActionProcessingActionFK.ToStringUrlParameters(withParents) + ")" : "ProcessingActionFK=" + ProcessingActionFK.ToString() + "&"))
-                + (!ParentFK.HasValue ? "" : (withParents ? "TaxRegistrationProcessingActionParentFK=(" + TaxRegistrationProcessingActionParentFK.ToStringUrlParameters(withParents) + ")" : "ParentFK=" + (ParentFK).ToString() + "&"))
-                + (ActionBy < 1 ? "" : (withParents ? "TaxRegistrationProcessingDepartmentActionBy=(" + DepartmentActionBy.ToStringUrlParameters(withParents) + ")" : "ActionBy=" + ActionBy.ToString() + "&"))
+                + (ProcessingActionFK < 1 ? "" : (withParents ? "TaxRegistrationProcessingProcessingActionFK=(" + ProcessingActionProcessingActionFK.ToStringUrlParameters(withParents) + ")&" : "ProcessingActionFK=" + ProcessingActionFK.ToString() + "&"))
+                + (!ParentFK.HasValue ? "" : (withParents ? "TaxRegistrationProcessingActionParentFK=(" + TaxRegistrationProcessingActionParentFK.ToStringUrlParameters(withParents) + ")&" : "ParentFK=" + (ParentFK).ToString() + "&"))
+                + (ActionBy < 1 ? "" : (withParents ? "TaxRegistrationProcessingDepartmentActionBy=(" + DepartmentActionBy.ToStringUrlParameters(withParents) + ")&" : "ActionBy=" + ActionBy.ToString() + "&"))
                 + (string.IsNullOrEmpty(ActionRequired) ? "" : "ActionRequired=" + ActionRequired + "&")
                 + (ExpectedDuration < 1 ? "" : "ExpectedDuration=" + ExpectedDuration.ToString() + "&")
-                + (DurationUnit < 1 ? "" : (withParents ? "TaxRegistrationProcessingFrequencyDurationUnit=(" + FrequencyDurationUnit.ToStringUrlParameters(withParents) + ")" : "DurationUnit=" + DurationUnit.ToString() + "&"))
+                + (DurationUnit < 1 ? "" : (withParents ? "TaxRegistrationProcessingFrequencyDurationUnit=(" + FrequencyDurationUnit.ToStringUrlParameters(withParents) + ")&" : "DurationUnit=" + DurationUnit.ToString() + "&"))
                 + (string.IsNullOrEmpty(SortOrder) ? "" : "SortOrder=" + SortOrder + "&")
                 + "IsRequired=" + IsRequired + "&"
                 + (!CreatedBy.HasValue ? "" : "CreatedBy=" + (CreatedBy).ToString() + "&")

@@ -227,8 +227,8 @@ namespace ErpWeb.Services.Models
 		{
 			// Build the URL
 			return @"&" + (EntryID < 1 ? @"EntryID=&" : @"EntryID=" + EntryID.ToString() + "&") + 
-			(TitleDocValidationAppnFK < 1 ? "" : withParents ? @"TitleDocValidationAppnFK=" + TitleDocValidationAppnTitleDocValidationAppnFK.ToStringUrlParameters(withParents) +@"/" : @"TitleDocValidationAppnFK=" + TitleDocValidationAppnFK.ToString() + "&") +
-			(ExceptionTypeFK < 1 ? "" : withParents ? @"ExceptionTypeFK=" + ExceptionTypeExceptionTypeFK.ToStringUrlParameters(withParents) +@"/" : @"ExceptionTypeFK=" + ExceptionTypeFK.ToString() + "&") +
+			(TitleDocValidationAppnFK < 1 ? "" : withParents ? @"TitleDocValidationAppnFK=" + TitleDocValidationAppnTitleDocValidationAppnFK.ToStringUrlParameters(withParents) +@"/&" : @"TitleDocValidationAppnFK=" + TitleDocValidationAppnFK.ToString() + "&") +
+			(ExceptionTypeFK < 1 ? "" : withParents ? @"ExceptionTypeFK=" + ExceptionTypeExceptionTypeFK.ToStringUrlParameters(withParents) +@"/&" : @"ExceptionTypeFK=" + ExceptionTypeFK.ToString() + "&") +
 			@"DateRaised=" + DateRaised + "&" + 
 			(DateResolved == null ? @"DateResolved=&" : @"DateResolved=" + DateResolved + "&") + 
 			(string.IsNullOrEmpty(ExceptionNotes) ? @"ExceptionNotes=&" : @"ExceptionNotes=" + ExceptionNotes + "&") + 

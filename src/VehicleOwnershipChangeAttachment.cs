@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                 + (!FileSize.HasValue ? "" : "FileSize=" + FileSize.ToString() + "&")
                 + (String.IsNullOrEmpty(MimeType) ? "" : "MimeType=" + MimeType + "&")
                 + (String.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&")
-                + (!AttachmentType.HasValue ? "" : (withParents ? VehicleOwnershipChangeAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) : "AttachmentType=" + AttachmentType.ToString() + "&"))
+                + (!AttachmentType.HasValue ? "" : (withParents ? VehicleOwnershipChangeAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&" : "AttachmentType=" + AttachmentType.ToString() + "&"))
                 + (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&")
                 + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&")
                 + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&")

@@ -111,12 +111,12 @@ namespace ErpWeb.Services.Models
         {
             return "?" +
                     (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "") +
-                    (VehiclePlateNumberAppnFK < 1 ? "": withParents ? "VehiclePlateNumberAppnFK.=" + VehiclePlateNumberAppnVehiclePlateNumberAppnFK.ToStringUrlParameters(withParents) +"~" : "VehiclePlateNumberAppnFK=" + VehiclePlateNumberAppnFK.ToString() + "&" ) +
+                    (VehiclePlateNumberAppnFK < 1 ? "": withParents ? "VehiclePlateNumberAppnFK.=" + VehiclePlateNumberAppnVehiclePlateNumberAppnFK.ToStringUrlParameters(withParents) +"~&" : "VehiclePlateNumberAppnFK=" + VehiclePlateNumberAppnFK.ToString() + "&" ) +
                     (string.IsNullOrEmpty(Filename) ? "" : "Filename=" + Filename + "&") +
                     (!FileSize.HasValue ? "": "FileSize=" + FileSize.ToString() + "&") +
                     (string.IsNullOrEmpty(MimeType) ? "" : "MimeType=" + MimeType + "&") +
                     (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&") +
-                    (!AttachmentType.HasValue ? "" : withParents ? "AttachmentType.=" + VehiclePlateNumberAppnAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) +"~" : "AttachmentType=" + AttachmentType.ToString() + "&" ) +
+                    (!AttachmentType.HasValue ? "" : withParents ? "AttachmentType.=" + VehiclePlateNumberAppnAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) +"~&" : "AttachmentType=" + AttachmentType.ToString() + "&" ) +
                     (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&") +
                     (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&") +
                     (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&") +

@@ -106,12 +106,12 @@ namespace ErpWeb.Services.Models
         {
             return "?" +
                 (EntryID < 1 ? "" : "entryID=" + EntryID.ToString() + "&") +
-                (VehicleFK < 1 ? "" : withParents ? "[VehicleVehicleFK=" + this.VehicleVehicleFK.ToStringUrlParameters(withParents) + "]" : "vehicleFK=" + VehicleFK.ToString() + "&") +
+                (VehicleFK < 1 ? "" : withParents ? "[VehicleVehicleFK=" + this.VehicleVehicleFK.ToStringUrlParameters(withParents) + "]&" : "vehicleFK=" + VehicleFK.ToString() + "&") +
                 "roadWorthinessStartDate=" + RoadWorthinessStartDate.ToString() + "&" +
                 "roadWorthinessExpiryDate=" + RoadWorthinessExpiryDate.ToString() + "&" +
                 (String.IsNullOrEmpty(RoadWorthinessNumber) ? "roadWorthinessNumber=&" : "roadWorthinessNumber=" + RoadWorthinessNumber + "&") +
-                (!IssuedBy.HasValue ? "" : withParents ? "[CorporateIssuedBy=" + this.CorporateIssuedBy.ToStringUrlParameters(withParents) + "]" : "issuedBy=" + IssuedBy.ToString() + "&") +
-                (!BillDetailsFK.HasValue ? "" : withParents ? "[BillDetails_BillDetailsFK=" + this.BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "]" : "billDetailsFK=" + BillDetailsFK.ToString() + "&") +
+                (!IssuedBy.HasValue ? "" : withParents ? "[CorporateIssuedBy=" + this.CorporateIssuedBy.ToStringUrlParameters(withParents) + "]&" : "issuedBy=" + IssuedBy.ToString() + "&") +
+                (!BillDetailsFK.HasValue ? "" : withParents ? "[BillDetails_BillDetailsFK=" + this.BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "]&" : "billDetailsFK=" + BillDetailsFK.ToString() + "&") +
                 (!CreatedBy.HasValue ? "createdBy=&" : "createdBy=" + CreatedBy.ToString() + "&") +
                 (!CreatedOn.HasValue ? "createdOn=&" : "createdOn=" + CreatedOn.ToString() + "&") +
                 (!UpdatedBy.HasValue ? "updatedBy=&" : "updatedBy=" + UpdatedBy.ToString() + "&") +

@@ -140,13 +140,13 @@ namespace ErpWeb.Services.Models {
     public string ToStringUrlParameters(bool withParents = false) {
         return "?"
         +  "EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&"
-        +  ( VehicleClassFK < 1 ? "" : withParents ? "<VehicleClassVehicleClassFK=" + VehicleClassVehicleClassFK.ToStringUrlParameters(withParents) + ">" : "VehicleClassFK=" + VehicleClassFK.ToString() + "&")
+        +  ( VehicleClassFK < 1 ? "" : withParents ? "<VehicleClassVehicleClassFK=" + VehicleClassVehicleClassFK.ToStringUrlParameters(withParents) + ">&" : "VehicleClassFK=" + VehicleClassFK.ToString() + "&")
         +  "RoadWorthinessFee=" + (RoadWorthinessFee == 0 ? "" : RoadWorthinessFee.ToString()) + "&"
-        +  (CurrencyFK==null ? "" : withParents ? "<CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ">" : "CurrencyFK=" + CurrencyFK.ToString() + "&")
-        +  ( FeeFrequencyFK < 1 ? "" : withParents ? "<FrequencyFeeFrequencyFK=" + FrequencyFeeFrequencyFK.ToStringUrlParameters(withParents) + ">" : "FeeFrequencyFK=" + FeeFrequencyFK.ToString() + "&")
+        +  (CurrencyFK==null ? "" : withParents ? "<CurrencyCurrencyFK=" + CurrencyCurrencyFK.ToStringUrlParameters(withParents) + ">&" : "CurrencyFK=" + CurrencyFK.ToString() + "&")
+        +  ( FeeFrequencyFK < 1 ? "" : withParents ? "<FrequencyFeeFrequencyFK=" + FrequencyFeeFrequencyFK.ToStringUrlParameters(withParents) + ">&" : "FeeFrequencyFK=" + FeeFrequencyFK.ToString() + "&")
         +  "StartDate=" + StartDate.ToString() + "&"
         +  "ExpiryDate=" + (ExpiryDate == null ? "" : ExpiryDate.ToString()) + "&"
-        +  (PostingChartFK==null ? "" : withParents ? "<PostingChartPostingChartFK=" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + ">" : "PostingChartFK=" + PostingChartFK.ToString() + "&")
+        +  (PostingChartFK==null ? "" : withParents ? "<PostingChartPostingChartFK=" + PostingChartPostingChartFK.ToStringUrlParameters(withParents) + ">&" : "PostingChartFK=" + PostingChartFK.ToString() + "&")
         +  "CreatedBy=" + (CreatedBy==null ? "" : CreatedBy.ToString()) + "&"
         +  "CreatedOn=" + (CreatedOn==null ? "" : CreatedOn.ToString()) + "&"
         +  "UpdatedBy=" + (UpdatedBy==null ? "" : UpdatedBy.ToString()) + "&"

@@ -579,20 +579,20 @@ namespace ErpWeb.Services.Models
             _delimiter +
             // Primary key
             (this.EntryID < 1 ? "" : "EntryID=" + this.EntryID + "&") +
-            (this.VerifyResourceFK < 1 ? "" : withParents ? VerifyResourceVerifyResourceFK.ToStringUrlParameters(withParents) : "VerifyResourceFK=" + this.VerifyResourceFK + "&") +
-            (this.VerificationAuthorisationFK < 1 ? "" : withParents ? VerificationAuthorisationVerificationAuthorisationFK.ToStringUrlParameters(withParents) : "VerificationAuthorisationFK=" + this.VerificationAuthorisationFK + "&") +
+            (this.VerifyResourceFK < 1 ? "" : withParents ? VerifyResourceVerifyResourceFK.ToStringUrlParameters(withParents) + "&" : "VerifyResourceFK=" + this.VerifyResourceFK + "&") +
+            (this.VerificationAuthorisationFK < 1 ? "" : withParents ? VerificationAuthorisationVerificationAuthorisationFK.ToStringUrlParameters(withParents) + "&" : "VerificationAuthorisationFK=" + this.VerificationAuthorisationFK + "&") +
             (this.ResourceID < 1 ? "" : "ResourceID=" + this.ResourceID + "&") +
-            (this.VerifiedBy < 1 ? "" : withParents ? NoncorporateVerifiedBy.ToStringUrlParameters(withParents) : "VerifiedBy=" + this.VerifiedBy + "&") +
+            (this.VerifiedBy < 1 ? "" : withParents ? NoncorporateVerifiedBy.ToStringUrlParameters(withParents) + "&" : "VerifiedBy=" + this.VerifiedBy + "&") +
             "VerificationDate=" + VerificationDate + "&" +
-            (!VerificationLocationFK.HasValue ? "" : withParents ? AddressLocationVerificationLocationFK.ToStringUrlParameters(withParents) : "VerificationLocationFK=" + this.VerificationLocationFK + "&") +
-            (!RelatedTransactionTypeFK.HasValue ? "" : withParents ? RelatedTransactionTypeRelatedTransactionTypeFK.ToStringUrlParameters(withParents) : "RelatedTransactionTypeFK=" + this.RelatedTransactionTypeFK + "&") +
+            (!VerificationLocationFK.HasValue ? "" : withParents ? AddressLocationVerificationLocationFK.ToStringUrlParameters(withParents) + "&" : "VerificationLocationFK=" + this.VerificationLocationFK + "&") +
+            (!RelatedTransactionTypeFK.HasValue ? "" : withParents ? RelatedTransactionTypeRelatedTransactionTypeFK.ToStringUrlParameters(withParents) + "&" : "RelatedTransactionTypeFK=" + this.RelatedTransactionTypeFK + "&") +
             (!TransactionAmount.HasValue ? "" : "TransactionAmount=" + this.TransactionAmount + "&") +
             (string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&") +
-            (!BillDetailsFK.HasValue ? "" : withParents ? BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) : "BillDetailsFK=" + this.BillDetailsFK + "&") +
+            (!BillDetailsFK.HasValue ? "" : withParents ? BillDetailsBillDetailsFK.ToStringUrlParameters(withParents) + "&" : "BillDetailsFK=" + this.BillDetailsFK + "&") +
             (!UsageCharge.HasValue ? "" : "UsageCharge=" + this.UsageCharge + "&") +
             (!ServiceCharge.HasValue ? "" : "ServiceCharge=" + this.ServiceCharge + "&") +
-            (!PostingChartUsageFK.HasValue ? "" : withParents ? PostingChartPostingChartUsageFK.ToStringUrlParameters(withParents) : "PostingChartUsageFK=" + this.PostingChartUsageFK + "&") +
-            (!PostingServiceChartFK.HasValue ? "" : withParents ? PostingChartPostingServiceChartFK.ToStringUrlParameters(withParents) : "PostingServiceChartFK=" + this.PostingServiceChartFK + "&") +
+            (!PostingChartUsageFK.HasValue ? "" : withParents ? PostingChartPostingChartUsageFK.ToStringUrlParameters(withParents) + "&" : "PostingChartUsageFK=" + this.PostingChartUsageFK + "&") +
+            (!PostingServiceChartFK.HasValue ? "" : withParents ? PostingChartPostingServiceChartFK.ToStringUrlParameters(withParents) + "&" : "PostingServiceChartFK=" + this.PostingServiceChartFK + "&") +
             (!CreatedBy.HasValue ? "" : "CreatedBy=" + this.CreatedBy + "&") +
             (!CreatedOn.HasValue ? "" : "CreatedOn=" + this.CreatedOn + "&") +
             (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + this.UpdatedBy + "&") +

@@ -179,12 +179,12 @@ namespace ErpWeb.Services.Models
         {
             return "{ " + 
                     (EntryID >= 1 ? "EntryID=" + EntryID.ToString() + "&" : "") + 
-                    (VesselNameAppnFK >= 1 ? (withParents ? "VesselNameAppn={" + VesselNameAppnVesselNameAppnFK.ToStringUrlParameters(withParents) + " }" : "VesselNameAppnFK=" + VesselNameAppnFK.ToString() + "&") : "") +
+                    (VesselNameAppnFK >= 1 ? (withParents ? "VesselNameAppn={" + VesselNameAppnVesselNameAppnFK.ToStringUrlParameters(withParents) + " }&" : "VesselNameAppnFK=" + VesselNameAppnFK.ToString() + "&") : "") +
                     (string.IsNullOrEmpty(Filename) ? "Filename=null&" : "Filename=" + Filename + "&") + 
                     (!FileSize.HasValue ? "FileSize=null&" : "FileSize=" + FileSize.ToString() + "&") + 
                     (string.IsNullOrEmpty(MimeType) ? "MimeType=null&" : "MimeType=" + MimeType + "&") + 
                     (string.IsNullOrEmpty(Notes) ? "Notes=null&" : "Notes=" + Notes + "&") + 
-                    (!AttachmentType.HasValue ? "" : (withParents ? "AttachmentType={" + VesselNameAppnAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + " }" : "AttachmentType=" + AttachmentType.ToString() + "&")) + 
+                    (!AttachmentType.HasValue ? "" : (withParents ? "AttachmentType={" + VesselNameAppnAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + " }&" : "AttachmentType=" + AttachmentType.ToString() + "&")) + 
                     (!CreatedBy.HasValue ? "CreatedBy=null&" : "CreatedBy=" + CreatedBy.ToString() + "&") + 
                     (!CreatedOn.HasValue ? "CreatedOn=null&" : "CreatedOn=" + CreatedOn.ToString() + "&") + 
                     (!UpdatedBy.HasValue ? "UpdatedBy=null&" : "UpdatedBy=" + UpdatedBy.ToString() + "&") + 

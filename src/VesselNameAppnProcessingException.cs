@@ -164,11 +164,11 @@ namespace ErpWeb.Services.Models
                 + (this.EntryID < 1 ? "" :  "EntryID=" + this.EntryID.ToString() + "&")
 
                 + (VesselNameAppnFK < 1 ? "" : (withParents ?
-                    ("VesselNameAppn=" + this.VesselNameAppnVesselNameAppnFK.ToStringUrlParameters(withParents) + "$$END$$") 
+                    ("VesselNameAppn=" + this.VesselNameAppnVesselNameAppnFK.ToStringUrlParameters(withParents) + "$$END$$&") 
                     : "VesselNameAppnFK=" + this.VesselNameAppnFK.ToString() + "&"))
 
                 + (ExceptionTypeFK < 1 ? "" : (withParents ?
-                    ("ExceptionType=" + this.ExceptionTypeExceptionTypeFK.ToStringUrlParameters(withParents) + "$$END$$") 
+                    ("ExceptionType=" + this.ExceptionTypeExceptionTypeFK.ToStringUrlParameters(withParents) + "$$END$$&") 
                     : "ExceptionTypeFK=" + this.ExceptionTypeFK.ToString() + "&"))
 
                 + "DateRaised=" + this.DateRaised.ToString() + "&" + "DateResolved=" + (!this.DateResolved.HasValue ? "$$undefined$$&" : this.DateResolved.ToString() + "&") + (string.IsNullOrEmpty(this.ExceptionNotes) ? "ExceptionNotes=$$undefined$$&" : "ExceptionNotes=" + this.ExceptionNotes + "&") + (string.IsNullOrEmpty(this.ResolutionNotes) ? "ResolutionNotes=$$undefined$$&" : "ResolutionNotes=" + this.ResolutionNotes + "&") + "CreatedBy=" + (!this.CreatedBy.HasValue ? "$$undefined$$&" : this.CreatedBy.ToString() + "&") + "CreatedOn=" + (!this.CreatedOn.HasValue ? "$$undefined$$&" : this.CreatedOn.ToString() + "&") + "UpdatedBy=" + (!this.UpdatedBy.HasValue ? "$$undefined$$&" : this.UpdatedBy.ToString() + "&") + "UpdatedOn=" + (!this.UpdatedOn.HasValue ? "$$undefined$$&" : this.UpdatedOn.ToString() + "&") + "IsDeleted=" + this.IsDeleted.ToString() + "&" + "SysRowVersion=" + this.SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=$$undefined$$&" : "SysRef=" + this.SysRef + "&")

@@ -159,11 +159,11 @@ namespace ErpWeb.Services.Models
                 + (this.EntryID < 1 ? "" :  "EntryID=" + this.EntryID.ToString() + "&")
 
                 + (VesselFK < 1 ? "" : (withParents ?
-                    ("Vessel=" + this.VesselVesselFK.ToStringUrlParameters(withParents) + "$$END$$") 
+                    ("Vessel=" + this.VesselVesselFK.ToStringUrlParameters(withParents) + "$$END$$&") 
                     : "VesselFK=" + this.VesselFK.ToString() + "&"))
 
                 + (OperationalAreaFK < 1 ? "" : (withParents ?
-                    ("OperationalArea=" + this.OperationalAreaOperationalAreaFK.ToStringUrlParameters(withParents) + "$$END$$") 
+                    ("OperationalArea=" + this.OperationalAreaOperationalAreaFK.ToStringUrlParameters(withParents) + "$$END$$&") 
                     : "OperationalAreaFK=" + this.OperationalAreaFK.ToString() + "&"))
 
                 + "DateStarted=" + this.DateStarted.ToString() + "&" + "DateStopped=" + (!this.DateStopped.HasValue ? "$$undefined$$&" : this.DateStopped.ToString() + "&") + "CreatedBy=" + (!this.CreatedBy.HasValue ? "$$undefined$$&" : this.CreatedBy.ToString() + "&") + "CreatedOn=" + (!this.CreatedOn.HasValue ? "$$undefined$$&" : this.CreatedOn.ToString() + "&") + "UpdatedBy=" + (!this.UpdatedBy.HasValue ? "$$undefined$$&" : this.UpdatedBy.ToString() + "&") + "UpdatedOn=" + (!this.UpdatedOn.HasValue ? "$$undefined$$&" : this.UpdatedOn.ToString() + "&") + "IsDeleted=" + this.IsDeleted.ToString() + "&" + "SysRowVersion=" + this.SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(this.SysRef) ? "SysRef=$$undefined$$&" : "SysRef=" + this.SysRef + "&")

@@ -43,7 +43,7 @@ FROM [dbo].[tbWasteWater]
 	            "{" +
 	            (EntryID < 1 ? "" : "\"EntryID\":\"" + EntryID.ToString() + "\",")
 	            +
-	            (AddressLocationFK < 1 ? "" : withParents ? "\"AddressLocation\":[" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "]"
+	            (AddressLocationFK < 1 ? "" : withParents ? "\"AddressLocation\":[" + AddressLocationAddressLocationFK.ToStringUrlParameters(withParents) + "],"
           : "\"AddressLocationFK\":\"" + AddressLocationFK.ToString() + "\",")
 	            +
 	            ("\"InspectionDate\":\"" + InspectionDate.ToString() + "\"")

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             return "?"
             + (EntryID < 1 ? "" : "[EntryID]=" + EntryID.ToString() + "&")
-            + (WhtTypeFK < 1 ? "" : withParents ? "{p}WhtTypeWhtTypeFK=" + WhtTypeWhtTypeFK.ToStringUrlParameters(withParents) + "/{p}" : "[WhtTypeFK]=" + WhtTypeFK.ToString() + "&")
+            + (WhtTypeFK < 1 ? "" : withParents ? "{p}WhtTypeWhtTypeFK=" + WhtTypeWhtTypeFK.ToStringUrlParameters(withParents) + "/{p}&" : "[WhtTypeFK]=" + WhtTypeFK.ToString() + "&")
             + (AppliedRate == 0 ? "" : "[AppliedRate]=" + AppliedRate.ToString() + "&")
             + "[StartDate]=" + StartDate.ToString() + "&"
             + (EndDate == null ? "" : "[EndDate]=" + EndDate.ToString() + "&")

@@ -85,12 +85,12 @@ namespace ErpWeb.Services.Models
 		{
  			return  "?" + 
 				(this.EntryID <= 0 ? "" : "EntryID=" + EntryID + "&") + 
-				(this.WsGlobalPayApiFK < 1 ? "" : withParents ? "&WsGlobalPayApi" + this.WsGlobalPayApiWsGlobalPayApiFK.ToStringUrlParameters(withParents) + "" : "WsGlobalPayApiFK=" + WsGlobalPayApiFK + "&") + 
+				(this.WsGlobalPayApiFK < 1 ? "" : withParents ? "&WsGlobalPayApi" + this.WsGlobalPayApiWsGlobalPayApiFK.ToStringUrlParameters(withParents) + "&" : "WsGlobalPayApiFK=" + WsGlobalPayApiFK + "&") + 
 				(string.IsNullOrEmpty(MerchantName) ? "" : "MerchantName=" + MerchantName + "&") + 
 				(string.IsNullOrEmpty(BatchId) ? "" : "BatchId=" + BatchId + "&") + 
 				(string.IsNullOrEmpty(MerchantID) ? "" : "MerchantID=" + MerchantID + "&") + 
 				(string.IsNullOrEmpty(MerchantPassword) ? "" : "MerchantPassword=" + MerchantPassword + "&") + 
-				(this.SenderFK < 1 ? "" : withParents ? "&CustomerBankAccountSender" + this.CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + "" : "SenderFK=" + SenderFK + "&") + 
+				(this.SenderFK < 1 ? "" : withParents ? "&CustomerBankAccountSender" + this.CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + "&" : "SenderFK=" + SenderFK + "&") + 
 				(this.CreatedBy == null ? "" : "CreatedBy=" + CreatedBy + "&") + 
 				(this.CreatedOn == null ? "" : "CreatedOn=" + CreatedOn + "&") + 
 				(this.UpdatedBy == null ? "" : "UpdatedBy=" + UpdatedBy + "&") + 
@@ -98,9 +98,9 @@ namespace ErpWeb.Services.Models
 				"IsDeleted=" + IsDeleted + "&" + 
 				"SysRowVersion=" + SysRowVersion + "&" + 
 				(string.IsNullOrEmpty(SysRef) ? "" : "SysRef=" + SysRef + "&") + 
-				(!this.IcePaymentFK.HasValue ? "" : withParents ? "&IcePaymentIcePayment" + this.IcePaymentIcePaymentFK.ToStringUrlParameters(withParents) + "" : "IcePaymentFK=" + IcePaymentFK + "&") + 
+				(!this.IcePaymentFK.HasValue ? "" : withParents ? "&IcePaymentIcePayment" + this.IcePaymentIcePaymentFK.ToStringUrlParameters(withParents) + "&" : "IcePaymentFK=" + IcePaymentFK + "&") + 
 				(this.DateConfirmed == null ? "" : "DateConfirmed=" + DateConfirmed + "&") + 
-				(!this.CustomerMandateFK.HasValue ? "" : withParents ? "&CustomerMandateCustomerMandate" + this.CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + "" : "CustomerMandateFK=" + CustomerMandateFK + "&") + 
+				(!this.CustomerMandateFK.HasValue ? "" : withParents ? "&CustomerMandateCustomerMandate" + this.CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + "&" : "CustomerMandateFK=" + CustomerMandateFK + "&") + 
 				".";
 		}
 

@@ -72,13 +72,13 @@ namespace ErpWeb.Services.Models
       return "&" + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "-1&")
            + (WsRmtGetMerchantsHdrFK < 1 ? ""
                 : withParents ? "\"WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK\":{"
-                              + WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK.ToStringUrlParameters(withParents) + "}"
+                              + WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK.ToStringUrlParameters(withParents) + "}&"
                               : "WsRmtGetMerchantsHdrFK=" + WsRmtGetMerchantsHdrFK.ToString() + "&")
            + "DatePosted=" + (!DatePosted.HasValue ? "null&" : DatePosted.ToString() + "&")
            + "TransactionId=" + (string.IsNullOrEmpty(TransactionId) ? "null&" : TransactionId + "&")
            + (MerchantFK < 1 ? ""
                 : withParents ? "\"CustomerBankAccountMerchantFK\":{"
-                              + CustomerBankAccountMerchantFK.ToStringUrlParameters(withParents) + "}"
+                              + CustomerBankAccountMerchantFK.ToStringUrlParameters(withParents) + "}&"
                               : "MerchantFK=" + MerchantFK.ToString() + "&")
            + "CreatedBy=" + (!CreatedBy.HasValue ? "null&" : CreatedBy.ToString() + "&")
            + "CreatedOn=" + (!CreatedOn.HasValue ? "null&" : CreatedOn.ToString() + "&")

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
       return "&" + "EntryID=" + (EntryID >= 1 ? EntryID.ToString() + "&" : "-1&")
            + (WsRmtGetMerchantsHdrFK < 1 ? ""
                 : withParents ? "\"WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK\":{"
-                              + WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK.ToStringUrlParameters(withParents) + "}"
+                              + WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK.ToStringUrlParameters(withParents) + "}&"
                               : "WsRmtGetMerchantsHdrFK=" + WsRmtGetMerchantsHdrFK.ToString() + "&")
            + "merchantId=" + (string.IsNullOrEmpty(merchantId) ? "null&" : merchantId + "&")
            + "merchantStatus=" + (string.IsNullOrEmpty(merchantStatus) ? "null&" : merchantStatus + "&")

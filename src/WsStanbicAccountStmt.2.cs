@@ -218,8 +218,8 @@ namespace ErpWeb.Services.Models
         {
         return "?"
                 + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&")
-                + (WsStanbicApiFK < 1 ? "" : withParents ? "$ws_stanbic_api_FK=" + WsStanbicApiWsStanbicApiFK.ToStringUrlParameters(withParents) + "$" : "WsStanbicApiFK=" + WsStanbicApiFK + "&")
-                + (CustomerBankAccountFK < 1 ? "" : withParents ? "$customer_bank_account_FK=" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "$" : "CustomerBankAccountFK=" + CustomerBankAccountFK + "&")
+                + (WsStanbicApiFK < 1 ? "" : withParents ? "$ws_stanbic_api_FK=" + WsStanbicApiWsStanbicApiFK.ToStringUrlParameters(withParents) + "$&" : "WsStanbicApiFK=" + WsStanbicApiFK + "&")
+                + (CustomerBankAccountFK < 1 ? "" : withParents ? "$customer_bank_account_FK=" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "$&" : "CustomerBankAccountFK=" + CustomerBankAccountFK + "&")
                 + (string.IsNullOrEmpty(ModuleTranReferenceId) ? "" : "ModuleTranReferenceId=" + ModuleTranReferenceId + "&")
                 + (string.IsNullOrEmpty(AccountNumber) ? "" : "AccountNumber=" + AccountNumber + "&")
                 + "StatementStartDate=" + StatementStartDate + "&"

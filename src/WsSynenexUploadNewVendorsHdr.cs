@@ -103,14 +103,14 @@ namespace ErpWeb.Services.Models {
 		{
 			return "?"
 				+ (EntryID < 1 ? "" : "EntryID?int=" + EntryID + "&")
-				+ (WsNibssppApiFK < 1 ? "" : withParents ? "WsNibssppApiWsNibssppApiFK?WsNibssppApi=" + WsNibssppApiWsNibssppApiFK.ToStringUrlParameters(withParents) + "'" : "WsNibssppApiFK?int=" + WsNibssppApiFK + "&")
+				+ (WsNibssppApiFK < 1 ? "" : withParents ? "WsNibssppApiWsNibssppApiFK?WsNibssppApi=" + WsNibssppApiWsNibssppApiFK.ToStringUrlParameters(withParents) + "'&" : "WsNibssppApiFK?int=" + WsNibssppApiFK + "&")
 				+ (string.IsNullOrEmpty(HashValue) ? "" : "HashValue?string=" + HashValue + "&")
 				+ (string.IsNullOrEmpty(ScheduleId) ? "" : "ScheduleId?string=" + ScheduleId + "&")
 				+ (string.IsNullOrEmpty(ClientId) ? "" : "ClientId?string=" + ClientId + "&")
 				+ (string.IsNullOrEmpty(Status) ? "" : "Status?string=" + Status + "&")
 				+ (string.IsNullOrEmpty(SenderName) ? "" : "SenderName?string=" + SenderName + "&")
 				+ (string.IsNullOrEmpty(SenderId) ? "" : "SenderId?string=" + SenderId + "&")
-				+ (SenderFK < 1 ? "" : withParents ? "CustomerBankAccountSenderFK?CustomerBankAccount=" + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + "'" : "SenderFK?int=" + SenderFK + "&")
+				+ (SenderFK < 1 ? "" : withParents ? "CustomerBankAccountSenderFK?CustomerBankAccount=" + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + "'&" : "SenderFK?int=" + SenderFK + "&")
 				+ (CreatedBy == null ? "" : "CreatedBy?int=" + CreatedBy + "&")
 				+ (CreatedOn == null ? "" : "CreatedOn?datetime='" + CreatedOn + "'&")
 				+ (UpdatedBy == null ? "" : "UpdatedBy?int=" + UpdatedBy + "&")

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                 (String.IsNullOrEmpty(this.HttpResponseEndPoint) ? "" : $"HttpResponseEndPoint={this.HttpResponseEndPoint}&") +
                 (this.BankFK < 1 ? ""
                     : withParents
-                    ? $"<i>[...TABLE Bank...] </i>{this.BankBankFK.ToStringUrlParameters(withParents)} <i>[.../TABLE]</i>"
+                    ? $"<i>[...TABLE Bank...] </i>{this.BankBankFK.ToStringUrlParameters(withParents)} <i>[.../TABLE]</i>&"
                     : $"<b style='color:red;' >BankFK={this.BankFK}&") +
                 (!this.CreatedBy.HasValue ? "" : $"CreatedBy={this.CreatedBy}&") +
                 (!this.CreatedOn.HasValue ? "" : $"CreatedOn={this.CreatedOn}&") +
