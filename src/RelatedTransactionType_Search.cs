@@ -58,6 +58,7 @@ namespace ErpWeb.Services.Models
                 + (this.EntryID_1 == null ? "" : ", @EntryID_1 = " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
                 + (this.EntryID_2 == null ? "" : ", @EntryID_2 = " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
                 + (this.RelatedTransactionTypeName_1 == null ? "" : ", @RelatedTransactionTypeName_1 = " + MyCode.Utils.valNull(this.RelatedTransactionTypeName_1))
+                + (this.RelatedTransactionTypeName_2 == null ? "" : ", @RelatedTransactionTypeName_2 = " + MyCode.Utils.valNull(this.RelatedTransactionTypeName_2))
                 ;
         }
     }
