@@ -82,6 +82,7 @@ namespace ErpWeb.Services.Models
             return s.Replace("%2C", ",")
                         .Replace("%3A", ":")
                         .Replace("ReportName?" , "{")
+                        .Replace("EOF" , "}")
                         .Replace("{&" , "{")
                         .Replace("&}" , "}");
         }
