@@ -154,12 +154,12 @@ public RequestProvider()
         public string SysDataSP { private get;  set; } = "spRequestProvider_X";
         public string Search() { 
 			return $"EXEC { SysDataSP } '-1', { MyCode.Utils.GetSessionValue(Sessions.UserEntryID) }, { MyCode.Utils.GetSessionValue(Sessions.SessionID) }" +
-				$"{(!EntryID_1.HasValue ? "": $", { MyCode.Utils.valNull($"{EntryID_1}", true) }")}" +
-				$"{(!EntryID_2.HasValue ? "": $", { MyCode.Utils.valNull($"{EntryID_2}", true) }")}" +
-				$"{(!RequestTemplateFK_1.HasValue ? "": $", { MyCode.Utils.valNull($"{RequestTemplateFK_1}", true) }")}" +
-				$"{(!RequestTemplateFK_2.HasValue ? "": $", { MyCode.Utils.valNull($"{RequestTemplateFK_2}", true) }")}" +
-				$"{(!ProviderFK_1.HasValue ? "": $", { MyCode.Utils.valNull($"{ProviderFK_1}", true) }")}" +
-				$"{(!ProviderFK_2.HasValue ? "": $", { MyCode.Utils.valNull($"{ProviderFK_2}", true) }")}" +
+				$"{(!EntryID_1.HasValue ? ", null": $", { MyCode.Utils.valNull($"{EntryID_1}", true) }")}" +
+				$"{(!EntryID_2.HasValue ? ", null": $", { MyCode.Utils.valNull($"{EntryID_2}", true) }")}" +
+				$"{(!RequestTemplateFK_1.HasValue ? ", null": $", { MyCode.Utils.valNull($"{RequestTemplateFK_1}", true) }")}" +
+				$"{(!RequestTemplateFK_2.HasValue ? ", null": $", { MyCode.Utils.valNull($"{RequestTemplateFK_2}", true) }")}" +
+				$"{(!ProviderFK_1.HasValue ? ", null": $", { MyCode.Utils.valNull($"{ProviderFK_1}", true) }")}" +
+				$"{(!ProviderFK_2.HasValue ? ", null": $", { MyCode.Utils.valNull($"{ProviderFK_2}", true) }")}" +
 				$"";
         }
 
