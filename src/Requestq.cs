@@ -196,16 +196,12 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public class Requestq_Search
     {
-        [Required]
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }
-        [Required]
         public int? WeekDayqFK_1 { get; set; }
         public int? WeekDayqFK_2 { get; set; }
-        [Required]
         public DateTime? StartTime_1 { get; set; }
         public DateTime? StartTime_2 { get; set; }
-        [Required]
         public DateTime? EndTime_1 { get; set; }
         public DateTime? EndTime_2 { get; set; }
 
