@@ -74,8 +74,8 @@ namespace ErpWeb.Services.Models
 
         public virtual async Task<ICollection<MeetingResource>> MeetingResourceResourceTypeFKs(string sqlFilter = "")
         {
-            if (!string.IsNullOrEmpty(sqlFilter))
-                sqlFilter = " WHERE " + sqlFilter;
+            sqlFilter = " WHERE tbMeetingResource.ResourceTypeFK = " + EntryID.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                + ((string.IsNullOrEmpty(sqlFilter)) ? "" : (" AND (" + sqlFilter + ")"));
             var list = (List<MeetingResource>)MyCode.SQL.SelectTypeList((new MeetingResource()).GetType(),
                 "SELECT tbMeetingResource.* FROM tbMeetingResource" +
                 " INNER JOIN tbResourceType ON tbResourceType.EntryID = tbMeetingResource.ResourceTypeFK" +
