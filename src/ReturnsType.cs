@@ -67,10 +67,10 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringUrlParameters(bool withParents = false)
         {
-            // An EntryID of 0 or less gives 'EntryID':'0' with no trailing comma. A null or empty
+            // An EntryID of 0 or less gives 'EntryID':'0'. A null or empty
             // ReturnsTypeName is written as a bare null.
             return "{"
-                + (EntryID >= 1 ? "'EntryID':'" + EntryID.ToString() + "'," : "'EntryID':'0'")
+                + (EntryID >= 1 ? "'EntryID':'" + EntryID.ToString() + "'," : "'EntryID':'0',")
                 + (string.IsNullOrEmpty(ReturnsTypeName) ? "'ReturnsTypeName':null," : "'ReturnsTypeName':'" + ReturnsTypeName + "',")
                 + (!CreatedBy.HasValue ? "'CreatedBy':null," : "'CreatedBy':'" + CreatedBy.ToString() + "',")
                 + (!CreatedOn.HasValue ? "'CreatedOn':null," : "'CreatedOn':'" + CreatedOn.ToString() + "',")
