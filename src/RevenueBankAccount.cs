@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Reads with NOLOCK, so the rows returned can include uncommitted changes.
         /// </summary>
-        public string _SelectSQL => "        SELECT RevenueBankAccount.EntryID, RevenueBankAccount.RevenueFK, RevenueBankAccount.BankFK, RevenueBankAccount.CustomerBankAccountFK, RevenueBankAccount.DateStarted, RevenueBankAccount.DateStopped, RevenueBankAccount.CreatedBy, RevenueBankAccount.CreatedOn, RevenueBankAccount.UpdatedBy, RevenueBankAccount.UpdatedOn, RevenueBankAccount.IsDeleted, RevenueBankAccount.SysRowVersion, RevenueBankAccount.SysRef FROM TB RevenueBankAccount WITH(NOLOCK) ";
+        public string _SelectSQL => "        SELECT RevenueBankAccount.EntryID, RevenueBankAccount.RevenueFK, RevenueBankAccount.BankFK, RevenueBankAccount.CustomerBankAccountFK, RevenueBankAccount.DateStarted, RevenueBankAccount.DateStopped, RevenueBankAccount.CreatedBy, RevenueBankAccount.CreatedOn, RevenueBankAccount.UpdatedBy, RevenueBankAccount.UpdatedOn, RevenueBankAccount.IsDeleted, RevenueBankAccount.SysRowVersion, RevenueBankAccount.SysRef FROM dbo.tbRevenueBankAccount RevenueBankAccount WITH(NOLOCK) ";
 
         public override string ToString()
         {
