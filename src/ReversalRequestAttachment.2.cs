@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 				if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) {
 					sqlFilter = "WHERE " + sqlFilter;
 				}
-				var Data = await ErpWeb.Services.Models.DTO.ReversalRequestAttachment("SELECT TOP 100 PERCENT * FROM tbReversalRequestAttachment " + EntryID.ToString() + sqlFilter + " ORDER BY EntryID DESC");
+				var Data = await ErpWeb.Services.Models.DTO.ReversalRequestAttachment("SELECT TOP 100 PERCENT * FROM tbReversalRequestAttachment WHERE AttachmentType = " + EntryID.ToString() + ((sqlFilter.Trim() != "") ? (" AND (" + sqlFilter.Trim().Substring(5) + ")") : ("")) + " ORDER BY EntryID DESC");
 				return (Data);
 			}
 
