@@ -81,19 +81,19 @@ namespace ErpWeb.Services.Models
 		{
                   return
                       $@"{(EntryID < 1 ? "" : "/EntryID/" + EntryID.ToString() + "")}"+
-					  $@"{(ReversalRequestFK < 1 ? "" : (withParents ? "&" + "ReversalRequestFK.ReversalRequestReversalRequestFK" + ReversalRequestReversalRequestFK.ToStringUrlParameters(withParents) : "&" + "ReversalRequestFK" + (ReversalRequestFK).ToString() + ""))}" +
-					  $@"{(string.IsNullOrEmpty(Filename) ? "&" + "Filename=null" : "&" + "Filename" + Filename + "")}" +
-					  $@"{(!FileSize.HasValue ? "&" + "FileSize=null" : "&" + "FileSize" + (FileSize).ToString() + "")}" +
-					  $@"{(string.IsNullOrEmpty(MimeType) ? "&" + "MimeType=null" : "&" + "MimeType" + MimeType + "")}" +
-					  $@"{(string.IsNullOrEmpty(Notes) ? "&" + "Notes=null" : "&" + "Notes" + Notes + "")}" +
-					  $@"{(!AttachmentType.HasValue ? "" : (withParents ? "&" + "AttachmentType.ReversalRequestAttachmentTypeAttachmentType" + ReversalRequestAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) : "&" + "AttachmentType" + (AttachmentType).ToString() + ""))}" +
-					  $@"{(!CreatedBy.HasValue ? "&" + "CreatedBy=null" : "&" + "CreatedBy" + (CreatedBy).ToString() + "")}" +
-					  $@"{(!CreatedOn.HasValue ? "&" + "CreatedOn=null" : "&" + "CreatedOn" + (CreatedOn).ToString() + "")}" +
-					  $@"{(!UpdatedBy.HasValue ? "&" + "UpdatedBy=null" : "&" + "UpdatedBy" + (UpdatedBy).ToString() + "")}" +
-					  $@"{(!UpdatedOn.HasValue ? "&" + "UpdatedOn=null" : "&" + "UpdatedOn" + (UpdatedOn).ToString() + "")}" +
-					  $@"&" + "IsDeleted" + IsDeleted.ToString() + "" +
-					  $@"&" + "SysRowVersion" + SysRowVersion.ToString() + "" +
-					  $@"{(string.IsNullOrEmpty(SysRef) ? "&" + "SysRef=null" : "&" + "SysRef" + SysRef + "")}" +
+					  $@"{(ReversalRequestFK < 1 ? "" : (withParents ? "&" + "ReversalRequestFK.ReversalRequestReversalRequestFK=" + ReversalRequestReversalRequestFK.ToStringUrlParameters(withParents) : "&" + "ReversalRequestFK=" + (ReversalRequestFK).ToString() + ""))}" +
+					  $@"{(string.IsNullOrEmpty(Filename) ? "&" + "Filename=null" : "&" + "Filename=" + Filename + "")}" +
+					  $@"{(!FileSize.HasValue ? "&" + "FileSize=null" : "&" + "FileSize=" + (FileSize).ToString() + "")}" +
+					  $@"{(string.IsNullOrEmpty(MimeType) ? "&" + "MimeType=null" : "&" + "MimeType=" + MimeType + "")}" +
+					  $@"{(string.IsNullOrEmpty(Notes) ? "&" + "Notes=null" : "&" + "Notes=" + Notes + "")}" +
+					  $@"{(!AttachmentType.HasValue ? "" : (withParents ? "&" + "AttachmentType.ReversalRequestAttachmentTypeAttachmentType=" + ReversalRequestAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) : "&" + "AttachmentType=" + (AttachmentType).ToString() + ""))}" +
+					  $@"{(!CreatedBy.HasValue ? "&" + "CreatedBy=null" : "&" + "CreatedBy=" + (CreatedBy).ToString() + "")}" +
+					  $@"{(!CreatedOn.HasValue ? "&" + "CreatedOn=null" : "&" + "CreatedOn=" + (CreatedOn).ToString() + "")}" +
+					  $@"{(!UpdatedBy.HasValue ? "&" + "UpdatedBy=null" : "&" + "UpdatedBy=" + (UpdatedBy).ToString() + "")}" +
+					  $@"{(!UpdatedOn.HasValue ? "&" + "UpdatedOn=null" : "&" + "UpdatedOn=" + (UpdatedOn).ToString() + "")}" +
+					  $@"&" + "IsDeleted=" + IsDeleted.ToString() + "" +
+					  $@"&" + "SysRowVersion=" + SysRowVersion.ToString() + "" +
+					  $@"{(string.IsNullOrEmpty(SysRef) ? "&" + "SysRef=null" : "&" + "SysRef=" + SysRef + "")}" +
                       $@"";
 		} 
 		
