@@ -91,28 +91,28 @@ namespace ErpWeb.Services.Models
 		 [InverseProperty("RouteEndLocations")]
 		 public virtual AddressLocation AddressLocationEndLocation { get { if (!EndLocation.HasValue) { return null; } return _AddressLocationEndLocation ?? (_AddressLocationEndLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + EndLocation.ToString())[0]); } }
 
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " 'Load'" +
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " 'Load'," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 			(ErpWeb.Services.MyCode.Utils.valNull(search)) + "," +
 			(pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)) + "," +
 			(pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowFirst'" +
+		public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowFirst'," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 			(ErpWeb.Services.MyCode.Utils.valNull(search)) + "," +
 			(id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowLast'" +
+		public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowLast'," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 			(ErpWeb.Services.MyCode.Utils.valNull(search)) + "," +
 			(id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowPrevious'" +
+		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowPrevious'," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 			(ErpWeb.Services.MyCode.Utils.valNull(search)) + "," +
 			(id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowNext'" +
+		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'RowNext'," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) + "," +
 			(ErpWeb.Services.MyCode.Utils.valNull(search)) + "," +
