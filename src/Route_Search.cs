@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 
 		#if REPEAT // built in Route_Search.2.cs
 		public string Search() {
-			return "EXEC " + QuoteProcedureName(SysDataSP) + " 'Load'" +
+			return "EXEC " + QuoteProcedureName(SysDataSP) + " 'Load'," +
 			        (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +
 			        (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)) +
 			        (!EntryID_1.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
