@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "SELECT * FROM " + SchoolAttachment.SysDataSP
+			return SchoolAttachment.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search=" + Utils.valNull(search)
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
 		public static string RowFirst(int id, string search = "")
 		{
-			return "SELECT * FROM " + SchoolAttachment.SysDataSP
+			return SchoolAttachment.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search=" + Utils.valNull(search)
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
 		public static string RowLast(int id, string search = "")
 		{
-			return "SELECT * FROM " + SchoolAttachment.SysDataSP
+			return SchoolAttachment.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search=" + Utils.valNull(search)
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "SELECT * FROM " + SchoolAttachment.SysDataSP
+			return SchoolAttachment.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search=" + Utils.valNull(search)
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
 		public static string RowNext(int id, string search = "")
 		{
-			return "SELECT * FROM " + SchoolAttachment.SysDataSP
+			return SchoolAttachment.SysDataSP
 				+ " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ ", @SecurityGroupEntryID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ ", @Search=" + Utils.valNull(search)
