@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in SchoolCertificateIssuedAttachment.2.cs
 		public string ToStringJson(bool withParents = true)
 		{
-			return this.ToStringUrlParameters(withParents).Replace("100.001", ":").Replace("123.001", "$").Replace("123.003", "\"").Replace("123.002", "\\n").Replace("\"null\"", "null"); //Because of auto=decimal notation, use $
+			return this.ToStringUrlParameters(withParents).Replace("100.001", ":").Replace("123.001", "$").Replace("123.003", "\"").Replace("123.002", "\\n").Replace("\"null\"", "null").Replace(",}", "}"); //Because of auto=decimal notation, use $
 		}
 		#endif
 
