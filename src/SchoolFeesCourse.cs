@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',
             @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
             @SearchExpression = " + Utils.valNull(search) + @",
-            @SelectedEntryID = '" + id.ToString(CultureInfo.InvariantCulture);
+            @SelectedEntryID = '" + id.ToString(CultureInfo.InvariantCulture) + "'";
 
 
         public static string RowLast(int id, string search = "") =>
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',
             @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
             @SearchExpression = " + Utils.valNull(search) + @",
-            @SelectedEntryID = '" + id.ToString(CultureInfo.InvariantCulture);
+            @SelectedEntryID = '" + id.ToString(CultureInfo.InvariantCulture) + "'";
 
 
         public static string RowPrevious(int id, string search = "") =>
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',
             @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
             @SearchExpression = " + Utils.valNull(search) + @",
-            @SelectedEntryID = '" + id.ToString(CultureInfo.InvariantCulture);
+            @SelectedEntryID = '" + id.ToString(CultureInfo.InvariantCulture) + "'";
 
 
         public static string RowNext(int id, string search = "") =>
@@ -129,6 +129,6 @@ namespace ErpWeb.Services.Models
             @UserEntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + @"',
             @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
             @SearchExpression = " + Utils.valNull(search) + @",
-            @SelectedEntryID = '" + id.ToString(CultureInfo.InvariantCulture);
+            @SelectedEntryID = '" + id.ToString(CultureInfo.InvariantCulture) + "'";
     }
 }
