@@ -53,17 +53,17 @@ namespace ErpWeb.Services.Models
           (!Amount_2.HasValue ? "" : @"',
             @Amount_2 = '" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
           (!DateStarted_1.HasValue ? "" : @"',
-            @DateStarted_1 = '" + Utils.valNull(Utils.ToDateString(DateStarted_1))) +
+            @DateStarted_1 = '" + Utils.ToDateString(DateStarted_1)) +
           (!DateStarted_2.HasValue ? "" : @"',
-            @DateStarted_2 = '" + Utils.valNull(Utils.ToDateString(DateStarted_2))) +
+            @DateStarted_2 = '" + Utils.ToDateString(DateStarted_2)) +
           (!DateStopped_1.HasValue ? "" : @"',
-            @DateStopped_1 = '" + Utils.valNull(Utils.ToDateString(DateStopped_1))) +
+            @DateStopped_1 = '" + Utils.ToDateString(DateStopped_1)) +
           (!DateStopped_2.HasValue ? "" : @"',
-            @DateStopped_2 = '" + Utils.valNull(Utils.ToDateString(DateStopped_2))) +
+            @DateStopped_2 = '" + Utils.ToDateString(DateStopped_2)) +
           (!OncePerYear_1.HasValue ? "" : @"',
             @OncePerYear_1 = '" + Utils.valNull(OncePerYear_1.ToString(), true)) +
           (!OncePerAcademicPeriod_1.HasValue ? "" : @"',
-            @OncePerAcademicPeriod_1 = '" + Utils.valNull(OncePerAcademicPeriod_1.ToString(), true));
+            @OncePerAcademicPeriod_1 = '" + Utils.valNull(OncePerAcademicPeriod_1.ToString(), true)) + "'";
         #endif
     }
 }
