@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using System.Web.Mvc;
 using System.Web.WebPages;
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in SchoolTimetable.2.cs
 		public virtual async Task<ICollection<ClassTimetable>> ClassTimetableSchoolTimetableFKs(string sqlFilter = "") =>
 			// Table [dbo].[tbClassTimetable] dbo.tbClassTimetable as [ClassTimetable] on [ClassTimetable].[SchoolTimetableFK] = [SchoolTimetable].[EntryID]
-			await DTO.ClassTimetable_X("Select * FROM dbo.tbClassTimetable Where SchoolTimetableFK = " + EntryID.ToString() + (sqlFilter.Contains("Where") ? $" AND {sqlFilter}" : ""));
+			await DTO.ClassTimetable_X("Select * FROM dbo.tbClassTimetable Where SchoolTimetableFK = " + EntryID.ToString() + AndFilter(sqlFilter));
 		#endif
 
 		#endregion
@@ -93,7 +94,10 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in SchoolTimetable.2.cs
 		public virtual async Task<ICollection<CourseTimetable>> CourseTimetableSchoolTimetableFKs(string sqlFilter = "") =>
 			// Table [dbo].[tbCourseTimetable] dbo.tbCourseTimetable as [CourseTimetable] on [CourseTimetable].[SchoolTimetableFK] = [SchoolTimetable].[EntryID]
-			await DTO.CourseTimetable_X("Select * FROM dbo.tbCourseTimetable Where SchoolTimetableFK = " + EntryID.ToString() + (sqlFilter.Contains("Where") ? $" AND {sqlFilter}" : ""));
+			await DTO.CourseTimetable_X("Select * FROM dbo.tbCourseTimetable Where SchoolTimetableFK = " + EntryID.ToString() + AndFilter(sqlFilter));
+
+		private static string AndFilter(string sqlFilter) =>
+			string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND " + Regex.Replace(sqlFilter, @"^\s*Where\b", "", RegexOptions.IgnoreCase);
 		#endif
 
 		#endregion
