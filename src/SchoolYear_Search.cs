@@ -7,7 +7,7 @@ namespace ErpWeb.Services.Models
         {
         }
 
-        string sysDataSP = "[sys_dml_DynamicSQLSearch";
+        string sysDataSP = "[sys_dml_DynamicSQLSearch] ";
 
         public string SysDataSP
         {
@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return @"Exec " + SysDataSP
-                + "'zTVFAllFields sbSchoolYear''sbSchoolYear',"
+                + "'zTVFAllFields sbSchoolYear','sbSchoolYear',"
                 + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ", @SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + (EntryID_1 == null ? "" : ",@EntryID1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))
