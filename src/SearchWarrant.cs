@@ -201,27 +201,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "exec " + SysDataSP + " 'SearchWarrant_X:=_Security_UpdateDateVersion', '||php||{\"AppName\":\"ErpWebApi_\", \"HostName\":\"'//+shost_name()+'\", \"UserID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ", \"SessionID\":" + Utils.GetSessionValue(Sessions.SessionID) + ", \"ReadTableName\":\"SearchWarrant_X\", \"Search\":" + Utils.valNull(search) + ", \"PageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", \"PageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'SearchWarrant_X:=_Security_UpdateDateVersion', '||php||{\"AppName\":\"ErpWebApi_\", \"HostName\":\"" + Environment.MachineName + "\", \"UserID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ", \"SessionID\":" + Utils.GetSessionValue(Sessions.SessionID) + ", \"ReadTableName\":\"SearchWarrant_X\", \"Search\":\"" + (search ?? "").Replace("'", "''") + "\", \"PageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", \"PageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'SearchWarrant_X:=_Security_UpdateDateVersion', '||php||{\"AppName\":\"ErpWebApi_\", \"HostName\":\"' //+ shost_name() +'\", \"UserID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ", \"SessionID\":" + Utils.GetSessionValue(Sessions.SessionID) + ", \"ReadTableName\":\"SearchWarrant_X\", \"Search\":" + Utils.valNull(search) + ", \"RowFirstID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'SearchWarrant_X:=_Security_UpdateDateVersion', '||php||{\"AppName\":\"ErpWebApi_\", \"HostName\":\"" + Environment.MachineName + "\", \"UserID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ", \"SessionID\":" + Utils.GetSessionValue(Sessions.SessionID) + ", \"ReadTableName\":\"SearchWarrant_X\", \"Search\":\"" + (search ?? "").Replace("'", "''") + "\", \"RowFirstID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'SearchWarrant_X:=_Security_UpdateDateVersion', '||php||{\"AppName\":\"ErpWebApi_\", \"HostName\":\"' //+ shost_name() +'\", \"UserID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ", \"SessionID\":" + Utils.GetSessionValue(Sessions.SessionID) + ", \"ReadTableName\":\"SearchWarrant_X\", \"Search\":" + Utils.valNull(search) + ", \"RowLastID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'SearchWarrant_X:=_Security_UpdateDateVersion', '||php||{\"AppName\":\"ErpWebApi_\", \"HostName\":\"" + Environment.MachineName + "\", \"UserID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ", \"SessionID\":" + Utils.GetSessionValue(Sessions.SessionID) + ", \"ReadTableName\":\"SearchWarrant_X\", \"Search\":\"" + (search ?? "").Replace("'", "''") + "\", \"RowLastID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'SearchWarrant_X:=_Security_UpdateDateVersion', '||php||{\"AppName\":\"ErpWebApi_\", \"HostName\":\"' //+shost_name()+'\", \"UserID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ", \"SessionID\":" + Utils.GetSessionValue(Sessions.SessionID) + ", \"ReadTableName\":\"SearchWarrant_X\", \"Search\":" + Utils.valNull(search) + ", \"RowPreviousID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'SearchWarrant_X:=_Security_UpdateDateVersion', '||php||{\"AppName\":\"ErpWebApi_\", \"HostName\":\"" + Environment.MachineName + "\", \"UserID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ", \"SessionID\":" + Utils.GetSessionValue(Sessions.SessionID) + ", \"ReadTableName\":\"SearchWarrant_X\", \"Search\":\"" + (search ?? "").Replace("'", "''") + "\", \"RowPreviousID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + SysDataSP + " 'SearchWarrant_X:=_Security_UpdateDateVersion', '||php||{\"AppName\":\"ErpWebApi_\", \"HostName\":\"' //+shost_name()+'\", \"UserID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ", \"SessionID\":" + Utils.GetSessionValue(Sessions.SessionID) + ", \"ReadTableName\":\"SearchWarrant_X\", \"Search\":" + Utils.valNull(search) + ", \"RowNextID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " 'SearchWarrant_X:=_Security_UpdateDateVersion', '||php||{\"AppName\":\"ErpWebApi_\", \"HostName\":\"" + Environment.MachineName + "\", \"UserID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ", \"SessionID\":" + Utils.GetSessionValue(Sessions.SessionID) + ", \"ReadTableName\":\"SearchWarrant_X\", \"Search\":\"" + (search ?? "").Replace("'", "''") + "\", \"RowNextID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
 
 
