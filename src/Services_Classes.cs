@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 			set { _ReminderDate_2 = value; }
 		}
 
-		private string _SysDataSP = "tbBillReminderEmail";
+		private string _SysDataSP = "tbBillReminderCall";
 		public string SysDataSP
 		{
 			private get { return _SysDataSP; }
