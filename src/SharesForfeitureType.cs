@@ -128,6 +128,7 @@ namespace ErpWeb.Services.Models {
             ((EntryID_1 == null)? "" : ", @pEntryID_1  = " + Utils.valNull(EntryID_1.ToString(), true) + "") +
             ((EntryID_2 == null)? "" : ", @pEntryID_2  = " + Utils.valNull(EntryID_2.ToString(), true) + "") +
             ((SharesForfeitureTypeName_1 == null)? "" : ", @pSharesForfeitureTypeName_1  = " + Utils.valNull(SharesForfeitureTypeName_1, false) + "") +
+            ((SharesForfeitureTypeName_2 == null)? "" : ", @pSharesForfeitureTypeName_2  = " + Utils.valNull(SharesForfeitureTypeName_2, false) + "") +
             ""
             ;
         }
