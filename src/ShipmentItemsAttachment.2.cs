@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         #region STATIC Database Functions
         #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string ALL(String search = "", int pageNo = 1, int pageSize = 25)
-                => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ALL', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,'{pageNo.ToString(CultureInfo.InvariantCulture)}' ,'{pageSize.ToString(CultureInfo.InvariantCulture)}";
+                => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ALL', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,'{pageNo.ToString(CultureInfo.InvariantCulture)}' ,'{pageSize.ToString(CultureInfo.InvariantCulture)}'";
         #endif
 
         #if REPEAT // built in ShipmentItemsAttachment.cs
@@ -183,12 +183,12 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string RowPrevious(int id, String search = "")
-            => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_PREVIOUS', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,'{id.ToString(CultureInfo.InvariantCulture)}";
+            => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_PREVIOUS', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,'{id.ToString(CultureInfo.InvariantCulture)}'";
         #endif
 
         #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string RowNext(int id, String search = "")
-            => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_NEXT', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,'{id.ToString(CultureInfo.InvariantCulture)}";
+            => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_NEXT', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,'{id.ToString(CultureInfo.InvariantCulture)}'";
         #endif
         #endregion
     }
@@ -253,15 +253,15 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
            return $"EXEC {SysDataSP} 'SQL_SELECT_SearchModelName', {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'" +
-                (EntryID_1.HasValue ? $" AND EntryID={ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)}" : "") +
+                (EntryID_1.HasValue ? $" AND EntryID>={ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)}" : "") +
                 $"{(!EntryID_2.HasValue ? "" : $" AND EntryID<={ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)}")}" +
                 $"{(!ShipmentItemsFK_1.HasValue ? "" : $" AND ShipmentItemsFK>={ErpWeb.Services.MyCode.Utils.valNull(ShipmentItemsFK_1.ToString(), true)}")}" +
                 $"{(!ShipmentItemsFK_2.HasValue ? "" : $" AND ShipmentItemsFK<={ErpWeb.Services.MyCode.Utils.valNull(ShipmentItemsFK_2.ToString(), true)}")}" +
-                $"{(Filename_1 == null ? "" : $" AND Filename<={ErpWeb.Services.MyCode.Utils.valNull(Filename_1,false)}")}" +
+                $"{(Filename_1 == null ? "" : $" AND Filename>={ErpWeb.Services.MyCode.Utils.valNull(Filename_1,false)}")}" +
                 $"{(!FileSize_1.HasValue ? "" : $" AND FileSize>={ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true)}")}" +
                 $"{(!FileSize_2.HasValue ? "" : $" AND FileSize<={ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true)}")}" +
-                $"{(MimeType_1 == null ? "" : $" AND MimeType<={ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)}")}" +
-                $"{(Notes_1 == null ? "" : $" AND Notes<={ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)}")}" +
+                $"{(MimeType_1 == null ? "" : $" AND MimeType>={ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)}")}" +
+                $"{(Notes_1 == null ? "" : $" AND Notes>={ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)}")}" +
                 $"{(!AttachmentType_1.HasValue ? "" : $" AND AttachmentType>={ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true)}")}" +
                 $"{(!AttachmentType_2.HasValue ? "" : $" AND AttachmentType<={ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)}")}"
                 ;
