@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         #if REPEAT // built in ShipmentItemsAttachment.2.cs
-        public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("ShipmentItemsAttachment?", "{").Replace("ShipmentItemsAttachment", "{").Replace("&", ",").Replace("=", ":").Replace("{,", "{");
+        public string ToStringJson(bool withParents = true) => ToStringUrlParameters(withParents).Replace("ShipmentItemsAttachment?", "{").Replace("ShipmentItemsAttachment", "}").Replace("&", ",").Replace("=", ":").Replace("{,", "{");
         #endif
 
         #if REPEAT // built in ShipmentItemsAttachment.2.cs
