@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "sysData";
         public string Search()
         {
-            return $"SELECT * FROM [{SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}" +
+            return $"SELECT * FROM [{SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}'" +
                     (EntryID_1.HasValue ? ",'>='," + Utils.valNull(EntryID_1.ToString(), true) : "") +
                     (EntryID_2.HasValue ? ",'<='," + Utils.valNull(EntryID_2.ToString(), true) : "") +
                     (ShopLocationFK_1.HasValue ? ",'>='," + Utils.valNull(ShopLocationFK_1.ToString(), true) : "") +
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                     (MimeType_1 != null ? ",'like'," + Utils.valNull(MimeType_1, false) : "") +
                     (Notes_1 != null ? ",'like'," + Utils.valNull(Notes_1, false) : "") +
                     (AttachmentType_1.HasValue ? ",'>='," + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
-                    (AttachmentType_2.HasValue ? ",'<='," + Utils.valNull(AttachmentType_2.ToString(), true) : "");
+                    (AttachmentType_2.HasValue ? ",'<='," + Utils.valNull(AttachmentType_2.ToString(), true) : "") + ")";
 
         }
         #endif
