@@ -16,23 +16,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "sysData";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"SELECT * FROM [{ShopLocationAttachmentType.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"SELECT * FROM [{ShopLocationAttachmentType.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"SELECT * FROM [{ShopLocationAttachmentType.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'1',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"SELECT * FROM [{ShopLocationAttachmentType.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'1',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"SELECT * FROM [{ShopLocationAttachmentType.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'2',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"SELECT * FROM [{ShopLocationAttachmentType.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'2',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"SELECT * FROM [{ShopLocationAttachmentType.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'3',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"SELECT * FROM [{ShopLocationAttachmentType.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'3',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"SELECT * FROM [{ShopLocationAttachmentType.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'4',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"SELECT * FROM [{ShopLocationAttachmentType.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'4',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
         }
         #endif
 
@@ -106,11 +106,11 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "sysData";
         public string Search()
         {
-            return $"SELECT * FROM [{SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}" +
+            return $"SELECT * FROM [{SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}'" +
                     (EntryID_1.HasValue ? ",'>='," + Utils.valNull(EntryID_1.ToString(), true) : "") +
                     (EntryID_2.HasValue ? ",'<='," + Utils.valNull(EntryID_2.ToString(), true) : "") +
                     (ShopLocationAttachmentTypeName_1 != null ? ",'like'," + Utils.valNull(ShopLocationAttachmentTypeName_1, false) : "") +
-                    (IsRequired_1.HasValue ? ",'='," + Utils.valNull(IsRequired_1.ToString(), true) : "");
+                    (IsRequired_1.HasValue ? ",'='," + Utils.valNull(IsRequired_1.ToString(), true) : "") + ")";
 
         }
 
