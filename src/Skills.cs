@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 		    return $"set context_info {SysDataSP};exec dbo.usp_tbSkills_ROW_Search " + 
 						Utils.GetSessionValue(Sessions.UserEntryID) + "," + 
 						Utils.GetSessionValue(Sessions.SessionID) + 
-						(EntryID_1   == null ? "" : "EntryID = "   + Utils.valNull(EntryID_1.ToString(), true)) +
+						(EntryID_1   == null ? "" : ",EntryID = "  + Utils.valNull(EntryID_1.ToString(), true)) +
 						(EntryID_2   == null ? "" : ","            + Utils.valNull(EntryID_2.ToString(), true)) +
 						(SkillsName_1== null  ? "" : ",LIKE:SkillsName = "+ Utils.valNull(SkillsName_1, false)) +
                         (Abbrev_1== null  ? "" : ",LIKE:Abbrev = "+ Utils.valNull(Abbrev_1, false));
