@@ -319,6 +319,8 @@ namespace ErpWeb.Services.Models
                      + (PostedBy_2.HasValue ? ", @PostedBy_2 = " + Utils.valNull(PostedBy_2.ToString(), true) : "")
                      + (DatePosted_1.HasValue ? ", @DatePosted_1 = " + Utils.valNull(Utils.ToDateString(DatePosted_1)) : "")
                      + (DatePosted_2.HasValue ? ", @DatePosted_2 = " + Utils.valNull(Utils.ToDateString(DatePosted_2)) : "")
+                     + (!string.IsNullOrEmpty(MessageBody_1) ? ", @MessageBody_1 = " + Utils.valNull(MessageBody_1) : "")
+                     + (!string.IsNullOrEmpty(MessageBody_2) ? ", @MessageBody_2 = " + Utils.valNull(MessageBody_2) : "")
                      + (MessagesID_1.HasValue ? ", @MessagesID_1 = " + Utils.valNull(MessagesID_1.ToString(), true) : "")
                      + (MessagesID_2.HasValue ? ", @MessagesID_2 = " + Utils.valNull(MessagesID_2.ToString(), true) : "");
         }
