@@ -242,8 +242,8 @@ namespace ErpWeb.Services.Models
         {
             return "exec "+SysDataSP+" " 
             + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ","
-            + Utils.GetSessionValue(Sessions.SessionID, "0") + ","
-            + (!EntryID_1.HasValue ? "" : "' AND tbSkypeMessage.EntryID >= '+" + Utils.valNull(EntryID_1.ToString(), true))
+            + Utils.GetSessionValue(Sessions.SessionID, "0") + ",''"
+            + (!EntryID_1.HasValue ? "" : "+' AND tbSkypeMessage.EntryID >= '+" + Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : "+' AND tbSkypeMessage.EntryID <= '+" + Utils.valNull(EntryID_2.ToString(), true))
             + (!SkypeTopicFK_1.HasValue ? "" : "+' AND tbSkypeMessage.SkypeTopicFK >= '+" + Utils.valNull(SkypeTopicFK_1.ToString(), true))
             + (!SkypeTopicFK_2.HasValue ? "" : "+' AND tbSkypeMessage.SkypeTopicFK <= '+" + Utils.valNull(SkypeTopicFK_2.ToString(), true))
