@@ -16,7 +16,7 @@ namespace ErpWeb.Services.Models
             return $"?Operation={Operations.Search}&Id={SysDataSP}&spUserID={Utils.GetSessionValue(Sessions.UserEntryID)}&spSessionID={Utils.GetSessionValue(Sessions.SessionID)}" + 
                 (EntryID_1.HasValue ? $"&EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}" : "") +
                 (EntryID_2.HasValue ? $"&EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}" : "") +
-                (SkypeId_1 == null ? "" : $"&SkypeId_1={Utils.valNull(SkypeId_1, false)}") +
+                (SkypeId_1 == null ? "" : $"&SkypeId_1={Utils.valNull(System.Uri.EscapeDataString(SkypeId_1), false)}") +
                 (UserDataFK_1.HasValue ? $"&UserDataFK_1={Utils.valNull(UserDataFK_1.ToString(), true)}" : "") +
                 (UserDataFK_2.HasValue ? $"&UserDataFK_2={Utils.valNull(UserDataFK_2.ToString(), true)}" : "") +
                 "";
