@@ -139,12 +139,12 @@ Customer.ManufacturerFK
         public string Search()
         {
             return "EXEC " + SysDataSP + ".Software_Search " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                + (!this.EntryID_1.HasValue ? "" : ", " + MyCode.Utils.valNull(this.EntryID_1.ToString(),true))
-                + (!this.EntryID_2.HasValue ? "" : ", " + MyCode.Utils.valNull(this.EntryID_2.ToString(),true))
-                + (this.SoftwareName_1 == null ? "" : ", " + MyCode.Utils.valNull(SoftwareName_1,false))
-                + (!this.ManufacturerFK_1.HasValue ? "" : ", " + MyCode.Utils.valNull(this.ManufacturerFK_1.ToString(),true))
-                + (!this.ManufacturerFK_2.HasValue ? "" : ", " + MyCode.Utils.valNull(this.ManufacturerFK_2.ToString(),true))
-                + (this.Notes_1 == null ? "" : ", " + MyCode.Utils.valNull(Notes_1,false)
+                + ", " + MyCode.Utils.valNull(this.EntryID_1.ToString(),true)
+                + ", " + MyCode.Utils.valNull(this.EntryID_2.ToString(),true)
+                + ", " + MyCode.Utils.valNull(SoftwareName_1,false)
+                + ", " + MyCode.Utils.valNull(this.ManufacturerFK_1.ToString(),true)
+                + ", " + MyCode.Utils.valNull(this.ManufacturerFK_2.ToString(),true)
+                + ", " + MyCode.Utils.valNull(Notes_1,false
             );
         }
 
