@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SparePartCategoryAttachment.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("&amp;", "").Replace("%26", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&amp;", "&").Replace("%26", "");
         }
         #endif
 
