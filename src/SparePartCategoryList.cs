@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             +(SparepartFK_1 == null? "" : ", "+Utils.valNull(SparepartFK_1.ToString(), true))
             +(SparepartFK_2 == null? "" : ", "+Utils.valNull(SparepartFK_2.ToString(), true))
             +(SparePartCategoryFK_1 == null? "" : ", "+Utils.valNull(SparePartCategoryFK_1.ToString(), true))
-            +(SparePartCategoryFK_2 == null? "" : ", "+Utils.valNull(SparePartCategoryFK_2.ToString(), true));
+            +(SparePartCategoryFK_2 == null? "" : ", "+Utils.valNull(SparePartCategoryFK_2.ToString(), true))+")";
         }
     }
 }
