@@ -46,7 +46,6 @@ namespace ErpWeb.Services.Models
 			.Replace("=", ":")
 			.Replace("&", ",")
 			.Replace("]:", "],\"")
-			.Replace("T", "T\"")
 			.Replace(":null", ":''");
 		}
 
