@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			var sb = "EXEC " + SysDataSP;
-			sb += ", @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'";
+			sb += " @EntryID='" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "'";
 			sb += ", @SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'";
 			sb += EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true);
 			sb += EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true);
