@@ -37,8 +37,9 @@ namespace ErpWeb.Services.Models
         #endif
         public string Search()
         {
-            // Base call for the detail view, followed by one " and ..." clause per non-null bound.
-            string s = "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "";
+            // Base call for the detail view; one " and ..." clause per non-null bound goes into the filter argument.
+            string p = "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequestDetails_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "";
+            string s = "1=1";
             s += EntryID_1 == null ? "" : " and EntryID>=" + Utils.valNull(EntryID_1.ToString(), true);
             s += EntryID_2 == null ? "" : " and EntryID<=" + Utils.valNull(EntryID_2.ToString(), true);
             s += SqlChangeRequestFK_1 == null ? "" : " and SqlChangeRequestFK>=" + Utils.valNull(SqlChangeRequestFK_1.ToString(), true);
@@ -50,7 +51,7 @@ namespace ErpWeb.Services.Models
             s += SqlCount_2 == null ? "" : " and SqlCount<=" + Utils.valNull(SqlCount_2.ToString(), true);
             s += ExecutedBy_1 == null ? "" : " and ExecutedBy>=" + Utils.valNull(ExecutedBy_1.ToString(), true);
             s += ExecutedBy_2 == null ? "" : " and ExecutedBy<=" + Utils.valNull(ExecutedBy_2.ToString(), true);
-            return s;
+            return p + ", " + Utils.valNull(s);
         }
         private static string QuoteProcedureName(string name)
         {
