@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                           (MimeType_1 == null ? "" : ", 40, " + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)) +
                           (Notes_1 == null ? "" : ", 5, " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) +
                           (AttachmentType_1 == null ? "" : ", 41, " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(),true)) +
-                          (AttachmentType_2 == null ? "" : ", 42, " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(),true));
+                          (AttachmentType_2 == null ? "" : ", 42, " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(),true)) + ")";
 
             return SQL;
         }
