@@ -121,6 +121,7 @@ namespace ErpWeb.Services.Models
              + (StaffIssueAssignmentFK_2.HasValue  ? ", @StaffIssueAssignmentFK_2="  + Utils.valNull(StaffIssueAssignmentFK_2.ToString(), true) : "")
              + (ActionCount_1.HasValue             ? ", @ActionCount_1="              + Utils.valNull(ActionCount_1.ToString()         , true) : "")
              + (ActionCount_2.HasValue             ? ", @ActionCount_2="              + Utils.valNull(ActionCount_2.ToString()         , true) : "")
+             + (!string.IsNullOrEmpty(ActionTaken_1) ? ", @ActionTaken_1="            + Utils.valNull(ActionTaken_1)                          : "")
              + (DateActionCompleted_1.HasValue     ? ", @DateActionCompleted_1="      + Utils.valNull(Utils.ToDateString(DateActionCompleted_1)      ) : "")
              + (DateActionCompleted_2.HasValue     ? ", @DateActionCompleted_2="      + Utils.valNull(Utils.ToDateString(DateActionCompleted_2)      ) : "")
              + (DaysUsed_1.HasValue                ? ", @DaysUsed_1="                 + Utils.valNull(DaysUsed_1.ToString()            , true) : "")
