@@ -49,7 +49,8 @@ namespace ErpWeb.Services.Models
                           (HoursUsed_1 == null ? "" : ", 33, " + ErpWeb.Services.MyCode.Utils.valNull(HoursUsed_1.ToString(),true)) +
                           (HoursUsed_2 == null ? "" : ", 34, " + ErpWeb.Services.MyCode.Utils.valNull(HoursUsed_2.ToString(),true)) +
                           (NextActionDate_1 == null ? "" : ", 35, " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.NextActionDate_1))) +
-                          (NextActionDate_2 == null ? "" : ", 36, " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.NextActionDate_2)));
+                          (NextActionDate_2 == null ? "" : ", 36, " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.NextActionDate_2))) +
+                          ")";
 
             return SQL;
         }
