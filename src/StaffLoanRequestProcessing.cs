@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
     /// <summary>Method to query return all rows (dbo.spData and dbo.tbStaffLoanRequestProcessing). Method required to enable Paging in paged view on dbo.tbStaffLoanRequestProcessing. Set search to empty string to use default WHERE clause or supply your own custom WHERE clause (eg. "WHERE columnname = 3"). Set pagNo or pageSize to 0 for all rows. RowNo is required for batch processing - do not remove. NOTE: Uses dbo.spData</summary>
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-      return "EXEC " + SysDataSP + " @Action = 'READ', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @PagNo = " + Utils.valNull(search) + ", @Search = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+      return "EXEC " + SysDataSP + " @Action = 'READ', @EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + ", @PagNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @Search = " + Utils.valNull(search) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
     }
     /// <summary>Method to query single/specific row (dbo.spData and dbo.tbStaffLoanRequestProcessing). NOTE: Uses dbo.spData</summary>
     public static string RowFirst(int id, string search = "")
