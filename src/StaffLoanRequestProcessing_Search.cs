@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
         {
             // Numbers go through valNull with true and dates through ToDateString first, so
             // changing a field's type means changing how its entry is built here.
-            return "SP:'" + SysDataSP + "',UserID:'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',SessionID:'" + Utils.GetSessionValue(Sessions.SessionID, "0") +
+            return "SP:'" + SysDataSP + "',UserID:'" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',SessionID:'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'" +
                     (EntryID_1.HasValue ? ",EntryID_1:" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                     (EntryID_2.HasValue ? ",EntryID_2:" + Utils.valNull(EntryID_2.ToString(), true) : "") +
                     (StaffLoanRequestFK_1.HasValue ? ",StaffLoanRequestFK_1:" + Utils.valNull(StaffLoanRequestFK_1.ToString(), true) : "") +
