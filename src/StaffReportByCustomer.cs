@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 			txt += AmountInvolved == 0 ? "" : "AmountInvolved=" + AmountInvolved.ToString() + "&";
 			txt += "ActivityDate=" + ActivityDate.ToString() + "&";
 			txt += StaffActivityTypeFK < 1 ? "" : (withParents ? "StaffReportByCustomerStaffActivityTypeFK=" + this.StaffActivityTypeStaffActivityTypeFK.ToStringUrlParameters(withParents) + "&" : "StaffActivityTypeFK=" + StaffActivityTypeFK.ToString() + "&");
-			txt += String.IsNullOrEmpty(ActivityDetails) ? "" : "ActivityDetails=" + ActivityDetails + "&";
+			txt += String.IsNullOrEmpty(ActivityDetails) ? "" : "ActivityDetails=" + HttpUtility.UrlEncode(ActivityDetails) + "&";
 			txt += !CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy.ToString() + "&";
 			txt += !CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn.ToString() + "&";
 			txt += !UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy.ToString() + "&";
