@@ -133,7 +133,25 @@ namespace ErpWeb.Services.Models
        }
        public string ToStringJson(bool withParents = true)
        {
-           return "{\"" + this.ToStringUrlParameters(withParents).Trim('&').Replace("=", "\":\"").Replace("&", "\",\"") + "\"}";
+           return "{" + JsonPair("EntryID", EntryID < 1 ? "" : EntryID.ToString())
+                + (StaffReportIssuesFK < 1 ? "" : "," + JsonPair("StaffReportIssuesFK", !withParents ? StaffReportIssuesFK.ToString() : StaffReportIssuesStaffReportIssuesFK.ToStringUrlParameters(withParents)))
+                + "," + JsonPair("Filename", Filename)
+                + "," + JsonPair("FileSize", FileSize == null ? "" : FileSize.ToString())
+                + "," + JsonPair("MimeType", MimeType)
+                + "," + JsonPair("Notes", Notes)
+                + (AttachmentType == null ? "" : "," + JsonPair("AttachmentType", !withParents ? AttachmentType.ToString() : StaffReportIssuesAttachmentTypeAttachmentType.ToStringUrlParameters(withParents)))
+                + "," + JsonPair("CreatedBy", CreatedBy == null ? "" : CreatedBy.ToString())
+                + "," + JsonPair("CreatedOn", CreatedOn == null ? "" : CreatedOn.ToString())
+                + "," + JsonPair("UpdatedBy", UpdatedBy == null ? "" : UpdatedBy.ToString())
+                + "," + JsonPair("UpdatedOn", UpdatedOn == null ? "" : UpdatedOn.ToString())
+                + "," + JsonPair("IsDeleted", IsDeleted.ToString())
+                + "," + JsonPair("SysRowVersion", SysRowVersion.ToString())
+                + "," + JsonPair("SysRef", SysRef)
+                + "}";
+       }
+       private static string JsonPair(string name, string value)
+       {
+           return "\"" + name + "\":" + HttpUtility.JavaScriptStringEncode(value ?? "", true);
        }
        #if REPEAT // built in StaffReportIssuesAttachment.cs
        public string ToStringUrlParameters(bool withParents = false)
