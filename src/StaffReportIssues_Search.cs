@@ -80,6 +80,7 @@ namespace ErpWeb.Services.Models
 					(!ProjectAffectedFK_1.HasValue ? "" : ", @ProjectAffectedFK_1=" + MyCode.Utils.valNull(ProjectAffectedFK_1.ToString(), true)) +
 					(!ProjectAffectedFK_2.HasValue ? "" : ", @ProjectAffectedFK_2=" + MyCode.Utils.valNull(ProjectAffectedFK_2.ToString(), true)) +
 					(IssueSummary_1 == null ? "" : ", @IssueSummary_1=" + MyCode.Utils.valNull(IssueSummary_1, false)) +
+					(ResolutionDetails_1 == null ? "" : ", @ResolutionDetails_1=" + MyCode.Utils.valNull(ResolutionDetails_1, false)) +
 					(!IsResolved_1.HasValue ? "" : ", @IsResolved_1=" + MyCode.Utils.valNull(IsResolved_1.ToString(), true)) +
 					(!DateResolved_1.HasValue ? "" : ", @DateResolved_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_1))) +
 					(!DateResolved_2.HasValue ? "" : ", @DateResolved_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_2))) +
