@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesRegistrar_Search.2.cs
         public string Search()
         {
-            return "EXEC" + " " + SysDataSP + " " + "\"StockSharesRegistrar\", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+            return "EXEC" + " " + SysDataSP + " " + "\"StockSharesRegistrar\", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + "\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +
 						(EntryID_1 == null ? "" : ", EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 						(EntryID_2 == null ? "" : ", EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 						(StockSharesFK_1 == null ? "" : ", StockSharesFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(StockSharesFK_1.ToString(), true)) +
