@@ -1,8 +1,10 @@
 using System.ComponentModel.DataAnnotations;
+using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
 {
+    [Bind(Exclude = "SysDataSP")]
     public class StudentExitMode_Search
     {
         #region Properties
