@@ -36,6 +36,7 @@ namespace ErpWeb.Services.Models
 				+ (Score_1.HasValue ? ", @Score_1=" + Utils.valNull(Score_1.ToString(), true) : "")
 				+ (Score_2.HasValue ? ", @Score_2=" + Utils.valNull(Score_2.ToString(), true) : "")
 				+ (null != Notes_1 ? ", @Notes_1=" + Utils.valNull(Notes_1) : "")
+				+ (null != Notes_2 ? ", @Notes_2=" + Utils.valNull(Notes_2) : "")
 				+ "";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
