@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return "tbSupportAttachment"; } }
         private Support _SupportSupportFK;
         private SupportAttachmentType _SupportAttachmentTypeAttachmentType;
-        public string _SelectSQL { get { return "Select SupportAttachment.* FROM (SELECT EntryID,SupportFK,Filename,FileSize,MimeType,AttachmentType,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef from  " + _TableName + ")SupportAttachment "; } }
+        public string _SelectSQL { get { return "Select SupportAttachment.* FROM (SELECT EntryID,SupportFK,Filename,FileSize,MimeType,Notes,AttachmentType,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRef from  " + _TableName + ")SupportAttachment "; } }
         #endif
 
         #if REPEAT // built in SupportAttachment.2.cs
