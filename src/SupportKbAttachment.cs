@@ -272,16 +272,16 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1") +
-                        (EntryID_1.HasValue ? ", 'EntryID', '=', " + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                        (EntryID_1.HasValue ? ", 'EntryID', '" + (EntryID_2.HasValue ? ">=" : "=") + "', " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                         (EntryID_2.HasValue ? ", 'EntryID', '<=', " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                        (SupportKbFK_1.HasValue ? ", 'SupportKbFK', '=', " + Utils.valNull(SupportKbFK_1.ToString(), true) : "") +
+                        (SupportKbFK_1.HasValue ? ", 'SupportKbFK', '" + (SupportKbFK_2.HasValue ? ">=" : "=") + "', " + Utils.valNull(SupportKbFK_1.ToString(), true) : "") +
                         (SupportKbFK_2.HasValue ? ", 'SupportKbFK', '<=', " + Utils.valNull(SupportKbFK_2.ToString(), true) : "") +
                         (Filename_1 != null ? ", 'Filename', 'like', " + Utils.valNull(Filename_1, false) : "") +
-                        (FileSize_1.HasValue ? ", 'FileSize', '=', " + Utils.valNull(FileSize_1.ToString(), true) : "") +
+                        (FileSize_1.HasValue ? ", 'FileSize', '" + (FileSize_2.HasValue ? ">=" : "=") + "', " + Utils.valNull(FileSize_1.ToString(), true) : "") +
                         (FileSize_2.HasValue ? ", 'FileSize', '<=', " + Utils.valNull(FileSize_2.ToString(), true) : "") +
                         (MimeType_1 != null ? ", 'MimeType', 'like', " + Utils.valNull(MimeType_1, false) : "") +
                         (Notes_1 != null ? ", 'Notes', 'like', " + Utils.valNull(Notes_1, false) : "") +
-                        (AttachmentType_1.HasValue ? ", 'AttachmentType', '=', " + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
+                        (AttachmentType_1.HasValue ? ", 'AttachmentType', '" + (AttachmentType_2.HasValue ? ">=" : "=") + "', " + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
                         (AttachmentType_2.HasValue ? ", 'AttachmentType', '<=', " + Utils.valNull(AttachmentType_2.ToString(), true) : "");
         }
     }
