@@ -31,16 +31,16 @@ namespace ErpWeb.Services.Models
             qcbuilder.Append("{ ");
             qcbuilder.Append(" \"SysDataSP\":\"" + SysDataSP + "\"");
             qcbuilder.Append(",  \"UserEntryID\": " + Utils.GetSessionValue(Sessions.UserEntryID));
-            qcbuilder.Append(", \"SessionID\": \"" + Utils.GetSessionValue(Sessions.SessionID));
-            qcbuilder.Append(EntryID_1.HasValue ? ", \"EntryID_1\": \"" + Utils.valNull(EntryID_1.ToString(), true) : "");
-            qcbuilder.Append(EntryID_2.HasValue ? ", \"EntryID_2\": \"" + Utils.valNull(EntryID_2.ToString(), true) : "");
+            qcbuilder.Append(", \"SessionID\": \"" + Utils.GetSessionValue(Sessions.SessionID) + "\"");
+            qcbuilder.Append(EntryID_1.HasValue ? ", \"EntryID_1\": \"" + Utils.valNull(EntryID_1.ToString(), true) + "\"" : "");
+            qcbuilder.Append(EntryID_2.HasValue ? ", \"EntryID_2\": \"" + Utils.valNull(EntryID_2.ToString(), true) + "\"" : "");
             // ChatUserFK_1 and ChatUserFK_2 are written independently, so a single bound can be
             // sent without the other.
-            qcbuilder.Append(ChatUserFK_1.HasValue ? ", \"ChatUserFK_1\": \"" + Utils.valNull(ChatUserFK_1.ToString(), true) : "");
-            qcbuilder.Append(ChatUserFK_2.HasValue ? ", \"ChatUserFK_2\": \"" + Utils.valNull(ChatUserFK_2.ToString(), true) : "");
+            qcbuilder.Append(ChatUserFK_1.HasValue ? ", \"ChatUserFK_1\": \"" + Utils.valNull(ChatUserFK_1.ToString(), true) + "\"" : "");
+            qcbuilder.Append(ChatUserFK_2.HasValue ? ", \"ChatUserFK_2\": \"" + Utils.valNull(ChatUserFK_2.ToString(), true) + "\"" : "");
             // Only TagName_1 is written, and it is tested against null only, so an empty string is
             // still sent. Search never reads TagName_2.
-            qcbuilder.Append(TagName_1    != null ? ", \"TagName_1\": \"" + Utils.valNull(TagName_1) : "");
+            qcbuilder.Append(TagName_1    != null ? ", \"TagName_1\": \"" + Utils.valNull(TagName_1) + "\"" : "");
             qcbuilder.Append("}");
             return qcbuilder.ToString();
         }
