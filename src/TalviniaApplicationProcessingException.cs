@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"DECLARE @SP nvarchar(20) = '{TalviniaApplicationProcessingException.SysDataSP}' " +
+			return $"DECLARE @SP nvarchar(max) = '{TalviniaApplicationProcessingException.SysDataSP}' " +
 					$"DECLARE @Operation nvarchar(50) = '{Utils.GetSessionValue(Sessions.UserEntryID)}' " +
 					$"DECLARE @UserSessionID int = '{Utils.GetSessionValue(Sessions.SessionID)}' " +
 					$"DECLARE @StrSearch nvarchar(max) = {Utils.valNull(search)} " +
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"DECLARE @SP nvarchar(20) = '{TalviniaApplicationProcessingException.SysDataSP}' " +
+			return $"DECLARE @SP nvarchar(max) = '{TalviniaApplicationProcessingException.SysDataSP}' " +
 					$"DECLARE @Operation nvarchar(50) = '{Utils.GetSessionValue(Sessions.UserEntryID)}' " +
 					$"DECLARE @UserSessionID int = '{Utils.GetSessionValue(Sessions.SessionID)}' " +
 					$"DECLARE @StrSearch nvarchar(max) = {Utils.valNull(search)} " +
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowLast(int id, string search = "")
 		{
-			return $"DECLARE @SP nvarchar(20) = '{TalviniaApplicationProcessingException.SysDataSP}' " +
+			return $"DECLARE @SP nvarchar(max) = '{TalviniaApplicationProcessingException.SysDataSP}' " +
 					$"DECLARE @Operation nvarchar(50) = '{Utils.GetSessionValue(Sessions.UserEntryID)}' " +
 					$"DECLARE @UserSessionID int = '{Utils.GetSessionValue(Sessions.SessionID)}' " +
 					$"DECLARE @StrSearch nvarchar(max) = {Utils.valNull(search)} " +
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"DECLARE @SP nvarchar(20) = '{TalviniaApplicationProcessingException.SysDataSP}' " +
+			return $"DECLARE @SP nvarchar(max) = '{TalviniaApplicationProcessingException.SysDataSP}' " +
 					$"DECLARE @Operation nvarchar(50) = '{Utils.GetSessionValue(Sessions.UserEntryID)}' " +
 					$"DECLARE @UserSessionID int = '{Utils.GetSessionValue(Sessions.SessionID)}' " +
 					$"DECLARE @StrSearch nvarchar(max) = {Utils.valNull(search)} " +
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 
 		public static string RowNext(int id, string search = "")
 		{
-			return $"DECLARE @SP nvarchar(20) = '{TalviniaApplicationProcessingException.SysDataSP}' " +
+			return $"DECLARE @SP nvarchar(max) = '{TalviniaApplicationProcessingException.SysDataSP}' " +
 					$"DECLARE @Operation nvarchar(50) = '{Utils.GetSessionValue(Sessions.UserEntryID)}' " +
 					$"DECLARE @UserSessionID int = '{Utils.GetSessionValue(Sessions.SessionID)}' " +
 					$"DECLARE @StrSearch nvarchar(max) = {Utils.valNull(search)} " +
