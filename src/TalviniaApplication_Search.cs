@@ -122,18 +122,19 @@ return "exec " + SysDataSP + " @UserEntryID=" + MyCode.Utils.GetSessionValue(Ses
 	+ (this.TalviniaPurposeFK_2 == null ? "" : " and TalviniaPurposeFK <= " + MyCode.Utils.valNull(this.TalviniaPurposeFK_2.ToString(), true))
 	+ (this.PortLocationFK_1 == null ? "" : " and PortLocationFK >= " + MyCode.Utils.valNull(this.PortLocationFK_1.ToString(), true))
 	+ (this.PortLocationFK_2 == null ? "" : " and PortLocationFK <= " + MyCode.Utils.valNull(this.PortLocationFK_2.ToString(), true))
-	+ (this.ApplicationDate_1 == null ? "" : " and ApplicationDate >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ApplicationDate_1)))
-	+ (this.ApplicationDate_2 == null ? "" : " and ApplicationDate <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ApplicationDate_2)))
+	+ (this.ApplicationDate_1 == null ? "" : " and ApplicationDate >= " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ApplicationDate_1))))
+	+ (this.ApplicationDate_2 == null ? "" : " and ApplicationDate <= " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ApplicationDate_2))))
 	+ (this.ApplicableYear_1 == null ? "" : " and ApplicableYear >= " + MyCode.Utils.valNull(this.ApplicableYear_1.ToString(), true))
 	+ (this.ApplicableYear_2 == null ? "" : " and ApplicableYear <= " + MyCode.Utils.valNull(this.ApplicableYear_2.ToString(), true))
-	+ (this.ApprovalDate_1 == null ? "" : " and ApprovalDate >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ApprovalDate_1)))
-	+ (this.ApprovalDate_2 == null ? "" : " and ApprovalDate <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ApprovalDate_2)))
-	+ (this.ClearanceDate_1 == null ? "" : " and ClearanceDate >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ClearanceDate_1)))
-	+ (this.ClearanceDate_2 == null ? "" : " and ClearanceDate <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ClearanceDate_2)))
-	+ (this.Verificationdate_1 == null ? "" : " and Verificationdate >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.Verificationdate_1)))
-	+ (this.Verificationdate_2 == null ? "" : " and Verificationdate <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.Verificationdate_2)))
+	+ (this.ApprovalDate_1 == null ? "" : " and ApprovalDate >= " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ApprovalDate_1))))
+	+ (this.ApprovalDate_2 == null ? "" : " and ApprovalDate <= " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ApprovalDate_2))))
+	+ (this.ClearanceDate_1 == null ? "" : " and ClearanceDate >= " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ClearanceDate_1))))
+	+ (this.ClearanceDate_2 == null ? "" : " and ClearanceDate <= " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.ClearanceDate_2))))
+	+ (this.Verificationdate_1 == null ? "" : " and Verificationdate >= " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.Verificationdate_1))))
+	+ (this.Verificationdate_2 == null ? "" : " and Verificationdate <= " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.Verificationdate_2))))
 	+ (this.BillDetailsFK_1 == null ? "" : " and BillDetailsFK >= " + MyCode.Utils.valNull(this.BillDetailsFK_1.ToString(), true))
 	+ (this.BillDetailsFK_2 == null ? "" : " and BillDetailsFK <= " + MyCode.Utils.valNull(this.BillDetailsFK_2.ToString(), true))
+	+ "'"
 	
 ;
 
