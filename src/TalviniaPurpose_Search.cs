@@ -45,6 +45,7 @@ namespace ErpWeb.Services.Models {
             + (EntryID_1 == null ? "" : ", @EntryID = " + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : ", @EntryID2 = " + Utils.valNull(EntryID_2.ToString(), true))
             + (TalviniaPurposeName_1 == null ? "" : ", @TalviniaPurposeName = " + Utils.valNull(TalviniaPurposeName_1))
+            + (TalviniaPurposeName_2 == null ? "" : ", @TalviniaPurposeName2 = " + Utils.valNull(TalviniaPurposeName_2))
             + "";
         }
     }
