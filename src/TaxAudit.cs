@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id , string search = "")
         {
-            return _ModelSearchInitialize + SysDataSP + _UserEntryID + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID , _URLParam1) + _SessionID + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID , _URLParam1) + _Search + ErpWeb.Services.MyCode.Utils.valNull(search) + _RowId + id.ToString(CultureInfo.InvariantCulture);
+            return _ModelSearchInitialize + SysDataSP + _UserEntryID + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID , _URLParam1) + _SessionID + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID , _URLParam1) + _Search + ErpWeb.Services.MyCode.Utils.valNull(search) + _RowFirst + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id , string search = "")
