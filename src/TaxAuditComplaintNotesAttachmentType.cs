@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 					 (
 						sqlFilter == "" ? "" : (sqlFilter + ";")
 					 )
-						+ "$$CONTROLLER.ModelName.EntryID=" + this.EntryID + " Order By UpdatedOn Desc");
+						+ "SELECT * FROM tbTaxAuditComplaintNotesAttachment WHERE AttachmentType=" + this.EntryID + " Order By UpdatedOn Desc");
 		}
 		
 
