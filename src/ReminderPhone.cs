@@ -2,6 +2,7 @@ using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
@@ -46,7 +47,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         #if REPEAT // built in ReminderPhone.2.cs
-        [InverseProperty(nameof(ChatUser.ReminderPhoneChatUserFKs)), ForeignKey(nameof(ChatUserFK))] public virtual ChatUser ChatUserChatUserFK { get { return ChatUserFK < 1 ? null : (_ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK.ToString())[0])); } }
+        [InverseProperty(nameof(ChatUser.ReminderPhoneChatUserFKs)), ForeignKey(nameof(ChatUserFK))] public virtual ChatUser ChatUserChatUserFK { get { return ChatUserFK < 1 ? null : (_ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK.ToString()).FirstOrDefault())); } }
         #endif
 
         // One to many
