@@ -276,17 +276,17 @@ namespace ErpWeb.Services.Models
             $" {SysDataSP}" +
             $" @SessionUserID='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
             $",@SessionID='{Utils.GetSessionValue(Sessions.SessionID)}'" +
-            $"{(EntryID_1.HasValue ? $"and EntryID = {Utils.valNull(EntryID_1.ToString(), true)}": "")}" +
-            $"{(EntryID_2.HasValue ? $"and EntryID <= {Utils.valNull(EntryID_2.ToString(), true)}" : "")}" +
-            $"{(SchoolFK_1.HasValue ? $"and SchoolFK = {Utils.valNull(SchoolFK_1.ToString(), true)}": "")}" +
-            $"{(SchoolFK_2.HasValue ? $"and SchoolFK <= {Utils.valNull(SchoolFK_2.ToString(), true)}" : "")}" +
-            $"{(Filename_1 != null ? $"and Filename like ('%{Utils.valNull(Filename_1)}" : "")}" +
-            $"{(FileSize_1.HasValue ? $"and FileSize = {Utils.valNull(FileSize_1.ToString(), true)}": "")}" +
-            $"{(FileSize_2.HasValue ? $"and FileSize <= {Utils.valNull(FileSize_2.ToString(), true)}" : "")}" +
-            $"{(MimeType_1 != null ? $"and MimeType like ('%{Utils.valNull(MimeType_1)}" : "")}" +
-            $"{(Notes_1 != null ? $"and Notes like ('%{Utils.valNull(Notes_1)}" : "")}" +
-            $"{(AttachmentType_1.HasValue ? $"and AttachmentType = {Utils.valNull(AttachmentType_1.ToString(), true)}": "")}" +
-            $"{(AttachmentType_2.HasValue ? $"and AttachmentType <= {Utils.valNull(AttachmentType_2.ToString(), true)}" : "")}";
+            $"{(EntryID_1.HasValue ? $",@EntryID_1={Utils.valNull(EntryID_1.ToString(), true)}": "")}" +
+            $"{(EntryID_2.HasValue ? $",@EntryID_2={Utils.valNull(EntryID_2.ToString(), true)}" : "")}" +
+            $"{(SchoolFK_1.HasValue ? $",@SchoolFK_1={Utils.valNull(SchoolFK_1.ToString(), true)}": "")}" +
+            $"{(SchoolFK_2.HasValue ? $",@SchoolFK_2={Utils.valNull(SchoolFK_2.ToString(), true)}" : "")}" +
+            $"{(Filename_1 != null ? $",@Filename_1={Utils.valNull(Filename_1)}" : "")}" +
+            $"{(FileSize_1.HasValue ? $",@FileSize_1={Utils.valNull(FileSize_1.ToString(), true)}": "")}" +
+            $"{(FileSize_2.HasValue ? $",@FileSize_2={Utils.valNull(FileSize_2.ToString(), true)}" : "")}" +
+            $"{(MimeType_1 != null ? $",@MimeType_1={Utils.valNull(MimeType_1)}" : "")}" +
+            $"{(Notes_1 != null ? $",@Notes_1={Utils.valNull(Notes_1)}" : "")}" +
+            $"{(AttachmentType_1.HasValue ? $",@AttachmentType_1={Utils.valNull(AttachmentType_1.ToString(), true)}": "")}" +
+            $"{(AttachmentType_2.HasValue ? $",@AttachmentType_2={Utils.valNull(AttachmentType_2.ToString(), true)}" : "")}";
         }
     }
 }
