@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $@"-- Query {SysDataSP} select * into ##Out{Utils.GetSessionValue(Sessions.UserEntryID, "1")}_{Utils.GetSessionValue(Sessions.SessionID, "1")} from (select *, row_number() over (order by EntryID) as _RowNo from (select SchoolCourse.* from dbo.tbSchoolCourse as SchoolCourse where 1 = 1 and isnull(SchoolCourse.IsDeleted, 0) = 0 and upper(concat(SchoolCourse.CourseName)) like '%' + {Utils.valNull(search?.Replace("'", "''"))} + '%') z) SchoolCourse where _RowNo > ({pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} - 1) * {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $@"-- Query {SysDataSP} select * into ##Out{Utils.GetSessionValue(Sessions.UserEntryID, "1")}_{Utils.GetSessionValue(Sessions.SessionID, "1")} from (select *, row_number() over (order by EntryID) as _RowNo from (select SchoolCourse.* from dbo.tbSchoolCourse as SchoolCourse where 1 = 1 and isnull(SchoolCourse.IsDeleted, 0) = 0 and upper(concat(SchoolCourse.CourseName)) like '%' + {Utils.valNull(search?.Replace("'", "''"))} + '%') z) SchoolCourse where _RowNo > ({pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} - 1) * {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)} and _RowNo <= {pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)} * {pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
