@@ -102,35 +102,35 @@ namespace ErpWeb.Services.Models
             string data = @"{
 	""SP"": """ + SysDataSP + @""",
 	""SessionUserEntryID"": """ + Utils.GetSessionValue<string>(Sessions.UserEntryID, "") + @""",
-	""SessionID"": """ + Utils.GetSessionValue<string>(Sessions.SessionID, "") + 
+	""SessionID"": """ + Utils.GetSessionValue<string>(Sessions.SessionID, "") + @"""" +
 				(EntryID_1.HasValue ? @",
-	""EntryID_1"": """ + Utils.valNull(EntryID_1.ToString(),true) : "") +
+	""EntryID_1"": """ + Utils.valNull(EntryID_1.ToString(),true) + @"""" : "") +
 				(EntryID_2.HasValue ? @",
-	""EntryID_2"": """ + Utils.valNull(EntryID_2.ToString(),true) : "") +
+	""EntryID_2"": """ + Utils.valNull(EntryID_2.ToString(),true) + @"""" : "") +
 				(SchoolCourseFK_1.HasValue ? @",
-	""SchoolCourseFK_1"": """ + Utils.valNull(SchoolCourseFK_1.ToString(),true) : "") +
+	""SchoolCourseFK_1"": """ + Utils.valNull(SchoolCourseFK_1.ToString(),true) + @"""" : "") +
 				(SchoolCourseFK_2.HasValue ? @",
-	""SchoolCourseFK_2"": """ + Utils.valNull(SchoolCourseFK_2.ToString(),true) : "") +
+	""SchoolCourseFK_2"": """ + Utils.valNull(SchoolCourseFK_2.ToString(),true) + @"""" : "") +
 				(BillItemFK_1.HasValue ? @",
-	""BillItemFK_1"": """ + Utils.valNull(BillItemFK_1.ToString(),true) : "") +
+	""BillItemFK_1"": """ + Utils.valNull(BillItemFK_1.ToString(),true) + @"""" : "") +
 				(BillItemFK_2.HasValue ? @",
-	""BillItemFK_2"": """ + Utils.valNull(BillItemFK_2.ToString(),true) : "") +
+	""BillItemFK_2"": """ + Utils.valNull(BillItemFK_2.ToString(),true) + @"""" : "") +
 				(Amount_1.HasValue ? @",
-	""Amount_1"": """ + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "") +
+	""Amount_1"": """ + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) + @"""" : "") +
 				(Amount_2.HasValue ? @",
-	""Amount_2"": """ + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) : "") +
+	""Amount_2"": """ + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true) + @"""" : "") +
 				(DateStarted_1.HasValue ? @",
-	""DateStarted_1"": """ + Utils.valNull(Utils.ToDateString(DateStarted_1)) : "") +
+	""DateStarted_1"": """ + Utils.valNull(Utils.ToDateString(DateStarted_1)) + @"""" : "") +
 				(DateStarted_2.HasValue ? @",
-	""DateStarted_2"": """ + Utils.valNull(Utils.ToDateString(DateStarted_2)) : "") +
+	""DateStarted_2"": """ + Utils.valNull(Utils.ToDateString(DateStarted_2)) + @"""" : "") +
 				(DateStopped_1.HasValue ? @",
-	""DateStopped_1"": """ + Utils.valNull(Utils.ToDateString(DateStopped_1)) : "") +
+	""DateStopped_1"": """ + Utils.valNull(Utils.ToDateString(DateStopped_1)) + @"""" : "") +
 				(DateStopped_2.HasValue ? @",
-	""DateStopped_2"": """ + Utils.valNull(Utils.ToDateString(DateStopped_2)) : "") +
+	""DateStopped_2"": """ + Utils.valNull(Utils.ToDateString(DateStopped_2)) + @"""" : "") +
 				(OncePerYear_1.HasValue ? @",
-	""OncePerYear_1"": """ + Utils.valNull(OncePerYear_1.ToString(),true) : "") +
+	""OncePerYear_1"": """ + Utils.valNull(OncePerYear_1.ToString(),true) + @"""" : "") +
 				(OncePerAcademicPeriod_1.HasValue ? @",
-	""OncePerAcademicPeriod_1"": """ + Utils.valNull(OncePerAcademicPeriod_1.ToString(),true) : "") + "}";
+	""OncePerAcademicPeriod_1"": """ + Utils.valNull(OncePerAcademicPeriod_1.ToString(),true) + @"""" : "") + "}";
             return data;
         }
     }
