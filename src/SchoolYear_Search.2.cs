@@ -152,27 +152,27 @@ namespace ErpWeb.Services.Models
             var code = 
 			   "Select * from " + SysDataSP + " " +
                "Where EntryUserFK =" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +   " And SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +  
-                (EntryID_1 == null ? "" : " And EntryID = " + Utils.valNull(EntryID_1.ToString(), true)) +  
-                (EntryID_2 == null ? "" : " And EntryID = " + Utils.valNull(EntryID_2.ToString(), true)) + 
-                (SchoolFK_1 == null ? "" : " And SchoolFK = " + Utils.valNull(SchoolFK_1.ToString(), true)) + 
-                (SchoolFK_2 == null ? "" : " And SchoolFK = " + Utils.valNull(SchoolFK_2.ToString(), true)) + 
+                (EntryID_1 == null ? "" : " And EntryID >= " + Utils.valNull(EntryID_1.ToString(), true)) +  
+                (EntryID_2 == null ? "" : " And EntryID <= " + Utils.valNull(EntryID_2.ToString(), true)) + 
+                (SchoolFK_1 == null ? "" : " And SchoolFK >= " + Utils.valNull(SchoolFK_1.ToString(), true)) + 
+                (SchoolFK_2 == null ? "" : " And SchoolFK <= " + Utils.valNull(SchoolFK_2.ToString(), true)) + 
                 (SchoolYearName_1 == null ? "" : " And SchoolYearName = " + Utils.valNull(SchoolYearName_1, false)) + 
-                (ParentFK_1 == null ? "" : " And ParentFK = " + Utils.valNull(ParentFK_1.ToString(), true)) + 
-                (ParentFK_2 == null ? "" : " And ParentFK = " + Utils.valNull(ParentFK_2.ToString(), true)) + 
-                (ExpectedEntryAge_1 == null ? "" : " And ExpectedEntryAge = " + Utils.valNull(ExpectedEntryAge_1.ToString(), true)) + 
-                (ExpectedEntryAge_2 == null ? "" : " And ExpectedEntryAge = " + Utils.valNull(ExpectedEntryAge_2.ToString(), true)) + 
-                (ExpectedDurationMonths_1 == null ? "" : " And ExpectedDurationMonths = " + Utils.valNull(ExpectedDurationMonths_1.ToString(), true)) + 
-                (ExpectedDurationMonths_2 == null ? "" : " And ExpectedDurationMonths = " + Utils.valNull(ExpectedDurationMonths_2.ToString(), true)) + 
-                (StudentCapacity_1 == null ? "" : " And StudentCapacity = " + Utils.valNull(StudentCapacity_1.ToString(), true)) + 
-                (StudentCapacity_2 == null ? "" : " And StudentCapacity = " + Utils.valNull(StudentCapacity_2.ToString(), true)) + 
-                (SemesterRegistrationFee_1 == null ? "" : " And SemesterRegistrationFee = " + Utils.valNull(SemesterRegistrationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
-                (SemesterRegistrationFee_2 == null ? "" : " And SemesterRegistrationFee = " + Utils.valNull(SemesterRegistrationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
-                (AnnualRegistrationFee_1 == null ? "" : " And AnnualRegistrationFee = " + Utils.valNull(AnnualRegistrationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
-                (AnnualRegistrationFee_2 == null ? "" : " And AnnualRegistrationFee = " + Utils.valNull(AnnualRegistrationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
-                (GraduationFee_1 == null ? "" : " And GraduationFee = " + Utils.valNull(GraduationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
-                (GraduationFee_2 == null ? "" : " And GraduationFee = " + Utils.valNull(GraduationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
-                (ApplicationFee_1 == null ? "" : " And ApplicationFee = " + Utils.valNull(ApplicationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
-                (ApplicationFee_2 == null ? "" : " And ApplicationFee = " + Utils.valNull(ApplicationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))             
+                (ParentFK_1 == null ? "" : " And ParentFK >= " + Utils.valNull(ParentFK_1.ToString(), true)) + 
+                (ParentFK_2 == null ? "" : " And ParentFK <= " + Utils.valNull(ParentFK_2.ToString(), true)) + 
+                (ExpectedEntryAge_1 == null ? "" : " And ExpectedEntryAge >= " + Utils.valNull(ExpectedEntryAge_1.ToString(), true)) + 
+                (ExpectedEntryAge_2 == null ? "" : " And ExpectedEntryAge <= " + Utils.valNull(ExpectedEntryAge_2.ToString(), true)) + 
+                (ExpectedDurationMonths_1 == null ? "" : " And ExpectedDurationMonths >= " + Utils.valNull(ExpectedDurationMonths_1.ToString(), true)) + 
+                (ExpectedDurationMonths_2 == null ? "" : " And ExpectedDurationMonths <= " + Utils.valNull(ExpectedDurationMonths_2.ToString(), true)) + 
+                (StudentCapacity_1 == null ? "" : " And StudentCapacity >= " + Utils.valNull(StudentCapacity_1.ToString(), true)) + 
+                (StudentCapacity_2 == null ? "" : " And StudentCapacity <= " + Utils.valNull(StudentCapacity_2.ToString(), true)) + 
+                (SemesterRegistrationFee_1 == null ? "" : " And SemesterRegistrationFee >= " + Utils.valNull(SemesterRegistrationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (SemesterRegistrationFee_2 == null ? "" : " And SemesterRegistrationFee <= " + Utils.valNull(SemesterRegistrationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (AnnualRegistrationFee_1 == null ? "" : " And AnnualRegistrationFee >= " + Utils.valNull(AnnualRegistrationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (AnnualRegistrationFee_2 == null ? "" : " And AnnualRegistrationFee <= " + Utils.valNull(AnnualRegistrationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (GraduationFee_1 == null ? "" : " And GraduationFee >= " + Utils.valNull(GraduationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (GraduationFee_2 == null ? "" : " And GraduationFee <= " + Utils.valNull(GraduationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (ApplicationFee_1 == null ? "" : " And ApplicationFee >= " + Utils.valNull(ApplicationFee_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + 
+                (ApplicationFee_2 == null ? "" : " And ApplicationFee <= " + Utils.valNull(ApplicationFee_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))             
         ;
              return code;
        }
