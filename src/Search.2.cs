@@ -27,14 +27,14 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "exec " + SysDataSP + " @GetData=0, @UserID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-+ (EntryID_1 == null ? "" : " and [PlotEncumberanceDetails].[EntryID]>=" + Utils.valNull(EntryID_1.ToString(), true))
-+ (EntryID_2 == null ? "" : " and [PlotEncumberanceDetails].[EntryID]<=" + Utils.valNull(EntryID_2.ToString(), true))
-+ (PlotEncumberanceFK_1 == null ? "" : " and [PlotEncumberanceDetails].[PlotEncumberanceFK]>=" + Utils.valNull(PlotEncumberanceFK_1.ToString(), true))
-+ (PlotEncumberanceFK_2 == null ? "" : " and [PlotEncumberanceDetails].[PlotEncumberanceFK]<=" + Utils.valNull(PlotEncumberanceFK_2.ToString(), true))
-+ (ChargedByFK_1 == null ? "" : " and [PlotEncumberanceDetails].[ChargedByFK]>=" + Utils.valNull(ChargedByFK_1.ToString(), true))
-+ (ChargedByFK_2 == null ? "" : " and [PlotEncumberanceDetails].[ChargedByFK]<=" + Utils.valNull(ChargedByFK_2.ToString(), true))
-+ (OwnershipInterestPercent_1 == null ? "" : " and [PlotEncumberanceDetails].[OwnershipInterestPercent]>=" + Utils.valNull(OwnershipInterestPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
-+ (OwnershipInterestPercent_2 == null ? "" : " and [PlotEncumberanceDetails].[OwnershipInterestPercent]<=" + Utils.valNull(OwnershipInterestPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
++ (EntryID_1 == null ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
++ (EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
++ (PlotEncumberanceFK_1 == null ? "" : ", @PlotEncumberanceFK_1=" + Utils.valNull(PlotEncumberanceFK_1.ToString(), true))
++ (PlotEncumberanceFK_2 == null ? "" : ", @PlotEncumberanceFK_2=" + Utils.valNull(PlotEncumberanceFK_2.ToString(), true))
++ (ChargedByFK_1 == null ? "" : ", @ChargedByFK_1=" + Utils.valNull(ChargedByFK_1.ToString(), true))
++ (ChargedByFK_2 == null ? "" : ", @ChargedByFK_2=" + Utils.valNull(ChargedByFK_2.ToString(), true))
++ (OwnershipInterestPercent_1 == null ? "" : ", @OwnershipInterestPercent_1=" + Utils.valNull(OwnershipInterestPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
++ (OwnershipInterestPercent_2 == null ? "" : ", @OwnershipInterestPercent_2=" + Utils.valNull(OwnershipInterestPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 		}
 
 	}
