@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return this.ToStringUrlParameters(withParents).Replace("\r\n", "\\r\\n").Replace("&", "%26").Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\'", "\\\'");
+            return this.ToStringUrlParameters(withParents).Replace("\\", "\\\\").Replace("\r\n", "\\r\\n").Replace("&", "%26").Replace("\"", "\\\"").Replace("\'", "\\\'");
         }
 
         public string ToStringUrlParameters(bool withParents = false)
