@@ -46,9 +46,9 @@ namespace ErpWeb.Services.Models
             return " exec " + SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull("1=1" +
-                (EntryID_1.HasValue ? " and EntryID=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                (EntryID_1.HasValue ? " and EntryID>=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? " and EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                (TypeOfConfidentialReportName_1 != null ? " and TypeOfConfidentialReportName" + Utils.valNull(TypeOfConfidentialReportName_1, false) : ""));
+                (TypeOfConfidentialReportName_1 != null ? " and TypeOfConfidentialReportName=" + Utils.valNull(TypeOfConfidentialReportName_1, false) : ""));
         }
         #endif
     }
