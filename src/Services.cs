@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private string _AddressType_2;
 
-        private string _SysDataSP = @"EXEC spAddressTypes ";
+        private string _SysDataSP = @"spAddressTypes ";
 
         public AddressTypes_Search() { }
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
