@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 		public virtual async Task<ICollection<StaffLoanRequest>> StaffLoanRequestLoanPurposeFKs(string sqlFilter = "")
 		{
 			string search = sqlFilter;
-			return await Task.FromResult<ICollection<StaffLoanRequest>>(DTO.StaffLoanRequest_X(StaffLoanRequest.ALL(search)));
+			return await Task.FromResult<ICollection<StaffLoanRequest>>(DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE LoanPurposeFK=" + EntryID + (search.Length == 0 ? "" : " AND " + search)));
 		}
 
 	}
