@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models {
 			return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("&","");
 		}
 		public virtual async Task<ICollection<SparepartTrans>> SparepartTransSparepartPriceFKs(string sqlFilter="") {
-			return DTO.SparepartTrans_X("SELECT * FROM tbSparepartTrans WHERE SparepartPriceFK="+this.EntryID.ToString()+" AND "+sqlFilter);
+			return DTO.SparepartTrans_X("SELECT * FROM tbSparepartTrans WHERE SparepartPriceFK="+this.EntryID.ToString()+(string.IsNullOrWhiteSpace(sqlFilter) ? "" : " AND "+sqlFilter));
 		}
 		#region Foreign_Keys
 		[InverseProperty("SparepartPriceSparepartFKs")]
