@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
 using System.Globalization;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace ErpWeb.Services.Models
@@ -250,7 +251,7 @@ namespace ErpWeb.Services.Models
                 // Returns null without a query when the key is 0 or below. Otherwise it loads the
                 // first row marked as not deleted and caches it in the field, so later reads do
                 // not query again.
-                return SqlChangeDeleteFK >= 1 ? _SqlChangeDeleteSqlChangeDeleteFK ?? (_SqlChangeDeleteSqlChangeDeleteFK = DTO.SqlChangeDelete_X("SELECT * FROM tbSqlChangeDelete WHERE Isdeleted = 0 AND EntryID=" + SqlChangeDeleteFK.ToString())[0]) : null;
+                return SqlChangeDeleteFK >= 1 ? _SqlChangeDeleteSqlChangeDeleteFK ?? (_SqlChangeDeleteSqlChangeDeleteFK = DTO.SqlChangeDelete_X("SELECT * FROM tbSqlChangeDelete WHERE Isdeleted = 0 AND EntryID=" + SqlChangeDeleteFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -281,7 +282,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 // Only null skips the query here, so a ParentFK of 0 still triggers a lookup.
-                return ParentFK != null ? _SqlChangeDeleteDetailsParentFK ?? (_SqlChangeDeleteDetailsParentFK = DTO.SqlChangeDeleteDetails_X("SELECT * FROM tbSqlChangeDeleteDetails WHERE Isdeleted = 0 AND EntryID=" + ParentFK.ToString())[0]) : null;
+                return ParentFK != null ? _SqlChangeDeleteDetailsParentFK ?? (_SqlChangeDeleteDetailsParentFK = DTO.SqlChangeDeleteDetails_X("SELECT * FROM tbSqlChangeDeleteDetails WHERE Isdeleted = 0 AND EntryID=" + ParentFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
