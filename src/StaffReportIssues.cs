@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
                 + (("\"SessionID\":\"")
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ("\",")) 
                 + (("\"Search\":\"")
-                + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\",")) 
+                + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("\\", "\\\\").Replace("\"", "\\\"")) + ("\",")) 
                 + (("\"PageNo\":")
                 + pageNo.ToString(CultureInfo.InvariantCulture) + (",")) 
                 + (("\"PageSize\":")
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
                 + (("\"SessionID\":\"")
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ("\",")) 
                 + (("\"Search\":\"")
-                + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\",")) 
+                + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("\\", "\\\\").Replace("\"", "\\\"")) + ("\",")) 
                 + (("\"ID\":")
                 + id.ToString(CultureInfo.InvariantCulture));
         }
@@ -302,7 +302,7 @@ namespace ErpWeb.Services.Models
                 + (("\"SessionID\":\"")
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ("\",")) 
                 + (("\"Search\":\"")
-                + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\",")) 
+                + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("\\", "\\\\").Replace("\"", "\\\"")) + ("\",")) 
                 + (("\"ID\":")
                 + id.ToString(CultureInfo.InvariantCulture));
         }
@@ -316,7 +316,7 @@ namespace ErpWeb.Services.Models
                 + (("\"SessionID\":\"")
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ("\",")) 
                 + (("\"Search\":\"")
-                + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\",")) 
+                + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("\\", "\\\\").Replace("\"", "\\\"")) + ("\",")) 
                 + (("\"ID\":")
                 + id.ToString(CultureInfo.InvariantCulture));
         }
@@ -330,7 +330,7 @@ namespace ErpWeb.Services.Models
                 + (("\"SessionID\":\"")
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ("\",")) 
                 + (("\"Search\":\"")
-                + ErpWeb.Services.MyCode.Utils.valNull(search) + ("\",")) 
+                + ErpWeb.Services.MyCode.Utils.valNull(search?.Replace("\\", "\\\\").Replace("\"", "\\\"")) + ("\",")) 
                 + (("\"ID\":")
                 + id.ToString(CultureInfo.InvariantCulture));
         }
