@@ -108,12 +108,12 @@ namespace ErpWeb.Services.Models {
 		/// Convert to JSONparse URL
 		/// </summary>
 		public string ToStringJson(bool withParents = true) {
-			return this.ToStringUrlParameters(withParents)
-				.Replace("tbTaxAgentCriteria=", "&EntryID=")
+			return "{\"" + this.ToStringUrlParameters(withParents)
+				.Replace("tbTaxAgentCriteria=", "EntryID=")
 				.Replace("EntryID=0", "EntryID=")
 				.Replace("=", "\":\"")
 				.Replace("&", "\",\"")
-				.Replace("?", "{\"");
+				+ "\"}";
 		}
 
 		/// <summary>
