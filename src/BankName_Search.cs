@@ -100,20 +100,20 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) +
-               (EntryID_1 == null ? "" : ",EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
-               (EntryID_2 == null ? "" : ",EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
-              (BankFK_1 == null ? "" : ",BankFK_1=" + Utils.valNull(BankFK_1.ToString(), true)) +
-              (BankFK_2 == null ? "" : ",BankFK_2=" + Utils.valNull(BankFK_2.ToString(), true)) +
-              (BranchName_1 == null ? "" : ",BranchName_1=" + Utils.valNull(BranchName_1, false)) +
-              (TerminalId_1 == null ? "" : ",TerminalId_1=" + Utils.valNull(TerminalId_1, false)) +
-              (SwiftCode_1 == null ? "" : ",SwiftCode_1=" + Utils.valNull(SwiftCode_1, false)) +
-              (SortCode_1 == null ? "" : ",SortCode_1=" + Utils.valNull(SortCode_1, false)) +
-              (BranchCode_1 == null ? "" : ",BranchCode_1=" + Utils.valNull(BranchCode_1, false)) +
-              (BIC_1 == null ? "" : ",BIC_1=" + Utils.valNull(BIC_1, false)) +
-              (AddressLocationFK_1 == null ? "" : ",AddressLocationFK_1=" + Utils.valNull(AddressLocationFK_1.ToString(), true)) +
-              (AddressLocationFK_2 == null ? "" : ",AddressLocationFK_2=" + Utils.valNull(AddressLocationFK_2.ToString(), true)) +
-              (CustomerFK_1 == null ? "" : ",CustomerFK_1=" + Utils.valNull(CustomerFK_1.ToString(), true)) +
-              (CustomerFK_2 == null ? "" : ",CustomerFK_2=" + Utils.valNull(CustomerFK_2.ToString(), true));
+               (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
+               (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
+              (BankFK_1 == null ? "" : ",@BankFK_1=" + Utils.valNull(BankFK_1.ToString(), true)) +
+              (BankFK_2 == null ? "" : ",@BankFK_2=" + Utils.valNull(BankFK_2.ToString(), true)) +
+              (BranchName_1 == null ? "" : ",@BranchName_1=" + Utils.valNull(BranchName_1, false)) +
+              (TerminalId_1 == null ? "" : ",@TerminalId_1=" + Utils.valNull(TerminalId_1, false)) +
+              (SwiftCode_1 == null ? "" : ",@SwiftCode_1=" + Utils.valNull(SwiftCode_1, false)) +
+              (SortCode_1 == null ? "" : ",@SortCode_1=" + Utils.valNull(SortCode_1, false)) +
+              (BranchCode_1 == null ? "" : ",@BranchCode_1=" + Utils.valNull(BranchCode_1, false)) +
+              (BIC_1 == null ? "" : ",@BIC_1=" + Utils.valNull(BIC_1, false)) +
+              (AddressLocationFK_1 == null ? "" : ",@AddressLocationFK_1=" + Utils.valNull(AddressLocationFK_1.ToString(), true)) +
+              (AddressLocationFK_2 == null ? "" : ",@AddressLocationFK_2=" + Utils.valNull(AddressLocationFK_2.ToString(), true)) +
+              (CustomerFK_1 == null ? "" : ",@CustomerFK_1=" + Utils.valNull(CustomerFK_1.ToString(), true)) +
+              (CustomerFK_2 == null ? "" : ",@CustomerFK_2=" + Utils.valNull(CustomerFK_2.ToString(), true));
         }
         #endif
 
@@ -122,19 +122,19 @@ namespace ErpWeb.Services.Models
         private const string EXEC_ = "EXEC ";
         private const string GET_FIRST_ROW_ONLY = " ";
         private const string SESSIONID = ",";
-        private const string ADDRESSLOCATIONFK_1 = ",AddressLocationFK_1=";
-        private const string ADDRESSLOCATIONFK_2 = ",AddressLocationFK_2=";
-        private const string BANKFK_1 = ",BankFK_1=";
-        private const string BANKFK_2 = ",BankFK_2=";
-        private const string CUSTOMERFK_1 = ",CustomerFK_1=";
-        private const string CUSTOMERFK_2 = ",CustomerFK_2=";
-        private const string ENTRYID_1 = ",EntryID_1=";
-        private const string ENTRYID_2 = ",EntryID_2=";
-        private const string TERMINALID_1 = ",TerminalId_1=";
-        private const string BRANCHCODE_1 = ",BranchCode_1=";
-        private const string BRANCHNAME_1 = ",BranchName_1=";
-        private const string SORTCODE_1 = ",SortCode_1=";
-        private const string SWIFTCODE_1 = ",SwiftCode_1=";
-        private const string BIC_1_Q = ",BIC_1=";
+        private const string ADDRESSLOCATIONFK_1 = ",@AddressLocationFK_1=";
+        private const string ADDRESSLOCATIONFK_2 = ",@AddressLocationFK_2=";
+        private const string BANKFK_1 = ",@BankFK_1=";
+        private const string BANKFK_2 = ",@BankFK_2=";
+        private const string CUSTOMERFK_1 = ",@CustomerFK_1=";
+        private const string CUSTOMERFK_2 = ",@CustomerFK_2=";
+        private const string ENTRYID_1 = ",@EntryID_1=";
+        private const string ENTRYID_2 = ",@EntryID_2=";
+        private const string TERMINALID_1 = ",@TerminalId_1=";
+        private const string BRANCHCODE_1 = ",@BranchCode_1=";
+        private const string BRANCHNAME_1 = ",@BranchName_1=";
+        private const string SORTCODE_1 = ",@SortCode_1=";
+        private const string SWIFTCODE_1 = ",@SwiftCode_1=";
+        private const string BIC_1_Q = ",@BIC_1=";
     }
 }

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                     if (permissions == null || permissions.Count == 0)
                     {
 
-                        List<UserData> users = await DTO.UserData(@"exec spUserAccess@ UserFK=" + GetSessionValue(Sessions.UserEntryID, "0") + ",SessionFK=" + GetSessionValue(Sessions.SessionID, "0") + ",TargetUserFK=" + O.CreatedBy.Value.ToString() + ",OnlySupervisors=1,OnlyNonAdmins=1");
+                        List<UserData> users = await DTO.UserData(@"exec spUserAccess @UserFK=" + GetSessionValue(Sessions.UserEntryID, "0") + ",@SessionFK=" + GetSessionValue(Sessions.SessionID, "0") + ",@TargetUserFK=" + O.CreatedBy.Value.ToString() + ",@OnlySupervisors=1,@OnlyNonAdmins=1");
                         if ((users != null) && (users.Count > 0) && (users[0].IsActive) && (!users[0].IsDeleted))
                         {
                             DataTable ret_ = await Utils.GetDTAsync(@"select EntryID from vwUser where EntryID in (select EntityFK from EntityManageData where UserEntityFK=" + O_.UpdatedBy.Value.ToString() + " and EntityPropertyFK=" + O.CreatedBy.Value.ToString() + " and IsSearchAllowed_=1)");

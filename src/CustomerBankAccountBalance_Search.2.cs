@@ -116,22 +116,22 @@ namespace ErpWeb.Services.Models
             // and ppMonth. Dates go through ToDateString and are passed to valNull without the
             // second argument, unlike the numeric values.
             return SearchFields.SysDataSpSearch + Regex.Replace(SysDataSP ?? "", @"[^\w\.\[\]]", "") +
-        @" pUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
-        @", pSessionFK=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-        (EntryID_1 == null ? "" : @", pEntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-        (EntryID_2 == null ? "" : @", pEntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-        (CustomerBankAccountFK_1 == null ? "" : @", pCustomerBankAccountFK_1=" + MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +
-        (CustomerBankAccountFK_2 == null ? "" : @", pCustomerBankAccountFK_2=" + MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) +
-        (pYear_1 == null ? "" : @", ppYear_1=" + MyCode.Utils.valNull(pYear_1.ToString(), true)) +
-        (pYear_2 == null ? "" : @", ppYear_2=" + MyCode.Utils.valNull(pYear_2.ToString(), true)) +
-        (pMonth_1 == null ? "" : @", ppMonth_1=" + MyCode.Utils.valNull(pMonth_1.ToString(), true)) +
-        (pMonth_2 == null ? "" : @", ppMonth_2=" + MyCode.Utils.valNull(pMonth_2.ToString(), true)) +
-        (OpeningBalance_1 == null ? "" : @", pOpeningBalance_1=" + MyCode.Utils.valNull(OpeningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-        (OpeningBalance_2 == null ? "" : @", pOpeningBalance_2=" + MyCode.Utils.valNull(OpeningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-        (ClosingBalance_1 == null ? "" : @", pClosingBalance_1=" + MyCode.Utils.valNull(ClosingBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-        (ClosingBalance_2 == null ? "" : @", pClosingBalance_2=" + MyCode.Utils.valNull(ClosingBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-        (LastIceDate_1 == null ? "" : @", pLastIceDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastIceDate_1))) +
-        (LastIceDate_2 == null ? "" : @", pLastIceDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastIceDate_2))) +
+        @" @pUserFK=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
+        @", @pSessionFK=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
+        (EntryID_1 == null ? "" : @", @pEntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+        (EntryID_2 == null ? "" : @", @pEntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+        (CustomerBankAccountFK_1 == null ? "" : @", @pCustomerBankAccountFK_1=" + MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true)) +
+        (CustomerBankAccountFK_2 == null ? "" : @", @pCustomerBankAccountFK_2=" + MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true)) +
+        (pYear_1 == null ? "" : @", @ppYear_1=" + MyCode.Utils.valNull(pYear_1.ToString(), true)) +
+        (pYear_2 == null ? "" : @", @ppYear_2=" + MyCode.Utils.valNull(pYear_2.ToString(), true)) +
+        (pMonth_1 == null ? "" : @", @ppMonth_1=" + MyCode.Utils.valNull(pMonth_1.ToString(), true)) +
+        (pMonth_2 == null ? "" : @", @ppMonth_2=" + MyCode.Utils.valNull(pMonth_2.ToString(), true)) +
+        (OpeningBalance_1 == null ? "" : @", @pOpeningBalance_1=" + MyCode.Utils.valNull(OpeningBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (OpeningBalance_2 == null ? "" : @", @pOpeningBalance_2=" + MyCode.Utils.valNull(OpeningBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (ClosingBalance_1 == null ? "" : @", @pClosingBalance_1=" + MyCode.Utils.valNull(ClosingBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (ClosingBalance_2 == null ? "" : @", @pClosingBalance_2=" + MyCode.Utils.valNull(ClosingBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (LastIceDate_1 == null ? "" : @", @pLastIceDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastIceDate_1))) +
+        (LastIceDate_2 == null ? "" : @", @pLastIceDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(LastIceDate_2))) +
         "";
         }
     }

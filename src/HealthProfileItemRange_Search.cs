@@ -172,43 +172,43 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			// Search returns the command text as the procedure name, then the user and session
-			// pairs, then one ", Name = value" pair for each filled criterion. The user and
+			// pairs, then one ", @Name = value" pair for each filled criterion. The user and
 			// session pairs are always written first, so every optional fragment can safely start
 			// with a comma. Properties without a value add nothing, so an empty form yields only
 			// the procedure name and the two session pairs. A "_1" property maps to the bare name
 			// and a "_2" property to the same name with "__until". For example, LowAgeMonths_1 = 6
-			// and LowAgeMonths_2 = 24 add ", LowAgeMonths = " + valNull("6", true) and ",
-			// LowAgeMonths__until = " + valNull("24", true). Booleans are written through
+			// and LowAgeMonths_2 = 24 add ", @LowAgeMonths = " + valNull("6", true) and ",
+			// @LowAgeMonths__until = " + valNull("24", true). Booleans are written through
 			// bool.ToString(), which gives "True" or "False".
 			return SysDataSP +
 				" @Entry_ID = " + GetSessionValue(Sessions.UserEntryID) +
 				", @SessionID = " + GetSessionValue(Sessions.SessionID) +
-				(EntryID_1.HasValue ? ", EntryID = " + valNull(EntryID_1.ToString(), true) : "") +
-				(EntryID_2.HasValue ? ", EntryID__until = " + valNull(EntryID_2.ToString(), true) : "") +
-				(HealthProfileItemFK_1.HasValue ? ", HealthProfileItemFK = " + valNull(HealthProfileItemFK_1.ToString(), true) : "") +
-				(HealthProfileItemFK_2.HasValue ? ", HealthProfileItemFK__until = " + valNull(HealthProfileItemFK_2.ToString(), true) : "") +
-				(LowAgeMonths_1.HasValue ? ", LowAgeMonths = " + valNull(LowAgeMonths_1.ToString(), true) : "") +
-				(LowAgeMonths_2.HasValue ? ", LowAgeMonths__until = " + valNull(LowAgeMonths_2.ToString(), true) : "") +
-				(HighAgeMonths_1.HasValue ? ", HighAgeMonths = " + valNull(HighAgeMonths_1.ToString(), true) : "") +
-				(HighAgeMonths_2.HasValue ? ", HighAgeMonths__until = " + valNull(HighAgeMonths_2.ToString(), true) : "") +
-				(IsFemale_1.HasValue ? ", IsFemale = " + valNull(IsFemale_1.ToString(), true) : "") +
-				(LowWeightKg_1.HasValue ? ", LowWeightKg = " + valNull(LowWeightKg_1.ToString(), true) : "") +
-				(LowWeightKg_2.HasValue ? ", LowWeightKg__until = " + valNull(LowWeightKg_2.ToString(), true) : "") +
-				(HighWeightKg_1.HasValue ? ", HighWeightKg = " + valNull(HighWeightKg_1.ToString(), true) : "") +
-				(HighWeightKg_2.HasValue ? ", HighWeightKg__until = " + valNull(HighWeightKg_2.ToString(), true) : "") +
-				(RacialGroupFK_1.HasValue ? ", RacialGroupFK = " + valNull(RacialGroupFK_1.ToString(), true) : "") +
-				(RacialGroupFK_2.HasValue ? ", RacialGroupFK__until = " + valNull(RacialGroupFK_2.ToString(), true) : "") +
-				(MinValue_1.HasValue ? ", MinValue = " + valNull(MinValue_1.ToString(), true) : "") +
-				(MinValue_2.HasValue ? ", MinValue__until = " + valNull(MinValue_2.ToString(), true) : "") +
-				(AverageValue_1.HasValue ? ", AverageValue = " + valNull(AverageValue_1.ToString(), true) : "") +
-				(AverageValue_2.HasValue ? ", AverageValue__until = " + valNull(AverageValue_2.ToString(), true) : "") +
-				(ModalVvalue_1.HasValue ? ", ModalVvalue = " + valNull(ModalVvalue_1.ToString(), true) : "") +
-				(ModalVvalue_2.HasValue ? ", ModalVvalue__until = " + valNull(ModalVvalue_2.ToString(), true) : "") +
-				(MaxValue_1.HasValue ? ", MaxValue = " + valNull(MaxValue_1.ToString(), true) : "") +
-				(MaxValue_2.HasValue ? ", MaxValue__until = " + valNull(MaxValue_2.ToString(), true) : "") +
-				(UnitsOfMeasure_1.HasValue ? ", UnitsOfMeasure = " + valNull(UnitsOfMeasure_1.ToString(), true) : "") +
-				(UnitsOfMeasure_2.HasValue ? ", UnitsOfMeasure__until = " + valNull(UnitsOfMeasure_2.ToString(), true) : "") +
-				(IsLowerBetter_1.HasValue ? ", IsLowerBetter = " + valNull(IsLowerBetter_1.ToString(), true) : "");
+				(EntryID_1.HasValue ? ", @EntryID = " + valNull(EntryID_1.ToString(), true) : "") +
+				(EntryID_2.HasValue ? ", @EntryID__until = " + valNull(EntryID_2.ToString(), true) : "") +
+				(HealthProfileItemFK_1.HasValue ? ", @HealthProfileItemFK = " + valNull(HealthProfileItemFK_1.ToString(), true) : "") +
+				(HealthProfileItemFK_2.HasValue ? ", @HealthProfileItemFK__until = " + valNull(HealthProfileItemFK_2.ToString(), true) : "") +
+				(LowAgeMonths_1.HasValue ? ", @LowAgeMonths = " + valNull(LowAgeMonths_1.ToString(), true) : "") +
+				(LowAgeMonths_2.HasValue ? ", @LowAgeMonths__until = " + valNull(LowAgeMonths_2.ToString(), true) : "") +
+				(HighAgeMonths_1.HasValue ? ", @HighAgeMonths = " + valNull(HighAgeMonths_1.ToString(), true) : "") +
+				(HighAgeMonths_2.HasValue ? ", @HighAgeMonths__until = " + valNull(HighAgeMonths_2.ToString(), true) : "") +
+				(IsFemale_1.HasValue ? ", @IsFemale = " + valNull(IsFemale_1.ToString(), true) : "") +
+				(LowWeightKg_1.HasValue ? ", @LowWeightKg = " + valNull(LowWeightKg_1.ToString(), true) : "") +
+				(LowWeightKg_2.HasValue ? ", @LowWeightKg__until = " + valNull(LowWeightKg_2.ToString(), true) : "") +
+				(HighWeightKg_1.HasValue ? ", @HighWeightKg = " + valNull(HighWeightKg_1.ToString(), true) : "") +
+				(HighWeightKg_2.HasValue ? ", @HighWeightKg__until = " + valNull(HighWeightKg_2.ToString(), true) : "") +
+				(RacialGroupFK_1.HasValue ? ", @RacialGroupFK = " + valNull(RacialGroupFK_1.ToString(), true) : "") +
+				(RacialGroupFK_2.HasValue ? ", @RacialGroupFK__until = " + valNull(RacialGroupFK_2.ToString(), true) : "") +
+				(MinValue_1.HasValue ? ", @MinValue = " + valNull(MinValue_1.ToString(), true) : "") +
+				(MinValue_2.HasValue ? ", @MinValue__until = " + valNull(MinValue_2.ToString(), true) : "") +
+				(AverageValue_1.HasValue ? ", @AverageValue = " + valNull(AverageValue_1.ToString(), true) : "") +
+				(AverageValue_2.HasValue ? ", @AverageValue__until = " + valNull(AverageValue_2.ToString(), true) : "") +
+				(ModalVvalue_1.HasValue ? ", @ModalVvalue = " + valNull(ModalVvalue_1.ToString(), true) : "") +
+				(ModalVvalue_2.HasValue ? ", @ModalVvalue__until = " + valNull(ModalVvalue_2.ToString(), true) : "") +
+				(MaxValue_1.HasValue ? ", @MaxValue = " + valNull(MaxValue_1.ToString(), true) : "") +
+				(MaxValue_2.HasValue ? ", @MaxValue__until = " + valNull(MaxValue_2.ToString(), true) : "") +
+				(UnitsOfMeasure_1.HasValue ? ", @UnitsOfMeasure = " + valNull(UnitsOfMeasure_1.ToString(), true) : "") +
+				(UnitsOfMeasure_2.HasValue ? ", @UnitsOfMeasure__until = " + valNull(UnitsOfMeasure_2.ToString(), true) : "") +
+				(IsLowerBetter_1.HasValue ? ", @IsLowerBetter = " + valNull(IsLowerBetter_1.ToString(), true) : "");
 		}
 	}
 

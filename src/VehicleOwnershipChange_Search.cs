@@ -163,33 +163,33 @@ namespace ErpWeb.Services.Models
         // Each criterion adds its own leading comma, so criteria left null add nothing and leave
         // no stray separator. The command, user and session parts are always present, with "0"
         // passed as the fallback for a missing session value. For example, with only EntryID_1 = 5
-        // set, the result is SysDataSP + " command = 'Search' ,UserEntryID = u , SessionID =
-        // s,EntryID_1=" followed by the valNull output for "5".
+        // set, the result is SysDataSP + " @command = 'Search' ,@UserEntryID = u , @SessionID =
+        // s,@EntryID_1=" followed by the valNull output for "5".
         string whereClause = SysDataSP +
-        " command = 'Search' " +
-        ",UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
+        " @command = 'Search' " +
+        ",@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
         " ," +
-        " SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
-        (EntryID_1 == null ? "" : ",EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
-        (EntryID_2 == null ? "" : ",EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
-        (VehicleFK_1 == null ? "" : ",VehicleFK_1=" + Utils.valNull(VehicleFK_1.ToString(), true)) +
-        (VehicleFK_2 == null ? "" : ",VehicleFK_2=" + Utils.valNull(VehicleFK_2.ToString(), true)) +
-        (TransferFrom_1 == null ? "" : ",TransferFrom_1=" + Utils.valNull(TransferFrom_1.ToString(), true)) +
-        (TransferFrom_2 == null ? "" : ",TransferFrom_2=" + Utils.valNull(TransferFrom_2.ToString(), true)) +
-        (TransferTo_1 == null ? "" : ",TransferTo_1=" + Utils.valNull(TransferTo_1.ToString(), true)) +
-        (TransferTo_2 == null ? "" : ",TransferTo_2=" + Utils.valNull(TransferTo_2.ToString(), true)) +
-        (OdometerReading_1 == null ? "" : ",OdometerReading_1=" + Utils.valNull(OdometerReading_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-        (OdometerReading_2 == null ? "" : ",OdometerReading_2=" + Utils.valNull(OdometerReading_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-        (TransferDate_1 == null ? "" : ",TransferDate_1=" + Utils.valNull(Utils.ToDateString(TransferDate_1))) +
-        (TransferDate_2 == null ? "" : ",TransferDate_2=" + Utils.valNull(Utils.ToDateString(TransferDate_2))) +
-        (VehicleConditionFK_1 == null ? "" : ",VehicleConditionFK_1=" + Utils.valNull(VehicleConditionFK_1.ToString(), true)) +
-        (VehicleConditionFK_2 == null ? "" : ",VehicleConditionFK_2=" + Utils.valNull(VehicleConditionFK_2.ToString(), true)) +
-        (BillDetailsFK_1 == null ? "" : ",BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true)) +
-        (BillDetailsFK_2 == null ? "" : ",BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true)) +
-        (ConsiderationAmount_1 == null ? "" : ",ConsiderationAmount_1=" + Utils.valNull(ConsiderationAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-        (ConsiderationAmount_2 == null ? "" : ",ConsiderationAmount_2=" + Utils.valNull(ConsiderationAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-        (CurrencyFK_1 == null ? "" : ",CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true)) +
-        (CurrencyFK_2 == null ? "" : ",CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true)) + "";
+        " @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
+        (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
+        (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
+        (VehicleFK_1 == null ? "" : ",@VehicleFK_1=" + Utils.valNull(VehicleFK_1.ToString(), true)) +
+        (VehicleFK_2 == null ? "" : ",@VehicleFK_2=" + Utils.valNull(VehicleFK_2.ToString(), true)) +
+        (TransferFrom_1 == null ? "" : ",@TransferFrom_1=" + Utils.valNull(TransferFrom_1.ToString(), true)) +
+        (TransferFrom_2 == null ? "" : ",@TransferFrom_2=" + Utils.valNull(TransferFrom_2.ToString(), true)) +
+        (TransferTo_1 == null ? "" : ",@TransferTo_1=" + Utils.valNull(TransferTo_1.ToString(), true)) +
+        (TransferTo_2 == null ? "" : ",@TransferTo_2=" + Utils.valNull(TransferTo_2.ToString(), true)) +
+        (OdometerReading_1 == null ? "" : ",@OdometerReading_1=" + Utils.valNull(OdometerReading_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (OdometerReading_2 == null ? "" : ",@OdometerReading_2=" + Utils.valNull(OdometerReading_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (TransferDate_1 == null ? "" : ",@TransferDate_1=" + Utils.valNull(Utils.ToDateString(TransferDate_1))) +
+        (TransferDate_2 == null ? "" : ",@TransferDate_2=" + Utils.valNull(Utils.ToDateString(TransferDate_2))) +
+        (VehicleConditionFK_1 == null ? "" : ",@VehicleConditionFK_1=" + Utils.valNull(VehicleConditionFK_1.ToString(), true)) +
+        (VehicleConditionFK_2 == null ? "" : ",@VehicleConditionFK_2=" + Utils.valNull(VehicleConditionFK_2.ToString(), true)) +
+        (BillDetailsFK_1 == null ? "" : ",@BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true)) +
+        (BillDetailsFK_2 == null ? "" : ",@BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true)) +
+        (ConsiderationAmount_1 == null ? "" : ",@ConsiderationAmount_1=" + Utils.valNull(ConsiderationAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (ConsiderationAmount_2 == null ? "" : ",@ConsiderationAmount_2=" + Utils.valNull(ConsiderationAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
+        (CurrencyFK_1 == null ? "" : ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true)) +
+        (CurrencyFK_2 == null ? "" : ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true)) + "";
 
         return whereClause;
     }

@@ -279,17 +279,17 @@ namespace ErpWeb.Services.Models
 				return("EXEC " + SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID, "") + ", " +
 				Utils.GetSessionValue(Sessions.SessionID, "") +
-				 (EntryID_1.HasValue? ("EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) :"") +
-				 (EntryID_2.HasValue? ("EntryID2=" + Utils.valNull(EntryID_2.ToString(), true)) :"") +
-				 (FunctionName_1 == null? "": ("FunctionName=" + Utils.valNull(FunctionName_1, false))) +
-				 (HttpEndPoint_1 == null? "": ("HttpEndPoint=" + Utils.valNull(HttpEndPoint_1, false))) +
-				 (HttpMethod_1 == null? "": ("HttpMethod=" + Utils.valNull(HttpMethod_1, false))) +
-				 (XmlRoot_1 == null? "": ("XmlRoot=" + Utils.valNull(XmlRoot_1, false))) +
-				 (XmlRootHdr_1 == null? "": ("XmlRootHdr=" + Utils.valNull(XmlRootHdr_1, false))) +
-				 (XmlRootIn_1 == null? "": ("XmlRootIn=" + Utils.valNull(XmlRootIn_1, false))) +
-				 (XmlRootOut_1 == null? "": ("XmlRootOut=" + Utils.valNull(XmlRootOut_1, false))) +
-				 (Notes_1 == null? "": ("Notes=" + Utils.valNull(Notes_1, false))) +
-				 (HttpResponseEndPoint_1 == null? "": ("HttpResponseEndPoint=" + Utils.valNull(HttpResponseEndPoint_1, false))) +
+				 (EntryID_1.HasValue? (", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) :"") +
+				 (EntryID_2.HasValue? (", @EntryID2=" + Utils.valNull(EntryID_2.ToString(), true)) :"") +
+				 (FunctionName_1 == null? "": (", @FunctionName=" + Utils.valNull(FunctionName_1, false))) +
+				 (HttpEndPoint_1 == null? "": (", @HttpEndPoint=" + Utils.valNull(HttpEndPoint_1, false))) +
+				 (HttpMethod_1 == null? "": (", @HttpMethod=" + Utils.valNull(HttpMethod_1, false))) +
+				 (XmlRoot_1 == null? "": (", @XmlRoot=" + Utils.valNull(XmlRoot_1, false))) +
+				 (XmlRootHdr_1 == null? "": (", @XmlRootHdr=" + Utils.valNull(XmlRootHdr_1, false))) +
+				 (XmlRootIn_1 == null? "": (", @XmlRootIn=" + Utils.valNull(XmlRootIn_1, false))) +
+				 (XmlRootOut_1 == null? "": (", @XmlRootOut=" + Utils.valNull(XmlRootOut_1, false))) +
+				 (Notes_1 == null? "": (", @Notes=" + Utils.valNull(Notes_1, false))) +
+				 (HttpResponseEndPoint_1 == null? "": (", @HttpResponseEndPoint=" + Utils.valNull(HttpResponseEndPoint_1, false))) +
 				 "");
 			}
 		}

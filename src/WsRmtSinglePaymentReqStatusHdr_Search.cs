@@ -62,18 +62,18 @@ namespace ErpWeb.Services.Models
 				SysDataSP + " " +
 				Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
 				Utils.GetSessionValue(Sessions.SessionID) +
-				(EntryID_1 == null ? "" : "EntryID=" + Utils.valNull(EntryID_1.ToString(),true)) +
-				(EntryID_2 == null ? "" : "EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true)) +
-				(WsRmtGatewayFunctionsFK_1 == null ? "" : "WsRmtGatewayFunctionsFK=" + Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(),true)) +
-				(WsRmtGatewayFunctionsFK_2 == null ? "" : "WsRmtGatewayFunctionsFK_2=" + Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString(),true)) +
-				(REQUEST_ID_1 == null ? "" : "REQUEST_ID=" + Utils.valNull(REQUEST_ID_1)) +
-				(MERCHANT_ID_1 == null ? "" : "MERCHANT_ID=" + Utils.valNull(MERCHANT_ID_1)) +
-				(REQUEST_TS_1 == null ? "" : "REQUEST_TS=" + Utils.valNull(REQUEST_TS_1)) +
-				(REQUEST_HASH_1 == null ? "" : "REQUEST_HASH=" + Utils.valNull(REQUEST_HASH_1)) +
-				(SenderName_1 == null ? "" : "SenderName=" + Utils.valNull(SenderName_1)) +
-				(SenderId_1 == null ? "" : "SenderId=" + Utils.valNull(SenderId_1)) +
-				(SenderFK_1 == null ? "" : "SenderFK=" + Utils.valNull(SenderFK_1.ToString(),true)) +
-				(SenderFK_2 == null ? "" : "SenderFK_2=" + Utils.valNull(SenderFK_2.ToString(),true));
+				(EntryID_1 == null ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(),true)) +
+				(EntryID_2 == null ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true)) +
+				(WsRmtGatewayFunctionsFK_1 == null ? "" : ", @WsRmtGatewayFunctionsFK=" + Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(),true)) +
+				(WsRmtGatewayFunctionsFK_2 == null ? "" : ", @WsRmtGatewayFunctionsFK_2=" + Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString(),true)) +
+				(REQUEST_ID_1 == null ? "" : ", @REQUEST_ID=" + Utils.valNull(REQUEST_ID_1)) +
+				(MERCHANT_ID_1 == null ? "" : ", @MERCHANT_ID=" + Utils.valNull(MERCHANT_ID_1)) +
+				(REQUEST_TS_1 == null ? "" : ", @REQUEST_TS=" + Utils.valNull(REQUEST_TS_1)) +
+				(REQUEST_HASH_1 == null ? "" : ", @REQUEST_HASH=" + Utils.valNull(REQUEST_HASH_1)) +
+				(SenderName_1 == null ? "" : ", @SenderName=" + Utils.valNull(SenderName_1)) +
+				(SenderId_1 == null ? "" : ", @SenderId=" + Utils.valNull(SenderId_1)) +
+				(SenderFK_1 == null ? "" : ", @SenderFK=" + Utils.valNull(SenderFK_1.ToString(),true)) +
+				(SenderFK_2 == null ? "" : ", @SenderFK_2=" + Utils.valNull(SenderFK_2.ToString(),true));
         }
     }
 }
