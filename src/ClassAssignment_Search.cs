@@ -22,34 +22,34 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP +" " +
                     "'" + Utils.GetSessionValue(Sessions.UserEntryID)+ "'," +
-                    "'" + Utils.GetSessionValue(Sessions.SessionID)+ "'," +
-                    (EntryID_1 == null ? "" : "" + Utils.valNull(EntryID_1.ToString()    ,true)) +
-                    (EntryID_2 == null ? "" : "" + Utils.valNull(EntryID_2.ToString()    ,true)) +
+                    "'" + Utils.GetSessionValue(Sessions.SessionID)+ "'" +
+                    (EntryID_1 == null ? "" : "," + Utils.valNull(EntryID_1.ToString()    ,true)) +
+                    (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString()    ,true)) +
 	
-                    (SchoolCourseFK_1 == null ? "" : "" + Utils.valNull(SchoolCourseFK_1.ToString()    ,true)) +
-                    (SchoolCourseFK_2 == null ? "" : "" + Utils.valNull(SchoolCourseFK_2.ToString()    ,true)) +
+                    (SchoolCourseFK_1 == null ? "" : "," + Utils.valNull(SchoolCourseFK_1.ToString()    ,true)) +
+                    (SchoolCourseFK_2 == null ? "" : "," + Utils.valNull(SchoolCourseFK_2.ToString()    ,true)) +
 	
-                    (SchoolClassFK_1 == null ? "" : "" + Utils.valNull(SchoolClassFK_1.ToString()    ,true)) +
-                    (SchoolClassFK_2 == null ? "" : "" + Utils.valNull(SchoolClassFK_2.ToString()    ,true)) +
+                    (SchoolClassFK_1 == null ? "" : "," + Utils.valNull(SchoolClassFK_1.ToString()    ,true)) +
+                    (SchoolClassFK_2 == null ? "" : "," + Utils.valNull(SchoolClassFK_2.ToString()    ,true)) +
 	
-                    (ClassTeacherFK_1 == null ? "" : "" + Utils.valNull(ClassTeacherFK_1.ToString()    ,true)) +
-                    (ClassTeacherFK_2 == null ? "" : "" + Utils.valNull(ClassTeacherFK_2.ToString()    ,true)) +
+                    (ClassTeacherFK_1 == null ? "" : "," + Utils.valNull(ClassTeacherFK_1.ToString()    ,true)) +
+                    (ClassTeacherFK_2 == null ? "" : "," + Utils.valNull(ClassTeacherFK_2.ToString()    ,true)) +
 	 
-                    (AssignmentName_1 == null ? "" : "" + Utils.valNull(AssignmentName_1)    ) +
+                    (AssignmentName_1 == null ? "" : "," + Utils.valNull(AssignmentName_1)    ) +
 	
-                    (DueDate_1 == null ? "" : "" + Utils.valNull(Utils.ToDateString(DueDate_1))    ) +
-                    (DueDate_2 == null ? "" : "" + Utils.valNull(Utils.ToDateString(DueDate_2))    ) +
+                    (DueDate_1 == null ? "" : "," + Utils.valNull(Utils.ToDateString(DueDate_1))    ) +
+                    (DueDate_2 == null ? "" : "," + Utils.valNull(Utils.ToDateString(DueDate_2))    ) +
 	
-                    (AllowLateSubmission_1 == null ? "" : "" + Utils.valNull(AllowLateSubmission_1.ToString()    ,true)) +
+                    (AllowLateSubmission_1 == null ? "" : "," + Utils.valNull(AllowLateSubmission_1.ToString()    ,true)) +
 	
-                    (QuestionCount_1 == null ? "" : "" + Utils.valNull(QuestionCount_1.ToString()    ,true)) +
-                    (QuestionCount_2 == null ? "" : "" + Utils.valNull(QuestionCount_2.ToString()    ,true)) +
+                    (QuestionCount_1 == null ? "" : "," + Utils.valNull(QuestionCount_1.ToString()    ,true)) +
+                    (QuestionCount_2 == null ? "" : "," + Utils.valNull(QuestionCount_2.ToString()    ,true)) +
 	
-                    (MaxMinutesAllowed_1 == null ? "" : "" + Utils.valNull(MaxMinutesAllowed_1.ToString()    ,true)) +
-                    (MaxMinutesAllowed_2 == null ? "" : "" + Utils.valNull(MaxMinutesAllowed_2.ToString()    ,true)) +
+                    (MaxMinutesAllowed_1 == null ? "" : "," + Utils.valNull(MaxMinutesAllowed_1.ToString()    ,true)) +
+                    (MaxMinutesAllowed_2 == null ? "" : "," + Utils.valNull(MaxMinutesAllowed_2.ToString()    ,true)) +
 	
-                    (MaxScore_1 == null ? "" : "" + Utils.valNull(MaxScore_1.ToString()    ,true)) +
-                    (MaxScore_2 == null ? "" : "" + Utils.valNull(MaxScore_2.ToString()    ,true)) +
+                    (MaxScore_1 == null ? "" : "," + Utils.valNull(MaxScore_1.ToString()    ,true)) +
+                    (MaxScore_2 == null ? "" : "," + Utils.valNull(MaxScore_2.ToString()    ,true)) +
 	
                     "";
         }

@@ -66,19 +66,19 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP
                    + " " + Utils.GetSessionValue(Sessions.UserEntryID,Language.EN)
-                   + " " + Utils.GetSessionValue(Sessions.SessionID,Language.EN)
-                   + " " + Utils.valNull(EntryID_1.HasValue ? EntryID_1.ToString() : "",true)
-                   + " " + Utils.valNull(EntryID_2.HasValue ? EntryID_2.ToString() : "",true)
-                   + " " + Utils.valNull(LeaveScheduleFK_1.HasValue ? LeaveScheduleFK_1.ToString() : "",true)
-                   + " " + Utils.valNull(LeaveScheduleFK_2.HasValue ? LeaveScheduleFK_2.ToString() : "",true)
-                   + " " + Utils.valNull(ExceptionTypeFK_1.HasValue ? ExceptionTypeFK_1.ToString() : "",true)
-                   + " " + Utils.valNull(ExceptionTypeFK_2.HasValue ? ExceptionTypeFK_2.ToString() : "",true)
-                   + " " + Utils.valNull(DateRaised_1.HasValue ? Utils.ToDateString(DateRaised_1) : null)
-                   + " " + Utils.valNull(DateRaised_2.HasValue ? Utils.ToDateString(DateRaised_2) : null)
-                   + " " + Utils.valNull(DateResolved_1.HasValue ? Utils.ToDateString(DateResolved_1) : null)
-                   + " " + Utils.valNull(DateResolved_2.HasValue ? Utils.ToDateString(DateResolved_2) : null)
-                   + " " + Utils.valNull(ExceptionNotes_1,false)
-                   + " " + Utils.valNull(ResolutionNotes_1,false)
+                   + ", " + Utils.GetSessionValue(Sessions.SessionID,Language.EN)
+                   + ", " + Utils.valNull(EntryID_1.HasValue ? EntryID_1.ToString() : "",true)
+                   + ", " + Utils.valNull(EntryID_2.HasValue ? EntryID_2.ToString() : "",true)
+                   + ", " + Utils.valNull(LeaveScheduleFK_1.HasValue ? LeaveScheduleFK_1.ToString() : "",true)
+                   + ", " + Utils.valNull(LeaveScheduleFK_2.HasValue ? LeaveScheduleFK_2.ToString() : "",true)
+                   + ", " + Utils.valNull(ExceptionTypeFK_1.HasValue ? ExceptionTypeFK_1.ToString() : "",true)
+                   + ", " + Utils.valNull(ExceptionTypeFK_2.HasValue ? ExceptionTypeFK_2.ToString() : "",true)
+                   + ", " + Utils.valNull(DateRaised_1.HasValue ? Utils.ToDateString(DateRaised_1) : null)
+                   + ", " + Utils.valNull(DateRaised_2.HasValue ? Utils.ToDateString(DateRaised_2) : null)
+                   + ", " + Utils.valNull(DateResolved_1.HasValue ? Utils.ToDateString(DateResolved_1) : null)
+                   + ", " + Utils.valNull(DateResolved_2.HasValue ? Utils.ToDateString(DateResolved_2) : null)
+                   + ", " + Utils.valNull(ExceptionNotes_1,false)
+                   + ", " + Utils.valNull(ResolutionNotes_1,false)
                    ;
         }
 

@@ -38,11 +38,11 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $@"{SysDataSP}
- {"" + Utils.GetSessionValue(Sessions.UserEntryID)}
+ {"" + Utils.GetSessionValue(Sessions.UserEntryID)},
  {"" + Utils.GetSessionValue(Sessions.SessionID)}"
-                + (EntryID_1 == null ? "" : "" + Utils.valNull(EntryID_1.ToString(), true))
-                + (EntryID_2 == null ? "" : "" + Utils.valNull(EntryID_2.ToString(), true))
-                + (PriorityName_1 == null ? "" : "'" + Utils.valNull(PriorityName_1, false));
+                + (EntryID_1 == null ? "" : ", " + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_2 == null ? "" : ", " + Utils.valNull(EntryID_2.ToString(), true))
+                + (PriorityName_1 == null ? "" : ", " + Utils.valNull(PriorityName_1, false));
         }
 
     }

@@ -156,23 +156,23 @@ public partial class TaxAuditProcessingPayments
 	#if REPEAT // built in TaxAuditProcessingPayments.cs
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	{
-		return "exec " + SysDataSP + "  		         " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "			 " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "  		         " + Utils.valNull(search) + "			 " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "   		         " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		return "exec " + SysDataSP + "  		         " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + ",			 " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ",  		         " + Utils.valNull(search) + ",			 " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",   		         " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
 	public static string RowFirst(int id, string search = "")
 	{
-		return "exec " + SysDataSP + "  		         " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "			 " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "  		         " + Utils.valNull(search) + "			 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		return "exec " + SysDataSP + "  		         " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + ",			 " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ",  		         " + Utils.valNull(search) + ",			 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
 	public static string RowLast(int id, string search = "")
 	{
-		return "exec " + SysDataSP + "  		         " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "			 " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "  		         " + Utils.valNull(search) + "			 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		return "exec " + SysDataSP + "  		         " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + ",			 " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ",  		         " + Utils.valNull(search) + ",			 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
 	public static string RowPrevious(int id, string search = "")
 	{
-		return "exec " + SysDataSP + "  		         " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "			 " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "  		         " + Utils.valNull(search) + "			 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		return "exec " + SysDataSP + "  		         " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + ",			 " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ",  		         " + Utils.valNull(search) + ",			 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
 	public static string RowNext(int id, string search = "")
 	{
-		return "exec " + SysDataSP + "  		         " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + "			 " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "  		         " + Utils.valNull(search) + "			 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+		return "exec " + SysDataSP + "  		         " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) + ",			 " + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + ",  		         " + Utils.valNull(search) + ",			 " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 	}
 	#endif
 }
