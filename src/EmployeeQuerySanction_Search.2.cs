@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                 + (PayDeductionPercent_1.HasValue ? "\",\"PayDeductionPercent_1\":\"" + Utils.valNull(PayDeductionPercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (PayDeductionPercent_2.HasValue ? "\",\"PayDeductionPercent_2\":\"" + Utils.valNull(PayDeductionPercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (PayBalancePercent_1.HasValue ? "\",\"PayBalancePercent_1\":\"" + Utils.valNull(PayBalancePercent_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
-                + (PayBalancePercent_2.HasValue ? "\",\"PayBalancePercent_2\":\"" + Utils.valNull(PayBalancePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
+                + (PayBalancePercent_2.HasValue ? "\",\"PayBalancePercent_2\":\"" + Utils.valNull(PayBalancePercent_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + "\"";
 
 
             return values;

@@ -123,20 +123,20 @@ namespace ErpWeb.Services.Models
                    + ",\"entryid\": " +
                         ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) //user current entryid
                    + ",\"session\": \"" +
-                        ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) //user current session
+                        ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) + "\"" //user current session
                    +
                     (!this.EntryID_1.HasValue ? "" : ",\"search-entryid-from\": "
                         + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_1.ToString(), isNumeric: true)) +
                     (!this.EntryID_2.HasValue ? "" : ",\"search-entryid-to\": "
                         + ErpWeb.Services.MyCode.Utils.valNull(this.EntryID_2.ToString(), isNumeric: true)) +
                     (this.LandFeeRef_1 == null ? "" : ",\"search-landfeeref-from\": \""
-                        + ErpWeb.Services.MyCode.Utils.valNull(this.LandFeeRef_1.ToString(), false)) +
+                        + ErpWeb.Services.MyCode.Utils.valNull(this.LandFeeRef_1.ToString(), false) + "\"") +
                     (this.LandFeeRef_2 == null ? "" : ",\"search-landfeeref-to\": \""
-                        + ErpWeb.Services.MyCode.Utils.valNull(this.LandFeeRef_2.ToString(), false)) +
+                        + ErpWeb.Services.MyCode.Utils.valNull(this.LandFeeRef_2.ToString(), false) + "\"") +
                     (!this.BillDate_1.HasValue ? "" : ",\"search-billdate-from\": \""
-                        + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.BillDate_1))) +
+                        + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.BillDate_1)) + "\"") +
                     (!this.BillDate_2.HasValue ? "" : ",\"search-billdate-to\": \""
-                        + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.BillDate_2))) +
+                        + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(this.BillDate_2)) + "\"") +
                     (!this.PlotFK_1.HasValue ? "" : ",\"search-plotfk-from\": "
                         + ErpWeb.Services.MyCode.Utils.valNull(this.PlotFK_1.ToString(), isNumeric: true)) +
                     (!this.PlotFK_2.HasValue ? "" : ",\"search-plotfk-to\": "

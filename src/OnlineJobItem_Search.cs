@@ -36,25 +36,25 @@ namespace ErpWeb.Services.Models
         {
             return "{\"Search\": \"" + SysDataSP + "\"" +
                     ",\"CompanyCRID\": \"" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "\"" +
-                    ",\"SessionID\": \"" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    ",\"SessionID\": \"" + Utils.GetSessionValue(Sessions.SessionID, "1") + "\""
 
-                    + (EntryID_1 == null ? "" : ",\"EntryID_1\" : \"" + Utils.valNull(EntryID_1.ToString(), true))
-                    + (EntryID_2 == null ? "" : ",\"EntryID_2\" : \"" + Utils.valNull(EntryID_2.ToString(), true))
-                    + (OnlineJobFK_1 == null ? "" : ",\"OnlineJobFK_1\": \"" + Utils.valNull(OnlineJobFK_1.ToString(), true))
-                    + (OnlineJobFK_2 == null ? "" : ",\"OnlineJobFK_2\": \"" + Utils.valNull(OnlineJobFK_2.ToString(), true))
-                    + (WorkItemFK_1 == null ? "" : ",\"WorkItemFK_1\": \"" + Utils.valNull(WorkItemFK_1.ToString(), true))
-                    + (WorkItemFK_2 == null ? "" : ",\"WorkItemFK_2\": \"" + Utils.valNull(WorkItemFK_2.ToString(), true))
-                    + (ExpectedDurationHours_1 == null ? "" : ",\"ExpectedDurationHours_1\": \"" + Utils.valNull(ExpectedDurationHours_1.ToString(), true))
-                    + (ExpectedDurationHours_2 == null ? "" : ",\"ExpectedDurationHours_2\": \"" + Utils.valNull(ExpectedDurationHours_2.ToString(), true))
-                    + (ActualDurationHours_1 == null ? "" : ",\"ActualDurationHours_1\": \"" + Utils.valNull(ActualDurationHours_1.ToString(), true))
-                    + (ActualDurationHours_2 == null ? "" : ",\"ActualDurationHours_2\": \"" + Utils.valNull(ActualDurationHours_2.ToString(), true))
-                    + (Notes_1 == null ? "" : ",\"Notes_1\": \"" + Utils.valNull(Notes_1, false))
-                    + (DateStarted_1 == null ? "" : ",\"DateStarted_1\": \"" + Utils.valNull(Utils.ToDateString(DateStarted_1)))
-                    + (DateStarted_2 == null ? "" : ",\"DateStarted_2\": \"" + Utils.valNull(Utils.ToDateString(DateStarted_2)))
-                    + (DateCompleted_1 == null ? "" : ",\"DateCompleted_1\": \"" + Utils.valNull(Utils.ToDateString(DateCompleted_1)))
-                    + (DateCompleted_2 == null ? "" : ",\"DateCompleted_2\": \"" + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
-                    + (ParentFK_1 == null ? "" : ",\"ParentFK_1\": \"" + Utils.valNull(ParentFK_1.ToString(), true))
-                    + (ParentFK_2 == null ? "" : ",\"ParentFK_2\": \"" + Utils.valNull(ParentFK_2.ToString(), true)) + "}";
+                    + (EntryID_1 == null ? "" : ",\"EntryID_1\" : \"" + Utils.valNull(EntryID_1.ToString(), true) + "\"")
+                    + (EntryID_2 == null ? "" : ",\"EntryID_2\" : \"" + Utils.valNull(EntryID_2.ToString(), true) + "\"")
+                    + (OnlineJobFK_1 == null ? "" : ",\"OnlineJobFK_1\": \"" + Utils.valNull(OnlineJobFK_1.ToString(), true) + "\"")
+                    + (OnlineJobFK_2 == null ? "" : ",\"OnlineJobFK_2\": \"" + Utils.valNull(OnlineJobFK_2.ToString(), true) + "\"")
+                    + (WorkItemFK_1 == null ? "" : ",\"WorkItemFK_1\": \"" + Utils.valNull(WorkItemFK_1.ToString(), true) + "\"")
+                    + (WorkItemFK_2 == null ? "" : ",\"WorkItemFK_2\": \"" + Utils.valNull(WorkItemFK_2.ToString(), true) + "\"")
+                    + (ExpectedDurationHours_1 == null ? "" : ",\"ExpectedDurationHours_1\": \"" + Utils.valNull(ExpectedDurationHours_1.ToString(), true) + "\"")
+                    + (ExpectedDurationHours_2 == null ? "" : ",\"ExpectedDurationHours_2\": \"" + Utils.valNull(ExpectedDurationHours_2.ToString(), true) + "\"")
+                    + (ActualDurationHours_1 == null ? "" : ",\"ActualDurationHours_1\": \"" + Utils.valNull(ActualDurationHours_1.ToString(), true) + "\"")
+                    + (ActualDurationHours_2 == null ? "" : ",\"ActualDurationHours_2\": \"" + Utils.valNull(ActualDurationHours_2.ToString(), true) + "\"")
+                    + (Notes_1 == null ? "" : ",\"Notes_1\": \"" + Utils.valNull(Notes_1, false) + "\"")
+                    + (DateStarted_1 == null ? "" : ",\"DateStarted_1\": \"" + Utils.valNull(Utils.ToDateString(DateStarted_1)) + "\"")
+                    + (DateStarted_2 == null ? "" : ",\"DateStarted_2\": \"" + Utils.valNull(Utils.ToDateString(DateStarted_2)) + "\"")
+                    + (DateCompleted_1 == null ? "" : ",\"DateCompleted_1\": \"" + Utils.valNull(Utils.ToDateString(DateCompleted_1)) + "\"")
+                    + (DateCompleted_2 == null ? "" : ",\"DateCompleted_2\": \"" + Utils.valNull(Utils.ToDateString(DateCompleted_2)) + "\"")
+                    + (ParentFK_1 == null ? "" : ",\"ParentFK_1\": \"" + Utils.valNull(ParentFK_1.ToString(), true) + "\"")
+                    + (ParentFK_2 == null ? "" : ",\"ParentFK_2\": \"" + Utils.valNull(ParentFK_2.ToString(), true) + "\"") + "}";
         }
         #endif
 

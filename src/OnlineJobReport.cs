@@ -261,20 +261,20 @@ namespace ErpWeb.Services.Models
         {
             return "{\"Search\": \"" + SysDataSP + "\"" +
                     ",\"CompanyCRID\": \"" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "\"" +
-                    ",\"SessionID\": \"" + Utils.GetSessionValue(Sessions.SessionID, "1")
+                    ",\"SessionID\": \"" + Utils.GetSessionValue(Sessions.SessionID, "1") + "\""
 
-                    + (EntryID_1 == null ? "" : ",\"EntryID_1\" : \"" + Utils.valNull(EntryID_1.ToString(), true))
-                    + (EntryID_2 == null ? "" : ",\"EntryID_2\" : \"" + Utils.valNull(EntryID_2.ToString(), true))
-                    + (OnlineJobItemFK_1 == null ? "" : ",\"OnlineJobItemFK_1\": \"" + Utils.valNull(OnlineJobItemFK_1.ToString(), true))
-                    + (OnlineJobItemFK_2 == null ? "" : ",\"OnlineJobItemFK_2\": \"" + Utils.valNull(OnlineJobItemFK_2.ToString(), true))
-                    + (ReportDate_1 == null ? "" : ",\"ReportDate_1\": \"" + Utils.valNull(Utils.ToDateString(ReportDate_1)))
-                    + (ReportDate_2 == null ? "" : ",\"ReportDate_2\": \"" + Utils.valNull(Utils.ToDateString(ReportDate_2)))
-                    + (HoursCompleted_1 == null ? "" : ",\"HoursCompleted_1\": \"" + Utils.valNull(HoursCompleted_1.ToString(), true))
-                    + (HoursCompleted_2 == null ? "" : ",\"HoursCompleted_2\": \"" + Utils.valNull(HoursCompleted_2.ToString(), true))
-                    + (SalaryDue_1 == null ? "" : ",\"SalaryDue_1\": \"" + Utils.valNull(SalaryDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))
-                    + (SalaryDue_2 == null ? "" : ",\"SalaryDue_2\": \"" + Utils.valNull(SalaryDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))
-                    + (IcePaymentFK_1 == null ? "" : ",\"IcePaymentFK_1\": \"" + Utils.valNull(IcePaymentFK_1.ToString(), true))
-                    + (IcePaymentFK_2 == null ? "" : ",\"IcePaymentFK_2\": \"" + Utils.valNull(IcePaymentFK_2.ToString(), true)) + "}";
+                    + (EntryID_1 == null ? "" : ",\"EntryID_1\" : \"" + Utils.valNull(EntryID_1.ToString(), true) + "\"")
+                    + (EntryID_2 == null ? "" : ",\"EntryID_2\" : \"" + Utils.valNull(EntryID_2.ToString(), true) + "\"")
+                    + (OnlineJobItemFK_1 == null ? "" : ",\"OnlineJobItemFK_1\": \"" + Utils.valNull(OnlineJobItemFK_1.ToString(), true) + "\"")
+                    + (OnlineJobItemFK_2 == null ? "" : ",\"OnlineJobItemFK_2\": \"" + Utils.valNull(OnlineJobItemFK_2.ToString(), true) + "\"")
+                    + (ReportDate_1 == null ? "" : ",\"ReportDate_1\": \"" + Utils.valNull(Utils.ToDateString(ReportDate_1)) + "\"")
+                    + (ReportDate_2 == null ? "" : ",\"ReportDate_2\": \"" + Utils.valNull(Utils.ToDateString(ReportDate_2)) + "\"")
+                    + (HoursCompleted_1 == null ? "" : ",\"HoursCompleted_1\": \"" + Utils.valNull(HoursCompleted_1.ToString(), true) + "\"")
+                    + (HoursCompleted_2 == null ? "" : ",\"HoursCompleted_2\": \"" + Utils.valNull(HoursCompleted_2.ToString(), true) + "\"")
+                    + (SalaryDue_1 == null ? "" : ",\"SalaryDue_1\": \"" + Utils.valNull(SalaryDue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "\"")
+                    + (SalaryDue_2 == null ? "" : ",\"SalaryDue_2\": \"" + Utils.valNull(SalaryDue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "\"")
+                    + (IcePaymentFK_1 == null ? "" : ",\"IcePaymentFK_1\": \"" + Utils.valNull(IcePaymentFK_1.ToString(), true) + "\"")
+                    + (IcePaymentFK_2 == null ? "" : ",\"IcePaymentFK_2\": \"" + Utils.valNull(IcePaymentFK_2.ToString(), true) + "\"") + "}";
         }
 
         #if REPEAT // built in OnlineJobReport_Search.cs

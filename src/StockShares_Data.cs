@@ -230,14 +230,14 @@ namespace ErpWeb.Services.Models
             ((QuotedCompany_2 != null) ? ",\"QuotedCompany_2\":" + Utils.valNull(QuotedCompany_2.ToString(), true) : "") + "" +
             ((SecurityTpeFK_1 != null) ? ",\"SecurityTpeFK_1\":" + Utils.valNull(SecurityTpeFK_1.ToString(), true) : "") + "" +
             ((SecurityTpeFK_2 != null) ? ",\"SecurityTpeFK_2\":" + Utils.valNull(SecurityTpeFK_2.ToString(), true) : "") + "" +
-            ((SecurityName_1 != null) ? ",\"SecurityName_1\":\"" + Utils.valNull(SecurityName_1, false) : "") + "" +
-            ((SecuritySymbol_1 != null) ? ",\"SecuritySymbol_1\":\"" + Utils.valNull(SecuritySymbol_1, false) : "") + "" +
+            ((SecurityName_1 != null) ? ",\"SecurityName_1\":\"" + Utils.valNull(SecurityName_1, false) + "\"" : "") + "" +
+            ((SecuritySymbol_1 != null) ? ",\"SecuritySymbol_1\":\"" + Utils.valNull(SecuritySymbol_1, false) + "\"" : "") + "" +
             ((ExchangeFK_1 != null) ? ",\"ExchangeFK_1\":" + Utils.valNull(ExchangeFK_1.ToString(), true) : "") + "" +
             ((ExchangeFK_2 != null) ? ",\"ExchangeFK_2\":" + Utils.valNull(ExchangeFK_2.ToString(), true) : "") + "" +
-            ((DateIssued_1 != null) ? ",\"DateIssued_1\":\"" + Utils.valNull(Utils.ToDateString(DateIssued_1)) : "") + "" +
-            ((DateIssued_2 != null) ? ",\"DateIssued_2\":\"" + Utils.valNull(Utils.ToDateString(DateIssued_2)) : "") + "" +
-            ((MaturityDate_1 != null) ? ",\"MaturityDate_1\":\"" + Utils.valNull(Utils.ToDateString(MaturityDate_1)) : "") + "" +
-            ((MaturityDate_2 != null) ? ",\"MaturityDate_2\":\"" + Utils.valNull(Utils.ToDateString(MaturityDate_2)) : "") + "" +
+            ((DateIssued_1 != null) ? ",\"DateIssued_1\":\"" + Utils.valNull(Utils.ToDateString(DateIssued_1)) + "\"" : "") + "" +
+            ((DateIssued_2 != null) ? ",\"DateIssued_2\":\"" + Utils.valNull(Utils.ToDateString(DateIssued_2)) + "\"" : "") + "" +
+            ((MaturityDate_1 != null) ? ",\"MaturityDate_1\":\"" + Utils.valNull(Utils.ToDateString(MaturityDate_1)) + "\"" : "") + "" +
+            ((MaturityDate_2 != null) ? ",\"MaturityDate_2\":\"" + Utils.valNull(Utils.ToDateString(MaturityDate_2)) + "\"" : "") + "" +
             ((Coupon_1 != null) ? ",\"Coupon_1\":" + Utils.valNull(Coupon_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + "" +
             ((Coupon_2 != null) ? ",\"Coupon_2\":" + Utils.valNull(Coupon_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
             return sqlSearch;

@@ -121,7 +121,7 @@ public partial class WsRmtAddMerchantIn_Search
     {
         // A null property adds no key at all. Numeric fields pass true to Utils.valNull and text
         // fields pass false, so keep that split when adding fields.
-        return "{\"Function\":\"Search\",\"TableName\":\"" + SysDataSP + "\",\"SessionUserEntryID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID,"") + "\",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID, "" ) +
+        return "{\"Function\":\"Search\",\"TableName\":\"" + SysDataSP + "\",\"SessionUserEntryID\":\"" + Utils.GetSessionValue(Sessions.UserEntryID,"") + "\",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID, "" ) + "\"" +
         (EntryID_1 != null ? "," + "\"EntryID_1\":" + Utils.valNull((EntryID_1).ToString(), true)  : "")+
         (EntryID_2 != null ? "," + "\"EntryID_2\":" + Utils.valNull((EntryID_2).ToString(), true)  : "")+
         (WsRmtAddMerchantHdrFK_1 != null ? "," + "\"WsRmtAddMerchantHdrFK_1\":" + Utils.valNull((WsRmtAddMerchantHdrFK_1).ToString(), true)  : "")+
