@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string RowFirst(int id, string search = "")
         {
-            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string RowLast(int id, string search = "")
         {
-            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string RowPrevious(int id, string search = "")
         {
-            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Security", "CA2100:Review SQL queries for security vulnerabilities")]
         public static string RowNext(int id, string search = "")
         {
-            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', '{Utils.valNull(search)}', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP}_Select '{Utils.GetSessionValue(Sessions.UserEntryID, "-1")}', '{Utils.GetSessionValue(Sessions.SessionID, "-1")}', {Utils.valNull(search)}, {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 

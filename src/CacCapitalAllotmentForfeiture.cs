@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @pageNo={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @pageNo={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @NavigatePreviousEntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @NavigatePreviousEntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacCapitalAllotmentForfeiture.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @NavigateNextEntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @NavigateNextEntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
     }

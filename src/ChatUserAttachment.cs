@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ChatUserAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ChatUserAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @pageNo={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @pageNo={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ChatUserAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ChatUserAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @NavigatePreviousEntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @NavigatePreviousEntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ChatUserAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search='{Utils.valNull(search)}', @NavigateNextEntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"EXECUTE {SysDataSP} @EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @WebSecurityKey='{Utils.GetSessionValue(Sessions.SessionID, "0")}', @search={Utils.valNull(search)}, @NavigateNextEntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
         #endif
     }

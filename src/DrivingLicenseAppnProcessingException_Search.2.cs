@@ -62,12 +62,12 @@ namespace ErpWeb.Services.Models
                 (DrivingLicenseAppnFK_2 == null ? "" : $@", '{ErpWeb.Services.MyCode.Utils.valNull(DrivingLicenseAppnFK_2.ToString(), true)}'")} {
                 (ExceptionTypeFK_1 == null ? "" : $@", '{ErpWeb.Services.MyCode.Utils.valNull(ExceptionTypeFK_1.ToString(), true)}'")} {
                 (ExceptionTypeFK_2 == null ? "" : $@", '{ErpWeb.Services.MyCode.Utils.valNull(ExceptionTypeFK_2.ToString(), true)}'")} {
-                (DateRaised_1 == null ? "" : $@", '{ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRaised_1))}'")} {
-                (DateRaised_2 == null ? "" : $@", '{ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRaised_2))}'")} {
-                (DateResolved_1 == null ? "" : $@", '{ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_1))}'")} {
-                (DateResolved_2 == null ? "" : $@", '{ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_2))}'")} {
-                (ExceptionNotes_1 == null ? "" : $@", '{ErpWeb.Services.MyCode.Utils.valNull(ExceptionNotes_1, false)}'")} {
-                (ResolutionNotes_1 == null ? "" : $@", '{ErpWeb.Services.MyCode.Utils.valNull(ResolutionNotes_1, false)}'")}
+                (DateRaised_1 == null ? "" : $@", {ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRaised_1))}")} {
+                (DateRaised_2 == null ? "" : $@", {ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRaised_2))}")} {
+                (DateResolved_1 == null ? "" : $@", {ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_1))}")} {
+                (DateResolved_2 == null ? "" : $@", {ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_2))}")} {
+                (ExceptionNotes_1 == null ? "" : $@", {ErpWeb.Services.MyCode.Utils.valNull(ExceptionNotes_1, false)}")} {
+                (ResolutionNotes_1 == null ? "" : $@", {ErpWeb.Services.MyCode.Utils.valNull(ResolutionNotes_1, false)}")}
             )";
         }
         #endif

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $@"select {SysDataSP}('{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                    , '{ErpWeb.Services.MyCode.Utils.valNull(search)}', {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)})";
+                    , {ErpWeb.Services.MyCode.Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)})";
         }
         #endif
 
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return $@"select {SysDataSP}('{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                    , '{ErpWeb.Services.MyCode.Utils.valNull(search)}', eid-{id.ToString(CultureInfo.InvariantCulture)})";
+                    , {ErpWeb.Services.MyCode.Utils.valNull(search)}, eid-{id.ToString(CultureInfo.InvariantCulture)})";
         }
         #endif
 
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
         public static string RowLast(int id, string search = "")
         {
             return $@"select {SysDataSP}('{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                    , '{ErpWeb.Services.MyCode.Utils.valNull(search)}', eid+{id.ToString(CultureInfo.InvariantCulture)})";
+                    , {ErpWeb.Services.MyCode.Utils.valNull(search)}, eid+{id.ToString(CultureInfo.InvariantCulture)})";
         }
         #endif
 
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         public static string RowPrevious(int id, string search = "")
         {
             return $@"select {SysDataSP}('{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                    , '{ErpWeb.Services.MyCode.Utils.valNull(search)}', pageNo-{id.ToString(CultureInfo.InvariantCulture)})";
+                    , {ErpWeb.Services.MyCode.Utils.valNull(search)}, pageNo-{id.ToString(CultureInfo.InvariantCulture)})";
         }
         #endif
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         public static string RowNext(int id, string search = "")
         {
             return $@"select {SysDataSP}('{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}', '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}'
-                    , '{ErpWeb.Services.MyCode.Utils.valNull(search)}', pageNo+{id.ToString(CultureInfo.InvariantCulture)})";
+                    , {ErpWeb.Services.MyCode.Utils.valNull(search)}, pageNo+{id.ToString(CultureInfo.InvariantCulture)})";
         }
         #endif
 

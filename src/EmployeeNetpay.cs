@@ -26,12 +26,12 @@ namespace ErpWeb.Services.Models
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { 
-            return string.Format("EXEC {0} '{1}', '{2}', '{3}', {4}, {5}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID),  Utils.valNull(search), pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture), pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) );
+            return string.Format("EXEC {0} '{1}', '{2}', {3}, {4}, {5}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID),  Utils.valNull(search), pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture), pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) );
         }
-        public static string RowFirst(int id, string search = "") { return string.Format("EXEC {0} '{1}', '{2}', '{3}', {4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-        public static string RowLast(int id, string search = "") { return string.Format("EXEC {0} '{1}', '{2}', '{3}', {4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-        public static string RowPrevious(int id, string search = "") { return string.Format("EXEC {0} '{1}', '{2}', '{3}', {4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
-        public static string RowNext(int id, string search = "") { return string.Format("EXEC {0} '{1}', '{2}', '{3}', {4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
+        public static string RowFirst(int id, string search = "") { return string.Format("EXEC {0} '{1}', '{2}', {3}, {4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
+        public static string RowLast(int id, string search = "") { return string.Format("EXEC {0} '{1}', '{2}', {3}, {4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
+        public static string RowPrevious(int id, string search = "") { return string.Format("EXEC {0} '{1}', '{2}', {3}, {4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
+        public static string RowNext(int id, string search = "") { return string.Format("EXEC {0} '{1}', '{2}', {3}, {4}", SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID), Utils.GetSessionValue(Sessions.SessionID), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture)); }
 
         public override string ToString()
         {

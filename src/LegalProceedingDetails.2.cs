@@ -19,23 +19,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LegalProceedingDetails.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"execute {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','{Utils.valNull(search)}',{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"execute {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"execute {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','{Utils.valNull(search)}',1,{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"execute {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},1,{id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"execute {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','{Utils.valNull(search)}',-1,{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"execute {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},-1,{id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"execute {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','{Utils.valNull(search)}',-2,{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"execute {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},-2,{id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"execute {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','{Utils.valNull(search)}',2,{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"execute {SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},2,{id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 

@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return
-				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @pageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = {Utils.valNull(search)}, @pageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @pageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
 		public static string RowFirst(int id, string search = "")
 		{
 			return
-				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @rowID = {id.ToString(CultureInfo.InvariantCulture)}";
+				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = {Utils.valNull(search)}, @rowID = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
 		public static string RowLast(int id, string search = "")
 		{
 			return
-				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @rowID = {id.ToString(CultureInfo.InvariantCulture)}";
+				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = {Utils.valNull(search)}, @rowID = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
 		public static string RowPrevious(int id, string search = "")
 		{
 			return
-				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @rowIDref = {id.ToString(CultureInfo.InvariantCulture)}";
+				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = {Utils.valNull(search)}, @rowIDref = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
 		public static string RowNext(int id, string search = "")
 		{
 			return
-				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = '{Utils.valNull(search)}', @rowIDref = {id.ToString(CultureInfo.InvariantCulture)}";
+				$"EXEC {sysDataSP}APPROVALS_ALL @UserEntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "")}, @SessionID = '{Utils.GetSessionValue(Sessions.SessionID, "")}', @search = {Utils.valNull(search)}, @rowIDref = {id.ToString(CultureInfo.InvariantCulture)}";
 		}
 		#endif
 

@@ -184,7 +184,7 @@ public partial class MeetingAttachment()
         return $"exec {SysDataSP} null, " +
                 $"'{Utils.GetSessionValue(Sessions.UserEntryID)}', " +
                 $"'{Utils.GetSessionValue(Sessions.SessionID)}', " +
-                $"'{Utils.valNull(search)}', " +
+                $"{Utils.valNull(search)}, " +
                 $"{pageNo.ToString(CultureInfo.InvariantCulture)}, " +
                 $"{pageSize.ToString(CultureInfo.InvariantCulture)}";
     }
@@ -196,7 +196,7 @@ public partial class MeetingAttachment()
         return $"exec {SysDataSP} null, " +
                 $"'{Utils.GetSessionValue(Sessions.UserEntryID)}', " +
                 $"'{Utils.GetSessionValue(Sessions.SessionID)}', " +
-                $"'{Utils.valNull(search)}', " +
+                $"{Utils.valNull(search)}, " +
                 $"{id.ToString(CultureInfo.InvariantCulture)}";
     }
     #endif
@@ -207,7 +207,7 @@ public partial class MeetingAttachment()
         return $"exec {SysDataSP} null, " +
                 $"'{Utils.GetSessionValue(Sessions.UserEntryID)}', " +
                 $"'{Utils.GetSessionValue(Sessions.SessionID)}', " +
-                $"'{Utils.valNull(search)}', " +
+                $"{Utils.valNull(search)}, " +
                 $"{id.ToString(CultureInfo.InvariantCulture)}";
     }
     #endif
@@ -218,7 +218,7 @@ public partial class MeetingAttachment()
         return $"exec {SysDataSP} null, " +
                 $"'{Utils.GetSessionValue(Sessions.UserEntryID)}', " +
                 $"'{Utils.GetSessionValue(Sessions.SessionID)}', " +
-                $"'{Utils.valNull(search)}', " +
+                $"{Utils.valNull(search)}, " +
                 $"{id.ToString(CultureInfo.InvariantCulture)}";
     }
     #endif
@@ -229,7 +229,7 @@ public partial class MeetingAttachment()
         return $"exec {SysDataSP} null, " +
                 $"'{Utils.GetSessionValue(Sessions.UserEntryID)}', " +
                 $"'{Utils.GetSessionValue(Sessions.SessionID)}', " +
-                $"'{Utils.valNull(search)}', " +
+                $"{Utils.valNull(search)}, " +
                 $"{id.ToString(CultureInfo.InvariantCulture)}";
     }
     #endif

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
             $" {SysDataSP}" +
             $" @SessionUserID='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
             $",@SessionID='{Utils.GetSessionValue(Sessions.SessionID)}'" +
-            $",@Search='{Utils.valNull(search)}'" +
+            $",@Search={Utils.valNull(search)}" +
             $",@PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
             $",@PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         #endif
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             $" {SysDataSP}" +
             $" @SessionUserID='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
             $",@SessionID='{Utils.GetSessionValue(Sessions.SessionID)}'" +
-            $",@Search='{Utils.valNull(search)}'" +
+            $",@Search={Utils.valNull(search)}" +
             $",@RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             $" {SysDataSP}" +
             $" @SessionUserID='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
             $",@SessionID='{Utils.GetSessionValue(Sessions.SessionID)}'" +
-            $",@Search='{Utils.valNull(search)}'" +
+            $",@Search={Utils.valNull(search)}" +
             $",@RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             $" {SysDataSP}" +
             $" @SessionUserID='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
             $",@SessionID='{Utils.GetSessionValue(Sessions.SessionID)}'" +
-            $",@Search='{Utils.valNull(search)}'" +
+            $",@Search={Utils.valNull(search)}" +
             $",@RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
 
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             $" {SysDataSP}" +
             $" @SessionUserID='{Utils.GetSessionValue(Sessions.UserEntryID)}'" +
             $",@SessionID='{Utils.GetSessionValue(Sessions.SessionID)}'" +
-            $",@Search='{Utils.valNull(search)}'" +
+            $",@Search={Utils.valNull(search)}" +
             $",@RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         #endif
         #endregion Methods;

@@ -168,27 +168,27 @@ namespace ErpWeb.Services.Models
         #region STATIC Database Functions
         #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string ALL(String search = "", int pageNo = 1, int pageSize = 25)
-                => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ALL', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,'{pageNo.ToString(CultureInfo.InvariantCulture)}' ,'{pageSize.ToString(CultureInfo.InvariantCulture)}'";
+                => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ALL', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', {MyCode.Utils.valNull(search)} ,'{pageNo.ToString(CultureInfo.InvariantCulture)}' ,'{pageSize.ToString(CultureInfo.InvariantCulture)}'";
         #endif
 
         #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string RowFirst(int id, String search = "")
-            => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_FIRST_WHERE', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,{id.ToString(CultureInfo.InvariantCulture)}";
+            => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_FIRST_WHERE', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', {MyCode.Utils.valNull(search)} ,{id.ToString(CultureInfo.InvariantCulture)}";
         #endif
 
         #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string RowLast(int id, String search = "")
-            => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_LAST_WHERE', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,{id.ToString(CultureInfo.InvariantCulture)}";
+            => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_LAST_WHERE', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', {MyCode.Utils.valNull(search)} ,{id.ToString(CultureInfo.InvariantCulture)}";
         #endif
 
         #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string RowPrevious(int id, String search = "")
-            => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_PREVIOUS', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,'{id.ToString(CultureInfo.InvariantCulture)}'";
+            => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_PREVIOUS', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', {MyCode.Utils.valNull(search)} ,'{id.ToString(CultureInfo.InvariantCulture)}'";
         #endif
 
         #if REPEAT // built in ShipmentItemsAttachment.cs
         public static string RowNext(int id, String search = "")
-            => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_NEXT', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', '{MyCode.Utils.valNull(search)}' ,'{id.ToString(CultureInfo.InvariantCulture)}'";
+            => $"EXEC {SysDataSP} 'SQL_SELECT_MODELNAME_ROW_NEXT', {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID)}', {MyCode.Utils.valNull(search)} ,'{id.ToString(CultureInfo.InvariantCulture)}'";
         #endif
         #endregion
     }

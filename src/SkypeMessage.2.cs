@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SkypeMessage.cs
         public static String ALL(string search = "", int pageNo = 1, int pageSize = 25)
            {
-            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{Utils.valNull(search)}', @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @PageNo = {pageNo.ToString(CultureInfo.InvariantCulture)}, @PageSize = {pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
@@ -33,28 +33,28 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SkypeMessage.cs
         public static String RowFirst(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{Utils.valNull(search)}', @EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @EntryID = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in SkypeMessage.cs
         public static String RowLast(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{Utils.valNull(search)}', @Last = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @Last = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in SkypeMessage.cs
         public static String RowPrevious(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{Utils.valNull(search)}', @Previous = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @Previous = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in SkypeMessage.cs
         public static String RowNext(int id, string search = "")
         {
-            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = '{Utils.valNull(search)}', @Next = {id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"EXEC {SysDataSP} @Details = 1, @UserID = {Utils.GetSessionValue(Sessions.UserEntryID, "0")}, @SessionID = {Utils.GetSessionValue(Sessions.SessionID, "0")}, @Search = {Utils.valNull(search)}, @Next = {id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 

@@ -173,35 +173,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SupportAttachment.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions='{Utils.valNull(search) }',@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions={Utils.valNull(search) },@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in SupportAttachment.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions='{Utils.valNull(search) }',@FirstEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions={Utils.valNull(search) },@FirstEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in SupportAttachment.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions='{Utils.valNull(search) }',@LastEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions={Utils.valNull(search) },@LastEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in SupportAttachment.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions='{Utils.valNull(search) }',@PreviousEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions={Utils.valNull(search) },@PreviousEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in SupportAttachment.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions='{Utils.valNull(search) }',@NextEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+            return $@"exec {SysDataSP}_SELECT_SupportAttachments @sUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)},@sSessionID='{Utils.GetSessionValue(Sessions.SessionID)}',@SearchOptions={Utils.valNull(search) },@NextEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
         #endregion

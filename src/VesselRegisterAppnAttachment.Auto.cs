@@ -22,35 +22,35 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(search)}', {pageNo.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{MyCode.Utils.valNull(search)}, {pageNo.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}, {pageSize.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 		
 		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		public static string RowFirst(int id, string search = "") 
 		{
-			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(search)}', 0, 1, {id.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{MyCode.Utils.valNull(search)}, 0, 1, {id.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 		
 		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		public static string RowLast(int id, string search = "") 
 		{
-			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(search)}', 1, 1, {id.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{MyCode.Utils.valNull(search)}, 1, 1, {id.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 		
 		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		public static string RowPrevious(int id, string search = "") 
 		{
-			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(search)}', 2, 1, {id.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{MyCode.Utils.valNull(search)}, 2, 1, {id.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 		
 		#if REPEAT // built in VesselRegisterAppnAttachment_DTO.cs
 		public static string RowNext(int id, string search = "") 
 		{
-			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}','{MyCode.Utils.valNull(search)}', 3, 1, {id.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"exec {SysDataSP} '{MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}','{MyCode.Utils.GetSessionValue(Sessions.SessionID)}',{MyCode.Utils.valNull(search)}, 3, 1, {id.ToString(global::System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		#endif
 		

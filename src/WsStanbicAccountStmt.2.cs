@@ -298,27 +298,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return string.Format("{5}WsStanbicAccountStmtAll '{0}', '{1}', '{2}', {3}, {4}" ,Utils.GetSessionValue(Sessions.UserEntryID, "-1"), Utils.GetSessionValue(Sessions.SessionID, "-1"), Utils.valNull(search), pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture), pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture), SysDataSP) ;
+            return string.Format("{5}WsStanbicAccountStmtAll '{0}', '{1}', {2}, {3}, {4}" ,Utils.GetSessionValue(Sessions.UserEntryID, "-1"), Utils.GetSessionValue(Sessions.SessionID, "-1"), Utils.valNull(search), pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture), pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture), SysDataSP) ;
         }
 
         public static string RowFirst(int id, string search = "")
         {
-             return string.Format("{0}WsStanbicAccountStmtTopOne '{1}', '{2}', '{3}', {4}",SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "-1"), Utils.GetSessionValue(Sessions.SessionID, "-1"), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+             return string.Format("{0}WsStanbicAccountStmtTopOne '{1}', '{2}', {3}, {4}",SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "-1"), Utils.GetSessionValue(Sessions.SessionID, "-1"), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public static string RowLast(int id, string search = "")
         {
-             return string.Format("{0}WsStanbicAccountStmtLastOne '{1}', '{2}', '{3}', {4}",SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "-1"), Utils.GetSessionValue(Sessions.SessionID, "-1"), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+             return string.Format("{0}WsStanbicAccountStmtLastOne '{1}', '{2}', {3}, {4}",SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "-1"), Utils.GetSessionValue(Sessions.SessionID, "-1"), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-             return string.Format("{0}WsStanbicAccountStmtTopPrevious '{1}', '{2}', '{3}', {4}",SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "-1"), Utils.GetSessionValue(Sessions.SessionID, "-1"), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+             return string.Format("{0}WsStanbicAccountStmtTopPrevious '{1}', '{2}', {3}, {4}",SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "-1"), Utils.GetSessionValue(Sessions.SessionID, "-1"), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public static string RowNext(int id, string search = "")
         {
-             return string.Format("{0}WsStanbicAccountStmtTopNext '{1}', '{2}', '{3}', {4}",SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "-1"), Utils.GetSessionValue(Sessions.SessionID, "-1"), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+             return string.Format("{0}WsStanbicAccountStmtTopNext '{1}', '{2}', {3}, {4}",SysDataSP, Utils.GetSessionValue(Sessions.UserEntryID, "-1"), Utils.GetSessionValue(Sessions.SessionID, "-1"), Utils.valNull(search), id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
     }
 }
