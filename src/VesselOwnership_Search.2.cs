@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             strReturn += VesselOwnershipAppnFK_1 == null ? "" : " AND A.VesselOwnershipAppnFK>= " + Utils.valNull(VesselOwnershipAppnFK_1.ToString(), true);
             strReturn += VesselOwnershipAppnFK_2 == null ? "" : " AND A.VesselOwnershipAppnFK<= " + Utils.valNull(VesselOwnershipAppnFK_2.ToString(), true);
 
-            return strReturn;
+            return strReturn + "'";
         }
     }
 }
