@@ -131,22 +131,22 @@ namespace ErpWeb.Services.Models
 			// applies to it. Only the _1 flag fields are passed. A bool renders as "True" or
 			// "False".
 			return "EXEC " + QuoteProcedureName(SysDataSP) + " @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + ",@CreatorFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + 
-			(!EntryID_1.HasValue ? "" : ",@EntryID_1=N" + Utils.valNull(EntryID_1.ToString(), true))+
-			(!EntryID_2.HasValue ? "" : ",@EntryID_2=N" + Utils.valNull(EntryID_2.ToString(), true))+
-			(!SubscriptionServiceFK_1.HasValue ? "" : ",@SubscriptionServiceFK_1=N" + Utils.valNull(SubscriptionServiceFK_1.ToString(), true))+
-			(!SubscriptionServiceFK_2.HasValue ? "" : ",@SubscriptionServiceFK_2=N" + Utils.valNull(SubscriptionServiceFK_2.ToString(), true))+
-			(!Amount_1.HasValue ? "" : ",@Amount_1=N" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))+
-			(!Amount_2.HasValue ? "" : ",@Amount_2=N" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))+
-			(!CurrencyFK_1.HasValue ? "" : ",@CurrencyFK_1=N" + Utils.valNull(CurrencyFK_1.ToString(), true))+
-			(!CurrencyFK_2.HasValue ? "" : ",@CurrencyFK_2=N" + Utils.valNull(CurrencyFK_2.ToString(), true))+
-			(!IsHourly_1.HasValue ? "" : ",@IsHourly_1=N" + Utils.valNull(IsHourly_1.ToString(), true))+
-			(!IsDaily_1.HasValue ? "" : ",@IsDaily_1=N" + Utils.valNull(IsDaily_1.ToString(), true))+
-			(!IsMonthly_1.HasValue ? "" : ",@IsMonthly_1=N" + Utils.valNull(IsMonthly_1.ToString(), true))+
-			(!IsQuarterly_1.HasValue ? "" : ",@IsQuarterly_1=N" + Utils.valNull(IsQuarterly_1.ToString(), true))+
-			(!IsAnnual_1.HasValue ? "" : ",@IsAnnual_1=N" + Utils.valNull(IsAnnual_1.ToString(), true))+
-			(!IsArrears_1.HasValue ? "" : ",@IsArrears_1=N" + Utils.valNull(IsArrears_1.ToString(), true))+
-			(!PostingChartFK_1.HasValue ? "" : ",@PostingChartFK_1=N" + Utils.valNull(PostingChartFK_1.ToString(), true))+
-			(!PostingChartFK_2.HasValue ? "" : ",@PostingChartFK_2=N" + Utils.valNull(PostingChartFK_2.ToString(), true))+
+			(!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))+
+			(!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))+
+			(!SubscriptionServiceFK_1.HasValue ? "" : ",@SubscriptionServiceFK_1=" + Utils.valNull(SubscriptionServiceFK_1.ToString(), true))+
+			(!SubscriptionServiceFK_2.HasValue ? "" : ",@SubscriptionServiceFK_2=" + Utils.valNull(SubscriptionServiceFK_2.ToString(), true))+
+			(!Amount_1.HasValue ? "" : ",@Amount_1=" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true))+
+			(!Amount_2.HasValue ? "" : ",@Amount_2=" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true))+
+			(!CurrencyFK_1.HasValue ? "" : ",@CurrencyFK_1=" + Utils.valNull(CurrencyFK_1.ToString(), true))+
+			(!CurrencyFK_2.HasValue ? "" : ",@CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true))+
+			(!IsHourly_1.HasValue ? "" : ",@IsHourly_1=" + Utils.valNull(IsHourly_1.ToString(), true))+
+			(!IsDaily_1.HasValue ? "" : ",@IsDaily_1=" + Utils.valNull(IsDaily_1.ToString(), true))+
+			(!IsMonthly_1.HasValue ? "" : ",@IsMonthly_1=" + Utils.valNull(IsMonthly_1.ToString(), true))+
+			(!IsQuarterly_1.HasValue ? "" : ",@IsQuarterly_1=" + Utils.valNull(IsQuarterly_1.ToString(), true))+
+			(!IsAnnual_1.HasValue ? "" : ",@IsAnnual_1=" + Utils.valNull(IsAnnual_1.ToString(), true))+
+			(!IsArrears_1.HasValue ? "" : ",@IsArrears_1=" + Utils.valNull(IsArrears_1.ToString(), true))+
+			(!PostingChartFK_1.HasValue ? "" : ",@PostingChartFK_1=" + Utils.valNull(PostingChartFK_1.ToString(), true))+
+			(!PostingChartFK_2.HasValue ? "" : ",@PostingChartFK_2=" + Utils.valNull(PostingChartFK_2.ToString(), true))+
 			"";
 		}
 
