@@ -302,7 +302,7 @@ WHERE t1.UserLoginFK = {0} AND t1.IsDeleted = 0 AND t3.IsDeleted = 0";
                 return (this.WhtIcePaymentFK.HasValue) ? _IcePaymentWhtIcePaymentFK ?? (this._IcePaymentWhtIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + this.WhtIcePaymentFK.ToString())[0]) : null;
             }
         }
-        public static string SysDataSP { private get; set; } = "EXEC (select dbo.getSysData())";
+        public static string SysDataSP { private get; set; } = "(select dbo.getSysData())";
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

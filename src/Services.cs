@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         private long _SysRowVersion;
 
         #if REPEAT // built in AddressTypes.2.cs
-        private static string _SysDataSP = @"EXEC spAddressTypes ";
+        private static string _SysDataSP = @"spAddressTypes ";
         #endif
 
         #if REPEAT // built in AddressTypes.2.cs
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 
         private BillDetails _BillDetails;
 
-        private static string _SysDataSP = @"EXEC spAffidavit ";
+        private static string _SysDataSP = @"spAffidavit ";
 
         public string _ModelName { get { return @"Affidavit"; } }
 

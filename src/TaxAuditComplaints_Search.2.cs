@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(OperatorName = GenericCompareOperator.GreaterThanOrEqual, CompareToPropertyName = "AssignedToStaffFK_1", ErrorMessage = "End value must be greater than or equal to start value")]
         public Nullable<int> AssignedToStaffFK_2 { get; set; }
 
-        private string _SysDataSP = "EXEC TaxAuditComplaints_Search"; public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
+        private string _SysDataSP = "TaxAuditComplaints_Search"; public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 
         #if REPEAT // built in TaxAuditComplaints_Search.cs
         public string Search()
