@@ -71,16 +71,16 @@ namespace ErpWeb.Services.Models
 		{
                   return
                       $@"{(EntryID < 1 ? "" : "/EntryID/" + EntryID.ToString() + "")}"+
-					  $@"{(!RequestedBy.HasValue ? "" : (withParents ? "&" + "RequestedBy.TellerRequestedBy" + TellerRequestedBy.ToStringUrlParameters(withParents) : "&" + "RequestedBy" + (RequestedBy).ToString() + ""))}" +
-					  $@"{(string.IsNullOrEmpty(RequestNotes) ? "&" + "RequestNotes=null" : "&" + "RequestNotes" + RequestNotes + "")}" +
-					  $@"{(!CreatedBy.HasValue ? "&" + "CreatedBy=null" : "&" + "CreatedBy" + (CreatedBy).ToString() + "")}" +
-					  $@"{(!CreatedOn.HasValue ? "&" + "CreatedOn=null" : "&" + "CreatedOn" + (CreatedOn).ToString() + "")}" +
-					  $@"{(!UpdatedBy.HasValue ? "&" + "UpdatedBy=null" : "&" + "UpdatedBy" + (UpdatedBy).ToString() + "")}" +
-					  $@"{(!UpdatedOn.HasValue ? "&" + "UpdatedOn=null" : "&" + "UpdatedOn" + (UpdatedOn).ToString() + "")}" +
-					  $@"&" + "IsDeleted" + IsDeleted.ToString() + "" +
-					  $@"&" + "SysRowVersion" + SysRowVersion.ToString() + "" +
-					  $@"{(string.IsNullOrEmpty(SysRef) ? "&" + "SysRef=null" : "&" + "SysRef" + SysRef + "")}" +
-					  $@"{(BankTransactionFK < 1 ? "" : (withParents ? "&" + "BankTransactionFK.BankTransactionBankTransactionFK" + BankTransactionBankTransactionFK.ToStringUrlParameters(withParents) : "&" + "BankTransactionFK" + (BankTransactionFK).ToString() + ""))}" +
+					  $@"{(!RequestedBy.HasValue ? "" : (withParents ? "&" + "RequestedBy.TellerRequestedBy=" + TellerRequestedBy.ToStringUrlParameters(withParents) : "&" + "RequestedBy=" + (RequestedBy).ToString() + ""))}" +
+					  $@"{(string.IsNullOrEmpty(RequestNotes) ? "&" + "RequestNotes=null" : "&" + "RequestNotes=" + RequestNotes + "")}" +
+					  $@"{(!CreatedBy.HasValue ? "&" + "CreatedBy=null" : "&" + "CreatedBy=" + (CreatedBy).ToString() + "")}" +
+					  $@"{(!CreatedOn.HasValue ? "&" + "CreatedOn=null" : "&" + "CreatedOn=" + (CreatedOn).ToString() + "")}" +
+					  $@"{(!UpdatedBy.HasValue ? "&" + "UpdatedBy=null" : "&" + "UpdatedBy=" + (UpdatedBy).ToString() + "")}" +
+					  $@"{(!UpdatedOn.HasValue ? "&" + "UpdatedOn=null" : "&" + "UpdatedOn=" + (UpdatedOn).ToString() + "")}" +
+					  $@"&" + "IsDeleted=" + IsDeleted.ToString() + "" +
+					  $@"&" + "SysRowVersion=" + SysRowVersion.ToString() + "" +
+					  $@"{(string.IsNullOrEmpty(SysRef) ? "&" + "SysRef=null" : "&" + "SysRef=" + SysRef + "")}" +
+					  $@"{(BankTransactionFK < 1 ? "" : (withParents ? "&" + "BankTransactionFK.BankTransactionBankTransactionFK=" + BankTransactionBankTransactionFK.ToStringUrlParameters(withParents) : "&" + "BankTransactionFK=" + (BankTransactionFK).ToString() + ""))}" +
                       $@"";
 		} 
 		

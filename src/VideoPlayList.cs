@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
         {
             return "Table=VideoPlayList"
                         + "&" + (this.EntryID < 1 ? "EntryID=NULL" : "EntryID=" + this.EntryID.ToString() + "'")
-                        + "&" + (this.PlayListFK < 1 ? "" : withParents ? "&" + "PlayListPlayListFK" + this.PlayListPlayListFK.ToStringUrlParameters(withParents) + "&" : "PlayListFK=" + this.PlayListFK.ToString() + "'")
+                        + "&" + (this.PlayListFK < 1 ? "" : withParents ? "&" + "PlayListPlayListFK=" + this.PlayListPlayListFK.ToStringUrlParameters(withParents) + "&" : "PlayListFK=" + this.PlayListFK.ToString() + "'")
                         + "&" + (this.VideoId < 1 ? "VideoId=NULL" : "VideoId=" + this.VideoId.ToString() + "'")
                         + "&" + (this.PlayCount == null ? "PlayCount=NULL" : "PlayCount=" + this.PlayCount.ToString() + "'")
                         + "&" + (this.CreatedBy == null ? "CreatedBy=NULL" : "CreatedBy=" + this.CreatedBy.ToString() + "'")

@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
         {
             return "Table=VideoUpoad"
                         + "&" + (this.EntryID < 1 ? "EntryID=NULL" : "EntryID=" + this.EntryID.ToString() + "'")
-                        + "&" + (this.GarvaliaDeviceFK < 1 ? "" : withParents ? "&" + "GarvaliaDeviceGarvaliaDeviceFK" + this.GarvaliaDeviceGarvaliaDeviceFK.ToStringUrlParameters(withParents) + "&" : "GarvaliaDeviceFK=" + this.GarvaliaDeviceFK.ToString() + "'")
+                        + "&" + (this.GarvaliaDeviceFK < 1 ? "" : withParents ? "&" + "GarvaliaDeviceGarvaliaDeviceFK=" + this.GarvaliaDeviceGarvaliaDeviceFK.ToStringUrlParameters(withParents) + "&" : "GarvaliaDeviceFK=" + this.GarvaliaDeviceFK.ToString() + "'")
                         + "&" + (this.VideoId < 1 ? "VideoId=NULL" : "VideoId=" + this.VideoId.ToString() + "'")
                         + "&" + (this.CreatedBy == null ? "CreatedBy=NULL" : "CreatedBy=" + this.CreatedBy.ToString() + "'")
                         + "&" + (this.CreatedOn == null ? "CreatedOn=NULL" : "CreatedOn=" + this.CreatedOn.ToString() + "'")
