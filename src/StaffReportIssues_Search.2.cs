@@ -439,6 +439,7 @@ namespace ErpWeb.Services.Models
                 (ProjectAffectedFK_1 == null ? "" : ",@ProjectAffectedFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(ProjectAffectedFK_1.ToString(), true)) +
                 (ProjectAffectedFK_2 == null ? "" : ",@ProjectAffectedFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(ProjectAffectedFK_2.ToString(), true)) +
                 (IssueSummary_1 == null ? "" : ",@IssueSummary_1=" + ErpWeb.Services.MyCode.Utils.valNull(IssueSummary_1)) +
+                (ResolutionDetails_1 == null ? "" : ",@ResolutionDetails_1=" + ErpWeb.Services.MyCode.Utils.valNull(ResolutionDetails_1)) +
                 (IsResolved_1 == null ? "" : ",@IsResolved_1=" + ErpWeb.Services.MyCode.Utils.valNull(IsResolved_1.ToString(), true)) +
                 (DateResolved_1 == null ? "" : ",@DateResolved_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_1))) +
                 (DateResolved_2 == null ? "" : ",@DateResolved_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_2))) +
