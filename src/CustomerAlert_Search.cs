@@ -112,11 +112,11 @@ namespace ErpWeb.Services.Models
         }
 
         public string Search() => "call " + SysDataSP + "_ALL('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) +
-            $"'{(EntryID_1.HasValue ? ",'EntryID','='," + Utils.valNull(EntryID_1.ToString(), true) : "")}" +
+            $"'{(EntryID_1.HasValue ? ",'EntryID','" + (EntryID_2.HasValue ? ">=" : "=") + "'," + Utils.valNull(EntryID_1.ToString(), true) : "")}" +
             $"{(EntryID_2.HasValue ? ",'EntryID','<='," + Utils.valNull(EntryID_2.ToString(), true) : "")}" +
-            $"{(CustomerFK_1.HasValue ? ",'CustomerFK','='," + Utils.valNull(CustomerFK_1.ToString(), true) : "")}" +
+            $"{(CustomerFK_1.HasValue ? ",'CustomerFK','" + (CustomerFK_2.HasValue ? ">=" : "=") + "'," + Utils.valNull(CustomerFK_1.ToString(), true) : "")}" +
             $"{(CustomerFK_2.HasValue ? ",'CustomerFK','<='," + Utils.valNull(CustomerFK_2.ToString(), true) : "")}" +
-            $"{(AlertTypeFK_1.HasValue ? ",'AlertTypeFK','='," + Utils.valNull(AlertTypeFK_1.ToString(), true) : "")}" +
+            $"{(AlertTypeFK_1.HasValue ? ",'AlertTypeFK','" + (AlertTypeFK_2.HasValue ? ">=" : "=") + "'," + Utils.valNull(AlertTypeFK_1.ToString(), true) : "")}" +
             $"{(AlertTypeFK_2.HasValue ? ",'AlertTypeFK','<='," + Utils.valNull(AlertTypeFK_2.ToString(), true) : "")}" +
             $"{(DateRaised_1.HasValue ? ",'DateRaised','>='," + Utils.valNull(DateRaised_1.ToDateString()) : "")}" +
             $"{(DateRaised_2.HasValue ? ",'DateRaised','<='," + Utils.valNull(DateRaised_2.ToDateString()) : "")}" +

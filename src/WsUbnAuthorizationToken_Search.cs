@@ -27,10 +27,10 @@ namespace ErpWeb.Services.Models
 			return $"EXEC {SysDataSP}"
 				+ $" '{Utils.GetSessionValue(Sessions.UserEntryID)}'"
 				+ $",'{Utils.GetSessionValue(Sessions.SessionID)}'"
-				+ (!EntryID_1.HasValue ? "" : $",'Models.WsUbnAuthorizationToken','EntryID','='," + Utils.valNull(EntryID_1.ToString(), true))
-				+ (!EntryID_2.HasValue ? "" : $",'Models.WsUbnAuthorizationToken','EntryID','='," + Utils.valNull(EntryID_2.ToString(), true))
-				+ (!WsUbnApiFK_1.HasValue ? "" : $",'Models.WsUbnAuthorizationToken','WsUbnApiFK','='," + Utils.valNull(WsUbnApiFK_1.ToString(), true))
-				+ (!WsUbnApiFK_2.HasValue ? "" : $",'Models.WsUbnAuthorizationToken','WsUbnApiFK','='," + Utils.valNull(WsUbnApiFK_2.ToString(), true))
+				+ (!EntryID_1.HasValue ? "" : $",'Models.WsUbnAuthorizationToken','EntryID','" + (EntryID_2.HasValue ? ">=" : "=") + "'," + Utils.valNull(EntryID_1.ToString(), true))
+				+ (!EntryID_2.HasValue ? "" : $",'Models.WsUbnAuthorizationToken','EntryID','<='," + Utils.valNull(EntryID_2.ToString(), true))
+				+ (!WsUbnApiFK_1.HasValue ? "" : $",'Models.WsUbnAuthorizationToken','WsUbnApiFK','" + (WsUbnApiFK_2.HasValue ? ">=" : "=") + "'," + Utils.valNull(WsUbnApiFK_1.ToString(), true))
+				+ (!WsUbnApiFK_2.HasValue ? "" : $",'Models.WsUbnAuthorizationToken','WsUbnApiFK','<='," + Utils.valNull(WsUbnApiFK_2.ToString(), true))
 				+ (CustomerID_1 == null ? "" : $",'Models.WsUbnAuthorizationToken','CustomerID','='," + Utils.valNull(CustomerID_1))
 				+ (UserName_1 == null ? "" : $",'Models.WsUbnAuthorizationToken','UserName','='," + Utils.valNull(UserName_1))
 				+ (Password_1 == null ? "" : $",'Models.WsUbnAuthorizationToken','Password','='," + Utils.valNull(Password_1))
