@@ -153,11 +153,11 @@ public partial class ApplicationType_Search
 
 	public string Search()
 	{
-		return @"Exec " + SysDataSP + @" @UID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID) + ((!_EntryID_1.HasValue) ? "" : " and EntryID>="+ Utils.valNull(_EntryID_1.ToString(), true) + "") 
- + ((!_EntryID_2.HasValue) ? "" : " and EntryID<="+ Utils.valNull(_EntryID_2.ToString(), true) + "") 
- + ((_ApplicationTypeName_1 == null) ? "" : " and ApplicationTypeName like N" + Utils.valNull(_ApplicationTypeName_1, false) + "") 
- + ((_ViewTemplate_1 == null) ? "" : " and ViewTemplate like N" + Utils.valNull(_ViewTemplate_1, false) + "") 
- + ((_ReportTemplate_1 == null) ? "" : " and ReportTemplate like N" + Utils.valNull(_ReportTemplate_1, false) + "");
+		return @"Exec " + SysDataSP + @" @UID="+ MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @", @SessionID="+ MyCode.Utils.GetSessionValue(Sessions.SessionID) + ((!_EntryID_1.HasValue) ? "" : ", @EntryID_1="+ Utils.valNull(_EntryID_1.ToString(), true) + "") 
+ + ((!_EntryID_2.HasValue) ? "" : ", @EntryID_2="+ Utils.valNull(_EntryID_2.ToString(), true) + "") 
+ + ((_ApplicationTypeName_1 == null) ? "" : ", @ApplicationTypeName_1=N" + Utils.valNull(_ApplicationTypeName_1, false) + "") 
+ + ((_ViewTemplate_1 == null) ? "" : ", @ViewTemplate_1=N" + Utils.valNull(_ViewTemplate_1, false) + "") 
+ + ((_ReportTemplate_1 == null) ? "" : ", @ReportTemplate_1=N" + Utils.valNull(_ReportTemplate_1, false) + "");
 	}
   }
 }

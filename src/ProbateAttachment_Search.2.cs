@@ -78,17 +78,17 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP +
                 " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                 ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
-                (EntryID_1.HasValue ? " AND EntryID = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                (EntryID_2.HasValue ? " AND EntryID = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                (ProbateFK_1.HasValue ? " AND ProbateFK = " + Utils.valNull(ProbateFK_1.ToString(), true) : "") +
-                (ProbateFK_2.HasValue ? " AND ProbateFK = " + Utils.valNull(ProbateFK_2.ToString(), true) : "") +
-                (Filename_1 != null ? " and Filename like " + Utils.valNull(Filename_1, false) : "") +
-                (FileSize_1.HasValue ? " AND FileSize = " + Utils.valNull(FileSize_1.ToString(), true) : "") +
-                (FileSize_2.HasValue ? " AND FileSize = " + Utils.valNull(FileSize_2.ToString(), true) : "") +
-                (MimeType_1 != null ? " and MimeType like " + Utils.valNull(MimeType_1, false) : "") +
-                (Notes_1 != null ? " and Notes like " + Utils.valNull(Notes_1, false) : "") +
-                (AttachmentType_1.HasValue ? " AND AttachmentType = " + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
-                (AttachmentType_2.HasValue ? " AND AttachmentType = " + Utils.valNull(AttachmentType_2.ToString(), true) : "");
+                (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                (ProbateFK_1.HasValue ? ", @ProbateFK_1 = " + Utils.valNull(ProbateFK_1.ToString(), true) : "") +
+                (ProbateFK_2.HasValue ? ", @ProbateFK_2 = " + Utils.valNull(ProbateFK_2.ToString(), true) : "") +
+                (Filename_1 != null ? ", @Filename_1 = " + Utils.valNull(Filename_1, false) : "") +
+                (FileSize_1.HasValue ? ", @FileSize_1 = " + Utils.valNull(FileSize_1.ToString(), true) : "") +
+                (FileSize_2.HasValue ? ", @FileSize_2 = " + Utils.valNull(FileSize_2.ToString(), true) : "") +
+                (MimeType_1 != null ? ", @MimeType_1 = " + Utils.valNull(MimeType_1, false) : "") +
+                (Notes_1 != null ? ", @Notes_1 = " + Utils.valNull(Notes_1, false) : "") +
+                (AttachmentType_1.HasValue ? ", @AttachmentType_1 = " + Utils.valNull(AttachmentType_1.ToString(), true) : "") +
+                (AttachmentType_2.HasValue ? ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true) : "");
         }
         #endif
         #endregion

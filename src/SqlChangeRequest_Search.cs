@@ -42,8 +42,9 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             // Base call with the view name and the current session's user and session ids; each
-            // set filter appends an " and ..." clause after it.
-            string s = "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequest_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "";
+            // set filter adds an " and ..." clause to the filter argument.
+            string p = "exec " + QuoteProcedureName(SysDataSP) + " 'SqlChangeRequest_X', " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + Utils.GetSessionValue(Sessions.SessionID) + "";
+            string s = "1=1";
             s += EntryID_1 == null ? "" : " and EntryID>=" + Utils.valNull(EntryID_1.ToString(), true);
             s += EntryID_2 == null ? "" : " and EntryID<=" + Utils.valNull(EntryID_2.ToString(), true);
             s += RequestedBy_1 == null ? "" : " and RequestedBy>=" + Utils.valNull(RequestedBy_1.ToString(), true);
@@ -60,7 +61,7 @@ namespace ErpWeb.Services.Models
             s += ApprovedBy_2 == null ? "" : " and ApprovedBy<=" + Utils.valNull(ApprovedBy_2.ToString(), true);
             s += SupportFK_1 == null ? "" : " and SupportFK>=" + Utils.valNull(SupportFK_1.ToString(), true);
             s += SupportFK_2 == null ? "" : " and SupportFK<=" + Utils.valNull(SupportFK_2.ToString(), true);
-            return s;
+            return p + ", " + Utils.valNull(s);
         }
         /// <summary>
         /// Quotes each dot-separated part in brackets and doubles any closing bracket, so

@@ -72,18 +72,18 @@ namespace ErpWeb.Services.Models
             return " exec " + SysDataSP +
                 " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                (EntryID_1.HasValue ? " and EntryID=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
-                (EntryID_2.HasValue ? " and EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                (WasteTruckFK_1.HasValue ? " and WasteTruckFK=" + Utils.valNull(WasteTruckFK_1.ToString(), true) : "") +
-                (WasteTruckFK_2.HasValue ? " and WasteTruckFK<=" + Utils.valNull(WasteTruckFK_2.ToString(), true) : "") +
-                (AddressStreetFK_1.HasValue ? " and AddressStreetFK=" + Utils.valNull(AddressStreetFK_1.ToString(), true) : "") +
-                (AddressStreetFK_2.HasValue ? " and AddressStreetFK<=" + Utils.valNull(AddressStreetFK_2.ToString(), true) : "") +
-                (ArrivalDateTime_1.HasValue ? " and ArrivalDateTime=" + Utils.valNull(Utils.ToDateString(ArrivalDateTime_1)) : "") +
-                (ArrivalDateTime_2.HasValue ? " and ArrivalDateTime<=" + Utils.valNull(Utils.ToDateString(ArrivalDateTime_2)) : "") +
-                (DepartureDateTime_1.HasValue ? " and DepartureDateTime=" + Utils.valNull(Utils.ToDateString(DepartureDateTime_1)) : "") +
-                (DepartureDateTime_2.HasValue ? " and DepartureDateTime<=" + Utils.valNull(Utils.ToDateString(DepartureDateTime_2)) : "") +
-                (DriverFK_1.HasValue ? " and DriverFK=" + Utils.valNull(DriverFK_1.ToString(), true) : "") +
-                (DriverFK_2.HasValue ? " and DriverFK<=" + Utils.valNull(DriverFK_2.ToString(), true) : "");
+                (EntryID_1.HasValue ? ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
+                (EntryID_2.HasValue ? ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
+                (WasteTruckFK_1.HasValue ? ", @WasteTruckFK_1=" + Utils.valNull(WasteTruckFK_1.ToString(), true) : "") +
+                (WasteTruckFK_2.HasValue ? ", @WasteTruckFK_2=" + Utils.valNull(WasteTruckFK_2.ToString(), true) : "") +
+                (AddressStreetFK_1.HasValue ? ", @AddressStreetFK_1=" + Utils.valNull(AddressStreetFK_1.ToString(), true) : "") +
+                (AddressStreetFK_2.HasValue ? ", @AddressStreetFK_2=" + Utils.valNull(AddressStreetFK_2.ToString(), true) : "") +
+                (ArrivalDateTime_1.HasValue ? ", @ArrivalDateTime_1=" + Utils.valNull(Utils.ToDateString(ArrivalDateTime_1)) : "") +
+                (ArrivalDateTime_2.HasValue ? ", @ArrivalDateTime_2=" + Utils.valNull(Utils.ToDateString(ArrivalDateTime_2)) : "") +
+                (DepartureDateTime_1.HasValue ? ", @DepartureDateTime_1=" + Utils.valNull(Utils.ToDateString(DepartureDateTime_1)) : "") +
+                (DepartureDateTime_2.HasValue ? ", @DepartureDateTime_2=" + Utils.valNull(Utils.ToDateString(DepartureDateTime_2)) : "") +
+                (DriverFK_1.HasValue ? ", @DriverFK_1=" + Utils.valNull(DriverFK_1.ToString(), true) : "") +
+                (DriverFK_2.HasValue ? ", @DriverFK_2=" + Utils.valNull(DriverFK_2.ToString(), true) : "");
         }
         #endif
     }

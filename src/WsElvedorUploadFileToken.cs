@@ -244,28 +244,28 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return "EXEC " + SysDataSP + " @Action = 'X', @SessionUserFK = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-				(EntryID_1 == null ? "" : " AND EntryID = " + global::ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-				(EntryID_2 == null ? "" : " AND EntryID = " + global::ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-				(WsElvedorApiFK_1 == null ? "" : " AND WsElvedorApiFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_1.ToString(), true)) +
-				(WsElvedorApiFK_2 == null ? "" : " AND WsElvedorApiFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_2.ToString(), true)) +
-				(BatchId_1 == null ? "" : " AND BatchId LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(BatchId_1, false) + " + '%'") +
-				(Accesscode_1 == null ? "" : " AND Accesscode LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Accesscode_1, false) + " + '%'") +
-				(Username_1 == null ? "" : " AND Username LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Username_1, false) + " + '%'") +
-				(Password_1 == null ? "" : " AND Password LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Password_1, false) + " + '%'") +
-				(Token_1 == null ? "" : " AND Token LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Token_1, false) + " + '%'") +
-				(Hash_1 == null ? "" : " AND Hash LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Hash_1, false) + " + '%'") +
-				(Responsecode_1 == null ? "" : " AND Responsecode LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Responsecode_1, false) + " + '%'") +
-				(Responsedesc_1 == null ? "" : " AND Responsedesc LIKE '%' + " + global::ErpWeb.Services.MyCode.Utils.valNull(Responsedesc_1, false) + " + '%'") +
-				(SenderFK_1 == null ? "" : " AND SenderFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true)) +
-				(SenderFK_2 == null ? "" : " AND SenderFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true)) +
-				(IcePaymentFK_1 == null ? "" : " AND IcePaymentFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1.ToString(), true)) +
-				(IcePaymentFK_2 == null ? "" : " AND IcePaymentFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_2.ToString(), true)) +
-				(DateConfirmed_1 == null ? "" : " AND DateConfirmed >= '" + global::ErpWeb.Services.MyCode.Utils.valNull(global::ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_1))) +
-				(DateConfirmed_2 == null ? "" : " AND DateConfirmed <= '" + global::ErpWeb.Services.MyCode.Utils.valNull(global::ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_2))) +
-				(CustomerMandateFK_1 == null ? "" : " AND CustomerMandateFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_1.ToString(), true)) +
-				(CustomerMandateFK_2 == null ? "" : " AND CustomerMandateFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_2.ToString(), true)) +
-				(IppFundingAccountFK_1 == null ? "" : " AND IppFundingAccountFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(), true)) +
-				(IppFundingAccountFK_2 == null ? "" : " AND IppFundingAccountFK = " + global::ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_2.ToString(), true));
+				(EntryID_1 == null ? "" : ", @EntryID_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+				(EntryID_2 == null ? "" : ", @EntryID_2 = " + global::ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+				(WsElvedorApiFK_1 == null ? "" : ", @WsElvedorApiFK_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_1.ToString(), true)) +
+				(WsElvedorApiFK_2 == null ? "" : ", @WsElvedorApiFK_2 = " + global::ErpWeb.Services.MyCode.Utils.valNull(WsElvedorApiFK_2.ToString(), true)) +
+				(BatchId_1 == null ? "" : ", @BatchId_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(BatchId_1, false)) +
+				(Accesscode_1 == null ? "" : ", @Accesscode_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(Accesscode_1, false)) +
+				(Username_1 == null ? "" : ", @Username_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(Username_1, false)) +
+				(Password_1 == null ? "" : ", @Password_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(Password_1, false)) +
+				(Token_1 == null ? "" : ", @Token_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(Token_1, false)) +
+				(Hash_1 == null ? "" : ", @Hash_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(Hash_1, false)) +
+				(Responsecode_1 == null ? "" : ", @Responsecode_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(Responsecode_1, false)) +
+				(Responsedesc_1 == null ? "" : ", @Responsedesc_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(Responsedesc_1, false)) +
+				(SenderFK_1 == null ? "" : ", @SenderFK_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true)) +
+				(SenderFK_2 == null ? "" : ", @SenderFK_2 = " + global::ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true)) +
+				(IcePaymentFK_1 == null ? "" : ", @IcePaymentFK_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1.ToString(), true)) +
+				(IcePaymentFK_2 == null ? "" : ", @IcePaymentFK_2 = " + global::ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_2.ToString(), true)) +
+				(DateConfirmed_1 == null ? "" : ", @DateConfirmed_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(global::ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_1))) +
+				(DateConfirmed_2 == null ? "" : ", @DateConfirmed_2 = " + global::ErpWeb.Services.MyCode.Utils.valNull(global::ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_2))) +
+				(CustomerMandateFK_1 == null ? "" : ", @CustomerMandateFK_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_1.ToString(), true)) +
+				(CustomerMandateFK_2 == null ? "" : ", @CustomerMandateFK_2 = " + global::ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_2.ToString(), true)) +
+				(IppFundingAccountFK_1 == null ? "" : ", @IppFundingAccountFK_1 = " + global::ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(), true)) +
+				(IppFundingAccountFK_2 == null ? "" : ", @IppFundingAccountFK_2 = " + global::ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_2.ToString(), true));
 		}
 	}
 }
