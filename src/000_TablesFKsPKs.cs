@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.IssuedBy >= 1)
-                    return this._CorporateIssuedBy ?? (this._CorporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.IssuedBy.ToString())[0]);
+                    return this._CorporateIssuedBy ?? (this._CorporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.IssuedBy.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.IssuedTo >= 1)
-                    return this._CustomerIssuedTo ?? (this._CustomerIssuedTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.IssuedTo.ToString())[0]);
+                    return this._CustomerIssuedTo ?? (this._CustomerIssuedTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.IssuedTo.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.IssuedAt >= 1)
-                    return this._AddressLocationIssuedAt ?? (this._AddressLocationIssuedAt = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.IssuedAt.ToString())[0]);
+                    return this._AddressLocationIssuedAt ?? (this._AddressLocationIssuedAt = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.IssuedAt.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.Staff != null)
-                    return this._NoncorporateStaff ?? (this._NoncorporateStaff = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Staff.ToString())[0]);
+                    return this._NoncorporateStaff ?? (this._NoncorporateStaff = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Staff.ToString()).FirstOrDefault());
                 else
                     return null;
             }

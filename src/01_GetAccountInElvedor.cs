@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsElvedorApiFK < 1 ? null : wsElvedorApiWsElvedorApiFK ?? (wsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString())[0]);
+                return WsElvedorApiFK < 1 ? null : wsElvedorApiWsElvedorApiFK ?? (wsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PaymentGatewayFK >= 1 ? paymentGatewayPaymentGatewayFK = paymentGatewayPaymentGatewayFK ?? DTO.PaymentGateway_X(global::A.OTWB.B(285800) + PaymentGatewayFK.ToString())[0] : null;
+                return this.PaymentGatewayFK >= 1 ? paymentGatewayPaymentGatewayFK = paymentGatewayPaymentGatewayFK ?? DTO.PaymentGateway_X(global::A.OTWB.B(285800) + PaymentGatewayFK.ToString()).FirstOrDefault() : null;
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(BillingServiceFK < 1) return null;
 				if(_BillingServiceBillingServiceFK == null) 
-					_BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID=" + BillingServiceFK.ToString ())[0];
+					_BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID=" + BillingServiceFK.ToString ()).FirstOrDefault();
 				return _BillingServiceBillingServiceFK;
 			}
 		}
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(DiscountTypeFK == null || DiscountTypeFK < 1) return null;
 				if(_DiscountTypeDiscountTypeFK == null) 
-					_DiscountTypeDiscountTypeFK = DTO.DiscountType_X("SELECT * FROM tbDiscountType WHERE EntryID=" + DiscountTypeFK.ToString ())[0];
+					_DiscountTypeDiscountTypeFK = DTO.DiscountType_X("SELECT * FROM tbDiscountType WHERE EntryID=" + DiscountTypeFK.ToString ()).FirstOrDefault();
 				return _DiscountTypeDiscountTypeFK;
 			}
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(BillingServiceFK < 1) return null;
 				if(_BillingServiceBillingServiceFK == null) 
-					_BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID=" + BillingServiceFK.ToString ())[0];
+					_BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID=" + BillingServiceFK.ToString ()).FirstOrDefault();
 				return _BillingServiceBillingServiceFK;
 			}
 		}
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(BillItemFK < 1) return null;
 				if(_InvoiceItemBillItemFK == null) 
-					_InvoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + BillItemFK.ToString ())[0];
+					_InvoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + BillItemFK.ToString ()).FirstOrDefault();
 				return _InvoiceItemBillItemFK;
 			}
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -52,15 +53,15 @@ namespace ErpWeb.Services.Models
 		#region Parent properties
 
         [ForeignKey("CustomerFK"), InverseProperty("CourierServiceProviderCustomerFKs")]
-        public virtual Customer CustomerCustomerFK => CustomerFK==null?null:_CustomerCustomerFK??=DTO.Customer_X(A.OTWB.B(182262)+CustomerFK.ToString())[0];
+        public virtual Customer CustomerCustomerFK => CustomerFK==null?null:_CustomerCustomerFK??=DTO.Customer_X(A.OTWB.B(182262)+CustomerFK.ToString()).FirstOrDefault();
         Customer _CustomerCustomerFK;
 
         [ForeignKey("CoverageTownFK"), InverseProperty("CourierServiceProviderCoverageTownFKs")]
-        public virtual AddressTown AddressTownCoverageTownFK => CoverageTownFK<1?null:_AddressTownCoverageTownFK??=DTO.AddressTown_X(A.OTWB.B(208693)+CoverageTownFK.ToString())[0];
+        public virtual AddressTown AddressTownCoverageTownFK => CoverageTownFK<1?null:_AddressTownCoverageTownFK??=DTO.AddressTown_X(A.OTWB.B(208693)+CoverageTownFK.ToString()).FirstOrDefault();
         AddressTown _AddressTownCoverageTownFK;
 
         [ForeignKey("CourierCustomerFK"), InverseProperty("CourierServiceProviderCourierCustomerFKs")]
-        public virtual CourierCustomer CourierCustomerCourierCustomerFK => CourierCustomerFK==null?null:_CourierCustomerCourierCustomerFK??=DTO.CourierCustomer_X(A.OTWB.B(205915)+CourierCustomerFK.ToString())[0];
+        public virtual CourierCustomer CourierCustomerCourierCustomerFK => CourierCustomerFK==null?null:_CourierCustomerCourierCustomerFK??=DTO.CourierCustomer_X(A.OTWB.B(205915)+CourierCustomerFK.ToString()).FirstOrDefault();
         CourierCustomer _CourierCustomerCourierCustomerFK;
 		#endregion Parent properties
 

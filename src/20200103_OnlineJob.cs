@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+using System.Linq;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -330,7 +331,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.VacancyFK >= 1 ? this._VacancyVacancyFK
-                     ?? (this._VacancyVacancyFK = DTO.Vacancy_X("EXEC " + "spx_Vacancy" + " @EntryID=" + this.VacancyFK.ToString())[0])
+                     ?? (this._VacancyVacancyFK = DTO.Vacancy_X("EXEC " + "spx_Vacancy" + " @EntryID=" + this.VacancyFK.ToString()).FirstOrDefault())
                      : null);
             }
         }
@@ -343,7 +344,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.EmployeeFK >= 1 ? this._NoncorporateEmployeeFK
-                     ?? (this._NoncorporateEmployeeFK = DTO.Noncorporate_X("EXEC " + "spx_Employee" + " @EntryID=" + this.EmployeeFK.ToString())[0])
+                     ?? (this._NoncorporateEmployeeFK = DTO.Noncorporate_X("EXEC " + "spx_Employee" + " @EntryID=" + this.EmployeeFK.ToString()).FirstOrDefault())
                      : null);
             }
         }
@@ -356,7 +357,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.EmployeeAgencyFK.HasValue ? this._CorporateEmployeeAgencyFK
-                     ?? (this._CorporateEmployeeAgencyFK = DTO.Corporate_X("EXEC " + "spx_Agency" + " @EntryID=" + this.EmployeeAgencyFK.ToString())[0])
+                     ?? (this._CorporateEmployeeAgencyFK = DTO.Corporate_X("EXEC " + "spx_Agency" + " @EntryID=" + this.EmployeeAgencyFK.ToString()).FirstOrDefault())
                      : null);
             }
         }
@@ -369,7 +370,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.EmployeeRankFK.HasValue ? this._RankEmployeeRankFK
-                     ?? (this._RankEmployeeRankFK = DTO.Rank_X("EXEC " + "spx_ERank" + " @EntryID=" + this.EmployeeRankFK.ToString())[0])
+                     ?? (this._RankEmployeeRankFK = DTO.Rank_X("EXEC " + "spx_ERank" + " @EntryID=" + this.EmployeeRankFK.ToString()).FirstOrDefault())
                      : null);
             }
         }
@@ -382,7 +383,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.DepartmentFK.HasValue ? this._DepartmentDepartmentFK
-                     ?? (this._DepartmentDepartmentFK = DTO.Department_X("EXEC " + "spx_Department" + " @EntryID=" + this.DepartmentFK.ToString())[0])
+                     ?? (this._DepartmentDepartmentFK = DTO.Department_X("EXEC " + "spx_Department" + " @EntryID=" + this.DepartmentFK.ToString()).FirstOrDefault())
                      : null);
             }
         }
@@ -395,7 +396,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.CurrencyFK.HasValue ? this._CurrencyCurrencyFK
-                     ?? (this._CurrencyCurrencyFK = DTO.Currency_X("EXEC " + "spx_Currency" + " @EntryID=" + this.CurrencyFK.ToString())[0])
+                     ?? (this._CurrencyCurrencyFK = DTO.Currency_X("EXEC " + "spx_Currency" + " @EntryID=" + this.CurrencyFK.ToString()).FirstOrDefault())
                      : null);
             }
         }
@@ -408,7 +409,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.SalaryFrequencyFK >= 1 ? this._FrequencySalaryFrequencyFK
-                     ?? (this._FrequencySalaryFrequencyFK = DTO.Frequency_X("EXEC " + "spx_Frequency" + " @EntryID=" + this.SalaryFrequencyFK.ToString())[0])
+                     ?? (this._FrequencySalaryFrequencyFK = DTO.Frequency_X("EXEC " + "spx_Frequency" + " @EntryID=" + this.SalaryFrequencyFK.ToString()).FirstOrDefault())
                      : null);
             }
         }
@@ -421,7 +422,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.ReportingFrequencyFK >= 1 ? this._FrequencyReportingFrequencyFK
-                     ?? (this._FrequencyReportingFrequencyFK = DTO.Frequency_X("EXEC " + "spx_Frequency" + " @EntryID=" + this.ReportingFrequencyFK.ToString())[0])
+                     ?? (this._FrequencyReportingFrequencyFK = DTO.Frequency_X("EXEC " + "spx_Frequency" + " @EntryID=" + this.ReportingFrequencyFK.ToString()).FirstOrDefault())
                      : null);
             }
         }

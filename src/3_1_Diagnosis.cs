@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         public virtual Diagnosis DiagnosisParentFK
         {
             get {
-                return ParentFK == null ? null : (_diagnosisParentFK ?? (_diagnosisParentFK = DTO.Diagnosis_X("SELECT * FROM tbDiagnosis WHERE EntryID = " + ParentFK.ToString())[0]));
+                return ParentFK == null ? null : (_diagnosisParentFK ?? (_diagnosisParentFK = DTO.Diagnosis_X("SELECT * FROM tbDiagnosis WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault()));
             }
         }
         

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.VehicleFK >= 1 
                     ? this._Vehicle == null 
-                        ? this._Vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + this.VehicleFK.ToString())[0]
+                        ? this._Vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + this.VehicleFK.ToString()).FirstOrDefault()
                         : this._Vehicle
                     : null;
             }
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.ParkingLocationFK >= 1 
                     ? this._ParkingLocation == null 
-                        ? this._ParkingLocation = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID = " + this.ParkingLocationFK.ToString())[0]
+                        ? this._ParkingLocation = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID = " + this.ParkingLocationFK.ToString()).FirstOrDefault()
                         : this._ParkingLocation
                     : null;
             }
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.ParkingAttendantFK != null 
                     ? this._ParkingAttendant == null 
-                        ? this._ParkingAttendant = DTO.ParkingAttendant_X("SELECT * FROM tbParkingAttendant WHERE EntryID = " + this.ParkingAttendantFK.ToString())[0]
+                        ? this._ParkingAttendant = DTO.ParkingAttendant_X("SELECT * FROM tbParkingAttendant WHERE EntryID = " + this.ParkingAttendantFK.ToString()).FirstOrDefault()
                         : this._ParkingAttendant
                     : null;
             }
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.ExpectedDurationFK != null 
                     ? this._ExpectedDuration == null 
-                        ? this._ExpectedDuration = DTO.ExpectedDuration_X("SELECT * FROM tbExpectedDuration WHERE EntryID = " + this.ExpectedDurationFK.ToString())[0]
+                        ? this._ExpectedDuration = DTO.ExpectedDuration_X("SELECT * FROM tbExpectedDuration WHERE EntryID = " + this.ExpectedDurationFK.ToString()).FirstOrDefault()
                         : this._ExpectedDuration
                     : null;
             }
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.BillDetailsFK != null 
                     ? this._BillDetails == null 
-                        ? this._BillDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString())[0]
+                        ? this._BillDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString()).FirstOrDefault()
                         : this._BillDetails
                     : null;
             }
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.PrepaidParkingVehicleFK != null 
                     ? this._PrepaidParkingVehicle == null 
-                        ? this._PrepaidParkingVehicle = DTO.PrepaidParkingVehicle_X("SELECT * FROM tbPrepaidParkingVehicle WHERE EntryID = " + this.PrepaidParkingVehicleFK.ToString())[0]
+                        ? this._PrepaidParkingVehicle = DTO.PrepaidParkingVehicle_X("SELECT * FROM tbPrepaidParkingVehicle WHERE EntryID = " + this.PrepaidParkingVehicleFK.ToString()).FirstOrDefault()
                         : this._PrepaidParkingVehicle
                     : null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -246,7 +247,7 @@ namespace ErpWeb.Services.Models
             {
                 if (HotelFK < 1) { return null; }
                 if (_HotelHotelFK == null) 
-                    _HotelHotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID = " + HotelFK.ToString())[0]; 
+                    _HotelHotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID = " + HotelFK.ToString()).FirstOrDefault(); 
                 return _HotelHotelFK;
             }
         }
@@ -263,7 +264,7 @@ namespace ErpWeb.Services.Models
             {
                 if (NoncorporateFK < 1) { return null; }
                 if (_NoncorporateNoncorporateFK == null) 
-                    _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]; 
+                    _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString()).FirstOrDefault(); 
                 return _NoncorporateNoncorporateFK;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -84,22 +85,22 @@ namespace ErpWeb.Services.Models {
         ProcessingAction FK_PublicEventPermitProcessingAction_ProcessingAction;
         [InverseProperty("PublicEventPermitProcessingActionProcessingActionFKs")]
         [ForeignKey("ProcessingActionFK")]
-        public virtual ProcessingAction ProcessingActionProcessingActionFK => ProcessingActionFK < 1 ? null : FK_PublicEventPermitProcessingAction_ProcessingAction ?? (FK_PublicEventPermitProcessingAction_ProcessingAction = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString())[0]);
+        public virtual ProcessingAction ProcessingActionProcessingActionFK => ProcessingActionFK < 1 ? null : FK_PublicEventPermitProcessingAction_ProcessingAction ?? (FK_PublicEventPermitProcessingAction_ProcessingAction = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString()).FirstOrDefault());
 
         PublicEventPermitProcessingAction FK_PublicEventPermitProcessingAction_PublicEventPermitProcessingAction;
         [InverseProperty("PublicEventPermitProcessingActionParentFKs")]
         [ForeignKey("ParentFK")]
-        public virtual PublicEventPermitProcessingAction PublicEventPermitProcessingActionParentFK => !ParentFK.HasValue ? null : FK_PublicEventPermitProcessingAction_PublicEventPermitProcessingAction ?? (FK_PublicEventPermitProcessingAction_PublicEventPermitProcessingAction = DTO.PublicEventPermitProcessingAction_X("SELECT * FROM tbPublicEventPermitProcessingAction WHERE EntryID=" + ParentFK.ToString())[0]);
+        public virtual PublicEventPermitProcessingAction PublicEventPermitProcessingActionParentFK => !ParentFK.HasValue ? null : FK_PublicEventPermitProcessingAction_PublicEventPermitProcessingAction ?? (FK_PublicEventPermitProcessingAction_PublicEventPermitProcessingAction = DTO.PublicEventPermitProcessingAction_X("SELECT * FROM tbPublicEventPermitProcessingAction WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault());
 
         Department FK_PublicEventPermitProcessingAction_Department;
         [ForeignKey("ActionBy")]
         [InverseProperty("PublicEventPermitProcessingActionActionBys")]
-        public virtual Department DepartmentActionBy => ActionBy < 1 ? null : FK_PublicEventPermitProcessingAction_Department ?? (FK_PublicEventPermitProcessingAction_Department = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString())[0]);
+        public virtual Department DepartmentActionBy => ActionBy < 1 ? null : FK_PublicEventPermitProcessingAction_Department ?? (FK_PublicEventPermitProcessingAction_Department = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault());
 
         Frequency FK_PublicEventPermitProcessingAction_Frequency;
         [InverseProperty("PublicEventPermitProcessingActionDurationUnits")]
         [ForeignKey("DurationUnit")]
-        public virtual Frequency FrequencyDurationUnit => DurationUnit < 1 ? null : FK_PublicEventPermitProcessingAction_Frequency ?? (FK_PublicEventPermitProcessingAction_Frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString())[0]);
+        public virtual Frequency FrequencyDurationUnit => DurationUnit < 1 ? null : FK_PublicEventPermitProcessingAction_Frequency ?? (FK_PublicEventPermitProcessingAction_Frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString()).FirstOrDefault());
         public int ActionBy { get { return _ActionBy; } set { _ActionBy = value; } }
         public string ActionRequired { get { return _ActionRequired; } set { _ActionRequired = value; } }
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

@@ -61,11 +61,11 @@ namespace ErpWeb.Services.Models
 		//payItemFK->pay_Item[entryID]{1..0}
 		private PayItem _payItemPayItemFK;
 		[ForeignKey("PayItemFK"), InverseProperty("PayItemApprovalPayItemFKs")]
-		public virtual PayItem PayItemPayItemFK { get { return (PayItemFK >= 1) ? _payItemPayItemFK ?? (_payItemPayItemFK = DTO.PayItem_X("select * from vPay_Item where entryID=" + PayItemFK)[0]) : null; } }
+		public virtual PayItem PayItemPayItemFK { get { return (PayItemFK >= 1) ? _payItemPayItemFK ?? (_payItemPayItemFK = DTO.PayItem_X("select * from vPay_Item where entryID=" + PayItemFK).FirstOrDefault()) : null; } }
 		//employeeFK->employee[entryID]{1..0}
 		private Employee _employeeEmployeeFK;
 		[ForeignKey("EmployeeFK"), InverseProperty("PayItemApprovalEmployeeFKs")]
-		public virtual Employee EmployeeEmployeeFK { get { return (EmployeeFK >= 1) ? _employeeEmployeeFK ?? (_employeeEmployeeFK = DTO.Employee_X("select * from vEmployee where entryID=" + EmployeeFK)[0]) : null; } }
+		public virtual Employee EmployeeEmployeeFK { get { return (EmployeeFK >= 1) ? _employeeEmployeeFK ?? (_employeeEmployeeFK = DTO.Employee_X("select * from vEmployee where entryID=" + EmployeeFK).FirstOrDefault()) : null; } }
 
 
 
@@ -202,11 +202,11 @@ namespace ErpWeb.Services.Models
 		//cacCapitalAllotmentFK->cac_capital_allotment[entryID]{1..0}
 		private CacCapitalAllotment _cacCapitalAllotmentCacCapitalAllotmentFK;
 		[ForeignKey("CacCapitalAllotmentFK"), InverseProperty("CacCapitalAllotmentPaymentCacCapitalAllotmentFKs")]
-		public virtual CacCapitalAllotment CacCapitalAllotmentCacCapitalAllotmentFK { get { return (CacCapitalAllotmentFK >= 1) ? _cacCapitalAllotmentCacCapitalAllotmentFK ?? (_cacCapitalAllotmentCacCapitalAllotmentFK = DTO.CacCapitalAllotment_X("select * from vCac_Capital_Allotment where entryID=" + CacCapitalAllotmentFK)[0]) : null; } }
+		public virtual CacCapitalAllotment CacCapitalAllotmentCacCapitalAllotmentFK { get { return (CacCapitalAllotmentFK >= 1) ? _cacCapitalAllotmentCacCapitalAllotmentFK ?? (_cacCapitalAllotmentCacCapitalAllotmentFK = DTO.CacCapitalAllotment_X("select * from vCac_Capital_Allotment where entryID=" + CacCapitalAllotmentFK).FirstOrDefault()) : null; } }
 		//sourceOfCapital->address_country[entryID]{0..0}
 		private AddressCountry _addressCountrySourceOfCapital;
 		[ForeignKey("SourceOfCapital"), InverseProperty("CacCapitalAllotmentPaymentSourceOfCapitals")]
-		public virtual AddressCountry AddressCountrySourceOfCapital { get { return (SourceOfCapital != null) ? _addressCountrySourceOfCapital ?? (_addressCountrySourceOfCapital = DTO.AddressCountry_X("select * from vAddress_Country where entryID=" + SourceOfCapital)[0]) : null; } }
+		public virtual AddressCountry AddressCountrySourceOfCapital { get { return (SourceOfCapital != null) ? _addressCountrySourceOfCapital ?? (_addressCountrySourceOfCapital = DTO.AddressCountry_X("select * from vAddress_Country where entryID=" + SourceOfCapital).FirstOrDefault()) : null; } }
 
 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     [global::System.ComponentModel.DataAnnotations.Schema.Table("tbAbsenteeism", Schema = "dbo")]
@@ -239,7 +240,7 @@ namespace ErpWeb.Services.Models
                     registration = classRegistration;
                     if (registration == null)
                     {
-                        registration = classRegistration = DTO.ClassRegistration_X(global::A.OTWB.B(823319) + ClassRegistrationFK.ToString())[0];
+                        registration = classRegistration = DTO.ClassRegistration_X(global::A.OTWB.B(823319) + ClassRegistrationFK.ToString()).FirstOrDefault();
                     }
                 }
                 else

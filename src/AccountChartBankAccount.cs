@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -142,7 +143,7 @@ namespace ErpWeb.Services.Models
 				if (AccountChartFK < 1) { return null; }
 				// The first loaded row is cached in the backing field. Later changes to
 				// AccountChartFK do not reload it.
-				return _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM [dbo].[tbGLChart] WHERE EntryID = " + AccountChartFK.ToString())[0]);
+				return _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM [dbo].[tbGLChart] WHERE EntryID = " + AccountChartFK.ToString()).FirstOrDefault());
 			}
 		}
 		[InverseProperty("AccountChartBankAccountBankFKs")]
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
 				if (BankFK < 1) { return null; }
 				// Cached like the chart parent. Changing BankFK after the first read keeps the old
 				// Bank.
-				return _BankBankFK ?? (_BankBankFK = DTO.Bank_X("SELECT * FROM [dbo].[tbBank] WHERE EntryID = " + BankFK.ToString())[0]);
+				return _BankBankFK ?? (_BankBankFK = DTO.Bank_X("SELECT * FROM [dbo].[tbBank] WHERE EntryID = " + BankFK.ToString()).FirstOrDefault());
 			}
 		}
 		[InverseProperty("AccountChartBankAccountCustomerBankAccountFKs")]
@@ -166,7 +167,7 @@ namespace ErpWeb.Services.Models
 				if (CustomerBankAccountFK < 1) { return null; }
 				// Cached like the chart parent. Changing CustomerBankAccountFK after the first
 				// read keeps the old record.
-				return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM [dbo].[tbCustomerBankAccount] WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]);
+				return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM [dbo].[tbCustomerBankAccount] WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -24,16 +25,16 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("AccountTaxTaxTypeFKs")]
         [ForeignKey("TaxTypeFK")]
-        public virtual TaxType TaxTypeTaxTypeFK { get => TaxTypeFK < 1 ? null : (_TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X(A.OTWB.B(237000) + TaxTypeFK.ToString())[0])); }
+        public virtual TaxType TaxTypeTaxTypeFK { get => TaxTypeFK < 1 ? null : (_TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X(A.OTWB.B(237000) + TaxTypeFK.ToString()).FirstOrDefault())); }
 
         [InverseProperty("AccountTaxTaxAuthorityFKs")]
         [ForeignKey("TaxAuthorityFK")]
-        public virtual TaxAuthority TaxAuthorityTaxAuthorityFK { get => !TaxAuthorityFK.HasValue ? null : (_TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X(A.OTWB.B(237041) + TaxAuthorityFK.ToString())[0])); }
+        public virtual TaxAuthority TaxAuthorityTaxAuthorityFK { get => !TaxAuthorityFK.HasValue ? null : (_TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X(A.OTWB.B(237041) + TaxAuthorityFK.ToString()).FirstOrDefault())); }
 
         private GLChart _GLChartAccountChartFK;
         [InverseProperty("AccountTaxAccountChartFKs")]
         [ForeignKey("AccountChartFK")]
-        public virtual GLChart GLChartAccountChartFK { get => AccountChartFK < 1 ? null : (_GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X(A.OTWB.B(236296) + AccountChartFK.ToString())[0])); }
+        public virtual GLChart GLChartAccountChartFK { get => AccountChartFK < 1 ? null : (_GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X(A.OTWB.B(236296) + AccountChartFK.ToString()).FirstOrDefault())); }
 
         private static string _SysDataSP = A.OTWB.B(237092);
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

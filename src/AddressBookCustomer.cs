@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (CustomerFK >= 1)
 				{
-					return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]);
+					return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault());
 				}
 				return null;
 			}
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (AddressCountryFK.HasValue)
 				{
-					return _AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + AddressCountryFK.ToString())[0]);
+					return _AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + AddressCountryFK.ToString()).FirstOrDefault());
 				}
 				return null;
 			}
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (AddressStateFK.HasValue)
 				{
-					return _AddressStateAddressStateFK ?? (_AddressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + AddressStateFK.ToString())[0]);
+					return _AddressStateAddressStateFK ?? (_AddressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + AddressStateFK.ToString()).FirstOrDefault());
 				}
 				return null;
 			}
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (AddressTownFK.HasValue)
 				{
-					return _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID = " + AddressTownFK.ToString())[0]);
+					return _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID = " + AddressTownFK.ToString()).FirstOrDefault());
 				}
 				return null;
 			}
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (AddressStreetFK.HasValue)
 				{
-					return _AddressStreetAddressStreetFK ?? (_AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID = " + AddressStreetFK.ToString())[0]);
+					return _AddressStreetAddressStreetFK ?? (_AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID = " + AddressStreetFK.ToString()).FirstOrDefault());
 				}
 				return null;
 			}
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (AddressBuildingFK >= 1)
 				{
-					return _AddressBuildingAddressBuildingFK ?? (_AddressBuildingAddressBuildingFK = DTO.AddressBuilding_X("SELECT * FROM tbAddressBuilding WHERE EntryID = " + AddressBuildingFK.ToString())[0]);
+					return _AddressBuildingAddressBuildingFK ?? (_AddressBuildingAddressBuildingFK = DTO.AddressBuilding_X("SELECT * FROM tbAddressBuilding WHERE EntryID = " + AddressBuildingFK.ToString()).FirstOrDefault());
 				}
 				return null;
 			}
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (AddressTypesFK.HasValue)
 				{
-					return _AddressTypesAddressTypesFK ?? (_AddressTypesAddressTypesFK = DTO.AddressTypes_X("SELECT * FROM tbAddressTypes WHERE EntryID = " + AddressTypesFK.ToString())[0]);
+					return _AddressTypesAddressTypesFK ?? (_AddressTypesAddressTypesFK = DTO.AddressTypes_X("SELECT * FROM tbAddressTypes WHERE EntryID = " + AddressTypesFK.ToString()).FirstOrDefault());
 				}
 				return null;
 			}

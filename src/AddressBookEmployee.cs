@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("EmployeeFK")]
         public virtual Employee EmployeeEmployeeFK {
             get {
-                return ((this.EmployeeFK >= 1) ? (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK.ToString())[0])) : null);
+                return ((this.EmployeeFK >= 1) ? (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK.ToString()).FirstOrDefault())) : null);
             }
         }
 
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressCountryFK")]
         public virtual AddressCountry AddressCountryAddressCountryFK {
             get {
-                return ((this.AddressCountryFK == null) ? null :  (_AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + this.AddressCountryFK.ToString())[0])) );
+                return ((this.AddressCountryFK == null) ? null :  (_AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + this.AddressCountryFK.ToString()).FirstOrDefault())) );
             }
         }
 
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressStateFK")]
         public virtual AddressState AddressStateAddressStateFK {
             get {
-                return ((this.AddressStateFK == null) ? null :  (_AddressStateAddressStateFK ?? (_AddressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + this.AddressStateFK.ToString())[0])) );
+                return ((this.AddressStateFK == null) ? null :  (_AddressStateAddressStateFK ?? (_AddressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + this.AddressStateFK.ToString()).FirstOrDefault())) );
             }
         }
 
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressTownFK")]
         public virtual AddressTown AddressTownAddressTownFK {
             get {
-                return ((this.AddressTownFK == null) ? null :  (_AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID = " + this.AddressTownFK.ToString())[0])) );
+                return ((this.AddressTownFK == null) ? null :  (_AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID = " + this.AddressTownFK.ToString()).FirstOrDefault())) );
             }
         }
 
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressStreetFK")]
         public virtual AddressStreet AddressStreetAddressStreetFK {
             get {
-                return ((this.AddressStreetFK == null) ? null :  (_AddressStreetAddressStreetFK ?? (_AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID = " + this.AddressStreetFK.ToString())[0])) );
+                return ((this.AddressStreetFK == null) ? null :  (_AddressStreetAddressStreetFK ?? (_AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID = " + this.AddressStreetFK.ToString()).FirstOrDefault())) );
             }
         }
 
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressBuildingFK")]
         public virtual AddressBuilding AddressBuildingAddressBuildingFK {
             get {
-                return ((this.AddressBuildingFK < 1) ? null :  (_AddressBuildingAddressBuildingFK ?? (_AddressBuildingAddressBuildingFK = DTO.AddressBuilding_X("SELECT * FROM tbAddressBuilding WHERE EntryID = " + this.AddressBuildingFK.ToString())[0])) );
+                return ((this.AddressBuildingFK < 1) ? null :  (_AddressBuildingAddressBuildingFK ?? (_AddressBuildingAddressBuildingFK = DTO.AddressBuilding_X("SELECT * FROM tbAddressBuilding WHERE EntryID = " + this.AddressBuildingFK.ToString()).FirstOrDefault())) );
             }
         }
 
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressTypesFK")]
         public virtual AddressTypes AddressTypesAddressTypesFK {
             get {
-                return ((this.AddressTypesFK == null) ? null :  (_AddressTypesAddressTypesFK ?? (_AddressTypesAddressTypesFK = DTO.AddressTypes_X("SELECT * FROM tbAddressTypes WHERE EntryID = " + this.AddressTypesFK.ToString())[0])) );
+                return ((this.AddressTypesFK == null) ? null :  (_AddressTypesAddressTypesFK ?? (_AddressTypesAddressTypesFK = DTO.AddressTypes_X("SELECT * FROM tbAddressTypes WHERE EntryID = " + this.AddressTypesFK.ToString()).FirstOrDefault())) );
             }
         }
         private static string _SysDataSP = "sp_AddressBookEmployee_SSRS";

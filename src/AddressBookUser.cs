@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_UserDataUserDataFK == null)
                 {
-                    _UserDataUserDataFK = DTO.UserData_X("SELECT EntryID,EmployeeFK,UserGroupFK,Username,Password,FullName,ChangePasswordOn,ExpireOn,DefaultLanguageFK,IsActivated,IsAdmin,LastLoginOn,LoginFailedCounter,Notes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbUserData WHERE EntryID=" + UserDataFK.ToString())[0];
+                    _UserDataUserDataFK = DTO.UserData_X("SELECT EntryID,EmployeeFK,UserGroupFK,Username,Password,FullName,ChangePasswordOn,ExpireOn,DefaultLanguageFK,IsActivated,IsAdmin,LastLoginOn,LoginFailedCounter,Notes,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbUserData WHERE EntryID=" + UserDataFK.ToString()).FirstOrDefault();
                 }
                 return _UserDataUserDataFK;
             }
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_AddressCountryAddressCountryFK == null)
                 {
-                    _AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT EntryID,Code,CodepageCode5,Name,IsActive,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbAddressCountry WHERE EntryID=" + AddressCountryFK.ToString())[0];
+                    _AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT EntryID,Code,CodepageCode5,Name,IsActive,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbAddressCountry WHERE EntryID=" + AddressCountryFK.ToString()).FirstOrDefault();
                 }
                 return _AddressCountryAddressCountryFK;
             }
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_AddressStateAddressStateFK == null)
                 {
-                    _AddressStateAddressStateFK = DTO.AddressState_X("SELECT EntryID,AddressCountryFK,Code,Name,IsActive,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbAddressState WHERE EntryID=" + AddressStateFK.ToString())[0];
+                    _AddressStateAddressStateFK = DTO.AddressState_X("SELECT EntryID,AddressCountryFK,Code,Name,IsActive,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbAddressState WHERE EntryID=" + AddressStateFK.ToString()).FirstOrDefault();
                 }
                 return _AddressStateAddressStateFK;
             }
@@ -198,7 +199,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_AddressTownAddressTownFK == null)
                 {
-                    _AddressTownAddressTownFK = DTO.AddressTown_X("SELECT EntryID,AddressStateFK,Code,Name,IsActive,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbAddressTown WHERE EntryID=" + AddressTownFK.ToString())[0];
+                    _AddressTownAddressTownFK = DTO.AddressTown_X("SELECT EntryID,AddressStateFK,Code,Name,IsActive,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbAddressTown WHERE EntryID=" + AddressTownFK.ToString()).FirstOrDefault();
                 }
                 return _AddressTownAddressTownFK;
             }
@@ -216,7 +217,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_AddressStreetAddressStreetFK == null)
                 {
-                    _AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT EntryID,AddressTownFK,Code,Name,IsActive,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbAddressStreet WHERE EntryID=" + AddressStreetFK.ToString())[0];
+                    _AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT EntryID,AddressTownFK,Code,Name,IsActive,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbAddressStreet WHERE EntryID=" + AddressStreetFK.ToString()).FirstOrDefault();
                 }
                 return _AddressStreetAddressStreetFK;
             }
@@ -234,7 +235,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_AddressBuildingAddressBuildingFK == null)
                 {
-                    _AddressBuildingAddressBuildingFK = DTO.AddressBuilding_X("SELECT EntryID,AddressStreetFK,Number,IsActive,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbAddressBuilding WHERE EntryID=" + AddressBuildingFK.ToString())[0];
+                    _AddressBuildingAddressBuildingFK = DTO.AddressBuilding_X("SELECT EntryID,AddressStreetFK,Number,IsActive,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbAddressBuilding WHERE EntryID=" + AddressBuildingFK.ToString()).FirstOrDefault();
                 }
                 return _AddressBuildingAddressBuildingFK;
             }
@@ -252,7 +253,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_AddressTypesAddressTypesFK == null)
                 {
-                    _AddressTypesAddressTypesFK = DTO.AddressTypes_X("SELECT EntryID,Code,Name,IsActive,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbAddressTypes WHERE EntryID=" + AddressTypesFK.ToString())[0];
+                    _AddressTypesAddressTypesFK = DTO.AddressTypes_X("SELECT EntryID,Code,Name,IsActive,IsDeleted,SysRowVersion,SysRowID,SysRef FROM tbAddressTypes WHERE EntryID=" + AddressTypesFK.ToString()).FirstOrDefault();
                 }
                 return _AddressTypesAddressTypesFK;
             }

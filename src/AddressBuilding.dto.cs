@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -263,7 +264,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AddressStreetFK < 1 ? null : (_AddressStreetAddressStreetFK ?? (_AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID = " + AddressStreetFK)[0]));
+                return AddressStreetFK < 1 ? null : (_AddressStreetAddressStreetFK ?? (_AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID = " + AddressStreetFK).FirstOrDefault()));
             }
         }
 
@@ -274,7 +275,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PlotFK==null ? null : (_PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID = " + PlotFK)[0]));
+                return PlotFK==null ? null : (_PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID = " + PlotFK).FirstOrDefault()));
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using System;
@@ -262,7 +263,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AddressBuildingFK < 1 ? null : (_addressBuildingAddressBuildingFK ?? (_addressBuildingAddressBuildingFK = DTO.AddressBuilding_X("SELECT * FROM tbAddressBuilding WHERE EntryID=" + AddressBuildingFK.ToString())[0]));
+				return AddressBuildingFK < 1 ? null : (_addressBuildingAddressBuildingFK ?? (_addressBuildingAddressBuildingFK = DTO.AddressBuilding_X("SELECT * FROM tbAddressBuilding WHERE EntryID=" + AddressBuildingFK.ToString()).FirstOrDefault()));
 					
 			}
 		}
@@ -273,7 +274,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return LandlordFK < 1 ? null : (_customerLandlordFK ?? (_customerLandlordFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + LandlordFK.ToString())[0]));
+				return LandlordFK < 1 ? null : (_customerLandlordFK ?? (_customerLandlordFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + LandlordFK.ToString()).FirstOrDefault()));
 					
 			}
 		}
@@ -284,7 +285,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return TenantFK < 1 ? null : (_customerTenantFK ?? (_customerTenantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + TenantFK.ToString())[0]));
+				return TenantFK < 1 ? null : (_customerTenantFK ?? (_customerTenantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + TenantFK.ToString()).FirstOrDefault()));
 					
 			}
 		}
@@ -295,7 +296,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BillDetailsFK == null ? null : (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0]));
+				return BillDetailsFK == null ? null : (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault()));
 					
 			}
 		}

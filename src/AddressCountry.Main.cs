@@ -334,7 +334,7 @@ public virtual async Task<ICollection<VesselFlag>> VesselFlagFlagFKs(string sqlF
             get
             {
                 if (CurrencyFK.HasValue)
-                    return _currencyCurrencyFK?? (_currencyCurrencyFK = DTO.Currency_X(CNST.T9 + CurrencyFK.ToString())[0]);
+                    return _currencyCurrencyFK?? (_currencyCurrencyFK = DTO.Currency_X(CNST.T9 + CurrencyFK.ToString()).FirstOrDefault());
                 else return null;
             }
         }

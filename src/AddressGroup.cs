@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
 					{
 						if ((__AddressGroupParentFK == null))
 						{
-							__AddressGroupParentFK = DTO.AddressGroup_X("SELECT * FROM tbAddressGroup WHERE EntryID = " + ParentFK.ToString())[0];						
+							__AddressGroupParentFK = DTO.AddressGroup_X("SELECT * FROM tbAddressGroup WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault();						
 						}
 					}
 					else
@@ -221,7 +222,7 @@ namespace ErpWeb.Services.Models
 					{
 						if ((__DepartmentDepartmentFK == null))
 						{
-							__DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0];						
+							__DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString()).FirstOrDefault();						
 						}
 					}
 					else
@@ -242,7 +243,7 @@ namespace ErpWeb.Services.Models
 					{
 						if ((__UserDataUserdataFK == null))
 						{
-							__UserDataUserdataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserdataFK.ToString())[0];						
+							__UserDataUserdataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserdataFK.ToString()).FirstOrDefault();						
 						}
 					}
 					else

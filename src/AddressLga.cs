@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations;
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AddressStateFK == null || AddressStateFK < 1) { return null; }
-                return _AddressState ?? (_AddressState = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + AddressStateFK.ToString())[0]);
+                return _AddressState ?? (_AddressState = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + AddressStateFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -1034,7 +1034,7 @@ namespace ErpWeb.Services.Models
         if (_AddressCountryAddressCountryFK == null)
         {
           string sql = "Select Top 1 * from [tbAddressCountry] Where EntryID = " + AddressCountryFK;
-          _AddressCountryAddressCountryFK = DTO.AddressCountry_X(sql)[0];
+          _AddressCountryAddressCountryFK = DTO.AddressCountry_X(sql).FirstOrDefault();
         }
         return _AddressCountryAddressCountryFK;
       }
@@ -1051,7 +1051,7 @@ namespace ErpWeb.Services.Models
         if (_AddressStateAddressStateFK == null)
         {
           string sql = "Select Top 1 * from [tbAddressState] Where EntryID = " + AddressStateFK;
-          _AddressStateAddressStateFK = DTO.AddressState_X(sql)[0];
+          _AddressStateAddressStateFK = DTO.AddressState_X(sql).FirstOrDefault();
         }
         return _AddressStateAddressStateFK;
       }
@@ -1068,7 +1068,7 @@ namespace ErpWeb.Services.Models
         if (_AddressTownAddressTownFK == null)
         {
           string sql = "Select Top 1 * from [tbAddressTown] Where EntryID = " + AddressTownFK;
-          _AddressTownAddressTownFK = DTO.AddressTown_X(sql)[0];
+          _AddressTownAddressTownFK = DTO.AddressTown_X(sql).FirstOrDefault();
         }
         return _AddressTownAddressTownFK;
       }
@@ -1085,7 +1085,7 @@ namespace ErpWeb.Services.Models
         if (_AddressStreetAddressStreetFK == null)
         {
           string sql = "Select Top 1 * from [tbAddressStreet] Where EntryID = " + AddressStreetFK;
-          _AddressStreetAddressStreetFK = DTO.AddressStreet_X(sql)[0];
+          _AddressStreetAddressStreetFK = DTO.AddressStreet_X(sql).FirstOrDefault();
         }
         return _AddressStreetAddressStreetFK;
       }
@@ -1102,7 +1102,7 @@ namespace ErpWeb.Services.Models
         if (_AddressBuildingAddressBuildingFK == null)
         {
           string sql = "Select Top 1 * from [tbAddressBuilding] Where EntryID = " + AddressBuildingFK;
-          _AddressBuildingAddressBuildingFK = DTO.AddressBuilding_X(sql)[0];
+          _AddressBuildingAddressBuildingFK = DTO.AddressBuilding_X(sql).FirstOrDefault();
         }
         return _AddressBuildingAddressBuildingFK;
       }
@@ -1119,7 +1119,7 @@ namespace ErpWeb.Services.Models
         if (_PlotPlotFK == null)
         {
           string sql = "Select Top 1 * from [tbPlot] Where EntryID = " + PlotFK;
-          _PlotPlotFK = DTO.Plot_X(sql)[0];
+          _PlotPlotFK = DTO.Plot_X(sql).FirstOrDefault();
         }
         return _PlotPlotFK;
       }
@@ -1136,7 +1136,7 @@ namespace ErpWeb.Services.Models
         if (_PropertyUsageMainUsage == null)
         {
           string sql = "Select Top 1 * from [tbPropertyUsage] Where EntryID = " + MainUsage;
-          _PropertyUsageMainUsage = DTO.PropertyUsage_X(sql)[0];
+          _PropertyUsageMainUsage = DTO.PropertyUsage_X(sql).FirstOrDefault();
         }
         return _PropertyUsageMainUsage;
       }
@@ -1153,7 +1153,7 @@ namespace ErpWeb.Services.Models
         if (_PropertyValuationCodePropertyValuationCodeFK == null)
         {
           string sql = "Select Top 1 * from [tbPropertyValuationCode] Where EntryID = " + PropertyValuationCodeFK;
-          _PropertyValuationCodePropertyValuationCodeFK = DTO.PropertyValuationCode_X(sql)[0];
+          _PropertyValuationCodePropertyValuationCodeFK = DTO.PropertyValuationCode_X(sql).FirstOrDefault();
         }
         return _PropertyValuationCodePropertyValuationCodeFK;
       }
@@ -1170,7 +1170,7 @@ namespace ErpWeb.Services.Models
         if (_AddressGroupAddressGroupFK == null)
         {
           string sql = "Select Top 1 * from [tbAddressGroup] Where EntryID = " + AddressGroupFK;
-          _AddressGroupAddressGroupFK = DTO.AddressGroup_X(sql)[0];
+          _AddressGroupAddressGroupFK = DTO.AddressGroup_X(sql).FirstOrDefault();
         }
         return _AddressGroupAddressGroupFK;
       }
@@ -1187,7 +1187,7 @@ namespace ErpWeb.Services.Models
         if (_AddressLgaAddressLgaFK == null)
         {
           string sql = "Select Top 1 * from [tbAddressLga] Where EntryID = " + AddressLgaFK;
-          _AddressLgaAddressLgaFK = DTO.AddressLga_X(sql)[0];
+          _AddressLgaAddressLgaFK = DTO.AddressLga_X(sql).FirstOrDefault();
         }
         return _AddressLgaAddressLgaFK;
       }
@@ -1204,7 +1204,7 @@ namespace ErpWeb.Services.Models
         if (_AddressWardAddressWardFK == null)
         {
           string sql = "Select Top 1 * from [tbAddressWard] Where EntryID = " + AddressWardFK;
-          _AddressWardAddressWardFK = DTO.AddressWard_X(sql)[0];
+          _AddressWardAddressWardFK = DTO.AddressWard_X(sql).FirstOrDefault();
         }
         return _AddressWardAddressWardFK;
       }

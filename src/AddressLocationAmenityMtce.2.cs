@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                     if (_AddressLocationAmenityAddressLocationAmenityFK == null)
                     {
                         _AddressLocationAmenityAddressLocationAmenityFK = DTO.
-		AddressLocationAmenity_X("Where EntryID = " + AddressLocationAmenityFK.ToString())[0];
+		AddressLocationAmenity_X("Where EntryID = " + AddressLocationAmenityFK.ToString()).FirstOrDefault();
                     }
                     return _AddressLocationAmenityAddressLocationAmenityFK;
                 }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                     if (_CustomerMaintainedBy == null)
                     {
                         _CustomerMaintainedBy = DTO.
-		Customer_X("Where EntryID = " + MaintainedBy.ToString())[0];
+		Customer_X("Where EntryID = " + MaintainedBy.ToString()).FirstOrDefault();
                     }
                     return _CustomerMaintainedBy;
                 }
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
                     if (_IcePaymentMaintenanceChargeIcePaymentFK == null)
                     {
                         _IcePaymentMaintenanceChargeIcePaymentFK = DTO.
-		IcePayment_X("Where EntryID = " + MaintenanceChargeIcePaymentFK.ToString())[0];
+		IcePayment_X("Where EntryID = " + MaintenanceChargeIcePaymentFK.ToString()).FirstOrDefault();
                     }
                     return _IcePaymentMaintenanceChargeIcePaymentFK;
                 }

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressLocationFK"), InverseProperty("AddressLocationAmenityAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK
         {
-            get { return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(AddressLocation.ByEntryID + AddressLocationFK.ToString())[0]); }
+            get { return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(AddressLocation.ByEntryID + AddressLocationFK.ToString()).FirstOrDefault()); }
         }
         private AddressLocation _AddressLocationAddressLocationFK;
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AmenityFK"), InverseProperty("AddressLocationAmenityAmenityFKs")]
         public virtual Amenity AmenityAmenityFK
         {
-            get { return AmenityFK < 1 ? null : _AmenityAmenityFK ?? (_AmenityAmenityFK = DTO.Amenity_X(ErpWeb.Services.Models.Amenity.ByEntryID + AmenityFK.ToString())[0]); }
+            get { return AmenityFK < 1 ? null : _AmenityAmenityFK ?? (_AmenityAmenityFK = DTO.Amenity_X(ErpWeb.Services.Models.Amenity.ByEntryID + AmenityFK.ToString()).FirstOrDefault()); }
         }
         private Amenity _AmenityAmenityFK;
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("OwnedBy"), InverseProperty("AddressLocationAmenityOwnedBys")]
         public virtual Customer CustomerOwnedBy
         {
-            get { return OwnedBy < 1 ? null : _CustomerOwnedBy ?? (_CustomerOwnedBy = DTO.Customer_X(Customer.ByEntryID + OwnedBy.ToString())[0]); }
+            get { return OwnedBy < 1 ? null : _CustomerOwnedBy ?? (_CustomerOwnedBy = DTO.Customer_X(Customer.ByEntryID + OwnedBy.ToString()).FirstOrDefault()); }
         }
         private Customer _CustomerOwnedBy;
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BillDetailsFK"), InverseProperty("AddressLocationAmenityBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
         {
-            get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X(BillDetails.ByEntryID + BillDetailsFK.ToString())[0]); }
+            get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X(BillDetails.ByEntryID + BillDetailsFK.ToString()).FirstOrDefault()); }
         }
         private BillDetails _BillDetailsBillDetailsFK;
 

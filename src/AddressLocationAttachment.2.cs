@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+  using System.Linq;
   using System;
   using System.Data.Entity.Validation;
   using System.ComponentModel.DataAnnotations;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
       get
       {
         if (this.AddressLocationFK < 1) return null;
-        return this._Enriched_AddressLocationAddressLocationFK = this._Enriched_AddressLocationAddressLocationFK ?? DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE [EntryId] = " + this.AddressLocationFK.ToString())[0];
+        return this._Enriched_AddressLocationAddressLocationFK = this._Enriched_AddressLocationAddressLocationFK ?? DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE [EntryId] = " + this.AddressLocationFK.ToString()).FirstOrDefault();
       }
     }
     
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
       get
       {
         if (!this.AttachmentType.HasValue) return null;
-        return this._Enriched_AddressLocationAttachmentTypeAttachmentType = this._Enriched_AddressLocationAttachmentTypeAttachmentType ?? DTO.AddressLocationAttachmentType_X("SELECT * FROM tbAddressLocationAttachmentType WHERE [EntryId] = " + this.AttachmentType.ToString())[0];
+        return this._Enriched_AddressLocationAttachmentTypeAttachmentType = this._Enriched_AddressLocationAttachmentTypeAttachmentType ?? DTO.AddressLocationAttachmentType_X("SELECT * FROM tbAddressLocationAttachmentType WHERE [EntryId] = " + this.AttachmentType.ToString()).FirstOrDefault();
       }
     }
     

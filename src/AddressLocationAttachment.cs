@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.Data.SqlClient;
@@ -67,13 +68,13 @@ namespace ErpWeb.Services.Models
 	   [ForeignKey("AddressLocationFK")]
 	   public virtual AddressLocation AddressLocationAddressLocationFK
 	   {
-		  get { return AddressLocationFK < 1 ? null : (addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X( "SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK)[0])); }
+		  get { return AddressLocationFK < 1 ? null : (addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X( "SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK).FirstOrDefault())); }
 	   }
 	   [ForeignKey("AttachmentType")]
 	   [InverseProperty("AddressLocationAttachmentAttachmentTypes")]
 	   public virtual AddressLocationAttachmentType AddressLocationAttachmentTypeAttachmentType
 	   {
-		  get { return !AttachmentType.HasValue ? null : (addressLocationAttachmentTypeAttachmentType ?? (addressLocationAttachmentTypeAttachmentType = DTO.AddressLocationAttachmentType_X( "SELECT * FROM tbAddressLocationAttachmentType WHERE EntryID=" + AttachmentType)[0])); }
+		  get { return !AttachmentType.HasValue ? null : (addressLocationAttachmentTypeAttachmentType ?? (addressLocationAttachmentTypeAttachmentType = DTO.AddressLocationAttachmentType_X( "SELECT * FROM tbAddressLocationAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault())); }
 	   }
 	   #endif
 

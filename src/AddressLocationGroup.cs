@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_AddressLocationGroupParentFK == null)
 					{
-						_AddressLocationGroupParentFK = DTO.AddressLocationGroup_X("SELECT * FROM tbAddressLocationGroup WHERE EntryID=" + this.ParentFK.ToString())[0];
+						_AddressLocationGroupParentFK = DTO.AddressLocationGroup_X("SELECT * FROM tbAddressLocationGroup WHERE EntryID=" + this.ParentFK.ToString()).FirstOrDefault();
 					}
 					return _AddressLocationGroupParentFK;
 				}
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_DepartmentDepartmentFK == null)
 					{
-						_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString())[0];
+						_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString()).FirstOrDefault();
 					}
 					return _DepartmentDepartmentFK;
 				}
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_NoncorporateBelongsTo == null)
 					{
-						_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.BelongsTo.ToString())[0];
+						_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.BelongsTo.ToString()).FirstOrDefault();
 					}
 					return _NoncorporateBelongsTo;
 				}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -126,13 +127,13 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("AddressLocationGroupMembersAddressLocationFKs")]
 		public virtual AddressLocation AddressLocationAddressLocationFK
         {
-            get { return AddressLocationFK < 1 ? null : (_AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK=DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0])); }
+            get { return AddressLocationFK < 1 ? null : (_AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK=DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString()).FirstOrDefault())); }
         }
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("AddressLocationGroupFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("AddressLocationGroupMembersAddressLocationGroupFKs")]
 		public virtual AddressLocationGroup AddressLocationGroupAddressLocationGroupFK
         {
-            get { return AddressLocationGroupFK < 1 ? null : (_AddressLocationGroupAddressLocationGroupFK ?? (_AddressLocationGroupAddressLocationGroupFK=DTO.AddressLocationGroup_X(@"SELECT * FROM tbAddressLocationGroup WHERE EntryID=" + AddressLocationGroupFK.ToString())[0])); }
+            get { return AddressLocationGroupFK < 1 ? null : (_AddressLocationGroupAddressLocationGroupFK ?? (_AddressLocationGroupAddressLocationGroupFK=DTO.AddressLocationGroup_X(@"SELECT * FROM tbAddressLocationGroup WHERE EntryID=" + AddressLocationGroupFK.ToString()).FirstOrDefault())); }
         }
 		#endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AddressLocationGroupMembersFK < 1 ? null : _AddressLocationGroupMembersAddressLocationGroupMembersFK != null ? _AddressLocationGroupMembersAddressLocationGroupMembersFK : _AddressLocationGroupMembersAddressLocationGroupMembersFK = DTO.AddressLocationGroupMembers_X("SELECT * FROM tbAddressLocationGroupMembers WHERE EntryID=" + AddressLocationGroupMembersFK.ToString())[0];
+                return AddressLocationGroupMembersFK < 1 ? null : _AddressLocationGroupMembersAddressLocationGroupMembersFK != null ? _AddressLocationGroupMembersAddressLocationGroupMembersFK : _AddressLocationGroupMembersAddressLocationGroupMembersFK = DTO.AddressLocationGroupMembers_X("SELECT * FROM tbAddressLocationGroupMembers WHERE EntryID=" + AddressLocationGroupMembersFK.ToString()).FirstOrDefault();
             }
         }
         private AddressLocationGroupMembers _AddressLocationGroupMembersAddressLocationGroupMembersFK;
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DepartmentFK < 1 ? null : _DepartmentDepartmentFK != null ? _DepartmentDepartmentFK : _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString())[0];
+                return DepartmentFK < 1 ? null : _DepartmentDepartmentFK != null ? _DepartmentDepartmentFK : _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString()).FirstOrDefault();
             }
         }
         private Department _DepartmentDepartmentFK;

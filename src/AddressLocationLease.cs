@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
@@ -209,7 +210,7 @@ WHERE t1.UserLoginFK = {0} AND t1.IsDeleted = 0 AND t3.IsDeleted = 0";
         {
             get
             {
-                return (this.AddressLocationFK >= 1) ? _AddressLocationAddressLocationFK ?? (this._AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.AddressLocationFK.ToString())[0]) : null;
+                return (this.AddressLocationFK >= 1) ? _AddressLocationAddressLocationFK ?? (this._AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.AddressLocationFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -219,7 +220,7 @@ WHERE t1.UserLoginFK = {0} AND t1.IsDeleted = 0 AND t3.IsDeleted = 0";
         {
             get
             {
-                return (this.LandlordFK >= 1) ? _CustomerLandlordFK ?? (this._CustomerLandlordFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.LandlordFK.ToString())[0]) : null;
+                return (this.LandlordFK >= 1) ? _CustomerLandlordFK ?? (this._CustomerLandlordFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.LandlordFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -229,7 +230,7 @@ WHERE t1.UserLoginFK = {0} AND t1.IsDeleted = 0 AND t3.IsDeleted = 0";
         {
             get
             {
-                return (this.TenantFK >= 1) ? _CustomerTenantFK ?? (this._CustomerTenantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.TenantFK.ToString())[0]) : null;
+                return (this.TenantFK >= 1) ? _CustomerTenantFK ?? (this._CustomerTenantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.TenantFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -239,7 +240,7 @@ WHERE t1.UserLoginFK = {0} AND t1.IsDeleted = 0 AND t3.IsDeleted = 0";
         {
             get
             {
-                return (this.BillDetailsFK.HasValue) ? _BillDetailsBillDetailsFK ?? (this._BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString())[0]) : null;
+                return (this.BillDetailsFK.HasValue) ? _BillDetailsBillDetailsFK ?? (this._BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -249,7 +250,7 @@ WHERE t1.UserLoginFK = {0} AND t1.IsDeleted = 0 AND t3.IsDeleted = 0";
         {
             get
             {
-                return (this.LeaseAgentFK.HasValue) ? _CustomerLeaseAgentFK ?? (this._CustomerLeaseAgentFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.LeaseAgentFK.ToString())[0]) : null;
+                return (this.LeaseAgentFK.HasValue) ? _CustomerLeaseAgentFK ?? (this._CustomerLeaseAgentFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.LeaseAgentFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -259,7 +260,7 @@ WHERE t1.UserLoginFK = {0} AND t1.IsDeleted = 0 AND t3.IsDeleted = 0";
         {
             get
             {
-                return (this.LeaseLawyerFK.HasValue) ? _CustomerLeaseLawyerFK ?? (this._CustomerLeaseLawyerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.LeaseLawyerFK.ToString())[0]) : null;
+                return (this.LeaseLawyerFK.HasValue) ? _CustomerLeaseLawyerFK ?? (this._CustomerLeaseLawyerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.LeaseLawyerFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -269,7 +270,7 @@ WHERE t1.UserLoginFK = {0} AND t1.IsDeleted = 0 AND t3.IsDeleted = 0";
         {
             get
             {
-                return (this.TotalRentalAmountIceCheckFK.HasValue) ? _IceCheckTotalRentalAmountIceCheckFK ?? (this._IceCheckTotalRentalAmountIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + this.TotalRentalAmountIceCheckFK.ToString())[0]) : null;
+                return (this.TotalRentalAmountIceCheckFK.HasValue) ? _IceCheckTotalRentalAmountIceCheckFK ?? (this._IceCheckTotalRentalAmountIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + this.TotalRentalAmountIceCheckFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -279,7 +280,7 @@ WHERE t1.UserLoginFK = {0} AND t1.IsDeleted = 0 AND t3.IsDeleted = 0";
         {
             get
             {
-                return (this.AgencyFeesIcePaymentFK.HasValue) ? _IcePaymentAgencyFeesIcePaymentFK ?? (this._IcePaymentAgencyFeesIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + this.AgencyFeesIcePaymentFK.ToString())[0]) : null;
+                return (this.AgencyFeesIcePaymentFK.HasValue) ? _IcePaymentAgencyFeesIcePaymentFK ?? (this._IcePaymentAgencyFeesIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + this.AgencyFeesIcePaymentFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -289,7 +290,7 @@ WHERE t1.UserLoginFK = {0} AND t1.IsDeleted = 0 AND t3.IsDeleted = 0";
         {
             get
             {
-                return (this.LegalFeesIcePaymentFK.HasValue) ? _IcePaymentLegalFeesIcePaymentFK ?? (this._IcePaymentLegalFeesIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + this.LegalFeesIcePaymentFK.ToString())[0]) : null;
+                return (this.LegalFeesIcePaymentFK.HasValue) ? _IcePaymentLegalFeesIcePaymentFK ?? (this._IcePaymentLegalFeesIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + this.LegalFeesIcePaymentFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -299,7 +300,7 @@ WHERE t1.UserLoginFK = {0} AND t1.IsDeleted = 0 AND t3.IsDeleted = 0";
         {
             get
             {
-                return (this.WhtIcePaymentFK.HasValue) ? _IcePaymentWhtIcePaymentFK ?? (this._IcePaymentWhtIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + this.WhtIcePaymentFK.ToString())[0]) : null;
+                return (this.WhtIcePaymentFK.HasValue) ? _IcePaymentWhtIcePaymentFK ?? (this._IcePaymentWhtIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + this.WhtIcePaymentFK.ToString()).FirstOrDefault()) : null;
             }
         }
         public static string SysDataSP { private get; set; } = "(select dbo.getSysData())";

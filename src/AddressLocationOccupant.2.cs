@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 using SD = System.Diagnostics;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
 
         public virtual AddressLocation AddressLocationAddressLocationFK
         {
-            get { return AddressLocationFK >= 1 ? this._AddressLocationAddressLocationFK ?? (this._AddressLocationAddressLocationFK=DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE [tbAddressLocation].EntryID=" + this.AddressLocationFK.ToString())[0]) : null; }
+            get { return AddressLocationFK >= 1 ? this._AddressLocationAddressLocationFK ?? (this._AddressLocationAddressLocationFK=DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE [tbAddressLocation].EntryID=" + this.AddressLocationFK.ToString()).FirstOrDefault()) : null; }
         }
 
 
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
 
         public virtual Customer CustomerCustomerFK
         {
-            get { return CustomerFK >= 1 ? this._CustomerCustomerFK ?? (this._CustomerCustomerFK=DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE [tbCustomer].EntryID=" + this.CustomerFK.ToString())[0]) : null; }
+            get { return CustomerFK >= 1 ? this._CustomerCustomerFK ?? (this._CustomerCustomerFK=DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE [tbCustomer].EntryID=" + this.CustomerFK.ToString()).FirstOrDefault()) : null; }
         }
 
 
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
 
         public virtual PropertyUsage PropertyUsagePropertyUsageFK
         {
-            get { return PropertyUsageFK.HasValue ? this._PropertyUsagePropertyUsageFK ?? (this._PropertyUsagePropertyUsageFK=DTO.PropertyUsage_X(@"SELECT * FROM tbPropertyUsage WHERE [tbPropertyUsage].EntryID=" + this.PropertyUsageFK.ToString())[0]) : null; }
+            get { return PropertyUsageFK.HasValue ? this._PropertyUsagePropertyUsageFK ?? (this._PropertyUsagePropertyUsageFK=DTO.PropertyUsage_X(@"SELECT * FROM tbPropertyUsage WHERE [tbPropertyUsage].EntryID=" + this.PropertyUsageFK.ToString()).FirstOrDefault()) : null; }
         }
 
 

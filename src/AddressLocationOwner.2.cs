@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
             // Loads the parent location on first access and caches it. It takes element [0] of the
             // result, so a key with no matching row throws instead of returning null. Keys below 1
             // return null without a lookup.
-            get => AddressLocationFK >= 1 ? _AddressLocationFK ?? (_AddressLocationFK = DTO.AddressLocation_X(A.OTWB.B(243587) + AddressLocationFK.ToString())[0]) : null ;
+            get => AddressLocationFK >= 1 ? _AddressLocationFK ?? (_AddressLocationFK = DTO.AddressLocation_X(A.OTWB.B(243587) + AddressLocationFK.ToString()).FirstOrDefault()) : null ;
         }
 
         [ForeignKey("CustomerFK")]
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             // Uses the same first-access load and cache as the location lookup. An empty result
             // throws when index 0 is read.
-            get => CustomerFK >= 1 ? _CustomerFK ?? (_CustomerFK = DTO.Customer_X(A.OTWB.B(182262) + CustomerFK.ToString())[0]) : null ;
+            get => CustomerFK >= 1 ? _CustomerFK ?? (_CustomerFK = DTO.Customer_X(A.OTWB.B(182262) + CustomerFK.ToString()).FirstOrDefault()) : null ;
         }
 
         [ForeignKey("OwnershipTitleTypeFK")]
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             // Checks HasValue rather than a value of at least 1, so zero or negative keys still
             // start a lookup. If that lookup finds nothing, indexing the result throws.
-            get => OwnershipTitleTypeFK.HasValue ? _OwnershipTitleTypeFK ?? (_OwnershipTitleTypeFK = DTO.OwnershipTitleType_X(A.OTWB.B(245320) + OwnershipTitleTypeFK.ToString())[0]) : null ;
+            get => OwnershipTitleTypeFK.HasValue ? _OwnershipTitleTypeFK ?? (_OwnershipTitleTypeFK = DTO.OwnershipTitleType_X(A.OTWB.B(245320) + OwnershipTitleTypeFK.ToString()).FirstOrDefault()) : null ;
         }
         #endregion
 

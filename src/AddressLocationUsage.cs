@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.AddressLocationFK < 1) return null;
-                if (this._AddressLocationAddressLocationFK == null) this._AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.AddressLocationFK.ToString())[0];
+                if (this._AddressLocationAddressLocationFK == null) this._AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.AddressLocationFK.ToString()).FirstOrDefault();
                 return this._AddressLocationAddressLocationFK;
             }
         }
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PropertyUsageFK < 1) return null;
-                if (this._PropertyUsagePropertyUsageFK == null) this._PropertyUsagePropertyUsageFK = DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID=" + this.PropertyUsageFK.ToString())[0];
+                if (this._PropertyUsagePropertyUsageFK == null) this._PropertyUsagePropertyUsageFK = DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID=" + this.PropertyUsageFK.ToString()).FirstOrDefault();
                 return this._PropertyUsagePropertyUsageFK;
             }
         }
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.UsageBy < 1) return null;
-                if (this._CustomerUsageBy == null) this._CustomerUsageBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.UsageBy.ToString())[0];
+                if (this._CustomerUsageBy == null) this._CustomerUsageBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.UsageBy.ToString()).FirstOrDefault();
                 return this._CustomerUsageBy;
             }
         }
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.BillDetailsFK == null) return null;
-                if (this._BillDetailsBillDetailsFK == null) this._BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString())[0];
+                if (this._BillDetailsBillDetailsFK == null) this._BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString()).FirstOrDefault();
                 return this._BillDetailsBillDetailsFK;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
         //dropdown helpers
         [InverseProperty("AddressLocationValuationAddressLocationFKs")]
         [ForeignKey("AddressLocationFK")]
-        public virtual AddressLocation AddressLocationAddressLocationFK => (AddressLocationFK < 1) ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(global::A.OTWB.B(243587) + AddressLocationFK.ToString())[0]);
+        public virtual AddressLocation AddressLocationAddressLocationFK => (AddressLocationFK < 1) ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(global::A.OTWB.B(243587) + AddressLocationFK.ToString()).FirstOrDefault());
 
         //data helpers
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Threading.Tasks;
 	using System.Collections.Generic;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
 					if (this.AddressCountryFK < 1) return null;
 					if(this._AddressCountryAddressCountryFK == null)
 					{
-						this._AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + this.AddressCountryFK.ToString())[0];
+						this._AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + this.AddressCountryFK.ToString()).FirstOrDefault();
 					}
 					
 					return this._AddressCountryAddressCountryFK;

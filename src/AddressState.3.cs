@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AddressCountryFK < 1) { return null; }
-                if (_AddressCountryAddressCountryFK == null) { _AddressCountryAddressCountryFK = Models.DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + AddressCountryFK.ToString() )[0]; }
+                if (_AddressCountryAddressCountryFK == null) { _AddressCountryAddressCountryFK = Models.DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + AddressCountryFK.ToString() ).FirstOrDefault(); }
 
                 return _AddressCountryAddressCountryFK; 
             }

@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
 			{
 				if ( AddressTownFK >= 1 )
 				{
-					return _AddressTownAddressTownFK??( _AddressTownAddressTownFK = DTO.AddressTown_X( filter: "AND EntryID = " + AddressTownFK.ToString() )[0] );
+					return _AddressTownAddressTownFK??( _AddressTownAddressTownFK = DTO.AddressTown_X( filter: "AND EntryID = " + AddressTownFK.ToString() ).FirstOrDefault() );
 				}
 				else
 					return null;
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
 			{
 				if ( AdjoiningStreet1.HasValue )
 				{
-					return _AddressStreetAdjoiningStreet1??( _AddressStreetAdjoiningStreet1 = DTO.AddressStreet_X( filter: "AND EntryID = " + AdjoiningStreet1.ToString() )[0] );
+					return _AddressStreetAdjoiningStreet1??( _AddressStreetAdjoiningStreet1 = DTO.AddressStreet_X( filter: "AND EntryID = " + AdjoiningStreet1.ToString() ).FirstOrDefault() );
 				}
 				else
 					return null;
@@ -351,7 +351,7 @@ namespace ErpWeb.Services.Models
 			{
 				if ( AdjoiningStreet2.HasValue )
 				{
-					return _AddressStreetAdjoiningStreet2??( _AddressStreetAdjoiningStreet2 = DTO.AddressStreet_X( filter: "AND EntryID = " + AdjoiningStreet2.ToString() )[0] );
+					return _AddressStreetAdjoiningStreet2??( _AddressStreetAdjoiningStreet2 = DTO.AddressStreet_X( filter: "AND EntryID = " + AdjoiningStreet2.ToString() ).FirstOrDefault() );
 				}
 				else
 					return null;
@@ -370,7 +370,7 @@ namespace ErpWeb.Services.Models
 			{
 				if ( PreviousStreetNameFK.HasValue )
 				{
-					return _AddressStreetPreviousStreetNameFK??( _AddressStreetPreviousStreetNameFK = DTO.AddressStreet_X( filter: "AND EntryID = " + PreviousStreetNameFK.ToString() )[0] );
+					return _AddressStreetPreviousStreetNameFK??( _AddressStreetPreviousStreetNameFK = DTO.AddressStreet_X( filter: "AND EntryID = " + PreviousStreetNameFK.ToString() ).FirstOrDefault() );
 				}
 				else
 					return null;
@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models
 			{
 				if ( AddressStreetAdjoinFK.HasValue )
 				{
-					return _AddressStreetAdjoinAddressStreetAdjoinFK??( _AddressStreetAdjoinAddressStreetAdjoinFK = DTO.AddressStreetAdjoin_X( filter: "AND EntryID = " + AddressStreetAdjoinFK.ToString() )[0] );
+					return _AddressStreetAdjoinAddressStreetAdjoinFK??( _AddressStreetAdjoinAddressStreetAdjoinFK = DTO.AddressStreetAdjoin_X( filter: "AND EntryID = " + AddressStreetAdjoinFK.ToString() ).FirstOrDefault() );
 				}
 				else
 					return null;

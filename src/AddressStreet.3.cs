@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -235,7 +236,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AddressTownFK <= 0 ? null : _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + AddressTownFK.ToString())[0]));
+                return (AddressTownFK <= 0 ? null : _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + AddressTownFK.ToString()).FirstOrDefault()));
             }
         }
         private AddressTown _AddressTownAddressTownFK;
@@ -246,7 +247,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AdjoiningStreet1.HasValue ? null : _AddressStreetAdjoiningStreet1 ?? (_AddressStreetAdjoiningStreet1 = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AdjoiningStreet1.ToString())[0]));
+                return (!AdjoiningStreet1.HasValue ? null : _AddressStreetAdjoiningStreet1 ?? (_AddressStreetAdjoiningStreet1 = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AdjoiningStreet1.ToString()).FirstOrDefault()));
             }
         }
         private AddressStreet _AddressStreetAdjoiningStreet1;
@@ -257,7 +258,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AdjoiningStreet2.HasValue ? null : _AddressStreetAdjoiningStreet2 ?? (_AddressStreetAdjoiningStreet2 = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AdjoiningStreet2.ToString())[0]));
+                return (!AdjoiningStreet2.HasValue ? null : _AddressStreetAdjoiningStreet2 ?? (_AddressStreetAdjoiningStreet2 = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AdjoiningStreet2.ToString()).FirstOrDefault()));
             }
         }
         private AddressStreet _AddressStreetAdjoiningStreet2;
@@ -268,7 +269,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!PreviousStreetNameFK.HasValue ? null : _AddressStreetPreviousStreetNameFK ?? (_AddressStreetPreviousStreetNameFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + PreviousStreetNameFK.ToString())[0]));
+                return (!PreviousStreetNameFK.HasValue ? null : _AddressStreetPreviousStreetNameFK ?? (_AddressStreetPreviousStreetNameFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + PreviousStreetNameFK.ToString()).FirstOrDefault()));
             }
         }
         private AddressStreet _AddressStreetPreviousStreetNameFK;
@@ -279,7 +280,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AddressStreetAdjoinFK.HasValue ? null : _AddressStreetAdjoinAddressStreetAdjoinFK ?? (_AddressStreetAdjoinAddressStreetAdjoinFK = DTO.AddressStreetAdjoin_X("SELECT * FROM tbAddressStreetAdjoin WHERE EntryID=" + AddressStreetAdjoinFK.ToString())[0]));
+                return (!AddressStreetAdjoinFK.HasValue ? null : _AddressStreetAdjoinAddressStreetAdjoinFK ?? (_AddressStreetAdjoinAddressStreetAdjoinFK = DTO.AddressStreetAdjoin_X("SELECT * FROM tbAddressStreetAdjoin WHERE EntryID=" + AddressStreetAdjoinFK.ToString()).FirstOrDefault()));
             }
         }
         private AddressStreetAdjoin _AddressStreetAdjoinAddressStreetAdjoinFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
             {
                 if (Adjoin0 < 1) return null;
 
-                return _adjoin0 ?? (_adjoin0 = DTO.AddressStreetList_X("SELECT * FROM tbAddressStreetList WHERE EntryID=" + Adjoin0.ToString())[0]);
+                return _adjoin0 ?? (_adjoin0 = DTO.AddressStreetList_X("SELECT * FROM tbAddressStreetList WHERE EntryID=" + Adjoin0.ToString()).FirstOrDefault());
             }
         }
 
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
             {
                 if (Adjoin1 < 1) return null;
 
-                return _adjoin1 ?? (_adjoin1 = DTO.AddressStreetList_X("SELECT * FROM tbAddressStreetList WHERE EntryID=" + Adjoin1.ToString())[0]);
+                return _adjoin1 ?? (_adjoin1 = DTO.AddressStreetList_X("SELECT * FROM tbAddressStreetList WHERE EntryID=" + Adjoin1.ToString()).FirstOrDefault());
             }
         }
 
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
             {
                 if (Adjoin2 < 1) return null;
 
-                return _adjoin2 ?? (_adjoin2 = DTO.AddressStreetList_X("SELECT * FROM tbAddressStreetList WHERE EntryID=" + Adjoin2.ToString())[0]);
+                return _adjoin2 ?? (_adjoin2 = DTO.AddressStreetList_X("SELECT * FROM tbAddressStreetList WHERE EntryID=" + Adjoin2.ToString()).FirstOrDefault());
             }
         }
 

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AddressTownFK >= 1)
                     return _AddressTownAddressTownFK
-                    ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + AddressTownFK.ToString())[0]);
+                    ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + AddressTownFK.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AddressStreetFK!=null)
                     return _AddressStreetAddressStreetFK
-                    ?? (_AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AddressStreetFK.ToString())[0]);
+                    ?? (_AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AddressStreetFK.ToString()).FirstOrDefault());
                 return null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("AddressStreetFK")]
         public virtual AddressStreet AddressStreetAddressStreetFK
         {
-            get { return AddressStreetFK < 1 ? null : _AddressStreetAddressStreetFK == null ? _AddressStreetAddressStreetFK = DTO.AddressStreet_X("_EntryID[" + AddressStreetFK.ToString())[0] : _AddressStreetAddressStreetFK; }
+            get { return AddressStreetFK < 1 ? null : _AddressStreetAddressStreetFK == null ? _AddressStreetAddressStreetFK = DTO.AddressStreet_X("_EntryID[" + AddressStreetFK.ToString()).FirstOrDefault() : _AddressStreetAddressStreetFK; }
         }
         
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -195,7 +196,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AddressStateFK >= 1 ? addressStateAddressStateFK ?? (addressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + AddressStateFK)[0]) : null;
+				return AddressStateFK >= 1 ? addressStateAddressStateFK ?? (addressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + AddressStateFK).FirstOrDefault()) : null;
 			}
 		}
 		private AddressState addressStateAddressStateFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -320,7 +321,7 @@ namespace ErpWeb.Services.Models
         public virtual AddressState AddressStateAddressStateFK
         {
             get {
-                return this.AddressStateFK >= 1 ? addressStateAddressStateFK ?? (addressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + this.AddressStateFK.ToString())[0]) : null;
+                return this.AddressStateFK >= 1 ? addressStateAddressStateFK ?? (addressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + this.AddressStateFK.ToString()).FirstOrDefault()) : null;
             }
         }
         #endif

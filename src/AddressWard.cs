@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations;
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AddressLgaFK < 1) { return null; }
-                return _AddressLga ?? (_AddressLga = DTO.AddressLga_X("SELECT * FROM tbAddressLga WHERE EntryID=" + AddressLgaFK.ToString())[0]);
+                return _AddressLga ?? (_AddressLga = DTO.AddressLga_X("SELECT * FROM tbAddressLga WHERE EntryID=" + AddressLgaFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -2,6 +2,7 @@ namespace ErpWeb.Services.Models
 {
     #region Using
 
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -215,7 +216,7 @@ namespace ErpWeb.Services.Models
 
                 if (_SchoolClassSchoolClassFK == null)
                 {
-                    _SchoolClassSchoolClassFK = DTO.SchoolClass_X("SELECT * FROM tbSchoolClass WHERE EntryID=" + this.SchoolClassFK.ToString())[0];
+                    _SchoolClassSchoolClassFK = DTO.SchoolClass_X("SELECT * FROM tbSchoolClass WHERE EntryID=" + this.SchoolClassFK.ToString()).FirstOrDefault();
                 }
 
                 return _SchoolClassSchoolClassFK;
@@ -234,7 +235,7 @@ namespace ErpWeb.Services.Models
 
                 if (_NoncorporateApplicantFK == null)
                 {
-                    _NoncorporateApplicantFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.ApplicantFK.ToString())[0];
+                    _NoncorporateApplicantFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.ApplicantFK.ToString()).FirstOrDefault();
                 }
 
                 return _NoncorporateApplicantFK;
@@ -253,7 +254,7 @@ namespace ErpWeb.Services.Models
 
                 if (_AcademicPeriodAcademicPeriodFK == null)
                 {
-                    _AcademicPeriodAcademicPeriodFK = DTO.AcademicPeriod_X("SELECT * FROM tbAcademicPeriod WHERE EntryID=" + this.AcademicPeriodFK.ToString())[0];
+                    _AcademicPeriodAcademicPeriodFK = DTO.AcademicPeriod_X("SELECT * FROM tbAcademicPeriod WHERE EntryID=" + this.AcademicPeriodFK.ToString()).FirstOrDefault();
                 }
 
                 return _AcademicPeriodAcademicPeriodFK;
@@ -272,7 +273,7 @@ namespace ErpWeb.Services.Models
 
                 if (_BillingServiceItemBillingServiceItemFK == null)
                 {
-                    _BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + this.BillingServiceItemFK.ToString())[0];
+                    _BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + this.BillingServiceItemFK.ToString()).FirstOrDefault();
                 }
 
                 return _BillingServiceItemBillingServiceItemFK;

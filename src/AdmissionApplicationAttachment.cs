@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AdmissionApplicationFK < 1 ? null : _AdmissionApplicationAdmissionApplicationFK ?? (_AdmissionApplicationAdmissionApplicationFK = DTO.AdmissionApplication_X("SELECT * FROM tbAdmissionApplication WHERE EntryID = " + AdmissionApplicationFK)[0] );
+                return AdmissionApplicationFK < 1 ? null : _AdmissionApplicationAdmissionApplicationFK ?? (_AdmissionApplicationAdmissionApplicationFK = DTO.AdmissionApplication_X("SELECT * FROM tbAdmissionApplication WHERE EntryID = " + AdmissionApplicationFK).FirstOrDefault() );
             }
         }
 
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType == null ? null : _AdmissionApplicationAttachmentTypeAttachmentType ?? (_AdmissionApplicationAttachmentTypeAttachmentType = DTO.AdmissionApplicationAttachmentType_X("SELECT * FROM tbAdmissionApplicationAttachmentType WHERE EntryID = " + AttachmentType)[0] );
+                return AttachmentType == null ? null : _AdmissionApplicationAttachmentTypeAttachmentType ?? (_AdmissionApplicationAttachmentTypeAttachmentType = DTO.AdmissionApplicationAttachmentType_X("SELECT * FROM tbAdmissionApplicationAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault() );
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 using System.ComponentModel.DataAnnotations;
@@ -137,21 +138,21 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("AdmissionApplicationProcessingAdmissionApplicationFKs")]
 		public virtual AdmissionApplication AdmissionApplicationAdmissionApplicationFK
 		{
-		get { return AdmissionApplicationFK < 1 ? null : _admissionApplication ?? (_admissionApplication = DTO.AdmissionApplication_X("SELECT * FROM tbAdmissionApplication WHERE tbAdmissionApplication.EntryID="+AdmissionApplicationFK.ToString())[0]); }
+		get { return AdmissionApplicationFK < 1 ? null : _admissionApplication ?? (_admissionApplication = DTO.AdmissionApplication_X("SELECT * FROM tbAdmissionApplication WHERE tbAdmissionApplication.EntryID="+AdmissionApplicationFK.ToString()).FirstOrDefault()); }
 		}
 		private AdmissionApplicationProcessingAction _admissionApplicationProcessingAction;
 		[ForeignKey("AdmissionApplicationProcessingActionFK")]
 		[InverseProperty("AdmissionApplicationProcessingAdmissionApplicationProcessingActionFKs")]
 		public virtual AdmissionApplicationProcessingAction AdmissionApplicationProcessingActionAdmissionApplicationProcessingActionFK
 		{
-		get { return AdmissionApplicationProcessingActionFK < 1 ? null : _admissionApplicationProcessingAction ?? (_admissionApplicationProcessingAction = DTO.AdmissionApplicationProcessingAction_X("SELECT * FROM tbAdmissionApplicationProcessingAction WHERE tbAdmissionApplicationProcessingAction.EntryID="+AdmissionApplicationProcessingActionFK.ToString())[0]); }
+		get { return AdmissionApplicationProcessingActionFK < 1 ? null : _admissionApplicationProcessingAction ?? (_admissionApplicationProcessingAction = DTO.AdmissionApplicationProcessingAction_X("SELECT * FROM tbAdmissionApplicationProcessingAction WHERE tbAdmissionApplicationProcessingAction.EntryID="+AdmissionApplicationProcessingActionFK.ToString()).FirstOrDefault()); }
 		}
 		private Employee _employeeActionBy;
 		[ForeignKey("ActionBy")]
 		[InverseProperty("AdmissionApplicationProcessingActionBys")]
 		public virtual Employee EmployeeActionBy
 		{
-		get { return ActionBy < 1 ? null : _employeeActionBy ?? (_employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID="+ActionBy.ToString())[0]); }
+		get { return ActionBy < 1 ? null : _employeeActionBy ?? (_employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID="+ActionBy.ToString()).FirstOrDefault()); }
 		}
 		#endregion
 		

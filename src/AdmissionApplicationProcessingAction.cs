@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -124,28 +125,28 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ProcessingActionFK")]
         [InverseProperty("AdmissionApplicationProcessingActionProcessingActionFKs")]
         public virtual ProcessingAction ProcessingActionProcessingActionFK {
-            get { return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString())[0]); }
+            get { return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString()).FirstOrDefault()); }
         }
         ProcessingAction _ProcessingActionProcessingActionFK;
 
         [ForeignKey("ParentFK")]
         [InverseProperty("AdmissionApplicationProcessingActionParentFKs")]
         public virtual AdmissionApplicationProcessingAction AdmissionApplicationProcessingActionParentFK {
-            get { return ParentFK.HasValue ? _AdmissionApplicationProcessingActionParentFK ?? (_AdmissionApplicationProcessingActionParentFK = DTO.AdmissionApplicationProcessingAction_X("SELECT * FROM tbAdmissionApplicationProcessingAction WHERE EntryID = " + ParentFK.ToString())[0]) : null; }
+            get { return ParentFK.HasValue ? _AdmissionApplicationProcessingActionParentFK ?? (_AdmissionApplicationProcessingActionParentFK = DTO.AdmissionApplicationProcessingAction_X("SELECT * FROM tbAdmissionApplicationProcessingAction WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault()) : null; }
         }
         AdmissionApplicationProcessingAction _AdmissionApplicationProcessingActionParentFK;
 
         [ForeignKey("ActionBy")]
         [InverseProperty("AdmissionApplicationProcessingActionActionBys")]
         public virtual Department DepartmentActionBy {
-            get { return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy.ToString())[0]); }
+            get { return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy.ToString()).FirstOrDefault()); }
         }
         Department _DepartmentActionBy;
 
         [ForeignKey("DurationUnit")]
         [InverseProperty("AdmissionApplicationProcessingActionDurationUnits")]
         public virtual Frequency FrequencyDurationUnit {
-            get { return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit.ToString())[0]); }
+            get { return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit.ToString()).FirstOrDefault()); }
         }
         Frequency _FrequencyDurationUnit;
         public virtual async Task<ICollection<AdmissionApplicationProcessing>> AdmissionApplicationProcessingAdmissionApplicationProcessingActionFKs(string sqlFilter = "")

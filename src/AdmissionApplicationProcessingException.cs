@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using System;
 using System.Data.Common;
@@ -136,12 +137,12 @@ namespace ErpWeb.Services.Models
         private AdmissionApplication _AdmissionApplicationAdmissionApplicationFK;
         [InverseProperty("AdmissionApplicationProcessingExceptionAdmissionApplicationFKs")]
         [ForeignKey("AdmissionApplicationFK")]
-        public virtual AdmissionApplication AdmissionApplicationAdmissionApplicationFK { get => this.AdmissionApplicationFK < 1 ? null : _AdmissionApplicationAdmissionApplicationFK = _AdmissionApplicationAdmissionApplicationFK ?? DTO.AdmissionApplication_X("SELECT * FROM tbAdmissionApplication WHERE EntryID=" + this.AdmissionApplicationFK)[0]; }
+        public virtual AdmissionApplication AdmissionApplicationAdmissionApplicationFK { get => this.AdmissionApplicationFK < 1 ? null : _AdmissionApplicationAdmissionApplicationFK = _AdmissionApplicationAdmissionApplicationFK ?? DTO.AdmissionApplication_X("SELECT * FROM tbAdmissionApplication WHERE EntryID=" + this.AdmissionApplicationFK).FirstOrDefault(); }
 
         private ExceptionType _ExceptionTypeExceptionTypeFK;
         [InverseProperty("AdmissionApplicationProcessingExceptionExceptionTypeFKs")]
         [ForeignKey("ExceptionTypeFK")]
-        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get => this.ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK = _ExceptionTypeExceptionTypeFK ?? DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK)[0]; }
+        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get => this.ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK = _ExceptionTypeExceptionTypeFK ?? DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK).FirstOrDefault(); }
 
         private static string _SysDataSP = "spSelectAdmissionApplicationProcessingException";
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.IO;
 using System.Web;
@@ -245,7 +246,7 @@ namespace ErpWeb.Services.Models
             {
                 return AffidavitFK < 1
                     ? null
-                    : affidavitAffidavitFK ?? (affidavitAffidavitFK = DTO.Affidavit_X("SELECT * FROM tbAffidavit WHERE EntryID = " + AffidavitFK.ToString())[0]);
+                    : affidavitAffidavitFK ?? (affidavitAffidavitFK = DTO.Affidavit_X("SELECT * FROM tbAffidavit WHERE EntryID = " + AffidavitFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -258,7 +259,7 @@ namespace ErpWeb.Services.Models
             {
                 return AttachmentType == null
                     ? null
-                    : affidavitAttachmentTypeAttachmentType ?? (affidavitAttachmentTypeAttachmentType = DTO.AffidavitAttachmentType_X("SELECT * FROM tbAffidavitAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                    : affidavitAttachmentTypeAttachmentType ?? (affidavitAttachmentTypeAttachmentType = DTO.AffidavitAttachmentType_X("SELECT * FROM tbAffidavitAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
         	get
                 {
-	                return (AffidavitFK >= 1 ? (P ?? (P = ErpWeb.Services.Models.DTO.Affidavit_X("SELECT * FROM tbAffidavit WHERE EntryID=" + AffidavitFK.ToString())[0])) : null);	
+	                return (AffidavitFK >= 1 ? (P ?? (P = ErpWeb.Services.Models.DTO.Affidavit_X("SELECT * FROM tbAffidavit WHERE EntryID=" + AffidavitFK.ToString()).FirstOrDefault())) : null);	
                 }
         }
         [ForeignKey("AttachmentType")]
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
         	get
                 {
-	                return (AttachmentType != null ? (Q ?? (Q = ErpWeb.Services.Models.DTO.AffidavitAttachmentType_X("SELECT * FROM tbAffidavitAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0])) : null);	
+	                return (AttachmentType != null ? (Q ?? (Q = ErpWeb.Services.Models.DTO.AffidavitAttachmentType_X("SELECT * FROM tbAffidavitAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault())) : null);	
                 }
         }
         #endif

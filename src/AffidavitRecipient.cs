@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -67,7 +68,7 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         /// </summary>
         [ForeignKey("AffidavitFK")]
         [InverseProperty("AffidavitRecipientAffidavitFKs")]
-        public virtual Affidavit AffidavitAffidavitFK { get { return AffidavitFK < 1 ? null : _affidavit ?? (_affidavit = DTO.Affidavit_X(@"SELECT * FROM tbAffidavit WHERE EntryID=" + AffidavitFK)[0]); } }
+        public virtual Affidavit AffidavitAffidavitFK { get { return AffidavitFK < 1 ? null : _affidavit ?? (_affidavit = DTO.Affidavit_X(@"SELECT * FROM tbAffidavit WHERE EntryID=" + AffidavitFK).FirstOrDefault()); } }
 
         /// <summary>
         /// {EntryID} refer to :: Customer.
@@ -75,7 +76,7 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         /// </summary>
         [ForeignKey("Recipient")]
         [InverseProperty("AffidavitRecipientRecipients")]
-        public virtual Customer CustomerRecipient { get { return Recipient < 1 ? null : _customerRecipient ?? (_customerRecipient = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID=" + Recipient)[0]); } }
+        public virtual Customer CustomerRecipient { get { return Recipient < 1 ? null : _customerRecipient ?? (_customerRecipient = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID=" + Recipient).FirstOrDefault()); } }
 
         /// <summary>
         /// {EntryID} refer to :: RecipientType.
@@ -83,7 +84,7 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         /// </summary>
         [ForeignKey("RecipientTypeFK")]
         [InverseProperty("AffidavitRecipientRecipientTypeFKs")]
-        public virtual RecipientType RecipientTypeRecipientTypeFK { get { return RecipientTypeFK < 1 ? null : _recipientType ?? (_recipientType = DTO.RecipientType_X(@"SELECT * FROM tbRecipientType WHERE EntryID=" + RecipientTypeFK)[0]); } }
+        public virtual RecipientType RecipientTypeRecipientTypeFK { get { return RecipientTypeFK < 1 ? null : _recipientType ?? (_recipientType = DTO.RecipientType_X(@"SELECT * FROM tbRecipientType WHERE EntryID=" + RecipientTypeFK).FirstOrDefault()); } }
 
         /// <summary>
         /// {EntryID} refer to :: CustomerEmail.
@@ -91,7 +92,7 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         /// </summary>
         [ForeignKey("CustomerEmailFK")]
         [InverseProperty("AffidavitRecipientCustomerEmailFKs")]
-        public virtual CustomerEmail CustomerEmailCustomerEmailFK { get { return CustomerEmailFK == null ? null : _customerEmail ?? (_customerEmail = DTO.CustomerEmail_X(@"SELECT * FROM tbCustomerEmail WHERE EntryID=" + CustomerEmailFK)[0]); } }
+        public virtual CustomerEmail CustomerEmailCustomerEmailFK { get { return CustomerEmailFK == null ? null : _customerEmail ?? (_customerEmail = DTO.CustomerEmail_X(@"SELECT * FROM tbCustomerEmail WHERE EntryID=" + CustomerEmailFK).FirstOrDefault()); } }
 
         /// <summary>
         /// {EntryID} refer to :: CustomerPhone.
@@ -99,7 +100,7 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         /// </summary>
         [ForeignKey("CustomerPhoneFK")]
         [InverseProperty("AffidavitRecipientCustomerPhoneFKs")]
-        public virtual CustomerPhone CustomerPhoneCustomerPhoneFK { get { return CustomerPhoneFK == null ? null : _customerPhone ?? (_customerPhone = DTO.CustomerPhone_X(@"SELECT * FROM tbCustomerPhone WHERE EntryID=" + CustomerPhoneFK)[0]); } }
+        public virtual CustomerPhone CustomerPhoneCustomerPhoneFK { get { return CustomerPhoneFK == null ? null : _customerPhone ?? (_customerPhone = DTO.CustomerPhone_X(@"SELECT * FROM tbCustomerPhone WHERE EntryID=" + CustomerPhoneFK).FirstOrDefault()); } }
 
         /// <summary>
         /// {EntryID} refer to :: NoncorporateLocation.
@@ -107,7 +108,7 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         /// </summary>
         [ForeignKey("NoncorporateLocationFK")]
         [InverseProperty("AffidavitRecipientNoncorporateLocationFKs")]
-        public virtual NoncorporateLocation NoncorporateLocationNoncorporateLocationFK { get { return NoncorporateLocationFK == null ? null : _noncorporateLocation ?? (_noncorporateLocation = DTO.NoncorporateLocation_X(@"SELECT * FROM tbNoncorporateLocation WHERE EntryID=" + NoncorporateLocationFK)[0]); } }
+        public virtual NoncorporateLocation NoncorporateLocationNoncorporateLocationFK { get { return NoncorporateLocationFK == null ? null : _noncorporateLocation ?? (_noncorporateLocation = DTO.NoncorporateLocation_X(@"SELECT * FROM tbNoncorporateLocation WHERE EntryID=" + NoncorporateLocationFK).FirstOrDefault()); } }
 
         /// <summary>
         /// {EntryID} refer to :: CorporateLocation.
@@ -115,7 +116,7 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         /// </summary>
         [ForeignKey("CorporateLocationFK")]
         [InverseProperty("AffidavitRecipientCorporateLocationFKs")]
-        public virtual CorporateLocation CorporateLocationCorporateLocationFK { get { return CorporateLocationFK == null ? null : _corporateLocation ?? (_corporateLocation = DTO.CorporateLocation_X(@"SELECT * FROM tbCorporateLocation WHERE EntryID=" + CorporateLocationFK)[0]); } }
+        public virtual CorporateLocation CorporateLocationCorporateLocationFK { get { return CorporateLocationFK == null ? null : _corporateLocation ?? (_corporateLocation = DTO.CorporateLocation_X(@"SELECT * FROM tbCorporateLocation WHERE EntryID=" + CorporateLocationFK).FirstOrDefault()); } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)})"; }

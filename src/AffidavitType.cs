@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.ParentFK.HasValue) return _AffidavitTypeParentFK ?? (_AffidavitTypeParentFK = DTO.AffidavitType_X("SELECT * FROM tbAffidavitType WHERE EntryID=" + this.ParentFK)[0]); else return null;
+                if (this.ParentFK.HasValue) return _AffidavitTypeParentFK ?? (_AffidavitTypeParentFK = DTO.AffidavitType_X("SELECT * FROM tbAffidavitType WHERE EntryID=" + this.ParentFK).FirstOrDefault()); else return null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -105,7 +106,7 @@ string result =
 					return null;
 
 				if (_CustomerBankAccountCustomerBankAccountFK == null)
-					_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString() )[0];
+					_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString() ).FirstOrDefault();
 				
 				return _CustomerBankAccountCustomerBankAccountFK;
 			}
@@ -124,7 +125,7 @@ string result =
 					return null;
 
 				if (_AddressLocationAddressLocationFK == null)
-					_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString() )[0];
+					_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString() ).FirstOrDefault();
 				
 				return _AddressLocationAddressLocationFK;
 			}
@@ -143,7 +144,7 @@ string result =
 					return null;
 
 				if (_AgentProductAgentProductFK == null)
-					_AgentProductAgentProductFK = DTO.AgentProduct_X("SELECT * FROM tbAgentProduct WHERE EntryID=" + AgentProductFK.ToString() )[0];
+					_AgentProductAgentProductFK = DTO.AgentProduct_X("SELECT * FROM tbAgentProduct WHERE EntryID=" + AgentProductFK.ToString() ).FirstOrDefault();
 				
 				return _AgentProductAgentProductFK;
 			}

@@ -104,16 +104,16 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey(nameof(AgentBankingFK))]
         [InverseProperty(nameof(AgentBanking.AgentBankingTransactionsAgentBankingFKs))]
-        public virtual AgentBanking AgentBankingAgentBankingFK { get { return (AgentBankingFK >= 1 ? _AgentBankingAgentBankingFK ?? (_AgentBankingAgentBankingFK = DTO.AgentBanking_X("SELECT * FROM tbAgentBanking WHERE EntryID = " + AgentBankingFK.ToString())[0]) : null); } }
+        public virtual AgentBanking AgentBankingAgentBankingFK { get { return (AgentBankingFK >= 1 ? _AgentBankingAgentBankingFK ?? (_AgentBankingAgentBankingFK = DTO.AgentBanking_X("SELECT * FROM tbAgentBanking WHERE EntryID = " + AgentBankingFK.ToString()).FirstOrDefault()) : null); } }
         [ForeignKey(nameof(IceCheckFK))]
         [InverseProperty(nameof(IceCheck.AgentBankingTransactionsIceCheckFKs))]
-        public virtual IceCheck IceCheckIceCheckFK { get { return (IceCheckFK >= 1 ? _IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + IceCheckFK.ToString())[0]) : null); } }
+        public virtual IceCheck IceCheckIceCheckFK { get { return (IceCheckFK >= 1 ? _IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + IceCheckFK.ToString()).FirstOrDefault()) : null); } }
         [ForeignKey(nameof(IcePaymentFK))]
         [InverseProperty(nameof(IcePayment.AgentBankingTransactionsIcePaymentFKs))]
-        public virtual IcePayment IcePaymentIcePaymentFK { get { return (IcePaymentFK >= 1 ? _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString())[0]) : null); } }
+        public virtual IcePayment IcePaymentIcePaymentFK { get { return (IcePaymentFK >= 1 ? _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString()).FirstOrDefault()) : null); } }
         [ForeignKey(nameof(CommissionPaymentFK))]
         [InverseProperty(nameof(IcePayment.AgentBankingTransactionsCommissionPaymentFKs))]
-        public virtual IcePayment IcePaymentCommissionPaymentFK { get { return (CommissionPaymentFK.HasValue ? _IcePaymentCommissionPaymentFK ?? (_IcePaymentCommissionPaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + CommissionPaymentFK.ToString())[0]) : null); } }
+        public virtual IcePayment IcePaymentCommissionPaymentFK { get { return (CommissionPaymentFK.HasValue ? _IcePaymentCommissionPaymentFK ?? (_IcePaymentCommissionPaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + CommissionPaymentFK.ToString()).FirstOrDefault()) : null); } }
         public int AgentBankingFK { get; set; }
         public int? CommissionPaymentFK { get; set; }
         public int? CreatedBy { get; set; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
 		public virtual AllatiaBankAccount AllatiaBankAccountAllatiaBankAccountFK 
 		{
 			get {
-				return AllatiaBankAccountFK >= 1 ? (_allatiaBankAccountAllatiaBankAccountFK ?? (_allatiaBankAccountAllatiaBankAccountFK = DTO.AllatiaBankAccount_X("SELECT * FROM tbAllatiaBankAccount WHERE EntryID=" + AllatiaBankAccountFK)[0])) : null;
+				return AllatiaBankAccountFK >= 1 ? (_allatiaBankAccountAllatiaBankAccountFK ?? (_allatiaBankAccountAllatiaBankAccountFK = DTO.AllatiaBankAccount_X("SELECT * FROM tbAllatiaBankAccount WHERE EntryID=" + AllatiaBankAccountFK).FirstOrDefault())) : null;
 			}
 		}
 

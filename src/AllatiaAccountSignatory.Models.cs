@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -404,7 +405,7 @@ namespace ErpWeb.Services.Models
                 }
                 // Takes the first row returned for this key and caches it, so later reads make no
                 // further call. The cache is kept even if AllatiaBankAccountFK is changed afterwards.
-                return _AllatiaBankAccountAllatiaBankAccountFK ?? (_AllatiaBankAccountAllatiaBankAccountFK = DTO.AllatiaBankAccount_X("SELECT * FROM tbAllatiaBankAccount WHERE EntryID=" + AllatiaBankAccountFK)[0]);
+                return _AllatiaBankAccountAllatiaBankAccountFK ?? (_AllatiaBankAccountAllatiaBankAccountFK = DTO.AllatiaBankAccount_X("SELECT * FROM tbAllatiaBankAccount WHERE EntryID=" + AllatiaBankAccountFK).FirstOrDefault());
             }
         }
 

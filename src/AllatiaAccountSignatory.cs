@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.AllatiaBankAccountFK < 1 ? null : (this.allatiaBankAccountAllatiaBankAccountFK == null ? this.allatiaBankAccountAllatiaBankAccountFK = DTO.AllatiaBankAccount_X("SELECT * FROM tbAllatiaBankAccount WHERE EntryID = " + this.AllatiaBankAccountFK.ToString())[0] : this.allatiaBankAccountAllatiaBankAccountFK));
+                return (this.AllatiaBankAccountFK < 1 ? null : (this.allatiaBankAccountAllatiaBankAccountFK == null ? this.allatiaBankAccountAllatiaBankAccountFK = DTO.AllatiaBankAccount_X("SELECT * FROM tbAllatiaBankAccount WHERE EntryID = " + this.AllatiaBankAccountFK.ToString()).FirstOrDefault() : this.allatiaBankAccountAllatiaBankAccountFK));
             }
         }
         #endif

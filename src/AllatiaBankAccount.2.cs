@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.AllatiaBankReportFK >= 1)
-                    return this._allatiaBankReportAllatiaBankReportFK ?? (this._allatiaBankReportAllatiaBankReportFK = DTO.AllatiaBankReport_X("SELECT * FROM tbAllatiaBankReport WHERE EntryID=" + this.AllatiaBankReportFK)[0]);
+                    return this._allatiaBankReportAllatiaBankReportFK ?? (this._allatiaBankReportAllatiaBankReportFK = DTO.AllatiaBankReport_X("SELECT * FROM tbAllatiaBankReport WHERE EntryID=" + this.AllatiaBankReportFK).FirstOrDefault());
                 return null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AllatiaBankReportFK")]
         [InverseProperty("AllatiaBankAccountAllatiaBankReportFKs")]
         public virtual AllatiaBankReport AllatiaBankReportAllatiaBankReportFK
-            => (AllatiaBankReportFK < 1) ? null : (allatiaBankReportAllatiaBankReportFK ?? (allatiaBankReportAllatiaBankReportFK = DTO.AllatiaBankReport_X($"SELECT * FROM [tbAllatiaBankReport] WHERE Id = {AllatiaBankReportFK.ToString()}")[0]));
+            => (AllatiaBankReportFK < 1) ? null : (allatiaBankReportAllatiaBankReportFK ?? (allatiaBankReportAllatiaBankReportFK = DTO.AllatiaBankReport_X($"SELECT * FROM [tbAllatiaBankReport] WHERE Id = {AllatiaBankReportFK.ToString()}").FirstOrDefault()));
         #endif
 
         #endregion Navigation Properties

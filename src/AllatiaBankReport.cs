@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbAllatiaBankReport", Schema = "dbo")]
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_AllatiaBankAllatiaBankFK == null)
                 {
-                    _AllatiaBankAllatiaBankFK = DTO.AllatiaBank_X("SELECT * FROM tbAllatiaBank WHERE EntryID =" + AllatiaBankFK)[0];
+                    _AllatiaBankAllatiaBankFK = DTO.AllatiaBank_X("SELECT * FROM tbAllatiaBank WHERE EntryID =" + AllatiaBankFK).FirstOrDefault();
                 }
                 return _AllatiaBankAllatiaBankFK;
             }

@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("AllatiaBankTransAllatiaBankReportFKs")]
         public virtual AllatiaBankReport AllatiaBankReportAllatiaBankReportFK
         {
-            get { return (AllatiaBankReportFK >= 1) ? ((_AllatiaBankReport != null) ? _AllatiaBankReport : _AllatiaBankReport = DTO.AllatiaBankReport_X($"WHERE tbAllatiaBankReport.Id = {AllatiaBankReportFK.ToString()}")[0]) : default(AllatiaBankReport); }
+            get { return (AllatiaBankReportFK >= 1) ? ((_AllatiaBankReport != null) ? _AllatiaBankReport : _AllatiaBankReport = DTO.AllatiaBankReport_X($"WHERE tbAllatiaBankReport.Id = {AllatiaBankReportFK.ToString()}").FirstOrDefault()) : default(AllatiaBankReport); }
         }
         private AllatiaBankReport _AllatiaBankReport;
         #endregion

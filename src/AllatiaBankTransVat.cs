@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in AllatiaBankTransVat_Edm.cs
         [InverseProperty("AllatiaBankTransVatAllatiaBankTransFKs")]
         [ForeignKey("AllatiaBankTransFK")]
-        public virtual ErpWeb.Services.Models.AllatiaBankTrans AllatiaBankTransAllatiaBankTransFK { get => (this.AllatiaBankTransFK < 1 ? null : _AllatiaBankTransAllatiaBankTransFK ?? (_AllatiaBankTransAllatiaBankTransFK = DTO.AllatiaBankTrans_X("SELECT * FROM tbAllatiaBankTrans WHERE EntryID = " + this.AllatiaBankTransFK.ToString())[0])); }
+        public virtual ErpWeb.Services.Models.AllatiaBankTrans AllatiaBankTransAllatiaBankTransFK { get => (this.AllatiaBankTransFK < 1 ? null : _AllatiaBankTransAllatiaBankTransFK ?? (_AllatiaBankTransAllatiaBankTransFK = DTO.AllatiaBankTrans_X("SELECT * FROM tbAllatiaBankTrans WHERE EntryID = " + this.AllatiaBankTransFK.ToString()).FirstOrDefault())); }
         #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AllatiaBankTransFK != null && AllatiaBankTransFK >= 1)
-                    return AllatiaBankTransAllatiaBankTransFK1 ?? (AllatiaBankTransAllatiaBankTransFK1 = DTO.AllatiaBankTrans_X("SELECT * FROM tbAllatiaBankTrans WHERE EntryID = " + AllatiaBankTransFK)[0]);
+                    return AllatiaBankTransAllatiaBankTransFK1 ?? (AllatiaBankTransAllatiaBankTransFK1 = DTO.AllatiaBankTrans_X("SELECT * FROM tbAllatiaBankTrans WHERE EntryID = " + AllatiaBankTransFK).FirstOrDefault());
                 else return null;
             }
         }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AllatiaBankTransFK != null && AllatiaBankTransFK >= 1)
-                    return AllatiaBankTransAllatiaBankTransFK1 ?? (AllatiaBankTransAllatiaBankTransFK1 = DTO.AllatiaBankTrans_X("SELECT * FROM tbAllatiaBankTrans WHERE EntryID = " + AllatiaBankTransFK)[0]);
+                    return AllatiaBankTransAllatiaBankTransFK1 ?? (AllatiaBankTransAllatiaBankTransFK1 = DTO.AllatiaBankTrans_X("SELECT * FROM tbAllatiaBankTrans WHERE EntryID = " + AllatiaBankTransFK).FirstOrDefault());
                 else return null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AllatiaBankTransFK >= 1)
                     return _AllatiaBankTransAllatiaBankTransFK ??
-                           (_AllatiaBankTransAllatiaBankTransFK = DTO.AllatiaBankTrans_X("SELECT * FROM tbAllatiaBankTrans WHERE EntryID=" + AllatiaBankTransFK.ToString())[0]);
+                           (_AllatiaBankTransAllatiaBankTransFK = DTO.AllatiaBankTrans_X("SELECT * FROM tbAllatiaBankTrans WHERE EntryID=" + AllatiaBankTransFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }

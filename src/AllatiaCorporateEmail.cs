@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_AllatiaAccountCorporateAllatiaAccountCorporateFK == null)
                 {
-                    _AllatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("SELECT * FROM tbAllatiaAccountCorporate WHERE EntryID=" + AllatiaAccountCorporateFK)[0];
+                    _AllatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("SELECT * FROM tbAllatiaAccountCorporate WHERE EntryID=" + AllatiaAccountCorporateFK).FirstOrDefault();
                 }
                 return _AllatiaAccountCorporateAllatiaAccountCorporateFK;
             }

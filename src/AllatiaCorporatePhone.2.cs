@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web.Mvc;
 using System.Net.Http;
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (AllatiaAccountCorporateFK < 1 ? null : _allatiaAccountCorporateAllatiaAccountCorporateFK ??
-                        (_allatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("SELECT * FROM tbAllatiaAccountCorporate WHERE tbAllatiaAccountCorporate.[EntryID]=" + AllatiaAccountCorporateFK.ToString())[0]));
+                        (_allatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("SELECT * FROM tbAllatiaAccountCorporate WHERE tbAllatiaAccountCorporate.[EntryID]=" + AllatiaAccountCorporateFK.ToString()).FirstOrDefault()));
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("AllatiaAccountSignatoryFK"), InverseProperty("AllatiaSignatoryPhoneAllatiaAccountSignatoryFKs")]
         public virtual AllatiaAccountSignatory AllatiaAccountSignatoryAllatiaAccountSignatoryFK
         {
-            get { return AllatiaAccountSignatoryFK < 1 ? null : _AllatiaAccountSignatoryAllatiaAccountSignatoryFK == null ? _AllatiaAccountSignatoryAllatiaAccountSignatoryFK = DTO.AllatiaAccountSignatory_X("SELECT * FROM tbAllatiaAccountSignatory WHERE EntryID=" + AllatiaAccountSignatoryFK)[0] : _AllatiaAccountSignatoryAllatiaAccountSignatoryFK; }
+            get { return AllatiaAccountSignatoryFK < 1 ? null : _AllatiaAccountSignatoryAllatiaAccountSignatoryFK == null ? _AllatiaAccountSignatoryAllatiaAccountSignatoryFK = DTO.AllatiaAccountSignatory_X("SELECT * FROM tbAllatiaAccountSignatory WHERE EntryID=" + AllatiaAccountSignatoryFK).FirstOrDefault() : _AllatiaAccountSignatoryAllatiaAccountSignatoryFK; }
         }
 		#endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.AllatiaAccountSignatoryFK < 1 ? null : this._allatiaAccountSignatory ?? (_allatiaAccountSignatory = DTO.AllatiaAccountSignatory_X(@"AllatiaAccountSignatory.intRecID In (" + this.AllatiaAccountSignatoryFK.ToString())[0]);
+				return this.AllatiaAccountSignatoryFK < 1 ? null : this._allatiaAccountSignatory ?? (_allatiaAccountSignatory = DTO.AllatiaAccountSignatory_X(@"AllatiaAccountSignatory.intRecID In (" + this.AllatiaAccountSignatoryFK.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models {
                 if(this.CrimeReportingFK < 1) {
                     return null;
                     }
-                _CrimeReportingCrimeReportingFK = _CrimeReportingCrimeReportingFK ?? DTO.CrimeReporting_X("CrimeReporting_Select @EntryID=" + CrimeReportingFK.ToString() )[0];
+                _CrimeReportingCrimeReportingFK = _CrimeReportingCrimeReportingFK ?? DTO.CrimeReporting_X("CrimeReporting_Select @EntryID=" + CrimeReportingFK.ToString() ).FirstOrDefault();
                 return _CrimeReportingCrimeReportingFK;
                 }
             }
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models {
                 if(this.AllegedCriminal < 1) {
                     return null;
                     }
-                _NoncorporateAllegedCriminal = _NoncorporateAllegedCriminal ?? DTO.Noncorporate_X("Noncorporate_Select @EntryID=" + AllegedCriminal.ToString() )[0];
+                _NoncorporateAllegedCriminal = _NoncorporateAllegedCriminal ?? DTO.Noncorporate_X("Noncorporate_Select @EntryID=" + AllegedCriminal.ToString() ).FirstOrDefault();
                 return _NoncorporateAllegedCriminal;
                 }
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AllegedCriminalsFK >= 1 ? _AllegedCriminalsAllegedCriminalsFK ?? (_AllegedCriminalsAllegedCriminalsFK = DTO.AllegedCriminals_X("EntryID::" + AllegedCriminalsFK.ToString())[0]) : null;
+				return AllegedCriminalsFK >= 1 ? _AllegedCriminalsAllegedCriminalsFK ?? (_AllegedCriminalsAllegedCriminalsFK = DTO.AllegedCriminals_X("EntryID::" + AllegedCriminalsFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AttachmentType.HasValue ? _AllegedCriminalsAttachmentTypeAttachmentType ?? (_AllegedCriminalsAttachmentTypeAttachmentType = DTO.AllegedCriminalsAttachmentType_X("EntryID::" + AttachmentType.ToString())[0]) : null;
+				return AttachmentType.HasValue ? _AllegedCriminalsAttachmentTypeAttachmentType ?? (_AllegedCriminalsAttachmentTypeAttachmentType = DTO.AllegedCriminalsAttachmentType_X("EntryID::" + AttachmentType.ToString()).FirstOrDefault()) : null;
 			}
 		}
 

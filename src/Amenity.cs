@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (InvoiceItemFK.HasValue) return _InvoiceItemInvoiceItemFK ?? (_InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X(SelectSQL.InvoiceItem + InvoiceItemFK.ToString())[0]);
+                if (InvoiceItemFK.HasValue) return _InvoiceItemInvoiceItemFK ?? (_InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X(SelectSQL.InvoiceItem + InvoiceItemFK.ToString()).FirstOrDefault());
                 return null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -60,7 +61,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				if (NoncorporateFK < 1) return null;
-				return _noncorporateFK ?? ( _noncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]);
+				return _noncorporateFK ?? ( _noncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString()).FirstOrDefault());
 			}
 		}
 		private Noncorporate _noncorporateFK;
@@ -75,7 +76,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				if (AnniversaryTypeFK < 1) return null;
-				return _anniversaryTypeFK ?? ( _anniversaryTypeFK = DTO.AnniversaryType_X("SELECT * FROM tbAnniversaryType WHERE EntryID = " + AnniversaryTypeFK.ToString())[0]);
+				return _anniversaryTypeFK ?? ( _anniversaryTypeFK = DTO.AnniversaryType_X("SELECT * FROM tbAnniversaryType WHERE EntryID = " + AnniversaryTypeFK.ToString()).FirstOrDefault());
 			}
 		}
 		private AnniversaryType _anniversaryTypeFK;
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				if (FrequencyFK == null) return null;
-				return _frequencyFK ?? ( _frequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString())[0]);
+				return _frequencyFK ?? ( _frequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString()).FirstOrDefault());
 			}
 		}
 		private Frequency _frequencyFK;

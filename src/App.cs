@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 {
@@ -60,19 +61,19 @@ namespace ErpWeb.Services.Models
         /// <summary>Many(M) is related to one(1) of these ones</summary>
         [ForeignKey(nameof(ProcessingActionFK))]
         [InverseProperty(nameof(ProcessingAction.VesselNameAppnProcessingActionProcessingActionFKs))]
-        public virtual ProcessingAction ProcessingActionProcessingActionFK => ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK)[0]);
+        public virtual ProcessingAction ProcessingActionProcessingActionFK => ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK).FirstOrDefault());
         /// <summary>Many(M) is related to one(1) of these ones</summary>
         [ForeignKey(nameof(ParentFK))]
         [InverseProperty(nameof(VesselNameAppnProcessingAction.VesselNameAppnProcessingActionParentFKs))]
-        public virtual VesselNameAppnProcessingAction VesselNameAppnProcessingActionParentFK => !ParentFK.HasValue ? null : _VesselNameAppnProcessingActionParentFK ?? (_VesselNameAppnProcessingActionParentFK = DTO.VesselNameAppnProcessingAction_X("SELECT * FROM tbVesselNameAppnProcessingAction WHERE EntryID=" + ParentFK)[0]);
+        public virtual VesselNameAppnProcessingAction VesselNameAppnProcessingActionParentFK => !ParentFK.HasValue ? null : _VesselNameAppnProcessingActionParentFK ?? (_VesselNameAppnProcessingActionParentFK = DTO.VesselNameAppnProcessingAction_X("SELECT * FROM tbVesselNameAppnProcessingAction WHERE EntryID=" + ParentFK).FirstOrDefault());
         /// <summary>Many(M) is related to one(1) of these ones</summary>
         [ForeignKey(nameof(ActionBy))]
         [InverseProperty(nameof(Department.VesselNameAppnProcessingActionActionBys))]
-        public virtual Department DepartmentActionBy => ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy)[0]);
+        public virtual Department DepartmentActionBy => ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy).FirstOrDefault());
         /// <summary>Many(M) is related to one(1) of these ones</summary>
         [ForeignKey(nameof(DurationUnit))]
         [InverseProperty(nameof(Frequency.VesselNameAppnProcessingActionDurationUnits))]
-        public virtual Frequency FrequencyDurationUnit => DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit)[0]);
+        public virtual Frequency FrequencyDurationUnit => DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit).FirstOrDefault());
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>
             "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

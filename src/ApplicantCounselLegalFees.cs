@@ -70,11 +70,11 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("ApplicantCounselFK")]
         [InverseProperty("ApplicantCounselLegalFeesApplicantCounselFKs")]
-        public virtual ApplicantCounsel ApplicantCounselApplicantCounselFK { get { return ApplicantCounselFK >= 1 ? (applicantCounsel = (applicantCounsel == null ? DTO.ApplicantCounsel_X("exec sp_X @EntryID=" + this.ApplicantCounselFK.ToString())[0] : applicantCounsel)) : null; } }
+        public virtual ApplicantCounsel ApplicantCounselApplicantCounselFK { get { return ApplicantCounselFK >= 1 ? (applicantCounsel = (applicantCounsel == null ? DTO.ApplicantCounsel_X("exec sp_X @EntryID=" + this.ApplicantCounselFK.ToString()).FirstOrDefault() : applicantCounsel)) : null; } }
         private ApplicantCounsel applicantCounsel = null;
         [InverseProperty("ApplicantCounselLegalFeesBillDetailsFKs")]
         [ForeignKey("BillDetailsFK")]
-        public virtual BillDetails BillDetailsBillDetailsFK { get { return BillDetailsFK >= 1 ? (billDetails = (billDetails == null ? DTO.BillDetails_X("exec sp_X @EntryID=" + this.BillDetailsFK.ToString())[0] : billDetails)) : null; } }
+        public virtual BillDetails BillDetailsBillDetailsFK { get { return BillDetailsFK >= 1 ? (billDetails = (billDetails == null ? DTO.BillDetails_X("exec sp_X @EntryID=" + this.BillDetailsFK.ToString()).FirstOrDefault() : billDetails)) : null; } }
         private BillDetails billDetails = null;
 
         // --------------------------------- Static Methods

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!ObjectsFK.HasValue) return null;
-                return _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString())[0]);
+                return _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString()).FirstOrDefault());
             }
         }
         #endregion

@@ -182,31 +182,31 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ApplicationTypeFK")] [InverseProperty("ApplicationProcessingActionApplicationTypeFKs")] // EF 6x
         public virtual ApplicationType ApplicationTypeApplicationTypeFK
         {
-            get { return ApplicationTypeFK < 1 ? null : _ApplicationTypeApplicationTypeFK ?? (_ApplicationTypeApplicationTypeFK = DTO.ApplicationType_X("SELECT * FROM [dbo].[tbApplicationType] WHERE EntryID = " + ApplicationTypeFK)[0]); }
+            get { return ApplicationTypeFK < 1 ? null : _ApplicationTypeApplicationTypeFK ?? (_ApplicationTypeApplicationTypeFK = DTO.ApplicationType_X("SELECT * FROM [dbo].[tbApplicationType] WHERE EntryID = " + ApplicationTypeFK).FirstOrDefault()); }
         }
 
         [ForeignKey("ProcessingActionFK")] [InverseProperty("ApplicationProcessingActionProcessingActionFKs")] // EF 6x
         public virtual ProcessingAction ProcessingActionProcessingActionFK
         {
-            get { return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM [dbo].[tbProcessingAction] WHERE EntryID = " + ProcessingActionFK)[0]); }
+            get { return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM [dbo].[tbProcessingAction] WHERE EntryID = " + ProcessingActionFK).FirstOrDefault()); }
         }
 
         [ForeignKey("ParentFK")] [InverseProperty("ApplicationProcessingActionParentFKs")] // EF 6x
         public virtual ApplicationProcessingAction ApplicationProcessingActionParentFK
         {
-            get { return !ParentFK.HasValue ? null : _ApplicationProcessingActionParentFK ?? (_ApplicationProcessingActionParentFK = DTO.ApplicationProcessingAction_X("SELECT * FROM [dbo].[tbApplicationProcessingAction] WHERE EntryID = " + ParentFK)[0]); }
+            get { return !ParentFK.HasValue ? null : _ApplicationProcessingActionParentFK ?? (_ApplicationProcessingActionParentFK = DTO.ApplicationProcessingAction_X("SELECT * FROM [dbo].[tbApplicationProcessingAction] WHERE EntryID = " + ParentFK).FirstOrDefault()); }
         }
 
         [ForeignKey("ActionBy")] [InverseProperty("ApplicationProcessingActionActionBys")] // EF 6x
         public virtual Department DepartmentActionBy
         {
-            get { return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM [dbo].[tbDepartment] WHERE EntryID = " + ActionBy)[0]); }
+            get { return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM [dbo].[tbDepartment] WHERE EntryID = " + ActionBy).FirstOrDefault()); }
         }
 
         [ForeignKey("DurationUnit")] [InverseProperty("ApplicationProcessingActionDurationUnits")] // EF 6x
         public virtual Frequency FrequencyDurationUnit
         {
-            get { return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM [dbo].[tbFrequency] WHERE EntryID = " + DurationUnit)[0]); }
+            get { return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM [dbo].[tbFrequency] WHERE EntryID = " + DurationUnit).FirstOrDefault()); }
         }
 
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -50,7 +51,7 @@ namespace ErpWeb.Services.Models
 		{ 
 			get
 			{ 
-				return CustomerFK <= 0 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("{\"EntryID\": " + CustomerFK + "}")[0]);
+				return CustomerFK <= 0 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("{\"EntryID\": " + CustomerFK + "}").FirstOrDefault());
 			}
 		}
 		[ForeignKey("ApplicationTypeFK"), InverseProperty("ApplicationSubmittedApplicationTypeFKs")]
@@ -58,7 +59,7 @@ namespace ErpWeb.Services.Models
 		{ 
 			get
 			{ 
-				return ApplicationTypeFK <= 0 ? null : _ApplicationTypeApplicationTypeFK ?? (_ApplicationTypeApplicationTypeFK = DTO.ApplicationType_X("{\"EntryID\": " + ApplicationTypeFK + "}")[0]);
+				return ApplicationTypeFK <= 0 ? null : _ApplicationTypeApplicationTypeFK ?? (_ApplicationTypeApplicationTypeFK = DTO.ApplicationType_X("{\"EntryID\": " + ApplicationTypeFK + "}").FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -62,13 +63,13 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("ApplicationSubmittedAttachmentApplicationSubmittedFKs")]
 		[ForeignKey("ApplicationSubmittedFK")]
 		public virtual ApplicationSubmitted ApplicationSubmittedApplicationSubmittedFK {
-			get { return ApplicationSubmittedFK < 1 ? null : (ApplicationSubmittedApplicationSubmittedFKValue ?? (ApplicationSubmittedApplicationSubmittedFKValue = DTO.ApplicationSubmitted_X("SELECT * FROM tbApplicationSubmitted WHERE [EntryID] = " + ApplicationSubmittedFK.ToString())[0])); }
+			get { return ApplicationSubmittedFK < 1 ? null : (ApplicationSubmittedApplicationSubmittedFKValue ?? (ApplicationSubmittedApplicationSubmittedFKValue = DTO.ApplicationSubmitted_X("SELECT * FROM tbApplicationSubmitted WHERE [EntryID] = " + ApplicationSubmittedFK.ToString()).FirstOrDefault())); }
 		}
 		private ApplicationSubmittedAttachmentType ApplicationSubmittedAttachmentTypeAttachmentTypeValue;
 		[InverseProperty("ApplicationSubmittedAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
 		public virtual ApplicationSubmittedAttachmentType ApplicationSubmittedAttachmentTypeAttachmentType {
-			get { return !AttachmentType.HasValue ? null : (ApplicationSubmittedAttachmentTypeAttachmentTypeValue ?? (ApplicationSubmittedAttachmentTypeAttachmentTypeValue = DTO.ApplicationSubmittedAttachmentType_X("SELECT * FROM tbApplicationSubmittedAttachmentType WHERE [EntryID] = " + AttachmentType.ToString())[0])); }
+			get { return !AttachmentType.HasValue ? null : (ApplicationSubmittedAttachmentTypeAttachmentTypeValue ?? (ApplicationSubmittedAttachmentTypeAttachmentTypeValue = DTO.ApplicationSubmittedAttachmentType_X("SELECT * FROM tbApplicationSubmittedAttachmentType WHERE [EntryID] = " + AttachmentType.ToString()).FirstOrDefault())); }
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP +
 			" 'selAll'" +

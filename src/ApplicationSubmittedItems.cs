@@ -65,7 +65,7 @@ from tbApplicationSubmittedItems A";
 				return this.ApplicationSubmittedFK < 1 ? null :
 					(
 					_ApplicationSubmittedApplicationSubmittedFK ??
-					(_ApplicationSubmittedApplicationSubmittedFK = ErpWeb.Services.Models.DTO.ApplicationSubmitted_X("SELECT * FROM tbApplicationSubmitted WHERE EntryID=" + this.ApplicationSubmittedFK.ToString())[0])
+					(_ApplicationSubmittedApplicationSubmittedFK = ErpWeb.Services.Models.DTO.ApplicationSubmitted_X("SELECT * FROM tbApplicationSubmitted WHERE EntryID=" + this.ApplicationSubmittedFK.ToString()).FirstOrDefault())
 					);
 			}
 		}
@@ -79,7 +79,7 @@ from tbApplicationSubmittedItems A";
 				return this.ApplicationItemFK < 1 ? null :
 					(
 					_ApplicationItemApplicationItemFK ??
-					(_ApplicationItemApplicationItemFK = ErpWeb.Services.Models.DTO.ApplicationItem_X("SELECT * FROM tbApplicationItem WHERE EntryID=" + this.ApplicationItemFK.ToString())[0])
+					(_ApplicationItemApplicationItemFK = ErpWeb.Services.Models.DTO.ApplicationItem_X("SELECT * FROM tbApplicationItem WHERE EntryID=" + this.ApplicationItemFK.ToString()).FirstOrDefault())
 					);
 			}
 		}

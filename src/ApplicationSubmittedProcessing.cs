@@ -68,7 +68,7 @@ from tbApplicationSubmittedProcessing A";
 				return this.ApplicationSubmittedFK < 1 ? null :
 					(
 					_ApplicationSubmittedApplicationSubmittedFK ??
-					(_ApplicationSubmittedApplicationSubmittedFK = ErpWeb.Services.Models.DTO.ApplicationSubmitted_X("SELECT * FROM tbApplicationSubmitted WHERE EntryID=" + this.ApplicationSubmittedFK.ToString())[0])
+					(_ApplicationSubmittedApplicationSubmittedFK = ErpWeb.Services.Models.DTO.ApplicationSubmitted_X("SELECT * FROM tbApplicationSubmitted WHERE EntryID=" + this.ApplicationSubmittedFK.ToString()).FirstOrDefault())
 					);
 			}
 		}
@@ -82,7 +82,7 @@ from tbApplicationSubmittedProcessing A";
 				return this.ApplicationProcessingActionFK < 1 ? null :
 					(
 					_ApplicationProcessingActionApplicationProcessingActionFK ??
-					(_ApplicationProcessingActionApplicationProcessingActionFK = ErpWeb.Services.Models.DTO.ApplicationProcessingAction_X("SELECT * FROM tbApplicationProcessingAction WHERE EntryID=" + this.ApplicationProcessingActionFK.ToString())[0])
+					(_ApplicationProcessingActionApplicationProcessingActionFK = ErpWeb.Services.Models.DTO.ApplicationProcessingAction_X("SELECT * FROM tbApplicationProcessingAction WHERE EntryID=" + this.ApplicationProcessingActionFK.ToString()).FirstOrDefault())
 					);
 			}
 		}
@@ -96,7 +96,7 @@ from tbApplicationSubmittedProcessing A";
 				return this.ActionBy < 1 ? null :
 					(
 					_EmployeeActionBy ??
-					(_EmployeeActionBy = ErpWeb.Services.Models.DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.ActionBy.ToString())[0])
+					(_EmployeeActionBy = ErpWeb.Services.Models.DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.ActionBy.ToString()).FirstOrDefault())
 					);
 			}
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -40,7 +41,7 @@ namespace ErpWeb.Services.Models
               get
               {
                   if(ApplicationSubmittedFK < 1) return null;
-                  return _ApplicationSubmittedApplicationSubmittedFK ?? (_ApplicationSubmittedApplicationSubmittedFK = DTO.ApplicationSubmitted_X("SELECT TOP(1) * FROM [GREENAPPS_dev5].dbo.tbApplicationSubmitted WHERE EntryID = " + ApplicationSubmittedFK.ToString())[0]);
+                  return _ApplicationSubmittedApplicationSubmittedFK ?? (_ApplicationSubmittedApplicationSubmittedFK = DTO.ApplicationSubmitted_X("SELECT TOP(1) * FROM [GREENAPPS_dev5].dbo.tbApplicationSubmitted WHERE EntryID = " + ApplicationSubmittedFK.ToString()).FirstOrDefault());
               }
             
         }
@@ -52,7 +53,7 @@ namespace ErpWeb.Services.Models
               get
               {
                   if(ExceptionTypeFK < 1) return null;
-                  return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT TOP(1) * FROM [GREENAPPS_dev5].dbo.tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString())[0]);
+                  return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT TOP(1) * FROM [GREENAPPS_dev5].dbo.tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString()).FirstOrDefault());
               }
             
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;   
@@ -105,10 +106,10 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("ApplicationTypeFK")]
         [InverseProperty("ApplicationTemplateApplicationTypeFKs")]
-        public virtual ApplicationType ApplicationTypeApplicationTypeFK => this.ApplicationTypeFK < 1 ? null : _ApplicationTypeApplicationTypeFK ?? (_ApplicationTypeApplicationTypeFK = DTO.ApplicationType_X("SELECT * FROM tbApplicationType WHERE EntryID=" + this.ApplicationTypeFK.ToString())[0]);
+        public virtual ApplicationType ApplicationTypeApplicationTypeFK => this.ApplicationTypeFK < 1 ? null : _ApplicationTypeApplicationTypeFK ?? (_ApplicationTypeApplicationTypeFK = DTO.ApplicationType_X("SELECT * FROM tbApplicationType WHERE EntryID=" + this.ApplicationTypeFK.ToString()).FirstOrDefault());
         [InverseProperty("ApplicationTemplateApplicationItemFKs")]
         [ForeignKey("ApplicationItemFK")]
-        public virtual ApplicationItem ApplicationItemApplicationItemFK => this.ApplicationItemFK < 1 ? null : _ApplicationItemApplicationItemFK ?? (_ApplicationItemApplicationItemFK = DTO.ApplicationItem_X("SELECT * FROM tbApplicationItem WHERE EntryID=" + this.ApplicationItemFK.ToString())[0]);
+        public virtual ApplicationItem ApplicationItemApplicationItemFK => this.ApplicationItemFK < 1 ? null : _ApplicationItemApplicationItemFK ?? (_ApplicationItemApplicationItemFK = DTO.ApplicationItem_X("SELECT * FROM tbApplicationItem WHERE EntryID=" + this.ApplicationItemFK.ToString()).FirstOrDefault());
 
         #region Fields for static methods 
         /// <summary>

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ApplicationTemplate.2.cs
         [ForeignKey("ApplicationTypeFK")]
         [InverseProperty("ApplicationTemplateApplicationTypeFKs")]
-        public virtual ApplicationType ApplicationTypeApplicationTypeFK { get { if (ApplicationTypeFK < 1) return null; return _ApplicationType_ApplicationTypeFK ?? (_ApplicationType_ApplicationTypeFK = DTO.ApplicationType_X("SELECT * FROM tbApplicationType WHERE EntryID=" + ApplicationTypeFK.ToString())[0]);}}
+        public virtual ApplicationType ApplicationTypeApplicationTypeFK { get { if (ApplicationTypeFK < 1) return null; return _ApplicationType_ApplicationTypeFK ?? (_ApplicationType_ApplicationTypeFK = DTO.ApplicationType_X("SELECT * FROM tbApplicationType WHERE EntryID=" + ApplicationTypeFK.ToString()).FirstOrDefault());}}
         #endif
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]  private int _ApplicationItemFK;
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ApplicationTemplate.2.cs
         [ForeignKey("ApplicationItemFK")]
         [InverseProperty("ApplicationTemplateApplicationItemFKs")]
-        public virtual ApplicationItem ApplicationItemApplicationItemFK { get { if (ApplicationItemFK < 1) return null; return _ApplicationItem_ApplicationItemFK ?? (_ApplicationItem_ApplicationItemFK = DTO.ApplicationItem_X("SELECT * FROM tbApplicationItem WHERE EntryID=" + ApplicationItemFK.ToString())[0]);}}
+        public virtual ApplicationItem ApplicationItemApplicationItemFK { get { if (ApplicationItemFK < 1) return null; return _ApplicationItem_ApplicationItemFK ?? (_ApplicationItem_ApplicationItemFK = DTO.ApplicationItem_X("SELECT * FROM tbApplicationItem WHERE EntryID=" + ApplicationItemFK.ToString()).FirstOrDefault());}}
         #endif
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private string _SortOrder;
 

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (RequestedBy < 1 ? null : _NoncorporateRequestedBy ?? (_NoncorporateRequestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + RequestedBy.ToString())[0]));
+                return (RequestedBy < 1 ? null : _NoncorporateRequestedBy ?? (_NoncorporateRequestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + RequestedBy.ToString()).FirstOrDefault()));
            }
         }
         private Noncorporate _NoncorporateRequestedBy;
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (RequestForName < 1 ? null : _EmployeeRequestForName ?? (_EmployeeRequestForName = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + RequestForName.ToString())[0]));
+                return (RequestForName < 1 ? null : _EmployeeRequestForName ?? (_EmployeeRequestForName = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + RequestForName.ToString()).FirstOrDefault()));
            }
         }
         private Employee _EmployeeRequestForName;
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!RequestForRank.HasValue ? null : _RankRequestForRank ?? (_RankRequestForRank = DTO.Rank_X("SELECT * FROM tbRank WHERE EntryID = " + RequestForRank.ToString())[0]));
+                return (!RequestForRank.HasValue ? null : _RankRequestForRank ?? (_RankRequestForRank = DTO.Rank_X("SELECT * FROM tbRank WHERE EntryID = " + RequestForRank.ToString()).FirstOrDefault()));
            }
         }
         private Rank _RankRequestForRank;
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AppointmentTypeFK < 1 ? null : _AppointmentTypeAppointmentTypeFK ?? (_AppointmentTypeAppointmentTypeFK = DTO.AppointmentType_X("SELECT * FROM tbAppointmentType WHERE EntryID = " + AppointmentTypeFK.ToString())[0]));
+                return (AppointmentTypeFK < 1 ? null : _AppointmentTypeAppointmentTypeFK ?? (_AppointmentTypeAppointmentTypeFK = DTO.AppointmentType_X("SELECT * FROM tbAppointmentType WHERE EntryID = " + AppointmentTypeFK.ToString()).FirstOrDefault()));
            }
         }
         private AppointmentType _AppointmentTypeAppointmentTypeFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_AppointmentRequestAppointmentRequestFK == null) 
                     { 
-                        _AppointmentRequestAppointmentRequestFK = DTO.AppointmentRequest_X("SELECT * FROM tbAppointmentRequest WHERE EntryID=" + AppointmentRequestFK)[0]; 
+                        _AppointmentRequestAppointmentRequestFK = DTO.AppointmentRequest_X("SELECT * FROM tbAppointmentRequest WHERE EntryID=" + AppointmentRequestFK).FirstOrDefault(); 
                     } 
                     return _AppointmentRequestAppointmentRequestFK;
                 }
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_AppointmentRequestAttachmentTypeAttachmentType == null) 
                     { 
-                        _AppointmentRequestAttachmentTypeAttachmentType = DTO.AppointmentRequestAttachmentType_X("SELECT * FROM tbAppointmentRequestAttachmentType WHERE EntryID=" + AttachmentType)[0]; 
+                        _AppointmentRequestAttachmentTypeAttachmentType = DTO.AppointmentRequestAttachmentType_X("SELECT * FROM tbAppointmentRequestAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault(); 
                     } 
                     return _AppointmentRequestAttachmentTypeAttachmentType;
                 }

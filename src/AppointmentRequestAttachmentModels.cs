@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("AppointmentRequestFK")]
 		[InverseProperty("AppointmentRequestAttachmentAppointmentRequestFKs")]
 		public virtual AppointmentRequest AppointmentRequestAppointmentRequestFK {
-			get { return AppointmentRequestFK >= 1 ? (_AppointmentRequestAppointmentRequestFK ?? (_AppointmentRequestAppointmentRequestFK = DTO.AppointmentRequest_X("Select * From [dbo].[tbAppointmentRequest] Where EntryID=" + AppointmentRequestFK.ToString())[0])) : null; }
+			get { return AppointmentRequestFK >= 1 ? (_AppointmentRequestAppointmentRequestFK ?? (_AppointmentRequestAppointmentRequestFK = DTO.AppointmentRequest_X("Select * From [dbo].[tbAppointmentRequest] Where EntryID=" + AppointmentRequestFK.ToString()).FirstOrDefault())) : null; }
 		}
         #endif
 
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("AttachmentType")]
 		[InverseProperty("AppointmentRequestAttachmentAttachmentTypes")]
 		public virtual AppointmentRequestAttachmentType AppointmentRequestAttachmentTypeAttachmentType {
-			get { return AttachmentType.HasValue ? (_AppointmentRequestAttachmentTypeAttachmentType ?? (_AppointmentRequestAttachmentTypeAttachmentType = DTO.AppointmentRequestAttachmentType_X("Select * From [dbo].[tbAppointmentRequestAttachmentType] Where EntryID=" + AttachmentType.ToString())[0])) : null; }
+			get { return AttachmentType.HasValue ? (_AppointmentRequestAttachmentTypeAttachmentType ?? (_AppointmentRequestAttachmentTypeAttachmentType = DTO.AppointmentRequestAttachmentType_X("Select * From [dbo].[tbAppointmentRequestAttachmentType] Where EntryID=" + AttachmentType.ToString()).FirstOrDefault())) : null; }
 		}
         #endif
 

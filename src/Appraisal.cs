@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AppraiseeFK >= 1 ? _NoncorporateAppraiseeFK ?? (_NoncorporateAppraiseeFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + AppraiseeFK.ToString())[0]) : null;
+                return AppraiseeFK >= 1 ? _NoncorporateAppraiseeFK ?? (_NoncorporateAppraiseeFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + AppraiseeFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AppraiserFK >= 1 ? _NoncorporateAppraiserFK ?? (_NoncorporateAppraiserFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + AppraiserFK.ToString())[0]) : null;
+                return AppraiserFK >= 1 ? _NoncorporateAppraiserFK ?? (_NoncorporateAppraiserFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + AppraiserFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AppraisalPeriodFK != null ? _AppraisalPeriodAppraisalPeriodFK ?? (_AppraisalPeriodAppraisalPeriodFK = DTO.AppraisalPeriod_X("SELECT * FROM tbAppraisalPeriod WHERE EntryID=" + AppraisalPeriodFK.ToString())[0]) : null;
+                return AppraisalPeriodFK != null ? _AppraisalPeriodAppraisalPeriodFK ?? (_AppraisalPeriodAppraisalPeriodFK = DTO.AppraisalPeriod_X("SELECT * FROM tbAppraisalPeriod WHERE EntryID=" + AppraisalPeriodFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DepartmentFK != null ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString())[0]) : null;
+                return DepartmentFK != null ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProjectStaffingFK != null ? _ProjectStaffingProjectStaffingFK ?? (_ProjectStaffingProjectStaffingFK = DTO.ProjectStaffing_X("SELECT * FROM tbProjectStaffing WHERE EntryID=" + ProjectStaffingFK.ToString())[0]) : null;
+                return ProjectStaffingFK != null ? _ProjectStaffingProjectStaffingFK ?? (_ProjectStaffingProjectStaffingFK = DTO.ProjectStaffing_X("SELECT * FROM tbProjectStaffing WHERE EntryID=" + ProjectStaffingFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return StaffIssueAssignmentFK != null ? _StaffIssueAssignmentStaffIssueAssignmentFK ?? (_StaffIssueAssignmentStaffIssueAssignmentFK = DTO.StaffIssueAssignment_X("SELECT * FROM tbStaffIssueAssignment WHERE EntryID=" + StaffIssueAssignmentFK.ToString())[0]) : null;
+                return StaffIssueAssignmentFK != null ? _StaffIssueAssignmentStaffIssueAssignmentFK ?? (_StaffIssueAssignmentStaffIssueAssignmentFK = DTO.StaffIssueAssignment_X("SELECT * FROM tbStaffIssueAssignment WHERE EntryID=" + StaffIssueAssignmentFK.ToString()).FirstOrDefault()) : null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("AppraisalFK")]
         [InverseProperty("AppraisalDetailsAppraisalFKs")]
-        public virtual Appraisal AppraisalAppraisalFK => AppraisalFK < 1 ? null : (_AppraisalFK ?? (_AppraisalFK = DTO.Appraisal_X(StringTable.Get(269236) + AppraisalFK.ToString())[0]));
+        public virtual Appraisal AppraisalAppraisalFK => AppraisalFK < 1 ? null : (_AppraisalFK ?? (_AppraisalFK = DTO.Appraisal_X(StringTable.Get(269236) + AppraisalFK.ToString()).FirstOrDefault()));
         Appraisal _AppraisalFK;
 
         /// <summary>
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("DepartmentAppraisalCriteriaFK")]
         [InverseProperty("AppraisalDetailsDepartmentAppraisalCriteriaFKs")]
-        public virtual DepartmentAppraisalCriteria DepartmentAppraisalCriteriaDepartmentAppraisalCriteriaFK => DepartmentAppraisalCriteriaFK < 1 ? null : (_DepartmentAppraisalCriteriaFK ?? (_DepartmentAppraisalCriteriaFK = DTO.DepartmentAppraisalCriteria_X(StringTable.Get(269333) + DepartmentAppraisalCriteriaFK.ToString())[0]));
+        public virtual DepartmentAppraisalCriteria DepartmentAppraisalCriteriaDepartmentAppraisalCriteriaFK => DepartmentAppraisalCriteriaFK < 1 ? null : (_DepartmentAppraisalCriteriaFK ?? (_DepartmentAppraisalCriteriaFK = DTO.DepartmentAppraisalCriteria_X(StringTable.Get(269333) + DepartmentAppraisalCriteriaFK.ToString()).FirstOrDefault()));
         DepartmentAppraisalCriteria _DepartmentAppraisalCriteriaFK;
         #endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
@@ -307,7 +308,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.AppraisalFK >= 1) ? _AppraisalAppraisalFK ?? (_AppraisalAppraisalFK = DTO.Appraisal_X("SELECT * FROM Appraisal WHERE EntryID=" + this.AppraisalFK.ToString())[0]) : null;
+                return (this.AppraisalFK >= 1) ? _AppraisalAppraisalFK ?? (_AppraisalAppraisalFK = DTO.Appraisal_X("SELECT * FROM Appraisal WHERE EntryID=" + this.AppraisalFK.ToString()).FirstOrDefault()) : null;
             }
         }
 

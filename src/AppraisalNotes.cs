@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -33,7 +34,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in AppraisalNotes.2.cs
         [ForeignKey("AppraisalFK")]
         [InverseProperty("AppraisalNotesAppraisalFKs")]
-        public virtual Models.Appraisal AppraisalAppraisalFK { get { return AppraisalFK < 1 ? null : (this.appraisalAppraisalFK ?? (this.appraisalAppraisalFK = DTO.Appraisal_X("SELECT * FROM tbAppraisal WHERE EntryID = " + AppraisalFK)[0] )); } }
+        public virtual Models.Appraisal AppraisalAppraisalFK { get { return AppraisalFK < 1 ? null : (this.appraisalAppraisalFK ?? (this.appraisalAppraisalFK = DTO.Appraisal_X("SELECT * FROM tbAppraisal WHERE EntryID = " + AppraisalFK).FirstOrDefault() )); } }
         #endif
 
         #if REPEAT // built in AppraisalNotes.2.cs

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -153,14 +154,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in MISC_Models.cs
         [ForeignKey("RequestedBy")]
         [InverseProperty("ApprovalsRequestedBys")]
-        public virtual UserData UserDataRequestedBy => RequestedBy == null ? null : _UserDataRequestedBy ?? (_UserDataRequestedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + RequestedBy.ToString())[0]);
+        public virtual UserData UserDataRequestedBy => RequestedBy == null ? null : _UserDataRequestedBy ?? (_UserDataRequestedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + RequestedBy.ToString()).FirstOrDefault());
         #endif
         private UserData _UserDataRequestedBy;
 
         #if REPEAT // built in MISC_Models.cs
         [ForeignKey("ApprovedBy")]
         [InverseProperty("ApprovalsApprovedBys")]
-        public virtual UserData UserDataApprovedBy => ApprovedBy == null ? null : _UserDataApprovedBy ?? (_UserDataApprovedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ApprovedBy.ToString())[0]);
+        public virtual UserData UserDataApprovedBy => ApprovedBy == null ? null : _UserDataApprovedBy ?? (_UserDataApprovedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ApprovedBy.ToString()).FirstOrDefault());
         #endif
         private UserData _UserDataApprovedBy;
         #endregion ===============  Foreign key tables

@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.ProjectFK == null) ? null : _Project == null
-                    ? _Project = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID = " + this.ProjectFK.ToString() + "")[0]
+                    ? _Project = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID = " + this.ProjectFK.ToString() + "").FirstOrDefault()
                     : _Project
                     ;
             }
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.SupportFK == null) ? null : _Support == null
-                    ? _Support = DTO.Support_X("SELECT * FROM tbSupport WHERE EntryID = " + this.SupportFK.ToString() + "")[0]
+                    ? _Support = DTO.Support_X("SELECT * FROM tbSupport WHERE EntryID = " + this.SupportFK.ToString() + "").FirstOrDefault()
                     : _Support
                     ;
             }
@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.UrgencyFK == null) ? null : _Urgency == null
-                    ? _Urgency = DTO.Urgency_X("WHERE T0.EntryID = " + this.UrgencyFK.ToString() + "")[0]
+                    ? _Urgency = DTO.Urgency_X("WHERE T0.EntryID = " + this.UrgencyFK.ToString() + "").FirstOrDefault()
                     : _Urgency
                     ;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.AssignedTaskFK < 1) return null;
-				if (this.m_assignedtaskassignedtaskfk == null) this.m_assignedtaskassignedtaskfk = DTO.AssignedTask_X("SELECT * FROM tbAssignedTask WHERE EntryID = " + this.AssignedTaskFK.ToString())[0];
+				if (this.m_assignedtaskassignedtaskfk == null) this.m_assignedtaskassignedtaskfk = DTO.AssignedTask_X("SELECT * FROM tbAssignedTask WHERE EntryID = " + this.AssignedTaskFK.ToString()).FirstOrDefault();
 				return this.m_assignedtaskassignedtaskfk;
 			}
 		}

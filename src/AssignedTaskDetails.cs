@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in AssignedTaskDetails.2.cs
         [ForeignKey(nameof(AssignedTaskFK))]
         [InverseProperty("AssignedTaskDetailsAssignedTaskFKs")]
-        public virtual AssignedTask AssignedTaskAssignedTaskFK { get { return AssignedTaskFK < 1 ? null : _AssignedTaskAssignedTaskFK ?? (_AssignedTaskAssignedTaskFK = DTO.AssignedTask_X("SELECT * FROM tbAssignedTask WHERE EntryID = " + AssignedTaskFK.ToString())[0]); } }
+        public virtual AssignedTask AssignedTaskAssignedTaskFK { get { return AssignedTaskFK < 1 ? null : _AssignedTaskAssignedTaskFK ?? (_AssignedTaskAssignedTaskFK = DTO.AssignedTask_X("SELECT * FROM tbAssignedTask WHERE EntryID = " + AssignedTaskFK.ToString()).FirstOrDefault()); } }
         #endif
         #endregion
 

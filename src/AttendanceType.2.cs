@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(RankFK == null) return null;
-                if(rankRankFK == null) rankRankFK = DTO.Rank_X("Select * from [tbRank] where [EntryID] = " + RankFK)[0];
+                if(rankRankFK == null) rankRankFK = DTO.Rank_X("Select * from [tbRank] where [EntryID] = " + RankFK).FirstOrDefault();
                 return rankRankFK;
             }
         }

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;
@@ -206,7 +207,7 @@ namespace ErpWeb.Services.Models
             {
                 // Loads the Rank on first read and caches it for the life of the instance. A later
                 // change to RankFK does not reload it. Indexing [0] throws when no row matches.
-                return RankFK.HasValue ? __RankRankFK ?? (__RankRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE EntryID=" + RankFK.ToString())[0]) : null;
+                return RankFK.HasValue ? __RankRankFK ?? (__RankRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE EntryID=" + RankFK.ToString()).FirstOrDefault()) : null;
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ParentFK"), InverseProperty("AuditPlanParentFKs")]
         public virtual AuditPlan AuditPlanParentFK
         {
-            get { return ParentFK.HasValue ? (this._AuditPlanParentFK ?? (this._AuditPlanParentFK = DTO.AuditPlan_X($" AND EntryID = {ParentFK.ToString()}")[0])) : (AuditPlan)null; }
+            get { return ParentFK.HasValue ? (this._AuditPlanParentFK ?? (this._AuditPlanParentFK = DTO.AuditPlan_X($" AND EntryID = {ParentFK.ToString()}").FirstOrDefault())) : (AuditPlan)null; }
         }
 
         public virtual async Task<ICollection<AuditPlan>> AuditPlanParentFKs(string sqlFilter = "")

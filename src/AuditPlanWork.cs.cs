@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AuditPlanFK < 1 ? null : _auditPlanAuditPlanFK ?? (_auditPlanAuditPlanFK = DTO.AuditPlan_X("SELECT * FROM tbAuditPlan WHERE entryID=" + AuditPlanFK.ToString())[0]);
+				return AuditPlanFK < 1 ? null : _auditPlanAuditPlanFK ?? (_auditPlanAuditPlanFK = DTO.AuditPlan_X("SELECT * FROM tbAuditPlan WHERE entryID=" + AuditPlanFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return TaxAuditFK < 1 ? null : _taxAuditTaxAuditFK ?? (_taxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE entryID=" + TaxAuditFK.ToString())[0]);
+				return TaxAuditFK < 1 ? null : _taxAuditTaxAuditFK ?? (_taxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE entryID=" + TaxAuditFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -173,7 +174,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return TaxAuditTeamStaffFK == null ? null : _taxAuditTeamStaffTaxAuditTeamStaffFK ?? (_taxAuditTeamStaffTaxAuditTeamStaffFK = DTO.TaxAuditTeamStaff_X("SELECT * FROM tbTaxAuditTeamStaff WHERE entryID=" + TaxAuditTeamStaffFK.ToString())[0]);
+				return TaxAuditTeamStaffFK == null ? null : _taxAuditTeamStaffTaxAuditTeamStaffFK ?? (_taxAuditTeamStaffTaxAuditTeamStaffFK = DTO.TaxAuditTeamStaff_X("SELECT * FROM tbTaxAuditTeamStaff WHERE entryID=" + TaxAuditTeamStaffFK.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AuditPlanWorkFK < 1) return null;
-                if (Rows_AuditPlanWorkAuditPlanWorkFK_ == null) Rows_AuditPlanWorkAuditPlanWorkFK_ = DTO.AuditPlanWork_X("SELECT * FROM tbAuditPlanWork WHERE EntryID=" + AuditPlanWorkFK.ToString())[0];
+                if (Rows_AuditPlanWorkAuditPlanWorkFK_ == null) Rows_AuditPlanWorkAuditPlanWorkFK_ = DTO.AuditPlanWork_X("SELECT * FROM tbAuditPlanWork WHERE EntryID=" + AuditPlanWorkFK.ToString()).FirstOrDefault();
                 return Rows_AuditPlanWorkAuditPlanWorkFK_;
             }
         }
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!AttachmentType.HasValue) return null;
-                if (Rows_AuditPlanWorkAttachmentTypeAttachmentType_ == null) Rows_AuditPlanWorkAttachmentTypeAttachmentType_ = DTO.AuditPlanWorkAttachmentType_X("SELECT * FROM tbAuditPlanWorkAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
+                if (Rows_AuditPlanWorkAttachmentTypeAttachmentType_ == null) Rows_AuditPlanWorkAttachmentTypeAttachmentType_ = DTO.AuditPlanWorkAttachmentType_X("SELECT * FROM tbAuditPlanWorkAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();
                 return Rows_AuditPlanWorkAttachmentTypeAttachmentType_;
             }
         }

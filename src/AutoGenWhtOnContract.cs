@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (WhtDeductionFK >= 1) ? _WhtDeductionWhtDeductionFK ?? (_WhtDeductionWhtDeductionFK = DTO.WhtDeduction_X("SELECT * FROM tbWhtDeduction WHERE EntryID=" + WhtDeductionFK.ToString())[0]) : null;
+                return (WhtDeductionFK >= 1) ? _WhtDeductionWhtDeductionFK ?? (_WhtDeductionWhtDeductionFK = DTO.WhtDeduction_X("SELECT * FROM tbWhtDeduction WHERE EntryID=" + WhtDeductionFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ContractAwardedBy >= 1) ? _CustomerContractAwardedBy ?? (_CustomerContractAwardedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ContractAwardedBy.ToString())[0]) : null;
+                return (ContractAwardedBy >= 1) ? _CustomerContractAwardedBy ?? (_CustomerContractAwardedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ContractAwardedBy.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ContractTypeFK >= 1) ? _ContractTypeContractTypeFK ?? (_ContractTypeContractTypeFK = DTO.ContractType_X("SELECT * FROM tbContractType WHERE EntryID=" + ContractTypeFK.ToString())[0]) : null;
+                return (ContractTypeFK >= 1) ? _ContractTypeContractTypeFK ?? (_ContractTypeContractTypeFK = DTO.ContractType_X("SELECT * FROM tbContractType WHERE EntryID=" + ContractTypeFK.ToString()).FirstOrDefault()) : null;
             }
         }
 

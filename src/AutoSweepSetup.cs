@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
         {
-            get { return (CustomerFK < 1 ? null : (_CustomerCustomerFK == null ? _CustomerCustomerFK = DTO.Customer_X("Select * From Customer Where EntryID=" + CustomerFK.ToString())[0] : _CustomerCustomerFK)); }
+            get { return (CustomerFK < 1 ? null : (_CustomerCustomerFK == null ? _CustomerCustomerFK = DTO.Customer_X("Select * From Customer Where EntryID=" + CustomerFK.ToString()).FirstOrDefault() : _CustomerCustomerFK)); }
         }
 
         /// <summary>
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("DebitAccount")]
         public virtual CustomerBankAccount CustomerBankAccountDebitAccount
         {
-            get { return (DebitAccount < 1 ? null : (_CustomerBankAccountDebitAccount == null ? _CustomerBankAccountDebitAccount = DTO.CustomerBankAccount_X("Select * From CustomerBankAccount Where EntryID=" + DebitAccount.ToString())[0] : _CustomerBankAccountDebitAccount)); }
+            get { return (DebitAccount < 1 ? null : (_CustomerBankAccountDebitAccount == null ? _CustomerBankAccountDebitAccount = DTO.CustomerBankAccount_X("Select * From CustomerBankAccount Where EntryID=" + DebitAccount.ToString()).FirstOrDefault() : _CustomerBankAccountDebitAccount)); }
         }
 
         /// <summary>
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CreditAccount")]
         public virtual CustomerBankAccount CustomerBankAccountCreditAccount
         {
-            get { return (CreditAccount < 1 ? null : (_CustomerBankAccountCreditAccount == null ? _CustomerBankAccountCreditAccount = DTO.CustomerBankAccount_X("Select * From CustomerBankAccount Where EntryID=" + CreditAccount.ToString())[0] : _CustomerBankAccountCreditAccount)); }
+            get { return (CreditAccount < 1 ? null : (_CustomerBankAccountCreditAccount == null ? _CustomerBankAccountCreditAccount = DTO.CustomerBankAccount_X("Select * From CustomerBankAccount Where EntryID=" + CreditAccount.ToString()).FirstOrDefault() : _CustomerBankAccountCreditAccount)); }
         }
 
         /// <summary>
@@ -220,7 +221,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("FrequencyFK")]
         public virtual Frequency FrequencyFrequencyFK
         {
-            get { return (FrequencyFK < 1 ? null : (_FrequencyFrequencyFK == null ? _FrequencyFrequencyFK = DTO.Frequency_X("Select * From Frequency Where EntryID=" + FrequencyFK.ToString())[0] : _FrequencyFrequencyFK)); }
+            get { return (FrequencyFK < 1 ? null : (_FrequencyFrequencyFK == null ? _FrequencyFrequencyFK = DTO.Frequency_X("Select * From Frequency Where EntryID=" + FrequencyFK.ToString()).FirstOrDefault() : _FrequencyFrequencyFK)); }
         }
 
         /// <summary>
@@ -235,7 +236,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PaymentGatewayFK")]
         public virtual PaymentGateway PaymentGatewayPaymentGatewayFK
         {
-            get { return (PaymentGatewayFK.HasValue == false ? null : (_PaymentGatewayPaymentGatewayFK == null ? _PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X("Select * From PaymentGateway Where EntryID=" + PaymentGatewayFK.ToString())[0] : _PaymentGatewayPaymentGatewayFK)); }
+            get { return (PaymentGatewayFK.HasValue == false ? null : (_PaymentGatewayPaymentGatewayFK == null ? _PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X("Select * From PaymentGateway Where EntryID=" + PaymentGatewayFK.ToString()).FirstOrDefault() : _PaymentGatewayPaymentGatewayFK)); }
         }
         #endregion External Model Members
 

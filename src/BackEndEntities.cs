@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsElvedorAccountStmtFK < 1 ? null : _wsElvedorAccountStmt == null ? _wsElvedorAccountStmt = DTO.WsElvedorAccountStmt_X("SELECT * FROM tbWsElvedorAccountStmt WHERE tbWsElvedorAccountStmt.EntryID = " + WsElvedorAccountStmtFK.ToString())[0] : _wsElvedorAccountStmt;
+                return WsElvedorAccountStmtFK < 1 ? null : _wsElvedorAccountStmt == null ? _wsElvedorAccountStmt = DTO.WsElvedorAccountStmt_X("SELECT * FROM tbWsElvedorAccountStmt WHERE tbWsElvedorAccountStmt.EntryID = " + WsElvedorAccountStmtFK.ToString()).FirstOrDefault() : _wsElvedorAccountStmt;
             }
         }
         #endregion
@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TransPartyBankAccountFK == null ? null : _customerBankAccount == null ? _customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK.ToString())[0] : _customerBankAccount;
+                return TransPartyBankAccountFK == null ? null : _customerBankAccount == null ? _customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK.ToString()).FirstOrDefault() : _customerBankAccount;
             }
         }
         #endregion

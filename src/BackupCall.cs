@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BackupCallGarvaliaDeviceFKs")]
         [ForeignKey("GarvaliaDeviceFK")]
         public virtual GarvaliaDevice GarvaliaDeviceGarvaliaDeviceFK
-        { get{ if (GarvaliaDeviceFK >= 1) { return _garvaliaDevice == null ? _garvaliaDevice = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + GarvaliaDeviceFK.ToString())[0] : _garvaliaDevice; }else{ return null; } }        }
+        { get{ if (GarvaliaDeviceFK >= 1) { return _garvaliaDevice == null ? _garvaliaDevice = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + GarvaliaDeviceFK.ToString()).FirstOrDefault() : _garvaliaDevice; }else{ return null; } }        }
 
 
         private BackupContact _backupContact;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BackupCallCalledContactFKs")]
         [ForeignKey("CalledContactFK")]
         public virtual BackupContact BackupContactCalledContactFK
-        { get{ if (CalledContactFK!=null) { return _backupContact == null ? _backupContact = DTO.BackupContact_X("SELECT * FROM tbBackupContact WHERE EntryID = " + CalledContactFK.ToString())[0] : _backupContact; }else{ return null; } }        }
+        { get{ if (CalledContactFK!=null) { return _backupContact == null ? _backupContact = DTO.BackupContact_X("SELECT * FROM tbBackupContact WHERE EntryID = " + CalledContactFK.ToString()).FirstOrDefault() : _backupContact; }else{ return null; } }        }
 
 
         private CallType _callType;
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BackupCallCallTypeFKs")]
         [ForeignKey("CallTypeFK")]
         public virtual CallType CallTypeCallTypeFK
-        { get{ if (CallTypeFK!=null) { return _callType == null ? _callType = DTO.CallType_X("SELECT * FROM tbCallType WHERE EntryID = " + CallTypeFK.ToString())[0] : _callType; }else{ return null; } }        }
+        { get{ if (CallTypeFK!=null) { return _callType == null ? _callType = DTO.CallType_X("SELECT * FROM tbCallType WHERE EntryID = " + CallTypeFK.ToString()).FirstOrDefault() : _callType; }else{ return null; } }        }
 
         #endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 
@@ -73,7 +74,7 @@ namespace ErpWeb.Services.Models
             {
                 if (GarvaliaDeviceFK < 1) return null;
                 if (_garvaliaDeviceGarvaliaDeviceFK == null)
-                    _garvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + GarvaliaDeviceFK.ToString())[0];
+                    _garvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + GarvaliaDeviceFK.ToString()).FirstOrDefault();
                 return _garvaliaDeviceGarvaliaDeviceFK;
             }
         }

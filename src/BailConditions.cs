@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web.Mvc;
 using System.ComponentModel.DataAnnotations;
@@ -270,7 +271,7 @@ namespace ErpWeb.Services.Models
                 if (BailRequestFK < 1)
                     return null;
                 if (_BailConditionsBailRequestBailRequestFK == null)
-                    _BailConditionsBailRequestBailRequestFK = DTO.BailRequest_X("SELECT * FROM tbBailRequest WHERE EntryID=" + BailRequestFK.ToString())[0];
+                    _BailConditionsBailRequestBailRequestFK = DTO.BailRequest_X("SELECT * FROM tbBailRequest WHERE EntryID=" + BailRequestFK.ToString()).FirstOrDefault();
                 return _BailConditionsBailRequestBailRequestFK;
             }
         }

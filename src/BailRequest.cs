@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+	using System.Linq;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel.DataAnnotations;
@@ -186,7 +187,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("BailRequestCaseSuspectFKs")]
 		public virtual CaseSuspect CaseSuspectCaseSuspectFK {
 			get {
-				return CaseSuspectFK >= 1 ? _caseSuspect ?? (_caseSuspect = DTO.CaseSuspect_X("SELECT * FROM tbCaseSuspect WHERE EntryID=" + CaseSuspectFK)[0]) : null;
+				return CaseSuspectFK >= 1 ? _caseSuspect ?? (_caseSuspect = DTO.CaseSuspect_X("SELECT * FROM tbCaseSuspect WHERE EntryID=" + CaseSuspectFK).FirstOrDefault()) : null;
 			}
 		}
 		private CaseSuspect _caseSuspect;
@@ -195,7 +196,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("BailRequestRequestingCounsels")]
 		public virtual LicensedCustomer LicensedCustomerRequestingCounsel {
 			get {
-				return RequestingCounsel.HasValue ? _requestingCounselCustomer ?? (_requestingCounselCustomer = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + RequestingCounsel)[0]) : null;
+				return RequestingCounsel.HasValue ? _requestingCounselCustomer ?? (_requestingCounselCustomer = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + RequestingCounsel).FirstOrDefault()) : null;
 			}
 		}
 		private LicensedCustomer _requestingCounselCustomer;

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BailRequestFK < 1 ? null : _BailRequest_BailRequestFK = _BailRequest_BailRequestFK ?? DTO.BailRequest_X("execute SysData_SP_TableSearch @param_EntryID=" + BailRequestFK.ToString())[0];
+                return BailRequestFK < 1 ? null : _BailRequest_BailRequestFK = _BailRequest_BailRequestFK ?? DTO.BailRequest_X("execute SysData_SP_TableSearch @param_EntryID=" + BailRequestFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !AttachmentType.HasValue ? null : _BailRequestAttachmentType_AttachmentType = _BailRequestAttachmentType_AttachmentType ?? DTO.BailRequestAttachmentType_X("execute SysData_SP_TableSearch @param_EntryID=" + AttachmentType.ToString())[0];
+                return !AttachmentType.HasValue ? null : _BailRequestAttachmentType_AttachmentType = _BailRequestAttachmentType_AttachmentType ?? DTO.BailRequestAttachmentType_X("execute SysData_SP_TableSearch @param_EntryID=" + AttachmentType.ToString()).FirstOrDefault();
             }
         }
 

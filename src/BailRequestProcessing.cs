@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -194,7 +195,7 @@ namespace ErpWeb.Services.Models
                 if (this.BailRequestFK >= 1)
                 {
                     if (_BailRequestBailRequestFK == null)
-                        _BailRequestBailRequestFK = DTO.BailRequest_X("SELECT * FROM [dbo].[tbBailRequest] where EntryID = " + this.BailRequestFK + "")[0];
+                        _BailRequestBailRequestFK = DTO.BailRequest_X("SELECT * FROM [dbo].[tbBailRequest] where EntryID = " + this.BailRequestFK + "").FirstOrDefault();
                     return _BailRequestBailRequestFK;
                 }
                 else
@@ -211,7 +212,7 @@ namespace ErpWeb.Services.Models
                 if (this.BailRequestProcessingActionFK >= 1)
                 {
                     if (_BailRequestProcessingActionBailRequestProcessingActionFK == null)
-                        _BailRequestProcessingActionBailRequestProcessingActionFK = DTO.BailRequestProcessingAction_X("SELECT * FROM [dbo].[tbBailRequestProcessingAction] where EntryID = " + this.BailRequestProcessingActionFK + "")[0];
+                        _BailRequestProcessingActionBailRequestProcessingActionFK = DTO.BailRequestProcessingAction_X("SELECT * FROM [dbo].[tbBailRequestProcessingAction] where EntryID = " + this.BailRequestProcessingActionFK + "").FirstOrDefault();
                     return _BailRequestProcessingActionBailRequestProcessingActionFK;
                 }
                 else
@@ -228,7 +229,7 @@ namespace ErpWeb.Services.Models
                 if (this.ActionBy >= 1)
                 {
                     if (_EmployeeActionBy == null)
-                        _EmployeeActionBy = DTO.Employee_X("SELECT * FROM [dbo].[tbEmployee] where EntryID = " + this.ActionBy + "")[0];
+                        _EmployeeActionBy = DTO.Employee_X("SELECT * FROM [dbo].[tbEmployee] where EntryID = " + this.ActionBy + "").FirstOrDefault();
                     return _EmployeeActionBy;
                 }
                 else

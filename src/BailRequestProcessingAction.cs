@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel.DataAnnotations;
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ProcessingActionFK < 1) ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X(sql: "EntryId=" + ProcessingActionFK.ToString())[0]);
+                return (ProcessingActionFK < 1) ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X(sql: "EntryId=" + ProcessingActionFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!ParentFK.HasValue) ? null : _BailRequestProcessingActionParentFK ?? (_BailRequestProcessingActionParentFK = DTO.BailRequestProcessingAction_X(sql: "EntryId=" + ParentFK.ToString())[0]);
+                return (!ParentFK.HasValue) ? null : _BailRequestProcessingActionParentFK ?? (_BailRequestProcessingActionParentFK = DTO.BailRequestProcessingAction_X(sql: "EntryId=" + ParentFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ActionBy < 1) ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X(sql: "EntryId=" + ActionBy.ToString())[0]);
+                return (ActionBy < 1) ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X(sql: "EntryId=" + ActionBy.ToString()).FirstOrDefault());
             }
         }
 
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DurationUnit < 1) ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X(sql: "EntryId=" + DurationUnit.ToString())[0]);
+                return (DurationUnit < 1) ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X(sql: "EntryId=" + DurationUnit.ToString()).FirstOrDefault());
             }
         }
 

@@ -180,14 +180,14 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BailRequestProcessingExceptionBailRequestFKs")]
         public virtual BailRequest BailRequestBailRequestFK
         {
-            get { return BailRequestFK < 1 ? null : _BailRequestBailRequestFK ?? (_BailRequestBailRequestFK = DTO.BailRequest_X("SELECT * FROM tbBailRequest WHERE tbBailRequest.EntryID = " + BailRequestFK.ToString())[0]); }
+            get { return BailRequestFK < 1 ? null : _BailRequestBailRequestFK ?? (_BailRequestBailRequestFK = DTO.BailRequest_X("SELECT * FROM tbBailRequest WHERE tbBailRequest.EntryID = " + BailRequestFK.ToString()).FirstOrDefault()); }
         }
 
         [ForeignKey("ExceptionTypeFK")]
         [InverseProperty("BailRequestProcessingExceptionExceptionTypeFKs")]
         public virtual ExceptionType ExceptionTypeExceptionTypeFK
         {
-            get { return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE tbExceptionType.EntryID = " + ExceptionTypeFK.ToString())[0]); }
+            get { return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE tbExceptionType.EntryID = " + ExceptionTypeFK.ToString()).FirstOrDefault()); }
         }
 
 

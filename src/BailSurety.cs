@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.Entity;
 using System.ComponentModel.DataAnnotations;
@@ -126,7 +127,7 @@ public string ToStringUrl()
 public virtual BailRequest BailRequestBailRequestFK {
 	get
     {
-        if (BailRequestFK >= 1) { return _BailRequestBailRequestFK ?? (_BailRequestBailRequestFK = DTO.BailRequest_X("SELECT * FROM tbBailRequest WHERE EntryID=" + this.BailRequestFK.ToString())[0]); } else { return null; }
+        if (BailRequestFK >= 1) { return _BailRequestBailRequestFK ?? (_BailRequestBailRequestFK = DTO.BailRequest_X("SELECT * FROM tbBailRequest WHERE EntryID=" + this.BailRequestFK.ToString()).FirstOrDefault()); } else { return null; }
 	} // end of get	
   } // end of navigation property
 /// <summary>
@@ -137,7 +138,7 @@ public virtual BailRequest BailRequestBailRequestFK {
 public virtual Noncorporate NoncorporateSurety {
 	get
     {
-        if (Surety >= 1) { return _NoncorporateSurety ?? (_NoncorporateSurety = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Surety.ToString())[0]); } else { return null; }
+        if (Surety >= 1) { return _NoncorporateSurety ?? (_NoncorporateSurety = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Surety.ToString()).FirstOrDefault()); } else { return null; }
 	} // end of get	
   } // end of navigation property
 

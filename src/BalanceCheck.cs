@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -68,7 +69,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (NfcCardFK.HasValue)
-                    return _NfcCardFK ?? (_NfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID = " + NfcCardFK.ToString())[0]);
+                    return _NfcCardFK ?? (_NfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID = " + NfcCardFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (UserDeviceFK.HasValue)
-                    return _UserDeviceFK ?? (_UserDeviceFK = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK.ToString())[0]);
+                    return _UserDeviceFK ?? (_UserDeviceFK = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections;
@@ -335,7 +336,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-               	return AddressCountryFK < 1 ? null : _AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM AddressCountry WHERE EntryID=" + AddressCountryFK)[0]);
+               	return AddressCountryFK < 1 ? null : _AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM AddressCountry WHERE EntryID=" + AddressCountryFK).FirstOrDefault());
             }
         }
         #endif
@@ -348,7 +349,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-               	return CustomerFK == null ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM Customer WHERE EntryID=" + CustomerFK)[0]);
+               	return CustomerFK == null ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM Customer WHERE EntryID=" + CustomerFK).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -58,7 +59,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_AddressCountryAddressCountryFK == null)
                     {
-                        _AddressCountryAddressCountryFK = DTO.AddressCountry_X($"Select Top 1 * From vwAddressCountry Where EntryID={this.AddressCountryFK.ToString()}")[0];
+                        _AddressCountryAddressCountryFK = DTO.AddressCountry_X($"Select Top 1 * From vwAddressCountry Where EntryID={this.AddressCountryFK.ToString()}").FirstOrDefault();
                     }
 
                     return _AddressCountryAddressCountryFK;
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerCustomerFK == null)
                     {
-                        _CustomerCustomerFK = DTO.Customer_X($"Select Top 1 * From vwCustomer Where EntryID={this.CustomerFK.ToString()}")[0];
+                        _CustomerCustomerFK = DTO.Customer_X($"Select Top 1 * From vwCustomer Where EntryID={this.CustomerFK.ToString()}").FirstOrDefault();
                     }
 
                     return _CustomerCustomerFK;

@@ -333,28 +333,28 @@ namespace ErpWeb.Services.Models
             #if REPEAT // built in BankAccount.cs
             [ForeignKey("BankNameFK")]
             [InverseProperty("BankAccountBankNameFKs")]
-            public virtual BankName BankNameBankNameFK { get { if (BankNameFK <  1 ) { return null; }  bankNameBankNameFK = bankNameBankNameFK == null? DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID = " + BankNameFK.ToString())[0]: bankNameBankNameFK; return bankNameBankNameFK;  } }
+            public virtual BankName BankNameBankNameFK { get { if (BankNameFK <  1 ) { return null; }  bankNameBankNameFK = bankNameBankNameFK == null? DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID = " + BankNameFK.ToString()).FirstOrDefault(): bankNameBankNameFK; return bankNameBankNameFK;  } }
             #endif
         
             private Currency currencyCurrencyFK;
             #if REPEAT // built in BankAccount.cs
             [ForeignKey("CurrencyFK")]
             [InverseProperty("BankAccountCurrencyFKs")]
-            public virtual Currency CurrencyCurrencyFK { get { if (CurrencyFK <  1 ) { return null; }  currencyCurrencyFK = currencyCurrencyFK == null? DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]: currencyCurrencyFK; return currencyCurrencyFK;  } }
+            public virtual Currency CurrencyCurrencyFK { get { if (CurrencyFK <  1 ) { return null; }  currencyCurrencyFK = currencyCurrencyFK == null? DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault(): currencyCurrencyFK; return currencyCurrencyFK;  } }
             #endif
         
             private GLChart glChartAccountChartFK;
             #if REPEAT // built in BankAccount.cs
             [ForeignKey("AccountChartFK")]
             [InverseProperty("BankAccountAccountChartFKs")]
-            public virtual GLChart GLChartAccountChartFK { get { if (AccountChartFK <  1 ) { return null; }  glChartAccountChartFK = glChartAccountChartFK == null? DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + AccountChartFK.ToString())[0]: glChartAccountChartFK; return glChartAccountChartFK;  } }
+            public virtual GLChart GLChartAccountChartFK { get { if (AccountChartFK <  1 ) { return null; }  glChartAccountChartFK = glChartAccountChartFK == null? DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + AccountChartFK.ToString()).FirstOrDefault(): glChartAccountChartFK; return glChartAccountChartFK;  } }
             #endif
         
             private Department departmentDepartmentFK;
             #if REPEAT // built in BankAccount.cs
             [ForeignKey("DepartmentFK")]
             [InverseProperty("BankAccountDepartmentFKs")]
-            public virtual Department DepartmentDepartmentFK { get { if (DepartmentFK == null ) { return null; }  departmentDepartmentFK = departmentDepartmentFK == null? DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0]: departmentDepartmentFK; return departmentDepartmentFK;  } }
+            public virtual Department DepartmentDepartmentFK { get { if (DepartmentFK == null ) { return null; }  departmentDepartmentFK = departmentDepartmentFK == null? DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString()).FirstOrDefault(): departmentDepartmentFK; return departmentDepartmentFK;  } }
             #endif
         
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -254,28 +255,28 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BankAccountBankNameFKs")]
         public virtual BankName BankNameBankNameFK => 
             this.BankNameFK < 1 ? null :
-            (_BankNameBankNameFK ?? (_BankNameBankNameFK = DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID = " + this.BankNameFK.ToString())[0]));
+            (_BankNameBankNameFK ?? (_BankNameBankNameFK = DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID = " + this.BankNameFK.ToString()).FirstOrDefault()));
 
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("BankAccountCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK => 
             this.CurrencyFK < 1 ? null :
-            (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0]));
+            (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).FirstOrDefault()));
 
 
         [ForeignKey("AccountChartFK")]
         [InverseProperty("BankAccountAccountChartFKs")]
         public virtual GLChart GLChartAccountChartFK => 
             this.AccountChartFK < 1 ? null :
-            (_GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + this.AccountChartFK.ToString())[0]));
+            (_GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + this.AccountChartFK.ToString()).FirstOrDefault()));
 
 
         [ForeignKey("DepartmentFK")]
         [InverseProperty("BankAccountDepartmentFKs")]
         public virtual Department DepartmentDepartmentFK => 
             !this.DepartmentFK.HasValue ? null :
-            (_DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.DepartmentFK.ToString())[0]));
+            (_DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.DepartmentFK.ToString()).FirstOrDefault()));
 
 
         // (*02) - IH-parentModels-END

@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.CustomerBankAccountFK >= 1)
                 {
-                    return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK)[0]);
+                    return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK).FirstOrDefault());
                 }
                 else
                 {

@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.BankAccountBalanceFK >= 1)
-                    return this._BankAccountBalanceBankAccountBalanceFK ?? (this._BankAccountBalanceBankAccountBalanceFK = DTO.BankAccountBalance_X("SELECT * FROM tbBankAccountBalance WHERE EntryID = " + this.BankAccountBalanceFK.ToString())[0]);
+                    return this._BankAccountBalanceBankAccountBalanceFK ?? (this._BankAccountBalanceBankAccountBalanceFK = DTO.BankAccountBalance_X("SELECT * FROM tbBankAccountBalance WHERE EntryID = " + this.BankAccountBalanceFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.AttachmentType.HasValue)
-                    return this._BankAccountBalanceAttachmentTypeAttachmentType ?? (this._BankAccountBalanceAttachmentTypeAttachmentType = DTO.BankAccountBalanceAttachmentType_X("SELECT * FROM tbBankAccountBalanceAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]);
+                    return this._BankAccountBalanceAttachmentTypeAttachmentType ?? (this._BankAccountBalanceAttachmentTypeAttachmentType = DTO.BankAccountBalanceAttachmentType_X("SELECT * FROM tbBankAccountBalanceAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault());
                 else
                     return null;
             }

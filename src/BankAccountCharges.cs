@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -18,7 +19,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("BankAccountChargesCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK {
-            get { return (this.CustomerBankAccountFK<1) ? null : (this._CustomerBankAccountCustomerBankAccountFK!=null ? this._CustomerBankAccountCustomerBankAccountFK : (this._CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075)+(this.CustomerBankAccountFK).ToString())[0])); }
+            get { return (this.CustomerBankAccountFK<1) ? null : (this._CustomerBankAccountCustomerBankAccountFK!=null ? this._CustomerBankAccountCustomerBankAccountFK : (this._CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075)+(this.CustomerBankAccountFK).ToString()).FirstOrDefault())); }
         }
         private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
                 if (CustomerBankAccountFK < 1)
                     return null;
                 else
-                    return _CustomerBankAccountFK_Object ?? (_CustomerBankAccountFK_Object = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]);
+                    return _CustomerBankAccountFK_Object ?? (_CustomerBankAccountFK_Object = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
                 if (BankAccountGroupFK < 1)
                     return null;
                 else
-                    return _BankAccountGroupFK_Object ?? (_BankAccountGroupFK_Object = DTO.BankAccountGroup_X("SELECT * FROM tbBankAccountGroup WHERE EntryID = " + BankAccountGroupFK.ToString())[0]);
+                    return _BankAccountGroupFK_Object ?? (_BankAccountGroupFK_Object = DTO.BankAccountGroup_X("SELECT * FROM tbBankAccountGroup WHERE EntryID = " + BankAccountGroupFK.ToString()).FirstOrDefault());
             }
         }
 

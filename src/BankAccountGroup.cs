@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_bankAccountGroupParentFK == null)
 					{
-						_bankAccountGroupParentFK = DTO.BankAccountGroup_X("SELECT * FROM tbBankAccountGroup WHERE EntryID=" + ParentFK.ToString())[0];
+						_bankAccountGroupParentFK = DTO.BankAccountGroup_X("SELECT * FROM tbBankAccountGroup WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault();
 					}
 					return _bankAccountGroupParentFK;
 				}

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? 
-                       (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(global::A.OTWB.B(22075) + CustomerBankAccountFK.ToString())[0]);
+                       (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(global::A.OTWB.B(22075) + CustomerBankAccountFK.ToString()).FirstOrDefault());
             }
         }
 

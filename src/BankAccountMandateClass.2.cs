@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("BankAccountMandateClassBankAccountMandateFKs")]
 		public virtual BankAccountMandate BankAccountMandateBankAccountMandateFK
 		{
-			get { return BankAccountMandateFK < 1 ? null : (_BankAccountMandateBankAccountMandateFK == null ? (_BankAccountMandateBankAccountMandateFK = DTO.BankAccountMandate_X("SELECT * FROM tbBankAccountMandate WHERE EntryID = " + BankAccountMandateFK.ToString())[0]) : _BankAccountMandateBankAccountMandateFK); }
+			get { return BankAccountMandateFK < 1 ? null : (_BankAccountMandateBankAccountMandateFK == null ? (_BankAccountMandateBankAccountMandateFK = DTO.BankAccountMandate_X("SELECT * FROM tbBankAccountMandate WHERE EntryID = " + BankAccountMandateFK.ToString()).FirstOrDefault()) : _BankAccountMandateBankAccountMandateFK); }
 		}
 		#endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -57,7 +58,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BankAccountMandateClassBankAccountMandateFKs")]
         public virtual BankAccountMandate BankAccountMandateBankAccountMandateFK
         {
-            get => BankAccountMandateFK < 1 ? null : _bankAccountMandateBankAccountMandateFK ?? (_bankAccountMandateBankAccountMandateFK = DTO.BankAccountMandate_X("SELECT * FROM tbBankAccountMandate WHERE EntryID = " + BankAccountMandateFK.ToString())[0]);
+            get => BankAccountMandateFK < 1 ? null : _bankAccountMandateBankAccountMandateFK ?? (_bankAccountMandateBankAccountMandateFK = DTO.BankAccountMandate_X("SELECT * FROM tbBankAccountMandate WHERE EntryID = " + BankAccountMandateFK.ToString()).FirstOrDefault());
         }
         #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -52,14 +53,14 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BankAccountSignatoryCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         {
-            get => CustomerBankAccountFK < 1 ? null : _customerBankAccountCustomerBankAccountFK ?? (_customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]);
+            get => CustomerBankAccountFK < 1 ? null : _customerBankAccountCustomerBankAccountFK ?? (_customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault());
         }
 
         [ForeignKey("NoncorporateFK")]
         [InverseProperty("BankAccountSignatoryNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK
         {
-            get => NoncorporateFK < 1 ? null : _noncorporateNoncorporateFK ?? (_noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]);
+            get => NoncorporateFK < 1 ? null : _noncorporateNoncorporateFK ?? (_noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString()).FirstOrDefault());
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

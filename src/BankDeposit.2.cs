@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -395,105 +396,105 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ReceivingBankAccountFK")]
         [InverseProperty("BankDepositReceivingBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountReceivingBankAccountFK {
-            get { return ReceivingBankAccountFK < 1 ? null : _CustomerBankAccountReceivingBankAccountFK ?? (_CustomerBankAccountReceivingBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID = " + ReceivingBankAccountFK)[0]); }
+            get { return ReceivingBankAccountFK < 1 ? null : _CustomerBankAccountReceivingBankAccountFK ?? (_CustomerBankAccountReceivingBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID = " + ReceivingBankAccountFK).FirstOrDefault()); }
         }
         private CustomerBankAccount _CustomerBankAccountReceivingBankAccountFK;
 
         [ForeignKey("JobFK")]
         [InverseProperty("BankDepositJobFKs")]
         public virtual Job JobJobFK {
-            get { return JobFK == null ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE tbJob.EntryID = " + JobFK)[0]); }
+            get { return JobFK == null ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE tbJob.EntryID = " + JobFK).FirstOrDefault()); }
         }
         private Job _JobJobFK;
 
         [ForeignKey("SenderFK")]
         [InverseProperty("BankDepositSenderFKs")]
         public virtual Customer CustomerSenderFK {
-            get { return SenderFK == null ? null : _CustomerSenderFK ?? (_CustomerSenderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + SenderFK)[0]); }
+            get { return SenderFK == null ? null : _CustomerSenderFK ?? (_CustomerSenderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + SenderFK).FirstOrDefault()); }
         }
         private Customer _CustomerSenderFK;
 
         [ForeignKey("SenderAccountFK")]
         [InverseProperty("BankDepositSenderAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountSenderAccountFK {
-            get { return SenderAccountFK == null ? null : _CustomerBankAccountSenderAccountFK ?? (_CustomerBankAccountSenderAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID = " + SenderAccountFK)[0]); }
+            get { return SenderAccountFK == null ? null : _CustomerBankAccountSenderAccountFK ?? (_CustomerBankAccountSenderAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID = " + SenderAccountFK).FirstOrDefault()); }
         }
         private CustomerBankAccount _CustomerBankAccountSenderAccountFK;
 
         [ForeignKey("UnitsOfMeasureFK")]
         [InverseProperty("BankDepositUnitsOfMeasureFKs")]
         public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK {
-            get { return UnitsOfMeasureFK == null ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE tbUnitsOfMeasure.EntryID = " + UnitsOfMeasureFK)[0]); }
+            get { return UnitsOfMeasureFK == null ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE tbUnitsOfMeasure.EntryID = " + UnitsOfMeasureFK).FirstOrDefault()); }
         }
         private UnitsOfMeasure _UnitsOfMeasureUnitsOfMeasureFK;
 
         [ForeignKey("RevenueFK")]
         [InverseProperty("BankDepositRevenueFKs")]
         public virtual Revenue RevenueRevenueFK {
-            get { return RevenueFK == null ? null : _RevenueRevenueFK ?? (_RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE tbRevenue.EntryID = " + RevenueFK)[0]); }
+            get { return RevenueFK == null ? null : _RevenueRevenueFK ?? (_RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE tbRevenue.EntryID = " + RevenueFK).FirstOrDefault()); }
         }
         private Revenue _RevenueRevenueFK;
 
         [ForeignKey("SendingChannelFK")]
         [InverseProperty("BankDepositSendingChannelFKs")]
         public virtual PaymentChannel PaymentChannelSendingChannelFK {
-            get { return SendingChannelFK == null ? null : _PaymentChannelSendingChannelFK ?? (_PaymentChannelSendingChannelFK = DTO.PaymentChannel_X("SELECT * FROM tbPaymentChannel WHERE tbPaymentChannel.EntryID = " + SendingChannelFK)[0]); }
+            get { return SendingChannelFK == null ? null : _PaymentChannelSendingChannelFK ?? (_PaymentChannelSendingChannelFK = DTO.PaymentChannel_X("SELECT * FROM tbPaymentChannel WHERE tbPaymentChannel.EntryID = " + SendingChannelFK).FirstOrDefault()); }
         }
         private PaymentChannel _PaymentChannelSendingChannelFK;
 
         [ForeignKey("BillHeaderFK")]
         [InverseProperty("BankDepositBillHeaderFKs")]
         public virtual BillHeader BillHeaderBillHeaderFK {
-            get { return BillHeaderFK == null ? null : _BillHeaderBillHeaderFK ?? (_BillHeaderBillHeaderFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE tbBillHeader.EntryID = " + BillHeaderFK)[0]); }
+            get { return BillHeaderFK == null ? null : _BillHeaderBillHeaderFK ?? (_BillHeaderBillHeaderFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE tbBillHeader.EntryID = " + BillHeaderFK).FirstOrDefault()); }
         }
         private BillHeader _BillHeaderBillHeaderFK;
 
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("BankDepositBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK {
-            get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE tbBillDetails.EntryID = " + BillDetailsFK)[0]); }
+            get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE tbBillDetails.EntryID = " + BillDetailsFK).FirstOrDefault()); }
         }
         private BillDetails _BillDetailsBillDetailsFK;
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("BankDepositCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK {
-            get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID = " + CurrencyFK)[0]); }
+            get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID = " + CurrencyFK).FirstOrDefault()); }
         }
         private Currency _CurrencyCurrencyFK;
 
         [ForeignKey("PostedBy")]
         [InverseProperty("BankDepositPostedBys")]
         public virtual Teller TellerPostedBy {
-            get { return PostedBy == null ? null : _TellerPostedBy ?? (_TellerPostedBy = DTO.Teller_X("SELECT * FROM tbTeller WHERE tbTeller.EntryID = " + PostedBy)[0]); }
+            get { return PostedBy == null ? null : _TellerPostedBy ?? (_TellerPostedBy = DTO.Teller_X("SELECT * FROM tbTeller WHERE tbTeller.EntryID = " + PostedBy).FirstOrDefault()); }
         }
         private Teller _TellerPostedBy;
 
         [ForeignKey("BankAccountBalanceFK")]
         [InverseProperty("BankDepositBankAccountBalanceFKs")]
         public virtual BankAccountBalance BankAccountBalanceBankAccountBalanceFK {
-            get { return BankAccountBalanceFK == null ? null : _BankAccountBalanceBankAccountBalanceFK ?? (_BankAccountBalanceBankAccountBalanceFK = DTO.BankAccountBalance_X("SELECT * FROM tbBankAccountBalance WHERE tbBankAccountBalance.EntryID = " + BankAccountBalanceFK)[0]); }
+            get { return BankAccountBalanceFK == null ? null : _BankAccountBalanceBankAccountBalanceFK ?? (_BankAccountBalanceBankAccountBalanceFK = DTO.BankAccountBalance_X("SELECT * FROM tbBankAccountBalance WHERE tbBankAccountBalance.EntryID = " + BankAccountBalanceFK).FirstOrDefault()); }
         }
         private BankAccountBalance _BankAccountBalanceBankAccountBalanceFK;
 
         [ForeignKey("ReversalFK")]
         [InverseProperty("BankDepositReversalFKs")]
         public virtual ReversalRequest ReversalRequestReversalFK {
-            get { return ReversalFK == null ? null : _ReversalRequestReversalFK ?? (_ReversalRequestReversalFK = DTO.ReversalRequest_X("SELECT * FROM tbReversalRequest WHERE tbReversalRequest.EntryID = " + ReversalFK)[0]); }
+            get { return ReversalFK == null ? null : _ReversalRequestReversalFK ?? (_ReversalRequestReversalFK = DTO.ReversalRequest_X("SELECT * FROM tbReversalRequest WHERE tbReversalRequest.EntryID = " + ReversalFK).FirstOrDefault()); }
         }
         private ReversalRequest _ReversalRequestReversalFK;
 
         [ForeignKey("ReversedFK")]
         [InverseProperty("BankDepositReversedFKs")]
         public virtual BankDeposit BankDepositReversedFK {
-            get { return ReversedFK == null ? null : _BankDepositReversedFK ?? (_BankDepositReversedFK = DTO.BankDeposit_X("SELECT * FROM tbBankDeposit WHERE tbBankDeposit.EntryID = " + ReversedFK)[0]); }
+            get { return ReversedFK == null ? null : _BankDepositReversedFK ?? (_BankDepositReversedFK = DTO.BankDeposit_X("SELECT * FROM tbBankDeposit WHERE tbBankDeposit.EntryID = " + ReversedFK).FirstOrDefault()); }
         }
         private BankDeposit _BankDepositReversedFK;
 
         [ForeignKey("PostingChartFK")]
         [InverseProperty("BankDepositPostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK {
-            get { return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE tbPostingChart.EntryID = " + PostingChartFK)[0]); }
+            get { return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE tbPostingChart.EntryID = " + PostingChartFK).FirstOrDefault()); }
         }
         private PostingChart _PostingChartPostingChartFK;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Collections;
@@ -100,77 +101,77 @@ namespace ErpWeb.Services.Models {
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("ReceivingBankAccountFK"), InverseProperty("BankDepositReceivingBankAccountFKs")]
-		public virtual CustomerBankAccount				CustomerBankAccountReceivingBankAccountFK { get { return ReceivingBankAccountFK < 1 ? null : _customerBankAccountReceivingBankAccountFK ?? (_customerBankAccountReceivingBankAccountFK = Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + ReceivingBankAccountFK)[0]); } }
+		public virtual CustomerBankAccount				CustomerBankAccountReceivingBankAccountFK { get { return ReceivingBankAccountFK < 1 ? null : _customerBankAccountReceivingBankAccountFK ?? (_customerBankAccountReceivingBankAccountFK = Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + ReceivingBankAccountFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("JobFK"), InverseProperty("BankDepositJobFKs")]
-		public virtual Job								JobJobFK { get { return !JobFK.HasValue ? null : _jobJobFK ?? (_jobJobFK = Models.DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK)[0]); } }
+		public virtual Job								JobJobFK { get { return !JobFK.HasValue ? null : _jobJobFK ?? (_jobJobFK = Models.DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("SenderFK"), InverseProperty("BankDepositSenderFKs")]
-		public virtual Customer							CustomerSenderFK { get { return !SenderFK.HasValue ? null : _customerSenderFK ?? (_customerSenderFK = Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + SenderFK)[0]); } }
+		public virtual Customer							CustomerSenderFK { get { return !SenderFK.HasValue ? null : _customerSenderFK ?? (_customerSenderFK = Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + SenderFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("SenderAccountFK"), InverseProperty("BankDepositSenderAccountFKs")]
-		public virtual CustomerBankAccount				CustomerBankAccountSenderAccountFK { get { return !SenderAccountFK.HasValue ? null : _customerBankAccountSenderAccountFK ?? (_customerBankAccountSenderAccountFK = Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderAccountFK)[0]); } }
+		public virtual CustomerBankAccount				CustomerBankAccountSenderAccountFK { get { return !SenderAccountFK.HasValue ? null : _customerBankAccountSenderAccountFK ?? (_customerBankAccountSenderAccountFK = Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderAccountFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("UnitsOfMeasureFK"), InverseProperty("BankDepositUnitsOfMeasureFKs")]
-		public virtual UnitsOfMeasure					UnitsOfMeasureUnitsOfMeasureFK { get { return !UnitsOfMeasureFK.HasValue ? null : _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = Models.DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK)[0]); } }
+		public virtual UnitsOfMeasure					UnitsOfMeasureUnitsOfMeasureFK { get { return !UnitsOfMeasureFK.HasValue ? null : _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = Models.DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("RevenueFK"), InverseProperty("BankDepositRevenueFKs")]
-		public virtual Revenue							RevenueRevenueFK { get { return !RevenueFK.HasValue ? null : _revenueRevenueFK ?? (_revenueRevenueFK = Models.DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK)[0]); } }
+		public virtual Revenue							RevenueRevenueFK { get { return !RevenueFK.HasValue ? null : _revenueRevenueFK ?? (_revenueRevenueFK = Models.DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("SendingChannelFK"), InverseProperty("BankDepositSendingChannelFKs")]
-		public virtual PaymentChannel					PaymentChannelSendingChannelFK { get { return !SendingChannelFK.HasValue ? null : _paymentChannelSendingChannelFK ?? (_paymentChannelSendingChannelFK = Models.DTO.PaymentChannel_X("SELECT * FROM tbPaymentChannel WHERE EntryID = " + SendingChannelFK)[0]); } }
+		public virtual PaymentChannel					PaymentChannelSendingChannelFK { get { return !SendingChannelFK.HasValue ? null : _paymentChannelSendingChannelFK ?? (_paymentChannelSendingChannelFK = Models.DTO.PaymentChannel_X("SELECT * FROM tbPaymentChannel WHERE EntryID = " + SendingChannelFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("BillHeaderFK"), InverseProperty("BankDepositBillHeaderFKs")]
-		public virtual BillHeader						BillHeaderBillHeaderFK { get { return !BillHeaderFK.HasValue ? null : _billHeaderBillHeaderFK ?? (_billHeaderBillHeaderFK = Models.DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID = " + BillHeaderFK)[0]); } }
+		public virtual BillHeader						BillHeaderBillHeaderFK { get { return !BillHeaderFK.HasValue ? null : _billHeaderBillHeaderFK ?? (_billHeaderBillHeaderFK = Models.DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID = " + BillHeaderFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("BillDetailsFK"), InverseProperty("BankDepositBillDetailsFKs")]
-		public virtual BillDetails						BillDetailsBillDetailsFK { get { return !BillDetailsFK.HasValue ? null : _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = Models.DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]); } }
+		public virtual BillDetails						BillDetailsBillDetailsFK { get { return !BillDetailsFK.HasValue ? null : _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = Models.DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("CurrencyFK"), InverseProperty("BankDepositCurrencyFKs")]
-		public virtual Currency							CurrencyCurrencyFK { get { return !CurrencyFK.HasValue ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = Models.DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]); } }
+		public virtual Currency							CurrencyCurrencyFK { get { return !CurrencyFK.HasValue ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = Models.DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("PostedBy"), InverseProperty("BankDepositPostedBys")]
-		public virtual Teller							TellerPostedBy { get { return !PostedBy.HasValue ? null : _tellerPostedBy ?? (_tellerPostedBy = Models.DTO.Teller_X("SELECT * FROM tbTeller WHERE EntryID = " + PostedBy)[0]); } }
+		public virtual Teller							TellerPostedBy { get { return !PostedBy.HasValue ? null : _tellerPostedBy ?? (_tellerPostedBy = Models.DTO.Teller_X("SELECT * FROM tbTeller WHERE EntryID = " + PostedBy).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("BankAccountBalanceFK"), InverseProperty("BankDepositBankAccountBalanceFKs")]
-		public virtual BankAccountBalance				BankAccountBalanceBankAccountBalanceFK { get { return !BankAccountBalanceFK.HasValue ? null : _bankAccountBalanceBankAccountBalanceFK ?? (_bankAccountBalanceBankAccountBalanceFK = Models.DTO.BankAccountBalance_X("SELECT * FROM tbBankAccountBalance WHERE EntryID = " + BankAccountBalanceFK)[0]); } }
+		public virtual BankAccountBalance				BankAccountBalanceBankAccountBalanceFK { get { return !BankAccountBalanceFK.HasValue ? null : _bankAccountBalanceBankAccountBalanceFK ?? (_bankAccountBalanceBankAccountBalanceFK = Models.DTO.BankAccountBalance_X("SELECT * FROM tbBankAccountBalance WHERE EntryID = " + BankAccountBalanceFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("ReversalFK"), InverseProperty("BankDepositReversalFKs")]
-		public virtual ReversalRequest					ReversalRequestReversalFK { get { return !ReversalFK.HasValue ? null : _reversalRequestReversalFK ?? (_reversalRequestReversalFK = Models.DTO.ReversalRequest_X("SELECT * FROM tbReversalRequest WHERE EntryID = " + ReversalFK)[0]); } }
+		public virtual ReversalRequest					ReversalRequestReversalFK { get { return !ReversalFK.HasValue ? null : _reversalRequestReversalFK ?? (_reversalRequestReversalFK = Models.DTO.ReversalRequest_X("SELECT * FROM tbReversalRequest WHERE EntryID = " + ReversalFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("ReversedFK"), InverseProperty("BankDepositReversedFKs")]
-		public virtual BankDeposit						BankDepositReversedFK { get { return !ReversedFK.HasValue ? null : _bankDepositReversedFK ?? (_bankDepositReversedFK = Models.DTO.BankDeposit_X("SELECT * FROM tbBankDeposit WHERE EntryID = " + ReversedFK)[0]); } }
+		public virtual BankDeposit						BankDepositReversedFK { get { return !ReversedFK.HasValue ? null : _bankDepositReversedFK ?? (_bankDepositReversedFK = Models.DTO.BankDeposit_X("SELECT * FROM tbBankDeposit WHERE EntryID = " + ReversedFK).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in BankDeposit.2.cs
 		[ForeignKey("PostingChartFK"), InverseProperty("BankDepositPostingChartFKs")]
-		public virtual PostingChart						PostingChartPostingChartFK { get { return !PostingChartFK.HasValue ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = Models.DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK)[0]); } }
+		public virtual PostingChart						PostingChartPostingChartFK { get { return !PostingChartFK.HasValue ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = Models.DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK).FirstOrDefault()); } }
 		#endif
 
 		#endregion

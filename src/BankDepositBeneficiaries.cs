@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
 				if (_bankDeposit == null)
 				{
 					_bankDeposit = DTO.BankDeposit_X(
-						"SELECT * FROM tbBankDeposit WHERE EntryID=" + BankDepositFK)[0];
+						"SELECT * FROM tbBankDeposit WHERE EntryID=" + BankDepositFK).FirstOrDefault();
 				}
 				return _bankDeposit;
 			}
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
 				if (_customerBeneficiary == null)
 				{
 					_customerBeneficiary = DTO.Customer_X(
-						"SELECT * FROM tbCustomer WHERE EntryID=" + Beneficiary)[0];
+						"SELECT * FROM tbCustomer WHERE EntryID=" + Beneficiary).FirstOrDefault();
 				}
 				return _customerBeneficiary;
 			}
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
 				if (_revenue == null)
 				{
 					_revenue = DTO.Revenue_X(
-						"SELECT * FROM tbRevenue WHERE EntryID=" + RevenueFK)[0];
+						"SELECT * FROM tbRevenue WHERE EntryID=" + RevenueFK).FirstOrDefault();
 				}
 				return _revenue;
 			}
@@ -209,7 +210,7 @@ namespace ErpWeb.Services.Models
 				if (_postingChart == null)
 				{
 					_postingChart = DTO.PostingChart_X(
-						"SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK)[0];
+						"SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK).FirstOrDefault();
 				}
 				return _postingChart;
 			}
@@ -229,7 +230,7 @@ namespace ErpWeb.Services.Models
 				if (_bankTransaction == null)
 				{
 					_bankTransaction = DTO.BankTransaction_X(
-						"SELECT * FROM tbBankTransaction WHERE EntryID=" + BankTransactionFK)[0];
+						"SELECT * FROM tbBankTransaction WHERE EntryID=" + BankTransactionFK).FirstOrDefault();
 				}
 				return _bankTransaction;
 			}

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Collections;
 	using System.Collections.Generic;
@@ -216,7 +217,7 @@ namespace ErpWeb.Services.Models
 			{
 				// A null ParentFK returns null without a query. Otherwise the first matching row
 				// is cached. The parent row must exist, or indexing [0] throws.
-				return ParentFK == null? null : _BankGroupParentFK ?? (_BankGroupParentFK = (DTO.BankGroup_X(@"Filter==EntryID=" + ParentFK)[0]));
+				return ParentFK == null? null : _BankGroupParentFK ?? (_BankGroupParentFK = (DTO.BankGroup_X(@"Filter==EntryID=" + ParentFK).FirstOrDefault()));
 			}
 		}
 		

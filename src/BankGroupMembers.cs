@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.BankFK < 1) { return null; }
-                return _BankBankFK ?? (_BankBankFK = DTO.Bank_X(@" <EntryID>  = " + this.BankFK)[0]);
+                return _BankBankFK ?? (_BankBankFK = DTO.Bank_X(@" <EntryID>  = " + this.BankFK).FirstOrDefault());
             }
         }
         [ForeignKey("BankGroupFK")]
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.BankGroupFK < 1) { return null; }
-                return _BankGroupBankGroupFK ?? (_BankGroupBankGroupFK = DTO.BankGroup_X(@"SELECT * FROM tbBankGroup WHERE EntryID = " + this.BankGroupFK)[0]);
+                return _BankGroupBankGroupFK ?? (_BankGroupBankGroupFK = DTO.BankGroup_X(@"SELECT * FROM tbBankGroup WHERE EntryID = " + this.BankGroupFK).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -227,7 +228,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (BankFK >= 1 ? _BankBankFK ?? (_BankBankFK = DTO.Bank_X(@"SELECT * FROM tbBank WHERE EntryID = " + BankFK.ToString())[0]) : null);
+                return (BankFK >= 1 ? _BankBankFK ?? (_BankBankFK = DTO.Bank_X(@"SELECT * FROM tbBank WHERE EntryID = " + BankFK.ToString()).FirstOrDefault()) : null);
             }
         }
         #endif
@@ -240,7 +241,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AddressLocationFK.HasValue ? _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]) : null);
+                return (AddressLocationFK.HasValue ? _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString()).FirstOrDefault()) : null);
             }
         }
         #endif
@@ -253,7 +254,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]) : null);
+                return (CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault()) : null);
             }
         }
         #endif

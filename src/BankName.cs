@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ErpWeb.Services.MyCode;
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
                 if (_Bank == null)
                 {
                     _Bank = DTO.Bank_X(BANK_ +
-                        this.BankFK)[0];
+                        this.BankFK).FirstOrDefault();
                 }
                 return _Bank;
             }
@@ -199,7 +200,7 @@ namespace ErpWeb.Services.Models
                 if (_AddressLocation == null)
                 {
                     _AddressLocation = DTO.AddressLocation_X(ADDRESSLOCATION_ +
-                        this.AddressLocationFK)[0];
+                        this.AddressLocationFK).FirstOrDefault();
                 }
                 return _AddressLocation;
             }
@@ -221,7 +222,7 @@ namespace ErpWeb.Services.Models
                 if (_Customer == null)
                 {
                     _Customer = DTO.Customer_X(CUSTOMER_ +
-                        this.CustomerFK)[0];
+                        this.CustomerFK).FirstOrDefault();
                 }
                 return _Customer;
             }

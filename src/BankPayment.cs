@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -108,77 +109,77 @@ namespace ErpWeb.Services.Models
 /// </summary>
         [ForeignKey("DebitBankAccountFK")]
         [InverseProperty("BankPaymentDebitBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountDebitBankAccountFK { get { return !DebitBankAccountFK.HasValue ? null : _CustomerBankAccountDebitBankAccountFK ?? (_CustomerBankAccountDebitBankAccountFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + DebitBankAccountFK.ToString())[0]); } }
+        public virtual CustomerBankAccount CustomerBankAccountDebitBankAccountFK { get { return !DebitBankAccountFK.HasValue ? null : _CustomerBankAccountDebitBankAccountFK ?? (_CustomerBankAccountDebitBankAccountFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + DebitBankAccountFK.ToString()).FirstOrDefault()); } }
 
 /// <summary>
 /// Parent:PayRollProcess By 'PayrollProcessFK'
 /// </summary>
         [ForeignKey("PayrollProcessFK")]
         [InverseProperty("BankPaymentPayrollProcessFKs")]
-        public virtual PayRollProcess PayRollProcessPayrollProcessFK { get { return !PayrollProcessFK.HasValue ? null : _PayRollProcessPayrollProcessFK ?? (_PayRollProcessPayrollProcessFK = DTO.PayRollProcess_X(A.OTWB.B(282988) + PayrollProcessFK.ToString())[0]); } }
+        public virtual PayRollProcess PayRollProcessPayrollProcessFK { get { return !PayrollProcessFK.HasValue ? null : _PayRollProcessPayrollProcessFK ?? (_PayRollProcessPayrollProcessFK = DTO.PayRollProcess_X(A.OTWB.B(282988) + PayrollProcessFK.ToString()).FirstOrDefault()); } }
 
 /// <summary>
 /// Parent:Currency By 'CurrencyFK'
 /// </summary>
         [ForeignKey("CurrencyFK")]
         [InverseProperty("BankPaymentCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return !CurrencyFK.HasValue ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(A.OTWB.B(190021) + CurrencyFK.ToString())[0]); } }
+        public virtual Currency CurrencyCurrencyFK { get { return !CurrencyFK.HasValue ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(A.OTWB.B(190021) + CurrencyFK.ToString()).FirstOrDefault()); } }
 
 /// <summary>
 /// Parent:UnitsOfMeasure By 'UnitsOfMeasureFK'
 /// </summary>
         [ForeignKey("UnitsOfMeasureFK")]
         [InverseProperty("BankPaymentUnitsOfMeasureFKs")]
-        public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK { get { return !UnitsOfMeasureFK.HasValue ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X(A.OTWB.B(279834) + UnitsOfMeasureFK.ToString())[0]); } }
+        public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK { get { return !UnitsOfMeasureFK.HasValue ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X(A.OTWB.B(279834) + UnitsOfMeasureFK.ToString()).FirstOrDefault()); } }
 
 /// <summary>
 /// Parent:BillHeader By 'BillHeaderFK'
 /// </summary>
         [ForeignKey("BillHeaderFK")]
         [InverseProperty("BankPaymentBillHeaderFKs")]
-        public virtual BillHeader BillHeaderBillHeaderFK { get { return !BillHeaderFK.HasValue ? null : _BillHeaderBillHeaderFK ?? (_BillHeaderBillHeaderFK = DTO.BillHeader_X(A.OTWB.B(279889) + BillHeaderFK.ToString())[0]); } }
+        public virtual BillHeader BillHeaderBillHeaderFK { get { return !BillHeaderFK.HasValue ? null : _BillHeaderBillHeaderFK ?? (_BillHeaderBillHeaderFK = DTO.BillHeader_X(A.OTWB.B(279889) + BillHeaderFK.ToString()).FirstOrDefault()); } }
 
 /// <summary>
 /// Parent:BillDetails By 'BillDetailsFK'
 /// </summary>
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("BankPaymentBillDetailsFKs")]
-        public virtual BillDetails BillDetailsBillDetailsFK { get { return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X(A.OTWB.B(227590) + BillDetailsFK.ToString())[0]); } }
+        public virtual BillDetails BillDetailsBillDetailsFK { get { return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X(A.OTWB.B(227590) + BillDetailsFK.ToString()).FirstOrDefault()); } }
 
 /// <summary>
 /// Parent:BankAccountBalance By 'BankAccountBalanceFK'
 /// </summary>
         [ForeignKey("BankAccountBalanceFK")]
         [InverseProperty("BankPaymentBankAccountBalanceFKs")]
-        public virtual BankAccountBalance BankAccountBalanceBankAccountBalanceFK { get { return !BankAccountBalanceFK.HasValue ? null : _BankAccountBalanceBankAccountBalanceFK ?? (_BankAccountBalanceBankAccountBalanceFK = DTO.BankAccountBalance_X(A.OTWB.B(279988) + BankAccountBalanceFK.ToString())[0]); } }
+        public virtual BankAccountBalance BankAccountBalanceBankAccountBalanceFK { get { return !BankAccountBalanceFK.HasValue ? null : _BankAccountBalanceBankAccountBalanceFK ?? (_BankAccountBalanceBankAccountBalanceFK = DTO.BankAccountBalance_X(A.OTWB.B(279988) + BankAccountBalanceFK.ToString()).FirstOrDefault()); } }
 
 /// <summary>
 /// Parent:PostingChart By 'PostingChartFK'
 /// </summary>
         [ForeignKey("PostingChartFK")]
         [InverseProperty("BankPaymentPostingChartFKs")]
-        public virtual PostingChart PostingChartPostingChartFK { get { return !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X(A.OTWB.B(16270) + PostingChartFK.ToString())[0]); } }
+        public virtual PostingChart PostingChartPostingChartFK { get { return !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X(A.OTWB.B(16270) + PostingChartFK.ToString()).FirstOrDefault()); } }
 
 /// <summary>
 /// Parent:Invoice By 'InvoiceFK'
 /// </summary>
         [ForeignKey("InvoiceFK")]
         [InverseProperty("BankPaymentInvoiceFKs")]
-        public virtual Invoice InvoiceInvoiceFK { get { return !InvoiceFK.HasValue ? null : _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X(A.OTWB.B(227363) + InvoiceFK.ToString())[0]); } }
+        public virtual Invoice InvoiceInvoiceFK { get { return !InvoiceFK.HasValue ? null : _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X(A.OTWB.B(227363) + InvoiceFK.ToString()).FirstOrDefault()); } }
 
 /// <summary>
 /// Parent:InvoiceRequest By 'InvoiceRequestFK'
 /// </summary>
         [ForeignKey("InvoiceRequestFK")]
         [InverseProperty("BankPaymentInvoiceRequestFKs")]
-        public virtual InvoiceRequest InvoiceRequestInvoiceRequestFK { get { return !InvoiceRequestFK.HasValue ? null : _InvoiceRequestInvoiceRequestFK ?? (_InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X(A.OTWB.B(21849) + InvoiceRequestFK.ToString())[0]); } }
+        public virtual InvoiceRequest InvoiceRequestInvoiceRequestFK { get { return !InvoiceRequestFK.HasValue ? null : _InvoiceRequestInvoiceRequestFK ?? (_InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X(A.OTWB.B(21849) + InvoiceRequestFK.ToString()).FirstOrDefault()); } }
 
 /// <summary>
 /// Parent:CustomerBankAccount By 'BeneficiaryBankAccountFK'
 /// </summary>
         [ForeignKey("BeneficiaryBankAccountFK")]
         [InverseProperty("BankPaymentBeneficiaryBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountBeneficiaryBankAccountFK { get { return !BeneficiaryBankAccountFK.HasValue ? null : _CustomerBankAccountBeneficiaryBankAccountFK ?? (_CustomerBankAccountBeneficiaryBankAccountFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + BeneficiaryBankAccountFK.ToString())[0]); } }
+        public virtual CustomerBankAccount CustomerBankAccountBeneficiaryBankAccountFK { get { return !BeneficiaryBankAccountFK.HasValue ? null : _CustomerBankAccountBeneficiaryBankAccountFK ?? (_CustomerBankAccountBeneficiaryBankAccountFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + BeneficiaryBankAccountFK.ToString()).FirstOrDefault()); } }
 
         #endregion
 

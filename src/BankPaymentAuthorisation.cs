@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+using System.Linq;
 using System;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
@@ -123,14 +124,14 @@ using ErpWeb.Services.Models;
 		[InverseProperty("BankPaymentAuthorisationBankPaymentBatchFKs")] 
 		public virtual BankPaymentBatch BankPaymentBatchBankPaymentBatchFK 
 		{ 
-			get { return (BankPaymentBatchFK >= 1 ? _BankPaymentBatchBankPaymentBatchFK ?? ( _BankPaymentBatchBankPaymentBatchFK = DTO.BankPaymentBatch_X("SELECT * FROM tbBankPaymentBatch WHERE EntryID=" + BankPaymentBatchFK)[0]) : null ); } 
+			get { return (BankPaymentBatchFK >= 1 ? _BankPaymentBatchBankPaymentBatchFK ?? ( _BankPaymentBatchBankPaymentBatchFK = DTO.BankPaymentBatch_X("SELECT * FROM tbBankPaymentBatch WHERE EntryID=" + BankPaymentBatchFK).FirstOrDefault()) : null ); } 
 		} 
 		
 		[ForeignKey("AuthorisingSignatory")] 
 		[InverseProperty("BankPaymentAuthorisationAuthorisingSignatorys")] 
 		public virtual BankAccountSignatory BankAccountSignatoryAuthorisingSignatory 
 		{ 
-			get { return (AuthorisingSignatory >= 1 ? _BankAccountSignatoryAuthorisingSignatory ?? ( _BankAccountSignatoryAuthorisingSignatory = DTO.BankAccountSignatory_X("SELECT * FROM tbBankAccountSignatory WHERE EntryID=" + AuthorisingSignatory)[0]) : null ); } 
+			get { return (AuthorisingSignatory >= 1 ? _BankAccountSignatoryAuthorisingSignatory ?? ( _BankAccountSignatoryAuthorisingSignatory = DTO.BankAccountSignatory_X("SELECT * FROM tbBankAccountSignatory WHERE EntryID=" + AuthorisingSignatory).FirstOrDefault()) : null ); } 
 		}
 		#endregion 
 		

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -120,14 +121,14 @@ using ErpWeb.Services.Models;
 		[InverseProperty("BankPaymentBatchBankAccountFKs")] 
 		public virtual BankAccount BankAccountBankAccountFK 
 		{ 
-			get { return (BankAccountFK >= 1 ? _BankAccountBankAccountFK ?? ( _BankAccountBankAccountFK = DTO.BankAccount_X("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK)[0]) : null ); } 
+			get { return (BankAccountFK >= 1 ? _BankAccountBankAccountFK ?? ( _BankAccountBankAccountFK = DTO.BankAccount_X("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK).FirstOrDefault()) : null ); } 
 		} 
 		
 		[ForeignKey("ReviewedBy")] 
 		[InverseProperty("BankPaymentBatchReviewedBys")] 
 		public virtual Employee EmployeeReviewedBy 
 		{ 
-			get { return (ReviewedBy != null ? _EmployeeReviewedBy ?? ( _EmployeeReviewedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ReviewedBy)[0]) : null ); } 
+			get { return (ReviewedBy != null ? _EmployeeReviewedBy ?? ( _EmployeeReviewedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ReviewedBy).FirstOrDefault()) : null ); } 
 		}
 		#endregion 
 		

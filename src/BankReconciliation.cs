@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -212,7 +213,7 @@ namespace ErpWeb.Services.Models
         public virtual BankAccountBalance BankAccountBalanceBankAccountBalanceFK 
         { get {    
             if (BankAccountBalanceFK<1) {return null;}      
-            if (_bankAccountBalance == null) { _bankAccountBalance = DTO.BankAccountBalance_X("SELECT * FROM tbBankAccountBalance WHERE EntryID=" + BankAccountBalanceFK)[0]; }
+            if (_bankAccountBalance == null) { _bankAccountBalance = DTO.BankAccountBalance_X("SELECT * FROM tbBankAccountBalance WHERE EntryID=" + BankAccountBalanceFK).FirstOrDefault(); }
             return _bankAccountBalance;
         } }
 
@@ -221,7 +222,7 @@ namespace ErpWeb.Services.Models
         public virtual Employee EmployeeReconciledBy
         { get {    
             if (!ReconciledBy.HasValue ) {return null;}      
-            if (_employeeReconciledBy == null) { _employeeReconciledBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ReconciledBy)[0]; }
+            if (_employeeReconciledBy == null) { _employeeReconciledBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ReconciledBy).FirstOrDefault(); }
             return _employeeReconciledBy;
         } }
 
@@ -230,7 +231,7 @@ namespace ErpWeb.Services.Models
         public virtual Employee EmployeeReviewedBy
         { get {    
             if (!ReviewedBy.HasValue ) {return null;}      
-            if (_employeeReviewedBy == null) { _employeeReviewedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ReviewedBy)[0]; }
+            if (_employeeReviewedBy == null) { _employeeReviewedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ReviewedBy).FirstOrDefault(); }
             return _employeeReviewedBy;
         } }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using Dapper;
 using Newtonsoft.Json;
@@ -192,7 +193,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				BankReconciliation result = (BankReconciliationFK < 1) ? ((BankReconciliation)null) : (_bankReconciliation ?? (_bankReconciliation = DTO.BankReconciliation_X(A.OTWB.B(725132) + BankReconciliationFK.ToString())[0]));
+				BankReconciliation result = (BankReconciliationFK < 1) ? ((BankReconciliation)null) : (_bankReconciliation ?? (_bankReconciliation = DTO.BankReconciliation_X(A.OTWB.B(725132) + BankReconciliationFK.ToString()).FirstOrDefault()));
 				return result;
 			}
 		}
@@ -203,7 +204,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				CustomerBankAccount result = (!DebitBankAccountFK.HasValue) ? ((CustomerBankAccount)null) : (_debitBankAccount ?? (_debitBankAccount = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + DebitBankAccountFK.ToString())[0]));
+				CustomerBankAccount result = (!DebitBankAccountFK.HasValue) ? ((CustomerBankAccount)null) : (_debitBankAccount ?? (_debitBankAccount = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + DebitBankAccountFK.ToString()).FirstOrDefault()));
 				return result;
 			}
 		}
@@ -214,7 +215,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				CustomerBankAccount result = (!CreditBankAccountFK.HasValue) ? ((CustomerBankAccount)null) : (_creditBankAccount ?? (_creditBankAccount = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + CreditBankAccountFK.ToString())[0]));
+				CustomerBankAccount result = (!CreditBankAccountFK.HasValue) ? ((CustomerBankAccount)null) : (_creditBankAccount ?? (_creditBankAccount = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + CreditBankAccountFK.ToString()).FirstOrDefault()));
 				return result;
 			}
 		}
@@ -225,7 +226,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				Objects result = (!ObjectsFK.HasValue) ? ((Objects)null) : (_objects ?? (_objects = DTO.Objects_X(A.OTWB.B(257451) + ObjectsFK.ToString())[0]));
+				Objects result = (!ObjectsFK.HasValue) ? ((Objects)null) : (_objects ?? (_objects = DTO.Objects_X(A.OTWB.B(257451) + ObjectsFK.ToString()).FirstOrDefault()));
 				return result;
 			}
 		}
@@ -236,7 +237,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				IcePayment result = (!IcePaymentFK.HasValue) ? ((IcePayment)null) : (_icePayment ?? (_icePayment = DTO.IcePayment_X(A.OTWB.B(190235) + IcePaymentFK.ToString())[0]));
+				IcePayment result = (!IcePaymentFK.HasValue) ? ((IcePayment)null) : (_icePayment ?? (_icePayment = DTO.IcePayment_X(A.OTWB.B(190235) + IcePaymentFK.ToString()).FirstOrDefault()));
 				return result;
 			}
 		}
@@ -247,7 +248,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				IceCheck result = (!IceCheckFK.HasValue) ? ((IceCheck)null) : (_iceCheck ?? (_iceCheck = DTO.IceCheck_X(A.OTWB.B(227903) + IceCheckFK.ToString())[0]));
+				IceCheck result = (!IceCheckFK.HasValue) ? ((IceCheck)null) : (_iceCheck ?? (_iceCheck = DTO.IceCheck_X(A.OTWB.B(227903) + IceCheckFK.ToString()).FirstOrDefault()));
 				return result;
 			}
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.Web.Mvc;
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return BankReconcilingItemsFK >= 1 ? BankReconcilingItemsBankReconcilingItemsFK_ ?? (BankReconcilingItemsBankReconcilingItemsFK_ =
-                    DTO.BankReconcilingItems_X("SELECT * FROM tbBankReconcilingItems WHERE EntryID=" + BankReconcilingItemsFK.ToString())[0]) : null;
+                    DTO.BankReconcilingItems_X("SELECT * FROM tbBankReconcilingItems WHERE EntryID=" + BankReconcilingItemsFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -158,7 +159,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return AttachmentType.HasValue ? BankReconcilingItemsAttachmentTypeAttachmentType_ ?? (BankReconcilingItemsAttachmentTypeAttachmentType_ =
-                    DTO.BankReconcilingItemsAttachmentType_X("SELECT * FROM tbBankReconcilingItemsAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]) : null;
+                    DTO.BankReconcilingItemsAttachmentType_X("SELECT * FROM tbBankReconcilingItemsAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()) : null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
             {
                 if (BankTransactionFK < 1)
                     return null;
-                return m_BankTransactionBankTransactionFK ?? (m_BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString())[0]);
+                return m_BankTransactionBankTransactionFK ?? (m_BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString()).FirstOrDefault());
             }
         }
         BankTransaction m_BankTransactionBankTransactionFK;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
             {
                 if (BankAccountSignatoryFK < 1)
                     return null;
-                return m_BankAccountSignatoryBankAccountSignatoryFK ?? (m_BankAccountSignatoryBankAccountSignatoryFK = DTO.BankAccountSignatory_X("SELECT * FROM tbBankAccountSignatory WHERE EntryID = " + BankAccountSignatoryFK.ToString())[0]);
+                return m_BankAccountSignatoryBankAccountSignatoryFK ?? (m_BankAccountSignatoryBankAccountSignatoryFK = DTO.BankAccountSignatory_X("SELECT * FROM tbBankAccountSignatory WHERE EntryID = " + BankAccountSignatoryFK.ToString()).FirstOrDefault());
             }
         }
         BankAccountSignatory m_BankAccountSignatoryBankAccountSignatoryFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
                 Customer r = null;
                 if (null != SenderFK)
                 {
-                    r = customerSender ?? (customerSender = DTO.Customer_X(A.OTWB.B(182262)+SenderFK.ToString())[0]);
+                    r = customerSender ?? (customerSender = DTO.Customer_X(A.OTWB.B(182262)+SenderFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
                 CustomerBankAccount r = null;
                 if (SenderBankAccountFK >= 1)
                 {
-                    r = customerBankAccountSender ?? (customerBankAccountSender = DTO.CustomerBankAccount_X(A.OTWB.B(22075)+SenderBankAccountFK.ToString())[0]);
+                    r = customerBankAccountSender ?? (customerBankAccountSender = DTO.CustomerBankAccount_X(A.OTWB.B(22075)+SenderBankAccountFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
                 Job r = null;
                 if (null != JobFK)
                 {
-                    r = job ?? (job = DTO.Job_X(A.OTWB.B(227505)+JobFK.ToString())[0]);
+                    r = job ?? (job = DTO.Job_X(A.OTWB.B(227505)+JobFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
                 Customer r = null;
                 if (null != RecipientFK)
                 {
-                    r = customerRecipient ?? (customerRecipient = DTO.Customer_X(A.OTWB.B(182262)+RecipientFK.ToString())[0]);
+                    r = customerRecipient ?? (customerRecipient = DTO.Customer_X(A.OTWB.B(182262)+RecipientFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
                 CustomerBankAccount r = null;
                 if (RecipientBankAccountFK >= 1)
                 {
-                    r = customerBankAccountRecipient ?? (customerBankAccountRecipient = DTO.CustomerBankAccount_X(A.OTWB.B(22075)+RecipientBankAccountFK.ToString())[0]);
+                    r = customerBankAccountRecipient ?? (customerBankAccountRecipient = DTO.CustomerBankAccount_X(A.OTWB.B(22075)+RecipientBankAccountFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
                 UnitsOfMeasure r = null;
                 if (null != UnitsOfMeasureFK)
                 {
-                    r = unitsOfMeasure ?? (unitsOfMeasure = DTO.UnitsOfMeasure_X(A.OTWB.B(279834)+UnitsOfMeasureFK.ToString())[0]);
+                    r = unitsOfMeasure ?? (unitsOfMeasure = DTO.UnitsOfMeasure_X(A.OTWB.B(279834)+UnitsOfMeasureFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
                 PayRollProcess r = null;
                 if (null != PayrollProcessFK)
                 {
-                    r = payRollProcess ?? (payRollProcess = DTO.PayRollProcess_X(A.OTWB.B(282988)+PayrollProcessFK.ToString())[0]);
+                    r = payRollProcess ?? (payRollProcess = DTO.PayRollProcess_X(A.OTWB.B(282988)+PayrollProcessFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
                 Invoice r = null;
                 if (null != InvoiceFK)
                 {
-                    r = invoice ?? (invoice = DTO.Invoice_X(A.OTWB.B(227363)+InvoiceFK.ToString())[0]);
+                    r = invoice ?? (invoice = DTO.Invoice_X(A.OTWB.B(227363)+InvoiceFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
                 InvoiceRequest r = null;
                 if (null != InvoiceRequestFK)
                 {
-                    r = invoiceRequest ?? (invoiceRequest = DTO.InvoiceRequest_X(A.OTWB.B(21849)+InvoiceRequestFK.ToString())[0]);
+                    r = invoiceRequest ?? (invoiceRequest = DTO.InvoiceRequest_X(A.OTWB.B(21849)+InvoiceRequestFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -203,7 +204,7 @@ namespace ErpWeb.Services.Models
                 BillHeader r = null;
                 if (null != BillHeaderFK)
                 {
-                    r = billHeader ?? (billHeader = DTO.BillHeader_X(A.OTWB.B(279889)+BillHeaderFK.ToString())[0]);
+                    r = billHeader ?? (billHeader = DTO.BillHeader_X(A.OTWB.B(279889)+BillHeaderFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -217,7 +218,7 @@ namespace ErpWeb.Services.Models
                 BillDetails r = null;
                 if (null != BillDetailsFK)
                 {
-                    r = billDetails ?? (billDetails = DTO.BillDetails_X(A.OTWB.B(227590)+BillDetailsFK.ToString())[0]);
+                    r = billDetails ?? (billDetails = DTO.BillDetails_X(A.OTWB.B(227590)+BillDetailsFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -231,7 +232,7 @@ namespace ErpWeb.Services.Models
                 PostingChart r = null;
                 if (null != PostingChartFK)
                 {
-                    r = postingChart ?? (postingChart = DTO.PostingChart_X(A.OTWB.B(16270)+PostingChartFK.ToString())[0]);
+                    r = postingChart ?? (postingChart = DTO.PostingChart_X(A.OTWB.B(16270)+PostingChartFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -245,7 +246,7 @@ namespace ErpWeb.Services.Models
                 BankAccountBalance r = null;
                 if (null != SenderBankAccountBalanceFK)
                 {
-                    r = senderBankAccountBalance ?? (senderBankAccountBalance = DTO.BankAccountBalance_X(A.OTWB.B(279988)+SenderBankAccountBalanceFK.ToString())[0]);
+                    r = senderBankAccountBalance ?? (senderBankAccountBalance = DTO.BankAccountBalance_X(A.OTWB.B(279988)+SenderBankAccountBalanceFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -259,7 +260,7 @@ namespace ErpWeb.Services.Models
                 BankAccountBalance r = null;
                 if (null != RecipientBankAccountBalanceFK)
                 {
-                    r = recipientBankAccountBalance ?? (recipientBankAccountBalance = DTO.BankAccountBalance_X(A.OTWB.B(279988)+RecipientBankAccountBalanceFK.ToString())[0]);
+                    r = recipientBankAccountBalance ?? (recipientBankAccountBalance = DTO.BankAccountBalance_X(A.OTWB.B(279988)+RecipientBankAccountBalanceFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -273,7 +274,7 @@ namespace ErpWeb.Services.Models
                 BankTransaction r = null;
                 if (null != ParentFK)
                 {
-                    r = parentTransaction ?? (parentTransaction = DTO.BankTransaction_X(A.OTWB.B(283985)+ParentFK.ToString())[0]);
+                    r = parentTransaction ?? (parentTransaction = DTO.BankTransaction_X(A.OTWB.B(283985)+ParentFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -287,7 +288,7 @@ namespace ErpWeb.Services.Models
                 BillingService r = null;
                 if (null != BillingServiceFK)
                 {
-                    r = billingService ?? (billingService = DTO.BillingService_X(A.OTWB.B(285586)+BillingServiceFK.ToString())[0]);
+                    r = billingService ?? (billingService = DTO.BillingService_X(A.OTWB.B(285586)+BillingServiceFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -301,7 +302,7 @@ namespace ErpWeb.Services.Models
                 PayrollService r = null;
                 if (null != PayrollServiceFK)
                 {
-                    r = payrollService ?? (payrollService = DTO.PayrollService_X(A.OTWB.B(285693)+PayrollServiceFK.ToString())[0]);
+                    r = payrollService ?? (payrollService = DTO.PayrollService_X(A.OTWB.B(285693)+PayrollServiceFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }
@@ -315,7 +316,7 @@ namespace ErpWeb.Services.Models
                 PaymentGateway r = null;
                 if (null != PaymentGatewayFK)
                 {
-                    r = paymentGateway ?? (paymentGateway = DTO.PaymentGateway_X(A.OTWB.B(285800)+PaymentGatewayFK.ToString())[0]);
+                    r = paymentGateway ?? (paymentGateway = DTO.PaymentGateway_X(A.OTWB.B(285800)+PaymentGatewayFK.ToString()).FirstOrDefault());
                 }
                 return r;
             }

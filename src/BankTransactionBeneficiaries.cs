@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
 				// customer matches, indexing [0] throws.
 				return Beneficiary < 1 ? null :
 					_CustomerBeneficiary ?? (_CustomerBeneficiary = DTO
-					.Customer_X($"CustomerId={Beneficiary}")[0]);
+					.Customer_X($"CustomerId={Beneficiary}").FirstOrDefault());
 			}
 		}
 
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
 				// revenue makes [0] throw.
 				return RevenueFK == null ? null :
 					_RevenueRevenueFK ?? (_RevenueRevenueFK = DTO
-					.Revenue_X($"EntryID={RevenueFK}")[0]);
+					.Revenue_X($"EntryID={RevenueFK}").FirstOrDefault());
 			}
 		}
 
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
 				// key makes [0] throw.
 				return PostingChartFK == null ? null :
 					_PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO
-					.PostingChart_X($"PostingChartId={PostingChartFK}")[0]);
+					.PostingChart_X($"PostingChartId={PostingChartFK}").FirstOrDefault());
 			}
 		}
 
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
 				// id makes [0] throw.
 				return BankTransactionFK < 1 ? null :
 					_BankTransactionBankTransactionFK ?? (_BankTransactionBankTransactionFK = DTO
-					.BankTransaction_X($"BankTransactionId={BankTransactionFK}")[0]);
+					.BankTransaction_X($"BankTransactionId={BankTransactionFK}").FirstOrDefault());
 			}
 		}
 

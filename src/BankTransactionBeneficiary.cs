@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Data.SqlClient;
     using System.Diagnostics;
@@ -305,7 +306,7 @@ namespace ErpWeb.Services.Models
                 if (BankTransactionFK >= 1)
                 {
                     if (_BankTransactionBankTransactionFK == null)
-                        _BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString())[0];
+                        _BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString()).FirstOrDefault();
                     return _BankTransactionBankTransactionFK;
                 }
 				else
@@ -323,7 +324,7 @@ namespace ErpWeb.Services.Models
                 if (Beneficiary >= 1)
                 {
                     if (_CustomerBeneficiary == null)
-                        _CustomerBeneficiary = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Beneficiary.ToString())[0];
+                        _CustomerBeneficiary = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Beneficiary.ToString()).FirstOrDefault();
                     return _CustomerBeneficiary;
                 }
 				else
@@ -341,7 +342,7 @@ namespace ErpWeb.Services.Models
                 if (RevenueFK != null)
                 {
                     if (_RevenueRevenueFK == null)
-                        _RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString())[0];
+                        _RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString()).FirstOrDefault();
                     return _RevenueRevenueFK;
                 }
 				else
@@ -359,7 +360,7 @@ namespace ErpWeb.Services.Models
                 if (PostingChartFK != null)
                 {
                     if (_PostingChartPostingChartFK == null)
-                        _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString())[0];
+                        _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString()).FirstOrDefault();
                     return _PostingChartPostingChartFK;
                 }
 				else

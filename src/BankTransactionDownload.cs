@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -192,7 +193,7 @@ namespace ErpWeb.Services.Models {
 	    get 
 		{ 
 		  return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = 
-	       DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString())[0]); 
+	       DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString()).FirstOrDefault()); 
 		}
 	  }
     
@@ -206,7 +207,7 @@ namespace ErpWeb.Services.Models {
 	    get 
 		{ 
 		  return TransPartyBankAccountFK == null ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = 
-	       DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.TransPartyBankAccountFK.ToString())[0]); 
+	       DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.TransPartyBankAccountFK.ToString()).FirstOrDefault()); 
 		}
 	  }
     

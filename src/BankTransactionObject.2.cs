@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -288,7 +289,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BankTransactionFK < 1 ? null : BankTransactionBankTransactionFKField ?? (BankTransactionBankTransactionFKField = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString())[0]);
+                return BankTransactionFK < 1 ? null : BankTransactionBankTransactionFKField ?? (BankTransactionBankTransactionFKField = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -298,7 +299,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ObjectsFK < 1 ? null : ObjectsObjectsFKField ?? (ObjectsObjectsFKField = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString())[0]);
+                return ObjectsFK < 1 ? null : ObjectsObjectsFKField ?? (ObjectsObjectsFKField = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString()).FirstOrDefault());
             }
         }
 

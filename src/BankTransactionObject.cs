@@ -66,13 +66,13 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BankTransactionObject.2.cs
 		[InverseProperty("BankTransactionObjectBankTransactionFKs")]
 		[ForeignKey("BankTransactionFK")]
-		public virtual BankTransaction BankTransactionBankTransactionFK => BankTransactionFK < 1 ? null : bankTransactionBankTransactionFK ?? (bankTransactionBankTransactionFK = Models.DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString())[0]);
+		public virtual BankTransaction BankTransactionBankTransactionFK => BankTransactionFK < 1 ? null : bankTransactionBankTransactionFK ?? (bankTransactionBankTransactionFK = Models.DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString()).FirstOrDefault());
 		#endif
 
 		#if REPEAT // built in BankTransactionObject.2.cs
 		[InverseProperty("BankTransactionObjectObjectsFKs")]
 		[ForeignKey("ObjectsFK")]
-		public virtual Objects ObjectsObjectsFK => ObjectsFK < 1 ? null : objectsObjectsFK ?? (objectsObjectsFK = Models.DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString())[0]);
+		public virtual Objects ObjectsObjectsFK => ObjectsFK < 1 ? null : objectsObjectsFK ?? (objectsObjectsFK = Models.DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString()).FirstOrDefault());
 		#endif
 
 		#if REPEAT // built in BankTransactionObject.2.cs

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 				return LicenseApplicationFK < 1
 				? null
 				: _LicenseApplicationLicenseApplicationFK
-                    ?? (_LicenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID = " + LicenseApplicationFK.ToString())[0]);
+                    ?? (_LicenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID = " + LicenseApplicationFK.ToString()).FirstOrDefault());
 			}
 		}
 

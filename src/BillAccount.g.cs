@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.Collections;
@@ -37,7 +38,7 @@ namespace ErpWeb.Services.Models
 				if (ChatUserFK<1)
 					return null;
 				else
-					return _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK+"")[0]);
+					return _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK+"").FirstOrDefault());
 			}
 		}
 
@@ -51,7 +52,7 @@ namespace ErpWeb.Services.Models
 				if (BillServiceFK<1)
 					return null;
 				else
-					return _BillServiceBillServiceFK ?? (_BillServiceBillServiceFK = DTO.BillService_X("SELECT * FROM tbBillService WHERE EntryID = " + BillServiceFK+"")[0]);
+					return _BillServiceBillServiceFK ?? (_BillServiceBillServiceFK = DTO.BillService_X("SELECT * FROM tbBillService WHERE EntryID = " + BillServiceFK+"").FirstOrDefault());
 			}
 		}
 
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
 				if (CourierAddressFK == null)
 					return null;
 				else
-					return _CourierAddressCourierAddressFK ?? (_CourierAddressCourierAddressFK = DTO.CourierAddress_X("SELECT * FROM tbCourierAddress WHERE EntryID = " + CourierAddressFK+"")[0]);
+					return _CourierAddressCourierAddressFK ?? (_CourierAddressCourierAddressFK = DTO.CourierAddress_X("SELECT * FROM tbCourierAddress WHERE EntryID = " + CourierAddressFK+"").FirstOrDefault());
 			}
 		}
 

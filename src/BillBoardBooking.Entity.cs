@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BillBoardRateFK")]
         public virtual BillBoardRate BillBoardRateBillBoardRateFK
         {
-            get => this.BillBoardRateFK < 1 ? null : this.billBoardRate ?? (this.billBoardRate = DTO.BillBoardRate_X("SELECT * FROM tbBillBoardRate WHERE " + " EntryID = " + this.BillBoardRateFK)[0]);
+            get => this.BillBoardRateFK < 1 ? null : this.billBoardRate ?? (this.billBoardRate = DTO.BillBoardRate_X("SELECT * FROM tbBillBoardRate WHERE " + " EntryID = " + this.BillBoardRateFK).FirstOrDefault());
             set => this.billBoardRate = value;
         }
 
@@ -82,21 +83,21 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
         {
-            get => this.CustomerFK < 1 ? null : this.customer ?? (this.customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE " + " EntryID = " + this.CustomerFK)[0]);
+            get => this.CustomerFK < 1 ? null : this.customer ?? (this.customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE " + " EntryID = " + this.CustomerFK).FirstOrDefault());
         }
 
         [InverseProperty("BillBoardBookingAddressLocationFKs")]
         [ForeignKey("AddressLocationFK")]
         public virtual AddressLocation AddressLocationAddressLocationFK
         {
-            get => this.AddressLocationFK < 1 ? null : this.addressLocation ?? (this.addressLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE " + " EntryID = " + this.AddressLocationFK)[0]);
+            get => this.AddressLocationFK < 1 ? null : this.addressLocation ?? (this.addressLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE " + " EntryID = " + this.AddressLocationFK).FirstOrDefault());
         }
 
         [InverseProperty("BillBoardBookingBillDetailsFKs")]
         [ForeignKey("BillDetailsFK")]
         public virtual BillDetails BillDetailsBillDetailsFK
         {
-            get => this.BillDetailsFK == null ? null : this.billDetails ?? (this.billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE " + " EntryID = " + this.BillDetailsFK)[0]);
+            get => this.BillDetailsFK == null ? null : this.billDetails ?? (this.billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE " + " EntryID = " + this.BillDetailsFK).FirstOrDefault());
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

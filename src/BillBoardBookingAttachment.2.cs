@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Runtime;
 using System.Xml.Schema;
 using Newtonsoft.Json;
@@ -235,7 +236,7 @@ namespace ErpWeb.Services.Models
           booking = P;
           if (booking == null)
           {
-            booking = P = DTO.BillBoardBooking_X("SELECT * FROM tbBillBoardBooking WHERE [tbBillBoardBooking].[EntryID]=" + BillBoardBookingFK.ToString())[0];
+            booking = P = DTO.BillBoardBooking_X("SELECT * FROM tbBillBoardBooking WHERE [tbBillBoardBooking].[EntryID]=" + BillBoardBookingFK.ToString()).FirstOrDefault();
           }
 
           return booking;
@@ -256,7 +257,7 @@ namespace ErpWeb.Services.Models
           attachmentType = Q;
           if (attachmentType == null)
           {
-            attachmentType = Q = DTO.BillBoardBookingAttachmentType_X("SELECT * FROM tbBillBoardBookingAttachmentType WHERE [tbBillBoardBookingAttachmentType].[EntryID]=" + AttachmentType.ToString())[0];
+            attachmentType = Q = DTO.BillBoardBookingAttachmentType_X("SELECT * FROM tbBillBoardBookingAttachmentType WHERE [tbBillBoardBookingAttachmentType].[EntryID]=" + AttachmentType.ToString()).FirstOrDefault();
           }
 
           return attachmentType;

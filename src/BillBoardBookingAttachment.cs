@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.Common;
 using System.Diagnostics;
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models {
 			// "ByID/<key>" on first access, keeps the first row, and reuses the cached value after
 			// that. Changing BillBoardBookingFK later does not reload it.
 			get {return
-				BillBoardBookingFK < 1 ? null : (_BillBoardBookingBillBoardBookingFK==null ? (_BillBoardBookingBillBoardBookingFK = DTO.BillBoardBooking_X("ByID/" + BillBoardBookingFK.ToString())[0]) : _BillBoardBookingBillBoardBookingFK);
+				BillBoardBookingFK < 1 ? null : (_BillBoardBookingBillBoardBookingFK==null ? (_BillBoardBookingBillBoardBookingFK = DTO.BillBoardBooking_X("ByID/" + BillBoardBookingFK.ToString()).FirstOrDefault()) : _BillBoardBookingBillBoardBookingFK);
 			}
 		}
 		#endif
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models {
 			// "ByID/<key>", takes row 0, and caches it. The cache is not reset if AttachmentType
 			// changes.
 			get {return
-				!AttachmentType.HasValue ? null : (_BillBoardBookingAttachmentTypeAttachmentType==null ? (_BillBoardBookingAttachmentTypeAttachmentType = DTO.BillBoardBookingAttachmentType_X("ByID/" + AttachmentType.ToString())[0]) : _BillBoardBookingAttachmentTypeAttachmentType);
+				!AttachmentType.HasValue ? null : (_BillBoardBookingAttachmentTypeAttachmentType==null ? (_BillBoardBookingAttachmentTypeAttachmentType = DTO.BillBoardBookingAttachmentType_X("ByID/" + AttachmentType.ToString()).FirstOrDefault()) : _BillBoardBookingAttachmentTypeAttachmentType);
 			}
 		}
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillBoardSizeFK < 1 ? null : _BillBoardSize != null ? _BillBoardSize : (_BillBoardSize = DTO.BillBoardSize_X("SELECT * FROM tbBillBoardSize WHERE EntryID = " + BillBoardSizeFK)[0]);
+                return BillBoardSizeFK < 1 ? null : _BillBoardSize != null ? _BillBoardSize : (_BillBoardSize = DTO.BillBoardSize_X("SELECT * FROM tbBillBoardSize WHERE EntryID = " + BillBoardSizeFK).FirstOrDefault());
             }
         }
         /// <summary>
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return LocationTypeFK < 1 ? null : _LocationType != null ? _LocationType : (_LocationType = DTO.LocationType_X("SELECT * FROM tbLocationType WHERE EntryID = " + LocationTypeFK)[0]);
+                return LocationTypeFK < 1 ? null : _LocationType != null ? _LocationType : (_LocationType = DTO.LocationType_X("SELECT * FROM tbLocationType WHERE EntryID = " + LocationTypeFK).FirstOrDefault());
             }
         }
         /// <summary>
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ContentTypeFK < 1 ? null : _ContentType != null ? _ContentType : (_ContentType = DTO.ContentType_X("SELECT * FROM tbContentType WHERE EntryID = " + ContentTypeFK)[0]);
+                return ContentTypeFK < 1 ? null : _ContentType != null ? _ContentType : (_ContentType = DTO.ContentType_X("SELECT * FROM tbContentType WHERE EntryID = " + ContentTypeFK).FirstOrDefault());
             }
         }
         /// <summary>
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillTypeFK < 1 ? null : _BillType != null ? _BillType : (_BillType = DTO.BillType_X("SELECT * FROM tbBillType WHERE EntryID = " + BillTypeFK)[0]);
+                return BillTypeFK < 1 ? null : _BillType != null ? _BillType : (_BillType = DTO.BillType_X("SELECT * FROM tbBillType WHERE EntryID = " + BillTypeFK).FirstOrDefault());
             }
         }
         /// <summary>
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CurrencyFK.HasValue ? null : _Currency != null ? _Currency : (_Currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]);
+                return !CurrencyFK.HasValue ? null : _Currency != null ? _Currency : (_Currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault());
             }
         }
         #endregion

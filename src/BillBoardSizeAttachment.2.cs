@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -231,7 +232,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (BillBoardSizeFK>=1) {if (_BillBoardSizeBillBoardSizeFK == null) {_BillBoardSizeBillBoardSizeFK = DTO.BillBoardSize_X("SELECT * FROM tbBillBoardSize WHERE EntryID = " + BillBoardSizeFK.ToString())[0];}return _BillBoardSizeBillBoardSizeFK; } else return null;
+				if (BillBoardSizeFK>=1) {if (_BillBoardSizeBillBoardSizeFK == null) {_BillBoardSizeBillBoardSizeFK = DTO.BillBoardSize_X("SELECT * FROM tbBillBoardSize WHERE EntryID = " + BillBoardSizeFK.ToString()).FirstOrDefault();}return _BillBoardSizeBillBoardSizeFK; } else return null;
 			}
 		}
 		private BillBoardSize _BillBoardSizeBillBoardSizeFK;
@@ -242,7 +243,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if(AttachmentType.HasValue) {if (_BillBoardSizeAttachmentTypeAttachmentType == null) {_BillBoardSizeAttachmentTypeAttachmentType = DTO.BillBoardSizeAttachmentType_X("SELECT * FROM tbBillBoardSizeAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];}return _BillBoardSizeAttachmentTypeAttachmentType; } else return null;
+				if(AttachmentType.HasValue) {if (_BillBoardSizeAttachmentTypeAttachmentType == null) {_BillBoardSizeAttachmentTypeAttachmentType = DTO.BillBoardSizeAttachmentType_X("SELECT * FROM tbBillBoardSizeAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault();}return _BillBoardSizeAttachmentTypeAttachmentType; } else return null;
 			}
 		}
 

@@ -70,14 +70,14 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BillBoardSizeAttachment.2.cs
 		private BillBoardSize _BillBoardSizeBillBoardSizeFK;
 		[InverseProperty("BillBoardSizeAttachmentBillBoardSizeFKs"),ForeignKey("BillBoardSizeFK")]
-        public virtual BillBoardSize BillBoardSizeBillBoardSizeFK { get { return BillBoardSizeFK >= 1 ? (_BillBoardSizeBillBoardSizeFK == null ? _BillBoardSizeBillBoardSizeFK = DTO.BillBoardSize_X("SELECT * FROM tbBillBoardSize WHERE EntryID=" + BillBoardSizeFK)[0] : _BillBoardSizeBillBoardSizeFK) : null; } }
+        public virtual BillBoardSize BillBoardSizeBillBoardSizeFK { get { return BillBoardSizeFK >= 1 ? (_BillBoardSizeBillBoardSizeFK == null ? _BillBoardSizeBillBoardSizeFK = DTO.BillBoardSize_X("SELECT * FROM tbBillBoardSize WHERE EntryID=" + BillBoardSizeFK).FirstOrDefault() : _BillBoardSizeBillBoardSizeFK) : null; } }
 		#endif
 
 
 		#if REPEAT // built in BillBoardSizeAttachment.2.cs
 		private BillBoardSizeAttachmentType _BillBoardSizeAttachmentTypeAttachmentType;
 		[InverseProperty("BillBoardSizeAttachmentAttachmentTypes"),ForeignKey("AttachmentType")]
-        public virtual BillBoardSizeAttachmentType BillBoardSizeAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ? (_BillBoardSizeAttachmentTypeAttachmentType == null ? _BillBoardSizeAttachmentTypeAttachmentType = DTO.BillBoardSizeAttachmentType_X("SELECT * FROM tbBillBoardSizeAttachmentType WHERE EntryID=" + AttachmentType)[0] : _BillBoardSizeAttachmentTypeAttachmentType) : null; } }
+        public virtual BillBoardSizeAttachmentType BillBoardSizeAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ? (_BillBoardSizeAttachmentTypeAttachmentType == null ? _BillBoardSizeAttachmentTypeAttachmentType = DTO.BillBoardSizeAttachmentType_X("SELECT * FROM tbBillBoardSizeAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault() : _BillBoardSizeAttachmentTypeAttachmentType) : null; } }
 		#endif
 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (this._BillComplaintsBillComplaintsFK == null)
                 {
-                    this._BillComplaintsBillComplaintsFK = DTO.BillComplaints_X("SELECT * FROM tbBillComplaints WHERE EntryID = " + this.BillComplaintsFK)[0];
+                    this._BillComplaintsBillComplaintsFK = DTO.BillComplaints_X("SELECT * FROM tbBillComplaints WHERE EntryID = " + this.BillComplaintsFK).FirstOrDefault();
                 }
                 return this._BillComplaintsBillComplaintsFK;
             }

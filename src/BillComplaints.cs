@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 namespace ErpWeb.Services.Models {
+	using System.Linq;
 	using System.Threading.Tasks;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return BilledCustomerFK == null ? 
 				 null : _BilledCustomerBilledCustomerFK == null ? 
-					_BilledCustomerBilledCustomerFK = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE [EntryID]=" + BilledCustomerFK)[0] : _BilledCustomerBilledCustomerFK ;
+					_BilledCustomerBilledCustomerFK = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE [EntryID]=" + BilledCustomerFK).FirstOrDefault() : _BilledCustomerBilledCustomerFK ;
 			}
 		}
 
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return BilledPropertyFK == null ? 
 				 null : _BilledPropertyBilledPropertyFK == null ? 
-					_BilledPropertyBilledPropertyFK = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE [EntryID]=" + BilledPropertyFK)[0] : _BilledPropertyBilledPropertyFK ;
+					_BilledPropertyBilledPropertyFK = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE [EntryID]=" + BilledPropertyFK).FirstOrDefault() : _BilledPropertyBilledPropertyFK ;
 			}
 		}
 
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return BilledVehicleFK == null ? 
 				 null : _BilledVehicleBilledVehicleFK == null ? 
-					_BilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE [EntryID]=" + BilledVehicleFK)[0] : _BilledVehicleBilledVehicleFK ;
+					_BilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE [EntryID]=" + BilledVehicleFK).FirstOrDefault() : _BilledVehicleBilledVehicleFK ;
 			}
 		}
 
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return BillComplaintTypeFK < 1 ? 
 				 null : _BillComplaintTypeBillComplaintTypeFK == null ? 
-					_BillComplaintTypeBillComplaintTypeFK = DTO.BillComplaintType_X("SELECT * FROM tbBillComplaintType WHERE [EntryID]=" + BillComplaintTypeFK)[0] : _BillComplaintTypeBillComplaintTypeFK ;
+					_BillComplaintTypeBillComplaintTypeFK = DTO.BillComplaintType_X("SELECT * FROM tbBillComplaintType WHERE [EntryID]=" + BillComplaintTypeFK).FirstOrDefault() : _BillComplaintTypeBillComplaintTypeFK ;
 			}
 		}
 
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return ComplainantFK < 1 ? 
 				 null : _CustomerComplainantFK == null ? 
-					_CustomerComplainantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE [EntryID]=" + ComplainantFK)[0] : _CustomerComplainantFK ;
+					_CustomerComplainantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE [EntryID]=" + ComplainantFK).FirstOrDefault() : _CustomerComplainantFK ;
 			}
 		}
 
@@ -171,7 +172,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return AssignedToStaffFK == null ? 
 				 null : _EmployeeAssignedToStaffFK == null ? 
-					_EmployeeAssignedToStaffFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE [EntryID]=" + AssignedToStaffFK)[0] : _EmployeeAssignedToStaffFK ;
+					_EmployeeAssignedToStaffFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE [EntryID]=" + AssignedToStaffFK).FirstOrDefault() : _EmployeeAssignedToStaffFK ;
 			}
 		}
 

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				if (this._BillHeaderBillHeaderFK == null)
 				{
-					this._BillHeaderBillHeaderFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID=" + this.BillHeaderFK)[0];
+					this._BillHeaderBillHeaderFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID=" + this.BillHeaderFK).FirstOrDefault();
 				}
 				return this._BillHeaderBillHeaderFK;
 			}
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				if (this._CustomerDeliveredBy == null)
 				{
-					this._CustomerDeliveredBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.DeliveredBy)[0];
+					this._CustomerDeliveredBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.DeliveredBy).FirstOrDefault();
 				}
 				return this._CustomerDeliveredBy;
 			}
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				if (this._CustomerReceivedBy == null)
 				{
-					this._CustomerReceivedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.ReceivedBy)[0];
+					this._CustomerReceivedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.ReceivedBy).FirstOrDefault();
 				}
 				return this._CustomerReceivedBy;
 			}
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				if (this._BillDeliveryTypeBillDeliveryTypeFK == null)
 				{
-					this._BillDeliveryTypeBillDeliveryTypeFK = DTO.BillDeliveryType_X("SELECT * FROM tbBillDeliveryType WHERE EntryID=" + this.BillDeliveryTypeFK)[0];
+					this._BillDeliveryTypeBillDeliveryTypeFK = DTO.BillDeliveryType_X("SELECT * FROM tbBillDeliveryType WHERE EntryID=" + this.BillDeliveryTypeFK).FirstOrDefault();
 				}
 				return this._BillDeliveryTypeBillDeliveryTypeFK;
 			}

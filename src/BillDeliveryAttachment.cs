@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillDeliveryFK >= 1 ? _BillDeliveryBillDeliveryFK ?? (_BillDeliveryBillDeliveryFK = DTO.BillDelivery_X("SELECT * FROM tbBillDelivery WHERE EntryID=" + BillDeliveryFK.ToString())[0]) : null;
+                return BillDeliveryFK >= 1 ? _BillDeliveryBillDeliveryFK ?? (_BillDeliveryBillDeliveryFK = DTO.BillDelivery_X("SELECT * FROM tbBillDelivery WHERE EntryID=" + BillDeliveryFK.ToString()).FirstOrDefault()) : null;
             }
         } private BillDelivery _BillDeliveryBillDeliveryFK; 
         #endif
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType != null ? _BillDeliveryAttachmentTypeAttachmentType ?? (_BillDeliveryAttachmentTypeAttachmentType = DTO.BillDeliveryAttachmentType_X("SELECT * FROM tbBillDeliveryAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]) : null;
+                return AttachmentType != null ? _BillDeliveryAttachmentTypeAttachmentType ?? (_BillDeliveryAttachmentTypeAttachmentType = DTO.BillDeliveryAttachmentType_X("SELECT * FROM tbBillDeliveryAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()) : null;
             }
         } private BillDeliveryAttachmentType _BillDeliveryAttachmentTypeAttachmentType; 
         #endif

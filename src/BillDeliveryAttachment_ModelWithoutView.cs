@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (BillDeliveryFK >= 1) { return _BillDeliveryBillDeliveryFK ?? (_BillDeliveryBillDeliveryFK = DTO.BillDelivery_X("SELECT * FROM tbBillDelivery WHERE EntryID = " + BillDeliveryFK.ToString() + "")[0]); } else { return null; }
+				if (BillDeliveryFK >= 1) { return _BillDeliveryBillDeliveryFK ?? (_BillDeliveryBillDeliveryFK = DTO.BillDelivery_X("SELECT * FROM tbBillDelivery WHERE EntryID = " + BillDeliveryFK.ToString() + "").FirstOrDefault()); } else { return null; }
 			}
 		}
 		private BillDelivery _BillDeliveryBillDeliveryFK;
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (AttachmentType.HasValue) { return _BillDeliveryAttachmentTypeAttachmentType ?? (_BillDeliveryAttachmentTypeAttachmentType = DTO.BillDeliveryAttachmentType_X("SELECT * FROM tbBillDeliveryAttachmentType WHERE EntryID = " + AttachmentType.ToString() + "")[0]); } else { return null; }
+				if (AttachmentType.HasValue) { return _BillDeliveryAttachmentTypeAttachmentType ?? (_BillDeliveryAttachmentTypeAttachmentType = DTO.BillDeliveryAttachmentType_X("SELECT * FROM tbBillDeliveryAttachmentType WHERE EntryID = " + AttachmentType.ToString() + "").FirstOrDefault()); } else { return null; }
 			}
 		}
 		private BillDeliveryAttachmentType _BillDeliveryAttachmentTypeAttachmentType;

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Collections;
@@ -17,13 +18,13 @@ namespace ErpWeb.Services.Models
 		
 		[InverseProperty("BillDetailBillDetailFKs")]
         [ForeignKey("BillFK")]
-        public virtual Bill BillBillFK { get {return ( BillFK >= 1) ? _BillBillFK ?? (_BillBillFK = DTO.Bill_X("tbBill.EntryID=" + BillFK.ToString())[0]) : null;} }
+        public virtual Bill BillBillFK { get {return ( BillFK >= 1) ? _BillBillFK ?? (_BillBillFK = DTO.Bill_X("tbBill.EntryID=" + BillFK.ToString()).FirstOrDefault()) : null;} }
 		
 		
 		
 		[InverseProperty("BillDetailServiceFeeFKs")]
         [ForeignKey("ServiceFeeFK")]
-        public virtual ServiceFee ServiceFeeServiceFeeFK { get {return ( ServiceFeeFK >= 1) ? _ServiceFeeServiceFeeFK ?? (_ServiceFeeServiceFeeFK = DTO.ServiceFee_X("tbServiceFee.EntryID=" + ServiceFeeFK.ToString())[0]) : null;} }
+        public virtual ServiceFee ServiceFeeServiceFeeFK { get {return ( ServiceFeeFK >= 1) ? _ServiceFeeServiceFeeFK ?? (_ServiceFeeServiceFeeFK = DTO.ServiceFee_X("tbServiceFee.EntryID=" + ServiceFeeFK.ToString()).FirstOrDefault()) : null;} }
 		
 		
 		

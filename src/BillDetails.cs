@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -175,37 +176,37 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<WhtOnDividendBeneficiaries>> WhtOnDividendBeneficiariesBillDetailsFKs(string sqlFilter = "") { return DTO.WhtOnDividendBeneficiaries_X("SELECT * FROM tbWhtOnDividendBeneficiaries WHERE BillDetailsFK=" + EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter)); }
         [ForeignKey("BillHeaderFK")]
         [InverseProperty("BillDetailsBillHeaderFKs")]
-        public virtual BillHeader BillHeaderBillHeaderFK { get { return BillHeaderFK < 1 ? null : _BillHeaderBillHeaderFK ?? (_BillHeaderBillHeaderFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID=" + BillHeaderFK.ToString())[0]); } }
+        public virtual BillHeader BillHeaderBillHeaderFK { get { return BillHeaderFK < 1 ? null : _BillHeaderBillHeaderFK ?? (_BillHeaderBillHeaderFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID=" + BillHeaderFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("CurrencyFK")]
         [InverseProperty("BillDetailsCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]); } }
+        public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("BillItemFK")]
         [InverseProperty("BillDetailsBillItemFKs")]
-        public virtual BillItem BillItemBillItemFK { get { return BillItemFK < 1 ? null : _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID=" + BillItemFK.ToString())[0]); } }
+        public virtual BillItem BillItemBillItemFK { get { return BillItemFK < 1 ? null : _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID=" + BillItemFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("BilledPropertyItemFK")]
         [InverseProperty("BillDetailsBilledPropertyItemFKs")]
-        public virtual BilledPropertyItem BilledPropertyItemBilledPropertyItemFK { get { return BilledPropertyItemFK == null ? null : _BilledPropertyItemBilledPropertyItemFK ?? (_BilledPropertyItemBilledPropertyItemFK = DTO.BilledPropertyItem_X("SELECT * FROM tbBilledPropertyItem WHERE EntryID=" + BilledPropertyItemFK.ToString())[0]); } }
+        public virtual BilledPropertyItem BilledPropertyItemBilledPropertyItemFK { get { return BilledPropertyItemFK == null ? null : _BilledPropertyItemBilledPropertyItemFK ?? (_BilledPropertyItemBilledPropertyItemFK = DTO.BilledPropertyItem_X("SELECT * FROM tbBilledPropertyItem WHERE EntryID=" + BilledPropertyItemFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("BilledVehicleItemFK")]
         [InverseProperty("BillDetailsBilledVehicleItemFKs")]
-        public virtual BilledVehicleItem BilledVehicleItemBilledVehicleItemFK { get { return BilledVehicleItemFK == null ? null : _BilledVehicleItemBilledVehicleItemFK ?? (_BilledVehicleItemBilledVehicleItemFK = DTO.BilledVehicleItem_X("SELECT * FROM tbBilledVehicleItem WHERE EntryID=" + BilledVehicleItemFK.ToString())[0]); } }
+        public virtual BilledVehicleItem BilledVehicleItemBilledVehicleItemFK { get { return BilledVehicleItemFK == null ? null : _BilledVehicleItemBilledVehicleItemFK ?? (_BilledVehicleItemBilledVehicleItemFK = DTO.BilledVehicleItem_X("SELECT * FROM tbBilledVehicleItem WHERE EntryID=" + BilledVehicleItemFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("BilledCustomerItemFK")]
         [InverseProperty("BillDetailsBilledCustomerItemFKs")]
-        public virtual BilledCustomerItem BilledCustomerItemBilledCustomerItemFK { get { return BilledCustomerItemFK == null ? null : _BilledCustomerItemBilledCustomerItemFK ?? (_BilledCustomerItemBilledCustomerItemFK = DTO.BilledCustomerItem_X("SELECT * FROM tbBilledCustomerItem WHERE EntryID=" + BilledCustomerItemFK.ToString())[0]); } }
+        public virtual BilledCustomerItem BilledCustomerItemBilledCustomerItemFK { get { return BilledCustomerItemFK == null ? null : _BilledCustomerItemBilledCustomerItemFK ?? (_BilledCustomerItemBilledCustomerItemFK = DTO.BilledCustomerItem_X("SELECT * FROM tbBilledCustomerItem WHERE EntryID=" + BilledCustomerItemFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("BilledStockItemFK")]
         [InverseProperty("BillDetailsBilledStockItemFKs")]
-        public virtual BilledStockItem BilledStockItemBilledStockItemFK { get { return BilledStockItemFK == null ? null : _BilledStockItemBilledStockItemFK ?? (_BilledStockItemBilledStockItemFK = DTO.BilledStockItem_X("SELECT * FROM tbBilledStockItem WHERE EntryID=" + BilledStockItemFK.ToString())[0]); } }
+        public virtual BilledStockItem BilledStockItemBilledStockItemFK { get { return BilledStockItemFK == null ? null : _BilledStockItemBilledStockItemFK ?? (_BilledStockItemBilledStockItemFK = DTO.BilledStockItem_X("SELECT * FROM tbBilledStockItem WHERE EntryID=" + BilledStockItemFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("SourceFK")]
         [InverseProperty("BillDetailsSourceFKs")]
-        public virtual GoodsReceivedNotes GoodsReceivedNotesSourceFK { get { return SourceFK == null ? null : _GoodsReceivedNotesSourceFK ?? (_GoodsReceivedNotesSourceFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID=" + SourceFK.ToString())[0]); } }
+        public virtual GoodsReceivedNotes GoodsReceivedNotesSourceFK { get { return SourceFK == null ? null : _GoodsReceivedNotesSourceFK ?? (_GoodsReceivedNotesSourceFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID=" + SourceFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("PostingChartFK")]
         [InverseProperty("BillDetailsPostingChartFKs")]
-        public virtual PostingChart PostingChartPostingChartFK { get { return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]); } }
+        public virtual PostingChart PostingChartPostingChartFK { get { return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("BilledMeterItemFK")]
         [InverseProperty("BillDetailsBilledMeterItemFKs")]
-        public virtual BilledMeterItem BilledMeterItemBilledMeterItemFK { get { return BilledMeterItemFK == null ? null : _BilledMeterItemBilledMeterItemFK ?? (_BilledMeterItemBilledMeterItemFK = DTO.BilledMeterItem_X("SELECT * FROM tbBilledMeterItem WHERE EntryID=" + BilledMeterItemFK.ToString())[0]); } }
+        public virtual BilledMeterItem BilledMeterItemBilledMeterItemFK { get { return BilledMeterItemFK == null ? null : _BilledMeterItemBilledMeterItemFK ?? (_BilledMeterItemBilledMeterItemFK = DTO.BilledMeterItem_X("SELECT * FROM tbBilledMeterItem WHERE EntryID=" + BilledMeterItemFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("ObjectsFK")]
         [InverseProperty("BillDetailsObjectsFKs")]
-        public virtual Objects ObjectsObjectsFK { get { return ObjectsFK == null ? null : _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString())[0]); } }
+        public virtual Objects ObjectsObjectsFK { get { return ObjectsFK == null ? null : _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString()).FirstOrDefault()); } }
 
 
 

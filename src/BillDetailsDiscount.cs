@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
 		public virtual BillDetails BillDetailsBillDetailsFK { get
 			{
 			  return BillDetailsFK < 1 ? 
-				null : this.e_BillDetailsBillDetailsFK ?? (this.e_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0]);
+				null : this.e_BillDetailsBillDetailsFK ?? (this.e_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault());
 			}
         } BillDetails e_BillDetailsBillDetailsFK;
 
@@ -171,7 +172,7 @@ namespace ErpWeb.Services.Models
 		public virtual PostingChart PostingChartPostingChartFK { get
 			{
 			  return PostingChartFK == null ? 
-				null : this.e_PostingChartPostingChartFK ?? (this.e_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]);
+				null : this.e_PostingChartPostingChartFK ?? (this.e_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault());
 			}
         } PostingChart e_PostingChartPostingChartFK;
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
 
 
@@ -465,7 +466,7 @@ namespace ErpWeb.Services.Models
 
         {
 
-            get { return BillDetailsFK < 1 ? null :  _BillDetailsFK ?? (_BillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0]); }
+            get { return BillDetailsFK < 1 ? null :  _BillDetailsFK ?? (_BillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK).FirstOrDefault()); }
 
         }
 
@@ -487,7 +488,7 @@ namespace ErpWeb.Services.Models
 
         {
 
-            get { return TaxTypeFK < 1 ? null :  _TaxTypeFK ?? (_TaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK)[0]); }
+            get { return TaxTypeFK < 1 ? null :  _TaxTypeFK ?? (_TaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK).FirstOrDefault()); }
 
         }
 
@@ -509,7 +510,7 @@ namespace ErpWeb.Services.Models
 
         {
 
-            get { return !PostingChartFK.HasValue ? null :  _PostingChartFK ?? (_PostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK)[0]); }
+            get { return !PostingChartFK.HasValue ? null :  _PostingChartFK ?? (_PostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK).FirstOrDefault()); }
 
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -510,7 +511,7 @@ namespace ErpWeb.Services.Models
             get {
                   return (DepartmentFK == null ? null 
                     : this.department ?? 
-                      (this.department = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK)[0]));
+                      (this.department = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK).FirstOrDefault()));
                   
           }
         }
@@ -523,7 +524,7 @@ namespace ErpWeb.Services.Models
             get {
                   return (BelongsTo == null ? null 
                     : this.noncorporate ?? 
-                      (this.noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BelongsTo)[0]));
+                      (this.noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BelongsTo).FirstOrDefault()));
                   
           }
         }
@@ -536,7 +537,7 @@ namespace ErpWeb.Services.Models
             get {
                   return (ParentFK == null ? null 
                     : this.parent ?? 
-                      (this.parent = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + ParentFK)[0]));
+                      (this.parent = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + ParentFK).FirstOrDefault()));
                   
           }
         }

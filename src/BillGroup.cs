@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -193,7 +194,7 @@ namespace ErpWeb.Services.Models
                 if (!DepartmentFK.HasValue)
                     return null;
 
-                return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK)[0]);
+                return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK).FirstOrDefault());
             }
         }
 
@@ -207,7 +208,7 @@ namespace ErpWeb.Services.Models
                 if (!BelongsTo.HasValue)
                     return null;
 
-                return _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + BelongsTo)[0]);
+                return _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + BelongsTo).FirstOrDefault());
             }
         }
 
@@ -221,7 +222,7 @@ namespace ErpWeb.Services.Models
                 if (!ParentFK.HasValue)
                     return null;
 
-                return _BillGroupParentFK ?? (_BillGroupParentFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID=" + ParentFK)[0]);
+                return _BillGroupParentFK ?? (_BillGroupParentFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID=" + ParentFK).FirstOrDefault());
             }
         }
 
@@ -363,6 +364,6 @@ namespace ErpWeb.Services.Models
         public decimal TotalAmt { get; set; }
 
         private Currency _CurrencyCurrencyFK;
-        public virtual Currency CurrencyCurrencyFK => CurrencyFK.HasValue ? (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(A.OTWB.B(190021) + CurrencyFK.ToString())[0])) : null;
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK.HasValue ? (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(A.OTWB.B(190021) + CurrencyFK.ToString()).FirstOrDefault())) : null;
     }
 }

@@ -217,79 +217,79 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("BillHeaderCustomerFKs")]
         [ForeignKey("CustomerFK")]
-        public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : (CacheCustomerCustomerFK ?? (CacheCustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0])); } }
+        public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : (CacheCustomerCustomerFK ?? (CacheCustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("BillGroupFK")]
         [InverseProperty("BillHeaderBillGroupFKs")]
-        public virtual BillGroup BillGroupBillGroupFK { get { return !BillGroupFK.HasValue ? null : (CacheBillGroupBillGroupFK ?? (CacheBillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK.ToString())[0])); } }
+        public virtual BillGroup BillGroupBillGroupFK { get { return !BillGroupFK.HasValue ? null : (CacheBillGroupBillGroupFK ?? (CacheBillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("BillMeterFK")]
         [InverseProperty("BillHeaderBillMeterFKs")]
-        public virtual BillMeter BillMeterBillMeterFK { get { return !BillMeterFK.HasValue ? null : (CacheBillMeterBillMeterFK ?? (CacheBillMeterBillMeterFK = DTO.BillMeter_X("SELECT * FROM tbBillMeter WHERE EntryID = " + BillMeterFK.ToString())[0])); } }
+        public virtual BillMeter BillMeterBillMeterFK { get { return !BillMeterFK.HasValue ? null : (CacheBillMeterBillMeterFK ?? (CacheBillMeterBillMeterFK = DTO.BillMeter_X("SELECT * FROM tbBillMeter WHERE EntryID = " + BillMeterFK.ToString()).FirstOrDefault())); } }
 
         [InverseProperty("BillHeaderAddressLocationFKs")]
         [ForeignKey("AddressLocationFK")]
-        public virtual AddressLocation AddressLocationAddressLocationFK { get { return !AddressLocationFK.HasValue ? null : (CacheAddressLocationAddressLocationFK ?? (CacheAddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0])); } }
+        public virtual AddressLocation AddressLocationAddressLocationFK { get { return !AddressLocationFK.HasValue ? null : (CacheAddressLocationAddressLocationFK ?? (CacheAddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("BilledCustomerClassFK")]
         [InverseProperty("BillHeaderBilledCustomerClassFKs")]
-        public virtual BilledCustomerClass BilledCustomerClassBilledCustomerClassFK { get { return !BilledCustomerClassFK.HasValue ? null : (CacheBilledCustomerClassBilledCustomerClassFK ?? (CacheBilledCustomerClassBilledCustomerClassFK = DTO.BilledCustomerClass_X("SELECT * FROM tbBilledCustomerClass WHERE EntryID = " + BilledCustomerClassFK.ToString())[0])); } }
+        public virtual BilledCustomerClass BilledCustomerClassBilledCustomerClassFK { get { return !BilledCustomerClassFK.HasValue ? null : (CacheBilledCustomerClassBilledCustomerClassFK ?? (CacheBilledCustomerClassBilledCustomerClassFK = DTO.BilledCustomerClass_X("SELECT * FROM tbBilledCustomerClass WHERE EntryID = " + BilledCustomerClassFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("BilledPropertyClassFK")]
         [InverseProperty("BillHeaderBilledPropertyClassFKs")]
-        public virtual BilledPropertyClass BilledPropertyClassBilledPropertyClassFK { get { return !BilledPropertyClassFK.HasValue ? null : (CacheBilledPropertyClassBilledPropertyClassFK ?? (CacheBilledPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("SELECT * FROM tbBilledPropertyClass WHERE EntryID = " + BilledPropertyClassFK.ToString())[0])); } }
+        public virtual BilledPropertyClass BilledPropertyClassBilledPropertyClassFK { get { return !BilledPropertyClassFK.HasValue ? null : (CacheBilledPropertyClassBilledPropertyClassFK ?? (CacheBilledPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("SELECT * FROM tbBilledPropertyClass WHERE EntryID = " + BilledPropertyClassFK.ToString()).FirstOrDefault())); } }
 
         [InverseProperty("BillHeaderBilledVehicleClassFKs")]
         [ForeignKey("BilledVehicleClassFK")]
-        public virtual BilledVehicleClass BilledVehicleClassBilledVehicleClassFK { get { return !BilledVehicleClassFK.HasValue ? null : (CacheBilledVehicleClassBilledVehicleClassFK ?? (CacheBilledVehicleClassBilledVehicleClassFK = DTO.BilledVehicleClass_X("SELECT * FROM tbBilledVehicleClass WHERE EntryID = " + BilledVehicleClassFK.ToString())[0])); } }
+        public virtual BilledVehicleClass BilledVehicleClassBilledVehicleClassFK { get { return !BilledVehicleClassFK.HasValue ? null : (CacheBilledVehicleClassBilledVehicleClassFK ?? (CacheBilledVehicleClassBilledVehicleClassFK = DTO.BilledVehicleClass_X("SELECT * FROM tbBilledVehicleClass WHERE EntryID = " + BilledVehicleClassFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("BilledPropertyFK")]
         [InverseProperty("BillHeaderBilledPropertyFKs")]
-        public virtual BilledProperty BilledPropertyBilledPropertyFK { get { return !BilledPropertyFK.HasValue ? null : (CacheBilledPropertyBilledPropertyFK ?? (CacheBilledPropertyBilledPropertyFK = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID = " + BilledPropertyFK.ToString())[0])); } }
+        public virtual BilledProperty BilledPropertyBilledPropertyFK { get { return !BilledPropertyFK.HasValue ? null : (CacheBilledPropertyBilledPropertyFK ?? (CacheBilledPropertyBilledPropertyFK = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID = " + BilledPropertyFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("BilledVehicleFK")]
         [InverseProperty("BillHeaderBilledVehicleFKs")]
-        public virtual BilledVehicle BilledVehicleBilledVehicleFK { get { return !BilledVehicleFK.HasValue ? null : (CacheBilledVehicleBilledVehicleFK ?? (CacheBilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE EntryID = " + BilledVehicleFK.ToString())[0])); } }
+        public virtual BilledVehicle BilledVehicleBilledVehicleFK { get { return !BilledVehicleFK.HasValue ? null : (CacheBilledVehicleBilledVehicleFK ?? (CacheBilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE EntryID = " + BilledVehicleFK.ToString()).FirstOrDefault())); } }
 
         [InverseProperty("BillHeaderBilledCustomerFKs")]
         [ForeignKey("BilledCustomerFK")]
-        public virtual BilledCustomer BilledCustomerBilledCustomerFK { get { return !BilledCustomerFK.HasValue ? null : (CacheBilledCustomerBilledCustomerFK ?? (CacheBilledCustomerBilledCustomerFK = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE EntryID = " + BilledCustomerFK.ToString())[0])); } }
+        public virtual BilledCustomer BilledCustomerBilledCustomerFK { get { return !BilledCustomerFK.HasValue ? null : (CacheBilledCustomerBilledCustomerFK ?? (CacheBilledCustomerBilledCustomerFK = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE EntryID = " + BilledCustomerFK.ToString()).FirstOrDefault())); } }
 
         [InverseProperty("BillHeaderAddressStreetValuationFKs")]
         [ForeignKey("AddressStreetValuationFK")]
-        public virtual AddressStreetValuation AddressStreetValuationAddressStreetValuationFK { get { return !AddressStreetValuationFK.HasValue ? null : (CacheAddressStreetValuationAddressStreetValuationFK ?? (CacheAddressStreetValuationAddressStreetValuationFK = DTO.AddressStreetValuation_X("SELECT * FROM tbAddressStreetValuation WHERE EntryID = " + AddressStreetValuationFK.ToString())[0])); } }
+        public virtual AddressStreetValuation AddressStreetValuationAddressStreetValuationFK { get { return !AddressStreetValuationFK.HasValue ? null : (CacheAddressStreetValuationAddressStreetValuationFK ?? (CacheAddressStreetValuationAddressStreetValuationFK = DTO.AddressStreetValuation_X("SELECT * FROM tbAddressStreetValuation WHERE EntryID = " + AddressStreetValuationFK.ToString()).FirstOrDefault())); } }
 
         [InverseProperty("BillHeaderPropertyUsageFKs")]
         [ForeignKey("PropertyUsageFK")]
-        public virtual PropertyUsage PropertyUsagePropertyUsageFK { get { return !PropertyUsageFK.HasValue ? null : (CachePropertyUsagePropertyUsageFK ?? (CachePropertyUsagePropertyUsageFK = DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID = " + PropertyUsageFK.ToString())[0])); } }
+        public virtual PropertyUsage PropertyUsagePropertyUsageFK { get { return !PropertyUsageFK.HasValue ? null : (CachePropertyUsagePropertyUsageFK ?? (CachePropertyUsagePropertyUsageFK = DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID = " + PropertyUsageFK.ToString()).FirstOrDefault())); } }
 
         [InverseProperty("BillHeaderBilledPropertyValuationFKs")]
         [ForeignKey("BilledPropertyValuationFK")]
-        public virtual BilledPropertyValuation BilledPropertyValuationBilledPropertyValuationFK { get { return !BilledPropertyValuationFK.HasValue ? null : (CacheBilledPropertyValuationBilledPropertyValuationFK ?? (CacheBilledPropertyValuationBilledPropertyValuationFK = DTO.BilledPropertyValuation_X("SELECT * FROM tbBilledPropertyValuation WHERE EntryID = " + BilledPropertyValuationFK.ToString())[0])); } }
+        public virtual BilledPropertyValuation BilledPropertyValuationBilledPropertyValuationFK { get { return !BilledPropertyValuationFK.HasValue ? null : (CacheBilledPropertyValuationBilledPropertyValuationFK ?? (CacheBilledPropertyValuationBilledPropertyValuationFK = DTO.BilledPropertyValuation_X("SELECT * FROM tbBilledPropertyValuation WHERE EntryID = " + BilledPropertyValuationFK.ToString()).FirstOrDefault())); } }
 
         [InverseProperty("BillHeaderBillItemDiscountFKs")]
         [ForeignKey("BillItemDiscountFK")]
-        public virtual BillItemDiscount BillItemDiscountBillItemDiscountFK { get { return !BillItemDiscountFK.HasValue ? null : (CacheBillItemDiscountBillItemDiscountFK ?? (CacheBillItemDiscountBillItemDiscountFK = DTO.BillItemDiscount_X("SELECT * FROM tbBillItemDiscount WHERE EntryID = " + BillItemDiscountFK.ToString())[0])); } }
+        public virtual BillItemDiscount BillItemDiscountBillItemDiscountFK { get { return !BillItemDiscountFK.HasValue ? null : (CacheBillItemDiscountBillItemDiscountFK ?? (CacheBillItemDiscountBillItemDiscountFK = DTO.BillItemDiscount_X("SELECT * FROM tbBillItemDiscount WHERE EntryID = " + BillItemDiscountFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("BillingOfficerFK")]
         [InverseProperty("BillHeaderBillingOfficerFKs")]
-        public virtual Deployment DeploymentBillingOfficerFK { get { return !BillingOfficerFK.HasValue ? null : (CacheDeploymentBillingOfficerFK ?? (CacheDeploymentBillingOfficerFK = DTO.Deployment_X("SELECT * FROM tbDeployment WHERE EntryID = " + BillingOfficerFK.ToString())[0])); } }
+        public virtual Deployment DeploymentBillingOfficerFK { get { return !BillingOfficerFK.HasValue ? null : (CacheDeploymentBillingOfficerFK ?? (CacheDeploymentBillingOfficerFK = DTO.Deployment_X("SELECT * FROM tbDeployment WHERE EntryID = " + BillingOfficerFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("ParentFK")]
         [InverseProperty("BillHeaderParentFKs")]
-        public virtual BillHeader BillHeaderParentFK { get { return !ParentFK.HasValue ? null : (CacheBillHeaderParentFK ?? (CacheBillHeaderParentFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID = " + ParentFK.ToString())[0])); } }
+        public virtual BillHeader BillHeaderParentFK { get { return !ParentFK.HasValue ? null : (CacheBillHeaderParentFK ?? (CacheBillHeaderParentFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("BillerFK")]
         [InverseProperty("BillHeaderBillerFKs")]
-        public virtual Customer CustomerBillerFK { get { return !BillerFK.HasValue ? null : (CacheCustomerBillerFK ?? (CacheCustomerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillerFK.ToString())[0])); } }
+        public virtual Customer CustomerBillerFK { get { return !BillerFK.HasValue ? null : (CacheCustomerBillerFK ?? (CacheCustomerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillerFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("BilledMeterClassFK")]
         [InverseProperty("BillHeaderBilledMeterClassFKs")]
-        public virtual BilledMeterClass BilledMeterClassBilledMeterClassFK { get { return !BilledMeterClassFK.HasValue ? null : (CacheBilledMeterClassBilledMeterClassFK ?? (CacheBilledMeterClassBilledMeterClassFK = DTO.BilledMeterClass_X("SELECT * FROM tbBilledMeterClass WHERE EntryID = " + BilledMeterClassFK.ToString())[0])); } }
+        public virtual BilledMeterClass BilledMeterClassBilledMeterClassFK { get { return !BilledMeterClassFK.HasValue ? null : (CacheBilledMeterClassBilledMeterClassFK ?? (CacheBilledMeterClassBilledMeterClassFK = DTO.BilledMeterClass_X("SELECT * FROM tbBilledMeterClass WHERE EntryID = " + BilledMeterClassFK.ToString()).FirstOrDefault())); } }
 
         [InverseProperty("BillHeaderBilledMeterFKs")]
         [ForeignKey("BilledMeterFK")]
-        public virtual BilledMeter BilledMeterBilledMeterFK { get { return !BilledMeterFK.HasValue ? null : (CacheBilledMeterBilledMeterFK ?? (CacheBilledMeterBilledMeterFK = DTO.BilledMeter_X("SELECT * FROM tbBilledMeter WHERE EntryID = " + BilledMeterFK.ToString())[0])); } }
+        public virtual BilledMeter BilledMeterBilledMeterFK { get { return !BilledMeterFK.HasValue ? null : (CacheBilledMeterBilledMeterFK ?? (CacheBilledMeterBilledMeterFK = DTO.BilledMeter_X("SELECT * FROM tbBilledMeter WHERE EntryID = " + BilledMeterFK.ToString()).FirstOrDefault())); } }
         private static string SqlLiteralText(string value)
         {
             return (value ?? "").Replace("'", "''");

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -510,7 +511,7 @@ namespace ErpWeb.Services.Models
         {
             get
             { 
-				return this.RevenueFK == null ? null : _revenueRevenueFK ?? (_revenueRevenueFK = DTO.Revenue_X("exec spRevenue_X " + this.RevenueFK.ToString())[0]); 
+				return this.RevenueFK == null ? null : _revenueRevenueFK ?? (_revenueRevenueFK = DTO.Revenue_X("exec spRevenue_X " + this.RevenueFK.ToString()).FirstOrDefault()); 
 			}
         }
 
@@ -520,7 +521,7 @@ namespace ErpWeb.Services.Models
         {
             get
             { 
-				return this.PostingChartFK == null ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("exec spPostingChart_X " + this.PostingChartFK.ToString())[0]); 
+				return this.PostingChartFK == null ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("exec spPostingChart_X " + this.PostingChartFK.ToString()).FirstOrDefault()); 
 			}
         }
 
@@ -530,7 +531,7 @@ namespace ErpWeb.Services.Models
         {
             get
             { 
-				return this.PostingChartDiscountFK == null ? null : _postingChartPostingChartDiscountFK ?? (_postingChartPostingChartDiscountFK = DTO.PostingChart_X("exec spPostingChart_X " + this.PostingChartDiscountFK.ToString())[0]); 
+				return this.PostingChartDiscountFK == null ? null : _postingChartPostingChartDiscountFK ?? (_postingChartPostingChartDiscountFK = DTO.PostingChart_X("exec spPostingChart_X " + this.PostingChartDiscountFK.ToString()).FirstOrDefault()); 
 			}
         }
 
@@ -540,7 +541,7 @@ namespace ErpWeb.Services.Models
         {
             get
             { 
-				return this.PostingChartPenaltyFK == null ? null : _postingChartPostingChartPenaltyFK ?? (_postingChartPostingChartPenaltyFK = DTO.PostingChart_X("exec spPostingChart_X " + this.PostingChartPenaltyFK.ToString())[0]); 
+				return this.PostingChartPenaltyFK == null ? null : _postingChartPostingChartPenaltyFK ?? (_postingChartPostingChartPenaltyFK = DTO.PostingChart_X("exec spPostingChart_X " + this.PostingChartPenaltyFK.ToString()).FirstOrDefault()); 
 			}
         }
 
@@ -550,7 +551,7 @@ namespace ErpWeb.Services.Models
         {
             get
             { 
-				return this.DepartmentFK == null ? null : _departmentDepartmentFK ?? (_departmentDepartmentFK = DTO.Department_X("exec spDepartment_X " + this.DepartmentFK.ToString())[0]); 
+				return this.DepartmentFK == null ? null : _departmentDepartmentFK ?? (_departmentDepartmentFK = DTO.Department_X("exec spDepartment_X " + this.DepartmentFK.ToString()).FirstOrDefault()); 
 			}
         }
 
@@ -560,7 +561,7 @@ namespace ErpWeb.Services.Models
         {
             get
             { 
-				return this.BelongsTo == null ? null : _noncorporateBelongsTo ?? (_noncorporateBelongsTo = DTO.Noncorporate_X("exec spNoncorporate_X " + this.BelongsTo.ToString())[0]); 
+				return this.BelongsTo == null ? null : _noncorporateBelongsTo ?? (_noncorporateBelongsTo = DTO.Noncorporate_X("exec spNoncorporate_X " + this.BelongsTo.ToString()).FirstOrDefault()); 
 			}
         }
 
@@ -570,7 +571,7 @@ namespace ErpWeb.Services.Models
         {
             get
             { 
-				return this.ParentFK == null ? null : _billItemParentFK ?? (_billItemParentFK = DTO.BillItem_X("exec spBillItem_X " + this.ParentFK.ToString())[0]); 
+				return this.ParentFK == null ? null : _billItemParentFK ?? (_billItemParentFK = DTO.BillItem_X("exec spBillItem_X " + this.ParentFK.ToString()).FirstOrDefault()); 
 			}
         }
 
@@ -580,7 +581,7 @@ namespace ErpWeb.Services.Models
         {
             get
             { 
-				return this.FrequencyFK == null ? null : _frequencyFrequencyFK ?? (_frequencyFrequencyFK = DTO.Frequency_X("exec spFrequency_X " + this.FrequencyFK.ToString())[0]); 
+				return this.FrequencyFK == null ? null : _frequencyFrequencyFK ?? (_frequencyFrequencyFK = DTO.Frequency_X("exec spFrequency_X " + this.FrequencyFK.ToString()).FirstOrDefault()); 
 			}
         }
 
@@ -590,7 +591,7 @@ namespace ErpWeb.Services.Models
         {
             get
             { 
-				return this.RateTable == null ? null : _objectsRateTable ?? (_objectsRateTable = DTO.Objects_X("exec spObjects_X " + this.RateTable.ToString())[0]); 
+				return this.RateTable == null ? null : _objectsRateTable ?? (_objectsRateTable = DTO.Objects_X("exec spObjects_X " + this.RateTable.ToString()).FirstOrDefault()); 
 			}
         }
 
@@ -600,7 +601,7 @@ namespace ErpWeb.Services.Models
         {
             get
             { 
-				return this.CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("exec spCurrency_X " + this.CurrencyFK.ToString())[0]); 
+				return this.CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("exec spCurrency_X " + this.CurrencyFK.ToString()).FirstOrDefault()); 
 			}
         }
 

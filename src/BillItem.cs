@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
 
     using System.Collections.Generic;
@@ -516,7 +517,7 @@ namespace ErpWeb.Services.Models
 
         public virtual Revenue RevenueRevenueFK =>
 
-            (RevenueFK.HasValue ? RevenueRevenueFKField ?? (RevenueRevenueFKField = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + this.RevenueFK)[0]) : null)
+            (RevenueFK.HasValue ? RevenueRevenueFKField ?? (RevenueRevenueFKField = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + this.RevenueFK).FirstOrDefault()) : null)
 ;
         #endif
         Revenue RevenueRevenueFKField;
@@ -530,7 +531,7 @@ namespace ErpWeb.Services.Models
 
         public virtual PostingChart PostingChartPostingChartFK =>
 
-            (PostingChartFK.HasValue ? PostingChartPostingChartFKField ?? (PostingChartPostingChartFKField = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartFK)[0]) : null)
+            (PostingChartFK.HasValue ? PostingChartPostingChartFKField ?? (PostingChartPostingChartFKField = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartFK).FirstOrDefault()) : null)
 ;
         #endif
         PostingChart PostingChartPostingChartFKField;
@@ -542,7 +543,7 @@ namespace ErpWeb.Services.Models
 
         public virtual PostingChart PostingChartPostingChartDiscountFK =>
 
-            (PostingChartDiscountFK.HasValue ? PostingChartPostingChartDiscountFKField ?? (PostingChartPostingChartDiscountFKField = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartDiscountFK)[0]) : null)
+            (PostingChartDiscountFK.HasValue ? PostingChartPostingChartDiscountFKField ?? (PostingChartPostingChartDiscountFKField = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartDiscountFK).FirstOrDefault()) : null)
 ;
         #endif
         PostingChart PostingChartPostingChartDiscountFKField;
@@ -554,7 +555,7 @@ namespace ErpWeb.Services.Models
 
         public virtual PostingChart PostingChartPostingChartPenaltyFK =>
 
-            (PostingChartPenaltyFK.HasValue ? PostingChartPostingChartPenaltyFKField ?? (PostingChartPostingChartPenaltyFKField = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartPenaltyFK)[0]) : null)
+            (PostingChartPenaltyFK.HasValue ? PostingChartPostingChartPenaltyFKField ?? (PostingChartPostingChartPenaltyFKField = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartPenaltyFK).FirstOrDefault()) : null)
 ;
         #endif
         PostingChart PostingChartPostingChartPenaltyFKField;
@@ -566,7 +567,7 @@ namespace ErpWeb.Services.Models
 
         public virtual Department DepartmentDepartmentFK =>
 
-            (DepartmentFK.HasValue ? DepartmentDepartmentFKField ?? (DepartmentDepartmentFKField = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.DepartmentFK)[0]) : null)
+            (DepartmentFK.HasValue ? DepartmentDepartmentFKField ?? (DepartmentDepartmentFKField = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.DepartmentFK).FirstOrDefault()) : null)
 ;
         #endif
         Department DepartmentDepartmentFKField;
@@ -578,7 +579,7 @@ namespace ErpWeb.Services.Models
 
         public virtual Noncorporate NoncorporateBelongsTo =>
 
-            (BelongsTo.HasValue ? NoncorporateBelongsToField ?? (NoncorporateBelongsToField = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.BelongsTo)[0]) : null)
+            (BelongsTo.HasValue ? NoncorporateBelongsToField ?? (NoncorporateBelongsToField = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.BelongsTo).FirstOrDefault()) : null)
 ;
         #endif
         Noncorporate NoncorporateBelongsToField;
@@ -590,7 +591,7 @@ namespace ErpWeb.Services.Models
 
         public virtual BillItem BillItemParentFK =>
 
-            (ParentFK.HasValue ? BillItemParentFKField ?? (BillItemParentFKField = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + this.ParentFK)[0]) : null)
+            (ParentFK.HasValue ? BillItemParentFKField ?? (BillItemParentFKField = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + this.ParentFK).FirstOrDefault()) : null)
 ;
         #endif
         BillItem BillItemParentFKField;
@@ -602,7 +603,7 @@ namespace ErpWeb.Services.Models
 
         public virtual Frequency FrequencyFrequencyFK =>
 
-            (FrequencyFK.HasValue ? FrequencyFrequencyFKField ?? (FrequencyFrequencyFKField = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.FrequencyFK)[0]) : null)
+            (FrequencyFK.HasValue ? FrequencyFrequencyFKField ?? (FrequencyFrequencyFKField = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.FrequencyFK).FirstOrDefault()) : null)
 ;
         #endif
         Frequency FrequencyFrequencyFKField;
@@ -614,7 +615,7 @@ namespace ErpWeb.Services.Models
 
         public virtual Objects ObjectsRateTable =>
 
-            (RateTable.HasValue ? ObjectsRateTableField ?? (ObjectsRateTableField = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + this.RateTable)[0]) : null)
+            (RateTable.HasValue ? ObjectsRateTableField ?? (ObjectsRateTableField = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + this.RateTable).FirstOrDefault()) : null)
 ;
         #endif
         Objects ObjectsRateTableField;
@@ -626,7 +627,7 @@ namespace ErpWeb.Services.Models
 
         public virtual Currency CurrencyCurrencyFK =>
 
-            (CurrencyFK.HasValue ? CurrencyCurrencyFKField ?? (CurrencyCurrencyFKField = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK)[0]) : null)
+            (CurrencyFK.HasValue ? CurrencyCurrencyFKField ?? (CurrencyCurrencyFKField = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK).FirstOrDefault()) : null)
 
 ;
         #endif

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("BillItemFK")]
         [InverseProperty("BillItemBudgetBillItemFKs")]
-        public virtual BillItem BillItemBillItemFK => BillItemFK < 1 ? null : BillItemBillItemFK_Obj ?? (BillItemBillItemFK_Obj = ErpWeb.Services.Models.DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID=" + BillItemFK)[0]);
+        public virtual BillItem BillItemBillItemFK => BillItemFK < 1 ? null : BillItemBillItemFK_Obj ?? (BillItemBillItemFK_Obj = ErpWeb.Services.Models.DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID=" + BillItemFK).FirstOrDefault());
         private BillItem BillItemBillItemFK_Obj; // Cache object for property: BillItemBillItemFK
 
 

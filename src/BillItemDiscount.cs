@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
 
                 if (this._BillItemBillItemFK == null)
                 {
-                    this._BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + this.BillItemFK.ToString())[0];
+                    this._BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + this.BillItemFK.ToString()).FirstOrDefault();
                 }
 
                 return this._BillItemBillItemFK;
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
 
                 if (this._PostingChartPostingChartFK == null)
                 {
-                    this._PostingChartPostingChartFK = DTO.PostingChart_X("E" + "ntr" + "yI" + "" + "D"+ " " + "=" + " " + this.PostingChartFK.ToString())[0];
+                    this._PostingChartPostingChartFK = DTO.PostingChart_X("E" + "ntr" + "yI" + "" + "D"+ " " + "=" + " " + this.PostingChartFK.ToString()).FirstOrDefault();
                 }
 
                 return this._PostingChartPostingChartFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return BillItemFK < 1 ? null : _BillItemBillItemFK ?? 
-                (_BillItemBillItemFK = DTO.BillItem_X("_@@_EntryID_==_" + BillItemFK.ToString())[0]);
+                (_BillItemBillItemFK = DTO.BillItem_X("_@@_EntryID_==_" + BillItemFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -166,7 +167,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TaxTypeFK < 1 ? null : _TaxTypeTaxTypeFK ?? 
-                (_TaxTypeTaxTypeFK = DTO.TaxType_X("_@@_EntryID_==_" + TaxTypeFK.ToString())[0]);
+                (_TaxTypeTaxTypeFK = DTO.TaxType_X("_@@_EntryID_==_" + TaxTypeFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? 
-                (_PostingChartPostingChartFK = DTO.PostingChart_X("_@@_EntryID_==_" + PostingChartFK.ToString())[0]);
+                (_PostingChartPostingChartFK = DTO.PostingChart_X("_@@_EntryID_==_" + PostingChartFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -103,14 +103,14 @@ public string SysRef { get; set; }
 #if REPEAT // built in BillMeterReadings.cs
 [System.ComponentModel.DataAnnotations.Schema.InverseProperty("BillMeterReadingsBillMeterFKs"), System.ComponentModel.DataAnnotations.Schema.ForeignKey("BillMeterFK")]
 public virtual BillMeter BillMeterBillMeterFK {
-			get { return BillMeterFK >= 1 ? _billMeterBillMeterFK ?? (_billMeterBillMeterFK = DTO.BillMeter_X("SELECT * FROM tbBillMeter WHERE EntryID = " + BillMeterFK)[0]) : null; }
+			get { return BillMeterFK >= 1 ? _billMeterBillMeterFK ?? (_billMeterBillMeterFK = DTO.BillMeter_X("SELECT * FROM tbBillMeter WHERE EntryID = " + BillMeterFK).FirstOrDefault()) : null; }
 		}
 #endif
 
 #if REPEAT // built in BillMeterReadings.cs
 [System.ComponentModel.DataAnnotations.Schema.InverseProperty("BillMeterReadingsReadingBys"), System.ComponentModel.DataAnnotations.Schema.ForeignKey("ReadingBy")]
 public virtual UserData UserDataReadingBy {
-			get { return ReadingBy.HasValue ? _userDataReadingBy ?? (_userDataReadingBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + ReadingBy)[0]) : null; }
+			get { return ReadingBy.HasValue ? _userDataReadingBy ?? (_userDataReadingBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + ReadingBy).FirstOrDefault()) : null; }
 		}
 #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -16,7 +17,7 @@ namespace ErpWeb.Services.Models
         { 
             get 
             { 
-                return (BillMeterFK<1) ? null : _BillMeterBillMeterFK ?? (_BillMeterBillMeterFK = DTO.BillMeter_X("SELECT * FROM tbBillMeter WHERE EntryID=" + BillMeterFK.ToString())[0]); 
+                return (BillMeterFK<1) ? null : _BillMeterBillMeterFK ?? (_BillMeterBillMeterFK = DTO.BillMeter_X("SELECT * FROM tbBillMeter WHERE EntryID=" + BillMeterFK.ToString()).FirstOrDefault()); 
             } 
         }
         BillMeter _BillMeterBillMeterFK;
@@ -26,7 +27,7 @@ namespace ErpWeb.Services.Models
         { 
             get 
             { 
-                return !(ReadingBy.HasValue) ? null : _UserDataReadingBy ?? (_UserDataReadingBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ReadingBy.ToString())[0]); 
+                return !(ReadingBy.HasValue) ? null : _UserDataReadingBy ?? (_UserDataReadingBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ReadingBy.ToString()).FirstOrDefault()); 
             } 
         }
         UserData _UserDataReadingBy;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 #pragma warning disable 1591
 #pragma warning disable 649
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
         public virtual BillTracker BillTrackerBillTrackerFK
         {
             get {
-                return this.BillTrackerFK >= 1 == false ? null : _BillTrackerBillTrackerFK ?? (_BillTrackerBillTrackerFK = DTO.BillTracker_X("SELECT * FROM tbBillTracker WHERE EntryID=" + this.BillTrackerFK.ToString())[0]);
+                return this.BillTrackerFK >= 1 == false ? null : _BillTrackerBillTrackerFK ?? (_BillTrackerBillTrackerFK = DTO.BillTracker_X("SELECT * FROM tbBillTracker WHERE EntryID=" + this.BillTrackerFK.ToString()).FirstOrDefault());
             }
         }
         private ChatUser _ChatUserPaidBy;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
         public virtual ChatUser ChatUserPaidBy
         {
             get {
-                return this.PaidBy >= 1 == false ? null : _ChatUserPaidBy ?? (_ChatUserPaidBy = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + this.PaidBy.ToString())[0]);
+                return this.PaidBy >= 1 == false ? null : _ChatUserPaidBy ?? (_ChatUserPaidBy = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + this.PaidBy.ToString()).FirstOrDefault());
             }
         }
         

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				return (BillerFK == null || BillerFK < 1) ? null : _customerBillerFK ?? (_customerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillerFK.ToString())[0]);
+				return (BillerFK == null || BillerFK < 1) ? null : _customerBillerFK ?? (_customerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillerFK.ToString()).FirstOrDefault());
 			}
 		}
 		
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				return (BillHeaderFK == null) ? null : _billHeaderBillHeaderFK ?? (_billHeaderBillHeaderFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID = " + BillHeaderFK.ToString())[0]);
+				return (BillHeaderFK == null) ? null : _billHeaderBillHeaderFK ?? (_billHeaderBillHeaderFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID = " + BillHeaderFK.ToString()).FirstOrDefault());
 			}
 		}
 		
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				return (PayerBankFK == null) ? null : _bankPayerBankFK ?? (_bankPayerBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + PayerBankFK.ToString())[0]);
+				return (PayerBankFK == null) ? null : _bankPayerBankFK ?? (_bankPayerBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + PayerBankFK.ToString()).FirstOrDefault());
 			}
 		}
 		
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				return (PayeeBankAccountFK < 1) ? null : _customerBankAccountPayeeBankAccountFK ?? (_customerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayeeBankAccountFK.ToString())[0]);
+				return (PayeeBankAccountFK < 1) ? null : _customerBankAccountPayeeBankAccountFK ?? (_customerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayeeBankAccountFK.ToString()).FirstOrDefault());
 			}
 		}
 		
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				return (BillItemFK == null) ? null : _billItemBillItemFK ?? (_billItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK.ToString())[0]);
+				return (BillItemFK == null) ? null : _billItemBillItemFK ?? (_billItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK.ToString()).FirstOrDefault());
 			}
 		}
 		public int? BillHeaderFK { get; set; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BillProcess.cs
         [InverseProperty("BillProcessBillGroupFKs")]
         [ForeignKey("BillGroupFK")]
-        public virtual BillGroup BillGroupBillGroupFK { get { return BillGroupFK < 1 ? null : (_billGroupBillGroupFK ?? (_billGroupBillGroupFK = BillGroup_X("where EntryID = " + BillGroupFK.ToString())[0])); } }
+        public virtual BillGroup BillGroupBillGroupFK { get { return BillGroupFK < 1 ? null : (_billGroupBillGroupFK ?? (_billGroupBillGroupFK = BillGroup_X("where EntryID = " + BillGroupFK.ToString()).FirstOrDefault())); } }
         #endif
 
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Diagnostics;
     using System.Web;
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.BillGroupFK < 1) return null;
-                return _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK.ToString())[0]);
+                return _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK.ToString()).FirstOrDefault());
             }
         }
 

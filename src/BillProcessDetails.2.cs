@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
@@ -255,7 +256,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BillProcessFK >= 1)
-                    return mcBillProcessBillProcessFK ?? (mcBillProcessBillProcessFK = DTO.BillProcess_X("SELECT * FROM tbBillProcess WHERE EntryID=" + BillProcessFK.ToString())[0]);
+                    return mcBillProcessBillProcessFK ?? (mcBillProcessBillProcessFK = DTO.BillProcess_X("SELECT * FROM tbBillProcess WHERE EntryID=" + BillProcessFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -269,7 +270,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ReviewedBy >= 1)
-                    return mcUserDataReviewedBy ?? (mcUserDataReviewedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ReviewedBy.ToString())[0]);
+                    return mcUserDataReviewedBy ?? (mcUserDataReviewedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ReviewedBy.ToString()).FirstOrDefault());
                 else
                     return null;
             }

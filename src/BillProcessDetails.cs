@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillProcessFK >= 1 ? _BillProcessBillProcessFK ?? (_BillProcessBillProcessFK = DTO.BillProcess_X(OTWB.B(312483) + BillProcessFK.ToString())[0]) : null;
+                return BillProcessFK >= 1 ? _BillProcessBillProcessFK ?? (_BillProcessBillProcessFK = DTO.BillProcess_X(OTWB.B(312483) + BillProcessFK.ToString()).FirstOrDefault()) : null;
             }
         }
         #endif
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ReviewedBy >= 1 ? _UserDataReviewedBy ?? (_UserDataReviewedBy = DTO.UserData_X(OTWB.B(26609) + ReviewedBy.ToString())[0]) : null;
+                return ReviewedBy >= 1 ? _UserDataReviewedBy ?? (_UserDataReviewedBy = DTO.UserData_X(OTWB.B(26609) + ReviewedBy.ToString()).FirstOrDefault()) : null;
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.CustomerFK != null)
-                    return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(@"SELECT * FROM Customer WHERE EntryID = " + this.CustomerFK.ToString())[0]);
+                    return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(@"SELECT * FROM Customer WHERE EntryID = " + this.CustomerFK.ToString()).FirstOrDefault());
                 else return null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -44,7 +45,7 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in BillProvider.2.cs
         [InverseProperty("BillProviderCustomerFKs")]
         [ForeignKey("CustomerFK")]
-        public virtual Customer CustomerCustomerFK { get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID WITH (NOLOCK) WHERE " + CustomerFK.ToString())[0]) : null; } }
+        public virtual Customer CustomerCustomerFK { get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("EntryID WITH (NOLOCK) WHERE " + CustomerFK.ToString()).FirstOrDefault()) : null; } }
         private Customer _CustomerCustomerFK;
         #endif
         private static string _SysDataSP = "spA_UserExecute ";

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -129,14 +130,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BillRePayment.cs
         [ForeignKey("BillPaymentFK")]
         [InverseProperty("BillRePaymentBillPaymentFKs")]
-        public virtual BillPayment BillPaymentBillPaymentFK { get { return BillPaymentFK < 1 ? null : (BillPayment_FK_BillPaymentFK == null ? BillPayment_FK_BillPaymentFK = DTO.BillPayment_X(A.OTWB.B(1309403) + BillPaymentFK.ToString())[0] : BillPayment_FK_BillPaymentFK); } }
+        public virtual BillPayment BillPaymentBillPaymentFK { get { return BillPaymentFK < 1 ? null : (BillPayment_FK_BillPaymentFK == null ? BillPayment_FK_BillPaymentFK = DTO.BillPayment_X(A.OTWB.B(1309403) + BillPaymentFK.ToString()).FirstOrDefault() : BillPayment_FK_BillPaymentFK); } }
         #endif
         
         // Parent
         #if REPEAT // built in BillRePayment.cs
         [ForeignKey("RePaidBy")]
         [InverseProperty("BillRePaymentRePaidBys")]
-        public virtual ChatUser ChatUserRePaidBy { get { return RePaidBy < 1 ? null : (ChatUser_FK_RePaidBy == null ? ChatUser_FK_RePaidBy = DTO.ChatUser_X(A.OTWB.B(191484) + RePaidBy.ToString())[0] : ChatUser_FK_RePaidBy); } }
+        public virtual ChatUser ChatUserRePaidBy { get { return RePaidBy < 1 ? null : (ChatUser_FK_RePaidBy == null ? ChatUser_FK_RePaidBy = DTO.ChatUser_X(A.OTWB.B(191484) + RePaidBy.ToString()).FirstOrDefault() : ChatUser_FK_RePaidBy); } }
         #endif
 
         // ----- Static Executer Results -----

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
@@ -80,7 +81,7 @@ public partial class BillRePayment
 		get
 		{
 			return this.BillPaymentFK < 1 ? null :
-				 BillPayment_ ?? (BillPayment_ = DTO.BillPayment_X("SELECT * FROM tbBillPayment WHERE EntryID=" + this.BillPaymentFK)[0]) ;
+				 BillPayment_ ?? (BillPayment_ = DTO.BillPayment_X("SELECT * FROM tbBillPayment WHERE EntryID=" + this.BillPaymentFK).FirstOrDefault()) ;
 		}
 	}
 	
@@ -91,7 +92,7 @@ public partial class BillRePayment
 		get
 		{
 			return this.RePaidBy < 1 ? null :
-				 ChatUser_ ?? (ChatUser_ = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + this.RePaidBy)[0]) ;
+				 ChatUser_ ?? (ChatUser_ = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + this.RePaidBy).FirstOrDefault()) ;
 		}
 	}
 

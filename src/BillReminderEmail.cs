@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Globalization;
@@ -45,7 +46,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Services_Classes.cs
         [ForeignKey(name: "ReminderEmailFK")]
         [InverseProperty("BillReminderEmailReminderEmailFKs")]
-        public virtual ReminderEmail ReminderEmailReminderEmailFK { get { if (ReminderEmailFK < 1) return null; if (reminderEmail == null) reminderEmail = DTO.ReminderEmail_X("" + A.OTWB.B(1308720) + ReminderEmailFK.ToString())[0]; return reminderEmail; } }
+        public virtual ReminderEmail ReminderEmailReminderEmailFK { get { if (ReminderEmailFK < 1) return null; if (reminderEmail == null) reminderEmail = DTO.ReminderEmail_X("" + A.OTWB.B(1308720) + ReminderEmailFK.ToString()).FirstOrDefault(); return reminderEmail; } }
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString((IFormatProvider)CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString((IFormatProvider)CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16506) + id.ToString((IFormatProvider)CultureInfo.InvariantCulture); }

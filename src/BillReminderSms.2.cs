@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BillReminderSmsReminderPhoneFKs")]
         public virtual ReminderPhone ReminderPhoneReminderPhoneFK
         {
-        	get { return ReminderPhoneFK < 1 ? null : (_ReminderPhoneReminderPhoneFK ?? (_ReminderPhoneReminderPhoneFK = DTO.ReminderPhone_X("SELECT * FROM tbReminderPhone WHERE EntryID = " + ReminderPhoneFK.ToString())[0])); }
+        	get { return ReminderPhoneFK < 1 ? null : (_ReminderPhoneReminderPhoneFK ?? (_ReminderPhoneReminderPhoneFK = DTO.ReminderPhone_X("SELECT * FROM tbReminderPhone WHERE EntryID = " + ReminderPhoneFK.ToString()).FirstOrDefault())); }
         }
         private ReminderPhone _ReminderPhoneReminderPhoneFK = null;
         

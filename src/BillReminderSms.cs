@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Collections; // For IEnumerable.
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BillReminderSms.2.cs
 		[ForeignKey("ReminderPhoneFK")]
 		[InverseProperty("BillReminderSmsReminderPhoneFKs")]
-		public virtual ReminderPhone ReminderPhoneReminderPhoneFK { get { return this.ReminderPhoneFK >= 1 ? (this._ReminderPhoneReminderPhoneFK ?? (this._ReminderPhoneReminderPhoneFK = DTO.ReminderPhone_X(OTWB.B(1307997) + this.ReminderPhoneFK.ToString())[0])) : null; } }
+		public virtual ReminderPhone ReminderPhoneReminderPhoneFK { get { return this.ReminderPhoneFK >= 1 ? (this._ReminderPhoneReminderPhoneFK ?? (this._ReminderPhoneReminderPhoneFK = DTO.ReminderPhone_X(OTWB.B(1307997) + this.ReminderPhoneFK.ToString()).FirstOrDefault())) : null; } }
 		#endif
 
 		#if REPEAT // built in BillReminderSms.2.cs

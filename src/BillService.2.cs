@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Collections.Generic;
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
         { 
             get
             {
-                return BillProviderFK >= 1 ? (_billProviderBillProviderFK ?? (_billProviderBillProviderFK = DTO.BillProvider_X(A.OTWB.B(1309888) + BillProviderFK.ToString())[0])) : null;
+                return BillProviderFK >= 1 ? (_billProviderBillProviderFK ?? (_billProviderBillProviderFK = DTO.BillProvider_X(A.OTWB.B(1309888) + BillProviderFK.ToString()).FirstOrDefault())) : null;
             }
         }
 		#endif

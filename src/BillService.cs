@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Microsoft.VisualBasic;
 using Newtonsoft.Json;
@@ -96,7 +97,7 @@ public partial class BillService
 		get
 		{
 			return this.BillProviderFK < 1 ? null :
-				 BillProvider_ ?? (BillProvider_ = DTO.BillProvider_X("SELECT * FROM tbBillProvider WHERE EntryID=" + this.BillProviderFK)[0]) ;
+				 BillProvider_ ?? (BillProvider_ = DTO.BillProvider_X("SELECT * FROM tbBillProvider WHERE EntryID=" + this.BillProviderFK).FirstOrDefault()) ;
 		}
 	}
 

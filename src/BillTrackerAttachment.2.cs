@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.IO;
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.BillTrackerFK >= 1 ? _BillTrackerBillTrackerFK ?? (_BillTrackerBillTrackerFK = DTO.BillTracker_X("BillTrackerPK|" + this.BillTrackerFK.ToString() + "")[0]) : null;
+                return this.BillTrackerFK >= 1 ? _BillTrackerBillTrackerFK ?? (_BillTrackerBillTrackerFK = DTO.BillTracker_X("BillTrackerPK|" + this.BillTrackerFK.ToString() + "").FirstOrDefault()) : null;
             }
         }
         #endif
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.AttachmentType.HasValue ? _BillTrackerAttachmentTypeAttachmentType ?? (_BillTrackerAttachmentTypeAttachmentType = DTO.BillTrackerAttachmentType_X("EntryID|" + this.AttachmentType.ToString() + "")[0]) : null;
+                return this.AttachmentType.HasValue ? _BillTrackerAttachmentTypeAttachmentType ?? (_BillTrackerAttachmentTypeAttachmentType = DTO.BillTrackerAttachmentType_X("EntryID|" + this.AttachmentType.ToString() + "").FirstOrDefault()) : null;
             }
         }
         #endif

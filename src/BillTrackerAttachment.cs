@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.IO;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -209,7 +210,7 @@ namespace ErpWeb.Services.Models
                 if (BillTrackerFK >= 1)
                 {
                     if (pvBillTrackerBillTrackerFK == null)
-                        pvBillTrackerBillTrackerFK = DTO.BillTracker_X("SELECT * FROM dbo.tbBillTracker WHERE pvEntryID=" + BillTrackerFK.ToString())[0];
+                        pvBillTrackerBillTrackerFK = DTO.BillTracker_X("SELECT * FROM dbo.tbBillTracker WHERE pvEntryID=" + BillTrackerFK.ToString()).FirstOrDefault();
                     return pvBillTrackerBillTrackerFK;
                 }
                 else return null;
@@ -229,7 +230,7 @@ namespace ErpWeb.Services.Models
                 if (AttachmentType != null)
                 {
                     if (pvBillTrackerAttachmentTypeAttachmentType == null)
-                        pvBillTrackerAttachmentTypeAttachmentType = DTO.BillTrackerAttachmentType_X("SELECT * FROM dbo.tbBillTrackerAttachmentType WHERE pvEntryID=" + AttachmentType.ToString())[0];
+                        pvBillTrackerAttachmentTypeAttachmentType = DTO.BillTrackerAttachmentType_X("SELECT * FROM dbo.tbBillTrackerAttachmentType WHERE pvEntryID=" + AttachmentType.ToString()).FirstOrDefault();
                     return pvBillTrackerAttachmentTypeAttachmentType;
                 }
                 else return null;

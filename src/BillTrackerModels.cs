@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("BillTrackerBillAccountFKs")]
 		public virtual BillAccount BillAccountBillAccountFK
 		{
-			get { return BillAccountFK < 1 ? null : (__BillAccount_BillAccountBillTrackerFKs ?? (__BillAccount_BillAccountBillTrackerFKs = DTO.BillAccount_X("SELECT * FROM tbBillAccount WHERE EntryID=" + BillAccountFK.ToString())[0])); }
+			get { return BillAccountFK < 1 ? null : (__BillAccount_BillAccountBillTrackerFKs ?? (__BillAccount_BillAccountBillTrackerFKs = DTO.BillAccount_X("SELECT * FROM tbBillAccount WHERE EntryID=" + BillAccountFK.ToString()).FirstOrDefault())); }
 		}
 
 		private BillAccount __BillAccount_BillAccountBillTrackerFKs;
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("BillTrackerBillPeriodFKs")]
 		public virtual BillPeriod BillPeriodBillPeriodFK
 		{
-			get { return BillPeriodFK < 1 ? null : (__BillPeriodBillPeriod_BillPeriodBillTrackerFKs ?? (__BillPeriodBillPeriod_BillPeriodBillTrackerFKs = DTO.BillPeriod_X("SELECT * FROM tbBillPeriod WHERE EntryID=" + BillPeriodFK.ToString())[0])); }
+			get { return BillPeriodFK < 1 ? null : (__BillPeriodBillPeriod_BillPeriodBillTrackerFKs ?? (__BillPeriodBillPeriod_BillPeriodBillTrackerFKs = DTO.BillPeriod_X("SELECT * FROM tbBillPeriod WHERE EntryID=" + BillPeriodFK.ToString()).FirstOrDefault())); }
 		}
 
 		private BillPeriod __BillPeriodBillPeriod_BillPeriodBillTrackerFKs;

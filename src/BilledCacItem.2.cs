@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -211,7 +212,7 @@ namespace ErpWeb.Services.Models
         public virtual BilledCacItem BilledCacItemParentFK
         {
             get {
-                return (ParentFK == null ? null : _BilledCacItemParentFK?? (_BilledCacItemParentFK=DTO.BilledCacItem_X(WB.x[1199529]+ ParentFK.ToString())[0]));
+                return (ParentFK == null ? null : _BilledCacItemParentFK?? (_BilledCacItemParentFK=DTO.BilledCacItem_X(WB.x[1199529]+ ParentFK.ToString()).FirstOrDefault()));
             }
         }
     
@@ -219,7 +220,7 @@ namespace ErpWeb.Services.Models
         public virtual BillGroup BillGroupBillGroupFK
         {
             get {
-                return (BillGroupFK < 1 ? null : _BillGroupBillGroupFK?? (_BillGroupBillGroupFK=DTO.BillGroup_X(WB.x[301881]+ BillGroupFK.ToString())[0]));
+                return (BillGroupFK < 1 ? null : _BillGroupBillGroupFK?? (_BillGroupBillGroupFK=DTO.BillGroup_X(WB.x[301881]+ BillGroupFK.ToString()).FirstOrDefault()));
             }
         }
     
@@ -227,7 +228,7 @@ namespace ErpWeb.Services.Models
         public virtual BillItem BillItemBillItemFK
         {
             get {
-                return (BillItemFK < 1 ? null : _BillItemBillItemFK?? (_BillItemBillItemFK=DTO.BillItem_X(WB.x[16227]+ BillItemFK.ToString())[0]));
+                return (BillItemFK < 1 ? null : _BillItemBillItemFK?? (_BillItemBillItemFK=DTO.BillItem_X(WB.x[16227]+ BillItemFK.ToString()).FirstOrDefault()));
             }
         }
     
@@ -235,7 +236,7 @@ namespace ErpWeb.Services.Models
         public virtual Currency CurrencyCurrencyFK
         {
             get {
-                return (CurrencyFK == null ? null : _CurrencyCurrencyFK?? (_CurrencyCurrencyFK=DTO.Currency_X(WB.x[190021]+ CurrencyFK.ToString())[0]));
+                return (CurrencyFK == null ? null : _CurrencyCurrencyFK?? (_CurrencyCurrencyFK=DTO.Currency_X(WB.x[190021]+ CurrencyFK.ToString()).FirstOrDefault()));
             }
         }
     
@@ -243,7 +244,7 @@ namespace ErpWeb.Services.Models
         public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK
         {
             get {
-                return (UnitsOfMeasureFK == null ? null : _UnitsOfMeasureUnitsOfMeasureFK?? (_UnitsOfMeasureUnitsOfMeasureFK=DTO.UnitsOfMeasure_X(WB.x[279834]+ UnitsOfMeasureFK.ToString())[0]));
+                return (UnitsOfMeasureFK == null ? null : _UnitsOfMeasureUnitsOfMeasureFK?? (_UnitsOfMeasureUnitsOfMeasureFK=DTO.UnitsOfMeasure_X(WB.x[279834]+ UnitsOfMeasureFK.ToString()).FirstOrDefault()));
             }
         }
     
@@ -251,7 +252,7 @@ namespace ErpWeb.Services.Models
         public virtual PostingChart PostingChartPostingChartFK
         {
             get {
-                return (PostingChartFK == null ? null : _PostingChartPostingChartFK?? (_PostingChartPostingChartFK=DTO.PostingChart_X(WB.x[16270]+ PostingChartFK.ToString())[0]));
+                return (PostingChartFK == null ? null : _PostingChartPostingChartFK?? (_PostingChartPostingChartFK=DTO.PostingChart_X(WB.x[16270]+ PostingChartFK.ToString()).FirstOrDefault()));
             }
         }
     

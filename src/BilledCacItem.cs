@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -356,7 +357,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ParentFK")]
 		[InverseProperty("BilledCacItemParentFKs")]
 		public virtual BilledCacItem BilledCacItemParentFK {
-			get { return ParentFK==null ? null : _BilledCacItemParentFK ?? (_BilledCacItemParentFK = DTO.BilledCacItem_X("SELECT * FROM tbBilledCacItem WHERE EntryID = " + ParentFK)[0]); }
+			get { return ParentFK==null ? null : _BilledCacItemParentFK ?? (_BilledCacItemParentFK = DTO.BilledCacItem_X("SELECT * FROM tbBilledCacItem WHERE EntryID = " + ParentFK).FirstOrDefault()); }
 		}
 		#endif
 
@@ -364,7 +365,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("BilledCacItemBillGroupFKs")]
 		[ForeignKey("BillGroupFK")]
 		public virtual BillGroup BillGroupBillGroupFK {
-			get { return BillGroupFK< 1 ? null : _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK)[0]); }
+			get { return BillGroupFK< 1 ? null : _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK).FirstOrDefault()); }
 		}
 		#endif
 
@@ -372,7 +373,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("BilledCacItemBillItemFKs")]
 		[ForeignKey("BillItemFK")]
 		public virtual BillItem BillItemBillItemFK {
-			get { return BillItemFK< 1 ? null : _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK)[0]); }
+			get { return BillItemFK< 1 ? null : _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK).FirstOrDefault()); }
 		}
 		#endif
 
@@ -380,7 +381,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("BilledCacItemCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK {
-			get { return CurrencyFK==null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]); }
+			get { return CurrencyFK==null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault()); }
 		}
 		#endif
 
@@ -388,7 +389,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("UnitsOfMeasureFK")]
 		[InverseProperty("BilledCacItemUnitsOfMeasureFKs")]
 		public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK {
-			get { return UnitsOfMeasureFK==null ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK)[0]); }
+			get { return UnitsOfMeasureFK==null ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK).FirstOrDefault()); }
 		}
 		#endif
 
@@ -396,7 +397,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("PostingChartFK")]
 		[InverseProperty("BilledCacItemPostingChartFKs")]
 		public virtual PostingChart PostingChartPostingChartFK {
-			get { return PostingChartFK==null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK)[0]); }
+			get { return PostingChartFK==null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK).FirstOrDefault()); }
 		}
 		#endif
 

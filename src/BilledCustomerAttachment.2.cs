@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
@@ -174,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.BilledCustomerFK < 1 ? null :   _BilledCustomerBilledCustomerFK
-                ?? (_BilledCustomerBilledCustomerFK =  DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE EntryID = " + this.BilledCustomerFK)[0])
+                ?? (_BilledCustomerBilledCustomerFK =  DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE EntryID = " + this.BilledCustomerFK).FirstOrDefault())
                     ;            }
         }
         private BilledCustomer _BilledCustomerBilledCustomerFK;
@@ -186,7 +187,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return !this.AttachmentType.HasValue ? null :   _BilledCustomerAttachmentTypeAttachmentType
-                ?? (_BilledCustomerAttachmentTypeAttachmentType =  DTO.BilledCustomerAttachmentType_X("SELECT * FROM tbBilledCustomerAttachmentType WHERE EntryID = " + this.AttachmentType)[0])
+                ?? (_BilledCustomerAttachmentTypeAttachmentType =  DTO.BilledCustomerAttachmentType_X("SELECT * FROM tbBilledCustomerAttachmentType WHERE EntryID = " + this.AttachmentType).FirstOrDefault())
                     ;            }
         }
         private BilledCustomerAttachmentType _BilledCustomerAttachmentTypeAttachmentType;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Security;
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models {
         public virtual BilledCustomer BilledCustomerBilledCustomerFK { 
             get {
                 if (BilledCustomerFK >= 1)
-                    return _billedCustomer ?? (_billedCustomer = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE EntryID = " + BilledCustomerFK)[0]);
+                    return _billedCustomer ?? (_billedCustomer = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE EntryID = " + BilledCustomerFK).FirstOrDefault());
                 return null;
             }
         }
@@ -194,7 +195,7 @@ namespace ErpWeb.Services.Models {
         public virtual BilledCustomerAttachmentType BilledCustomerAttachmentTypeAttachmentType { 
             get {
                 if (AttachmentType.HasValue)
-                    return _attachmentTypeEntry ?? (_attachmentTypeEntry = DTO.BilledCustomerAttachmentType_X("SELECT * FROM tbBilledCustomerAttachmentType WHERE EntryID = " + AttachmentType)[0]);
+                    return _attachmentTypeEntry ?? (_attachmentTypeEntry = DTO.BilledCustomerAttachmentType_X("SELECT * FROM tbBilledCustomerAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault());
                 return null;
             }
         }

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models {
 
+    using System.Linq;
     using System;
     using ErpWeb.Services.Models;
     using System.Collections.Generic;
@@ -319,7 +320,7 @@ namespace ErpWeb.Services.Models {
 				if (ParentFK == null)
 					return null;
 				if (_BilledCustomerItemParentFK == null)
-					_BilledCustomerItemParentFK = DTO.BilledCustomerItem_X("SELECT * FROM tbBilledCustomerItem WHERE EntryID = " + ParentFK)[0];
+					_BilledCustomerItemParentFK = DTO.BilledCustomerItem_X("SELECT * FROM tbBilledCustomerItem WHERE EntryID = " + ParentFK).FirstOrDefault();
 
 				return _BilledCustomerItemParentFK;
 			}
@@ -333,7 +334,7 @@ namespace ErpWeb.Services.Models {
 				if (BilledCustomerClassFK < 1)
 					return null;
 				if (_BilledCustomerClassBilledCustomerClassFK == null)
-					_BilledCustomerClassBilledCustomerClassFK = DTO.BilledCustomerClass_X("SELECT * FROM tbBilledCustomerClass WHERE EntryID = " + BilledCustomerClassFK)[0];
+					_BilledCustomerClassBilledCustomerClassFK = DTO.BilledCustomerClass_X("SELECT * FROM tbBilledCustomerClass WHERE EntryID = " + BilledCustomerClassFK).FirstOrDefault();
 
 				return _BilledCustomerClassBilledCustomerClassFK;
 			}
@@ -347,7 +348,7 @@ namespace ErpWeb.Services.Models {
 				if (BillGroupFK < 1)
 					return null;
 				if (_BillGroupBillGroupFK == null)
-					_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK)[0];
+					_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK).FirstOrDefault();
 
 				return _BillGroupBillGroupFK;
 			}
@@ -361,7 +362,7 @@ namespace ErpWeb.Services.Models {
 				if (BillItemFK < 1)
 					return null;
 				if (_BillItemBillItemFK == null)
-					_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK)[0];
+					_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK).FirstOrDefault();
 
 				return _BillItemBillItemFK;
 			}
@@ -375,7 +376,7 @@ namespace ErpWeb.Services.Models {
 				if (CurrencyFK == null)
 					return null;
 				if (_CurrencyCurrencyFK == null)
-					_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0];
+					_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault();
 
 				return _CurrencyCurrencyFK;
 			}
@@ -389,7 +390,7 @@ namespace ErpWeb.Services.Models {
 				if (UnitsOfMeasureFK == null)
 					return null;
 				if (_UnitsOfMeasureUnitsOfMeasureFK == null)
-					_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK)[0];
+					_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK).FirstOrDefault();
 
 				return _UnitsOfMeasureUnitsOfMeasureFK;
 			}
@@ -403,7 +404,7 @@ namespace ErpWeb.Services.Models {
 				if (PostingChartFK == null)
 					return null;
 				if (_PostingChartPostingChartFK == null)
-					_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK)[0];
+					_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK).FirstOrDefault();
 
 				return _PostingChartPostingChartFK;
 			}

@@ -1,5 +1,6 @@
 #pragma warning disable
 
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BilledCustomerFK < 1 ? null : _billedCustomerBilledCustomerFK ?? (_billedCustomerBilledCustomerFK = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE [EntryID] = " + BilledCustomerFK + "")[0]);
+				return BilledCustomerFK < 1 ? null : _billedCustomerBilledCustomerFK ?? (_billedCustomerBilledCustomerFK = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE [EntryID] = " + BilledCustomerFK + "").FirstOrDefault());
 			}
 		}
 		
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BilledCustomerItemFK < 1 ? null : _billedCustomerItemBilledCustomerItemFK ?? (_billedCustomerItemBilledCustomerItemFK = DTO.BilledCustomerItem_X("SELECT * FROM tbBilledCustomerItem WHERE [EntryID] = " + BilledCustomerItemFK + "")[0]);
+				return BilledCustomerItemFK < 1 ? null : _billedCustomerItemBilledCustomerItemFK ?? (_billedCustomerItemBilledCustomerItemFK = DTO.BilledCustomerItem_X("SELECT * FROM tbBilledCustomerItem WHERE [EntryID] = " + BilledCustomerItemFK + "").FirstOrDefault());
 			}
 		}
 		
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PostingChartFK == null ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE [EntryID] = " + PostingChartFK + "")[0]);
+				return PostingChartFK == null ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE [EntryID] = " + PostingChartFK + "").FirstOrDefault());
 			}
 		}
 		

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AddressLocationFK < 1) return null;
-                return _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]);
+                return _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BilledPropertyClassFK")]
         public virtual BilledPropertyClass BilledPropertyClassBilledPropertyClassFK => !BilledPropertyClassFK.HasValue ? null : _BilledPropertyClassBilledPropertyClassFK ??
                                                                                                                                   (_BilledPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X(" x.EntryID = " +
-                                                                                                                                                                                                         BilledPropertyClassFK.ToString())[0]);
+                                                                                                                                                                                                         BilledPropertyClassFK.ToString()).FirstOrDefault());
 
         private BillGroup _BillGroupBillGroupFK;
 
@@ -178,7 +179,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BillGroupFK < 1) return null;
-                return _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK.ToString())[0]);
+                return _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BillMeterFK < 1) return null;
-                return _BillMeterBillMeterFK ?? (_BillMeterBillMeterFK = DTO.BillMeter_X("SELECT * FROM tbBillMeter WHERE EntryID = " + BillMeterFK.ToString())[0]);
+                return _BillMeterBillMeterFK ?? (_BillMeterBillMeterFK = DTO.BillMeter_X("SELECT * FROM tbBillMeter WHERE EntryID = " + BillMeterFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BilledMeterFK < 1 ? null : _BilledMeterBilledMeterFK ?? (_BilledMeterBilledMeterFK = DTO.BilledMeter_X("SELECT * FROM tbBilledMeter WHERE EntryID=" + BilledMeterFK.ToString() + "")[0]);
+                return BilledMeterFK < 1 ? null : _BilledMeterBilledMeterFK ?? (_BilledMeterBilledMeterFK = DTO.BilledMeter_X("SELECT * FROM tbBilledMeter WHERE EntryID=" + BilledMeterFK.ToString() + "").FirstOrDefault());
             }
         }
         #endif
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString() + "")[0]);
+                return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString() + "").FirstOrDefault());
             }
         }
         #endif

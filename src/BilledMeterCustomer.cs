@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(BilledMeterFK < 1) { return null; }
-                if(_BilledMeterBilledMeterFK == null) { _BilledMeterBilledMeterFK = DTO.BilledMeter_X("SELECT * FROM tbBilledMeter WHERE EntryID=" + BilledMeterFK.ToString())[0]; }
+                if(_BilledMeterBilledMeterFK == null) { _BilledMeterBilledMeterFK = DTO.BilledMeter_X("SELECT * FROM tbBilledMeter WHERE EntryID=" + BilledMeterFK.ToString()).FirstOrDefault(); }
                 return _BilledMeterBilledMeterFK;
             }
         }
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(CustomerFK < 1) { return null; }
-                if(_CustomerCustomerFK == null) { _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0]; }
+                if(_CustomerCustomerFK == null) { _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString()).FirstOrDefault(); }
                 return _CustomerCustomerFK;
             }
         }

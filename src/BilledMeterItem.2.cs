@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections;
@@ -326,7 +327,7 @@ namespace ErpWeb.Services.Models
       {
          get
          {
-            return ParentFK == null ? null : BilledMeterItemParentExtension ?? (BilledMeterItemParentExtension = DTO.BilledMeterItem_X("SELECT [als].* FROM tbBilledMeterItem [als] WHERE EntryID = " + ParentFK.ToString())[0]);
+            return ParentFK == null ? null : BilledMeterItemParentExtension ?? (BilledMeterItemParentExtension = DTO.BilledMeterItem_X("SELECT [als].* FROM tbBilledMeterItem [als] WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault());
          }
       }
       private BilledMeterItem BilledMeterItemParentExtension = null;
@@ -337,7 +338,7 @@ namespace ErpWeb.Services.Models
       {
          get
          {
-            return BilledMeterClassFK < 1 ? null : BilledMeterClassBilledMeterClassExtension ?? (BilledMeterClassBilledMeterClassExtension = DTO.BilledMeterClass_X("SELECT [als].* FROM tbBilledMeterClass [als] WHERE EntryID = " + BilledMeterClassFK.ToString())[0]);
+            return BilledMeterClassFK < 1 ? null : BilledMeterClassBilledMeterClassExtension ?? (BilledMeterClassBilledMeterClassExtension = DTO.BilledMeterClass_X("SELECT [als].* FROM tbBilledMeterClass [als] WHERE EntryID = " + BilledMeterClassFK.ToString()).FirstOrDefault());
          }
       }
       private BilledMeterClass BilledMeterClassBilledMeterClassExtension = null;
@@ -348,7 +349,7 @@ namespace ErpWeb.Services.Models
       {
          get
          {
-            return BillGroupFK < 1 ? null : BillGroupBillGroupExtension ?? (BillGroupBillGroupExtension = DTO.BillGroup_X("SELECT [als].* FROM tbBillGroup [als] WHERE EntryID = " + BillGroupFK.ToString())[0]);
+            return BillGroupFK < 1 ? null : BillGroupBillGroupExtension ?? (BillGroupBillGroupExtension = DTO.BillGroup_X("SELECT [als].* FROM tbBillGroup [als] WHERE EntryID = " + BillGroupFK.ToString()).FirstOrDefault());
          }
       }
       private BillGroup BillGroupBillGroupExtension = null;
@@ -359,7 +360,7 @@ namespace ErpWeb.Services.Models
       {
          get
          {
-            return BillItemFK < 1 ? null : BillItemBillItemExtension ?? (BillItemBillItemExtension = DTO.BillItem_X("SELECT [als].* FROM tbBillItem [als] WHERE EntryID = " + BillItemFK.ToString())[0]);
+            return BillItemFK < 1 ? null : BillItemBillItemExtension ?? (BillItemBillItemExtension = DTO.BillItem_X("SELECT [als].* FROM tbBillItem [als] WHERE EntryID = " + BillItemFK.ToString()).FirstOrDefault());
          }
       }
       private BillItem BillItemBillItemExtension = null;
@@ -370,7 +371,7 @@ namespace ErpWeb.Services.Models
       {
          get
          {
-            return CurrencyFK == null ? null : CurrencyCurrencyExtension ?? (CurrencyCurrencyExtension = DTO.Currency_X("SELECT [als].* FROM tbCurrency [als] WHERE EntryID = " + CurrencyFK.ToString())[0]);
+            return CurrencyFK == null ? null : CurrencyCurrencyExtension ?? (CurrencyCurrencyExtension = DTO.Currency_X("SELECT [als].* FROM tbCurrency [als] WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault());
          }
       }
       private Currency CurrencyCurrencyExtension = null;
@@ -381,7 +382,7 @@ namespace ErpWeb.Services.Models
       {
          get
          {
-            return UnitsOfMeasureFK == null ? null : UnitsOfMeasureUnitsOfMeasureExtension ?? (UnitsOfMeasureUnitsOfMeasureExtension = DTO.UnitsOfMeasure_X("SELECT [als].* FROM tbUnitsOfMeasure [als] WHERE EntryID = " + UnitsOfMeasureFK.ToString())[0]);
+            return UnitsOfMeasureFK == null ? null : UnitsOfMeasureUnitsOfMeasureExtension ?? (UnitsOfMeasureUnitsOfMeasureExtension = DTO.UnitsOfMeasure_X("SELECT [als].* FROM tbUnitsOfMeasure [als] WHERE EntryID = " + UnitsOfMeasureFK.ToString()).FirstOrDefault());
          }
       }
       private UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureExtension = null;
@@ -392,7 +393,7 @@ namespace ErpWeb.Services.Models
       {
          get
          {
-            return PostingChartFK == null ? null : PostingChartPostingChartExtension ?? (PostingChartPostingChartExtension = DTO.PostingChart_X("SELECT [als].* FROM tbPostingChart [als] WHERE EntryID = " + PostingChartFK.ToString())[0]);
+            return PostingChartFK == null ? null : PostingChartPostingChartExtension ?? (PostingChartPostingChartExtension = DTO.PostingChart_X("SELECT [als].* FROM tbPostingChart [als] WHERE EntryID = " + PostingChartFK.ToString()).FirstOrDefault());
          }
       }
       private PostingChart PostingChartPostingChartExtension = null;

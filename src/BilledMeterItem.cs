@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ParentFK.HasValue ? null : _billedMeterItemParentFK ?? (_billedMeterItemParentFK = DTO.BilledMeterItem_X("SELECT * FROM tbBilledMeterItem WHERE EntryID =" + ParentFK.ToString())[0]);
+                return !ParentFK.HasValue ? null : _billedMeterItemParentFK ?? (_billedMeterItemParentFK = DTO.BilledMeterItem_X("SELECT * FROM tbBilledMeterItem WHERE EntryID =" + ParentFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -181,7 +182,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BilledMeterClassFK < 1 ? null : _billedMeterClassBilledMeterClassFK ?? (_billedMeterClassBilledMeterClassFK = DTO.BilledMeterClass_X("SELECT * FROM tbBilledMeterClass WHERE EntryID =" + BilledMeterClassFK.ToString())[0]);
+                return BilledMeterClassFK < 1 ? null : _billedMeterClassBilledMeterClassFK ?? (_billedMeterClassBilledMeterClassFK = DTO.BilledMeterClass_X("SELECT * FROM tbBilledMeterClass WHERE EntryID =" + BilledMeterClassFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -193,7 +194,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillGroupFK < 1 ? null : _billGroupBillGroupFK ?? (_billGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID =" + BillGroupFK.ToString())[0]);
+                return BillGroupFK < 1 ? null : _billGroupBillGroupFK ?? (_billGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID =" + BillGroupFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillItemFK < 1 ? null : _billItemBillItemFK ?? (_billItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID =" + BillItemFK.ToString())[0]);
+                return BillItemFK < 1 ? null : _billItemBillItemFK ?? (_billItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID =" + BillItemFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -217,7 +218,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CurrencyFK.HasValue ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID =" + CurrencyFK.ToString())[0]);
+                return !CurrencyFK.HasValue ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID =" + CurrencyFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -229,7 +230,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !UnitsOfMeasureFK.HasValue ? null : _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID =" + UnitsOfMeasureFK.ToString())[0]);
+                return !UnitsOfMeasureFK.HasValue ? null : _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID =" + UnitsOfMeasureFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -241,7 +242,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !PostingChartFK.HasValue ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID =" + PostingChartFK.ToString())[0]);
+                return !PostingChartFK.HasValue ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID =" + PostingChartFK.ToString()).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -127,39 +128,39 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("CustomerFK")]
         [InverseProperty("BilledPreviousYearsArrearsCustomerFKs")]
-        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : (_CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK)[0]));
+        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : (_CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK).FirstOrDefault()));
 
         [InverseProperty("BilledPreviousYearsArrearsBillItemFKs")]
         [ForeignKey("BillItemFK")]
-        public virtual BillItem BillItemBillItemFK => BillItemFK < 1 ? null : (_BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID=" + BillItemFK)[0]));
+        public virtual BillItem BillItemBillItemFK => BillItemFK < 1 ? null : (_BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID=" + BillItemFK).FirstOrDefault()));
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("BilledPreviousYearsArrearsCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK)[0]));
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK).FirstOrDefault()));
 
         [ForeignKey("BilledPropertyFK")]
         [InverseProperty("BilledPreviousYearsArrearsBilledPropertyFKs")]
-        public virtual BilledProperty BilledPropertyBilledPropertyFK => BilledPropertyFK == null ? null : (_BilledPropertyBilledPropertyFK ?? (_BilledPropertyBilledPropertyFK = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID=" + BilledPropertyFK)[0]));
+        public virtual BilledProperty BilledPropertyBilledPropertyFK => BilledPropertyFK == null ? null : (_BilledPropertyBilledPropertyFK ?? (_BilledPropertyBilledPropertyFK = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID=" + BilledPropertyFK).FirstOrDefault()));
 
         [InverseProperty("BilledPreviousYearsArrearsBilledMeterFKs")]
         [ForeignKey("BilledMeterFK")]
-        public virtual BilledMeter BilledMeterBilledMeterFK => BilledMeterFK == null ? null : (_BilledMeterBilledMeterFK ?? (_BilledMeterBilledMeterFK = DTO.BilledMeter_X("SELECT * FROM tbBilledMeter WHERE EntryID=" + BilledMeterFK)[0]));
+        public virtual BilledMeter BilledMeterBilledMeterFK => BilledMeterFK == null ? null : (_BilledMeterBilledMeterFK ?? (_BilledMeterBilledMeterFK = DTO.BilledMeter_X("SELECT * FROM tbBilledMeter WHERE EntryID=" + BilledMeterFK).FirstOrDefault()));
 
         [ForeignKey("BilledVehicleFK")]
         [InverseProperty("BilledPreviousYearsArrearsBilledVehicleFKs")]
-        public virtual BilledVehicle BilledVehicleBilledVehicleFK => BilledVehicleFK == null ? null : (_BilledVehicleBilledVehicleFK ?? (_BilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE EntryID=" + BilledVehicleFK)[0]));
+        public virtual BilledVehicle BilledVehicleBilledVehicleFK => BilledVehicleFK == null ? null : (_BilledVehicleBilledVehicleFK ?? (_BilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE EntryID=" + BilledVehicleFK).FirstOrDefault()));
 
         [ForeignKey("BilledCustomerFK")]
         [InverseProperty("BilledPreviousYearsArrearsBilledCustomerFKs")]
-        public virtual BilledCustomer BilledCustomerBilledCustomerFK => BilledCustomerFK == null ? null : (_BilledCustomerBilledCustomerFK ?? (_BilledCustomerBilledCustomerFK = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE EntryID=" + BilledCustomerFK)[0]));
+        public virtual BilledCustomer BilledCustomerBilledCustomerFK => BilledCustomerFK == null ? null : (_BilledCustomerBilledCustomerFK ?? (_BilledCustomerBilledCustomerFK = DTO.BilledCustomer_X("SELECT * FROM tbBilledCustomer WHERE EntryID=" + BilledCustomerFK).FirstOrDefault()));
 
         [InverseProperty("BilledPreviousYearsArrearsIcePaymentFKs")]
         [ForeignKey("IcePaymentFK")]
-        public virtual IcePayment IcePaymentIcePaymentFK => IcePaymentFK == null ? null : (_IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK)[0]));
+        public virtual IcePayment IcePaymentIcePaymentFK => IcePaymentFK == null ? null : (_IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK).FirstOrDefault()));
 
         [InverseProperty("BilledPreviousYearsArrearsBillHeaderFKs")]
         [ForeignKey("BillHeaderFK")]
-        public virtual BillHeader BillHeaderBillHeaderFK => BillHeaderFK == null ? null : (_BillHeaderBillHeaderFK ?? (_BillHeaderBillHeaderFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID=" + BillHeaderFK)[0]));
+        public virtual BillHeader BillHeaderBillHeaderFK => BillHeaderFK == null ? null : (_BillHeaderBillHeaderFK ?? (_BillHeaderBillHeaderFK = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID=" + BillHeaderFK).FirstOrDefault()));
 
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; } // use this for different data sp
 

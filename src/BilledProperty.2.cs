@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -280,7 +281,7 @@ namespace ErpWeb.Services.Models
                 // Looked up once and then cached for this instance. The cache is not cleared when
                 // AddressLocationFK changes, and the lookup expects at least one row back.
                 if (AddressLocationFK >= 1 && _AddressLocationAddressLocationFK == null)
-                    _AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK)[0];
+                    _AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK).FirstOrDefault();
                 // A key below 1 yields null, even if a parent was cached earlier.
                 return AddressLocationFK >= 1 ? _AddressLocationAddressLocationFK : null;
             }
@@ -298,7 +299,7 @@ namespace ErpWeb.Services.Models
                 // Only HasValue is checked here, so a stored 0 still triggers a lookup, unlike the
                 // address and bill group keys, which must be at least 1.
                 if (BilledPropertyClassFK.HasValue && _BilledPropertyClassBilledPropertyClassFK == null)
-                    _BilledPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("SELECT * FROM tbBilledPropertyClass WHERE EntryID=" + BilledPropertyClassFK)[0];
+                    _BilledPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("SELECT * FROM tbBilledPropertyClass WHERE EntryID=" + BilledPropertyClassFK).FirstOrDefault();
                 return BilledPropertyClassFK.HasValue ? _BilledPropertyClassBilledPropertyClassFK : null;
             }
         }
@@ -315,7 +316,7 @@ namespace ErpWeb.Services.Models
                 // Same caching as the address: one lookup per instance, reused even if BillGroupFK
                 // changes later.
                 if (BillGroupFK >= 1 && _BillGroupBillGroupFK == null)
-                    _BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID=" + BillGroupFK)[0];
+                    _BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID=" + BillGroupFK).FirstOrDefault();
                 return BillGroupFK >= 1 ? _BillGroupBillGroupFK : null;
             }
         }

@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     if (aAddressLocationAddressLocationFK == null)
-                        aAddressLocationAddressLocationFK = DTO.AddressLocation_X("	Select getdate() as SysDate, GetUtcDate() as SysUtcDate, cast(AddressLocation as nvarchar(50)) as SysRef, cast(0 as bit) as SysReadOnly, cast(0 as bit) as SysDeleted, cast(null as nvarchar(30)) as SysDataSP, null as SysAudit, M.EntryID, M.Address1, M.Address2, M.Address3, M.City, M.State, M.Suburb, M.PostCode, Country = V1.FK, M.Longitude, M.Latitude from tbAddressLocation as M left outer join tbCountry as V1 on V1.EntryID = M.CountryFK where M.EntryID = " + AddressLocationFK.ToString())[0];
+                        aAddressLocationAddressLocationFK = DTO.AddressLocation_X("	Select getdate() as SysDate, GetUtcDate() as SysUtcDate, cast(AddressLocation as nvarchar(50)) as SysRef, cast(0 as bit) as SysReadOnly, cast(0 as bit) as SysDeleted, cast(null as nvarchar(30)) as SysDataSP, null as SysAudit, M.EntryID, M.Address1, M.Address2, M.Address3, M.City, M.State, M.Suburb, M.PostCode, Country = V1.FK, M.Longitude, M.Latitude from tbAddressLocation as M left outer join tbCountry as V1 on V1.EntryID = M.CountryFK where M.EntryID = " + AddressLocationFK.ToString()).FirstOrDefault();
                 }
 
                 return aAddressLocationAddressLocationFK;
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     if (aBilledPropertyClassBilledPropertyClassFK == null)
-                        aBilledPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("select EntryId,	FK,	SysDataSP,	AuditXml from vBilledPropertyClass_List where EntryId = " + BilledPropertyClassFK.ToString())[0];
+                        aBilledPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("select EntryId,	FK,	SysDataSP,	AuditXml from vBilledPropertyClass_List where EntryId = " + BilledPropertyClassFK.ToString()).FirstOrDefault();
                 }
 
                 return aBilledPropertyClassBilledPropertyClassFK;
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     if (aBillGroupBillGroupFK == null)
-                        aBillGroupBillGroupFK = DTO.BillGroup_X("	Select EntryID, Name,IsDeleted,SysRowVersion,CreatedOn,UpdatedOn from vBillGroup where EntryId = " + BillGroupFK.ToString())[0];
+                        aBillGroupBillGroupFK = DTO.BillGroup_X("	Select EntryID, Name,IsDeleted,SysRowVersion,CreatedOn,UpdatedOn from vBillGroup where EntryId = " + BillGroupFK.ToString()).FirstOrDefault();
                 }
 
                 return aBillGroupBillGroupFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -196,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.BilledPropertyFK < 1 ? null : this.BilledPropertyBilledPropertyFK_Backing ?? (this.BilledPropertyBilledPropertyFK_Backing = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID = " + this.BilledPropertyFK.ToString())[0]);
+                return this.BilledPropertyFK < 1 ? null : this.BilledPropertyBilledPropertyFK_Backing ?? (this.BilledPropertyBilledPropertyFK_Backing = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID = " + this.BilledPropertyFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -209,7 +210,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !this.AttachmentType.HasValue ? null : this.BilledPropertyAttachmentTypeAttachmentType_Backing ?? (this.BilledPropertyAttachmentTypeAttachmentType_Backing = DTO.BilledPropertyAttachmentType_X("SELECT * FROM tbBilledPropertyAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]);
+                return !this.AttachmentType.HasValue ? null : this.BilledPropertyAttachmentTypeAttachmentType_Backing ?? (this.BilledPropertyAttachmentTypeAttachmentType_Backing = DTO.BilledPropertyAttachmentType_X("SELECT * FROM tbBilledPropertyAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -105,7 +106,7 @@ static string __name = "BilledPropertyAttachment"; // for debugging
 		{
 			if (BilledPropertyFK < 1) return null;
 			if (_BilledPropertyBilledPropertyFK == null)
-				_BilledPropertyBilledPropertyFK = ErpWeb.Services.Models.DTO.BilledProperty_X($"SELECT * FROM tbBilledProperty WHERE EntryID={BilledPropertyFK}")[0];
+				_BilledPropertyBilledPropertyFK = ErpWeb.Services.Models.DTO.BilledProperty_X($"SELECT * FROM tbBilledProperty WHERE EntryID={BilledPropertyFK}").FirstOrDefault();
 			return _BilledPropertyBilledPropertyFK;
 		}
 	}
@@ -118,7 +119,7 @@ static string __name = "BilledPropertyAttachment"; // for debugging
 		{
 			if (!AttachmentType.HasValue) return null;
 			if (_BilledPropertyAttachmentTypeAttachmentType == null)
-				_BilledPropertyAttachmentTypeAttachmentType = ErpWeb.Services.Models.DTO.BilledPropertyAttachmentType_X($"SELECT * FROM tbBilledPropertyAttachmentType WHERE EntryID={AttachmentType}")[0];
+				_BilledPropertyAttachmentTypeAttachmentType = ErpWeb.Services.Models.DTO.BilledPropertyAttachmentType_X($"SELECT * FROM tbBilledPropertyAttachmentType WHERE EntryID={AttachmentType}").FirstOrDefault();
 			return _BilledPropertyAttachmentTypeAttachmentType;
 		}
 	}

@@ -1,6 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     #region Lib
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -241,7 +242,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BilledPropertyItemParentFKs")]
         public virtual BilledPropertyItem BilledPropertyItemParentFK { 
             get {
-                return ParentFK == null ? null : _billedPropertyItemParentFK ?? (_billedPropertyItemParentFK = DTO.BilledPropertyItem_X("SELECT * FROM tbBilledPropertyItem WHERE EntryID=" + ParentFK.ToString())[0]) ; 
+                return ParentFK == null ? null : _billedPropertyItemParentFK ?? (_billedPropertyItemParentFK = DTO.BilledPropertyItem_X("SELECT * FROM tbBilledPropertyItem WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault()) ; 
             } 
         }
         #endif
@@ -251,7 +252,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BilledPropertyItemBilledPropertyClassFKs")]
         public virtual BilledPropertyClass BilledPropertyClassBilledPropertyClassFK { 
             get {
-                return BilledPropertyClassFK < 1 ? null : _billedPropertyClassBilledPropertyClassFK ?? (_billedPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("SELECT * FROM tbBilledPropertyClass WHERE EntryID=" + BilledPropertyClassFK.ToString())[0]) ; 
+                return BilledPropertyClassFK < 1 ? null : _billedPropertyClassBilledPropertyClassFK ?? (_billedPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("SELECT * FROM tbBilledPropertyClass WHERE EntryID=" + BilledPropertyClassFK.ToString()).FirstOrDefault()) ; 
             } 
         }
         #endif
@@ -261,7 +262,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BilledPropertyItemBillGroupFKs")]
         public virtual BillGroup BillGroupBillGroupFK { 
             get {
-                return BillGroupFK < 1 ? null : _billGroupBillGroupFK ?? (_billGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID=" + BillGroupFK.ToString())[0]) ; 
+                return BillGroupFK < 1 ? null : _billGroupBillGroupFK ?? (_billGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID=" + BillGroupFK.ToString()).FirstOrDefault()) ; 
             } 
         }
         #endif
@@ -271,7 +272,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BilledPropertyItemBillItemFKs")]
         public virtual BillItem BillItemBillItemFK { 
             get {
-                return BillItemFK < 1 ? null : _billItemBillItemFK ?? (_billItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID=" + BillItemFK.ToString())[0]) ; 
+                return BillItemFK < 1 ? null : _billItemBillItemFK ?? (_billItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID=" + BillItemFK.ToString()).FirstOrDefault()) ; 
             } 
         }
         #endif
@@ -281,7 +282,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BilledPropertyItemCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK { 
             get {
-                return CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) ; 
+                return CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault()) ; 
             } 
         }
         #endif
@@ -291,7 +292,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BilledPropertyItemUnitsOfMeasureFKs")]
         public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK { 
             get {
-                return UnitsOfMeasureFK == null ? null : _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString())[0]) ; 
+                return UnitsOfMeasureFK == null ? null : _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString()).FirstOrDefault()) ; 
             } 
         }
         #endif
@@ -301,7 +302,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BilledPropertyItemPostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK { 
             get {
-                return PostingChartFK == null ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]) ; 
+                return PostingChartFK == null ? null : _postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault()) ; 
             } 
         }
         #endif

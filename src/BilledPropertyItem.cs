@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -210,7 +211,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_billedPropertyItemParentFK == null)
-						_billedPropertyItemParentFK = DTO.BilledPropertyItem_X("SELECT * FROM tbBilledPropertyItem WHERE EntryID = " + this.ParentFK.ToString() )[0];
+						_billedPropertyItemParentFK = DTO.BilledPropertyItem_X("SELECT * FROM tbBilledPropertyItem WHERE EntryID = " + this.ParentFK.ToString() ).FirstOrDefault();
 					return _billedPropertyItemParentFK;
 				}
 			}
@@ -228,7 +229,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_billedPropertyClassBilledPropertyClassFK == null)
-						_billedPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("SELECT * FROM tbBilledPropertyClass WHERE EntryID = " + this.BilledPropertyClassFK.ToString())[0];
+						_billedPropertyClassBilledPropertyClassFK = DTO.BilledPropertyClass_X("SELECT * FROM tbBilledPropertyClass WHERE EntryID = " + this.BilledPropertyClassFK.ToString()).FirstOrDefault();
 					return _billedPropertyClassBilledPropertyClassFK;
 				}
 			}
@@ -246,7 +247,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_billGroupBillGroupFK == null)
-						_billGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + this.BillGroupFK.ToString())[0];
+						_billGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + this.BillGroupFK.ToString()).FirstOrDefault();
 					return _billGroupBillGroupFK;
 				}
 			}
@@ -264,7 +265,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_billItemBillItemFK == null)
-						_billItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + this.BillItemFK.ToString() )[0];
+						_billItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + this.BillItemFK.ToString() ).FirstOrDefault();
 					return _billItemBillItemFK;
 				}
 			}
@@ -282,7 +283,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_currencyCurrencyFK == null)
-						_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0];
+						_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).FirstOrDefault();
 					return _currencyCurrencyFK;
 				}
 			}
@@ -301,7 +302,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_unitsOfMeasureUnitsOfMeasureFK == null)
 					{
-						_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + this.UnitsOfMeasureFK.ToString() )[0];
+						_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + this.UnitsOfMeasureFK.ToString() ).FirstOrDefault();
 					}
 					return _unitsOfMeasureUnitsOfMeasureFK;
 				}
@@ -320,7 +321,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_postingChartPostingChartFK == null)
-						_postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartFK.ToString() )[0];
+						_postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartFK.ToString() ).FirstOrDefault();
 					return _postingChartPostingChartFK;
 				}
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (BilledPropertyFK < 1) return null;
 				if (billedProperty == null)
-					billedProperty = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID = " + BilledPropertyFK.ToString())[0];
+					billedProperty = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID = " + BilledPropertyFK.ToString()).FirstOrDefault();
 				return billedProperty;
 			}
 		}
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (BilledPropertyItemFK < 1) return null;
 				if (billedPropertyItem == null)
-					billedPropertyItem = DTO.BilledPropertyItem_X("SELECT * FROM tbBilledPropertyItem WHERE EntryID = " + BilledPropertyItemFK.ToString())[0];
+					billedPropertyItem = DTO.BilledPropertyItem_X("SELECT * FROM tbBilledPropertyItem WHERE EntryID = " + BilledPropertyItemFK.ToString()).FirstOrDefault();
 				return billedPropertyItem;
 			}
 		}
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (PostingChartFK == null) return null;
 				if (postingChart == null)
-					postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString())[0];
+					postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString()).FirstOrDefault();
 				return postingChart;
 			}
 		}

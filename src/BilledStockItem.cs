@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models {
 		public virtual BilledStockItem BilledStockItemParentFK {
 			get {
 				return ParentFK  is null ? null:
-                _billedStockItemParentFK ?? (_billedStockItemParentFK = DTO.BilledStockItem_X("SELECT * FROM tbBilledStockItem WHERE EntryID=" + ParentFK.ToString())[0]);
+                _billedStockItemParentFK ?? (_billedStockItemParentFK = DTO.BilledStockItem_X("SELECT * FROM tbBilledStockItem WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault());
 			}
 		}
 		/// <summary>
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models {
 		public virtual BilledCustomerClass BilledCustomerClassBilledCustomerClassFK {
 			get {
 				return BilledCustomerClassFK  <1 ? null:
-                _billedCustomerClassFK ?? (_billedCustomerClassFK = DTO.BilledCustomerClass_X("SELECT * FROM tbBilledCustomerClass WHERE EntryID=" + BilledCustomerClassFK.ToString())[0]);
+                _billedCustomerClassFK ?? (_billedCustomerClassFK = DTO.BilledCustomerClass_X("SELECT * FROM tbBilledCustomerClass WHERE EntryID=" + BilledCustomerClassFK.ToString()).FirstOrDefault());
 			}
 		}
 		/// <summary>
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models {
 		public virtual BillGroup BillGroupBillGroupFK {
 			get {
 				return BillGroupFK  <1 ? null:
-                _billGroupFK ?? (_billGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID=" + BillGroupFK.ToString())[0]);
+                _billGroupFK ?? (_billGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID=" + BillGroupFK.ToString()).FirstOrDefault());
 			}
 		}
 		/// <summary>
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models {
 		public virtual InvoiceItem InvoiceItemInvoiceItemFK {
 			get {
 				return InvoiceItemFK  <1 ? null:
-                _invoiceItemFK ?? (_invoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + InvoiceItemFK.ToString())[0]);
+                _invoiceItemFK ?? (_invoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + InvoiceItemFK.ToString()).FirstOrDefault());
 			}
 		}
 		/// <summary>
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Currency CurrencyCurrencyFK {
 			get {
 				return CurrencyFK  is null ? null:
-                _currencyFK ?? (_currencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
+                _currencyFK ?? (_currencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault());
 			}
 		}
 		/// <summary>
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models {
 		public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK {
 			get {
 				return UnitsOfMeasureFK  is null ? null:
-                _unitsOfMeasureFK ?? (_unitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString())[0]);
+                _unitsOfMeasureFK ?? (_unitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString()).FirstOrDefault());
 			}
 		}
 		/// <summary>
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models {
 		public virtual PostingChart PostingChartPostingChartFK {
 			get {
 				return PostingChartFK  is null ? null:
-                _postingChartFK ?? (_postingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]);
+                _postingChartFK ?? (_postingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VehicleFK < 1) return null;
-                if (_vehicleVehicleFK == null) _vehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0];
+                if (_vehicleVehicleFK == null) _vehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString()).FirstOrDefault();
                 return _vehicleVehicleFK;
             }
         }
@@ -182,7 +183,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!BilledVehicleClassFK.HasValue) return null;
-                if (_billedVehicleClassBilledVehicleClassFK == null) _billedVehicleClassBilledVehicleClassFK = DTO.BilledVehicleClass_X("SELECT * FROM tbBilledVehicleClass WHERE EntryID = " + BilledVehicleClassFK.ToString())[0];
+                if (_billedVehicleClassBilledVehicleClassFK == null) _billedVehicleClassBilledVehicleClassFK = DTO.BilledVehicleClass_X("SELECT * FROM tbBilledVehicleClass WHERE EntryID = " + BilledVehicleClassFK.ToString()).FirstOrDefault();
                 return _billedVehicleClassBilledVehicleClassFK;
             }
         }
@@ -194,7 +195,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BillGroupFK < 1) return null;
-                if (_billGroupBillGroupFK == null) _billGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK.ToString())[0];
+                if (_billGroupBillGroupFK == null) _billGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + BillGroupFK.ToString()).FirstOrDefault();
                 return _billGroupBillGroupFK;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -194,7 +195,7 @@ namespace ErpWeb.Services.Models
                 {
                     // Get the parent model record (pull from memory or DB)
                     return _BilledVehicleBilledVehicleFK != null ? _BilledVehicleBilledVehicleFK :
-                        _BilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE EntryID = " + this.BilledVehicleFK.ToString())[0];
+                        _BilledVehicleBilledVehicleFK = DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE EntryID = " + this.BilledVehicleFK.ToString()).FirstOrDefault();
                 }
                 return null;
             }
@@ -211,7 +212,7 @@ namespace ErpWeb.Services.Models
                 {
                     // Get the parent model record (pull from memory or DB)
                     return _BilledVehicleAttachmentTypeAttachmentType != null ? _BilledVehicleAttachmentTypeAttachmentType :
-                        _BilledVehicleAttachmentTypeAttachmentType = DTO.BilledVehicleAttachmentType_X("SELECT * FROM tbBilledVehicleAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0];
+                        _BilledVehicleAttachmentTypeAttachmentType = DTO.BilledVehicleAttachmentType_X("SELECT * FROM tbBilledVehicleAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault();
                 }
                 return null;
             }

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Web;
     using System.Web.Mvc;
@@ -106,12 +107,12 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("BilledVehicleCustomerBilledVehicleFKs")]
         [ForeignKey("BilledVehicleFK")]
-        public virtual BilledVehicle BilledVehicleBilledVehicleFK => BilledVehicleFK < 1 ? null : BilledVehicleBilledVehicleFK2 ?? (BilledVehicleBilledVehicleFK2 = DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE EntryID=" + BilledVehicleFK.ToString())[0]);
+        public virtual BilledVehicle BilledVehicleBilledVehicleFK => BilledVehicleFK < 1 ? null : BilledVehicleBilledVehicleFK2 ?? (BilledVehicleBilledVehicleFK2 = DTO.BilledVehicle_X("SELECT * FROM tbBilledVehicle WHERE EntryID=" + BilledVehicleFK.ToString()).FirstOrDefault());
         private BilledVehicle BilledVehicleBilledVehicleFK2;
 
         [InverseProperty("BilledVehicleCustomerCustomerFKs")]
         [ForeignKey("CustomerFK")]
-        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : CustomerCustomerFK2 ?? (CustomerCustomerFK2 = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0]);
+        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : CustomerCustomerFK2 ?? (CustomerCustomerFK2 = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString()).FirstOrDefault());
         private Customer CustomerCustomerFK2;
         public string BilledCustomer { get; set; }
         public string BilledCustomerCellphone1 { get; set; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.ComponentModel.DataAnnotations;
@@ -484,49 +485,49 @@ namespace ErpWeb.Services.Models
 		[ForeignKey(nameof(ParentFK))]
 		[InverseProperty(nameof(BilledVehicleItemParentFKs))]
 		public virtual BilledVehicleItem BilledVehicleItemParentFK =>
-			ParentFK == null? null : _BilledVehicleItemParentFK ?? (_BilledVehicleItemParentFK = DTO.BilledVehicleItem_X("SELECT * FROM tbBilledVehicleItem WHERE [EntryID]=" + ParentFK)[0]);
+			ParentFK == null? null : _BilledVehicleItemParentFK ?? (_BilledVehicleItemParentFK = DTO.BilledVehicleItem_X("SELECT * FROM tbBilledVehicleItem WHERE [EntryID]=" + ParentFK).FirstOrDefault());
 
 
 		[ForeignKey(nameof(BilledVehicleClassFK))]
 		[InverseProperty("BilledVehicleItemBilledVehicleClassFKs")]
 		public virtual BilledVehicleClass BilledVehicleClassBilledVehicleClassFK =>
-			BilledVehicleClassFK < 1 ? null : _BilledVehicleClassBilledVehicleClassFK ?? (_BilledVehicleClassBilledVehicleClassFK = DTO.BilledVehicleClass_X("SELECT * FROM tbBilledVehicleClass WHERE [EntryID]=" + BilledVehicleClassFK)[0]);
+			BilledVehicleClassFK < 1 ? null : _BilledVehicleClassBilledVehicleClassFK ?? (_BilledVehicleClassBilledVehicleClassFK = DTO.BilledVehicleClass_X("SELECT * FROM tbBilledVehicleClass WHERE [EntryID]=" + BilledVehicleClassFK).FirstOrDefault());
 
 
 		[ForeignKey(nameof(BillGroupFK))]
 		[InverseProperty("BilledVehicleItemBillGroupFKs")]
 		public virtual BillGroup BillGroupBillGroupFK =>
-			BillGroupFK < 1 ? null : _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE [EntryID]=" + BillGroupFK)[0]);
+			BillGroupFK < 1 ? null : _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE [EntryID]=" + BillGroupFK).FirstOrDefault());
 
 
 		[ForeignKey(nameof(BillItemFK))]
 		[InverseProperty("BilledVehicleItemBillItemFKs")]
 		public virtual BillItem BillItemBillItemFK =>
-			BillItemFK < 1 ? null : _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE [EntryID]=" + BillItemFK)[0]);
+			BillItemFK < 1 ? null : _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE [EntryID]=" + BillItemFK).FirstOrDefault());
 
 
 		[ForeignKey(nameof(CurrencyFK))]
 		[InverseProperty("BilledVehicleItemCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK =>
-			CurrencyFK == null? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE [EntryID]=" + CurrencyFK)[0]);
+			CurrencyFK == null? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE [EntryID]=" + CurrencyFK).FirstOrDefault());
 
 
 		[ForeignKey(nameof(UnitsOfMeasureFK))]
 		[InverseProperty("BilledVehicleItemUnitsOfMeasureFKs")]
 		public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK =>
-			UnitsOfMeasureFK == null? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE [EntryID]=" + UnitsOfMeasureFK)[0]);
+			UnitsOfMeasureFK == null? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE [EntryID]=" + UnitsOfMeasureFK).FirstOrDefault());
 
 
 		[ForeignKey(nameof(PostingChartFK))]
 		[InverseProperty("BilledVehicleItemPostingChartFKs")]
 		public virtual PostingChart PostingChartPostingChartFK =>
-			PostingChartFK == null? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE [EntryID]=" + PostingChartFK)[0]);
+			PostingChartFK == null? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE [EntryID]=" + PostingChartFK).FirstOrDefault());
 
 
 		[ForeignKey(nameof(VehicleModelFK))]
 		[InverseProperty("BilledVehicleItemVehicleModelFKs")]
 		public virtual VehicleModel VehicleModelVehicleModelFK =>
-			VehicleModelFK == null? null : _VehicleModelVehicleModelFK ?? (_VehicleModelVehicleModelFK = DTO.VehicleModel_X("SELECT * FROM tbVehicleModel WHERE [EntryID]=" + VehicleModelFK)[0]);
+			VehicleModelFK == null? null : _VehicleModelVehicleModelFK ?? (_VehicleModelVehicleModelFK = DTO.VehicleModel_X("SELECT * FROM tbVehicleModel WHERE [EntryID]=" + VehicleModelFK).FirstOrDefault());
 
 
 		private static string _SysDataSP = "DataBilledVehicleItem";

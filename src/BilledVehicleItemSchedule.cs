@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -175,21 +176,21 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BilledVehicleFK")]
         [InverseProperty("BilledVehicleItemScheduleBilledVehicleFKs")]
         public virtual BilledVehicle BilledVehicleBilledVehicleFK {
-            get { return  BilledVehicleFK < 1 ? null : billedVehicle ?? (billedVehicle = DTO.BilledVehicle_X( "SELECT * FROM tbBilledVehicle WHERE EntryID=" + BilledVehicleFK)[0] ); }
+            get { return  BilledVehicleFK < 1 ? null : billedVehicle ?? (billedVehicle = DTO.BilledVehicle_X( "SELECT * FROM tbBilledVehicle WHERE EntryID=" + BilledVehicleFK).FirstOrDefault() ); }
         }
         private BilledVehicle billedVehicle;
 
         [ForeignKey("BilledVehicleItemFK")]
         [InverseProperty("BilledVehicleItemScheduleBilledVehicleItemFKs")]
         public virtual BilledVehicleItem BilledVehicleItemBilledVehicleItemFK {
-            get { return  BilledVehicleItemFK < 1 ? null : billedVehicleItem ?? (billedVehicleItem = DTO.BilledVehicleItem_X( "SELECT * FROM tbBilledVehicleItem WHERE EntryID=" + BilledVehicleItemFK)[0] ); }
+            get { return  BilledVehicleItemFK < 1 ? null : billedVehicleItem ?? (billedVehicleItem = DTO.BilledVehicleItem_X( "SELECT * FROM tbBilledVehicleItem WHERE EntryID=" + BilledVehicleItemFK).FirstOrDefault() ); }
         }
         private BilledVehicleItem billedVehicleItem;
 
         [ForeignKey("PostingChartFK")]
         [InverseProperty("BilledVehicleItemSchedulePostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK {
-            get { return  PostingChartFK == null ? null : postingChart ?? (postingChart = DTO.PostingChart_X( "SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK)[0] ); }
+            get { return  PostingChartFK == null ? null : postingChart ?? (postingChart = DTO.PostingChart_X( "SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK).FirstOrDefault() ); }
         }
         private PostingChart postingChart;
 

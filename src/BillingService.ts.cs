@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         public virtual Customer CustomerBillerFK {
             get {
                 if(BillerFK >= 1)
-                    return _customerBillerFK??(_customerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BillerFK)[0]);
+                    return _customerBillerFK??(_customerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BillerFK).FirstOrDefault());
                 return null;
             }
         }
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         public virtual Customer CustomerBilledCustomerFK {
             get {
                 if(BilledCustomerFK >= 1)
-                    return _customerBilledCustomerFK??(_customerBilledCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BilledCustomerFK)[0]);
+                    return _customerBilledCustomerFK??(_customerBilledCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BilledCustomerFK).FirstOrDefault());
                 return null;
             }
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
         public virtual Currency CurrencyCurrencyFK {
             get {
                 if(CurrencyFK >= 1)
-                    return _currencyCurrencyFK??(_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK)[0]);
+                    return _currencyCurrencyFK??(_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK).FirstOrDefault());
                 return null;
             }
         }

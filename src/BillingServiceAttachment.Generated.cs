@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -132,7 +133,7 @@ public partial class BillingServiceAttachment
             {
                 if (BillingServiceFK>=1 && _BillingServiceBillingServiceFK == null) 
                 {
-                    _BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT TOP 1 * FROM tbBillingService WHERE EntryID=" + BillingServiceFK.ToString())[0];
+                    _BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT TOP 1 * FROM tbBillingService WHERE EntryID=" + BillingServiceFK.ToString()).FirstOrDefault();
                 }
 
                 return BillingServiceFK<1? null : _BillingServiceBillingServiceFK;
@@ -148,7 +149,7 @@ public partial class BillingServiceAttachment
             {
                 if (AttachmentType.HasValue && _BillingServiceAttachmentTypeAttachmentType == null) 
                 {
-                    _BillingServiceAttachmentTypeAttachmentType = DTO.BillingServiceAttachmentType_X("SELECT TOP 1 * FROM tbBillingServiceAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
+                    _BillingServiceAttachmentTypeAttachmentType = DTO.BillingServiceAttachmentType_X("SELECT TOP 1 * FROM tbBillingServiceAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();
                 }
 
                 return !AttachmentType.HasValue ? null : _BillingServiceAttachmentTypeAttachmentType;

@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.MyCode;
 using System;
@@ -92,7 +93,7 @@ public class BillingServicePayment
     {
       if (this.BillingServiceFK < 1)
         return (BillingService) null;
-      return this._BillingServiceBillingServiceFK ?? (this._BillingServiceBillingServiceFK = DTO.BillingService_X(OTWB.B(285586) + this.BillingServiceFK.ToString())[0]);
+      return this._BillingServiceBillingServiceFK ?? (this._BillingServiceBillingServiceFK = DTO.BillingService_X(OTWB.B(285586) + this.BillingServiceFK.ToString()).FirstOrDefault());
     }
   }
 
@@ -104,7 +105,7 @@ public class BillingServicePayment
     {
       if (!this.PaymentGatewayFK.HasValue)
         return (PaymentGateway) null;
-      return this._PaymentGatewayPaymentGatewayFK ?? (this._PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X(OTWB.B(285800) + this.PaymentGatewayFK.ToString())[0]);
+      return this._PaymentGatewayPaymentGatewayFK ?? (this._PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X(OTWB.B(285800) + this.PaymentGatewayFK.ToString()).FirstOrDefault());
     }
   }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
 				// later change to BillerFK does not refresh it. No query runs when the key is
 				// below 1. The lookup must return at least one row, since indexing an empty result
 				// throws.
-				return BillerFK == null || BillerFK<1 ? null : fCustomerBillerFK == null ? fCustomerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillerFK)[0] : fCustomerBillerFK;
+				return BillerFK == null || BillerFK<1 ? null : fCustomerBillerFK == null ? fCustomerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillerFK).FirstOrDefault() : fCustomerBillerFK;
 			}
 		}
 		private BillingService fBillingServiceBillingServiceFK;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
 			{
 				// Same lazy pattern as CustomerBillerFK, but a null key, not a value below 1,
 				// means no parent.
-				return BillingServiceFK==null ? null : fBillingServiceBillingServiceFK == null ? fBillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID = " + BillingServiceFK)[0] : fBillingServiceBillingServiceFK;
+				return BillingServiceFK==null ? null : fBillingServiceBillingServiceFK == null ? fBillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID = " + BillingServiceFK).FirstOrDefault() : fBillingServiceBillingServiceFK;
 			}
 		}
 		private Bank fBankPayerBankFK;
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PayerBankFK==null ? null : fBankPayerBankFK == null ? fBankPayerBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + PayerBankFK)[0] : fBankPayerBankFK;
+				return PayerBankFK==null ? null : fBankPayerBankFK == null ? fBankPayerBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + PayerBankFK).FirstOrDefault() : fBankPayerBankFK;
 			}
 		}
 		private CustomerBankAccount fCustomerBankAccountPayeeBankAccountFK;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				// Same lazy pattern, with values below 1 meaning no parent.
-				return PayeeBankAccountFK<1 ? null : fCustomerBankAccountPayeeBankAccountFK == null ? fCustomerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayeeBankAccountFK)[0] : fCustomerBankAccountPayeeBankAccountFK;
+				return PayeeBankAccountFK<1 ? null : fCustomerBankAccountPayeeBankAccountFK == null ? fCustomerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayeeBankAccountFK).FirstOrDefault() : fCustomerBankAccountPayeeBankAccountFK;
 			}
 		}
 		private InvoiceItem fInvoiceItemInvoiceItemFK;
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return InvoiceItemFK==null ? null : fInvoiceItemInvoiceItemFK == null ? fInvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + InvoiceItemFK)[0] : fInvoiceItemInvoiceItemFK;
+				return InvoiceItemFK==null ? null : fInvoiceItemInvoiceItemFK == null ? fInvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + InvoiceItemFK).FirstOrDefault() : fInvoiceItemInvoiceItemFK;
 			}
 		}
 		public virtual async Task<ICollection<ProcessingFeeBillingService>> ProcessingFeeBillingServiceBillingServicePaymentInstructionFKs(string sqlFilter = "")

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
 
 				if(_CustomerBillerFK == null)
 				{
-					_CustomerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BillerFK.ToString())[0];
+					_CustomerBillerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BillerFK.ToString()).FirstOrDefault();
 				}
 
 				return _CustomerBillerFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
 
 				if(_BillingServiceRecurringBillingServiceRecurringFK == null)
 				{
-					_BillingServiceRecurringBillingServiceRecurringFK = DTO.BillingServiceRecurring_X("SELECT * FROM tbBillingServiceRecurring WHERE EntryID=" + BillingServiceRecurringFK.ToString())[0];
+					_BillingServiceRecurringBillingServiceRecurringFK = DTO.BillingServiceRecurring_X("SELECT * FROM tbBillingServiceRecurring WHERE EntryID=" + BillingServiceRecurringFK.ToString()).FirstOrDefault();
 				}
 
 				return _BillingServiceRecurringBillingServiceRecurringFK;
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
 
 				if(_CustomerBilledCustomerFK == null)
 				{
-					_CustomerBilledCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BilledCustomerFK.ToString())[0];
+					_CustomerBilledCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BilledCustomerFK.ToString()).FirstOrDefault();
 				}
 
 				return _CustomerBilledCustomerFK;
@@ -187,7 +188,7 @@ namespace ErpWeb.Services.Models
 
 				if(_InvoiceItemBillItemFK == null)
 				{
-					_InvoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + BillItemFK.ToString())[0];
+					_InvoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + BillItemFK.ToString()).FirstOrDefault();
 				}
 
 				return _InvoiceItemBillItemFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.Globalization;
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
 		public virtual BillingService BillingServiceBillingServiceFK{
 			get
 			{
-		            return ( BillingServiceFK < 1 ? null : _BillingServiceBillingServiceFK ?? (_BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID=" + BillingServiceFK.ToString())[0] ));
+		            return ( BillingServiceFK < 1 ? null : _BillingServiceBillingServiceFK ?? (_BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID=" + BillingServiceFK.ToString()).FirstOrDefault() ));
 		    }
 		}
 
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
 		public virtual TaxType TaxTypeTaxTypeFK{
 			get
 			{
-		            return ( TaxTypeFK < 1 ? null : _TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK.ToString())[0] ));
+		            return ( TaxTypeFK < 1 ? null : _TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK.ToString()).FirstOrDefault() ));
 		    }
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -258,7 +259,7 @@ namespace ErpWeb.Services.Models
         public virtual Noncorporate NoncorporateNoncorporateFK
         {
             get
-            { return this.NoncorporateFK >= 1 ? this._NoncorporateNoncorporateFK ?? (this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK.ToString())[0]) : null; }
+            { return this.NoncorporateFK >= 1 ? this._NoncorporateNoncorporateFK ?? (this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK.ToString()).FirstOrDefault()) : null; }
         }
         private Noncorporate _NoncorporateNoncorporateFK;
 
@@ -270,7 +271,7 @@ namespace ErpWeb.Services.Models
         public virtual Employee EmployeeEnrolledBy
         {
             get
-            { return this.EnrolledBy >= 1 ? this._EmployeeEnrolledBy ?? (this._EmployeeEnrolledBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EnrolledBy.ToString())[0]) : null; }
+            { return this.EnrolledBy >= 1 ? this._EmployeeEnrolledBy ?? (this._EmployeeEnrolledBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EnrolledBy.ToString()).FirstOrDefault()) : null; }
         }
         private Employee _EmployeeEnrolledBy;
 
@@ -282,7 +283,7 @@ namespace ErpWeb.Services.Models
         public virtual AddressLocation AddressLocationEnrollmentLocationFK
         {
             get
-            { return this.EnrollmentLocationFK >= 1 ? this._AddressLocationEnrollmentLocationFK ?? (this._AddressLocationEnrollmentLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.EnrollmentLocationFK.ToString())[0]) : null; }
+            { return this.EnrollmentLocationFK >= 1 ? this._AddressLocationEnrollmentLocationFK ?? (this._AddressLocationEnrollmentLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.EnrollmentLocationFK.ToString()).FirstOrDefault()) : null; }
         }
         private AddressLocation _AddressLocationEnrollmentLocationFK;
 

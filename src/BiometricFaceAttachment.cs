@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
 			get
 			{
-				return BiometricFaceFK < 1 ? null : biometricFaceBiometricFaceFK ?? (biometricFaceBiometricFaceFK = ErpWeb.Services.Models.DTO.BiometricFace_X("{EntryID:" + BiometricFaceFK.ToString())[0]);
+				return BiometricFaceFK < 1 ? null : biometricFaceBiometricFaceFK ?? (biometricFaceBiometricFaceFK = ErpWeb.Services.Models.DTO.BiometricFace_X("{EntryID:" + BiometricFaceFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -182,7 +183,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !AttachmentType.HasValue ? null : biometricFaceAttachmentTypeAttachmentType ?? (biometricFaceAttachmentTypeAttachmentType = ErpWeb.Services.Models.DTO.BiometricFaceAttachmentType_X("{EntryID:" + AttachmentType.ToString())[0]);
+				return !AttachmentType.HasValue ? null : biometricFaceAttachmentTypeAttachmentType ?? (biometricFaceAttachmentTypeAttachmentType = ErpWeb.Services.Models.DTO.BiometricFaceAttachmentType_X("{EntryID:" + AttachmentType.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models {
                 return (BiometricFaceFK < 1)
                     ? null
                     : _BiometricFaceBiometricFaceFK ??
-                      (_BiometricFaceBiometricFaceFK = DTO.BiometricFace_X("SELECT * FROM tbBiometricFace WHERE EntryID=" + BiometricFaceFK.ToString())[0]); // if _ prev Null then create it
+                      (_BiometricFaceBiometricFaceFK = DTO.BiometricFace_X("SELECT * FROM tbBiometricFace WHERE EntryID=" + BiometricFaceFK.ToString()).FirstOrDefault()); // if _ prev Null then create it
             } // get
         } // BiometricFaceBiometricFaceFK
 
@@ -182,7 +183,7 @@ namespace ErpWeb.Services.Models {
                 return (BiometricFaceProcessingActionFK < 1)
                     ? null
                     : _BiometricFaceProcessingActionBiometricFaceProcessingActionFK ??
-                      (_BiometricFaceProcessingActionBiometricFaceProcessingActionFK = DTO.BiometricFaceProcessingAction_X("SELECT * FROM tbBiometricFaceProcessingAction WHERE EntryID=" + BiometricFaceProcessingActionFK.ToString())[0]); // if _ prev Null then create it
+                      (_BiometricFaceProcessingActionBiometricFaceProcessingActionFK = DTO.BiometricFaceProcessingAction_X("SELECT * FROM tbBiometricFaceProcessingAction WHERE EntryID=" + BiometricFaceProcessingActionFK.ToString()).FirstOrDefault()); // if _ prev Null then create it
             } // get
         } // BiometricFaceProcessingActionBiometricFaceProcessingActionFK
 
@@ -197,7 +198,7 @@ namespace ErpWeb.Services.Models {
                 return (ActionBy < 1)
                     ? null
                     : _EmployeeActionBy ??
-                      (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0]); // if _ prev Null then create it
+                      (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault()); // if _ prev Null then create it
             } // get
         } // EmployeeActionBy
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -156,7 +157,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (_ProcessingActionProcessingActionFK == null && ProcessingActionFK >= 1)
-					_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString())[0];
+					_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString()).FirstOrDefault();
 				
 				return ((ProcessingActionFK >= 1) ? _ProcessingActionProcessingActionFK : null);
 			}
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (_BiometricFaceProcessingActionParentFK == null && ParentFK.HasValue)
-					_BiometricFaceProcessingActionParentFK = DTO.BiometricFaceProcessingAction_X("SELECT * FROM tbBiometricFaceProcessingAction WHERE EntryID=" + ParentFK.ToString())[0];
+					_BiometricFaceProcessingActionParentFK = DTO.BiometricFaceProcessingAction_X("SELECT * FROM tbBiometricFaceProcessingAction WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault();
 				
 				return (ParentFK.HasValue ? _BiometricFaceProcessingActionParentFK : null);
 			}
@@ -184,7 +185,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (_DepartmentActionBy == null && ActionBy >= 1)
-					_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString())[0];
+					_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault();
 
 				return ((ActionBy >= 1) ? _DepartmentActionBy : null);
 			}
@@ -198,7 +199,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (_FrequencyDurationUnit == null && DurationUnit >= 1)
-					_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString())[0];
+					_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString()).FirstOrDefault();
 
 				return ((DurationUnit >= 1) ? _FrequencyDurationUnit : null);
 			}

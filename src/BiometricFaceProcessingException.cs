@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models {
         // cached on this instance and returned on later reads, even if the key changes afterwards.
         if (BiometricFaceFK<1) return null;
         else return _BiometricFace_BiometricFaceFK_StaticModel 
-        ?? (_BiometricFace_BiometricFaceFK_StaticModel = DTO.BiometricFace_X("SELECT * FROM tbBiometricFace WHERE "+"entryid="+BiometricFaceFK.ToString())[0]);
+        ?? (_BiometricFace_BiometricFaceFK_StaticModel = DTO.BiometricFace_X("SELECT * FROM tbBiometricFace WHERE "+"entryid="+BiometricFaceFK.ToString()).FirstOrDefault());
       }
 
     }
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models {
         // this instance.
         if (ExceptionTypeFK<1) return null;
         else return _ExceptionType_ExceptionTypeFK_StaticModel 
-        ?? (_ExceptionType_ExceptionTypeFK_StaticModel = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE "+"entryid="+ExceptionTypeFK.ToString())[0]);
+        ?? (_ExceptionType_ExceptionTypeFK_StaticModel = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE "+"entryid="+ExceptionTypeFK.ToString()).FirstOrDefault());
       }
 
     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
@@ -85,13 +86,13 @@ namespace ErpWeb.Services.Models
     // Referenced objects (for Model / Entity Framework navigation)
     [InverseProperty("BiometricFaceVerificationBiometricFaceFKs")]
     [ForeignKey("BiometricFaceFK")]
-    public virtual BiometricFace BiometricFaceBiometricFaceFK { get { return BiometricFaceFK < 1 ? null : _BiometricFaceBiometricFaceFK = _BiometricFaceBiometricFaceFK ?? DTO.BiometricFace_X("SELECT * FROM tbBiometricFace WHERE EntryID = " + BiometricFaceFK)[0]; } }
+    public virtual BiometricFace BiometricFaceBiometricFaceFK { get { return BiometricFaceFK < 1 ? null : _BiometricFaceBiometricFaceFK = _BiometricFaceBiometricFaceFK ?? DTO.BiometricFace_X("SELECT * FROM tbBiometricFace WHERE EntryID = " + BiometricFaceFK).FirstOrDefault(); } }
     [InverseProperty("BiometricFaceVerificationVerifiedByFKs")]
     [ForeignKey("VerifiedByFK")]
-    public virtual Noncorporate NoncorporateVerifiedByFK { get { return VerifiedByFK < 1 ? null : _NoncorporateVerifiedByFK = _NoncorporateVerifiedByFK ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + VerifiedByFK)[0]; } }
+    public virtual Noncorporate NoncorporateVerifiedByFK { get { return VerifiedByFK < 1 ? null : _NoncorporateVerifiedByFK = _NoncorporateVerifiedByFK ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + VerifiedByFK).FirstOrDefault(); } }
     [ForeignKey("VerificationRoleFK")]
     [InverseProperty("BiometricFaceVerificationVerificationRoleFKs")]
-    public virtual VerificationRole VerificationRoleVerificationRoleFK { get { return VerificationRoleFK == null ? null : _VerificationRoleVerificationRoleFK = _VerificationRoleVerificationRoleFK ?? DTO.VerificationRole_X("SELECT * FROM tbVerificationRole WHERE EntryID = " + VerificationRoleFK)[0]; } }
+    public virtual VerificationRole VerificationRoleVerificationRoleFK { get { return VerificationRoleFK == null ? null : _VerificationRoleVerificationRoleFK = _VerificationRoleVerificationRoleFK ?? DTO.VerificationRole_X("SELECT * FROM tbVerificationRole WHERE EntryID = " + VerificationRoleFK).FirstOrDefault(); } }
     private BiometricFace _BiometricFaceBiometricFaceFK;
     private Noncorporate _NoncorporateVerifiedByFK;
     private VerificationRole _VerificationRoleVerificationRoleFK;

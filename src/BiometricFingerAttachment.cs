@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BiometricFingerFK < 1 ? null : _BiometricFingerBiometricFingerFK ?? (_BiometricFingerBiometricFingerFK = DTO.BiometricFinger_X("SELECT * FROM tbBiometricFinger WHERE EntryID = " + BiometricFingerFK.ToString())[0]);
+                return BiometricFingerFK < 1 ? null : _BiometricFingerBiometricFingerFK ?? (_BiometricFingerBiometricFingerFK = DTO.BiometricFinger_X("SELECT * FROM tbBiometricFinger WHERE EntryID = " + BiometricFingerFK.ToString()).FirstOrDefault());
             }
         }
         private BiometricFinger _BiometricFingerBiometricFingerFK;
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? _BiometricFingerAttachmentTypeAttachmentType ?? (_BiometricFingerAttachmentTypeAttachmentType = DTO.BiometricFingerAttachmentType_X("SELECT * FROM tbBiometricFingerAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]) : null;
+                return AttachmentType.HasValue ? _BiometricFingerAttachmentTypeAttachmentType ?? (_BiometricFingerAttachmentTypeAttachmentType = DTO.BiometricFingerAttachmentType_X("SELECT * FROM tbBiometricFingerAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()) : null;
             }
         }
         private BiometricFingerAttachmentType _BiometricFingerAttachmentTypeAttachmentType;

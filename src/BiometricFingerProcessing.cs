@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.CompilerServices;
@@ -122,13 +123,13 @@ namespace ErpWeb.Services.Models
         }
         [InverseProperty("BiometricFingerProcessingBiometricFingerFKs")]
         [ForeignKey("BiometricFingerFK")]
-        public virtual BiometricFinger BiometricFingerBiometricFingerFK{ get{ return BiometricFingerFK < 1 ? null : _biometricFinger ?? (_biometricFinger = DTO.BiometricFinger_X("SELECT * FROM tbBiometricFinger WHERE EntryID=" + BiometricFingerFK.ToString())[0]); } }
+        public virtual BiometricFinger BiometricFingerBiometricFingerFK{ get{ return BiometricFingerFK < 1 ? null : _biometricFinger ?? (_biometricFinger = DTO.BiometricFinger_X("SELECT * FROM tbBiometricFinger WHERE EntryID=" + BiometricFingerFK.ToString()).FirstOrDefault()); } }
         [InverseProperty("BiometricFingerProcessingBiometricFingerProcessingActionFKs")]
         [ForeignKey("BiometricFingerProcessingActionFK")]
-        public virtual BiometricFingerProcessingAction BiometricFingerProcessingActionBiometricFingerProcessingActionFK{ get{ return BiometricFingerProcessingActionFK < 1 ? null : _biometricFingerProcessingAction ?? (_biometricFingerProcessingAction = DTO.BiometricFingerProcessingAction_X("SELECT * FROM tbBiometricFingerProcessingAction WHERE EntryID=" + BiometricFingerProcessingActionFK.ToString())[0]); } }
+        public virtual BiometricFingerProcessingAction BiometricFingerProcessingActionBiometricFingerProcessingActionFK{ get{ return BiometricFingerProcessingActionFK < 1 ? null : _biometricFingerProcessingAction ?? (_biometricFingerProcessingAction = DTO.BiometricFingerProcessingAction_X("SELECT * FROM tbBiometricFingerProcessingAction WHERE EntryID=" + BiometricFingerProcessingActionFK.ToString()).FirstOrDefault()); } }
         [InverseProperty("BiometricFingerProcessingActionBys")]
         [ForeignKey("ActionBy")]
-        public virtual Employee EmployeeActionBy{ get{ return ActionBy < 1 ? null : _employeeActionBy ?? (_employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0]); } }
+        public virtual Employee EmployeeActionBy{ get{ return ActionBy < 1 ? null : _employeeActionBy ?? (_employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault()); } }
         
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

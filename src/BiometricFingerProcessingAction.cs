@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.ProcessingActionFK >= 1 ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK)[0]) : null);
+                return (this.ProcessingActionFK >= 1 ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK).FirstOrDefault()) : null);
             }
         }
 
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.ParentFK.HasValue ? _BiometricFingerProcessingActionParentFK ?? (_BiometricFingerProcessingActionParentFK = DTO.BiometricFingerProcessingAction_X("SELECT * FROM tbBiometricFingerProcessingAction WHERE EntryID = " + ParentFK)[0]) : null);
+                return (this.ParentFK.HasValue ? _BiometricFingerProcessingActionParentFK ?? (_BiometricFingerProcessingActionParentFK = DTO.BiometricFingerProcessingAction_X("SELECT * FROM tbBiometricFingerProcessingAction WHERE EntryID = " + ParentFK).FirstOrDefault()) : null);
             }
         }
 
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.ActionBy >= 1 ? _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy)[0]) : null);
+                return (this.ActionBy >= 1 ? _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy).FirstOrDefault()) : null);
             }
         }
 
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.DurationUnit >= 1 ? _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit)[0]) : null);
+                return (this.DurationUnit >= 1 ? _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit).FirstOrDefault()) : null);
             }
         }
         #region SPs -------------------------------------------------------------------------

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -156,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-            	if (BiometricFingerFK >= 1) { return _BiometricFingerBiometricFingerFK ?? (_BiometricFingerBiometricFingerFK = DTO.BiometricFinger_X("SELECT * FROM tbBiometricFinger WHERE EntryID=" + BiometricFingerFK)[0]); }
+            	if (BiometricFingerFK >= 1) { return _BiometricFingerBiometricFingerFK ?? (_BiometricFingerBiometricFingerFK = DTO.BiometricFinger_X("SELECT * FROM tbBiometricFinger WHERE EntryID=" + BiometricFingerFK).FirstOrDefault()); }
             	else { return null; }
             }
         }
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-            	if (ExceptionTypeFK >= 1) { return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK)[0]); }
+            	if (ExceptionTypeFK >= 1) { return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK).FirstOrDefault()); }
             	else { return null; }
             }
         }

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.ComponentModel.DataAnnotations.Schema;
 	using System.Web.Mvc;
@@ -160,17 +161,17 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("NoncorporateFK")]
 		[InverseProperty("BiometricIrisNoncorporateFKs")]
-		public virtual Noncorporate NoncorporateNoncorporateFK { get { return (NoncorporateFK >= 1) ? _NoncorporateNoncorporateFK ?? ( _NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0] ) : null; } }
+		public virtual Noncorporate NoncorporateNoncorporateFK { get { return (NoncorporateFK >= 1) ? _NoncorporateNoncorporateFK ?? ( _NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString()).FirstOrDefault() ) : null; } }
         private Noncorporate _NoncorporateNoncorporateFK;
 
 		[ForeignKey("EnrolledBy")]
 		[InverseProperty("BiometricIrisEnrolledBys")]
-		public virtual Employee EmployeeEnrolledBy { get { return (EnrolledBy >= 1) ? _EmployeeEnrolledBy ?? ( _EmployeeEnrolledBy = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID=" + EnrolledBy.ToString())[0] ) : null; } }
+		public virtual Employee EmployeeEnrolledBy { get { return (EnrolledBy >= 1) ? _EmployeeEnrolledBy ?? ( _EmployeeEnrolledBy = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID=" + EnrolledBy.ToString()).FirstOrDefault() ) : null; } }
         private Employee _EmployeeEnrolledBy;
 
 		[ForeignKey("EnrollmentLocationFK")]
 		[InverseProperty("BiometricIrisEnrollmentLocationFKs")]
-		public virtual AddressLocation AddressLocationEnrollmentLocationFK { get { return (EnrollmentLocationFK >= 1) ? _AddressLocationEnrollmentLocationFK ?? ( _AddressLocationEnrollmentLocationFK = DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID=" + EnrollmentLocationFK.ToString())[0] ) : null; } }
+		public virtual AddressLocation AddressLocationEnrollmentLocationFK { get { return (EnrollmentLocationFK >= 1) ? _AddressLocationEnrollmentLocationFK ?? ( _AddressLocationEnrollmentLocationFK = DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID=" + EnrollmentLocationFK.ToString()).FirstOrDefault() ) : null; } }
         private AddressLocation _AddressLocationEnrollmentLocationFK;
 
 		private static string _SysDataSP = "sp_BiometricIris_SYSData";

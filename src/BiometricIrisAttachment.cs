@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.BiometricIrisFK >= 1)
                 {
-                    return this._BiometricIrisBiometricIrisFK ?? (this._BiometricIrisBiometricIrisFK = DTO.BiometricIris_X("v1/0/0/" + this.BiometricIrisFK.ToString())[0]);
+                    return this._BiometricIrisBiometricIrisFK ?? (this._BiometricIrisBiometricIrisFK = DTO.BiometricIris_X("v1/0/0/" + this.BiometricIrisFK.ToString()).FirstOrDefault());
                 }
 
                 return null;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.AttachmentType.HasValue)
                 {
-                    return this._BiometricIrisAttachmentTypeAttachmentType ?? (this._BiometricIrisAttachmentTypeAttachmentType = DTO.BiometricIrisAttachmentType_X("v1/0/0/" + this.AttachmentType.ToString())[0]);
+                    return this._BiometricIrisAttachmentTypeAttachmentType ?? (this._BiometricIrisAttachmentTypeAttachmentType = DTO.BiometricIrisAttachmentType_X("v1/0/0/" + this.AttachmentType.ToString()).FirstOrDefault());
                 }
 
                 return null;

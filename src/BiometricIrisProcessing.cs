@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models { using global::System;
     using global::System.Collections.Generic;
     using global::System.Collections.ObjectModel;
@@ -115,17 +116,17 @@ namespace ErpWeb.Services.Models { using global::System;
         [ForeignKey("BiometricIrisFK")]
         [InverseProperty("BiometricIrisProcessingBiometricIrisFKs")]
         public virtual BiometricIris BiometricIrisBiometricIrisFK { get { 
-                return BiometricIrisFK < 1 ? null : (biometricIris ?? (biometricIris = DTO.BiometricIris_X("SELECT * FROM tbBiometricIris WHERE EntryID=" + BiometricIrisFK.ToString())[0])); }}
+                return BiometricIrisFK < 1 ? null : (biometricIris ?? (biometricIris = DTO.BiometricIris_X("SELECT * FROM tbBiometricIris WHERE EntryID=" + BiometricIrisFK.ToString()).FirstOrDefault())); }}
 
         [ForeignKey("BiometricIrisProcessingActionFK")]
         [InverseProperty("BiometricIrisProcessingBiometricIrisProcessingActionFKs")]
         public virtual BiometricIrisProcessingAction BiometricIrisProcessingActionBiometricIrisProcessingActionFK { get { 
-                return BiometricIrisProcessingActionFK < 1 ? null : (biometricIrisProcessingAction ?? (biometricIrisProcessingAction = DTO.BiometricIrisProcessingAction_X("SELECT * FROM tbBiometricIrisProcessingAction WHERE EntryID=" + BiometricIrisProcessingActionFK.ToString())[0])); }}
+                return BiometricIrisProcessingActionFK < 1 ? null : (biometricIrisProcessingAction ?? (biometricIrisProcessingAction = DTO.BiometricIrisProcessingAction_X("SELECT * FROM tbBiometricIrisProcessingAction WHERE EntryID=" + BiometricIrisProcessingActionFK.ToString()).FirstOrDefault())); }}
 
         [InverseProperty("BiometricIrisProcessingActionBys")]
         [ForeignKey("ActionBy")]
         public virtual Employee EmployeeActionBy { get { 
-                return ActionBy < 1 ? null : (employee ?? (employee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0])); }}
+                return ActionBy < 1 ? null : (employee ?? (employee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault())); }}
 
         public static async global::System.Threading.Tasks.Task<List<BiometricIrisProcessing>> ForFK_BiometricIrisProcessingActionFK(int biometricIrisProcessingActionFK, string sqlFilter = "") { 
                 return DTO.BiometricIrisProcessing(await Utils.V(new BiometricIrisProcessing()._SelectSQL + "WHERE BiometricIrisProcessingActionFK = @BiometricIrisProcessingActionFK" + (String.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), new global::System.Data.SqlClient.SqlParameter("@BiometricIrisProcessingActionFK", biometricIrisProcessingActionFK))); }

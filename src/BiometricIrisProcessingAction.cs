@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models 
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -163,28 +164,28 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BiometricIrisProcessingActionProcessingActionFKs")]
         public virtual ProcessingAction ProcessingActionProcessingActionFK
         {
-            get { return this.ProcessingActionFK < 1 ? null : ProcessingActionProcessingActionFK_ ?? (ProcessingActionProcessingActionFK_ = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK)[0]); }
+            get { return this.ProcessingActionFK < 1 ? null : ProcessingActionProcessingActionFK_ ?? (ProcessingActionProcessingActionFK_ = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK).FirstOrDefault()); }
         }
 
         [ForeignKey("ParentFK")]
         [InverseProperty("BiometricIrisProcessingActionParentFKs")]
         public virtual BiometricIrisProcessingAction BiometricIrisProcessingActionParentFK
         {
-            get { return this.ParentFK == null ? null : BiometricIrisProcessingActionParentFK_ ?? (BiometricIrisProcessingActionParentFK_ = DTO.BiometricIrisProcessingAction_X("SELECT * FROM tbBiometricIrisProcessingAction WHERE EntryID = " + this.ParentFK)[0]); }
+            get { return this.ParentFK == null ? null : BiometricIrisProcessingActionParentFK_ ?? (BiometricIrisProcessingActionParentFK_ = DTO.BiometricIrisProcessingAction_X("SELECT * FROM tbBiometricIrisProcessingAction WHERE EntryID = " + this.ParentFK).FirstOrDefault()); }
         }
 
         [InverseProperty("BiometricIrisProcessingActionActionBys")]
         [ForeignKey("ActionBy")]
         public virtual Department DepartmentActionBy
         {
-            get { return this.ActionBy < 1 ? null : DepartmentActionBy_ ?? (DepartmentActionBy_ = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy)[0]); }
+            get { return this.ActionBy < 1 ? null : DepartmentActionBy_ ?? (DepartmentActionBy_ = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy).FirstOrDefault()); }
         }
 
         [ForeignKey("DurationUnit")]
         [InverseProperty("BiometricIrisProcessingActionDurationUnits")]
         public virtual Frequency FrequencyDurationUnit
         {
-            get { return this.DurationUnit < 1 ? null : FrequencyDurationUnit_ ?? (FrequencyDurationUnit_ = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit)[0]); }
+            get { return this.DurationUnit < 1 ? null : FrequencyDurationUnit_ ?? (FrequencyDurationUnit_ = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit).FirstOrDefault()); }
         }
 
         private static string EscapeSql(object value)

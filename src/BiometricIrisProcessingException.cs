@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -142,11 +143,11 @@ namespace ErpWeb.Services.Models
 
 	    [ForeignKey("BiometricIrisFK")]
         [InverseProperty("BiometricIrisProcessingExceptionBiometricIrisFKs")]
-        public virtual BiometricIris BiometricIrisBiometricIrisFK { get { return BiometricIrisFK < 1 ? null : _biometricirisbiometricirisfk ?? (_biometricirisbiometricirisfk = DTO.BiometricIris_X("SELECT * FROM tbBiometricIris WHERE tbBiometricIris.EntryID=" + BiometricIrisFK.ToString())[0]); } } 
+        public virtual BiometricIris BiometricIrisBiometricIrisFK { get { return BiometricIrisFK < 1 ? null : _biometricirisbiometricirisfk ?? (_biometricirisbiometricirisfk = DTO.BiometricIris_X("SELECT * FROM tbBiometricIris WHERE tbBiometricIris.EntryID=" + BiometricIrisFK.ToString()).FirstOrDefault()); } } 
 					
         [ForeignKey("ExceptionTypeFK")]
         [InverseProperty("BiometricIrisProcessingExceptionExceptionTypeFKs")]
-        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get { return ExceptionTypeFK < 1 ? null : _exceptiontypeexceptiontypefk ?? (_exceptiontypeexceptiontypefk = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE tbExceptionType.EntryID=" + ExceptionTypeFK.ToString())[0]); } } 
+        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get { return ExceptionTypeFK < 1 ? null : _exceptiontypeexceptiontypefk ?? (_exceptiontypeexceptiontypefk = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE tbExceptionType.EntryID=" + ExceptionTypeFK.ToString()).FirstOrDefault()); } } 
 		#endregion RelationshipFields
 
 		#region DataCommands

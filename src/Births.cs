@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.Hospital < 1 ? null : (_corporateHospital ?? (_corporateHospital = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.Hospital.ToString())[0])); 
+                return this.Hospital < 1 ? null : (_corporateHospital ?? (_corporateHospital = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.Hospital.ToString()).FirstOrDefault())); 
             }
         }
 
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Baby < 1 ? null : (_noncorporateBaby ?? (_noncorporateBaby = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + Baby.ToString())[0])); 
+                return Baby < 1 ? null : (_noncorporateBaby ?? (_noncorporateBaby = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + Baby.ToString()).FirstOrDefault())); 
             }
         }
 
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return MethodOfBirthFK < 1 ? null : (_methodOfBirth ?? (_methodOfBirth = DTO.MethodOfBirth_X("SELECT * FROM tbMethodOfBirth WHERE EntryID=" + MethodOfBirthFK.ToString())[0])); 
+                return MethodOfBirthFK < 1 ? null : (_methodOfBirth ?? (_methodOfBirth = DTO.MethodOfBirth_X("SELECT * FROM tbMethodOfBirth WHERE EntryID=" + MethodOfBirthFK.ToString()).FirstOrDefault())); 
             }
         }
 
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PrimaryDoctor < 1 ? null : (_noncorporatePrimaryDoctor ?? (_noncorporatePrimaryDoctor = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + PrimaryDoctor.ToString())[0])); 
+                return PrimaryDoctor < 1 ? null : (_noncorporatePrimaryDoctor ?? (_noncorporatePrimaryDoctor = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + PrimaryDoctor.ToString()).FirstOrDefault())); 
             }
         }
         
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !BillDetailsFK.HasValue ? null : (_billDetails ?? (_billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0])); 
+                return !BillDetailsFK.HasValue ? null : (_billDetails ?? (_billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault())); 
             }
         }
 
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Applicant < 1 ? null : (_customerApplicant ?? (_customerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Applicant.ToString())[0])); 
+                return Applicant < 1 ? null : (_customerApplicant ?? (_customerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Applicant.ToString()).FirstOrDefault())); 
             }
         }
 

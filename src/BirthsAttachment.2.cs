@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Net.Http;
 using System.ComponentModel.DataAnnotations;
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
             {
                 if (BirthsFK < 1)
                     return null;
-                return baBirthsBirthsFK ?? (baBirthsBirthsFK = DTO.Births_X("SELECT * FROM tbBirths WHERE EntryID=" + BirthsFK.ToString())[0]);
+                return baBirthsBirthsFK ?? (baBirthsBirthsFK = DTO.Births_X("SELECT * FROM tbBirths WHERE EntryID=" + BirthsFK.ToString()).FirstOrDefault());
 
             }
         }
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!AttachmentType.HasValue)
                     return null;
-                return baBirthsAttachmentTypeAttachmentType ?? (baBirthsAttachmentTypeAttachmentType = DTO.BirthsAttachmentType_X("SELECT * FROM tbBirthsAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                return baBirthsAttachmentTypeAttachmentType ?? (baBirthsAttachmentTypeAttachmentType = DTO.BirthsAttachmentType_X("SELECT * FROM tbBirthsAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
 
             }
         }

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using A;
     using ErpWeb.Services.MyCode;
     using Newtonsoft.Json;
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.BirthsFK >= 1)
                 {
-                    return (this._births = this._births ?? DTO.Births_X(OTWB.B(319981) + this.BirthsFK.ToString())[0]);
+                    return (this._births = this._births ?? DTO.Births_X(OTWB.B(319981) + this.BirthsFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.AttachmentType.HasValue)
                 {
-                    return (this._attachmentType = this._attachmentType ?? DTO.BirthsAttachmentType_X(OTWB.B(320072) + this.AttachmentType.ToString())[0]);
+                    return (this._attachmentType = this._attachmentType ?? DTO.BirthsAttachmentType_X(OTWB.B(320072) + this.AttachmentType.ToString()).FirstOrDefault());
                 }
                 return null;
             }

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.Collections.Generic;
@@ -384,7 +385,7 @@ namespace ErpWeb.Services.Models {
         public virtual BilledProperty BilledPropertyBilledPropertyFK {
             get {
                 return (this.BilledPropertyFK >= 1) 
-                        ? (this._BilledPropertyBilledPropertyFK ?? (this._BilledPropertyBilledPropertyFK = DTO.BilledProperty_X(("SELECT * FROM tbBilledProperty WHERE EntryID = " + this.BilledPropertyFK.ToString()))[0]))
+                        ? (this._BilledPropertyBilledPropertyFK ?? (this._BilledPropertyBilledPropertyFK = DTO.BilledProperty_X(("SELECT * FROM tbBilledProperty WHERE EntryID = " + this.BilledPropertyFK.ToString())).FirstOrDefault()))
                         : null;
             }
         }
@@ -396,7 +397,7 @@ namespace ErpWeb.Services.Models {
         public virtual LicensedCustomer LicensedCustomerDrilledByFK {
             get {
                 return this.DrilledByFK.HasValue 
-                        ? (this._LicensedCustomerDrilledByFK ?? (this._LicensedCustomerDrilledByFK = DTO.LicensedCustomer_X(("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + this.DrilledByFK.ToString()))[0]))
+                        ? (this._LicensedCustomerDrilledByFK ?? (this._LicensedCustomerDrilledByFK = DTO.LicensedCustomer_X(("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + this.DrilledByFK.ToString())).FirstOrDefault()))
                         : null;
             }
         }

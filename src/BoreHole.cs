@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 				if (BilledPropertyFK < 1)
 				    return null ;
                 else
-				    return _billedProperty ?? (_billedProperty = DTO.BilledProperty_X(A.OTWB.B(295610) + BilledPropertyFK)[0]);
+				    return _billedProperty ?? (_billedProperty = DTO.BilledProperty_X(A.OTWB.B(295610) + BilledPropertyFK).FirstOrDefault());
 			}
 		}	// End BilledPropertyBilledPropertyFK
 
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
                 if (DrilledByFK == null)
                     return null ;
                 else
-                return _drilledBy ?? (_drilledBy = DTO.LicensedCustomer_X(A.OTWB.B(251252) + DrilledByFK)[0]);
+                return _drilledBy ?? (_drilledBy = DTO.LicensedCustomer_X(A.OTWB.B(251252) + DrilledByFK).FirstOrDefault());
             }
         }	// End LicensedCustomerDrilledByFK
 

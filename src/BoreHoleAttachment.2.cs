@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("BoreHoleFK")]
 		public virtual BoreHole BoreHoleBoreHoleFK
 		{
-			get { return (BoreHoleFK < 1) ? null : __BoreHoleBoreHoleFK ?? (__BoreHoleBoreHoleFK = DTO.BoreHole_X("SELECT * FROM BoreHoleView WHERE EntryID = " + BoreHoleFK.ToString())[0]); }
+			get { return (BoreHoleFK < 1) ? null : __BoreHoleBoreHoleFK ?? (__BoreHoleBoreHoleFK = DTO.BoreHole_X("SELECT * FROM BoreHoleView WHERE EntryID = " + BoreHoleFK.ToString()).FirstOrDefault()); }
 		}
 		#endif
 		private BoreHole __BoreHoleBoreHoleFK;
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("BoreHoleAttachmentAttachmentTypes")]
 		public virtual BoreHoleAttachmentType BoreHoleAttachmentTypeAttachmentType
 		{
-			get { return (AttachmentType == null) ? null : __BoreHoleAttachmentTypeAttachmentType ?? (__BoreHoleAttachmentTypeAttachmentType = DTO.BoreHoleAttachmentType_X("SELECT * FROM BoreHoleAttachmentTypeView WHERE UID = " + AttachmentType.ToString())[0]); }
+			get { return (AttachmentType == null) ? null : __BoreHoleAttachmentTypeAttachmentType ?? (__BoreHoleAttachmentTypeAttachmentType = DTO.BoreHoleAttachmentType_X("SELECT * FROM BoreHoleAttachmentTypeView WHERE UID = " + AttachmentType.ToString()).FirstOrDefault()); }
 		}
 		#endif
 		private BoreHoleAttachmentType __BoreHoleAttachmentTypeAttachmentType;

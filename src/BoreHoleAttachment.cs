@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BoreHoleFK")]
         public virtual BoreHole BoreHoleBoreHoleFK {
             get {
-                return (BoreHoleFK < 1) ? null : _BoreHoleFK_BoreHole ?? (_BoreHoleFK_BoreHole = DTO.BoreHole_X("SELECT * FROM tbBoreHole WHERE EntryID=" + BoreHoleFK.ToString())[0]);
+                return (BoreHoleFK < 1) ? null : _BoreHoleFK_BoreHole ?? (_BoreHoleFK_BoreHole = DTO.BoreHole_X("SELECT * FROM tbBoreHole WHERE EntryID=" + BoreHoleFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BoreHoleAttachmentAttachmentTypes")]
         public virtual BoreHoleAttachmentType BoreHoleAttachmentTypeAttachmentType {
             get {
-                return (AttachmentType == null) ? null : _AttachmentType_BoreHoleAttachmentType ?? (_AttachmentType_BoreHoleAttachmentType = DTO.BoreHoleAttachmentType_X("SELECT * FROM tbBoreHoleAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                return (AttachmentType == null) ? null : _AttachmentType_BoreHoleAttachmentType ?? (_AttachmentType_BoreHoleAttachmentType = DTO.BoreHoleAttachmentType_X("SELECT * FROM tbBoreHoleAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("BoreHoleFK")]
 		public virtual BoreHole BoreHoleBoreHoleFK 
 		{
-          get { return BoreHoleFK < 1 ? null : (_BoreHole ?? (_BoreHole = DTO.BoreHole_X(nameof(BoreHole)+"EntryID="+BoreHoleFK.ToString())[0]));}
+          get { return BoreHoleFK < 1 ? null : (_BoreHole ?? (_BoreHole = DTO.BoreHole_X(nameof(BoreHole)+"EntryID="+BoreHoleFK.ToString()).FirstOrDefault()));}
         }			
 		private BoreHole _BoreHole;
 		

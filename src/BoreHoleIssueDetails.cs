@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -94,7 +95,7 @@ FROM
         {
             get
             {
-                return BoreHoleIssueFK < 1 ? null : _M_BoreHoleIssueBoreHoleIssueFK ?? (_M_BoreHoleIssueBoreHoleIssueFK = global::ErpWeb.Services.Models.DTO.BoreHoleIssue_X("SELECT * FROM tbBoreHoleIssue WHERE EntryID=" + BoreHoleIssueFK.ToString() + "")[0]);
+                return BoreHoleIssueFK < 1 ? null : _M_BoreHoleIssueBoreHoleIssueFK ?? (_M_BoreHoleIssueBoreHoleIssueFK = global::ErpWeb.Services.Models.DTO.BoreHoleIssue_X("SELECT * FROM tbBoreHoleIssue WHERE EntryID=" + BoreHoleIssueFK.ToString() + "").FirstOrDefault());
             }
         }
         [ForeignKey("BoreHoleCriteriaFK")]
@@ -103,7 +104,7 @@ FROM
         {
             get
             {
-                return BoreHoleCriteriaFK < 1 ? null : _M_BoreHoleCriteriaBoreHoleCriteriaFK ?? (_M_BoreHoleCriteriaBoreHoleCriteriaFK = global::ErpWeb.Services.Models.DTO.BoreHoleCriteria_X("SELECT * FROM tbBoreHoleCriteria WHERE EntryID=" + BoreHoleCriteriaFK.ToString() + "")[0]);
+                return BoreHoleCriteriaFK < 1 ? null : _M_BoreHoleCriteriaBoreHoleCriteriaFK ?? (_M_BoreHoleCriteriaBoreHoleCriteriaFK = global::ErpWeb.Services.Models.DTO.BoreHoleCriteria_X("SELECT * FROM tbBoreHoleCriteria WHERE EntryID=" + BoreHoleCriteriaFK.ToString() + "").FirstOrDefault());
             }
         }
         #endregion

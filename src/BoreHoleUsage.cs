@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -91,7 +92,7 @@ FROM
         {
             get
             {
-                return BoreHoleFK < 1 ? null : _M_BoreHoleBoreHoleFK ?? (_M_BoreHoleBoreHoleFK = global::ErpWeb.Services.Models.DTO.BoreHole_X("SELECT * FROM tbBoreHole WHERE EntryID=" + BoreHoleFK.ToString() + "")[0]);
+                return BoreHoleFK < 1 ? null : _M_BoreHoleBoreHoleFK ?? (_M_BoreHoleBoreHoleFK = global::ErpWeb.Services.Models.DTO.BoreHole_X("SELECT * FROM tbBoreHole WHERE EntryID=" + BoreHoleFK.ToString() + "").FirstOrDefault());
             }
         }
         [ForeignKey("BoreHoleUsageTypeFK")]
@@ -100,7 +101,7 @@ FROM
         {
             get
             {
-                return BoreHoleUsageTypeFK < 1 ? null : _M_BoreHoleUsageTypeBoreHoleUsageTypeFK ?? (_M_BoreHoleUsageTypeBoreHoleUsageTypeFK = global::ErpWeb.Services.Models.DTO.BoreHoleUsageType_X("SELECT * FROM tbBoreHoleUsageType WHERE EntryID=" + BoreHoleUsageTypeFK.ToString() + "")[0]);
+                return BoreHoleUsageTypeFK < 1 ? null : _M_BoreHoleUsageTypeBoreHoleUsageTypeFK ?? (_M_BoreHoleUsageTypeBoreHoleUsageTypeFK = global::ErpWeb.Services.Models.DTO.BoreHoleUsageType_X("SELECT * FROM tbBoreHoleUsageType WHERE EntryID=" + BoreHoleUsageTypeFK.ToString() + "").FirstOrDefault());
             }
         }
         #endregion

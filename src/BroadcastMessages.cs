@@ -91,31 +91,31 @@ namespace ErpWeb.Services.Models
 
         private NoncorporateGroup _NoncorporateGroupNoncorporateGroupFK;
         [ForeignKey(nameof(NoncorporateGroupFK)), InverseProperty(nameof(NoncorporateGroup.BroadcastMessagesNoncorporateGroupFKs))]
-        public virtual NoncorporateGroup NoncorporateGroupNoncorporateGroupFK { get { return NoncorporateGroupFK == null ? null : _NoncorporateGroupNoncorporateGroupFK == null ? _NoncorporateGroupNoncorporateGroupFK = DTO.NoncorporateGroup_X("SELECT * FROM tbNoncorporateGroup WHERE EntryID = " + NoncorporateGroupFK.ToString())[0] : _NoncorporateGroupNoncorporateGroupFK; } }
+        public virtual NoncorporateGroup NoncorporateGroupNoncorporateGroupFK { get { return NoncorporateGroupFK == null ? null : _NoncorporateGroupNoncorporateGroupFK == null ? _NoncorporateGroupNoncorporateGroupFK = DTO.NoncorporateGroup_X("SELECT * FROM tbNoncorporateGroup WHERE EntryID = " + NoncorporateGroupFK.ToString()).FirstOrDefault() : _NoncorporateGroupNoncorporateGroupFK; } }
 
         private CorporateGroup _CorporateGroupCorporateGroupFK;
         [ForeignKey(nameof(CorporateGroupFK)), InverseProperty(nameof(CorporateGroup.BroadcastMessagesCorporateGroupFKs))]
-        public virtual CorporateGroup CorporateGroupCorporateGroupFK { get { return CorporateGroupFK == null ? null : _CorporateGroupCorporateGroupFK == null ? _CorporateGroupCorporateGroupFK = DTO.CorporateGroup_X("SELECT * FROM tbCorporateGroup WHERE EntryID = " + CorporateGroupFK.ToString())[0] : _CorporateGroupCorporateGroupFK; } }
+        public virtual CorporateGroup CorporateGroupCorporateGroupFK { get { return CorporateGroupFK == null ? null : _CorporateGroupCorporateGroupFK == null ? _CorporateGroupCorporateGroupFK = DTO.CorporateGroup_X("SELECT * FROM tbCorporateGroup WHERE EntryID = " + CorporateGroupFK.ToString()).FirstOrDefault() : _CorporateGroupCorporateGroupFK; } }
 
         private CustomerGroup _CustomerGroupCustomerGroupFK;
         [ForeignKey(nameof(CustomerGroupFK)), InverseProperty(nameof(CustomerGroup.BroadcastMessagesCustomerGroupFKs))]
-        public virtual CustomerGroup CustomerGroupCustomerGroupFK { get { return CustomerGroupFK == null ? null : _CustomerGroupCustomerGroupFK == null ? _CustomerGroupCustomerGroupFK = DTO.CustomerGroup_X("SELECT * FROM tbCustomerGroup WHERE EntryID = " + CustomerGroupFK.ToString())[0] : _CustomerGroupCustomerGroupFK; } }
+        public virtual CustomerGroup CustomerGroupCustomerGroupFK { get { return CustomerGroupFK == null ? null : _CustomerGroupCustomerGroupFK == null ? _CustomerGroupCustomerGroupFK = DTO.CustomerGroup_X("SELECT * FROM tbCustomerGroup WHERE EntryID = " + CustomerGroupFK.ToString()).FirstOrDefault() : _CustomerGroupCustomerGroupFK; } }
 
         private EmployeeGroup _EmployeeGroupEmployeeGroupFK;
         [ForeignKey(nameof(EmployeeGroupFK)), InverseProperty(nameof(EmployeeGroup.BroadcastMessagesEmployeeGroupFKs))]
-        public virtual EmployeeGroup EmployeeGroupEmployeeGroupFK { get { return EmployeeGroupFK == null ? null : _EmployeeGroupEmployeeGroupFK == null ? _EmployeeGroupEmployeeGroupFK = DTO.EmployeeGroup_X("SELECT * FROM tbEmployeeGroup WHERE EntryID = " + EmployeeGroupFK.ToString())[0] : _EmployeeGroupEmployeeGroupFK; } }
+        public virtual EmployeeGroup EmployeeGroupEmployeeGroupFK { get { return EmployeeGroupFK == null ? null : _EmployeeGroupEmployeeGroupFK == null ? _EmployeeGroupEmployeeGroupFK = DTO.EmployeeGroup_X("SELECT * FROM tbEmployeeGroup WHERE EntryID = " + EmployeeGroupFK.ToString()).FirstOrDefault() : _EmployeeGroupEmployeeGroupFK; } }
 
         private Frequency _FrequencyFrequencyFK;
         [ForeignKey(nameof(FrequencyFK)), InverseProperty(nameof(Frequency.BroadcastMessagesFrequencyFKs))]
-        public virtual Frequency FrequencyFrequencyFK { get { return FrequencyFK == null ? null : _FrequencyFrequencyFK == null ? _FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString())[0] : _FrequencyFrequencyFK; } }
+        public virtual Frequency FrequencyFrequencyFK { get { return FrequencyFK == null ? null : _FrequencyFrequencyFK == null ? _FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString()).FirstOrDefault() : _FrequencyFrequencyFK; } }
 
         private UserGroup _UserGroupUserGroupFK;
         [ForeignKey(nameof(UserGroupFK)), InverseProperty(nameof(UserGroup.BroadcastMessagesUserGroupFKs))]
-        public virtual UserGroup UserGroupUserGroupFK { get { return UserGroupFK == null ? null : _UserGroupUserGroupFK == null ? _UserGroupUserGroupFK = DTO.UserGroup_X("SELECT * FROM tbUserGroup WHERE EntryID = " + UserGroupFK.ToString())[0] : _UserGroupUserGroupFK; } }
+        public virtual UserGroup UserGroupUserGroupFK { get { return UserGroupFK == null ? null : _UserGroupUserGroupFK == null ? _UserGroupUserGroupFK = DTO.UserGroup_X("SELECT * FROM tbUserGroup WHERE EntryID = " + UserGroupFK.ToString()).FirstOrDefault() : _UserGroupUserGroupFK; } }
 
         private Customer _CustomerCustomerFK;
         [ForeignKey(nameof(CustomerFK)), InverseProperty(nameof(Customer.BroadcastMessagesCustomerFKs))]
-        public virtual Customer CustomerCustomerFK { get { return CustomerFK == null ? null : _CustomerCustomerFK == null ? _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0] : _CustomerCustomerFK; } }
+        public virtual Customer CustomerCustomerFK { get { return CustomerFK == null ? null : _CustomerCustomerFK == null ? _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault() : _CustomerCustomerFK; } }
 
 public override string ToString()
 {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -95,22 +96,22 @@ using System.Globalization;using A;using ErpWeb.Services.MyCode;namespace ErpWeb
 
         [InverseProperty("BroadcastObjectsObjectsFKs")]
         [ForeignKey("ObjectsFK")]
-        public virtual Objects ObjectsObjectsFK => ObjectsFK >= 1 ? _objectsObjectsFK ?? (_objectsObjectsFK = DTO.Objects_X(OTWB.B(257451) + ObjectsFK.ToString())[0]) : null;
+        public virtual Objects ObjectsObjectsFK => ObjectsFK >= 1 ? _objectsObjectsFK ?? (_objectsObjectsFK = DTO.Objects_X(OTWB.B(257451) + ObjectsFK.ToString()).FirstOrDefault()) : null;
         [InverseProperty("BroadcastObjectsNoncorporateGroupFKs")]
         [ForeignKey("NoncorporateGroupFK")]
-        public virtual NoncorporateGroup NoncorporateGroupNoncorporateGroupFK => NoncorporateGroupFK.HasValue ? _noncorporateGroupNoncorporateGroupFK ?? (_noncorporateGroupNoncorporateGroupFK = DTO.NoncorporateGroup_X(OTWB.B(783870) + NoncorporateGroupFK.ToString())[0]) : null;
+        public virtual NoncorporateGroup NoncorporateGroupNoncorporateGroupFK => NoncorporateGroupFK.HasValue ? _noncorporateGroupNoncorporateGroupFK ?? (_noncorporateGroupNoncorporateGroupFK = DTO.NoncorporateGroup_X(OTWB.B(783870) + NoncorporateGroupFK.ToString()).FirstOrDefault()) : null;
         [InverseProperty("BroadcastObjectsCorporateGroupFKs")]
         [ForeignKey("CorporateGroupFK")]
-        public virtual CorporateGroup CorporateGroupCorporateGroupFK => CorporateGroupFK.HasValue ? _corporateGroupCorporateGroupFK ?? (_corporateGroupCorporateGroupFK = DTO.CorporateGroup_X(OTWB.B(908469) + CorporateGroupFK.ToString())[0]) : null;
+        public virtual CorporateGroup CorporateGroupCorporateGroupFK => CorporateGroupFK.HasValue ? _corporateGroupCorporateGroupFK ?? (_corporateGroupCorporateGroupFK = DTO.CorporateGroup_X(OTWB.B(908469) + CorporateGroupFK.ToString()).FirstOrDefault()) : null;
         [InverseProperty("BroadcastObjectsCustomerGroupFKs")]
         [ForeignKey("CustomerGroupFK")]
-        public virtual CustomerGroup CustomerGroupCustomerGroupFK => CustomerGroupFK.HasValue ? _customerGroupCustomerGroupFK ?? (_customerGroupCustomerGroupFK = DTO.CustomerGroup_X(OTWB.B(355359) + CustomerGroupFK.ToString())[0]) : null;
+        public virtual CustomerGroup CustomerGroupCustomerGroupFK => CustomerGroupFK.HasValue ? _customerGroupCustomerGroupFK ?? (_customerGroupCustomerGroupFK = DTO.CustomerGroup_X(OTWB.B(355359) + CustomerGroupFK.ToString()).FirstOrDefault()) : null;
         [ForeignKey("EmployeeGroupFK")]
         [InverseProperty("BroadcastObjectsEmployeeGroupFKs")]
-        public virtual EmployeeGroup EmployeeGroupEmployeeGroupFK => EmployeeGroupFK.HasValue ? _employeeGroupEmployeeGroupFK ?? (_employeeGroupEmployeeGroupFK = DTO.EmployeeGroup_X(OTWB.B(908524) + EmployeeGroupFK.ToString())[0]) : null;
+        public virtual EmployeeGroup EmployeeGroupEmployeeGroupFK => EmployeeGroupFK.HasValue ? _employeeGroupEmployeeGroupFK ?? (_employeeGroupEmployeeGroupFK = DTO.EmployeeGroup_X(OTWB.B(908524) + EmployeeGroupFK.ToString()).FirstOrDefault()) : null;
         [ForeignKey("UserGroupFK")]
         [InverseProperty("BroadcastObjectsUserGroupFKs")]
-        public virtual UserGroup UserGroupUserGroupFK => UserGroupFK.HasValue ? _userGroupUserGroupFK ?? (_userGroupUserGroupFK = DTO.UserGroup_X(OTWB.B(428034) + UserGroupFK.ToString())[0]) : null;
+        public virtual UserGroup UserGroupUserGroupFK => UserGroupFK.HasValue ? _userGroupUserGroupFK ?? (_userGroupUserGroupFK = DTO.UserGroup_X(OTWB.B(428034) + UserGroupFK.ToString()).FirstOrDefault()) : null;
 
 
         #endregion

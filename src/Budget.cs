@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("BudgetAccountChartFKs")]
 		public virtual GLChart GLChartAccountChartFK
 		{
-			get { return AccountChartFK < 1 ? null : __AccountChartFK ?? (__AccountChartFK = DTO.GLChart_X($"SELECT * FROM tbGLChart WHERE EntryID = {AccountChartFK}")[0]); }
+			get { return AccountChartFK < 1 ? null : __AccountChartFK ?? (__AccountChartFK = DTO.GLChart_X($"SELECT * FROM tbGLChart WHERE EntryID = {AccountChartFK}").FirstOrDefault()); }
 		}
 
 		private Job __JobFK;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("BudgetJobFKs")]
 		public virtual Job JobJobFK
 		{
-			get { return !JobFK.HasValue ? null : __JobFK ?? (__JobFK = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {JobFK}")[0]); }
+			get { return !JobFK.HasValue ? null : __JobFK ?? (__JobFK = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {JobFK}").FirstOrDefault()); }
 		}
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
@@ -113,7 +114,7 @@ public partial class BudgetAnalysis
             }
             else if (_BudgetBudgetFK == null)
             {
-                _BudgetBudgetFK = DTO.Budget_X("SELECT * FROM tbBudget WHERE EntryID="+BudgetFK.ToString())[0];
+                _BudgetBudgetFK = DTO.Budget_X("SELECT * FROM tbBudget WHERE EntryID="+BudgetFK.ToString()).FirstOrDefault();
             }
             return _BudgetBudgetFK;
         }
@@ -131,7 +132,7 @@ public partial class BudgetAnalysis
             }
             else if (_BudgetItemBudgetItemFK == null)
             {
-                _BudgetItemBudgetItemFK = DTO.BudgetItem_X("SELECT * FROM tbBudgetItem WHERE EntryID="+BudgetItemFK.ToString())[0];
+                _BudgetItemBudgetItemFK = DTO.BudgetItem_X("SELECT * FROM tbBudgetItem WHERE EntryID="+BudgetItemFK.ToString()).FirstOrDefault();
             }
             return _BudgetItemBudgetItemFK;
         }
@@ -149,7 +150,7 @@ public partial class BudgetAnalysis
             }
             else if (_ItemCategoryItemCategoryFK == null)
             {
-                _ItemCategoryItemCategoryFK = DTO.ItemCategory_X("SELECT * FROM tbItemCategory WHERE EntryID="+ItemCategoryFK.ToString())[0];
+                _ItemCategoryItemCategoryFK = DTO.ItemCategory_X("SELECT * FROM tbItemCategory WHERE EntryID="+ItemCategoryFK.ToString()).FirstOrDefault();
             }
             return _ItemCategoryItemCategoryFK;
         }

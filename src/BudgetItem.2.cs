@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+  using System.Linq;
   using System;
   using System.Collections.Generic;
   using System.ComponentModel.DataAnnotations;
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
       get
         {
         if ((ParentFK) == null) return null;
-        if (budgetItemParentFK == null) budgetItemParentFK = DTO.BudgetItem_X("SELECT * FROM tbBudgetItem WHERE EntryID = " + ParentFK)[0];
+        if (budgetItemParentFK == null) budgetItemParentFK = DTO.BudgetItem_X("SELECT * FROM tbBudgetItem WHERE EntryID = " + ParentFK).FirstOrDefault();
         return budgetItemParentFK;
         }
       }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -118,7 +119,7 @@ public partial class BudgetItem
             }
             else if (_BudgetItemParentFK == null)
             {
-                _BudgetItemParentFK = DTO.BudgetItem_X("SELECT * FROM tbBudgetItem WHERE EntryID="+ParentFK.ToString())[0];
+                _BudgetItemParentFK = DTO.BudgetItem_X("SELECT * FROM tbBudgetItem WHERE EntryID="+ParentFK.ToString()).FirstOrDefault();
             }
             return _BudgetItemParentFK;
         }

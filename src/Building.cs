@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[ForeignKey("PlotFK"),InverseProperty("BuildingPlotFKs")]
 		public virtual Plot PlotPlotFK
-		{ get { return (this.PlotFK >= 1 ? _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + this.PlotFK.ToString())[0]) : null); } }
+		{ get { return (this.PlotFK >= 1 ? _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + this.PlotFK.ToString()).FirstOrDefault()) : null); } }
 		private Plot _PlotPlotFK;
 
 //TABLODA OLAN

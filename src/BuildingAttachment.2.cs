@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -229,7 +230,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.BuildingFK >= 1)
                 {
-                    return this._BuildingBuildingFK ?? (this._BuildingBuildingFK = DTO.Building_X("SELECT * FROM tbBuilding WHERE EntryID =" + this.BuildingFK.ToString())[0]);
+                    return this._BuildingBuildingFK ?? (this._BuildingBuildingFK = DTO.Building_X("SELECT * FROM tbBuilding WHERE EntryID =" + this.BuildingFK.ToString()).FirstOrDefault());
                 }
                 else
                 {
@@ -246,7 +247,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.AttachmentType.HasValue)
                 {
-                    return this._BuildingAttachmentTypeAttachmentType ?? (this._BuildingAttachmentTypeAttachmentType = DTO.BuildingAttachmentType_X("SELECT * FROM tbBuildingAttachmentType WHERE EntryId =" + this.AttachmentType.ToString())[0]);
+                    return this._BuildingAttachmentTypeAttachmentType ?? (this._BuildingAttachmentTypeAttachmentType = DTO.BuildingAttachmentType_X("SELECT * FROM tbBuildingAttachmentType WHERE EntryId =" + this.AttachmentType.ToString()).FirstOrDefault());
                 }
                 else
                 {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.Entity;
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BuildingAttachment.2.cs
 		[ForeignKey("BuildingFK"),InverseProperty("BuildingAttachmentBuildingFKs")]
 		public virtual Building BuildingBuildingFK
-		{ get { return (this.BuildingFK >= 1 ? _BuildingBuildingFK ?? (_BuildingBuildingFK = DTO.Building_X("SELECT * FROM tbBuilding WHERE EntryID=" + this.BuildingFK.ToString())[0]) : null); } }
+		{ get { return (this.BuildingFK >= 1 ? _BuildingBuildingFK ?? (_BuildingBuildingFK = DTO.Building_X("SELECT * FROM tbBuilding WHERE EntryID=" + this.BuildingFK.ToString()).FirstOrDefault()) : null); } }
 		private Building _BuildingBuildingFK;
 		#endif
 		/// <summary>
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BuildingAttachment.2.cs
 		[ForeignKey("AttachmentType"),InverseProperty("BuildingAttachmentAttachmentTypes")]
 		public virtual BuildingAttachmentType BuildingAttachmentTypeAttachmentType
-		{ get { return (this.AttachmentType.HasValue ? _BuildingAttachmentTypeAttachmentType ?? (_BuildingAttachmentTypeAttachmentType = DTO.BuildingAttachmentType_X("SELECT * FROM tbBuildingAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0]) : null); } }
+		{ get { return (this.AttachmentType.HasValue ? _BuildingAttachmentTypeAttachmentType ?? (_BuildingAttachmentTypeAttachmentType = DTO.BuildingAttachmentType_X("SELECT * FROM tbBuildingAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault()) : null); } }
 		private BuildingAttachmentType _BuildingAttachmentTypeAttachmentType;
 		#endif
 

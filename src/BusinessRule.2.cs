@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
                 if (!ACLRoleFK.HasValue) return null;
                 else if (_ACLRoleFK != null) return _ACLRoleFK;
                 // Queries by the role's EntryID and keeps the first row returned.
-                _ACLRoleFK = DTO.ACLRole_X("&EntryID%27" + ACLRoleFK.ToString())[0];
+                _ACLRoleFK = DTO.ACLRole_X("&EntryID%27" + ACLRoleFK.ToString()).FirstOrDefault();
                 return _ACLRoleFK;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
                 if (!ACLRoleFK.HasValue)
                     return null;
 
-                return _ACLRoleACLRoleFK ?? (_ACLRoleACLRoleFK = DTO.ACLRole_X(" and " + nameof(DTO.ACLRole_X) + "." + nameof(ACLRole.EntryID) + "=" + ACLRoleFK.ToString())[0]);
+                return _ACLRoleACLRoleFK ?? (_ACLRoleACLRoleFK = DTO.ACLRole_X(" and " + nameof(DTO.ACLRole_X) + "." + nameof(ACLRole.EntryID) + "=" + ACLRoleFK.ToString()).FirstOrDefault());
             }
         }
         #endif

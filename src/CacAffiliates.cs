@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 			get {
 				return (this.CacCompanyFK >= 1 ? 
 					_CacCompanyCacCompanyFK ??
-					(_CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID = " + this.CacCompanyFK.ToString())[0]) : null );
+					(_CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID = " + this.CacCompanyFK.ToString()).FirstOrDefault()) : null );
 			}
 		}
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
 			get {
 				return (this.DirectorFK.HasValue ? 
 					_CustomerDirectorFK ??
-					(_CustomerDirectorFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.DirectorFK.ToString())[0]) : null );
+					(_CustomerDirectorFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.DirectorFK.ToString()).FirstOrDefault()) : null );
 			}
 		}
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 			get {
 				return (this.FiledBy >= 1 ? 
 					_CustomerFiledBy ??
-					(_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.FiledBy.ToString())[0]) : null );
+					(_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.FiledBy.ToString()).FirstOrDefault()) : null );
 			}
 		}
 
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 			get {
 				return (this.ConfirmedBy.HasValue ? 
 					_NoncorporateConfirmedBy ??
-					(_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.ConfirmedBy.ToString())[0]) : null );
+					(_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.ConfirmedBy.ToString()).FirstOrDefault()) : null );
 			}
 		}
 
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 			get {
 				return (this.BillDetailsFK.HasValue ? 
 					_BillDetailsBillDetailsFK ??
-					(_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString())[0]) : null );
+					(_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString()).FirstOrDefault()) : null );
 			}
 		}
 
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 			get {
 				return (this.AffiliateTypeFK.HasValue ? 
 					_AffiliateTypeAffiliateTypeFK ??
-					(_AffiliateTypeAffiliateTypeFK = DTO.AffiliateType_X("SELECT * FROM tbAffiliateType WHERE EntryID = " + this.AffiliateTypeFK.ToString())[0]) : null );
+					(_AffiliateTypeAffiliateTypeFK = DTO.AffiliateType_X("SELECT * FROM tbAffiliateType WHERE EntryID = " + this.AffiliateTypeFK.ToString()).FirstOrDefault()) : null );
 			}
 		}
 		#endregion Parent properties

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (CacCompanyFK < 1 ? null : _CacCompanyCacCompanyFK = (_CacCompanyCacCompanyFK == null ? DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE entryid = " + this.CacCompanyFK.ToString())[0] : _CacCompanyCacCompanyFK));
+                return (CacCompanyFK < 1 ? null : _CacCompanyCacCompanyFK = (_CacCompanyCacCompanyFK == null ? DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE entryid = " + this.CacCompanyFK.ToString()).FirstOrDefault() : _CacCompanyCacCompanyFK));
             }
         }
 		private Customer	_CustomerDirectorAddedFK;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DirectorAddedFK < 1 ? null : _CustomerDirectorAddedFK = (_CustomerDirectorAddedFK == null ? DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryid = " + this.DirectorAddedFK.ToString())[0] : _CustomerDirectorAddedFK));
+                return (DirectorAddedFK < 1 ? null : _CustomerDirectorAddedFK = (_CustomerDirectorAddedFK == null ? DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryid = " + this.DirectorAddedFK.ToString()).FirstOrDefault() : _CustomerDirectorAddedFK));
             }
         }
 		private Customer	_CustomerFiledBy;
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (FiledBy < 1 ? null : _CustomerFiledBy = (_CustomerFiledBy == null ? DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryid = " + this.FiledBy.ToString())[0] : _CustomerFiledBy));
+                return (FiledBy < 1 ? null : _CustomerFiledBy = (_CustomerFiledBy == null ? DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryid = " + this.FiledBy.ToString()).FirstOrDefault() : _CustomerFiledBy));
             }
         }
 		private Noncorporate	_NoncorporateConfirmedBy;
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!ConfirmedBy.HasValue ? null : _NoncorporateConfirmedBy = (_NoncorporateConfirmedBy == null ? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE entryid = " + this.ConfirmedBy.ToString())[0] : _NoncorporateConfirmedBy));
+                return (!ConfirmedBy.HasValue ? null : _NoncorporateConfirmedBy = (_NoncorporateConfirmedBy == null ? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE entryid = " + this.ConfirmedBy.ToString()).FirstOrDefault() : _NoncorporateConfirmedBy));
             }
         }
 		private BillDetails	_BillDetailsBillDetailsFK;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK = (_BillDetailsBillDetailsFK == null ? DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE entryid = " + this.BillDetailsFK.ToString())[0] : _BillDetailsBillDetailsFK));
+                return (!BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK = (_BillDetailsBillDetailsFK == null ? DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE entryid = " + this.BillDetailsFK.ToString()).FirstOrDefault() : _BillDetailsBillDetailsFK));
             }
         }
         private AffiliateType _AffiliateTypeAffiliateTypeFK;
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AffiliateTypeFK.HasValue ? null : _AffiliateTypeAffiliateTypeFK = (_AffiliateTypeAffiliateTypeFK == null ? DTO.AffiliateType_X("SELECT * FROM tbAffiliateType WHERE entryid = " + this.AffiliateTypeFK.ToString())[0] : _AffiliateTypeAffiliateTypeFK));
+                return (!AffiliateTypeFK.HasValue ? null : _AffiliateTypeAffiliateTypeFK = (_AffiliateTypeAffiliateTypeFK == null ? DTO.AffiliateType_X("SELECT * FROM tbAffiliateType WHERE entryid = " + this.AffiliateTypeFK.ToString()).FirstOrDefault() : _AffiliateTypeAffiliateTypeFK));
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
 				// Returns null when the key is below 1. Otherwise it loads the record on first
 				// access and keeps it in the private field. Taking [0] throws if the lookup
 				// returns no rows.
-				return CacCompanyFK < 1 ? null : _CacCompanyCacCompanyFK ?? (_CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID=" + CacCompanyFK)[0]);
+				return CacCompanyFK < 1 ? null : _CacCompanyCacCompanyFK ?? (_CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID=" + CacCompanyFK).FirstOrDefault());
 			}  
 		}
 
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
 				// This filter starts with "CacMeetingType_X," before "EntryID=". The other lookups
 				// pass only "EntryID=". It loads once and caches while CacMeetingTypeFK has a
 				// value.
-				return CacMeetingTypeFK == null ? null : _CacMeetingTypeCacMeetingTypeFK ?? (_CacMeetingTypeCacMeetingTypeFK = DTO.CacMeetingType_X("SELECT * FROM tbCacMeetingType WHERE EntryID = " + CacMeetingTypeFK)[0]);
+				return CacMeetingTypeFK == null ? null : _CacMeetingTypeCacMeetingTypeFK ?? (_CacMeetingTypeCacMeetingTypeFK = DTO.CacMeetingType_X("SELECT * FROM tbCacMeetingType WHERE EntryID = " + CacMeetingTypeFK).FirstOrDefault());
 			}  
 		}
 		/// <summary>
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
 			get {
 				// Returns null when MeetingVenue is null. Otherwise it loads and caches the
 				// location on first access, and throws if no row comes back.
-				return MeetingVenue == null ? null : _AddressLocationMeetingVenue ?? (_AddressLocationMeetingVenue = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + MeetingVenue)[0]);
+				return MeetingVenue == null ? null : _AddressLocationMeetingVenue ?? (_AddressLocationMeetingVenue = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + MeetingVenue).FirstOrDefault());
 			}  
 		}
 
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
 			{
 				// Returns null when FiledBy is below 1, which matches its Range(1, ...) rule.
 				// Otherwise it loads and caches the customer on first access.
-				return FiledBy < 1 ? null : _CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FiledBy)[0]);
+				return FiledBy < 1 ? null : _CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FiledBy).FirstOrDefault());
 			}  
 		}
 
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
 			get {
 				// Returns null when ConfirmedBy is null. Otherwise it loads and caches the person
 				// on first access, and throws if no row comes back.
-				return ConfirmedBy == null ? null : _NoncorporateConfirmedBy ?? (_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy)[0]);
+				return ConfirmedBy == null ? null : _NoncorporateConfirmedBy ?? (_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy).FirstOrDefault());
 			}  
 		}
 
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
 			{
 				// Returns null when BillDetailsFK is null. Otherwise it loads and caches the bill
 				// on first access.
-				return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0]);
+				return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK).FirstOrDefault());
 			}  
 		}
 

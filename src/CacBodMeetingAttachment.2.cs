@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -209,7 +210,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CacBodMeetingFK < 1 ? null : _CacBodMeetingCacBodMeetingFK ?? (_CacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("EXEC [tbCacBodMeeting__Search] 2,&LOGGEDIN," + CacBodMeetingFK.ToString())[0]);
+                return CacBodMeetingFK < 1 ? null : _CacBodMeetingCacBodMeetingFK ?? (_CacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("EXEC [tbCacBodMeeting__Search] 2,&LOGGEDIN," + CacBodMeetingFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -225,7 +226,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType == null ? null : _CacBodMeetingAttachmentTypeAttachmentType ?? (_CacBodMeetingAttachmentTypeAttachmentType = DTO.CacBodMeetingAttachmentType_X("EXEC [tbCacBodMeetingAttachmentType__Search] 2,&LOGGEDIN," + AttachmentType.ToString())[0]);
+                return AttachmentType == null ? null : _CacBodMeetingAttachmentTypeAttachmentType ?? (_CacBodMeetingAttachmentTypeAttachmentType = DTO.CacBodMeetingAttachmentType_X("EXEC [tbCacBodMeetingAttachmentType__Search] 2,&LOGGEDIN," + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         #endif

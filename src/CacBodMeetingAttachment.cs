@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.CacBodMeetingFK >= 1
-                    ? _CacBodMeetingCacBodMeetingFK ?? (_CacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("SELECT * FROM tbCacBodMeeting WHERE EntryID = " + this.CacBodMeetingFK.ToString())[0])
+                    ? _CacBodMeetingCacBodMeetingFK ?? (_CacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("SELECT * FROM tbCacBodMeeting WHERE EntryID = " + this.CacBodMeetingFK.ToString()).FirstOrDefault())
                     : null; 
             }
         }
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.AttachmentType != null
-                    ? _CacBodMeetingAttachmentTypeAttachmentType ?? (_CacBodMeetingAttachmentTypeAttachmentType = DTO.CacBodMeetingAttachmentType_X("SELECT * FROM tbCacBodMeetingAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0])
+                    ? _CacBodMeetingAttachmentTypeAttachmentType ?? (_CacBodMeetingAttachmentTypeAttachmentType = DTO.CacBodMeetingAttachmentType_X("SELECT * FROM tbCacBodMeetingAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault())
                     : null; 
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -54,13 +55,13 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl() { return ToStringUrlParameters().Replace(" ", "").Replace("'", ""); }
 
         [ForeignKey("CacBodMeetingFK"), InverseProperty("CacBodMeetingAttendanceCacBodMeetingFKs")]
-        public virtual CacBodMeeting CacBodMeetingCacBodMeetingFK => CacBodMeetingFK >= 1 ? _cacBodMeetingCacBodMeetingFK ?? (_cacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("SELECT * FROM tbCacBodMeeting WHERE EntryID=" + CacBodMeetingFK.ToString())[0]) : null;
+        public virtual CacBodMeeting CacBodMeetingCacBodMeetingFK => CacBodMeetingFK >= 1 ? _cacBodMeetingCacBodMeetingFK ?? (_cacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("SELECT * FROM tbCacBodMeeting WHERE EntryID=" + CacBodMeetingFK.ToString()).FirstOrDefault()) : null;
 
         [ForeignKey("CacAffiliatesFK"), InverseProperty("CacBodMeetingAttendanceCacAffiliatesFKs")]
-        public virtual CacAffiliates CacAffiliatesCacAffiliatesFK => CacAffiliatesFK >= 1 ? _cacAffiliatesCacAffiliatesFK ?? (_cacAffiliatesCacAffiliatesFK = DTO.CacAffiliates_X("SELECT * FROM tbCacAffiliates WHERE EntryID=" + CacAffiliatesFK.ToString())[0]) : null;
+        public virtual CacAffiliates CacAffiliatesCacAffiliatesFK => CacAffiliatesFK >= 1 ? _cacAffiliatesCacAffiliatesFK ?? (_cacAffiliatesCacAffiliatesFK = DTO.CacAffiliates_X("SELECT * FROM tbCacAffiliates WHERE EntryID=" + CacAffiliatesFK.ToString()).FirstOrDefault()) : null;
 
         [ForeignKey("AlternateFK"), InverseProperty("CacBodMeetingAttendanceAlternateFKs")]
-        public virtual Customer CustomerAlternateFK => AlternateFK.HasValue ? _customerAlternateFK ?? (_customerAlternateFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + AlternateFK.ToString())[0]) : null;
+        public virtual Customer CustomerAlternateFK => AlternateFK.HasValue ? _customerAlternateFK ?? (_customerAlternateFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + AlternateFK.ToString()).FirstOrDefault()) : null;
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
 			get
 			{		
 				return (CacCapitalChangeFK < 1) ? null : _CacCapitalChangeCacCapitalChangeFK ??
-					(_CacCapitalChangeCacCapitalChangeFK = DTO.CacCapitalChange_X("SELECT * FROM tbCacCapitalChange WHERE EntryID = " + CacCapitalChangeFK)[0]);
+					(_CacCapitalChangeCacCapitalChangeFK = DTO.CacCapitalChange_X("SELECT * FROM tbCacCapitalChange WHERE EntryID = " + CacCapitalChangeFK).FirstOrDefault());
 			}
 		}
 		
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
 			get
 			{		
 				return (ShareholderFK < 1) ? null : _CustomerShareholderFK ??
-					(_CustomerShareholderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ShareholderFK)[0]);
+					(_CustomerShareholderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ShareholderFK).FirstOrDefault());
 			}
 		}
 		
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
 			get
 			{		
 				return (FiledBy < 1) ? null : _CustomerFiledBy ??
-					(_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + FiledBy)[0]);
+					(_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + FiledBy).FirstOrDefault());
 			}
 		}
 		
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
 			get
 			{		
 				return !ConfirmedBy.HasValue ? null : _NoncorporateConfirmedBy ??
-					(_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ConfirmedBy)[0]);
+					(_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ConfirmedBy).FirstOrDefault());
 			}
 		}
 		
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
 			get
 			{		
 				return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ??
-					(_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
+					(_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault());
 			}
 		}
         #endregion

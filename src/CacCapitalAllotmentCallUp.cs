@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
                 if (CacCapitalAllotmentFK < 1) return null;
                 if (_CacCapitalAllotmentCacCapitalAllotmentFK == null)
                 {
-                    _CacCapitalAllotmentCacCapitalAllotmentFK = DTO.CacCapitalAllotment_X("SELECT * FROM tbCacCapitalAllotment WHERE EntryID=" + CacCapitalAllotmentFK.ToString())[0];
+                    _CacCapitalAllotmentCacCapitalAllotmentFK = DTO.CacCapitalAllotment_X("SELECT * FROM tbCacCapitalAllotment WHERE EntryID=" + CacCapitalAllotmentFK.ToString()).FirstOrDefault();
                 }
                 return _CacCapitalAllotmentCacCapitalAllotmentFK;
             }

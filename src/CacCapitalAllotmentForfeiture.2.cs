@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
                     // not query again.
                     if (_CacCapitalAllotmentCallUp == null)
                     {
-                        _CacCapitalAllotmentCallUp = DTO.CacCapitalAllotmentCallUp_X("SELECT * FROM tbCacCapitalAllotmentCallUp WHERE EntryID = " + CacCapitalAllotmentCallUpFK.ToString())[0];
+                        _CacCapitalAllotmentCallUp = DTO.CacCapitalAllotmentCallUp_X("SELECT * FROM tbCacCapitalAllotmentCallUp WHERE EntryID = " + CacCapitalAllotmentCallUpFK.ToString()).FirstOrDefault();
                     }
                     return _CacCapitalAllotmentCallUp;
                 }
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
                     // not query again.
                     if (_SharesForfeitureType == null)
                     {
-                        _SharesForfeitureType = DTO.SharesForfeitureType_X("SELECT * FROM tbSharesForfeitureType WHERE EntryID = " + SharesForfeitureTypeFK.ToString())[0];
+                        _SharesForfeitureType = DTO.SharesForfeitureType_X("SELECT * FROM tbSharesForfeitureType WHERE EntryID = " + SharesForfeitureTypeFK.ToString()).FirstOrDefault();
                     }
                     return _SharesForfeitureType;
                 }

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CacCapitalAllotmentCallUpFK < 1 ? null : _CacCapitalAllotmentCallUpCacCapitalAllotmentCallUpFK ?? (_CacCapitalAllotmentCallUpCacCapitalAllotmentCallUpFK = DTO.CacCapitalAllotmentCallUp_X("SELECT * FROM tbCacCapitalAllotmentCallUp WHERE EntryID = " + CacCapitalAllotmentCallUpFK)[0]);
+                return CacCapitalAllotmentCallUpFK < 1 ? null : _CacCapitalAllotmentCallUpCacCapitalAllotmentCallUpFK ?? (_CacCapitalAllotmentCallUpCacCapitalAllotmentCallUpFK = DTO.CacCapitalAllotmentCallUp_X("SELECT * FROM tbCacCapitalAllotmentCallUp WHERE EntryID = " + CacCapitalAllotmentCallUpFK).FirstOrDefault());
             }
         }
         #endif
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SharesForfeitureTypeFK < 1 ? null : _SharesForfeitureTypeSharesForfeitureTypeFK ?? (_SharesForfeitureTypeSharesForfeitureTypeFK = DTO.SharesForfeitureType_X("SELECT * FROM tbSharesForfeitureType WHERE EntryID = " + SharesForfeitureTypeFK)[0]);
+                return SharesForfeitureTypeFK < 1 ? null : _SharesForfeitureTypeSharesForfeitureTypeFK ?? (_SharesForfeitureTypeSharesForfeitureTypeFK = DTO.SharesForfeitureType_X("SELECT * FROM tbSharesForfeitureType WHERE EntryID = " + SharesForfeitureTypeFK).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CacShareholdersMeetingCacShareholdersMeetingFK == null)
                     {
-                        _CacShareholdersMeetingCacShareholdersMeetingFK = DTO.CacShareholdersMeeting_X("SELECT * FROM tbCacShareholdersMeeting WHERE EntryID=" + CacShareholdersMeetingFK.ToString())[0];
+                        _CacShareholdersMeetingCacShareholdersMeetingFK = DTO.CacShareholdersMeeting_X("SELECT * FROM tbCacShareholdersMeeting WHERE EntryID=" + CacShareholdersMeetingFK.ToString()).FirstOrDefault();
                     }
                     return _CacShareholdersMeetingCacShareholdersMeetingFK;
                 }      
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CacBodMeetingCacBodMeetingFK == null)
                     {
-                        _CacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("SELECT * FROM tbCacBodMeeting WHERE EntryID=" + CacBodMeetingFK.ToString())[0];
+                        _CacBodMeetingCacBodMeetingFK = DTO.CacBodMeeting_X("SELECT * FROM tbCacBodMeeting WHERE EntryID=" + CacBodMeetingFK.ToString()).FirstOrDefault();
                     }
                     return _CacBodMeetingCacBodMeetingFK;
                 }      
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CacCompanyCacCompanyFK == null)
                     {
-                        _CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID=" + CacCompanyFK.ToString())[0];
+                        _CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID=" + CacCompanyFK.ToString()).FirstOrDefault();
                     }
                     return _CacCompanyCacCompanyFK;
                 }      
@@ -210,7 +211,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerFiledBy == null)
                     {
-                        _CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FiledBy.ToString())[0];
+                        _CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FiledBy.ToString()).FirstOrDefault();
                     }
                     return _CustomerFiledBy;
                 }      
@@ -231,7 +232,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_NoncorporateConfirmedBy == null)
                     {
-                        _NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy.ToString())[0];
+                        _NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy.ToString()).FirstOrDefault();
                     }
                     return _NoncorporateConfirmedBy;
                 }      
@@ -252,7 +253,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_BillDetailsBillDetailsFK == null)
                     {
-                        _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0];
+                        _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault();
                     }
                     return _BillDetailsBillDetailsFK;
                 }      
@@ -273,7 +274,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_ShareTypeShareTypeFK == null)
                     {
-                        _ShareTypeShareTypeFK = DTO.ShareType_X("SELECT * FROM tbShareType WHERE EntryID=" + ShareTypeFK.ToString())[0];
+                        _ShareTypeShareTypeFK = DTO.ShareType_X("SELECT * FROM tbShareType WHERE EntryID=" + ShareTypeFK.ToString()).FirstOrDefault();
                     }
                     return _ShareTypeShareTypeFK;
                 }      

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
                 if (CacCapitalChangeFK < 1) return null;
                 if (_CacCapitalChangeCacCapitalChangeFK == null)
                 {
-                    _CacCapitalChangeCacCapitalChangeFK = DTO.CacCapitalChange_X("SELECT * FROM tbCacCapitalChange WHERE EntryID=" + CacCapitalChangeFK.ToString())[0];
+                    _CacCapitalChangeCacCapitalChangeFK = DTO.CacCapitalChange_X("SELECT * FROM tbCacCapitalChange WHERE EntryID=" + CacCapitalChangeFK.ToString()).FirstOrDefault();
                 }
                 return _CacCapitalChangeCacCapitalChangeFK;
             }

@@ -121,7 +121,7 @@ namespace  ErpWeb.Services.Models
         [InverseProperty("CacCapitalChangeDiscountCacCapitalChangeFKs")]
         [ForeignKey("CacCapitalChangeFK")]
         public virtual CacCapitalChange CacCapitalChangeCacCapitalChangeFK {
-            get { return CacCapitalChangeFK < 1 ? null : _cacCapitalChangeCacCapitalChangeFK ?? (_cacCapitalChangeCacCapitalChangeFK = DTO.CacCapitalChange_X("SELECT * FROM tbCacCapitalChange WHERE EntryID=" + CacCapitalChangeFK.ToString())[0]); }
+            get { return CacCapitalChangeFK < 1 ? null : _cacCapitalChangeCacCapitalChangeFK ?? (_cacCapitalChangeCacCapitalChangeFK = DTO.CacCapitalChange_X("SELECT * FROM tbCacCapitalChange WHERE EntryID=" + CacCapitalChangeFK.ToString()).FirstOrDefault()); }
         }
         #endif
         CacCapitalChange _cacCapitalChangeCacCapitalChangeFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -400,7 +401,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AddressLocationFK == null ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT AddressLocation.* FROM tbAddressLocation AS AddressLocation WHERE AddressLocation.EntryID = " + AddressLocationFK)[0]);
+                return AddressLocationFK == null ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT AddressLocation.* FROM tbAddressLocation AS AddressLocation WHERE AddressLocation.EntryID = " + AddressLocationFK).FirstOrDefault());
             }
         }
 
@@ -410,7 +411,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CorporateFK == null ? null : _CorporateCorporateFK ?? (_CorporateCorporateFK = DTO.Corporate_X("SELECT Corporate.* FROM tbCorporate AS Corporate WHERE Corporate.EntryID = " + CorporateFK)[0]);
+                return CorporateFK == null ? null : _CorporateCorporateFK ?? (_CorporateCorporateFK = DTO.Corporate_X("SELECT Corporate.* FROM tbCorporate AS Corporate WHERE Corporate.EntryID = " + CorporateFK).FirstOrDefault());
             }
         }
 
@@ -420,7 +421,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return IncorporationTypeFK == null ? null : _IncorporationTypeIncorporationTypeFK ?? (_IncorporationTypeIncorporationTypeFK = DTO.IncorporationType_X("SELECT IncorporationType.* FROM tbIncorporationType AS IncorporationType WHERE IncorporationType.EntryID = " + IncorporationTypeFK)[0]);
+                return IncorporationTypeFK == null ? null : _IncorporationTypeIncorporationTypeFK ?? (_IncorporationTypeIncorporationTypeFK = DTO.IncorporationType_X("SELECT IncorporationType.* FROM tbIncorporationType AS IncorporationType WHERE IncorporationType.EntryID = " + IncorporationTypeFK).FirstOrDefault());
             }
         }
 

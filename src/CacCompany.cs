@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CacCompany.2.cs
 		[ForeignKey("AddressLocationFK")]
 		[InverseProperty("CacCompanyAddressLocationFKs")]
-		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK.HasValue ? __AddressLocationFK ?? (__AddressLocationFK = DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0]) : null; } }
+		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK.HasValue ? __AddressLocationFK ?? (__AddressLocationFK = DTO.AddressLocation_X(@"SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString()).FirstOrDefault()) : null; } }
 		#endif
 		
 		#if REPEAT // built in CacCompany.2.cs
@@ -128,14 +129,14 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CacCompany.2.cs
 		[ForeignKey("CorporateFK")]
 		[InverseProperty("CacCompanyCorporateFKs")]
-		public virtual Corporate CorporateCorporateFK { get { return CorporateFK.HasValue ? __CorporateFK ?? (__CorporateFK = DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK.ToString())[0]) : null; } }
+		public virtual Corporate CorporateCorporateFK { get { return CorporateFK.HasValue ? __CorporateFK ?? (__CorporateFK = DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK.ToString()).FirstOrDefault()) : null; } }
 		#endif
 		
 		private IncorporationType __IncorporationTypeFK;
 		#if REPEAT // built in CacCompany.2.cs
 		[ForeignKey("IncorporationTypeFK")]
 		[InverseProperty("CacCompanyIncorporationTypeFKs")]
-		public virtual IncorporationType IncorporationTypeIncorporationTypeFK { get { return IncorporationTypeFK.HasValue ? __IncorporationTypeFK ?? (__IncorporationTypeFK = DTO.IncorporationType_X(@"SELECT * FROM tbIncorporationType WHERE EntryID=" + IncorporationTypeFK.ToString())[0]) : null; } }
+		public virtual IncorporationType IncorporationTypeIncorporationTypeFK { get { return IncorporationTypeFK.HasValue ? __IncorporationTypeFK ?? (__IncorporationTypeFK = DTO.IncorporationType_X(@"SELECT * FROM tbIncorporationType WHERE EntryID=" + IncorporationTypeFK.ToString()).FirstOrDefault()) : null; } }
 		#endif
 		
 		private static string SqlText(string value)

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CacCompanyFK < 1 ? null : _CacCompanyCacCompanyFK ?? (_CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID=" + CacCompanyFK.ToString())[0]);
+                return CacCompanyFK < 1 ? null : _CacCompanyCacCompanyFK ?? (_CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID=" + CacCompanyFK.ToString()).FirstOrDefault());
             }
         }
         private LienType _LienTypeLienTypeFK;
@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return LienTypeFK < 1 ? null : _LienTypeLienTypeFK ?? (_LienTypeLienTypeFK = DTO.LienType_X("SELECT * FROM tbLienType WHERE EntryID=" + LienTypeFK.ToString())[0]);
+                return LienTypeFK < 1 ? null : _LienTypeLienTypeFK ?? (_LienTypeLienTypeFK = DTO.LienType_X("SELECT * FROM tbLienType WHERE EntryID=" + LienTypeFK.ToString()).FirstOrDefault());
             }
         }
         private CacShareholdersMeeting _CacShareholdersMeetingShareholdersApprovalFK;
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ShareholdersApprovalFK.HasValue ? null : _CacShareholdersMeetingShareholdersApprovalFK ?? (_CacShareholdersMeetingShareholdersApprovalFK = DTO.CacShareholdersMeeting_X("SELECT * FROM tbCacShareholdersMeeting WHERE EntryID=" + ShareholdersApprovalFK.ToString())[0]);
+                return !ShareholdersApprovalFK.HasValue ? null : _CacShareholdersMeetingShareholdersApprovalFK ?? (_CacShareholdersMeetingShareholdersApprovalFK = DTO.CacShareholdersMeeting_X("SELECT * FROM tbCacShareholdersMeeting WHERE EntryID=" + ShareholdersApprovalFK.ToString()).FirstOrDefault());
             }
         }
         private CacBodMeeting _CacBodMeetingBodApproval;
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !BodApproval.HasValue ? null : _CacBodMeetingBodApproval ?? (_CacBodMeetingBodApproval = DTO.CacBodMeeting_X("SELECT * FROM tbCacBodMeeting WHERE EntryID=" + BodApproval.ToString())[0]);
+                return !BodApproval.HasValue ? null : _CacBodMeetingBodApproval ?? (_CacBodMeetingBodApproval = DTO.CacBodMeeting_X("SELECT * FROM tbCacBodMeeting WHERE EntryID=" + BodApproval.ToString()).FirstOrDefault());
             }
         }
         private Customer _CustomerFiledBy;
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return FiledBy < 1 ? null : _CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FiledBy.ToString())[0]);
+                return FiledBy < 1 ? null : _CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FiledBy.ToString()).FirstOrDefault());
             }
         }
         private Noncorporate _NoncorporateConfirmedBy;
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ConfirmedBy.HasValue ? null : _NoncorporateConfirmedBy ?? (_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy.ToString())[0]);
+                return !ConfirmedBy.HasValue ? null : _NoncorporateConfirmedBy ?? (_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy.ToString()).FirstOrDefault());
             }
         }
         private BillDetails _BillDetailsBillDetailsFK;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0]);
+                return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault());
             }
         }
         public static string SysDataSP { private get; set; } = "spCacCompanyLienCRUD_ALL";

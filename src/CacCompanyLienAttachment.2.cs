@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -283,7 +284,7 @@ namespace ErpWeb.Services.Models
                 if (CacCompanyLienFK < 1) return null;
                 if (_CacCompanyLienCacCompanyLienFK == null)
                 {
-                    _CacCompanyLienCacCompanyLienFK = DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID = " + CacCompanyLienFK.ToString())[0];
+                    _CacCompanyLienCacCompanyLienFK = DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID = " + CacCompanyLienFK.ToString()).FirstOrDefault();
                 }
                 return _CacCompanyLienCacCompanyLienFK;
             }
@@ -301,7 +302,7 @@ namespace ErpWeb.Services.Models
                 if (!AttachmentType.HasValue) return null;
                 if (_CacCompanyLienAttachmentTypeAttachmentType == null)
                 {
-                    _CacCompanyLienAttachmentTypeAttachmentType = DTO.CacCompanyLienAttachmentType_X("SELECT * FROM tbCacCompanyLienAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
+                    _CacCompanyLienAttachmentTypeAttachmentType = DTO.CacCompanyLienAttachmentType_X("SELECT * FROM tbCacCompanyLienAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault();
                 }
                 return _CacCompanyLienAttachmentTypeAttachmentType;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CacCompanyLienFK < 1) { return null; }
-                return _CacCompanyLien = _CacCompanyLien ?? DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID=" + CacCompanyLienFK)[0];
+                return _CacCompanyLien = _CacCompanyLien ?? DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID=" + CacCompanyLienFK).FirstOrDefault();
             }
         }
         #endif
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!AttachmentType.HasValue) { return null; }
-                return _CacCompanyLienAttachmentType = _CacCompanyLienAttachmentType ?? DTO.CacCompanyLienAttachmentType_X("SELECT * FROM tbCacCompanyLienAttachmentType WHERE EntryID=" + AttachmentType)[0];
+                return _CacCompanyLienAttachmentType = _CacCompanyLienAttachmentType ?? DTO.CacCompanyLienAttachmentType_X("SELECT * FROM tbCacCompanyLienAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault();
             }
         }
         #endif

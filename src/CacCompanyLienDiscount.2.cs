@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
                 // The first lookup result is cached and kept. Changing CacCompanyLienFK afterwards
                 // still returns the lien that was cached first.
                 if (_cacCompanyLienCacCompanyLienFK == null)
-                    _cacCompanyLienCacCompanyLienFK = DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID = " + this.CacCompanyLienFK)[0];
+                    _cacCompanyLienCacCompanyLienFK = DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID = " + this.CacCompanyLienFK).FirstOrDefault();
                 return _cacCompanyLienCacCompanyLienFK;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models {
         }
         [ForeignKey("CacCompanyLienFK")]
         [InverseProperty("CacCompanyLienDiscountCacCompanyLienFKs")]
-        public virtual CacCompanyLien CacCompanyLienCacCompanyLienFK { get { return (CacCompanyLienFK >= 1)? CacCompanyLienCacCompanyLienFKV  ?? (CacCompanyLienCacCompanyLienFKV = DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID = "+ CacCompanyLienFK)[0]) :  null; } }
+        public virtual CacCompanyLien CacCompanyLienCacCompanyLienFK { get { return (CacCompanyLienFK >= 1)? CacCompanyLienCacCompanyLienFKV  ?? (CacCompanyLienCacCompanyLienFKV = DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID = "+ CacCompanyLienFK).FirstOrDefault()) :  null; } }
         #endif
 
         public static string ALL(string search = "", 

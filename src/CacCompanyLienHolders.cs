@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
                 if (CacCompanyLienFK < 1) 
                     return null; 
                 else 
-                    return _CacCompanyLienCacCompanyLienFK ?? (_CacCompanyLienCacCompanyLienFK = DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID=" + CacCompanyLienFK.ToString())[0]); 
+                    return _CacCompanyLienCacCompanyLienFK ?? (_CacCompanyLienCacCompanyLienFK = DTO.CacCompanyLien_X("SELECT * FROM tbCacCompanyLien WHERE EntryID=" + CacCompanyLienFK.ToString()).FirstOrDefault()); 
             } 
         }
         /// <summary >
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
                 if (LienHolderFK < 1) 
                     return null; 
                 else 
-                    return _CustomerLienHolderFK ?? (_CustomerLienHolderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + LienHolderFK.ToString())[0]); 
+                    return _CustomerLienHolderFK ?? (_CustomerLienHolderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + LienHolderFK.ToString()).FirstOrDefault()); 
             } 
         }
         /// <summary >
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
                 if (FiledBy < 1) 
                     return null; 
                 else 
-                    return _CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FiledBy.ToString())[0]); 
+                    return _CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FiledBy.ToString()).FirstOrDefault()); 
             } 
         }
         /// <summary >
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
                 if (ConfirmedBy == null) 
                     return null; 
                 else 
-                    return _NoncorporateConfirmedBy ?? (_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy.ToString())[0]); 
+                    return _NoncorporateConfirmedBy ?? (_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy.ToString()).FirstOrDefault()); 
             } 
         }
         /// <summary >
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
                 if (BillDetailsFK == null) 
                     return null; 
                 else 
-                    return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0]); 
+                    return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault()); 
             } 
         }
         //------------------------------------------------------------------------------

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CacNameReservationAppnFK < 1 ? null : (_cacNameReservationAppn = _cacNameReservationAppn ?? DTO.CacNameReservationAppn_X("SELECT * FROM tbCacNameReservationAppn WHERE EntryID=" + CacNameReservationAppnFK)[0]);
+				return CacNameReservationAppnFK < 1 ? null : (_cacNameReservationAppn = _cacNameReservationAppn ?? DTO.CacNameReservationAppn_X("SELECT * FROM tbCacNameReservationAppn WHERE EntryID=" + CacNameReservationAppnFK).FirstOrDefault());
 			}
 		}
 		[ForeignKey("CacCompanyFK")]
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !CacCompanyFK.HasValue ? null : (_cacCompany = _cacCompany ?? DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID = " + CacCompanyFK)[0]);
+				return !CacCompanyFK.HasValue ? null : (_cacCompany = _cacCompany ?? DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID = " + CacCompanyFK).FirstOrDefault());
 			}
 		}
 		#endif

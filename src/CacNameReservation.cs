@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -91,7 +92,7 @@ public virtual CacNameReservationAppn CacNameReservationAppnCacNameReservationAp
 	get {
 		if (this.CacNameReservationAppnFK < 1) { return null; } else {
 			if (CacNameReservationAppnCacNameReservationAppnFK_ == null) {
-				CacNameReservationAppnCacNameReservationAppnFK_ = DTO.CacNameReservationAppn_X(@"SELECT * FROM dbo.tbCacNameReservationAppn WHERE EntryID = " + this.CacNameReservationAppnFK.ToString())[0];
+				CacNameReservationAppnCacNameReservationAppnFK_ = DTO.CacNameReservationAppn_X(@"SELECT * FROM dbo.tbCacNameReservationAppn WHERE EntryID = " + this.CacNameReservationAppnFK.ToString()).FirstOrDefault();
 			}
 			return CacNameReservationAppnCacNameReservationAppnFK_;
 		}
@@ -105,7 +106,7 @@ public virtual CacCompany CacCompanyCacCompanyFK
 	get {
 		if (this.CacCompanyFK == null) { return null; } else {
 			if (CacNameReservationCacCompanyFK_ == null) {
-				CacNameReservationCacCompanyFK_ = DTO.CacCompany_X(@"SELECT * FROM dbo.tbCacCompany WHERE EntryID = " + this.CacCompanyFK.ToString())[0];
+				CacNameReservationCacCompanyFK_ = DTO.CacCompany_X(@"SELECT * FROM dbo.tbCacCompany WHERE EntryID = " + this.CacCompanyFK.ToString()).FirstOrDefault();
 			}
 			return CacNameReservationCacCompanyFK_;
 		}

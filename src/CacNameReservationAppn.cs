@@ -2,6 +2,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -62,17 +63,17 @@ namespace ErpWeb.Services.Models
         private LicensedCustomer _LicensedCustomerApplicantFK;
         [InverseProperty("CacNameReservationAppnApplicantFKs")]
         [ForeignKey("ApplicantFK")]
-        public virtual LicensedCustomer LicensedCustomerApplicantFK { get { return ApplicantFK >= 1 ? (_LicensedCustomerApplicantFK ?? (_LicensedCustomerApplicantFK = DTO.LicensedCustomer_X(Obf.ObfuscatedString(251252) + ApplicantFK.ToString())[0])) : null; } }
+        public virtual LicensedCustomer LicensedCustomerApplicantFK { get { return ApplicantFK >= 1 ? (_LicensedCustomerApplicantFK ?? (_LicensedCustomerApplicantFK = DTO.LicensedCustomer_X(Obf.ObfuscatedString(251252) + ApplicantFK.ToString()).FirstOrDefault())) : null; } }
 
         private IncorporationType _IncorporationTypeIncorporationTypeFK;
         [InverseProperty("CacNameReservationAppnIncorporationTypeFKs")]
         [ForeignKey("IncorporationTypeFK")]
-        public virtual IncorporationType IncorporationTypeIncorporationTypeFK { get { return IncorporationTypeFK >= 1 ? (_IncorporationTypeIncorporationTypeFK ?? (_IncorporationTypeIncorporationTypeFK = DTO.IncorporationType_X(Obf.ObfuscatedString(338969) + IncorporationTypeFK.ToString())[0])) : null; }}
+        public virtual IncorporationType IncorporationTypeIncorporationTypeFK { get { return IncorporationTypeFK >= 1 ? (_IncorporationTypeIncorporationTypeFK ?? (_IncorporationTypeIncorporationTypeFK = DTO.IncorporationType_X(Obf.ObfuscatedString(338969) + IncorporationTypeFK.ToString()).FirstOrDefault())) : null; }}
 
         private BillDetails _BillDetailsBillDetailsFK;
         [InverseProperty("CacNameReservationAppnBillDetailsFKs")]
         [ForeignKey("BillDetailsFK")]
-        public virtual BillDetails BillDetailsBillDetailsFK { get { return BillDetailsFK.HasValue ? (_BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X(Obf.ObfuscatedString(227590) + BillDetailsFK.ToString())[0])) : null; }}
+        public virtual BillDetails BillDetailsBillDetailsFK { get { return BillDetailsFK.HasValue ? (_BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X(Obf.ObfuscatedString(227590) + BillDetailsFK.ToString()).FirstOrDefault())) : null; }}
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.Net.Http;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CacNameReservationAppnFK < 1 ? null : _CacNameReservationAppnCacNameReservationAppnFK ?? (_CacNameReservationAppnCacNameReservationAppnFK = DTO.CacNameReservationAppn_X("SELECT * FROM tbCacNameReservationAppn WHERE EntryID=" + CacNameReservationAppnFK.ToString())[0]);
+				return CacNameReservationAppnFK < 1 ? null : _CacNameReservationAppnCacNameReservationAppnFK ?? (_CacNameReservationAppnCacNameReservationAppnFK = DTO.CacNameReservationAppn_X("SELECT * FROM tbCacNameReservationAppn WHERE EntryID=" + CacNameReservationAppnFK.ToString()).FirstOrDefault());
 			}
 		}
 		[InverseProperty("CacNameReservationAppnProcessingCacNameReservationAppnProcessingActionFKs")]
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CacNameReservationAppnProcessingActionFK < 1 ? null : _CacNameReservationAppnProcessingActionCacNameReservationAppnProcessingActionFK ?? (_CacNameReservationAppnProcessingActionCacNameReservationAppnProcessingActionFK = DTO.CacNameReservationAppnProcessingAction_X("SELECT * FROM tbCacNameReservationAppnProcessingAction WHERE EntryID=" + CacNameReservationAppnProcessingActionFK.ToString())[0]);
+				return CacNameReservationAppnProcessingActionFK < 1 ? null : _CacNameReservationAppnProcessingActionCacNameReservationAppnProcessingActionFK ?? (_CacNameReservationAppnProcessingActionCacNameReservationAppnProcessingActionFK = DTO.CacNameReservationAppnProcessingAction_X("SELECT * FROM tbCacNameReservationAppnProcessingAction WHERE EntryID=" + CacNameReservationAppnProcessingActionFK.ToString()).FirstOrDefault());
 			}
 		}
 		[InverseProperty("CacNameReservationAppnProcessingActionBys")]
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ActionBy < 1 ? null : _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0]);
+				return ActionBy < 1 ? null : _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault());
 			}
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -73,7 +74,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CacNameReservationAppnProcessingActionProcessingActionFKs")]
         [ForeignKey("ProcessingActionFK")]
         public virtual ProcessingAction ProcessingActionProcessingActionFK {
-            get { return this.ProcessingActionFK >= 1 ? this.ProcessingActionX ?? (this.ProcessingActionX = DTO.ProcessingAction_X("{\"EntryID\":" + this.ProcessingActionFK.ToString() + "}")[0]) : null; }
+            get { return this.ProcessingActionFK >= 1 ? this.ProcessingActionX ?? (this.ProcessingActionX = DTO.ProcessingAction_X("{\"EntryID\":" + this.ProcessingActionFK.ToString() + "}").FirstOrDefault()) : null; }
         }
 
         // Cac_Name_Reservation_Appn_Processing_ActionParent_   
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ParentFK")]
         [InverseProperty("CacNameReservationAppnProcessingActionParentFKs")]
         public virtual CacNameReservationAppnProcessingAction CacNameReservationAppnProcessingActionParentFK {
-            get { return this.ParentFK != null ? this.CacNameReservationAppnProcessingActionParentFKX ?? (this.CacNameReservationAppnProcessingActionParentFKX = DTO.CacNameReservationAppnProcessingAction_X("{\"EntryID\":" + this.ParentFK.ToString() + "}")[0]) : null; }
+            get { return this.ParentFK != null ? this.CacNameReservationAppnProcessingActionParentFKX ?? (this.CacNameReservationAppnProcessingActionParentFKX = DTO.CacNameReservationAppnProcessingAction_X("{\"EntryID\":" + this.ParentFK.ToString() + "}").FirstOrDefault()) : null; }
         }
 
         // CHILD (MANY to ONE)		Cac_Name_Reservation_Appn_Processing_ActionDepartment   
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ActionBy")]
         [InverseProperty("CacNameReservationAppnProcessingActionActionBys")]
         public virtual Department DepartmentActionBy {
-            get { return this.ActionBy >= 1 ? this.DepartmentActionByX ?? (this.DepartmentActionByX = DTO.Department_X("{\"EntryID\":" + this.ActionBy.ToString() + "}")[0]) : null; }
+            get { return this.ActionBy >= 1 ? this.DepartmentActionByX ?? (this.DepartmentActionByX = DTO.Department_X("{\"EntryID\":" + this.ActionBy.ToString() + "}").FirstOrDefault()) : null; }
         }
 
         // CHILD (MANY to ONE)		Cac_Name_Reservation_Appn_Processing_ActionFrequency   
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CacNameReservationAppnProcessingActionDurationUnits")]
         [ForeignKey("DurationUnit")]
         public virtual Frequency FrequencyDurationUnit {
-            get { return this.DurationUnit >= 1 ? this.FrequencyDurationUnitX ?? (this.FrequencyDurationUnitX = DTO.Frequency_X("{\"EntryID\":" + this.DurationUnit.ToString() + "}")[0]) : null; }
+            get { return this.DurationUnit >= 1 ? this.FrequencyDurationUnitX ?? (this.FrequencyDurationUnitX = DTO.Frequency_X("{\"EntryID\":" + this.DurationUnit.ToString() + "}").FirstOrDefault()) : null; }
         }
 
         // PARENT (ONE to MANY)		Cac_Name_Reservation_Appn_Processing_ActionCac_Name_Reservation_Appn_Processing   (System.Collections.Generic.ICollection<CacNameReservationAppnProcessing> )

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             // Loaded once on first read and cached; a key below 1 yields null without a lookup.
             // Indexing [0] assumes the lookup returns at least one row, so a key with no matching
             // parent throws rather than returning null.
-            get { return CacNameReservationAppnFK < 1 ? null : _CacNameReservationAppnCacNameReservationAppnFK ?? (_CacNameReservationAppnCacNameReservationAppnFK = DTO.CacNameReservationAppn_X("SELECT * FROM tbCacNameReservationAppn WHERE EntryID=" + CacNameReservationAppnFK)[0]); }
+            get { return CacNameReservationAppnFK < 1 ? null : _CacNameReservationAppnCacNameReservationAppnFK ?? (_CacNameReservationAppnCacNameReservationAppnFK = DTO.CacNameReservationAppn_X("SELECT * FROM tbCacNameReservationAppn WHERE EntryID=" + CacNameReservationAppnFK).FirstOrDefault()); }
         }
         private CacNameReservationAppn _CacNameReservationAppnCacNameReservationAppnFK;
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             // Same caching as the application parent: a key below 1 gives null, and an empty
             // lookup result throws on [0] instead of yielding null.
-            get { return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK)[0]); }
+            get { return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK).FirstOrDefault()); }
         }
         private ExceptionType _ExceptionTypeExceptionTypeFK;
         #endregion

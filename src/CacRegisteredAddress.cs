@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -110,28 +111,28 @@ namespace ErpWeb.Services.Models
          {
          // A key below 1 returns null without a query. Otherwise the first row for that EntryID is
          // loaded once and cached.
-         get { return CacCompanyFK >= 1 ? (_CacCompanyCacCompanyFK ?? (_CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID = " + CacCompanyFK.ToString())[0])) : null; }
+         get { return CacCompanyFK >= 1 ? (_CacCompanyCacCompanyFK ?? (_CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID = " + CacCompanyFK.ToString()).FirstOrDefault())) : null; }
          }
 
       [ForeignKey("RegisteredAddressFK")]
       [InverseProperty("CacRegisteredAddressRegisteredAddressFKs")]
       public virtual CorporateLocation CorporateLocationRegisteredAddressFK
          {
-         get { return RegisteredAddressFK >= 1 ? (_CorporateLocationRegisteredAddressFK ?? (_CorporateLocationRegisteredAddressFK = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID = " + RegisteredAddressFK.ToString())[0])) : null; }
+         get { return RegisteredAddressFK >= 1 ? (_CorporateLocationRegisteredAddressFK ?? (_CorporateLocationRegisteredAddressFK = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID = " + RegisteredAddressFK.ToString()).FirstOrDefault())) : null; }
          }
 
       [ForeignKey("DirectorFK")]
       [InverseProperty("CacRegisteredAddressDirectorFKs")]
       public virtual CacAffiliates CacAffiliatesDirectorFK
          {
-         get { return DirectorFK >= 1 ? (_CacAffiliatesDirectorFK ?? (_CacAffiliatesDirectorFK = DTO.CacAffiliates_X("SELECT * FROM tbCacAffiliates WHERE EntryID = " + DirectorFK.ToString())[0])) : null; }
+         get { return DirectorFK >= 1 ? (_CacAffiliatesDirectorFK ?? (_CacAffiliatesDirectorFK = DTO.CacAffiliates_X("SELECT * FROM tbCacAffiliates WHERE EntryID = " + DirectorFK.ToString()).FirstOrDefault())) : null; }
          }
 
       [ForeignKey("FiledBy")]
       [InverseProperty("CacRegisteredAddressFiledBys")]
       public virtual Customer CustomerFiledBy
          {
-         get { return FiledBy >= 1 ? (_CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + FiledBy.ToString())[0])) : null; }
+         get { return FiledBy >= 1 ? (_CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + FiledBy.ToString()).FirstOrDefault())) : null; }
          }
 
       [ForeignKey("BillDetailsFK")]
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
          {
          // This key is nullable, so presence is tested with HasValue rather than a range check. A
          // stored value of 0 or below would still be looked up.
-         get { return BillDetailsFK.HasValue ? (_BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0])) : null; }
+         get { return BillDetailsFK.HasValue ? (_BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString()).FirstOrDefault())) : null; }
          }
 
       public static string SysDataSP

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ErpWeb.Services.MyCode;
@@ -181,7 +182,7 @@ namespace ErpWeb.Services.Models
 				{
 					get
 					{
-						return this.CacNameReservationFK<1 ? null : this._CacNameReservationCacNameReservationFK = this._CacNameReservationCacNameReservationFK ?? DTO.CacNameReservation_X("SELECT * FROM tbCacNameReservation WHERE EntryID=" + this.CacNameReservationFK.ToString())[0];
+						return this.CacNameReservationFK<1 ? null : this._CacNameReservationCacNameReservationFK = this._CacNameReservationCacNameReservationFK ?? DTO.CacNameReservation_X("SELECT * FROM tbCacNameReservation WHERE EntryID=" + this.CacNameReservationFK.ToString()).FirstOrDefault();
 					}
 				}
 				
@@ -193,7 +194,7 @@ namespace ErpWeb.Services.Models
 				{
 					get
 					{
-						return this.ApplicantFK<1 ? null : this._LicensedCustomerApplicantFK = this._LicensedCustomerApplicantFK ?? DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + this.ApplicantFK.ToString())[0];
+						return this.ApplicantFK<1 ? null : this._LicensedCustomerApplicantFK = this._LicensedCustomerApplicantFK ?? DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + this.ApplicantFK.ToString()).FirstOrDefault();
 					}
 				}
 				
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
 				{
 					get
 					{
-						return this.IncorporationTypeFK<1 ? null : this._IncorporationTypeIncorporationTypeFK = this._IncorporationTypeIncorporationTypeFK ?? DTO.IncorporationType_X("SELECT * FROM tbIncorporationType WHERE EntryID=" + this.IncorporationTypeFK.ToString())[0];
+						return this.IncorporationTypeFK<1 ? null : this._IncorporationTypeIncorporationTypeFK = this._IncorporationTypeIncorporationTypeFK ?? DTO.IncorporationType_X("SELECT * FROM tbIncorporationType WHERE EntryID=" + this.IncorporationTypeFK.ToString()).FirstOrDefault();
 					}
 				}
 				
@@ -217,7 +218,7 @@ namespace ErpWeb.Services.Models
 				{
 					get
 					{
-						return this.BillDetailsFK==null ? null : this._BillDetailsBillDetailsFK = this._BillDetailsBillDetailsFK ?? DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString())[0];
+						return this.BillDetailsFK==null ? null : this._BillDetailsBillDetailsFK = this._BillDetailsBillDetailsFK ?? DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString()).FirstOrDefault();
 					}
 				}
 			#endregion

@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models {
         public virtual CacRegistrationAppn CacRegistrationAppnCacRegistrationAppnFK {
             get {
                 if(CacRegistrationAppnFK < 1) return null;
-                if (_CacRegistrationAppn == null) _CacRegistrationAppn = DTO.CacRegistrationAppn_X("@EntryID='" + CacRegistrationAppnFK.ToString())[0];
+                if (_CacRegistrationAppn == null) _CacRegistrationAppn = DTO.CacRegistrationAppn_X("@EntryID='" + CacRegistrationAppnFK.ToString()).FirstOrDefault();
                 return _CacRegistrationAppn;
             }
         }
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models {
         public virtual CacRegistrationAppnAttachmentType CacRegistrationAppnAttachmentTypeAttachmentType {
             get {
                 if(!AttachmentType.HasValue) return null;
-                if (_CacRegistrationAppnAttachmentType == null) _CacRegistrationAppnAttachmentType = DTO.CacRegistrationAppnAttachmentType_X("@EntryID='" + AttachmentType.ToString())[0];
+                if (_CacRegistrationAppnAttachmentType == null) _CacRegistrationAppnAttachmentType = DTO.CacRegistrationAppnAttachmentType_X("@EntryID='" + AttachmentType.ToString()).FirstOrDefault();
                 return _CacRegistrationAppnAttachmentType;
             }
         }

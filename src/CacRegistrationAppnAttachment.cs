@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -112,13 +113,13 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CacRegistrationAppnFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CacRegistrationAppnAttachmentCacRegistrationAppnFKs")]
-        public virtual CacRegistrationAppn CacRegistrationAppnCacRegistrationAppnFK { get { return (CacRegistrationAppnFK < 1) ? null : _CacRegistrationAppnCacRegistrationAppnFK ?? (_CacRegistrationAppnCacRegistrationAppnFK = DTO.CacRegistrationAppn_X("SELECT * FROM tbCacRegistrationAppn WHERE EntryID = " + CacRegistrationAppnFK.ToString())[0]); } }
+        public virtual CacRegistrationAppn CacRegistrationAppnCacRegistrationAppnFK { get { return (CacRegistrationAppnFK < 1) ? null : _CacRegistrationAppnCacRegistrationAppnFK ?? (_CacRegistrationAppnCacRegistrationAppnFK = DTO.CacRegistrationAppn_X("SELECT * FROM tbCacRegistrationAppn WHERE EntryID = " + CacRegistrationAppnFK.ToString()).FirstOrDefault()); } }
         #endif
         private CacRegistrationAppnAttachmentType _CacRegistrationAppnAttachmentTypeAttachmentType;
         #if REPEAT // built in CacRegistrationAppnAttachment.2.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("AttachmentType")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CacRegistrationAppnAttachmentAttachmentTypes")]
-        public virtual CacRegistrationAppnAttachmentType CacRegistrationAppnAttachmentTypeAttachmentType { get { return (!AttachmentType.HasValue) ? null : _CacRegistrationAppnAttachmentTypeAttachmentType ?? (_CacRegistrationAppnAttachmentTypeAttachmentType = DTO.CacRegistrationAppnAttachmentType_X("SELECT * FROM tbCacRegistrationAppnAttachmentType WHERE tbCacRegistrationAppnAttachmentType.EntryID = " + AttachmentType.ToString())[0]); } }
+        public virtual CacRegistrationAppnAttachmentType CacRegistrationAppnAttachmentTypeAttachmentType { get { return (!AttachmentType.HasValue) ? null : _CacRegistrationAppnAttachmentTypeAttachmentType ?? (_CacRegistrationAppnAttachmentTypeAttachmentType = DTO.CacRegistrationAppnAttachmentType_X("SELECT * FROM tbCacRegistrationAppnAttachmentType WHERE tbCacRegistrationAppnAttachmentType.EntryID = " + AttachmentType.ToString()).FirstOrDefault()); } }
         #endif
 
     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 using System.Web;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
 				if (CacRegistrationAppnFK < 1) return null; else {
 					// Takes the first row of the lookup; if it returns no rows, indexing [0]
 					// throws rather than yielding null.
-					if (_CacRegistrationAppnCacRegistrationAppnFK == null) _CacRegistrationAppnCacRegistrationAppnFK = DTO.CacRegistrationAppn_X("SELECT * FROM tbCacRegistrationAppn WHERE EntryID=" + CacRegistrationAppnFK)[0];
+					if (_CacRegistrationAppnCacRegistrationAppnFK == null) _CacRegistrationAppnCacRegistrationAppnFK = DTO.CacRegistrationAppn_X("SELECT * FROM tbCacRegistrationAppn WHERE EntryID=" + CacRegistrationAppnFK).FirstOrDefault();
 					return _CacRegistrationAppnCacRegistrationAppnFK;
 				}
 			}
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CacRegistrationAppnProcessingActionFK"), InverseProperty("CacRegistrationAppnProcessingCacRegistrationAppnProcessingActionFKs")]
 		public virtual CacRegistrationAppnProcessingAction CacRegistrationAppnProcessingActionCacRegistrationAppnProcessingActionFK { get {
 				if (CacRegistrationAppnProcessingActionFK < 1) return null; else {
-					if (_CacRegistrationAppnProcessingActionCacRegistrationAppnProcessingActionFK == null) _CacRegistrationAppnProcessingActionCacRegistrationAppnProcessingActionFK = DTO.CacRegistrationAppnProcessingAction_X("SELECT * FROM tbCacRegistrationAppnProcessingAction WHERE EntryID=" + CacRegistrationAppnProcessingActionFK)[0];
+					if (_CacRegistrationAppnProcessingActionCacRegistrationAppnProcessingActionFK == null) _CacRegistrationAppnProcessingActionCacRegistrationAppnProcessingActionFK = DTO.CacRegistrationAppnProcessingAction_X("SELECT * FROM tbCacRegistrationAppnProcessingAction WHERE EntryID=" + CacRegistrationAppnProcessingActionFK).FirstOrDefault();
 					return _CacRegistrationAppnProcessingActionCacRegistrationAppnProcessingActionFK;
 				}
 			}
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ActionBy"), InverseProperty("CacRegistrationAppnProcessingActionBys")]
 		public virtual Employee EmployeeActionBy { get {
 				if (ActionBy < 1) return null; else {
-					if (_EmployeeActionBy == null) _EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy)[0];
+					if (_EmployeeActionBy == null) _EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy).FirstOrDefault();
 					return _EmployeeActionBy;
 				}
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -43,7 +44,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK)[0]);
+                return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK).FirstOrDefault());
             }
         }
         /// <summary>
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ParentFK.HasValue ? null : _CacRegistrationAppnProcessingActionParentFK ?? (_CacRegistrationAppnProcessingActionParentFK = DTO.CacRegistrationAppnProcessingAction_X("SELECT * FROM tbCacRegistrationAppnProcessingAction WHERE EntryId=" + ParentFK)[0]);
+                return !ParentFK.HasValue ? null : _CacRegistrationAppnProcessingActionParentFK ?? (_CacRegistrationAppnProcessingActionParentFK = DTO.CacRegistrationAppnProcessingAction_X("SELECT * FROM tbCacRegistrationAppnProcessingAction WHERE EntryId=" + ParentFK).FirstOrDefault());
             }
         }
         /// <summary>
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryId=" + ActionBy)[0]);
+                return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryId=" + ActionBy).FirstOrDefault());
             }
         }
         /// <summary>
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryId=" + DurationUnit)[0]);
+                return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryId=" + DurationUnit).FirstOrDefault());
             }
         }
 

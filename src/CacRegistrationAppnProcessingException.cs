@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using Newtonsoft.Json;
 using System.Diagnostics;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
 		  {
 		     if (this.CacRegistrationAppnFK >= 1)
 		     {
-					return _CacRegistrationAppnCacRegistrationAppnFK ?? (_CacRegistrationAppnCacRegistrationAppnFK = DTO.CacRegistrationAppn_X("SELECT * FROM tbCacRegistrationAppn WHERE EntryID=" + this.CacRegistrationAppnFK)[0]);
+					return _CacRegistrationAppnCacRegistrationAppnFK ?? (_CacRegistrationAppnCacRegistrationAppnFK = DTO.CacRegistrationAppn_X("SELECT * FROM tbCacRegistrationAppn WHERE EntryID=" + this.CacRegistrationAppnFK).FirstOrDefault());
 		     }
 		     else
 		     {
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
 		  {
 		     if (this.ExceptionTypeFK >= 1)
 		     {
-					return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK)[0]);
+					return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK).FirstOrDefault());
 		     }
 		     else
 		     {

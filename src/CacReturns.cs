@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.Collections.Generic;
@@ -116,37 +117,37 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CacCompanyFK")]
         public virtual CacCompany CacCompanyCacCompanyFK
         {
-            get {return (CacCompanyFK >= 1) ? CacCompanyFK_CacCompany  ?? (CacCompanyFK_CacCompany =  DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE [EntryID = " + CacCompanyFK)[0]): null; }
+            get {return (CacCompanyFK >= 1) ? CacCompanyFK_CacCompany  ?? (CacCompanyFK_CacCompany =  DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE [EntryID = " + CacCompanyFK).FirstOrDefault()): null; }
         }
         [ForeignKey("ReturnsTypeFK")]
         [InverseProperty("CacReturnsReturnsTypeFKs")]
         public virtual ReturnsType ReturnsTypeReturnsTypeFK
         {
-            get {return (ReturnsTypeFK >= 1) ? ReturnsTypeFK_ReturnsType  ?? (ReturnsTypeFK_ReturnsType =  DTO.ReturnsType_X("SELECT * FROM tbReturnsType WHERE EntryID = " + ReturnsTypeFK + "")[0]): null; }
+            get {return (ReturnsTypeFK >= 1) ? ReturnsTypeFK_ReturnsType  ?? (ReturnsTypeFK_ReturnsType =  DTO.ReturnsType_X("SELECT * FROM tbReturnsType WHERE EntryID = " + ReturnsTypeFK + "").FirstOrDefault()): null; }
         }
         [InverseProperty("CacReturnsRegisteredOffices")]
         [ForeignKey("RegisteredOffice")]
         public virtual AddressLocation AddressLocationRegisteredOffice
         {
-            get {return (RegisteredOffice >= 1) ? RegisteredOffice_AddressLocation  ?? (RegisteredOffice_AddressLocation =  DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE [EntryID = " + RegisteredOffice)[0]): null; }
+            get {return (RegisteredOffice >= 1) ? RegisteredOffice_AddressLocation  ?? (RegisteredOffice_AddressLocation =  DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE [EntryID = " + RegisteredOffice).FirstOrDefault()): null; }
         }
         [InverseProperty("CacReturnsRegistersLocations")]
         [ForeignKey("RegistersLocation")]
         public virtual AddressLocation AddressLocationRegistersLocation
         {
-            get {return (RegistersLocation.HasValue) ? RegistersLocation_AddressLocation  ?? (RegistersLocation_AddressLocation =  DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE [EntryID = " + RegistersLocation)[0]): null; }
+            get {return (RegistersLocation.HasValue) ? RegistersLocation_AddressLocation  ?? (RegistersLocation_AddressLocation =  DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE [EntryID = " + RegistersLocation).FirstOrDefault()): null; }
         }
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("CacReturnsBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
         {
-            get {return (BillDetailsFK.HasValue) ? BillDetailsFK_BillDetails  ?? (BillDetailsFK_BillDetails =  DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK + "")[0]): null; }
+            get {return (BillDetailsFK.HasValue) ? BillDetailsFK_BillDetails  ?? (BillDetailsFK_BillDetails =  DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK + "").FirstOrDefault()): null; }
         }
         [InverseProperty("CacReturnsConfirmedBys")]
         [ForeignKey("ConfirmedBy")]
         public virtual Noncorporate NoncorporateConfirmedBy
         {
-            get {return (ConfirmedBy.HasValue) ? ConfirmedBy_Noncorporate  ?? (ConfirmedBy_Noncorporate =  DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID = " + ConfirmedBy)[0]): null; }
+            get {return (ConfirmedBy.HasValue) ? ConfirmedBy_Noncorporate  ?? (ConfirmedBy_Noncorporate =  DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID = " + ConfirmedBy).FirstOrDefault()): null; }
         }
         #endregion
 

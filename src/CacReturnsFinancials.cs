@@ -41,14 +41,14 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("CacReturnsFK")]
         [InverseProperty("CacReturnsFinancialsCacReturnsFKs")]
-        public virtual CacReturns CacReturnsCacReturnsFK { get { return CacReturnsFK >= 1 ? _CacReturnsCacReturnsFK ?? (_CacReturnsCacReturnsFK = DTO.CacReturns_X($"{nameof(CacReturns.EntryID)}:{CacReturnsFK}")[0]) : null; } }
+        public virtual CacReturns CacReturnsCacReturnsFK { get { return CacReturnsFK >= 1 ? _CacReturnsCacReturnsFK ?? (_CacReturnsCacReturnsFK = DTO.CacReturns_X($"{nameof(CacReturns.EntryID)}:{CacReturnsFK}").FirstOrDefault()) : null; } }
 
         /// <summary>
         ///  (ссылка FK3 int)
         /// </summary>
         [ForeignKey("FinancialItemFK")]
         [InverseProperty("CacReturnsFinancialsFinancialItemFKs")]
-        public virtual FinancialItem FinancialItemFinancialItemFK { get { return FinancialItemFK >= 1 ? _FinancialItemFinancialItemFK ?? (_FinancialItemFinancialItemFK = DTO.FinancialItem_X($"{nameof(FinancialItem.EntryID)}:{FinancialItemFK}")[0]) : null; } }
+        public virtual FinancialItem FinancialItemFinancialItemFK { get { return FinancialItemFK >= 1 ? _FinancialItemFinancialItemFK ?? (_FinancialItemFinancialItemFK = DTO.FinancialItem_X($"{nameof(FinancialItem.EntryID)}:{FinancialItemFK}").FirstOrDefault()) : null; } }
 
         /// <summary>
         /// Имя SP по умолчанию для ApiServices

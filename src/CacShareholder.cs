@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -220,7 +221,7 @@ namespace ErpWeb.Services.Models{
             }
             
             if (_CacCompanyCacCompanyFK == null) {
-                _CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID=" + this.CacCompanyFK.ToString())[0];
+                _CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID=" + this.CacCompanyFK.ToString()).FirstOrDefault();
             }
             return _CacCompanyCacCompanyFK;
         }
@@ -235,7 +236,7 @@ namespace ErpWeb.Services.Models{
             }
             
             if (_CustomerShareholderFK == null) {
-                _CustomerShareholderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.ShareholderFK.ToString())[0];
+                _CustomerShareholderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.ShareholderFK.ToString()).FirstOrDefault();
             }
             return _CustomerShareholderFK;
         }
@@ -250,7 +251,7 @@ namespace ErpWeb.Services.Models{
             }
             
             if (_CustomerFiledBy == null) {
-                _CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.FiledBy.ToString())[0];
+                _CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.FiledBy.ToString()).FirstOrDefault();
             }
             return _CustomerFiledBy;
         }
@@ -265,7 +266,7 @@ namespace ErpWeb.Services.Models{
             }
             
             if (_NoncorporateConfirmedBy == null) {
-                _NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.ConfirmedBy.ToString())[0];
+                _NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.ConfirmedBy.ToString()).FirstOrDefault();
             }
             return _NoncorporateConfirmedBy;
         }
@@ -280,7 +281,7 @@ namespace ErpWeb.Services.Models{
             }
             
             if (_BillDetailsBillDetailsFK == null) {
-                _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString())[0];
+                _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString()).FirstOrDefault();
             }
             return _BillDetailsBillDetailsFK;
         }

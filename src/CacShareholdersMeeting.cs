@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CacCompanyFK < 1 ? null : _cacCompanyCacCompanyFK ?? (_cacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID = " + CacCompanyFK)[0]);
+                return CacCompanyFK < 1 ? null : _cacCompanyCacCompanyFK ?? (_cacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID = " + CacCompanyFK).FirstOrDefault());
             }
         }
 
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CacMeetingTypeFK.HasValue ? null : _cacMeetingTypeCacMeetingTypeFK ?? (_cacMeetingTypeCacMeetingTypeFK = DTO.CacMeetingType_X("SELECT * FROM tbCacMeetingType WHERE EntryID = " + CacMeetingTypeFK)[0]);
+                return !CacMeetingTypeFK.HasValue ? null : _cacMeetingTypeCacMeetingTypeFK ?? (_cacMeetingTypeCacMeetingTypeFK = DTO.CacMeetingType_X("SELECT * FROM tbCacMeetingType WHERE EntryID = " + CacMeetingTypeFK).FirstOrDefault());
             }
         }
 
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !MeetingVenue.HasValue ? null : _addressLocationMeetingVenue ?? (_addressLocationMeetingVenue = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + MeetingVenue)[0]);
+                return !MeetingVenue.HasValue ? null : _addressLocationMeetingVenue ?? (_addressLocationMeetingVenue = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + MeetingVenue).FirstOrDefault());
             }
         }
 
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return FiledBy < 1 ? null : _customerFiledBy ?? (_customerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + FiledBy)[0]);
+                return FiledBy < 1 ? null : _customerFiledBy ?? (_customerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + FiledBy).FirstOrDefault());
             }
         }
 
@@ -176,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ConfirmedBy.HasValue ? null : _noncorporateConfirmedBy ?? (_noncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ConfirmedBy)[0]);
+                return !ConfirmedBy.HasValue ? null : _noncorporateConfirmedBy ?? (_noncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ConfirmedBy).FirstOrDefault());
             }
         }
 
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !BillDetailsFK.HasValue ? null : _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
+                return !BillDetailsFK.HasValue ? null : _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault());
             }
         }
 

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 					if (_CacShareholdersMeetingCacShareholdersMeetingFK == null){ 
     
 						string SQL = "select * from tbCacShareholdersMeeting where EntryID=" + CacShareholdersMeetingFK.ToString();
-						_CacShareholdersMeetingCacShareholdersMeetingFK = DTO.CacShareholdersMeeting_X(SQL)[0];
+						_CacShareholdersMeetingCacShareholdersMeetingFK = DTO.CacShareholdersMeeting_X(SQL).FirstOrDefault();
 					}
     
 					return _CacShareholdersMeetingCacShareholdersMeetingFK; 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 					if (_CacShareholdersMeetingAttachmentTypeAttachmentType == null){ 
     
 						string SQL = "select * from tbCacShareholdersMeetingAttachmentType where EntryID=" + AttachmentType.ToString();
-						_CacShareholdersMeetingAttachmentTypeAttachmentType = DTO.CacShareholdersMeetingAttachmentType_X(SQL)[0];
+						_CacShareholdersMeetingAttachmentTypeAttachmentType = DTO.CacShareholdersMeetingAttachmentType_X(SQL).FirstOrDefault();
 					}
     
 					return _CacShareholdersMeetingAttachmentTypeAttachmentType; 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -49,7 +50,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (CacShareholdersMeetingFK >= 1)
 				{
-					return _cacShareholdersMeeting ?? (_cacShareholdersMeeting = DTO.CacShareholdersMeeting_X("SELECT * FROM tbCacShareholdersMeeting WHERE EntryID=" + CacShareholdersMeetingFK)[0]);
+					return _cacShareholdersMeeting ?? (_cacShareholdersMeeting = DTO.CacShareholdersMeeting_X("SELECT * FROM tbCacShareholdersMeeting WHERE EntryID=" + CacShareholdersMeetingFK).FirstOrDefault());
 				}
 				return null;
 			}
@@ -65,7 +66,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (AttachmentType.HasValue)
 				{
-					return _attachmentType ?? (_attachmentType = DTO.CacShareholdersMeetingAttachmentType_X("SELECT * FROM tbCacShareholdersMeetingAttachmentType WHERE EntryID=" + AttachmentType)[0]);
+					return _attachmentType ?? (_attachmentType = DTO.CacShareholdersMeetingAttachmentType_X("SELECT * FROM tbCacShareholdersMeetingAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault());
 				}
 				return null;
 			}

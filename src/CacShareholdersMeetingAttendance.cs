@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.Common;
 using System.ComponentModel.DataAnnotations;
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
                 if(CacShareholdersMeetingFK < 1) return null;
                 if (_CacShareholdersMeetingCacShareholdersMeetingFK == null)
                 {
-                    _CacShareholdersMeetingCacShareholdersMeetingFK = ErpWeb.Services.Models.DTO.CacShareholdersMeeting_X("SELECT * FROM tbCacShareholdersMeeting WHERE EntryID=" + CacShareholdersMeetingFK.ToString())[0];
+                    _CacShareholdersMeetingCacShareholdersMeetingFK = ErpWeb.Services.Models.DTO.CacShareholdersMeeting_X("SELECT * FROM tbCacShareholdersMeeting WHERE EntryID=" + CacShareholdersMeetingFK.ToString()).FirstOrDefault();
                 }
                 return _CacShareholdersMeetingCacShareholdersMeetingFK;
             }
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
                 if(CacShareholderFK < 1) return null;
                 if (_CacShareholderCacShareholderFK == null)
                 {
-                    _CacShareholderCacShareholderFK = ErpWeb.Services.Models.DTO.CacShareholder_X("SELECT * FROM tbCacShareholder WHERE EntryID=" + CacShareholderFK.ToString())[0];
+                    _CacShareholderCacShareholderFK = ErpWeb.Services.Models.DTO.CacShareholder_X("SELECT * FROM tbCacShareholder WHERE EntryID=" + CacShareholderFK.ToString()).FirstOrDefault();
                 }
                 return _CacShareholderCacShareholderFK;
             }
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
                 if(!ProxyFK.HasValue) return null;
                 if (_CustomerProxyFK == null)
                 {
-                    _CustomerProxyFK = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ProxyFK.ToString())[0];
+                    _CustomerProxyFK = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ProxyFK.ToString()).FirstOrDefault();
                 }
                 return _CustomerProxyFK;
             }

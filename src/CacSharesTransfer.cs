@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+  using System.Linq;
   using System;
   using System.ComponentModel.DataAnnotations;
   using System.ComponentModel.DataAnnotations.Schema;
@@ -66,37 +67,37 @@ namespace ErpWeb.Services.Models
       [ForeignKey("CacCompanyFK"), InverseProperty("CacSharesTransferCacCompanyFKs")]
       public virtual CacCompany CacCompanyCacCompanyFK
       {
-          get { return CacCompanyFK < 1 ? null : _CacCompanyCacCompanyFK ?? (_CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID = " + CacCompanyFK.ToString())[0]); }
+          get { return CacCompanyFK < 1 ? null : _CacCompanyCacCompanyFK ?? (_CacCompanyCacCompanyFK = DTO.CacCompany_X("SELECT * FROM tbCacCompany WHERE EntryID = " + CacCompanyFK.ToString()).FirstOrDefault()); }
       }
 
       [ForeignKey("DivestingShareholderFK"), InverseProperty("CacSharesTransferDivestingShareholderFKs")]
       public virtual Customer CustomerDivestingShareholderFK
       {
-          get { return DivestingShareholderFK < 1 ? null : _CustomerDivestingShareholderFK ?? (_CustomerDivestingShareholderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + DivestingShareholderFK.ToString())[0]); }
+          get { return DivestingShareholderFK < 1 ? null : _CustomerDivestingShareholderFK ?? (_CustomerDivestingShareholderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + DivestingShareholderFK.ToString()).FirstOrDefault()); }
       }
 
       [ForeignKey("InvestingShareholderFK"), InverseProperty("CacSharesTransferInvestingShareholderFKs")]
       public virtual Customer CustomerInvestingShareholderFK
       {
-          get { return InvestingShareholderFK < 1 ? null : _CustomerInvestingShareholderFK ?? (_CustomerInvestingShareholderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + InvestingShareholderFK.ToString())[0]); }
+          get { return InvestingShareholderFK < 1 ? null : _CustomerInvestingShareholderFK ?? (_CustomerInvestingShareholderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + InvestingShareholderFK.ToString()).FirstOrDefault()); }
       }
 
       [ForeignKey("FiledBy"), InverseProperty("CacSharesTransferFiledBys")]
       public virtual Customer CustomerFiledBy
       {
-          get { return FiledBy < 1 ? null : _CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + FiledBy.ToString())[0]); }
+          get { return FiledBy < 1 ? null : _CustomerFiledBy ?? (_CustomerFiledBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + FiledBy.ToString()).FirstOrDefault()); }
       }
 
       [ForeignKey("ConfirmedBy"), InverseProperty("CacSharesTransferConfirmedBys")]
       public virtual Noncorporate NoncorporateConfirmedBy
       {
-          get { return !ConfirmedBy.HasValue ? null : _NoncorporateConfirmedBy ?? (_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ConfirmedBy.ToString())[0]); }
+          get { return !ConfirmedBy.HasValue ? null : _NoncorporateConfirmedBy ?? (_NoncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ConfirmedBy.ToString()).FirstOrDefault()); }
       }
 
       [ForeignKey("BillDetailsFK"), InverseProperty("CacSharesTransferBillDetailsFKs")]
       public virtual BillDetails BillDetailsBillDetailsFK
       {
-          get { return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0]); }
+          get { return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString()).FirstOrDefault()); }
       }
       private static string _SysDataSP = "erpCacSharesTransferSearch";
       public static string SysDataSP

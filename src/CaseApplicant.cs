@@ -1,3 +1,4 @@
+using System.Linq;
 using Utils = ErpWeb.Services.MyCode.Utils;
 
 namespace ErpWeb.Services.Models
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
             get {
                 return JudicialCaseFK < 1 ? null :
                     _JudicialCaseJudicialCaseFK != null ? _JudicialCaseJudicialCaseFK :
-                    (_JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("judicialCaseId:" + JudicialCaseFK.ToString())[0]);
+                    (_JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("judicialCaseId:" + JudicialCaseFK.ToString()).FirstOrDefault());
             }
         }
         JudicialCase _JudicialCaseJudicialCaseFK = null;
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
             get {
                 return ApplicantFK < 1 ? null :
                     _CasePartyApplicantFK != null ? _CasePartyApplicantFK :
-                    (_CasePartyApplicantFK = DTO.CaseParty_X("caseParty_Id:" + ApplicantFK.ToString())[0]);
+                    (_CasePartyApplicantFK = DTO.CaseParty_X("caseParty_Id:" + ApplicantFK.ToString()).FirstOrDefault());
             }
         }
         CaseParty _CasePartyApplicantFK = null;

@@ -1,4 +1,5 @@
 // ReSharper disable SuggestVarOrType_SimpleTypes
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
@@ -187,19 +188,19 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CaseDefendantJudicialCaseFKs")]
         public virtual JudicialCase JudicialCaseJudicialCaseFK
         {
-            get { return JudicialCaseFK < 1 ? null : _JudicialCaseJudicialCaseFK ?? (_JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID=" + JudicialCaseFK.ToString())[0]); }
+            get { return JudicialCaseFK < 1 ? null : _JudicialCaseJudicialCaseFK ?? (_JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID=" + JudicialCaseFK.ToString()).FirstOrDefault()); }
         }
         [ForeignKey("DefendantFK")]
         [InverseProperty("CaseDefendantDefendantFKs")]
         public virtual CaseParty CasePartyDefendantFK
         {
-            get { return DefendantFK < 1 ? null : _CasePartyDefendantFK ?? (_CasePartyDefendantFK = DTO.CaseParty_X("SELECT * FROM tbCaseParty WHERE EntryID=" + DefendantFK.ToString())[0]); }
+            get { return DefendantFK < 1 ? null : _CasePartyDefendantFK ?? (_CasePartyDefendantFK = DTO.CaseParty_X("SELECT * FROM tbCaseParty WHERE EntryID=" + DefendantFK.ToString()).FirstOrDefault()); }
         }
         [ForeignKey("CaseSuspectFK")]
         [InverseProperty("CaseDefendantCaseSuspectFKs")]
         public virtual CaseSuspect CaseSuspectCaseSuspectFK
         {
-            get { return CaseSuspectFK == null ? null : _CaseSuspectCaseSuspectFK ?? (_CaseSuspectCaseSuspectFK = DTO.CaseSuspect_X("SELECT * FROM tbCaseSuspect WHERE EntryID=" + CaseSuspectFK.ToString())[0]); }
+            get { return CaseSuspectFK == null ? null : _CaseSuspectCaseSuspectFK ?? (_CaseSuspectCaseSuspectFK = DTO.CaseSuspect_X("SELECT * FROM tbCaseSuspect WHERE EntryID=" + CaseSuspectFK.ToString()).FirstOrDefault()); }
         }
 
         #endregion Parent Functions

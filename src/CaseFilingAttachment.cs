@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.IO;
 using System.Data.SqlClient;
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models
             get {
                 if(CaseFilingFK < 1) return null;
                 if(_CaseFilingCaseFilingFK == null)
-                    _CaseFilingCaseFilingFK = DTO.CaseFiling_X("SELECT * FROM [dbo].[tbCaseFiling] WHERE [EntryID] = " + CaseFilingFK.ToString())[0];
+                    _CaseFilingCaseFilingFK = DTO.CaseFiling_X("SELECT * FROM [dbo].[tbCaseFiling] WHERE [EntryID] = " + CaseFilingFK.ToString()).FirstOrDefault();
                 return _CaseFilingCaseFilingFK;
             }
         }
@@ -178,7 +179,7 @@ namespace ErpWeb.Services.Models
             get {
                 if(AttachmentType == null) return null;
                 if(_CaseFilingAttachmentTypeAttachmentType == null)
-                    _CaseFilingAttachmentTypeAttachmentType = DTO.CaseFilingAttachmentType_X("SELECT * FROM [dbo].[tbCaseFilingAttachmentType] WHERE [EntryID] = " + AttachmentType.ToString())[0];
+                    _CaseFilingAttachmentTypeAttachmentType = DTO.CaseFilingAttachmentType_X("SELECT * FROM [dbo].[tbCaseFilingAttachmentType] WHERE [EntryID] = " + AttachmentType.ToString()).FirstOrDefault();
                 return _CaseFilingAttachmentTypeAttachmentType;
             }
         }

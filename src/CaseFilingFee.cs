@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -226,7 +227,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (CaseFilingTypeFK < 1)
 					return null;
-				return _CaseFilingTypeCaseFilingTypeFK ??= DTO.CaseFilingType_X("SELECT * FROM tbCaseFilingType WHERE EntryID=" + CaseFilingTypeFK)[0];
+				return _CaseFilingTypeCaseFilingTypeFK ??= DTO.CaseFilingType_X("SELECT * FROM tbCaseFilingType WHERE EntryID=" + CaseFilingTypeFK).FirstOrDefault();
 			}
 		}
 		#endregion

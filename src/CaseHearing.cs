@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
                {
                     if (_JudicialCaseJudicialCaseFK == null)
                     {
-                        _JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + this.JudicialCaseFK)[0];
+                        _JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + this.JudicialCaseFK).FirstOrDefault();
                     }
 
                     return _JudicialCaseJudicialCaseFK;
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
                {
                     if (_CaseHearingTypeCaseHearingTypeFK == null)
                     {
-                        _CaseHearingTypeCaseHearingTypeFK = DTO.CaseHearingType_X("SELECT * FROM tbCaseHearingType WHERE EntryID = " + this.CaseHearingTypeFK)[0];
+                        _CaseHearingTypeCaseHearingTypeFK = DTO.CaseHearingType_X("SELECT * FROM tbCaseHearingType WHERE EntryID = " + this.CaseHearingTypeFK).FirstOrDefault();
                     }
 
                     return _CaseHearingTypeCaseHearingTypeFK;
@@ -192,7 +193,7 @@ namespace ErpWeb.Services.Models
                {
                     if (_AddressLocationHearingRoomFK == null)
                     {
-                        _AddressLocationHearingRoomFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.HearingRoomFK)[0];
+                        _AddressLocationHearingRoomFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.HearingRoomFK).FirstOrDefault();
                     }
 
                     return _AddressLocationHearingRoomFK;
@@ -212,7 +213,7 @@ namespace ErpWeb.Services.Models
                {
                     if (_CaseInvitationCaseInvitationFK == null)
                     {
-                        _CaseInvitationCaseInvitationFK = DTO.CaseInvitation_X("SELECT * FROM tbCaseInvitation WHERE EntryID = " + this.CaseInvitationFK)[0];
+                        _CaseInvitationCaseInvitationFK = DTO.CaseInvitation_X("SELECT * FROM tbCaseInvitation WHERE EntryID = " + this.CaseInvitationFK).FirstOrDefault();
                     }
 
                     return _CaseInvitationCaseInvitationFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models {
         public virtual CaseHearing CaseHearingCaseHearingFK {
             get {                
                 if (CaseHearingFK < 1) return null;
-                return _CaseHearingCaseHearingFK = _CaseHearingCaseHearingFK ?? DTO.CaseHearing_X("SELECT * FROM tbCaseHearing WHERE EntryID = " + CaseHearingFK.ToString())[0];
+                return _CaseHearingCaseHearingFK = _CaseHearingCaseHearingFK ?? DTO.CaseHearing_X("SELECT * FROM tbCaseHearing WHERE EntryID = " + CaseHearingFK.ToString()).FirstOrDefault();
             }
         }
         CaseHearing _CaseHearingCaseHearingFK;
@@ -181,7 +182,7 @@ namespace ErpWeb.Services.Models {
         public virtual Noncorporate NoncorporateAppearance {
             get {                
                 if (Appearance < 1) return null;
-                return _NoncorporateAppearance = _NoncorporateAppearance ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + Appearance.ToString())[0];
+                return _NoncorporateAppearance = _NoncorporateAppearance ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + Appearance.ToString()).FirstOrDefault();
             }
         }
         Noncorporate _NoncorporateAppearance;
@@ -193,7 +194,7 @@ namespace ErpWeb.Services.Models {
         public virtual AppearanceRole AppearanceRoleAppearanceRoleFK {
             get {                
                 if (AppearanceRoleFK < 1) return null;
-                return _AppearanceRoleAppearanceRoleFK = _AppearanceRoleAppearanceRoleFK ?? DTO.AppearanceRole_X("SELECT * FROM tbAppearanceRole WHERE EntryID = " + AppearanceRoleFK.ToString())[0];
+                return _AppearanceRoleAppearanceRoleFK = _AppearanceRoleAppearanceRoleFK ?? DTO.AppearanceRole_X("SELECT * FROM tbAppearanceRole WHERE EntryID = " + AppearanceRoleFK.ToString()).FirstOrDefault();
             }
         }
         AppearanceRole _AppearanceRoleAppearanceRoleFK;
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models {
         public virtual Corporate CorporateOrganisationRepresented {
             get {                
                 if (OrganisationRepresented == null) return null;
-                return _CorporateOrganisationRepresented = _CorporateOrganisationRepresented ?? DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + OrganisationRepresented.ToString())[0];
+                return _CorporateOrganisationRepresented = _CorporateOrganisationRepresented ?? DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + OrganisationRepresented.ToString()).FirstOrDefault();
             }
         }
         Corporate _CorporateOrganisationRepresented;
@@ -217,7 +218,7 @@ namespace ErpWeb.Services.Models {
         public virtual CaseInvitation CaseInvitationCaseInvitationFK {
             get {                
                 if (CaseInvitationFK == null) return null;
-                return _CaseInvitationCaseInvitationFK = _CaseInvitationCaseInvitationFK ?? DTO.CaseInvitation_X("SELECT * FROM tbCaseInvitation WHERE EntryID = " + CaseInvitationFK.ToString())[0];
+                return _CaseInvitationCaseInvitationFK = _CaseInvitationCaseInvitationFK ?? DTO.CaseInvitation_X("SELECT * FROM tbCaseInvitation WHERE EntryID = " + CaseInvitationFK.ToString()).FirstOrDefault();
             }
         }
         CaseInvitation _CaseInvitationCaseInvitationFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
          {
             get
             {
-                return CaseHearingFK < 1 ? null : (_CaseHearingFK ?? (_CaseHearingFK = ErpWeb.Services.Models.DTO.CaseHearing_X("SELECT * FROM tbCaseHearing WHERE EntryID=" + this.CaseHearingFK)[0]));
+                return CaseHearingFK < 1 ? null : (_CaseHearingFK ?? (_CaseHearingFK = ErpWeb.Services.Models.DTO.CaseHearing_X("SELECT * FROM tbCaseHearing WHERE EntryID=" + this.CaseHearingFK).FirstOrDefault()));
             }
         }
 
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
          {
             get
             {
-                return AttachmentType == null ? null : (_AttachmentType ?? (_AttachmentType = ErpWeb.Services.Models.DTO.CaseHearingAttachmentType_X("SELECT * FROM tbCaseHearingAttachmentType WHERE EntryID=" + this.AttachmentType)[0]));
+                return AttachmentType == null ? null : (_AttachmentType ?? (_AttachmentType = ErpWeb.Services.Models.DTO.CaseHearingAttachmentType_X("SELECT * FROM tbCaseHearingAttachmentType WHERE EntryID=" + this.AttachmentType).FirstOrDefault()));
             }
         }
                	

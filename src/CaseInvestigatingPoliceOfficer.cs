@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return JudicialCaseFK < 1 ? null : (_JudicialCaseJudicialCaseFK 
-								?? (_JudicialCaseJudicialCaseFK = DTO.JudicialCase_X(sql: "EntryID=" + JudicialCaseFK.ToString())[0])
+								?? (_JudicialCaseJudicialCaseFK = DTO.JudicialCase_X(sql: "EntryID=" + JudicialCaseFK.ToString()).FirstOrDefault())
 								);
             }
         }
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return IpoFK < 1 ? null : (_EmployeeIpoFK 
-								?? (_EmployeeIpoFK = DTO.Employee_X(sql: "EntryID=" + IpoFK.ToString())[0])
+								?? (_EmployeeIpoFK = DTO.Employee_X(sql: "EntryID=" + IpoFK.ToString()).FirstOrDefault())
 								);
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -306,7 +307,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("CaseInvitationJudicialCaseFKs")]
 		public virtual JudicialCase JudicialCaseJudicialCaseFK {
 			get { 
-				return (JudicialCaseFK < 1 ? null : _judicialCase == null ? _judicialCase = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + JudicialCaseFK)[0] : _judicialCase);
+				return (JudicialCaseFK < 1 ? null : _judicialCase == null ? _judicialCase = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + JudicialCaseFK).FirstOrDefault() : _judicialCase);
 			} 
 		} 
 
@@ -318,7 +319,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("CaseInvitationInvitedFKs")]
 		public virtual Customer CustomerInvitedFK {
 			get { 
-				return (InvitedFK < 1 ? null : _customerInvited == null ? _customerInvited = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + InvitedFK)[0] : _customerInvited);
+				return (InvitedFK < 1 ? null : _customerInvited == null ? _customerInvited = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + InvitedFK).FirstOrDefault() : _customerInvited);
 			} 
 		} 
 
@@ -330,7 +331,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("CaseInvitationInvitedTos")]
 		public virtual AddressLocation AddressLocationInvitedTo {
 			get { 
-				return (!InvitedTo.HasValue ? null : _addressLocationInvitedTo == null ? _addressLocationInvitedTo = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + InvitedTo)[0] : _addressLocationInvitedTo);
+				return (!InvitedTo.HasValue ? null : _addressLocationInvitedTo == null ? _addressLocationInvitedTo = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + InvitedTo).FirstOrDefault() : _addressLocationInvitedTo);
 			} 
 		} 
 
@@ -342,7 +343,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("CaseInvitationInvitedAss")]
 		public virtual AppearanceRole AppearanceRoleInvitedAs {
 			get { 
-				return (!InvitedAs.HasValue ? null : _appearanceRoleInvitedAs == null ? _appearanceRoleInvitedAs = DTO.AppearanceRole_X("SELECT * FROM tbAppearanceRole WHERE EntryID = " + InvitedAs)[0] : _appearanceRoleInvitedAs);
+				return (!InvitedAs.HasValue ? null : _appearanceRoleInvitedAs == null ? _appearanceRoleInvitedAs = DTO.AppearanceRole_X("SELECT * FROM tbAppearanceRole WHERE EntryID = " + InvitedAs).FirstOrDefault() : _appearanceRoleInvitedAs);
 			} 
 		} 
 
@@ -354,7 +355,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("CaseInvitationInvitedBys")]
 		public virtual Employee EmployeeInvitedBy {
 			get { 
-				return (InvitedBy < 1 ? null : _employeeInvitedBy == null ? _employeeInvitedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + InvitedBy)[0] : _employeeInvitedBy);
+				return (InvitedBy < 1 ? null : _employeeInvitedBy == null ? _employeeInvitedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + InvitedBy).FirstOrDefault() : _employeeInvitedBy);
 			} 
 		} 
 

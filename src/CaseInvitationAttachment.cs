@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.Models;
 using System.Data.SqlTypes;
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (CaseInvitationFK < 1) ? null : (_caseInvitationCaseInvitationFK ?? (_caseInvitationCaseInvitationFK = Models.DTO.CaseInvitation_X("SELECT * FROM tbCaseInvitation WHERE EntryID = " + CaseInvitationFK)[0]));
+                return (CaseInvitationFK < 1) ? null : (_caseInvitationCaseInvitationFK ?? (_caseInvitationCaseInvitationFK = Models.DTO.CaseInvitation_X("SELECT * FROM tbCaseInvitation WHERE EntryID = " + CaseInvitationFK).FirstOrDefault()));
             }
         }
 
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AttachmentType.HasValue) ? null : (_caseInvitationAttachmentTypeAttachmentType ?? (_caseInvitationAttachmentTypeAttachmentType = Models.DTO.CaseInvitationAttachmentType_X("SELECT * FROM tbCaseInvitationAttachmentType WHERE EntryID = " + AttachmentType)[0]));
+                return (!AttachmentType.HasValue) ? null : (_caseInvitationAttachmentTypeAttachmentType ?? (_caseInvitationAttachmentTypeAttachmentType = Models.DTO.CaseInvitationAttachmentType_X("SELECT * FROM tbCaseInvitationAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault()));
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 JudicialCase rtn = null;
-                if (JudicialCaseFK >= 1) { rtn = this._JudicialCaseJudicialCaseFK ?? (this._JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID=" + JudicialCaseFK.ToString())[0]); }
+                if (JudicialCaseFK >= 1) { rtn = this._JudicialCaseJudicialCaseFK ?? (this._JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID=" + JudicialCaseFK.ToString()).FirstOrDefault()); }
                 return rtn;
             }
         }
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 Employee rtn = null;
-                if (RegistrarFK >= 1) { rtn = this._EmployeeRegistrarFK ?? (this._EmployeeRegistrarFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + RegistrarFK.ToString())[0]); }
+                if (RegistrarFK >= 1) { rtn = this._EmployeeRegistrarFK ?? (this._EmployeeRegistrarFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + RegistrarFK.ToString()).FirstOrDefault()); }
                 return rtn;
             }
         }

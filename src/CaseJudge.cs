@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web.Mvc;
@@ -123,10 +124,10 @@ namespace ErpWeb.Services.Models
     }
 
     [ForeignKey("JudicialCaseFK"), InverseProperty("CaseJudgeJudicialCaseFKs")]
-    public virtual JudicialCase JudicialCaseJudicialCaseFK { get { return JudicialCaseFK < 1 ? null : _judicialCaseFkObject == null ? _judicialCaseFkObject = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + JudicialCaseFK.ToString())[0] : _judicialCaseFkObject; } }
+    public virtual JudicialCase JudicialCaseJudicialCaseFK { get { return JudicialCaseFK < 1 ? null : _judicialCaseFkObject == null ? _judicialCaseFkObject = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + JudicialCaseFK.ToString()).FirstOrDefault() : _judicialCaseFkObject; } }
 
     [ForeignKey("JudgeFK"), InverseProperty("CaseJudgeJudgeFKs")]
-    public virtual Employee EmployeeJudgeFK { get { return JudgeFK < 1 ? null : _judgeFkObject == null ? _judgeFkObject = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + JudgeFK.ToString())[0] : _judgeFkObject; } }
+    public virtual Employee EmployeeJudgeFK { get { return JudgeFK < 1 ? null : _judgeFkObject == null ? _judgeFkObject = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + JudgeFK.ToString()).FirstOrDefault() : _judgeFkObject; } }
 
 
     static string _sysDataSP = "tbCaseJudge_X";

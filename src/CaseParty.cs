@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models {
                     return null;
                 }
 
-                return this.customerCustomerFK ?? (this.customerCustomerFK = DTO.Customer_X("SELECT x.* FROM [dbo].udfCustomer() x WHERE x.EntryID=" + this.CustomerFK)[0]);
+                return this.customerCustomerFK ?? (this.customerCustomerFK = DTO.Customer_X("SELECT x.* FROM [dbo].udfCustomer() x WHERE x.EntryID=" + this.CustomerFK).FirstOrDefault());
             }
         }
 
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models {
                     return null;
                 }
 
-                return this.addressLocationAddressLocationFK ?? (this.addressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT x.* FROM [dbo].udfAddressLocation() x WHERE x.EntryID=" + this.AddressLocationFK)[0]);
+                return this.addressLocationAddressLocationFK ?? (this.addressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT x.* FROM [dbo].udfAddressLocation() x WHERE x.EntryID=" + this.AddressLocationFK).FirstOrDefault());
             }
         }
 

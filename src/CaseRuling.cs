@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("JudicialCaseFK")]
         public virtual JudicialCase JudicialCaseJudicialCaseFK
         {
-            get { return JudicialCaseFK < 1? null: _JudicialCaseJudicialCaseFK == null? (_JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID=" + JudicialCaseFK)[0]): _JudicialCaseJudicialCaseFK; }
+            get { return JudicialCaseFK < 1? null: _JudicialCaseJudicialCaseFK == null? (_JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID=" + JudicialCaseFK).FirstOrDefault()): _JudicialCaseJudicialCaseFK; }
         }
 
         private CaseFiling _CaseFilingCaseFilingFK;
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CaseRulingCaseFilingFKs")]
         public virtual CaseFiling CaseFilingCaseFilingFK
         {
-            get { return CaseFilingFK == null ? null : _CaseFilingCaseFilingFK == null ? (_CaseFilingCaseFilingFK = DTO.CaseFiling_X("SELECT * FROM tbCaseFiling WHERE EntryID=" + CaseFilingFK)[0]) : _CaseFilingCaseFilingFK; }
+            get { return CaseFilingFK == null ? null : _CaseFilingCaseFilingFK == null ? (_CaseFilingCaseFilingFK = DTO.CaseFiling_X("SELECT * FROM tbCaseFiling WHERE EntryID=" + CaseFilingFK).FirstOrDefault()) : _CaseFilingCaseFilingFK; }
 
         }
 
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CaseRulingRulingBys")]
         public virtual CaseJudge CaseJudgeRulingBy
         {
-            get { return RulingBy < 1? null: _CaseJudgeRulingBy == null? (_CaseJudgeRulingBy = DTO.CaseJudge_X("SELECT * FROM tbCaseJudge WHERE EntryID=" + RulingBy)[0]): _CaseJudgeRulingBy; }
+            get { return RulingBy < 1? null: _CaseJudgeRulingBy == null? (_CaseJudgeRulingBy = DTO.CaseJudge_X("SELECT * FROM tbCaseJudge WHERE EntryID=" + RulingBy).FirstOrDefault()): _CaseJudgeRulingBy; }
         }
 
         public string _ModelName

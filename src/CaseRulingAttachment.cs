@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CaseRulingCaseRulingFK == null)
                     {
-                        _CaseRulingCaseRulingFK = DTO.CaseRuling_X("SELECT * FROM tbCaseRuling WHERE EntryID=" + this.CaseRulingFK.ToString())[0];
+                        _CaseRulingCaseRulingFK = DTO.CaseRuling_X("SELECT * FROM tbCaseRuling WHERE EntryID=" + this.CaseRulingFK.ToString()).FirstOrDefault();
                     }
                     return _CaseRulingCaseRulingFK;
                 }
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CaseRulingAttachmentTypeAttachmentType == null)
                     {
-                        _CaseRulingAttachmentTypeAttachmentType = DTO.CaseRulingAttachmentType_X("SELECT * FROM tbCaseRulingAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0];
+                        _CaseRulingAttachmentTypeAttachmentType = DTO.CaseRulingAttachmentType_X("SELECT * FROM tbCaseRulingAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault();
                     }
                     return _CaseRulingAttachmentTypeAttachmentType;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CaseRulingFK"), InverseProperty("CaseRulingDetailsCaseRulingFKs")]
 		public virtual CaseRuling CaseRulingCaseRulingFK
 		{
-			get { return CaseRulingFK < 1 ? null : caseRulingCaseRulingFK ?? (caseRulingCaseRulingFK = DTO.CaseRuling_X("SELECT * FROM tbCaseRuling WHERE EntryID=" + CaseRulingFK.ToString())[0] ); }
+			get { return CaseRulingFK < 1 ? null : caseRulingCaseRulingFK ?? (caseRulingCaseRulingFK = DTO.CaseRuling_X("SELECT * FROM tbCaseRuling WHERE EntryID=" + CaseRulingFK.ToString()).FirstOrDefault() ); }
 		}
 
 		#endregion Options: CaseRuling
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("RulingTypeFK"), InverseProperty("CaseRulingDetailsRulingTypeFKs")]
 		public virtual RulingType RulingTypeRulingTypeFK
 		{
-			get { return RulingTypeFK == null ? null : rulingTypeRulingTypeFK ?? (rulingTypeRulingTypeFK = DTO.RulingType_X("SELECT * FROM tbRulingType WHERE EntryID=" + RulingTypeFK.ToString())[0] ); }
+			get { return RulingTypeFK == null ? null : rulingTypeRulingTypeFK ?? (rulingTypeRulingTypeFK = DTO.RulingType_X("SELECT * FROM tbRulingType WHERE EntryID=" + RulingTypeFK.ToString()).FirstOrDefault() ); }
 		}
 
 		#endregion Options: RulingType

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -138,11 +139,11 @@ public class CaseSuspect
 	private JudicialCase _JudicialCaseJudicialCaseFK;
 	[ForeignKey("JudicialCaseFK")]
 	[InverseProperty("CaseSuspectJudicialCaseFKs")]
-	public virtual JudicialCase JudicialCaseJudicialCaseFK { get { return JudicialCaseFK < 1 ? null : _JudicialCaseJudicialCaseFK = _JudicialCaseJudicialCaseFK ?? DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + JudicialCaseFK)[0]; } }
+	public virtual JudicialCase JudicialCaseJudicialCaseFK { get { return JudicialCaseFK < 1 ? null : _JudicialCaseJudicialCaseFK = _JudicialCaseJudicialCaseFK ?? DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + JudicialCaseFK).FirstOrDefault(); } }
 	private Noncorporate _NoncorporateSuspectFK;
 	[ForeignKey("SuspectFK")]
 	[InverseProperty("CaseSuspectSuspectFKs")]
-	public virtual Noncorporate NoncorporateSuspectFK { get { return SuspectFK < 1 ? null : _NoncorporateSuspectFK = _NoncorporateSuspectFK ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + SuspectFK)[0]; } }
+	public virtual Noncorporate NoncorporateSuspectFK { get { return SuspectFK < 1 ? null : _NoncorporateSuspectFK = _NoncorporateSuspectFK ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + SuspectFK).FirstOrDefault(); } }
 	private static string _SysDataSP = "erp.sysData_";
 	public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
 					{
 						if (ParentFK != null)
 						{
-							return _CaseTypeParentFK ?? (_CaseTypeParentFK = DTO.CaseType_X("SELECT * FROM tbCaseType WHERE EntryID=" + ParentFK)[0]);
+							return _CaseTypeParentFK ?? (_CaseTypeParentFK = DTO.CaseType_X("SELECT * FROM tbCaseType WHERE EntryID=" + ParentFK).FirstOrDefault());
 						}
 						
 						return null;

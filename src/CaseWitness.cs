@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -35,7 +36,7 @@ namespace ErpWeb.Services.Models
             {
 				if (JudicialCaseFK >= 1)
 				{
-					return _judicialCaseJudicialCaseFK ?? (_judicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + JudicialCaseFK)[0]);
+					return _judicialCaseJudicialCaseFK ?? (_judicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + JudicialCaseFK).FirstOrDefault());
 				}
 				else
 				{
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
             {
 				if (WitnessFK >= 1)
 				{
-					return _noncorporateWitnessFK ?? (_noncorporateWitnessFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + WitnessFK)[0]);
+					return _noncorporateWitnessFK ?? (_noncorporateWitnessFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + WitnessFK).FirstOrDefault());
 				}
 				else
 				{

@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
             // lookup finds a row. An id with no matching row throws instead of returning null.
             get
             {
-                return !PayerBankAccount.HasValue ? null : (CBAPBA_pv ?? (CBAPBA_pv = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayerBankAccount.ToString())[0]));
+                return !PayerBankAccount.HasValue ? null : (CBAPBA_pv ?? (CBAPBA_pv = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayerBankAccount.ToString()).FirstOrDefault()));
             }
         }
 
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
             // keyed on ReceiverBankAccount.
             get
             {
-                return !ReceiverBankAccount.HasValue ? null : (CBARBA_pv ?? (CBARBA_pv = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + ReceiverBankAccount.ToString())[0]));
+                return !ReceiverBankAccount.HasValue ? null : (CBARBA_pv ?? (CBARBA_pv = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + ReceiverBankAccount.ToString()).FirstOrDefault()));
             }
         }
 
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
             // returns null without a query.
             get
             {
-                return PaidOnBehalfOf < 1 ? null : (CBAPOBOf_pv ?? (CBAPOBOf_pv = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PaidOnBehalfOf.ToString())[0]));
+                return PaidOnBehalfOf < 1 ? null : (CBAPOBOf_pv ?? (CBAPOBOf_pv = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PaidOnBehalfOf.ToString()).FirstOrDefault()));
             }
         }
 
@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
             // Cached after the first load. A null key returns null without a query.
             get
             {
-                return !PaymentChannelFK.HasValue ? null : (PCPaymentChannelFK_pv ?? (PCPaymentChannelFK_pv = DTO.PaymentChannel_X("SELECT * FROM tbPaymentChannel WHERE EntryID = " + PaymentChannelFK.ToString())[0]));
+                return !PaymentChannelFK.HasValue ? null : (PCPaymentChannelFK_pv ?? (PCPaymentChannelFK_pv = DTO.PaymentChannel_X("SELECT * FROM tbPaymentChannel WHERE EntryID = " + PaymentChannelFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -306,7 +306,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return CMCustomerMandateFK_pv ?? (CMCustomerMandateFK_pv = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString())[0]);
+                return CMCustomerMandateFK_pv ?? (CMCustomerMandateFK_pv = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -316,7 +316,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !IceCheckMandateFK.HasValue ? null : (ICMIceCheckMandateFK_pv ?? (ICMIceCheckMandateFK_pv = DTO.IceCheckMandate_X("SELECT * FROM tbIceCheckMandate WHERE EntryID = " + IceCheckMandateFK.ToString())[0]));
+                return !IceCheckMandateFK.HasValue ? null : (ICMIceCheckMandateFK_pv ?? (ICMIceCheckMandateFK_pv = DTO.IceCheckMandate_X("SELECT * FROM tbIceCheckMandate WHERE EntryID = " + IceCheckMandateFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
             {
                 // PostedBy points at a Noncorporate row, not at a user table. It is cached after
                 // the first read, like the other parents.
-                return !PostedBy.HasValue ? null : (NCPostedBy_pv ?? (NCPostedBy_pv = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + PostedBy.ToString())[0]));
+                return !PostedBy.HasValue ? null : (NCPostedBy_pv ?? (NCPostedBy_pv = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + PostedBy.ToString()).FirstOrDefault()));
             }
         }
 
@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return InvInvoiceFK_pv ?? (InvInvoiceFK_pv = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + InvoiceFK.ToString())[0]);
+                return InvInvoiceFK_pv ?? (InvInvoiceFK_pv = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + InvoiceFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -354,7 +354,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !InvoiceItemFK.HasValue ? null : (IIInvoiceItemFK_pv ?? (IIInvoiceItemFK_pv = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + InvoiceItemFK.ToString())[0]));
+                return !InvoiceItemFK.HasValue ? null : (IIInvoiceItemFK_pv ?? (IIInvoiceItemFK_pv = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + InvoiceItemFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -364,7 +364,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !JobFK.HasValue ? null : (JJobFK_pv ?? (JJobFK_pv = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString())[0]));
+                return !JobFK.HasValue ? null : (JJobFK_pv ?? (JJobFK_pv = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !BillItemFK.HasValue ? null : (BIBillItemFK_pv ?? (BIBillItemFK_pv = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK.ToString())[0]));
+                return !BillItemFK.HasValue ? null : (BIBillItemFK_pv ?? (BIBillItemFK_pv = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -388,7 +388,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return BDBillDetailsFK_pv ?? (BDBillDetailsFK_pv = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0]);
+                return BDBillDetailsFK_pv ?? (BDBillDetailsFK_pv = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -398,7 +398,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !PayHistoryRemittanceFK.HasValue ? null : (PHRPayHistoryRemittanceFK_pv ?? (PHRPayHistoryRemittanceFK_pv = DTO.PayHistoryRemittance_X("SELECT * FROM tbPayHistoryRemittance WHERE EntryID = " + PayHistoryRemittanceFK.ToString())[0]));
+                return !PayHistoryRemittanceFK.HasValue ? null : (PHRPayHistoryRemittanceFK_pv ?? (PHRPayHistoryRemittanceFK_pv = DTO.PayHistoryRemittance_X("SELECT * FROM tbPayHistoryRemittance WHERE EntryID = " + PayHistoryRemittanceFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -412,7 +412,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return PIPayItemFK_pv ?? (PIPayItemFK_pv = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK.ToString())[0]);
+                return PIPayItemFK_pv ?? (PIPayItemFK_pv = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -422,7 +422,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !PostingChartFK.HasValue ? null : (PCPostingChartFK_pv ?? (PCPostingChartFK_pv = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString())[0]));
+                return !PostingChartFK.HasValue ? null : (PCPostingChartFK_pv ?? (PCPostingChartFK_pv = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -432,7 +432,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !IceCheckFK.HasValue ? null : (ICIceCheckFK_pv ?? (ICIceCheckFK_pv = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + IceCheckFK.ToString())[0]));
+                return !IceCheckFK.HasValue ? null : (ICIceCheckFK_pv ?? (ICIceCheckFK_pv = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + IceCheckFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -442,7 +442,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !IcePaymentFK.HasValue ? null : (ICPaymentFK_pv ?? (ICPaymentFK_pv = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString())[0]));
+                return !IcePaymentFK.HasValue ? null : (ICPaymentFK_pv ?? (ICPaymentFK_pv = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -454,7 +454,7 @@ namespace ErpWeb.Services.Models
             {
                 // Points at a balance row of this entry's payer. This is different from
                 // CashFlowBalanceCashFlowFKs, which lists the balances that reference this entry.
-                return !PayerCashFlowBalanceFK.HasValue ? null : (CFBPayerCashFlowBalanceFK_pv ?? (CFBPayerCashFlowBalanceFK_pv = DTO.CashFlowBalance_X("SELECT * FROM tbCashFlowBalance WHERE EntryID = " + PayerCashFlowBalanceFK.ToString())[0]));
+                return !PayerCashFlowBalanceFK.HasValue ? null : (CFBPayerCashFlowBalanceFK_pv ?? (CFBPayerCashFlowBalanceFK_pv = DTO.CashFlowBalance_X("SELECT * FROM tbCashFlowBalance WHERE EntryID = " + PayerCashFlowBalanceFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -469,7 +469,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return IFAIppFundingAccountFK_pv ?? (IFAIppFundingAccountFK_pv = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK.ToString())[0]);
+                return IFAIppFundingAccountFK_pv ?? (IFAIppFundingAccountFK_pv = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
 		public virtual CashFlow CashFlowCashFlowFK {
 			get {
 				if (this.CashFlowFK < 1) return null;
-				return this._CashFlowCashFlowFK ?? (this._CashFlowCashFlowFK = DTO.CashFlow_X("SELECT * FROM dbo.tbCashFlow WHERE EntryID = " + this.CashFlowFK.ToString() + "")[0]);
+				return this._CashFlowCashFlowFK ?? (this._CashFlowCashFlowFK = DTO.CashFlow_X("SELECT * FROM dbo.tbCashFlow WHERE EntryID = " + this.CashFlowFK.ToString() + "").FirstOrDefault());
 			}
 		}
 
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
 		public virtual CustomerBankAccount CustomerBankAccountPayerBankAccount {
 			get {
 				if (!this.PayerBankAccount.HasValue) return null;
-				return this._CustomerBankAccountPayerBankAccount ?? (this._CustomerBankAccountPayerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM dbo.tbCustomerBankAccount WHERE EntryID = " + this.PayerBankAccount.ToString() + "")[0]);
+				return this._CustomerBankAccountPayerBankAccount ?? (this._CustomerBankAccountPayerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM dbo.tbCustomerBankAccount WHERE EntryID = " + this.PayerBankAccount.ToString() + "").FirstOrDefault());
 			}
 		}
 
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
 		public virtual CustomerBankAccount CustomerBankAccountReceiverBankAccount {
 			get {
 				if (!this.ReceiverBankAccount.HasValue) return null;
-				return this._CustomerBankAccountReceiverBankAccount ?? (this._CustomerBankAccountReceiverBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM dbo.tbCustomerBankAccount WHERE EntryID = " + this.ReceiverBankAccount.ToString() + "")[0]);
+				return this._CustomerBankAccountReceiverBankAccount ?? (this._CustomerBankAccountReceiverBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM dbo.tbCustomerBankAccount WHERE EntryID = " + this.ReceiverBankAccount.ToString() + "").FirstOrDefault());
 			}
 		}
 
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
 		public virtual CashFlowBalance CashFlowBalanceParentFK {
 			get {
 				if (!this.ParentFK.HasValue) return null;
-				return this._CashFlowBalanceParentFK ?? (this._CashFlowBalanceParentFK = DTO.CashFlowBalance_X("SELECT * FROM dbo.tbCashFlowBalance WHERE EntryID = " + this.ParentFK.ToString() + "")[0]);
+				return this._CashFlowBalanceParentFK ?? (this._CashFlowBalanceParentFK = DTO.CashFlowBalance_X("SELECT * FROM dbo.tbCashFlowBalance WHERE EntryID = " + this.ParentFK.ToString() + "").FirstOrDefault());
 			}
 		}
 
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
 		public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK {
 			get {
 				if (!this.IppFundingAccountFK.HasValue) return null;
-				return this._IppFundingAccountIppFundingAccountFK ?? (this._IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM dbo.tbIppFundingAccount WHERE EntryID = " + this.IppFundingAccountFK.ToString() + "")[0]);
+				return this._IppFundingAccountIppFundingAccountFK ?? (this._IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM dbo.tbIppFundingAccount WHERE EntryID = " + this.IppFundingAccountFK.ToString() + "").FirstOrDefault());
 			}
 		}
 
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
 		public virtual CashFlowBalance CashFlowBalanceReceiverParentFK {
 			get {
 				if (!this.ReceiverParentFK.HasValue) return null;
-				return this._CashFlowBalanceReceiverParentFK ?? (this._CashFlowBalanceReceiverParentFK = DTO.CashFlowBalance_X("SELECT * FROM dbo.tbCashFlowBalance WHERE EntryID = " + this.ReceiverParentFK.ToString() + "")[0]);
+				return this._CashFlowBalanceReceiverParentFK ?? (this._CashFlowBalanceReceiverParentFK = DTO.CashFlowBalance_X("SELECT * FROM dbo.tbCashFlowBalance WHERE EntryID = " + this.ReceiverParentFK.ToString() + "").FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CashFlowFK >= 1)
                 {
-                    var dtoChild = _cashFlowCashFlowFK ?? (_cashFlowCashFlowFK = DTO.CashFlow_X("select * from winview_CashFlow where EntryID=" + CashFlowFK.ToString())[0]);
+                    var dtoChild = _cashFlowCashFlowFK ?? (_cashFlowCashFlowFK = DTO.CashFlow_X("select * from winview_CashFlow where EntryID=" + CashFlowFK.ToString()).FirstOrDefault());
                     return dtoChild;
                 }
                 return null;
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CustomerMandateFK >= 1)
                 {
-                    var dtoChild = _customerMandateCustomerMandateFK ?? (_customerMandateCustomerMandateFK = DTO.CustomerMandate_X("select * from winview_CustomerMandate where EntryID=" + CustomerMandateFK.ToString())[0]);
+                    var dtoChild = _customerMandateCustomerMandateFK ?? (_customerMandateCustomerMandateFK = DTO.CustomerMandate_X("select * from winview_CustomerMandate where EntryID=" + CustomerMandateFK.ToString()).FirstOrDefault());
                     return dtoChild;
                 }
                 return null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CashFlowFK < 1 ? null : _CashFlowCashFlowFK ?? (_CashFlowCashFlowFK = DTO.CashFlow_X("SELECT * FROM tbCashFlow WHERE EntryID = " + CashFlowFK.ToString())[0]);
+				return CashFlowFK < 1 ? null : _CashFlowCashFlowFK ?? (_CashFlowCashFlowFK = DTO.CashFlow_X("SELECT * FROM tbCashFlow WHERE EntryID = " + CashFlowFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endif
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CustomerMandateFK < 1 ? null : _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString())[0]);
+				return CustomerMandateFK < 1 ? null : _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endif

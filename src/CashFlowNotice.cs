@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty ("CashFlowNoticeCashFlowFKs")]
         [ForeignKey ("CashFlowFK")]
         public virtual CashFlow CashFlowCashFlowFK
-            => CashFlowFK < 1 ? null : (S ?? (S = DTO.CashFlow_X ("/?EntryID=" + CashFlowFK.ToString ())[0]));
+            => CashFlowFK < 1 ? null : (S ?? (S = DTO.CashFlow_X ("/?EntryID=" + CashFlowFK.ToString ()).FirstOrDefault()));
         public static string SysDataSP
         {
             private get => T;

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+  using System.Linq;
   using System;
   using System.Collections.Generic;
   using System.ComponentModel.DataAnnotations;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models {
     [ForeignKey("ParentFK"), InverseProperty("CategoryParentFKs")]
     public virtual Category CategoryParentFK {
       get {
-        return this.ParentFK.HasValue ? (this._CategoryParentFK ?? (this._CategoryParentFK = DTO.Category_X("SELECT * FROM tbCategory WHERE EntryID=" + this.ParentFK.ToString())[0])) : null;
+        return this.ParentFK.HasValue ? (this._CategoryParentFK ?? (this._CategoryParentFK = DTO.Category_X("SELECT * FROM tbCategory WHERE EntryID=" + this.ParentFK.ToString()).FirstOrDefault())) : null;
       }
     }
 

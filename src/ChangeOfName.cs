@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-	            return  !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? ( _BillDetailsBillDetailsFK = DTO.BillDetails_X(@"SELECT * FROM tbBillDetails WHERE EntryID= " + BillDetailsFK.ToString())[0] );
+	            return  !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? ( _BillDetailsBillDetailsFK = DTO.BillDetails_X(@"SELECT * FROM tbBillDetails WHERE EntryID= " + BillDetailsFK.ToString()).FirstOrDefault() );
             }
         }
 
@@ -171,7 +172,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-	            return  Applicant < 1 ? null : _CustomerApplicant ?? ( _CustomerApplicant = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID= " + Applicant.ToString())[0] );
+	            return  Applicant < 1 ? null : _CustomerApplicant ?? ( _CustomerApplicant = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID= " + Applicant.ToString()).FirstOrDefault() );
             }
         }
         

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
       {
          get
          {
-            return ChangeOfNameFK < 1 ? null : _ChangeOfNameChangeOfNameFK ?? (_ChangeOfNameChangeOfNameFK = DTO.ChangeOfName_X("SELECT * FROM dbo.tbChangeOfName WITH(NOLOCK) WHERE EntryID = " + ChangeOfNameFK.ToString())[0]);
+            return ChangeOfNameFK < 1 ? null : _ChangeOfNameChangeOfNameFK ?? (_ChangeOfNameChangeOfNameFK = DTO.ChangeOfName_X("SELECT * FROM dbo.tbChangeOfName WITH(NOLOCK) WHERE EntryID = " + ChangeOfNameFK.ToString()).FirstOrDefault());
          }
       }
       #endif
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
       {
          get
          {
-            return AttachmentType == null ? null : _ChangeOfNameAttachmentTypeAttachmentType ?? (_ChangeOfNameAttachmentTypeAttachmentType = DTO.ChangeOfNameAttachmentType_X("SELECT * FROM dbo.tbChangeOfNameAttachmentType WITH(NOLOCK) WHERE EntryID = " + AttachmentType.ToString())[0]);
+            return AttachmentType == null ? null : _ChangeOfNameAttachmentTypeAttachmentType ?? (_ChangeOfNameAttachmentTypeAttachmentType = DTO.ChangeOfNameAttachmentType_X("SELECT * FROM dbo.tbChangeOfNameAttachmentType WITH(NOLOCK) WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
          }
       }
       #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System;
@@ -84,11 +85,11 @@ namespace ErpWeb.Services.Models
         private BillDetails _billDetailsBillDetailsFK;
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("ChangeOfNameCorporateBillDetailsFKs")]
-        public virtual BillDetails BillDetailsBillDetailsFK { get { return !BillDetailsFK.HasValue ? null : (_billDetailsBillDetailsFK = _billDetailsBillDetailsFK == null ? DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0] : _billDetailsBillDetailsFK); } }
+        public virtual BillDetails BillDetailsBillDetailsFK { get { return !BillDetailsFK.HasValue ? null : (_billDetailsBillDetailsFK = _billDetailsBillDetailsFK == null ? DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK).FirstOrDefault() : _billDetailsBillDetailsFK); } }
         private Customer _customerApplicant;
         [ForeignKey("Applicant")]
         [InverseProperty("ChangeOfNameCorporateApplicants")]
-        public virtual Customer CustomerApplicant { get { return Applicant < 1 ? null : (_customerApplicant = _customerApplicant == null ? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Applicant)[0] : _customerApplicant); } }
+        public virtual Customer CustomerApplicant { get { return Applicant < 1 ? null : (_customerApplicant = _customerApplicant == null ? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Applicant).FirstOrDefault() : _customerApplicant); } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ChangeOfNameCorporateFK >= 1 ? changeofnamecorporatechangeofnamecorporatefk ?? (changeofnamecorporatechangeofnamecorporatefk = DTO.ChangeOfNameCorporate_X("SELECT * FROM tbChangeOfNameCorporate WHERE EntryID = " + ChangeOfNameCorporateFK.ToString())[0]) : null;
+                return ChangeOfNameCorporateFK >= 1 ? changeofnamecorporatechangeofnamecorporatefk ?? (changeofnamecorporatechangeofnamecorporatefk = DTO.ChangeOfNameCorporate_X("SELECT * FROM tbChangeOfNameCorporate WHERE EntryID = " + ChangeOfNameCorporateFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private ChangeOfNameCorporateAttachmentType changeofnamecorporateattachmenttypeattachmenttype;
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? changeofnamecorporateattachmenttypeattachmenttype ?? (changeofnamecorporateattachmenttypeattachmenttype = DTO.ChangeOfNameCorporateAttachmentType_X("WHERE X.EntryID=" + AttachmentType.ToString())[0]) : null;
+                return AttachmentType.HasValue ? changeofnamecorporateattachmenttypeattachmenttype ?? (changeofnamecorporateattachmenttypeattachmenttype = DTO.ChangeOfNameCorporateAttachmentType_X("WHERE X.EntryID=" + AttachmentType.ToString()).FirstOrDefault()) : null;
             }
         }
         #endregion

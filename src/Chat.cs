@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ChatSentChatFKs")]
         public virtual SentChat SentChatSentChatFK
         {
-            get { return SentChatFK < 1 ? null : _SentChatSentChatFK ?? (_SentChatSentChatFK = DTO.SentChat_X("SELECT * FROM tbSentChat WHERE EntryID=" + SentChatFK)[0]); }
+            get { return SentChatFK < 1 ? null : _SentChatSentChatFK ?? (_SentChatSentChatFK = DTO.SentChat_X("SELECT * FROM tbSentChat WHERE EntryID=" + SentChatFK).FirstOrDefault()); }
         }
 
         /// <summary>
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ChatRecipientFKs")]
         public virtual ChatUser ChatUserRecipientFK
         {
-            get { return RecipientFK < 1 ? null : _ChatUserRecipientFK ?? (_ChatUserRecipientFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + RecipientFK)[0]); }
+            get { return RecipientFK < 1 ? null : _ChatUserRecipientFK ?? (_ChatUserRecipientFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + RecipientFK).FirstOrDefault()); }
         }
 
         /// <summary>
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ChatChatGroupFKs")]
         public virtual ChatGroup ChatGroupChatGroupFK
         {
-            get { return ChatGroupFK == null ? null : _ChatGroupChatGroupFK ?? (_ChatGroupChatGroupFK = DTO.ChatGroup_X("SELECT * FROM tbChatGroup WHERE EntryID=" + ChatGroupFK)[0]); }
+            get { return ChatGroupFK == null ? null : _ChatGroupChatGroupFK ?? (_ChatGroupChatGroupFK = DTO.ChatGroup_X("SELECT * FROM tbChatGroup WHERE EntryID=" + ChatGroupFK).FirstOrDefault()); }
         }
 
         /// <summary>
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ChatStaffReportIssuesFKs")]
         public virtual StaffReportIssues StaffReportIssuesStaffReportIssuesFK
         {
-            get { return StaffReportIssuesFK == null ? null : _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE EntryID=" + StaffReportIssuesFK)[0]); }
+            get { return StaffReportIssuesFK == null ? null : _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE EntryID=" + StaffReportIssuesFK).FirstOrDefault()); }
         }
         #endregion
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -185,7 +186,7 @@ public partial class ChatAttachment {
     [ForeignKey("ChatFK")][InverseProperty("ChatAttachmentChatFKs")]
     public virtual Chat ChatChatFK        
     { get {
-               return (ChatFK < 1) ? null : (_chatChatFK ?? (_chatChatFK = DTO.Chat_X("SELECT * FROM tbChat WHERE EntryID = " + ChatFK.ToString())[0]));
+               return (ChatFK < 1) ? null : (_chatChatFK ?? (_chatChatFK = DTO.Chat_X("SELECT * FROM tbChat WHERE EntryID = " + ChatFK.ToString()).FirstOrDefault()));
       }    
     } 
     #endif
@@ -196,7 +197,7 @@ public partial class ChatAttachment {
     [ForeignKey("AttachmentType")][InverseProperty("ChatAttachmentAttachmentTypes")]
     public virtual ChatAttachmentType ChatAttachmentTypeAttachmentType        
     { get {
-               return !AttachmentType.HasValue ? null : (_chatAttachmentTypeAttachmentType ?? (_chatAttachmentTypeAttachmentType = DTO.ChatAttachmentType_X("SELECT * FROM tbChatAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]));
+               return !AttachmentType.HasValue ? null : (_chatAttachmentTypeAttachmentType ?? (_chatAttachmentTypeAttachmentType = DTO.ChatAttachmentType_X("SELECT * FROM tbChatAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()));
       }    
     } 
     #endif

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_ChatChatFK == null)
                     {
-                       _ChatChatFK = DTO.Chat_X("SELECT * FROM tbChat WHERE EntryID="+ChatFK.ToString())[0];
+                       _ChatChatFK = DTO.Chat_X("SELECT * FROM tbChat WHERE EntryID="+ChatFK.ToString()).FirstOrDefault();
                     }
                     return _ChatChatFK;
                 }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_ChatAttachmentTypeAttachmentType == null)
                     {
-                       _ChatAttachmentTypeAttachmentType = DTO.ChatAttachmentType_X("SELECT * FROM tbChatAttachmentType WHERE EntryID="+AttachmentType.ToString())[0];
+                       _ChatAttachmentTypeAttachmentType = DTO.ChatAttachmentType_X("SELECT * FROM tbChatAttachmentType WHERE EntryID="+AttachmentType.ToString()).FirstOrDefault();
                     }
                     return _ChatAttachmentTypeAttachmentType;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (SenderFK < 1) return null;
-                if (chatUserSenderFK == null) chatUserSenderFK = DTO.ChatUser_X("SELECT * FROM [tbChatUser] WHERE EntryID=" + SenderFK.ToString())[0];
+                if (chatUserSenderFK == null) chatUserSenderFK = DTO.ChatUser_X("SELECT * FROM [tbChatUser] WHERE EntryID=" + SenderFK.ToString()).FirstOrDefault();
                 return chatUserSenderFK;
             }
         }
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BlockedBy < 1) return null;
-                if (chatUserBlockedBy == null) chatUserBlockedBy = DTO.ChatUser_X("SELECT * FROM [tbChatUser] WHERE EntryID=" + BlockedBy.ToString())[0];
+                if (chatUserBlockedBy == null) chatUserBlockedBy = DTO.ChatUser_X("SELECT * FROM [tbChatUser] WHERE EntryID=" + BlockedBy.ToString()).FirstOrDefault();
                 return chatUserBlockedBy;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -141,7 +142,7 @@ public partial class ChatBotClient
     public int ChatBotClientFK { get; set; }
     private ChatBotClient _chatBotClientParent;
     [ForeignKey("ChatBotClientFK")]
-    public virtual ChatBotClient ChatBotClientParent { get { return ChatBotClientFK < 1 ? null : _chatBotClientParent ?? (_chatBotClientParent = DTO.ChatBotClient_X("SELECT * FROM tbChatBotClient WHERE EntryID=" + ChatBotClientFK.ToString())[0]); } }
+    public virtual ChatBotClient ChatBotClientParent { get { return ChatBotClientFK < 1 ? null : _chatBotClientParent ?? (_chatBotClientParent = DTO.ChatBotClient_X("SELECT * FROM tbChatBotClient WHERE EntryID=" + ChatBotClientFK.ToString()).FirstOrDefault()); } }
     public string ChatBotClientNumber { get; set; }
     public string ClientName { get { return _ClientName; } set { _ClientName = value; } }
     public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

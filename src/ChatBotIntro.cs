@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -57,7 +58,7 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("ChatBotIntroChatBotClientFKs"), ForeignKey("ChatBotClientFK")]
         public virtual ChatBotClient ChatBotClientChatBotClientFK =>
-            ((this.ChatBotClientFK >= 1) ? (this.chatBotClient ?? (this.chatBotClient = DTO.ChatBotClient_X(global::A.OTWB.B(921865) + this.ChatBotClientFK.ToString())[0])) : null);
+            ((this.ChatBotClientFK >= 1) ? (this.chatBotClient ?? (this.chatBotClient = DTO.ChatBotClient_X(global::A.OTWB.B(921865) + this.ChatBotClientFK.ToString()).FirstOrDefault())) : null);
 
         public static string SysDataSP
         {

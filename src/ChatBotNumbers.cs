@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -82,7 +83,7 @@ public partial class ChatBotNumbers
 
     [ForeignKey("ChatBotClientFK")]
     [InverseProperty("ChatBotNumbersChatBotClientFKs")]
-    public virtual ChatBotClient ChatBotClientChatBotClientFK { get { if (ChatBotClientFK < 1) { return null;  } return _ChatBotClientChatBotClientFK ?? (_ChatBotClientChatBotClientFK = DTO.ChatBotClient_X(@"SELECT * FROM tbChatBotClient WHERE EntryID=" + ChatBotClientFK)[0]); } }
+    public virtual ChatBotClient ChatBotClientChatBotClientFK { get { if (ChatBotClientFK < 1) { return null;  } return _ChatBotClientChatBotClientFK ?? (_ChatBotClientChatBotClientFK = DTO.ChatBotClient_X(@"SELECT * FROM tbChatBotClient WHERE EntryID=" + ChatBotClientFK).FirstOrDefault()); } }
 
     private ChatBotClient _ChatBotClientChatBotClientFK;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ChatLoginFK < 1 ? null : ChatLoginChatLogins 
-                ??= DTO.ChatLogin_X($@"SELECT * FROM tbChatLogin WHERE entryid="+ ChatLoginFK)[0];
+                ??= DTO.ChatLogin_X($@"SELECT * FROM tbChatLogin WHERE entryid="+ ChatLoginFK).FirstOrDefault();
             }
         }
 

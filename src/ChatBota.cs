@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -65,7 +66,7 @@ namespace ErpWeb.Services.Models
         public virtual ChatBotSession ChatBotSessionChatBotSessionFK
         {
             get { if (ChatBotSessionFK < 1) return null;
-                return _ChatBotSessionChatBotSessionFK ?? (_ChatBotSessionChatBotSessionFK = DTO.ChatBotSession_X(A.OTWB.B(914445) + ChatBotSessionFK.ToString())[0]); }
+                return _ChatBotSessionChatBotSessionFK ?? (_ChatBotSessionChatBotSessionFK = DTO.ChatBotSession_X(A.OTWB.B(914445) + ChatBotSessionFK.ToString()).FirstOrDefault()); }
         }
         [InverseProperty("ChatBotaChatBotqFKs")]
         [ForeignKey("ChatBotqFK")]
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ChatBotqFK == null) return null;
-                return _ChatBotqChatBotqFK ?? (_ChatBotqChatBotqFK = DTO.ChatBotq_X(A.OTWB.B(914552) + ChatBotqFK.ToString())[0]);
+                return _ChatBotqChatBotqFK ?? (_ChatBotqChatBotqFK = DTO.ChatBotq_X(A.OTWB.B(914552) + ChatBotqFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models {
             get {
                     return  !DepartmentFK.HasValue ? null :
                             _DepartmentDepartmentFK != null ? _DepartmentDepartmentFK :
-                            _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID="+DepartmentFK.ToString())[0];
+                            _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID="+DepartmentFK.ToString()).FirstOrDefault();
                 }
         }
         
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models {
             get {
                     return  !BelongsTo.HasValue ? null :
                             _NoncorporateBelongsTo != null ? _NoncorporateBelongsTo :
-                            _NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID="+BelongsTo.ToString())[0];
+                            _NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID="+BelongsTo.ToString()).FirstOrDefault();
                 }
         }
         
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models {
             get {
                     return  !ParentFK.HasValue ? null :
                             _ChatGroupParentFK != null ? _ChatGroupParentFK :
-                            _ChatGroupParentFK = DTO.ChatGroup_X("SELECT * FROM tbChatGroup WHERE EntryID="+ParentFK.ToString())[0];
+                            _ChatGroupParentFK = DTO.ChatGroup_X("SELECT * FROM tbChatGroup WHERE EntryID="+ParentFK.ToString()).FirstOrDefault();
                 }
         }
         

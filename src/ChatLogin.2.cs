@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using ErpWeb.Services;
     using ErpWeb.Services.MyCode;
     using System;
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models {
         public virtual AddressCountry AddressCountryPhoneCountryCodeFK {
             get {
                 if ((this.PhoneCountryCodeFK >= 1)) {
-                    return this.AddressCountryPhoneCountryCodeFK_ = (this.AddressCountryPhoneCountryCodeFK_ ?? DTO.AddressCountry_X(@"select * from dbo.vwAddressCountry where EntryID = " + this.PhoneCountryCodeFK.ToString())[0]);
+                    return this.AddressCountryPhoneCountryCodeFK_ = (this.AddressCountryPhoneCountryCodeFK_ ?? DTO.AddressCountry_X(@"select * from dbo.vwAddressCountry where EntryID = " + this.PhoneCountryCodeFK.ToString()).FirstOrDefault());
                 }
                 else {
                     return null;
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models {
         public virtual ChatUser ChatUserChatUserFK {
             get {
                 if ((this.ChatUserFK >= 1)) {
-                    return this.ChatUserChatUserFK_ = (this.ChatUserChatUserFK_ ?? DTO.ChatUser_X(@"select * from dbo.vwChatUser where EntryID = " + this.ChatUserFK.ToString())[0]);
+                    return this.ChatUserChatUserFK_ = (this.ChatUserChatUserFK_ ?? DTO.ChatUser_X(@"select * from dbo.vwChatUser where EntryID = " + this.ChatUserFK.ToString()).FirstOrDefault());
                 }
                 else {
                     return null;
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models {
         public virtual UserDevice UserDeviceUserDeviceFK {
             get {
                 if ((this.UserDeviceFK != null)) {
-                    return this.UserDeviceUserDeviceFK_ = (this.UserDeviceUserDeviceFK_ ?? DTO.UserDevice_X(@"select * from dbo.vwUserDevice where EntryID = " + this.UserDeviceFK.ToString())[0]);
+                    return this.UserDeviceUserDeviceFK_ = (this.UserDeviceUserDeviceFK_ ?? DTO.UserDevice_X(@"select * from dbo.vwUserDevice where EntryID = " + this.UserDeviceFK.ToString()).FirstOrDefault());
                 }
                 else {
                     return null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("PhoneCountryCodeFK")]
 		[InverseProperty("ChatLoginPhoneCountryCodeFKs")]
 		public virtual AddressCountry AddressCountryPhoneCountryCodeFK { 
-			get {return (PhoneCountryCodeFK < 1) ? null : addressCountryPhoneCountryCodeFK == null ? addressCountryPhoneCountryCodeFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + PhoneCountryCodeFK)[0] : addressCountryPhoneCountryCodeFK; }
+			get {return (PhoneCountryCodeFK < 1) ? null : addressCountryPhoneCountryCodeFK == null ? addressCountryPhoneCountryCodeFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + PhoneCountryCodeFK).FirstOrDefault() : addressCountryPhoneCountryCodeFK; }
 		}
 		#endif
 
@@ -219,12 +220,12 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("ChatUserFK")]
 		[InverseProperty("ChatLoginChatUserFKs")]
 		public virtual ChatUser ChatUserChatUserFK { 
-			get {return (ChatUserFK < 1) ? null : chatUserChatUserFK == null ? chatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK)[0] : chatUserChatUserFK; }
+			get {return (ChatUserFK < 1) ? null : chatUserChatUserFK == null ? chatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK).FirstOrDefault() : chatUserChatUserFK; }
 		}
 		[ForeignKey("UserDeviceFK")]
 		[InverseProperty("ChatLoginUserDeviceFKs")]
 		public virtual UserDevice UserDeviceUserDeviceFK { 
-			get {return (UserDeviceFK == null) ? null : userDeviceUserDeviceFK == null ? userDeviceUserDeviceFK = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK)[0] : userDeviceUserDeviceFK; }
+			get {return (UserDeviceFK == null) ? null : userDeviceUserDeviceFK == null ? userDeviceUserDeviceFK = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK).FirstOrDefault() : userDeviceUserDeviceFK; }
 		}
 		#endif
 

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ChatFK >= 1)
                 {
-                    return _ChatChatFK == null ? _ChatChatFK = global::ErpWeb.Services.Models.DTO.Chat_X(@"select top 1 * from dbo.tbChat where EntryID = " + ChatFK.ToString())[0] : _ChatChatFK;
+                    return _ChatChatFK == null ? _ChatChatFK = global::ErpWeb.Services.Models.DTO.Chat_X(@"select top 1 * from dbo.tbChat where EntryID = " + ChatFK.ToString()).FirstOrDefault() : _ChatChatFK;
                 }
                 else
                 {
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             {
                 if (NotedBy >= 1)
                 {
-                    return _ChatUserNotedBy == null ? _ChatUserNotedBy = global::ErpWeb.Services.Models.DTO.ChatUser_X(@"select top 1 * from dbo.tbChatUser where EntryID = " + NotedBy.ToString())[0] : _ChatUserNotedBy;
+                    return _ChatUserNotedBy == null ? _ChatUserNotedBy = global::ErpWeb.Services.Models.DTO.ChatUser_X(@"select top 1 * from dbo.tbChatUser where EntryID = " + NotedBy.ToString()).FirstOrDefault() : _ChatUserNotedBy;
                 }
                 else
                 {

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
                 if(this.ChatFK >= 1)
 				{
 					if (_chatChatFK == null) {
-                        _chatChatFK = DTO.Chat_X("SELECT * FROM tbChat WHERE EntryID=" + this.ChatFK)[0];
+                        _chatChatFK = DTO.Chat_X("SELECT * FROM tbChat WHERE EntryID=" + this.ChatFK).FirstOrDefault();
                     }
                     return _chatChatFK;
                 } else {
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
                 if(this.NotedBy >= 1)
 				{
 					if (_chatUserNotedBy == null) {
-                        _chatUserNotedBy = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + this.NotedBy)[0];
+                        _chatUserNotedBy = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + this.NotedBy).FirstOrDefault();
                     }
                     return _chatUserNotedBy;
                 } else {

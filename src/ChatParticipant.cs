@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -60,21 +61,21 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ChatGroupFK")]
 		public virtual ChatGroup ChatGroupChatGroupFK
 		{
-			get{return (ChatGroupFK>=1)?_ChatGroupChatGroupFK??(_ChatGroupChatGroupFK=DTO.ChatGroup_X("SELECT * FROM tbChatGroup WHERE EntryID="+ChatGroupFK.ToString())[0]):null;}
+			get{return (ChatGroupFK>=1)?_ChatGroupChatGroupFK??(_ChatGroupChatGroupFK=DTO.ChatGroup_X("SELECT * FROM tbChatGroup WHERE EntryID="+ChatGroupFK.ToString()).FirstOrDefault()):null;}
 		}
 		
 		[InverseProperty("ChatParticipantParticipantGroupFKs")]
 		[ForeignKey("ParticipantGroupFK")]
 		public virtual ChatGroup ChatGroupParticipantGroupFK
 		{
-			get{return (ParticipantGroupFK.HasValue)?_ChatGroupParticipantGroupFK??(_ChatGroupParticipantGroupFK=DTO.ChatGroup_X("SELECT * FROM tbChatGroup WHERE EntryID="+ParticipantGroupFK.ToString())[0]):null;}
+			get{return (ParticipantGroupFK.HasValue)?_ChatGroupParticipantGroupFK??(_ChatGroupParticipantGroupFK=DTO.ChatGroup_X("SELECT * FROM tbChatGroup WHERE EntryID="+ParticipantGroupFK.ToString()).FirstOrDefault()):null;}
 		}
 		
 		[InverseProperty("ChatParticipantChatUserFKs")]
 		[ForeignKey("ChatUserFK")]
 		public virtual ChatUser ChatUserChatUserFK
 		{
-			get{return (ChatUserFK.HasValue)?_ChatUserChatUserFK??(_ChatUserChatUserFK=DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID="+ChatUserFK.ToString())[0]):null;}
+			get{return (ChatUserFK.HasValue)?_ChatUserChatUserFK??(_ChatUserChatUserFK=DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID="+ChatUserFK.ToString()).FirstOrDefault()):null;}
 		}
 		
 		public static string SysDataSP { private get { return sysDataSP; } set{ sysDataSP = value; } }

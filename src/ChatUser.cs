@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("NoncorporateFK")]
 		public virtual Noncorporate NoncorporateNoncorporateFK {
 			get {
-				return NoncorporateFK.HasValue ? _NoncorporateFK ?? (_NoncorporateFK = DTO.Noncorporate_X("ZZ_Noncorporate_Row @EntryID=" + NoncorporateFK)[0]) : null;
+				return NoncorporateFK.HasValue ? _NoncorporateFK ?? (_NoncorporateFK = DTO.Noncorporate_X("ZZ_Noncorporate_Row @EntryID=" + NoncorporateFK).FirstOrDefault()) : null;
 			}
 		}
 		#endif

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ChatUserFK >= 1)
-                    return chatUserChatUserFK ?? (chatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ChatUserFK.ToString() + "")[0]);
+                    return chatUserChatUserFK ?? (chatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ChatUserFK.ToString() + "").FirstOrDefault());
                 return null;
             }
         }
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType.HasValue)
-                    return chatUserAttachmentTypeAttachmentType ?? (chatUserAttachmentTypeAttachmentType = DTO.ChatUserAttachmentType_X("SELECT * FROM tbChatUserAttachmentType WHERE EntryID=" + AttachmentType.ToString() + "")[0]);
+                    return chatUserAttachmentTypeAttachmentType ?? (chatUserAttachmentTypeAttachmentType = DTO.ChatUserAttachmentType_X("SELECT * FROM tbChatUserAttachmentType WHERE EntryID=" + AttachmentType.ToString() + "").FirstOrDefault());
                 return null;
             }
             set { chatUserAttachmentTypeAttachmentType = value; }

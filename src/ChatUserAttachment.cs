@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ChatUserFK < 1 ? null : _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK)[0]);
+                return ChatUserFK < 1 ? null : _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK).FirstOrDefault());
             }
         }
         #endif
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !AttachmentType.HasValue ? null : _ChatUserAttachmentTypeAttachmentType ?? (_ChatUserAttachmentTypeAttachmentType = DTO.ChatUserAttachmentType_X("SELECT * FROM tbChatUserAttachmentType WHERE EntryID = " + AttachmentType)[0]);
+                return !AttachmentType.HasValue ? null : _ChatUserAttachmentTypeAttachmentType ?? (_ChatUserAttachmentTypeAttachmentType = DTO.ChatUserAttachmentType_X("SELECT * FROM tbChatUserAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -65,7 +66,7 @@ namespace ErpWeb.Services.Models
                 
                     if (_schoolCourse == null) // // Fetch if null 
                     {
-                        _schoolCourse = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + SchoolCourseFK)[0];
+                        _schoolCourse = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + SchoolCourseFK).FirstOrDefault();
                     }
                     return _schoolCourse;
                 } 
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
                 
                     if (_schoolClass == null) // // Fetch if null 
                     {
-                        _schoolClass = DTO.SchoolClass_X("SELECT * FROM tbSchoolClass WHERE EntryID = " + SchoolClassFK)[0];
+                        _schoolClass = DTO.SchoolClass_X("SELECT * FROM tbSchoolClass WHERE EntryID = " + SchoolClassFK).FirstOrDefault();
                     }
                     return _schoolClass;
                 } 
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
                 
                     if (_classTeacher == null) // // Fetch if null 
                     {
-                        _classTeacher = DTO.ClassTeacher_X("SELECT * FROM tbClassTeacher WHERE EntryID = " + ClassTeacherFK)[0];
+                        _classTeacher = DTO.ClassTeacher_X("SELECT * FROM tbClassTeacher WHERE EntryID = " + ClassTeacherFK).FirstOrDefault();
                     }
                     return _classTeacher;
                 } 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ClassAssignmentFK")]
         public virtual ClassAssignment ClassAssignmentClassAssignmentFK
         {
-            get { return this.ClassAssignmentFK < 1 ? null : _ClassAssignmentClassAssignmentFK ?? (_ClassAssignmentClassAssignmentFK = DTO.ClassAssignment_X("SELECT * FROM tbClassAssignment WHERE EntryID = " + this.ClassAssignmentFK.ToString())[0]); }
+            get { return this.ClassAssignmentFK < 1 ? null : _ClassAssignmentClassAssignmentFK ?? (_ClassAssignmentClassAssignmentFK = DTO.ClassAssignment_X("SELECT * FROM tbClassAssignment WHERE EntryID = " + this.ClassAssignmentFK.ToString()).FirstOrDefault()); }
         }
         private ClassAssignment _ClassAssignmentClassAssignmentFK;
 
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("QuestionBankFK")]
         public virtual QuestionBank QuestionBankQuestionBankFK
         {
-            get { return this.QuestionBankFK < 1 ? null : _QuestionBankQuestionBankFK ?? (_QuestionBankQuestionBankFK = DTO.QuestionBank_X("SELECT * FROM tbQuestionBank WHERE EntryID = " + this.QuestionBankFK.ToString())[0]); }
+            get { return this.QuestionBankFK < 1 ? null : _QuestionBankQuestionBankFK ?? (_QuestionBankQuestionBankFK = DTO.QuestionBank_X("SELECT * FROM tbQuestionBank WHERE EntryID = " + this.QuestionBankFK.ToString()).FirstOrDefault()); }
         }
         private QuestionBank _QuestionBankQuestionBankFK;
 

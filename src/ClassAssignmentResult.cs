@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ClassAssignmentSubmittedFK")]
         public virtual ClassAssignmentSubmitted ClassAssignmentSubmittedClassAssignmentSubmittedFK
         {
-            get { if (this.ClassAssignmentSubmittedFK < 1) return null; if (_ClassAssignmentSubmittedClassAssignmentSubmittedFK == null) { _ClassAssignmentSubmittedClassAssignmentSubmittedFK = DTO.ClassAssignmentSubmitted_X("SELECT * FROM tbClassAssignmentSubmitted WHERE EntryID = " + this.ClassAssignmentSubmittedFK.ToString())[0]; } return _ClassAssignmentSubmittedClassAssignmentSubmittedFK; }
+            get { if (this.ClassAssignmentSubmittedFK < 1) return null; if (_ClassAssignmentSubmittedClassAssignmentSubmittedFK == null) { _ClassAssignmentSubmittedClassAssignmentSubmittedFK = DTO.ClassAssignmentSubmitted_X("SELECT * FROM tbClassAssignmentSubmitted WHERE EntryID = " + this.ClassAssignmentSubmittedFK.ToString()).FirstOrDefault(); } return _ClassAssignmentSubmittedClassAssignmentSubmittedFK; }
         }
         private ClassAssignmentSubmitted _ClassAssignmentSubmittedClassAssignmentSubmittedFK;
 
@@ -75,7 +76,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("StudentFK")]
         public virtual ClassRegistration ClassRegistrationStudentFK
         {
-            get { if (this.StudentFK < 1) return null; if (_ClassRegistrationStudentFK == null) { _ClassRegistrationStudentFK = DTO.ClassRegistration_X("SELECT * FROM tbClassRegistration WHERE EntryID = " + this.StudentFK.ToString())[0]; } return _ClassRegistrationStudentFK; }
+            get { if (this.StudentFK < 1) return null; if (_ClassRegistrationStudentFK == null) { _ClassRegistrationStudentFK = DTO.ClassRegistration_X("SELECT * FROM tbClassRegistration WHERE EntryID = " + this.StudentFK.ToString()).FirstOrDefault(); } return _ClassRegistrationStudentFK; }
         }
         private ClassRegistration _ClassRegistrationStudentFK;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -64,7 +65,7 @@ namespace ErpWeb.Services.Models
 		public virtual ClassAssignmentDetails ClassAssignmentDetailsClassAssignmentDetailsFK
 		{
 			get {
-				return (ClassAssignmentDetailsFK >= 1 ? ClassAssignmentDetailsClassAssignmentDetailsFK_Cache ?? (ClassAssignmentDetailsClassAssignmentDetailsFK_Cache = DTO.ClassAssignmentDetails_X("SELECT * FROM tbClassAssignmentDetails WHERE EntryID=" + ClassAssignmentDetailsFK.ToString())[0]) : null);
+				return (ClassAssignmentDetailsFK >= 1 ? ClassAssignmentDetailsClassAssignmentDetailsFK_Cache ?? (ClassAssignmentDetailsClassAssignmentDetailsFK_Cache = DTO.ClassAssignmentDetails_X("SELECT * FROM tbClassAssignmentDetails WHERE EntryID=" + ClassAssignmentDetailsFK.ToString()).FirstOrDefault()) : null);
 			}
 		}
 		[ForeignKey("StudentFK")]
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
 		public virtual ClassRegistration ClassRegistrationStudentFK
 		{
 			get {
-				return (StudentFK >= 1 ? ClassRegistrationStudentFK_Cache ?? (ClassRegistrationStudentFK_Cache = DTO.ClassRegistration_X("SELECT * FROM tbClassRegistration WHERE EntryID=" + StudentFK.ToString())[0]) : null);
+				return (StudentFK >= 1 ? ClassRegistrationStudentFK_Cache ?? (ClassRegistrationStudentFK_Cache = DTO.ClassRegistration_X("SELECT * FROM tbClassRegistration WHERE EntryID=" + StudentFK.ToString()).FirstOrDefault()) : null);
 			}
 		}
 		[ForeignKey("QuestionBankOptionFK")]
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
 		public virtual QuestionBankOption QuestionBankOptionQuestionBankOptionFK
 		{
 			get {
-				return (QuestionBankOptionFK != null ? QuestionBankOptionQuestionBankOptionFK_Cache ?? (QuestionBankOptionQuestionBankOptionFK_Cache = DTO.QuestionBankOption_X("SELECT * FROM tbQuestionBankOption WHERE EntryID=" + QuestionBankOptionFK.ToString())[0]) : null);
+				return (QuestionBankOptionFK != null ? QuestionBankOptionQuestionBankOptionFK_Cache ?? (QuestionBankOptionQuestionBankOptionFK_Cache = DTO.QuestionBankOption_X("SELECT * FROM tbQuestionBankOption WHERE EntryID=" + QuestionBankOptionFK.ToString()).FirstOrDefault()) : null);
 			}
 		}
 		[System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]		

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -35,10 +36,10 @@ namespace ErpWeb.Services.Models {
         public string ToStringUrl() { return this.ToStringUrlParameters(false).Replace(@"ClassAssignmentSubmittedAttachment?", "").Replace(@"&", "").Replace(@"=", ""); }
         [InverseProperty("ClassAssignmentSubmittedAttachmentClassAssignmentSubmittedFKs")]
         [ForeignKey("ClassAssignmentSubmittedFK")]
-        public virtual ClassAssignmentSubmitted ClassAssignmentSubmittedClassAssignmentSubmittedFK { get { return this.ClassAssignmentSubmittedFK >= 1 ? this.ClassAssignmentSubmitteds != null ? this.ClassAssignmentSubmitteds : this.ClassAssignmentSubmitteds = DTO.ClassAssignmentSubmitted_X(@"SELECT * FROM tbClassAssignmentSubmitted WHERE EntryID=" + ClassAssignmentSubmittedFK.ToString())[0] : null; } }
+        public virtual ClassAssignmentSubmitted ClassAssignmentSubmittedClassAssignmentSubmittedFK { get { return this.ClassAssignmentSubmittedFK >= 1 ? this.ClassAssignmentSubmitteds != null ? this.ClassAssignmentSubmitteds : this.ClassAssignmentSubmitteds = DTO.ClassAssignmentSubmitted_X(@"SELECT * FROM tbClassAssignmentSubmitted WHERE EntryID=" + ClassAssignmentSubmittedFK.ToString()).FirstOrDefault() : null; } }
         [InverseProperty("ClassAssignmentSubmittedAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
-        public virtual ClassAssignmentSubmittedAttachmentType ClassAssignmentSubmittedAttachmentTypeAttachmentType { get { return this.AttachmentType.HasValue ? this.ClassAssignmentSubmittedAttachmentTypes != null ? this.ClassAssignmentSubmittedAttachmentTypes : this.ClassAssignmentSubmittedAttachmentTypes = DTO.ClassAssignmentSubmittedAttachmentType_X(@"SELECT * FROM tbClassAssignmentSubmittedAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0] : null; } }
+        public virtual ClassAssignmentSubmittedAttachmentType ClassAssignmentSubmittedAttachmentTypeAttachmentType { get { return this.AttachmentType.HasValue ? this.ClassAssignmentSubmittedAttachmentTypes != null ? this.ClassAssignmentSubmittedAttachmentTypes : this.ClassAssignmentSubmittedAttachmentTypes = DTO.ClassAssignmentSubmittedAttachmentType_X(@"SELECT * FROM tbClassAssignmentSubmittedAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault() : null; } }
         public static String SysDataSP { private get; set; } = SysDataSPValue;
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return @"EXEC " + SysDataSP + @" @AppCode='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"") + @"', @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"") + @"', @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "") { return @"EXEC " + SysDataSP + @" @AppCode='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"") + @"', @SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"") + @"', @Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @", @RowIndex='1', @EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -212,7 +213,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ClassRegistrationStudentFKs")]
 		public virtual StudentRegistration StudentRegistrationStudentFK { 
 			get {
-				return (StudentFK >= 1 ? (objStudentRegistrationStudentFK ?? (objStudentRegistrationStudentFK = DTO.StudentRegistration_X("SELECT * FROM tbStudentRegistration WHERE EntryID = " + this.StudentFK)[0])) : null);
+				return (StudentFK >= 1 ? (objStudentRegistrationStudentFK ?? (objStudentRegistrationStudentFK = DTO.StudentRegistration_X("SELECT * FROM tbStudentRegistration WHERE EntryID = " + this.StudentFK).FirstOrDefault())) : null);
 			}
 		}
 		// SchoolClass Class
@@ -220,7 +221,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ClassRegistrationSchoolClassFKs")]
 		public virtual SchoolClass SchoolClassSchoolClassFK { 
 			get {
-				return (SchoolClassFK >= 1 ? (objSchoolClassSchoolClassFK ?? (objSchoolClassSchoolClassFK = DTO.SchoolClass_X("SELECT * FROM tbSchoolClass WHERE EntryID = " + this.SchoolClassFK)[0])) : null);
+				return (SchoolClassFK >= 1 ? (objSchoolClassSchoolClassFK ?? (objSchoolClassSchoolClassFK = DTO.SchoolClass_X("SELECT * FROM tbSchoolClass WHERE EntryID = " + this.SchoolClassFK).FirstOrDefault())) : null);
 			}
 		}
 		// AcademicPeriod Class
@@ -228,7 +229,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ClassRegistrationAcademicPeriodFKs")]
 		public virtual AcademicPeriod AcademicPeriodAcademicPeriodFK { 
 			get {
-				return (AcademicPeriodFK >= 1 ? (objAcademicPeriodAcademicPeriodFK ?? (objAcademicPeriodAcademicPeriodFK = DTO.AcademicPeriod_X("SELECT * FROM tbAcademicPeriod WHERE EntryID = " + this.AcademicPeriodFK)[0])) : null);
+				return (AcademicPeriodFK >= 1 ? (objAcademicPeriodAcademicPeriodFK ?? (objAcademicPeriodAcademicPeriodFK = DTO.AcademicPeriod_X("SELECT * FROM tbAcademicPeriod WHERE EntryID = " + this.AcademicPeriodFK).FirstOrDefault())) : null);
 			}
 		}
 		// BillingServiceItem Class
@@ -236,7 +237,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ClassRegistrationBillingServiceItemFKs")]
 		public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { 
 			get {
-				return (BillingServiceItemFK.HasValue ? (objBillingServiceItemBillingServiceItemFK ?? (objBillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + this.BillingServiceItemFK)[0])) : null);
+				return (BillingServiceItemFK.HasValue ? (objBillingServiceItemBillingServiceItemFK ?? (objBillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + this.BillingServiceItemFK).FirstOrDefault())) : null);
 			}
 		}
 		

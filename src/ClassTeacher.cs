@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using A;
     using ErpWeb.Services.MyCode;
     using System;
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
                     teacher = this._teacher;
                     if (teacher == null)
                     {
-                        teacher = this._teacher = DTO.Noncorporate_X(OTWB.B(0x2BBD9) + this.TeacherFK.ToString())[0];
+                        teacher = this._teacher = DTO.Noncorporate_X(OTWB.B(0x2BBD9) + this.TeacherFK.ToString()).FirstOrDefault();
                     }
                 }
                 else
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
                     schoolClass = this._schoolClass;
                     if (schoolClass == null)
                     {
-                        schoolClass = this._schoolClass = DTO.SchoolClass_X(OTWB.B(0xC3B4E) + this.SchoolClassFK.ToString())[0];
+                        schoolClass = this._schoolClass = DTO.SchoolClass_X(OTWB.B(0xC3B4E) + this.SchoolClassFK.ToString()).FirstOrDefault();
                     }
                 }
                 else

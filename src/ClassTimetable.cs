@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using Newtonsoft.Json;
@@ -59,7 +60,7 @@ namespace ErpWeb.Services.Models
                 if (SchoolCourseFK < 1) return null;
                 if (schoolCourse == null)
                 {
-                    schoolCourse = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + SchoolCourseFK.ToString())[0];
+                    schoolCourse = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + SchoolCourseFK.ToString()).FirstOrDefault();
                 }
                 return schoolCourse;
             }
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
 
                 if (schoolClass == null)
                 {
-                    schoolClass = DTO.SchoolClass_X("SELECT * FROM tbSchoolClass WHERE EntryID = " + SchoolClassFK.ToString())[0];
+                    schoolClass = DTO.SchoolClass_X("SELECT * FROM tbSchoolClass WHERE EntryID = " + SchoolClassFK.ToString()).FirstOrDefault();
                 }
                 return schoolClass;
             }
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
 
                 if (classTeacher == null)
                 {
-                    classTeacher = DTO.ClassTeacher_X("SELECT * FROM tbClassTeacher WHERE EntryID = " + ClassTeacherFK.ToString())[0];
+                    classTeacher = DTO.ClassTeacher_X("SELECT * FROM tbClassTeacher WHERE EntryID = " + ClassTeacherFK.ToString()).FirstOrDefault();
                 }
                 return classTeacher;
             }
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
 
                 if (schoolTimetable == null)
                 {
-                    schoolTimetable = DTO.SchoolTimetable_X("SELECT * FROM tbSchoolTimetable WHERE EntryID = " + SchoolTimetableFK.ToString())[0];
+                    schoolTimetable = DTO.SchoolTimetable_X("SELECT * FROM tbSchoolTimetable WHERE EntryID = " + SchoolTimetableFK.ToString()).FirstOrDefault();
                 }
                 return schoolTimetable;
             }
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
 
                 if (daysOfWeek == null)
                 {
-                    daysOfWeek = DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE EntryID = " + DaysOfWeekFK.ToString())[0];
+                    daysOfWeek = DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE EntryID = " + DaysOfWeekFK.ToString()).FirstOrDefault();
                 }
                 return daysOfWeek;
             }

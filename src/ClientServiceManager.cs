@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
 		public virtual UserData UserDataManagerFK
 		{
 			get {
-				return (ManagerFK < 1 ? null : (_UserDataManagerFK ?? (_UserDataManagerFK = (DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID =" + ManagerFK.ToString()))[0])));
+				return (ManagerFK < 1 ? null : (_UserDataManagerFK ?? (_UserDataManagerFK = (DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID =" + ManagerFK.ToString())).FirstOrDefault())));
 			}
 		}
 
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
 		public virtual Department DepartmentClientFK
 		{
 			get {
-				return (ClientFK < 1 ? null : (_DepartmentClientFK ?? (_DepartmentClientFK = (DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID =" + ClientFK.ToString()))[0])));
+				return (ClientFK < 1 ? null : (_DepartmentClientFK ?? (_DepartmentClientFK = (DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID =" + ClientFK.ToString())).FirstOrDefault())));
 			}
 		}
 
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
 		public virtual ServiceMenu ServiceMenuServiceMenuFK
 		{
 			get {
-				return (ServiceMenuFK < 1 ? null : (_ServiceMenuServiceMenuFK ?? (_ServiceMenuServiceMenuFK = (DTO.ServiceMenu_X("SELECT * FROM tbServiceMenu WHERE EntryID =" + ServiceMenuFK.ToString()))[0])));
+				return (ServiceMenuFK < 1 ? null : (_ServiceMenuServiceMenuFK ?? (_ServiceMenuServiceMenuFK = (DTO.ServiceMenu_X("SELECT * FROM tbServiceMenu WHERE EntryID =" + ServiceMenuFK.ToString())).FirstOrDefault())));
 			}
 		}
 

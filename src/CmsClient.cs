@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models
 
         public virtual Customer CustomerCustomerFK
         {
-            get { return (!this.CustomerFK.HasValue) ? null : (__CustomerCustomerFK ?? (__CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK)[0])); }
+            get { return (!this.CustomerFK.HasValue) ? null : (__CustomerCustomerFK ?? (__CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK).FirstOrDefault())); }
         }
         #endif
 

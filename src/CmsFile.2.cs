@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
                 if (CmsFileFK == null)
                     return null;
                 if (_CmsFileCmsFileFK == null)
-                    _CmsFileCmsFileFK = DTO.CmsFile_X("SELECT * FROM tbCmsFile WHERE EntryID = " + CmsFileFK)[0];
+                    _CmsFileCmsFileFK = DTO.CmsFile_X("SELECT * FROM tbCmsFile WHERE EntryID = " + CmsFileFK).FirstOrDefault();
 
             return _CmsFileCmsFileFK;
             }
@@ -223,7 +224,7 @@ namespace ErpWeb.Services.Models
                 if (CmsSiteFK == null)
                     return null;
                 if (_CmsSiteCmsSiteFK == null)
-                    _CmsSiteCmsSiteFK = DTO.CmsSite_X("SELECT * FROM tbCmsSite WHERE EntryID = " + CmsSiteFK)[0];
+                    _CmsSiteCmsSiteFK = DTO.CmsSite_X("SELECT * FROM tbCmsSite WHERE EntryID = " + CmsSiteFK).FirstOrDefault();
 
             return _CmsSiteCmsSiteFK;
             }
@@ -241,7 +242,7 @@ namespace ErpWeb.Services.Models
                 if (CmsClientFK == null)
                     return null;
                 if (_CmsClientCmsClientFK == null)
-                    _CmsClientCmsClientFK = DTO.CmsClient_X("SELECT * FROM tbCmsClient WHERE EntryID = " + CmsClientFK)[0];
+                    _CmsClientCmsClientFK = DTO.CmsClient_X("SELECT * FROM tbCmsClient WHERE EntryID = " + CmsClientFK).FirstOrDefault();
 
             return _CmsClientCmsClientFK;
             }
@@ -259,7 +260,7 @@ namespace ErpWeb.Services.Models
                 if (ParentFK == null)
                     return null;
                 if (_CmsHtmlParentFK == null)
-                    _CmsHtmlParentFK = DTO.CmsHtml_X("SELECT * FROM tbCmsHtml WHERE EntryID = " + ParentFK)[0];
+                    _CmsHtmlParentFK = DTO.CmsHtml_X("SELECT * FROM tbCmsHtml WHERE EntryID = " + ParentFK).FirstOrDefault();
 
             return _CmsHtmlParentFK;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -202,7 +203,7 @@ namespace ErpWeb.Services.Models
 				if (CmsSiteFK < 1) {return null;}
 				if(_CmsSiteCmsSiteFK == null)
 				{
-					_CmsSiteCmsSiteFK = DTO.CmsSite_X("SELECT * FROM tbCmsSite WHERE EntryID = " + CmsSiteFK.ToString())[0];
+					_CmsSiteCmsSiteFK = DTO.CmsSite_X("SELECT * FROM tbCmsSite WHERE EntryID = " + CmsSiteFK.ToString()).FirstOrDefault();
 				}
 				return _CmsSiteCmsSiteFK;
 			}

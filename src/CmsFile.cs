@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CmsFileCmsSiteFKs")]
         public virtual CmsSite CmsSiteCmsSiteFK
         {
-            get { return (CmsSiteFK >= 1) ? (__CmsSiteCmsSiteFK ?? (__CmsSiteCmsSiteFK = DTO.CmsSite_X("SELECT * FROM tbCmsSite WHERE EntryID = " + this.CmsSiteFK)[0])) : null; }
+            get { return (CmsSiteFK >= 1) ? (__CmsSiteCmsSiteFK ?? (__CmsSiteCmsSiteFK = DTO.CmsSite_X("SELECT * FROM tbCmsSite WHERE EntryID = " + this.CmsSiteFK).FirstOrDefault())) : null; }
         }
         #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CmsClientFK >= 1 ? (_cmsClientCmsClientFK ?? (_cmsClientCmsClientFK = DTO.CmsClient_X(Utils.CmsClientByIdSql + CmsClientFK)[0])) : null;
+                return CmsClientFK >= 1 ? (_cmsClientCmsClientFK ?? (_cmsClientCmsClientFK = DTO.CmsClient_X(Utils.CmsClientByIdSql + CmsClientFK).FirstOrDefault())) : null;
             }
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

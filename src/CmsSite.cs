@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CmsClientFK < 1)
                     return null;
                 bool parentExist = _CmsClientCmsClientFK != null;
-                _CmsClientCmsClientFK = parentExist ? _CmsClientCmsClientFK : (DTO.CmsClient_X("SELECT * FROM tbCmsClient WHERE EntryID = " + obj.CmsClientFK)[0]);
+                _CmsClientCmsClientFK = parentExist ? _CmsClientCmsClientFK : (DTO.CmsClient_X("SELECT * FROM tbCmsClient WHERE EntryID = " + obj.CmsClientFK).FirstOrDefault());
                 return _CmsClientCmsClientFK;
             }
         }

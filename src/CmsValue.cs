@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CmsFileFK == null)
                     return null;
                 bool parentExist = _CmsFileCmsFileFK != null;
-                _CmsFileCmsFileFK = parentExist ? _CmsFileCmsFileFK : (DTO.CmsFile_X("SELECT * FROM tbCmsFile WHERE EntryID = " + obj.CmsFileFK)[0]);
+                _CmsFileCmsFileFK = parentExist ? _CmsFileCmsFileFK : (DTO.CmsFile_X("SELECT * FROM tbCmsFile WHERE EntryID = " + obj.CmsFileFK).FirstOrDefault());
                 return _CmsFileCmsFileFK;
             }
         }
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CmsSiteFK == null)
                     return null;
                 bool parentExist = _CmsSiteCmsSiteFK != null;
-                _CmsSiteCmsSiteFK = parentExist ? _CmsSiteCmsSiteFK : (DTO.CmsSite_X("SELECT * FROM tbCmsSite WHERE EntryID = " + obj.CmsSiteFK)[0]);
+                _CmsSiteCmsSiteFK = parentExist ? _CmsSiteCmsSiteFK : (DTO.CmsSite_X("SELECT * FROM tbCmsSite WHERE EntryID = " + obj.CmsSiteFK).FirstOrDefault());
                 return _CmsSiteCmsSiteFK;
             }
         }
@@ -168,7 +169,7 @@ namespace ErpWeb.Services.Models
                 if (obj.CmsClientFK == null)
                     return null;
                 bool parentExist = _CmsClientCmsClientFK != null;
-                _CmsClientCmsClientFK = parentExist ? _CmsClientCmsClientFK : (DTO.CmsClient_X("SELECT * FROM tbCmsClient WHERE EntryID = " + obj.CmsClientFK)[0]);
+                _CmsClientCmsClientFK = parentExist ? _CmsClientCmsClientFK : (DTO.CmsClient_X("SELECT * FROM tbCmsClient WHERE EntryID = " + obj.CmsClientFK).FirstOrDefault());
                 return _CmsClientCmsClientFK;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -64,7 +65,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CmsValueFK")]
         public virtual CmsValue CmsValueCmsValueFK
         {
-            get => CmsValueFK < 1 ? null : _CmsValueCmsValueFK = _CmsValueCmsValueFK ?? DTO.CmsValue_X("exec dbo.spCmsValue_X &EntryID=" + CmsValueFK)[0];
+            get => CmsValueFK < 1 ? null : _CmsValueCmsValueFK = _CmsValueCmsValueFK ?? DTO.CmsValue_X("exec dbo.spCmsValue_X &EntryID=" + CmsValueFK).FirstOrDefault();
         }
         private CmsValue _CmsValueCmsValueFK;
         #endif
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CmsValueAttachmentAttachmentTypes")]
         public virtual CmsValueAttachmentType CmsValueAttachmentTypeAttachmentType
         {
-            get => AttachmentType == null ? null : _CmsValueAttachmentTypeAttachmentType = _CmsValueAttachmentTypeAttachmentType ?? DTO.CmsValueAttachmentType_X("exec dbo.spCmsValueAttachmentType_X &EntryID=" + AttachmentType)[0];
+            get => AttachmentType == null ? null : _CmsValueAttachmentTypeAttachmentType = _CmsValueAttachmentTypeAttachmentType ?? DTO.CmsValueAttachmentType_X("exec dbo.spCmsValueAttachmentType_X &EntryID=" + AttachmentType).FirstOrDefault();
         }
         private CmsValueAttachmentType _CmsValueAttachmentTypeAttachmentType;
         #endif

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 	[ForeignKey("CurrencyFK")]
     public virtual Currency CurrencyCurrencyFK
     {
-        get { return CurrencyFK.HasValue ? currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]) : null; }
+        get { return CurrencyFK.HasValue ? currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault()) : null; }
     }
 	#endif
 

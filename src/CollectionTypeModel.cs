@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
@@ -239,7 +240,7 @@ namespace ErpWeb.Services.Models
         { 
 			get
 			{
-				return CurrencyFK.HasValue ? (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"SELECT * FROM tbCurrency WHERE ISNULL(tbCurrency.IsDeleted,0) = 0 AND tbCurrency.EntryID = {CurrencyFK}")[0])) : null;
+				return CurrencyFK.HasValue ? (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"SELECT * FROM tbCurrency WHERE ISNULL(tbCurrency.IsDeleted,0) = 0 AND tbCurrency.EntryID = {CurrencyFK}").FirstOrDefault())) : null;
 			}
 		}
  	 }

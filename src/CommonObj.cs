@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return InvoiceFK < 1 ? null : _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X("select top 1 * from dbo.vwInvoice_X where EntryID = " + InvoiceFK.ToString())[0]);
+                return InvoiceFK < 1 ? null : _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X("select top 1 * from dbo.vwInvoice_X where EntryID = " + InvoiceFK.ToString()).FirstOrDefault());
             }
         }
         private Invoice _InvoiceInvoiceFK;
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("select top 1 * from dbo.vwExceptionType_X where EntryID = " + ExceptionTypeFK.ToString())[0]);
+                return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("select top 1 * from dbo.vwExceptionType_X where EntryID = " + ExceptionTypeFK.ToString()).FirstOrDefault());
             }
         }
         private ExceptionType _ExceptionTypeExceptionTypeFK;

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Globalization;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
             // The report is loaded on first access and cached for the life of this instance, so a
             // later change to VehicleAccidentReportFK does not reload it. Indexing [0] fails when
             // the lookup returns no rows. A key below 1 gives null without a query.
-            get { return (VehicleAccidentReportFK >= 1 ? _VehicleAccidentReportVehicleAccidentReportFK ?? (_VehicleAccidentReportVehicleAccidentReportFK = DTO.VehicleAccidentReport_X(A.OTWB.B(656778)+ VehicleAccidentReportFK)[0]) : null); }
+            get { return (VehicleAccidentReportFK >= 1 ? _VehicleAccidentReportVehicleAccidentReportFK ?? (_VehicleAccidentReportVehicleAccidentReportFK = DTO.VehicleAccidentReport_X(A.OTWB.B(656778)+ VehicleAccidentReportFK).FirstOrDefault()) : null); }
         }
         private VehicleAccidentReport _VehicleAccidentReportVehicleAccidentReportFK;
 
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
             // The check here is HasValue only, so an AttachmentType of 0 or a negative value still
             // triggers a lookup, unlike the report key's check for at least 1. The result is
             // cached once, and [0] fails when nothing matches.
-            get { return (AttachmentType.HasValue ? _VehicleAccidentReportAttachmentTypeAttachmentType ?? (_VehicleAccidentReportAttachmentTypeAttachmentType = DTO.VehicleAccidentReportAttachmentType_X(A.OTWB.B(656899)+ AttachmentType)[0]) : null); }
+            get { return (AttachmentType.HasValue ? _VehicleAccidentReportAttachmentTypeAttachmentType ?? (_VehicleAccidentReportAttachmentTypeAttachmentType = DTO.VehicleAccidentReportAttachmentType_X(A.OTWB.B(656899)+ AttachmentType).FirstOrDefault()) : null); }
         }
         private VehicleAccidentReportAttachmentType _VehicleAccidentReportAttachmentTypeAttachmentType;
 

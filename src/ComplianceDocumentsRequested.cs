@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 
 using System;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ComplianceVisitFK >= 1 ? ComplianceVisitComplianceVisitFKVar ?? (ComplianceVisitComplianceVisitFKVar = DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID=" + ComplianceVisitFK.ToString())[0]) : null;
+				return ComplianceVisitFK >= 1 ? ComplianceVisitComplianceVisitFKVar ?? (ComplianceVisitComplianceVisitFKVar = DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID=" + ComplianceVisitFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 		[ForeignKey("ComplianceVisitAttachmentFK")]
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ComplianceVisitAttachmentFK.HasValue ? ComplianceVisitAttachmentComplianceVisitAttachmentFKVar ?? (ComplianceVisitAttachmentComplianceVisitAttachmentFKVar = DTO.ComplianceVisitAttachment_X("SELECT * FROM tbComplianceVisitAttachment WHERE EntryID=" + ComplianceVisitAttachmentFK.ToString())[0]) : null;
+				return ComplianceVisitAttachmentFK.HasValue ? ComplianceVisitAttachmentComplianceVisitAttachmentFKVar ?? (ComplianceVisitAttachmentComplianceVisitAttachmentFKVar = DTO.ComplianceVisitAttachment_X("SELECT * FROM tbComplianceVisitAttachment WHERE EntryID=" + ComplianceVisitAttachmentFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 

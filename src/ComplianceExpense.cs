@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ComplianceVisitFK < 1 ? null : _ComplianceVisitComplianceVisitFK ?? (_ComplianceVisitComplianceVisitFK = DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID = " + ComplianceVisitFK.ToString())[0]));
+                return (ComplianceVisitFK < 1 ? null : _ComplianceVisitComplianceVisitFK ?? (_ComplianceVisitComplianceVisitFK = DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID = " + ComplianceVisitFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!CashFlowFK.HasValue ? null : _CashFlowCashFlowFK ?? (_CashFlowCashFlowFK = DTO.CashFlow_X("CashFlowPK?Id=" + (CashFlowFK ?? 0).ToString())[0]));
+                return (!CashFlowFK.HasValue ? null : _CashFlowCashFlowFK ?? (_CashFlowCashFlowFK = DTO.CashFlow_X("CashFlowPK?Id=" + (CashFlowFK ?? 0).ToString()).FirstOrDefault()));
             }
         }
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("PostingChartPK?Id=" + (PostingChartFK ?? 0).ToString())[0]));
+                return (!PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("PostingChartPK?Id=" + (PostingChartFK ?? 0).ToString()).FirstOrDefault()));
             }
         }
 

@@ -118,17 +118,17 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("ComplianceVisitFK")]
         [InverseProperty("ComplianceRecommendationComplianceVisitFKs")]
-        public virtual ComplianceVisit ComplianceVisitComplianceVisitFK => ComplianceVisitFK >= 1 ? _ComplianceVisitComplianceVisitFK ?? (_ComplianceVisitComplianceVisitFK = DTO.ComplianceVisit_X(OTWB.B(760984) + ComplianceVisitFK.ToString())[0]) : null;
+        public virtual ComplianceVisit ComplianceVisitComplianceVisitFK => ComplianceVisitFK >= 1 ? _ComplianceVisitComplianceVisitFK ?? (_ComplianceVisitComplianceVisitFK = DTO.ComplianceVisit_X(OTWB.B(760984) + ComplianceVisitFK.ToString()).FirstOrDefault()) : null;
         ComplianceVisit _ComplianceVisitComplianceVisitFK = null;
 
         [ForeignKey("FrequencyFK")]
         [InverseProperty("ComplianceRecommendationFrequencyFKs")]
-        public virtual Frequency FrequencyFrequencyFK => FrequencyFK.HasValue ? _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X(OTWB.B(194944) + FrequencyFK.ToString())[0]) : null;
+        public virtual Frequency FrequencyFrequencyFK => FrequencyFK.HasValue ? _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X(OTWB.B(194944) + FrequencyFK.ToString()).FirstOrDefault()) : null;
         Frequency _FrequencyFrequencyFK = null;
 
         [ForeignKey("ComplianceAssignedTo")]
         [InverseProperty("ComplianceRecommendationComplianceAssignedTos")]
-        public virtual Noncorporate NoncorporateComplianceAssignedTo => ComplianceAssignedTo.HasValue ? _NoncorporateComplianceAssignedTo ?? (_NoncorporateComplianceAssignedTo = DTO.Noncorporate_X(OTWB.B(179161) + ComplianceAssignedTo.ToString())[0]) : null;
+        public virtual Noncorporate NoncorporateComplianceAssignedTo => ComplianceAssignedTo.HasValue ? _NoncorporateComplianceAssignedTo ?? (_NoncorporateComplianceAssignedTo = DTO.Noncorporate_X(OTWB.B(179161) + ComplianceAssignedTo.ToString()).FirstOrDefault()) : null;
         Noncorporate _NoncorporateComplianceAssignedTo = null;
         #endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return RequestingAuthority < 1 ? null :
-                    _CorporateRequestingAuthority ?? (_CorporateRequestingAuthority = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + RequestingAuthority.ToString())[0]);
+                    _CorporateRequestingAuthority ?? (_CorporateRequestingAuthority = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + RequestingAuthority.ToString()).FirstOrDefault());
             }
         }
         
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return SubmissionAddressFK == null ? null :
-                    _AddressLocationSubmissionAddressFK ?? (_AddressLocationSubmissionAddressFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + SubmissionAddressFK.ToString())[0]);
+                    _AddressLocationSubmissionAddressFK ?? (_AddressLocationSubmissionAddressFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + SubmissionAddressFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -173,7 +174,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return FrequencyFK < 1 ? null :
-                    _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FrequencyFK.ToString())[0]);
+                    _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FrequencyFK.ToString()).FirstOrDefault());
             }
         }
 

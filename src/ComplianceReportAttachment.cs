@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ComplianceReportFK < 1 ? null : ComplianceReportComplianceReportFKs ?? (ComplianceReportComplianceReportFKs = DTO.ComplianceReport_X("SELECT * FROM tbComplianceReport WHERE EntryID=" + ComplianceReportFK.ToString())[0]);
+				return ComplianceReportFK < 1 ? null : ComplianceReportComplianceReportFKs ?? (ComplianceReportComplianceReportFKs = DTO.ComplianceReport_X("SELECT * FROM tbComplianceReport WHERE EntryID=" + ComplianceReportFK.ToString()).FirstOrDefault());
 			}
 		}
 		private ComplianceReport ComplianceReportComplianceReportFKs = null;
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !AttachmentType.HasValue ? null : ComplianceReportAttachmentTypeAttachmentTypes ?? (ComplianceReportAttachmentTypeAttachmentTypes = DTO.ComplianceReportAttachmentType_X("SELECT * FROM tbComplianceReportAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+				return !AttachmentType.HasValue ? null : ComplianceReportAttachmentTypeAttachmentTypes ?? (ComplianceReportAttachmentTypeAttachmentTypes = DTO.ComplianceReportAttachmentType_X("SELECT * FROM tbComplianceReportAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
 			}
 		}
 		private ComplianceReportAttachmentType ComplianceReportAttachmentTypeAttachmentTypes = null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ComplianceReportedComplianceReportingFKs")]
         public virtual ComplianceReporting ComplianceReportingComplianceReportingFK
         {
-            get { return ComplianceReportingFK >= 1 ? (_ComplianceReportingComplianceReportingFK ?? (_ComplianceReportingComplianceReportingFK = DTO.ComplianceReporting_X("SELECT * FROM tbComplianceReporting WHERE EntryID = " + ComplianceReportingFK.ToString())[0])) : null; }
+            get { return ComplianceReportingFK >= 1 ? (_ComplianceReportingComplianceReportingFK ?? (_ComplianceReportingComplianceReportingFK = DTO.ComplianceReporting_X("SELECT * FROM tbComplianceReporting WHERE EntryID = " + ComplianceReportingFK.ToString()).FirstOrDefault())) : null; }
         }
 
         private ComplianceReporting _ComplianceReportingComplianceReportingFK;
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ComplianceReportedReportSubmittedBys")]
         public virtual Noncorporate NoncorporateReportSubmittedBy
         {
-            get { return ReportSubmittedBy >= 1 ? (_NoncorporateReportSubmittedBy ?? (_NoncorporateReportSubmittedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReportSubmittedBy.ToString())[0])) : null; }
+            get { return ReportSubmittedBy >= 1 ? (_NoncorporateReportSubmittedBy ?? (_NoncorporateReportSubmittedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReportSubmittedBy.ToString()).FirstOrDefault())) : null; }
         }
 
         private Noncorporate _NoncorporateReportSubmittedBy;
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ComplianceReportedReportConfirmedBys")]
         public virtual Noncorporate NoncorporateReportConfirmedBy
         {
-            get { return ReportConfirmedBy.HasValue ? (_NoncorporateReportConfirmedBy ?? (_NoncorporateReportConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReportConfirmedBy.ToString())[0])) : null; }
+            get { return ReportConfirmedBy.HasValue ? (_NoncorporateReportConfirmedBy ?? (_NoncorporateReportConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReportConfirmedBy.ToString()).FirstOrDefault())) : null; }
         }
 
         private Noncorporate _NoncorporateReportConfirmedBy;

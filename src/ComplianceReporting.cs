@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ComplianceReportFK")]
         public virtual ComplianceReport ComplianceReportComplianceReportFK 
 		{
-			get { return ComplianceReportFK < 1 ? null : _ComplianceReportComplianceReportFK ?? (_ComplianceReportComplianceReportFK = DTO.ComplianceReport_X("SELECT * FROM tbComplianceReport WHERE EntryID=" + ComplianceReportFK)[0]); }
+			get { return ComplianceReportFK < 1 ? null : _ComplianceReportComplianceReportFK ?? (_ComplianceReportComplianceReportFK = DTO.ComplianceReport_X("SELECT * FROM tbComplianceReport WHERE EntryID=" + ComplianceReportFK).FirstOrDefault()); }
 		}
 		private ComplianceReport _ComplianceReportComplianceReportFK;
 
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("RequestedFrom")]
         public virtual Corporate CorporateRequestedFrom 
 		{
-			get { return RequestedFrom < 1 ? null : _CorporateRequestedFrom ?? (_CorporateRequestedFrom = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + RequestedFrom)[0]); }
+			get { return RequestedFrom < 1 ? null : _CorporateRequestedFrom ?? (_CorporateRequestedFrom = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + RequestedFrom).FirstOrDefault()); }
 		}
 		private Corporate _CorporateRequestedFrom;
         

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ComplianceVisitFK")]
         [InverseProperty("ComplianceResponseTeamComplianceVisitFKs")]
         public virtual ErpWeb.Services.Models.ComplianceVisit ComplianceVisitComplianceVisitFK { 
-                        get {  return ComplianceVisitFK < 1 ? null : ( ComplianceVisitComplianceVisitFK_NotInitialized ?? ( ComplianceVisitComplianceVisitFK_NotInitialized = (ErpWeb.Services.Models.DTO.ComplianceVisit_X( "Where: EntryID = " + ComplianceVisitFK.ToString())[0] ) ) )  ; }    
+                        get {  return ComplianceVisitFK < 1 ? null : ( ComplianceVisitComplianceVisitFK_NotInitialized ?? ( ComplianceVisitComplianceVisitFK_NotInitialized = (ErpWeb.Services.Models.DTO.ComplianceVisit_X( "Where: EntryID = " + ComplianceVisitFK.ToString()).FirstOrDefault() ) ) )  ; }    
         }
         private ErpWeb.Services.Models.ComplianceVisit ComplianceVisitComplianceVisitFK_NotInitialized;
         // -------
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("NoncorporateFK")]
         [InverseProperty("ComplianceResponseTeamNoncorporateFKs")]
         public virtual ErpWeb.Services.Models.Noncorporate NoncorporateNoncorporateFK { 
-                        get {  return NoncorporateFK < 1 ? null : ( NoncorporateNoncorporateFK_NotInitialized ?? ( NoncorporateNoncorporateFK_NotInitialized = (ErpWeb.Services.Models.DTO.Noncorporate_X( "Where: EntryID = " + NoncorporateFK.ToString())[0] ) ) )  ; }    
+                        get {  return NoncorporateFK < 1 ? null : ( NoncorporateNoncorporateFK_NotInitialized ?? ( NoncorporateNoncorporateFK_NotInitialized = (ErpWeb.Services.Models.DTO.Noncorporate_X( "Where: EntryID = " + NoncorporateFK.ToString()).FirstOrDefault() ) ) )  ; }    
         }
         private ErpWeb.Services.Models.Noncorporate NoncorporateNoncorporateFK_NotInitialized;
         // -------
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("EmployeeFK")]
         [InverseProperty("ComplianceResponseTeamEmployeeFKs")]
         public virtual ErpWeb.Services.Models.Employee EmployeeEmployeeFK { 
-                        get {  return EmployeeFK == null ? null : ( EmployeeEmployeeFK_NotInitialized ?? ( EmployeeEmployeeFK_NotInitialized = (ErpWeb.Services.Models.DTO.Employee_X( "Where: EntryID = " + EmployeeFK.ToString())[0] ) ) )  ; }    
+                        get {  return EmployeeFK == null ? null : ( EmployeeEmployeeFK_NotInitialized ?? ( EmployeeEmployeeFK_NotInitialized = (ErpWeb.Services.Models.DTO.Employee_X( "Where: EntryID = " + EmployeeFK.ToString()).FirstOrDefault() ) ) )  ; }    
         }
         private ErpWeb.Services.Models.Employee EmployeeEmployeeFK_NotInitialized;
         // -------

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -221,7 +222,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("ComplianceVisitLastComplianceVisits")]
 		[ForeignKey("LastComplianceVisit")]
-		public virtual ComplianceVisit ComplianceVisitLastComplianceVisit { get { if (LastComplianceVisit.HasValue) { return this._parentComplianceVisit ?? (this._parentComplianceVisit = DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID="+LastComplianceVisit.ToString())[0]); } else { return null; } } }
+		public virtual ComplianceVisit ComplianceVisitLastComplianceVisit { get { if (LastComplianceVisit.HasValue) { return this._parentComplianceVisit ?? (this._parentComplianceVisit = DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID="+LastComplianceVisit.ToString()).FirstOrDefault()); } else { return null; } } }
 
 		private CorporateLocation _parentCorporateLocationVisitedAddress;
 		/// <summary>
@@ -229,7 +230,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("ComplianceVisitVisitedAddresss")]
 		[ForeignKey("VisitedAddress")]
-		public virtual CorporateLocation CorporateLocationVisitedAddress { get { if (VisitedAddress >= 1) { return this._parentCorporateLocationVisitedAddress ?? (this._parentCorporateLocationVisitedAddress = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID="+VisitedAddress.ToString())[0]); } else { return null; } } }
+		public virtual CorporateLocation CorporateLocationVisitedAddress { get { if (VisitedAddress >= 1) { return this._parentCorporateLocationVisitedAddress ?? (this._parentCorporateLocationVisitedAddress = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID="+VisitedAddress.ToString()).FirstOrDefault()); } else { return null; } } }
 
 		private CorporateLocation _parentCorporateLocationVisitorCorporateAddress;
 		/// <summary>
@@ -237,7 +238,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("ComplianceVisitVisitorCorporateAddresss")]
 		[ForeignKey("VisitorCorporateAddress")]
-		public virtual CorporateLocation CorporateLocationVisitorCorporateAddress { get { if (VisitorCorporateAddress.HasValue) { return this._parentCorporateLocationVisitorCorporateAddress ?? (this._parentCorporateLocationVisitorCorporateAddress = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID="+VisitorCorporateAddress.ToString())[0]); } else { return null; } } }
+		public virtual CorporateLocation CorporateLocationVisitorCorporateAddress { get { if (VisitorCorporateAddress.HasValue) { return this._parentCorporateLocationVisitorCorporateAddress ?? (this._parentCorporateLocationVisitorCorporateAddress = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID="+VisitorCorporateAddress.ToString()).FirstOrDefault()); } else { return null; } } }
 
 		private Corporate _parentCorporateVisitedCompanyName;
 		/// <summary>
@@ -245,7 +246,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("ComplianceVisitVisitedCompanyNames")]
 		[ForeignKey("VisitedCompanyName")]
-		public virtual Corporate CorporateVisitedCompanyName { get { if (VisitedCompanyName >= 1) { return this._parentCorporateVisitedCompanyName ?? (this._parentCorporateVisitedCompanyName = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID="+VisitedCompanyName.ToString())[0]); } else { return null; } } }
+		public virtual Corporate CorporateVisitedCompanyName { get { if (VisitedCompanyName >= 1) { return this._parentCorporateVisitedCompanyName ?? (this._parentCorporateVisitedCompanyName = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID="+VisitedCompanyName.ToString()).FirstOrDefault()); } else { return null; } } }
 
 		private Corporate _parentCorporateVisitorCorporateName;
 		/// <summary>
@@ -253,7 +254,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("ComplianceVisitVisitorCorporateNames")]
 		[ForeignKey("VisitorCorporateName")]
-		public virtual Corporate CorporateVisitorCorporateName { get { if (VisitorCorporateName >= 1) { return this._parentCorporateVisitorCorporateName ?? (this._parentCorporateVisitorCorporateName = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID="+VisitorCorporateName.ToString())[0]); } else { return null; } } }
+		public virtual Corporate CorporateVisitorCorporateName { get { if (VisitorCorporateName >= 1) { return this._parentCorporateVisitorCorporateName ?? (this._parentCorporateVisitorCorporateName = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID="+VisitorCorporateName.ToString()).FirstOrDefault()); } else { return null; } } }
 
 
 		#endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ComplianceVisitFK < 1) return null;
-                return _ComplianceVisitComplianceVisitFK ?? (_ComplianceVisitComplianceVisitFK = DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID=" + ComplianceVisitFK.ToString())[0]);
+                return _ComplianceVisitComplianceVisitFK ?? (_ComplianceVisitComplianceVisitFK = DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID=" + ComplianceVisitFK.ToString()).FirstOrDefault());
             }
         }
         // parent
@@ -171,7 +172,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!AttachmentType.HasValue) return null;
-                return _ComplianceVisitAttachmentTypeAttachmentType ?? (_ComplianceVisitAttachmentTypeAttachmentType = DTO.ComplianceVisitAttachmentType_X("SELECT * FROM tbComplianceVisitAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                return _ComplianceVisitAttachmentTypeAttachmentType ?? (_ComplianceVisitAttachmentTypeAttachmentType = DTO.ComplianceVisitAttachmentType_X("SELECT * FROM tbComplianceVisitAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 namespace ErpWeb.Services.Models
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ComplianceVisitFK < 1 ? null : _ComplianceVisitComplianceVisitFK == null ? _ComplianceVisitComplianceVisitFK = ErpWeb.Services.Models.DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID=" + ComplianceVisitFK)[0] : _ComplianceVisitComplianceVisitFK;
+                return ComplianceVisitFK < 1 ? null : _ComplianceVisitComplianceVisitFK == null ? _ComplianceVisitComplianceVisitFK = ErpWeb.Services.Models.DTO.ComplianceVisit_X("SELECT * FROM tbComplianceVisit WHERE EntryID=" + ComplianceVisitFK).FirstOrDefault() : _ComplianceVisitComplianceVisitFK;
             }
         }
         private ComplianceVisit _ComplianceVisitComplianceVisitFK = null;
@@ -188,7 +189,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK == null ? _NoncorporateNoncorporateFK = ErpWeb.Services.Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0] : _NoncorporateNoncorporateFK;
+                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK == null ? _NoncorporateNoncorporateFK = ErpWeb.Services.Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK).FirstOrDefault() : _NoncorporateNoncorporateFK;
             }
         }
         private Noncorporate _NoncorporateNoncorporateFK = null;
@@ -197,7 +198,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !PhoneCountryCodeFK.HasValue ? null : _AddressCountryPhoneCountryCodeFK == null ? _AddressCountryPhoneCountryCodeFK = ErpWeb.Services.Models.DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + PhoneCountryCodeFK)[0] : _AddressCountryPhoneCountryCodeFK;
+                return !PhoneCountryCodeFK.HasValue ? null : _AddressCountryPhoneCountryCodeFK == null ? _AddressCountryPhoneCountryCodeFK = ErpWeb.Services.Models.DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + PhoneCountryCodeFK).FirstOrDefault() : _AddressCountryPhoneCountryCodeFK;
             }
         }
         private AddressCountry _AddressCountryPhoneCountryCodeFK = null;

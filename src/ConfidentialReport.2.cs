@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Collections;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (TypeOfConfidentialReportFK >= 1)
-					return _TypeOfConfidentialReportTypeOfConfidentialReportFK ?? (_TypeOfConfidentialReportTypeOfConfidentialReportFK = DTO.TypeOfConfidentialReport_X("EntryID" + "=" + TypeOfConfidentialReportFK.ToString())[0]);
+					return _TypeOfConfidentialReportTypeOfConfidentialReportFK ?? (_TypeOfConfidentialReportTypeOfConfidentialReportFK = DTO.TypeOfConfidentialReport_X("EntryID" + "=" + TypeOfConfidentialReportFK.ToString()).FirstOrDefault());
 				else
 					return null;
 			}

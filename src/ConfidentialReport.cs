@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -57,7 +58,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TypeOfConfidentialReportFK < 1 ? null : (typeOfConfidentialReport == null ? typeOfConfidentialReport = DTO.TypeOfConfidentialReport_X("SELECT * FROM tbTypeOfConfidentialReport WHERE EntryID=" + TypeOfConfidentialReportFK.ToString())[0] : typeOfConfidentialReport);
+                return TypeOfConfidentialReportFK < 1 ? null : (typeOfConfidentialReport == null ? typeOfConfidentialReport = DTO.TypeOfConfidentialReport_X("SELECT * FROM tbTypeOfConfidentialReport WHERE EntryID=" + TypeOfConfidentialReportFK.ToString()).FirstOrDefault() : typeOfConfidentialReport);
             }
         }
         #endif

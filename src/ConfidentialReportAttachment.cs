@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.ConfidentialReportFK >= 1 ? _ConfidentialReportConfidentialReportFK ?? (_ConfidentialReportConfidentialReportFK = DTO.ConfidentialReport_X(SysConfidentialReportCol.EntryID + @"=" + this.ConfidentialReportFK.ToString())[0]) : null);
+                return (this.ConfidentialReportFK >= 1 ? _ConfidentialReportConfidentialReportFK ?? (_ConfidentialReportConfidentialReportFK = DTO.ConfidentialReport_X(SysConfidentialReportCol.EntryID + @"=" + this.ConfidentialReportFK.ToString()).FirstOrDefault()) : null);
             }
         }
 
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.AttachmentType.HasValue ? _ConfidentialReportAttachmentTypeAttachmentType ?? (_ConfidentialReportAttachmentTypeAttachmentType = DTO.ConfidentialReportAttachmentType_X(SysConfidentialReportAttachmentTypeCol.EntryID + @"=" + this.AttachmentType.ToString())[0]) : null);
+                return (this.AttachmentType.HasValue ? _ConfidentialReportAttachmentTypeAttachmentType ?? (_ConfidentialReportAttachmentTypeAttachmentType = DTO.ConfidentialReportAttachmentType_X(SysConfidentialReportAttachmentTypeCol.EntryID + @"=" + this.AttachmentType.ToString()).FirstOrDefault()) : null);
             }
         }
         #endregion

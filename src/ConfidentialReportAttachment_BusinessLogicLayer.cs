@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         {//: Load the parent
             get
             {
-                return ConfidentialReportFK < 1 ? null : _ConfidentialReportConfidentialReportFK ?? (_ConfidentialReportConfidentialReportFK = DTO.ConfidentialReport_X("SELECT * FROM tbConfidentialReport WHERE EntryID=" + ConfidentialReportFK.ToString())[0]);
+                return ConfidentialReportFK < 1 ? null : _ConfidentialReportConfidentialReportFK ?? (_ConfidentialReportConfidentialReportFK = DTO.ConfidentialReport_X("SELECT * FROM tbConfidentialReport WHERE EntryID=" + ConfidentialReportFK.ToString()).FirstOrDefault());
             }
         }
         ConfidentialReport _ConfidentialReportConfidentialReportFK;
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         {//: Load the parent
             get
             {
-                return AttachmentType == null ? null : _ConfidentialReportAttachmentTypeAttachmentType ?? (_ConfidentialReportAttachmentTypeAttachmentType = DTO.ConfidentialReportAttachmentType_X("SELECT * FROM tbConfidentialReportAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                return AttachmentType == null ? null : _ConfidentialReportAttachmentTypeAttachmentType ?? (_ConfidentialReportAttachmentTypeAttachmentType = DTO.ConfidentialReportAttachmentType_X("SELECT * FROM tbConfidentialReportAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         ConfidentialReportAttachmentType _ConfidentialReportAttachmentTypeAttachmentType;

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 				{
 					get
 					{
-						return (this.ContainerTypeFK < 1 ? null : _ContainerTypeContainerTypeFK ?? ( _ContainerTypeContainerTypeFK = DTO.ContainerType_X("SELECT * FROM tbContainerType WHERE EntryID = " + this.ContainerTypeFK)[0]));
+						return (this.ContainerTypeFK < 1 ? null : _ContainerTypeContainerTypeFK ?? ( _ContainerTypeContainerTypeFK = DTO.ContainerType_X("SELECT * FROM tbContainerType WHERE EntryID = " + this.ContainerTypeFK).FirstOrDefault()));
 					}
 				}
 				private ContainerType _ContainerTypeContainerTypeFK;
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 				{
 					get
 					{
-						return (!this.AttachmentType.HasValue ? null : _ContainerTypeAttachmentTypeAttachmentType ?? ( _ContainerTypeAttachmentTypeAttachmentType = DTO.ContainerTypeAttachmentType_X("SELECT * FROM tbContainerTypeAttachmentType WHERE EntryID = " + this.AttachmentType)[0]));
+						return (!this.AttachmentType.HasValue ? null : _ContainerTypeAttachmentTypeAttachmentType ?? ( _ContainerTypeAttachmentTypeAttachmentType = DTO.ContainerTypeAttachmentType_X("SELECT * FROM tbContainerTypeAttachmentType WHERE EntryID = " + this.AttachmentType).FirstOrDefault()));
 					}
 				}
 				private ContainerTypeAttachmentType _ContainerTypeAttachmentTypeAttachmentType;

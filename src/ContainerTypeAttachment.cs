@@ -1,3 +1,4 @@
+using System.Linq;
 using static ErpWeb.Services.Models.DTO;
 using Newtonsoft.Json;
 using System;
@@ -239,7 +240,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return ContainerTypeFK< 1 ? null : _ContainerTypeContainerTypeFK ?? (_ContainerTypeContainerTypeFK = DTO.ContainerType_X("SELECT * FROM tbContainerType WHERE EntryID = " + ContainerTypeFK.ToString())[0]);
+        return ContainerTypeFK< 1 ? null : _ContainerTypeContainerTypeFK ?? (_ContainerTypeContainerTypeFK = DTO.ContainerType_X("SELECT * FROM tbContainerType WHERE EntryID = " + ContainerTypeFK.ToString()).FirstOrDefault());
       }
     }
     #endif
@@ -252,7 +253,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return AttachmentType== null ? null : _ContainerTypeAttachmentTypeAttachmentType ?? (_ContainerTypeAttachmentTypeAttachmentType = DTO.ContainerTypeAttachmentType_X("SELECT * FROM tbContainerTypeAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+        return AttachmentType== null ? null : _ContainerTypeAttachmentTypeAttachmentType ?? (_ContainerTypeAttachmentTypeAttachmentType = DTO.ContainerTypeAttachmentType_X("SELECT * FROM tbContainerTypeAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
       }
     }
     public override string ToString()

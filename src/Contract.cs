@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Threading.Tasks;
@@ -21,31 +22,31 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey(nameof(ContractTypeFK))]
 		[InverseProperty("ContractContractTypeFKs")]
-		public virtual ContractType ContractTypeContractTypeFK { get { return ContractTypeFK >= 1 ? _ContractTypeContractTypeFK ?? (_ContractTypeContractTypeFK = DTO.ContractType_X("SELECT * FROM tbContractType WHERE EntryID = " + ContractTypeFK)[0]) : null; } }
+		public virtual ContractType ContractTypeContractTypeFK { get { return ContractTypeFK >= 1 ? _ContractTypeContractTypeFK ?? (_ContractTypeContractTypeFK = DTO.ContractType_X("SELECT * FROM tbContractType WHERE EntryID = " + ContractTypeFK).FirstOrDefault()) : null; } }
 
 		private ContractType _ContractTypeContractTypeFK;
 
 		[ForeignKey(nameof(CurrencyFK))]
 		[InverseProperty("ContractCurrencyFKs")]
-		public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]) : null; } }
+		public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault()) : null; } }
 
 		private Currency _CurrencyCurrencyFK;
 
 		[ForeignKey(nameof(Location))]
 		[InverseProperty("ContractLocations")]
-		public virtual AddressLocation AddressLocationLocation { get { return Location.HasValue ? _AddressLocationLocation ?? (_AddressLocationLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + Location)[0]) : null; } }
+		public virtual AddressLocation AddressLocationLocation { get { return Location.HasValue ? _AddressLocationLocation ?? (_AddressLocationLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + Location).FirstOrDefault()) : null; } }
 
 		private AddressLocation _AddressLocationLocation;
 
 		[ForeignKey(nameof(RenewalFrequency))]
 		[InverseProperty("ContractRenewalFrequencys")]
-		public virtual Frequency FrequencyRenewalFrequency { get { return RenewalFrequency.HasValue ? _FrequencyRenewalFrequency ?? (_FrequencyRenewalFrequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + RenewalFrequency)[0]) : null; } }
+		public virtual Frequency FrequencyRenewalFrequency { get { return RenewalFrequency.HasValue ? _FrequencyRenewalFrequency ?? (_FrequencyRenewalFrequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + RenewalFrequency).FirstOrDefault()) : null; } }
 
 		private Frequency _FrequencyRenewalFrequency;
 
 		[ForeignKey(nameof(CertifiedBy))]
 		[InverseProperty("ContractCertifiedBys")]
-		public virtual LicensedCustomer LicensedCustomerCertifiedBy { get { return CertifiedBy.HasValue ? _LicensedCustomerCertifiedBy ?? (_LicensedCustomerCertifiedBy = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + CertifiedBy)[0]) : null; } }
+		public virtual LicensedCustomer LicensedCustomerCertifiedBy { get { return CertifiedBy.HasValue ? _LicensedCustomerCertifiedBy ?? (_LicensedCustomerCertifiedBy = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + CertifiedBy).FirstOrDefault()) : null; } }
 
 		private LicensedCustomer _LicensedCustomerCertifiedBy;
 

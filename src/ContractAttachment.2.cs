@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -153,7 +154,7 @@ public partial class ContractAttachment
 [InverseProperty("ContractAttachmentContractFKs")]
 public virtual Contract ContractContractFK
 {
-    get { return ContractFK > 0 ? _contractContractFK ?? (_contractContractFK = DTO.Contract_X("SELECT * FROM tbContract WHERE EntryID=" + ContractFK)[0] ) : null; }
+    get { return ContractFK > 0 ? _contractContractFK ?? (_contractContractFK = DTO.Contract_X("SELECT * FROM tbContract WHERE EntryID=" + ContractFK).FirstOrDefault() ) : null; }
 }
 #endif
     private Contract _contractContractFK { get; set; }
@@ -164,7 +165,7 @@ public virtual Contract ContractContractFK
 [InverseProperty("ContractAttachmentAttachmentTypes")]
 public virtual ContractAttachmentType ContractAttachmentTypeAttachmentType
 {
-    get { return AttachmentType.HasValue ? _contractAttachmentTypeAttachmentType ?? (_contractAttachmentTypeAttachmentType = DTO.ContractAttachmentType_X("SELECT * FROM tbContractAttachmentType WHERE EntryID=" + AttachmentType)[0] ) : null; }
+    get { return AttachmentType.HasValue ? _contractAttachmentTypeAttachmentType ?? (_contractAttachmentTypeAttachmentType = DTO.ContractAttachmentType_X("SELECT * FROM tbContractAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault() ) : null; }
 }
 #endif
     private ContractAttachmentType _contractAttachmentTypeAttachmentType { get; set; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
                 if (ContractFK >= 1)
-                    return _ContractContractFK ?? (_ContractContractFK = DTO.Contract_X("SELECT * FROM tbContract WHERE EntryID=" + ContractFK.ToString())[0] );
+                    return _ContractContractFK ?? (_ContractContractFK = DTO.Contract_X("SELECT * FROM tbContract WHERE EntryID=" + ContractFK.ToString()).FirstOrDefault() );
                 else
                     return null;
 		    }
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
                 if (AttachmentType != null)
-                    return _ContractAttachmentTypeAttachmentType ?? (_ContractAttachmentTypeAttachmentType = DTO.ContractAttachmentType_X("SELECT * FROM tbContractAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0] );
+                    return _ContractAttachmentTypeAttachmentType ?? (_ContractAttachmentTypeAttachmentType = DTO.ContractAttachmentType_X("SELECT * FROM tbContractAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault() );
                 else
                     return null;
 		    }

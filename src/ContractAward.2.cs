@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -214,7 +215,7 @@ namespace ErpWeb.Services.Models
         { 
             get
             {
-                return ParentFK==null ? null : _ContractAwardParentFK ?? (_ContractAwardParentFK=DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE EntryID=" + ParentFK.ToString())[0]);
+                return ParentFK==null ? null : _ContractAwardParentFK ?? (_ContractAwardParentFK=DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault());
             }
         }
         [InverseProperty("ContractAwardContractAwardTypeFKs")]
@@ -223,7 +224,7 @@ namespace ErpWeb.Services.Models
         { 
             get
             {
-                return ContractAwardTypeFK < 1 ? null : _ContractAwardTypeContractAwardTypeFK ?? (_ContractAwardTypeContractAwardTypeFK=DTO.ContractAwardType_X("SELECT * FROM tbContractAwardType WHERE EntryID=" + ContractAwardTypeFK.ToString())[0]);
+                return ContractAwardTypeFK < 1 ? null : _ContractAwardTypeContractAwardTypeFK ?? (_ContractAwardTypeContractAwardTypeFK=DTO.ContractAwardType_X("SELECT * FROM tbContractAwardType WHERE EntryID=" + ContractAwardTypeFK.ToString()).FirstOrDefault());
             }
         }
         [InverseProperty("ContractAwardAwardedBys")]
@@ -232,7 +233,7 @@ namespace ErpWeb.Services.Models
         { 
             get
             {
-                return AwardedBy < 1 ? null : _CustomerAwardedBy ?? (_CustomerAwardedBy=DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + AwardedBy.ToString())[0]);
+                return AwardedBy < 1 ? null : _CustomerAwardedBy ?? (_CustomerAwardedBy=DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + AwardedBy.ToString()).FirstOrDefault());
             }
         }
         #endif

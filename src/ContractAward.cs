@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.Collections.Generic;
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_ContractAwardParentFK == null)
 					{
-						_ContractAwardParentFK = DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE EntryID=" + this.ParentFK)[0];
+						_ContractAwardParentFK = DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE EntryID=" + this.ParentFK).FirstOrDefault();
 					}
 					return _ContractAwardParentFK;
 				}
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_ContractAwardTypeContractAwardTypeFK == null)
 					{
-						_ContractAwardTypeContractAwardTypeFK = DTO.ContractAwardType_X("SELECT * FROM tbContractAwardType WHERE EntryID=" + this.ContractAwardTypeFK)[0];
+						_ContractAwardTypeContractAwardTypeFK = DTO.ContractAwardType_X("SELECT * FROM tbContractAwardType WHERE EntryID=" + this.ContractAwardTypeFK).FirstOrDefault();
 					}
 					return _ContractAwardTypeContractAwardTypeFK;
 				}
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_CustomerAwardedBy == null)
 					{
-						_CustomerAwardedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.AwardedBy)[0];
+						_CustomerAwardedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.AwardedBy).FirstOrDefault();
 					}
 					return _CustomerAwardedBy;
 				}

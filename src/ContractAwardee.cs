@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Globalization;
@@ -64,7 +65,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ContractAwardFK < 1)
                     return null;
-                return _contractAwardContractAwardFK ?? (_contractAwardContractAwardFK = DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE tbContractAward.EntryID = " + ContractAwardFK.ToString())[0]);
+                return _contractAwardContractAwardFK ?? (_contractAwardContractAwardFK = DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE tbContractAward.EntryID = " + ContractAwardFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AwardeeFK < 1)
                     return null;
-                return _customerAwardeeFK ?? (_customerAwardeeFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + AwardeeFK.ToString())[0]);
+                return _customerAwardeeFK ?? (_customerAwardeeFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + AwardeeFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!ContractAwardRoleFK.HasValue)
                     return null;
-                return _contractAwardRoleContractAwardRoleFK ?? (_contractAwardRoleContractAwardRoleFK = DTO.ContractAwardRole_X("SELECT * FROM tbContractAwardRole WHERE tbContractAwardRole.EntryID = " + ContractAwardRoleFK.ToString())[0]);
+                return _contractAwardRoleContractAwardRoleFK ?? (_contractAwardRoleContractAwardRoleFK = DTO.ContractAwardRole_X("SELECT * FROM tbContractAwardRole WHERE tbContractAwardRole.EntryID = " + ContractAwardRoleFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.ContractFK >= 1)
                 {
-                    return this._ContractContractFK ?? (this._ContractContractFK = DTO.Contract_X("SELECT * FROM tbContract WHERE EntryID=" + this.ContractFK)[0]);
+                    return this._ContractContractFK ?? (this._ContractContractFK = DTO.Contract_X("SELECT * FROM tbContract WHERE EntryID=" + this.ContractFK).FirstOrDefault());
                 }
                 else
                 {
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.Party >= 1)
                 {
-                    return this._CustomerParty ?? (this._CustomerParty = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Party)[0]);
+                    return this._CustomerParty ?? (this._CustomerParty = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Party).FirstOrDefault());
                 }
                 else
                 {
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.Signatory >= 1)
                 {
-                    return this._CustomerSignatory ?? (this._CustomerSignatory = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Signatory)[0]);
+                    return this._CustomerSignatory ?? (this._CustomerSignatory = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Signatory).FirstOrDefault());
                 }
                 else
                 {
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.Witness.HasValue)
                 {
-                    return this._CustomerWitness ?? (this._CustomerWitness = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Witness)[0]);
+                    return this._CustomerWitness ?? (this._CustomerWitness = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Witness).FirstOrDefault());
                 }
                 else
                 {

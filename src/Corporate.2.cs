@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -88,27 +89,27 @@ namespace ErpWeb.Services.Models
         #region parent table
         #if REPEAT // built in Corporate.cs
         [ForeignKey("ParentFK"), InverseProperty("CorporateParentFKs")]
-        public virtual Corporate CorporateParentFK => ParentFK == null ? null : Z ?? (Z = DTO.Corporate_X(MyCode.Utils.Key.Corporate.EntryID + @" = " + ParentFK.ToString())[0]);
+        public virtual Corporate CorporateParentFK => ParentFK == null ? null : Z ?? (Z = DTO.Corporate_X(MyCode.Utils.Key.Corporate.EntryID + @" = " + ParentFK.ToString()).FirstOrDefault());
         #endif
 
         #if REPEAT // built in Corporate.cs
         [ForeignKey("AcctOfficer"), InverseProperty("CorporateAcctOfficers")]
-        public virtual Employee EmployeeAcctOfficer => AcctOfficer == null ? null : AB ?? (AB = DTO.Employee_X(MyCode.Utils.Key.Employee.EntryID + @" = " + AcctOfficer.ToString())[0]);
+        public virtual Employee EmployeeAcctOfficer => AcctOfficer == null ? null : AB ?? (AB = DTO.Employee_X(MyCode.Utils.Key.Employee.EntryID + @" = " + AcctOfficer.ToString()).FirstOrDefault());
         #endif
 
         #if REPEAT // built in Corporate.cs
         [ForeignKey("IncorporationState"), InverseProperty("CorporateIncorporationStates")]
-        public virtual AddressState AddressStateIncorporationState => IncorporationState == null ? null : BB ?? (BB = DTO.AddressState_X(MyCode.Utils.Key.AddressState.EntryID + @" = " + IncorporationState.ToString())[0]);
+        public virtual AddressState AddressStateIncorporationState => IncorporationState == null ? null : BB ?? (BB = DTO.AddressState_X(MyCode.Utils.Key.AddressState.EntryID + @" = " + IncorporationState.ToString()).FirstOrDefault());
         #endif
 
         #if REPEAT // built in Corporate.cs
         [ForeignKey("IncorporationTypeFK"), InverseProperty("CorporateIncorporationTypeFKs")]
-        public virtual IncorporationType IncorporationTypeIncorporationTypeFK => IncorporationTypeFK == null ? null : CB ?? (CB = DTO.IncorporationType_X(MyCode.Utils.Key.IncorporationType.EntryID + @" = " + IncorporationTypeFK.ToString())[0]);
+        public virtual IncorporationType IncorporationTypeIncorporationTypeFK => IncorporationTypeFK == null ? null : CB ?? (CB = DTO.IncorporationType_X(MyCode.Utils.Key.IncorporationType.EntryID + @" = " + IncorporationTypeFK.ToString()).FirstOrDefault());
         #endif
 
         #if REPEAT // built in Corporate.cs
         [ForeignKey("IncorporationCountry"), InverseProperty("CorporateIncorporationCountrys")]
-        public virtual AddressCountry AddressCountryIncorporationCountry => IncorporationCountry == null ? null : DB ?? (DB = DTO.AddressCountry_X(MyCode.Utils.Key.AddressCountry.EntryID + @" = " + IncorporationCountry.ToString())[0]);
+        public virtual AddressCountry AddressCountryIncorporationCountry => IncorporationCountry == null ? null : DB ?? (DB = DTO.AddressCountry_X(MyCode.Utils.Key.AddressCountry.EntryID + @" = " + IncorporationCountry.ToString()).FirstOrDefault());
         #endif
 
 

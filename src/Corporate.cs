@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
@@ -788,7 +789,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ParentFK.HasValue ? _CorporateParentFK
-       ?? (_CorporateParentFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE entryID=" + ParentFK.ToString())[0]) : null;
+       ?? (_CorporateParentFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE entryID=" + ParentFK.ToString()).FirstOrDefault()) : null;
             }
         }
         Corporate _CorporateParentFK;
@@ -800,7 +801,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return AcctOfficer.HasValue ? _EmployeeAcctOfficer
-       ?? (_EmployeeAcctOfficer = DTO.Employee_X("SELECT * FROM tbEmployee WHERE entryID=" + AcctOfficer.ToString())[0]) : null;
+       ?? (_EmployeeAcctOfficer = DTO.Employee_X("SELECT * FROM tbEmployee WHERE entryID=" + AcctOfficer.ToString()).FirstOrDefault()) : null;
             }
         }
         Employee _EmployeeAcctOfficer;
@@ -812,7 +813,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return IncorporationState.HasValue ? _AddressStateIncorporationState
-       ?? (_AddressStateIncorporationState = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE entryID=" + IncorporationState.ToString())[0]) : null;
+       ?? (_AddressStateIncorporationState = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE entryID=" + IncorporationState.ToString()).FirstOrDefault()) : null;
             }
         }
         AddressState _AddressStateIncorporationState;
@@ -824,7 +825,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return IncorporationTypeFK.HasValue ? _IncorporationTypeIncorporationTypeFK
-       ?? (_IncorporationTypeIncorporationTypeFK = DTO.IncorporationType_X("SELECT * FROM tbIncorporationType WHERE entryID=" + IncorporationTypeFK.ToString())[0]) : null;
+       ?? (_IncorporationTypeIncorporationTypeFK = DTO.IncorporationType_X("SELECT * FROM tbIncorporationType WHERE entryID=" + IncorporationTypeFK.ToString()).FirstOrDefault()) : null;
             }
         }
         IncorporationType _IncorporationTypeIncorporationTypeFK;
@@ -836,7 +837,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return IncorporationCountry.HasValue ? _AddressCountryIncorporationCountry
-       ?? (_AddressCountryIncorporationCountry = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE entryID=" + IncorporationCountry.ToString())[0]) : null;
+       ?? (_AddressCountryIncorporationCountry = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE entryID=" + IncorporationCountry.ToString()).FirstOrDefault()) : null;
             }
         }
         AddressCountry _AddressCountryIncorporationCountry;

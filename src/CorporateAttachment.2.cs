@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("CorporateAttachmentCorporateFKs")]
         public virtual Corporate CorporateCorporateFK {
             get {
-                return CorporateFK < 1 ? null : _CorporateCorporateFK ?? (_CorporateCorporateFK =  DTO.Corporate_X("where " + CorporateFK.ToString())[0]);
+                return CorporateFK < 1 ? null : _CorporateCorporateFK ?? (_CorporateCorporateFK =  DTO.Corporate_X("where " + CorporateFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("CorporateAttachmentAttachmentTypes")]
         public virtual CorporateAttachmentType CorporateAttachmentTypeAttachmentType {
             get {
-                return AttachmentType == null ? null : _CorporateAttachmentTypeAttachmentType ?? (_CorporateAttachmentTypeAttachmentType =  DTO.CorporateAttachmentType_X("where " + AttachmentType.ToString())[0]);
+                return AttachmentType == null ? null : _CorporateAttachmentTypeAttachmentType ?? (_CorporateAttachmentTypeAttachmentType =  DTO.CorporateAttachmentType_X("where " + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -98,7 +99,7 @@ public partial class CorporateAttachment
 		{
 			if (CorporateFK>=1)
 			{
-				return _CorporateCorporateFK??(_CorporateCorporateFK=DTO.Corporate_X(@"XtbSQL(338598)"+CorporateFK.ToString())[0]);
+				return _CorporateCorporateFK??(_CorporateCorporateFK=DTO.Corporate_X(@"XtbSQL(338598)"+CorporateFK.ToString()).FirstOrDefault());
 			}
 			else return null;
 		}
@@ -112,7 +113,7 @@ public partial class CorporateAttachment
 		{
 			if (AttachmentType.HasValue)
 			{
-				return _CorporateAttachmentTypeAttachmentType??(_CorporateAttachmentTypeAttachmentType=DTO.CorporateAttachmentType_X(@"XtbSQL(338635)"+AttachmentType.ToString())[0]);
+				return _CorporateAttachmentTypeAttachmentType??(_CorporateAttachmentTypeAttachmentType=DTO.CorporateAttachmentType_X(@"XtbSQL(338635)"+AttachmentType.ToString()).FirstOrDefault());
 			}
 			else return null;
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CorporateFK < 1 ? null : _CorporateCorporateFK != null ? _CorporateCorporateFK : _CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE [EntryID] = " + CorporateFK.ToString())[0];
+				return CorporateFK < 1 ? null : _CorporateCorporateFK != null ? _CorporateCorporateFK : _CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE [EntryID] = " + CorporateFK.ToString()).FirstOrDefault();
 			}
 		}
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (CorporateFK >= 1) {
 					return corporate == null
-						? (corporate = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK.ToString())[0])
+						? (corporate = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK.ToString()).FirstOrDefault())
 						: corporate;
 				}
 				return null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -34,7 +35,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CorporateFinancialDetailsCorporateFinancialFKs")]
         public virtual CorporateFinancial CorporateFinancialCorporateFinancialFK
         {
-            get { return CorporateFinancialFK >= 1 ? _CorporateFinancialCorporateFinancialFK ?? (_CorporateFinancialCorporateFinancialFK = (DTO.CorporateFinancial_X("SELECT * FROM [dbo].[tbCorporateFinancial] WHERE EntryID = " + this.CorporateFinancialFK))[0]) : null; }
+            get { return CorporateFinancialFK >= 1 ? _CorporateFinancialCorporateFinancialFK ?? (_CorporateFinancialCorporateFinancialFK = (DTO.CorporateFinancial_X("SELECT * FROM [dbo].[tbCorporateFinancial] WHERE EntryID = " + this.CorporateFinancialFK)).FirstOrDefault()) : null; }
         }
         private CorporateFinancial _CorporateFinancialCorporateFinancialFK;
 
@@ -42,7 +43,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CorporateFinancialDetailsFinancialItemFKs")]
         public virtual FinancialItem FinancialItemFinancialItemFK
         {
-            get { return FinancialItemFK >= 1 ? _FinancialItemFinancialItemFK ?? (_FinancialItemFinancialItemFK = (DTO.FinancialItem_X("SELECT * FROM [dbo].[tbFinancialItem] WHERE EntryID = " + this.FinancialItemFK))[0]) : null; }
+            get { return FinancialItemFK >= 1 ? _FinancialItemFinancialItemFK ?? (_FinancialItemFinancialItemFK = (DTO.FinancialItem_X("SELECT * FROM [dbo].[tbFinancialItem] WHERE EntryID = " + this.FinancialItemFK)).FirstOrDefault()) : null; }
         }
         private FinancialItem _FinancialItemFinancialItemFK;
 
@@ -50,7 +51,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CorporateFinancialDetailsCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = (DTO.Currency_X("SELECT * FROM [dbo].[tbCurrency] WHERE EntryID = " + this.CurrencyFK))[0]) : null; }
+            get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = (DTO.Currency_X("SELECT * FROM [dbo].[tbCurrency] WHERE EntryID = " + this.CurrencyFK)).FirstOrDefault()) : null; }
         }
         private Currency _CurrencyCurrencyFK;
 

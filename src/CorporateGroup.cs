@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK == null ? null : _CorporateGroupParentFK ?? (_CorporateGroupParentFK = DTO.CorporateGroup_X("SELECT * FROM tbCorporateGroup WHERE EntryID = " + ParentFK.ToString())[0]);
+                return ParentFK == null ? null : _CorporateGroupParentFK ?? (_CorporateGroupParentFK = DTO.CorporateGroup_X("SELECT * FROM tbCorporateGroup WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -73,7 +74,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DepartmentFK == null ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0]);
+                return DepartmentFK == null ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BelongsTo == null ? null : _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BelongsTo.ToString())[0]);
+                return BelongsTo == null ? null : _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BelongsTo.ToString()).FirstOrDefault());
             }
         }
 

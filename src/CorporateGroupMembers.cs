@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             {
                 if(CorporateFK>=1)
                 {
-                    return _CorporateCorporateFK ?? (_CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK.ToString())[0]);
+                    return _CorporateCorporateFK ?? (_CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }
@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
             {
                 if(CorporateGroupFK>=1)
                 {
-                    return _CorporateGroupCorporateGroupFK ?? (_CorporateGroupCorporateGroupFK = DTO.CorporateGroup_X("SELECT * FROM tbCorporateGroup WHERE EntryID=" + CorporateGroupFK.ToString())[0]);
+                    return _CorporateGroupCorporateGroupFK ?? (_CorporateGroupCorporateGroupFK = DTO.CorporateGroup_X("SELECT * FROM tbCorporateGroup WHERE EntryID=" + CorporateGroupFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }

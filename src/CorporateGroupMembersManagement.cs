@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.CorporateGroupMembersFK >= 1)
                 {
-                    return this.corporateGroupMembersCorporateGroupMembersFK ?? (this.corporateGroupMembersCorporateGroupMembersFK = DTO.CorporateGroupMembers_X("SELECT * FROM tbCorporateGroupMembers WHERE EntryID=" + this.CorporateGroupMembersFK.ToString())[0]);
+                    return this.corporateGroupMembersCorporateGroupMembersFK ?? (this.corporateGroupMembersCorporateGroupMembersFK = DTO.CorporateGroupMembers_X("SELECT * FROM tbCorporateGroupMembers WHERE EntryID=" + this.CorporateGroupMembersFK.ToString()).FirstOrDefault());
                 }
                 else
                 {
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.DepartmentFK >= 1)
                 {
-                    return this.departmentDepartmentFK ?? (this.departmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString())[0]);
+                    return this.departmentDepartmentFK ?? (this.departmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString()).FirstOrDefault());
                 }
                 else
                 {

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -79,22 +80,22 @@ namespace ErpWeb.Services.Models
 		/// <summary>Parent table relation property</summary>
 		[ForeignKey("CorporateFK"), InverseProperty("CorporateIdentificationCorporateFKs")]
 		public virtual Corporate CorporateCorporateFK { get { return CorporateFK < 1 ? null
-						: _corporateCorporateFK ?? (_corporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK)[0]); } }
+						: _corporateCorporateFK ?? (_corporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK).FirstOrDefault()); } }
 
 		/// <summary>Parent table relation property</summary>
 		[ForeignKey("IdentificationTypeFK"), InverseProperty("CorporateIdentificationIdentificationTypeFKs")]
 		public virtual IdentificationType IdentificationTypeIdentificationTypeFK { get { return IdentificationTypeFK < 1 ? null
-						: _identificationTypeIdentificationTypeFK ?? (_identificationTypeIdentificationTypeFK = DTO.IdentificationType_X("SELECT * FROM tbIdentificationType WHERE EntryID=" + IdentificationTypeFK)[0]); } }
+						: _identificationTypeIdentificationTypeFK ?? (_identificationTypeIdentificationTypeFK = DTO.IdentificationType_X("SELECT * FROM tbIdentificationType WHERE EntryID=" + IdentificationTypeFK).FirstOrDefault()); } }
 
 		/// <summary>Parent table relation property</summary>
 		[ForeignKey("IssuedBy"), InverseProperty("CorporateIdentificationIssuedBys")]
 		public virtual Corporate CorporateIssuedBy { get { return !IssuedBy.HasValue ? null
-						: _corporateIssuedBy ?? (_corporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + IssuedBy)[0]); } }
+						: _corporateIssuedBy ?? (_corporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + IssuedBy).FirstOrDefault()); } }
 
 		/// <summary>Parent table relation property</summary>
 		[ForeignKey("StateOfIssue"), InverseProperty("CorporateIdentificationStateOfIssues")]
 		public virtual AddressState AddressStateStateOfIssue { get { return !StateOfIssue.HasValue ? null
-						: _addressStateStateOfIssue ?? (_addressStateStateOfIssue = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + StateOfIssue)[0]); } }
+						: _addressStateStateOfIssue ?? (_addressStateStateOfIssue = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + StateOfIssue).FirstOrDefault()); } }
 
 		#region Advanced
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (CorporateIdentificationFK < 1) return null;
-				if (_CorporateIdentificationCorporateIdentificationFK == null) _CorporateIdentificationCorporateIdentificationFK = DTO.CorporateIdentification_X("SELECT * FROM tbCorporateIdentification WHERE EntryID=" + CorporateIdentificationFK)[0];
+				if (_CorporateIdentificationCorporateIdentificationFK == null) _CorporateIdentificationCorporateIdentificationFK = DTO.CorporateIdentification_X("SELECT * FROM tbCorporateIdentification WHERE EntryID=" + CorporateIdentificationFK).FirstOrDefault();
 				return _CorporateIdentificationCorporateIdentificationFK;
 			}			
 		}
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (!AttachmentType.HasValue) return null;
-				if (_CorporateIdentificationAttachmentTypeAttachmentType == null) _CorporateIdentificationAttachmentTypeAttachmentType = DTO.CorporateIdentificationAttachmentType_X("SELECT * FROM tbCorporateIdentificationAttachmentType WHERE EntryID = " + AttachmentType)[0];
+				if (_CorporateIdentificationAttachmentTypeAttachmentType == null) _CorporateIdentificationAttachmentTypeAttachmentType = DTO.CorporateIdentificationAttachmentType_X("SELECT * FROM tbCorporateIdentificationAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault();
 				return _CorporateIdentificationAttachmentTypeAttachmentType;
 			}			
 		}

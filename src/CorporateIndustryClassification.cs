@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CorporateFK < 1 ? null : CorporateCorporateFKNew ?? (CorporateCorporateFKNew = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK.ToString())[0]);
+                return CorporateFK < 1 ? null : CorporateCorporateFKNew ?? (CorporateCorporateFKNew = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("IndustryClassificationFK")]
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return IndustryClassificationFK < 1 ? null : IndustryClassificationIndustryClassificationFKNew ?? (IndustryClassificationIndustryClassificationFKNew = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID = " + IndustryClassificationFK.ToString())[0]);
+                return IndustryClassificationFK < 1 ? null : IndustryClassificationIndustryClassificationFKNew ?? (IndustryClassificationIndustryClassificationFKNew = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID = " + IndustryClassificationFK.ToString()).FirstOrDefault());
             }
         }
 

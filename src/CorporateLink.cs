@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CorporateFK < 1 ? null : CorporateCorporateFKNew ?? (CorporateCorporateFKNew = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK.ToString())[0]);
+                return CorporateFK < 1 ? null : CorporateCorporateFKNew ?? (CorporateCorporateFKNew = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("LinkTypeFK")]
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return LinkTypeFK < 1 ? null : LinkTypeLinkTypeFKNew ?? (LinkTypeLinkTypeFKNew = DTO.LinkType_X("SELECT * FROM tbLinkType WHERE EntryID = " + LinkTypeFK.ToString())[0]);
+                return LinkTypeFK < 1 ? null : LinkTypeLinkTypeFKNew ?? (LinkTypeLinkTypeFKNew = DTO.LinkType_X("SELECT * FROM tbLinkType WHERE EntryID = " + LinkTypeFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CodeVerifiedBy == null ? null : NoncorporateCodeVerifiedByNew ?? (NoncorporateCodeVerifiedByNew = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + CodeVerifiedBy + "")[0]);
+                return CodeVerifiedBy == null ? null : NoncorporateCodeVerifiedByNew ?? (NoncorporateCodeVerifiedByNew = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + CodeVerifiedBy + "").FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -31,10 +32,10 @@ namespace ErpWeb.Services.Models
         public int EntryID { get; set; }
         public int CorporateFK { get; set; }
         [ForeignKey("CorporateFK"), InverseProperty("CorporateLocationCorporateFKs")]
-        public virtual Corporate CorporateCorporateFK { get { return CorporateFK < 1 ? null : (_CorporateFK == null ? _CorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK.ToString())[0] : _CorporateFK); } }
+        public virtual Corporate CorporateCorporateFK { get { return CorporateFK < 1 ? null : (_CorporateFK == null ? _CorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK.ToString()).FirstOrDefault() : _CorporateFK); } }
         public int AddressLocationFK { get; set; }
         [ForeignKey("AddressLocationFK"), InverseProperty("CorporateLocationAddressLocationFKs")]
-        public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : (_AddressLocationFK == null ? _AddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0] : _AddressLocationFK); } }
+        public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : (_AddressLocationFK == null ? _AddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString()).FirstOrDefault() : _AddressLocationFK); } }
         public DateTime DateOccupied { get; set; }
         public DateTime? DateVacated { get; set; }
         public bool IsHeadOffice { get; set; }
@@ -42,10 +43,10 @@ namespace ErpWeb.Services.Models
         public bool IsRegisteredOffice { get; set; }
         public int? LandlordFK { get; set; }
         [ForeignKey("LandlordFK"), InverseProperty("CorporateLocationLandlordFKs")]
-        public virtual Customer CustomerLandlordFK { get { return LandlordFK == null ? null : (_LandlordFK == null ? _LandlordFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + LandlordFK.ToString())[0] : _LandlordFK); } }
+        public virtual Customer CustomerLandlordFK { get { return LandlordFK == null ? null : (_LandlordFK == null ? _LandlordFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + LandlordFK.ToString()).FirstOrDefault() : _LandlordFK); } }
         public int? LastInspectionFK { get; set; }
         [ForeignKey("LastInspectionFK"), InverseProperty("CorporateLocationLastInspectionFKs")]
-        public virtual Inspection InspectionLastInspectionFK { get { return LastInspectionFK == null ? null : (_LastInspectionFK == null ? _LastInspectionFK = DTO.Inspection_X("SELECT * FROM tbInspection WHERE EntryID=" + LastInspectionFK.ToString())[0] : _LastInspectionFK); } }
+        public virtual Inspection InspectionLastInspectionFK { get { return LastInspectionFK == null ? null : (_LastInspectionFK == null ? _LastInspectionFK = DTO.Inspection_X("SELECT * FROM tbInspection WHERE EntryID=" + LastInspectionFK.ToString()).FirstOrDefault() : _LastInspectionFK); } }
         public string Notes { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
@@ -59,7 +60,7 @@ namespace ErpWeb.Services.Models
         public bool AddressVerified { get; set; }
         public int? VerifiedBy { get; set; }
         [ForeignKey("VerifiedBy"), InverseProperty("CorporateLocationVerifiedBys")]
-        public virtual Noncorporate NoncorporateVerifiedBy { get { return VerifiedBy == null ? null : (_VerifiedBy == null ? _VerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + VerifiedBy.ToString())[0] : _VerifiedBy); } }
+        public virtual Noncorporate NoncorporateVerifiedBy { get { return VerifiedBy == null ? null : (_VerifiedBy == null ? _VerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + VerifiedBy.ToString()).FirstOrDefault() : _VerifiedBy); } }
         public string AdjoiningStreets { get; set; }
         public override string ToString() { return ToStringUrlParameters().Replace("?", "").Replace("&", ",").Replace("=", ":"); }
         /* ToStringJson

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (CorporateLocationFK < 1) ? null : (_CorporateLocationCorporateLocationFK == null) ? _CorporateLocationCorporateLocationFK = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID = " + CorporateLocationFK.ToString())[0] : _CorporateLocationCorporateLocationFK;				
+                return (CorporateLocationFK < 1) ? null : (_CorporateLocationCorporateLocationFK == null) ? _CorporateLocationCorporateLocationFK = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID = " + CorporateLocationFK.ToString()).FirstOrDefault() : _CorporateLocationCorporateLocationFK;				
             }
         }
 
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AttachmentType == null) ? null : (_CorporateLocationAttachmentTypeAttachmentType == null) ? _CorporateLocationAttachmentTypeAttachmentType = DTO.CorporateLocationAttachmentType_X("SELECT * FROM tbCorporateLocationAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0] : _CorporateLocationAttachmentTypeAttachmentType;				
+                return (AttachmentType == null) ? null : (_CorporateLocationAttachmentTypeAttachmentType == null) ? _CorporateLocationAttachmentTypeAttachmentType = DTO.CorporateLocationAttachmentType_X("SELECT * FROM tbCorporateLocationAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault() : _CorporateLocationAttachmentTypeAttachmentType;				
             }
         }
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using global::A;
 
@@ -41,19 +42,19 @@ private string _SysRef;
 
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CorporateFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CorporateOfficersCorporateFKs")]
-        public virtual ErpWeb.Services.Models.Corporate CorporateCorporateFK { get { if (CorporateFK >= 1) { ErpWeb.Services.Models.Corporate w = __CorporateCorporateFK; if (w == null) { w = __CorporateCorporateFK = DTO.Corporate_X(OTWB.jD + CorporateFK.ToString())[0]; } return w; } else { return null; } } }
+        public virtual ErpWeb.Services.Models.Corporate CorporateCorporateFK { get { if (CorporateFK >= 1) { ErpWeb.Services.Models.Corporate w = __CorporateCorporateFK; if (w == null) { w = __CorporateCorporateFK = DTO.Corporate_X(OTWB.jD + CorporateFK.ToString()).FirstOrDefault(); } return w; } else { return null; } } }
 
         private ErpWeb.Services.Models.Customer __CustomerOfficer;
 
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("Officer")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CorporateOfficersOfficers")]
-        public virtual ErpWeb.Services.Models.Customer CustomerOfficer { get { if (Officer >= 1) { ErpWeb.Services.Models.Customer w = __CustomerOfficer; if (w == null) { w = __CustomerOfficer = DTO.Customer_X(OTWB.iG + Officer.ToString())[0]; } return w; } else { return null; } } }
+        public virtual ErpWeb.Services.Models.Customer CustomerOfficer { get { if (Officer >= 1) { ErpWeb.Services.Models.Customer w = __CustomerOfficer; if (w == null) { w = __CustomerOfficer = DTO.Customer_X(OTWB.iG + Officer.ToString()).FirstOrDefault(); } return w; } else { return null; } } }
 
         private ErpWeb.Services.Models.OfficerDesignation __OfficerDesignationOfficerDesignationFK;
 
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("OfficerDesignationFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CorporateOfficersOfficerDesignationFKs")]
-        public virtual ErpWeb.Services.Models.OfficerDesignation OfficerDesignationOfficerDesignationFK { get { if (OfficerDesignationFK != null) { ErpWeb.Services.Models.OfficerDesignation w = __OfficerDesignationOfficerDesignationFK; if (w == null) { w = __OfficerDesignationOfficerDesignationFK = DTO.OfficerDesignation_X(OTWB.bY + OfficerDesignationFK.ToString())[0]; } return w; } else { return null; } } }
+        public virtual ErpWeb.Services.Models.OfficerDesignation OfficerDesignationOfficerDesignationFK { get { if (OfficerDesignationFK != null) { ErpWeb.Services.Models.OfficerDesignation w = __OfficerDesignationOfficerDesignationFK; if (w == null) { w = __OfficerDesignationOfficerDesignationFK = DTO.OfficerDesignation_X(OTWB.bY + OfficerDesignationFK.ToString()).FirstOrDefault(); } return w; } else { return null; } } }
 
         private static string _SysDataSP = OTWB.B(348975);
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
             {
                 // Loaded once on first read and cached. Any CorporateFK below 1 yields null
                 // without a lookup. Indexing [0] assumes the lookup returns at least one row.
-                return this.CorporateFK < 1 ? null : this._CorporateCorporateFK ?? (this._CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.CorporateFK.ToString())[0]);
+                return this.CorporateFK < 1 ? null : this._CorporateCorporateFK ?? (this._CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.CorporateFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
             {
                 // Same rule as CorporateCorporateFK: a Shareholder below 1 yields null, otherwise
                 // the first Customer_X row is fetched once and cached.
-                return this.Shareholder < 1 ? null : this._CustomerShareholder ?? (this._CustomerShareholder = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Shareholder.ToString())[0]);
+                return this.Shareholder < 1 ? null : this._CustomerShareholder ?? (this._CustomerShareholder = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Shareholder.ToString()).FirstOrDefault());
             }
         }
 

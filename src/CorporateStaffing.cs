@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                 if (NoncorporateFK < 1) return null;
                 return _noncorporate = _noncorporate ??
                 DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())
-                [0];
+                .FirstOrDefault();
             }
         }
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
                 if (CorporateFK < 1) return null;
                 return _corporate = _corporate ??
                 DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK.ToString())
-                [0];
+                .FirstOrDefault();
             }
         }
 
@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                 if (!RankFK.HasValue) return null;
                 return _rank = _rank ??
                 DTO.Rank_X("SELECT * FROM tbRank WHERE EntryID=" + RankFK.ToString())
-                [0];
+                .FirstOrDefault();
             }
         }
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                 if (!CurrencyFK.HasValue) return null;
                 return _currency = _currency ??
                 DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())
-                [0];
+                .FirstOrDefault();
             }
         }
 

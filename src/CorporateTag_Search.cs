@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                 if (CorporateFK < 1) return null;
                 if (CorporateCorporateFKValue == null)
                 {
-                    CorporateCorporateFKValue = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK)[0];
+                    CorporateCorporateFKValue = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK).FirstOrDefault();
                 }
                 return CorporateCorporateFKValue;
             }
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                 if (CorporateTypeFK < 1) return null;
                 if (CorporateTypeCorporateTypeFKValue == null)
                 {
-                    CorporateTypeCorporateTypeFKValue = DTO.CorporateType_X("SELECT * FROM tbCorporateType WHERE EntryID = " + CorporateTypeFK)[0];
+                    CorporateTypeCorporateTypeFKValue = DTO.CorporateType_X("SELECT * FROM tbCorporateType WHERE EntryID = " + CorporateTypeFK).FirstOrDefault();
                 }
                 return CorporateTypeCorporateTypeFKValue;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
                 if (CorporateFK < 1) return null;
                 if (CorporateCorporateFKValue == null)
                 {
-                    CorporateCorporateFKValue = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK)[0];
+                    CorporateCorporateFKValue = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK).FirstOrDefault();
                 }
                 return CorporateCorporateFKValue;
             }
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
                 if (TaxClassificationFK < 1) return null;
                 if (TaxClassificationTaxClassificationFKValue == null)
                 {
-                    TaxClassificationTaxClassificationFKValue = DTO.TaxClassification_X("SELECT * FROM tbTaxClassification WHERE EntryID = " + TaxClassificationFK)[0];
+                    TaxClassificationTaxClassificationFKValue = DTO.TaxClassification_X("SELECT * FROM tbTaxClassification WHERE EntryID = " + TaxClassificationFK).FirstOrDefault();
                 }
                 return TaxClassificationTaxClassificationFKValue;
             }
@@ -210,7 +211,7 @@ namespace ErpWeb.Services.Models
                 if (TaxAuthorityFK < 1) return null;
                 if (TaxAuthorityTaxAuthorityFKValue == null)
                 {
-                    TaxAuthorityTaxAuthorityFKValue = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID = " + TaxAuthorityFK)[0];
+                    TaxAuthorityTaxAuthorityFKValue = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID = " + TaxAuthorityFK).FirstOrDefault();
                 }
                 return TaxAuthorityTaxAuthorityFKValue;
             }

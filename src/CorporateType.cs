@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 // ParentFK changes. The lookup takes element [0], so it expects a row to exist for
                 // ParentFK.
                 return !ParentFK.HasValue ? null
-                    : _CorporateTypeParentFK = _CorporateTypeParentFK == null ? DTO.CorporateType_X("SELECT * FROM tbCorporateType WHERE EntryID=" + ParentFK.ToString())[0] : _CorporateTypeParentFK;
+                    : _CorporateTypeParentFK = _CorporateTypeParentFK == null ? DTO.CorporateType_X("SELECT * FROM tbCorporateType WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault() : _CorporateTypeParentFK;
             }
         }
 
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 // Same load-once cache as the parent: the officer is fetched on first read and
                 // kept, and a later change to AcctOfficer does not refresh it.
                 return !AcctOfficer.HasValue ? null
-                    : _EmployeeAcctOfficer = _EmployeeAcctOfficer == null ? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + AcctOfficer.ToString())[0] : _EmployeeAcctOfficer;
+                    : _EmployeeAcctOfficer = _EmployeeAcctOfficer == null ? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + AcctOfficer.ToString()).FirstOrDefault() : _EmployeeAcctOfficer;
             }
         }
         #endregion Navigationproperties

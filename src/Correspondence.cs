@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_CustomerSentBy == null)
 					{
-						_CustomerSentBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + SentBy.ToString())[0];
+						_CustomerSentBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + SentBy.ToString()).FirstOrDefault();
 					}
 					return _CustomerSentBy;
 				}
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_CustomerSentTo == null)
 					{
-						_CustomerSentTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + SentTo.ToString())[0];
+						_CustomerSentTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + SentTo.ToString()).FirstOrDefault();
 					}
 					return _CustomerSentTo;
 				}
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_CorrespondenceModeCorrespondenceModeFK == null)
 					{
-						_CorrespondenceModeCorrespondenceModeFK = DTO.CorrespondenceMode_X("SELECT * FROM tbCorrespondenceMode WHERE EntryID=" + CorrespondenceModeFK.ToString())[0];
+						_CorrespondenceModeCorrespondenceModeFK = DTO.CorrespondenceMode_X("SELECT * FROM tbCorrespondenceMode WHERE EntryID=" + CorrespondenceModeFK.ToString()).FirstOrDefault();
 					}
 					return _CorrespondenceModeCorrespondenceModeFK;
 				}
@@ -181,7 +182,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_CorrespondenceParentFK == null)
 					{
-						_CorrespondenceParentFK = DTO.Correspondence_X("SELECT * FROM tbCorrespondence WHERE EntryID=" + ParentFK.ToString())[0];
+						_CorrespondenceParentFK = DTO.Correspondence_X("SELECT * FROM tbCorrespondence WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault();
 					}
 					return _CorrespondenceParentFK;
 				}
@@ -203,7 +204,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_ProjectProjectFK == null)
 					{
-						_ProjectProjectFK = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID=" + ProjectFK.ToString())[0];
+						_ProjectProjectFK = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID=" + ProjectFK.ToString()).FirstOrDefault();
 					}
 					return _ProjectProjectFK;
 				}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 using System.ComponentModel.DataAnnotations;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
 		  {
 			if (CorrespondenceFK < 1) return null;
 			if (_CorrespondenceCorrespondenceFK == null)
-				_CorrespondenceCorrespondenceFK = DTO.Correspondence_X("SELECT * FROM tbCorrespondence WHERE " + "EntryID=" + CorrespondenceFK.ToString())[0];
+				_CorrespondenceCorrespondenceFK = DTO.Correspondence_X("SELECT * FROM tbCorrespondence WHERE " + "EntryID=" + CorrespondenceFK.ToString()).FirstOrDefault();
 			return _CorrespondenceCorrespondenceFK;
 		  }
 		}
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
 		  {
 			if (AttachmentType == null) return null;
 			if (_CorrespondenceAttachmentTypeAttachmentType == null)
-				_CorrespondenceAttachmentTypeAttachmentType = DTO.CorrespondenceAttachmentType_X("SELECT * FROM tbCorrespondenceAttachmentType WHERE " + "EntryID=" + AttachmentType.ToString())[0];
+				_CorrespondenceAttachmentTypeAttachmentType = DTO.CorrespondenceAttachmentType_X("SELECT * FROM tbCorrespondenceAttachmentType WHERE " + "EntryID=" + AttachmentType.ToString()).FirstOrDefault();
 			return _CorrespondenceAttachmentTypeAttachmentType;
 		  }
 		}

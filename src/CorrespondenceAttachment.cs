@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -67,14 +68,14 @@ namespace ErpWeb.Services.Models
         private Correspondence _CorrespondenceCorrespondenceFK; //CorrespondenceFK -> tbCorrespondence.EntryID
         [ForeignKey("CorrespondenceFK")][InverseProperty("CorrespondenceAttachmentCorrespondenceFKs")]
         public virtual Correspondence CorrespondenceCorrespondenceFK
-        {get{return CorrespondenceFK >= 1? _CorrespondenceCorrespondenceFK ?? (_CorrespondenceCorrespondenceFK = DTO.Correspondence_X("SELECT * FROM tbCorrespondence WHERE EntryID = "+CorrespondenceFK)[0]) :null;}}
+        {get{return CorrespondenceFK >= 1? _CorrespondenceCorrespondenceFK ?? (_CorrespondenceCorrespondenceFK = DTO.Correspondence_X("SELECT * FROM tbCorrespondence WHERE EntryID = "+CorrespondenceFK).FirstOrDefault()) :null;}}
         #endif
         
         #if REPEAT // built in CorrespondenceAttachment.2.cs
         private CorrespondenceAttachmentType _CorrespondenceAttachmentTypeAttachmentType; //AttachmentType -> tbCorrespondenceAttachmentType.EntryID
         [ForeignKey("AttachmentType")][InverseProperty("CorrespondenceAttachmentAttachmentTypes")]
         public virtual CorrespondenceAttachmentType CorrespondenceAttachmentTypeAttachmentType
-        {get{return AttachmentType.HasValue? _CorrespondenceAttachmentTypeAttachmentType ?? (_CorrespondenceAttachmentTypeAttachmentType = DTO.CorrespondenceAttachmentType_X("SELECT * FROM tbCorrespondenceAttachmentType WHERE EntryID = "+AttachmentType)[0]) :null;}}
+        {get{return AttachmentType.HasValue? _CorrespondenceAttachmentTypeAttachmentType ?? (_CorrespondenceAttachmentTypeAttachmentType = DTO.CorrespondenceAttachmentType_X("SELECT * FROM tbCorrespondenceAttachmentType WHERE EntryID = "+AttachmentType).FirstOrDefault()) :null;}}
         #endif
       
 

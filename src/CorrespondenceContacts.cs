@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -74,10 +75,10 @@ namespace ErpWeb.Services.Models
         //#region Many to one
         [ForeignKey("CorrespondenceFK")]
         [InverseProperty("CorrespondenceContactsCorrespondenceFKs")]
-        public virtual Correspondence CorrespondenceCorrespondenceFK => CorrespondenceFK < 1 ? null : _CorrespondenceCorrespondenceFK = _CorrespondenceCorrespondenceFK ?? (DTO.Correspondence_X(DataAccess.Correspondence.SqlKeyField + " = " + CorrespondenceFK.ToString())[0]);
+        public virtual Correspondence CorrespondenceCorrespondenceFK => CorrespondenceFK < 1 ? null : _CorrespondenceCorrespondenceFK = _CorrespondenceCorrespondenceFK ?? (DTO.Correspondence_X(DataAccess.Correspondence.SqlKeyField + " = " + CorrespondenceFK.ToString()).FirstOrDefault());
         [ForeignKey("CustomerFK")]
         [InverseProperty("CorrespondenceContactsCustomerFKs")]
-        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : _CustomerCustomerFK = _CustomerCustomerFK ?? (DTO.Customer_X(DataAccess.Customer.SqlKeyField + " = " + CustomerFK.ToString())[0]);
+        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : _CustomerCustomerFK = _CustomerCustomerFK ?? (DTO.Customer_X(DataAccess.Customer.SqlKeyField + " = " + CustomerFK.ToString()).FirstOrDefault());
         //#endregion Many to one
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             {
                 return CourierStreetFK < 1 ? null :
                     _CourierStreetCourierStreetFK != null ? _CourierStreetCourierStreetFK :
-                  (_CourierStreetCourierStreetFK = DTO.CourierStreet_X("SELECT * FROM tbCourierStreet WHERE EntryID=" + CourierStreetFK.ToString())[0]);
+                  (_CourierStreetCourierStreetFK = DTO.CourierStreet_X("SELECT * FROM tbCourierStreet WHERE EntryID=" + CourierStreetFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
                 if (!NoncorporateFK.HasValue)
                     return null;
 
-                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0]);
+                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK).FirstOrDefault());
             }
         }
         private Noncorporate _NoncorporateNoncorporateFK;
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
                 if (!CoverageStreetFK.HasValue)
                     return null;
 
-                return _AddressStreetCoverageStreetFK ?? (_AddressStreetCoverageStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + CoverageStreetFK)[0]);
+                return _AddressStreetCoverageStreetFK ?? (_AddressStreetCoverageStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + CoverageStreetFK).FirstOrDefault());
             }
         }
         private AddressStreet _AddressStreetCoverageStreetFK;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
                 if (CourierServiceProviderFK < 1)
                     return null;
 
-                return _CourierServiceProviderCourierServiceProviderFK ?? (_CourierServiceProviderCourierServiceProviderFK = DTO.CourierServiceProvider_X("SELECT * FROM tbCourierServiceProvider WHERE EntryID=" + CourierServiceProviderFK)[0]);
+                return _CourierServiceProviderCourierServiceProviderFK ?? (_CourierServiceProviderCourierServiceProviderFK = DTO.CourierServiceProvider_X("SELECT * FROM tbCourierServiceProvider WHERE EntryID=" + CourierServiceProviderFK).FirstOrDefault());
             }
         }
         private CourierServiceProvider _CourierServiceProviderCourierServiceProviderFK;
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
                 if (!AgentRoleFK.HasValue)
                     return null;
 
-                return _AgentRoleAgentRoleFK ?? (_AgentRoleAgentRoleFK = DTO.AgentRole_X("SELECT * FROM tbAgentRole WHERE EntryID=" + AgentRoleFK)[0]);
+                return _AgentRoleAgentRoleFK ?? (_AgentRoleAgentRoleFK = DTO.AgentRole_X("SELECT * FROM tbAgentRole WHERE EntryID=" + AgentRoleFK).FirstOrDefault());
             }
         }
         private AgentRole _AgentRoleAgentRoleFK;
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
                 if (!CoverageTownFK.HasValue)
                     return null;
 
-                return _AddressTownCoverageTownFK ?? (_AddressTownCoverageTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + CoverageTownFK)[0]);
+                return _AddressTownCoverageTownFK ?? (_AddressTownCoverageTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + CoverageTownFK).FirstOrDefault());
             }
         }
         private AddressTown _AddressTownCoverageTownFK;
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
                 if (!CourierCustomerFK.HasValue)
                     return null;
 
-                return _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID=" + CourierCustomerFK)[0]);
+                return _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID=" + CourierCustomerFK).FirstOrDefault());
             }
         }
         private CourierCustomer _CourierCustomerCourierCustomerFK;

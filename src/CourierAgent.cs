@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(this.NoncorporateFK != null)
-                    return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"EntryID" + this.NoncorporateFK.ToString())[0]);
+                    return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"EntryID" + this.NoncorporateFK.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(this.CoverageStreetFK != null)
-                    return _AddressStreetCoverageStreetFK ?? (_AddressStreetCoverageStreetFK = DTO.AddressStreet_X(@"EntryID" + this.CoverageStreetFK.ToString())[0]);
+                    return _AddressStreetCoverageStreetFK ?? (_AddressStreetCoverageStreetFK = DTO.AddressStreet_X(@"EntryID" + this.CoverageStreetFK.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(this.CourierServiceProviderFK >= 1)
-                    return _CourierServiceProviderCourierServiceProviderFK ?? (_CourierServiceProviderCourierServiceProviderFK = DTO.CourierServiceProvider_X(@"EntryID" + this.CourierServiceProviderFK.ToString())[0]);
+                    return _CourierServiceProviderCourierServiceProviderFK ?? (_CourierServiceProviderCourierServiceProviderFK = DTO.CourierServiceProvider_X(@"EntryID" + this.CourierServiceProviderFK.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(this.AgentRoleFK != null)
-                    return _AgentRoleAgentRoleFK ?? (_AgentRoleAgentRoleFK = DTO.AgentRole_X(@"EntryID" + this.AgentRoleFK.ToString())[0]);
+                    return _AgentRoleAgentRoleFK ?? (_AgentRoleAgentRoleFK = DTO.AgentRole_X(@"EntryID" + this.AgentRoleFK.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(this.CoverageTownFK != null)
-                    return _AddressTownCoverageTownFK ?? (_AddressTownCoverageTownFK = DTO.AddressTown_X(@"EntryID" + this.CoverageTownFK.ToString())[0]);
+                    return _AddressTownCoverageTownFK ?? (_AddressTownCoverageTownFK = DTO.AddressTown_X(@"EntryID" + this.CoverageTownFK.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(this.CourierCustomerFK != null)
-                    return _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X(@"EntryID" + this.CourierCustomerFK.ToString())[0]);
+                    return _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X(@"EntryID" + this.CourierCustomerFK.ToString()).FirstOrDefault());
                 return null;
             }
         }

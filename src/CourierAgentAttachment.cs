@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -54,11 +55,11 @@ namespace ErpWeb.Services.Models
     	#region Calculated columns on table
 
     #if REPEAT // built in Models_MyCode.cs
-    [ForeignKey("CourierAgentFK")]	[InverseProperty("CourierAgentAttachmentCourierAgentFKs")]	public virtual CourierAgent CourierAgentCourierAgentFK	{	get {return this.CourierAgentFK > 0 ? this._CourierAgentCourierAgentFK ?? (this._CourierAgentCourierAgentFK = DTO.CourierAgent_X("SELECT * FROM tbCourierAgent WHERE EntryID = " + this.CourierAgentFK.ToString())[0]) : null; }	}
+    [ForeignKey("CourierAgentFK")]	[InverseProperty("CourierAgentAttachmentCourierAgentFKs")]	public virtual CourierAgent CourierAgentCourierAgentFK	{	get {return this.CourierAgentFK > 0 ? this._CourierAgentCourierAgentFK ?? (this._CourierAgentCourierAgentFK = DTO.CourierAgent_X("SELECT * FROM tbCourierAgent WHERE EntryID = " + this.CourierAgentFK.ToString()).FirstOrDefault()) : null; }	}
     #endif
     	private CourierAgent _CourierAgentCourierAgentFK;
     #if REPEAT // built in Models_MyCode.cs
-    [ForeignKey("AttachmentType")]	[InverseProperty("CourierAgentAttachmentAttachmentTypes")]	public virtual CourierAgentAttachmentType CourierAgentAttachmentTypeAttachmentType	{	get {return this.AttachmentType != null ? this._CourierAgentAttachmentTypeAttachmentType ?? (this._CourierAgentAttachmentTypeAttachmentType = DTO.CourierAgentAttachmentType_X("SELECT * FROM tbCourierAgentAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]) : null; }	}
+    [ForeignKey("AttachmentType")]	[InverseProperty("CourierAgentAttachmentAttachmentTypes")]	public virtual CourierAgentAttachmentType CourierAgentAttachmentTypeAttachmentType	{	get {return this.AttachmentType != null ? this._CourierAgentAttachmentTypeAttachmentType ?? (this._CourierAgentAttachmentTypeAttachmentType = DTO.CourierAgentAttachmentType_X("SELECT * FROM tbCourierAgentAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault()) : null; }	}
     #endif
     	private CourierAgentAttachmentType _CourierAgentAttachmentTypeAttachmentType;
 

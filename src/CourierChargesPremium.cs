@@ -72,28 +72,28 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("FromFK")]
         [InverseProperty("CourierChargesPremiumFromFKs")]
-        public virtual AddressTown AddressTownFromFK => FromFK < 1 ? null : _addressTownFromFK ?? (_addressTownFromFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE [EntryID]=" + FromFK)[0]); // Get parent from DTO.cs
+        public virtual AddressTown AddressTownFromFK => FromFK < 1 ? null : _addressTownFromFK ?? (_addressTownFromFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE [EntryID]=" + FromFK).FirstOrDefault()); // Get parent from DTO.cs
 
         /// <summary>
         /// Parent: AddressTown (ToFK-tbAddressTown)
         /// </summary>
         [InverseProperty("CourierChargesPremiumToFKs")]
         [ForeignKey("ToFK")]
-        public virtual AddressTown AddressTownToFK => ToFK < 1 ? null : _addressTownToFK ?? (_addressTownToFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE [EntryID]=" + ToFK)[0]); // Get parent from DTO.cs
+        public virtual AddressTown AddressTownToFK => ToFK < 1 ? null : _addressTownToFK ?? (_addressTownToFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE [EntryID]=" + ToFK).FirstOrDefault()); // Get parent from DTO.cs
 
         /// <summary>
         /// Parent: PremiumFeature (PremiumFeatureFK-tbPremiumFeature)
         /// </summary>
         [ForeignKey("PremiumFeatureFK")]
         [InverseProperty("CourierChargesPremiumPremiumFeatureFKs")]
-        public virtual PremiumFeature PremiumFeaturePremiumFeatureFK => PremiumFeatureFK < 1 ? null : _premiumFeaturePremiumFeatureFK ?? (_premiumFeaturePremiumFeatureFK = DTO.PremiumFeature_X("SELECT * FROM tbPremiumFeature WHERE [EntryID]=" + PremiumFeatureFK)[0]); // Get parent from DTO.cs
+        public virtual PremiumFeature PremiumFeaturePremiumFeatureFK => PremiumFeatureFK < 1 ? null : _premiumFeaturePremiumFeatureFK ?? (_premiumFeaturePremiumFeatureFK = DTO.PremiumFeature_X("SELECT * FROM tbPremiumFeature WHERE [EntryID]=" + PremiumFeatureFK).FirstOrDefault()); // Get parent from DTO.cs
 
         /// <summary>
         /// Parent: Currency (CurrencyFK-tbCurrency)
         /// </summary>
         [InverseProperty("CourierChargesPremiumCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
-        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE [EntryID]=" + CurrencyFK)[0]); // Get parent from DTO.cs
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE [EntryID]=" + CurrencyFK).FirstOrDefault()); // Get parent from DTO.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + " 0," + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "," + Utils.GetSessionValue(Sessions.SessionID, "1") + ",'CourierChargesPremium'," + Utils.valNull(search) + "," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CustomerFK.HasValue && _CustomerCustomerFK == null)
-                    _CustomerCustomerFK = DTO.Customer_X($"SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = {CustomerFK}")[0];
+                    _CustomerCustomerFK = DTO.Customer_X($"SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = {CustomerFK}").FirstOrDefault();
 
                 return CustomerFK.HasValue ? _CustomerCustomerFK : null;
             }
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ChatLoginFK.HasValue && _ChatLoginChatLoginFK == null)
-                    _ChatLoginChatLoginFK = DTO.ChatLogin_X($"SELECT * FROM tbChatLogin WHERE tbChatLogin.EntryID = {ChatLoginFK}")[0];
+                    _ChatLoginChatLoginFK = DTO.ChatLogin_X($"SELECT * FROM tbChatLogin WHERE tbChatLogin.EntryID = {ChatLoginFK}").FirstOrDefault();
 
                 return ChatLoginFK.HasValue ? _ChatLoginChatLoginFK : null;
             }

@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (CustomerFK.HasValue)
-					return obj_CustomerCustomerFK = obj_CustomerCustomerFK ?? DTO.Customer_X($"SELECT * FROM tbCustomer WHERE tbCustomer.EntryID={this.CustomerFK}")[0];
+					return obj_CustomerCustomerFK = obj_CustomerCustomerFK ?? DTO.Customer_X($"SELECT * FROM tbCustomer WHERE tbCustomer.EntryID={this.CustomerFK}").FirstOrDefault();
 				return null;
 			}
 		}
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (ChatLoginFK.HasValue)
-					return obj_ChatLoginChatLoginFK = obj_ChatLoginChatLoginFK ?? DTO.ChatLogin_X($"SELECT * FROM tbChatLogin WHERE tbChatLogin.EntryID={this.ChatLoginFK}")[0];
+					return obj_ChatLoginChatLoginFK = obj_ChatLoginChatLoginFK ?? DTO.ChatLogin_X($"SELECT * FROM tbChatLogin WHERE tbChatLogin.EntryID={this.ChatLoginFK}").FirstOrDefault();
 				return null;
 			}
 		}

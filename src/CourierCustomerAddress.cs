@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Data.Entity;
 using System.Collections.Generic; 
 using System; 
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if(CourierCustomerFK < 1) return null;
-                return _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + this.CourierCustomerFK)[0]); 
+                return _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + this.CourierCustomerFK).FirstOrDefault()); 
             } 
         }
          
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if(CourierAddressFK < 1) return null;
-                return _CourierAddressCourierAddressFK ?? (_CourierAddressCourierAddressFK = DTO.CourierAddress_X("SELECT * FROM tbCourierAddress WHERE EntryID = " + this.CourierAddressFK)[0]); 
+                return _CourierAddressCourierAddressFK ?? (_CourierAddressCourierAddressFK = DTO.CourierAddress_X("SELECT * FROM tbCourierAddress WHERE EntryID = " + this.CourierAddressFK).FirstOrDefault()); 
             } 
         }
          
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if(BelongsTo < 1) return null;
-                return _CourierCustomerBelongsTo ?? (_CourierCustomerBelongsTo = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + this.BelongsTo)[0]); 
+                return _CourierCustomerBelongsTo ?? (_CourierCustomerBelongsTo = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + this.BelongsTo).FirstOrDefault()); 
             } 
         }
          

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CourierCustomerFK")]
 		public virtual CourierCustomer CourierCustomerCourierCustomerFK {
 			get {
-				return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK != null ? _CourierCustomerCourierCustomerFK : _CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK.ToString())[0]);
+				return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK != null ? _CourierCustomerCourierCustomerFK : _CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endif
@@ -168,7 +169,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("AttachmentType")]
 		public virtual CourierCustomerAttachmentType CourierCustomerAttachmentTypeAttachmentType {
 			get {
-				return (AttachmentType == null ? null : _CourierCustomerAttachmentTypeAttachmentType != null ? _CourierCustomerAttachmentTypeAttachmentType : _CourierCustomerAttachmentTypeAttachmentType = DTO.CourierCustomerAttachmentType_X("SELECT * FROM tbCourierCustomerAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+				return (AttachmentType == null ? null : _CourierCustomerAttachmentTypeAttachmentType != null ? _CourierCustomerAttachmentTypeAttachmentType : _CourierCustomerAttachmentTypeAttachmentType = DTO.CourierCustomerAttachmentType_X("SELECT * FROM tbCourierCustomerAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
 			}
 		}
 		#endif

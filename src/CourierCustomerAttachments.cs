@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 			    }
 				if (_CourierCustomerCourierCustomerFK == null)
 				{
-					_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID=" + CourierCustomerFK.ToString())[0];
+					_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID=" + CourierCustomerFK.ToString()).FirstOrDefault();
 				}
 				return _CourierCustomerCourierCustomerFK;
 			}
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 			    }
 				if (_CourierCustomerAttachmentTypeAttachmentType == null)
 				{
-					_CourierCustomerAttachmentTypeAttachmentType = DTO.CourierCustomerAttachmentType_X("SELECT * FROM tbCourierCustomerAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
+					_CourierCustomerAttachmentTypeAttachmentType = DTO.CourierCustomerAttachmentType_X("SELECT * FROM tbCourierCustomerAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();
 				}
 				return _CourierCustomerAttachmentTypeAttachmentType;
 			}

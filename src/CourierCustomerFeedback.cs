@@ -2,6 +2,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
 				if(CourierCustomerFK >= 1)
 				{
 					return _CourierCustomerFK 
-						?? (_CourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK)[0]);
+						?? (_CourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK).FirstOrDefault());
 				}
 					
 				return null;
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
 				if(PickupDetailsFK >= 1)
 				{
 					return _PickupDetailsFK 
-						?? (_PickupDetailsFK = DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE EntryID = " + PickupDetailsFK)[0]);
+						?? (_PickupDetailsFK = DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE EntryID = " + PickupDetailsFK).FirstOrDefault());
 				}
 					
 				return null;
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
 				if(CourierFeedbackItemFK >= 1)
 				{
 					return _CourierFeedbackItemFK 
-						?? (_CourierFeedbackItemFK = DTO.CourierFeedbackItem_X("SELECT * FROM tbCourierFeedbackItem WHERE EntryID = " + CourierFeedbackItemFK)[0]);
+						?? (_CourierFeedbackItemFK = DTO.CourierFeedbackItem_X("SELECT * FROM tbCourierFeedbackItem WHERE EntryID = " + CourierFeedbackItemFK).FirstOrDefault());
 				}
 					
 				return null;

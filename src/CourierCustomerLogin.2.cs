@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -35,7 +36,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE tbCourierCustomer.EntryID=" + CourierCustomerFK.ToString())[0]));
+				return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE tbCourierCustomer.EntryID=" + CourierCustomerFK.ToString()).FirstOrDefault()));
 			}
 		}
 		#endif

@@ -2,6 +2,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
 				if(CourierCustomerFK >= 1)
 				{
 					return _CourierCustomerFK 
-						?? (_CourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK)[0]);
+						?? (_CourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK).FirstOrDefault());
 				}
 					
 				return null;

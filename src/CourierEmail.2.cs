@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections;
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.CustomerFK == null ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("Select top 1 * From tbCustomer Where EntryID=" + this.CustomerFK)[0]);
+				return this.CustomerFK == null ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("Select top 1 * From tbCustomer Where EntryID=" + this.CustomerFK).FirstOrDefault());
 			}
 		} private Customer _CustomerCustomerFK;
 

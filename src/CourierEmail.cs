@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -142,7 +143,7 @@ LEFT JOIN [dbo].[vwSysCalendar] mySysCal2 ON ms.tbCourierEmailUpdatedOn = mySysC
         [InverseProperty("CourierEmailCustomerFKs")]
 		public virtual Customer CustomerCustomerFK
 		{
-			get { return CustomerFK == null ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK)[0]); }
+			get { return CustomerFK == null ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK).FirstOrDefault()); }
 		}
     	#endif
 

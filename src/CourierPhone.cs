@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
@@ -59,7 +60,7 @@ namespace ErpWeb.Services.Models
 				{
 					return null;
 				}
-				return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(OTWB.B(182262) + CustomerFK.ToString())[0]);
+				return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(OTWB.B(182262) + CustomerFK.ToString()).FirstOrDefault());
 			}
 		}
 

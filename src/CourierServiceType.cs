@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PremiumFeatureFK == null? null : _PremiumFeaturePremiumFeatureFK ?? (_PremiumFeaturePremiumFeatureFK = DTO.PremiumFeature_X("select * from vwPremiumFeature where EntryID = " + PremiumFeatureFK)[0]);
+				return PremiumFeatureFK == null? null : _PremiumFeaturePremiumFeatureFK ?? (_PremiumFeaturePremiumFeatureFK = DTO.PremiumFeature_X("select * from vwPremiumFeature where EntryID = " + PremiumFeatureFK).FirstOrDefault());
 			}
 		}
 		public static string ALL(string search = "",int pageNo = 1,int pageSize = 25)

@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
@@ -59,7 +60,7 @@ namespace ErpWeb.Services.Models
 				{
 					return null;
 				}
-				return _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X(OTWB.B(208693) + AddressTownFK.ToString())[0]);
+				return _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X(OTWB.B(208693) + AddressTownFK.ToString()).FirstOrDefault());
 			}
 		}
 

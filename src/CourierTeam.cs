@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CorporateCorporateFK == null)
                     {
-                        _CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK)[0];
+                        _CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK).FirstOrDefault();
                     }
 
                     return _CorporateCorporateFK;

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CourierTeamCourierTeamFK == null)
                     {
-                        _CourierTeamCourierTeamFK = DTO.CourierTeam_X("SELECT * FROM tbCourierTeam WHERE EntryID = " + CourierTeamFK)[0];
+                        _CourierTeamCourierTeamFK = DTO.CourierTeam_X("SELECT * FROM tbCourierTeam WHERE EntryID = " + CourierTeamFK).FirstOrDefault();
                     }
 
                     return _CourierTeamCourierTeamFK;
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CourierCustomerCourierCustomerFK == null)
                     {
-                        _CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK)[0];
+                        _CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK).FirstOrDefault();
                     }
 
                     return _CourierCustomerCourierCustomerFK;
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_ChatUserChatUserFK == null)
                     {
-                        _ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK)[0];
+                        _ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ChatUserFK).FirstOrDefault();
                     }
 
                     return _ChatUserChatUserFK;

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             {
 				if (OrganisedBy >= 1 )
 				{
-					return _CorporateOrganisedBy ?? (_CorporateOrganisedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + OrganisedBy.ToString())[0]);
+					return _CorporateOrganisedBy ?? (_CorporateOrganisedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + OrganisedBy.ToString()).FirstOrDefault());
 				}
 				else
 				{
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             {
 				if (TargetGroupFK.HasValue)
 				{
-            	    return _CustomerGroupTargetGroupFK ?? (_CustomerGroupTargetGroupFK = DTO.CustomerGroup_X("SELECT * FROM tbCustomerGroup WHERE EntryID = " + TargetGroupFK.ToString())[0]);
+            	    return _CustomerGroupTargetGroupFK ?? (_CustomerGroupTargetGroupFK = DTO.CustomerGroup_X("SELECT * FROM tbCustomerGroup WHERE EntryID = " + TargetGroupFK.ToString()).FirstOrDefault());
 				}
 				else
 				{
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             {
 				if (FrequencyFK.HasValue)
 				{
-            	    return _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString())[0]);
+            	    return _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString()).FirstOrDefault());
 				}
 				else
 				{

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -60,10 +61,10 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("SchoolCourseFK")]
         [InverseProperty("CourseAssignmentSchoolCourseFKs")]
-        public virtual SchoolCourse SchoolCourseSchoolCourseFK { get { return SchoolCourseFK < 1 ? null : _schoolCourse ?? (_schoolCourse = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE [EntryID]=" + SchoolCourseFK.ToString())[0]); } }
+        public virtual SchoolCourse SchoolCourseSchoolCourseFK { get { return SchoolCourseFK < 1 ? null : _schoolCourse ?? (_schoolCourse = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE [EntryID]=" + SchoolCourseFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("CourseTeacherFK")]
         [InverseProperty("CourseAssignmentCourseTeacherFKs")]
-        public virtual CourseTeacher CourseTeacherCourseTeacherFK { get { return CourseTeacherFK < 1 ? null : _courseTeacher ?? (_courseTeacher = DTO.CourseTeacher_X("SELECT * FROM tbCourseTeacher WHERE [EntryID]=" + CourseTeacherFK.ToString())[0]); } }
+        public virtual CourseTeacher CourseTeacherCourseTeacherFK { get { return CourseTeacherFK < 1 ? null : _courseTeacher ?? (_courseTeacher = DTO.CourseTeacher_X("SELECT * FROM tbCourseTeacher WHERE [EntryID]=" + CourseTeacherFK.ToString()).FirstOrDefault()); } }
 
         private static string _SysDataSP = "SysData_GetCourseAssignment";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

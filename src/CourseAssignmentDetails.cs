@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
                 if (CourseAssignmentFK < 1) return null;
                 if (_CourseAssignment == null)
                 {
-                    _CourseAssignment = DTO.CourseAssignment_X("SELECT * FROM tbCourseAssignment WHERE EntryID = " + CourseAssignmentFK.ToString())[0];
+                    _CourseAssignment = DTO.CourseAssignment_X("SELECT * FROM tbCourseAssignment WHERE EntryID = " + CourseAssignmentFK.ToString()).FirstOrDefault();
                 }
                 return _CourseAssignment;
             }
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
                 if (QuestionBankFK < 1) return null;
                 if (_QuestionBank == null)
                 {
-                    _QuestionBank = DTO.QuestionBank_X("SELECT * FROM tbQuestionBank WHERE EntryID = " + QuestionBankFK.ToString())[0];
+                    _QuestionBank = DTO.QuestionBank_X("SELECT * FROM tbQuestionBank WHERE EntryID = " + QuestionBankFK.ToString()).FirstOrDefault();
                 }
                 return _QuestionBank;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
                 if (CourseAssignmentSubmittedFK < 1) return null;
                 if (_CourseAssignmentSubmitted == null)
                 {
-                    _CourseAssignmentSubmitted = DTO.CourseAssignmentSubmitted_X("SELECT * FROM tbCourseAssignmentSubmitted WHERE EntryID = " + CourseAssignmentSubmittedFK.ToString())[0];
+                    _CourseAssignmentSubmitted = DTO.CourseAssignmentSubmitted_X("SELECT * FROM tbCourseAssignmentSubmitted WHERE EntryID = " + CourseAssignmentSubmittedFK.ToString()).FirstOrDefault();
                 }
                 return _CourseAssignmentSubmitted;
             }
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
                 if (StudentFK < 1) return null;
                 if (_SchoolCourseRegistration == null)
                 {
-                    _SchoolCourseRegistration = DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE EntryID = " + StudentFK.ToString())[0];
+                    _SchoolCourseRegistration = DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE EntryID = " + StudentFK.ToString()).FirstOrDefault();
                 }
                 return _SchoolCourseRegistration;
             }

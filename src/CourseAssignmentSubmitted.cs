@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("CourseAssignmentDetailsFK")]
         [InverseProperty("CourseAssignmentSubmittedCourseAssignmentDetailsFKs")]
-        public virtual CourseAssignmentDetails CourseAssignmentDetailsCourseAssignmentDetailsFK => CourseAssignmentDetailsFK < 1 ? null : _CourseAssignmentDetailsCourseAssignmentDetailsFK ?? (_CourseAssignmentDetailsCourseAssignmentDetailsFK = DTO.CourseAssignmentDetails_X("SELECT * FROM tbCourseAssignmentDetails WHERE EntryID = " + CourseAssignmentDetailsFK.ToString())[0]);
+        public virtual CourseAssignmentDetails CourseAssignmentDetailsCourseAssignmentDetailsFK => CourseAssignmentDetailsFK < 1 ? null : _CourseAssignmentDetailsCourseAssignmentDetailsFK ?? (_CourseAssignmentDetailsCourseAssignmentDetailsFK = DTO.CourseAssignmentDetails_X("SELECT * FROM tbCourseAssignmentDetails WHERE EntryID = " + CourseAssignmentDetailsFK.ToString()).FirstOrDefault());
         public virtual async Task<ICollection<CourseAssignmentSubmittedAttachment>> CourseAssignmentSubmittedAttachmentCourseAssignmentSubmittedFKs(string sqlFilter = "")
         {
             return await DTO.CourseAssignmentSubmittedAttachment("TB.CourseAssignmentSubmittedFK = " + this.EntryID + sqlFilter);
@@ -96,10 +97,10 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("StudentFK")]
         [InverseProperty("CourseAssignmentSubmittedStudentFKs")]
-        public virtual SchoolCourseRegistration SchoolCourseRegistrationStudentFK => StudentFK < 1 ? null : _SchoolCourseRegistrationStudentFK ?? (_SchoolCourseRegistrationStudentFK = DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE EntryID = " + StudentFK.ToString())[0]);
+        public virtual SchoolCourseRegistration SchoolCourseRegistrationStudentFK => StudentFK < 1 ? null : _SchoolCourseRegistrationStudentFK ?? (_SchoolCourseRegistrationStudentFK = DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE EntryID = " + StudentFK.ToString()).FirstOrDefault());
         [ForeignKey("QuestionBankOptionFK")]
         [InverseProperty("CourseAssignmentSubmittedQuestionBankOptionFKs")]
-        public virtual QuestionBankOption QuestionBankOptionQuestionBankOptionFK => !QuestionBankOptionFK.HasValue ? null : _QuestionBankOptionQuestionBankOptionFK ?? (_QuestionBankOptionQuestionBankOptionFK = DTO.QuestionBankOption_X("SELECT * FROM tbQuestionBankOption WHERE EntryID = " + QuestionBankOptionFK.ToString())[0]);
+        public virtual QuestionBankOption QuestionBankOptionQuestionBankOptionFK => !QuestionBankOptionFK.HasValue ? null : _QuestionBankOptionQuestionBankOptionFK ?? (_QuestionBankOptionQuestionBankOptionFK = DTO.QuestionBankOption_X("SELECT * FROM tbQuestionBankOption WHERE EntryID = " + QuestionBankOptionFK.ToString()).FirstOrDefault());
 
         public static string SysDataSP
         {

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
 
 				return courseAssignmentSubmittedCourseAssignmentSubmittedFK ?? (
 					courseAssignmentSubmittedCourseAssignmentSubmittedFK = DTO.CourseAssignmentSubmitted_X(
-						"SELECT * FROM tbCourseAssignmentSubmitted WHERE EntryID=" + CourseAssignmentSubmittedFK)[0]);
+						"SELECT * FROM tbCourseAssignmentSubmitted WHERE EntryID=" + CourseAssignmentSubmittedFK).FirstOrDefault());
 			}
 		}
 
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
 				return courseAssignmentSubmittedAttachmentTypeAttachmentType ?? (
 					courseAssignmentSubmittedAttachmentTypeAttachmentType = DTO.CourseAssignmentSubmittedAttachmentType_X(
-						"SELECT * FROM tbCourseAssignmentSubmittedAttachmentType WHERE EntryID=" + AttachmentType)[0]);
+						"SELECT * FROM tbCourseAssignmentSubmittedAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault());
 			}
 		}
 

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+	using System.Linq;
 	using System;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Course CourseCourseFK { 
 			get {
 				if (CourseFK >= 1) {
-					return _CourseCourseFK ?? (_CourseCourseFK = DTO.Course_X(sqlCond:"tbCourse.EntryID = " + CourseFK.ToString())[0]); 
+					return _CourseCourseFK ?? (_CourseCourseFK = DTO.Course_X(sqlCond:"tbCourse.EntryID = " + CourseFK.ToString()).FirstOrDefault()); 
 				}  else { 
 					return null;
 				} 
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models {
 		public virtual CourseAttachmentType CourseAttachmentTypeAttachmentType { 
 			get {
 				if (AttachmentType.HasValue) {
-					return _CourseAttachmentTypeAttachmentType ?? (_CourseAttachmentTypeAttachmentType = DTO.CourseAttachmentType_X(sqlCond:"tbCourseAttachmentType.EntryID = " + AttachmentType.ToString())[0]); 
+					return _CourseAttachmentTypeAttachmentType ?? (_CourseAttachmentTypeAttachmentType = DTO.CourseAttachmentType_X(sqlCond:"tbCourseAttachmentType.EntryID = " + AttachmentType.ToString()).FirstOrDefault()); 
 				}  else { 
 					return null;
 				} 

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             {
 				if (CourseFK >= 1 )
 				{
-					return _CourseCourseFK ?? (_CourseCourseFK = DTO.Course_X("SELECT * FROM tbCourse WHERE EntryID = " + CourseFK.ToString())[0]);
+					return _CourseCourseFK ?? (_CourseCourseFK = DTO.Course_X("SELECT * FROM tbCourse WHERE EntryID = " + CourseFK.ToString()).FirstOrDefault());
 				}
 				else
 				{
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             {
 				if (AttachmentType.HasValue)
 				{
-            	    return _CourseAttachmentTypeAttachmentType ?? (_CourseAttachmentTypeAttachmentType = DTO.CourseAttachmentType_X("SELECT * FROM tbCourseAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+            	    return _CourseAttachmentTypeAttachmentType ?? (_CourseAttachmentTypeAttachmentType = DTO.CourseAttachmentType_X("SELECT * FROM tbCourseAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
 				}
 				else
 				{

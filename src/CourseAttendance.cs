@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CourseProceedingsFK < 1)
                     return null;
-                return _CourseProceedingsCourseProceedingsFK ?? (_CourseProceedingsCourseProceedingsFK = DTO.CourseProceedings_X("SELECT * FROM tbCourseProceedings WHERE EntryID = " + CourseProceedingsFK)[0]);
+                return _CourseProceedingsCourseProceedingsFK ?? (_CourseProceedingsCourseProceedingsFK = DTO.CourseProceedings_X("SELECT * FROM tbCourseProceedings WHERE EntryID = " + CourseProceedingsFK).FirstOrDefault());
             }      
         }
         [ForeignKey("NoncorporateFK")]
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             {
                 if (NoncorporateFK < 1)
                     return null;
-                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0]);
+                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK).FirstOrDefault());
             }      
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.Web;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CourseAttendanceFK < 1) return null;
-                return _CourseAttendanceCourseAttendanceFK ?? (_CourseAttendanceCourseAttendanceFK = DTO.CourseAttendance_X("10," + CourseAttendanceFK.ToString())[0]);
+                return _CourseAttendanceCourseAttendanceFK ?? (_CourseAttendanceCourseAttendanceFK = DTO.CourseAttendance_X("10," + CourseAttendanceFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("AttachmentType")]
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!AttachmentType.HasValue) return null;
-                return _CourseAttendanceAttachmentTypeAttachmentType ?? (_CourseAttendanceAttachmentTypeAttachmentType = DTO.CourseAttendanceAttachmentType_X("10," + AttachmentType.ToString())[0]);
+                return _CourseAttendanceAttachmentTypeAttachmentType ?? (_CourseAttendanceAttachmentTypeAttachmentType = DTO.CourseAttendanceAttachmentType_X("10," + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CourseAttendanceFK >= 1)
                 {
-                    return _CourseAttendanceCourseAttendanceFK ?? (_CourseAttendanceCourseAttendanceFK = DTO.CourseAttendance_X("SELECT * FROM tbCourseAttendance WHERE EntryID=" + CourseAttendanceFK.ToString())[0]);
+                    return _CourseAttendanceCourseAttendanceFK ?? (_CourseAttendanceCourseAttendanceFK = DTO.CourseAttendance_X("SELECT * FROM tbCourseAttendance WHERE EntryID=" + CourseAttendanceFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AttachmentType.HasValue)
                 {
-                    return _CourseAttendanceAttachmentTypeAttachmentType ?? (_CourseAttendanceAttachmentTypeAttachmentType = DTO.CourseAttendanceAttachmentType_X("SELECT * FROM tbCourseAttendanceAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                    return _CourseAttendanceAttachmentTypeAttachmentType ?? (_CourseAttendanceAttachmentTypeAttachmentType = DTO.CourseAttendanceAttachmentType_X("SELECT * FROM tbCourseAttendanceAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
                 }
                 return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -109,12 +110,12 @@ namespace ErpWeb.Services.Models
         private SchoolCourse _SchoolCourseCourseFK;
         [ForeignKey("CourseFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CoursePrerequisiteCourseFKs")]
-        public virtual ErpWeb.Services.Models.SchoolCourse SchoolCourseCourseFK { get { if (CourseFK < 1) { return null; } else { if (_SchoolCourseCourseFK == null) { _SchoolCourseCourseFK = DTO.SchoolCourse_X("/EntryID/" + CourseFK)[0]; } return _SchoolCourseCourseFK; } } }
+        public virtual ErpWeb.Services.Models.SchoolCourse SchoolCourseCourseFK { get { if (CourseFK < 1) { return null; } else { if (_SchoolCourseCourseFK == null) { _SchoolCourseCourseFK = DTO.SchoolCourse_X("/EntryID/" + CourseFK).FirstOrDefault(); } return _SchoolCourseCourseFK; } } }
 
         private SchoolCourse _SchoolCoursePrerequisiteFK;
         [ForeignKey("PrerequisiteFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CoursePrerequisitePrerequisiteFKs")]
-        public virtual ErpWeb.Services.Models.SchoolCourse SchoolCoursePrerequisiteFK { get { if (PrerequisiteFK < 1) { return null; } else { if (_SchoolCoursePrerequisiteFK == null) { _SchoolCoursePrerequisiteFK = DTO.SchoolCourse_X("/EntryID/" + PrerequisiteFK)[0]; } return _SchoolCoursePrerequisiteFK; } } }
+        public virtual ErpWeb.Services.Models.SchoolCourse SchoolCoursePrerequisiteFK { get { if (PrerequisiteFK < 1) { return null; } else { if (_SchoolCoursePrerequisiteFK == null) { _SchoolCoursePrerequisiteFK = DTO.SchoolCourse_X("/EntryID/" + PrerequisiteFK).FirstOrDefault(); } return _SchoolCoursePrerequisiteFK; } } }
 
         // -------- Statics ----------------------------------------
 

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbCourseProceedings", Schema = "dbo")]
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CourseSchedulingFK >= 1)
                 {
-                    _courseSchedulingCourseSchedulingFK = _courseSchedulingCourseSchedulingFK ?? DTO.CourseScheduling_X("SELECT * FROM tbCourseScheduling WHERE EntryID = " + CourseSchedulingFK.ToString())[0];
+                    _courseSchedulingCourseSchedulingFK = _courseSchedulingCourseSchedulingFK ?? DTO.CourseScheduling_X("SELECT * FROM tbCourseScheduling WHERE EntryID = " + CourseSchedulingFK.ToString()).FirstOrDefault();
                     return _courseSchedulingCourseSchedulingFK;
                 }
                 return null;

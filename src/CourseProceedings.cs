@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.Collections.Concurrent;
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
                 if(CourseSchedulingFK < 1) return null;
                 if(_CourseSchedulingCourseSchedulingFK == null) _CourseSchedulingCourseSchedulingFK = CourseScheduling_X(CourseScheduling._SelectSQL 
                             + "  Where " + CourseScheduling._TableName + ".EntryID=" + CourseSchedulingFK.ToString()
-                           )[0];
+                           ).FirstOrDefault();
                 return _CourseSchedulingCourseSchedulingFK; 
             } 
         } private CourseScheduling _CourseSchedulingCourseSchedulingFK;

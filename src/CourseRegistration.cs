@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             get
             {
 	            if (CourseSchedulingFK < 1) { return null; }
-	            return this.courseScheduling ?? (this.courseScheduling = DTO.CourseScheduling_X("SELECT * FROM tbCourseScheduling WHERE EntryID = " + CourseSchedulingFK)[0]);
+	            return this.courseScheduling ?? (this.courseScheduling = DTO.CourseScheduling_X("SELECT * FROM tbCourseScheduling WHERE EntryID = " + CourseSchedulingFK).FirstOrDefault());
             }
         }
 
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             get
             {
 	            if (NoncorporateFK < 1) { return null; }
-	            return this.noncorporate ?? (this.noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0]);
+	            return this.noncorporate ?? (this.noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK).FirstOrDefault());
             }
         }
 
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             get
             {
 	            if (CorporateFK == null) { return null; }
-	            return this.corporate ?? (this.corporate = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK)[0]);
+	            return this.corporate ?? (this.corporate = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK).FirstOrDefault());
             }
         }
 
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             get
             {
 	            if (IcePaymentFK == null) { return null; }
-	            return this.icePayment ?? (this.icePayment = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK)[0]);
+	            return this.icePayment ?? (this.icePayment = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.SchoolCourseRegistrationFK >= 1 ? (_CachedSchoolCourseRegistrationSchoolCourseRegistrationFK == null ? (_CachedSchoolCourseRegistrationSchoolCourseRegistrationFK = DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE EntryID=" + SchoolCourseRegistrationFK.ToString())[0]) : _CachedSchoolCourseRegistrationSchoolCourseRegistrationFK) : null);
+                return (this.SchoolCourseRegistrationFK >= 1 ? (_CachedSchoolCourseRegistrationSchoolCourseRegistrationFK == null ? (_CachedSchoolCourseRegistrationSchoolCourseRegistrationFK = DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE EntryID=" + SchoolCourseRegistrationFK.ToString()).FirstOrDefault()) : _CachedSchoolCourseRegistrationSchoolCourseRegistrationFK) : null);
             }
         }
 

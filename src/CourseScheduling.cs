@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 namespace ErpWeb.Services.Models {
     using System;
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models {
         {
           get
           {
-            return CourseFK < 1 ? null : (_CourseCourseFK == null ? _CourseCourseFK =  DTO.Course_X("SELECT * FROM tbCourse WHERE EntryID = " + CourseFK.ToString())[0] : _CourseCourseFK);
+            return CourseFK < 1 ? null : (_CourseCourseFK == null ? _CourseCourseFK =  DTO.Course_X("SELECT * FROM tbCourse WHERE EntryID = " + CourseFK.ToString()).FirstOrDefault() : _CourseCourseFK);
           }
         }
         [InverseProperty("CourseSchedulingCourseVenueFKs")]
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models {
         {
           get
           {
-            return CourseVenueFK < 1 ? null : (_CourseVenueCourseVenueFK == null ? _CourseVenueCourseVenueFK =  DTO.CourseVenue_X("SELECT * FROM tbCourseVenue WHERE EntryID = " + CourseVenueFK.ToString())[0] : _CourseVenueCourseVenueFK);
+            return CourseVenueFK < 1 ? null : (_CourseVenueCourseVenueFK == null ? _CourseVenueCourseVenueFK =  DTO.CourseVenue_X("SELECT * FROM tbCourseVenue WHERE EntryID = " + CourseVenueFK.ToString()).FirstOrDefault() : _CourseVenueCourseVenueFK);
           }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
@@ -148,7 +149,7 @@ public virtual SchoolCourse SchoolCourseSchoolCourseFK
             return null;
         } 
         return this._SchoolCourseSchoolCourseFK ?? 
-            (this._SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + this.SchoolCourseFK.ToString())[0]);
+            (this._SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + this.SchoolCourseFK.ToString()).FirstOrDefault());
     } 
 }
 
@@ -164,7 +165,7 @@ public virtual Noncorporate NoncorporateTeacherFK
             return null;
         } 
         return this._NoncorporateTeacherFK ?? 
-            (this._NoncorporateTeacherFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.TeacherFK.ToString())[0]);
+            (this._NoncorporateTeacherFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.TeacherFK.ToString()).FirstOrDefault());
     } 
 }
 

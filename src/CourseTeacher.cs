@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using ErpWeb.Services.MyCode;
 	using ErpWeb.Services;
 	using System;
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return SchoolCourseFK < 1 ? null : m_SchoolCourseSchoolCourseFK ?? (m_SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X( "SELECT * FROM [tbSchoolCourse] [SchoolCourse] WHERE [SchoolCourse].[EntryID] = " + SchoolCourseFK.ToString())[ 0 ]);
+				return SchoolCourseFK < 1 ? null : m_SchoolCourseSchoolCourseFK ?? (m_SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X( "SELECT * FROM [tbSchoolCourse] [SchoolCourse] WHERE [SchoolCourse].[EntryID] = " + SchoolCourseFK.ToString()).FirstOrDefault());
 			}
 		}
 		[InverseProperty("CourseTeacherTeacherFKs")]
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return TeacherFK < 1 ? null : m_NoncorporateTeacherFK ?? (m_NoncorporateTeacherFK = DTO.Noncorporate_X( "SELECT * FROM [tbEmployee] [Employee] WHERE [Employee].[EntryID] = " + TeacherFK.ToString())[ 0 ]);
+				return TeacherFK < 1 ? null : m_NoncorporateTeacherFK ?? (m_NoncorporateTeacherFK = DTO.Noncorporate_X( "SELECT * FROM [tbEmployee] [Employee] WHERE [Employee].[EntryID] = " + TeacherFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endif

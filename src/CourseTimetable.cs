@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 
@@ -244,28 +245,28 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CourseTimetableSchoolCourseFKs")]
         public virtual ErpWeb.Services.Models.SchoolCourse SchoolCourseSchoolCourseFK
         {
-            get { return (SchoolCourseFK < 1 ? null : (_SchoolCourseSchoolCourseFK ?? (_SchoolCourseSchoolCourseFK = ErpWeb.Services.Models.DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE [EntryID] = " + SchoolCourseFK.ToString())[0]))); }
+            get { return (SchoolCourseFK < 1 ? null : (_SchoolCourseSchoolCourseFK ?? (_SchoolCourseSchoolCourseFK = ErpWeb.Services.Models.DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE [EntryID] = " + SchoolCourseFK.ToString()).FirstOrDefault()))); }
         }
 
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CourseTeacherFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CourseTimetableCourseTeacherFKs")]
         public virtual ErpWeb.Services.Models.CourseTeacher CourseTeacherCourseTeacherFK
         {
-            get { return (CourseTeacherFK < 1 ? null : (_CourseTeacherCourseTeacherFK ?? (_CourseTeacherCourseTeacherFK = ErpWeb.Services.Models.DTO.CourseTeacher_X("SELECT * FROM tbCourseTeacher WHERE [EntryID] = " + CourseTeacherFK.ToString())[0]))); }
+            get { return (CourseTeacherFK < 1 ? null : (_CourseTeacherCourseTeacherFK ?? (_CourseTeacherCourseTeacherFK = ErpWeb.Services.Models.DTO.CourseTeacher_X("SELECT * FROM tbCourseTeacher WHERE [EntryID] = " + CourseTeacherFK.ToString()).FirstOrDefault()))); }
         }
 
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("SchoolTimetableFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CourseTimetableSchoolTimetableFKs")]
         public virtual ErpWeb.Services.Models.SchoolTimetable SchoolTimetableSchoolTimetableFK
         {
-            get { return (SchoolTimetableFK is null ? null : _SchoolTimetableSchoolTimetableFK ?? (_SchoolTimetableSchoolTimetableFK = ErpWeb.Services.Models.DTO.SchoolTimetable_X("SELECT * FROM tbSchoolTimetable WHERE [EntryID] = " + SchoolTimetableFK.ToString())[0])); }
+            get { return (SchoolTimetableFK is null ? null : _SchoolTimetableSchoolTimetableFK ?? (_SchoolTimetableSchoolTimetableFK = ErpWeb.Services.Models.DTO.SchoolTimetable_X("SELECT * FROM tbSchoolTimetable WHERE [EntryID] = " + SchoolTimetableFK.ToString()).FirstOrDefault())); }
         }
 
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("DaysOfWeekFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CourseTimetableDaysOfWeekFKs")]
         public virtual ErpWeb.Services.Models.DaysOfWeek DaysOfWeekDaysOfWeekFK
         {
-            get { return (DaysOfWeekFK < 1 ? null : (_DaysOfWeekDaysOfWeekFK ?? (_DaysOfWeekDaysOfWeekFK = ErpWeb.Services.Models.DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE [EntryID] = " + DaysOfWeekFK.ToString())[0]))); }
+            get { return (DaysOfWeekFK < 1 ? null : (_DaysOfWeekDaysOfWeekFK ?? (_DaysOfWeekDaysOfWeekFK = ErpWeb.Services.Models.DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE [EntryID] = " + DaysOfWeekFK.ToString()).FirstOrDefault()))); }
         }
         #endregion
         #region StaticParameters

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CourseProceedingsFK")]
         public virtual CourseProceedings CourseProceedingsCourseProceedingsFK { get
             {
-                return CourseProceedingsFK < 1 ? null : _CourseProceedingsCourseProceedingsFK ?? (_CourseProceedingsCourseProceedingsFK = DTO.CourseProceedings_X(OTWB.B(356787) + CourseProceedingsFK.ToString())[0]);
+                return CourseProceedingsFK < 1 ? null : _CourseProceedingsCourseProceedingsFK ?? (_CourseProceedingsCourseProceedingsFK = DTO.CourseProceedings_X(OTWB.B(356787) + CourseProceedingsFK.ToString()).FirstOrDefault());
             } //For access to tbCourseProceedings
         }
         private CourseProceedings _CourseProceedingsCourseProceedingsFK;
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("NoncorporateFK")]
         public virtual Noncorporate NoncorporateNoncorporateFK { get
             {
-                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X(OTWB.B(179161) + NoncorporateFK.ToString())[0]);
+                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X(OTWB.B(179161) + NoncorporateFK.ToString()).FirstOrDefault());
             } //For access to tbNoncorporate
         }
         private Noncorporate _NoncorporateNoncorporateFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics; 
@@ -269,11 +270,11 @@ public string ToStringUrlParameters(bool withParents=false) =>
 CourseProceedings _CourseProceedingsCourseProceedingsFK;
 [InverseProperty("CourseToDoListCourseProceedingsFKs")]
 [ForeignKey("CourseProceedingsFK")]public virtual CourseProceedings CourseProceedingsCourseProceedingsFK 
-{ get{ return CourseProceedingsFK < 1 ? null : _CourseProceedingsCourseProceedingsFK ?? (_CourseProceedingsCourseProceedingsFK=DTO.CourseProceedings_X("SELECT * FROM tbCourseProceedings WHERE EntryID=" + CourseProceedingsFK)[0]); } }
+{ get{ return CourseProceedingsFK < 1 ? null : _CourseProceedingsCourseProceedingsFK ?? (_CourseProceedingsCourseProceedingsFK=DTO.CourseProceedings_X("SELECT * FROM tbCourseProceedings WHERE EntryID=" + CourseProceedingsFK).FirstOrDefault()); } }
 Noncorporate _NoncorporateNoncorporateFK;
 [InverseProperty("CourseToDoListNoncorporateFKs")]
 [ForeignKey("NoncorporateFK")]public virtual Noncorporate NoncorporateNoncorporateFK 
-{ get{ return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0]); } }
+{ get{ return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK).FirstOrDefault()); } }
 #endif
 
 /// <summary>

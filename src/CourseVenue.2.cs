@@ -334,7 +334,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourseVenue.cs
         [ForeignKey("AddressLocationFK")]
         [InverseProperty("CourseVenueAddressLocationFKs")]
-        public virtual AddressLocation AddressLocationAddressLocationFK { get { if (AddressLocationFK < 1) { return null; } return addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("select * from tbAddressLocation where EntryID=" + AddressLocationFK.ToString())[0]); } }
+        public virtual AddressLocation AddressLocationAddressLocationFK { get { if (AddressLocationFK < 1) { return null; } return addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("select * from tbAddressLocation where EntryID=" + AddressLocationFK.ToString()).FirstOrDefault()); } }
         #endif
         private Noncorporate noncorporateBelongsTo;
         /// <summary>
@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourseVenue.cs
         [ForeignKey("BelongsTo")]
         [InverseProperty("CourseVenueBelongsTos")]
-        public virtual Noncorporate NoncorporateBelongsTo { get { if (BelongsTo == null) { return null; } return noncorporateBelongsTo ?? (noncorporateBelongsTo = DTO.Noncorporate_X("select * from tbNoncorporate where EntryID=" + BelongsTo.ToString())[0]); } }
+        public virtual Noncorporate NoncorporateBelongsTo { get { if (BelongsTo == null) { return null; } return noncorporateBelongsTo ?? (noncorporateBelongsTo = DTO.Noncorporate_X("select * from tbNoncorporate where EntryID=" + BelongsTo.ToString()).FirstOrDefault()); } }
         #endif
         #endregion
         #region SysDataSP

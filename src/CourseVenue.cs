@@ -117,14 +117,14 @@ namespace ErpWeb.Services.Models
 	    public virtual AddressLocation AddressLocationAddressLocationFK
 
 	    {
-	        get { return AddressLocationFK >= 1 ? _addressLocation ?? (_addressLocation = (DTO.AddressLocation_X(OTWB.B(243587) + AddressLocationFK))[0]) : null; }
+	        get { return AddressLocationFK >= 1 ? _addressLocation ?? (_addressLocation = (DTO.AddressLocation_X(OTWB.B(243587) + AddressLocationFK)).FirstOrDefault()) : null; }
 	    }
         [ForeignKey("BelongsTo")]
         [InverseProperty("CourseVenueBelongsTos")]
 	    public virtual Noncorporate NoncorporateBelongsTo
 
 	    {
-	        get { return BelongsTo.HasValue ? _noncorporate ?? (_noncorporate = (DTO.Noncorporate_X(OTWB.B(179161) + BelongsTo))[0]) : null; }
+	        get { return BelongsTo.HasValue ? _noncorporate ?? (_noncorporate = (DTO.Noncorporate_X(OTWB.B(179161) + BelongsTo)).FirstOrDefault()) : null; }
 	    }
         #endregion Properties
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 using System.Web.Mvc;
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
             {
                 return CourseVenueFK < 1 ? null : 
                 (_CourseVenueCourseVenueFK ??
-                (_CourseVenueCourseVenueFK = DTO.CourseVenue_X("SELECT * FROM tbCourseVenue WHERE EntryID = " + CourseVenueFK)[0]));
+                (_CourseVenueCourseVenueFK = DTO.CourseVenue_X("SELECT * FROM tbCourseVenue WHERE EntryID = " + CourseVenueFK).FirstOrDefault()));
             }
         }
         #endregion

@@ -73,14 +73,14 @@ namespace ErpWeb.Services.Models
 	    public virtual Corporate CorporateCorporateFK
 
 	    {
-	        get { return CorporateFK >= 1 ? _corporate ?? (_corporate = (DTO.Corporate_X(OTWB.B(319293) + CorporateFK))[0]) : null; }
+	        get { return CorporateFK >= 1 ? _corporate ?? (_corporate = (DTO.Corporate_X(OTWB.B(319293) + CorporateFK)).FirstOrDefault()) : null; }
 	    }
         [ForeignKey("AddressLocationFK")]
         [InverseProperty("CourtAddressLocationFKs")]
 	    public virtual AddressLocation AddressLocationAddressLocationFK
 
 	    {
-	        get { return AddressLocationFK.HasValue ? _addressLocation ?? (_addressLocation = (DTO.AddressLocation_X(OTWB.B(243587) + AddressLocationFK))[0]) : null; }
+	        get { return AddressLocationFK.HasValue ? _addressLocation ?? (_addressLocation = (DTO.AddressLocation_X(OTWB.B(243587) + AddressLocationFK)).FirstOrDefault()) : null; }
 	    }
         #endregion Properties
 

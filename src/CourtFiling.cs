@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 			get {
 		    	return CustomerFK < 1 ? null// = 0
 					: _CustomerCustomerFK 
-					?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK)[0]);
+					?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK).FirstOrDefault());
 			}
 		}
         
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
 			get {
 		    	return CourtFilingTypeFK < 1 ? null// = 0
 					: _CourtFilingTypeCourtFilingTypeFK 
-					?? (_CourtFilingTypeCourtFilingTypeFK = DTO.CourtFilingType_X("SELECT * FROM tbCourtFilingType WHERE EntryID=" + CourtFilingTypeFK)[0]);
+					?? (_CourtFilingTypeCourtFilingTypeFK = DTO.CourtFilingType_X("SELECT * FROM tbCourtFilingType WHERE EntryID=" + CourtFilingTypeFK).FirstOrDefault());
 			}
 		}
         
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
 			get {
 		    	return LegalProceedingFK == null ? null
 					: _LegalProceedingLegalProceedingFK 
-					?? (_LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID=" + LegalProceedingFK)[0]);
+					?? (_LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID=" + LegalProceedingFK).FirstOrDefault());
 			}
 		}
         
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
 			get {
 		    	return CertifiedBy == null ? null
 					: _LicensedCustomerCertifiedBy 
-					?? (_LicensedCustomerCertifiedBy = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + CertifiedBy)[0]);
+					?? (_LicensedCustomerCertifiedBy = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + CertifiedBy).FirstOrDefault());
 			}
 		}
         
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
 			get {
 		    	return BillDetailsFK == null ? null
 					: _BillDetailsBillDetailsFK 
-					?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0]);
+					?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK).FirstOrDefault());
 			}
 		}
 

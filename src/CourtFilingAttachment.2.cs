@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
         public virtual CourtFiling CourtFilingCourtFilingFK
         {
             get { return (CourtFilingFK >= 1) ? _CourtFilingCourtFilingFK ?? 
-(_CourtFilingCourtFilingFK = DTO.CourtFiling_X("SELECT top 1 * FROM tbCourtFiling WITH(NOLOCK) WHERE IsDeleted = 0 AND EntryID=" + CourtFilingFK.ToString())[0]) :
+(_CourtFilingCourtFilingFK = DTO.CourtFiling_X("SELECT top 1 * FROM tbCourtFiling WITH(NOLOCK) WHERE IsDeleted = 0 AND EntryID=" + CourtFilingFK.ToString()).FirstOrDefault()) :
                 null; }
         }
         private CourtFiling _CourtFilingCourtFilingFK { get; set; }
@@ -168,7 +169,7 @@ namespace ErpWeb.Services.Models
         public virtual CourtFilingAttachmentType CourtFilingAttachmentTypeAttachmentType
         {
             get { return (AttachmentType.HasValue) ? _CourtFilingAttachmentTypeAttachmentType ?? 
-(_CourtFilingAttachmentTypeAttachmentType = DTO.CourtFilingAttachmentType_X("SELECT top 1 * FROM tbCourtFilingAttachmentType WITH(NOLOCK) WHERE IsDeleted = 0 AND EntryID=" + AttachmentType.ToString())[0]) :
+(_CourtFilingAttachmentTypeAttachmentType = DTO.CourtFilingAttachmentType_X("SELECT top 1 * FROM tbCourtFilingAttachmentType WITH(NOLOCK) WHERE IsDeleted = 0 AND EntryID=" + AttachmentType.ToString()).FirstOrDefault()) :
                 null; }
         }
         private CourtFilingAttachmentType _CourtFilingAttachmentTypeAttachmentType { get; set; }

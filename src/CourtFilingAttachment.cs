@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Data.Entity;
@@ -64,14 +65,14 @@ namespace ErpWeb.Services.Models
         public virtual CourtFiling CourtFilingCourtFilingFK
         {
             get { return (CourtFilingFK >= 1 ? _CourtFilingCourtFilingFK 
-                    ?? (_CourtFilingCourtFilingFK = DTO.CourtFiling_X(_SelectSQL + "EntryID=" + CourtFilingFK.ToString())[0]) : null); }}
+                    ?? (_CourtFilingCourtFilingFK = DTO.CourtFiling_X(_SelectSQL + "EntryID=" + CourtFilingFK.ToString()).FirstOrDefault()) : null); }}
         [InverseProperty("CourtFilingAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
         public virtual CourtFilingAttachmentType CourtFilingAttachmentTypeAttachmentType
         {
             get { return (AttachmentType.HasValue ? _CourtFilingAttachmentTypeAttachmentType 
                     ?? (_CourtFilingAttachmentTypeAttachmentType 
-                    = DTO.CourtFilingAttachmentType_X(_SelectSQL + "EntryID=" + AttachmentType.ToString())[0]) : null); }}
+                    = DTO.CourtFilingAttachmentType_X(_SelectSQL + "EntryID=" + AttachmentType.ToString()).FirstOrDefault()) : null); }}
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "exec " + SysDataSP + " @SessionUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"0")+ ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ",@TableName=tbCourtFilingAttachment,@SearchString=" + Utils.valNull(search) + ",@ViewNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";

@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 
 				if (prop == null) 
 				{	
-					prop = _FilingTypeFilingTypeFK = DTO.FilingType_X("SELECT * FROM tbFilingType WHERE EntryID = " + FilingTypeFK.ToString())[0];
+					prop = _FilingTypeFilingTypeFK = DTO.FilingType_X("SELECT * FROM tbFilingType WHERE EntryID = " + FilingTypeFK.ToString()).FirstOrDefault();
 				}
 		      return prop;}
 		   }
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
 
 				if (prop == null) 
 				{	
-					prop = _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0];
+					prop = _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault();
 				}
 		      return prop;}
 		   }
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
 
 				if (prop == null) 
 				{	
-					prop = _FrequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FeeFrequencyFK.ToString())[0];
+					prop = _FrequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FeeFrequencyFK.ToString()).FirstOrDefault();
 				}
 		      return prop;}
 		   }
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 
 				if (prop == null) 
 				{	
-					prop = _RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString())[0];
+					prop = _RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString()).FirstOrDefault();
 				}
 		      return prop;}
 		   }
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 
 				if (prop == null) 
 				{	
-					prop = _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString())[0];
+					prop = _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString()).FirstOrDefault();
 				}
 		      return prop;}
 		   }

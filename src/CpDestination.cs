@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -63,7 +64,7 @@ public virtual async System.Threading.Tasks.Task<ICollection<CpRider>> CpRiderDe
             get
             {
                 return DestinationAddress < 1 ? null : CourierAddressDestinationAddresss 
-                ??= DTO.CourierAddress_X($@"SELECT * FROM tbCourierAddress WHERE entryid="+ DestinationAddress)[0];
+                ??= DTO.CourierAddress_X($@"SELECT * FROM tbCourierAddress WHERE entryid="+ DestinationAddress).FirstOrDefault();
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models
       get
       {
         return
-          DestinationFK < 1 ? null : (_CpDestinationDestinationFK = _CpDestinationDestinationFK ?? DTO.CpDestination_X("SELECT * FROM tbCpDestination WHERE EntryID = " + DestinationFK)[0]);
+          DestinationFK < 1 ? null : (_CpDestinationDestinationFK = _CpDestinationDestinationFK ?? DTO.CpDestination_X("SELECT * FROM tbCpDestination WHERE EntryID = " + DestinationFK).FirstOrDefault());
       }
     }
 
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
       get
       {
         return
-          ResumptionTime < 1 ? null : (_PickupScheduleResumptionTime = _PickupScheduleResumptionTime ?? DTO.PickupSchedule_X("SELECT * FROM tbPickupSchedule WHERE [EntryID] = " + ResumptionTime)[0]);
+          ResumptionTime < 1 ? null : (_PickupScheduleResumptionTime = _PickupScheduleResumptionTime ?? DTO.PickupSchedule_X("SELECT * FROM tbPickupSchedule WHERE [EntryID] = " + ResumptionTime).FirstOrDefault());
       }
     }
 
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
       get
       {
         return
-          ClosingTime < 1 ? null : (_PickupScheduleClosingTime = _PickupScheduleClosingTime ?? DTO.PickupSchedule_X("SELECT * FROM tbPickupSchedule WHERE [EntryID] = " + ClosingTime)[0]);
+          ClosingTime < 1 ? null : (_PickupScheduleClosingTime = _PickupScheduleClosingTime ?? DTO.PickupSchedule_X("SELECT * FROM tbPickupSchedule WHERE [EntryID] = " + ClosingTime).FirstOrDefault());
       }
     }
 
@@ -171,7 +172,7 @@ namespace ErpWeb.Services.Models
       get
       {
         return
-          DaysOfWeekFK < 1 ? null : (_DaysOfWeekDaysOfWeekFK = _DaysOfWeekDaysOfWeekFK ?? DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE [EntryID] = " + DaysOfWeekFK)[0]);
+          DaysOfWeekFK < 1 ? null : (_DaysOfWeekDaysOfWeekFK = _DaysOfWeekDaysOfWeekFK ?? DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE [EntryID] = " + DaysOfWeekFK).FirstOrDefault());
       }
     }
 

@@ -190,13 +190,13 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CpDriverFromDestination.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("DestinationScheduleFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CpDriverFromDestinationDestinationScheduleFKs")]
-        public virtual CpDestinationSchedule CpDestinationScheduleDestinationScheduleFK { get { if (DestinationScheduleFK < 1) return null; if (_CpDestinationScheduleDestinationScheduleFK == null) { _CpDestinationScheduleDestinationScheduleFK = DTO.CpDestinationSchedule_X("SELECT * FROM dbo.tbCpDestinationSchedule WHERE EntryID = " + DestinationScheduleFK.ToString())[0]; } return _CpDestinationScheduleDestinationScheduleFK; } }
+        public virtual CpDestinationSchedule CpDestinationScheduleDestinationScheduleFK { get { if (DestinationScheduleFK < 1) return null; if (_CpDestinationScheduleDestinationScheduleFK == null) { _CpDestinationScheduleDestinationScheduleFK = DTO.CpDestinationSchedule_X("SELECT * FROM dbo.tbCpDestinationSchedule WHERE EntryID = " + DestinationScheduleFK.ToString()).FirstOrDefault(); } return _CpDestinationScheduleDestinationScheduleFK; } }
         #endif
         private CpVehicle _CpVehicleVehicleFK;
         #if REPEAT // built in CpDriverFromDestination.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("VehicleFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("CpDriverFromDestinationVehicleFKs")]
-        public virtual CpVehicle CpVehicleVehicleFK { get { if (VehicleFK < 1) return null; if (_CpVehicleVehicleFK == null) { _CpVehicleVehicleFK = DTO.CpVehicle_X("SELECT * FROM dbo.tbCpVehicle WHERE EntryID = " + VehicleFK.ToString())[0]; } return _CpVehicleVehicleFK; } }
+        public virtual CpVehicle CpVehicleVehicleFK { get { if (VehicleFK < 1) return null; if (_CpVehicleVehicleFK == null) { _CpVehicleVehicleFK = DTO.CpVehicle_X("SELECT * FROM dbo.tbCpVehicle WHERE EntryID = " + VehicleFK.ToString()).FirstOrDefault(); } return _CpVehicleVehicleFK; } }
         #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

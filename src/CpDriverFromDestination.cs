@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -138,7 +139,7 @@ public partial class CpDriverFromDestination
 		if(DestinationScheduleFK < 1) {
             		return null; 
 		}
-        	return _CpDestinationScheduleDestinationScheduleFK ?? (_CpDestinationScheduleDestinationScheduleFK = DTO.CpDestinationSchedule_X("SELECT * FROM tbCpDestinationSchedule WHERE EntryID=" + DestinationScheduleFK)[0]);
+        	return _CpDestinationScheduleDestinationScheduleFK ?? (_CpDestinationScheduleDestinationScheduleFK = DTO.CpDestinationSchedule_X("SELECT * FROM tbCpDestinationSchedule WHERE EntryID=" + DestinationScheduleFK).FirstOrDefault());
         }
     }
 
@@ -148,7 +149,7 @@ public partial class CpDriverFromDestination
 		if(VehicleFK < 1) {
             		return null; 
 		}
-        	return _CpVehicleVehicleFK ?? (_CpVehicleVehicleFK = DTO.CpVehicle_X("SELECT * FROM tbCpVehicle WHERE EntryID=" + VehicleFK)[0]);
+        	return _CpVehicleVehicleFK ?? (_CpVehicleVehicleFK = DTO.CpVehicle_X("SELECT * FROM tbCpVehicle WHERE EntryID=" + VehicleFK).FirstOrDefault());
         }
     }
     #if REPEAT // built in CpDestinationScheduleController.cs

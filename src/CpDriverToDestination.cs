@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -114,7 +115,7 @@ public partial class CpDriverToDestination
 		if(DestinationScheduleFK < 1) {
             		return null; 
 		}
-        	return _CpDestinationScheduleDestinationScheduleFK ?? (_CpDestinationScheduleDestinationScheduleFK = DTO.CpDestinationSchedule_X("SELECT * FROM tbCpDestinationSchedule WHERE EntryID=" + DestinationScheduleFK)[0]);
+        	return _CpDestinationScheduleDestinationScheduleFK ?? (_CpDestinationScheduleDestinationScheduleFK = DTO.CpDestinationSchedule_X("SELECT * FROM tbCpDestinationSchedule WHERE EntryID=" + DestinationScheduleFK).FirstOrDefault());
         }
     }
 
@@ -124,7 +125,7 @@ public partial class CpDriverToDestination
 		if(VehicleFK < 1) {
             		return null; 
 		}
-        	return _CpVehicleVehicleFK ?? (_CpVehicleVehicleFK = DTO.CpVehicle_X("SELECT * FROM tbCpVehicle WHERE EntryID=" + VehicleFK)[0]);
+        	return _CpVehicleVehicleFK ?? (_CpVehicleVehicleFK = DTO.CpVehicle_X("SELECT * FROM tbCpVehicle WHERE EntryID=" + VehicleFK).FirstOrDefault());
         }
     }
     public virtual async Task<ICollection<CpTravelToDestination>> CpTravelToDestinationDriverToDestinationFKs(string sqlFilter = "") {

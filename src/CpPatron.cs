@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -86,13 +87,13 @@ namespace ErpWeb.Services.Models
         [InverseProperty(nameof(ChatUser.CpPatronChatUserFKs))]
         [ForeignKey(nameof(ChatUserFK))]
         public virtual ChatUser ChatUserChatUserFK {
-            get { return ChatUserFK < 1 ? null : _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X( "And EntryID = " + this.ChatUserFK.ToString() )[0]); }
+            get { return ChatUserFK < 1 ? null : _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X( "And EntryID = " + this.ChatUserFK.ToString() ).FirstOrDefault()); }
         }
         // CourierAddress
         [InverseProperty(nameof(CourierAddress.CpPatronHomeAddresss))]
         [ForeignKey(nameof(HomeAddress))]
         public virtual CourierAddress CourierAddressHomeAddress {
-            get { return HomeAddress < 1 ? null : _CourierAddressHomeAddress ?? (_CourierAddressHomeAddress = DTO.CourierAddress_X( "And EntryID = " + this.HomeAddress.ToString() )[0]); }
+            get { return HomeAddress < 1 ? null : _CourierAddressHomeAddress ?? (_CourierAddressHomeAddress = DTO.CourierAddress_X( "And EntryID = " + this.HomeAddress.ToString() ).FirstOrDefault()); }
         }
 
         // Selects

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -54,14 +55,14 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CpRiderPatronFKs")]
         public virtual CpPatron CpPatronPatronFK
         {
-            get { return PatronFK < 1 ? null : _CpPatronPatronFK ?? (_CpPatronPatronFK = DTO.CpPatron_X("EXEC sp_CpPatron_X 1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1," + PatronFK.ToString())[0]); }
+            get { return PatronFK < 1 ? null : _CpPatronPatronFK ?? (_CpPatronPatronFK = DTO.CpPatron_X("EXEC sp_CpPatron_X 1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1," + PatronFK.ToString()).FirstOrDefault()); }
         }
 
         [ForeignKey("DestinationFK")]
         [InverseProperty("CpRiderDestinationFKs")]
         public virtual CpDestination CpDestinationDestinationFK
         {
-            get { return DestinationFK < 1 ? null : _CpDestinationDestinationFK ?? (_CpDestinationDestinationFK = DTO.CpDestination_X("EXEC sp_CpDestination_X 1,-1,-1,-1,-1,-1,-1,-1,-1," + DestinationFK.ToString())[0]); }
+            get { return DestinationFK < 1 ? null : _CpDestinationDestinationFK ?? (_CpDestinationDestinationFK = DTO.CpDestination_X("EXEC sp_CpDestination_X 1,-1,-1,-1,-1,-1,-1,-1,-1," + DestinationFK.ToString()).FirstOrDefault()); }
         }
 
         public virtual async Task<ICollection<CpRiderClosing>> CpRiderClosingRiderFKs(string sqlFilter = "")

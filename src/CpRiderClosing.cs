@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -52,21 +53,21 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CpRiderClosingRiderFKs")]
         public virtual CpRider CpRiderRiderFK
         {
-            get { return RiderFK < 1 ? null : _CpRiderRiderFK ?? (_CpRiderRiderFK = DTO.CpRider_X("EXEC sp_CpRider_X 1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1," + RiderFK.ToString())[0]); }
+            get { return RiderFK < 1 ? null : _CpRiderRiderFK ?? (_CpRiderRiderFK = DTO.CpRider_X("EXEC sp_CpRider_X 1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1," + RiderFK.ToString()).FirstOrDefault()); }
         }
 
         [ForeignKey("ClosingTime")]
         [InverseProperty("CpRiderClosingClosingTimes")]
         public virtual PickupSchedule PickupScheduleClosingTime
         {
-            get { return ClosingTime < 1 ? null : _PickupScheduleClosingTime ?? (_PickupScheduleClosingTime = DTO.PickupSchedule_X("EXEC sp_PickupSchedule_X 1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1," + ClosingTime.ToString())[0]); }
+            get { return ClosingTime < 1 ? null : _PickupScheduleClosingTime ?? (_PickupScheduleClosingTime = DTO.PickupSchedule_X("EXEC sp_PickupSchedule_X 1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1,-1," + ClosingTime.ToString()).FirstOrDefault()); }
         }
 
         [ForeignKey("DaysOfWeekFK")]
         [InverseProperty("CpRiderClosingDaysOfWeekFKs")]
         public virtual DaysOfWeek DaysOfWeekDaysOfWeekFK
         {
-            get { return DaysOfWeekFK < 1 ? null : _DaysOfWeekDaysOfWeekFK ?? (_DaysOfWeekDaysOfWeekFK = DTO.DaysOfWeek_X("EXEC sp_DaysOfWeek_X 1,-1,-1,-1,-1,-1,-1,-1," + DaysOfWeekFK.ToString())[0]); }
+            get { return DaysOfWeekFK < 1 ? null : _DaysOfWeekDaysOfWeekFK ?? (_DaysOfWeekDaysOfWeekFK = DTO.DaysOfWeek_X("EXEC sp_DaysOfWeek_X 1,-1,-1,-1,-1,-1,-1,-1," + DaysOfWeekFK.ToString()).FirstOrDefault()); }
         }
 
         private CpRider _CpRiderRiderFK;

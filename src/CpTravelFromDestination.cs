@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -251,7 +252,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [InverseProperty("CpTravelFromDestinationRiderFKs")]
         [ForeignKey("RiderFK")]
-        public virtual CpRider CpRiderRiderFK { get { return (RiderFK < 1 ? null : (_CpRiderRiderFK == null? (_CpRiderRiderFK = DTO.CpRider_X("{\"param\":{" + "\"EntryID\":" + RiderFK.ToString())[0]     
+        public virtual CpRider CpRiderRiderFK { get { return (RiderFK < 1 ? null : (_CpRiderRiderFK == null? (_CpRiderRiderFK = DTO.CpRider_X("{\"param\":{" + "\"EntryID\":" + RiderFK.ToString()).FirstOrDefault()     
                 ):_CpRiderRiderFK)); } }        
 
         /// <summary>
@@ -266,7 +267,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [InverseProperty("CpTravelFromDestinationCpDriverFromDestinationFKs")]
         [ForeignKey("CpDriverFromDestinationFK")]
-        public virtual CpDriverFromDestination CpDriverFromDestinationCpDriverFromDestinationFK { get { return (CpDriverFromDestinationFK < 1 ? null : (_CpDriverFromDestinationCpDriverFromDestinationFK == null? (_CpDriverFromDestinationCpDriverFromDestinationFK = DTO.CpDriverFromDestination_X("{\"param\":{" + "\"EntryID\":" + CpDriverFromDestinationFK.ToString())[0]     
+        public virtual CpDriverFromDestination CpDriverFromDestinationCpDriverFromDestinationFK { get { return (CpDriverFromDestinationFK < 1 ? null : (_CpDriverFromDestinationCpDriverFromDestinationFK == null? (_CpDriverFromDestinationCpDriverFromDestinationFK = DTO.CpDriverFromDestination_X("{\"param\":{" + "\"EntryID\":" + CpDriverFromDestinationFK.ToString()).FirstOrDefault()     
                 ):_CpDriverFromDestinationCpDriverFromDestinationFK)); } }        
 
         /// <summary>

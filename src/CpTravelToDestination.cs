@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (RiderFK >= 1)
 				{
-					return _CpRiderRiderFK ?? (_CpRiderRiderFK = DTO.CpRider_X("SELECT * FROM tbCpRider WHERE EntryID=" + RiderFK.ToString())[0]);
+					return _CpRiderRiderFK ?? (_CpRiderRiderFK = DTO.CpRider_X("SELECT * FROM tbCpRider WHERE EntryID=" + RiderFK.ToString()).FirstOrDefault());
 				}
 				return null;
 			}
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (DriverToDestinationFK >= 1)
 				{
-					return _CpDriverToDestinationDriverToDestinationFK ?? (_CpDriverToDestinationDriverToDestinationFK = DTO.CpDriverToDestination_X("SELECT * FROM tbCpDriverToDestination WHERE EntryID=" + DriverToDestinationFK.ToString())[0]);
+					return _CpDriverToDestinationDriverToDestinationFK ?? (_CpDriverToDestinationDriverToDestinationFK = DTO.CpDriverToDestination_X("SELECT * FROM tbCpDriverToDestination WHERE EntryID=" + DriverToDestinationFK.ToString()).FirstOrDefault());
 				}
 				return null;
 			}

@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 		}
 
 		[ForeignKey("PatronFK")]	[InverseProperty("CpVehiclePatronFKs")]		public virtual CpPatron CpPatronPatronFK => PatronFK < 1 ? null 
-					: (_CpPatronPatronFK == null ? (_CpPatronPatronFK = DTO.CpPatron_X("SELECT * FROM tbCpPatron WHERE EntryID=" + PatronFK)[0]) : _CpPatronPatronFK);
+					: (_CpPatronPatronFK == null ? (_CpPatronPatronFK = DTO.CpPatron_X("SELECT * FROM tbCpPatron WHERE EntryID=" + PatronFK).FirstOrDefault()) : _CpPatronPatronFK);
 		CpPatron _CpPatronPatronFK;
 
 		/// <summary>

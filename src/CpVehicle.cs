@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (PatronFK >= 1)
 				{
-					return _CpPatronPatronFK ?? (_CpPatronPatronFK = DTO.CpPatron_X("SELECT * FROM tbCpPatron WHERE EntryID=" + PatronFK.ToString())[0]);
+					return _CpPatronPatronFK ?? (_CpPatronPatronFK = DTO.CpPatron_X("SELECT * FROM tbCpPatron WHERE EntryID=" + PatronFK.ToString()).FirstOrDefault());
 				}
 				return null;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -56,23 +57,23 @@ namespace ErpWeb.Services.Models
         private Customer customerDebit;
         [ForeignKey("Debit")]
         [InverseProperty("CreditNotesTransactionDebits")]
-        public virtual Customer CustomerDebit { get { return Debit == null ? null : (customerDebit = (customerDebit ?? DTO.Customer_X("SELECT * FROM tbCustomer WITH (NOLOCK) WHERE EntryID= " + Debit.ToString())[0])); } }
+        public virtual Customer CustomerDebit { get { return Debit == null ? null : (customerDebit = (customerDebit ?? DTO.Customer_X("SELECT * FROM tbCustomer WITH (NOLOCK) WHERE EntryID= " + Debit.ToString()).FirstOrDefault())); } }
         private Job jobJobFK;
         [ForeignKey("JobFK")]
         [InverseProperty("CreditNotesTransactionJobFKs")]
-        public virtual Job JobJobFK { get { return JobFK == null ? null : (jobJobFK = (jobJobFK ?? DTO.Job_X("SELECT * FROM tbJob WITH (NOLOCK) WHERE EntryID= " + JobFK.ToString())[0])); } }
+        public virtual Job JobJobFK { get { return JobFK == null ? null : (jobJobFK = (jobJobFK ?? DTO.Job_X("SELECT * FROM tbJob WITH (NOLOCK) WHERE EntryID= " + JobFK.ToString()).FirstOrDefault())); } }
         private Customer customerCredit;
         [ForeignKey("Credit")]
         [InverseProperty("CreditNotesTransactionCredits")]
-        public virtual Customer CustomerCredit { get { return Credit == null ? null : (customerCredit = (customerCredit ?? DTO.Customer_X("SELECT * FROM tbCustomer WITH (NOLOCK) WHERE EntryID= " + Credit.ToString())[0])); } }
+        public virtual Customer CustomerCredit { get { return Credit == null ? null : (customerCredit = (customerCredit ?? DTO.Customer_X("SELECT * FROM tbCustomer WITH (NOLOCK) WHERE EntryID= " + Credit.ToString()).FirstOrDefault())); } }
         private UnitsOfMeasure unitsOfMeasureUnitsOfMeasureFK;
         [ForeignKey("UnitsOfMeasureFK")]
         [InverseProperty("CreditNotesTransactionUnitsOfMeasureFKs")]
-        public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK { get { return UnitsOfMeasureFK == null ? null : (unitsOfMeasureUnitsOfMeasureFK = (unitsOfMeasureUnitsOfMeasureFK ?? DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WITH (NOLOCK) WHERE EntryID= " + UnitsOfMeasureFK.ToString())[0])); } }
+        public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK { get { return UnitsOfMeasureFK == null ? null : (unitsOfMeasureUnitsOfMeasureFK = (unitsOfMeasureUnitsOfMeasureFK ?? DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WITH (NOLOCK) WHERE EntryID= " + UnitsOfMeasureFK.ToString()).FirstOrDefault())); } }
         private PostingChart postingChartPostingChartFK;
         [ForeignKey("PostingChartFK")]
         [InverseProperty("CreditNotesTransactionPostingChartFKs")]
-        public virtual PostingChart PostingChartPostingChartFK { get { return PostingChartFK == null ? null : (postingChartPostingChartFK = (postingChartPostingChartFK ?? DTO.PostingChart_X("SELECT * FROM tbPostingChart WITH (NOLOCK) WHERE EntryID= " + PostingChartFK.ToString())[0])); } }
+        public virtual PostingChart PostingChartPostingChartFK { get { return PostingChartFK == null ? null : (postingChartPostingChartFK = (postingChartPostingChartFK ?? DTO.PostingChart_X("SELECT * FROM tbPostingChart WITH (NOLOCK) WHERE EntryID= " + PostingChartFK.ToString()).FirstOrDefault())); } }
         #endregion
         #region Methods
         public static string ALL(string search = "", Int32 pageNo = 1, Int32 pageSize = 25)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
         public virtual AddressLocation AddressLocationCrimeScene
             => CrimeScene < 1 ? null
                 : (_AddressLocationCrimeScene ?? (_AddressLocationCrimeScene = DTO.AddressLocation_X(@"
-                    SELECT " + ErpWeb.Services.Models.AddressLocation_Search._SELECT + $@" WHERE EntryID = " + CrimeScene.ToString())[0]));
+                    SELECT " + ErpWeb.Services.Models.AddressLocation_Search._SELECT + $@" WHERE EntryID = " + CrimeScene.ToString()).FirstOrDefault()));
 
         AddressLocation _AddressLocationCrimeScene;
 
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
         public virtual TypeOfCrime TypeOfCrimeTypeOfCrimeFK
             => TypeOfCrimeFK < 1 ? null
                 : (_TypeOfCrimeTypeOfCrimeFK ?? (_TypeOfCrimeTypeOfCrimeFK = DTO.TypeOfCrime_X(@"
-                    SELECT " + ErpWeb.Services.Models.TypeOfCrime_Search._SELECT + $@" WHERE EntryID = " + TypeOfCrimeFK.ToString())[0]));
+                    SELECT " + ErpWeb.Services.Models.TypeOfCrime_Search._SELECT + $@" WHERE EntryID = " + TypeOfCrimeFK.ToString()).FirstOrDefault()));
 
         TypeOfCrime _TypeOfCrimeTypeOfCrimeFK;
 
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
         public virtual Corporate CorporatePoliceStationReportedTo
             => PoliceStationReportedTo == null ? null
                 : (_CorporatePoliceStationReportedTo ?? (_CorporatePoliceStationReportedTo = DTO.Corporate_X(@"
-                    SELECT " + ErpWeb.Services.Models.Corporate_Search._SELECT + $@" WHERE EntryID = " + PoliceStationReportedTo.ToString())[0]));
+                    SELECT " + ErpWeb.Services.Models.Corporate_Search._SELECT + $@" WHERE EntryID = " + PoliceStationReportedTo.ToString()).FirstOrDefault()));
 
         Corporate _CorporatePoliceStationReportedTo;
 
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
         public virtual LegalProceeding LegalProceedingLegalProceedingFK
             => LegalProceedingFK == null ? null
                 : (_LegalProceedingLegalProceedingFK ?? (_LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X(@"
-                    SELECT " + ErpWeb.Services.Models.LegalProceeding_Search._SELECT + $@" WHERE EntryID = " + LegalProceedingFK.ToString())[0]));
+                    SELECT " + ErpWeb.Services.Models.LegalProceeding_Search._SELECT + $@" WHERE EntryID = " + LegalProceedingFK.ToString()).FirstOrDefault()));
 
         LegalProceeding _LegalProceedingLegalProceedingFK;
 

@@ -78,10 +78,10 @@ namespace ErpWeb.Services.Models
 
 
         [ForeignKey("CrimeReportingFK"), InverseProperty("CrimeVictimsCrimeReportingFKs")]
-        public virtual CrimeReporting CrimeReportingCrimeReportingFK { get { return CrimeReportingFK < 1 ? null : _crimeReporting ?? (_crimeReporting = DTO.CrimeReporting_X("SELECT * FROM tbCrimeReporting WHERE EntryID = " + CrimeReportingFK.ToString())[0]); } }
+        public virtual CrimeReporting CrimeReportingCrimeReportingFK { get { return CrimeReportingFK < 1 ? null : _crimeReporting ?? (_crimeReporting = DTO.CrimeReporting_X("SELECT * FROM tbCrimeReporting WHERE EntryID = " + CrimeReportingFK.ToString()).FirstOrDefault()); } }
 
         [ForeignKey("Victim"), InverseProperty("CrimeVictimsVictims")]
-        public virtual Noncorporate NoncorporateVictim { get { return Victim < 1 ? null : _noncorporate ?? (_noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + Victim.ToString())[0]); } }
+        public virtual Noncorporate NoncorporateVictim { get { return Victim < 1 ? null : _noncorporate ?? (_noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + Victim.ToString()).FirstOrDefault()); } }
 
 
 

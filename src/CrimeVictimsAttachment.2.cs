@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -117,11 +118,11 @@ namespace ErpWeb.Services.Models
         #region "Associations"
 
         [ForeignKey("CrimeVictimsFK"), InverseProperty("CrimeVictimsAttachmentCrimeVictimsFKs")]
-        public virtual CrimeVictims CrimeVictimsCrimeVictimsFK { get { return (CrimeVictimsFK < 1) ? null : _CrimeVictimsCrimeVictimsFK ?? (_CrimeVictimsCrimeVictimsFK=DTO.CrimeVictims_X("SELECT * FROM tbCrimeVictims WHERE EntryID=" + CrimeVictimsFK.ToString())[0]); } }
+        public virtual CrimeVictims CrimeVictimsCrimeVictimsFK { get { return (CrimeVictimsFK < 1) ? null : _CrimeVictimsCrimeVictimsFK ?? (_CrimeVictimsCrimeVictimsFK=DTO.CrimeVictims_X("SELECT * FROM tbCrimeVictims WHERE EntryID=" + CrimeVictimsFK.ToString()).FirstOrDefault()); } }
 		private CrimeVictims _CrimeVictimsCrimeVictimsFK=null;
 
         [ForeignKey("AttachmentType"), InverseProperty("CrimeVictimsAttachmentAttachmentTypes")]
-        public virtual CrimeVictimsAttachmentType CrimeVictimsAttachmentTypeAttachmentType { get { return (!AttachmentType.HasValue) ? null : _CrimeVictimsAttachmentTypeAttachmentType ?? (_CrimeVictimsAttachmentTypeAttachmentType=DTO.CrimeVictimsAttachmentType_X("SELECT * FROM tbCrimeVictimsAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]); } }
+        public virtual CrimeVictimsAttachmentType CrimeVictimsAttachmentTypeAttachmentType { get { return (!AttachmentType.HasValue) ? null : _CrimeVictimsAttachmentTypeAttachmentType ?? (_CrimeVictimsAttachmentTypeAttachmentType=DTO.CrimeVictimsAttachmentType_X("SELECT * FROM tbCrimeVictimsAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()); } }
 		private CrimeVictimsAttachmentType _CrimeVictimsAttachmentTypeAttachmentType=null;
 
         #endregion "Associations"

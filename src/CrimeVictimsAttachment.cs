@@ -75,12 +75,12 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in CrimeVictimsAttachment.2.cs
         [ForeignKey("CrimeVictimsFK"), InverseProperty("CrimeVictimsAttachmentCrimeVictimsFKs")]
-        public virtual CrimeVictims CrimeVictimsCrimeVictimsFK { get { return CrimeVictimsFK < 1 ? null : _crimeVictims ?? (_crimeVictims = DTO.CrimeVictims_X("SELECT * FROM tbCrimeVictims WHERE EntryID = " + CrimeVictimsFK.ToString())[0]); } }
+        public virtual CrimeVictims CrimeVictimsCrimeVictimsFK { get { return CrimeVictimsFK < 1 ? null : _crimeVictims ?? (_crimeVictims = DTO.CrimeVictims_X("SELECT * FROM tbCrimeVictims WHERE EntryID = " + CrimeVictimsFK.ToString()).FirstOrDefault()); } }
         #endif
 
         #if REPEAT // built in CrimeVictimsAttachment.2.cs
         [ForeignKey("AttachmentType"), InverseProperty("CrimeVictimsAttachmentAttachmentTypes")]
-        public virtual CrimeVictimsAttachmentType CrimeVictimsAttachmentTypeAttachmentType { get { return AttachmentType == null ? null : _attachmentType ?? (_attachmentType = DTO.CrimeVictimsAttachmentType_X("SELECT * FROM tbCrimeVictimsAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); } }
+        public virtual CrimeVictimsAttachmentType CrimeVictimsAttachmentTypeAttachmentType { get { return AttachmentType == null ? null : _attachmentType ?? (_attachmentType = DTO.CrimeVictimsAttachmentType_X("SELECT * FROM tbCrimeVictimsAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()); } }
         #endif
 
 

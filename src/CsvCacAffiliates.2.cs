@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CsvCacAffiliatesCsvCacCompanyFKs")]
         public virtual CsvCacCompany CsvCacCompanyCsvCacCompanyFK { 
 	        get { 
-		        return !CsvCacCompanyFK.HasValue ? null : _CsvCacCompanyCsvCacCompanyFK ?? (_CsvCacCompanyCsvCacCompanyFK = DTO.CsvCacCompany_X("SELECT * FROM tbCsvCacCompany WHERE EntryID = "+ CsvCacCompanyFK.ToString())[0]); 
+		        return !CsvCacCompanyFK.HasValue ? null : _CsvCacCompanyCsvCacCompanyFK ?? (_CsvCacCompanyCsvCacCompanyFK = DTO.CsvCacCompany_X("SELECT * FROM tbCsvCacCompany WHERE EntryID = "+ CsvCacCompanyFK.ToString()).FirstOrDefault()); 
 	        }
         }
         #endif

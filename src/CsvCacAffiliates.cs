@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CsvCacCompanyFK.HasValue ? _CsvCacCompanyCsvCacCompanyFK ?? (_CsvCacCompanyCsvCacCompanyFK = DTO.CsvCacCompany_X(A.OTWB.B(943557) + this.CsvCacCompanyFK.ToString())[0]) : null;
+                return CsvCacCompanyFK.HasValue ? _CsvCacCompanyCsvCacCompanyFK ?? (_CsvCacCompanyCsvCacCompanyFK = DTO.CsvCacCompany_X(A.OTWB.B(943557) + this.CsvCacCompanyFK.ToString()).FirstOrDefault()) : null;
             }
         }
         #if REPEAT // built in CsvCacAffiliates.2.cs

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -1686,7 +1687,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AddressCountryFK == null ? null : (_AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X(global::A.OTWB.B(238294) + AddressCountryFK.ToString())[0]));
+                return AddressCountryFK == null ? null : (_AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X(global::A.OTWB.B(238294) + AddressCountryFK.ToString()).FirstOrDefault()));
             }
         }
         private AddressCountry _AddressCountryAddressCountryFK;

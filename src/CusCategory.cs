@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (PlotOwnerShipFK < 1) return null; else return _PlotOwnerShipFK = _PlotOwnerShipFK ?? DTO.PlotOwnerShip_X("SELECT * FROM tbPlotOwnerShip WHERE EntryID=" + PlotOwnerShipFK.ToString())[0];
+                if (PlotOwnerShipFK < 1) return null; else return _PlotOwnerShipFK = _PlotOwnerShipFK ?? DTO.PlotOwnerShip_X("SELECT * FROM tbPlotOwnerShip WHERE EntryID=" + PlotOwnerShipFK.ToString()).FirstOrDefault();
             }
         }private PlotOwnerShip _PlotOwnerShipFK;
 
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (PlotOwnerShipProcessingActionFK < 1) return null; else return _PlotOwnerShipProcessingActionFK = _PlotOwnerShipProcessingActionFK ?? DTO.PlotOwnerShipProcessingAction_X("SELECT * FROM tbPlotOwnerShipProcessingAction WHERE EntryID=" + PlotOwnerShipProcessingActionFK.ToString())[0];
+                if (PlotOwnerShipProcessingActionFK < 1) return null; else return _PlotOwnerShipProcessingActionFK = _PlotOwnerShipProcessingActionFK ?? DTO.PlotOwnerShipProcessingAction_X("SELECT * FROM tbPlotOwnerShipProcessingAction WHERE EntryID=" + PlotOwnerShipProcessingActionFK.ToString()).FirstOrDefault();
             }
         }private PlotOwnerShipProcessingAction _PlotOwnerShipProcessingActionFK;
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (ActionBy < 1) return null; else return _ActionBy = _ActionBy ?? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0];
+                if (ActionBy < 1) return null; else return _ActionBy = _ActionBy ?? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault();
             }
         }private Employee _ActionBy;
 

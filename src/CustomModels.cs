@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.QuestionBankFK < 1 ? null : _QuestionBankQuestionBankFK ?? (_QuestionBankQuestionBankFK = Models.DTO.QuestionBank_X($" AND EntryID={this.QuestionBankFK.ToString()}")[0]);
+                return this.QuestionBankFK < 1 ? null : _QuestionBankQuestionBankFK ?? (_QuestionBankQuestionBankFK = Models.DTO.QuestionBank_X($" AND EntryID={this.QuestionBankFK.ToString()}").FirstOrDefault());
             }
         }
 
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.QuestionBankOptionFK < 1 ? null : _QuestionBankOptionQuestionBankOptionFK ?? (_QuestionBankOptionQuestionBankOptionFK = Models.DTO.QuestionBankOption_X($" AND EntryID={this.QuestionBankOptionFK.ToString()}")[0]);
+                return this.QuestionBankOptionFK < 1 ? null : _QuestionBankOptionQuestionBankOptionFK ?? (_QuestionBankOptionQuestionBankOptionFK = Models.DTO.QuestionBankOption_X($" AND EntryID={this.QuestionBankOptionFK.ToString()}").FirstOrDefault());
             }
         }
         #endregion
@@ -259,7 +260,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.QuestionBankFK < 1 ? null : _QuestionBankQuestionBankFK ?? (_QuestionBankQuestionBankFK = Models.DTO.QuestionBank_X($" AND EntryID={this.QuestionBankFK.ToString()}")[0]);
+                return this.QuestionBankFK < 1 ? null : _QuestionBankQuestionBankFK ?? (_QuestionBankQuestionBankFK = Models.DTO.QuestionBank_X($" AND EntryID={this.QuestionBankFK.ToString()}").FirstOrDefault());
             }
         }
         #endregion

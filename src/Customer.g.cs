@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CorporateFK == null ? null : W ?? (W = DTO.Corporate_X(global::A.OTWB.B(319293)+CorporateFK)[0]);
+                return CorporateFK == null ? null : W ?? (W = DTO.Corporate_X(global::A.OTWB.B(319293)+CorporateFK).FirstOrDefault());
             }
         }
 
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return NoncorporateFK == null ? null : X ?? (X = DTO.Noncorporate_X(global::A.OTWB.B(179161)+NoncorporateFK)[0]);
+                return NoncorporateFK == null ? null : X ?? (X = DTO.Noncorporate_X(global::A.OTWB.B(179161)+NoncorporateFK).FirstOrDefault());
             }
         }
 
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return UserDataFK == null ? null : Y ?? (Y = DTO.UserData_X(global::A.OTWB.B(26609)+UserDataFK)[0]);
+                return UserDataFK == null ? null : Y ?? (Y = DTO.UserData_X(global::A.OTWB.B(26609)+UserDataFK).FirstOrDefault());
             }
         }
 

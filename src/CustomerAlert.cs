@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -196,14 +197,14 @@ namespace ErpWeb.Services.Models
             ForeignKey(nameof(CustomerFK))
         ]
         public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : 
-            (_CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(Constants.AndEntryIDEquals + CustomerFK.ToString())[0]));
+            (_CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(Constants.AndEntryIDEquals + CustomerFK.ToString()).FirstOrDefault()));
         
         [
             InverseProperty(nameof(AlertType.CustomerAlertAlertTypeFKs)),
             ForeignKey(nameof(AlertTypeFK))
         ]
         public virtual AlertType AlertTypeAlertTypeFK => AlertTypeFK < 1 ? null : 
-               (_AlertTypeAlertTypeFK ?? (_AlertTypeAlertTypeFK = DTO.AlertType_X(Constants.WhereEntryId + AlertTypeFK.ToString())[0]));
+               (_AlertTypeAlertTypeFK ?? (_AlertTypeAlertTypeFK = DTO.AlertType_X(Constants.WhereEntryId + AlertTypeFK.ToString()).FirstOrDefault()));
         
 
         private Customer _CustomerCustomerFK;

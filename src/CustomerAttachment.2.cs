@@ -1,5 +1,6 @@
 #region
 
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -206,7 +207,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CustomerAttachmentCustomerFKs")]
         public virtual Customer CustomerCustomerFK
         {
-            get { return (CustomerFK < 1) ? null : CustomerCustomerFK_ ?? (CustomerCustomerFK_ = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0]); }
+            get { return (CustomerFK < 1) ? null : CustomerCustomerFK_ ?? (CustomerCustomerFK_ = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString()).FirstOrDefault()); }
         }
         #endif
 
@@ -215,7 +216,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CustomerAttachmentAttachmentTypes")]
         public virtual CustomerAttachmentType CustomerAttachmentTypeAttachmentType
         {
-            get { return AttachmentType == null ? null : CustomerAttachmentTypeAttachmentType_ ?? (CustomerAttachmentTypeAttachmentType_ = DTO.CustomerAttachmentType_X("SELECT * FROM tbCustomerAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]); }
+            get { return AttachmentType == null ? null : CustomerAttachmentTypeAttachmentType_ ?? (CustomerAttachmentTypeAttachmentType_ = DTO.CustomerAttachmentType_X("SELECT * FROM tbCustomerAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()); }
         }
         #endif
 

@@ -89,7 +89,7 @@ public virtual Customer CustomerCustomerFK
 { 
 	get 
 	{ 
-			return CustomerFK < 1 ? null : _customercustomerfk ?? (_customercustomerfk = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK)[0]); 
+			return CustomerFK < 1 ? null : _customercustomerfk ?? (_customercustomerfk = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK).FirstOrDefault()); 
 	}
 } private Customer _customercustomerfk = null;  
 [ForeignKey("AttachmentType")]
@@ -98,7 +98,7 @@ public virtual CustomerAttachmentType CustomerAttachmentTypeAttachmentType
 { 
 	get 
 	{ 
-			return AttachmentType == null ? null : _customerattachmenttypeattachmenttype ?? (_customerattachmenttypeattachmenttype = DTO.CustomerAttachmentType_X("SELECT * FROM tbCustomerAttachmentType WHERE EntryID = " + this.AttachmentType)[0]); 
+			return AttachmentType == null ? null : _customerattachmenttypeattachmenttype ?? (_customerattachmenttypeattachmenttype = DTO.CustomerAttachmentType_X("SELECT * FROM tbCustomerAttachmentType WHERE EntryID = " + this.AttachmentType).FirstOrDefault()); 
 	}
 } private CustomerAttachmentType _customerattachmenttypeattachmenttype = null;  
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -1899,7 +1900,7 @@ namespace ErpWeb.Services.Models
 		{
 			get {
 				
-			return (CustomerFK >= 1) ? _Customer_CustomerFK ?? (_Customer_CustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0]) : null;
+			return (CustomerFK >= 1) ? _Customer_CustomerFK ?? (_Customer_CustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString()).FirstOrDefault()) : null;
 				}
 		}
 		
@@ -1909,7 +1910,7 @@ namespace ErpWeb.Services.Models
 		public virtual BankName BankNameBankNameFK
 		{
 			get {
-				return (BankNameFK >= 1) ? _BankName_BankNameFK ?? (_BankName_BankNameFK = DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID=" + BankNameFK.ToString())[0]) : null;
+				return (BankNameFK >= 1) ? _BankName_BankNameFK ?? (_BankName_BankNameFK = DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID=" + BankNameFK.ToString()).FirstOrDefault()) : null;
 				}
 		}
 		
@@ -1919,7 +1920,7 @@ namespace ErpWeb.Services.Models
 		{
 			get {
 				
-			return CurrencyFK != null ? _Currency_CurrencyFK ?? (_Currency_CurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null;
+			return CurrencyFK != null ? _Currency_CurrencyFK ?? (_Currency_CurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault()) : null;
 				}
 		}
 
@@ -1930,7 +1931,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 
-				return (BankFK >= 1) ? _Bank_BankFK ?? (_Bank_BankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + BankFK.ToString())[0]) : null;
+				return (BankFK >= 1) ? _Bank_BankFK ?? (_Bank_BankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + BankFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 
@@ -1941,7 +1942,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 
-				return PostingChartFK != null ? _PostingChart_PostingChartFK ?? (_PostingChart_PostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]) : null;
+				return PostingChartFK != null ? _PostingChart_PostingChartFK ?? (_PostingChart_PostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 
@@ -1952,7 +1953,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 
-				return SettlementAccountFK != null ? _CustomerBankAccount_SettlementAccountFK ?? (_CustomerBankAccount_SettlementAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SettlementAccountFK.ToString())[0]) : null;
+				return SettlementAccountFK != null ? _CustomerBankAccount_SettlementAccountFK ?? (_CustomerBankAccount_SettlementAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SettlementAccountFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 		#endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -113,7 +114,7 @@ WHERE	m.IsDeleted = 0
                 {
                     if (_CustomerBankAccountCustomerBankAccountFK == null)
                     {
-                        _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK)[0];
+                        _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK).FirstOrDefault();
                     }
                     return _CustomerBankAccountCustomerBankAccountFK;
                 }

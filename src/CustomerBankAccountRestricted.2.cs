@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -203,7 +204,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CustomerFK < 1) { return null; }
-                return _customerCustomerFk ?? (_customerCustomerFk = DTO.Customer_X("EntryID" + "=" +CustomerFK.ToString())[0]);
+                return _customerCustomerFk ?? (_customerCustomerFk = DTO.Customer_X("EntryID" + "=" +CustomerFK.ToString()).FirstOrDefault());
             }
         }
         [InverseProperty("CustomerBankAccountRestrictedRestrictionTypeFKs")]
@@ -213,7 +214,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (RestrictionTypeFK < 1) { return null; }
-                return _restrictionTypeRestrictionTypeFk ?? (_restrictionTypeRestrictionTypeFk = DTO.RestrictionType_X("EntryID" + "=" +RestrictionTypeFK.ToString())[0]);
+                return _restrictionTypeRestrictionTypeFk ?? (_restrictionTypeRestrictionTypeFk = DTO.RestrictionType_X("EntryID" + "=" +RestrictionTypeFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+  using System.Linq;
   using System;
   using System.ComponentModel.DataAnnotations.Schema;
   using System.Diagnostics;
@@ -173,14 +174,14 @@ namespace ErpWeb.Services.Models
       #if REPEAT // built in CustomerBankAccountRestricted.2.cs
       [InverseProperty("CustomerBankAccountRestrictedCustomerFKs")]
       [ForeignKey(nameof(CustomerFK))]
-      public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + CustomerFK.ToString())[0]); } }
+      public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + CustomerFK.ToString()).FirstOrDefault()); } }
       #endif
          private Customer _CustomerCustomerFK;
 
       #if REPEAT // built in CustomerBankAccountRestricted.2.cs
       [InverseProperty("CustomerBankAccountRestrictedRestrictionTypeFKs")]
       [ForeignKey(nameof(RestrictionTypeFK))]
-      public virtual RestrictionType RestrictionTypeRestrictionTypeFK { get { return RestrictionTypeFK < 1 ? null : _RestrictionTypeRestrictionTypeFK ?? (_RestrictionTypeRestrictionTypeFK = DTO.RestrictionType_X("SELECT * FROM tbRestrictionType WHERE tbRestrictionType.EntryID = " + RestrictionTypeFK.ToString())[0]); } }
+      public virtual RestrictionType RestrictionTypeRestrictionTypeFK { get { return RestrictionTypeFK < 1 ? null : _RestrictionTypeRestrictionTypeFK ?? (_RestrictionTypeRestrictionTypeFK = DTO.RestrictionType_X("SELECT * FROM tbRestrictionType WHERE tbRestrictionType.EntryID = " + RestrictionTypeFK.ToString()).FirstOrDefault()); } }
       #endif
          private RestrictionType _RestrictionTypeRestrictionTypeFK;
 

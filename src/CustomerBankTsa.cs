@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey(nameof(CustomerFK))]
         public virtual Customer CustomerCustomerFK
         {
-            get { return this.CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK)[0]) : null; }
+            get { return this.CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK).FirstOrDefault()) : null; }
         }
         private Customer _CustomerCustomerFK;
         #endregion
@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey(nameof(BankFK))]
         public virtual Bank BankBankFK
         {
-            get { return this.BankFK >= 1 ? _BankBankFK ?? (_BankBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + this.BankFK)[0]) : null; }
+            get { return this.BankFK >= 1 ? _BankBankFK ?? (_BankBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + this.BankFK).FirstOrDefault()) : null; }
         }
         private Bank _BankBankFK;
         #endregion
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey(nameof(CustomerBankAccountFK))]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         {
-            get { return this.CustomerBankAccountFK >= 1 ? _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK)[0]) : null; }
+            get { return this.CustomerBankAccountFK >= 1 ? _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK).FirstOrDefault()) : null; }
         }
         private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
         #endregion

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("CustomerFK")]
         [InverseProperty("CustomerEmailCustomerFKs")]
-        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : _customerCustomerFK ?? (_customerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0]) ;  
+        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : _customerCustomerFK ?? (_customerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString()).FirstOrDefault()) ;  
         #endregion CustomerCustomerFK
 
         #region NoncorporateCodeVerifiedBy
@@ -194,7 +195,7 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("CodeVerifiedBy")]
         [InverseProperty("CustomerEmailCodeVerifiedBys")]
-        public virtual Noncorporate NoncorporateCodeVerifiedBy => CodeVerifiedBy == null ? null : _noncorporateCodeVerifiedBy ?? (_noncorporateCodeVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + CodeVerifiedBy.ToString())[0]) ;  
+        public virtual Noncorporate NoncorporateCodeVerifiedBy => CodeVerifiedBy == null ? null : _noncorporateCodeVerifiedBy ?? (_noncorporateCodeVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + CodeVerifiedBy.ToString()).FirstOrDefault()) ;  
         #endregion NoncorporateCodeVerifiedBy
 
         #endregion

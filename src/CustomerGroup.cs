@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections;
@@ -267,7 +268,7 @@ namespace ErpWeb.Services.Models
                 // null ParentFK returns null without any call. Only the first returned row is
                 // used. If the call returns no rows, indexing [0] throws. Once cached, the value
                 // is kept even if ParentFK is changed later.
-                return ParentFK == null ? null : _CustomerGroupParentFK ?? (_CustomerGroupParentFK = DTO.CustomerGroup_X("EE.CustomerGroup/Select/" + ParentFK)[0]);
+                return ParentFK == null ? null : _CustomerGroupParentFK ?? (_CustomerGroupParentFK = DTO.CustomerGroup_X("EE.CustomerGroup/Select/" + ParentFK).FirstOrDefault());
             }
         }
 
@@ -277,7 +278,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 // Same lazy, cached load as the parent group, keyed on DepartmentFK.
-                return DepartmentFK == null ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("EE.Department/Select/" + DepartmentFK)[0]);
+                return DepartmentFK == null ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("EE.Department/Select/" + DepartmentFK).FirstOrDefault());
             }
         }
 
@@ -287,7 +288,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 // Same lazy, cached load as the parent group, keyed on BelongsTo.
-                return BelongsTo == null ? null : _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("EE.Noncorporate/Select/" + BelongsTo)[0]);
+                return BelongsTo == null ? null : _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("EE.Noncorporate/Select/" + BelongsTo).FirstOrDefault());
             }
         }
 

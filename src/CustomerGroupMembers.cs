@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CustomerFK >= 1)
                 {
-                    if (_CustomerCustomerFK == null){_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM \"tbCustomer\" WHERE EntryID = " + CustomerFK.ToString() + "")[0];}
+                    if (_CustomerCustomerFK == null){_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM \"tbCustomer\" WHERE EntryID = " + CustomerFK.ToString() + "").FirstOrDefault();}
                     return _CustomerCustomerFK;
                 }
                 else
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CustomerGroupFK >= 1)
                 {
-                    if (_CustomerGroupCustomerGroupFK == null){_CustomerGroupCustomerGroupFK = DTO.CustomerGroup_X("SELECT * FROM \"tbCustomerGroup\" WHERE EntryID = " + CustomerGroupFK.ToString() + "")[0];}
+                    if (_CustomerGroupCustomerGroupFK == null){_CustomerGroupCustomerGroupFK = DTO.CustomerGroup_X("SELECT * FROM \"tbCustomerGroup\" WHERE EntryID = " + CustomerGroupFK.ToString() + "").FirstOrDefault();}
                     return _CustomerGroupCustomerGroupFK;
                 }
                 else

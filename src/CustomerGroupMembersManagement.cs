@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CustomerGroupMembersFK >= 1)
                 {
-                    if (_CustomerGroupMembersCustomerGroupMembersFK == null){_CustomerGroupMembersCustomerGroupMembersFK = DTO.CustomerGroupMembers_X("SELECT * FROM \"tbCustomerGroupMembers\" WHERE EntryID = " + CustomerGroupMembersFK.ToString() + "")[0];}
+                    if (_CustomerGroupMembersCustomerGroupMembersFK == null){_CustomerGroupMembersCustomerGroupMembersFK = DTO.CustomerGroupMembers_X("SELECT * FROM \"tbCustomerGroupMembers\" WHERE EntryID = " + CustomerGroupMembersFK.ToString() + "").FirstOrDefault();}
                     return _CustomerGroupMembersCustomerGroupMembersFK;
                 }
                 else
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
             {
                 if (DepartmentFK >= 1)
                 {
-                    if (_DepartmentDepartmentFK == null){_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM \"tbDepartment\" WHERE EntryID = " + DepartmentFK.ToString() + "")[0];}
+                    if (_DepartmentDepartmentFK == null){_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM \"tbDepartment\" WHERE EntryID = " + DepartmentFK.ToString() + "").FirstOrDefault();}
                     return _DepartmentDepartmentFK;
                 }
                 else

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -211,7 +212,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.IdentificationTypeFK >= 1 ?
                     identificationTypeIdentificationTypeFK ?? (
-                        identificationTypeIdentificationTypeFK = DTO.IdentificationType_X("SELECT * FROM tbIdentificationType WHERE EntryID = " + this.IdentificationTypeFK.ToString())[0]
+                        identificationTypeIdentificationTypeFK = DTO.IdentificationType_X("SELECT * FROM tbIdentificationType WHERE EntryID = " + this.IdentificationTypeFK.ToString()).FirstOrDefault()
                         ) : null;
             }
         }
@@ -224,7 +225,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.ParentFK != null ?
                     customerIdentificationParentFK ?? (
-                        customerIdentificationParentFK = DTO.CustomerIdentification_X("SELECT * FROM tbCustomerIdentification WHERE EntryID = " + this.ParentFK.ToString())[0]
+                        customerIdentificationParentFK = DTO.CustomerIdentification_X("SELECT * FROM tbCustomerIdentification WHERE EntryID = " + this.ParentFK.ToString()).FirstOrDefault()
                         ) : null;
             }
         }
@@ -237,7 +238,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.CorporateFK != null ?
                     corporateCorporateFK ?? (
-                        corporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + this.CorporateFK.ToString())[0]
+                        corporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + this.CorporateFK.ToString()).FirstOrDefault()
                         ) : null;
             }
         }
@@ -250,7 +251,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.NoncorporateFK != null ?
                     noncorporateNoncorporateFK ?? (
-                        noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString())[0]
+                        noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString()).FirstOrDefault()
                         ) : null;
             }
         }
@@ -263,7 +264,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.VerifiedBy != null ?
                     noncorporateVerifiedBy ?? (
-                        noncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.VerifiedBy.ToString())[0]
+                        noncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.VerifiedBy.ToString()).FirstOrDefault()
                         ) : null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
         { 
             get 
             { 
-                return CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0]) : null; 
+                return CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString()).FirstOrDefault()) : null; 
             }
         }
         private Customer _CustomerCustomerFK;
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
         { 
             get 
             { 
-                return IndustryClassificationFK >= 1 ? _IndustryClassificationIndustryClassificationFK ?? (_IndustryClassificationIndustryClassificationFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID=" + IndustryClassificationFK.ToString())[0]) : null; 
+                return IndustryClassificationFK >= 1 ? _IndustryClassificationIndustryClassificationFK ?? (_IndustryClassificationIndustryClassificationFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID=" + IndustryClassificationFK.ToString()).FirstOrDefault()) : null; 
             }
         }
         private IndustryClassification _IndustryClassificationIndustryClassificationFK;

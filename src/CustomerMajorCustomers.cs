@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -110,21 +111,21 @@ namespace ErpWeb.Services.Models
         [InverseProperty("CustomerMajorCustomersCustomerFKs")]
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : 
-            _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]);
+            _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault());
 
         Customer _CustomerCustomerFK;
 
         [InverseProperty("CustomerMajorCustomersMajorCustomerFKs")]
         [ForeignKey("MajorCustomerFK")]
         public virtual Customer CustomerMajorCustomerFK => MajorCustomerFK < 1 ? null : 
-            _CustomerMajorCustomerFK ?? (_CustomerMajorCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + MajorCustomerFK.ToString())[0]);
+            _CustomerMajorCustomerFK ?? (_CustomerMajorCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + MajorCustomerFK.ToString()).FirstOrDefault());
 
         Customer _CustomerMajorCustomerFK;
 
         [InverseProperty("CustomerMajorCustomersActivityFKs")]
         [ForeignKey("ActivityFK")]
         public virtual LicensedActivityType LicensedActivityTypeActivityFK => ActivityFK == null ? null : 
-            _LicensedActivityTypeActivityFK ?? (_LicensedActivityTypeActivityFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID = " + ActivityFK.ToString())[0]);
+            _LicensedActivityTypeActivityFK ?? (_LicensedActivityTypeActivityFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID = " + ActivityFK.ToString()).FirstOrDefault());
 
         LicensedActivityType _LicensedActivityTypeActivityFK;
         #endregion

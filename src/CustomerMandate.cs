@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
 				Customer result;
 				if (this.CustomerFK >= 1)
 				{
-					result = (this._customer ?? (this._customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.CustomerFK.ToString())[0]));
+					result = (this._customer ?? (this._customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.CustomerFK.ToString()).FirstOrDefault()));
 				}
 				else
 				{
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 				CustomerBankAccount result;
 				if (this.CustomerBankAccountFK != null)
 				{
-					result = (this._customerBankAccount ?? (this._customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerBankAccountFK.ToString())[0]));
+					result = (this._customerBankAccount ?? (this._customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerBankAccountFK.ToString()).FirstOrDefault()));
 				}
 				else
 				{

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
     using ErpWeb.Services.MyCode;
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         WsSynenexUploadPmtSchHdr WsSynenexUploadPmtSchHdrEntryID;
         [ForeignKey("WsSynenexUploadPmtSchHdrFK"), InverseProperty("CustomerMandateApprovalWsSynenexUploadPmtSchHdrFKs")]
-        public virtual WsSynenexUploadPmtSchHdr WsSynenexUploadPmtSchHdrWsSynenexUploadPmtSchHdrFK { get { return WsSynenexUploadPmtSchHdrFK.HasValue == false ? null : WsSynenexUploadPmtSchHdrEntryID == null ? WsSynenexUploadPmtSchHdrEntryID = DTO.WsSynenexUploadPmtSchHdr_X("SELECT * FROM tbWsSynenexUploadPmtSchHdr WHERE EntryID=" + WsSynenexUploadPmtSchHdrFK.ToString())[0] : WsSynenexUploadPmtSchHdrEntryID; } }
+        public virtual WsSynenexUploadPmtSchHdr WsSynenexUploadPmtSchHdrWsSynenexUploadPmtSchHdrFK { get { return WsSynenexUploadPmtSchHdrFK.HasValue == false ? null : WsSynenexUploadPmtSchHdrEntryID == null ? WsSynenexUploadPmtSchHdrEntryID = DTO.WsSynenexUploadPmtSchHdr_X("SELECT * FROM tbWsSynenexUploadPmtSchHdr WHERE EntryID=" + WsSynenexUploadPmtSchHdrFK.ToString()).FirstOrDefault() : WsSynenexUploadPmtSchHdrEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
 
         CustomerMandateSignatory CustomerMandateSignatoryEntryID;
         [ForeignKey("CustomerMandateSignatoryFK"), InverseProperty("CustomerMandateApprovalCustomerMandateSignatoryFKs")]
-        public virtual CustomerMandateSignatory CustomerMandateSignatoryCustomerMandateSignatoryFK { get { return CustomerMandateSignatoryFK < 1 ? null : CustomerMandateSignatoryEntryID == null ? CustomerMandateSignatoryEntryID = DTO.CustomerMandateSignatory_X("SELECT * FROM tbCustomerMandateSignatory WHERE EntryID=" + CustomerMandateSignatoryFK.ToString())[0] : CustomerMandateSignatoryEntryID; } }
+        public virtual CustomerMandateSignatory CustomerMandateSignatoryCustomerMandateSignatoryFK { get { return CustomerMandateSignatoryFK < 1 ? null : CustomerMandateSignatoryEntryID == null ? CustomerMandateSignatoryEntryID = DTO.CustomerMandateSignatory_X("SELECT * FROM tbCustomerMandateSignatory WHERE EntryID=" + CustomerMandateSignatoryFK.ToString()).FirstOrDefault() : CustomerMandateSignatoryEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         WsElvedorApiUploadFile WsElvedorApiUploadFileEntryID;
         [ForeignKey("WsElvedorApiUploadFileFK"), InverseProperty("CustomerMandateApprovalWsElvedorApiUploadFileFKs")]
-        public virtual WsElvedorApiUploadFile WsElvedorApiUploadFileWsElvedorApiUploadFileFK { get { return WsElvedorApiUploadFileFK.HasValue == false ? null : WsElvedorApiUploadFileEntryID == null ? WsElvedorApiUploadFileEntryID = DTO.WsElvedorApiUploadFile_X("SELECT * FROM tbWsElvedorApiUploadFile WHERE EntryID=" + WsElvedorApiUploadFileFK.ToString())[0] : WsElvedorApiUploadFileEntryID; } }
+        public virtual WsElvedorApiUploadFile WsElvedorApiUploadFileWsElvedorApiUploadFileFK { get { return WsElvedorApiUploadFileFK.HasValue == false ? null : WsElvedorApiUploadFileEntryID == null ? WsElvedorApiUploadFileEntryID = DTO.WsElvedorApiUploadFile_X("SELECT * FROM tbWsElvedorApiUploadFile WHERE EntryID=" + WsElvedorApiUploadFileFK.ToString()).FirstOrDefault() : WsElvedorApiUploadFileEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
 
         WsElvedorUploadFileXml WsElvedorUploadFileXmlEntryID;
         [ForeignKey("WsElvedorUploadFileXmlFK"), InverseProperty("CustomerMandateApprovalWsElvedorUploadFileXmlFKs")]
-        public virtual WsElvedorUploadFileXml WsElvedorUploadFileXmlWsElvedorUploadFileXmlFK { get { return WsElvedorUploadFileXmlFK.HasValue == false ? null : WsElvedorUploadFileXmlEntryID == null ? WsElvedorUploadFileXmlEntryID = DTO.WsElvedorUploadFileXml_X("SELECT * FROM tbWsElvedorUploadFileXml WHERE EntryID=" + WsElvedorUploadFileXmlFK.ToString())[0] : WsElvedorUploadFileXmlEntryID; } }
+        public virtual WsElvedorUploadFileXml WsElvedorUploadFileXmlWsElvedorUploadFileXmlFK { get { return WsElvedorUploadFileXmlFK.HasValue == false ? null : WsElvedorUploadFileXmlEntryID == null ? WsElvedorUploadFileXmlEntryID = DTO.WsElvedorUploadFileXml_X("SELECT * FROM tbWsElvedorUploadFileXml WHERE EntryID=" + WsElvedorUploadFileXmlFK.ToString()).FirstOrDefault() : WsElvedorUploadFileXmlEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -142,7 +143,7 @@ namespace ErpWeb.Services.Models
 
         WsElvedorUploadFileJson WsElvedorUploadFileJsonEntryID;
         [ForeignKey("WsElvedorUploadFileJsonFK"), InverseProperty("CustomerMandateApprovalWsElvedorUploadFileJsonFKs")]
-        public virtual WsElvedorUploadFileJson WsElvedorUploadFileJsonWsElvedorUploadFileJsonFK { get { return WsElvedorUploadFileJsonFK.HasValue == false ? null : WsElvedorUploadFileJsonEntryID == null ? WsElvedorUploadFileJsonEntryID = DTO.WsElvedorUploadFileJson_X("SELECT * FROM tbWsElvedorUploadFileJson WHERE EntryID=" + WsElvedorUploadFileJsonFK.ToString())[0] : WsElvedorUploadFileJsonEntryID; } }
+        public virtual WsElvedorUploadFileJson WsElvedorUploadFileJsonWsElvedorUploadFileJsonFK { get { return WsElvedorUploadFileJsonFK.HasValue == false ? null : WsElvedorUploadFileJsonEntryID == null ? WsElvedorUploadFileJsonEntryID = DTO.WsElvedorUploadFileJson_X("SELECT * FROM tbWsElvedorUploadFileJson WHERE EntryID=" + WsElvedorUploadFileJsonFK.ToString()).FirstOrDefault() : WsElvedorUploadFileJsonEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
 
         WsElvedorUploadFileToken WsElvedorUploadFileTokenEntryID;
         [ForeignKey("WsElvedorUploadFileTokenFK"), InverseProperty("CustomerMandateApprovalWsElvedorUploadFileTokenFKs")]
-        public virtual WsElvedorUploadFileToken WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK { get { return WsElvedorUploadFileTokenFK.HasValue == false ? null : WsElvedorUploadFileTokenEntryID == null ? WsElvedorUploadFileTokenEntryID = DTO.WsElvedorUploadFileToken_X("SELECT * FROM tbWsElvedorUploadFileToken WHERE EntryID=" + WsElvedorUploadFileTokenFK.ToString())[0] : WsElvedorUploadFileTokenEntryID; } }
+        public virtual WsElvedorUploadFileToken WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK { get { return WsElvedorUploadFileTokenFK.HasValue == false ? null : WsElvedorUploadFileTokenEntryID == null ? WsElvedorUploadFileTokenEntryID = DTO.WsElvedorUploadFileToken_X("SELECT * FROM tbWsElvedorUploadFileToken WHERE EntryID=" + WsElvedorUploadFileTokenFK.ToString()).FirstOrDefault() : WsElvedorUploadFileTokenEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
 
         WsSynenexUploadDocumentHdr WsSynenexUploadDocumentHdrEntryID;
         [ForeignKey("WsSynenexUploadDocumentHdrFK"), InverseProperty("CustomerMandateApprovalWsSynenexUploadDocumentHdrFKs")]
-        public virtual WsSynenexUploadDocumentHdr WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK { get { return WsSynenexUploadDocumentHdrFK.HasValue == false ? null : WsSynenexUploadDocumentHdrEntryID == null ? WsSynenexUploadDocumentHdrEntryID = DTO.WsSynenexUploadDocumentHdr_X("SELECT * FROM tbWsSynenexUploadDocumentHdr WHERE EntryID=" + WsSynenexUploadDocumentHdrFK.ToString())[0] : WsSynenexUploadDocumentHdrEntryID; } }
+        public virtual WsSynenexUploadDocumentHdr WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK { get { return WsSynenexUploadDocumentHdrFK.HasValue == false ? null : WsSynenexUploadDocumentHdrEntryID == null ? WsSynenexUploadDocumentHdrEntryID = DTO.WsSynenexUploadDocumentHdr_X("SELECT * FROM tbWsSynenexUploadDocumentHdr WHERE EntryID=" + WsSynenexUploadDocumentHdrFK.ToString()).FirstOrDefault() : WsSynenexUploadDocumentHdrEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
 
         WsSynenexFundTransfer WsSynenexFundTransferEntryID;
         [ForeignKey("WsSynenexFundTransferFK"), InverseProperty("CustomerMandateApprovalWsSynenexFundTransferFKs")]
-        public virtual WsSynenexFundTransfer WsSynenexFundTransferWsSynenexFundTransferFK { get { return WsSynenexFundTransferFK.HasValue == false ? null : WsSynenexFundTransferEntryID == null ? WsSynenexFundTransferEntryID = DTO.WsSynenexFundTransfer_X("SELECT * FROM tbWsSynenexFundTransfer WHERE EntryID=" + WsSynenexFundTransferFK.ToString())[0] : WsSynenexFundTransferEntryID; } }
+        public virtual WsSynenexFundTransfer WsSynenexFundTransferWsSynenexFundTransferFK { get { return WsSynenexFundTransferFK.HasValue == false ? null : WsSynenexFundTransferEntryID == null ? WsSynenexFundTransferEntryID = DTO.WsSynenexFundTransfer_X("SELECT * FROM tbWsSynenexFundTransfer WHERE EntryID=" + WsSynenexFundTransferFK.ToString()).FirstOrDefault() : WsSynenexFundTransferEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -178,7 +179,7 @@ namespace ErpWeb.Services.Models
 
         WsZbSendRequestUser WsZbSendRequestUserEntryID;
         [ForeignKey("WsZbSendRequestUserFK"), InverseProperty("CustomerMandateApprovalWsZbSendRequestUserFKs")]
-        public virtual WsZbSendRequestUser WsZbSendRequestUserWsZbSendRequestUserFK { get { return WsZbSendRequestUserFK.HasValue == false ? null : WsZbSendRequestUserEntryID == null ? WsZbSendRequestUserEntryID = DTO.WsZbSendRequestUser_X("SELECT * FROM tbWsZbSendRequestUser WHERE EntryID=" + WsZbSendRequestUserFK.ToString())[0] : WsZbSendRequestUserEntryID; } }
+        public virtual WsZbSendRequestUser WsZbSendRequestUserWsZbSendRequestUserFK { get { return WsZbSendRequestUserFK.HasValue == false ? null : WsZbSendRequestUserEntryID == null ? WsZbSendRequestUserEntryID = DTO.WsZbSendRequestUser_X("SELECT * FROM tbWsZbSendRequestUser WHERE EntryID=" + WsZbSendRequestUserFK.ToString()).FirstOrDefault() : WsZbSendRequestUserEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -187,7 +188,7 @@ namespace ErpWeb.Services.Models
 
         WsZbCibUploadService WsZbCibUploadServiceEntryID;
         [ForeignKey("WsZbCibUploadServiceFK"), InverseProperty("CustomerMandateApprovalWsZbCibUploadServiceFKs")]
-        public virtual WsZbCibUploadService WsZbCibUploadServiceWsZbCibUploadServiceFK { get { return WsZbCibUploadServiceFK.HasValue == false ? null : WsZbCibUploadServiceEntryID == null ? WsZbCibUploadServiceEntryID = DTO.WsZbCibUploadService_X("SELECT * FROM tbWsZbCibUploadService WHERE EntryID=" + WsZbCibUploadServiceFK.ToString())[0] : WsZbCibUploadServiceEntryID; } }
+        public virtual WsZbCibUploadService WsZbCibUploadServiceWsZbCibUploadServiceFK { get { return WsZbCibUploadServiceFK.HasValue == false ? null : WsZbCibUploadServiceEntryID == null ? WsZbCibUploadServiceEntryID = DTO.WsZbCibUploadService_X("SELECT * FROM tbWsZbCibUploadService WHERE EntryID=" + WsZbCibUploadServiceFK.ToString()).FirstOrDefault() : WsZbCibUploadServiceEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -196,7 +197,7 @@ namespace ErpWeb.Services.Models
 
         WsRmtFirsPmtHdr WsRmtFirsPmtHdrEntryID;
         [ForeignKey("WsRmtFirsPmtHdrFK"), InverseProperty("CustomerMandateApprovalWsRmtFirsPmtHdrFKs")]
-        public virtual WsRmtFirsPmtHdr WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK { get { return WsRmtFirsPmtHdrFK.HasValue == false ? null : WsRmtFirsPmtHdrEntryID == null ? WsRmtFirsPmtHdrEntryID = DTO.WsRmtFirsPmtHdr_X("SELECT * FROM tbWsRmtFirsPmtHdr WHERE EntryID=" + WsRmtFirsPmtHdrFK.ToString())[0] : WsRmtFirsPmtHdrEntryID; } }
+        public virtual WsRmtFirsPmtHdr WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK { get { return WsRmtFirsPmtHdrFK.HasValue == false ? null : WsRmtFirsPmtHdrEntryID == null ? WsRmtFirsPmtHdrEntryID = DTO.WsRmtFirsPmtHdr_X("SELECT * FROM tbWsRmtFirsPmtHdr WHERE EntryID=" + WsRmtFirsPmtHdrFK.ToString()).FirstOrDefault() : WsRmtFirsPmtHdrEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
 
         WsRmtSinglePaymentReqHdr WsRmtSinglePaymentReqHdrEntryID;
         [ForeignKey("WsRmtSinglePaymentReqHdrFK"), InverseProperty("CustomerMandateApprovalWsRmtSinglePaymentReqHdrFKs")]
-        public virtual WsRmtSinglePaymentReqHdr WsRmtSinglePaymentReqHdrWsRmtSinglePaymentReqHdrFK { get { return WsRmtSinglePaymentReqHdrFK.HasValue == false ? null : WsRmtSinglePaymentReqHdrEntryID == null ? WsRmtSinglePaymentReqHdrEntryID = DTO.WsRmtSinglePaymentReqHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqHdr WHERE EntryID=" + WsRmtSinglePaymentReqHdrFK.ToString())[0] : WsRmtSinglePaymentReqHdrEntryID; } }
+        public virtual WsRmtSinglePaymentReqHdr WsRmtSinglePaymentReqHdrWsRmtSinglePaymentReqHdrFK { get { return WsRmtSinglePaymentReqHdrFK.HasValue == false ? null : WsRmtSinglePaymentReqHdrEntryID == null ? WsRmtSinglePaymentReqHdrEntryID = DTO.WsRmtSinglePaymentReqHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqHdr WHERE EntryID=" + WsRmtSinglePaymentReqHdrFK.ToString()).FirstOrDefault() : WsRmtSinglePaymentReqHdrEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -214,7 +215,7 @@ namespace ErpWeb.Services.Models
 
         WsRmtBulkSendPaymentReqHdr WsRmtBulkSendPaymentReqHdrEntryID;
         [ForeignKey("WsRmtBulkSendPaymentReqHdrFK"), InverseProperty("CustomerMandateApprovalWsRmtBulkSendPaymentReqHdrFKs")]
-        public virtual WsRmtBulkSendPaymentReqHdr WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK { get { return WsRmtBulkSendPaymentReqHdrFK.HasValue == false ? null : WsRmtBulkSendPaymentReqHdrEntryID == null ? WsRmtBulkSendPaymentReqHdrEntryID = DTO.WsRmtBulkSendPaymentReqHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqHdr WHERE EntryID=" + WsRmtBulkSendPaymentReqHdrFK.ToString())[0] : WsRmtBulkSendPaymentReqHdrEntryID; } }
+        public virtual WsRmtBulkSendPaymentReqHdr WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK { get { return WsRmtBulkSendPaymentReqHdrFK.HasValue == false ? null : WsRmtBulkSendPaymentReqHdrEntryID == null ? WsRmtBulkSendPaymentReqHdrEntryID = DTO.WsRmtBulkSendPaymentReqHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqHdr WHERE EntryID=" + WsRmtBulkSendPaymentReqHdrFK.ToString()).FirstOrDefault() : WsRmtBulkSendPaymentReqHdrEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -223,7 +224,7 @@ namespace ErpWeb.Services.Models
 
         WsBrarerexApiPaymentRequest WsBrarerexApiPaymentRequestEntryID;
         [ForeignKey("WsBrarerexApiPaymentRequestFK"), InverseProperty("CustomerMandateApprovalWsBrarerexApiPaymentRequestFKs")]
-        public virtual WsBrarerexApiPaymentRequest WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK { get { return WsBrarerexApiPaymentRequestFK.HasValue == false ? null : WsBrarerexApiPaymentRequestEntryID == null ? WsBrarerexApiPaymentRequestEntryID = DTO.WsBrarerexApiPaymentRequest_X("SELECT * FROM tbWsBrarerexApiPaymentRequest WHERE EntryID=" + WsBrarerexApiPaymentRequestFK.ToString())[0] : WsBrarerexApiPaymentRequestEntryID; } }
+        public virtual WsBrarerexApiPaymentRequest WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK { get { return WsBrarerexApiPaymentRequestFK.HasValue == false ? null : WsBrarerexApiPaymentRequestEntryID == null ? WsBrarerexApiPaymentRequestEntryID = DTO.WsBrarerexApiPaymentRequest_X("SELECT * FROM tbWsBrarerexApiPaymentRequest WHERE EntryID=" + WsBrarerexApiPaymentRequestFK.ToString()).FirstOrDefault() : WsBrarerexApiPaymentRequestEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -232,7 +233,7 @@ namespace ErpWeb.Services.Models
 
         WsCalrariaBulkTransfer WsCalrariaBulkTransferEntryID;
         [ForeignKey("WsCalrariaBulkTransferFK"), InverseProperty("CustomerMandateApprovalWsCalrariaBulkTransferFKs")]
-        public virtual WsCalrariaBulkTransfer WsCalrariaBulkTransferWsCalrariaBulkTransferFK { get { return WsCalrariaBulkTransferFK.HasValue == false ? null : WsCalrariaBulkTransferEntryID == null ? WsCalrariaBulkTransferEntryID = DTO.WsCalrariaBulkTransfer_X("SELECT * FROM tbWsCalrariaBulkTransfer WHERE EntryID=" + WsCalrariaBulkTransferFK.ToString())[0] : WsCalrariaBulkTransferEntryID; } }
+        public virtual WsCalrariaBulkTransfer WsCalrariaBulkTransferWsCalrariaBulkTransferFK { get { return WsCalrariaBulkTransferFK.HasValue == false ? null : WsCalrariaBulkTransferEntryID == null ? WsCalrariaBulkTransferEntryID = DTO.WsCalrariaBulkTransfer_X("SELECT * FROM tbWsCalrariaBulkTransfer WHERE EntryID=" + WsCalrariaBulkTransferFK.ToString()).FirstOrDefault() : WsCalrariaBulkTransferEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -241,7 +242,7 @@ namespace ErpWeb.Services.Models
 
         WsWrittenPayment WsWrittenPaymentEntryID;
         [ForeignKey("WsWrittenPaymentFK"), InverseProperty("CustomerMandateApprovalWsWrittenPaymentFKs")]
-        public virtual WsWrittenPayment WsWrittenPaymentWsWrittenPaymentFK { get { return WsWrittenPaymentFK.HasValue == false ? null : WsWrittenPaymentEntryID == null ? WsWrittenPaymentEntryID = DTO.WsWrittenPayment_X("SELECT * FROM tbWsWrittenPayment WHERE EntryID=" + WsWrittenPaymentFK.ToString())[0] : WsWrittenPaymentEntryID; } }
+        public virtual WsWrittenPayment WsWrittenPaymentWsWrittenPaymentFK { get { return WsWrittenPaymentFK.HasValue == false ? null : WsWrittenPaymentEntryID == null ? WsWrittenPaymentEntryID = DTO.WsWrittenPayment_X("SELECT * FROM tbWsWrittenPayment WHERE EntryID=" + WsWrittenPaymentFK.ToString()).FirstOrDefault() : WsWrittenPaymentEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -250,7 +251,7 @@ namespace ErpWeb.Services.Models
 
         IceCheckMandate IceCheckMandateEntryID;
         [ForeignKey("IceCheckMandateFK"), InverseProperty("CustomerMandateApprovalIceCheckMandateFKs")]
-        public virtual IceCheckMandate IceCheckMandateIceCheckMandateFK { get { return IceCheckMandateFK.HasValue == false ? null : IceCheckMandateEntryID == null ? IceCheckMandateEntryID = DTO.IceCheckMandate_X("SELECT * FROM tbIceCheckMandate WHERE EntryID=" + IceCheckMandateFK.ToString())[0] : IceCheckMandateEntryID; } }
+        public virtual IceCheckMandate IceCheckMandateIceCheckMandateFK { get { return IceCheckMandateFK.HasValue == false ? null : IceCheckMandateEntryID == null ? IceCheckMandateEntryID = DTO.IceCheckMandate_X("SELECT * FROM tbIceCheckMandate WHERE EntryID=" + IceCheckMandateFK.ToString()).FirstOrDefault() : IceCheckMandateEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -264,7 +265,7 @@ namespace ErpWeb.Services.Models
 
         WsBraberexPmtRequest WsBraberexPmtRequestEntryID;
         [ForeignKey("WsBraberexPmtRequestFK"), InverseProperty("CustomerMandateApprovalWsBraberexPmtRequestFKs")]
-        public virtual WsBraberexPmtRequest WsBraberexPmtRequestWsBraberexPmtRequestFK { get { return WsBraberexPmtRequestFK.HasValue == false ? null : WsBraberexPmtRequestEntryID == null ? WsBraberexPmtRequestEntryID = DTO.WsBraberexPmtRequest_X("SELECT * FROM tbWsBraberexPmtRequest WHERE EntryID=" + WsBraberexPmtRequestFK.ToString())[0] : WsBraberexPmtRequestEntryID; } }
+        public virtual WsBraberexPmtRequest WsBraberexPmtRequestWsBraberexPmtRequestFK { get { return WsBraberexPmtRequestFK.HasValue == false ? null : WsBraberexPmtRequestEntryID == null ? WsBraberexPmtRequestEntryID = DTO.WsBraberexPmtRequest_X("SELECT * FROM tbWsBraberexPmtRequest WHERE EntryID=" + WsBraberexPmtRequestFK.ToString()).FirstOrDefault() : WsBraberexPmtRequestEntryID; } }
 
 
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
@@ -273,7 +274,7 @@ namespace ErpWeb.Services.Models
 
         CashFlowMandate CashFlowMandateEntryID;
         [ForeignKey("CashFlowMandateFK"), InverseProperty("CustomerMandateApprovalCashFlowMandateFKs")]
-        public virtual CashFlowMandate CashFlowMandateCashFlowMandateFK { get { return CashFlowMandateFK.HasValue == false ? null : CashFlowMandateEntryID == null ? CashFlowMandateEntryID = DTO.CashFlowMandate_X("SELECT * FROM tbCashFlowMandate WHERE EntryID=" + CashFlowMandateFK.ToString())[0] : CashFlowMandateEntryID; } }
+        public virtual CashFlowMandate CashFlowMandateCashFlowMandateFK { get { return CashFlowMandateFK.HasValue == false ? null : CashFlowMandateEntryID == null ? CashFlowMandateEntryID = DTO.CashFlowMandate_X("SELECT * FROM tbCashFlowMandate WHERE EntryID=" + CashFlowMandateFK.ToString()).FirstOrDefault() : CashFlowMandateEntryID; } }
 
         static string _sysDataSP = "[spRecordSet_tbCustomerMandateApproval]";
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -207,11 +208,11 @@ namespace ErpWeb.Services.Models
 
 		[InverseProperty("CustomerMandateLimitCustomerMandateFKs")]
 		[ForeignKey("CustomerMandateFK")]
-		public virtual CustomerMandate CustomerMandateCustomerMandateFK { get { return (CustomerMandateFK >= 1 ? _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE [EntryID] = " + CustomerMandateFK)[0]) : null); } }
+		public virtual CustomerMandate CustomerMandateCustomerMandateFK { get { return (CustomerMandateFK >= 1 ? _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE [EntryID] = " + CustomerMandateFK).FirstOrDefault()) : null); } }
 
 		[InverseProperty("CustomerMandateLimitApprovedBys")]
 		[ForeignKey("ApprovedBy")]
-		public virtual Employee EmployeeApprovedBy { get { return (ApprovedBy != null ? _EmployeeApprovedBy ?? (_EmployeeApprovedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE [EntryID] = " + ApprovedBy)[0]) : null); } }
+		public virtual Employee EmployeeApprovedBy { get { return (ApprovedBy != null ? _EmployeeApprovedBy ?? (_EmployeeApprovedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE [EntryID] = " + ApprovedBy).FirstOrDefault()) : null); } }
 
 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CustomerMandateFK >= 1 ? (this._CustomerMandateCustomerMandateFK ?? (this._CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK)[0])) : null;
+                return this.CustomerMandateFK >= 1 ? (this._CustomerMandateCustomerMandateFK ?? (this._CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK).FirstOrDefault())) : null;
             }
         }
         [ForeignKey("NoncorporateFK"), InverseProperty("CustomerMandateSignatoryNoncorporateFKs")]
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.NoncorporateFK >= 1 ? (this._NoncorporateNoncorporateFK ?? (this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0])) : null;
+                return this.NoncorporateFK >= 1 ? (this._NoncorporateNoncorporateFK ?? (this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK).FirstOrDefault())) : null;
             }
         }
         public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalCustomerMandateSignatoryFKs(string sqlFilter = "")

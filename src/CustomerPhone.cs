@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -291,7 +292,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CustomerFK.HasValue)
-                    return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]);
+                    return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -304,7 +305,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PhoneCountryCodeFK>=1)
-                    return _AddressCountryPhoneCountryCodeFK ?? (_AddressCountryPhoneCountryCodeFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + PhoneCountryCodeFK.ToString())[0]);
+                    return _AddressCountryPhoneCountryCodeFK ?? (_AddressCountryPhoneCountryCodeFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + PhoneCountryCodeFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -317,7 +318,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CodeVerifiedBy.HasValue)
-                    return _NoncorporateCodeVerifiedBy ?? (_NoncorporateCodeVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + CodeVerifiedBy.ToString())[0]);
+                    return _NoncorporateCodeVerifiedBy ?? (_NoncorporateCodeVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + CodeVerifiedBy.ToString()).FirstOrDefault());
                 else
                     return null;
             }

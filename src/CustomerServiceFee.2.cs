@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CustomerFK < 1 ? null : c_CustomerCustomerFK?? (c_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = "  + CustomerFK.ToString())[0]);
+                return CustomerFK < 1 ? null : c_CustomerCustomerFK?? (c_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = "  + CustomerFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ServiceMenuFK < 1 ? null : c_ServiceMenuServiceMenuFK?? (c_ServiceMenuServiceMenuFK = DTO.ServiceMenu_X("SELECT * FROM tbServiceMenu WHERE EntryID = "  + ServiceMenuFK.ToString())[0]);
+                return ServiceMenuFK < 1 ? null : c_ServiceMenuServiceMenuFK?? (c_ServiceMenuServiceMenuFK = DTO.ServiceMenu_X("SELECT * FROM tbServiceMenu WHERE EntryID = "  + ServiceMenuFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -2,6 +2,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using ErpWeb.Services.MyCode;
 	using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -131,7 +132,7 @@ public string ToStringJson(bool withParents = true) {
 				// A CustomerFK below 1 returns null without a lookup. Otherwise the first returned
 				// row is cached in _customerCustomerFK, so later reads don't query again even if
 				// CustomerFK changes.
-				return CustomerFK < 1 ? null : _customerCustomerFK ?? ( _customerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]);
+				return CustomerFK < 1 ? null : _customerCustomerFK ?? ( _customerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -145,7 +146,7 @@ public string ToStringJson(bool withParents = true) {
 			get {
 				// Same rule as CustomerCustomerFK: no lookup below 1, and the first row is cached
 				// in _serviceMenuServiceMenuFK.
-				return ServiceMenuFK < 1 ? null : _serviceMenuServiceMenuFK ?? ( _serviceMenuServiceMenuFK = DTO.ServiceMenu_X("?fullobject=1&entryID=" + ServiceMenuFK.ToString())[0]);
+				return ServiceMenuFK < 1 ? null : _serviceMenuServiceMenuFK ?? ( _serviceMenuServiceMenuFK = DTO.ServiceMenu_X("?fullobject=1&entryID=" + ServiceMenuFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endif

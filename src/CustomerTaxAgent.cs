@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_LicensedCustomerTaxAgentFK == null)
 					{
-						_LicensedCustomerTaxAgentFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + TaxAgentFK.ToString())[0];
+						_LicensedCustomerTaxAgentFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + TaxAgentFK.ToString()).FirstOrDefault();
 					}
 					return _LicensedCustomerTaxAgentFK;
 				}
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_CustomerTaxAuthorityCustomerTaxAuthorityFK == null)
 					{
-						_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString())[0];
+						_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString()).FirstOrDefault();
 					}
 					return _CustomerTaxAuthorityCustomerTaxAuthorityFK;
 				}

@@ -56,21 +56,21 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CustomerCustomerFK"), Display(Name = "Customer"), Required, RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int CustomerFK { get; set; }
         [ForeignKey("CustomerFK"), InverseProperty("CustomerTaxAuthorityCustomerFKs")]
-        public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("sp_tbCustomer 'first', @id = " + CustomerFK)[0]); } }
+        public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("sp_tbCustomer 'first', @id = " + CustomerFK).FirstOrDefault()); } }
         private Customer _CustomerCustomerFK;
        
         /// <example>25</example> 
         [Display(Name = "Tax Authority"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? TaxAuthorityFK { get; set; }
         [ForeignKey("TaxAuthorityFK"), InverseProperty("CustomerTaxAuthorityTaxAuthorityFKs")]
-        public virtual TaxAuthority TaxAuthorityTaxAuthorityFK { get { return !TaxAuthorityFK.HasValue ? null : _TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("sp_tbTaxAuthority 'first', @id = " + TaxAuthorityFK)[0]); } }
+        public virtual TaxAuthority TaxAuthorityTaxAuthorityFK { get { return !TaxAuthorityFK.HasValue ? null : _TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("sp_tbTaxAuthority 'first', @id = " + TaxAuthorityFK).FirstOrDefault()); } }
         private TaxAuthority _TaxAuthorityTaxAuthorityFK;
        
         /// <example>25</example> 
         [Display(Name = "Tax Type"), RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? TaxTypeFK { get; set; }
         [ForeignKey("TaxTypeFK"), InverseProperty("CustomerTaxAuthorityTaxTypeFKs")]
-        public virtual TaxType TaxTypeTaxTypeFK { get { return !TaxTypeFK.HasValue ? null : _TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X("sp_tbTaxType 'first', @id = " + TaxTypeFK)[0]); } }
+        public virtual TaxType TaxTypeTaxTypeFK { get { return !TaxTypeFK.HasValue ? null : _TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X("sp_tbTaxType 'first', @id = " + TaxTypeFK).FirstOrDefault()); } }
         private TaxType _TaxTypeTaxTypeFK;
        
         #endregion

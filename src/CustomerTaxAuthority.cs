@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
 		/// <summary> Gets or sets the Customer row of data when requested using entity.Customer </summary>
 		public virtual Customer CustomerCustomerFK {
 			get {
-				return CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X($@"SELECT * FROM tbCustomer WHERE [EntryID] = {CustomerFK}")[0]) : null;
+				return CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X($@"SELECT * FROM tbCustomer WHERE [EntryID] = {CustomerFK}").FirstOrDefault()) : null;
 			}
 			set {
 				_CustomerCustomerFK = value;
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 		/// <summary> Gets or sets the TaxAuthority row of data when requested using entity.TaxAuthority </summary>
 		public virtual TaxAuthority TaxAuthorityTaxAuthorityFK {
 			get {
-				return TaxAuthorityFK.HasValue ? _TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X($@"SELECT * FROM tbTaxAuthority WHERE [EntryID] = {TaxAuthorityFK}")[0]) : null;
+				return TaxAuthorityFK.HasValue ? _TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X($@"SELECT * FROM tbTaxAuthority WHERE [EntryID] = {TaxAuthorityFK}").FirstOrDefault()) : null;
 			}
 			set {
 				_TaxAuthorityTaxAuthorityFK = value;
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 		/// <summary> Gets or sets the TaxType row of data when requested using entity.TaxType </summary>
 		public virtual TaxType TaxTypeTaxTypeFK {
 			get {
-				return TaxTypeFK.HasValue ? _TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X($@"SELECT * FROM tbTaxType WHERE [EntryID] = {TaxTypeFK}")[0]) : null;
+				return TaxTypeFK.HasValue ? _TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = DTO.TaxType_X($@"SELECT * FROM tbTaxType WHERE [EntryID] = {TaxTypeFK}").FirstOrDefault()) : null;
 			}
 			set {
 				_TaxTypeTaxTypeFK = value;

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CustomerTurnover.cs
 		[ForeignKey("CustomerFK")]
 		[InverseProperty("CustomerTurnoverCustomerFKs")]
-		public virtual Customer CustomerCustomerFK { get { if (CustomerFK >= 1) { if (_CustomerCustomerFK == null) _CustomerCustomerFK = DTO.Customer_X("Select * from tbCustomer where EntryID=" + CustomerFK.ToString())[0]; return _CustomerCustomerFK; } return null; } }
+		public virtual Customer CustomerCustomerFK { get { if (CustomerFK >= 1) { if (_CustomerCustomerFK == null) _CustomerCustomerFK = DTO.Customer_X("Select * from tbCustomer where EntryID=" + CustomerFK.ToString()).FirstOrDefault(); return _CustomerCustomerFK; } return null; } }
 		#endif
 		/// <summary>
 		/// Same caching as the customer link, keyed on ActivityFK having a value, with no lower
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in CustomerTurnover.cs
 		[ForeignKey("ActivityFK")]
 		[InverseProperty("CustomerTurnoverActivityFKs")]
-		public virtual LicensedActivityType LicensedActivityTypeActivityFK { get { if (ActivityFK != null) { if (_LicensedActivityTypeActivityFK == null) _LicensedActivityTypeActivityFK = DTO.LicensedActivityType_X("Select * from tbLicensedActivityType where EntryID=" + ActivityFK.ToString())[0]; return _LicensedActivityTypeActivityFK; } return null; } }
+		public virtual LicensedActivityType LicensedActivityTypeActivityFK { get { if (ActivityFK != null) { if (_LicensedActivityTypeActivityFK == null) _LicensedActivityTypeActivityFK = DTO.LicensedActivityType_X("Select * from tbLicensedActivityType where EntryID=" + ActivityFK.ToString()).FirstOrDefault(); return _LicensedActivityTypeActivityFK; } return null; } }
 		#endif
 
 		/// <summary>

@@ -108,7 +108,7 @@ public string _SelectSQL
             get
             {
                 if (this.CustomerFK >= 1)
-                    return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK)[0]);
+                    return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK).FirstOrDefault());
 
                 else
                     return null;
@@ -127,7 +127,7 @@ public string _SelectSQL
             get
             {
                 if (null != this.ActivityFK)
-                    return _LicensedActivityTypeActivityFK ?? (_LicensedActivityTypeActivityFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID=" + ActivityFK)[0]);
+                    return _LicensedActivityTypeActivityFK ?? (_LicensedActivityTypeActivityFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID=" + ActivityFK).FirstOrDefault());
 
                 else
                     return null;

@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable 1591
 
 namespace ErpWeb.Services.Models {
@@ -174,7 +175,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK { 
 			get {
-				return (CustomerTaxAuthorityFK < 1) ? null : _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("Select=EntryID=" + CustomerTaxAuthorityFK.ToString())[0]);
+				return (CustomerTaxAuthorityFK < 1) ? null : _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("Select=EntryID=" + CustomerTaxAuthorityFK.ToString()).FirstOrDefault());
 			}
 		}
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("CustomerTaxAuthorityAttachmentAttachmentTypes")]
@@ -184,7 +185,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		public virtual CustomerTaxAuthorityAttachmentType CustomerTaxAuthorityAttachmentTypeAttachmentType { 
 			get {
-				return !AttachmentType.HasValue ? null : _CustomerTaxAuthorityAttachmentTypeAttachmentType ?? (_CustomerTaxAuthorityAttachmentTypeAttachmentType = DTO.CustomerTaxAuthorityAttachmentType_X("Select=EntryID=" + AttachmentType.ToString())[0]);
+				return !AttachmentType.HasValue ? null : _CustomerTaxAuthorityAttachmentTypeAttachmentType ?? (_CustomerTaxAuthorityAttachmentTypeAttachmentType = DTO.CustomerTaxAuthorityAttachmentType_X("Select=EntryID=" + AttachmentType.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Collections;
@@ -68,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK)[0]));
+                return (CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK).FirstOrDefault()));
             }
         }
         private CourierCustomer _CourierCustomerCourierCustomerFK;
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DateRequestedFK < 1 ? null : _ProcessorDateqDateRequestedFK ?? (_ProcessorDateqDateRequestedFK = DTO.ProcessorDateq_X("SELECT * FROM tbProcessorDateq WHERE EntryID = " + DateRequestedFK)[0]));
+                return (DateRequestedFK < 1 ? null : _ProcessorDateqDateRequestedFK ?? (_ProcessorDateqDateRequestedFK = DTO.ProcessorDateq_X("SELECT * FROM tbProcessorDateq WHERE EntryID = " + DateRequestedFK).FirstOrDefault()));
             }
         }
         private ProcessorDateq _ProcessorDateqDateRequestedFK;
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DateConfirmedFK == null ? null : _ProcessorDateqDateConfirmedFK ?? (_ProcessorDateqDateConfirmedFK = DTO.ProcessorDateq_X("SELECT * FROM tbProcessorDateq WHERE EntryID = " + DateConfirmedFK)[0]));
+                return (DateConfirmedFK == null ? null : _ProcessorDateqDateConfirmedFK ?? (_ProcessorDateqDateConfirmedFK = DTO.ProcessorDateq_X("SELECT * FROM tbProcessorDateq WHERE EntryID = " + DateConfirmedFK).FirstOrDefault()));
             }
         }
         private ProcessorDateq _ProcessorDateqDateConfirmedFK;

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using ErpWeb.Services.MyCode;
     using Newtonsoft.Json;
@@ -197,14 +198,14 @@ using static Common;
 		[ForeignKey("CustomerqFK")]
 		[InverseProperty("CustomerqAttachmentCustomerqFKs")]
 		public virtual Customerq CustomerqCustomerqFK => CustomerqFK >= 1 ? (
-			_customerqCustomerqFK ?? (_customerqCustomerqFK = DTO.Customerq_X("SELECT * FROM tbCustomerq WHERE EntryID=" + CustomerqFK)[0])) : null;
+			_customerqCustomerqFK ?? (_customerqCustomerqFK = DTO.Customerq_X("SELECT * FROM tbCustomerq WHERE EntryID=" + CustomerqFK).FirstOrDefault())) : null;
 		#endif
 
 		#if REPEAT // built in CustomerqAttachment.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("CustomerqAttachmentAttachmentTypes")]
 		public virtual CustomerqAttachmentType CustomerqAttachmentTypeAttachmentType => AttachmentType != null ? (
-			_customerqAttachmentTypeAttachmentType ?? (_customerqAttachmentTypeAttachmentType = DTO.CustomerqAttachmentType_X("SELECT * FROM tbCustomerqAttachmentType WHERE EntryID=" + AttachmentType)[0])) : null;
+			_customerqAttachmentTypeAttachmentType ?? (_customerqAttachmentTypeAttachmentType = DTO.CustomerqAttachmentType_X("SELECT * FROM tbCustomerqAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault())) : null;
 		#endif
 		#endregion Parents
 		#region ModelInfo

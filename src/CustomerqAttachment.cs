@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CustomerqFK < 1)
                     return null;
-                return _Customerq ?? (_Customerq = DTO.Customerq_X("SELECT * FROM tbCustomerq WHERE EntryID = " + CustomerqFK.ToString())[0]);
+                return _Customerq ?? (_Customerq = DTO.Customerq_X("SELECT * FROM tbCustomerq WHERE EntryID = " + CustomerqFK.ToString()).FirstOrDefault());
             }
         }
         private Customerq _Customerq;
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AttachmentType == null)
                     return null;
-                return _CustomerqAttachmentType ?? (_CustomerqAttachmentType = DTO.CustomerqAttachmentType_X("SELECT * FROM tbCustomerqAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                return _CustomerqAttachmentType ?? (_CustomerqAttachmentType = DTO.CustomerqAttachmentType_X("SELECT * FROM tbCustomerqAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         private CustomerqAttachmentType _CustomerqAttachmentType;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -148,56 +149,56 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("ItemShipmentFK")]
         [InverseProperty("CustomsDutyItemShipmentFKs")]
-        public virtual ItemShipment ItemShipmentItemShipmentFK => ItemShipmentFK == null ? null : _itemShipmentItemShipmentFK ?? (_itemShipmentItemShipmentFK = DTO.ItemShipment_X($@"&$filter=EntryID eq { ItemShipmentFK }")[0]);
+        public virtual ItemShipment ItemShipmentItemShipmentFK => ItemShipmentFK == null ? null : _itemShipmentItemShipmentFK ?? (_itemShipmentItemShipmentFK = DTO.ItemShipment_X($@"&$filter=EntryID eq { ItemShipmentFK }").FirstOrDefault());
 
         /// <summary>
         /// Parent CustomerShipperFK pointed by [CustomsDuty].([ShipperFK]) (Many-To-One).
         /// </summary>
         [ForeignKey("ShipperFK")]
         [InverseProperty("CustomsDutyShipperFKs")]
-        public virtual Customer CustomerShipperFK => ShipperFK == null ? null : _customerShipperFK ?? (_customerShipperFK = DTO.Customer_X($@"&$filter=EntryID eq { ShipperFK }")[0]);
+        public virtual Customer CustomerShipperFK => ShipperFK == null ? null : _customerShipperFK ?? (_customerShipperFK = DTO.Customer_X($@"&$filter=EntryID eq { ShipperFK }").FirstOrDefault());
 
         /// <summary>
         /// Parent AddressCountrySourceCountryFK pointed by [CustomsDuty].([SourceCountryFK]) (Many-To-One).
         /// </summary>
         [ForeignKey("SourceCountryFK")]
         [InverseProperty("CustomsDutySourceCountryFKs")]
-        public virtual AddressCountry AddressCountrySourceCountryFK => SourceCountryFK == null ? null : _addressCountrySourceCountryFK ?? (_addressCountrySourceCountryFK = DTO.AddressCountry_X($@"&$filter=EntryID eq { SourceCountryFK }")[0]);
+        public virtual AddressCountry AddressCountrySourceCountryFK => SourceCountryFK == null ? null : _addressCountrySourceCountryFK ?? (_addressCountrySourceCountryFK = DTO.AddressCountry_X($@"&$filter=EntryID eq { SourceCountryFK }").FirstOrDefault());
 
         /// <summary>
         /// Parent PortLocationArrivalPort pointed by [CustomsDuty].([ArrivalPort]) (Many-To-One).
         /// </summary>
         [ForeignKey("ArrivalPort")]
         [InverseProperty("CustomsDutyArrivalPorts")]
-        public virtual PortLocation PortLocationArrivalPort => ArrivalPort == null ? null : _portLocationArrivalPort ?? (_portLocationArrivalPort = DTO.PortLocation_X($@"&$filter=EntryID eq { ArrivalPort }")[0]);
+        public virtual PortLocation PortLocationArrivalPort => ArrivalPort == null ? null : _portLocationArrivalPort ?? (_portLocationArrivalPort = DTO.PortLocation_X($@"&$filter=EntryID eq { ArrivalPort }").FirstOrDefault());
 
         /// <summary>
         /// Parent CurrencyCurrencyFK pointed by [CustomsDuty].([CurrencyFK]) (Many-To-One).
         /// </summary>
         [ForeignKey("CurrencyFK")]
         [InverseProperty("CustomsDutyCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X($@"&$filter=EntryID eq { CurrencyFK }")[0]);
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X($@"&$filter=EntryID eq { CurrencyFK }").FirstOrDefault());
 
         /// <summary>
         /// Parent CustomerClearingAgent pointed by [CustomsDuty].([ClearingAgent]) (Many-To-One).
         /// </summary>
         [ForeignKey("ClearingAgent")]
         [InverseProperty("CustomsDutyClearingAgents")]
-        public virtual Customer CustomerClearingAgent => ClearingAgent == null ? null : _customerClearingAgent ?? (_customerClearingAgent = DTO.Customer_X($@"&$filter=EntryID eq { ClearingAgent }")[0]);
+        public virtual Customer CustomerClearingAgent => ClearingAgent == null ? null : _customerClearingAgent ?? (_customerClearingAgent = DTO.Customer_X($@"&$filter=EntryID eq { ClearingAgent }").FirstOrDefault());
 
         /// <summary>
         /// Parent BankTransactionBankTransactionFK pointed by [CustomsDuty].([BankTransactionFK]) (Many-To-One).
         /// </summary>
         [ForeignKey("BankTransactionFK")]
         [InverseProperty("CustomsDutyBankTransactionFKs")]
-        public virtual BankTransaction BankTransactionBankTransactionFK => BankTransactionFK == null ? null : _bankTransactionBankTransactionFK ?? (_bankTransactionBankTransactionFK = DTO.BankTransaction_X($@"&$filter=EntryID eq { BankTransactionFK }")[0]);
+        public virtual BankTransaction BankTransactionBankTransactionFK => BankTransactionFK == null ? null : _bankTransactionBankTransactionFK ?? (_bankTransactionBankTransactionFK = DTO.BankTransaction_X($@"&$filter=EntryID eq { BankTransactionFK }").FirstOrDefault());
 
         /// <summary>
         /// Parent BankTransactionObjectBankTransactionObjectFK pointed by [CustomsDuty].([BankTransactionObjectFK]) (Many-To-One).
         /// </summary>
         [ForeignKey("BankTransactionObjectFK")]
         [InverseProperty("CustomsDutyBankTransactionObjectFKs")]
-        public virtual BankTransactionObject BankTransactionObjectBankTransactionObjectFK => BankTransactionObjectFK == null ? null : _bankTransactionObjectBankTransactionObjectFK ?? (_bankTransactionObjectBankTransactionObjectFK = DTO.BankTransactionObject_X($@"&$filter=EntryID eq { BankTransactionObjectFK }")[0]);
+        public virtual BankTransactionObject BankTransactionObjectBankTransactionObjectFK => BankTransactionObjectFK == null ? null : _bankTransactionObjectBankTransactionObjectFK ?? (_bankTransactionObjectBankTransactionObjectFK = DTO.BankTransactionObject_X($@"&$filter=EntryID eq { BankTransactionObjectFK }").FirstOrDefault());
 
         #endregion
 

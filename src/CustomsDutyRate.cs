@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 using System.ComponentModel.DataAnnotations;
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return GoodsClassificationFK < 1 ? null
-                                                 : _GoodsClassificationGoodsClassificationFK ?? (_GoodsClassificationGoodsClassificationFK = DTO.GoodsClassification_X(B(425438) + GoodsClassificationFK.ToString())[0]);
+                                                 : _GoodsClassificationGoodsClassificationFK ?? (_GoodsClassificationGoodsClassificationFK = DTO.GoodsClassification_X(B(425438) + GoodsClassificationFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -138,7 +138,7 @@ SELECT a.EntryID, a.WsRmtBankEnquiryHdrFK, a.bankCode, a.bankName, a.bankType, a
         #if REPEAT // built in WsRmtBankEnquiryOut.cs
         [ForeignKey("WsRmtBankEnquiryHdrFK")]
         [InverseProperty("WsRmtBankEnquiryOutWsRmtBankEnquiryHdrFKs")]
-        public virtual WsRmtBankEnquiryHdr WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK { get { return WsRmtBankEnquiryHdrFK < 1 ? null : _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK ?? (_WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK = DTO.WsRmtBankEnquiryHdr_X("SELECT * FROM tbWsRmtBankEnquiryHdr WHERE EntryID=" + WsRmtBankEnquiryHdrFK)[0]); } }
+        public virtual WsRmtBankEnquiryHdr WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK { get { return WsRmtBankEnquiryHdrFK < 1 ? null : _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK ?? (_WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK = DTO.WsRmtBankEnquiryHdr_X("SELECT * FROM tbWsRmtBankEnquiryHdr WHERE EntryID=" + WsRmtBankEnquiryHdrFK).FirstOrDefault()); } }
         #endif
         private WsRmtBankEnquiryHdr _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK;
         #if REPEAT // built in WsRmtBankEnquiryOut.cs

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -58,7 +59,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return  (WsElvedorApiFK >= 1) ? _wsElvedorApiWsElvedorApiFK ?? (_wsElvedorApiWsElvedorApiFK=DTO.WsElvedorApi_X("ERP_WsElvedorApiGet \tEntryID = " + WsElvedorApiFK.ToString())[0]) : (WsElvedorApi)null;
+				return  (WsElvedorApiFK >= 1) ? _wsElvedorApiWsElvedorApiFK ?? (_wsElvedorApiWsElvedorApiFK=DTO.WsElvedorApi_X("ERP_WsElvedorApiGet \tEntryID = " + WsElvedorApiFK.ToString()).FirstOrDefault()) : (WsElvedorApi)null;
 			}
 		}
 
@@ -68,7 +69,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return  (SenderFK >= 1) ? _customerBankAccountSenderFK ?? (_customerBankAccountSenderFK=DTO.CustomerBankAccount_X("ERP_CustomerBankAccountGet \tEntryID = " + SenderFK.ToString())[0]) : (CustomerBankAccount)null;
+				return  (SenderFK >= 1) ? _customerBankAccountSenderFK ?? (_customerBankAccountSenderFK=DTO.CustomerBankAccount_X("ERP_CustomerBankAccountGet \tEntryID = " + SenderFK.ToString()).FirstOrDefault()) : (CustomerBankAccount)null;
 			}
 		}
 
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return  (CustomerMandateFK.HasValue) ? _customerMandateCustomerMandateFK ?? (_customerMandateCustomerMandateFK=DTO.CustomerMandate_X("ERP_CustomerMandateGet \tEntryID = " + CustomerMandateFK.ToString())[0]) : (CustomerMandate)null;
+				return  (CustomerMandateFK.HasValue) ? _customerMandateCustomerMandateFK ?? (_customerMandateCustomerMandateFK=DTO.CustomerMandate_X("ERP_CustomerMandateGet \tEntryID = " + CustomerMandateFK.ToString()).FirstOrDefault()) : (CustomerMandate)null;
 			}
 		}
 
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return  (IppFundingAccountFK.HasValue) ? _ippFundingAccountIppFundingAccountFK ?? (_ippFundingAccountIppFundingAccountFK=DTO.IppFundingAccount_X("ERP_IppFundingAccountGet \tEntryID = " + IppFundingAccountFK.ToString())[0]) : (IppFundingAccount)null;
+				return  (IppFundingAccountFK.HasValue) ? _ippFundingAccountIppFundingAccountFK ?? (_ippFundingAccountIppFundingAccountFK=DTO.IppFundingAccount_X("ERP_IppFundingAccountGet \tEntryID = " + IppFundingAccountFK.ToString()).FirstOrDefault()) : (IppFundingAccount)null;
 			}
 		}
 
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return  (IceCheckFK.HasValue) ? _iceCheckIceCheckFK ?? (_iceCheckIceCheckFK=DTO.IceCheck_X("ERP_IceCheckGet \tEntryID = " + IceCheckFK.ToString())[0]) : (IceCheck)null;
+				return  (IceCheckFK.HasValue) ? _iceCheckIceCheckFK ?? (_iceCheckIceCheckFK=DTO.IceCheck_X("ERP_IceCheckGet \tEntryID = " + IceCheckFK.ToString()).FirstOrDefault()) : (IceCheck)null;
 			}
 		}
 
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return  (IcePaymentFK.HasValue) ? _icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK=DTO.IcePayment_X("ERP_IcePaymentGet \tEntryID = " + IcePaymentFK.ToString())[0]) : (IcePayment)null;
+				return  (IcePaymentFK.HasValue) ? _icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK=DTO.IcePayment_X("ERP_IcePaymentGet \tEntryID = " + IcePaymentFK.ToString()).FirstOrDefault()) : (IcePayment)null;
 			}
 		}
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using A;
 
     using System;
@@ -143,49 +144,49 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BilledCustomerItemParentFKs")]
         public virtual BilledCustomerItem BilledCustomerItemParentFK
         {
-            get { return this.ParentFK.HasValue ? _BilledCustomerItemParentFK ?? (_BilledCustomerItemParentFK = DTO.BilledCustomerItem_X(OTWB.B(299822) + this.ParentFK.ToString())[0]) : null; }
+            get { return this.ParentFK.HasValue ? _BilledCustomerItemParentFK ?? (_BilledCustomerItemParentFK = DTO.BilledCustomerItem_X(OTWB.B(299822) + this.ParentFK.ToString()).FirstOrDefault()) : null; }
         }
         private BilledCustomerClass _BilledCustomerClassBilledCustomerClassFK;
         [ForeignKey("BilledCustomerClassFK")]
         [InverseProperty("BilledCustomerItemBilledCustomerClassFKs")]
         public virtual BilledCustomerClass BilledCustomerClassBilledCustomerClassFK
         {
-            get { return this.BilledCustomerClassFK >= 1 ? _BilledCustomerClassBilledCustomerClassFK ?? (_BilledCustomerClassBilledCustomerClassFK = DTO.BilledCustomerClass_X(OTWB.B(304995) + this.BilledCustomerClassFK.ToString())[0]) : null; }
+            get { return this.BilledCustomerClassFK >= 1 ? _BilledCustomerClassBilledCustomerClassFK ?? (_BilledCustomerClassBilledCustomerClassFK = DTO.BilledCustomerClass_X(OTWB.B(304995) + this.BilledCustomerClassFK.ToString()).FirstOrDefault()) : null; }
         }
         private BillGroup _BillGroupBillGroupFK;
         [ForeignKey("BillGroupFK")]
         [InverseProperty("BilledCustomerItemBillGroupFKs")]
         public virtual BillGroup BillGroupBillGroupFK
         {
-            get { return this.BillGroupFK >= 1 ? _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X(OTWB.B(301881) + this.BillGroupFK.ToString())[0]) : null; }
+            get { return this.BillGroupFK >= 1 ? _BillGroupBillGroupFK ?? (_BillGroupBillGroupFK = DTO.BillGroup_X(OTWB.B(301881) + this.BillGroupFK.ToString()).FirstOrDefault()) : null; }
         }
         private BillItem _BillItemBillItemFK;
         [InverseProperty("BilledCustomerItemBillItemFKs")]
         [ForeignKey("BillItemFK")]
         public virtual BillItem BillItemBillItemFK
         {
-            get { return this.BillItemFK >= 1 ? _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X(OTWB.B(16227) + this.BillItemFK.ToString())[0]) : null; }
+            get { return this.BillItemFK >= 1 ? _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X(OTWB.B(16227) + this.BillItemFK.ToString()).FirstOrDefault()) : null; }
         }
         private Currency _CurrencyCurrencyFK;
         [InverseProperty("BilledCustomerItemCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return this.CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(OTWB.B(190021) + this.CurrencyFK.ToString())[0]) : null; }
+            get { return this.CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(OTWB.B(190021) + this.CurrencyFK.ToString()).FirstOrDefault()) : null; }
         }
         private UnitsOfMeasure _UnitsOfMeasureUnitsOfMeasureFK;
         [InverseProperty("BilledCustomerItemUnitsOfMeasureFKs")]
         [ForeignKey("UnitsOfMeasureFK")]
         public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK
         {
-            get { return this.UnitsOfMeasureFK.HasValue ? _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X(OTWB.B(279834) + this.UnitsOfMeasureFK.ToString())[0]) : null; }
+            get { return this.UnitsOfMeasureFK.HasValue ? _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X(OTWB.B(279834) + this.UnitsOfMeasureFK.ToString()).FirstOrDefault()) : null; }
         }
         private PostingChart _PostingChartPostingChartFK;
         [InverseProperty("BilledCustomerItemPostingChartFKs")]
         [ForeignKey("PostingChartFK")]
         public virtual PostingChart PostingChartPostingChartFK
         {
-            get { return this.PostingChartFK.HasValue ? _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X(OTWB.B(16270) + this.PostingChartFK.ToString())[0]) : null; }
+            get { return this.PostingChartFK.HasValue ? _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X(OTWB.B(16270) + this.PostingChartFK.ToString()).FirstOrDefault()) : null; }
         }
         #endif
 

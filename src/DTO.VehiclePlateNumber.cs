@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -46,7 +47,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return (IssuedBy) != null ? (_corporateIssuedBy ?? (_corporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + IssuedBy)[0])) : null;
+        return (IssuedBy) != null ? (_corporateIssuedBy ?? (_corporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + IssuedBy).FirstOrDefault())) : null;
       }
     }
 
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return (PlateLicenseTypeFK) != null ? (_plateLicenseTypePlateLicenseTypeFK ?? (_plateLicenseTypePlateLicenseTypeFK = DTO.PlateLicenseType_X("SELECT * FROM tbPlateLicenseType WHERE EntryID = " + PlateLicenseTypeFK)[0])) : null;
+        return (PlateLicenseTypeFK) != null ? (_plateLicenseTypePlateLicenseTypeFK ?? (_plateLicenseTypePlateLicenseTypeFK = DTO.PlateLicenseType_X("SELECT * FROM tbPlateLicenseType WHERE EntryID = " + PlateLicenseTypeFK).FirstOrDefault())) : null;
       }
     }
 

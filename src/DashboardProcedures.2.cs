@@ -1,3 +1,4 @@
+using System.Linq;
 using Microsoft.CSharp;
 using System;
 using System.Globalization;
@@ -244,7 +245,7 @@ namespace ErpWeb.Services.Models  {
         #if REPEAT // built in DashboardProcedures.cs
         [InverseProperty("DashboardProceduresObjectMenuFKs"), ForeignKey("ObjectMenuFK")]
         public virtual ObjectMenu ObjectMenuObjectMenuFK{ get{
-            return (ObjectMenuFK >= 1) ? (objectMenuObjectMenuFK ?? (objectMenuObjectMenuFK = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE EntryID=" + ObjectMenuFK)[0])) : null;
+            return (ObjectMenuFK >= 1) ? (objectMenuObjectMenuFK ?? (objectMenuObjectMenuFK = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE EntryID=" + ObjectMenuFK).FirstOrDefault())) : null;
         } }
         #endif
 		public static string SysDataSP { private get{ return sysDataSp;} set { sysDataSp = value; } }

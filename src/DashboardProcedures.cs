@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ObjectMenuFK < 1 ? null : ObjectMenuObjectMenuFK_ ?? (ObjectMenuObjectMenuFK_ = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE EntryID=" + ObjectMenuFK.ToString())[0]);
+                return ObjectMenuFK < 1 ? null : ObjectMenuObjectMenuFK_ ?? (ObjectMenuObjectMenuFK_ = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE EntryID=" + ObjectMenuFK.ToString()).FirstOrDefault());
             }
         }
 

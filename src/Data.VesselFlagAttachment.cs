@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 	
 using System;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models{
 				[InverseProperty("VesselFlagAttachmentVesselFlagFKs")]
 		[ForeignKey("VesselFlagFK")]
 		public virtual VesselFlag VesselFlagVesselFlagFK {
-		get {return this.VesselFlagFK < 1 ? null : _VesselFlagVesselFlagFK ?? (_VesselFlagVesselFlagFK = DTO.VesselFlag_X("" + this.VesselFlagFK)[0]);}
+		get {return this.VesselFlagFK < 1 ? null : _VesselFlagVesselFlagFK ?? (_VesselFlagVesselFlagFK = DTO.VesselFlag_X("" + this.VesselFlagFK).FirstOrDefault());}
 		}
 				#endif
 		VesselFlag _VesselFlagVesselFlagFK;
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models{
 						[InverseProperty("VesselFlagAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
 		public virtual VesselFlagAttachmentType VesselFlagAttachmentTypeAttachmentType {
-		get {return this.AttachmentType == null ? null : _VesselFlagAttachmentTypeAttachmentType ?? (_VesselFlagAttachmentTypeAttachmentType = DTO.VesselFlagAttachmentType_X("" + this.AttachmentType)[0]);}
+		get {return this.AttachmentType == null ? null : _VesselFlagAttachmentTypeAttachmentType ?? (_VesselFlagAttachmentTypeAttachmentType = DTO.VesselFlagAttachmentType_X("" + this.AttachmentType).FirstOrDefault());}
 		}
 						#endif
 		VesselFlagAttachmentType _VesselFlagAttachmentTypeAttachmentType;

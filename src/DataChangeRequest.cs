@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ErpWeb.Services;
@@ -155,19 +156,19 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ObjectsFK")]
         [InverseProperty("DataChangeRequestObjectsFKs")]
 
-        public virtual Objects ObjectsObjectsFK { get { return ObjectsFK >= 1 ? _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X(Objects_.SQL_ + ObjectsFK.ToString())[0]) : null; } }
+        public virtual Objects ObjectsObjectsFK { get { return ObjectsFK >= 1 ? _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X(Objects_.SQL_ + ObjectsFK.ToString()).FirstOrDefault()) : null; } }
 
         [ForeignKey("RequestedBy")]
         [InverseProperty("DataChangeRequestRequestedBys")]
-        public virtual Customer CustomerRequestedBy { get { return RequestedBy >= 1 ? _CustomerRequestedBy ?? (_CustomerRequestedBy = DTO.Customer_X(Customer_.SQL_ + RequestedBy.ToString())[0]) : null; } }
+        public virtual Customer CustomerRequestedBy { get { return RequestedBy >= 1 ? _CustomerRequestedBy ?? (_CustomerRequestedBy = DTO.Customer_X(Customer_.SQL_ + RequestedBy.ToString()).FirstOrDefault()) : null; } }
 
         [ForeignKey("ChangedBy")]
         [InverseProperty("DataChangeRequestChangedBys")]
-        public virtual Customer CustomerChangedBy { get { return ChangedBy.HasValue ? _CustomerChangedBy ?? (_CustomerChangedBy = DTO.Customer_X(Customer_.SQL_ + ChangedBy.ToString())[0]) : null; } }
+        public virtual Customer CustomerChangedBy { get { return ChangedBy.HasValue ? _CustomerChangedBy ?? (_CustomerChangedBy = DTO.Customer_X(Customer_.SQL_ + ChangedBy.ToString()).FirstOrDefault()) : null; } }
 
         [ForeignKey("RejectedBy")]
         [InverseProperty("DataChangeRequestRejectedBys")]
-        public virtual Customer CustomerRejectedBy { get { return RejectedBy.HasValue ? _CustomerRejectedBy ?? (_CustomerRejectedBy = DTO.Customer_X(Customer_.SQL_ + RejectedBy.ToString())[0]) : null; } }
+        public virtual Customer CustomerRejectedBy { get { return RejectedBy.HasValue ? _CustomerRejectedBy ?? (_CustomerRejectedBy = DTO.Customer_X(Customer_.SQL_ + RejectedBy.ToString()).FirstOrDefault()) : null; } }
 
         #endregion
         public string BatchId { get; set; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System;
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return DataChangeRequestFK < 1 ? null : _dataChangeRequestDataChangeRequestFK ?? (_dataChangeRequestDataChangeRequestFK = DTO.DataChangeRequest_X("SELECT * FROM tbDataChangeRequest WHERE EntryID = " + DataChangeRequestFK.ToString())[0]);
+				return DataChangeRequestFK < 1 ? null : _dataChangeRequestDataChangeRequestFK ?? (_dataChangeRequestDataChangeRequestFK = DTO.DataChangeRequest_X("SELECT * FROM tbDataChangeRequest WHERE EntryID = " + DataChangeRequestFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -158,7 +159,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AttachmentType == null ? null : _dataChangeRequestAttachmentTypeAttachmentType ?? (_dataChangeRequestAttachmentTypeAttachmentType = DTO.DataChangeRequestAttachmentType_X("SELECT * FROM tbDataChangeRequestAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+				return AttachmentType == null ? null : _dataChangeRequestAttachmentTypeAttachmentType ?? (_dataChangeRequestAttachmentTypeAttachmentType = DTO.DataChangeRequestAttachmentType_X("SELECT * FROM tbDataChangeRequestAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -68,7 +69,7 @@ namespace ErpWeb.Services.Models
         public int DataChangeRequestFK { get; set; }
         [ForeignKey(nameof(DataChangeRequestFK))]
         [InverseProperty("DataChangeRequestAttachmentDataChangeRequestFKs")]
-        public virtual DataChangeRequest DataChangeRequestDataChangeRequestFK { get { return this.DataChangeRequestFK < 1 ? null : this.DataChangeRequestDataChangeRequestFK2__internal_field ?? (this.DataChangeRequestDataChangeRequestFK2__internal_field = DTO.DataChangeRequest_X(" AND DataChangeRequest.EntryID = " + DataChangeRequestFK.ToString())[0]); } }
+        public virtual DataChangeRequest DataChangeRequestDataChangeRequestFK { get { return this.DataChangeRequestFK < 1 ? null : this.DataChangeRequestDataChangeRequestFK2__internal_field ?? (this.DataChangeRequestDataChangeRequestFK2__internal_field = DTO.DataChangeRequest_X(" AND DataChangeRequest.EntryID = " + DataChangeRequestFK.ToString()).FirstOrDefault()); } }
         #endif
         private DataChangeRequest DataChangeRequestDataChangeRequestFK2__internal_field;
 
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DataChangeRequestAttachment.2.cs
         [ForeignKey(nameof(AttachmentType))]
         [InverseProperty("DataChangeRequestAttachmentAttachmentTypes")]
-        public virtual DataChangeRequestAttachmentType DataChangeRequestAttachmentTypeAttachmentType { get { return !this.AttachmentType.HasValue ? null : this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field ?? (this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field = DTO.DataChangeRequestAttachmentType_X("SELECT * FROM tbDataChangeRequestAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); } }
+        public virtual DataChangeRequestAttachmentType DataChangeRequestAttachmentTypeAttachmentType { get { return !this.AttachmentType.HasValue ? null : this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field ?? (this.DataChangeRequestAttachmentTypeAttachmentType2__internal_field = DTO.DataChangeRequestAttachmentType_X("SELECT * FROM tbDataChangeRequestAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()); } }
         #endif
         private DataChangeRequestAttachmentType DataChangeRequestAttachmentTypeAttachmentType2__internal_field;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ObjectsFK >= 1 ? objectsObjectsFK ?? (objectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString())[0]) : null);
+                return (ObjectsFK >= 1 ? objectsObjectsFK ?? (objectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString()).FirstOrDefault()) : null);
             }
         }
         private Objects objectsObjectsFK;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ReviewedBy.HasValue ? noncorporateReviewedBy ?? (noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy.ToString())[0]) : null);
+                return (ReviewedBy.HasValue ? noncorporateReviewedBy ?? (noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy.ToString()).FirstOrDefault()) : null);
             }
         }
         private Noncorporate noncorporateReviewedBy;
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ApprovedBy.HasValue ? noncorporateApprovedBy ?? (noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy.ToString())[0]) : null);
+                return (ApprovedBy.HasValue ? noncorporateApprovedBy ?? (noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy.ToString()).FirstOrDefault()) : null);
             }
         }
         private Noncorporate noncorporateApprovedBy;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -99,7 +100,7 @@ SysRowVersion.ToString() + "&" +
       {
         return DataChangeRequestFK < 1 ?
           null :
-          DataChangeRequest_ ?? (DataChangeRequest_ = DTO.DataChangeRequest_X("SELECT * FROM tbDataChangeRequest WHERE EntryID=" + DataChangeRequestFK.ToString())[0]);
+          DataChangeRequest_ ?? (DataChangeRequest_ = DTO.DataChangeRequest_X("SELECT * FROM tbDataChangeRequest WHERE EntryID=" + DataChangeRequestFK.ToString()).FirstOrDefault());
       }
     }
     private DataChangeRequestProcessingAction DataChangeRequestProcessingAction_;
@@ -111,7 +112,7 @@ SysRowVersion.ToString() + "&" +
       {
         return DataChangeRequestProcessingActionFK < 1 ? 
           null :
-          DataChangeRequestProcessingAction_ ?? (DataChangeRequestProcessingAction_ = DTO.DataChangeRequestProcessingAction_X("SELECT * FROM tbDataChangeRequestProcessingAction WHERE EntryID=" + DataChangeRequestProcessingActionFK.ToString())[0]);
+          DataChangeRequestProcessingAction_ ?? (DataChangeRequestProcessingAction_ = DTO.DataChangeRequestProcessingAction_X("SELECT * FROM tbDataChangeRequestProcessingAction WHERE EntryID=" + DataChangeRequestProcessingActionFK.ToString()).FirstOrDefault());
       }
     }
     private Employee Employee_;
@@ -123,7 +124,7 @@ SysRowVersion.ToString() + "&" +
       {
         return ActionBy < 1 ? 
           null :
-          Employee_ ?? (Employee_ = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0]);
+          Employee_ ?? (Employee_ = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault());
       }
     }
     private static string SysDataSP_ = "spSysData";

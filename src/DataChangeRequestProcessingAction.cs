@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Threading.Tasks;
 using System.ComponentModel.DataAnnotations;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X(@"SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK)[0]);
+                return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X(@"SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK).FirstOrDefault());
             }
         }
         [ForeignKey(@"ParentFK"), InverseProperty(@"DataChangeRequestProcessingActionParentFKs")]
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ParentFK.HasValue ? null : _DataChangeRequestProcessingActionParentFK ?? (_DataChangeRequestProcessingActionParentFK = DTO.DataChangeRequestProcessingAction_X(@"SELECT * FROM tbDataChangeRequestProcessingAction WHERE EntryID = " + ParentFK)[0]);
+                return !ParentFK.HasValue ? null : _DataChangeRequestProcessingActionParentFK ?? (_DataChangeRequestProcessingActionParentFK = DTO.DataChangeRequestProcessingAction_X(@"SELECT * FROM tbDataChangeRequestProcessingAction WHERE EntryID = " + ParentFK).FirstOrDefault());
             }
         }
         [ForeignKey(@"ActionBy"), InverseProperty(@"DataChangeRequestProcessingActionActionBys")]
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X(@"SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy)[0]);
+                return ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X(@"SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy).FirstOrDefault());
             }
         }
         [ForeignKey(@"DurationUnit"), InverseProperty(@"DataChangeRequestProcessingActionDurationUnits")]
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X(@"SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit)[0]);
+                return DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X(@"SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit).FirstOrDefault());
             }
         }
         

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics;
@@ -108,10 +109,10 @@ namespace ErpWeb.Services.Models
         // Lazy Parents
         [ForeignKey(@"DataChangeRequestFK")]
         [InverseProperty(@"DataChangeRequestProcessingExceptionDataChangeRequestFKs")]
-        public virtual DataChangeRequest DataChangeRequestDataChangeRequestFK { get { return (DataChangeRequestFK < 1) ? null : DataChangeRequestDataChangeRequestFK_ ?? (DataChangeRequestDataChangeRequestFK_ = DTO.DataChangeRequest_X(@"SELECT * FROM tbDataChangeRequest WHERE EntryID=" + DataChangeRequestFK)[0]); } }
+        public virtual DataChangeRequest DataChangeRequestDataChangeRequestFK { get { return (DataChangeRequestFK < 1) ? null : DataChangeRequestDataChangeRequestFK_ ?? (DataChangeRequestDataChangeRequestFK_ = DTO.DataChangeRequest_X(@"SELECT * FROM tbDataChangeRequest WHERE EntryID=" + DataChangeRequestFK).FirstOrDefault()); } }
         [ForeignKey(@"ExceptionTypeFK")]
         [InverseProperty(@"DataChangeRequestProcessingExceptionExceptionTypeFKs")]
-        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get { return (ExceptionTypeFK < 1) ? null : ExceptionTypeExceptionTypeFK_ ?? (ExceptionTypeExceptionTypeFK_ = DTO.ExceptionType_X(@"SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK)[0]); } }
+        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get { return (ExceptionTypeFK < 1) ? null : ExceptionTypeExceptionTypeFK_ ?? (ExceptionTypeExceptionTypeFK_ = DTO.ExceptionType_X(@"SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK).FirstOrDefault()); } }
         #endregion
         #endregion
         #region Sql

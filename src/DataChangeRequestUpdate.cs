@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
         public virtual Models.Objects ObjectsObjectsFK { get {
             if(ObjectsFK >= 1) {
                 if(_objectsObjectsFK == null){
-                    _objectsObjectsFK = Models.DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString())[0];
+                    _objectsObjectsFK = Models.DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString()).FirstOrDefault();
                 }
                 return _objectsObjectsFK;
             } else {
@@ -75,7 +76,7 @@ namespace ErpWeb.Services.Models
         public virtual Models.Noncorporate NoncorporateReviewedBy { get {
             if(ReviewedBy != null) {
                 if(_noncorporateReviewedBy == null){
-                    _noncorporateReviewedBy = Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy.ToString())[0];
+                    _noncorporateReviewedBy = Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy.ToString()).FirstOrDefault();
                 }
                 return _noncorporateReviewedBy;
             } else {
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
         public virtual Models.Noncorporate NoncorporateApprovedBy { get {
             if(ApprovedBy != null) {
                 if(_noncorporateApprovedBy == null){
-                    _noncorporateApprovedBy = Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy.ToString())[0];
+                    _noncorporateApprovedBy = Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy.ToString()).FirstOrDefault();
                 }
                 return _noncorporateApprovedBy;
             } else {

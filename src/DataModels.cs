@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -207,7 +208,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.VesselFK < 1 ? null :
-                    (_vesselVesselFK ?? (_vesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + this.VesselFK.ToString() + "")[0]));
+                    (_vesselVesselFK ?? (_vesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + this.VesselFK.ToString() + "").FirstOrDefault()));
             }
         }
         /// <summary>
@@ -220,7 +221,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.VesselNameAppnFK == null ? null :
-                    (_vesselNameAppnVesselNameAppnFK ?? (_vesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE EntryID = " + this.VesselNameAppnFK.ToString() + "")[0]));
+                    (_vesselNameAppnVesselNameAppnFK ?? (_vesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE EntryID = " + this.VesselNameAppnFK.ToString() + "").FirstOrDefault()));
             }
         }
     }

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
         if (MobileNetworkFK < 1) return null;
         if (_MobileNetworkMobileNetworkFK == null) {
         _MobileNetworkMobileNetworkFK =
-						DTO.MobileNetwork_X(@"SELECT * FROM dbo.tbMobileNetwork WHERE EntryID = " + MobileNetworkFK.ToString())[0];
+						DTO.MobileNetwork_X(@"SELECT * FROM dbo.tbMobileNetwork WHERE EntryID = " + MobileNetworkFK.ToString()).FirstOrDefault();
 				}
         return _MobileNetworkMobileNetworkFK;
       }

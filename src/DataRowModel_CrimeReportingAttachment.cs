@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CrimeReportingFK >= 1)
                 {
-                    return _CrimeReportingCrimeReportingFK ?? (_CrimeReportingCrimeReportingFK = DTO.CrimeReporting_X("SELECT * FROM tbCrimeReporting WHERE EntryID=" + this.CrimeReportingFK.ToString())[0]);
+                    return _CrimeReportingCrimeReportingFK ?? (_CrimeReportingCrimeReportingFK = DTO.CrimeReporting_X("SELECT * FROM tbCrimeReporting WHERE EntryID=" + this.CrimeReportingFK.ToString()).FirstOrDefault());
                 }
                 else
                 {
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AttachmentType.HasValue)
                 {
-                    return _CrimeReportingAttachmentTypeAttachmentType ?? (_CrimeReportingAttachmentTypeAttachmentType = DTO.CrimeReportingAttachmentType_X("SELECT * FROM tbCrimeReportingAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0]);
+                    return _CrimeReportingAttachmentTypeAttachmentType ?? (_CrimeReportingAttachmentTypeAttachmentType = DTO.CrimeReportingAttachmentType_X("SELECT * FROM tbCrimeReportingAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault());
                 }
                 else
                 {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -54,7 +55,7 @@ namespace ErpWeb.Services.Models
         public virtual Requestq RequestqRequestqFK { 
             get {  
             return RequestqFK < 1 ? null :
-            _RequestqFK ?? (_RequestqFK = DTO.Requestq_X("SELECT * FROM tbRequestq WHERE EntryID=" + RequestqFK.ToString())[0]) ; } }
+            _RequestqFK ?? (_RequestqFK = DTO.Requestq_X("SELECT * FROM tbRequestq WHERE EntryID=" + RequestqFK.ToString()).FirstOrDefault()) ; } }
             private Requestq _RequestqFK;
 
         #endregion

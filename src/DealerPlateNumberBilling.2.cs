@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                     return null  ;
                 
                 if ( _DealerPlateNumberDetailsDealerPlateNumberDetailsFK == null )
-                    _DealerPlateNumberDetailsDealerPlateNumberDetailsFK = DTO.DealerPlateNumberDetails_X("select * from dbo.tbDealerPlateNumberDetails where EntryID=" + DealerPlateNumberDetailsFK.ToString())[0];
+                    _DealerPlateNumberDetailsDealerPlateNumberDetailsFK = DTO.DealerPlateNumberDetails_X("select * from dbo.tbDealerPlateNumberDetails where EntryID=" + DealerPlateNumberDetailsFK.ToString()).FirstOrDefault();
 
                 return _DealerPlateNumberDetailsDealerPlateNumberDetailsFK;
             }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                     return null  ;
                 
                 if ( _BillDetailsBillDetailsFK == null )
-                    _BillDetailsBillDetailsFK = DTO.BillDetails_X("select * from dbo.tbBillDetails where EntryID=" + BillDetailsFK.ToString())[0];
+                    _BillDetailsBillDetailsFK = DTO.BillDetails_X("select * from dbo.tbBillDetails where EntryID=" + BillDetailsFK.ToString()).FirstOrDefault();
 
                 return _BillDetailsBillDetailsFK;
             }

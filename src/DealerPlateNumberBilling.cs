@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
                     // The first lookup result is cached in the backing field; an empty result
                     // throws on [0] and leaves nothing cached, so the next read queries again. A
                     // changed FK does not reset the cache.
-                    return _DealerPlateNumberDetailsDealerPlateNumberDetailsFK ?? (_DealerPlateNumberDetailsDealerPlateNumberDetailsFK = DTO.DealerPlateNumberDetails_X("SELECT * FROM tbDealerPlateNumberDetails WHERE EntryID=" + DealerPlateNumberDetailsFK.ToString())[0]);
+                    return _DealerPlateNumberDetailsDealerPlateNumberDetailsFK ?? (_DealerPlateNumberDetailsDealerPlateNumberDetailsFK = DTO.DealerPlateNumberDetails_X("SELECT * FROM tbDealerPlateNumberDetails WHERE EntryID=" + DealerPlateNumberDetailsFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
                 {
                     // The filter text is built from the key's value; the cached bill is not
                     // refreshed when BillDetailsFK changes later.
-                    return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0]);
+                    return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ErpWeb.Services.MyCode;
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DealerPlateNumberDetails.cs
         [ForeignKey("DealerPlateNumberFK")]
         [InverseProperty("DealerPlateNumberDetailsDealerPlateNumberFKs")]
-        public virtual DealerPlateNumber DealerPlateNumberDealerPlateNumberFK { get { return DealerPlateNumberFK < 1 ? null : (_DealerPlateNumberDealerPlateNumberFK ?? (_DealerPlateNumberDealerPlateNumberFK = DTO.DealerPlateNumber_X("EXEC [dbo].[DealerPlateNumber_Ajax_SEL] @entry_id = " + DealerPlateNumberFK)[0])); } }
+        public virtual DealerPlateNumber DealerPlateNumberDealerPlateNumberFK { get { return DealerPlateNumberFK < 1 ? null : (_DealerPlateNumberDealerPlateNumberFK ?? (_DealerPlateNumberDealerPlateNumberFK = DTO.DealerPlateNumber_X("EXEC [dbo].[DealerPlateNumber_Ajax_SEL] @entry_id = " + DealerPlateNumberFK).FirstOrDefault())); } }
         #endif
         #endregion
 

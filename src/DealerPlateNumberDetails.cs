@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
             get =>
                 this.DealerPlateNumberFK < 1
                     ? null
-                    : this._DealerPlateNumberDealerPlateNumberFK ?? (this._DealerPlateNumberDealerPlateNumberFK = DTO.DealerPlateNumber_X("SELECT * FROM tbDealerPlateNumber WHERE entryID=" + this.DealerPlateNumberFK.ToString())[0]);
+                    : this._DealerPlateNumberDealerPlateNumberFK ?? (this._DealerPlateNumberDealerPlateNumberFK = DTO.DealerPlateNumber_X("SELECT * FROM tbDealerPlateNumber WHERE entryID=" + this.DealerPlateNumberFK.ToString()).FirstOrDefault());
         }
 
  

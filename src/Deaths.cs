@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -98,37 +99,37 @@ namespace ErpWeb.Services.Models
         [ForeignKey("Hospital")]
         [InverseProperty("DeathsHospitals")]
         public virtual Corporate CorporateHospital
-        { get { return Hospital < 1 ? null : _CorporateHospital == null ? _CorporateHospital = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + Hospital.ToString())[0] : _CorporateHospital; } }
+        { get { return Hospital < 1 ? null : _CorporateHospital == null ? _CorporateHospital = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + Hospital.ToString()).FirstOrDefault() : _CorporateHospital; } }
 
         [InverseProperty("DeathsDeceaseds")]
         [ForeignKey("Deceased")]
         public virtual Noncorporate NoncorporateDeceased
-        { get { return Deceased < 1 ? null : _NoncorporateDeceased == null ? _NoncorporateDeceased = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + Deceased.ToString())[0] : _NoncorporateDeceased; } }
+        { get { return Deceased < 1 ? null : _NoncorporateDeceased == null ? _NoncorporateDeceased = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + Deceased.ToString()).FirstOrDefault() : _NoncorporateDeceased; } }
 
         [InverseProperty("DeathsCauseOfDeathFKs")]
         [ForeignKey("CauseOfDeathFK")]
         public virtual CauseOfDeath CauseOfDeathCauseOfDeathFK
-        { get { return CauseOfDeathFK < 1 ? null : _CauseOfDeathCauseOfDeathFK == null ? _CauseOfDeathCauseOfDeathFK = DTO.CauseOfDeath_X("SELECT * FROM tbCauseOfDeath WHERE EntryID=" + CauseOfDeathFK.ToString())[0] : _CauseOfDeathCauseOfDeathFK; } }
+        { get { return CauseOfDeathFK < 1 ? null : _CauseOfDeathCauseOfDeathFK == null ? _CauseOfDeathCauseOfDeathFK = DTO.CauseOfDeath_X("SELECT * FROM tbCauseOfDeath WHERE EntryID=" + CauseOfDeathFK.ToString()).FirstOrDefault() : _CauseOfDeathCauseOfDeathFK; } }
 
         [InverseProperty("DeathsPrimaryDoctors")]
         [ForeignKey("PrimaryDoctor")]
         public virtual Noncorporate NoncorporatePrimaryDoctor
-        { get { return PrimaryDoctor < 1 ? null : _NoncorporatePrimaryDoctor == null ? _NoncorporatePrimaryDoctor = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + PrimaryDoctor.ToString())[0] : _NoncorporatePrimaryDoctor; } }
+        { get { return PrimaryDoctor < 1 ? null : _NoncorporatePrimaryDoctor == null ? _NoncorporatePrimaryDoctor = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + PrimaryDoctor.ToString()).FirstOrDefault() : _NoncorporatePrimaryDoctor; } }
 
         [InverseProperty("DeathsPlaceOfBurials")]
         [ForeignKey("PlaceOfBurial")]
         public virtual AddressLocation AddressLocationPlaceOfBurial
-        { get { return PlaceOfBurial == null ? null : _AddressLocationPlaceOfBurial == null ? _AddressLocationPlaceOfBurial = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + PlaceOfBurial.ToString())[0] : _AddressLocationPlaceOfBurial; } }
+        { get { return PlaceOfBurial == null ? null : _AddressLocationPlaceOfBurial == null ? _AddressLocationPlaceOfBurial = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + PlaceOfBurial.ToString()).FirstOrDefault() : _AddressLocationPlaceOfBurial; } }
 
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("DeathsBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
-        { get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0] : _BillDetailsBillDetailsFK; } }
+        { get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault() : _BillDetailsBillDetailsFK; } }
 
         [InverseProperty("DeathsApplicants")]
         [ForeignKey("Applicant")]
         public virtual Customer CustomerApplicant
-        { get { return Applicant < 1 ? null : _CustomerApplicant == null ? _CustomerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Applicant.ToString())[0] : _CustomerApplicant; } }
+        { get { return Applicant < 1 ? null : _CustomerApplicant == null ? _CustomerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Applicant.ToString()).FirstOrDefault() : _CustomerApplicant; } }
 
 
         #region SP

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -287,7 +288,7 @@ namespace ErpWeb.Services.Models
 				if (DeathsFK >= 1)
 				{
 					if (_DeathsDeathsFK == null)
-						_DeathsDeathsFK = DTO.Deaths_X("SELECT * FROM tbDeaths WHERE EntryID = " + DeathsFK.ToString())[0];
+						_DeathsDeathsFK = DTO.Deaths_X("SELECT * FROM tbDeaths WHERE EntryID = " + DeathsFK.ToString()).FirstOrDefault();
 					return _DeathsDeathsFK;
 				}
 				else return null;
@@ -304,7 +305,7 @@ namespace ErpWeb.Services.Models
 				if (AttachmentType.HasValue)
 				{
 					if (_DeathsAttachmentTypeAttachmentType == null)
-						_DeathsAttachmentTypeAttachmentType = DTO.DeathsAttachmentType_X("SELECT * FROM tbDeathsAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
+						_DeathsAttachmentTypeAttachmentType = DTO.DeathsAttachmentType_X("SELECT * FROM tbDeathsAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault();
 					return _DeathsAttachmentTypeAttachmentType;
 				}
 				else return null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (DeathsFK < 1) return null;
                 if (_deathsDeathsFK == null)
-                    _deathsDeathsFK = DTO.Deaths_X("SELECT * FROM tbDeaths WHERE EntryID = " + DeathsFK.ToString())[0];
+                    _deathsDeathsFK = DTO.Deaths_X("SELECT * FROM tbDeaths WHERE EntryID = " + DeathsFK.ToString()).FirstOrDefault();
                 return _deathsDeathsFK;
             }
         }
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
                 // reads use the cached object, and a missing row makes [0] throw.
                 if (AttachmentType == null) return null;
                 if (_deathsAttachmentTypeAttachmentType == null)
-                    _deathsAttachmentTypeAttachmentType = DTO.DeathsAttachmentType_X("SELECT * FROM tbDeathsAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
+                    _deathsAttachmentTypeAttachmentType = DTO.DeathsAttachmentType_X("SELECT * FROM tbDeathsAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault();
                 return _deathsAttachmentTypeAttachmentType;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Runtime.CompilerServices;
 using System.Diagnostics;
@@ -143,11 +144,11 @@ namespace ErpWeb.Services.Models
 #region      "DefendantCounsel_Parents"
         [ForeignKey("CaseDefendantFK")]
         [InverseProperty("DefendantCounselCaseDefendantFKs")]
-        public virtual CaseDefendant CaseDefendantCaseDefendantFK { get { return CaseDefendantFK < 1 ? null : (_CaseDefendantCaseDefendantFK == null ? _CaseDefendantCaseDefendantFK = DTO.CaseDefendant_X("SELECT * FROM tbCaseDefendant WHERE EntryID=" + CaseDefendantFK.ToString())[0] : _CaseDefendantCaseDefendantFK); } }
+        public virtual CaseDefendant CaseDefendantCaseDefendantFK { get { return CaseDefendantFK < 1 ? null : (_CaseDefendantCaseDefendantFK == null ? _CaseDefendantCaseDefendantFK = DTO.CaseDefendant_X("SELECT * FROM tbCaseDefendant WHERE EntryID=" + CaseDefendantFK.ToString()).FirstOrDefault() : _CaseDefendantCaseDefendantFK); } }
         CaseDefendant _CaseDefendantCaseDefendantFK;
         [ForeignKey("CounselFK")]
         [InverseProperty("DefendantCounselCounselFKs")]
-        public virtual LicensedCustomer LicensedCustomerCounselFK { get { return CounselFK < 1 ? null : (_LicensedCustomerCounselFK == null ? _LicensedCustomerCounselFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + CounselFK.ToString())[0] : _LicensedCustomerCounselFK); } }
+        public virtual LicensedCustomer LicensedCustomerCounselFK { get { return CounselFK < 1 ? null : (_LicensedCustomerCounselFK == null ? _LicensedCustomerCounselFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + CounselFK.ToString()).FirstOrDefault() : _LicensedCustomerCounselFK); } }
         LicensedCustomer _LicensedCustomerCounselFK;
 #endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.DegreeClassFK < 1 ? null : (this._DegreeClassDegreeClassFK = this._DegreeClassDegreeClassFK ?? DTO.DegreeClass_X(OTWB.B(805623) + this.DegreeClassFK)[0]);
+				return this.DegreeClassFK < 1 ? null : (this._DegreeClassDegreeClassFK = this._DegreeClassDegreeClassFK ?? DTO.DegreeClass_X(OTWB.B(805623) + this.DegreeClassFK).FirstOrDefault());
 			}
 		}
 		
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.StudentFK < 1 ? null : (this._StudentRegistrationStudentFK = this._StudentRegistrationStudentFK ?? DTO.StudentRegistration_X(OTWB.B(801497) + this.StudentFK)[0]);
+				return this.StudentFK < 1 ? null : (this._StudentRegistrationStudentFK = this._StudentRegistrationStudentFK ?? DTO.StudentRegistration_X(OTWB.B(801497) + this.StudentFK).FirstOrDefault());
 			}
 		}
 		
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.AcademicPeriodFK < 1 ? null : (this._AcademicPeriodAcademicPeriodFK = this._AcademicPeriodAcademicPeriodFK ?? DTO.AcademicPeriod_X(OTWB.B(801715) + this.AcademicPeriodFK)[0]);
+				return this.AcademicPeriodFK < 1 ? null : (this._AcademicPeriodAcademicPeriodFK = this._AcademicPeriodAcademicPeriodFK ?? DTO.AcademicPeriod_X(OTWB.B(801715) + this.AcademicPeriodFK).FirstOrDefault());
 			}
 		}
 		

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
 
                 if(this.SchoolDegreeFK >= 1){
                     return _SchoolDegreeSchoolDegreeFK 
-                        ?? (_SchoolDegreeSchoolDegreeFK = DTO.SchoolDegree_X("SELECT * FROM tbSchoolDegree WHERE EntryID=" + this.SchoolDegreeFK.ToString())[0]);
+                        ?? (_SchoolDegreeSchoolDegreeFK = DTO.SchoolDegree_X("SELECT * FROM tbSchoolDegree WHERE EntryID=" + this.SchoolDegreeFK.ToString()).FirstOrDefault());
                 }
 
                 return null;

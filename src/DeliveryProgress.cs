@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+	using System.Linq;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel.DataAnnotations;
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models {
 		{
 			get
 			{
-				return PickupRequestScheduleFK < 1 ? null : this._PickupRequestSchedulePickupRequestScheduleFK ?? (this._PickupRequestSchedulePickupRequestScheduleFK = DTO.PickupRequestSchedule_X("SELECT * FROM tbPickupRequestSchedule WHERE EntryID=" + PickupRequestScheduleFK.ToString())[0]);
+				return PickupRequestScheduleFK < 1 ? null : this._PickupRequestSchedulePickupRequestScheduleFK ?? (this._PickupRequestSchedulePickupRequestScheduleFK = DTO.PickupRequestSchedule_X("SELECT * FROM tbPickupRequestSchedule WHERE EntryID=" + PickupRequestScheduleFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models {
 		{
 			get
 			{
-				return DeliveryActionFK < 1 ? null : this._DeliveryActionDeliveryActionFK ?? (this._DeliveryActionDeliveryActionFK = DTO.DeliveryAction_X("SELECT * FROM tbDeliveryAction WHERE EntryID=" + DeliveryActionFK.ToString())[0]);
+				return DeliveryActionFK < 1 ? null : this._DeliveryActionDeliveryActionFK ?? (this._DeliveryActionDeliveryActionFK = DTO.DeliveryAction_X("SELECT * FROM tbDeliveryAction WHERE EntryID=" + DeliveryActionFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models {
 		{
 			get
 			{
-				return !VehicleFK.HasValue ? null : this._VehicleVehicleFK ?? (this._VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK.ToString())[0]);
+				return !VehicleFK.HasValue ? null : this._VehicleVehicleFK ?? (this._VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_DeliveryProgressDeliveryProgressFK == null)
 					{
-						_DeliveryProgressDeliveryProgressFK = DTO.DeliveryProgress_X("SELECT * FROM tbDeliveryProgress WHERE EntryID=" + DeliveryProgressFK.ToString())[0];
+						_DeliveryProgressDeliveryProgressFK = DTO.DeliveryProgress_X("SELECT * FROM tbDeliveryProgress WHERE EntryID=" + DeliveryProgressFK.ToString()).FirstOrDefault();
 					}
 					return _DeliveryProgressDeliveryProgressFK;
 				}
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_DeliveryProgressAttachmentTypeAttachmentType == null)
 					{
-						_DeliveryProgressAttachmentTypeAttachmentType = DTO.DeliveryProgressAttachmentType_X("SELECT * FROM tbDeliveryProgressAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
+						_DeliveryProgressAttachmentTypeAttachmentType = DTO.DeliveryProgressAttachmentType_X("SELECT * FROM tbDeliveryProgressAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();
 					}
 					return _DeliveryProgressAttachmentTypeAttachmentType;
 				}

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -28,9 +29,9 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in DeliveryProgressAttachment.2.cs
         [ForeignKey("DeliveryProgressFK"), InverseProperty("DeliveryProgressAttachmentDeliveryProgressFKs")]
-        public virtual DeliveryProgress DeliveryProgressDeliveryProgressFK { get { if (DeliveryProgressFK >= 1) { return _DeliveryProgressFK_X ?? (_DeliveryProgressFK_X = DTO.DeliveryProgress_X(A.OTWB.B(211151) + DeliveryProgressFK.ToString())[0]); } else return null; } }
+        public virtual DeliveryProgress DeliveryProgressDeliveryProgressFK { get { if (DeliveryProgressFK >= 1) { return _DeliveryProgressFK_X ?? (_DeliveryProgressFK_X = DTO.DeliveryProgress_X(A.OTWB.B(211151) + DeliveryProgressFK.ToString()).FirstOrDefault()); } else return null; } }
         [ForeignKey("AttachmentType"), InverseProperty("DeliveryProgressAttachmentAttachmentTypes")]
-        public virtual DeliveryProgressAttachmentType DeliveryProgressAttachmentTypeAttachmentType { get { if (AttachmentType.HasValue) { return _AttachmentType_X ?? (_AttachmentType_X = DTO.DeliveryProgressAttachmentType_X(A.OTWB.B(211262) + AttachmentType.ToString())[0]); } else return null; } }
+        public virtual DeliveryProgressAttachmentType DeliveryProgressAttachmentTypeAttachmentType { get { if (AttachmentType.HasValue) { return _AttachmentType_X ?? (_AttachmentType_X = DTO.DeliveryProgressAttachmentType_X(A.OTWB.B(211262) + AttachmentType.ToString()).FirstOrDefault()); } else return null; } }
         #endif
 
         #if REPEAT // built in DeliveryProgressAttachment.2.cs

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -808,7 +809,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (parentFK == null)
-                    parentFK = DTO.Department_X("SELECT * FROM dbo.tbDepartment WHERE EntryID = " + ParentFK.ToString())[0]; 
+                    parentFK = DTO.Department_X("SELECT * FROM dbo.tbDepartment WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault(); 
 
                 return parentFK;
             }
@@ -826,7 +827,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (addressLocationFK == null)
-                    addressLocationFK = DTO.AddressLocation_X("SELECT * FROM dbo.tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]; 
+                    addressLocationFK = DTO.AddressLocation_X("SELECT * FROM dbo.tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString()).FirstOrDefault(); 
 
                 return addressLocationFK;
             }
@@ -844,7 +845,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (corporateFK == null)
-                    corporateFK = DTO.Corporate_X("SELECT * FROM dbo.tbCorporate WHERE EntryID = " + CorporateFK.ToString())[0]; 
+                    corporateFK = DTO.Corporate_X("SELECT * FROM dbo.tbCorporate WHERE EntryID = " + CorporateFK.ToString()).FirstOrDefault(); 
 
                 return corporateFK;
             }
@@ -862,7 +863,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (jobFK == null)
-                    jobFK = DTO.Job_X("SELECT * FROM dbo.tbJob WHERE EntryID = " + JobFK.ToString())[0]; 
+                    jobFK = DTO.Job_X("SELECT * FROM dbo.tbJob WHERE EntryID = " + JobFK.ToString()).FirstOrDefault(); 
 
                 return jobFK;
             }

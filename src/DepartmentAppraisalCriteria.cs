@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -96,7 +97,7 @@ ToStringUrlParameters().Replace("&", "")
                 if (!DepartmentFK.HasValue) return null;
                 if (_DepartmentDepartmentFK == null)
                 {
-                    _DepartmentDepartmentFK = DTO.Department_X("굀EntryId굀:" + DepartmentFK.ToString())[0];
+                    _DepartmentDepartmentFK = DTO.Department_X("굀EntryId굀:" + DepartmentFK.ToString()).FirstOrDefault();
                 }
                 return _DepartmentDepartmentFK;
             }
@@ -111,7 +112,7 @@ ToStringUrlParameters().Replace("&", "")
                 if (!RankFK.HasValue) return null;
                 if (_RankRankFK == null)
                 {
-                    _RankRankFK = DTO.Rank_X("굀EntryId굀:" + RankFK.ToString())[0];
+                    _RankRankFK = DTO.Rank_X("굀EntryId굀:" + RankFK.ToString()).FirstOrDefault();
                 }
                 return _RankRankFK;
             }
@@ -126,7 +127,7 @@ ToStringUrlParameters().Replace("&", "")
                 if (AppraisalCriteriaFK<1) return null;
                 if (_AppraisalCriteriaAppraisalCriteriaFK == null)
                 {
-                    _AppraisalCriteriaAppraisalCriteriaFK = DTO.AppraisalCriteria_X("굀EntryId굀:" + AppraisalCriteriaFK.ToString())[0];
+                    _AppraisalCriteriaAppraisalCriteriaFK = DTO.AppraisalCriteria_X("굀EntryId굀:" + AppraisalCriteriaFK.ToString()).FirstOrDefault();
                 }
                 return _AppraisalCriteriaAppraisalCriteriaFK;
             }

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return DepartmentFK >= 1 ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryId=" + DepartmentFK)[0]) : null;  
+                return DepartmentFK >= 1 ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryId=" + DepartmentFK).FirstOrDefault()) : null;  
             }
         }
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return KeyPerformanceIndicatorFK >= 1 ? _KeyPerformanceIndicatorKeyPerformanceIndicatorFK ?? (_KeyPerformanceIndicatorKeyPerformanceIndicatorFK = DTO.KeyPerformanceIndicator_X("SELECT * FROM tbKeyPerformanceIndicator WHERE EntryId=" + KeyPerformanceIndicatorFK)[0]) : null;  
+                return KeyPerformanceIndicatorFK >= 1 ? _KeyPerformanceIndicatorKeyPerformanceIndicatorFK ?? (_KeyPerformanceIndicatorKeyPerformanceIndicatorFK = DTO.KeyPerformanceIndicator_X("SELECT * FROM tbKeyPerformanceIndicator WHERE EntryId=" + KeyPerformanceIndicatorFK).FirstOrDefault()) : null;  
             }
         }
 
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return AssessmentFrequencyFK >= 1 ? _FrequencyAssessmentFrequencyFK ?? (_FrequencyAssessmentFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryId=" + AssessmentFrequencyFK)[0]) : null;  
+                return AssessmentFrequencyFK >= 1 ? _FrequencyAssessmentFrequencyFK ?? (_FrequencyAssessmentFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryId=" + AssessmentFrequencyFK).FirstOrDefault()) : null;  
             }
         }
         public async virtual Task<ICollection< DepartmentKpiActual>> DepartmentKpiActualDepartmentKpiFKs(string sqlFilter = "")

@@ -1,3 +1,4 @@
+using System.Linq;
 using static ErpWeb.Services.Models.Common;
 using ErpWeb.Services.MyCode;
 using System;
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
 					// The first call fetches the parent and caches it in the field; later calls
 					// reuse it even if DepartmentKpiFK changes. Indexing [0] throws when the
 					// lookup returns no rows.
-					return _DepartmentKpiDepartmentKpiFK ?? (_DepartmentKpiDepartmentKpiFK = DTO.DepartmentKpi_X("{\"EntryID\":" + this.DepartmentKpiFK + "}")[0]);
+					return _DepartmentKpiDepartmentKpiFK ?? (_DepartmentKpiDepartmentKpiFK = DTO.DepartmentKpi_X("{\"EntryID\":" + this.DepartmentKpiFK + "}").FirstOrDefault());
 				}
 				else return null;
 			}

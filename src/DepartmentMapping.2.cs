@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -126,14 +127,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DepartmentMapping.cs
         [InverseProperty("DepartmentMappingDepartmentStandardNameFKs")]
         [ForeignKey("DepartmentStandardNameFK")]
-        public virtual DepartmentStandardName DepartmentStandardNameDepartmentStandardNameFK { get { return (DepartmentStandardNameFK < 1) ? null : _DepartmentStandardNameFK ?? (_DepartmentStandardNameFK = DTO.DepartmentStandardName_X("SELECT * FROM tbDepartmentStandardName WHERE EntryID = " + DepartmentStandardNameFK.ToString())[0]); } } private DepartmentStandardName _DepartmentStandardNameFK;
+        public virtual DepartmentStandardName DepartmentStandardNameDepartmentStandardNameFK { get { return (DepartmentStandardNameFK < 1) ? null : _DepartmentStandardNameFK ?? (_DepartmentStandardNameFK = DTO.DepartmentStandardName_X("SELECT * FROM tbDepartmentStandardName WHERE EntryID = " + DepartmentStandardNameFK.ToString()).FirstOrDefault()); } } private DepartmentStandardName _DepartmentStandardNameFK;
         #endif
 
 
         #if REPEAT // built in DepartmentMapping.cs
         [InverseProperty("DepartmentMappingDepartmentFKs")]
         [ForeignKey("DepartmentFK")]
-        public virtual Department DepartmentDepartmentFK { get { return (DepartmentFK < 1) ? null : _DepartmentFK ?? (_DepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0]); } } private Department _DepartmentFK;
+        public virtual Department DepartmentDepartmentFK { get { return (DepartmentFK < 1) ? null : _DepartmentFK ?? (_DepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString()).FirstOrDefault()); } } private Department _DepartmentFK;
         #endif
 
 

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return DepartmentStandardNameFK >= 1 ? _DepartmentStandardNameDepartmentStandardNameFK ?? (_DepartmentStandardNameDepartmentStandardNameFK = DTO.DepartmentStandardName_X("SELECT * FROM tbDepartmentStandardName WHERE EntryId=" + DepartmentStandardNameFK)[0]) : null;  
+                return DepartmentStandardNameFK >= 1 ? _DepartmentStandardNameDepartmentStandardNameFK ?? (_DepartmentStandardNameDepartmentStandardNameFK = DTO.DepartmentStandardName_X("SELECT * FROM tbDepartmentStandardName WHERE EntryId=" + DepartmentStandardNameFK).FirstOrDefault()) : null;  
             }
         }
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return DepartmentFK >= 1 ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryId=" + DepartmentFK)[0]) : null;  
+                return DepartmentFK >= 1 ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryId=" + DepartmentFK).FirstOrDefault()) : null;  
             }
         }
 #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -203,35 +204,35 @@ WHERE DeploymentHours.DeploymentFK = " + EntryID.ToString()
 		[ForeignKey("EmployeeFK")]
 		public virtual Employee EmployeeEmployeeFK
 		{
-			get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK)[0]); }
+			get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK).FirstOrDefault()); }
 		}
 
 		[InverseProperty("DeploymentSupervisorFKs")]
 		[ForeignKey("SupervisorFK")]
 		public virtual Employee EmployeeSupervisorFK
 		{
-			get { return SupervisorFK==null ? null : _EmployeeSupervisorFK ?? (_EmployeeSupervisorFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + SupervisorFK)[0]); }
+			get { return SupervisorFK==null ? null : _EmployeeSupervisorFK ?? (_EmployeeSupervisorFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + SupervisorFK).FirstOrDefault()); }
 		}
 
 		[InverseProperty("DeploymentDepartmentFKs")]
 		[ForeignKey("DepartmentFK")]
 		public virtual Department DepartmentDepartmentFK
 		{
-			get { return DepartmentFK < 1 ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK)[0]); }
+			get { return DepartmentFK < 1 ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK).FirstOrDefault()); }
 		}
 
 		[InverseProperty("DeploymentRankFKs")]
 		[ForeignKey("RankFK")]
 		public virtual Rank RankRankFK
 		{
-			get { return RankFK==null ? null : _RankRankFK ?? (_RankRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE EntryID=" + RankFK)[0]); }
+			get { return RankFK==null ? null : _RankRankFK ?? (_RankRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE EntryID=" + RankFK).FirstOrDefault()); }
 		}
 
 		[InverseProperty("DeploymentAddressLocationFKs")]
 		[ForeignKey("AddressLocationFK")]
 		public virtual AddressLocation AddressLocationAddressLocationFK
 		{
-			get { return AddressLocationFK==null ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK)[0]); }
+			get { return AddressLocationFK==null ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK).FirstOrDefault()); }
 		}
 
         public static string ALL(string search="", int pageNo=1, int pageSize=25)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.DeploymentFK == null || this.DeploymentFK < 1) { return null; }
-                return _DeploymentDeploymentFK ?? (_DeploymentDeploymentFK = DTO.Deployment_X(@"SELECT * FROM tbDeployment WHERE EntryID = " + this.DeploymentFK)[0]);
+                return _DeploymentDeploymentFK ?? (_DeploymentDeploymentFK = DTO.Deployment_X(@"SELECT * FROM tbDeployment WHERE EntryID = " + this.DeploymentFK).FirstOrDefault());
             }
         }
         [ForeignKey("ApprovedBy")]
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.ApprovedBy == null) { return null; }
-                return _EmployeeApprovedBy ?? (_EmployeeApprovedBy = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID = " + this.ApprovedBy)[0]);
+                return _EmployeeApprovedBy ?? (_EmployeeApprovedBy = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID = " + this.ApprovedBy).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (DeploymentFK >= 1) return _deploymentDeploymentFK == null ? (_deploymentDeploymentFK = DTO.Deployment_X("SELECT * FROM tbDeployment WHERE EntryID = " + DeploymentFK.ToString())[0]) : _deploymentDeploymentFK; else return null;
+                if (DeploymentFK >= 1) return _deploymentDeploymentFK == null ? (_deploymentDeploymentFK = DTO.Deployment_X("SELECT * FROM tbDeployment WHERE EntryID = " + DeploymentFK.ToString()).FirstOrDefault()) : _deploymentDeploymentFK; else return null;
             }
         }
         #endregion
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (PayRollProcessFK >= 1) return _payRollProcessPayRollProcessFK == null ? (_payRollProcessPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + PayRollProcessFK.ToString())[0]) : _payRollProcessPayRollProcessFK; else return null;
+                if (PayRollProcessFK >= 1) return _payRollProcessPayRollProcessFK == null ? (_payRollProcessPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + PayRollProcessFK.ToString()).FirstOrDefault()) : _payRollProcessPayRollProcessFK; else return null;
             }
         }
         #endregion

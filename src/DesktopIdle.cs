@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (UserDataDesktopFK < 1) return null;
-                if (_UserDataDesktopUserDataDesktopFK == null) _UserDataDesktopUserDataDesktopFK = DTO.UserDataDesktop_X("SELECT * FROM tbUserDataDesktop WHERE EntryID = " + UserDataDesktopFK.ToString())[0];
+                if (_UserDataDesktopUserDataDesktopFK == null) _UserDataDesktopUserDataDesktopFK = DTO.UserDataDesktop_X("SELECT * FROM tbUserDataDesktop WHERE EntryID = " + UserDataDesktopFK.ToString()).FirstOrDefault();
                 return _UserDataDesktopUserDataDesktopFK;
             }
         }

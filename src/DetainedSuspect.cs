@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web.Mvc;
 using System.Collections.Generic;
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
 	  get {
 		if (CaseSuspectFK < 1) { return null; } // when 0 entry does not exist.
 		if (_CaseSuspectCaseSuspectFK == null) {
-		  _CaseSuspectCaseSuspectFK = DTO.CaseSuspect_X("SELECT * FROM tbCaseSuspect WHERE EntryID = " + CaseSuspectFK.ToString())[0];
+		  _CaseSuspectCaseSuspectFK = DTO.CaseSuspect_X("SELECT * FROM tbCaseSuspect WHERE EntryID = " + CaseSuspectFK.ToString()).FirstOrDefault();
 		}
 		return _CaseSuspectCaseSuspectFK;
 	  }
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
 	  get {
 		if (DetentionRoomFK < 1) { return null; } // when 0 entry does not exist.
 		if (_AddressLocationDetentionRoomFK == null) {
-		  _AddressLocationDetentionRoomFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + DetentionRoomFK.ToString())[0];
+		  _AddressLocationDetentionRoomFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + DetentionRoomFK.ToString()).FirstOrDefault();
 		}
 		return _AddressLocationDetentionRoomFK;
 	  }
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
 	  get {
 		if (DetentionRequestFK < 1) { return null; } // when 0 entry does not exist.
 		if (_DetentionRequestDetentionRequestFK == null) {
-		  _DetentionRequestDetentionRequestFK = DTO.DetentionRequest_X("SELECT * FROM tbDetentionRequest WHERE EntryID = " + DetentionRequestFK.ToString())[0];
+		  _DetentionRequestDetentionRequestFK = DTO.DetentionRequest_X("SELECT * FROM tbDetentionRequest WHERE EntryID = " + DetentionRequestFK.ToString()).FirstOrDefault();
 		}
 		return _DetentionRequestDetentionRequestFK;
 	  }

@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {    return DetainedSuspectFK >= 1 ? _DetainedSuspectDetainedSuspectFK = _DetainedSuspectDetainedSuspectFK == null 
-                    ? DTO.DetainedSuspect_X(OTWB.B(845089) + DetainedSuspectFK.ToString())[0] 
+                    ? DTO.DetainedSuspect_X(OTWB.B(845089) + DetainedSuspectFK.ToString()).FirstOrDefault() 
                     : _DetainedSuspectDetainedSuspectFK : null; }
         }
 
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
             get
             { return AttachmentType.HasValue ? _DetainedSuspectAttachmentTypeAttachmentType = _DetainedSuspectAttachmentTypeAttachmentType == null 
                     ? DTO.DetainedSuspectAttachmentType_X(OTWB.B(845198) +
-                                               AttachmentType.ToString())[0] : _DetainedSuspectAttachmentTypeAttachmentType : null; }
+                                               AttachmentType.ToString()).FirstOrDefault() : _DetainedSuspectAttachmentTypeAttachmentType : null; }
         }
 
         public static string SysDataSP

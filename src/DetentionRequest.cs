@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.Collections.Generic;
@@ -158,7 +159,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CaseSuspectFK < 1)
                     return null;
-                return this._CaseSuspectCaseSuspectFK ?? (this._CaseSuspectCaseSuspectFK = DTO.CaseSuspect_X($"CaseSuspectPK={CaseSuspectFK.ToString()}")[0]);
+                return this._CaseSuspectCaseSuspectFK ?? (this._CaseSuspectCaseSuspectFK = DTO.CaseSuspect_X($"CaseSuspectPK={CaseSuspectFK.ToString()}").FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.Web;
@@ -359,7 +360,7 @@ namespace ErpWeb.Services.Models
             {
                 return DetentionRequestFK < 1 ? null :
                     _DetentionRequestDetentionRequestFK ??
-                    (_DetentionRequestDetentionRequestFK = DTO.DetentionRequest_X("EntryID" + DetentionRequestFK.ToString())[0]);
+                    (_DetentionRequestDetentionRequestFK = DTO.DetentionRequest_X("EntryID" + DetentionRequestFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -374,7 +375,7 @@ namespace ErpWeb.Services.Models
             {
                 return DetentionRequestProcessingActionFK < 1 ? null :
                     _DetentionRequestProcessingActionDetentionRequestProcessingActionFK ??
-                    (_DetentionRequestProcessingActionDetentionRequestProcessingActionFK = DTO.DetentionRequestProcessingAction_X("EntryID" + DetentionRequestProcessingActionFK.ToString())[0]);
+                    (_DetentionRequestProcessingActionDetentionRequestProcessingActionFK = DTO.DetentionRequestProcessingAction_X("EntryID" + DetentionRequestProcessingActionFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -389,7 +390,7 @@ namespace ErpWeb.Services.Models
             {
                 return ActionBy < 1 ? null :
                     _EmployeeActionBy ??
-                    (_EmployeeActionBy = DTO.Employee_X("EntryID" + ActionBy.ToString())[0]);
+                    (_EmployeeActionBy = DTO.Employee_X("EntryID" + ActionBy.ToString()).FirstOrDefault());
             }
         }
 

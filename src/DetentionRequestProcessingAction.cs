@@ -1,5 +1,6 @@
 #pragma warning disable
 
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString())[0] ));
+                return (ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString()).FirstOrDefault() ));
             }
         }
 
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!ParentFK.HasValue ? null : _DetentionRequestProcessingActionParentFK ?? (_DetentionRequestProcessingActionParentFK = DTO.DetentionRequestProcessingAction_X("SELECT * FROM tbDetentionRequestProcessingAction WHERE EntryID = " + ParentFK.ToString())[0] ));
+                return (!ParentFK.HasValue ? null : _DetentionRequestProcessingActionParentFK ?? (_DetentionRequestProcessingActionParentFK = DTO.DetentionRequestProcessingAction_X("SELECT * FROM tbDetentionRequestProcessingAction WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault() ));
             }
         }
 
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy.ToString())[0] ));
+                return (ActionBy < 1 ? null : _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy.ToString()).FirstOrDefault() ));
             }
         }
 
@@ -182,7 +183,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit.ToString())[0] ));
+                return (DurationUnit < 1 ? null : _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit.ToString()).FirstOrDefault() ));
             }
         }
 

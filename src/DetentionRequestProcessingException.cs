@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.DetentionRequestFK >= 1)
-					return _DetentionRequestDetentionRequestFK ?? (_DetentionRequestDetentionRequestFK = DTO.DetentionRequest_X("SELECT * FROM tbDetentionRequest WHERE EntryID=" + this.DetentionRequestFK.ToString())[0]);
+					return _DetentionRequestDetentionRequestFK ?? (_DetentionRequestDetentionRequestFK = DTO.DetentionRequest_X("SELECT * FROM tbDetentionRequest WHERE EntryID=" + this.DetentionRequestFK.ToString()).FirstOrDefault());
 				else
 					return null;
 			}
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.ExceptionTypeFK >= 1)
-					return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK.ToString())[0]);
+					return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK.ToString()).FirstOrDefault());
 				else
 					return null;
 			}

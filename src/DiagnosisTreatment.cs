@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
 				{
 					if(_DiagnosisDiagnosisFK == null)
 					{
-						_DiagnosisDiagnosisFK = DTO.Diagnosis_X("SELECT * FROM tbDiagnosis WHERE EntryID = " + DiagnosisFK.ToString() + "")[0];
+						_DiagnosisDiagnosisFK = DTO.Diagnosis_X("SELECT * FROM tbDiagnosis WHERE EntryID = " + DiagnosisFK.ToString() + "").FirstOrDefault();
 					}
 					return _DiagnosisDiagnosisFK;
 				}
@@ -220,7 +221,7 @@ namespace ErpWeb.Services.Models
 				{
 					if(_InvoiceItemCategoryDrugCategoryFK == null)
 					{
-						_InvoiceItemCategoryDrugCategoryFK = DTO.InvoiceItemCategory_X("SELECT * FROM tbInvoiceItemCategory WHERE EntryID = " + DrugCategoryFK.ToString() + "")[0];
+						_InvoiceItemCategoryDrugCategoryFK = DTO.InvoiceItemCategory_X("SELECT * FROM tbInvoiceItemCategory WHERE EntryID = " + DrugCategoryFK.ToString() + "").FirstOrDefault();
 					}
 					return _InvoiceItemCategoryDrugCategoryFK;
 				}

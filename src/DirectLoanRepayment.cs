@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("DirectLoanRepaymentDirectLoanRequestFKs")]
 		public virtual DirectLoanRequest DirectLoanRequestDirectLoanRequestFK {
 			get {
-				return (DirectLoanRequestFK < 1 ? null : DirectLoanRequestDirectLoanRequestFK_EntryID = DirectLoanRequestDirectLoanRequestFK_EntryID ?? Models.DTO.DirectLoanRequest_X("SELECT * FROM tbDirectLoanRequest WHERE EntryID=" + DirectLoanRequestFK.ToString())[0]);
+				return (DirectLoanRequestFK < 1 ? null : DirectLoanRequestDirectLoanRequestFK_EntryID = DirectLoanRequestDirectLoanRequestFK_EntryID ?? Models.DTO.DirectLoanRequest_X("SELECT * FROM tbDirectLoanRequest WHERE EntryID=" + DirectLoanRequestFK.ToString()).FirstOrDefault());
 			}
 		}
 			#endregion DirectLoanRequestDirectLoanRequestFK
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("DirectLoanRepaymentIceCheckFKs")]
 		public virtual IceCheck IceCheckIceCheckFK {
 			get {
-				return (IceCheckFK == null || IceCheckFK < 1 ? null : IceCheckIceCheckFK_EntryID = IceCheckIceCheckFK_EntryID ?? Models.DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK.ToString())[0]);
+				return (IceCheckFK == null || IceCheckFK < 1 ? null : IceCheckIceCheckFK_EntryID = IceCheckIceCheckFK_EntryID ?? Models.DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK.ToString()).FirstOrDefault());
 			}
 		}
 			#endregion IceCheckIceCheckFK

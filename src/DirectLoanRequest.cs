@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return Borrower < 1 ? null :
-                    _borrower ?? (_borrower = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + Borrower)[0]);
+                    _borrower ?? (_borrower = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + Borrower).FirstOrDefault());
             }
         }
         [InverseProperty("DirectLoanRequestLoanPurposeFKs")]
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return LoanPurposeFK < 1 ? null :
-                    _loanPurpose ?? (_loanPurpose = DTO.LoanPurpose_X("SELECT * FROM tbLoanPurpose WHERE EntryID = " + LoanPurposeFK)[0]);
+                    _loanPurpose ?? (_loanPurpose = DTO.LoanPurpose_X("SELECT * FROM tbLoanPurpose WHERE EntryID = " + LoanPurposeFK).FirstOrDefault());
             }
         }
         [ForeignKey("LenderFK")]
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return LenderFK < 1 ? null :
-                    _lender ?? (_lender = DTO.LoanProvider_X("SELECT * FROM tbLoanProvider WHERE EntryID = " + LenderFK)[0]);
+                    _lender ?? (_lender = DTO.LoanProvider_X("SELECT * FROM tbLoanProvider WHERE EntryID = " + LenderFK).FirstOrDefault());
             }
         }
         [ForeignKey("CurrencyFK")]
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return CurrencyFK == null ? null :
-                    _currency ?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]);
+                    _currency ?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault());
             }
         }
         [InverseProperty("DirectLoanRequestRepmtFrequencyFKs")]
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return RepmtFrequencyFK < 1 ? null :
-                    _repmtFrequency ?? (_repmtFrequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + RepmtFrequencyFK)[0]);
+                    _repmtFrequency ?? (_repmtFrequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + RepmtFrequencyFK).FirstOrDefault());
             }
         }
         [InverseProperty("DirectLoanRequestCorporateBorrowers")]
@@ -181,7 +182,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return CorporateBorrower == null ? null :
-                    _corporateBorrower ?? (_corporateBorrower = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateBorrower)[0]);
+                    _corporateBorrower ?? (_corporateBorrower = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateBorrower).FirstOrDefault());
             }
         }
         [ForeignKey("ReviewedBy")]
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return ReviewedBy == null ? null :
-                    _reviewer ?? (_reviewer = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReviewedBy)[0]);
+                    _reviewer ?? (_reviewer = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReviewedBy).FirstOrDefault());
             }
         }
         [ForeignKey("ApprovedBy")]
@@ -199,7 +200,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return ApprovedBy == null ? null :
-                    _approver ?? (_approver = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ApprovedBy)[0]);
+                    _approver ?? (_approver = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ApprovedBy).FirstOrDefault());
             }
         }
         [ForeignKey("DisbursementFK")]
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return DisbursementFK == null ? null :
-                    _disbursement ?? (_disbursement = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + DisbursementFK)[0]);
+                    _disbursement ?? (_disbursement = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + DisbursementFK).FirstOrDefault());
             }
         }
         #endregion Foreign Keys

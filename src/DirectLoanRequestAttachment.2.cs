@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (DirectLoanRequestFK < 1) return null;
-                return _DirectLoanRequestDirectLoanRequestFK ?? (_DirectLoanRequestDirectLoanRequestFK = DTO.DirectLoanRequest_X("SELECT * FROM tbDirectLoanRequest WHERE EntryID=" + DirectLoanRequestFK)[0]);
+                return _DirectLoanRequestDirectLoanRequestFK ?? (_DirectLoanRequestDirectLoanRequestFK = DTO.DirectLoanRequest_X("SELECT * FROM tbDirectLoanRequest WHERE EntryID=" + DirectLoanRequestFK).FirstOrDefault());
             }
         }
 
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!AttachmentType.HasValue) return null;
-                return _DirectLoanRequestAttachmentTypeAttachmentType ?? (_DirectLoanRequestAttachmentTypeAttachmentType = DTO.DirectLoanRequestAttachmentType_X("SELECT * FROM tbDirectLoanRequestAttachmentType WHERE EntryID=" + AttachmentType)[0]);
+                return _DirectLoanRequestAttachmentTypeAttachmentType ?? (_DirectLoanRequestAttachmentTypeAttachmentType = DTO.DirectLoanRequestAttachmentType_X("SELECT * FROM tbDirectLoanRequestAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 using System;
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.DirectLoanRequestFK < 1 ? null : (_DirectLoanRequestDirectLoanRequestFK != null ? _DirectLoanRequestDirectLoanRequestFK
-                    : (_DirectLoanRequestDirectLoanRequestFK = DTO.DirectLoanRequest_X("SELECT * FROM tbDirectLoanRequest WHERE EntryID=" + DirectLoanRequestFK.ToString())[0]));
+                    : (_DirectLoanRequestDirectLoanRequestFK = DTO.DirectLoanRequest_X("SELECT * FROM tbDirectLoanRequest WHERE EntryID=" + DirectLoanRequestFK.ToString()).FirstOrDefault()));
             }
         }
         #endif
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return !this.AttachmentType.HasValue ? null : (_DirectLoanRequestAttachmentTypeAttachmentType != null ? _DirectLoanRequestAttachmentTypeAttachmentType
-                    : (_DirectLoanRequestAttachmentTypeAttachmentType = DTO.DirectLoanRequestAttachmentType_X("SELECT * FROM tbDirectLoanRequestAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]));
+                    : (_DirectLoanRequestAttachmentTypeAttachmentType = DTO.DirectLoanRequestAttachmentType_X("SELECT * FROM tbDirectLoanRequestAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()));
             }
         }
         #endif

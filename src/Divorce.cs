@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Wife < 1 ? null : _NoncorporateWife == null ? _NoncorporateWife = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Wife.ToString())[0] : _NoncorporateWife;
+                return Wife < 1 ? null : _NoncorporateWife == null ? _NoncorporateWife = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Wife.ToString()).FirstOrDefault() : _NoncorporateWife;
             }
         }
 
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Husband < 1 ? null : _NoncorporateHusband == null ? _NoncorporateHusband = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Husband.ToString())[0] : _NoncorporateHusband;
+                return Husband < 1 ? null : _NoncorporateHusband == null ? _NoncorporateHusband = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Husband.ToString()).FirstOrDefault() : _NoncorporateHusband;
             }
         }
 
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WeddingFK == null ? null : _WeddingWeddingFK == null ? _WeddingWeddingFK = DTO.Wedding_X("SELECT * FROM tbWedding WHERE EntryID=" + this.WeddingFK.ToString())[0] : _WeddingWeddingFK;
+                return WeddingFK == null ? null : _WeddingWeddingFK == null ? _WeddingWeddingFK = DTO.Wedding_X("SELECT * FROM tbWedding WHERE EntryID=" + this.WeddingFK.ToString()).FirstOrDefault() : _WeddingWeddingFK;
             }
         }
 
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return LegalProceedingFK < 1 ? null : _LegalProceedingLegalProceedingFK == null ? _LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID=" + this.LegalProceedingFK.ToString())[0] : _LegalProceedingLegalProceedingFK;
+                return LegalProceedingFK < 1 ? null : _LegalProceedingLegalProceedingFK == null ? _LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID=" + this.LegalProceedingFK.ToString()).FirstOrDefault() : _LegalProceedingLegalProceedingFK;
             }
         }
 
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString())[0] : _BillDetailsBillDetailsFK;
+                return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString()).FirstOrDefault() : _BillDetailsBillDetailsFK;
             }
         }
 
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Applicant < 1 ? null : _CustomerApplicant == null ? _CustomerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE CustomerId=" + this.Applicant.ToString())[0] : _CustomerApplicant;
+                return Applicant < 1 ? null : _CustomerApplicant == null ? _CustomerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE CustomerId=" + this.Applicant.ToString()).FirstOrDefault() : _CustomerApplicant;
             }
         }
 
@@ -188,9 +189,9 @@ namespace ErpWeb.Services.Models
         private Employee _EmployeeEmployeeFK;
         private Employee _EmployeeEmployeeFK2;
         [ForeignKey("EmployeeFK")]
-        public virtual Employee EmployeeEmployeeFK { get { return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0])); } }
+        public virtual Employee EmployeeEmployeeFK { get { return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault())); } }
         [ForeignKey("EmployeeFK2")]
-        public virtual Employee EmployeeEmployeeFK2 { get { return EmployeeFK2 < 1 ? null : (_EmployeeEmployeeFK2 ?? (_EmployeeEmployeeFK2 = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK2.ToString())[0])); } }
+        public virtual Employee EmployeeEmployeeFK2 { get { return EmployeeFK2 < 1 ? null : (_EmployeeEmployeeFK2 ?? (_EmployeeEmployeeFK2 = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK2.ToString()).FirstOrDefault())); } }
     }
 
     public partial class Divorce_Search

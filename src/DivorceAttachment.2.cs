@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -206,7 +207,7 @@ namespace ErpWeb.Services.Models
                 (_DivorceDivorceFK ??
                     (_DivorceDivorceFK = DTO.Divorce_X("" +
                         "ERP.Divorce.EntryID = " + DivorceFK
-                        )[0])
+                        ).FirstOrDefault())
                 )); } } //with parents
         #endif
         private Divorce _DivorceDivorceFK;
@@ -219,7 +220,7 @@ namespace ErpWeb.Services.Models
                 (_DivorceAttachmentTypeAttachmentType ??
                     (_DivorceAttachmentTypeAttachmentType = DTO.DivorceAttachmentType_X("" +
                         "ERP.DivorceAttachmentType.EntryID = " + AttachmentType
-                        )[0])
+                        ).FirstOrDefault())
                 )); } } //with parents
         #endif
         private DivorceAttachmentType _DivorceAttachmentTypeAttachmentType;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
 				// Indexing [0] assumes the lookup returns at least one row, so a DivorceFK with no
 				// matching Divorce row throws instead of returning null.
 				if (_DivorceFKDivorce == null)
-					_DivorceFKDivorce = DTO.Divorce_X("SELECT * FROM tbDivorce WHERE tbDivorce.EntryID = " + DivorceFK.ToString())[0];
+					_DivorceFKDivorce = DTO.Divorce_X("SELECT * FROM tbDivorce WHERE tbDivorce.EntryID = " + DivorceFK.ToString()).FirstOrDefault();
 
 				return _DivorceFKDivorce;
 			}
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
 					return null;
 
 				if (_AttachmentTypeDivorceAttachmentType == null)
-					_AttachmentTypeDivorceAttachmentType = DTO.DivorceAttachmentType_X("SELECT * FROM tbDivorceAttachmentType WHERE tbDivorceAttachmentType.EntryID = " + AttachmentType.ToString())[0];
+					_AttachmentTypeDivorceAttachmentType = DTO.DivorceAttachmentType_X("SELECT * FROM tbDivorceAttachmentType WHERE tbDivorceAttachmentType.EntryID = " + AttachmentType.ToString()).FirstOrDefault();
 
 
 				return _AttachmentTypeDivorceAttachmentType;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using ErpWeb.Services.MyCode;
@@ -160,21 +161,21 @@ namespace ErpWeb.Services.Models
         Customer _CustomerDonorFK;
         [InverseProperty("DonationDonorFKs")]
         [ForeignKey("DonorFK")]
-        public virtual Customer CustomerDonorFK { get { return DonorFK < 1 ? null : _CustomerDonorFK == null ? _CustomerDonorFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + DonorFK.ToString())[0] : _CustomerDonorFK; } }
+        public virtual Customer CustomerDonorFK { get { return DonorFK < 1 ? null : _CustomerDonorFK == null ? _CustomerDonorFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + DonorFK.ToString()).FirstOrDefault() : _CustomerDonorFK; } }
         /// <summary>
         /// DonationRequestDonationRequestFK
         /// </summary>
         DonationRequest _DonationRequestDonationRequestFK;
         [InverseProperty("DonationDonationRequestFKs")]
         [ForeignKey("DonationRequestFK")]
-        public virtual DonationRequest DonationRequestDonationRequestFK { get { return DonationRequestFK < 1 ? null : _DonationRequestDonationRequestFK == null ? _DonationRequestDonationRequestFK = DTO.DonationRequest_X("SELECT * FROM tbDonationRequest WHERE EntryID = " + DonationRequestFK.ToString())[0] : _DonationRequestDonationRequestFK; } }
+        public virtual DonationRequest DonationRequestDonationRequestFK { get { return DonationRequestFK < 1 ? null : _DonationRequestDonationRequestFK == null ? _DonationRequestDonationRequestFK = DTO.DonationRequest_X("SELECT * FROM tbDonationRequest WHERE EntryID = " + DonationRequestFK.ToString()).FirstOrDefault() : _DonationRequestDonationRequestFK; } }
         /// <summary>
         /// FrequencyFrequencyFK
         /// </summary>
         Frequency _FrequencyFrequencyFK;
         [InverseProperty("DonationFrequencyFKs")]
         [ForeignKey("FrequencyFK")]
-        public virtual Frequency FrequencyFrequencyFK { get { return !FrequencyFK.HasValue ? null : _FrequencyFrequencyFK == null ? _FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString())[0] : _FrequencyFrequencyFK; } }
+        public virtual Frequency FrequencyFrequencyFK { get { return !FrequencyFK.HasValue ? null : _FrequencyFrequencyFK == null ? _FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString()).FirstOrDefault() : _FrequencyFrequencyFK; } }
 
         public decimal Amount { get; set; }
         public string BranchName { get; set; }

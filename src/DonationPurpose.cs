@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK == null ? null : sysDonationPurposeParentFK ?? (sysDonationPurposeParentFK = DTO.DonationPurpose_X("SELECT * FROM tbDonationPurpose WHERE EntryID = " + ParentFK.ToString())[0]);
+                return ParentFK == null ? null : sysDonationPurposeParentFK ?? (sysDonationPurposeParentFK = DTO.DonationPurpose_X("SELECT * FROM tbDonationPurpose WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.Collections.Generic;
@@ -87,19 +88,19 @@ namespace ErpWeb.Services.Models
     #region Public Methods Check for null instances
     [ForeignKey("RequestedBy")]
     [InverseProperty("DonationRequestRequestedBys")]
-    public virtual Customer CustomerRequestedBy { get { return RequestedBy >= 1 ? _CustomerRequestedBy ?? (_CustomerRequestedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + RequestedBy)[0]) : null; } }
+    public virtual Customer CustomerRequestedBy { get { return RequestedBy >= 1 ? _CustomerRequestedBy ?? (_CustomerRequestedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + RequestedBy).FirstOrDefault()) : null; } }
     [ForeignKey("DonationPurposeFK")]
     [InverseProperty("DonationRequestDonationPurposeFKs")]
-    public virtual DonationPurpose DonationPurposeDonationPurposeFK { get { return DonationPurposeFK >= 1 ? _DonationPurposeDonationPurposeFK ?? (_DonationPurposeDonationPurposeFK = DTO.DonationPurpose_X("SELECT * FROM tbDonationPurpose WHERE EntryID = " + DonationPurposeFK)[0]) : null; } }
+    public virtual DonationPurpose DonationPurposeDonationPurposeFK { get { return DonationPurposeFK >= 1 ? _DonationPurposeDonationPurposeFK ?? (_DonationPurposeDonationPurposeFK = DTO.DonationPurpose_X("SELECT * FROM tbDonationPurpose WHERE EntryID = " + DonationPurposeFK).FirstOrDefault()) : null; } }
     [ForeignKey("DonationFrequency")]
     [InverseProperty("DonationRequestDonationFrequencys")]
-    public virtual Frequency FrequencyDonationFrequency { get { return DonationFrequency.HasValue ? _FrequencyDonationFrequency ?? (_FrequencyDonationFrequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DonationFrequency)[0]) : null; } }
+    public virtual Frequency FrequencyDonationFrequency { get { return DonationFrequency.HasValue ? _FrequencyDonationFrequency ?? (_FrequencyDonationFrequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DonationFrequency).FirstOrDefault()) : null; } }
     [ForeignKey("TargetGroupFK")]
     [InverseProperty("DonationRequestTargetGroupFKs")]
-    public virtual CustomerGroup CustomerGroupTargetGroupFK { get { return TargetGroupFK.HasValue ? _CustomerGroupTargetGroupFK ?? (_CustomerGroupTargetGroupFK = DTO.CustomerGroup_X("-1=" + TargetGroupFK)[0]) : null; } }
+    public virtual CustomerGroup CustomerGroupTargetGroupFK { get { return TargetGroupFK.HasValue ? _CustomerGroupTargetGroupFK ?? (_CustomerGroupTargetGroupFK = DTO.CustomerGroup_X("-1=" + TargetGroupFK).FirstOrDefault()) : null; } }
     [ForeignKey("CurrencyFK")]
     [InverseProperty("DonationRequestCurrencyFKs")]
-    public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]) : null; } }
+    public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault()) : null; } }
     #endregion Public Methods Check for null instances
     #endregion Public Methods
     #endregion Public Children

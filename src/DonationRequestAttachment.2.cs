@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     //Begin Table Model [tbDonationRequestAttachment]
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
                 {
 					DonationRequest ODonationRequest1 = donationRequestCache;
 					if (ODonationRequest1 == null)
-						ODonationRequest1 = donationRequestCache = DTO.DonationRequest_X(A.OTWB.B(1272065) + this.DonationRequestFK)[0];
+						ODonationRequest1 = donationRequestCache = DTO.DonationRequest_X(A.OTWB.B(1272065) + this.DonationRequestFK).FirstOrDefault();
 					return ODonationRequest1;
 				}
 				else
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
                 {
 					DonationRequestAttachmentType ODonationRequestAttachmentType1 = attachmentTypeCache;
 					if (ODonationRequestAttachmentType1 == null)
-						ODonationRequestAttachmentType1 = attachmentTypeCache = DTO.DonationRequestAttachmentType_X(A.OTWB.B(1274630) + this.AttachmentType)[0];
+						ODonationRequestAttachmentType1 = attachmentTypeCache = DTO.DonationRequestAttachmentType_X(A.OTWB.B(1274630) + this.AttachmentType).FirstOrDefault();
 					return ODonationRequestAttachmentType1;
 				}
 				else

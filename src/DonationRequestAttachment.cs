@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_DonationRequestDonationRequestFK == null)
                     {
-                        _DonationRequestDonationRequestFK = DTO.DonationRequest_X("SELECT * FROM tbDonationRequest WHERE EntryID=" + DonationRequestFK.ToString())[0];
+                        _DonationRequestDonationRequestFK = DTO.DonationRequest_X("SELECT * FROM tbDonationRequest WHERE EntryID=" + DonationRequestFK.ToString()).FirstOrDefault();
                     }
                     return _DonationRequestDonationRequestFK;
                 }
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_DonationRequestAttachmentTypeAttachmentType == null)
                     {
-                        _DonationRequestAttachmentTypeAttachmentType = DTO.DonationRequestAttachmentType_X("SELECT * FROM tbDonationRequestAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
+                        _DonationRequestAttachmentTypeAttachmentType = DTO.DonationRequestAttachmentType_X("SELECT * FROM tbDonationRequestAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();
                     }
                     return _DonationRequestAttachmentTypeAttachmentType;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!ParentFK.HasValue)
                     return null;
-                return _DownloadFolderParentFK ?? (_DownloadFolderParentFK = DTO.DownloadFolder_X("SELECT * FROM tbDownloadFolder WHERE EntryID = " + ParentFK.ToString())[0]);
+                return _DownloadFolderParentFK ?? (_DownloadFolderParentFK = DTO.DownloadFolder_X("SELECT * FROM tbDownloadFolder WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault());
             }
         }
 

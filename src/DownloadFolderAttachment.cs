@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System;
@@ -65,7 +66,7 @@ namespace ErpWeb.Services.Models
             {
                 if (DownloadFolderFK < 1)
                     return null;
-                return _DownloadFolderDownloadFolderFK ?? (_DownloadFolderDownloadFolderFK = DTO.DownloadFolder_X("SELECT * FROM tbDownloadFolder WHERE EntryID = " + DownloadFolderFK.ToString())[0]);
+                return _DownloadFolderDownloadFolderFK ?? (_DownloadFolderDownloadFolderFK = DTO.DownloadFolder_X("SELECT * FROM tbDownloadFolder WHERE EntryID = " + DownloadFolderFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!AttachmentType.HasValue)
                     return null;
-                return _DownloadFolderAttachmentTypeAttachmentType ?? (_DownloadFolderAttachmentTypeAttachmentType = DTO.DownloadFolderAttachmentType_X("SELECT * FROM tbDownloadFolderAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                return _DownloadFolderAttachmentTypeAttachmentType ?? (_DownloadFolderAttachmentTypeAttachmentType = DTO.DownloadFolderAttachmentType_X("SELECT * FROM tbDownloadFolderAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -187,7 +188,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return NoncorporateFK.HasValue ? (_noncorporateNoncorporateFK ?? (_noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0])) : (Noncorporate)null;
+                return NoncorporateFK.HasValue ? (_noncorporateNoncorporateFK ?? (_noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString()).FirstOrDefault())) : (Noncorporate)null;
             }
         }
         [ForeignKey("StateOfIssue")]
@@ -196,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return StateOfIssue >= 1 ? (_addressStateStateOfIssue ?? (_addressStateStateOfIssue = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + StateOfIssue.ToString())[0])) : (AddressState)null;
+                return StateOfIssue >= 1 ? (_addressStateStateOfIssue ?? (_addressStateStateOfIssue = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + StateOfIssue.ToString()).FirstOrDefault())) : (AddressState)null;
             }
         }
         [ForeignKey("BillDetailsFK")]
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillDetailsFK.HasValue ? (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0])) : (BillDetails)null;
+                return BillDetailsFK.HasValue ? (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault())) : (BillDetails)null;
             }
         }
         [ForeignKey("DrivingLicenseClassFK")]
@@ -214,7 +215,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DrivingLicenseClassFK.HasValue ? (_drivingLicenseClassDrivingLicenseClassFK ?? (_drivingLicenseClassDrivingLicenseClassFK = DTO.DrivingLicenseClass_X("SELECT * FROM tbDrivingLicenseClass WHERE EntryID=" + DrivingLicenseClassFK.ToString())[0])) : (DrivingLicenseClass)null;
+                return DrivingLicenseClassFK.HasValue ? (_drivingLicenseClassDrivingLicenseClassFK ?? (_drivingLicenseClassDrivingLicenseClassFK = DTO.DrivingLicenseClass_X("SELECT * FROM tbDrivingLicenseClass WHERE EntryID=" + DrivingLicenseClassFK.ToString()).FirstOrDefault())) : (DrivingLicenseClass)null;
             }
         }
         [ForeignKey("DrivingSchoolFK")]
@@ -223,7 +224,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DrivingSchoolFK.HasValue ? (_corporateDrivingSchoolFK ?? (_corporateDrivingSchoolFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + DrivingSchoolFK.ToString())[0])) : (Corporate)null;
+                return DrivingSchoolFK.HasValue ? (_corporateDrivingSchoolFK ?? (_corporateDrivingSchoolFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + DrivingSchoolFK.ToString()).FirstOrDefault())) : (Corporate)null;
             }
         }
         [ForeignKey("DrivingLicenseAppnFK")]
@@ -232,7 +233,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DrivingLicenseAppnFK.HasValue ? (_drivingLicenseAppnDrivingLicenseAppnFK ?? (_drivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE EntryID=" + DrivingLicenseAppnFK.ToString())[0])) : (DrivingLicenseAppn)null;
+                return DrivingLicenseAppnFK.HasValue ? (_drivingLicenseAppnDrivingLicenseAppnFK ?? (_drivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE EntryID=" + DrivingLicenseAppnFK.ToString()).FirstOrDefault())) : (DrivingLicenseAppn)null;
             }
         }
         [ForeignKey("ChatUserFK")]
@@ -241,7 +242,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ChatUserFK.HasValue ? (_chatUserChatUserFK ?? (_chatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ChatUserFK.ToString())[0])) : (ChatUser)null;
+                return ChatUserFK.HasValue ? (_chatUserChatUserFK ?? (_chatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ChatUserFK.ToString()).FirstOrDefault())) : (ChatUser)null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -124,43 +125,43 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "NoncorporateFK")]
         [InverseProperty(property: "DrivingLicenseNoncorporateFKs")]
-        public virtual Noncorporate NoncorporateNoncorporateFK => NoncorporateFK == null ? null : noncorporateNoncorporateFK ?? (noncorporateNoncorporateFK = DTO.Noncorporate_X(where: "EntryID=" + NoncorporateFK)[0]);
+        public virtual Noncorporate NoncorporateNoncorporateFK => NoncorporateFK == null ? null : noncorporateNoncorporateFK ?? (noncorporateNoncorporateFK = DTO.Noncorporate_X(where: "EntryID=" + NoncorporateFK).FirstOrDefault());
         #endif
 
         #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "StateOfIssue")]
         [InverseProperty(property: "DrivingLicenseStateOfIssues")]
-        public virtual AddressState AddressStateStateOfIssue => StateOfIssue < 1 ? null : addressStateStateOfIssue ?? (addressStateStateOfIssue = DTO.AddressState_X(where: "EntryID=" + StateOfIssue)[0]);
+        public virtual AddressState AddressStateStateOfIssue => StateOfIssue < 1 ? null : addressStateStateOfIssue ?? (addressStateStateOfIssue = DTO.AddressState_X(where: "EntryID=" + StateOfIssue).FirstOrDefault());
         #endif
 
         #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "BillDetailsFK")]
         [InverseProperty(property: "DrivingLicenseBillDetailsFKs")]
-        public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK == null ? null : billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X(where: "EntryID=" + BillDetailsFK)[0]);
+        public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK == null ? null : billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X(where: "EntryID=" + BillDetailsFK).FirstOrDefault());
         #endif
 
         #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "DrivingLicenseClassFK")]
         [InverseProperty(property: "DrivingLicenseDrivingLicenseClassFKs")]
-        public virtual DrivingLicenseClass DrivingLicenseClassDrivingLicenseClassFK => DrivingLicenseClassFK == null ? null : drivingLicenseClassDrivingLicenseClassFK ?? (drivingLicenseClassDrivingLicenseClassFK = DTO.DrivingLicenseClass_X(where: "EntryID=" + DrivingLicenseClassFK)[0]);
+        public virtual DrivingLicenseClass DrivingLicenseClassDrivingLicenseClassFK => DrivingLicenseClassFK == null ? null : drivingLicenseClassDrivingLicenseClassFK ?? (drivingLicenseClassDrivingLicenseClassFK = DTO.DrivingLicenseClass_X(where: "EntryID=" + DrivingLicenseClassFK).FirstOrDefault());
         #endif
 
         #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "DrivingSchoolFK")]
         [InverseProperty(property: "DrivingLicenseDrivingSchoolFKs")]
-        public virtual Corporate CorporateDrivingSchoolFK => DrivingSchoolFK == null ? null : corporateDrivingSchoolFK ?? (corporateDrivingSchoolFK = DTO.Corporate_X(where: "EntryID=" + DrivingSchoolFK)[0]);
+        public virtual Corporate CorporateDrivingSchoolFK => DrivingSchoolFK == null ? null : corporateDrivingSchoolFK ?? (corporateDrivingSchoolFK = DTO.Corporate_X(where: "EntryID=" + DrivingSchoolFK).FirstOrDefault());
         #endif
 
         #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "DrivingLicenseAppnFK")]
         [InverseProperty(property: "DrivingLicenseDrivingLicenseAppnFKs")]
-        public virtual DrivingLicenseAppn DrivingLicenseAppnDrivingLicenseAppnFK => DrivingLicenseAppnFK == null ? null : drivingLicenseAppnDrivingLicenseAppnFK ?? (drivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X(where: "EntryID=" + DrivingLicenseAppnFK)[0]);
+        public virtual DrivingLicenseAppn DrivingLicenseAppnDrivingLicenseAppnFK => DrivingLicenseAppnFK == null ? null : drivingLicenseAppnDrivingLicenseAppnFK ?? (drivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X(where: "EntryID=" + DrivingLicenseAppnFK).FirstOrDefault());
         #endif
 
         #if REPEAT // built in DrivingLicense.2.cs
         [ForeignKey(name: "ChatUserFK")]
         [InverseProperty(property: "DrivingLicenseChatUserFKs")]
-        public virtual ChatUser ChatUserChatUserFK => ChatUserFK == null ? null : chatUserChatUserFK ?? (chatUserChatUserFK = DTO.ChatUser_X(where: "EntryID=" + ChatUserFK)[0]);
+        public virtual ChatUser ChatUserChatUserFK => ChatUserFK == null ? null : chatUserChatUserFK ?? (chatUserChatUserFK = DTO.ChatUser_X(where: "EntryID=" + ChatUserFK).FirstOrDefault());
         #endif
         #endregion
 

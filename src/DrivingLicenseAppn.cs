@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
 		{
  			get
 			{
- 				return (ApplicantFK >= 1 ? _NoncorporateApplicantFK = _NoncorporateApplicantFK ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApplicantFK.ToString())[0] : null);
+ 				return (ApplicantFK >= 1 ? _NoncorporateApplicantFK = _NoncorporateApplicantFK ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApplicantFK.ToString()).FirstOrDefault() : null);
 			}
 		}
 		[InverseProperty("DrivingLicenseAppnDrivingLicenseClassFKs")]
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
 		{
  			get
 			{
- 				return (DrivingLicenseClassFK.HasValue ? _DrivingLicenseClassDrivingLicenseClassFK = _DrivingLicenseClassDrivingLicenseClassFK ?? DTO.DrivingLicenseClass_X("SELECT * FROM tbDrivingLicenseClass WHERE EntryID=" + DrivingLicenseClassFK.ToString())[0] : null);
+ 				return (DrivingLicenseClassFK.HasValue ? _DrivingLicenseClassDrivingLicenseClassFK = _DrivingLicenseClassDrivingLicenseClassFK ?? DTO.DrivingLicenseClass_X("SELECT * FROM tbDrivingLicenseClass WHERE EntryID=" + DrivingLicenseClassFK.ToString()).FirstOrDefault() : null);
 			}
 		}
 		[ForeignKey("DrivingSchoolFK")]
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
 		{
  			get
 			{
- 				return (DrivingSchoolFK.HasValue ? _CorporateDrivingSchoolFK = _CorporateDrivingSchoolFK ?? DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + DrivingSchoolFK.ToString())[0] : null);
+ 				return (DrivingSchoolFK.HasValue ? _CorporateDrivingSchoolFK = _CorporateDrivingSchoolFK ?? DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + DrivingSchoolFK.ToString()).FirstOrDefault() : null);
 			}
 		}
 		[InverseProperty("DrivingLicenseAppnBillDetailsFKs")]
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
 		{
  			get
 			{
- 				return (BillDetailsFK.HasValue ? _BillDetailsBillDetailsFK = _BillDetailsBillDetailsFK ?? DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0] : null);
+ 				return (BillDetailsFK.HasValue ? _BillDetailsBillDetailsFK = _BillDetailsBillDetailsFK ?? DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault() : null);
 			}
 		}
 		[ForeignKey("RoadTypeFK")]
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
 		{
  			get
 			{
- 				return (RoadTypeFK.HasValue ? _RoadTypeRoadTypeFK = _RoadTypeRoadTypeFK ?? DTO.RoadType_X("SELECT * FROM tbRoadType WHERE EntryID=" + RoadTypeFK.ToString())[0] : null);
+ 				return (RoadTypeFK.HasValue ? _RoadTypeRoadTypeFK = _RoadTypeRoadTypeFK ?? DTO.RoadType_X("SELECT * FROM tbRoadType WHERE EntryID=" + RoadTypeFK.ToString()).FirstOrDefault() : null);
 			}
 		}
 		#endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel;
@@ -166,7 +167,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 //Lazy loading of parent (and parent is a one-to-many relationship)
-                return ((DrivingLicenseAppnFK < 1) ? null : ( _DrivingLicenseAppnDrivingLicenseAppnFK ?? ( _DrivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE EntryID = " + DrivingLicenseAppnFK.ToString())[0]) ));
+                return ((DrivingLicenseAppnFK < 1) ? null : ( _DrivingLicenseAppnDrivingLicenseAppnFK ?? ( _DrivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE EntryID = " + DrivingLicenseAppnFK.ToString()).FirstOrDefault()) ));
             }
         }
         [ForeignKey("AttachmentType")]
@@ -176,7 +177,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 //Lazy loading of parent (and parent is a one-to-many relationship)
-                return ((AttachmentType.HasValue) ? ( _DrivingLicenseAppnAttachmentTypeAttachmentType ?? ( _DrivingLicenseAppnAttachmentTypeAttachmentType = DTO.DrivingLicenseAppnAttachmentType_X("SELECT * FROM tbDrivingLicenseAppnAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]) ) : null);
+                return ((AttachmentType.HasValue) ? ( _DrivingLicenseAppnAttachmentTypeAttachmentType ?? ( _DrivingLicenseAppnAttachmentTypeAttachmentType = DTO.DrivingLicenseAppnAttachmentType_X("SELECT * FROM tbDrivingLicenseAppnAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()) ) : null);
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
 				}
 				else
 				{
-					if(_DrivingLicenseAppnDrivingLicenseAppnFK == null)_DrivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("SELECT * FROM dbo.v_DrivingLicenseAppn WHERE EntryID=" + DrivingLicenseAppnFK.ToString())[0];
+					if(_DrivingLicenseAppnDrivingLicenseAppnFK == null)_DrivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("SELECT * FROM dbo.v_DrivingLicenseAppn WHERE EntryID=" + DrivingLicenseAppnFK.ToString()).FirstOrDefault();
 					return _DrivingLicenseAppnDrivingLicenseAppnFK;
 				}
 			}
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
 				}
 				else
 				{
-					if(_DrivingLicenseAppnAttachmentTypeAttachmentType == null)_DrivingLicenseAppnAttachmentTypeAttachmentType = DTO.DrivingLicenseAppnAttachmentType_X("SELECT * FROM dbo.v_DrivingLicenseAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
+					if(_DrivingLicenseAppnAttachmentTypeAttachmentType == null)_DrivingLicenseAppnAttachmentTypeAttachmentType = DTO.DrivingLicenseAppnAttachmentType_X("SELECT * FROM dbo.v_DrivingLicenseAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();
 					return _DrivingLicenseAppnAttachmentTypeAttachmentType;
 				}
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -88,21 +89,21 @@ namespace ErpWeb.Services.Models
         [ForeignKey(nameof(DrivingLicenseAppnFK))]
         public virtual DrivingLicenseAppn DrivingLicenseAppnDrivingLicenseAppnFK {
             get {
-                return DrivingLicenseAppnFK < 1 ? null : _drivingLicenseAppnDrivingLicenseAppnFK ?? (_drivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE EntryID = " + DrivingLicenseAppnFK.ToString())[0]);
+                return DrivingLicenseAppnFK < 1 ? null : _drivingLicenseAppnDrivingLicenseAppnFK ?? (_drivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE EntryID = " + DrivingLicenseAppnFK.ToString()).FirstOrDefault());
             }
         }
         [InverseProperty(nameof(DrivingLicenseAppnProcessingAction.DrivingLicenseAppnProcessingDrivingLicenseAppnProcessingActionFKs))]
         [ForeignKey(nameof(DrivingLicenseAppnProcessingActionFK))]
         public virtual DrivingLicenseAppnProcessingAction DrivingLicenseAppnProcessingActionDrivingLicenseAppnProcessingActionFK {
             get {
-                return DrivingLicenseAppnProcessingActionFK < 1 ? null : _drivingLicenseAppnProcessingActionDrivingLicenseAppnProcessingActionFK ?? (_drivingLicenseAppnProcessingActionDrivingLicenseAppnProcessingActionFK = DTO.DrivingLicenseAppnProcessingAction_X("SELECT * FROM tbDrivingLicenseAppnProcessingAction WHERE EntryID = " + DrivingLicenseAppnProcessingActionFK.ToString())[0]);
+                return DrivingLicenseAppnProcessingActionFK < 1 ? null : _drivingLicenseAppnProcessingActionDrivingLicenseAppnProcessingActionFK ?? (_drivingLicenseAppnProcessingActionDrivingLicenseAppnProcessingActionFK = DTO.DrivingLicenseAppnProcessingAction_X("SELECT * FROM tbDrivingLicenseAppnProcessingAction WHERE EntryID = " + DrivingLicenseAppnProcessingActionFK.ToString()).FirstOrDefault());
             }
         }
         [InverseProperty(nameof(Employee.DrivingLicenseAppnProcessingActionBys))]
         [ForeignKey(nameof(ActionBy))]
         public virtual Employee EmployeeActionBy {
             get {
-                return ActionBy < 1 ? null : _employeeActionBy ?? (_employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ActionBy.ToString())[0]);
+                return ActionBy < 1 ? null : _employeeActionBy ?? (_employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ActionBy.ToString()).FirstOrDefault());
             }
         }
 #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -65,25 +66,25 @@ namespace  ErpWeb.Services.Models {
         [ForeignKey("ProcessingActionFK")]
         [InverseProperty("DrivingLicenseAppnProcessingActionProcessingActionFKs")]    
         public virtual ProcessingAction ProcessingActionProcessingActionFK {
-            get { return ProcessingActionFK < 1 ? null : _ProcessingActionFK ?? (_ProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE entryid =" + ProcessingActionFK)[0]); }
+            get { return ProcessingActionFK < 1 ? null : _ProcessingActionFK ?? (_ProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE entryid =" + ProcessingActionFK).FirstOrDefault()); }
         }
         private ProcessingAction _ProcessingActionFK;
         [ForeignKey("ParentFK")]
         [InverseProperty("DrivingLicenseAppnProcessingActionParentFKs")]    
         public virtual DrivingLicenseAppnProcessingAction DrivingLicenseAppnProcessingActionParentFK {
-            get { return ParentFK == null ? null : _ParentFK ?? (_ParentFK = DTO.DrivingLicenseAppnProcessingAction_X("SELECT * FROM tbDrivingLicenseAppnProcessingAction WHERE tbDrivingLicenseAppnProcessingAction.entryid =" + ParentFK)[0]); }
+            get { return ParentFK == null ? null : _ParentFK ?? (_ParentFK = DTO.DrivingLicenseAppnProcessingAction_X("SELECT * FROM tbDrivingLicenseAppnProcessingAction WHERE tbDrivingLicenseAppnProcessingAction.entryid =" + ParentFK).FirstOrDefault()); }
         }
         private DrivingLicenseAppnProcessingAction _ParentFK;
         [ForeignKey("ActionBy")]
         [InverseProperty("DrivingLicenseAppnProcessingActionActionBys")]    
         public virtual Department DepartmentActionBy {
-            get { return ActionBy < 1 ? null : _ActionBy ?? (_ActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE entryid =" + ActionBy)[0]); }
+            get { return ActionBy < 1 ? null : _ActionBy ?? (_ActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE entryid =" + ActionBy).FirstOrDefault()); }
         }
         private Department _ActionBy;
         [ForeignKey("DurationUnit")]
         [InverseProperty("DrivingLicenseAppnProcessingActionDurationUnits")]    
         public virtual Frequency FrequencyDurationUnit {
-            get { return DurationUnit < 1 ? null : _DurationUnit ?? (_DurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE entryid =" + DurationUnit)[0]); }
+            get { return DurationUnit < 1 ? null : _DurationUnit ?? (_DurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE entryid =" + DurationUnit).FirstOrDefault()); }
         }
         private Frequency _DurationUnit;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
                 if(DrivingLicenseAppnFK < 1)
                     return null;
 
-                return _DrivingLicenseAppnDrivingLicenseAppnFK ?? (_DrivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE 1=2 or DrivingLicenseAppnID" + " =" + DrivingLicenseAppnFK.ToString())[0]);
+                return _DrivingLicenseAppnDrivingLicenseAppnFK ?? (_DrivingLicenseAppnDrivingLicenseAppnFK = DTO.DrivingLicenseAppn_X("SELECT * FROM tbDrivingLicenseAppn WHERE 1=2 or DrivingLicenseAppnID" + " =" + DrivingLicenseAppnFK.ToString()).FirstOrDefault());
             }
         }
         private DrivingLicenseAppn _DrivingLicenseAppnDrivingLicenseAppnFK;
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
                 if(ExceptionTypeFK < 1)
                     return null;
 
-                return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE 1=2 or ExceptionTypeID" + " =" + ExceptionTypeFK.ToString())[0]);
+                return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE 1=2 or ExceptionTypeID" + " =" + ExceptionTypeFK.ToString()).FirstOrDefault());
             }
         }
         private ExceptionType _ExceptionTypeExceptionTypeFK;

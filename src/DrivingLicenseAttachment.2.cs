@@ -1,5 +1,6 @@
 #region Using Directives
 
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("DrivingLicenseAttachmentDrivingLicenseFKs")]
 		[ForeignKey("DrivingLicenseFK")]
 		public virtual DrivingLicense DrivingLicenseDrivingLicenseFK
-			=> DrivingLicenseFK < 1 ? null : DrivingLicenseDrivingLicenseFKCache ?? (DrivingLicenseDrivingLicenseFKCache = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID = " + DrivingLicenseFK)[0]);
+			=> DrivingLicenseFK < 1 ? null : DrivingLicenseDrivingLicenseFKCache ?? (DrivingLicenseDrivingLicenseFKCache = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID = " + DrivingLicenseFK).FirstOrDefault());
 		#endif
 		private DrivingLicense DrivingLicenseDrivingLicenseFKCache;
 
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("DrivingLicenseAttachmentAttachmentTypes")]
 		public virtual DrivingLicenseAttachmentType DrivingLicenseAttachmentTypeAttachmentType
-			=> AttachmentType == null ? null : DrivingLicenseAttachmentTypeAttachmentTypeCache ?? (DrivingLicenseAttachmentTypeAttachmentTypeCache = DTO.DrivingLicenseAttachmentType_X("SELECT * FROM tbDrivingLicenseAttachmentType WHERE EntryID = " + AttachmentType)[0]);
+			=> AttachmentType == null ? null : DrivingLicenseAttachmentTypeAttachmentTypeCache ?? (DrivingLicenseAttachmentTypeAttachmentTypeCache = DTO.DrivingLicenseAttachmentType_X("SELECT * FROM tbDrivingLicenseAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault());
 		#endif
 		private DrivingLicenseAttachmentType DrivingLicenseAttachmentTypeAttachmentTypeCache;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!(this.DrivingLicenseFK >= 1)) ? null : (this._drivingLicense ?? (this._drivingLicense = DTO.DrivingLicense_X(A.OTWB.B(384767) + this.DrivingLicenseFK.ToString())[0]));
+                return (!(this.DrivingLicenseFK >= 1)) ? null : (this._drivingLicense ?? (this._drivingLicense = DTO.DrivingLicense_X(A.OTWB.B(384767) + this.DrivingLicenseFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!this.AttachmentType.HasValue) ? null : (this._attachmentType ?? (this._attachmentType = DTO.DrivingLicenseAttachmentType_X(A.OTWB.B(384874) + this.AttachmentType.ToString())[0]));
+                return (!this.AttachmentType.HasValue) ? null : (this._attachmentType ?? (this._attachmentType = DTO.DrivingLicenseAttachmentType_X(A.OTWB.B(384874) + this.AttachmentType.ToString()).FirstOrDefault()));
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.Web.Configuration;
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
 
                 if (_AllatiaAccountCorporateAllatiaAccountCorporateFK == null)
                 {
-                    _AllatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("SELECT * FROM tbAllatiaAccountCorporate WHERE EntryID = " + AllatiaAccountCorporateFK.ToString())[0];
+                    _AllatiaAccountCorporateAllatiaAccountCorporateFK = DTO.AllatiaAccountCorporate_X("SELECT * FROM tbAllatiaAccountCorporate WHERE EntryID = " + AllatiaAccountCorporateFK.ToString()).FirstOrDefault();
                 }
 
                 return _AllatiaAccountCorporateAllatiaAccountCorporateFK;

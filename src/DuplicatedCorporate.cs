@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CorrectedCorporateNameFK")]
         public virtual Corporate CorporateCorrectedCorporateNameFK 
         {
-            get { return CorrectedCorporateNameFK >= 1 ? (CorrectedCorporateNameFK_Related ?? (CorrectedCorporateNameFK_Related = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorrectedCorporateNameFK.ToString())[0])) : null; }
+            get { return CorrectedCorporateNameFK >= 1 ? (CorrectedCorporateNameFK_Related ?? (CorrectedCorporateNameFK_Related = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorrectedCorporateNameFK.ToString()).FirstOrDefault())) : null; }
         }
 	private Corporate CorrectedCorporateNameFK_Related;
 
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("DuplicatedCorporateNameFK")]
         public virtual Corporate CorporateDuplicatedCorporateNameFK 
         {
-            get { return DuplicatedCorporateNameFK >= 1 ? (DuplicatedCorporateNameFK_Related ?? (DuplicatedCorporateNameFK_Related = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + DuplicatedCorporateNameFK.ToString())[0])) : null; }
+            get { return DuplicatedCorporateNameFK >= 1 ? (DuplicatedCorporateNameFK_Related ?? (DuplicatedCorporateNameFK_Related = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + DuplicatedCorporateNameFK.ToString()).FirstOrDefault())) : null; }
         }
 	private Corporate DuplicatedCorporateNameFK_Related;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("DuplicatedNoncorporateCorrectedNoncorporateNameFKs")]
         public virtual Noncorporate NoncorporateCorrectedNoncorporateNameFK 
         {
-            get { return CorrectedNoncorporateNameFK >= 1 ? (CorrectedNoncorporateNameFK_Related ?? (CorrectedNoncorporateNameFK_Related = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + CorrectedNoncorporateNameFK.ToString())[0])) : null; }
+            get { return CorrectedNoncorporateNameFK >= 1 ? (CorrectedNoncorporateNameFK_Related ?? (CorrectedNoncorporateNameFK_Related = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + CorrectedNoncorporateNameFK.ToString()).FirstOrDefault())) : null; }
         }
 	private Noncorporate CorrectedNoncorporateNameFK_Related;
 
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("DuplicatedNoncorporateDuplicatedNoncorporateNameFKs")]
         public virtual Noncorporate NoncorporateDuplicatedNoncorporateNameFK 
         {
-            get { return DuplicatedNoncorporateNameFK >= 1 ? (DuplicatedNoncorporateNameFK_Related ?? (DuplicatedNoncorporateNameFK_Related = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + DuplicatedNoncorporateNameFK.ToString())[0])) : null; }
+            get { return DuplicatedNoncorporateNameFK >= 1 ? (DuplicatedNoncorporateNameFK_Related ?? (DuplicatedNoncorporateNameFK_Related = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + DuplicatedNoncorporateNameFK.ToString()).FirstOrDefault())) : null; }
         }
 	private Noncorporate DuplicatedNoncorporateNameFK_Related;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
         private InsuranceType InsuranceTypeInsuranceTypeFK_;
 
         [ForeignKey("InsuranceTypeFK"), InverseProperty("InsurancePlanInsuranceTypeFKs")]
-        public virtual ErpWeb.Services.Models.InsuranceType InsuranceTypeInsuranceTypeFK { get { return this.InsuranceTypeFK < 1 ? null : InsuranceTypeInsuranceTypeFK_ ?? (InsuranceTypeInsuranceTypeFK_ = DTO.InsuranceType_X("SELECT * FROM tbInsuranceType WHERE tbInsuranceType.EntryID=" + this.InsuranceTypeFK)[0]); } }
+        public virtual ErpWeb.Services.Models.InsuranceType InsuranceTypeInsuranceTypeFK { get { return this.InsuranceTypeFK < 1 ? null : InsuranceTypeInsuranceTypeFK_ ?? (InsuranceTypeInsuranceTypeFK_ = DTO.InsuranceType_X("SELECT * FROM tbInsuranceType WHERE tbInsuranceType.EntryID=" + this.InsuranceTypeFK).FirstOrDefault()); } }
         private static string SysDataSP_ = "dbo.sp_Dto_tbInsurancePlan"; //SysDataSP //Dto_Class_Code
         
         public static string SysDataSP { private get { return SysDataSP_; } set { SysDataSP_ = value; } }

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Runtime.CompilerServices;
     using ErpWeb.Services.MyCode;
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (ParentFK!=null)
                     {
-                     return EmailFolderParentFK_access ?? (EmailFolderParentFK_access = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE EntryID=" + ParentFK)[0]);
+                     return EmailFolderParentFK_access ?? (EmailFolderParentFK_access = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE EntryID=" + ParentFK).FirstOrDefault());
                     }
                     return null;
                 }
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (NoncorporateFK >= 1)
                     {
-                     return NoncorporateNoncorporateFK_access ?? (NoncorporateNoncorporateFK_access = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0]);
+                     return NoncorporateNoncorporateFK_access ?? (NoncorporateNoncorporateFK_access = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK).FirstOrDefault());
                     }
                     return null;
                 }

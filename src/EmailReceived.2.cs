@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
                 {
                     if(_NoncorporateNoncorporateFK == null)
                     {
-                        _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0];
+                        _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK).FirstOrDefault();
                     }
                     return _NoncorporateNoncorporateFK;
                 }
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
                 {
                     if(_EmailFolderEmailFolderFK == null)
                     {
-                        _EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE EntryID = " + EmailFolderFK)[0];
+                        _EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE EntryID = " + EmailFolderFK).FirstOrDefault();
                     }
                     return _EmailFolderEmailFolderFK;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
 				var rst = this._NoncorporateNoncorporateFK;
 				if (rst == null)
 				{
-					rst = this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID = " + NoncorporateFK.ToString())[0];
+					rst = this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID = " + NoncorporateFK.ToString()).FirstOrDefault();
 				}
 
 				return rst;
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
 				var rst = this._EmailFolderEmailFolderFK;
 				if (rst == null)
 				{
-					rst = this._EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE tbEmailFolder.EntryID = " + EmailFolderFK.ToString())[0];
+					rst = this._EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE tbEmailFolder.EntryID = " + EmailFolderFK.ToString()).FirstOrDefault();
 				}
 
 				return rst;

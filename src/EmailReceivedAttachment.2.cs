@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -174,7 +175,7 @@ namespace ErpWeb.Services.Models
     {
         get {
           return EmailReceivedFK >= 1 ? _EmailReceivedEmailReceivedFK ?? (_EmailReceivedEmailReceivedFK = 
-              DTO.EmailReceived_X(A.OTWB.B(387204) + (EmailReceivedFK).ToString())[0]) : null; 
+              DTO.EmailReceived_X(A.OTWB.B(387204) + (EmailReceivedFK).ToString()).FirstOrDefault()) : null; 
         }
     }
     EmailReceived _EmailReceivedEmailReceivedFK;
@@ -184,7 +185,7 @@ namespace ErpWeb.Services.Models
     {
         get {
           return AttachmentType.HasValue ? _EmailReceivedAttachmentTypeAttachmentType ?? (_EmailReceivedAttachmentTypeAttachmentType = 
-              DTO.EmailReceivedAttachmentType_X(A.OTWB.B(387309) + (AttachmentType).ToString())[0]) : null; 
+              DTO.EmailReceivedAttachmentType_X(A.OTWB.B(387309) + (AttachmentType).ToString()).FirstOrDefault()) : null; 
         }
     }
     EmailReceivedAttachmentType _EmailReceivedAttachmentTypeAttachmentType;

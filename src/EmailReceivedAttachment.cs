@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("EmailReceivedFK")]
         public virtual EmailReceived EmailReceivedEmailReceivedFK
         {
-            get { return (EmailReceivedFK >= 1) ? (_EmailReceivedEmailReceivedFK ?? (_EmailReceivedEmailReceivedFK = DTO.EmailReceived_X("SELECT * FROM tbEmailReceived WHERE [EntryID] = "+EmailReceivedFK.ToString())[0])) : null; }
+            get { return (EmailReceivedFK >= 1) ? (_EmailReceivedEmailReceivedFK ?? (_EmailReceivedEmailReceivedFK = DTO.EmailReceived_X("SELECT * FROM tbEmailReceived WHERE [EntryID] = "+EmailReceivedFK.ToString()).FirstOrDefault())) : null; }
         }
         #endif
         
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AttachmentType")]
         public virtual EmailReceivedAttachmentType EmailReceivedAttachmentTypeAttachmentType
         {
-            get { return (AttachmentType.HasValue) ? (_EmailReceivedAttachmentTypeAttachmentType ?? (_EmailReceivedAttachmentTypeAttachmentType = DTO.EmailReceivedAttachmentType_X("SELECT * FROM tbEmailReceivedAttachmentType WHERE [EntryID] = "+AttachmentType.ToString())[0])) : null; }
+            get { return (AttachmentType.HasValue) ? (_EmailReceivedAttachmentTypeAttachmentType ?? (_EmailReceivedAttachmentTypeAttachmentType = DTO.EmailReceivedAttachmentType_X("SELECT * FROM tbEmailReceivedAttachmentType WHERE [EntryID] = "+AttachmentType.ToString()).FirstOrDefault())) : null; }
         }
         #endif
         

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
 		{ get {
 			return !EmailReportScheduleFK.HasValue ? null
 				: _EmailReportScheduleEmailReportScheduleFK
-				?? (_EmailReportScheduleEmailReportScheduleFK = DTO.EmailReportSchedule_X("SELECT * FROM tbEmailReportSchedule WHERE EntryID=" + EmailReportScheduleFK.ToString())[0]);
+				?? (_EmailReportScheduleEmailReportScheduleFK = DTO.EmailReportSchedule_X("SELECT * FROM tbEmailReportSchedule WHERE EntryID=" + EmailReportScheduleFK.ToString()).FirstOrDefault());
 		}
 		}
 		EmailReportSchedule _EmailReportScheduleEmailReportScheduleFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Concurrent;
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
 
               if (emailReportEmailReportFK == null)
               {
-               emailReportEmailReportFK = DTO.EmailReport_X("SELECT * FROM tbEmailReport WHERE EntryID = " + EmailReportFK)[0];
+               emailReportEmailReportFK = DTO.EmailReport_X("SELECT * FROM tbEmailReport WHERE EntryID = " + EmailReportFK).FirstOrDefault();
               }
 
               return emailReportEmailReportFK;
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
 
               if (emailUserEmailUserFK == null)
               {
-               emailUserEmailUserFK = DTO.EmailUser_X("SELECT * FROM tbEmailUser WHERE EntryID = " + EmailUserFK)[0];
+               emailUserEmailUserFK = DTO.EmailUser_X("SELECT * FROM tbEmailUser WHERE EntryID = " + EmailUserFK).FirstOrDefault();
               }
 
               return emailUserEmailUserFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -197,7 +198,7 @@ namespace ErpWeb.Services.Models
                 if (EmailReportFK >= 1)
                     return _mEmailReportEmailReportFK ?? (_mEmailReportEmailReportFK =
                         DTO.EmailReport_X(CL.B(1433229) +
-                                          EmailReportFK)[0]);
+                                          EmailReportFK).FirstOrDefault());
                 else
                     return null;
             }
@@ -212,7 +213,7 @@ namespace ErpWeb.Services.Models
                 if (FrequencyPerMonthFK.HasValue)
                     return _mFrequencyPerMonthFrequencyPerMonthFK ?? (_mFrequencyPerMonthFrequencyPerMonthFK =
                         DTO.FrequencyPerMonth_X(CL.B(1437783) +
-                                                FrequencyPerMonthFK)[0]);
+                                                FrequencyPerMonthFK).FirstOrDefault());
                 else
                     return null;
             }
@@ -227,7 +228,7 @@ namespace ErpWeb.Services.Models
                 if (FrequencyPerWeekFK.HasValue)
                     return _mFrequencyPerWeekFrequencyPerWeekFK ?? (_mFrequencyPerWeekFrequencyPerWeekFK =
                         DTO.FrequencyPerWeek_X(CL.B(1437896) +
-                                               FrequencyPerWeekFK)[0]);
+                                               FrequencyPerWeekFK).FirstOrDefault());
                 else
                     return null;
             }
@@ -242,7 +243,7 @@ namespace ErpWeb.Services.Models
                 if (FrequencyPerDayFK.HasValue)
                     return _mFrequencyPerDayFrequencyPerDayFK ?? (_mFrequencyPerDayFrequencyPerDayFK =
                         DTO.FrequencyPerDay_X(CL.B(1438007) +
-                                              FrequencyPerDayFK)[0]);
+                                              FrequencyPerDayFK).FirstOrDefault());
                 else
                     return null;
             }
@@ -257,7 +258,7 @@ namespace ErpWeb.Services.Models
                 if (FrequencyPerHourFK.HasValue)
                     return _mFrequencyPerHourFrequencyPerHourFK ?? (_mFrequencyPerHourFrequencyPerHourFK =
                         DTO.FrequencyPerHour_X(CL.B(1438116) +
-                                               FrequencyPerHourFK)[0]);
+                                               FrequencyPerHourFK).FirstOrDefault());
                 else
                     return null;
             }
@@ -272,7 +273,7 @@ namespace ErpWeb.Services.Models
                 if (FrequencyPerMinuteFK.HasValue)
                     return _mFrequencyPerMinuteFrequencyPerMinuteFK ?? (_mFrequencyPerMinuteFrequencyPerMinuteFK =
                         DTO.FrequencyPerMinute_X(CL.B(1438227) +
-                                                 FrequencyPerMinuteFK)[0]);
+                                                 FrequencyPerMinuteFK).FirstOrDefault());
                 else
                     return null;
             }

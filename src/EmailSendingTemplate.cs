@@ -355,7 +355,7 @@ namespace ErpWeb.Services.Models
         { 
             get 
             {
-                return EmploymentApplicationFK < 1 ? null : (_EmploymentApplicationEmploymentApplicationFK ?? (_EmploymentApplicationEmploymentApplicationFK = DTO.EmploymentApplication_X("exec sp_EmploymentApplication_GetRow + @EntryID=" + EmploymentApplicationFK.ToString())[0]));
+                return EmploymentApplicationFK < 1 ? null : (_EmploymentApplicationEmploymentApplicationFK ?? (_EmploymentApplicationEmploymentApplicationFK = DTO.EmploymentApplication_X("exec sp_EmploymentApplication_GetRow + @EntryID=" + EmploymentApplicationFK.ToString()).FirstOrDefault()));
             } 
         }
         #endif
@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models
         { 
             get 
             {
-                return AttachmentType == null ? null : (_EmploymentApplicationAttachmentTypeAttachmentType ?? (_EmploymentApplicationAttachmentTypeAttachmentType = DTO.EmploymentApplicationAttachmentType_X("exec sp_EmploymentApplicationAttachmentType_GetRow + @EntryID=" + AttachmentType.ToString())[0]));
+                return AttachmentType == null ? null : (_EmploymentApplicationAttachmentTypeAttachmentType ?? (_EmploymentApplicationAttachmentTypeAttachmentType = DTO.EmploymentApplicationAttachmentType_X("exec sp_EmploymentApplicationAttachmentType_GetRow + @EntryID=" + AttachmentType.ToString()).FirstOrDefault()));
             } 
         }
         #endif

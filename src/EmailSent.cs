@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 			get {
 				
 				if (NoncorporateFK >= 1) {
-					return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID=" + NoncorporateFK.ToString())[0]); }
+					return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID=" + NoncorporateFK.ToString()).FirstOrDefault()); }
 						else {
 					return null;
 				}
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
 			get {
 				
 				if (EmailFolderFK != null) {
-					return _EmailFolderEmailFolderFK ?? (_EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE tbEmailFolder.EntryID=" + EmailFolderFK.ToString())[0]); }
+					return _EmailFolderEmailFolderFK ?? (_EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE tbEmailFolder.EntryID=" + EmailFolderFK.ToString()).FirstOrDefault()); }
 						else {
 					return null;
 				}

@@ -2,6 +2,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel.DataAnnotations;
@@ -141,7 +142,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		{
 			get
 			{
-				return (EmailSentFK < 1 ? null : _EmailSentEmailSentFK ?? (_EmailSentEmailSentFK = DTO.EmailSent_X("SELECT * FROM tbEmailSent WHERE EntryID=" + EmailSentFK.ToString())[0]));
+				return (EmailSentFK < 1 ? null : _EmailSentEmailSentFK ?? (_EmailSentEmailSentFK = DTO.EmailSent_X("SELECT * FROM tbEmailSent WHERE EntryID=" + EmailSentFK.ToString()).FirstOrDefault()));
 			} 
 		} private EmailSent _EmailSentEmailSentFK = null;
 		
@@ -154,7 +155,7 @@ WHERE (IsDeleted = 0 OR IsDeleted IS NULL) AND EntryID = @EntryID;"; } }
 		{
 			get
 			{
-				return (AttachmentType == null ? null : _EmailSentAttachmentTypeAttachmentType ?? (_EmailSentAttachmentTypeAttachmentType = DTO.EmailSentAttachmentType_X("SELECT * FROM tbEmailSentAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]));
+				return (AttachmentType == null ? null : _EmailSentAttachmentTypeAttachmentType ?? (_EmailSentAttachmentTypeAttachmentType = DTO.EmailSentAttachmentType_X("SELECT * FROM tbEmailSentAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()));
 			} 
 		} private EmailSentAttachmentType _EmailSentAttachmentTypeAttachmentType = null;
 

@@ -212,7 +212,7 @@ public string ToStringUrl()
         [InverseProperty("EmailSentNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK {
             get {
-                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0]);
+                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString()).FirstOrDefault());
             }
         }
         private Noncorporate _NoncorporateNoncorporateFK;
@@ -226,7 +226,7 @@ public string ToStringUrl()
         [InverseProperty("EmailSentEmailFolderFKs")]
         public virtual EmailFolder EmailFolderEmailFolderFK {
             get {
-                return !EmailFolderFK.HasValue ? null : _EmailFolderEmailFolderFK ?? (_EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE EntryID=" + EmailFolderFK.ToString())[0]);
+                return !EmailFolderFK.HasValue ? null : _EmailFolderEmailFolderFK ?? (_EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE EntryID=" + EmailFolderFK.ToString()).FirstOrDefault());
             }
         }
         private EmailFolder _EmailFolderEmailFolderFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -106,10 +107,10 @@ namespace ErpWeb.Services.Models {
         // Lazy loading "parents" -----------------
         [InverseProperty("EmailTemplateNoncorporateFKs")]
         [ForeignKey("NoncorporateFK")]
-        public virtual Noncorporate NoncorporateNoncorporateFK { get { return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0]); } }
+        public virtual Noncorporate NoncorporateNoncorporateFK { get { return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK).FirstOrDefault()); } }
         [InverseProperty("EmailTemplateEmailFolderFKs")]
         [ForeignKey("EmailFolderFK")]
-        public virtual EmailFolder EmailFolderEmailFolderFK { get { return !EmailFolderFK.HasValue ? null : _EmailFolderEmailFolderFK ?? (_EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE EntryID = " + EmailFolderFK)[0]); } }
+        public virtual EmailFolder EmailFolderEmailFolderFK { get { return !EmailFolderFK.HasValue ? null : _EmailFolderEmailFolderFK ?? (_EmailFolderEmailFolderFK = DTO.EmailFolder_X("SELECT * FROM tbEmailFolder WHERE EntryID = " + EmailFolderFK).FirstOrDefault()); } }
 
         // Select data to input model -------------
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
 			get { 
 				return NonCorporateFK < 1 ? null : 
 					_noncorporateNonCorporateFK ?? 
-					(_noncorporateNonCorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NonCorporateFK.ToString())[0]);  
+					(_noncorporateNonCorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NonCorporateFK.ToString()).FirstOrDefault());  
 			}
 		}
 		[ForeignKey("ReportedBy")]
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
 			get { 
 				return ReportedBy < 1 ? null : 
 					_noncorporateReportedBy ?? 
-					(_noncorporateReportedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReportedBy.ToString())[0]);  
+					(_noncorporateReportedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReportedBy.ToString()).FirstOrDefault());  
 			}
 		}
 		[InverseProperty("EmergencyReportEmergencyLocations")]
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
 			get { 
 				return EmergencyLocation < 1 ? null : 
 					_addressLocationEmergencyLocation ?? 
-					(_addressLocationEmergencyLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + EmergencyLocation.ToString())[0]);  
+					(_addressLocationEmergencyLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + EmergencyLocation.ToString()).FirstOrDefault());  
 			}
 		}
 		#endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.EmergencyReportFK <= 0 ? null : EmergencyReportEmergencyReportFK_ ?? (EmergencyReportEmergencyReportFK_ = DTO.EmergencyReport_X("SELECT * FROM tbEmergencyReport WHERE EntryID=" + this.EmergencyReportFK.ToString())[0]) ;
+                return this.EmergencyReportFK <= 0 ? null : EmergencyReportEmergencyReportFK_ ?? (EmergencyReportEmergencyReportFK_ = DTO.EmergencyReport_X("SELECT * FROM tbEmergencyReport WHERE EntryID=" + this.EmergencyReportFK.ToString()).FirstOrDefault()) ;
             }
         }
         #endif
@@ -166,7 +167,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.AttachmentType == null ? null : EmergencyReportAttachmentTypeAttachmentType_ ?? (EmergencyReportAttachmentTypeAttachmentType_ = DTO.EmergencyReportAttachmentType_X("SELECT * FROM tbEmergencyReportAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0]) ;
+                return this.AttachmentType == null ? null : EmergencyReportAttachmentTypeAttachmentType_ ?? (EmergencyReportAttachmentTypeAttachmentType_ = DTO.EmergencyReportAttachmentType_X("SELECT * FROM tbEmergencyReportAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault()) ;
             }
         }
         #endif

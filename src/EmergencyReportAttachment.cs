@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
 			get { 
 				return EmergencyReportFK < 1 ? null : 
 					_emergencyReportEmergencyReportFK ?? 
-					(_emergencyReportEmergencyReportFK = DTO.EmergencyReport_X("SELECT * FROM tbEmergencyReport WHERE EntryID=" + EmergencyReportFK.ToString())[0]);  
+					(_emergencyReportEmergencyReportFK = DTO.EmergencyReport_X("SELECT * FROM tbEmergencyReport WHERE EntryID=" + EmergencyReportFK.ToString()).FirstOrDefault());  
 			}
 		}
 		[ForeignKey("AttachmentType")]
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
 			get { 
 				return !AttachmentType.HasValue ? null : 
 					_emergencyReportAttachmentTypeAttachmentType ?? 
-					(_emergencyReportAttachmentTypeAttachmentType = DTO.EmergencyReportAttachmentType_X("SELECT * FROM tbEmergencyReportAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);  
+					(_emergencyReportAttachmentTypeAttachmentType = DTO.EmergencyReportAttachmentType_X("SELECT * FROM tbEmergencyReportAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());  
 			}
 		}
 		#endregion

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!TitleFK.HasValue) return null;
-                return TitleTitleFKField ?? (TitleTitleFKField = DTO.Title_X(@"SELECT * FROM tbTitle WHERE EntryID = " + TitleFK.ToString())[0]);
+                return TitleTitleFKField ?? (TitleTitleFKField = DTO.Title_X(@"SELECT * FROM tbTitle WHERE EntryID = " + TitleFK.ToString()).FirstOrDefault());
             }
         }
         private Rank RankRankFKField;
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!RankFK.HasValue) return null;
-                return RankRankFKField ?? (RankRankFKField = DTO.Rank_X(@"SELECT * FROM tbRank WHERE EntryID = " + RankFK.ToString())[0]);
+                return RankRankFKField ?? (RankRankFKField = DTO.Rank_X(@"SELECT * FROM tbRank WHERE EntryID = " + RankFK.ToString()).FirstOrDefault());
             }
         }
         private AddressTown AddressTownBirthTownFKField;
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!BirthTownFK.HasValue) return null;
-                return AddressTownBirthTownFKField ?? (AddressTownBirthTownFKField = DTO.AddressTown_X(@"SELECT * FROM tbAddressTown WHERE EntryID = " + BirthTownFK.ToString())[0]);
+                return AddressTownBirthTownFKField ?? (AddressTownBirthTownFKField = DTO.AddressTown_X(@"SELECT * FROM tbAddressTown WHERE EntryID = " + BirthTownFK.ToString()).FirstOrDefault());
             }
         }
         private AddressState AddressStateStateOfResidenceFKField;
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!StateOfResidenceFK.HasValue) return null;
-                return AddressStateStateOfResidenceFKField ?? (AddressStateStateOfResidenceFKField = DTO.AddressState_X(@"SELECT * FROM tbAddressState WHERE EntryID = " + StateOfResidenceFK.ToString())[0]);
+                return AddressStateStateOfResidenceFKField ?? (AddressStateStateOfResidenceFKField = DTO.AddressState_X(@"SELECT * FROM tbAddressState WHERE EntryID = " + StateOfResidenceFK.ToString()).FirstOrDefault());
             }
         }
         private UserData UserDataUserDataFKField;
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!UserDataFK.HasValue) return null;
-                return UserDataUserDataFKField ?? (UserDataUserDataFKField = DTO.UserData_X(@"SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK.ToString())[0]);
+                return UserDataUserDataFKField ?? (UserDataUserDataFKField = DTO.UserData_X(@"SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK.ToString()).FirstOrDefault());
             }
         }
         private Noncorporate NoncorporateNoncorporateFKField;
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!NoncorporateFK.HasValue) return null;
-                return NoncorporateNoncorporateFKField ?? (NoncorporateNoncorporateFKField = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]);
+                return NoncorporateNoncorporateFKField ?? (NoncorporateNoncorporateFKField = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString()).FirstOrDefault());
             }
         }
         private Corporate CorporateEmployerFKField;
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!EmployerFK.HasValue) return null;
-                return CorporateEmployerFKField ?? (CorporateEmployerFKField = DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE EntryID = " + EmployerFK.ToString())[0]);
+                return CorporateEmployerFKField ?? (CorporateEmployerFKField = DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE EntryID = " + EmployerFK.ToString()).FirstOrDefault());
             }
         }
         private Religion ReligionReligionFKField;
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!ReligionFK.HasValue) return null;
-                return ReligionReligionFKField ?? (ReligionReligionFKField = DTO.Religion_X(@"SELECT * FROM tbReligion WHERE EntryID = " + ReligionFK.ToString())[0]);
+                return ReligionReligionFKField ?? (ReligionReligionFKField = DTO.Religion_X(@"SELECT * FROM tbReligion WHERE EntryID = " + ReligionFK.ToString()).FirstOrDefault());
             }
         }
         private EmploymentType EmploymentTypeEmploymentTypeFKField;
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!EmploymentTypeFK.HasValue) return null;
-                return EmploymentTypeEmploymentTypeFKField ?? (EmploymentTypeEmploymentTypeFKField = DTO.EmploymentType_X(@"SELECT * FROM tbEmploymentType WHERE EntryID = " + EmploymentTypeFK.ToString())[0]);
+                return EmploymentTypeEmploymentTypeFKField ?? (EmploymentTypeEmploymentTypeFKField = DTO.EmploymentType_X(@"SELECT * FROM tbEmploymentType WHERE EntryID = " + EmploymentTypeFK.ToString()).FirstOrDefault());
             }
         }
         private Employee EmployeeParentFKField;
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (!ParentFK.HasValue) return null;
-                return EmployeeParentFKField ?? (EmployeeParentFKField = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID = " + ParentFK.ToString())[0]);
+                return EmployeeParentFKField ?? (EmployeeParentFKField = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault());
             }
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -57,7 +58,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("EmployeeFK"), InverseProperty("EmployeeAgentEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK
 		{
-			get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0]); }
+			get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault()); }
 		}
 
 
@@ -65,7 +66,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("AgentFK"), InverseProperty("EmployeeAgentAgentFKs")]
 		public virtual Employee EmployeeAgentFK
 		{
-			get { return AgentFK < 1 ? null : _EmployeeAgentFK ?? (_EmployeeAgentFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AgentFK.ToString())[0]); }
+			get { return AgentFK < 1 ? null : _EmployeeAgentFK ?? (_EmployeeAgentFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AgentFK.ToString()).FirstOrDefault()); }
 		}
 
 		static string _SysDataSP = "EmployeeAgentList";

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -273,7 +274,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {								
-                return EmployeeFK >= 1 ? (EmployeeAttach == null ? EmployeeAttach = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0] : EmployeeAttach ) : null;
+                return EmployeeFK >= 1 ? (EmployeeAttach == null ? EmployeeAttach = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString()).FirstOrDefault() : EmployeeAttach ) : null;
             }
         }
         #endregion
@@ -289,7 +290,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {				
-                return AttachmentType == null ? null : (_EmployeeAttachmentTypeAttachmentTypes == null ? _EmployeeAttachmentTypeAttachmentTypes = DTO.EmployeeAttachmentType_X("SELECT * FROM tbEmployeeAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0] : _EmployeeAttachmentTypeAttachmentTypes );
+                return AttachmentType == null ? null : (_EmployeeAttachmentTypeAttachmentTypes == null ? _EmployeeAttachmentTypeAttachmentTypes = DTO.EmployeeAttachmentType_X("SELECT * FROM tbEmployeeAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault() : _EmployeeAttachmentTypeAttachmentTypes );
             }
         }
         #endregion

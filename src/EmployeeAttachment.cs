@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("EmployeeFK")]
 		public virtual Employee EmployeeEmployeeFK
 		{
-			get { return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK==null ? _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0] : _EmployeeEmployeeFK); }
+			get { return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK==null ? _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString()).FirstOrDefault() : _EmployeeEmployeeFK); }
 		}  
         #endif
 
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("EmployeeAttachmentAttachmentTypes")]
 		public virtual EmployeeAttachmentType EmployeeAttachmentTypeAttachmentType
 		{
-			get { return !AttachmentType.HasValue ? null : (_EmployeeAttachmentTypeAttachmentType==null ? _EmployeeAttachmentTypeAttachmentType = DTO.EmployeeAttachmentType_X("SELECT * FROM tbEmployeeAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0] : _EmployeeAttachmentTypeAttachmentType); }
+			get { return !AttachmentType.HasValue ? null : (_EmployeeAttachmentTypeAttachmentType==null ? _EmployeeAttachmentTypeAttachmentType = DTO.EmployeeAttachmentType_X("SELECT * FROM tbEmployeeAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault() : _EmployeeAttachmentTypeAttachmentType); }
 		}  
 		#endif
 				

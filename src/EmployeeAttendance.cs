@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using Newtonsoft.Json;
     using System;
     using System.ComponentModel.DataAnnotations;
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
                 // Loads only when EmployeeFK is at least 1, then caches the record for the life of
                 // the instance. A changed EmployeeFK still returns the old Employee. Indexing [0]
                 // throws when no row matches.
-                return EmployeeFK >= 1 ? __EmployeeEmployeeFK ?? (__EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0]) : null;
+                return EmployeeFK >= 1 ? __EmployeeEmployeeFK ?? (__EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private Employee __EmployeeEmployeeFK;
@@ -204,7 +205,7 @@ namespace ErpWeb.Services.Models
             {
                 // Cached after the first load, so a later change to AttendanceTypeFK is not picked
                 // up. Indexing [0] throws when no row matches.
-                return AttendanceTypeFK.HasValue ? __AttendanceTypeAttendanceTypeFK ?? (__AttendanceTypeAttendanceTypeFK = DTO.AttendanceType_X("SELECT * FROM tbAttendanceType WHERE EntryID=" + AttendanceTypeFK.ToString())[0]) : null;
+                return AttendanceTypeFK.HasValue ? __AttendanceTypeAttendanceTypeFK ?? (__AttendanceTypeAttendanceTypeFK = DTO.AttendanceType_X("SELECT * FROM tbAttendanceType WHERE EntryID=" + AttendanceTypeFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private AttendanceType __AttendanceTypeAttendanceTypeFK;
@@ -217,7 +218,7 @@ namespace ErpWeb.Services.Models
             {
                 // Same lazy caching as the other parents. The key is checked only for a value, and
                 // indexing [0] throws when no row matches.
-                return AddressLocationFK.HasValue ? __AddressLocationAddressLocationFK ?? (__AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0]) : null;
+                return AddressLocationFK.HasValue ? __AddressLocationAddressLocationFK ?? (__AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private AddressLocation __AddressLocationAddressLocationFK;

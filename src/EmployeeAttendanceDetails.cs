@@ -82,13 +82,13 @@ namespace ErpWeb.Services.Models
         [ForeignKey("EmployeeAttendanceFK")]
         public virtual EmployeeAttendance EmployeeAttendanceEmployeeAttendanceFK
         {
-            get { return EmployeeAttendanceFK < 1 ? null : _FK_EmployeeAttendanceEmployeeAttendanceFK ?? (_FK_EmployeeAttendanceEmployeeAttendanceFK = DTO.EmployeeAttendance_X("SELECT * FROM tbEmployeeAttendance WHERE EntryID=" + EmployeeAttendanceFK.ToString())[0]); }
+            get { return EmployeeAttendanceFK < 1 ? null : _FK_EmployeeAttendanceEmployeeAttendanceFK ?? (_FK_EmployeeAttendanceEmployeeAttendanceFK = DTO.EmployeeAttendance_X("SELECT * FROM tbEmployeeAttendance WHERE EntryID=" + EmployeeAttendanceFK.ToString()).FirstOrDefault()); }
         }
         [InverseProperty("EmployeeAttendanceDetailsAttendedPersonFKs")]
         [ForeignKey("AttendedPersonFK")]
         public virtual Noncorporate NoncorporateAttendedPersonFK
         {
-            get { return AttendedPersonFK < 1 ? null : _FK_AttendedPersonNoncorporateAttendedPersonFK ?? (_FK_AttendedPersonNoncorporateAttendedPersonFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + AttendedPersonFK.ToString())[0]); }
+            get { return AttendedPersonFK < 1 ? null : _FK_AttendedPersonNoncorporateAttendedPersonFK ?? (_FK_AttendedPersonNoncorporateAttendedPersonFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + AttendedPersonFK.ToString()).FirstOrDefault()); }
         }
         #endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString())[0]);
+                return this.EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString()).FirstOrDefault());
             }
         }
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("EmployeeBankAccountBankNameFKs")]
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.BankNameFK < 1 ? null : _BankNameBankNameFK ?? (_BankNameBankNameFK = DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID=" + this.BankNameFK.ToString())[0]);
+                return this.BankNameFK < 1 ? null : _BankNameBankNameFK ?? (_BankNameBankNameFK = DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID=" + this.BankNameFK.ToString()).FirstOrDefault());
             }
         }
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("EmployeeBankAccountCurrencyFKs")]
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString())[0]);
+                return this.CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString()).FirstOrDefault());
             }
         }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

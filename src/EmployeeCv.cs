@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -64,7 +65,7 @@ namespace ErpWeb.Services.Models
             {
                 if (EmployeeFK < 1) return null;
                 else if (_EmployeeFkEmployee != null) return _EmployeeFkEmployee;
-                else return _EmployeeFkEmployee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0];
+                else return _EmployeeFkEmployee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString()).FirstOrDefault();
             }
         }
 

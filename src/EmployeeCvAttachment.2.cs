@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -93,9 +94,9 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in EmployeeCvAttachment.cs
         [InverseProperty("EmployeeCvAttachmentEmployeeCvFKs"), ForeignKey("EmployeeCvFK")]
-        public virtual EmployeeCv EmployeeCvEmployeeCvFK { get { if (EmployeeCvFK > 0) { return _EmployeeCvEmployeeCvFK ?? (_EmployeeCvEmployeeCvFK = DTO.EmployeeCv_X("SELECT * FROM vwEmployeeCv WHERE EntryID = " + EmployeeCvFK + "")[0]); } else { return null; } } }
+        public virtual EmployeeCv EmployeeCvEmployeeCvFK { get { if (EmployeeCvFK > 0) { return _EmployeeCvEmployeeCvFK ?? (_EmployeeCvEmployeeCvFK = DTO.EmployeeCv_X("SELECT * FROM vwEmployeeCv WHERE EntryID = " + EmployeeCvFK + "").FirstOrDefault()); } else { return null; } } }
         [ForeignKey("AttachmentType"), InverseProperty("EmployeeCvAttachmentAttachmentTypes")]
-        public virtual EmployeeCvAttachmentType EmployeeCvAttachmentTypeAttachmentType { get { if (AttachmentType != null) { return _EmployeeCvAttachmentTypeAttachmentType ?? (_EmployeeCvAttachmentTypeAttachmentType = DTO.EmployeeCvAttachmentType_X("SELECT * FROM vwEmployeeCvAttachmentType WHERE EntryID = " + AttachmentType + "")[0]); } else { return null; } } }
+        public virtual EmployeeCvAttachmentType EmployeeCvAttachmentTypeAttachmentType { get { if (AttachmentType != null) { return _EmployeeCvAttachmentTypeAttachmentType ?? (_EmployeeCvAttachmentTypeAttachmentType = DTO.EmployeeCvAttachmentType_X("SELECT * FROM vwEmployeeCvAttachmentType WHERE EntryID = " + AttachmentType + "").FirstOrDefault()); } else { return null; } } }
         #endif
 
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

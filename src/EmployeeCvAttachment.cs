@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
             {
                 if (EmployeeCvFK < 1) return null;
                 else if (_EmployeeCvFkEmployeeCv != null) return _EmployeeCvFkEmployeeCv;
-                else return _EmployeeCvFkEmployeeCv = DTO.EmployeeCv_X("SELECT * FROM tbEmployeeCv WHERE EntryID=" + EmployeeCvFK.ToString())[0];
+                else return _EmployeeCvFkEmployeeCv = DTO.EmployeeCv_X("SELECT * FROM tbEmployeeCv WHERE EntryID=" + EmployeeCvFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AttachmentType is null) return null;
                 else if (_AttachmentTypeEmployeeCvAttachmentType != null) return _AttachmentTypeEmployeeCvAttachmentType;
-                else return _AttachmentTypeEmployeeCvAttachmentType = DTO.EmployeeCvAttachmentType_X("SELECT * FROM tbEmployeeCvAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
+                else return _AttachmentTypeEmployeeCvAttachmentType = DTO.EmployeeCvAttachmentType_X("SELECT * FROM tbEmployeeCvAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System;
@@ -204,7 +205,7 @@ namespace ErpWeb.Services.Models
                 Equipment parrent;
                 if ((parrent = _EquipmentEquipmentFK) == null)
                 {
-                    parrent = _EquipmentEquipmentFK = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID=" + EquipmentFK)[0];
+                    parrent = _EquipmentEquipmentFK = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID=" + EquipmentFK).FirstOrDefault();
                 }
 
                 return parrent;
@@ -222,7 +223,7 @@ namespace ErpWeb.Services.Models
                 Employee parrent;
                 if ((parrent = _EmployeeEmployeeFK) == null)
                 {
-                    parrent = _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK)[0];
+                    parrent = _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK).FirstOrDefault();
                 }
 
                 return parrent;

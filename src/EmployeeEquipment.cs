@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -64,7 +65,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.EquipmentFK < 1 ? null : _EquipmentEquipmentFK ?? (_EquipmentEquipmentFK = DTO.Equipment_X($"SELECT * FROM tbEquipment WHERE EntryID = {(this.EquipmentFK)}")[0]));
+				return (this.EquipmentFK < 1 ? null : _EquipmentEquipmentFK ?? (_EquipmentEquipmentFK = DTO.Equipment_X($"SELECT * FROM tbEquipment WHERE EntryID = {(this.EquipmentFK)}").FirstOrDefault()));
 			}
 		}
 		private Equipment _EquipmentEquipmentFK;
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE EntryID = {(this.EmployeeFK)}")[0]));
+				return (this.EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE EntryID = {(this.EmployeeFK)}").FirstOrDefault()));
 			}
 		}
 		private Employee _EmployeeEmployeeFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
 
                 if (_EmployeeGroupParentFK == null)
                 {
-                    _EmployeeGroupParentFK = DTO.EmployeeGroup_X("SELECT * FROM tbEmployeeGroup WHERE EntryID=" + this.ParentFK.ToString())[0];
+                    _EmployeeGroupParentFK = DTO.EmployeeGroup_X("SELECT * FROM tbEmployeeGroup WHERE EntryID=" + this.ParentFK.ToString()).FirstOrDefault();
                 }
                 return _EmployeeGroupParentFK;
             }
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
 
                 if (_DepartmentDepartmentFK == null)
                 {
-                    _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString())[0];
+                    _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString()).FirstOrDefault();
                 }
                 return _DepartmentDepartmentFK;
             }
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
 
                 if (_UserDataUserdataFK == null)
                 {
-                    _UserDataUserdataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + this.UserdataFK.ToString())[0];
+                    _UserDataUserdataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + this.UserdataFK.ToString()).FirstOrDefault();
                 }
                 return _UserDataUserdataFK;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -15,7 +16,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (EmployeeFK < 1) return null;
-                return employeeEmployeeFK ?? (employeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0]);
+                return employeeEmployeeFK ?? (employeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -25,7 +26,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (EmployeeGroupFK < 1) return null;
-                return employeeGroupEmployeeGroupFK ?? (employeeGroupEmployeeGroupFK = DTO.EmployeeGroup_X("SELECT * FROM tbEmployeeGroup WHERE EntryID=" + EmployeeGroupFK.ToString())[0]);
+                return employeeGroupEmployeeGroupFK ?? (employeeGroupEmployeeGroupFK = DTO.EmployeeGroup_X("SELECT * FROM tbEmployeeGroup WHERE EntryID=" + EmployeeGroupFK.ToString()).FirstOrDefault());
             }
         }
     }

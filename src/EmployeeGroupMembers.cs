@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EmployeeGroupMembersEmployeeFKs")]
         public virtual Employee EmployeeEmployeeFK
         {
-            get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK)[0]); }
+            get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK).FirstOrDefault()); }
         }
         #endif
 
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EmployeeGroupMembersEmployeeGroupFKs")]
         public virtual EmployeeGroup EmployeeGroupEmployeeGroupFK
         {
-            get { return EmployeeGroupFK < 1 ? null : _EmployeeGroupEmployeeGroupFK ?? (_EmployeeGroupEmployeeGroupFK = DTO.EmployeeGroup_X("SELECT * FROM tbEmployeeGroup WHERE EntryID=" + EmployeeGroupFK)[0]); }
+            get { return EmployeeGroupFK < 1 ? null : _EmployeeGroupEmployeeGroupFK ?? (_EmployeeGroupEmployeeGroupFK = DTO.EmployeeGroup_X("SELECT * FROM tbEmployeeGroup WHERE EntryID=" + EmployeeGroupFK).FirstOrDefault()); }
         }
         #endif
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Diagnostics.CodeAnalysis;
 using System.Threading.Tasks;
 using System.Net.Http;
@@ -81,15 +82,15 @@ namespace ErpWeb.Services.Models {
 
 		[ForeignKey("EmployeeFK")]
 		[InverseProperty("EmployeeGuarantorEmployeeFKs")]
-		public virtual Employee EmployeeEmployeeFK { get { return EmployeeFK<1? null : (mEmployeeEmployeeFK!=null? mEmployeeEmployeeFK : mEmployeeEmployeeFK=DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID="+EmployeeFK.ToString() )[0]); } }
+		public virtual Employee EmployeeEmployeeFK { get { return EmployeeFK<1? null : (mEmployeeEmployeeFK!=null? mEmployeeEmployeeFK : mEmployeeEmployeeFK=DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID="+EmployeeFK.ToString() ).FirstOrDefault()); } }
 
 		[ForeignKey("Guarantor")]
 		[InverseProperty("EmployeeGuarantorGuarantors")]
-		public virtual Noncorporate NoncorporateGuarantor { get { return Guarantor<1? null : (mNoncorporateGuarantor!=null? mNoncorporateGuarantor : mNoncorporateGuarantor=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID="+Guarantor.ToString() )[0]); } }
+		public virtual Noncorporate NoncorporateGuarantor { get { return Guarantor<1? null : (mNoncorporateGuarantor!=null? mNoncorporateGuarantor : mNoncorporateGuarantor=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID="+Guarantor.ToString() ).FirstOrDefault()); } }
 
 		[ForeignKey("VerifiedBy")]
 		[InverseProperty("EmployeeGuarantorVerifiedBys")]
-		public virtual Noncorporate NoncorporateVerifiedBy { get { return VerifiedBy==null? null : (mNoncorporateVerifiedBy!=null? mNoncorporateVerifiedBy : mNoncorporateVerifiedBy=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID="+VerifiedBy.ToString() )[0]); } }
+		public virtual Noncorporate NoncorporateVerifiedBy { get { return VerifiedBy==null? null : (mNoncorporateVerifiedBy!=null? mNoncorporateVerifiedBy : mNoncorporateVerifiedBy=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID="+VerifiedBy.ToString() ).FirstOrDefault()); } }
 
 		#endregion Reference Methods: -------------------
 

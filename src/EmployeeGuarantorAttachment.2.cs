@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("EmployeeGuarantorFK")]
         public virtual EmployeeGuarantor EmployeeGuarantorEmployeeGuarantorFK
         {
-            get { return EmployeeGuarantorFK < 1 ? null : _EmployeeGuarantorEmployeeGuarantorFK ?? (_EmployeeGuarantorEmployeeGuarantorFK = DTO.EmployeeGuarantor_X("SELECT * FROM tbEmployeeGuarantor WHERE EntryID = " + EmployeeGuarantorFK.ToString())[0]); }
+            get { return EmployeeGuarantorFK < 1 ? null : _EmployeeGuarantorEmployeeGuarantorFK ?? (_EmployeeGuarantorEmployeeGuarantorFK = DTO.EmployeeGuarantor_X("SELECT * FROM tbEmployeeGuarantor WHERE EntryID = " + EmployeeGuarantorFK.ToString()).FirstOrDefault()); }
         }
         #endif
         
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EmployeeGuarantorAttachmentAttachmentTypes")]
         public virtual EmployeeGuarantorAttachmentType EmployeeGuarantorAttachmentTypeAttachmentType
         {
-            get { return AttachmentType == null ? null : _EmployeeGuarantorAttachmentTypeAttachmentType ?? (_EmployeeGuarantorAttachmentTypeAttachmentType = DTO.EmployeeGuarantorAttachmentType_X("SELECT * FROM tbEmployeeGuarantorAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); }
+            get { return AttachmentType == null ? null : _EmployeeGuarantorAttachmentTypeAttachmentType ?? (_EmployeeGuarantorAttachmentTypeAttachmentType = DTO.EmployeeGuarantorAttachmentType_X("SELECT * FROM tbEmployeeGuarantorAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()); }
         }
         #endif
         

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (EmployeeGuarantorFK < 1) ? null : _EmployeeGuarantorEmployeeGuarantorFK ?? (_EmployeeGuarantorEmployeeGuarantorFK = DTO.EmployeeGuarantor_X("EmployeeGuarantor." + EmployeeGuarantorFK.ToString())[0]);
+                return (EmployeeGuarantorFK < 1) ? null : _EmployeeGuarantorEmployeeGuarantorFK ?? (_EmployeeGuarantorEmployeeGuarantorFK = DTO.EmployeeGuarantor_X("EmployeeGuarantor." + EmployeeGuarantorFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AttachmentType.HasValue) ? null : _EmployeeGuarantorAttachmentTypeAttachmentType ?? (_EmployeeGuarantorAttachmentTypeAttachmentType = DTO.EmployeeGuarantorAttachmentType_X("EmployeeGuarantorAttachmentType." + AttachmentType.ToString())[0]);
+                return (!AttachmentType.HasValue) ? null : _EmployeeGuarantorAttachmentTypeAttachmentType ?? (_EmployeeGuarantorAttachmentTypeAttachmentType = DTO.EmployeeGuarantorAttachmentType_X("EmployeeGuarantorAttachmentType." + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         

@@ -147,25 +147,25 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("EmployeeFK")]
 		[InverseProperty("EmployeeKpiEmployeeFKs")]		
 		public virtual Employee EmployeeEmployeeFK {
-			get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE tbEmployee.EntryID = {EmployeeFK}")[0]); }
+			get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE tbEmployee.EntryID = {EmployeeFK}").FirstOrDefault()); }
 		}
 
 		[ForeignKey("KeyPerformanceIndicatorFK")]
 		[InverseProperty("EmployeeKpiKeyPerformanceIndicatorFKs")]		
 		public virtual KeyPerformanceIndicator KeyPerformanceIndicatorKeyPerformanceIndicatorFK {
-			get { return KeyPerformanceIndicatorFK < 1 ? null : _KeyPerformanceIndicatorKeyPerformanceIndicatorFK ?? (_KeyPerformanceIndicatorKeyPerformanceIndicatorFK = DTO.KeyPerformanceIndicator_X($"SELECT * FROM tbKeyPerformanceIndicator WHERE tbKeyPerformanceIndicator.EntryID = {KeyPerformanceIndicatorFK}")[0]); }
+			get { return KeyPerformanceIndicatorFK < 1 ? null : _KeyPerformanceIndicatorKeyPerformanceIndicatorFK ?? (_KeyPerformanceIndicatorKeyPerformanceIndicatorFK = DTO.KeyPerformanceIndicator_X($"SELECT * FROM tbKeyPerformanceIndicator WHERE tbKeyPerformanceIndicator.EntryID = {KeyPerformanceIndicatorFK}").FirstOrDefault()); }
 		}
 
 		[ForeignKey("AssessmentFrequencyFK")]
 		[InverseProperty("EmployeeKpiAssessmentFrequencyFKs")]		
 		public virtual Frequency FrequencyAssessmentFrequencyFK {
-			get { return AssessmentFrequencyFK < 1 ? null : _FrequencyAssessmentFrequencyFK ?? (_FrequencyAssessmentFrequencyFK = DTO.Frequency_X($"SELECT * FROM tbFrequency WHERE tbFrequency.EntryID = {AssessmentFrequencyFK}")[0]); }
+			get { return AssessmentFrequencyFK < 1 ? null : _FrequencyAssessmentFrequencyFK ?? (_FrequencyAssessmentFrequencyFK = DTO.Frequency_X($"SELECT * FROM tbFrequency WHERE tbFrequency.EntryID = {AssessmentFrequencyFK}").FirstOrDefault()); }
 		}
 
 		[ForeignKey("DeploymentFK")]
 		[InverseProperty("EmployeeKpiDeploymentFKs")]		
 		public virtual Deployment DeploymentDeploymentFK {
-			get { return !DeploymentFK.HasValue ? null : _DeploymentDeploymentFK ?? (_DeploymentDeploymentFK = DTO.Deployment_X($"SELECT * FROM tbDeployment WHERE tbDeployment.EntryID = {DeploymentFK}")[0]); }
+			get { return !DeploymentFK.HasValue ? null : _DeploymentDeploymentFK ?? (_DeploymentDeploymentFK = DTO.Deployment_X($"SELECT * FROM tbDeployment WHERE tbDeployment.EntryID = {DeploymentFK}").FirstOrDefault()); }
 		}
 
         #endregion

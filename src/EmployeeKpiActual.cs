@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
       {
          get
          {
-            return EmployeeKpiFK >= 1 ? _EmployeeKpiEmployeeKpiFK ?? (_EmployeeKpiEmployeeKpiFK = DTO.EmployeeKpi_X("SELECT * FROM tbEmployeeKpi WHERE EntryID = " + EmployeeKpiFK.ToString())[0]) : null;
+            return EmployeeKpiFK >= 1 ? _EmployeeKpiEmployeeKpiFK ?? (_EmployeeKpiEmployeeKpiFK = DTO.EmployeeKpi_X("SELECT * FROM tbEmployeeKpi WHERE EntryID = " + EmployeeKpiFK.ToString()).FirstOrDefault()) : null;
          }
       }
       #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
         public virtual Employee EmployeeEmployeeFK
                     { 
             get {
-                return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK == null ? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0] ) : _EmployeeEmployeeFK); 
+                return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK == null ? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault() ) : _EmployeeEmployeeFK); 
             }
         }
         [InverseProperty("EmployeeNetpayPayRollProcessFKs")]
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
         public virtual PayRollProcess PayRollProcessPayRollProcessFK
                     { 
             get {
-                return PayRollProcessFK < 1 ? null : (_PayRollProcessPayRollProcessFK == null ? (_PayRollProcessPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + PayRollProcessFK.ToString())[0] ) : _PayRollProcessPayRollProcessFK); 
+                return PayRollProcessFK < 1 ? null : (_PayRollProcessPayRollProcessFK == null ? (_PayRollProcessPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + PayRollProcessFK.ToString()).FirstOrDefault() ) : _PayRollProcessPayRollProcessFK); 
             }
         }
         [InverseProperty("EmployeeNetpayArrearsPayRollProcessFKs")]
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
         public virtual PayRollProcess PayRollProcessArrearsPayRollProcessFK
                     { 
             get {
-                return ArrearsPayRollProcessFK == null ? null : (_PayRollProcessArrearsPayRollProcessFK == null ? (_PayRollProcessArrearsPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + ArrearsPayRollProcessFK.ToString())[0] ) : _PayRollProcessArrearsPayRollProcessFK); 
+                return ArrearsPayRollProcessFK == null ? null : (_PayRollProcessArrearsPayRollProcessFK == null ? (_PayRollProcessArrearsPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + ArrearsPayRollProcessFK.ToString()).FirstOrDefault() ) : _PayRollProcessArrearsPayRollProcessFK); 
             }
         }
         [InverseProperty("EmployeeNetpayPayGradeFKs")]
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
         public virtual PayGrade PayGradePayGradeFK
                     { 
             get {
-                return PayGradeFK == null ? null : (_PayGradePayGradeFK == null ? (_PayGradePayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + PayGradeFK.ToString())[0] ) : _PayGradePayGradeFK); 
+                return PayGradeFK == null ? null : (_PayGradePayGradeFK == null ? (_PayGradePayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + PayGradeFK.ToString()).FirstOrDefault() ) : _PayGradePayGradeFK); 
             }
         }
         [InverseProperty("EmployeeNetpayMainDeploymentFKs")]
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
         public virtual Deployment DeploymentMainDeploymentFK
                     { 
             get {
-                return MainDeploymentFK == null ? null : (_DeploymentMainDeploymentFK == null ? (_DeploymentMainDeploymentFK = DTO.Deployment_X("SELECT * FROM tbDeployment WHERE EntryID = " + MainDeploymentFK.ToString())[0] ) : _DeploymentMainDeploymentFK); 
+                return MainDeploymentFK == null ? null : (_DeploymentMainDeploymentFK == null ? (_DeploymentMainDeploymentFK = DTO.Deployment_X("SELECT * FROM tbDeployment WHERE EntryID = " + MainDeploymentFK.ToString()).FirstOrDefault() ) : _DeploymentMainDeploymentFK); 
             }
         }
         [InverseProperty("EmployeeNetpayPayeeBankAccountFKs")]
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
         public virtual CustomerBankAccount CustomerBankAccountPayeeBankAccountFK
                     { 
             get {
-                return PayeeBankAccountFK == null ? null : (_CustomerBankAccountPayeeBankAccountFK == null ? (_CustomerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayeeBankAccountFK.ToString())[0] ) : _CustomerBankAccountPayeeBankAccountFK); 
+                return PayeeBankAccountFK == null ? null : (_CustomerBankAccountPayeeBankAccountFK == null ? (_CustomerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayeeBankAccountFK.ToString()).FirstOrDefault() ) : _CustomerBankAccountPayeeBankAccountFK); 
             }
         }
         [InverseProperty("EmployeeNetpayJobFKs")]
@@ -142,7 +143,7 @@ namespace ErpWeb.Services.Models
         public virtual Job JobJobFK
                     { 
             get {
-                return JobFK == null ? null : (_JobJobFK == null ? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString())[0] ) : _JobJobFK); 
+                return JobFK == null ? null : (_JobJobFK == null ? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString()).FirstOrDefault() ) : _JobJobFK); 
             }
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (EmployeeFK >= 1)
-					return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X($"?EntryID={EmployeeFK}")[0]);
+					return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X($"?EntryID={EmployeeFK}").FirstOrDefault());
 				else
 					return null;
 			}
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (PaypointFK >= 1)
-					return _PaypointPaypointFK ?? (_PaypointPaypointFK = DTO.Paypoint_X($"?EntryID={PaypointFK}")[0]);
+					return _PaypointPaypointFK ?? (_PaypointPaypointFK = DTO.Paypoint_X($"?EntryID={PaypointFK}").FirstOrDefault());
 				else
 					return null;
 			}

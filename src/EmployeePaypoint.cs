@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ??
-					(_EmployeeEmployeeFK = ErpWeb.Services.Models.DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0]);
+					(_EmployeeEmployeeFK = ErpWeb.Services.Models.DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endif
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return PaypointFK < 1 ? null : _PaypointPaypointFK ??
-					(_PaypointPaypointFK = ErpWeb.Services.Models.DTO.Paypoint_X("SELECT * FROM tbPaypoint WHERE EntryID = " + PaypointFK.ToString())[0]);
+					(_PaypointPaypointFK = ErpWeb.Services.Models.DTO.Paypoint_X("SELECT * FROM tbPaypoint WHERE EntryID = " + PaypointFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endif

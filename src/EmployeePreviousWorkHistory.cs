@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -77,14 +78,14 @@ namespace ErpWeb.Services.Models
         #endregion
         [ForeignKey("EmployeeFK")]
         [InverseProperty("EmployeePreviousWorkHistoryEmployeeFKs")]
-        public virtual Employee EmployeeEmployeeFK { get { return (EmployeeFK < 1) ? (Employee)null : _employeeEmployeeFK ?? (_employeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0]); } }
+        public virtual Employee EmployeeEmployeeFK { get { return (EmployeeFK < 1) ? (Employee)null : _employeeEmployeeFK ?? (_employeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString()).FirstOrDefault()); } }
 
         [ForeignKey("Company")]
         [InverseProperty("EmployeePreviousWorkHistoryCompanys")]
-        public virtual Corporate CorporateCompany { get { return (Company < 1) ? (Corporate)null : _corporateCompany ?? (_corporateCompany = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + Company.ToString())[0]); } }
+        public virtual Corporate CorporateCompany { get { return (Company < 1) ? (Corporate)null : _corporateCompany ?? (_corporateCompany = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + Company.ToString()).FirstOrDefault()); } }
 
         [ForeignKey("VerifiedBy")]
-        public virtual Noncorporate NoncorporateVerifiedBy { get { return VerifiedBy == null ? (Noncorporate)null : _noncorporateVerifiedBy ?? (_noncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + VerifiedBy.ToString())[0]); } }
+        public virtual Noncorporate NoncorporateVerifiedBy { get { return VerifiedBy == null ? (Noncorporate)null : _noncorporateVerifiedBy ?? (_noncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + VerifiedBy.ToString()).FirstOrDefault()); } }
         private Noncorporate _noncorporateVerifiedBy;
 
 		public virtual async Task<ICollection<EmployeePreviousWorkHistoryAttachment>> EmployeePreviousWorkHistoryAttachmentEmployeePreviousWorkHistoryFKs(string sqlFilter = "")

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (EmployeePreviousWorkHistoryFK >= 1) ? _EmployeePreviousWorkHistoryEmployeePreviousWorkHistoryFK ?? (_EmployeePreviousWorkHistoryEmployeePreviousWorkHistoryFK = DTO.EmployeePreviousWorkHistory_X("SELECT * FROM tbEmployeePreviousWorkHistory WHERE EntryID=" + EmployeePreviousWorkHistoryFK)[0]) : null;
+                return (EmployeePreviousWorkHistoryFK >= 1) ? _EmployeePreviousWorkHistoryEmployeePreviousWorkHistoryFK ?? (_EmployeePreviousWorkHistoryEmployeePreviousWorkHistoryFK = DTO.EmployeePreviousWorkHistory_X("SELECT * FROM tbEmployeePreviousWorkHistory WHERE EntryID=" + EmployeePreviousWorkHistoryFK).FirstOrDefault()) : null;
             }
         }
 
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AttachmentType != null) ? _EmployeePreviousWorkHistoryAttachmentTypeAttachmentType ?? (_EmployeePreviousWorkHistoryAttachmentTypeAttachmentType = DTO.EmployeePreviousWorkHistoryAttachmentType_X("SELECT * FROM tbEmployeePreviousWorkHistoryAttachmentType WHERE EntryID=" + AttachmentType)[0]) : null;
+                return (AttachmentType != null) ? _EmployeePreviousWorkHistoryAttachmentTypeAttachmentType ?? (_EmployeePreviousWorkHistoryAttachmentTypeAttachmentType = DTO.EmployeePreviousWorkHistoryAttachmentType_X("SELECT * FROM tbEmployeePreviousWorkHistoryAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault()) : null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -88,37 +89,37 @@ namespace ErpWeb.Services.Models
 	private Employee _EmployeeEmployeeFK;
 	[InverseProperty("EmployeePromotionsEmployeeFKs")]
 	[ForeignKey("EmployeeFK")]
-	public virtual Employee EmployeeEmployeeFK { get {if (EmployeeFK >= 1) return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE entryID=" + EmployeeFK.ToString())[0]); else return null;} }
+	public virtual Employee EmployeeEmployeeFK { get {if (EmployeeFK >= 1) return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE entryID=" + EmployeeFK.ToString()).FirstOrDefault()); else return null;} }
 
 	private PayGrade _PayGradeFromGLFK;
 	[InverseProperty("EmployeePromotionsFromGLFKs")]
 	[ForeignKey("FromGLFK")]
-	public virtual PayGrade PayGradeFromGLFK { get {if (FromGLFK >= 1) return _PayGradeFromGLFK ?? (_PayGradeFromGLFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE entryID=" + FromGLFK.ToString())[0]); else return null;} }
+	public virtual PayGrade PayGradeFromGLFK { get {if (FromGLFK >= 1) return _PayGradeFromGLFK ?? (_PayGradeFromGLFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE entryID=" + FromGLFK.ToString()).FirstOrDefault()); else return null;} }
 
 	private PayGrade _PayGradeToGLFK;
 	[InverseProperty("EmployeePromotionsToGLFKs")]
 	[ForeignKey("ToGLFK")]
-	public virtual PayGrade PayGradeToGLFK { get {if (ToGLFK >= 1) return _PayGradeToGLFK ?? (_PayGradeToGLFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE entryID=" + ToGLFK.ToString())[0]); else return null;} }
+	public virtual PayGrade PayGradeToGLFK { get {if (ToGLFK >= 1) return _PayGradeToGLFK ?? (_PayGradeToGLFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE entryID=" + ToGLFK.ToString()).FirstOrDefault()); else return null;} }
 
 	private Rank _RankFromRankFK;
 	[InverseProperty("EmployeePromotionsFromRankFKs")]
 	[ForeignKey("FromRankFK")]
-	public virtual Rank RankFromRankFK { get {if (FromRankFK.HasValue) return _RankFromRankFK ?? (_RankFromRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE entryID=" + FromRankFK.ToString())[0]); else return null;} }
+	public virtual Rank RankFromRankFK { get {if (FromRankFK.HasValue) return _RankFromRankFK ?? (_RankFromRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE entryID=" + FromRankFK.ToString()).FirstOrDefault()); else return null;} }
 
 	private Rank _RankToRankFK;
 	[InverseProperty("EmployeePromotionsToRankFKs")]
 	[ForeignKey("ToRankFK")]
-	public virtual Rank RankToRankFK { get {if (ToRankFK.HasValue) return _RankToRankFK ?? (_RankToRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE entryID=" + ToRankFK.ToString())[0]); else return null;} }
+	public virtual Rank RankToRankFK { get {if (ToRankFK.HasValue) return _RankToRankFK ?? (_RankToRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE entryID=" + ToRankFK.ToString()).FirstOrDefault()); else return null;} }
 
 	private Noncorporate _NoncorporateReviewedBy;
 	[InverseProperty("EmployeePromotionsReviewedBys")]
 	[ForeignKey("ReviewedBy")]
-	public virtual Noncorporate NoncorporateReviewedBy { get {if (ReviewedBy.HasValue) return _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE entryID=" + ReviewedBy.ToString())[0]); else return null;} }
+	public virtual Noncorporate NoncorporateReviewedBy { get {if (ReviewedBy.HasValue) return _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE entryID=" + ReviewedBy.ToString()).FirstOrDefault()); else return null;} }
 
 	private Noncorporate _NoncorporateApprovedBy;
 	[InverseProperty("EmployeePromotionsApprovedBys")]
 	[ForeignKey("ApprovedBy")]
-	public virtual Noncorporate NoncorporateApprovedBy { get {if (ApprovedBy.HasValue) return _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE entryID=" + ApprovedBy.ToString())[0]); else return null;} }
+	public virtual Noncorporate NoncorporateApprovedBy { get {if (ApprovedBy.HasValue) return _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE entryID=" + ApprovedBy.ToString()).FirstOrDefault()); else return null;} }
 		#endregion
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
         public virtual EmployeePromotions EmployeePromotionsEmployeePromotionsFK
         {
             get {
-                return EmployeePromotionsFK < 1 ? null : _EmployeePromotionsEmployeePromotionsFK ?? (_EmployeePromotionsEmployeePromotionsFK = DTO.EmployeePromotions_X("SELECT * FROM tbEmployeePromotions WHERE EntryID=" + EmployeePromotionsFK)[0]);
+                return EmployeePromotionsFK < 1 ? null : _EmployeePromotionsEmployeePromotionsFK ?? (_EmployeePromotionsEmployeePromotionsFK = DTO.EmployeePromotions_X("SELECT * FROM tbEmployeePromotions WHERE EntryID=" + EmployeePromotionsFK).FirstOrDefault());
             }
         }
 
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         public virtual EmployeePromotionsProcessingAction EmployeePromotionsProcessingActionEmployeePromotionsProcessingActionFK
         {
             get {
-                return EmployeePromotionsProcessingActionFK < 1 ? null : _EmployeePromotionsProcessingActionEmployeePromotionsProcessingActionFK ?? (_EmployeePromotionsProcessingActionEmployeePromotionsProcessingActionFK = DTO.EmployeePromotionsProcessingAction_X("SELECT * FROM tbEmployeePromotionsProcessingAction WHERE EntryID=" + EmployeePromotionsProcessingActionFK)[0]);
+                return EmployeePromotionsProcessingActionFK < 1 ? null : _EmployeePromotionsProcessingActionEmployeePromotionsProcessingActionFK ?? (_EmployeePromotionsProcessingActionEmployeePromotionsProcessingActionFK = DTO.EmployeePromotionsProcessingAction_X("SELECT * FROM tbEmployeePromotionsProcessingAction WHERE EntryID=" + EmployeePromotionsProcessingActionFK).FirstOrDefault());
             }
         }
 
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
         public virtual Employee EmployeeActionBy
         {
             get {
-                return ActionBy < 1 ? null : _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy)[0]);
+                return ActionBy < 1 ? null : _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy).FirstOrDefault());
             }
         }
     }

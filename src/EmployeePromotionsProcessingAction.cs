@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProcessingActionFK < 1 ? null : _processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X(Constants.WhereEntryId + ProcessingActionFK.ToString())[0]);
+                return ProcessingActionFK < 1 ? null : _processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X(Constants.WhereEntryId + ProcessingActionFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ParentFK.HasValue ? null : _employeePromotionsProcessingActionParentFK ?? (_employeePromotionsProcessingActionParentFK = DTO.EmployeePromotionsProcessingAction_X(Constants.WhereEntryId + ParentFK.ToString())[0]);
+                return !ParentFK.HasValue ? null : _employeePromotionsProcessingActionParentFK ?? (_employeePromotionsProcessingActionParentFK = DTO.EmployeePromotionsProcessingAction_X(Constants.WhereEntryId + ParentFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ActionBy < 1 ? null : _departmentActionBy ?? (_departmentActionBy = DTO.Department_X(Constants.WhereEntryId + ActionBy.ToString())[0]);
+                return ActionBy < 1 ? null : _departmentActionBy ?? (_departmentActionBy = DTO.Department_X(Constants.WhereEntryId + ActionBy.ToString()).FirstOrDefault());
             }
         }
 
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DurationUnit < 1 ? null : _frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X(Constants.WhereEntryId + DurationUnit.ToString())[0]);
+                return DurationUnit < 1 ? null : _frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X(Constants.WhereEntryId + DurationUnit.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
         public virtual EmployeePromotions EmployeePromotionsEmployeePromotionsFK { //EmployeePromotionsFK
             get
             {
-                    return (EmployeePromotionsFK == null || EmployeePromotionsFK < 1) ? null : _employeePromotionsEmployeePromotionsFK ?? (_employeePromotionsEmployeePromotionsFK = DTO.EmployeePromotions_X("SELECT * FROM tbEmployeePromotions WHERE EntryID = " + EmployeePromotionsFK.ToString())[0]);
+                    return (EmployeePromotionsFK == null || EmployeePromotionsFK < 1) ? null : _employeePromotionsEmployeePromotionsFK ?? (_employeePromotionsEmployeePromotionsFK = DTO.EmployeePromotions_X("SELECT * FROM tbEmployeePromotions WHERE EntryID = " + EmployeePromotionsFK.ToString()).FirstOrDefault());
                 }
             }
 
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
         public virtual ExceptionType ExceptionTypeExceptionTypeFK { //ExceptionTypeFK
             get
             {
-                    return (ExceptionTypeFK < 1) ? null : _exceptionTypeExceptionTypeFK ?? (_exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString())[0]);
+                    return (ExceptionTypeFK < 1) ? null : _exceptionTypeExceptionTypeFK ?? (_exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString()).FirstOrDefault());
                 }
             }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return EmployeeQueriedFK < 1 ? null : (_EmployeeEmployeeQueriedFK ?? (_EmployeeEmployeeQueriedFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeQueriedFK)[0]));
+        return EmployeeQueriedFK < 1 ? null : (_EmployeeEmployeeQueriedFK ?? (_EmployeeEmployeeQueriedFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeQueriedFK).FirstOrDefault()));
       }
     }
     /// <summary>Get the single parent Employee and cache it.</summary>
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return QueriedByFK < 1 ? null : (_EmployeeQueriedByFK ?? (_EmployeeQueriedByFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + QueriedByFK)[0]));
+        return QueriedByFK < 1 ? null : (_EmployeeQueriedByFK ?? (_EmployeeQueriedByFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + QueriedByFK).FirstOrDefault()));
       }
     }
     #endregion // Foreign Key Parents

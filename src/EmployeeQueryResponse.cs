@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using ErpWeb.Services.MyCode;
 	using ErpWeb.Services;
 	using System;
@@ -60,7 +61,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return EmployeeQueriesFK < 1 ? null : m_EmployeeQueriesEmployeeQueriesFK ?? (m_EmployeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X( "SELECT * FROM [tbEmployeeQueries] [EmployeeQueries] WHERE [EmployeeQueries].[EntryID] = " + EmployeeQueriesFK.ToString())[ 0 ]);
+				return EmployeeQueriesFK < 1 ? null : m_EmployeeQueriesEmployeeQueriesFK ?? (m_EmployeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X( "SELECT * FROM [tbEmployeeQueries] [EmployeeQueries] WHERE [EmployeeQueries].[EntryID] = " + EmployeeQueriesFK.ToString()).FirstOrDefault());
 			}
 		}
 

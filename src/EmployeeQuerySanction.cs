@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -176,7 +177,7 @@ namespace ErpWeb.Services.Models
             {
                 if (EmployeeQueriesFK < 1) return null;
                 if (_EmployeeQueriesEmployeeQueriesFK != null) return _EmployeeQueriesEmployeeQueriesFK;
-                _EmployeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("@Action = 'RowFirst'" + ", @Search = " + EmployeeQueriesFK.ToString())[0];
+                _EmployeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("@Action = 'RowFirst'" + ", @Search = " + EmployeeQueriesFK.ToString()).FirstOrDefault();
                 return _EmployeeQueriesEmployeeQueriesFK;
             }
         }
@@ -188,7 +189,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!EmployeeTerminatedFK.HasValue) return null;
                 if (_EmployeeTerminatedEmployeeTerminatedFK != null) return _EmployeeTerminatedEmployeeTerminatedFK;
-                _EmployeeTerminatedEmployeeTerminatedFK = DTO.EmployeeTerminated_X("@Action = 'RowFirst'" + ", @Search = " + EmployeeTerminatedFK.ToString())[0];
+                _EmployeeTerminatedEmployeeTerminatedFK = DTO.EmployeeTerminated_X("@Action = 'RowFirst'" + ", @Search = " + EmployeeTerminatedFK.ToString()).FirstOrDefault();
                 return _EmployeeTerminatedEmployeeTerminatedFK;
             }
         }
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!EmployeeSuspendedFK.HasValue) return null;
                 if (_EmployeeSuspendedEmployeeSuspendedFK != null) return _EmployeeSuspendedEmployeeSuspendedFK;
-                _EmployeeSuspendedEmployeeSuspendedFK = DTO.EmployeeSuspended_X("@Action = 'RowFirst'" + ", @Search = " + EmployeeSuspendedFK.ToString())[0];
+                _EmployeeSuspendedEmployeeSuspendedFK = DTO.EmployeeSuspended_X("@Action = 'RowFirst'" + ", @Search = " + EmployeeSuspendedFK.ToString()).FirstOrDefault();
                 return _EmployeeSuspendedEmployeeSuspendedFK;
             }
         }

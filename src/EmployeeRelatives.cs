@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK)[0]));
+        return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK).FirstOrDefault()));
       }
     }
     /// <summary>Get the single parent Noncorporate and cache it.</summary>
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return NoncorporateFK < 1 ? null : (_NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0]));
+        return NoncorporateFK < 1 ? null : (_NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK).FirstOrDefault()));
       }
     }
     /// <summary>Get the single parent RelationType and cache it.</summary>
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return RelationTypeFK < 1 ? null : (_RelationTypeRelationTypeFK ?? (_RelationTypeRelationTypeFK = DTO.RelationType_X("SELECT * FROM tbRelationType WHERE EntryID = " + RelationTypeFK)[0]));
+        return RelationTypeFK < 1 ? null : (_RelationTypeRelationTypeFK ?? (_RelationTypeRelationTypeFK = DTO.RelationType_X("SELECT * FROM tbRelationType WHERE EntryID = " + RelationTypeFK).FirstOrDefault()));
       }
     }
     #endregion // Foreign Key Parents

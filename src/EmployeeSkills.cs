@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.ComponentModel.DataAnnotations;
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (EmployeeFK < 1) { return null; }
-				return __EmployeeEmployeeFK ?? (__EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID = " + EmployeeFK.ToString())[0]);
+				return __EmployeeEmployeeFK ?? (__EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID = " + EmployeeFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (SkillsFK < 1) { return null; }
-				return __SkillsSkillsFK ?? (__SkillsSkillsFK = DTO.Skills_X("SELECT * FROM tbSkills WHERE tbSkills.EntryID = " + SkillsFK.ToString())[0]);
+				return __SkillsSkillsFK ?? (__SkillsSkillsFK = DTO.Skills_X("SELECT * FROM tbSkills WHERE tbSkills.EntryID = " + SkillsFK.ToString()).FirstOrDefault());
 			}
 		}
 		public static string SysDataSP { private get; set;  } = "ERP.usp_Data_Odata"; // Do not itend or change this line.

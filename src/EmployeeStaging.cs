@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -234,7 +235,7 @@ namespace ErpWeb.Services.Models
                 {
                     _employeeEmployeeFK = DTO.Employee_X(
                         @"[dbo].[vwEmployee] WHERE EntryID = " + EmployeeFK.ToString()
-                     )[0];
+                     ).FirstOrDefault();
                 }
 
                 return _employeeEmployeeFK;
@@ -258,7 +259,7 @@ namespace ErpWeb.Services.Models
                 {
                     _payGradeEmployeePayGradeEmployeeFK = DTO.PayGradeEmployee_X(
                         @"[dbo].[vwPayGradeEmployee] WHERE EntryID = " + PayGradeEmployeeFK.ToString()
-                     )[0];
+                     ).FirstOrDefault();
                 }
 
                 return _payGradeEmployeePayGradeEmployeeFK;
@@ -282,7 +283,7 @@ namespace ErpWeb.Services.Models
                 {
                     _payItemSchedulePayItemScheduleFK = DTO.PayItemSchedule_X(
                         @"[dbo].[vwPayItemSchedule] WHERE EntryID = " + PayItemScheduleFK.ToString()
-                     )[0];
+                     ).FirstOrDefault();
                 }
 
                 return _payItemSchedulePayItemScheduleFK;
@@ -306,7 +307,7 @@ namespace ErpWeb.Services.Models
                 {
                     _payGradePayGradeFK = DTO.PayGrade_X(
                         @"[dbo].[vwPayGrade] WHERE EntryID = " + PayGradeFK.ToString()
-                     )[0];
+                     ).FirstOrDefault();
                 }
 
                 return _payGradePayGradeFK;
@@ -330,7 +331,7 @@ namespace ErpWeb.Services.Models
                 {
                     _supportSupportFK = DTO.Support_X(
                         @"[dbo].[vwSupport] WHERE EntryID = " + SupportFK.ToString()
-                     )[0];
+                     ).FirstOrDefault();
                 }
 
                 return _supportSupportFK;

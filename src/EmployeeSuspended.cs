@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
                 return EmployeeFK < 1
                          ? null
                          : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK =
-                               DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK)[0]);
+                               DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK).FirstOrDefault());
             }
         }
         /// <summary>
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
                 return SuspensionTypeFK < 1
                          ? null
                          : _SuspensionTypeSuspensionTypeFK ?? (_SuspensionTypeSuspensionTypeFK =
-                               DTO.SuspensionType_X(@"SELECT * FROM tbSuspensionType WHERE EntryID = " + SuspensionTypeFK)[0]);
+                               DTO.SuspensionType_X(@"SELECT * FROM tbSuspensionType WHERE EntryID = " + SuspensionTypeFK).FirstOrDefault());
             }
         }
         /// <summary>
@@ -194,7 +195,7 @@ namespace ErpWeb.Services.Models
                 return PayItemFK == null
                          ? null
                          : _PayItemPayItemFK ?? (_PayItemPayItemFK =
-                               DTO.PayItem_X(@"SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK)[0]);
+                               DTO.PayItem_X(@"SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK).FirstOrDefault());
             }
         }
 

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                 if (EmployeeFK < 1) return null;
                 // The first matching row is cached on first access. If no row matches, indexing
                 // [0] throws rather than returning null.
-                return employee ?? (employee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK)[0]);
+                return employee ?? (employee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK).FirstOrDefault());
             }
         }
 
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             {
                 if (TaxAuthorityFK < 1) return null;
                 // Cached after the first load; an unmatched key makes [0] throw.
-                return taxauthority ?? (taxauthority = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID=" + TaxAuthorityFK)[0]);
+                return taxauthority ?? (taxauthority = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID=" + TaxAuthorityFK).FirstOrDefault());
             }
         }
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                 if (TaxTypeFK == null) return null;
                 // TaxTypeFK is nullable, so only null is checked here. Zero or negative values
                 // still reach the query, unlike the other two keys.
-                return taxtype ?? (taxtype = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK)[0]);
+                return taxtype ?? (taxtype = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK).FirstOrDefault());
             }
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("EmployeeTerminatedEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK {
 			 get {
-          return this.EmployeeFK < 1 ? null : (_EmployeeEmployeeFK != null ? _EmployeeEmployeeFK : this._EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString())[0]); } }
+          return this.EmployeeFK < 1 ? null : (_EmployeeEmployeeFK != null ? _EmployeeEmployeeFK : this._EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString()).FirstOrDefault()); } }
 
 
 
@@ -112,7 +113,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("EmployeeTerminatedTerminationTypeFKs")]
 		public virtual TerminationType TerminationTypeTerminationTypeFK {
 			 get {
-          return this.TerminationTypeFK < 1 ? null : (_TerminationTypeTerminationTypeFK != null ? _TerminationTypeTerminationTypeFK : this._TerminationTypeTerminationTypeFK = DTO.TerminationType_X("SELECT * FROM tbTerminationType WHERE EntryID=" + this.TerminationTypeFK.ToString())[0]); } }
+          return this.TerminationTypeFK < 1 ? null : (_TerminationTypeTerminationTypeFK != null ? _TerminationTypeTerminationTypeFK : this._TerminationTypeTerminationTypeFK = DTO.TerminationType_X("SELECT * FROM tbTerminationType WHERE EntryID=" + this.TerminationTypeFK.ToString()).FirstOrDefault()); } }
 
 		#endregion Model
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -134,7 +135,7 @@ public class EmployeeTerminatedProcessing
 		get
 		{
 			if (this.EmployeeTerminatedFK < 1) return null;
-			return _EmployeeTerminatedEmployeeTerminatedFK = _EmployeeTerminatedEmployeeTerminatedFK ?? DTO.EmployeeTerminated_X( "SELECT * FROM tbEmployeeTerminated WHERE EntryID=" + EmployeeTerminatedFK.ToString() )[0];
+			return _EmployeeTerminatedEmployeeTerminatedFK = _EmployeeTerminatedEmployeeTerminatedFK ?? DTO.EmployeeTerminated_X( "SELECT * FROM tbEmployeeTerminated WHERE EntryID=" + EmployeeTerminatedFK.ToString() ).FirstOrDefault();
 		}
 	}
 
@@ -145,7 +146,7 @@ public class EmployeeTerminatedProcessing
 		get
 		{
 			if (this.EmployeeTerminatedProcessingActionFK < 1) return null;
-			return _EmployeeTerminatedProcessingActionEmployeeTerminatedProcessingActionFK = _EmployeeTerminatedProcessingActionEmployeeTerminatedProcessingActionFK ?? DTO.EmployeeTerminatedProcessingAction_X( "SELECT * FROM tbEmployeeTerminatedProcessingAction WHERE EntryID=" + EmployeeTerminatedProcessingActionFK.ToString() )[0];
+			return _EmployeeTerminatedProcessingActionEmployeeTerminatedProcessingActionFK = _EmployeeTerminatedProcessingActionEmployeeTerminatedProcessingActionFK ?? DTO.EmployeeTerminatedProcessingAction_X( "SELECT * FROM tbEmployeeTerminatedProcessingAction WHERE EntryID=" + EmployeeTerminatedProcessingActionFK.ToString() ).FirstOrDefault();
 		}
 	}
 
@@ -156,7 +157,7 @@ public class EmployeeTerminatedProcessing
 		get
 		{
 			if (this.ActionBy < 1) return null;
-			return _EmployeeActionBy = _EmployeeActionBy ?? DTO.Employee_X( "SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString() )[0];
+			return _EmployeeActionBy = _EmployeeActionBy ?? DTO.Employee_X( "SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString() ).FirstOrDefault();
 		}
 	}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
@@ -174,7 +175,7 @@ public class EmployeeTerminatedProcessingAction
 			if (this.ProcessingActionFK < 1) return null;
 			if (_ProcessingActionProcessingActionFK == null)
 			{
-				_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK.ToString())[0];
+				_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK.ToString()).FirstOrDefault();
 			}
 			return _ProcessingActionProcessingActionFK; // GET CLASS
 		}
@@ -190,7 +191,7 @@ public class EmployeeTerminatedProcessingAction
 			if (!this.ParentFK.HasValue) return null;
 			if (_EmployeeTerminatedProcessingActionParentFK == null)
 			{
-				_EmployeeTerminatedProcessingActionParentFK = DTO.EmployeeTerminatedProcessingAction_X("SELECT * FROM tbEmployeeTerminatedProcessingAction WHERE EntryID = " + this.ParentFK.ToString())[0];
+				_EmployeeTerminatedProcessingActionParentFK = DTO.EmployeeTerminatedProcessingAction_X("SELECT * FROM tbEmployeeTerminatedProcessingAction WHERE EntryID = " + this.ParentFK.ToString()).FirstOrDefault();
 			}
 			return _EmployeeTerminatedProcessingActionParentFK; // GET CLASS
 		}
@@ -206,7 +207,7 @@ public class EmployeeTerminatedProcessingAction
 			if (this.ActionBy < 1) return null;
 			if (_DepartmentActionBy == null)
 			{
-				_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy.ToString())[0];
+				_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy.ToString()).FirstOrDefault();
 			}
 			return _DepartmentActionBy; // GET CLASS
 		}
@@ -222,7 +223,7 @@ public class EmployeeTerminatedProcessingAction
 			if (this.DurationUnit < 1) return null;
 			if (_FrequencyDurationUnit == null)
 			{
-				_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit.ToString())[0];
+				_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit.ToString()).FirstOrDefault();
 			}
 			return _FrequencyDurationUnit; // GET CLASS
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 using System;
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EmployeeTerminatedFK < 1 ? null : _EmployeeTerminatedEmployeeTerminatedFK ?? (_EmployeeTerminatedEmployeeTerminatedFK = DTO.EmployeeTerminated_X("SELECT * FROM tbEmployeeTerminated WHERE EntryID=" + EmployeeTerminatedFK.ToString())[0]);
+                return EmployeeTerminatedFK < 1 ? null : _EmployeeTerminatedEmployeeTerminatedFK ?? (_EmployeeTerminatedEmployeeTerminatedFK = DTO.EmployeeTerminated_X("SELECT * FROM tbEmployeeTerminated WHERE EntryID=" + EmployeeTerminatedFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK.ToString())[0]);
+                return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK.ToString()).FirstOrDefault());
             }
         }
 

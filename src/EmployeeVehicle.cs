@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("EmployeeVehicleVehicleFKs")]
 		public virtual Vehicle VehicleVehicleFK {
 			 get {
-          return this.VehicleFK < 1 ? null : (_VehicleVehicleFK != null ? _VehicleVehicleFK : this._VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + this.VehicleFK.ToString())[0]); } }
+          return this.VehicleFK < 1 ? null : (_VehicleVehicleFK != null ? _VehicleVehicleFK : this._VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + this.VehicleFK.ToString()).FirstOrDefault()); } }
 
 
 
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("EmployeeVehicleEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK {
 			 get {
-          return this.EmployeeFK < 1 ? null : (_EmployeeEmployeeFK != null ? _EmployeeEmployeeFK : this._EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString())[0]); } }
+          return this.EmployeeFK < 1 ? null : (_EmployeeEmployeeFK != null ? _EmployeeEmployeeFK : this._EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString()).FirstOrDefault()); } }
 
 		#endregion Model
 

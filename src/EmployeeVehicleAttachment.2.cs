@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
             {
                 return
 (EmployeeVehicleFK < 1 ? null : 
- _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X(@"SELECT * FROM tbEmployeeVehicle WHERE EntryID = "  + EmployeeVehicleFK.ToString())[0])) ;
+ _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X(@"SELECT * FROM tbEmployeeVehicle WHERE EntryID = "  + EmployeeVehicleFK.ToString()).FirstOrDefault())) ;
             }
         }
 
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
             {
                 return
 (!AttachmentType.HasValue ? null : 
- _EmployeeVehicleAttachmentTypeAttachmentType ?? (_EmployeeVehicleAttachmentTypeAttachmentType = DTO.EmployeeVehicleAttachmentType_X(@"SELECT * FROM tbEmployeeVehicleAttachmentType WHERE EntryID = "  + AttachmentType.ToString())[0])) ;
+ _EmployeeVehicleAttachmentTypeAttachmentType ?? (_EmployeeVehicleAttachmentTypeAttachmentType = DTO.EmployeeVehicleAttachmentType_X(@"SELECT * FROM tbEmployeeVehicleAttachmentType WHERE EntryID = "  + AttachmentType.ToString()).FirstOrDefault())) ;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Xml.Serialization;
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return  this.EmployeeVehicleFK < 1 ? null : _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X("SELECT * FROM tbEmployeeVehicle WHERE EntryID = " + this.EmployeeVehicleFK.ToString())[0]);
+				return  this.EmployeeVehicleFK < 1 ? null : _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X("SELECT * FROM tbEmployeeVehicle WHERE EntryID = " + this.EmployeeVehicleFK.ToString()).FirstOrDefault());
 			}
 		}
 		[ForeignKey("AttachmentType")]
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return  !AttachmentType.HasValue ? null : _EmployeeVehicleAttachmentTypeAttachmentType ?? (_EmployeeVehicleAttachmentTypeAttachmentType = DTO.EmployeeVehicleAttachmentType_X("SELECT * FROM tbEmployeeVehicleAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]);
+				return  !AttachmentType.HasValue ? null : _EmployeeVehicleAttachmentTypeAttachmentType ?? (_EmployeeVehicleAttachmentTypeAttachmentType = DTO.EmployeeVehicleAttachmentType_X("SELECT * FROM tbEmployeeVehicleAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault());
 			}
 		}
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK)[0]);
+                return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK).FirstOrDefault());
             }
         }
         Employee _EmployeeEmployeeFK;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VerifiedByFK < 1 ? null : _CustomerVerifiedByFK ?? (_CustomerVerifiedByFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE ID=" + VerifiedByFK)[0]);
+                return VerifiedByFK < 1 ? null : _CustomerVerifiedByFK ?? (_CustomerVerifiedByFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE ID=" + VerifiedByFK).FirstOrDefault());
             }
         }
         Customer _CustomerVerifiedByFK;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VerificationModeFK == null ? null : _VerificationModeVerificationModeFK ?? (_VerificationModeVerificationModeFK = DTO.VerificationMode_X("SELECT * FROM tbVerificationMode WHERE EntryID=" + VerificationModeFK)[0]);
+                return VerificationModeFK == null ? null : _VerificationModeVerificationModeFK ?? (_VerificationModeVerificationModeFK = DTO.VerificationMode_X("SELECT * FROM tbVerificationMode WHERE EntryID=" + VerificationModeFK).FirstOrDefault());
             }
         }
         VerificationMode _VerificationModeVerificationModeFK;
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VerificationRoleFK < 1 ? null : _VerificationRoleVerificationRoleFK ?? (_VerificationRoleVerificationRoleFK = DTO.VerificationRole_X("SELECT * FROM tbVerificationRole WHERE EntryID=" + VerificationRoleFK)[0]);
+                return VerificationRoleFK < 1 ? null : _VerificationRoleVerificationRoleFK ?? (_VerificationRoleVerificationRoleFK = DTO.VerificationRole_X("SELECT * FROM tbVerificationRole WHERE EntryID=" + VerificationRoleFK).FirstOrDefault());
             }
         }
         VerificationRole _VerificationRoleVerificationRoleFK;

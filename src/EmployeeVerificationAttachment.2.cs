@@ -209,7 +209,7 @@ FROM [tbEmployeeVerificationAttachment] EmployeeVerificationAttachment
 			get  
 			{
 				if(EmployeeVerificationFK < 1 ) return null;
-				else return employeeVerificationEmployeeVerificationFK ?? (employeeVerificationEmployeeVerificationFK = DTO.EmployeeVerification_X("SELECT * FROM tbEmployeeVerification WHERE EntryID="+ EmployeeVerificationFK.ToString())[0]);
+				else return employeeVerificationEmployeeVerificationFK ?? (employeeVerificationEmployeeVerificationFK = DTO.EmployeeVerification_X("SELECT * FROM tbEmployeeVerification WHERE EntryID="+ EmployeeVerificationFK.ToString()).FirstOrDefault());
 			}	
 		}
 		private EmployeeVerification employeeVerificationEmployeeVerificationFK;
@@ -225,7 +225,7 @@ FROM [tbEmployeeVerificationAttachment] EmployeeVerificationAttachment
 			get  
 			{
 				if(AttachmentType == null) return null;
-				else return employeeVerificationAttachmentTypeAttachmentType ?? (employeeVerificationAttachmentTypeAttachmentType = DTO.EmployeeVerificationAttachmentType_X("SELECT * FROM tbEmployeeVerificationAttachmentType WHERE EntryID="+ AttachmentType.ToString())[0]);
+				else return employeeVerificationAttachmentTypeAttachmentType ?? (employeeVerificationAttachmentTypeAttachmentType = DTO.EmployeeVerificationAttachmentType_X("SELECT * FROM tbEmployeeVerificationAttachmentType WHERE EntryID="+ AttachmentType.ToString()).FirstOrDefault());
 			}	
 		}
 		private EmployeeVerificationAttachmentType employeeVerificationAttachmentTypeAttachmentType;

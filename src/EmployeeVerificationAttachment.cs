@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
         get {
             if (this._EmployeeVerificationFK < 1) return null;
             if (__EmployeeVerificationFK == null)
-                __EmployeeVerificationFK = DTO.EmployeeVerification_X("SELECT * FROM tbEmployeeVerification WHERE EntryID=" + this._EmployeeVerificationFK.ToString())[0];
+                __EmployeeVerificationFK = DTO.EmployeeVerification_X("SELECT * FROM tbEmployeeVerification WHERE EntryID=" + this._EmployeeVerificationFK.ToString()).FirstOrDefault();
             return __EmployeeVerificationFK;
         }
         }
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
         get {
             if (!this._AttachmentType.HasValue) return null;
             if (__AttachmentType == null)
-                __AttachmentType = DTO.EmployeeVerificationAttachmentType_X("SELECT * FROM tbEmployeeVerificationAttachmentType WHERE EntryID=" + this._AttachmentType.ToString())[0];
+                __AttachmentType = DTO.EmployeeVerificationAttachmentType_X("SELECT * FROM tbEmployeeVerificationAttachmentType WHERE EntryID=" + this._AttachmentType.ToString()).FirstOrDefault();
             return __AttachmentType;
         }
         } // FK Parent

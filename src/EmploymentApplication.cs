@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
 				{
 				    if (vacancyVacancyFK == null)
 				    {
-						vacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID=" + this.VacancyFK)[0];
+						vacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID=" + this.VacancyFK).FirstOrDefault();
 				    }
 					return vacancyVacancyFK;
 				}
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 				{
 				    if (noncorporateNoncorporateFK == null)
 				    {
-						noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK)[0];
+						noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK).FirstOrDefault();
 				    }
 					return noncorporateNoncorporateFK;
 				}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models {
             get {
                 if (EmploymentApplicationFK < 1) {  return null; }
                 else {
-                    return _EmploymentApplicationEmploymentApplicationFK = _EmploymentApplicationEmploymentApplicationFK ?? DTO.EmploymentApplication_X("SELECT * FROM tbEmploymentApplication WHERE EntryID=" + EmploymentApplicationFK.ToString())[0];                    
+                    return _EmploymentApplicationEmploymentApplicationFK = _EmploymentApplicationEmploymentApplicationFK ?? DTO.EmploymentApplication_X("SELECT * FROM tbEmploymentApplication WHERE EntryID=" + EmploymentApplicationFK.ToString()).FirstOrDefault();                    
                 }
             }
         }
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models {
             get {
                 if (AttachmentType == null) {  return null; }
                 else {
-                    return _EmploymentApplicationAttachmentTypeAttachmentType = _EmploymentApplicationAttachmentTypeAttachmentType ?? DTO.EmploymentApplicationAttachmentType_X("SELECT * FROM tbEmploymentApplicationAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];                    
+                    return _EmploymentApplicationAttachmentTypeAttachmentType = _EmploymentApplicationAttachmentTypeAttachmentType ?? DTO.EmploymentApplicationAttachmentType_X("SELECT * FROM tbEmploymentApplicationAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();                    
                 }
             }
         }

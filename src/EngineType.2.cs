@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BuiltBy != null)
-                      return _corporateBuiltBy ?? (_corporateBuiltBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE dbo.tbCorporate.EntryID = " + BuiltBy.ToString())[0]);
+                      return _corporateBuiltBy ?? (_corporateBuiltBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE dbo.tbCorporate.EntryID = " + BuiltBy.ToString()).FirstOrDefault());
                 else
                       return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
                 if (BuiltBy == null)
                     return null;
                 else
-                   return _CorporateBuiltBy ?? (_CorporateBuiltBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + BuiltBy.ToString())[0]);
+                   return _CorporateBuiltBy ?? (_CorporateBuiltBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + BuiltBy.ToString()).FirstOrDefault());
             }
         }
 		#endif

@@ -1,5 +1,6 @@
 // Members that brought-in BusinessLogic files read on entity classes that lacked them, typed as their uses show
 // (issue 18, part bl1). Each block names the file that reads the members.
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -226,7 +227,7 @@ namespace ErpWeb.Services.Models
         private Department _DepartmentDepartmentFK;
         public Department DepartmentDepartmentFK
         {
-            get { return DepartmentFK.HasValue ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString())[0]) : null; }
+            get { return DepartmentFK.HasValue ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString()).FirstOrDefault()) : null; }
         }
         public bool? CarryForwardAsPositive { get; set; }
     }
@@ -253,7 +254,7 @@ namespace ErpWeb.Services.Models
         private Currency _CurrencyCurrencyFK;
         public Currency CurrencyCurrencyFK
         {
-            get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null; }
+            get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault()) : null; }
         }
     }
 
@@ -452,7 +453,7 @@ namespace ErpWeb.Services.Models
         private Employee _EmployeeEmployeeFK;
         public Employee EmployeeEmployeeFK
         {
-            get { return EmployeeFK.HasValue ? _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0]) : null; }
+            get { return EmployeeFK.HasValue ? _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault()) : null; }
         }
         public string Notes { get; set; }
         public Position PositionPositionFK { get; set; }
@@ -486,7 +487,7 @@ namespace ErpWeb.Services.Models
         private Currency _CurrencyCurrencyFK;
         public Currency CurrencyCurrencyFK
         {
-            get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null; }
+            get { return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault()) : null; }
         }
     }
     public partial class PickupDetails
@@ -548,7 +549,7 @@ namespace ErpWeb.Services.Models
         private ProcessingAction _ProcessingActionProcessingActionFK;
         public ProcessingAction ProcessingActionProcessingActionFK
         {
-            get { return ProcessingActionFK.HasValue ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString())[0]) : null; }
+            get { return ProcessingActionFK.HasValue ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString()).FirstOrDefault()) : null; }
         }
         public string PurchaseNo { get; set; }
         public string PurchaseDescription { get; set; }
@@ -914,7 +915,7 @@ namespace ErpWeb.Services.Models
         private Customer _CustomerCustomerFK;
         public Customer CustomerCustomerFK
         {
-            get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0]) : null; }
+            get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString()).FirstOrDefault()) : null; }
         }
         public int? DeviceID { get; set; }
         public string DeviceFcmToken { get; set; }
@@ -1021,7 +1022,7 @@ namespace ErpWeb.Services.Models
         private Customer _CustomerViolatedByFKCustomerFK;
         public Customer CustomerViolatedByFKCustomerFK
         {
-            get { return CustomerViolatedByFK.HasValue ? _CustomerViolatedByFKCustomerFK ?? (_CustomerViolatedByFKCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerViolatedByFK.ToString())[0]) : null; }
+            get { return CustomerViolatedByFK.HasValue ? _CustomerViolatedByFKCustomerFK ?? (_CustomerViolatedByFKCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerViolatedByFK.ToString()).FirstOrDefault()) : null; }
         }
         public string Descript { get; set; }
     }

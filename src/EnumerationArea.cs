@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -225,7 +226,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(EnumeratedBy>=1){
 					if (_NoncorporateEnumeratedBy == null)
-						_NoncorporateEnumeratedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + EnumeratedBy.ToString())[0];
+						_NoncorporateEnumeratedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + EnumeratedBy.ToString()).FirstOrDefault();
 					return _NoncorporateEnumeratedBy;
 				}
 				
@@ -240,7 +241,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(AddressStreetFK !=null){
 					if (_AddressStreetAddressStreetFK == null)
-						_AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID = " + AddressStreetFK.ToString())[0];
+						_AddressStreetAddressStreetFK = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID = " + AddressStreetFK.ToString()).FirstOrDefault();
 					return _AddressStreetAddressStreetFK;
 				}
 				
@@ -255,7 +256,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(TargetIndustryFK !=null){
 					if (_IndustryClassificationTargetIndustryFK == null)
-						_IndustryClassificationTargetIndustryFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID = " + TargetIndustryFK.ToString())[0];
+						_IndustryClassificationTargetIndustryFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID = " + TargetIndustryFK.ToString()).FirstOrDefault();
 					return _IndustryClassificationTargetIndustryFK;
 				}
 				

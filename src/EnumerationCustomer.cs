@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         public virtual EnumerationArea EnumerationAreaEnumerationAreaFK
         {
             get {
-                return EnumerationAreaFK>=1 ? _enumerationAreaEnumerationAreaFK !=null ? _enumerationAreaEnumerationAreaFK : _enumerationAreaEnumerationAreaFK = DTO.EnumerationArea_X("SELECT * FROM tbEnumerationArea WHERE EntryID="+EnumerationAreaFK)[0] : null;
+                return EnumerationAreaFK>=1 ? _enumerationAreaEnumerationAreaFK !=null ? _enumerationAreaEnumerationAreaFK : _enumerationAreaEnumerationAreaFK = DTO.EnumerationArea_X("SELECT * FROM tbEnumerationArea WHERE EntryID="+EnumerationAreaFK).FirstOrDefault() : null;
             }
         }
 
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         public virtual Customer CustomerCustomerFK
         {
             get {
-                return CustomerFK>=1 ? _customerCustomerFK !=null ? _customerCustomerFK : _customerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID="+CustomerFK)[0] : null;
+                return CustomerFK>=1 ? _customerCustomerFK !=null ? _customerCustomerFK : _customerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID="+CustomerFK).FirstOrDefault() : null;
             }
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EnvironmentalNuisanceComplaintNuisanceBys")]
 		public virtual Customer CustomerNuisanceBy {
 			get { 
-				return NuisanceBy >= 1 ? _CustomerNuisanceBy ?? (_CustomerNuisanceBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + NuisanceBy.ToString())[0]) : null;
+				return NuisanceBy >= 1 ? _CustomerNuisanceBy ?? (_CustomerNuisanceBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + NuisanceBy.ToString()).FirstOrDefault()) : null;
 			}
 		}
 		private NuisanceType _NuisanceTypeNuisanceTypeFK;
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
 		public virtual NuisanceType NuisanceTypeNuisanceTypeFK {
 			get { 
 				return NuisanceTypeFK >= 1 ? _NuisanceTypeNuisanceTypeFK ??
-					(_NuisanceTypeNuisanceTypeFK = DTO.NuisanceType_X("SELECT * FROM tbNuisanceType WHERE tbNuisanceType.EntryID = " + NuisanceTypeFK.ToString())[0]) : null;
+					(_NuisanceTypeNuisanceTypeFK = DTO.NuisanceType_X("SELECT * FROM tbNuisanceType WHERE tbNuisanceType.EntryID = " + NuisanceTypeFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 		private Employee _EmployeeBookedBy;
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EnvironmentalNuisanceComplaintBookedBys")]
 		public virtual Employee EmployeeBookedBy {
 			get { 
-				return BookedBy.HasValue ? _EmployeeBookedBy ?? (_EmployeeBookedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID = " + BookedBy.ToString())[0]) : null;
+				return BookedBy.HasValue ? _EmployeeBookedBy ?? (_EmployeeBookedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID = " + BookedBy.ToString()).FirstOrDefault()) : null;
 			}
 		}
 		private Customer _CustomerReportedBy;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EnvironmentalNuisanceComplaintReportedBys")]
 		public virtual Customer CustomerReportedBy {
 			get { 
-				return ReportedBy.HasValue ? _CustomerReportedBy ?? (_CustomerReportedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + ReportedBy.ToString())[0]) : null;
+				return ReportedBy.HasValue ? _CustomerReportedBy ?? (_CustomerReportedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + ReportedBy.ToString()).FirstOrDefault()) : null;
 			}
 		}
 		private BillDetails _BillDetailsBillDetailsFK;
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
 		public virtual BillDetails BillDetailsBillDetailsFK {
 			get { 
 				return BillDetailsFK.HasValue ? _BillDetailsBillDetailsFK ??
-					(_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE tbBillDetails.EntryID = " + BillDetailsFK.ToString())[0]) : null;
+					(_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE tbBillDetails.EntryID = " + BillDetailsFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 

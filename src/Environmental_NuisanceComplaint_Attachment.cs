@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.Runtime;
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
             {
                 return (EnvironmentalNuisanceComplaintFK >= 1 ? _environmentalNuisanceComplaint ??
                     (_environmentalNuisanceComplaint = DTO.EnvironmentalNuisanceComplaint_X(
-                    "SELECT * FROM tbEnvironmentalNuisanceComplaint WHERE tbEnvironmentalNuisanceComplaint.EntryID = " + EnvironmentalNuisanceComplaintFK.ToString())[0])
+                    "SELECT * FROM tbEnvironmentalNuisanceComplaint WHERE tbEnvironmentalNuisanceComplaint.EntryID = " + EnvironmentalNuisanceComplaintFK.ToString()).FirstOrDefault())
                      : null);
             }
         }
@@ -196,7 +197,7 @@ namespace ErpWeb.Services.Models
             {
                 return (AttachmentType != null ? _environmentalNuisanceComplaintAttachmentType ??
                     (_environmentalNuisanceComplaintAttachmentType = DTO.EnvironmentalNuisanceComplaintAttachmentType_X(
-                    "SELECT * FROM tbEnvironmentalNuisanceComplaintAttachmentType WHERE tbEnvironmentalNuisanceComplaintAttachmentType.EntryID = " + AttachmentType.ToString())[0])
+                    "SELECT * FROM tbEnvironmentalNuisanceComplaintAttachmentType WHERE tbEnvironmentalNuisanceComplaintAttachmentType.EntryID = " + AttachmentType.ToString()).FirstOrDefault())
                      : null);
             }
         }

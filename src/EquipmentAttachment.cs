@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 				if (this.EquipmentFK < 1) return null;
 				if (this._EquipmentEquipmentFK == null)
 				{
-					this._EquipmentEquipmentFK = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE [EntryID] = " + this.EquipmentFK.ToString())[0];
+					this._EquipmentEquipmentFK = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE [EntryID] = " + this.EquipmentFK.ToString()).FirstOrDefault();
 				}
 				return this._EquipmentEquipmentFK;
 			}
@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 				if (this.AttachmentType == null) return null;
 				if (this._EquipmentAttachmentTypeAttachmentType == null)
 				{
-					this._EquipmentAttachmentTypeAttachmentType = DTO.EquipmentAttachmentType_X("SELECT * FROM tbEquipmentAttachmentType WHERE [EntryID] = " + this.AttachmentType.ToString())[0];
+					this._EquipmentAttachmentTypeAttachmentType = DTO.EquipmentAttachmentType_X("SELECT * FROM tbEquipmentAttachmentType WHERE [EntryID] = " + this.AttachmentType.ToString()).FirstOrDefault();
 				}
 				return this._EquipmentAttachmentTypeAttachmentType;
 			}

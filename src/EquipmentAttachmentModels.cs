@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
                 if (this.EquipmentFK < 1)
                     return null;
                 if (_equipmentEquipmentFK == null)
-                    _equipmentEquipmentFK = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID = " + this.EquipmentFK.ToString())[0];
+                    _equipmentEquipmentFK = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID = " + this.EquipmentFK.ToString()).FirstOrDefault();
                 return _equipmentEquipmentFK;
             }
         }
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
                 if (!this.AttachmentType.HasValue)
                     return null;
                 if (_equipmentAttachmentTypeAttachmentType == null)
-                    _equipmentAttachmentTypeAttachmentType = DTO.EquipmentAttachmentType_X("SELECT * FROM tbEquipmentAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0];
+                    _equipmentAttachmentTypeAttachmentType = DTO.EquipmentAttachmentType_X("SELECT * FROM tbEquipmentAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault();
                 return _equipmentAttachmentTypeAttachmentType;
             }
         }

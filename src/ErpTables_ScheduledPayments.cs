@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (AccountChartFK < 1) ? null : _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID=" + AccountChartFK.ToString())[0]);
+				return (AccountChartFK < 1) ? null : _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID=" + AccountChartFK.ToString()).FirstOrDefault());
 			}
 		} GLChart _GLChartAccountChartFK;
 		[ForeignKey("ReminderFrequencyFK")]
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!ReminderFrequencyFK.HasValue) ? null : _FrequencyReminderFrequencyFK ?? (_FrequencyReminderFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + ReminderFrequencyFK.ToString())[0]);
+				return (!ReminderFrequencyFK.HasValue) ? null : _FrequencyReminderFrequencyFK ?? (_FrequencyReminderFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + ReminderFrequencyFK.ToString()).FirstOrDefault());
 			}
 		} Frequency _FrequencyReminderFrequencyFK;
 		[ForeignKey("PostingChartFK")]
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!PostingChartFK.HasValue) ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]);
+				return (!PostingChartFK.HasValue) ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault());
 			}
 		} PostingChart _PostingChartPostingChartFK;
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.JobFK < 1) return null;
-                if (_Job == null) _Job = DTO.Job_X("SELECT * FROM viwJob WHERE EntryID=" + JobFK)[0];
+                if (_Job == null) _Job = DTO.Job_X("SELECT * FROM viwJob WHERE EntryID=" + JobFK).FirstOrDefault();
                 return _Job;
             }
         }
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.NoncorporateFK < 1) return null;
-                if (_Noncorporate == null) _Noncorporate = DTO.Noncorporate_X("SELECT * FROM viwNoncorporate WHERE EntryID=" + NoncorporateFK)[0];
+                if (_Noncorporate == null) _Noncorporate = DTO.Noncorporate_X("SELECT * FROM viwNoncorporate WHERE EntryID=" + NoncorporateFK).FirstOrDefault();
                 return _Noncorporate;
             }
         }
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.HotelFK < 1) return null;
-                if (_Corporate == null) _Corporate = DTO.Corporate_X("SELECT * FROM viwCorporate WHERE EntryID=" + HotelFK)[0];
+                if (_Corporate == null) _Corporate = DTO.Corporate_X("SELECT * FROM viwCorporate WHERE EntryID=" + HotelFK).FirstOrDefault();
                 return _Corporate;
             }
         }
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.HotelLocationFK < 1) return null;
-                if (_AddressLocation == null) _AddressLocation = DTO.AddressLocation_X("SELECT * FROM viwAddressLocation WHERE EntryID=" + HotelLocationFK)[0];
+                if (_AddressLocation == null) _AddressLocation = DTO.AddressLocation_X("SELECT * FROM viwAddressLocation WHERE EntryID=" + HotelLocationFK).FirstOrDefault();
                 return _AddressLocation;
             }
         }
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!this.CurrencyFK.HasValue) return null;
-                if (_Currency == null) _Currency = DTO.Currency_X("SELECT * FROM viwCurrency WHERE EntryID=" + CurrencyFK)[0];
+                if (_Currency == null) _Currency = DTO.Currency_X("SELECT * FROM viwCurrency WHERE EntryID=" + CurrencyFK).FirstOrDefault();
                 return _Currency;
             }
         }
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!this.CostAllocation.HasValue) return null;
-                if (_CostAllocationValue == null) _CostAllocationValue = DTO.Job_X("SELECT * FROM viwJob WHERE EntryID=" + CostAllocation)[0];
+                if (_CostAllocationValue == null) _CostAllocationValue = DTO.Job_X("SELECT * FROM viwJob WHERE EntryID=" + CostAllocation).FirstOrDefault();
                 return _CostAllocationValue;
             }
         }

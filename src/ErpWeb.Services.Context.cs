@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             get{if(InvoiceRequestFK >= 1 && invoiceRequest == null)
 			{
 				string sql = "SELECT top(1) * FROM tbInvoiceRequest WHERE EntryID=" + this.InvoiceRequestFK.ToString();
-				invoiceRequest = DTO.InvoiceRequest_X(sql)[0];
+				invoiceRequest = DTO.InvoiceRequest_X(sql).FirstOrDefault();
 			}
 			else if (InvoiceRequestFK < 1)return null; return invoiceRequest; }
         }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             get{if(InvoiceRequestQuotesFK >= 1 && invoiceRequestQuotes == null)
 			{
 				string sql = "SELECT top(1) * FROM tbInvoiceRequestQuotes WHERE EntryID=" + this.InvoiceRequestQuotesFK.ToString();
-				invoiceRequestQuotes = DTO.InvoiceRequestQuotes_X(sql)[0];
+				invoiceRequestQuotes = DTO.InvoiceRequestQuotes_X(sql).FirstOrDefault();
 			}
 			else if (InvoiceRequestQuotesFK < 1)return null; return invoiceRequestQuotes; }
         }
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             get{if(CustomerBankAccountFK.HasValue && customerBankAccount == null)
 			{
 				string sql = "SELECT top(1) * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerBankAccountFK.ToString();
-				customerBankAccount = DTO.CustomerBankAccount_X(sql)[0];
+				customerBankAccount = DTO.CustomerBankAccount_X(sql).FirstOrDefault();
 			}
 			else if (!CustomerBankAccountFK.HasValue)return null; return customerBankAccount; }
         }
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             get{if(AuthorisedBy.HasValue && employeeAuthorisedBy == null)
 			{
 				string sql = "SELECT top(1) * FROM vEmployee WHERE EntryID=" + this.AuthorisedBy.ToString();
-				employeeAuthorisedBy = DTO.Employee_X(sql)[0];
+				employeeAuthorisedBy = DTO.Employee_X(sql).FirstOrDefault();
 			}
 			else if (!AuthorisedBy.HasValue)return null; return employeeAuthorisedBy; }
         }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             get{if(ApprovedBy.HasValue && employeeApprovedBy == null)
 			{
 				string sql = "SELECT top(1) * FROM vEmployee WHERE EntryID=" + this.ApprovedBy.ToString();
-				employeeApprovedBy = DTO.Employee_X(sql)[0];
+				employeeApprovedBy = DTO.Employee_X(sql).FirstOrDefault();
 			}
 			else if (!ApprovedBy.HasValue)return null; return employeeApprovedBy; }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PayItemFK >= 1)
-                    return _PayItemPayItemFK ?? (_PayItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK)[0]);
+                    return _PayItemPayItemFK ?? (_PayItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK).FirstOrDefault());
                 else
                     return null;
             }
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (EmployeeFK >= 1)
-                    return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK)[0]);
+                    return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK).FirstOrDefault());
                 else
                     return null;
             }
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CurrencyFK != null)
-                    return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]);
+                    return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault());
                 else
                     return null;
             }
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PostingChartFK != null)
-                    return _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK)[0]);
+                    return _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK).FirstOrDefault());
                 else
                     return null;
             }

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using Newtonsoft.Json;
     using System;
     using System.ComponentModel.DataAnnotations;
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("WsRmtSinglePaymentReqStatusHdrFK")]
         [InverseProperty("WsRmtSinglePaymentReqStatusInWsRmtSinglePaymentReqStatusHdrFKs")]
         public virtual Models.WsRmtSinglePaymentReqStatusHdr WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK => (WsRmtSinglePaymentReqStatusHdrFK < 1) ? null :
-           (WsRmtSinglePaymentReqStatusHdr ?? (WsRmtSinglePaymentReqStatusHdr = Models.DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString())[0]));
+           (WsRmtSinglePaymentReqStatusHdr ?? (WsRmtSinglePaymentReqStatusHdr = Models.DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString()).FirstOrDefault()));
         #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("WsRmtSinglePaymentReqStatusHdrFK")]
         [InverseProperty("WsRmtSinglePaymentReqStatusOutWsRmtSinglePaymentReqStatusHdrFKs")]
         public virtual Models.WsRmtSinglePaymentReqStatusHdr WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK => (WsRmtSinglePaymentReqStatusHdrFK < 1) ? null :
-           (WsRmtSinglePaymentReqStatusHdr ?? (WsRmtSinglePaymentReqStatusHdr = Models.DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString())[0]));
+           (WsRmtSinglePaymentReqStatusHdr ?? (WsRmtSinglePaymentReqStatusHdr = Models.DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString()).FirstOrDefault()));
         #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

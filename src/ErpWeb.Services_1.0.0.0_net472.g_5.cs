@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     /// <summary>
@@ -228,7 +229,7 @@ namespace ErpWeb.Services.Models
                 if (BusinessRuleFK < 1)
                     return null;
                 if (_x_businessRuleBusinessRuleFK == null)
-                    _x_businessRuleBusinessRuleFK = DTO.BusinessRule_X("SELECT * FROM tbBusinessRule WHERE EntryID = " + BusinessRuleFK.ToString())[0];
+                    _x_businessRuleBusinessRuleFK = DTO.BusinessRule_X("SELECT * FROM tbBusinessRule WHERE EntryID = " + BusinessRuleFK.ToString()).FirstOrDefault();
                 return _x_businessRuleBusinessRuleFK;
             }
         }
@@ -240,7 +241,7 @@ namespace ErpWeb.Services.Models
                 if (RequestedBy < 1)
                     return null;
                 if (_x_noncorporateRequestedBy == null)
-                    _x_noncorporateRequestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + RequestedBy.ToString())[0];
+                    _x_noncorporateRequestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + RequestedBy.ToString()).FirstOrDefault();
                 return _x_noncorporateRequestedBy;
             }
         }
@@ -252,7 +253,7 @@ namespace ErpWeb.Services.Models
                 if (!ReviewedBy.HasValue)
                     return null;
                 if (_x_noncorporateReviewedBy == null)
-                    _x_noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReviewedBy.ToString())[0];
+                    _x_noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReviewedBy.ToString()).FirstOrDefault();
                 return _x_noncorporateReviewedBy;
             }
         }
@@ -264,7 +265,7 @@ namespace ErpWeb.Services.Models
                 if (!ApprovedBy.HasValue)
                     return null;
                 if (_x_noncorporateApprovedBy == null)
-                    _x_noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ApprovedBy.ToString())[0];
+                    _x_noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ApprovedBy.ToString()).FirstOrDefault();
                 return _x_noncorporateApprovedBy;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BillDetailsFK")]
         public virtual BillDetails BillDetailsBillDetailsFK { 
              get {
-                     return BillDetailsFK < 1 ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0]);
+                     return BillDetailsFK < 1 ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString()).FirstOrDefault());
                   }
         }
         private BillDetails _BillDetailsBillDetailsFK;
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("BillDetailsPenaltyPostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK { 
              get {
-                     return !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString())[0]);
+                     return !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString()).FirstOrDefault());
                   }
         }
         private PostingChart _PostingChartPostingChartFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Dynamic;
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.NoncorporateFK < 1) return null;
                 if (this._noncorporate == null)
-                    this._noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString())[0];
+                    this._noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString()).FirstOrDefault();
                 return this._noncorporate;
             }
         }

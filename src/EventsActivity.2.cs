@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Web.Mvc;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EventsFK >= 1 ? _EventsEventsFK ?? (_EventsEventsFK = DTO.Events_X(A.OTWB.B(411175) + EventsFK)[0]) : null;
+                return EventsFK >= 1 ? _EventsEventsFK ?? (_EventsEventsFK = DTO.Events_X(A.OTWB.B(411175) + EventsFK).FirstOrDefault()) : null;
             }
         } Events _EventsEventsFK = null;
         #endif

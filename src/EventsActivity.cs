@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (EventsFK < 1) return null;
-                return _eventsEventsFK ?? (_eventsEventsFK = DTO.Events_X("SELECT * FROM tbEvents WHERE EntryID=" + EventsFK.ToString())[0]);
+                return _eventsEventsFK ?? (_eventsEventsFK = DTO.Events_X("SELECT * FROM tbEvents WHERE EntryID=" + EventsFK.ToString()).FirstOrDefault());
             }
         }
 

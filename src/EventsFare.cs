@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (EventsFK < 1) return null;
-                return _eventsEventsFK ?? (_eventsEventsFK = DTO.Events_X("SELECT * FROM tbEvents WHERE EntryID=" + EventsFK.ToString())[0]);
+                return _eventsEventsFK ?? (_eventsEventsFK = DTO.Events_X("SELECT * FROM tbEvents WHERE EntryID=" + EventsFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (TicketTypeFK == null || TicketTypeFK < 1) return null;
-                return _ticketTypeTicketTypeFK ?? (_ticketTypeTicketTypeFK = DTO.TicketType_X("SELECT * FROM tbTicketType WHERE EntryID=" + TicketTypeFK.ToString())[0]);
+                return _ticketTypeTicketTypeFK ?? (_ticketTypeTicketTypeFK = DTO.TicketType_X("SELECT * FROM tbTicketType WHERE EntryID=" + TicketTypeFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (EventsLocation < 1) return null;
-                return _addressLocationEventsLocation ?? (_addressLocationEventsLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + EventsLocation.ToString())[0]);
+                return _addressLocationEventsLocation ?? (_addressLocationEventsLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + EventsLocation.ToString()).FirstOrDefault());
             }
         }
 
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CurrencyFK == null) return null;
-                return _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
+                return _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault());
             }
         }
         #endregion Public Member Variables

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this.eventsActivity == null)
                     {
-                        this.eventsActivity = DTO.EventsActivity_X(OTWB.B(412433) + this.EventsActivityFK.ToString())[0];
+                        this.eventsActivity = DTO.EventsActivity_X(OTWB.B(412433) + this.EventsActivityFK.ToString()).FirstOrDefault();
                     }
 
                     result = this.eventsActivity;
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this.ticketType == null)
                     {
-                        this.ticketType = DTO.TicketType_X(OTWB.B(411764) + this.TicketTypeFK.ToString())[0];
+                        this.ticketType = DTO.TicketType_X(OTWB.B(411764) + this.TicketTypeFK.ToString()).FirstOrDefault();
                     }
 
                     result = this.ticketType;

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 		{ 
 			get
 			{
-				return CourseFK < 1 ? null : _schoolCourseCourseFK == null ? _schoolCourseCourseFK = DTO.SchoolCourse_X("select * from tbSchoolCourse where EntryID = " + CourseFK.ToString())[0] : _schoolCourseCourseFK;
+				return CourseFK < 1 ? null : _schoolCourseCourseFK == null ? _schoolCourseCourseFK = DTO.SchoolCourse_X("select * from tbSchoolCourse where EntryID = " + CourseFK.ToString()).FirstOrDefault() : _schoolCourseCourseFK;
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in ExchangeRate.tabMap.cs
 		[ForeignKey("CurrencyFK")]
         [InverseProperty("ExchangeRateCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK < 1 ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("|:" + CurrencyFK.ToString())[0]); } }
+        public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK < 1 ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("|:" + CurrencyFK.ToString()).FirstOrDefault()); } }
 		#endif
 
         /// <summary>

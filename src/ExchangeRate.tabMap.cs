@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -319,7 +320,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ExchangeRateCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { if (this.CurrencyFK >= 1) { if (this.F_74_46845_CurrencyCurrencyFK == null) { this.F_74_46845_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0]; } return this.F_74_46845_CurrencyCurrencyFK; } else { return null; } }
+            get { if (this.CurrencyFK >= 1) { if (this.F_74_46845_CurrencyCurrencyFK == null) { this.F_74_46845_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).FirstOrDefault(); } return this.F_74_46845_CurrencyCurrencyFK; } else { return null; } }
         }
         #endregion
 

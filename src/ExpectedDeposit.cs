@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -18,7 +19,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("DebitBankAccountFK")]
         [InverseProperty("ExpectedDepositDebitBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountDebitBankAccountFK { get { return (DebitBankAccountFK >= 1 ? (_CustomerBankAccountDebitBankAccountFK ?? (_CustomerBankAccountDebitBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DebitBankAccountFK.ToString())[0])) : null); } }
+        public virtual CustomerBankAccount CustomerBankAccountDebitBankAccountFK { get { return (DebitBankAccountFK >= 1 ? (_CustomerBankAccountDebitBankAccountFK ?? (_CustomerBankAccountDebitBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DebitBankAccountFK.ToString()).FirstOrDefault())) : null); } }
 
         /// <summary>
         /// Same rule as the debit account: keys below 1 give null, and the first matching row is
@@ -26,7 +27,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("CreditBankAccountFK")]
         [InverseProperty("ExpectedDepositCreditBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountCreditBankAccountFK { get { return (CreditBankAccountFK >= 1 ? (_CustomerBankAccountCreditBankAccountFK ?? (_CustomerBankAccountCreditBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CreditBankAccountFK.ToString())[0])) : null); } }
+        public virtual CustomerBankAccount CustomerBankAccountCreditBankAccountFK { get { return (CreditBankAccountFK >= 1 ? (_CustomerBankAccountCreditBankAccountFK ?? (_CustomerBankAccountCreditBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CreditBankAccountFK.ToString()).FirstOrDefault())) : null); } }
 
         /// <summary>
         /// A null key gives null. Otherwise the first row is cached after the first read; if no row
@@ -34,23 +35,23 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("IceCheckFK")]
         [InverseProperty("ExpectedDepositIceCheckFKs")]
-        public virtual IceCheck IceCheckIceCheckFK { get { return (IceCheckFK != null ? (_IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + IceCheckFK.ToString())[0])) : null); } }
+        public virtual IceCheck IceCheckIceCheckFK { get { return (IceCheckFK != null ? (_IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + IceCheckFK.ToString()).FirstOrDefault())) : null); } }
 
         [ForeignKey("ObjectsFK")]
         [InverseProperty("ExpectedDepositObjectsFKs")]
-        public virtual Objects ObjectsObjectsFK { get { return (ObjectsFK != null ? (_ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString())[0])) : null); } }
+        public virtual Objects ObjectsObjectsFK { get { return (ObjectsFK != null ? (_ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString()).FirstOrDefault())) : null); } }
 
         [ForeignKey("BillItemFK")]
         [InverseProperty("ExpectedDepositBillItemFKs")]
-        public virtual BillItem BillItemBillItemFK { get { return (BillItemFK != null ? (_BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK.ToString())[0])) : null); } }
+        public virtual BillItem BillItemBillItemFK { get { return (BillItemFK != null ? (_BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK.ToString()).FirstOrDefault())) : null); } }
 
         [ForeignKey("BillingServiceFK")]
         [InverseProperty("ExpectedDepositBillingServiceFKs")]
-        public virtual BillingService BillingServiceBillingServiceFK { get { return (BillingServiceFK != null ? (_BillingServiceBillingServiceFK ?? (_BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID = " + BillingServiceFK.ToString())[0])) : null); } }
+        public virtual BillingService BillingServiceBillingServiceFK { get { return (BillingServiceFK != null ? (_BillingServiceBillingServiceFK ?? (_BillingServiceBillingServiceFK = DTO.BillingService_X("SELECT * FROM tbBillingService WHERE EntryID = " + BillingServiceFK.ToString()).FirstOrDefault())) : null); } }
 
         [ForeignKey("WsNqrRequestFK")]
         [InverseProperty("ExpectedDepositWsNqrRequestFKs")]
-        public virtual WsNqrRequest WsNqrRequestWsNqrRequestFK { get { return (WsNqrRequestFK != null ? (_WsNqrRequestWsNqrRequestFK ?? (_WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE EntryID = " + WsNqrRequestFK.ToString())[0])) : null); } }
+        public virtual WsNqrRequest WsNqrRequestWsNqrRequestFK { get { return (WsNqrRequestFK != null ? (_WsNqrRequestWsNqrRequestFK ?? (_WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE EntryID = " + WsNqrRequestFK.ToString()).FirstOrDefault())) : null); } }
 
         #endregion
 

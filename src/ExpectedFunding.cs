@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 	[ForeignKey("NfcCardFK")]
     public virtual NfcCard NfcCardNfcCardFK
     {
-        get { return NfcCardFK >= 1 ? nfcCardNfcCardFK ?? (nfcCardNfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID = " + NfcCardFK.ToString())[0]) : null; }
+        get { return NfcCardFK >= 1 ? nfcCardNfcCardFK ?? (nfcCardNfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID = " + NfcCardFK.ToString()).FirstOrDefault()) : null; }
     }
 
 	//bank_BankFK
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 	[ForeignKey("BankFK")]
     public virtual Bank BankBankFK
     {
-        get { return BankFK >= 1 ? bankBankFK ?? (bankBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + BankFK.ToString())[0]) : null; }
+        get { return BankFK >= 1 ? bankBankFK ?? (bankBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + BankFK.ToString()).FirstOrDefault()) : null; }
     }
 
 	//customerBankAccount_CustomerBankAccountFK
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 	[ForeignKey("CustomerBankAccountFK")]
     public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
     {
-        get { return CustomerBankAccountFK.HasValue ? customerBankAccountCustomerBankAccountFK ?? (customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]) : null; }
+        get { return CustomerBankAccountFK.HasValue ? customerBankAccountCustomerBankAccountFK ?? (customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault()) : null; }
     }
 
 	//bankTransaction_BankTransactionFK
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 	[ForeignKey("BankTransactionFK")]
     public virtual BankTransaction BankTransactionBankTransactionFK
     {
-        get { return BankTransactionFK.HasValue ? bankTransactionBankTransactionFK ?? (bankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString())[0]) : null; }
+        get { return BankTransactionFK.HasValue ? bankTransactionBankTransactionFK ?? (bankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString()).FirstOrDefault()) : null; }
     }
 
 	//bankTransactionObject_BankTransactionObjectFK
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 	[ForeignKey("BankTransactionObjectFK")]
     public virtual BankTransactionObject BankTransactionObjectBankTransactionObjectFK
     {
-        get { return BankTransactionObjectFK.HasValue ? bankTransactionObjectBankTransactionObjectFK ?? (bankTransactionObjectBankTransactionObjectFK = DTO.BankTransactionObject_X("SELECT * FROM tbBankTransactionObject WHERE EntryID = " + BankTransactionObjectFK.ToString())[0]) : null; }
+        get { return BankTransactionObjectFK.HasValue ? bankTransactionObjectBankTransactionObjectFK ?? (bankTransactionObjectBankTransactionObjectFK = DTO.BankTransactionObject_X("SELECT * FROM tbBankTransactionObject WHERE EntryID = " + BankTransactionObjectFK.ToString()).FirstOrDefault()) : null; }
     }
 
 	

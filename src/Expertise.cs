@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel.DataAnnotations;
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("NoncorporateFK")]
 		public virtual Noncorporate NoncorporateNoncorporateFK { 
 				get {
-					return (NoncorporateFK < 1) ? null : _noncorporateNoncorporateFK ?? (_noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0]);
+					return (NoncorporateFK < 1) ? null : _noncorporateNoncorporateFK ?? (_noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK).FirstOrDefault());
 				}
 			}
 
@@ -197,7 +198,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ExpertiseAreaFK")]
 		public virtual ExpertiseArea ExpertiseAreaExpertiseAreaFK { 
 				get {
-					return (ExpertiseAreaFK < 1) ? null : _expertiseAreaExpertiseAreaFK ?? (_expertiseAreaExpertiseAreaFK = DTO.ExpertiseArea_X("SELECT * FROM tbExpertiseArea WHERE EntryID = " + ExpertiseAreaFK)[0]);
+					return (ExpertiseAreaFK < 1) ? null : _expertiseAreaExpertiseAreaFK ?? (_expertiseAreaExpertiseAreaFK = DTO.ExpertiseArea_X("SELECT * FROM tbExpertiseArea WHERE EntryID = " + ExpertiseAreaFK).FirstOrDefault());
 				}
 			}
 
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ExpertiseLevelFK")]
 		public virtual ExpertiseLevel ExpertiseLevelExpertiseLevelFK { 
 				get {
-					return (ExpertiseLevelFK < 1) ? null : _expertiseLevelExpertiseLevelFK ?? (_expertiseLevelExpertiseLevelFK = DTO.ExpertiseLevel_X("SELECT * FROM tbExpertiseLevel WHERE EntryID = " + ExpertiseLevelFK)[0]);
+					return (ExpertiseLevelFK < 1) ? null : _expertiseLevelExpertiseLevelFK ?? (_expertiseLevelExpertiseLevelFK = DTO.ExpertiseLevel_X("SELECT * FROM tbExpertiseLevel WHERE EntryID = " + ExpertiseLevelFK).FirstOrDefault());
 				}
 			}
 
@@ -213,7 +214,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("Certification")]
 		public virtual QualificationAttachment QualificationAttachmentCertification { 
 				get {
-					return (Certification == null) ? null : _qualificationAttachmentCertification ?? (_qualificationAttachmentCertification = DTO.QualificationAttachment_X("SELECT * FROM tbQualificationAttachment WHERE EntryID = " + Certification)[0]);
+					return (Certification == null) ? null : _qualificationAttachmentCertification ?? (_qualificationAttachmentCertification = DTO.QualificationAttachment_X("SELECT * FROM tbQualificationAttachment WHERE EntryID = " + Certification).FirstOrDefault());
 				}
 			}
 

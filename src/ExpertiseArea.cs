@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK == null ? null : _expertiseAreaParentFK ?? (_expertiseAreaParentFK = DTO.ExpertiseArea_X(SP.WhereClause.ExpertiseArea.GetRow + ParentFK)[0]);
+                return ParentFK == null ? null : _expertiseAreaParentFK ?? (_expertiseAreaParentFK = DTO.ExpertiseArea_X(SP.WhereClause.ExpertiseArea.GetRow + ParentFK).FirstOrDefault());
             }
         }
 

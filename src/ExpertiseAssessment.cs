@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -70,28 +71,28 @@ namespace ErpWeb.Services.Models
         // Remote relationship
         [InverseProperty("ExpertiseAssessmentExpertiseFKs")]
         [ForeignKey("ExpertiseFK")]
-        public virtual Expertise ExpertiseExpertiseFK { get => (ExpertiseFK < 1)? null:_ExpertiseExpertiseFK ?? (_ExpertiseExpertiseFK = DTO.Expertise_X("J00z2v" + ExpertiseFK)[0]); }
+        public virtual Expertise ExpertiseExpertiseFK { get => (ExpertiseFK < 1)? null:_ExpertiseExpertiseFK ?? (_ExpertiseExpertiseFK = DTO.Expertise_X("J00z2v" + ExpertiseFK).FirstOrDefault()); }
         private Expertise _ExpertiseExpertiseFK;
 
 
         // Remote relationship
         [InverseProperty("ExpertiseAssessmentAssessedBys")]
         [ForeignKey("AssessedBy")]
-        public virtual Noncorporate NoncorporateAssessedBy { get => (AssessedBy < 1)? null:_NoncorporateAssessedBy ?? (_NoncorporateAssessedBy = DTO.Noncorporate_X("J00ygu" + AssessedBy)[0]); }
+        public virtual Noncorporate NoncorporateAssessedBy { get => (AssessedBy < 1)? null:_NoncorporateAssessedBy ?? (_NoncorporateAssessedBy = DTO.Noncorporate_X("J00ygu" + AssessedBy).FirstOrDefault()); }
         private Noncorporate _NoncorporateAssessedBy;
 
 
         // Remote relationship
         [InverseProperty("ExpertiseAssessmentExpertiseLevelFKs")]
         [ForeignKey("ExpertiseLevelFK")]
-        public virtual ExpertiseLevel ExpertiseLevelExpertiseLevelFK { get => (ExpertiseLevelFK < 1)? null:_ExpertiseLevelExpertiseLevelFK ?? (_ExpertiseLevelExpertiseLevelFK = DTO.ExpertiseLevel_X("J00z3f" + ExpertiseLevelFK)[0]); }
+        public virtual ExpertiseLevel ExpertiseLevelExpertiseLevelFK { get => (ExpertiseLevelFK < 1)? null:_ExpertiseLevelExpertiseLevelFK ?? (_ExpertiseLevelExpertiseLevelFK = DTO.ExpertiseLevel_X("J00z3f" + ExpertiseLevelFK).FirstOrDefault()); }
         private ExpertiseLevel _ExpertiseLevelExpertiseLevelFK;
 
 
         // Remote relationship
         [InverseProperty("ExpertiseAssessmentAssessmentBasisFKs")]
         [ForeignKey("AssessmentBasisFK")]
-        public virtual AssessmentBasis AssessmentBasisAssessmentBasisFK { get => (AssessmentBasisFK < 1)? null:_AssessmentBasisAssessmentBasisFK ?? (_AssessmentBasisAssessmentBasisFK = DTO.AssessmentBasis_X("J00z3m" + AssessmentBasisFK)[0]); }
+        public virtual AssessmentBasis AssessmentBasisAssessmentBasisFK { get => (AssessmentBasisFK < 1)? null:_AssessmentBasisAssessmentBasisFK ?? (_AssessmentBasisAssessmentBasisFK = DTO.AssessmentBasis_X("J00z3m" + AssessmentBasisFK).FirstOrDefault()); }
         private AssessmentBasis _AssessmentBasisAssessmentBasisFK;
 
         private static string _SysDataSP = "J00z3x";

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
       {
         if (CurrencyFK.HasValue)
         {
-          return (_CurrencyCurrencyFK == null ? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]) : _CurrencyCurrencyFK);
+          return (_CurrencyCurrencyFK == null ? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault()) : _CurrencyCurrencyFK);
         }
         return null;
       }
@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
       {
         if (EmployeeFK.HasValue)
         {
-          return (_EmployeeEmployeeFK == null ? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0]) : _EmployeeEmployeeFK);
+          return (_EmployeeEmployeeFK == null ? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault()) : _EmployeeEmployeeFK);
         }
         return null;
       }
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
       {
         if (GoodsReceivedNotesFK >= 1)
         {
-          return (_GoodsReceivedNotesGoodsReceivedNotesFK == null ? (_GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK.ToString())[0]) : _GoodsReceivedNotesGoodsReceivedNotesFK);
+          return (_GoodsReceivedNotesGoodsReceivedNotesFK == null ? (_GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK.ToString()).FirstOrDefault()) : _GoodsReceivedNotesGoodsReceivedNotesFK);
         }
         return null;
       }
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
       {
         if (BuyerFK.HasValue)
         {
-          return (_CustomerBuyerFK == null ? (_CustomerBuyerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BuyerFK.ToString())[0]) : _CustomerBuyerFK);
+          return (_CustomerBuyerFK == null ? (_CustomerBuyerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BuyerFK.ToString()).FirstOrDefault()) : _CustomerBuyerFK);
         }
         return null;
       }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
       {
         if (PostingChartProceedFK.HasValue)
         {
-          return (_PostingChartPostingChartProceedFK == null ? (_PostingChartPostingChartProceedFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartProceedFK.ToString())[0]) : _PostingChartPostingChartProceedFK);
+          return (_PostingChartPostingChartProceedFK == null ? (_PostingChartPostingChartProceedFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartProceedFK.ToString()).FirstOrDefault()) : _PostingChartPostingChartProceedFK);
         }
         return null;
       }
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
       {
         if (PostingChartDepnCostFK.HasValue)
         {
-          return (_PostingChartPostingChartDepnCostFK == null ? (_PostingChartPostingChartDepnCostFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartDepnCostFK.ToString())[0]) : _PostingChartPostingChartDepnCostFK);
+          return (_PostingChartPostingChartDepnCostFK == null ? (_PostingChartPostingChartDepnCostFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartDepnCostFK.ToString()).FirstOrDefault()) : _PostingChartPostingChartDepnCostFK);
         }
         return null;
       }

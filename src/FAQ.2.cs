@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Globalization;
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("FAQCategoryFKs")]
         public virtual Category CategoryCategoryFK
         {
-            get { return (!CategoryFK.HasValue) ? null : (CategoryCategoryFK_ ?? (CategoryCategoryFK_ = DTO.Category_X("SELECT * FROM tbCategory WHERE EntryID=" + CategoryFK.ToString())[0])); }
+            get { return (!CategoryFK.HasValue) ? null : (CategoryCategoryFK_ ?? (CategoryCategoryFK_ = DTO.Category_X("SELECT * FROM tbCategory WHERE EntryID=" + CategoryFK.ToString()).FirstOrDefault())); }
         }
         #endif
 

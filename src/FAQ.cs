@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using System;
 using System.Diagnostics;
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CategoryCategoryFK == null)
                     {
-                        _CategoryCategoryFK = DTO.Category_X(OTWB.B(324396) + CategoryFK.ToString())[0];
+                        _CategoryCategoryFK = DTO.Category_X(OTWB.B(324396) + CategoryFK.ToString()).FirstOrDefault();
                     }
                     return _CategoryCategoryFK;
                 }

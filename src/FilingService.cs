@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
         get {
               if (CaseFilingFK >= 1){
                   if (_CaseFilingCaseFilingFK == null){
-                      _CaseFilingCaseFilingFK=DTO.CaseFiling_X("SELECT * FROM tbCaseFiling WHERE EntryID = " + this.CaseFilingFK.ToString())[0];
+                      _CaseFilingCaseFilingFK=DTO.CaseFiling_X("SELECT * FROM tbCaseFiling WHERE EntryID = " + this.CaseFilingFK.ToString()).FirstOrDefault();
                     }
                     return _CaseFilingCaseFilingFK;
                     }
@@ -158,7 +159,7 @@ namespace ErpWeb.Services.Models
         get {
               if (ServedBy >= 1){
                   if (_CaseRegistrarServedBy == null){
-                      _CaseRegistrarServedBy=DTO.CaseRegistrar_X("SELECT * FROM tbCaseRegistrar WHERE EntryID = " + this.ServedBy.ToString())[0];
+                      _CaseRegistrarServedBy=DTO.CaseRegistrar_X("SELECT * FROM tbCaseRegistrar WHERE EntryID = " + this.ServedBy.ToString()).FirstOrDefault();
                     }
                     return _CaseRegistrarServedBy;
                     }
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
         get {
               if (ApplicantServed != null){
                   if (_CaseApplicantApplicantServed == null){
-                      _CaseApplicantApplicantServed=DTO.CaseApplicant_X("SELECT * FROM tbCaseApplicant WHERE EntryID = " + this.ApplicantServed.ToString())[0];
+                      _CaseApplicantApplicantServed=DTO.CaseApplicant_X("SELECT * FROM tbCaseApplicant WHERE EntryID = " + this.ApplicantServed.ToString()).FirstOrDefault();
                     }
                     return _CaseApplicantApplicantServed;
                     }
@@ -186,7 +187,7 @@ namespace ErpWeb.Services.Models
         get {
               if (DefendantServed != null){
                   if (_CaseDefendantDefendantServed == null){
-                      _CaseDefendantDefendantServed=DTO.CaseDefendant_X("SELECT * FROM tbCaseDefendant WHERE EntryID = " + this.DefendantServed.ToString())[0];
+                      _CaseDefendantDefendantServed=DTO.CaseDefendant_X("SELECT * FROM tbCaseDefendant WHERE EntryID = " + this.DefendantServed.ToString()).FirstOrDefault();
                     }
                     return _CaseDefendantDefendantServed;
                     }
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
         get {
               if (ServiceAddress != null){
                   if (_AddressLocationServiceAddress == null){
-                      _AddressLocationServiceAddress=DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.ServiceAddress.ToString())[0];
+                      _AddressLocationServiceAddress=DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.ServiceAddress.ToString()).FirstOrDefault();
                     }
                     return _AddressLocationServiceAddress;
                     }
@@ -214,7 +215,7 @@ namespace ErpWeb.Services.Models
         get {
               if (AcknowledgedBy != null){
                   if (_NoncorporateAcknowledgedBy == null){
-                      _NoncorporateAcknowledgedBy=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.AcknowledgedBy.ToString())[0];
+                      _NoncorporateAcknowledgedBy=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.AcknowledgedBy.ToString()).FirstOrDefault();
                     }
                     return _NoncorporateAcknowledgedBy;
                     }

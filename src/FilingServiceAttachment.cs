@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
                 // A key below 1 yields null without a lookup. Otherwise the first row returned for
                 // EntryID::key is cached in the backing field, so later reads reuse it even if
                 // FilingServiceFK changes; indexing [0] throws when the lookup returns no rows.
-                return (FilingServiceFK < 1) ? null : _FilingServiceFilingServiceFK ?? (_FilingServiceFilingServiceFK = ErpWeb.Services.Models.DTO.FilingService_X("FilingService?advSearch=EntryID::" + FilingServiceFK.ToString())[0]);
+                return (FilingServiceFK < 1) ? null : _FilingServiceFilingServiceFK ?? (_FilingServiceFilingServiceFK = ErpWeb.Services.Models.DTO.FilingService_X("FilingService?advSearch=EntryID::" + FilingServiceFK.ToString()).FirstOrDefault());
             }
         }
         FilingService _FilingServiceFilingServiceFK = null;
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
                 // A null AttachmentType yields null without a lookup. Otherwise the first matching
                 // row is cached once and reused even if AttachmentType changes later; an empty
                 // result throws on [0].
-                return (AttachmentType) == null ? null : _FilingServiceAttachmentTypeAttachmentType ?? (_FilingServiceAttachmentTypeAttachmentType = ErpWeb.Services.Models.DTO.FilingServiceAttachmentType_X("FilingServiceAttachmentType?advSearch=EntryID::" + AttachmentType.ToString())[0]);
+                return (AttachmentType) == null ? null : _FilingServiceAttachmentTypeAttachmentType ?? (_FilingServiceAttachmentTypeAttachmentType = ErpWeb.Services.Models.DTO.FilingServiceAttachmentType_X("FilingServiceAttachmentType?advSearch=EntryID::" + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         FilingServiceAttachmentType _FilingServiceAttachmentTypeAttachmentType = null;

@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (AuditTypeFK < 1) ? null : _AuditTypeAuditTypeFK
-						?? (_AuditTypeAuditTypeFK = DTO.AuditType_X("SELECT * FROM tbAuditType WHERE EntryID = " +  AuditTypeFK)[0]);
+						?? (_AuditTypeAuditTypeFK = DTO.AuditType_X("SELECT * FROM tbAuditType WHERE EntryID = " +  AuditTypeFK).FirstOrDefault());
             }
 		}
 

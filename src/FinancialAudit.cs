@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in FinancialAudit.2.cs
         [InverseProperty("FinancialAuditAuditTypeFKs")]
         [ForeignKey("AuditTypeFK")]
-        public virtual AuditType AuditTypeAuditTypeFK { get { if (AuditTypeFK >= 1) { return _AuditTypeAuditTypeFK ?? (_AuditTypeAuditTypeFK = DTO.AuditType_X("SELECT * FROM tbAuditType WHERE EntryID=" + AuditTypeFK.ToString())[0]); } else return null; } }
+        public virtual AuditType AuditTypeAuditTypeFK { get { if (AuditTypeFK >= 1) { return _AuditTypeAuditTypeFK ?? (_AuditTypeAuditTypeFK = DTO.AuditType_X("SELECT * FROM tbAuditType WHERE EntryID=" + AuditTypeFK.ToString()).FirstOrDefault()); } else return null; } }
         #endif
         /// <summary>
         /// Stored procedure used to manage data.

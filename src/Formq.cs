@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ((ApplicantFK >= 1))
-                	? F_CustomerApplicantFK ?? (F_CustomerApplicantFK = DTO.Customer_X($"spw=1;Id=customerEntryId;Val={ApplicantFK}")[0])
+                	? F_CustomerApplicantFK ?? (F_CustomerApplicantFK = DTO.Customer_X($"spw=1;Id=customerEntryId;Val={ApplicantFK}").FirstOrDefault())
                 	: null;
             }
         }
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (CurrencyFK.HasValue)
-                	? F_CurrencyCurrencyFK ?? (F_CurrencyCurrencyFK = DTO.Currency_X($"spw=1;Id=currencyEntryId;Val={CurrencyFK}")[0])
+                	? F_CurrencyCurrencyFK ?? (F_CurrencyCurrencyFK = DTO.Currency_X($"spw=1;Id=currencyEntryId;Val={CurrencyFK}").FirstOrDefault())
                 	: null;
             }
         }
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ((ApplicantBankAccountFK >= 1))
-                	? F_CustomerBankAccountApplicantBankAccountFK ?? (F_CustomerBankAccountApplicantBankAccountFK = DTO.CustomerBankAccount_X($"spw=1;Id=customerBankAccountEntryID;Val={ApplicantBankAccountFK}")[0])
+                	? F_CustomerBankAccountApplicantBankAccountFK ?? (F_CustomerBankAccountApplicantBankAccountFK = DTO.CustomerBankAccount_X($"spw=1;Id=customerBankAccountEntryID;Val={ApplicantBankAccountFK}").FirstOrDefault())
                 	: null;
             }
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ((SupplierFK >= 1))
-                	? F_CorporateSupplierFK ?? (F_CorporateSupplierFK = DTO.Corporate_X($"spw=1;Id=corporateEntryId;Val={SupplierFK}")[0])
+                	? F_CorporateSupplierFK ?? (F_CorporateSupplierFK = DTO.Corporate_X($"spw=1;Id=corporateEntryId;Val={SupplierFK}").FirstOrDefault())
                 	: null;
             }
         }
@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ((SupplierBankAccountFK >= 1))
-                	? F_CustomerBankAccountSupplierBankAccountFK ?? (F_CustomerBankAccountSupplierBankAccountFK = DTO.CustomerBankAccount_X($"spw=1;Id=customerBankAccountEntryID;Val={SupplierBankAccountFK}")[0])
+                	? F_CustomerBankAccountSupplierBankAccountFK ?? (F_CustomerBankAccountSupplierBankAccountFK = DTO.CustomerBankAccount_X($"spw=1;Id=customerBankAccountEntryID;Val={SupplierBankAccountFK}").FirstOrDefault())
                 	: null;
             }
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ((OriginPortFK >= 1))
-                	? F_PortLocationOriginPortFK ?? (F_PortLocationOriginPortFK = DTO.PortLocation_X($"spw=1;Id=portLocationEntryId;Val={OriginPortFK}")[0])
+                	? F_PortLocationOriginPortFK ?? (F_PortLocationOriginPortFK = DTO.PortLocation_X($"spw=1;Id=portLocationEntryId;Val={OriginPortFK}").FirstOrDefault())
                 	: null;
             }
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (CarriageModeFK.HasValue)
-                	? F_CarriageModeCarriageModeFK ?? (F_CarriageModeCarriageModeFK = DTO.CarriageMode_X($"spw=1;Id=carriageModeEntryId;Val={CarriageModeFK}")[0])
+                	? F_CarriageModeCarriageModeFK ?? (F_CarriageModeCarriageModeFK = DTO.CarriageMode_X($"spw=1;Id=carriageModeEntryId;Val={CarriageModeFK}").FirstOrDefault())
                 	: null;
             }
         }
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (BillDetailsFK.HasValue)
-                	? F_BillDetailsBillDetailsFK ?? (F_BillDetailsBillDetailsFK = DTO.BillDetails_X($"spw=1;Id=billDetailsEntryID;Val={BillDetailsFK}")[0])
+                	? F_BillDetailsBillDetailsFK ?? (F_BillDetailsBillDetailsFK = DTO.BillDetails_X($"spw=1;Id=billDetailsEntryID;Val={BillDetailsFK}").FirstOrDefault())
                 	: null;
             }
         }

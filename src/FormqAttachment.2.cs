@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.MyCode;
 using System;
@@ -252,14 +253,14 @@ namespace ErpWeb.Services.Models {
     [InverseProperty("FormqAttachmentFormqFKs")]
     public virtual Formq FormqFormqFK {
       get {
-        return FormqFK >= 1?formq??(formq=DTO.Formq_X(A.OTWB.B(1236795)+FormqFK.ToString())[0]):null;
+        return FormqFK >= 1?formq??(formq=DTO.Formq_X(A.OTWB.B(1236795)+FormqFK.ToString()).FirstOrDefault()):null;
       }
     }
     [InverseProperty("FormqAttachmentAttachmentTypes")]
     [ForeignKey("AttachmentType")]
     public virtual FormqAttachmentType FormqAttachmentTypeAttachmentType {
       get {
-        return AttachmentType.HasValue?formqAttachmentType??(formqAttachmentType=DTO.FormqAttachmentType_X(A.OTWB.B(1236884)+AttachmentType.ToString())[0]):null;
+        return AttachmentType.HasValue?formqAttachmentType??(formqAttachmentType=DTO.FormqAttachmentType_X(A.OTWB.B(1236884)+AttachmentType.ToString()).FirstOrDefault()):null;
       }
     }
   }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
         public virtual Formq FormqFormqFK{
             get {
                 return (FormqFK < 1) ? null
-                : _FormqFormqFK != null ? _FormqFormqFK : _FormqFormqFK = DTO.Formq_X("SELECT * FROM tbFormq WHERE EntryID=" + FormqFK.ToString())[0];                
+                : _FormqFormqFK != null ? _FormqFormqFK : _FormqFormqFK = DTO.Formq_X("SELECT * FROM tbFormq WHERE EntryID=" + FormqFK.ToString()).FirstOrDefault();                
             }
         }
         #endif
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
         public virtual FormqAttachmentType FormqAttachmentTypeAttachmentType{
             get {
                 return (AttachmentType == null) ? null
-                : _FormqAttachmentTypeAttachmentType != null ? _FormqAttachmentTypeAttachmentType : _FormqAttachmentTypeAttachmentType = DTO.FormqAttachmentType_X("SELECT * FROM tbFormqAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];                
+                : _FormqAttachmentTypeAttachmentType != null ? _FormqAttachmentTypeAttachmentType : _FormqAttachmentTypeAttachmentType = DTO.FormqAttachmentType_X("SELECT * FROM tbFormqAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();                
             }
         }
         #endif

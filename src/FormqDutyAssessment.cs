@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (FormqFK < 1) { return null; }
-                return _FormqFormqFK = _FormqFormqFK ?? DTO.Formq_X("SELECT * FROM tbFormq WHERE EntryID=" + FormqFK.ToString())[0];
+                return _FormqFormqFK = _FormqFormqFK ?? DTO.Formq_X("SELECT * FROM tbFormq WHERE EntryID=" + FormqFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (DestinationPortFK < 1) { return null; }
-                return _PortLocationDestinationPortFK = _PortLocationDestinationPortFK ?? DTO.PortLocation_X("SELECT * FROM tbPortLocation WHERE EntryID=" + DestinationPortFK.ToString())[0];
+                return _PortLocationDestinationPortFK = _PortLocationDestinationPortFK ?? DTO.PortLocation_X("SELECT * FROM tbPortLocation WHERE EntryID=" + DestinationPortFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CarrierFK == null) { return null; }
-                return _CustomerCarrierFK = _CustomerCarrierFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CarrierFK.ToString())[0];
+                return _CustomerCarrierFK = _CustomerCarrierFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CarrierFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -181,7 +182,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ClearingAgentFK == null) { return null; }
-                return _CustomerClearingAgentFK = _CustomerClearingAgentFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ClearingAgentFK.ToString())[0];
+                return _CustomerClearingAgentFK = _CustomerClearingAgentFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ClearingAgentFK.ToString()).FirstOrDefault();
             }
         }
     #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
                 if (FormqDutyAssessmentFK < 1) return null; // null is allowed
                 if (_FormqDutyAssessmentFormqDutyAssessmentFK == null)
                 {
-                    _FormqDutyAssessmentFormqDutyAssessmentFK = DTO.FormqDutyAssessment_X("SELECT * FROM tbFormqDutyAssessment WHERE EntryID=" + FormqDutyAssessmentFK.ToString())[0];
+                    _FormqDutyAssessmentFormqDutyAssessmentFK = DTO.FormqDutyAssessment_X("SELECT * FROM tbFormqDutyAssessment WHERE EntryID=" + FormqDutyAssessmentFK.ToString()).FirstOrDefault();
                 }
                 return _FormqDutyAssessmentFormqDutyAssessmentFK;
             }
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
                 if (PayerBankAccountFK < 1) return null; // null is allowed
                 if (_CustomerBankAccountPayerBankAccountFK == null)
                 {
-                    _CustomerBankAccountPayerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayerBankAccountFK.ToString())[0];
+                    _CustomerBankAccountPayerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayerBankAccountFK.ToString()).FirstOrDefault();
                 }
                 return _CustomerBankAccountPayerBankAccountFK;
             }
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
                 if (PayeeBankAccountFK < 1) return null; // null is allowed
                 if (_CustomerBankAccountPayeeBankAccountFK == null)
                 {
-                    _CustomerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayeeBankAccountFK.ToString())[0];
+                    _CustomerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayeeBankAccountFK.ToString()).FirstOrDefault();
                 }
                 return _CustomerBankAccountPayeeBankAccountFK;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 // Takes the first row of the lookup by EntryID and caches it. The cache is not
                 // refreshed if FormqFK changes later.
-                return _FormqFormqFK ?? (_FormqFormqFK = DTO.Formq_X("SELECT * FROM tbFormq WHERE EntryID=" + FormqFK.ToString()) [0]); 
+                return _FormqFormqFK ?? (_FormqFormqFK = DTO.Formq_X("SELECT * FROM tbFormq WHERE EntryID=" + FormqFK.ToString()).FirstOrDefault()); 
 			}
 		} 
 		[ForeignKey("UnitsOfMeasureFK")]
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
                 // Unlike FormqFK, this key is nullable, so null rather than "< 1" means no parent.
                 if (UnitsOfMeasureFK == null)
                     return null;
-                return _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString()) [0]); 
+                return _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString()).FirstOrDefault()); 
 			}
 		} 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}
 
-				return _formqFormqFK ?? (_formqFormqFK = DTO.Formq_X("SELECT * FROM dbo.tbFormq WHERE EntryID=" + FormqFK + "")[0]);
+				return _formqFormqFK ?? (_formqFormqFK = DTO.Formq_X("SELECT * FROM dbo.tbFormq WHERE EntryID=" + FormqFK + "").FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
                 if (FormqFK < 1)
                     return null;
                 // The first row returned for EntryID is cached in _FormqFormqFK.
-                return _FormqFormqFK ?? (_FormqFormqFK = DTO.Formq_X("SELECT * FROM tbFormq WHERE EntryID=" + FormqFK.ToString()) [0]); 
+                return _FormqFormqFK ?? (_FormqFormqFK = DTO.Formq_X("SELECT * FROM tbFormq WHERE EntryID=" + FormqFK.ToString()).FirstOrDefault()); 
 			}
 		} 
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
@@ -33,7 +34,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (DBchatLoginFK == null)
                     {
-                        DBchatLoginFK = DTO.ChatLogin_X(OTWB.B(181658) + ChatLoginFK.ToString())[0];
+                        DBchatLoginFK = DTO.ChatLogin_X(OTWB.B(181658) + ChatLoginFK.ToString()).FirstOrDefault();
                     }
                 }
                 else
@@ -53,7 +54,7 @@ namespace ErpWeb.Services.Models
                 if (FsOwnerFK < 1) return null;  // since the foreign key is Non-Nullable
                 if (DBfsOwnerFK == null)
                 {
-                    DBfsOwnerFK = DTO.FsOwner_X(OTWB.B(181565) + FsOwnerFK.ToString())[0];
+                    DBfsOwnerFK = DTO.FsOwner_X(OTWB.B(181565) + FsOwnerFK.ToString()).FirstOrDefault();
                 }
                 return DBfsOwnerFK;
             }

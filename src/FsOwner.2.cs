@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
 		/// CustomerFK is a "has value" foreign key, because of CustomerFK (nullable int => int?).
 		/// </summary>
 		[ForeignKey("CustomerFK"), InverseProperty("FsOwnerCustomerFKs")]
-		public virtual Customer CustomerCustomerFK { get { return CustomerFK == null ? null : _customer = _customer ?? DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK)[0]; } }
+		public virtual Customer CustomerCustomerFK { get { return CustomerFK == null ? null : _customer = _customer ?? DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK).FirstOrDefault(); } }
 
 		Customer _customer;
 		#endregion

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in FsOwner.2.cs
         [ForeignKey("CustomerFK"), InverseProperty("FsOwnerCustomerFKs")]
-        public virtual Customer CustomerCustomerFK { get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("select * from [dbo].[vwCustomer] where EntryID=" + CustomerFK.ToString())[0]) : null; } }
+        public virtual Customer CustomerCustomerFK { get { return CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("select * from [dbo].[vwCustomer] where EntryID=" + CustomerFK.ToString()).FirstOrDefault()) : null; } }
         #endif
         private Customer _CustomerCustomerFK;
 

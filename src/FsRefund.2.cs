@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 namespace ErpWeb.Services.Models {
   using System.ComponentModel.DataAnnotations.Schema;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models {
 		#if REPEAT // built in FsRefund.cs
 		[InverseProperty("FsRefundFsTransFKs")] //InverseProperty when name is not like 'EFDataClassName + "s"'
 		[ForeignKey("FsTransFK")] //ForeignKeyProperty when name is not like FKName+"ID"
-		public virtual FsTrans FsTransFsTransFK { get { return (FsTransFK >= 1 ? this.FsTransFsTransFKRef ?? (this.FsTransFsTransFKRef = DTO.FsTrans_X("SELECT * FROM tbFsTrans WHERE EntryID = "+this.FsTransFK.ToString())[0]) : (FsTrans)null); } }
+		public virtual FsTrans FsTransFsTransFK { get { return (FsTransFK >= 1 ? this.FsTransFsTransFKRef ?? (this.FsTransFsTransFKRef = DTO.FsTrans_X("SELECT * FROM tbFsTrans WHERE EntryID = "+this.FsTransFK.ToString()).FirstOrDefault()) : (FsTrans)null); } }
 		#endif
 
     public string _ModelName { get { return "FsRefund"; } }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
                 if (FsTransFK < 1) return null;
                 // The first loaded parent is cached in the field. Changing FsTransFK afterwards
                 // does not reload it.
-                return _FsTransFsTransFK ?? (_FsTransFsTransFK = DTO.FsTrans_X("SELECT * FROM tbFsTrans WHERE EntryID=" + FsTransFK.ToString())[0]);
+                return _FsTransFsTransFK ?? (_FsTransFsTransFK = DTO.FsTrans_X("SELECT * FROM tbFsTrans WHERE EntryID=" + FsTransFK.ToString()).FirstOrDefault());
             }
         }
 

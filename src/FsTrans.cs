@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;
@@ -110,15 +111,15 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("FsVehicleFk")]
         [InverseProperty("FsTransFsVehicleFks")]
-        public virtual FsVehicle FsVehicleFsVehicleFk { get { return FsVehicleFk < 1 ? null : (_FsVehicleFsVehicleFk != null ? _FsVehicleFsVehicleFk : _FsVehicleFsVehicleFk = DTO.FsVehicle_X("SELECT * FROM tbFsVehicle WHERE EntryID= " + FsVehicleFk.ToString())[0]); } }
+        public virtual FsVehicle FsVehicleFsVehicleFk { get { return FsVehicleFk < 1 ? null : (_FsVehicleFsVehicleFk != null ? _FsVehicleFsVehicleFk : _FsVehicleFsVehicleFk = DTO.FsVehicle_X("SELECT * FROM tbFsVehicle WHERE EntryID= " + FsVehicleFk.ToString()).FirstOrDefault()); } }
         private FsVehicle _FsVehicleFsVehicleFk = null;
         [ForeignKey("FsCardFK")]
         [InverseProperty("FsTransFsCardFKs")]
-        public virtual FsCard FsCardFsCardFK { get { return FsCardFK < 1 ? null : (_FsCardFsCardFK != null ? _FsCardFsCardFK : _FsCardFsCardFK = DTO.FsCard_X("SELECT * FROM tbFsCard WHERE EntryID= " + FsCardFK.ToString())[0]); } }
+        public virtual FsCard FsCardFsCardFK { get { return FsCardFK < 1 ? null : (_FsCardFsCardFK != null ? _FsCardFsCardFK : _FsCardFsCardFK = DTO.FsCard_X("SELECT * FROM tbFsCard WHERE EntryID= " + FsCardFK.ToString()).FirstOrDefault()); } }
         private FsCard _FsCardFsCardFK = null;
         [ForeignKey("FsPosFK")]
         [InverseProperty("FsTransFsPosFKs")]
-        public virtual FsPos FsPosFsPosFK { get { return FsPosFK < 1 ? null : (_FsPosFsPosFK != null ? _FsPosFsPosFK : _FsPosFsPosFK = DTO.FsPos_X("SELECT * FROM tbFsPos WHERE EntryID= " + FsPosFK.ToString())[0]); } }
+        public virtual FsPos FsPosFsPosFK { get { return FsPosFK < 1 ? null : (_FsPosFsPosFK != null ? _FsPosFsPosFK : _FsPosFsPosFK = DTO.FsPos_X("SELECT * FROM tbFsPos WHERE EntryID= " + FsPosFK.ToString()).FirstOrDefault()); } }
         private FsPos _FsPosFsPosFK = null;
 
         #region SQL Statements

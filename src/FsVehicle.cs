@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -198,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.FsOwnerFK < 1 ? null : (_FsOwnerFsOwnerFK ?? (_FsOwnerFsOwnerFK = DTO.FsOwner_X($"SELECT * FROM tbFsOwner WHERE EntryID = " + FsOwnerFK + "")[0]));
+                return this.FsOwnerFK < 1 ? null : (_FsOwnerFsOwnerFK ?? (_FsOwnerFsOwnerFK = DTO.FsOwner_X($"SELECT * FROM tbFsOwner WHERE EntryID = " + FsOwnerFK + "").FirstOrDefault()));
             }
         }
         /// <summary>
@@ -210,7 +211,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.VehicleModelFK == null ? null : (_VehicleModelVehicleModelFK ?? (_VehicleModelVehicleModelFK = DTO.VehicleModel_X($"SELECT * FROM tbVehicleModel WHERE EntryID = " + VehicleModelFK + "")[0]));
+                return this.VehicleModelFK == null ? null : (_VehicleModelVehicleModelFK ?? (_VehicleModelVehicleModelFK = DTO.VehicleModel_X($"SELECT * FROM tbVehicleModel WHERE EntryID = " + VehicleModelFK + "").FirstOrDefault()));
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CorporateFK < 1) { return null; }
                 else
-                    return _CorporateFK_Corporate_Corporate ?? (_CorporateFK_Corporate_Corporate = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK.ToString())[0]);
+                    return _CorporateFK_Corporate_Corporate ?? (_CorporateFK_Corporate_Corporate = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK.ToString()).FirstOrDefault());
             }
         }
 

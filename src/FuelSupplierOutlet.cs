@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
             {
                 if (FuelSupplierFK < 1) { return null; }
                 else
-                    return _FuelSupplierFK_FuelSupplier_FuelSupplier ?? (_FuelSupplierFK_FuelSupplier_FuelSupplier = DTO.FuelSupplier_X("SELECT * FROM tbFuelSupplier WHERE EntryID=" + FuelSupplierFK.ToString())[0]);
+                    return _FuelSupplierFK_FuelSupplier_FuelSupplier ?? (_FuelSupplierFK_FuelSupplier_FuelSupplier = DTO.FuelSupplier_X("SELECT * FROM tbFuelSupplier WHERE EntryID=" + FuelSupplierFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
             {
                 if (Outlet < 1) { return null; }
                 else
-                    return _Outlet_AddressLocationOutlet_AddressLocationOutlet ?? (_Outlet_AddressLocationOutlet_AddressLocationOutlet = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + Outlet.ToString())[0]);
+                    return _Outlet_AddressLocationOutlet_AddressLocationOutlet ?? (_Outlet_AddressLocationOutlet_AddressLocationOutlet = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + Outlet.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.Collections.Generic;
@@ -72,17 +73,17 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("EmployeeVehicleFK")]
         [InverseProperty("FuelVoucherAllocationEmployeeVehicleFKs")]
-        public virtual EmployeeVehicle EmployeeVehicleEmployeeVehicleFK { get {return EmployeeVehicleFK < 1 ? null : _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X("SELECT * FROM tbEmployeeVehicle WHERE EntryID = " + EmployeeVehicleFK.ToString() +"")[0] as EmployeeVehicle);}}
+        public virtual EmployeeVehicle EmployeeVehicleEmployeeVehicleFK { get {return EmployeeVehicleFK < 1 ? null : _EmployeeVehicleEmployeeVehicleFK ?? (_EmployeeVehicleEmployeeVehicleFK = DTO.EmployeeVehicle_X("SELECT * FROM tbEmployeeVehicle WHERE EntryID = " + EmployeeVehicleFK.ToString() +"").FirstOrDefault() as EmployeeVehicle);}}
         private EmployeeVehicle  _EmployeeVehicleEmployeeVehicleFK;
 
         [ForeignKey("FuelTypeFK")]
         [InverseProperty("FuelVoucherAllocationFuelTypeFKs")]
-        public virtual FuelType FuelTypeFuelTypeFK { get {return FuelTypeFK == null ? null : _FuelTypeFuelTypeFK ?? (_FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID = " + FuelTypeFK.ToString() +"")[0] as FuelType);}}
+        public virtual FuelType FuelTypeFuelTypeFK { get {return FuelTypeFK == null ? null : _FuelTypeFuelTypeFK ?? (_FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID = " + FuelTypeFK.ToString() +"").FirstOrDefault() as FuelType);}}
         private FuelType  _FuelTypeFuelTypeFK;
 
         [ForeignKey("PostingChartFK")]
         [InverseProperty("FuelVoucherAllocationPostingChartFKs")]
-        public virtual PostingChart PostingChartPostingChartFK { get {return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString() +"")[0] as PostingChart);}}
+        public virtual PostingChart PostingChartPostingChartFK { get {return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString() +"").FirstOrDefault() as PostingChart);}}
         private PostingChart  _PostingChartPostingChartFK;
 
 

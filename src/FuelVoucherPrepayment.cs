@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -68,7 +69,7 @@ namespace ErpWeb.Services.Models
                 get
                 {
                     return FuelSupplierFK < 1 ? null :m_FuelSupplierFuelSupplierFK != null ? m_FuelSupplierFuelSupplierFK: m_FuelSupplierFuelSupplierFK =
-                    ErpWeb.Services.Models.DTO.FuelSupplier_X("SELECT * FROM tbFuelSupplier WHERE EntryID=" + FuelSupplierFK.ToString())[0];
+                    ErpWeb.Services.Models.DTO.FuelSupplier_X("SELECT * FROM tbFuelSupplier WHERE EntryID=" + FuelSupplierFK.ToString()).FirstOrDefault();
                 }
             }
             [ForeignKey("FuelTypeFK")]
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
                 get
                 {
                     return !FuelTypeFK.HasValue ? null :m_FuelTypeFuelTypeFK != null ? m_FuelTypeFuelTypeFK: m_FuelTypeFuelTypeFK =
-                    ErpWeb.Services.Models.DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID=" + FuelTypeFK.ToString())[0];
+                    ErpWeb.Services.Models.DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID=" + FuelTypeFK.ToString()).FirstOrDefault();
                 }
             }
             [ForeignKey("BankTransactionFK")]
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
                 get
                 {
                     return !BankTransactionFK.HasValue ? null :m_BankTransactionBankTransactionFK != null ? m_BankTransactionBankTransactionFK: m_BankTransactionBankTransactionFK =
-                    ErpWeb.Services.Models.DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID=" + BankTransactionFK.ToString())[0];
+                    ErpWeb.Services.Models.DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID=" + BankTransactionFK.ToString()).FirstOrDefault();
                 }
             }
             [ForeignKey("BankTransactionObjectFK")]
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
                 get
                 {
                     return !BankTransactionObjectFK.HasValue ? null :m_BankTransactionObjectBankTransactionObjectFK != null ? m_BankTransactionObjectBankTransactionObjectFK: m_BankTransactionObjectBankTransactionObjectFK =
-                    ErpWeb.Services.Models.DTO.BankTransactionObject_X("SELECT * FROM tbBankTransactionObject WHERE EntryID=" + BankTransactionObjectFK.ToString())[0];
+                    ErpWeb.Services.Models.DTO.BankTransactionObject_X("SELECT * FROM tbBankTransactionObject WHERE EntryID=" + BankTransactionObjectFK.ToString()).FirstOrDefault();
                 }
             }
         #endregion

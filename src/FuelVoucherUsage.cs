@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -68,7 +69,7 @@ namespace ErpWeb.Services.Models
                 get
                 {
                     return FuelVoucherAllocationFK < 1 ? null :m_FuelVoucherAllocationFuelVoucherAllocationFK != null ? m_FuelVoucherAllocationFuelVoucherAllocationFK: m_FuelVoucherAllocationFuelVoucherAllocationFK =
-                    ErpWeb.Services.Models.DTO.FuelVoucherAllocation_X("SELECT * FROM tbFuelVoucherAllocation WHERE EntryID = " + FuelVoucherAllocationFK.ToString())[0];
+                    ErpWeb.Services.Models.DTO.FuelVoucherAllocation_X("SELECT * FROM tbFuelVoucherAllocation WHERE EntryID = " + FuelVoucherAllocationFK.ToString()).FirstOrDefault();
                 }
             }
             #endif

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Web.Mvc;
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
                 return this.FuelVoucherAllocationFK >= 1
                 ? _FuelVoucherAllocationFuelVoucherAllocationFK ??
                 (_FuelVoucherAllocationFuelVoucherAllocationFK =
-                DTO.FuelVoucherAllocation_X("SELECT * FROM tbFuelVoucherAllocation WHERE EntryID = " + this.FuelVoucherAllocationFK.ToString())[0])
+                DTO.FuelVoucherAllocation_X("SELECT * FROM tbFuelVoucherAllocation WHERE EntryID = " + this.FuelVoucherAllocationFK.ToString()).FirstOrDefault())
                 : null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -285,7 +286,7 @@ namespace ErpWeb.Services.Models
                 if (!ParentFK.HasValue) return null;
                 if (_GLChartParentFK == null)
                 {
-                    _GLChartParentFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + ParentFK.ToString())[0];
+                    _GLChartParentFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault();
                 }
                 return _GLChartParentFK;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -294,7 +295,7 @@ namespace ErpWeb.Services.Models
         {
         get            
         {
-            return this.ParentFK != null ? (_GLChartParentFK ?? (_GLChartParentFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID=" + this.ParentFK.ToString())[0])) : null;
+            return this.ParentFK != null ? (_GLChartParentFK ?? (_GLChartParentFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID=" + this.ParentFK.ToString()).FirstOrDefault())) : null;
         }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ReversalFK == null) return null;
-                else return _GLTransReversalFK ?? (_GLTransReversalFK = DTO.GLTrans_X(@"SELECT * FROM tbGLTrans WHERE EntryID=" + ReversalFK.ToString())[0]);
+                else return _GLTransReversalFK ?? (_GLTransReversalFK = DTO.GLTrans_X(@"SELECT * FROM tbGLTrans WHERE EntryID=" + ReversalFK.ToString()).FirstOrDefault());
             }
         }
         public virtual async Task<ICollection<GLTrans>> GLTransReversalFKs(string sqlFilter = "")
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CurrencyFK == null) return null;
-                else return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(@"SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
+                else return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(@"SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("TransTypeFK"), InverseProperty("GLTransTransTypeFKs")]
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (TransTypeFK < 1) return null;
-                else return _TransTypeTransTypeFK ?? (_TransTypeTransTypeFK = DTO.TransType_X(@"SELECT * FROM tbTransType WHERE EntryID=" + TransTypeFK.ToString())[0]);
+                else return _TransTypeTransTypeFK ?? (_TransTypeTransTypeFK = DTO.TransType_X(@"SELECT * FROM tbTransType WHERE EntryID=" + TransTypeFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("AccountDebitFK"), InverseProperty("GLTransAccountDebitFKs")]
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AccountDebitFK < 1) return null;
-                else return _GLChartAccountDebitFK ?? (_GLChartAccountDebitFK = DTO.GLChart_X(@"SELECT * FROM [dbo].[tbGLChart] WHERE EntryID=" + AccountDebitFK.ToString())[0]);
+                else return _GLChartAccountDebitFK ?? (_GLChartAccountDebitFK = DTO.GLChart_X(@"SELECT * FROM [dbo].[tbGLChart] WHERE EntryID=" + AccountDebitFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("AccountCreditFK"), InverseProperty("GLTransAccountCreditFKs")]
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AccountCreditFK < 1) return null;
-                else return _GLChartAccountCreditFK ?? (_GLChartAccountCreditFK = DTO.GLChart_X(@"SELECT * FROM [dbo].[tbGLChart] WHERE EntryID=" + AccountCreditFK.ToString())[0]);
+                else return _GLChartAccountCreditFK ?? (_GLChartAccountCreditFK = DTO.GLChart_X(@"SELECT * FROM [dbo].[tbGLChart] WHERE EntryID=" + AccountCreditFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("JobFK"), InverseProperty("GLTransJobFKs")]
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (JobFK == null) return null;
-                else return _JobJobFK ?? (_JobJobFK = DTO.Job_X(@"SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString())[0]);
+                else return _JobJobFK ?? (_JobJobFK = DTO.Job_X(@"SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("UnitsOfMeasureFK"), InverseProperty("GLTransUnitsOfMeasureFKs")]
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (UnitsOfMeasureFK == null) return null;
-                else return _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X(@"SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString())[0]);
+                else return _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X(@"SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString()).FirstOrDefault());
             }
         }
 

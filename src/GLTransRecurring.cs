@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models {
 		public virtual GLTrans GLTransGLTransFK {
 		    get  {
 		        if(GLTransFK < 1) { return null;}
-		        return _GLTrans ?? (_GLTrans = DTO.GLTrans_X("SELECT * FROM tbGLTrans WHERE EntryID = " + GLTransFK.ToString())[0]);
+		        return _GLTrans ?? (_GLTrans = DTO.GLTrans_X("SELECT * FROM tbGLTrans WHERE EntryID = " + GLTransFK.ToString()).FirstOrDefault());
 		    }
 		}
 		
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Frequency FrequencyFrequencyFK {
 		    get  {
 		        if(FrequencyFK < 1) { return null;}
-		        return _Frequency ?? (_Frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString())[0]);
+		        return _Frequency ?? (_Frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString()).FirstOrDefault());
 		    }
 		}
 				

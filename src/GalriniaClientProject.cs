@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     #region GalriniaClientProject
@@ -121,7 +122,7 @@ FROM tbGalriniaClientProject
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("GalriniaClientProjectGalriniaClientFKs")]
         public virtual GalriniaClient GalriniaClientGalriniaClientFK
         {
-            get => GalriniaClientFK < 1 ? null : this._GalriniaClientGalriniaClientFK ?? (this._GalriniaClientGalriniaClientFK = DTO.GalriniaClient_X("SELECT * FROM tbGalriniaClient WHERE EntryID = " + GalriniaClientFK.ToString())[0]);
+            get => GalriniaClientFK < 1 ? null : this._GalriniaClientGalriniaClientFK ?? (this._GalriniaClientGalriniaClientFK = DTO.GalriniaClient_X("SELECT * FROM tbGalriniaClient WHERE EntryID = " + GalriniaClientFK.ToString()).FirstOrDefault());
         }
         #endregion
 
@@ -321,7 +322,7 @@ FROM tbGalriniaClientProjectFramework
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("GalriniaClientProjectFrameworkGalriniaClientProjectFKs")]
         public virtual GalriniaClientProject GalriniaClientProjectGalriniaClientProjectFK
         {
-            get => GalriniaClientProjectFK < 1 ? null : this._GalriniaClientProjectGalriniaClientProjectFK ?? (this._GalriniaClientProjectGalriniaClientProjectFK = DTO.GalriniaClientProject_X("SELECT * FROM tbGalriniaClientProject WHERE EntryID = " + GalriniaClientProjectFK.ToString())[0]);
+            get => GalriniaClientProjectFK < 1 ? null : this._GalriniaClientProjectGalriniaClientProjectFK ?? (this._GalriniaClientProjectGalriniaClientProjectFK = DTO.GalriniaClientProject_X("SELECT * FROM tbGalriniaClientProject WHERE EntryID = " + GalriniaClientProjectFK.ToString()).FirstOrDefault());
         }
 
         private GalriniaFramework _GalriniaFrameworkGalriniaFrameworkFK;
@@ -329,7 +330,7 @@ FROM tbGalriniaClientProjectFramework
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("GalriniaClientProjectFrameworkGalriniaFrameworkFKs")]
         public virtual GalriniaFramework GalriniaFrameworkGalriniaFrameworkFK
         {
-            get => GalriniaFrameworkFK < 1 ? null : this._GalriniaFrameworkGalriniaFrameworkFK ?? (this._GalriniaFrameworkGalriniaFrameworkFK = DTO.GalriniaFramework_X("SELECT * FROM tbGalriniaFramework WHERE EntryID = " + GalriniaFrameworkFK.ToString())[0]);
+            get => GalriniaFrameworkFK < 1 ? null : this._GalriniaFrameworkGalriniaFrameworkFK ?? (this._GalriniaFrameworkGalriniaFrameworkFK = DTO.GalriniaFramework_X("SELECT * FROM tbGalriniaFramework WHERE EntryID = " + GalriniaFrameworkFK.ToString()).FirstOrDefault());
         }
         #endregion
 

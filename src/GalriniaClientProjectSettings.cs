@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -52,15 +53,15 @@ namespace ErpWeb.Services.Models
         #region Attributes
         [ForeignKey("GalriniaClientProjectFK")]
         [InverseProperty("GalriniaClientProjectSettingsGalriniaClientProjectFKs")]
-        public virtual GalriniaClientProject GalriniaClientProjectGalriniaClientProjectFK { get { return GalriniaClientProjectFK < 1 ? null : __GalriniaClientProjectGalriniaClientProjectFK = __GalriniaClientProjectGalriniaClientProjectFK==null ? (DTO.GalriniaClientProject_X(global::A.OTWB.B(1338475)+GalriniaClientProjectFK)[0]) : __GalriniaClientProjectGalriniaClientProjectFK; } }
+        public virtual GalriniaClientProject GalriniaClientProjectGalriniaClientProjectFK { get { return GalriniaClientProjectFK < 1 ? null : __GalriniaClientProjectGalriniaClientProjectFK = __GalriniaClientProjectGalriniaClientProjectFK==null ? (DTO.GalriniaClientProject_X(global::A.OTWB.B(1338475)+GalriniaClientProjectFK).FirstOrDefault()) : __GalriniaClientProjectGalriniaClientProjectFK; } }
         private GalriniaClientProject __GalriniaClientProjectGalriniaClientProjectFK = null;
         [ForeignKey("GalriniaClientProjectFrameworkFK")]
         [InverseProperty("GalriniaClientProjectSettingsGalriniaClientProjectFrameworkFKs")]
-        public virtual GalriniaClientProjectFramework GalriniaClientProjectFrameworkGalriniaClientProjectFrameworkFK { get { return GalriniaClientProjectFrameworkFK == null ? null : __GalriniaClientProjectFrameworkGalriniaClientProjectFrameworkFK = __GalriniaClientProjectFrameworkGalriniaClientProjectFrameworkFK == null ? (DTO.GalriniaClientProjectFramework_X(global::A.OTWB.B(1339435) + GalriniaClientProjectFrameworkFK)[0]) : __GalriniaClientProjectFrameworkGalriniaClientProjectFrameworkFK; } }
+        public virtual GalriniaClientProjectFramework GalriniaClientProjectFrameworkGalriniaClientProjectFrameworkFK { get { return GalriniaClientProjectFrameworkFK == null ? null : __GalriniaClientProjectFrameworkGalriniaClientProjectFrameworkFK = __GalriniaClientProjectFrameworkGalriniaClientProjectFrameworkFK == null ? (DTO.GalriniaClientProjectFramework_X(global::A.OTWB.B(1339435) + GalriniaClientProjectFrameworkFK).FirstOrDefault()) : __GalriniaClientProjectFrameworkGalriniaClientProjectFrameworkFK; } }
         private GalriniaClientProjectFramework __GalriniaClientProjectFrameworkGalriniaClientProjectFrameworkFK = null;
         [ForeignKey("GalriniaSettingsFK")]
         [InverseProperty("GalriniaClientProjectSettingsGalriniaSettingsFKs")]
-        public virtual GalriniaSettings GalriniaSettingsGalriniaSettingsFK { get { return GalriniaSettingsFK < 1 ? null : __GalriniaSettingsGalriniaSettingsFK = __GalriniaSettingsGalriniaSettingsFK==null ? (DTO.GalriniaSettings_X(global::A.OTWB.B(1339512)+GalriniaSettingsFK)[0]) : __GalriniaSettingsGalriniaSettingsFK; } }
+        public virtual GalriniaSettings GalriniaSettingsGalriniaSettingsFK { get { return GalriniaSettingsFK < 1 ? null : __GalriniaSettingsGalriniaSettingsFK = __GalriniaSettingsGalriniaSettingsFK==null ? (DTO.GalriniaSettings_X(global::A.OTWB.B(1339512)+GalriniaSettingsFK).FirstOrDefault()) : __GalriniaSettingsGalriniaSettingsFK; } }
         private GalriniaSettings __GalriniaSettingsGalriniaSettingsFK = null;
         #endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("GarvaliaDeviceFK")]
         [InverseProperty("GarvaliaAppLockGarvaliaDeviceFKs")]
-        public virtual GarvaliaDevice GarvaliaDeviceGarvaliaDeviceFK => GarvaliaDeviceFK < 1 ? null : (_GarvaliaDeviceGarvaliaDeviceFK ?? (this._GarvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE [EntryID]=" + GarvaliaDeviceFK.ToString())[0]));
+        public virtual GarvaliaDevice GarvaliaDeviceGarvaliaDeviceFK => GarvaliaDeviceFK < 1 ? null : (_GarvaliaDeviceGarvaliaDeviceFK ?? (this._GarvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE [EntryID]=" + GarvaliaDeviceFK.ToString()).FirstOrDefault()));
 
         #endregion
 
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("GarvaliaAppFK")]
         [InverseProperty("GarvaliaAppLockGarvaliaAppFKs")]
-        public virtual GarvaliaApp GarvaliaAppGarvaliaAppFK => GarvaliaAppFK < 1 ? null : (_GarvaliaAppGarvaliaAppFK ?? (this._GarvaliaAppGarvaliaAppFK = DTO.GarvaliaApp_X("SELECT * FROM tbGarvaliaApp WHERE [EntryID]=" + GarvaliaAppFK.ToString())[0]));
+        public virtual GarvaliaApp GarvaliaAppGarvaliaAppFK => GarvaliaAppFK < 1 ? null : (_GarvaliaAppGarvaliaAppFK ?? (this._GarvaliaAppGarvaliaAppFK = DTO.GarvaliaApp_X("SELECT * FROM tbGarvaliaApp WHERE [EntryID]=" + GarvaliaAppFK.ToString()).FirstOrDefault()));
 
         #endregion
 

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         public virtual GarvaliaDevice GarvaliaDeviceGarvaliaDeviceFK
         {
             get {
-                return GarvaliaDeviceFK < 1 ? null : _GarvaliaDeviceGarvaliaDeviceFK ?? (_GarvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + GarvaliaDeviceFK.ToString())[0]);
+                return GarvaliaDeviceFK < 1 ? null : _GarvaliaDeviceGarvaliaDeviceFK ?? (_GarvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + GarvaliaDeviceFK.ToString()).FirstOrDefault());
             }
         }
         #endif

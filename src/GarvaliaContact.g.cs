@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -42,7 +43,7 @@ namespace ErpWeb.Services.Models
 				if (GarvaliaDeviceFK<1)
 					return null;
 				else
-					return _GarvaliaDeviceGarvaliaDeviceFK ?? (_GarvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + GarvaliaDeviceFK+"")[0]);
+					return _GarvaliaDeviceGarvaliaDeviceFK ?? (_GarvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + GarvaliaDeviceFK+"").FirstOrDefault());
 			}
 		}
 

@@ -5,6 +5,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Data.Entity;
 	using ErpWeb.Services.MyCode;
@@ -159,13 +160,13 @@ namespace ErpWeb.Services.Models
 	[InverseProperty("GarvaliaPhoneGarvaliaDeviceFKs")]
 	public virtual GarvaliaDevice GarvaliaDeviceGarvaliaDeviceFK => GarvaliaDeviceFK < 1 ? null :
 		_GarvaliaDeviceGarvaliaDeviceFK == null ?
-			_GarvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID=" + GarvaliaDeviceFK.ToString())[0] : _GarvaliaDeviceGarvaliaDeviceFK;
+			_GarvaliaDeviceGarvaliaDeviceFK = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID=" + GarvaliaDeviceFK.ToString()).FirstOrDefault() : _GarvaliaDeviceGarvaliaDeviceFK;
 
 	[ForeignKey(nameof(CustomerFK))]
 	[InverseProperty("GarvaliaPhoneCustomerFKs")]
 	public virtual Customer CustomerCustomerFK => !CustomerFK.HasValue ? null :
 		_CustomerCustomerFK == null ?
-			_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0] : _CustomerCustomerFK;
+			_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString()).FirstOrDefault() : _CustomerCustomerFK;
 
 	#endregion
 	#region static Methods

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
                 return _GarvaliaDeviceQueriedBy ?? (_GarvaliaDeviceQueriedBy =
-                (DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID=" + QueriedBy.ToString()))[0]);
+                (DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID=" + QueriedBy.ToString())).FirstOrDefault());
             }
         }
 
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
                 return _GarvaliaVehicleQueryFor ?? (_GarvaliaVehicleQueryFor =
-                (DTO.GarvaliaVehicle_X("SELECT * FROM tbGarvaliaVehicle WHERE EntryID=" + QueryFor.ToString()))[0]);
+                (DTO.GarvaliaVehicle_X("SELECT * FROM tbGarvaliaVehicle WHERE EntryID=" + QueryFor.ToString())).FirstOrDefault());
             }
         }
 

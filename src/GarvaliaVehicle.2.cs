@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return IssuedBy.HasValue ? _corporateIssuedBy ?? (_corporateIssuedBy =  DTO.Corporate_X("SELECT * FROM tbCorporate WHERE Entryid=" + this.IssuedBy.ToString())[0]) : null;
+                return IssuedBy.HasValue ? _corporateIssuedBy ?? (_corporateIssuedBy =  DTO.Corporate_X("SELECT * FROM tbCorporate WHERE Entryid=" + this.IssuedBy.ToString()).FirstOrDefault()) : null;
             }
         }
         #endif
@@ -176,7 +177,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return GarvaliaDeviceFK >= 1 ? _garvaliaDeviceGarvaliaDeviceFK ?? (_garvaliaDeviceGarvaliaDeviceFK =  DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE Entryid=" + this.GarvaliaDeviceFK.ToString())[0]) : null;
+                return GarvaliaDeviceFK >= 1 ? _garvaliaDeviceGarvaliaDeviceFK ?? (_garvaliaDeviceGarvaliaDeviceFK =  DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE Entryid=" + this.GarvaliaDeviceFK.ToString()).FirstOrDefault()) : null;
             }
         }
         #endif

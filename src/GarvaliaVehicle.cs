@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!IssuedBy.HasValue) return null;
-                return pvtCorporate_IssuedBy ?? (pvtCorporate_IssuedBy = DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE EntryID=" + IssuedBy.ToString())[0]);
+                return pvtCorporate_IssuedBy ?? (pvtCorporate_IssuedBy = DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE EntryID=" + IssuedBy.ToString()).FirstOrDefault());
             }
         }
 
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (GarvaliaDeviceFK < 1) return null;
-                return pvtGarvaliaDevice_GarvaliaDeviceFK ?? (pvtGarvaliaDevice_GarvaliaDeviceFK = DTO.GarvaliaDevice_X(@"SELECT * FROM tbGarvaliaDevice WHERE EntryID=" + GarvaliaDeviceFK.ToString())[0]);
+                return pvtGarvaliaDevice_GarvaliaDeviceFK ?? (pvtGarvaliaDevice_GarvaliaDeviceFK = DTO.GarvaliaDevice_X(@"SELECT * FROM tbGarvaliaDevice WHERE EntryID=" + GarvaliaDeviceFK.ToString()).FirstOrDefault());
             }
         }
 

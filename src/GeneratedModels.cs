@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -357,7 +358,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (EmployeeFK < 1) ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE [tbEmployee].[EntryID] = " + EmployeeFK)[0]);
+                return (EmployeeFK < 1) ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE [tbEmployee].[EntryID] = " + EmployeeFK).FirstOrDefault());
             }
         }
         Employee _EmployeeEmployeeFK;
@@ -368,7 +369,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (HospitalFK < 1) ? null : _HospitalHospitalFK ?? (_HospitalHospitalFK = DTO.Hospital_X(@"SELECT * FROM tbHospital WHERE [tbHospital].[EntryID] = " + HospitalFK)[0]);
+                return (HospitalFK < 1) ? null : _HospitalHospitalFK ?? (_HospitalHospitalFK = DTO.Hospital_X(@"SELECT * FROM tbHospital WHERE [tbHospital].[EntryID] = " + HospitalFK).FirstOrDefault());
             }
         }
         Hospital _HospitalHospitalFK;
@@ -379,7 +380,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (PatientFK == null) ? null : _EmployeeRelativesPatientFK ?? (_EmployeeRelativesPatientFK = DTO.EmployeeRelatives_X(@"SELECT * FROM tbEmployeeRelatives WHERE [tbEmployeeRelatives].[EntryID] = " + PatientFK)[0]);
+                return (PatientFK == null) ? null : _EmployeeRelativesPatientFK ?? (_EmployeeRelativesPatientFK = DTO.EmployeeRelatives_X(@"SELECT * FROM tbEmployeeRelatives WHERE [tbEmployeeRelatives].[EntryID] = " + PatientFK).FirstOrDefault());
             }
         }
         EmployeeRelatives _EmployeeRelativesPatientFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("EmployeeQueryResponseEmployeeQueriesFKs")]
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("EmployeeQueriesFK")]
         public virtual EmployeeQueries EmployeeQueriesEmployeeQueriesFK {get{
-                return  this.EmployeeQueriesFK < 1 ? null :  (_eMployeeQueriesEmployeeQueriesFK ?? (_eMployeeQueriesEmployeeQueriesFK =  DTO.EmployeeQueries_X("SELECT * FROM tbEmployeeQueries WHERE EntryID=" + EmployeeQueriesFK.ToString())[0] )  );
+                return  this.EmployeeQueriesFK < 1 ? null :  (_eMployeeQueriesEmployeeQueriesFK ?? (_eMployeeQueriesEmployeeQueriesFK =  DTO.EmployeeQueries_X("SELECT * FROM tbEmployeeQueries WHERE EntryID=" + EmployeeQueriesFK.ToString()).FirstOrDefault() )  );
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
       
         [InverseProperty("GoodsClassificationParentFKs")]
         [ForeignKey("ParentFK")]
-        public virtual GoodsClassification GoodsClassificationParentFK { get { return ParentFK.HasValue ? (_goodsClassificationParentFK ?? (_goodsClassificationParentFK = DTO.GoodsClassification_X("SELECT * FROM tbGoodsClassification WHERE EntryID = " + ParentFK)[0])) : null; }
+        public virtual GoodsClassification GoodsClassificationParentFK { get { return ParentFK.HasValue ? (_goodsClassificationParentFK ?? (_goodsClassificationParentFK = DTO.GoodsClassification_X("SELECT * FROM tbGoodsClassification WHERE EntryID = " + ParentFK).FirstOrDefault())) : null; }
     }
       
   

@@ -56,7 +56,7 @@ return "?"
 }
 public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", ""); }
 [ForeignKey("ParentFK"), InverseProperty("GoodsClassificationParentFKs")]
-public virtual GoodsClassification GoodsClassificationParentFK { get { return !ParentFK.HasValue ? null : _goodsClassificationParentFK ?? (_goodsClassificationParentFK = DTO.GoodsClassification_X("SELECT * FROM tbGoodsClassification WHERE EntryID=" + ParentFK)[0]); } }
+public virtual GoodsClassification GoodsClassificationParentFK { get { return !ParentFK.HasValue ? null : _goodsClassificationParentFK ?? (_goodsClassificationParentFK = DTO.GoodsClassification_X("SELECT * FROM tbGoodsClassification WHERE EntryID=" + ParentFK).FirstOrDefault()); } }
 public virtual async Task<ICollection<CustomsDutyRate>> CustomsDutyRateGoodsClassificationFKs(string sqlFilter = "")
 {
 return await MyApp.OpenConnectionAsync(async (SqlConnection gdb) => (await gdb.QueryAsync<CustomsDutyRate>("SELECT * FROM tbCustomsDutyRate WHERE GoodsClassificationFK=" + EntryID + (sqlFilter != "" ? " AND (" + sqlFilter + ")" : "") + " ORDER BY EntryID")).ToList());

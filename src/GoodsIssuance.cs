@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
             {
                 if (GoodsReceivedNotesFK >= 1)
                 {
-                    return _GoodsReceivedNotesGoodsReceivedNotesFK ?? (_GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK.ToString())[0]);
+                    return _GoodsReceivedNotesGoodsReceivedNotesFK ?? (_GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK.ToString()).FirstOrDefault());
                 }
                 return null;
 
@@ -173,7 +174,7 @@ namespace ErpWeb.Services.Models
             {
                 if (GoodsIssuanceAuthorisationFK >= 1)
                 {
-                    return _GoodsIssuanceAuthorisationGoodsIssuanceAuthorisationFK ?? (_GoodsIssuanceAuthorisationGoodsIssuanceAuthorisationFK = DTO.GoodsIssuanceAuthorisation_X("SELECT * FROM tbGoodsIssuanceAuthorisation WHERE EntryID = " + GoodsIssuanceAuthorisationFK.ToString())[0]);
+                    return _GoodsIssuanceAuthorisationGoodsIssuanceAuthorisationFK ?? (_GoodsIssuanceAuthorisationGoodsIssuanceAuthorisationFK = DTO.GoodsIssuanceAuthorisation_X("SELECT * FROM tbGoodsIssuanceAuthorisation WHERE EntryID = " + GoodsIssuanceAuthorisationFK.ToString()).FirstOrDefault());
                 }
                 return null;
 
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
             {
                 if (IssuedTo >= 1)
                 {
-                    return _CustomerIssuedTo ?? (_CustomerIssuedTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + IssuedTo.ToString())[0]);
+                    return _CustomerIssuedTo ?? (_CustomerIssuedTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + IssuedTo.ToString()).FirstOrDefault());
                 }
                 return null;
 
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
             {
                 if (IssuedBy >= 1)
                 {
-                    return _EmployeeIssuedBy ?? (_EmployeeIssuedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + IssuedBy.ToString())[0]);
+                    return _EmployeeIssuedBy ?? (_EmployeeIssuedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + IssuedBy.ToString()).FirstOrDefault());
                 }
                 return null;
 
@@ -221,7 +222,7 @@ namespace ErpWeb.Services.Models
             {
                 if (JobFK != null)
                 {
-                    return _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString())[0]);
+                    return _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString()).FirstOrDefault());
                 }
                 return null;
 
@@ -237,7 +238,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PostingChartCostFK != null)
                 {
-                    return _PostingChartPostingChartCostFK ?? (_PostingChartPostingChartCostFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartCostFK.ToString())[0]);
+                    return _PostingChartPostingChartCostFK ?? (_PostingChartPostingChartCostFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartCostFK.ToString()).FirstOrDefault());
                 }
                 return null;
 
@@ -253,7 +254,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PostingChartMarkupFK != null)
                 {
-                    return _PostingChartPostingChartMarkupFK ?? (_PostingChartPostingChartMarkupFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartMarkupFK.ToString())[0]);
+                    return _PostingChartPostingChartMarkupFK ?? (_PostingChartPostingChartMarkupFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartMarkupFK.ToString()).FirstOrDefault());
                 }
                 return null;
 
@@ -269,7 +270,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PostingChartDiscountFK != null)
                 {
-                    return _PostingChartPostingChartDiscountFK ?? (_PostingChartPostingChartDiscountFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartDiscountFK.ToString())[0]);
+                    return _PostingChartPostingChartDiscountFK ?? (_PostingChartPostingChartDiscountFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartDiscountFK.ToString()).FirstOrDefault());
                 }
                 return null;
 

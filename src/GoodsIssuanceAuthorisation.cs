@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -260,7 +261,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (GoodsReceivedNotesFK < 1) ? null : _GoodsReceivedNotesGoodsReceivedNotesFK = _GoodsReceivedNotesGoodsReceivedNotesFK ?? DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK.ToString())[0];
+                return (GoodsReceivedNotesFK < 1) ? null : _GoodsReceivedNotesGoodsReceivedNotesFK = _GoodsReceivedNotesGoodsReceivedNotesFK ?? DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -272,7 +273,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AuthorisedTo < 1) ? null : _CustomerAuthorisedTo = _CustomerAuthorisedTo ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + AuthorisedTo.ToString())[0];
+                return (AuthorisedTo < 1) ? null : _CustomerAuthorisedTo = _CustomerAuthorisedTo ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + AuthorisedTo.ToString()).FirstOrDefault();
             }
         }
 
@@ -284,7 +285,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AuthorisedBy == null) ? null : _EmployeeAuthorisedBy = _EmployeeAuthorisedBy ?? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AuthorisedBy.ToString())[0];
+                return (AuthorisedBy == null) ? null : _EmployeeAuthorisedBy = _EmployeeAuthorisedBy ?? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AuthorisedBy.ToString()).FirstOrDefault();
             }
         }
 
@@ -296,7 +297,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ApprovedBy == null) ? null : _EmployeeApprovedBy = _EmployeeApprovedBy ?? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ApprovedBy.ToString())[0];
+                return (ApprovedBy == null) ? null : _EmployeeApprovedBy = _EmployeeApprovedBy ?? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ApprovedBy.ToString()).FirstOrDefault();
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -298,7 +299,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !InvoiceDetailsFK.HasValue ? null : _InvoiceDetailsInvoiceDetailsFK ?? (_InvoiceDetailsInvoiceDetailsFK = DTO.InvoiceDetails_X("SELECT * FROM tbInvoiceDetails WHERE EntryID = " + InvoiceDetailsFK.ToString())[0]);
+				return !InvoiceDetailsFK.HasValue ? null : _InvoiceDetailsInvoiceDetailsFK ?? (_InvoiceDetailsInvoiceDetailsFK = DTO.InvoiceDetails_X("SELECT * FROM tbInvoiceDetails WHERE EntryID = " + InvoiceDetailsFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -309,7 +310,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !UnitsOfMeasureFK.HasValue ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString())[0]);
+				return !UnitsOfMeasureFK.HasValue ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -320,7 +321,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !(ReceivedBy >= 1) ? null : _EmployeeReceivedBy ?? (_EmployeeReceivedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ReceivedBy.ToString())[0]);
+				return !(ReceivedBy >= 1) ? null : _EmployeeReceivedBy ?? (_EmployeeReceivedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ReceivedBy.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -331,7 +332,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !WarehouseFK.HasValue ? null : _DepartmentWarehouseFK ?? (_DepartmentWarehouseFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + WarehouseFK.ToString())[0]);
+				return !WarehouseFK.HasValue ? null : _DepartmentWarehouseFK ?? (_DepartmentWarehouseFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + WarehouseFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -342,7 +343,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !AssetTypeFK.HasValue ? null : _AssetTypeAssetTypeFK ?? (_AssetTypeAssetTypeFK = DTO.AssetType_X("SELECT * FROM tbAssetType WHERE EntryID = " + AssetTypeFK.ToString())[0]);
+				return !AssetTypeFK.HasValue ? null : _AssetTypeAssetTypeFK ?? (_AssetTypeAssetTypeFK = DTO.AssetType_X("SELECT * FROM tbAssetType WHERE EntryID = " + AssetTypeFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -353,7 +354,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !PostingChartCostFK.HasValue ? null : _PostingChartPostingChartCostFK ?? (_PostingChartPostingChartCostFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartCostFK.ToString())[0]);
+				return !PostingChartCostFK.HasValue ? null : _PostingChartPostingChartCostFK ?? (_PostingChartPostingChartCostFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartCostFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -364,7 +365,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !PostingChartDepnFK.HasValue ? null : _PostingChartPostingChartDepnFK ?? (_PostingChartPostingChartDepnFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartDepnFK.ToString())[0]);
+				return !PostingChartDepnFK.HasValue ? null : _PostingChartPostingChartDepnFK ?? (_PostingChartPostingChartDepnFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartDepnFK.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections;
     using System.Collections.Generic;
@@ -183,25 +184,25 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in GoodsReceivedNotes.2.cs
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("InvoiceDetailsFK")]
         [InverseProperty("GoodsReceivedNotesInvoiceDetailsFKs")]
-        public virtual InvoiceDetails InvoiceDetailsInvoiceDetailsFK => InvoiceDetailsFK.HasValue ? _InvoiceDetailsInvoiceDetailsFK ?? (_InvoiceDetailsInvoiceDetailsFK = DTO.InvoiceDetails_X("SELECT * FROM tbInvoiceDetails WHERE EntryID = " + InvoiceDetailsFK.ToString())[0]) : null;
+        public virtual InvoiceDetails InvoiceDetailsInvoiceDetailsFK => InvoiceDetailsFK.HasValue ? _InvoiceDetailsInvoiceDetailsFK ?? (_InvoiceDetailsInvoiceDetailsFK = DTO.InvoiceDetails_X("SELECT * FROM tbInvoiceDetails WHERE EntryID = " + InvoiceDetailsFK.ToString()).FirstOrDefault()) : null;
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("UnitsOfMeasureFK")]
         [InverseProperty("GoodsReceivedNotesUnitsOfMeasureFKs")]
-        public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK => UnitsOfMeasureFK.HasValue ? _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString())[0]) : null;
+        public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK => UnitsOfMeasureFK.HasValue ? _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString()).FirstOrDefault()) : null;
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ReceivedBy")]
         [InverseProperty("GoodsReceivedNotesReceivedBys")]
-        public virtual Employee EmployeeReceivedBy => ReceivedBy >= 1 ? _EmployeeReceivedBy ?? (_EmployeeReceivedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ReceivedBy.ToString())[0]) : null;
+        public virtual Employee EmployeeReceivedBy => ReceivedBy >= 1 ? _EmployeeReceivedBy ?? (_EmployeeReceivedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ReceivedBy.ToString()).FirstOrDefault()) : null;
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("WarehouseFK")]
         [InverseProperty("GoodsReceivedNotesWarehouseFKs")]
-        public virtual Department DepartmentWarehouseFK => WarehouseFK.HasValue ? _DepartmentWarehouseFK ?? (_DepartmentWarehouseFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + WarehouseFK.ToString())[0]) : null;
+        public virtual Department DepartmentWarehouseFK => WarehouseFK.HasValue ? _DepartmentWarehouseFK ?? (_DepartmentWarehouseFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + WarehouseFK.ToString()).FirstOrDefault()) : null;
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("AssetTypeFK")]
         [InverseProperty("GoodsReceivedNotesAssetTypeFKs")]
-        public virtual AssetType AssetTypeAssetTypeFK => AssetTypeFK.HasValue ? _AssetTypeAssetTypeFK ?? (_AssetTypeAssetTypeFK = DTO.AssetType_X("SELECT * FROM tbAssetType WHERE EntryID = " + AssetTypeFK.ToString())[0]) : null;
+        public virtual AssetType AssetTypeAssetTypeFK => AssetTypeFK.HasValue ? _AssetTypeAssetTypeFK ?? (_AssetTypeAssetTypeFK = DTO.AssetType_X("SELECT * FROM tbAssetType WHERE EntryID = " + AssetTypeFK.ToString()).FirstOrDefault()) : null;
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("PostingChartCostFK")]
         [InverseProperty("GoodsReceivedNotesPostingChartCostFKs")]
-        public virtual PostingChart PostingChartPostingChartCostFK => PostingChartCostFK.HasValue ? _PostingChartPostingChartCostFK ?? (_PostingChartPostingChartCostFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartCostFK.ToString())[0]) : null;
+        public virtual PostingChart PostingChartPostingChartCostFK => PostingChartCostFK.HasValue ? _PostingChartPostingChartCostFK ?? (_PostingChartPostingChartCostFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartCostFK.ToString()).FirstOrDefault()) : null;
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("PostingChartDepnFK")]
         [InverseProperty("GoodsReceivedNotesPostingChartDepnFKs")]
-        public virtual PostingChart PostingChartPostingChartDepnFK => PostingChartDepnFK.HasValue ? _PostingChartPostingChartDepnFK ?? (_PostingChartPostingChartDepnFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartDepnFK.ToString())[0]) : null;
+        public virtual PostingChart PostingChartPostingChartDepnFK => PostingChartDepnFK.HasValue ? _PostingChartPostingChartDepnFK ?? (_PostingChartPostingChartDepnFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartDepnFK.ToString()).FirstOrDefault()) : null;
         #endif
         private static string SqlLiteralText(string value) => value?.Replace("'", "''");
         #if REPEAT // built in GoodsReceivedNotes.2.cs

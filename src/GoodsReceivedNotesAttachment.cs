@@ -1,3 +1,4 @@
+ using System.Linq;
  using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
                 if (GoodsReceivedNotesFK < 1) return null;
                 if (_GoodsReceivedNotesGoodsReceivedNotesFK == null)
                 {
-                   _GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("select * from SysData_List_GoodsReceivedNotes(" + GoodsReceivedNotesFK.ToString())[0];
+                   _GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("select * from SysData_List_GoodsReceivedNotes(" + GoodsReceivedNotesFK.ToString()).FirstOrDefault();
                 }
                 return _GoodsReceivedNotesGoodsReceivedNotesFK;
             }
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
                 if (AttachmentType == null) return null;
                 if (_GoodsReceivedNotesAttachmentTypeAttachmentType == null)
                 {
-                   _GoodsReceivedNotesAttachmentTypeAttachmentType = DTO.GoodsReceivedNotesAttachmentType_X("select * from SysData_List_GoodsReceivedNotesAttachmentType(" + AttachmentType.ToString())[0];
+                   _GoodsReceivedNotesAttachmentTypeAttachmentType = DTO.GoodsReceivedNotesAttachmentType_X("select * from SysData_List_GoodsReceivedNotesAttachmentType(" + AttachmentType.ToString()).FirstOrDefault();
                 }
                 return _GoodsReceivedNotesAttachmentTypeAttachmentType;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
             {
                 if (UserDataFK < 1)
                     return null;
-                return _userDataUserDataFK ?? (_userDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK)[0]);
+                return _userDataUserDataFK ?? (_userDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK).FirstOrDefault());
             }
         }
 
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
             {
                 if (UserGroupFK < 1)
                     return null;
-                return _userGroupUserGroupFK ?? (_userGroupUserGroupFK = DTO.UserGroup_X("SELECT * FROM tbUserGroup WHERE EntryID=" + UserGroupFK)[0]);
+                return _userGroupUserGroupFK ?? (_userGroupUserGroupFK = DTO.UserGroup_X("SELECT * FROM tbUserGroup WHERE EntryID=" + UserGroupFK).FirstOrDefault());
             }
         }
 

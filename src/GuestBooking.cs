@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -289,7 +290,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_NoncorporateBookedBy == null)
                 {
-                    _NoncorporateBookedBy = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID = " + BookedBy.ToString())[0];
+                    _NoncorporateBookedBy = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID = " + BookedBy.ToString()).FirstOrDefault();
                 }
                 return _NoncorporateBookedBy;
             }
@@ -307,7 +308,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_BillingServiceItemBillingServiceItemFK == null)
                 {
-                    _BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X(@"SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString())[0];
+                    _BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X(@"SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString()).FirstOrDefault();
                 }
                 return _BillingServiceItemBillingServiceItemFK;
             }
@@ -325,7 +326,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_HotelRoomHotelRoomFK == null)
                 {
-                    _HotelRoomHotelRoomFK = DTO.HotelRoom_X(@"SELECT * FROM tbHotelRoom WHERE EntryID = " + HotelRoomFK.ToString())[0];
+                    _HotelRoomHotelRoomFK = DTO.HotelRoom_X(@"SELECT * FROM tbHotelRoom WHERE EntryID = " + HotelRoomFK.ToString()).FirstOrDefault();
                 }
                 return _HotelRoomHotelRoomFK;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -94,25 +95,25 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("BookedBy")]
 		[InverseProperty("GuestBookingAmenityBookedBys")]
-		public virtual Noncorporate NoncorporateBookedBy { get { return BookedBy < 1 ? null : noncorporateBookedBy != null ? noncorporateBookedBy : noncorporateBookedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BookedBy.ToString())[0]; } }
+		public virtual Noncorporate NoncorporateBookedBy { get { return BookedBy < 1 ? null : noncorporateBookedBy != null ? noncorporateBookedBy : noncorporateBookedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BookedBy.ToString()).FirstOrDefault(); } }
 
 		private HotelAmenity hotelAmenityHotelAmenityFK;
 
 		[ForeignKey("HotelAmenityFK")]
 		[InverseProperty("GuestBookingAmenityHotelAmenityFKs")]
-		public virtual HotelAmenity HotelAmenityHotelAmenityFK { get { return HotelAmenityFK < 1 ? null : hotelAmenityHotelAmenityFK != null ? hotelAmenityHotelAmenityFK : hotelAmenityHotelAmenityFK = DTO.HotelAmenity_X("SELECT * FROM tbHotelAmenity WHERE EntryID = " + HotelAmenityFK.ToString())[0]; } }
+		public virtual HotelAmenity HotelAmenityHotelAmenityFK { get { return HotelAmenityFK < 1 ? null : hotelAmenityHotelAmenityFK != null ? hotelAmenityHotelAmenityFK : hotelAmenityHotelAmenityFK = DTO.HotelAmenity_X("SELECT * FROM tbHotelAmenity WHERE EntryID = " + HotelAmenityFK.ToString()).FirstOrDefault(); } }
 
 		private Customer customerBillTo;
 
 		[ForeignKey("BillTo")]
 		[InverseProperty("GuestBookingAmenityBillTos")]
-		public virtual Customer CustomerBillTo { get { return !BillTo.HasValue ? null : customerBillTo != null ? customerBillTo : customerBillTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillTo.ToString())[0]; } }
+		public virtual Customer CustomerBillTo { get { return !BillTo.HasValue ? null : customerBillTo != null ? customerBillTo : customerBillTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BillTo.ToString()).FirstOrDefault(); } }
 
 		private BillingServiceItem billingServiceItemBillingServiceItemFK;
 
 		[ForeignKey("BillingServiceItemFK")]
 		[InverseProperty("GuestBookingAmenityBillingServiceItemFKs")]
-		public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { get { return !BillingServiceItemFK.HasValue ? null : billingServiceItemBillingServiceItemFK != null ? billingServiceItemBillingServiceItemFK : billingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString())[0]; } }
+		public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { get { return !BillingServiceItemFK.HasValue ? null : billingServiceItemBillingServiceItemFK != null ? billingServiceItemBillingServiceItemFK : billingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString()).FirstOrDefault(); } }
 
 		public string _ModelName { get { return "GuestBookingAmenity"; } }
 		public string _TableName { get { return "tbGuestBookingAmenity"; } }

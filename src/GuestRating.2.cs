@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -244,7 +245,7 @@ namespace ErpWeb.Services.Models
         public virtual GuestStay GuestStayGuestStayFK {
             get
             {
-                return (GuestStayFK<1) ? null : _GuestStayGuestStayFK ?? (_GuestStayGuestStayFK = DTO.GuestStay_X("SELECT * FROM tbGuestStay WHERE EntryID=" + GuestStayFK.ToString())[0]);
+                return (GuestStayFK<1) ? null : _GuestStayGuestStayFK ?? (_GuestStayGuestStayFK = DTO.GuestStay_X("SELECT * FROM tbGuestStay WHERE EntryID=" + GuestStayFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -255,7 +256,7 @@ namespace ErpWeb.Services.Models
         public virtual GuestRatingItem GuestRatingItemGuestRatingItemFK {
             get
             {
-                return (GuestRatingItemFK<1) ? null : _GuestRatingItemGuestRatingItemFK ?? (_GuestRatingItemGuestRatingItemFK = DTO.GuestRatingItem_X("SELECT * FROM tbGuestRatingItem WHERE EntryID=" + GuestRatingItemFK.ToString())[0]);
+                return (GuestRatingItemFK<1) ? null : _GuestRatingItemGuestRatingItemFK ?? (_GuestRatingItemGuestRatingItemFK = DTO.GuestRatingItem_X("SELECT * FROM tbGuestRatingItem WHERE EntryID=" + GuestRatingItemFK.ToString()).FirstOrDefault());
             }
         }
         #endif

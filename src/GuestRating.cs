@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.GuestStayFK < 1 ? null : this._GuestStayGuestStayFK == null ? this._GuestStayGuestStayFK = DTO.GuestStay_X("SELECT * FROM tbGuestStay WHERE EntryID=" + this.GuestStayFK.ToString())[0] : this._GuestStayGuestStayFK;
+                return this.GuestStayFK < 1 ? null : this._GuestStayGuestStayFK == null ? this._GuestStayGuestStayFK = DTO.GuestStay_X("SELECT * FROM tbGuestStay WHERE EntryID=" + this.GuestStayFK.ToString()).FirstOrDefault() : this._GuestStayGuestStayFK;
             }
         }
 
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.GuestRatingItemFK < 1 ? null : this._GuestRatingItemGuestRatingItemFK == null ? this._GuestRatingItemGuestRatingItemFK = DTO.GuestRatingItem_X("SELECT * FROM tbGuestRatingItem WHERE EntryID=" + this.GuestRatingItemFK.ToString())[0] : this._GuestRatingItemGuestRatingItemFK;
+                return this.GuestRatingItemFK < 1 ? null : this._GuestRatingItemGuestRatingItemFK == null ? this._GuestRatingItemGuestRatingItemFK = DTO.GuestRatingItem_X("SELECT * FROM tbGuestRatingItem WHERE EntryID=" + this.GuestRatingItemFK.ToString()).FirstOrDefault() : this._GuestRatingItemGuestRatingItemFK;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.GuestBookingFK >= 1 ? this.guestBooking ??
-                    (this.guestBooking = DTO.GuestBooking_X(A.OTWB.B(809556) + this.GuestBookingFK)[0])
+                    (this.guestBooking = DTO.GuestBooking_X(A.OTWB.B(809556) + this.GuestBookingFK).FirstOrDefault())
                 : null;
             }
         }
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.Guest >= 1 ? this.noncorporate ??
-                    (this.noncorporate = DTO.Noncorporate_X(A.OTWB.B(179161) + this.Guest)[0])
+                    (this.noncorporate = DTO.Noncorporate_X(A.OTWB.B(179161) + this.Guest).FirstOrDefault())
                 : null;
             }
         }
@@ -192,7 +193,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.GuestIdentification.HasValue ? this.noncorporateIdentification ??
                     (this.noncorporateIdentification = DTO
-                        .NoncorporateIdentification_X(A.OTWB.B(434087) + this.GuestIdentification)[0])
+                        .NoncorporateIdentification_X(A.OTWB.B(434087) + this.GuestIdentification).FirstOrDefault())
                 : null;
             }
         }
@@ -204,7 +205,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.BillTo.HasValue ? this.customer ??
-                    (this.customer = DTO.Customer_X(A.OTWB.B(182262) + this.BillTo)[0])
+                    (this.customer = DTO.Customer_X(A.OTWB.B(182262) + this.BillTo).FirstOrDefault())
                 : null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("GuestStayGuestRegistrationFKs")]
         public virtual GuestRegistration GuestRegistrationGuestRegistrationFK { get
             {
-                return GuestRegistrationFK < 1 ? null : (GuestRegistration_KGuestRegistrationFK ?? (GuestRegistration_KGuestRegistrationFK = DTO.GuestRegistration_X("SELECT * FROM tbGuestRegistration WHERE EntryID =  " + GuestRegistrationFK.ToString())[0]));
+                return GuestRegistrationFK < 1 ? null : (GuestRegistration_KGuestRegistrationFK ?? (GuestRegistration_KGuestRegistrationFK = DTO.GuestRegistration_X("SELECT * FROM tbGuestRegistration WHERE EntryID =  " + GuestRegistrationFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -171,7 +172,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BillingServiceItemFK")]
         public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { get
             {
-                return BillingServiceItemFK == null ? null : (BillingServiceItem_KBillingServiceItemFK ?? (BillingServiceItem_KBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID =  " + BillingServiceItemFK.ToString())[0]));
+                return BillingServiceItemFK == null ? null : (BillingServiceItem_KBillingServiceItemFK ?? (BillingServiceItem_KBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID =  " + BillingServiceItemFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("GuestStayHotelRoomFKs")]
         public virtual HotelRoom HotelRoomHotelRoomFK { get
             {
-                return HotelRoomFK < 1 ? null : (HotelRoom_KHotelRoomFK ?? (HotelRoom_KHotelRoomFK = DTO.HotelRoom_X("SELECT * FROM tbHotelRoom WHERE EntryID =  " + HotelRoomFK.ToString())[0]));
+                return HotelRoomFK < 1 ? null : (HotelRoom_KHotelRoomFK ?? (HotelRoom_KHotelRoomFK = DTO.HotelRoom_X("SELECT * FROM tbHotelRoom WHERE EntryID =  " + HotelRoomFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -187,7 +188,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BillTo")]
         public virtual Customer CustomerBillTo { get
             {
-                return BillTo == null ? null : (Customer_KBillTo ?? (Customer_KBillTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID =  " + BillTo.ToString())[0]));
+                return BillTo == null ? null : (Customer_KBillTo ?? (Customer_KBillTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID =  " + BillTo.ToString()).FirstOrDefault()));
             }
         }
         #endregion

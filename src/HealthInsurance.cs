@@ -58,28 +58,28 @@ namespace ErpWeb.Services.Models
         [InverseProperty("HealthInsuranceBeneficiaryFKs")]
         [ForeignKey("BeneficiaryFK")]
         public virtual Noncorporate NoncorporateBeneficiaryFK
-        { get { return BeneficiaryFK < 1 ? null : _NoncorporateBeneficiaryFK ?? (_NoncorporateBeneficiaryFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BeneficiaryFK.ToString())[0]); } }
+        { get { return BeneficiaryFK < 1 ? null : _NoncorporateBeneficiaryFK ?? (_NoncorporateBeneficiaryFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BeneficiaryFK.ToString()).FirstOrDefault()); } }
         Customer _CustomerPayingCustomerFK;
         [InverseProperty("HealthInsurancePayingCustomerFKs")]
         [ForeignKey("PayingCustomerFK")]
         public virtual Customer CustomerPayingCustomerFK
-        { get { return PayingCustomerFK < 1 ? null : _CustomerPayingCustomerFK ?? (_CustomerPayingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + PayingCustomerFK.ToString())[0]); } }
+        { get { return PayingCustomerFK < 1 ? null : _CustomerPayingCustomerFK ?? (_CustomerPayingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + PayingCustomerFK.ToString()).FirstOrDefault()); } }
         Customer _CustomerInsuranceCompany;
 
         [InverseProperty("HealthInsuranceInsuranceCompanys")]
         [ForeignKey("InsuranceCompany")]
         public virtual Customer CustomerInsuranceCompany
-        { get { return InsuranceCompany < 1 ? null : _CustomerInsuranceCompany ?? (_CustomerInsuranceCompany = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + InsuranceCompany.ToString())[0]); } }
+        { get { return InsuranceCompany < 1 ? null : _CustomerInsuranceCompany ?? (_CustomerInsuranceCompany = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + InsuranceCompany.ToString()).FirstOrDefault()); } }
         HealthInsuranceType _HealthInsuranceTypeHealthInsuranceTypeFK;
         [InverseProperty("HealthInsuranceHealthInsuranceTypeFKs")]
         [ForeignKey("HealthInsuranceTypeFK")]
         public virtual HealthInsuranceType HealthInsuranceTypeHealthInsuranceTypeFK
-        { get { return HealthInsuranceTypeFK < 1 ? null : _HealthInsuranceTypeHealthInsuranceTypeFK ?? (_HealthInsuranceTypeHealthInsuranceTypeFK = DTO.HealthInsuranceType_X("SELECT * FROM tbHealthInsuranceType WHERE EntryID = " + HealthInsuranceTypeFK.ToString())[0]); } }
+        { get { return HealthInsuranceTypeFK < 1 ? null : _HealthInsuranceTypeHealthInsuranceTypeFK ?? (_HealthInsuranceTypeHealthInsuranceTypeFK = DTO.HealthInsuranceType_X("SELECT * FROM tbHealthInsuranceType WHERE EntryID = " + HealthInsuranceTypeFK.ToString()).FirstOrDefault()); } }
         BillDetails _BillDetailsBillDetailsFK;
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("HealthInsuranceBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
-        { get { return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0]); } }
+        { get { return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString()).FirstOrDefault()); } }
 
         public virtual async Task<ICollection<PatientAdmission>> PatientAdmissionHealthInsuranceFKs(string sqlFilter = "")
         { return DTO.PatientAdmission_X("where HealthInsuranceFK = " + EntryID.ToString() + " " + sqlFilter); }

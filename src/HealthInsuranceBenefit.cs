@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Linq.Expressions;
 using System.Web.Mvc;
@@ -168,7 +169,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("HealthInsurancePlanFK")]
         public virtual HealthInsurancePlan HealthInsurancePlanHealthInsurancePlanFK {
 			get{
-			    return HealthInsurancePlanFK < 1 ? null : _HealthInsurancePlanHealthInsurancePlanFK ?? (_HealthInsurancePlanHealthInsurancePlanFK = DTO.HealthInsurancePlan_X("HealthInsurancePlan_PK "+HealthInsurancePlanFK.ToString())[0]);
+			    return HealthInsurancePlanFK < 1 ? null : _HealthInsurancePlanHealthInsurancePlanFK ?? (_HealthInsurancePlanHealthInsurancePlanFK = DTO.HealthInsurancePlan_X("HealthInsurancePlan_PK "+HealthInsurancePlanFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("HealthInsuranceBenefitBillItemFKs")]
         public virtual BillItem BillItemBillItemFK {
 			get{
-			    return BillItemFK < 1 ? null : _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("BillItem_PK "+BillItemFK.ToString())[0]);
+			    return BillItemFK < 1 ? null : _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("BillItem_PK "+BillItemFK.ToString()).FirstOrDefault());
 			}
 		}
         private Frequency _FrequencyBenefitAnnualFrequencyFK;
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("HealthInsuranceBenefitBenefitAnnualFrequencyFKs")]
         public virtual Frequency FrequencyBenefitAnnualFrequencyFK {
 			get{
-			    return BenefitAnnualFrequencyFK == null ? null : _FrequencyBenefitAnnualFrequencyFK ?? (_FrequencyBenefitAnnualFrequencyFK = DTO.Frequency_X("Frequency_PK "+BenefitAnnualFrequencyFK.ToString())[0]);
+			    return BenefitAnnualFrequencyFK == null ? null : _FrequencyBenefitAnnualFrequencyFK ?? (_FrequencyBenefitAnnualFrequencyFK = DTO.Frequency_X("Frequency_PK "+BenefitAnnualFrequencyFK.ToString()).FirstOrDefault());
 			}
 		}
 

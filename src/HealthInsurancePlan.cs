@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -178,7 +179,7 @@ get {
 
 if (this.InsuranceCompany>= 1) {
 if (_CustomerInsuranceCompany == null ) {
-_CustomerInsuranceCompany = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID=" + this.InsuranceCompany)[0];
+_CustomerInsuranceCompany = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID=" + this.InsuranceCompany).FirstOrDefault();
 }
 } else {
 return null; 
@@ -195,7 +196,7 @@ get {
 
 if (HealthInsuranceTypeFK >= 1) {
 if (_HealthInsuranceTypeHealthInsuranceTypeFK == null ) {
-_HealthInsuranceTypeHealthInsuranceTypeFK = DTO.HealthInsuranceType_X(@"SELECT * FROM tbHealthInsuranceType WHERE EntryID=" + HealthInsuranceTypeFK)[0];
+_HealthInsuranceTypeHealthInsuranceTypeFK = DTO.HealthInsuranceType_X(@"SELECT * FROM tbHealthInsuranceType WHERE EntryID=" + HealthInsuranceTypeFK).FirstOrDefault();
 }
 } else {
 return null; 

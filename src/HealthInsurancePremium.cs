@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("HealthInsurancePlanFK")]
 		[InverseProperty("HealthInsurancePremiumHealthInsurancePlanFKs")]
 		public virtual HealthInsurancePlan HealthInsurancePlanHealthInsurancePlanFK {
-			get => HealthInsurancePlanFK >= 1 ? _HealthInsurancePlanHealthInsurancePlanFK ?? (_HealthInsurancePlanHealthInsurancePlanFK = DTO.HealthInsurancePlan_X("SELECT * FROM tbHealthInsurancePlan WHERE EntryID=" + HealthInsurancePlanFK)[0]) : null;
+			get => HealthInsurancePlanFK >= 1 ? _HealthInsurancePlanHealthInsurancePlanFK ?? (_HealthInsurancePlanHealthInsurancePlanFK = DTO.HealthInsurancePlan_X("SELECT * FROM tbHealthInsurancePlan WHERE EntryID=" + HealthInsurancePlanFK).FirstOrDefault()) : null;
 		}
 
 		private HealthInsurancePlan _HealthInsurancePlanHealthInsurancePlanFK;
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("PremiumAnnualFrequencyFK")]
 		[InverseProperty("HealthInsurancePremiumPremiumAnnualFrequencyFKs")]
 		public virtual Frequency FrequencyPremiumAnnualFrequencyFK {
-			get => PremiumAnnualFrequencyFK is int ? _FrequencyPremiumAnnualFrequencyFK ?? (_FrequencyPremiumAnnualFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + PremiumAnnualFrequencyFK)[0]) : null;
+			get => PremiumAnnualFrequencyFK is int ? _FrequencyPremiumAnnualFrequencyFK ?? (_FrequencyPremiumAnnualFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + PremiumAnnualFrequencyFK).FirstOrDefault()) : null;
 		}
 
 		private Frequency _FrequencyPremiumAnnualFrequencyFK;

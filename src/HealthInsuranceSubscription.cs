@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -174,28 +175,28 @@ namespace ErpWeb.Services.Models
                 [InverseProperty("HealthInsuranceSubscriptionHealthInsurancePlanFKs")]
                 public virtual HealthInsurancePlan HealthInsurancePlanHealthInsurancePlanFK {
                     get {
-                        return HealthInsurancePlanFK < 1 ? null : _HealthInsurancePlanHealthInsurancePlanFK ?? (_HealthInsurancePlanHealthInsurancePlanFK = DTO.HealthInsurancePlan_X("SELECT * FROM tbHealthInsurancePlan WHERE EntryID=" + HealthInsurancePlanFK)[0]);
+                        return HealthInsurancePlanFK < 1 ? null : _HealthInsurancePlanHealthInsurancePlanFK ?? (_HealthInsurancePlanHealthInsurancePlanFK = DTO.HealthInsurancePlan_X("SELECT * FROM tbHealthInsurancePlan WHERE EntryID=" + HealthInsurancePlanFK).FirstOrDefault());
                     }
                 }
 				[ForeignKey("BeneficiaryFK")]
                 [InverseProperty("HealthInsuranceSubscriptionBeneficiaryFKs")]
                 public virtual Noncorporate NoncorporateBeneficiaryFK {
                     get {
-                        return BeneficiaryFK < 1 ? null : _NoncorporateBeneficiaryFK ?? (_NoncorporateBeneficiaryFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + BeneficiaryFK)[0]);
+                        return BeneficiaryFK < 1 ? null : _NoncorporateBeneficiaryFK ?? (_NoncorporateBeneficiaryFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + BeneficiaryFK).FirstOrDefault());
                     }
                 }
 				[ForeignKey("PayingCustomerFK")]
                 [InverseProperty("HealthInsuranceSubscriptionPayingCustomerFKs")]
                 public virtual Customer CustomerPayingCustomerFK {
                     get {
-                        return PayingCustomerFK < 1 ? null : _CustomerPayingCustomerFK ?? (_CustomerPayingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PayingCustomerFK)[0]);
+                        return PayingCustomerFK < 1 ? null : _CustomerPayingCustomerFK ?? (_CustomerPayingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PayingCustomerFK).FirstOrDefault());
                     }
                 }
 				[ForeignKey("BillDetailsFK")]
                 [InverseProperty("HealthInsuranceSubscriptionBillDetailsFKs")]
                 public virtual BillDetails BillDetailsBillDetailsFK {
                     get {
-                        return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0]);
+                        return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK).FirstOrDefault());
                     }
                 }
                 		

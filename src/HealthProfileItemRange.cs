@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -168,13 +169,13 @@ namespace ErpWeb.Services.Models
         [ForeignKey("HealthProfileItemFK")]
         public virtual HealthProfileItem HealthProfileItemHealthProfileItemFK
             {
-            get { return HealthProfileItemFK < 1 ? null : _HealthProfileItemHealthProfileItemFK ?? (_HealthProfileItemHealthProfileItemFK = DTO.HealthProfileItem_X("SELECT * FROM tbHealthProfileItem WHERE EntryID=" + HealthProfileItemFK.ToString())[0]);}
+            get { return HealthProfileItemFK < 1 ? null : _HealthProfileItemHealthProfileItemFK ?? (_HealthProfileItemHealthProfileItemFK = DTO.HealthProfileItem_X("SELECT * FROM tbHealthProfileItem WHERE EntryID=" + HealthProfileItemFK.ToString()).FirstOrDefault());}
             }
         [InverseProperty("HealthProfileItemRangeRacialGroupFKs")]
         [ForeignKey("RacialGroupFK")]
         public virtual RacialGroup RacialGroupRacialGroupFK
             {
-            get { return !RacialGroupFK.HasValue ? null : _RacialGroupRacialGroupFK ?? (_RacialGroupRacialGroupFK = DTO.RacialGroup_X("SELECT * FROM tbRacialGroup WHERE EntryID=" + RacialGroupFK.ToString())[0]);}
+            get { return !RacialGroupFK.HasValue ? null : _RacialGroupRacialGroupFK ?? (_RacialGroupRacialGroupFK = DTO.RacialGroup_X("SELECT * FROM tbRacialGroup WHERE EntryID=" + RacialGroupFK.ToString()).FirstOrDefault());}
             }
 
         //System Values

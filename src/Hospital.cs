@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
@@ -105,17 +106,17 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("CorporateFK")]
 		[InverseProperty("HospitalCorporateFKs")]
 		public virtual Corporate CorporateCorporateFK {
-			get { return (CorporateFK < 1 ? null : (_CorporateCorporateFK == null ? _CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK)[0] : _CorporateCorporateFK)); }
+			get { return (CorporateFK < 1 ? null : (_CorporateCorporateFK == null ? _CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK).FirstOrDefault() : _CorporateCorporateFK)); }
 		}
 		[ForeignKey("AddressLocationFK")]
 		[InverseProperty("HospitalAddressLocationFKs")]
 		public virtual AddressLocation AddressLocationAddressLocationFK {
-			get { return (AddressLocationFK == null ? null : (_AddressLocationAddressLocationFK == null ? _AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK)[0] : _AddressLocationAddressLocationFK)); }
+			get { return (AddressLocationFK == null ? null : (_AddressLocationAddressLocationFK == null ? _AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK).FirstOrDefault() : _AddressLocationAddressLocationFK)); }
 		}
 		[ForeignKey("BillDetailsFK")]
 		[InverseProperty("HospitalBillDetailsFKs")]
 		public virtual BillDetails BillDetailsBillDetailsFK {
-			get { return (BillDetailsFK == null ? null : (_BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0] : _BillDetailsBillDetailsFK)); }
+			get { return (BillDetailsFK == null ? null : (_BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault() : _BillDetailsBillDetailsFK)); }
 		}
 		#endregion
 

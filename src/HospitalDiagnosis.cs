@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
      get { 
          if (MedicalHospitalFK < 1) return null;
          if (this.medicalHospital == null) {	  
-         this.medicalHospital = DTO.MedicalHospital_X("SELECT * FROM tbMedicalHospital WHERE EntryID=" + MedicalHospitalFK.ToString())[0];
+         this.medicalHospital = DTO.MedicalHospital_X("SELECT * FROM tbMedicalHospital WHERE EntryID=" + MedicalHospitalFK.ToString()).FirstOrDefault();
          }
          return this.medicalHospital;
         } 
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
      get { 
          if (DiagnosisFK < 1) return null;
         if (this.diagnosis == null) {	  
-         this.diagnosis = DTO.Diagnosis_X("SELECT * FROM tbDiagnosis WHERE EntryID=" + DiagnosisFK.ToString())[0];
+         this.diagnosis = DTO.Diagnosis_X("SELECT * FROM tbDiagnosis WHERE EntryID=" + DiagnosisFK.ToString()).FirstOrDefault();
          }
          return this.diagnosis;
         } 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
      get { 
          if (MedicalDeviceFK == null) return null;
         if (this.equipment == null) {	  
-         this.equipment = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID=" + MedicalDeviceFK.ToString())[0];
+         this.equipment = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID=" + MedicalDeviceFK.ToString()).FirstOrDefault();
          }
          return this.equipment;
         } 

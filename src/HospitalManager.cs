@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.MedicalHospitalFK >= 1) return _MedicalHospitalMedicalHospitalFK ?? (_MedicalHospitalMedicalHospitalFK = DTO.MedicalHospital_X("SELECT * FROM tbMedicalHospital WHERE EntryID=" + this.MedicalHospitalFK)[0]); else return null;
+                if (this.MedicalHospitalFK >= 1) return _MedicalHospitalMedicalHospitalFK ?? (_MedicalHospitalMedicalHospitalFK = DTO.MedicalHospital_X("SELECT * FROM tbMedicalHospital WHERE EntryID=" + this.MedicalHospitalFK).FirstOrDefault()); else return null;
             }
         }
 
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.NoncorporateFK >= 1) return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK)[0]); else return null;
+                if (this.NoncorporateFK >= 1) return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK).FirstOrDefault()); else return null;
             }
         }
 

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 				if (HospitalFK < 1) {
 					return null;
 				} else {
-					return _HospitalHospitalFK ?? (_HospitalHospitalFK = DTO.Hospital_X("SELECT * FROM tbHospital WHERE EntryID=" + HospitalFK.ToString())[0]);
+					return _HospitalHospitalFK ?? (_HospitalHospitalFK = DTO.Hospital_X("SELECT * FROM tbHospital WHERE EntryID=" + HospitalFK.ToString()).FirstOrDefault());
 				}
 			}
 		}
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 				if (PatientFK < 1) {
 					return null;
 				} else {
-					return _NoncorporatePatientFK ?? (_NoncorporatePatientFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + PatientFK.ToString())[0]);
+					return _NoncorporatePatientFK ?? (_NoncorporatePatientFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + PatientFK.ToString()).FirstOrDefault());
 				}
 			}
 		}
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 				if (PrimaryDoctorFK < 1) {
 					return null;
 				} else {
-					return _LicenseApplicationPrimaryDoctorFK ?? (_LicenseApplicationPrimaryDoctorFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID=" + PrimaryDoctorFK.ToString())[0]);
+					return _LicenseApplicationPrimaryDoctorFK ?? (_LicenseApplicationPrimaryDoctorFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID=" + PrimaryDoctorFK.ToString()).FirstOrDefault());
 				}
 			}
 		}
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 				if (BillDetailsFK == null) {
 					return null;
 				} else {
-					return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0]);
+					return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault());
 				}
 			}
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -84,10 +85,10 @@ namespace ErpWeb.Services.Models
 
 
         [ForeignKey("HospitalVisitsFK"), InverseProperty("HospitalVisitsAttachmentHospitalVisitsFKs")]
-        public virtual HospitalVisits HospitalVisitsHospitalVisitsFK => HospitalVisitsFK < 1 ? null : _HospitalVisitsHospitalVisitsFK ?? (_HospitalVisitsHospitalVisitsFK = DTO.HospitalVisits_X(@"SELECT * FROM tbHospitalVisits WHERE EntryID=" + HospitalVisitsFK)[0]);
+        public virtual HospitalVisits HospitalVisitsHospitalVisitsFK => HospitalVisitsFK < 1 ? null : _HospitalVisitsHospitalVisitsFK ?? (_HospitalVisitsHospitalVisitsFK = DTO.HospitalVisits_X(@"SELECT * FROM tbHospitalVisits WHERE EntryID=" + HospitalVisitsFK).FirstOrDefault());
         HospitalVisits _HospitalVisitsHospitalVisitsFK;
         [ForeignKey("AttachmentType"), InverseProperty("HospitalVisitsAttachmentAttachmentTypes")]
-        public virtual HospitalVisitsAttachmentType HospitalVisitsAttachmentTypeAttachmentType => !AttachmentType.HasValue ? null : _HospitalVisitsAttachmentTypeAttachmentType ?? (_HospitalVisitsAttachmentTypeAttachmentType = DTO.HospitalVisitsAttachmentType_X(@"SELECT * FROM tbHospitalVisitsAttachmentType WHERE EntryID=" + AttachmentType)[0]);
+        public virtual HospitalVisitsAttachmentType HospitalVisitsAttachmentTypeAttachmentType => !AttachmentType.HasValue ? null : _HospitalVisitsAttachmentTypeAttachmentType ?? (_HospitalVisitsAttachmentTypeAttachmentType = DTO.HospitalVisitsAttachmentType_X(@"SELECT * FROM tbHospitalVisitsAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault());
         HospitalVisitsAttachmentType _HospitalVisitsAttachmentTypeAttachmentType;
 
 

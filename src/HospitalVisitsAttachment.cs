@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this._HospitalVisitsHospitalVisitsFK == null)
                     {
-                        this._HospitalVisitsHospitalVisitsFK = DTO.HospitalVisits_X("SELECT * FROM tbHospitalVisits WHERE [EntryID] = " + this.HospitalVisitsFK.ToString())[0];
+                        this._HospitalVisitsHospitalVisitsFK = DTO.HospitalVisits_X("SELECT * FROM tbHospitalVisits WHERE [EntryID] = " + this.HospitalVisitsFK.ToString()).FirstOrDefault();
                     }
                     return this._HospitalVisitsHospitalVisitsFK;
                 }
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this._HospitalVisitsAttachmentTypeAttachmentType == null)
                     {
-                        this._HospitalVisitsAttachmentTypeAttachmentType = DTO.HospitalVisitsAttachmentType_X("SELECT * FROM tbHospitalVisitsAttachmentType WHERE [EntryID] = " + this.AttachmentType.ToString())[0];
+                        this._HospitalVisitsAttachmentTypeAttachmentType = DTO.HospitalVisitsAttachmentType_X("SELECT * FROM tbHospitalVisitsAttachmentType WHERE [EntryID] = " + this.AttachmentType.ToString()).FirstOrDefault();
                     }
                     return this._HospitalVisitsAttachmentTypeAttachmentType;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -218,7 +219,7 @@ public string _SelectSQL { get { return "SELECT [EntryID] ,[SectionFK] ,[WardNam
         {
             get
             {
-                return SectionFK < 1 ? null : (medicalHospital ?? (medicalHospital = DTO.MedicalHospital_X(@"SELECT * FROM tbMedicalHospital WHERE EntryID=" + SectionFK.ToString())[0]));
+                return SectionFK < 1 ? null : (medicalHospital ?? (medicalHospital = DTO.MedicalHospital_X(@"SELECT * FROM tbMedicalHospital WHERE EntryID=" + SectionFK.ToString()).FirstOrDefault()));
             }
         }
         

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
         public virtual AddressLocation AddressLocationAddressLocationFK
         {
             get => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK = _AddressLocationAddressLocationFK ??
-                (DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.AddressLocationFK.ToString()))[0];
+                (DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.AddressLocationFK.ToString())).FirstOrDefault();
         }
 
 
@@ -196,7 +197,7 @@ namespace ErpWeb.Services.Models
         public virtual Customer CustomerHotelOwnerFK
         {
             get => HotelOwnerFK < 1 ? null : _CustomerHotelOwnerFK = _CustomerHotelOwnerFK ??
-                (DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.HotelOwnerFK.ToString()))[0];
+                (DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.HotelOwnerFK.ToString())).FirstOrDefault();
         }
 
 
@@ -207,7 +208,7 @@ namespace ErpWeb.Services.Models
         public virtual Department DepartmentDepartmentFK
         {
             get => (!DepartmentFK.HasValue) ? null : _DepartmentDepartmentFK = _DepartmentDepartmentFK ??
-                (DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.DepartmentFK.ToString()))[0];
+                (DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.DepartmentFK.ToString())).FirstOrDefault();
         }
 
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -427,7 +428,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("HotelAmenityHotelFKs")]
 		public virtual Hotel HotelHotelFK
 		{
-			get { return HotelFK >= 1 ? _HotelHotelFK ?? (_HotelHotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID=" + HotelFK)[0]) : null; }
+			get { return HotelFK >= 1 ? _HotelHotelFK ?? (_HotelHotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID=" + HotelFK).FirstOrDefault()) : null; }
 		}
 
 		private Amenity _AmenityAmenityFK;
@@ -436,7 +437,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("HotelAmenityAmenityFKs")]
 		public virtual Amenity AmenityAmenityFK
 		{
-			get { return AmenityFK >= 1 ? _AmenityAmenityFK ?? (_AmenityAmenityFK = DTO.Amenity_X("SELECT * FROM tbAmenity WHERE EntryID=" + AmenityFK)[0]) : null; }
+			get { return AmenityFK >= 1 ? _AmenityAmenityFK ?? (_AmenityAmenityFK = DTO.Amenity_X("SELECT * FROM tbAmenity WHERE EntryID=" + AmenityFK).FirstOrDefault()) : null; }
 		}
 
 // Model Hotel is a Parent of HotelAmenity		

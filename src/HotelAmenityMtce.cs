@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
 				if (_HotelAmenityHotelAmenityFK == null)
 					_HotelAmenityHotelAmenityFK = DTO.HotelAmenity_X(
 						"HotelAmenity_Row " +
-							"@EntryID=" + HotelAmenityFK.ToString())[0];
+							"@EntryID=" + HotelAmenityFK.ToString()).FirstOrDefault();
 
 				return _HotelAmenityHotelAmenityFK;
 			}
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
 				if (_CustomerMaintainedBy == null)
 					_CustomerMaintainedBy = DTO.Customer_X(
 						"Customer_Row " +
-							"@EntryID=" + MaintainedBy.ToString())[0];
+							"@EntryID=" + MaintainedBy.ToString()).FirstOrDefault();
 
 				return _CustomerMaintainedBy;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("HotelAttachmentHotelFKs")]
         public virtual Hotel HotelHotelFK
         {
-            get { return (this.HotelFK<1) ? null : x_Hotel_HotelFK ?? (x_Hotel_HotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID="+HotelFK.ToString())[0]); }
+            get { return (this.HotelFK<1) ? null : x_Hotel_HotelFK ?? (x_Hotel_HotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID="+HotelFK.ToString()).FirstOrDefault()); }
         }
         #endif
 
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("HotelAttachmentAttachmentTypes")]
         public virtual HotelAttachmentType HotelAttachmentTypeAttachmentType
         {
-            get { return (!this.AttachmentType.HasValue) ? null : x_HotelAttachmentType_AttachmentType ?? (x_HotelAttachmentType_AttachmentType = DTO.HotelAttachmentType_X("SELECT * FROM tbHotelAttachmentType WHERE EntryID="+AttachmentType.ToString())[0]); }
+            get { return (!this.AttachmentType.HasValue) ? null : x_HotelAttachmentType_AttachmentType ?? (x_HotelAttachmentType_AttachmentType = DTO.HotelAttachmentType_X("SELECT * FROM tbHotelAttachmentType WHERE EntryID="+AttachmentType.ToString()).FirstOrDefault()); }
         }
         #endif
 

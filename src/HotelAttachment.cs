@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Globalization;
@@ -64,7 +65,7 @@ public string ToStringUrl()
     {
         get
         {
-            return HotelFK < 1 ? null : hotelHotelFK == null ? hotelHotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID=" + HotelFK.ToString())[0] : hotelHotelFK;
+            return HotelFK < 1 ? null : hotelHotelFK == null ? hotelHotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID=" + HotelFK.ToString()).FirstOrDefault() : hotelHotelFK;
         }
     }
 [System.ComponentModel.DataAnnotations.Schema.ForeignKey("AttachmentType")]
@@ -73,7 +74,7 @@ public string ToStringUrl()
     {
         get
         {
-            return !AttachmentType.HasValue ? null : hotelAttachmentTypeAttachmentType == null ? hotelAttachmentTypeAttachmentType = DTO.HotelAttachmentType_X("SELECT * FROM tbHotelAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0] : hotelAttachmentTypeAttachmentType;
+            return !AttachmentType.HasValue ? null : hotelAttachmentTypeAttachmentType == null ? hotelAttachmentTypeAttachmentType = DTO.HotelAttachmentType_X("SELECT * FROM tbHotelAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault() : hotelAttachmentTypeAttachmentType;
         }
     }
 //---------------------------------------------------------------//

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -246,14 +247,14 @@ namespace ErpWeb.Services.Models
         [InverseProperty(("HotelRatingHotelFKs"))]
         public virtual Hotel HotelHotelFK
         {
-            get { if (HotelFK >= 1) { return _HotelHotelFK ?? (_HotelHotelFK = DTO.Hotel_X(("EntryID:" + HotelFK.ToString()))[0]); } else { return null; } }
+            get { if (HotelFK >= 1) { return _HotelHotelFK ?? (_HotelHotelFK = DTO.Hotel_X(("EntryID:" + HotelFK.ToString())).FirstOrDefault()); } else { return null; } }
         }
 
         [ForeignKey("RatedBy")]
         [InverseProperty(("HotelRatingRatedBys"))]
         public virtual Corporate CorporateRatedBy
         {
-            get { if (RatedBy >= 1) { return _CorporateRatedBy ?? (_CorporateRatedBy = DTO.Corporate_X(("EntryID:" + RatedBy.ToString()))[0]); } else { return null; } }
+            get { if (RatedBy >= 1) { return _CorporateRatedBy ?? (_CorporateRatedBy = DTO.Corporate_X(("EntryID:" + RatedBy.ToString())).FirstOrDefault()); } else { return null; } }
         }
 
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("HotelRoomHotelRoomCategoryFKs")]
 		public virtual HotelRoomCategory HotelRoomCategoryHotelRoomCategoryFK
 		{
-			get { return (HotelRoomCategoryFK < 1) ? null : _HotelRoomCategoryHotelRoomCategoryFK ?? (_HotelRoomCategoryHotelRoomCategoryFK = DTO.HotelRoomCategory_X( "SELECT * FROM tbHotelRoomCategory WHERE EntryID = " + HotelRoomCategoryFK.ToString() )[0]); }
+			get { return (HotelRoomCategoryFK < 1) ? null : _HotelRoomCategoryHotelRoomCategoryFK ?? (_HotelRoomCategoryHotelRoomCategoryFK = DTO.HotelRoomCategory_X( "SELECT * FROM tbHotelRoomCategory WHERE EntryID = " + HotelRoomCategoryFK.ToString() ).FirstOrDefault()); }
 		}
 		private HotelRoomCategory _HotelRoomCategoryHotelRoomCategoryFK;
 

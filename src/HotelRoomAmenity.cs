@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (HotelRoomFK >= 1)
-                    return _HotelRoomHotelRoomFK ?? (_HotelRoomHotelRoomFK = DTO.HotelRoom_X("SELECT * FROM tbHotelRoom WHERE EntryID=" + this.HotelRoomFK)[0]);
+                    return _HotelRoomHotelRoomFK ?? (_HotelRoomHotelRoomFK = DTO.HotelRoom_X("SELECT * FROM tbHotelRoom WHERE EntryID=" + this.HotelRoomFK).FirstOrDefault());
                 else
                     return null;
             }
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (HotelAmenityFK >= 1)
-                    return _HotelAmenityHotelAmenityFK ?? (_HotelAmenityHotelAmenityFK = DTO.HotelAmenity_X("SELECT * FROM tbHotelAmenity WHERE EntryID=" + this.HotelAmenityFK)[0]);
+                    return _HotelAmenityHotelAmenityFK ?? (_HotelAmenityHotelAmenityFK = DTO.HotelAmenity_X("SELECT * FROM tbHotelAmenity WHERE EntryID=" + this.HotelAmenityFK).FirstOrDefault());
                 else
                     return null;
             }

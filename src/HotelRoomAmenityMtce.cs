@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("HotelRoomAmenityMtceHotelRoomAmenityFKs")]
         public virtual HotelRoomAmenity HotelRoomAmenityHotelRoomAmenityFK
         {
-            get { return null == this.HotelRoomAmenityFK || this.HotelRoomAmenityFK < 1 ? null : _HotelRoomAmenityHotelRoomAmenityFK != null ? _HotelRoomAmenityHotelRoomAmenityFK : (_HotelRoomAmenityHotelRoomAmenityFK = DTO.HotelRoomAmenity_X("SELECT * FROM tbHotelRoomAmenity WHERE EntryID = " + this.HotelRoomAmenityFK.ToString())[0]); }
+            get { return null == this.HotelRoomAmenityFK || this.HotelRoomAmenityFK < 1 ? null : _HotelRoomAmenityHotelRoomAmenityFK != null ? _HotelRoomAmenityHotelRoomAmenityFK : (_HotelRoomAmenityHotelRoomAmenityFK = DTO.HotelRoomAmenity_X("SELECT * FROM tbHotelRoomAmenity WHERE EntryID = " + this.HotelRoomAmenityFK.ToString()).FirstOrDefault()); }
         }
 
 		private HotelRoomAmenity _HotelRoomAmenityHotelRoomAmenityFK;
@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("HotelRoomAmenityMtceMaintainedBys")]
         public virtual Customer CustomerMaintainedBy
         {
-            get { return null == this.MaintainedBy ? null : _CustomerMaintainedBy != null ? _CustomerMaintainedBy : (_CustomerMaintainedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.MaintainedBy.ToString())[0]); }
+            get { return null == this.MaintainedBy ? null : _CustomerMaintainedBy != null ? _CustomerMaintainedBy : (_CustomerMaintainedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.MaintainedBy.ToString()).FirstOrDefault()); }
         }
 		 
 		private Customer _CustomerMaintainedBy;

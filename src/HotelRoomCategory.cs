@@ -168,13 +168,13 @@ namespace ErpWeb.Services.Models
         [ForeignKey("HotelFK")]
         public virtual Hotel HotelHotelFK
         {
-            get { return HotelFK < 1 ? null : _hotelHotelFK ?? (_hotelHotelFK = DTO.Hotel_X(A.OTWB.B(811831) + HotelFK.ToString())[0]); }
+            get { return HotelFK < 1 ? null : _hotelHotelFK ?? (_hotelHotelFK = DTO.Hotel_X(A.OTWB.B(811831) + HotelFK.ToString()).FirstOrDefault()); }
         }
         [InverseProperty("HotelRoomCategoryRoomCategoryFKs")]
         [ForeignKey("RoomCategoryFK")]
         public virtual RoomCategory RoomCategoryRoomCategoryFK
         {
-            get { return RoomCategoryFK < 1 ? null : _roomCategoryRoomCategoryFK ?? (_roomCategoryRoomCategoryFK = DTO.RoomCategory_X(A.OTWB.B(815314) + RoomCategoryFK.ToString())[0]); }
+            get { return RoomCategoryFK < 1 ? null : _roomCategoryRoomCategoryFK ?? (_roomCategoryRoomCategoryFK = DTO.RoomCategory_X(A.OTWB.B(815314) + RoomCategoryFK.ToString()).FirstOrDefault()); }
         }
         #endregion Related Table
 

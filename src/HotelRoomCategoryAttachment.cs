@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 if (HotelRoomCategoryFK >= 1)
                 {
-                    return _HotelRoomCategoryHotelRoomCategoryFK ?? (_HotelRoomCategoryHotelRoomCategoryFK = DTO.HotelRoomCategory_X("SELECT * FROM tbHotelRoomCategory WHERE EntryID = " + HotelRoomCategoryFK.ToString())[0]);
+                    return _HotelRoomCategoryHotelRoomCategoryFK ?? (_HotelRoomCategoryHotelRoomCategoryFK = DTO.HotelRoomCategory_X("SELECT * FROM tbHotelRoomCategory WHERE EntryID = " + HotelRoomCategoryFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AttachmentType != null)
                 {
-                    return _HotelRoomCategoryAttachmentTypeAttachmentType ?? (_HotelRoomCategoryAttachmentTypeAttachmentType = DTO.HotelRoomCategoryAttachmentType_X("SELECT * FROM tbHotelRoomCategoryAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                    return _HotelRoomCategoryAttachmentTypeAttachmentType ?? (_HotelRoomCategoryAttachmentTypeAttachmentType = DTO.HotelRoomCategoryAttachmentType_X("SELECT * FROM tbHotelRoomCategoryAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
                 }
                 return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -60,7 +61,7 @@ namespace ErpWeb.Services.Models
                 if (_CorporateLocationHotel == null)
                 {
                     var t = "CorporateLocationEntryID=" + this.Hotel.ToString();
-                    _CorporateLocationHotel = DTO.CorporateLocation_X(t)[0];
+                    _CorporateLocationHotel = DTO.CorporateLocation_X(t).FirstOrDefault();
                 }
 
                 return _CorporateLocationHotel;
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
                 if (_NoncorporateGuest == null)
                 {
                     var t = "NoncorporateEntryID=" + Guest.ToString();
-                    _NoncorporateGuest = DTO.Noncorporate_X(t)[0];
+                    _NoncorporateGuest = DTO.Noncorporate_X(t).FirstOrDefault();
                 }
 
                 return _NoncorporateGuest;
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
                 if (_NoncorporateIdentificationIdentification == null)
                 {
                     var t = "NoncorporateIdentificationEntryID=" + Identification.ToString();
-                    _NoncorporateIdentificationIdentification = DTO.NoncorporateIdentification_X(t)[0];
+                    _NoncorporateIdentificationIdentification = DTO.NoncorporateIdentification_X(t).FirstOrDefault();
                 }
 
                 return _NoncorporateIdentificationIdentification;

@@ -2,6 +2,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return HotelStaysFK >= 1 ? _HotelStaysHotelStaysFK ?? (_HotelStaysHotelStaysFK = DTO.HotelStays_X(A.OTWB.B(434817) + HotelStaysFK.ToString())[0]):null;
+				return HotelStaysFK >= 1 ? _HotelStaysHotelStaysFK ?? (_HotelStaysHotelStaysFK = DTO.HotelStays_X(A.OTWB.B(434817) + HotelStaysFK.ToString()).FirstOrDefault()):null;
 			}
 		}
 		[InverseProperty("HotelStaysAttachmentAttachmentTypes")]
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AttachmentType.HasValue ? _HotelStaysAttachmentTypeAttachmentType ?? (_HotelStaysAttachmentTypeAttachmentType = DTO.HotelStaysAttachmentType_X(A.OTWB.B(434916) + AttachmentType.ToString())[0]):null;
+				return AttachmentType.HasValue ? _HotelStaysAttachmentTypeAttachmentType ?? (_HotelStaysAttachmentTypeAttachmentType = DTO.HotelStaysAttachmentType_X(A.OTWB.B(434916) + AttachmentType.ToString()).FirstOrDefault()):null;
 			}
 		}
 

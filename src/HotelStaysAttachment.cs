@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("HotelStaysFK"), InverseProperty("HotelStaysAttachmentHotelStaysFKs")]
         public virtual HotelStays HotelStaysHotelStaysFK
         {
-            get { return HotelStaysFK < 1 ? null : _HotelStaysHotelStaysFK ?? (_HotelStaysHotelStaysFK = DTO.HotelStays_X("SELECT * FROM tbHotelStays WHERE EntryID=" + HotelStaysFK)[0]); }
+            get { return HotelStaysFK < 1 ? null : _HotelStaysHotelStaysFK ?? (_HotelStaysHotelStaysFK = DTO.HotelStays_X("SELECT * FROM tbHotelStays WHERE EntryID=" + HotelStaysFK).FirstOrDefault()); }
         }
         private HotelStays _HotelStaysHotelStaysFK;
         #endif
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("HotelStaysAttachmentAttachmentTypes"), ForeignKey("AttachmentType")]
         public virtual HotelStaysAttachmentType HotelStaysAttachmentTypeAttachmentType
         {
-            get { return AttachmentType == null ? null : _HotelStaysAttachmentTypeAttachmentType ?? (_HotelStaysAttachmentTypeAttachmentType = DTO.HotelStaysAttachmentType_X("SELECT * FROM tbHotelStaysAttachmentType WHERE EntryID=" + AttachmentType)[0]); }
+            get { return AttachmentType == null ? null : _HotelStaysAttachmentTypeAttachmentType ?? (_HotelStaysAttachmentTypeAttachmentType = DTO.HotelStaysAttachmentType_X("SELECT * FROM tbHotelStaysAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault()); }
         }
         private HotelStaysAttachmentType _HotelStaysAttachmentTypeAttachmentType;
         #endif

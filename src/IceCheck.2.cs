@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using Newtonsoft.Json;
 	using System;
 	using System.Collections.Generic;
@@ -487,7 +488,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (PaymentModeFK < 1 ? null : (_PaymentModeFK ?? (_PaymentModeFK = DTO.PaymentChannel_X("SELECT * FROM tbPaymentChannel WHERE EntryID=" + PaymentModeFK.ToString() + "")[0])));
+				return (PaymentModeFK < 1 ? null : (_PaymentModeFK ?? (_PaymentModeFK = DTO.PaymentChannel_X("SELECT * FROM tbPaymentChannel WHERE EntryID=" + PaymentModeFK.ToString() + "").FirstOrDefault())));
 			}
 		}
 		#endif
@@ -500,7 +501,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!CurrencyFK.HasValue ? null : (_CurrencyFK ?? (_CurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString() + "")[0])));
+				return (!CurrencyFK.HasValue ? null : (_CurrencyFK ?? (_CurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString() + "").FirstOrDefault())));
 			}
 		}
 		#endif
@@ -513,7 +514,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (BankPaidIntoFK < 1 ? null : (_BankPaidIntoFK ?? (_BankPaidIntoFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + BankPaidIntoFK.ToString() + "")[0])));
+				return (BankPaidIntoFK < 1 ? null : (_BankPaidIntoFK ?? (_BankPaidIntoFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + BankPaidIntoFK.ToString() + "").FirstOrDefault())));
 			}
 		}
 		#endif
@@ -526,7 +527,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!PayerAccountFK.HasValue ? null : (_PayerAccountFK ?? (_PayerAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayerAccountFK.ToString() + "")[0])));
+				return (!PayerAccountFK.HasValue ? null : (_PayerAccountFK ?? (_PayerAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayerAccountFK.ToString() + "").FirstOrDefault())));
 			}
 		}
 		#endif
@@ -539,7 +540,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!PayerFK.HasValue ? null : (_PayerFK ?? (_PayerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PayerFK.ToString() + "")[0])));
+				return (!PayerFK.HasValue ? null : (_PayerFK ?? (_PayerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PayerFK.ToString() + "").FirstOrDefault())));
 			}
 		}
 		#endif
@@ -552,7 +553,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (AccountPaidIntoFK < 1 ? null : (_AccountPaidIntoFK ?? (_AccountPaidIntoFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + AccountPaidIntoFK.ToString() + "")[0])));
+				return (AccountPaidIntoFK < 1 ? null : (_AccountPaidIntoFK ?? (_AccountPaidIntoFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + AccountPaidIntoFK.ToString() + "").FirstOrDefault())));
 			}
 		}
 		#endif
@@ -565,7 +566,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (ObjectsFK < 1 ? null : (_ObjectsFK ?? (_ObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString() + "")[0])));
+				return (ObjectsFK < 1 ? null : (_ObjectsFK ?? (_ObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString() + "").FirstOrDefault())));
 			}
 		}
 		#endif
@@ -578,7 +579,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!IppFundingAccountFK.HasValue ? null : (_IppFundingAccountFK ?? (_IppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK.ToString() + "")[0])));
+				return (!IppFundingAccountFK.HasValue ? null : (_IppFundingAccountFK ?? (_IppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK.ToString() + "").FirstOrDefault())));
 			}
 		}
 		#endif
@@ -591,7 +592,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!IcePaymentFK.HasValue ? null : (_IcePaymentFK ?? (_IcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString() + "")[0])));
+				return (!IcePaymentFK.HasValue ? null : (_IcePaymentFK ?? (_IcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString() + "").FirstOrDefault())));
 			}
 		}
 		#endif
@@ -604,7 +605,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!CustomerMandateFK.HasValue ? null : (_CustomerMandateFK ?? (_CustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK.ToString() + "")[0])));
+				return (!CustomerMandateFK.HasValue ? null : (_CustomerMandateFK ?? (_CustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK.ToString() + "").FirstOrDefault())));
 			}
 		}
 		#endif
@@ -617,7 +618,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!PostedBy.HasValue ? null : (_PostedBy ?? (_PostedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + PostedBy.ToString() + "")[0])));
+				return (!PostedBy.HasValue ? null : (_PostedBy ?? (_PostedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + PostedBy.ToString() + "").FirstOrDefault())));
 			}
 		}
 		#endif

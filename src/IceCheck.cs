@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PaymentModeFK < 1) return null;
                 if(_PaymentChannelPaymentModeFK == null)
-                    _PaymentChannelPaymentModeFK = DTO.PaymentChannel_X("SELECT * FROM tbPaymentChannel WHERE EntryID = " + PaymentModeFK.ToString() )[0];
+                    _PaymentChannelPaymentModeFK = DTO.PaymentChannel_X("SELECT * FROM tbPaymentChannel WHERE EntryID = " + PaymentModeFK.ToString() ).FirstOrDefault();
                 return _PaymentChannelPaymentModeFK;
             }
         }
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CurrencyFK == null) return null;
                 if(_CurrencyCurrencyFK == null)
-                    _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString() )[0];
+                    _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString() ).FirstOrDefault();
                 return _CurrencyCurrencyFK;
             }
         }
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             {
                 if (BankPaidIntoFK < 1) return null;
                 if(_BankBankPaidIntoFK == null)
-                    _BankBankPaidIntoFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + BankPaidIntoFK.ToString() )[0];
+                    _BankBankPaidIntoFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + BankPaidIntoFK.ToString() ).FirstOrDefault();
                 return _BankBankPaidIntoFK;
             }
         }
@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PayerAccountFK == null) return null;
                 if(_CustomerBankAccountPayerAccountFK == null)
-                    _CustomerBankAccountPayerAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayerAccountFK.ToString() )[0];
+                    _CustomerBankAccountPayerAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayerAccountFK.ToString() ).FirstOrDefault();
                 return _CustomerBankAccountPayerAccountFK;
             }
         }
@@ -260,7 +260,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PayerFK == null) return null;
                 if(_CustomerPayerFK == null)
-                    _CustomerPayerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + PayerFK.ToString() )[0];
+                    _CustomerPayerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + PayerFK.ToString() ).FirstOrDefault();
                 return _CustomerPayerFK;
             }
         }
@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AccountPaidIntoFK < 1) return null;
                 if(_CustomerBankAccountAccountPaidIntoFK == null)
-                    _CustomerBankAccountAccountPaidIntoFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + AccountPaidIntoFK.ToString() )[0];
+                    _CustomerBankAccountAccountPaidIntoFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + AccountPaidIntoFK.ToString() ).FirstOrDefault();
                 return _CustomerBankAccountAccountPaidIntoFK;
             }
         }
@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ObjectsFK < 1) return null;
                 if(_ObjectsObjectsFK == null)
-                    _ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString() )[0];
+                    _ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + ObjectsFK.ToString() ).FirstOrDefault();
                 return _ObjectsObjectsFK;
             }
         }
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
             {
                 if (IppFundingAccountFK == null) return null;
                 if(_IppFundingAccountIppFundingAccountFK == null)
-                    _IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID = " + IppFundingAccountFK.ToString() )[0];
+                    _IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID = " + IppFundingAccountFK.ToString() ).FirstOrDefault();
                 return _IppFundingAccountIppFundingAccountFK;
             }
         }
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
             {
                 if (IcePaymentFK == null) return null;
                 if(_IcePaymentIcePaymentFK == null)
-                    _IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString() )[0];
+                    _IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString() ).FirstOrDefault();
                 return _IcePaymentIcePaymentFK;
             }
         }
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CustomerMandateFK == null) return null;
                 if(_CustomerMandateCustomerMandateFK == null)
-                    _CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString() )[0];
+                    _CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString() ).FirstOrDefault();
                 return _CustomerMandateCustomerMandateFK;
             }
         }
@@ -332,7 +332,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PostedBy == null) return null;
                 if(_NoncorporatePostedBy == null)
-                    _NoncorporatePostedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + PostedBy.ToString() )[0];
+                    _NoncorporatePostedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + PostedBy.ToString() ).FirstOrDefault();
                 return _NoncorporatePostedBy;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -78,15 +79,15 @@ namespace ErpWeb.Services.Models
         IceCheck _IceCheckIceCheckFK;
         [InverseProperty("IceCheckDateIceCheckFKs")]
         [ForeignKey("IceCheckFK")]
-        public virtual IceCheck IceCheckIceCheckFK { get { if (IceCheckFK < 1) return null; if (this._IceCheckIceCheckFK == null) { this._IceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID="+IceCheckFK.ToString())[0]; } return this._IceCheckIceCheckFK; } }
+        public virtual IceCheck IceCheckIceCheckFK { get { if (IceCheckFK < 1) return null; if (this._IceCheckIceCheckFK == null) { this._IceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID="+IceCheckFK.ToString()).FirstOrDefault(); } return this._IceCheckIceCheckFK; } }
         Noncorporate _NoncorporateReviewedBy;
         [ForeignKey("ReviewedBy")]
         [InverseProperty("IceCheckDateReviewedBys")]
-        public virtual Noncorporate NoncorporateReviewedBy { get { if (!ReviewedBy.HasValue) return null; if (this._NoncorporateReviewedBy == null) { this._NoncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID="+ReviewedBy.ToString())[0]; } return this._NoncorporateReviewedBy; } }
+        public virtual Noncorporate NoncorporateReviewedBy { get { if (!ReviewedBy.HasValue) return null; if (this._NoncorporateReviewedBy == null) { this._NoncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID="+ReviewedBy.ToString()).FirstOrDefault(); } return this._NoncorporateReviewedBy; } }
         Noncorporate _NoncorporateApprovedBy;
         [ForeignKey("ApprovedBy")]
         [InverseProperty("IceCheckDateApprovedBys")]
-        public virtual Noncorporate NoncorporateApprovedBy { get { if (!ApprovedBy.HasValue) return null; if (this._NoncorporateApprovedBy == null) { this._NoncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID="+ApprovedBy.ToString())[0]; } return this._NoncorporateApprovedBy; } }
+        public virtual Noncorporate NoncorporateApprovedBy { get { if (!ApprovedBy.HasValue) return null; if (this._NoncorporateApprovedBy == null) { this._NoncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID="+ApprovedBy.ToString()).FirstOrDefault(); } return this._NoncorporateApprovedBy; } }
         			
 			// S Y S T E M
 			public static string SysDataSP {private get {return _SysDataSP;} set{_SysDataSP = value;}}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 // ReSharper disable All
 
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models {
         public virtual IceCheck IceCheckIceCheckFK {
             get {
                 return IceCheckFK < 1 ? null : _IceCheckIceCheckFK = 
-                    _IceCheckIceCheckFK ?? DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE [EntryID] = " + IceCheckFK.ToString())[0]
+                    _IceCheckIceCheckFK ?? DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE [EntryID] = " + IceCheckFK.ToString()).FirstOrDefault()
                 ;
             }//get
         }//prop
@@ -158,7 +159,7 @@ namespace ErpWeb.Services.Models {
         public virtual CustomerMandate CustomerMandateCustomerMandateFK {
             get {
                 return CustomerMandateFK == null ? null : _CustomerMandateCustomerMandateFK = 
-                    _CustomerMandateCustomerMandateFK ?? DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE [EntryID] = " + CustomerMandateFK.ToString())[0]
+                    _CustomerMandateCustomerMandateFK ?? DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE [EntryID] = " + CustomerMandateFK.ToString()).FirstOrDefault()
                 ;
             }//get
         }//prop

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -368,7 +369,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return IceCheckFK == null || IceCheckFK < 1 ? null : cachedIceCheck ?? (cachedIceCheck = DTO.IceCheck_X(@"0dbeb5b54d54ef388611d1964e70501d_IceCheck_ICE_Check_Local EntryID=" + IceCheckFK.ToString())[0]);
+				return IceCheckFK == null || IceCheckFK < 1 ? null : cachedIceCheck ?? (cachedIceCheck = DTO.IceCheck_X(@"0dbeb5b54d54ef388611d1964e70501d_IceCheck_ICE_Check_Local EntryID=" + IceCheckFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -383,7 +384,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PaymentBeneficiary < 1 ? null : cachedPaymentBeneficiary ?? (cachedPaymentBeneficiary = DTO.Customer_X(@"0dbeb5b54d54ef388611d1964e70501d_Customer_ICE_Customer_Local EntryID=" + PaymentBeneficiary.ToString())[0]);
+				return PaymentBeneficiary < 1 ? null : cachedPaymentBeneficiary ?? (cachedPaymentBeneficiary = DTO.Customer_X(@"0dbeb5b54d54ef388611d1964e70501d_Customer_ICE_Customer_Local EntryID=" + PaymentBeneficiary.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -398,7 +399,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PaymentTo < 1 ? null : cachedPaymentTo ?? (cachedPaymentTo = DTO.Customer_X(@"0dbeb5b54d54ef388611d1964e70501d_Customer_ICE_Customer_Local EntryID=" + PaymentTo.ToString())[0]);
+				return PaymentTo < 1 ? null : cachedPaymentTo ?? (cachedPaymentTo = DTO.Customer_X(@"0dbeb5b54d54ef388611d1964e70501d_Customer_ICE_Customer_Local EntryID=" + PaymentTo.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -413,7 +414,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AssessmentCurrencyFK == null ? null : cachedAssessmentCurrency ?? (cachedAssessmentCurrency = DTO.Currency_X(@"0dbeb5b54d54ef388611d1964e70501d_Currency_ICE_Currency_Local EntryID=" + AssessmentCurrencyFK.ToString())[0]);
+				return AssessmentCurrencyFK == null ? null : cachedAssessmentCurrency ?? (cachedAssessmentCurrency = DTO.Currency_X(@"0dbeb5b54d54ef388611d1964e70501d_Currency_ICE_Currency_Local EntryID=" + AssessmentCurrencyFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -428,7 +429,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AssessmentTypeFK == null ? null : cachedAssessmentType ?? (cachedAssessmentType = DTO.BillItem_X(@"0dbeb5b54d54ef388611d1964e70501d_Bill_Item_ICE_Bill_Item_Local EntryID=" + AssessmentTypeFK.ToString())[0]);
+				return AssessmentTypeFK == null ? null : cachedAssessmentType ?? (cachedAssessmentType = DTO.BillItem_X(@"0dbeb5b54d54ef388611d1964e70501d_Bill_Item_ICE_Bill_Item_Local EntryID=" + AssessmentTypeFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -443,7 +444,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AssessmentLocationFK == null ? null : cachedAssessmentLocation ?? (cachedAssessmentLocation = DTO.AddressLocation_X(@"0dbeb5b54d54ef388611d1964e70501d_Address_Location_ICE_Address_Location_Local EntryID=" + AssessmentLocationFK.ToString())[0]);
+				return AssessmentLocationFK == null ? null : cachedAssessmentLocation ?? (cachedAssessmentLocation = DTO.AddressLocation_X(@"0dbeb5b54d54ef388611d1964e70501d_Address_Location_ICE_Address_Location_Local EntryID=" + AssessmentLocationFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -458,7 +459,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return WhtContractTypeFK == null ? null : cachedWhtContractType ?? (cachedWhtContractType = DTO.TransType_X(@"0dbeb5b54d54ef388611d1964e70501d_TransType_ICE_TransType_Local EntryID=" + WhtContractTypeFK.ToString())[0]);
+				return WhtContractTypeFK == null ? null : cachedWhtContractType ?? (cachedWhtContractType = DTO.TransType_X(@"0dbeb5b54d54ef388611d1964e70501d_TransType_ICE_TransType_Local EntryID=" + WhtContractTypeFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -473,7 +474,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return SweepAccountFK == null ? null : cachedSweepAccount ?? (cachedSweepAccount = DTO.CustomerBankAccount_X(@"0dbeb5b54d54ef388611d1964e70501d_Customer_Bank_Account_ICE_Customer_Bank_Account_Local EntryID=" + SweepAccountFK.ToString())[0]);
+				return SweepAccountFK == null ? null : cachedSweepAccount ?? (cachedSweepAccount = DTO.CustomerBankAccount_X(@"0dbeb5b54d54ef388611d1964e70501d_Customer_Bank_Account_ICE_Customer_Bank_Account_Local EntryID=" + SweepAccountFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -488,7 +489,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return InvoiceItemFK == null ? null : cachedInvoiceItem ?? (cachedInvoiceItem = DTO.InvoiceItem_X(@"0dbeb5b54d54ef388611d1964e70501d_Invoice_Item_ICE_Invoice_Item_Local EntryID=" + InvoiceItemFK.ToString())[0]);
+				return InvoiceItemFK == null ? null : cachedInvoiceItem ?? (cachedInvoiceItem = DTO.InvoiceItem_X(@"0dbeb5b54d54ef388611d1964e70501d_Invoice_Item_ICE_Invoice_Item_Local EntryID=" + InvoiceItemFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -503,7 +504,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PayItemFK == null ? null : cachedPayItem ?? (cachedPayItem = DTO.PayItem_X(@"0dbeb5b54d54ef388611d1964e70501d_Pay_Item_ICE_Pay_Item_Local EntryID=" + PayItemFK.ToString())[0]);
+				return PayItemFK == null ? null : cachedPayItem ?? (cachedPayItem = DTO.PayItem_X(@"0dbeb5b54d54ef388611d1964e70501d_Pay_Item_ICE_Pay_Item_Local EntryID=" + PayItemFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -518,7 +519,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return WsWrittenPaymentTransFK == null ? null : cachedWsWrittenPaymentTrans ?? (cachedWsWrittenPaymentTrans = DTO.WsWrittenPaymentTrans_X(@"0dbeb5b54d54ef388611d1964e70501d_WS_Written_Payment_Trans_ICE_WS_Written_Payment_Trans_Local EntryID=" + WsWrittenPaymentTransFK.ToString())[0]);
+				return WsWrittenPaymentTransFK == null ? null : cachedWsWrittenPaymentTrans ?? (cachedWsWrittenPaymentTrans = DTO.WsWrittenPaymentTrans_X(@"0dbeb5b54d54ef388611d1964e70501d_WS_Written_Payment_Trans_ICE_WS_Written_Payment_Trans_Local EntryID=" + WsWrittenPaymentTransFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -533,7 +534,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BillDetailsFK == null ? null : cachedBillDetails ?? (cachedBillDetails = DTO.BillDetails_X(@"0dbeb5b54d54ef388611d1964e70501d_Bill_Details_ICE_Bill_Details_Local EntryID=" + BillDetailsFK.ToString())[0]);
+				return BillDetailsFK == null ? null : cachedBillDetails ?? (cachedBillDetails = DTO.BillDetails_X(@"0dbeb5b54d54ef388611d1964e70501d_Bill_Details_ICE_Bill_Details_Local EntryID=" + BillDetailsFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -548,7 +549,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return SelectionPurposeFK == null ? null : cachedSelectionPurpose ?? (cachedSelectionPurpose = DTO.SelectionPurpose_X(@"0dbeb5b54d54ef388611d1964e70501d_SelectionPurpose_ICE_SelectionPurpose_Local EntryID=" + SelectionPurposeFK.ToString())[0]);
+				return SelectionPurposeFK == null ? null : cachedSelectionPurpose ?? (cachedSelectionPurpose = DTO.SelectionPurpose_X(@"0dbeb5b54d54ef388611d1964e70501d_SelectionPurpose_ICE_SelectionPurpose_Local EntryID=" + SelectionPurposeFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -563,7 +564,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return IceCheckMandateFK == null ? null : cachedIceCheckMandate ?? (cachedIceCheckMandate = DTO.IceCheckMandate_X(@"0dbeb5b54d54ef388611d1964e70501d_Check_Mandate_ICE_Check_Mandate_Local EntryID=" + IceCheckMandateFK.ToString())[0]);
+				return IceCheckMandateFK == null ? null : cachedIceCheckMandate ?? (cachedIceCheckMandate = DTO.IceCheckMandate_X(@"0dbeb5b54d54ef388611d1964e70501d_Check_Mandate_ICE_Check_Mandate_Local EntryID=" + IceCheckMandateFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -578,7 +579,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return IppFundingAccountFK == null ? null : cachedIppFundingAccount ?? (cachedIppFundingAccount = DTO.IppFundingAccount_X(@"0dbeb5b54d54ef388611d1964e70501d_IPP_Funding_Account_ICE_IPP_Funding_Account_Local EntryID=" + IppFundingAccountFK.ToString())[0]);
+				return IppFundingAccountFK == null ? null : cachedIppFundingAccount ?? (cachedIppFundingAccount = DTO.IppFundingAccount_X(@"0dbeb5b54d54ef388611d1964e70501d_IPP_Funding_Account_ICE_IPP_Funding_Account_Local EntryID=" + IppFundingAccountFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -593,7 +594,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ObjectsFK == null ? null : cachedObjects ?? (cachedObjects = DTO.Objects_X(@"0dbeb5b54d54ef388611d1964e70501d_Objects_ICE_Objects_Local EntryID=" + ObjectsFK.ToString())[0]);
+				return ObjectsFK == null ? null : cachedObjects ?? (cachedObjects = DTO.Objects_X(@"0dbeb5b54d54ef388611d1964e70501d_Objects_ICE_Objects_Local EntryID=" + ObjectsFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -608,7 +609,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PostedBy == null ? null : cachedPostedBy ?? (cachedPostedBy = DTO.Noncorporate_X(@"0dbeb5b54d54ef388611d1964e70501d_NonCorporate_ICE_NonCorporate_Local EntryID=" + PostedBy.ToString())[0]);
+				return PostedBy == null ? null : cachedPostedBy ?? (cachedPostedBy = DTO.Noncorporate_X(@"0dbeb5b54d54ef388611d1964e70501d_NonCorporate_ICE_NonCorporate_Local EntryID=" + PostedBy.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -623,7 +624,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return JobFK == null ? null : cachedJob ?? (cachedJob = DTO.Job_X(@"0dbeb5b54d54ef388611d1964e70501d_Job_ICE_Job_Local EntryID=" + JobFK.ToString())[0]);
+				return JobFK == null ? null : cachedJob ?? (cachedJob = DTO.Job_X(@"0dbeb5b54d54ef388611d1964e70501d_Job_ICE_Job_Local EntryID=" + JobFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -638,7 +639,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PayHistoryRemittanceFK == null ? null : cachedPayHistoryRemittance ?? (cachedPayHistoryRemittance = DTO.PayHistoryRemittance_X(@"0dbeb5b54d54ef388611d1964e70501d_Pay_History_Remittance_ICE_Pay_History_Remittance_Local EntryID=" + PayHistoryRemittanceFK.ToString())[0]);
+				return PayHistoryRemittanceFK == null ? null : cachedPayHistoryRemittance ?? (cachedPayHistoryRemittance = DTO.PayHistoryRemittance_X(@"0dbeb5b54d54ef388611d1964e70501d_Pay_History_Remittance_ICE_Pay_History_Remittance_Local EntryID=" + PayHistoryRemittanceFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -653,7 +654,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return InvoiceFK == null ? null : cachedInvoice ?? (cachedInvoice = DTO.Invoice_X(@"0dbeb5b54d54ef388611d1964e70501d_Invoice_ICE_Invoice_Local EntryID=" + InvoiceFK.ToString())[0]);
+				return InvoiceFK == null ? null : cachedInvoice ?? (cachedInvoice = DTO.Invoice_X(@"0dbeb5b54d54ef388611d1964e70501d_Invoice_ICE_Invoice_Local EntryID=" + InvoiceFK.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Diagnostics.CodeAnalysis;
     using System.Globalization;
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("IcePaymentDateIcePaymentFKs")]
         public virtual IcePayment IcePaymentIcePaymentFK { 
            get { 
-                return IcePaymentFK == null || IcePaymentFK < 1 ? null : _icePaymentIcePaymentFK ?? ( _icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString())[0] );
+                return IcePaymentFK == null || IcePaymentFK < 1 ? null : _icePaymentIcePaymentFK ?? ( _icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString()).FirstOrDefault() );
            }
         }
         
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("IcePaymentDateReviewedBys")]
         public virtual Noncorporate NoncorporateReviewedBy { 
            get { 
-                return !ReviewedBy.HasValue ? null : _noncorporateReviewedBy ?? ( _noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy.ToString())[0] );
+                return !ReviewedBy.HasValue ? null : _noncorporateReviewedBy ?? ( _noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy.ToString()).FirstOrDefault() );
            }
         }
         
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ApprovedBy")]
         public virtual Noncorporate NoncorporateApprovedBy { 
            get { 
-                return !ApprovedBy.HasValue ? null : _noncorporateApprovedBy ?? ( _noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy.ToString())[0] );
+                return !ApprovedBy.HasValue ? null : _noncorporateApprovedBy ?? ( _noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy.ToString()).FirstOrDefault() );
            }
         }
         

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return IcePaymentFK < 1 ? null : (icePayment
-					= icePayment ?? DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString())[0]);
+					= icePayment ?? DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString()).FirstOrDefault());
 			}
 		}
 		private Customer beneficiary;
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return BeneficiaryFK < 1 ? null : (beneficiary
-					= beneficiary ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BeneficiaryFK.ToString())[0]);
+					= beneficiary ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BeneficiaryFK.ToString()).FirstOrDefault());
 			}
 		}
 		private IceCheck iceCheck;
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return !IceCheckFK.HasValue ? null : (iceCheck
-					= iceCheck ?? DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK.ToString())[0]);
+					= iceCheck ?? DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -186,7 +187,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return !CurrencyFK.HasValue ? null : (currency
-					= currency ?? DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
+					= currency ?? DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault());
 			}
 		}
 		public int? CustomerMandateFK { get; set; }

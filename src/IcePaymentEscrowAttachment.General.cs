@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("IcePaymentEscrowAttachmentIcePaymentEscrowFKs")]
         public virtual IcePaymentEscrow IcePaymentEscrowIcePaymentEscrowFK
         {
-            get { return ((this.IcePaymentEscrowFK < 1) ? null : (this._icePaymentEscrow ?? (this._icePaymentEscrow = DTO.IcePaymentEscrow_X("SELECT * FROM tbIcePaymentEscrow WHERE [tbIcePaymentEscrow].[EntryID] = " + this.IcePaymentEscrowFK.ToString())[0]))); }
+            get { return ((this.IcePaymentEscrowFK < 1) ? null : (this._icePaymentEscrow ?? (this._icePaymentEscrow = DTO.IcePaymentEscrow_X("SELECT * FROM tbIcePaymentEscrow WHERE [tbIcePaymentEscrow].[EntryID] = " + this.IcePaymentEscrowFK.ToString()).FirstOrDefault()))); }
         }
         #endif
 
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("IcePaymentEscrowAttachmentAttachmentTypes")]
         public virtual IcePaymentEscrowAttachmentType IcePaymentEscrowAttachmentTypeAttachmentType
         {
-            get { return ((!this.AttachmentType.HasValue) ? null : (this._attachmentType ?? (this._attachmentType = DTO.IcePaymentEscrowAttachmentType_X("SELECT * FROM tbIcePaymentEscrowAttachmentType WHERE [tbIcePaymentEscrowAttachmentType].[EntryID] = " + this.AttachmentType.ToString())[0]))); }
+            get { return ((!this.AttachmentType.HasValue) ? null : (this._attachmentType ?? (this._attachmentType = DTO.IcePaymentEscrowAttachmentType_X("SELECT * FROM tbIcePaymentEscrowAttachmentType WHERE [tbIcePaymentEscrowAttachmentType].[EntryID] = " + this.AttachmentType.ToString()).FirstOrDefault()))); }
         }
         #endif
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -55,7 +56,7 @@ namespace ErpWeb.Services.Models
 			{ 
 				return IssueCountryFK.HasValue ? 
 				_AddressCountryIssueCountryFK ??
-				(_AddressCountryIssueCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + IssueCountryFK.ToString())[0]) : null;
+				(_AddressCountryIssueCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + IssueCountryFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 		#endif
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
 			{ 
 				return IssuerFK.HasValue ? 
 				_CustomerIssuerFK ??
-				(_CustomerIssuerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + IssuerFK.ToString())[0]) : null;
+				(_CustomerIssuerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + IssuerFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _AddressCountryIssueCountryFK ?? (_AddressCountryIssueCountryFK = DTO.AddressCountry_X((" EntryID = " + IssueCountryFK))[0]);
+                return _AddressCountryIssueCountryFK ?? (_AddressCountryIssueCountryFK = DTO.AddressCountry_X((" EntryID = " + IssueCountryFK)).FirstOrDefault());
             }
         }
 
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _CustomerIssuerFK ?? (_CustomerIssuerFK = DTO.Customer_X((" EntryID = " + IssuerFK))[0]);
+                return _CustomerIssuerFK ?? (_CustomerIssuerFK = DTO.Customer_X((" EntryID = " + IssuerFK)).FirstOrDefault());
             }
         }
 

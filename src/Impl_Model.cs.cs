@@ -1,5 +1,6 @@
 #pragma warning restore 1591
 
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models {
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("PropertyOwnershipChangeFK")]
 		public virtual PropertyOwnershipChange PropertyOwnershipChangePropertyOwnershipChangeFK {
 			get {
-				return PropertyOwnershipChangeFK < 1 ? null : PropertyOwnershipChangePropertyOwnershipChangeFKV ?? (PropertyOwnershipChangePropertyOwnershipChangeFKV = DTO.PropertyOwnershipChange_X("SELECT * FROM tbPropertyOwnershipChange WHERE EntryID = " + PropertyOwnershipChangeFK.ToString())[0]);
+				return PropertyOwnershipChangeFK < 1 ? null : PropertyOwnershipChangePropertyOwnershipChangeFKV ?? (PropertyOwnershipChangePropertyOwnershipChangeFKV = DTO.PropertyOwnershipChange_X("SELECT * FROM tbPropertyOwnershipChange WHERE EntryID = " + PropertyOwnershipChangeFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endif
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("AttachmentType")]
 		public virtual PropertyOwnershipChangeAttachmentType PropertyOwnershipChangeAttachmentTypeAttachmentType {
 			get {
-				return AttachmentType == null ? null : PropertyOwnershipChangeAttachmentTypeAttachmentTypeV ?? (PropertyOwnershipChangeAttachmentTypeAttachmentTypeV = DTO.PropertyOwnershipChangeAttachmentType_X("SELECT * FROM tbPropertyOwnershipChangeAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+				return AttachmentType == null ? null : PropertyOwnershipChangeAttachmentTypeAttachmentTypeV ?? (PropertyOwnershipChangeAttachmentTypeAttachmentTypeV = DTO.PropertyOwnershipChangeAttachmentType_X("SELECT * FROM tbPropertyOwnershipChangeAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
 			}
 		}
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -125,14 +126,14 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("IndustryClassificationFK")]
 		public virtual IndustryClassification IndustryClassificationIndustryClassificationFK
 		{
-			get { return this.IndustryClassificationFK < 1 ? null : this._IndustryClassificationIndustryClassificationFK ?? (this._IndustryClassificationIndustryClassificationFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID=" + this.IndustryClassificationFK.ToString())[0]); }
+			get { return this.IndustryClassificationFK < 1 ? null : this._IndustryClassificationIndustryClassificationFK ?? (this._IndustryClassificationIndustryClassificationFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID=" + this.IndustryClassificationFK.ToString()).FirstOrDefault()); }
 		}
 
 		[ForeignKey("DepartmentFK")]
 		[InverseProperty("IndustryClassificationManagementDepartmentFKs")]
 		public virtual Department DepartmentDepartmentFK
 		{
-			get { return this.DepartmentFK < 1 ? null : this._DepartmentDepartmentFK ?? (this._DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString())[0]); }
+			get { return this.DepartmentFK < 1 ? null : this._DepartmentDepartmentFK ?? (this._DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString()).FirstOrDefault()); }
 		}
 
 		public static string SysDataSP { private get; set; } = "dbo.SysData";

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -192,31 +193,31 @@ namespace ErpWeb.Services.Models
         private Customer _CustomerCustomerFK;
         [ForeignKey("CustomerFK")]
         [InverseProperty("InspectionCustomerFKs")]
-        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString() + "")[0]);
+        public virtual Customer CustomerCustomerFK => CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString() + "").FirstOrDefault());
 
         
         private AddressLocation _AddressLocationAddressLocationFK;
         [ForeignKey("AddressLocationFK")]
         [InverseProperty("InspectionAddressLocationFKs")]
-        public virtual AddressLocation AddressLocationAddressLocationFK => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString() + "")[0]);
+        public virtual AddressLocation AddressLocationAddressLocationFK => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString() + "").FirstOrDefault());
 
         
          private InspectionType _InspectionTypeInspectionTypeFK; 
         [ForeignKey("InspectionTypeFK")]
         [InverseProperty("InspectionInspectionTypeFKs")]
-        public virtual InspectionType InspectionTypeInspectionTypeFK => InspectionTypeFK < 1 ? null : _InspectionTypeInspectionTypeFK ?? (_InspectionTypeInspectionTypeFK = DTO.InspectionType_X("SELECT * FROM tbInspectionType WHERE EntryID = " + InspectionTypeFK.ToString() + "")[0]);
+        public virtual InspectionType InspectionTypeInspectionTypeFK => InspectionTypeFK < 1 ? null : _InspectionTypeInspectionTypeFK ?? (_InspectionTypeInspectionTypeFK = DTO.InspectionType_X("SELECT * FROM tbInspectionType WHERE EntryID = " + InspectionTypeFK.ToString() + "").FirstOrDefault());
 
         
          private Employee _EmployeeAssignedBy; 
         [ForeignKey("AssignedBy")]
         [InverseProperty("InspectionAssignedBys")]
-        public virtual Employee EmployeeAssignedBy => AssignedBy < 1 ? null : _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AssignedBy.ToString() + "")[0]);
+        public virtual Employee EmployeeAssignedBy => AssignedBy < 1 ? null : _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AssignedBy.ToString() + "").FirstOrDefault());
 
         
         private BillDetails _BillDetailsBillDetailsFK;
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("InspectionBillDetailsFKs")]
-        public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString() + "")[0]);
+        public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString() + "").FirstOrDefault());
 
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -58,7 +59,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CustomerFK"), InverseProperty("InspectionCustomerFKs")]
         public virtual Customer CustomerCustomerFK
         {
-            get => CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]);
+            get => CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault());
         }
         #if REPEAT // built in Inspection.2.cs
         AddressLocation _AddressLocationAddressLocationFK;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressLocationFK"), InverseProperty("InspectionAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK
         {
-            get => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]);
+            get => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString()).FirstOrDefault());
         }
         #if REPEAT // built in Inspection.2.cs
         InspectionType _InspectionTypeInspectionTypeFK;
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("InspectionTypeFK"), InverseProperty("InspectionInspectionTypeFKs")]
         public virtual InspectionType InspectionTypeInspectionTypeFK
         {
-            get => InspectionTypeFK < 1 ? null : _InspectionTypeInspectionTypeFK ?? (_InspectionTypeInspectionTypeFK = DTO.InspectionType_X("SELECT * FROM tbInspectionType WHERE EntryID = " + InspectionTypeFK.ToString())[0]);
+            get => InspectionTypeFK < 1 ? null : _InspectionTypeInspectionTypeFK ?? (_InspectionTypeInspectionTypeFK = DTO.InspectionType_X("SELECT * FROM tbInspectionType WHERE EntryID = " + InspectionTypeFK.ToString()).FirstOrDefault());
         }
         #if REPEAT // built in Inspection.2.cs
         Employee _EmployeeAssignedBy;
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AssignedBy"), InverseProperty("InspectionAssignedBys")]
         public virtual Employee EmployeeAssignedBy
         {
-            get => AssignedBy < 1 ? null : _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AssignedBy.ToString())[0]);
+            get => AssignedBy < 1 ? null : _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AssignedBy.ToString()).FirstOrDefault());
         }
         #if REPEAT // built in Inspection.2.cs
         BillDetails _BillDetailsBillDetailsFK;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BillDetailsFK"), InverseProperty("InspectionBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
         {
-            get => !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0]);
+            get => !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString()).FirstOrDefault());
         }
         #endregion Parents
 

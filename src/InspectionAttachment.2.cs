@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using Newtonsoft.Json;
     using System;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InspectionAttachment.cs
         [InverseProperty("InspectionAttachmentInspectionFKs")]
         [ForeignKey("InspectionFK")]
-        public virtual Inspection InspectionInspectionFK { get => InspectionFK < 1 ? null : _Inspection != null ? _Inspection : _Inspection = DTO.Inspection_X($"@EntryID={InspectionFK}")[0]; }
+        public virtual Inspection InspectionInspectionFK { get => InspectionFK < 1 ? null : _Inspection != null ? _Inspection : _Inspection = DTO.Inspection_X($"@EntryID={InspectionFK}").FirstOrDefault(); }
         #endif
 
         private Inspection _Inspection { get; set; }
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InspectionAttachment.cs
         [InverseProperty("InspectionAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
-        public virtual InspectionAttachmentType InspectionAttachmentTypeAttachmentType { get => AttachmentType == null ? null : _InspectionAttachmentType != null ? _InspectionAttachmentType : _InspectionAttachmentType = DTO.InspectionAttachmentType_X($"@EntryID={AttachmentType}")[0]; }
+        public virtual InspectionAttachmentType InspectionAttachmentTypeAttachmentType { get => AttachmentType == null ? null : _InspectionAttachmentType != null ? _InspectionAttachmentType : _InspectionAttachmentType = DTO.InspectionAttachmentType_X($"@EntryID={AttachmentType}").FirstOrDefault(); }
         #endif
 
         private InspectionAttachmentType _InspectionAttachmentType { get; set; }

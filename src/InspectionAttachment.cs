@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (InspectionFK >= 1)
-                    return _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X(@"SELECT * FROM tbInspection WHERE EntryID=" + InspectionFK.ToString())[0]);
+                    return _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X(@"SELECT * FROM tbInspection WHERE EntryID=" + InspectionFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType != null)
-                    return _InspectionAttachmentTypeAttachmentType ?? (_InspectionAttachmentTypeAttachmentType = DTO.InspectionAttachmentType_X(@"SELECT * FROM tbInspectionAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                    return _InspectionAttachmentTypeAttachmentType ?? (_InspectionAttachmentTypeAttachmentType = DTO.InspectionAttachmentType_X(@"SELECT * FROM tbInspectionAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
                 else
                     return null;
             }

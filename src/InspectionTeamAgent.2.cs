@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -151,12 +152,12 @@ namespace ErpWeb.Services.Models
 
     [InverseProperty("InspectionTeamAgentInspectionFKs")]
     [ForeignKey("InspectionFK")]
-    public virtual Inspection InspectionInspectionFK { get { return this.InspectionFK < 1 ? null : _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X("SELECT * FROM tbInspection WHERE [EntryID]=" + this.InspectionFK.ToString())[0]); } }
+    public virtual Inspection InspectionInspectionFK { get { return this.InspectionFK < 1 ? null : _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X("SELECT * FROM tbInspection WHERE [EntryID]=" + this.InspectionFK.ToString()).FirstOrDefault()); } }
     Inspection _InspectionInspectionFK;
 
     [InverseProperty("InspectionTeamAgentCustomerFKs")]
     [ForeignKey("CustomerFK")]
-    public virtual Customer CustomerCustomerFK { get { return this.CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE [EntryID]=" + this.CustomerFK.ToString())[0]); } }
+    public virtual Customer CustomerCustomerFK { get { return this.CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE [EntryID]=" + this.CustomerFK.ToString()).FirstOrDefault()); } }
     Customer _CustomerCustomerFK;
 
     ///-----------------------------------------------------------------------------

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InspectionTeamAgent.2.cs
         [InverseProperty("InspectionTeamAgentInspectionFKs")]
         [ForeignKey("InspectionFK")]
-        public virtual Inspection InspectionInspectionFK { get { return InspectionFK < 1 ? null : _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X(Inspection.cSelectSql + InspectionFK)[0]); } }
+        public virtual Inspection InspectionInspectionFK { get { return InspectionFK < 1 ? null : _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X(Inspection.cSelectSql + InspectionFK).FirstOrDefault()); } }
         private Inspection _InspectionInspectionFK;
         #endif
 
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InspectionTeamAgent.2.cs
         [InverseProperty("InspectionTeamAgentCustomerFKs")]
         [ForeignKey("CustomerFK")]
-        public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(Customer.cSelectSql + CustomerFK)[0]); } }
+        public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(Customer.cSelectSql + CustomerFK).FirstOrDefault()); } }
         private Customer _CustomerCustomerFK;
         #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.InspectionFK < 1)
                     return null;
-                return this._InspectionInspectionFK ?? (this._InspectionInspectionFK = DTO.Inspection_X("SELECT * FROM tbInspection WHERE EntryID=" + InspectionFK.ToString())[0]);
+                return this._InspectionInspectionFK ?? (this._InspectionInspectionFK = DTO.Inspection_X("SELECT * FROM tbInspection WHERE EntryID=" + InspectionFK.ToString()).FirstOrDefault());
             }
         }
         #endregion
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.EmployeeFK < 1)
                     return null;
-                return this._EmployeeEmployeeFK ?? (this._EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0]);
+                return this._EmployeeEmployeeFK ?? (this._EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString()).FirstOrDefault());
             }
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
@@ -61,14 +62,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InspectionTeamStaff.2.cs
         [ForeignKey("InspectionFK")]
         [InverseProperty("InspectionTeamStaffInspectionFKs")]
-        public virtual Inspection InspectionInspectionFK { get { return InspectionFK < 1 ? null : _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X(Inspection.cSelectSql + InspectionFK)[0]); } }
+        public virtual Inspection InspectionInspectionFK { get { return InspectionFK < 1 ? null : _InspectionInspectionFK ?? (_InspectionInspectionFK = DTO.Inspection_X(Inspection.cSelectSql + InspectionFK).FirstOrDefault()); } }
         private Inspection _InspectionInspectionFK;
         #endif
 
         #if REPEAT // built in InspectionTeamStaff.2.cs
         [InverseProperty("InspectionTeamStaffEmployeeFKs")]
         [ForeignKey("EmployeeFK")]
-        public virtual Employee EmployeeEmployeeFK { get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X(Employee.cSelectSql + EmployeeFK)[0]); } }
+        public virtual Employee EmployeeEmployeeFK { get { return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X(Employee.cSelectSql + EmployeeFK).FirstOrDefault()); } }
         private Employee _EmployeeEmployeeFK;
         #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
         if (InspectionTypeFK < 1)
           return null;
         if (_inspectionTypeInspectionTypeFK == null)
-          _inspectionTypeInspectionTypeFK = DTO.InspectionType_X("SELECT * FROM tbInspectionType WHERE EntryID = " + InspectionTypeFK.ToString())[0];
+          _inspectionTypeInspectionTypeFK = DTO.InspectionType_X("SELECT * FROM tbInspectionType WHERE EntryID = " + InspectionTypeFK.ToString()).FirstOrDefault();
         return _inspectionTypeInspectionTypeFK;
       }
     }
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
         if (!CurrencyFK.HasValue)
           return null;
         if (_currencyCurrencyFK == null)
-          _currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0];
+          _currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault();
         return _currencyCurrencyFK;
       }
     }
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
         if (FeeFrequencyFK < 1)
           return null;
         if (_frequencyFeeFrequencyFK == null)
-          _frequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FeeFrequencyFK.ToString())[0];
+          _frequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FeeFrequencyFK.ToString()).FirstOrDefault();
         return _frequencyFeeFrequencyFK;
       }
     }
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
         if (RevenueFK < 1)
           return null;
         if (_revenueRevenueFK == null)
-          _revenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString())[0];
+          _revenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString()).FirstOrDefault();
         return _revenueRevenueFK;
       }
     }
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
         if (!PostingChartFK.HasValue)
           return null;
         if (_postingChartPostingChartFK == null)
-          _postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString())[0];
+          _postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString()).FirstOrDefault();
         return _postingChartPostingChartFK;
       }
     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -106,7 +107,7 @@ public partial class InsuranceBenefits
 	[InverseProperty("InsuranceBenefitsBenefitFrequencyFKs")]
 	[ForeignKey("BenefitFrequencyFK")]
 	public virtual Frequency FrequencyBenefitFrequencyFK
-	{get { return BenefitFrequencyFK.HasValue ? _FrequencyBenefitFrequencyFK ?? (_FrequencyBenefitFrequencyFK = DTO.Frequency_X("Select * From vFrequency Where EntryID = " + BenefitFrequencyFK.ToString())[0]) : null; }}
+	{get { return BenefitFrequencyFK.HasValue ? _FrequencyBenefitFrequencyFK ?? (_FrequencyBenefitFrequencyFK = DTO.Frequency_X("Select * From vFrequency Where EntryID = " + BenefitFrequencyFK.ToString()).FirstOrDefault()) : null; }}
 	#endregion
 	
 	#region "ToString"

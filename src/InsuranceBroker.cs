@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.DepartmentFK < 1) return null;
                 if (_DepartmentDepartmentFK == null)
-                    _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK)[0];
+                    _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK).FirstOrDefault();
                 return _DepartmentDepartmentFK;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
 				if (InsuranceBrokerFK >= 1)
 				{
 					if (insuranceBrokerInsuranceBrokerFK == null)
-					insuranceBrokerInsuranceBrokerFK = DTO.InsuranceBroker_X($"/api/InsuranceBroker/{InsuranceBrokerFK}")[0];
+					insuranceBrokerInsuranceBrokerFK = DTO.InsuranceBroker_X($"/api/InsuranceBroker/{InsuranceBrokerFK}").FirstOrDefault();
 				}
 				else
 				{
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
 				if (NoncorporateFK >= 1)
 				{
 					if (noncorporateNoncorporateFK == null)
-					noncorporateNoncorporateFK = DTO.Noncorporate_X($"/api/Noncorporate/{NoncorporateFK}")[0];
+					noncorporateNoncorporateFK = DTO.Noncorporate_X($"/api/Noncorporate/{NoncorporateFK}").FirstOrDefault();
 				}
 				else
 				{

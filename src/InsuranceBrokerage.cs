@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -240,7 +241,7 @@ namespace ErpWeb.Services.Models
                 {
                     InsuranceBroker _X = this._InsuranceBrokerInsuranceBrokerFK;
                     if (_X != null) { return _X; }
-                    _InsuranceBrokerInsuranceBrokerFK = DTO.InsuranceBroker_X("SELECT * FROM tbInsuranceBroker WHERE EntryID = " + this.InsuranceBrokerFK)[0];
+                    _InsuranceBrokerInsuranceBrokerFK = DTO.InsuranceBroker_X("SELECT * FROM tbInsuranceBroker WHERE EntryID = " + this.InsuranceBrokerFK).FirstOrDefault();
                     return _InsuranceBrokerInsuranceBrokerFK;
                 }
             }
@@ -259,7 +260,7 @@ namespace ErpWeb.Services.Models
                 {
                     InsurancePlanPremium _X = this._InsurancePlanPremiumInsurancePlanPremiumFK;
                     if (_X != null) { return _X; }
-                    _InsurancePlanPremiumInsurancePlanPremiumFK = DTO.InsurancePlanPremium_X("SELECT * FROM tbInsurancePlanPremium WHERE EntryID = " + this.InsurancePlanPremiumFK)[0];
+                    _InsurancePlanPremiumInsurancePlanPremiumFK = DTO.InsurancePlanPremium_X("SELECT * FROM tbInsurancePlanPremium WHERE EntryID = " + this.InsurancePlanPremiumFK).FirstOrDefault();
                     return _InsurancePlanPremiumInsurancePlanPremiumFK;
                 }
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -173,7 +174,7 @@ namespace ErpWeb.Services.Models
             {
                 if (DepartmentFK >= 1)
                 {
-                    return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X(@"SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString())[0]);
+                    return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X(@"SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }

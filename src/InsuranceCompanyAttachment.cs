@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return InsuranceCompanyFK >= 1 ? _InsuranceCompanyInsuranceCompanyFK ?? (_InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X("SELECT * FROM tbInsuranceCompany WHERE EntryID = " + InsuranceCompanyFK)[0]) : null;
+                return InsuranceCompanyFK >= 1 ? _InsuranceCompanyInsuranceCompanyFK ?? (_InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X("SELECT * FROM tbInsuranceCompany WHERE EntryID = " + InsuranceCompanyFK).FirstOrDefault()) : null;
             }
         }
         private InsuranceCompany _InsuranceCompanyInsuranceCompanyFK;
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType != null ? _InsuranceCompanyAttachmentTypeAttachmentType ?? (_InsuranceCompanyAttachmentTypeAttachmentType = DTO.InsuranceCompanyAttachmentType_X("SELECT * FROM tbInsuranceCompanyAttachmentType WHERE EntryID = " + AttachmentType)[0]) : null;
+                return AttachmentType != null ? _InsuranceCompanyAttachmentTypeAttachmentType ?? (_InsuranceCompanyAttachmentTypeAttachmentType = DTO.InsuranceCompanyAttachmentType_X("SELECT * FROM tbInsuranceCompanyAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault()) : null;
             }
         }
         private InsuranceCompanyAttachmentType _InsuranceCompanyAttachmentTypeAttachmentType;

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return InsuranceCompanyFK < 1 ? null : _InsuranceCompanyInsuranceCompanyFK ?? (_InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X(@"SELECT * FROM tbInsuranceCompany WHERE EntryID = " + InsuranceCompanyFK.ToString())[0]);
+                return InsuranceCompanyFK < 1 ? null : _InsuranceCompanyInsuranceCompanyFK ?? (_InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X(@"SELECT * FROM tbInsuranceCompany WHERE EntryID = " + InsuranceCompanyFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("NoncorporateFK")]
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]);
+                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString()).FirstOrDefault());
             }
         }
     }

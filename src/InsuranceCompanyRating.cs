@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
                 if (_InsuranceCompanyInsuranceCompanyFK == null)
                 {
                     _InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X("SELECT * FROM tbInsuranceCompany WHERE EntryID="
-                        + InsuranceCompanyFK.ToString())[0];
+                        + InsuranceCompanyFK.ToString()).FirstOrDefault();
                 }
                 return _InsuranceCompanyInsuranceCompanyFK;
             }
@@ -142,7 +143,7 @@ namespace ErpWeb.Services.Models
                 if (_InsurancePlanInsurancePlanFK == null)
                 {
                     _InsurancePlanInsurancePlanFK = DTO.InsurancePlan_X("SELECT * FROM tbInsurancePlan WHERE EntryID="
-                        + InsurancePlanFK.ToString())[0];
+                        + InsurancePlanFK.ToString()).FirstOrDefault();
                 }
                 return _InsurancePlanInsurancePlanFK;
             }
@@ -158,7 +159,7 @@ namespace ErpWeb.Services.Models
                 if (_InsuranceRatingItemInsuranceRatingItemFK == null)
                 {
                     _InsuranceRatingItemInsuranceRatingItemFK = DTO.InsuranceRatingItem_X("SELECT * FROM tbInsuranceRatingItem WHERE EntryID="
-                        + InsuranceRatingItemFK.ToString())[0];
+                        + InsuranceRatingItemFK.ToString()).FirstOrDefault();
                 }
                 return _InsuranceRatingItemInsuranceRatingItemFK;
             }
@@ -173,7 +174,7 @@ namespace ErpWeb.Services.Models
                 if (RatedBy < 1) { return null; }
                 if (_RatedBy == null)
                 {
-                    _RatedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + RatedBy.ToString())[0];
+                    _RatedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + RatedBy.ToString()).FirstOrDefault();
                 }
                 return _RatedBy;
             }

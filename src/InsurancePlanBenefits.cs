@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.Entity;
 using System.ComponentModel.DataAnnotations;
@@ -133,19 +134,19 @@ LEFT OUTER JOIN dbo.tbCorporateLocation CorporateLocationBenefitLocation_Corpora
 
         [InverseProperty("InsurancePlanBenefitsInsuranceCompanyFKs")]
         [ForeignKey("InsuranceCompanyFK")]
-        public virtual InsuranceCompany InsuranceCompanyInsuranceCompanyFK => (InsuranceCompanyFK < 1) ? null : _InsuranceCompany ?? (_InsuranceCompany = DTO.InsuranceCompany_X("SELECT * FROM tbInsuranceCompany WHERE EntryID=" + InsuranceCompanyFK.ToString())[0]);
+        public virtual InsuranceCompany InsuranceCompanyInsuranceCompanyFK => (InsuranceCompanyFK < 1) ? null : _InsuranceCompany ?? (_InsuranceCompany = DTO.InsuranceCompany_X("SELECT * FROM tbInsuranceCompany WHERE EntryID=" + InsuranceCompanyFK.ToString()).FirstOrDefault());
         
         [InverseProperty("InsurancePlanBenefitsInsurancePlanFKs")]
         [ForeignKey("InsurancePlanFK")]
-        public virtual InsurancePlan InsurancePlanInsurancePlanFK => (InsurancePlanFK < 1) ? null : _InsurancePlan ?? (_InsurancePlan = DTO.InsurancePlan_X("SELECT * FROM tbInsurancePlan WHERE EntryID=" + InsurancePlanFK.ToString())[0]);
+        public virtual InsurancePlan InsurancePlanInsurancePlanFK => (InsurancePlanFK < 1) ? null : _InsurancePlan ?? (_InsurancePlan = DTO.InsurancePlan_X("SELECT * FROM tbInsurancePlan WHERE EntryID=" + InsurancePlanFK.ToString()).FirstOrDefault());
         
         [InverseProperty("InsurancePlanBenefitsInsuranceBenefitsFKs")]
         [ForeignKey("InsuranceBenefitsFK")]
-        public virtual InsuranceBenefits InsuranceBenefitsInsuranceBenefitsFK => (InsuranceBenefitsFK < 1) ? null : _InsuranceBenefits ?? (_InsuranceBenefits = DTO.InsuranceBenefits_X("SELECT * FROM tbInsuranceBenefits WHERE EntryID=" + InsuranceBenefitsFK.ToString())[0]);
+        public virtual InsuranceBenefits InsuranceBenefitsInsuranceBenefitsFK => (InsuranceBenefitsFK < 1) ? null : _InsuranceBenefits ?? (_InsuranceBenefits = DTO.InsuranceBenefits_X("SELECT * FROM tbInsuranceBenefits WHERE EntryID=" + InsuranceBenefitsFK.ToString()).FirstOrDefault());
         
         [InverseProperty("InsurancePlanBenefitsBenefitLocations")]
         [ForeignKey("BenefitLocation")]
-        public virtual CorporateLocation CorporateLocationBenefitLocation => (!BenefitLocation.HasValue) ? null : _CorporateLocation ?? (_CorporateLocation = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID=" + BenefitLocation.ToString())[0]);
+        public virtual CorporateLocation CorporateLocationBenefitLocation => (!BenefitLocation.HasValue) ? null : _CorporateLocation ?? (_CorporateLocation = DTO.CorporateLocation_X("SELECT * FROM tbCorporateLocation WHERE EntryID=" + BenefitLocation.ToString()).FirstOrDefault());
         #endregion
 
         public static string SysDataSP { private get; set; } = "Tmp_InsurancePlanBenefits_Search";

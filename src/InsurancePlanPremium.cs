@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -192,7 +193,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InsurancePlanPremiumInsuranceCompanyFKs")]
         public virtual InsuranceCompany InsuranceCompanyInsuranceCompanyFK
         {
-            get { return InsuranceCompanyFK >= 1 ? _InsuranceCompanyInsuranceCompanyFK ?? (_InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X("SELECT * FROM tbInsuranceCompany WHERE EntryID = " + InsuranceCompanyFK)[0]) : null; }
+            get { return InsuranceCompanyFK >= 1 ? _InsuranceCompanyInsuranceCompanyFK ?? (_InsuranceCompanyInsuranceCompanyFK = DTO.InsuranceCompany_X("SELECT * FROM tbInsuranceCompany WHERE EntryID = " + InsuranceCompanyFK).FirstOrDefault()) : null; }
         }
         InsuranceCompany _InsuranceCompanyInsuranceCompanyFK;
 
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InsurancePlanPremiumInsurancePlanFKs")]
         public virtual InsurancePlan InsurancePlanInsurancePlanFK
         {
-            get { return InsurancePlanFK >= 1 ? _InsurancePlanInsurancePlanFK ?? (_InsurancePlanInsurancePlanFK = DTO.InsurancePlan_X("SELECT * FROM tbInsurancePlan WHERE EntryID = " + InsurancePlanFK)[0]) : null; }
+            get { return InsurancePlanFK >= 1 ? _InsurancePlanInsurancePlanFK ?? (_InsurancePlanInsurancePlanFK = DTO.InsurancePlan_X("SELECT * FROM tbInsurancePlan WHERE EntryID = " + InsurancePlanFK).FirstOrDefault()) : null; }
         }
         InsurancePlan _InsurancePlanInsurancePlanFK;
 
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InsurancePlanPremiumFrequencyFKs")]
         public virtual Frequency FrequencyFrequencyFK
         {
-            get { return FrequencyFK >= 1 ? _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK)[0]) : null; }
+            get { return FrequencyFK >= 1 ? _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK).FirstOrDefault()) : null; }
         }
         Frequency _FrequencyFrequencyFK;
         #endregion

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models {
             {
                 if (Subscriber >= 1)
                 {
-                    return _CustomerSubscriber ?? ( _CustomerSubscriber = DTO.Customer_X("exec Customer_Sel @EntryID = " + Subscriber.ToString())[0]);
+                    return _CustomerSubscriber ?? ( _CustomerSubscriber = DTO.Customer_X("exec Customer_Sel @EntryID = " + Subscriber.ToString()).FirstOrDefault());
                 }
                 else
                 {
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models {
             {
                 if (InsurancePlanPremiumFK >= 1)
                 {
-                    return _InsurancePlanPremiumInsurancePlanPremiumFK ?? ( _InsurancePlanPremiumInsurancePlanPremiumFK = DTO.InsurancePlanPremium_X("exec InsurancePlanPremium_Sel @EntryID = " + InsurancePlanPremiumFK.ToString())[0]);
+                    return _InsurancePlanPremiumInsurancePlanPremiumFK ?? ( _InsurancePlanPremiumInsurancePlanPremiumFK = DTO.InsurancePlanPremium_X("exec InsurancePlanPremium_Sel @EntryID = " + InsurancePlanPremiumFK.ToString()).FirstOrDefault());
                 }
                 else
                 {
@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models {
             {
                 if ( BillDetailsFK != null)
                 {
-                    return _BillDetailsBillDetailsFK ?? ( _BillDetailsBillDetailsFK = DTO.BillDetails_X("exec BillDetails_Sel @EntryID = " + BillDetailsFK.ToString())[0]);
+                    return _BillDetailsBillDetailsFK ?? ( _BillDetailsBillDetailsFK = DTO.BillDetails_X("exec BillDetails_Sel @EntryID = " + BillDetailsFK.ToString()).FirstOrDefault());
                 }
                 else
                 {
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models {
             {
                 if ( InsuranceBrokerFK != null)
                 {
-                    return _InsuranceBrokerInsuranceBrokerFK ?? ( _InsuranceBrokerInsuranceBrokerFK = DTO.InsuranceBroker_X("exec InsuranceBroker_Sel @EntryID = " + InsuranceBrokerFK.ToString())[0]);
+                    return _InsuranceBrokerInsuranceBrokerFK ?? ( _InsuranceBrokerInsuranceBrokerFK = DTO.InsuranceBroker_X("exec InsuranceBroker_Sel @EntryID = " + InsuranceBrokerFK.ToString()).FirstOrDefault());
                 }
                 else
                 {

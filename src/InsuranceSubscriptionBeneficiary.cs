@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
 
                 if (InsuranceSubscriptionInsuranceSubscriptionFKRelatedField == null)
                 {
-                    InsuranceSubscriptionInsuranceSubscriptionFKRelatedField = DTO.InsuranceSubscription_X("SELECT * FROM tbInsuranceSubscription WHERE EntryID=" + InsuranceSubscriptionFK.ToString())[0];
+                    InsuranceSubscriptionInsuranceSubscriptionFKRelatedField = DTO.InsuranceSubscription_X("SELECT * FROM tbInsuranceSubscription WHERE EntryID=" + InsuranceSubscriptionFK.ToString()).FirstOrDefault();
                 }
                 return InsuranceSubscriptionInsuranceSubscriptionFKRelatedField;
             }
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
 
                 if (CustomerBeneficiaryFKRelatedField == null)
                 {
-                    CustomerBeneficiaryFKRelatedField = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BeneficiaryFK.ToString())[0];
+                    CustomerBeneficiaryFKRelatedField = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BeneficiaryFK.ToString()).FirstOrDefault();
                 }
                 return CustomerBeneficiaryFKRelatedField;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CustomerFK >= 1 ? (_CustomerCustomerFK == null ? _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0] : _CustomerCustomerFK) : null;
+                return CustomerFK >= 1 ? (_CustomerCustomerFK == null ? _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault() : _CustomerCustomerFK) : null;
             }
         }
 
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PaymentGatewayFK >= 1 ? (_PaymentGatewayPaymentGatewayFK == null ? _PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID = " + PaymentGatewayFK.ToString())[0] : _PaymentGatewayPaymentGatewayFK) : null;
+                return PaymentGatewayFK >= 1 ? (_PaymentGatewayPaymentGatewayFK == null ? _PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID = " + PaymentGatewayFK.ToString()).FirstOrDefault() : _PaymentGatewayPaymentGatewayFK) : null;
             }
         }
 
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PaymentGatewayApiFK == null ? null : (_PaymentGatewayApiPaymentGatewayApiFK == null ? _PaymentGatewayApiPaymentGatewayApiFK = DTO.PaymentGatewayApi_X("SELECT * FROM tbPaymentGatewayApi WHERE EntryID = " + PaymentGatewayApiFK.ToString())[0] : _PaymentGatewayApiPaymentGatewayApiFK);
+                return PaymentGatewayApiFK == null ? null : (_PaymentGatewayApiPaymentGatewayApiFK == null ? _PaymentGatewayApiPaymentGatewayApiFK = DTO.PaymentGatewayApi_X("SELECT * FROM tbPaymentGatewayApi WHERE EntryID = " + PaymentGatewayApiFK.ToString()).FirstOrDefault() : _PaymentGatewayApiPaymentGatewayApiFK);
             }
         }
 
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PaymentGatewayRoleFK == null ? null : (_PaymentGatewayRolePaymentGatewayRoleFK == null ? _PaymentGatewayRolePaymentGatewayRoleFK = DTO.PaymentGatewayRole_X("SELECT * FROM tbPaymentGatewayRole WHERE EntryID = " + PaymentGatewayRoleFK.ToString())[0] : _PaymentGatewayRolePaymentGatewayRoleFK);
+                return PaymentGatewayRoleFK == null ? null : (_PaymentGatewayRolePaymentGatewayRoleFK == null ? _PaymentGatewayRolePaymentGatewayRoleFK = DTO.PaymentGatewayRole_X("SELECT * FROM tbPaymentGatewayRole WHERE EntryID = " + PaymentGatewayRoleFK.ToString()).FirstOrDefault() : _PaymentGatewayRolePaymentGatewayRoleFK);
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (EmploymentApplicationFK>=1)? _msEmploymentApplicationEmploymentApplicationFK ?? (_msEmploymentApplicationEmploymentApplicationFK = DTO.EmploymentApplication_X("SELECT * FROM tbEmploymentApplication WHERE EntryID=" + EmploymentApplicationFK.ToString())[0]):null;
+                return (EmploymentApplicationFK>=1)? _msEmploymentApplicationEmploymentApplicationFK ?? (_msEmploymentApplicationEmploymentApplicationFK = DTO.EmploymentApplication_X("SELECT * FROM tbEmploymentApplication WHERE EntryID=" + EmploymentApplicationFK.ToString()).FirstOrDefault()):null;
             }
         }
         
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (Interviewer>=1)? _msEmployeeInterviewer ?? (_msEmployeeInterviewer = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + Interviewer.ToString())[0]):null;
+                return (Interviewer>=1)? _msEmployeeInterviewer ?? (_msEmployeeInterviewer = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + Interviewer.ToString()).FirstOrDefault()):null;
             }
         }
         

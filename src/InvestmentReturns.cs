@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
                 return _InvestmentInvestmentFK
-                   ?? (_InvestmentInvestmentFK = DTO.Investment_X("SELECT * FROM tbInvestment WHERE EntryID=" + InvestmentFK.ToString())[0]);
+                   ?? (_InvestmentInvestmentFK = DTO.Investment_X("SELECT * FROM tbInvestment WHERE EntryID=" + InvestmentFK.ToString()).FirstOrDefault());
             }
             set { _InvestmentInvestmentFK = value; }
         }
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
                 return _PostingChartPostingChartFK
-                   ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]);
+                   ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault());
             }
             set { _PostingChartPostingChartFK = value; }
         }

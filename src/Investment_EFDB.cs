@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.BankFK == null) return null;
-				return _Bank ?? (_Bank = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + this.BankFK)[0]);
+				return _Bank ?? (_Bank = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + this.BankFK).FirstOrDefault());
 			}
 		}
 		private Bank _Bank = null;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.DebtorFK == null) return null;
-				return _DebtorFK ?? (_DebtorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.DebtorFK)[0]);
+				return _DebtorFK ?? (_DebtorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.DebtorFK).FirstOrDefault());
 			}
 		}
 		private CustomerBankAccount _DebtorFK = null;
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.ReturnsFrequencyFK == null) return null;
-				return _ReturnsFrequencyFK ?? (_ReturnsFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.ReturnsFrequencyFK)[0]);
+				return _ReturnsFrequencyFK ?? (_ReturnsFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.ReturnsFrequencyFK).FirstOrDefault());
 			}
 		}
 		private Frequency _ReturnsFrequencyFK = null;
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.InvestmentTypeFK < 1) return null;
-				return _InvestmentTypeFK ?? (_InvestmentTypeFK = DTO.InvestmentType_X("SELECT * FROM tbInvestmentType WHERE EntryID = " + this.InvestmentTypeFK)[0]);
+				return _InvestmentTypeFK ?? (_InvestmentTypeFK = DTO.InvestmentType_X("SELECT * FROM tbInvestmentType WHERE EntryID = " + this.InvestmentTypeFK).FirstOrDefault());
 			}
 		}
 		private InvestmentType _InvestmentTypeFK = null;
@@ -174,7 +175,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.InvestmentPrincipalPostingFK == null) return null;
-				return _InvestmentPrincipalPostingFK ?? (_InvestmentPrincipalPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.InvestmentPrincipalPostingFK)[0]);
+				return _InvestmentPrincipalPostingFK ?? (_InvestmentPrincipalPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.InvestmentPrincipalPostingFK).FirstOrDefault());
 			}
 		}
 		private PostingChart _InvestmentPrincipalPostingFK = null;
@@ -187,7 +188,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.InvestmentRepaymentPostingFK == null) return null;
-				return _InvestmentRepaymentPostingFK ?? (_InvestmentRepaymentPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.InvestmentRepaymentPostingFK)[0]);
+				return _InvestmentRepaymentPostingFK ?? (_InvestmentRepaymentPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.InvestmentRepaymentPostingFK).FirstOrDefault());
 			}
 		}
 		private PostingChart _InvestmentRepaymentPostingFK = null;
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.InvestmentReturnsPostingFK == null) return null;
-				return _InvestmentReturnsPostingFK ?? (_InvestmentReturnsPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.InvestmentReturnsPostingFK)[0]);
+				return _InvestmentReturnsPostingFK ?? (_InvestmentReturnsPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.InvestmentReturnsPostingFK).FirstOrDefault());
 			}
 		}
 		private PostingChart _InvestmentReturnsPostingFK = null;
@@ -213,7 +214,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.InvestorFK < 1) return null;
-				return _InvestorFK ?? (_InvestorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.InvestorFK)[0]);
+				return _InvestorFK ?? (_InvestorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.InvestorFK).FirstOrDefault());
 			}
 		}
 		private CustomerBankAccount _InvestorFK = null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -264,7 +265,7 @@ namespace ErpWeb.Services.Models
                 if (!(InvoiceRequestFK.HasValue))
                     return null;
                 return invoiceRequest
-                    ?? (invoiceRequest = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID=" + this.InvoiceRequestFK.ToString() + "")[0]);
+                    ?? (invoiceRequest = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID=" + this.InvoiceRequestFK.ToString() + "").FirstOrDefault());
             }
         }
         Employee toFromEmployee;
@@ -279,7 +280,7 @@ namespace ErpWeb.Services.Models
                 if (!(ToFromEmployeeFK.HasValue))
                     return null;
                 return toFromEmployee
-                    ?? (toFromEmployee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.ToFromEmployeeFK.ToString() + "")[0]);
+                    ?? (toFromEmployee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.ToFromEmployeeFK.ToString() + "").FirstOrDefault());
             }
         }
         Customer toFromCustomer;
@@ -294,7 +295,7 @@ namespace ErpWeb.Services.Models
                 if (!(ToFromCustomerFK.HasValue))
                     return null;
                 return toFromCustomer
-                    ?? (toFromCustomer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.ToFromCustomerFK.ToString() + "")[0]);
+                    ?? (toFromCustomer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.ToFromCustomerFK.ToString() + "").FirstOrDefault());
             }
         }
         CustomerBankAccount customerRecipientAccount;
@@ -309,7 +310,7 @@ namespace ErpWeb.Services.Models
                 if (!(CustomerRecipientAccountFK.HasValue))
                     return null;
                 return customerRecipientAccount
-                    ?? (customerRecipientAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerRecipientAccountFK.ToString() + "")[0]);
+                    ?? (customerRecipientAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerRecipientAccountFK.ToString() + "").FirstOrDefault());
             }
         }
         EmployeeBankAccount employeeRecipientAccount;
@@ -324,7 +325,7 @@ namespace ErpWeb.Services.Models
                 if (!(EmployeeRecipientAccountFK.HasValue))
                     return null;
                 return employeeRecipientAccount
-                    ?? (employeeRecipientAccount = DTO.EmployeeBankAccount_X("SELECT * FROM tbEmployeeBankAccount WHERE EntryID=" + this.EmployeeRecipientAccountFK.ToString() + "")[0]);
+                    ?? (employeeRecipientAccount = DTO.EmployeeBankAccount_X("SELECT * FROM tbEmployeeBankAccount WHERE EntryID=" + this.EmployeeRecipientAccountFK.ToString() + "").FirstOrDefault());
             }
         }
         Currency currency;
@@ -339,7 +340,7 @@ namespace ErpWeb.Services.Models
                 if (!(CurrencyFK.HasValue))
                     return null;
                 return currency
-                    ?? (currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString() + "")[0]);
+                    ?? (currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString() + "").FirstOrDefault());
             }
         }
         Job job;
@@ -354,7 +355,7 @@ namespace ErpWeb.Services.Models
                 if (!(JobFK.HasValue))
                     return null;
                 return job
-                    ?? (job = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.JobFK.ToString() + "")[0]);
+                    ?? (job = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.JobFK.ToString() + "").FirstOrDefault());
             }
         }
         Frequency recurringFrequency;
@@ -369,7 +370,7 @@ namespace ErpWeb.Services.Models
                 if (!(RecurringFrequencyFK.HasValue))
                     return null;
                 return recurringFrequency
-                    ?? (recurringFrequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.RecurringFrequencyFK.ToString() + "")[0]);
+                    ?? (recurringFrequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.RecurringFrequencyFK.ToString() + "").FirstOrDefault());
             }
         }
         PostingChart postingChart;
@@ -384,7 +385,7 @@ namespace ErpWeb.Services.Models
                 if (!(PostingChartFK.HasValue))
                     return null;
                 return postingChart
-                    ?? (postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + this.PostingChartFK.ToString() + "")[0]);
+                    ?? (postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + this.PostingChartFK.ToString() + "").FirstOrDefault());
             }
         }
         Customer issuedByCustomer;
@@ -399,7 +400,7 @@ namespace ErpWeb.Services.Models
                 if (!(IssuedBy.HasValue))
                     return null;
                 return issuedByCustomer
-                    ?? (issuedByCustomer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.IssuedBy.ToString() + "")[0]);
+                    ?? (issuedByCustomer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.IssuedBy.ToString() + "").FirstOrDefault());
             }
         }
         Customer payableByCustomer;
@@ -414,7 +415,7 @@ namespace ErpWeb.Services.Models
                 if (!(PayableBy.HasValue))
                     return null;
                 return payableByCustomer
-                    ?? (payableByCustomer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.PayableBy.ToString() + "")[0]);
+                    ?? (payableByCustomer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.PayableBy.ToString() + "").FirstOrDefault());
             }
         }
         #region DTO CRUD operations and queries

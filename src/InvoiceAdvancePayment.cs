@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
@@ -67,22 +68,22 @@ namespace ErpWeb.Services.Models
         /////// RELATIONS
         ///////
 		        [InverseProperty("InvoiceAdvancePaymentInvoiceRequestFKs"), ForeignKey("InvoiceRequestFK")]
-        public virtual InvoiceRequest InvoiceRequestInvoiceRequestFK => InvoiceRequestFK < 1 ? null : _InvoiceRequestInvoiceRequestFK ?? ( _InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID = " + InvoiceRequestFK.ToString() )[0] );
+        public virtual InvoiceRequest InvoiceRequestInvoiceRequestFK => InvoiceRequestFK < 1 ? null : _InvoiceRequestInvoiceRequestFK ?? ( _InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID = " + InvoiceRequestFK.ToString() ).FirstOrDefault() );
         InvoiceRequest _InvoiceRequestInvoiceRequestFK = null;
         [ForeignKey("CustomerRecipientFK"), InverseProperty("InvoiceAdvancePaymentCustomerRecipientFKs")]
-        public virtual Customer CustomerCustomerRecipientFK => (CustomerRecipientFK == null) ? null :  _CustomerCustomerRecipientFK ?? ( _CustomerCustomerRecipientFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerRecipientFK.ToString())[0] );
+        public virtual Customer CustomerCustomerRecipientFK => (CustomerRecipientFK == null) ? null :  _CustomerCustomerRecipientFK ?? ( _CustomerCustomerRecipientFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerRecipientFK.ToString()).FirstOrDefault() );
         Customer _CustomerCustomerRecipientFK = null;
         [ForeignKey("EmployeeRecipientFK"), InverseProperty("InvoiceAdvancePaymentEmployeeRecipientFKs")]
-        public virtual Employee EmployeeEmployeeRecipientFK => (EmployeeRecipientFK == null) ? null :  _EmployeeEmployeeRecipientFK ?? ( _EmployeeEmployeeRecipientFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeRecipientFK.ToString())[0] );
+        public virtual Employee EmployeeEmployeeRecipientFK => (EmployeeRecipientFK == null) ? null :  _EmployeeEmployeeRecipientFK ?? ( _EmployeeEmployeeRecipientFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeRecipientFK.ToString()).FirstOrDefault() );
         Employee _EmployeeEmployeeRecipientFK = null;
         [InverseProperty("InvoiceAdvancePaymentCustomerRecipientAccountFKs"), ForeignKey("CustomerRecipientAccountFK")]
-        public virtual CustomerBankAccount CustomerBankAccountCustomerRecipientAccountFK => (CustomerRecipientAccountFK == null) ? null :  _CustomerBankAccountCustomerRecipientAccountFK ?? ( _CustomerBankAccountCustomerRecipientAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerRecipientAccountFK.ToString())[0] );
+        public virtual CustomerBankAccount CustomerBankAccountCustomerRecipientAccountFK => (CustomerRecipientAccountFK == null) ? null :  _CustomerBankAccountCustomerRecipientAccountFK ?? ( _CustomerBankAccountCustomerRecipientAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerRecipientAccountFK.ToString()).FirstOrDefault() );
         CustomerBankAccount _CustomerBankAccountCustomerRecipientAccountFK = null;
         [ForeignKey("EmployeeRecipientAccountFK"), InverseProperty("InvoiceAdvancePaymentEmployeeRecipientAccountFKs")]
-        public virtual EmployeeBankAccount EmployeeBankAccountEmployeeRecipientAccountFK => (EmployeeRecipientAccountFK == null) ? null :  _EmployeeBankAccountEmployeeRecipientAccountFK ?? ( _EmployeeBankAccountEmployeeRecipientAccountFK = DTO.EmployeeBankAccount_X("SELECT * FROM tbEmployeeBankAccount WHERE EntryID = " + EmployeeRecipientAccountFK.ToString())[0] );
+        public virtual EmployeeBankAccount EmployeeBankAccountEmployeeRecipientAccountFK => (EmployeeRecipientAccountFK == null) ? null :  _EmployeeBankAccountEmployeeRecipientAccountFK ?? ( _EmployeeBankAccountEmployeeRecipientAccountFK = DTO.EmployeeBankAccount_X("SELECT * FROM tbEmployeeBankAccount WHERE EntryID = " + EmployeeRecipientAccountFK.ToString()).FirstOrDefault() );
         EmployeeBankAccount _EmployeeBankAccountEmployeeRecipientAccountFK = null;
         [ForeignKey("PostingChartFK"), InverseProperty("InvoiceAdvancePaymentPostingChartFKs")]
-        public virtual PostingChart PostingChartPostingChartFK => (PostingChartFK == null) ? null :  _PostingChartPostingChartFK ?? ( _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString())[0] );
+        public virtual PostingChart PostingChartPostingChartFK => (PostingChartFK == null) ? null :  _PostingChartPostingChartFK ?? ( _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString()).FirstOrDefault() );
         PostingChart _PostingChartPostingChartFK = null;
         public virtual async Task<ICollection<InvoiceAdvancePaymentSettlement>> InvoiceAdvancePaymentSettlementInvoiceAdvancePaymentFKs(string sqlFilter = "") { return await DataHelper.ObjectListAsync<InvoiceAdvancePaymentSettlement>(null, "InvoiceAdvancePaymentFK", EntryID, sqlFilter); }
     

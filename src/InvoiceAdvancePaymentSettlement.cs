@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
                 if (this._InvoiceAdvancePaymentInvoiceAdvancePaymentFK == null)
                 {
-                    this._InvoiceAdvancePaymentInvoiceAdvancePaymentFK = DTO.InvoiceAdvancePayment_X("Select * from tbInvoiceAdvancePayment where tbInvoiceAdvancePayment.EntryID = " + InvoiceAdvancePaymentFK)[0];
+                    this._InvoiceAdvancePaymentInvoiceAdvancePaymentFK = DTO.InvoiceAdvancePayment_X("Select * from tbInvoiceAdvancePayment where tbInvoiceAdvancePayment.EntryID = " + InvoiceAdvancePaymentFK).FirstOrDefault();
                 }
                 return this._InvoiceAdvancePaymentInvoiceAdvancePaymentFK;
             }
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
                 if (this._InvoiceInvoiceFK == null)
                 {
-                    this._InvoiceInvoiceFK = DTO.Invoice_X("Select * from tbInvoice where tbInvoice.EntryID = " + InvoiceFK)[0];
+                    this._InvoiceInvoiceFK = DTO.Invoice_X("Select * from tbInvoice where tbInvoice.EntryID = " + InvoiceFK).FirstOrDefault();
                 }
                 return this._InvoiceInvoiceFK;
             }

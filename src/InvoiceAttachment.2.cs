@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -267,7 +268,7 @@ SELECT [tbInvoiceAttachment].[EntryID], [tbInvoiceAttachment].[InvoiceFK], [tbIn
 				// The invoice is loaded on first read through DTO.Invoice_X, using the first row
 				// returned, and then cached in _InvoiceFK_1_n. With InvoiceFK below 1 it returns
 				// null and makes no call.
-				return ((InvoiceFK < 1) ? null : _InvoiceFK_1_n == null ? (_InvoiceFK_1_n = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + this.InvoiceFK.ToString())[0]) : _InvoiceFK_1_n);
+				return ((InvoiceFK < 1) ? null : _InvoiceFK_1_n == null ? (_InvoiceFK_1_n = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + this.InvoiceFK.ToString()).FirstOrDefault()) : _InvoiceFK_1_n);
 			}
 		}
 		#endif
@@ -281,7 +282,7 @@ SELECT [tbInvoiceAttachment].[EntryID], [tbInvoiceAttachment].[InvoiceFK], [tbIn
             {
 				// This loads only when AttachmentType has a value, so 0 still triggers a lookup.
 				// The first row returned is cached in _AttachmentType_2_n for later reads.
-				return ((AttachmentType == null) ? null : _AttachmentType_2_n == null ? (_AttachmentType_2_n = DTO.InvoiceAttachmentType_X("SELECT * FROM tbInvoiceAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]) : _AttachmentType_2_n);
+				return ((AttachmentType == null) ? null : _AttachmentType_2_n == null ? (_AttachmentType_2_n = DTO.InvoiceAttachmentType_X("SELECT * FROM tbInvoiceAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault()) : _AttachmentType_2_n);
 			}
 		}
 		#endif

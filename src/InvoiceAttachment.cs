@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 
                 if (this._InvoiceInvoiceFK == null)
                 {
-                    this._InvoiceInvoiceFK = DTO.Invoice_X("Select * from tbInvoice where tbInvoice.EntryID = " + InvoiceFK)[0];
+                    this._InvoiceInvoiceFK = DTO.Invoice_X("Select * from tbInvoice where tbInvoice.EntryID = " + InvoiceFK).FirstOrDefault();
                 }
                 return this._InvoiceInvoiceFK;
             }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
                 if (this._InvoiceAttachmentTypeAttachmentType == null)
                 {
-                    this._InvoiceAttachmentTypeAttachmentType = DTO.InvoiceAttachmentType_X("Select * from tbInvoiceAttachmentType where tbInvoiceAttachmentType.EntryID = " + AttachmentType)[0];
+                    this._InvoiceAttachmentTypeAttachmentType = DTO.InvoiceAttachmentType_X("Select * from tbInvoiceAttachmentType where tbInvoiceAttachmentType.EntryID = " + AttachmentType).FirstOrDefault();
                 }
                 return this._InvoiceAttachmentTypeAttachmentType;
             }

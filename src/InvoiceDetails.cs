@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
                 // with no lookup.
                 if (this.InvoiceFK >= 1)
                     return _InvoiceInvoiceFK == null ?
-                        _InvoiceInvoiceFK = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + this.InvoiceFK.ToString())[0] : _InvoiceInvoiceFK;
+                        _InvoiceInvoiceFK = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + this.InvoiceFK.ToString()).FirstOrDefault() : _InvoiceInvoiceFK;
                 else return null;
             }
         }
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.InvoiceItemFK >= 1)
                     return _InvoiceItemInvoiceItemFK == null ?
-                        _InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + this.InvoiceItemFK.ToString())[0] : _InvoiceItemInvoiceItemFK;
+                        _InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + this.InvoiceItemFK.ToString()).FirstOrDefault() : _InvoiceItemInvoiceItemFK;
                 else return null;
             }
         }
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
                 // anything below 1 as "no parent".
                 if (this.UnitsOfMeasureFK != null)
                     return _UnitsOfMeasureUnitsOfMeasureFK == null ?
-                        _UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + this.UnitsOfMeasureFK.ToString())[0] : _UnitsOfMeasureUnitsOfMeasureFK;
+                        _UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + this.UnitsOfMeasureFK.ToString()).FirstOrDefault() : _UnitsOfMeasureUnitsOfMeasureFK;
                 else return null;
             }
         }
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.EmployeeFK != null)
                     return _EmployeeEmployeeFK == null ?
-                        _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK.ToString())[0] : _EmployeeEmployeeFK;
+                        _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK.ToString()).FirstOrDefault() : _EmployeeEmployeeFK;
                 else return null;
             }
         }
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
                 // relation is keyed by the number itself.
                 if (this.TelephoneNumber != null)
                     return _CustomerPhoneTelephoneNumber == null ?
-                        _CustomerPhoneTelephoneNumber = DTO.CustomerPhone_X("SELECT * FROM tbCustomerPhone WHERE EntryID = " + this.TelephoneNumber.ToString())[0] : _CustomerPhoneTelephoneNumber;
+                        _CustomerPhoneTelephoneNumber = DTO.CustomerPhone_X("SELECT * FROM tbCustomerPhone WHERE EntryID = " + this.TelephoneNumber.ToString()).FirstOrDefault() : _CustomerPhoneTelephoneNumber;
                 else return null;
             }
         }
@@ -211,7 +212,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.FuelTypeFK != null)
                     return _FuelTypeFuelTypeFK == null ?
-                        _FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID = " + this.FuelTypeFK.ToString())[0] : _FuelTypeFuelTypeFK;
+                        _FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID = " + this.FuelTypeFK.ToString()).FirstOrDefault() : _FuelTypeFuelTypeFK;
                 else return null;
             }
         }
@@ -231,7 +232,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.GoodsReceivedNotesFK != null)
                     return _GoodsReceivedNotesGoodsReceivedNotesFK == null ?
-                        _GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + this.GoodsReceivedNotesFK.ToString())[0] : _GoodsReceivedNotesGoodsReceivedNotesFK;
+                        _GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + this.GoodsReceivedNotesFK.ToString()).FirstOrDefault() : _GoodsReceivedNotesGoodsReceivedNotesFK;
                 else return null;
             }
         }
@@ -251,7 +252,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.PostingChartFK != null)
                     return _PostingChartPostingChartFK == null ?
-                        _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartFK.ToString())[0] : _PostingChartPostingChartFK;
+                        _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartFK.ToString()).FirstOrDefault() : _PostingChartPostingChartFK;
                 else return null;
             }
         }
@@ -271,7 +272,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.JobFK >= 1)
                     return _JobJobFK == null ?
-                        _JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + this.JobFK.ToString())[0] : _JobJobFK;
+                        _JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + this.JobFK.ToString()).FirstOrDefault() : _JobJobFK;
                 else return null;
             }
         }

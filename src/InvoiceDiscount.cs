@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceDiscountInvoiceFKs")]
         public virtual Invoice InvoiceInvoiceFK
         {
-            get { return InvoiceFK < 1 ? null : _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID=" + InvoiceFK.ToString())[0]); }
+            get { return InvoiceFK < 1 ? null : _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID=" + InvoiceFK.ToString()).FirstOrDefault()); }
         }
         #endregion
 
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceDiscountDiscountTypeFKs")]
         public virtual DiscountType DiscountTypeDiscountTypeFK
         {
-            get { return DiscountTypeFK == null ? null : _DiscountTypeDiscountTypeFK ?? (_DiscountTypeDiscountTypeFK = DTO.DiscountType_X("SELECT * FROM tbDiscountType WHERE EntryID=" + DiscountTypeFK.ToString())[0]); }
+            get { return DiscountTypeFK == null ? null : _DiscountTypeDiscountTypeFK ?? (_DiscountTypeDiscountTypeFK = DTO.DiscountType_X("SELECT * FROM tbDiscountType WHERE EntryID=" + DiscountTypeFK.ToString()).FirstOrDefault()); }
         }
         #endregion
 
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceDiscountPostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK
         {
-            get { return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]); }
+            get { return PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault()); }
         }
         #endregion
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -237,7 +238,7 @@ namespace ErpWeb.Services.Models
             {
                 return RevenueFK == null
                        ? null
-                       : InvoiceItemRevenueFK ?? (InvoiceItemRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID=" + RevenueFK.ToString())[0]);
+                       : InvoiceItemRevenueFK ?? (InvoiceItemRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID=" + RevenueFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -253,7 +254,7 @@ namespace ErpWeb.Services.Models
             {
                 return UnitsOfMeasureFK == null
                        ? null
-                       : InvoiceItemUnitsOfMeasureFK ?? (InvoiceItemUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString())[0]);
+                       : InvoiceItemUnitsOfMeasureFK ?? (InvoiceItemUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -269,7 +270,7 @@ namespace ErpWeb.Services.Models
             {
                 return InvoiceItemCategoryFK == null
                        ? null
-                       : InvoiceItemInvoiceItemCategoryFK ?? (InvoiceItemInvoiceItemCategoryFK = DTO.InvoiceItemCategory_X("SELECT * FROM tbInvoiceItemCategory WHERE EntryID=" + InvoiceItemCategoryFK.ToString())[0]);
+                       : InvoiceItemInvoiceItemCategoryFK ?? (InvoiceItemInvoiceItemCategoryFK = DTO.InvoiceItemCategory_X("SELECT * FROM tbInvoiceItemCategory WHERE EntryID=" + InvoiceItemCategoryFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -285,7 +286,7 @@ namespace ErpWeb.Services.Models
             {
                 return PostingChartFK == null
                        ? null
-                       : InvoiceItemPostingChartFK ?? (InvoiceItemPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]);
+                       : InvoiceItemPostingChartFK ?? (InvoiceItemPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -301,7 +302,7 @@ namespace ErpWeb.Services.Models
             {
                 return ParentFK == null
                        ? null
-                       : InvoiceItemParent ?? (InvoiceItemParent = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + ParentFK.ToString())[0]);
+                       : InvoiceItemParent ?? (InvoiceItemParent = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -317,7 +318,7 @@ namespace ErpWeb.Services.Models
             {
                 return DepartmentFK == null
                        ? null
-                       : InvoiceItemDepartmentFK ?? (InvoiceItemDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString())[0]);
+                       : InvoiceItemDepartmentFK ?? (InvoiceItemDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -333,7 +334,7 @@ namespace ErpWeb.Services.Models
             {
                 return BelongsTo == null
                        ? null
-                       : InvoiceItemBelongsTo ?? (InvoiceItemBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + BelongsTo.ToString())[0]);
+                       : InvoiceItemBelongsTo ?? (InvoiceItemBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + BelongsTo.ToString()).FirstOrDefault());
             }
         }
         #endif

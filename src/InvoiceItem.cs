@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -264,7 +265,7 @@ namespace ErpWeb.Services.Models
 				if (!RevenueFK.HasValue)
 					return null;
 				else if (_RevenueRevenueFK == null)
-					_RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString() + "")[0];
+					_RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString() + "").FirstOrDefault();
 				return _RevenueRevenueFK;
 			}
 		}
@@ -277,7 +278,7 @@ namespace ErpWeb.Services.Models
 				if (!UnitsOfMeasureFK.HasValue)
 					return null;
 				else if (_UnitsOfMeasureUnitsOfMeasureFK == null)
-					_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString() + "")[0];
+					_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString() + "").FirstOrDefault();
 				return _UnitsOfMeasureUnitsOfMeasureFK;
 			}
 		}
@@ -290,7 +291,7 @@ namespace ErpWeb.Services.Models
 				if (!InvoiceItemCategoryFK.HasValue)
 					return null;
 				else if (_InvoiceItemCategoryInvoiceItemCategoryFK == null)
-					_InvoiceItemCategoryInvoiceItemCategoryFK = DTO.InvoiceItemCategory_X("SELECT * FROM tbInvoiceItemCategory WHERE EntryID = " + InvoiceItemCategoryFK.ToString() + "")[0];
+					_InvoiceItemCategoryInvoiceItemCategoryFK = DTO.InvoiceItemCategory_X("SELECT * FROM tbInvoiceItemCategory WHERE EntryID = " + InvoiceItemCategoryFK.ToString() + "").FirstOrDefault();
 				return _InvoiceItemCategoryInvoiceItemCategoryFK;
 			}
 		}
@@ -303,7 +304,7 @@ namespace ErpWeb.Services.Models
 				if (!PostingChartFK.HasValue)
 					return null;
 				else if (_PostingChartPostingChartFK == null)
-					_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString() + "")[0];
+					_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString() + "").FirstOrDefault();
 				return _PostingChartPostingChartFK;
 			}
 		}
@@ -316,7 +317,7 @@ namespace ErpWeb.Services.Models
 				if (!ParentFK.HasValue)
 					return null;
 				else if (_InvoiceItemParentFK == null)
-					_InvoiceItemParentFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + ParentFK.ToString() + "")[0];
+					_InvoiceItemParentFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + ParentFK.ToString() + "").FirstOrDefault();
 				return _InvoiceItemParentFK;
 			}
 		}
@@ -329,7 +330,7 @@ namespace ErpWeb.Services.Models
 				if (!DepartmentFK.HasValue)
 					return null;
 				else if (_DepartmentDepartmentFK == null)
-					_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString() + "")[0];
+					_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString() + "").FirstOrDefault();
 				return _DepartmentDepartmentFK;
 			}
 		}
@@ -342,7 +343,7 @@ namespace ErpWeb.Services.Models
 				if (!BelongsTo.HasValue)
 					return null;
 				else if (_NoncorporateBelongsTo == null)
-					_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BelongsTo.ToString() + "")[0];
+					_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BelongsTo.ToString() + "").FirstOrDefault();
 				return _NoncorporateBelongsTo;
 			}
 		}

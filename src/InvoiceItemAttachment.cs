@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -223,7 +224,7 @@ namespace ErpWeb.Services.Models
 
 				if (parent == null)
 				{
-				    parent = invoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID="+ this.InvoiceItemFK.ToString())[0];
+				    parent = invoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID="+ this.InvoiceItemFK.ToString()).FirstOrDefault();
 				}
 				return parent;
 			}
@@ -239,7 +240,7 @@ namespace ErpWeb.Services.Models
 
 				if (parent == null)
 				{
-				    parent = invoiceItemAttachmentTypeAttachmentType = DTO.InvoiceItemAttachmentType_X("SELECT * FROM tbInvoiceItemAttachmentType WHERE EntryID="+ this.AttachmentType.ToString())[0];
+				    parent = invoiceItemAttachmentTypeAttachmentType = DTO.InvoiceItemAttachmentType_X("SELECT * FROM tbInvoiceItemAttachmentType WHERE EntryID="+ this.AttachmentType.ToString()).FirstOrDefault();
 				}
 				return parent;
 			}

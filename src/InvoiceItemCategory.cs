@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceItemCategoryParentFKs")]
         public virtual InvoiceItemCategory InvoiceItemCategoryParentFK
         {
-            get { return (ParentFK == null) ? null : _InvoiceItemCategoryParentFK ?? (_InvoiceItemCategoryParentFK = DTO.InvoiceItemCategory_X($@"SELECT * FROM tbInvoiceItemCategory WHERE EntryID = {ParentFK}" )[0]); }
+            get { return (ParentFK == null) ? null : _InvoiceItemCategoryParentFK ?? (_InvoiceItemCategoryParentFK = DTO.InvoiceItemCategory_X($@"SELECT * FROM tbInvoiceItemCategory WHERE EntryID = {ParentFK}" ).FirstOrDefault()); }
         }
         private InvoiceItemCategory _InvoiceItemCategoryParentFK;
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceItemCategoryPostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK
         {
-            get { return (PostingChartFK == null) ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X($@"SELECT * FROM tbPostingChart WHERE EntryID = {PostingChartFK}" )[0]); }
+            get { return (PostingChartFK == null) ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X($@"SELECT * FROM tbPostingChart WHERE EntryID = {PostingChartFK}" ).FirstOrDefault()); }
         }
         private PostingChart _PostingChartPostingChartFK;
 

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(this.InvoiceItemFK >= 1)
 				{
-					return this._InvoiceItemInvoiceItemFK ?? (this._InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + this.InvoiceItemFK)[0]);
+					return this._InvoiceItemInvoiceItemFK ?? (this._InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + this.InvoiceItemFK).FirstOrDefault());
 				}
 				else
 				{
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(this.DeductionBeneficiaryFK >= 1)
 				{
-					return this._CustomerDeductionBeneficiaryFK ?? (this._CustomerDeductionBeneficiaryFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.DeductionBeneficiaryFK)[0]);
+					return this._CustomerDeductionBeneficiaryFK ?? (this._CustomerDeductionBeneficiaryFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.DeductionBeneficiaryFK).FirstOrDefault());
 				}
 				else
 				{
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(this.DeductionBeneficiaryAccountFK >= 1)
 				{
-					return this._CustomerBankAccountDeductionBeneficiaryAccountFK ?? (this._CustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.DeductionBeneficiaryAccountFK)[0]);
+					return this._CustomerBankAccountDeductionBeneficiaryAccountFK ?? (this._CustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.DeductionBeneficiaryAccountFK).FirstOrDefault());
 				}
 				else
 				{
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(this.ParentInvoiceItem >= 1)
 				{
-					return this._InvoiceItemParentInvoiceItem ?? (this._InvoiceItemParentInvoiceItem = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + this.ParentInvoiceItem)[0]);
+					return this._InvoiceItemParentInvoiceItem ?? (this._InvoiceItemParentInvoiceItem = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + this.ParentInvoiceItem).FirstOrDefault());
 				}
 				else
 				{

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using ErpWeb.Services.MyCode;
 	using System;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("InvoiceItemDeductionBeneficiaryInvoiceItemFKs")]
 		public virtual InvoiceItem InvoiceItemInvoiceItemFK
 		{
-			get { return InvoiceItemFK < 1 ? null : _InvoiceItemInvoiceItemFK ?? (_InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X(__c.B(227456) + InvoiceItemFK)[0]); }
+			get { return InvoiceItemFK < 1 ? null : _InvoiceItemInvoiceItemFK ?? (_InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X(__c.B(227456) + InvoiceItemFK).FirstOrDefault()); }
 		}
 
 		/// <summary>
@@ -120,28 +121,28 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("InvoiceItemDeductionBeneficiaryCustomerFKs")]
 		public virtual Customer CustomerCustomerFK
 		{
-			get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(__c.B(182262) + CustomerFK)[0]); }
+			get { return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(__c.B(182262) + CustomerFK).FirstOrDefault()); }
 		}
 
 		[ForeignKey("DeductionBeneficiaryFK")]
 		[InverseProperty("InvoiceItemDeductionBeneficiaryDeductionBeneficiaryFKs")]
 		public virtual Customer CustomerDeductionBeneficiaryFK
 		{
-			get { return DeductionBeneficiaryFK < 1 ? null : _CustomerDeductionBeneficiaryFK ?? (_CustomerDeductionBeneficiaryFK = DTO.Customer_X(__c.B(182262) + DeductionBeneficiaryFK)[0]); }
+			get { return DeductionBeneficiaryFK < 1 ? null : _CustomerDeductionBeneficiaryFK ?? (_CustomerDeductionBeneficiaryFK = DTO.Customer_X(__c.B(182262) + DeductionBeneficiaryFK).FirstOrDefault()); }
 		}
 
 		[ForeignKey("DeductionBeneficiaryAccountFK")]
 		[InverseProperty("InvoiceItemDeductionBeneficiaryDeductionBeneficiaryAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountDeductionBeneficiaryAccountFK
 		{
-			get { return !DeductionBeneficiaryAccountFK.HasValue ? null : _CustomerBankAccountDeductionBeneficiaryAccountFK ?? (_CustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X(__c.B(22075) + DeductionBeneficiaryAccountFK)[0]); }
+			get { return !DeductionBeneficiaryAccountFK.HasValue ? null : _CustomerBankAccountDeductionBeneficiaryAccountFK ?? (_CustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X(__c.B(22075) + DeductionBeneficiaryAccountFK).FirstOrDefault()); }
 		}
 
 		[ForeignKey("ParentInvoiceItemFK")]
 		[InverseProperty("InvoiceItemDeductionBeneficiaryParentInvoiceItemFKs")]
 		public virtual InvoiceItem InvoiceItemParentInvoiceItemFK
 		{
-			get { return !ParentInvoiceItemFK.HasValue ? null : _InvoiceItemParentInvoiceItemFK ?? (_InvoiceItemParentInvoiceItemFK = DTO.InvoiceItem_X(__c.B(227456) + ParentInvoiceItemFK)[0]); }
+			get { return !ParentInvoiceItemFK.HasValue ? null : _InvoiceItemParentInvoiceItemFK ?? (_InvoiceItemParentInvoiceItemFK = DTO.InvoiceItem_X(__c.B(227456) + ParentInvoiceItemFK).FirstOrDefault()); }
 		}
 		#endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
@@ -294,7 +295,7 @@ select *from dbo.tbInvoiceItemsWithNoBidding theInvoiceItemsWithNoBidding where 
       {
         get 
         {
-          return (InvoiceItemFK >= 1 ? _InvoiceItemInvoiceItemFK ?? (_InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + InvoiceItemFK.ToString())[0]) : null);
+          return (InvoiceItemFK >= 1 ? _InvoiceItemInvoiceItemFK ?? (_InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + InvoiceItemFK.ToString()).FirstOrDefault()) : null);
         }
       }
 

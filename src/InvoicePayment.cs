@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -143,11 +144,11 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("InvoiceFK")]
         [InverseProperty("InvoicePaymentInvoiceFKs")]
-        public virtual Invoice InvoiceInvoiceFK => InvoiceFK < 1 ? null : _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + InvoiceFK)[0]);
+        public virtual Invoice InvoiceInvoiceFK => InvoiceFK < 1 ? null : _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + InvoiceFK).FirstOrDefault());
 
         [ForeignKey("PostingChartFK")]
         [InverseProperty("InvoicePaymentPostingChartFKs")]
-        public virtual PostingChart PostingChartPostingChartFK => !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK)[0]);
+        public virtual PostingChart PostingChartPostingChartFK => !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK).FirstOrDefault());
 
         #endregion Parents
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -56,15 +57,15 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("InvoiceFK")]
         [InverseProperty("InvoiceProcessingInvoiceFKs")]
-        public virtual Invoice InvoiceInvoiceFK { get => (InvoiceFK < 1) ? null : _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + InvoiceFK)[0]); }
+        public virtual Invoice InvoiceInvoiceFK { get => (InvoiceFK < 1) ? null : _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + InvoiceFK).FirstOrDefault()); }
         Invoice _InvoiceInvoiceFK;
         [ForeignKey("InvoiceProcessingActionFK")]
         [InverseProperty("InvoiceProcessingInvoiceProcessingActionFKs")]
-        public virtual InvoiceProcessingAction InvoiceProcessingActionInvoiceProcessingActionFK { get => (InvoiceProcessingActionFK < 1) ? null : _InvoiceProcessingActionInvoiceProcessingActionFK ?? (_InvoiceProcessingActionInvoiceProcessingActionFK = DTO.InvoiceProcessingAction_X("SELECT * FROM tbInvoiceProcessingAction WHERE EntryID = " + InvoiceProcessingActionFK)[0]); }
+        public virtual InvoiceProcessingAction InvoiceProcessingActionInvoiceProcessingActionFK { get => (InvoiceProcessingActionFK < 1) ? null : _InvoiceProcessingActionInvoiceProcessingActionFK ?? (_InvoiceProcessingActionInvoiceProcessingActionFK = DTO.InvoiceProcessingAction_X("SELECT * FROM tbInvoiceProcessingAction WHERE EntryID = " + InvoiceProcessingActionFK).FirstOrDefault()); }
         InvoiceProcessingAction _InvoiceProcessingActionInvoiceProcessingActionFK;
         [ForeignKey("ActionBy")]
         [InverseProperty("InvoiceProcessingActionBys")]
-        public virtual Employee EmployeeActionBy { get => (ActionBy < 1) ? null : _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ActionBy)[0]); }
+        public virtual Employee EmployeeActionBy { get => (ActionBy < 1) ? null : _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ActionBy).FirstOrDefault()); }
         Employee _EmployeeActionBy;
         #endregion
 

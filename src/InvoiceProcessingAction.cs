@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {               
-                return ProcessingActionFK >= 1? (_processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString())[0])): null;
+                return ProcessingActionFK >= 1? (_processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString()).FirstOrDefault())): null;
             }
         }
         [ForeignKey("ParentFK")]
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {               
-                return ParentFK != null? (_invoiceProcessingActionParentFK ?? (_invoiceProcessingActionParentFK = DTO.InvoiceProcessingAction_X("SELECT * FROM tbInvoiceProcessingAction WHERE EntryID=" + ParentFK.ToString())[0])): null;
+                return ParentFK != null? (_invoiceProcessingActionParentFK ?? (_invoiceProcessingActionParentFK = DTO.InvoiceProcessingAction_X("SELECT * FROM tbInvoiceProcessingAction WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault())): null;
             }
         }
         [ForeignKey("ActionBy")]
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {               
-                return ActionBy >= 1? (_departmentActionBy ?? (_departmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString())[0])): null;
+                return ActionBy >= 1? (_departmentActionBy ?? (_departmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault())): null;
             }
         }
         [ForeignKey("DurationUnit")]
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {               
-                return DurationUnit >= 1? (_frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString())[0])): null;
+                return DurationUnit >= 1? (_frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString()).FirstOrDefault())): null;
             }
         }
         public virtual async Task<ICollection<InvoiceProcessing>> InvoiceProcessingInvoiceProcessingActionFKs(string sqlFilter = "")

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -213,16 +214,16 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("InvoiceRequestCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("{ EntryID = " + CurrencyFK.ToString() + "}")[0]);
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("{ EntryID = " + CurrencyFK.ToString() + "}").FirstOrDefault());
         [ForeignKey("AccountChartFK")]
         [InverseProperty("InvoiceRequestAccountChartFKs")]
-        public virtual GLChart GLChartAccountChartFK => AccountChartFK < 1 ? null : _glChartAccountChartFK ?? (_glChartAccountChartFK = DTO.GLChart_X("{ EntryID = " + AccountChartFK.ToString() + "}")[0]);
+        public virtual GLChart GLChartAccountChartFK => AccountChartFK < 1 ? null : _glChartAccountChartFK ?? (_glChartAccountChartFK = DTO.GLChart_X("{ EntryID = " + AccountChartFK.ToString() + "}").FirstOrDefault());
         [ForeignKey("JobFK")]
         [InverseProperty("InvoiceRequestJobFKs")]
-        public virtual Job JobJobFK => JobFK < 1 ? null : _jobJobFK ?? (_jobJobFK = DTO.Job_X("{ EntryID = " + JobFK.ToString() + "}")[0]);
+        public virtual Job JobJobFK => JobFK < 1 ? null : _jobJobFK ?? (_jobJobFK = DTO.Job_X("{ EntryID = " + JobFK.ToString() + "}").FirstOrDefault());
         [ForeignKey("RequestedBy")]
         [InverseProperty("InvoiceRequestRequestedBys")]
-        public virtual Employee EmployeeRequestedBy => RequestedBy < 1 ? null : _employeeRequestedBy ?? (_employeeRequestedBy = DTO.Employee_X("{ EntryID = " + RequestedBy.ToString() + "}")[0]);
+        public virtual Employee EmployeeRequestedBy => RequestedBy < 1 ? null : _employeeRequestedBy ?? (_employeeRequestedBy = DTO.Employee_X("{ EntryID = " + RequestedBy.ToString() + "}").FirstOrDefault());
 
         public virtual async Task<ICollection<BankPayment>> BankPaymentInvoiceRequestFKs(string sqlFilter = "")
         {

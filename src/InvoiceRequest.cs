@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.Collections.Generic;
@@ -52,16 +53,16 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InvoiceRequest.2.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("InvoiceRequestCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK != null ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null; } }
+        public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK != null ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault()) : null; } }
         [ForeignKey("AccountChartFK")]
         [InverseProperty("InvoiceRequestAccountChartFKs")]
-        public virtual GLChart GLChartAccountChartFK { get { return AccountChartFK >= 1 ? _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID=" + AccountChartFK.ToString())[0]) : null; } }
+        public virtual GLChart GLChartAccountChartFK { get { return AccountChartFK >= 1 ? _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID=" + AccountChartFK.ToString()).FirstOrDefault()) : null; } }
         [ForeignKey("JobFK")]
         [InverseProperty("InvoiceRequestJobFKs")]
-        public virtual Job JobJobFK { get { return JobFK >= 1 ? _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString())[0]) : null; } }
+        public virtual Job JobJobFK { get { return JobFK >= 1 ? _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString()).FirstOrDefault()) : null; } }
         [ForeignKey("RequestedBy")]
         [InverseProperty("InvoiceRequestRequestedBys")]
-        public virtual Employee EmployeeRequestedBy { get { return RequestedBy >= 1 ? _EmployeeRequestedBy ?? (_EmployeeRequestedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + RequestedBy.ToString())[0]) : null; } }
+        public virtual Employee EmployeeRequestedBy { get { return RequestedBy >= 1 ? _EmployeeRequestedBy ?? (_EmployeeRequestedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + RequestedBy.ToString()).FirstOrDefault()) : null; } }
         #endif
 
         #endregion

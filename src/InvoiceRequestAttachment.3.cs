@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -289,7 +290,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_InvoiceRequestInvoiceRequestFK == null)
                     {
-                        _InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID=" + InvoiceRequestFK)[0];
+                        _InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID=" + InvoiceRequestFK).FirstOrDefault();
                     }
                     return _InvoiceRequestInvoiceRequestFK;
                 }
@@ -309,7 +310,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_InvoiceRequestAttachmentTypeAttachmentType == null)
                     {
-                        _InvoiceRequestAttachmentTypeAttachmentType = DTO.InvoiceRequestAttachmentType_X("SELECT * FROM tbInvoiceRequestAttachmentType WHERE EntryID=" + AttachmentType)[0];
+                        _InvoiceRequestAttachmentTypeAttachmentType = DTO.InvoiceRequestAttachmentType_X("SELECT * FROM tbInvoiceRequestAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault();
                     }
                     return _InvoiceRequestAttachmentTypeAttachmentType;
                 }

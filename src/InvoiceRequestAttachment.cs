@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (InvoiceRequestFK >= 1)
-                    return _InvoiceRequestFK_InvoiceRequest ?? (_InvoiceRequestFK_InvoiceRequest = ErpWeb.Services.Models.DTO.InvoiceRequest_X("SELECT TOP 1 * FROM [tbInvoiceRequest] WHERE [EntryID] = " + InvoiceRequestFK.ToString())[0]);
+                    return _InvoiceRequestFK_InvoiceRequest ?? (_InvoiceRequestFK_InvoiceRequest = ErpWeb.Services.Models.DTO.InvoiceRequest_X("SELECT TOP 1 * FROM [tbInvoiceRequest] WHERE [EntryID] = " + InvoiceRequestFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType.HasValue)
-                    return _AttachmentType_InvoiceRequestAttachmentType ?? (_AttachmentType_InvoiceRequestAttachmentType = ErpWeb.Services.Models.DTO.InvoiceRequestAttachmentType_X("SELECT TOP 1 * FROM [tbInvoiceRequestAttachmentType] WHERE [EntryID] = " + AttachmentType.ToString())[0]);
+                    return _AttachmentType_InvoiceRequestAttachmentType ?? (_AttachmentType_InvoiceRequestAttachmentType = ErpWeb.Services.Models.DTO.InvoiceRequestAttachmentType_X("SELECT TOP 1 * FROM [tbInvoiceRequestAttachmentType] WHERE [EntryID] = " + AttachmentType.ToString()).FirstOrDefault());
                 else
                     return null;
             }

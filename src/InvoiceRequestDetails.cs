@@ -94,21 +94,21 @@ namespace ErpWeb.Services.Models
 		private InvoiceRequest _InvoiceRequestInvoiceRequestFK;
 		[ForeignKey("InvoiceRequestFK")]
 		[InverseProperty("InvoiceRequestDetailsInvoiceRequestFKs")]
-		public virtual InvoiceRequest InvoiceRequestInvoiceRequestFK => InvoiceRequestFK < 1 ? null : (_InvoiceRequestInvoiceRequestFK ?? (_InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID=" + InvoiceRequestFK)[0]));
+		public virtual InvoiceRequest InvoiceRequestInvoiceRequestFK => InvoiceRequestFK < 1 ? null : (_InvoiceRequestInvoiceRequestFK ?? (_InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID=" + InvoiceRequestFK).FirstOrDefault()));
 		/// <summary>
         /// Many to one relationship with InvoiceItem
         /// </summary>
 		private InvoiceItem _InvoiceItemInvoiceItemFK;
 		[ForeignKey("InvoiceItemFK")]
 		[InverseProperty("InvoiceRequestDetailsInvoiceItemFKs")]
-		public virtual InvoiceItem InvoiceItemInvoiceItemFK => InvoiceItemFK < 1 ? null : (_InvoiceItemInvoiceItemFK ?? (_InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + InvoiceItemFK)[0]));
+		public virtual InvoiceItem InvoiceItemInvoiceItemFK => InvoiceItemFK < 1 ? null : (_InvoiceItemInvoiceItemFK ?? (_InvoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + InvoiceItemFK).FirstOrDefault()));
 		/// <summary>
         /// Many to one relationship with UnitsOfMeasure
         /// </summary>
 		private UnitsOfMeasure _UnitsOfMeasureUnitsOfMeasureFK;
 		[ForeignKey("UnitsOfMeasureFK")]
 		[InverseProperty("InvoiceRequestDetailsUnitsOfMeasureFKs")]
-		public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK => UnitsOfMeasureFK == null ? null : (_UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK)[0]));
+		public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK => UnitsOfMeasureFK == null ? null : (_UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK).FirstOrDefault()));
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "select * from " + SysDataSP + "InvoiceRequestDetails_ALL " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + @", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowFirst(int id, string search = "") => @"select * from " + SysDataSP + "InvoiceRequestDetails_ALL " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + ErpWeb.Services.MyCode.Utils.valNull(search) + @", 'RowFirst', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (InvoiceRequestLpoFK < 1) ? null : P_InvoiceRequestLpo ?? (P_InvoiceRequestLpo = Models.DTO.InvoiceRequestLpo_X("SELECT * FROM tbInvoiceRequestLpo WHERE EntryID=" + InvoiceRequestLpoFK.ToString())[0]);
+                return (InvoiceRequestLpoFK < 1) ? null : P_InvoiceRequestLpo ?? (P_InvoiceRequestLpo = Models.DTO.InvoiceRequestLpo_X("SELECT * FROM tbInvoiceRequestLpo WHERE EntryID=" + InvoiceRequestLpoFK.ToString()).FirstOrDefault());
             }
         }
         //-AttachmentType
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AttachmentType.HasValue) ? null : P_InvoiceRequestLpoAttachmentType ?? (P_InvoiceRequestLpoAttachmentType = Models.DTO.InvoiceRequestLpoAttachmentType_X("SELECT * FROM tbInvoiceRequestLpoAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                return (!AttachmentType.HasValue) ? null : P_InvoiceRequestLpoAttachmentType ?? (P_InvoiceRequestLpoAttachmentType = Models.DTO.InvoiceRequestLpoAttachmentType_X("SELECT * FROM tbInvoiceRequestLpoAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
             }
         }
 

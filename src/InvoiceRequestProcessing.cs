@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -64,21 +65,21 @@ namespace ErpWeb.Services.Models
         [ForeignKey("InvoiceRequestFK")]
         public virtual InvoiceRequest InvoiceRequestInvoiceRequestFK
         {
-            get { return InvoiceRequestFK >= 1 ? _InvoiceRequestInvoiceRequestFK ?? (_InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryId = " + InvoiceRequestFK.ToString())[0]) : null; }
+            get { return InvoiceRequestFK >= 1 ? _InvoiceRequestInvoiceRequestFK ?? (_InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryId = " + InvoiceRequestFK.ToString()).FirstOrDefault()) : null; }
         }
 
         [InverseProperty("InvoiceRequestProcessingInvoiceRequestProcessingActionFKs")]
         [ForeignKey("InvoiceRequestProcessingActionFK")]
         public virtual InvoiceRequestProcessingAction InvoiceRequestProcessingActionInvoiceRequestProcessingActionFK
         {
-            get { return InvoiceRequestProcessingActionFK >= 1 ? _InvoiceRequestProcessingActionInvoiceRequestProcessingActionFK ?? (_InvoiceRequestProcessingActionInvoiceRequestProcessingActionFK = DTO.InvoiceRequestProcessingAction_X("SELECT * FROM tbInvoiceRequestProcessingAction WHERE EntryId = " + InvoiceRequestProcessingActionFK.ToString())[0]) : null; }
+            get { return InvoiceRequestProcessingActionFK >= 1 ? _InvoiceRequestProcessingActionInvoiceRequestProcessingActionFK ?? (_InvoiceRequestProcessingActionInvoiceRequestProcessingActionFK = DTO.InvoiceRequestProcessingAction_X("SELECT * FROM tbInvoiceRequestProcessingAction WHERE EntryId = " + InvoiceRequestProcessingActionFK.ToString()).FirstOrDefault()) : null; }
         }
 
         [InverseProperty("InvoiceRequestProcessingActionBys")]
         [ForeignKey("ActionBy")]
         public virtual Employee EmployeeActionBy
         {
-            get { return ActionBy >= 1 ? _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryId = " + ActionBy.ToString())[0]) : null; }
+            get { return ActionBy >= 1 ? _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryId = " + ActionBy.ToString()).FirstOrDefault()) : null; }
         }
         #endregion
 

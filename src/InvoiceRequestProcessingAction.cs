@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ProcessingActionFK >= 1) ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString())[0]) : null;
+                return (ProcessingActionFK >= 1) ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString()).FirstOrDefault()) : null;
             }
         }
         [InverseProperty("InvoiceRequestProcessingActionParentFKs")]
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ParentFK != null) ? _InvoiceRequestProcessingActionParentFK ?? (_InvoiceRequestProcessingActionParentFK = DTO.InvoiceRequestProcessingAction_X("SELECT * FROM tbInvoiceRequestProcessingAction WHERE EntryID = " + ParentFK.ToString())[0]) : null;
+                return (ParentFK != null) ? _InvoiceRequestProcessingActionParentFK ?? (_InvoiceRequestProcessingActionParentFK = DTO.InvoiceRequestProcessingAction_X("SELECT * FROM tbInvoiceRequestProcessingAction WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault()) : null;
             }
         }
         [InverseProperty("InvoiceRequestProcessingActionActionBys")]
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ActionBy >= 1) ? _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy.ToString())[0]) : null;
+                return (ActionBy >= 1) ? _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy.ToString()).FirstOrDefault()) : null;
             }
         }
         [InverseProperty("InvoiceRequestProcessingActionDurationUnits")]
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DurationUnit >= 1) ? _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit.ToString())[0]) : null;
+                return (DurationUnit >= 1) ? _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit.ToString()).FirstOrDefault()) : null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
                 return (InvoiceRequestFK < 1 ? null
                         : (_InvoiceRequestInvoiceRequestFK
                         ?? (_InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID = "
-                                + InvoiceRequestFK)[0])));
+                                + InvoiceRequestFK).FirstOrDefault())));
             }
         }
 
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
                 return (ExceptionTypeFK < 1 ? null
                         : (_ExceptionTypeExceptionTypeFK
                         ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = "
-                                + ExceptionTypeFK)[0])));
+                                + ExceptionTypeFK).FirstOrDefault())));
             }
         }
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.Collections.Generic;
@@ -378,7 +379,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_InvoiceRequestInvoiceRequestFK == null)
                     {
-                        _InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID = " + InvoiceRequestFK)[0];
+                        _InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X("SELECT * FROM tbInvoiceRequest WHERE EntryID = " + InvoiceRequestFK).FirstOrDefault();
                     }
                     return _InvoiceRequestInvoiceRequestFK;
                 }
@@ -401,7 +402,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerFromCustomerFK == null)
                     {
-                        _CustomerFromCustomerFK = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.FromCustomerFK)[0];
+                        _CustomerFromCustomerFK = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.FromCustomerFK).FirstOrDefault();
                     }
                     return _CustomerFromCustomerFK;
                 }
@@ -424,7 +425,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CurrencyCurrencyFK == null)
                     {
-                        _CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK)[0];
+                        _CurrencyCurrencyFK = ErpWeb.Services.Models.DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK).FirstOrDefault();
                     }
                     return _CurrencyCurrencyFK;
                 }
@@ -447,7 +448,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_EmployeeApprovedBy == null)
                     {
-                        _EmployeeApprovedBy = ErpWeb.Services.Models.DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ApprovedBy)[0];
+                        _EmployeeApprovedBy = ErpWeb.Services.Models.DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ApprovedBy).FirstOrDefault();
                     }
                     return _EmployeeApprovedBy;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -141,7 +142,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	{
 		get
 		{
-			return (InvoiceRequestFK < 1) ? null : _InvoiceRequestInvoiceRequestFK ?? (_InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X($"SELECT * FROM dbo.tbInvoiceRequest WHERE EntryID = {InvoiceRequestFK.ToString()}")[0]);
+			return (InvoiceRequestFK < 1) ? null : _InvoiceRequestInvoiceRequestFK ?? (_InvoiceRequestInvoiceRequestFK = DTO.InvoiceRequest_X($"SELECT * FROM dbo.tbInvoiceRequest WHERE EntryID = {InvoiceRequestFK.ToString()}").FirstOrDefault());
 		}
 	}
 	private Customer _CustomerFromCustomerFK;
@@ -150,7 +151,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	{
 		get
 		{
-			return (FromCustomerFK < 1) ? null : _CustomerFromCustomerFK ?? (_CustomerFromCustomerFK = DTO.Customer_X($"SELECT * FROM dbo.tbCustomer WHERE EntryID = {FromCustomerFK.ToString()}")[0]);
+			return (FromCustomerFK < 1) ? null : _CustomerFromCustomerFK ?? (_CustomerFromCustomerFK = DTO.Customer_X($"SELECT * FROM dbo.tbCustomer WHERE EntryID = {FromCustomerFK.ToString()}").FirstOrDefault());
 		}
 	}
 	private Currency _CurrencyCurrencyFK;
@@ -159,7 +160,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	{
 		get
 		{
-			return (CurrencyFK == null) ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"SELECT * FROM dbo.tbCurrency WHERE EntryID = {CurrencyFK.ToString()}")[0]);
+			return (CurrencyFK == null) ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"SELECT * FROM dbo.tbCurrency WHERE EntryID = {CurrencyFK.ToString()}").FirstOrDefault());
 		}
 	}
 	private Employee _EmployeeApprovedBy;
@@ -168,7 +169,7 @@ public partial class InvoiceRequestQuotes	// InvoiceRequestQuotes
 	{
 		get
 		{
-			return (ApprovedBy == null) ? null : _EmployeeApprovedBy ?? (_EmployeeApprovedBy = DTO.Employee_X($"SELECT * FROM dbo.tbEmployee WHERE EntryID = {ApprovedBy.ToString()}")[0]);
+			return (ApprovedBy == null) ? null : _EmployeeApprovedBy ?? (_EmployeeApprovedBy = DTO.Employee_X($"SELECT * FROM dbo.tbEmployee WHERE EntryID = {ApprovedBy.ToString()}").FirstOrDefault());
 		}
 	}
 	#endif

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -251,7 +252,7 @@ namespace ErpWeb.Services.Models
                     InvoiceRequestQuotes invoiceRequestQuotesFK = _InvoiceRequestQuotesInvoiceRequestQuotesFK;
                     if (invoiceRequestQuotesFK == null)
                     {
-                        invoiceRequestQuotesFK = (_InvoiceRequestQuotesInvoiceRequestQuotesFK = DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE EntryID = " + InvoiceRequestQuotesFK.ToString())[0]);
+                        invoiceRequestQuotesFK = (_InvoiceRequestQuotesInvoiceRequestQuotesFK = DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE EntryID = " + InvoiceRequestQuotesFK.ToString()).FirstOrDefault());
                     }
                     return invoiceRequestQuotesFK;
                 }
@@ -269,7 +270,7 @@ namespace ErpWeb.Services.Models
                     InvoiceRequestQuotesAttachmentType invoiceRequestQuotesAttachmentTypeAttachmentType = _InvoiceRequestQuotesAttachmentTypeAttachmentType;
                     if (invoiceRequestQuotesAttachmentTypeAttachmentType == null)
                     {
-                        invoiceRequestQuotesAttachmentTypeAttachmentType = (_InvoiceRequestQuotesAttachmentTypeAttachmentType = DTO.InvoiceRequestQuotesAttachmentType_X("SELECT * FROM tbInvoiceRequestQuotesAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                        invoiceRequestQuotesAttachmentTypeAttachmentType = (_InvoiceRequestQuotesAttachmentTypeAttachmentType = DTO.InvoiceRequestQuotesAttachmentType_X("SELECT * FROM tbInvoiceRequestQuotesAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
                     }
                     return invoiceRequestQuotesAttachmentTypeAttachmentType;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in InvoiceRequestQuotesAttachment.2.cs
 		[ForeignKey("InvoiceRequestQuotesFK")]
 		[InverseProperty("InvoiceRequestQuotesAttachmentInvoiceRequestQuotesFKs")]
-		public virtual InvoiceRequestQuotes InvoiceRequestQuotesInvoiceRequestQuotesFK => (InvoiceRequestQuotesFK < 1) ? null : _InvoiceRequestQuotesInvoiceRequestQuotesFK ?? (_InvoiceRequestQuotesInvoiceRequestQuotesFK = DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE EntryID=" + InvoiceRequestQuotesFK)[0]);
+		public virtual InvoiceRequestQuotes InvoiceRequestQuotesInvoiceRequestQuotesFK => (InvoiceRequestQuotesFK < 1) ? null : _InvoiceRequestQuotesInvoiceRequestQuotesFK ?? (_InvoiceRequestQuotesInvoiceRequestQuotesFK = DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE EntryID=" + InvoiceRequestQuotesFK).FirstOrDefault());
 		#endif
 
 		/// <summary>
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in InvoiceRequestQuotesAttachment.2.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("InvoiceRequestQuotesAttachmentAttachmentTypes")]
-		public virtual InvoiceRequestQuotesAttachmentType InvoiceRequestQuotesAttachmentTypeAttachmentType => !AttachmentType.HasValue ? null : _InvoiceRequestQuotesAttachmentTypeAttachmentType ?? (_InvoiceRequestQuotesAttachmentTypeAttachmentType = DTO.InvoiceRequestQuotesAttachmentType_X("SELECT * FROM tbInvoiceRequestQuotesAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+		public virtual InvoiceRequestQuotesAttachmentType InvoiceRequestQuotesAttachmentTypeAttachmentType => !AttachmentType.HasValue ? null : _InvoiceRequestQuotesAttachmentTypeAttachmentType ?? (_InvoiceRequestQuotesAttachmentTypeAttachmentType = DTO.InvoiceRequestQuotesAttachmentType_X("SELECT * FROM tbInvoiceRequestQuotesAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
 		#endif
 
 		/// <summary>

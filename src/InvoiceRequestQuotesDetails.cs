@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -73,7 +74,7 @@ namespace ErpWeb.Services.Models
             {
                 if (InvoiceRequestQuotesFK >= 1)
                 {
-                    return _InvoiceRequestQuotes == null ? _InvoiceRequestQuotes = DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE EntryID='" + InvoiceRequestQuotesFK + "'")[0] : _InvoiceRequestQuotes;
+                    return _InvoiceRequestQuotes == null ? _InvoiceRequestQuotes = DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE EntryID='" + InvoiceRequestQuotesFK + "'").FirstOrDefault() : _InvoiceRequestQuotes;
                 }
                 else 
                 {
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
             {
                 if (InvoiceItemFK >= 1)
                 {
-                    return _InvoiceItem == null ? _InvoiceItem = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID='" + InvoiceItemFK + "'")[0] : _InvoiceItem;
+                    return _InvoiceItem == null ? _InvoiceItem = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID='" + InvoiceItemFK + "'").FirstOrDefault() : _InvoiceItem;
                 }
                 else 
                 {
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
             {
                 if (UnitsOfMeasureFK != null)
                 {
-                    return _UnitsOfMeasure == null ? _UnitsOfMeasure = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID='" + UnitsOfMeasureFK + "'")[0] : _UnitsOfMeasure;
+                    return _UnitsOfMeasure == null ? _UnitsOfMeasure = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID='" + UnitsOfMeasureFK + "'").FirstOrDefault() : _UnitsOfMeasure;
                 }
                 else 
                 {
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ApprovedBy != null)
                 {
-                    return _EmployeeApprovedBy == null ? _EmployeeApprovedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID='" + ApprovedBy + "'")[0] : _EmployeeApprovedBy;
+                    return _EmployeeApprovedBy == null ? _EmployeeApprovedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID='" + ApprovedBy + "'").FirstOrDefault() : _EmployeeApprovedBy;
                 }
                 else 
                 {

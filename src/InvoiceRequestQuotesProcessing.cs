@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -68,7 +69,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceRequestQuotesProcessingInvoiceRequestQuotesFKs")]
         public virtual InvoiceRequestQuotes InvoiceRequestQuotesInvoiceRequestQuotesFK
         {
-            get { return (InvoiceRequestQuotesFK < 1) ? null : _invoiceRequestQuotesInvoiceRequestQuotesFK ?? (_invoiceRequestQuotesInvoiceRequestQuotesFK = DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE EntryID=" + InvoiceRequestQuotesFK)[0]); }
+            get { return (InvoiceRequestQuotesFK < 1) ? null : _invoiceRequestQuotesInvoiceRequestQuotesFK ?? (_invoiceRequestQuotesInvoiceRequestQuotesFK = DTO.InvoiceRequestQuotes_X("SELECT * FROM tbInvoiceRequestQuotes WHERE EntryID=" + InvoiceRequestQuotesFK).FirstOrDefault()); }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private InvoiceRequestQuotes _invoiceRequestQuotesInvoiceRequestQuotesFK;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceRequestQuotesProcessingInvoiceRequestQuotesProcessingActionFKs")]
         public virtual InvoiceRequestQuotesProcessingAction InvoiceRequestQuotesProcessingActionInvoiceRequestQuotesProcessingActionFK
         {
-            get { return (InvoiceRequestQuotesProcessingActionFK < 1) ? null : _invoiceRequestQuotesProcessingActionInvoiceRequestQuotesProcessingActionFK ?? (_invoiceRequestQuotesProcessingActionInvoiceRequestQuotesProcessingActionFK = DTO.InvoiceRequestQuotesProcessingAction_X("SELECT * FROM tbInvoiceRequestQuotesProcessingAction WHERE EntryID=" + InvoiceRequestQuotesProcessingActionFK)[0]); }
+            get { return (InvoiceRequestQuotesProcessingActionFK < 1) ? null : _invoiceRequestQuotesProcessingActionInvoiceRequestQuotesProcessingActionFK ?? (_invoiceRequestQuotesProcessingActionInvoiceRequestQuotesProcessingActionFK = DTO.InvoiceRequestQuotesProcessingAction_X("SELECT * FROM tbInvoiceRequestQuotesProcessingAction WHERE EntryID=" + InvoiceRequestQuotesProcessingActionFK).FirstOrDefault()); }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private InvoiceRequestQuotesProcessingAction _invoiceRequestQuotesProcessingActionInvoiceRequestQuotesProcessingActionFK;
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("InvoiceRequestQuotesProcessingActionBys")]
         public virtual Employee EmployeeActionBy
         {
-            get { return (ActionBy < 1) ? null : _employeeactionBy ?? (_employeeactionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy)[0]); }
+            get { return (ActionBy < 1) ? null : _employeeactionBy ?? (_employeeactionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy).FirstOrDefault()); }
         }
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Employee _employeeactionBy;

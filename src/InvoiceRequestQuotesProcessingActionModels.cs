@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                     // The linked action is fetched only for a key of 1 or more, and the first
                     // match is cached in the field. Once the field is filled, a later change to
                     // ProcessingActionFK does not reload it.
-                    return ProcessingActionCollection ?? (ProcessingActionCollection = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK)[0]);
+                    return ProcessingActionCollection ?? (ProcessingActionCollection = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK).FirstOrDefault());
                 } else {
                     return null;
                 }
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
                 if (ParentFK.HasValue) {
                     // The first matching parent is cached. Changing ParentFK afterwards keeps the
                     // cached parent.
-                    return InvoiceRequestQuotesProcessingActionPK ?? (InvoiceRequestQuotesProcessingActionPK = DTO.InvoiceRequestQuotesProcessingAction_X("SELECT * FROM tbInvoiceRequestQuotesProcessingAction WHERE EntryID = " + ParentFK)[0]);
+                    return InvoiceRequestQuotesProcessingActionPK ?? (InvoiceRequestQuotesProcessingActionPK = DTO.InvoiceRequestQuotesProcessingAction_X("SELECT * FROM tbInvoiceRequestQuotesProcessingAction WHERE EntryID = " + ParentFK).FirstOrDefault());
                 } else {
                     return null;
                 }
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 if (ActionBy >= 1) {
                     // The department is loaded once for an ActionBy of 1 or more and then cached
                     // in DepartmentCollection.
-                    return DepartmentCollection ?? (DepartmentCollection = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy)[0]);
+                    return DepartmentCollection ?? (DepartmentCollection = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy).FirstOrDefault());
                 } else {
                     return null;
                 }
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 if (DurationUnit >= 1) {
                     // The frequency record for the unit is loaded once for a DurationUnit of 1 or
                     // more and then cached.
-                    return FrequencyCollection ?? (FrequencyCollection = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit)[0]);
+                    return FrequencyCollection ?? (FrequencyCollection = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit).FirstOrDefault());
                 } else {
                     return null;
                 }

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                       ,dbo.tbInvoiceRequestQuotes.IsDeleted
                       ,dbo.tbInvoiceRequestQuotes.SysRowVersion
                       ,dbo.tbInvoiceRequestQuotes.SysRef
-                    FROM  dbo.tbInvoiceRequestQuotes where dbo.tbInvoiceRequestQuotes.EntryID ="+InvoiceRequestQuotesFK.ToString())[0]);
+                    FROM  dbo.tbInvoiceRequestQuotes where dbo.tbInvoiceRequestQuotes.EntryID ="+InvoiceRequestQuotesFK.ToString()).FirstOrDefault());
 
         #endregion
 
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
                       ,dbo.tbEmployee.SysRowVersion
                       ,dbo.tbEmployee.SupervisorFK
                       ,dbo.tbEmployee.EmployeeNumber
-                    FROM  dbo.tbEmployee where dbo.tbEmployee.EntryID ="+RankedBy.ToString())[0]);
+                    FROM  dbo.tbEmployee where dbo.tbEmployee.EntryID ="+RankedBy.ToString()).FirstOrDefault());
 
         #endregion
 

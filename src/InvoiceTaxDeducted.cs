@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                         // Loads the row once and caches it in the field. Index [0] means a key
                         // with no matching row throws instead of returning null. The cache is not
                         // cleared when InvoiceFK changes later.
-                        _invoiceInvoiceFK = DTO.Invoice_X("select * from tbInvoice where EntryID=" + this.InvoiceFK.ToString())[0];
+                        _invoiceInvoiceFK = DTO.Invoice_X("select * from tbInvoice where EntryID=" + this.InvoiceFK.ToString()).FirstOrDefault();
                     }
                     return _invoiceInvoiceFK;
                 }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                     {
                         // Same load-once rule as the invoice: the first row is cached, and an
                         // unmatched key throws.
-                        _taxTypeTaxTypeFK = DTO.TaxType_X("select * from tbTaxType where EntryID=" + this.TaxTypeFK.ToString())[0];
+                        _taxTypeTaxTypeFK = DTO.TaxType_X("select * from tbTaxType where EntryID=" + this.TaxTypeFK.ToString()).FirstOrDefault();
                     }
                     return _taxTypeTaxTypeFK;
                 }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                     {
                         // Same load-once rule as the invoice: the first row is cached, and an
                         // unmatched key throws.
-                        _customerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("select * from tbCustomerTaxAuthority where EntryID=" + this.CustomerTaxAuthorityFK.ToString())[0];
+                        _customerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("select * from tbCustomerTaxAuthority where EntryID=" + this.CustomerTaxAuthorityFK.ToString()).FirstOrDefault();
                     }
                     return _customerTaxAuthorityCustomerTaxAuthorityFK;
                 }
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
                     {
                         // Same load-once rule as the invoice: the first row is cached, and an
                         // unmatched key throws.
-                        _postingChartPostingChartFK = DTO.PostingChart_X("select * from tbPostingChart where EntryID=" + this.PostingChartFK.ToString())[0];
+                        _postingChartPostingChartFK = DTO.PostingChart_X("select * from tbPostingChart where EntryID=" + this.PostingChartFK.ToString()).FirstOrDefault();
                     }
                     return _postingChartPostingChartFK;
                 }

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -121,22 +122,22 @@ namespace ErpWeb.Services.Models
         #region reference
         [ForeignKey("InvoiceFK")]
         [InverseProperty("InvoiceTaxIncludedInvoiceFKs")]
-        public virtual Invoice InvoiceInvoiceFK => (this.InvoiceFK < 1) ? null : (this.invoiceInvoiceFK??(this.invoiceInvoiceFK=DTO.Invoice_X("SELECT * FROM tbInvoice WHERE (EntryID='" + InvoiceFK.ToString())[0]));
+        public virtual Invoice InvoiceInvoiceFK => (this.InvoiceFK < 1) ? null : (this.invoiceInvoiceFK??(this.invoiceInvoiceFK=DTO.Invoice_X("SELECT * FROM tbInvoice WHERE (EntryID='" + InvoiceFK.ToString()).FirstOrDefault()));
         private Invoice invoiceInvoiceFK;
 
         [InverseProperty("InvoiceTaxIncludedTaxTypeFKs")]
         [ForeignKey("TaxTypeFK")]
-        public virtual TaxType TaxTypeTaxTypeFK => (this.TaxTypeFK < 1) ? null : (this.taxTypeTaxTypeFK??(this.taxTypeTaxTypeFK=DTO.TaxType_X("SELECT * FROM tbTaxType WHERE (EntryID='" + TaxTypeFK.ToString())[0]));
+        public virtual TaxType TaxTypeTaxTypeFK => (this.TaxTypeFK < 1) ? null : (this.taxTypeTaxTypeFK??(this.taxTypeTaxTypeFK=DTO.TaxType_X("SELECT * FROM tbTaxType WHERE (EntryID='" + TaxTypeFK.ToString()).FirstOrDefault()));
         private TaxType taxTypeTaxTypeFK;
 
         [InverseProperty("InvoiceTaxIncludedCustomerTaxAuthorityFKs")]
         [ForeignKey("CustomerTaxAuthorityFK")]
-        public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK => (this.CustomerTaxAuthorityFK < 1) ? null : (this.customerTaxAuthorityCustomerTaxAuthorityFK??(this.customerTaxAuthorityCustomerTaxAuthorityFK=DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE (EntryID='" + CustomerTaxAuthorityFK.ToString())[0]));
+        public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK => (this.CustomerTaxAuthorityFK < 1) ? null : (this.customerTaxAuthorityCustomerTaxAuthorityFK??(this.customerTaxAuthorityCustomerTaxAuthorityFK=DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE (EntryID='" + CustomerTaxAuthorityFK.ToString()).FirstOrDefault()));
         private CustomerTaxAuthority customerTaxAuthorityCustomerTaxAuthorityFK;
 
         [InverseProperty("InvoiceTaxIncludedPostingChartFKs")]
         [ForeignKey("PostingChartFK")]
-        public virtual PostingChart PostingChartPostingChartFK => (this.PostingChartFK == null) ? null : (this.postingChartPostingChartFK??(this.postingChartPostingChartFK=DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE (EntryID='" + PostingChartFK.ToString())[0]));
+        public virtual PostingChart PostingChartPostingChartFK => (this.PostingChartFK == null) ? null : (this.postingChartPostingChartFK??(this.postingChartPostingChartFK=DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE (EntryID='" + PostingChartFK.ToString()).FirstOrDefault()));
         private PostingChart postingChartPostingChartFK;
 
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -53,7 +54,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CustomerFK >= 1 ? (this.customerCustomerFK ?? (this.customerCustomerFK = ErpWeb.Services.Models.DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID="+this.CustomerFK.ToString())[0])) : null;
+                return this.CustomerFK >= 1 ? (this.customerCustomerFK ?? (this.customerCustomerFK = ErpWeb.Services.Models.DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID="+this.CustomerFK.ToString()).FirstOrDefault())) : null;
             }
         }
 
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.BankFK >= 1 ? (this.bankBankFK ?? (this.bankBankFK = ErpWeb.Services.Models.DTO.Bank_X(@"SELECT * FROM tbBank WHERE EntryID="+this.BankFK.ToString())[0])) : null;
+                return this.BankFK >= 1 ? (this.bankBankFK ?? (this.bankBankFK = ErpWeb.Services.Models.DTO.Bank_X(@"SELECT * FROM tbBank WHERE EntryID="+this.BankFK.ToString()).FirstOrDefault())) : null;
             }
         }
 
@@ -209,7 +210,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CustomerBankAccountFK >= 1 ? (this.customerBankAccountCustomerBankAccountFK ?? (this.customerBankAccountCustomerBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE EntryID="+this.CustomerBankAccountFK.ToString())[0])) : null;
+                return this.CustomerBankAccountFK >= 1 ? (this.customerBankAccountCustomerBankAccountFK ?? (this.customerBankAccountCustomerBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE EntryID="+this.CustomerBankAccountFK.ToString()).FirstOrDefault())) : null;
             }
         }
 

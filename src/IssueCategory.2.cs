@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -197,7 +198,7 @@ namespace ErpWeb.Services.Models
 		public virtual IssueCategory IssueCategoryIssueCategoryFK { 
 			get {
 				if (IssueCategoryFK < 1) { return null; }
-				if (_IssueCategoryIssueCategoryFK == null) { _IssueCategoryIssueCategoryFK = DTO.IssueCategory_X("SELECT * FROM tbIssueCategory WHERE EntryID = "+IssueCategoryFK.ToString())[0]; }
+				if (_IssueCategoryIssueCategoryFK == null) { _IssueCategoryIssueCategoryFK = DTO.IssueCategory_X("SELECT * FROM tbIssueCategory WHERE EntryID = "+IssueCategoryFK.ToString()).FirstOrDefault(); }
                 return _IssueCategoryIssueCategoryFK; 
 			}
 		}
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
 		public virtual Noncorporate NoncorporateAssignedPerson { 
 			get {
 				if (AssignedPerson < 1) { return null; }
-				if (_NoncorporateAssignedPerson == null) { _NoncorporateAssignedPerson = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = "+AssignedPerson.ToString())[0]; }
+				if (_NoncorporateAssignedPerson == null) { _NoncorporateAssignedPerson = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = "+AssignedPerson.ToString()).FirstOrDefault(); }
                 return _NoncorporateAssignedPerson; 
 			}
 		}

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 if (ParentFK.HasValue)
                 {
                     if (_IssueCategoryParentFK == null)
-                        _IssueCategoryParentFK = DTO.IssueCategory_X("select * from tbIssueCategory where entryID=" + ParentFK.ToString())[0];
+                        _IssueCategoryParentFK = DTO.IssueCategory_X("select * from tbIssueCategory where entryID=" + ParentFK.ToString()).FirstOrDefault();
                     return _IssueCategoryParentFK;
                 }
                 return null;
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 if (PriorityFK.HasValue)
                 {
                     if (_PriorityPriorityFK == null)
-                        _PriorityPriorityFK = DTO.Priority_X("select * from tbPriority where entryID=" + PriorityFK.ToString())[0];
+                        _PriorityPriorityFK = DTO.Priority_X("select * from tbPriority where entryID=" + PriorityFK.ToString()).FirstOrDefault();
                     return _PriorityPriorityFK;
                 }
                 return null;
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
                 if (BillItemFK.HasValue)
                 {
                     if (_BillItemBillItemFK == null)
-                        _BillItemBillItemFK = DTO.BillItem_X("select * from tbBillItem where entryID=" + BillItemFK.ToString())[0];
+                        _BillItemBillItemFK = DTO.BillItem_X("select * from tbBillItem where entryID=" + BillItemFK.ToString()).FirstOrDefault();
                     return _BillItemBillItemFK;
                 }
                 return null;

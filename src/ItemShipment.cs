@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ItemShipmentShipmentFKs")]
         public virtual ErpWeb.Services.Models.Shipment ShipmentShipmentFK
         {
-            get { return ShipmentFK < 1 ? null : (_ShipmentShipmentFK == null ? _ShipmentShipmentFK = DTO.Shipment_X("exec dbSys_ErpWebNew_App_Select @ModelName='Shipment', @EntryID=" + this.ShipmentFK.ToString() + "")[0] : _ShipmentShipmentFK); }
+            get { return ShipmentFK < 1 ? null : (_ShipmentShipmentFK == null ? _ShipmentShipmentFK = DTO.Shipment_X("exec dbSys_ErpWebNew_App_Select @ModelName='Shipment', @EntryID=" + this.ShipmentFK.ToString() + "").FirstOrDefault() : _ShipmentShipmentFK); }
         }
 
 
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ItemShipmentShipmentItemsFKs")]
         public virtual ErpWeb.Services.Models.ShipmentItems ShipmentItemsShipmentItemsFK
         {
-            get { return ShipmentItemsFK < 1 ? null : (_ShipmentItemsShipmentItemsFK == null ? _ShipmentItemsShipmentItemsFK = DTO.ShipmentItems_X("exec dbSys_ErpWebNew_App_Select @ModelName='ShipmentItems', @EntryID=" + this.ShipmentItemsFK.ToString() + "")[0] : _ShipmentItemsShipmentItemsFK); }
+            get { return ShipmentItemsFK < 1 ? null : (_ShipmentItemsShipmentItemsFK == null ? _ShipmentItemsShipmentItemsFK = DTO.ShipmentItems_X("exec dbSys_ErpWebNew_App_Select @ModelName='ShipmentItems', @EntryID=" + this.ShipmentItemsFK.ToString() + "").FirstOrDefault() : _ShipmentItemsShipmentItemsFK); }
         }
 
 
@@ -198,7 +199,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ItemShipmentCurrencyFKs")]
         public virtual ErpWeb.Services.Models.Currency CurrencyCurrencyFK
         {
-            get { return !CurrencyFK.HasValue ? null : (_CurrencyCurrencyFK == null ? _CurrencyCurrencyFK = DTO.Currency_X("exec dbSys_ErpWebNew_App_Select @ModelName='Currency', @EntryID=" + this.CurrencyFK.ToString() + "")[0] : _CurrencyCurrencyFK); }
+            get { return !CurrencyFK.HasValue ? null : (_CurrencyCurrencyFK == null ? _CurrencyCurrencyFK = DTO.Currency_X("exec dbSys_ErpWebNew_App_Select @ModelName='Currency', @EntryID=" + this.CurrencyFK.ToString() + "").FirstOrDefault() : _CurrencyCurrencyFK); }
         }
 
         #endregion Navigational Properties

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -139,11 +140,11 @@ namespace ErpWeb.Services.Models
         #region Parent
         [ForeignKey("NoncorporateQualificationFK")]
         [InverseProperty("NoncorporateQualificationAttachmentNoncorporateQualificationFKs")]
-        public virtual NoncorporateQualification NoncorporateQualificationNoncorporateQualificationFK { get { return NoncorporateQualificationFK >= 1 ? noncorporateQualificationNoncorporateQualificationFK ?? (noncorporateQualificationNoncorporateQualificationFK = DTO.NoncorporateQualification_X("SELECT * FROM tbNoncorporateQualification WHERE EntryID=" + NoncorporateQualificationFK)[0]) : null; } } private NoncorporateQualification noncorporateQualificationNoncorporateQualificationFK;
+        public virtual NoncorporateQualification NoncorporateQualificationNoncorporateQualificationFK { get { return NoncorporateQualificationFK >= 1 ? noncorporateQualificationNoncorporateQualificationFK ?? (noncorporateQualificationNoncorporateQualificationFK = DTO.NoncorporateQualification_X("SELECT * FROM tbNoncorporateQualification WHERE EntryID=" + NoncorporateQualificationFK).FirstOrDefault()) : null; } } private NoncorporateQualification noncorporateQualificationNoncorporateQualificationFK;
 
         [ForeignKey("AttachmentType")]
         [InverseProperty("NoncorporateQualificationAttachmentAttachmentTypes")]
-        public virtual QualificationAttachmentType QualificationAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ? qualificationAttachmentTypeAttachmentType ?? (qualificationAttachmentTypeAttachmentType = DTO.QualificationAttachmentType_X("SELECT * FROM tbQualificationAttachmentType WHERE EntryID=" + AttachmentType)[0]) : null; } } private QualificationAttachmentType qualificationAttachmentTypeAttachmentType;
+        public virtual QualificationAttachmentType QualificationAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ? qualificationAttachmentTypeAttachmentType ?? (qualificationAttachmentTypeAttachmentType = DTO.QualificationAttachmentType_X("SELECT * FROM tbQualificationAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault()) : null; } } private QualificationAttachmentType qualificationAttachmentTypeAttachmentType;
         #endregion Parent
         #endregion
 

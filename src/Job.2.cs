@@ -175,7 +175,7 @@ private Job _JobParentFK;
         [ForeignKey("ParentFK")]
         [InverseProperty("JobParentFKs")]
     public virtual Job JobParentFK {
-        get { return this.ParentFK.HasValue ? _JobParentFK  ?? (_JobParentFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + this.ParentFK.ToString())[0] ) : null; }
+        get { return this.ParentFK.HasValue ? _JobParentFK  ?? (_JobParentFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + this.ParentFK.ToString()).FirstOrDefault() ) : null; }
     }
     
 private Employee _EmployeeEmployeeFK;
@@ -184,7 +184,7 @@ private Employee _EmployeeEmployeeFK;
         [ForeignKey("EmployeeFK")]
         [InverseProperty("JobEmployeeFKs")]
     public virtual Employee EmployeeEmployeeFK {
-        get { return this.EmployeeFK.HasValue ? _EmployeeEmployeeFK  ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK.ToString())[0] ) : null; }
+        get { return this.EmployeeFK.HasValue ? _EmployeeEmployeeFK  ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK.ToString()).FirstOrDefault() ) : null; }
     }
     
 private Department _DepartmentDepartmentFK;
@@ -193,7 +193,7 @@ private Department _DepartmentDepartmentFK;
         [ForeignKey("DepartmentFK")]
         [InverseProperty("JobDepartmentFKs")]
     public virtual Department DepartmentDepartmentFK {
-        get { return this.DepartmentFK.HasValue ? _DepartmentDepartmentFK  ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.DepartmentFK.ToString())[0] ) : null; }
+        get { return this.DepartmentFK.HasValue ? _DepartmentDepartmentFK  ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.DepartmentFK.ToString()).FirstOrDefault() ) : null; }
     }
     
 private Customer _CustomerCustomerFK;
@@ -202,7 +202,7 @@ private Customer _CustomerCustomerFK;
         [ForeignKey("CustomerFK")]
         [InverseProperty("JobCustomerFKs")]
     public virtual Customer CustomerCustomerFK {
-        get { return this.CustomerFK.HasValue ? _CustomerCustomerFK  ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString())[0] ) : null; }
+        get { return this.CustomerFK.HasValue ? _CustomerCustomerFK  ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString()).FirstOrDefault() ) : null; }
     }
     
 private ContractAward _ContractAwardContractAwardFK;
@@ -211,7 +211,7 @@ private ContractAward _ContractAwardContractAwardFK;
         [ForeignKey("ContractAwardFK")]
         [InverseProperty("JobContractAwardFKs")]
     public virtual ContractAward ContractAwardContractAwardFK {
-        get { return this.ContractAwardFK.HasValue ? _ContractAwardContractAwardFK  ?? (_ContractAwardContractAwardFK = DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE EntryID = " + this.ContractAwardFK.ToString())[0] ) : null; }
+        get { return this.ContractAwardFK.HasValue ? _ContractAwardContractAwardFK  ?? (_ContractAwardContractAwardFK = DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE EntryID = " + this.ContractAwardFK.ToString()).FirstOrDefault() ) : null; }
     }
     
 	

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -46,19 +47,19 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Job.2.cs
         [ForeignKey("ParentFK")]
         [InverseProperty("JobParentFKs")]
-        public virtual Job JobParentFK { get { return (this.ParentFK.HasValue ? _JobParentFK ?? (_JobParentFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.ParentFK.ToString())[0]) : null); } } private Job _JobParentFK;
+        public virtual Job JobParentFK { get { return (this.ParentFK.HasValue ? _JobParentFK ?? (_JobParentFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.ParentFK.ToString()).FirstOrDefault()) : null); } } private Job _JobParentFK;
         [ForeignKey("EmployeeFK")]
         [InverseProperty("JobEmployeeFKs")]
-        public virtual Employee EmployeeEmployeeFK { get { return (this.EmployeeFK.HasValue ? _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString())[0]) : null); } } private Employee _EmployeeEmployeeFK;
+        public virtual Employee EmployeeEmployeeFK { get { return (this.EmployeeFK.HasValue ? _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString()).FirstOrDefault()) : null); } } private Employee _EmployeeEmployeeFK;
         [ForeignKey("DepartmentFK")]
         [InverseProperty("JobDepartmentFKs")]
-        public virtual Department DepartmentDepartmentFK { get { return (this.DepartmentFK.HasValue ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString())[0]) : null); } } private Department _DepartmentDepartmentFK;
+        public virtual Department DepartmentDepartmentFK { get { return (this.DepartmentFK.HasValue ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + this.DepartmentFK.ToString()).FirstOrDefault()) : null); } } private Department _DepartmentDepartmentFK;
         [ForeignKey("CustomerFK")]
         [InverseProperty("JobCustomerFKs")]
-        public virtual Customer CustomerCustomerFK { get { return (this.CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.CustomerFK.ToString())[0]) : null); } } private Customer _CustomerCustomerFK;
+        public virtual Customer CustomerCustomerFK { get { return (this.CustomerFK.HasValue ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.CustomerFK.ToString()).FirstOrDefault()) : null); } } private Customer _CustomerCustomerFK;
         [ForeignKey("ContractAwardFK")]
         [InverseProperty("JobContractAwardFKs")]
-        public virtual ContractAward ContractAwardContractAwardFK { get { return (this.ContractAwardFK.HasValue ? _ContractAwardContractAwardFK ?? (_ContractAwardContractAwardFK = DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE EntryID=" + this.ContractAwardFK.ToString())[0]) : null); } } private ContractAward _ContractAwardContractAwardFK;
+        public virtual ContractAward ContractAwardContractAwardFK { get { return (this.ContractAwardFK.HasValue ? _ContractAwardContractAwardFK ?? (_ContractAwardContractAwardFK = DTO.ContractAward_X("SELECT * FROM tbContractAward WHERE EntryID=" + this.ContractAwardFK.ToString()).FirstOrDefault()) : null); } } private ContractAward _ContractAwardContractAwardFK;
         #endif
 
         #if REPEAT // built in Job.2.cs

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using ErpWeb.Services.Models;
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (JobFK < 1) return null;
-                return Prt_JobJobFK_InEdmx ?? (Prt_JobJobFK_InEdmx = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK)[0]); // lazy loading
+                return Prt_JobJobFK_InEdmx ?? (Prt_JobJobFK_InEdmx = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK).FirstOrDefault()); // lazy loading
             }
         }
 
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CurrencyFK == null) return null;
-                return Prt_CurrencyCurrencyFK_InEdmx ?? (Prt_CurrencyCurrencyFK_InEdmx = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK)[0]); // lazy loading
+                return Prt_CurrencyCurrencyFK_InEdmx ?? (Prt_CurrencyCurrencyFK_InEdmx = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK).FirstOrDefault()); // lazy loading
             }
 
         }
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (SettlementJobFK == null) return null;
-                return Prt_JobSettlementJobFK_InEdmx ?? (Prt_JobSettlementJobFK_InEdmx = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + SettlementJobFK)[0]); // lazy loading
+                return Prt_JobSettlementJobFK_InEdmx ?? (Prt_JobSettlementJobFK_InEdmx = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + SettlementJobFK).FirstOrDefault()); // lazy loading
             }
         }
 
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CostAllocation == null) return null;
-                return Prt_JobCostAllocation_InEdmx ?? (Prt_JobCostAllocation_InEdmx = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation)[0]); // lazy loading
+                return Prt_JobCostAllocation_InEdmx ?? (Prt_JobCostAllocation_InEdmx = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation).FirstOrDefault()); // lazy loading
             }
         }
 

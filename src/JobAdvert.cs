@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -135,42 +136,42 @@ namespace ErpWeb.Services.Models
         [ForeignKey("JobFK")]
         public virtual Job JobJobFK
         {
-            get { return (JobFK < 1 ? null : jobJobFK ?? (jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.JobFK.ToString())[0])); }
+            get { return (JobFK < 1 ? null : jobJobFK ?? (jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.JobFK.ToString()).FirstOrDefault())); }
         }
         
         [InverseProperty("JobAdvertAdvertMediumFKs")]
         [ForeignKey("AdvertMediumFK")]
         public virtual AdvertMedium AdvertMediumAdvertMediumFK
         {
-            get { return (AdvertMediumFK < 1 ? null : advertMediumAdvertMediumFK ?? (advertMediumAdvertMediumFK = DTO.AdvertMedium_X("SELECT * FROM tbAdvertMedium WHERE EntryID=" + this.AdvertMediumFK.ToString())[0])); }
+            get { return (AdvertMediumFK < 1 ? null : advertMediumAdvertMediumFK ?? (advertMediumAdvertMediumFK = DTO.AdvertMedium_X("SELECT * FROM tbAdvertMedium WHERE EntryID=" + this.AdvertMediumFK.ToString()).FirstOrDefault())); }
         }
         
         [InverseProperty("JobAdvertAdvertCategoryFKs")]
         [ForeignKey("AdvertCategoryFK")]
         public virtual AdvertCategory AdvertCategoryAdvertCategoryFK
         {
-            get { return (AdvertCategoryFK < 1 ? null : advertCategoryAdvertCategoryFK ?? (advertCategoryAdvertCategoryFK = DTO.AdvertCategory_X("SELECT * FROM tbAdvertCategory WHERE EntryID=" + this.AdvertCategoryFK.ToString())[0])); }
+            get { return (AdvertCategoryFK < 1 ? null : advertCategoryAdvertCategoryFK ?? (advertCategoryAdvertCategoryFK = DTO.AdvertCategory_X("SELECT * FROM tbAdvertCategory WHERE EntryID=" + this.AdvertCategoryFK.ToString()).FirstOrDefault())); }
         }
         
         [InverseProperty("JobAdvertPublisherFKs")]
         [ForeignKey("PublisherFK")]
         public virtual Customer CustomerPublisherFK
         {
-            get { return (PublisherFK < 1 ? null : customerPublisherFK ?? (customerPublisherFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.PublisherFK.ToString())[0])); }
+            get { return (PublisherFK < 1 ? null : customerPublisherFK ?? (customerPublisherFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.PublisherFK.ToString()).FirstOrDefault())); }
         }
         
         [InverseProperty("JobAdvertCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return (!CurrencyFK.HasValue ? null : currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString())[0])); }
+            get { return (!CurrencyFK.HasValue ? null : currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString()).FirstOrDefault())); }
         }
         
         [InverseProperty("JobAdvertCostAllocations")]
         [ForeignKey("CostAllocation")]
         public virtual Job JobCostAllocation
         {
-            get { return (!CostAllocation.HasValue ? null : jobCostAllocation ?? (jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.CostAllocation.ToString())[0])); }
+            get { return (!CostAllocation.HasValue ? null : jobCostAllocation ?? (jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.CostAllocation.ToString()).FirstOrDefault())); }
         }
         
         #endregion Properties

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Linq.Expressions;
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (this.JobFK < 1) ? null : JobJobFK_field ??
-					(JobJobFK_field = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {this.JobFK}")[0]);
+					(JobJobFK_field = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {this.JobFK}").FirstOrDefault());
 			}
 		}
 		[ForeignKey("NoncorporateFK")]
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (this.NoncorporateFK < 1) ? null : NoncorporateNoncorporateFK_field ??
-					(NoncorporateNoncorporateFK_field = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID = {this.NoncorporateFK}")[0]);
+					(NoncorporateNoncorporateFK_field = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID = {this.NoncorporateFK}").FirstOrDefault());
 			}
 		}
 		[ForeignKey("AirlineFK")]
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (this.AirlineFK < 1) ? null : CorporateAirlineFK_field ??
-					(CorporateAirlineFK_field = DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID = {this.AirlineFK}")[0]);
+					(CorporateAirlineFK_field = DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID = {this.AirlineFK}").FirstOrDefault());
 			}
 		}
 		[ForeignKey("StartLocationFK")]
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (this.StartLocationFK < 1) ? null : AddressTownStartLocationFK_field ??
-					(AddressTownStartLocationFK_field = DTO.AddressTown_X($"SELECT * FROM tbAddressTown WHERE EntryID = {this.StartLocationFK}")[0]);
+					(AddressTownStartLocationFK_field = DTO.AddressTown_X($"SELECT * FROM tbAddressTown WHERE EntryID = {this.StartLocationFK}").FirstOrDefault());
 			}
 		}
 		[ForeignKey("EndLocationFK")]
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (this.EndLocationFK < 1) ? null : AddressTownEndLocationFK_field ??
-					(AddressTownEndLocationFK_field = DTO.AddressTown_X($"SELECT * FROM tbAddressTown WHERE EntryID = {this.EndLocationFK}")[0]);
+					(AddressTownEndLocationFK_field = DTO.AddressTown_X($"SELECT * FROM tbAddressTown WHERE EntryID = {this.EndLocationFK}").FirstOrDefault());
 			}
 		}
 		[ForeignKey("CurrencyFK")]
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (!this.CurrencyFK.HasValue) ? null : CurrencyCurrencyFK_field ??
-					(CurrencyCurrencyFK_field = DTO.Currency_X($"SELECT * FROM tbCurrency WHERE EntryID = {this.CurrencyFK.Value}")[0]);
+					(CurrencyCurrencyFK_field = DTO.Currency_X($"SELECT * FROM tbCurrency WHERE EntryID = {this.CurrencyFK.Value}").FirstOrDefault());
 			}
 		}
 		[ForeignKey("CostAllocation")]
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return (!this.CostAllocation.HasValue) ? null : JobCostAllocation_field ??
-					(JobCostAllocation_field = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {this.CostAllocation.Value}")[0]);
+					(JobCostAllocation_field = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {this.CostAllocation.Value}").FirstOrDefault());
 			}
 		}
 		/// <summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -105,21 +106,21 @@ namespace ErpWeb.Services.Models
 			// Loaded once on first read and cached; the lookup takes element [0], so it expects
 			// the call to return at least one row for that key. A JobFK below 1 means no link and
 			// gives null.
-			get { return JobFK < 1 ? null : (job_jobFk ?? (job_jobFk = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString())[0])); }
+			get { return JobFK < 1 ? null : (job_jobFk ?? (job_jobFk = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString()).FirstOrDefault())); }
 		}
 		private Noncorporate noncorporate_noncorporateFk;
 		[ForeignKey("NoncorporateFK")]
 		[InverseProperty("JobAllowanceNoncorporateFKs")]
 		public virtual Noncorporate NoncorporateNoncorporateFK
 		{
-			get { return NoncorporateFK < 1 ? null : (noncorporate_noncorporateFk ?? (noncorporate_noncorporateFk = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0])); }
+			get { return NoncorporateFK < 1 ? null : (noncorporate_noncorporateFk ?? (noncorporate_noncorporateFk = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString()).FirstOrDefault())); }
 		}
 		private Currency currency_currencYFk;
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("JobAllowanceCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK
 		{
-			get { return CurrencyFK == null ? null : (currency_currencYFk ?? (currency_currencYFk = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0])); }
+			get { return CurrencyFK == null ? null : (currency_currencYFk ?? (currency_currencYFk = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault())); }
 		}
 		private Job job_costAllocation;
 		[ForeignKey("CostAllocation")]
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
 		{
 			// CostAllocation is a nullable link to a Job separate from JobFK, and it has its own
 			// cache field.
-			get { return CostAllocation == null ? null : (job_costAllocation ?? (job_costAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString())[0])); }
+			get { return CostAllocation == null ? null : (job_costAllocation ?? (job_costAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString()).FirstOrDefault())); }
 		}
 
 		#endregion

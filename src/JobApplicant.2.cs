@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_TitleFKJobApplicantTitleFKs == null)
                     {
-                        _TitleFKJobApplicantTitleFKs = DTO.Title_X("select * from [dbo].[tbTitle] where [EntryID]=" + TitleFK.ToString())[0];
+                        _TitleFKJobApplicantTitleFKs = DTO.Title_X("select * from [dbo].[tbTitle] where [EntryID]=" + TitleFK.ToString()).FirstOrDefault();
                     }
                     return _TitleFKJobApplicantTitleFKs;
                 }
@@ -387,7 +387,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_NationalityJobApplicantNationalitys == null)
                     {
-                        _NationalityJobApplicantNationalitys = DTO.AddressCountry_X("select * from [dbo].[cmAddressCountry] where [EntryID]=" + Nationality.ToString())[0];
+                        _NationalityJobApplicantNationalitys = DTO.AddressCountry_X("select * from [dbo].[cmAddressCountry] where [EntryID]=" + Nationality.ToString()).FirstOrDefault();
                     }
                     return _NationalityJobApplicantNationalitys;
                 }
@@ -407,7 +407,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_NoncorporateFKJobApplicantNoncorporateFKs == null)
                     {
-                        _NoncorporateFKJobApplicantNoncorporateFKs = DTO.Noncorporate_X("select * from [dbo].[tbNoncorporate] where [EntryID]=" + NoncorporateFK.ToString())[0];
+                        _NoncorporateFKJobApplicantNoncorporateFKs = DTO.Noncorporate_X("select * from [dbo].[tbNoncorporate] where [EntryID]=" + NoncorporateFK.ToString()).FirstOrDefault();
                     }
                     return _NoncorporateFKJobApplicantNoncorporateFKs;
                 }

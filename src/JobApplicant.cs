@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -221,7 +222,7 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantTitleFKs")]
 		public virtual Title TitleTitleFK
 		{
-			get { return TitleFK == null ? null : _TitleTitleFK ?? (_TitleTitleFK = DTO.Title_X("SELECT * FROM tbTitle WHERE EntryID = " + TitleFK.ToString())[0]); }
+			get { return TitleFK == null ? null : _TitleTitleFK ?? (_TitleTitleFK = DTO.Title_X("SELECT * FROM tbTitle WHERE EntryID = " + TitleFK.ToString()).FirstOrDefault()); }
 		}
 		#endif
 		private Title _TitleTitleFK;
@@ -233,7 +234,7 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantNationalitys")]
 		public virtual AddressCountry AddressCountryNationality
 		{
-			get { return Nationality == null ? null : _AddressCountryNationality ?? (_AddressCountryNationality = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + Nationality.ToString())[0]); }
+			get { return Nationality == null ? null : _AddressCountryNationality ?? (_AddressCountryNationality = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + Nationality.ToString()).FirstOrDefault()); }
 		}
 		#endif
 		private AddressCountry _AddressCountryNationality;
@@ -245,7 +246,7 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantNoncorporateFKs")]
 		public virtual Noncorporate NoncorporateNoncorporateFK
 		{
-			get { return NoncorporateFK == null ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]); }
+			get { return NoncorporateFK == null ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString()).FirstOrDefault()); }
 		}
 		#endif
 		private Noncorporate _NoncorporateNoncorporateFK;

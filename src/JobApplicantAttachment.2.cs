@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("JobApplicantFK")]
 		public virtual JobApplicant JobApplicantJobApplicantFK
 		{
-			get { return JobApplicantFK < 1 ? null : _JobApplicantFK ?? (_JobApplicantFK = DTO.JobApplicant_X(A.OTWB.B(463241) + JobApplicantFK)[0]); }
+			get { return JobApplicantFK < 1 ? null : _JobApplicantFK ?? (_JobApplicantFK = DTO.JobApplicant_X(A.OTWB.B(463241) + JobApplicantFK).FirstOrDefault()); }
 		}
 		private JobApplicant _JobApplicantFK;
 
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("JobApplicantAttachmentAttachmentTypes")]
 		public virtual JobApplicantAttachmentType JobApplicantAttachmentTypeAttachmentType
 		{
-			get { return AttachmentType == null ? null : _AttachmentType ?? (_AttachmentType = DTO.JobApplicantAttachmentType_X(A.OTWB.B(463344) + AttachmentType)[0]); }
+			get { return AttachmentType == null ? null : _AttachmentType ?? (_AttachmentType = DTO.JobApplicantAttachmentType_X(A.OTWB.B(463344) + AttachmentType).FirstOrDefault()); }
 		}
 		private JobApplicantAttachmentType _AttachmentType;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -54,13 +55,13 @@ namespace ErpWeb.Services.Models
         [ForeignKey(nameof(JobApplicantFK))]
         public virtual JobApplicant JobApplicantJobApplicantFK
         {
-            get { return this.JobApplicantFK < 1 ? null : _JobApplicantJobApplicantFK ?? (_JobApplicantJobApplicantFK = DTO.JobApplicant_X("SELECT * FROM tbJobApplicant WHERE EntryID = " + (this.JobApplicantFK).ToString())[0]); }
+            get { return this.JobApplicantFK < 1 ? null : _JobApplicantJobApplicantFK ?? (_JobApplicantJobApplicantFK = DTO.JobApplicant_X("SELECT * FROM tbJobApplicant WHERE EntryID = " + (this.JobApplicantFK).ToString()).FirstOrDefault()); }
         }
         [InverseProperty("JobApplicantAttachmentAttachmentTypes")]
         [ForeignKey(nameof(AttachmentType))]
         public virtual JobApplicantAttachmentType JobApplicantAttachmentTypeAttachmentType
         {
-            get { return !this.AttachmentType.HasValue ? null : _JobApplicantAttachmentTypeAttachmentType ?? (_JobApplicantAttachmentTypeAttachmentType = DTO.JobApplicantAttachmentType_X("SELECT * FROM tbJobApplicantAttachmentType WHERE EntryID = " + (this.AttachmentType).ToString())[0]); }
+            get { return !this.AttachmentType.HasValue ? null : _JobApplicantAttachmentTypeAttachmentType ?? (_JobApplicantAttachmentTypeAttachmentType = DTO.JobApplicantAttachmentType_X("SELECT * FROM tbJobApplicantAttachmentType WHERE EntryID = " + (this.AttachmentType).ToString()).FirstOrDefault()); }
         }
         #endif
         #endregion ParentsFKs

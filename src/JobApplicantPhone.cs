@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("JobApplicantPhoneJobApplicantFKs")]
         [ForeignKey("JobApplicantFK")]
-        public virtual JobApplicant JobApplicantJobApplicantFK => JobApplicantFK >= 1 ? JobApplicantJobApplicantFKLocal ?? (JobApplicantJobApplicantFKLocal = DTO.JobApplicant_X("EntryID:=:" + JobApplicantFK)[0]) : null;        
+        public virtual JobApplicant JobApplicantJobApplicantFK => JobApplicantFK >= 1 ? JobApplicantJobApplicantFKLocal ?? (JobApplicantJobApplicantFKLocal = DTO.JobApplicant_X("EntryID:=:" + JobApplicantFK).FirstOrDefault()) : null;        
         
         //stored procedure used to build the CRUD queries
         private static string dtSysDataSP = "dbo.spJobApplicantPhone_SysData";

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services;
@@ -14,7 +15,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey(nameof(JobFK))][InverseProperty(nameof(Job.JobAuditFeesJobFKs))]
 		public virtual Job JobJobFK {
 			get {
-				return this.JobFK >= 1 == false ? null : (this._JobJobFK = this._JobJobFK ?? DTO.Job_X(@"SELECT * FROM tbJob WHERE EntryID = " + this.JobFK.ToString())[0]);
+				return this.JobFK >= 1 == false ? null : (this._JobJobFK = this._JobJobFK ?? DTO.Job_X(@"SELECT * FROM tbJob WHERE EntryID = " + this.JobFK.ToString()).FirstOrDefault());
 			}
 		}
 		private Job _JobJobFK;
@@ -22,7 +23,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey(nameof(Auditors))][InverseProperty(nameof(Customer.JobAuditFeesAuditorss))]
 		public virtual Customer CustomerAuditors {
 			get {
-				return this.Auditors >= 1 == false ? null : (this._CustomerAuditors = this._CustomerAuditors ?? DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID = " + this.Auditors.ToString())[0]);
+				return this.Auditors >= 1 == false ? null : (this._CustomerAuditors = this._CustomerAuditors ?? DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID = " + this.Auditors.ToString()).FirstOrDefault());
 			}
 		}
 		private Customer _CustomerAuditors;
@@ -30,7 +31,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey(nameof(FinancialAuditFK))][InverseProperty(nameof(FinancialAudit.JobAuditFeesFinancialAuditFKs))]
 		public virtual FinancialAudit FinancialAuditFinancialAuditFK {
 			get {
-				return this.FinancialAuditFK >= 1 == false ? null : (this._FinancialAuditFinancialAuditFK = this._FinancialAuditFinancialAuditFK ?? DTO.FinancialAudit_X(@"SELECT * FROM tbFinancialAudit WHERE EntryID = " + this.FinancialAuditFK.ToString())[0]);
+				return this.FinancialAuditFK >= 1 == false ? null : (this._FinancialAuditFinancialAuditFK = this._FinancialAuditFinancialAuditFK ?? DTO.FinancialAudit_X(@"SELECT * FROM tbFinancialAudit WHERE EntryID = " + this.FinancialAuditFK.ToString()).FirstOrDefault());
 			}
 		}
 		private FinancialAudit _FinancialAuditFinancialAuditFK;
@@ -38,7 +39,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey(nameof(BillingFrequencyFK))][InverseProperty(nameof(Frequency.JobAuditFeesBillingFrequencyFKs))]
 		public virtual Frequency FrequencyBillingFrequencyFK {
 			get {
-				return this.BillingFrequencyFK.HasValue == false ? null : (this._FrequencyBillingFrequencyFK = this._FrequencyBillingFrequencyFK ?? DTO.Frequency_X(@"SELECT * FROM tbFrequency WHERE EntryID = " + this.BillingFrequencyFK.ToString())[0]);
+				return this.BillingFrequencyFK.HasValue == false ? null : (this._FrequencyBillingFrequencyFK = this._FrequencyBillingFrequencyFK ?? DTO.Frequency_X(@"SELECT * FROM tbFrequency WHERE EntryID = " + this.BillingFrequencyFK.ToString()).FirstOrDefault());
 			}
 		}
 		private Frequency _FrequencyBillingFrequencyFK;
@@ -46,7 +47,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey(nameof(CurrencyFK))][InverseProperty(nameof(Currency.JobAuditFeesCurrencyFKs))]
 		public virtual Currency CurrencyCurrencyFK {
 			get {
-				return this.CurrencyFK.HasValue == false ? null : (this._CurrencyCurrencyFK = this._CurrencyCurrencyFK ?? DTO.Currency_X(@"SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0]);
+				return this.CurrencyFK.HasValue == false ? null : (this._CurrencyCurrencyFK = this._CurrencyCurrencyFK ?? DTO.Currency_X(@"SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).FirstOrDefault());
 			}
 		}
 		private Currency _CurrencyCurrencyFK;
@@ -54,7 +55,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey(nameof(CostAllocation))][InverseProperty(nameof(Job.JobAuditFeesCostAllocations))]
 		public virtual Job JobCostAllocation {
 			get {
-				return this.CostAllocation.HasValue == false ? null : (_JobCostAllocation = this._JobCostAllocation ?? DTO.Job_X(@"SELECT * FROM tbJob WHERE EntryID = " + this.CostAllocation.ToString())[0]);
+				return this.CostAllocation.HasValue == false ? null : (_JobCostAllocation = this._JobCostAllocation ?? DTO.Job_X(@"SELECT * FROM tbJob WHERE EntryID = " + this.CostAllocation.ToString()).FirstOrDefault());
 			}
 		}
 		private Job _JobCostAllocation;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobBandwidthJobFKs")]
         public virtual Job JobJobFK
         {
-            get { return JobFK < 1 ? null : jobJobFK ?? (jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID= " + JobFK.ToString())[0]); }
+            get { return JobFK < 1 ? null : jobJobFK ?? (jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID= " + JobFK.ToString()).FirstOrDefault()); }
         }
 
         Noncorporate noncorporateNoncorporateFK;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobBandwidthNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK
         {
-            get { return NoncorporateFK == null ? null : noncorporateNoncorporateFK ?? (noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID= " + NoncorporateFK.ToString())[0]); }
+            get { return NoncorporateFK == null ? null : noncorporateNoncorporateFK ?? (noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID= " + NoncorporateFK.ToString()).FirstOrDefault()); }
         }
 
         Equipment equipmentEquipmentFK;
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobBandwidthEquipmentFKs")]
         public virtual Equipment EquipmentEquipmentFK
         {
-            get { return EquipmentFK == null ? null : equipmentEquipmentFK ?? (equipmentEquipmentFK = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID= " + EquipmentFK.ToString())[0]); }
+            get { return EquipmentFK == null ? null : equipmentEquipmentFK ?? (equipmentEquipmentFK = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID= " + EquipmentFK.ToString()).FirstOrDefault()); }
         }
 
         AddressLocation addressLocationAddressLocationFK;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobBandwidthAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK
         {
-            get { return AddressLocationFK == null ? null : addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID= " + AddressLocationFK.ToString())[0]); }
+            get { return AddressLocationFK == null ? null : addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID= " + AddressLocationFK.ToString()).FirstOrDefault()); }
         }
 
         Customer customerServiceProviderFK;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobBandwidthServiceProviderFKs")]
         public virtual Customer CustomerServiceProviderFK
         {
-            get { return ServiceProviderFK < 1 ? null : customerServiceProviderFK ?? (customerServiceProviderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID= " + ServiceProviderFK.ToString())[0]); }
+            get { return ServiceProviderFK < 1 ? null : customerServiceProviderFK ?? (customerServiceProviderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID= " + ServiceProviderFK.ToString()).FirstOrDefault()); }
         }
 
         Currency currencyCurrencyFK;
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobBandwidthCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return CurrencyFK == null ? null : currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID= " + CurrencyFK.ToString())[0]); }
+            get { return CurrencyFK == null ? null : currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID= " + CurrencyFK.ToString()).FirstOrDefault()); }
         }
 
         Job jobCostAllocation;
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobBandwidthCostAllocations")]
         public virtual Job JobCostAllocation
         {
-            get { return CostAllocation == null ? null : jobCostAllocation ?? (jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID= " + CostAllocation.ToString())[0]); }
+            get { return CostAllocation == null ? null : jobCostAllocation ?? (jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID= " + CostAllocation.ToString()).FirstOrDefault()); }
         }
 
 

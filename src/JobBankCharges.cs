@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
 				if(_JobJobFK==null)
 				{
 					string JobID = "JobID=" + JobFK.ToString();
-					_JobJobFK = DTO.Job_X(JobID)[0];
+					_JobJobFK = DTO.Job_X(JobID).FirstOrDefault();
 				}
 				return _JobJobFK;
 			}
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
 				if(_CustomerBankAccountCustomerBankAccountFK==null)
 				{
 					string Bank_AccountID = "Bank_AccountID=" + CustomerBankAccountFK.ToString();
-					_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(Bank_AccountID)[0];
+					_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(Bank_AccountID).FirstOrDefault();
 				}
 				return _CustomerBankAccountCustomerBankAccountFK;
 			}
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
 				if(_BankChargesTypeBankChargesTypeFK==null)
 				{
 					string BankChargesTypeID = "BankChargesTypeID=" + BankChargesTypeFK.ToString();
-					_BankChargesTypeBankChargesTypeFK = DTO.BankChargesType_X(BankChargesTypeID)[0];
+					_BankChargesTypeBankChargesTypeFK = DTO.BankChargesType_X(BankChargesTypeID).FirstOrDefault();
 				}
 				return _BankChargesTypeBankChargesTypeFK;
 			}
@@ -178,7 +179,7 @@ namespace ErpWeb.Services.Models
 				if(_JobCostAllocation==null)
 				{
 					string JobID = "JobID=" + CostAllocation.ToString();
-					_JobCostAllocation = DTO.Job_X(JobID)[0];
+					_JobCostAllocation = DTO.Job_X(JobID).FirstOrDefault();
 				}
 				return _JobCostAllocation;
 			}

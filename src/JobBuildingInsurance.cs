@@ -290,7 +290,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("JobBuildingInsuranceJobFKs")]
 		public virtual Job JobJobFK
 		{
-			get { return this.JobFK < 1 ? null : this.jobJobFK ?? (this.jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.JobFK)[0]); }
+			get { return this.JobFK < 1 ? null : this.jobJobFK ?? (this.jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.JobFK).FirstOrDefault()); }
 		} // End Property 'JobJobFK'
 
 		/// <summary>
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("JobBuildingInsurancePropertyInsuranceFKs")]
 		public virtual PropertyInsurance PropertyInsurancePropertyInsuranceFK
 		{
-			get { return this.PropertyInsuranceFK < 1 ? null : this.propertyInsurancePropertyInsuranceFK ?? (this.propertyInsurancePropertyInsuranceFK = DTO.PropertyInsurance_X("SELECT * FROM tbPropertyInsurance WHERE EntryID=" + this.PropertyInsuranceFK)[0]); }
+			get { return this.PropertyInsuranceFK < 1 ? null : this.propertyInsurancePropertyInsuranceFK ?? (this.propertyInsurancePropertyInsuranceFK = DTO.PropertyInsurance_X("SELECT * FROM tbPropertyInsurance WHERE EntryID=" + this.PropertyInsuranceFK).FirstOrDefault()); }
 		} // End Property 'PropertyInsurancePropertyInsuranceFK'
 
 		/// <summary>
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("JobBuildingInsuranceCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK
 		{
-			get { return this.CurrencyFK.HasValue ? this.currencyCurrencyFK ?? (this.currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK)[0]) : null; }
+			get { return this.CurrencyFK.HasValue ? this.currencyCurrencyFK ?? (this.currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK).FirstOrDefault()) : null; }
 		} // End Property 'CurrencyCurrencyFK'
 
 		/// <summary>
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("JobBuildingInsuranceCostAllocations")]
 		public virtual Job JobCostAllocation
 		{
-			get { return this.CostAllocation.HasValue ? this.jobCostAllocation ?? (this.jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.CostAllocation)[0]) : null; }
+			get { return this.CostAllocation.HasValue ? this.jobCostAllocation ?? (this.jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.CostAllocation).FirstOrDefault()) : null; }
 		} // End Property 'JobCostAllocation'
 
 		#endregion

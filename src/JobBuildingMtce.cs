@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
@@ -84,32 +85,32 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("JobBuildingMtceJobFKs")]
         [ForeignKey("JobFK")]
-        public virtual Job JobJobFK { get { return this.JobFK < 1 ? null : this.__JobJobFK ?? (this.__JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + this.JobFK.ToString())[0]); } }
+        public virtual Job JobJobFK { get { return this.JobFK < 1 ? null : this.__JobJobFK ?? (this.__JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + this.JobFK.ToString()).FirstOrDefault()); } }
         private Job __JobJobFK;
 
         [InverseProperty("JobBuildingMtceAddressLocationFKs")]
         [ForeignKey("AddressLocationFK")]
-        public virtual AddressLocation AddressLocationAddressLocationFK { get { return this.AddressLocationFK < 1 ? null : this.__AddressLocationAddressLocationFK ?? (this.__AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.AddressLocationFK.ToString())[0]); } }
+        public virtual AddressLocation AddressLocationAddressLocationFK { get { return this.AddressLocationFK < 1 ? null : this.__AddressLocationAddressLocationFK ?? (this.__AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.AddressLocationFK.ToString()).FirstOrDefault()); } }
         private AddressLocation __AddressLocationAddressLocationFK;
 
         [InverseProperty("JobBuildingMtceMaintenanceTypeFKs")]
         [ForeignKey("MaintenanceTypeFK")]
-        public virtual MaintenanceType MaintenanceTypeMaintenanceTypeFK { get { return this.MaintenanceTypeFK < 1 ? null : this.__MaintenanceTypeMaintenanceTypeFK ?? (this.__MaintenanceTypeMaintenanceTypeFK = DTO.MaintenanceType_X("SELECT * FROM tbMaintenanceType WHERE EntryID = " + this.MaintenanceTypeFK.ToString())[0]); } }
+        public virtual MaintenanceType MaintenanceTypeMaintenanceTypeFK { get { return this.MaintenanceTypeFK < 1 ? null : this.__MaintenanceTypeMaintenanceTypeFK ?? (this.__MaintenanceTypeMaintenanceTypeFK = DTO.MaintenanceType_X("SELECT * FROM tbMaintenanceType WHERE EntryID = " + this.MaintenanceTypeFK.ToString()).FirstOrDefault()); } }
         private MaintenanceType __MaintenanceTypeMaintenanceTypeFK;
 
         [InverseProperty("JobBuildingMtceServiceProviderFKs")]
         [ForeignKey("ServiceProviderFK")]
-        public virtual Customer CustomerServiceProviderFK { get { return this.ServiceProviderFK < 1 ? null : this.__CustomerServiceProviderFK ?? (this.__CustomerServiceProviderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.ServiceProviderFK.ToString())[0]); } }
+        public virtual Customer CustomerServiceProviderFK { get { return this.ServiceProviderFK < 1 ? null : this.__CustomerServiceProviderFK ?? (this.__CustomerServiceProviderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.ServiceProviderFK.ToString()).FirstOrDefault()); } }
         private Customer __CustomerServiceProviderFK;
 
         [InverseProperty("JobBuildingMtceCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
-        public virtual Currency CurrencyCurrencyFK { get { return !this.CurrencyFK.HasValue ? null : this.__CurrencyCurrencyFK ?? (this.__CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0]); } }
+        public virtual Currency CurrencyCurrencyFK { get { return !this.CurrencyFK.HasValue ? null : this.__CurrencyCurrencyFK ?? (this.__CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).FirstOrDefault()); } }
         private Currency __CurrencyCurrencyFK;
 
         [InverseProperty("JobBuildingMtceCostAllocations")]
         [ForeignKey("CostAllocation")]
-        public virtual Job JobCostAllocation { get { return !this.CostAllocation.HasValue ? null : this.__JobCostAllocation ?? (this.__JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + this.CostAllocation.ToString())[0]); } }
+        public virtual Job JobCostAllocation { get { return !this.CostAllocation.HasValue ? null : this.__JobCostAllocation ?? (this.__JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + this.CostAllocation.ToString()).FirstOrDefault()); } }
         private Job __JobCostAllocation;
 
         # endregion // Attributes

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return JobFK >= 1 ? _JobJobFK ?? (_JobJobFK=	DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString())[0])	: null;
+				return JobFK >= 1 ? _JobJobFK ?? (_JobJobFK=	DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString()).FirstOrDefault())	: null;
 			}
 		}
 
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ContractAwardMilestoneFK >= 1 ? _ContractAwardMilestoneContractAwardMilestoneFK ?? (_ContractAwardMilestoneContractAwardMilestoneFK=	DTO.ContractAwardMilestone_X("SELECT * FROM tbContractAwardMilestone WHERE EntryID=" + ContractAwardMilestoneFK.ToString())[0])	: null;
+				return ContractAwardMilestoneFK >= 1 ? _ContractAwardMilestoneContractAwardMilestoneFK ?? (_ContractAwardMilestoneContractAwardMilestoneFK=	DTO.ContractAwardMilestone_X("SELECT * FROM tbContractAwardMilestone WHERE EntryID=" + ContractAwardMilestoneFK.ToString()).FirstOrDefault())	: null;
 			}
 		}
 
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK=	DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0])	: null;
+				return CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK=	DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault())	: null;
 			}
 		}
 
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CostAllocation.HasValue ? _JobCostAllocation ?? (_JobCostAllocation=	DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString())[0])	: null;
+				return CostAllocation.HasValue ? _JobCostAllocation ?? (_JobCostAllocation=	DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString()).FirstOrDefault())	: null;
 			}
 		}
 

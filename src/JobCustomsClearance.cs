@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return JobFK < 1 ? null : _jobJobFK != null ? _jobJobFK : _jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString())[0];
+                return JobFK < 1 ? null : _jobJobFK != null ? _jobJobFK : _jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString()).FirstOrDefault();
             }
         }
         private AddressLocation _addressLocationClearancePortFK = null;
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ClearancePortFK < 1 ? null : _addressLocationClearancePortFK != null ? _addressLocationClearancePortFK : _addressLocationClearancePortFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + ClearancePortFK.ToString())[0];
+                return ClearancePortFK < 1 ? null : _addressLocationClearancePortFK != null ? _addressLocationClearancePortFK : _addressLocationClearancePortFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + ClearancePortFK.ToString()).FirstOrDefault();
             }
         }
         private Customer _customerClearingAgent = null;
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ClearingAgent == null || ClearingAgent < 1 ? null : _customerClearingAgent != null ? _customerClearingAgent : _customerClearingAgent = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ClearingAgent.ToString())[0];
+                return ClearingAgent == null || ClearingAgent < 1 ? null : _customerClearingAgent != null ? _customerClearingAgent : _customerClearingAgent = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ClearingAgent.ToString()).FirstOrDefault();
             }
         }
         private Currency _currencyGoodsCurrencyFK = null;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !GoodsCurrencyFK.HasValue ? null : _currencyGoodsCurrencyFK != null ? _currencyGoodsCurrencyFK : _currencyGoodsCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + GoodsCurrencyFK.ToString())[0];
+                return !GoodsCurrencyFK.HasValue ? null : _currencyGoodsCurrencyFK != null ? _currencyGoodsCurrencyFK : _currencyGoodsCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + GoodsCurrencyFK.ToString()).FirstOrDefault();
             }
         }
         private AddressTown _addressTownShippedFrom = null;
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ShippedFrom < 1 ? null : _addressTownShippedFrom != null ? _addressTownShippedFrom : _addressTownShippedFrom = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + ShippedFrom.ToString())[0];
+                return ShippedFrom < 1 ? null : _addressTownShippedFrom != null ? _addressTownShippedFrom : _addressTownShippedFrom = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + ShippedFrom.ToString()).FirstOrDefault();
             }
         }
         private Currency _currencyCurrencyFK = null;
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CurrencyFK.HasValue ? null : _currencyCurrencyFK != null ? _currencyCurrencyFK : _currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0];
+                return !CurrencyFK.HasValue ? null : _currencyCurrencyFK != null ? _currencyCurrencyFK : _currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault();
             }
         }
         private GoodsReceivedNotes _goodsReceivedNotesGoodsReceivedNotesFK = null;
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !GoodsReceivedNotesFK.HasValue ? null : _goodsReceivedNotesGoodsReceivedNotesFK != null ? _goodsReceivedNotesGoodsReceivedNotesFK : _goodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID=" + GoodsReceivedNotesFK.ToString())[0];
+                return !GoodsReceivedNotesFK.HasValue ? null : _goodsReceivedNotesGoodsReceivedNotesFK != null ? _goodsReceivedNotesGoodsReceivedNotesFK : _goodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID=" + GoodsReceivedNotesFK.ToString()).FirstOrDefault();
             }
         }
         private Job _jobCostAllocation = null;
@@ -199,7 +200,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CostAllocation.HasValue ? null : _jobCostAllocation != null ? _jobCostAllocation : _jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString())[0];
+                return !CostAllocation.HasValue ? null : _jobCostAllocation != null ? _jobCostAllocation : _jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString()).FirstOrDefault();
             }
         }
         #endregion

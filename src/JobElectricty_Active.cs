@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
@@ -112,31 +113,31 @@ namespace ErpWeb.Services.Models
 
 		[InverseProperty("JobElectrictyJobFKs")]
 		[ForeignKey("JobFK")]
-		public virtual Job JobJobFK => JobFK < 1 ? null : _jobJobFK ?? (_jobJobFK = DTO.Job_X(OTWB.B(227505) + JobFK.ToString())[0]);
+		public virtual Job JobJobFK => JobFK < 1 ? null : _jobJobFK ?? (_jobJobFK = DTO.Job_X(OTWB.B(227505) + JobFK.ToString()).FirstOrDefault());
 
 		private AddressLocation _addressLocationAddressLocationFK;
 
 		[InverseProperty("JobElectrictyAddressLocationFKs")]
 		[ForeignKey("AddressLocationFK")]
-		public virtual AddressLocation AddressLocationAddressLocationFK => AddressLocationFK < 1 ? null : _addressLocationAddressLocationFK ?? (_addressLocationAddressLocationFK = DTO.AddressLocation_X(OTWB.B(243587) + AddressLocationFK.ToString())[0]);
+		public virtual AddressLocation AddressLocationAddressLocationFK => AddressLocationFK < 1 ? null : _addressLocationAddressLocationFK ?? (_addressLocationAddressLocationFK = DTO.AddressLocation_X(OTWB.B(243587) + AddressLocationFK.ToString()).FirstOrDefault());
 
 		private Customer _customerServiceProviderFK;
 
 		[InverseProperty("JobElectrictyServiceProviderFKs")]
 		[ForeignKey("ServiceProviderFK")]
-		public virtual Customer CustomerServiceProviderFK => ServiceProviderFK < 1 ? null : _customerServiceProviderFK ?? (_customerServiceProviderFK = DTO.Customer_X(OTWB.B(182262) + ServiceProviderFK.ToString())[0]);
+		public virtual Customer CustomerServiceProviderFK => ServiceProviderFK < 1 ? null : _customerServiceProviderFK ?? (_customerServiceProviderFK = DTO.Customer_X(OTWB.B(182262) + ServiceProviderFK.ToString()).FirstOrDefault());
 
 		private Currency _currencyCurrencyFK;
 
 		[InverseProperty("JobElectrictyCurrencyFKs")]
 		[ForeignKey("CurrencyFK")]
-		public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X(OTWB.B(190021) + CurrencyFK.ToString())[0]);
+		public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X(OTWB.B(190021) + CurrencyFK.ToString()).FirstOrDefault());
 
 		private Job _jobCostAllocation;
 
 		[ForeignKey("CostAllocation")]
 		[InverseProperty("JobElectrictyCostAllocations")]
-		public virtual Job JobCostAllocation => CostAllocation == null ? null : _jobCostAllocation ?? (_jobCostAllocation = DTO.Job_X(OTWB.B(227505) + CostAllocation.ToString())[0]);
+		public virtual Job JobCostAllocation => CostAllocation == null ? null : _jobCostAllocation ?? (_jobCostAllocation = DTO.Job_X(OTWB.B(227505) + CostAllocation.ToString()).FirstOrDefault());
 
         public int AddressLocationFK { get { return _addressLocationFK; } set { _addressLocationFK = value; } }
         public decimal Amount { get { return _amount; } set { _amount = value; } }

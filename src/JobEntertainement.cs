@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models {
         public virtual Job JobJobFK {
             get {
                 if (JobFK >= 1) {
-                    return _JobJobFK != null ? _JobJobFK : _JobJobFK = DTO.Job_X("Select * From tbJob Where EntryID=" + JobFK.ToString())[0];
+                    return _JobJobFK != null ? _JobJobFK : _JobJobFK = DTO.Job_X("Select * From tbJob Where EntryID=" + JobFK.ToString()).FirstOrDefault();
                 }
                 return null;
             }
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models {
         public virtual Noncorporate NoncorporateNoncorporateFK {
             get {
                 if (NoncorporateFK >= 1) {
-                    return _NoncorporateNoncorporateFK != null ? _NoncorporateNoncorporateFK : _NoncorporateNoncorporateFK = DTO.Noncorporate_X("Select * From tbreNoncorporate Where EntryID=" + NoncorporateFK.ToString())[0];
+                    return _NoncorporateNoncorporateFK != null ? _NoncorporateNoncorporateFK : _NoncorporateNoncorporateFK = DTO.Noncorporate_X("Select * From tbreNoncorporate Where EntryID=" + NoncorporateFK.ToString()).FirstOrDefault();
                 }
                 return null;
             }
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models {
         public virtual Currency CurrencyCurrencyFK {
             get {
                 if (CurrencyFK != null) {
-                    return _CurrencyCurrencyFK != null ? _CurrencyCurrencyFK : _CurrencyCurrencyFK = DTO.Currency_X("Select * From tbCurrency Where EntryID=" + CurrencyFK.ToString())[0];
+                    return _CurrencyCurrencyFK != null ? _CurrencyCurrencyFK : _CurrencyCurrencyFK = DTO.Currency_X("Select * From tbCurrency Where EntryID=" + CurrencyFK.ToString()).FirstOrDefault();
                 }
                 return null;
             }
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models {
         public virtual Job JobCostAllocation {
             get {
                 if (CostAllocation != null) {
-                    return _JobCostAllocation != null ? _JobCostAllocation : _JobCostAllocation = DTO.Job_X("Select * From tbJob Where EntryID=" + CostAllocation.ToString())[0];
+                    return _JobCostAllocation != null ? _JobCostAllocation : _JobCostAllocation = DTO.Job_X("Select * From tbJob Where EntryID=" + CostAllocation.ToString()).FirstOrDefault();
                 }
                 return null;
             }

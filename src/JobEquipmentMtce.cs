@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -194,7 +195,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				Job j = JobFK < 1 ? null : this._JobJobFK ?? (this._JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString())[0]);
+				Job j = JobFK < 1 ? null : this._JobJobFK ?? (this._JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString()).FirstOrDefault());
 				return j;
 			}
 		}
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				Equipment e = EquipmentFK < 1 ? null : this._EquipmentEquipmentFK ?? (this._EquipmentEquipmentFK = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID = " + EquipmentFK.ToString())[0]);
+				Equipment e = EquipmentFK < 1 ? null : this._EquipmentEquipmentFK ?? (this._EquipmentEquipmentFK = DTO.Equipment_X("SELECT * FROM tbEquipment WHERE EntryID = " + EquipmentFK.ToString()).FirstOrDefault());
 				return e;
 			}
 		}
@@ -216,7 +217,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				AddressLocation a = AddressLocationFK < 1 ? null : this._AddressLocationAddressLocationFK ?? (this._AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]);
+				AddressLocation a = AddressLocationFK < 1 ? null : this._AddressLocationAddressLocationFK ?? (this._AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString()).FirstOrDefault());
 				return a;
 			}
 		}
@@ -227,7 +228,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				MaintenanceType m = MaintenanceTypeFK < 1 ? null : this._MaintenanceTypeMaintenanceTypeFK ?? (this._MaintenanceTypeMaintenanceTypeFK = DTO.MaintenanceType_X("SELECT * FROM tbMaintenanceType WHERE EntryID = " + MaintenanceTypeFK.ToString())[0]);
+				MaintenanceType m = MaintenanceTypeFK < 1 ? null : this._MaintenanceTypeMaintenanceTypeFK ?? (this._MaintenanceTypeMaintenanceTypeFK = DTO.MaintenanceType_X("SELECT * FROM tbMaintenanceType WHERE EntryID = " + MaintenanceTypeFK.ToString()).FirstOrDefault());
 				return m;
 			}
 		}
@@ -238,7 +239,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				Customer c = ServiceProviderFK < 1 ? null : this._CustomerServiceProviderFK ?? (this._CustomerServiceProviderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ServiceProviderFK.ToString())[0]);
+				Customer c = ServiceProviderFK < 1 ? null : this._CustomerServiceProviderFK ?? (this._CustomerServiceProviderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ServiceProviderFK.ToString()).FirstOrDefault());
 				return c;
 			}
 		}
@@ -249,7 +250,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				Currency c = CurrencyFK == null ? null : this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]);
+				Currency c = CurrencyFK == null ? null : this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault());
 				return c;
 			}
 		}
@@ -260,7 +261,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				Job j = CostAllocation == null ? null : this._JobCostAllocation ?? (this._JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation.ToString())[0]);
+				Job j = CostAllocation == null ? null : this._JobCostAllocation ?? (this._JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation.ToString()).FirstOrDefault());
 				return j;
 			}
 		}

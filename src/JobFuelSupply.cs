@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return JobFK < 1 ? null : this.JobJobFK_m ?? (this.JobJobFK_m = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString())[0]);
+                return JobFK < 1 ? null : this.JobJobFK_m ?? (this.JobJobFK_m = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return FuelTypeFK < 1 ? null : this.FuelTypeFuelTypeFK_m ?? (this.FuelTypeFuelTypeFK_m = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID=" + FuelTypeFK.ToString())[0]);
+                return FuelTypeFK < 1 ? null : this.FuelTypeFuelTypeFK_m ?? (this.FuelTypeFuelTypeFK_m = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID=" + FuelTypeFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return UnitsOfMeasureFK < 1 ? null : this.UnitsOfMeasureUnitsOfMeasureFK_m ?? (this.UnitsOfMeasureUnitsOfMeasureFK_m = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString())[0]);
+                return UnitsOfMeasureFK < 1 ? null : this.UnitsOfMeasureUnitsOfMeasureFK_m ?? (this.UnitsOfMeasureUnitsOfMeasureFK_m = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SupplierFK < 1 ? null : this.CustomerSupplierFK_m ?? (this.CustomerSupplierFK_m = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + SupplierFK.ToString())[0]);
+                return SupplierFK < 1 ? null : this.CustomerSupplierFK_m ?? (this.CustomerSupplierFK_m = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + SupplierFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AddressLocationFK < 1 ? null : this.AddressLocationAddressLocationFK_m ?? (this.AddressLocationAddressLocationFK_m = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0]);
+                return AddressLocationFK < 1 ? null : this.AddressLocationAddressLocationFK_m ?? (this.AddressLocationAddressLocationFK_m = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -156,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CurrencyFK.HasValue ? null : this.CurrencyCurrencyFK_m ?? (this.CurrencyCurrencyFK_m = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
+                return !CurrencyFK.HasValue ? null : this.CurrencyCurrencyFK_m ?? (this.CurrencyCurrencyFK_m = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -166,7 +167,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CostAllocation.HasValue ? null : this.JobCostAllocation_m ?? (this.JobCostAllocation_m = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString())[0]);
+                return !CostAllocation.HasValue ? null : this.JobCostAllocation_m ?? (this.JobCostAllocation_m = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString()).FirstOrDefault());
             }
         }
 

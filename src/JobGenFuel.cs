@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 using System.Data.OleDb;
@@ -72,22 +73,22 @@ namespace ErpWeb.Services.Models
 
     [ForeignKey("JobFK")]
     [InverseProperty("JobGenFuelJobFKs")]
-    public virtual Job JobJobFK { get { return JobFK < 1 ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString())[0]); } }
+    public virtual Job JobJobFK { get { return JobFK < 1 ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString()).FirstOrDefault()); } }
     [ForeignKey("PowerGeneratorFK")]
     [InverseProperty("JobGenFuelPowerGeneratorFKs")]
-    public virtual PowerGenerator PowerGeneratorPowerGeneratorFK { get { return PowerGeneratorFK < 1 ? null : _PowerGeneratorPowerGeneratorFK ?? (_PowerGeneratorPowerGeneratorFK = DTO.PowerGenerator_X("SELECT * FROM tbPowerGenerator WHERE EntryID=" + PowerGeneratorFK.ToString())[0]); } }
+    public virtual PowerGenerator PowerGeneratorPowerGeneratorFK { get { return PowerGeneratorFK < 1 ? null : _PowerGeneratorPowerGeneratorFK ?? (_PowerGeneratorPowerGeneratorFK = DTO.PowerGenerator_X("SELECT * FROM tbPowerGenerator WHERE EntryID=" + PowerGeneratorFK.ToString()).FirstOrDefault()); } }
     [ForeignKey("AddressLocationFK")]
     [InverseProperty("JobGenFuelAddressLocationFKs")]
-    public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0]); } }
+    public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString()).FirstOrDefault()); } }
     [ForeignKey("ServiceProviderFK")]
     [InverseProperty("JobGenFuelServiceProviderFKs")]
-    public virtual Customer CustomerServiceProviderFK { get { return ServiceProviderFK < 1 ? null : _CustomerServiceProviderFK ?? (_CustomerServiceProviderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ServiceProviderFK.ToString())[0]); } }
+    public virtual Customer CustomerServiceProviderFK { get { return ServiceProviderFK < 1 ? null : _CustomerServiceProviderFK ?? (_CustomerServiceProviderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ServiceProviderFK.ToString()).FirstOrDefault()); } }
     [ForeignKey("CurrencyFK")]
     [InverseProperty("JobGenFuelCurrencyFKs")]
-    public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]); } }
+    public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault()); } }
     [ForeignKey("CostAllocation")]
     [InverseProperty("JobGenFuelCostAllocations")]
-    public virtual Job JobCostAllocation { get { return CostAllocation == null ? null : _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString())[0]); } }
+    public virtual Job JobCostAllocation { get { return CostAllocation == null ? null : _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString()).FirstOrDefault()); } }
 
     #endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
@@ -95,49 +96,49 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobGenMtceJobFKs")]
         public virtual Job JobJobFK
         {
-            get { return JobFK < 1 ? null : _jobJobFK == null ? _jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString())[0] : _jobJobFK; }
+            get { return JobFK < 1 ? null : _jobJobFK == null ? _jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString()).FirstOrDefault() : _jobJobFK; }
         }
 
         [ForeignKey("PowerGeneratorFK")]
         [InverseProperty("JobGenMtcePowerGeneratorFKs")]
         public virtual PowerGenerator PowerGeneratorPowerGeneratorFK
         {
-            get { return PowerGeneratorFK < 1 ? null : _powerGeneratorPowerGeneratorFK == null ? _powerGeneratorPowerGeneratorFK = DTO.PowerGenerator_X("SELECT * FROM tbPowerGenerator WHERE EntryID = " + PowerGeneratorFK.ToString())[0] : _powerGeneratorPowerGeneratorFK; }
+            get { return PowerGeneratorFK < 1 ? null : _powerGeneratorPowerGeneratorFK == null ? _powerGeneratorPowerGeneratorFK = DTO.PowerGenerator_X("SELECT * FROM tbPowerGenerator WHERE EntryID = " + PowerGeneratorFK.ToString()).FirstOrDefault() : _powerGeneratorPowerGeneratorFK; }
         }
 
         [ForeignKey("AddressLocationFK")]
         [InverseProperty("JobGenMtceAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK
         {
-            get { return AddressLocationFK < 1 ? null : _addressLocationAddressLocationFK == null ? _addressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0] : _addressLocationAddressLocationFK; }
+            get { return AddressLocationFK < 1 ? null : _addressLocationAddressLocationFK == null ? _addressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString()).FirstOrDefault() : _addressLocationAddressLocationFK; }
         }
 
         [ForeignKey("MaintenanceTypeFK")]
         [InverseProperty("JobGenMtceMaintenanceTypeFKs")]
         public virtual MaintenanceType MaintenanceTypeMaintenanceTypeFK
         {
-            get { return MaintenanceTypeFK < 1 ? null : _maintenanceTypeMaintenanceTypeFK == null ? _maintenanceTypeMaintenanceTypeFK = DTO.MaintenanceType_X("SELECT * FROM tbMaintenanceType WHERE EntryID = " + MaintenanceTypeFK.ToString())[0] : _maintenanceTypeMaintenanceTypeFK; }
+            get { return MaintenanceTypeFK < 1 ? null : _maintenanceTypeMaintenanceTypeFK == null ? _maintenanceTypeMaintenanceTypeFK = DTO.MaintenanceType_X("SELECT * FROM tbMaintenanceType WHERE EntryID = " + MaintenanceTypeFK.ToString()).FirstOrDefault() : _maintenanceTypeMaintenanceTypeFK; }
         }
 
         [ForeignKey("ServiceProviderFK")]
         [InverseProperty("JobGenMtceServiceProviderFKs")]
         public virtual Customer CustomerServiceProviderFK
         {
-            get { return ServiceProviderFK < 1 ? null : _customerServiceProviderFK == null ? _customerServiceProviderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ServiceProviderFK.ToString())[0] : _customerServiceProviderFK; }
+            get { return ServiceProviderFK < 1 ? null : _customerServiceProviderFK == null ? _customerServiceProviderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ServiceProviderFK.ToString()).FirstOrDefault() : _customerServiceProviderFK; }
         }
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("JobGenMtceCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return CurrencyFK == null ? null : _currencyCurrencyFK == null ? _currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0] : _currencyCurrencyFK; }
+            get { return CurrencyFK == null ? null : _currencyCurrencyFK == null ? _currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault() : _currencyCurrencyFK; }
         }
 
         [ForeignKey("CostAllocation")]
         [InverseProperty("JobGenMtceCostAllocations")]
         public virtual Job JobCostAllocation
         {
-            get { return CostAllocation == null ? null : _jobCostAllocation == null ? _jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation.ToString())[0] : _jobCostAllocation; }
+            get { return CostAllocation == null ? null : _jobCostAllocation == null ? _jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation.ToString()).FirstOrDefault() : _jobCostAllocation; }
         }
 
         #region Stored Procedure Reference

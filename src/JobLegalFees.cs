@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
                 if (JobFK < 1)
                     return null;
                 else
-                    return (this._JobJobFK ?? (this._JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.JobFK.ToString())[0]));
+                    return (this._JobJobFK ?? (this._JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.JobFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                 if (LawyerFK < 1)
                     return null;
                 else
-                    return (this._CustomerLawyerFK ?? (this._CustomerLawyerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.LawyerFK.ToString())[0]));
+                    return (this._CustomerLawyerFK ?? (this._CustomerLawyerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.LawyerFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 if (JudicialCaseFK < 1)
                     return null;
                 else
-                    return (this._JudicialCaseJudicialCaseFK ?? (this._JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID=" + this.JudicialCaseFK.ToString())[0]));
+                    return (this._JudicialCaseJudicialCaseFK ?? (this._JudicialCaseJudicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID=" + this.JudicialCaseFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                 if (!BillingFrequencyFK.HasValue)
                     return null;
                 else
-                    return (this._FrequencyBillingFrequencyFK ?? (this._FrequencyBillingFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.BillingFrequencyFK.ToString())[0]));
+                    return (this._FrequencyBillingFrequencyFK ?? (this._FrequencyBillingFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.BillingFrequencyFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                 if (!CurrencyFK.HasValue)
                     return null;
                 else
-                    return (this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString())[0]));
+                    return (this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
                 if (!CostAllocation.HasValue)
                     return null;
                 else
-                    return (this._JobCostAllocation ?? (this._JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.CostAllocation.ToString())[0]));
+                    return (this._JobCostAllocation ?? (this._JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.CostAllocation.ToString()).FirstOrDefault()));
             }
         }
         #endregion

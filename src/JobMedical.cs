@@ -107,23 +107,23 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("JobFK")]
         [InverseProperty("JobMedicalJobFKs")]
-        public virtual Job JobJobFK { get { return this.JobFK < 1 ? null : (_JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.JobFK.ToString())[0])); } }
+        public virtual Job JobJobFK { get { return this.JobFK < 1 ? null : (_JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.JobFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("NoncorporateFK")]
         [InverseProperty("JobMedicalNoncorporateFKs")]
-        public virtual Noncorporate NoncorporateNoncorporateFK { get { return this.NoncorporateFK < 1 ? null : (_NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK.ToString())[0])); } }
+        public virtual Noncorporate NoncorporateNoncorporateFK { get { return this.NoncorporateFK < 1 ? null : (_NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("Hospital")]
         [InverseProperty("JobMedicalHospitals")]
-        public virtual Corporate CorporateHospital { get { return this.Hospital < 1 ? null : (_CorporateHospital ?? (_CorporateHospital = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.Hospital.ToString())[0])); } }
+        public virtual Corporate CorporateHospital { get { return this.Hospital < 1 ? null : (_CorporateHospital ?? (_CorporateHospital = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.Hospital.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("JobMedicalCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return !(this.CurrencyFK is int) ? null : (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString())[0])); } }
+        public virtual Currency CurrencyCurrencyFK { get { return !(this.CurrencyFK is int) ? null : (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("CostAllocation")]
         [InverseProperty("JobMedicalCostAllocations")]
-        public virtual Job JobCostAllocation { get { return this.CostAllocation == null ? null : (_JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.CostAllocation.ToString())[0])); } }
+        public virtual Job JobCostAllocation { get { return this.CostAllocation == null ? null : (_JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + this.CostAllocation.ToString()).FirstOrDefault())); } }
 
         #region static ===============================================
 

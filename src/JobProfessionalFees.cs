@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -65,7 +66,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobProfessionalFeesJobFKs")]
         public virtual Job JobJobFK
         {
-            get { if (JobFK < 1) return null; return _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK)[0]); }
+            get { if (JobFK < 1) return null; return _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK).FirstOrDefault()); }
         }
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private int _EntryID;
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobProfessionalFeesServiceProviders")]
         public virtual Customer CustomerServiceProvider
         {
-            get { if (ServiceProvider < 1) return null; return _CustomerServiceProvider ?? (_CustomerServiceProvider = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ServiceProvider)[0]); }
+            get { if (ServiceProvider < 1) return null; return _CustomerServiceProvider ?? (_CustomerServiceProvider = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ServiceProvider).FirstOrDefault()); }
         }
 
         private Customer _CustomerServiceProvider;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobProfessionalFeesServiceTypeFKs")]
         public virtual ServiceType ServiceTypeServiceTypeFK
         {
-            get { if (ServiceTypeFK < 1) return null; return _ServiceTypeServiceTypeFK ?? (_ServiceTypeServiceTypeFK = DTO.ServiceType_X("SELECT * FROM tbServiceType WHERE EntryID = " + ServiceTypeFK)[0]); }
+            get { if (ServiceTypeFK < 1) return null; return _ServiceTypeServiceTypeFK ?? (_ServiceTypeServiceTypeFK = DTO.ServiceType_X("SELECT * FROM tbServiceType WHERE EntryID = " + ServiceTypeFK).FirstOrDefault()); }
         }
 
         private ServiceType _ServiceTypeServiceTypeFK;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobProfessionalFeesBillingFrequencyFKs")]
         public virtual Frequency FrequencyBillingFrequencyFK
         {
-            get { if (BillingFrequencyFK == null) return null; return _FrequencyBillingFrequencyFK ?? (_FrequencyBillingFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + BillingFrequencyFK)[0]); }
+            get { if (BillingFrequencyFK == null) return null; return _FrequencyBillingFrequencyFK ?? (_FrequencyBillingFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + BillingFrequencyFK).FirstOrDefault()); }
         }
 
         private Frequency _FrequencyBillingFrequencyFK;
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobProfessionalFeesCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { if (CurrencyFK == null) return null; return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]); }
+            get { if (CurrencyFK == null) return null; return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault()); }
         }
 
         private Currency _CurrencyCurrencyFK;
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobProfessionalFeesCostAllocations")]
         public virtual Job JobCostAllocation
         {
-            get { if (CostAllocation == null) return null; return _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation)[0]); }
+            get { if (CostAllocation == null) return null; return _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation).FirstOrDefault()); }
         }
 
         private Job _JobCostAllocation;

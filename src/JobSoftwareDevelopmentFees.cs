@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobSoftwareDevelopmentFeesJobFKs")]
         public virtual Job JobJobFK
         {
-            get  {  return (JobFK < 1 ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {JobFK}")[0]));  }
+            get  {  return (JobFK < 1 ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {JobFK}").FirstOrDefault()));  }
         }
 
         private Customer  _CustomerDeveloper;
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobSoftwareDevelopmentFeesDevelopers")]
         public virtual Customer CustomerDeveloper
         {
-            get  {  return (Developer < 1 ? null : _CustomerDeveloper ?? (_CustomerDeveloper = DTO.Customer_X($"Entry_ID = {Developer}")[0]));  }
+            get  {  return (Developer < 1 ? null : _CustomerDeveloper ?? (_CustomerDeveloper = DTO.Customer_X($"Entry_ID = {Developer}").FirstOrDefault()));  }
         }
 
         private Frequency  _FrequencyBillingFrequencyFK;
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobSoftwareDevelopmentFeesBillingFrequencyFKs")]
         public virtual Frequency FrequencyBillingFrequencyFK
         {
-            get  {  return ( BillingFrequencyFK == null ? null : _FrequencyBillingFrequencyFK ?? (_FrequencyBillingFrequencyFK = DTO.Frequency_X($"Entry_ID = {BillingFrequencyFK}")[0]));  }
+            get  {  return ( BillingFrequencyFK == null ? null : _FrequencyBillingFrequencyFK ?? (_FrequencyBillingFrequencyFK = DTO.Frequency_X($"Entry_ID = {BillingFrequencyFK}").FirstOrDefault()));  }
         }
 
         private Currency  _CurrencyCurrencyFK;
@@ -183,7 +184,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobSoftwareDevelopmentFeesCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get  {  return ( CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"Entry_ID = {CurrencyFK}")[0]));  }
+            get  {  return ( CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"Entry_ID = {CurrencyFK}").FirstOrDefault()));  }
         }
 
         private Job  _JobCostAllocation;
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobSoftwareDevelopmentFeesCostAllocations")]
         public virtual Job JobCostAllocation
         {
-            get  {  return (CostAllocation==null? null : _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {CostAllocation}")[0]));  }
+            get  {  return (CostAllocation==null? null : _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID = {CostAllocation}").FirstOrDefault()));  }
         }
 
     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -75,16 +76,16 @@ namespace ErpWeb.Services.Models
 		}
 
 		[ForeignKey("JobFK")] [InverseProperty("JobSoftwareLicenseFeesJobFKs")]
-		public virtual Job JobJobFK => JobFK < 1 ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X(A.OTWB.B(227505)+ JobFK.ToString())[0]);
+		public virtual Job JobJobFK => JobFK < 1 ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X(A.OTWB.B(227505)+ JobFK.ToString()).FirstOrDefault());
 
 		[ForeignKey("SoftwareFK")] [InverseProperty("JobSoftwareLicenseFeesSoftwareFKs")]
-		public virtual Software SoftwareSoftwareFK => !SoftwareFK.HasValue ? null : _SoftwareSoftwareFK ?? (_SoftwareSoftwareFK = DTO.Software_X(A.OTWB.B(874580)+ SoftwareFK.ToString())[0]);
+		public virtual Software SoftwareSoftwareFK => !SoftwareFK.HasValue ? null : _SoftwareSoftwareFK ?? (_SoftwareSoftwareFK = DTO.Software_X(A.OTWB.B(874580)+ SoftwareFK.ToString()).FirstOrDefault());
 
         [ForeignKey("CurrencyFK")] [InverseProperty("JobSoftwareLicenseFeesCurrencyFKs")]
-		public virtual Currency CurrencyCurrencyFK => !CurrencyFK.HasValue ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(A.OTWB.B(190021)+ CurrencyFK.ToString())[0]);
+		public virtual Currency CurrencyCurrencyFK => !CurrencyFK.HasValue ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(A.OTWB.B(190021)+ CurrencyFK.ToString()).FirstOrDefault());
 
 		[ForeignKey("CostAllocation")] [InverseProperty("JobSoftwareLicenseFeesCostAllocations")]
-		public virtual Job JobCostAllocation => !CostAllocation.HasValue ? null : _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X(A.OTWB.B(227505)+ CostAllocation.ToString())[0]);
+		public virtual Job JobCostAllocation => !CostAllocation.HasValue ? null : _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X(A.OTWB.B(227505)+ CostAllocation.ToString()).FirstOrDefault());
 
 		public static string SysDataSP
 		{

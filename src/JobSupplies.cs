@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -60,7 +61,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("JobSuppliesJobFKs")]
         public virtual Job JobJobFK {
             get {
-                if (JobFK >= 1) { if (_JobJobFK == null) { _JobJobFK = DTO.Job_X("EntryID_" + JobFK.ToString())[0]; }
+                if (JobFK >= 1) { if (_JobJobFK == null) { _JobJobFK = DTO.Job_X("EntryID_" + JobFK.ToString()).FirstOrDefault(); }
                     return _JobJobFK;
                 }
                 else { return null; }
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("JobSuppliesSuppliesTypeFKs")]
         public virtual SuppliesType SuppliesTypeSuppliesTypeFK {
             get {
-                if (SuppliesTypeFK >= 1) { if (_SuppliesTypeSuppliesTypeFK == null) { _SuppliesTypeSuppliesTypeFK = DTO.SuppliesType_X("EntryID_" + SuppliesTypeFK.ToString())[0]; }
+                if (SuppliesTypeFK >= 1) { if (_SuppliesTypeSuppliesTypeFK == null) { _SuppliesTypeSuppliesTypeFK = DTO.SuppliesType_X("EntryID_" + SuppliesTypeFK.ToString()).FirstOrDefault(); }
                     return _SuppliesTypeSuppliesTypeFK;
                 }
                 else { return null; }
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("JobSuppliesUnitsOfMeasureFKs")]
         public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK {
             get {
-                if (UnitsOfMeasureFK >= 1) { if (_UnitsOfMeasureUnitsOfMeasureFK == null) { _UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("EntryID_" + UnitsOfMeasureFK.ToString())[0]; }
+                if (UnitsOfMeasureFK >= 1) { if (_UnitsOfMeasureUnitsOfMeasureFK == null) { _UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("EntryID_" + UnitsOfMeasureFK.ToString()).FirstOrDefault(); }
                     return _UnitsOfMeasureUnitsOfMeasureFK;
                 }
                 else { return null; }
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("JobSuppliesSupplierFKs")]
         public virtual Customer CustomerSupplierFK {
             get {
-                if (SupplierFK >= 1) { if (_CustomerSupplierFK == null) { _CustomerSupplierFK = DTO.Customer_X("EntryID_" + SupplierFK.ToString())[0]; }
+                if (SupplierFK >= 1) { if (_CustomerSupplierFK == null) { _CustomerSupplierFK = DTO.Customer_X("EntryID_" + SupplierFK.ToString()).FirstOrDefault(); }
                     return _CustomerSupplierFK;
                 }
                 else { return null; }
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("JobSuppliesAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK {
             get {
-                if (AddressLocationFK >= 1) { if (_AddressLocationAddressLocationFK == null) { _AddressLocationAddressLocationFK = DTO.AddressLocation_X("EntryID_" + AddressLocationFK.ToString())[0]; }
+                if (AddressLocationFK >= 1) { if (_AddressLocationAddressLocationFK == null) { _AddressLocationAddressLocationFK = DTO.AddressLocation_X("EntryID_" + AddressLocationFK.ToString()).FirstOrDefault(); }
                     return _AddressLocationAddressLocationFK;
                 }
                 else { return null; }
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("JobSuppliesCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK {
             get {
-                if (CurrencyFK != null) { if (_CurrencyCurrencyFK == null) { _CurrencyCurrencyFK = DTO.Currency_X("EntryID_" + CurrencyFK.ToString())[0]; }
+                if (CurrencyFK != null) { if (_CurrencyCurrencyFK == null) { _CurrencyCurrencyFK = DTO.Currency_X("EntryID_" + CurrencyFK.ToString()).FirstOrDefault(); }
                     return _CurrencyCurrencyFK;
                 }
                 else { return null; }
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("JobSuppliesGoodsReceivedNotesFKs")]
         public virtual GoodsReceivedNotes GoodsReceivedNotesGoodsReceivedNotesFK {
             get {
-                if (GoodsReceivedNotesFK != null) { if (_GoodsReceivedNotesGoodsReceivedNotesFK == null) { _GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("EntryID_" + GoodsReceivedNotesFK.ToString())[0]; }
+                if (GoodsReceivedNotesFK != null) { if (_GoodsReceivedNotesGoodsReceivedNotesFK == null) { _GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("EntryID_" + GoodsReceivedNotesFK.ToString()).FirstOrDefault(); }
                     return _GoodsReceivedNotesGoodsReceivedNotesFK;
                 }
                 else { return null; }
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("JobSuppliesCostAllocations")]
         public virtual Job JobCostAllocation {
             get {
-                if (CostAllocation != null) { if (_JobCostAllocation == null) { _JobCostAllocation = DTO.Job_X("EntryID_" + CostAllocation.ToString())[0]; }
+                if (CostAllocation != null) { if (_JobCostAllocation == null) { _JobCostAllocation = DTO.Job_X("EntryID_" + CostAllocation.ToString()).FirstOrDefault(); }
                     return _JobCostAllocation;
                 }
                 else { return null; }

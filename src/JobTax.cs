@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return JobFK >= 1 ? (job ?? (job = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString())[0])) : null;
+				return JobFK >= 1 ? (job ?? (job = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + JobFK.ToString()).FirstOrDefault())) : null;
 			}
 
 		}
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return TaxTypeFK >= 1 ? (taxType ?? (taxType = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK.ToString())[0])) : null;
+				return TaxTypeFK >= 1 ? (taxType ?? (taxType = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK.ToString()).FirstOrDefault())) : null;
 			}
 
 		}
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CustomerTaxAuthorityFK.HasValue ? (customerTaxAuthority ?? (customerTaxAuthority = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK.ToString())[0])) : null;
+				return CustomerTaxAuthorityFK.HasValue ? (customerTaxAuthority ?? (customerTaxAuthority = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK.ToString()).FirstOrDefault())) : null;
 			}
 
 		}
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return TaxAuthorityFK.HasValue ? (taxAuthority ?? (taxAuthority = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID=" + TaxAuthorityFK.ToString())[0])) : null;
+				return TaxAuthorityFK.HasValue ? (taxAuthority ?? (taxAuthority = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID=" + TaxAuthorityFK.ToString()).FirstOrDefault())) : null;
 			}
 
 		}
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CurrencyFK.HasValue ? (currency ?? (currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0])) : null;
+				return CurrencyFK.HasValue ? (currency ?? (currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault())) : null;
 			}
 
 		}
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CostAllocation.HasValue ? (costAllocationJob ?? (costAllocationJob = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString())[0])) : null;
+				return CostAllocation.HasValue ? (costAllocationJob ?? (costAllocationJob = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID=" + CostAllocation.ToString()).FirstOrDefault())) : null;
 			}
 
 		}

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                 
                 if (this.jobJobFK == null)
                 {
-                    this.jobJobFK = DTO.Job_X(A.OTWB.B(227505) + this.JobFK.ToString())[0];
+                    this.jobJobFK = DTO.Job_X(A.OTWB.B(227505) + this.JobFK.ToString()).FirstOrDefault();
                 }
                 return this.jobJobFK;
             }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                 
                 if (this.customerPhoneCustomerPhoneFK == null)
                 {
-                    this.customerPhoneCustomerPhoneFK = DTO.CustomerPhone_X(A.OTWB.B(253531) + this.CustomerPhoneFK.ToString())[0];
+                    this.customerPhoneCustomerPhoneFK = DTO.CustomerPhone_X(A.OTWB.B(253531) + this.CustomerPhoneFK.ToString()).FirstOrDefault();
                 }
                 return this.customerPhoneCustomerPhoneFK;
             }
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
                 
                 if ((this.customerServiceProviderFK == null))
                 {
-                    this.customerServiceProviderFK = DTO.Customer_X(A.OTWB.B(182262) + this.ServiceProviderFK.ToString())[0];
+                    this.customerServiceProviderFK = DTO.Customer_X(A.OTWB.B(182262) + this.ServiceProviderFK.ToString()).FirstOrDefault();
                 }
                 return this.customerServiceProviderFK;
             }
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
                 
                 if ((this.currencyCurrencyFK == null))
                 {
-                    this.currencyCurrencyFK = DTO.Currency_X(A.OTWB.B(190021) + this.CurrencyFK.ToString())[0];
+                    this.currencyCurrencyFK = DTO.Currency_X(A.OTWB.B(190021) + this.CurrencyFK.ToString()).FirstOrDefault();
                 }
                 return this.currencyCurrencyFK;
             }
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
                 
                 if ((this.jobCostAllocation == null))
                 {
-                    this.jobCostAllocation = DTO.Job_X(A.OTWB.B(227505) + this.CostAllocation.ToString())[0];
+                    this.jobCostAllocation = DTO.Job_X(A.OTWB.B(227505) + this.CostAllocation.ToString()).FirstOrDefault();
                 }
                 return this.jobCostAllocation;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.Web;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
 		public virtual Job JobJobFK
 		{
 			get {
-				return this.JobFK < 1 ? null : _JobJobFK != null ? _JobJobFK : _JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryId=" + this.JobFK)[0];
+				return this.JobFK < 1 ? null : _JobJobFK != null ? _JobJobFK : _JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryId=" + this.JobFK).FirstOrDefault();
 			}
 		}
 		private Job _JobJobFK;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
 		public virtual LicenseType LicenseTypeLicenseTypeFK
 		{
 			get {
-				return this.LicenseTypeFK < 1 ? null : _LicenseTypeLicenseTypeFK != null ? _LicenseTypeLicenseTypeFK : _LicenseTypeLicenseTypeFK = DTO.LicenseType_X("SELECT * FROM tbLicenseType WHERE EntryId=" + this.LicenseTypeFK)[0];
+				return this.LicenseTypeFK < 1 ? null : _LicenseTypeLicenseTypeFK != null ? _LicenseTypeLicenseTypeFK : _LicenseTypeLicenseTypeFK = DTO.LicenseType_X("SELECT * FROM tbLicenseType WHERE EntryId=" + this.LicenseTypeFK).FirstOrDefault();
 			}
 		}
 		private LicenseType _LicenseTypeLicenseTypeFK;
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
 		public virtual Currency CurrencyCurrencyFK
 		{
 			get {
-				return !this.CurrencyFK.HasValue ? null : _CurrencyCurrencyFK != null ? _CurrencyCurrencyFK : _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryId=" + this.CurrencyFK)[0];
+				return !this.CurrencyFK.HasValue ? null : _CurrencyCurrencyFK != null ? _CurrencyCurrencyFK : _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryId=" + this.CurrencyFK).FirstOrDefault();
 			}
 		}
 		private Currency _CurrencyCurrencyFK;
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
 		public virtual Job JobCostAllocation
 		{
 			get {
-				return !this.CostAllocation.HasValue ? null : _JobCostAllocation != null ? _JobCostAllocation : _JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryId=" + this.CostAllocation)[0];
+				return !this.CostAllocation.HasValue ? null : _JobCostAllocation != null ? _JobCostAllocation : _JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryId=" + this.CostAllocation).FirstOrDefault();
 			}
 		}
 		private Job _JobCostAllocation;

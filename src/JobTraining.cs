@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobTrainingJobFKs")]
         public virtual Job JobJobFK
         {
-            get { return (JobFK < 1) ? null : _Job_JobFK ?? (_Job_JobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString())[0]); }
+            get { return (JobFK < 1) ? null : _Job_JobFK ?? (_Job_JobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString()).FirstOrDefault()); }
         }
         private Job _Job_JobFK;
 
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobTrainingNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK
         {
-            get { return (NoncorporateFK < 1) ? null : _Noncorporate_NoncorporateFK ?? (_Noncorporate_NoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]); }
+            get { return (NoncorporateFK < 1) ? null : _Noncorporate_NoncorporateFK ?? (_Noncorporate_NoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString()).FirstOrDefault()); }
         }
         private Noncorporate _Noncorporate_NoncorporateFK;
 
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobTrainingCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return (!CurrencyFK.HasValue) ? null : _Currency_CurrencyFK ?? (_Currency_CurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]); }
+            get { return (!CurrencyFK.HasValue) ? null : _Currency_CurrencyFK ?? (_Currency_CurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault()); }
         }
         private Currency _Currency_CurrencyFK;
 
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("JobTrainingCostAllocations")]
         public virtual Job JobCostAllocation
         {
-            get { return (!CostAllocation.HasValue) ? null : _Job_CostAllocation ?? (_Job_CostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation.ToString())[0]); }
+            get { return (!CostAllocation.HasValue) ? null : _Job_CostAllocation ?? (_Job_CostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation.ToString()).FirstOrDefault()); }
         }
         private Job _Job_CostAllocation;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -168,7 +169,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM [dbo].[tbJob] WHERE EntryID = " + JobFK.ToString())[0]);
+                return _JobJobFK ?? (_JobJobFK = DTO.Job_X("SELECT * FROM [dbo].[tbJob] WHERE EntryID = " + JobFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -186,7 +187,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM [dbo].[tbNoncorporate] WHERE EntryID = " + NoncorporateFK.ToString())[0]);
+                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM [dbo].[tbNoncorporate] WHERE EntryID = " + NoncorporateFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -204,7 +205,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _TransportModeTransportModeFK ?? (_TransportModeTransportModeFK = DTO.TransportMode_X("SELECT * FROM [dbo].[tbTransportMode] WHERE EntryID = " + TransportModeFK.ToString())[0]);
+                return _TransportModeTransportModeFK ?? (_TransportModeTransportModeFK = DTO.TransportMode_X("SELECT * FROM [dbo].[tbTransportMode] WHERE EntryID = " + TransportModeFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -222,7 +223,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _AddressLocationStartLocationFK ?? (_AddressLocationStartLocationFK = DTO.AddressLocation_X("SELECT * FROM [dbo].[tbAddressLocation] WHERE EntryID = " + StartLocationFK.ToString())[0]);
+                return _AddressLocationStartLocationFK ?? (_AddressLocationStartLocationFK = DTO.AddressLocation_X("SELECT * FROM [dbo].[tbAddressLocation] WHERE EntryID = " + StartLocationFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -240,7 +241,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _AddressLocationEndLocationFK ?? (_AddressLocationEndLocationFK = DTO.AddressLocation_X("SELECT * FROM [dbo].[tbAddressLocation] WHERE EntryID = " + EndLocationFK.ToString())[0]);
+                return _AddressLocationEndLocationFK ?? (_AddressLocationEndLocationFK = DTO.AddressLocation_X("SELECT * FROM [dbo].[tbAddressLocation] WHERE EntryID = " + EndLocationFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -258,7 +259,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM [dbo].[tbCurrency] WHERE EntryID = " + CurrencyFK.ToString())[0]);
+                return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM [dbo].[tbCurrency] WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -276,7 +277,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X("SELECT * FROM [dbo].[tbJob] WHERE EntryID = " + CostAllocation.ToString())[0]);
+                return _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X("SELECT * FROM [dbo].[tbJob] WHERE EntryID = " + CostAllocation.ToString()).FirstOrDefault());
             }
         }
 

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                return _jobJobFK ?? (_jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString())[0]);
+                return _jobJobFK ?? (_jobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                return _vehicleVehicleFK ?? (_vehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0]);
+                return _vehicleVehicleFK ?? (_vehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                return _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString())[0]);
+                return _unitsOfMeasureUnitsOfMeasureFK ?? (_unitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                return _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]);
+                return _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                return _jobCostAllocation ?? (_jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation.ToString())[0]);
+                return _jobCostAllocation ?? (_jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation.ToString()).FirstOrDefault());
             }
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -97,19 +98,19 @@ namespace ErpWeb.Services.Models
         #region Navigation
         [ForeignKey("JobFK")]
         [InverseProperty("JobVehicleInsuranceJobFKs")]
-        public virtual Job JobJobFK { get { return JobFK < 1 ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID={JobFK}")[0]); } }
+        public virtual Job JobJobFK { get { return JobFK < 1 ? null : _JobJobFK ?? (_JobJobFK = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID={JobFK}").FirstOrDefault()); } }
 
         [InverseProperty("JobVehicleInsuranceVehicleInsuranceFKs")]
         [ForeignKey("VehicleInsuranceFK")]
-        public virtual VehicleInsurance VehicleInsuranceVehicleInsuranceFK { get { return VehicleInsuranceFK < 1 ? null : _VehicleInsuranceVehicleInsuranceFK ?? (_VehicleInsuranceVehicleInsuranceFK = DTO.VehicleInsurance_X($"SELECT * FROM tbVehicleInsurance WHERE EntryID={VehicleInsuranceFK}")[0]); } }
+        public virtual VehicleInsurance VehicleInsuranceVehicleInsuranceFK { get { return VehicleInsuranceFK < 1 ? null : _VehicleInsuranceVehicleInsuranceFK ?? (_VehicleInsuranceVehicleInsuranceFK = DTO.VehicleInsurance_X($"SELECT * FROM tbVehicleInsurance WHERE EntryID={VehicleInsuranceFK}").FirstOrDefault()); } }
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("JobVehicleInsuranceCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return !CurrencyFK.HasValue ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"SELECT * FROM tbCurrency WHERE EntryID={CurrencyFK}")[0]); } }
+        public virtual Currency CurrencyCurrencyFK { get { return !CurrencyFK.HasValue ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"SELECT * FROM tbCurrency WHERE EntryID={CurrencyFK}").FirstOrDefault()); } }
 
         [InverseProperty("JobVehicleInsuranceCostAllocations")]
         [ForeignKey("CostAllocation")]
-        public virtual Job JobCostAllocation { get { return !CostAllocation.HasValue ? null : _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID={CostAllocation}")[0]); } }
+        public virtual Job JobCostAllocation { get { return !CostAllocation.HasValue ? null : _JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X($"SELECT * FROM tbJob WHERE EntryID={CostAllocation}").FirstOrDefault()); } }
         #endregion
 
         #region Virtual(SearchURL)            

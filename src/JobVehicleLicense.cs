@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.CodeDom.Compiler;
@@ -141,22 +142,22 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("JobFK")]
         [InverseProperty("JobVehicleLicenseJobFKs")]
-        public virtual Job JobJobFK => JobFK >= 1 ? (_JobJobFK ?? (_JobJobFK = DTO.Job_X("Exec spMasterFile 'Job/RowEntryID', 1, 1, '', " + JobFK.ToString())[0])) : null;
+        public virtual Job JobJobFK => JobFK >= 1 ? (_JobJobFK ?? (_JobJobFK = DTO.Job_X("Exec spMasterFile 'Job/RowEntryID', 1, 1, '', " + JobFK.ToString()).FirstOrDefault())) : null;
         Job _JobJobFK;
 
         [ForeignKey("VehicleLicenseFK")]
         [InverseProperty("JobVehicleLicenseVehicleLicenseFKs")]
-        public virtual VehicleLicense VehicleLicenseVehicleLicenseFK => VehicleLicenseFK >= 1 ? (_VehicleLicenseVehicleLicenseFK ?? (_VehicleLicenseVehicleLicenseFK = DTO.VehicleLicense_X("Exec spMasterFile 'VehicleLicense/RowEntryID', 1, 1, '', " + VehicleLicenseFK.ToString())[0])) : null;
+        public virtual VehicleLicense VehicleLicenseVehicleLicenseFK => VehicleLicenseFK >= 1 ? (_VehicleLicenseVehicleLicenseFK ?? (_VehicleLicenseVehicleLicenseFK = DTO.VehicleLicense_X("Exec spMasterFile 'VehicleLicense/RowEntryID', 1, 1, '', " + VehicleLicenseFK.ToString()).FirstOrDefault())) : null;
         VehicleLicense _VehicleLicenseVehicleLicenseFK;
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("JobVehicleLicenseCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK => CurrencyFK.HasValue ? (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("Exec spMasterFile 'Currency/RowEntryID', 1, 1, '', " + CurrencyFK.ToString())[0])) : null;
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK.HasValue ? (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("Exec spMasterFile 'Currency/RowEntryID', 1, 1, '', " + CurrencyFK.ToString()).FirstOrDefault())) : null;
         Currency _CurrencyCurrencyFK;
 
         [ForeignKey("CostAllocation")]
         [InverseProperty("JobVehicleLicenseCostAllocations")]
-        public virtual Job JobCostAllocation => CostAllocation.HasValue ? (_JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X("Exec spMasterFile 'Job/RowEntryID', 1, 1, '', " + CostAllocation.ToString())[0])) : null;
+        public virtual Job JobCostAllocation => CostAllocation.HasValue ? (_JobCostAllocation ?? (_JobCostAllocation = DTO.Job_X("Exec spMasterFile 'Job/RowEntryID', 1, 1, '', " + CostAllocation.ToString()).FirstOrDefault())) : null;
         Job _JobCostAllocation;
     }
 }

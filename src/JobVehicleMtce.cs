@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
     public virtual Job JobJobFK {
       get
       {
-        return  JobFK < 1 ? null : (  _job ?? (_job = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = "+JobFK.ToString())[0])  );
+        return  JobFK < 1 ? null : (  _job ?? (_job = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = "+JobFK.ToString()).FirstOrDefault())  );
       }
     }
     Job _job;
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
     public virtual Vehicle VehicleVehicleFK {
       get
        {
-        return  VehicleFK < 1 ? null : (  _vehicle ?? (_vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = "+VehicleFK.ToString())[0])  );
+        return  VehicleFK < 1 ? null : (  _vehicle ?? (_vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = "+VehicleFK.ToString()).FirstOrDefault())  );
       }
     }
     Vehicle _vehicle;
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
     public virtual MaintenanceType MaintenanceTypeMaintenanceTypeFK {
       get
       {
-        return  MaintenanceTypeFK < 1 ? null : (  _maintenancetype ?? (_maintenancetype = DTO.MaintenanceType_X("SELECT * FROM tbMaintenanceType WHERE EntryID = "+MaintenanceTypeFK.ToString())[0])  );
+        return  MaintenanceTypeFK < 1 ? null : (  _maintenancetype ?? (_maintenancetype = DTO.MaintenanceType_X("SELECT * FROM tbMaintenanceType WHERE EntryID = "+MaintenanceTypeFK.ToString()).FirstOrDefault())  );
       }
     }
     MaintenanceType _maintenancetype;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
     public virtual Customer CustomerServiceProviderFK {
       get
       {
-        return  ServiceProviderFK < 1 ? null : (  _customer ?? (_customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = "+ServiceProviderFK.ToString())[0])  );
+        return  ServiceProviderFK < 1 ? null : (  _customer ?? (_customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = "+ServiceProviderFK.ToString()).FirstOrDefault())  );
       }
     }
     Customer _customer;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
     public virtual Currency CurrencyCurrencyFK {
       get
        {
-        return  !CurrencyFK.HasValue  ? null : (  _currency ?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = "+CurrencyFK.ToString())[0])  );
+        return  !CurrencyFK.HasValue  ? null : (  _currency ?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = "+CurrencyFK.ToString()).FirstOrDefault())  );
       }
     }
     Currency _currency;
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
     public virtual Job JobCostAllocation {
       get
       {
-        return  CostAllocation == null  ? null : (  _jobCostAllocation ?? (_jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = "+CostAllocation.ToString())[0])  );
+        return  CostAllocation == null  ? null : (  _jobCostAllocation ?? (_jobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = "+CostAllocation.ToString()).FirstOrDefault())  );
       }
     }
     Job _jobCostAllocation;

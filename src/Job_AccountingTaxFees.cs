@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
             {
                 if (JobFK < 1) return null;
                 if (_JobJobFK == null)
-                    _JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE entryid = " + JobFK)[0];
+                    _JobJobFK = DTO.Job_X("SELECT * FROM tbJob WHERE entryid = " + JobFK).FirstOrDefault();
                 return _JobJobFK;
             }
         }
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
             {
                 if (Accountant < 1) return null;
                 if (_CustomerAccountant == null)
-                    _CustomerAccountant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryid = " + Accountant)[0];
+                    _CustomerAccountant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryid = " + Accountant).FirstOrDefault();
                 return _CustomerAccountant;
             }
         }
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
             {
                 if (BillingFrequencyFK == null) return null;
                 if (_FrequencyBillingFrequencyFK == null)
-                    _FrequencyBillingFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE entryid = " + BillingFrequencyFK)[0];
+                    _FrequencyBillingFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE entryid = " + BillingFrequencyFK).FirstOrDefault();
                 return _FrequencyBillingFrequencyFK;
             }
         }
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CurrencyFK == null) return null;
                 if (_CurrencyCurrencyFK == null)
-                    _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE entryid = " + CurrencyFK)[0];
+                    _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE entryid = " + CurrencyFK).FirstOrDefault();
                 return _CurrencyCurrencyFK;
             }
         }
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CostAllocation == null) return null;
                 if (_JobCostAllocation == null)
-                    _JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE entryid = " + CostAllocation)[0];
+                    _JobCostAllocation = DTO.Job_X("SELECT * FROM tbJob WHERE entryid = " + CostAllocation).FirstOrDefault();
                 return _JobCostAllocation;
             }
         }

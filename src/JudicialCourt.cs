@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -142,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AddressLocationFK < 1) ? null : this._AddressLocationAddressLocationFK ?? (this._AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]);
+                return (AddressLocationFK < 1) ? null : this._AddressLocationAddressLocationFK ?? (this._AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString()).FirstOrDefault());
             }
         }
         private AddressLocation _AddressLocationAddressLocationFK { get; set; }
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DepartmentFK < 1) ? null : this._DepartmentDepartmentFK ?? (this._DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0]);
+                return (DepartmentFK < 1) ? null : this._DepartmentDepartmentFK ?? (this._DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString()).FirstOrDefault());
             }
         }
         private Department _DepartmentDepartmentFK { get; set; }

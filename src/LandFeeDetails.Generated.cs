@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -48,7 +49,7 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("LandFeeHeaderFK")]
         [InverseProperty("LandFeeDetailsLandFeeHeaderFKs")]
-        public virtual LandFeeHeader LandFeeHeaderLandFeeHeaderFK { get { if(LandFeeHeaderFK >= 1) { return _LandFeeHeaderLandFeeHeaderFK ?? (_LandFeeHeaderLandFeeHeaderFK = DTO.LandFeeHeader_X("SELECT * FROM tbLandFeeHeader WHERE EntryID = " + LandFeeHeaderFK.ToString())[0]); } else { return null; } } }
+        public virtual LandFeeHeader LandFeeHeaderLandFeeHeaderFK { get { if(LandFeeHeaderFK >= 1) { return _LandFeeHeaderLandFeeHeaderFK ?? (_LandFeeHeaderLandFeeHeaderFK = DTO.LandFeeHeader_X("SELECT * FROM tbLandFeeHeader WHERE EntryID = " + LandFeeHeaderFK.ToString()).FirstOrDefault()); } else { return null; } } }
         public int LandFeeHeaderFK 
         {
             get => _LandFeeHeaderFK;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("PostingChartFK")]
         [InverseProperty("LandFeeDetailsPostingChartFKs")]
-        public virtual PostingChart PostingChartPostingChartFK { get { if(PostingChartFK.HasValue ) { return _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString())[0]); } else { return null; } } }
+        public virtual PostingChart PostingChartPostingChartFK { get { if(PostingChartFK.HasValue ) { return _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK.ToString()).FirstOrDefault()); } else { return null; } } }
         public int? PostingChartFK 
         {
             get => _PostingChartFK;

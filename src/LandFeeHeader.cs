@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
 using System;
@@ -59,7 +60,7 @@ namespace ErpWeb.Services.Models
                 if (PlotFK < 1)
                     return null;
                 else
-                    return _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID = " + PlotFK)[0]);
+                    return _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID = " + PlotFK).FirstOrDefault());
             }
         }
 
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
                 if (CustomerFK < 1)
                     return null;
                 else
-                    return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK)[0]);
+                    return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK).FirstOrDefault());
             }
         }
 
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
                 if (BillDetailsFK == null)
                     return null;
                 else
-                    return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
+                    return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
 				{
 					// Takes element [0] of the result, so a key with no matching row makes this
 					// getter throw instead of returning null.
-					_LeaveTypeLeaveTypeFK = DTO.LeaveType_X("SELECT * FROM tbLeaveType WHERE EntryID = " + LeaveTypeFK.ToString())[0];
+					_LeaveTypeLeaveTypeFK = DTO.LeaveType_X("SELECT * FROM tbLeaveType WHERE EntryID = " + LeaveTypeFK.ToString()).FirstOrDefault();
 				}
 				return _LeaveTypeLeaveTypeFK;
 			}
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
 				if (PayGradeFK == null || PayGradeFK < 1) return null;
 				if (_PayGradePayGradeFK == null)
 				{
-					_PayGradePayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + PayGradeFK.ToString())[0];
+					_PayGradePayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + PayGradeFK.ToString()).FirstOrDefault();
 				}
 				return _PayGradePayGradeFK;
 			}

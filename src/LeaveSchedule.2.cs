@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -160,7 +161,7 @@ public virtual Employee EmployeeEmployeeFK
 {
 	get
 	{
-		return (EmployeeFK < 1 ? null : _Employee ?? (_Employee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK)[0]));
+		return (EmployeeFK < 1 ? null : _Employee ?? (_Employee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK).FirstOrDefault()));
 	}
 }
 #endif
@@ -219,7 +220,7 @@ public virtual LeaveType LeaveTypeLeaveTypeFK
 {
 	get
 	{
-		return (LeaveTypeFK < 1 ? null : _LeaveType ?? (_LeaveType = DTO.LeaveType_X("SELECT * FROM tbLeaveType WHERE EntryID = " + LeaveTypeFK)[0]));
+		return (LeaveTypeFK < 1 ? null : _LeaveType ?? (_LeaveType = DTO.LeaveType_X("SELECT * FROM tbLeaveType WHERE EntryID = " + LeaveTypeFK).FirstOrDefault()));
 	}
 }
 #endif
@@ -234,7 +235,7 @@ public virtual Employee EmployeeProposedReliefStaff
 {
 	get
 	{
-		return (!ProposedReliefStaff.HasValue ? null : _Employee2 ?? (_Employee2 = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ProposedReliefStaff)[0]));
+		return (!ProposedReliefStaff.HasValue ? null : _Employee2 ?? (_Employee2 = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ProposedReliefStaff).FirstOrDefault()));
 	}
 }
 #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models
 				{
 					// Loaded once and cached; later changes to EmployeeFK do not reload this
 					// employee on the same object.
-					_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0];
+					_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault();
 				}
 				return _EmployeeEmployeeFK;
 			}
@@ -182,7 +183,7 @@ namespace ErpWeb.Services.Models
 				if (LeaveTypeFK == null || LeaveTypeFK < 1) return null;
 				if (_LeaveTypeLeaveTypeFK == null)
 				{
-					_LeaveTypeLeaveTypeFK = DTO.LeaveType_X("SELECT * FROM tbLeaveType WHERE EntryID = " + LeaveTypeFK.ToString())[0];
+					_LeaveTypeLeaveTypeFK = DTO.LeaveType_X("SELECT * FROM tbLeaveType WHERE EntryID = " + LeaveTypeFK.ToString()).FirstOrDefault();
 				}
 				return _LeaveTypeLeaveTypeFK;
 			}
@@ -201,7 +202,7 @@ namespace ErpWeb.Services.Models
 				{
 					// Indexes [0] directly, so a relief staff id with no matching employee throws
 					// here.
-					_EmployeeProposedReliefStaff = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ProposedReliefStaff.ToString())[0];
+					_EmployeeProposedReliefStaff = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ProposedReliefStaff.ToString()).FirstOrDefault();
 				}
 				return _EmployeeProposedReliefStaff;
 			}

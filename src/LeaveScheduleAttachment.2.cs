@@ -2,6 +2,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
                 if (LeaveScheduleFK >= 1)
                 {
                     if (_LeaveScheduleLeaveScheduleFK == null)
-                        _LeaveScheduleLeaveScheduleFK = DTO.LeaveSchedule_X("SELECT * FROM tbLeaveSchedule WHERE EntryID=" + LeaveScheduleFK.ToString())[0];
+                        _LeaveScheduleLeaveScheduleFK = DTO.LeaveSchedule_X("SELECT * FROM tbLeaveSchedule WHERE EntryID=" + LeaveScheduleFK.ToString()).FirstOrDefault();
                     return _LeaveScheduleLeaveScheduleFK;
                 }
                 return null;
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
                 if (AttachmentType.HasValue)
                 {
                     if (_LeaveScheduleAttachmentTypeAttachmentType == null)
-                        _LeaveScheduleAttachmentTypeAttachmentType = DTO.LeaveScheduleAttachmentType_X("SELECT * FROM tbLeaveScheduleAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
+                        _LeaveScheduleAttachmentTypeAttachmentType = DTO.LeaveScheduleAttachmentType_X("SELECT * FROM tbLeaveScheduleAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();
                     return _LeaveScheduleAttachmentTypeAttachmentType;
                 }
                 return null;

@@ -2,6 +2,7 @@
 	NAMESPACE:	ErpWeb.Services.Models
 	MODEL:		LeaveScheduleAttachment
 ***********************************************************************************/
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
 		public virtual LeaveSchedule LeaveScheduleLeaveScheduleFK { 
 			get
 			{
-				return LeaveScheduleFK < 1 ? null : _LeaveScheduleLeaveScheduleFK ?? (_LeaveScheduleLeaveScheduleFK = DTO.LeaveSchedule_X("SELECT * FROM tbLeaveSchedule WHERE EntryID = " + LeaveScheduleFK.ToString())[0]);
+				return LeaveScheduleFK < 1 ? null : _LeaveScheduleLeaveScheduleFK ?? (_LeaveScheduleLeaveScheduleFK = DTO.LeaveSchedule_X("SELECT * FROM tbLeaveSchedule WHERE EntryID = " + LeaveScheduleFK.ToString()).FirstOrDefault());
 			}	
 		}
 		[ForeignKey("AttachmentType")]
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
 		public virtual LeaveScheduleAttachmentType LeaveScheduleAttachmentTypeAttachmentType { 
 			get
 			{
-				return AttachmentType == null ? null : _LeaveScheduleAttachmentTypeAttachmentType ?? (_LeaveScheduleAttachmentTypeAttachmentType = DTO.LeaveScheduleAttachmentType_X("SELECT * FROM tbLeaveScheduleAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+				return AttachmentType == null ? null : _LeaveScheduleAttachmentTypeAttachmentType ?? (_LeaveScheduleAttachmentTypeAttachmentType = DTO.LeaveScheduleAttachmentType_X("SELECT * FROM tbLeaveScheduleAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
 			}	
 		}
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
     {
         get
         {
-            return (LeaveScheduleFK >= 1 ? _LeaveScheduleLeaveScheduleFK == null ? _LeaveScheduleLeaveScheduleFK = DTO.LeaveSchedule_X("SELECT * FROM tbLeaveSchedule WHERE EntryID=" + LeaveScheduleFK.ToString())[0] : _LeaveScheduleLeaveScheduleFK : null);
+            return (LeaveScheduleFK >= 1 ? _LeaveScheduleLeaveScheduleFK == null ? _LeaveScheduleLeaveScheduleFK = DTO.LeaveSchedule_X("SELECT * FROM tbLeaveSchedule WHERE EntryID=" + LeaveScheduleFK.ToString()).FirstOrDefault() : _LeaveScheduleLeaveScheduleFK : null);
         }
     }
     [ForeignKey("LeaveScheduleProcessingActionFK")]
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
     {
         get
         {
-            return (LeaveScheduleProcessingActionFK >= 1 ? _LeaveScheduleProcessingActionLeaveScheduleProcessingActionFK == null ? _LeaveScheduleProcessingActionLeaveScheduleProcessingActionFK = DTO.LeaveScheduleProcessingAction_X("SELECT * FROM tbLeaveScheduleProcessingAction WHERE EntryID=" + LeaveScheduleProcessingActionFK.ToString())[0] : _LeaveScheduleProcessingActionLeaveScheduleProcessingActionFK : null);
+            return (LeaveScheduleProcessingActionFK >= 1 ? _LeaveScheduleProcessingActionLeaveScheduleProcessingActionFK == null ? _LeaveScheduleProcessingActionLeaveScheduleProcessingActionFK = DTO.LeaveScheduleProcessingAction_X("SELECT * FROM tbLeaveScheduleProcessingAction WHERE EntryID=" + LeaveScheduleProcessingActionFK.ToString()).FirstOrDefault() : _LeaveScheduleProcessingActionLeaveScheduleProcessingActionFK : null);
         }
     }
     [ForeignKey("ActionBy")]
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
     {
         get
         {
-            return (ActionBy >= 1 ? _EmployeeActionBy == null ? _EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0] : _EmployeeActionBy : null);
+            return (ActionBy >= 1 ? _EmployeeActionBy == null ? _EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault() : _EmployeeActionBy : null);
         }
     }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ErpWeb.Services.MyCode;
@@ -129,7 +130,7 @@ public virtual ProcessingAction ProcessingActionProcessingActionFK
 get
 {
 if (ProcessingActionFK < 1) { return null; }
-if (processingActionProcessingActionFK == null) { processingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString())[0]; }
+if (processingActionProcessingActionFK == null) { processingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString()).FirstOrDefault(); }
 return processingActionProcessingActionFK;
 }
 }
@@ -142,7 +143,7 @@ public virtual LeaveScheduleProcessingAction LeaveScheduleProcessingActionParent
 get
 {
 if (ParentFK == null) { return null; }
-if (leaveScheduleProcessingActionParentFK == null) { leaveScheduleProcessingActionParentFK = DTO.LeaveScheduleProcessingAction_X("SELECT * FROM tbLeaveScheduleProcessingAction WHERE EntryID=" + ParentFK.ToString())[0]; }
+if (leaveScheduleProcessingActionParentFK == null) { leaveScheduleProcessingActionParentFK = DTO.LeaveScheduleProcessingAction_X("SELECT * FROM tbLeaveScheduleProcessingAction WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault(); }
 return leaveScheduleProcessingActionParentFK;
 }
 }
@@ -155,7 +156,7 @@ public virtual Department DepartmentActionBy
 get
 {
 if (ActionBy < 1) { return null; }
-if (departmentActionBy == null) { departmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString())[0]; }
+if (departmentActionBy == null) { departmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault(); }
 return departmentActionBy;
 }
 }
@@ -168,7 +169,7 @@ public virtual Frequency FrequencyDurationUnit
 get
 {
 if (DurationUnit < 1) { return null; }
-if (frequencyDurationUnit == null) { frequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString())[0]; }
+if (frequencyDurationUnit == null) { frequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString()).FirstOrDefault(); }
 return frequencyDurationUnit;
 }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -206,7 +207,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (LeaveScheduleFK >= 1)
 				{
-                    if (_LeaveScheduleLeaveScheduleFK == null) _LeaveScheduleLeaveScheduleFK = DTO.LeaveSchedule_X($"dbo.LeaveSchedule_X {LeaveScheduleFK}")[0];
+                    if (_LeaveScheduleLeaveScheduleFK == null) _LeaveScheduleLeaveScheduleFK = DTO.LeaveSchedule_X($"dbo.LeaveSchedule_X {LeaveScheduleFK}").FirstOrDefault();
                     return _LeaveScheduleLeaveScheduleFK;
 				}
 				else 
@@ -227,7 +228,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (ExceptionTypeFK >= 1)
 				{
-                    if (_ExceptionTypeExceptionTypeFK == null) _ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X($"dbo.ExceptionType_X {ExceptionTypeFK}")[0];
+                    if (_ExceptionTypeExceptionTypeFK == null) _ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X($"dbo.ExceptionType_X {ExceptionTypeFK}").FirstOrDefault();
                     return _ExceptionTypeExceptionTypeFK;
 				}
 				else 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models {
                  employeeEmployeeFK ??
                  (employeeEmployeeFK =                 
                         DTO.Employee_X(
-                        "LWHEREEmployee.EntryID=" + EmployeeFK.ToString())[0]);
+                        "LWHEREEmployee.EntryID=" + EmployeeFK.ToString()).FirstOrDefault());
             }
         }
         Employee employeeEmployeeFK = null;
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models {
                  leaveTypeLeaveTypeFK ??
                  (leaveTypeLeaveTypeFK =                 
                         DTO.LeaveType_X(
-                        "LWHERELeaveType.EntryID=" + LeaveTypeFK.ToString())[0]);
+                        "LWHERELeaveType.EntryID=" + LeaveTypeFK.ToString()).FirstOrDefault());
             }
         }
         LeaveType leaveTypeLeaveTypeFK = null;
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models {
                  leaveScheduleLeaveScheduleFK ??
                  (leaveScheduleLeaveScheduleFK =                 
                         DTO.LeaveSchedule_X(
-                        "LWHERELeaveSchedule.EntryID=" + LeaveScheduleFK.ToString())[0]);
+                        "LWHERELeaveSchedule.EntryID=" + LeaveScheduleFK.ToString()).FirstOrDefault());
             }
         }
         LeaveSchedule leaveScheduleLeaveScheduleFK = null;
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models {
                  employeeActualReliefStaff ??
                  (employeeActualReliefStaff =                 
                         DTO.Employee_X(
-                        "LWHEREEmployee.EntryID=" + ActualReliefStaff.ToString())[0]);
+                        "LWHEREEmployee.EntryID=" + ActualReliefStaff.ToString()).FirstOrDefault());
             }
         }
         Employee employeeActualReliefStaff = null;
@@ -171,7 +172,7 @@ namespace ErpWeb.Services.Models {
                  employeeIsConfirmedByFK ??
                  (employeeIsConfirmedByFK =                 
                         DTO.Employee_X(
-                        "LWHEREEmployee.EntryID=" + IsConfirmedByFK.ToString())[0]);
+                        "LWHEREEmployee.EntryID=" + IsConfirmedByFK.ToString()).FirstOrDefault());
             }
         }
         Employee employeeIsConfirmedByFK = null;

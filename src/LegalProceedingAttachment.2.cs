@@ -2,6 +2,7 @@ namespace ErpWeb.Services.Models
 {
     #region [ENTITY CLASS]
 
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -161,13 +162,13 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LegalProceedingAttachment.cs
         [InverseProperty("LegalProceedingAttachmentLegalProceedingFKs")]
         [ForeignKey("LegalProceedingFK")]
-        public virtual LegalProceeding LegalProceedingLegalProceedingFK { get { return LegalProceedingFK >= 1 ? legalProceeding ?? (legalProceeding = DTO.LegalProceeding_X(global::A.OTWB.B(361016) + LegalProceedingFK.ToString())[0]) : null; } }
+        public virtual LegalProceeding LegalProceedingLegalProceedingFK { get { return LegalProceedingFK >= 1 ? legalProceeding ?? (legalProceeding = DTO.LegalProceeding_X(global::A.OTWB.B(361016) + LegalProceedingFK.ToString()).FirstOrDefault()) : null; } }
         #endif
 
         #if REPEAT // built in LegalProceedingAttachment.cs
         [InverseProperty("LegalProceedingAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
-        public virtual LegalProceedingAttachmentType LegalProceedingAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ? legalProceedingAttachmentType ?? (legalProceedingAttachmentType = DTO.LegalProceedingAttachmentType_X(global::A.OTWB.B(472521) + AttachmentType.ToString())[0]) : null; } }
+        public virtual LegalProceedingAttachmentType LegalProceedingAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ? legalProceedingAttachmentType ?? (legalProceedingAttachmentType = DTO.LegalProceedingAttachmentType_X(global::A.OTWB.B(472521) + AttachmentType.ToString()).FirstOrDefault()) : null; } }
         #endif
 
         public static string SysDataSP

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (LegalProceedingFK < 1) ? null : _legalProceeding ?? (_legalProceeding = DTO.LegalProceeding_X("EXEC spztbLegalProceeding " + LegalProceedingFK.ToString())[0]); // Parent
+                return (LegalProceedingFK < 1) ? null : _legalProceeding ?? (_legalProceeding = DTO.LegalProceeding_X("EXEC spztbLegalProceeding " + LegalProceedingFK.ToString()).FirstOrDefault()); // Parent
             }
         }
                 
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AttachmentType.HasValue) ? _attachmentType ?? (_attachmentType = DTO.LegalProceedingAttachmentType_X("EXEC spztbLegalProceedingAttachmentType " + AttachmentType.ToString())[0]) : null; // Parent
+                return (AttachmentType.HasValue) ? _attachmentType ?? (_attachmentType = DTO.LegalProceedingAttachmentType_X("EXEC spztbLegalProceedingAttachmentType " + AttachmentType.ToString()).FirstOrDefault()) : null; // Parent
             }
         }
                         

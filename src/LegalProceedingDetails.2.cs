@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_LegalProceedingLegalProceedingFK != null) return _LegalProceedingLegalProceedingFK;
                 return _LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("WHERE LegalProceeding.EntryID = " +
-                                                                                 LegalProceedingFK.ToString())[0];
+                                                                                 LegalProceedingFK.ToString()).FirstOrDefault();
             }
         }
         #endif

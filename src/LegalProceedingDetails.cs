@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Linq.Expressions;
@@ -281,7 +282,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_LegalProceedingLegalProceedingFK == null)
 					{
-						_LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID=" + LegalProceedingFK.ToString())[0];
+						_LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID=" + LegalProceedingFK.ToString()).FirstOrDefault();
 					}
 					return _LegalProceedingLegalProceedingFK;
 				}

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -39,7 +40,7 @@ namespace ErpWeb.Services.Models {
             get 
             { 
             if ( LegalProceedingFK < 1 ) return null;
-             if (_LegalProceedingLegalProceedingFK == null) { _LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID=" + LegalProceedingFK.ToString())[0]; }
+             if (_LegalProceedingLegalProceedingFK == null) { _LegalProceedingLegalProceedingFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID=" + LegalProceedingFK.ToString()).FirstOrDefault(); }
             return _LegalProceedingLegalProceedingFK ;
             }
         }
@@ -50,7 +51,7 @@ namespace ErpWeb.Services.Models {
             get 
             { 
             if ( Party < 1 ) return null;
-             if (_CustomerParty == null) { _CustomerParty = DTO.Customer_X("SELECT * FROM tbCustomer WHERE CustomerID=" + Party.ToString())[0]; }
+             if (_CustomerParty == null) { _CustomerParty = DTO.Customer_X("SELECT * FROM tbCustomer WHERE CustomerID=" + Party.ToString()).FirstOrDefault(); }
             return _CustomerParty ;
             }
         }
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models {
             get 
             { 
             if ( LegalProceedingRoleFK < 1 ) return null;
-             if (_LegalProceedingRoleLegalProceedingRoleFK == null) { _LegalProceedingRoleLegalProceedingRoleFK = DTO.LegalProceedingRole_X("SELECT * FROM tbLegalProceedingRole WHERE EntryID=" + LegalProceedingRoleFK.ToString())[0]; }
+             if (_LegalProceedingRoleLegalProceedingRoleFK == null) { _LegalProceedingRoleLegalProceedingRoleFK = DTO.LegalProceedingRole_X("SELECT * FROM tbLegalProceedingRole WHERE EntryID=" + LegalProceedingRoleFK.ToString()).FirstOrDefault(); }
             return _LegalProceedingRoleLegalProceedingRoleFK ;
             }
         }

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ParentFK")]
         public virtual LegalProceeding LegalProceedingParentFK
         {
-            get { return ParentFK == null ? null : _LegalProceedingParentFK ?? (_LegalProceedingParentFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID = " + ParentFK.ToString())[0]); }
+            get { return ParentFK == null ? null : _LegalProceedingParentFK ?? (_LegalProceedingParentFK = DTO.LegalProceeding_X("SELECT * FROM tbLegalProceeding WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault()); }
         }
         #endregion
         #region FK : initiatedBy
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("InitiatedBy")]
         public virtual Customer CustomerInitiatedBy
         {
-            get { return InitiatedBy < 1 ? null : _CustomerInitiatedBy ?? (_CustomerInitiatedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + InitiatedBy.ToString())[0]); }
+            get { return InitiatedBy < 1 ? null : _CustomerInitiatedBy ?? (_CustomerInitiatedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + InitiatedBy.ToString()).FirstOrDefault()); }
         }
         #endregion
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("LegalProceedingProceedingTypeFKs")]
         public virtual ProceedingType ProceedingTypeProceedingTypeFK
         {
-            get { return ProceedingTypeFK < 1 ? null : _ProceedingTypeProceedingTypeFK ?? (_ProceedingTypeProceedingTypeFK = DTO.ProceedingType_X("SELECT * FROM tbProceedingType WHERE EntryID = " + ProceedingTypeFK.ToString())[0]); }
+            get { return ProceedingTypeFK < 1 ? null : _ProceedingTypeProceedingTypeFK ?? (_ProceedingTypeProceedingTypeFK = DTO.ProceedingType_X("SELECT * FROM tbProceedingType WHERE EntryID = " + ProceedingTypeFK.ToString()).FirstOrDefault()); }
         }
         #endregion
         #region FK : CourtFK
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("LegalProceedingCourtFKs")]
         public virtual Court CourtCourtFK
         {
-            get { return CourtFK == null ? null : _CourtCourtFK ?? (_CourtCourtFK = DTO.Court_X("SELECT * FROM tbCourt WHERE EntryID = " + CourtFK.ToString())[0]); }
+            get { return CourtFK == null ? null : _CourtCourtFK ?? (_CourtCourtFK = DTO.Court_X("SELECT * FROM tbCourt WHERE EntryID = " + CourtFK.ToString()).FirstOrDefault()); }
         }
         #endregion
         #region FK : JudgeFK
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("LegalProceedingJudgeFKs")]
         public virtual Noncorporate NoncorporateJudgeFK
         {
-            get { return JudgeFK == null ? null : _NoncorporateJudgeFK ?? (_NoncorporateJudgeFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + JudgeFK.ToString())[0]); }
+            get { return JudgeFK == null ? null : _NoncorporateJudgeFK ?? (_NoncorporateJudgeFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + JudgeFK.ToString()).FirstOrDefault()); }
         }
         #endregion
 

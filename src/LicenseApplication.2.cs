@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
 					else
 					{
 						return _LicensedCustomerLicensedCustomerFK ??
-						(_LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + LicensedCustomerFK)[0]);
+						(_LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + LicensedCustomerFK).FirstOrDefault());
 					}
 				}
 		}
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
 					else
 					{
 						return _EmployeeApprovedBy ??
-						(_EmployeeApprovedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ApprovedBy)[0]);
+						(_EmployeeApprovedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ApprovedBy).FirstOrDefault());
 					}
 				}
 		}
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
 					else
 					{
 						return _MembershipCorporateProfessionalMembershipCorporateFK ??
-						(_MembershipCorporateProfessionalMembershipCorporateFK = DTO.MembershipCorporate_X("SELECT * FROM tbMembershipCorporate WHERE EntryID = " + ProfessionalMembershipCorporateFK)[0]);
+						(_MembershipCorporateProfessionalMembershipCorporateFK = DTO.MembershipCorporate_X("SELECT * FROM tbMembershipCorporate WHERE EntryID = " + ProfessionalMembershipCorporateFK).FirstOrDefault());
 					}
 				}
 		}
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
 					else
 					{
 						return _MembershipNoncorporateProfessionalMembershipNoncorporateFK ??
-						(_MembershipNoncorporateProfessionalMembershipNoncorporateFK = DTO.MembershipNoncorporate_X("SELECT * FROM tbMembershipNoncorporate WHERE EntryID = " + ProfessionalMembershipNoncorporateFK)[0]);
+						(_MembershipNoncorporateProfessionalMembershipNoncorporateFK = DTO.MembershipNoncorporate_X("SELECT * FROM tbMembershipNoncorporate WHERE EntryID = " + ProfessionalMembershipNoncorporateFK).FirstOrDefault());
 					}
 				}
 		}
@@ -198,7 +199,7 @@ namespace ErpWeb.Services.Models
 					else
 					{
 						return _BillDetailsBillDetailsFK ??
-						(_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
+						(_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault());
 					}
 				}
 		}
@@ -217,7 +218,7 @@ namespace ErpWeb.Services.Models
 					else
 					{
 						return _CustomerApplicantFK ??
-						(_CustomerApplicantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ApplicantFK)[0]);
+						(_CustomerApplicantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ApplicantFK).FirstOrDefault());
 					}
 				}
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -260,7 +261,7 @@ namespace ErpWeb.Services.Models
                 if (LicensedCustomerFK < 1) return null;
                 if (this.__LicensedCustomerLicensedCustomerFK == null && this.LicensedCustomerFK > 0)
                 {
-                    this.__LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + this.LicensedCustomerFK.ToString())[0];
+                    this.__LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + this.LicensedCustomerFK.ToString()).FirstOrDefault();
                 }
                 return this.__LicensedCustomerLicensedCustomerFK;
             }
@@ -279,7 +280,7 @@ namespace ErpWeb.Services.Models
                 if (ApprovedBy == null) return null;
                 if (this.__EmployeeApprovedBy == null && this.ApprovedBy != null)
                 {
-                    this.__EmployeeApprovedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ApprovedBy.ToString())[0];
+                    this.__EmployeeApprovedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ApprovedBy.ToString()).FirstOrDefault();
                 }
                 return this.__EmployeeApprovedBy;
             }
@@ -298,7 +299,7 @@ namespace ErpWeb.Services.Models
                 if (ProfessionalMembershipCorporateFK == null) return null;
                 if (this.__MembershipCorporateProfessionalMembershipCorporateFK == null && this.ProfessionalMembershipCorporateFK != null)
                 {
-                    this.__MembershipCorporateProfessionalMembershipCorporateFK = DTO.MembershipCorporate_X("SELECT * FROM tbMembershipCorporate WHERE EntryID = " + this.ProfessionalMembershipCorporateFK.ToString())[0];
+                    this.__MembershipCorporateProfessionalMembershipCorporateFK = DTO.MembershipCorporate_X("SELECT * FROM tbMembershipCorporate WHERE EntryID = " + this.ProfessionalMembershipCorporateFK.ToString()).FirstOrDefault();
                 }
                 return this.__MembershipCorporateProfessionalMembershipCorporateFK;
             }
@@ -317,7 +318,7 @@ namespace ErpWeb.Services.Models
                 if (ProfessionalMembershipNoncorporateFK == null) return null;
                 if (this.__MembershipNoncorporateProfessionalMembershipNoncorporateFK == null && this.ProfessionalMembershipNoncorporateFK != null)
                 {
-                    this.__MembershipNoncorporateProfessionalMembershipNoncorporateFK = DTO.MembershipNoncorporate_X("SELECT * FROM tbMembershipNoncorporate WHERE EntryID = " + this.ProfessionalMembershipNoncorporateFK.ToString())[0];
+                    this.__MembershipNoncorporateProfessionalMembershipNoncorporateFK = DTO.MembershipNoncorporate_X("SELECT * FROM tbMembershipNoncorporate WHERE EntryID = " + this.ProfessionalMembershipNoncorporateFK.ToString()).FirstOrDefault();
                 }
                 return this.__MembershipNoncorporateProfessionalMembershipNoncorporateFK;
             }
@@ -336,7 +337,7 @@ namespace ErpWeb.Services.Models
                 if (BillDetailsFK == null) return null;
                 if (this.__BillDetailsBillDetailsFK == null && this.BillDetailsFK != null)
                 {
-                    this.__BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString())[0];
+                    this.__BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString()).FirstOrDefault();
                 }
                 return this.__BillDetailsBillDetailsFK;
             }
@@ -355,7 +356,7 @@ namespace ErpWeb.Services.Models
                 if (ApplicantFK < 1) return null;
                 if (this.__CustomerApplicantFK == null && this.ApplicantFK > 0)
                 {
-                    this.__CustomerApplicantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.ApplicantFK.ToString())[0];
+                    this.__CustomerApplicantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.ApplicantFK.ToString()).FirstOrDefault();
                 }
                 return this.__CustomerApplicantFK;
             }

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 	[InverseProperty("LicenseApplicationAddressLicenseApplicationFKs")]
 	public virtual LicenseApplication LicenseApplicationLicenseApplicationFK
 	{
-		get { return LicenseApplicationFK < 1 ? null : _LicenseApplicationLicenseApplicationFK ?? (_LicenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X("select top 1 * from tbLicenseApplication where EntryID="+LicenseApplicationFK)[0]); }
+		get { return LicenseApplicationFK < 1 ? null : _LicenseApplicationLicenseApplicationFK ?? (_LicenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X("select top 1 * from tbLicenseApplication where EntryID="+LicenseApplicationFK).FirstOrDefault()); }
 	}
 	private LicenseApplication _LicenseApplicationLicenseApplicationFK;
 	/*	END PROPERTY: LicenseApplicationLicenseApplicationFK */
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 	[InverseProperty("LicenseApplicationAddressAddressLocationFKs")]
 	public virtual AddressLocation AddressLocationAddressLocationFK
 	{
-		get { return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("select top 1 * from tbAddressLocation where EntryID="+AddressLocationFK)[0]); }
+		get { return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("select top 1 * from tbAddressLocation where EntryID="+AddressLocationFK).FirstOrDefault()); }
 	}
 	private AddressLocation _AddressLocationAddressLocationFK;
 	/*	END PROPERTY: AddressLocationAddressLocationFK */

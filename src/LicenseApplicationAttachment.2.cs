@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -156,7 +157,7 @@ namespace ErpWeb.Services.Models
 		public virtual LicenseApplication LicenseApplicationLicenseApplicationFK {
 			get {
 				return
-					LicenseApplicationFK < 1 ? null : _LicenseApplicationLicenseApplicationFK = _LicenseApplicationLicenseApplicationFK == null ? DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID = " + LicenseApplicationFK.ToString())[0] : _LicenseApplicationLicenseApplicationFK;	 
+					LicenseApplicationFK < 1 ? null : _LicenseApplicationLicenseApplicationFK = _LicenseApplicationLicenseApplicationFK == null ? DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID = " + LicenseApplicationFK.ToString()).FirstOrDefault() : _LicenseApplicationLicenseApplicationFK;	 
 			}
 		}
 		LicenseApplication _LicenseApplicationLicenseApplicationFK;
@@ -166,7 +167,7 @@ namespace ErpWeb.Services.Models
 		public virtual LicenseApplicationAttachmentType LicenseApplicationAttachmentTypeAttachmentType {
 			get {
 				return
-					AttachmentType == null ? null : _LicenseApplicationAttachmentTypeAttachmentType = _LicenseApplicationAttachmentTypeAttachmentType == null ? DTO.LicenseApplicationAttachmentType_X("SELECT * FROM tbLicenseApplicationAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0] : _LicenseApplicationAttachmentTypeAttachmentType;	 
+					AttachmentType == null ? null : _LicenseApplicationAttachmentTypeAttachmentType = _LicenseApplicationAttachmentTypeAttachmentType == null ? DTO.LicenseApplicationAttachmentType_X("SELECT * FROM tbLicenseApplicationAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault() : _LicenseApplicationAttachmentTypeAttachmentType;	 
 			}
 		}
 		LicenseApplicationAttachmentType _LicenseApplicationAttachmentTypeAttachmentType;

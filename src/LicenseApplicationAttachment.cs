@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("LicenseApplicationAttachmentLicenseApplicationFKs")]
         public virtual LicenseApplication LicenseApplicationLicenseApplicationFK
         {
-            get { return LicenseApplicationFK >= 1 ? _LicenseApplicationLicenseApplicationFK ?? (_LicenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X($@"AND EntryID = {LicenseApplicationFK}")[0]) : null; }
+            get { return LicenseApplicationFK >= 1 ? _LicenseApplicationLicenseApplicationFK ?? (_LicenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X($@"AND EntryID = {LicenseApplicationFK}").FirstOrDefault()) : null; }
         }
         private LicenseApplicationAttachmentType _LicenseApplicationAttachmentTypeAttachmentType;
         #endif
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("LicenseApplicationAttachmentAttachmentTypes")]
         public virtual LicenseApplicationAttachmentType LicenseApplicationAttachmentTypeAttachmentType
         {
-            get { return AttachmentType != null ? _LicenseApplicationAttachmentTypeAttachmentType ?? (_LicenseApplicationAttachmentTypeAttachmentType = DTO.LicenseApplicationAttachmentType_X($@"AND EntryID = {AttachmentType}")[0]) : null; }
+            get { return AttachmentType != null ? _LicenseApplicationAttachmentTypeAttachmentType ?? (_LicenseApplicationAttachmentTypeAttachmentType = DTO.LicenseApplicationAttachmentType_X($@"AND EntryID = {AttachmentType}").FirstOrDefault()) : null; }
         }
         #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.Globalization;
@@ -249,7 +250,7 @@ namespace ErpWeb.Services.Models
                 // LicenseApplicationFK has since changed. A key of 0 or less returns null without
                 // any lookup.
                 if (this.LicenseApplicationFK >= 1)
-                    return this._LicenseApplicationLicenseApplicationFK ?? (this._LicenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID=" + this.LicenseApplicationFK.ToString())[0]);
+                    return this._LicenseApplicationLicenseApplicationFK ?? (this._LicenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID=" + this.LicenseApplicationFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -270,7 +271,7 @@ namespace ErpWeb.Services.Models
                 // Same lazy rule as the application reference. The person is looked up by Officer
                 // on first read and then cached, and an Officer below 1 gives null.
                 if (this.Officer >= 1)
-                    return this._NoncorporateOfficer ?? (this._NoncorporateOfficer = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Officer.ToString())[0]);
+                    return this._NoncorporateOfficer ?? (this._NoncorporateOfficer = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Officer.ToString()).FirstOrDefault());
                 else
                     return null;
             }

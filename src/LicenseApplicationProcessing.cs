@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
                 if (LicenseApplicationFK < 1)
                     return null;
                 if (_licenseApplication == null)
-                    _licenseApplication = DTO.LicenseApplication_X(global::A.OTWB.B(431673) + LicenseApplicationFK.ToString())[0];
+                    _licenseApplication = DTO.LicenseApplication_X(global::A.OTWB.B(431673) + LicenseApplicationFK.ToString()).FirstOrDefault();
                 return _licenseApplication;
             }
         }
@@ -184,7 +185,7 @@ namespace ErpWeb.Services.Models
                 if (LicenseApplicationProcessingActionFK < 1)
                     return null;
                 if (_processingAction == null)
-                    _processingAction = DTO.LicenseApplicationProcessingAction_X(global::A.OTWB.B(479361) + LicenseApplicationProcessingActionFK.ToString())[0];
+                    _processingAction = DTO.LicenseApplicationProcessingAction_X(global::A.OTWB.B(479361) + LicenseApplicationProcessingActionFK.ToString()).FirstOrDefault();
                 return _processingAction;
             }
         }
@@ -198,7 +199,7 @@ namespace ErpWeb.Services.Models
                 if (ActionBy < 1)
                     return null;
                 if (_actionByEmployee == null)
-                    _actionByEmployee = DTO.Employee_X(global::A.OTWB.B(22140) + ActionBy.ToString())[0];
+                    _actionByEmployee = DTO.Employee_X(global::A.OTWB.B(22140) + ActionBy.ToString()).FirstOrDefault();
                 return _actionByEmployee;
             }
         }

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 				if (ProcessingActionFK < 1)
 					return null;
 				if (extended_ProcessingActionProcessingActionFK == null)
-					extended_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString())[0];
+					extended_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + ProcessingActionFK.ToString()).FirstOrDefault();
 				return extended_ProcessingActionProcessingActionFK;
 			}
 		}
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 				if (ParentFK == null)
 					return null;
 				if (extended_LicenseApplicationProcessingActionParentFK == null)
-					extended_LicenseApplicationProcessingActionParentFK = DTO.LicenseApplicationProcessingAction_X("SELECT * FROM tbLicenseApplicationProcessingAction WHERE EntryID = " + ParentFK.ToString())[0];
+					extended_LicenseApplicationProcessingActionParentFK = DTO.LicenseApplicationProcessingAction_X("SELECT * FROM tbLicenseApplicationProcessingAction WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault();
 				return extended_LicenseApplicationProcessingActionParentFK;
 			}
 		}
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
 				if (ActionBy < 1)
 					return null;
 				if (extended_DepartmentActionBy == null)
-					extended_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy.ToString())[0];
+					extended_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + ActionBy.ToString()).FirstOrDefault();
 				return extended_DepartmentActionBy;
 			}
 		}
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
 				if (DurationUnit < 1)
 					return null;
 				if (extended_FrequencyDurationUnit == null)
-					extended_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit.ToString())[0];
+					extended_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + DurationUnit.ToString()).FirstOrDefault();
 				return extended_FrequencyDurationUnit;
 			}
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System;
@@ -36,7 +37,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return LicenseApplicationFK >= 1 ? licenseApplicationLicenseApplicationFK ?? (licenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID = " + LicenseApplicationFK.ToString())[0]) : null;
+                return LicenseApplicationFK >= 1 ? licenseApplicationLicenseApplicationFK ?? (licenseApplicationLicenseApplicationFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID = " + LicenseApplicationFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private LicenseApplication licenseApplicationLicenseApplicationFK;
@@ -50,7 +51,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ExceptionTypeFK >= 1 ? exceptionTypeExceptionTypeFK ?? (exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString())[0]) : null;
+                return ExceptionTypeFK >= 1 ? exceptionTypeExceptionTypeFK ?? (exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private ExceptionType exceptionTypeExceptionTypeFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.Web.Mvc;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Base_123_LicenseRevocation.cs
         [InverseProperty("LicenseRevocationLicenseApplicationFKs")]
         [ForeignKey("LicenseApplicationFK")]
-        public virtual LicenseApplication LicenseApplicationLicenseApplicationFK => LicenseApplicationFK >= 1 ? _LicenseApplicationFK ?? (_LicenseApplicationFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID = " + LicenseApplicationFK)[0]) : null;
+        public virtual LicenseApplication LicenseApplicationLicenseApplicationFK => LicenseApplicationFK >= 1 ? _LicenseApplicationFK ?? (_LicenseApplicationFK = DTO.LicenseApplication_X("SELECT * FROM tbLicenseApplication WHERE EntryID = " + LicenseApplicationFK).FirstOrDefault()) : null;
         #endif
         LicenseApplication _LicenseApplicationFK;
  

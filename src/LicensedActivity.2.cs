@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.MyCode;
 using System;
@@ -159,14 +160,14 @@ namespace ErpWeb.Services.Models
         [ForeignKey("LicensedActivityTypeFK")]
         [InverseProperty("LicensedActivityLicensedActivityTypeFKs")]
         public virtual LicensedActivityType LicensedActivityTypeLicensedActivityTypeFK => this.LicensedActivityTypeFK < 1 ? null : _LicensedActivityTypeLicensedActivityTypeFK
-        ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X(OTWB.B(372755) + this.LicensedActivityTypeFK.ToString())[0]);
+        ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X(OTWB.B(372755) + this.LicensedActivityTypeFK.ToString()).FirstOrDefault());
         #endif
 
         #if REPEAT // built in LicensedActivity.cs
         [ForeignKey("LicensedCustomerFK")]
         [InverseProperty("LicensedActivityLicensedCustomerFKs")]
         public virtual LicensedCustomer LicensedCustomerLicensedCustomerFK => this.LicensedCustomerFK == null ? null : _LicensedCustomerLicensedCustomerFK
-        ?? (_LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X(OTWB.B(251252) + this.LicensedCustomerFK.ToString())[0]);
+        ?? (_LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X(OTWB.B(251252) + this.LicensedCustomerFK.ToString()).FirstOrDefault());
         #endif
 
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 				return LicensedActivityTypeFK < 1
 				? null
 				: _LicensedActivityTypeLicensedActivityTypeFK
-                    ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID = " + LicensedActivityTypeFK.ToString())[0]);
+                    ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID = " + LicensedActivityTypeFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 			get  {
 				return LicensedCustomerFK != null
 				? _LicensedCustomerLicensedCustomerFK
-                    ?? (_LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + LicensedCustomerFK.ToString())[0])
+                    ?? (_LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + LicensedCustomerFK.ToString()).FirstOrDefault())
 				:null;
 			}
 		}

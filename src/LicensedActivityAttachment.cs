@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
@@ -142,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (LicensedActivityFK < 1) ? null : _LicensedActivityLicensedActivityFK ?? (_LicensedActivityLicensedActivityFK = DTO.LicensedActivity_X("SELECT * FROM tbLicensedActivity WHERE EntryID = " + LicensedActivityFK.ToString())[0]);
+                return (LicensedActivityFK < 1) ? null : _LicensedActivityLicensedActivityFK ?? (_LicensedActivityLicensedActivityFK = DTO.LicensedActivity_X("SELECT * FROM tbLicensedActivity WHERE EntryID = " + LicensedActivityFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AttachmentType == null) ? null : _LicensedActivityAttachmentTypeAttachmentType ?? (_LicensedActivityAttachmentTypeAttachmentType = DTO.LicensedActivityAttachmentType_X("SELECT * FROM tbLicensedActivityAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                return (AttachmentType == null) ? null : _LicensedActivityAttachmentTypeAttachmentType ?? (_LicensedActivityAttachmentTypeAttachmentType = DTO.LicensedActivityAttachmentType_X("SELECT * FROM tbLicensedActivityAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -158,7 +159,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (LicensedActivityTypeFK < 1) return null;
-                else if (licensedActivityTypeLicensedActivityTypeFK == null) return licensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID=" + LicensedActivityTypeFK.ToString())[0];
+                else if (licensedActivityTypeLicensedActivityTypeFK == null) return licensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID=" + LicensedActivityTypeFK.ToString()).FirstOrDefault();
                 else return licensedActivityTypeLicensedActivityTypeFK;
             }
         }
@@ -171,7 +172,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CurrencyFK == null) return null;
-                else if (currencyCurrencyFK == null) return currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0];
+                else if (currencyCurrencyFK == null) return currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault();
                 else return currencyCurrencyFK;
             }
         }
@@ -184,7 +185,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (FeeFrequencyFK < 1) return null;
-                else if (frequencyFeeFrequencyFK == null) return frequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FeeFrequencyFK.ToString())[0];
+                else if (frequencyFeeFrequencyFK == null) return frequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FeeFrequencyFK.ToString()).FirstOrDefault();
                 else return frequencyFeeFrequencyFK;
             }
         }
@@ -197,7 +198,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (RevenueFK < 1) return null;
-                else if (revenueRevenueFK == null) return revenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID=" + RevenueFK.ToString())[0];
+                else if (revenueRevenueFK == null) return revenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID=" + RevenueFK.ToString()).FirstOrDefault();
                 else return revenueRevenueFK;
             }
         }
@@ -210,7 +211,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PostingChartFK == null) return null;
-                else if (postingChartPostingChartFK == null) return postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0];
+                else if (postingChartPostingChartFK == null) return postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault();
                 else return postingChartPostingChartFK;
             }
         }
@@ -223,7 +224,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (LicenseIssuerFK == null) return null;
-                else if (corporateLicenseIssuerFK == null) return corporateLicenseIssuerFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + LicenseIssuerFK.ToString())[0];
+                else if (corporateLicenseIssuerFK == null) return corporateLicenseIssuerFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + LicenseIssuerFK.ToString()).FirstOrDefault();
                 else return corporateLicenseIssuerFK;
             }
         }

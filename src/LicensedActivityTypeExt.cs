@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK == null ? null : (_LicensedActivityTypeParentFK ?? (_LicensedActivityTypeParentFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID="+ ParentFK.ToString())[0] ));
+                return ParentFK == null ? null : (_LicensedActivityTypeParentFK ?? (_LicensedActivityTypeParentFK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID="+ ParentFK.ToString()).FirstOrDefault() ));
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -335,7 +336,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(OTWB.B(182262) + CustomerFK.ToString())[0]);
+                return CustomerFK < 1 ? null : _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(OTWB.B(182262) + CustomerFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("LicensedActivityTypeFK")]
@@ -344,7 +345,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return LicensedActivityTypeFK < 1 ? null : _LicensedActivityTypeLicensedActivityTypeFK ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X(OTWB.B(372755) + LicensedActivityTypeFK.ToString())[0]);
+                return LicensedActivityTypeFK < 1 ? null : _LicensedActivityTypeLicensedActivityTypeFK ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X(OTWB.B(372755) + LicensedActivityTypeFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("ActivityLocationFK")]
@@ -353,7 +354,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !ActivityLocationFK.HasValue ? null : _AddressTownActivityLocationFK ?? (_AddressTownActivityLocationFK = DTO.AddressTown_X(OTWB.B(208693) + ActivityLocationFK.ToString())[0]);
+                return !ActivityLocationFK.HasValue ? null : _AddressTownActivityLocationFK ?? (_AddressTownActivityLocationFK = DTO.AddressTown_X(OTWB.B(208693) + ActivityLocationFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -179,19 +179,19 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LicensedCustomer.2.cs
         [ForeignKey("CustomerFK")]
 		[global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicensedCustomerCustomerFKs")]
-		public virtual Customer CustomerCustomerFK => CustomerFK >= 1 ? _customer ?? (_customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]) : null;
+		public virtual Customer CustomerCustomerFK => CustomerFK >= 1 ? _customer ?? (_customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault()) : null;
         #endif
 
 		#if REPEAT // built in LicensedCustomer.2.cs
 		[ForeignKey("LicensedActivityTypeFK")]
 		[global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicensedCustomerLicensedActivityTypeFKs")]
-		public virtual LicensedActivityType LicensedActivityTypeLicensedActivityTypeFK => LicensedActivityTypeFK >= 1 ? _licensedActivityType ?? (_licensedActivityType = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID = " + LicensedActivityTypeFK.ToString())[0]) : null;
+		public virtual LicensedActivityType LicensedActivityTypeLicensedActivityTypeFK => LicensedActivityTypeFK >= 1 ? _licensedActivityType ?? (_licensedActivityType = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID = " + LicensedActivityTypeFK.ToString()).FirstOrDefault()) : null;
 		#endif
 
 		#if REPEAT // built in LicensedCustomer.2.cs
 		[ForeignKey("ActivityLocationFK")]
 		[global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("LicensedCustomerActivityLocationFKs")]
-		public virtual AddressTown AddressTownActivityLocationFK => ActivityLocationFK.HasValue ? _activityLocation ?? (_activityLocation = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID = " + ActivityLocationFK.ToString())[0]) : null;
+		public virtual AddressTown AddressTownActivityLocationFK => ActivityLocationFK.HasValue ? _activityLocation ?? (_activityLocation = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID = " + ActivityLocationFK.ToString()).FirstOrDefault()) : null;
 		#endif
 
 

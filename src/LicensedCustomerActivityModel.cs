@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                     if (LicensedCustomerLicensedCustomerFK_FK == null)
                     {
                         // Get from DB
-                        LicensedCustomerLicensedCustomerFK_FK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + LicensedCustomerFK.ToString())[0];
+                        LicensedCustomerLicensedCustomerFK_FK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + LicensedCustomerFK.ToString()).FirstOrDefault();
                     }
                     return LicensedCustomerLicensedCustomerFK_FK;
                 }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                     if (LicensedActivityTypeLicensedActivityTypeFK_FK == null)
                     {
                         // Get from DB
-                        LicensedActivityTypeLicensedActivityTypeFK_FK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID=" + LicensedActivityTypeFK.ToString())[0];
+                        LicensedActivityTypeLicensedActivityTypeFK_FK = DTO.LicensedActivityType_X("SELECT * FROM tbLicensedActivityType WHERE EntryID=" + LicensedActivityTypeFK.ToString()).FirstOrDefault();
                     }
                     return LicensedActivityTypeLicensedActivityTypeFK_FK;
                 }
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
                     if (NoncorporateAssignedPersonFK_FK == null)
                     {
                         // Get from DB
-                        NoncorporateAssignedPersonFK_FK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + AssignedPersonFK.ToString())[0];
+                        NoncorporateAssignedPersonFK_FK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + AssignedPersonFK.ToString()).FirstOrDefault();
                     }
                     return NoncorporateAssignedPersonFK_FK;
                 }
@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
                     if (AddressStateAddressStateFK_FK == null)
                     {
                         // Get from DB
-                        AddressStateAddressStateFK_FK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + AddressStateFK.ToString())[0];
+                        AddressStateAddressStateFK_FK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + AddressStateFK.ToString()).FirstOrDefault();
                     }
                     return AddressStateAddressStateFK_FK;
                 }

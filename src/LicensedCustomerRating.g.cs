@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.Web;
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
             get
             {			
                 return LicensedCustomerFK < 1 ? null
-                    : _LicensedCustomerLicensedCustomerFK ?? (_LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X("{ " + LicensedCustomerFK.ToString())[0]);
+                    : _LicensedCustomerLicensedCustomerFK ?? (_LicensedCustomerLicensedCustomerFK = DTO.LicensedCustomer_X("{ " + LicensedCustomerFK.ToString()).FirstOrDefault());
             } // get
         } // property
         
@@ -158,7 +159,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return LicensedActivityTypeFK < 1 ? null
-                    : _LicensedActivityTypeLicensedActivityTypeFK ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X("{ " + LicensedActivityTypeFK.ToString())[0]);
+                    : _LicensedActivityTypeLicensedActivityTypeFK ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X("{ " + LicensedActivityTypeFK.ToString()).FirstOrDefault());
             } // get
         } // property
         
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return RatedBy < 1 ? null
-                    : _NoncorporateRatedBy ?? (_NoncorporateRatedBy = DTO.Noncorporate_X("{ " + RatedBy.ToString())[0]);
+                    : _NoncorporateRatedBy ?? (_NoncorporateRatedBy = DTO.Noncorporate_X("{ " + RatedBy.ToString()).FirstOrDefault());
             } // get
         } // property
         

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
 
 		        if (_UserDataUserDataFK == null)
 		        {
-		            UserData _oTmp = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK.ToString())[0];
+		            UserData _oTmp = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK.ToString()).FirstOrDefault();
 		            _UserDataUserDataFK = _oTmp;
 		            return _oTmp;
 		        }
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
 
 		        if (_LinkTypeLinkTypeFK == null)
 		        {
-		            LinkType _oTmp = DTO.LinkType_X("SELECT * FROM tbLinkType WHERE EntryID=" + LinkTypeFK.ToString())[0];
+		            LinkType _oTmp = DTO.LinkType_X("SELECT * FROM tbLinkType WHERE EntryID=" + LinkTypeFK.ToString()).FirstOrDefault();
 		            _LinkTypeLinkTypeFK = _oTmp;
 		            return _oTmp;
 		        }
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
 
 		        if (_NoncorporateCodeVerifiedBy == null)
 		        {
-		            Noncorporate _oTmp = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + CodeVerifiedBy.ToString())[0];
+		            Noncorporate _oTmp = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + CodeVerifiedBy.ToString()).FirstOrDefault();
 		            _NoncorporateCodeVerifiedBy = _oTmp;
 		            return _oTmp;
 		        }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("BankNameFK")]
         public virtual BankName BankNameBankNameFK
         {
-            get { return (this.BankNameFK < 1 ? null :  _bankNameBankNameFK ?? (_bankNameBankNameFK = DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID = " + this.BankNameFK.ToString())[0])); }
+            get { return (this.BankNameFK < 1 ? null :  _bankNameBankNameFK ?? (_bankNameBankNameFK = DTO.BankName_X("SELECT * FROM tbBankName WHERE EntryID = " + this.BankNameFK.ToString()).FirstOrDefault())); }
         }
         
         
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("LoanFacilityTypeFKs")]
         public virtual FacilityType FacilityTypeFacilityTypeFK
         {
-            get { return (this.FacilityTypeFK < 1 ? null :  _facilityTypeFacilityTypeFK ?? (_facilityTypeFacilityTypeFK = DTO.FacilityType_X("SELECT * FROM tbFacilityType WHERE EntryID = " + this.FacilityTypeFK.ToString())[0])); }
+            get { return (this.FacilityTypeFK < 1 ? null :  _facilityTypeFacilityTypeFK ?? (_facilityTypeFacilityTypeFK = DTO.FacilityType_X("SELECT * FROM tbFacilityType WHERE EntryID = " + this.FacilityTypeFK.ToString()).FirstOrDefault())); }
         }
         
         
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("RepaymentFrequencyFK")]
         public virtual Frequency FrequencyRepaymentFrequencyFK
         {
-            get { return (!this.RepaymentFrequencyFK.HasValue ? null :  _frequencyRepaymentFrequencyFK ?? (_frequencyRepaymentFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.RepaymentFrequencyFK.ToString())[0])); }
+            get { return (!this.RepaymentFrequencyFK.HasValue ? null :  _frequencyRepaymentFrequencyFK ?? (_frequencyRepaymentFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.RepaymentFrequencyFK.ToString()).FirstOrDefault())); }
         }
         
         
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("LoanPrincipalPostingFK")]
         public virtual PostingChart PostingChartLoanPrincipalPostingFK
         {
-            get { return (!this.LoanPrincipalPostingFK.HasValue ? null :  _postingChartLoanPrincipalPostingFK ?? (_postingChartLoanPrincipalPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.LoanPrincipalPostingFK.ToString())[0])); }
+            get { return (!this.LoanPrincipalPostingFK.HasValue ? null :  _postingChartLoanPrincipalPostingFK ?? (_postingChartLoanPrincipalPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.LoanPrincipalPostingFK.ToString()).FirstOrDefault())); }
         }
         
         
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("LoanRepaymentPostingFK")]
         public virtual PostingChart PostingChartLoanRepaymentPostingFK
         {
-            get { return (!this.LoanRepaymentPostingFK.HasValue ? null :  _postingChartLoanRepaymentPostingFK ?? (_postingChartLoanRepaymentPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.LoanRepaymentPostingFK.ToString())[0])); }
+            get { return (!this.LoanRepaymentPostingFK.HasValue ? null :  _postingChartLoanRepaymentPostingFK ?? (_postingChartLoanRepaymentPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.LoanRepaymentPostingFK.ToString()).FirstOrDefault())); }
         }
         
         
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("LoanInterestPostingFK")]
         public virtual PostingChart PostingChartLoanInterestPostingFK
         {
-            get { return (!this.LoanInterestPostingFK.HasValue ? null :  _postingChartLoanInterestPostingFK ?? (_postingChartLoanInterestPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.LoanInterestPostingFK.ToString())[0])); }
+            get { return (!this.LoanInterestPostingFK.HasValue ? null :  _postingChartLoanInterestPostingFK ?? (_postingChartLoanInterestPostingFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.LoanInterestPostingFK.ToString()).FirstOrDefault())); }
         }
         
         

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return CustomerBankAccountFK >= 1
-					? _customerBankAccount ?? (_customerBankAccount = DTO.CustomerBankAccount_X("select * from vCustomerBankAccount_X where EntryID = " + CustomerBankAccountFK.ToString())[0])
+					? _customerBankAccount ?? (_customerBankAccount = DTO.CustomerBankAccount_X("select * from vCustomerBankAccount_X where EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault())
 					: null;
 			}
 		}
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				return LoanPurposeFK >= 1
-					? _loanPurpose ?? (_loanPurpose = DTO.LoanPurpose_X("select * from vLoanPurpose_X where EntryID = " + LoanPurposeFK.ToString())[0])
+					? _loanPurpose ?? (_loanPurpose = DTO.LoanPurpose_X("select * from vLoanPurpose_X where EntryID = " + LoanPurposeFK.ToString()).FirstOrDefault())
 					: null;
 			}
 		}

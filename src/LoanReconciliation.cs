@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (IceCheckFK == null) { return null; }
-                return _IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE tbIceCheck.EntryID=" + this.IceCheckFK.ToString())[0]);
+                return _IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE tbIceCheck.EntryID=" + this.IceCheckFK.ToString()).FirstOrDefault());
             }
         }
         private IceCheck _IceCheckIceCheckFK;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (IcePaymentFK == null) { return null; }
-                return _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE tbIcePayment.EntryID=" + this.IcePaymentFK.ToString())[0]);
+                return _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE tbIcePayment.EntryID=" + this.IcePaymentFK.ToString()).FirstOrDefault());
             }
         }
         private IcePayment _IcePaymentIcePaymentFK;
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CustomerBankAccountFK < 1) { return null; }
-                return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID=" + this.CustomerBankAccountFK.ToString())[0]);
+                return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID=" + this.CustomerBankAccountFK.ToString()).FirstOrDefault());
             }
         }
         private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ObjectsFK == null) { return null; }
-                return _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE tbObjects.EntryID=" + this.ObjectsFK.ToString())[0]);
+                return _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE tbObjects.EntryID=" + this.ObjectsFK.ToString()).FirstOrDefault());
             }
         }
         private Objects _ObjectsObjectsFK;

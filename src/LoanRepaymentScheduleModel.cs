@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
             {
                 if (LoanFK < 1)
                     return null;
-                return _LoanLoanFK ?? (_LoanLoanFK = DTO.Loan_X("SELECT * FROM tbLoan WHERE tbLoan.EntryID =" + LoanFK)[0]);
+                return _LoanLoanFK ?? (_LoanLoanFK = DTO.Loan_X("SELECT * FROM tbLoan WHERE tbLoan.EntryID =" + LoanFK).FirstOrDefault());
             }
         }
 
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PostingChartFK == null)
                     return null;
-                return _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE tbPostingChart.EntryID =" + PostingChartFK)[0]);
+                return _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE tbPostingChart.EntryID =" + PostingChartFK).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -291,7 +292,7 @@ namespace ErpWeb.Services.Models {
 		{
 			get
 			{
-				return ServiceProviderFK < 1 ? null : _LicensedCustomerServiceProviderFK == null ? _LicensedCustomerServiceProviderFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + ServiceProviderFK.ToString())[0] : _LicensedCustomerServiceProviderFK;
+				return ServiceProviderFK < 1 ? null : _LicensedCustomerServiceProviderFK == null ? _LicensedCustomerServiceProviderFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + ServiceProviderFK.ToString()).FirstOrDefault() : _LicensedCustomerServiceProviderFK;
 			}
 		}
 		/// <summary>
@@ -303,7 +304,7 @@ namespace ErpWeb.Services.Models {
 		{
 			get
 			{
-				return CustomerFK < 1 ? null : _CustomerCustomerFK == null ? _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0] : _CustomerCustomerFK;
+				return CustomerFK < 1 ? null : _CustomerCustomerFK == null ? _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString()).FirstOrDefault() : _CustomerCustomerFK;
 			}
 		}
 		/// <summary>
@@ -315,7 +316,7 @@ namespace ErpWeb.Services.Models {
 		{
 			get
 			{
-				return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK == null ? _AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0] : _AddressLocationAddressLocationFK;
+				return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK == null ? _AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString()).FirstOrDefault() : _AddressLocationAddressLocationFK;
 			}
 		}
 		private static string _spName = "SysData";

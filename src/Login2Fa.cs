@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("UserDataFK")]
         [InverseProperty("Login2FaUserDataFKs")]
-        public virtual UserData UserDataUserDataFK { get { return UserDataFK < 1 ? null : _UserDataUserDataFK == null ?  (_UserDataUserDataFK = DTO.UserData_X($"EntryID:{UserDataFK}")[0]) : _UserDataUserDataFK; } }
+        public virtual UserData UserDataUserDataFK { get { return UserDataFK < 1 ? null : _UserDataUserDataFK == null ?  (_UserDataUserDataFK = DTO.UserData_X($"EntryID:{UserDataFK}").FirstOrDefault()) : _UserDataUserDataFK; } }
         private UserData _UserDataUserDataFK;
 
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
 
     [ForeignKey("BilledPropertyFK")]
     [InverseProperty("LucBuildingBilledPropertyFKs")]
-    public virtual BilledProperty BilledPropertyBilledPropertyFK { get { if(this.BilledPropertyFK >= 1) return _billedPropertyBilledPropertyFK ??= DTO.BilledProperty_X(@"SELECT A.* FROM [dbo].[tbBilledProperty] A WHERE A.EntryId = " + this.BilledPropertyFK.ToString())[0]; return null; } }
+    public virtual BilledProperty BilledPropertyBilledPropertyFK { get { if(this.BilledPropertyFK >= 1) return _billedPropertyBilledPropertyFK ??= DTO.BilledProperty_X(@"SELECT A.* FROM [dbo].[tbBilledProperty] A WHERE A.EntryId = " + this.BilledPropertyFK.ToString()).FirstOrDefault(); return null; } }
 
     /// <summary>
     /// Internal member for <see cref="BilledPropertyBilledPropertyFK"/>
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models
 
     [ForeignKey("OwnerFK")]
     [InverseProperty("LucBuildingOwnerFKs")]
-    public virtual Customer CustomerOwnerFK { get { if(this.OwnerFK >= 1) return _customerOwnerFK ??= DTO.Customer_X(@"SELECT A.* FROM [dbo].[tbCustomer] A WHERE A.EntryId = " + this.OwnerFK.ToString())[0]; return null; } }
+    public virtual Customer CustomerOwnerFK { get { if(this.OwnerFK >= 1) return _customerOwnerFK ??= DTO.Customer_X(@"SELECT A.* FROM [dbo].[tbCustomer] A WHERE A.EntryId = " + this.OwnerFK.ToString()).FirstOrDefault(); return null; } }
 
     /// <summary>
     /// Internal member for <see cref="CustomerOwnerFK"/>

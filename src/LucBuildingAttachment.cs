@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return LucBuildingFK >= 1 ? LucBuildingLucBuildingFK_Object = LucBuildingLucBuildingFK_Object ?? DTO.LucBuilding_X(A.OTWB.B(487790) + LucBuildingFK.ToString())[0] : null;
+                return LucBuildingFK >= 1 ? LucBuildingLucBuildingFK_Object = LucBuildingLucBuildingFK_Object ?? DTO.LucBuilding_X(A.OTWB.B(487790) + LucBuildingFK.ToString()).FirstOrDefault() : null;
             }
         }
 
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? LucBuildingAttachmentTypeAttachmentType_Object = LucBuildingAttachmentTypeAttachmentType_Object ?? DTO.LucBuildingAttachmentType_X(A.OTWB.B(487891) + AttachmentType.ToString())[0] : null;
+                return AttachmentType.HasValue ? LucBuildingAttachmentTypeAttachmentType_Object = LucBuildingAttachmentTypeAttachmentType_Object ?? DTO.LucBuildingAttachmentType_X(A.OTWB.B(487891) + AttachmentType.ToString()).FirstOrDefault() : null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -75,7 +76,7 @@ namespace ErpWeb.Services.Models
         public virtual LucBuilding LucBuildingLucBuildingFK
         {
             get {
-                return LucBuildingFK < 1 ? null : (_lucBuilding == null ? (_lucBuilding = DTO.LucBuilding_X("SELECT * FROM tbLucBuilding WHERE EntryID = " + LucBuildingFK.ToString())[0]) : _lucBuilding);
+                return LucBuildingFK < 1 ? null : (_lucBuilding == null ? (_lucBuilding = DTO.LucBuilding_X("SELECT * FROM tbLucBuilding WHERE EntryID = " + LucBuildingFK.ToString()).FirstOrDefault()) : _lucBuilding);
            }
         }
         #endif
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
         public virtual LucBuildingAttachmentType LucBuildingAttachmentTypeAttachmentType
         {
             get {
-                return !AttachmentType.HasValue ? null : (_attachmentType == null ? (_attachmentType = DTO.LucBuildingAttachmentType_X("SELECT * FROM tbLucBuildingAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]) : _attachmentType);
+                return !AttachmentType.HasValue ? null : (_attachmentType == null ? (_attachmentType = DTO.LucBuildingAttachmentType_X("SELECT * FROM tbLucBuildingAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()) : _attachmentType);
            }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -73,19 +74,19 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("LucChargeLucBuildingFKs")]
 		public virtual LucBuilding LucBuildingLucBuildingFK
 		{
-			get => LucBuildingFK < 1 ? null : _LucBuildingLucBuildingFK ?? (_LucBuildingLucBuildingFK = DTO.LucBuilding_X($" and {Globals.Globals.LucModule}.tbLucBuilding.EntryID={this.LucBuildingFK}")[0]); 
+			get => LucBuildingFK < 1 ? null : _LucBuildingLucBuildingFK ?? (_LucBuildingLucBuildingFK = DTO.LucBuilding_X($" and {Globals.Globals.LucModule}.tbLucBuilding.EntryID={this.LucBuildingFK}").FirstOrDefault()); 
 		}
 		[ForeignKey("OccupantFK")]
 		[InverseProperty("LucChargeOccupantFKs")]
 		public virtual Customer CustomerOccupantFK
 		{
-			get => OccupantFK < 1 ? null : _CustomerOccupantFK ?? (_CustomerOccupantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.OccupantFK)[0]); 
+			get => OccupantFK < 1 ? null : _CustomerOccupantFK ?? (_CustomerOccupantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.OccupantFK).FirstOrDefault()); 
 		}
 		[ForeignKey("BillDetailsFK")]
 		[InverseProperty("LucChargeBillDetailsFKs")]
 		public virtual BillDetails BillDetailsBillDetailsFK
 		{
-			get => !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X($"SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK)[0]); 
+			get => !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X($"SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK).FirstOrDefault()); 
 		}
 
 		public static string ALL(string search="", int pageNo=1, int pageSize=25){ return $@"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID,"-1")},{Utils.GetSessionValue(Sessions.SessionID,"-1")},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_AddressStreetAddressStreetFk == null && AddressStreetFk >= 1)
                 {
-                    _AddressStreetAddressStreetFk = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AddressStreetFk.ToString())[0];
+                    _AddressStreetAddressStreetFk = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AddressStreetFk.ToString()).FirstOrDefault();
                 }
                 return AddressStreetFk >= 1 ? _AddressStreetAddressStreetFk : null;
             }
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_PropertyUsagePropertyUsageFK == null && PropertyUsageFK >= 1)
                 {
-                    _PropertyUsagePropertyUsageFK = DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID=" + PropertyUsageFK.ToString())[0];
+                    _PropertyUsagePropertyUsageFK = DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID=" + PropertyUsageFK.ToString()).FirstOrDefault();
                 }
                 return PropertyUsageFK >= 1 ? _PropertyUsagePropertyUsageFK : null;
             }
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_FrequencyFrequencyFK == null && FrequencyFK != null && FrequencyFK.HasValue)
                 {
-                    _FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FrequencyFK.ToString())[0];
+                    _FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FrequencyFK.ToString()).FirstOrDefault();
                 }
                 return FrequencyFK.HasValue ? _FrequencyFrequencyFK : null;
             }

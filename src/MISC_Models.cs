@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -224,7 +225,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ApprovalsRequestedBys")]
 		public virtual UserData UserDataRequestedBy
 		{
-			get { return RequestedBy.HasValue ? UserDataRequestedByRef ?? (UserDataRequestedByRef = DTO.UserData_X($"SELECT * FROM tbUserData WHERE EntryID = " + RequestedBy)[0]) : null; }
+			get { return RequestedBy.HasValue ? UserDataRequestedByRef ?? (UserDataRequestedByRef = DTO.UserData_X($"SELECT * FROM tbUserData WHERE EntryID = " + RequestedBy).FirstOrDefault()) : null; }
 		}
 
 
@@ -233,7 +234,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ApprovalsApprovedBys")]
 		public virtual UserData UserDataApprovedBy
 		{
-			get { return ApprovedBy.HasValue ? UserDataApprovedByRef ?? (UserDataApprovedByRef = DTO.UserData_X($"SELECT * FROM tbUserData WHERE EntryID = " + ApprovedBy)[0]) : null; }
+			get { return ApprovedBy.HasValue ? UserDataApprovedByRef ?? (UserDataApprovedByRef = DTO.UserData_X($"SELECT * FROM tbUserData WHERE EntryID = " + ApprovedBy).FirstOrDefault()) : null; }
 		}
 		// --- GENERATED SPECIFIC FOR THIS CLASS ------- END 
 

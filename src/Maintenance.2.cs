@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -90,16 +91,16 @@ namespace ErpWeb.Services.Models
 		// PARENT FOREIGN KEY OBJECTS
 		[ForeignKey("ChatUserFK")]
 		[InverseProperty("MaintenanceChatUserFKs")]
-		public virtual ChatUser ChatUserChatUserFK { get => ChatUserFK < 1 ? null : _ChatUserChatUserFK = _ChatUserChatUserFK ?? DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ChatUserFK)[0]; }
+		public virtual ChatUser ChatUserChatUserFK { get => ChatUserFK < 1 ? null : _ChatUserChatUserFK = _ChatUserChatUserFK ?? DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ChatUserFK).FirstOrDefault(); }
 		[ForeignKey("CourierAddressFK")]
 		[InverseProperty("MaintenanceCourierAddressFKs")]
-		public virtual CourierAddress CourierAddressCourierAddressFK { get => CourierAddressFK < 1 ? null : _CourierAddressCourierAddressFK = _CourierAddressCourierAddressFK ?? DTO.CourierAddress_X("SELECT * FROM tbCourierAddress WHERE EntryID=" + CourierAddressFK)[0]; }
+		public virtual CourierAddress CourierAddressCourierAddressFK { get => CourierAddressFK < 1 ? null : _CourierAddressCourierAddressFK = _CourierAddressCourierAddressFK ?? DTO.CourierAddress_X("SELECT * FROM tbCourierAddress WHERE EntryID=" + CourierAddressFK).FirstOrDefault(); }
 		[ForeignKey("MaintenanceTypeFK")]
 		[InverseProperty("MaintenanceMaintenanceTypeFKs")]
-		public virtual MaintenanceType MaintenanceTypeMaintenanceTypeFK { get => MaintenanceTypeFK < 1 ? null : _MaintenanceTypeMaintenanceTypeFK = _MaintenanceTypeMaintenanceTypeFK ?? DTO.MaintenanceType_X("SELECT * FROM tbMaintenanceType WHERE EntryID=" + MaintenanceTypeFK)[0]; }
+		public virtual MaintenanceType MaintenanceTypeMaintenanceTypeFK { get => MaintenanceTypeFK < 1 ? null : _MaintenanceTypeMaintenanceTypeFK = _MaintenanceTypeMaintenanceTypeFK ?? DTO.MaintenanceType_X("SELECT * FROM tbMaintenanceType WHERE EntryID=" + MaintenanceTypeFK).FirstOrDefault(); }
 		[ForeignKey("UrgencyFK")]
 		[InverseProperty("MaintenanceUrgencyFKs")]
-		public virtual Urgency UrgencyUrgencyFK { get => !UrgencyFK.HasValue ? null : _UrgencyUrgencyFK = _UrgencyUrgencyFK ?? DTO.Urgency_X("SELECT * FROM tbUrgency WHERE EntryID=" + UrgencyFK)[0]; }
+		public virtual Urgency UrgencyUrgencyFK { get => !UrgencyFK.HasValue ? null : _UrgencyUrgencyFK = _UrgencyUrgencyFK ?? DTO.Urgency_X("SELECT * FROM tbUrgency WHERE EntryID=" + UrgencyFK).FirstOrDefault(); }
 		// ALL ROWS
 		#if REPEAT // built in Maintenance.cs
 		public static string SysDataSP { private get; set; } = "rtbMaintenance_S";

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -229,7 +230,7 @@ namespace ErpWeb.Services.Models
                 // A key below 1 returns null with no lookup.
                 if (MaintenanceScheduleFK < 1) return null;
                 // Takes the first row returned for the key and caches it for this instance.
-                if (_MaintenanceScheduleMaintenanceScheduleFK == null) _MaintenanceScheduleMaintenanceScheduleFK = DTO.MaintenanceSchedule_X("SELECT * FROM tbMaintenanceSchedule WHERE EntryID = " + MaintenanceScheduleFK)[0];
+                if (_MaintenanceScheduleMaintenanceScheduleFK == null) _MaintenanceScheduleMaintenanceScheduleFK = DTO.MaintenanceSchedule_X("SELECT * FROM tbMaintenanceSchedule WHERE EntryID = " + MaintenanceScheduleFK).FirstOrDefault();
                 return _MaintenanceScheduleMaintenanceScheduleFK;
             }
         }

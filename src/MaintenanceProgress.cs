@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
             {
                 if (MaintenanceFK >= 1)
                 {
-                    return _Maintenance ?? (_Maintenance = DTO.Maintenance_X("SELECT * FROM tbMaintenance WHERE EntryID=" + MaintenanceFK.ToString())[0]);
+                    return _Maintenance ?? (_Maintenance = DTO.Maintenance_X("SELECT * FROM tbMaintenance WHERE EntryID=" + MaintenanceFK.ToString()).FirstOrDefault());
                 }else {
                     return null;
                 }
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
             {
                 if (MaintenanceActionFK >= 1)
                 {
-                    return _MaintenanceAction ?? (_MaintenanceAction = DTO.MaintenanceAction_X("SELECT * FROM tbMaintenanceAction WHERE EntryID=" + MaintenanceActionFK.ToString())[0]);
+                    return _MaintenanceAction ?? (_MaintenanceAction = DTO.MaintenanceAction_X("SELECT * FROM tbMaintenanceAction WHERE EntryID=" + MaintenanceActionFK.ToString()).FirstOrDefault());
                 }else {
                     return null;
                 }
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ActionBy.HasValue)
                 {
-                    return _CourierAgentActionBy ?? (_CourierAgentActionBy = DTO.CourierAgent_X("SELECT * FROM tbCourierAgent WHERE EntryID=" + ActionBy.ToString())[0]);
+                    return _CourierAgentActionBy ?? (_CourierAgentActionBy = DTO.CourierAgent_X("SELECT * FROM tbCourierAgent WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault());
                 }else {
                     return null;
                 }
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CompletedBy.HasValue)
                 {
-                    return _CourierAgentCompletedBy ?? (_CourierAgentCompletedBy = DTO.CourierAgent_X("SELECT * FROM tbCourierAgent WHERE EntryID=" + CompletedBy.ToString())[0]);
+                    return _CourierAgentCompletedBy ?? (_CourierAgentCompletedBy = DTO.CourierAgent_X("SELECT * FROM tbCourierAgent WHERE EntryID=" + CompletedBy.ToString()).FirstOrDefault());
                 }else {
                     return null;
                 }

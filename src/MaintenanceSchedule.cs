@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -292,7 +293,7 @@ namespace ErpWeb.Services.Models
 				if (GoodsReceivedNotesFK < 1) return null;
 				// Uses the first row the DTO lookup returns for that EntryID and caches it for the
 				// lifetime of this instance.
-				if (_GoodsReceivedNotesGoodsReceivedNotesFK == null) _GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK)[0];
+				if (_GoodsReceivedNotesGoodsReceivedNotesFK == null) _GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK).FirstOrDefault();
 				return _GoodsReceivedNotesGoodsReceivedNotesFK;
 			}
 		}
@@ -304,7 +305,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (MaintenanceTypeFK < 1) return null;
-				if (_MaintenanceTypeMaintenanceTypeFK == null) _MaintenanceTypeMaintenanceTypeFK = DTO.MaintenanceType_X("SELECT * FROM tbMaintenanceType WHERE EntryID = " + MaintenanceTypeFK)[0];
+				if (_MaintenanceTypeMaintenanceTypeFK == null) _MaintenanceTypeMaintenanceTypeFK = DTO.MaintenanceType_X("SELECT * FROM tbMaintenanceType WHERE EntryID = " + MaintenanceTypeFK).FirstOrDefault();
 				return _MaintenanceTypeMaintenanceTypeFK;
 			}
 		}
@@ -316,7 +317,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (MaintenanceFrequencyFK < 1) return null;
-				if (_FrequencyMaintenanceFrequencyFK == null) _FrequencyMaintenanceFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + MaintenanceFrequencyFK)[0];
+				if (_FrequencyMaintenanceFrequencyFK == null) _FrequencyMaintenanceFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + MaintenanceFrequencyFK).FirstOrDefault();
 				return _FrequencyMaintenanceFrequencyFK;
 			}
 		}
@@ -329,7 +330,7 @@ namespace ErpWeb.Services.Models
 			{
 				// The nullable key is checked for null, not "< 1", before looking up the customer.
 				if (PreferredMaintenanceProvider==null) return null;
-				if (_CustomerPreferredMaintenanceProvider == null) _CustomerPreferredMaintenanceProvider = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + PreferredMaintenanceProvider)[0];
+				if (_CustomerPreferredMaintenanceProvider == null) _CustomerPreferredMaintenanceProvider = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + PreferredMaintenanceProvider).FirstOrDefault();
 				return _CustomerPreferredMaintenanceProvider;
 			}
 		}

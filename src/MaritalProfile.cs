@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_EmployeeEmployeeFK == null && EmployeeFK >= 1)
                 {
-                    _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0];
+                    _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString()).FirstOrDefault();
                 }
                 return EmployeeFK >= 1 ? _EmployeeEmployeeFK : null;
             }
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_MaritalStatusMaritalStatusFK == null && MaritalStatusFK >= 1)
                 {
-                    _MaritalStatusMaritalStatusFK = DTO.MaritalStatus_X("SELECT * FROM tbMaritalStatus WHERE EntryID=" + MaritalStatusFK.ToString())[0];
+                    _MaritalStatusMaritalStatusFK = DTO.MaritalStatus_X("SELECT * FROM tbMaritalStatus WHERE EntryID=" + MaritalStatusFK.ToString()).FirstOrDefault();
                 }
                 return MaritalStatusFK >= 1 ? _MaritalStatusMaritalStatusFK : null;
             }

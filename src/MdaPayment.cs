@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
 				if (MdaFK < 1)
 					return null;
 				else
-					return _mdaMdaFK ?? (_mdaMdaFK = DTO.Mda_X("SELECT * FROM tbMda WHERE EntryID=" + MdaFK)[0]);
+					return _mdaMdaFK ?? (_mdaMdaFK = DTO.Mda_X("SELECT * FROM tbMda WHERE EntryID=" + MdaFK).FirstOrDefault());
 			}
 		}
 		private Mda _mdaMdaFK;
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 				if (MdaCustomerFK < 1)
 					return null;
 				else
-					return _mdaCustomerMdaCustomerFK ?? (_mdaCustomerMdaCustomerFK = DTO.MdaCustomer_X("SELECT * FROM tbMdaCustomer WHERE EntryID=" + MdaCustomerFK)[0]);
+					return _mdaCustomerMdaCustomerFK ?? (_mdaCustomerMdaCustomerFK = DTO.MdaCustomer_X("SELECT * FROM tbMdaCustomer WHERE EntryID=" + MdaCustomerFK).FirstOrDefault());
 			}
 		}
 		private MdaCustomer _mdaCustomerMdaCustomerFK;
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 				if (!IcePaymentFK.HasValue)
 					return null;
 				else
-					return _icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK)[0]);
+					return _icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK).FirstOrDefault());
 			}
 		}
 		private IcePayment _icePaymentIcePaymentFK;
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
 				if (!MdaOfficerFK.HasValue)
 					return null;
 				else
-					return _mdaOfficerMdaOfficerFK ?? (_mdaOfficerMdaOfficerFK = DTO.MdaOfficer_X("SELECT * FROM tbMdaOfficer WHERE EntryID=" + MdaOfficerFK)[0]);
+					return _mdaOfficerMdaOfficerFK ?? (_mdaOfficerMdaOfficerFK = DTO.MdaOfficer_X("SELECT * FROM tbMdaOfficer WHERE EntryID=" + MdaOfficerFK).FirstOrDefault());
 			}
 		}
 		private MdaOfficer _mdaOfficerMdaOfficerFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 
 using System;
@@ -104,7 +105,7 @@ public string _SelectSQL {
         [ForeignKey("MdaPaymentFK"),InverseProperty("MdaValidationMdaPaymentFKs")]
 		public virtual ErpWeb.Services.Models.MdaPayment MdaPaymentMdaPaymentFK
         {
-            get { return MdaPaymentFK >= 1? _MdaPayment ?? (_MdaPayment = DTO.MdaPayment_X("SELECT * FROM tbMdaPayment WHERE EntryID = "+MdaPaymentFK)[0]) : null; }
+            get { return MdaPaymentFK >= 1? _MdaPayment ?? (_MdaPayment = DTO.MdaPayment_X("SELECT * FROM tbMdaPayment WHERE EntryID = "+MdaPaymentFK).FirstOrDefault()) : null; }
         }
 	
 	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -86,11 +86,11 @@ namespace ErpWeb.Services.Models
         public virtual async System.Threading.Tasks.Task<ICollection<PatientCare>> PatientCareMedicalHospitalFKs(string sqlFilter = "") { return DTO.PatientCare_X("msSQL_X*" + "WHERE [HospitalSectionFK] = " + EntryID.ToString()); }
         public virtual async System.Threading.Tasks.Task<ICollection<PatientRegistration>> PatientRegistrationMedicalHospitalFKs(string sqlFilter = "") { return DTO.PatientRegistration_X("msSQL_X*" + "WHERE [HospitalSectionFK] = " + EntryID.ToString()); }
         [ForeignKey("AddressLocationFK"), InverseProperty("MedicalHospitalAddressLocationFKs")]
-        public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : AddressLocationAddressLocationFK_ ?? (AddressLocationAddressLocationFK_ = DTO.AddressLocation_X("msSQL_X*" + "WHERE [EntryID] = " + AddressLocationFK.ToString())[0]); } }
+        public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : AddressLocationAddressLocationFK_ ?? (AddressLocationAddressLocationFK_ = DTO.AddressLocation_X("msSQL_X*" + "WHERE [EntryID] = " + AddressLocationFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("DepartmentFK"), InverseProperty("MedicalHospitalDepartmentFKs")]
-        public virtual Department DepartmentDepartmentFK { get { return DepartmentFK == null ? null : DepartmentDepartmentFK_ ?? (DepartmentDepartmentFK_ = DTO.Department_X("msSQL_X*" + "WHERE [EntryID] = " + DepartmentFK.ToString())[0]); } }
+        public virtual Department DepartmentDepartmentFK { get { return DepartmentFK == null ? null : DepartmentDepartmentFK_ ?? (DepartmentDepartmentFK_ = DTO.Department_X("msSQL_X*" + "WHERE [EntryID] = " + DepartmentFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("HospitalOwnerFK"), InverseProperty("MedicalHospitalHospitalOwnerFKs")]
-        public virtual Customer CustomerHospitalOwnerFK { get { return HospitalOwnerFK < 1 ? null : CustomerHospitalOwnerFK_ ?? (CustomerHospitalOwnerFK_ = DTO.Customer_X("msSQL_X*" + "WHERE [EntryID] = " + HospitalOwnerFK.ToString())[0]); } }
+        public virtual Customer CustomerHospitalOwnerFK { get { return HospitalOwnerFK < 1 ? null : CustomerHospitalOwnerFK_ ?? (CustomerHospitalOwnerFK_ = DTO.Customer_X("msSQL_X*" + "WHERE [EntryID] = " + HospitalOwnerFK.ToString()).FirstOrDefault()); } }
 
         #endregion
 

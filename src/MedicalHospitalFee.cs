@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
@@ -23,23 +24,23 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("MedicalHospitalFeeMedicalHospitalFKs")]
         [ForeignKey("MedicalHospitalFK")]
-        public virtual MedicalHospital MedicalHospitalMedicalHospitalFK { get {return (this.MedicalHospitalFK >= 1) ? (_medicalHospitalMedicalHospitalFK ?? (_medicalHospitalMedicalHospitalFK = DTO.MedicalHospital_X("SELECT * FROM tbMedicalHospital WHERE tbMedicalHospital.EntryID = " + this.MedicalHospitalFK.ToString())[0])) : null; } }
+        public virtual MedicalHospital MedicalHospitalMedicalHospitalFK { get {return (this.MedicalHospitalFK >= 1) ? (_medicalHospitalMedicalHospitalFK ?? (_medicalHospitalMedicalHospitalFK = DTO.MedicalHospital_X("SELECT * FROM tbMedicalHospital WHERE tbMedicalHospital.EntryID = " + this.MedicalHospitalFK.ToString()).FirstOrDefault())) : null; } }
 
         [InverseProperty("MedicalHospitalFeeInvoiceItemFKs")]
         [ForeignKey("InvoiceItemFK")]
-        public virtual InvoiceItem InvoiceItemInvoiceItemFK { get {return (this.InvoiceItemFK >= 1) ? (_invoiceItemInvoiceItemFK ?? (_invoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE tbInvoiceItem.EntryID = " + this.InvoiceItemFK.ToString())[0])) : null; } }
+        public virtual InvoiceItem InvoiceItemInvoiceItemFK { get {return (this.InvoiceItemFK >= 1) ? (_invoiceItemInvoiceItemFK ?? (_invoiceItemInvoiceItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE tbInvoiceItem.EntryID = " + this.InvoiceItemFK.ToString()).FirstOrDefault())) : null; } }
 
         [ForeignKey("CareGiver")]
         [InverseProperty("MedicalHospitalFeeCareGivers")]
-        public virtual Employee EmployeeCareGiver { get {return this.CareGiver.HasValue ? (_employeeCareGiver ?? (_employeeCareGiver = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID = " + this.CareGiver.ToString())[0])) : null; } }
+        public virtual Employee EmployeeCareGiver { get {return this.CareGiver.HasValue ? (_employeeCareGiver ?? (_employeeCareGiver = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID = " + this.CareGiver.ToString()).FirstOrDefault())) : null; } }
 
         [InverseProperty("MedicalHospitalFeeFrequencyFKs")]
         [ForeignKey("FrequencyFK")]
-        public virtual Frequency FrequencyFrequencyFK { get {return this.FrequencyFK.HasValue ? (_frequencyFrequencyFK ?? (_frequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE tbFrequency.EntryID = " + this.FrequencyFK.ToString())[0])) : null; } }
+        public virtual Frequency FrequencyFrequencyFK { get {return this.FrequencyFK.HasValue ? (_frequencyFrequencyFK ?? (_frequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE tbFrequency.EntryID = " + this.FrequencyFK.ToString()).FirstOrDefault())) : null; } }
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("MedicalHospitalFeeCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get {return this.CurrencyFK.HasValue ? (_currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID = " + this.CurrencyFK.ToString())[0])) : null; } }
+        public virtual Currency CurrencyCurrencyFK { get {return this.CurrencyFK.HasValue ? (_currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID = " + this.CurrencyFK.ToString()).FirstOrDefault())) : null; } }
 
 
         public string ToStringUrlParameters(bool withParents = false)

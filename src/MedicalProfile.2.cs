@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -111,14 +112,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in MedicalProfile.cs
         [ForeignKey("NoncorporateFK")]
 		[InverseProperty("MedicalProfileNoncorporateFKs")]
-		public virtual Noncorporate NoncorporateNoncorporateFK { get { return NoncorporateFK < 1 ? null :	_NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0]); } }
+		public virtual Noncorporate NoncorporateNoncorporateFK { get { return NoncorporateFK < 1 ? null :	_NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString()).FirstOrDefault()); } }
         #endif
 
 
         #if REPEAT // built in MedicalProfile.cs
         [ForeignKey("MedicalItemFK")]
 		[InverseProperty("MedicalProfileMedicalItemFKs")]
-		public virtual MedicalItem MedicalItemMedicalItemFK { get { return MedicalItemFK < 1 ? null :	_MedicalItemMedicalItemFK ?? (_MedicalItemMedicalItemFK = DTO.MedicalItem_X("SELECT * FROM tbMedicalItem WHERE EntryID=" + MedicalItemFK.ToString())[0]); } }
+		public virtual MedicalItem MedicalItemMedicalItemFK { get { return MedicalItemFK < 1 ? null :	_MedicalItemMedicalItemFK ?? (_MedicalItemMedicalItemFK = DTO.MedicalItem_X("SELECT * FROM tbMedicalItem WHERE EntryID=" + MedicalItemFK.ToString()).FirstOrDefault()); } }
         #endif
 
 

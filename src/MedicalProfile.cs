@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -43,13 +44,13 @@ namespace ErpWeb.Services.Models {
     [InverseProperty("MedicalProfileNoncorporateFKs"), ForeignKey("NoncorporateFK")]
     public virtual Noncorporate NoncorporateNoncorporateFK { get {
         Noncorporate valRet;
-        if (NoncorporateFK >= 1) { valRet = _NoncorporateNoncorporateFK; if (valRet == null) { valRet = this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM [dbo].[tbNoncorporate] where EntryID = " + NoncorporateFK.ToString())[0]; } } else { valRet = null; }
+        if (NoncorporateFK >= 1) { valRet = _NoncorporateNoncorporateFK; if (valRet == null) { valRet = this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM [dbo].[tbNoncorporate] where EntryID = " + NoncorporateFK.ToString()).FirstOrDefault(); } } else { valRet = null; }
         return valRet;
       } }
     [ForeignKey("MedicalItemFK"), InverseProperty("MedicalProfileMedicalItemFKs")]
     public virtual MedicalItem MedicalItemMedicalItemFK { get {
         MedicalItem valRet;
-        if (MedicalItemFK >= 1) { valRet = _MedicalItemMedicalItemFK; if (valRet == null) { valRet = this._MedicalItemMedicalItemFK = DTO.MedicalItem_X("SELECT * FROM [dbo].[tbMedicalItem] where EntryID = " + MedicalItemFK.ToString())[0]; } } else { valRet = null; }
+        if (MedicalItemFK >= 1) { valRet = _MedicalItemMedicalItemFK; if (valRet == null) { valRet = this._MedicalItemMedicalItemFK = DTO.MedicalItem_X("SELECT * FROM [dbo].[tbMedicalItem] where EntryID = " + MedicalItemFK.ToString()).FirstOrDefault(); } } else { valRet = null; }
         return valRet;
       } }
     #endregion

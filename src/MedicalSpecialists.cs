@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Web;
     using System.Web.Mvc;
@@ -183,7 +184,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 
-                return SpecialistFK < 1 ? null : _CustomerSpecialistFK ?? (_CustomerSpecialistFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = "+ SpecialistFK)[0]);
+                return SpecialistFK < 1 ? null : _CustomerSpecialistFK ?? (_CustomerSpecialistFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = "+ SpecialistFK).FirstOrDefault());
 
             }
 
@@ -203,7 +204,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 
-                return Specialisation < 1 ? null : _DiagnosisSpecialisation ?? (_DiagnosisSpecialisation = DTO.Diagnosis_X("SELECT * FROM tbDiagnosis WHERE EntryID = "+ Specialisation)[0]);
+                return Specialisation < 1 ? null : _DiagnosisSpecialisation ?? (_DiagnosisSpecialisation = DTO.Diagnosis_X("SELECT * FROM tbDiagnosis WHERE EntryID = "+ Specialisation).FirstOrDefault());
 
             }
 

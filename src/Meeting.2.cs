@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -395,7 +396,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.ParentFK == null) return null;
-                if (_MeetingParentFK == null) _MeetingParentFK = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID=" + this.ParentFK.ToString())[0];
+                if (_MeetingParentFK == null) _MeetingParentFK = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID=" + this.ParentFK.ToString()).FirstOrDefault();
                 return _MeetingParentFK;
             }
         }
@@ -491,7 +492,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.CorporateFK < 1) return null;
-                if (_CorporateCorporateFK == null) _CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.CorporateFK.ToString())[0];
+                if (_CorporateCorporateFK == null) _CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.CorporateFK.ToString()).FirstOrDefault();
                 return _CorporateCorporateFK;
             }
         }
@@ -507,7 +508,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.MeetingVenueFK < 1) return null;
-                if (_CourseVenueMeetingVenueFK == null) _CourseVenueMeetingVenueFK = DTO.CourseVenue_X("SELECT * FROM tbCourseVenue WHERE EntryID=" + this.MeetingVenueFK.ToString())[0];
+                if (_CourseVenueMeetingVenueFK == null) _CourseVenueMeetingVenueFK = DTO.CourseVenue_X("SELECT * FROM tbCourseVenue WHERE EntryID=" + this.MeetingVenueFK.ToString()).FirstOrDefault();
                 return _CourseVenueMeetingVenueFK;
             }
         }
@@ -523,7 +524,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.ConvenedBy < 1) return null;
-                if (_NoncorporateConvenedBy == null) _NoncorporateConvenedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.ConvenedBy.ToString())[0];
+                if (_NoncorporateConvenedBy == null) _NoncorporateConvenedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.ConvenedBy.ToString()).FirstOrDefault();
                 return _NoncorporateConvenedBy;
             }
         }
@@ -539,7 +540,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.AuthorisedBy == null) return null;
-                if (_NoncorporateAuthorisedBy == null) _NoncorporateAuthorisedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.AuthorisedBy.ToString())[0];
+                if (_NoncorporateAuthorisedBy == null) _NoncorporateAuthorisedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.AuthorisedBy.ToString()).FirstOrDefault();
                 return _NoncorporateAuthorisedBy;
             }
         }
@@ -555,7 +556,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.FrequencyFK == null) return null;
-                if (_FrequencyFrequencyFK == null) _FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.FrequencyFK.ToString())[0];
+                if (_FrequencyFrequencyFK == null) _FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.FrequencyFK.ToString()).FirstOrDefault();
                 return _FrequencyFrequencyFK;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.Common;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -218,7 +219,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CorporateFK"), InverseProperty("MeetingCorporateFKs")]
         public virtual Corporate CorporateCorporateFK => ((CorporateFK < 1)
             ? null
-            : _cCorporateFK ?? (_cCorporateFK = DTO.Corporate_X("" + Corporate.SelectSQLSearch + " AND EntryID = " + CorporateFK.ToString())[0]));
+            : _cCorporateFK ?? (_cCorporateFK = DTO.Corporate_X("" + Corporate.SelectSQLSearch + " AND EntryID = " + CorporateFK.ToString()).FirstOrDefault()));
         #endif
 
 
@@ -226,7 +227,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ParentFK"), InverseProperty("MeetingParentFKs")]
         public virtual Meeting MeetingParentFK => ((ParentFK == null)
             ? null
-            : _cMeetingParentFK ?? (_cMeetingParentFK = DTO.Meeting_X("" + Meeting.SelectSQLSearch + " AND EntryID = " + ParentFK.ToString())[0]));
+            : _cMeetingParentFK ?? (_cMeetingParentFK = DTO.Meeting_X("" + Meeting.SelectSQLSearch + " AND EntryID = " + ParentFK.ToString()).FirstOrDefault()));
         #endif
 
 
@@ -234,7 +235,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("MeetingVenueFK"), InverseProperty("MeetingMeetingVenueFKs")]
         public virtual CourseVenue CourseVenueMeetingVenueFK => ((MeetingVenueFK < 1)
             ? null
-            : _cMeetingVenueFK ?? (_cMeetingVenueFK = DTO.CourseVenue_X("" + CourseVenue.SelectSQLSearch + " AND EntryID = " + MeetingVenueFK.ToString())[0]));
+            : _cMeetingVenueFK ?? (_cMeetingVenueFK = DTO.CourseVenue_X("" + CourseVenue.SelectSQLSearch + " AND EntryID = " + MeetingVenueFK.ToString()).FirstOrDefault()));
         #endif
 
 
@@ -242,7 +243,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ConvenedBy"), InverseProperty("MeetingConvenedBys")]
         public virtual Noncorporate NoncorporateConvenedBy => ((ConvenedBy < 1)
             ? null
-            : _cConvenedBy ?? (_cConvenedBy = DTO.Noncorporate_X("" + Noncorporate.SelectSQLSearch + " AND EntryID = " + ConvenedBy.ToString())[0]));
+            : _cConvenedBy ?? (_cConvenedBy = DTO.Noncorporate_X("" + Noncorporate.SelectSQLSearch + " AND EntryID = " + ConvenedBy.ToString()).FirstOrDefault()));
         #endif
 
 
@@ -250,7 +251,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AuthorisedBy"), InverseProperty("MeetingAuthorisedBys")]
         public virtual Noncorporate NoncorporateAuthorisedBy => ((AuthorisedBy == null)
             ? null
-            : _cAuthorisedBy ?? (_cAuthorisedBy = DTO.Noncorporate_X("" + Noncorporate.SelectSQLSearch + " AND EntryID = " + AuthorisedBy.ToString())[0]));
+            : _cAuthorisedBy ?? (_cAuthorisedBy = DTO.Noncorporate_X("" + Noncorporate.SelectSQLSearch + " AND EntryID = " + AuthorisedBy.ToString()).FirstOrDefault()));
         #endif
 
 
@@ -258,7 +259,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("FrequencyFK"), InverseProperty("MeetingFrequencyFKs")]
         public virtual Frequency FrequencyFrequencyFK => ((FrequencyFK == null)
             ? null
-            : _cFrequencyFK ?? (_cFrequencyFK = DTO.Frequency_X("" + Frequency.SelectSQLSearch + " AND EntryID = " + FrequencyFK.ToString())[0]));
+            : _cFrequencyFK ?? (_cFrequencyFK = DTO.Frequency_X("" + Frequency.SelectSQLSearch + " AND EntryID = " + FrequencyFK.ToString()).FirstOrDefault()));
         #endif
 
         #endregion

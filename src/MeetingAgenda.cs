@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -92,14 +93,14 @@ namespace ErpWeb.Services.Models
 			[ForeignKey("MeetingFK")]
 			public virtual Meeting MeetingMeetingFK{
 			get{
-					return this.MeetingFK < 1 ? null : (_MyMeetingMeetingFK ?? (_MyMeetingMeetingFK = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID=" + this.MeetingFK)[0]));
+					return this.MeetingFK < 1 ? null : (_MyMeetingMeetingFK ?? (_MyMeetingMeetingFK = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID=" + this.MeetingFK).FirstOrDefault()));
 					}
 			}
 			[InverseProperty("MeetingAgendaFollowUpBys")]
 			[ForeignKey("FollowUpBy")]
 			public virtual Noncorporate NoncorporateFollowUpBy{
 			get{
-					return !this.FollowUpBy.HasValue ? null : (_MyNoncorporateFollowUpBy ?? (_MyNoncorporateFollowUpBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.FollowUpBy)[0]));
+					return !this.FollowUpBy.HasValue ? null : (_MyNoncorporateFollowUpBy ?? (_MyNoncorporateFollowUpBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.FollowUpBy).FirstOrDefault()));
 					}
 			}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -160,7 +161,7 @@ public partial class MeetingAttachment()
     {
         get
         {
-            return MeetingFK >= 1 ? Meeting_MeetingFK ??= DTO.Meeting_X("exec spMeeting " + MeetingFK)[0] : null;
+            return MeetingFK >= 1 ? Meeting_MeetingFK ??= DTO.Meeting_X("exec spMeeting " + MeetingFK).FirstOrDefault() : null;
         }
     }
 
@@ -170,7 +171,7 @@ public partial class MeetingAttachment()
     {
         get
         {
-            return AttachmentType.HasValue ? MeetingAttachmentType_AttachmentType ??= DTO.MeetingAttachmentType_X("exec spMeetingAttachmentType " + AttachmentType)[0] : null;
+            return AttachmentType.HasValue ? MeetingAttachmentType_AttachmentType ??= DTO.MeetingAttachmentType_X("exec spMeetingAttachmentType " + AttachmentType).FirstOrDefault() : null;
         }
     }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -107,14 +108,14 @@ namespace ErpWeb.Services.Models
 			[InverseProperty("MeetingAttachmentMeetingFKs")]
 			public virtual Meeting MeetingMeetingFK{
 			get{
-					return this.MeetingFK < 1 ? null : (_MyMeetingMeetingFK ?? (_MyMeetingMeetingFK = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID=" + this.MeetingFK)[0]));
+					return this.MeetingFK < 1 ? null : (_MyMeetingMeetingFK ?? (_MyMeetingMeetingFK = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID=" + this.MeetingFK).FirstOrDefault()));
 					}
 			}
 			[InverseProperty("MeetingAttachmentAttachmentTypes")]
 			[ForeignKey("AttachmentType")]
 			public virtual MeetingAttachmentType MeetingAttachmentTypeAttachmentType{
 			get{
-					return !this.AttachmentType.HasValue ? null : (_MyMeetingAttachmentTypeAttachmentType ?? (_MyMeetingAttachmentTypeAttachmentType = DTO.MeetingAttachmentType_X("SELECT * FROM tbMeetingAttachmentType WHERE EntryID=" + this.AttachmentType)[0]));
+					return !this.AttachmentType.HasValue ? null : (_MyMeetingAttachmentTypeAttachmentType ?? (_MyMeetingAttachmentTypeAttachmentType = DTO.MeetingAttachmentType_X("SELECT * FROM tbMeetingAttachmentType WHERE EntryID=" + this.AttachmentType).FirstOrDefault()));
 					}
 			}
 			#endif

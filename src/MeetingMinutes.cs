@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 using System.ComponentModel.DataAnnotations.Schema;
@@ -48,7 +49,7 @@ namespace ErpWeb.Services.Models {
 			[ForeignKey("MeetingFK")]
 			[InverseProperty("MeetingMinutesMeetingFKs")]
 			public virtual Meeting MeetingMeetingFK {
-				get { return MeetingFK<1 ? null : _MeetingMeetingFK ?? (_MeetingMeetingFK = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID=" + MeetingFK.ToString())[0]); }
+				get { return MeetingFK<1 ? null : _MeetingMeetingFK ?? (_MeetingMeetingFK = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID=" + MeetingFK.ToString()).FirstOrDefault()); }
 			}
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {

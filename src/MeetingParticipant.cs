@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             {
                 if (MeetingFK >= 1)
                 {
-                    if (_MeetingMeetingFK == null) { _MeetingMeetingFK = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID = " + MeetingFK.ToString())[0]; }
+                    if (_MeetingMeetingFK == null) { _MeetingMeetingFK = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID = " + MeetingFK.ToString()).FirstOrDefault(); }
                     return _MeetingMeetingFK;
                 }
                 return null;
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ParticipantFK >= 1)
                 {
-                    if (_NoncorporateParticipantFK == null) { _NoncorporateParticipantFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ParticipantFK.ToString())[0]; }
+                    if (_NoncorporateParticipantFK == null) { _NoncorporateParticipantFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ParticipantFK.ToString()).FirstOrDefault(); }
                     return _NoncorporateParticipantFK;
                 }
                 return null;
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             {
                 if (EmployerFK != null)
                 {
-                    if (_CorporateEmployerFK == null) { _CorporateEmployerFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + EmployerFK.ToString())[0]; }
+                    if (_CorporateEmployerFK == null) { _CorporateEmployerFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + EmployerFK.ToString()).FirstOrDefault(); }
                     return _CorporateEmployerFK;
                 }
                 return null;
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
             {
                 if (DesignationFK != null)
                 {
-                    if (_OfficerDesignationDesignationFK == null) { _OfficerDesignationDesignationFK = DTO.OfficerDesignation_X("SELECT * FROM tbOfficerDesignation WHERE EntryID = " + DesignationFK.ToString())[0]; }
+                    if (_OfficerDesignationDesignationFK == null) { _OfficerDesignationDesignationFK = DTO.OfficerDesignation_X("SELECT * FROM tbOfficerDesignation WHERE EntryID = " + DesignationFK.ToString()).FirstOrDefault(); }
                     return _OfficerDesignationDesignationFK;
                 }
                 return null;
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ReceptionistFK != null)
                 {
-                    if (_MeetingRolesReceptionistFK == null) { _MeetingRolesReceptionistFK = DTO.MeetingRoles_X("SELECT * FROM tbMeetingRoles WHERE EntryID = " + ReceptionistFK.ToString())[0]; }
+                    if (_MeetingRolesReceptionistFK == null) { _MeetingRolesReceptionistFK = DTO.MeetingRoles_X("SELECT * FROM tbMeetingRoles WHERE EntryID = " + ReceptionistFK.ToString()).FirstOrDefault(); }
                     return _MeetingRolesReceptionistFK;
                 }
                 return null;

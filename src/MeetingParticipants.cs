@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("MeetingParticipantsMeetingFKs")]
 		public virtual Meeting MeetingMeetingFK {
 			get {
-				return (MeetingFK >= 1) ? _MeetingMeetingFK ?? (_MeetingMeetingFK = DTO.Meeting_X("SELECT TOP 1 * FROM tbMeetings WHERE EntryID = " + MeetingFK.ToString())[0]) : null;
+				return (MeetingFK >= 1) ? _MeetingMeetingFK ?? (_MeetingMeetingFK = DTO.Meeting_X("SELECT TOP 1 * FROM tbMeetings WHERE EntryID = " + MeetingFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("MeetingParticipantsEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK {
 			get {
-				return (EmployeeFK != null) ? _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT TOP 1 * FROM tbEmployees WHERE EntryID = " + EmployeeFK.ToString())[0]) : null;
+				return (EmployeeFK != null) ? _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT TOP 1 * FROM tbEmployees WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("MeetingParticipantsCustomerFKs")]
 		public virtual Customer CustomerCustomerFK {
 			get {
-				return (CustomerFK != null) ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT TOP 1 * FROM tbCustomers WHERE EntryID = " + CustomerFK.ToString())[0]) : null;
+				return (CustomerFK != null) ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT TOP 1 * FROM tbCustomers WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 		#endregion

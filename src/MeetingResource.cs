@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -150,28 +151,28 @@ namespace ErpWeb.Services.Models
         [InverseProperty("MeetingResourceMeetingFKs")]
         public virtual Meeting MeetingMeetingFK => MeetingFK >= 1 
                         ? 
-                        _object_Meeting ?? (_object_Meeting = DTO.Meeting_X(Constants.ENTRYID_PLUS_MEETING + MeetingFK.ToString())[0])
+                        _object_Meeting ?? (_object_Meeting = DTO.Meeting_X(Constants.ENTRYID_PLUS_MEETING + MeetingFK.ToString()).FirstOrDefault())
                         :
                         null;
         [ForeignKey("ResourceTypeFK")]
         [InverseProperty("MeetingResourceResourceTypeFKs")]
         public virtual ResourceType ResourceTypeResourceTypeFK => ResourceTypeFK >= 1 
                         ? 
-                        _object_ResourceType ?? (_object_ResourceType = DTO.ResourceType_X(Constants.ENTRYID_PLUS_RESOURCETYPE + ResourceTypeFK.ToString())[0])
+                        _object_ResourceType ?? (_object_ResourceType = DTO.ResourceType_X(Constants.ENTRYID_PLUS_RESOURCETYPE + ResourceTypeFK.ToString()).FirstOrDefault())
                         :
                         null;
         [ForeignKey("UnitsOfMeasureFK")]
         [InverseProperty("MeetingResourceUnitsOfMeasureFKs")]
         public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK => UnitsOfMeasureFK != null 
                         ? 
-                        _object_UnitsOfMeasure ?? (_object_UnitsOfMeasure = DTO.UnitsOfMeasure_X(Constants.ENTRYID_PLUS_UNITSOFMEASURE + UnitsOfMeasureFK.ToString())[0])
+                        _object_UnitsOfMeasure ?? (_object_UnitsOfMeasure = DTO.UnitsOfMeasure_X(Constants.ENTRYID_PLUS_UNITSOFMEASURE + UnitsOfMeasureFK.ToString()).FirstOrDefault())
                         :
                         null;
         [ForeignKey("ProvidedBy")]
         [InverseProperty("MeetingResourceProvidedBys")]
         public virtual Customer CustomerProvidedBy => ProvidedBy != null 
                         ? 
-                        _object_Customer ?? (_object_Customer = DTO.Customer_X(Constants.ENTRYID_PLUS_CUSTOMER + ProvidedBy.ToString())[0])
+                        _object_Customer ?? (_object_Customer = DTO.Customer_X(Constants.ENTRYID_PLUS_CUSTOMER + ProvidedBy.ToString()).FirstOrDefault())
                         :
                         null;
 

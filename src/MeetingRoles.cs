@@ -1,5 +1,6 @@
 #pragma warning disable CS1591, CS0162, CS0219
 #region Using Directives
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
@@ -104,19 +105,19 @@ public partial class MeetingRoles
     [ForeignKey("CorporateStaffingFK")]
     public virtual CorporateStaffing CorporateStaffingCorporateStaffingFK
     {
-        get { return CorporateStaffingFK < 1 ? null : _CorporateStaffingCorporateStaffingFK ?? (_CorporateStaffingCorporateStaffingFK = DTO.CorporateStaffing_X("SELECT * FROM tbCorporateStaffing WHERE EntryID=" + CorporateStaffingFK.ToString())[0]); }
+        get { return CorporateStaffingFK < 1 ? null : _CorporateStaffingCorporateStaffingFK ?? (_CorporateStaffingCorporateStaffingFK = DTO.CorporateStaffing_X("SELECT * FROM tbCorporateStaffing WHERE EntryID=" + CorporateStaffingFK.ToString()).FirstOrDefault()); }
     }
     [InverseProperty("MeetingRolesMeetingRoleFKs")]
     [ForeignKey("MeetingRoleFK")]
     public virtual MeetingRole MeetingRoleMeetingRoleFK
     {
-        get { return MeetingRoleFK < 1 ? null : _MeetingRoleMeetingRoleFK ?? (_MeetingRoleMeetingRoleFK = DTO.MeetingRole_X("SELECT * FROM tbMeetingRole WHERE EntryID=" + MeetingRoleFK.ToString())[0]); }
+        get { return MeetingRoleFK < 1 ? null : _MeetingRoleMeetingRoleFK ?? (_MeetingRoleMeetingRoleFK = DTO.MeetingRole_X("SELECT * FROM tbMeetingRole WHERE EntryID=" + MeetingRoleFK.ToString()).FirstOrDefault()); }
     }
     [InverseProperty("MeetingRolesAddressLocationFKs")]
     [ForeignKey("AddressLocationFK")]
     public virtual AddressLocation AddressLocationAddressLocationFK
     {
-        get { return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0]); }
+        get { return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString()).FirstOrDefault()); }
     }
     #endregion //Parent Objects
     #region Child Objects

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("MeetingToDosMeetingFKs")]
         public virtual Meeting MeetingMeetingFK {
             get {
-                return  MeetingFK < 1 ? null : _meeting ?? (_meeting = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID=" + MeetingFK.ToString())[0]);
+                return  MeetingFK < 1 ? null : _meeting ?? (_meeting = DTO.Meeting_X("SELECT * FROM tbMeeting WHERE EntryID=" + MeetingFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("MeetingToDosEmployeeFKs")]
         public virtual Employee EmployeeEmployeeFK {
             get {
-                return  EmployeeFK < 1 ? null : _employee ?? (_employee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0]);
+                return  EmployeeFK < 1 ? null : _employee ?? (_employee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString()).FirstOrDefault());
             }
         }
         private static string _sysDataSP = "sp_Account_Test_Model";

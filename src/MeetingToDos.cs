@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("MeetingToDosMeetingFKs")]
 		public virtual Meeting MeetingMeetingFK {
 			get {
-				return (MeetingFK >= 1) ? _MeetingMeetingFK ?? (_MeetingMeetingFK = DTO.Meeting_X("SELECT TOP 1 * FROM tbMeetings WHERE EntryID = " + MeetingFK.ToString())[0]) : null;
+				return (MeetingFK >= 1) ? _MeetingMeetingFK ?? (_MeetingMeetingFK = DTO.Meeting_X("SELECT TOP 1 * FROM tbMeetings WHERE EntryID = " + MeetingFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 		#endif
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("MeetingToDosEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK {
 			get {
-				return (EmployeeFK >= 1) ? _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT TOP 1 * FROM tbEmployees WHERE EntryID = " + EmployeeFK.ToString())[0]) : null;
+				return (EmployeeFK >= 1) ? _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT TOP 1 * FROM tbEmployees WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault()) : null;
 			}
 		}
 		#endif

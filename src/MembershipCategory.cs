@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
 
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
               {
                   if (MembershipCategoryTypeFK < 1)
                       return null;
-                  return this._MembershipCategoryTypeMembershipCategoryTypeFK ?? (this._MembershipCategoryTypeMembershipCategoryTypeFK = DTO.MembershipCategoryType_X("SELECT * FROM tbMembershipCategoryType WHERE EntryID = " + MembershipCategoryTypeFK)[0]);
+                  return this._MembershipCategoryTypeMembershipCategoryTypeFK ?? (this._MembershipCategoryTypeMembershipCategoryTypeFK = DTO.MembershipCategoryType_X("SELECT * FROM tbMembershipCategoryType WHERE EntryID = " + MembershipCategoryTypeFK).FirstOrDefault());
               }
         }
                 
@@ -158,7 +159,7 @@ namespace ErpWeb.Services.Models
               {
                   if (CurrencyFK == null)
                       return null;
-                  return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]);
+                  return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault());
               }
         }
                 
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
               {
                   if (MembershipFeeFrequencyFK == null)
                       return null;
-                  return this._FrequencyMembershipFeeFrequencyFK ?? (this._FrequencyMembershipFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + MembershipFeeFrequencyFK)[0]);
+                  return this._FrequencyMembershipFeeFrequencyFK ?? (this._FrequencyMembershipFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + MembershipFeeFrequencyFK).FirstOrDefault());
               }
         }
                 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -75,13 +76,13 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("MemberCorporateFK")]
         [InverseProperty("MembershipCorporateMemberCorporateFKs")]
-        public virtual Corporate CorporateMemberCorporateFK => MemberCorporateFK < 1 ? null : (_CorporateMemberCorporateFK ?? (_CorporateMemberCorporateFK = DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID = {MemberCorporateFK}")[0]));
+        public virtual Corporate CorporateMemberCorporateFK => MemberCorporateFK < 1 ? null : (_CorporateMemberCorporateFK ?? (_CorporateMemberCorporateFK = DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID = {MemberCorporateFK}").FirstOrDefault()));
         [ForeignKey("AssociationFK")]
         [InverseProperty("MembershipCorporateAssociationFKs")]
-        public virtual Corporate CorporateAssociationFK => AssociationFK < 1 ? null : (_CorporateAssociationFK ?? (_CorporateAssociationFK = DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID = {AssociationFK}")[0]));
+        public virtual Corporate CorporateAssociationFK => AssociationFK < 1 ? null : (_CorporateAssociationFK ?? (_CorporateAssociationFK = DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID = {AssociationFK}").FirstOrDefault()));
         [ForeignKey("MembershipCategoryFK")]
         [InverseProperty("MembershipCorporateMembershipCategoryFKs")]
-        public virtual MembershipCategory MembershipCategoryMembershipCategoryFK => MembershipCategoryFK is null ? null : (_MembershipCategoryMembershipCategoryFK ?? (_MembershipCategoryMembershipCategoryFK = DTO.MembershipCategory_X($"SELECT * FROM tbMembershipCategory WHERE EntryID = {MembershipCategoryFK}")[0]));
+        public virtual MembershipCategory MembershipCategoryMembershipCategoryFK => MembershipCategoryFK is null ? null : (_MembershipCategoryMembershipCategoryFK ?? (_MembershipCategoryMembershipCategoryFK = DTO.MembershipCategory_X($"SELECT * FROM tbMembershipCategory WHERE EntryID = {MembershipCategoryFK}").FirstOrDefault()));
 
         public virtual async Task<ICollection<LicenseApplication>> LicenseApplicationProfessionalMembershipCorporateFKs(string sqlFilter = "")
         {

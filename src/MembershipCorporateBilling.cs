@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_MembershipCorporateMembershipCorporateFK == null)
 					{
-                        _MembershipCorporateMembershipCorporateFK = DTO.MembershipCorporate_X(sql : "SELECT * from tbMembershipCorporate WHERE EntryID=" + MembershipCorporateFK.ToString())[0];
+                        _MembershipCorporateMembershipCorporateFK = DTO.MembershipCorporate_X(sql : "SELECT * from tbMembershipCorporate WHERE EntryID=" + MembershipCorporateFK.ToString()).FirstOrDefault();
                     }
                     return _MembershipCorporateMembershipCorporateFK;
                 }
@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CurrencyCurrencyFK == null)
 					{
-                        _CurrencyCurrencyFK = DTO.Currency_X(sql : "SELECT * from tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0];
+                        _CurrencyCurrencyFK = DTO.Currency_X(sql : "SELECT * from tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault();
                     }
                     return _CurrencyCurrencyFK;
                 }
@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_BillDetailsBillDetailsFK == null)
 					{
-                        _BillDetailsBillDetailsFK = DTO.BillDetails_X(sql : "SELECT * from tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0];
+                        _BillDetailsBillDetailsFK = DTO.BillDetails_X(sql : "SELECT * from tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault();
                     }
                     return _BillDetailsBillDetailsFK;
                 }

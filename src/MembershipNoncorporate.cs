@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
                 if (MemberNoncorporateFK < 1)
                     return null;
                 else
-                    return _NoncorporateMemberNoncorporateFK ?? (_NoncorporateMemberNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + MemberNoncorporateFK.ToString())[0]);
+                    return _NoncorporateMemberNoncorporateFK ?? (_NoncorporateMemberNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + MemberNoncorporateFK.ToString()).FirstOrDefault());
             }
         }
         /// <summary>
@@ -156,7 +157,7 @@ namespace ErpWeb.Services.Models
                 if (AssociationFK < 1)
                     return null;
                 else
-                    return _CorporateAssociationFK ?? (_CorporateAssociationFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + AssociationFK.ToString())[0]);
+                    return _CorporateAssociationFK ?? (_CorporateAssociationFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + AssociationFK.ToString()).FirstOrDefault());
             }
         }
         /// <summary>
@@ -188,7 +189,7 @@ namespace ErpWeb.Services.Models
                 if (!MembershipCategoryFK.HasValue)
                     return null;
                 else
-                    return _MembershipCategoryMembershipCategoryFK ?? (_MembershipCategoryMembershipCategoryFK = DTO.MembershipCategory_X("SELECT * FROM tbMembershipCategory WHERE EntryID=" + MembershipCategoryFK.ToString())[0]);
+                    return _MembershipCategoryMembershipCategoryFK ?? (_MembershipCategoryMembershipCategoryFK = DTO.MembershipCategory_X("SELECT * FROM tbMembershipCategory WHERE EntryID=" + MembershipCategoryFK.ToString()).FirstOrDefault());
             }
         }
         /// <summary>

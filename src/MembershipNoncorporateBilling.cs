@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System.Diagnostics;
     using System.Globalization;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = membershipnoncorporateMembershipNoncorporateFK 
-                        = DTO.MembershipNoncorporate_X("SELECT * FROM tbMembershipNoncorporate WHERE EntryID = " + MembershipNoncorporateFK.ToString())[0];
+                        = DTO.MembershipNoncorporate_X("SELECT * FROM tbMembershipNoncorporate WHERE EntryID = " + MembershipNoncorporateFK.ToString()).FirstOrDefault();
                 }
 
                 return v;
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = currencyCurrencyFK 
-                        = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0];
+                        = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault();
                 }
 
                 return v;
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
                 if (v == null)
                 {
                     v = billdetailsBillDetailsFK 
-                        = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0];
+                        = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString()).FirstOrDefault();
                 }
 
                 return v;

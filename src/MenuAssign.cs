@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -39,12 +40,12 @@ namespace ErpWeb.Services.Models
 		ACLRole __ACLRole;
 		[ForeignKey("ACLRoleFK")]
 		[InverseProperty("MenuAssignACLRoleFKs")]
-		public virtual ACLRole ACLRoleACLRoleFK { get { if (ACLRoleFK >= 1) return (__ACLRole == null ? __ACLRole = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID = " + ACLRoleFK)[0] : __ACLRole); else return null; } }
+		public virtual ACLRole ACLRoleACLRoleFK { get { if (ACLRoleFK >= 1) return (__ACLRole == null ? __ACLRole = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID = " + ACLRoleFK).FirstOrDefault() : __ACLRole); else return null; } }
 
 		ObjectMenu __ObjectMenu;
 		[ForeignKey("ObjectMenuFK")]
 		[InverseProperty("MenuAssignObjectMenuFKs")]
-		public virtual ObjectMenu ObjectMenuObjectMenuFK { get { if (ObjectMenuFK.HasValue) return (__ObjectMenu == null ? __ObjectMenu = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE EntryID = " + ObjectMenuFK)[0] : __ObjectMenu); else return null; } }
+		public virtual ObjectMenu ObjectMenuObjectMenuFK { get { if (ObjectMenuFK.HasValue) return (__ObjectMenu == null ? __ObjectMenu = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE EntryID = " + ObjectMenuFK).FirstOrDefault() : __ObjectMenu); else return null; } }
 
 		#endregion
 

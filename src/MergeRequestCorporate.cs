@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_noncorporateReviewedBy == null)
-                    _noncorporateReviewedBy = DTO.Noncorporate_X("=" + this.ReviewedBy)[0];
+                    _noncorporateReviewedBy = DTO.Noncorporate_X("=" + this.ReviewedBy).FirstOrDefault();
 
                 return _noncorporateReviewedBy;
             }
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_noncorporateApprovedBy == null)
-                    _noncorporateApprovedBy = DTO.Noncorporate_X("=" + this.ApprovedBy)[0];
+                    _noncorporateApprovedBy = DTO.Noncorporate_X("=" + this.ApprovedBy).FirstOrDefault();
 
                 return _noncorporateApprovedBy;
             }
@@ -363,7 +363,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_employeeQueriesEmployeeQueriesFK == null)
-                    _employeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("=" + this.EmployeeQueriesFK)[0];
+                    _employeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("=" + this.EmployeeQueriesFK).FirstOrDefault();
 
                 return _employeeQueriesEmployeeQueriesFK;
             }

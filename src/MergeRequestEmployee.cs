@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Data.SqlClient;
@@ -79,21 +80,21 @@ namespace ErpWeb.Services.Models
 			/// </summary>
 			[ForeignKey("ReviewedBy")]
 			[InverseProperty("MergeRequestEmployeeReviewedBys")]
-			public virtual Noncorporate NoncorporateReviewedBy { get { return ReviewedBy == null ? null : _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy.ToString())[0]); } }
+			public virtual Noncorporate NoncorporateReviewedBy { get { return ReviewedBy == null ? null : _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy.ToString()).FirstOrDefault()); } }
 			private Noncorporate _NoncorporateApprovedBy;
 			/// <summary>
 			/// Parent Noncorporate by [ApprovedBy]=>[EntryID]
 			/// </summary>
 			[ForeignKey("ApprovedBy")]
 			[InverseProperty("MergeRequestEmployeeApprovedBys")]
-			public virtual Noncorporate NoncorporateApprovedBy { get { return ApprovedBy == null ? null : _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy.ToString())[0]); } }
+			public virtual Noncorporate NoncorporateApprovedBy { get { return ApprovedBy == null ? null : _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy.ToString()).FirstOrDefault()); } }
 			private EmployeeQueries _EmployeeQueriesEmployeeQueriesFK;
 			/// <summary>
 			/// Parent EmployeeQueries by [EmployeeQueriesFK]=>[EmployeeQueriesPK]
 			/// </summary>
 			[ForeignKey("EmployeeQueriesFK")]
 			[InverseProperty("MergeRequestEmployeeEmployeeQueriesFKs")]
-			public virtual EmployeeQueries EmployeeQueriesEmployeeQueriesFK { get { return EmployeeQueriesFK == null ? null : _EmployeeQueriesEmployeeQueriesFK ?? (_EmployeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("SELECT * FROM tbEmployeeQueries WHERE EntryID=" + EmployeeQueriesFK.ToString())[0]); } }
+			public virtual EmployeeQueries EmployeeQueriesEmployeeQueriesFK { get { return EmployeeQueriesFK == null ? null : _EmployeeQueriesEmployeeQueriesFK ?? (_EmployeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("SELECT * FROM tbEmployeeQueries WHERE EntryID=" + EmployeeQueriesFK.ToString()).FirstOrDefault()); } }
 		#endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? ApprovedBy { get; set; }

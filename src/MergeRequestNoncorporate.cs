@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using Newtonsoft.Json;
 using System.ComponentModel.DataAnnotations;
@@ -133,15 +134,15 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("MergeRequestNoncorporateReviewedBys")]
         [ForeignKey("ReviewedBy")]
-        public virtual Noncorporate NoncorporateReviewedBy => ReviewedBy != null ? S ?? (S = DTO.Noncorporate_X(sql: "SELECT * FROM [tbNoncorporate] WHERE [EntryID] = " + ReviewedBy.ToString())[0]) : null;
+        public virtual Noncorporate NoncorporateReviewedBy => ReviewedBy != null ? S ?? (S = DTO.Noncorporate_X(sql: "SELECT * FROM [tbNoncorporate] WHERE [EntryID] = " + ReviewedBy.ToString()).FirstOrDefault()) : null;
 
         [InverseProperty("MergeRequestNoncorporateApprovedBys")]
         [ForeignKey("ApprovedBy")]
-        public virtual Noncorporate NoncorporateApprovedBy => ApprovedBy != null ? T ?? (T = DTO.Noncorporate_X(sql: "SELECT * FROM [tbNoncorporate] WHERE [EntryID] = " + ApprovedBy.ToString())[0]) : null;
+        public virtual Noncorporate NoncorporateApprovedBy => ApprovedBy != null ? T ?? (T = DTO.Noncorporate_X(sql: "SELECT * FROM [tbNoncorporate] WHERE [EntryID] = " + ApprovedBy.ToString()).FirstOrDefault()) : null;
 
         [ForeignKey("EmployeeQueriesFK")]
         [InverseProperty("MergeRequestNoncorporateEmployeeQueriesFKs")]
-        public virtual EmployeeQueries EmployeeQueriesEmployeeQueriesFK => EmployeeQueriesFK != null ? U ?? (U = DTO.EmployeeQueries_X(sql: "SELECT * FROM [tbEmployeeQueries] WHERE [EntryID] = " + EmployeeQueriesFK.ToString())[0]) : null;
+        public virtual EmployeeQueries EmployeeQueriesEmployeeQueriesFK => EmployeeQueriesFK != null ? U ?? (U = DTO.EmployeeQueries_X(sql: "SELECT * FROM [tbEmployeeQueries] WHERE [EntryID] = " + EmployeeQueriesFK.ToString()).FirstOrDefault()) : null;
 
         #region 10.1. Ajax functions
         private static string V = "erp.pMergeRequestNoncorporate";

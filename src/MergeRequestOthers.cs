@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Web;
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ObjectsFK")]
         public virtual Objects ObjectsObjectsFK
         {
-            get { return ObjectsFK < 1 ? null : _objectsObjectsFK ?? (_objectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK)[0]); }
+            get { return ObjectsFK < 1 ? null : _objectsObjectsFK ?? (_objectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK).FirstOrDefault()); }
         }
 
 
@@ -126,14 +127,14 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ReviewedBy")]
         public virtual Noncorporate NoncorporateReviewedBy
         {
-            get { return ReviewedBy == null ? null : _noncorporateReviewedBy ?? (_noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy)[0]); }
+            get { return ReviewedBy == null ? null : _noncorporateReviewedBy ?? (_noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy).FirstOrDefault()); }
         }
 
         [InverseProperty("MergeRequestOthersApprovedBys")]
         [ForeignKey("ApprovedBy")]
         public virtual Noncorporate NoncorporateApprovedBy
         {
-            get { return ApprovedBy == null ? null : _noncorporateApprovedBy ?? (_noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy)[0]); }
+            get { return ApprovedBy == null ? null : _noncorporateApprovedBy ?? (_noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy).FirstOrDefault()); }
         }
 
 
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("EmployeeQueriesFK")]
         public virtual EmployeeQueries EmployeeQueriesEmployeeQueriesFK
         {
-            get { return EmployeeQueriesFK == null ? null : _employeeQueriesEmployeeQueriesFK ?? (_employeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("SELECT * FROM tbEmployeeQueries WHERE EntryID=" + EmployeeQueriesFK)[0]); }
+            get { return EmployeeQueriesFK == null ? null : _employeeQueriesEmployeeQueriesFK ?? (_employeeQueriesEmployeeQueriesFK = DTO.EmployeeQueries_X("SELECT * FROM tbEmployeeQueries WHERE EntryID=" + EmployeeQueriesFK).FirstOrDefault()); }
         }
 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -282,7 +283,7 @@ namespace ErpWeb.Services.Models
 			{
 			    if (this.ReportedBy < 1) return null;
 	            if (_NoncorporateReportedBy == null) { 
-					_NoncorporateReportedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.ReportedBy.ToString())[0]; 
+					_NoncorporateReportedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.ReportedBy.ToString()).FirstOrDefault(); 
 				}
 				return _NoncorporateReportedBy;
 			}
@@ -297,7 +298,7 @@ namespace ErpWeb.Services.Models
 			{
 			    if (this.MissingLocation < 1) return null;
 	            if (_AddressLocationMissingLocation == null) { 
-					_AddressLocationMissingLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.MissingLocation.ToString())[0]; 
+					_AddressLocationMissingLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.MissingLocation.ToString()).FirstOrDefault(); 
 				}
 				return _AddressLocationMissingLocation;
 			}
@@ -312,7 +313,7 @@ namespace ErpWeb.Services.Models
 			{
 			    if (this.AffidavitFK== null) return null;
 	            if (_AffidavitAffidavitFK == null) { 
-					_AffidavitAffidavitFK = DTO.Affidavit_X("SELECT * FROM tbAffidavit WHERE EntryID = " + this.AffidavitFK.ToString())[0]; 
+					_AffidavitAffidavitFK = DTO.Affidavit_X("SELECT * FROM tbAffidavit WHERE EntryID = " + this.AffidavitFK.ToString()).FirstOrDefault(); 
 				}
 				return _AffidavitAffidavitFK;
 			}
@@ -327,7 +328,7 @@ namespace ErpWeb.Services.Models
 			{
 			    if (this.MissingItemTypeFK < 1) return null;
 	            if (_MissingItemTypeMissingItemTypeFK == null) { 
-					_MissingItemTypeMissingItemTypeFK = DTO.MissingItemType_X("SELECT * FROM tbMissingItemType WHERE EntryID = " + this.MissingItemTypeFK.ToString())[0]; 
+					_MissingItemTypeMissingItemTypeFK = DTO.MissingItemType_X("SELECT * FROM tbMissingItemType WHERE EntryID = " + this.MissingItemTypeFK.ToString()).FirstOrDefault(); 
 				}
 				return _MissingItemTypeMissingItemTypeFK;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -149,7 +150,7 @@ FROM            dbo.tbMissingItemReportAttachment"; }
             get
             {
                 return (MissingItemReportFK < 1 ? null :
-                     _missingItemReport ?? (_missingItemReport = DTO.MissingItemReport_X("SELECT * FROM tbMissingItemReport WHERE EntryID=" + MissingItemReportFK)[0]));
+                     _missingItemReport ?? (_missingItemReport = DTO.MissingItemReport_X("SELECT * FROM tbMissingItemReport WHERE EntryID=" + MissingItemReportFK).FirstOrDefault()));
             }
         }
 
@@ -160,7 +161,7 @@ FROM            dbo.tbMissingItemReportAttachment"; }
             get
             {
                 return (!AttachmentType.HasValue ? null :
-                     _attachmentType ?? (_attachmentType = DTO.MissingItemReportAttachmentType_X("SELECT * FROM tbMissingItemReportAttachmentType WHERE EntryID=" + AttachmentType)[0]));
+                     _attachmentType ?? (_attachmentType = DTO.MissingItemReportAttachmentType_X("SELECT * FROM tbMissingItemReportAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault()));
             }
         }
 

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                 Noncorporate result;
                 if (NonCorporateFK >= 1)
                 {
-                    result = (_noncorporateNonCorporateFK = ((_noncorporateNonCorporateFK != null) ? _noncorporateNonCorporateFK : DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID=" + NonCorporateFK.ToString())[0]));
+                    result = (_noncorporateNonCorporateFK = ((_noncorporateNonCorporateFK != null) ? _noncorporateNonCorporateFK : DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID=" + NonCorporateFK.ToString()).FirstOrDefault()));
                 }
                 else
                 {
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 Noncorporate result;
                 if (ReportedBy >= 1)
                 {
-                    result = (_noncorporateReportedBy = ((_noncorporateReportedBy != null) ? _noncorporateReportedBy : DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID=" + ReportedBy.ToString())[0]));
+                    result = (_noncorporateReportedBy = ((_noncorporateReportedBy != null) ? _noncorporateReportedBy : DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID=" + ReportedBy.ToString()).FirstOrDefault()));
                 }
                 else
                 {
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                 AddressLocation result;
                 if (MissingLocation >= 1)
                 {
-                    result = (_addressLocationMissingLocation = ((_addressLocationMissingLocation != null) ? _addressLocationMissingLocation : DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE tbAddressLocation.EntryID=" + MissingLocation.ToString())[0]));
+                    result = (_addressLocationMissingLocation = ((_addressLocationMissingLocation != null) ? _addressLocationMissingLocation : DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE tbAddressLocation.EntryID=" + MissingLocation.ToString()).FirstOrDefault()));
                 }
                 else
                 {

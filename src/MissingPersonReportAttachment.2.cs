@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -189,7 +190,7 @@ public partial class MissingPersonReportAttachment
 	{
 		get
 		{
-			return MissingPersonReportFK < 1 ? null : _MissingPersonReportMissingPersonReportFK ?? (_MissingPersonReportMissingPersonReportFK = DTO.MissingPersonReport_X("SELECT * FROM tbMissingPersonReport WITH (nolock) WHERE EntryID=" + MissingPersonReportFK)[0]);
+			return MissingPersonReportFK < 1 ? null : _MissingPersonReportMissingPersonReportFK ?? (_MissingPersonReportMissingPersonReportFK = DTO.MissingPersonReport_X("SELECT * FROM tbMissingPersonReport WITH (nolock) WHERE EntryID=" + MissingPersonReportFK).FirstOrDefault());
 		}
 	}
 	#endif
@@ -205,7 +206,7 @@ public partial class MissingPersonReportAttachment
 	{
 		get
 		{
-			return !AttachmentType.HasValue ? null : _MissingPersonReportAttachmentTypeAttachmentType ?? (_MissingPersonReportAttachmentTypeAttachmentType = DTO.MissingPersonReportAttachmentType_X("SELECT * FROM tbMissingPersonReportAttachmentType WHERE EntryID=" + AttachmentType)[0]);
+			return !AttachmentType.HasValue ? null : _MissingPersonReportAttachmentTypeAttachmentType ?? (_MissingPersonReportAttachmentTypeAttachmentType = DTO.MissingPersonReportAttachmentType_X("SELECT * FROM tbMissingPersonReportAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault());
 		}
 	}
 	#endif

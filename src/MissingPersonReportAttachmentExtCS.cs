@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
 using ErpWeb.Services.MyCode;
@@ -21,7 +22,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (_missingPersonReport == null)
                 {
-                    _missingPersonReport = DTO.MissingPersonReport_X("[dbo].[spGridSearch_MissingPersonReport] @UserEntryID=1, @SessionID=1, @EntryID=" + MissingPersonReportFK)[0];
+                    _missingPersonReport = DTO.MissingPersonReport_X("[dbo].[spGridSearch_MissingPersonReport] @UserEntryID=1, @SessionID=1, @EntryID=" + MissingPersonReportFK).FirstOrDefault();
                 }
                 return _missingPersonReport;
             }
@@ -38,7 +39,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (_attachmentType == null)
                 {
-                    _attachmentType = DTO.MissingPersonReportAttachmentType_X("[dbo].[spGridSearch_MissingPersonReportAttachmentType] @UserEntryID=1, @SessionID=1, @EntryID=" + AttachmentType)[0];
+                    _attachmentType = DTO.MissingPersonReportAttachmentType_X("[dbo].[spGridSearch_MissingPersonReportAttachmentType] @UserEntryID=1, @SessionID=1, @EntryID=" + AttachmentType).FirstOrDefault();
                 }
                 return _attachmentType;
             }

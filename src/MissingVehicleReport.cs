@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
             {
                 if (VehicleFK < 1) return null;
                 if (_VehicleVehicleFK == null)
-                    _VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0];
+                    _VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString()).FirstOrDefault();
                 return _VehicleVehicleFK;
             }
         }
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ReportedBy < 1) return null;
                 if (_NoncorporateReportedBy == null)
-                    _NoncorporateReportedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReportedBy.ToString())[0];
+                    _NoncorporateReportedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReportedBy.ToString()).FirstOrDefault();
                 return _NoncorporateReportedBy;
             }
         }
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
             {
                 if (MissingLocation < 1) return null;
                 if (_AddressLocationMissingLocation == null)
-                    _AddressLocationMissingLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + MissingLocation.ToString())[0];
+                    _AddressLocationMissingLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + MissingLocation.ToString()).FirstOrDefault();
                 return _AddressLocationMissingLocation;
             }
         }

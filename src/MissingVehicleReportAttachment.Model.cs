@@ -153,13 +153,13 @@ namespace ErpWeb.Services.Models
         [InverseProperty("MissingVehicleReportAttachmentMissingVehicleReportFKs")]
         public virtual MissingVehicleReport MissingVehicleReportMissingVehicleReportFK
         {
-            get { return MissingVehicleReportFK < 1 ? null : (_MissingVehicleReportFK ?? (_MissingVehicleReportFK = DTO.MissingVehicleReport_X("SELECT * FROM tbMissingVehicleReport WHERE tbMissingVehicleReport.EntryID=" + MissingVehicleReportFK.ToString())[0])); }
+            get { return MissingVehicleReportFK < 1 ? null : (_MissingVehicleReportFK ?? (_MissingVehicleReportFK = DTO.MissingVehicleReport_X("SELECT * FROM tbMissingVehicleReport WHERE tbMissingVehicleReport.EntryID=" + MissingVehicleReportFK.ToString()).FirstOrDefault())); }
         }
         [ForeignKey("AttachmentType")]
         [InverseProperty("MissingVehicleReportAttachmentAttachmentTypes")]
         public virtual MissingVehicleReportAttachmentType MissingVehicleReportAttachmentTypeAttachmentType
         {
-            get { return AttachmentType == null ? null : (_AttachmentType ?? (_AttachmentType = DTO.MissingVehicleReportAttachmentType_X("SELECT * FROM tbMissingVehicleReportAttachmentType WHERE tbMissingVehicleReportAttachmentType.EntryID=" + AttachmentType.ToString())[0])); }
+            get { return AttachmentType == null ? null : (_AttachmentType ?? (_AttachmentType = DTO.MissingVehicleReportAttachmentType_X("SELECT * FROM tbMissingVehicleReportAttachmentType WHERE tbMissingVehicleReportAttachmentType.EntryID=" + AttachmentType.ToString()).FirstOrDefault())); }
         }
         #endif
     }

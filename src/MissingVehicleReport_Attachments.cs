@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.MissingVehicleReportFK < 1)
                     return null;
-                return MissingVehicleReportMissingVehicleReportFK_ ?? (MissingVehicleReportMissingVehicleReportFK_ = DTO.MissingVehicleReport_X("SELECT * FROM tbMissingVehicleReport WHERE EntryID=" + MissingVehicleReportFK.ToString())[0]);
+                return MissingVehicleReportMissingVehicleReportFK_ ?? (MissingVehicleReportMissingVehicleReportFK_ = DTO.MissingVehicleReport_X("SELECT * FROM tbMissingVehicleReport WHERE EntryID=" + MissingVehicleReportFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!this.AttachmentType.HasValue)
                     return null;
-                return MissingVehicleReportAttachmentTypeAttachmentType_ ?? (MissingVehicleReportAttachmentTypeAttachmentType_ = DTO.MissingVehicleReportAttachmentType_X("SELECT * FROM tbMissingVehicleReportAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                return MissingVehicleReportAttachmentTypeAttachmentType_ ?? (MissingVehicleReportAttachmentTypeAttachmentType_ = DTO.MissingVehicleReportAttachmentType_X("SELECT * FROM tbMissingVehicleReportAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         [SuppressMessage("Microsoft.Security", "CA2109:ReviewVisibleEventHandlers")]

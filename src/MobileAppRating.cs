@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+	using System.Linq;
 	using System;
 	using MyCode;
 	using A;
@@ -35,7 +36,7 @@ namespace ErpWeb.Services.Models {
 		public virtual MobileApp MobileAppMobileAppFK {
 			get {
 				if (MobileAppFK >= 1) {
-					if (mMobileAppMobileAppFK == null) mMobileAppMobileAppFK = DTO.MobileApp_X(OTWB.B(1046605) + MobileAppFK.ToString())[0];
+					if (mMobileAppMobileAppFK == null) mMobileAppMobileAppFK = DTO.MobileApp_X(OTWB.B(1046605) + MobileAppFK.ToString()).FirstOrDefault();
 					return mMobileAppMobileAppFK;
 				} else return (null);
 			}
@@ -45,7 +46,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Noncorporate NoncorporateRatedBy {
 			get {
 				if (RatedBy >= 1) {
-					if (mNoncorporateRatedBy == null) mNoncorporateRatedBy = DTO.Noncorporate_X(OTWB.B(179161) + RatedBy.ToString())[0];
+					if (mNoncorporateRatedBy == null) mNoncorporateRatedBy = DTO.Noncorporate_X(OTWB.B(179161) + RatedBy.ToString()).FirstOrDefault();
 					return mNoncorporateRatedBy;
 				} else return (null);
 			}

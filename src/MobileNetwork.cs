@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
         if (AddressCountryFK == null) return null;
         if (_AddressCountryAddressCountryFK == null) {
         _AddressCountryAddressCountryFK =
-						DTO.AddressCountry_X(@"SELECT * FROM dbo.tbAddressCountry WHERE EntryID = " + AddressCountryFK.ToString())[0];
+						DTO.AddressCountry_X(@"SELECT * FROM dbo.tbAddressCountry WHERE EntryID = " + AddressCountryFK.ToString()).FirstOrDefault();
 				}
         return _AddressCountryAddressCountryFK;
       }

@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PlotSurveyFK < 1 ? null : _PlotSurveyPlotSurveyFK ?? (_PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X("SELECT * FROM tbPlotSurvey WHERE EntryID = " + PlotSurveyFK.ToString())[0]);
+				return PlotSurveyFK < 1 ? null : _PlotSurveyPlotSurveyFK ?? (_PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X("SELECT * FROM tbPlotSurvey WHERE EntryID = " + PlotSurveyFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return SurveyorFK < 1 ? null : _CustomerSurveyorFK ?? (_CustomerSurveyorFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + SurveyorFK.ToString())[0]);
+				return SurveyorFK < 1 ? null : _CustomerSurveyorFK ?? (_CustomerSurveyorFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + SurveyorFK.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.Web;
@@ -327,19 +328,19 @@ namespace ErpWeb.Services.Models
 
 		[InverseProperty("JobDrivingLicenseJobFKs")]
 		[ForeignKey("JobFK")]
-		public virtual Job JobJobFK { get { return (JobFK < 1) ? null : (_JobJobFK = _JobJobFK ?? DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString())[0]); } }
+		public virtual Job JobJobFK { get { return (JobFK < 1) ? null : (_JobJobFK = _JobJobFK ?? DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + JobFK.ToString()).FirstOrDefault()); } }
 
 		[InverseProperty("JobDrivingLicenseDrivingLicenseFKs")]
 		[ForeignKey("DrivingLicenseFK")]
-		public virtual DrivingLicense DrivingLicenseDrivingLicenseFK { get { return (DrivingLicenseFK < 1) ? null : (_DrivingLicenseDrivingLicenseFK = _DrivingLicenseDrivingLicenseFK ?? DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID = " + DrivingLicenseFK.ToString())[0]); } }
+		public virtual DrivingLicense DrivingLicenseDrivingLicenseFK { get { return (DrivingLicenseFK < 1) ? null : (_DrivingLicenseDrivingLicenseFK = _DrivingLicenseDrivingLicenseFK ?? DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID = " + DrivingLicenseFK.ToString()).FirstOrDefault()); } }
 
 		[InverseProperty("JobDrivingLicenseCurrencyFKs")]
 		[ForeignKey("CurrencyFK")]
-		public virtual Currency CurrencyCurrencyFK { get { return (CurrencyFK == null) ? null : (_CurrencyCurrencyFK = _CurrencyCurrencyFK ?? DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]); } }
+		public virtual Currency CurrencyCurrencyFK { get { return (CurrencyFK == null) ? null : (_CurrencyCurrencyFK = _CurrencyCurrencyFK ?? DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault()); } }
 
 		[InverseProperty("JobDrivingLicenseCostAllocations")]
 		[ForeignKey("CostAllocation")]
-		public virtual Job JobCostAllocation { get { return (CostAllocation == null) ? null : (_JobCostAllocation = _JobCostAllocation ?? DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation.ToString())[0]); } }
+		public virtual Job JobCostAllocation { get { return (CostAllocation == null) ? null : (_JobCostAllocation = _JobCostAllocation ?? DTO.Job_X("SELECT * FROM tbJob WHERE EntryID = " + CostAllocation.ToString()).FirstOrDefault()); } }
 		#endregion
 		#endregion
 	}

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VesselOwnershipAppnFK >= 1)
-                { return _VesselOwnershipAppnVesselOwnershipAppnFK == null ? _VesselOwnershipAppnVesselOwnershipAppnFK = DTO.VesselOwnershipAppn_X("select * from [tbVesselOwnershipAppn] where EntryID=" + VesselOwnershipAppnFK)[0] : _VesselOwnershipAppnVesselOwnershipAppnFK; }
+                { return _VesselOwnershipAppnVesselOwnershipAppnFK == null ? _VesselOwnershipAppnVesselOwnershipAppnFK = DTO.VesselOwnershipAppn_X("select * from [tbVesselOwnershipAppn] where EntryID=" + VesselOwnershipAppnFK).FirstOrDefault() : _VesselOwnershipAppnVesselOwnershipAppnFK; }
                 else { return null; }            }
         }
         #endif
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType.HasValue)
-                { return _VesselOwnershipAppnAttachmentTypeAttachmentType == null ? _VesselOwnershipAppnAttachmentTypeAttachmentType = DTO.VesselOwnershipAppnAttachmentType_X("select * from [tbVesselOwnershipAppnAttachmentType] where EntryID=" + AttachmentType)[0] : _VesselOwnershipAppnAttachmentTypeAttachmentType; }
+                { return _VesselOwnershipAppnAttachmentTypeAttachmentType == null ? _VesselOwnershipAppnAttachmentTypeAttachmentType = DTO.VesselOwnershipAppnAttachmentType_X("select * from [tbVesselOwnershipAppnAttachmentType] where EntryID=" + AttachmentType).FirstOrDefault() : _VesselOwnershipAppnAttachmentTypeAttachmentType; }
                 else { return null; }    }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -60,7 +61,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return MeetingParticipantFK < 1 ? null : _MeetingParticipantMeetingParticipantFK ?? (_MeetingParticipantMeetingParticipantFK = DTO.MeetingParticipant_X("SELECT * FROM tbMeetingParticipant WHERE " + "EntryID=" + MeetingParticipantFK.ToString())[0]);
+                return MeetingParticipantFK < 1 ? null : _MeetingParticipantMeetingParticipantFK ?? (_MeetingParticipantMeetingParticipantFK = DTO.MeetingParticipant_X("SELECT * FROM tbMeetingParticipant WHERE " + "EntryID=" + MeetingParticipantFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("VehicleDriver")]
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VehicleDriver == null ? null : _NoncorporateVehicleDriver ?? (_NoncorporateVehicleDriver = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE " + "EntryID=" + VehicleDriver.ToString())[0]);
+                return VehicleDriver == null ? null : _NoncorporateVehicleDriver ?? (_NoncorporateVehicleDriver = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE " + "EntryID=" + VehicleDriver.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("SecurityFK")]
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SecurityFK == null ? null : _MeetingRolesSecurityFK ?? (_MeetingRolesSecurityFK = DTO.MeetingRoles_X("SELECT * FROM tbMeetingRoles WHERE " + "EntryID=" + SecurityFK.ToString())[0]);
+                return SecurityFK == null ? null : _MeetingRolesSecurityFK ?? (_MeetingRolesSecurityFK = DTO.MeetingRoles_X("SELECT * FROM tbMeetingRoles WHERE " + "EntryID=" + SecurityFK.ToString()).FirstOrDefault());
             }
         }
 

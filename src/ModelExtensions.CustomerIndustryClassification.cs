@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models{
 
     #if REPEAT // built in CustomerIndustryClassification.cs
@@ -11,7 +12,7 @@ namespace ErpWeb.Services.Models{
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
         { 
-            get{ return CustomerFK>=1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]) : null; }
+            get{ return CustomerFK>=1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault()) : null; }
         }
         #endif
         //n==1
@@ -20,7 +21,7 @@ namespace ErpWeb.Services.Models{
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("IndustryClassificationFK")]
         public virtual IndustryClassification IndustryClassificationIndustryClassificationFK
         { 
-            get{ return IndustryClassificationFK>=1 ? _IndustryClassificationIndustryClassificationFK ?? (_IndustryClassificationIndustryClassificationFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID = " + IndustryClassificationFK.ToString())[0]) : null; }
+            get{ return IndustryClassificationFK>=1 ? _IndustryClassificationIndustryClassificationFK ?? (_IndustryClassificationIndustryClassificationFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID = " + IndustryClassificationFK.ToString()).FirstOrDefault()) : null; }
         }
         #endif
 

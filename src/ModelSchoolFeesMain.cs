@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 		public virtual School SchoolSchoolFK { //fk, i am " children", have parent pointer
 			get { if (SchoolFK < 1) return null;
 				if (_SchoolSchoolFK == null) {
-					_SchoolSchoolFK = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID = " + SchoolFK.ToString())[0];
+					_SchoolSchoolFK = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID = " + SchoolFK.ToString()).FirstOrDefault();
 				}
 				return _SchoolSchoolFK; } //pointer
 		}
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 		public virtual InvoiceItem InvoiceItemBillItemFK { //fk, i am " children", have parent pointer
 			get { if (BillItemFK < 1) return null;
 				if (_InvoiceItemBillItemFK == null) {
-					_InvoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + BillItemFK.ToString())[0];
+					_InvoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + BillItemFK.ToString()).FirstOrDefault();
 				}
 				return _InvoiceItemBillItemFK; } //pointer
 		}

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             {
                 if (IcePaymentEscrowFK >= 1)
                 {
-                    return _icePaymentEscrowIcePaymentEscrowFK ?? (_icePaymentEscrowIcePaymentEscrowFK = DTO.IcePaymentEscrow_X("SELECT * FROM tbIcePaymentEscrow WHERE EntryID=" + IcePaymentEscrowFK.ToString())[0]);
+                    return _icePaymentEscrowIcePaymentEscrowFK ?? (_icePaymentEscrowIcePaymentEscrowFK = DTO.IcePaymentEscrow_X("SELECT * FROM tbIcePaymentEscrow WHERE EntryID=" + IcePaymentEscrowFK.ToString()).FirstOrDefault());
                 }
                 return null;
             } }
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AttachmentType.HasValue)
                 {
-                    return _icePaymentEscrowAttachmentTypeAttachmentType ?? (_icePaymentEscrowAttachmentTypeAttachmentType = DTO.IcePaymentEscrowAttachmentType_X("SELECT * FROM tbIcePaymentEscrowAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                    return _icePaymentEscrowAttachmentTypeAttachmentType ?? (_icePaymentEscrowAttachmentTypeAttachmentType = DTO.IcePaymentEscrowAttachmentType_X("SELECT * FROM tbIcePaymentEscrowAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
                 }
                 return null;
             } }

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.ComponentModel.DataAnnotations;
@@ -156,7 +157,7 @@ namespace ErpWeb.Services.Models {
          [System.ComponentModel.DataAnnotations.Schema.InverseProperty("JobApplicantEmailJobApplicantFKs")]
         public virtual JobApplicant JobApplicantJobApplicantFK
         {
-            get => JobApplicantFK < 1  ? null : _jobApplicantJobApplicantFK ?? (_jobApplicantJobApplicantFK = DTO.JobApplicant_X("SELECT * FROM tbJobApplicant WHERE EntryID=" + JobApplicantFK.ToString())[0]);
+            get => JobApplicantFK < 1  ? null : _jobApplicantJobApplicantFK ?? (_jobApplicantJobApplicantFK = DTO.JobApplicant_X("SELECT * FROM tbJobApplicant WHERE EntryID=" + JobApplicantFK.ToString()).FirstOrDefault());
         }
         
         private JobApplicant _jobApplicantJobApplicantFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 
@@ -278,7 +279,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("NfcCardAttachmentNfcCardFKs")]	
 		[ForeignKey("NfcCardFK")]	
 		public virtual NfcCard NfcCardNfcCardFK {
-			get { return (NfcCardFK < 1) ? null : _NfcCardNfcCardFK ?? (_NfcCardNfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE [EntryID]=" + NfcCardFK.ToString())[0]); }
+			get { return (NfcCardFK < 1) ? null : _NfcCardNfcCardFK ?? (_NfcCardNfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE [EntryID]=" + NfcCardFK.ToString()).FirstOrDefault()); }
 		}
 		#endif
 
@@ -289,7 +290,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("NfcCardAttachmentAttachmentTypes")]	
 		[ForeignKey("AttachmentType")]	
 		public virtual NfcCardAttachmentType NfcCardAttachmentTypeAttachmentType {
-			get { return (AttachmentType == null) ? null : _NfcCardAttachmentTypeAttachmentType ?? (_NfcCardAttachmentTypeAttachmentType = DTO.NfcCardAttachmentType_X("SELECT * FROM tbNfcCardAttachmentType WHERE [EntryID]=" + AttachmentType.ToString())[0]); }
+			get { return (AttachmentType == null) ? null : _NfcCardAttachmentTypeAttachmentType ?? (_NfcCardAttachmentTypeAttachmentType = DTO.NfcCardAttachmentType_X("SELECT * FROM tbNfcCardAttachmentType WHERE [EntryID]=" + AttachmentType.ToString()).FirstOrDefault()); }
 		}
 		#endif
 		#endregion _Navigational_Properties

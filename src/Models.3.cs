@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("NoncorporateFK")]
         public virtual Noncorporate NoncorporateNoncorporateFK 
         {
-            get { return NoncorporateFK < 1 ? null : _Noncorporate != null ? _Noncorporate : _Noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE entryID=" + NoncorporateFK.ToString())[0]; }
+            get { return NoncorporateFK < 1 ? null : _Noncorporate != null ? _Noncorporate : _Noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE entryID=" + NoncorporateFK.ToString()).FirstOrDefault(); }
         }
 
         //----------------------------------------------------------------------------------------------------
@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("VesselCrewQualificationFK")]
         public virtual VesselCrewQualification VesselCrewQualificationVesselCrewQualificationFK 
         {
-            get { return VesselCrewQualificationFK < 1 ? null : _VesselCrewQualification != null ? _VesselCrewQualification : _VesselCrewQualification = DTO.VesselCrewQualification_X("SELECT * FROM tbVesselCrewQualification WHERE entryID=" + VesselCrewQualificationFK.ToString())[0]; }
+            get { return VesselCrewQualificationFK < 1 ? null : _VesselCrewQualification != null ? _VesselCrewQualification : _VesselCrewQualification = DTO.VesselCrewQualification_X("SELECT * FROM tbVesselCrewQualification WHERE entryID=" + VesselCrewQualificationFK.ToString()).FirstOrDefault(); }
         }
 
 

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 if (WsRmtGatewayFunctionsFK < 1) return null;
                 _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK
                  = _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK
-                    ?? DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID=" + WsRmtGatewayFunctionsFK.ToString())[0];
+                    ?? DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID=" + WsRmtGatewayFunctionsFK.ToString()).FirstOrDefault();
                 return _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK;
             }
         }
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
                 if (SenderFK < 1) return null;
                 _CustomerBankAccountSenderFK
                  = _CustomerBankAccountSenderFK
-                    ?? DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK.ToString())[0];
+                    ?? DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK.ToString()).FirstOrDefault();
                 return _CustomerBankAccountSenderFK;
             }
         }
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
                 if (IcePaymentFK == null) return null;
                 _IcePaymentIcePaymentFK
                  = _IcePaymentIcePaymentFK
-                    ?? DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString())[0];
+                    ?? DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString()).FirstOrDefault();
                 return _IcePaymentIcePaymentFK;
             }
         }
@@ -310,7 +310,7 @@ namespace ErpWeb.Services.Models
                 if (CustomerMandateFK == null) return null;
                 _CustomerMandateCustomerMandateFK
                  = _CustomerMandateCustomerMandateFK
-                    ?? DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK.ToString())[0];
+                    ?? DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK.ToString()).FirstOrDefault();
                 return _CustomerMandateCustomerMandateFK;
             }
         }
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
                 if (IppFundingAccountFK == null) return null;
                 _IppFundingAccountIppFundingAccountFK
                  = _IppFundingAccountIppFundingAccountFK
-                    ?? DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK.ToString())[0];
+                    ?? DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK.ToString()).FirstOrDefault();
                 return _IppFundingAccountIppFundingAccountFK;
             }
         }

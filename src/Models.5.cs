@@ -109,12 +109,12 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WsRmtSinglePaymentReqHdrFK"), InverseProperty("WsRmtSinglePaymentReqInWsRmtSinglePaymentReqHdrFKs")]
         public virtual WsRmtSinglePaymentReqHdr WsRmtSinglePaymentReqHdrWsRmtSinglePaymentReqHdrFK
         {
-            get { return WsRmtSinglePaymentReqHdrFK < 1 ? null : wsRmtSinglePaymentReqHdr != null ? wsRmtSinglePaymentReqHdr : wsRmtSinglePaymentReqHdr = DTO.WsRmtSinglePaymentReqHdr_X(A.OTWB.B(996902) + WsRmtSinglePaymentReqHdrFK.ToString())[0]; }
+            get { return WsRmtSinglePaymentReqHdrFK < 1 ? null : wsRmtSinglePaymentReqHdr != null ? wsRmtSinglePaymentReqHdr : wsRmtSinglePaymentReqHdr = DTO.WsRmtSinglePaymentReqHdr_X(A.OTWB.B(996902) + WsRmtSinglePaymentReqHdrFK.ToString()).FirstOrDefault(); }
         }
         [ForeignKey("CustomerBankAccountFK"), InverseProperty("WsRmtSinglePaymentReqInCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         {
-            get { return CustomerBankAccountFK < 1 ? null : customerBankAccount != null ? customerBankAccount : customerBankAccount = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + CustomerBankAccountFK.ToString())[0]; }
+            get { return CustomerBankAccountFK < 1 ? null : customerBankAccount != null ? customerBankAccount : customerBankAccount = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + CustomerBankAccountFK.ToString()).FirstOrDefault(); }
         }
         #endregion
         #region "search_fields"

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
                 if (HotelFK >= 1)
                 {
                     if (_hotelHotelFK == null)
-                        _hotelHotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID=" + HotelFK.ToString())[0];
+                        _hotelHotelFK = DTO.Hotel_X("SELECT * FROM tbHotel WHERE EntryID=" + HotelFK.ToString()).FirstOrDefault();
                     return _hotelHotelFK;
                 }
                 else
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
                 if (NoncorporateFK >= 1)
                 {
                     if (_noncorporateNoncorporateFK == null)
-                        _noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0];
+                        _noncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString()).FirstOrDefault();
                     return _noncorporateNoncorporateFK;
                 }
                 else

@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("SparepartComboSparepartFKs")]
 		public virtual Sparepart SparepartSparepartFK {
 			get {
-				return !(SparepartFK >= 1)? null : _proxySparepartSparepartFK ?? (_proxySparepartSparepartFK = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID="+SparepartFK.ToString())[0]);
+				return !(SparepartFK >= 1)? null : _proxySparepartSparepartFK ?? (_proxySparepartSparepartFK = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID="+SparepartFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("SparepartComboColorFKs")]
 		public virtual VehicleColor VehicleColorColorFK {
 			get {
-				return !(ColorFK >= 1)? null : _proxyVehicleColorColorFK ?? (_proxyVehicleColorColorFK = DTO.VehicleColor_X("SELECT * FROM tbVehicleColor WHERE EntryID="+ColorFK.ToString())[0]);
+				return !(ColorFK >= 1)? null : _proxyVehicleColorColorFK ?? (_proxyVehicleColorColorFK = DTO.VehicleColor_X("SELECT * FROM tbVehicleColor WHERE EntryID="+ColorFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("SparepartComboItemSizeFKs")]
 		public virtual ItemSize ItemSizeItemSizeFK {
 			get {
-				return ItemSizeFK == null ? null : _proxyItemSizeItemSizeFK ?? (_proxyItemSizeItemSizeFK = DTO.ItemSize_X("SELECT * FROM tbItemSize WHERE EntryID="+ItemSizeFK.ToString())[0]);
+				return ItemSizeFK == null ? null : _proxyItemSizeItemSizeFK ?? (_proxyItemSizeItemSizeFK = DTO.ItemSize_X("SELECT * FROM tbItemSize WHERE EntryID="+ItemSizeFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -328,7 +328,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("SparepartComboSparepartAttachmentFKs")]
 		public virtual SparepartAttachment SparepartAttachmentSparepartAttachmentFK {
 			get {
-				return SparepartAttachmentFK == null ? null : _proxySparepartAttachmentSparepartAttachmentFK ?? (_proxySparepartAttachmentSparepartAttachmentFK = DTO.SparepartAttachment_X("SELECT * FROM tbSparepartAttachment WHERE EntryID="+SparepartAttachmentFK.ToString())[0]);
+				return SparepartAttachmentFK == null ? null : _proxySparepartAttachmentSparepartAttachmentFK ?? (_proxySparepartAttachmentSparepartAttachmentFK = DTO.SparepartAttachment_X("SELECT * FROM tbSparepartAttachment WHERE EntryID="+SparepartAttachmentFK.ToString()).FirstOrDefault());
 			}
 		}
 

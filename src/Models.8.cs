@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         private Customer _CustomerCustomerFK;
 
         [ForeignKey("CustomerFK"), InverseProperty("MdaCustomerCustomerFKs")]
-        public virtual Customer CustomerCustomerFK { get { return this.CustomerFK == null ? null : (_CustomerCustomerFK == null ? _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString())[0] : _CustomerCustomerFK); } }
+        public virtual Customer CustomerCustomerFK { get { return this.CustomerFK == null ? null : (_CustomerCustomerFK == null ? _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString()).FirstOrDefault() : _CustomerCustomerFK); } }
 
         #endregion Navigation Properties
 

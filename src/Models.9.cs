@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
@@ -216,7 +217,7 @@ namespace ErpWeb.Services.Models
 				get
                 {
                     return CustomerFK == null ? null : 
-                           (_Customer ?? (_Customer = DTO.Customer_X("?SPs???EntryID6362" + CustomerFK.ToString())[0]));
+                           (_Customer ?? (_Customer = DTO.Customer_X("?SPs???EntryID6362" + CustomerFK.ToString()).FirstOrDefault()));
                 }
 			}
             #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
       get
       {
         if (ChangeOfNameCorporateFK < 1) { return null; }
-        return _ChangeOfNameCorporateChangeOfNameCorporateFK ?? (_ChangeOfNameCorporateChangeOfNameCorporateFK = Services.DTO.ChangeOfNameCorporate_X("SELECT * FROM tbChangeOfNameCorporate WHERE EntryID=" + ChangeOfNameCorporateFK.ToString())[0]);
+        return _ChangeOfNameCorporateChangeOfNameCorporateFK ?? (_ChangeOfNameCorporateChangeOfNameCorporateFK = Services.DTO.ChangeOfNameCorporate_X("SELECT * FROM tbChangeOfNameCorporate WHERE EntryID=" + ChangeOfNameCorporateFK.ToString()).FirstOrDefault());
       }
     }
     #endif
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
       get
       {
         if (!AttachmentType.HasValue) { return null; }
-        return _ChangeOfNameCorporateAttachmentTypeAttachmentType ?? (_ChangeOfNameCorporateAttachmentTypeAttachmentType = Services.DTO.ChangeOfNameCorporateAttachmentType_X("SELECT * FROM tbChangeOfNameCorporateAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+        return _ChangeOfNameCorporateAttachmentTypeAttachmentType ?? (_ChangeOfNameCorporateAttachmentTypeAttachmentType = Services.DTO.ChangeOfNameCorporateAttachmentType_X("SELECT * FROM tbChangeOfNameCorporateAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
       }
     }
     #endif

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+  using System.Linq;
   using System;
   using System.ComponentModel.DataAnnotations;
   using System.ComponentModel.DataAnnotations.Schema;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
     		if (PropertyOwnershipChangeFK < 1)
     		  return null;
     		if (_PropertyOwnershipChangePropertyOwnershipChangeFK == null)
-    		  _PropertyOwnershipChangePropertyOwnershipChangeFK = DTO.PropertyOwnershipChange_X("SELECT * FROM tbPropertyOwnershipChange WHERE EntryID=" + PropertyOwnershipChangeFK)[0];
+    		  _PropertyOwnershipChangePropertyOwnershipChangeFK = DTO.PropertyOwnershipChange_X("SELECT * FROM tbPropertyOwnershipChange WHERE EntryID=" + PropertyOwnershipChangeFK).FirstOrDefault();
     		return _PropertyOwnershipChangePropertyOwnershipChangeFK;
     	} 
     }
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
     		if (ExceptionTypeFK < 1)
     		  return null;
     		if (_ExceptionTypeExceptionTypeFK == null)
-    		  _ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK)[0];
+    		  _ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK).FirstOrDefault();
     		return _ExceptionTypeExceptionTypeFK;
     	} 
     }
@@ -215,7 +216,7 @@ namespace ErpWeb.Services.Models
     		if (UserDataFK < 1)
     		  return null;
     		if (_UserDataUserDataFK == null)
-    		  _UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK)[0];
+    		  _UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK).FirstOrDefault();
     		return _UserDataUserDataFK;
     	} 
     }
@@ -232,7 +233,7 @@ namespace ErpWeb.Services.Models
     		if (DepartmentFK < 1)
     		  return null;
     		if (_DepartmentDepartmentFK == null)
-    		  _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK)[0];
+    		  _DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK).FirstOrDefault();
     		return _DepartmentDepartmentFK;
     	} 
     }

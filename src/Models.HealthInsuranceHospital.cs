@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -171,7 +172,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (HealthInsurancePlanFK < 1) return null;
 				if (this.M == null)
-    	   			this.M = DTO.HealthInsurancePlan_X("first/EntryID/" + HealthInsurancePlanFK.ToString())[0];
+    	   			this.M = DTO.HealthInsurancePlan_X("first/EntryID/" + HealthInsurancePlanFK.ToString()).FirstOrDefault();
     	   		
 				return this.M;
 			}
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (ParticipatingHospitalFK < 1) return null;
 				if (this.N == null)
-    	   			this.N = DTO.Corporate_X("first/EntryID/" + ParticipatingHospitalFK.ToString())[0];
+    	   			this.N = DTO.Corporate_X("first/EntryID/" + ParticipatingHospitalFK.ToString()).FirstOrDefault();
     	   		
 				return this.N;
 			}

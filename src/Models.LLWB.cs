@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -51,15 +52,15 @@ namespace ErpWeb.Services.Models
 		private Noncorporate _noncorporateExpatriate;
 		[InverseProperty("ExpatriateQuotaExpatriates")]
 		[ForeignKey("Expatriate")]
-		public virtual Noncorporate NoncorporateExpatriate => Expatriate < 1 ? null : _noncorporateExpatriate ?? (_noncorporateExpatriate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID] = " + Expatriate.ToString())[0]);
+		public virtual Noncorporate NoncorporateExpatriate => Expatriate < 1 ? null : _noncorporateExpatriate ?? (_noncorporateExpatriate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID] = " + Expatriate.ToString()).FirstOrDefault());
 		private Customer _customerEmployer;
 		[InverseProperty("ExpatriateQuotaEmployers")]
 		[ForeignKey("Employer")]
-		public virtual Customer CustomerEmployer => Employer < 1 ? null : _customerEmployer ?? (_customerEmployer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE [EntryID] = " + Employer.ToString())[0]);
+		public virtual Customer CustomerEmployer => Employer < 1 ? null : _customerEmployer ?? (_customerEmployer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE [EntryID] = " + Employer.ToString()).FirstOrDefault());
 		private AddressLocation _addressLocationEmploymentAddress;
 		[InverseProperty("ExpatriateQuotaEmploymentAddresss")]
 		[ForeignKey("EmploymentAddress")]
-		public virtual AddressLocation AddressLocationEmploymentAddress => EmploymentAddress < 1 ? null : _addressLocationEmploymentAddress ?? (_addressLocationEmploymentAddress = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE [EntryID] = " + EmploymentAddress.ToString())[0]);
+		public virtual AddressLocation AddressLocationEmploymentAddress => EmploymentAddress < 1 ? null : _addressLocationEmploymentAddress ?? (_addressLocationEmploymentAddress = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE [EntryID] = " + EmploymentAddress.ToString()).FirstOrDefault());
 
 		public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value;} }
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

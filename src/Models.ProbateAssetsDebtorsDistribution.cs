@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.ComponentModel.DataAnnotations;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.ProbateAssetsDebtorsFK < 1 ? null : _ProbateAssetsDebtorsProbateAssetsDebtorsFK ?? (_ProbateAssetsDebtorsProbateAssetsDebtorsFK = DTO.ProbateAssetsDebtors_X(A.OTWB.B(1393346) + this.ProbateAssetsDebtorsFK.ToString())[0]);
+				return this.ProbateAssetsDebtorsFK < 1 ? null : _ProbateAssetsDebtorsProbateAssetsDebtorsFK ?? (_ProbateAssetsDebtorsProbateAssetsDebtorsFK = DTO.ProbateAssetsDebtors_X(A.OTWB.B(1393346) + this.ProbateAssetsDebtorsFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.ProbateRelativesFK < 1 ? null : _ProbateRelativesProbateRelativesFK ?? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X(A.OTWB.B(1391011) + this.ProbateRelativesFK.ToString())[0]);
+				return this.ProbateRelativesFK < 1 ? null : _ProbateRelativesProbateRelativesFK ?? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X(A.OTWB.B(1391011) + this.ProbateRelativesFK.ToString()).FirstOrDefault());
 			}
 		}
 

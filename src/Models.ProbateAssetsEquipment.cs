@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.ProbateFK < 1 ? null : _ProbateProbateFK ?? (_ProbateProbateFK = DTO.Probate_X(A.OTWB.B(557677) + this.ProbateFK.ToString())[0]);
+				return this.ProbateFK < 1 ? null : _ProbateProbateFK ?? (_ProbateProbateFK = DTO.Probate_X(A.OTWB.B(557677) + this.ProbateFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.EquipmentFK < 1 ? null : _EquipmentEquipmentFK ?? (_EquipmentEquipmentFK = DTO.Equipment_X(A.OTWB.B(1163563) + this.EquipmentFK.ToString())[0]);
+				return this.EquipmentFK < 1 ? null : _EquipmentEquipmentFK ?? (_EquipmentEquipmentFK = DTO.Equipment_X(A.OTWB.B(1163563) + this.EquipmentFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -156,7 +157,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(A.OTWB.B(243587) + this.AddressLocationFK.ToString())[0]);
+				return this.AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(A.OTWB.B(243587) + this.AddressLocationFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -166,7 +167,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !this.ProbateAttachmentFK.HasValue ? null : _ProbateAttachmentProbateAttachmentFK ?? (_ProbateAttachmentProbateAttachmentFK = DTO.ProbateAttachment_X(A.OTWB.B(1390022) + this.ProbateAttachmentFK.ToString())[0]);
+				return !this.ProbateAttachmentFK.HasValue ? null : _ProbateAttachmentProbateAttachmentFK ?? (_ProbateAttachmentProbateAttachmentFK = DTO.ProbateAttachment_X(A.OTWB.B(1390022) + this.ProbateAttachmentFK.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -206,7 +207,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (SoftwareLicensePurchasedFK < 1) ? null : _SoftwareLicensePurchasedSoftwareLicensePurchasedFK ?? (_SoftwareLicensePurchasedSoftwareLicensePurchasedFK = DTO.SoftwareLicensePurchased_X("SELECT * FROM tbSoftwareLicensePurchased WHERE EntryID=" + SoftwareLicensePurchasedFK.ToString())[0]);
+                return (SoftwareLicensePurchasedFK < 1) ? null : _SoftwareLicensePurchasedSoftwareLicensePurchasedFK ?? (_SoftwareLicensePurchasedSoftwareLicensePurchasedFK = DTO.SoftwareLicensePurchased_X("SELECT * FROM tbSoftwareLicensePurchased WHERE EntryID=" + SoftwareLicensePurchasedFK.ToString()).FirstOrDefault());
             }
         }
         /// <summary>
@@ -218,7 +219,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DeviceFK < 1) ? null : _GoodsReceivedNotesDeviceFK ?? (_GoodsReceivedNotesDeviceFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID=" + DeviceFK.ToString())[0]);
+                return (DeviceFK < 1) ? null : _GoodsReceivedNotesDeviceFK ?? (_GoodsReceivedNotesDeviceFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID=" + DeviceFK.ToString()).FirstOrDefault());
             }
         }
         /// <summary>
@@ -230,7 +231,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!AllocatedTo.HasValue) ? null : _EmployeeAllocatedTo ?? (_EmployeeAllocatedTo = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + AllocatedTo.ToString())[0]);
+                return (!AllocatedTo.HasValue) ? null : _EmployeeAllocatedTo ?? (_EmployeeAllocatedTo = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + AllocatedTo.ToString()).FirstOrDefault());
             }
         }
         #endregion ForeignKeys

@@ -2,6 +2,7 @@ namespace ErpWeb.Services.Models {
 	/************************************************************/
 	/***** PLEASE DO NOT MODIFY THIS FILE - AUTO GENERATED ******/
 	/************************************************************/
+	using System.Linq;
 	using System;
 	using System.Data.SqlTypes;
 	using System.Data.Entity;
@@ -115,14 +116,14 @@ namespace ErpWeb.Services.Models {
 
 		/******** PARENT TABLES ********/
 		#if REPEAT // built in GroupMembers.cs
-		[ForeignKey("UserGroupFK")] [InverseProperty("GroupMembersUserGroupFKs")] public virtual UserGroup UserGroupUserGroupFK { get { return UserGroupFK < 1 ? null : _UserGroupUserGroupFK ?? (_UserGroupUserGroupFK = DTO.UserGroup_X("SELECT * FROM tbUserGroup WHERE EntryID=" + UserGroupFK.ToString())[0]); } }
+		[ForeignKey("UserGroupFK")] [InverseProperty("GroupMembersUserGroupFKs")] public virtual UserGroup UserGroupUserGroupFK { get { return UserGroupFK < 1 ? null : _UserGroupUserGroupFK ?? (_UserGroupUserGroupFK = DTO.UserGroup_X("SELECT * FROM tbUserGroup WHERE EntryID=" + UserGroupFK.ToString()).FirstOrDefault()); } }
 		#endif
 		/// <summary>
 		/// Same rule as UserGroupUserGroupFK: a key below 1 gives null, and the first loaded row
 		/// stays cached.
 		/// </summary>
 		#if REPEAT // built in GroupMembers.cs
-		[ForeignKey("UserDataFK")] [InverseProperty("GroupMembersUserDataFKs")] public virtual UserData UserDataUserDataFK { get { return UserDataFK < 1 ? null : _UserDataUserDataFK ?? (_UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK.ToString())[0]); } }
+		[ForeignKey("UserDataFK")] [InverseProperty("GroupMembersUserDataFKs")] public virtual UserData UserDataUserDataFK { get { return UserDataFK < 1 ? null : _UserDataUserDataFK ?? (_UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK.ToString()).FirstOrDefault()); } }
 		#endif
 
 		/// <summary>

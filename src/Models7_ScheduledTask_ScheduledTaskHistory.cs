@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
               // The parent is fetched on first access and cached in the field, so later reads on
               // this instance reuse it. Only the first row of the lookup result is taken.
               if (scheduledTaskScheduledTaskFK == null)
-                scheduledTaskScheduledTaskFK = DTO.ScheduledTask_X("To1=ScheduledTaskFK&EntryID=" + ScheduledTaskFK.ToString())[0];
+                scheduledTaskScheduledTaskFK = DTO.ScheduledTask_X("To1=ScheduledTaskFK&EntryID=" + ScheduledTaskFK.ToString()).FirstOrDefault();
               return scheduledTaskScheduledTaskFK;
           }
     }

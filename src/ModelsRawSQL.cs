@@ -1,4 +1,5 @@
 #pragma warning disable CS1591
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models {
@@ -19,7 +20,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("JudicialCaseFollowerJudicialCaseFKs")]
         public virtual JudicialCase JudicialCaseJudicialCaseFK {
             get {
-                return JudicialCaseFK < 1 ? null : judicialCaseFK ?? (judicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE ENTRYID=" + JudicialCaseFK)[0]);
+                return JudicialCaseFK < 1 ? null : judicialCaseFK ?? (judicialCaseFK = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE ENTRYID=" + JudicialCaseFK).FirstOrDefault());
             }
         }
 
@@ -29,7 +30,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("JudicialCaseFollowerFollowers")]
         public virtual Noncorporate NoncorporateFollower {
             get {
-                return Follower < 1 ? null : noncorporateFollower ?? (noncorporateFollower = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE ENTRYID=" + Follower)[0]);
+                return Follower < 1 ? null : noncorporateFollower ?? (noncorporateFollower = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE ENTRYID=" + Follower).FirstOrDefault());
             }
         }
 
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("StaffLoanRequestGuarantorStaffLoanRequestFKs")]
         public virtual StaffLoanRequest StaffLoanRequestStaffLoanRequestFK {
             get {
-                return StaffLoanRequestFK < 1 ? null : staffLoanRequestFK ?? (staffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE ENTRYID=" + StaffLoanRequestFK)[0]);
+                return StaffLoanRequestFK < 1 ? null : staffLoanRequestFK ?? (staffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE ENTRYID=" + StaffLoanRequestFK).FirstOrDefault());
             }
         }
 
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("StaffLoanRequestGuarantorGuarantorFKs")]
         public virtual Customer CustomerGuarantorFK {
             get {
-                return GuarantorFK < 1 ? null : customerGuarantorFK ?? (customerGuarantorFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE ENTRYID=" + GuarantorFK)[0]);
+                return GuarantorFK < 1 ? null : customerGuarantorFK ?? (customerGuarantorFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE ENTRYID=" + GuarantorFK).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -128,14 +129,14 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CourierAgentFK")]
 		public virtual CourierAgent CourierAgentCourierAgentFK
 		{
-			get { return (CourierAgentFK < 1) ? null : (_courierAgent ?? (_courierAgent = DTO.CourierAgent_X(OTWB.B(215957) + CourierAgentFK.ToString())[0])); }
+			get { return (CourierAgentFK < 1) ? null : (_courierAgent ?? (_courierAgent = DTO.CourierAgent_X(OTWB.B(215957) + CourierAgentFK.ToString()).FirstOrDefault())); }
 		}
 
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("CourierAgentAttachmentAttachmentTypes")]
 		public virtual CourierAgentAttachmentType CourierAgentAttachmentTypeAttachmentType
 		{
-			get { return (AttachmentType == null) ? null : (_attachmentType ?? (_attachmentType = DTO.CourierAgentAttachmentType_X(OTWB.B(232309) + AttachmentType.ToString())[0])); }
+			get { return (AttachmentType == null) ? null : (_attachmentType ?? (_attachmentType = DTO.CourierAgentAttachmentType_X(OTWB.B(232309) + AttachmentType.ToString()).FirstOrDefault())); }
 		}
 		
 		#if REPEAT // built in CourierAgentAttachment.cs

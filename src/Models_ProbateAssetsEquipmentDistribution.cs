@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -195,7 +196,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateAssetsEquipmentFK >= 1)
-                    return __ProbateAssetsEquipmentProbateAssetsEquipmentFK ?? (__ProbateAssetsEquipmentProbateAssetsEquipmentFK = DTO.ProbateAssetsEquipment_X("SELECT * FROM tbProbateAssetsEquipment WHERE EntryID = " + ProbateAssetsEquipmentFK.ToString())[0]);
+                    return __ProbateAssetsEquipmentProbateAssetsEquipmentFK ?? (__ProbateAssetsEquipmentProbateAssetsEquipmentFK = DTO.ProbateAssetsEquipment_X("SELECT * FROM tbProbateAssetsEquipment WHERE EntryID = " + ProbateAssetsEquipmentFK.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -223,7 +224,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateRelativesFK >= 1)
-                    return __ProbateRelativesProbateRelativesFK ?? (__ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID = " + ProbateRelativesFK.ToString())[0]);
+                    return __ProbateRelativesProbateRelativesFK ?? (__ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID = " + ProbateRelativesFK.ToString()).FirstOrDefault());
                 return null;
             }
         }

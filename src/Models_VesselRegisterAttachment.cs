@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselRegisterAttachmentVesselRegisterFKs")]
         public virtual VesselRegister VesselRegisterVesselRegisterFK {
             get {
-                return VesselRegisterFK < 1 ? null : _VesselRegisterVesselRegisterFK ?? (_VesselRegisterVesselRegisterFK = DTO.VesselRegister_X("SELECT * FROM tbVesselRegister WHERE EntryID=" + this.VesselRegisterFK.ToString())[0]);
+                return VesselRegisterFK < 1 ? null : _VesselRegisterVesselRegisterFK ?? (_VesselRegisterVesselRegisterFK = DTO.VesselRegister_X("SELECT * FROM tbVesselRegister WHERE EntryID=" + this.VesselRegisterFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselRegisterAttachmentAttachmentTypes")]
         public virtual VesselRegisterAttachmentType VesselRegisterAttachmentTypeAttachmentType {
             get {
-                return !this.AttachmentType.HasValue ? null : _VesselRegisterAttachmentTypeAttachmentType ?? (_VesselRegisterAttachmentTypeAttachmentType = DTO.VesselRegisterAttachmentType_X("SELECT * FROM tbVesselRegisterAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0]);
+                return !this.AttachmentType.HasValue ? null : _VesselRegisterAttachmentTypeAttachmentType ?? (_VesselRegisterAttachmentTypeAttachmentType = DTO.VesselRegisterAttachmentType_X("SELECT * FROM tbVesselRegisterAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault());
             }
         }
 

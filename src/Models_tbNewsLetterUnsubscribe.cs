@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Data.SqlClient;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
             {
                 return CustomerEmailFK < 1 ? null :
                     _CustomerEmailCustomerEmailFK ?? (_CustomerEmailCustomerEmailFK =
-                    DTO.CustomerEmail_X(global::A.OTWB.B(200504) + CustomerEmailFK.ToString())[0]);
+                    DTO.CustomerEmail_X(global::A.OTWB.B(200504) + CustomerEmailFK.ToString()).FirstOrDefault());
             }
         }
         private CustomerEmail _CustomerEmailCustomerEmailFK;
@@ -174,7 +175,7 @@ namespace ErpWeb.Services.Models
             {
                 return NewsLetterFK < 1 ? null :
                     _NewsLetterNewsLetterFK ?? (_NewsLetterNewsLetterFK =
-                    DTO.NewsLetter_X(global::A.OTWB.B(200557) + NewsLetterFK.ToString())[0]);
+                    DTO.NewsLetter_X(global::A.OTWB.B(200557) + NewsLetterFK.ToString()).FirstOrDefault());
             }
         }
         private NewsLetter _NewsLetterNewsLetterFK;

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             get { 
                 return UserDataFK < 1 ? null : _UserDataUserDataFK ?? 
-                    (_UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK.ToString())[0]); 
+                    (_UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK.ToString()).FirstOrDefault()); 
             }
 
         }
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             get { 
                 return ObjectMenuFK < 1 ? null : _ObjectMenuObjectMenuFK ?? 
-                    (_ObjectMenuObjectMenuFK = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE EntryID=" + ObjectMenuFK.ToString())[0]); 
+                    (_ObjectMenuObjectMenuFK = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE EntryID=" + ObjectMenuFK.ToString()).FirstOrDefault()); 
             }
 
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.Linq.Expressions;
@@ -238,7 +239,7 @@ namespace ErpWeb.Services.Models
                 if (ComplianceReportedFK < 1)
                     return (null);
                 if (_ComplianceReportedComplianceReportedFK == null)
-                    _ComplianceReportedComplianceReportedFK = DTO.ComplianceReported_X("SELECT * FROM tbComplianceReported WHERE EntryID=" + ComplianceReportedFK.ToString())[0];
+                    _ComplianceReportedComplianceReportedFK = DTO.ComplianceReported_X("SELECT * FROM tbComplianceReported WHERE EntryID=" + ComplianceReportedFK.ToString()).FirstOrDefault();
                 return (_ComplianceReportedComplianceReportedFK);
             }
         }
@@ -256,7 +257,7 @@ namespace ErpWeb.Services.Models
                 if (AttachmentType == null)
                     return (null);
                 if (_ComplianceReportedAttachmentTypeAttachmentType == null)
-                    _ComplianceReportedAttachmentTypeAttachmentType = DTO.ComplianceReportedAttachmentType_X("SELECT * FROM tbComplianceReportedAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
+                    _ComplianceReportedAttachmentTypeAttachmentType = DTO.ComplianceReportedAttachmentType_X("SELECT * FROM tbComplianceReportedAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();
                 return (_ComplianceReportedAttachmentTypeAttachmentType);
             }
         }

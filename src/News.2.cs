@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -277,7 +278,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!NewsMenuFK.HasValue)
                     return null;
-                return _NewsMenuNewsMenuFK ?? (_NewsMenuNewsMenuFK = DTO.NewsMenu_X("SELECT * FROM tbNewsMenu WHERE EntryID = " + this.NewsMenuFK.ToString())[0]);
+                return _NewsMenuNewsMenuFK ?? (_NewsMenuNewsMenuFK = DTO.NewsMenu_X("SELECT * FROM tbNewsMenu WHERE EntryID = " + this.NewsMenuFK.ToString()).FirstOrDefault());
             }
         }
         /// <summary> Internal variable which stores the data corresponding to the public property 'NewsMenuNewsMenuFK' </summary>
@@ -295,7 +296,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!NoncorporateFK.HasValue)
                     return null;
-                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID,Title,Bank,Branch,Ledger,Neighborhood,Municipality,PostalCode,Address,PhoneNumber,BlockPhoneNumber,CreditLimit,BlockCreditLimit,BlockCreditClearance,OverLimitDays,CreditLifecycle,TaxDuePercent,DeductTax,SnackEstimateMin,SnackEstimateMax,UseClubDrinkPrice,InterbankNo,FunctioningAsDept,CanCreateSalesTicket,CanCreateINBOrder,CanCreateINTOrder,CanCreateINMOrder,IsRemisionero,IsFacturero,IsCafeteria,IsCorporate,IsSponsor,IsOffice,TrackingRepeat,TrackingRepeatPeriod,IsActive,IsDeleted,Geolat,Geolng,PaychequeBeneficiory,PaychequeOrderBy,PaychequeOrderByTitle,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,SysRowVersion,NoncorporateGroupFK" + ",NoncorporateTypeFK" + ",PlanFK" + ",MoneyLocationFK" + ",CreditLimitTypeFK" + ",NoncorporateUse" + ",NoncorporateNoncorporateFK" + ",NoncorporateCloneFK" + ",BillCompany" + ",DiscountPlan" + ",SalesPersonFK" + ",VisitorFK" + ",SoldToNumber" + ",IdFiscal" + ",IdentificationNo" + ",AdministratorTitle" + ",AdministratorFK" + ",EmployeeLimit" + ",InvoiceSendThreshold" + ",CreditCardExpire" + ",AddressCountryFK" + ",AddressCityFK" + ",AddressExteriorNumber" + ",AddressInteriorNumber" + ",AddressPostalCode" + ",AddressCartaPortePlace" + ",BankAccountNumber" + ",BankAccountCLABE" + ",Count_Customers" + ",Count_NoncorporateADs" + ",Count_LedgerTransactions" + ",Count_VoucherTransactions" + ",Count_Invoices" + ",Count_INMOrders" + ",Count_INBOrders" + ",Count_INTOrders" + ",Count_NoncorporateAuthorizations" + ",Count_NoncorporateContacts" + ",Count_News" + ",SysRef" + " WHERE EntryID = " + this.NoncorporateFK.ToString())[0]);
+                return _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("EntryID,Title,Bank,Branch,Ledger,Neighborhood,Municipality,PostalCode,Address,PhoneNumber,BlockPhoneNumber,CreditLimit,BlockCreditLimit,BlockCreditClearance,OverLimitDays,CreditLifecycle,TaxDuePercent,DeductTax,SnackEstimateMin,SnackEstimateMax,UseClubDrinkPrice,InterbankNo,FunctioningAsDept,CanCreateSalesTicket,CanCreateINBOrder,CanCreateINTOrder,CanCreateINMOrder,IsRemisionero,IsFacturero,IsCafeteria,IsCorporate,IsSponsor,IsOffice,TrackingRepeat,TrackingRepeatPeriod,IsActive,IsDeleted,Geolat,Geolng,PaychequeBeneficiory,PaychequeOrderBy,PaychequeOrderByTitle,CreatedBy,CreatedOn,UpdatedBy,UpdatedOn,SysRowVersion,NoncorporateGroupFK" + ",NoncorporateTypeFK" + ",PlanFK" + ",MoneyLocationFK" + ",CreditLimitTypeFK" + ",NoncorporateUse" + ",NoncorporateNoncorporateFK" + ",NoncorporateCloneFK" + ",BillCompany" + ",DiscountPlan" + ",SalesPersonFK" + ",VisitorFK" + ",SoldToNumber" + ",IdFiscal" + ",IdentificationNo" + ",AdministratorTitle" + ",AdministratorFK" + ",EmployeeLimit" + ",InvoiceSendThreshold" + ",CreditCardExpire" + ",AddressCountryFK" + ",AddressCityFK" + ",AddressExteriorNumber" + ",AddressInteriorNumber" + ",AddressPostalCode" + ",AddressCartaPortePlace" + ",BankAccountNumber" + ",BankAccountCLABE" + ",Count_Customers" + ",Count_NoncorporateADs" + ",Count_LedgerTransactions" + ",Count_VoucherTransactions" + ",Count_Invoices" + ",Count_INMOrders" + ",Count_INBOrders" + ",Count_INTOrders" + ",Count_NoncorporateAuthorizations" + ",Count_NoncorporateContacts" + ",Count_News" + ",SysRef" + " WHERE EntryID = " + this.NoncorporateFK.ToString()).FirstOrDefault());
             }
         }
         /// <summary> Internal variable which stores the data corresponding to the public property 'NoncorporateNoncorporateFK' </summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -252,7 +253,7 @@ public partial class News
     {
         get
         {
-            return (NewsMenuFK.HasValue ? m_pNewsMenuNewsMenuFK ?? (m_pNewsMenuNewsMenuFK = DTO.NewsMenu_X("SELECT * FROM tbNewsMenu WHERE EntryID =" + NewsMenuFK)[0]) : null);
+            return (NewsMenuFK.HasValue ? m_pNewsMenuNewsMenuFK ?? (m_pNewsMenuNewsMenuFK = DTO.NewsMenu_X("SELECT * FROM tbNewsMenu WHERE EntryID =" + NewsMenuFK).FirstOrDefault()) : null);
         }
     }
     #endif
@@ -263,7 +264,7 @@ public partial class News
     {
         get
         {
-            return (NoncorporateFK.HasValue ? m_pNoncorporateNoncorporateFK ?? (m_pNoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID =" + NoncorporateFK)[0]) : null);
+            return (NoncorporateFK.HasValue ? m_pNoncorporateNoncorporateFK ?? (m_pNoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID =" + NoncorporateFK).FirstOrDefault()) : null);
         }
     }
     #endif

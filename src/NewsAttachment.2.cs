@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (NewsFK < 1) { return null; }
-                return _NewsNewsFK ?? (_NewsNewsFK = DTO.News_X("SELECT vwNews.* FROM vwNews WHERE EntryID=" + NewsFK)[0]);
+                return _NewsNewsFK ?? (_NewsNewsFK = DTO.News_X("SELECT vwNews.* FROM vwNews WHERE EntryID=" + NewsFK).FirstOrDefault());
             }
         }
         private NewsAttachmentType _NewsAttachmentTypeAttachmentType;
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType == null) { return null; }
-                return _NewsAttachmentTypeAttachmentType ?? (_NewsAttachmentTypeAttachmentType = DTO.NewsAttachmentType_X("SELECT vwNewsAttachmentType.* FROM vwNewsAttachmentType WHERE EntryID=" + AttachmentType)[0]);
+                return _NewsAttachmentTypeAttachmentType ?? (_NewsAttachmentTypeAttachmentType = DTO.NewsAttachmentType_X("SELECT vwNewsAttachmentType.* FROM vwNewsAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault());
             }
         }
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -89,7 +90,7 @@ public partial class NewsAttachment
         {
             if (NewsFK < 1)
                 return null;
-            return _NewsNewsFK ?? (_NewsNewsFK = DTO.News_X("SELECT * FROM tbNews WHERE EntryID = " + NewsFK.ToString())[0]);
+            return _NewsNewsFK ?? (_NewsNewsFK = DTO.News_X("SELECT * FROM tbNews WHERE EntryID = " + NewsFK.ToString()).FirstOrDefault());
         }
     }
     #endif
@@ -103,7 +104,7 @@ public partial class NewsAttachment
         {
             if (AttachmentType == null)
                 return null;
-            return _NewsAttachmentTypeAttachmentType ?? (_NewsAttachmentTypeAttachmentType = DTO.NewsAttachmentType_X("SELECT * FROM tbNewsAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+            return _NewsAttachmentTypeAttachmentType ?? (_NewsAttachmentTypeAttachmentType = DTO.NewsAttachmentType_X("SELECT * FROM tbNewsAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
         }
     }
     #endif

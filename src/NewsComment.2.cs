@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("UserDataFK")]
         public virtual UserData UserDataUserDataFK
         {
-            get { return UserDataFK >= 1 ? (_UserDataUserDataFK != null ? _UserDataUserDataFK : _UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + this.UserDataFK + "")[0]) : null; }
+            get { return UserDataFK >= 1 ? (_UserDataUserDataFK != null ? _UserDataUserDataFK : _UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + this.UserDataFK + "").FirstOrDefault()) : null; }
         }
         #endif
         private UserData _UserDataUserDataFK;
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("NewsFK")]
         public virtual News NewsNewsFK
         {
-            get { return NewsFK >= 1 ? (_NewsNewsFK != null ? _NewsNewsFK : _NewsNewsFK = DTO.News_X("SELECT * FROM tbNews WHERE EntryID=" + this.NewsFK + "")[0]) : null; }
+            get { return NewsFK >= 1 ? (_NewsNewsFK != null ? _NewsNewsFK : _NewsNewsFK = DTO.News_X("SELECT * FROM tbNews WHERE EntryID=" + this.NewsFK + "").FirstOrDefault()) : null; }
         }
         #endif
         private News _NewsNewsFK;

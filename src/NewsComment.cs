@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (UserDataFK >= 1) ? _UserDataFK1 ?? (_UserDataFK1 = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK.ToString())[0]) : null;
+                return (UserDataFK >= 1) ? _UserDataFK1 ?? (_UserDataFK1 = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK.ToString()).FirstOrDefault()) : null;
             }
         }
         
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (NewsFK >= 1) ? _NewsFK1 ?? (_NewsFK1 = DTO.News_X("SELECT * FROM tbNews WHERE EntryID = " + NewsFK.ToString())[0]) : null;
+                return (NewsFK >= 1) ? _NewsFK1 ?? (_NewsFK1 = DTO.News_X("SELECT * FROM tbNews WHERE EntryID = " + NewsFK.ToString()).FirstOrDefault()) : null;
             }
         }
         

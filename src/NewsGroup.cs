@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable 1591
 
 namespace ErpWeb.Services.Models
@@ -83,11 +84,11 @@ namespace ErpWeb.Services.Models
 		
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("NewsGroupNewsCategoryFKs")]
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("NewsCategoryFK")]
-		public virtual NewsCategory NewsCategoryNewsCategoryFK { get { return NewsCategoryFK < 1 ? null : (_NewsCategoryNewsCategoryFK ?? (_NewsCategoryNewsCategoryFK = DTO.NewsCategory_X("SELECT * FROM tbNewsCategory WHERE [EntryID] = " + NewsCategoryFK.ToString())[0])); } }
+		public virtual NewsCategory NewsCategoryNewsCategoryFK { get { return NewsCategoryFK < 1 ? null : (_NewsCategoryNewsCategoryFK ?? (_NewsCategoryNewsCategoryFK = DTO.NewsCategory_X("SELECT * FROM tbNewsCategory WHERE [EntryID] = " + NewsCategoryFK.ToString()).FirstOrDefault())); } }
 		
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("NewsFK")]
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("NewsGroupNewsFKs")]
-		public virtual News NewsNewsFK { get { return NewsFK < 1 ? null : (_NewsNewsFK ?? (_NewsNewsFK = DTO.News_X("SELECT * FROM tbNews WHERE [EntryID] = " + NewsFK.ToString())[0])); } }
+		public virtual News NewsNewsFK { get { return NewsFK < 1 ? null : (_NewsNewsFK ?? (_NewsNewsFK = DTO.News_X("SELECT * FROM tbNews WHERE [EntryID] = " + NewsFK.ToString()).FirstOrDefault())); } }
 		
 		/// <summary>
 		/// Sets the system data stored procedure name.

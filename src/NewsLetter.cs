@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (FrequencyFK.HasValue) ? _FrequencyFK1 ?? (_FrequencyFK1 = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString())[0]) : null;
+                return (FrequencyFK.HasValue) ? _FrequencyFK1 ?? (_FrequencyFK1 = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString()).FirstOrDefault()) : null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Diagnostics;
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
         // Loads on first read and caches the result; NewsLetterFK below 1 gives null. The cache is
         // not cleared when NewsLetterFK changes. An empty lookup result makes the [0] index throw.
         return NewsLetterFK < 1 ? null : _NewsLetterNewsLetterFK 
-          ?? ( _NewsLetterNewsLetterFK = DTO.NewsLetter_X("SELECT * FROM tbNewsLetter WHERE EntryID = " + NewsLetterFK.ToString())[0] ); 
+          ?? ( _NewsLetterNewsLetterFK = DTO.NewsLetter_X("SELECT * FROM tbNewsLetter WHERE EntryID = " + NewsLetterFK.ToString()).FirstOrDefault() ); 
       }
     }
     #endregion

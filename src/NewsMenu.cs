@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable 1591
 
 namespace ErpWeb.Services.Models
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK.HasValue ? _NewsMenuParentFK ?? (_NewsMenuParentFK = DTO.NewsMenu_X("SELECT * FROM tbNewsMenu WHERE EntryID = " + ParentFK.ToString())[0]) : null;
+                return ParentFK.HasValue ? _NewsMenuParentFK ?? (_NewsMenuParentFK = DTO.NewsMenu_X("SELECT * FROM tbNewsMenu WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault()) : null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (Publisher < 1) return null;
-                return _corporatePublisher ?? (_corporatePublisher = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.Publisher.ToString())[0]);
+                return _corporatePublisher ?? (_corporatePublisher = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.Publisher.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models {
     [ForeignKey("Publisher")]
     public virtual Corporate CorporatePublisher { 
       get {
-        return Publisher < 1 ? null : _CorporatePublisher ?? (_CorporatePublisher = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + Publisher.ToString())[0]);
+        return Publisher < 1 ? null : _CorporatePublisher ?? (_CorporatePublisher = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + Publisher.ToString()).FirstOrDefault());
       }
     }
     public virtual async System.Threading.Tasks.Task<ICollection<ProbateNotice>> ProbateNoticeNewsPaperFKs(string sqlFilter = "") { return await ProbateNotice.ALL("&NewsPaper=" + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : "&SqlFilter=" + sqlFilter)); }

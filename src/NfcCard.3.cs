@@ -407,7 +407,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (_Customer == null)
                 {
-                    _Customer = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID=" + this.CustomerFK.ToString())[0];
+                    _Customer = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID=" + this.CustomerFK.ToString()).FirstOrDefault();
                 }
                 return _Customer;
             }
@@ -427,7 +427,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (_Currency == null)
                 {
-                    _Currency = DTO.Currency_X(@"SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString())[0];
+                    _Currency = DTO.Currency_X(@"SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString()).FirstOrDefault();
                 }
                 return _Currency;
             }
@@ -447,7 +447,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (_UserDevice == null)
                 {
-                    _UserDevice = DTO.UserDevice_X(@"SELECT * FROM tbUserDevice WHERE EntryID=" + this.UserDeviceFK.ToString())[0];
+                    _UserDevice = DTO.UserDevice_X(@"SELECT * FROM tbUserDevice WHERE EntryID=" + this.UserDeviceFK.ToString()).FirstOrDefault();
                 }
                 return _UserDevice;
             }
@@ -467,7 +467,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (_CustomerPhone == null)
                 {
-                    _CustomerPhone = DTO.CustomerPhone_X(@"SELECT * FROM tbCustomerPhone WHERE EntryID=" + this.CustomerPhoneFK.ToString())[0];
+                    _CustomerPhone = DTO.CustomerPhone_X(@"SELECT * FROM tbCustomerPhone WHERE EntryID=" + this.CustomerPhoneFK.ToString()).FirstOrDefault();
                 }
                 return _CustomerPhone;
             }

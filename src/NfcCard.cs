@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NfcCardCustomerFKs")]
         public virtual Customer CustomerCustomerFK
         {
-            get { return (this.CustomerFK < 1 ? null : _customer ?? (_customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryID = " + this.CustomerFK.ToString())[0])); }
+            get { return (this.CustomerFK < 1 ? null : _customer ?? (_customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryID = " + this.CustomerFK.ToString()).FirstOrDefault())); }
         }
         #endif
 
@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NfcCardCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return (this.CurrencyFK < 1 ? null : _currency ?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE entryID = " + this.CurrencyFK.ToString())[0])); }
+            get { return (this.CurrencyFK < 1 ? null : _currency ?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE entryID = " + this.CurrencyFK.ToString()).FirstOrDefault())); }
         }
         #endif
 
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NfcCardUserDeviceFKs")]
         public virtual UserDevice UserDeviceUserDeviceFK
         {
-            get { return (this.UserDeviceFK is null ? null : _userDevice ?? (_userDevice = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE entryID = " + this.UserDeviceFK.ToString())[0])); }
+            get { return (this.UserDeviceFK is null ? null : _userDevice ?? (_userDevice = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE entryID = " + this.UserDeviceFK.ToString()).FirstOrDefault())); }
         }
         #endif
 
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NfcCardCustomerPhoneFKs")]
         public virtual CustomerPhone CustomerPhoneCustomerPhoneFK
         {
-            get { return (this.CustomerPhoneFK is null ? null : _customerPhone ?? (_customerPhone = DTO.CustomerPhone_X("SELECT * FROM tbCustomerPhone WHERE entryID = " + this.CustomerPhoneFK.ToString())[0])); }
+            get { return (this.CustomerPhoneFK is null ? null : _customerPhone ?? (_customerPhone = DTO.CustomerPhone_X("SELECT * FROM tbCustomerPhone WHERE entryID = " + this.CustomerPhoneFK.ToString()).FirstOrDefault())); }
         }
         #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
@@ -197,7 +198,7 @@ namespace ErpWeb.Services.Models
 				return NfcCardFK < 1 ? 
 					null : _NfcCardNfcCardFK != null ? 
 					_NfcCardNfcCardFK : 
-					(_NfcCardNfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + NfcCardFK.ToString())[0]);
+					(_NfcCardNfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + NfcCardFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -212,7 +213,7 @@ namespace ErpWeb.Services.Models
 				return !AttachmentType.HasValue ? 
 					null : _NfcCardAttachmentTypeAttachmentType != null ? 
 					_NfcCardAttachmentTypeAttachmentType : 
-					(_NfcCardAttachmentTypeAttachmentType = DTO.NfcCardAttachmentType_X("SELECT * FROM tbNfcCardAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+					(_NfcCardAttachmentTypeAttachmentType = DTO.NfcCardAttachmentType_X("SELECT * FROM tbNfcCardAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return NfcCollectorFK >= 1 ? nfcCollector ?? (nfcCollector = DTO.NfcCollector_X("select top 1 * from [tbNfcCollector] where IsDeleted=0 and EntryID=" + NfcCollectorFK)[0]) : null;
+                return NfcCollectorFK >= 1 ? nfcCollector ?? (nfcCollector = DTO.NfcCollector_X("select top 1 * from [tbNfcCollector] where IsDeleted=0 and EntryID=" + NfcCollectorFK).FirstOrDefault()) : null;
             }
         }
 
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return UserDeviceFK.HasValue ? userDevice ?? (userDevice = DTO.UserDevice_X("select top 1 * from [tbUserDevice] where IsDeleted=0 and EntryID=" + UserDeviceFK)[0]) : null;
+                return UserDeviceFK.HasValue ? userDevice ?? (userDevice = DTO.UserDevice_X("select top 1 * from [tbUserDevice] where IsDeleted=0 and EntryID=" + UserDeviceFK).FirstOrDefault()) : null;
             }
         }
         #endregion

@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NfcCollectorNfcCardFKs")]
         public virtual NfcCard NfcCardNfcCardFK
         {
-          get { return this.NfcCardFK >= 1 ? _NfcCard = _NfcCard ?? DTO.NfcCard_X("Select * from dbo.tbNfcCard Where EntryID = " + this.NfcCardFK.ToString())[0] : null; }
+          get { return this.NfcCardFK >= 1 ? _NfcCard = _NfcCard ?? DTO.NfcCard_X("Select * from dbo.tbNfcCard Where EntryID = " + this.NfcCardFK.ToString()).FirstOrDefault() : null; }
         }
 
         private CollectionType _CollectionType;
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NfcCollectorCollectionTypeFKs")]
         public virtual CollectionType CollectionTypeCollectionTypeFK
         {
-          get { return this.CollectionTypeFK >= 1 ? _CollectionType = _CollectionType ?? DTO.CollectionType_X("Select * from dbo.tbCollectionType Where EntryID = " + this.CollectionTypeFK.ToString())[0] : null; }
+          get { return this.CollectionTypeFK >= 1 ? _CollectionType = _CollectionType ?? DTO.CollectionType_X("Select * from dbo.tbCollectionType Where EntryID = " + this.CollectionTypeFK.ToString()).FirstOrDefault() : null; }
         }
 
         private Employee _Employee;
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NfcCollectorApprovedBys")]
         public virtual Employee EmployeeApprovedBy
         {
-          get { return this.ApprovedBy != null ? _Employee = _Employee ?? DTO.Employee_X("Select * from dbo.tbEmployee Where EntryID = " + this.ApprovedBy.ToString())[0] : null; }
+          get { return this.ApprovedBy != null ? _Employee = _Employee ?? DTO.Employee_X("Select * from dbo.tbEmployee Where EntryID = " + this.ApprovedBy.ToString()).FirstOrDefault() : null; }
         }
 
             public static string ALL(string search = "" , int pageNo = 1, int pageSize = 25)

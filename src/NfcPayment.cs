@@ -125,7 +125,7 @@ namespace  ErpWeb.Services.Models
             {
                 get {
                     if(this.PayingCardFK<1) return null;
-                    return _NfcCardPayingCardFK==null ? _NfcCardPayingCardFK=DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryId="+this.PayingCardFK.ToString())[0]:_NfcCardPayingCardFK;
+                    return _NfcCardPayingCardFK==null ? _NfcCardPayingCardFK=DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryId="+this.PayingCardFK.ToString()).FirstOrDefault():_NfcCardPayingCardFK;
                 }
             }
             private NfcCard _NfcCardReceivingCardFK;
@@ -135,7 +135,7 @@ namespace  ErpWeb.Services.Models
             {
                 get {
                     if(this.ReceivingCardFK<1) return null;
-                    return _NfcCardReceivingCardFK==null ? _NfcCardReceivingCardFK=DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryId="+this.ReceivingCardFK.ToString())[0]:_NfcCardReceivingCardFK;
+                    return _NfcCardReceivingCardFK==null ? _NfcCardReceivingCardFK=DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryId="+this.ReceivingCardFK.ToString()).FirstOrDefault():_NfcCardReceivingCardFK;
                 }
             }
             private UserDevice _UserDeviceUserDeviceFK;
@@ -145,7 +145,7 @@ namespace  ErpWeb.Services.Models
             {
                 get {
                     if(this.UserDeviceFK==null) return null;
-                    return _UserDeviceUserDeviceFK==null ? _UserDeviceUserDeviceFK=DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryId="+this.UserDeviceFK.ToString())[0]:_UserDeviceUserDeviceFK;
+                    return _UserDeviceUserDeviceFK==null ? _UserDeviceUserDeviceFK=DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryId="+this.UserDeviceFK.ToString()).FirstOrDefault():_UserDeviceUserDeviceFK;
                 }
             }
             private NfcCollection _NfcCollectionNfcCollectionFK;
@@ -155,7 +155,7 @@ namespace  ErpWeb.Services.Models
             {
                 get {
                     if(this.NfcCollectionFK==null) return null;
-                    return _NfcCollectionNfcCollectionFK==null ? _NfcCollectionNfcCollectionFK=DTO.NfcCollection_X("SELECT * FROM tbNfcCollection WHERE EntryId="+this.NfcCollectionFK.ToString())[0]:_NfcCollectionNfcCollectionFK;
+                    return _NfcCollectionNfcCollectionFK==null ? _NfcCollectionNfcCollectionFK=DTO.NfcCollection_X("SELECT * FROM tbNfcCollection WHERE EntryId="+this.NfcCollectionFK.ToString()).FirstOrDefault():_NfcCollectionNfcCollectionFK;
                 }
             }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return PayingCardFK < 1 ? null : _NfcCardPayingCardFK ?? (_NfcCardPayingCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + PayingCardFK.ToString())[0]);
+                return PayingCardFK < 1 ? null : _NfcCardPayingCardFK ?? (_NfcCardPayingCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + PayingCardFK.ToString()).FirstOrDefault());
             }
         }
 		#endif
@@ -198,7 +199,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return ReceivingCardFK == null ? null : _NfcCardReceivingCardFK ?? (_NfcCardReceivingCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + ReceivingCardFK.ToString())[0]);
+                return ReceivingCardFK == null ? null : _NfcCardReceivingCardFK ?? (_NfcCardReceivingCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + ReceivingCardFK.ToString()).FirstOrDefault());
             }
         }
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
 				if (PayingCardFK < 1)
 					return null;
 				if (_NfcCardPayingCardFK == null)
-					_NfcCardPayingCardFK = DTO.NfcCard_X("SELECT * FROM [dbo].[vwNfcCard] WHERE EntryID = " + PayingCardFK)[0];
+					_NfcCardPayingCardFK = DTO.NfcCard_X("SELECT * FROM [dbo].[vwNfcCard] WHERE EntryID = " + PayingCardFK).FirstOrDefault();
 				return _NfcCardPayingCardFK;
 			}
 		}
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
 				if (!ReceivingCardFK.HasValue)
 					return null;
 				if (_NfcCardReceivingCardFK == null)
-					_NfcCardReceivingCardFK = DTO.NfcCard_X("SELECT * FROM [dbo].[vwNfcCard] WHERE EntryID = " + ReceivingCardFK)[0];
+					_NfcCardReceivingCardFK = DTO.NfcCard_X("SELECT * FROM [dbo].[vwNfcCard] WHERE EntryID = " + ReceivingCardFK).FirstOrDefault();
 				return _NfcCardReceivingCardFK;
 			}
 		}

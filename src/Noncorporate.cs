@@ -2192,7 +2192,7 @@ namespace ErpWeb.Services.Models
                     Title cached;
                     if ((cached = _titleTitleFK) == null)
                     {
-                        cached = (_titleTitleFK = DTO.Title_X(global::A.OTWB.B(392936) + TitleFK.ToString())[0]);
+                        cached = (_titleTitleFK = DTO.Title_X(global::A.OTWB.B(392936) + TitleFK.ToString()).FirstOrDefault());
                     }
                     return cached;
                 }
@@ -2211,7 +2211,7 @@ namespace ErpWeb.Services.Models
                     Noncorporate cached;
                     if ((cached = _noncorporateMotherFK) == null)
                     {
-                        cached = (_noncorporateMotherFK = DTO.Noncorporate_X(global::A.OTWB.B(179161) + MotherFK.ToString())[0]);
+                        cached = (_noncorporateMotherFK = DTO.Noncorporate_X(global::A.OTWB.B(179161) + MotherFK.ToString()).FirstOrDefault());
                     }
                     return cached;
                 }
@@ -2230,7 +2230,7 @@ namespace ErpWeb.Services.Models
                     Noncorporate cached;
                     if ((cached = _noncorporateFatherFK) == null)
                     {
-                        cached = (_noncorporateFatherFK = DTO.Noncorporate_X(global::A.OTWB.B(179161) + FatherFK.ToString())[0]);
+                        cached = (_noncorporateFatherFK = DTO.Noncorporate_X(global::A.OTWB.B(179161) + FatherFK.ToString()).FirstOrDefault());
                     }
                     return cached;
                 }
@@ -2249,7 +2249,7 @@ namespace ErpWeb.Services.Models
                     AddressState cached;
                     if ((cached = _addressStateStateOfBirth) == null)
                     {
-                        cached = (_addressStateStateOfBirth = DTO.AddressState_X(global::A.OTWB.B(238349) + StateOfBirth.ToString())[0]);
+                        cached = (_addressStateStateOfBirth = DTO.AddressState_X(global::A.OTWB.B(238349) + StateOfBirth.ToString()).FirstOrDefault());
                     }
                     return cached;
                 }
@@ -2264,7 +2264,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(Nationality.HasValue)
-                    return _addressCountryNationality ?? (_addressCountryNationality = DTO.AddressCountry_X(global::A.OTWB.B(238294) + Nationality.ToString())[0]);
+                    return _addressCountryNationality ?? (_addressCountryNationality = DTO.AddressCountry_X(global::A.OTWB.B(238294) + Nationality.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -2280,7 +2280,7 @@ namespace ErpWeb.Services.Models
                     UserData cached;
                     if ((cached = _userDataUserDataFK) == null)
                     {
-                        cached = (_userDataUserDataFK = DTO.UserData_X(global::A.OTWB.B(26609) + UserDataFK.ToString())[0]);
+                        cached = (_userDataUserDataFK = DTO.UserData_X(global::A.OTWB.B(26609) + UserDataFK.ToString()).FirstOrDefault());
                     }
                     return cached;
                 }
@@ -2299,7 +2299,7 @@ namespace ErpWeb.Services.Models
                     Employee cached;
                     if ((cached = _employeeAcctOfficer) == null)
                     {
-                        cached = (_employeeAcctOfficer = DTO.Employee_X(global::A.OTWB.B(22140) + AcctOfficer.ToString())[0]);
+                        cached = (_employeeAcctOfficer = DTO.Employee_X(global::A.OTWB.B(22140) + AcctOfficer.ToString()).FirstOrDefault());
                     }
                     return cached;
                 }
@@ -2318,7 +2318,7 @@ namespace ErpWeb.Services.Models
                     AddressCountry cached;
                     if ((cached = _addressCountryPhoneCountryCodeFK) == null)
                     {
-                        cached = (_addressCountryPhoneCountryCodeFK = DTO.AddressCountry_X(global::A.OTWB.B(238294) + PhoneCountryCodeFK.ToString())[0]);
+                        cached = (_addressCountryPhoneCountryCodeFK = DTO.AddressCountry_X(global::A.OTWB.B(238294) + PhoneCountryCodeFK.ToString()).FirstOrDefault());
                     }
                     return cached;
                 }
@@ -2337,7 +2337,7 @@ namespace ErpWeb.Services.Models
                     Religion cached;
                     if ((cached = _religionReligionFK) == null)
                     {
-                        cached = (_religionReligionFK = DTO.Religion_X(global::A.OTWB.B(392973) + ReligionFK.ToString())[0]);
+                        cached = (_religionReligionFK = DTO.Religion_X(global::A.OTWB.B(392973) + ReligionFK.ToString()).FirstOrDefault());
                     }
                     return cached;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
 
                 if (_NoncorporateNoncorporateFK == null)
                 {
-                    _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0];
+                    _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK).FirstOrDefault();
                 }
                 return _NoncorporateNoncorporateFK;
             }
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
 
                 if (_NoncorporateAttachmentTypeAttachmentType == null)
                 {
-                    _NoncorporateAttachmentTypeAttachmentType = DTO.NoncorporateAttachmentType_X("SELECT * FROM tbNoncorporateAttachmentType WHERE EntryID=" + AttachmentType)[0];
+                    _NoncorporateAttachmentTypeAttachmentType = DTO.NoncorporateAttachmentType_X("SELECT * FROM tbNoncorporateAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault();
                 }
                 return _NoncorporateAttachmentTypeAttachmentType;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
 
                 if (_NoncorporateNoncorporateFK == null)
                 {
-                    _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0];
+                    _NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString()).FirstOrDefault();
                 }
                 return this._NoncorporateNoncorporateFK;
             }
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
 
                 if (_AddressCountryAddressCountryFK == null)
                 {
-                    _AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + AddressCountryFK.ToString())[0];
+                    _AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + AddressCountryFK.ToString()).FirstOrDefault();
                 }
                 return this._AddressCountryAddressCountryFK;
             }
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
 
                 if (_NoncorporateVerifiedBy == null)
                 {
-                    _NoncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + VerifiedBy.ToString())[0];
+                    _NoncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + VerifiedBy.ToString()).FirstOrDefault();
                 }
                 return this._NoncorporateVerifiedBy;
             }

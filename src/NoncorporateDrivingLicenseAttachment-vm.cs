@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -40,7 +41,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NoncorporateDrivingLicenseAttachmentNoncorporateDrivingLicenseFKs")]
         [ForeignKey("NoncorporateDrivingLicenseFK")]
         public virtual NoncorporateDrivingLicense NoncorporateDrivingLicenseNoncorporateDrivingLicenseFK { get {
-            return NoncorporateDrivingLicenseFK < 1 ? null : _NoncorporateDrivingLicenseNoncorporateDrivingLicenseFK ?? (_NoncorporateDrivingLicenseNoncorporateDrivingLicenseFK = DTO.NoncorporateDrivingLicense_X("SELECT * FROM tbNoncorporateDrivingLicense WHERE EntryID=" + NoncorporateDrivingLicenseFK.ToString())[0]);
+            return NoncorporateDrivingLicenseFK < 1 ? null : _NoncorporateDrivingLicenseNoncorporateDrivingLicenseFK ?? (_NoncorporateDrivingLicenseNoncorporateDrivingLicenseFK = DTO.NoncorporateDrivingLicense_X("SELECT * FROM tbNoncorporateDrivingLicense WHERE EntryID=" + NoncorporateDrivingLicenseFK.ToString()).FirstOrDefault());
         } }
                 NoncorporateDrivingLicense _NoncorporateDrivingLicenseNoncorporateDrivingLicenseFK;
 
@@ -48,7 +49,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AttachmentType")]
         [InverseProperty("NoncorporateDrivingLicenseAttachmentAttachmentTypes")]
         public virtual NoncorporateDrivingLicenseAttachmentType NoncorporateDrivingLicenseAttachmentTypeAttachmentType { get {
-            return !AttachmentType.HasValue ? null : _NoncorporateDrivingLicenseAttachmentTypeAttachmentType ?? (_NoncorporateDrivingLicenseAttachmentTypeAttachmentType = DTO.NoncorporateDrivingLicenseAttachmentType_X("SELECT * FROM tbNoncorporateDrivingLicenseAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+            return !AttachmentType.HasValue ? null : _NoncorporateDrivingLicenseAttachmentTypeAttachmentType ?? (_NoncorporateDrivingLicenseAttachmentTypeAttachmentType = DTO.NoncorporateDrivingLicenseAttachmentType_X("SELECT * FROM tbNoncorporateDrivingLicenseAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
         } }
                 NoncorporateDrivingLicenseAttachmentType _NoncorporateDrivingLicenseAttachmentTypeAttachmentType;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Net.Http;
 using System.Web;
@@ -85,25 +86,25 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("NoncorporateDuplicateFullNameFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("NoncorporateDuplicateAllowedNoncorporateDuplicateFullNameFKs")]
         public virtual NoncorporateDuplicateFullName NoncorporateDuplicateFullNameNoncorporateDuplicateFullNameFK
-        { get { return (NoncorporateDuplicateFullNameFK == (int?)null) ? null : _NoncorporateDuplicateFullNameNoncorporateDuplicateFullNameFK ?? (_NoncorporateDuplicateFullNameNoncorporateDuplicateFullNameFK = DTO.NoncorporateDuplicateFullName_X("SELECT * FROM tbNoncorporateDuplicateFullName WHERE tbNoncorporateDuplicateFullName.EntryID = " + NoncorporateDuplicateFullNameFK.ToString())[0]); } }
+        { get { return (NoncorporateDuplicateFullNameFK == (int?)null) ? null : _NoncorporateDuplicateFullNameNoncorporateDuplicateFullNameFK ?? (_NoncorporateDuplicateFullNameNoncorporateDuplicateFullNameFK = DTO.NoncorporateDuplicateFullName_X("SELECT * FROM tbNoncorporateDuplicateFullName WHERE tbNoncorporateDuplicateFullName.EntryID = " + NoncorporateDuplicateFullNameFK.ToString()).FirstOrDefault()); } }
 
         private NoncorporateDuplicateFirstLastName _NoncorporateDuplicateFirstLastNameNoncorporateDuplicateFirstLastNameFK;
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("NoncorporateDuplicateFirstLastNameFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("NoncorporateDuplicateAllowedNoncorporateDuplicateFirstLastNameFKs")]
         public virtual NoncorporateDuplicateFirstLastName NoncorporateDuplicateFirstLastNameNoncorporateDuplicateFirstLastNameFK
-        { get { return (NoncorporateDuplicateFirstLastNameFK == (int?)null) ? null : _NoncorporateDuplicateFirstLastNameNoncorporateDuplicateFirstLastNameFK ?? (_NoncorporateDuplicateFirstLastNameNoncorporateDuplicateFirstLastNameFK = DTO.NoncorporateDuplicateFirstLastName_X("SELECT * FROM tbNoncorporateDuplicateFirstLastName WHERE tbNoncorporateDuplicateFirstLastName.EntryID = " + NoncorporateDuplicateFirstLastNameFK.ToString())[0]); } }
+        { get { return (NoncorporateDuplicateFirstLastNameFK == (int?)null) ? null : _NoncorporateDuplicateFirstLastNameNoncorporateDuplicateFirstLastNameFK ?? (_NoncorporateDuplicateFirstLastNameNoncorporateDuplicateFirstLastNameFK = DTO.NoncorporateDuplicateFirstLastName_X("SELECT * FROM tbNoncorporateDuplicateFirstLastName WHERE tbNoncorporateDuplicateFirstLastName.EntryID = " + NoncorporateDuplicateFirstLastNameFK.ToString()).FirstOrDefault()); } }
 
         private Noncorporate _NoncorporateRequestedBy;
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("RequestedBy")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("NoncorporateDuplicateAllowedRequestedBys")]
         public virtual Noncorporate NoncorporateRequestedBy
-        { get { return (RequestedBy < 1) ? null : _NoncorporateRequestedBy ?? (_NoncorporateRequestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID = " + RequestedBy.ToString())[0]); } }
+        { get { return (RequestedBy < 1) ? null : _NoncorporateRequestedBy ?? (_NoncorporateRequestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID = " + RequestedBy.ToString()).FirstOrDefault()); } }
 
         private Noncorporate _NoncorporateNoncorporateFK;
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("NoncorporateFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("NoncorporateDuplicateAllowedNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK
-        { get { return (NoncorporateFK < 1) ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID = " + NoncorporateFK.ToString())[0]); } }
+        { get { return (NoncorporateFK < 1) ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE tbNoncorporate.EntryID = " + NoncorporateFK.ToString()).FirstOrDefault()); } }
 
         #endregion ParentEntities
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -193,7 +194,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NoncorporateGroupParentFKs")]
         public virtual NoncorporateGroup NoncorporateGroupParentFK
         {
-            get { return (ParentFK == null ? null : _NoncorporateGroupParentFK ?? (_NoncorporateGroupParentFK = DTO.NoncorporateGroup_X("SELECT * FROM tbNoncorporateGroup WHERE EntryID = " + ParentFK.ToString())[0])); }
+            get { return (ParentFK == null ? null : _NoncorporateGroupParentFK ?? (_NoncorporateGroupParentFK = DTO.NoncorporateGroup_X("SELECT * FROM tbNoncorporateGroup WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault())); }
         }
         private NoncorporateGroup _NoncorporateGroupParentFK;
 
@@ -204,7 +205,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NoncorporateGroupDepartmentFKs")]
         public virtual Department DepartmentDepartmentFK
         {
-            get { return (DepartmentFK == null ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0])); }
+            get { return (DepartmentFK == null ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString()).FirstOrDefault())); }
         }
         private Department _DepartmentDepartmentFK;
 
@@ -215,7 +216,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NoncorporateGroupBelongsTos")]
         public virtual Noncorporate NoncorporateBelongsTo
         {
-            get { return (BelongsTo == null ? null : _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BelongsTo.ToString())[0])); }
+            get { return (BelongsTo == null ? null : _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + BelongsTo.ToString()).FirstOrDefault())); }
         }
         private Noncorporate _NoncorporateBelongsTo;
 

@@ -1,5 +1,6 @@
 #pragma warning disable 162
 
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (NoncorporateFK < 1 ? null : _noncorporate ?? (_noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0]));
+                return (NoncorporateFK < 1 ? null : _noncorporate ?? (_noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (NoncorporateGroupFK < 1 ? null : _noncorporateGroup ?? (_noncorporateGroup = DTO.NoncorporateGroup_X("SELECT * FROM tbNoncorporateGroup WHERE EntryID=" + NoncorporateGroupFK.ToString())[0]));
+                return (NoncorporateGroupFK < 1 ? null : _noncorporateGroup ?? (_noncorporateGroup = DTO.NoncorporateGroup_X("SELECT * FROM tbNoncorporateGroup WHERE EntryID=" + NoncorporateGroupFK.ToString()).FirstOrDefault()));
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -90,12 +91,12 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("NoncorporateGroupMembersFK")]
         [InverseProperty("NoncorporateGroupMembersManagementNoncorporateGroupMembersFKs")]
         public virtual NoncorporateGroupMembers NoncorporateGroupMembersNoncorporateGroupMembersFK {
-            get { return NoncorporateGroupMembersFK < 1 ? null : _NoncorporateGroupMembersNoncorporateGroupMembersFK ?? (_NoncorporateGroupMembersNoncorporateGroupMembersFK = DTO.NoncorporateGroupMembers_X("SELECT * FROM tbNoncorporateGroupMembers WHERE EntryID=" + NoncorporateGroupMembersFK.ToString())[0]); }
+            get { return NoncorporateGroupMembersFK < 1 ? null : _NoncorporateGroupMembersNoncorporateGroupMembersFK ?? (_NoncorporateGroupMembersNoncorporateGroupMembersFK = DTO.NoncorporateGroupMembers_X("SELECT * FROM tbNoncorporateGroupMembers WHERE EntryID=" + NoncorporateGroupMembersFK.ToString()).FirstOrDefault()); }
         }
         [InverseProperty("NoncorporateGroupMembersManagementDepartmentFKs")]
         [global::System.ComponentModel.DataAnnotations.Schema.ForeignKey("DepartmentFK")]
         public virtual Department DepartmentDepartmentFK {
-            get { return DepartmentFK < 1 ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString())[0]); }
+            get { return DepartmentFK < 1 ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + DepartmentFK.ToString()).FirstOrDefault()); }
         }
         
         static string _SysDataSP = "NoncorporateGroupMembersManagement_crud";

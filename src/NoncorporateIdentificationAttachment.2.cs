@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (NoncorporateIdentificationFK < 1)
 					return null;
-				return _NoncorporateIdentificationNoncorporateIdentificationFK ?? (_NoncorporateIdentificationNoncorporateIdentificationFK = DTO.NoncorporateIdentification_X("SELECT * FROM tbNoncorporateIdentification WHERE EntryID=" + NoncorporateIdentificationFK.ToString())[0]);
+				return _NoncorporateIdentificationNoncorporateIdentificationFK ?? (_NoncorporateIdentificationNoncorporateIdentificationFK = DTO.NoncorporateIdentification_X("SELECT * FROM tbNoncorporateIdentification WHERE EntryID=" + NoncorporateIdentificationFK.ToString()).FirstOrDefault());
 			}
 		}
 		[ForeignKey("AttachmentType")]
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (!AttachmentType.HasValue)
 					return null;
-				return _NoncorporateIdentificationAttachmentTypeAttachmentType ?? (_NoncorporateIdentificationAttachmentTypeAttachmentType = DTO.NoncorporateIdentificationAttachmentType_X("SELECT * FROM tbNoncorporateIdentificationAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+				return _NoncorporateIdentificationAttachmentTypeAttachmentType ?? (_NoncorporateIdentificationAttachmentTypeAttachmentType = DTO.NoncorporateIdentificationAttachmentType_X("SELECT * FROM tbNoncorporateIdentificationAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
 			}
 		}
 

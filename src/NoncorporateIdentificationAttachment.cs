@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -35,7 +36,7 @@ namespace ErpWeb.Services.Models
         public int EntryID { get; set; }
         [InverseProperty("NoncorporateIdentificationAttachmentNoncorporateIdentificationFKs")]
         [ForeignKey("NoncorporateIdentificationFK")]
-        public virtual NoncorporateIdentification NoncorporateIdentificationNoncorporateIdentificationFK { get { return this.NoncorporateIdentificationFK < 1 ? null : _NoncorporateIdentificationNoncorporateIdentificationFK ?? (_NoncorporateIdentificationNoncorporateIdentificationFK = DTO.NoncorporateIdentification_X(A.OTWB.B(434087) + NoncorporateIdentificationFK.ToString())[0]); } }
+        public virtual NoncorporateIdentification NoncorporateIdentificationNoncorporateIdentificationFK { get { return this.NoncorporateIdentificationFK < 1 ? null : _NoncorporateIdentificationNoncorporateIdentificationFK ?? (_NoncorporateIdentificationNoncorporateIdentificationFK = DTO.NoncorporateIdentification_X(A.OTWB.B(434087) + NoncorporateIdentificationFK.ToString()).FirstOrDefault()); } }
         public int NoncorporateIdentificationFK { get; set; }
         public string Filename { get; set; }
         public int? FileSize { get; set; }
@@ -43,7 +44,7 @@ namespace ErpWeb.Services.Models
         public string Notes { get; set; }
         [InverseProperty("NoncorporateIdentificationAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
-        public virtual NoncorporateIdentificationAttachmentType NoncorporateIdentificationAttachmentTypeAttachmentType { get { return !AttachmentType.HasValue ? null : _NoncorporateIdentificationAttachmentTypeAttachmentType ?? (_NoncorporateIdentificationAttachmentTypeAttachmentType = DTO.NoncorporateIdentificationAttachmentType_X(A.OTWB.B(509049) + AttachmentType.ToString())[0]); } }
+        public virtual NoncorporateIdentificationAttachmentType NoncorporateIdentificationAttachmentTypeAttachmentType { get { return !AttachmentType.HasValue ? null : _NoncorporateIdentificationAttachmentTypeAttachmentType ?? (_NoncorporateIdentificationAttachmentTypeAttachmentType = DTO.NoncorporateIdentificationAttachmentType_X(A.OTWB.B(509049) + AttachmentType.ToString()).FirstOrDefault()); } }
         public int? AttachmentType { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }

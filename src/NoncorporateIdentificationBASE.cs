@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
          {
             return NoncorporateFK < 1
                ? null
-               : rNoncorporateNoncorporateFK ?? (rNoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0]);
+               : rNoncorporateNoncorporateFK ?? (rNoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK).FirstOrDefault());
          }
       }
 
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
          {
             return IdentificationTypeFK < 1
                ? null
-               : rIdentificationTypeIdentificationTypeFK ?? (rIdentificationTypeIdentificationTypeFK = DTO.IdentificationType_X("SELECT * FROM tbIdentificationType WHERE EntryID=" + IdentificationTypeFK)[0]);
+               : rIdentificationTypeIdentificationTypeFK ?? (rIdentificationTypeIdentificationTypeFK = DTO.IdentificationType_X("SELECT * FROM tbIdentificationType WHERE EntryID=" + IdentificationTypeFK).FirstOrDefault());
          }
       }
 
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
          {
             return !IssuedBy.HasValue
                ? null
-               : rCorporateIssuedBy ?? (rCorporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + IssuedBy)[0]);
+               : rCorporateIssuedBy ?? (rCorporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + IssuedBy).FirstOrDefault());
          }
       }
 
@@ -195,7 +196,7 @@ namespace ErpWeb.Services.Models
          {
             return !StateOfIssue.HasValue
                ? null
-               : rAddressStateStateOfIssue ?? (rAddressStateStateOfIssue = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + StateOfIssue)[0]);
+               : rAddressStateStateOfIssue ?? (rAddressStateStateOfIssue = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + StateOfIssue).FirstOrDefault());
          }
       }
 

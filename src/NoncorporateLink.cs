@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.ComponentModel.DataAnnotations;
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
     {
     return (this.NoncorporateFK < 1) ? null
     : this.noncorporatenoncorporateFK != null ? this.noncorporatenoncorporateFK
-    : this.noncorporatenoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString())[0];
+    : this.noncorporatenoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString()).FirstOrDefault();
     }
     }
 
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
     {
     return (this.LinkTypeFK < 1) ? null
     : this.linktypeLinkTypeFK != null ? this.linktypeLinkTypeFK
-    : this.linktypeLinkTypeFK = DTO.LinkType_X("SELECT * FROM tbLinkType WHERE EntryID = " + this.LinkTypeFK.ToString())[0];
+    : this.linktypeLinkTypeFK = DTO.LinkType_X("SELECT * FROM tbLinkType WHERE EntryID = " + this.LinkTypeFK.ToString()).FirstOrDefault();
     }
     }
 
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
     {
     return (CodeVerifiedBy == null) ? null
     : this.noncorporatecodeVerifiedBy != null ? this.noncorporatecodeVerifiedBy
-    : this.noncorporatecodeVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.CodeVerifiedBy.ToString())[0];
+    : this.noncorporatecodeVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.CodeVerifiedBy.ToString()).FirstOrDefault();
     }
     }
 

@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models{
 			get {
 				if(NoncorporateFK >= 1) {
 					if(_NoncorporateNoncorporateFK == null)
-						_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0];
+						_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString()).FirstOrDefault();
 					return _NoncorporateNoncorporateFK;
 				} else {
 					return null;
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models{
 			get {
 				if(AddressLocationFK >= 1) {
 					if(_AddressLocationAddressLocationFK == null)
-						_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0];
+						_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString()).FirstOrDefault();
 					return _AddressLocationAddressLocationFK;
 				} else {
 					return null;
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models{
 			get {
 				if(CostPaidBy.HasValue) {
 					if(_CustomerCostPaidBy == null)
-						_CustomerCostPaidBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CostPaidBy.ToString())[0];
+						_CustomerCostPaidBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CostPaidBy.ToString()).FirstOrDefault();
 					return _CustomerCostPaidBy;
 				} else {
 					return null;
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models{
 			get {
 				if(LandlordFK.HasValue) {
 					if(_CustomerLandlordFK == null)
-						_CustomerLandlordFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + LandlordFK.ToString())[0];
+						_CustomerLandlordFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + LandlordFK.ToString()).FirstOrDefault();
 					return _CustomerLandlordFK;
 				} else {
 					return null;
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models{
 			get {
 				if(LastInspectionFK.HasValue) {
 					if(_InspectionLastInspectionFK == null)
-						_InspectionLastInspectionFK = DTO.Inspection_X("SELECT * FROM tbInspection WHERE EntryID = " + LastInspectionFK.ToString())[0];
+						_InspectionLastInspectionFK = DTO.Inspection_X("SELECT * FROM tbInspection WHERE EntryID = " + LastInspectionFK.ToString()).FirstOrDefault();
 					return _InspectionLastInspectionFK;
 				} else {
 					return null;
@@ -297,7 +297,7 @@ namespace ErpWeb.Services.Models{
 			get {
 				if(VerifiedBy.HasValue) {
 					if(_NoncorporateVerifiedBy == null)
-						_NoncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + VerifiedBy.ToString())[0];
+						_NoncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + VerifiedBy.ToString()).FirstOrDefault();
 					return _NoncorporateVerifiedBy;
 				} else {
 					return null;

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return NoncorporateLocationFK >= 1 ? _NoncorporateLocationNoncorporateLocationFK = _NoncorporateLocationNoncorporateLocationFK ?? DTO.NoncorporateLocation_X("SELECT * FROM tbNoncorporateLocation WHERE EntryID = " + NoncorporateLocationFK) [0] : null;
+                return NoncorporateLocationFK >= 1 ? _NoncorporateLocationNoncorporateLocationFK = _NoncorporateLocationNoncorporateLocationFK ?? DTO.NoncorporateLocation_X("SELECT * FROM tbNoncorporateLocation WHERE EntryID = " + NoncorporateLocationFK).FirstOrDefault() : null;
             }
         }
         NoncorporateLocation _NoncorporateLocationNoncorporateLocationFK;
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return AttachmentType.HasValue ? _NoncorporateLocationAttachmentTypeAttachmentType = _NoncorporateLocationAttachmentTypeAttachmentType ?? DTO.NoncorporateLocationAttachmentType_X("SELECT * FROM tbNoncorporateLocationAttachmentType WHERE EntryID = " + AttachmentType) [0] : null;
+                return AttachmentType.HasValue ? _NoncorporateLocationAttachmentTypeAttachmentType = _NoncorporateLocationAttachmentTypeAttachmentType ?? DTO.NoncorporateLocationAttachmentType_X("SELECT * FROM tbNoncorporateLocationAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault() : null;
             }
         }
         NoncorporateLocationAttachmentType _NoncorporateLocationAttachmentTypeAttachmentType;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Net.Http;
 using System.ComponentModel.DataAnnotations;
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (NoncorporateFK < 1 ? null : this._NoncorporateNoncorporateFK == null ? (this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM dar.vdNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0]) : this._NoncorporateNoncorporateFK);
+                return (NoncorporateFK < 1 ? null : this._NoncorporateNoncorporateFK == null ? (this._NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM dar.vdNoncorporate WHERE EntryID=" + NoncorporateFK.ToString()).FirstOrDefault()) : this._NoncorporateNoncorporateFK);
             }
         } private Noncorporate _NoncorporateNoncorporateFK;
 
@@ -173,7 +174,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (MaritalStatusFK < 1 ? null : this._MaritalStatusMaritalStatusFK == null ? (this._MaritalStatusMaritalStatusFK = DTO.MaritalStatus_X("SELECT * FROM dar.vdMaritalStatus WHERE EntryID=" + MaritalStatusFK.ToString())[0]) : this._MaritalStatusMaritalStatusFK);
+                return (MaritalStatusFK < 1 ? null : this._MaritalStatusMaritalStatusFK == null ? (this._MaritalStatusMaritalStatusFK = DTO.MaritalStatus_X("SELECT * FROM dar.vdMaritalStatus WHERE EntryID=" + MaritalStatusFK.ToString()).FirstOrDefault()) : this._MaritalStatusMaritalStatusFK);
             }
         } private MaritalStatus _MaritalStatusMaritalStatusFK;
 
@@ -183,7 +184,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (SpouseFK == null ? null : this._NoncorporateSpouseFK == null ? (this._NoncorporateSpouseFK = DTO.Noncorporate_X("SELECT * FROM dar.vdNoncorporate WHERE EntryID=" + SpouseFK.ToString())[0]) : this._NoncorporateSpouseFK);
+                return (SpouseFK == null ? null : this._NoncorporateSpouseFK == null ? (this._NoncorporateSpouseFK = DTO.Noncorporate_X("SELECT * FROM dar.vdNoncorporate WHERE EntryID=" + SpouseFK.ToString()).FirstOrDefault()) : this._NoncorporateSpouseFK);
             }
         } private Noncorporate _NoncorporateSpouseFK;
 
@@ -193,7 +194,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ChangeOfNameFK == null ? null : this._ChangeOfNameChangeOfNameFK == null ? (this._ChangeOfNameChangeOfNameFK = DTO.ChangeOfName_X("SELECT * FROM dar.vdChangeOfName WHERE EntryID=" + ChangeOfNameFK.ToString())[0]) : this._ChangeOfNameChangeOfNameFK);
+                return (ChangeOfNameFK == null ? null : this._ChangeOfNameChangeOfNameFK == null ? (this._ChangeOfNameChangeOfNameFK = DTO.ChangeOfName_X("SELECT * FROM dar.vdChangeOfName WHERE EntryID=" + ChangeOfNameFK.ToString()).FirstOrDefault()) : this._ChangeOfNameChangeOfNameFK);
             }
         } private ChangeOfName _ChangeOfNameChangeOfNameFK;
 
@@ -203,7 +204,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (WeddingFK == null ? null : this._WeddingWeddingFK == null ? (this._WeddingWeddingFK = DTO.Wedding_X("SELECT * FROM dar.vdWedding WHERE EntryID=" + WeddingFK.ToString())[0]) : this._WeddingWeddingFK);
+                return (WeddingFK == null ? null : this._WeddingWeddingFK == null ? (this._WeddingWeddingFK = DTO.Wedding_X("SELECT * FROM dar.vdWedding WHERE EntryID=" + WeddingFK.ToString()).FirstOrDefault()) : this._WeddingWeddingFK);
             }
         } private Wedding _WeddingWeddingFK;
 
@@ -213,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DivorceFK == null ? null : this._DivorceDivorceFK == null ? (this._DivorceDivorceFK = DTO.Divorce_X("SELECT * FROM dar.vdDivorce WHERE EntryID=" + DivorceFK.ToString())[0]) : this._DivorceDivorceFK);
+                return (DivorceFK == null ? null : this._DivorceDivorceFK == null ? (this._DivorceDivorceFK = DTO.Divorce_X("SELECT * FROM dar.vdDivorce WHERE EntryID=" + DivorceFK.ToString()).FirstOrDefault()) : this._DivorceDivorceFK);
             }
         } private Divorce _DivorceDivorceFK;
 

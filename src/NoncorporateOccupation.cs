@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("NoncorporateOccupationNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK
         {
-            get { return null == this.NoncorporateFK || this.NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK != null ? _NoncorporateNoncorporateFK : (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString())[0]); }
+            get { return null == this.NoncorporateFK || this.NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK != null ? _NoncorporateNoncorporateFK : (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString()).FirstOrDefault()); }
         }
 
 		private Noncorporate _NoncorporateNoncorporateFK;
@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("NoncorporateOccupationOccupationFKs")]
         public virtual IncomeSource IncomeSourceOccupationFK
         {
-            get { return null == this.OccupationFK || this.OccupationFK < 1 ? null : _IncomeSourceOccupationFK != null ? _IncomeSourceOccupationFK : (_IncomeSourceOccupationFK = DTO.IncomeSource_X("SELECT * FROM tbIncomeSource WHERE EntryID = " + this.OccupationFK.ToString())[0]); }
+            get { return null == this.OccupationFK || this.OccupationFK < 1 ? null : _IncomeSourceOccupationFK != null ? _IncomeSourceOccupationFK : (_IncomeSourceOccupationFK = DTO.IncomeSource_X("SELECT * FROM tbIncomeSource WHERE EntryID = " + this.OccupationFK.ToString()).FirstOrDefault()); }
         }
 		 
 		private IncomeSource _IncomeSourceOccupationFK;

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("NoncorporateFK")]
         public virtual Noncorporate NoncorporateNoncorporateFK
         {
-            get { return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0]); }
+            get { return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString()).FirstOrDefault()); }
         }
         private Noncorporate _NoncorporateNoncorporateFK;
         /// <summary> 
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AddressCountryFK")]
         public virtual AddressCountry AddressCountryAddressCountryFK
         {
-            get { return AddressCountryFK < 1 ? null : AddressCountry ?? (AddressCountry = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + AddressCountryFK.ToString())[0]); }
+            get { return AddressCountryFK < 1 ? null : AddressCountry ?? (AddressCountry = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + AddressCountryFK.ToString()).FirstOrDefault()); }
         }
         private AddressCountry AddressCountry;
         /// <summary> 
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NoncorporatePassportVerifiedBys")]
         public virtual Noncorporate NoncorporateVerifiedBy
         {
-            get { return VerifiedBy == null ? null : _NoncorporateVerifiedBy ?? (_NoncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + VerifiedBy.ToString())[0]); }
+            get { return VerifiedBy == null ? null : _NoncorporateVerifiedBy ?? (_NoncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + VerifiedBy.ToString()).FirstOrDefault()); }
         }
         private Noncorporate _NoncorporateVerifiedBy;
 

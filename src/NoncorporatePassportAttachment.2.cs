@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
                 if (NoncorporatePassportFK >= 1)
                     return _NoncorporatePassportNoncorporatePassportFK ??
                            (_NoncorporatePassportNoncorporatePassportFK =
-                           DTO.NoncorporatePassport_X(A.OTWB.B(924938) + NoncorporatePassportFK.ToString())[0]);
+                           DTO.NoncorporatePassport_X(A.OTWB.B(924938) + NoncorporatePassportFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
                 if (AttachmentType.HasValue)
                     return _NoncorporatePassportAttachmentTypeAttachmentType ??
                            (_NoncorporatePassportAttachmentTypeAttachmentType =
-                           DTO.NoncorporatePassportAttachmentType_X(A.OTWB.B(925005) + AttachmentType.ToString())[0]);
+                           DTO.NoncorporatePassportAttachmentType_X(A.OTWB.B(925005) + AttachmentType.ToString()).FirstOrDefault());
                 else
                     return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -33,7 +34,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_NoncorporatePassportNoncorporatePassportFK == null)
                     {
-                        _NoncorporatePassportNoncorporatePassportFK = DTO.NoncorporatePassport_X(OTWB.B(924938) + NoncorporatePassportFK.ToString())[0];
+                        _NoncorporatePassportNoncorporatePassportFK = DTO.NoncorporatePassport_X(OTWB.B(924938) + NoncorporatePassportFK.ToString()).FirstOrDefault();
                     }
                     return _NoncorporatePassportNoncorporatePassportFK;
                 }
@@ -54,7 +55,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_NoncorporatePassportAttachmentTypeAttachmentType == null)
                     {
-                        _NoncorporatePassportAttachmentTypeAttachmentType = DTO.NoncorporatePassportAttachmentType_X(OTWB.B(925005) + AttachmentType.ToString())[0];
+                        _NoncorporatePassportAttachmentTypeAttachmentType = DTO.NoncorporatePassportAttachmentType_X(OTWB.B(925005) + AttachmentType.ToString()).FirstOrDefault();
                     }
                     return _NoncorporatePassportAttachmentTypeAttachmentType;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -163,25 +164,25 @@ namespace ErpWeb.Services.Models
         #region Source specific
         [InverseProperty("NoncorporateQualificationNoncorporateFKs")]
         [ForeignKey("NoncorporateFK")]
-        public virtual Noncorporate NoncorporateNoncorporateFK { get { return NoncorporateFK < 1 ? null : Noncorporate_FK ?? (Noncorporate_FK = Noncorporate_X("" + NoncorporateFK)[0]); } }
+        public virtual Noncorporate NoncorporateNoncorporateFK { get { return NoncorporateFK < 1 ? null : Noncorporate_FK ?? (Noncorporate_FK = Noncorporate_X("" + NoncorporateFK).FirstOrDefault()); } }
 
         public virtual async Task<ICollection<NoncorporateQualificationAttachment>> NoncorporateQualificationAttachmentNoncorporateQualificationFKs(string sqlFilter = "") { return NoncorporateQualificationAttachment_X("SELECT * FROM tbNoncorporateQualificationAttachment WHERE NoncorporateQualificationFK = " + EntryID + " " + sqlFilter); }
 
         [InverseProperty("NoncorporateQualificationQualificationTypeFKs")]
         [ForeignKey("QualificationTypeFK")]
-        public virtual QualificationType QualificationTypeQualificationTypeFK { get { return QualificationTypeFK < 1 ? null : QualificationType_FK ?? (QualificationType_FK = QualificationType_X("" + QualificationTypeFK)[0]); } }
+        public virtual QualificationType QualificationTypeQualificationTypeFK { get { return QualificationTypeFK < 1 ? null : QualificationType_FK ?? (QualificationType_FK = QualificationType_X("" + QualificationTypeFK).FirstOrDefault()); } }
 
         [InverseProperty("NoncorporateQualificationFieldOfStudyFKs")]
         [ForeignKey("FieldOfStudyFK")]
-        public virtual FieldOfStudy FieldOfStudyFieldOfStudyFK { get { return FieldOfStudyFK == null ? null : FieldOfStudy_FK ?? (FieldOfStudy_FK = FieldOfStudy_X("" + FieldOfStudyFK)[0]); } }
+        public virtual FieldOfStudy FieldOfStudyFieldOfStudyFK { get { return FieldOfStudyFK == null ? null : FieldOfStudy_FK ?? (FieldOfStudy_FK = FieldOfStudy_X("" + FieldOfStudyFK).FirstOrDefault()); } }
 
         [InverseProperty("NoncorporateQualificationClassAwardedFKs")]
         [ForeignKey("ClassAwardedFK")]
-        public virtual ClassAwarded ClassAwardedClassAwardedFK { get { return ClassAwardedFK < 1 ? null : ClassAwarded_FK ?? (ClassAwarded_FK = ClassAwarded_X("" + ClassAwardedFK)[0]); } }
+        public virtual ClassAwarded ClassAwardedClassAwardedFK { get { return ClassAwardedFK < 1 ? null : ClassAwarded_FK ?? (ClassAwarded_FK = ClassAwarded_X("" + ClassAwardedFK).FirstOrDefault()); } }
 
         [InverseProperty("NoncorporateQualificationInstitutions")]
         [ForeignKey("Institution")]
-        public virtual Corporate CorporateInstitution { get { return Institution < 1 ? null : Corporate_FK ?? (Corporate_FK = Corporate_X("" + Institution)[0]); } }
+        public virtual Corporate CorporateInstitution { get { return Institution < 1 ? null : Corporate_FK ?? (Corporate_FK = Corporate_X("" + Institution).FirstOrDefault()); } }
         #endregion
         #region Source extras
 

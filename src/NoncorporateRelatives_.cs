@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
 				if (NoncorporateFK < 1) return null; //required foreign key was not set
 				if (_NoncorporateNoncorporateFK == null)
 				{
-					_NoncorporateNoncorporateFK = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID={NoncorporateFK.ToString()}")[0];
+					_NoncorporateNoncorporateFK = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID={NoncorporateFK.ToString()}").FirstOrDefault();
 				}
 				return _NoncorporateNoncorporateFK;
 			}
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
 				if (Relative < 1) return null; //required foreign key was not set
 				if (_NoncorporateRelative == null)
 				{
-					_NoncorporateRelative = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID={Relative.ToString()}")[0];
+					_NoncorporateRelative = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID={Relative.ToString()}").FirstOrDefault();
 				}
 				return _NoncorporateRelative;
 			}
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
 				if (RelationTypeFK < 1) return null; //required foreign key was not set
 				if (_RelationTypeRelationTypeFK == null)
 				{
-					_RelationTypeRelationTypeFK = DTO.RelationType_X($"SELECT * FROM tbRelationType WHERE EntryID={RelationTypeFK.ToString()}")[0];
+					_RelationTypeRelationTypeFK = DTO.RelationType_X($"SELECT * FROM tbRelationType WHERE EntryID={RelationTypeFK.ToString()}").FirstOrDefault();
 				}
 				return _RelationTypeRelationTypeFK;
 			}

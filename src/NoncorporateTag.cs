@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
 			get 
 			{
-                return (NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0]));
+                return (NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK).FirstOrDefault()));
 			}
 		}
 		#endregion  //NoncorporateNoncorporateFK
@@ -142,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
 			get 
 			{
-                return (NoncorporateTypeFK < 1 ? null : _NoncorporateTypeNoncorporateTypeFK ?? (_NoncorporateTypeNoncorporateTypeFK = DTO.NoncorporateType_X("SELECT * FROM tbNoncorporateType WHERE EntryID=" + NoncorporateTypeFK)[0]));
+                return (NoncorporateTypeFK < 1 ? null : _NoncorporateTypeNoncorporateTypeFK ?? (_NoncorporateTypeNoncorporateTypeFK = DTO.NoncorporateType_X("SELECT * FROM tbNoncorporateType WHERE EntryID=" + NoncorporateTypeFK).FirstOrDefault()));
 			}
 		}
 		#endregion  //NoncorporateTypeNoncorporateTypeFK

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
         {
 			get 
 			{
-                return (NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0]));
+                return (NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK).FirstOrDefault()));
 			}
 		}
 		#endregion  //NoncorporateNoncorporateFK
@@ -142,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
 			get 
 			{
-                return (TaxClassificationFK < 1 ? null : _TaxClassificationTaxClassificationFK ?? (_TaxClassificationTaxClassificationFK = DTO.TaxClassification_X("SELECT * FROM tbTaxClassification WHERE EntryID=" + TaxClassificationFK)[0]));
+                return (TaxClassificationFK < 1 ? null : _TaxClassificationTaxClassificationFK ?? (_TaxClassificationTaxClassificationFK = DTO.TaxClassification_X("SELECT * FROM tbTaxClassification WHERE EntryID=" + TaxClassificationFK).FirstOrDefault()));
 			}
 		}
 		#endregion  //TaxClassificationTaxClassificationFK
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
 			get 
 			{
-                return (TaxAuthorityFK < 1 ? null : _TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID=" + TaxAuthorityFK)[0]));
+                return (TaxAuthorityFK < 1 ? null : _TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID=" + TaxAuthorityFK).FirstOrDefault()));
 			}
 		}
 		#endregion  //TaxAuthorityTaxAuthorityFK

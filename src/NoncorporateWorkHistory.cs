@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -178,19 +179,19 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("NoncorporateFK")]
         [InverseProperty("NoncorporateWorkHistoryNoncorporateFKs")]
-        public virtual Noncorporate NoncorporateNoncorporateFK => NoncorporateFK >= 1 ? _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X($"{A.OTWB.B(179161)}{NoncorporateFK}")[0]) : null;
+        public virtual Noncorporate NoncorporateNoncorporateFK => NoncorporateFK >= 1 ? _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X($"{A.OTWB.B(179161)}{NoncorporateFK}").FirstOrDefault()) : null;
 
         [ForeignKey("Company")]
         [InverseProperty("NoncorporateWorkHistoryCompanys")]
-        public virtual Corporate CorporateCompany => Company >= 1 ? _CorporateCompany ?? (_CorporateCompany = DTO.Corporate_X($"{A.OTWB.B(319293)}{Company}")[0]) : null;
+        public virtual Corporate CorporateCompany => Company >= 1 ? _CorporateCompany ?? (_CorporateCompany = DTO.Corporate_X($"{A.OTWB.B(319293)}{Company}").FirstOrDefault()) : null;
 
         [ForeignKey("DirectSupervisor")]
         [InverseProperty("NoncorporateWorkHistoryDirectSupervisors")]
-        public virtual Noncorporate NoncorporateDirectSupervisor => DirectSupervisor != null ? _NoncorporateDirectSupervisor ?? (_NoncorporateDirectSupervisor = DTO.Noncorporate_X($"{A.OTWB.B(179161)}{DirectSupervisor}")[0]) : null;
+        public virtual Noncorporate NoncorporateDirectSupervisor => DirectSupervisor != null ? _NoncorporateDirectSupervisor ?? (_NoncorporateDirectSupervisor = DTO.Noncorporate_X($"{A.OTWB.B(179161)}{DirectSupervisor}").FirstOrDefault()) : null;
 
         [ForeignKey("WorkPlace")]
         [InverseProperty("NoncorporateWorkHistoryWorkPlaces")]
-        public virtual AddressTown AddressTownWorkPlace => WorkPlace != null ? _AddressTownWorkPlace ?? (_AddressTownWorkPlace = DTO.AddressTown_X($"{A.OTWB.B(208693)}{WorkPlace}")[0]) : null;
+        public virtual AddressTown AddressTownWorkPlace => WorkPlace != null ? _AddressTownWorkPlace ?? (_AddressTownWorkPlace = DTO.AddressTown_X($"{A.OTWB.B(208693)}{WorkPlace}").FirstOrDefault()) : null;
         #endregion
 
         #region SQL Syndata Select Wrappers

@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
                 {
                    if (_noncorporateWorkHistory == null)
                    {
-                        _noncorporateWorkHistory = DTO.NoncorporateWorkHistory_X("SELECT * FROM tbNoncorporateWorkHistory WHERE EntryID = " + NoncorporateWorkHistoryFK.ToString())[0];
+                        _noncorporateWorkHistory = DTO.NoncorporateWorkHistory_X("SELECT * FROM tbNoncorporateWorkHistory WHERE EntryID = " + NoncorporateWorkHistoryFK.ToString()).FirstOrDefault();
                    }
 
                    return _noncorporateWorkHistory;
@@ -241,7 +241,7 @@ namespace ErpWeb.Services.Models
                 {
                    if (_attachmentType == null)
                    {
-                        _attachmentType = DTO.NoncorporateWorkHistoryAttachmentType_X("SELECT * FROM tbNoncorporateWorkHistoryAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
+                        _attachmentType = DTO.NoncorporateWorkHistoryAttachmentType_X("SELECT * FROM tbNoncorporateWorkHistoryAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault();
                    }
 
                    return _attachmentType;

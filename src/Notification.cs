@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in NotificationModel.cs
         [ForeignKey("UserDataFK"), InverseProperty("NotificationUserDataFKs")]
-        public virtual UserData UserDataUserDataFK { get { return UserDataFK < 1 ? null : (_UserDataUserDataFK == null ? _UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK + "")[0] : _UserDataUserDataFK); } }
+        public virtual UserData UserDataUserDataFK { get { return UserDataFK < 1 ? null : (_UserDataUserDataFK == null ? _UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK + "").FirstOrDefault() : _UserDataUserDataFK); } }
         #endif
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.UserDataFK >= 1)
                 {
-                    return this._UserDataUserDataFK ?? (this._UserDataUserDataFK = DTO.UserData_X($@"{{# where scripts #}}" + this.UserDataFK.ToString())[0]);
+                    return this._UserDataUserDataFK ?? (this._UserDataUserDataFK = DTO.UserData_X($@"{{# where scripts #}}" + this.UserDataFK.ToString()).FirstOrDefault());
                 }
                 else return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Sender < 1 ? null : (_CustomerSender ?? (_CustomerSender = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Sender.ToString())[0]));
+                return Sender < 1 ? null : (_CustomerSender ?? (_CustomerSender = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Sender.ToString()).FirstOrDefault()));
             }
         }
 
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !FrequencyFK.HasValue ? null : (_FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FrequencyFK.ToString())[0]));
+                return !FrequencyFK.HasValue ? null : (_FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FrequencyFK.ToString()).FirstOrDefault()));
             }
         }
 

@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (NotifyFK >= 1)
-					return _NotifyNotifyFK ?? (_NotifyNotifyFK = DTO.Notify_X("SELECT * FROM tbNotify WHERE EntryID = " + NotifyFK)[0]);
+					return _NotifyNotifyFK ?? (_NotifyNotifyFK = DTO.Notify_X("SELECT * FROM tbNotify WHERE EntryID = " + NotifyFK).FirstOrDefault());
 				else
 					return null;
             }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType.HasValue)
-					return _NotifyAttachmentTypeAttachmentType ?? (_NotifyAttachmentTypeAttachmentType = DTO.NotifyAttachmentType_X("SELECT * FROM tbNotifyAttachmentType WHERE EntryID = " + AttachmentType)[0]);
+					return _NotifyAttachmentTypeAttachmentType ?? (_NotifyAttachmentTypeAttachmentType = DTO.NotifyAttachmentType_X("SELECT * FROM tbNotifyAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault());
 				else
 					return null;
             }

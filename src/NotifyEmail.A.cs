@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -211,12 +212,12 @@ namespace ErpWeb.Services.Models
         [ForeignKey("SenderFK")]
         [InverseProperty("NotifyEmailSenderFKs")]
         public virtual Notify NotifySenderFK {
-            get { return this.SenderFK < 1 ? null : this._NotifySenderFK ?? (this._NotifySenderFK = DTO.Notify_X("[GasEntryDB_CalraRen].[ERP].[Erp_Gas_Notify_ById] @EntryID=" + SenderFK.ToString())[0]); }
+            get { return this.SenderFK < 1 ? null : this._NotifySenderFK ?? (this._NotifySenderFK = DTO.Notify_X("[GasEntryDB_CalraRen].[ERP].[Erp_Gas_Notify_ById] @EntryID=" + SenderFK.ToString()).FirstOrDefault()); }
         }
         [InverseProperty("NotifyEmailReceiverFKs")]
         [ForeignKey("ReceiverFK")]
         public virtual CustomerEmail CustomerEmailReceiverFK {
-            get { return this.ReceiverFK < 1 ? null : this._CustomerEmailReceiverFK ?? (this._CustomerEmailReceiverFK = DTO.CustomerEmail_X("[GasEntryDB_CalraRen].[ERP].[ERP_Gas_CustomerEmail_ById] @EntryID=" + ReceiverFK.ToString())[0]); }
+            get { return this.ReceiverFK < 1 ? null : this._CustomerEmailReceiverFK ?? (this._CustomerEmailReceiverFK = DTO.CustomerEmail_X("[GasEntryDB_CalraRen].[ERP].[ERP_Gas_CustomerEmail_ById] @EntryID=" + ReceiverFK.ToString()).FirstOrDefault()); }
         }
 
         private static string _SysDataSP = "[GasEntryDB_CalraRen].[ERP].[Erp_Gas_tbNotifyEmail_Sys]";

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System;
@@ -89,10 +90,10 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl() { return ToStringUrlParameters().Replace("%", "").Replace(";", "").Replace("%", ""); }
         [ForeignKey("SenderFK")]
         [InverseProperty("NotifyPushSenderFKs")]
-        public virtual Notify NotifySenderFK { get { if (SenderFK < 1) { return null; } else { return _notifySenderFK == null ? _notifySenderFK = DTO.Notify_X("SELECT * FROM tbNotify WHERE EntryID = " + SenderFK.ToString())[0] : _notifySenderFK; } } }
+        public virtual Notify NotifySenderFK { get { if (SenderFK < 1) { return null; } else { return _notifySenderFK == null ? _notifySenderFK = DTO.Notify_X("SELECT * FROM tbNotify WHERE EntryID = " + SenderFK.ToString()).FirstOrDefault() : _notifySenderFK; } } }
         [InverseProperty("NotifyPushReceiverFKs")]
         [ForeignKey("ReceiverFK")]
-        public virtual UserDevice UserDeviceReceiverFK { get { if (ReceiverFK < 1) { return null; } else { return _userDeviceReceiverFK == null ? _userDeviceReceiverFK = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + ReceiverFK.ToString())[0] : _userDeviceReceiverFK; } } }
+        public virtual UserDevice UserDeviceReceiverFK { get { if (ReceiverFK < 1) { return null; } else { return _userDeviceReceiverFK == null ? _userDeviceReceiverFK = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + ReceiverFK.ToString()).FirstOrDefault() : _userDeviceReceiverFK; } } }
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = CheckProcedureName(value); } }
         private static string CheckProcedureName(string value)
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -162,14 +163,14 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("NotifySmsSenderFKs")]
         public virtual Notify NotifySenderFK
         {
-            get { return SenderFK < 1 ? null : m_NotifySenderFK != null ? m_NotifySenderFK : m_NotifySenderFK = DTO.Notify_X("SELECT * FROM tbNotify WHERE EntryID = " + SenderFK.ToString())[0]; }
+            get { return SenderFK < 1 ? null : m_NotifySenderFK != null ? m_NotifySenderFK : m_NotifySenderFK = DTO.Notify_X("SELECT * FROM tbNotify WHERE EntryID = " + SenderFK.ToString()).FirstOrDefault(); }
         }
         private CustomerPhone m_CustomerPhoneReceiverFK;
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("ReceiverFK")]
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("NotifySmsReceiverFKs")]
         public virtual CustomerPhone CustomerPhoneReceiverFK
         {
-            get { return ReceiverFK < 1 ? null : m_CustomerPhoneReceiverFK != null ? m_CustomerPhoneReceiverFK : m_CustomerPhoneReceiverFK = DTO.CustomerPhone_X("SELECT * FROM tbCustomerPhone WHERE EntryID = " + ReceiverFK.ToString())[0]; }
+            get { return ReceiverFK < 1 ? null : m_CustomerPhoneReceiverFK != null ? m_CustomerPhoneReceiverFK : m_CustomerPhoneReceiverFK = DTO.CustomerPhone_X("SELECT * FROM tbCustomerPhone WHERE EntryID = " + ReceiverFK.ToString()).FirstOrDefault(); }
         }
 
         private static string _SysDataSP = "WDICRUD_Select_SP";

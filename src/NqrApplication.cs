@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
 	using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
                 }				
 				if (_CustomerCustomerFK == null)
 				{
-				    _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0];
+				    _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault();
 				}
 				
                 return _CustomerCustomerFK;

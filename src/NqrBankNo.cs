@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Dynamic;
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.CustomerBankAccountFK < 1) return null;
                 if (this._customerBankAccount == null)
-                    this._customerBankAccount = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString())[0];
+                    this._customerBankAccount = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString()).FirstOrDefault();
                 return this._customerBankAccount;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
                 
                 if (NqrApplicationFK >= 1 ) 
                 { 
-                return NqrApplicationNqrApplicationFK_field ?? (NqrApplicationNqrApplicationFK_field = (DTO.NqrApplication_X("SELECT * FROM tbNqrApplication WHERE IsDeleted=0 AND EntryID = " + NqrApplicationFK)[0]));
+                return NqrApplicationNqrApplicationFK_field ?? (NqrApplicationNqrApplicationFK_field = (DTO.NqrApplication_X("SELECT * FROM tbNqrApplication WHERE IsDeleted=0 AND EntryID = " + NqrApplicationFK).FirstOrDefault()));
                 }
                 else
                     return null;
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
                 
                 if (AddressLocationFK >= 1 ) 
                 { 
-                return AddressLocationAddressLocationFK_field ?? (AddressLocationAddressLocationFK_field = (DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE IsDeleted=0 AND EntryID = " + AddressLocationFK)[0]));
+                return AddressLocationAddressLocationFK_field ?? (AddressLocationAddressLocationFK_field = (DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE IsDeleted=0 AND EntryID = " + AddressLocationFK).FirstOrDefault()));
                 }
                 else
                     return null;
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
                 
                 if (NqrTypeFK >= 1 ) 
                 { 
-                return NqrTypeNqrTypeFK_field ?? (NqrTypeNqrTypeFK_field = (DTO.NqrType_X("SELECT * FROM tbNqrType WHERE IsDeleted=0 AND EntryID = " + NqrTypeFK)[0]));
+                return NqrTypeNqrTypeFK_field ?? (NqrTypeNqrTypeFK_field = (DTO.NqrType_X("SELECT * FROM tbNqrType WHERE IsDeleted=0 AND EntryID = " + NqrTypeFK).FirstOrDefault()));
                 }
                 else
                     return null;
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
                 
                 if (CustomerBankAccountFK != null ) 
                 { 
-                return CustomerBankAccountCustomerBankAccountFK_field ?? (CustomerBankAccountCustomerBankAccountFK_field = (DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE IsDeleted=0 AND EntryID = " + CustomerBankAccountFK)[0]));
+                return CustomerBankAccountCustomerBankAccountFK_field ?? (CustomerBankAccountCustomerBankAccountFK_field = (DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE IsDeleted=0 AND EntryID = " + CustomerBankAccountFK).FirstOrDefault()));
                 }
                 else
                     return null;
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
                 
                 if (IndustryClassificationFK != null ) 
                 { 
-                return IndustryClassificationIndustryClassificationFK_field ?? (IndustryClassificationIndustryClassificationFK_field = (DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE IsDeleted=0 AND EntryID = " + IndustryClassificationFK)[0]));
+                return IndustryClassificationIndustryClassificationFK_field ?? (IndustryClassificationIndustryClassificationFK_field = (DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE IsDeleted=0 AND EntryID = " + IndustryClassificationFK).FirstOrDefault()));
                 }
                 else
                     return null;
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
                 
                 if (MarketerFK != null ) 
                 { 
-                return NoncorporateMarketerFK_field ?? (NoncorporateMarketerFK_field = (DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE IsDeleted=0 AND EntryID = " + MarketerFK)[0]));
+                return NoncorporateMarketerFK_field ?? (NoncorporateMarketerFK_field = (DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE IsDeleted=0 AND EntryID = " + MarketerFK).FirstOrDefault()));
                 }
                 else
                     return null;
@@ -196,7 +197,7 @@ namespace ErpWeb.Services.Models
                 
                 if (BankNameFK != null ) 
                 { 
-                return BankNameBankNameFK_field ?? (BankNameBankNameFK_field = (DTO.BankName_X("SELECT * FROM tbBankName WHERE IsDeleted=0 AND EntryID = " + BankNameFK)[0]));
+                return BankNameBankNameFK_field ?? (BankNameBankNameFK_field = (DTO.BankName_X("SELECT * FROM tbBankName WHERE IsDeleted=0 AND EntryID = " + BankNameFK).FirstOrDefault()));
                 }
                 else
                     return null;

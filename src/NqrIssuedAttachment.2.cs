@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return NqrIssuedFK <= 0 ? null : _NqrIssuedNqrIssuedFK ?? (_NqrIssuedNqrIssuedFK = DTO.NqrIssued_X(A.OTWB.B(1350389) + NqrIssuedFK.ToString())[0]);
+                return NqrIssuedFK <= 0 ? null : _NqrIssuedNqrIssuedFK ?? (_NqrIssuedNqrIssuedFK = DTO.NqrIssued_X(A.OTWB.B(1350389) + NqrIssuedFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !AttachmentType.HasValue ? null : _NqrIssuedAttachmentTypeAttachmentType ?? (_NqrIssuedAttachmentTypeAttachmentType = DTO.NqrIssuedAttachmentType_X(A.OTWB.B(1350486) + AttachmentType.ToString())[0]);
+                return !AttachmentType.HasValue ? null : _NqrIssuedAttachmentTypeAttachmentType ?? (_NqrIssuedAttachmentTypeAttachmentType = DTO.NqrIssuedAttachmentType_X(A.OTWB.B(1350486) + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (NqrIssuedFK < 1) return null;
-                else return _NqrIssuedNqrIssuedFK ?? (_NqrIssuedNqrIssuedFK = DTO.NqrIssued_X("SELECT * FROM tbNqrIssued WHERE EntryID=" + NqrIssuedFK.ToString())[0]);
+                else return _NqrIssuedNqrIssuedFK ?? (_NqrIssuedNqrIssuedFK = DTO.NqrIssued_X("SELECT * FROM tbNqrIssued WHERE EntryID=" + NqrIssuedFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType == null) return null;
-                else return _NqrIssuedAttachmentTypeAttachmentType ?? (_NqrIssuedAttachmentTypeAttachmentType = DTO.NqrIssuedAttachmentType_X("SELECT * FROM tbNqrIssuedAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                else return _NqrIssuedAttachmentTypeAttachmentType ?? (_NqrIssuedAttachmentTypeAttachmentType = DTO.NqrIssuedAttachmentType_X("SELECT * FROM tbNqrIssuedAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
             }
         }
 

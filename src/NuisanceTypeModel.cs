@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.CurrencyFK.HasValue)
                 {
-                    return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X($@"{{# where scripts #}}" + this.CurrencyFK.ToString())[0]);
+                    return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X($@"{{# where scripts #}}" + this.CurrencyFK.ToString()).FirstOrDefault());
                 }
                 else return null;
             }
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.RevenueFK >= 1)
                 {
-                    return this._RevenueRevenueFK ?? (this._RevenueRevenueFK = DTO.Revenue_X($@"{{# where scripts #}}" + this.RevenueFK.ToString())[0]);
+                    return this._RevenueRevenueFK ?? (this._RevenueRevenueFK = DTO.Revenue_X($@"{{# where scripts #}}" + this.RevenueFK.ToString()).FirstOrDefault());
                 }
                 else return null;
             }
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.PostingChartFK.HasValue)
                 {
-                    return this._PostingChartPostingChartFK ?? (this._PostingChartPostingChartFK = DTO.PostingChart_X($@"{{# where scripts #}}" + this.PostingChartFK.ToString())[0]);
+                    return this._PostingChartPostingChartFK ?? (this._PostingChartPostingChartFK = DTO.PostingChart_X($@"{{# where scripts #}}" + this.PostingChartFK.ToString()).FirstOrDefault());
                 }
                 else return null;
             }

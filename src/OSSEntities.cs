@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ParentFK")]
         public virtual Config ConfigParentFK
         {
-            get { return !this.ParentFK.HasValue ? null : (_ConfigParentFK == null ? ( _ConfigParentFK = DTO.Config_X("SELECT * FROM tbConfig WHERE EntryID = " + this.ParentFK.ToString())[0] ) : _ConfigParentFK); }
+            get { return !this.ParentFK.HasValue ? null : (_ConfigParentFK == null ? ( _ConfigParentFK = DTO.Config_X("SELECT * FROM tbConfig WHERE EntryID = " + this.ParentFK.ToString()).FirstOrDefault() ) : _ConfigParentFK); }
         }
 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_ObjectsObjectsFK == null)
                     {
-                        return _ObjectsObjectsFK = DTO.Objects_X("SELECT Objects.* FROM tbObjects as Objects WHERE EntryID=" + ObjectsFK.ToString())[0];
+                        return _ObjectsObjectsFK = DTO.Objects_X("SELECT Objects.* FROM tbObjects as Objects WHERE EntryID=" + ObjectsFK.ToString()).FirstOrDefault();
                     }
                     else
                     {
@@ -212,7 +213,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CategoryCategoryFK == null)
                     {
-                        return _CategoryCategoryFK = DTO.Category_X("SELECT Category.* FROM tbCategories as Category WHERE EntryID=" + CategoryFK.ToString())[0];
+                        return _CategoryCategoryFK = DTO.Category_X("SELECT Category.* FROM tbCategories as Category WHERE EntryID=" + CategoryFK.ToString()).FirstOrDefault();
                     }
                     else
                     {

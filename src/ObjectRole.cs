@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -122,12 +123,12 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("ACLRoleFK")]
         [InverseProperty("ObjectRoleACLRoleFKs")]
-        public virtual ACLRole ACLRoleACLRoleFK { get { return this.ACLRoleFK<1 ? null : this.aCLRole ?? (this.aCLRole = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID = "+this.ACLRoleFK.ToString())[0]); } } 
+        public virtual ACLRole ACLRoleACLRoleFK { get { return this.ACLRoleFK<1 ? null : this.aCLRole ?? (this.aCLRole = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID = "+this.ACLRoleFK.ToString()).FirstOrDefault()); } } 
         private ACLRole aCLRole;
 
         [ForeignKey("ObjectsFK")]
         [InverseProperty("ObjectRoleObjectsFKs")]
-        public virtual Objects ObjectsObjectsFK { get { return this.ObjectsFK<1 ? null : this.objects ?? (this.objects = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = "+this.ObjectsFK.ToString())[0]); } } 
+        public virtual Objects ObjectsObjectsFK { get { return this.ObjectsFK<1 ? null : this.objects ?? (this.objects = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = "+this.ObjectsFK.ToString()).FirstOrDefault()); } } 
         private Objects objects;
 
         #endregion

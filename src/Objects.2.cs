@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
@@ -345,7 +346,7 @@ namespace ErpWeb.Services.Models {
         /// Use the ForeignKey Data Annotation in the Database for database level FK preventing deletes to parent table if child exist in this table.
         #if REPEAT // built in Objects.cs
         [ForeignKey("CategoryFK"), InverseProperty("ObjectsCategoryFKs")]
-        public virtual Category CategoryCategoryFK { get { return CategoryFK == null ?null: _Category ?? (_Category = DTO.Category_X("SELECT * FROM [dbo].[tbCategory] WHERE EntryID = " + this.CategoryFK.ToString())[0]); } }
+        public virtual Category CategoryCategoryFK { get { return CategoryFK == null ?null: _Category ?? (_Category = DTO.Category_X("SELECT * FROM [dbo].[tbCategory] WHERE EntryID = " + this.CategoryFK.ToString()).FirstOrDefault()); } }
         #endif
 
         Category _Category;

@@ -424,7 +424,7 @@ public partial class Objects
 						if (CategoryFK == null)
 							return null;
 						else
-							return _CategoryCategoryFK??(_CategoryCategoryFK = DTO.Category_X("SELECT * FROM tbCategory WHERE EntryID = " + CategoryFK.ToString())[0]);
+							return _CategoryCategoryFK??(_CategoryCategoryFK = DTO.Category_X("SELECT * FROM tbCategory WHERE EntryID = " + CategoryFK.ToString()).FirstOrDefault());
 					}
 				}
 

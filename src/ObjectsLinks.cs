@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (ObjectsFK < 1) return null;
 
-                return _ObjectsObjectsFK = _ObjectsObjectsFK ?? DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString())[0]; // get data belongs to "ObjectsFK" from ErpWeb, from ErpWeb.Services 
+                return _ObjectsObjectsFK = _ObjectsObjectsFK ?? DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString()).FirstOrDefault(); // get data belongs to "ObjectsFK" from ErpWeb, from ErpWeb.Services 
             }
         }
         private Objects _ObjectsObjectsFK = null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models {
                     return null;
                 }
 
-                return this.objectsMenuParentFK ?? (this.objectsMenuParentFK = DTO.ObjectsMenu_X("SELECT x.* FROM [dbo].udfObjectsMenu() x WHERE x.EntryID=" + this.ParentFK)[0]);
+                return this.objectsMenuParentFK ?? (this.objectsMenuParentFK = DTO.ObjectsMenu_X("SELECT x.* FROM [dbo].udfObjectsMenu() x WHERE x.EntryID=" + this.ParentFK).FirstOrDefault());
             }
         }
 
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models {
                     return null;
                 }
 
-                return this.objectsObjectsFK ?? (this.objectsObjectsFK = DTO.Objects_X("SELECT x.* FROM [dbo].udfObjects() x WHERE x.EntryID=" + this.ObjectsFK)[0]);
+                return this.objectsObjectsFK ?? (this.objectsObjectsFK = DTO.Objects_X("SELECT x.* FROM [dbo].udfObjects() x WHERE x.EntryID=" + this.ObjectsFK).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -89,11 +90,11 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("ObjectsMenuRoleObjectsMenuFKs")]
         [ForeignKey("ObjectsMenuFK")]
-        public virtual ObjectsMenu ObjectsMenuObjectsMenuFK {get { return ObjectsMenuFK >= 1 ? (objectsMenuObjectsMenuFK ?? (objectsMenuObjectsMenuFK = DTO.ObjectsMenu_X("xObjectsMenu_" + (ObjectsMenuFK).ToString())[0])): null;} }
+        public virtual ObjectsMenu ObjectsMenuObjectsMenuFK {get { return ObjectsMenuFK >= 1 ? (objectsMenuObjectsMenuFK ?? (objectsMenuObjectsMenuFK = DTO.ObjectsMenu_X("xObjectsMenu_" + (ObjectsMenuFK).ToString()).FirstOrDefault())): null;} }
         
         [InverseProperty("ObjectsMenuRoleACLRoleFKs")]
         [ForeignKey("ACLRoleFK")]
-        public virtual ACLRole ACLRoleACLRoleFK {get { return ACLRoleFK >= 1 ? (aCLRoleACLRoleFK ?? (aCLRoleACLRoleFK = DTO.ACLRole_X("xACLRole_" + (ACLRoleFK).ToString())[0])): null;} }
+        public virtual ACLRole ACLRoleACLRoleFK {get { return ACLRoleFK >= 1 ? (aCLRoleACLRoleFK ?? (aCLRoleACLRoleFK = DTO.ACLRole_X("xACLRole_" + (ACLRoleFK).ToString()).FirstOrDefault())): null;} }
         
 	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.
 	    public int ACLRoleFK { get; set; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
@@ -69,15 +70,15 @@ namespace ErpWeb.Services.Models
 
     [InverseProperty("OnlineJobItemOnlineJobFKs")]
     [ForeignKey("OnlineJobFK")]
-    public virtual OnlineJob OnlineJobOnlineJobFK => this.OnlineJobFK >= 1 ? (this._onlineJob = this._onlineJob) ?? (this._onlineJob = DTO.OnlineJob_X(OTWB.B(1334064) + this.OnlineJobFK.ToString())[0]) : (OnlineJob) null;
+    public virtual OnlineJob OnlineJobOnlineJobFK => this.OnlineJobFK >= 1 ? (this._onlineJob = this._onlineJob) ?? (this._onlineJob = DTO.OnlineJob_X(OTWB.B(1334064) + this.OnlineJobFK.ToString()).FirstOrDefault()) : (OnlineJob) null;
 
     [InverseProperty("OnlineJobItemWorkItemFKs")]
     [ForeignKey("WorkItemFK")]
-    public virtual WorkItem WorkItemWorkItemFK => this.WorkItemFK >= 1 ? (this._workItem = this._workItem) ?? (this._workItem = DTO.WorkItem_X(OTWB.B(1334161) + this.WorkItemFK.ToString())[0]) : (WorkItem) null;
+    public virtual WorkItem WorkItemWorkItemFK => this.WorkItemFK >= 1 ? (this._workItem = this._workItem) ?? (this._workItem = DTO.WorkItem_X(OTWB.B(1334161) + this.WorkItemFK.ToString()).FirstOrDefault()) : (WorkItem) null;
 
     [InverseProperty("OnlineJobItemParentFKs")]
     [ForeignKey("ParentFK")]
-    public virtual OnlineJobItem OnlineJobItemParentFK => this.ParentFK.HasValue ? (this._parent = this._parent) ?? (this._parent = DTO.OnlineJobItem_X(OTWB.B(1334256) + this.ParentFK.ToString())[0]) : (OnlineJobItem) null;
+    public virtual OnlineJobItem OnlineJobItemParentFK => this.ParentFK.HasValue ? (this._parent = this._parent) ?? (this._parent = DTO.OnlineJobItem_X(OTWB.B(1334256) + this.ParentFK.ToString()).FirstOrDefault()) : (OnlineJobItem) null;
 
 		#endregion
 

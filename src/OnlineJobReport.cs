@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Serialization;
 using System;
@@ -57,7 +58,7 @@ namespace ErpWeb.Services.Models
                     {
                         // Takes the first returned row, so the lookup is expected to yield at
                         // least one element.
-                        _OnlineJobItemOnlineJobItemFK = DTO.OnlineJobItem_X("SELECT * FROM tbOnlineJobItem WHERE EntryID = " + OnlineJobItemFK.ToString())[0];
+                        _OnlineJobItemOnlineJobItemFK = DTO.OnlineJobItem_X("SELECT * FROM tbOnlineJobItem WHERE EntryID = " + OnlineJobItemFK.ToString()).FirstOrDefault();
                     }
                     return _OnlineJobItemOnlineJobItemFK;
                 }
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_IcePaymentIcePaymentFK == null)
                     {
-                        _IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString())[0];
+                        _IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString()).FirstOrDefault();
                     }
                     return _IcePaymentIcePaymentFK;
                 }

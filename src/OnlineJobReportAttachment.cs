@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Net.Http;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -64,7 +65,7 @@ get {
 if (OnlineJobReportFK < 1) {
 return null;
 }
-return _OnlineJobReportOnlineJobReportFK = _OnlineJobReportOnlineJobReportFK ?? DTO.OnlineJobReport_X(global::A.OTWB.B(1335795) + OnlineJobReportFK.ToString())[0];
+return _OnlineJobReportOnlineJobReportFK = _OnlineJobReportOnlineJobReportFK ?? DTO.OnlineJobReport_X(global::A.OTWB.B(1335795) + OnlineJobReportFK.ToString()).FirstOrDefault();
 }
 }
 [InverseProperty("OnlineJobReportAttachmentAttachmentTypes")]
@@ -74,7 +75,7 @@ get {
 if (AttachmentType == null) {
 return null;
 }
-return _OnlineJobReportAttachmentTypeAttachmentType = _OnlineJobReportAttachmentTypeAttachmentType ?? DTO.OnlineJobReportAttachmentType_X(global::A.OTWB.B(1335904) + AttachmentType.ToString())[0];
+return _OnlineJobReportAttachmentTypeAttachmentType = _OnlineJobReportAttachmentTypeAttachmentType ?? DTO.OnlineJobReportAttachmentType_X(global::A.OTWB.B(1335904) + AttachmentType.ToString()).FirstOrDefault();
 }
 }
 #if REPEAT // built in tbOnlineJobReportAttachment.cs

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("AllegedCriminalsAttachmentAllegedCriminalsFKs")]
 		public virtual AllegedCriminals AllegedCriminalsAllegedCriminalsFK
 		{
-            get { return (AllegedCriminalsFK < 1) ? null : _AllegedCriminalsAllegedCriminalsFK ?? (_AllegedCriminalsAllegedCriminalsFK = DTO.AllegedCriminals_X("SELECT * FROM tbAllegedCriminals WHERE EntryID=" + AllegedCriminalsFK)[0]); }
+            get { return (AllegedCriminalsFK < 1) ? null : _AllegedCriminalsAllegedCriminalsFK ?? (_AllegedCriminalsAllegedCriminalsFK = DTO.AllegedCriminals_X("SELECT * FROM tbAllegedCriminals WHERE EntryID=" + AllegedCriminalsFK).FirstOrDefault()); }
 		}
 		private AllegedCriminals _AllegedCriminalsAllegedCriminalsFK;
 		#endif
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("AllegedCriminalsAttachmentAttachmentTypes")]
 		public virtual AllegedCriminalsAttachmentType AllegedCriminalsAttachmentTypeAttachmentType
 		{
-            get { return (!AttachmentType.HasValue) ? null : _AllegedCriminalsAttachmentTypeAttachmentType ?? (_AllegedCriminalsAttachmentTypeAttachmentType = DTO.AllegedCriminalsAttachmentType_X("SELECT * FROM tbAllegedCriminalsAttachmentType WHERE EntryID=" + AttachmentType)[0]); }
+            get { return (!AttachmentType.HasValue) ? null : _AllegedCriminalsAttachmentTypeAttachmentType ?? (_AllegedCriminalsAttachmentTypeAttachmentType = DTO.AllegedCriminalsAttachmentType_X("SELECT * FROM tbAllegedCriminalsAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault()); }
 		}
 		private AllegedCriminalsAttachmentType _AllegedCriminalsAttachmentTypeAttachmentType;
 		#endif

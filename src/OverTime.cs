@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                 if (this.EmployeeFK < 1)
                     return null;
                 if (_EmployeeEmployeeFK == null)
-                    _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK)[0];
+                    _EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK).FirstOrDefault();
                 return _EmployeeEmployeeFK;
             }
         }

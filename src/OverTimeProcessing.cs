@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("OverTimeProcessingOverTimeFKs")]
         public virtual OverTime OverTimeOverTimeFK
         {
-            get { return this.OverTimeFK >= 1 ? this._overTime ?? (this._overTime = DTO.OverTime_X($"SELECT * FROM tbOverTime WHERE EntryID = {this.OverTimeFK}")[0]) : null; }
+            get { return this.OverTimeFK >= 1 ? this._overTime ?? (this._overTime = DTO.OverTime_X($"SELECT * FROM tbOverTime WHERE EntryID = {this.OverTimeFK}").FirstOrDefault()) : null; }
         }
 
         /// <summary>&#32;OverTimeProcessingAction&#32;(LEFT LOOKUP)&#32;</summary>
@@ -64,7 +65,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("OverTimeProcessingActionFK")]
         public virtual OverTimeProcessingAction OverTimeProcessingActionOverTimeProcessingActionFK
         {
-            get { return this.OverTimeProcessingActionFK >= 1 ? this._overTimeProcessingAction ?? (this._overTimeProcessingAction = DTO.OverTimeProcessingAction_X($"SELECT * FROM tbOverTimeProcessingAction WHERE EntryID = {this.OverTimeProcessingActionFK}")[0]) : null; }
+            get { return this.OverTimeProcessingActionFK >= 1 ? this._overTimeProcessingAction ?? (this._overTimeProcessingAction = DTO.OverTimeProcessingAction_X($"SELECT * FROM tbOverTimeProcessingAction WHERE EntryID = {this.OverTimeProcessingActionFK}").FirstOrDefault()) : null; }
         }
 
         /// <summary>&#32;Employee&#32;(LEFT LOOKUP)&#32;</summary>
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ActionBy")]
         public virtual Employee EmployeeActionBy
         {
-            get { return this.ActionBy >= 1 ? this._employee ?? (this._employee = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE EntryID = {this.ActionBy}")[0]) : null; }
+            get { return this.ActionBy >= 1 ? this._employee ?? (this._employee = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE EntryID = {this.ActionBy}").FirstOrDefault()) : null; }
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 using static ErpWeb.Services.MyCode.Utils;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
                 if (ProcessingActionFK < 1)
                     return null;
                 if (_processingActionProcessingActionFK == null)
-                    _processingActionProcessingActionFK = DTO.ProcessingAction_X("select * from tbProcessingAction where EntryID = " + ProcessingActionFK.ToString())[0];
+                    _processingActionProcessingActionFK = DTO.ProcessingAction_X("select * from tbProcessingAction where EntryID = " + ProcessingActionFK.ToString()).FirstOrDefault();
                 return _processingActionProcessingActionFK;
             }
         }
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
                 if (!ParentFK.HasValue)
                     return null;
                 if (_overTimeProcessingActionParentFK == null)
-                    _overTimeProcessingActionParentFK = DTO.OverTimeProcessingAction_X("select * from tbOverTimeProcessingAction where EntryID = " + ParentFK.ToString())[0];
+                    _overTimeProcessingActionParentFK = DTO.OverTimeProcessingAction_X("select * from tbOverTimeProcessingAction where EntryID = " + ParentFK.ToString()).FirstOrDefault();
                 return _overTimeProcessingActionParentFK;
             }
         }
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
                 if (ActionBy < 1)
                     return null;
                 if (_departmentActionBy == null)
-                    _departmentActionBy = DTO.Department_X("select * from tbDepartment where EntryID = " + ActionBy.ToString())[0];
+                    _departmentActionBy = DTO.Department_X("select * from tbDepartment where EntryID = " + ActionBy.ToString()).FirstOrDefault();
                 return _departmentActionBy;
             }
         }
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
                 if (DurationUnit < 1)
                     return null;
                 if (_frequencyDurationUnit == null)
-                    _frequencyDurationUnit = DTO.Frequency_X("select * from tbFrequency where EntryID = " + DurationUnit.ToString())[0];
+                    _frequencyDurationUnit = DTO.Frequency_X("select * from tbFrequency where EntryID = " + DurationUnit.ToString()).FirstOrDefault();
                 return _frequencyDurationUnit;
             }
         }

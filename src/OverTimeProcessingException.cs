@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -210,11 +211,11 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("OverTimeFK")]
         [InverseProperty("OverTimeProcessingExceptionOverTimeFKs")]
-        public virtual OverTime OverTimeOverTimeFK { get { return OverTimeFK < 1 ? null : (___overTimeOverTimeFK == null ? (___overTimeOverTimeFK = DTO.OverTime_X("SELECT * FROM tbOverTime WHERE EntryID = " + OverTimeFK.ToString())[0]) : ___overTimeOverTimeFK); } }
+        public virtual OverTime OverTimeOverTimeFK { get { return OverTimeFK < 1 ? null : (___overTimeOverTimeFK == null ? (___overTimeOverTimeFK = DTO.OverTime_X("SELECT * FROM tbOverTime WHERE EntryID = " + OverTimeFK.ToString()).FirstOrDefault()) : ___overTimeOverTimeFK); } }
 
         [ForeignKey("ExceptionTypeFK")]
         [InverseProperty("OverTimeProcessingExceptionExceptionTypeFKs")]
-        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get { return ExceptionTypeFK < 1 ? null : (___exceptionTypeExceptionTypeFK == null ? (___exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString())[0]) : ___exceptionTypeExceptionTypeFK); } }
+        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get { return ExceptionTypeFK < 1 ? null : (___exceptionTypeExceptionTypeFK == null ? (___exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString()).FirstOrDefault()) : ___exceptionTypeExceptionTypeFK); } }
         #endregion
 
         #region Sp List & Listing

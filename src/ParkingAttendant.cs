@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services;
 using System;
 using System.Collections.Generic;
@@ -253,7 +254,7 @@ public string ToStringUrl()
             // reload it. Indexes [0] of the result, so an AttendantFK with no matching UserDatas
             // row throws rather than returning null. Values below 1 count as "no attendant" and
             // give null without a query.
-            get { return (AttendantFK<1 ? null : _UserDataAttendantFK ?? (_UserDataAttendantFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + AttendantFK.ToString())[0])); }
+            get { return (AttendantFK<1 ? null : _UserDataAttendantFK ?? (_UserDataAttendantFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + AttendantFK.ToString()).FirstOrDefault())); }
         }
 
         [ForeignKey("ParkingLocationFK")]
@@ -263,7 +264,7 @@ public string ToStringUrl()
             // Same lazy-load rule as UserDataAttendantFK: cached after the first read, not
             // refreshed when ParkingLocationFK changes, and [0] throws if no ParkingLocations row
             // matches. Keys below 1 give null.
-            get { return (ParkingLocationFK<1 ? null : _ParkingLocationParkingLocationFK ?? (_ParkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID = " + ParkingLocationFK.ToString())[0])); }
+            get { return (ParkingLocationFK<1 ? null : _ParkingLocationParkingLocationFK ?? (_ParkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID = " + ParkingLocationFK.ToString()).FirstOrDefault())); }
         }
 
             #endregion    

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -194,7 +195,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in ParkingLocation.cs
 		[InverseProperty("ParkingLocationAddressLocationFKs")]
 		[ForeignKey("AddressLocationFK")]
-		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : _addressLocation == null ? _addressLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0] : _addressLocation; } }
+		public virtual AddressLocation AddressLocationAddressLocationFK { get { return AddressLocationFK < 1 ? null : _addressLocation == null ? _addressLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString()).FirstOrDefault() : _addressLocation; } }
 		#endif
 		#endregion
 		#region data section

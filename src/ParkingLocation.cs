@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -420,7 +421,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (_addressLocationAddressLocationFK == null)
                 {
-                    _addressLocationAddressLocationFK = DTO.AddressLocation_X(A.OTWB.B(243587) + AddressLocationFK.ToString())[0];
+                    _addressLocationAddressLocationFK = DTO.AddressLocation_X(A.OTWB.B(243587) + AddressLocationFK.ToString()).FirstOrDefault();
                 }
                 return _addressLocationAddressLocationFK;
             }

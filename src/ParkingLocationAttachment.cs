@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -183,7 +184,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!(ParkingLocationFK >= 1)) return null;
                 if (_parkingLocationParkingLocationFK == null)
-                    _parkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + ParkingLocationFK.ToString())[0];
+                    _parkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + ParkingLocationFK.ToString()).FirstOrDefault();
                 return _parkingLocationParkingLocationFK;
             }
         }
@@ -195,7 +196,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!AttachmentType.HasValue) return null;
                 if (_parkingLocationAttachmentTypeAttachmentType == null)
-                    _parkingLocationAttachmentTypeAttachmentType = DTO.ParkingLocationAttachmentType_X("SELECT * FROM tbParkingLocationAttachmentType WHERE EntryID="+AttachmentType.ToString())[0];
+                    _parkingLocationAttachmentTypeAttachmentType = DTO.ParkingLocationAttachmentType_X("SELECT * FROM tbParkingLocationAttachmentType WHERE EntryID="+AttachmentType.ToString()).FirstOrDefault();
                 return _parkingLocationAttachmentTypeAttachmentType;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ParkingLocationFK < 1) ? null : (_parkingLocationParkingLocationFK ?? (_parkingLocationParkingLocationFK = DTO.ParkingLocation_X(@"SELECT * FROM tbParkingLocation WHERE EntryID=" + ParkingLocationFK.ToString())[0]));
+                return (ParkingLocationFK < 1) ? null : (_parkingLocationParkingLocationFK ?? (_parkingLocationParkingLocationFK = DTO.ParkingLocation_X(@"SELECT * FROM tbParkingLocation WHERE EntryID=" + ParkingLocationFK.ToString()).FirstOrDefault()));
             }
         }
         #endif
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (OwnerManager < 1) ? null : (_customerOwnerManager ?? (_customerOwnerManager = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID=" + OwnerManager.ToString())[0]));
+                return (OwnerManager < 1) ? null : (_customerOwnerManager ?? (_customerOwnerManager = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID=" + OwnerManager.ToString()).FirstOrDefault()));
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.Common;
 using System.ComponentModel.DataAnnotations;
@@ -87,7 +88,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 			{
 				return this.ParkingLocationFK < 1
 						? null
-						: this._ParkingLocationParkingLocationFK ?? (this._ParkingLocationParkingLocationFK = (ParkingLocation)DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + this.ParkingLocationFK.ToString())[0]);
+						: this._ParkingLocationParkingLocationFK ?? (this._ParkingLocationParkingLocationFK = (ParkingLocation)DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + this.ParkingLocationFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -99,7 +100,7 @@ public string _SelectSQL { get { return "SELECT * FROM [dbo].[tbParkingLocationO
 			{
 				return this.OwnerManager < 1
 						? null
-						: this._CustomerOwnerManager ?? (this._CustomerOwnerManager = (Customer)DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.OwnerManager.ToString())[0]);
+						: this._CustomerOwnerManager ?? (this._CustomerOwnerManager = (Customer)DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.OwnerManager.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -199,7 +200,7 @@ namespace ErpWeb.Services.Models
 			{
 				return ParkingLocationFK == null ? null
 					: pParkingLocationParkingLocationFK
-					?? (pParkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID = " + ParkingLocationFK)[0]);
+					?? (pParkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID = " + ParkingLocationFK).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{ 
-				if (ParkingLocationFK.HasValue) return  _ParkingLocationParkingLocationFK ?? (_ParkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID = " + ParkingLocationFK.ToString())[0]); else return null ;
+				if (ParkingLocationFK.HasValue) return  _ParkingLocationParkingLocationFK ?? (_ParkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID = " + ParkingLocationFK.ToString()).FirstOrDefault()); else return null ;
 			}
 		}
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -124,21 +125,21 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ParkingReservationParkingLocationFKs")]
         [ForeignKey("ParkingLocationFK")]
         public virtual ParkingLocation ParkingLocationParkingLocationFK {
-            get { return (this.ParkingLocationFK >= 1 ? this.PParkingLocation ?? (this.PParkingLocation = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + this.ParkingLocationFK.ToString())[0]) : null); }
+            get { return (this.ParkingLocationFK >= 1 ? this.PParkingLocation ?? (this.PParkingLocation = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + this.ParkingLocationFK.ToString()).FirstOrDefault()) : null); }
         }
         private ParkingLocation PParkingLocation;
 
         [InverseProperty("ParkingReservationVehicleFKs")]
         [ForeignKey("VehicleFK")]
         public virtual Vehicle VehicleVehicleFK {
-            get { return (this.VehicleFK >= 1 ? this.PVehicle ?? (this.PVehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + this.VehicleFK.ToString())[0]) : null); }
+            get { return (this.VehicleFK >= 1 ? this.PVehicle ?? (this.PVehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + this.VehicleFK.ToString()).FirstOrDefault()) : null); }
         }
         private Vehicle PVehicle;
 
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("ParkingReservationBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK {
-            get { return (this.BillDetailsFK.HasValue ? this.PBillDetails ?? (this.PBillDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString())[0]) : null); }
+            get { return (this.BillDetailsFK.HasValue ? this.PBillDetails ?? (this.PBillDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + this.BillDetailsFK.ToString()).FirstOrDefault()) : null); }
         }
         private BillDetails PBillDetails;
         

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
 			get
 			{ 
 				if (_PrepaidParkingZonePrepaidParkingZoneFK == null && this.PrepaidParkingZoneFK >= 1) {
-					_PrepaidParkingZonePrepaidParkingZoneFK = DTO.PrepaidParkingZone_X("SELECT * FROM tbPrepaidParkingZone WHERE EntryID=" + this.PrepaidParkingZoneFK.ToString() + "")[0];
+					_PrepaidParkingZonePrepaidParkingZoneFK = DTO.PrepaidParkingZone_X("SELECT * FROM tbPrepaidParkingZone WHERE EntryID=" + this.PrepaidParkingZoneFK.ToString() + "").FirstOrDefault();
 				}
 				return (this.PrepaidParkingZoneFK >= 1) ? _PrepaidParkingZonePrepaidParkingZoneFK : null;
 			}
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
 			get
 			{ 
 				if (_ParkingLocationParkingLocationFK == null && this.ParkingLocationFK >= 1) {
-					_ParkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + this.ParkingLocationFK.ToString() + "")[0];
+					_ParkingLocationParkingLocationFK = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + this.ParkingLocationFK.ToString() + "").FirstOrDefault();
 				}
 				return (this.ParkingLocationFK >= 1) ? _ParkingLocationParkingLocationFK : null;
 			}

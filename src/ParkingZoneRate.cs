@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -234,7 +235,7 @@ namespace ErpWeb.Services.Models
         {
             // Returns null without a query when the key is below 1. Otherwise it takes the first
             // row found, and this instance keeps that object for its lifetime.
-            get { return PrepaidParkingZoneFK < 1 ? null : (_prepaidParkingZone ?? (_prepaidParkingZone = DTO.PrepaidParkingZone_X("SELECT * FROM tbPrepaidParkingZone WHERE EntryID="+PrepaidParkingZoneFK.ToString())[0])); }
+            get { return PrepaidParkingZoneFK < 1 ? null : (_prepaidParkingZone ?? (_prepaidParkingZone = DTO.PrepaidParkingZone_X("SELECT * FROM tbPrepaidParkingZone WHERE EntryID="+PrepaidParkingZoneFK.ToString()).FirstOrDefault())); }
         }
         [InverseProperty("ParkingZoneRateVehicleTypeFKs")]
         [ForeignKey("VehicleTypeFK")]
@@ -242,7 +243,7 @@ namespace ErpWeb.Services.Models
         {
             // Same loading rule as the zone: null for a key below 1, otherwise the first match,
             // cached on this instance.
-            get { return VehicleTypeFK < 1 ? null : (_vehicleType ?? (_vehicleType = DTO.VehicleType_X("SELECT * FROM tbVehicleType WHERE EntryID="+VehicleTypeFK.ToString())[0])); }
+            get { return VehicleTypeFK < 1 ? null : (_vehicleType ?? (_vehicleType = DTO.VehicleType_X("SELECT * FROM tbVehicleType WHERE EntryID="+VehicleTypeFK.ToString()).FirstOrDefault())); }
         }
         [InverseProperty("ParkingZoneRatePrepaidDurationFKs")]
         [ForeignKey("PrepaidDurationFK")]
@@ -250,14 +251,14 @@ namespace ErpWeb.Services.Models
         {
             // Same loading rule as the zone: null for a key below 1, otherwise the first match,
             // cached on this instance.
-            get { return PrepaidDurationFK < 1 ? null : (_prepaidDuration ?? (_prepaidDuration = DTO.PrepaidDuration_X("SELECT * FROM tbPrepaidDuration WHERE EntryID="+PrepaidDurationFK.ToString())[0])); }
+            get { return PrepaidDurationFK < 1 ? null : (_prepaidDuration ?? (_prepaidDuration = DTO.PrepaidDuration_X("SELECT * FROM tbPrepaidDuration WHERE EntryID="+PrepaidDurationFK.ToString()).FirstOrDefault())); }
         }
         [InverseProperty("ParkingZoneRateCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
         public virtual Currency CurrencyCurrencyFK
         {
             // Only a null CurrencyFK skips the lookup, so a key of 0 still queries for EntryID=0.
-            get { return CurrencyFK == null ? null : (_currency ?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID="+CurrencyFK.ToString())[0])); }
+            get { return CurrencyFK == null ? null : (_currency ?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID="+CurrencyFK.ToString()).FirstOrDefault())); }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("PatientFK")]
 		public virtual PatientCare PatientCarePatientFK { 
 			get  {
-				return PatientFK > 0 ? _PatientCarePatientFK ?? (_PatientCarePatientFK = DTO.PatientCare_X(@"spPatientCare_Select ,@EntryID_1 = " + PatientFK)[0]) : null;
+				return PatientFK > 0 ? _PatientCarePatientFK ?? (_PatientCarePatientFK = DTO.PatientCare_X(@"spPatientCare_Select ,@EntryID_1 = " + PatientFK).FirstOrDefault()) : null;
 			}
 		}
 
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("HospitalBedsFK")]
 		public virtual HospitalBeds HospitalBedsHospitalBedsFK { 
 			get  {
-				return HospitalBedsFK > 0 ? _HospitalBedsHospitalBedsFK ?? (_HospitalBedsHospitalBedsFK = DTO.HospitalBeds_X(@"spHospitalBeds_Select, @EntryID_1 = " + HospitalBedsFK)[0]) : null;
+				return HospitalBedsFK > 0 ? _HospitalBedsHospitalBedsFK ?? (_HospitalBedsHospitalBedsFK = DTO.HospitalBeds_X(@"spHospitalBeds_Select, @EntryID_1 = " + HospitalBedsFK).FirstOrDefault()) : null;
 			}
 		}
 
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("BillingServiceItemFK")]
 		public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { 
 			get  {
-				return BillingServiceItemFK != null ? _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X(@"spBillingServiceItem_Select, @EntryID_1 = " + BillingServiceItemFK)[0]) : null;
+				return BillingServiceItemFK != null ? _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X(@"spBillingServiceItem_Select, @EntryID_1 = " + BillingServiceItemFK).FirstOrDefault()) : null;
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -173,7 +174,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.PatientFK < 1 ? null : (_PatientRegistrationPatientFK != null ? _PatientRegistrationPatientFK : (_PatientRegistrationPatientFK = DTO.PatientRegistration_X("SELECT * FROM tbPatientRegistration WHERE EntryID=" + this.PatientFK.ToString())[0]));
+				return this.PatientFK < 1 ? null : (_PatientRegistrationPatientFK != null ? _PatientRegistrationPatientFK : (_PatientRegistrationPatientFK = DTO.PatientRegistration_X("SELECT * FROM tbPatientRegistration WHERE EntryID=" + this.PatientFK.ToString()).FirstOrDefault()));
 			}
 		}
 		[ForeignKey("AdmissionStopReasonFK")]
@@ -182,7 +183,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.AdmissionStopReasonFK == null ? null : (_AdmissionStopReasonAdmissionStopReasonFK != null ? _AdmissionStopReasonAdmissionStopReasonFK : (_AdmissionStopReasonAdmissionStopReasonFK = DTO.AdmissionStopReason_X("SELECT * FROM tbAdmissionStopReason WHERE EntryID=" + this.AdmissionStopReasonFK.ToString())[0]));
+				return this.AdmissionStopReasonFK == null ? null : (_AdmissionStopReasonAdmissionStopReasonFK != null ? _AdmissionStopReasonAdmissionStopReasonFK : (_AdmissionStopReasonAdmissionStopReasonFK = DTO.AdmissionStopReason_X("SELECT * FROM tbAdmissionStopReason WHERE EntryID=" + this.AdmissionStopReasonFK.ToString()).FirstOrDefault()));
 			}
 		}
 		[ForeignKey("HealthInsuranceSubscriptionFK")]
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.HealthInsuranceSubscriptionFK == null ? null : (_HealthInsuranceSubscriptionHealthInsuranceSubscriptionFK != null ? _HealthInsuranceSubscriptionHealthInsuranceSubscriptionFK : (_HealthInsuranceSubscriptionHealthInsuranceSubscriptionFK = DTO.HealthInsuranceSubscription_X("SELECT * FROM tbHealthInsuranceSubscription WHERE EntryID=" + this.HealthInsuranceSubscriptionFK.ToString())[0]));
+				return this.HealthInsuranceSubscriptionFK == null ? null : (_HealthInsuranceSubscriptionHealthInsuranceSubscriptionFK != null ? _HealthInsuranceSubscriptionHealthInsuranceSubscriptionFK : (_HealthInsuranceSubscriptionHealthInsuranceSubscriptionFK = DTO.HealthInsuranceSubscription_X("SELECT * FROM tbHealthInsuranceSubscription WHERE EntryID=" + this.HealthInsuranceSubscriptionFK.ToString()).FirstOrDefault()));
 			}
 		}
 		[ForeignKey("RetainershipFK")]
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.RetainershipFK == null ? null : (_MedicalHospitalRetainershipFK != null ? _MedicalHospitalRetainershipFK : (_MedicalHospitalRetainershipFK = DTO.MedicalHospital_X("SELECT * FROM tbMedicalHospital WHERE EntryID=" + this.RetainershipFK.ToString())[0]));
+				return this.RetainershipFK == null ? null : (_MedicalHospitalRetainershipFK != null ? _MedicalHospitalRetainershipFK : (_MedicalHospitalRetainershipFK = DTO.MedicalHospital_X("SELECT * FROM tbMedicalHospital WHERE EntryID=" + this.RetainershipFK.ToString()).FirstOrDefault()));
 			}
 		}
 		[ForeignKey("NextOfKin01")]
@@ -209,7 +210,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.NextOfKin01 == null ? null : (_NoncorporateRelativesNextOfKin01 != null ? _NoncorporateRelativesNextOfKin01 : (_NoncorporateRelativesNextOfKin01 = DTO.NoncorporateRelatives_X("SELECT * FROM tbNoncorporateRelatives WHERE EntryID=" + this.NextOfKin01.ToString())[0]));
+				return this.NextOfKin01 == null ? null : (_NoncorporateRelativesNextOfKin01 != null ? _NoncorporateRelativesNextOfKin01 : (_NoncorporateRelativesNextOfKin01 = DTO.NoncorporateRelatives_X("SELECT * FROM tbNoncorporateRelatives WHERE EntryID=" + this.NextOfKin01.ToString()).FirstOrDefault()));
 			}
 		}
 		[ForeignKey("NextOfKin02")]
@@ -218,7 +219,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.NextOfKin02 == null ? null : (_NoncorporateRelativesNextOfKin02 != null ? _NoncorporateRelativesNextOfKin02 : (_NoncorporateRelativesNextOfKin02 = DTO.NoncorporateRelatives_X("SELECT * FROM tbNoncorporateRelatives WHERE EntryID=" + this.NextOfKin02.ToString())[0]));
+				return this.NextOfKin02 == null ? null : (_NoncorporateRelativesNextOfKin02 != null ? _NoncorporateRelativesNextOfKin02 : (_NoncorporateRelativesNextOfKin02 = DTO.NoncorporateRelatives_X("SELECT * FROM tbNoncorporateRelatives WHERE EntryID=" + this.NextOfKin02.ToString()).FirstOrDefault()));
 			}
 		}
 		[ForeignKey("NextOfKin03")]
@@ -227,7 +228,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.NextOfKin03 == null ? null : (_NoncorporateRelativesNextOfKin03 != null ? _NoncorporateRelativesNextOfKin03 : (_NoncorporateRelativesNextOfKin03 = DTO.NoncorporateRelatives_X("SELECT * FROM tbNoncorporateRelatives WHERE EntryID=" + this.NextOfKin03.ToString())[0]));
+				return this.NextOfKin03 == null ? null : (_NoncorporateRelativesNextOfKin03 != null ? _NoncorporateRelativesNextOfKin03 : (_NoncorporateRelativesNextOfKin03 = DTO.NoncorporateRelatives_X("SELECT * FROM tbNoncorporateRelatives WHERE EntryID=" + this.NextOfKin03.ToString()).FirstOrDefault()));
 			}
 		}
 		[ForeignKey("BillingServiceItemFK")]
@@ -236,7 +237,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.BillingServiceItemFK == null ? null : (_BillingServiceItemBillingServiceItemFK != null ? _BillingServiceItemBillingServiceItemFK : (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + this.BillingServiceItemFK.ToString())[0]));
+				return this.BillingServiceItemFK == null ? null : (_BillingServiceItemBillingServiceItemFK != null ? _BillingServiceItemBillingServiceItemFK : (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + this.BillingServiceItemFK.ToString()).FirstOrDefault()));
 			}
 		}
 

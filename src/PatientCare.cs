@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models
 				if (this.PatientFK < 1) return null;
 				if (this._PatientAdmissionPatientFK == null)
 				{
-					this._PatientAdmissionPatientFK = DTO.PatientAdmission_X("SELECT * FROM tbPatientAdmission WHERE EntryID=" + this.PatientFK.ToString())[0];
+					this._PatientAdmissionPatientFK = DTO.PatientAdmission_X("SELECT * FROM tbPatientAdmission WHERE EntryID=" + this.PatientFK.ToString()).FirstOrDefault();
 				}
 				return this._PatientAdmissionPatientFK;
 			}
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
 				if (this.Caregiver < 1) return null;
 				if (this._EmployeeCaregiver == null)
 				{
-					this._EmployeeCaregiver = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.Caregiver.ToString())[0];
+					this._EmployeeCaregiver = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.Caregiver.ToString()).FirstOrDefault();
 				}
 				return this._EmployeeCaregiver;
 			}
@@ -226,7 +227,7 @@ namespace ErpWeb.Services.Models
 				if (this.PatientCareTypeFK < 1) return null;
 				if (this._PatientCareTypePatientCareTypeFK == null)
 				{
-					this._PatientCareTypePatientCareTypeFK = DTO.PatientCareType_X("SELECT * FROM tbPatientCareType WHERE EntryID=" + this.PatientCareTypeFK.ToString())[0];
+					this._PatientCareTypePatientCareTypeFK = DTO.PatientCareType_X("SELECT * FROM tbPatientCareType WHERE EntryID=" + this.PatientCareTypeFK.ToString()).FirstOrDefault();
 				}
 				return this._PatientCareTypePatientCareTypeFK;
 			}
@@ -244,7 +245,7 @@ namespace ErpWeb.Services.Models
 				if (!this.BillingServiceItemFK.HasValue) return null;
 				if (this._BillingServiceItemBillingServiceItemFK == null)
 				{
-					this._BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + this.BillingServiceItemFK.ToString())[0];
+					this._BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + this.BillingServiceItemFK.ToString()).FirstOrDefault();
 				}
 				return this._BillingServiceItemBillingServiceItemFK;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PatientCareFK < 1 ? null : _PatientCarePatientCareFK ?? (_PatientCarePatientCareFK = DTO.PatientCare_X("SELECT * FROM tbPatientCare WHERE EntryID = " + PatientCareFK.ToString())[0]);
+				return PatientCareFK < 1 ? null : _PatientCarePatientCareFK ?? (_PatientCarePatientCareFK = DTO.PatientCare_X("SELECT * FROM tbPatientCare WHERE EntryID = " + PatientCareFK.ToString()).FirstOrDefault());
 			}
 		}
 		
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AttachmentType == null ? null : _PatientCareAttachmentTypeAttachmentType ?? (_PatientCareAttachmentTypeAttachmentType = DTO.PatientCareAttachmentType_X("SELECT * FROM tbPatientCareAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+				return AttachmentType == null ? null : _PatientCareAttachmentTypeAttachmentType ?? (_PatientCareAttachmentTypeAttachmentType = DTO.PatientCareAttachmentType_X("SELECT * FROM tbPatientCareAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
 			}
 		}
 		

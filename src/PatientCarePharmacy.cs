@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PatientFK < 1 ? null : _PatientTreatmentPatientFK ?? (_PatientTreatmentPatientFK = DTO.PatientTreatment_X("SELECT * FROM tbPatientTreatment WHERE EntryID = " + PatientFK.ToString())[0]);
+                return PatientFK < 1 ? null : _PatientTreatmentPatientFK ?? (_PatientTreatmentPatientFK = DTO.PatientTreatment_X("SELECT * FROM tbPatientTreatment WHERE EntryID = " + PatientFK.ToString()).FirstOrDefault());
             }
         }
         private PatientTreatment _PatientTreatmentPatientFK;
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DrugFK == null ? null : _InvoiceItemDrugFK ?? (_InvoiceItemDrugFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + DrugFK.ToString())[0]);
+                return DrugFK == null ? null : _InvoiceItemDrugFK ?? (_InvoiceItemDrugFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + DrugFK.ToString()).FirstOrDefault());
             }
         }
         private InvoiceItem _InvoiceItemDrugFK;
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillingServiceItemFK == null ? null : _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString())[0]);
+                return BillingServiceItemFK == null ? null : _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString()).FirstOrDefault());
             }
         }
         private BillingServiceItem _BillingServiceItemBillingServiceItemFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -144,13 +145,13 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PatientComplaintPatientFKs")]
         public virtual PatientCare PatientCarePatientFK {
             get {
-                return (this.PatientFK < 1) ? null : _PatientCarePatientFK ?? (_PatientCarePatientFK = DTO.PatientCare_X("SELECT * FROM tbPatientCare WHERE EntryID = " + PatientFK.ToString())[0]);
+                return (this.PatientFK < 1) ? null : _PatientCarePatientFK ?? (_PatientCarePatientFK = DTO.PatientCare_X("SELECT * FROM tbPatientCare WHERE EntryID = " + PatientFK.ToString()).FirstOrDefault());
             }}
         [ForeignKey("ComplaintTypeFK")]
         [InverseProperty("PatientComplaintComplaintTypeFKs")]
         public virtual ComplaintType ComplaintTypeComplaintTypeFK {
             get {
-                return (this.ComplaintTypeFK < 1) ? null : _ComplaintTypeComplaintTypeFK ?? (_ComplaintTypeComplaintTypeFK = DTO.ComplaintType_X("SELECT * FROM dbo.ComplaintType WHERE EntryID = " + ComplaintTypeFK.ToString())[0]);
+                return (this.ComplaintTypeFK < 1) ? null : _ComplaintTypeComplaintTypeFK ?? (_ComplaintTypeComplaintTypeFK = DTO.ComplaintType_X("SELECT * FROM dbo.ComplaintType WHERE EntryID = " + ComplaintTypeFK.ToString()).FirstOrDefault());
             }}
         PatientCare _PatientCarePatientFK;
         ComplaintType _ComplaintTypeComplaintTypeFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -45,7 +46,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_PatientCarePatientFK == null)
                 {
-					_PatientCarePatientFK = DTO.PatientCare_X("{b|~ƾᙎڿ≯☃╠❔\uf9d5彐춲\ud9cd졁諗鬡Ӌۦ핏溁\udc9f﯊嗚⻮뜚쩼匴ڌ腺틆琔뼭႟뻚刯븍︩䍗ࣞ溹닙搜܌䪛눊䃴唇忱ꬩظṯ鵑" + this.PatientFK)[0];
+					_PatientCarePatientFK = DTO.PatientCare_X("{b|~ƾᙎڿ≯☃╠❔\uf9d5彐춲\ud9cd졁諗鬡Ӌۦ핏溁\udc9f﯊嗚⻮뜚쩼匴ڌ腺틆琔뼭႟뻚刯븍︩䍗ࣞ溹닙搜܌䪛눊䃴唇忱ꬩظṯ鵑" + this.PatientFK).FirstOrDefault();
                 }
                 return _PatientCarePatientFK;
             }
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 if (_DiagnosisDiagnosisFK == null)
                 {
-					_DiagnosisDiagnosisFK = DTO.Diagnosis_X("{b|~ƾᙎڿ≯☃╠❔\uf9d5彐춲\ud9cd졁諗鬡Ӌۦ핏溁\udc9f﯊嗚⻮뜚쩼匴ڌ腺틆琔뼭႟뻚刯븍︩䍗ࣞ溹닙搜܌䪛눊䃴唇忱ꬩظṯ鵑" + this.DiagnosisFK)[0];
+					_DiagnosisDiagnosisFK = DTO.Diagnosis_X("{b|~ƾᙎڿ≯☃╠❔\uf9d5彐춲\ud9cd졁諗鬡Ӌۦ핏溁\udc9f﯊嗚⻮뜚쩼匴ڌ腺틆琔뼭႟뻚刯븍︩䍗ࣞ溹닙搜܌䪛눊䃴唇忱ꬩظṯ鵑" + this.DiagnosisFK).FirstOrDefault();
                 }
                 return _DiagnosisDiagnosisFK;
             }

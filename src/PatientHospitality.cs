@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models {
 		public virtual PatientCare PatientCarePatientFK {
 			get {
 				if (PatientFK < 1) return null;
-				return _PatientCarePatientFK != null ? _PatientCarePatientFK : _PatientCarePatientFK = DTO.PatientCare_X("SELECT * FROM tbPatientCare WHERE EntryID=" + PatientFK)[0];
+				return _PatientCarePatientFK != null ? _PatientCarePatientFK : _PatientCarePatientFK = DTO.PatientCare_X("SELECT * FROM tbPatientCare WHERE EntryID=" + PatientFK).FirstOrDefault();
 			}
 		} PatientCare _PatientCarePatientFK;
 		//PatientHospitality is child of HospitalityType
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models {
 		public virtual HospitalityType HospitalityTypeHospitalityTypeFK {
 			get {
 				if (HospitalityTypeFK < 1) return null;
-				return _HospitalityTypeHospitalityTypeFK != null ? _HospitalityTypeHospitalityTypeFK : _HospitalityTypeHospitalityTypeFK = DTO.HospitalityType_X("SELECT * FROM tbHospitalityType WHERE EntryID=" + HospitalityTypeFK)[0];
+				return _HospitalityTypeHospitalityTypeFK != null ? _HospitalityTypeHospitalityTypeFK : _HospitalityTypeHospitalityTypeFK = DTO.HospitalityType_X("SELECT * FROM tbHospitalityType WHERE EntryID=" + HospitalityTypeFK).FirstOrDefault();
 			}
 		} HospitalityType _HospitalityTypeHospitalityTypeFK;
 
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models {
 				if (!BillingServiceItemFK.HasValue) {
 					return null;
 				}
-				return _BillingServiceItemBillingServiceItemFK != null ? _BillingServiceItemBillingServiceItemFK : _BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + BillingServiceItemFK)[0];
+				return _BillingServiceItemBillingServiceItemFK != null ? _BillingServiceItemBillingServiceItemFK : _BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + BillingServiceItemFK).FirstOrDefault();
 			}
 		} BillingServiceItem _BillingServiceItemBillingServiceItemFK;
 		public string _ModelName   { get { return "Services/PatientHospitality"; } }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -118,19 +119,19 @@ namespace ErpWeb.Services.Models
 
     [ForeignKey("PatientFK")]
     [InverseProperty("PatientProfilePatientFKs")]
-    public virtual PatientCare PatientCarePatientFK { get { return (PatientFK < 1) ? null : _PatientCarePatientFK ?? (_PatientCarePatientFK = DTO.PatientCare_X("SELECT * FROM tbPatientCare WHERE EntryID = " + PatientFK.ToString())[0]); } }
+    public virtual PatientCare PatientCarePatientFK { get { return (PatientFK < 1) ? null : _PatientCarePatientFK ?? (_PatientCarePatientFK = DTO.PatientCare_X("SELECT * FROM tbPatientCare WHERE EntryID = " + PatientFK.ToString()).FirstOrDefault()); } }
     PatientCare _PatientCarePatientFK;
     [ForeignKey("HealthProfileItemFK")]
     [InverseProperty("PatientProfileHealthProfileItemFKs")]
-    public virtual HealthProfileItem HealthProfileItemHealthProfileItemFK { get { return (HealthProfileItemFK < 1) ? null : _HealthProfileItemHealthProfileItemFK ?? (_HealthProfileItemHealthProfileItemFK = DTO.HealthProfileItem_X("SELECT * FROM tbHealthProfileItem WHERE EntryID = " + HealthProfileItemFK.ToString())[0]); } }
+    public virtual HealthProfileItem HealthProfileItemHealthProfileItemFK { get { return (HealthProfileItemFK < 1) ? null : _HealthProfileItemHealthProfileItemFK ?? (_HealthProfileItemHealthProfileItemFK = DTO.HealthProfileItem_X("SELECT * FROM tbHealthProfileItem WHERE EntryID = " + HealthProfileItemFK.ToString()).FirstOrDefault()); } }
     HealthProfileItem _HealthProfileItemHealthProfileItemFK;
     [ForeignKey("LaboratoryFK")]
     [InverseProperty("PatientProfileLaboratoryFKs")]
-    public virtual Corporate CorporateLaboratoryFK { get { return !LaboratoryFK.HasValue ? null : _CorporateLaboratoryFK ?? (_CorporateLaboratoryFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + LaboratoryFK.ToString())[0]); } }
+    public virtual Corporate CorporateLaboratoryFK { get { return !LaboratoryFK.HasValue ? null : _CorporateLaboratoryFK ?? (_CorporateLaboratoryFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + LaboratoryFK.ToString()).FirstOrDefault()); } }
     Corporate _CorporateLaboratoryFK;
     [ForeignKey("BillingServiceItemFK")]
     [InverseProperty("PatientProfileBillingServiceItemFKs")]
-    public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { get { return !BillingServiceItemFK.HasValue ? null : _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString())[0]); } }
+    public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { get { return !BillingServiceItemFK.HasValue ? null : _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString()).FirstOrDefault()); } }
     BillingServiceItem _BillingServiceItemBillingServiceItemFK;
     
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
             get { 
                 if(PatientProfileFK >= 1)
                 {
-                    return _PatientProfilePatientProfileFK = (_PatientProfilePatientProfileFK ?? DTO.PatientProfile_X("SELECT * FROM tbPatientProfile WHERE EntryID = " + PatientProfileFK.ToString())[0]);
+                    return _PatientProfilePatientProfileFK = (_PatientProfilePatientProfileFK ?? DTO.PatientProfile_X("SELECT * FROM tbPatientProfile WHERE EntryID = " + PatientProfileFK.ToString()).FirstOrDefault());
                 } else return null;
             }
         }
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
             get { 
                 if(AttachmentType.HasValue)
                 {
-                    return _PatientProfileAttachmentTypeAttachmentType = (_PatientProfileAttachmentTypeAttachmentType ?? DTO.PatientProfileAttachmentType_X("SELECT * FROM tbPatientProfileAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                    return _PatientProfileAttachmentTypeAttachmentType = (_PatientProfileAttachmentTypeAttachmentType ?? DTO.PatientProfileAttachmentType_X("SELECT * FROM tbPatientProfileAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
                 } else return null;
             }
         }

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
 				if(_NoncorporatePatientFK == null) {
 					string q = "Noncorporate_X?filter=EntryID=" + this.PatientFK.ToString();
-					_NoncorporatePatientFK = DTO.Noncorporate_X(q)[0]; 
+					_NoncorporatePatientFK = DTO.Noncorporate_X(q).FirstOrDefault(); 
 				}
 				return _NoncorporatePatientFK;
 			}
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 
 				if(_NoncorporateLocationAddressLocationFK == null) {
 					string q = "NoncorporateLocation_X?filter=EntryID=" + this.AddressLocationFK.ToString();
-					_NoncorporateLocationAddressLocationFK = DTO.NoncorporateLocation_X(q)[0]; 
+					_NoncorporateLocationAddressLocationFK = DTO.NoncorporateLocation_X(q).FirstOrDefault(); 
 				}
 				return _NoncorporateLocationAddressLocationFK;
 			}
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 				
 				if(_MedicalHospitalMedicalHospitalFK == null) {
 					string q = "MedicalHospital_X?filter=EntryID=" + this.MedicalHospitalFK.ToString();
-					_MedicalHospitalMedicalHospitalFK = DTO.MedicalHospital_X(q)[0]; 
+					_MedicalHospitalMedicalHospitalFK = DTO.MedicalHospital_X(q).FirstOrDefault(); 
 				}
 				return _MedicalHospitalMedicalHospitalFK;
 			}
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 
 				if(_BillingServiceItemBillingServiceItemFK == null) {
 					string q = "BillingServiceItem_X?filter=EntryID=" + this.BillingServiceItemFK.ToString();
-					_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X(q)[0]; 
+					_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X(q).FirstOrDefault(); 
 				}
 				return _BillingServiceItemBillingServiceItemFK;
 			}

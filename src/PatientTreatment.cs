@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Collections.Generic;
 	using System.Threading.Tasks;
@@ -174,32 +175,32 @@ namespace ErpWeb.Services.Models
 	    // START: Navigation Properties based on ForeignKey Attribute
 		[InverseProperty("PatientTreatmentPatientFKs")]
 		[ForeignKey("PatientFK")]
-        public virtual PatientDiagnosis PatientDiagnosisPatientFK { get { return (PatientFK < 1) ? null : _PatientDiagnosisPatientFK ?? (_PatientDiagnosisPatientFK = DTO.PatientDiagnosis_X("SELECT * FROM tbPatientDiagnosis WHERE EntryID = " + PatientFK.ToString())[0]); } }
+        public virtual PatientDiagnosis PatientDiagnosisPatientFK { get { return (PatientFK < 1) ? null : _PatientDiagnosisPatientFK ?? (_PatientDiagnosisPatientFK = DTO.PatientDiagnosis_X("SELECT * FROM tbPatientDiagnosis WHERE EntryID = " + PatientFK.ToString()).FirstOrDefault()); } }
 		private PatientDiagnosis _PatientDiagnosisPatientFK;
 
 		[InverseProperty("PatientTreatmentDiagnosisTreatmentFKs")]
 		[ForeignKey("DiagnosisTreatmentFK")]
-        public virtual DiagnosisTreatment DiagnosisTreatmentDiagnosisTreatmentFK { get { return (DiagnosisTreatmentFK < 1) ? null : _DiagnosisTreatmentDiagnosisTreatmentFK ?? (_DiagnosisTreatmentDiagnosisTreatmentFK = DTO.DiagnosisTreatment_X("SELECT * FROM tbDiagnosisTreatment WHERE EntryID = " + DiagnosisTreatmentFK.ToString())[0]); } }
+        public virtual DiagnosisTreatment DiagnosisTreatmentDiagnosisTreatmentFK { get { return (DiagnosisTreatmentFK < 1) ? null : _DiagnosisTreatmentDiagnosisTreatmentFK ?? (_DiagnosisTreatmentDiagnosisTreatmentFK = DTO.DiagnosisTreatment_X("SELECT * FROM tbDiagnosisTreatment WHERE EntryID = " + DiagnosisTreatmentFK.ToString()).FirstOrDefault()); } }
 		private DiagnosisTreatment _DiagnosisTreatmentDiagnosisTreatmentFK;
 
 		[InverseProperty("PatientTreatmentAdministeredBys")]
 		[ForeignKey("AdministeredBy")]
-        public virtual Employee EmployeeAdministeredBy { get { return (AdministeredBy < 1) ? null : _EmployeeAdministeredBy ?? (_EmployeeAdministeredBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AdministeredBy.ToString())[0]); } }
+        public virtual Employee EmployeeAdministeredBy { get { return (AdministeredBy < 1) ? null : _EmployeeAdministeredBy ?? (_EmployeeAdministeredBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AdministeredBy.ToString()).FirstOrDefault()); } }
 		private Employee _EmployeeAdministeredBy;
 
 		[InverseProperty("PatientTreatmentDrugFKs")]
 		[ForeignKey("DrugFK")]
-        public virtual InvoiceItem InvoiceItemDrugFK { get { return (!DrugFK.HasValue) ? null : _InvoiceItemDrugFK ?? (_InvoiceItemDrugFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + DrugFK.ToString())[0]); } }
+        public virtual InvoiceItem InvoiceItemDrugFK { get { return (!DrugFK.HasValue) ? null : _InvoiceItemDrugFK ?? (_InvoiceItemDrugFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + DrugFK.ToString()).FirstOrDefault()); } }
 		private InvoiceItem _InvoiceItemDrugFK;
 
 		[InverseProperty("PatientTreatmentUnitsOfMeasureFKs")]
 		[ForeignKey("UnitsOfMeasureFK")]
-        public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK { get { return (!UnitsOfMeasureFK.HasValue) ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString())[0]); } }
+        public virtual UnitsOfMeasure UnitsOfMeasureUnitsOfMeasureFK { get { return (!UnitsOfMeasureFK.HasValue) ? null : _UnitsOfMeasureUnitsOfMeasureFK ?? (_UnitsOfMeasureUnitsOfMeasureFK = DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID = " + UnitsOfMeasureFK.ToString()).FirstOrDefault()); } }
 		private UnitsOfMeasure _UnitsOfMeasureUnitsOfMeasureFK;
 
 		[InverseProperty("PatientTreatmentBillingServiceItemFKs")]
 		[ForeignKey("BillingServiceItemFK")]
-        public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { get { return (!BillingServiceItemFK.HasValue) ? null : _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString())[0]); } }
+        public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK { get { return (!BillingServiceItemFK.HasValue) ? null : _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString()).FirstOrDefault()); } }
 		private BillingServiceItem _BillingServiceItemBillingServiceItemFK;
 
 		// END: Navigation Properties based on ForeignKey Attribute

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (PayGroupFK.HasValue ? _PayGroupPayGroupFK ?? (_PayGroupPayGroupFK = DTO.PayGroup_X("SELECT * FROM tbPayGroup WHERE tbPayGroup.EntryID = " + PayGroupFK)[0]) : null);
+                return (PayGroupFK.HasValue ? _PayGroupPayGroupFK ?? (_PayGroupPayGroupFK = DTO.PayGroup_X("SELECT * FROM tbPayGroup WHERE tbPayGroup.EntryID = " + PayGroupFK).FirstOrDefault()) : null);
             }
         }
         private PayGroup _PayGroupPayGroupFK;
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (DepartmentFK.HasValue ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE tbDepartment.EntryID = " + DepartmentFK)[0]) : null);
+                return (DepartmentFK.HasValue ? _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE tbDepartment.EntryID = " + DepartmentFK).FirstOrDefault()) : null);
             }
         }
         private Department _DepartmentDepartmentFK;
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (UserdataFK.HasValue ? _UserDataUserdataFK ?? (_UserDataUserdataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE tbUserData.EntryID = " + UserdataFK)[0]) : null);
+                return (UserdataFK.HasValue ? _UserDataUserdataFK ?? (_UserDataUserdataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE tbUserData.EntryID = " + UserdataFK).FirstOrDefault()) : null);
             }
         }
         private UserData _UserDataUserdataFK;
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (NextHigherStepWithinGrade.HasValue ? _PayGradeNextHigherStepWithinGrade ?? (_PayGradeNextHigherStepWithinGrade = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE tbPayGrade.EntryID = " + NextHigherStepWithinGrade)[0]) : null);
+                return (NextHigherStepWithinGrade.HasValue ? _PayGradeNextHigherStepWithinGrade ?? (_PayGradeNextHigherStepWithinGrade = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE tbPayGrade.EntryID = " + NextHigherStepWithinGrade).FirstOrDefault()) : null);
             }
         }
         private PayGrade _PayGradeNextHigherStepWithinGrade;
@@ -183,7 +184,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (NextHigherGrade.HasValue ? _PayGradeNextHigherGrade ?? (_PayGradeNextHigherGrade = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE tbPayGrade.EntryID = " + NextHigherGrade)[0]) : null);
+                return (NextHigherGrade.HasValue ? _PayGradeNextHigherGrade ?? (_PayGradeNextHigherGrade = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE tbPayGrade.EntryID = " + NextHigherGrade).FirstOrDefault()) : null);
             }
         }
         private PayGrade _PayGradeNextHigherGrade;
@@ -194,7 +195,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (PaySalaryScaleFK.HasValue ? _PaySalaryScalePaySalaryScaleFK ?? (_PaySalaryScalePaySalaryScaleFK = DTO.PaySalaryScale_X("SELECT * FROM tbPaySalaryScale WHERE EntryID = " + PaySalaryScaleFK)[0]) : null);
+                return (PaySalaryScaleFK.HasValue ? _PaySalaryScalePaySalaryScaleFK ?? (_PaySalaryScalePaySalaryScaleFK = DTO.PaySalaryScale_X("SELECT * FROM tbPaySalaryScale WHERE EntryID = " + PaySalaryScaleFK).FirstOrDefault()) : null);
             }
         }
         private PaySalaryScale _PaySalaryScalePaySalaryScaleFK;
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (RankFK.HasValue ? _RankRankFK ?? (_RankRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE tbRank.EntryID = " + RankFK)[0]) : null);
+                return (RankFK.HasValue ? _RankRankFK ?? (_RankRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE tbRank.EntryID = " + RankFK).FirstOrDefault()) : null);
             }
         }
         private Rank _RankRankFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PayGradeFK < 1 ? null : _PayGradeFK ?? ( _PayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID=" + PayGradeFK.ToString())[0] );
+				return PayGradeFK < 1 ? null : _PayGradeFK ?? ( _PayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID=" + PayGradeFK.ToString()).FirstOrDefault() );
 			}
 		}
 	}
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PayItemFK < 1 ? null : _PayItemFK ?? ( _PayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + PayItemFK.ToString())[0] );
+				return PayItemFK < 1 ? null : _PayItemFK ?? ( _PayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + PayItemFK.ToString()).FirstOrDefault() );
 			}
 		}
 	}

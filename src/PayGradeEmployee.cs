@@ -107,7 +107,7 @@ where PayGradeEmployeeFK = " + this.EntryID + sqlFilter
                 if (this.EmployeeFK >= 1)
                 {
                     // Cache the backing field of the property, so the second use do not go to the Database but is quicker.
-                    return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString())[0]);
+                    return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.EmployeeFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }
@@ -123,7 +123,7 @@ where PayGradeEmployeeFK = " + this.EntryID + sqlFilter
                 if (this.PayGradeFK >= 1)
                 {
                     // Cache the backing field of the property, so the second use do not go to the Database but is quicker.
-                    return _PayGradePayGradeFK ?? (_PayGradePayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID=" + this.PayGradeFK.ToString())[0]);
+                    return _PayGradePayGradeFK ?? (_PayGradePayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID=" + this.PayGradeFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }
@@ -139,7 +139,7 @@ where PayGradeEmployeeFK = " + this.EntryID + sqlFilter
                 if (this.PayItemFK.HasValue)
                 {
                     // Cache the backing field of the property, so the second use do not go to the Database but is quicker.
-                    return _PayItemPayItemFK ?? (_PayItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + this.PayItemFK.ToString())[0]);
+                    return _PayItemPayItemFK ?? (_PayItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + this.PayItemFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }
@@ -155,7 +155,7 @@ where PayGradeEmployeeFK = " + this.EntryID + sqlFilter
                 if (this.EmployeePromotionsFK.HasValue)
                 {
                     // Cache the backing field of the property, so the second use do not go to the Database but is quicker.
-                    return _EmployeePromotionsEmployeePromotionsFK ?? (_EmployeePromotionsEmployeePromotionsFK = DTO.EmployeePromotions_X("SELECT * FROM tbEmployeePromotions WHERE EntryID=" + this.EmployeePromotionsFK.ToString())[0]);
+                    return _EmployeePromotionsEmployeePromotionsFK ?? (_EmployeePromotionsEmployeePromotionsFK = DTO.EmployeePromotions_X("SELECT * FROM tbEmployeePromotions WHERE EntryID=" + this.EmployeePromotionsFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -73,7 +74,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return (PayGradeFK >= 1) ?  
 					_PayGradePayGradeFK_ ?? 
-					(_PayGradePayGradeFK_ = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + PayGradeFK.ToString())[0]) : null;
+					(_PayGradePayGradeFK_ = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + PayGradeFK.ToString()).FirstOrDefault()) : null;
 			} // get {...}
 		} 
 		private PayEntitlement _PayEntitlementPayEntitlementFK_;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return (PayEntitlementFK >= 1) ?  
 					_PayEntitlementPayEntitlementFK_ ?? 
-					(_PayEntitlementPayEntitlementFK_ = DTO.PayEntitlement_X("SELECT * FROM tbPayEntitlement WHERE EntryID = " + PayEntitlementFK.ToString())[0]) : null;
+					(_PayEntitlementPayEntitlementFK_ = DTO.PayEntitlement_X("SELECT * FROM tbPayEntitlement WHERE EntryID = " + PayEntitlementFK.ToString()).FirstOrDefault()) : null;
 			} // get {...}
 		} 
 		private Frequency _FrequencyFrequencyFK_;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				return (FrequencyFK >= 1) ?  
 					_FrequencyFrequencyFK_ ?? 
-					(_FrequencyFrequencyFK_ = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString())[0]) : null;
+					(_FrequencyFrequencyFK_ = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK.ToString()).FirstOrDefault()) : null;
 			} // get {...}
 		} 
 		static public string   ALL(string search = "",int pageNo = 1, int pageSize = 25) {

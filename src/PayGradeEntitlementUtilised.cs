@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 using System.Web.Configuration;
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
                 if (PayGradeEntitlementFK < 1)
                     return null;
                 else
-                    return payGradeEntitlementPayGradeEntitlementFK ?? (payGradeEntitlementPayGradeEntitlementFK = DTO.PayGradeEntitlement_X("SELECT * FROM tbPayGradeEntitlement WHERE EntryID in (" + PayGradeEntitlementFK.ToString())[0]);
+                    return payGradeEntitlementPayGradeEntitlementFK ?? (payGradeEntitlementPayGradeEntitlementFK = DTO.PayGradeEntitlement_X("SELECT * FROM tbPayGradeEntitlement WHERE EntryID in (" + PayGradeEntitlementFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("EmployeeFK"), InverseProperty("PayGradeEntitlementUtilisedEmployeeFKs")]
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
                 if (EmployeeFK < 1)
                     return null;
                 else
-                    return employeeEmployeeFK ?? (employeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID in (" + EmployeeFK.ToString())[0]);
+                    return employeeEmployeeFK ?? (employeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID in (" + EmployeeFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("PostingChartFK"), InverseProperty("PayGradeEntitlementUtilisedPostingChartFKs")]
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
                 if (!PostingChartFK.HasValue)
                     return null;
                 else
-                    return postingChartPostingChartFK ?? (postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID in (" + PostingChartFK.ToString())[0]);
+                    return postingChartPostingChartFK ?? (postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID in (" + PostingChartFK.ToString()).FirstOrDefault());
             }
         }
 

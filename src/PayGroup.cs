@@ -102,7 +102,7 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
         get
         {
              if (ParentFK==null) return null;
-            return  (_PayGroupParentFK ?? (_PayGroupParentFK =  DTO.PayGroup_X("SELECT * FROM tbPayGroup WHERE EntryID = " + ParentFK.ToString())[0]));
+            return  (_PayGroupParentFK ?? (_PayGroupParentFK =  DTO.PayGroup_X("SELECT * FROM tbPayGroup WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault()));
         }
     }
     
@@ -130,7 +130,7 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
         get
         {
             if (DepartmentFK==null) return null;
-            return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0]);
+            return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString()).FirstOrDefault());
         }
     }
     
@@ -143,7 +143,7 @@ FROM tbPayGroup WHERE  ([IsDeleted] = 0 OR [IsDeleted] IS NULL ) ";
         get
         {
             if (UserdataFK==null) return null;
-            return _UserDataUserdataFK ?? (_UserDataUserdataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserdataFK.ToString())[0]);
+            return _UserDataUserdataFK ?? (_UserDataUserdataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserdataFK.ToString()).FirstOrDefault());
         }
     }
     

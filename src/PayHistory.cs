@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayItemFK < 1 ? null : pPayItemPayItemFK ?? (pPayItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + this.PayItemFK)[0]);
+                return this.PayItemFK < 1 ? null : pPayItemPayItemFK ?? (pPayItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + this.PayItemFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("CurrencyFK")]
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.CurrencyFK == null ? null : pCurrencyCurrencyFK ?? (pCurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK)[0]);
+                return this.CurrencyFK == null ? null : pCurrencyCurrencyFK ?? (pCurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("EmployeeFK")]
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.EmployeeFK < 1 ? null : pEmployeeEmployeeFK ?? (pEmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK)[0]);
+                return this.EmployeeFK < 1 ? null : pEmployeeEmployeeFK ?? (pEmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("PayGradeFK")]
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayGradeFK < 1 ? null : pPayGradePayGradeFK ?? (pPayGradePayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + this.PayGradeFK)[0]);
+                return this.PayGradeFK < 1 ? null : pPayGradePayGradeFK ?? (pPayGradePayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + this.PayGradeFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("PayRollProcessFK")]
@@ -173,7 +174,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayRollProcessFK < 1 ? null : pPayRollProcessPayRollProcessFK ?? (pPayRollProcessPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + this.PayRollProcessFK)[0]);
+                return this.PayRollProcessFK < 1 ? null : pPayRollProcessPayRollProcessFK ?? (pPayRollProcessPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + this.PayRollProcessFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("CustomerBankAccountFK")]
@@ -182,7 +183,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.CustomerBankAccountFK == null ? null : pCustomerBankAccountCustomerBankAccountFK ?? (pCustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK)[0]);
+                return this.CustomerBankAccountFK == null ? null : pCustomerBankAccountCustomerBankAccountFK ?? (pCustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("PostingChartFK")]
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PostingChartFK == null ? null : pPostingChartPostingChartFK ?? (pPostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartFK)[0]);
+                return this.PostingChartFK == null ? null : pPostingChartPostingChartFK ?? (pPostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("DeductionBeneficiaryFK")]
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.DeductionBeneficiaryFK == null ? null : pCustomerDeductionBeneficiaryFK ?? (pCustomerDeductionBeneficiaryFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.DeductionBeneficiaryFK)[0]);
+                return this.DeductionBeneficiaryFK == null ? null : pCustomerDeductionBeneficiaryFK ?? (pCustomerDeductionBeneficiaryFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.DeductionBeneficiaryFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("BankTransactionFK")]
@@ -209,7 +210,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.BankTransactionFK == null ? null : pBankTransactionBankTransactionFK ?? (pBankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + this.BankTransactionFK)[0]);
+                return this.BankTransactionFK == null ? null : pBankTransactionBankTransactionFK ?? (pBankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + this.BankTransactionFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("BankTransactionObjectFK")]
@@ -218,7 +219,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.BankTransactionObjectFK == null ? null : pBankTransactionObjectBankTransactionObjectFK ?? (pBankTransactionObjectBankTransactionObjectFK = DTO.BankTransactionObject_X("SELECT * FROM tbBankTransactionObject WHERE EntryID = " + this.BankTransactionObjectFK)[0]);
+                return this.BankTransactionObjectFK == null ? null : pBankTransactionObjectBankTransactionObjectFK ?? (pBankTransactionObjectBankTransactionObjectFK = DTO.BankTransactionObject_X("SELECT * FROM tbBankTransactionObject WHERE EntryID = " + this.BankTransactionObjectFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("DeductionBeneficiaryAccountFK")]
@@ -227,7 +228,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.DeductionBeneficiaryAccountFK == null ? null : pCustomerBankAccountDeductionBeneficiaryAccountFK ?? (pCustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.DeductionBeneficiaryAccountFK)[0]);
+                return this.DeductionBeneficiaryAccountFK == null ? null : pCustomerBankAccountDeductionBeneficiaryAccountFK ?? (pCustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.DeductionBeneficiaryAccountFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("PayGradeAmountFK")]
@@ -236,7 +237,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayGradeAmountFK == null ? null : pPayGradeAmountPayGradeAmountFK ?? (pPayGradeAmountPayGradeAmountFK = DTO.PayGradeAmount_X("SELECT * FROM tbPayGradeAmount WHERE EntryID = " + this.PayGradeAmountFK)[0]);
+                return this.PayGradeAmountFK == null ? null : pPayGradeAmountPayGradeAmountFK ?? (pPayGradeAmountPayGradeAmountFK = DTO.PayGradeAmount_X("SELECT * FROM tbPayGradeAmount WHERE EntryID = " + this.PayGradeAmountFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("PayItemDeductionBeneficiaryFK")]
@@ -245,7 +246,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayItemDeductionBeneficiaryFK == null ? null : pPayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK ?? (pPayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK = DTO.PayItemDeductionBeneficiary_X("SELECT * FROM tbPayItemDeductionBeneficiary WHERE EntryID = " + this.PayItemDeductionBeneficiaryFK)[0]);
+                return this.PayItemDeductionBeneficiaryFK == null ? null : pPayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK ?? (pPayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK = DTO.PayItemDeductionBeneficiary_X("SELECT * FROM tbPayItemDeductionBeneficiary WHERE EntryID = " + this.PayItemDeductionBeneficiaryFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("PayItemScheduleFK")]
@@ -254,7 +255,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayItemScheduleFK == null ? null : pPayItemSchedulePayItemScheduleFK ?? (pPayItemSchedulePayItemScheduleFK = DTO.PayItemSchedule_X("SELECT * FROM tbPayItemSchedule WHERE EntryID = " + this.PayItemScheduleFK)[0]);
+                return this.PayItemScheduleFK == null ? null : pPayItemSchedulePayItemScheduleFK ?? (pPayItemSchedulePayItemScheduleFK = DTO.PayItemSchedule_X("SELECT * FROM tbPayItemSchedule WHERE EntryID = " + this.PayItemScheduleFK).FirstOrDefault());
             }
 		}
 		[ForeignKey("PayGradeEmployeeFK")]
@@ -263,7 +264,7 @@ namespace ErpWeb.Services.Models
 		{
             get
             {
-                return this.PayGradeEmployeeFK == null ? null : pPayGradeEmployeePayGradeEmployeeFK ?? (pPayGradeEmployeePayGradeEmployeeFK = DTO.PayGradeEmployee_X("SELECT * FROM tbPayGradeEmployee WHERE EntryID = " + this.PayGradeEmployeeFK)[0]);
+                return this.PayGradeEmployeeFK == null ? null : pPayGradeEmployeePayGradeEmployeeFK ?? (pPayGradeEmployeePayGradeEmployeeFK = DTO.PayGradeEmployee_X("SELECT * FROM tbPayGradeEmployee WHERE EntryID = " + this.PayGradeEmployeeFK).FirstOrDefault());
             }
 		}
 

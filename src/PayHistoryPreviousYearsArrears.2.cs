@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
             {
                 if (EmployeeFK < 1) return null;
                 if (_EmployeeEmployeeFK == null)
-                    _EmployeeEmployeeFK = DTO.Employee_X(OTWB.B(22140) + EmployeeFK)[0];
+                    _EmployeeEmployeeFK = DTO.Employee_X(OTWB.B(22140) + EmployeeFK).FirstOrDefault();
                 return _EmployeeEmployeeFK;
             }
         }
@@ -184,7 +185,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PayItemFK < 1) return null;
                 if (_PayItemPayItemFK == null)
-                    _PayItemPayItemFK = DTO.PayItem_X(OTWB.B(227810) + PayItemFK)[0];
+                    _PayItemPayItemFK = DTO.PayItem_X(OTWB.B(227810) + PayItemFK).FirstOrDefault();
                 return _PayItemPayItemFK;
             }
         }
@@ -199,7 +200,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!CurrencyFK.HasValue) return null;
                 if (_CurrencyCurrencyFK == null)
-                    _CurrencyCurrencyFK = DTO.Currency_X(OTWB.B(190021) + CurrencyFK)[0];
+                    _CurrencyCurrencyFK = DTO.Currency_X(OTWB.B(190021) + CurrencyFK).FirstOrDefault();
                 return _CurrencyCurrencyFK;
             }
         }
@@ -214,7 +215,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!CustomerBankAccountFK.HasValue) return null;
                 if (_CustomerBankAccountCustomerBankAccountFK == null)
-                    _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(OTWB.B(22075) + CustomerBankAccountFK)[0];
+                    _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(OTWB.B(22075) + CustomerBankAccountFK).FirstOrDefault();
                 return _CustomerBankAccountCustomerBankAccountFK;
             }
         }
@@ -229,7 +230,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!DeductionBeneficiaryFK.HasValue) return null;
                 if (_CustomerDeductionBeneficiaryFK == null)
-                    _CustomerDeductionBeneficiaryFK = DTO.Customer_X(OTWB.B(182262) + DeductionBeneficiaryFK)[0];
+                    _CustomerDeductionBeneficiaryFK = DTO.Customer_X(OTWB.B(182262) + DeductionBeneficiaryFK).FirstOrDefault();
                 return _CustomerDeductionBeneficiaryFK;
             }
         }
@@ -244,7 +245,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!DeductionBeneficiaryAccountFK.HasValue) return null;
                 if (_CustomerBankAccountDeductionBeneficiaryAccountFK == null)
-                    _CustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X(OTWB.B(22075) + DeductionBeneficiaryAccountFK)[0];
+                    _CustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X(OTWB.B(22075) + DeductionBeneficiaryAccountFK).FirstOrDefault();
                 return _CustomerBankAccountDeductionBeneficiaryAccountFK;
             }
         }
@@ -259,7 +260,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!PayItemDeductionBeneficiaryFK.HasValue) return null;
                 if (_PayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK == null)
-                    _PayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK = DTO.PayItemDeductionBeneficiary_X(OTWB.B(529732) + PayItemDeductionBeneficiaryFK)[0];
+                    _PayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK = DTO.PayItemDeductionBeneficiary_X(OTWB.B(529732) + PayItemDeductionBeneficiaryFK).FirstOrDefault();
                 return _PayItemDeductionBeneficiaryPayItemDeductionBeneficiaryFK;
             }
         }
@@ -274,7 +275,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!PayItemScheduleFK.HasValue) return null;
                 if (_PayItemSchedulePayItemScheduleFK == null)
-                    _PayItemSchedulePayItemScheduleFK = DTO.PayItemSchedule_X(OTWB.B(529866) + PayItemScheduleFK)[0];
+                    _PayItemSchedulePayItemScheduleFK = DTO.PayItemSchedule_X(OTWB.B(529866) + PayItemScheduleFK).FirstOrDefault();
                 return _PayItemSchedulePayItemScheduleFK;
             }
         }

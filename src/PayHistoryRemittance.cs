@@ -522,7 +522,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.CustomerFK >= 1) ? (_CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK)[0])) : null;
+                return (this.CustomerFK >= 1) ? (_CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK).FirstOrDefault())) : null;
             }
         }
 
@@ -535,7 +535,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.EmployeeFK != null) ? (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK)[0])) : null;
+                return (this.EmployeeFK != null) ? (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID = " + this.EmployeeFK).FirstOrDefault())) : null;
             }
         }
 
@@ -548,7 +548,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.PayRollProcessFK >= 1) ? (_PayRollProcessPayRollProcessFK ?? (_PayRollProcessPayRollProcessFK = DTO.PayRollProcess_X(@"SELECT * FROM tbPayRollProcess WHERE EntryID = " + this.PayRollProcessFK)[0])) : null;
+                return (this.PayRollProcessFK >= 1) ? (_PayRollProcessPayRollProcessFK ?? (_PayRollProcessPayRollProcessFK = DTO.PayRollProcess_X(@"SELECT * FROM tbPayRollProcess WHERE EntryID = " + this.PayRollProcessFK).FirstOrDefault())) : null;
             }
         }
 
@@ -561,7 +561,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.IcePaymentFK != null) ? (_IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X(@"SELECT * FROM tbIcePayment WHERE EntryID = " + this.IcePaymentFK)[0])) : null;
+                return (this.IcePaymentFK != null) ? (_IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X(@"SELECT * FROM tbIcePayment WHERE EntryID = " + this.IcePaymentFK).FirstOrDefault())) : null;
             }
         }
 
@@ -574,7 +574,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.EmployerFK >= 1) ? (_CorporateEmployerFK ?? (_CorporateEmployerFK = DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE EntryID = " + this.EmployerFK)[0])) : null;
+                return (this.EmployerFK >= 1) ? (_CorporateEmployerFK ?? (_CorporateEmployerFK = DTO.Corporate_X(@"SELECT * FROM tbCorporate WHERE EntryID = " + this.EmployerFK).FirstOrDefault())) : null;
             }
         }
 
@@ -587,7 +587,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.PayItemFK != null) ? (_PayItemPayItemFK ?? (_PayItemPayItemFK = DTO.PayItem_X(@"SELECT * FROM tbPayItem WHERE EntryID = " + this.PayItemFK)[0])) : null;
+                return (this.PayItemFK != null) ? (_PayItemPayItemFK ?? (_PayItemPayItemFK = DTO.PayItem_X(@"SELECT * FROM tbPayItem WHERE EntryID = " + this.PayItemFK).FirstOrDefault())) : null;
             }
         }
 
@@ -600,7 +600,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.SuspensionTypeFK != null) ? (_SuspensionTypeSuspensionTypeFK ?? (_SuspensionTypeSuspensionTypeFK = DTO.SuspensionType_X(@"SELECT * FROM tbSuspensionType WHERE EntryID = " + this.SuspensionTypeFK)[0])) : null;
+                return (this.SuspensionTypeFK != null) ? (_SuspensionTypeSuspensionTypeFK ?? (_SuspensionTypeSuspensionTypeFK = DTO.SuspensionType_X(@"SELECT * FROM tbSuspensionType WHERE EntryID = " + this.SuspensionTypeFK).FirstOrDefault())) : null;
             }
         }
         #endregion

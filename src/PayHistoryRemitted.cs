@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _PayHistoryUnremittedPayHistoryUnremittedFK ?? (_PayHistoryUnremittedPayHistoryUnremittedFK = DTO.PayHistoryUnremitted_X("SELECT * FROM tbPayHistoryUnremitted WHERE EntryID = " + PayHistoryUnremittedFK.ToString())[0]);
+                return _PayHistoryUnremittedPayHistoryUnremittedFK ?? (_PayHistoryUnremittedPayHistoryUnremittedFK = DTO.PayHistoryUnremitted_X("SELECT * FROM tbPayHistoryUnremitted WHERE EntryID = " + PayHistoryUnremittedFK.ToString()).FirstOrDefault());
             }
         }
         PayRollProcess _PayRollProcessRemittedProcessFK = null;
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                return _PayRollProcessRemittedProcessFK ?? (_PayRollProcessRemittedProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + RemittedProcessFK.ToString())[0]);
+                return _PayRollProcessRemittedProcessFK ?? (_PayRollProcessRemittedProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + RemittedProcessFK.ToString()).FirstOrDefault());
             }
         }
 

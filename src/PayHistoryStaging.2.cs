@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -211,7 +212,7 @@ namespace ErpWeb.Services.Models
                 // object even if PayItemFK has changed since. The lookup takes element [0], so it
                 // assumes the id matches at least one row.
                 if (this.PayItemFK < 1) { return null; }
-                else { return payItem == null ? payItem = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + PayItemFK.ToString())[0] : payItem; }
+                else { return payItem == null ? payItem = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + PayItemFK.ToString()).FirstOrDefault() : payItem; }
             }
         }
         //Employees
@@ -223,7 +224,7 @@ namespace ErpWeb.Services.Models
                 // Same rule as PayItemPayItemFK: an EmployeeFK below 1 gives null, and the first
                 // found row is cached in employee.
                 if (this.EmployeeFK < 1) { return null; }
-                else { return employee == null ? employee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0] : employee; }
+                else { return employee == null ? employee = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString()).FirstOrDefault() : employee; }
             }
         }
         //PayGrades
@@ -235,7 +236,7 @@ namespace ErpWeb.Services.Models
                 // A PayGradeFK below 1 gives null. Otherwise the first row found is cached in
                 // payGrade and is not refreshed if the key changes.
                 if (this.PayGradeFK < 1) { return null; }
-                else { return payGrade == null ? payGrade = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID=" + PayGradeFK.ToString())[0] : payGrade; }
+                else { return payGrade == null ? payGrade = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID=" + PayGradeFK.ToString()).FirstOrDefault() : payGrade; }
             }
         }
         //CustomerBankAccounts
@@ -247,7 +248,7 @@ namespace ErpWeb.Services.Models
                 // Only null is tested here, unlike the int keys, so a value of 0 or less still
                 // runs a lookup and relies on [0].
                 if (this.DeductionBeneficiaryAccountFK == null) { return null; }
-                else { return customerBankAccount == null ? customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + DeductionBeneficiaryAccountFK.ToString())[0] : customerBankAccount; }
+                else { return customerBankAccount == null ? customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + DeductionBeneficiaryAccountFK.ToString()).FirstOrDefault() : customerBankAccount; }
             }
         }
         //PayGradeAmounts
@@ -257,7 +258,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PayGradeAmountFK == null) { return null; }
-                else { return payGradeAmount == null ? payGradeAmount = DTO.PayGradeAmount_X("SELECT * FROM tbPayGradeAmount WHERE EntryID=" + PayGradeAmountFK.ToString())[0] : payGradeAmount; }
+                else { return payGradeAmount == null ? payGradeAmount = DTO.PayGradeAmount_X("SELECT * FROM tbPayGradeAmount WHERE EntryID=" + PayGradeAmountFK.ToString()).FirstOrDefault() : payGradeAmount; }
             }
         }
         //PayItemDeductionBeneficiaries
@@ -267,7 +268,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PayItemDeductionBeneficiaryFK == null) { return null; }
-                else { return payItemDeductionBeneficiary == null ? payItemDeductionBeneficiary = DTO.PayItemDeductionBeneficiary_X("SELECT * FROM tbPayItemDeductionBeneficiary WHERE EntryID=" + PayItemDeductionBeneficiaryFK.ToString())[0] : payItemDeductionBeneficiary; }
+                else { return payItemDeductionBeneficiary == null ? payItemDeductionBeneficiary = DTO.PayItemDeductionBeneficiary_X("SELECT * FROM tbPayItemDeductionBeneficiary WHERE EntryID=" + PayItemDeductionBeneficiaryFK.ToString()).FirstOrDefault() : payItemDeductionBeneficiary; }
             }
         }
         //PayItemSchedules
@@ -277,7 +278,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PayItemScheduleFK == null) { return null; }
-                else { return payItemSchedule == null ? payItemSchedule = DTO.PayItemSchedule_X("SELECT * FROM tbPayItemSchedule WHERE EntryID=" + PayItemScheduleFK.ToString())[0] : payItemSchedule; }
+                else { return payItemSchedule == null ? payItemSchedule = DTO.PayItemSchedule_X("SELECT * FROM tbPayItemSchedule WHERE EntryID=" + PayItemScheduleFK.ToString()).FirstOrDefault() : payItemSchedule; }
             }
         }
         //PayGradeEmployees
@@ -287,7 +288,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PayGradeEmployeeFK == null) { return null; }
-                else { return payGradeEmployee == null ? payGradeEmployee = DTO.PayGradeEmployee_X("SELECT * FROM tbPayGradeEmployee WHERE EntryID=" + PayGradeEmployeeFK.ToString())[0] : payGradeEmployee; }
+                else { return payGradeEmployee == null ? payGradeEmployee = DTO.PayGradeEmployee_X("SELECT * FROM tbPayGradeEmployee WHERE EntryID=" + PayGradeEmployeeFK.ToString()).FirstOrDefault() : payGradeEmployee; }
             }
         }
         //EmployeeStagings
@@ -299,7 +300,7 @@ namespace ErpWeb.Services.Models
                 // An EmployeeStagingFK below 1 gives null. The loaded row is cached in
                 // employeeStaging for later reads.
                 if (this.EmployeeStagingFK < 1) { return null; }
-                else { return employeeStaging == null ? employeeStaging = DTO.EmployeeStaging_X("SELECT * FROM tbEmployeeStaging WHERE EntryID=" + EmployeeStagingFK.ToString())[0] : employeeStaging; }
+                else { return employeeStaging == null ? employeeStaging = DTO.EmployeeStaging_X("SELECT * FROM tbEmployeeStaging WHERE EntryID=" + EmployeeStagingFK.ToString()).FirstOrDefault() : employeeStaging; }
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table("tbPayHistoryUnremitted", Schema = "dbo")]
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("PayHistoryFK")]
         public virtual PayHistory PayHistoryPayHistoryFK
         {
-            get { return PayHistoryFK < 1 ? null : (PayHistory_myPayHistoryPayHistoryFK ?? (PayHistory_myPayHistoryPayHistoryFK = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE EntryID=" + PayHistoryFK.ToString())[0])); }
+            get { return PayHistoryFK < 1 ? null : (PayHistory_myPayHistoryPayHistoryFK ?? (PayHistory_myPayHistoryPayHistoryFK = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE EntryID=" + PayHistoryFK.ToString()).FirstOrDefault())); }
         }
 
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<PayHistoryRemitted>> PayHistoryRemittedPayHistoryUnremittedFKs(string sqlFilter = "")

@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayItemParentFKs")]
 		public virtual PayItem PayItemParentFK {
 			get{
-				return ParentFK==null?null:(_payItemParentFK ?? (_payItemParentFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID="+ParentFK.ToString())[0]));
+				return ParentFK==null?null:(_payItemParentFK ?? (_payItemParentFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID="+ParentFK.ToString()).FirstOrDefault()));
 			}
 		}
 		#endif
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayItemFrequencyFKs")]
 		public virtual Frequency FrequencyFrequencyFK {
 			get{
-				return FrequencyFK==null?null:(_frequencyFrequencyFK ?? (_frequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID="+FrequencyFK.ToString())[0]));
+				return FrequencyFK==null?null:(_frequencyFrequencyFK ?? (_frequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID="+FrequencyFK.ToString()).FirstOrDefault()));
 			}
 		}
 		#endif
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayItemAccountChartFKs")]
 		public virtual GLChart GLChartAccountChartFK {
 			get{
-				return AccountChartFK==null?null:(_glChartAccountChartFK ?? (_glChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID="+AccountChartFK.ToString())[0]));
+				return AccountChartFK==null?null:(_glChartAccountChartFK ?? (_glChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID="+AccountChartFK.ToString()).FirstOrDefault()));
 			}
 		}
 		#endif
@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayItemCustomerBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK {
 			get{
-				return CustomerBankAccountFK==null?null:(_customerBankAccountCustomerBankAccountFK ?? (_customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID="+CustomerBankAccountFK.ToString())[0]));
+				return CustomerBankAccountFK==null?null:(_customerBankAccountCustomerBankAccountFK ?? (_customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID="+CustomerBankAccountFK.ToString()).FirstOrDefault()));
 			}
 		}
 		#endif
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayItemCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK {
 			get{
-				return CurrencyFK==null?null:(_currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID="+CurrencyFK.ToString())[0]));
+				return CurrencyFK==null?null:(_currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID="+CurrencyFK.ToString()).FirstOrDefault()));
 			}
 		}
 		#endif
@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayItemPostingChartFKs")]
 		public virtual PostingChart PostingChartPostingChartFK {
 			get{
-				return PostingChartFK==null?null:(_postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID="+PostingChartFK.ToString())[0]));
+				return PostingChartFK==null?null:(_postingChartPostingChartFK ?? (_postingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID="+PostingChartFK.ToString()).FirstOrDefault()));
 			}
 		}
 		#endif
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayItemDeductionBeneficiaryObkectsFKs")]
 		public virtual Objects ObjectsDeductionBeneficiaryObkectsFK {
 			get{
-				return DeductionBeneficiaryObkectsFK==null?null:(_objectsDeductionBeneficiaryObkectsFK ?? (_objectsDeductionBeneficiaryObkectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID="+DeductionBeneficiaryObkectsFK.ToString())[0]));
+				return DeductionBeneficiaryObkectsFK==null?null:(_objectsDeductionBeneficiaryObkectsFK ?? (_objectsDeductionBeneficiaryObkectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID="+DeductionBeneficiaryObkectsFK.ToString()).FirstOrDefault()));
 			}
 		}
 		#endif
@@ -333,7 +333,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayItemDeductionBeneficiaryCustomerFKs")]
 		public virtual Customer CustomerDeductionBeneficiaryCustomerFK {
 			get{
-				return DeductionBeneficiaryCustomerFK==null?null:(_customerDeductionBeneficiaryCustomerFK ?? (_customerDeductionBeneficiaryCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID="+DeductionBeneficiaryCustomerFK.ToString())[0]));
+				return DeductionBeneficiaryCustomerFK==null?null:(_customerDeductionBeneficiaryCustomerFK ?? (_customerDeductionBeneficiaryCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID="+DeductionBeneficiaryCustomerFK.ToString()).FirstOrDefault()));
 			}
 		}
 		#endif

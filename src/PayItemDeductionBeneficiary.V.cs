@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PayItemFK < 1) return null;
-                return _DBPayItemPayItemFK ?? (_DBPayItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK.ToString())[0]);
+                return _DBPayItemPayItemFK ?? (_DBPayItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (EmployeeFK < 1) return null;
-                return _DBEmployeeEmployeeFK ?? (_DBEmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0]);
+                return _DBEmployeeEmployeeFK ?? (_DBEmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (DeductionBeneficiaryFK < 1) return null;
-                return _DBCustomerDeductionBeneficiaryFK ?? (_DBCustomerDeductionBeneficiaryFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + DeductionBeneficiaryFK.ToString())[0]);
+                return _DBCustomerDeductionBeneficiaryFK ?? (_DBCustomerDeductionBeneficiaryFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + DeductionBeneficiaryFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!DeductionBeneficiaryAccountFK.HasValue) return null;
-                return _DBCustomerBankAccountDeductionBeneficiaryAccountFK ?? (_DBCustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DeductionBeneficiaryAccountFK.ToString())[0]);
+                return _DBCustomerBankAccountDeductionBeneficiaryAccountFK ?? (_DBCustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DeductionBeneficiaryAccountFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!ParentPayItemFK.HasValue) return null;
-                return _DBPayItemParentPayItemFK ?? (_DBPayItemParentPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + ParentPayItemFK.ToString())[0]);
+                return _DBPayItemParentPayItemFK ?? (_DBPayItemParentPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + ParentPayItemFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!PayGradeFK.HasValue) return null;
-                return _DBPayGradePayGradeFK ?? (_DBPayGradePayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + PayGradeFK.ToString())[0]);
+                return _DBPayGradePayGradeFK ?? (_DBPayGradePayGradeFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + PayGradeFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!StaffLoanRequestFK.HasValue) return null;
-                return _DBStaffLoanRequestStaffLoanRequestFK ?? (_DBStaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE EntryID = " + StaffLoanRequestFK.ToString())[0]);
+                return _DBStaffLoanRequestStaffLoanRequestFK ?? (_DBStaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE EntryID = " + StaffLoanRequestFK.ToString()).FirstOrDefault());
             }
         }
 

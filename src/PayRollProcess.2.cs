@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -315,7 +316,7 @@ namespace ErpWeb.Services.Models
 					return null;
 	
 				if (_DepartmentDepartmentFK == null)
-					_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK)[0];
+					_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK).FirstOrDefault();
 
 				return _DepartmentDepartmentFK;
 			}

@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PayRollProcessDepartmentFKs")]
         public virtual Department DepartmentDepartmentFK
         { get { return DepartmentFK == null ? null : departmentDepartmentFK
-            ?? (departmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0]); } }
+            ?? (departmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString()).FirstOrDefault()); } }
         #endif
 		Department departmentDepartmentFK = null;
 

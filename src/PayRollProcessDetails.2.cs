@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -193,7 +194,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (PayRollProcessFK >= 1)
 				{
-					return payRollProcess ?? (payRollProcess = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID =" + PayRollProcessFK.ToString())[0]);
+					return payRollProcess ?? (payRollProcess = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID =" + PayRollProcessFK.ToString()).FirstOrDefault());
 				}
 				return null;
 			}
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (ReviewedBy >= 1)
 				{
-					return reviewedByUser ?? (reviewedByUser = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID =" + ReviewedBy.ToString())[0]);
+					return reviewedByUser ?? (reviewedByUser = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID =" + ReviewedBy.ToString()).FirstOrDefault());
 				}
 				return null;
 			}

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PayRollProcessFK < 1 ? null : n_PayRollProcessPayRollProcessFK ?? (n_PayRollProcessPayRollProcessFK = DTO.PayRollProcess_X(@"SELECT * FROM tbPayRollProcess WHERE EntryID = " + PayRollProcessFK.ToString())[0]);
+                return PayRollProcessFK < 1 ? null : n_PayRollProcessPayRollProcessFK ?? (n_PayRollProcessPayRollProcessFK = DTO.PayRollProcess_X(@"SELECT * FROM tbPayRollProcess WHERE EntryID = " + PayRollProcessFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ReviewedBy < 1 ? null : n_UserDataReviewedBy ?? (n_UserDataReviewedBy = DTO.UserData_X(@"SELECT * FROM tbUserData WHERE EntryID = " + ReviewedBy.ToString())[0]);
+                return ReviewedBy < 1 ? null : n_UserDataReviewedBy ?? (n_UserDataReviewedBy = DTO.UserData_X(@"SELECT * FROM tbUserData WHERE EntryID = " + ReviewedBy.ToString()).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
                 if (PayRollProcessFK < 1) return null;
                 else if (_PayRollProcessPayRollProcessFK == null)
                 {
-                    _PayRollProcessPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID=" + PayRollProcessFK.ToString())[0];
+                    _PayRollProcessPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID=" + PayRollProcessFK.ToString()).FirstOrDefault();
                 }
                 return _PayRollProcessPayRollProcessFK;
             }
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
                 if (PayRollProcessProcessingActionFK < 1) return null;
                 else if (_PayRollProcessProcessingActionPayRollProcessProcessingActionFK == null)
                 {
-                    _PayRollProcessProcessingActionPayRollProcessProcessingActionFK = DTO.PayRollProcessProcessingAction_X("SELECT * FROM tbPayRollProcessProcessingAction WHERE EntryID=" + PayRollProcessProcessingActionFK.ToString())[0];
+                    _PayRollProcessProcessingActionPayRollProcessProcessingActionFK = DTO.PayRollProcessProcessingAction_X("SELECT * FROM tbPayRollProcessProcessingAction WHERE EntryID=" + PayRollProcessProcessingActionFK.ToString()).FirstOrDefault();
                 }
                 return _PayRollProcessProcessingActionPayRollProcessProcessingActionFK;
             }
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
                 if (ActionBy < 1) return null;
                 else if (_EmployeeActionBy == null)
                 {
-                    _EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0];
+                    _EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault();
                 }
                 return _EmployeeActionBy;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -52,22 +53,22 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ProcessingActionFK"), InverseProperty("PayRollProcessProcessingActionProcessingActionFKs")]
         public virtual ProcessingAction ProcessingActionProcessingActionFK
         {
-            get { return this.ProcessingActionFK >= 1 ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM [dbo].[tbProcessingAction] WHERE EntryID = " + this.ProcessingActionFK.ToString())[0]) : null; }
+            get { return this.ProcessingActionFK >= 1 ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM [dbo].[tbProcessingAction] WHERE EntryID = " + this.ProcessingActionFK.ToString()).FirstOrDefault()) : null; }
         }
         [ForeignKey("ParentFK"), InverseProperty("PayRollProcessProcessingActionParentFKs")]
         public virtual PayRollProcessProcessingAction PayRollProcessProcessingActionParentFK
         {
-            get { return this.ParentFK != null ? _PayRollProcessProcessingActionParentFK ?? (_PayRollProcessProcessingActionParentFK = DTO.PayRollProcessProcessingAction_X("SELECT * FROM [dbo].[tbPayRollProcessProcessingAction] WHERE EntryID = " + this.ParentFK.ToString())[0]) : null; }
+            get { return this.ParentFK != null ? _PayRollProcessProcessingActionParentFK ?? (_PayRollProcessProcessingActionParentFK = DTO.PayRollProcessProcessingAction_X("SELECT * FROM [dbo].[tbPayRollProcessProcessingAction] WHERE EntryID = " + this.ParentFK.ToString()).FirstOrDefault()) : null; }
         }
         [ForeignKey("ActionBy"), InverseProperty("PayRollProcessProcessingActionActionBys")]
         public virtual Department DepartmentActionBy
         {
-            get { return this.ActionBy >= 1 ? _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM [dbo].[tbDepartment] WHERE EntryID = " + this.ActionBy.ToString())[0]) : null; }
+            get { return this.ActionBy >= 1 ? _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM [dbo].[tbDepartment] WHERE EntryID = " + this.ActionBy.ToString()).FirstOrDefault()) : null; }
         }
         [ForeignKey("DurationUnit"), InverseProperty("PayRollProcessProcessingActionDurationUnits")]
         public virtual Frequency FrequencyDurationUnit
         {
-            get { return this.DurationUnit >= 1 ? _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM [dbo].[tbFrequency] WHERE EntryID = " + this.DurationUnit.ToString())[0]) : null; }
+            get { return this.DurationUnit >= 1 ? _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM [dbo].[tbFrequency] WHERE EntryID = " + this.DurationUnit.ToString()).FirstOrDefault()) : null; }
         }
 
         public static string SysDataSP

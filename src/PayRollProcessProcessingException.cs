@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_payRollProcessPayRollProcessFK == null)
 					{
-						_payRollProcessPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID=" + PayRollProcessFK.ToString())[0];
+						_payRollProcessPayRollProcessFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID=" + PayRollProcessFK.ToString()).FirstOrDefault();
 					}
 					return _payRollProcessPayRollProcessFK;
 				}
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_exceptionTypeExceptionTypeFK == null)
 					{
-						_exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK.ToString())[0];
+						_exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK.ToString()).FirstOrDefault();
 					}
 					return _exceptionTypeExceptionTypeFK;
 				}

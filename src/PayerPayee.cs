@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Payer >= 1 ? _CustomerPayer ?? (_CustomerPayer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Payer.ToString())[0]) : null;
+                return Payer >= 1 ? _CustomerPayer ?? (_CustomerPayer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Payer.ToString()).FirstOrDefault()) : null;
             }
         }
         private Customer _CustomerPayer;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Payee >= 1 ? _CustomerBankAccountPayee ?? (_CustomerBankAccountPayee = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + Payee.ToString())[0]) : null;
+                return Payee >= 1 ? _CustomerBankAccountPayee ?? (_CustomerBankAccountPayee = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + Payee.ToString()).FirstOrDefault()) : null;
             }
         }
         private CustomerBankAccount _CustomerBankAccountPayee;
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CodeVerifiedBy != null ? _NoncorporateCodeVerifiedBy ?? (_NoncorporateCodeVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + CodeVerifiedBy.ToString())[0]) : null;
+                return CodeVerifiedBy != null ? _NoncorporateCodeVerifiedBy ?? (_NoncorporateCodeVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + CodeVerifiedBy.ToString()).FirstOrDefault()) : null;
             }
         }
         private Noncorporate _NoncorporateCodeVerifiedBy;

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
 
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
                 {
                     if ((account = this.customerBankAccountDebitAccount) == null)
                     {
-                        account = (this.customerBankAccountDebitAccount = ErpWeb.Services.Models.DTO.CustomerBankAccount_X(global::A.OTWB.B(22075) + this.DebitAccount.ToString())[0]);
+                        account = (this.customerBankAccountDebitAccount = ErpWeb.Services.Models.DTO.CustomerBankAccount_X(global::A.OTWB.B(22075) + this.DebitAccount.ToString()).FirstOrDefault());
                     }
                 }
                 else
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
                 {
                     if ((account = this.customerBankAccountCreditAccount) == null)
                     {
-                        account = (this.customerBankAccountCreditAccount = ErpWeb.Services.Models.DTO.CustomerBankAccount_X(global::A.OTWB.B(22075) + this.CreditAccount.ToString())[0]);
+                        account = (this.customerBankAccountCreditAccount = ErpWeb.Services.Models.DTO.CustomerBankAccount_X(global::A.OTWB.B(22075) + this.CreditAccount.ToString()).FirstOrDefault());
                     }
                 }
                 else
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
                 {
                     if ((noncorporate = this.noncorporateCodeVerifiedBy) == null)
                     {
-                        noncorporate = (this.noncorporateCodeVerifiedBy = ErpWeb.Services.Models.DTO.Noncorporate_X(global::A.OTWB.B(179161) + this.CodeVerifiedBy.ToString())[0]);
+                        noncorporate = (this.noncorporateCodeVerifiedBy = ErpWeb.Services.Models.DTO.Noncorporate_X(global::A.OTWB.B(179161) + this.CodeVerifiedBy.ToString()).FirstOrDefault());
                     }
                 }
                 else
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
                 {
                     if ((gateway = this.paymentGatewayPaymentGatewayFK) == null)
                     {
-                        gateway = (this.paymentGatewayPaymentGatewayFK = ErpWeb.Services.Models.DTO.PaymentGateway_X(global::A.OTWB.B(285800) + this.PaymentGatewayFK.ToString())[0]);
+                        gateway = (this.paymentGatewayPaymentGatewayFK = ErpWeb.Services.Models.DTO.PaymentGateway_X(global::A.OTWB.B(285800) + this.PaymentGatewayFK.ToString()).FirstOrDefault());
                     }
                 }
                 else
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
                 {
                     if ((payment = this.icePaymentIcePaymentFK) == null)
                     {
-                        payment = (this.icePaymentIcePaymentFK = ErpWeb.Services.Models.DTO.IcePayment_X(global::A.OTWB.B(190235) + this.IcePaymentFK.ToString())[0]);
+                        payment = (this.icePaymentIcePaymentFK = ErpWeb.Services.Models.DTO.IcePayment_X(global::A.OTWB.B(190235) + this.IcePaymentFK.ToString()).FirstOrDefault());
                     }
                 }
                 else
@@ -171,7 +172,7 @@ namespace ErpWeb.Services.Models
                 {
                     if ((fundingAccount = this.ippFundingAccountIppFundingAccountFK) == null)
                     {
-                        fundingAccount = (this.ippFundingAccountIppFundingAccountFK = ErpWeb.Services.Models.DTO.IppFundingAccount_X(global::A.OTWB.B(228003) + this.IppFundingAccountFK.ToString())[0]);
+                        fundingAccount = (this.ippFundingAccountIppFundingAccountFK = ErpWeb.Services.Models.DTO.IppFundingAccount_X(global::A.OTWB.B(228003) + this.IppFundingAccountFK.ToString()).FirstOrDefault());
                     }
                 }
                 else

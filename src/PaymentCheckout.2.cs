@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema; //Table
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
         public virtual UserData UserDataUserDataFK
             => (UserDataFK < 1) ? null : (
             UserData_FK != null ? UserData_FK : (
-            UserData_FK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + this.UserDataFK.ToString())[0])
+            UserData_FK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + this.UserDataFK.ToString()).FirstOrDefault())
             );
         #endif
 

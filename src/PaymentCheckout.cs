@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     var ret = _UserDataUserDataFK;
-                    if(ret == null) ret = _UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK)[0];
+                    if(ret == null) ret = _UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK).FirstOrDefault();
                     return ret;
                 }
             }

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PaymentGatewayIppFundingAccountFKs")]
 		public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK
 		{
-			get { return IppFundingAccountFK == null ? null : (__IppFundingAccountIppFundingAccountFK ?? (__IppFundingAccountIppFundingAccountFK =  DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK)[0])); }
+			get { return IppFundingAccountFK == null ? null : (__IppFundingAccountIppFundingAccountFK ?? (__IppFundingAccountIppFundingAccountFK =  DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK).FirstOrDefault())); }
 		}
 
 		public virtual async Task<ICollection<AutoSweepSetup>> AutoSweepSetupPaymentGatewayFKs(string sqlFilter = "")

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
         /// Represents the parent PaymentGateway.EntryID field
         /// </summary>
         [ForeignKey("PaymentGatewayFK"), InverseProperty("PaymentGatewayApiPaymentGatewayFKs")]
-        public virtual PaymentGateway PaymentGatewayPaymentGatewayFK { get { return PaymentGatewayFK < 1 ? null : (_PaymentGatewayFK_EntryID_PaymentGateway == null ? _PaymentGatewayFK_EntryID_PaymentGateway = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID=" + PaymentGatewayFK.ToString())[0] : _PaymentGatewayFK_EntryID_PaymentGateway); } }
+        public virtual PaymentGateway PaymentGatewayPaymentGatewayFK { get { return PaymentGatewayFK < 1 ? null : (_PaymentGatewayFK_EntryID_PaymentGateway == null ? _PaymentGatewayFK_EntryID_PaymentGateway = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID=" + PaymentGatewayFK.ToString()).FirstOrDefault() : _PaymentGatewayFK_EntryID_PaymentGateway); } }
 
         private PaymentGateway _PaymentGatewayFK_EntryID_PaymentGateway;
 

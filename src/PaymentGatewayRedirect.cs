@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_PaymentGatewayPaymentGatewayFK == null)
-                    _PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID=" + PaymentGatewayFK)[0];
+                    _PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID=" + PaymentGatewayFK).FirstOrDefault();
                 
                 return _PaymentGatewayPaymentGatewayFK;
             }

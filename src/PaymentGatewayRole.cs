@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey(@"PaymentGatewayFK")]
         [InverseProperty("PaymentGatewayRolePaymentGatewayFKs")]
         public virtual PaymentGateway PaymentGatewayPaymentGatewayFK
-        { get { return this.PaymentGatewayFK < 1 ? null : this._PaymentGatewayPaymentGatewayFK ?? (this._PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X(@"SELECT * FROM tbPaymentGateway WHERE EntryID = " + this.PaymentGatewayFK.ToString())[0]); } }
+        { get { return this.PaymentGatewayFK < 1 ? null : this._PaymentGatewayPaymentGatewayFK ?? (this._PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X(@"SELECT * FROM tbPaymentGateway WHERE EntryID = " + this.PaymentGatewayFK.ToString()).FirstOrDefault()); } }
         #endregion
         #endregion
         

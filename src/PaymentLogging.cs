@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable 1591
 
 namespace ErpWeb.Services.Models
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PaymentGatewayFK >= 1 ? _PaymentGatewayPaymentGatewayFK ?? (_PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID = " + PaymentGatewayFK.ToString())[0]) : null;
+                return PaymentGatewayFK >= 1 ? _PaymentGatewayPaymentGatewayFK ?? (_PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID = " + PaymentGatewayFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PaymentMethodFK.HasValue ? _PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X("SELECT * FROM tbPaymentMethod WHERE EntryID = " + PaymentMethodFK.ToString())[0]) : null;
+                return PaymentMethodFK.HasValue ? _PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X("SELECT * FROM tbPaymentMethod WHERE EntryID = " + PaymentMethodFK.ToString()).FirstOrDefault()) : null;
             }
         }
 

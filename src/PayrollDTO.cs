@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EmployeePencomEmployeeFKs")]
         public virtual Employee EmployeeEmployeeFK
         {
-            get { return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0])); }
+            get { return EmployeeFK < 1 ? null : (_EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault())); }
         }
         private Employee _EmployeeEmployeeFK;
 
@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("EmployeePencomPencomManagerFKs")]
         public virtual Corporate CorporatePencomManagerFK
         {
-            get { return PencomManagerFK < 1 ? null : (_CorporatePencomManagerFK ?? (_CorporatePencomManagerFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + PencomManagerFK.ToString())[0])); }
+            get { return PencomManagerFK < 1 ? null : (_CorporatePencomManagerFK ?? (_CorporatePencomManagerFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + PencomManagerFK.ToString()).FirstOrDefault())); }
         }
         private Corporate _CorporatePencomManagerFK;
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
 using System;
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayrollFilingCustomerTaxAuthorityFKs")][ForeignKey("CustomerTaxAuthorityFK")]
 		virtual public CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK
 		{ 
-			get { return CustomerTaxAuthorityFK < 1 ? null : _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString())[0]); }
+			get { return CustomerTaxAuthorityFK < 1 ? null : _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString()).FirstOrDefault()); }
 		}
 
 		private Currency _CurrencyCurrencyFK;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayrollFilingCurrencyFKs")][ForeignKey("CurrencyFK")]
 		virtual public Currency CurrencyCurrencyFK
 		{ 
-			get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]); }
+			get { return CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault()); }
 		}
 
 		private BillDetails _BillDetailsBillDetailsFK;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("PayrollFilingBillDetailsFKs")][ForeignKey("BillDetailsFK")]
 		virtual public BillDetails BillDetailsBillDetailsFK
 		{ 
-			get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0]); }
+			get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString()).FirstOrDefault()); }
 		}
 
 		public virtual async Task<ICollection<PayrollFilingAttachment>> PayrollFilingAttachmentPayrollFilingFKs(string sqlFilter = "") {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PayrollFilingFK")]
         public virtual PayrollFiling PayrollFilingPayrollFilingFK
         {
-            get { return PayrollFilingFK < 1 ? null : (_PayrollFilingPayrollFilingFK != null) ? _PayrollFilingPayrollFilingFK : _PayrollFilingPayrollFilingFK = DTO.PayrollFiling_X("SELECT * FROM tbPayrollFiling WHERE EntryID = " + PayrollFilingFK.ToString())[0]; }
+            get { return PayrollFilingFK < 1 ? null : (_PayrollFilingPayrollFilingFK != null) ? _PayrollFilingPayrollFilingFK : _PayrollFilingPayrollFilingFK = DTO.PayrollFiling_X("SELECT * FROM tbPayrollFiling WHERE EntryID = " + PayrollFilingFK.ToString()).FirstOrDefault(); }
         }
         #endif
 
@@ -217,7 +218,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AttachmentType")]
         public virtual PayrollFilingAttachmentType PayrollFilingAttachmentTypeAttachmentType
         {
-            get { return AttachmentType.HasValue == false ? null : (_PayrollFilingAttachmentTypeAttachmentType != null) ? _PayrollFilingAttachmentTypeAttachmentType : _PayrollFilingAttachmentTypeAttachmentType = DTO.PayrollFilingAttachmentType_X("SELECT * FROM tbPayrollFilingAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]; }
+            get { return AttachmentType.HasValue == false ? null : (_PayrollFilingAttachmentTypeAttachmentType != null) ? _PayrollFilingAttachmentTypeAttachmentType : _PayrollFilingAttachmentTypeAttachmentType = DTO.PayrollFilingAttachmentType_X("SELECT * FROM tbPayrollFilingAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault(); }
         }
         #endif
 

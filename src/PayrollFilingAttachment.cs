@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 				{
 					_PayrollFilingPayrollFilingFK1 = _PayrollFilingPayrollFilingFK;
 					if (_PayrollFilingPayrollFilingFK1 == null)
-						_PayrollFilingPayrollFilingFK1 = _PayrollFilingPayrollFilingFK = DTO.PayrollFiling_X("SELECT * FROM tbPayrollFiling WHERE EntryID = " + PayrollFilingFK.ToString())[0];
+						_PayrollFilingPayrollFilingFK1 = _PayrollFilingPayrollFilingFK = DTO.PayrollFiling_X("SELECT * FROM tbPayrollFiling WHERE EntryID = " + PayrollFilingFK.ToString()).FirstOrDefault();
 				}
 
 				return _PayrollFilingPayrollFilingFK1;
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 				{
 					_PayrollFilingAttachmentTypeAttachmentType1 = _PayrollFilingAttachmentTypeAttachmentType;
 					if (_PayrollFilingAttachmentTypeAttachmentType1 == null)
-						_PayrollFilingAttachmentTypeAttachmentType1 = _PayrollFilingAttachmentTypeAttachmentType = DTO.PayrollFilingAttachmentType_X("SELECT * FROM tbPayrollFilingAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
+						_PayrollFilingAttachmentTypeAttachmentType1 = _PayrollFilingAttachmentTypeAttachmentType = DTO.PayrollFilingAttachmentType_X("SELECT * FROM tbPayrollFilingAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault();
 				}
 
 				return _PayrollFilingAttachmentTypeAttachmentType1;

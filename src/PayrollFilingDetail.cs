@@ -1,3 +1,4 @@
+using System.Linq;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json;
 using ErpWeb.Services.MyCode;
@@ -68,17 +69,17 @@ namespace ErpWeb.Services.Models
       // Belongs To Parents: 
       [InverseProperty("PayrollFilingDetailPayrollFilingFKs")]
       [ForeignKey("PayrollFilingFK")] 
-      public virtual PayrollFiling PayrollFilingPayrollFilingFK => PayrollFilingFK < 1 ? null : _PayrollFiling ?? (_PayrollFiling = DTO.PayrollFiling_X("SELECT * FROM tbPayrollFiling WHERE EntryID = " + $"{PayrollFilingFK}")[0]); 
+      public virtual PayrollFiling PayrollFilingPayrollFilingFK => PayrollFilingFK < 1 ? null : _PayrollFiling ?? (_PayrollFiling = DTO.PayrollFiling_X("SELECT * FROM tbPayrollFiling WHERE EntryID = " + $"{PayrollFilingFK}").FirstOrDefault()); 
       private PayrollFiling _PayrollFiling; 
 
       [InverseProperty("PayrollFilingDetailStaffs")]
       [ForeignKey("Staff")] 
-      public virtual Noncorporate NoncorporateStaff => Staff < 1 ? null : _Staff ?? (_Staff = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + $"{Staff}")[0]); 
+      public virtual Noncorporate NoncorporateStaff => Staff < 1 ? null : _Staff ?? (_Staff = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + $"{Staff}").FirstOrDefault()); 
       private Noncorporate _Staff; 
 
       [ForeignKey("PayrollItemFK")]
       [InverseProperty("PayrollFilingDetailPayrollItemFKs")] 
-      public virtual PayrollItem PayrollItemPayrollItemFK => !PayrollItemFK.HasValue ? null : _PayrollItem ?? (_PayrollItem = DTO.PayrollItem_X("SELECT * FROM tbPayrollItem WHERE EntryID = " + $"{PayrollItemFK}")[0]); 
+      public virtual PayrollItem PayrollItemPayrollItemFK => !PayrollItemFK.HasValue ? null : _PayrollItem ?? (_PayrollItem = DTO.PayrollItem_X("SELECT * FROM tbPayrollItem WHERE EntryID = " + $"{PayrollItemFK}").FirstOrDefault()); 
       private PayrollItem _PayrollItem;  
 
       public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PensionGroupFK < 1) return null;
-                return _PensionGroupPensionGroupFK ?? (_PensionGroupPensionGroupFK = DTO.PensionGroup_X("SELECT * FROM tbPensionGroup WHERE EntryID=" + PensionGroupFK.ToString())[0]);
+                return _PensionGroupPensionGroupFK ?? (_PensionGroupPensionGroupFK = DTO.PensionGroup_X("SELECT * FROM tbPensionGroup WHERE EntryID=" + PensionGroupFK.ToString()).FirstOrDefault());
             }
         }
         #endif

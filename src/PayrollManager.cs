@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 using System;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     if (UserDataUserDataFK0 == null)
-                        UserDataUserDataFK0 = DTO.UserData_X(A.OTWB.B(26609) + UserDataFK.ToString())[0];
+                        UserDataUserDataFK0 = DTO.UserData_X(A.OTWB.B(26609) + UserDataFK.ToString()).FirstOrDefault();
                     return UserDataUserDataFK0;
                 }
             }
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     if (DepartmentDepartmentFK0 == null)
-                        DepartmentDepartmentFK0 = DTO.Department_X(A.OTWB.B(258698) + DepartmentFK.ToString())[0];
+                        DepartmentDepartmentFK0 = DTO.Department_X(A.OTWB.B(258698) + DepartmentFK.ToString()).FirstOrDefault();
                     return DepartmentDepartmentFK0;
                 }
             }

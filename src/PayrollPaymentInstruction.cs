@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EmployeeFK >= 1 ? employeeEmployeeFK ?? (employeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString())[0]) : null;
+                return EmployeeFK >= 1 ? employeeEmployeeFK ?? (employeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + EmployeeFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private Employee employeeEmployeeFK;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PayItemFK.HasValue ? payItemPayItemFK ?? (payItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + PayItemFK.ToString())[0]) : null;
+                return PayItemFK.HasValue ? payItemPayItemFK ?? (payItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + PayItemFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private PayItem payItemPayItemFK;
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EmployerBankFK.HasValue ? bankEmployerBankFK ?? (bankEmployerBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + EmployerBankFK.ToString())[0]) : null;
+                return EmployerBankFK.HasValue ? bankEmployerBankFK ?? (bankEmployerBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + EmployerBankFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private Bank bankEmployerBankFK;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PayeeBankAccountFK >= 1 ? customerBankAccountPayeeBankAccountFK ?? (customerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayeeBankAccountFK.ToString())[0]) : null;
+                return PayeeBankAccountFK >= 1 ? customerBankAccountPayeeBankAccountFK ?? (customerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayeeBankAccountFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private CustomerBankAccount customerBankAccountPayeeBankAccountFK;

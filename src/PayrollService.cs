@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.Collections.Generic;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PayrollServiceEmployerFKs")]
         public virtual Customer CustomerEmployerFK  { 
             get {
-                return EmployerFK < 1? null : _CustomerEmployerFK == null ? _CustomerEmployerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + EmployerFK.ToString())[0] : _CustomerEmployerFK;
+                return EmployerFK < 1? null : _CustomerEmployerFK == null ? _CustomerEmployerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + EmployerFK.ToString()).FirstOrDefault() : _CustomerEmployerFK;
             }
         }
         
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PayrollServiceEmployeeFKs")]
         public virtual Customer CustomerEmployeeFK  { 
             get {
-                return EmployeeFK < 1? null : _CustomerEmployeeFK == null ? _CustomerEmployeeFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + EmployeeFK.ToString())[0] : _CustomerEmployeeFK;
+                return EmployeeFK < 1? null : _CustomerEmployeeFK == null ? _CustomerEmployeeFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault() : _CustomerEmployeeFK;
             }
         }
         
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PayrollServiceDeductionBeneficiaryFKs")]
         public virtual Customer CustomerDeductionBeneficiaryFK  { 
             get {
-                return DeductionBeneficiaryFK == null ? null : _CustomerDeductionBeneficiaryFK == null ? _CustomerDeductionBeneficiaryFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + DeductionBeneficiaryFK.ToString())[0] : _CustomerDeductionBeneficiaryFK;
+                return DeductionBeneficiaryFK == null ? null : _CustomerDeductionBeneficiaryFK == null ? _CustomerDeductionBeneficiaryFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + DeductionBeneficiaryFK.ToString()).FirstOrDefault() : _CustomerDeductionBeneficiaryFK;
             }
         }
         
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PayrollServiceDeductionBeneficiaryAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountDeductionBeneficiaryAccountFK  { 
             get {
-                return DeductionBeneficiaryAccountFK == null ? null : _CustomerBankAccountDeductionBeneficiaryAccountFK == null ? _CustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DeductionBeneficiaryAccountFK.ToString())[0] : _CustomerBankAccountDeductionBeneficiaryAccountFK;
+                return DeductionBeneficiaryAccountFK == null ? null : _CustomerBankAccountDeductionBeneficiaryAccountFK == null ? _CustomerBankAccountDeductionBeneficiaryAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DeductionBeneficiaryAccountFK.ToString()).FirstOrDefault() : _CustomerBankAccountDeductionBeneficiaryAccountFK;
             }
         }
         #endregion

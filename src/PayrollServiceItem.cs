@@ -67,10 +67,10 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty(nameof(PayrollService.PayrollServiceItemPayrollServiceFKs))]
         [ForeignKey(nameof(PayrollServiceFK))]
-        virtual public PayrollService PayrollServicePayrollServiceFK => !(PayrollServiceFK >= 1) ? null : payrollService ?? (payrollService = DTO.PayrollService_X("SELECT * FROM tbPayrollService WHERE EntryID = " + PayrollServiceFK)[0]);
+        virtual public PayrollService PayrollServicePayrollServiceFK => !(PayrollServiceFK >= 1) ? null : payrollService ?? (payrollService = DTO.PayrollService_X("SELECT * FROM tbPayrollService WHERE EntryID = " + PayrollServiceFK).FirstOrDefault());
         [InverseProperty(nameof(PayItem.PayrollServiceItemPayItemFKs))]
         [ForeignKey(nameof(PayItemFK))]
-        virtual public PayItem PayItemPayItemFK => !(PayItemFK >= 1) ? null : payItem ?? (payItem = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK)[0]);
+        virtual public PayItem PayItemPayItemFK => !(PayItemFK >= 1) ? null : payItem ?? (payItem = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK).FirstOrDefault());
 
         // static function for mode independent code
         public static string SysDataSP { private get; set; } = "ErpWeb.DTO"; // replace with your sql service

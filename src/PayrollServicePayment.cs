@@ -73,10 +73,10 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey(nameof(PayrollServiceFK))]
         [InverseProperty(nameof(PayrollService.PayrollServicePaymentPayrollServiceFKs))]
-        virtual public PayrollService PayrollServicePayrollServiceFK => !(PayrollServiceFK >= 1) ? null : payrollService ?? (payrollService = DTO.PayrollService_X("SELECT * FROM tbPayrollService WHERE EntryID = " + PayrollServiceFK)[0]);
+        virtual public PayrollService PayrollServicePayrollServiceFK => !(PayrollServiceFK >= 1) ? null : payrollService ?? (payrollService = DTO.PayrollService_X("SELECT * FROM tbPayrollService WHERE EntryID = " + PayrollServiceFK).FirstOrDefault());
         [InverseProperty(nameof(PaymentGateway.PayrollServicePaymentPaymentGatewayFKs))]
         [ForeignKey(nameof(PaymentGatewayFK))]
-        virtual public PaymentGateway PaymentGatewayPaymentGatewayFK => !PaymentGatewayFK.HasValue ? null : paymentGateway ?? (paymentGateway = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID = " + PaymentGatewayFK)[0]);
+        virtual public PaymentGateway PaymentGatewayPaymentGatewayFK => !PaymentGatewayFK.HasValue ? null : paymentGateway ?? (paymentGateway = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID = " + PaymentGatewayFK).FirstOrDefault());
 
         // static function for mode independent code
         public static string SysDataSP { private get; set; } = "ErpWeb.DTO"; // replace with your sql service

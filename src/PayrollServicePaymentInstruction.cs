@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
 				if (EmployeeFK < 1) return null;
 				if (_CustomerEmployeeFK != null) return _CustomerEmployeeFK;
 
-				_CustomerEmployeeFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + EmployeeFK.ToString())[0];
+				_CustomerEmployeeFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + EmployeeFK.ToString()).FirstOrDefault();
 
 				return _CustomerEmployeeFK;
 			}
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
 				if (PayrollServiceFK == null) return null;
 				if (_PayrollServicePayrollServiceFK != null) return _PayrollServicePayrollServiceFK;
 
-				_PayrollServicePayrollServiceFK = DTO.PayrollService_X("SELECT * FROM tbPayrollService WHERE EntryID=" + PayrollServiceFK.ToString())[0];
+				_PayrollServicePayrollServiceFK = DTO.PayrollService_X("SELECT * FROM tbPayrollService WHERE EntryID=" + PayrollServiceFK.ToString()).FirstOrDefault();
 
 				return _PayrollServicePayrollServiceFK;
 			}
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
 				if (EmployerBankFK == null) return null;
 				if (_BankEmployerBankFK != null) return _BankEmployerBankFK;
 
-				_BankEmployerBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + EmployerBankFK.ToString())[0];
+				_BankEmployerBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + EmployerBankFK.ToString()).FirstOrDefault();
 
 				return _BankEmployerBankFK;
 			}
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
 				if (PayeeBankAccountFK < 1) return null;
 				if (_CustomerBankAccountPayeeBankAccountFK != null) return _CustomerBankAccountPayeeBankAccountFK;
 
-				_CustomerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayeeBankAccountFK.ToString())[0];
+				_CustomerBankAccountPayeeBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayeeBankAccountFK.ToString()).FirstOrDefault();
 
 				return _CustomerBankAccountPayeeBankAccountFK;
 			}
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
 				if (PayItemFK == null) return null;
 				if (_PayItemPayItemFK != null) return _PayItemPayItemFK;
 
-				_PayItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + PayItemFK.ToString())[0];
+				_PayItemPayItemFK = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + PayItemFK.ToString()).FirstOrDefault();
 
 				return _PayItemPayItemFK;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -40,7 +41,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EmployerFK < 1 ? null : _customerEmployerFK ?? (_customerEmployerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + EmployerFK.ToString())[0]);
+                return EmployerFK < 1 ? null : _customerEmployerFK ?? (_customerEmployerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + EmployerFK.ToString()).FirstOrDefault());
             }
         }
         private Customer _customerEmployerFK;

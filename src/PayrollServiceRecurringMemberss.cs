@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PayrollServiceRecurringFK >= 1 ? _PayrollServiceRecurringPayrollServiceRecurringFK ?? (_PayrollServiceRecurringPayrollServiceRecurringFK = ErpWeb.Services.Models.DTO.PayrollServiceRecurring_X("SELECT * FROM tbPayrollServiceRecurring WHERE EntryID = " + this.PayrollServiceRecurringFK.ToString())[0]) : null;
+                return this.PayrollServiceRecurringFK >= 1 ? _PayrollServiceRecurringPayrollServiceRecurringFK ?? (_PayrollServiceRecurringPayrollServiceRecurringFK = ErpWeb.Services.Models.DTO.PayrollServiceRecurring_X("SELECT * FROM tbPayrollServiceRecurring WHERE EntryID = " + this.PayrollServiceRecurringFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.EmployeeFK >= 1 ? _CustomerEmployeeFK ?? (_CustomerEmployeeFK = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.EmployeeFK.ToString())[0]) : null;
+                return this.EmployeeFK >= 1 ? _CustomerEmployeeFK ?? (_CustomerEmployeeFK = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.EmployeeFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PayItemFK.HasValue ? _PayItemPayItemFK ?? (_PayItemPayItemFK = ErpWeb.Services.Models.DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + this.PayItemFK.ToString())[0]) : null;
+                return this.PayItemFK.HasValue ? _PayItemPayItemFK ?? (_PayItemPayItemFK = ErpWeb.Services.Models.DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + this.PayItemFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DeductionBeneficiaryFK.HasValue ? _CustomerDeductionBeneficiaryFK ?? (_CustomerDeductionBeneficiaryFK = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.DeductionBeneficiaryFK.ToString())[0]) : null;
+                return this.DeductionBeneficiaryFK.HasValue ? _CustomerDeductionBeneficiaryFK ?? (_CustomerDeductionBeneficiaryFK = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.DeductionBeneficiaryFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DeductionBeneficiaryAccountFK.HasValue ? _CustomerBankAccountDeductionBeneficiaryAccountFK ?? (_CustomerBankAccountDeductionBeneficiaryAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.DeductionBeneficiaryAccountFK.ToString())[0]) : null;
+                return this.DeductionBeneficiaryAccountFK.HasValue ? _CustomerBankAccountDeductionBeneficiaryAccountFK ?? (_CustomerBankAccountDeductionBeneficiaryAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.DeductionBeneficiaryAccountFK.ToString()).FirstOrDefault()) : null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -60,7 +61,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PayrollServiceFK < 1 ? null : _PayrollServiceFKNav ?? (_PayrollServiceFKNav = DTO.PayrollService_X("SELECT * FROM tbPayrollService WHERE EntryID = "+PayrollServiceFK.ToString())[0]);
+				return PayrollServiceFK < 1 ? null : _PayrollServiceFKNav ?? (_PayrollServiceFKNav = DTO.PayrollService_X("SELECT * FROM tbPayrollService WHERE EntryID = "+PayrollServiceFK.ToString()).FirstOrDefault());
 			}
 		}
 		
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return TaxTypeFK < 1 ? null : _TaxTypeFKNav ?? (_TaxTypeFKNav = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID = "+TaxTypeFK.ToString())[0]);
+				return TaxTypeFK < 1 ? null : _TaxTypeFKNav ?? (_TaxTypeFKNav = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID = "+TaxTypeFK.ToString()).FirstOrDefault());
 			}
 		}
 				

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -187,7 +188,7 @@ namespace ErpWeb.Services.Models
       {
         if (PdfFK >= 1)
         {
-          return _PdfPdfFK ?? (_PdfPdfFK = DTO.Pdf_X("SELECT * FROM tbPdf WHERE EntryID=" + PdfFK.ToString())[0]);
+          return _PdfPdfFK ?? (_PdfPdfFK = DTO.Pdf_X("SELECT * FROM tbPdf WHERE EntryID=" + PdfFK.ToString()).FirstOrDefault());
         }
         else { return null; }
       }
@@ -202,7 +203,7 @@ namespace ErpWeb.Services.Models
       {
         if (TableMappingFK != null)
         {
-          return _ObjectsTableMappingFK ?? (_ObjectsTableMappingFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + TableMappingFK.ToString())[0]);
+          return _ObjectsTableMappingFK ?? (_ObjectsTableMappingFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + TableMappingFK.ToString()).FirstOrDefault());
         }
         else { return null; }
       }

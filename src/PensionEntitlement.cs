@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -233,7 +234,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("PensionGroupFK")]
         public virtual PensionGroup PensionGroupPensionGroupFK {
             get {
-                return this.PensionGroupFK < 1 ? null : this._PensionGroupPensionGroupFK = this._PensionGroupPensionGroupFK == null ? DTO.PensionGroup_X("SELECT * FROM tbPensionGroup WHERE EntryID=" + ((Int32?)this.PensionGroupFK).ToString())[0] : this._PensionGroupPensionGroupFK;
+                return this.PensionGroupFK < 1 ? null : this._PensionGroupPensionGroupFK = this._PensionGroupPensionGroupFK == null ? DTO.PensionGroup_X("SELECT * FROM tbPensionGroup WHERE EntryID=" + ((Int32?)this.PensionGroupFK).ToString()).FirstOrDefault() : this._PensionGroupPensionGroupFK;
             }
         }
         private PensionGroup _PensionGroupPensionGroupFK = null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -39,13 +40,13 @@ namespace ErpWeb.Services.Models{
 		public virtual async Task<ICollection<PensionGroup>> PensionGroupParentFKs(string sqlFilter = "") { return DTO.PensionGroup(await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM [dbo].[tbPensionGroup] WHERE 1=1 AND [ParentFK] = @EntryID" + "" + sqlFilter, new System.Data.SqlClient.SqlParameter("@EntryID", EntryID))); }
 		private PensionGroup _PensionGroupParentFK;
 		[ForeignKey("ParentFK"), InverseProperty("PensionGroupParentFKs")]
-		public virtual PensionGroup PensionGroupParentFK { get { return ParentFK == null ? null : _PensionGroupParentFK ?? (_PensionGroupParentFK = DTO.PensionGroup_X($" AND PensionGroup.EntryID = " + (ParentFK ?? 0))[0]); } }
+		public virtual PensionGroup PensionGroupParentFK { get { return ParentFK == null ? null : _PensionGroupParentFK ?? (_PensionGroupParentFK = DTO.PensionGroup_X($" AND PensionGroup.EntryID = " + (ParentFK ?? 0)).FirstOrDefault()); } }
 		private Department _DepartmentDepartmentFK;
 		[ForeignKey("DepartmentFK"), InverseProperty("PensionGroupDepartmentFKs")]
-		public virtual Department DepartmentDepartmentFK { get { return DepartmentFK == null ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X($" AND Department.EntryID = " + (DepartmentFK ?? 0))[0]); } }
+		public virtual Department DepartmentDepartmentFK { get { return DepartmentFK == null ? null : _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X($" AND Department.EntryID = " + (DepartmentFK ?? 0)).FirstOrDefault()); } }
 		private Noncorporate _NoncorporateBelongsTo;
 		[ForeignKey("BelongsTo"), InverseProperty("PensionGroupBelongsTos")]
-		public virtual Noncorporate NoncorporateBelongsTo { get { return BelongsTo == null ? null : _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X($" AND Noncorporate.EntryID = " + (BelongsTo ?? 0))[0]); } }
+		public virtual Noncorporate NoncorporateBelongsTo { get { return BelongsTo == null ? null : _NoncorporateBelongsTo ?? (_NoncorporateBelongsTo = DTO.Noncorporate_X($" AND Noncorporate.EntryID = " + (BelongsTo ?? 0)).FirstOrDefault()); } }
 		public static string ALL(string search = "", int pageNo=1, int pageSize=25){ return "SELECT * FROM " + SysDataSP +"UI_Pensions WHERE SysUser = "+Utils.GetSessionValue(Sessions.UserEntryID)+" AND SysDate = "+Utils.GetSessionValue(Sessions.SessionID)+" AND [TableName] = "+Utils.valNull(search)+" ORDER BY [Block] OFFSET FORMAT((("+pageNo.ToString(CultureInfo.InvariantCulture)+" - 1) * "+pageSize.ToString(CultureInfo.InvariantCulture); }
 		public static string RowFirst(int id, string search = ""){ return "SELECT * FROM " + SysDataSP +"UI_Pensions WHERE SysUser = "+Utils.GetSessionValue(Sessions.UserEntryID)+" AND SysDate = "+Utils.GetSessionValue(Sessions.SessionID)+" AND [TableName] = "+Utils.valNull(search)+" ORDER BY [EntryID] ASC OFFSET "+id.ToString(CultureInfo.InvariantCulture); }
 		public static string RowLast(int id, string search = ""){ return "SELECT * FROM " + SysDataSP +"UI_Pensions WHERE SysUser = "+Utils.GetSessionValue(Sessions.UserEntryID)+" AND SysDate = "+Utils.GetSessionValue(Sessions.SessionID)+" AND [TableName] = "+Utils.valNull(search)+" ORDER BY [EntryID] OFFSET "+id.ToString(CultureInfo.InvariantCulture);}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PensionPaymentPensionerFKs")]
         [ForeignKey("PensionerFK")]
         public virtual Pensioner PensionerPensionerFK {
-            get { return (PensionerFK <= 0 ? null : _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X("SELECT * FROM tbPensioner WHERE EntryID = " + PensionerFK.ToString())[0])); }
+            get { return (PensionerFK <= 0 ? null : _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X("SELECT * FROM tbPensioner WHERE EntryID = " + PensionerFK.ToString()).FirstOrDefault())); }
         }
         private Pensioner _PensionerPensionerFK= null;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -41,7 +42,7 @@ namespace ErpWeb.Services.Models{
 		public string ToStringUrl() { return ToStringUrlParameters(withParents: false).Replace("#", "").Replace("#", ""); }
 		private Pensioner _PensionerPensionerFK;
 		[ForeignKey("PensionerFK"), InverseProperty("PensionPaymentPensionerFKs")]
-		public virtual Pensioner PensionerPensionerFK { get { return PensionerFK < 1 ? null : _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X($" AND Pensioner.EntryID = " + (PensionerFK))[0]); } }
+		public virtual Pensioner PensionerPensionerFK { get { return PensionerFK < 1 ? null : _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X($" AND Pensioner.EntryID = " + (PensionerFK)).FirstOrDefault()); } }
 		#endif
 
 		#if REPEAT // built in PensionPayment.2.cs

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -122,7 +123,7 @@ public string SysRef { get; set; }
         {
             get
             {
-                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0]);
+                return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -133,7 +134,7 @@ public string SysRef { get; set; }
         {
             get
             {
-                return AgencyLastWorkedFK < 1 ? null : _DepartmentAgencyLastWorkedFK ?? (_DepartmentAgencyLastWorkedFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + AgencyLastWorkedFK.ToString())[0]);
+                return AgencyLastWorkedFK < 1 ? null : _DepartmentAgencyLastWorkedFK ?? (_DepartmentAgencyLastWorkedFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + AgencyLastWorkedFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -144,7 +145,7 @@ public string SysRef { get; set; }
         {
             get
             {
-                return !PensionGroupFK.HasValue ? null : _PensionGroupPensionGroupFK ?? (_PensionGroupPensionGroupFK = DTO.PensionGroup_X("SELECT * FROM tbPensionGroup WHERE EntryID = " + PensionGroupFK.ToString())[0]);
+                return !PensionGroupFK.HasValue ? null : _PensionGroupPensionGroupFK ?? (_PensionGroupPensionGroupFK = DTO.PensionGroup_X("SELECT * FROM tbPensionGroup WHERE EntryID = " + PensionGroupFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -155,7 +156,7 @@ public string SysRef { get; set; }
         {
             get
             {
-                return !CustomerBankAccountFK.HasValue ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]);
+                return !CustomerBankAccountFK.HasValue ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault());
             }
         }
 

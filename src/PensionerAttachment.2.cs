@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
                 }
                 else
                 {
-                    return _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X(global::A.OTWB.B(538122) + this.PensionerFK.ToString())[0]);
+                    return _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X(global::A.OTWB.B(538122) + this.PensionerFK.ToString()).FirstOrDefault());
                 }
             }
         }
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
                 }
                 else
                 {
-                    return _PensionerAttachmentAttachmentType ?? (_PensionerAttachmentAttachmentType = DTO.PensionerAttachmentType_X(global::A.OTWB.B(539030) + this.AttachmentType.ToString())[0]);
+                    return _PensionerAttachmentAttachmentType ?? (_PensionerAttachmentAttachmentType = DTO.PensionerAttachmentType_X(global::A.OTWB.B(539030) + this.AttachmentType.ToString()).FirstOrDefault());
                 }
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PensionerFK < 1 ? null : _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X("select tb.* from tbPensioner tb where tb.EntryID = " + PensionerFK.ToString())[0]);
+                return PensionerFK < 1 ? null : _PensionerPensionerFK ?? (_PensionerPensionerFK = DTO.Pensioner_X("select tb.* from tbPensioner tb where tb.EntryID = " + PensionerFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType == null ? null : _PensionerAttachmentTypeAttachmentType ?? (_PensionerAttachmentTypeAttachmentType = DTO.PensionerAttachmentType_X("select tb.* from tbPensionerAttachmentType tb where tb.EntryID = " + AttachmentType.ToString())[0]);
+                return AttachmentType == null ? null : _PensionerAttachmentTypeAttachmentType ?? (_PensionerAttachmentTypeAttachmentType = DTO.PensionerAttachmentType_X("select tb.* from tbPensionerAttachmentType tb where tb.EntryID = " + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_Pensioner == null)
-                        _Pensioner = DTO.Pensioner_X("SELECT * FROM tbPensioner WHERE EntryID = "+this.PensionerFK)[0];
+                        _Pensioner = DTO.Pensioner_X("SELECT * FROM tbPensioner WHERE EntryID = "+this.PensionerFK).FirstOrDefault();
 
 					return _Pensioner;
 				}
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_CustomerVerifiedBy == null)
-                        _CustomerVerifiedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.VerifiedByFK)[0];
+                        _CustomerVerifiedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.VerifiedByFK).FirstOrDefault();
 
 					return _CustomerVerifiedBy;
 				}
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_VerificationMode == null)
-                        _VerificationMode = DTO.VerificationMode_X("SELECT * FROM tbVerificationMode WHERE EntryID = "+this.VerificationModeFK)[0];
+                        _VerificationMode = DTO.VerificationMode_X("SELECT * FROM tbVerificationMode WHERE EntryID = "+this.VerificationModeFK).FirstOrDefault();
 
 					return _VerificationMode;
 				}
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
 				else
 				{
 					if (_VerificationRole == null)
-                        _VerificationRole = DTO.VerificationRole_X("SELECT * FROM tbVerificationRole WHERE EntryID = "+this.VerificationRoleFK)[0];
+                        _VerificationRole = DTO.VerificationRole_X("SELECT * FROM tbVerificationRole WHERE EntryID = "+this.VerificationRoleFK).FirstOrDefault();
 
 					return _VerificationRole;
 				}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PensionerVerificationFK"), InverseProperty("PensionerVerificationAttachmentPensionerVerificationFKs")]
         public virtual PensionerVerification PensionerVerificationPensionerVerificationFK
         {
-            get { return PensionerVerificationFK < 1 ? null : _PensionerVerificationPensionerVerificationFK?? (_PensionerVerificationPensionerVerificationFK = DTO.PensionerVerification_X(@"SELECT * FROM tbPensionerVerification WHERE EntryID = " + PensionerVerificationFK.ToString())[0]); } 
+            get { return PensionerVerificationFK < 1 ? null : _PensionerVerificationPensionerVerificationFK?? (_PensionerVerificationPensionerVerificationFK = DTO.PensionerVerification_X(@"SELECT * FROM tbPensionerVerification WHERE EntryID = " + PensionerVerificationFK.ToString()).FirstOrDefault()); } 
         }
         #endif
 
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AttachmentType"), InverseProperty("PensionerVerificationAttachmentAttachmentTypes")]
         public virtual PensionerVerificationAttachmentType PensionerVerificationAttachmentTypeAttachmentType
         {
-            get { return AttachmentType == null ? null : _PensionerVerificationAttachmentTypeAttachmentType?? (_PensionerVerificationAttachmentTypeAttachmentType = DTO.PensionerVerificationAttachmentType_X(@"SELECT * FROM tbPensionerVerificationAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); } 
+            get { return AttachmentType == null ? null : _PensionerVerificationAttachmentTypeAttachmentType?? (_PensionerVerificationAttachmentTypeAttachmentType = DTO.PensionerVerificationAttachmentType_X(@"SELECT * FROM tbPensionerVerificationAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()); } 
         }
         #endif
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual PensionerVerification PensionerVerificationPensionerVerificationFK
         {
-            get { return this.PensionerVerificationFK >= 1 ? (_PensionerVerificationPensionerVerificationFK != null ? _PensionerVerificationPensionerVerificationFK : _PensionerVerificationPensionerVerificationFK = DTO.PensionerVerification_X("SELECT * FROM tbPensionerVerification WHERE EntryID = " + this.PensionerVerificationFK)[0]) : null; }
+            get { return this.PensionerVerificationFK >= 1 ? (_PensionerVerificationPensionerVerificationFK != null ? _PensionerVerificationPensionerVerificationFK : _PensionerVerificationPensionerVerificationFK = DTO.PensionerVerification_X("SELECT * FROM tbPensionerVerification WHERE EntryID = " + this.PensionerVerificationFK).FirstOrDefault()) : null; }
         }
 
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual PensionerVerificationAttachmentType PensionerVerificationAttachmentTypeAttachmentType
         {
-            get { return this.AttachmentType != null ? (_PensionerVerificationAttachmentTypeAttachmentType != null ? _PensionerVerificationAttachmentTypeAttachmentType : _PensionerVerificationAttachmentTypeAttachmentType = DTO.PensionerVerificationAttachmentType_X("SELECT * FROM tbPensionerVerificationAttachmentType WHERE EntryID = " + this.AttachmentType)[0]) : null; }
+            get { return this.AttachmentType != null ? (_PensionerVerificationAttachmentTypeAttachmentType != null ? _PensionerVerificationAttachmentTypeAttachmentType : _PensionerVerificationAttachmentTypeAttachmentType = DTO.PensionerVerificationAttachmentType_X("SELECT * FROM tbPensionerVerificationAttachmentType WHERE EntryID = " + this.AttachmentType).FirstOrDefault()) : null; }
         }
 
 

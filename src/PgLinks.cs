@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -100,13 +101,13 @@ namespace ErpWeb.Services.Models
 		/// Returns parent PgSelf via "PgSelfFK"
 		/// </summary>
 		[ForeignKey("PgSelfFK"), InverseProperty("PgLinksPgSelfFKs")]
-		public virtual PgSelf PgSelfPgSelfFK => PgSelfFK >= 1 ? _PgSelfPgSelfFK ?? ( _PgSelfPgSelfFK = DTO.PgSelf_X($"SELECT * FROM tbPgSelf WHERE EntryID = {PgSelfFK}")[0]) : (PgSelf)null;
+		public virtual PgSelf PgSelfPgSelfFK => PgSelfFK >= 1 ? _PgSelfPgSelfFK ?? ( _PgSelfPgSelfFK = DTO.PgSelf_X($"SELECT * FROM tbPgSelf WHERE EntryID = {PgSelfFK}").FirstOrDefault()) : (PgSelf)null;
 
 		/// <summary>
 		/// Returns parent PgActions via "PgActionsFK"
 		/// </summary>
 		[ForeignKey("PgActionsFK"), InverseProperty("PgLinksPgActionsFKs")]
-		public virtual PgActions PgActionsPgActionsFK => PgActionsFK >= 1 ? _PgActionsPgActionsFK ?? ( _PgActionsPgActionsFK = DTO.PgActions_X($"SELECT * FROM tbPgActions WHERE EntryID = {PgActionsFK}")[0]) : (PgActions)null;
+		public virtual PgActions PgActionsPgActionsFK => PgActionsFK >= 1 ? _PgActionsPgActionsFK ?? ( _PgActionsPgActionsFK = DTO.PgActions_X($"SELECT * FROM tbPgActions WHERE EntryID = {PgActionsFK}").FirstOrDefault()) : (PgActions)null;
 
 		#endregion
 

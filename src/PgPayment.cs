@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -142,7 +143,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(CurrencyFK >= 1)
-                    return this._currencyCurrencyFK ?? (this._currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
+                    return this._currencyCurrencyFK ?? (this._currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(PgSourceFK != null)
-                    return this._pgSourcePgSourceFK ?? (this._pgSourcePgSourceFK = DTO.PgSource_X("SELECT * FROM tbPgSource WHERE EntryID=" + PgSourceFK.ToString())[0]);
+                    return this._pgSourcePgSourceFK ?? (this._pgSourcePgSourceFK = DTO.PgSource_X("SELECT * FROM tbPgSource WHERE EntryID=" + PgSourceFK.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -166,7 +167,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(PgProcessingFK != null)
-                    return this._pgProcessingPgProcessingFK ?? (this._pgProcessingPgProcessingFK = DTO.PgProcessing_X("SELECT * FROM tbPgProcessing WHERE EntryID=" + PgProcessingFK.ToString())[0]);
+                    return this._pgProcessingPgProcessingFK ?? (this._pgProcessingPgProcessingFK = DTO.PgProcessing_X("SELECT * FROM tbPgProcessing WHERE EntryID=" + PgProcessingFK.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -178,7 +179,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(PgLinksFK != null)
-                    return this._pgLinksPgLinksFK ?? (this._pgLinksPgLinksFK = DTO.PgLinks_X("SELECT * FROM tbPgLinks WHERE EntryID=" + PgLinksFK.ToString())[0]);
+                    return this._pgLinksPgLinksFK ?? (this._pgLinksPgLinksFK = DTO.PgLinks_X("SELECT * FROM tbPgLinks WHERE EntryID=" + PgLinksFK.ToString()).FirstOrDefault());
                 return null;
             }
         }

@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PgSource.cs
         [ForeignKey("IssuerCountryFK")] 
         [InverseProperty("PgSourceIssuerCountryFKs")]
-        public virtual AddressCountry AddressCountryIssuerCountryFK { get { return (IssuerCountryFK == null ? null : _AddressCountryIssuerCountryFK = _AddressCountryIssuerCountryFK ?? DTO.AddressCountry_X(@" where AddressCountry.IsDeleted = 0" + "  and AddressCountry.EntryID = " + IssuerCountryFK)[0]); } }
+        public virtual AddressCountry AddressCountryIssuerCountryFK { get { return (IssuerCountryFK == null ? null : _AddressCountryIssuerCountryFK = _AddressCountryIssuerCountryFK ?? DTO.AddressCountry_X(@" where AddressCountry.IsDeleted = 0" + "  and AddressCountry.EntryID = " + IssuerCountryFK).FirstOrDefault()); } }
         #endif
 
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.Web;
@@ -148,13 +149,13 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PgSourceIssuerFKs")]
         public virtual Bank BankIssuerFK
         {
-       get { return IssuerFK.HasValue ? _bankIssuerFK ?? (_bankIssuerFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + IssuerFK.ToString())[0]) : null; } 
+       get { return IssuerFK.HasValue ? _bankIssuerFK ?? (_bankIssuerFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + IssuerFK.ToString()).FirstOrDefault()) : null; } 
         }
         [ForeignKey("IssuerCountryFK")]
         [InverseProperty("PgSourceIssuerCountryFKs")]
         public virtual AddressCountry AddressCountryIssuerCountryFK
         {
-       get { return IssuerCountryFK.HasValue ? _addressCountryIssuerCountryFK ?? (_addressCountryIssuerCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + IssuerCountryFK.ToString())[0]) : null; } 
+       get { return IssuerCountryFK.HasValue ? _addressCountryIssuerCountryFK ?? (_addressCountryIssuerCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + IssuerCountryFK.ToString()).FirstOrDefault()) : null; } 
         }
 
 

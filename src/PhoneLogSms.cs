@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
     
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !this.SendingCustomerFK.HasValue ? null : (this._CustomerSendingCustomerFK ?? (this._CustomerSendingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.SendingCustomerFK.ToString())[0]));
+                return !this.SendingCustomerFK.HasValue ? null : (this._CustomerSendingCustomerFK ?? (this._CustomerSendingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.SendingCustomerFK.ToString()).FirstOrDefault()));
             }
         }
         
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !this.ReceivingCustomerFK.HasValue ? null : (this._CustomerReceivingCustomerFK ?? (this._CustomerReceivingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.ReceivingCustomerFK.ToString())[0]));
+                return !this.ReceivingCustomerFK.HasValue ? null : (this._CustomerReceivingCustomerFK ?? (this._CustomerReceivingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.ReceivingCustomerFK.ToString()).FirstOrDefault()));
             }
         }
         

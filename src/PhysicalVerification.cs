@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.GoodsReceivedNotesFK < 1) return null;
                 if (_goodsReceivedNotesGoodsReceivedNotesFK == null)
-                    _goodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X(new GoodsReceivedNotes()._SelectSQL + this.GoodsReceivedNotesFK.ToString())[0];
+                    _goodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X(new GoodsReceivedNotes()._SelectSQL + this.GoodsReceivedNotesFK.ToString()).FirstOrDefault();
                 return _goodsReceivedNotesGoodsReceivedNotesFK;
             }
         }
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.VerifiedBy < 1) return null;
                 if (_noncorporateVerifiedBy == null)
-                    _noncorporateVerifiedBy = DTO.Noncorporate_X(new Noncorporate()._SelectSQL + this.VerifiedBy.ToString())[0];
+                    _noncorporateVerifiedBy = DTO.Noncorporate_X(new Noncorporate()._SelectSQL + this.VerifiedBy.ToString()).FirstOrDefault();
                 return _noncorporateVerifiedBy;
             }
         }
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!this.ConfirmedBy.HasValue) return null;
                 if (_noncorporateConfirmedBy == null)
-                    _noncorporateConfirmedBy = DTO.Noncorporate_X(new Noncorporate()._SelectSQL + this.ConfirmedBy.ToString())[0];
+                    _noncorporateConfirmedBy = DTO.Noncorporate_X(new Noncorporate()._SelectSQL + this.ConfirmedBy.ToString()).FirstOrDefault();
                 return _noncorporateConfirmedBy;
             }
         }
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!this.PostingChartDifferenceFK.HasValue) return null;
                 if (_postingChartPostingChartDifferenceFK == null)
-                    _postingChartPostingChartDifferenceFK = DTO.PostingChart_X(new PostingChart()._SelectSQL + this.PostingChartDifferenceFK.ToString())[0];
+                    _postingChartPostingChartDifferenceFK = DTO.PostingChart_X(new PostingChart()._SelectSQL + this.PostingChartDifferenceFK.ToString()).FirstOrDefault();
                 return _postingChartPostingChartDifferenceFK;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (PhysicalVerificationFK < 1 ? null : _PhysicalVerificationFK ?? (_PhysicalVerificationFK = DTO.PhysicalVerification_X("SELECT * FROM tbPhysicalVerification WHERE EntryID = " + PhysicalVerificationFK.ToString())[0]));
+                return (PhysicalVerificationFK < 1 ? null : _PhysicalVerificationFK ?? (_PhysicalVerificationFK = DTO.PhysicalVerification_X("SELECT * FROM tbPhysicalVerification WHERE EntryID = " + PhysicalVerificationFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -156,7 +157,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (AttachmentType == null ? null : _AttachmentType ?? (_AttachmentType = DTO.PhysicalVerificationAttachmentType_X("SELECT * FROM tbPhysicalVerificationAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]));
+                return (AttachmentType == null ? null : _AttachmentType ?? (_AttachmentType = DTO.PhysicalVerificationAttachmentType_X("SELECT * FROM tbPhysicalVerificationAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()));
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PickupRequestFK < 1) return null;
-                return _PickupRequestPickupRequestFK = _PickupRequestPickupRequestFK ?? DTO.PickupRequest_X(global::A.OTWB.B(217081) + PickupRequestFK.ToString())[0];
+                return _PickupRequestPickupRequestFK = _PickupRequestPickupRequestFK ?? DTO.PickupRequest_X(global::A.OTWB.B(217081) + PickupRequestFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PickupActionFK < 1) return null;
-                return _PickupActionPickupActionFK = _PickupActionPickupActionFK ?? DTO.PickupAction_X(global::A.OTWB.B(235195) + PickupActionFK.ToString())[0];
+                return _PickupActionPickupActionFK = _PickupActionPickupActionFK ?? DTO.PickupAction_X(global::A.OTWB.B(235195) + PickupActionFK.ToString()).FirstOrDefault();
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -31,7 +32,7 @@ namespace ErpWeb.Services.Models {
     [ForeignKey("PickupRequestScheduleFK")]
     public virtual PickupRequestSchedule PickupRequestSchedulePickupRequestScheduleFK {
       get {
-        return PickupRequestScheduleFK < 1 ? null : _PickupRequestSchedule ?? (_PickupRequestSchedule = DTO.PickupRequestSchedule_X(A.OTWB.B(210063) + PickupRequestScheduleFK.ToString())[0]);
+        return PickupRequestScheduleFK < 1 ? null : _PickupRequestSchedule ?? (_PickupRequestSchedule = DTO.PickupRequestSchedule_X(A.OTWB.B(210063) + PickupRequestScheduleFK.ToString()).FirstOrDefault());
       }
     }
     private PickupRequestSchedule _PickupRequestSchedule;
@@ -40,7 +41,7 @@ namespace ErpWeb.Services.Models {
     [ForeignKey("PackageTypeFK")]
     public virtual PackageType PackageTypePackageTypeFK {
       get {
-        return PackageTypeFK < 1 ? null : _PackageType ?? (_PackageType = DTO.PackageType_X(A.OTWB.B(212966) + PackageTypeFK.ToString())[0]);
+        return PackageTypeFK < 1 ? null : _PackageType ?? (_PackageType = DTO.PackageType_X(A.OTWB.B(212966) + PackageTypeFK.ToString()).FirstOrDefault());
       }
     }
     private PackageType _PackageType;
@@ -49,7 +50,7 @@ namespace ErpWeb.Services.Models {
     [ForeignKey("ReceiverFK")]
     public virtual CourierCustomerAddress CourierCustomerAddressReceiverFK {
       get {
-        return ReceiverFK < 1 ? null : _CourierCustomerAddress ?? (_CourierCustomerAddress = DTO.CourierCustomerAddress_X(A.OTWB.B(213067) + ReceiverFK.ToString())[0]);
+        return ReceiverFK < 1 ? null : _CourierCustomerAddress ?? (_CourierCustomerAddress = DTO.CourierCustomerAddress_X(A.OTWB.B(213067) + ReceiverFK.ToString()).FirstOrDefault());
       }
     }
     private CourierCustomerAddress _CourierCustomerAddress;
@@ -58,7 +59,7 @@ namespace ErpWeb.Services.Models {
     [ForeignKey("IcePaymentFK")]
     public virtual IcePayment IcePaymentIcePaymentFK {
       get {
-        return !IcePaymentFK.HasValue ? null : _IcePayment ?? (_IcePayment = DTO.IcePayment_X(A.OTWB.B(190235) + IcePaymentFK.ToString())[0]);
+        return !IcePaymentFK.HasValue ? null : _IcePayment ?? (_IcePayment = DTO.IcePayment_X(A.OTWB.B(190235) + IcePaymentFK.ToString()).FirstOrDefault());
       }
     }
     private IcePayment _IcePayment;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models {
     [InverseProperty("PickupDetailsDeliveryScheduleFKs")]
     public virtual PickupSchedule PickupScheduleDeliveryScheduleFK {
       get {
-        return !DeliveryScheduleFK.HasValue ? null : _PickupSchedule ?? (_PickupSchedule = DTO.PickupSchedule_X(A.OTWB.B(191964) + DeliveryScheduleFK.ToString())[0]);
+        return !DeliveryScheduleFK.HasValue ? null : _PickupSchedule ?? (_PickupSchedule = DTO.PickupSchedule_X(A.OTWB.B(191964) + DeliveryScheduleFK.ToString()).FirstOrDefault());
       }
     }
     private PickupSchedule _PickupSchedule;

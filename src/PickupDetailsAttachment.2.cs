@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PickupDetailsFK<1? null : _PickupDetailsPickupDetailsFK == null ? (_PickupDetailsPickupDetailsFK = DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE entryid=" + PickupDetailsFK.ToString())[0]) : _PickupDetailsPickupDetailsFK;
+                return PickupDetailsFK<1? null : _PickupDetailsPickupDetailsFK == null ? (_PickupDetailsPickupDetailsFK = DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE entryid=" + PickupDetailsFK.ToString()).FirstOrDefault()) : _PickupDetailsPickupDetailsFK;
             }
         }
 
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !AttachmentType.HasValue ? null : _PickupDetailsAttachmentTypeAttachmentType == null ? (_PickupDetailsAttachmentTypeAttachmentType = DTO.PickupDetailsAttachmentType_X("SELECT * FROM tbPickupDetailsAttachmentType WHERE entryid=" + AttachmentType.ToString())[0]) : _PickupDetailsAttachmentTypeAttachmentType;
+                return !AttachmentType.HasValue ? null : _PickupDetailsAttachmentTypeAttachmentType == null ? (_PickupDetailsAttachmentTypeAttachmentType = DTO.PickupDetailsAttachmentType_X("SELECT * FROM tbPickupDetailsAttachmentType WHERE entryid=" + AttachmentType.ToString()).FirstOrDefault()) : _PickupDetailsAttachmentTypeAttachmentType;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -45,7 +46,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (PickupDetailsFK >= 1) ? (pickupDetails ?? (pickupDetails = DTO.PickupDetails_X(A.OTWB.B(206920) + PickupDetailsFK.ToString())[0])) : null;
+				return (PickupDetailsFK >= 1) ? (pickupDetails ?? (pickupDetails = DTO.PickupDetails_X(A.OTWB.B(206920) + PickupDetailsFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 		[ForeignKey("AttachmentType"), InverseProperty("PickupDetailsAttachmentAttachmentTypes")]
@@ -53,7 +54,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AttachmentType.HasValue ? (pickupDetailsAttachmentType ?? (pickupDetailsAttachmentType = DTO.PickupDetailsAttachmentType_X(A.OTWB.B(213844) + AttachmentType.ToString())[0])) : null;
+				return AttachmentType.HasValue ? (pickupDetailsAttachmentType ?? (pickupDetailsAttachmentType = DTO.PickupDetailsAttachmentType_X(A.OTWB.B(213844) + AttachmentType.ToString()).FirstOrDefault())) : null;
 			}
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {

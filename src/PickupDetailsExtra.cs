@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -58,17 +59,17 @@ namespace ErpWeb.Services.Models
 		[ForeignKey(@"PickupDetailsFK"), InverseProperty("PickupDetailsExtraPickupDetailsFKs")] 
 		public virtual PickupDetails PickupDetailsPickupDetailsFK
 		{
-			get { return this.PickupDetailsFK < 1 ? null : (this._PickupDetailsPickupDetailsFK ?? (this._PickupDetailsPickupDetailsFK = DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE EntryID = " + this.PickupDetailsFK.ToString())[0])); }
+			get { return this.PickupDetailsFK < 1 ? null : (this._PickupDetailsPickupDetailsFK ?? (this._PickupDetailsPickupDetailsFK = DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE EntryID = " + this.PickupDetailsFK.ToString()).FirstOrDefault())); }
 		}
 		[ForeignKey(@"WeightRangeFK"), InverseProperty("PickupDetailsExtraWeightRangeFKs")] 
 		public virtual WeightRange WeightRangeWeightRangeFK
 		{
-			get { return !this.WeightRangeFK.HasValue ? null : (this._WeightRangeWeightRangeFK ?? (this._WeightRangeWeightRangeFK = DTO.WeightRange_X("SELECT * FROM tbWeightRange WHERE EntryID = " + this.WeightRangeFK.ToString())[0])); }
+			get { return !this.WeightRangeFK.HasValue ? null : (this._WeightRangeWeightRangeFK ?? (this._WeightRangeWeightRangeFK = DTO.WeightRange_X("SELECT * FROM tbWeightRange WHERE EntryID = " + this.WeightRangeFK.ToString()).FirstOrDefault())); }
 		}
 		[ForeignKey(@"UrgencyFK"), InverseProperty("PickupDetailsExtraUrgencyFKs")] 
 		public virtual Models.CourierServiceType CourierServiceTypeUrgencyFK
 		{
-			get { return !this.UrgencyFK.HasValue ? null : (this._CourierServiceTypeUrgencyFK ?? (this._CourierServiceTypeUrgencyFK = DTO.CourierServiceType_X("SELECT * FROM tbCourierServiceType WHERE EntryID = " + this.UrgencyFK.ToString())[0])); }
+			get { return !this.UrgencyFK.HasValue ? null : (this._CourierServiceTypeUrgencyFK ?? (this._CourierServiceTypeUrgencyFK = DTO.CourierServiceType_X("SELECT * FROM tbCourierServiceType WHERE EntryID = " + this.UrgencyFK.ToString()).FirstOrDefault())); }
 		}
  
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -70,19 +71,19 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PickupDetailsFK")]
         public virtual PickupDetails PickupDetailsPickupDetailsFK 
         { 
-            get { return (PickupDetailsFK < 1) ? null : _PickupDetailsPickupDetailsFK ?? (_PickupDetailsPickupDetailsFK = DTO.PickupDetails_X("SELECT * FROM vw_tbPickupDetails WHERE vw_tbPickupDetails.EntryID = " + PickupDetailsFK.ToString())[0]); } 
+            get { return (PickupDetailsFK < 1) ? null : _PickupDetailsPickupDetailsFK ?? (_PickupDetailsPickupDetailsFK = DTO.PickupDetails_X("SELECT * FROM vw_tbPickupDetails WHERE vw_tbPickupDetails.EntryID = " + PickupDetailsFK.ToString()).FirstOrDefault()); } 
         } PickupDetails _PickupDetailsPickupDetailsFK;
         [InverseProperty("PickupDetailsFrequencyFrequencyFKs")]
         [ForeignKey("FrequencyFK")]
         public virtual Frequency FrequencyFrequencyFK 
         { 
-            get { return (FrequencyFK < 1) ? null : _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM vw_tbFrequency WHERE vw_tbFrequency.EntryID = " + FrequencyFK.ToString())[0]); } 
+            get { return (FrequencyFK < 1) ? null : _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM vw_tbFrequency WHERE vw_tbFrequency.EntryID = " + FrequencyFK.ToString()).FirstOrDefault()); } 
         } Frequency _FrequencyFrequencyFK;
         [InverseProperty("PickupDetailsFrequencyPickupScheduleFKs")]
         [ForeignKey("PickupScheduleFK")]
         public virtual PickupSchedule PickupSchedulePickupScheduleFK 
         { 
-            get { return (PickupScheduleFK < 1) ? null : _PickupSchedulePickupScheduleFK ?? (_PickupSchedulePickupScheduleFK = DTO.PickupSchedule_X("SELECT * FROM vw_tbPickupSchedule WHERE vw_tbPickupSchedule.EntryID = " + PickupScheduleFK.ToString())[0]); } 
+            get { return (PickupScheduleFK < 1) ? null : _PickupSchedulePickupScheduleFK ?? (_PickupSchedulePickupScheduleFK = DTO.PickupSchedule_X("SELECT * FROM vw_tbPickupSchedule WHERE vw_tbPickupSchedule.EntryID = " + PickupScheduleFK.ToString()).FirstOrDefault()); } 
         } PickupSchedule _PickupSchedulePickupScheduleFK;
 
         public static string ALL(

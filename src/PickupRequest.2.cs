@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -165,25 +166,25 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PickupRequest.cs
         [InverseProperty("PickupRequestCourierCustomerFKs")]
         [ForeignKey("CourierCustomerFK")]
-        public virtual CourierCustomer CourierCustomerCourierCustomerFK { get { return (CourierCustomerFK < 1) ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK.ToString())[0]); } }
+        public virtual CourierCustomer CourierCustomerCourierCustomerFK { get { return (CourierCustomerFK < 1) ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + CourierCustomerFK.ToString()).FirstOrDefault()); } }
         #endif
 
         #if REPEAT // built in PickupRequest.cs
         [InverseProperty("PickupRequestCourierAgentFKs")]
         [ForeignKey("CourierAgentFK")]
-        public virtual CourierAgent CourierAgentCourierAgentFK { get { return (!CourierAgentFK.HasValue) ? null : _CourierAgentCourierAgentFK ?? (_CourierAgentCourierAgentFK = DTO.CourierAgent_X("SELECT * FROM tbCourierAgent WHERE EntryID = " + CourierAgentFK.ToString())[0]); } }
+        public virtual CourierAgent CourierAgentCourierAgentFK { get { return (!CourierAgentFK.HasValue) ? null : _CourierAgentCourierAgentFK ?? (_CourierAgentCourierAgentFK = DTO.CourierAgent_X("SELECT * FROM tbCourierAgent WHERE EntryID = " + CourierAgentFK.ToString()).FirstOrDefault()); } }
         #endif
 
         #if REPEAT // built in PickupRequest.cs
         [InverseProperty("PickupRequestCourierServiceProviderFKs")]
         [ForeignKey("CourierServiceProviderFK")]
-        public virtual CourierServiceProvider CourierServiceProviderCourierServiceProviderFK { get { return (!CourierServiceProviderFK.HasValue) ? null : _CourierServiceProviderCourierServiceProviderFK ?? (_CourierServiceProviderCourierServiceProviderFK = DTO.CourierServiceProvider_X("SELECT * FROM tbCourierServiceProvider WHERE EntryID = " + CourierServiceProviderFK.ToString())[0]); } }
+        public virtual CourierServiceProvider CourierServiceProviderCourierServiceProviderFK { get { return (!CourierServiceProviderFK.HasValue) ? null : _CourierServiceProviderCourierServiceProviderFK ?? (_CourierServiceProviderCourierServiceProviderFK = DTO.CourierServiceProvider_X("SELECT * FROM tbCourierServiceProvider WHERE EntryID = " + CourierServiceProviderFK.ToString()).FirstOrDefault()); } }
         #endif
 
         #if REPEAT // built in PickupRequest.cs
         [InverseProperty("PickupRequestCourierTeamFKs")]
         [ForeignKey("CourierTeamFK")]
-        public virtual CourierTeam CourierTeamCourierTeamFK { get { return (!CourierTeamFK.HasValue) ? null : _CourierTeamCourierTeamFK ?? (_CourierTeamCourierTeamFK = DTO.CourierTeam_X("SELECT * FROM tbCourierTeam WHERE EntryID = " + CourierTeamFK.ToString())[0]); } }
+        public virtual CourierTeam CourierTeamCourierTeamFK { get { return (!CourierTeamFK.HasValue) ? null : _CourierTeamCourierTeamFK ?? (_CourierTeamCourierTeamFK = DTO.CourierTeam_X("SELECT * FROM tbCourierTeam WHERE EntryID = " + CourierTeamFK.ToString()).FirstOrDefault()); } }
         #endif
 
         // Generate methods for One to Many Relationships

@@ -112,7 +112,7 @@ private CourierCustomer CourierCustomerFK_CourierCustomer;
                 if (this.CourierCustomerFK < 1) return null;
                 CourierCustomer _CourierCustomerFK_CourierCustomer = this.CourierCustomerFK_CourierCustomer;
                 if (_CourierCustomerFK_CourierCustomer == null)
-                _CourierCustomerFK_CourierCustomer = this.CourierCustomerFK_CourierCustomer = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + this.CourierCustomerFK.ToString())[0];
+                _CourierCustomerFK_CourierCustomer = this.CourierCustomerFK_CourierCustomer = DTO.CourierCustomer_X("SELECT * FROM tbCourierCustomer WHERE EntryID = " + this.CourierCustomerFK.ToString()).FirstOrDefault();
 
                 return _CourierCustomerFK_CourierCustomer;
             }
@@ -130,7 +130,7 @@ private CourierAgent CourierAgentFK_CourierAgent;
                 if (!this.CourierAgentFK.HasValue) return null;
                 CourierAgent _CourierAgentFK_CourierAgent = this.CourierAgentFK_CourierAgent;
                 if (_CourierAgentFK_CourierAgent == null)
-                _CourierAgentFK_CourierAgent = this.CourierAgentFK_CourierAgent = DTO.CourierAgent_X("SELECT * FROM tbCourierAgent WHERE EntryID = " + this.CourierAgentFK.ToString())[0];
+                _CourierAgentFK_CourierAgent = this.CourierAgentFK_CourierAgent = DTO.CourierAgent_X("SELECT * FROM tbCourierAgent WHERE EntryID = " + this.CourierAgentFK.ToString()).FirstOrDefault();
 
                 return _CourierAgentFK_CourierAgent;
             }
@@ -148,7 +148,7 @@ private CourierServiceProvider CourierServiceProviderFK_CourierServiceProvider;
                 if (!this.CourierServiceProviderFK.HasValue) return null;
                 CourierServiceProvider _CourierServiceProviderFK_CourierServiceProvider = this.CourierServiceProviderFK_CourierServiceProvider;
                 if (_CourierServiceProviderFK_CourierServiceProvider == null)
-                _CourierServiceProviderFK_CourierServiceProvider = this.CourierServiceProviderFK_CourierServiceProvider = DTO.CourierServiceProvider_X("SELECT * FROM tbCourierServiceProvider WHERE EntryID = " + this.CourierServiceProviderFK.ToString())[0];
+                _CourierServiceProviderFK_CourierServiceProvider = this.CourierServiceProviderFK_CourierServiceProvider = DTO.CourierServiceProvider_X("SELECT * FROM tbCourierServiceProvider WHERE EntryID = " + this.CourierServiceProviderFK.ToString()).FirstOrDefault();
 
                 return _CourierServiceProviderFK_CourierServiceProvider;
             }
@@ -166,7 +166,7 @@ private CourierTeam CourierTeamFK_CourierTeam;
                 if (!this.CourierTeamFK.HasValue) return null;
                 CourierTeam _CourierTeamFK_CourierTeam = this.CourierTeamFK_CourierTeam;
                 if (_CourierTeamFK_CourierTeam == null)
-                _CourierTeamFK_CourierTeam = this.CourierTeamFK_CourierTeam = DTO.CourierTeam_X("SELECT * FROM tbCourierTeam WHERE EntryID = " + this.CourierTeamFK.ToString())[0];
+                _CourierTeamFK_CourierTeam = this.CourierTeamFK_CourierTeam = DTO.CourierTeam_X("SELECT * FROM tbCourierTeam WHERE EntryID = " + this.CourierTeamFK.ToString()).FirstOrDefault();
 
                 return _CourierTeamFK_CourierTeam;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return (PickupRequestFK < 1 ? null : M_PickupRequestPickupRequestFK ?? (M_PickupRequestPickupRequestFK = DTO.PickupRequest_X("SELECT * FROM tbPickupRequest WHERE EntryID=" + PickupRequestFK)[0] ));
+                return (PickupRequestFK < 1 ? null : M_PickupRequestPickupRequestFK ?? (M_PickupRequestPickupRequestFK = DTO.PickupRequest_X("SELECT * FROM tbPickupRequest WHERE EntryID=" + PickupRequestFK).FirstOrDefault() ));
             }
         } 
         private PickupRequest M_PickupRequestPickupRequestFK;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return (PickupProductFK < 1 ? null : M_PickupProductPickupProductFK ?? (M_PickupProductPickupProductFK = DTO.PickupProduct_X("SELECT * FROM tbPickupProduct WHERE EntryID=" + PickupProductFK)[0] ));
+                return (PickupProductFK < 1 ? null : M_PickupProductPickupProductFK ?? (M_PickupProductPickupProductFK = DTO.PickupProduct_X("SELECT * FROM tbPickupProduct WHERE EntryID=" + PickupProductFK).FirstOrDefault() ));
             }
             set { M_PickupProductPickupProductFK = value; }
         } 

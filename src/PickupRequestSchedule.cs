@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Net.Http;
 using System.Web.Mvc;
@@ -64,7 +65,7 @@ namespace ErpWeb.Services.Models
         {
             get { 
                 if (_PickupRequestPickupRequestFK == null && PickupRequestFK >= 1)
-                    _PickupRequestPickupRequestFK =  DTO.PickupRequest_X("SELECT * FROM tbPickupRequest WHERE EntryID = " + PickupRequestFK)[0];
+                    _PickupRequestPickupRequestFK =  DTO.PickupRequest_X("SELECT * FROM tbPickupRequest WHERE EntryID = " + PickupRequestFK).FirstOrDefault();
                 return PickupRequestFK >= 1 ? _PickupRequestPickupRequestFK : null; 
             }
         }
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
         {
             get { 
                 if (_PickupSchedulePickupScheduleFK == null && PickupScheduleFK >= 1)
-                    _PickupSchedulePickupScheduleFK =  DTO.PickupSchedule_X("SELECT * FROM tbPickupSchedule WHERE EntryID = " + PickupScheduleFK)[0];
+                    _PickupSchedulePickupScheduleFK =  DTO.PickupSchedule_X("SELECT * FROM tbPickupSchedule WHERE EntryID = " + PickupScheduleFK).FirstOrDefault();
                 return PickupScheduleFK >= 1 ? _PickupSchedulePickupScheduleFK : null; 
             }
         }
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             get { 
                 if (_CourierCustomerAddressSenderFK == null && SenderFK >= 1)
-                    _CourierCustomerAddressSenderFK =  DTO.CourierCustomerAddress_X("SELECT * FROM tbCourierCustomerAddress WHERE EntryID = " + SenderFK)[0];
+                    _CourierCustomerAddressSenderFK =  DTO.CourierCustomerAddress_X("SELECT * FROM tbCourierCustomerAddress WHERE EntryID = " + SenderFK).FirstOrDefault();
                 return SenderFK >= 1 ? _CourierCustomerAddressSenderFK : null; 
             }
         }

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         private GarvaliaDevice GarvaliaDeviceGarvaliaDeviceFK__;
         [ForeignKey("GarvaliaDeviceFK")]
         [InverseProperty("PlayListGarvaliaDeviceFKs")]
-        public virtual GarvaliaDevice GarvaliaDeviceGarvaliaDeviceFK { get { return GarvaliaDeviceFK >= 1 ? (GarvaliaDeviceGarvaliaDeviceFK__ ?? (GarvaliaDeviceGarvaliaDeviceFK__ = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE entryID=" + this.GarvaliaDeviceFK)[0])) : null; }}
+        public virtual GarvaliaDevice GarvaliaDeviceGarvaliaDeviceFK { get { return GarvaliaDeviceFK >= 1 ? (GarvaliaDeviceGarvaliaDeviceFK__ ?? (GarvaliaDeviceGarvaliaDeviceFK__ = DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE entryID=" + this.GarvaliaDeviceFK).FirstOrDefault())) : null; }}
 
         #endregion	//#region Parents  
 

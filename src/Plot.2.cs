@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -288,7 +289,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PlotLandLayoutFKs")]
         public virtual LandLayout LandLayoutLandLayoutFK
         {
-            get { return (LandLayoutFK < 1) ? null : _LandLayoutLandLayoutFK == null ? _LandLayoutLandLayoutFK = DTO.LandLayout_X("SELECT * FROM tbLandLayout WHERE EntryID = " + LandLayoutFK.ToString())[0] : _LandLayoutLandLayoutFK; }
+            get { return (LandLayoutFK < 1) ? null : _LandLayoutLandLayoutFK == null ? _LandLayoutLandLayoutFK = DTO.LandLayout_X("SELECT * FROM tbLandLayout WHERE EntryID = " + LandLayoutFK.ToString()).FirstOrDefault() : _LandLayoutLandLayoutFK; }
         }
         private LandLayout _LandLayoutLandLayoutFK;
 

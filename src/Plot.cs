@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
         [System.ComponentModel.DataAnnotations.Schema.InverseProperty("PlotLandLayoutFKs")]
         public virtual LandLayout LandLayoutLandLayoutFK
         {
-            get { return LandLayoutFK < 1 ? null : _landlayout ?? (_landlayout = DTO.LandLayout_X("SELECT * FROM tbLandLayout WHERE EntryID=" + LandLayoutFK.ToString())[0]); }
+            get { return LandLayoutFK < 1 ? null : _landlayout ?? (_landlayout = DTO.LandLayout_X("SELECT * FROM tbLandLayout WHERE EntryID=" + LandLayoutFK.ToString()).FirstOrDefault()); }
         }
         #endif
 

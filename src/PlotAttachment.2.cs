@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("PlotFK")]
         [InverseProperty("PlotAttachmentPlotFKs")]
-        public virtual Plot PlotPlotFK { get => PlotFK < 1? null: _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + PlotFK.ToString())[0]); }
+        public virtual Plot PlotPlotFK { get => PlotFK < 1? null: _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + PlotFK.ToString()).FirstOrDefault()); }
         private Plot _PlotPlotFK;
 
         [Required()]
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("PlotAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
-        public virtual PlotAttachmentType PlotAttachmentTypeAttachmentType { get => AttachmentType == null? null: _PlotAttachmentTypeAttachmentType ?? (_PlotAttachmentTypeAttachmentType = DTO.PlotAttachmentType_X("SELECT * FROM tbPlotAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]); }
+        public virtual PlotAttachmentType PlotAttachmentTypeAttachmentType { get => AttachmentType == null? null: _PlotAttachmentTypeAttachmentType ?? (_PlotAttachmentTypeAttachmentType = DTO.PlotAttachmentType_X("SELECT * FROM tbPlotAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()); }
         private PlotAttachmentType _PlotAttachmentTypeAttachmentType;
 
         [Display(Name = "Attachment Type")]

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -56,13 +57,13 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl() => ToStringUrlParameters();
         [ForeignKey("PlotFK")]
         [InverseProperty("PlotAttachmentPlotFKs")]
-        public virtual Plot PlotPlotFK => PlotFK < 1 ? null : _plot ?? (_plot = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + PlotFK.ToString())[0]);
+        public virtual Plot PlotPlotFK => PlotFK < 1 ? null : _plot ?? (_plot = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + PlotFK.ToString()).FirstOrDefault());
         #endif
 
         #if REPEAT // built in PlotAttachment.2.cs
         [InverseProperty("PlotAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
-        public virtual PlotAttachmentType PlotAttachmentTypeAttachmentType => !AttachmentType.HasValue ? null : _attachmentType ?? (_attachmentType = DTO.PlotAttachmentType_X("SELECT * FROM tbPlotAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+        public virtual PlotAttachmentType PlotAttachmentTypeAttachmentType => !AttachmentType.HasValue ? null : _attachmentType ?? (_attachmentType = DTO.PlotAttachmentType_X("SELECT * FROM tbPlotAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
         #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -70,13 +70,13 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PlotBuildingPlotOwnershipChangeFKs")] //InverseProperty-PK table has access to child table so can be used to change icollection variable names
         public virtual PlotOwnershipChange PlotOwnershipChangePlotOwnershipChangeFK
         {
-            get { return PlotOwnershipChangeFK < 1 ? null : _PlotOwnershipChangeFK ?? (_PlotOwnershipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID=" + PlotOwnershipChangeFK.ToString())[0]); }
+            get { return PlotOwnershipChangeFK < 1 ? null : _PlotOwnershipChangeFK ?? (_PlotOwnershipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID=" + PlotOwnershipChangeFK.ToString()).FirstOrDefault()); }
         }
         [ForeignKey("BuildingTypeFK")]
         [InverseProperty("PlotBuildingBuildingTypeFKs")] //InverseProperty-PK table has access to child table so can be used to change icollection variable names
         public virtual BuildingType BuildingTypeBuildingTypeFK
         {
-            get { return BuildingTypeFK < 1 ? null : _BuildingTypeFK ?? (_BuildingTypeFK = DTO.BuildingType_X("SELECT * FROM tbBuildingType WHERE EntryID=" + BuildingTypeFK.ToString())[0]); }
+            get { return BuildingTypeFK < 1 ? null : _BuildingTypeFK ?? (_BuildingTypeFK = DTO.BuildingType_X("SELECT * FROM tbBuildingType WHERE EntryID=" + BuildingTypeFK.ToString()).FirstOrDefault()); }
         }
 
         //When an existing table has a field that refers to this table

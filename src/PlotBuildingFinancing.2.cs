@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Globalization;
@@ -50,7 +51,7 @@ public partial class PlotBuildingFinancing
         get
         {
             return PlotBuildingFK >= 1 ?
-            PlotBuildingMy ?? (PlotBuildingMy = DTO.PlotBuilding_X("SELECT * FROM tbPlotBuilding WHERE EntryID=" + PlotBuildingFK.ToString())[0]) : null;
+            PlotBuildingMy ?? (PlotBuildingMy = DTO.PlotBuilding_X("SELECT * FROM tbPlotBuilding WHERE EntryID=" + PlotBuildingFK.ToString()).FirstOrDefault()) : null;
         }
     }
             
@@ -60,7 +61,7 @@ public partial class PlotBuildingFinancing
         get
         {
             return FinancingSourceFK >= 1 ?
-            CustomerMyFinancingSourceFK ?? (CustomerMyFinancingSourceFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FinancingSourceFK.ToString())[0]) : null;
+            CustomerMyFinancingSourceFK ?? (CustomerMyFinancingSourceFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FinancingSourceFK.ToString()).FirstOrDefault()) : null;
         }
     }
             

@@ -77,13 +77,13 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PlotBuildingFinancingPlotBuildingFKs")] //InverseProperty-PK table has access to child table so can be used to change icollection variable names
         public virtual PlotBuilding PlotBuildingPlotBuildingFK
         {
-            get { return PlotBuildingFK < 1 ? null : _PlotBuildingFK ?? (_PlotBuildingFK = DTO.PlotBuilding_X("SELECT * FROM tbPlotBuilding WHERE EntryID=" + PlotBuildingFK.ToString())[0]); }
+            get { return PlotBuildingFK < 1 ? null : _PlotBuildingFK ?? (_PlotBuildingFK = DTO.PlotBuilding_X("SELECT * FROM tbPlotBuilding WHERE EntryID=" + PlotBuildingFK.ToString()).FirstOrDefault()); }
         }
         [ForeignKey("FinancingSourceFK")]
         [InverseProperty("PlotBuildingFinancingFinancingSourceFKs")] //InverseProperty-PK table has access to child table so can be used to change icollection variable names
         public virtual Customer CustomerFinancingSourceFK
         {
-            get { return FinancingSourceFK < 1 ? null : _FinancingSourceFK ?? (_FinancingSourceFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FinancingSourceFK.ToString())[0]); }
+            get { return FinancingSourceFK < 1 ? null : _FinancingSourceFK ?? (_FinancingSourceFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FinancingSourceFK.ToString()).FirstOrDefault()); }
         }
         #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
@@ -103,7 +104,7 @@ using System.ComponentModel.DataAnnotations.Schema; using System.Diagnostics; us
         #endif
 
         #if REPEAT // built in PlotCoordinates.cs
-        [ForeignKey("PlotSurveyFK")] [InverseProperty("PlotCoordinatesPlotSurveyFKs")] public virtual PlotSurvey PlotSurveyPlotSurveyFK { get { return PlotSurveyFK < 1 ? null : _PlotSurveyPlotSurveyFK ?? (_PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X("SELECT * FROM tbPlotSurvey WHERE EntryID = " + PlotSurveyFK.ToString())[0]); } }
+        [ForeignKey("PlotSurveyFK")] [InverseProperty("PlotCoordinatesPlotSurveyFKs")] public virtual PlotSurvey PlotSurveyPlotSurveyFK { get { return PlotSurveyFK < 1 ? null : _PlotSurveyPlotSurveyFK ?? (_PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X("SELECT * FROM tbPlotSurvey WHERE EntryID = " + PlotSurveyFK.ToString()).FirstOrDefault()); } }
         #endif
         
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] private PlotSurvey _PlotSurveyPlotSurveyFK { get; set; }

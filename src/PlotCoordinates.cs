@@ -1,6 +1,7 @@
 #pragma warning disable CS1591
 #pragma warning disable 1998
 
+using System.Linq;
 using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PlotSurveyFK >= 1 ? this.__PlotSurveyPlotSurveyFK ?? (this.__PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X(A.OTWB.B(466675) + PlotSurveyFK.ToString())[0]) : null;
+                return this.PlotSurveyFK >= 1 ? this.__PlotSurveyPlotSurveyFK ?? (this.__PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X(A.OTWB.B(466675) + PlotSurveyFK.ToString()).FirstOrDefault()) : null;
             }
         }
         #endregion

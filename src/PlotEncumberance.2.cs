@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (PlotFK >= 1)
 				{
-					return _PlotPlotFKs ?? (_PlotPlotFKs = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID = " + PlotFK)[0]);
+					return _PlotPlotFKs ?? (_PlotPlotFKs = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID = " + PlotFK).FirstOrDefault());
 				}
 				{
 					return null;
@@ -193,7 +194,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (ChargeTypeFK >= 1)
 				{
-					return _ChargeTypeChargeTypeFKs ?? (_ChargeTypeChargeTypeFKs = DTO.ChargeType_X("SELECT * FROM tbChargeType WHERE EntryID = " + ChargeTypeFK)[0]);
+					return _ChargeTypeChargeTypeFKs ?? (_ChargeTypeChargeTypeFKs = DTO.ChargeType_X("SELECT * FROM tbChargeType WHERE EntryID = " + ChargeTypeFK).FirstOrDefault());
 				}
 				{
 					return null;
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (BillDetailsFK != null)
 				{
-					return _BillDetailsBillDetailsFKs ?? (_BillDetailsBillDetailsFKs = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
+					return _BillDetailsBillDetailsFKs ?? (_BillDetailsBillDetailsFKs = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault());
 				}
 				{
 					return null;
@@ -223,7 +224,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if (Applicant >= 1)
 				{
-					return _CustomerApplicants ?? (_CustomerApplicants = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Applicant)[0]);
+					return _CustomerApplicants ?? (_CustomerApplicants = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Applicant).FirstOrDefault());
 				}
 				{
 					return null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
 		
 				// The id is concatenated into the where clause as an int, so only digits and a
 				// minus sign can appear in it.
-				return _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID = " + PlotFK)[0]);
+				return _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID = " + PlotFK).FirstOrDefault());
 			}
 		}
 		
@@ -142,7 +143,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(ChargeTypeFK < 1) { return null; }
 		
-				return _ChargeTypeChargeTypeFK ?? (_ChargeTypeChargeTypeFK = DTO.ChargeType_X("SELECT * FROM tbChargeType WHERE EntryID = " + ChargeTypeFK)[0]);
+				return _ChargeTypeChargeTypeFK ?? (_ChargeTypeChargeTypeFK = DTO.ChargeType_X("SELECT * FROM tbChargeType WHERE EntryID = " + ChargeTypeFK).FirstOrDefault());
 			}
 		}
 		#endif
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
 				// triggers a lookup for "EntryID = -1", and [0] throws if that returns no row.
 				if(!BillDetailsFK.HasValue) { return null; }
 		
-				return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
+				return _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault());
 			}
 		}
 		#endif
@@ -174,7 +175,7 @@ namespace ErpWeb.Services.Models
 			{
 				if(Applicant < 1) { return null; }
 		
-				return _CustomerApplicant ?? (_CustomerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Applicant)[0]);
+				return _CustomerApplicant ?? (_CustomerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Applicant).FirstOrDefault());
 			}
 		}
 		#endif

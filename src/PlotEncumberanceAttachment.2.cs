@@ -320,7 +320,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("PlotEncumberanceFK")]
         public virtual PlotEncumberance PlotEncumberancePlotEncumberanceFK
         {
-            get { return PlotEncumberanceFK >= 1 ? (this._PlotEncumberancePlotEncumberanceFK ?? (this._PlotEncumberancePlotEncumberanceFK = DTO.PlotEncumberance_X("SELECT * FROM tbPlotEncumberance WHERE EntryID=" + PlotEncumberanceFK)[0])) : null; }
+            get { return PlotEncumberanceFK >= 1 ? (this._PlotEncumberancePlotEncumberanceFK ?? (this._PlotEncumberancePlotEncumberanceFK = DTO.PlotEncumberance_X("SELECT * FROM tbPlotEncumberance WHERE EntryID=" + PlotEncumberanceFK).FirstOrDefault())) : null; }
         }
         #endif
 
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AttachmentType")]
         public virtual PlotEncumberanceAttachmentType PlotEncumberanceAttachmentTypeAttachmentType
         {
-            get { return AttachmentType != null ? (this._PlotEncumberanceAttachmentTypeAttachmentType ?? (this._PlotEncumberanceAttachmentTypeAttachmentType = DTO.PlotEncumberanceAttachmentType_X("SELECT * FROM tbPlotEncumberanceAttachmentType WHERE EntryID=" + AttachmentType)[0])) : null; }
+            get { return AttachmentType != null ? (this._PlotEncumberanceAttachmentTypeAttachmentType ?? (this._PlotEncumberanceAttachmentTypeAttachmentType = DTO.PlotEncumberanceAttachmentType_X("SELECT * FROM tbPlotEncumberanceAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault())) : null; }
         }
         #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
 		{
 		get 
 			{
-				return (PlotEncumberanceFK < 1) ? null : _plotEncumberance ?? (_plotEncumberance = DTO.PlotEncumberance_X("SELECT * FROM tbPlotEncumberance WHERE EntryID=" + PlotEncumberanceFK)[0]);
+				return (PlotEncumberanceFK < 1) ? null : _plotEncumberance ?? (_plotEncumberance = DTO.PlotEncumberance_X("SELECT * FROM tbPlotEncumberance WHERE EntryID=" + PlotEncumberanceFK).FirstOrDefault());
 			}
 		}
 
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
 		{
 		get 
 			{
-				return (!AttachmentType.HasValue) ? null : _attachmentType ?? (_attachmentType = DTO.PlotEncumberanceAttachmentType_X("SELECT * FROM tbPlotEncumberanceAttachmentType WHERE EntryID=" + AttachmentType)[0]);
+				return (!AttachmentType.HasValue) ? null : _attachmentType ?? (_attachmentType = DTO.PlotEncumberanceAttachmentType_X("SELECT * FROM tbPlotEncumberanceAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault());
 			}
 		}
 

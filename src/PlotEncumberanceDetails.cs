@@ -34,10 +34,10 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("PlotEncumberanceDetailsPlotEncumberanceFKs")]
         [ForeignKey("PlotEncumberanceFK")]
-        public virtual PlotEncumberance PlotEncumberancePlotEncumberanceFK => PlotEncumberanceFK < 1 ? null : this.plotEncumberanceField ?? (this.plotEncumberanceField = DTO.PlotEncumberance_X($@"SELECT * FROM tbPlotEncumberance WHERE [EntryID] = {PlotEncumberanceFK}")[0]);
+        public virtual PlotEncumberance PlotEncumberancePlotEncumberanceFK => PlotEncumberanceFK < 1 ? null : this.plotEncumberanceField ?? (this.plotEncumberanceField = DTO.PlotEncumberance_X($@"SELECT * FROM tbPlotEncumberance WHERE [EntryID] = {PlotEncumberanceFK}").FirstOrDefault());
         [ForeignKey("ChargedByFK")]
         [InverseProperty("PlotEncumberanceDetailsChargedByFKs")]
-        public virtual Customer CustomerChargedByFK => ChargedByFK < 1 ? null : this.chargedByField ?? (this.chargedByField = DTO.Customer_X($@"SELECT * FROM tbCustomer WHERE [EntryID] = {ChargedByFK}")[0]);
+        public virtual Customer CustomerChargedByFK => ChargedByFK < 1 ? null : this.chargedByField ?? (this.chargedByField = DTO.Customer_X($@"SELECT * FROM tbCustomer WHERE [EntryID] = {ChargedByFK}").FirstOrDefault());
         #endregion
 
         #region Persistance

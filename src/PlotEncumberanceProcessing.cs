@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -43,7 +44,7 @@ namespace ErpWeb.Services.Models
                     PlotEncumberance? val = this.A_PlotEncumberancePlotEncumberanceFK;
                     if (val == null)
                     {
-                        this.A_PlotEncumberancePlotEncumberanceFK = DTO.PlotEncumberance_X("SELECT * FROM tbPlotEncumberance WHERE EntryID=" + this.PlotEncumberanceFK.ToString())[0];
+                        this.A_PlotEncumberancePlotEncumberanceFK = DTO.PlotEncumberance_X("SELECT * FROM tbPlotEncumberance WHERE EntryID=" + this.PlotEncumberanceFK.ToString()).FirstOrDefault();
                         val = this.A_PlotEncumberancePlotEncumberanceFK;
                     }
                     return val;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
                     PlotEncumberanceProcessingAction? val = this.A_PlotEncumberanceProcessingActionPlotEncumberanceProcessingActionFK;
                     if (val == null)
                     {
-                        this.A_PlotEncumberanceProcessingActionPlotEncumberanceProcessingActionFK = DTO.PlotEncumberanceProcessingAction_X("SELECT * FROM tbPlotEncumberanceProcessingAction WHERE EntryID=" + this.PlotEncumberanceProcessingActionFK.ToString())[0];
+                        this.A_PlotEncumberanceProcessingActionPlotEncumberanceProcessingActionFK = DTO.PlotEncumberanceProcessingAction_X("SELECT * FROM tbPlotEncumberanceProcessingAction WHERE EntryID=" + this.PlotEncumberanceProcessingActionFK.ToString()).FirstOrDefault();
                         val = this.A_PlotEncumberanceProcessingActionPlotEncumberanceProcessingActionFK;
                     }
                     return val;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
                     Employee? val = this.A_EmployeeActionBy;
                     if (val == null)
                     {
-                        this.A_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.ActionBy.ToString())[0];
+                        this.A_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.ActionBy.ToString()).FirstOrDefault();
                         val = this.A_EmployeeActionBy;
                     }
                     return val;

@@ -52,22 +52,22 @@ namespace ErpWeb.Services.Models
         }
         [InverseProperty("PlotEncumberanceProcessingActionProcessingActionFKs")]
         [ForeignKey("ProcessingActionFK")]
-        public virtual ErpWeb.Services.Models.ProcessingAction ProcessingActionProcessingActionFK { get { return ProcessingActionFK < 1 ? null : ProcessingActionProcessingActionFK_BackingField = ProcessingActionProcessingActionFK_BackingField ?? DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE ID=" + ProcessingActionFK)[0]; } }
+        public virtual ErpWeb.Services.Models.ProcessingAction ProcessingActionProcessingActionFK { get { return ProcessingActionFK < 1 ? null : ProcessingActionProcessingActionFK_BackingField = ProcessingActionProcessingActionFK_BackingField ?? DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE ID=" + ProcessingActionFK).FirstOrDefault(); } }
 
 
         [ForeignKey("ParentFK")]
         [InverseProperty("PlotEncumberanceProcessingActionParentFKs")]
-        public virtual ErpWeb.Services.Models.PlotEncumberanceProcessingAction PlotEncumberanceProcessingActionParentFK { get { return ParentFK == null ? null : PlotEncumberanceProcessingActionParentFK_BackingField = PlotEncumberanceProcessingActionParentFK_BackingField ?? DTO.PlotEncumberanceProcessingAction_X("SELECT * FROM tbPlotEncumberanceProcessingAction WHERE EntryID=" + ParentFK)[0]; } }
+        public virtual ErpWeb.Services.Models.PlotEncumberanceProcessingAction PlotEncumberanceProcessingActionParentFK { get { return ParentFK == null ? null : PlotEncumberanceProcessingActionParentFK_BackingField = PlotEncumberanceProcessingActionParentFK_BackingField ?? DTO.PlotEncumberanceProcessingAction_X("SELECT * FROM tbPlotEncumberanceProcessingAction WHERE EntryID=" + ParentFK).FirstOrDefault(); } }
 
 
         [ForeignKey("ActionBy")]
         [InverseProperty("PlotEncumberanceProcessingActionActionBys")]
-        public virtual ErpWeb.Services.Models.Department DepartmentActionBy { get { return ActionBy < 1 ? null : DepartmentActionBy_BackingField = DepartmentActionBy_BackingField ?? DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy)[0]; } }
+        public virtual ErpWeb.Services.Models.Department DepartmentActionBy { get { return ActionBy < 1 ? null : DepartmentActionBy_BackingField = DepartmentActionBy_BackingField ?? DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy).FirstOrDefault(); } }
 
 
         [InverseProperty("PlotEncumberanceProcessingActionDurationUnits")]
         [ForeignKey("DurationUnit")]
-        public virtual ErpWeb.Services.Models.Frequency FrequencyDurationUnit { get { return DurationUnit < 1 ? null : FrequencyDurationUnit_BackingField = FrequencyDurationUnit_BackingField ?? DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit)[0]; } }
+        public virtual ErpWeb.Services.Models.Frequency FrequencyDurationUnit { get { return DurationUnit < 1 ? null : FrequencyDurationUnit_BackingField = FrequencyDurationUnit_BackingField ?? DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit).FirstOrDefault(); } }
 
 
         public static string ALL(String search = "", int pageNo = 1, int pageSize = 25)

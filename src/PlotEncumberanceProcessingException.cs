@@ -2,6 +2,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -211,11 +212,11 @@ namespace ErpWeb.Services.Models
         // These properties all reference different primary key tables
 
 		[ForeignKey("PlotEncumberanceFK"), InverseProperty("PlotEncumberanceProcessingExceptionPlotEncumberanceFKs")]
-		public virtual PlotEncumberance PlotEncumberancePlotEncumberanceFK => PlotEncumberanceFK < 1 ? null : PlotEncumberanceFK_backing_field ?? (PlotEncumberanceFK_backing_field = DTO.PlotEncumberance_X(Constants.WhereEntryId + PlotEncumberanceFK.ToString())[0]);
+		public virtual PlotEncumberance PlotEncumberancePlotEncumberanceFK => PlotEncumberanceFK < 1 ? null : PlotEncumberanceFK_backing_field ?? (PlotEncumberanceFK_backing_field = DTO.PlotEncumberance_X(Constants.WhereEntryId + PlotEncumberanceFK.ToString()).FirstOrDefault());
 		private PlotEncumberance PlotEncumberanceFK_backing_field = null;
 
 		[ForeignKey("ExceptionTypeFK"), InverseProperty("PlotEncumberanceProcessingExceptionExceptionTypeFKs")]
-		public virtual ExceptionType ExceptionTypeExceptionTypeFK => ExceptionTypeFK < 1 ? null : ExceptionTypeFK_backing_field ?? (ExceptionTypeFK_backing_field = DTO.ExceptionType_X(Constants.WhereEntryId + ExceptionTypeFK.ToString())[0]);
+		public virtual ExceptionType ExceptionTypeExceptionTypeFK => ExceptionTypeFK < 1 ? null : ExceptionTypeFK_backing_field ?? (ExceptionTypeFK_backing_field = DTO.ExceptionType_X(Constants.WhereEntryId + ExceptionTypeFK.ToString()).FirstOrDefault());
 		private ExceptionType ExceptionTypeFK_backing_field = null;
 	}
 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
                 if (PlotFK < 1)
                     return null;
                 else
-                    return _plotPlotFK ?? (_plotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE tbPlot.EntryID = " + PlotFK.ToString())[0]);
+                    return _plotPlotFK ?? (_plotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE tbPlot.EntryID = " + PlotFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
                 if (OwnerFK < 1)
                     return null;
                 else
-                    return _customerOwnerFK ?? (_customerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + OwnerFK.ToString())[0]);
+                    return _customerOwnerFK ?? (_customerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + OwnerFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
                 if (LandFeeHeaderFK == null)
                     return null;
                 else
-                    return _landFeeHeaderLandFeeHeaderFK ?? (_landFeeHeaderLandFeeHeaderFK = DTO.LandFeeHeader_X("SELECT * FROM tbLandFeeHeader WHERE tbLandFeeHeader.EntryID = " + LandFeeHeaderFK.ToString())[0]);
+                    return _landFeeHeaderLandFeeHeaderFK ?? (_landFeeHeaderLandFeeHeaderFK = DTO.LandFeeHeader_X("SELECT * FROM tbLandFeeHeader WHERE tbLandFeeHeader.EntryID = " + LandFeeHeaderFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -203,7 +204,7 @@ namespace ErpWeb.Services.Models
                 if (FiledByFK == null)
                     return null;
                 else
-                    return _customerFiledByFK ?? (_customerFiledByFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + FiledByFK.ToString())[0]);
+                    return _customerFiledByFK ?? (_customerFiledByFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID = " + FiledByFK.ToString()).FirstOrDefault());
             }
         }
 

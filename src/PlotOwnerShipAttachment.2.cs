@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_PlotOwnerShipPlotOwnerShipFK == null)
 					{
-						_PlotOwnerShipPlotOwnerShipFK = DTO.PlotOwnerShip_X("SELECT * FROM tbPlotOwnerShip WHERE EntryID=" + this.PlotOwnerShipFK.ToString())[0];
+						_PlotOwnerShipPlotOwnerShipFK = DTO.PlotOwnerShip_X("SELECT * FROM tbPlotOwnerShip WHERE EntryID=" + this.PlotOwnerShipFK.ToString()).FirstOrDefault();
 					}
 					return _PlotOwnerShipPlotOwnerShipFK;
 				}
@@ -197,7 +198,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_PlotOwnerShipAttachmentTypeAttachmentType == null)
 					{
-						_PlotOwnerShipAttachmentTypeAttachmentType = DTO.PlotOwnerShipAttachmentType_X("SELECT * FROM tbPlotOwnerShipAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0];
+						_PlotOwnerShipAttachmentTypeAttachmentType = DTO.PlotOwnerShipAttachmentType_X("SELECT * FROM tbPlotOwnerShipAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault();
 					}
 					return _PlotOwnerShipAttachmentTypeAttachmentType;
 				}

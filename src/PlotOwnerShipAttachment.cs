@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_plotOwnerShip == null)
                     {
-                        _plotOwnerShip = DTO.PlotOwnerShip_X("select * from tbPlotOwnerShip where EntryID = " + PlotOwnerShipFK)[0];
+                        _plotOwnerShip = DTO.PlotOwnerShip_X("select * from tbPlotOwnerShip where EntryID = " + PlotOwnerShipFK).FirstOrDefault();
                     }
                     return _plotOwnerShip;
                 }
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_attachmentType == null)
                     {
-                        _attachmentType = DTO.PlotOwnerShipAttachmentType_X("select * from tbPlotOwnerShipAttachmentType where EntryID = " + AttachmentType)[0];
+                        _attachmentType = DTO.PlotOwnerShipAttachmentType_X("select * from tbPlotOwnerShipAttachmentType where EntryID = " + AttachmentType).FirstOrDefault();
                     }
                     return _attachmentType;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -46,7 +47,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (PlotOwnerShipChangeFK >= 1) ? (_plotOwnershipChange ?? (_plotOwnershipChange = DTO.PlotOwnershipChange_X(global::A.OTWB.B(1058900) + PlotOwnerShipChangeFK.ToString())[0])) : null;
+				return (PlotOwnerShipChangeFK >= 1) ? (_plotOwnershipChange ?? (_plotOwnershipChange = DTO.PlotOwnershipChange_X(global::A.OTWB.B(1058900) + PlotOwnerShipChangeFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AttachmentType.HasValue ? (_attachmentType ?? (_attachmentType = DTO.PlotOwnerShipChangeAttachmentType_X(global::A.OTWB.B(1059017) + AttachmentType.ToString())[0])) : null;
+				return AttachmentType.HasValue ? (_attachmentType ?? (_attachmentType = DTO.PlotOwnerShipChangeAttachmentType_X(global::A.OTWB.B(1059017) + AttachmentType.ToString()).FirstOrDefault())) : null;
 			}
 		}
 

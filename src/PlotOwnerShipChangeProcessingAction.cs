@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     // PlotOwnerShipChangeProcessingAction
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}	
 				return _processingactionProcessingActionFK ?? (_processingactionProcessingActionFK = 
-					DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK)[0]);
+					DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK).FirstOrDefault());
 			}
 		}
 	ProcessingAction _processingactionProcessingActionFK;
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}	
 				return _plotownershipchangeprocessingactionParentFK ?? (_plotownershipchangeprocessingactionParentFK = 
-					DTO.PlotOwnerShipChangeProcessingAction_X("SELECT * FROM tbPlotOwnerShipChangeProcessingAction WHERE EntryID = " + this.ParentFK)[0]);
+					DTO.PlotOwnerShipChangeProcessingAction_X("SELECT * FROM tbPlotOwnerShipChangeProcessingAction WHERE EntryID = " + this.ParentFK).FirstOrDefault());
 			}
 		}
 	PlotOwnerShipChangeProcessingAction _plotownershipchangeprocessingactionParentFK;
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}	
 				return _departmentActionBy ?? (_departmentActionBy = 
-					DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy)[0]);
+					DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy).FirstOrDefault());
 			}
 		}
 	Department _departmentActionBy;
@@ -188,7 +189,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}	
 				return _frequencyDurationUnit ?? (_frequencyDurationUnit = 
-					DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit)[0]);
+					DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit).FirstOrDefault());
 			}
 		}
 	Frequency _frequencyDurationUnit;

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {   
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (PlotOwnerShipChangeFK >= 1) { return _PlotOwnershipChangePlotOwnerShipChangeFK ?? (_PlotOwnershipChangePlotOwnerShipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID = " + PlotOwnerShipChangeFK.ToString())[0]); }
+                if (PlotOwnerShipChangeFK >= 1) { return _PlotOwnershipChangePlotOwnerShipChangeFK ?? (_PlotOwnershipChangePlotOwnerShipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID = " + PlotOwnerShipChangeFK.ToString()).FirstOrDefault()); }
                 else { return null; }
             }
         }
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (ExceptionTypeFK >= 1) { return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString())[0]); }
+                if (ExceptionTypeFK >= 1) { return _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString()).FirstOrDefault()); }
                 else { return null; }
             }
         }

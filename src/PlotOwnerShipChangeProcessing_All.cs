@@ -100,15 +100,15 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("PlotOwnerShipChangeFK")]
         [InverseProperty("PlotOwnerShipChangeProcessingPlotOwnerShipChangeFKs")]
-        public virtual PlotOwnershipChange PlotOwnershipChangePlotOwnerShipChangeFK { get { return PlotOwnerShipChangeFK < 1 ? null : (m_PlotOwnershipChangePlotOwnerShipChangeFK ?? (m_PlotOwnershipChangePlotOwnerShipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID=" + PlotOwnerShipChangeFK.ToString())[0])); } }
+        public virtual PlotOwnershipChange PlotOwnershipChangePlotOwnerShipChangeFK { get { return PlotOwnerShipChangeFK < 1 ? null : (m_PlotOwnershipChangePlotOwnerShipChangeFK ?? (m_PlotOwnershipChangePlotOwnerShipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID=" + PlotOwnerShipChangeFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("PlotOwnerShipChangeProcessingActionFK")]
         [InverseProperty("PlotOwnerShipChangeProcessingPlotOwnerShipChangeProcessingActionFKs")]
-        public virtual PlotOwnerShipChangeProcessingAction PlotOwnerShipChangeProcessingActionPlotOwnerShipChangeProcessingActionFK { get { return PlotOwnerShipChangeProcessingActionFK < 1 ? null : (m_PlotOwnerShipChangeProcessingActionPlotOwnerShipChangeProcessingActionFK ?? (m_PlotOwnerShipChangeProcessingActionPlotOwnerShipChangeProcessingActionFK = DTO.PlotOwnerShipChangeProcessingAction_X("SELECT * FROM tbPlotOwnerShipChangeProcessingAction WHERE EntryID=" + PlotOwnerShipChangeProcessingActionFK.ToString())[0])); } }
+        public virtual PlotOwnerShipChangeProcessingAction PlotOwnerShipChangeProcessingActionPlotOwnerShipChangeProcessingActionFK { get { return PlotOwnerShipChangeProcessingActionFK < 1 ? null : (m_PlotOwnerShipChangeProcessingActionPlotOwnerShipChangeProcessingActionFK ?? (m_PlotOwnerShipChangeProcessingActionPlotOwnerShipChangeProcessingActionFK = DTO.PlotOwnerShipChangeProcessingAction_X("SELECT * FROM tbPlotOwnerShipChangeProcessingAction WHERE EntryID=" + PlotOwnerShipChangeProcessingActionFK.ToString()).FirstOrDefault())); } }
 
         [ForeignKey("ActionBy")]
         [InverseProperty("PlotOwnerShipChangeProcessingActionBys")]
-        public virtual Employee EmployeeActionBy { get { return ActionBy < 1 ? null : (m_EmployeeActionBy ?? (m_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0])); } }
+        public virtual Employee EmployeeActionBy { get { return ActionBy < 1 ? null : (m_EmployeeActionBy ?? (m_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault())); } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

@@ -118,13 +118,13 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in PlotOwnerShipChangeAttachment.cs
 		[InverseProperty("PlotOwnerShipChangeAttachmentPlotOwnerShipChangeFKs")]
 		[ForeignKey("PlotOwnerShipChangeFK")]
-		public virtual PlotOwnershipChange PlotOwnershipChangePlotOwnerShipChangeFK { get { if (this.PlotOwnerShipChangeFK >= 1) return plotOwnershipChangeCache == null ? plotOwnershipChangeCache = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID=" + PlotOwnerShipChangeFK.ToString())[0] : plotOwnershipChangeCache; return null; } }
+		public virtual PlotOwnershipChange PlotOwnershipChangePlotOwnerShipChangeFK { get { if (this.PlotOwnerShipChangeFK >= 1) return plotOwnershipChangeCache == null ? plotOwnershipChangeCache = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID=" + PlotOwnerShipChangeFK.ToString()).FirstOrDefault() : plotOwnershipChangeCache; return null; } }
 		#endif
 		private PlotOwnerShipChangeAttachmentType attachmentTypeCache;
 		#if REPEAT // built in PlotOwnerShipChangeAttachment.cs
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("PlotOwnerShipChangeAttachmentAttachmentTypes")]
-		public virtual PlotOwnerShipChangeAttachmentType PlotOwnerShipChangeAttachmentTypeAttachmentType { get { return this.AttachmentType.HasValue ? attachmentTypeCache == null ? attachmentTypeCache = DTO.PlotOwnerShipChangeAttachmentType_X("SELECT * FROM tbPlotOwnerShipChangeAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0] : attachmentTypeCache : null; } }
+		public virtual PlotOwnerShipChangeAttachmentType PlotOwnerShipChangeAttachmentTypeAttachmentType { get { return this.AttachmentType.HasValue ? attachmentTypeCache == null ? attachmentTypeCache = DTO.PlotOwnerShipChangeAttachmentType_X("SELECT * FROM tbPlotOwnerShipChangeAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault() : attachmentTypeCache : null; } }
 		#endif
 
 		#if REPEAT // built in PlotOwnerShipChangeAttachment.cs

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -202,7 +203,7 @@ namespace ErpWeb.Services.Models{
         [InversePropertyAttribute("PlotOwnerShipProcessingActionProcessingActionFKs")]
         public virtual ProcessingAction ProcessingActionProcessingActionFK          
         {
-              get {return (this._ProcessingActionFK >= 1)?_ProcessingActionProcessingActionFK ?? ((_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X($"SELECT * FROM tbProcessingAction WHERE EntryID = {ProcessingActionFK}")[0])) : null;}
+              get {return (this._ProcessingActionFK >= 1)?_ProcessingActionProcessingActionFK ?? ((_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X($"SELECT * FROM tbProcessingAction WHERE EntryID = {ProcessingActionFK}").FirstOrDefault())) : null;}
         }
 		
 
@@ -214,7 +215,7 @@ namespace ErpWeb.Services.Models{
         [ForeignKeyAttribute("ParentFK")]
         public virtual PlotOwnerShipProcessingAction PlotOwnerShipProcessingActionParentFK          
         {
-              get {return (this._ParentFK != null)?_PlotOwnerShipProcessingActionParentFK ?? ((_PlotOwnerShipProcessingActionParentFK = DTO.PlotOwnerShipProcessingAction_X($"SELECT * FROM tbPlotOwnerShipProcessingAction WHERE EntryID = {ParentFK}")[0])) : null;}
+              get {return (this._ParentFK != null)?_PlotOwnerShipProcessingActionParentFK ?? ((_PlotOwnerShipProcessingActionParentFK = DTO.PlotOwnerShipProcessingAction_X($"SELECT * FROM tbPlotOwnerShipProcessingAction WHERE EntryID = {ParentFK}").FirstOrDefault())) : null;}
         }
 		
 
@@ -226,7 +227,7 @@ namespace ErpWeb.Services.Models{
         [InversePropertyAttribute("PlotOwnerShipProcessingActionActionBys")]
         public virtual Department DepartmentActionBy          
         {
-              get {return (this._ActionBy >= 1)?_DepartmentActionBy ?? ((_DepartmentActionBy = DTO.Department_X($"SELECT * FROM tbDepartment WHERE EntryID = {ActionBy}")[0])) : null;}
+              get {return (this._ActionBy >= 1)?_DepartmentActionBy ?? ((_DepartmentActionBy = DTO.Department_X($"SELECT * FROM tbDepartment WHERE EntryID = {ActionBy}").FirstOrDefault())) : null;}
         }
 		
 
@@ -238,7 +239,7 @@ namespace ErpWeb.Services.Models{
         [ForeignKeyAttribute("DurationUnit")]
         public virtual Frequency FrequencyDurationUnit          
         {
-              get {return (this._DurationUnit >= 1)?_FrequencyDurationUnit ?? ((_FrequencyDurationUnit = DTO.Frequency_X($"SELECT * FROM tbFrequency WHERE EntryID = {DurationUnit}")[0])) : null;}
+              get {return (this._DurationUnit >= 1)?_FrequencyDurationUnit ?? ((_FrequencyDurationUnit = DTO.Frequency_X($"SELECT * FROM tbFrequency WHERE EntryID = {DurationUnit}").FirstOrDefault())) : null;}
         }
 		
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PlotOwnerShipFK < 1) return null;
-                if (PlotOwnerShipPlotOwnerShipFKD == null) PlotOwnerShipPlotOwnerShipFKD = DTO.PlotOwnerShip_X(global::A.OTWB.B(548109) + PlotOwnerShipFK.ToString())[0];
+                if (PlotOwnerShipPlotOwnerShipFKD == null) PlotOwnerShipPlotOwnerShipFKD = DTO.PlotOwnerShip_X(global::A.OTWB.B(548109) + PlotOwnerShipFK.ToString()).FirstOrDefault();
                 return PlotOwnerShipPlotOwnerShipFKD;
             }
         }
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ExceptionTypeFK < 1) return null;
-                if (ExceptionTypeExceptionTypeFKD == null) ExceptionTypeExceptionTypeFKD = DTO.ExceptionType_X(global::A.OTWB.B(711818) + ExceptionTypeFK.ToString())[0];
+                if (ExceptionTypeExceptionTypeFKD == null) ExceptionTypeExceptionTypeFKD = DTO.ExceptionType_X(global::A.OTWB.B(711818) + ExceptionTypeFK.ToString()).FirstOrDefault();
                 return ExceptionTypeExceptionTypeFKD;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Runtime.Serialization;
 using ErpWeb.Services.MyCode;
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return PlotOwnershipChangeFK >= 1 ?
-                  _PlotOwnershipChangePlotOwnershipChangeFK ?? (_PlotOwnershipChangePlotOwnershipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID=" + PlotOwnershipChangeFK.ToString())[0])
+                  _PlotOwnershipChangePlotOwnershipChangeFK ?? (_PlotOwnershipChangePlotOwnershipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID=" + PlotOwnershipChangeFK.ToString()).FirstOrDefault())
                     : null;
             }
         }
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return PlotFK >= 1 ?
-                  _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + PlotFK.ToString())[0])
+                  _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + PlotFK.ToString()).FirstOrDefault())
                     : null;
             }
         }
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return Owner >= 1 ?
-                  _CustomerOwner ?? (_CustomerOwner = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Owner.ToString())[0])
+                  _CustomerOwner ?? (_CustomerOwner = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Owner.ToString()).FirstOrDefault())
                     : null;
             }
         }

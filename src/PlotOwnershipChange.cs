@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.Collections.Generic;
@@ -338,7 +339,7 @@ namespace ErpWeb.Services.Models
 
                 if (_PlotPlotFK == null)
                 {
-                    _PlotPlotFK = DTO.Plot_X(new Plot()._SelectSQL + " where EntryID=" + this.PlotFK)[0];
+                    _PlotPlotFK = DTO.Plot_X(new Plot()._SelectSQL + " where EntryID=" + this.PlotFK).FirstOrDefault();
                 }
 
                 return _PlotPlotFK;
@@ -362,7 +363,7 @@ namespace ErpWeb.Services.Models
 
                 if (_BillDetailsBillDetailsFK == null)
                 {
-                    _BillDetailsBillDetailsFK = DTO.BillDetails_X(new BillDetails()._SelectSQL + " where EntryID=" + this.BillDetailsFK)[0];
+                    _BillDetailsBillDetailsFK = DTO.BillDetails_X(new BillDetails()._SelectSQL + " where EntryID=" + this.BillDetailsFK).FirstOrDefault();
                 }
 
                 return _BillDetailsBillDetailsFK;
@@ -386,7 +387,7 @@ namespace ErpWeb.Services.Models
 
                 if (_CustomerApplicant == null)
                 {
-                    _CustomerApplicant = DTO.Customer_X(new Customer()._SelectSQL + " where EntryID=" + this.Applicant)[0];
+                    _CustomerApplicant = DTO.Customer_X(new Customer()._SelectSQL + " where EntryID=" + this.Applicant).FirstOrDefault();
                 }
 
                 return _CustomerApplicant;
@@ -410,7 +411,7 @@ namespace ErpWeb.Services.Models
 
                 if (_OwnershipChangeTypeOwnershipChangeTypeFK == null)
                 {
-                    _OwnershipChangeTypeOwnershipChangeTypeFK = DTO.OwnershipChangeType_X(new OwnershipChangeType()._SelectSQL + " where EntryID=" + this.OwnershipChangeTypeFK)[0];
+                    _OwnershipChangeTypeOwnershipChangeTypeFK = DTO.OwnershipChangeType_X(new OwnershipChangeType()._SelectSQL + " where EntryID=" + this.OwnershipChangeTypeFK).FirstOrDefault();
                 }
 
                 return _OwnershipChangeTypeOwnershipChangeTypeFK;
@@ -434,7 +435,7 @@ namespace ErpWeb.Services.Models
 
                 if (_PropertyUsagePropertyUsageFK == null)
                 {
-                    _PropertyUsagePropertyUsageFK = DTO.PropertyUsage_X(new PropertyUsage()._SelectSQL + " where EntryID=" + this.PropertyUsageFK)[0];
+                    _PropertyUsagePropertyUsageFK = DTO.PropertyUsage_X(new PropertyUsage()._SelectSQL + " where EntryID=" + this.PropertyUsageFK).FirstOrDefault();
                 }
 
                 return _PropertyUsagePropertyUsageFK;
@@ -458,7 +459,7 @@ namespace ErpWeb.Services.Models
 
                 if (_RentalRateRentalRateFK == null)
                 {
-                    _RentalRateRentalRateFK = DTO.RentalRate_X(new RentalRate()._SelectSQL + " where EntryID=" + this.RentalRateFK)[0];
+                    _RentalRateRentalRateFK = DTO.RentalRate_X(new RentalRate()._SelectSQL + " where EntryID=" + this.RentalRateFK).FirstOrDefault();
                 }
 
                 return _RentalRateRentalRateFK;
@@ -482,7 +483,7 @@ namespace ErpWeb.Services.Models
 
                 if (_CurrencyCurrencyFK == null)
                 {
-                    _CurrencyCurrencyFK = DTO.Currency_X(new Currency()._SelectSQL + " where EntryID=" + this.CurrencyFK)[0];
+                    _CurrencyCurrencyFK = DTO.Currency_X(new Currency()._SelectSQL + " where EntryID=" + this.CurrencyFK).FirstOrDefault();
                 }
 
                 return _CurrencyCurrencyFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PlotOwnershipChangeFK < 1 ? (PlotOwnershipChange)null : this._PlotOwnershipChangePlotOwnershipChangeFK ?? (this._PlotOwnershipChangePlotOwnershipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID = " + PlotOwnershipChangeFK.ToString())[0]);
+                return PlotOwnershipChangeFK < 1 ? (PlotOwnershipChange)null : this._PlotOwnershipChangePlotOwnershipChangeFK ?? (this._PlotOwnershipChangePlotOwnershipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID = " + PlotOwnershipChangeFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return OwnerFK < 1 ? (Customer)null : this._CustomerOwnerFK ?? (this._CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + OwnerFK.ToString())[0]);
+                return OwnerFK < 1 ? (Customer)null : this._CustomerOwnerFK ?? (this._CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + OwnerFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !WitnessFK.HasValue ? (Noncorporate)null : this._NoncorporateWitnessFK ?? (this._NoncorporateWitnessFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + WitnessFK.ToString())[0]);
+                return !WitnessFK.HasValue ? (Noncorporate)null : this._NoncorporateWitnessFK ?? (this._NoncorporateWitnessFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + WitnessFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {   
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (PlotOwnershipChangeFK >= 1) { return _PlotOwnershipChangePlotOwnershipChangeFK ?? (_PlotOwnershipChangePlotOwnershipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID = " + PlotOwnershipChangeFK.ToString())[0]); }
+                if (PlotOwnershipChangeFK >= 1) { return _PlotOwnershipChangePlotOwnershipChangeFK ?? (_PlotOwnershipChangePlotOwnershipChangeFK = DTO.PlotOwnershipChange_X("SELECT * FROM tbPlotOwnershipChange WHERE EntryID = " + PlotOwnershipChangeFK.ToString()).FirstOrDefault()); }
                 else { return null; }
             }
         }
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (OwnerFK >= 1) { return _CustomerOwnerFK ?? (_CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + OwnerFK.ToString())[0]); }
+                if (OwnerFK >= 1) { return _CustomerOwnerFK ?? (_CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + OwnerFK.ToString()).FirstOrDefault()); }
                 else { return null; }
             }
         }
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (WitnessFK != null) { return _NoncorporateWitnessFK ?? (_NoncorporateWitnessFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + WitnessFK.ToString())[0]); }
+                if (WitnessFK != null) { return _NoncorporateWitnessFK ?? (_NoncorporateWitnessFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + WitnessFK.ToString()).FirstOrDefault()); }
                 else { return null; }
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
 				if (this.PlotFK == null) return null;
 				if (this._PlotPlotFK == null) {
 					this._PlotPlotFK = ErpWeb.Services.Models.DTO.Plot_X("EXEC spPlot_X @EntryID=" + this.PlotFK.ToString() + ""
-					)[0];
+					).FirstOrDefault();
 				}
 				return this._PlotPlotFK;
 			}
@@ -188,7 +189,7 @@ namespace ErpWeb.Services.Models
 				if (this.LandSizeUnitFK == null) return null;
 				if (this._LandSizeUnitLandSizeUnitFK == null) {
 					this._LandSizeUnitLandSizeUnitFK = ErpWeb.Services.Models.DTO.LandSizeUnit_X("EXEC spLandSizeUnit_X @EntryID=" + this.LandSizeUnitFK.ToString() + ""
-					)[0];
+					).FirstOrDefault();
 				}
 				return this._LandSizeUnitLandSizeUnitFK;
 			}

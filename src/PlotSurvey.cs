@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web.Mvc;
 using ErpWeb.Services.MyCode;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
                 if(PlotFK.HasValue)
                 {
                 if (lazyPlotPlotFK == null) {
-                    lazyPlotPlotFK = (DTO.Plot_X("SELECT * FROM [tbPlot] WHERE EntryID = " + this.PlotFK)[0]);
+                    lazyPlotPlotFK = (DTO.Plot_X("SELECT * FROM [tbPlot] WHERE EntryID = " + this.PlotFK).FirstOrDefault());
                 }
                 return lazyPlotPlotFK;
                 }
@@ -112,7 +113,7 @@ namespace ErpWeb.Services.Models
                 if(LandSizeUnitFK.HasValue)
                 {
                 if (lazyLandSizeUnitLandSizeUnitFK == null) {
-                    lazyLandSizeUnitLandSizeUnitFK = (DTO.LandSizeUnit_X("SELECT * FROM [tbLandSizeUnit] WHERE EntryID = " + this.LandSizeUnitFK)[0]);
+                    lazyLandSizeUnitLandSizeUnitFK = (DTO.LandSizeUnit_X("SELECT * FROM [tbLandSizeUnit] WHERE EntryID = " + this.LandSizeUnitFK).FirstOrDefault());
                 }
                 return lazyLandSizeUnitLandSizeUnitFK;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -173,7 +174,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (PlotSurveyFK < 1) return null;
                 return _PlotSurveyPlotSurveyFK ??
-                        (_PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X("SELECT * FROM tbPlotSurvey WHERE EntryID=" + PlotSurveyFK.ToString())[0]);
+                        (_PlotSurveyPlotSurveyFK = DTO.PlotSurvey_X("SELECT * FROM tbPlotSurvey WHERE EntryID=" + PlotSurveyFK.ToString()).FirstOrDefault());
             }
         }
         private PlotSurvey _PlotSurveyPlotSurveyFK = null;
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (!AttachmentType.HasValue) return null;
                 return _PlotSurveyAttachmentTypeAttachmentType ??
-                        (_PlotSurveyAttachmentTypeAttachmentType = DTO.PlotSurveyAttachmentType_X("SELECT * FROM tbPlotSurveyAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                        (_PlotSurveyAttachmentTypeAttachmentType = DTO.PlotSurveyAttachmentType_X("SELECT * FROM tbPlotSurveyAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         private PlotSurveyAttachmentType _PlotSurveyAttachmentTypeAttachmentType = null;

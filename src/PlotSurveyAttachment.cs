@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PlotSurveyFK >= 1 ? (_PlotSurveyPlotSurveyFK = _PlotSurveyPlotSurveyFK ?? DTO.PlotSurvey_X("SELECT * FROM tbPlotSurvey WHERE EntryID=" + PlotSurveyFK)[0]) : null;
+                return PlotSurveyFK >= 1 ? (_PlotSurveyPlotSurveyFK = _PlotSurveyPlotSurveyFK ?? DTO.PlotSurvey_X("SELECT * FROM tbPlotSurvey WHERE EntryID=" + PlotSurveyFK).FirstOrDefault()) : null;
             }
         }
         #endif
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? (_PlotSurveyAttachmentTypeAttachmentType = _PlotSurveyAttachmentTypeAttachmentType ?? DTO.PlotSurveyAttachmentType_X("SELECT * FROM tbPlotSurveyAttachmentType WHERE EntryID=" + AttachmentType)[0]) : null;
+                return AttachmentType.HasValue ? (_PlotSurveyAttachmentTypeAttachmentType = _PlotSurveyAttachmentTypeAttachmentType ?? DTO.PlotSurveyAttachmentType_X("SELECT * FROM tbPlotSurveyAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault()) : null;
             }
         }
         #endif

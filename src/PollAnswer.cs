@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -22,9 +23,9 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl() => ToStringUrlParameters().Replace(@"#", "").Replace(@"&", "").Replace(@"&", "");
 
 		[ForeignKey("PollAnswerOptionFK"), InverseProperty("PollAnswerPollAnswerOptionFKs")]
-		public virtual PollAnswerOption PollAnswerOptionPollAnswerOptionFK => PollAnswerOptionFK >= 1 ? pollAnswerOption ?? (pollAnswerOption = DTO.PollAnswerOption_X("SELECT * FROM tbPollAnswerOption WHERE tbPollAnswerOption.EntryID="+PollAnswerOptionFK.ToString())[0]) : null;
+		public virtual PollAnswerOption PollAnswerOptionPollAnswerOptionFK => PollAnswerOptionFK >= 1 ? pollAnswerOption ?? (pollAnswerOption = DTO.PollAnswerOption_X("SELECT * FROM tbPollAnswerOption WHERE tbPollAnswerOption.EntryID="+PollAnswerOptionFK.ToString()).FirstOrDefault()) : null;
 		[ForeignKey("NonCorporateFK"), InverseProperty("PollAnswerNonCorporateFKs")]
-		public virtual Noncorporate NoncorporateNonCorporateFK => NonCorporateFK.HasValue ? noncorporate ?? (noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = "+NonCorporateFK.ToString())[0]) : null;
+		public virtual Noncorporate NoncorporateNonCorporateFK => NonCorporateFK.HasValue ? noncorporate ?? (noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = "+NonCorporateFK.ToString()).FirstOrDefault()) : null;
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', " + (Utils.valNull(search)) + " , " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		public static string RowFirst(int id, string search = "") => "EXEC " + SysDataSP + " '" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "', '" + (Utils.GetSessionValue(Sessions.SessionID)) + "', " + (Utils.valNull(search)) + " , " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using System;
     using System.Data.SqlClient;
     using System.Diagnostics;
@@ -92,7 +93,7 @@ public virtual PollQuestion PollQuestionPollQuestionFK {
 get {
     if(PollQuestionFK < 1) return null;
     return _PollQuestionPollQuestionFK ??
-         (_PollQuestionPollQuestionFK = DTO.PollQuestion_X(Constants.WhereEntryId + PollQuestionFK.ToString())[0]); 
+         (_PollQuestionPollQuestionFK = DTO.PollQuestion_X(Constants.WhereEntryId + PollQuestionFK.ToString()).FirstOrDefault()); 
                                             }
 }
 

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using System;
     using System.Data.SqlClient;
     using System.Diagnostics;
@@ -88,7 +89,7 @@ public virtual Poll PollPollFK {
 get {
     if(PollFK < 1) return null;
     return _PollPollFK ??
-         (_PollPollFK = DTO.Poll_X(Constants.WhereEntryId + PollFK.ToString())[0]); 
+         (_PollPollFK = DTO.Poll_X(Constants.WhereEntryId + PollFK.ToString()).FirstOrDefault()); 
                                             }
 }
 

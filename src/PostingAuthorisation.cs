@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ObjectsFK < 1) ? null : _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("select * from [tbObjects] where EntryID=" + ObjectsFK)[0]);
+                return (ObjectsFK < 1) ? null : _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("select * from [tbObjects] where EntryID=" + ObjectsFK).FirstOrDefault());
             }
         }
 
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ReviewedBy == null) ? null : _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = DTO.Noncorporate_X("select * from [tbNoncorporate] where EntryID=" + ReviewedBy)[0]);
+                return (ReviewedBy == null) ? null : _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = DTO.Noncorporate_X("select * from [tbNoncorporate] where EntryID=" + ReviewedBy).FirstOrDefault());
             }
         }
 
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ApprovedBy == null) ? null : _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = DTO.Noncorporate_X("select * from [tbNoncorporate] where EntryID=" + ApprovedBy)[0]);
+                return (ApprovedBy == null) ? null : _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = DTO.Noncorporate_X("select * from [tbNoncorporate] where EntryID=" + ApprovedBy).FirstOrDefault());
             }
         }
 

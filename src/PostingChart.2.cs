@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -463,7 +464,7 @@ public partial class PostingChart {
     [InverseProperty("PostingChartDebitAccountFKs")]
     public virtual GLChart GLChartDebitAccountFK {
         get {
-            return DebitAccountFK < 1 ? null : _cachedGLChartDebitAccountFK ?? (_cachedGLChartDebitAccountFK = DTO.GLChart_X(@"SELECT * FROM tbGLChart WHERE EntryID = " + DebitAccountFK.ToString())[0]);
+            return DebitAccountFK < 1 ? null : _cachedGLChartDebitAccountFK ?? (_cachedGLChartDebitAccountFK = DTO.GLChart_X(@"SELECT * FROM tbGLChart WHERE EntryID = " + DebitAccountFK.ToString()).FirstOrDefault());
         }
     }
 
@@ -472,7 +473,7 @@ public partial class PostingChart {
     [InverseProperty("PostingChartCreditAccountFKs")]
     public virtual GLChart GLChartCreditAccountFK {
         get {
-            return CreditAccountFK < 1 ? null : _cachedGLChartCreditAccountFK ?? (_cachedGLChartCreditAccountFK = DTO.GLChart_X(@"SELECT * FROM tbGLChart WHERE EntryID = " + CreditAccountFK.ToString())[0]);
+            return CreditAccountFK < 1 ? null : _cachedGLChartCreditAccountFK ?? (_cachedGLChartCreditAccountFK = DTO.GLChart_X(@"SELECT * FROM tbGLChart WHERE EntryID = " + CreditAccountFK.ToString()).FirstOrDefault());
         }
     }
 

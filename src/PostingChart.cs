@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             get => DebitAccountFK < 1
                    ? null
-                   : _GLChartDebitAccountFK ?? (_GLChartDebitAccountFK = DTO.GLChart_X(Models.GLChart.SysParam.Replace("'Param'", "'Filter'") + DebitAccountFK.ToString())[0]);
+                   : _GLChartDebitAccountFK ?? (_GLChartDebitAccountFK = DTO.GLChart_X(Models.GLChart.SysParam.Replace("'Param'", "'Filter'") + DebitAccountFK.ToString()).FirstOrDefault());
         }
 #endif
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         {
             get => CreditAccountFK < 1
                    ? null
-                   : _GLChartCreditAccountFK ?? (_GLChartCreditAccountFK = DTO.GLChart_X(Models.GLChart.SysParam.Replace("'Param'", "'Filter'") + CreditAccountFK.ToString())[0]);
+                   : _GLChartCreditAccountFK ?? (_GLChartCreditAccountFK = DTO.GLChart_X(Models.GLChart.SysParam.Replace("'Param'", "'Filter'") + CreditAccountFK.ToString()).FirstOrDefault());
         }
 #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -99,14 +100,14 @@ namespace ErpWeb.Services.Models
         [ForeignKey("FuelTypeFK"), InverseProperty("PowerGeneratorFuelTypeFKs")]
         public virtual FuelType FuelTypeFuelTypeFK
         {
-            get { return (FuelTypeFK >= 1) ? _FuelTypeFuelTypeFK ?? (_FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID = " + FuelTypeFK.ToString())[0]) : null; }
+            get { return (FuelTypeFK >= 1) ? _FuelTypeFuelTypeFK ?? (_FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID = " + FuelTypeFK.ToString()).FirstOrDefault()) : null; }
         }
 
 
         [ForeignKey("GoodsReceivedNotesFK"), InverseProperty("PowerGeneratorGoodsReceivedNotesFKs")]
         public virtual GoodsReceivedNotes GoodsReceivedNotesGoodsReceivedNotesFK
         {
-            get { return (GoodsReceivedNotesFK.HasValue) ? _GoodsReceivedNotesGoodsReceivedNotesFK ?? (_GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK.ToString())[0]) : null; }
+            get { return (GoodsReceivedNotesFK.HasValue) ? _GoodsReceivedNotesGoodsReceivedNotesFK ?? (_GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID = " + GoodsReceivedNotesFK.ToString()).FirstOrDefault()) : null; }
         }
 
 

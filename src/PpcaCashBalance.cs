@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using Newtonsoft.Json;
@@ -107,19 +108,19 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CustomerBankAccountFK"), InverseProperty("PpcaCashBalanceCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         {
-            get { return CustomerBankAccountFK < 1 ? null : _customerBankAccountCustomerBankAccountFK ?? (_customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK)[0]); }
+            get { return CustomerBankAccountFK < 1 ? null : _customerBankAccountCustomerBankAccountFK ?? (_customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK).FirstOrDefault()); }
         }
 
         [ForeignKey("ConfirmedBy"), InverseProperty("PpcaCashBalanceConfirmedBys")]
         public virtual Noncorporate NoncorporateConfirmedBy
         {
-            get { return ConfirmedBy == null ? null : _noncorporateConfirmedBy ?? (_noncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy)[0]); }
+            get { return ConfirmedBy == null ? null : _noncorporateConfirmedBy ?? (_noncorporateConfirmedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ConfirmedBy).FirstOrDefault()); }
         }
 
         [ForeignKey("ReconciledBy"), InverseProperty("PpcaCashBalanceReconciledBys")]
         public virtual Noncorporate NoncorporateReconciledBy
         {
-            get { return ReconciledBy == null ? null : _noncorporateReconciledBy ?? (_noncorporateReconciledBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReconciledBy)[0]); }
+            get { return ReconciledBy == null ? null : _noncorporateReconciledBy ?? (_noncorporateReconciledBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReconciledBy).FirstOrDefault()); }
         }
 
         #endregion

@@ -106,43 +106,43 @@ namespace ErpWeb.Services.Models  {
         [ForeignKeyAttribute("PrepaidParkingZoneFK"), InverseProperty("PrepaidParkingPrepaidParkingZoneFKs")]
         public virtual PrepaidParkingZone PrepaidParkingZonePrepaidParkingZoneFK {
             get {
-                return this.PrepaidParkingZoneFK == null ? null : this._prepaidParkingZone ?? (this._prepaidParkingZone = DTO.PrepaidParkingZone_X("SELECT * FROM tbPrepaidParkingZone WHERE entryID=" + this.PrepaidParkingZoneFK + "")[0]);
+                return this.PrepaidParkingZoneFK == null ? null : this._prepaidParkingZone ?? (this._prepaidParkingZone = DTO.PrepaidParkingZone_X("SELECT * FROM tbPrepaidParkingZone WHERE entryID=" + this.PrepaidParkingZoneFK + "").FirstOrDefault());
             }
         }
         [ForeignKeyAttribute("PrepaidDurationFK"), InverseProperty("PrepaidParkingPrepaidDurationFKs")]
         public virtual PrepaidDuration PrepaidDurationPrepaidDurationFK {
             get {
-                return this.PrepaidDurationFK == null ? null : this._prepaidDuration ?? (this._prepaidDuration = DTO.PrepaidDuration_X("SELECT * FROM tbPrepaidDuration WHERE entryID=" + this.PrepaidDurationFK + "")[0]);
+                return this.PrepaidDurationFK == null ? null : this._prepaidDuration ?? (this._prepaidDuration = DTO.PrepaidDuration_X("SELECT * FROM tbPrepaidDuration WHERE entryID=" + this.PrepaidDurationFK + "").FirstOrDefault());
             }
         }
         [ForeignKeyAttribute("AuthorisedPhone"), InverseProperty("PrepaidParkingAuthorisedPhones")]
         public virtual CustomerPhone CustomerPhoneAuthorisedPhone {
             get {
-                return this.AuthorisedPhone == null ? null : this._customerPhone ?? (this._customerPhone = DTO.CustomerPhone_X("SELECT * FROM tbCustomerPhone WHERE entryID=" + this.AuthorisedPhone + "")[0]);
+                return this.AuthorisedPhone == null ? null : this._customerPhone ?? (this._customerPhone = DTO.CustomerPhone_X("SELECT * FROM tbCustomerPhone WHERE entryID=" + this.AuthorisedPhone + "").FirstOrDefault());
             }
         }
         [ForeignKeyAttribute("CurrencyFK"), InverseProperty("PrepaidParkingCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK {
             get {
-                return this.CurrencyFK == null ? null : this._currency ?? (this._currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE entryID=" + this.CurrencyFK + "")[0]);
+                return this.CurrencyFK == null ? null : this._currency ?? (this._currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE entryID=" + this.CurrencyFK + "").FirstOrDefault());
             }
         }
         [ForeignKeyAttribute("BillDetailsFK"), InverseProperty("PrepaidParkingBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK {
             get {
-                return this.BillDetailsFK == null ? null : this._billDetails ?? (this._billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE entryID=" + this.BillDetailsFK + "")[0]);
+                return this.BillDetailsFK == null ? null : this._billDetails ?? (this._billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE entryID=" + this.BillDetailsFK + "").FirstOrDefault());
             }
         }
         [ForeignKeyAttribute("PostingChartFaceValueFK"), InverseProperty("PrepaidParkingPostingChartFaceValueFKs")]
         public virtual PostingChart PostingChartPostingChartFaceValueFK {
             get {
-                return this.PostingChartFaceValueFK == null ? null : this._postingChartFaceValue ?? (this._postingChartFaceValue = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE entryID=" + this.PostingChartFaceValueFK + "")[0]);
+                return this.PostingChartFaceValueFK == null ? null : this._postingChartFaceValue ?? (this._postingChartFaceValue = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE entryID=" + this.PostingChartFaceValueFK + "").FirstOrDefault());
             }
         }
         [ForeignKeyAttribute("PostingChartDiscountedValueFK"), InverseProperty("PrepaidParkingPostingChartDiscountedValueFKs")]
         public virtual PostingChart PostingChartPostingChartDiscountedValueFK {
             get {
-                return this.PostingChartDiscountedValueFK == null ? null : this._postingChartDiscountedValue ?? (this._postingChartDiscountedValue = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE entryID=" + this.PostingChartDiscountedValueFK + "")[0]);
+                return this.PostingChartDiscountedValueFK == null ? null : this._postingChartDiscountedValue ?? (this._postingChartDiscountedValue = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE entryID=" + this.PostingChartDiscountedValueFK + "").FirstOrDefault());
             }
         }
         

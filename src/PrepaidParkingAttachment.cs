@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -171,7 +172,7 @@ namespace ErpWeb.Services.Models
                 if (this.PrepaidParkingFK < 1)
                     return null;            
                 if (_PrepaidParkingPrepaidParkingFK == null)
-                    _PrepaidParkingPrepaidParkingFK = DTO.PrepaidParking_X("SELECT * FROM tbPrepaidParking WHERE EntryID = " + this.PrepaidParkingFK.ToString())[0];
+                    _PrepaidParkingPrepaidParkingFK = DTO.PrepaidParking_X("SELECT * FROM tbPrepaidParking WHERE EntryID = " + this.PrepaidParkingFK.ToString()).FirstOrDefault();
                     
                 return _PrepaidParkingPrepaidParkingFK;
             }
@@ -188,7 +189,7 @@ namespace ErpWeb.Services.Models
                 if (!this.AttachmentType.HasValue)
                     return null;            
                 if (_PrepaidParkingAttachmentTypeAttachmentType == null)
-                    _PrepaidParkingAttachmentTypeAttachmentType = DTO.PrepaidParkingAttachmentType_X("SELECT * FROM tbPrepaidParkingAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0];
+                    _PrepaidParkingAttachmentTypeAttachmentType = DTO.PrepaidParkingAttachmentType_X("SELECT * FROM tbPrepaidParkingAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault();
                     
                 return _PrepaidParkingAttachmentTypeAttachmentType;
             }

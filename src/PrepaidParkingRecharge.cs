@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PrepaidParkingFK < 1 ? null : _PrepaidParkingPrepaidParkingFK == null ? _PrepaidParkingPrepaidParkingFK = DTO.PrepaidParking_X("SELECT * FROM tbPrepaidParking WHERE EntryID=" + PrepaidParkingFK)[0] : _PrepaidParkingPrepaidParkingFK;
+                return PrepaidParkingFK < 1 ? null : _PrepaidParkingPrepaidParkingFK == null ? _PrepaidParkingPrepaidParkingFK = DTO.PrepaidParking_X("SELECT * FROM tbPrepaidParking WHERE EntryID=" + PrepaidParkingFK).FirstOrDefault() : _PrepaidParkingPrepaidParkingFK;
             }
         }
         private PrepaidParking _PrepaidParkingPrepaidParkingFK;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillDetailsFK < 1 ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0] : _BillDetailsBillDetailsFK;
+                return BillDetailsFK < 1 ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK).FirstOrDefault() : _BillDetailsBillDetailsFK;
             }
         }
         private BillDetails _BillDetailsBillDetailsFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 
@@ -46,7 +47,7 @@ namespace ErpWeb.Services.Models
 		public virtual Vehicle VehicleVehicleFK {
 			get {
 				if (VehicleFK < 1) return null;
-				if (_VehicleVehicleFK == null) _VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK.ToString())[0];
+				if (_VehicleVehicleFK == null) _VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK.ToString()).FirstOrDefault();
 				return _VehicleVehicleFK;
 			}
 		}
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
 		public virtual PrepaidParking PrepaidParkingPrepaidParkingFK {
 			get {
 				if (PrepaidParkingFK < 1) return null;
-				if (_PrepaidParkingPrepaidParkingFK == null) _PrepaidParkingPrepaidParkingFK = DTO.PrepaidParking_X("SELECT * FROM tbPrepaidParking WHERE EntryID=" + PrepaidParkingFK.ToString())[0];
+				if (_PrepaidParkingPrepaidParkingFK == null) _PrepaidParkingPrepaidParkingFK = DTO.PrepaidParking_X("SELECT * FROM tbPrepaidParking WHERE EntryID=" + PrepaidParkingFK.ToString()).FirstOrDefault();
 				return _PrepaidParkingPrepaidParkingFK;
 			}
 		}

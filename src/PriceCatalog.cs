@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CustomerFK < 1 ? null : _CustomerCustomerFK = _CustomerCustomerFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString())[0];
+				return CustomerFK < 1 ? null : _CustomerCustomerFK = _CustomerCustomerFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK.ToString()).FirstOrDefault();
 			}
 		}
 
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return MerchandiseFK < 1 ? null : _InvoiceItemMerchandiseFK = _InvoiceItemMerchandiseFK ?? DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + MerchandiseFK.ToString())[0];
+				return MerchandiseFK < 1 ? null : _InvoiceItemMerchandiseFK = _InvoiceItemMerchandiseFK ?? DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + MerchandiseFK.ToString()).FirstOrDefault();
 			}
 		}
 
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return UnitsOfMeasureFK < 1 ? null : _UnitsOfMeasureUnitsOfMeasureFK = _UnitsOfMeasureUnitsOfMeasureFK ?? DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString())[0];
+				return UnitsOfMeasureFK < 1 ? null : _UnitsOfMeasureUnitsOfMeasureFK = _UnitsOfMeasureUnitsOfMeasureFK ?? DTO.UnitsOfMeasure_X("SELECT * FROM tbUnitsOfMeasure WHERE EntryID=" + UnitsOfMeasureFK.ToString()).FirstOrDefault();
 			}
 		}
 

@@ -213,52 +213,52 @@ namespace ErpWeb.Services.Models
         private Deaths DeathsDeathsFK_field;
         [ForeignKey("DeathsFK")]
         [InverseProperty("ProbateDeathsFKs")]
-        public virtual Deaths DeathsDeathsFK => this.DeathsFK < 1 ? null : this.DeathsDeathsFK_field ?? (this.DeathsDeathsFK_field = DTO.Deaths_X($"SELECT * FROM tbDeaths WHERE [EntryID] = {this.DeathsFK}")[0]);
+        public virtual Deaths DeathsDeathsFK => this.DeathsFK < 1 ? null : this.DeathsDeathsFK_field ?? (this.DeathsDeathsFK_field = DTO.Deaths_X($"SELECT * FROM tbDeaths WHERE [EntryID] = {this.DeathsFK}").FirstOrDefault());
 
         private Noncorporate NoncorporateGrantedByJudge_field;
         [ForeignKey("GrantedByJudge")]
         [InverseProperty("ProbateGrantedByJudges")]
-        public virtual Noncorporate NoncorporateGrantedByJudge => this.GrantedByJudge.HasValue ? this.NoncorporateGrantedByJudge_field ?? (this.NoncorporateGrantedByJudge_field = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE [EntryID] = {this.GrantedByJudge}")[0]) : null;
+        public virtual Noncorporate NoncorporateGrantedByJudge => this.GrantedByJudge.HasValue ? this.NoncorporateGrantedByJudge_field ?? (this.NoncorporateGrantedByJudge_field = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE [EntryID] = {this.GrantedByJudge}").FirstOrDefault()) : null;
 
         private BillDetails BillDetailsBillDetailsFK_field;
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("ProbateBillDetailsFKs")]
-        public virtual BillDetails BillDetailsBillDetailsFK => this.BillDetailsFK.HasValue ? this.BillDetailsBillDetailsFK_field ?? (this.BillDetailsBillDetailsFK_field = DTO.BillDetails_X($"SELECT * FROM tbBillDetails WHERE [EntryID] = {this.BillDetailsFK}")[0]) : null;
+        public virtual BillDetails BillDetailsBillDetailsFK => this.BillDetailsFK.HasValue ? this.BillDetailsBillDetailsFK_field ?? (this.BillDetailsBillDetailsFK_field = DTO.BillDetails_X($"SELECT * FROM tbBillDetails WHERE [EntryID] = {this.BillDetailsFK}").FirstOrDefault()) : null;
 
         private Customer CustomerApplicant_field;
         [ForeignKey("Applicant")]
         [InverseProperty("ProbateApplicants")]
-        public virtual Customer CustomerApplicant => this.Applicant < 1 ? null : this.CustomerApplicant_field ?? (this.CustomerApplicant_field = DTO.Customer_X($"SELECT * FROM tbCustomer WHERE [EntryID] = {this.Applicant}")[0]);
+        public virtual Customer CustomerApplicant => this.Applicant < 1 ? null : this.CustomerApplicant_field ?? (this.CustomerApplicant_field = DTO.Customer_X($"SELECT * FROM tbCustomer WHERE [EntryID] = {this.Applicant}").FirstOrDefault());
 
         private Employee EmployeeApplicationReviewedBy_field;
         [ForeignKey("ApplicationReviewedBy")]
         [InverseProperty("ProbateApplicationReviewedBys")]
-        public virtual Employee EmployeeApplicationReviewedBy => this.ApplicationReviewedBy.HasValue ? this.EmployeeApplicationReviewedBy_field ?? (this.EmployeeApplicationReviewedBy_field = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE [EntryID] = {this.ApplicationReviewedBy}")[0]) : null;
+        public virtual Employee EmployeeApplicationReviewedBy => this.ApplicationReviewedBy.HasValue ? this.EmployeeApplicationReviewedBy_field ?? (this.EmployeeApplicationReviewedBy_field = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE [EntryID] = {this.ApplicationReviewedBy}").FirstOrDefault()) : null;
 
         private Employee EmployeeApplicationApprovedByRegistrar_field;
         [ForeignKey("ApplicationApprovedByRegistrar")]
         [InverseProperty("ProbateApplicationApprovedByRegistrars")]
-        public virtual Employee EmployeeApplicationApprovedByRegistrar => this.ApplicationApprovedByRegistrar.HasValue ? this.EmployeeApplicationApprovedByRegistrar_field ?? (this.EmployeeApplicationApprovedByRegistrar_field = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE [EntryID] = {this.ApplicationApprovedByRegistrar}")[0]) : null;
+        public virtual Employee EmployeeApplicationApprovedByRegistrar => this.ApplicationApprovedByRegistrar.HasValue ? this.EmployeeApplicationApprovedByRegistrar_field ?? (this.EmployeeApplicationApprovedByRegistrar_field = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE [EntryID] = {this.ApplicationApprovedByRegistrar}").FirstOrDefault()) : null;
 
         private Noncorporate NoncorporateGrantByCommissionerOfOaths_field;
         [ForeignKey("GrantByCommissionerOfOaths")]
         [InverseProperty("ProbateGrantByCommissionerOfOathss")]
-        public virtual Noncorporate NoncorporateGrantByCommissionerOfOaths => this.GrantByCommissionerOfOaths.HasValue ? this.NoncorporateGrantByCommissionerOfOaths_field ?? (this.NoncorporateGrantByCommissionerOfOaths_field = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE [EntryID] = {this.GrantByCommissionerOfOaths}")[0]) : null;
+        public virtual Noncorporate NoncorporateGrantByCommissionerOfOaths => this.GrantByCommissionerOfOaths.HasValue ? this.NoncorporateGrantByCommissionerOfOaths_field ?? (this.NoncorporateGrantByCommissionerOfOaths_field = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE [EntryID] = {this.GrantByCommissionerOfOaths}").FirstOrDefault()) : null;
 
         private Employee EmployeeDistributionReviewedBy_field;
         [ForeignKey("DistributionReviewedBy")]
         [InverseProperty("ProbateDistributionReviewedBys")]
-        public virtual Employee EmployeeDistributionReviewedBy => this.DistributionReviewedBy.HasValue ? this.EmployeeDistributionReviewedBy_field ?? (this.EmployeeDistributionReviewedBy_field = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE [EntryID] = {this.DistributionReviewedBy}")[0]) : null;
+        public virtual Employee EmployeeDistributionReviewedBy => this.DistributionReviewedBy.HasValue ? this.EmployeeDistributionReviewedBy_field ?? (this.EmployeeDistributionReviewedBy_field = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE [EntryID] = {this.DistributionReviewedBy}").FirstOrDefault()) : null;
 
         private Noncorporate NoncorporateDistributionApprovedByJudge_field;
         [ForeignKey("DistributionApprovedByJudge")]
         [InverseProperty("ProbateDistributionApprovedByJudges")]
-        public virtual Noncorporate NoncorporateDistributionApprovedByJudge => this.DistributionApprovedByJudge.HasValue ? this.NoncorporateDistributionApprovedByJudge_field ?? (this.NoncorporateDistributionApprovedByJudge_field = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE [EntryID] = {this.DistributionApprovedByJudge}")[0]) : null;
+        public virtual Noncorporate NoncorporateDistributionApprovedByJudge => this.DistributionApprovedByJudge.HasValue ? this.NoncorporateDistributionApprovedByJudge_field ?? (this.NoncorporateDistributionApprovedByJudge_field = DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE [EntryID] = {this.DistributionApprovedByJudge}").FirstOrDefault()) : null;
 
         private Employee EmployeeDistributionConfirmedBy_field;
         [ForeignKey("DistributionConfirmedBy")]
         [InverseProperty("ProbateDistributionConfirmedBys")]
-        public virtual Employee EmployeeDistributionConfirmedBy => this.DistributionConfirmedBy.HasValue ? this.EmployeeDistributionConfirmedBy_field ?? (this.EmployeeDistributionConfirmedBy_field = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE [EntryID] = {this.DistributionConfirmedBy}")[0]) : null;
+        public virtual Employee EmployeeDistributionConfirmedBy => this.DistributionConfirmedBy.HasValue ? this.EmployeeDistributionConfirmedBy_field ?? (this.EmployeeDistributionConfirmedBy_field = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE [EntryID] = {this.DistributionConfirmedBy}").FirstOrDefault()) : null;
 
         #endregion
 

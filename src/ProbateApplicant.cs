@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -45,7 +46,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateApplicantProbateFKs")]
         public virtual Probate ProbateProbateFK {
             get {
-                return ProbateFK == null || ProbateFK < 1 ? null : _ProbateProbateFK ?? (_ProbateProbateFK = DTO.Probate_X($"SELECT * FROM tbProbate WHERE [EntryID] = {ProbateFK}")[0]); 
+                return ProbateFK == null || ProbateFK < 1 ? null : _ProbateProbateFK ?? (_ProbateProbateFK = DTO.Probate_X($"SELECT * FROM tbProbate WHERE [EntryID] = {ProbateFK}").FirstOrDefault()); 
             }
         }
         private Probate _ProbateProbateFK;
@@ -53,7 +54,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateApplicantApplicants")]
         public virtual Customer CustomerApplicant {
             get {
-                return Applicant == null || Applicant < 1 ? null : _CustomerApplicant ?? (_CustomerApplicant = DTO.Customer_X($"SELECT * FROM tbCustomer WHERE [EntryID] = {Applicant}")[0]); 
+                return Applicant == null || Applicant < 1 ? null : _CustomerApplicant ?? (_CustomerApplicant = DTO.Customer_X($"SELECT * FROM tbCustomer WHERE [EntryID] = {Applicant}").FirstOrDefault()); 
             }
         }
         private Customer _CustomerApplicant;
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("RelationshipToDeceased")]
         public virtual RelationType RelationTypeRelationshipToDeceased {
             get {
-                return RelationshipToDeceased == null || RelationshipToDeceased < 1 ? null : _RelationTypeRelationshipToDeceased ?? (_RelationTypeRelationshipToDeceased = DTO.RelationType_X($"SELECT * FROM tbRelationType WHERE [EntryID] = {RelationshipToDeceased}")[0]); 
+                return RelationshipToDeceased == null || RelationshipToDeceased < 1 ? null : _RelationTypeRelationshipToDeceased ?? (_RelationTypeRelationshipToDeceased = DTO.RelationType_X($"SELECT * FROM tbRelationType WHERE [EntryID] = {RelationshipToDeceased}").FirstOrDefault()); 
             }
         }
         private RelationType _RelationTypeRelationshipToDeceased;

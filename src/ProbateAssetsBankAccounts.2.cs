@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
                 return ProbateAssetsBankAccountsFK < 1 ? null               //-----判断当前的外键数据库字段有无记录号
                     : _probateAssetsBankAccountsProbateAssetsBankAccountsFK
                     ?? (_probateAssetsBankAccountsProbateAssetsBankAccountsFK
-                        = ErpWeb.Services.Models.DTO.ProbateAssetsBankAccounts_X("SELECT * FROM tbProbateAssetsBankAccounts WHERE EntryID=" + ProbateAssetsBankAccountsFK.ToString())[0]);
+                        = ErpWeb.Services.Models.DTO.ProbateAssetsBankAccounts_X("SELECT * FROM tbProbateAssetsBankAccounts WHERE EntryID=" + ProbateAssetsBankAccountsFK.ToString()).FirstOrDefault());
             }
         }
         private ProbateAssetsBankAccounts _probateAssetsBankAccountsProbateAssetsBankAccountsFK;
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
                 return ProbateRelativesFK < 1 ? null               //-----判断当前的外键数据库字段有无记录号
                     : _probateRelativesProbateRelativesFK
                     ?? (_probateRelativesProbateRelativesFK
-                        = ErpWeb.Services.Models.DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + ProbateRelativesFK.ToString())[0]);
+                        = ErpWeb.Services.Models.DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + ProbateRelativesFK.ToString()).FirstOrDefault());
             }
         }
         private ProbateRelatives _probateRelativesProbateRelativesFK;

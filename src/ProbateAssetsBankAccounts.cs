@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Collections;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.ProbateFK < 1) ? null : this._P ?? (this._P = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID = " + this.ProbateFK.ToString())[0]);
+				return (this.ProbateFK < 1) ? null : this._P ?? (this._P = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID = " + this.ProbateFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.CustomerBankAccountFK < 1) ? null : this._CB ?? (this._CB = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString())[0]);
+				return (this.CustomerBankAccountFK < 1) ? null : this._CB ?? (this._CB = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!this.ProbateAttachmentFK.HasValue) ? null : this._PA ?? (this._PA = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID = " + this.ProbateAttachmentFK.ToString())[0]);
+				return (!this.ProbateAttachmentFK.HasValue) ? null : this._PA ?? (this._PA = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID = " + this.ProbateAttachmentFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.Web;
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProbateAssetsBankAccountsFK < 1 ? null : _ProbateAssetsBankAccountsProbateAssetsBankAccountsFK == null ? (_ProbateAssetsBankAccountsProbateAssetsBankAccountsFK = DTO.ProbateAssetsBankAccounts_X("SELECT * FROM tbProbateAssetsBankAccounts WHERE EntryID = " + ProbateAssetsBankAccountsFK.ToString())[0]) : _ProbateAssetsBankAccountsProbateAssetsBankAccountsFK;
+                return ProbateAssetsBankAccountsFK < 1 ? null : _ProbateAssetsBankAccountsProbateAssetsBankAccountsFK == null ? (_ProbateAssetsBankAccountsProbateAssetsBankAccountsFK = DTO.ProbateAssetsBankAccounts_X("SELECT * FROM tbProbateAssetsBankAccounts WHERE EntryID = " + ProbateAssetsBankAccountsFK.ToString()).FirstOrDefault()) : _ProbateAssetsBankAccountsProbateAssetsBankAccountsFK;
             }
         }
         [ForeignKey("ProbateRelativesFK")]
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProbateRelativesFK < 1 ? null : _ProbateRelativesProbateRelativesFK == null ? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID = " + ProbateRelativesFK.ToString())[0]) : _ProbateRelativesProbateRelativesFK;
+                return ProbateRelativesFK < 1 ? null : _ProbateRelativesProbateRelativesFK == null ? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID = " + ProbateRelativesFK.ToString()).FirstOrDefault()) : _ProbateRelativesProbateRelativesFK;
             }
         }
         #endif

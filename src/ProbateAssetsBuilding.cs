@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -187,7 +188,7 @@ namespace ErpWeb.Services.Models
                 return ProbateFK < 1 ? null               //-----判断当前的外键数据库字段有无记录号
                     : _probateProbateFK
                     ?? (_probateProbateFK
-                        = ErpWeb.Services.Models.DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK.ToString())[0]);
+                        = ErpWeb.Services.Models.DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK.ToString()).FirstOrDefault());
             }
         }
         private Probate _probateProbateFK;
@@ -209,7 +210,7 @@ namespace ErpWeb.Services.Models
                 return AddressLocationFK < 1 ? null               //-----判断当前的外键数据库字段有无记录号
                     : _addressLocationAddressLocationFK
                     ?? (_addressLocationAddressLocationFK
-                        = ErpWeb.Services.Models.DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString())[0]);
+                        = ErpWeb.Services.Models.DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK.ToString()).FirstOrDefault());
             }
         }
         private AddressLocation _addressLocationAddressLocationFK;
@@ -231,7 +232,7 @@ namespace ErpWeb.Services.Models
                 return ProbateAttachmentFK == null ? null               //-----判断当前的外键数据库字段有无记录号
                     : _probateAttachmentProbateAttachmentFK
                     ?? (_probateAttachmentProbateAttachmentFK
-                        = ErpWeb.Services.Models.DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK.ToString())[0]);
+                        = ErpWeb.Services.Models.DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK.ToString()).FirstOrDefault());
             }
         }
         private ProbateAttachment _probateAttachmentProbateAttachmentFK;

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
                 if (ProbateAssetsBuildingFK < 1 ) // 0 is possible when we add a record
                     return null;
                 else
-                    return ProbateAssetsBuildingProbateAssetsBuildingFK_cmd == null ? ProbateAssetsBuildingProbateAssetsBuildingFK_cmd = DTO.ProbateAssetsBuilding_X("SELECT * FROM tbProbateAssetsBuilding WHERE EntryID = " + ProbateAssetsBuildingFK.ToString())[0] : ProbateAssetsBuildingProbateAssetsBuildingFK_cmd; 
+                    return ProbateAssetsBuildingProbateAssetsBuildingFK_cmd == null ? ProbateAssetsBuildingProbateAssetsBuildingFK_cmd = DTO.ProbateAssetsBuilding_X("SELECT * FROM tbProbateAssetsBuilding WHERE EntryID = " + ProbateAssetsBuildingFK.ToString()).FirstOrDefault() : ProbateAssetsBuildingProbateAssetsBuildingFK_cmd; 
             }
         }
 
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                 if (ProbateRelativesFK < 1 ) // 0 is possible when we add a record
                     return null;
                 else
-                    return ProbateRelativesProbateRelativesFK_cmd == null ? ProbateRelativesProbateRelativesFK_cmd = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + ProbateRelativesFK.ToString())[0] : ProbateRelativesProbateRelativesFK_cmd; 
+                    return ProbateRelativesProbateRelativesFK_cmd == null ? ProbateRelativesProbateRelativesFK_cmd = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + ProbateRelativesFK.ToString()).FirstOrDefault() : ProbateRelativesProbateRelativesFK_cmd; 
             }
         }
         #endregion

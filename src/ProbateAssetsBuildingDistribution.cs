@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
             // The lookup result is cached in the backing field after the first access, so later
             // reads skip the database. Only element [0] is taken, so an empty result throws rather
             // than returning null.
-            get { return ProbateAssetsBuildingFK < 1 ? null : _ProbateAssetsBuildingProbateAssetsBuildingFK = _ProbateAssetsBuildingProbateAssetsBuildingFK ?? DTO.ProbateAssetsBuilding_X(A.OTWB.B(1392234) + ProbateAssetsBuildingFK.ToString())[0]; }
+            get { return ProbateAssetsBuildingFK < 1 ? null : _ProbateAssetsBuildingProbateAssetsBuildingFK = _ProbateAssetsBuildingProbateAssetsBuildingFK ?? DTO.ProbateAssetsBuilding_X(A.OTWB.B(1392234) + ProbateAssetsBuildingFK.ToString()).FirstOrDefault(); }
         }
         #endif
 
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
         public virtual ProbateRelatives ProbateRelativesProbateRelativesFK
         {
             // Same caching and first-row rule as the building parent above.
-            get { return ProbateRelativesFK < 1 ? null : _ProbateRelativesProbateRelativesFK = _ProbateRelativesProbateRelativesFK ?? DTO.ProbateRelatives_X(A.OTWB.B(1391011) + ProbateRelativesFK.ToString())[0]; }
+            get { return ProbateRelativesFK < 1 ? null : _ProbateRelativesProbateRelativesFK = _ProbateRelativesProbateRelativesFK ?? DTO.ProbateRelatives_X(A.OTWB.B(1391011) + ProbateRelativesFK.ToString()).FirstOrDefault(); }
         }
         #endif
 

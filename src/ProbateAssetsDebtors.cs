@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
@@ -45,17 +46,17 @@ return "/?" + (EntryID < 1 ? "EntryID=&" : "EntryID=" + EntryID + "&") + (Probat
 
         [InverseProperty("ProbateAssetsDebtorsProbateFKs")]
         [ForeignKey("ProbateFK")]
-        public virtual Probate ProbateProbateFK { get { return ProbateFK < 1 ? null : _ProbateProbateFK != null ? _ProbateProbateFK : _ProbateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK)[0]; } }
+        public virtual Probate ProbateProbateFK { get { return ProbateFK < 1 ? null : _ProbateProbateFK != null ? _ProbateProbateFK : _ProbateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK).FirstOrDefault(); } }
 
 
         [ForeignKey("CustomerFK")]
         [InverseProperty("ProbateAssetsDebtorsCustomerFKs")]
-        public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK != null ? _CustomerCustomerFK : _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK)[0]; } }
+        public virtual Customer CustomerCustomerFK { get { return CustomerFK < 1 ? null : _CustomerCustomerFK != null ? _CustomerCustomerFK : _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK).FirstOrDefault(); } }
 
 
         [ForeignKey("ProbateAttachmentFK")]
         [InverseProperty("ProbateAssetsDebtorsProbateAttachmentFKs")]
-        public virtual ProbateAttachment ProbateAttachmentProbateAttachmentFK { get { return ProbateAttachmentFK == null ? null : _ProbateAttachmentProbateAttachmentFK != null ? _ProbateAttachmentProbateAttachmentFK : _ProbateAttachmentProbateAttachmentFK = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK)[0]; } }
+        public virtual ProbateAttachment ProbateAttachmentProbateAttachmentFK { get { return ProbateAttachmentFK == null ? null : _ProbateAttachmentProbateAttachmentFK != null ? _ProbateAttachmentProbateAttachmentFK : _ProbateAttachmentProbateAttachmentFK = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK).FirstOrDefault(); } }
 
 
         private static string _SysDataSP = "aspSysData";

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("ProbateAssetsDebtorsDistributionProbateAssetsDebtorsFKs")]
 		public virtual ProbateAssetsDebtors ProbateAssetsDebtorsProbateAssetsDebtorsFK
 		{
-			get { return this.ProbateAssetsDebtorsFK >= 1 ? probateAssetsDebtorsProbateAssetsDebtorsFK ?? (probateAssetsDebtorsProbateAssetsDebtorsFK = DTO.ProbateAssetsDebtors_X("SELECT * FROM tbProbateAssetsDebtors WHERE EntryID=" + this.ProbateAssetsDebtorsFK.ToString())[0]) : null; }
+			get { return this.ProbateAssetsDebtorsFK >= 1 ? probateAssetsDebtorsProbateAssetsDebtorsFK ?? (probateAssetsDebtorsProbateAssetsDebtorsFK = DTO.ProbateAssetsDebtors_X("SELECT * FROM tbProbateAssetsDebtors WHERE EntryID=" + this.ProbateAssetsDebtorsFK.ToString()).FirstOrDefault()) : null; }
 		}
 		#endif
 
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("ProbateAssetsDebtorsDistributionProbateRelativesFKs")]
 		public virtual ProbateRelatives ProbateRelativesProbateRelativesFK
 		{
-			get { return this.ProbateRelativesFK >= 1 ? probateRelativesProbateRelativesFK ?? (probateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + this.ProbateRelativesFK.ToString())[0]) : null; }
+			get { return this.ProbateRelativesFK >= 1 ? probateRelativesProbateRelativesFK ?? (probateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + this.ProbateRelativesFK.ToString()).FirstOrDefault()) : null; }
 		}
 		#endif
 

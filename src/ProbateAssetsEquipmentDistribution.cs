@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
 		public virtual ProbateAssetsEquipment ProbateAssetsEquipmentProbateAssetsEquipmentFK
         {
             get{	if(ProbateAssetsEquipmentFK >= 1)
-                    return _ProbateAssetsEquipmentProbateAssetsEquipmentFK ?? (_ProbateAssetsEquipmentProbateAssetsEquipmentFK = DTO.ProbateAssetsEquipment_X("exec spProbateAssetsEquipment_Get " + ProbateAssetsEquipmentFK.ToString())[0]);
+                    return _ProbateAssetsEquipmentProbateAssetsEquipmentFK ?? (_ProbateAssetsEquipmentProbateAssetsEquipmentFK = DTO.ProbateAssetsEquipment_X("exec spProbateAssetsEquipment_Get " + ProbateAssetsEquipmentFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
 		public virtual ProbateRelatives ProbateRelativesProbateRelativesFK
         {
             get{	if(ProbateRelativesFK >= 1)
-                    return _ProbateRelativesProbateRelativesFK ?? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("exec spProbateRelatives_Get " + ProbateRelativesFK.ToString())[0]);
+                    return _ProbateRelativesProbateRelativesFK ?? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("exec spProbateRelatives_Get " + ProbateRelativesFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }

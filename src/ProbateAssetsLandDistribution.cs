@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateAssetsLandFK < 1) return null;
-                return _ProbateAssetsLandProbateAssetsLandFK ?? (_ProbateAssetsLandProbateAssetsLandFK = DTO.ProbateAssetsLand_X("SELECT * FROM tbProbateAssetsLand WHERE EntryID=" + ProbateAssetsLandFK.ToString())[0]);
+                return _ProbateAssetsLandProbateAssetsLandFK ?? (_ProbateAssetsLandProbateAssetsLandFK = DTO.ProbateAssetsLand_X("SELECT * FROM tbProbateAssetsLand WHERE EntryID=" + ProbateAssetsLandFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateRelativesFK < 1) return null;
-                return _ProbateRelativesProbateRelativesFK ?? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + ProbateRelativesFK.ToString())[0]);
+                return _ProbateRelativesProbateRelativesFK ?? (_ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + ProbateRelativesFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
                 // Returns null when ProbateFK is below 1. Otherwise the first call queries by
                 // EntryID and caches the first row, and later calls reuse it. If the query returns
                 // no rows, indexing [0] throws.
-                return this.ProbateFK < 1 ? null : (this._probateProbateFK == null ? this._probateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE tbProbate.EntryID = " + this.ProbateFK.ToString())[0] : this._probateProbateFK);
+                return this.ProbateFK < 1 ? null : (this._probateProbateFK == null ? this._probateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE tbProbate.EntryID = " + this.ProbateFK.ToString()).FirstOrDefault() : this._probateProbateFK);
             }
         }
 
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
             {
                 // Same lazy load and caching as ProbateProbateFK, keyed on CorporateFK. A key
                 // below 1 means no insurer.
-                return this.CorporateFK < 1 ? null : (this._corporateCorporateFK == null ? this._corporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE tbCorporate.EntryID = " + this.CorporateFK.ToString())[0] : this._corporateCorporateFK);
+                return this.CorporateFK < 1 ? null : (this._corporateCorporateFK == null ? this._corporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE tbCorporate.EntryID = " + this.CorporateFK.ToString()).FirstOrDefault() : this._corporateCorporateFK);
             }
         }
 
@@ -112,7 +113,7 @@ namespace ErpWeb.Services.Models
             {
                 // The attachment key is nullable, so only null means no attachment. A value of 0
                 // still triggers a lookup.
-                return this.ProbateAttachmentFK == null ? null : (this._probateAttachmentProbateAttachmentFK == null ? this._probateAttachmentProbateAttachmentFK = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE tbProbateAttachment.EntryID = " + this.ProbateAttachmentFK.ToString())[0] : this._probateAttachmentProbateAttachmentFK);
+                return this.ProbateAttachmentFK == null ? null : (this._probateAttachmentProbateAttachmentFK == null ? this._probateAttachmentProbateAttachmentFK = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE tbProbateAttachment.EntryID = " + this.ProbateAttachmentFK.ToString()).FirstOrDefault() : this._probateAttachmentProbateAttachmentFK);
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
 
         ProbateAssetsLifeInsurancePolicy ProbateAssetsLifeInsurancePolicyRecord = null;
         [ForeignKey("ProbateAssetsLifeInsurancePolicyFK"), InverseProperty("ProbateAssetsLifeInsurancePolicyDistributionProbateAssetsLifeInsurancePolicyFKs")]
-        public virtual ProbateAssetsLifeInsurancePolicy ProbateAssetsLifeInsurancePolicyProbateAssetsLifeInsurancePolicyFK { get { return (ProbateAssetsLifeInsurancePolicyFK < 1) ? null : (ProbateAssetsLifeInsurancePolicyRecord == null) ? ProbateAssetsLifeInsurancePolicyRecord = DTO.ProbateAssetsLifeInsurancePolicy_X(OTWB.B(1396210) + ProbateAssetsLifeInsurancePolicyFK)[0] : ProbateAssetsLifeInsurancePolicyRecord; } }
+        public virtual ProbateAssetsLifeInsurancePolicy ProbateAssetsLifeInsurancePolicyProbateAssetsLifeInsurancePolicyFK { get { return (ProbateAssetsLifeInsurancePolicyFK < 1) ? null : (ProbateAssetsLifeInsurancePolicyRecord == null) ? ProbateAssetsLifeInsurancePolicyRecord = DTO.ProbateAssetsLifeInsurancePolicy_X(OTWB.B(1396210) + ProbateAssetsLifeInsurancePolicyFK).FirstOrDefault() : ProbateAssetsLifeInsurancePolicyRecord; } }
 
         //------------------------------------------------------------
         // 
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
 
         ProbateRelatives ProbateRelativesRecord = null;
         [ForeignKey("ProbateRelativesFK"), InverseProperty("ProbateAssetsLifeInsurancePolicyDistributionProbateRelativesFKs")]
-        public virtual ProbateRelatives ProbateRelativesProbateRelativesFK { get { return (ProbateRelativesFK < 1) ? null : (ProbateRelativesRecord == null) ? ProbateRelativesRecord = DTO.ProbateRelatives_X(OTWB.B(1391011) + ProbateRelativesFK)[0] : ProbateRelativesRecord; } }
+        public virtual ProbateRelatives ProbateRelativesProbateRelativesFK { get { return (ProbateRelativesFK < 1) ? null : (ProbateRelativesRecord == null) ? ProbateRelativesRecord = DTO.ProbateRelatives_X(OTWB.B(1391011) + ProbateRelativesFK).FirstOrDefault() : ProbateRelativesRecord; } }
 
         #endregion Parents
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
 
         Probate ProbateRecord = null;
         [ForeignKey("ProbateFK"), InverseProperty("ProbateAssetsMovableItemsProbateFKs")]
-        public virtual Probate ProbateProbateFK { get { return (ProbateFK < 1) ? null : (ProbateRecord == null) ? ProbateRecord = DTO.Probate_X(OTWB.B(557677) + ProbateFK)[0] : ProbateRecord; } }
+        public virtual Probate ProbateProbateFK { get { return (ProbateFK < 1) ? null : (ProbateRecord == null) ? ProbateRecord = DTO.Probate_X(OTWB.B(557677) + ProbateFK).FirstOrDefault() : ProbateRecord; } }
 
         //------------------------------------------------------------
         // 
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
 
         ProbateAttachment ProbateAttachmentRecord = null;
         [ForeignKey("ProbateAttachmentFK"), InverseProperty("ProbateAssetsMovableItemsProbateAttachmentFKs")]
-        public virtual ProbateAttachment ProbateAttachmentProbateAttachmentFK { get { return (ProbateAttachmentFK == null) ? null : (ProbateAttachmentRecord == null) ? ProbateAttachmentRecord = DTO.ProbateAttachment_X(OTWB.B(1390022) + ProbateAttachmentFK)[0] : ProbateAttachmentRecord; } }
+        public virtual ProbateAttachment ProbateAttachmentProbateAttachmentFK { get { return (ProbateAttachmentFK == null) ? null : (ProbateAttachmentRecord == null) ? ProbateAttachmentRecord = DTO.ProbateAttachment_X(OTWB.B(1390022) + ProbateAttachmentFK).FirstOrDefault() : ProbateAttachmentRecord; } }
 
         #endregion Parents
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                else return _ProbateAssetsMovableItemsProbateAssetsMovableItemsFK = _ProbateAssetsMovableItemsProbateAssetsMovableItemsFK == null ? DTO.ProbateAssetsMovableItems_X("SELECT * FROM tbProbateAssetsMovableItems WHERE EntryID = " + ProbateAssetsMovableItemsFK.ToString())[0] : _ProbateAssetsMovableItemsProbateAssetsMovableItemsFK;
+                else return _ProbateAssetsMovableItemsProbateAssetsMovableItemsFK = _ProbateAssetsMovableItemsProbateAssetsMovableItemsFK == null ? DTO.ProbateAssetsMovableItems_X("SELECT * FROM tbProbateAssetsMovableItems WHERE EntryID = " + ProbateAssetsMovableItemsFK.ToString()).FirstOrDefault() : _ProbateAssetsMovableItemsProbateAssetsMovableItemsFK;
             }
         }
         private ProbateAssetsMovableItems _ProbateAssetsMovableItemsProbateAssetsMovableItemsFK;
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                else return _ProbateRelativesProbateRelativesFK = _ProbateRelativesProbateRelativesFK == null ? DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID = " + ProbateRelativesFK.ToString())[0] : _ProbateRelativesProbateRelativesFK;
+                else return _ProbateRelativesProbateRelativesFK = _ProbateRelativesProbateRelativesFK == null ? DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID = " + ProbateRelativesFK.ToString()).FirstOrDefault() : _ProbateRelativesProbateRelativesFK;
             }
         }
         private ProbateRelatives _ProbateRelativesProbateRelativesFK;

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateFK < 1) return null;
-                return _Probate ?? (_Probate = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID = " + ProbateFK.ToString())[0]);
+                return _Probate ?? (_Probate = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID = " + ProbateFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CorporateFK < 1) return null;
-                return _Corporate ?? (_Corporate = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK.ToString())[0]);
+                return _Corporate ?? (_Corporate = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!ProbateAttachmentFK.HasValue) return null;
-                return _ProbateAttachment ?? (_ProbateAttachment = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID = " + ProbateAttachmentFK.ToString())[0]);
+                return _ProbateAttachment ?? (_ProbateAttachment = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID = " + ProbateAttachmentFK.ToString()).FirstOrDefault());
             }
         }
         

@@ -9,6 +9,7 @@
 
 #nullable disable warnings
 
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ProbateFK")]
 		public virtual Probate ProbateProbateFK 
 		{
-			get => ProbateFK >= 1 ? _ProbateProbateFK ??= DTO.Probate_X(@"SELECT * FROM tbProbate WHERE EntryID = " + ProbateFK.ToString())[0] : default;
+			get => ProbateFK >= 1 ? _ProbateProbateFK ??= DTO.Probate_X(@"SELECT * FROM tbProbate WHERE EntryID = " + ProbateFK.ToString()).FirstOrDefault() : default;
 		}
 		private Probate _ProbateProbateFK;
 
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("VehicleFK")]
 		public virtual Vehicle VehicleVehicleFK 
 		{
-			get => VehicleFK >= 1 ? _VehicleVehicleFK ??= DTO.Vehicle_X(@"SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0] : default;
+			get => VehicleFK >= 1 ? _VehicleVehicleFK ??= DTO.Vehicle_X(@"SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString()).FirstOrDefault() : default;
 		}
 		private Vehicle _VehicleVehicleFK;
 
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ProbateAttachmentFK")]
 		public virtual ProbateAttachment ProbateAttachmentProbateAttachmentFK 
 		{
-			get => ProbateAttachmentFK == null ? default : _ProbateAttachmentProbateAttachmentFK ??= DTO.ProbateAttachment_X(@"SELECT * FROM tbProbateAttachment WHERE EntryID = " + ProbateAttachmentFK.ToString())[0];
+			get => ProbateAttachmentFK == null ? default : _ProbateAttachmentProbateAttachmentFK ??= DTO.ProbateAttachment_X(@"SELECT * FROM tbProbateAttachment WHERE EntryID = " + ProbateAttachmentFK.ToString()).FirstOrDefault();
 		}
 		private ProbateAttachment _ProbateAttachmentProbateAttachmentFK;
         

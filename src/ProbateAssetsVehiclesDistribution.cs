@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
                            ?? (_probateAssetsVehicles =
                                DTO.ProbateAssetsVehicles_X(
                                    "dbo.fnProbateAssetsVehicles_X(" +
-                                   ProbateAssetsVehiclesFK + "")[0]);
+                                   ProbateAssetsVehiclesFK + "").FirstOrDefault());
                 }
 
                 return null;
@@ -192,7 +193,7 @@ namespace ErpWeb.Services.Models
                     return _probateRelatives
                            ?? (_probateRelatives =
                                DTO.ProbateRelatives_X("dbo.fnProbateRelatives_X(" +
-                                                      ProbateRelativesFK + "")[0]);
+                                                      ProbateRelativesFK + "").FirstOrDefault());
                 }
 
                 return null;

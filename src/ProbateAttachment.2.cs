@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -229,13 +230,13 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ProbateAttachment.cs
         [InverseProperty("ProbateAttachmentProbateFKs"),ForeignKey("ProbateFK")]
         public virtual Probate ProbateProbateFK =>
-            this.ProbateFK < 1 ? null : (_probateProbateFK ?? (_probateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID = " + ProbateFK.ToString())[0]));
+            this.ProbateFK < 1 ? null : (_probateProbateFK ?? (_probateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID = " + ProbateFK.ToString()).FirstOrDefault()));
         #endif
 
         #if REPEAT // built in ProbateAttachment.cs
         [InverseProperty("ProbateAttachmentAttachmentTypes"),ForeignKey("AttachmentType")]
         public virtual ProbateAttachmentType ProbateAttachmentTypeAttachmentType =>
-            !AttachmentType.HasValue ? null : (_probateAttachmentTypeAttachmentType ?? (_probateAttachmentTypeAttachmentType = DTO.ProbateAttachmentType_X("SELECT * FROM tbProbateAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]));
+            !AttachmentType.HasValue ? null : (_probateAttachmentTypeAttachmentType ?? (_probateAttachmentTypeAttachmentType = DTO.ProbateAttachmentType_X("SELECT * FROM tbProbateAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()));
         #endif
 
         private static string _sysDataSP = "PR.usrs_gen_545";

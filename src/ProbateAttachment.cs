@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 if (this.ProbateFK >= 1)
                 {
                     if (_probate == null)
-                        _probate = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID = " + this.ProbateFK)[0];
+                        _probate = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID = " + this.ProbateFK).FirstOrDefault();
                     return _probate;
                 }
                 else
@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
                 if (this.AttachmentType != null)
                 {
                     if (_attachmentType == null)
-                        _attachmentType = DTO.ProbateAttachmentType_X("SELECT * FROM tbProbateAttachmentType WHERE EntryID = " + this.AttachmentType)[0];
+                        _attachmentType = DTO.ProbateAttachmentType_X("SELECT * FROM tbProbateAttachmentType WHERE EntryID = " + this.AttachmentType).FirstOrDefault();
                     return _attachmentType;
                 }
                 else

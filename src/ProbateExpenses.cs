@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json.Linq;
 using System;
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ProbateFK >= 1 ? (_ProbateExpenses_Probate_ProbateFK = (_ProbateExpenses_Probate_ProbateFK ?? ErpWeb.Services.Models.DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK.ToString())[0])) : null;
+				return ProbateFK >= 1 ? (_ProbateExpenses_Probate_ProbateFK = (_ProbateExpenses_Probate_ProbateFK ?? ErpWeb.Services.Models.DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 		/// <summary>
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ExpenseTypeFK >= 1 ? (_ProbateExpenses_ExpenseType_ExpenseTypeFK = (_ProbateExpenses_ExpenseType_ExpenseTypeFK ?? ErpWeb.Services.Models.DTO.ExpenseType_X("SELECT * FROM tbExpenseType WHERE EntryID=" + ExpenseTypeFK.ToString())[0])) : null;
+				return ExpenseTypeFK >= 1 ? (_ProbateExpenses_ExpenseType_ExpenseTypeFK = (_ProbateExpenses_ExpenseType_ExpenseTypeFK ?? ErpWeb.Services.Models.DTO.ExpenseType_X("SELECT * FROM tbExpenseType WHERE EntryID=" + ExpenseTypeFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 		/// <summary>
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ProbateAttachmentFK.HasValue ? (_ProbateExpenses_ProbateAttachment_ProbateAttachmentFK = (_ProbateExpenses_ProbateAttachment_ProbateAttachmentFK ?? ErpWeb.Services.Models.DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK.ToString())[0])) : null;
+				return ProbateAttachmentFK.HasValue ? (_ProbateExpenses_ProbateAttachment_ProbateAttachmentFK = (_ProbateExpenses_ProbateAttachment_ProbateAttachmentFK ?? ErpWeb.Services.Models.DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 		#endregion ParentsGetMethods

@@ -1,6 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     //IMPORTS
+    using System.Linq;
     using System;
     using System.Data.SqlClient;
     using System.ComponentModel.DataAnnotations;
@@ -60,10 +61,10 @@ namespace ErpWeb.Services.Models
         //LOOKUPS
 		[InverseProperty("ProbateExpensesDistributionProbateExpensesFKs")]
 		[ForeignKey("ProbateExpensesFK")]
-		public virtual ProbateExpenses ProbateExpensesProbateExpensesFK { get { if (ProbateExpensesFK < 1) return null; return _ProbateExpensesFKFK ?? (_ProbateExpensesFKFK = DTO.ProbateExpenses_X("SELECT * FROM tbProbateExpenses WHERE EntryID=" + ProbateExpensesFK.ToString())[0]); } }
+		public virtual ProbateExpenses ProbateExpensesProbateExpensesFK { get { if (ProbateExpensesFK < 1) return null; return _ProbateExpensesFKFK ?? (_ProbateExpensesFKFK = DTO.ProbateExpenses_X("SELECT * FROM tbProbateExpenses WHERE EntryID=" + ProbateExpensesFK.ToString()).FirstOrDefault()); } }
 		[InverseProperty("ProbateExpensesDistributionProbateRelativesFKs")]
 		[ForeignKey("ProbateRelativesFK")]
-		public virtual ProbateRelatives ProbateRelativesProbateRelativesFK { get { if (ProbateRelativesFK < 1) return null; return _ProbateRelativesFKFK ?? (_ProbateRelativesFKFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + ProbateRelativesFK.ToString())[0]); } }
+		public virtual ProbateRelatives ProbateRelativesProbateRelativesFK { get { if (ProbateRelativesFK < 1) return null; return _ProbateRelativesFKFK ?? (_ProbateRelativesFKFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + ProbateRelativesFK.ToString()).FirstOrDefault()); } }
 
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 

@@ -1,6 +1,7 @@
 namespace ErpWeb.Services.Models
 {
     //IMPORTS
+    using System.Linq;
     using System;
     using System.Data.SqlClient;
     using System.ComponentModel.DataAnnotations;
@@ -67,13 +68,13 @@ namespace ErpWeb.Services.Models
         //LOOKUPS
 		[InverseProperty("ProbateLiabilitiesProbateFKs")]
 		[ForeignKey("ProbateFK")]
-		public virtual Probate ProbateProbateFK { get { if (ProbateFK < 1) return null; return _ProbateFKFK ?? (_ProbateFKFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK.ToString())[0]); } }
+		public virtual Probate ProbateProbateFK { get { if (ProbateFK < 1) return null; return _ProbateFKFK ?? (_ProbateFKFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK.ToString()).FirstOrDefault()); } }
 		[InverseProperty("ProbateLiabilitiesOwedTos")]
 		[ForeignKey("OwedTo")]
-		public virtual Customer CustomerOwedTo { get { if (OwedTo < 1) return null; return _OwedToFK ?? (_OwedToFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + OwedTo.ToString())[0]); } }
+		public virtual Customer CustomerOwedTo { get { if (OwedTo < 1) return null; return _OwedToFK ?? (_OwedToFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + OwedTo.ToString()).FirstOrDefault()); } }
 		[InverseProperty("ProbateLiabilitiesProbateAttachmentFKs")]
 		[ForeignKey("ProbateAttachmentFK")]
-		public virtual ProbateAttachment ProbateAttachmentProbateAttachmentFK { get { if (ProbateAttachmentFK == null) return null; return _ProbateAttachmentFKFK ?? (_ProbateAttachmentFKFK = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK.ToString())[0]); } }
+		public virtual ProbateAttachment ProbateAttachmentProbateAttachmentFK { get { if (ProbateAttachmentFK == null) return null; return _ProbateAttachmentFKFK ?? (_ProbateAttachmentFKFK = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK.ToString()).FirstOrDefault()); } }
 
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
 				if(this.ProbateLiabilitiesFK < 1) return null;
 				if(this._ProbateLiabilitiesProbateLiabilitiesFK == null)
 				{
-					this._ProbateLiabilitiesProbateLiabilitiesFK = DTO.ProbateLiabilities_X("SELECT * FROM tbProbateLiabilities WHERE EntryID = " + this.ProbateLiabilitiesFK.ToString())[0];
+					this._ProbateLiabilitiesProbateLiabilitiesFK = DTO.ProbateLiabilities_X("SELECT * FROM tbProbateLiabilities WHERE EntryID = " + this.ProbateLiabilitiesFK.ToString()).FirstOrDefault();
 				}
 				return this._ProbateLiabilitiesProbateLiabilitiesFK;
 			}
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
 				if(this.ProbateRelativesFK < 1) return null;
 				if(this._ProbateRelativesProbateRelativesFK == null)
 				{
-					this._ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID = " + this.ProbateRelativesFK.ToString())[0];
+					this._ProbateRelativesProbateRelativesFK = DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID = " + this.ProbateRelativesFK.ToString()).FirstOrDefault();
 				}
 				return this._ProbateRelativesProbateRelativesFK;
 			}

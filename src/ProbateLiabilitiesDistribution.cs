@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -92,7 +93,7 @@ get {
             get
                 {
                  return (this.ProbateLiabilitiesFK < 1 ? null:
-                    this.probateLiabilities= this.probateLiabilities?? DTO.ProbateLiabilities_X("SELECT * FROM tbProbateLiabilities WHERE EntryID=" + this.ProbateLiabilitiesFK.ToString())[0]);
+                    this.probateLiabilities= this.probateLiabilities?? DTO.ProbateLiabilities_X("SELECT * FROM tbProbateLiabilities WHERE EntryID=" + this.ProbateLiabilitiesFK.ToString()).FirstOrDefault());
                 }
             }
             [ForeignKey("ProbateRelativesFK")]
@@ -102,7 +103,7 @@ get {
             get
                 {
                  return (this.ProbateRelativesFK < 1 ? null:
-                    this.probateRelatives= this.probateRelatives?? DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + this.ProbateRelativesFK.ToString())[0]);
+                    this.probateRelatives= this.probateRelatives?? DTO.ProbateRelatives_X("SELECT * FROM tbProbateRelatives WHERE EntryID=" + this.ProbateRelativesFK.ToString()).FirstOrDefault());
                 }
             }
             #endif

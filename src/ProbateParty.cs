@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
             get {
                 // ReSharper disable once ConvertIfStatementToReturnStatement
                 if (ProbateFK < 1) return null;
-                return _probateProbateFK ?? (_probateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK )[0]);
+                return _probateProbateFK ?? (_probateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK ).FirstOrDefault());
             }
         }
         private Probate _probateProbateFK;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
             get {
                 // ReSharper disable once ConvertIfStatementToReturnStatement
                 if (PartyFK < 1) return null;
-                return _customerPartyFK ?? (_customerPartyFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PartyFK )[0]);
+                return _customerPartyFK ?? (_customerPartyFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PartyFK ).FirstOrDefault());
             }
         }
         private Customer _customerPartyFK;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
             get {
                 // ReSharper disable once ConvertIfStatementToReturnStatement
                 if (ProbateRoleFK < 1) return null;
-                return _probateRoleProbateRoleFK ?? (_probateRoleProbateRoleFK = DTO.ProbateRole_X("SELECT * FROM tbProbateRole WHERE EntryID=" + ProbateRoleFK )[0]);
+                return _probateRoleProbateRoleFK ?? (_probateRoleProbateRoleFK = DTO.ProbateRole_X("SELECT * FROM tbProbateRole WHERE EntryID=" + ProbateRoleFK ).FirstOrDefault());
             }
         }
         private ProbateRole _probateRoleProbateRoleFK;
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
             get {
                 // ReSharper disable once ConvertIfStatementToReturnStatement
                 if (RelationshipToDeceased < 1) return null;
-                return _relationTypeRelationshipToDeceased ?? (_relationTypeRelationshipToDeceased = DTO.RelationType_X("SELECT * FROM tbRelationType WHERE EntryID=" + RelationshipToDeceased )[0]);
+                return _relationTypeRelationshipToDeceased ?? (_relationTypeRelationshipToDeceased = DTO.RelationType_X("SELECT * FROM tbRelationType WHERE EntryID=" + RelationshipToDeceased ).FirstOrDefault());
             }
         }
         private RelationType _relationTypeRelationshipToDeceased;
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
             get {
                 // ReSharper disable once ConvertIfStatementToReturnStatement
                 if (BillDetailsFK == null) return null;
-                return _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK )[0]);
+                return _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK ).FirstOrDefault());
             }
         }
         private BillDetails _billDetailsBillDetailsFK;

@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateRelativesProbateFKs")]
         public virtual Probate ProbateProbateFK 
         {
-            get { return (this.ProbateFK < 1) ? null : this._ProbateProbateFK ?? (this._ProbateProbateFK = DTO.Probate_X(@"SELECT * FROM tbProbate WHERE EntryID = " + this.ProbateFK.ToString())[0]); }
+            get { return (this.ProbateFK < 1) ? null : this._ProbateProbateFK ?? (this._ProbateProbateFK = DTO.Probate_X(@"SELECT * FROM tbProbate WHERE EntryID = " + this.ProbateFK.ToString()).FirstOrDefault()); }
         }
 			
         private Noncorporate _NoncorporateNoncorporateFK;
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateRelativesNoncorporateFKs")]
         public virtual Noncorporate NoncorporateNoncorporateFK 
         {
-            get { return (this.NoncorporateFK < 1) ? null : this._NoncorporateNoncorporateFK ?? (this._NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString())[0]); }
+            get { return (this.NoncorporateFK < 1) ? null : this._NoncorporateNoncorporateFK ?? (this._NoncorporateNoncorporateFK = DTO.Noncorporate_X(@"SELECT * FROM tbNoncorporate WHERE EntryID = " + this.NoncorporateFK.ToString()).FirstOrDefault()); }
         }
 			
         private RelationType _RelationTypeRelationTypeFK;
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProbateRelativesRelationTypeFKs")]
         public virtual RelationType RelationTypeRelationTypeFK 
         {
-            get { return (this.RelationTypeFK < 1) ? null : this._RelationTypeRelationTypeFK ?? (this._RelationTypeRelationTypeFK = DTO.RelationType_X(@"SELECT * FROM tbRelationType WHERE EntryID = " + this.RelationTypeFK.ToString())[0]); }
+            get { return (this.RelationTypeFK < 1) ? null : this._RelationTypeRelationTypeFK ?? (this._RelationTypeRelationTypeFK = DTO.RelationType_X(@"SELECT * FROM tbRelationType WHERE EntryID = " + this.RelationTypeFK.ToString()).FirstOrDefault()); }
         }
 			
         #endregion inheritances

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
 		{
 			if(this.DebitAccountFK >= 1)
 			{
-				return _CustomerBankAccountDebitAccountFK ?? (_CustomerBankAccountDebitAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.DebitAccountFK)[0]);
+				return _CustomerBankAccountDebitAccountFK ?? (_CustomerBankAccountDebitAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.DebitAccountFK).FirstOrDefault());
 			}
 			return null;
 		} 
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
 		{
 			if(this.ProcessingChargeAccountFK >= 1)
 			{
-				return _CustomerBankAccountProcessingChargeAccountFK ?? (_CustomerBankAccountProcessingChargeAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.ProcessingChargeAccountFK)[0]);
+				return _CustomerBankAccountProcessingChargeAccountFK ?? (_CustomerBankAccountProcessingChargeAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.ProcessingChargeAccountFK).FirstOrDefault());
 			}
 			return null;
 		} 
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
 		{
 			if(this.BankTransactionFK != null)
 			{
-				return _BankTransactionBankTransactionFK ?? (_BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID=" + this.BankTransactionFK)[0]);
+				return _BankTransactionBankTransactionFK ?? (_BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID=" + this.BankTransactionFK).FirstOrDefault());
 			}
 			return null;
 		} 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BillPaymentInstructionFK == null ? null : billPaymentInstructionBillPaymentInstructionFK ?? (billPaymentInstructionBillPaymentInstructionFK = DTO.BillPaymentInstruction_X("SELECT * FROM tbBillPaymentInstruction WHERE EntryID=" + BillPaymentInstructionFK.ToString())[0]);
+				return BillPaymentInstructionFK == null ? null : billPaymentInstructionBillPaymentInstructionFK ?? (billPaymentInstructionBillPaymentInstructionFK = DTO.BillPaymentInstruction_X("SELECT * FROM tbBillPaymentInstruction WHERE EntryID=" + BillPaymentInstructionFK.ToString()).FirstOrDefault());
 			}
 		}
 		CustomerBankAccount customerBankAccountCustomerBankAccountFK;
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CustomerBankAccountFK == null ? null : customerBankAccountCustomerBankAccountFK ?? (customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString())[0]);
+				return CustomerBankAccountFK == null ? null : customerBankAccountCustomerBankAccountFK ?? (customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 			    // performs no load. The [0] index throws if the lookup returns no rows.
 			    return BillingServicePaymentInstructionFK.HasValue 
 			     ?
-			     _BillingServicePaymentInstructionBillingServicePaymentInstructionFK ?? (_BillingServicePaymentInstructionBillingServicePaymentInstructionFK = DTO.BillingServicePaymentInstruction_X("SELECT * FROM tbBillingServicePaymentInstruction WHERE EntryID = " + BillingServicePaymentInstructionFK)[0])
+			     _BillingServicePaymentInstructionBillingServicePaymentInstructionFK ?? (_BillingServicePaymentInstructionBillingServicePaymentInstructionFK = DTO.BillingServicePaymentInstruction_X("SELECT * FROM tbBillingServicePaymentInstruction WHERE EntryID = " + BillingServicePaymentInstructionFK).FirstOrDefault())
 			     : null;
 			}
 		}
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 			    // Same caching as the payment instruction parent; an empty result makes [0] throw.
 			    return CustomerBankAccountFK.HasValue 
 			     ?
-			     _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK)[0])
+			     _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK).FirstOrDefault())
 			     : null;
 			}
 		}

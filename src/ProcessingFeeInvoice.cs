@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (InvoicePaymentInstructionInvoicePaymentInstructionFK_ == null)
 						InvoicePaymentInstructionInvoicePaymentInstructionFK_ = 
-							DTO.InvoicePaymentInstruction_X("SELECT * FROM tbInvoicePaymentInstruction WHERE EntryID = " + this.InvoicePaymentInstructionFK.ToString())[0];
+							DTO.InvoicePaymentInstruction_X("SELECT * FROM tbInvoicePaymentInstruction WHERE EntryID = " + this.InvoicePaymentInstructionFK.ToString()).FirstOrDefault();
 					
 					return InvoicePaymentInstructionInvoicePaymentInstructionFK_;
 				}
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (CustomerBankAccountCustomerBankAccountFK_ == null)
 						CustomerBankAccountCustomerBankAccountFK_ = 
-							DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString())[0];
+							DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString()).FirstOrDefault();
 					
 					return CustomerBankAccountCustomerBankAccountFK_;
 				}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_PayrollPaymentInstructionPayrollPaymentInstructionFK == null)
                     {
-                        _PayrollPaymentInstructionPayrollPaymentInstructionFK = DTO.PayrollPaymentInstruction_X("SELECT * FROM fnPayrollPaymentInstruction(" + PayrollPaymentInstructionFK.ToString())[0];
+                        _PayrollPaymentInstructionPayrollPaymentInstructionFK = DTO.PayrollPaymentInstruction_X("SELECT * FROM fnPayrollPaymentInstruction(" + PayrollPaymentInstructionFK.ToString()).FirstOrDefault();
                     }
                     return _PayrollPaymentInstructionPayrollPaymentInstructionFK;
                 }
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerBankAccountCustomerBankAccountFK == null)
                     {
-                        _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM fnCustomerBankAccount(" + CustomerBankAccountFK.ToString())[0];
+                        _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM fnCustomerBankAccount(" + CustomerBankAccountFK.ToString()).FirstOrDefault();
                     }
                     return _CustomerBankAccountCustomerBankAccountFK;
                 }

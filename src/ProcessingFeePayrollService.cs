@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -112,14 +113,14 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("PayrollServicePaymentInstructionFK")]
         public virtual PayrollServicePaymentInstruction PayrollServicePaymentInstructionPayrollServicePaymentInstructionFK {
             get => this.PayrollServicePaymentInstructionFK == null ? null : this._PayrollServicePaymentInstructionFK 
-			??= DTO.PayrollServicePaymentInstruction_X("SELECT * FROM tbPayrollServicePaymentInstruction WHERE EntryID = " + this.PayrollServicePaymentInstructionFK.ToString())[0];
+			??= DTO.PayrollServicePaymentInstruction_X("SELECT * FROM tbPayrollServicePaymentInstruction WHERE EntryID = " + this.PayrollServicePaymentInstructionFK.ToString()).FirstOrDefault();
         }
 		
         [InverseProperty("ProcessingFeePayrollServiceCustomerBankAccountFKs")]
         [ForeignKey("CustomerBankAccountFK")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK {
             get => this.CustomerBankAccountFK == null ? null : this._CustomerBankAccountFK 
-			??= DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString())[0];
+			??= DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString()).FirstOrDefault();
         }
 
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ProcessorFK < 1 ? null
-                       : _NoncorporateProcessorFK ?? (_NoncorporateProcessorFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ProcessorFK.ToString() + "")[0]);
+                       : _NoncorporateProcessorFK ?? (_NoncorporateProcessorFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ProcessorFK.ToString() + "").FirstOrDefault());
             }
         }
 
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return DateRequestqFK < 1 ? null
-                       : _DateRequestqDateRequestqFK ?? (_DateRequestqDateRequestqFK = DTO.DateRequestq_X("SELECT * FROM tbDateRequestq WHERE EntryID = " + DateRequestqFK.ToString() + "")[0]);
+                       : _DateRequestqDateRequestqFK ?? (_DateRequestqDateRequestqFK = DTO.DateRequestq_X("SELECT * FROM tbDateRequestq WHERE EntryID = " + DateRequestqFK.ToString() + "").FirstOrDefault());
             }
         }
 
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return QueueLocationFK < 1 ? null
-                       : _QueueLocationQueueLocationFK ?? (_QueueLocationQueueLocationFK = DTO.QueueLocation_X("SELECT * FROM tbQueueLocation WHERE EntryID = " + QueueLocationFK.ToString() + "")[0]);
+                       : _QueueLocationQueueLocationFK ?? (_QueueLocationQueueLocationFK = DTO.QueueLocation_X("SELECT * FROM tbQueueLocation WHERE EntryID = " + QueueLocationFK.ToString() + "").FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -212,7 +213,7 @@ namespace ErpWeb.Services.Models
             {
                   if (ParentFK == null)
                         return null;
-                   return _ProjectParentFK ?? (_ProjectParentFK = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID =" + ParentFK.ToString())[0]);
+                   return _ProjectParentFK ?? (_ProjectParentFK = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID =" + ParentFK.ToString()).FirstOrDefault());
             }
         }
 		/// <summary>
@@ -226,7 +227,7 @@ namespace ErpWeb.Services.Models
             {
                   if (TeamLeadFK == null || TeamLeadFK < 1)
                         return null;
-                   return _NoncorporateTeamLeadFK ?? (_NoncorporateTeamLeadFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID =" + TeamLeadFK.ToString())[0]);
+                   return _NoncorporateTeamLeadFK ?? (_NoncorporateTeamLeadFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID =" + TeamLeadFK.ToString()).FirstOrDefault());
             }
         }
 		/// <summary>
@@ -240,7 +241,7 @@ namespace ErpWeb.Services.Models
             {
                   if (Client == null)
                         return null;
-                   return _CustomerClient ?? (_CustomerClient = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID =" + Client.ToString())[0]);
+                   return _CustomerClient ?? (_CustomerClient = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID =" + Client.ToString()).FirstOrDefault());
             }
         }
 		/// <summary>
@@ -254,7 +255,7 @@ namespace ErpWeb.Services.Models
             {
                   if (DepartmentFK == null)
                         return null;
-                   return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID =" + DepartmentFK.ToString())[0]);
+                   return _DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID =" + DepartmentFK.ToString()).FirstOrDefault());
             }
         }
 		/// <summary>
@@ -268,7 +269,7 @@ namespace ErpWeb.Services.Models
             {
                   if (BillingFrequencyFK == null)
                         return null;
-                   return _FrequencyBillingFrequencyFK ?? (_FrequencyBillingFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID =" + BillingFrequencyFK.ToString())[0]);
+                   return _FrequencyBillingFrequencyFK ?? (_FrequencyBillingFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID =" + BillingFrequencyFK.ToString()).FirstOrDefault());
             }
         }
 		

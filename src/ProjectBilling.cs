@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (ProjectFK < 1) ? null : _Project == null
-                    ? _Project = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID = " + this.ProjectFK.ToString() + "")[0]
+                    ? _Project = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID = " + this.ProjectFK.ToString() + "").FirstOrDefault()
                     : _Project
                     ;
             }
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (BillHeaderFK < 1) ? null : _BillHeader == null
-                    ? _BillHeader = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID = " + this.BillHeaderFK.ToString() + "")[0]
+                    ? _BillHeader = DTO.BillHeader_X("SELECT * FROM tbBillHeader WHERE EntryID = " + this.BillHeaderFK.ToString() + "").FirstOrDefault()
                     : _BillHeader
                     ;
             }

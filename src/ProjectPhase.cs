@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return ProjectFK <1? null : _ProjectProjectFK ?? (_ProjectProjectFK = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID="+ProjectFK)[0]);
+        return ProjectFK <1? null : _ProjectProjectFK ?? (_ProjectProjectFK = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID="+ProjectFK).FirstOrDefault());
       }
     }
 
@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return PhaseTypeFK <1? null : _PhaseTypePhaseTypeFK ?? (_PhaseTypePhaseTypeFK = DTO.PhaseType_X("SELECT * FROM tbPhaseType WHERE EntryID="+PhaseTypeFK)[0]);
+        return PhaseTypeFK <1? null : _PhaseTypePhaseTypeFK ?? (_PhaseTypePhaseTypeFK = DTO.PhaseType_X("SELECT * FROM tbPhaseType WHERE EntryID="+PhaseTypeFK).FirstOrDefault());
       }
     }
     private int _EntryID;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -97,21 +98,21 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProjectReportCCProjectFKs")]
         [ForeignKey("ProjectFK")]
         public virtual Project ProjectProjectFK {
-            get => ProjectFK >= 1  ? _ProjectProjectFK = _ProjectProjectFK ?? DTO.Project_X("SELECT * FROM tbProject WHERE EntryID=" + ProjectFK)[0] : null;
+            get => ProjectFK >= 1  ? _ProjectProjectFK = _ProjectProjectFK ?? DTO.Project_X("SELECT * FROM tbProject WHERE EntryID=" + ProjectFK).FirstOrDefault() : null;
         }
         private Project _ProjectProjectFK = null;
                 
         [ForeignKey("ReportingFrequencyFK")]
         [InverseProperty("ProjectReportCCReportingFrequencyFKs")]
         public virtual Frequency FrequencyReportingFrequencyFK {
-            get => ReportingFrequencyFK >= 1  ? _FrequencyReportingFrequencyFK = _FrequencyReportingFrequencyFK ?? DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + ReportingFrequencyFK)[0] : null;
+            get => ReportingFrequencyFK >= 1  ? _FrequencyReportingFrequencyFK = _FrequencyReportingFrequencyFK ?? DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + ReportingFrequencyFK).FirstOrDefault() : null;
         }
         private Frequency _FrequencyReportingFrequencyFK = null;
                 
         [ForeignKey("ReportTo")]
         [InverseProperty("ProjectReportCCReportTos")]
         public virtual Noncorporate NoncorporateReportTo {
-            get => ReportTo >= 1  ? _NoncorporateReportTo = _NoncorporateReportTo ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReportTo)[0] : null;
+            get => ReportTo >= 1  ? _NoncorporateReportTo = _NoncorporateReportTo ?? DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReportTo).FirstOrDefault() : null;
         }
         private Noncorporate _NoncorporateReportTo = null;
                 

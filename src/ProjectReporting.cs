@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (this.ProjectStaffingFK < 1) return null;
-                if (this.__ProjectStaffingProjectStaffingFK == null) this.__ProjectStaffingProjectStaffingFK = DTO.ProjectStaffing_X("SELECT * FROM tbProjectStaffing WHERE tbProjectStaffing.EntryID = " + this.ProjectStaffingFK.ToString())[0];
+                if (this.__ProjectStaffingProjectStaffingFK == null) this.__ProjectStaffingProjectStaffingFK = DTO.ProjectStaffing_X("SELECT * FROM tbProjectStaffing WHERE tbProjectStaffing.EntryID = " + this.ProjectStaffingFK.ToString()).FirstOrDefault();
                 return this.__ProjectStaffingProjectStaffingFK; 
             } 
         }

@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ProjectReportingFK")]
 		public virtual ProjectReporting ProjectReportingProjectReportingFK { get {
 				if (ProjectReportingFK < 1) return null;
-				_ProjectReportingProjectReportingFK = _ProjectReportingProjectReportingFK == null ?DTO.ProjectReporting_X("SELECT * FROM tbProjectReporting WHERE EntryID = " + ProjectReportingFK.ToString())[0] : _ProjectReportingProjectReportingFK;
+				_ProjectReportingProjectReportingFK = _ProjectReportingProjectReportingFK == null ?DTO.ProjectReporting_X("SELECT * FROM tbProjectReporting WHERE EntryID = " + ProjectReportingFK.ToString()).FirstOrDefault() : _ProjectReportingProjectReportingFK;
 				return _ProjectReportingProjectReportingFK;
 			} }
 		#endif
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("AttachmentType")]
 		public virtual ProjectReportingAttachmentType ProjectReportingAttachmentTypeAttachmentType { get {
 				if (!AttachmentType.HasValue) return null;
-				_ProjectReportingAttachmentTypeAttachmentType = _ProjectReportingAttachmentTypeAttachmentType == null ?DTO.ProjectReportingAttachmentType_X("SELECT * FROM tbProjectReportingAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0] : _ProjectReportingAttachmentTypeAttachmentType;
+				_ProjectReportingAttachmentTypeAttachmentType = _ProjectReportingAttachmentTypeAttachmentType == null ?DTO.ProjectReportingAttachmentType_X("SELECT * FROM tbProjectReportingAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault() : _ProjectReportingAttachmentTypeAttachmentType;
 				return _ProjectReportingAttachmentTypeAttachmentType;
 			} }
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
             {
                 if ((this.ProjectReportingFK >= 1))
                 {
-                    return _projectReportingProjectReportingFK ?? (_projectReportingProjectReportingFK = DTO.ProjectReporting_X(("SELECT * FROM tbProjectReporting WHERE EntryID = " + this.ProjectReportingFK.ToString()))[0]);
+                    return _projectReportingProjectReportingFK ?? (_projectReportingProjectReportingFK = DTO.ProjectReporting_X(("SELECT * FROM tbProjectReporting WHERE EntryID = " + this.ProjectReportingFK.ToString())).FirstOrDefault());
                 }
                 else
                 {
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
             {
                 if ((this.AttachmentType != null))
                 {
-                    return _projectReportingAttachmentTypeAttachmentType ?? (_projectReportingAttachmentTypeAttachmentType = DTO.ProjectReportingAttachmentType_X(("SELECT * FROM tbProjectReportingAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()))[0]);
+                    return _projectReportingAttachmentTypeAttachmentType ?? (_projectReportingAttachmentTypeAttachmentType = DTO.ProjectReportingAttachmentType_X(("SELECT * FROM tbProjectReportingAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())).FirstOrDefault());
                 }
                 else
                 {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -109,28 +110,28 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ProjectStaffingProjectFKs")]
         [ForeignKey("ProjectFK")]
         public virtual Project ProjectProjectFK { get { return this.ProjectFK < 1 ? null : 
-			this._ProjectProjectFK ?? (this._ProjectProjectFK = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID = " + this.ProjectFK)[0] ) ; } }
+			this._ProjectProjectFK ?? (this._ProjectProjectFK = DTO.Project_X("SELECT * FROM tbProject WHERE EntryID = " + this.ProjectFK).FirstOrDefault() ) ; } }
 
         // ===========================================================================> AssignedPersonFK : ParentFK-NN
         private Noncorporate _NoncorporateAssignedPersonFK;
         [InverseProperty("ProjectStaffingAssignedPersonFKs")]
         [ForeignKey("AssignedPersonFK")]
         public virtual Noncorporate NoncorporateAssignedPersonFK { get { return this.AssignedPersonFK < 1 ? null : 
-			this._NoncorporateAssignedPersonFK ?? (this._NoncorporateAssignedPersonFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.AssignedPersonFK)[0] ) ; } }
+			this._NoncorporateAssignedPersonFK ?? (this._NoncorporateAssignedPersonFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.AssignedPersonFK).FirstOrDefault() ) ; } }
 
         // ===========================================================================> AssignedTaskFK : ParentFK-NN
         private AssignedTask _AssignedTaskAssignedTaskFK;
         [InverseProperty("ProjectStaffingAssignedTaskFKs")]
         [ForeignKey("AssignedTaskFK")]
         public virtual AssignedTask AssignedTaskAssignedTaskFK { get { return this.AssignedTaskFK < 1 ? null : 
-			this._AssignedTaskAssignedTaskFK ?? (this._AssignedTaskAssignedTaskFK = DTO.AssignedTask_X("SELECT * FROM tbAssignedTask WHERE EntryID = " + this.AssignedTaskFK)[0] ) ; } }
+			this._AssignedTaskAssignedTaskFK ?? (this._AssignedTaskAssignedTaskFK = DTO.AssignedTask_X("SELECT * FROM tbAssignedTask WHERE EntryID = " + this.AssignedTaskFK).FirstOrDefault() ) ; } }
 
         // ===========================================================================> TestedBy : ParentFK-N
         private Noncorporate _NoncorporateTestedBy;
         [ForeignKey("TestedBy")]
         [InverseProperty("ProjectStaffingTestedBys")]
         public virtual Noncorporate NoncorporateTestedBy { get { return !this.TestedBy.HasValue ? null : 
-			this._NoncorporateTestedBy ?? (this._NoncorporateTestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.TestedBy)[0] ) ; } }
+			this._NoncorporateTestedBy ?? (this._NoncorporateTestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.TestedBy).FirstOrDefault() ) ; } }
 
         // ************************************************************************************
         #endregion

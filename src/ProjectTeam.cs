@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerTeamFK == null)
                     {
-                        _CustomerTeamFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + TeamFK.ToString())[0];
+                        _CustomerTeamFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + TeamFK.ToString()).FirstOrDefault();
                     }
                     return _CustomerTeamFK;
                 }
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_NoncorporateTeamMemberFK == null)
                     {
-                        _NoncorporateTeamMemberFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + TeamMemberFK.ToString())[0];
+                        _NoncorporateTeamMemberFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + TeamMemberFK.ToString()).FirstOrDefault();
                     }
                     return _NoncorporateTeamMemberFK;
                 }

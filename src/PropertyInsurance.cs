@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -185,38 +186,38 @@ namespace ErpWeb.Services.Models
         [InverseProperty("PropertyInsuranceAddressLocationFKs")]
         public virtual AddressLocation AddressLocationAddressLocationFK
         {
-            get { return AddressLocationFK < 1 ? null : addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK)[0]); }
+            get { return AddressLocationFK < 1 ? null : addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + AddressLocationFK).FirstOrDefault()); }
         }
 
         [ForeignKey("PropertyOwnerFK")]
         [InverseProperty("PropertyInsurancePropertyOwnerFKs")]
         public virtual Customer CustomerPropertyOwnerFK
         {
-            get { return PropertyOwnerFK < 1 ? null : customerPropertyOwnerFK ?? (customerPropertyOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PropertyOwnerFK)[0]); }
+            get { return PropertyOwnerFK < 1 ? null : customerPropertyOwnerFK ?? (customerPropertyOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PropertyOwnerFK).FirstOrDefault()); }
         }
         [InverseProperty("PropertyInsuranceBilledCustomerFKs")]
         [ForeignKey("BilledCustomerFK")]
         public virtual Customer CustomerBilledCustomerFK
         {
-            get { return BilledCustomerFK == null ? null : customerBilledCustomerFK ?? (customerBilledCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BilledCustomerFK)[0]); }
+            get { return BilledCustomerFK == null ? null : customerBilledCustomerFK ?? (customerBilledCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BilledCustomerFK).FirstOrDefault()); }
         }
         [InverseProperty("PropertyInsuranceInsuranceCompanys")]
         [ForeignKey("InsuranceCompany")]
         public virtual LicensedCustomer LicensedCustomerInsuranceCompany
         {
-            get { return InsuranceCompany < 1 ? null : licensedCustomerInsuranceCompany ?? (licensedCustomerInsuranceCompany = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + InsuranceCompany)[0]); }
+            get { return InsuranceCompany < 1 ? null : licensedCustomerInsuranceCompany ?? (licensedCustomerInsuranceCompany = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID=" + InsuranceCompany).FirstOrDefault()); }
         }
         [ForeignKey("PropertyInsuranceTypeFK")]
         [InverseProperty("PropertyInsurancePropertyInsuranceTypeFKs")]
         public virtual PropertyInsuranceType PropertyInsuranceTypePropertyInsuranceTypeFK
         {
-            get { return PropertyInsuranceTypeFK < 1 ? null : propertyInsuranceTypePropertyInsuranceTypeFK ?? (propertyInsuranceTypePropertyInsuranceTypeFK = DTO.PropertyInsuranceType_X("SELECT * FROM tbPropertyInsuranceType WHERE EntryID=" + PropertyInsuranceTypeFK)[0]); }
+            get { return PropertyInsuranceTypeFK < 1 ? null : propertyInsuranceTypePropertyInsuranceTypeFK ?? (propertyInsuranceTypePropertyInsuranceTypeFK = DTO.PropertyInsuranceType_X("SELECT * FROM tbPropertyInsuranceType WHERE EntryID=" + PropertyInsuranceTypeFK).FirstOrDefault()); }
         }
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("PropertyInsuranceBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
         {
-            get { return BillDetailsFK == null ? null : billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0]); }
+            get { return BillDetailsFK == null ? null : billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK).FirstOrDefault()); }
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

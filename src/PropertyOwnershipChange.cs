@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ((PropertyFK >= 1) ? (_addressLocationPropertyFK ?? (_addressLocationPropertyFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.PropertyFK.ToString())[0])) : null);
+                return ((PropertyFK >= 1) ? (_addressLocationPropertyFK ?? (_addressLocationPropertyFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.PropertyFK.ToString()).FirstOrDefault())) : null);
             }
         } // FK_tbPropertyOwnershipChange_tbAddressLocation
 
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ((BillDetailsFK != null) ? (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString())[0])) : null);
+                return ((BillDetailsFK != null) ? (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString()).FirstOrDefault())) : null);
             }
         } // FK_tbPropertyOwnershipChange_tbBillDetails
 
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ((Applicant >= 1) ? (_customerApplicant ?? (_customerApplicant = DTO.Customer_X("SELECT * FROM [tbCustomer] WHERE 1=1 AND [tbCustomer].[EntryID]=" + this.Applicant.ToString())[0])) : null);
+                return ((Applicant >= 1) ? (_customerApplicant ?? (_customerApplicant = DTO.Customer_X("SELECT * FROM [tbCustomer] WHERE 1=1 AND [tbCustomer].[EntryID]=" + this.Applicant.ToString()).FirstOrDefault())) : null);
             }
         } // FK_tbPropertyOwnershipChange_tbCustomer
 
@@ -174,7 +175,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ((CurrencyFK != null) ? (_currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0])) : null);
+                return ((CurrencyFK != null) ? (_currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).FirstOrDefault())) : null);
             }
         } // FK_tbPropertyOwnershipChange_tbCurrency
 

@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 else
                     return _PropertyOwnershipChangePropertyOwnershipChangeFK ??
-                        (_PropertyOwnershipChangePropertyOwnershipChangeFK = DTO.PropertyOwnershipChange_X("SELECT * FROM tbPropertyOwnershipChange WHERE EntryID = " + PropertyOwnershipChangeFK.ToString())[0]);
+                        (_PropertyOwnershipChangePropertyOwnershipChangeFK = DTO.PropertyOwnershipChange_X("SELECT * FROM tbPropertyOwnershipChange WHERE EntryID = " + PropertyOwnershipChangeFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 else
                     return _PropertyOwnershipChangeAttachmentTypeAttachmentType ??
-                        (_PropertyOwnershipChangeAttachmentTypeAttachmentType = DTO.PropertyOwnershipChangeAttachmentType_X("SELECT * FROM tbPropertyOwnershipChangeAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                        (_PropertyOwnershipChangeAttachmentTypeAttachmentType = DTO.PropertyOwnershipChangeAttachmentType_X("SELECT * FROM tbPropertyOwnershipChangeAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
             }
         }
 

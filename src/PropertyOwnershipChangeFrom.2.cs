@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
                 if (OwnerFK < 1) return null;
                 else if (_CustomerOwnerFK == null)
                 {
-                    _CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + OwnerFK)[0];
+                    _CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + OwnerFK).FirstOrDefault();
                 }
                 return _CustomerOwnerFK;
             }

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -48,7 +49,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [InverseProperty("PropertyOwnershipChangeProcessingPropertyOwnershipChangeFKs")]
         [ForeignKey("PropertyOwnershipChangeFK")]
-        public virtual PropertyOwnershipChange PropertyOwnershipChangePropertyOwnershipChangeFK { get => this.PropertyOwnershipChangeFK < 1 ? null : _PropertyOwnershipChangePropertyOwnershipChangeFK ?? (_PropertyOwnershipChangePropertyOwnershipChangeFK = DTO.PropertyOwnershipChange_X("SELECT * FROM tbPropertyOwnershipChange WHERE EntryID = " + this.PropertyOwnershipChangeFK.ToString())[0]); }
+        public virtual PropertyOwnershipChange PropertyOwnershipChangePropertyOwnershipChangeFK { get => this.PropertyOwnershipChangeFK < 1 ? null : _PropertyOwnershipChangePropertyOwnershipChangeFK ?? (_PropertyOwnershipChangePropertyOwnershipChangeFK = DTO.PropertyOwnershipChange_X("SELECT * FROM tbPropertyOwnershipChange WHERE EntryID = " + this.PropertyOwnershipChangeFK.ToString()).FirstOrDefault()); }
         private PropertyOwnershipChange _PropertyOwnershipChangePropertyOwnershipChangeFK;
 
         /// <summary> 
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [InverseProperty("PropertyOwnershipChangeProcessingPropertyOwnershipChangeProcessingActionFKs")]
         [ForeignKey("PropertyOwnershipChangeProcessingActionFK")]
-        public virtual PropertyOwnershipChangeProcessingAction PropertyOwnershipChangeProcessingActionPropertyOwnershipChangeProcessingActionFK { get => this.PropertyOwnershipChangeProcessingActionFK < 1 ? null : _PropertyOwnershipChangeProcessingActionPropertyOwnershipChangeProcessingActionFK ?? (_PropertyOwnershipChangeProcessingActionPropertyOwnershipChangeProcessingActionFK = DTO.PropertyOwnershipChangeProcessingAction_X("SELECT * FROM tbPropertyOwnershipChangeProcessingAction WHERE EntryID = " + this.PropertyOwnershipChangeProcessingActionFK.ToString())[0]); }
+        public virtual PropertyOwnershipChangeProcessingAction PropertyOwnershipChangeProcessingActionPropertyOwnershipChangeProcessingActionFK { get => this.PropertyOwnershipChangeProcessingActionFK < 1 ? null : _PropertyOwnershipChangeProcessingActionPropertyOwnershipChangeProcessingActionFK ?? (_PropertyOwnershipChangeProcessingActionPropertyOwnershipChangeProcessingActionFK = DTO.PropertyOwnershipChangeProcessingAction_X("SELECT * FROM tbPropertyOwnershipChangeProcessingAction WHERE EntryID = " + this.PropertyOwnershipChangeProcessingActionFK.ToString()).FirstOrDefault()); }
         private PropertyOwnershipChangeProcessingAction _PropertyOwnershipChangeProcessingActionPropertyOwnershipChangeProcessingActionFK;
 
         /// <summary> 
@@ -64,7 +65,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [InverseProperty("PropertyOwnershipChangeProcessingActionBys")]
         [ForeignKey("ActionBy")]
-        public virtual Employee EmployeeActionBy { get => this.ActionBy < 1 ? null : _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ActionBy.ToString())[0]); }
+        public virtual Employee EmployeeActionBy { get => this.ActionBy < 1 ? null : _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ActionBy.ToString()).FirstOrDefault()); }
         private Employee _EmployeeActionBy;
 
         #region staticmethods

@@ -256,7 +256,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProcessingActionFK < 1 ? null : (_ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X($"SELECT * FROM tbProcessingAction WHERE EntryID = {ProcessingActionFK.ToString()}")[0]));
+                return ProcessingActionFK < 1 ? null : (_ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X($"SELECT * FROM tbProcessingAction WHERE EntryID = {ProcessingActionFK.ToString()}").FirstOrDefault()));
             } }
 
         [InverseProperty("PropertyOwnershipChangeProcessingActionParentFKs")]
@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK == null ? null : (_PropertyOwnershipChangeProcessingActionParentFK ?? (_PropertyOwnershipChangeProcessingActionParentFK = DTO.PropertyOwnershipChangeProcessingAction_X($"SELECT * FROM tbPropertyOwnershipChangeProcessingAction WHERE EntryID = {ParentFK.ToString()}")[0]));
+                return ParentFK == null ? null : (_PropertyOwnershipChangeProcessingActionParentFK ?? (_PropertyOwnershipChangeProcessingActionParentFK = DTO.PropertyOwnershipChangeProcessingAction_X($"SELECT * FROM tbPropertyOwnershipChangeProcessingAction WHERE EntryID = {ParentFK.ToString()}").FirstOrDefault()));
             } }
 
         [InverseProperty("PropertyOwnershipChangeProcessingActionActionBys")]
@@ -274,7 +274,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ActionBy < 1 ? null : (_DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X($"SELECT * FROM tbDepartment WHERE EntryID = {ActionBy.ToString()}")[0]));
+                return ActionBy < 1 ? null : (_DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X($"SELECT * FROM tbDepartment WHERE EntryID = {ActionBy.ToString()}").FirstOrDefault()));
             } }
 
         [InverseProperty("PropertyOwnershipChangeProcessingActionDurationUnits")]
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DurationUnit < 1 ? null : (_FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X($"SELECT * FROM tbFrequency WHERE EntryID = {DurationUnit.ToString()}")[0]));
+                return DurationUnit < 1 ? null : (_FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X($"SELECT * FROM tbFrequency WHERE EntryID = {DurationUnit.ToString()}").FirstOrDefault()));
             } }
 
         #endregion

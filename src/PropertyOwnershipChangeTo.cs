@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.OwnerFK >= 1) return this._CustomerOwnerFK ?? (this._CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.OwnerFK.ToString())[0]);
+                if (this.OwnerFK >= 1) return this._CustomerOwnerFK ?? (this._CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.OwnerFK.ToString()).FirstOrDefault());
                 return null;
             }
         }

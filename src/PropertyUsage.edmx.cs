@@ -2,6 +2,7 @@ namespace ErpWeb.Services.Models
 {
     #region Namespaces
 
+    using System.Linq;
     using MyCode;
     using ErpWeb.Services.MyCode;
 
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK.HasValue ? (_PropertyUsageParentFK = _PropertyUsageParentFK ?? DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID=" + ParentFK.ToString())[0]) : null;
+                return ParentFK.HasValue ? (_PropertyUsageParentFK = _PropertyUsageParentFK ?? DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault()) : null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -311,7 +312,7 @@ namespace ErpWeb.Services.Models
 					if (AB == null)
 					{
                     
-						AB = DTO.EventType_X("SELECT * FROM tbEventType WHERE EntryID = " + this.EventTypeFK.ToString())[0];
+						AB = DTO.EventType_X("SELECT * FROM tbEventType WHERE EntryID = " + this.EventTypeFK.ToString()).FirstOrDefault();
 					}
 				}
 				else
@@ -342,7 +343,7 @@ namespace ErpWeb.Services.Models
 					if (BB == null)
 					{
                     
-						BB = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.AddressLocationFK.ToString())[0];
+						BB = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + this.AddressLocationFK.ToString()).FirstOrDefault();
 					}
 				}
 				else
@@ -373,7 +374,7 @@ namespace ErpWeb.Services.Models
 					if (CB == null)
 					{
                     
-						CB = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString())[0];
+						CB = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString()).FirstOrDefault();
 					}
 				}
 				else
@@ -404,7 +405,7 @@ namespace ErpWeb.Services.Models
 					if (DB == null)
 					{
                     
-						DB = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.Applicant.ToString())[0];
+						DB = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.Applicant.ToString()).FirstOrDefault();
 					}
 				}
 				else

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("EventTypeFK")]
     public virtual EventType EventTypeEventTypeFK
     {
-      get { return EventTypeFK >= 1 ? eventTypeEventTypeFK ?? (eventTypeEventTypeFK = DTO.EventType_X("SELECT * FROM tbEventType WHERE EntryID = " + EventTypeFK)[0]) : null; }
+      get { return EventTypeFK >= 1 ? eventTypeEventTypeFK ?? (eventTypeEventTypeFK = DTO.EventType_X("SELECT * FROM tbEventType WHERE EntryID = " + EventTypeFK).FirstOrDefault()) : null; }
     }
     #endif
 
@@ -184,7 +185,7 @@ namespace ErpWeb.Services.Models
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("AddressLocationFK")]
     public virtual AddressLocation AddressLocationAddressLocationFK
     {
-      get { return AddressLocationFK >= 1 ? addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE entryID=" + AddressLocationFK)[0]) : null; }
+      get { return AddressLocationFK >= 1 ? addressLocationAddressLocationFK ?? (addressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE entryID=" + AddressLocationFK).FirstOrDefault()) : null; }
     }
     #endif
 
@@ -193,7 +194,7 @@ namespace ErpWeb.Services.Models
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("BillDetailsFK")]
     public virtual BillDetails BillDetailsBillDetailsFK
     {
-      get { return BillDetailsFK.HasValue ? billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]) : null; }
+      get { return BillDetailsFK.HasValue ? billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault()) : null; }
     }
     #endif
 
@@ -202,7 +203,7 @@ namespace ErpWeb.Services.Models
     [System.ComponentModel.DataAnnotations.Schema. ForeignKey("Applicant")]
     public virtual Customer CustomerApplicant
     {
-      get { return Applicant >= 1 ? customerApplicant ?? (customerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryID=" + Applicant)[0]) : null; }
+      get { return Applicant >= 1 ? customerApplicant ?? (customerApplicant = DTO.Customer_X("SELECT * FROM tbCustomer WHERE entryID=" + Applicant).FirstOrDefault()) : null; }
     }
     #endif
 

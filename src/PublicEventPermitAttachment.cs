@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PublicEventPermitFK >= 1 ? (_publicEventPermit ?? (_publicEventPermit = DTO.PublicEventPermit_X("SELECT * FROM tbPublicEventPermit WHERE EntryID=" + PublicEventPermitFK)[0])) : null;
+				return PublicEventPermitFK >= 1 ? (_publicEventPermit ?? (_publicEventPermit = DTO.PublicEventPermit_X("SELECT * FROM tbPublicEventPermit WHERE EntryID=" + PublicEventPermitFK).FirstOrDefault())) : null;
 			}
 		}
 		[ForeignKey("AttachmentType")]
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return AttachmentType.HasValue ? (_attachmentType ?? (_attachmentType = DTO.PublicEventPermitAttachmentType_X("SELECT * FROM tbPublicEventPermitAttachmentType WHERE EntryID=" + AttachmentType)[0])) : null;
+				return AttachmentType.HasValue ? (_attachmentType ?? (_attachmentType = DTO.PublicEventPermitAttachmentType_X("SELECT * FROM tbPublicEventPermitAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault())) : null;
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
                 if (PublicEventPermitFK < 1) return null;
                 if (_publicEventPermit == null)
                 {
-                    _publicEventPermit = DTO.PublicEventPermit_X("SELECT * FROM tbPublicEventPermit WHERE EntryID=" + PublicEventPermitFK)[0];
+                    _publicEventPermit = DTO.PublicEventPermit_X("SELECT * FROM tbPublicEventPermit WHERE EntryID=" + PublicEventPermitFK).FirstOrDefault();
                 }
                 return _publicEventPermit;
             }
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
                 if (PublicEventPermitProcessingActionFK < 1) return null;
                 if (_publicEventPermitProcessingAction == null)
                 {
-                    _publicEventPermitProcessingAction = DTO.PublicEventPermitProcessingAction_X("SELECT * FROM tbPublicEventPermitProcessingAction WHERE EntryID=" + PublicEventPermitProcessingActionFK)[0];
+                    _publicEventPermitProcessingAction = DTO.PublicEventPermitProcessingAction_X("SELECT * FROM tbPublicEventPermitProcessingAction WHERE EntryID=" + PublicEventPermitProcessingActionFK).FirstOrDefault();
                 }
                 return _publicEventPermitProcessingAction;
             }
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
                 if (ActionBy < 1) return null;
                 if (_employeeActionBy == null)
                 {
-                    _employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy)[0];
+                    _employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy).FirstOrDefault();
                 }
                 return _employeeActionBy;
             }

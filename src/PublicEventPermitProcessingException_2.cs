@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
                 return (PublicEventPermitFK < 1
                     ? null
                     : _publicEventPermit ??
-                        (_publicEventPermit = DTO.PublicEventPermit_X("SELECT * FROM tbPublicEventPermit WHERE EntryID=" + PublicEventPermitFK)[0]));
+                        (_publicEventPermit = DTO.PublicEventPermit_X("SELECT * FROM tbPublicEventPermit WHERE EntryID=" + PublicEventPermitFK).FirstOrDefault()));
             }
         }
 
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
                 return (ExceptionTypeFK < 1
                     ? null
                     : _exceptionType ??
-                        (_exceptionType = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK)[0]));
+                        (_exceptionType = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK).FirstOrDefault()));
             }
         }
         #endregion

@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
 
 				if (Noncorporate_NoncorporateFK == null)
 				{
-            Noncorporate_NoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0];
+            Noncorporate_NoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK).FirstOrDefault();
 				}
 				return Noncorporate_NoncorporateFK;
 			}
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
 
 				if (QualificationType_QualificationTypeFK == null)
 				{
-            QualificationType_QualificationTypeFK = DTO.QualificationType_X("SELECT * FROM tbQualificationType WHERE EntryID = " + QualificationTypeFK)[0];
+            QualificationType_QualificationTypeFK = DTO.QualificationType_X("SELECT * FROM tbQualificationType WHERE EntryID = " + QualificationTypeFK).FirstOrDefault();
 				}
 				return QualificationType_QualificationTypeFK;
 			}
@@ -245,7 +245,7 @@ namespace ErpWeb.Services.Models
 
 				if (FieldOfStudy_FieldOfStudyFK == null)
 				{
-            FieldOfStudy_FieldOfStudyFK = DTO.FieldOfStudy_X("SELECT * FROM tbFieldOfStudy WHERE EntryID = " + FieldOfStudyFK)[0];
+            FieldOfStudy_FieldOfStudyFK = DTO.FieldOfStudy_X("SELECT * FROM tbFieldOfStudy WHERE EntryID = " + FieldOfStudyFK).FirstOrDefault();
 				}
 				return FieldOfStudy_FieldOfStudyFK;
 			}
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
 
 				if (ClassAwarded_ClassAwardedFK == null)
 				{
-            ClassAwarded_ClassAwardedFK = DTO.ClassAwarded_X("SELECT * FROM tbClassAwarded WHERE EntryID = " + ClassAwardedFK)[0];
+            ClassAwarded_ClassAwardedFK = DTO.ClassAwarded_X("SELECT * FROM tbClassAwarded WHERE EntryID = " + ClassAwardedFK).FirstOrDefault();
 				}
 				return ClassAwarded_ClassAwardedFK;
 			}
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
 
 				if (Corporate_Institution == null)
 				{
-            Corporate_Institution = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + Institution)[0];
+            Corporate_Institution = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + Institution).FirstOrDefault();
 				}
 				return Corporate_Institution;
 			}

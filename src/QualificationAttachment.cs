@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				if (this.QualificationFK >= 1) {
 					if (_QualificationQualificationFK==null) { 
-						_QualificationQualificationFK = DTO.Qualification_X("select * from dbo.vQualificationAttachmentQualification where QualificationFK=" + this.QualificationFK.ToString())[0];
+						_QualificationQualificationFK = DTO.Qualification_X("select * from dbo.vQualificationAttachmentQualification where QualificationFK=" + this.QualificationFK.ToString()).FirstOrDefault();
 					}
 					return _QualificationQualificationFK;
 				} else return null;
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				if (this.AttachmentType.HasValue) {
 					if (_QualificationAttachmentTypeAttachmentType==null) { 
-						_QualificationAttachmentTypeAttachmentType = DTO.QualificationAttachmentType_X("select * from dbo.vQualificationAttachmentQualificationAttachmentType where QualificationAttachmentTypeEntryID=" + this.AttachmentType.ToString())[0];
+						_QualificationAttachmentTypeAttachmentType = DTO.QualificationAttachmentType_X("select * from dbo.vQualificationAttachmentQualificationAttachmentType where QualificationAttachmentTypeEntryID=" + this.AttachmentType.ToString()).FirstOrDefault();
 					}
 					return _QualificationAttachmentTypeAttachmentType;
 				} else return null;

@@ -73,6 +73,7 @@ namespace ErpWeb.Services.Models
 }
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -207,7 +208,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (QualificationVerificationFK >= 1)
-                    return _QualificationVerificationQualificationVerificationFK ?? (_QualificationVerificationQualificationVerificationFK = DTO.QualificationVerification_X("SELECT * FROM tbQualificationVerification WHERE EntryID=" + QualificationVerificationFK.ToString())[0]);
+                    return _QualificationVerificationQualificationVerificationFK ?? (_QualificationVerificationQualificationVerificationFK = DTO.QualificationVerification_X("SELECT * FROM tbQualificationVerification WHERE EntryID=" + QualificationVerificationFK.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -218,7 +219,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType.HasValue)
-                    return _QualificationVerificationAttachmentTypeAttachmentType ?? (_QualificationVerificationAttachmentTypeAttachmentType = DTO.QualificationVerificationAttachmentType_X("SELECT * FROM tbQualificationVerificationAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                    return _QualificationVerificationAttachmentTypeAttachmentType ?? (_QualificationVerificationAttachmentTypeAttachmentType = DTO.QualificationVerificationAttachmentType_X("SELECT * FROM tbQualificationVerificationAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
                 return null;
             }
         }

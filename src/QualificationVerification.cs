@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
             {
 
 		      return QualificationFK < 1 ? null
-			  	 : _Qualification ?? (_Qualification=DTO.Qualification_X("SELECT * FROM tbQualification WHERE EntryID = "+QualificationFK)[0]);
+			  	 : _Qualification ?? (_Qualification=DTO.Qualification_X("SELECT * FROM tbQualification WHERE EntryID = "+QualificationFK).FirstOrDefault());
 		    }
        }
 		private Customer _Customer;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
             {
 
 		      return VerifiedByFK < 1 ? null
-			  	 : _Customer ?? (_Customer=DTO.Customer_X(_G71.x+VerifiedByFK)[0]);
+			  	 : _Customer ?? (_Customer=DTO.Customer_X(_G71.x+VerifiedByFK).FirstOrDefault());
 		    }
        }
 

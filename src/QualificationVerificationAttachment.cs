@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
             {
             get
                 {
-                return QualificationVerificationFK < 1 ? null : _QualificationVerificationQualificationVerificationFK == null ? (_QualificationVerificationQualificationVerificationFK = DTO.QualificationVerification_X("SELECT * FROM tbQualificationVerification WHERE EntryID=" + QualificationVerificationFK.ToString())[0]) : _QualificationVerificationQualificationVerificationFK;
+                return QualificationVerificationFK < 1 ? null : _QualificationVerificationQualificationVerificationFK == null ? (_QualificationVerificationQualificationVerificationFK = DTO.QualificationVerification_X("SELECT * FROM tbQualificationVerification WHERE EntryID=" + QualificationVerificationFK.ToString()).FirstOrDefault()) : _QualificationVerificationQualificationVerificationFK;
                 }
             }
         private QualificationVerification _QualificationVerificationQualificationVerificationFK;
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
             {
             get
                 {
-                return !AttachmentType.HasValue ? null : _QualificationVerificationAttachmentTypeAttachmentType == null ? (_QualificationVerificationAttachmentTypeAttachmentType = DTO.QualificationVerificationAttachmentType_X("SELECT * FROM tbQualificationVerificationAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]) : _QualificationVerificationAttachmentTypeAttachmentType;
+                return !AttachmentType.HasValue ? null : _QualificationVerificationAttachmentTypeAttachmentType == null ? (_QualificationVerificationAttachmentTypeAttachmentType = DTO.QualificationVerificationAttachmentType_X("SELECT * FROM tbQualificationVerificationAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()) : _QualificationVerificationAttachmentTypeAttachmentType;
                 }
             }
         private QualificationVerificationAttachmentType _QualificationVerificationAttachmentTypeAttachmentType;

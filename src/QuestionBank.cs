@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -109,11 +110,11 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("QuestionBankSchoolFKs")]
         [ForeignKey("SchoolFK")]
-        public virtual School SchoolSchoolFK { get { return SchoolFK < 1 ? null : _SchoolSchoolFK ?? (_SchoolSchoolFK = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID = " + SchoolFK.ToString())[0]); } }
+        public virtual School SchoolSchoolFK { get { return SchoolFK < 1 ? null : _SchoolSchoolFK ?? (_SchoolSchoolFK = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID = " + SchoolFK.ToString()).FirstOrDefault()); } }
 
         [InverseProperty("QuestionBankQuestionCategoryFKs")]
         [ForeignKey("QuestionCategoryFK")]
-        public virtual QuestionCategory QuestionCategoryQuestionCategoryFK { get { return QuestionCategoryFK < 1 ? null : _QuestionCategoryQuestionCategoryFK ?? (_QuestionCategoryQuestionCategoryFK = DTO.QuestionCategory_X("SELECT * FROM tbQuestionCategory WHERE EntryID = " + QuestionCategoryFK.ToString())[0]); } }
+        public virtual QuestionCategory QuestionCategoryQuestionCategoryFK { get { return QuestionCategoryFK < 1 ? null : _QuestionCategoryQuestionCategoryFK ?? (_QuestionCategoryQuestionCategoryFK = DTO.QuestionCategory_X("SELECT * FROM tbQuestionCategory WHERE EntryID = " + QuestionCategoryFK.ToString()).FirstOrDefault()); } }
 
         private School _SchoolSchoolFK;
         private QuestionCategory _QuestionCategoryQuestionCategoryFK;

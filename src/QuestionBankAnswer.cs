@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models
         {
             // Loaded on first read and cached. The cache is kept even if QuestionBankFK changes
             // later. The first row returned by the lookup is used.
-            get { return QuestionBankFK < 1 ? null : _QuestionBankQuestionBankFK = (_QuestionBankQuestionBankFK ?? DTO.QuestionBank_X("SELECT * FROM tbQuestionBank WHERE EntryID=" + QuestionBankFK)[0]); }
+            get { return QuestionBankFK < 1 ? null : _QuestionBankQuestionBankFK = (_QuestionBankQuestionBankFK ?? DTO.QuestionBank_X("SELECT * FROM tbQuestionBank WHERE EntryID=" + QuestionBankFK).FirstOrDefault()); }
         }
         #endif
 
@@ -178,7 +179,7 @@ namespace ErpWeb.Services.Models
         public virtual QuestionBankOption QuestionBankOptionQuestionBankOptionFK
         {
             // Same lazy, cached lookup as the question bank, keyed on QuestionBankOptionFK.
-            get { return QuestionBankOptionFK < 1 ? null : _QuestionBankOptionQuestionBankOptionFK = (_QuestionBankOptionQuestionBankOptionFK ?? DTO.QuestionBankOption_X("SELECT * FROM tbQuestionBankOption WHERE EntryID=" + QuestionBankOptionFK)[0]); }
+            get { return QuestionBankOptionFK < 1 ? null : _QuestionBankOptionQuestionBankOptionFK = (_QuestionBankOptionQuestionBankOptionFK ?? DTO.QuestionBankOption_X("SELECT * FROM tbQuestionBankOption WHERE EntryID=" + QuestionBankOptionFK).FirstOrDefault()); }
         }
         #endif
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+  using System.Linq;
   using ErpWeb.Services.MyCode;
   using System;
   using System.ComponentModel.DataAnnotations.Schema;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
       {
         if (QuestionBankFK >= 1)
         {
-          return _QuestionBankQuestionBankFK ?? (_QuestionBankQuestionBankFK = DTO.QuestionBank_X("SELECT * FROM tbQuestionBank WHERE [EntryID]=" + QuestionBankFK.ToString())[0]);
+          return _QuestionBankQuestionBankFK ?? (_QuestionBankQuestionBankFK = DTO.QuestionBank_X("SELECT * FROM tbQuestionBank WHERE [EntryID]=" + QuestionBankFK.ToString()).FirstOrDefault());
         }
         return null;
       }
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
       {
         if (AttachmentType.HasValue)
         {
-          return _QuestionBankAttachmentTypeAttachmentType ?? (_QuestionBankAttachmentTypeAttachmentType = DTO.QuestionBankAttachmentType_X("SELECT * FROM tbQuestionBankAttachmentType WHERE [EntryID]=" + AttachmentType.ToString())[0]);
+          return _QuestionBankAttachmentTypeAttachmentType ?? (_QuestionBankAttachmentTypeAttachmentType = DTO.QuestionBankAttachmentType_X("SELECT * FROM tbQuestionBankAttachmentType WHERE [EntryID]=" + AttachmentType.ToString()).FirstOrDefault());
         }
         return null;
       }

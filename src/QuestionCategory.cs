@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -62,7 +63,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ParentFK == null ? null : _QuestionCategoryParentFK ??
-                    (_QuestionCategoryParentFK = DTO.QuestionCategory_X("SELECT * FROM \"tbQuestionCategory\" WHERE \"EntryID\" = " + ParentFK.ToString())[0]);
+                    (_QuestionCategoryParentFK = DTO.QuestionCategory_X("SELECT * FROM \"tbQuestionCategory\" WHERE \"EntryID\" = " + ParentFK.ToString()).FirstOrDefault());
             }
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Web.Mvc;
 using Newtonsoft.Json;
 using System;
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
     #if REPEAT // built in Queue_ModelWeb.gen_Extra.cs
     [ForeignKey("OwnerFK")]
     [InverseProperty("QueueOwnerFKs")]
-    public virtual Customer CustomerOwnerFK { get => this.OwnerFK >= 1 ? (_customerOwnerFK ?? (_customerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryId=" + this.OwnerFK.ToString())[0])) : null; }
+    public virtual Customer CustomerOwnerFK { get => this.OwnerFK >= 1 ? (_customerOwnerFK ?? (_customerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryId=" + this.OwnerFK.ToString()).FirstOrDefault())) : null; }
     #endif
 
 

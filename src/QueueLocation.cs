@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
             {
                 if (QueueFK >= 1)
                 {
-                    return _QueueQueueFK ?? (_QueueQueueFK = DTO.Queue_X("SELECT * FROM tbQueue WHERE EntryID = " + QueueFK)[0]);
+                    return _QueueQueueFK ?? (_QueueQueueFK = DTO.Queue_X("SELECT * FROM tbQueue WHERE EntryID = " + QueueFK).FirstOrDefault());
                 }
                 else
                     return null;
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AddressLocationFK >= 1)
                 {
-                    return _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK)[0]);
+                    return _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK).FirstOrDefault());
                 }
                 else
                     return null;

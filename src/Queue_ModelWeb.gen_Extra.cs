@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return OwnerFK == null|| OwnerFK < 1 ? null : q_CustomerOwnerFK ?? (q_CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + OwnerFK.ToString(System.Globalization.CultureInfo.InvariantCulture))[0]);
+                return OwnerFK == null|| OwnerFK < 1 ? null : q_CustomerOwnerFK ?? (q_CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + OwnerFK.ToString(System.Globalization.CultureInfo.InvariantCulture)).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json.Converters;
 using System;
 using System.Collections;
@@ -210,7 +211,7 @@ namespace ErpWeb.Services.Models
 				}
 					
 				if(this._CadreCadreFK == null) {
-					this._CadreCadreFK = DTO.Cadre_X("EXEC procCadresSel @EntryID = " + this.CadreFK)[0];
+					this._CadreCadreFK = DTO.Cadre_X("EXEC procCadresSel @EntryID = " + this.CadreFK).FirstOrDefault();
 				}
 					
 				return this._CadreCadreFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Rank.2.cs
         [ForeignKey("CadreFK")]
         [InverseProperty("RankCadreFKs")]
-        public virtual Cadre CadreCadreFK => CadreFK == null ? null : _CadreCadreFK ?? (_CadreCadreFK = DTO.Cadre_X($"{_getEntryID}={CadreFK.ToString()}")[0]);
+        public virtual Cadre CadreCadreFK => CadreFK == null ? null : _CadreCadreFK ?? (_CadreCadreFK = DTO.Cadre_X($"{_getEntryID}={CadreFK.ToString()}").FirstOrDefault());
         #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -68,7 +69,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("ReminderEmailChatUserFKs")]
 		public virtual ChatUser ChatUserChatUserFK        {
             get { return (ChatUserFK < 1 ? null : 
-            	(this.aChatUserChatUserFK == null ? (this.aChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " +ChatUserFK.ToString())[0]) : this.aChatUserChatUserFK  )
+            	(this.aChatUserChatUserFK == null ? (this.aChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " +ChatUserFK.ToString()).FirstOrDefault()) : this.aChatUserChatUserFK  )
 			); }
         }
 

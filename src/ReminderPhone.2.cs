@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -303,7 +304,7 @@ namespace ErpWeb.Services.Models
                 return        ChatUserFK >= 1
                     ?
 
-                        _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + this.ChatUserFK.ToString())[0])
+                        _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + this.ChatUserFK.ToString()).FirstOrDefault())
                     :
                         null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -75,7 +76,7 @@ namespace ErpWeb.Services.Models {
             get {
                 ReportNameUser val = null;
                 if (this.ReportNameUserFK >= 1) {
-                    val = _ReportNameUserReportNameUserFKCache ?? (_ReportNameUserReportNameUserFKCache = DTO.ReportNameUser_X("SELECT * FROM tbReportNameUser WHERE EntryID = " + this.ReportNameUserFK.ToString())[0]);
+                    val = _ReportNameUserReportNameUserFKCache ?? (_ReportNameUserReportNameUserFKCache = DTO.ReportNameUser_X("SELECT * FROM tbReportNameUser WHERE EntryID = " + this.ReportNameUserFK.ToString()).FirstOrDefault());
                 }
                 return val;
             }
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models {
             get {
                 Noncorporate val = null;
                 if (this.RequestedBy >= 1) {
-                    val = _NoncorporateRequestedByCache ?? (_NoncorporateRequestedByCache = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.RequestedBy.ToString())[0]);
+                    val = _NoncorporateRequestedByCache ?? (_NoncorporateRequestedByCache = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.RequestedBy.ToString()).FirstOrDefault());
                 }
                 return val;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models {
             get {
                 ReportDownload val = null;
                 if (this.ReportDownloadFK >= 1) {
-                    val = _ReportDownloadReportDownloadFKCache ?? (_ReportDownloadReportDownloadFKCache = DTO.ReportDownload_X("SELECT * FROM tbReportDownload WHERE EntryID = " + this.ReportDownloadFK.ToString())[0]);
+                    val = _ReportDownloadReportDownloadFKCache ?? (_ReportDownloadReportDownloadFKCache = DTO.ReportDownload_X("SELECT * FROM tbReportDownload WHERE EntryID = " + this.ReportDownloadFK.ToString()).FirstOrDefault());
                 }
                 return val;
             }
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models {
             get {
                 Noncorporate val = null;
                 if (this.DuplicateRequestedBy >= 1) {
-                    val = _NoncorporateDuplicateRequestedByCache ?? (_NoncorporateDuplicateRequestedByCache = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.DuplicateRequestedBy.ToString())[0]);
+                    val = _NoncorporateDuplicateRequestedByCache ?? (_NoncorporateDuplicateRequestedByCache = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.DuplicateRequestedBy.ToString()).FirstOrDefault());
                 }
                 return val;
             }
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models {
             get {
                 Noncorporate val = null;
                 if (this.DuplicateAuthorisedBy >= 1) {
-                    val = _NoncorporateDuplicateAuthorisedByCache ?? (_NoncorporateDuplicateAuthorisedByCache = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.DuplicateAuthorisedBy.ToString())[0]);
+                    val = _NoncorporateDuplicateAuthorisedByCache ?? (_NoncorporateDuplicateAuthorisedByCache = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.DuplicateAuthorisedBy.ToString()).FirstOrDefault());
                 }
                 return val;
             }

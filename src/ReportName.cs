@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -29,7 +30,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.MainSourceTable  < 1) return null;
-                return _ObjectsMainSourceTable ?? (_ObjectsMainSourceTable = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + this.MainSourceTable )[0]);
+                return _ObjectsMainSourceTable ?? (_ObjectsMainSourceTable = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + this.MainSourceTable ).FirstOrDefault());
             }
         }
 
@@ -41,7 +42,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.SourceSP  == null) return null;
-                return _ObjectsSourceSP ?? (_ObjectsSourceSP = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + this.SourceSP )[0]);
+                return _ObjectsSourceSP ?? (_ObjectsSourceSP = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + this.SourceSP ).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("ReportNameFK")]
 		public virtual ReportName ReportNameReportNameFK {
 			get {
-				return ReportNameFK < 1 ? null : (_ReportNameReportNameFK ?? (_ReportNameReportNameFK = DTO.ReportName_X("SELECT * FROM tbReportName WHERE EntryID = " + ReportNameFK.ToString())[0]));
+				return ReportNameFK < 1 ? null : (_ReportNameReportNameFK ?? (_ReportNameReportNameFK = DTO.ReportName_X("SELECT * FROM tbReportName WHERE EntryID = " + ReportNameFK.ToString()).FirstOrDefault()));
 			}
 		}
 
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("DepartmentFK")]
 		public virtual Department DepartmentDepartmentFK {
 			get {
-				return DepartmentFK == null ? null : (_DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0]));
+				return DepartmentFK == null ? null : (_DepartmentDepartmentFK ?? (_DepartmentDepartmentFK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString()).FirstOrDefault()));
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -106,7 +107,7 @@ public RequestProvider()
 		{
 			get
 			{
-				return RequestTemplateFK < 1 ? null : _RequestTemplateRequestTemplateFK ?? (_RequestTemplateRequestTemplateFK = DTO.RequestTemplate_X($"SELECT * FROM tbRequestTemplate WHERE EntryID = {RequestTemplateFK}")[0]);
+				return RequestTemplateFK < 1 ? null : _RequestTemplateRequestTemplateFK ?? (_RequestTemplateRequestTemplateFK = DTO.RequestTemplate_X($"SELECT * FROM tbRequestTemplate WHERE EntryID = {RequestTemplateFK}").FirstOrDefault());
 			}
 		}
 
@@ -117,7 +118,7 @@ public RequestProvider()
 		{
 			get
 			{
-				return ProviderFK < 1 ? null : _LicensedCustomerProviderFK ?? (_LicensedCustomerProviderFK = DTO.LicensedCustomer_X($"SELECT * FROM tbLicensedCustomer WHERE EntryID = {ProviderFK}")[0]);
+				return ProviderFK < 1 ? null : _LicensedCustomerProviderFK ?? (_LicensedCustomerProviderFK = DTO.LicensedCustomer_X($"SELECT * FROM tbLicensedCustomer WHERE EntryID = {ProviderFK}").FirstOrDefault());
 			}
 		}
 

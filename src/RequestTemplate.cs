@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -122,7 +123,7 @@ public RequestTemplate()
 		{
 			get
 			{
-				return LicensedActivityTypeFK < 1 ? null : _LicensedActivityTypeLicensedActivityTypeFK ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X($"SELECT * FROM tbLicensedActivityType WHERE EntryID = {LicensedActivityTypeFK}")[0]);
+				return LicensedActivityTypeFK < 1 ? null : _LicensedActivityTypeLicensedActivityTypeFK ?? (_LicensedActivityTypeLicensedActivityTypeFK = DTO.LicensedActivityType_X($"SELECT * FROM tbLicensedActivityType WHERE EntryID = {LicensedActivityTypeFK}").FirstOrDefault());
 			}
 		}
 
@@ -133,7 +134,7 @@ public RequestTemplate()
 		{
 			get
 			{
-				return !ParentFK.HasValue ? null : _RequestTemplateParentFK ?? (_RequestTemplateParentFK = DTO.RequestTemplate_X($"SELECT * FROM tbRequestTemplate WHERE EntryID = {ParentFK}")[0]);
+				return !ParentFK.HasValue ? null : _RequestTemplateParentFK ?? (_RequestTemplateParentFK = DTO.RequestTemplate_X($"SELECT * FROM tbRequestTemplate WHERE EntryID = {ParentFK}").FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using System.Collections.Generic;
@@ -250,7 +251,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (RequestedBy < 1) ? null : _NonCorporateRequestedBy ?? (_NonCorporateRequestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + RequestedBy.ToString())[0]);
+                return (RequestedBy < 1) ? null : _NonCorporateRequestedBy ?? (_NonCorporateRequestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + RequestedBy.ToString()).FirstOrDefault());
             }
         }
         private Noncorporate _NonCorporateRequestedBy;
@@ -260,7 +261,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (RequestTemplateFK < 1) ? null : _RequestTemplateRequestTemplateFK ?? (_RequestTemplateRequestTemplateFK = DTO.RequestTemplate_X("SELECT * FROM tbRequestTemplate WHERE EntryID = " + RequestTemplateFK.ToString())[0]);
+                return (RequestTemplateFK < 1) ? null : _RequestTemplateRequestTemplateFK ?? (_RequestTemplateRequestTemplateFK = DTO.RequestTemplate_X("SELECT * FROM tbRequestTemplate WHERE EntryID = " + RequestTemplateFK.ToString()).FirstOrDefault());
             }
         }
         private RequestTemplate _RequestTemplateRequestTemplateFK;
@@ -270,7 +271,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ProviderFK < 1) ? null : _LicensedCustomerProviderFK ?? (_LicensedCustomerProviderFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + ProviderFK.ToString())[0]);
+                return (ProviderFK < 1) ? null : _LicensedCustomerProviderFK ?? (_LicensedCustomerProviderFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + ProviderFK.ToString()).FirstOrDefault());
             }
         }
         private LicensedCustomer _LicensedCustomerProviderFK;

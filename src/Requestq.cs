@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
             {
                 if (WeekDayqFK >= 1)
                 {
-                    return _WeekDayqWeekDayqFK ?? (_WeekDayqWeekDayqFK = DTO.WeekDayq_X("SELECT * FROM tbWeekDayq WHERE EntryID = " + WeekDayqFK)[0]);
+                    return _WeekDayqWeekDayqFK ?? (_WeekDayqWeekDayqFK = DTO.WeekDayq_X("SELECT * FROM tbWeekDayq WHERE EntryID = " + WeekDayqFK).FirstOrDefault());
                 }
                 else
                     return null;

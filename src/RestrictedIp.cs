@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
@@ -33,15 +34,15 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("UserDataFK")]
         [InverseProperty("RestrictedIpUserDataFKs")]
-        public virtual UserData UserDataUserDataFK => UserDataFK != null ? UserDataUserDataFKx ?? (UserDataUserDataFKx = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK)[0]) : null;
+        public virtual UserData UserDataUserDataFK => UserDataFK != null ? UserDataUserDataFKx ?? (UserDataUserDataFKx = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK).FirstOrDefault()) : null;
 
         [ForeignKey("CustomerFK")]
         [InverseProperty("RestrictedIpCustomerFKs")]
-        public virtual Customer CustomerCustomerFK => CustomerFK != null ? CustomerCustomerFKx ?? (CustomerCustomerFKx = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK)[0]) : null;
+        public virtual Customer CustomerCustomerFK => CustomerFK != null ? CustomerCustomerFKx ?? (CustomerCustomerFKx = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK).FirstOrDefault()) : null;
 
         [ForeignKey("NoncorporateFK")]
         [InverseProperty("RestrictedIpNoncorporateFKs")]
-        public virtual Noncorporate NoncorporateNoncorporateFK => NoncorporateFK != null ? NoncorporateNoncorporateFKx ?? (NoncorporateNoncorporateFKx = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0]) : null;
+        public virtual Noncorporate NoncorporateNoncorporateFK => NoncorporateFK != null ? NoncorporateNoncorporateFKx ?? (NoncorporateNoncorporateFKx = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK).FirstOrDefault()) : null;
 
         public static string SysDataSP { private get; set; } = "SysData";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "[" + SysDataSP + "] '@SearchXML=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ",," + MyCode.Utils.valNull(search) + ",," + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture) + "'"; }

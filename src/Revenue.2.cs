@@ -74,10 +74,10 @@ namespace ErpWeb.Services.Models {
         #region Virtual Functions
         [ForeignKey("AgencyCode")]
         [InverseProperty("RevenueAgencyCodes")]
-        public virtual Department DepartmentAgencyCode { get { return AgencyCode < 1 ? null : _departmentAgencyCode ?? (_departmentAgencyCode = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + AgencyCode.ToString())[0]); } }
+        public virtual Department DepartmentAgencyCode { get { return AgencyCode < 1 ? null : _departmentAgencyCode ?? (_departmentAgencyCode = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + AgencyCode.ToString()).FirstOrDefault()); } }
         [ForeignKey("AccountChartFK")]
         [InverseProperty("RevenueAccountChartFKs")]
-        public virtual GLChart GLChartAccountChartFK { get { return AccountChartFK < 1 ? null : _glChartAccountChartFK ?? (_glChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + AccountChartFK.ToString())[0]); } }
+        public virtual GLChart GLChartAccountChartFK { get { return AccountChartFK < 1 ? null : _glChartAccountChartFK ?? (_glChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + AccountChartFK.ToString()).FirstOrDefault()); } }
         #endregion
         #region Audit Overrides
         #if REPEAT // built in Revenue.cs

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using Newtonsoft.Json;
     using System;
     using System.ComponentModel.DataAnnotations;
@@ -102,13 +103,13 @@ namespace ErpWeb.Services.Models {
         #if REPEAT // built in Revenue.2.cs
         [ForeignKey("AgencyCode")]
         [InverseProperty("RevenueAgencyCodes")]
-        public virtual Department DepartmentAgencyCode { get { return this.AgencyCode < 1 ? null : null == this._departmentAgencyCode ? this._departmentAgencyCode = DTO.Department_X( "SELECT * FROM tbDepartment WHERE EntryID = "+this.AgencyCode.ToString())[0] : this._departmentAgencyCode; } }
+        public virtual Department DepartmentAgencyCode { get { return this.AgencyCode < 1 ? null : null == this._departmentAgencyCode ? this._departmentAgencyCode = DTO.Department_X( "SELECT * FROM tbDepartment WHERE EntryID = "+this.AgencyCode.ToString()).FirstOrDefault() : this._departmentAgencyCode; } }
         #endif
 
         #if REPEAT // built in Revenue.2.cs
         [ForeignKey("AccountChartFK")]
         [InverseProperty("RevenueAccountChartFKs")]
-        public virtual GLChart GLChartAccountChartFK { get { return this.AccountChartFK < 1 ? null : null == this._glChartAccountChartFK ? this._glChartAccountChartFK = DTO.GLChart_X( "SELECT * FROM tbGLChart WHERE EntryID = "+this.AccountChartFK.ToString())[0] : this._glChartAccountChartFK; } }
+        public virtual GLChart GLChartAccountChartFK { get { return this.AccountChartFK < 1 ? null : null == this._glChartAccountChartFK ? this._glChartAccountChartFK = DTO.GLChart_X( "SELECT * FROM tbGLChart WHERE EntryID = "+this.AccountChartFK.ToString()).FirstOrDefault() : this._glChartAccountChartFK; } }
         #endif
 
         #endregion Public Properties

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using System;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
             // Returns null when RevenueFK is below 1; otherwise loads once through DTO.Revenue_X,
             // takes the first row, and caches it. The cache is not cleared if RevenueFK changes
             // later, so the old parent stays.
-            get => this.RevenueFK < 1 ? null : _RevenueRevenueFK ?? (_RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString())[0]);
+            get => this.RevenueFK < 1 ? null : _RevenueRevenueFK ?? (_RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID = " + RevenueFK.ToString()).FirstOrDefault());
         }
         private Revenue _RevenueRevenueFK;
 
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             // Same lazy, cached load as RevenueRevenueFK: null when BankFK is below 1, otherwise
             // the first Bank row matching the key.
-            get => this.BankFK < 1 ? null : _BankBankFK ?? (_BankBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + BankFK.ToString())[0]);
+            get => this.BankFK < 1 ? null : _BankBankFK ?? (_BankBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID = " + BankFK.ToString()).FirstOrDefault());
         }
         private Bank _BankBankFK;
 
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             // Same lazy, cached load: null when CustomerBankAccountFK is below 1, otherwise the
             // first matching CustomerBankAccount row.
-            get => this.CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]);
+            get => this.CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault());
         }
         private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Diagnostics;
@@ -113,14 +114,14 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("ReversalRequestRequestedBys")]
 		public virtual Teller TellerRequestedBy
 		{
-			get { return RequestedBy.HasValue ? _TellerRequestedBy ?? (_TellerRequestedBy = DTO.Teller_X("SELECT * FROM tbTeller WHERE EntryID = " +(RequestedBy))[0]) : null; }
+			get { return RequestedBy.HasValue ? _TellerRequestedBy ?? (_TellerRequestedBy = DTO.Teller_X("SELECT * FROM tbTeller WHERE EntryID = " +(RequestedBy)).FirstOrDefault()) : null; }
 		} 
 		
 		[ForeignKey("BankTransactionFK")]
 		[InverseProperty("ReversalRequestBankTransactionFKs")]
 		public virtual BankTransaction BankTransactionBankTransactionFK 
 		{ 
-			get { return BankTransactionFK >= 1 ? _BankTransactionBankTransactionFK ?? (_BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK)[0]) : null; } 
+			get { return BankTransactionFK >= 1 ? _BankTransactionBankTransactionFK ?? (_BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK).FirstOrDefault()) : null; } 
 		}
 
 		#endregion

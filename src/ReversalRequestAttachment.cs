@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Diagnostics;
@@ -111,14 +112,14 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("ReversalRequestAttachmentReversalRequestFKs")]
 		public virtual ReversalRequest ReversalRequestReversalRequestFK 
 		{ 
-			get { return ReversalRequestFK >= 1 ? _ReversalRequestReversalRequestFK ?? (_ReversalRequestReversalRequestFK = DTO.ReversalRequest_X("SELECT * FROM tbReversalRequest WHERE EntryID = " + ReversalRequestFK)[0]) : null; } 
+			get { return ReversalRequestFK >= 1 ? _ReversalRequestReversalRequestFK ?? (_ReversalRequestReversalRequestFK = DTO.ReversalRequest_X("SELECT * FROM tbReversalRequest WHERE EntryID = " + ReversalRequestFK).FirstOrDefault()) : null; } 
 		}
 		
 		[ForeignKey("AttachmentType")]
 		[InverseProperty("ReversalRequestAttachmentAttachmentTypes")]
 		public virtual ReversalRequestAttachmentType ReversalRequestAttachmentTypeAttachmentType
 		{
-			get { return AttachmentType.HasValue ? _ReversalRequestAttachmentTypeAttachmentType ?? (_ReversalRequestAttachmentTypeAttachmentType = DTO.ReversalRequestAttachmentType_X("SELECT * FROM tbReversalRequestAttachmentType WHERE EntryID = " +(AttachmentType))[0]) : null; }
+			get { return AttachmentType.HasValue ? _ReversalRequestAttachmentTypeAttachmentType ?? (_ReversalRequestAttachmentTypeAttachmentType = DTO.ReversalRequestAttachmentType_X("SELECT * FROM tbReversalRequestAttachmentType WHERE EntryID = " +(AttachmentType)).FirstOrDefault()) : null; }
 		} 
 
 		#endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Globalization;
@@ -76,21 +77,21 @@ namespace ErpWeb.Services.Models
         [InverseProperty("ReversalRequestProcessingReversalRequestFKs")]
         public virtual ReversalRequest ReversalRequestReversalRequestFK { 
             get { 
-                return ReversalRequestFK<1?null: _reversalRequestReversalRequestFK ?? (_reversalRequestReversalRequestFK = DTO.ReversalRequest_X("SELECT * FROM tbReversalRequest WHERE EntryID="+ReversalRequestFK)[0]);
+                return ReversalRequestFK<1?null: _reversalRequestReversalRequestFK ?? (_reversalRequestReversalRequestFK = DTO.ReversalRequest_X("SELECT * FROM tbReversalRequest WHERE EntryID="+ReversalRequestFK).FirstOrDefault());
             } 
         }
         [ForeignKey("ReversalRequestProcessingActionFK")]
         [InverseProperty("ReversalRequestProcessingReversalRequestProcessingActionFKs")]
         public virtual ReversalRequestProcessingAction ReversalRequestProcessingActionReversalRequestProcessingActionFK { 
             get { 
-                return ReversalRequestProcessingActionFK<1?null: _reversalRequestProcessingActionReversalRequestProcessingActionFK ?? (_reversalRequestProcessingActionReversalRequestProcessingActionFK = DTO.ReversalRequestProcessingAction_X("SELECT * FROM tbReversalRequestProcessingAction WHERE EntryID="+ReversalRequestProcessingActionFK)[0]);
+                return ReversalRequestProcessingActionFK<1?null: _reversalRequestProcessingActionReversalRequestProcessingActionFK ?? (_reversalRequestProcessingActionReversalRequestProcessingActionFK = DTO.ReversalRequestProcessingAction_X("SELECT * FROM tbReversalRequestProcessingAction WHERE EntryID="+ReversalRequestProcessingActionFK).FirstOrDefault());
             } 
         }
         [ForeignKey("ActionBy")]
         [InverseProperty("ReversalRequestProcessingActionBys")]
         public virtual Employee EmployeeActionBy { 
             get { 
-                return ActionBy<1?null: _employeeActionBy ?? (_employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID="+ActionBy)[0]);
+                return ActionBy<1?null: _employeeActionBy ?? (_employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID="+ActionBy).FirstOrDefault());
             } 
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -35,16 +36,16 @@ namespace ErpWeb.Services.Models
         #region Derived
         [ForeignKey("ProcessingActionFK")]
         [InverseProperty("ReversalRequestProcessingActionProcessingActionFKs")]
-        public virtual ProcessingAction ProcessingActionProcessingActionFK { get{return ProcessingActionFK<1?null:_processingAction==null? _processingAction=DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID="+ProcessingActionFK.ToString())[0]:_processingAction;} }
+        public virtual ProcessingAction ProcessingActionProcessingActionFK { get{return ProcessingActionFK<1?null:_processingAction==null? _processingAction=DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID="+ProcessingActionFK.ToString()).FirstOrDefault():_processingAction;} }
         [ForeignKey("ParentFK")]
         [InverseProperty("ReversalRequestProcessingActionParentFKs")]
-        public virtual ReversalRequestProcessingAction ReversalRequestProcessingActionParentFK { get{return ParentFK==null?null:_parentAction==null? _parentAction=DTO.ReversalRequestProcessingAction_X("SELECT * FROM tbReversalRequestProcessingAction WHERE EntryID="+ParentFK.ToString())[0]:_parentAction;} }
+        public virtual ReversalRequestProcessingAction ReversalRequestProcessingActionParentFK { get{return ParentFK==null?null:_parentAction==null? _parentAction=DTO.ReversalRequestProcessingAction_X("SELECT * FROM tbReversalRequestProcessingAction WHERE EntryID="+ParentFK.ToString()).FirstOrDefault():_parentAction;} }
         [InverseProperty("ReversalRequestProcessingActionActionBys")]
         [ForeignKey("ActionBy")]
-        public virtual Department DepartmentActionBy { get{return ActionBy<1?null:_department==null? _department=DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID="+ActionBy.ToString())[0]:_department;} }
+        public virtual Department DepartmentActionBy { get{return ActionBy<1?null:_department==null? _department=DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID="+ActionBy.ToString()).FirstOrDefault():_department;} }
         [ForeignKey("DurationUnit")]
         [InverseProperty("ReversalRequestProcessingActionDurationUnits")]
-        public virtual Frequency FrequencyDurationUnit { get{return DurationUnit<1?null:_frequency==null? _frequency=DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID="+DurationUnit.ToString())[0]:_frequency;} }
+        public virtual Frequency FrequencyDurationUnit { get{return DurationUnit<1?null:_frequency==null? _frequency=DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID="+DurationUnit.ToString()).FirstOrDefault():_frequency;} }
         public virtual async Task<ICollection<ReversalRequestProcessing>> ReversalRequestProcessingReversalRequestProcessingActionFKs(string sqlFilter="") { return DTO.ReversalRequestProcessing_X("SELECT * FROM tbReversalRequestProcessing WHERE ReversalRequestProcessingActionFK="+EntryID+(string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));  }
         public virtual async Task<ICollection<ReversalRequestProcessingAction>> ReversalRequestProcessingActionParentFKs(string sqlFilter="") { return DTO.ReversalRequestProcessingAction_X("SELECT * FROM tbReversalRequestProcessingAction WHERE ParentFK="+EntryID+(string.IsNullOrEmpty(sqlFilter) ? "" : " AND " + sqlFilter));  }
         #endregion

@@ -211,7 +211,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ReversalRequestFK >= 1)
                 {
-                    return _ReversalRequest ?? (_ReversalRequest = DTO.ReversalRequest_X("SELECT * FROM tbReversalRequest WHERE EntryID=" + ReversalRequestFK.ToString())[0]);
+                    return _ReversalRequest ?? (_ReversalRequest = DTO.ReversalRequest_X("SELECT * FROM tbReversalRequest WHERE EntryID=" + ReversalRequestFK.ToString()).FirstOrDefault());
                 }
                 else
                 {
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ExceptionTypeFK >= 1)
                 {
-                    return _ExceptionType ?? (_ExceptionType = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK)[0]);
+                    return _ExceptionType ?? (_ExceptionType = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK).FirstOrDefault());
                 }
                 else
                 {

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -65,13 +66,13 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CustomerGroupFK"),InverseProperty("RewardPointCustomerGroupFKs")]
         public virtual CustomerGroup CustomerGroupCustomerGroupFK
         {
-            get { return CustomerGroupFK < 1 ? null : customerGroupCustomerGroupFK ?? (customerGroupCustomerGroupFK = DTO.CustomerGroup_X("SELECT * FROM tbCustomerGroup WHERE EntryID =" + CustomerGroupFK)[0]); }
+            get { return CustomerGroupFK < 1 ? null : customerGroupCustomerGroupFK ?? (customerGroupCustomerGroupFK = DTO.CustomerGroup_X("SELECT * FROM tbCustomerGroup WHERE EntryID =" + CustomerGroupFK).FirstOrDefault()); }
         }
     
         [ForeignKey("BillItemFK"),InverseProperty("RewardPointBillItemFKs")]
         public virtual BillItem BillItemBillItemFK
         {
-            get { return BillItemFK < 1 ? null : billItemBillItemFK ?? (billItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID =" + BillItemFK)[0]); }
+            get { return BillItemFK < 1 ? null : billItemBillItemFK ?? (billItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID =" + BillItemFK).FirstOrDefault()); }
         }
     #endregion
 

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
       get
       {
         return this.RewardPointFK >= 1 ?
-          (_RewardPointRewardPointFK ?? (_RewardPointRewardPointFK = DTO.RewardPoint_X("SELECT * FROM tbRewardPoint WHERE EntryID=" + this.RewardPointFK)[0])) : null;
+          (_RewardPointRewardPointFK ?? (_RewardPointRewardPointFK = DTO.RewardPoint_X("SELECT * FROM tbRewardPoint WHERE EntryID=" + this.RewardPointFK).FirstOrDefault())) : null;
       }
     }
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
       get
       {
         return this.TransactionFK >= 1 ?
-          (_IcePaymentTransactionFK ?? (_IcePaymentTransactionFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + this.TransactionFK)[0])) : null;
+          (_IcePaymentTransactionFK ?? (_IcePaymentTransactionFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + this.TransactionFK).FirstOrDefault())) : null;
       }
     }
 
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
       get
       {
         return this.EarnedBy >= 1 ?
-          (_CustomerEarnedBy ?? (_CustomerEarnedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.EarnedBy)[0])) : null;
+          (_CustomerEarnedBy ?? (_CustomerEarnedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.EarnedBy).FirstOrDefault())) : null;
       }
     }
 

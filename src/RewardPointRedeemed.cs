@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+	using System.Linq;
 	using System;
 	using MyCode;
 	using A;
@@ -34,7 +35,7 @@ namespace ErpWeb.Services.Models {
 		public virtual RewardPointEarned RewardPointEarnedRewardPointEarnedFK {
 			get {
 				if (RewardPointEarnedFK >= 1) {
-					if (mRewardPointEarnedRewardPointEarnedFK == null) mRewardPointEarnedRewardPointEarnedFK = DTO.RewardPointEarned_X(OTWB.B(1325797) + RewardPointEarnedFK.ToString())[0];
+					if (mRewardPointEarnedRewardPointEarnedFK == null) mRewardPointEarnedRewardPointEarnedFK = DTO.RewardPointEarned_X(OTWB.B(1325797) + RewardPointEarnedFK.ToString()).FirstOrDefault();
 					return mRewardPointEarnedRewardPointEarnedFK;
 				} else return (null);
 			}
@@ -44,7 +45,7 @@ namespace ErpWeb.Services.Models {
 		public virtual IceCheck IceCheckIceCheckFK {
 			get {
 				if (IceCheckFK >= 1) {
-					if (mIceCheckIceCheckFK == null) mIceCheckIceCheckFK = DTO.IceCheck_X(OTWB.B(227903) + IceCheckFK.ToString())[0];
+					if (mIceCheckIceCheckFK == null) mIceCheckIceCheckFK = DTO.IceCheck_X(OTWB.B(227903) + IceCheckFK.ToString()).FirstOrDefault();
 					return mIceCheckIceCheckFK;
 				} else return (null);
 			}

@@ -2,6 +2,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Threading.Tasks;
 	using System.ComponentModel.DataAnnotations;
@@ -85,11 +86,11 @@ namespace ErpWeb.Services.Models
 
 		 [ForeignKey("StartLocation")]
 		 [InverseProperty("RouteStartLocations")]
-		 public virtual AddressLocation AddressLocationStartLocation { get { if (!StartLocation.HasValue) { return null; } return _AddressLocationStartLocation ?? (_AddressLocationStartLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + StartLocation.ToString())[0]); } }
+		 public virtual AddressLocation AddressLocationStartLocation { get { if (!StartLocation.HasValue) { return null; } return _AddressLocationStartLocation ?? (_AddressLocationStartLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + StartLocation.ToString()).FirstOrDefault()); } }
 
 		 [ForeignKey("EndLocation")]
 		 [InverseProperty("RouteEndLocations")]
-		 public virtual AddressLocation AddressLocationEndLocation { get { if (!EndLocation.HasValue) { return null; } return _AddressLocationEndLocation ?? (_AddressLocationEndLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + EndLocation.ToString())[0]); } }
+		 public virtual AddressLocation AddressLocationEndLocation { get { if (!EndLocation.HasValue) { return null; } return _AddressLocationEndLocation ?? (_AddressLocationEndLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + EndLocation.ToString()).FirstOrDefault()); } }
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " 'Load'," +
 			(ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)) + "," +

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
@@ -33,7 +34,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return RouteFK.HasValue ? _Route ?? (_Route = DTO.Route_X("SELECT * FROM tbRoute WHERE EntryID=" + RouteFK.ToString())[0]) : null;
+                return RouteFK.HasValue ? _Route ?? (_Route = DTO.Route_X("SELECT * FROM tbRoute WHERE EntryID=" + RouteFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private Route _Route;
@@ -47,7 +48,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return FareTypeFK.HasValue ? _FareType ?? (_FareType = DTO.FareType_X("SELECT * FROM tbFareType WHERE EntryID=" + FareTypeFK.ToString())[0]) : null;
+                return FareTypeFK.HasValue ? _FareType ?? (_FareType = DTO.FareType_X("SELECT * FROM tbFareType WHERE EntryID=" + FareTypeFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private FareType _FareType;
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TicketTypeFK.HasValue ? _TicketType ?? (_TicketType = DTO.TicketType_X("SELECT * FROM tbTicketType WHERE EntryID=" + TicketTypeFK.ToString())[0]) : null;
+                return TicketTypeFK.HasValue ? _TicketType ?? (_TicketType = DTO.TicketType_X("SELECT * FROM tbTicketType WHERE EntryID=" + TicketTypeFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private TicketType _TicketType;
@@ -75,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TicketTenorFK.HasValue ? _TicketTenor ?? (_TicketTenor = DTO.TicketTenor_X("SELECT * FROM tbTicketTenor WHERE EntryID=" + TicketTenorFK.ToString())[0]) : null;
+                return TicketTenorFK.HasValue ? _TicketTenor ?? (_TicketTenor = DTO.TicketTenor_X("SELECT * FROM tbTicketTenor WHERE EntryID=" + TicketTenorFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private TicketTenor _TicketTenor;
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CurrencyFK.HasValue ? _Currency ?? (_Currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null;
+                return CurrencyFK.HasValue ? _Currency ?? (_Currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private Currency _Currency;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -135,7 +136,7 @@ FROM    dbo.tbSavedDataDraft";
         [InverseProperty("SavedDataDraftNoncorporateFKs")]
         [ForeignKey("NoncorporateFK")]
         public virtual Noncorporate NoncorporateNoncorporateFK => 
-            NoncorporateFK < 1 ? null : (noncorporateNoncorporateFK ?? (noncorporateNoncorporateFK = DTO.Noncorporate_X($@"{new Noncorporate()._SelectSQL} WHERE EntryID = {NoncorporateFK}")[0]));
+            NoncorporateFK < 1 ? null : (noncorporateNoncorporateFK ?? (noncorporateNoncorporateFK = DTO.Noncorporate_X($@"{new Noncorporate()._SelectSQL} WHERE EntryID = {NoncorporateFK}").FirstOrDefault()));
 
 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -91,7 +92,7 @@ Target Table: tbUserData, Target Column: UserDataID
 			get {							// GET inner
 				if (UserDataFK < 1) {return null;}
 				if (userDataUserDataFK == null) {
-					userDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = "+ UserDataFK.ToString())[0];
+					userDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = "+ UserDataFK.ToString()).FirstOrDefault();
 				}
 				return userDataUserDataFK;
 			}								// GET inner

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System;
@@ -72,12 +73,12 @@ namespace ErpWeb.Services.Models {
 		private Frequency FrequencyFrequencyFKPrivate;
 		[ForeignKey(nameof(FrequencyFK))]
 		[InverseProperty("ScheduledReportFrequencyFKs")]
-		public virtual Frequency FrequencyFrequencyFK => FrequencyFK < 1 ? null : FrequencyFrequencyFKPrivate ?? (FrequencyFrequencyFKPrivate = DTO.Frequency_X(Sec._And_EntryID_Equals + FrequencyFK)[0]);
+		public virtual Frequency FrequencyFrequencyFK => FrequencyFK < 1 ? null : FrequencyFrequencyFKPrivate ?? (FrequencyFrequencyFKPrivate = DTO.Frequency_X(Sec._And_EntryID_Equals + FrequencyFK).FirstOrDefault());
 
 		private UserGroup UserGroupGroupRecipientFKPrivate;
 		[ForeignKey(nameof(GroupRecipientFK))]
 		[InverseProperty("ScheduledReportGroupRecipientFKs")]
-		public virtual UserGroup UserGroupGroupRecipientFK => GroupRecipientFK.HasValue ? UserGroupGroupRecipientFKPrivate ?? (UserGroupGroupRecipientFKPrivate = DTO.UserGroup_X(Sec._And_UserGroupEntryID_Equals + GroupRecipientFK)[0]) : null;
+		public virtual UserGroup UserGroupGroupRecipientFK => GroupRecipientFK.HasValue ? UserGroupGroupRecipientFKPrivate ?? (UserGroupGroupRecipientFKPrivate = DTO.UserGroup_X(Sec._And_UserGroupEntryID_Equals + GroupRecipientFK).FirstOrDefault()) : null;
 
 		public static string ALL(string search = null, int pageNo = 1, int pageSize = 25) => Sec._Exec_Blank + Sec._Sec_SchemaDot + SysDataSP
 			+ Sec._Param_UserEntryID + Utils.GetSessionValue(Sessions.UserEntryID) + Sec._Param_SessionID + Utils.GetSessionValue(Sessions.SessionID) + Sec._Param_Search + Utils.valNull(search ?? Sec._BlankString) + Sec._Param_PageNo + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + Sec._Param_PageSize + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
 				// The parent is loaded once through Common.DTO.ScheduledReport_X and cached in the
 				// backing field. Indexing [0] assumes the lookup returns at least one row. Any key
 				// below 1 yields null without a lookup.
-				return ScheduledReportFK < 1 ? null : _ScheduledReportScheduledReportFK ?? (_ScheduledReportScheduledReportFK = DTO.ScheduledReport_X("SELECT * FROM tbScheduledReport WHERE EntryID = " + ScheduledReportFK.ToString())[0]);
+				return ScheduledReportFK < 1 ? null : _ScheduledReportScheduledReportFK ?? (_ScheduledReportScheduledReportFK = DTO.ScheduledReport_X("SELECT * FROM tbScheduledReport WHERE EntryID = " + ScheduledReportFK.ToString()).FirstOrDefault());
 			}
 		}
 		private ScheduledReport _ScheduledReportScheduledReportFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -48,7 +49,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in ScheduledReportHistory.2.cs
 		[global::System.ComponentModel.DataAnnotations.Schema.ForeignKey("ScheduledReportFK")]
 		[global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("ScheduledReportHistoryScheduledReportFKs")]
-		public virtual ScheduledReport ScheduledReportScheduledReportFK => (ScheduledReportFK < 1) ? null : (_scheduledReport ?? (_scheduledReport = DTO.ScheduledReport_X(global::A.OTWB.B(578153) + ScheduledReportFK.ToString())[0]));
+		public virtual ScheduledReport ScheduledReportScheduledReportFK => (ScheduledReportFK < 1) ? null : (_scheduledReport ?? (_scheduledReport = DTO.ScheduledReport_X(global::A.OTWB.B(578153) + ScheduledReportFK.ToString()).FirstOrDefault()));
 		#endif
 
 		#if REPEAT // built in ScheduledReportHistory.2.cs

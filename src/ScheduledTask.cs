@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -44,7 +45,7 @@ namespace ErpWeb.Services.Models
 
 		[global::System.ComponentModel.DataAnnotations.Schema.ForeignKey("FrequencyFK")]
 		[global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("ScheduledTaskFrequencyFKs")]
-		public virtual Frequency FrequencyFrequencyFK => (FrequencyFK < 1) ? null : (_frequency ?? (_frequency = DTO.Frequency_X(global::A.OTWB.B(194944) + FrequencyFK.ToString())[0]));
+		public virtual Frequency FrequencyFrequencyFK => (FrequencyFK < 1) ? null : (_frequency ?? (_frequency = DTO.Frequency_X(global::A.OTWB.B(194944) + FrequencyFK.ToString()).FirstOrDefault()));
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models {
 				if (ScheduledTaskFK >= 1) {
 					if (_ScheduledTaskScheduledTaskFK is null) {
 						var url = "app_Data_ScheduledTask_X?search=EntryID=" + ScheduledTaskFK.ToString();
-						_ScheduledTaskScheduledTaskFK = ErpWeb.Services.Models.DTO.ScheduledTask_X(url)[0];
+						_ScheduledTaskScheduledTaskFK = ErpWeb.Services.Models.DTO.ScheduledTask_X(url).FirstOrDefault();
 						}
 				return _ScheduledTaskScheduledTaskFK;
 					} 

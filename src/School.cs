@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+	using System.Linq;
 	using System;
 	using System.Collections.Generic;
 	using System.Web.Mvc;
@@ -499,7 +500,7 @@ namespace ErpWeb.Services.Models {
 	        get {
 	            if (AddressLocationFK < 1) { return null; }
 	            else
-	                return this.AddressLocationFK_value ?? (this.AddressLocationFK_value = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString())[0]);
+	                return this.AddressLocationFK_value ?? (this.AddressLocationFK_value = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK.ToString()).FirstOrDefault());
 	        }
 	    }
 	    
@@ -516,7 +517,7 @@ namespace ErpWeb.Services.Models {
 	        get {
 	            if (DepartmentFK < 1) { return null; }
 	            else
-	                return this.DepartmentFK_value ?? (this.DepartmentFK_value = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString())[0]);
+	                return this.DepartmentFK_value ?? (this.DepartmentFK_value = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + DepartmentFK.ToString()).FirstOrDefault());
 	        }
 	    }
 	    

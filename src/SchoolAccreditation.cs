@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -246,19 +247,19 @@ namespace ErpWeb.Services.Models
     [ForeignKey("SchoolFK")]
     [InverseProperty("SchoolAccreditationSchoolFKs")]
     public virtual School SchoolSchoolFK
-    { get { return SchoolFK < 1 ? null : _SchoolSchoolFK ?? (_SchoolSchoolFK = DTO.School_X($"SELECT * FROM tbSchool WHERE EntryID = {SchoolFK}")[0]); } }
+    { get { return SchoolFK < 1 ? null : _SchoolSchoolFK ?? (_SchoolSchoolFK = DTO.School_X($"SELECT * FROM tbSchool WHERE EntryID = {SchoolFK}").FirstOrDefault()); } }
 
 
     [ForeignKey("AccreditedBy")]
     [InverseProperty("SchoolAccreditationAccreditedBys")]
     public virtual Corporate CorporateAccreditedBy
-    { get { return AccreditedBy < 1 ? null : _CorporateAccreditedBy ?? (_CorporateAccreditedBy = DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID = {AccreditedBy}")[0]); } }
+    { get { return AccreditedBy < 1 ? null : _CorporateAccreditedBy ?? (_CorporateAccreditedBy = DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID = {AccreditedBy}").FirstOrDefault()); } }
 
 
     [ForeignKey("SchoolDegreeFK")]
     [InverseProperty("SchoolAccreditationSchoolDegreeFKs")]
     public virtual SchoolDegree SchoolDegreeSchoolDegreeFK
-    { get { return !SchoolDegreeFK.HasValue ? null : _SchoolDegreeSchoolDegreeFK ?? (_SchoolDegreeSchoolDegreeFK = DTO.SchoolDegree_X($"SELECT * FROM tbSchoolDegree WHERE EntryID = {SchoolDegreeFK}")[0]); } }
+    { get { return !SchoolDegreeFK.HasValue ? null : _SchoolDegreeSchoolDegreeFK ?? (_SchoolDegreeSchoolDegreeFK = DTO.SchoolDegree_X($"SELECT * FROM tbSchoolDegree WHERE EntryID = {SchoolDegreeFK}").FirstOrDefault()); } }
     #endregion
   }
 }

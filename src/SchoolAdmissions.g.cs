@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
 
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.School < 1) return null;
-                return _CorporateSchool ?? (_CorporateSchool = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + this.School)[0]);
+                return _CorporateSchool ?? (_CorporateSchool = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + this.School).FirstOrDefault());
             }
         }
 
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.Student < 1) return null;
-                return _NoncorporateStudent ?? (_NoncorporateStudent = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.Student)[0]);
+                return _NoncorporateStudent ?? (_NoncorporateStudent = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + this.Student).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System;
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
 		public virtual SchoolAdmissions SchoolAdmissionsSchoolAdmissionsFK { 
             get { 
                 if (SchoolAdmissionsFK < 1) return null;
-                return _SchoolAdmissionsSchoolAdmissionsFK ?? (_SchoolAdmissionsSchoolAdmissionsFK = DTO.SchoolAdmissions_X("SELECT * FROM tbSchoolAdmissions WHERE EntryID = " + SchoolAdmissionsFK.ToString())[0]); 
+                return _SchoolAdmissionsSchoolAdmissionsFK ?? (_SchoolAdmissionsSchoolAdmissionsFK = DTO.SchoolAdmissions_X("SELECT * FROM tbSchoolAdmissions WHERE EntryID = " + SchoolAdmissionsFK.ToString()).FirstOrDefault()); 
             } 
         }
         private SchoolAdmissions _SchoolAdmissionsSchoolAdmissionsFK;
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
 		public virtual SchoolAdmissionsAttachmentType SchoolAdmissionsAttachmentTypeAttachmentType { 
             get { 
                 if (!AttachmentType.HasValue) return null;
-                return _SchoolAdmissionsAttachmentTypeAttachmentType ?? (_SchoolAdmissionsAttachmentTypeAttachmentType = DTO.SchoolAdmissionsAttachmentType_X("SELECT * FROM tbSchoolAdmissionsAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); 
+                return _SchoolAdmissionsAttachmentTypeAttachmentType ?? (_SchoolAdmissionsAttachmentTypeAttachmentType = DTO.SchoolAdmissionsAttachmentType_X("SELECT * FROM tbSchoolAdmissionsAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()); 
             } 
         }
         private SchoolAdmissionsAttachmentType _SchoolAdmissionsAttachmentTypeAttachmentType;

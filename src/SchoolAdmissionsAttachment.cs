@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -67,13 +68,13 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SchoolAdmissionsAttachmentSchoolAdmissionsFKs")]
         public virtual SchoolAdmissions SchoolAdmissionsSchoolAdmissionsFK
         {
-            get => SchoolAdmissionsFK < 1 ? null : (SchoolAdmissionsSchoolAdmissionsFK_ ?? (SchoolAdmissionsSchoolAdmissionsFK_ = DTO.SchoolAdmissions_X(A.OTWB.B(580698) + SchoolAdmissionsFK.ToString())[0]));
+            get => SchoolAdmissionsFK < 1 ? null : (SchoolAdmissionsSchoolAdmissionsFK_ ?? (SchoolAdmissionsSchoolAdmissionsFK_ = DTO.SchoolAdmissions_X(A.OTWB.B(580698) + SchoolAdmissionsFK.ToString()).FirstOrDefault()));
         }
         [ForeignKey("AttachmentType")]
         [InverseProperty("SchoolAdmissionsAttachmentAttachmentTypes")]
         public virtual SchoolAdmissionsAttachmentType SchoolAdmissionsAttachmentTypeAttachmentType
         {
-            get => AttachmentType.HasValue == false ? null : (SchoolAdmissionsAttachmentTypeAttachmentType_ ?? (SchoolAdmissionsAttachmentTypeAttachmentType_ = DTO.SchoolAdmissionsAttachmentType_X(A.OTWB.B(580809) + AttachmentType.ToString())[0]));
+            get => AttachmentType.HasValue == false ? null : (SchoolAdmissionsAttachmentTypeAttachmentType_ ?? (SchoolAdmissionsAttachmentTypeAttachmentType_ = DTO.SchoolAdmissionsAttachmentType_X(A.OTWB.B(580809) + AttachmentType.ToString()).FirstOrDefault()));
         }
         #endif
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.ComponentModel.DataAnnotations;
@@ -188,14 +189,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SchoolAttachment.cs
         [InverseProperty("SchoolAttachmentSchoolFKs")]
         [ForeignKey(nameof(SchoolFK))]
-        public virtual School SchoolSchoolFK => SchoolFK >=1 ? _SchoolSchoolFK ?? (_SchoolSchoolFK = DTO.School_X($"select * from vwSchools where EntryID={SchoolFK}")[0]) : null;
+        public virtual School SchoolSchoolFK => SchoolFK >=1 ? _SchoolSchoolFK ?? (_SchoolSchoolFK = DTO.School_X($"select * from vwSchools where EntryID={SchoolFK}").FirstOrDefault()) : null;
         #endif
         private School _SchoolSchoolFK;
 
         #if REPEAT // built in SchoolAttachment.cs
         [InverseProperty("SchoolAttachmentAttachmentTypes")]
         [ForeignKey(nameof(AttachmentType))]
-        public virtual SchoolAttachmentType SchoolAttachmentTypeAttachmentType => AttachmentType.HasValue ? _SchoolAttachmentTypeAttachmentType ?? (_SchoolAttachmentTypeAttachmentType = DTO.SchoolAttachmentType_X($"select * from vwSchoolAttachmentTypes where EntryID={AttachmentType}")[0]) : null;
+        public virtual SchoolAttachmentType SchoolAttachmentTypeAttachmentType => AttachmentType.HasValue ? _SchoolAttachmentTypeAttachmentType ?? (_SchoolAttachmentTypeAttachmentType = DTO.SchoolAttachmentType_X($"select * from vwSchoolAttachmentTypes where EntryID={AttachmentType}").FirstOrDefault()) : null;
         #endif
         private SchoolAttachmentType _SchoolAttachmentTypeAttachmentType;
 

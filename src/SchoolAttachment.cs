@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             { 
-                return ((SchoolFK <1)?  null : this._schoolSchoolFK ?? (this._schoolSchoolFK = DTO.School_X("SELECT * from tbSchool WHERE EntryID=" + SchoolFK.ToString())[0])); 
+                return ((SchoolFK <1)?  null : this._schoolSchoolFK ?? (this._schoolSchoolFK = DTO.School_X("SELECT * from tbSchool WHERE EntryID=" + SchoolFK.ToString()).FirstOrDefault())); 
             }
         }
         private School _schoolSchoolFK;
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ((AttachmentType==null)?  null : this._schoolAttachmentTypeAttachmentType ?? (this._schoolAttachmentTypeAttachmentType = DTO.SchoolAttachmentType_X("SELECT * FROM tbSchoolAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0])); 
+                return ((AttachmentType==null)?  null : this._schoolAttachmentTypeAttachmentType ?? (this._schoolAttachmentTypeAttachmentType = DTO.SchoolAttachmentType_X("SELECT * FROM tbSchoolAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault())); 
             }
         }
         private SchoolAttachmentType _schoolAttachmentTypeAttachmentType;

@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SchoolAdmissionsFK < 1 ? null : _SchoolAdmissionsSchoolAdmissionsFK ?? (_SchoolAdmissionsSchoolAdmissionsFK = DTO.SchoolAdmissions_X("SELECT * FROM tbSchoolAdmissions WHERE entryId="+ SchoolAdmissionsFK.ToString())[0]);
+                return SchoolAdmissionsFK < 1 ? null : _SchoolAdmissionsSchoolAdmissionsFK ?? (_SchoolAdmissionsSchoolAdmissionsFK = DTO.SchoolAdmissions_X("SELECT * FROM tbSchoolAdmissions WHERE entryId="+ SchoolAdmissionsFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CertificateTypeFK < 1 ? null : _CertificateTypeCertificateTypeFK ?? (_CertificateTypeCertificateTypeFK = DTO.CertificateType_X("SELECT * FROM tbCertificateType WHERE entryId="+ CertificateTypeFK.ToString())[0]);
+                return CertificateTypeFK < 1 ? null : _CertificateTypeCertificateTypeFK ?? (_CertificateTypeCertificateTypeFK = DTO.CertificateType_X("SELECT * FROM tbCertificateType WHERE entryId="+ CertificateTypeFK.ToString()).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				if(this.SchoolAdmissionsFK < 1) { return null;}
-				return _SchoolAdmissionsSchoolAdmissionsFK ?? (_SchoolAdmissionsSchoolAdmissionsFK = DTO.SchoolAdmissions_X("SELECT * FROM tbSchoolAdmissions WHERE EntryID=" + this.SchoolAdmissionsFK.ToString())[0]);
+				return _SchoolAdmissionsSchoolAdmissionsFK ?? (_SchoolAdmissionsSchoolAdmissionsFK = DTO.SchoolAdmissions_X("SELECT * FROM tbSchoolAdmissions WHERE EntryID=" + this.SchoolAdmissionsFK.ToString()).FirstOrDefault());
 
 			}
 		}
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				if(this.CertificateTypeFK < 1) { return null;}
-				return _CertificateTypeCertificateTypeFK ?? (_CertificateTypeCertificateTypeFK = DTO.CertificateType_X("SELECT * FROM tbCertificateType WHERE EntryID=" + this.CertificateTypeFK.ToString())[0]);
+				return _CertificateTypeCertificateTypeFK ?? (_CertificateTypeCertificateTypeFK = DTO.CertificateType_X("SELECT * FROM tbCertificateType WHERE EntryID=" + this.CertificateTypeFK.ToString()).FirstOrDefault());
 
 			}
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
 						get
 						{
 							if (this.SchoolCertificateIssuedFK < 1) { return null; }
-							if (_SchoolCertificateIssuedSchoolCertificateIssuedFK == null) { _SchoolCertificateIssuedSchoolCertificateIssuedFK = DTO.SchoolCertificateIssued_X(A.OTWB.B(582478) + this.SchoolCertificateIssuedFK.ToString())[0]; }
+							if (_SchoolCertificateIssuedSchoolCertificateIssuedFK == null) { _SchoolCertificateIssuedSchoolCertificateIssuedFK = DTO.SchoolCertificateIssued_X(A.OTWB.B(582478) + this.SchoolCertificateIssuedFK.ToString()).FirstOrDefault(); }
 							return _SchoolCertificateIssuedSchoolCertificateIssuedFK;
 						}
 					}
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
                     get
                     {
                         if (!this.AttachmentType.HasValue) { return null; }
-                        if (_SchoolCertificateIssuedAttachmentTypeAttachmentType == null) { _SchoolCertificateIssuedAttachmentTypeAttachmentType = DTO.SchoolCertificateIssuedAttachmentType_X(A.OTWB.B(582603) + this.AttachmentType.ToString())[0]; }
+                        if (_SchoolCertificateIssuedAttachmentTypeAttachmentType == null) { _SchoolCertificateIssuedAttachmentTypeAttachmentType = DTO.SchoolCertificateIssuedAttachmentType_X(A.OTWB.B(582603) + this.AttachmentType.ToString()).FirstOrDefault(); }
                         return _SchoolCertificateIssuedAttachmentTypeAttachmentType;
                     }
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				if(this.SchoolCertificateIssuedFK < 1) { return null;}
-				return _SchoolCertificateIssuedSchoolCertificateIssuedFK ?? (_SchoolCertificateIssuedSchoolCertificateIssuedFK = DTO.SchoolCertificateIssued_X("SELECT * FROM tbSchoolCertificateIssued WHERE EntryID=" + this.SchoolCertificateIssuedFK.ToString())[0]);
+				return _SchoolCertificateIssuedSchoolCertificateIssuedFK ?? (_SchoolCertificateIssuedSchoolCertificateIssuedFK = DTO.SchoolCertificateIssued_X("SELECT * FROM tbSchoolCertificateIssued WHERE EntryID=" + this.SchoolCertificateIssuedFK.ToString()).FirstOrDefault());
 
 			}
 		}
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				if(!this.AttachmentType.HasValue) { return null;}
-				return _SchoolCertificateIssuedAttachmentTypeAttachmentType ?? (_SchoolCertificateIssuedAttachmentTypeAttachmentType = DTO.SchoolCertificateIssuedAttachmentType_X("SELECT * FROM tbSchoolCertificateIssuedAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0]);
+				return _SchoolCertificateIssuedAttachmentTypeAttachmentType ?? (_SchoolCertificateIssuedAttachmentTypeAttachmentType = DTO.SchoolCertificateIssuedAttachmentType_X("SELECT * FROM tbSchoolCertificateIssuedAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault());
 
 			}
 		}

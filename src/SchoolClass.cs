@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
                 if (this.SchoolYearFK < 1)
                     return null;
                 else
-                    return _SchoolYearSchoolYearFK = _SchoolYearSchoolYearFK ?? DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID = " + this.SchoolYearFK.ToString())[0];
+                    return _SchoolYearSchoolYearFK = _SchoolYearSchoolYearFK ?? DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID = " + this.SchoolYearFK.ToString()).FirstOrDefault();
             }
         }
         private SchoolYear _SchoolYearSchoolYearFK;

@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.SchoolFK < 1) ? null : SchoolFKObject ?? (SchoolFKObject = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID=" + this.SchoolFK.ToString())[0]);
+                return (this.SchoolFK < 1) ? null : SchoolFKObject ?? (SchoolFKObject = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID=" + this.SchoolFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!this.SchoolDegreeFK.HasValue) ? null : SchoolDegreeFKObject ?? (SchoolDegreeFKObject = DTO.SchoolDegree_X("SELECT * FROM tbSchoolDegree WHERE EntryID=" + this.SchoolDegreeFK.ToString())[0]);
+                return (!this.SchoolDegreeFK.HasValue) ? null : SchoolDegreeFKObject ?? (SchoolDegreeFKObject = DTO.SchoolDegree_X("SELECT * FROM tbSchoolDegree WHERE EntryID=" + this.SchoolDegreeFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!this.ParentFK.HasValue) ? null : ParentFKObject ?? (ParentFKObject = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID=" + this.ParentFK.ToString())[0]);
+                return (!this.ParentFK.HasValue) ? null : ParentFKObject ?? (ParentFKObject = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID=" + this.ParentFK.ToString()).FirstOrDefault());
             }
         }
     }

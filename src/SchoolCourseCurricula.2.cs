@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 					var result = schoolCourseSchoolCourseFK; 
 					if (result == null) 
 					{
-						result = schoolCourseSchoolCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + this.SchoolCourseFK.ToString())[0];
+						result = schoolCourseSchoolCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + this.SchoolCourseFK.ToString()).FirstOrDefault();
 					}
 				return result;
 				} 

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 
 using System;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.SchoolCourseFK < 1
                     ? null
-                    : this._SchoolCourseSchoolCourseFK ?? (this._SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID=" + this.SchoolCourseFK)[0]);
+                    : this._SchoolCourseSchoolCourseFK ?? (this._SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID=" + this.SchoolCourseFK).FirstOrDefault());
             }
         }
         #endif

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+	using System.Linq;
 	using System;
 	using System.Threading.Tasks;
 	using System.Collections.Generic;
@@ -79,28 +80,28 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("StudentFK")]
 		public virtual StudentRegistration StudentRegistrationStudentFK  { 
 			get {
-				return (StudentFK < 1) ? null : _StudentRegistrationStudentFK ?? (_StudentRegistrationStudentFK = DTO.StudentRegistration_X("SELECT * FROM tbStudentRegistration WHERE EntryID = " + StudentFK.ToString())[0]);
+				return (StudentFK < 1) ? null : _StudentRegistrationStudentFK ?? (_StudentRegistrationStudentFK = DTO.StudentRegistration_X("SELECT * FROM tbStudentRegistration WHERE EntryID = " + StudentFK.ToString()).FirstOrDefault());
 			}
 		}
         [InverseProperty("SchoolCourseRegistrationCourseFKs")]
 		[ForeignKey("CourseFK")]
 		public virtual SchoolCourse SchoolCourseCourseFK  { 
 			get {
-				return (CourseFK < 1) ? null : _SchoolCourseCourseFK ?? (_SchoolCourseCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + CourseFK.ToString())[0]);
+				return (CourseFK < 1) ? null : _SchoolCourseCourseFK ?? (_SchoolCourseCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + CourseFK.ToString()).FirstOrDefault());
 			}
 		}
         [InverseProperty("SchoolCourseRegistrationAcademicPeriodFKs")]
 		[ForeignKey("AcademicPeriodFK")]
 		public virtual AcademicPeriod AcademicPeriodAcademicPeriodFK  { 
 			get {
-				return (AcademicPeriodFK < 1) ? null : _AcademicPeriodAcademicPeriodFK ?? (_AcademicPeriodAcademicPeriodFK = DTO.AcademicPeriod_X("SELECT * FROM tbAcademicPeriod WHERE EntryID = " + AcademicPeriodFK.ToString())[0]);
+				return (AcademicPeriodFK < 1) ? null : _AcademicPeriodAcademicPeriodFK ?? (_AcademicPeriodAcademicPeriodFK = DTO.AcademicPeriod_X("SELECT * FROM tbAcademicPeriod WHERE EntryID = " + AcademicPeriodFK.ToString()).FirstOrDefault());
 			}
 		}
         [InverseProperty("SchoolCourseRegistrationBillingServiceItemFKs")]
 		[ForeignKey("BillingServiceItemFK")]
 		public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK  { 
 			get {
-				return (!BillingServiceItemFK.HasValue) ? null : _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString())[0]);
+				return (!BillingServiceItemFK.HasValue) ? null : _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID = " + BillingServiceItemFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SchoolFeesAcademicPeriodSchoolYearFKs")]
         public virtual SchoolYear SchoolYearSchoolYearFK
         {
-            get => SchoolYearFK < 1 ? null : (_SchoolYearSchoolYearFK ?? (_SchoolYearSchoolYearFK = DTO.SchoolYear_X("EXEC uspSchoolYear @XSQLFilter=1,@XEntryID_1=" + SchoolYearFK + "")[0]));
+            get => SchoolYearFK < 1 ? null : (_SchoolYearSchoolYearFK ?? (_SchoolYearSchoolYearFK = DTO.SchoolYear_X("EXEC uspSchoolYear @XSQLFilter=1,@XEntryID_1=" + SchoolYearFK + "").FirstOrDefault()));
         }
 
 
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SchoolFeesAcademicPeriodAcademicPeriodFKs")]
         public virtual AcademicPeriod AcademicPeriodAcademicPeriodFK
         {
-            get => AcademicPeriodFK < 1 ? null : (_AcademicPeriodAcademicPeriodFK ?? (_AcademicPeriodAcademicPeriodFK = DTO.AcademicPeriod_X("EXEC uspAcademicPeriod @XSQLFilter=1,@XEntryID_1=" + AcademicPeriodFK + "")[0]));
+            get => AcademicPeriodFK < 1 ? null : (_AcademicPeriodAcademicPeriodFK ?? (_AcademicPeriodAcademicPeriodFK = DTO.AcademicPeriod_X("EXEC uspAcademicPeriod @XSQLFilter=1,@XEntryID_1=" + AcademicPeriodFK + "").FirstOrDefault()));
         }
 
 
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SchoolFeesAcademicPeriodBillItemFKs")]
         public virtual InvoiceItem InvoiceItemBillItemFK
         {
-            get => BillItemFK < 1 ? null : (_InvoiceItemBillItemFK ?? (_InvoiceItemBillItemFK = DTO.InvoiceItem_X("EXEC uspInvoiceItem @XSQLFilter=1,@XEntryID_1=" + BillItemFK + "")[0]));
+            get => BillItemFK < 1 ? null : (_InvoiceItemBillItemFK ?? (_InvoiceItemBillItemFK = DTO.InvoiceItem_X("EXEC uspInvoiceItem @XSQLFilter=1,@XEntryID_1=" + BillItemFK + "").FirstOrDefault()));
         }
 
         #endregion

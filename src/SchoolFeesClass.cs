@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -70,14 +71,14 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SchoolFeesClassSchoolClassFKs")]
         public virtual SchoolClass SchoolClassSchoolClassFK
         {
-            get => SchoolClassFK < 1 ? (SchoolClass)null : _SchoolClassSchoolClassFK == null ? _SchoolClassSchoolClassFK = DTO.SchoolClass_X(OTWB.B(801614) + SchoolClassFK.ToString())[0] : _SchoolClassSchoolClassFK;
+            get => SchoolClassFK < 1 ? (SchoolClass)null : _SchoolClassSchoolClassFK == null ? _SchoolClassSchoolClassFK = DTO.SchoolClass_X(OTWB.B(801614) + SchoolClassFK.ToString()).FirstOrDefault() : _SchoolClassSchoolClassFK;
         }
 
         [ForeignKey("BillItemFK")]
         [InverseProperty("SchoolFeesClassBillItemFKs")]
         public virtual InvoiceItem InvoiceItemBillItemFK
         {
-            get => BillItemFK < 1 ? (InvoiceItem)null : _InvoiceItemBillItemFK == null ? _InvoiceItemBillItemFK = DTO.InvoiceItem_X(OTWB.B(227456) + BillItemFK.ToString())[0] : _InvoiceItemBillItemFK;
+            get => BillItemFK < 1 ? (InvoiceItem)null : _InvoiceItemBillItemFK == null ? _InvoiceItemBillItemFK = DTO.InvoiceItem_X(OTWB.B(227456) + BillItemFK.ToString()).FirstOrDefault() : _InvoiceItemBillItemFK;
         }
         #endregion
 

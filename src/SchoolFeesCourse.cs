@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -82,13 +83,13 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SchoolFeesCourseSchoolCourseFKs")]
         [ForeignKey("SchoolCourseFK")]
         public virtual SchoolCourseRegistration SchoolCourseRegistrationSchoolCourseFK =>
-            SchoolCourseFK < 1 ? null : (P ?? (P = DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE EntryID=" + SchoolCourseFK)[0])); 
+            SchoolCourseFK < 1 ? null : (P ?? (P = DTO.SchoolCourseRegistration_X("SELECT * FROM tbSchoolCourseRegistration WHERE EntryID=" + SchoolCourseFK).FirstOrDefault())); 
 
         private InvoiceItem Q; 
         [InverseProperty("SchoolFeesCourseBillItemFKs")]
         [ForeignKey("BillItemFK")]
         public virtual InvoiceItem InvoiceItemBillItemFK =>
-            BillItemFK < 1 ? null : (Q ?? (Q = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + BillItemFK)[0])); 
+            BillItemFK < 1 ? null : (Q ?? (Q = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID=" + BillItemFK).FirstOrDefault())); 
 
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) =>

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -216,7 +217,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.StudentFK < 1 ?
                     null :
-                    this.studentRegistrationStudentFK ?? (this.studentRegistrationStudentFK = DTO.StudentRegistration_X("SELECT * FROM tbStudentRegistration WHERE EntryID = " + this.StudentFK)[0]);
+                    this.studentRegistrationStudentFK ?? (this.studentRegistrationStudentFK = DTO.StudentRegistration_X("SELECT * FROM tbStudentRegistration WHERE EntryID = " + this.StudentFK).FirstOrDefault());
             }
         }
 
@@ -228,7 +229,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.BillItemFK < 1 ?
                     null :
-                    this.invoiceItemBillItemFK ?? (this.invoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + this.BillItemFK)[0]);
+                    this.invoiceItemBillItemFK ?? (this.invoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM tbInvoiceItem WHERE EntryID = " + this.BillItemFK).FirstOrDefault());
             }
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.StudentFK >= 1)
-                    return _StudentRegistrationStudentFK ?? (_StudentRegistrationStudentFK = DTO.StudentRegistration_X("SELECT * FROM vw_tbStudentRegistration WHERE EntryID=" + this.StudentFK)[0]);
+                    return _StudentRegistrationStudentFK ?? (_StudentRegistrationStudentFK = DTO.StudentRegistration_X("SELECT * FROM vw_tbStudentRegistration WHERE EntryID=" + this.StudentFK).FirstOrDefault());
                 return null;
             }
         }
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.BillItemFK >= 1)
-                    return _InvoiceItemBillItemFK ?? (_InvoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM vw_tbInvoiceItem WHERE EntryID=" + this.BillItemFK)[0]);
+                    return _InvoiceItemBillItemFK ?? (_InvoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM vw_tbInvoiceItem WHERE EntryID=" + this.BillItemFK).FirstOrDefault());
                 return null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -112,7 +113,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.SchoolYearFK >= 1)
-                    return _SchoolYearSchoolYearFK ?? (_SchoolYearSchoolYearFK = DTO.SchoolYear_X("SELECT * FROM vw_tbSchoolYear WHERE EntryID=" + this.SchoolYearFK)[0]);
+                    return _SchoolYearSchoolYearFK ?? (_SchoolYearSchoolYearFK = DTO.SchoolYear_X("SELECT * FROM vw_tbSchoolYear WHERE EntryID=" + this.SchoolYearFK).FirstOrDefault());
                 return null;
             }
         }
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.BillItemFK >= 1)
-                    return _InvoiceItemBillItemFK ?? (_InvoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM vw_tbInvoiceItem WHERE EntryID=" + this.BillItemFK)[0]);
+                    return _InvoiceItemBillItemFK ?? (_InvoiceItemBillItemFK = DTO.InvoiceItem_X("SELECT * FROM vw_tbInvoiceItem WHERE EntryID=" + this.BillItemFK).FirstOrDefault());
                 return null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -35,8 +36,8 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("'null'", ""); }
 
-        [InverseProperty(nameof(School.SchoolManagerSchoolFKs)), ForeignKey(nameof(SchoolFK))] public virtual School SchoolSchoolFK { get { return SchoolFK < 1 ? null : (_SchoolSchoolFK ?? (_SchoolSchoolFK = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID = " + SchoolFK.ToString())[0])); } }
-        [InverseProperty(nameof(Noncorporate.SchoolManagerNoncorporateFKs)), ForeignKey(nameof(NoncorporateFK))] public virtual Noncorporate NoncorporateNoncorporateFK { get { return NoncorporateFK < 1 ? null : (_NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString())[0])); } }
+        [InverseProperty(nameof(School.SchoolManagerSchoolFKs)), ForeignKey(nameof(SchoolFK))] public virtual School SchoolSchoolFK { get { return SchoolFK < 1 ? null : (_SchoolSchoolFK ?? (_SchoolSchoolFK = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID = " + SchoolFK.ToString()).FirstOrDefault())); } }
+        [InverseProperty(nameof(Noncorporate.SchoolManagerNoncorporateFKs)), ForeignKey(nameof(NoncorporateFK))] public virtual Noncorporate NoncorporateNoncorporateFK { get { return NoncorporateFK < 1 ? null : (_NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK.ToString()).FirstOrDefault())); } }
 
 
         // SPs

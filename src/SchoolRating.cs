@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using Newtonsoft.Json;
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
 				if ( SchoolFK < 1 )	return null;
 				School value = this._School;
 				if ( value == null )
-					value = this._School = DTO.School_X( "SELECT * FROM tbSchool WHERE EntryID = " + this.SchoolFK.ToString() )[0];
+					value = this._School = DTO.School_X( "SELECT * FROM tbSchool WHERE EntryID = " + this.SchoolFK.ToString() ).FirstOrDefault();
 
 				return value;
 			}
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
 				if ( SchoolRatingItemFK < 1 )	return null;
 				SchoolRatingItem value = this._SchoolRatingItem;
 				if ( value == null )
-					value = this._SchoolRatingItem = DTO.SchoolRatingItem_X( "SELECT * FROM tbSchoolRatingItem WHERE EntryID = " + this.SchoolRatingItemFK.ToString() )[0];
+					value = this._SchoolRatingItem = DTO.SchoolRatingItem_X( "SELECT * FROM tbSchoolRatingItem WHERE EntryID = " + this.SchoolRatingItemFK.ToString() ).FirstOrDefault();
 
 				return value;
 			}
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
 				if ( RatedBy < 1 )	return null;
 				Customer value = this._Customer;
 				if ( value == null )
-					value = this._Customer = DTO.Customer_X( "SELECT * FROM tbCustomer WHERE EntryID = " + this.RatedBy.ToString() )[0];
+					value = this._Customer = DTO.Customer_X( "SELECT * FROM tbCustomer WHERE EntryID = " + this.RatedBy.ToString() ).FirstOrDefault();
 
 				return value;
 			}

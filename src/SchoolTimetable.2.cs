@@ -14,6 +14,7 @@ namespace ErpWeb.Services.Models
     using global::System.Linq;
     using global::System.IO;
     using A = global::A.OTWB;
+    using System.Linq;
     using System.Web.Mvc;
     using ErpWeb.Services.MyCode;
 
@@ -217,7 +218,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SchoolTimetable.cs
         [InverseProperty("SchoolTimetableCourseVenueFKs")]
         [ForeignKey("CourseVenueFK")]
-		public virtual CourseVenue CourseVenueCourseVenueFK { get { return CourseVenueFK < 1 ? null : CourseVenueCourseVenueFK_backing ?? (CourseVenueCourseVenueFK_backing = DTO.CourseVenue_X(A.B(358665) + CourseVenueFK.ToString())[0]); } }
+		public virtual CourseVenue CourseVenueCourseVenueFK { get { return CourseVenueFK < 1 ? null : CourseVenueCourseVenueFK_backing ?? (CourseVenueCourseVenueFK_backing = DTO.CourseVenue_X(A.B(358665) + CourseVenueFK.ToString()).FirstOrDefault()); } }
         #endif
 
         #endregion

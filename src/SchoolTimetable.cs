@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				// Table [dbo].[tbCourseVenue] dbo.tbCourseVenue as [CourseVenue] on [SchoolTimetable].[CourseVenueFK] = [CourseVenue].[EntryID]
-				return CourseVenueFK < 1 ? null : _CourseVenueCourseVenueFK ?? (_CourseVenueCourseVenueFK = DTO.CourseVenue_X("Select * FROM dbo.tbCourseVenue Where EntryID =" + CourseVenueFK.ToString())[0]);
+				return CourseVenueFK < 1 ? null : _CourseVenueCourseVenueFK ?? (_CourseVenueCourseVenueFK = DTO.CourseVenue_X("Select * FROM dbo.tbCourseVenue Where EntryID =" + CourseVenueFK.ToString()).FirstOrDefault());
 			}
 		}
 		private CourseVenue _CourseVenueCourseVenueFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -227,7 +228,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (SchoolFK < 1) return null;
-                return School_ ?? (School_ = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID = " + SchoolFK.ToString())[0]);
+                return School_ ?? (School_ = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID = " + SchoolFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -240,7 +241,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ParentFK == null) return null;
-                return SchoolYear_ ?? (SchoolYear_ = DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID = " + ParentFK.ToString())[0]);
+                return SchoolYear_ ?? (SchoolYear_ = DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault());
             }
         }
         #endif

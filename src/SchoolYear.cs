@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             {
                 return this.SchoolFK < 1
                     ? null
-                    : this._SchoolSchoolFK ?? (this._SchoolSchoolFK = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID=" + this.SchoolFK)[0]);
+                    : this._SchoolSchoolFK ?? (this._SchoolSchoolFK = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID=" + this.SchoolFK).FirstOrDefault());
             }
         }
         
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             {
                 return !this.ParentFK.HasValue
                     ? null
-                    : this._SchoolYearParentFK ?? (this._SchoolYearParentFK = DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID=" + this.ParentFK)[0]);
+                    : this._SchoolYearParentFK ?? (this._SchoolYearParentFK = DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID=" + this.ParentFK).FirstOrDefault());
             }
         }
         

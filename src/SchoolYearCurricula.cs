@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -75,7 +76,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("SchoolYearCurriculaSchoolYearFKs")]
 		public virtual SchoolYear SchoolYearSchoolYearFK
 		{
-			get => (SchoolYearFK >= 1) ? (_SchoolYearSchoolYearFK ?? (_SchoolYearSchoolYearFK = DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID=" + SchoolYearFK.ToString())[0])) : null;
+			get => (SchoolYearFK >= 1) ? (_SchoolYearSchoolYearFK ?? (_SchoolYearSchoolYearFK = DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID=" + SchoolYearFK.ToString()).FirstOrDefault())) : null;
 		}
 			
 		
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("SchoolYearCurriculaSchoolCourseFKs")]
 		public virtual SchoolCourse SchoolCourseSchoolCourseFK
 		{
-			get => (SchoolCourseFK >= 1) ? (_SchoolCourseSchoolCourseFK ?? (_SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID=" + SchoolCourseFK.ToString())[0])) : null;
+			get => (SchoolCourseFK >= 1) ? (_SchoolCourseSchoolCourseFK ?? (_SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID=" + SchoolCourseFK.ToString()).FirstOrDefault())) : null;
 		}
 		
 		[ScaffoldColumn(false)]

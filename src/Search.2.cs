@@ -1,4 +1,5 @@
 #pragma warning disable CS1591
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections;
@@ -115,25 +116,25 @@ namespace ErpWeb.Services.Models
 		public int EntryID { get; set; }
 		public int PlotFK { get; set; }
 		[ForeignKey("PlotFK")][InverseProperty("PlotOwnershipChangePlotFKs")]
-		public virtual Plot PlotPlotFK { get { return PlotFK >= 1 ? (_plotPlotFK ?? (_plotPlotFK = DAL.DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID = " + PlotFK)[0])) : null; } }
+		public virtual Plot PlotPlotFK { get { return PlotFK >= 1 ? (_plotPlotFK ?? (_plotPlotFK = DAL.DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID = " + PlotFK).FirstOrDefault())) : null; } }
 		public DateTime DateSubmitted { get; set; }
 		public DateTime? DateCompleted { get; set; }
 		public String Notes { get; set; }
 		public int? BillDetailsFK { get; set; }
 		[ForeignKey("BillDetailsFK")][InverseProperty("PlotOwnershipChangeBillDetailsFKs")]
-		public virtual BillDetails BillDetailsBillDetailsFK { get { return BillDetailsFK.HasValue ? (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DAL.DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0])) : null; } }
+		public virtual BillDetails BillDetailsBillDetailsFK { get { return BillDetailsFK.HasValue ? (_billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DAL.DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault())) : null; } }
 		public int Applicant { get; set; }
 		[ForeignKey("Applicant")][InverseProperty("PlotOwnershipChangeApplicants")]
-		public virtual Customer CustomerApplicant { get { return Applicant >= 1 ? (_customerApplicant ?? (_customerApplicant = DAL.DTO.Customer_X("SELECT * FROM tbCustomer WHERE CustomerID=" + Applicant)[0])) : null; } }
+		public virtual Customer CustomerApplicant { get { return Applicant >= 1 ? (_customerApplicant ?? (_customerApplicant = DAL.DTO.Customer_X("SELECT * FROM tbCustomer WHERE CustomerID=" + Applicant).FirstOrDefault())) : null; } }
 		public int? OwnershipChangeTypeFK { get; set; }
 		[ForeignKey("OwnershipChangeTypeFK")][InverseProperty("PlotOwnershipChangeOwnershipChangeTypeFKs")]
-		public virtual OwnershipChangeType OwnershipChangeTypeOwnershipChangeTypeFK { get { return OwnershipChangeTypeFK.HasValue ? (_ownershipChangeTypeOwnershipChangeTypeFK ?? (_ownershipChangeTypeOwnershipChangeTypeFK = DAL.DTO.OwnershipChangeType_X("SELECT * FROM tbOwnershipChangeType WHERE EntryID = " + OwnershipChangeTypeFK)[0])) : null; } }
+		public virtual OwnershipChangeType OwnershipChangeTypeOwnershipChangeTypeFK { get { return OwnershipChangeTypeFK.HasValue ? (_ownershipChangeTypeOwnershipChangeTypeFK ?? (_ownershipChangeTypeOwnershipChangeTypeFK = DAL.DTO.OwnershipChangeType_X("SELECT * FROM tbOwnershipChangeType WHERE EntryID = " + OwnershipChangeTypeFK).FirstOrDefault())) : null; } }
 		public DateTime TenorStartDate { get; set; }
 		public DateTime? TenorEndDate { get; set; }
 		public decimal ConsiderationAmount { get; set; }
 		public int PropertyUsageFK { get; set; }
 		[ForeignKey("PropertyUsageFK")][InverseProperty("PlotOwnershipChangePropertyUsageFKs")]
-		public virtual PropertyUsage PropertyUsagePropertyUsageFK { get { return PropertyUsageFK >= 1 ? (_propertyUsagePropertyUsageFK ?? (_propertyUsagePropertyUsageFK = DAL.DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID = " + PropertyUsageFK)[0])) : null; } }
+		public virtual PropertyUsage PropertyUsagePropertyUsageFK { get { return PropertyUsageFK >= 1 ? (_propertyUsagePropertyUsageFK ?? (_propertyUsagePropertyUsageFK = DAL.DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID = " + PropertyUsageFK).FirstOrDefault())) : null; } }
 		public int? CreatedBy { get; set; }
 		public DateTime? CreatedOn { get; set; }
 		public int? UpdatedBy { get; set; }
@@ -143,10 +144,10 @@ namespace ErpWeb.Services.Models
 		public string SysRef { get; set; }
 		public int? RentalRateFK { get; set; }
 		[ForeignKey("RentalRateFK")][InverseProperty("PlotOwnershipChangeRentalRateFKs")]
-		public virtual RentalRate RentalRateRentalRateFK { get { return RentalRateFK.HasValue ? (_rentalRateRentalRateFK ?? (_rentalRateRentalRateFK = DAL.DTO.RentalRate_X("SELECT * FROM tbRentalRate WHERE EntryID = " + RentalRateFK)[0])) : null; } }
+		public virtual RentalRate RentalRateRentalRateFK { get { return RentalRateFK.HasValue ? (_rentalRateRentalRateFK ?? (_rentalRateRentalRateFK = DAL.DTO.RentalRate_X("SELECT * FROM tbRentalRate WHERE EntryID = " + RentalRateFK).FirstOrDefault())) : null; } }
 		public int? CurrencyFK { get; set; }
 		[ForeignKey("CurrencyFK")][InverseProperty("PlotOwnershipChangeCurrencyFKs")]
-		public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK.HasValue ? (_currencyCurrencyFK ?? (_currencyCurrencyFK = DAL.DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0])) : null; } }
+		public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK.HasValue ? (_currencyCurrencyFK ?? (_currencyCurrencyFK = DAL.DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault())) : null; } }
 		#endif
 		#endregion
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CaseSuspectFK < 1 ? null : _CaseSuspectCaseSuspectFK ?? (_CaseSuspectCaseSuspectFK = DTO.CaseSuspect_X("select * from CaseSuspect where EntryID = " + CaseSuspectFK)[0]);
+                return CaseSuspectFK < 1 ? null : _CaseSuspectCaseSuspectFK ?? (_CaseSuspectCaseSuspectFK = DTO.CaseSuspect_X("select * from CaseSuspect where EntryID = " + CaseSuspectFK).FirstOrDefault());
             }
         }
         private CaseSuspect _CaseSuspectCaseSuspectFK;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SearchLocationFK < 1 ? null : _AddressLocationSearchLocationFK ?? (_AddressLocationSearchLocationFK = DTO.AddressLocation_X("select * from AddressLocation where EntryID = " + SearchLocationFK)[0]);
+                return SearchLocationFK < 1 ? null : _AddressLocationSearchLocationFK ?? (_AddressLocationSearchLocationFK = DTO.AddressLocation_X("select * from AddressLocation where EntryID = " + SearchLocationFK).FirstOrDefault());
             }
         }
         private AddressLocation _AddressLocationSearchLocationFK;
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return RequestedBy < 1 ? null : _EmployeeRequestedBy ?? (_EmployeeRequestedBy = DTO.Employee_X("select * from Employee where EntryID = " + RequestedBy)[0]);
+                return RequestedBy < 1 ? null : _EmployeeRequestedBy ?? (_EmployeeRequestedBy = DTO.Employee_X("select * from Employee where EntryID = " + RequestedBy).FirstOrDefault());
             }
         }
         private Employee _EmployeeRequestedBy;
@@ -181,7 +182,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !GrantedBy.HasValue ? null : _EmployeeGrantedBy ?? (_EmployeeGrantedBy = DTO.Employee_X("select * from Employee where EntryID = " + GrantedBy)[0]);
+                return !GrantedBy.HasValue ? null : _EmployeeGrantedBy ?? (_EmployeeGrantedBy = DTO.Employee_X("select * from Employee where EntryID = " + GrantedBy).FirstOrDefault());
             }
         }
         private Employee _EmployeeGrantedBy;

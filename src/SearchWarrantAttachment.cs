@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
 				}
 				else
 				{
-		            return SearchWarrant ?? ( SearchWarrant = DTO.SearchWarrant_X("SELECT * FROM tbSearchWarrant WHERE EntryID = " + SearchWarrantFK)[0]);
+		            return SearchWarrant ?? ( SearchWarrant = DTO.SearchWarrant_X("SELECT * FROM tbSearchWarrant WHERE EntryID = " + SearchWarrantFK).FirstOrDefault());
 				}
 			}
 		}
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
 				}
 				else
 				{
-		            return SearchWarrantAttachmentType ?? ( SearchWarrantAttachmentType = DTO.SearchWarrantAttachmentType_X("SELECT * FROM tbSearchWarrantAttachmentType WHERE EntryID = " + AttachmentType)[0]);
+		            return SearchWarrantAttachmentType ?? ( SearchWarrantAttachmentType = DTO.SearchWarrantAttachmentType_X("SELECT * FROM tbSearchWarrantAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault());
 				}
 			}
 		}

@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (SearchWarrantSearchWarrantFK_ == null)
                     {
-                        SearchWarrantSearchWarrantFK_ = DTO.SearchWarrant_X("SELECT * FROM tbSearchWarrant WHERE EntryID=" + SearchWarrantFK.ToString())[0];
+                        SearchWarrantSearchWarrantFK_ = DTO.SearchWarrant_X("SELECT * FROM tbSearchWarrant WHERE EntryID=" + SearchWarrantFK.ToString()).FirstOrDefault();
                     }
                     return SearchWarrantSearchWarrantFK_;
                 }
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (SearchWarrantProcessingActionSearchWarrantProcessingActionFK_ == null)
                     {
-                        SearchWarrantProcessingActionSearchWarrantProcessingActionFK_ = DTO.SearchWarrantProcessingAction_X("SELECT * FROM tbSearchWarrantProcessingAction WHERE EntryID=" + SearchWarrantProcessingActionFK.ToString())[0];
+                        SearchWarrantProcessingActionSearchWarrantProcessingActionFK_ = DTO.SearchWarrantProcessingAction_X("SELECT * FROM tbSearchWarrantProcessingAction WHERE EntryID=" + SearchWarrantProcessingActionFK.ToString()).FirstOrDefault();
                     }
                     return SearchWarrantProcessingActionSearchWarrantProcessingActionFK_;
                 }
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (EmployeeActionBy_ == null)
                     {
-                        EmployeeActionBy_ = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0];
+                        EmployeeActionBy_ = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault();
                     }
                     return EmployeeActionBy_;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
 
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_ProcessingActionProcessingActionFK == null)
-                    _ProcessingActionProcessingActionFK = ErpWeb.Services.Models.DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK.ToString())[0];
+                    _ProcessingActionProcessingActionFK = ErpWeb.Services.Models.DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK.ToString()).FirstOrDefault();
 
                 return _ProcessingActionProcessingActionFK;
             }
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_SearchWarrantProcessingActionParentFK == null)
-                    _SearchWarrantProcessingActionParentFK = ErpWeb.Services.Models.DTO.SearchWarrantProcessingAction_X("SELECT * FROM tbSearchWarrantProcessingAction WHERE EntryID = " + this.ParentFK.ToString())[0];
+                    _SearchWarrantProcessingActionParentFK = ErpWeb.Services.Models.DTO.SearchWarrantProcessingAction_X("SELECT * FROM tbSearchWarrantProcessingAction WHERE EntryID = " + this.ParentFK.ToString()).FirstOrDefault();
 
                 return _SearchWarrantProcessingActionParentFK;
             }
@@ -182,7 +183,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_DepartmentActionBy == null)
-                    _DepartmentActionBy = ErpWeb.Services.Models.DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy.ToString())[0];
+                    _DepartmentActionBy = ErpWeb.Services.Models.DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy.ToString()).FirstOrDefault();
 
                 return _DepartmentActionBy;
             }
@@ -199,7 +200,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (_FrequencyDurationUnit == null)
-                    _FrequencyDurationUnit = ErpWeb.Services.Models.DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit.ToString())[0];
+                    _FrequencyDurationUnit = ErpWeb.Services.Models.DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit.ToString()).FirstOrDefault();
 
                 return _FrequencyDurationUnit;
             }

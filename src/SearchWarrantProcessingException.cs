@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+  using System.Linq;
   using System;
   using System.ComponentModel.DataAnnotations;
   using System.ComponentModel.DataAnnotations.Schema;
@@ -188,7 +189,7 @@ namespace ErpWeb.Services.Models
       {
         return SearchWarrantFK < 1 ?
           null :
-          _SearchWarrantSearchWarrantFK ?? (_SearchWarrantSearchWarrantFK = DTO.SearchWarrant_X(A.OTWB.B(852334) + SearchWarrantFK.ToString())[0]);
+          _SearchWarrantSearchWarrantFK ?? (_SearchWarrantSearchWarrantFK = DTO.SearchWarrant_X(A.OTWB.B(852334) + SearchWarrantFK.ToString()).FirstOrDefault());
       }
     }
 
@@ -202,7 +203,7 @@ namespace ErpWeb.Services.Models
       {
         return ExceptionTypeFK < 1 ?
           null :
-          _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X(A.OTWB.B(711818) + ExceptionTypeFK.ToString())[0]);
+          _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X(A.OTWB.B(711818) + ExceptionTypeFK.ToString()).FirstOrDefault());
       }
     }
 

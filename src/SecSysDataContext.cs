@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Threading.Tasks;
@@ -47,17 +48,17 @@ namespace ErpWeb.Services.Models
 			private TaxAudit _taxAuditTaxAuditFK;
 		[InverseProperty("TaxAuditProcessingTaxAuditFKs")]
 		[ForeignKey("TaxAuditFK")]
-		public virtual TaxAudit TaxAuditTaxAuditFK {get {return TaxAuditFK < 1 ? null : _taxAuditTaxAuditFK = _taxAuditTaxAuditFK ?? DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID=" + TaxAuditFK.ToString())[0];}}
+		public virtual TaxAudit TaxAuditTaxAuditFK {get {return TaxAuditFK < 1 ? null : _taxAuditTaxAuditFK = _taxAuditTaxAuditFK ?? DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID=" + TaxAuditFK.ToString()).FirstOrDefault();}}
 			
 		private TaxAuditProcessingAction _taxAuditProcessingActionFK;
 		[InverseProperty("TaxAuditProcessingTaxAuditProcessingActionFKs")]
 		[ForeignKey("TaxAuditProcessingActionFK")]
-		public virtual TaxAuditProcessingAction TaxAuditProcessingActionTaxAuditProcessingActionFK {get {return TaxAuditProcessingActionFK < 1 ? null : _taxAuditProcessingActionFK = _taxAuditProcessingActionFK ?? DTO.TaxAuditProcessingAction_X("SELECT * FROM tbTaxAuditProcessingAction WHERE EntryID=" + TaxAuditProcessingActionFK.ToString())[0];}}
+		public virtual TaxAuditProcessingAction TaxAuditProcessingActionTaxAuditProcessingActionFK {get {return TaxAuditProcessingActionFK < 1 ? null : _taxAuditProcessingActionFK = _taxAuditProcessingActionFK ?? DTO.TaxAuditProcessingAction_X("SELECT * FROM tbTaxAuditProcessingAction WHERE EntryID=" + TaxAuditProcessingActionFK.ToString()).FirstOrDefault();}}
 			
 		private Employee _employeeActionBy;
 		[InverseProperty("TaxAuditProcessingActionBys")]
 		[ForeignKey("ActionBy")]
-		public virtual Employee EmployeeActionBy {get {return ActionBy < 1 ? null : _employeeActionBy = _employeeActionBy ?? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0];}}
+		public virtual Employee EmployeeActionBy {get {return ActionBy < 1 ? null : _employeeActionBy = _employeeActionBy ?? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault();}}
 			
 		#endregion
 		#region Services

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		[ForeignKey("ParentFK"), InverseProperty("SelectionPurposeParentFKs")]
 		public virtual SelectionPurpose SelectionPurposeParentFK {
-			get { return ParentFK.HasValue ? _SelectionPurposeParentFK ?? (_SelectionPurposeParentFK = DTO.SelectionPurpose_X("select top (1) * from [tbSelectionPurpose] where [EntryID] = " + ParentFK)[0]) : null; }
+			get { return ParentFK.HasValue ? _SelectionPurposeParentFK ?? (_SelectionPurposeParentFK = DTO.SelectionPurpose_X("select top (1) * from [tbSelectionPurpose] where [EntryID] = " + ParentFK).FirstOrDefault()) : null; }
 		}
 
 		private static string _SysDataSP = "spSysDataSelect_Core_SelectionPurpose";

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -124,42 +125,42 @@ namespace ErpWeb.Services.Models
     /// <returns>Objects</returns>
     [InverseProperty("SelectionRowsObjectsFKs")]
     [ForeignKey("ObjectsFK")]
-    public virtual Objects ObjectsObjectsFK => ObjectsFK < 1 ? null : objectsObjectsFK ?? (objectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString())[0]);
+    public virtual Objects ObjectsObjectsFK => ObjectsFK < 1 ? null : objectsObjectsFK ?? (objectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString()).FirstOrDefault());
     /// <summary>
     /// Get the "SelectionPurpose" of the "SelectionRows".
     /// </summary>
     /// <returns>SelectionPurpose</returns>
     [InverseProperty("SelectionRowsSelectionPurposeFKs")]
     [ForeignKey("SelectionPurposeFK")]
-    public virtual SelectionPurpose SelectionPurposeSelectionPurposeFK => SelectionPurposeFK < 1 ? null : selectionPurposeSelectionPurposeFK ?? (selectionPurposeSelectionPurposeFK = DTO.SelectionPurpose_X("SELECT * FROM tbSelectionPurpose WHERE EntryID=" + SelectionPurposeFK.ToString())[0]);
+    public virtual SelectionPurpose SelectionPurposeSelectionPurposeFK => SelectionPurposeFK < 1 ? null : selectionPurposeSelectionPurposeFK ?? (selectionPurposeSelectionPurposeFK = DTO.SelectionPurpose_X("SELECT * FROM tbSelectionPurpose WHERE EntryID=" + SelectionPurposeFK.ToString()).FirstOrDefault());
     /// <summary>
     /// Get the "UserData" of the "SelectionRows".
     /// </summary>
     /// <returns>UserData</returns>
     [ForeignKey("SelectedBy")]
     [InverseProperty("SelectionRowsSelectedBys")]
-    public virtual UserData UserDataSelectedBy => SelectedBy < 1 ? null : userDataSelectedBy ?? (userDataSelectedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + SelectedBy.ToString())[0]);
+    public virtual UserData UserDataSelectedBy => SelectedBy < 1 ? null : userDataSelectedBy ?? (userDataSelectedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + SelectedBy.ToString()).FirstOrDefault());
     /// <summary>
     /// Get the "UserData" of the "SelectionRows".
     /// </summary>
     /// <returns>UserData</returns>
     [ForeignKey("ConfirmedBy")]
     [InverseProperty("SelectionRowsConfirmedBys")]
-    public virtual UserData UserDataConfirmedBy => !ConfirmedBy.HasValue ? null : userDataConfirmedBy ?? (userDataConfirmedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ConfirmedBy.ToString())[0]);
+    public virtual UserData UserDataConfirmedBy => !ConfirmedBy.HasValue ? null : userDataConfirmedBy ?? (userDataConfirmedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ConfirmedBy.ToString()).FirstOrDefault());
     /// <summary>
     /// Get the "UserData" of the "SelectionRows".
     /// </summary>
     /// <returns>UserData</returns>
     [ForeignKey("ProcessedBy")]
     [InverseProperty("SelectionRowsProcessedBys")]
-    public virtual UserData UserDataProcessedBy => !ProcessedBy.HasValue ? null : userDataProcessedBy ?? (userDataProcessedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ProcessedBy.ToString())[0]);
+    public virtual UserData UserDataProcessedBy => !ProcessedBy.HasValue ? null : userDataProcessedBy ?? (userDataProcessedBy = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + ProcessedBy.ToString()).FirstOrDefault());
     /// <summary>
     /// Get the "SelectionRows" of the "SelectionRows".
     /// </summary>
     /// <returns>SelectionRows</returns>
     [ForeignKey("ReplacementFK")]
     [InverseProperty("SelectionRowsReplacementFKs")]
-    public virtual SelectionRows SelectionRowsReplacementFK => !ReplacementFK.HasValue ? null : selectionRowsReplacementFK ?? (selectionRowsReplacementFK = DTO.SelectionRows_X("SELECT * FROM tbSelectionRows WHERE EntryID=" + ReplacementFK.ToString())[0]);
+    public virtual SelectionRows SelectionRowsReplacementFK => !ReplacementFK.HasValue ? null : selectionRowsReplacementFK ?? (selectionRowsReplacementFK = DTO.SelectionRows_X("SELECT * FROM tbSelectionRows WHERE EntryID=" + ReplacementFK.ToString()).FirstOrDefault());
     #endregion
     #region Data Access Methods
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

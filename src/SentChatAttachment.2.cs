@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (SentChatFK < 1 ? null : (_SentChatSentChatFK ?? (_SentChatSentChatFK = DTO.SentChat_X("SELECT * FROM tbSentChat WHERE EntryID = " + SentChatFK.ToString())[0])));
+				return (SentChatFK < 1 ? null : (_SentChatSentChatFK ?? (_SentChatSentChatFK = DTO.SentChat_X("SELECT * FROM tbSentChat WHERE EntryID = " + SentChatFK.ToString()).FirstOrDefault())));
 			}
 		}
 		[InverseProperty("SentChatAttachmentAttachmentTypes")]
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!AttachmentType.HasValue ? null : (_SentChatAttachmentTypeAttachmentType ?? (_SentChatAttachmentTypeAttachmentType = DTO.SentChatAttachmentType_X("SELECT * FROM tbSentChatAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0])));
+				return (!AttachmentType.HasValue ? null : (_SentChatAttachmentTypeAttachmentType ?? (_SentChatAttachmentTypeAttachmentType = DTO.SentChatAttachmentType_X("SELECT * FROM tbSentChatAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault())));
 			}
 		}
 

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -55,9 +56,9 @@ namespace ErpWeb.Services.Models {
             return ToStringUrlParameters().Replace("?", "").Replace("|amp;", "").Replace("=", "");
         }
         [InverseProperty("SentChatAttachmentSentChatFKs"),ForeignKey("SentChatFK")]
-        public virtual SentChat SentChatSentChatFK { get { return SentChatFK < 1 ? null : SentChatFK_cache == null ? SentChatFK_cache = (DTO.SentChat_X("SELECT * FROM tbSentChat WHERE EntryID=" + SentChatFK.ToString())[0]) : SentChatFK_cache; } }
+        public virtual SentChat SentChatSentChatFK { get { return SentChatFK < 1 ? null : SentChatFK_cache == null ? SentChatFK_cache = (DTO.SentChat_X("SELECT * FROM tbSentChat WHERE EntryID=" + SentChatFK.ToString()).FirstOrDefault()) : SentChatFK_cache; } }
         [InverseProperty("SentChatAttachmentAttachmentTypes"),ForeignKey("AttachmentType")]
-        public virtual SentChatAttachmentType SentChatAttachmentTypeAttachmentType { get { return !AttachmentType.HasValue ? null : AttachmentTypeSentChatAttachmentType_cache == null ? AttachmentTypeSentChatAttachmentType_cache = (DTO.SentChatAttachmentType_X("SELECT * FROM tbSentChatAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]) : AttachmentTypeSentChatAttachmentType_cache; } }
+        public virtual SentChatAttachmentType SentChatAttachmentTypeAttachmentType { get { return !AttachmentType.HasValue ? null : AttachmentTypeSentChatAttachmentType_cache == null ? AttachmentTypeSentChatAttachmentType_cache = (DTO.SentChatAttachmentType_X("SELECT * FROM tbSentChatAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()) : AttachmentTypeSentChatAttachmentType_cache; } }
         #endif
 
         #if REPEAT // built in SentChatAttachment.2.cs

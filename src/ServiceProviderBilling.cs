@@ -193,6 +193,6 @@ namespace ErpWeb.Services.Models
         private LocationServiceProvider _LocationServiceProviderLocationServiceProviderFK;
         [ForeignKey("LocationServiceProviderFK")]
         [InverseProperty("ServiceProviderBillingLocationServiceProviderFKs")]
-        public virtual LocationServiceProvider LocationServiceProviderLocationServiceProviderFK { get { return (this.LocationServiceProviderFK < 1 ? null : (this._LocationServiceProviderLocationServiceProviderFK == null ? (this._LocationServiceProviderLocationServiceProviderFK = DTO.LocationServiceProvider_X("SELECT * FROM tbLocationServiceProvider WHERE EntryID = " + this.LocationServiceProviderFK )[0]) : this._LocationServiceProviderLocationServiceProviderFK)); } }
+        public virtual LocationServiceProvider LocationServiceProviderLocationServiceProviderFK { get { return (this.LocationServiceProviderFK < 1 ? null : (this._LocationServiceProviderLocationServiceProviderFK == null ? (this._LocationServiceProviderLocationServiceProviderFK = DTO.LocationServiceProvider_X("SELECT * FROM tbLocationServiceProvider WHERE EntryID = " + this.LocationServiceProviderFK ).FirstOrDefault()) : this._LocationServiceProviderLocationServiceProviderFK)); } }
     }
 }

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models {
 				{
 					if (_CustomerTeamFK == null)
 					{
-						_CustomerTeamFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE [EntryID] = " + TeamFK.ToString())[0];
+						_CustomerTeamFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE [EntryID] = " + TeamFK.ToString()).FirstOrDefault();
 					}
 					   return _CustomerTeamFK;
 				}
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models {
 				{
 					if (_NoncorporateTeamMemberFK == null)
 					{
-						_NoncorporateTeamMemberFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID] = " + TeamMemberFK.ToString())[0];
+						_NoncorporateTeamMemberFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID] = " + TeamMemberFK.ToString()).FirstOrDefault();
 					}
 					   return _NoncorporateTeamMemberFK;
 				}
@@ -500,7 +500,7 @@ namespace ErpWeb.Services.Models {
 				{
 					if (_ChatUserSenderFK == null)
 					{
-						_ChatUserSenderFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE [EntryID] = " + SenderFK.ToString())[0];
+						_ChatUserSenderFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE [EntryID] = " + SenderFK.ToString()).FirstOrDefault();
 					}
 					   return _ChatUserSenderFK;
 				}
@@ -519,7 +519,7 @@ namespace ErpWeb.Services.Models {
 				{
 					if (_SentChatParentFK == null)
 					{
-						_SentChatParentFK = DTO.SentChat_X("SELECT * FROM tbSentChat WHERE [EntryID] = " + ParentFK.ToString())[0];
+						_SentChatParentFK = DTO.SentChat_X("SELECT * FROM tbSentChat WHERE [EntryID] = " + ParentFK.ToString()).FirstOrDefault();
 					}
 					   return _SentChatParentFK;
 				}

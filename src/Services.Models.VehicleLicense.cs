@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty( "VehicleLicenseVehicleFKs" )]
         public virtual Vehicle VehicleVehicleFK
         {
-            get { return VehicleFK < 1 ? null : _VehicleVehicleFK ?? ( _VehicleVehicleFK = DTO.Vehicle_X( global::A.OTWB.B(210291) + VehicleFK.ToString() )[0] ); } 
+            get { return VehicleFK < 1 ? null : _VehicleVehicleFK ?? ( _VehicleVehicleFK = DTO.Vehicle_X( global::A.OTWB.B(210291) + VehicleFK.ToString() ).FirstOrDefault() ); } 
             set { _VehicleVehicleFK = value; } 
         }
           
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty( "VehicleLicenseIssuedBys" )]
         public virtual Corporate CorporateIssuedBy
         {
-            get { return !IssuedBy.HasValue ? null : _CorporateIssuedBy ?? ( _CorporateIssuedBy = DTO.Corporate_X( global::A.OTWB.B(319293) + IssuedBy.ToString() )[0] ); } 
+            get { return !IssuedBy.HasValue ? null : _CorporateIssuedBy ?? ( _CorporateIssuedBy = DTO.Corporate_X( global::A.OTWB.B(319293) + IssuedBy.ToString() ).FirstOrDefault() ); } 
             set { _CorporateIssuedBy = value; } 
         }
           
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty( "VehicleLicenseBillDetailsFKs" )]
         public virtual BillDetails BillDetailsBillDetailsFK
         {
-            get { return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? ( _BillDetailsBillDetailsFK = DTO.BillDetails_X( global::A.OTWB.B(227590) + BillDetailsFK.ToString() )[0] ); } 
+            get { return !BillDetailsFK.HasValue ? null : _BillDetailsBillDetailsFK ?? ( _BillDetailsBillDetailsFK = DTO.BillDetails_X( global::A.OTWB.B(227590) + BillDetailsFK.ToString() ).FirstOrDefault() ); } 
             set { _BillDetailsBillDetailsFK = value; } 
         }
           

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -330,7 +331,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Declarant >= 1 ? _Customer ?? (_Customer = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE [tbCustomer].[EntryID] = " + Declarant)[0]) : null;
+                return Declarant >= 1 ? _Customer ?? (_Customer = DTO.Customer_X(@"SELECT * FROM tbCustomer WHERE [tbCustomer].[EntryID] = " + Declarant).FirstOrDefault()) : null;
             }
         }
 
@@ -340,7 +341,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CommissionerForOath >= 1 ? _LicensedCustomer ?? (_LicensedCustomer = DTO.LicensedCustomer_X(@"SELECT * FROM tbLicensedCustomer WHERE [tbLicensedCustomer].[EntryID] = " + CommissionerForOath)[0]) : null;
+                return CommissionerForOath >= 1 ? _LicensedCustomer ?? (_LicensedCustomer = DTO.LicensedCustomer_X(@"SELECT * FROM tbLicensedCustomer WHERE [tbLicensedCustomer].[EntryID] = " + CommissionerForOath).FirstOrDefault()) : null;
             }
         }
 
@@ -350,7 +351,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AffidavitTypeFK >= 1 ? _AffidavitType ?? (_AffidavitType = DTO.AffidavitType_X(@"SELECT * FROM tbAffidavitType WHERE [tbAffidavitType].[EntryID] = " + AffidavitTypeFK)[0]) : null;
+                return AffidavitTypeFK >= 1 ? _AffidavitType ?? (_AffidavitType = DTO.AffidavitType_X(@"SELECT * FROM tbAffidavitType WHERE [tbAffidavitType].[EntryID] = " + AffidavitTypeFK).FirstOrDefault()) : null;
             }
         }
 
@@ -360,7 +361,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillDetailsFK.HasValue ? _BillDetails ?? (_BillDetails = DTO.BillDetails_X(@"SELECT * FROM tbBillDetails WHERE [tbBillDetails].[EntryID] = " + BillDetailsFK)[0]) : null;
+                return BillDetailsFK.HasValue ? _BillDetails ?? (_BillDetails = DTO.BillDetails_X(@"SELECT * FROM tbBillDetails WHERE [tbBillDetails].[EntryID] = " + BillDetailsFK).FirstOrDefault()) : null;
             }
         }
 

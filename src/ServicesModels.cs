@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.Collections;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PayItemFK == null ? null : K ?? (K = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + PayItemFK.ToString())[0]);
+				return PayItemFK == null ? null : K ?? (K = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID=" + PayItemFK.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -379,7 +379,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (ReminderEmailFK < 1) { return null; }
-				return _reminderEmailReminderEmailFK ?? (_reminderEmailReminderEmailFK = DTO.ReminderEmail_X("SELECT * FROM tbReminderEmail WHERE EntryID=" + ReminderEmailFK.ToString())[0]);
+				return _reminderEmailReminderEmailFK ?? (_reminderEmailReminderEmailFK = DTO.ReminderEmail_X("SELECT * FROM tbReminderEmail WHERE EntryID=" + ReminderEmailFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -317,7 +318,7 @@ public partial class Shipment
 				if(this.ContainerTypeFK>=1)
 				{
 					if(this.containerTypeContainerTypeFK==null)
-						this.containerTypeContainerTypeFK = DTO.ContainerType_X("SELECT * FROM tbContainerType WHERE EntryID=" + this.ContainerTypeFK.ToString())[0];
+						this.containerTypeContainerTypeFK = DTO.ContainerType_X("SELECT * FROM tbContainerType WHERE EntryID=" + this.ContainerTypeFK.ToString()).FirstOrDefault();
 					return this.containerTypeContainerTypeFK;
 				}
 				return null;
@@ -336,7 +337,7 @@ public partial class Shipment
 				if(this.OriginPort>=1)
 				{
 					if(this.portLocationOriginPort==null)
-						this.portLocationOriginPort = DTO.PortLocation_X("SELECT * FROM tbPortLocation WHERE EntryID=" + this.OriginPort.ToString())[0];
+						this.portLocationOriginPort = DTO.PortLocation_X("SELECT * FROM tbPortLocation WHERE EntryID=" + this.OriginPort.ToString()).FirstOrDefault();
 					return this.portLocationOriginPort;
 				}
 				return null;
@@ -357,7 +358,7 @@ public partial class Shipment
 				if(this.DestinationPort>=1)
 				{
 					if(this.portLocationDestinationPort==null)
-						this.portLocationDestinationPort = DTO.PortLocation_X("SELECT * FROM tbPortLocation WHERE EntryID=" + this.DestinationPort.ToString())[0];
+						this.portLocationDestinationPort = DTO.PortLocation_X("SELECT * FROM tbPortLocation WHERE EntryID=" + this.DestinationPort.ToString()).FirstOrDefault();
 					return this.portLocationDestinationPort;
 				}
 				return null;
@@ -376,7 +377,7 @@ public partial class Shipment
 				if(this.Carrier==null)
 					return null;
 				if(this.customerCarrier==null)
-					this.customerCarrier = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Carrier.ToString())[0];
+					this.customerCarrier = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Carrier.ToString()).FirstOrDefault();
 				return this.customerCarrier;
 			}
 		}
@@ -393,7 +394,7 @@ public partial class Shipment
 				if(this.CarriageModeFK==null)
 					return null;
 				if(this.carriageModeCarriageModeFK==null)
-					this.carriageModeCarriageModeFK = DTO.CarriageMode_X("SELECT * FROM tbCarriageMode WHERE EntryID=" + this.CarriageModeFK.ToString())[0];
+					this.carriageModeCarriageModeFK = DTO.CarriageMode_X("SELECT * FROM tbCarriageMode WHERE EntryID=" + this.CarriageModeFK.ToString()).FirstOrDefault();
 				return this.carriageModeCarriageModeFK;
 			}
 		}
@@ -410,7 +411,7 @@ public partial class Shipment
 				if(this.Shipper>=1)
 				{
 					if(this.customerShipper==null)
-						this.customerShipper = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Shipper.ToString())[0];
+						this.customerShipper = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Shipper.ToString()).FirstOrDefault();
 					return this.customerShipper;
 				}
 				return null;
@@ -429,7 +430,7 @@ public partial class Shipment
 				if(this.Assignee>=1)
 				{
 					if(this.customerAssignee==null)
-						this.customerAssignee = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Assignee.ToString())[0];
+						this.customerAssignee = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Assignee.ToString()).FirstOrDefault();
 					return this.customerAssignee;
 				}
 				return null;
@@ -448,7 +449,7 @@ public partial class Shipment
 				if(this.Owner==null)
 					return null;
 				if(this.customerOwner==null)
-					this.customerOwner = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Owner.ToString())[0];
+					this.customerOwner = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.Owner.ToString()).FirstOrDefault();
 				return this.customerOwner;
 			}
 		}
@@ -465,7 +466,7 @@ public partial class Shipment
 				if(this.ClearingAgent==null)
 					return null;
 				if(this.customerClearingAgent==null)
-					this.customerClearingAgent = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.ClearingAgent.ToString())[0];
+					this.customerClearingAgent = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.ClearingAgent.ToString()).FirstOrDefault();
 				return this.customerClearingAgent;
 			}
 		}
@@ -482,7 +483,7 @@ public partial class Shipment
 				if(this.NotifyParty==null)
 					return null;
 				if(this.customerNotifyParty==null)
-					this.customerNotifyParty = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.NotifyParty.ToString())[0];
+					this.customerNotifyParty = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.NotifyParty.ToString()).FirstOrDefault();
 				return this.customerNotifyParty;
 			}
 		}
@@ -499,7 +500,7 @@ public partial class Shipment
 				if(this.CurrencyFK==null)
 					return null;
 				if(this.currencyCurrencyFK==null)
-					this.currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString())[0];
+					this.currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString()).FirstOrDefault();
 				return this.currencyCurrencyFK;
 			}
 		}

@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return ShipmentFK >= 1 ? _ShipmentShipmentFK ?? (_ShipmentShipmentFK = DTO.Shipment_X("SELECT * FROM tbShipment WHERE EntryID=" + ShipmentFK.ToString())[0]) : null;
+                return ShipmentFK >= 1 ? _ShipmentShipmentFK ?? (_ShipmentShipmentFK = DTO.Shipment_X("SELECT * FROM tbShipment WHERE EntryID=" + ShipmentFK.ToString()).FirstOrDefault()) : null;
             }
         }
         private Shipment _ShipmentShipmentFK;
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return AttachmentType.HasValue ? _ShipmentAttachmentTypeAttachmentType ?? (_ShipmentAttachmentTypeAttachmentType = DTO.ShipmentAttachmentType_X("SELECT * FROM tbShipmentAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]) : null;
+                return AttachmentType.HasValue ? _ShipmentAttachmentTypeAttachmentType ?? (_ShipmentAttachmentTypeAttachmentType = DTO.ShipmentAttachmentType_X("SELECT * FROM tbShipmentAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()) : null;
             }
         }
         private ShipmentAttachmentType _ShipmentAttachmentTypeAttachmentType;

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return (this.ShipmentFK < 1 ? null : shipmentShipmentFK ?? (shipmentShipmentFK = DTO.Shipment_X("SELECT * FROM tbShipment WHERE EntryID = " + ShipmentFK.ToString())[0]));
+                return (this.ShipmentFK < 1 ? null : shipmentShipmentFK ?? (shipmentShipmentFK = DTO.Shipment_X("SELECT * FROM tbShipment WHERE EntryID = " + ShipmentFK.ToString()).FirstOrDefault()));
             }
         }
         #endif
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return (!this.AttachmentType.HasValue ? null : shipmentAttachmentTypeAttachmentType ?? (shipmentAttachmentTypeAttachmentType = DTO.ShipmentAttachmentType_X("SELECT * FROM tbShipmentAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]));
+                return (!this.AttachmentType.HasValue ? null : shipmentAttachmentTypeAttachmentType ?? (shipmentAttachmentTypeAttachmentType = DTO.ShipmentAttachmentType_X("SELECT * FROM tbShipmentAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()));
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -65,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return GoodsClassificationFK >= 1 ? (this._GoodsClassificationFK ?? (this._GoodsClassificationFK = DTO.GoodsClassification_X("SELECT * FROM tbGoodsClassification WHERE EntryID = " + this.GoodsClassificationFK)[0])) : null;
+                return GoodsClassificationFK >= 1 ? (this._GoodsClassificationFK ?? (this._GoodsClassificationFK = DTO.GoodsClassification_X("SELECT * FROM tbGoodsClassification WHERE EntryID = " + this.GoodsClassificationFK).FirstOrDefault())) : null;
             }
         }
 
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SourceCountry.HasValue ? (this._SourceCountry ?? (this._SourceCountry = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + this.SourceCountry)[0])) : null;
+                return SourceCountry.HasValue ? (this._SourceCountry ?? (this._SourceCountry = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + this.SourceCountry).FirstOrDefault())) : null;
             }
         }
 
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return Seller.HasValue ? (this._CustomerSeller ?? (this._CustomerSeller = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.Seller)[0])) : null;
+                return Seller.HasValue ? (this._CustomerSeller ?? (this._CustomerSeller = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.Seller).FirstOrDefault())) : null;
             }
         }
 
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return InitialCurrencyFK.HasValue ? (this._InitialCurrencyFK ?? (this._InitialCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.InitialCurrencyFK)[0])) : null;
+                return InitialCurrencyFK.HasValue ? (this._InitialCurrencyFK ?? (this._InitialCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.InitialCurrencyFK).FirstOrDefault())) : null;
             }
         }
 
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PurchaseCurrencyFK.HasValue ? (this._PurchaseCurrencyFK ?? (this._PurchaseCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.PurchaseCurrencyFK)[0])) : null;
+                return PurchaseCurrencyFK.HasValue ? (this._PurchaseCurrencyFK ?? (this._PurchaseCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.PurchaseCurrencyFK).FirstOrDefault())) : null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
             {
                 return ShipmentItemsFK < 1 ? null :
                    _ShipmentItemsShipmentItemsFK ??
-                   (_ShipmentItemsShipmentItemsFK = DTO.ShipmentItems_X("SELECT * FROM tbShipmentItems WHERE EntryID=" + ShipmentItemsFK.ToString())[0]);
+                   (_ShipmentItemsShipmentItemsFK = DTO.ShipmentItems_X("SELECT * FROM tbShipmentItems WHERE EntryID=" + ShipmentItemsFK.ToString()).FirstOrDefault());
             }
         }
         private ShipmentItems _ShipmentItemsShipmentItemsFK;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
             {
                 return AttachmentType.HasValue ?
                    _ShipmentItemsAttachmentTypeAttachmentType ??
-                   (_ShipmentItemsAttachmentTypeAttachmentType = DTO.ShipmentItemsAttachmentType_X("SELECT * FROM tbShipmentItemsAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]) : null;
+                   (_ShipmentItemsAttachmentTypeAttachmentType = DTO.ShipmentItemsAttachmentType_X("SELECT * FROM tbShipmentItemsAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()) : null;
             }
         }
         private ShipmentItemsAttachmentType _ShipmentItemsAttachmentTypeAttachmentType;

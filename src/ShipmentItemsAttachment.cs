@@ -75,10 +75,10 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShipmentItemsAttachment.2.cs
         [ForeignKey("ShipmentItemsFK")]
         [InverseProperty("ShipmentItemsAttachmentShipmentItemsFKs")]
-        public virtual ShipmentItems ShipmentItemsShipmentItemsFK { get { return (ShipmentItemsFK < 1) ? null : _shipmentitemsShipmentItemsFK ?? (_shipmentitemsShipmentItemsFK = DTO.ShipmentItems_X("SELECT * FROM tbShipmentItems WHERE EntryID=" + ShipmentItemsFK.ToString())[0]); } }
+        public virtual ShipmentItems ShipmentItemsShipmentItemsFK { get { return (ShipmentItemsFK < 1) ? null : _shipmentitemsShipmentItemsFK ?? (_shipmentitemsShipmentItemsFK = DTO.ShipmentItems_X("SELECT * FROM tbShipmentItems WHERE EntryID=" + ShipmentItemsFK.ToString()).FirstOrDefault()); } }
         [InverseProperty("ShipmentItemsAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
-        public virtual ShipmentItemsAttachmentType ShipmentItemsAttachmentTypeAttachmentType { get { return (AttachmentType == null)? null : _shipmentitemsattachmenttypeAttachmentType ?? (_shipmentitemsattachmenttypeAttachmentType = DTO.ShipmentItemsAttachmentType_X("SELECT * FROM tbShipmentItemsAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]); } }
+        public virtual ShipmentItemsAttachmentType ShipmentItemsAttachmentTypeAttachmentType { get { return (AttachmentType == null)? null : _shipmentitemsattachmenttypeAttachmentType ?? (_shipmentitemsattachmenttypeAttachmentType = DTO.ShipmentItemsAttachmentType_X("SELECT * FROM tbShipmentItemsAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()); } }
         #endif
 
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -20,11 +21,11 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("ShipmentItemsChargeChargeTypeFKs")]
         [ForeignKey("ChargeTypeFK")]
-        public virtual ChargeType ChargeTypeChargeTypeFK { get { return (ChargeTypeFK >= 1) ? _ChargeTypeChargeTypeFK ?? (_ChargeTypeChargeTypeFK = DTO.ChargeType_X("SELECT * FROM tbChargeType WHERE tbChargeType.EntryID=" + ChargeTypeFK.ToString())[0]) : null; } }
+        public virtual ChargeType ChargeTypeChargeTypeFK { get { return (ChargeTypeFK >= 1) ? _ChargeTypeChargeTypeFK ?? (_ChargeTypeChargeTypeFK = DTO.ChargeType_X("SELECT * FROM tbChargeType WHERE tbChargeType.EntryID=" + ChargeTypeFK.ToString()).FirstOrDefault()) : null; } }
 
         [InverseProperty("ShipmentItemsChargeCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
-        public virtual Currency CurrencyCurrencyFK { get { return (CurrencyFK >= 1) ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID=" + CurrencyFK.ToString())[0]) : null; } }
+        public virtual Currency CurrencyCurrencyFK { get { return (CurrencyFK >= 1) ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID=" + CurrencyFK.ToString()).FirstOrDefault()) : null; } }
 
         [InverseProperty("ShipmentItemsChargeBillDetailsFKs")]
         [ForeignKey("BillDetailsFK")]

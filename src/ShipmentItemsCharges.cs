@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using static ErpWeb.Services.MyCode.Utils;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
 	{
 		return ShipmentItemsFK < 1 ? null : 
 			this._shipmentItems
-			?? (_shipmentItems = DTO.ShipmentItems_X("SELECT * FROM tbShipmentItems WHERE EntryID=" + ShipmentItemsFK)[0]);
+			?? (_shipmentItems = DTO.ShipmentItems_X("SELECT * FROM tbShipmentItems WHERE EntryID=" + ShipmentItemsFK).FirstOrDefault());
 	}}
 
 
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
 	{
 		return ChargeTypeFK < 1 ? null : 
 			this._chargeType
-			?? (_chargeType = DTO.ChargeType_X("SELECT * FROM tbChargeType WHERE EntryID=" + ChargeTypeFK)[0]);
+			?? (_chargeType = DTO.ChargeType_X("SELECT * FROM tbChargeType WHERE EntryID=" + ChargeTypeFK).FirstOrDefault());
 	}}
 
 
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
 	{
 		return (!CurrencyFK.HasValue) ? null : 
 			this._currency
-			?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK)[0]);
+			?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK).FirstOrDefault());
 	}}
 
 
@@ -198,7 +199,7 @@ namespace ErpWeb.Services.Models
 	{
 		return (!BillDetailsFK.HasValue) ? null : 
 			this._billDetails
-			?? (_billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0]);
+			?? (_billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK).FirstOrDefault());
 	}}
 
 

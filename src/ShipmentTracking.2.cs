@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 
 	using System.Data.SqlClient;
@@ -144,11 +145,11 @@ namespace ErpWeb.Services.Models
         #region Links
         [ForeignKey("ShipmentFK")]
 		[InverseProperty("ShipmentTrackingShipmentFKs")]
-		public virtual Shipment ShipmentShipmentFK => ShipmentFK < 1 ? null : ShipmentShipmentFK_ ?? (ShipmentShipmentFK_ = DTO.Shipment_X(A.OTWB.B(586809) + ShipmentFK)[0]);
+		public virtual Shipment ShipmentShipmentFK => ShipmentFK < 1 ? null : ShipmentShipmentFK_ ?? (ShipmentShipmentFK_ = DTO.Shipment_X(A.OTWB.B(586809) + ShipmentFK).FirstOrDefault());
 
 		[ForeignKey("AddressLocationFK")]
 		[InverseProperty("ShipmentTrackingAddressLocationFKs")]
-		public virtual AddressLocation AddressLocationAddressLocationFK => AddressLocationFK < 1 ? null : AddressLocationAddressLocationFK_ ?? (AddressLocationAddressLocationFK_ = DTO.AddressLocation_X(A.OTWB.B(243587) + AddressLocationFK)[0]);
+		public virtual AddressLocation AddressLocationAddressLocationFK => AddressLocationFK < 1 ? null : AddressLocationAddressLocationFK_ ?? (AddressLocationAddressLocationFK_ = DTO.AddressLocation_X(A.OTWB.B(243587) + AddressLocationFK).FirstOrDefault());
 		#endregion
 
 		#region MethodSPs

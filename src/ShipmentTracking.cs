@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -39,13 +40,13 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShipmentTracking.2.cs
         [InverseProperty("ShipmentTrackingShipmentFKs")]
         [ForeignKey("ShipmentFK")]
-        public virtual Shipment ShipmentShipmentFK { get { return (ShipmentFK >= 1) ? _ShipmentShipmentFK ?? (_ShipmentShipmentFK = DTO.Shipment_X("SELECT * FROM tbShipment WHERE tbShipment.EntryID=" + ShipmentFK.ToString())[0]) : null; } }
+        public virtual Shipment ShipmentShipmentFK { get { return (ShipmentFK >= 1) ? _ShipmentShipmentFK ?? (_ShipmentShipmentFK = DTO.Shipment_X("SELECT * FROM tbShipment WHERE tbShipment.EntryID=" + ShipmentFK.ToString()).FirstOrDefault()) : null; } }
         #endif
 
         #if REPEAT // built in ShipmentTracking.2.cs
         [InverseProperty("ShipmentTrackingAddressLocationFKs")]
         [ForeignKey("AddressLocationFK")]
-        public virtual AddressLocation AddressLocationAddressLocationFK { get { return (AddressLocationFK >= 1) ? _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE tbAddressLocation.EntryID=" + AddressLocationFK.ToString())[0]) : null; } }
+        public virtual AddressLocation AddressLocationAddressLocationFK { get { return (AddressLocationFK >= 1) ? _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE tbAddressLocation.EntryID=" + AddressLocationFK.ToString()).FirstOrDefault()) : null; } }
         #endif
 
         #if REPEAT // built in ShipmentTracking.2.cs

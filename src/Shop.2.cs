@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.Collections.Generic;
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ShopOwner")]
         public virtual ChatUser ChatUserShopOwner { get {
                 if (ShopOwner >= 1) return _ChatUserShopOwner ?? 
-                            (_ChatUserShopOwner = DTO.ChatUser_X(ChatUser.SqlSelect + ShopOwner.ToString())[0]);
+                            (_ChatUserShopOwner = DTO.ChatUser_X(ChatUser.SqlSelect + ShopOwner.ToString()).FirstOrDefault());
                 else return null;
             }
         }
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK { get {
                 if (CustomerFK.HasValue) return _CustomerCustomerFK ?? 
-                            (_CustomerCustomerFK = DTO.Customer_X(Customer.SqlSelect + CustomerFK.ToString())[0]);
+                            (_CustomerCustomerFK = DTO.Customer_X(Customer.SqlSelect + CustomerFK.ToString()).FirstOrDefault());
                 else return null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return (ShopOwner < 1 ? null : M_ChatUserShopOwner ?? (M_ChatUserShopOwner = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ShopOwner)[0] ));
+                return (ShopOwner < 1 ? null : M_ChatUserShopOwner ?? (M_ChatUserShopOwner = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ShopOwner).FirstOrDefault() ));
             }
         } 
         private ChatUser M_ChatUserShopOwner;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             get 
             {
-                return (!CustomerFK.HasValue ? null : M_CustomerCustomerFK ?? (M_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK)[0] ));
+                return (!CustomerFK.HasValue ? null : M_CustomerCustomerFK ?? (M_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK).FirstOrDefault() ));
             }
         } 
         private Customer M_CustomerCustomerFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -75,17 +76,17 @@ namespace ErpWeb.Services.Models
         /// Parents :: M-1
         [InverseProperty("ShopAttendantAttendants")]
         [ForeignKey("Attendant")]
-        public virtual ChatUser ChatUserAttendant { get { return this.Attendant < 1 ? null : ChatUserAttendant2 ?? (ChatUserAttendant2 = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + Attendant.ToString())[0]); } }
+        public virtual ChatUser ChatUserAttendant { get { return this.Attendant < 1 ? null : ChatUserAttendant2 ?? (ChatUserAttendant2 = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + Attendant.ToString()).FirstOrDefault()); } }
 
         /// Parents :: M-1
         [ForeignKey("ShopLocationFK")]
         [InverseProperty("ShopAttendantShopLocationFKs")]
-        public virtual ShopLocation ShopLocationShopLocationFK { get { return this.ShopLocationFK < 1 ? null : ShopLocationShopLocationFK2 ?? (ShopLocationShopLocationFK2 = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID=" + ShopLocationFK.ToString())[0]); } }
+        public virtual ShopLocation ShopLocationShopLocationFK { get { return this.ShopLocationFK < 1 ? null : ShopLocationShopLocationFK2 ?? (ShopLocationShopLocationFK2 = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID=" + ShopLocationFK.ToString()).FirstOrDefault()); } }
 
         /// Parents :: M-1
         [InverseProperty("ShopAttendantRankFKs")]
         [ForeignKey("RankFK")]
-        public virtual Rank RankRankFK { get { return this.RankFK == null ? null : RankRankFK2 ?? (RankRankFK2 = DTO.Rank_X("SELECT * FROM tbRank WHERE EntryID=" + RankFK.ToString())[0]); } }
+        public virtual Rank RankRankFK { get { return this.RankFK == null ? null : RankRankFK2 ?? (RankRankFK2 = DTO.Rank_X("SELECT * FROM tbRank WHERE EntryID=" + RankFK.ToString()).FirstOrDefault()); } }
 
 
         public static string SysDataSP { private get; set; } = "spSET_tbShopAttendantEXT ";

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
         /// Parents :: M-1
         [InverseProperty("ShopEmailShopLocationFKs")]
         [ForeignKey("ShopLocationFK")]
-        public virtual ShopLocation ShopLocationShopLocationFK { get { return this.ShopLocationFK < 1 ? null : ShopLocationShopLocationFK2 ?? (ShopLocationShopLocationFK2 = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID=" + ShopLocationFK.ToString())[0]); } }
+        public virtual ShopLocation ShopLocationShopLocationFK { get { return this.ShopLocationFK < 1 ? null : ShopLocationShopLocationFK2 ?? (ShopLocationShopLocationFK2 = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID=" + ShopLocationFK.ToString()).FirstOrDefault()); } }
 
 
         public static string SysDataSP { private get; set; } = "spSET_tbShopEmailEXT ";

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
             {
                 return ShopFK < 1
                     ? null
-                    : _ShopShopFK ?? (_ShopShopFK = DTO.Shop_X("SELECT * FROM tbShop WHERE EntryID = " + ShopFK)[0]);
+                    : _ShopShopFK ?? (_ShopShopFK = DTO.Shop_X("SELECT * FROM tbShop WHERE EntryID = " + ShopFK).FirstOrDefault());
             }
         }
 
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 return !ShopAddress.HasValue
                     ? null
-                    : _CourierAddressShopAddress ?? (_CourierAddressShopAddress = DTO.CourierAddress_X("SELECT * FROM tbCourierAddress WHERE EntryID = " + ShopAddress)[0]);
+                    : _CourierAddressShopAddress ?? (_CourierAddressShopAddress = DTO.CourierAddress_X("SELECT * FROM tbCourierAddress WHERE EntryID = " + ShopAddress).FirstOrDefault());
             }
         }
 
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models
             {
                 return !ShopManager.HasValue
                     ? null
-                    : _ChatUserShopManager ?? (_ChatUserShopManager = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ShopManager)[0]);
+                    : _ChatUserShopManager ?? (_ChatUserShopManager = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + ShopManager).FirstOrDefault());
             }
         }
 
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
             {
                 return !NqrIssuedFK.HasValue
                     ? null
-                    : _NqrIssuedNqrIssuedFK ?? (_NqrIssuedNqrIssuedFK = DTO.NqrIssued_X("SELECT * FROM tbNqrIssued WHERE EntryID = " + NqrIssuedFK)[0]);
+                    : _NqrIssuedNqrIssuedFK ?? (_NqrIssuedNqrIssuedFK = DTO.NqrIssued_X("SELECT * FROM tbNqrIssued WHERE EntryID = " + NqrIssuedFK).FirstOrDefault());
             }
         }
 

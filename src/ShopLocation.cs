@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return((ShopFK >= 1)
-                    ? (_ShopShopFK ?? (_ShopShopFK = DTO.Shop_X("SELECT * FROM tbShop WHERE EntryID=" + ShopFK)[0]))
+                    ? (_ShopShopFK ?? (_ShopShopFK = DTO.Shop_X("SELECT * FROM tbShop WHERE EntryID=" + ShopFK).FirstOrDefault()))
                     : (null));
             }
         }
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return((ShopAddress != null)
-                    ? (_CourierAddressShopAddress ?? (_CourierAddressShopAddress = DTO.CourierAddress_X("SELECT * FROM tbCourierAddress WHERE EntryID=" + ShopAddress)[0]))
+                    ? (_CourierAddressShopAddress ?? (_CourierAddressShopAddress = DTO.CourierAddress_X("SELECT * FROM tbCourierAddress WHERE EntryID=" + ShopAddress).FirstOrDefault()))
                     : (null));
             }
         }
@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return((ShopManager != null)
-                    ? (_ChatUserShopManager ?? (_ChatUserShopManager = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ShopManager)[0]))
+                    ? (_ChatUserShopManager ?? (_ChatUserShopManager = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ShopManager).FirstOrDefault()))
                     : (null));
             }
         }
@@ -253,7 +253,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return((NqrIssuedFK != null)
-                    ? (_NqrIssuedNqrIssuedFK ?? (_NqrIssuedNqrIssuedFK = DTO.NqrIssued_X("SELECT * FROM tbNqrIssued WHERE EntryID=" + NqrIssuedFK)[0]))
+                    ? (_NqrIssuedNqrIssuedFK ?? (_NqrIssuedNqrIssuedFK = DTO.NqrIssued_X("SELECT * FROM tbNqrIssued WHERE EntryID=" + NqrIssuedFK).FirstOrDefault()))
                     : (null));
             }
         }

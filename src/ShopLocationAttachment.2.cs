@@ -124,14 +124,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShopLocationAttachment.cs
         [ForeignKey("ShopLocationFK")]
         [InverseProperty("ShopLocationAttachmentShopLocationFKs")]
-        public virtual ShopLocation ShopLocationShopLocationFK => ShopLocationFK >= 1 ? (_ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = DTO.ShopLocation_X($@"SELECT * FROM tbShopLocation WHERE EntryID={ShopLocationFK}")[0])) : null;
+        public virtual ShopLocation ShopLocationShopLocationFK => ShopLocationFK >= 1 ? (_ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = DTO.ShopLocation_X($@"SELECT * FROM tbShopLocation WHERE EntryID={ShopLocationFK}").FirstOrDefault())) : null;
         #endif
         private ShopLocation _ShopLocationShopLocationFK { get; set; }
 
         #if REPEAT // built in ShopLocationAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("ShopLocationAttachmentAttachmentTypes")]
-        public virtual ShopLocationAttachmentType ShopLocationAttachmentTypeAttachmentType => AttachmentType.HasValue ? (_ShopLocationAttachmentTypeAttachmentType ?? (_ShopLocationAttachmentTypeAttachmentType = DTO.ShopLocationAttachmentType_X($@"SELECT * FROM tbShopLocationAttachmentType WHERE EntryID={AttachmentType}")[0])) : null;
+        public virtual ShopLocationAttachmentType ShopLocationAttachmentTypeAttachmentType => AttachmentType.HasValue ? (_ShopLocationAttachmentTypeAttachmentType ?? (_ShopLocationAttachmentTypeAttachmentType = DTO.ShopLocationAttachmentType_X($@"SELECT * FROM tbShopLocationAttachmentType WHERE EntryID={AttachmentType}").FirstOrDefault())) : null;
         #endif
         private ShopLocationAttachmentType _ShopLocationAttachmentTypeAttachmentType { get; set; }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ShopLocationFK >= 1 ? _ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID = " + ShopLocationFK.ToString())[0]) : null;
+                return ShopLocationFK >= 1 ? _ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID = " + ShopLocationFK.ToString()).FirstOrDefault()) : null;
             }
         }
         #if REPEAT // built in ShopLocationAttachment.2.cs
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? _ShopLocationAttachmentTypeAttachmentType ?? (_ShopLocationAttachmentTypeAttachmentType = DTO.ShopLocationAttachmentType_X("SELECT * FROM tbShopLocationAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]) : null;
+                return AttachmentType.HasValue ? _ShopLocationAttachmentTypeAttachmentType ?? (_ShopLocationAttachmentTypeAttachmentType = DTO.ShopLocationAttachmentType_X("SELECT * FROM tbShopLocationAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()) : null;
             }
         }
         #if REPEAT // built in ShopLocationAttachment.2.cs

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -44,7 +45,7 @@ namespace ErpWeb.Services.Models {
 
         [ForeignKey(nameof(ShopLocationFK))]
         [InverseProperty("ShopPhoneShopLocationFKs")]
-        public virtual ShopLocation ShopLocationShopLocationFK { get { return ShopLocationFK < 1 ? null : _ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID = " + ShopLocationFK.ToString())[0]); } }
+        public virtual ShopLocation ShopLocationShopLocationFK { get { return ShopLocationFK < 1 ? null : _ShopLocationShopLocationFK ?? (_ShopLocationShopLocationFK = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID = " + ShopLocationFK.ToString()).FirstOrDefault()); } }
         #endregion
 
         #region meta fields

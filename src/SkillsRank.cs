@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey(nameof(SkillsFK))]
         public virtual Skills SkillsSkillsFK
         {
-            get { return this.SkillsFK >= 1 ? _SkillsSkillsFK ?? (_SkillsSkillsFK = DTO.Skills_X("SELECT * FROM tbSkills WHERE EntryID = " + this.SkillsFK)[0]) : null; }
+            get { return this.SkillsFK >= 1 ? _SkillsSkillsFK ?? (_SkillsSkillsFK = DTO.Skills_X("SELECT * FROM tbSkills WHERE EntryID = " + this.SkillsFK).FirstOrDefault()) : null; }
         }
         private Skills _SkillsSkillsFK;
         #endregion
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey(nameof(RankFK))]
         public virtual Rank RankRankFK
         {
-            get { return this.RankFK >= 1 ? _RankRankFK ?? (_RankRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE EntryID = " + this.RankFK)[0]) : null; }
+            get { return this.RankFK >= 1 ? _RankRankFK ?? (_RankRankFK = DTO.Rank_X("SELECT * FROM tbRank WHERE EntryID = " + this.RankFK).FirstOrDefault()) : null; }
         }
         private Rank _RankRankFK;
         #endregion
@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey(nameof(PayGradeStartFK))]
         public virtual PayGrade PayGradePayGradeStartFK
         {
-            get { return this.PayGradeStartFK >= 1 ? _PayGradePayGradeStartFK ?? (_PayGradePayGradeStartFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + this.PayGradeStartFK)[0]) : null; }
+            get { return this.PayGradeStartFK >= 1 ? _PayGradePayGradeStartFK ?? (_PayGradePayGradeStartFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + this.PayGradeStartFK).FirstOrDefault()) : null; }
         }
         private PayGrade _PayGradePayGradeStartFK;
         #endregion
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey(nameof(PayGradeEndFK))]
         public virtual PayGrade PayGradePayGradeEndFK
         {
-            get { return this.PayGradeEndFK >= 1 ? _PayGradePayGradeEndFK ?? (_PayGradePayGradeEndFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + this.PayGradeEndFK)[0]) : null; }
+            get { return this.PayGradeEndFK >= 1 ? _PayGradePayGradeEndFK ?? (_PayGradePayGradeEndFK = DTO.PayGrade_X("SELECT * FROM tbPayGrade WHERE EntryID = " + this.PayGradeEndFK).FirstOrDefault()) : null; }
         }
         private PayGrade _PayGradePayGradeEndFK;
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -205,12 +206,12 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("SkypeTopicFK")]
         [InverseProperty("SkypeMessageSkypeTopicFKs")]
-        public virtual SkypeTopic SkypeTopicSkypeTopicFK => SkypeTopicFK >= 1 ? _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("SELECT * FROM tbSkypeTopic WHERE EntryID = " + SkypeTopicFK.ToString())[0]) : null;  
+        public virtual SkypeTopic SkypeTopicSkypeTopicFK => SkypeTopicFK >= 1 ? _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("SELECT * FROM tbSkypeTopic WHERE EntryID = " + SkypeTopicFK.ToString()).FirstOrDefault()) : null;  
 
 
         [ForeignKey("PostedBy")]
         [InverseProperty("SkypeMessagePostedBys")]
-        public virtual SkypeUser SkypeUserPostedBy => PostedBy >= 1 ? _SkypeUserPostedBy ?? (_SkypeUserPostedBy = DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID = " + PostedBy.ToString())[0]) : null;  
+        public virtual SkypeUser SkypeUserPostedBy => PostedBy >= 1 ? _SkypeUserPostedBy ?? (_SkypeUserPostedBy = DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID = " + PostedBy.ToString()).FirstOrDefault()) : null;  
 
 
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 
 using System;
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SkypeMessage.2.cs
         [ForeignKey("SkypeTopicFK")]
         [InverseProperty("SkypeMessageSkypeTopicFKs")]
-        public virtual SkypeTopic SkypeTopicSkypeTopicFK { get { return SkypeTopicFK<1 ? null : _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("SELECT * FROM tbSkypeTopic WHERE EntryID=" + SkypeTopicFK)[0]); } }
+        public virtual SkypeTopic SkypeTopicSkypeTopicFK { get { return SkypeTopicFK<1 ? null : _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("SELECT * FROM tbSkypeTopic WHERE EntryID=" + SkypeTopicFK).FirstOrDefault()); } }
         #endif
 
         #if REPEAT // built in SkypeMessage.2.cs
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SkypeMessage.2.cs
         [InverseProperty("SkypeMessagePostedBys")]
         [ForeignKey("PostedBy")]
-        public virtual SkypeUser SkypeUserPostedBy { get { return PostedBy<1 ? null : _SkypeUserPostedBy ?? (_SkypeUserPostedBy = DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID=" + PostedBy)[0]); } }
+        public virtual SkypeUser SkypeUserPostedBy { get { return PostedBy<1 ? null : _SkypeUserPostedBy ?? (_SkypeUserPostedBy = DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID=" + PostedBy).FirstOrDefault()); } }
         #endif
 
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SkypeTopicFK < 1 ? null : _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("SELECT * FROM tbSkypeTopic WHERE EntryID = " + SkypeTopicFK)[0]);
+                return SkypeTopicFK < 1 ? null : _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("SELECT * FROM tbSkypeTopic WHERE EntryID = " + SkypeTopicFK).FirstOrDefault());
             }
 
         }
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SkypeUserFK < 1 ? null : _SkypeUserSkypeUserFK ?? (_SkypeUserSkypeUserFK = DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID = " + SkypeUserFK)[0]);
+                return SkypeUserFK < 1 ? null : _SkypeUserSkypeUserFK ?? (_SkypeUserSkypeUserFK = DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID = " + SkypeUserFK).FirstOrDefault());
             }
 
         }

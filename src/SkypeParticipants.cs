@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 
 using System;
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SkypeParticipants.2.cs
         [ForeignKey("SkypeTopicFK")]
         [InverseProperty("SkypeParticipantsSkypeTopicFKs")]
-        public virtual SkypeTopic SkypeTopicSkypeTopicFK { get { return SkypeTopicFK<1 ? null : _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("SELECT * FROM tbSkypeTopic WHERE EntryID=" + SkypeTopicFK)[0]); } }
+        public virtual SkypeTopic SkypeTopicSkypeTopicFK { get { return SkypeTopicFK<1 ? null : _SkypeTopicSkypeTopicFK ?? (_SkypeTopicSkypeTopicFK = DTO.SkypeTopic_X("SELECT * FROM tbSkypeTopic WHERE EntryID=" + SkypeTopicFK).FirstOrDefault()); } }
         #endif
 
         #if REPEAT // built in SkypeParticipants.2.cs
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SkypeParticipants.2.cs
         [InverseProperty("SkypeParticipantsSkypeUserFKs")]
         [ForeignKey("SkypeUserFK")]
-        public virtual SkypeUser SkypeUserSkypeUserFK { get { return SkypeUserFK<1 ? null : _SkypeUserSkypeUserFK ?? (_SkypeUserSkypeUserFK = DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID=" + SkypeUserFK)[0]); } }
+        public virtual SkypeUser SkypeUserSkypeUserFK { get { return SkypeUserFK<1 ? null : _SkypeUserSkypeUserFK ?? (_SkypeUserSkypeUserFK = DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID=" + SkypeUserFK).FirstOrDefault()); } }
         #endif
 
         #endregion

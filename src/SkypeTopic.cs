@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -86,7 +87,7 @@ private static string _sysDataSP = "";
         #if REPEAT // built in SkypeTopic.2.cs
         [ForeignKey("StartedBy")] // tbSkypeTopic ,  tbSkypeUser
         [InverseProperty("SkypeTopicStartedBys")]
-        public virtual SkypeUser SkypeUserStartedBy { get  { return (this.StartedBy < 1) ? null : this._skypeUserStartedBy = this._skypeUserStartedBy ?? DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID = " + this.StartedBy)[0]; }  }
+        public virtual SkypeUser SkypeUserStartedBy { get  { return (this.StartedBy < 1) ? null : this._skypeUserStartedBy = this._skypeUserStartedBy ?? DTO.SkypeUser_X("SELECT * FROM tbSkypeUser WHERE EntryID = " + this.StartedBy).FirstOrDefault(); }  }
         #endif
 
 

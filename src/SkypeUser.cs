@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Globalization;
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
               	{
                 	// Loads once and caches; later changes to UserDataFK do not refresh the cached
                 	// user. Element [0] is taken without a count check.
-                	return _UserDataUserDataFK ?? (_UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK.ToString())[0]);
+                	return _UserDataUserDataFK ?? (_UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
 				if (SocialMediaFK < 1)
 					return null;
 					
-				return m_SocialMediaSocialMediaFK ?? (m_SocialMediaSocialMediaFK = DTO.SocialMedia_X(@"SELECT * FROM tbSocialMedia WHERE [tbSocialMedia].EntryID = " + SocialMediaFK.ToString())[0]);
+				return m_SocialMediaSocialMediaFK ?? (m_SocialMediaSocialMediaFK = DTO.SocialMedia_X(@"SELECT * FROM tbSocialMedia WHERE [tbSocialMedia].EntryID = " + SocialMediaFK.ToString()).FirstOrDefault());
 			}
 		} 
 	

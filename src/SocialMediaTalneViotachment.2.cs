@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -184,7 +185,7 @@ public partial class SocialMediaTalneViotachment {
 	      get {
 	          if (SocialMediaAccountFK >= 1) {
 	             if (_socialMediaAccount == null) {
-	                 _socialMediaAccount = DTO.SocialMediaAccount_X("SELECT * FROM tbSocialMediaAccount WHERE EntryID="+SocialMediaAccountFK.ToString())[0];
+	                 _socialMediaAccount = DTO.SocialMediaAccount_X("SELECT * FROM tbSocialMediaAccount WHERE EntryID="+SocialMediaAccountFK.ToString()).FirstOrDefault();
 	             }
 	             return _socialMediaAccount;
 	          }
@@ -203,7 +204,7 @@ public partial class SocialMediaTalneViotachment {
 	      get {
 	          if (AttachmentType != null) {
 	             if (_attachmentTypeEntry == null) {
-	                 _attachmentTypeEntry = DTO.SocialMediaTalneViotachmentType_X("SELECT * FROM tbSocialMediaTalneViotachmentType WHERE EntryID="+AttachmentType.ToString())[0];
+	                 _attachmentTypeEntry = DTO.SocialMediaTalneViotachmentType_X("SELECT * FROM tbSocialMediaTalneViotachmentType WHERE EntryID="+AttachmentType.ToString()).FirstOrDefault();
 	             }
 	             return _attachmentTypeEntry;
 	          }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_SocialMediaAccountSocialMediaAccountFK==null)
 					{
-						_SocialMediaAccountSocialMediaAccountFK=DTO.SocialMediaAccount_X("SELECT * FROM tbSocialMediaAccount WHERE EntryID = " + SocialMediaAccountFK)[0];
+						_SocialMediaAccountSocialMediaAccountFK=DTO.SocialMediaAccount_X("SELECT * FROM tbSocialMediaAccount WHERE EntryID = " + SocialMediaAccountFK).FirstOrDefault();
 					}
 					return _SocialMediaAccountSocialMediaAccountFK;
 				}
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
 				{
 					if (_SocialMediaTalneViotachmentTypeAttachmentType==null)
 					{
-						_SocialMediaTalneViotachmentTypeAttachmentType=DTO.SocialMediaTalneViotachmentType_X("SELECT * FROM tbSocialMediaTalneViotachmentType WHERE EntryID = " + AttachmentType)[0];
+						_SocialMediaTalneViotachmentTypeAttachmentType=DTO.SocialMediaTalneViotachmentType_X("SELECT * FROM tbSocialMediaTalneViotachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault();
 					}
 					return _SocialMediaTalneViotachmentTypeAttachmentType;
 				}

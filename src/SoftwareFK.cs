@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using System;
 using System.Collections.Generic;
@@ -109,7 +110,7 @@ Customer.ManufacturerFK
             {
                 if (this.ManufacturerFK >= 1)
                 {
-                    return _customerManufacturerFK ?? (_customerManufacturerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.ManufacturerFK.ToString())[0]);
+                    return _customerManufacturerFK ?? (_customerManufacturerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.ManufacturerFK.ToString()).FirstOrDefault());
                 }
                 else { return null; }
             }

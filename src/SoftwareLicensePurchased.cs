@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("SoftwareFK")]
         public virtual Software SoftwareSoftwareFK
         {
-            get { return this.SoftwareFK < 1 ? null : _softwareSoftwareFK = (this._softwareSoftwareFK ?? DTO.Software_X("SELECT * FROM tbSoftware WHERE EntryID=" + this.SoftwareFK)[0]); }
+            get { return this.SoftwareFK < 1 ? null : _softwareSoftwareFK = (this._softwareSoftwareFK ?? DTO.Software_X("SELECT * FROM tbSoftware WHERE EntryID=" + this.SoftwareFK).FirstOrDefault()); }
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SoftwareLicensePurchasedDistributorFKs")]
         public virtual Customer CustomerDistributorFK
         {
-            get { return this.DistributorFK == null ? null : _customerDistributorFK = (this._customerDistributorFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.DistributorFK)[0]); }
+            get { return this.DistributorFK == null ? null : _customerDistributorFK = (this._customerDistributorFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.DistributorFK).FirstOrDefault()); }
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SoftwareLicensePurchasedGoodsReceivedNotesFKs")]
         public virtual GoodsReceivedNotes GoodsReceivedNotesGoodsReceivedNotesFK
         {
-            get { return this.GoodsReceivedNotesFK < 1 ? null : _goodsReceivedNotesGoodsReceivedNotesFK = (this._goodsReceivedNotesGoodsReceivedNotesFK ?? DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID=" + this.GoodsReceivedNotesFK)[0]); }
+            get { return this.GoodsReceivedNotesFK < 1 ? null : _goodsReceivedNotesGoodsReceivedNotesFK = (this._goodsReceivedNotesGoodsReceivedNotesFK ?? DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE EntryID=" + this.GoodsReceivedNotesFK).FirstOrDefault()); }
         }
 
 

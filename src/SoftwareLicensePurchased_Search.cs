@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             {
                 return xSysClientFK < 1 ? null :
                     _xSysClient ??
-                    (_xSysClient = DTO.XSysClient_X("SELECT * FROM tbxSysClient WHERE EntryID = " + xSysClientFK.ToString())[0]);
+                    (_xSysClient = DTO.XSysClient_X("SELECT * FROM tbxSysClient WHERE EntryID = " + xSysClientFK.ToString()).FirstOrDefault());
             }
         }
         private XSysClient _xSysClient;
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
             {
                 return !CategoryFK.HasValue ? null :
                     _category ??
-                    (_category = DTO.Category_X("SELECT * FROM tbCategory WHERE EntryID = " + CategoryFK.ToString())[0]);
+                    (_category = DTO.Category_X("SELECT * FROM tbCategory WHERE EntryID = " + CategoryFK.ToString()).FirstOrDefault());
             }
         }
         private Category _category;

@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (ParentFK == null)
                     return null;
-                return SparePartCategoryParentFKField ?? (SparePartCategoryParentFKField = DTO.SparePartCategory_X("SELECT * FROM tbSparePartCategory WHERE EntryID=" + ParentFK)[0]);
+                return SparePartCategoryParentFKField ?? (SparePartCategoryParentFKField = DTO.SparePartCategory_X("SELECT * FROM tbSparePartCategory WHERE EntryID=" + ParentFK).FirstOrDefault());
             }
         }
         public virtual async Task<ICollection<SparePartCategory>> SparePartCategoryParentFKs(string sqlFilter = "")

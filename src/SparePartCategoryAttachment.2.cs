@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -255,7 +256,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("SparePartCategoryFK")]
         public virtual SparePartCategory SparePartCategorySparePartCategoryFK {
             get {
-                return (SparePartCategoryFK < 1) ? null : _SparePartCategorySparePartCategoryFK ?? (_SparePartCategorySparePartCategoryFK = DTO.SparePartCategory_X("SELECT * FROM SparePartCategory WHERE EntryID = " + SparePartCategoryFK)[0]);
+                return (SparePartCategoryFK < 1) ? null : _SparePartCategorySparePartCategoryFK ?? (_SparePartCategorySparePartCategoryFK = DTO.SparePartCategory_X("SELECT * FROM SparePartCategory WHERE EntryID = " + SparePartCategoryFK).FirstOrDefault());
                 }
         }
 
@@ -263,7 +264,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SparePartCategoryAttachmentAttachmentTypes")]
         public virtual SparePartCategoryAttachmentType SparePartCategoryAttachmentTypeAttachmentType {
             get {
-                return (AttachmentType == null) ? null : _SparePartCategoryAttachmentTypeAttachmentType ?? (_SparePartCategoryAttachmentTypeAttachmentType = DTO.SparePartCategoryAttachmentType_X("SELECT * FROM SparePartCategoryAttachmentType WHERE EntryID = " + AttachmentType)[0]);
+                return (AttachmentType == null) ? null : _SparePartCategoryAttachmentTypeAttachmentType ?? (_SparePartCategoryAttachmentTypeAttachmentType = DTO.SparePartCategoryAttachmentType_X("SELECT * FROM SparePartCategoryAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault());
                 }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("SparePartCategoryAttachmentSparePartCategoryFKs")]
 		[ForeignKey("SparePartCategoryFK")]
 		public virtual SparePartCategory SparePartCategorySparePartCategoryFK {
-			get{ return (SparePartCategoryFK < 1) ? null : ( _SparePartCategorySparePartCategoryFK == null ? _SparePartCategorySparePartCategoryFK = DTO.SparePartCategory_X("SELECT * FROM tbSparePartCategory WHERE EntryID = " + SparePartCategoryFK.ToString() + "")[0] : _SparePartCategorySparePartCategoryFK ) ; }
+			get{ return (SparePartCategoryFK < 1) ? null : ( _SparePartCategorySparePartCategoryFK == null ? _SparePartCategorySparePartCategoryFK = DTO.SparePartCategory_X("SELECT * FROM tbSparePartCategory WHERE EntryID = " + SparePartCategoryFK.ToString() + "").FirstOrDefault() : _SparePartCategorySparePartCategoryFK ) ; }
 		}
 		private SparePartCategory _SparePartCategorySparePartCategoryFK;
 		#endif
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models {
 		[InverseProperty("SparePartCategoryAttachmentAttachmentTypes")]
 		[ForeignKey("AttachmentType")]
 		public virtual SparePartCategoryAttachmentType SparePartCategoryAttachmentTypeAttachmentType {
-			get{ return !AttachmentType.HasValue ? null : ( _SparePartCategoryAttachmentTypeAttachmentType == null ? _SparePartCategoryAttachmentTypeAttachmentType = DTO.SparePartCategoryAttachmentType_X("SELECT * FROM tbSparePartCategoryAttachmentType WHERE EntryID = " + AttachmentType.ToString() + "")[0] : _SparePartCategoryAttachmentTypeAttachmentType ) ; }
+			get{ return !AttachmentType.HasValue ? null : ( _SparePartCategoryAttachmentTypeAttachmentType == null ? _SparePartCategoryAttachmentTypeAttachmentType = DTO.SparePartCategoryAttachmentType_X("SELECT * FROM tbSparePartCategoryAttachmentType WHERE EntryID = " + AttachmentType.ToString() + "").FirstOrDefault() : _SparePartCategoryAttachmentTypeAttachmentType ) ; }
 		}
 		private SparePartCategoryAttachmentType _SparePartCategoryAttachmentTypeAttachmentType;
 		#endif

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (SparepartFK < 1)
                     return null;
-                return SparepartSparepartFKField ?? (SparepartSparepartFKField = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID=" + SparepartFK)[0]);
+                return SparepartSparepartFKField ?? (SparepartSparepartFKField = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID=" + SparepartFK).FirstOrDefault());
             }
         }
         [InverseProperty("SparePartCategoryListSparePartCategoryFKs")]
@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (SparePartCategoryFK < 1)
                     return null;
-                return SparePartCategorySparePartCategoryFKField ?? (SparePartCategorySparePartCategoryFKField = DTO.SparePartCategory_X("SELECT * FROM tbSparePartCategory WHERE EntryID=" + SparePartCategoryFK)[0]);
+                return SparePartCategorySparePartCategoryFKField ?? (SparePartCategorySparePartCategoryFKField = DTO.SparePartCategory_X("SELECT * FROM tbSparePartCategory WHERE EntryID=" + SparePartCategoryFK).FirstOrDefault());
             }
         }
         public static string SysDataSP {

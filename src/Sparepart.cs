@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SparepartVehicleModelFKs")]
         [ForeignKey("VehicleModelFK")]
         public virtual VehicleModel VehicleModelVehicleModelFK
-        {            get { return !VehicleModelFK.HasValue ? null : _VehicleModelVehicleModelFK ?? (_VehicleModelVehicleModelFK = DTO.VehicleModel_X("SELECT * FROM tbVehicleModel WHERE EntryID = " + VehicleModelFK.ToString())[0]); }
+        {            get { return !VehicleModelFK.HasValue ? null : _VehicleModelVehicleModelFK ?? (_VehicleModelVehicleModelFK = DTO.VehicleModel_X("SELECT * FROM tbVehicleModel WHERE EntryID = " + VehicleModelFK.ToString()).FirstOrDefault()); }
         }//parent
 
         private VehicleColor _VehicleColorColorFK;
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SparepartColorFKs")]
         [ForeignKey("ColorFK")]
         public virtual VehicleColor VehicleColorColorFK
-        {            get { return !ColorFK.HasValue ? null : _VehicleColorColorFK ?? (_VehicleColorColorFK = DTO.VehicleColor_X("SELECT * FROM tbVehicleColor WHERE EntryID = " + ColorFK.ToString())[0]); }
+        {            get { return !ColorFK.HasValue ? null : _VehicleColorColorFK ?? (_VehicleColorColorFK = DTO.VehicleColor_X("SELECT * FROM tbVehicleColor WHERE EntryID = " + ColorFK.ToString()).FirstOrDefault()); }
         }//parent
 
         private ItemSize _ItemSizeItemSizeFK;
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SparepartItemSizeFKs")]
         [ForeignKey("ItemSizeFK")]
         public virtual ItemSize ItemSizeItemSizeFK
-        {            get { return !ItemSizeFK.HasValue ? null : _ItemSizeItemSizeFK ?? (_ItemSizeItemSizeFK = DTO.ItemSize_X("SELECT * FROM tbItemSize WHERE EntryID = " + ItemSizeFK.ToString())[0]); }
+        {            get { return !ItemSizeFK.HasValue ? null : _ItemSizeItemSizeFK ?? (_ItemSizeItemSizeFK = DTO.ItemSize_X("SELECT * FROM tbItemSize WHERE EntryID = " + ItemSizeFK.ToString()).FirstOrDefault()); }
         }//parent
 
         private Sparepart _SparepartParentFK;
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SparepartParentFKs")]
         [ForeignKey("ParentFK")]
         public virtual Sparepart SparepartParentFK
-        {            get { return !ParentFK.HasValue ? null : _SparepartParentFK ?? (_SparepartParentFK = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID = " + ParentFK.ToString())[0]); }
+        {            get { return !ParentFK.HasValue ? null : _SparepartParentFK ?? (_SparepartParentFK = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault()); }
         }//parent
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

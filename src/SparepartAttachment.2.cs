@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -168,7 +169,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (SparepartFK >= 1)
-                    return _SparepartSparepartFK ?? (_SparepartSparepartFK = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID = " + SparepartFK.ToString())[0]);
+                    return _SparepartSparepartFK ?? (_SparepartSparepartFK = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID = " + SparepartFK.ToString()).FirstOrDefault());
                 return null;
             }
         }
@@ -181,7 +182,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType.HasValue == true)
-                    return _SparepartAttachmentTypeAttachmentType ?? (_SparepartAttachmentTypeAttachmentType = DTO.SparepartAttachmentType_X("SELECT * FROM tbSparepartAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                    return _SparepartAttachmentTypeAttachmentType ?? (_SparepartAttachmentTypeAttachmentType = DTO.SparepartAttachmentType_X("SELECT * FROM tbSparepartAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
                 return null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 using System.Web;
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SparepartAttachment.2.cs
         [InverseProperty("SparepartAttachmentSparepartFKs")]
         [ForeignKey("SparepartFK")]
-        public virtual Sparepart SparepartSparepartFK { get { return SparepartFK < 1 ? null : (SparepartSparepartFKField == null ? (SparepartSparepartFKField = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID = "+SparepartFK.ToString())[0]) : SparepartSparepartFKField); } }
+        public virtual Sparepart SparepartSparepartFK { get { return SparepartFK < 1 ? null : (SparepartSparepartFKField == null ? (SparepartSparepartFKField = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID = "+SparepartFK.ToString()).FirstOrDefault()) : SparepartSparepartFKField); } }
         #endif
         
         SparepartAttachmentType SparepartAttachmentTypeAttachmentTypeField;
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
         public virtual SparepartAttachmentType SparepartAttachmentTypeAttachmentType
         {
             get {
-                return AttachmentType == null ? null : ( SparepartAttachmentTypeAttachmentTypeField ?? (SparepartAttachmentTypeAttachmentTypeField = DTO.SparepartAttachmentType_X("SELECT * FROM tbSparepartAttachmentType WHERE EntryID = "+AttachmentType.ToString())[0]));
+                return AttachmentType == null ? null : ( SparepartAttachmentTypeAttachmentTypeField ?? (SparepartAttachmentTypeAttachmentTypeField = DTO.SparepartAttachmentType_X("SELECT * FROM tbSparepartAttachmentType WHERE EntryID = "+AttachmentType.ToString()).FirstOrDefault()));
             }
         }
         #endif

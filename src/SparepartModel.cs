@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -59,7 +60,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Sparepart SparepartSparepartFK {
 			get {
 				if (SparepartFK<1) return null;
-				return _SparepartSparepartFK??(_SparepartSparepartFK = DTO.Sparepart_X($"SELECT * FROM tbSparepart WHERE EntryID={SparepartFK.ToString()}")[0]);
+				return _SparepartSparepartFK??(_SparepartSparepartFK = DTO.Sparepart_X($"SELECT * FROM tbSparepart WHERE EntryID={SparepartFK.ToString()}").FirstOrDefault());
 			}
 		}
 		[ForeignKey(nameof(SparepartModel.VehicleModelFK))]
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models {
 		public virtual VehicleModel VehicleModelVehicleModelFK {
 			get {
 				if (VehicleModelFK<1) return null;
-				return _VehicleModelVehicleModelFK??(_VehicleModelVehicleModelFK = DTO.VehicleModel_X($"SELECT * FROM tbVehicleModel WHERE EntryID={VehicleModelFK.ToString()}")[0]);
+				return _VehicleModelVehicleModelFK??(_VehicleModelVehicleModelFK = DTO.VehicleModel_X($"SELECT * FROM tbVehicleModel WHERE EntryID={VehicleModelFK.ToString()}").FirstOrDefault());
 			}
 		}
 		#endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Sparepart SparepartSparepartFK {
 			get {
 				if (SparepartFK<1) return null;
-				return _SparepartSparepartFK??(_SparepartSparepartFK = DTO.Sparepart_X($"SELECT * FROM tbSparepart WHERE EntryID={SparepartFK.ToString()}")[0]);
+				return _SparepartSparepartFK??(_SparepartSparepartFK = DTO.Sparepart_X($"SELECT * FROM tbSparepart WHERE EntryID={SparepartFK.ToString()}").FirstOrDefault());
 			}
 		}
 		[ForeignKey(nameof(SparepartPrice.SellerFK))]
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models {
 		public virtual ShopLocation ShopLocationSellerFK {
 			get {
 				if (SellerFK<1) return null;
-				return _ShopLocationSellerFK??(_ShopLocationSellerFK = DTO.ShopLocation_X($"SELECT * FROM tbShopLocation WHERE EntryID={SellerFK.ToString()}")[0]);
+				return _ShopLocationSellerFK??(_ShopLocationSellerFK = DTO.ShopLocation_X($"SELECT * FROM tbShopLocation WHERE EntryID={SellerFK.ToString()}").FirstOrDefault());
 			}
 		}
 		#endregion

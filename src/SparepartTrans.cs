@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
 				SparepartFK < 1
 				? null
 				: sparepartSparepartFK ??
-				(sparepartSparepartFK = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID = " + SparepartFK.ToString())[0]);
+				(sparepartSparepartFK = DTO.Sparepart_X("SELECT * FROM tbSparepart WHERE EntryID = " + SparepartFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -166,7 +167,7 @@ namespace ErpWeb.Services.Models
 				!SparepartPriceFK.HasValue
 				? null
 				: sparepartPriceSparepartPriceFK ??
-				(sparepartPriceSparepartPriceFK = DTO.SparepartPrice_X("SELECT * FROM tbSparepartPrice WHERE EntryID = " + SparepartPriceFK.ToString())[0]);
+				(sparepartPriceSparepartPriceFK = DTO.SparepartPrice_X("SELECT * FROM tbSparepartPrice WHERE EntryID = " + SparepartPriceFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -183,7 +184,7 @@ namespace ErpWeb.Services.Models
 				!StartingAddressFK.HasValue
 				? null
 				: addressLocationStartingAddressFK ??
-				(addressLocationStartingAddressFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + StartingAddressFK.ToString())[0]);
+				(addressLocationStartingAddressFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + StartingAddressFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
 				!DeliveryAddressFK.HasValue
 				? null
 				: addressLocationDeliveryAddressFK ??
-				(addressLocationDeliveryAddressFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + DeliveryAddressFK.ToString())[0]);
+				(addressLocationDeliveryAddressFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + DeliveryAddressFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -217,7 +218,7 @@ namespace ErpWeb.Services.Models
 				!IcePaymentFK.HasValue
 				? null
 				: icePaymentIcePaymentFK ??
-				(icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString())[0]);
+				(icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -234,7 +235,7 @@ namespace ErpWeb.Services.Models
 				SellerFK < 1
 				? null
 				: shopLocationSellerFK ??
-				(shopLocationSellerFK = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID = " + SellerFK.ToString())[0]);
+				(shopLocationSellerFK = DTO.ShopLocation_X("SELECT * FROM tbShopLocation WHERE EntryID = " + SellerFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -251,7 +252,7 @@ namespace ErpWeb.Services.Models
 				!BuyerFK.HasValue
 				? null
 				: chatUserBuyerFK ??
-				(chatUserBuyerFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + BuyerFK.ToString())[0]);
+				(chatUserBuyerFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + BuyerFK.ToString()).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -85,21 +86,21 @@ namespace ErpWeb.Services.Models
         [InverseProperty("SparepartTransCancellationSparepartTransFKs")]
         public virtual SparepartTrans SparepartTransSparepartTransFK
         {
-            get { return SparepartTransFK >= 1 ? _sparepartTrans ?? (_sparepartTrans = DTO.SparepartTrans_X(A.OTWB.B(1281823) + SparepartTransFK)[0]) : null; }
+            get { return SparepartTransFK >= 1 ? _sparepartTrans ?? (_sparepartTrans = DTO.SparepartTrans_X(A.OTWB.B(1281823) + SparepartTransFK).FirstOrDefault()) : null; }
         }
 
         [ForeignKey("ReturnedTo")]
         [InverseProperty("SparepartTransCancellationReturnedTos")]
         public virtual AddressLocation AddressLocationReturnedTo
         {
-            get { return ReturnedTo.HasValue ? _addressLocationReturnedTo ?? (_addressLocationReturnedTo = DTO.AddressLocation_X(A.OTWB.B(243587) + ReturnedTo)[0]) : null; }
+            get { return ReturnedTo.HasValue ? _addressLocationReturnedTo ?? (_addressLocationReturnedTo = DTO.AddressLocation_X(A.OTWB.B(243587) + ReturnedTo).FirstOrDefault()) : null; }
         }
 
         [ForeignKey("IcePaymentFK")]
         [InverseProperty("SparepartTransCancellationIcePaymentFKs")]
         public virtual IcePayment IcePaymentIcePaymentFK
         {
-            get { return IcePaymentFK.HasValue ? _icePayment ?? (_icePayment = DTO.IcePayment_X(A.OTWB.B(190235) + IcePaymentFK)[0]) : null; }
+            get { return IcePaymentFK.HasValue ? _icePayment ?? (_icePayment = DTO.IcePayment_X(A.OTWB.B(190235) + IcePaymentFK).FirstOrDefault()) : null; }
         }
 
         public static string SysDataSP { private get; set; } = A.OTWB.B(1285378);

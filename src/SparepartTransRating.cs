@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
 				
 
 				_SparepartTransSparepartTransFK = 
-					Models.DTO.SparepartTrans_X("SELECT * FROM tbSparepartTrans WHERE EntryID = " + this.SparepartTransFK.ToString() )[0];
+					Models.DTO.SparepartTrans_X("SELECT * FROM tbSparepartTrans WHERE EntryID = " + this.SparepartTransFK.ToString() ).FirstOrDefault();
 				return _SparepartTransSparepartTransFK;
 			}			
 		}
@@ -212,7 +213,7 @@ namespace ErpWeb.Services.Models
 				
 
 				_SparepartTransRatingItemSparepartTransRatingItemFK = 
-					Models.DTO.SparepartTransRatingItem_X("SELECT * FROM tbSparepartTransRatingItem WHERE EntryID = " + this.SparepartTransRatingItemFK.ToString() )[0];
+					Models.DTO.SparepartTransRatingItem_X("SELECT * FROM tbSparepartTransRatingItem WHERE EntryID = " + this.SparepartTransRatingItemFK.ToString() ).FirstOrDefault();
 				return _SparepartTransRatingItemSparepartTransRatingItemFK;
 			}			
 		}
@@ -238,7 +239,7 @@ namespace ErpWeb.Services.Models
 				
 
 				_ChatUserRatedBy = 
-					Models.DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + this.RatedBy.ToString() )[0];
+					Models.DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + this.RatedBy.ToString() ).FirstOrDefault();
 				return _ChatUserRatedBy;
 			}			
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -178,7 +179,7 @@ namespace ErpWeb.Services.Models
             {
                 if (RequestedBy < 1)
                     return null;
-                return _NoncorporateRequestedBy ?? (_NoncorporateRequestedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + RequestedBy)[0]);
+                return _NoncorporateRequestedBy ?? (_NoncorporateRequestedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + RequestedBy).FirstOrDefault());
             }
         }
         
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!ReviewedBy.HasValue)
                     return null;
-                return _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy)[0]);
+                return _NoncorporateReviewedBy ?? (_NoncorporateReviewedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ReviewedBy).FirstOrDefault());
             }
         }
         
@@ -202,7 +203,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!ApprovedBy.HasValue)
                     return null;
-                return _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy)[0]);
+                return _NoncorporateApprovedBy ?? (_NoncorporateApprovedBy = ErpWeb.Services.Models.DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ApprovedBy).FirstOrDefault());
             }
         }
         
@@ -214,7 +215,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!SupportFK.HasValue)
                     return null;
-                return _SupportSupportFK ?? (_SupportSupportFK = ErpWeb.Services.Models.DTO.Support_X("SELECT * FROM tbSupport WHERE EntryID=" + SupportFK)[0]);
+                return _SupportSupportFK ?? (_SupportSupportFK = ErpWeb.Services.Models.DTO.Support_X("SELECT * FROM tbSupport WHERE EntryID=" + SupportFK).FirstOrDefault());
             }
         }
 

@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
             {
                 // Follows the same lazy, cached load as SqlChangeDeleteSqlChangeDeleteFK, keyed by
                 // ObjectsFK.
-                return ObjectsFK >= 1 ? _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE Isdeleted = 0 AND EntryID=" + ObjectsFK.ToString())[0]) : null;
+                return ObjectsFK >= 1 ? _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE Isdeleted = 0 AND EntryID=" + ObjectsFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
             {
                 // Only null skips the query here. The loaded record is cached after the first
                 // read.
-                return ExecutedBy != null ? _NoncorporateExecutedBy ?? (_NoncorporateExecutedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE Isdeleted = 0 AND EntryID=" + ExecutedBy.ToString())[0]) : null;
+                return ExecutedBy != null ? _NoncorporateExecutedBy ?? (_NoncorporateExecutedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE Isdeleted = 0 AND EntryID=" + ExecutedBy.ToString()).FirstOrDefault()) : null;
             }
         }
 

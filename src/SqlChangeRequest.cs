@@ -75,25 +75,25 @@ namespace ErpWeb.Services.Models
 		#region NoncorporateRequestedBy
 		private Noncorporate noncorporateRequestedBy;
 		[ForeignKey("RequestedBy")]	[InverseProperty("SqlChangeRequestRequestedBys")]
-		public virtual Noncorporate NoncorporateRequestedBy { get { return RequestedBy < 1 ? null : noncorporateRequestedBy ?? (noncorporateRequestedBy = DTO.Noncorporate_X(B(0x2BBD9) + RequestedBy.ToString())[0]); } }
+		public virtual Noncorporate NoncorporateRequestedBy { get { return RequestedBy < 1 ? null : noncorporateRequestedBy ?? (noncorporateRequestedBy = DTO.Noncorporate_X(B(0x2BBD9) + RequestedBy.ToString()).FirstOrDefault()); } }
 		#endregion
 
 		#region NoncorporateReviewedBy
 		private Noncorporate noncorporateReviewedBy;
 		[ForeignKey("ReviewedBy")]	[InverseProperty("SqlChangeRequestReviewedBys")]
-		public virtual Noncorporate NoncorporateReviewedBy { get { return !ReviewedBy.HasValue ? null : noncorporateReviewedBy ?? (noncorporateReviewedBy = DTO.Noncorporate_X(B(0x2BBD9) + ReviewedBy.ToString())[0]); } }
+		public virtual Noncorporate NoncorporateReviewedBy { get { return !ReviewedBy.HasValue ? null : noncorporateReviewedBy ?? (noncorporateReviewedBy = DTO.Noncorporate_X(B(0x2BBD9) + ReviewedBy.ToString()).FirstOrDefault()); } }
 		#endregion
 
 		#region NoncorporateApprovedBy
 		private Noncorporate noncorporateApprovedBy;
 		[ForeignKey("ApprovedBy")]	[InverseProperty("SqlChangeRequestApprovedBys")]
-		public virtual Noncorporate NoncorporateApprovedBy { get { return !ApprovedBy.HasValue ? null : noncorporateApprovedBy ?? (noncorporateApprovedBy = DTO.Noncorporate_X(B(0x2BBD9) + ApprovedBy.ToString())[0]); } }
+		public virtual Noncorporate NoncorporateApprovedBy { get { return !ApprovedBy.HasValue ? null : noncorporateApprovedBy ?? (noncorporateApprovedBy = DTO.Noncorporate_X(B(0x2BBD9) + ApprovedBy.ToString()).FirstOrDefault()); } }
 		#endregion
 
 		#region SupportSupportFK
 		private Support supportSupportFK;
 		[ForeignKey("SupportFK")]	[InverseProperty("SqlChangeRequestSupportFKs")]
-		public virtual Support SupportSupportFK { get { return !SupportFK.HasValue ? null : supportSupportFK ?? (supportSupportFK = DTO.Support_X(B(0x95939) + SupportFK.ToString())[0]); } }
+		public virtual Support SupportSupportFK { get { return !SupportFK.HasValue ? null : supportSupportFK ?? (supportSupportFK = DTO.Support_X(B(0x95939) + SupportFK.ToString()).FirstOrDefault()); } }
 		#endregion
 
 		#region Sql static configs

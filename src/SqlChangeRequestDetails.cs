@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -212,7 +213,7 @@ namespace ErpWeb.Services.Models
             {
                 return SqlChangeRequestFK < 1
                     ? null : _sqlChangeRequestSqlChangeRequestFK ??
-                    (_sqlChangeRequestSqlChangeRequestFK = DTO.SqlChangeRequest_X("SELECT * FROM tbSqlChangeRequest WHERE EntryID=" + SqlChangeRequestFK.ToString())[0]);
+                    (_sqlChangeRequestSqlChangeRequestFK = DTO.SqlChangeRequest_X("SELECT * FROM tbSqlChangeRequest WHERE EntryID=" + SqlChangeRequestFK.ToString()).FirstOrDefault());
 
             }
         }
@@ -229,7 +230,7 @@ namespace ErpWeb.Services.Models
             {
                 return !ExecutedBy.HasValue
                     ? null : _noncorporateExecutedBy ??
-                    (_noncorporateExecutedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ExecutedBy.ToString())[0]);
+                    (_noncorporateExecutedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + ExecutedBy.ToString()).FirstOrDefault());
 
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -76,16 +77,16 @@ namespace ErpWeb.Services.Models
         #region Navigation Properties
         [ForeignKey(nameof(RequestedBy))]
         [InverseProperty(nameof(Noncorporate.SqlDeleteAuditRequestedBys))]
-        public virtual Noncorporate NoncorporateRequestedBy => RequestedBy >= 1 ? _noncorporateRequestedBy ?? (_noncorporateRequestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + RequestedBy)[0]) : null;
+        public virtual Noncorporate NoncorporateRequestedBy => RequestedBy >= 1 ? _noncorporateRequestedBy ?? (_noncorporateRequestedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + RequestedBy).FirstOrDefault()) : null;
         [ForeignKey(nameof(ReviewedBy))]
         [InverseProperty(nameof(Noncorporate.SqlDeleteAuditReviewedBys))]
-        public virtual Noncorporate NoncorporateReviewedBy => ReviewedBy != null ? _noncorporateReviewedBy ?? (_noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReviewedBy)[0]) : null;
+        public virtual Noncorporate NoncorporateReviewedBy => ReviewedBy != null ? _noncorporateReviewedBy ?? (_noncorporateReviewedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ReviewedBy).FirstOrDefault()) : null;
         [ForeignKey(nameof(ApprovedBy))]
         [InverseProperty(nameof(Noncorporate.SqlDeleteAuditApprovedBys))]
-        public virtual Noncorporate NoncorporateApprovedBy => ApprovedBy != null ? _noncorporateApprovedBy ?? (_noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ApprovedBy)[0]) : null;
+        public virtual Noncorporate NoncorporateApprovedBy => ApprovedBy != null ? _noncorporateApprovedBy ?? (_noncorporateApprovedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ApprovedBy).FirstOrDefault()) : null;
         [ForeignKey(nameof(SupportFK))]
         [InverseProperty(nameof(Support.SqlDeleteAuditSupportFKs))]
-        public virtual Support SupportSupportFK => SupportFK != null ? _supportSupportFK ?? (_supportSupportFK = DTO.Support_X("SELECT * FROM tbSupport WHERE EntryID = " + SupportFK)[0]) : null;
+        public virtual Support SupportSupportFK => SupportFK != null ? _supportSupportFK ?? (_supportSupportFK = DTO.Support_X("SELECT * FROM tbSupport WHERE EntryID = " + SupportFK).FirstOrDefault()) : null;
         #endregion
 
         #region ToString() overrides

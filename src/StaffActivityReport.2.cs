@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return EmployeeFk < 1 ? null : _EmployeeEmployeeFk ??
-                    (_EmployeeEmployeeFk = DTO.Employee_X(@"select * from tbEmployee where EntryID = " + EmployeeFk.ToString())[0]);
+                    (_EmployeeEmployeeFk = DTO.Employee_X(@"select * from tbEmployee where EntryID = " + EmployeeFk.ToString()).FirstOrDefault());
             }
         }
         private Employee _EmployeeEmployeeFk;
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return FrequencyFK < 1 ? null : _FrequencyFrequencyFK ??
-                    (_FrequencyFrequencyFK = DTO.Frequency_X(@"select * from tbFrequency where EntryID = " + FrequencyFK.ToString())[0]);
+                    (_FrequencyFrequencyFK = DTO.Frequency_X(@"select * from tbFrequency where EntryID = " + FrequencyFK.ToString()).FirstOrDefault());
             }
         }
         private Frequency _FrequencyFrequencyFK;
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return !AddressLocationFK.HasValue ? null : _AddressLocationAddressLocationFK ??
-                    (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(@"select * from tbAddressLocation where EntryID = " + AddressLocationFK.ToString())[0]);
+                    (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(@"select * from tbAddressLocation where EntryID = " + AddressLocationFK.ToString()).FirstOrDefault());
             }
         }
         private AddressLocation _AddressLocationAddressLocationFK;
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return !ReviewedBy.HasValue ? null : _EmployeeReviewedBy ??
-                    (_EmployeeReviewedBy = DTO.Employee_X(@"select * from tbEmployee where EntryID = " + ReviewedBy.ToString())[0]);
+                    (_EmployeeReviewedBy = DTO.Employee_X(@"select * from tbEmployee where EntryID = " + ReviewedBy.ToString()).FirstOrDefault());
             }
         }
         private Employee _EmployeeReviewedBy;
@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return !DeploymentFK.HasValue ? null : _DeploymentDeploymentFK ??
-                    (_DeploymentDeploymentFK = DTO.Deployment_X(@"select * from tbDeployment where EntryID = " + DeploymentFK.ToString())[0]);
+                    (_DeploymentDeploymentFK = DTO.Deployment_X(@"select * from tbDeployment where EntryID = " + DeploymentFK.ToString()).FirstOrDefault());
             }
         }
         private Deployment _DeploymentDeploymentFK;

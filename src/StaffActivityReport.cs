@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 using System.Collections.Generic;
@@ -132,7 +133,7 @@ public partial class StaffActivityReport
     {
         get {
             if (EmployeeFk < 1) return null;
-            return _EmployeeEmployeeFk = _EmployeeEmployeeFk ?? DTO.Employee_X("SELECT * FROM tbEmployee T WHERE T.EntryID=" + EmployeeFk)[0];
+            return _EmployeeEmployeeFk = _EmployeeEmployeeFk ?? DTO.Employee_X("SELECT * FROM tbEmployee T WHERE T.EntryID=" + EmployeeFk).FirstOrDefault();
         }
     }
     [ForeignKey("FrequencyFK")]
@@ -141,7 +142,7 @@ public partial class StaffActivityReport
     {
         get {
             if (FrequencyFK < 1) return null;
-            return _FrequencyFrequencyFK = _FrequencyFrequencyFK ?? DTO.Frequency_X("SELECT * FROM tbFrequency T WHERE T.EntryID=" + FrequencyFK)[0];
+            return _FrequencyFrequencyFK = _FrequencyFrequencyFK ?? DTO.Frequency_X("SELECT * FROM tbFrequency T WHERE T.EntryID=" + FrequencyFK).FirstOrDefault();
         }
     }
     [ForeignKey("AddressLocationFK")]
@@ -150,7 +151,7 @@ public partial class StaffActivityReport
     {
         get {
             if (AddressLocationFK == null) return null;
-            return _AddressLocationAddressLocationFK = _AddressLocationAddressLocationFK ?? DTO.AddressLocation_X("SELECT * FROM tbAddressLocation T WHERE T.EntryID=" + AddressLocationFK)[0];
+            return _AddressLocationAddressLocationFK = _AddressLocationAddressLocationFK ?? DTO.AddressLocation_X("SELECT * FROM tbAddressLocation T WHERE T.EntryID=" + AddressLocationFK).FirstOrDefault();
         }
     }
     [ForeignKey("ReviewedBy")]
@@ -159,7 +160,7 @@ public partial class StaffActivityReport
     {
         get {
             if (ReviewedBy == null) return null;
-            return _EmployeeReviewedBy = _EmployeeReviewedBy ?? DTO.Employee_X("SELECT * FROM tbEmployee T WHERE T.EntryID=" + ReviewedBy)[0];
+            return _EmployeeReviewedBy = _EmployeeReviewedBy ?? DTO.Employee_X("SELECT * FROM tbEmployee T WHERE T.EntryID=" + ReviewedBy).FirstOrDefault();
         }
     }
     [ForeignKey("DeploymentFK")]
@@ -168,7 +169,7 @@ public partial class StaffActivityReport
     {
         get {
             if (DeploymentFK == null) return null;
-            return _DeploymentDeploymentFK = _DeploymentDeploymentFK ?? DTO.Deployment_X("SELECT * FROM tbDeployment T WHERE T.EntryID=" + DeploymentFK)[0];
+            return _DeploymentDeploymentFK = _DeploymentDeploymentFK ?? DTO.Deployment_X("SELECT * FROM tbDeployment T WHERE T.EntryID=" + DeploymentFK).FirstOrDefault();
         }
     }
     #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffActivityReportAttachmentStaffActivityReportFKs")]
         public virtual StaffActivityReport StaffActivityReportStaffActivityReportFK {
             get {
-                return (StaffActivityReportFK < 1)? null: StaffActivityReportStaffActivityReportFK_ ?? (StaffActivityReportStaffActivityReportFK_ = DTO.StaffActivityReport_X("SELECT * FROM tbStaffActivityReport WHERE EntryID = " + this.StaffActivityReportFK.ToString())[0]);
+                return (StaffActivityReportFK < 1)? null: StaffActivityReportStaffActivityReportFK_ ?? (StaffActivityReportStaffActivityReportFK_ = DTO.StaffActivityReport_X("SELECT * FROM tbStaffActivityReport WHERE EntryID = " + this.StaffActivityReportFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
         public virtual StaffActivityReportAttachmentType StaffActivityReportAttachmentTypeAttachmentType {
 
             get {
-                return (!AttachmentType.HasValue)? null: StaffActivityReportAttachmentTypeAttachmentType_ ?? (StaffActivityReportAttachmentTypeAttachmentType_ = DTO.StaffActivityReportAttachmentType_X("SELECT * FROM tbStaffActivityReportAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]);
+                return (!AttachmentType.HasValue)? null: StaffActivityReportAttachmentTypeAttachmentType_ ?? (StaffActivityReportAttachmentTypeAttachmentType_ = DTO.StaffActivityReportAttachmentType_X("SELECT * FROM tbStaffActivityReportAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -33,10 +34,10 @@ namespace ErpWeb.Services.Models
         }
         [ForeignKey(nameof(StaffActivityReportFK))]
         [InverseProperty("StaffActivityReportAttachmentStaffActivityReportFKs")]
-        public virtual StaffActivityReport StaffActivityReportStaffActivityReportFK { get { return StaffActivityReportFK < 1 ? null : _StaffActivityReportStaffActivityReportFK ?? (_StaffActivityReportStaffActivityReportFK = DTO.StaffActivityReport_X(global::A.OTWB.B(594276) + StaffActivityReportFK.ToString())[0]); } }
+        public virtual StaffActivityReport StaffActivityReportStaffActivityReportFK { get { return StaffActivityReportFK < 1 ? null : _StaffActivityReportStaffActivityReportFK ?? (_StaffActivityReportStaffActivityReportFK = DTO.StaffActivityReport_X(global::A.OTWB.B(594276) + StaffActivityReportFK.ToString()).FirstOrDefault()); } }
         [InverseProperty("StaffActivityReportAttachmentAttachmentTypes")]
         [ForeignKey(nameof(AttachmentType))]
-        public virtual StaffActivityReportAttachmentType StaffActivityReportAttachmentTypeAttachmentType { get { return AttachmentType == null ? null : _StaffActivityReportAttachmentTypeAttachmentType ?? (_StaffActivityReportAttachmentTypeAttachmentType = DTO.StaffActivityReportAttachmentType_X(global::A.OTWB.B(594393) + AttachmentType.ToString())[0]); } }
+        public virtual StaffActivityReportAttachmentType StaffActivityReportAttachmentTypeAttachmentType { get { return AttachmentType == null ? null : _StaffActivityReportAttachmentTypeAttachmentType ?? (_StaffActivityReportAttachmentTypeAttachmentType = DTO.StaffActivityReportAttachmentType_X(global::A.OTWB.B(594393) + AttachmentType.ToString()).FirstOrDefault()); } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return global::A.OTWB.B(5722) + SysDataSP + global::A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16427) + Utils.valNull(search) + global::A.OTWB.B(16452) + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + global::A.OTWB.B(16477) + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                }
                  if (this.NfcCardNfcCardFK_field == null)
                  {
-                     this.NfcCardNfcCardFK_field = DTO.NfcCard_X("select * from tbNfcCard where EntryID=" + NfcCardFK)[0];
+                     this.NfcCardNfcCardFK_field = DTO.NfcCard_X("select * from tbNfcCard where EntryID=" + NfcCardFK).FirstOrDefault();
                  }
                  return this.NfcCardNfcCardFK_field;
           }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
                }
                  if (this.UserDeviceUserDeviceFK_field == null)
                  {
-                     this.UserDeviceUserDeviceFK_field = DTO.UserDevice_X("select * from tbUserDevice where EntryID=" + UserDeviceFK)[0];
+                     this.UserDeviceUserDeviceFK_field = DTO.UserDevice_X("select * from tbUserDevice where EntryID=" + UserDeviceFK).FirstOrDefault();
                  }
                  return this.UserDeviceUserDeviceFK_field;
           }

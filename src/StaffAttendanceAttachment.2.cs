@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
 				
 				if (_StaffAttendanceStaffAttendanceFK == null)
 				{
-					_StaffAttendanceStaffAttendanceFK = DTO.StaffAttendance_X("SELECT * FROM tbStaffAttendance WHERE EntryID = " + this.StaffAttendanceFK)[0];
+					_StaffAttendanceStaffAttendanceFK = DTO.StaffAttendance_X("SELECT * FROM tbStaffAttendance WHERE EntryID = " + this.StaffAttendanceFK).FirstOrDefault();
 				}
 				
 				return _StaffAttendanceStaffAttendanceFK;
@@ -210,7 +211,7 @@ namespace ErpWeb.Services.Models
 				
 				if (_StaffAttendanceAttachmentTypeAttachmentType == null)
 				{
-					_StaffAttendanceAttachmentTypeAttachmentType = DTO.StaffAttendanceAttachmentType_X("SELECT * FROM tbStaffAttendanceAttachmentType WHERE EntryID = " + this.AttachmentType)[0];
+					_StaffAttendanceAttachmentTypeAttachmentType = DTO.StaffAttendanceAttachmentType_X("SELECT * FROM tbStaffAttendanceAttachmentType WHERE EntryID = " + this.AttachmentType).FirstOrDefault();
 				}
 				
 				return _StaffAttendanceAttachmentTypeAttachmentType;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_StaffAttendanceStaffAttendanceFK == null)
                     {
-                        _StaffAttendanceStaffAttendanceFK = DTO.StaffAttendance_X("SELECT * FROM tbStaffAttendance WHERE EntryID = " + StaffAttendanceFK.ToString())[0];
+                        _StaffAttendanceStaffAttendanceFK = DTO.StaffAttendance_X("SELECT * FROM tbStaffAttendance WHERE EntryID = " + StaffAttendanceFK.ToString()).FirstOrDefault();
                     }
                     return _StaffAttendanceStaffAttendanceFK;
                 }
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_StaffAttendanceAttachmentTypeAttachmentType == null)
                     {
-                        _StaffAttendanceAttachmentTypeAttachmentType = DTO.StaffAttendanceAttachmentType_X("SELECT * FROM tbStaffAttendanceAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
+                        _StaffAttendanceAttachmentTypeAttachmentType = DTO.StaffAttendanceAttachmentType_X("SELECT * FROM tbStaffAttendanceAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault();
                     }
                     return _StaffAttendanceAttachmentTypeAttachmentType;
                 }

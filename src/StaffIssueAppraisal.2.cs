@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -118,7 +119,7 @@ public partial class StaffIssueAppraisal
             {
             return
             StaffIssueAssignmentFK < 1 ? null :
-			staffIssueAssignmentStaffIssueAssignmentFK ?? (staffIssueAssignmentStaffIssueAssignmentFK =  DTO.StaffIssueAssignment_X(Global.QsEntryID + StaffIssueAssignmentFK.ToString())[0]);
+			staffIssueAssignmentStaffIssueAssignmentFK ?? (staffIssueAssignmentStaffIssueAssignmentFK =  DTO.StaffIssueAssignment_X(Global.QsEntryID + StaffIssueAssignmentFK.ToString()).FirstOrDefault());
             }
         }
 

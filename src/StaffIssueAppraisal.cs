@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
         public virtual StaffIssueAssignment StaffIssueAssignmentStaffIssueAssignmentFK { //StaffIssueAssignmentFK
             get
             {
-                    return (StaffIssueAssignmentFK < 1) ? null : _staffIssueAssignmentStaffIssueAssignmentFK ?? (_staffIssueAssignmentStaffIssueAssignmentFK = DTO.StaffIssueAssignment_X("SELECT * FROM tbStaffIssueAssignment WHERE EntryID = " + StaffIssueAssignmentFK.ToString())[0]);
+                    return (StaffIssueAssignmentFK < 1) ? null : _staffIssueAssignmentStaffIssueAssignmentFK ?? (_staffIssueAssignmentStaffIssueAssignmentFK = DTO.StaffIssueAssignment_X("SELECT * FROM tbStaffIssueAssignment WHERE EntryID = " + StaffIssueAssignmentFK.ToString()).FirstOrDefault());
                 }
             }
         #endif

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -106,7 +107,7 @@ using static ErpWeb.Services.MyCode.Utils;
               {
                 if ((StaffReportIssuesFK >= 1))
                 {
-                    return _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE [EntryID]=" + StaffReportIssuesFK.ToString())[0]);
+                    return _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE [EntryID]=" + StaffReportIssuesFK.ToString()).FirstOrDefault());
                 }
                 else
                 {
@@ -123,7 +124,7 @@ using static ErpWeb.Services.MyCode.Utils;
               {
                 if ((AssignedPersonFK >= 1))
                 {
-                    return _Noncorporate_AssignedPersonFK ?? (_Noncorporate_AssignedPersonFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID]=" + AssignedPersonFK.ToString())[0]);
+                    return _Noncorporate_AssignedPersonFK ?? (_Noncorporate_AssignedPersonFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID]=" + AssignedPersonFK.ToString()).FirstOrDefault());
                 }
                 else
                 {
@@ -140,7 +141,7 @@ using static ErpWeb.Services.MyCode.Utils;
               {
                 if ((AssignedTaskFK.HasValue))
                 {
-                    return _AssignedTask_AssignedTaskFK ?? (_AssignedTask_AssignedTaskFK = DTO.AssignedTask_X("SELECT * FROM tbAssignedTask WHERE [EntryID]=" + AssignedTaskFK.ToString())[0]);
+                    return _AssignedTask_AssignedTaskFK ?? (_AssignedTask_AssignedTaskFK = DTO.AssignedTask_X("SELECT * FROM tbAssignedTask WHERE [EntryID]=" + AssignedTaskFK.ToString()).FirstOrDefault());
                 }
                 else
                 {

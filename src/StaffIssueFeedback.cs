@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics;
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
    get {
     return (this.StaffIssueProgressFK < 1) ? null : 
      this.StaffIssueProgressStaffIssueProgressFK_Value == null ? 
-     this.StaffIssueProgressStaffIssueProgressFK_Value = DTO.StaffIssueProgress_X("SELECT * FROM tbStaffIssueProgress WHERE EntryID = " + this.StaffIssueProgressFK.ToString())[0] :
+     this.StaffIssueProgressStaffIssueProgressFK_Value = DTO.StaffIssueProgress_X("SELECT * FROM tbStaffIssueProgress WHERE EntryID = " + this.StaffIssueProgressFK.ToString()).FirstOrDefault() :
      this.StaffIssueProgressStaffIssueProgressFK_Value;
    }
   }
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
    get {
     return (this.FeedbackBy < 1) ? null : 
      this.EmployeeFeedbackBy_Value == null ? 
-     this.EmployeeFeedbackBy_Value = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.FeedbackBy.ToString())[0] :
+     this.EmployeeFeedbackBy_Value = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.FeedbackBy.ToString()).FirstOrDefault() :
      this.EmployeeFeedbackBy_Value;
    }
   }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
    get {
     return (this.StaffIssueAssignmentFK < 1) ? null : 
      this.StaffIssueAssignmentStaffIssueAssignmentFK_Value == null ? 
-     this.StaffIssueAssignmentStaffIssueAssignmentFK_Value = DTO.StaffIssueAssignment_X("SELECT * FROM tbStaffIssueAssignment WHERE EntryID = " + this.StaffIssueAssignmentFK.ToString())[0] :
+     this.StaffIssueAssignmentStaffIssueAssignmentFK_Value = DTO.StaffIssueAssignment_X("SELECT * FROM tbStaffIssueAssignment WHERE EntryID = " + this.StaffIssueAssignmentFK.ToString()).FirstOrDefault() :
      this.StaffIssueAssignmentStaffIssueAssignmentFK_Value;
    }
   }

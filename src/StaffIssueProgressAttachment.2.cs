@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffIssueProgressAttachmentStaffIssueProgressFKs"), ForeignKey("StaffIssueProgressFK")]
         public virtual StaffIssueProgress StaffIssueProgressStaffIssueProgressFK
         {
-            get { return StaffIssueProgressFK < 1 ? null : _staffissueprogresssstaffissueprogressfk ?? (_staffissueprogresssstaffissueprogressfk = DTO.StaffIssueProgress_X("SELECT * FROM tbStaffIssueProgress WHERE EntryID = " + StaffIssueProgressFK.ToString())[0]); }
+            get { return StaffIssueProgressFK < 1 ? null : _staffissueprogresssstaffissueprogressfk ?? (_staffissueprogresssstaffissueprogressfk = DTO.StaffIssueProgress_X("SELECT * FROM tbStaffIssueProgress WHERE EntryID = " + StaffIssueProgressFK.ToString()).FirstOrDefault()); }
         }
         #endif
         private StaffIssueProgress _staffissueprogresssstaffissueprogressfk;
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffIssueProgressAttachmentAttachmentTypes"), ForeignKey("AttachmentType")]
         public virtual StaffIssueProgressAttachmentType StaffIssueProgressAttachmentTypeAttachmentType
         {
-            get { return !AttachmentType.HasValue ? null : _staffissueprogressattachmenttypesattachmenttype ?? (_staffissueprogressattachmenttypesattachmenttype = DTO.StaffIssueProgressAttachmentType_X("SELECT * FROM tbStaffIssueProgressAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); }
+            get { return !AttachmentType.HasValue ? null : _staffissueprogressattachmenttypesattachmenttype ?? (_staffissueprogressattachmenttypesattachmenttype = DTO.StaffIssueProgressAttachmentType_X("SELECT * FROM tbStaffIssueProgressAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()); }
         }
         #endif
         private StaffIssueProgressAttachmentType _staffissueprogressattachmenttypesattachmenttype;

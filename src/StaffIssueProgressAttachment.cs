@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (StaffIssueProgressFK >= 1)
                 {
-                   if (_StaffIssueProgress == null) { _StaffIssueProgress = DTO.StaffIssueProgress_X("SELECT * FROM tbStaffIssueProgress WHERE EntryID = " + this.StaffIssueProgressFK.ToString())[0]; }
+                   if (_StaffIssueProgress == null) { _StaffIssueProgress = DTO.StaffIssueProgress_X("SELECT * FROM tbStaffIssueProgress WHERE EntryID = " + this.StaffIssueProgressFK.ToString()).FirstOrDefault(); }
                    return _StaffIssueProgress;
                 }
                 else { return null; }
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (AttachmentType.HasValue)
                 {
-                   if (_StaffIssueProgressAttachmentType == null) { _StaffIssueProgressAttachmentType = DTO.StaffIssueProgressAttachmentType_X("SELECT * FROM tbStaffIssueProgressAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]; }
+                   if (_StaffIssueProgressAttachmentType == null) { _StaffIssueProgressAttachmentType = DTO.StaffIssueProgressAttachmentType_X("SELECT * FROM tbStaffIssueProgressAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault(); }
                    return _StaffIssueProgressAttachmentType;
                 }
                 else { return null; }

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -68,7 +69,7 @@ namespace ErpWeb.Services.Models
             {
                 if (StaffReportIssuesFK > 0)
                 {
-                    return _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE EntryID=" + StaffReportIssuesFK + "")[0]);
+                    return _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE EntryID=" + StaffReportIssuesFK + "").FirstOrDefault());
                 }
                 else
                 {
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
             {
                 if (TrackingBy > 0)
                 {
-                    return _EmployeeTrackingBy ?? (_EmployeeTrackingBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + TrackingBy + "")[0]);
+                    return _EmployeeTrackingBy ?? (_EmployeeTrackingBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + TrackingBy + "").FirstOrDefault());
                 }
                 else
                 {

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
             {
                 if (StaffLoanRequestFK > 0)
                 {
-                    return _StaffLoanRequestStaffLoanRequestFK ?? (_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE EntryID=" + StaffLoanRequestFK + "")[0]);
+                    return _StaffLoanRequestStaffLoanRequestFK ?? (_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE EntryID=" + StaffLoanRequestFK + "").FirstOrDefault());
                 }
                 else
                 {
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
             {
                 if (CurrencyFK.HasValue)
                 {
-                    return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK + "")[0]);
+                    return _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK + "").FirstOrDefault());
                 }
                 else
                 {
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
             {
                 if (RepmtFrequencyFK > 0)
                 {
-                    return _FrequencyRepmtFrequencyFK ?? (_FrequencyRepmtFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + RepmtFrequencyFK + "")[0]);
+                    return _FrequencyRepmtFrequencyFK ?? (_FrequencyRepmtFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + RepmtFrequencyFK + "").FirstOrDefault());
                 }
                 else
                 {
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PostingChartPrincipalFK.HasValue)
                 {
-                    return _PostingChartPostingChartPrincipalFK ?? (_PostingChartPostingChartPrincipalFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartPrincipalFK + "")[0]);
+                    return _PostingChartPostingChartPrincipalFK ?? (_PostingChartPostingChartPrincipalFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartPrincipalFK + "").FirstOrDefault());
                 }
                 else
                 {
@@ -181,7 +182,7 @@ namespace ErpWeb.Services.Models
             {
                 if (PostingChartInterestFK.HasValue)
                 {
-                    return _PostingChartPostingChartInterestFK ?? (_PostingChartPostingChartInterestFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartInterestFK + "")[0]);
+                    return _PostingChartPostingChartInterestFK ?? (_PostingChartPostingChartInterestFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartInterestFK + "").FirstOrDefault());
                 }
                 else
                 {

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.ComponentModel.DataAnnotations;
@@ -167,19 +168,19 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("StaffLoanDetailFK")]
         [InverseProperty("StaffLoanRepaymentStaffLoanDetailFKs")]
-        public virtual StaffLoanDetail StaffLoanDetailStaffLoanDetailFK { get { return (StaffLoanDetailFK >=1   ? (_StaffLoanDetail ?? (_StaffLoanDetail = DTO.StaffLoanDetail_X("SELECT * FROM tbStaffLoanDetail WHERE EntryID = " + StaffLoanDetailFK.ToString())[0])):  null  ); } } 
+        public virtual StaffLoanDetail StaffLoanDetailStaffLoanDetailFK { get { return (StaffLoanDetailFK >=1   ? (_StaffLoanDetail ?? (_StaffLoanDetail = DTO.StaffLoanDetail_X("SELECT * FROM tbStaffLoanDetail WHERE EntryID = " + StaffLoanDetailFK.ToString()).FirstOrDefault())):  null  ); } } 
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("StaffLoanRepaymentCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return (CurrencyFK != null   ? (_Currency ?? (_Currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0])):  null  ); } } 
+        public virtual Currency CurrencyCurrencyFK { get { return (CurrencyFK != null   ? (_Currency ?? (_Currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault())):  null  ); } } 
 
         [ForeignKey("PayItemFK")]
         [InverseProperty("StaffLoanRepaymentPayItemFKs")]
-        public virtual PayItem PayItemPayItemFK { get { return (PayItemFK >=1   ? (_PayItem ?? (_PayItem = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK.ToString())[0])):  null  ); } } 
+        public virtual PayItem PayItemPayItemFK { get { return (PayItemFK >=1   ? (_PayItem ?? (_PayItem = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + PayItemFK.ToString()).FirstOrDefault())):  null  ); } } 
 
         [ForeignKey("PayHistoryFK")]
         [InverseProperty("StaffLoanRepaymentPayHistoryFKs")]
-        public virtual PayHistory PayHistoryPayHistoryFK { get { return (PayHistoryFK != null   ? (_PayHistory ?? (_PayHistory = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE EntryID = " + PayHistoryFK.ToString())[0])):  null  ); } } 
+        public virtual PayHistory PayHistoryPayHistoryFK { get { return (PayHistoryFK != null   ? (_PayHistory ?? (_PayHistory = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE EntryID = " + PayHistoryFK.ToString()).FirstOrDefault())):  null  ); } } 
 
 
         public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }

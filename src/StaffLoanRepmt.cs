@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -314,7 +315,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.StaffLoanDetailFK ?? 0) >= 1 ? this._staffLoanDetail ?? (this._staffLoanDetail = DTO.StaffLoanDetail_X("SELECT * FROM tbStaffLoanDetail WHERE EntryID = " + this.StaffLoanDetailFK.ToString())[0]) : null;
+                return (this.StaffLoanDetailFK ?? 0) >= 1 ? this._staffLoanDetail ?? (this._staffLoanDetail = DTO.StaffLoanDetail_X("SELECT * FROM tbStaffLoanDetail WHERE EntryID = " + this.StaffLoanDetailFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -324,7 +325,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CurrencyFK.HasValue ? this._currency ?? (this._currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0]) : null;
+                return this.CurrencyFK.HasValue ? this._currency ?? (this._currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -334,7 +335,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PostingChartPrincipalFK.HasValue ? this._postingChartPrincipal ?? (this._postingChartPrincipal = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartPrincipalFK.ToString())[0]) : null;
+                return this.PostingChartPrincipalFK.HasValue ? this._postingChartPrincipal ?? (this._postingChartPrincipal = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartPrincipalFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -344,7 +345,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PostingChartInterestFK.HasValue ? this._postingChartInterest ?? (this._postingChartInterest = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartInterestFK.ToString())[0]) : null;
+                return this.PostingChartInterestFK.HasValue ? this._postingChartInterest ?? (this._postingChartInterest = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartInterestFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -354,7 +355,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PayHistoryFK.HasValue ? this._payHistory ?? (this._payHistory = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE EntryID = " + this.PayHistoryFK.ToString())[0]) : null;
+                return this.PayHistoryFK.HasValue ? this._payHistory ?? (this._payHistory = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE EntryID = " + this.PayHistoryFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -364,7 +365,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.PayItemFK ?? 0) >= 1 ? this._payItem ?? (this._payItem = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + this.PayItemFK.ToString())[0]) : null;
+                return (this.PayItemFK ?? 0) >= 1 ? this._payItem ?? (this._payItem = DTO.PayItem_X("SELECT * FROM tbPayItem WHERE EntryID = " + this.PayItemFK.ToString()).FirstOrDefault()) : null;
             }
         }
 

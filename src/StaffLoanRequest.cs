@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -90,47 +91,47 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("EmployeeFK")]
 		[InverseProperty("StaffLoanRequestEmployeeFKs")]
 		public virtual Employee EmployeeEmployeeFK => EmployeeFK == null ? null : (
-			_EmployeeEmployeeFK == null ? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK)[0]) : _EmployeeEmployeeFK
+			_EmployeeEmployeeFK == null ? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK).FirstOrDefault()) : _EmployeeEmployeeFK
 		);
 		[ForeignKey("LoanPurposeFK")]
 		[InverseProperty("StaffLoanRequestLoanPurposeFKs")]
 		public virtual LoanPurpose LoanPurposeLoanPurposeFK => LoanPurposeFK < 1 ? null : (
-			_LoanPurposeLoanPurposeFK == null ? (_LoanPurposeLoanPurposeFK = DTO.LoanPurpose_X("SELECT * FROM tbLoanPurpose WHERE EntryID = " + LoanPurposeFK)[0]) : _LoanPurposeLoanPurposeFK
+			_LoanPurposeLoanPurposeFK == null ? (_LoanPurposeLoanPurposeFK = DTO.LoanPurpose_X("SELECT * FROM tbLoanPurpose WHERE EntryID = " + LoanPurposeFK).FirstOrDefault()) : _LoanPurposeLoanPurposeFK
 		);
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("StaffLoanRequestCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : (
-			_CurrencyCurrencyFK == null ? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]) : _CurrencyCurrencyFK
+			_CurrencyCurrencyFK == null ? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault()) : _CurrencyCurrencyFK
 		);
 		[ForeignKey("RepmtFrequencyFK")]
 		[InverseProperty("StaffLoanRequestRepmtFrequencyFKs")]
 		public virtual Frequency FrequencyRepmtFrequencyFK => RepmtFrequencyFK < 1 ? null : (
-			_FrequencyRepmtFrequencyFK == null ? (_FrequencyRepmtFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + RepmtFrequencyFK)[0]) : _FrequencyRepmtFrequencyFK
+			_FrequencyRepmtFrequencyFK == null ? (_FrequencyRepmtFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + RepmtFrequencyFK).FirstOrDefault()) : _FrequencyRepmtFrequencyFK
 		);
 		[ForeignKey("LoanProviderFK")]
 		[InverseProperty("StaffLoanRequestLoanProviderFKs")]
 		public virtual LoanProvider LoanProviderLoanProviderFK => LoanProviderFK == null ? null : (
-			_LoanProviderLoanProviderFK == null ? (_LoanProviderLoanProviderFK = DTO.LoanProvider_X("SELECT * FROM tbLoanProvider WHERE EntryID = " + LoanProviderFK)[0]) : _LoanProviderLoanProviderFK
+			_LoanProviderLoanProviderFK == null ? (_LoanProviderLoanProviderFK = DTO.LoanProvider_X("SELECT * FROM tbLoanProvider WHERE EntryID = " + LoanProviderFK).FirstOrDefault()) : _LoanProviderLoanProviderFK
 		);
 		[ForeignKey("RejectedBy")]
 		[InverseProperty("StaffLoanRequestRejectedBys")]
 		public virtual Noncorporate NoncorporateRejectedBy => RejectedBy == null ? null : (
-			_NoncorporateRejectedBy == null ? (_NoncorporateRejectedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + RejectedBy)[0]) : _NoncorporateRejectedBy
+			_NoncorporateRejectedBy == null ? (_NoncorporateRejectedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + RejectedBy).FirstOrDefault()) : _NoncorporateRejectedBy
 		);
 		[ForeignKey("NoncorporateFK")]
 		[InverseProperty("StaffLoanRequestNoncorporateFKs")]
 		public virtual Noncorporate NoncorporateNoncorporateFK => NoncorporateFK == null ? null : (
-			_NoncorporateNoncorporateFK == null ? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK)[0]) : _NoncorporateNoncorporateFK
+			_NoncorporateNoncorporateFK == null ? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + NoncorporateFK).FirstOrDefault()) : _NoncorporateNoncorporateFK
 		);
 		[ForeignKey("ArrearsFK")]
 		[InverseProperty("StaffLoanRequestArrearsFKs")]
 		public virtual PayRollProcess PayRollProcessArrearsFK => ArrearsFK == null ? null : (
-			_PayRollProcessArrearsFK == null ? (_PayRollProcessArrearsFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + ArrearsFK)[0]) : _PayRollProcessArrearsFK
+			_PayRollProcessArrearsFK == null ? (_PayRollProcessArrearsFK = DTO.PayRollProcess_X("SELECT * FROM tbPayRollProcess WHERE EntryID = " + ArrearsFK).FirstOrDefault()) : _PayRollProcessArrearsFK
 		);
 		[ForeignKey("CustomerFK")]
 		[InverseProperty("StaffLoanRequestCustomerFKs")]
 		public virtual Customer CustomerCustomerFK => CustomerFK == null ? null : (
-			_CustomerCustomerFK == null ? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK)[0]) : _CustomerCustomerFK
+			_CustomerCustomerFK == null ? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK).FirstOrDefault()) : _CustomerCustomerFK
 		);
 		public static string SelectSQL = "tbStaffLoanRequest.*$CalculatedField$" +
 			", vwEmp_Surname As EmployeeEmployeeFK_Name" +

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("StaffLoanRequestAttachmentStaffLoanRequestFKs")]
 		public virtual StaffLoanRequest StaffLoanRequestStaffLoanRequestFK
 		{ get {
-		return StaffLoanRequestFK < 1 ? null : _StaffLoanRequestStaffLoanRequestFK ?? (_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE EntryID=" + this.StaffLoanRequestFK.ToString())[0]);
+		return StaffLoanRequestFK < 1 ? null : _StaffLoanRequestStaffLoanRequestFK ?? (_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE EntryID=" + this.StaffLoanRequestFK.ToString()).FirstOrDefault());
 		} }
 		
 		private StaffLoanRequest _StaffLoanRequestStaffLoanRequestFK;
@@ -181,7 +182,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("AttachmentType")]
 		public virtual StaffLoanRequestAttachmentType StaffLoanRequestAttachmentTypeAttachmentType
 		{ get {
-		return AttachmentType == null ? null : _StaffLoanRequestAttachmentTypeAttachmentType ?? (_StaffLoanRequestAttachmentTypeAttachmentType = DTO.StaffLoanRequestAttachmentType_X("SELECT * FROM tbStaffLoanRequestAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0]);
+		return AttachmentType == null ? null : _StaffLoanRequestAttachmentTypeAttachmentType ?? (_StaffLoanRequestAttachmentTypeAttachmentType = DTO.StaffLoanRequestAttachmentType_X("SELECT * FROM tbStaffLoanRequestAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault());
 		} }
 		
 		private StaffLoanRequestAttachmentType _StaffLoanRequestAttachmentTypeAttachmentType;

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return this.StaffLoanRequestFK < 1 ? null : _StaffLoanRequestStaffLoanRequestFK ?? (_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE EntryID = " + this.StaffLoanRequestFK.ToString())[0]);
+        return this.StaffLoanRequestFK < 1 ? null : _StaffLoanRequestStaffLoanRequestFK ?? (_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE EntryID = " + this.StaffLoanRequestFK.ToString()).FirstOrDefault());
       }
     }
     /// <summary>for ForeignKey property StaffLoanRequestProcessingActionStaffLoanRequestProcessingActionFK </summary>
@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return this.StaffLoanRequestProcessingActionFK < 1 ? null : _StaffLoanRequestProcessingActionStaffLoanRequestProcessingActionFK ?? (_StaffLoanRequestProcessingActionStaffLoanRequestProcessingActionFK = DTO.StaffLoanRequestProcessingAction_X("SELECT * FROM tbStaffLoanRequestProcessingAction WHERE EntryID = " + this.StaffLoanRequestProcessingActionFK.ToString())[0]);
+        return this.StaffLoanRequestProcessingActionFK < 1 ? null : _StaffLoanRequestProcessingActionStaffLoanRequestProcessingActionFK ?? (_StaffLoanRequestProcessingActionStaffLoanRequestProcessingActionFK = DTO.StaffLoanRequestProcessingAction_X("SELECT * FROM tbStaffLoanRequestProcessingAction WHERE EntryID = " + this.StaffLoanRequestProcessingActionFK.ToString()).FirstOrDefault());
       }
     }
     /// <summary>for ForeignKey property EmployeeActionBy </summary>
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return this.ActionBy < 1 ? null : _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ActionBy.ToString())[0]);
+        return this.ActionBy < 1 ? null : _EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ActionBy.ToString()).FirstOrDefault());
       }
     }
 

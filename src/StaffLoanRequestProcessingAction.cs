@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -88,16 +89,16 @@ namespace ErpWeb.Services.Models
         //-------------------
         [InverseProperty("StaffLoanRequestProcessingActionProcessingActionFKs")]
         [ForeignKey("ProcessingActionFK")]
-        public virtual ProcessingAction ProcessingActionProcessingActionFK { get { return ProcessingActionFK < 1 ? null : _ProcessingActionFK_FK == null ? (_ProcessingActionFK_FK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK)[0]) : _ProcessingActionFK_FK; } }
+        public virtual ProcessingAction ProcessingActionProcessingActionFK { get { return ProcessingActionFK < 1 ? null : _ProcessingActionFK_FK == null ? (_ProcessingActionFK_FK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK).FirstOrDefault()) : _ProcessingActionFK_FK; } }
         [InverseProperty("StaffLoanRequestProcessingActionParentFKs")]
         [ForeignKey("ParentFK")]
-        public virtual StaffLoanRequestProcessingAction StaffLoanRequestProcessingActionParentFK { get { return ParentFK == null ? null : _ParentFK_FK == null ? (_ParentFK_FK = DTO.StaffLoanRequestProcessingAction_X("SELECT * FROM tbStaffLoanRequestProcessingAction WHERE EntryID=" + ParentFK)[0]) : _ParentFK_FK; } }
+        public virtual StaffLoanRequestProcessingAction StaffLoanRequestProcessingActionParentFK { get { return ParentFK == null ? null : _ParentFK_FK == null ? (_ParentFK_FK = DTO.StaffLoanRequestProcessingAction_X("SELECT * FROM tbStaffLoanRequestProcessingAction WHERE EntryID=" + ParentFK).FirstOrDefault()) : _ParentFK_FK; } }
         [InverseProperty("StaffLoanRequestProcessingActionActionBys")]
         [ForeignKey("ActionBy")]
-        public virtual Department DepartmentActionBy { get { return ActionBy < 1 ? null : _ActionBy_FK == null ? (_ActionBy_FK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy)[0]) : _ActionBy_FK; } }
+        public virtual Department DepartmentActionBy { get { return ActionBy < 1 ? null : _ActionBy_FK == null ? (_ActionBy_FK = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy).FirstOrDefault()) : _ActionBy_FK; } }
         [InverseProperty("StaffLoanRequestProcessingActionDurationUnits")]
         [ForeignKey("DurationUnit")]
-        public virtual Frequency FrequencyDurationUnit { get { return DurationUnit < 1 ? null : _DurationUnit_FK == null ? (_DurationUnit_FK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit)[0]) : _DurationUnit_FK; } }
+        public virtual Frequency FrequencyDurationUnit { get { return DurationUnit < 1 ? null : _DurationUnit_FK == null ? (_DurationUnit_FK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit).FirstOrDefault()) : _DurationUnit_FK; } }
         //-------------------
         //-------------------
         //-------------------

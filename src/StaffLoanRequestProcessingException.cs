@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
 				if (StaffLoanRequestFK < 1) return null;
 				if (_StaffLoanRequestStaffLoanRequestFK == null)
 				{
-					_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE EntryID = " + StaffLoanRequestFK.ToString())[0];
+					_StaffLoanRequestStaffLoanRequestFK = DTO.StaffLoanRequest_X("SELECT * FROM tbStaffLoanRequest WHERE EntryID = " + StaffLoanRequestFK.ToString()).FirstOrDefault();
 				}
 				return _StaffLoanRequestStaffLoanRequestFK;
 			}
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
 				if (ExceptionTypeFK < 1) return null;
 				if (_ExceptionTypeExceptionTypeFK == null)
 				{
-					_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString())[0];
+					_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString()).FirstOrDefault();
 				}
 				return _ExceptionTypeExceptionTypeFK;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
 				return
 					this.StaffActivityReportFK < 1 ? null :
 					staffActivityReport != null ? staffActivityReport :
-					(staffActivityReport = ErpWeb.Services.Models.DTO.StaffActivityReport_X("SELECT * FROM tbStaffActivityReport WHERE EntryID = " + this.StaffActivityReportFK.ToString())[0]);
+					(staffActivityReport = ErpWeb.Services.Models.DTO.StaffActivityReport_X("SELECT * FROM tbStaffActivityReport WHERE EntryID = " + this.StaffActivityReportFK.ToString()).FirstOrDefault());
 			}
 		}
 		private StaffActivityReport staffActivityReport;
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
 				return
 					this.CustomerFK < 1 ? null :
 					customer != null ? customer :
-					(customer = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString())[0]);
+					(customer = ErpWeb.Services.Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString()).FirstOrDefault());
 			}
 		}
 		private Customer customer;
@@ -219,7 +220,7 @@ namespace ErpWeb.Services.Models
 				return
 					this.StaffActivityTypeFK < 1 ? null :
 					staffActivityType != null ? staffActivityType :
-					(staffActivityType = ErpWeb.Services.Models.DTO.StaffActivityType_X("SELECT * FROM tbStaffActivityType WHERE EntryID = " + this.StaffActivityTypeFK.ToString())[0]);
+					(staffActivityType = ErpWeb.Services.Models.DTO.StaffActivityType_X("SELECT * FROM tbStaffActivityType WHERE EntryID = " + this.StaffActivityTypeFK.ToString()).FirstOrDefault());
 			}
 		}
 		private StaffActivityType staffActivityType;

@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffReportIssuesParentFKs")]
         public virtual StaffReportIssues StaffReportIssuesParentFK
         {
-            get => ParentFK == null ? null : _StaffReportIssuesParentFK ?? (_StaffReportIssuesParentFK = DTO.StaffReportIssues_X("{ \"EntryID\":" + ParentFK.ToString() + "}")[0]);
+            get => ParentFK == null ? null : _StaffReportIssuesParentFK ?? (_StaffReportIssuesParentFK = DTO.StaffReportIssues_X("{ \"EntryID\":" + ParentFK.ToString() + "}").FirstOrDefault());
         }
         
         StaffActivityReport _StaffActivityReportStaffActivityReportFK;
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffReportIssuesStaffActivityReportFKs")]
         public virtual StaffActivityReport StaffActivityReportStaffActivityReportFK
         {
-            get => StaffActivityReportFK == null ? null : _StaffActivityReportStaffActivityReportFK ?? (_StaffActivityReportStaffActivityReportFK = DTO.StaffActivityReport_X("{ \"EntryID\":" + StaffActivityReportFK.ToString() + "}")[0]);
+            get => StaffActivityReportFK == null ? null : _StaffActivityReportStaffActivityReportFK ?? (_StaffActivityReportStaffActivityReportFK = DTO.StaffActivityReport_X("{ \"EntryID\":" + StaffActivityReportFK.ToString() + "}").FirstOrDefault());
         }
         
         IssueType _IssueTypeIssueTypeFK;
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffReportIssuesIssueTypeFKs")]
         public virtual IssueType IssueTypeIssueTypeFK
         {
-            get => IssueTypeFK < 1 ? null : _IssueTypeIssueTypeFK ?? (_IssueTypeIssueTypeFK = DTO.IssueType_X("{ \"EntryID\":" + IssueTypeFK.ToString() + "}")[0]);
+            get => IssueTypeFK < 1 ? null : _IssueTypeIssueTypeFK ?? (_IssueTypeIssueTypeFK = DTO.IssueType_X("{ \"EntryID\":" + IssueTypeFK.ToString() + "}").FirstOrDefault());
         }
         
         Employee _EmployeeRaisedBy;
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffReportIssuesRaisedBys")]
         public virtual Employee EmployeeRaisedBy
         {
-            get => RaisedBy == null ? null : _EmployeeRaisedBy ?? (_EmployeeRaisedBy = DTO.Employee_X("{ \"ID\":" + RaisedBy.ToString() + "}")[0]);
+            get => RaisedBy == null ? null : _EmployeeRaisedBy ?? (_EmployeeRaisedBy = DTO.Employee_X("{ \"ID\":" + RaisedBy.ToString() + "}").FirstOrDefault());
         }
         
         Customer _CustomerCustomerAffectedFK;
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffReportIssuesCustomerAffectedFKs")]
         public virtual Customer CustomerCustomerAffectedFK
         {
-            get => CustomerAffectedFK == null ? null : _CustomerCustomerAffectedFK ?? (_CustomerCustomerAffectedFK = DTO.Customer_X("{ \"EntryID\":" + CustomerAffectedFK.ToString() + "}")[0]);
+            get => CustomerAffectedFK == null ? null : _CustomerCustomerAffectedFK ?? (_CustomerCustomerAffectedFK = DTO.Customer_X("{ \"EntryID\":" + CustomerAffectedFK.ToString() + "}").FirstOrDefault());
         }
         
         Project _ProjectProjectAffectedFK;
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffReportIssuesProjectAffectedFKs")]
         public virtual Project ProjectProjectAffectedFK
         {
-            get => ProjectAffectedFK == null ? null : _ProjectProjectAffectedFK ?? (_ProjectProjectAffectedFK = DTO.Project_X("{ \"EntryID\":" + ProjectAffectedFK.ToString() + "}")[0]);
+            get => ProjectAffectedFK == null ? null : _ProjectProjectAffectedFK ?? (_ProjectProjectAffectedFK = DTO.Project_X("{ \"EntryID\":" + ProjectAffectedFK.ToString() + "}").FirstOrDefault());
         }
         
         Noncorporate _NoncorporateReportedBy;
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffReportIssuesReportedBys")]
         public virtual Noncorporate NoncorporateReportedBy
         {
-            get => ReportedBy == null ? null : _NoncorporateReportedBy ?? (_NoncorporateReportedBy = DTO.Noncorporate_X("{ \"EntryID\":" + ReportedBy.ToString() + "}")[0]);
+            get => ReportedBy == null ? null : _NoncorporateReportedBy ?? (_NoncorporateReportedBy = DTO.Noncorporate_X("{ \"EntryID\":" + ReportedBy.ToString() + "}").FirstOrDefault());
         }
         
         BillComplaints _BillComplaintsBillComplaintsFK;
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffReportIssuesBillComplaintsFKs")]
         public virtual BillComplaints BillComplaintsBillComplaintsFK
         {
-            get => BillComplaintsFK == null ? null : _BillComplaintsBillComplaintsFK ?? (_BillComplaintsBillComplaintsFK = DTO.BillComplaints_X("{ \"EntryID\":" + BillComplaintsFK.ToString() + "}")[0]);
+            get => BillComplaintsFK == null ? null : _BillComplaintsBillComplaintsFK ?? (_BillComplaintsBillComplaintsFK = DTO.BillComplaints_X("{ \"EntryID\":" + BillComplaintsFK.ToString() + "}").FirstOrDefault());
         }
         
         EnvironmentalNuisanceComplaint _EnvironmentalNuisanceComplaintEnvironmentalNuisanceComplaintFK;
@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffReportIssuesEnvironmentalNuisanceComplaintFKs")]
         public virtual EnvironmentalNuisanceComplaint EnvironmentalNuisanceComplaintEnvironmentalNuisanceComplaintFK
         {
-            get => EnvironmentalNuisanceComplaintFK == null ? null : _EnvironmentalNuisanceComplaintEnvironmentalNuisanceComplaintFK ?? (_EnvironmentalNuisanceComplaintEnvironmentalNuisanceComplaintFK = DTO.EnvironmentalNuisanceComplaint_X("{ \"EntryID\":" + EnvironmentalNuisanceComplaintFK.ToString() + "}")[0]);
+            get => EnvironmentalNuisanceComplaintFK == null ? null : _EnvironmentalNuisanceComplaintEnvironmentalNuisanceComplaintFK ?? (_EnvironmentalNuisanceComplaintEnvironmentalNuisanceComplaintFK = DTO.EnvironmentalNuisanceComplaint_X("{ \"EntryID\":" + EnvironmentalNuisanceComplaintFK.ToString() + "}").FirstOrDefault());
         }
         
         TaxAuditComplaints _TaxAuditComplaintsTaxAuditComplaintsFK;
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("StaffReportIssuesTaxAuditComplaintsFKs")]
         public virtual TaxAuditComplaints TaxAuditComplaintsTaxAuditComplaintsFK
         {
-            get => TaxAuditComplaintsFK == null ? null : _TaxAuditComplaintsTaxAuditComplaintsFK ?? (_TaxAuditComplaintsTaxAuditComplaintsFK = DTO.TaxAuditComplaints_X("{ \"EntryID\":" + TaxAuditComplaintsFK.ToString() + "}")[0]);
+            get => TaxAuditComplaintsFK == null ? null : _TaxAuditComplaintsTaxAuditComplaintsFK ?? (_TaxAuditComplaintsTaxAuditComplaintsFK = DTO.TaxAuditComplaints_X("{ \"EntryID\":" + TaxAuditComplaintsFK.ToString() + "}").FirstOrDefault());
         }
         
 

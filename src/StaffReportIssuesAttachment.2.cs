@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -89,13 +90,13 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StaffReportIssuesAttachment.cs
         [ForeignKey("StaffReportIssuesFK")]
         [InverseProperty("StaffReportIssuesAttachmentStaffReportIssuesFKs")]
-        public virtual StaffReportIssues StaffReportIssuesStaffReportIssuesFK { get { return this.StaffReportIssuesFK < 1 ? null : _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE EntryID = " + this.StaffReportIssuesFK.ToString())[0]); } }
+        public virtual StaffReportIssues StaffReportIssuesStaffReportIssuesFK { get { return this.StaffReportIssuesFK < 1 ? null : _StaffReportIssuesStaffReportIssuesFK ?? (_StaffReportIssuesStaffReportIssuesFK = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE EntryID = " + this.StaffReportIssuesFK.ToString()).FirstOrDefault()); } }
         #endif
         private StaffReportIssues _StaffReportIssuesStaffReportIssuesFK { get; set; }
         #if REPEAT // built in StaffReportIssuesAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("StaffReportIssuesAttachmentAttachmentTypes")]
-        public virtual StaffReportIssuesAttachmentType StaffReportIssuesAttachmentTypeAttachmentType { get { return !this.AttachmentType.HasValue ? null : _StaffReportIssuesAttachmentTypeAttachmentType ?? (_StaffReportIssuesAttachmentTypeAttachmentType = DTO.StaffReportIssuesAttachmentType_X("SELECT * FROM tbStaffReportIssuesAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]); } }
+        public virtual StaffReportIssuesAttachmentType StaffReportIssuesAttachmentTypeAttachmentType { get { return !this.AttachmentType.HasValue ? null : _StaffReportIssuesAttachmentTypeAttachmentType ?? (_StaffReportIssuesAttachmentTypeAttachmentType = DTO.StaffReportIssuesAttachmentType_X("SELECT * FROM tbStaffReportIssuesAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault()); } }
         #endif
         private StaffReportIssuesAttachmentType _StaffReportIssuesAttachmentTypeAttachmentType { get; set; }
        static string _SysDataSP = "spw_StaffReportIssuesAttachment_Action";

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 
@@ -30,7 +31,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (StaffReportIssuesFK >= 1)
-                    return (_StaffReportIssues != null) ? _StaffReportIssues : _StaffReportIssues = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE EntryID = " + StaffReportIssuesFK.ToString())[0];
+                    return (_StaffReportIssues != null) ? _StaffReportIssues : _StaffReportIssues = DTO.StaffReportIssues_X("SELECT * FROM tbStaffReportIssues WHERE EntryID = " + StaffReportIssuesFK.ToString()).FirstOrDefault();
                 else
                     return null;
             }
@@ -43,7 +44,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.AttachmentType.HasValue)
-                    return (_StaffReportIssuesAttachmentType != null) ? _StaffReportIssuesAttachmentType : _StaffReportIssuesAttachmentType = DTO.StaffReportIssuesAttachmentType_X("SELECT * FROM tbStaffReportIssuesAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
+                    return (_StaffReportIssuesAttachmentType != null) ? _StaffReportIssuesAttachmentType : _StaffReportIssuesAttachmentType = DTO.StaffReportIssuesAttachmentType_X("SELECT * FROM tbStaffReportIssuesAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault();
                 else
                     return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ContractFK < 1 ? null : ContractContractFKField == null ? ContractContractFKField = DTO.Contract_X("SELECT * FROM tbContract WHERE [EntryID]=" + ContractFK.ToString())[0] : ContractContractFKField;
+				return ContractFK < 1 ? null : ContractContractFKField == null ? ContractContractFKField = DTO.Contract_X("SELECT * FROM tbContract WHERE [EntryID]=" + ContractFK.ToString()).FirstOrDefault() : ContractContractFKField;
 			}
 		}
 
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return PayableBy < 1 ? null : ContractPartyPayableByField == null ? ContractPartyPayableByField = DTO.ContractParty_X("SELECT * FROM tbContractParty WHERE [EntryID]=" + PayableBy.ToString())[0] : ContractPartyPayableByField;
+				return PayableBy < 1 ? null : ContractPartyPayableByField == null ? ContractPartyPayableByField = DTO.ContractParty_X("SELECT * FROM tbContractParty WHERE [EntryID]=" + PayableBy.ToString()).FirstOrDefault() : ContractPartyPayableByField;
 			}
 		}
 
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BillDetailsFK == null ? null : BillDetailsBillDetailsFKField == null ? BillDetailsBillDetailsFKField = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE [EntryID]=" + (BillDetailsFK??0).ToString())[0] : BillDetailsBillDetailsFKField;
+				return BillDetailsFK == null ? null : BillDetailsBillDetailsFKField == null ? BillDetailsBillDetailsFKField = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE [EntryID]=" + (BillDetailsFK??0).ToString()).FirstOrDefault() : BillDetailsBillDetailsFKField;
 			}
 		}
 

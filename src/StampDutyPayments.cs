@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -89,27 +90,27 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("StampDutyPaymentsStampDutyFKs")]
         [ForeignKey("StampDutyFK")]
-        public virtual StampDuty StampDutyStampDutyFK => StampDutyFK < 1 ? null : _StampDutyStampDutyFK ?? (_StampDutyStampDutyFK = DTO.StampDuty_X("SELECT * FROM tbStampDuty WHERE EntryID=" + StampDutyFK.ToString())[0]);
+        public virtual StampDuty StampDutyStampDutyFK => StampDutyFK < 1 ? null : _StampDutyStampDutyFK ?? (_StampDutyStampDutyFK = DTO.StampDuty_X("SELECT * FROM tbStampDuty WHERE EntryID=" + StampDutyFK.ToString()).FirstOrDefault());
         private StampDuty _StampDutyStampDutyFK = null;
 
         [ForeignKey("BankAccountFK")]
         [InverseProperty("StampDutyPaymentsBankAccountFKs")]
-        public virtual BankAccount BankAccountBankAccountFK => BankAccountFK < 1 ? null : _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount_X("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK.ToString())[0]);
+        public virtual BankAccount BankAccountBankAccountFK => BankAccountFK < 1 ? null : _BankAccountBankAccountFK ?? (_BankAccountBankAccountFK = DTO.BankAccount_X("SELECT * FROM tbBankAccount WHERE EntryID=" + BankAccountFK.ToString()).FirstOrDefault());
         private BankAccount _BankAccountBankAccountFK = null;
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("StampDutyPaymentsCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault());
         private Currency _CurrencyCurrencyFK = null;
 
         [InverseProperty("StampDutyPaymentsPaidBys")]
         [ForeignKey("PaidBy")]
-        public virtual Customer CustomerPaidBy => PaidBy == null ? null : _CustomerPaidBy ??(_CustomerPaidBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy.ToString())[0]);
+        public virtual Customer CustomerPaidBy => PaidBy == null ? null : _CustomerPaidBy ??(_CustomerPaidBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PaidBy.ToString()).FirstOrDefault());
         private Customer _CustomerPaidBy = null;
 
         [InverseProperty("StampDutyPaymentsPostingChartFKs")]
         [ForeignKey("PostingChartFK")]
-        public virtual PostingChart PostingChartPostingChartFK => PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0]);
+        public virtual PostingChart PostingChartPostingChartFK => PostingChartFK == null ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault());
         private PostingChart _PostingChartPostingChartFK = null;
 
         #endregion Navigation Properties

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.StockSharesFK < 1) { return null; } // No FK value => No data!!
 
-                return MyStockSharesStockSharesFK ?? (MyStockSharesStockSharesFK = DTO.StockShares_X("SELECT A0.EntryID, A0.CompanyName, A0.Symbol, A0.Notes, A0.CreatedBy, A0.CreatedOn, A0.UpdatedBy, A0.UpdatedOn, A0.SysRef, A0.SysRowVersion, A0.IsDeleted FROM tbStockShares A0 WHERE A0.EntryID = " + this.StockSharesFK.ToString())[0]);
+                return MyStockSharesStockSharesFK ?? (MyStockSharesStockSharesFK = DTO.StockShares_X("SELECT A0.EntryID, A0.CompanyName, A0.Symbol, A0.Notes, A0.CreatedBy, A0.CreatedOn, A0.UpdatedBy, A0.UpdatedOn, A0.SysRef, A0.SysRowVersion, A0.IsDeleted FROM tbStockShares A0 WHERE A0.EntryID = " + this.StockSharesFK.ToString()).FirstOrDefault());
             }
         } // StockSharesStockSharesFK
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.Collections.Generic;
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
 	{
 	    get
 	    {
-	        return StockSharesFK < 1 ? null : _StockSharesStockSharesFK != null ? _StockSharesStockSharesFK : _StockSharesStockSharesFK = DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID = " + StockSharesFK.ToString())[0]; 
+	        return StockSharesFK < 1 ? null : _StockSharesStockSharesFK != null ? _StockSharesStockSharesFK : _StockSharesStockSharesFK = DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID = " + StockSharesFK.ToString()).FirstOrDefault(); 
 	    }
 	}
 	#endif

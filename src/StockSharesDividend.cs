@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
                 {
                     return null;
                 }
-                _StockShares = _StockShares ?? DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString())[0];
+                _StockShares = _StockShares ?? DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString()).FirstOrDefault();
                 return _StockShares;
             }
         }

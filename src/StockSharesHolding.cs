@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (Buyer == null) return null;
-                if (_customerBuyer == null) _customerBuyer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Buyer.ToString())[0];
+                if (_customerBuyer == null) _customerBuyer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Buyer.ToString()).FirstOrDefault();
                 return _customerBuyer;
             }
         }
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (Seller == null) return null;
-                if (_customerSeller == null) _customerSeller = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Seller.ToString())[0];
+                if (_customerSeller == null) _customerSeller = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Seller.ToString()).FirstOrDefault();
                 return _customerSeller;
             }
         }
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (StockSharesFK < 1) return null;
-                if (_stockShares == null) _stockShares = DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID = " + StockSharesFK.ToString())[0];
+                if (_stockShares == null) _stockShares = DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID = " + StockSharesFK.ToString()).FirstOrDefault();
                 return _stockShares;
             }
         }
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (StockBrokerFK == null) return null;
-                if (_stockBroker == null) _stockBroker = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + StockBrokerFK.ToString())[0];
+                if (_stockBroker == null) _stockBroker = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + StockBrokerFK.ToString()).FirstOrDefault();
                 return _stockBroker;
             }
         }
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ExchangeFK == null) return null;
-                if (_exchange == null) _exchange = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + ExchangeFK.ToString())[0];
+                if (_exchange == null) _exchange = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + ExchangeFK.ToString()).FirstOrDefault();
                 return _exchange;
             }
         }
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BuyerBankAcount == null) return null;
-                if (_buyerBankAccount == null) _buyerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + BuyerBankAcount.ToString())[0];
+                if (_buyerBankAccount == null) _buyerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + BuyerBankAcount.ToString()).FirstOrDefault();
                 return _buyerBankAccount;
             }
         }
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (SellerBankAcount == null) return null;
-                if (_sellerBankAccount == null) _sellerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SellerBankAcount.ToString())[0];
+                if (_sellerBankAccount == null) _sellerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SellerBankAcount.ToString()).FirstOrDefault();
                 return _sellerBankAccount;
             }
         }
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (StockSharesSplitFK == null) return null;
-                if (_stockSharesSplit == null) _stockSharesSplit = DTO.StockSharesSplit_X("SELECT * FROM tbStockSharesSplit WHERE EntryID = " + StockSharesSplitFK.ToString())[0];
+                if (_stockSharesSplit == null) _stockSharesSplit = DTO.StockSharesSplit_X("SELECT * FROM tbStockSharesSplit WHERE EntryID = " + StockSharesSplitFK.ToString()).FirstOrDefault();
                 return _stockSharesSplit;
             }
         }
@@ -181,7 +182,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (StockSharesBonusFK == null) return null;
-                if (_stockSharesBonus == null) _stockSharesBonus = DTO.StockSharesBonus_X("SELECT * FROM tbStockSharesBonus WHERE EntryID = " + StockSharesBonusFK.ToString())[0];
+                if (_stockSharesBonus == null) _stockSharesBonus = DTO.StockSharesBonus_X("SELECT * FROM tbStockSharesBonus WHERE EntryID = " + StockSharesBonusFK.ToString()).FirstOrDefault();
                 return _stockSharesBonus;
             }
         }
@@ -193,7 +194,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (StockSharesDividendFK == null) return null;
-                if (_stockSharesDividend == null) _stockSharesDividend = DTO.StockSharesDividend_X("SELECT * FROM tbStockSharesDividend WHERE EntryID = " + StockSharesDividendFK.ToString())[0];
+                if (_stockSharesDividend == null) _stockSharesDividend = DTO.StockSharesDividend_X("SELECT * FROM tbStockSharesDividend WHERE EntryID = " + StockSharesDividendFK.ToString()).FirstOrDefault();
                 return _stockSharesDividend;
             }
         }

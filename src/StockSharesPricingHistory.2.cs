@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         public virtual StockShares StockSharesStockSharesFK {
             get
             {
-                return (StockSharesFK < 1) ? null : stockSharesStockSharesFK ?? (stockSharesStockSharesFK = DTO.StockShares_X(@"SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString())[0]);
+                return (StockSharesFK < 1) ? null : stockSharesStockSharesFK ?? (stockSharesStockSharesFK = DTO.StockShares_X(@"SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString()).FirstOrDefault());
             }
         }
         #endif

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			{
 				return this.StockSharesFK < 1 
 					? null
-					: this._StockSharesStockSharesFK ?? (this._StockSharesStockSharesFK = DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID = " + StockSharesFK.ToString())[ 0]);
+					: this._StockSharesStockSharesFK ?? (this._StockSharesStockSharesFK = DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID = " + StockSharesFK.ToString()).FirstOrDefault());
 			}
 		}
 

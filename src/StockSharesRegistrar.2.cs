@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                return _StockSharesStockSharesFK ?? (_StockSharesStockSharesFK = DTO.StockShares_X(A.OTWB.B(606865) + StockSharesFK.ToString())[0]);
+                return _StockSharesStockSharesFK ?? (_StockSharesStockSharesFK = DTO.StockShares_X(A.OTWB.B(606865) + StockSharesFK.ToString()).FirstOrDefault());
             }
         }
         private Corporate _CorporateRegistrarFK = null;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
                     return null;
                 }
 
-                return _CorporateRegistrarFK ?? (_CorporateRegistrarFK = DTO.Corporate_X(A.OTWB.B(319293) + RegistrarFK.ToString())[0]);
+                return _CorporateRegistrarFK ?? (_CorporateRegistrarFK = DTO.Corporate_X(A.OTWB.B(319293) + RegistrarFK.ToString()).FirstOrDefault());
             }
         }
         #if REPEAT // built in StockSharesRegistrar-ALL.cs

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -112,10 +113,10 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in StockSharesRegistrar.2.cs
         [InverseProperty ( "StockSharesRegistrarStockSharesFKs" )]
         [ForeignKey ( "StockSharesFK" )]
-        public virtual StockShares StockSharesStockSharesFK { get { return StockSharesFK < 1 ? null : stockSharesStockSharesFK ?? (stockSharesStockSharesFK = DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString())[0]); } }
+        public virtual StockShares StockSharesStockSharesFK { get { return StockSharesFK < 1 ? null : stockSharesStockSharesFK ?? (stockSharesStockSharesFK = DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString()).FirstOrDefault()); } }
         [InverseProperty ( "StockSharesRegistrarRegistrarFKs" )]
         [ForeignKey ( "RegistrarFK" )]
-        public virtual Corporate CorporateRegistrarFK { get { return RegistrarFK == null ? null : corporateRegistrarFK ?? (corporateRegistrarFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + RegistrarFK.ToString())[0]); } }
+        public virtual Corporate CorporateRegistrarFK { get { return RegistrarFK == null ? null : corporateRegistrarFK ?? (corporateRegistrarFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + RegistrarFK.ToString()).FirstOrDefault()); } }
         #endif
         #endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -203,7 +204,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                StockShares stockShares = StockSharesFK < 1 ? null : _StockSharesStockSharesFK ?? (_StockSharesStockSharesFK = ErpWeb.Services.Models.DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString())[0]);
+                StockShares stockShares = StockSharesFK < 1 ? null : _StockSharesStockSharesFK ?? (_StockSharesStockSharesFK = ErpWeb.Services.Models.DTO.StockShares_X("SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString()).FirstOrDefault());
 
                 return stockShares;
             }

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         public virtual StockShares StockSharesStockSharesFK => StockSharesFK < 1
             ? null
             : _StockSharesStockSharesFK ?? (_StockSharesStockSharesFK =
-                  DTO.StockShares_X(@"SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString())[0]);
+                  DTO.StockShares_X(@"SELECT * FROM tbStockShares WHERE EntryID=" + StockSharesFK.ToString()).FirstOrDefault());
         #endif
 
         #endregion

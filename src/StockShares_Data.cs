@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return QuotedCompany < 1 ? null : field_CorporateQuotedCompany ?? (field_CorporateQuotedCompany = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE [EntryID]=" + QuotedCompany)[0]);
+                return QuotedCompany < 1 ? null : field_CorporateQuotedCompany ?? (field_CorporateQuotedCompany = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE [EntryID]=" + QuotedCompany).FirstOrDefault());
             }
         }
         private Corporate field_CorporateQuotedCompany;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SecurityTpeFK < 1 ? null : field_SecurityTpeSecurityTpeFK ?? (field_SecurityTpeSecurityTpeFK = DTO.SecurityTpe_X("SELECT * FROM tbSecurityTpe WHERE [EntryID]=" + SecurityTpeFK)[0]);
+                return SecurityTpeFK < 1 ? null : field_SecurityTpeSecurityTpeFK ?? (field_SecurityTpeSecurityTpeFK = DTO.SecurityTpe_X("SELECT * FROM tbSecurityTpe WHERE [EntryID]=" + SecurityTpeFK).FirstOrDefault());
             }
         }
         private SecurityTpe field_SecurityTpeSecurityTpeFK;
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ExchangeFK == null ? null : field_CorporateExchangeFK ?? (field_CorporateExchangeFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE [EntryID]=" + ExchangeFK)[0]);
+                return ExchangeFK == null ? null : field_CorporateExchangeFK ?? (field_CorporateExchangeFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE [EntryID]=" + ExchangeFK).FirstOrDefault());
             }
         }
         private Corporate field_CorporateExchangeFK;

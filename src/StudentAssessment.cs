@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using Strings = global::A.OTWB;
 using ErpWeb.Services.MyCode;
@@ -83,7 +84,7 @@ Strings.B(6461) + (String.IsNullOrEmpty(SysRef)?Strings.B(16199):Strings.B(16176
 				if (StudentFK<1)
 					return null;
 				if (_ClassRegistrationStudentFK==null)
-					_ClassRegistrationStudentFK = DTO.ClassRegistration_X(Strings.B(823319) + StudentFK.ToString())[0];
+					_ClassRegistrationStudentFK = DTO.ClassRegistration_X(Strings.B(823319) + StudentFK.ToString()).FirstOrDefault();
 				return _ClassRegistrationStudentFK;
 			}
 		}
@@ -100,7 +101,7 @@ Strings.B(6461) + (String.IsNullOrEmpty(SysRef)?Strings.B(16199):Strings.B(16176
 				if (ClassTeacherFK<1)
 					return null;
 				if (_ClassTeacherClassTeacherFK==null)
-					_ClassTeacherClassTeacherFK = DTO.ClassTeacher_X(Strings.B(1212922) + ClassTeacherFK.ToString())[0];
+					_ClassTeacherClassTeacherFK = DTO.ClassTeacher_X(Strings.B(1212922) + ClassTeacherFK.ToString()).FirstOrDefault();
 				return _ClassTeacherClassTeacherFK;
 			}
 		}
@@ -117,7 +118,7 @@ Strings.B(6461) + (String.IsNullOrEmpty(SysRef)?Strings.B(16199):Strings.B(16176
 				if (PeriodFK<1)
 					return null;
 				if (_StudentAppraisalPeriodPeriodFK==null)
-					_StudentAppraisalPeriodPeriodFK = DTO.StudentAppraisalPeriod_X(Strings.B(1229610) + PeriodFK.ToString())[0];
+					_StudentAppraisalPeriodPeriodFK = DTO.StudentAppraisalPeriod_X(Strings.B(1229610) + PeriodFK.ToString()).FirstOrDefault();
 				return _StudentAppraisalPeriodPeriodFK;
 			}
 		}
@@ -134,7 +135,7 @@ Strings.B(6461) + (String.IsNullOrEmpty(SysRef)?Strings.B(16199):Strings.B(16176
 				if (CriteriaFK<1)
 					return null;
 				if (_StudentAppraisalCriteriaCriteriaFK==null)
-					_StudentAppraisalCriteriaCriteriaFK = DTO.StudentAppraisalCriteria_X(Strings.B(1229733) + CriteriaFK.ToString())[0];
+					_StudentAppraisalCriteriaCriteriaFK = DTO.StudentAppraisalCriteria_X(Strings.B(1229733) + CriteriaFK.ToString()).FirstOrDefault();
 				return _StudentAppraisalCriteriaCriteriaFK;
 			}
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
         public virtual SchoolYear SchoolYearSchoolYearFK {
             get
             {
-                return (SchoolYearFK >=1) ? _SchoolYearSchoolYearFK ?? (_SchoolYearSchoolYearFK = DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID=" + SchoolYearFK)[0]) : null;
+                return (SchoolYearFK >=1) ? _SchoolYearSchoolYearFK ?? (_SchoolYearSchoolYearFK = DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID=" + SchoolYearFK).FirstOrDefault()) : null;
             }
         }
         
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
         public virtual Noncorporate NoncorporateStudentFK {
             get
             {
-                return (StudentFK >=1) ? _NoncorporateStudentFK ?? (_NoncorporateStudentFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + StudentFK)[0]) : null;
+                return (StudentFK >=1) ? _NoncorporateStudentFK ?? (_NoncorporateStudentFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + StudentFK).FirstOrDefault()) : null;
             }
         }
         
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
         public virtual StudentExitMode StudentExitModeStudentExitModeFK {
             get
             {
-                return (StudentExitModeFK.HasValue) ? _StudentExitModeStudentExitModeFK ?? (_StudentExitModeStudentExitModeFK = DTO.StudentExitMode_X("SELECT * FROM tbStudentExitMode WHERE EntryID=" + StudentExitModeFK)[0]) : null;
+                return (StudentExitModeFK.HasValue) ? _StudentExitModeStudentExitModeFK ?? (_StudentExitModeStudentExitModeFK = DTO.StudentExitMode_X("SELECT * FROM tbStudentExitMode WHERE EntryID=" + StudentExitModeFK).FirstOrDefault()) : null;
             }
         }
         
@@ -166,7 +167,7 @@ namespace ErpWeb.Services.Models
         public virtual BillingServiceItem BillingServiceItemBillingServiceItemFK {
             get
             {
-                return (BillingServiceItemFK.HasValue) ? _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + BillingServiceItemFK)[0]) : null;
+                return (BillingServiceItemFK.HasValue) ? _BillingServiceItemBillingServiceItemFK ?? (_BillingServiceItemBillingServiceItemFK = DTO.BillingServiceItem_X("SELECT * FROM tbBillingServiceItem WHERE EntryID=" + BillingServiceItemFK).FirstOrDefault()) : null;
             }
         }
         

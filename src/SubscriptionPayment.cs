@@ -76,21 +76,21 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("SubscriptionSubscribersFK"), InverseProperty("SubscriptionPaymentSubscriptionSubscribersFKs")]
 		public virtual SubscriptionSubscribers SubscriptionSubscribersSubscriptionSubscribersFK
 		{
-			get { return SubscriptionSubscribersFK < 1 ? null : this._SubscriptionSubscribersSubscriptionSubscribersFK == null ? this._SubscriptionSubscribersSubscriptionSubscribersFK = DTO.SubscriptionSubscribers_X("SELECT * FROM tbSubscriptionSubscribers WHERE EntryID = " + SubscriptionSubscribersFK.ToString())[0] : this._SubscriptionSubscribersSubscriptionSubscribersFK; }
+			get { return SubscriptionSubscribersFK < 1 ? null : this._SubscriptionSubscribersSubscriptionSubscribersFK == null ? this._SubscriptionSubscribersSubscriptionSubscribersFK = DTO.SubscriptionSubscribers_X("SELECT * FROM tbSubscriptionSubscribers WHERE EntryID = " + SubscriptionSubscribersFK.ToString()).FirstOrDefault() : this._SubscriptionSubscribersSubscriptionSubscribersFK; }
 		}
 		private BankTransaction _BankTransactionBankTransactionFK;
 		
 		[ForeignKey("BankTransactionFK"), InverseProperty("SubscriptionPaymentBankTransactionFKs")]
 		public virtual BankTransaction BankTransactionBankTransactionFK
 		{
-			get { return !BankTransactionFK.HasValue ? null : this._BankTransactionBankTransactionFK == null ? this._BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString())[0] : this._BankTransactionBankTransactionFK; }
+			get { return !BankTransactionFK.HasValue ? null : this._BankTransactionBankTransactionFK == null ? this._BankTransactionBankTransactionFK = DTO.BankTransaction_X("SELECT * FROM tbBankTransaction WHERE EntryID = " + BankTransactionFK.ToString()).FirstOrDefault() : this._BankTransactionBankTransactionFK; }
 		}
 		private BankTransactionObject _BankTransactionObjectBankTransactionObjectFK;
 		
 		[ForeignKey("BankTransactionObjectFK"), InverseProperty("SubscriptionPaymentBankTransactionObjectFKs")]
 		public virtual BankTransactionObject BankTransactionObjectBankTransactionObjectFK
 		{
-			get { return !BankTransactionObjectFK.HasValue ? null : this._BankTransactionObjectBankTransactionObjectFK == null ? this._BankTransactionObjectBankTransactionObjectFK = DTO.BankTransactionObject_X("SELECT * FROM tbBankTransactionObject WHERE EntryID = " + BankTransactionObjectFK.ToString())[0] : this._BankTransactionObjectBankTransactionObjectFK; }
+			get { return !BankTransactionObjectFK.HasValue ? null : this._BankTransactionObjectBankTransactionObjectFK == null ? this._BankTransactionObjectBankTransactionObjectFK = DTO.BankTransactionObject_X("SELECT * FROM tbBankTransactionObject WHERE EntryID = " + BankTransactionObjectFK.ToString()).FirstOrDefault() : this._BankTransactionObjectBankTransactionObjectFK; }
 		}
 		static string _SysDataSP = "dbo.tbSubscriptionPayment_S";
 		public static string SysDataSP

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -103,7 +104,7 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 		// REFERENCE (one) TABLES to return - consolidated in App
 		[InverseProperty("SubscriptionServiceParentFKs")]
 		[ForeignKey("ParentFK")]
-		public virtual SubscriptionService SubscriptionServiceParentFK { get { return ParentFK == null ? null : _SubscriptionServiceParentFK ?? (_SubscriptionServiceParentFK = DTO.SubscriptionService_X("SELECT * FROM tbSubscriptionService WHERE EntryID = "+ParentFK)[0]); } }
+		public virtual SubscriptionService SubscriptionServiceParentFK { get { return ParentFK == null ? null : _SubscriptionServiceParentFK ?? (_SubscriptionServiceParentFK = DTO.SubscriptionService_X("SELECT * FROM tbSubscriptionService WHERE EntryID = "+ParentFK).FirstOrDefault()); } }
 		private static string _GetSP = "spTableDataGet_Web";
 		public static string SysDataSP { private get { return _GetSP; } set { _GetSP = value; } }
 
@@ -278,10 +279,10 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 		// REFERENCE (one) TABLES to return - consolidated in App
 		[InverseProperty("SubscriptionServiceFeaturesSubscriptionServiceFKs")]
 		[ForeignKey("SubscriptionServiceFK")]
-		public virtual SubscriptionService SubscriptionServiceSubscriptionServiceFK { get { return SubscriptionServiceFK>= 1 ? _SubscriptionServiceSubscriptionServiceFK ?? (_SubscriptionServiceSubscriptionServiceFK = DTO.SubscriptionService_X("SELECT * FROM tbSubscriptionService WHERE EntryID = "+SubscriptionServiceFK)[0]) : null; } }
+		public virtual SubscriptionService SubscriptionServiceSubscriptionServiceFK { get { return SubscriptionServiceFK>= 1 ? _SubscriptionServiceSubscriptionServiceFK ?? (_SubscriptionServiceSubscriptionServiceFK = DTO.SubscriptionService_X("SELECT * FROM tbSubscriptionService WHERE EntryID = "+SubscriptionServiceFK).FirstOrDefault()) : null; } }
 		[InverseProperty("SubscriptionServiceFeaturesSubscriptionFeaturesFKs")]
 		[ForeignKey("SubscriptionFeaturesFK")]
-		public virtual SubscriptionFeatures SubscriptionFeaturesSubscriptionFeaturesFK { get { return SubscriptionFeaturesFK>= 1 ? _SubscriptionFeaturesSubscriptionFeaturesFK ?? (_SubscriptionFeaturesSubscriptionFeaturesFK = DTO.SubscriptionFeatures_X("SELECT * FROM tbSubscriptionFeatures WHERE EntryID = "+SubscriptionFeaturesFK)[0]) : null; } }
+		public virtual SubscriptionFeatures SubscriptionFeaturesSubscriptionFeaturesFK { get { return SubscriptionFeaturesFK>= 1 ? _SubscriptionFeaturesSubscriptionFeaturesFK ?? (_SubscriptionFeaturesSubscriptionFeaturesFK = DTO.SubscriptionFeatures_X("SELECT * FROM tbSubscriptionFeatures WHERE EntryID = "+SubscriptionFeaturesFK).FirstOrDefault()) : null; } }
 		private static string _GetSP = "spTableDataGet_Web";
 		public static string SysDataSP { private get { return _GetSP; } set { _GetSP = value; } }
 

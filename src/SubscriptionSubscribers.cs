@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
            {
                if(CustomerFK >= 1)
                    if(__CustomerCustomerFK == null)
-                       __CustomerCustomerFK = DTO.Customer_X("Select * from tbCustomers where EntryID=" + CustomerFK.ToString())[0];
+                       __CustomerCustomerFK = DTO.Customer_X("Select * from tbCustomers where EntryID=" + CustomerFK.ToString()).FirstOrDefault();
 
                return CustomerFK >= 1 ? __CustomerCustomerFK : null;
            }
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
            {
                if(SubscriptionServiceFK >= 1)
                    if(__SubscriptionServiceSubscriptionServiceFK == null)
-                       __SubscriptionServiceSubscriptionServiceFK = DTO.SubscriptionService_X("Select * from tbSubscriptionService where EntryID=" + SubscriptionServiceFK.ToString())[0];
+                       __SubscriptionServiceSubscriptionServiceFK = DTO.SubscriptionService_X("Select * from tbSubscriptionService where EntryID=" + SubscriptionServiceFK.ToString()).FirstOrDefault();
 
                return SubscriptionServiceFK >= 1 ? __SubscriptionServiceSubscriptionServiceFK : null;
            }

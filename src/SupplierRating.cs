@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Invoice InvoiceInvoiceFK {
 			get {
 				if (InvoiceFK >= 1) {
-					return _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + InvoiceFK.ToString())[0]);
+					return _InvoiceInvoiceFK ?? (_InvoiceInvoiceFK = DTO.Invoice_X("SELECT * FROM tbInvoice WHERE EntryID = " + InvoiceFK.ToString()).FirstOrDefault());
 				} else { return null; }
 			}
 		}
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models {
 		public virtual Employee EmployeeRatedBy {
 			get {
 				if (RatedBy >= 1) {
-					return _EmployeeRatedBy ?? (_EmployeeRatedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + RatedBy.ToString())[0]);
+					return _EmployeeRatedBy ?? (_EmployeeRatedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + RatedBy.ToString()).FirstOrDefault());
 				} else { return null; }
 			}
 		}
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models {
 		public virtual SupplierCriteria SupplierCriteriaCriteriaFK {
 			get {
 				if (CriteriaFK >= 1) {
-					return _SupplierCriteriaCriteriaFK ?? (_SupplierCriteriaCriteriaFK = DTO.SupplierCriteria_X("SELECT * FROM tbSupplierCriteria WHERE EntryID = " + CriteriaFK.ToString())[0]);
+					return _SupplierCriteriaCriteriaFK ?? (_SupplierCriteriaCriteriaFK = DTO.SupplierCriteria_X("SELECT * FROM tbSupplierCriteria WHERE EntryID = " + CriteriaFK.ToString()).FirstOrDefault());
 				} else { return null; }
 			}
 		}

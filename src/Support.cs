@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -61,73 +62,73 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("SupportReportedBys")]
 		[ForeignKey("ReportedBy")]
 		public virtual Noncorporate NoncorporateReportedBy
-			{ get { return ReportedBy < 1 ? null : _noncorporateReportedBy ?? (_noncorporateReportedBy=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE (entryID="+ReportedBy.ToString()+")")[0]); } } 
+			{ get { return ReportedBy < 1 ? null : _noncorporateReportedBy ?? (_noncorporateReportedBy=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE (entryID="+ReportedBy.ToString()+")").FirstOrDefault()); } } 
 		
 		[ForeignKey("CustomerAffectedFK")]
 		[InverseProperty("SupportCustomerAffectedFKs")]
 		public virtual Customer CustomerCustomerAffectedFK
 			{ get { return !CustomerAffectedFK.HasValue ? null : _customerCustomerAffectedFK ??  
-				(_customerCustomerAffectedFK=DTO.Customer_X("SELECT * FROM tbCustomer WHERE (entryID="+CustomerAffectedFK.ToString()+")")[0]); } } 
+				(_customerCustomerAffectedFK=DTO.Customer_X("SELECT * FROM tbCustomer WHERE (entryID="+CustomerAffectedFK.ToString()+")").FirstOrDefault()); } } 
 		
 		[InverseProperty("SupportIssueCategoryFKs")]
 		[ForeignKey("IssueCategoryFK")]
 		public virtual IssueCategory IssueCategoryIssueCategoryFK
 			{ get { return IssueCategoryFK < 1 ? null : _issueCategoryIssueCategoryFK ??  
-				(_issueCategoryIssueCategoryFK=DTO.IssueCategory_X("SELECT * FROM tbIssueCategory WHERE (entryID="+IssueCategoryFK.ToString()+")")[0]); } } 
+				(_issueCategoryIssueCategoryFK=DTO.IssueCategory_X("SELECT * FROM tbIssueCategory WHERE (entryID="+IssueCategoryFK.ToString()+")").FirstOrDefault()); } } 
 		
 		[ForeignKey("ParentFK")]
 		[InverseProperty("SupportParentFKs")]
 		public virtual Support SupportParentFK
 			{ get { return !ParentFK.HasValue ? null : _supportParentFK ??  
-				(_supportParentFK=DTO.Support_X("SELECT * FROM tbSupport WHERE (entryID="+ParentFK.ToString()+")")[0]); } } 
+				(_supportParentFK=DTO.Support_X("SELECT * FROM tbSupport WHERE (entryID="+ParentFK.ToString()+")").FirstOrDefault()); } } 
 		
 		[InverseProperty("SupportPriorityFKs")]
 		[ForeignKey("PriorityFK")]
 		public virtual Priority PriorityPriorityFK
 			{ get { return !PriorityFK.HasValue ? null : _priorityPriorityFK ??  
-				(_priorityPriorityFK=DTO.Priority_X("SELECT * FROM tbPriority WHERE (entryID="+PriorityFK.ToString()+")")[0]); } } 
+				(_priorityPriorityFK=DTO.Priority_X("SELECT * FROM tbPriority WHERE (entryID="+PriorityFK.ToString()+")").FirstOrDefault()); } } 
 		
 		[ForeignKey("ChatGroupFK")]
 		[InverseProperty("SupportChatGroupFKs")]
 		public virtual ChatGroup ChatGroupChatGroupFK
 			{ get { return !ChatGroupFK.HasValue ? null : _chatGroupChatGroupFK ??  
-				(_chatGroupChatGroupFK=DTO.ChatGroup_X("SELECT * FROM tbChatGroup WHERE (entryID="+ChatGroupFK.ToString()+")")[0]); } } 
+				(_chatGroupChatGroupFK=DTO.ChatGroup_X("SELECT * FROM tbChatGroup WHERE (entryID="+ChatGroupFK.ToString()+")").FirstOrDefault()); } } 
 		
 		[ForeignKey("ReviewedByFK")]
 		[InverseProperty("SupportReviewedByFKs")]
 		public virtual Noncorporate NoncorporateReviewedByFK
 			{ get { return !ReviewedByFK.HasValue ? null : _noncorporateReviewedByFK ??  
-				(_noncorporateReviewedByFK=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE (entryID="+ReviewedByFK.ToString()+")")[0]); } } 
+				(_noncorporateReviewedByFK=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE (entryID="+ReviewedByFK.ToString()+")").FirstOrDefault()); } } 
 		
 		[ForeignKey("ConfirmedBy")]
 		[InverseProperty("SupportConfirmedBys")]
 		public virtual Noncorporate NoncorporateConfirmedBy
 			{ get { return !ConfirmedBy.HasValue ? null : _noncorporateConfirmedBy ??  
-				(_noncorporateConfirmedBy=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE (entryID="+ConfirmedBy.ToString()+")")[0]); } } 
+				(_noncorporateConfirmedBy=DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE (entryID="+ConfirmedBy.ToString()+")").FirstOrDefault()); } } 
 		
 		[InverseProperty("SupportProjectFKs")]
 		[ForeignKey("ProjectFK")]
 		public virtual Project ProjectProjectFK
 			{ get { return !ProjectFK.HasValue ? null : _projectProjectFK ??  
-				(_projectProjectFK=DTO.Project_X("SELECT * FROM tbProject WHERE (entryID="+ProjectFK.ToString()+")")[0]); } } 
+				(_projectProjectFK=DTO.Project_X("SELECT * FROM tbProject WHERE (entryID="+ProjectFK.ToString()+")").FirstOrDefault()); } } 
 		
 		[InverseProperty("SupportAddressLocationFKs")]
 		[ForeignKey("AddressLocationFK")]
 		public virtual AddressLocation AddressLocationAddressLocationFK
 			{ get { return !AddressLocationFK.HasValue ? null : _addressLocationAddressLocationFK ??  
-				(_addressLocationAddressLocationFK=DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE (entryID="+AddressLocationFK.ToString()+")")[0]); } } 
+				(_addressLocationAddressLocationFK=DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE (entryID="+AddressLocationFK.ToString()+")").FirstOrDefault()); } } 
 		
 		[ForeignKey("ClientFK")]
 		[InverseProperty("SupportClientFKs")]
 		public virtual Department DepartmentClientFK
 			{ get { return !ClientFK.HasValue ? null : _departmentClientFK ??  
-				(_departmentClientFK=DTO.Department_X("SELECT * FROM tbDepartment WHERE (entryID="+ClientFK.ToString()+")")[0]); } } 
+				(_departmentClientFK=DTO.Department_X("SELECT * FROM tbDepartment WHERE (entryID="+ClientFK.ToString()+")").FirstOrDefault()); } } 
 		
 		[InverseProperty("SupportBillDetailsFKs")]
 		[ForeignKey("BillDetailsFK")]
 		public virtual BillDetails BillDetailsBillDetailsFK
 			{ get { return !BillDetailsFK.HasValue ? null : _billDetailsBillDetailsFK ??  
-				(_billDetailsBillDetailsFK=DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE (entryID="+BillDetailsFK.ToString()+")")[0]); } } 
+				(_billDetailsBillDetailsFK=DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE (entryID="+BillDetailsFK.ToString()+")").FirstOrDefault()); } } 
 		
 
 		public virtual async Task<ICollection<Support>> SupportParentFKs(string sqlFilter = "")

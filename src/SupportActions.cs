@@ -257,7 +257,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (SupportFK >= 1) {
 					if (_supportsupportfk == null) {
-						_supportsupportfk = DTO.Support_X("SELECT * FROM tbSupport WHERE EntryID=" + SupportFK.ToString())[0];
+						_supportsupportfk = DTO.Support_X("SELECT * FROM tbSupport WHERE EntryID=" + SupportFK.ToString()).FirstOrDefault();
 					}
 					return _supportsupportfk;
 				}
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (DataChangeRequestFK != null) {
 					if (_supportactionsdatachangerequestfk == null) {
-						_supportactionsdatachangerequestfk = DTO.DataChangeRequest_X("SELECT * FROM tbDataChangeRequest WHERE EntryID=" + DataChangeRequestFK.ToString())[0];
+						_supportactionsdatachangerequestfk = DTO.DataChangeRequest_X("SELECT * FROM tbDataChangeRequest WHERE EntryID=" + DataChangeRequestFK.ToString()).FirstOrDefault();
 					}
 					return _supportactionsdatachangerequestfk;
 				}
@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (SqlChangeRequestFK != null) {
 					if (_supportactionssqlchangerequestfk == null) {
-						_supportactionssqlchangerequestfk = DTO.SqlChangeRequest_X("SELECT * FROM tbSqlChangeRequest WHERE EntryID=" + SqlChangeRequestFK.ToString())[0];
+						_supportactionssqlchangerequestfk = DTO.SqlChangeRequest_X("SELECT * FROM tbSqlChangeRequest WHERE EntryID=" + SqlChangeRequestFK.ToString()).FirstOrDefault();
 					}
 					return _supportactionssqlchangerequestfk;
 				}

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -151,7 +152,7 @@ using System.Web.Mvc;
         {
 			get
             {
-				return SupportFK < 1 ? null : _SupportSupportFK ?? (_SupportSupportFK = DTO.Support_X(@"SELECT * FROM tbSupport WHERE EntryID = " + SupportFK.ToString())[0]);
+				return SupportFK < 1 ? null : _SupportSupportFK ?? (_SupportSupportFK = DTO.Support_X(@"SELECT * FROM tbSupport WHERE EntryID = " + SupportFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -161,7 +162,7 @@ using System.Web.Mvc;
 		{
 			get
             {
-				return !AttachmentType.HasValue ? null : _SupportAttachmentTypeAttachmentType ?? (_SupportAttachmentTypeAttachmentType = DTO.SupportAttachmentType_X(@"SELECT * FROM tbSupportAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+				return !AttachmentType.HasValue ? null : _SupportAttachmentTypeAttachmentType ?? (_SupportAttachmentTypeAttachmentType = DTO.SupportAttachmentType_X(@"SELECT * FROM tbSupportAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
             }
         }
 

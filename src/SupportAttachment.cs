@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Schema;
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.SupportFK >= 1 ? _SupportSupportFK = _SupportSupportFK is null ? _SupportSupportFK = DTO.Support_X($@"SELECT * FROM tbSupport WHERE EntryID = '{SupportFK.ToString()}'")[0] : _SupportSupportFK : null;
+                return this.SupportFK >= 1 ? _SupportSupportFK = _SupportSupportFK is null ? _SupportSupportFK = DTO.Support_X($@"SELECT * FROM tbSupport WHERE EntryID = '{SupportFK.ToString()}'").FirstOrDefault() : _SupportSupportFK : null;
             }
         }
         [ForeignKey("AttachmentType")]
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.AttachmentType.HasValue ? _SupportAttachmentTypeAttachmentType = _SupportAttachmentTypeAttachmentType is null ? _SupportAttachmentTypeAttachmentType = DTO.SupportAttachmentType_X($@"SELECT * FROM tbSupportAttachmentType WHERE EntryID = '{AttachmentType.ToString()}'")[0] : _SupportAttachmentTypeAttachmentType : null;
+                return this.AttachmentType.HasValue ? _SupportAttachmentTypeAttachmentType = _SupportAttachmentTypeAttachmentType is null ? _SupportAttachmentTypeAttachmentType = DTO.SupportAttachmentType_X($@"SELECT * FROM tbSupportAttachmentType WHERE EntryID = '{AttachmentType.ToString()}'").FirstOrDefault() : _SupportAttachmentTypeAttachmentType : null;
             }
         }
         #endif

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SupportKbFK < 1 ? null : _SupportKbSupportKbFK ?? (_SupportKbSupportKbFK = DTO.SupportKb_X("SELECT * FROM tbSupportKb WHERE EntryID = " + SupportKbFK.ToString())[0]);
+                return SupportKbFK < 1 ? null : _SupportKbSupportKbFK ?? (_SupportKbSupportKbFK = DTO.SupportKb_X("SELECT * FROM tbSupportKb WHERE EntryID = " + SupportKbFK.ToString()).FirstOrDefault());
             }
         }
         private SupportKb _SupportKbSupportKbFK;
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !AttachmentType.HasValue ? null : _SupportKbAttachmentTypeAttachmentType ?? (_SupportKbAttachmentTypeAttachmentType = DTO.SupportKbAttachmentType_X("SELECT * FROM tbSupportKbAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                return !AttachmentType.HasValue ? null : _SupportKbAttachmentTypeAttachmentType ?? (_SupportKbAttachmentTypeAttachmentType = DTO.SupportKbAttachmentType_X("SELECT * FROM tbSupportKbAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         private SupportKbAttachmentType _SupportKbAttachmentTypeAttachmentType;

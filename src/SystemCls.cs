@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (parentFK == null)
                     {
-                        parentFK = DTO.TaxCategory_X("SELECT * FROM tbTaxCategory WHERE EntryID = " + this.ParentFK.ToString())[0];
+                        parentFK = DTO.TaxCategory_X("SELECT * FROM tbTaxCategory WHERE EntryID = " + this.ParentFK.ToString()).FirstOrDefault();
                     }
                     return parentFK;
                 }

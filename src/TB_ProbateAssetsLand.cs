@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
@@ -62,7 +63,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateFK < 1) return null;
-                return _ProbateProbateFK ?? (_ProbateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK.ToString())[0]);
+                return _ProbateProbateFK ?? (_ProbateProbateFK = DTO.Probate_X("SELECT * FROM tbProbate WHERE EntryID=" + ProbateFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PlotFK < 1) return null;
-                return _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + PlotFK.ToString())[0]);
+                return _PlotPlotFK ?? (_PlotPlotFK = DTO.Plot_X("SELECT * FROM tbPlot WHERE EntryID=" + PlotFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProbateAttachmentFK == null) return null;
-                return _ProbateAttachmentProbateAttachmentFK ?? (_ProbateAttachmentProbateAttachmentFK = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK.ToString())[0]);
+                return _ProbateAttachmentProbateAttachmentFK ?? (_ProbateAttachmentProbateAttachmentFK = DTO.ProbateAttachment_X("SELECT * FROM tbProbateAttachment WHERE EntryID=" + ProbateAttachmentFK.ToString()).FirstOrDefault());
             }
         }
 

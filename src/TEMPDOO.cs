@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VacancyFK >= 1 ? _VacancyVacancyFK ?? (_VacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE tbVacancy.EntryID = " + VacancyFK.ToString())[0]) : null;
+                return VacancyFK >= 1 ? _VacancyVacancyFK ?? (_VacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE tbVacancy.EntryID = " + VacancyFK.ToString()).FirstOrDefault()) : null;
             }
         }
         #endif
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? _VacancyAttachmentTypeAttachmentType ?? (_VacancyAttachmentTypeAttachmentType = DTO.VacancyAttachmentType_X("SELECT * FROM tbVacancyAttachmentType WHERE tbVacancyAttachmentType.EntryID = " + AttachmentType.ToString())[0]) : null;
+                return AttachmentType.HasValue ? _VacancyAttachmentTypeAttachmentType ?? (_VacancyAttachmentTypeAttachmentType = DTO.VacancyAttachmentType_X("SELECT * FROM tbVacancyAttachmentType WHERE tbVacancyAttachmentType.EntryID = " + AttachmentType.ToString()).FirstOrDefault()) : null;
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using ErpWeb.Services.MyCode;
@@ -90,28 +91,28 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("WhtOnDividendBeneficiariesWhtOnDividendFKs")]
 		[ForeignKey("WhtOnDividendFK")]
 		public virtual WhtOnDividend WhtOnDividendWhtOnDividendFK {
-			get { return WhtOnDividendFK < 1 ? null : _WhtOnDividendWhtOnDividendFK == null ? _WhtOnDividendWhtOnDividendFK = DTO.WhtOnDividend_X("SELECT * FROM tbWhtOnDividend WHERE EntryID = " + WhtOnDividendFK.ToString())[0] : _WhtOnDividendWhtOnDividendFK; }
+			get { return WhtOnDividendFK < 1 ? null : _WhtOnDividendWhtOnDividendFK == null ? _WhtOnDividendWhtOnDividendFK = DTO.WhtOnDividend_X("SELECT * FROM tbWhtOnDividend WHERE EntryID = " + WhtOnDividendFK.ToString()).FirstOrDefault() : _WhtOnDividendWhtOnDividendFK; }
 		}
 		private WhtOnDividend _WhtOnDividendWhtOnDividendFK;
 
 		[ForeignKey("Beneficiary")]
 		[InverseProperty("WhtOnDividendBeneficiariesBeneficiarys")]
 		public virtual Customer CustomerBeneficiary {
-			get { return Beneficiary == null ? null : _CustomerBeneficiary == null ? _CustomerBeneficiary = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Beneficiary.ToString())[0] : _CustomerBeneficiary; }
+			get { return Beneficiary == null ? null : _CustomerBeneficiary == null ? _CustomerBeneficiary = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + Beneficiary.ToString()).FirstOrDefault() : _CustomerBeneficiary; }
 		}
 		private Customer _CustomerBeneficiary;
 
 		[ForeignKey("StateOfResidence")]
 		[InverseProperty("WhtOnDividendBeneficiariesStateOfResidences")]
 		public virtual AddressState AddressStateStateOfResidence {
-			get { return StateOfResidence == null ? null : _AddressStateStateOfResidence == null ? _AddressStateStateOfResidence = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + StateOfResidence.ToString())[0] : _AddressStateStateOfResidence; }
+			get { return StateOfResidence == null ? null : _AddressStateStateOfResidence == null ? _AddressStateStateOfResidence = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + StateOfResidence.ToString()).FirstOrDefault() : _AddressStateStateOfResidence; }
 		}
 		private AddressState _AddressStateStateOfResidence;
 
 		[ForeignKey("BillDetailsFK")]
 		[InverseProperty("WhtOnDividendBeneficiariesBillDetailsFKs")]
 		public virtual BillDetails BillDetailsBillDetailsFK {
-			get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0] : _BillDetailsBillDetailsFK; }
+			get { return BillDetailsFK == null ? null : _BillDetailsBillDetailsFK == null ? _BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString()).FirstOrDefault() : _BillDetailsBillDetailsFK; }
 		}
 		private BillDetails _BillDetailsBillDetailsFK;
 

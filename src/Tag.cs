@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
                 // cached. Changing ChatUserFK later does not reload it. Indexing [0] throws if the
                 // lookup returns no rows.
                 if (ChatUserFK >= 1)
-                    return _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ChatUserFK.ToString())[0]);
+                    return _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ChatUserFK.ToString()).FirstOrDefault());
                 return null;
             }
         }

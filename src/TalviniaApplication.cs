@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using System;
 using System.Collections.Generic;
@@ -145,13 +146,13 @@ namespace ErpWeb.Services.Models
         private PortLocation portLocation;
         private BillDetails billDetails;
         [ForeignKey("ImporterFK"), InverseProperty("TalviniaApplicationImporterFKs")]
-        public virtual Customer CustomerImporterFK => ImporterFK >= 1 ? customerImporter == null ? customerImporter = DTO.Customer_X(OTWB.B(182262) + ImporterFK)[0] : customerImporter : null;
+        public virtual Customer CustomerImporterFK => ImporterFK >= 1 ? customerImporter == null ? customerImporter = DTO.Customer_X(OTWB.B(182262) + ImporterFK).FirstOrDefault() : customerImporter : null;
         [InverseProperty("TalviniaApplicationTalviniaPurposeFKs"), ForeignKey("TalviniaPurposeFK")]
-        public virtual TalviniaPurpose TalviniaPurposeTalviniaPurposeFK => TalviniaPurposeFK >= 1 ? talviniaPurpose == null ? talviniaPurpose = DTO.TalviniaPurpose_X(OTWB.B(899444) + TalviniaPurposeFK)[0] : talviniaPurpose : null;
+        public virtual TalviniaPurpose TalviniaPurposeTalviniaPurposeFK => TalviniaPurposeFK >= 1 ? talviniaPurpose == null ? talviniaPurpose = DTO.TalviniaPurpose_X(OTWB.B(899444) + TalviniaPurposeFK).FirstOrDefault() : talviniaPurpose : null;
         [InverseProperty("TalviniaApplicationPortLocationFKs"), ForeignKey("PortLocationFK")]
-        public virtual PortLocation PortLocationPortLocationFK => PortLocationFK != null ? portLocation == null ? portLocation = DTO.PortLocation_X(OTWB.B(585382) + PortLocationFK)[0] : portLocation : null;
+        public virtual PortLocation PortLocationPortLocationFK => PortLocationFK != null ? portLocation == null ? portLocation = DTO.PortLocation_X(OTWB.B(585382) + PortLocationFK).FirstOrDefault() : portLocation : null;
         [ForeignKey("BillDetailsFK"), InverseProperty("TalviniaApplicationBillDetailsFKs")]
-        public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK != null ? billDetails == null ? billDetails = DTO.BillDetails_X(OTWB.B(227590) + BillDetailsFK)[0] : billDetails : null;
+        public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK != null ? billDetails == null ? billDetails = DTO.BillDetails_X(OTWB.B(227590) + BillDetailsFK).FirstOrDefault() : billDetails : null;
         public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }
         private static string sysDataSP = OTWB.B(899545);
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
         public virtual TalviniaApplication TalviniaApplicationTalviniaApplicationFK
         {
             // TalviniaApplication is required
-            get { return this.TalviniaApplicationFK < 1 ? null : this._TalviniaApplicationTalviniaApplicationFK ?? (this._TalviniaApplicationTalviniaApplicationFK = DTO.TalviniaApplication_X("SELECT * FROM tbTalviniaApplication WHERE EntryID=" + this.TalviniaApplicationFK.ToString())[0]); }
+            get { return this.TalviniaApplicationFK < 1 ? null : this._TalviniaApplicationTalviniaApplicationFK ?? (this._TalviniaApplicationTalviniaApplicationFK = DTO.TalviniaApplication_X("SELECT * FROM tbTalviniaApplication WHERE EntryID=" + this.TalviniaApplicationFK.ToString()).FirstOrDefault()); }
         }
 
 
@@ -211,7 +212,7 @@ namespace ErpWeb.Services.Models
         public virtual TalviniaApplicationAttachmentType TalviniaApplicationAttachmentTypeAttachmentType
         {
             // TalviniaApplicationAttachmentType is optional or nullable
-            get { return !this.AttachmentType.HasValue ? null : this._TalviniaApplicationAttachmentTypeAttachmentType ?? (this._TalviniaApplicationAttachmentTypeAttachmentType = DTO.TalviniaApplicationAttachmentType_X("SELECT * FROM tbTalviniaApplicationAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0]); }
+            get { return !this.AttachmentType.HasValue ? null : this._TalviniaApplicationAttachmentTypeAttachmentType ?? (this._TalviniaApplicationAttachmentTypeAttachmentType = DTO.TalviniaApplicationAttachmentType_X("SELECT * FROM tbTalviniaApplicationAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault()); }
         }
         #endregion
     }

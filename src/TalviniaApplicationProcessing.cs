@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel.DataAnnotations;
@@ -132,15 +133,15 @@ public string ToStringUrlParameters(Boolean withParents = false)
 #region Navigation Properties
         [InverseProperty("TalviniaApplicationProcessingTalviniaApplicationFKs")]
         [ForeignKey("TalviniaApplicationFK")]
-        public virtual TalviniaApplication TalviniaApplicationTalviniaApplicationFK { get { return this.TalviniaApplicationFK < 1 ? null : __TalviniaApplicationTalviniaApplicationFK = __TalviniaApplicationTalviniaApplicationFK ?? DTO.TalviniaApplication_X("SELECT * FROM tbTalviniaApplication WHERE EntryID=" + this.TalviniaApplicationFK.ToString())[0]; } }
+        public virtual TalviniaApplication TalviniaApplicationTalviniaApplicationFK { get { return this.TalviniaApplicationFK < 1 ? null : __TalviniaApplicationTalviniaApplicationFK = __TalviniaApplicationTalviniaApplicationFK ?? DTO.TalviniaApplication_X("SELECT * FROM tbTalviniaApplication WHERE EntryID=" + this.TalviniaApplicationFK.ToString()).FirstOrDefault(); } }
         private  TalviniaApplication __TalviniaApplicationTalviniaApplicationFK;
         [InverseProperty("TalviniaApplicationProcessingTalviniaApplicationProcessingActionFKs")]
         [ForeignKey("TalviniaApplicationProcessingActionFK")]
-        public virtual TalviniaApplicationProcessingAction TalviniaApplicationProcessingActionTalviniaApplicationProcessingActionFK { get { return this.TalviniaApplicationProcessingActionFK < 1 ? null : __TalviniaApplicationProcessingActionTalviniaApplicationProcessingActionFK = __TalviniaApplicationProcessingActionTalviniaApplicationProcessingActionFK ?? DTO.TalviniaApplicationProcessingAction_X("SELECT * FROM tbTalviniaApplicationProcessingAction WHERE EntryID=" + this.TalviniaApplicationProcessingActionFK.ToString())[0]; } }
+        public virtual TalviniaApplicationProcessingAction TalviniaApplicationProcessingActionTalviniaApplicationProcessingActionFK { get { return this.TalviniaApplicationProcessingActionFK < 1 ? null : __TalviniaApplicationProcessingActionTalviniaApplicationProcessingActionFK = __TalviniaApplicationProcessingActionTalviniaApplicationProcessingActionFK ?? DTO.TalviniaApplicationProcessingAction_X("SELECT * FROM tbTalviniaApplicationProcessingAction WHERE EntryID=" + this.TalviniaApplicationProcessingActionFK.ToString()).FirstOrDefault(); } }
         private  TalviniaApplicationProcessingAction __TalviniaApplicationProcessingActionTalviniaApplicationProcessingActionFK;
         [InverseProperty("TalviniaApplicationProcessingActionBys")]
         [ForeignKey("ActionBy")]
-        public virtual Employee EmployeeActionBy { get { return this.ActionBy < 1 ? null : __EmployeeActionBy = __EmployeeActionBy ?? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.ActionBy.ToString())[0]; } }
+        public virtual Employee EmployeeActionBy { get { return this.ActionBy < 1 ? null : __EmployeeActionBy = __EmployeeActionBy ?? DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.ActionBy.ToString()).FirstOrDefault(); } }
         private  Employee __EmployeeActionBy;
 
 #endregion

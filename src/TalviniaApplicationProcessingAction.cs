@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -171,7 +172,7 @@ namespace ErpWeb.Services.Models
 		{
 			get { 	if (ProcessingActionFK < 1)  return null;
 					if ((gvarProcessingActionProcessingActionFK == null) && ProcessingActionFK >= 1) {
-						gvarProcessingActionProcessingActionFK = DTO.ProcessingAction_X("EXEC SelData tbProcessingAction.EntryID=" + ProcessingActionFK)[0];				
+						gvarProcessingActionProcessingActionFK = DTO.ProcessingAction_X("EXEC SelData tbProcessingAction.EntryID=" + ProcessingActionFK).FirstOrDefault();				
 					}
 					return gvarProcessingActionProcessingActionFK;
 			}
@@ -186,7 +187,7 @@ namespace ErpWeb.Services.Models
 		{
 			get { 	if (ParentFK == null)  return null;
 					if ((gvarTalviniaApplicationProcessingActionParentFK == null) && ParentFK != null) {
-						gvarTalviniaApplicationProcessingActionParentFK = DTO.TalviniaApplicationProcessingAction_X("EXEC SelData tbTalviniaApplicationProcessingAction.EntryID=" + ParentFK)[0];				
+						gvarTalviniaApplicationProcessingActionParentFK = DTO.TalviniaApplicationProcessingAction_X("EXEC SelData tbTalviniaApplicationProcessingAction.EntryID=" + ParentFK).FirstOrDefault();				
 					}
 					return gvarTalviniaApplicationProcessingActionParentFK;
 			}
@@ -201,7 +202,7 @@ namespace ErpWeb.Services.Models
 		{
 			get { 	if (ActionBy < 1)  return null;
 					if ((gvarDepartmentActionBy == null) && ActionBy >= 1) {
-						gvarDepartmentActionBy = DTO.Department_X("EXEC SelData tbDepartment.EntryID=" + ActionBy)[0];				
+						gvarDepartmentActionBy = DTO.Department_X("EXEC SelData tbDepartment.EntryID=" + ActionBy).FirstOrDefault();				
 					}
 					return gvarDepartmentActionBy;
 			}
@@ -216,7 +217,7 @@ namespace ErpWeb.Services.Models
 		{
 			get { 	if (DurationUnit < 1)  return null;
 					if ((gvarFrequencyDurationUnit == null) && DurationUnit >= 1) {
-						gvarFrequencyDurationUnit = DTO.Frequency_X("EXEC SelData tbFrequency.EntryID=" + DurationUnit)[0];				
+						gvarFrequencyDurationUnit = DTO.Frequency_X("EXEC SelData tbFrequency.EntryID=" + DurationUnit).FirstOrDefault();				
 					}
 					return gvarFrequencyDurationUnit;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (this.TalviniaApplicationFK > 0)
 					if (_TalviniaApplicationTalviniaApplicationFK == null)
-						_TalviniaApplicationTalviniaApplicationFK = DTO.TalviniaApplication_X("SELECT * FROM tbTalviniaApplication WHERE EntryID=" + this.TalviniaApplicationFK.ToString())[0];
+						_TalviniaApplicationTalviniaApplicationFK = DTO.TalviniaApplication_X("SELECT * FROM tbTalviniaApplication WHERE EntryID=" + this.TalviniaApplicationFK.ToString()).FirstOrDefault();
 				return(this.TalviniaApplicationFK > 0 ? _TalviniaApplicationTalviniaApplicationFK : null);
 			}
 		}
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (this.ExceptionTypeFK > 0)
 					if (_ExceptionTypeExceptionTypeFK == null)
-						_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK.ToString())[0];
+						_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK.ToString()).FirstOrDefault();
 				return(this.ExceptionTypeFK > 0 ? _ExceptionTypeExceptionTypeFK : null);
 			}
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -202,7 +203,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("TalviniaApplicationFK")]
         [InverseProperty("TalviniaItemsTalviniaApplicationFKs")]
-        public virtual TalviniaApplication TalviniaApplicationTalviniaApplicationFK { get { return TalviniaApplicationFK < 1 ? null : (_talviniaApplicationTalviniaApplicationFK ?? (_talviniaApplicationTalviniaApplicationFK = DTO.TalviniaApplication_X("SELECT * FROM tbTalviniaApplication WHERE EntryID=" + TalviniaApplicationFK.ToString())[0])); } }
+        public virtual TalviniaApplication TalviniaApplicationTalviniaApplicationFK { get { return TalviniaApplicationFK < 1 ? null : (_talviniaApplicationTalviniaApplicationFK ?? (_talviniaApplicationTalviniaApplicationFK = DTO.TalviniaApplication_X("SELECT * FROM tbTalviniaApplication WHERE EntryID=" + TalviniaApplicationFK.ToString()).FirstOrDefault())); } }
 
 
         private ShipmentItems _shipmentItemsShipmentItemsFK;
@@ -212,7 +213,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("ShipmentItemsFK")]
         [InverseProperty("TalviniaItemsShipmentItemsFKs")]
-        public virtual ShipmentItems ShipmentItemsShipmentItemsFK { get { return ShipmentItemsFK < 1 ? null : (_shipmentItemsShipmentItemsFK ?? (_shipmentItemsShipmentItemsFK = DTO.ShipmentItems_X("SELECT * FROM tbShipmentItems WHERE EntryID=" + ShipmentItemsFK.ToString())[0])); } }
+        public virtual ShipmentItems ShipmentItemsShipmentItemsFK { get { return ShipmentItemsFK < 1 ? null : (_shipmentItemsShipmentItemsFK ?? (_shipmentItemsShipmentItemsFK = DTO.ShipmentItems_X("SELECT * FROM tbShipmentItems WHERE EntryID=" + ShipmentItemsFK.ToString()).FirstOrDefault())); } }
 
 
         /// <summary>

@@ -320,19 +320,19 @@ namespace ErpWeb.Services.Models
         /// <summary>
         /// Gets the foreign key reference to the TalviniaPurpose entity.
         /// </summary>
-        public virtual TalviniaPurpose TalviniaPurposeTalviniaPurposeFK { get => TalviniaPurposeFK < 1 ? null : this._talviniaPurpose ?? (this._talviniaPurpose = DTO.TalviniaPurpose_X("SELECT * FROM tbTalviniaPurpose WHERE EntryID = " + TalviniaPurposeFK.ToString())[0]); }
+        public virtual TalviniaPurpose TalviniaPurposeTalviniaPurposeFK { get => TalviniaPurposeFK < 1 ? null : this._talviniaPurpose ?? (this._talviniaPurpose = DTO.TalviniaPurpose_X("SELECT * FROM tbTalviniaPurpose WHERE EntryID = " + TalviniaPurposeFK.ToString()).FirstOrDefault()); }
         [ForeignKey("IndustryClassificationFK")]
         [InverseProperty("TalviniaWaiverIndustryClassificationFKs")]
         /// <summary>
         /// Gets the foreign key reference to the IndustryClassification entity.
         /// </summary>
-        public virtual IndustryClassification IndustryClassificationIndustryClassificationFK { get => IndustryClassificationFK < 1 ? null : this._industryClassification ?? (this._industryClassification = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID = " + IndustryClassificationFK.ToString())[0]); }
+        public virtual IndustryClassification IndustryClassificationIndustryClassificationFK { get => IndustryClassificationFK < 1 ? null : this._industryClassification ?? (this._industryClassification = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID = " + IndustryClassificationFK.ToString()).FirstOrDefault()); }
         [ForeignKey("GoodsClassificationFK")]
         [InverseProperty("TalviniaWaiverGoodsClassificationFKs")]
         /// <summary>
         /// Gets the foreign key reference to the GoodsClassification entity.
         /// </summary>
-        public virtual GoodsClassification GoodsClassificationGoodsClassificationFK { get => GoodsClassificationFK < 1 ? null : this._goodsClassification ?? (this._goodsClassification = DTO.GoodsClassification_X("SELECT * FROM tbGoodsClassification WHERE EntryID = " + GoodsClassificationFK.ToString())[0]); }
+        public virtual GoodsClassification GoodsClassificationGoodsClassificationFK { get => GoodsClassificationFK < 1 ? null : this._goodsClassification ?? (this._goodsClassification = DTO.GoodsClassification_X("SELECT * FROM tbGoodsClassification WHERE EntryID = " + GoodsClassificationFK.ToString()).FirstOrDefault()); }
 
         /// <summary>
         /// Gets or sets the name of the stored procedure used to retrieve SysData.

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -60,7 +61,7 @@ namespace ErpWeb.Services.Models
                 if (TaxAuditTeamAgentFK < 1)
                     return null;
                 else
-                    return _TaxAuditTeamAgentTaxAuditTeamAgentFK ?? (_TaxAuditTeamAgentTaxAuditTeamAgentFK = DTO.TaxAuditTeamAgent_X("SELECT * FROM tbTaxAuditTeamAgent WHERE tbTaxAuditTeamAgent.EntryID = "+TaxAuditTeamAgentFK.ToString())[0]);
+                    return _TaxAuditTeamAgentTaxAuditTeamAgentFK ?? (_TaxAuditTeamAgentTaxAuditTeamAgentFK = DTO.TaxAuditTeamAgent_X("SELECT * FROM tbTaxAuditTeamAgent WHERE tbTaxAuditTeamAgent.EntryID = "+TaxAuditTeamAgentFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
                 if (RatedBy < 1)
                     return null;
                 else
-                    return _EmployeeRatedBy ?? (_EmployeeRatedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID = " + RatedBy.ToString())[0]);
+                    return _EmployeeRatedBy ?? (_EmployeeRatedBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID = " + RatedBy.ToString()).FirstOrDefault());
             }
         }
 
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
                 if (CriteriaFK < 1)
                     return null;
                 else
-                    return _TaxAgentCriteriaCriteriaFK ?? (_TaxAgentCriteriaCriteriaFK = DTO.TaxAgentCriteria_X("SELECT * FROM tbTaxAgentCriteria WHERE tbTaxAgentCriteria.EntryID = "+CriteriaFK.ToString())[0]);
+                    return _TaxAgentCriteriaCriteriaFK ?? (_TaxAgentCriteriaCriteriaFK = DTO.TaxAgentCriteria_X("SELECT * FROM tbTaxAgentCriteria WHERE tbTaxAgentCriteria.EntryID = "+CriteriaFK.ToString()).FirstOrDefault());
             }
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -262,7 +263,7 @@ namespace ErpWeb.Services.Models {
             get {
                 if (CustomerTaxAuthorityFK < 1)
                     return null;
-                return _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("dbo.pcCustomerTaxAuthority_Custom_Select " + CustomerTaxAuthorityFK.ToString())[0]);
+                return _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("dbo.pcCustomerTaxAuthority_Custom_Select " + CustomerTaxAuthorityFK.ToString()).FirstOrDefault());
             }
         } // PRJ FTB_OneSideParentTableAccessIsManyToOneAccess Stop
         private CustomerTaxAuthority _CustomerTaxAuthorityCustomerTaxAuthorityFK = null;
@@ -273,7 +274,7 @@ namespace ErpWeb.Services.Models {
             get {
                 if (AuditTypeFK < 1)
                     return null;
-                return _AuditTypeAuditTypeFK ?? (_AuditTypeAuditTypeFK = DTO.AuditType_X("dbo.pcAuditType_Custom_Select '-1', " + AuditTypeFK.ToString())[0]);
+                return _AuditTypeAuditTypeFK ?? (_AuditTypeAuditTypeFK = DTO.AuditType_X("dbo.pcAuditType_Custom_Select '-1', " + AuditTypeFK.ToString()).FirstOrDefault());
             }
         } // PRJ FTB_OneSideParentTableAccessIsManyToOneAccess Stop
         private AuditType _AuditTypeAuditTypeFK = null;
@@ -284,7 +285,7 @@ namespace ErpWeb.Services.Models {
             get {
                 if (!AuditLocationFK.HasValue)
                     return null;
-                return _AddressLocationAuditLocationFK ?? (_AddressLocationAuditLocationFK = DTO.AddressLocation_X("dbo.pcAddressLocation_Custom_Select '-1', " + AuditLocationFK.ToString())[0]);
+                return _AddressLocationAuditLocationFK ?? (_AddressLocationAuditLocationFK = DTO.AddressLocation_X("dbo.pcAddressLocation_Custom_Select '-1', " + AuditLocationFK.ToString()).FirstOrDefault());
             }
         } // PRJ FTB_OneSideParentTableAccessIsManyToOneAccess Stop
         private AddressLocation _AddressLocationAuditLocationFK = null;
@@ -295,7 +296,7 @@ namespace ErpWeb.Services.Models {
             get {
                 if (AssignedBy < 1)
                     return null;
-                return _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X("dbo.pcEmployee_Custom_Select " + AssignedBy.ToString())[0]);
+                return _EmployeeAssignedBy ?? (_EmployeeAssignedBy = DTO.Employee_X("dbo.pcEmployee_Custom_Select " + AssignedBy.ToString()).FirstOrDefault());
             }
         } // PRJ FTB_OneSideParentTableAccessIsManyToOneAccess Stop
         private Employee _EmployeeAssignedBy = null;

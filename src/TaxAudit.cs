@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -206,25 +207,25 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxAudit.2.cs
         [ForeignKey("CustomerTaxAuthorityFK")]
         [InverseProperty("TaxAuditCustomerTaxAuthorityFKs")]
-        public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK => CustomerTaxAuthorityFK < 1 ? null : _CustomerTaxAuthorityFKValue ?? (_CustomerTaxAuthorityFKValue = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK)[0]);
+        public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK => CustomerTaxAuthorityFK < 1 ? null : _CustomerTaxAuthorityFKValue ?? (_CustomerTaxAuthorityFKValue = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK).FirstOrDefault());
         #endif
 
         #if REPEAT // built in TaxAudit.2.cs
         [ForeignKey("AuditTypeFK")]
         [InverseProperty("TaxAuditAuditTypeFKs")]
-        public virtual AuditType AuditTypeAuditTypeFK => AuditTypeFK < 1 ? null : _AuditTypeFKValue ?? (_AuditTypeFKValue = DTO.AuditType_X("SELECT * FROM tbAuditType WHERE EntryID = " + AuditTypeFK)[0]);
+        public virtual AuditType AuditTypeAuditTypeFK => AuditTypeFK < 1 ? null : _AuditTypeFKValue ?? (_AuditTypeFKValue = DTO.AuditType_X("SELECT * FROM tbAuditType WHERE EntryID = " + AuditTypeFK).FirstOrDefault());
         #endif
 
         #if REPEAT // built in TaxAudit.2.cs
         [ForeignKey("AuditLocationFK")]
         [InverseProperty("TaxAuditAuditLocationFKs")]
-        public virtual AddressLocation AddressLocationAuditLocationFK => AuditLocationFK == null ? null : _AuditLocationFKValue ?? (_AuditLocationFKValue = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AuditLocationFK)[0]);
+        public virtual AddressLocation AddressLocationAuditLocationFK => AuditLocationFK == null ? null : _AuditLocationFKValue ?? (_AuditLocationFKValue = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AuditLocationFK).FirstOrDefault());
         #endif
 
         #if REPEAT // built in TaxAudit.2.cs
         [ForeignKey("AssignedBy")]
         [InverseProperty("TaxAuditAssignedBys")]
-        public virtual Employee EmployeeAssignedBy => AssignedBy < 1 ? null : _AssignedByValue ?? (_AssignedByValue = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AssignedBy)[0]);
+        public virtual Employee EmployeeAssignedBy => AssignedBy < 1 ? null : _AssignedByValue ?? (_AssignedByValue = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + AssignedBy).FirstOrDefault());
         #endif
 
         #if REPEAT // built in TaxAudit.2.cs

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxAuditAttachment.cs
         [ForeignKey("TaxAuditFK")]
         [InverseProperty("TaxAuditAttachmentTaxAuditFKs")]
-        public virtual TaxAudit TaxAuditTaxAuditFK { get { return this.TaxAuditFK < 1 ? null : this._AsTaxAudit ?? (this._AsTaxAudit = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID =" + this.TaxAuditFK)[0]); } }
+        public virtual TaxAudit TaxAuditTaxAuditFK { get { return this.TaxAuditFK < 1 ? null : this._AsTaxAudit ?? (this._AsTaxAudit = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID =" + this.TaxAuditFK).FirstOrDefault()); } }
         #endif
         /// <summary>
         /// The first read runs DTO.TaxAudit_X with "EntryID =" plus the key and keeps element [0].
@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxAuditAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("TaxAuditAttachmentAttachmentTypes")]
-        public virtual TaxAuditAttachmentType TaxAuditAttachmentTypeAttachmentType { get { return this.AttachmentType == null ? null : this._AsTaxAuditAttachmentType ?? (this._AsTaxAuditAttachmentType = DTO.TaxAuditAttachmentType_X("SELECT * FROM tbTaxAuditAttachmentType WHERE EntryID =" + this.AttachmentType)[0]); } }
+        public virtual TaxAuditAttachmentType TaxAuditAttachmentTypeAttachmentType { get { return this.AttachmentType == null ? null : this._AsTaxAuditAttachmentType ?? (this._AsTaxAuditAttachmentType = DTO.TaxAuditAttachmentType_X("SELECT * FROM tbTaxAuditAttachmentType WHERE EntryID =" + this.AttachmentType).FirstOrDefault()); } }
         #endif
         private TaxAuditAttachmentType _AsTaxAuditAttachmentType;
 

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.TaxAuditFK >= 1 ? this._TaxAuditTaxAuditFK ??
-                    (this._TaxAuditTaxAuditFK = DTO.TaxAudit_X("select * from vTaxAudit where EntryID=" + this.TaxAuditFK.ToString())[0]) : null;
+                    (this._TaxAuditTaxAuditFK = DTO.TaxAudit_X("select * from vTaxAudit where EntryID=" + this.TaxAuditFK.ToString()).FirstOrDefault()) : null;
             }
         } // TaxAudit
 
@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.AttachmentType.HasValue ? this._TaxAuditAttachmentTypeAttachmentType ??
-                    (this._TaxAuditAttachmentTypeAttachmentType = DTO.TaxAuditAttachmentType_X("select * from vTaxAuditAttachmentType where EntryID=" + this.AttachmentType.ToString())[0]) : null;
+                    (this._TaxAuditAttachmentTypeAttachmentType = DTO.TaxAuditAttachmentType_X("select * from vTaxAuditAttachmentType where EntryID=" + this.AttachmentType.ToString()).FirstOrDefault()) : null;
             }
         } // TaxAuditAttachmentType
 

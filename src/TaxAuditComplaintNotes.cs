@@ -1,6 +1,7 @@
 #pragma warning disable 1591
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using Newtonsoft.Json.Linq;
     using System;
@@ -68,7 +69,7 @@ namespace ErpWeb.Services.Models
     	[ForeignKey("TaxAuditComplaintsFK")]
     	public virtual TaxAuditComplaints TaxAuditComplaintsTaxAuditComplaintsFK
       { get { return TaxAuditComplaintsFK < 1 ? null: _TaxAuditComplaintsTaxAuditComplaintsFK ?? 
-                (_TaxAuditComplaintsTaxAuditComplaintsFK = DTO.TaxAuditComplaints_X(@"SELECT * FROM tbTaxAuditComplaints WHERE tbTaxAuditComplaints.EntryID=" + TaxAuditComplaintsFK.ToString())[0]); }}
+                (_TaxAuditComplaintsTaxAuditComplaintsFK = DTO.TaxAuditComplaints_X(@"SELECT * FROM tbTaxAuditComplaints WHERE tbTaxAuditComplaints.EntryID=" + TaxAuditComplaintsFK.ToString()).FirstOrDefault()); }}
     
     	public virtual async Task<ICollection<TaxAuditComplaintNotesAttachment>> TaxAuditComplaintNotesAttachmentTaxAuditComplaintNotesFKs(string sqlFilter = "")
       => DTO.TaxAuditComplaintNotesAttachment_X(@"SELECT * FROM tbTaxAuditComplaintNotesAttachment WHERE (tbTaxAuditComplaintNotesAttachment.TaxAuditComplaintNotesFK=" + EntryID + @")" + sqlFilter);

@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 			    if (TaxAuditComplaintNotesFK >= 1)
 			    {
 			        _TaxAuditComplaintNotesTaxAuditComplaintNotesFK = _TaxAuditComplaintNotesTaxAuditComplaintNotesFK == null 
-			            ? DTO.TaxAuditComplaintNotes_X("SELECT * FROM tbTaxAuditComplaintNotes WHERE tbTaxAuditComplaintNotes.EntryID = " + TaxAuditComplaintNotesFK)[0] 
+			            ? DTO.TaxAuditComplaintNotes_X("SELECT * FROM tbTaxAuditComplaintNotes WHERE tbTaxAuditComplaintNotes.EntryID = " + TaxAuditComplaintNotesFK).FirstOrDefault() 
 			            : _TaxAuditComplaintNotesTaxAuditComplaintNotesFK;
 			    }
 			    else 
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 			    if (AttachmentType.HasValue)
 			    {
 			        _TaxAuditComplaintNotesAttachmentTypeAttachmentType = _TaxAuditComplaintNotesAttachmentTypeAttachmentType == null 
-			            ? DTO.TaxAuditComplaintNotesAttachmentType_X("SELECT * FROM tbTaxAuditComplaintNotesAttachmentType WHERE tbTaxAuditComplaintNotesAttachmentType.EntryID = " + AttachmentType)[0] 
+			            ? DTO.TaxAuditComplaintNotesAttachmentType_X("SELECT * FROM tbTaxAuditComplaintNotesAttachmentType WHERE tbTaxAuditComplaintNotesAttachmentType.EntryID = " + AttachmentType).FirstOrDefault() 
 			            : _TaxAuditComplaintNotesAttachmentTypeAttachmentType;
 			    }
 			    else 

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (this.TaxAuditComplaintNotesFK >= 1)
 				{
-					return _TaxAuditComplaintNotesTaxAuditComplaintNotesFK ?? (_TaxAuditComplaintNotesTaxAuditComplaintNotesFK = DTO.TaxAuditComplaintNotes_X("SELECT * FROM tbTaxAuditComplaintNotes WHERE EntryID = " + this.TaxAuditComplaintNotesFK.ToString())[0]);
+					return _TaxAuditComplaintNotesTaxAuditComplaintNotesFK ?? (_TaxAuditComplaintNotesTaxAuditComplaintNotesFK = DTO.TaxAuditComplaintNotes_X("SELECT * FROM tbTaxAuditComplaintNotes WHERE EntryID = " + this.TaxAuditComplaintNotesFK.ToString()).FirstOrDefault());
 				}
 				else
 				{
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (this.AttachmentType.HasValue)
 				{
-					return _TaxAuditComplaintNotesAttachmentTypeAttachmentType ?? (_TaxAuditComplaintNotesAttachmentTypeAttachmentType = DTO.TaxAuditComplaintNotesAttachmentType_X("SELECT * FROM tbTaxAuditComplaintNotesAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]);
+					return _TaxAuditComplaintNotesAttachmentTypeAttachmentType ?? (_TaxAuditComplaintNotesAttachmentTypeAttachmentType = DTO.TaxAuditComplaintNotesAttachmentType_X("SELECT * FROM tbTaxAuditComplaintNotesAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault());
 				}
 				else
 				{

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 using System;
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (TaxAuditFK >= 1)
 				{
-					return _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X($"SELECT * FROM tbTaxAudit WHERE EntryID = {TaxAuditFK}")[0]);
+					return _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X($"SELECT * FROM tbTaxAudit WHERE EntryID = {TaxAuditFK}").FirstOrDefault());
 				}
 				return null;
 			}
@@ -176,7 +177,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (TaxAuditComplaintTypeFK >= 1)
 				{
-					return _TaxAuditComplaintTypeTaxAuditComplaintTypeFK ?? (_TaxAuditComplaintTypeTaxAuditComplaintTypeFK = DTO.TaxAuditComplaintType_X($"SELECT * FROM tbTaxAuditComplaintType WHERE EntryID = {TaxAuditComplaintTypeFK}")[0]);
+					return _TaxAuditComplaintTypeTaxAuditComplaintTypeFK ?? (_TaxAuditComplaintTypeTaxAuditComplaintTypeFK = DTO.TaxAuditComplaintType_X($"SELECT * FROM tbTaxAuditComplaintType WHERE EntryID = {TaxAuditComplaintTypeFK}").FirstOrDefault());
 				}
 				return null;
 			}
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (AssignedToStaffFK.HasValue)
 				{
-					return _EmployeeAssignedToStaffFK ?? (_EmployeeAssignedToStaffFK = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE EntryID = {AssignedToStaffFK}")[0]);
+					return _EmployeeAssignedToStaffFK ?? (_EmployeeAssignedToStaffFK = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE EntryID = {AssignedToStaffFK}").FirstOrDefault());
 				}
 				return null;
 			}

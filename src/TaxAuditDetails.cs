@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TaxAuditFK < 1 ? null :
-                                            this._taxAudit ?? (this._taxAudit = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + this.TaxAuditFK.ToString())[0]);
+                                            this._taxAudit ?? (this._taxAudit = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + this.TaxAuditFK.ToString()).FirstOrDefault());
             }
         }
 		
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return IncomeSourceFK < 1 ? null :
-                                            this._incomeSource ?? (this._incomeSource = DTO.IncomeSource_X("SELECT * FROM tbIncomeSource WHERE EntryID = " + this.IncomeSourceFK.ToString())[0]);
+                                            this._incomeSource ?? (this._incomeSource = DTO.IncomeSource_X("SELECT * FROM tbIncomeSource WHERE EntryID = " + this.IncomeSourceFK.ToString()).FirstOrDefault());
             }
         }
 		
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TaxableItemFK < 1 ? null :
-                                            this._taxableItem ?? (this._taxableItem = DTO.TaxableItem_X("SELECT * FROM tbTaxableItem WHERE EntryID = " + this.TaxableItemFK.ToString())[0]);
+                                            this._taxableItem ?? (this._taxableItem = DTO.TaxableItem_X("SELECT * FROM tbTaxableItem WHERE EntryID = " + this.TaxableItemFK.ToString()).FirstOrDefault());
             }
         }
 		
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return CurrencyFK == null ? null :
-                                            this._currency ?? (this._currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0]);
+                                            this._currency ?? (this._currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).FirstOrDefault());
             }
         }
 		
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return BillDetailsFK == null ? null :
-                                            this._billDetails ?? (this._billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString())[0]);
+                                            this._billDetails ?? (this._billDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + this.BillDetailsFK.ToString()).FirstOrDefault());
             }
         }
 		

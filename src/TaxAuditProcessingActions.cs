@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
                 if (ProcessingActionFK < 1)
                     return null;
 
-                return _ProcessingActionProcessingActionFK = _ProcessingActionProcessingActionFK ?? DTO.ProcessingAction_X("SELECT t0.* FROM [dbo].[vProcessingActions] t0 WHERE t0.EntryID = " + ProcessingActionFK)[0];
+                return _ProcessingActionProcessingActionFK = _ProcessingActionProcessingActionFK ?? DTO.ProcessingAction_X("SELECT t0.* FROM [dbo].[vProcessingActions] t0 WHERE t0.EntryID = " + ProcessingActionFK).FirstOrDefault();
             }
         }
 
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
                 if (ParentFK == null)
                     return null;
 
-                return _TaxAuditProcessingActionParentFK = _TaxAuditProcessingActionParentFK ?? DTO.TaxAuditProcessingAction_X("SELECT t0.* FROM [dbo].[vTaxAuditProcessingActions] t0 WHERE t0.EntryID = " + ParentFK)[0];
+                return _TaxAuditProcessingActionParentFK = _TaxAuditProcessingActionParentFK ?? DTO.TaxAuditProcessingAction_X("SELECT t0.* FROM [dbo].[vTaxAuditProcessingActions] t0 WHERE t0.EntryID = " + ParentFK).FirstOrDefault();
             }
         }
 
@@ -142,7 +143,7 @@ namespace ErpWeb.Services.Models
                 if (ActionBy < 1)
                     return null;
 
-                return _DepartmentActionBy = _DepartmentActionBy ?? DTO.Department_X("SELECT t0.* FROM [dbo].[vDepartments] t0 WHERE t0.EntryID = " + ActionBy)[0];
+                return _DepartmentActionBy = _DepartmentActionBy ?? DTO.Department_X("SELECT t0.* FROM [dbo].[vDepartments] t0 WHERE t0.EntryID = " + ActionBy).FirstOrDefault();
             }
         }
 
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
                 if (DurationUnit < 1)
                     return null;
 
-                return _FrequencyDurationUnit = _FrequencyDurationUnit ?? DTO.Frequency_X("SELECT t0.* FROM [dbo].[vFrequencys] t0 WHERE t0.EntryID = " + DurationUnit)[0];
+                return _FrequencyDurationUnit = _FrequencyDurationUnit ?? DTO.Frequency_X("SELECT t0.* FROM [dbo].[vFrequencys] t0 WHERE t0.EntryID = " + DurationUnit).FirstOrDefault();
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -89,7 +90,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
         {
             get
             {
-                return TaxAuditProcessingFK >= 1 ? _TaxAuditProcessingTaxAuditProcessingFK ?? (_TaxAuditProcessingTaxAuditProcessingFK = DTO.TaxAuditProcessing_X("SELECT * FROM tbTaxAuditProcessing WHERE EntryID = " + TaxAuditProcessingFK.ToString())[0]) : null;
+                return TaxAuditProcessingFK >= 1 ? _TaxAuditProcessingTaxAuditProcessingFK ?? (_TaxAuditProcessingTaxAuditProcessingFK = DTO.TaxAuditProcessing_X("SELECT * FROM tbTaxAuditProcessing WHERE EntryID = " + TaxAuditProcessingFK.ToString()).FirstOrDefault()) : null;
             }
         }
         TaxAuditProcessing _TaxAuditProcessingTaxAuditProcessingFK;
@@ -99,7 +100,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
         {
             get
             {
-                return IncomeSourceFK >= 1 ? _IncomeSourceIncomeSourceFK ?? (_IncomeSourceIncomeSourceFK = DTO.IncomeSource_X("SELECT * FROM tbIncomeSource WHERE EntryID = " + IncomeSourceFK.ToString())[0]) : null;
+                return IncomeSourceFK >= 1 ? _IncomeSourceIncomeSourceFK ?? (_IncomeSourceIncomeSourceFK = DTO.IncomeSource_X("SELECT * FROM tbIncomeSource WHERE EntryID = " + IncomeSourceFK.ToString()).FirstOrDefault()) : null;
             }
         }
         IncomeSource _IncomeSourceIncomeSourceFK;
@@ -109,7 +110,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
         {
             get
             {
-                return TaxableItemFK >= 1 ? _TaxableItemTaxableItemFK ?? (_TaxableItemTaxableItemFK = DTO.TaxableItem_X("SELECT * FROM tbTaxableItem WHERE EntryID = " + TaxableItemFK.ToString())[0]) : null;
+                return TaxableItemFK >= 1 ? _TaxableItemTaxableItemFK ?? (_TaxableItemTaxableItemFK = DTO.TaxableItem_X("SELECT * FROM tbTaxableItem WHERE EntryID = " + TaxableItemFK.ToString()).FirstOrDefault()) : null;
             }
         }
         TaxableItem _TaxableItemTaxableItemFK;
@@ -120,7 +121,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
             get
             {
                 return (CurrencyFK != null)
-               ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0])
+               ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault())
                : null;
             }
         }
@@ -132,7 +133,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
             get
             {
                 return (BillDetailsFK != null)
-               ? _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0])
+               ? _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString()).FirstOrDefault())
                : null;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -250,7 +251,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.TaxAuditFK >= 1)
                 {
-                    return this._TaxAuditTaxAuditFK ?? (this._TaxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID=" + this.TaxAuditFK.ToString())[0]);
+                    return this._TaxAuditTaxAuditFK ?? (this._TaxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID=" + this.TaxAuditFK.ToString()).FirstOrDefault());
                 }
                 else return null;
             }
@@ -264,7 +265,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.ExceptionTypeFK >= 1)
                 {
-                    return this._ExceptionTypeExceptionTypeFK ?? (this._ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK.ToString())[0]);
+                    return this._ExceptionTypeExceptionTypeFK ?? (this._ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK.ToString()).FirstOrDefault());
                 }
                 else return null;
             }

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Web.Mvc;
     using System.ComponentModel.DataAnnotations;
@@ -230,7 +231,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 // Get Parent Class using Parent EntryID , LazyLoading
-                return this.TaxAuditFK < 1 ? null : this.taxAuditTaxAuditFK ?? (this.taxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + this.TaxAuditFK.ToString())[0]);
+                return this.TaxAuditFK < 1 ? null : this.taxAuditTaxAuditFK ?? (this.taxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + this.TaxAuditFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -245,7 +246,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 // Get Parent Class using Parent EntryID , LazyLoading
-                return this.Agent < 1 ? null : this.licensedCustomerAgent ?? (this.licensedCustomerAgent = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + this.Agent.ToString())[0]);
+                return this.Agent < 1 ? null : this.licensedCustomerAgent ?? (this.licensedCustomerAgent = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + this.Agent.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TaxAuditTeamAgentTaxAuditFKs")]
         public virtual TaxAudit TaxAuditTaxAuditFK {
             get {
-                return TaxAuditFK < 1 ? null : _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + TaxAuditFK.ToString())[0]);
+                return TaxAuditFK < 1 ? null : _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + TaxAuditFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TaxAuditTeamAgentAgents")]
         public virtual LicensedCustomer LicensedCustomerAgent {
             get {
-                return Agent < 1 ? null : _LicensedCustomerAgent ?? (_LicensedCustomerAgent = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + Agent.ToString())[0]);
+                return Agent < 1 ? null : _LicensedCustomerAgent ?? (_LicensedCustomerAgent = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + Agent.ToString()).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TaxAuditTeamStaffTaxAuditFKs")]
         public virtual TaxAudit TaxAuditTaxAuditFK {
             get {
-                return TaxAuditFK < 1 ? null : _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + TaxAuditFK.ToString())[0]);
+                return TaxAuditFK < 1 ? null : _TaxAuditTaxAuditFK ?? (_TaxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + TaxAuditFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("TaxAuditTeamStaffEmployeeFKs")]
         public virtual Employee EmployeeEmployeeFK {
             get {
-                return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString())[0]);
+                return EmployeeFK < 1 ? null : _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + EmployeeFK.ToString()).FirstOrDefault());
             }
         }
 

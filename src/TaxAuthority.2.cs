@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -196,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AddressCountryFK < 1 ? null : _AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + AddressCountryFK)[0]);
+                return AddressCountryFK < 1 ? null : _AddressCountryAddressCountryFK ?? (_AddressCountryAddressCountryFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + AddressCountryFK).FirstOrDefault());
             }
         }
         #endif
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !AddressStateFK.HasValue ? null : _AddressStateAddressStateFK ?? (_AddressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + AddressStateFK)[0]);
+                return !AddressStateFK.HasValue ? null : _AddressStateAddressStateFK ?? (_AddressStateAddressStateFK = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + AddressStateFK).FirstOrDefault());
             }
         }
         #endif
@@ -220,7 +221,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !AddressTownFK.HasValue ? null : _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID = " + AddressTownFK)[0]);
+                return !AddressTownFK.HasValue ? null : _AddressTownAddressTownFK ?? (_AddressTownAddressTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID = " + AddressTownFK).FirstOrDefault());
             }
         }
         #endif
@@ -232,7 +233,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CorporateFK.HasValue ? null : _CorporateCorporateFK ?? (_CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK)[0]);
+                return !CorporateFK.HasValue ? null : _CorporateCorporateFK ?? (_CorporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK).FirstOrDefault());
             }
         }
         #endif

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                var tmp = AddressCountryFK < 1 ? null : _AddressCountryAddressCountryFK ??= DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + AddressCountryFK)[0];
+                var tmp = AddressCountryFK < 1 ? null : _AddressCountryAddressCountryFK ??= DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + AddressCountryFK).FirstOrDefault();
                 return tmp;
             }
         }
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                var tmp = AddressStateFK == null ? null : _AddressStateAddressStateFK ??= DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + AddressStateFK)[0];
+                var tmp = AddressStateFK == null ? null : _AddressStateAddressStateFK ??= DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID=" + AddressStateFK).FirstOrDefault();
                 return tmp;
             }
         }
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                var tmp = AddressTownFK == null ? null : _AddressTownAddressTownFK ??= DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + AddressTownFK)[0];
+                var tmp = AddressTownFK == null ? null : _AddressTownAddressTownFK ??= DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + AddressTownFK).FirstOrDefault();
                 return tmp;
             }
         }
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                var tmp = CorporateFK == null ? null : _CorporateCorporateFK ??= DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK)[0];
+                var tmp = CorporateFK == null ? null : _CorporateCorporateFK ??= DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + CorporateFK).FirstOrDefault();
                 return tmp;
             }
         }

@@ -1,5 +1,6 @@
 #nullable disable annotations
 
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxCategoryParentFKs")][System.ComponentModel.DataAnnotations.Schema.ForeignKey("ParentFK")]
 		public virtual TaxCategory TaxCategoryParentFK
 		{
-			get { return ParentFK.HasValue ? _TaxCategoryParentFK??= DTO.TaxCategory_X("SELECT * FROM tbTaxCategory WHERE EntryID = " + ParentFK)[0] : null;}
+			get { return ParentFK.HasValue ? _TaxCategoryParentFK??= DTO.TaxCategory_X("SELECT * FROM tbTaxCategory WHERE EntryID = " + ParentFK).FirstOrDefault() : null;}
 		}
 		#endif
 		

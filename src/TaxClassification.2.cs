@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         
                 if(_TaxClassificationParentFK == null)
                 {
-                    _TaxClassificationParentFK = DTO.TaxClassification_X("SELECT * FROM tbTaxClassification WHERE EntryID="+ParentFK.ToString())[0];
+                    _TaxClassificationParentFK = DTO.TaxClassification_X("SELECT * FROM tbTaxClassification WHERE EntryID="+ParentFK.ToString()).FirstOrDefault();
                 }
                 return _TaxClassificationParentFK;
             }

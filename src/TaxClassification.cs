@@ -1,5 +1,6 @@
 #nullable disable annotations
 
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxClassificationParentFKs")][System.ComponentModel.DataAnnotations.Schema.ForeignKey("ParentFK")]
 		public virtual TaxClassification TaxClassificationParentFK
 		{
-			get { return ParentFK.HasValue ? _TaxClassificationParentFK??= DTO.TaxClassification_X("SELECT * FROM tbTaxClassification WHERE EntryID = " + ParentFK)[0] : null;}
+			get { return ParentFK.HasValue ? _TaxClassificationParentFK??= DTO.TaxClassification_X("SELECT * FROM tbTaxClassification WHERE EntryID = " + ParentFK).FirstOrDefault() : null;}
 		}
 		#endif
 		

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -192,7 +193,7 @@ namespace ErpWeb.Services.Models
 				if (this.CustomerTaxAuthorityFK < 1)
 					return null;
 
-				_CustomerTaxAuthorityCustomerTaxAuthorityFK = _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (DTO.CustomerTaxAuthority_X(@"SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + this.CustomerTaxAuthorityFK.ToString())[0]);
+				_CustomerTaxAuthorityCustomerTaxAuthorityFK = _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (DTO.CustomerTaxAuthority_X(@"SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + this.CustomerTaxAuthorityFK.ToString()).FirstOrDefault());
 
 				return (_CustomerTaxAuthorityCustomerTaxAuthorityFK);
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models {
     public virtual TaxClearance TaxClearanceTaxClearanceFK { 
         get { 
             return TaxClearanceFK >= 1 ? _TaxClearanceTaxClearanceFK ??
-				 (_TaxClearanceTaxClearanceFK = DTO.TaxClearance_X("SELECT * FROM tbTaxClearance WHERE EntryID = " + TaxClearanceFK)[0])
+				 (_TaxClearanceTaxClearanceFK = DTO.TaxClearance_X("SELECT * FROM tbTaxClearance WHERE EntryID = " + TaxClearanceFK).FirstOrDefault())
 				: null;
         } 
     }
@@ -263,7 +264,7 @@ FROM dbo.tbTaxClearanceAttachment AS TaxClearanceAttachment
     public virtual TaxClearanceAttachmentType TaxClearanceAttachmentTypeAttachmentType { 
         get { 
             return AttachmentType.HasValue ? _TaxClearanceAttachmentTypeAttachmentType ??
-				 (_TaxClearanceAttachmentTypeAttachmentType = DTO.TaxClearanceAttachmentType_X("SELECT * FROM tbTaxClearanceAttachmentType WHERE EntryID = " + AttachmentType)[0])
+				 (_TaxClearanceAttachmentTypeAttachmentType = DTO.TaxClearanceAttachmentType_X("SELECT * FROM tbTaxClearanceAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault())
 				: null;
         } 
     }

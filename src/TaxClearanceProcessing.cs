@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             // the lookup is cached in the field and reused until the field is reset. Changing
             // TaxClearanceFK after a load does not refresh the cached object. If the lookup
             // returns no rows, indexing [0] throws.
-            get { return TaxClearanceFK < 1 ? null : _TaxClearanceTaxClearanceFK != null ? _TaxClearanceTaxClearanceFK : (_TaxClearanceTaxClearanceFK = DTO.TaxClearance_X("SELECT * FROM tbTaxClearance WHERE EntryID=" + TaxClearanceFK.ToString())[0]); }
+            get { return TaxClearanceFK < 1 ? null : _TaxClearanceTaxClearanceFK != null ? _TaxClearanceTaxClearanceFK : (_TaxClearanceTaxClearanceFK = DTO.TaxClearance_X("SELECT * FROM tbTaxClearance WHERE EntryID=" + TaxClearanceFK.ToString()).FirstOrDefault()); }
         }
         // 1-FK model
         [ForeignKey("TaxClearanceProcessingActionFK")]
@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
         {
             // Uses the same caching rules as the clearance. A key below 1 gives null, a loaded
             // object is kept even if the key changes, and an empty lookup throws on [0].
-            get { return TaxClearanceProcessingActionFK < 1 ? null : _TaxClearanceProcessingActionTaxClearanceProcessingActionFK != null ? _TaxClearanceProcessingActionTaxClearanceProcessingActionFK : (_TaxClearanceProcessingActionTaxClearanceProcessingActionFK = DTO.TaxClearanceProcessingAction_X("SELECT * FROM tbTaxClearanceProcessingAction WHERE EntryID=" + TaxClearanceProcessingActionFK.ToString())[0]); }
+            get { return TaxClearanceProcessingActionFK < 1 ? null : _TaxClearanceProcessingActionTaxClearanceProcessingActionFK != null ? _TaxClearanceProcessingActionTaxClearanceProcessingActionFK : (_TaxClearanceProcessingActionTaxClearanceProcessingActionFK = DTO.TaxClearanceProcessingAction_X("SELECT * FROM tbTaxClearanceProcessingAction WHERE EntryID=" + TaxClearanceProcessingActionFK.ToString()).FirstOrDefault()); }
         }
         // 1-FK model
         [ForeignKey("ActionBy")]
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         {
             // Uses the same caching rules. ActionBy below 1 gives null, the first employee row is
             // cached, and an empty lookup throws on [0].
-            get { return ActionBy < 1 ? null : _EmployeeActionBy != null ? _EmployeeActionBy : (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString())[0]); }
+            get { return ActionBy < 1 ? null : _EmployeeActionBy != null ? _EmployeeActionBy : (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault()); }
         }
         #endregion
         #region StaticFunctions

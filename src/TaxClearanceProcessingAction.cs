@@ -196,28 +196,28 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("TaxClearanceProcessingActionProcessingActionFKs")]
         public virtual ProcessingAction ProcessingActionProcessingActionFK
         {
-            get => ProcessingActionFK >= 1 ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString())[0]) : null;
+            get => ProcessingActionFK >= 1 ? _ProcessingActionProcessingActionFK ?? (_ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString()).FirstOrDefault()) : null;
         }
 
         [ForeignKey("ParentFK")]
         [InverseProperty("TaxClearanceProcessingActionParentFKs")]
         public virtual TaxClearanceProcessingAction TaxClearanceProcessingActionParentFK
         {
-            get => ParentFK != null ? _TaxClearanceProcessingActionParentFK ?? (_TaxClearanceProcessingActionParentFK = DTO.TaxClearanceProcessingAction_X("SELECT * FROM tbTaxClearanceProcessingAction WHERE EntryID=" + ParentFK.ToString())[0]) : null;
+            get => ParentFK != null ? _TaxClearanceProcessingActionParentFK ?? (_TaxClearanceProcessingActionParentFK = DTO.TaxClearanceProcessingAction_X("SELECT * FROM tbTaxClearanceProcessingAction WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault()) : null;
         }
 
         [ForeignKey("ActionBy")]
         [InverseProperty("TaxClearanceProcessingActionActionBys")]
         public virtual Department DepartmentActionBy
         {
-            get => ActionBy >= 1 ? _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString())[0]) : null;
+            get => ActionBy >= 1 ? _DepartmentActionBy ?? (_DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault()) : null;
         }
 
         [ForeignKey("DurationUnit")]
         [InverseProperty("TaxClearanceProcessingActionDurationUnits")]
         public virtual Frequency FrequencyDurationUnit
         {
-            get => DurationUnit >= 1 ? _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString())[0]) : null;
+            get => DurationUnit >= 1 ? _FrequencyDurationUnit ?? (_FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString()).FirstOrDefault()) : null;
         }
 
         static string sysDataSP = "exec ";

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -201,7 +202,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return CustomerTaxAuthorityFK < 1 ? null : (_CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString())[0]));
+        return CustomerTaxAuthorityFK < 1 ? null : (_CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString()).FirstOrDefault()));
       }
     }
     
@@ -211,7 +212,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return FilingTypeFK < 1 ? null : (_FilingTypeFilingTypeFK ?? (_FilingTypeFilingTypeFK = DTO.FilingType_X("SELECT * FROM tbFilingType WHERE EntryID = " + FilingTypeFK.ToString())[0]));
+        return FilingTypeFK < 1 ? null : (_FilingTypeFilingTypeFK ?? (_FilingTypeFilingTypeFK = DTO.FilingType_X("SELECT * FROM tbFilingType WHERE EntryID = " + FilingTypeFK.ToString()).FirstOrDefault()));
       }
     }
     
@@ -221,7 +222,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return TaxClearanceFK == null ? null : (_TaxClearanceTaxClearanceFK ?? (_TaxClearanceTaxClearanceFK = DTO.TaxClearance_X("SELECT * FROM tbTaxClearance WHERE EntryID = " + TaxClearanceFK.ToString())[0]));
+        return TaxClearanceFK == null ? null : (_TaxClearanceTaxClearanceFK ?? (_TaxClearanceTaxClearanceFK = DTO.TaxClearance_X("SELECT * FROM tbTaxClearance WHERE EntryID = " + TaxClearanceFK.ToString()).FirstOrDefault()));
       }
     }
     

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Collections.Generic;
@@ -100,13 +101,13 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxFiling.2.cs
         [InverseProperty("TaxFilingCustomerTaxAuthorityFKs")]
         [ForeignKey("CustomerTaxAuthorityFK")]
-        public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK { get { return CustomerTaxAuthorityFK >= 1 ? _CustomerTaxAuthority ?? (_CustomerTaxAuthority = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK)[0]) : null; } }
+        public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK { get { return CustomerTaxAuthorityFK >= 1 ? _CustomerTaxAuthority ?? (_CustomerTaxAuthority = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK).FirstOrDefault()) : null; } }
         [InverseProperty("TaxFilingFilingTypeFKs")]
         [ForeignKey("FilingTypeFK")]
-        public virtual FilingType FilingTypeFilingTypeFK { get { return FilingTypeFK >= 1 ? _FilingType ?? (_FilingType = DTO.FilingType_X("SELECT * FROM tbFilingType WHERE EntryID=" + FilingTypeFK)[0]) : null; } }
+        public virtual FilingType FilingTypeFilingTypeFK { get { return FilingTypeFK >= 1 ? _FilingType ?? (_FilingType = DTO.FilingType_X("SELECT * FROM tbFilingType WHERE EntryID=" + FilingTypeFK).FirstOrDefault()) : null; } }
         [InverseProperty("TaxFilingTaxClearanceFKs")]
         [ForeignKey("TaxClearanceFK")]
-        public virtual TaxClearance TaxClearanceTaxClearanceFK { get { return TaxClearanceFK == null ? null : _TaxClearance ?? (_TaxClearance = DTO.TaxClearance_X("SELECT * FROM tbTaxClearance WHERE EntryID=" + TaxClearanceFK)[0]); } }
+        public virtual TaxClearance TaxClearanceTaxClearanceFK { get { return TaxClearanceFK == null ? null : _TaxClearance ?? (_TaxClearance = DTO.TaxClearance_X("SELECT * FROM tbTaxClearance WHERE EntryID=" + TaxClearanceFK).FirstOrDefault()); } }
         #endif
 
 

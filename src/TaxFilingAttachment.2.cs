@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
 				if (TaxFilingFK < 1)
 					return null;
 				if (TaxFilingFKNavigation == null)
-					TaxFilingFKNavigation = DTO.TaxFiling_X("SELECT * FROM tbTaxFiling WHERE EntryID = " + TaxFilingFK)[0];
+					TaxFilingFKNavigation = DTO.TaxFiling_X("SELECT * FROM tbTaxFiling WHERE EntryID = " + TaxFilingFK).FirstOrDefault();
 				return TaxFilingFKNavigation;
 			}
 		}
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
 				if (AttachmentType == null)
 					return null;
 				if (AttachmentTypeNavigation == null)
-					AttachmentTypeNavigation = DTO.TaxFilingAttachmentType_X("SELECT * FROM tbTaxFilingAttachmentType WHERE EntryID = " + AttachmentType)[0];
+					AttachmentTypeNavigation = DTO.TaxFilingAttachmentType_X("SELECT * FROM tbTaxFilingAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault();
 				return AttachmentTypeNavigation;
 			}
 		}

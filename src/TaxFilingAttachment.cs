@@ -122,14 +122,14 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
         #if REPEAT // built in TaxFilingAttachment.2.cs
         [InverseProperty("TaxFilingAttachmentTaxFilingFKs")]
         [ForeignKey("TaxFilingFK")]
-        public virtual TaxFiling TaxFilingTaxFilingFK { get { return (TaxFilingFK >= 1) ? taxFilingTaxFilingFK = taxFilingTaxFilingFK == null ? DTO.TaxFiling_X("SELECT * FROM tbTaxFiling WHERE EntryID= " + TaxFilingFK.ToString())[0] : taxFilingTaxFilingFK : null; } }
+        public virtual TaxFiling TaxFilingTaxFilingFK { get { return (TaxFilingFK >= 1) ? taxFilingTaxFilingFK = taxFilingTaxFilingFK == null ? DTO.TaxFiling_X("SELECT * FROM tbTaxFiling WHERE EntryID= " + TaxFilingFK.ToString()).FirstOrDefault() : taxFilingTaxFilingFK : null; } }
         #endif
 
         TaxFilingAttachmentType taxFilingAttachmentTypeAttachmentType; 
         #if REPEAT // built in TaxFilingAttachment.2.cs
         [InverseProperty("TaxFilingAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
-        public virtual TaxFilingAttachmentType TaxFilingAttachmentTypeAttachmentType { get { return (AttachmentType != null) ? taxFilingAttachmentTypeAttachmentType = taxFilingAttachmentTypeAttachmentType == null ? DTO.TaxFilingAttachmentType_X("SELECT * FROM tbTaxFilingAttachmentType WHERE EntryID= " + AttachmentType.ToString())[0] : taxFilingAttachmentTypeAttachmentType : null; } }
+        public virtual TaxFilingAttachmentType TaxFilingAttachmentTypeAttachmentType { get { return (AttachmentType != null) ? taxFilingAttachmentTypeAttachmentType = taxFilingAttachmentTypeAttachmentType == null ? DTO.TaxFilingAttachmentType_X("SELECT * FROM tbTaxFilingAttachmentType WHERE EntryID= " + AttachmentType.ToString()).FirstOrDefault() : taxFilingAttachmentTypeAttachmentType : null; } }
         #endif
         #endregion Navigation
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -80,35 +81,35 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("TaxFilingFK")]
 		[InverseProperty("TaxFilingDetailsTaxFilingFKs")]
 		public virtual TaxFiling TaxFilingTaxFilingFK {
-			get { return (TaxFilingFK < 1) ? null : _TaxFilingTaxFilingFK ?? (_TaxFilingTaxFilingFK = DTO.TaxFiling_X($"SELECT * FROM TaxFiling WHERE EntryID={TaxFilingFK}")[0]); }
+			get { return (TaxFilingFK < 1) ? null : _TaxFilingTaxFilingFK ?? (_TaxFilingTaxFilingFK = DTO.TaxFiling_X($"SELECT * FROM TaxFiling WHERE EntryID={TaxFilingFK}").FirstOrDefault()); }
 		}
 
 		IncomeSource _IncomeSourceIncomeSourceFK;
 		[ForeignKey("IncomeSourceFK")]
 		[InverseProperty("TaxFilingDetailsIncomeSourceFKs")]
 		public virtual IncomeSource IncomeSourceIncomeSourceFK {
-			get { return (IncomeSourceFK < 1) ? null : _IncomeSourceIncomeSourceFK ?? (_IncomeSourceIncomeSourceFK = DTO.IncomeSource_X($"SELECT * FROM IncomeSource WHERE EntryID={IncomeSourceFK}")[0]); }
+			get { return (IncomeSourceFK < 1) ? null : _IncomeSourceIncomeSourceFK ?? (_IncomeSourceIncomeSourceFK = DTO.IncomeSource_X($"SELECT * FROM IncomeSource WHERE EntryID={IncomeSourceFK}").FirstOrDefault()); }
 		}
 
 		TaxableItem _TaxableItemTaxableItemFK;
 		[ForeignKey("TaxableItemFK")]
 		[InverseProperty("TaxFilingDetailsTaxableItemFKs")]
 		public virtual TaxableItem TaxableItemTaxableItemFK {
-			get { return (TaxableItemFK < 1) ? null : _TaxableItemTaxableItemFK ?? (_TaxableItemTaxableItemFK = DTO.TaxableItem_X($"SELECT * FROM TaxableItem WHERE EntryID={TaxableItemFK}")[0]); }
+			get { return (TaxableItemFK < 1) ? null : _TaxableItemTaxableItemFK ?? (_TaxableItemTaxableItemFK = DTO.TaxableItem_X($"SELECT * FROM TaxableItem WHERE EntryID={TaxableItemFK}").FirstOrDefault()); }
 		}
 
 		Currency _CurrencyCurrencyFK;
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("TaxFilingDetailsCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK {
-			get { return (CurrencyFK == null) ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"SELECT * FROM Currency WHERE EntryID={CurrencyFK}")[0]); }
+			get { return (CurrencyFK == null) ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X($"SELECT * FROM Currency WHERE EntryID={CurrencyFK}").FirstOrDefault()); }
 		}
 
 		BillDetails _BillDetailsBillDetailsFK;
 		[ForeignKey("BillDetailsFK")]
 		[InverseProperty("TaxFilingDetailsBillDetailsFKs")]
 		public virtual BillDetails BillDetailsBillDetailsFK {
-			get { return (BillDetailsFK == null) ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X($"SELECT * FROM BillDetails WHERE EntryID={BillDetailsFK}")[0]); }
+			get { return (BillDetailsFK == null) ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X($"SELECT * FROM BillDetails WHERE EntryID={BillDetailsFK}").FirstOrDefault()); }
 		}
 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (TaxFilingFK < 1) ? null : _TaxFilingTaxFilingFK ?? (_TaxFilingTaxFilingFK = DTO.TaxFiling_X("SELECT * FROM tbTaxFiling WHERE EntryID=" + TaxFilingFK.ToString())[0]);
+                return (TaxFilingFK < 1) ? null : _TaxFilingTaxFilingFK ?? (_TaxFilingTaxFilingFK = DTO.TaxFiling_X("SELECT * FROM tbTaxFiling WHERE EntryID=" + TaxFilingFK.ToString()).FirstOrDefault());
             }
         }
         private TaxFiling _TaxFilingTaxFilingFK;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (FilingPartyFK < 1) ? null : _CustomerFilingPartyFK ?? (_CustomerFilingPartyFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FilingPartyFK.ToString())[0]);
+                return (FilingPartyFK < 1) ? null : _CustomerFilingPartyFK ?? (_CustomerFilingPartyFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + FilingPartyFK.ToString()).FirstOrDefault());
             }
         }
         private Customer _CustomerFilingPartyFK;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (FilingRoleFK < 1) ? null : _FilingRoleFilingRoleFK ?? (_FilingRoleFilingRoleFK = DTO.FilingRole_X("SELECT * FROM tbFilingRole WHERE EntryID=" + FilingRoleFK.ToString())[0]);
+                return (FilingRoleFK < 1) ? null : _FilingRoleFilingRoleFK ?? (_FilingRoleFilingRoleFK = DTO.FilingRole_X("SELECT * FROM tbFilingRole WHERE EntryID=" + FilingRoleFK.ToString()).FirstOrDefault());
             }
         }
         private FilingRole _FilingRoleFilingRoleFK;

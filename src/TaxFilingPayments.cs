@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_taxFilingTaxFilingFK == null)
                     {
-                        _taxFilingTaxFilingFK = DTO.TaxFiling_X("spdTaxFiling_X @EntryID=" + TaxFilingFK.ToString())[0];
+                        _taxFilingTaxFilingFK = DTO.TaxFiling_X("spdTaxFiling_X @EntryID=" + TaxFilingFK.ToString()).FirstOrDefault();
                     }
                     return _taxFilingTaxFilingFK;
                 }
@@ -181,7 +182,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_currencyCurrencyFK == null)
                     {
-                        _currencyCurrencyFK = DTO.Currency_X("spdCurrency_X @EntryID=" + CurrencyFK.ToString())[0];
+                        _currencyCurrencyFK = DTO.Currency_X("spdCurrency_X @EntryID=" + CurrencyFK.ToString()).FirstOrDefault();
                     }
                     return _currencyCurrencyFK;
                 }
@@ -199,7 +200,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_bankRemittingBankFK == null)
                     {
-                        _bankRemittingBankFK = DTO.Bank_X("spdBank_X @EntryID=" + RemittingBankFK.ToString())[0];
+                        _bankRemittingBankFK = DTO.Bank_X("spdBank_X @EntryID=" + RemittingBankFK.ToString()).FirstOrDefault();
                     }
                     return _bankRemittingBankFK;
                 }
@@ -217,7 +218,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_bankReceivingBankFK == null)
                     {
-                        _bankReceivingBankFK = DTO.Bank_X("spdBank_X @EntryID=" + ReceivingBankFK.ToString())[0];
+                        _bankReceivingBankFK = DTO.Bank_X("spdBank_X @EntryID=" + ReceivingBankFK.ToString()).FirstOrDefault();
                     }
                     return _bankReceivingBankFK;
                 }
@@ -235,7 +236,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_customerPaidBy == null)
                     {
-                        _customerPaidBy = DTO.Customer_X("spdCustomer_X @EntryID=" + PaidBy.ToString())[0];
+                        _customerPaidBy = DTO.Customer_X("spdCustomer_X @EntryID=" + PaidBy.ToString()).FirstOrDefault();
                     }
                     return _customerPaidBy;
                 }
@@ -253,7 +254,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_iceCheckIceCheckFK == null)
                     {
-                        _iceCheckIceCheckFK = DTO.IceCheck_X("spdIceCheck_X @EntryID=" + IceCheckFK.ToString())[0];
+                        _iceCheckIceCheckFK = DTO.IceCheck_X("spdIceCheck_X @EntryID=" + IceCheckFK.ToString()).FirstOrDefault();
                     }
                     return _iceCheckIceCheckFK;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode; 
 using System; 
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
         public virtual TaxFilingPayments TaxFilingPaymentsTaxFilingPaymentsFK { 
             get 
             {  
-                return TaxFilingPaymentsFK < 1 ? null : (_TaxFilingPaymentsTaxFilingPaymentsFK ?? (_TaxFilingPaymentsTaxFilingPaymentsFK = DTO.TaxFilingPayments_X("SELECT * FROM tbTaxFilingPayments WHERE EntryID=" + TaxFilingPaymentsFK.ToString())[0]));
+                return TaxFilingPaymentsFK < 1 ? null : (_TaxFilingPaymentsTaxFilingPaymentsFK ?? (_TaxFilingPaymentsTaxFilingPaymentsFK = DTO.TaxFilingPayments_X("SELECT * FROM tbTaxFilingPayments WHERE EntryID=" + TaxFilingPaymentsFK.ToString()).FirstOrDefault()));
             } 
         }  
                         [ForeignKey("TaxFilingDetailsFK")]
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
         public virtual TaxFilingDetails TaxFilingDetailsTaxFilingDetailsFK { 
             get 
             {  
-                return TaxFilingDetailsFK < 1 ? null : (_TaxFilingDetailsTaxFilingDetailsFK ?? (_TaxFilingDetailsTaxFilingDetailsFK = DTO.TaxFilingDetails_X("SELECT * FROM tbTaxFilingDetails WHERE EntryID=" + TaxFilingDetailsFK.ToString())[0]));
+                return TaxFilingDetailsFK < 1 ? null : (_TaxFilingDetailsTaxFilingDetailsFK ?? (_TaxFilingDetailsTaxFilingDetailsFK = DTO.TaxFilingDetails_X("SELECT * FROM tbTaxFilingDetails WHERE EntryID=" + TaxFilingDetailsFK.ToString()).FirstOrDefault()));
             } 
         }  
  

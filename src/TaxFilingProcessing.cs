@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.TaxFilingFK >= 1)
-                    return taxFilingTaxFilingFK ?? (taxFilingTaxFilingFK = DTO.TaxFiling_X("SELECT * FROM tbTaxFiling WHERE EntryID = " + this.TaxFilingFK)[0]);
+                    return taxFilingTaxFilingFK ?? (taxFilingTaxFilingFK = DTO.TaxFiling_X("SELECT * FROM tbTaxFiling WHERE EntryID = " + this.TaxFilingFK).FirstOrDefault());
                 else
                     return null;
             }
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.TaxFilingProcessingActionFK >= 1)
-                    return taxFilingProcessingActionTaxFilingProcessingActionFK ?? (taxFilingProcessingActionTaxFilingProcessingActionFK = DTO.TaxFilingProcessingAction_X("SELECT * FROM tbTaxFilingProcessingAction WHERE EntryID = " + this.TaxFilingProcessingActionFK)[0]);
+                    return taxFilingProcessingActionTaxFilingProcessingActionFK ?? (taxFilingProcessingActionTaxFilingProcessingActionFK = DTO.TaxFilingProcessingAction_X("SELECT * FROM tbTaxFilingProcessingAction WHERE EntryID = " + this.TaxFilingProcessingActionFK).FirstOrDefault());
                 else
                     return null;
             }
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.ActionBy >= 1)
-                    return employeeActionBy ?? (employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ActionBy)[0]);
+                    return employeeActionBy ?? (employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ActionBy).FirstOrDefault());
                 else
                     return null;
             }

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using System;
     using System.Diagnostics;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("TaxFilingProcessingActionProcessingActionFKs")]
         public virtual ProcessingAction ProcessingActionProcessingActionFK {
             get {
-                return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK == null ? _ProcessingActionProcessingActionFK = DTO.ProcessingAction_X(@"EXEC SELECT * FROM [vwProcessingAction] WHERE EntryID = " + ProcessingActionFK.ToString() + @"")[0] : _ProcessingActionProcessingActionFK;             }
+                return ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK == null ? _ProcessingActionProcessingActionFK = DTO.ProcessingAction_X(@"EXEC SELECT * FROM [vwProcessingAction] WHERE EntryID = " + ProcessingActionFK.ToString() + @"").FirstOrDefault() : _ProcessingActionProcessingActionFK;             }
         }
         
         /// <summary>
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("TaxFilingProcessingActionParentFKs")]
         public virtual TaxFilingProcessingAction TaxFilingProcessingActionParentFK {
             get {
-                return ParentFK == null ? null : _TaxFilingProcessingActionParentFK == null ? _TaxFilingProcessingActionParentFK = DTO.TaxFilingProcessingAction_X(@"EXEC SELECT * FROM [vwTaxFilingProcessingAction] WHERE EntryID = " + ParentFK.ToString() + @"")[0] : _TaxFilingProcessingActionParentFK;             }
+                return ParentFK == null ? null : _TaxFilingProcessingActionParentFK == null ? _TaxFilingProcessingActionParentFK = DTO.TaxFilingProcessingAction_X(@"EXEC SELECT * FROM [vwTaxFilingProcessingAction] WHERE EntryID = " + ParentFK.ToString() + @"").FirstOrDefault() : _TaxFilingProcessingActionParentFK;             }
         }
         
         /// <summary>
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("TaxFilingProcessingActionActionBys")]
         public virtual Department DepartmentActionBy {
             get {
-                return ActionBy < 1 ? null : _DepartmentActionBy == null ? _DepartmentActionBy = DTO.Department_X(@"EXEC SELECT * FROM [vwDepartment] WHERE EntryID = " + ActionBy.ToString() + @"")[0] : _DepartmentActionBy;             }
+                return ActionBy < 1 ? null : _DepartmentActionBy == null ? _DepartmentActionBy = DTO.Department_X(@"EXEC SELECT * FROM [vwDepartment] WHERE EntryID = " + ActionBy.ToString() + @"").FirstOrDefault() : _DepartmentActionBy;             }
         }
         
         /// <summary>
@@ -210,7 +211,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("TaxFilingProcessingActionDurationUnits")]
         public virtual Frequency FrequencyDurationUnit {
             get {
-                return DurationUnit < 1 ? null : _FrequencyDurationUnit == null ? _FrequencyDurationUnit = DTO.Frequency_X(@"EXEC SELECT * FROM [vwFrequency] WHERE EntryID = " + DurationUnit.ToString() + @"")[0] : _FrequencyDurationUnit;             }
+                return DurationUnit < 1 ? null : _FrequencyDurationUnit == null ? _FrequencyDurationUnit = DTO.Frequency_X(@"EXEC SELECT * FROM [vwFrequency] WHERE EntryID = " + DurationUnit.ToString() + @"").FirstOrDefault() : _FrequencyDurationUnit;             }
         }
         #endregion
 

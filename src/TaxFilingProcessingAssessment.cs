@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
 
 
@@ -248,7 +249,7 @@ namespace ErpWeb.Services.Models
                 // caches element [0] of the result. Later reads return the cached object even if
                 // TaxFilingProcessingFK changes afterwards. A key below 1 returns null without a
                 // query, and an empty result makes the indexer throw.
-                return (TaxFilingProcessingFK >= 1 ? _TaxFilingProcessingTaxFilingProcessingFK ?? (_TaxFilingProcessingTaxFilingProcessingFK = DTO.TaxFilingProcessing_X(@"SELECT * FROM tbTaxFilingProcessing WHERE EntryID=" + TaxFilingProcessingFK.ToString())[0]) : null);
+                return (TaxFilingProcessingFK >= 1 ? _TaxFilingProcessingTaxFilingProcessingFK ?? (_TaxFilingProcessingTaxFilingProcessingFK = DTO.TaxFilingProcessing_X(@"SELECT * FROM tbTaxFilingProcessing WHERE EntryID=" + TaxFilingProcessingFK.ToString()).FirstOrDefault()) : null);
             }
         }
         #endregion Foreign TaxFilingProcessingUP)
@@ -265,7 +266,7 @@ namespace ErpWeb.Services.Models
                 // Same lazy-load rule as the filing parent. The query runs only when
                 // IncomeSourceFK is 1 or more, and the first result is cached against whatever key
                 // was set at that time.
-                return (IncomeSourceFK >= 1 ? _IncomeSourceIncomeSourceFK ?? (_IncomeSourceIncomeSourceFK = DTO.IncomeSource_X(@"SELECT * FROM tbIncomeSource WHERE EntryID=" + IncomeSourceFK.ToString())[0]) : null);
+                return (IncomeSourceFK >= 1 ? _IncomeSourceIncomeSourceFK ?? (_IncomeSourceIncomeSourceFK = DTO.IncomeSource_X(@"SELECT * FROM tbIncomeSource WHERE EntryID=" + IncomeSourceFK.ToString()).FirstOrDefault()) : null);
             }
         }
         #endregion Foreign IncomeSourceUP)
@@ -281,7 +282,7 @@ namespace ErpWeb.Services.Models
             {
                 // Same lazy-load rule. TaxableItemFK below 1 gives null, and the cached item is
                 // not refreshed when the key changes.
-                return (TaxableItemFK >= 1 ? _TaxableItemTaxableItemFK ?? (_TaxableItemTaxableItemFK = DTO.TaxableItem_X(@"SELECT * FROM tbTaxableItem WHERE EntryID=" + TaxableItemFK.ToString())[0]) : null);
+                return (TaxableItemFK >= 1 ? _TaxableItemTaxableItemFK ?? (_TaxableItemTaxableItemFK = DTO.TaxableItem_X(@"SELECT * FROM tbTaxableItem WHERE EntryID=" + TaxableItemFK.ToString()).FirstOrDefault()) : null);
             }
         }
         #endregion Foreign TaxableItemUP)
@@ -297,7 +298,7 @@ namespace ErpWeb.Services.Models
             {
                 // The key is nullable, so HasValue decides whether a query runs, not a >= 1 test.
                 // A stored 0 still triggers a lookup for EntryID=0.
-                return (CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(@"SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null);
+                return (CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X(@"SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault()) : null);
             }
         }
         #endregion Foreign CurrencyUP)
@@ -313,7 +314,7 @@ namespace ErpWeb.Services.Models
             {
                 // Same nullable-key rule as Currency. BillDetailsFK must have a value for the
                 // lookup to run, and the first result is cached.
-                return (BillDetailsFK.HasValue ? _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X(@"SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0]) : null);
+                return (BillDetailsFK.HasValue ? _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X(@"SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault()) : null);
             }
         }
         #endregion Foreign BillDetailsUP)

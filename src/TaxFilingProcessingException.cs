@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using System.Web.Mvc;
@@ -176,7 +177,7 @@ namespace ErpWeb.Services.Models
                         get
                                 {
 
-                    return (TaxFilingFK < 1) ? null : _TaxFilingTaxFilingFK ?? (_TaxFilingTaxFilingFK = DTO.TaxFiling_X("select * from dbo.tbTaxFiling where EntryID = " + TaxFilingFK.ToString())[0]);
+                    return (TaxFilingFK < 1) ? null : _TaxFilingTaxFilingFK ?? (_TaxFilingTaxFilingFK = DTO.TaxFiling_X("select * from dbo.tbTaxFiling where EntryID = " + TaxFilingFK.ToString()).FirstOrDefault());
                 }
     }
 
@@ -188,7 +189,7 @@ namespace ErpWeb.Services.Models
                         get
                                 {
 
-                    return (ExceptionTypeFK < 1) ? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("select * from dbo.tbExceptionType where EntryID = " + ExceptionTypeFK.ToString())[0]);
+                    return (ExceptionTypeFK < 1) ? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("select * from dbo.tbExceptionType where EntryID = " + ExceptionTypeFK.ToString()).FirstOrDefault());
                 }
     }
 

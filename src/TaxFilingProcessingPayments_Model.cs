@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -65,19 +66,19 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("TaxFilingProcessingFK")]
         [InverseProperty("TaxFilingProcessingPaymentsTaxFilingProcessingFKs")]
-        public virtual TaxFilingProcessing TaxFilingProcessingTaxFilingProcessingFK { get { return TaxFilingProcessingFK < 1 ? null : ( this._TaxFilingProcessingTaxFilingProcessingFK ?? (this._TaxFilingProcessingTaxFilingProcessingFK = DTO.TaxFilingProcessing_X(B(631316) + TaxFilingProcessingFK.ToString())[0]) ); } }
+        public virtual TaxFilingProcessing TaxFilingProcessingTaxFilingProcessingFK { get { return TaxFilingProcessingFK < 1 ? null : ( this._TaxFilingProcessingTaxFilingProcessingFK ?? (this._TaxFilingProcessingTaxFilingProcessingFK = DTO.TaxFilingProcessing_X(B(631316) + TaxFilingProcessingFK.ToString()).FirstOrDefault()) ); } }
         [InverseProperty("TaxFilingProcessingPaymentsIncomeSourceFKs")]
         [ForeignKey("IncomeSourceFK")]
-        public virtual IncomeSource IncomeSourceIncomeSourceFK { get { return IncomeSourceFK < 1 ? null : ( this._IncomeSourceIncomeSourceFK ?? (this._IncomeSourceIncomeSourceFK = DTO.IncomeSource_X(B(622402) + IncomeSourceFK.ToString())[0]) ); } }
+        public virtual IncomeSource IncomeSourceIncomeSourceFK { get { return IncomeSourceFK < 1 ? null : ( this._IncomeSourceIncomeSourceFK ?? (this._IncomeSourceIncomeSourceFK = DTO.IncomeSource_X(B(622402) + IncomeSourceFK.ToString()).FirstOrDefault()) ); } }
         [ForeignKey("TaxableItemFK")]
         [InverseProperty("TaxFilingProcessingPaymentsTaxableItemFKs")]
-        public virtual TaxableItem TaxableItemTaxableItemFK { get { return TaxableItemFK < 1 ? null : ( this._TaxableItemTaxableItemFK ?? (this._TaxableItemTaxableItemFK = DTO.TaxableItem_X(B(622453) + TaxableItemFK.ToString())[0]) ); } }
+        public virtual TaxableItem TaxableItemTaxableItemFK { get { return TaxableItemFK < 1 ? null : ( this._TaxableItemTaxableItemFK ?? (this._TaxableItemTaxableItemFK = DTO.TaxableItem_X(B(622453) + TaxableItemFK.ToString()).FirstOrDefault()) ); } }
         [InverseProperty("TaxFilingProcessingPaymentsCurrencyFKs")]
 		    [ForeignKey("CurrencyFK")]
-        public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK == null ? null : ( this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X(B(190021) + CurrencyFK.ToString())[0]) ); } }
+        public virtual Currency CurrencyCurrencyFK { get { return CurrencyFK == null ? null : ( this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X(B(190021) + CurrencyFK.ToString()).FirstOrDefault()) ); } }
         [InverseProperty("TaxFilingProcessingPaymentsBillDetailsFKs")]
         [ForeignKey("BillDetailsFK")]
-        public virtual BillDetails BillDetailsBillDetailsFK { get { return BillDetailsFK == null ? null : ( this._BillDetailsBillDetailsFK ?? (this._BillDetailsBillDetailsFK = DTO.BillDetails_X(B(227590) + BillDetailsFK.ToString())[0]) ); } }
+        public virtual BillDetails BillDetailsBillDetailsFK { get { return BillDetailsFK == null ? null : ( this._BillDetailsBillDetailsFK ?? (this._BillDetailsBillDetailsFK = DTO.BillDetails_X(B(227590) + BillDetailsFK.ToString()).FirstOrDefault()) ); } }
 
       public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {  return B(5722) + SysDataSP + B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + B(16477) + pageSize.ToString(CultureInfo.InvariantCulture); }
       public static string RowFirst(int id, string search = "") { return B(5722) + SysDataSP + B(16373) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, B(1525)) + B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, B(1525)) + B(16427) + ErpWeb.Services.MyCode.Utils.valNull(search) + B(16506) + id.ToString(CultureInfo.InvariantCulture); }

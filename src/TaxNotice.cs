@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (CustomerTaxAuthorityFK < 1) { return null; } else { return _CustomerTaxAuthorityCustomerTaxAuthorityFK == null ? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString())[0]) : _CustomerTaxAuthorityCustomerTaxAuthorityFK; }
+                if (CustomerTaxAuthorityFK < 1) { return null; } else { return _CustomerTaxAuthorityCustomerTaxAuthorityFK == null ? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString()).FirstOrDefault()) : _CustomerTaxAuthorityCustomerTaxAuthorityFK; }
             }
         }
 
@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (NoticeTypeFK < 1) { return null; } else { return _NoticeTypeNoticeTypeFK == null ? (_NoticeTypeNoticeTypeFK = DTO.NoticeType_X("SELECT * FROM tbNoticeType WHERE EntryID = " + NoticeTypeFK.ToString())[0]) : _NoticeTypeNoticeTypeFK; }
+                if (NoticeTypeFK < 1) { return null; } else { return _NoticeTypeNoticeTypeFK == null ? (_NoticeTypeNoticeTypeFK = DTO.NoticeType_X("SELECT * FROM tbNoticeType WHERE EntryID = " + NoticeTypeFK.ToString()).FirstOrDefault()) : _NoticeTypeNoticeTypeFK; }
             }
         }
 

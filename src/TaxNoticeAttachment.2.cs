@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -169,7 +170,7 @@ FOR JSON PATH ";}
             {
                 if (TaxNoticeFK < 1) { return null; }
 
-                _taxnoticetaxnoticefk ??= DTO.TaxNotice_X(@"SELECT * FROM vwTaxNotice WHERE EntryID = " + TaxNoticeFK.ToString())[0];
+                _taxnoticetaxnoticefk ??= DTO.TaxNotice_X(@"SELECT * FROM vwTaxNotice WHERE EntryID = " + TaxNoticeFK.ToString()).FirstOrDefault();
 
                 return _taxnoticetaxnoticefk;
             }
@@ -184,7 +185,7 @@ FOR JSON PATH ";}
             {
                 if (!AttachmentType.HasValue) { return null; }
 
-                _taxnoticeattachmenttypeattachmenttype ??= DTO.TaxNoticeAttachmentType_X(@"SELECT * FROM vwTaxNoticeAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
+                _taxnoticeattachmenttypeattachmenttype ??= DTO.TaxNoticeAttachmentType_X(@"SELECT * FROM vwTaxNoticeAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault();
 
                 return _taxnoticeattachmenttypeattachmenttype;
             }

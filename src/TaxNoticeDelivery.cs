@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (TaxNoticeFK >= 1)
-                    ? _TaxNoticeTaxNoticeFK ?? (_TaxNoticeTaxNoticeFK = DTO.TaxNotice_X("SELECT * FROM tbTaxNotice WHERE EntryID=" + TaxNoticeFK.ToString())[0]) 
+                    ? _TaxNoticeTaxNoticeFK ?? (_TaxNoticeTaxNoticeFK = DTO.TaxNotice_X("SELECT * FROM tbTaxNotice WHERE EntryID=" + TaxNoticeFK.ToString()).FirstOrDefault()) 
                     : null;
             }
         }
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (DeliveredBy >= 1)
-                    ? _CustomerDeliveredBy ?? (_CustomerDeliveredBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + DeliveredBy.ToString())[0]) 
+                    ? _CustomerDeliveredBy ?? (_CustomerDeliveredBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + DeliveredBy.ToString()).FirstOrDefault()) 
                     : null;
             }
         }
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (ReceivedBy.HasValue)
-                    ? _CustomerReceivedBy ?? (_CustomerReceivedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ReceivedBy.ToString())[0]) 
+                    ? _CustomerReceivedBy ?? (_CustomerReceivedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ReceivedBy.ToString()).FirstOrDefault()) 
                     : null;
             }
         }

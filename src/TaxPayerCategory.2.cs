@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK {         // CustomerTaxAuthorityFK
             get {
                 if (CustomerTaxAuthorityFK >= 1) {
-                    return _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? ( _CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK)[0] );
+                    return _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? ( _CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK).FirstOrDefault() );
                 } else {
                     return null;
                 }
@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         public virtual TaxCategory TaxCategoryTaxCategoryFK {         // TaxCategoryFK
             get {
                 if (TaxCategoryFK >= 1) {
-                    return _TaxCategoryTaxCategoryFK ?? ( _TaxCategoryTaxCategoryFK = DTO.TaxCategory_X("SELECT * FROM tbTaxCategory WHERE EntryID = " + TaxCategoryFK)[0] );
+                    return _TaxCategoryTaxCategoryFK ?? ( _TaxCategoryTaxCategoryFK = DTO.TaxCategory_X("SELECT * FROM tbTaxCategory WHERE EntryID = " + TaxCategoryFK).FirstOrDefault() );
                 } else {
                     return null;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Linq.Expressions;
 
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
                 // A key of 0 or below returns null without querying. A key of 1 or more queries
                 // once, and the result is cached. A key changed after loading still returns the
                 // cached parent.
-                return CustomerTaxAuthorityFK >= 1 ? _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString())[0]) : null;
+                return CustomerTaxAuthorityFK >= 1 ? _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
             {
                 // Same rule as the tax authority: only keys of 1 or more are looked up, and the
                 // first result is kept.
-                return TaxCategoryFK >= 1 ? _TaxCategory_TaxCategory_TaxCategoryFK ?? (_TaxCategory_TaxCategory_TaxCategoryFK = DTO.TaxCategory_X("SELECT * FROM tbTaxCategory WHERE EntryID = " + TaxCategoryFK.ToString())[0]) : null;
+                return TaxCategoryFK >= 1 ? _TaxCategory_TaxCategory_TaxCategoryFK ?? (_TaxCategory_TaxCategory_TaxCategoryFK = DTO.TaxCategory_X("SELECT * FROM tbTaxCategory WHERE EntryID = " + TaxCategoryFK.ToString()).FirstOrDefault()) : null;
             }
         }
         #endif

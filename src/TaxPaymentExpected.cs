@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -171,9 +172,9 @@ namespace ErpWeb.Services.Models
 		// fk
 		[ForeignKey("CustomerTaxAuthorityFK")]
 		[InverseProperty("TaxPaymentExpectedCustomerTaxAuthorityFKs")]
-		public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK { get => this.CustomerTaxAuthorityFK < 1 ? null : (this.custTaxAuthorityDB == null ? this.custTaxAuthorityDB = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + this.CustomerTaxAuthorityFK.ToString())[0] : this.custTaxAuthorityDB); }
+		public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK { get => this.CustomerTaxAuthorityFK < 1 ? null : (this.custTaxAuthorityDB == null ? this.custTaxAuthorityDB = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + this.CustomerTaxAuthorityFK.ToString()).FirstOrDefault() : this.custTaxAuthorityDB); }
 		[ForeignKey("TaxTypeFK")]
 		[InverseProperty("TaxPaymentExpectedTaxTypeFKs")]
-		public virtual TaxType TaxTypeTaxTypeFK { get => this.TaxTypeFK < 1 ? null : (this.taxTypeDB == null ? this.taxTypeDB = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID = " + this.TaxTypeFK.ToString())[0] : this.taxTypeDB); }
+		public virtual TaxType TaxTypeTaxTypeFK { get => this.TaxTypeFK < 1 ? null : (this.taxTypeDB == null ? this.taxTypeDB = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID = " + this.TaxTypeFK.ToString()).FirstOrDefault() : this.taxTypeDB); }
 	}
 }

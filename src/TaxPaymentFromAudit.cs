@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -186,7 +187,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CustomerTaxAuthorityFK < 1) return null;
-                return _customerTaxAuthorityCustomerTaxAuthorityFK ?? (_customerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString())[0]);
+                return _customerTaxAuthorityCustomerTaxAuthorityFK ?? (_customerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -197,7 +198,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (TaxTypeFK < 1) return null;
-                return _taxTypeTaxTypeFK ?? (_taxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID = " + TaxTypeFK.ToString())[0]);
+                return _taxTypeTaxTypeFK ?? (_taxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID = " + TaxTypeFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (TaxAuditFK < 1) return null;
-                return _taxAuditTaxAuditFK ?? (_taxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + TaxAuditFK.ToString())[0]);
+                return _taxAuditTaxAuditFK ?? (_taxAuditTaxAuditFK = DTO.TaxAudit_X("SELECT * FROM tbTaxAudit WHERE EntryID = " + TaxAuditFK.ToString()).FirstOrDefault());
             }
         }
     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CustomerTaxAuthorityFK < 1 ? null : this._CustomerTaxAuthorityCustomerTaxAuthorityFK == null ? this._CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK.ToString())[0] : this._CustomerTaxAuthorityCustomerTaxAuthorityFK;
+                return CustomerTaxAuthorityFK < 1 ? null : this._CustomerTaxAuthorityCustomerTaxAuthorityFK == null ? this._CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK.ToString()).FirstOrDefault() : this._CustomerTaxAuthorityCustomerTaxAuthorityFK;
             }
         }
         /// <summary>
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TaxTypeFK < 1 ? null : this._TaxTypeTaxTypeFK == null ? this._TaxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK.ToString())[0] : this._TaxTypeTaxTypeFK;
+                return TaxTypeFK < 1 ? null : this._TaxTypeTaxTypeFK == null ? this._TaxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK.ToString()).FirstOrDefault() : this._TaxTypeTaxTypeFK;
             }
         }
         /// <summary>

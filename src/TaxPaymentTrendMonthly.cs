@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
         {
             get{
                 if (CustomerTaxAuthorityFK < 1) return null;
-                return customerTaxAuthority ?? (customerTaxAuthority = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString())[0]);
+                return customerTaxAuthority ?? (customerTaxAuthority = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + CustomerTaxAuthorityFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
         {
             get{
                 if (TaxTypeFK < 1) return null;
-                return taxType ?? (taxType = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID = " + TaxTypeFK.ToString())[0]);
+                return taxType ?? (taxType = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID = " + TaxTypeFK.ToString()).FirstOrDefault());
             }
         }
 

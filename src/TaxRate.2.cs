@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             {
                 if (TaxTypeFK >= 1)
                 {
-                    return (_TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = Models.DTO.TaxType_X(sql: "select * from tbTaxType WHERE EntryID=" + TaxTypeFK.ToString())[0]));
+                    return (_TaxTypeTaxTypeFK ?? (_TaxTypeTaxTypeFK = Models.DTO.TaxType_X(sql: "select * from tbTaxType WHERE EntryID=" + TaxTypeFK.ToString()).FirstOrDefault()));
                 }
                 else
                 {
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             {
                 if (TaxAuthorityFK != null)
                 {
-                    return (_TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = Models.DTO.TaxAuthority_X(sql: "select * from tbTaxAuthority WHERE EntryID=" + TaxAuthorityFK.ToString())[0]));
+                    return (_TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = Models.DTO.TaxAuthority_X(sql: "select * from tbTaxAuthority WHERE EntryID=" + TaxAuthorityFK.ToString()).FirstOrDefault()));
                 }
                 else
                 {

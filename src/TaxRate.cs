@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using static ErpWeb.Services.Models.DTO;
@@ -112,7 +113,7 @@ namespace ErpWeb.Services.Models
                     // Returns null without a back-end call when TaxTypeFK is below 1. Otherwise
                     // the first fetched row is cached in the backing field.
                     return TaxTypeFK < 1 ? null : _TaxTypeTaxTypeFK ??
-                       (_TaxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID = " + TaxTypeFK.ToString())[0]);
+                       (_TaxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID = " + TaxTypeFK.ToString()).FirstOrDefault());
             }
         }
     #endif
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
                     // Returns null when TaxAuthorityFK has no value. Otherwise the first row is
                     // fetched once and cached.
                     return TaxAuthorityFK == null ? null : _TaxAuthorityTaxAuthorityFK ??
-                       (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID = " + TaxAuthorityFK.ToString())[0]);
+                       (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID = " + TaxAuthorityFK.ToString()).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -160,13 +161,13 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("TaxRegistrationFK")]
         [InverseProperty("TaxRegistrationProcessingTaxRegistrationFKs")]
-        public virtual CustomerTaxAuthority CustomerTaxAuthorityTaxRegistrationFK => TaxRegistrationFK < 1 ? null : (_CustomerTaxAuthorityTaxRegistrationFK ?? (_CustomerTaxAuthorityTaxRegistrationFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + TaxRegistrationFK)[0]));
+        public virtual CustomerTaxAuthority CustomerTaxAuthorityTaxRegistrationFK => TaxRegistrationFK < 1 ? null : (_CustomerTaxAuthorityTaxRegistrationFK ?? (_CustomerTaxAuthorityTaxRegistrationFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + TaxRegistrationFK).FirstOrDefault()));
         [InverseProperty("TaxRegistrationProcessingTaxRegistrationProcessingActionFKs")]
         [ForeignKey("TaxRegistrationProcessingActionFK")]
-        public virtual TaxRegistrationProcessingAction TaxRegistrationProcessingActionTaxRegistrationProcessingActionFK => TaxRegistrationProcessingActionFK < 1 ? null : (_TaxRegistrationProcessingActionTaxRegistrationProcessingActionFK ?? (_TaxRegistrationProcessingActionTaxRegistrationProcessingActionFK = DTO.TaxRegistrationProcessingAction_X("SELECT * FROM tbTaxRegistrationProcessingAction WHERE EntryID = " + TaxRegistrationProcessingActionFK)[0]));
+        public virtual TaxRegistrationProcessingAction TaxRegistrationProcessingActionTaxRegistrationProcessingActionFK => TaxRegistrationProcessingActionFK < 1 ? null : (_TaxRegistrationProcessingActionTaxRegistrationProcessingActionFK ?? (_TaxRegistrationProcessingActionTaxRegistrationProcessingActionFK = DTO.TaxRegistrationProcessingAction_X("SELECT * FROM tbTaxRegistrationProcessingAction WHERE EntryID = " + TaxRegistrationProcessingActionFK).FirstOrDefault()));
         [ForeignKey("ActionBy")]
         [InverseProperty("TaxRegistrationProcessingActionBys")]
-        public virtual Employee EmployeeActionBy => ActionBy < 1 ? null : (_EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ActionBy)[0]));
+        public virtual Employee EmployeeActionBy => ActionBy < 1 ? null : (_EmployeeActionBy ?? (_EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ActionBy).FirstOrDefault()));
         // Columns BusinessLogic.227.cs and BusinessLogic.582.cs reads on TaxRegistrationProcessing.
         public DateTime DateRaised { get; set; }
         public DateTime? DateResolved { get; set; }

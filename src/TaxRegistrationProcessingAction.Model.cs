@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
 
                 if (_processingAction == null)
                 {
-                    _processingAction = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString())[0];
+                    _processingAction = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString()).FirstOrDefault();
                 }
                 return _processingAction;
             }
@@ -198,7 +199,7 @@ namespace ErpWeb.Services.Models
 
                 if (_parent == null)
                 {
-                    _parent = DTO.TaxRegistrationProcessingAction_X("SELECT * FROM tbTaxRegistrationProcessingAction WHERE EntryID=" + ParentFK.ToString())[0];
+                    _parent = DTO.TaxRegistrationProcessingAction_X("SELECT * FROM tbTaxRegistrationProcessingAction WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault();
                 }
                 return _parent;
             }
@@ -219,7 +220,7 @@ namespace ErpWeb.Services.Models
 
                 if (_department == null)
                 {
-                    _department = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString())[0];
+                    _department = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault();
                 }
                 return _department;
             }
@@ -236,7 +237,7 @@ namespace ErpWeb.Services.Models
 
                 if (_frequency == null)
                 {
-                    _frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString())[0];
+                    _frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString()).FirstOrDefault();
                 }
                 return _frequency;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (CustomerTaxAuthorityFK >= 1) ? _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + this.CustomerTaxAuthorityFK.ToString())[0]) : (CustomerTaxAuthority)null;
+                return (CustomerTaxAuthorityFK >= 1) ? _CustomerTaxAuthorityCustomerTaxAuthorityFK ?? (_CustomerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID = " + this.CustomerTaxAuthorityFK.ToString()).FirstOrDefault()) : (CustomerTaxAuthority)null;
             }
         }
         private CustomerTaxAuthority _CustomerTaxAuthorityCustomerTaxAuthorityFK;
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ExceptionTypeFK >= 1) ? _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + this.ExceptionTypeFK.ToString())[0]) : (ExceptionType)null;
+                return (ExceptionTypeFK >= 1) ? _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + this.ExceptionTypeFK.ToString()).FirstOrDefault()) : (ExceptionType)null;
             }
         }
         private ExceptionType _ExceptionTypeExceptionTypeFK;

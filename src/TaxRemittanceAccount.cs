@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TaxTypeFK >= 1 ? (_TaxTypeTaxTypeFK ??
-                    (_TaxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK.ToString())[0])) : null;
+                    (_TaxTypeTaxTypeFK = DTO.TaxType_X("SELECT * FROM tbTaxType WHERE EntryID=" + TaxTypeFK.ToString()).FirstOrDefault())) : null;
             }
         }
 
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TaxAuthorityFK >= 1 ? (_TaxAuthorityTaxAuthorityFK ??
-                    (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID=" + TaxAuthorityFK.ToString())[0])) : null;
+                    (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("SELECT * FROM tbTaxAuthority WHERE EntryID=" + TaxAuthorityFK.ToString()).FirstOrDefault())) : null;
             }
         }
 
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return CustomerBankAccountFK >= 1 ? (_CustomerBankAccountCustomerBankAccountFK ??
-                    (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString())[0])) : null;
+                    (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString()).FirstOrDefault())) : null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
             get 
             { 
                 return CustomerFK < 1 ? null : _CustomerCustomerFK ?? 
-                      (_CustomerCustomerFK = DTO.Customer_X(global::A.OTWB.B(182262) + CustomerFK.ToString())[0]);  
+                      (_CustomerCustomerFK = DTO.Customer_X(global::A.OTWB.B(182262) + CustomerFK.ToString()).FirstOrDefault());  
             }
         }                                                
         Customer        _CustomerCustomerFK;
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
             get 
             { 
                 return AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? 
-                      (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(global::A.OTWB.B(243587) + AddressLocationFK.ToString())[0]);  
+                      (_AddressLocationAddressLocationFK = DTO.AddressLocation_X(global::A.OTWB.B(243587) + AddressLocationFK.ToString()).FirstOrDefault());  
             }
         }                                                
         AddressLocation _AddressLocationAddressLocationFK;

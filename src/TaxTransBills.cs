@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.TaxTransPayeeFK < 1 ? null : this._taxTransPayee ?? (_taxTransPayee = DTO.TaxTransPayee_X(@"TaxTransPayee.intRecID In (" + this.TaxTransPayeeFK.ToString())[0]);
+				return this.TaxTransPayeeFK < 1 ? null : this._taxTransPayee ?? (_taxTransPayee = DTO.TaxTransPayee_X(@"TaxTransPayee.intRecID In (" + this.TaxTransPayeeFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.CustomerEmailFK < 1 ? null : this._customerEmail ?? (_customerEmail = DTO.CustomerEmail_X(@"SELECT * FROM tbCustomerEmail WHERE EntryID = " + this.CustomerEmailFK.ToString())[0]);
+				return this.CustomerEmailFK < 1 ? null : this._customerEmail ?? (_customerEmail = DTO.CustomerEmail_X(@"SELECT * FROM tbCustomerEmail WHERE EntryID = " + this.CustomerEmailFK.ToString()).FirstOrDefault());
 			}
 		}
 

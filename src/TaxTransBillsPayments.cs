@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -75,7 +76,7 @@ public partial class TaxTransBillsPayments
 		{
 			if (TaxTransBillsFK >= 1)
 			{
-				return _taxTransBills ?? (_taxTransBills = DTO.TaxTransBills_X(OTWB.B(952016) + TaxTransBillsFK)[0]);
+				return _taxTransBills ?? (_taxTransBills = DTO.TaxTransBills_X(OTWB.B(952016) + TaxTransBillsFK).FirstOrDefault());
 			}
 			return null;
 		}

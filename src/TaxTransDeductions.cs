@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TaxTransDepositFK < 1 ? null : (_taxTransDeposit == null ? (_taxTransDeposit =
-                    DTO.TaxTransDeposit_X($"{A.OTWB.B(952871)}{TaxTransDepositFK.ToString()}")[0]) : _taxTransDeposit);
+                    DTO.TaxTransDeposit_X($"{A.OTWB.B(952871)}{TaxTransDepositFK.ToString()}").FirstOrDefault()) : _taxTransDeposit);
             }
         }
 
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TaxTransTaxDetailsFK < 1 ? null : (_taxTransTaxDetails == null ? (_taxTransTaxDetails =
-                    DTO.TaxTransTaxDetails_X($"{A.OTWB.B(952980)}{TaxTransTaxDetailsFK.ToString()}")[0]) : _taxTransTaxDetails);
+                    DTO.TaxTransTaxDetails_X($"{A.OTWB.B(952980)}{TaxTransTaxDetailsFK.ToString()}").FirstOrDefault()) : _taxTransTaxDetails);
             }
         }
 
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TaxTransTaxNubanFK < 1 ? null : (_taxTransTaxNuban == null ? (_taxTransTaxNuban =
-                    DTO.TaxTransTaxNuban_X($"{A.OTWB.B(953095)}{TaxTransTaxNubanFK.ToString()}")[0]) : _taxTransTaxNuban);
+                    DTO.TaxTransTaxNuban_X($"{A.OTWB.B(953095)}{TaxTransTaxNubanFK.ToString()}").FirstOrDefault()) : _taxTransTaxNuban);
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
                 if (TaxTransPayeeNubanFK < 1)
                     return null;
                 else
-                   return _TaxTransPayeeNubanTaxTransPayeeNubanFK ?? (_TaxTransPayeeNubanTaxTransPayeeNubanFK = DTO.TaxTransPayeeNuban_X("TaxTransPayeeNuban/GetTaxTransPayeeNuban_X/?EntryID=" + TaxTransPayeeNubanFK.ToString())[0]);
+                   return _TaxTransPayeeNubanTaxTransPayeeNubanFK ?? (_TaxTransPayeeNubanTaxTransPayeeNubanFK = DTO.TaxTransPayeeNuban_X("TaxTransPayeeNuban/GetTaxTransPayeeNuban_X/?EntryID=" + TaxTransPayeeNubanFK.ToString()).FirstOrDefault());
             }
         }
         private TaxTransPayeeNuban _TaxTransPayeeNubanTaxTransPayeeNubanFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
 		{ 
 			get
 			{
-				return (CustomerFK < 1) ? null : (_CustomerCustomerFK != null) ? _CustomerCustomerFK : _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID=" + CustomerFK.ToString())[0];
+				return (CustomerFK < 1) ? null : (_CustomerCustomerFK != null) ? _CustomerCustomerFK : _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID=" + CustomerFK.ToString()).FirstOrDefault();
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models {
 					return null;
 					
 				if (_TaxTransPayeeTaxTransPayeeFK == null){
-					_TaxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X("SELECT * FROM tbTaxTransPayee WHERE EntryID=" + TaxTransPayeeFK.ToString())[0];
+					_TaxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X("SELECT * FROM tbTaxTransPayee WHERE EntryID=" + TaxTransPayeeFK.ToString()).FirstOrDefault();
 				}
 				return _TaxTransPayeeTaxTransPayeeFK;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
 		{ 
 			get
 			{
-				return (TaxTransPayeeFK < 1) ? null : (_TaxTransPayeeTaxTransPayeeFK != null) ? _TaxTransPayeeTaxTransPayeeFK : _TaxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X("SELECT * FROM tbTaxTransPayee WHERE tbTaxTransPayee.EntryID=" + TaxTransPayeeFK.ToString())[0];
+				return (TaxTransPayeeFK < 1) ? null : (_TaxTransPayeeTaxTransPayeeFK != null) ? _TaxTransPayeeTaxTransPayeeFK : _TaxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X("SELECT * FROM tbTaxTransPayee WHERE tbTaxTransPayee.EntryID=" + TaxTransPayeeFK.ToString()).FirstOrDefault();
 			}
 		}
 		#endif

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 					}
 					// Loads the parent once by FK and keeps the first row. If the lookup returns
 					// no rows, indexing [0] throws instead of returning null.
-					return taxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X(A.OTWB.B(941289) + TaxTransPayeeFK)[0];
+					return taxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X(A.OTWB.B(941289) + TaxTransPayeeFK).FirstOrDefault();
 				}
 				return null;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TaxTransPayeeFK < 1 ? null : _TaxTransPayeeTaxTransPayeeFK ?? (_TaxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X("SELECT * FROM vwTaxTransPayee WHERE EntryID = " + TaxTransPayeeFK.ToString())[0]);
+                return TaxTransPayeeFK < 1 ? null : _TaxTransPayeeTaxTransPayeeFK ?? (_TaxTransPayeeTaxTransPayeeFK = DTO.TaxTransPayee_X("SELECT * FROM vwTaxTransPayee WHERE EntryID = " + TaxTransPayeeFK.ToString()).FirstOrDefault());
             }
         }
         #endregion
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TaxTransTaxTypeFK < 1 ? null : _TaxTransTaxTypeTaxTransTaxTypeFK ?? (_TaxTransTaxTypeTaxTransTaxTypeFK = DTO.TaxTransTaxType_X("SELECT * FROM vwTaxTransTaxType WHERE EntryID = " + TaxTransTaxTypeFK.ToString())[0]);
+                return TaxTransTaxTypeFK < 1 ? null : _TaxTransTaxTypeTaxTransTaxTypeFK ?? (_TaxTransTaxTypeTaxTransTaxTypeFK = DTO.TaxTransTaxType_X("SELECT * FROM vwTaxTransTaxType WHERE EntryID = " + TaxTransTaxTypeFK.ToString()).FirstOrDefault());
             }
         }
         #endregion

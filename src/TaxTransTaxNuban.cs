@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TaxTransTaxTypeFK < 1 ? null : _TaxTransTaxTypeTaxTransTaxTypeFK ?? (_TaxTransTaxTypeTaxTransTaxTypeFK = DTO.TaxTransTaxType_X("SELECT * FROM vwTaxTransTaxType WHERE EntryID = " + TaxTransTaxTypeFK.ToString())[0]);
+                return TaxTransTaxTypeFK < 1 ? null : _TaxTransTaxTypeTaxTransTaxTypeFK ?? (_TaxTransTaxTypeTaxTransTaxTypeFK = DTO.TaxTransTaxType_X("SELECT * FROM vwTaxTransTaxType WHERE EntryID = " + TaxTransTaxTypeFK.ToString()).FirstOrDefault());
             }
         }
         #endregion
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TaxAuthorityFK < 1 ? null : _TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("SELECT * FROM vwTaxAuthority WHERE EntryID = " + TaxAuthorityFK.ToString())[0]);
+                return TaxAuthorityFK < 1 ? null : _TaxAuthorityTaxAuthorityFK ?? (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X("SELECT * FROM vwTaxAuthority WHERE EntryID = " + TaxAuthorityFK.ToString()).FirstOrDefault());
             }
         }
         #endregion

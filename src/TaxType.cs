@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+  using System.Linq;
   using ErpWeb.Services.MyCode;
   using System;
   using System.Collections.Generic;
@@ -332,7 +333,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return this.PaymentFrequencyFK < 1 ? null : this._FrequencyPaymentFrequencyFK ?? (this._FrequencyPaymentFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.PaymentFrequencyFK.ToString())[0]);
+        return this.PaymentFrequencyFK < 1 ? null : this._FrequencyPaymentFrequencyFK ?? (this._FrequencyPaymentFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.PaymentFrequencyFK.ToString()).FirstOrDefault());
       }
     }
     #endif
@@ -347,7 +348,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return !this.AccountChartFK.HasValue ? null : this._GLChartAccountChartFK ?? (this._GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID=" + this.AccountChartFK.ToString())[0]);
+        return !this.AccountChartFK.HasValue ? null : this._GLChartAccountChartFK ?? (this._GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID=" + this.AccountChartFK.ToString()).FirstOrDefault());
       }
     }
     #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return RevenueFK == null ? null : _RevenueRevenueFK ?? (_RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID="+RevenueFK.ToString())[0]);
+                return RevenueFK == null ? null : _RevenueRevenueFK ?? (_RevenueRevenueFK = DTO.Revenue_X("SELECT * FROM tbRevenue WHERE EntryID="+RevenueFK.ToString()).FirstOrDefault());
             }
         }
         #endregion parents

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -178,7 +179,7 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("IncomeSourceFK")]
 		[InverseProperty("TaxableItemRateIncomeSourceFKs")]
-		public virtual IncomeSource IncomeSourceIncomeSourceFK { get { return _IncomeSourceFK < 1 ? null : _IncomeSourceIncomeSourceFK = _IncomeSourceIncomeSourceFK ?? DTO.IncomeSource_X("SELECT * FROM tbIncomeSource WHERE EntryID = " + IncomeSourceFK)[0]; } }
+		public virtual IncomeSource IncomeSourceIncomeSourceFK { get { return _IncomeSourceFK < 1 ? null : _IncomeSourceIncomeSourceFK = _IncomeSourceIncomeSourceFK ?? DTO.IncomeSource_X("SELECT * FROM tbIncomeSource WHERE EntryID = " + IncomeSourceFK).FirstOrDefault(); } }
 
         
 
@@ -188,7 +189,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[ForeignKey("TaxableItemFK")]
 		[InverseProperty("TaxableItemRateTaxableItemFKs")]
-		public virtual TaxableItem TaxableItemTaxableItemFK { get { return _TaxableItemFK < 1 ? null : _TaxableItemTaxableItemFK = _TaxableItemTaxableItemFK ?? DTO.TaxableItem_X("SELECT * FROM tbTaxableItem WHERE EntryID = " + TaxableItemFK)[0]; } }
+		public virtual TaxableItem TaxableItemTaxableItemFK { get { return _TaxableItemFK < 1 ? null : _TaxableItemTaxableItemFK = _TaxableItemTaxableItemFK ?? DTO.TaxableItem_X("SELECT * FROM tbTaxableItem WHERE EntryID = " + TaxableItemFK).FirstOrDefault(); } }
         
 
         

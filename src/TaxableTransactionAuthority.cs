@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
             get 
             { 
                 return TaxableTransactionFK < 1 ? null : _TaxableTransactionTaxableTransactionFK ?? 
-                      (_TaxableTransactionTaxableTransactionFK = DTO.TaxableTransaction_X(global::A.OTWB.B(615961) + TaxableTransactionFK.ToString())[0]);  
+                      (_TaxableTransactionTaxableTransactionFK = DTO.TaxableTransaction_X(global::A.OTWB.B(615961) + TaxableTransactionFK.ToString()).FirstOrDefault());  
             }
         }                                                
         TaxableTransaction  _TaxableTransactionTaxableTransactionFK;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
             get 
             { 
                 return TaxAuthorityFK < 1 ? null : _TaxAuthorityTaxAuthorityFK ?? 
-                      (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X(global::A.OTWB.B(237041) + TaxAuthorityFK.ToString())[0]);  
+                      (_TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X(global::A.OTWB.B(237041) + TaxAuthorityFK.ToString()).FirstOrDefault());  
             }
         }                                                
         TaxAuthority        _TaxAuthorityTaxAuthorityFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Globalization;
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.BilledPropertyFK < 1) ? null : this._billedPropertyBilledPropertyFK == null ? this._billedPropertyBilledPropertyFK = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID = " + this.BilledPropertyFK.ToString())[0] : this._billedPropertyBilledPropertyFK;
+                return (this.BilledPropertyFK < 1) ? null : this._billedPropertyBilledPropertyFK == null ? this._billedPropertyBilledPropertyFK = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID = " + this.BilledPropertyFK.ToString()).FirstOrDefault() : this._billedPropertyBilledPropertyFK;
             }
         }
         [ForeignKey(name: "ErectedByFK")]
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!this.ErectedByFK.HasValue) ? null : this._licensedCustomerErectedByFK == null ? this._licensedCustomerErectedByFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + this.ErectedByFK.ToString())[0] : this._licensedCustomerErectedByFK;
+                return (!this.ErectedByFK.HasValue) ? null : this._licensedCustomerErectedByFK == null ? this._licensedCustomerErectedByFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + this.ErectedByFK.ToString()).FirstOrDefault() : this._licensedCustomerErectedByFK;
             }
         }
 

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models {
             get {
                 if (TelecomMastFK < 1) return null;
                 if (TelecomMastTelecomMastFK_cache == null) {
-                    TelecomMastTelecomMastFK_cache = DTO.TelecomMast_X("select * from tbTelecomMast[with-nolock] where EntryID=" + TelecomMastFK.ToString())[0];
+                    TelecomMastTelecomMastFK_cache = DTO.TelecomMast_X("select * from tbTelecomMast[with-nolock] where EntryID=" + TelecomMastFK.ToString()).FirstOrDefault();
                 }
                 return TelecomMastTelecomMastFK_cache;
             }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models {
             get {
                 if (!AttachmentType.HasValue) return null;
                 if (TelecomMastAttachmentTypeAttachmentType_cache == null) {
-                    TelecomMastAttachmentTypeAttachmentType_cache = DTO.TelecomMastAttachmentType_X("select * from tbTelecomMastAttachmentType[with-nolock] where EntryID=" + AttachmentType.ToString())[0];
+                    TelecomMastAttachmentTypeAttachmentType_cache = DTO.TelecomMastAttachmentType_X("select * from tbTelecomMastAttachmentType[with-nolock] where EntryID=" + AttachmentType.ToString()).FirstOrDefault();
                 }
                 return TelecomMastAttachmentTypeAttachmentType_cache;
             }

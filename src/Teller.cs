@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -34,7 +35,7 @@ public virtual Bank BankBankFK
 {
 get
 {
-if (BankFK > 0) { return _BankBankFK ?? (_BankBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + BankFK)[0]); }
+if (BankFK > 0) { return _BankBankFK ?? (_BankBankFK = DTO.Bank_X("SELECT * FROM tbBank WHERE EntryID=" + BankFK).FirstOrDefault()); }
 return null;
 }
 }
@@ -48,7 +49,7 @@ public virtual Noncorporate NoncorporateTellerFK
 {
 get
 {
-if (TellerFK > 0) { return _NoncorporateTellerFK ?? (_NoncorporateTellerFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + TellerFK)[0]); }
+if (TellerFK > 0) { return _NoncorporateTellerFK ?? (_NoncorporateTellerFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + TellerFK).FirstOrDefault()); }
 return null;
 }
 }

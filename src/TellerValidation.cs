@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -32,7 +33,7 @@ public virtual Teller TellerTellerFK
 {
 get
 {
-if (TellerFK > 0) { return _TellerTellerFK ?? (_TellerTellerFK = DTO.Teller_X("SELECT * FROM tbTeller WHERE EntryID=" + TellerFK)[0]); }
+if (TellerFK > 0) { return _TellerTellerFK ?? (_TellerTellerFK = DTO.Teller_X("SELECT * FROM tbTeller WHERE EntryID=" + TellerFK).FirstOrDefault()); }
 return null;
 }
 }

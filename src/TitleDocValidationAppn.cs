@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.Collections;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("AddressLocationFK")]
         [InverseProperty("TitleDocValidationAppnAddressLocationFKs")]
-        public virtual AddressLocation AddressLocationAddressLocationFK => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK)[0]);
+        public virtual AddressLocation AddressLocationAddressLocationFK => AddressLocationFK < 1 ? null : _AddressLocationAddressLocationFK ?? (_AddressLocationAddressLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AddressLocationFK).FirstOrDefault());
 
         private Customer _CustomerApplicantFK;
 
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("ApplicantFK")]
         [InverseProperty("TitleDocValidationAppnApplicantFKs")]
-        public virtual Customer CustomerApplicantFK => ApplicantFK < 1 ? null : _CustomerApplicantFK ?? (_CustomerApplicantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ApplicantFK)[0]);
+        public virtual Customer CustomerApplicantFK => ApplicantFK < 1 ? null : _CustomerApplicantFK ?? (_CustomerApplicantFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ApplicantFK).FirstOrDefault());
 
         private BillDetails _BillDetailsBillDetailsFK;
 
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("BillDetailsFK")]
         [InverseProperty("TitleDocValidationAppnBillDetailsFKs")]
-        public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK==null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
+        public virtual BillDetails BillDetailsBillDetailsFK => BillDetailsFK==null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault());
 
         private static string SessionPrefix()
         {

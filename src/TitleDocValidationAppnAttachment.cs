@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Globalization;
@@ -26,7 +27,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (TitleDocValidationAppnFK < 1) return null;
-                return titleDocValidationAppn ?? (titleDocValidationAppn = DTO.TitleDocValidationAppn_X("SELECT * FROM tbTitleDocValidationAppn WHERE EntryID = " + TitleDocValidationAppnFK.ToString())[0]);
+                return titleDocValidationAppn ?? (titleDocValidationAppn = DTO.TitleDocValidationAppn_X("SELECT * FROM tbTitleDocValidationAppn WHERE EntryID = " + TitleDocValidationAppnFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -37,7 +38,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!AttachmentType.HasValue) return null;
-                return attachmentType ?? (attachmentType = DTO.TitleDocValidationAppnAttachmentType_X("SELECT * FROM tbTitleDocValidationAppnAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                return attachmentType ?? (attachmentType = DTO.TitleDocValidationAppnAttachmentType_X("SELECT * FROM tbTitleDocValidationAppnAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         #endregion Attributes

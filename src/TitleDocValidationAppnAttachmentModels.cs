@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.TitleDocValidationAppnFK < 1 ? null : _titleDocValidationAppnTitleDocValidationAppnFK ?? (this._titleDocValidationAppnTitleDocValidationAppnFK = DTO.TitleDocValidationAppn_X("SELECT * FROM dbo.TitleDocValidationAppn WHERE EntryID=" + TitleDocValidationAppnFK.ToString())[0]);
+                return this.TitleDocValidationAppnFK < 1 ? null : _titleDocValidationAppnTitleDocValidationAppnFK ?? (this._titleDocValidationAppnTitleDocValidationAppnFK = DTO.TitleDocValidationAppn_X("SELECT * FROM dbo.TitleDocValidationAppn WHERE EntryID=" + TitleDocValidationAppnFK.ToString()).FirstOrDefault());
             }
         }
         #endif
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !this.AttachmentType.HasValue ? null : _titleDocValidationAppnAttachmentTypeAttachmentType ?? (this._titleDocValidationAppnAttachmentTypeAttachmentType = DTO.TitleDocValidationAppnAttachmentType_X("SELECT * FROM dbo.TitleDocValidationAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                return !this.AttachmentType.HasValue ? null : _titleDocValidationAppnAttachmentTypeAttachmentType ?? (this._titleDocValidationAppnAttachmentTypeAttachmentType = DTO.TitleDocValidationAppnAttachmentType_X("SELECT * FROM dbo.TitleDocValidationAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         #endif

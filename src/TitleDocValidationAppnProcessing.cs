@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             {
                 return TitleDocValidationAppnFK >= 1
                 ? TitleDocValidationAppnFK__ONDEMAND
-                     ?? (TitleDocValidationAppnFK__ONDEMAND = DTO.TitleDocValidationAppn_X("SELECT * FROM tbTitleDocValidationAppn WHERE EntryID=" + TitleDocValidationAppnFK)[0])
+                     ?? (TitleDocValidationAppnFK__ONDEMAND = DTO.TitleDocValidationAppn_X("SELECT * FROM tbTitleDocValidationAppn WHERE EntryID=" + TitleDocValidationAppnFK).FirstOrDefault())
                 : null;
             }
         }
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             {
                 return TitleDocValidationAppnProcessingActionFK >= 1
                 ? TitleDocValidationAppnProcessingActionFK__ONDEMAND
-                     ?? (TitleDocValidationAppnProcessingActionFK__ONDEMAND = DTO.TitleDocValidationAppnProcessingAction_X("SELECT * FROM tbTitleDocValidationAppnProcessingAction WHERE EntryID=" + TitleDocValidationAppnProcessingActionFK)[0])
+                     ?? (TitleDocValidationAppnProcessingActionFK__ONDEMAND = DTO.TitleDocValidationAppnProcessingAction_X("SELECT * FROM tbTitleDocValidationAppnProcessingAction WHERE EntryID=" + TitleDocValidationAppnProcessingActionFK).FirstOrDefault())
                 : null;
             }
         }
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             {
                 return ActionBy >= 1
                 ? ActionBy__ONDEMAND
-                     ?? (ActionBy__ONDEMAND = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy)[0])
+                     ?? (ActionBy__ONDEMAND = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy).FirstOrDefault())
                 : null;
             }
         }

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models {
                 if(this.ProcessingActionFK < 1)
                     return null;
                 else if (_ProcessingActionProcessingActionFK == null)
-                    _ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE [EntryID]=" + this.ProcessingActionFK)[0];
+                    _ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE [EntryID]=" + this.ProcessingActionFK).FirstOrDefault();
 
                 return _ProcessingActionProcessingActionFK;
 
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models {
                 if(!this.ParentFK.HasValue)
                     return null;
                 else if (_TitleDocValidationAppnProcessingActionParentFK == null)
-                    _TitleDocValidationAppnProcessingActionParentFK = DTO.TitleDocValidationAppnProcessingAction_X("SELECT * FROM tbTitleDocValidationAppnProcessingAction WHERE [EntryID]=" + this.ParentFK)[0];
+                    _TitleDocValidationAppnProcessingActionParentFK = DTO.TitleDocValidationAppnProcessingAction_X("SELECT * FROM tbTitleDocValidationAppnProcessingAction WHERE [EntryID]=" + this.ParentFK).FirstOrDefault();
 
                 return _TitleDocValidationAppnProcessingActionParentFK;
 
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models {
                 if(this.ActionBy < 1)
                     return null;
                 else if (_DepartmentActionBy == null)
-                    _DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE [EntryID]=" + this.ActionBy)[0];
+                    _DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE [EntryID]=" + this.ActionBy).FirstOrDefault();
 
                 return _DepartmentActionBy;
 
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models {
                 if(this.DurationUnit < 1)
                     return null;
                 else if (_FrequencyDurationUnit == null)
-                    _FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE [EntryID]=" + this.DurationUnit)[0];
+                    _FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE [EntryID]=" + this.DurationUnit).FirstOrDefault();
 
                 return _FrequencyDurationUnit;
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Diagnostics;
 	using System.Runtime.CompilerServices;
@@ -265,7 +266,7 @@ namespace ErpWeb.Services.Models
 				// A foreign key below 1 means no parent and returns null without a query.
 				// Otherwise the first row of the filtered lookup is cached. The lookup must return
 				// at least one row, or indexing [0] throws.
-				return TitleDocValidationAppnFK < 1? null : _TitleDocValidationAppnTitleDocValidationAppnFK ?? (_TitleDocValidationAppnTitleDocValidationAppnFK = (DTO.TitleDocValidationAppn_X(@"SELECT * FROM tbTitleDocValidationAppn WHERE EntryID = " + TitleDocValidationAppnFK)[0]));
+				return TitleDocValidationAppnFK < 1? null : _TitleDocValidationAppnTitleDocValidationAppnFK ?? (_TitleDocValidationAppnTitleDocValidationAppnFK = (DTO.TitleDocValidationAppn_X(@"SELECT * FROM tbTitleDocValidationAppn WHERE EntryID = " + TitleDocValidationAppnFK).FirstOrDefault()));
 			}
 		}
 		
@@ -280,7 +281,7 @@ namespace ErpWeb.Services.Models
 			{
 				// Same rule as the application lookup: a key below 1 gives null, a key of 1 or
 				// more needs a matching row, and the first result is cached for later reads.
-				return ExceptionTypeFK < 1? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = (DTO.ExceptionType_X(@"SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK)[0]));
+				return ExceptionTypeFK < 1? null : _ExceptionTypeExceptionTypeFK ?? (_ExceptionTypeExceptionTypeFK = (DTO.ExceptionType_X(@"SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK).FirstOrDefault()));
 			}
 		}
 		

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -55,7 +56,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ChatUserFK < 1 ? null : _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT Top 1 * FROM tbChatUser WHERE EntryID = " + ChatUserFK)[0]);
+				return ChatUserFK < 1 ? null : _ChatUserChatUserFK ?? (_ChatUserChatUserFK = DTO.ChatUser_X("SELECT Top 1 * FROM tbChatUser WHERE EntryID = " + ChatUserFK).FirstOrDefault());
 			}
 		}
 
@@ -65,7 +66,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return DueTime < 1 ? null : _PickupScheduleDueTime ?? (_PickupScheduleDueTime = DTO.PickupSchedule_X("SELECT Top 1 * FROM tbPickupSchedule WHERE EntryID = " + DueTime)[0]);
+				return DueTime < 1 ? null : _PickupScheduleDueTime ?? (_PickupScheduleDueTime = DTO.PickupSchedule_X("SELECT Top 1 * FROM tbPickupSchedule WHERE EntryID = " + DueTime).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -76,7 +77,7 @@ var query = DTO.TodoChatAttachment_X("SELECT * FROM [dbo].[tbTodoChatAttachment]
         [InverseProperty("TodoChatTodoFKs")]
         public virtual Todo TodoTodoFK
             {
-                get { return TodoFK < 1 ? null : _TodoTodoFK ?? (_TodoTodoFK = DTO.Todo_X("SELECT * FROM tbTodo WHERE EntryID = " + TodoFK.ToString())[0]); }
+                get { return TodoFK < 1 ? null : _TodoTodoFK ?? (_TodoTodoFK = DTO.Todo_X("SELECT * FROM tbTodo WHERE EntryID = " + TodoFK.ToString()).FirstOrDefault()); }
 }
 private Todo _TodoTodoFK;
 
@@ -84,7 +85,7 @@ private Todo _TodoTodoFK;
         [ForeignKey("SentBy")]
         public virtual ChatUser ChatUserSentBy
             {
-                get { return SentBy < 1 ? null : _ChatUserSentBy ?? (_ChatUserSentBy = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + SentBy.ToString())[0]); }
+                get { return SentBy < 1 ? null : _ChatUserSentBy ?? (_ChatUserSentBy = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + SentBy.ToString()).FirstOrDefault()); }
 }
 private ChatUser _ChatUserSentBy;
         private static string SysDataSP = "tb";

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -212,7 +213,7 @@ namespace ErpWeb.Services.Models
             {
                 if (TodoChatFK >= 1)
                 {
-                    return _TodoChatTodoChatFK == null ? _TodoChatTodoChatFK = DTO.TodoChat_X("SELECT * FROM tbTodoChat WHERE EntryID = " + TodoChatFK.ToString())[0] : _TodoChatTodoChatFK;
+                    return _TodoChatTodoChatFK == null ? _TodoChatTodoChatFK = DTO.TodoChat_X("SELECT * FROM tbTodoChat WHERE EntryID = " + TodoChatFK.ToString()).FirstOrDefault() : _TodoChatTodoChatFK;
                 } 
                 else
                 {
@@ -233,7 +234,7 @@ namespace ErpWeb.Services.Models
             {
                 if (AttachmentType.HasValue)
                 {
-                    return _TodoChatAttachmentTypeAttachmentType == null ? _TodoChatAttachmentTypeAttachmentType = DTO.TodoChatAttachmentType_X("SELECT * FROM tbTodoChatAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0] : _TodoChatAttachmentTypeAttachmentType;
+                    return _TodoChatAttachmentTypeAttachmentType == null ? _TodoChatAttachmentTypeAttachmentType = DTO.TodoChatAttachmentType_X("SELECT * FROM tbTodoChatAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault() : _TodoChatAttachmentTypeAttachmentType;
                 } 
                 else
                 {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -89,7 +90,7 @@ return ToStringUrlParameters(withParents).Replace("amp;", "").Replace("secret=",
         [InverseProperty("TodoChatAttachmentTodoChatFKs")]
         public virtual TodoChat TodoChatTodoChatFK
             {
-                get { return TodoChatFK < 1 ? null : _TodoChatTodoChatFK ?? (_TodoChatTodoChatFK = DTO.TodoChat_X("SELECT * FROM tbTodoChat WHERE EntryID = " + TodoChatFK.ToString())[0]); }
+                get { return TodoChatFK < 1 ? null : _TodoChatTodoChatFK ?? (_TodoChatTodoChatFK = DTO.TodoChat_X("SELECT * FROM tbTodoChat WHERE EntryID = " + TodoChatFK.ToString()).FirstOrDefault()); }
 }
 private TodoChat _TodoChatTodoChatFK;
         #endif
@@ -99,7 +100,7 @@ private TodoChat _TodoChatTodoChatFK;
         [ForeignKey("AttachmentType")]
         public virtual TodoChatAttachmentType TodoChatAttachmentTypeAttachmentType
             {
-                get { return !AttachmentType.HasValue ? null : _TodoChatAttachmentTypeAttachmentType ?? (_TodoChatAttachmentTypeAttachmentType = DTO.TodoChatAttachmentType_X("SELECT * FROM tbTodoChatAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); }
+                get { return !AttachmentType.HasValue ? null : _TodoChatAttachmentTypeAttachmentType ?? (_TodoChatAttachmentTypeAttachmentType = DTO.TodoChatAttachmentType_X("SELECT * FROM tbTodoChatAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()); }
 }
 private TodoChatAttachmentType _TodoChatAttachmentTypeAttachmentType;
         private static string SysDataSP = "tb";

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
          get
          {
          return TodoGroupFK >= 1 ? _TodoGroupTodoGroupFK_X ?? 
-                        (_TodoGroupTodoGroupFK_X = DTO.TodoGroup_X($"SELECT * FROM tbTodoGroup WHERE EntryID = {TodoGroupFK.ToString()}")[0]) 
+                        (_TodoGroupTodoGroupFK_X = DTO.TodoGroup_X($"SELECT * FROM tbTodoGroup WHERE EntryID = {TodoGroupFK.ToString()}").FirstOrDefault()) 
                             : null;
          }
          }
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
          get
          {
          return Member >= 1 ? _ChatUserMember_X ?? 
-                        (_ChatUserMember_X = DTO.ChatUser_X($"SELECT * FROM tbChatUser WHERE EntryID = {Member.ToString()}")[0]) 
+                        (_ChatUserMember_X = DTO.ChatUser_X($"SELECT * FROM tbChatUser WHERE EntryID = {Member.ToString()}").FirstOrDefault()) 
                             : null;
          }
          }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 if (ChatUserFK < 1) return null;
                 if (_chatUserChatUserFK == null)
-                    _chatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ChatUserFK.ToString())[0];
+                    _chatUserChatUserFK = DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID=" + ChatUserFK.ToString()).FirstOrDefault();
                 return _chatUserChatUserFK;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System; using System.Collections.Generic; using System.ComponentModel.DataAnnotations; using System.ComponentModel.DataAnnotations.Schema;using System.Runtime.Serialization;using System.Web.Mvc;using System.Net.Http;using System.Web;
 using System.Globalization;
 using System.Threading.Tasks;
@@ -26,7 +27,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TodoGroup.3.cs
         [ForeignKey("ChatUserFK")]
         [InverseProperty("TodoGroupChatUserFKs")]
-        public virtual ChatUser ChatUserChatUserFK { get { return ChatUserFK <1?null: _ChatUserFK_ChatUser ?? (_ChatUserFK_ChatUser = ErpWeb.Services.Models.DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE tbChatUser.EntryID=" + ChatUserFK.ToString())[0]); } }
+        public virtual ChatUser ChatUserChatUserFK { get { return ChatUserFK <1?null: _ChatUserFK_ChatUser ?? (_ChatUserFK_ChatUser = ErpWeb.Services.Models.DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE tbChatUser.EntryID=" + ChatUserFK.ToString()).FirstOrDefault()); } }
         #endif
         #endregion ChatUserChatUserFK
 

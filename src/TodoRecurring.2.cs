@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("TodoFK")]
         public virtual Todo TodoTodoFK
         {
-            get { return TodoFK >= 1 ? _TodoTodoFK ?? (_TodoTodoFK = DTO.Todo_X("SELECT * FROM tbTodo WHERE EntryID=" + TodoFK.ToString())[0]) : null; }
+            get { return TodoFK >= 1 ? _TodoTodoFK ?? (_TodoTodoFK = DTO.Todo_X("SELECT * FROM tbTodo WHERE EntryID=" + TodoFK.ToString()).FirstOrDefault()) : null; }
         }
         #endif
 
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("FrequencyFK")]
         public virtual Frequency FrequencyFrequencyFK
         {
-            get { return FrequencyFK >= 1 ? _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FrequencyFK.ToString())[0]) : null; }
+            get { return FrequencyFK >= 1 ? _FrequencyFrequencyFK ?? (_FrequencyFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FrequencyFK.ToString()).FirstOrDefault()) : null; }
         }
         #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
          get
          {
          return TodoFK >= 1 ? _TodoTodoFK_X ?? 
-                        (_TodoTodoFK_X = DTO.Todo_X($"SELECT * FROM tbTodo WHERE EntryID = {TodoFK.ToString()}")[0]) 
+                        (_TodoTodoFK_X = DTO.Todo_X($"SELECT * FROM tbTodo WHERE EntryID = {TodoFK.ToString()}").FirstOrDefault()) 
                             : null;
          }
          }
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
          get
          {
          return FrequencyFK >= 1 ? _FrequencyFrequencyFK_X ?? 
-                        (_FrequencyFrequencyFK_X = DTO.Frequency_X($"SELECT * FROM tbFrequency WHERE EntryID = {FrequencyFK.ToString()}")[0]) 
+                        (_FrequencyFrequencyFK_X = DTO.Frequency_X($"SELECT * FROM tbFrequency WHERE EntryID = {FrequencyFK.ToString()}").FirstOrDefault()) 
                             : null;
          }
          }

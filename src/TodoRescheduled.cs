@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 
 using System;
@@ -58,7 +59,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (TodoFK < 1) return null;
-                return _TodoTodoFK = _TodoTodoFK ?? DTO.Todo_X("SELECT * FROM tbTodo WHERE EntryID = " + TodoFK)[0];
+                return _TodoTodoFK = _TodoTodoFK ?? DTO.Todo_X("SELECT * FROM tbTodo WHERE EntryID = " + TodoFK).FirstOrDefault();
             }
         }
         private Todo _TodoTodoFK = null; // Cache
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (NextDueTime < 1) return null;
-                return _PickupScheduleNextDueTime = _PickupScheduleNextDueTime ?? DTO.PickupSchedule_X("SELECT * FROM tbPickupSchedule WHERE EntryID = " + NextDueTime)[0];
+                return _PickupScheduleNextDueTime = _PickupScheduleNextDueTime ?? DTO.PickupSchedule_X("SELECT * FROM tbPickupSchedule WHERE EntryID = " + NextDueTime).FirstOrDefault();
             }
         }
         private PickupSchedule _PickupScheduleNextDueTime = null; // Cache

@@ -66,7 +66,7 @@ return ToStringUrlParameters(false).Replace("api.json", "").Replace(".api", "").
             {
                 if (TodoFK >= 1)
                 {
-                    _TodoTodoFK = _TodoTodoFK ?? DTO.Todo_X("SELECT * FROM tbTodo WHERE EntryID = " + TodoFK)[0];
+                    _TodoTodoFK = _TodoTodoFK ?? DTO.Todo_X("SELECT * FROM tbTodo WHERE EntryID = " + TodoFK).FirstOrDefault();
                     return _TodoTodoFK;
                 }
                 else
@@ -83,7 +83,7 @@ return ToStringUrlParameters(false).Replace("api.json", "").Replace(".api", "").
             {
                 if (SharedPerson.HasValue)
                 {
-                    _ChatUserSharedPerson = _ChatUserSharedPerson ?? DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + SharedPerson)[0];
+                    _ChatUserSharedPerson = _ChatUserSharedPerson ?? DTO.ChatUser_X("SELECT * FROM tbChatUser WHERE EntryID = " + SharedPerson).FirstOrDefault();
                     return _ChatUserSharedPerson;
                 }
                 else
@@ -100,7 +100,7 @@ return ToStringUrlParameters(false).Replace("api.json", "").Replace(".api", "").
             {
                 if (SharedGroup.HasValue)
                 {
-                    _TodoGroupSharedGroup = _TodoGroupSharedGroup ?? DTO.TodoGroup_X("SELECT * FROM tbTodoGroup WHERE EntryID = " + SharedGroup)[0];
+                    _TodoGroupSharedGroup = _TodoGroupSharedGroup ?? DTO.TodoGroup_X("SELECT * FROM tbTodoGroup WHERE EntryID = " + SharedGroup).FirstOrDefault();
                     return _TodoGroupSharedGroup;
                 }
                 else

@@ -70,7 +70,7 @@ return ToStringUrlParameters(false).Replace("api.json", "").Replace(".api", "").
             {
                 if (TodoFK >= 1)
                 {
-                    _TodoTodoFK = _TodoTodoFK ?? DTO.Todo_X("SELECT * FROM tbTodo WHERE EntryID = " + TodoFK)[0];
+                    _TodoTodoFK = _TodoTodoFK ?? DTO.Todo_X("SELECT * FROM tbTodo WHERE EntryID = " + TodoFK).FirstOrDefault();
                     return _TodoTodoFK;
                 }
                 else
@@ -87,7 +87,7 @@ return ToStringUrlParameters(false).Replace("api.json", "").Replace(".api", "").
             {
                 if (TagFK >= 1)
                 {
-                    _TagTagFK = _TagTagFK ?? DTO.Tag_X("SELECT * FROM tbTag WHERE EntryID = " + TagFK)[0];
+                    _TagTagFK = _TagTagFK ?? DTO.Tag_X("SELECT * FROM tbTag WHERE EntryID = " + TagFK).FirstOrDefault();
                     return _TagTagFK;
                 }
                 else

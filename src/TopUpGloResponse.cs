@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.Controllers;
 using ErpWeb.Services.MyCode;
@@ -82,7 +83,7 @@ namespace ErpWeb.Services.Models {
         TopupGloTrans _TopupGloTransTopupGloTransFK;
         [InverseProperty("TopUpGloResponseTopupGloTransFKs")]
         [ForeignKey("TopupGloTransFK")]
-        public virtual TopupGloTrans TopupGloTransTopupGloTransFK { get { return TopupGloTransFK < 1 ? null : _TopupGloTransTopupGloTransFK == null ? _TopupGloTransTopupGloTransFK = DTO.TopupGloTrans_X(OTWB.B(199376) + TopupGloTransFK.ToString())[0] : _TopupGloTransTopupGloTransFK; } }
+        public virtual TopupGloTrans TopupGloTransTopupGloTransFK { get { return TopupGloTransFK < 1 ? null : _TopupGloTransTopupGloTransFK == null ? _TopupGloTransTopupGloTransFK = DTO.TopupGloTrans_X(OTWB.B(199376) + TopupGloTransFK.ToString()).FirstOrDefault() : _TopupGloTransTopupGloTransFK; } }
 
         // SP Select
 

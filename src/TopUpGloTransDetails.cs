@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Data.SqlClient;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -236,7 +237,7 @@ namespace ErpWeb.Services.Models
             {
                 return TopUpGloTransFK < 1 ? null :
                     _TopupGloTransTopUpGloTransFK ?? (_TopupGloTransTopUpGloTransFK =
-                    DTO.TopupGloTrans_X(global::A.OTWB.B(199376) + TopUpGloTransFK.ToString())[0]);
+                    DTO.TopupGloTrans_X(global::A.OTWB.B(199376) + TopUpGloTransFK.ToString()).FirstOrDefault());
             }
         }
         private TopupGloTrans _TopupGloTransTopUpGloTransFK;
@@ -250,7 +251,7 @@ namespace ErpWeb.Services.Models
             {
                 return TopupGloProductFK < 1 ? null :
                     _TopupGloProductTopupGloProductFK ?? (_TopupGloProductTopupGloProductFK =
-                    DTO.TopupGloProduct_X(global::A.OTWB.B(189964) + TopupGloProductFK.ToString())[0]);
+                    DTO.TopupGloProduct_X(global::A.OTWB.B(189964) + TopupGloProductFK.ToString()).FirstOrDefault());
             }
         }
         private TopupGloProduct _TopupGloProductTopupGloProductFK;
@@ -264,7 +265,7 @@ namespace ErpWeb.Services.Models
             {
                 return TopupGloPrincipalFK < 1 ? null :
                     _TopupGloPrincipalTopupGloPrincipalFK ?? (_TopupGloPrincipalTopupGloPrincipalFK =
-                    DTO.TopupGloPrincipal_X(global::A.OTWB.B(189903) + TopupGloPrincipalFK.ToString())[0]);
+                    DTO.TopupGloPrincipal_X(global::A.OTWB.B(189903) + TopupGloPrincipalFK.ToString()).FirstOrDefault());
             }
         }
         private TopupGloPrincipal _TopupGloPrincipalTopupGloPrincipalFK;
@@ -278,7 +279,7 @@ namespace ErpWeb.Services.Models
             {
                 return !TopUpGloClientFK.HasValue ? null :
                     _TopupGloClientTopUpGloClientFK ?? (_TopupGloClientTopUpGloClientFK =
-                    DTO.TopupGloClient_X(global::A.OTWB.B(190121) + TopUpGloClientFK.ToString())[0]);
+                    DTO.TopupGloClient_X(global::A.OTWB.B(190121) + TopUpGloClientFK.ToString()).FirstOrDefault());
             }
         }
         private TopupGloClient _TopupGloClientTopUpGloClientFK;

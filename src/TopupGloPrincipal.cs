@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.CustomerFK < 1 ? null :
-                    this._CustomerCustomerFK ?? (this._CustomerCustomerFK = DTO.Customer_X($@"SELECT * FROM tbCustomer WHERE EntryID = {this.CustomerFK.ToString()}")[0]);
+                    this._CustomerCustomerFK ?? (this._CustomerCustomerFK = DTO.Customer_X($@"SELECT * FROM tbCustomer WHERE EntryID = {this.CustomerFK.ToString()}").FirstOrDefault());
             }
         }
 

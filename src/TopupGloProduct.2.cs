@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -199,13 +200,13 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in TopupGloProduct.cs
 		[InverseProperty("TopupGloProductTopupGloRequestFKs")]
 		[ForeignKey("TopupGloRequestFK")]
-        public virtual TopupGloRequest TopupGloRequestTopupGloRequestFK => TopupGloRequestFK.HasValue ? _topupGloRequest ?? (_topupGloRequest = DTO.TopupGloRequest_X(@"SELECT * FROM dbo.tbTopupGloRequest WHERE EntryID=" + TopupGloRequestFK.ToString())[0]) : null;
+        public virtual TopupGloRequest TopupGloRequestTopupGloRequestFK => TopupGloRequestFK.HasValue ? _topupGloRequest ?? (_topupGloRequest = DTO.TopupGloRequest_X(@"SELECT * FROM dbo.tbTopupGloRequest WHERE EntryID=" + TopupGloRequestFK.ToString()).FirstOrDefault()) : null;
 		#endif
 
         #if REPEAT // built in TopupGloProduct.cs
         [InverseProperty("TopupGloProductParentFKs")]
 		[ForeignKey("ParentFK")]
-        public virtual TopupGloProduct TopupGloProductParentFK => ParentFK.HasValue ? _topupGloProductParent ?? (_topupGloProductParent = DTO.TopupGloProduct_X(@"SELECT * FROM dbo.tbTopupGloProduct WHERE EntryID=" + ParentFK.ToString())[0]) : null;
+        public virtual TopupGloProduct TopupGloProductParentFK => ParentFK.HasValue ? _topupGloProductParent ?? (_topupGloProductParent = DTO.TopupGloProduct_X(@"SELECT * FROM dbo.tbTopupGloProduct WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault()) : null;
         #endif
 		#endregion Generated Properties
 		

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -202,7 +203,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (TopupGloRequestFK == null) ? null : TopupGloRequestFKNavigation ?? (TopupGloRequestFKNavigation = DTO.TopupGloRequest_X("SELECT * FROM tbTopupGloRequest WHERE EntryID = " + TopupGloRequestFK.ToString())[0]);
+                return (TopupGloRequestFK == null) ? null : TopupGloRequestFKNavigation ?? (TopupGloRequestFKNavigation = DTO.TopupGloRequest_X("SELECT * FROM tbTopupGloRequest WHERE EntryID = " + TopupGloRequestFK.ToString()).FirstOrDefault());
             }
         }
         //--------------------------
@@ -232,7 +233,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (ParentFK == null) ? null : TopupGloProductParentFKNavigation ?? (TopupGloProductParentFKNavigation = DTO.TopupGloProduct_X("SELECT * FROM tbTopupGloProduct WHERE EntryID=" + ParentFK.ToString())[0]);
+                return (ParentFK == null) ? null : TopupGloProductParentFKNavigation ?? (TopupGloProductParentFKNavigation = DTO.TopupGloProduct_X("SELECT * FROM tbTopupGloProduct WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault());
             }
         }
         //--------------------------

@@ -216,63 +216,63 @@ namespace ErpWeb.Services.Models
 		/// <summary>SenderFK Row</summary>
 		[ForeignKey(nameof(SenderFK))]
 		[InverseProperty(nameof(TopupGloPrincipal.TopupGloTransSenderFKs))]
-		public virtual TopupGloPrincipal TopupGloPrincipalSenderFK => (SenderFK < 1) ? null : _topupGloPrincipalSenderFK ?? (_topupGloPrincipalSenderFK = DTO.TopupGloPrincipal_X("" + "SELECT * FROM tbTopupGloPrincipal WHERE EntryID=" + SenderFK.ToString())[0]);
+		public virtual TopupGloPrincipal TopupGloPrincipalSenderFK => (SenderFK < 1) ? null : _topupGloPrincipalSenderFK ?? (_topupGloPrincipalSenderFK = DTO.TopupGloPrincipal_X("" + "SELECT * FROM tbTopupGloPrincipal WHERE EntryID=" + SenderFK.ToString()).FirstOrDefault());
 
 		private TopupGloPrincipal _topupGloPrincipalTopupFK;
 
 		/// <summary>TopupFK Row</summary>
 		[ForeignKey(nameof(TopupFK))]
 		[InverseProperty(nameof(TopupGloPrincipal.TopupGloTransTopupFKs))]
-		public virtual TopupGloPrincipal TopupGloPrincipalTopupFK => (!TopupFK.HasValue) ? null : _topupGloPrincipalTopupFK ?? (_topupGloPrincipalTopupFK = DTO.TopupGloPrincipal_X("" + "SELECT * FROM tbTopupGloPrincipal WHERE EntryID=" + TopupFK.ToString())[0]);
+		public virtual TopupGloPrincipal TopupGloPrincipalTopupFK => (!TopupFK.HasValue) ? null : _topupGloPrincipalTopupFK ?? (_topupGloPrincipalTopupFK = DTO.TopupGloPrincipal_X("" + "SELECT * FROM tbTopupGloPrincipal WHERE EntryID=" + TopupFK.ToString()).FirstOrDefault());
 
 		private TopupGloProduct _topupGloProductProductFK;
 
 		/// <summary>ProductFK Row</summary>
 		[ForeignKey(nameof(ProductFK))]
 		[InverseProperty(nameof(TopupGloProduct.TopupGloTransProductFKs))]
-		public virtual TopupGloProduct TopupGloProductProductFK => (!ProductFK.HasValue) ? null : _topupGloProductProductFK ?? (_topupGloProductProductFK = DTO.TopupGloProduct_X("" + "SELECT * FROM tbTopupGloProduct WHERE EntryID=" + ProductFK.ToString())[0]);
+		public virtual TopupGloProduct TopupGloProductProductFK => (!ProductFK.HasValue) ? null : _topupGloProductProductFK ?? (_topupGloProductProductFK = DTO.TopupGloProduct_X("" + "SELECT * FROM tbTopupGloProduct WHERE EntryID=" + ProductFK.ToString()).FirstOrDefault());
 
 		private Currency _currencyCurrencyFK;
 
 		/// <summary>CurrencyFK Row</summary>
 		[ForeignKey(nameof(CurrencyFK))]
 		[InverseProperty(nameof(Currency.TopupGloTransCurrencyFKs))]
-		public virtual Currency CurrencyCurrencyFK => (!CurrencyFK.HasValue) ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("" + "SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
+		public virtual Currency CurrencyCurrencyFK => (!CurrencyFK.HasValue) ? null : _currencyCurrencyFK ?? (_currencyCurrencyFK = DTO.Currency_X("" + "SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault());
 
 		private TopupGloChannel _topupGloChannelChannelFK;
 
 		/// <summary>ChannelFK Row</summary>
 		[ForeignKey(nameof(ChannelFK))]
 		[InverseProperty(nameof(TopupGloChannel.TopupGloTransChannelFKs))]
-		public virtual TopupGloChannel TopupGloChannelChannelFK => (!ChannelFK.HasValue) ? null : _topupGloChannelChannelFK ?? (_topupGloChannelChannelFK = DTO.TopupGloChannel_X("" + "SELECT * FROM tbTopupGloChannel WHERE EntryID=" + ChannelFK.ToString())[0]);
+		public virtual TopupGloChannel TopupGloChannelChannelFK => (!ChannelFK.HasValue) ? null : _topupGloChannelChannelFK ?? (_topupGloChannelChannelFK = DTO.TopupGloChannel_X("" + "SELECT * FROM tbTopupGloChannel WHERE EntryID=" + ChannelFK.ToString()).FirstOrDefault());
 
 		private TopupGloClient _topupGloClientClientFK;
 
 		/// <summary>ClientFK Row</summary>
 		[ForeignKey(nameof(ClientFK))]
 		[InverseProperty(nameof(TopupGloClient.TopupGloTransClientFKs))]
-		public virtual TopupGloClient TopupGloClientClientFK => (!ClientFK.HasValue) ? null : _topupGloClientClientFK ?? (_topupGloClientClientFK = DTO.TopupGloClient_X("" + "SELECT * FROM tbTopupGloClient WHERE EntryID=" + ClientFK.ToString())[0]);
+		public virtual TopupGloClient TopupGloClientClientFK => (!ClientFK.HasValue) ? null : _topupGloClientClientFK ?? (_topupGloClientClientFK = DTO.TopupGloClient_X("" + "SELECT * FROM tbTopupGloClient WHERE EntryID=" + ClientFK.ToString()).FirstOrDefault());
 
 		private TopupGloSettings _topupGloSettingsSettingsFK;
 
 		/// <summary>SettingsFK Row</summary>
 		[ForeignKey(nameof(SettingsFK))]
 		[InverseProperty(nameof(TopupGloSettings.TopupGloTransSettingsFKs))]
-		public virtual TopupGloSettings TopupGloSettingsSettingsFK => (!SettingsFK.HasValue) ? null : _topupGloSettingsSettingsFK ?? (_topupGloSettingsSettingsFK = DTO.TopupGloSettings_X("" + "SELECT * FROM tbTopupGloSettings WHERE EntryID=" + SettingsFK.ToString())[0]);
+		public virtual TopupGloSettings TopupGloSettingsSettingsFK => (!SettingsFK.HasValue) ? null : _topupGloSettingsSettingsFK ?? (_topupGloSettingsSettingsFK = DTO.TopupGloSettings_X("" + "SELECT * FROM tbTopupGloSettings WHERE EntryID=" + SettingsFK.ToString()).FirstOrDefault());
 
 		private TopupGloPrincipal _topupGloPrincipalReceiverFK;
 
 		/// <summary>ReceiverFK Row</summary>
 		[ForeignKey(nameof(ReceiverFK))]
 		[InverseProperty(nameof(TopupGloPrincipal.TopupGloTransReceiverFKs))]
-		public virtual TopupGloPrincipal TopupGloPrincipalReceiverFK => (ReceiverFK < 1) ? null : _topupGloPrincipalReceiverFK ?? (_topupGloPrincipalReceiverFK = DTO.TopupGloPrincipal_X("" + "SELECT * FROM tbTopupGloPrincipal WHERE EntryID=" + ReceiverFK.ToString())[0]);
+		public virtual TopupGloPrincipal TopupGloPrincipalReceiverFK => (ReceiverFK < 1) ? null : _topupGloPrincipalReceiverFK ?? (_topupGloPrincipalReceiverFK = DTO.TopupGloPrincipal_X("" + "SELECT * FROM tbTopupGloPrincipal WHERE EntryID=" + ReceiverFK.ToString()).FirstOrDefault());
 
 		private IcePayment _icePaymentIcepaymentFK;
 
 		/// <summary>IcepaymentFK Row</summary>
 		[ForeignKey(nameof(IcepaymentFK))]
 		[InverseProperty(nameof(IcePayment.TopupGloTransIcepaymentFKs))]
-		public virtual IcePayment IcePaymentIcepaymentFK => (IcepaymentFK < 1) ? null : _icePaymentIcepaymentFK ?? (_icePaymentIcepaymentFK = DTO.IcePayment_X("" + "SELECT * FROM tbIcePayment WHERE EntryID=" + IcepaymentFK.ToString())[0]);
+		public virtual IcePayment IcePaymentIcepaymentFK => (IcepaymentFK < 1) ? null : _icePaymentIcepaymentFK ?? (_icePaymentIcepaymentFK = DTO.IcePayment_X("" + "SELECT * FROM tbIcePayment WHERE EntryID=" + IcepaymentFK.ToString()).FirstOrDefault());
 
 
 		private static string _className = "TopupGloTrans";

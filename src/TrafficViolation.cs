@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 #pragma warning disable IDE1006 // Naming Styles
 using System.ComponentModel.DataAnnotations;
@@ -95,15 +96,15 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl() =>
 			ToStringUrlParameters(false).Replace(Environment.NewLine, "").Replace("/*-----------------*/&", "").Replace("&", "");
 
-		[ForeignKey("VehicleFK")] [InverseProperty("TrafficViolationVehicleFKs")] public virtual Vehicle VehicleVehicleFK { get { return VehicleFK < 1 ? null : VehicleVehicle_V ?? (VehicleVehicle_V = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0]); } }
-		[ForeignKey("DriverFK")] [InverseProperty("TrafficViolationDriverFKs")] public virtual DrivingLicense DrivingLicenseDriverFK { get { return !DriverFK.HasValue ? null : DrivingLicenseDriverFK_V ?? (DrivingLicenseDriverFK_V = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID = " + DriverFK.ToString())[0]); } }
-		[ForeignKey("VehicleOwnerFK")] [InverseProperty("TrafficViolationVehicleOwnerFKs")] public virtual Customer CustomerVehicleOwnerFK { get { return VehicleOwnerFK < 1 ? null : CustomerVehicleOwnerFK_V ?? (CustomerVehicleOwnerFK_V = DTO.Customer_X("SELECT * FROM tbCustomer WHERE ID=" + VehicleOwnerFK.ToString())[0]); } }
-		[ForeignKey("ViolationTypeFK")] [InverseProperty("TrafficViolationViolationTypeFKs")] public virtual ViolationType ViolationTypeViolationTypeFK { get { return ViolationTypeFK < 1 ? null : ViolationTypeViolationTypeFK_V ?? (ViolationTypeViolationTypeFK_V = DTO.ViolationType_X("SELECT * FROM tbViolationType WHERE EntryID = " + ViolationTypeFK.ToString())[0]); } }
-		[ForeignKey("BookedBy")] [InverseProperty("TrafficViolationBookedBys")] public virtual Employee EmployeeBookedBy { get { return !BookedBy.HasValue ? null : EmployeeBookedBy_V ?? (EmployeeBookedBy_V = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + BookedBy.ToString())[0]); } }
-		[ForeignKey("ReportedBy")] [InverseProperty("TrafficViolationReportedBys")] public virtual Customer CustomerReportedBy { get { return !ReportedBy.HasValue ? null : CustomerReportedBy_V ?? (CustomerReportedBy_V = DTO.Customer_X("SELECT * FROM tbCustomer WHERE ID=" + ReportedBy.ToString())[0]); } }
-		[ForeignKey("BillDetailsFK")] [InverseProperty("TrafficViolationBillDetailsFKs")] public virtual BillDetails BillDetailsBillDetailsFK { get { return !BillDetailsFK.HasValue ? null : BillDetailsBillDetailsFK_V ?? (BillDetailsBillDetailsFK_V = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString())[0]); } }
+		[ForeignKey("VehicleFK")] [InverseProperty("TrafficViolationVehicleFKs")] public virtual Vehicle VehicleVehicleFK { get { return VehicleFK < 1 ? null : VehicleVehicle_V ?? (VehicleVehicle_V = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString()).FirstOrDefault()); } }
+		[ForeignKey("DriverFK")] [InverseProperty("TrafficViolationDriverFKs")] public virtual DrivingLicense DrivingLicenseDriverFK { get { return !DriverFK.HasValue ? null : DrivingLicenseDriverFK_V ?? (DrivingLicenseDriverFK_V = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID = " + DriverFK.ToString()).FirstOrDefault()); } }
+		[ForeignKey("VehicleOwnerFK")] [InverseProperty("TrafficViolationVehicleOwnerFKs")] public virtual Customer CustomerVehicleOwnerFK { get { return VehicleOwnerFK < 1 ? null : CustomerVehicleOwnerFK_V ?? (CustomerVehicleOwnerFK_V = DTO.Customer_X("SELECT * FROM tbCustomer WHERE ID=" + VehicleOwnerFK.ToString()).FirstOrDefault()); } }
+		[ForeignKey("ViolationTypeFK")] [InverseProperty("TrafficViolationViolationTypeFKs")] public virtual ViolationType ViolationTypeViolationTypeFK { get { return ViolationTypeFK < 1 ? null : ViolationTypeViolationTypeFK_V ?? (ViolationTypeViolationTypeFK_V = DTO.ViolationType_X("SELECT * FROM tbViolationType WHERE EntryID = " + ViolationTypeFK.ToString()).FirstOrDefault()); } }
+		[ForeignKey("BookedBy")] [InverseProperty("TrafficViolationBookedBys")] public virtual Employee EmployeeBookedBy { get { return !BookedBy.HasValue ? null : EmployeeBookedBy_V ?? (EmployeeBookedBy_V = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + BookedBy.ToString()).FirstOrDefault()); } }
+		[ForeignKey("ReportedBy")] [InverseProperty("TrafficViolationReportedBys")] public virtual Customer CustomerReportedBy { get { return !ReportedBy.HasValue ? null : CustomerReportedBy_V ?? (CustomerReportedBy_V = DTO.Customer_X("SELECT * FROM tbCustomer WHERE ID=" + ReportedBy.ToString()).FirstOrDefault()); } }
+		[ForeignKey("BillDetailsFK")] [InverseProperty("TrafficViolationBillDetailsFKs")] public virtual BillDetails BillDetailsBillDetailsFK { get { return !BillDetailsFK.HasValue ? null : BillDetailsBillDetailsFK_V ?? (BillDetailsBillDetailsFK_V = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK.ToString()).FirstOrDefault()); } }
 
-		[InverseProperty("TrafficViolationVehicleImageFKs")] [ForeignKey("VehicleImageFK")] public virtual VehicleImage VehicleImageVehicleImageFK { get { return !VehicleImageFK.HasValue ? null : VehicleImageVehicleImageFK_V ?? (VehicleImageVehicleImageFK_V = DTO.VehicleImage_X("SELECT * FROM tbVehicleImage WHERE EntryID = " + VehicleImageFK.ToString())[0]); } }
+		[InverseProperty("TrafficViolationVehicleImageFKs")] [ForeignKey("VehicleImageFK")] public virtual VehicleImage VehicleImageVehicleImageFK { get { return !VehicleImageFK.HasValue ? null : VehicleImageVehicleImageFK_V ?? (VehicleImageVehicleImageFK_V = DTO.VehicleImage_X("SELECT * FROM tbVehicleImage WHERE EntryID = " + VehicleImageFK.ToString()).FirstOrDefault()); } }
 
 		#endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (TrafficViolationFK < 1) ? null : (_TrafficViolationTrafficViolationFK ?? (_TrafficViolationTrafficViolationFK = DTO.TrafficViolation_X("SELECT * FROM tbTrafficViolation WHERE EntryID = " + TrafficViolationFK.ToString())[0]));
+                return (TrafficViolationFK < 1) ? null : (_TrafficViolationTrafficViolationFK ?? (_TrafficViolationTrafficViolationFK = DTO.TrafficViolation_X("SELECT * FROM tbTrafficViolation WHERE EntryID = " + TrafficViolationFK.ToString()).FirstOrDefault()));
             }
         }
 
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!this.AttachmentType.HasValue) ? null : (_TrafficViolationAttachmentTypeAttachmentType ?? (_TrafficViolationAttachmentTypeAttachmentType = DTO.TrafficViolationAttachmentType_X("SELECT * FROM tbTrafficViolationAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]));
+                return (!this.AttachmentType.HasValue) ? null : (_TrafficViolationAttachmentTypeAttachmentType ?? (_TrafficViolationAttachmentTypeAttachmentType = DTO.TrafficViolationAttachmentType_X("SELECT * FROM tbTrafficViolationAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault()));
             }
         }
 

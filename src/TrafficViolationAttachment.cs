@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                 return TrafficViolationFK < 1 ? null : _TrafficViolationTrafficViolationFK ?? (_TrafficViolationTrafficViolationFK = DTO.TrafficViolation_X("SELECT * FROM tbTrafficViolation WHERE EntryID = " + TrafficViolationFK.ToString())[0]); 
+                 return TrafficViolationFK < 1 ? null : _TrafficViolationTrafficViolationFK ?? (_TrafficViolationTrafficViolationFK = DTO.TrafficViolation_X("SELECT * FROM tbTrafficViolation WHERE EntryID = " + TrafficViolationFK.ToString()).FirstOrDefault()); 
             }
         }
         TrafficViolation _TrafficViolationTrafficViolationFK;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                 return !AttachmentType.HasValue ? null : _TrafficViolationAttachmentTypeAttachmentType ?? (_TrafficViolationAttachmentTypeAttachmentType = DTO.TrafficViolationAttachmentType_X("SELECT * FROM tbTrafficViolationAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]); 
+                 return !AttachmentType.HasValue ? null : _TrafficViolationAttachmentTypeAttachmentType ?? (_TrafficViolationAttachmentTypeAttachmentType = DTO.TrafficViolationAttachmentType_X("SELECT * FROM tbTrafficViolationAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()); 
             }
         }
         TrafficViolationAttachmentType _TrafficViolationAttachmentTypeAttachmentType;

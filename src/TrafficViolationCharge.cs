@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (ViolationTypeFK < 1) ? null : this._ViolationTypeViolationTypeFK ?? (this._ViolationTypeViolationTypeFK = DTO.ViolationType_X("SELECT * FROM tbViolationType WHERE EntryID = " + ViolationTypeFK.ToString())[0]);
+				return (ViolationTypeFK < 1) ? null : this._ViolationTypeViolationTypeFK ?? (this._ViolationTypeViolationTypeFK = DTO.ViolationType_X("SELECT * FROM tbViolationType WHERE EntryID = " + ViolationTypeFK.ToString()).FirstOrDefault());
 			}
 		}
 		private ViolationType _ViolationTypeViolationTypeFK;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (BillItemFK < 1) ? null : this._BillItemBillItemFK ?? (this._BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK.ToString())[0]);
+				return (BillItemFK < 1) ? null : this._BillItemBillItemFK ?? (this._BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID = " + BillItemFK.ToString()).FirstOrDefault());
 			}
 		}
 		private BillItem _BillItemBillItemFK;
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (!CurrencyFK.HasValue) ? null : this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]);
+				return (!CurrencyFK.HasValue) ? null : this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault());
 			}
 		}
 		private Currency _CurrencyCurrencyFK;

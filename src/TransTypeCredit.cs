@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return TransTypeFK < 1 ? null :
-                    _TransTypeTransTypeFK ?? (_TransTypeTransTypeFK = DTO.TransType_X("SELECT * FROM tbTransType WHERE EntryID = " + TransTypeFK.ToString())[0]);
+                    _TransTypeTransTypeFK ?? (_TransTypeTransTypeFK = DTO.TransType_X("SELECT * FROM tbTransType WHERE EntryID = " + TransTypeFK.ToString()).FirstOrDefault());
             } 
         }
         TransType _TransTypeTransTypeFK;
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return AccountChartFK < 1 ? null :
-                    _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + AccountChartFK.ToString())[0]);
+                    _GLChartAccountChartFK ?? (_GLChartAccountChartFK = DTO.GLChart_X("SELECT * FROM tbGLChart WHERE EntryID = " + AccountChartFK.ToString()).FirstOrDefault());
             } 
         }
         GLChart _GLChartAccountChartFK;

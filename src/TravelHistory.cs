@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK.ToString())[0]);
+                return this.NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.NoncorporateFK.ToString()).FirstOrDefault());
             }
         }
         private Noncorporate _NoncorporateNoncorporateFK;
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DepartureTownFK < 1 ? null : _AddressTownDepartureTownFK ?? (_AddressTownDepartureTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + this.DepartureTownFK.ToString())[0]);
+                return this.DepartureTownFK < 1 ? null : _AddressTownDepartureTownFK ?? (_AddressTownDepartureTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + this.DepartureTownFK.ToString()).FirstOrDefault());
             }
         }
         private AddressTown _AddressTownDepartureTownFK;
@@ -221,7 +222,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DestinationTownFK < 1 ? null : _AddressTownDestinationTownFK ?? (_AddressTownDestinationTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + this.DestinationTownFK.ToString())[0]);
+                return this.DestinationTownFK < 1 ? null : _AddressTownDestinationTownFK ?? (_AddressTownDestinationTownFK = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + this.DestinationTownFK.ToString()).FirstOrDefault());
             }
         }
         private AddressTown _AddressTownDestinationTownFK;
@@ -237,7 +238,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.TransporterFK == null ? null : _CustomerTransporterFK ?? (_CustomerTransporterFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.TransporterFK.ToString())[0]);
+                return this.TransporterFK == null ? null : _CustomerTransporterFK ?? (_CustomerTransporterFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.TransporterFK.ToString()).FirstOrDefault());
             }
         }
         private Customer _CustomerTransporterFK;
@@ -253,7 +254,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.EmployerFK == null ? null : _CustomerEmployerFK ?? (_CustomerEmployerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.EmployerFK.ToString())[0]);
+                return this.EmployerFK == null ? null : _CustomerEmployerFK ?? (_CustomerEmployerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.EmployerFK.ToString()).FirstOrDefault());
             }
         }
         private Customer _CustomerEmployerFK;
@@ -269,7 +270,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.TravellingPassport == null ? null : _NoncorporatePassportTravellingPassport ?? (_NoncorporatePassportTravellingPassport = DTO.NoncorporatePassport_X("SELECT * FROM tbNoncorporatePassport WHERE EntryID=" + this.TravellingPassport.ToString())[0]);
+                return this.TravellingPassport == null ? null : _NoncorporatePassportTravellingPassport ?? (_NoncorporatePassportTravellingPassport = DTO.NoncorporatePassport_X("SELECT * FROM tbNoncorporatePassport WHERE EntryID=" + this.TravellingPassport.ToString()).FirstOrDefault());
             }
         }
         private NoncorporatePassport _NoncorporatePassportTravellingPassport;
@@ -285,7 +286,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DepartureResidence == null ? null : _AddressLocationDepartureResidence ?? (_AddressLocationDepartureResidence = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.DepartureResidence.ToString())[0]);
+                return this.DepartureResidence == null ? null : _AddressLocationDepartureResidence ?? (_AddressLocationDepartureResidence = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.DepartureResidence.ToString()).FirstOrDefault());
             }
         }
         private AddressLocation _AddressLocationDepartureResidence;
@@ -301,7 +302,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DestinationResidence == null ? null : _AddressLocationDestinationResidence ?? (_AddressLocationDestinationResidence = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.DestinationResidence.ToString())[0]);
+                return this.DestinationResidence == null ? null : _AddressLocationDestinationResidence ?? (_AddressLocationDestinationResidence = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + this.DestinationResidence.ToString()).FirstOrDefault());
             }
         }
         private AddressLocation _AddressLocationDestinationResidence;
@@ -317,7 +318,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.ExpatriateQuotaFK == null ? null : _ExpatriateQuotaExpatriateQuotaFK ?? (_ExpatriateQuotaExpatriateQuotaFK = DTO.ExpatriateQuota_X("SELECT * FROM tbExpatriateQuota WHERE EntryID=" + this.ExpatriateQuotaFK.ToString())[0]);
+                return this.ExpatriateQuotaFK == null ? null : _ExpatriateQuotaExpatriateQuotaFK ?? (_ExpatriateQuotaExpatriateQuotaFK = DTO.ExpatriateQuota_X("SELECT * FROM tbExpatriateQuota WHERE EntryID=" + this.ExpatriateQuotaFK.ToString()).FirstOrDefault());
             }
         }
         private ExpatriateQuota _ExpatriateQuotaExpatriateQuotaFK;

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             {
                 if (RouteFK < 1) return null;
                 if (route == null)
-                    route = DTO.Route_X("SELECT * FROM tbRoute WHERE EntryID = " + RouteFK)[0];
+                    route = DTO.Route_X("SELECT * FROM tbRoute WHERE EntryID = " + RouteFK).FirstOrDefault();
                 return route;
             }
         }
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             {
                 if (VehicleFK < 1) return null;
                 if (vehicle == null)
-                    vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK)[0];
+                    vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK).FirstOrDefault();
                 return vehicle;
             }
         }
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
             {
                 if (DriverFK < 1) return null;
                 if (drivingLicense == null)
-                    drivingLicense = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID = " + DriverFK)[0];
+                    drivingLicense = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID = " + DriverFK).FirstOrDefault();
                 return drivingLicense;
             }
         }

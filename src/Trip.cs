@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return RouteFK < 1 ? null : _RouteRouteFK ?? (_RouteRouteFK = DTO.Route_X($"SELECT * FROM tbRoute WHERE EntryID = {RouteFK}")[0]);
+				return RouteFK < 1 ? null : _RouteRouteFK ?? (_RouteRouteFK = DTO.Route_X($"SELECT * FROM tbRoute WHERE EntryID = {RouteFK}").FirstOrDefault());
 			}
 		}
 		#endif
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return VehicleFK < 1 ? null : _VehicleVehicleFK ?? (_VehicleVehicleFK = DTO.Vehicle_X($"SELECT * FROM tbVehicle WHERE EntryID = {VehicleFK}")[0]);
+				return VehicleFK < 1 ? null : _VehicleVehicleFK ?? (_VehicleVehicleFK = DTO.Vehicle_X($"SELECT * FROM tbVehicle WHERE EntryID = {VehicleFK}").FirstOrDefault());
 			}
 		}
 		#endif
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return DriverFK < 1 ? null : _DrivingLicenseDriverFK ?? (_DrivingLicenseDriverFK = DTO.DrivingLicense_X($"SELECT * FROM tbDrivingLicense WHERE EntryID = {DriverFK}")[0]);
+				return DriverFK < 1 ? null : _DrivingLicenseDriverFK ?? (_DrivingLicenseDriverFK = DTO.DrivingLicense_X($"SELECT * FROM tbDrivingLicense WHERE EntryID = {DriverFK}").FirstOrDefault());
 			}
 		}
 		#endif

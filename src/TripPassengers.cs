@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return TripFK < 1 ? null : _TripTripFK == null ? _TripTripFK = Models.DTO.Trip_X("Select * from [tbTrip] where [EntryID] = " + this.TripFK.ToString())[0] : _TripTripFK;
+        return TripFK < 1 ? null : _TripTripFK == null ? _TripTripFK = Models.DTO.Trip_X("Select * from [tbTrip] where [EntryID] = " + this.TripFK.ToString()).FirstOrDefault() : _TripTripFK;
       }
     }
     TripTicket _TripTicketTripTicketFK;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return !TripTicketFK.HasValue ? null : _TripTicketTripTicketFK == null ? _TripTicketTripTicketFK = Models.DTO.TripTicket_X("Select * from [tbTripTicket] where [EntryID] = " + this.TripTicketFK.ToString())[0] : _TripTicketTripTicketFK;
+        return !TripTicketFK.HasValue ? null : _TripTicketTripTicketFK == null ? _TripTicketTripTicketFK = Models.DTO.TripTicket_X("Select * from [tbTripTicket] where [EntryID] = " + this.TripTicketFK.ToString()).FirstOrDefault() : _TripTicketTripTicketFK;
       }
     }
     IcePayment _IcePaymentIcePaymentFK;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return !IcePaymentFK.HasValue ? null : _IcePaymentIcePaymentFK == null ? _IcePaymentIcePaymentFK = Models.DTO.IcePayment_X("Select * from [tbIcePayment] where [EntryID] = " + this.IcePaymentFK.ToString())[0] : _IcePaymentIcePaymentFK;
+        return !IcePaymentFK.HasValue ? null : _IcePaymentIcePaymentFK == null ? _IcePaymentIcePaymentFK = Models.DTO.IcePayment_X("Select * from [tbIcePayment] where [EntryID] = " + this.IcePaymentFK.ToString()).FirstOrDefault() : _IcePaymentIcePaymentFK;
       }
     }
     ChatLogin _ChatLoginChatLoginFK;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
     {
       get
       {
-        return ChatLoginFK < 1 ? null : _ChatLoginChatLoginFK == null ? _ChatLoginChatLoginFK = Models.DTO.ChatLogin_X("Select * from [tbChatLogin] where [EntryID] = " + this.ChatLoginFK.ToString())[0] : _ChatLoginChatLoginFK;
+        return ChatLoginFK < 1 ? null : _ChatLoginChatLoginFK == null ? _ChatLoginChatLoginFK = Models.DTO.ChatLogin_X("Select * from [tbChatLogin] where [EntryID] = " + this.ChatLoginFK.ToString()).FirstOrDefault() : _ChatLoginChatLoginFK;
       }
     }
 

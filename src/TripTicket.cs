@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
 		{
 		get {
 				return TripFK >= 1 ?
-					_tripTripFK ?? (_tripTripFK=DTO.Trip_X("SELECT * FROM tbTrip WHERE EntryID = "+TripFK.ToString())[0])
+					_tripTripFK ?? (_tripTripFK=DTO.Trip_X("SELECT * FROM tbTrip WHERE EntryID = "+TripFK.ToString()).FirstOrDefault())
 					: null; }
 		}
 
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
 		{
 		get {
 				return FareTypeFK != null ?
-					_fareTypeFareTypeFK ?? (_fareTypeFareTypeFK=DTO.FareType_X("SELECT * FROM tbFareType WHERE EntryID = "+FareTypeFK.ToString())[0])
+					_fareTypeFareTypeFK ?? (_fareTypeFareTypeFK=DTO.FareType_X("SELECT * FROM tbFareType WHERE EntryID = "+FareTypeFK.ToString()).FirstOrDefault())
 					: null; }
 		}
 
@@ -112,7 +113,7 @@ namespace ErpWeb.Services.Models
 		{
 		get {
 				return TicketTypeFK != null ?
-					_ticketTypeTicketTypeFK ?? (_ticketTypeTicketTypeFK=DTO.TicketType_X("SELECT * FROM tbTicketType WHERE EntryID = "+TicketTypeFK.ToString())[0])
+					_ticketTypeTicketTypeFK ?? (_ticketTypeTicketTypeFK=DTO.TicketType_X("SELECT * FROM tbTicketType WHERE EntryID = "+TicketTypeFK.ToString()).FirstOrDefault())
 					: null; }
 		}
 
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
 		{
 		get {
 				return TicketTenorFK != null ?
-					_ticketTenorTicketTenorFK ?? (_ticketTenorTicketTenorFK=DTO.TicketTenor_X("SELECT * FROM tbTicketTenor WHERE EntryID = "+TicketTenorFK.ToString())[0])
+					_ticketTenorTicketTenorFK ?? (_ticketTenorTicketTenorFK=DTO.TicketTenor_X("SELECT * FROM tbTicketTenor WHERE EntryID = "+TicketTenorFK.ToString()).FirstOrDefault())
 					: null; }
 		}
 
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
 		{
 		get {
 				return ChatLoginFK >= 1 ?
-					_chatLoginChatLoginFK ?? (_chatLoginChatLoginFK=DTO.ChatLogin_X("SELECT * FROM tbChatLogin WHERE EntryID = "+ChatLoginFK.ToString())[0])
+					_chatLoginChatLoginFK ?? (_chatLoginChatLoginFK=DTO.ChatLogin_X("SELECT * FROM tbChatLogin WHERE EntryID = "+ChatLoginFK.ToString()).FirstOrDefault())
 					: null; }
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
                 return (WasteTruckFK < 1)
                     ? null
                     : WasteTruckWasteTruckFK_i
-                      ?? (WasteTruckWasteTruckFK_i = DTO.WasteTruck_X("SELECT * FROM tbWasteTruck WHERE EntryID=" + WasteTruckFK)[0]);
+                      ?? (WasteTruckWasteTruckFK_i = DTO.WasteTruck_X("SELECT * FROM tbWasteTruck WHERE EntryID=" + WasteTruckFK).FirstOrDefault());
             }
         }
         #endregion
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
                 return (AddressStreetFK < 1)
                     ? null
                     : AddressStreetAddressStreetFK_i
-                      ?? (AddressStreetAddressStreetFK_i = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AddressStreetFK)[0]);
+                      ?? (AddressStreetAddressStreetFK_i = DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AddressStreetFK).FirstOrDefault());
             }
         }
         #endregion
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
                 return (!DriverFK.HasValue)
                     ? null
                     : DrivingLicenseDriverFK_i
-                      ?? (DrivingLicenseDriverFK_i = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID=" + DriverFK)[0]);
+                      ?? (DrivingLicenseDriverFK_i = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID=" + DriverFK).FirstOrDefault());
             }
         }
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -354,7 +355,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in UnitsOfMeasureModel.cs
 		[ForeignKey("ParentFK"), InverseProperty("UnitsOfMeasureParentFKs")]
 		public virtual UnitsOfMeasure UnitsOfMeasureParentFK
-		{ get { return ParentFK==null ? null : _UnitsOfMeasureParentFK ?? (_UnitsOfMeasureParentFK = DTO.UnitsOfMeasure_X("Select * from tbUnitsOfMeasure  Where EntryID = " + ParentFK.ToString())[0]);} }
+		{ get { return ParentFK==null ? null : _UnitsOfMeasureParentFK ?? (_UnitsOfMeasureParentFK = DTO.UnitsOfMeasure_X("Select * from tbUnitsOfMeasure  Where EntryID = " + ParentFK.ToString()).FirstOrDefault());} }
 		#endif
 
 	}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("UnitsOfMeasureParentFKs")]
 		public virtual UnitsOfMeasure UnitsOfMeasureParentFK { 
 			get {
-				return !ParentFK.HasValue ? null : _unitsofmeasureparentfk ?? (_unitsofmeasureparentfk = DTO.UnitsOfMeasure_X("[MyPortal].[tbUnitsOfMeasure_Select] 0, "+ ParentFK.ToString())[0]);
+				return !ParentFK.HasValue ? null : _unitsofmeasureparentfk ?? (_unitsofmeasureparentfk = DTO.UnitsOfMeasure_X("[MyPortal].[tbUnitsOfMeasure_Select] 0, "+ ParentFK.ToString()).FirstOrDefault());
 		     }
         }
 		#endregion Many - to - One

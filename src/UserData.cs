@@ -543,7 +543,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return TitleFK.HasValue ? titleTitleFK ?? (titleTitleFK = DTO.Title_X("SELECT * FROM tbTitle WHERE EntryID = " + TitleFK.ToString())[0]) : (Title)null;
+                return TitleFK.HasValue ? titleTitleFK ?? (titleTitleFK = DTO.Title_X("SELECT * FROM tbTitle WHERE EntryID = " + TitleFK.ToString()).FirstOrDefault()) : (Title)null;
             }
         }
 

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.UserDataFK < 1) return null;
                 return _UserDataUserDataFK ??
-                       (_UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + this.UserDataFK.ToString())[0]);
+                       (_UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + this.UserDataFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             {
                 if (!this.AttachmentType.HasValue) return null;
                 return _UserDataAttachmentTypeAttachmentType ??
-                       (_UserDataAttachmentTypeAttachmentType = DTO.UserDataAttachmentType_X("SELECT * FROM tbUserDataAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0]);
+                       (_UserDataAttachmentTypeAttachmentType = DTO.UserDataAttachmentType_X("SELECT * FROM tbUserDataAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using System;
     using System.Data.Entity;
     using System.ComponentModel.DataAnnotations;
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models {
             get {
                 // Queries only when UserDataFK is 1 or more and nothing is cached yet. Later reads
                 // return the first result of the first query.
-                return UserDataFK < 1 ? null : this._UserDataUserDataFK ?? (this._UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK)[0]);
+                return UserDataFK < 1 ? null : this._UserDataUserDataFK ?? (this._UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK).FirstOrDefault());
             }
         }
         #endif
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models {
         public virtual UserDataAttachmentType UserDataAttachmentTypeAttachmentType {
             get {
                 // Same lazy, cached lookup as the user link, keyed by AttachmentType as EntryID.
-                return AttachmentType == null ? null : this._UserDataAttachmentTypeAttachmentType ?? (this._UserDataAttachmentTypeAttachmentType = DTO.UserDataAttachmentType_X("SELECT * FROM tbUserDataAttachmentType WHERE EntryID=" + AttachmentType)[0]);
+                return AttachmentType == null ? null : this._UserDataAttachmentTypeAttachmentType ?? (this._UserDataAttachmentTypeAttachmentType = DTO.UserDataAttachmentType_X("SELECT * FROM tbUserDataAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault());
             }
         }
         #endif

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models {
                 if (UserDataFK >= 1) {
                     iUserData = _userData;
                     if (iUserData == null) {
-                        iUserData = ErpWeb.Services.Models.DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK.ToString())[0];
+                        iUserData = ErpWeb.Services.Models.DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID=" + UserDataFK.ToString()).FirstOrDefault();
                         _userData = iUserData;
                     }
                 } else {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -265,7 +266,7 @@ namespace ErpWeb.Services.Models{
         {
             get
             {
-                if(CustomerFK >= 1){ return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(@"SELECT * FROM [dbo].[fnCustomer]() WHERE EntryID = " + CustomerFK)[0]); }else{ return null; }
+                if(CustomerFK >= 1){ return _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X(@"SELECT * FROM [dbo].[fnCustomer]() WHERE EntryID = " + CustomerFK).FirstOrDefault()); }else{ return null; }
             }
         }
         #endif
@@ -277,7 +278,7 @@ namespace ErpWeb.Services.Models{
         {
             get
             {
-                if(DefaultNfcCardFK != null){ return _NfcCardDefaultNfcCardFK ?? (_NfcCardDefaultNfcCardFK = DTO.NfcCard_X(@"SELECT * FROM [dbo].[fnNfcCard]() WHERE EntryID = " + DefaultNfcCardFK)[0]); }else{ return null; }
+                if(DefaultNfcCardFK != null){ return _NfcCardDefaultNfcCardFK ?? (_NfcCardDefaultNfcCardFK = DTO.NfcCard_X(@"SELECT * FROM [dbo].[fnNfcCard]() WHERE EntryID = " + DefaultNfcCardFK).FirstOrDefault()); }else{ return null; }
             }
         }
         #endif
@@ -289,7 +290,7 @@ namespace ErpWeb.Services.Models{
         {
             get
             {
-                if(CustomerPhoneFK != null){ return _CustomerPhoneCustomerPhoneFK ?? (_CustomerPhoneCustomerPhoneFK = DTO.CustomerPhone_X(@"SELECT * FROM [dbo].[fnCustomerPhone]() WHERE EntryID = " + CustomerPhoneFK)[0]); }else{ return null; }
+                if(CustomerPhoneFK != null){ return _CustomerPhoneCustomerPhoneFK ?? (_CustomerPhoneCustomerPhoneFK = DTO.CustomerPhone_X(@"SELECT * FROM [dbo].[fnCustomerPhone]() WHERE EntryID = " + CustomerPhoneFK).FirstOrDefault()); }else{ return null; }
             }
         }
         #endif

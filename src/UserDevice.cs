@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+	using System.Linq;
 	using System;
 	using System.Globalization;
 	using System.Linq.Expressions;
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models {
 			get
 			{
 				if (CustomerFK >= 1) {
-					return _customerCustomerFK = _customerCustomerFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK)[0];
+					return _customerCustomerFK = _customerCustomerFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + CustomerFK).FirstOrDefault();
 				} else {
 					return null;
 				}
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models {
 			get
 			{
 				if (DefaultNfcCardFK.HasValue) {
-					return _nfcCardDefaultNfcCardFK = _nfcCardDefaultNfcCardFK ?? DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + DefaultNfcCardFK)[0];
+					return _nfcCardDefaultNfcCardFK = _nfcCardDefaultNfcCardFK ?? DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + DefaultNfcCardFK).FirstOrDefault();
 				} else {
 					return null;
 				}
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models {
 			get
 			{
 				if (CustomerPhoneFK.HasValue) {
-					return _customerPhoneCustomerPhoneFK = _customerPhoneCustomerPhoneFK ?? DTO.CustomerPhone_X("SELECT * FROM tbCustomerPhone WHERE EntryID=" + CustomerPhoneFK)[0];
+					return _customerPhoneCustomerPhoneFK = _customerPhoneCustomerPhoneFK ?? DTO.CustomerPhone_X("SELECT * FROM tbCustomerPhone WHERE EntryID=" + CustomerPhoneFK).FirstOrDefault();
 				} else {
 					return null;
 				}

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("UserDeviceAppUserDeviceFKs")]
 		public virtual UserDevice UserDeviceUserDeviceFK
 		{
-			get { return UserDeviceFK < 1 ? null : _UserDeviceUserDeviceFK == null ? (_UserDeviceUserDeviceFK = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID=" + UserDeviceFK.ToString())[0]) : _UserDeviceUserDeviceFK; }
+			get { return UserDeviceFK < 1 ? null : _UserDeviceUserDeviceFK == null ? (_UserDeviceUserDeviceFK = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID=" + UserDeviceFK.ToString()).FirstOrDefault()) : _UserDeviceUserDeviceFK; }
 		}
 		#endif
 		private UserDevice _UserDeviceUserDeviceFK;
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("UserDeviceAppMobileAppFKs")]
 		public virtual MobileApp MobileAppMobileAppFK
 		{
-			get { return MobileAppFK < 1 ? null : _MobileAppMobileAppFK == null ? (_MobileAppMobileAppFK = DTO.MobileApp_X("SELECT * FROM tbMobileApp WHERE EntryID=" + MobileAppFK.ToString())[0]) : _MobileAppMobileAppFK; }
+			get { return MobileAppFK < 1 ? null : _MobileAppMobileAppFK == null ? (_MobileAppMobileAppFK = DTO.MobileApp_X("SELECT * FROM tbMobileApp WHERE EntryID=" + MobileAppFK.ToString()).FirstOrDefault()) : _MobileAppMobileAppFK; }
 		}
 		#endif
 		private MobileApp _MobileAppMobileAppFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Data.SqlClient;
@@ -73,7 +74,7 @@ namespace ErpWeb.Services.Models
       {
         // A key below 1 yields null without a lookup. Otherwise the first match is cached in the
         // field, so later reads reuse it. An empty result makes [0] throw.
-        return UserDeviceFK < 1 ? null : _UserDeviceUserDeviceFK = _UserDeviceUserDeviceFK ?? DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK)[0];
+        return UserDeviceFK < 1 ? null : _UserDeviceUserDeviceFK = _UserDeviceUserDeviceFK ?? DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK).FirstOrDefault();
       }
     }
     [InverseProperty("UserDeviceAppMobileAppFKs")]
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
       {
         // Same rule as the device: a key below 1 gives null, and the first lookup result is
         // cached.
-        return MobileAppFK < 1 ? null : _MobileAppMobileAppFK = _MobileAppMobileAppFK ?? DTO.MobileApp_X("SELECT * FROM tbMobileApp WHERE EntryID = " + MobileAppFK)[0];
+        return MobileAppFK < 1 ? null : _MobileAppMobileAppFK = _MobileAppMobileAppFK ?? DTO.MobileApp_X("SELECT * FROM tbMobileApp WHERE EntryID = " + MobileAppFK).FirstOrDefault();
       }
     }
     //static:

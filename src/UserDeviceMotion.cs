@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 
 using System;
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.UserDeviceFK < 1) ? null : _UserDeviceUserDeviceFK = _UserDeviceUserDeviceFK ?? DTO.UserDevice_X(@"SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK.ToString())[0];
+                return (this.UserDeviceFK < 1) ? null : _UserDeviceUserDeviceFK = _UserDeviceUserDeviceFK ?? DTO.UserDevice_X(@"SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK.ToString()).FirstOrDefault();
             }
         }
         private UserDevice _UserDeviceUserDeviceFK = null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (UserDeviceTokenFK >= 1) return _UserDeviceTokenUserDeviceTokenFK ?? (_UserDeviceTokenUserDeviceTokenFK = DTO.UserDeviceToken_X("SELECT * FROM [viwUserDeviceToken]\nWHERE EntryID = " + UserDeviceTokenFK)[0]); else return null;
+                if (UserDeviceTokenFK >= 1) return _UserDeviceTokenUserDeviceTokenFK ?? (_UserDeviceTokenUserDeviceTokenFK = DTO.UserDeviceToken_X("SELECT * FROM [viwUserDeviceToken]\nWHERE EntryID = " + UserDeviceTokenFK).FirstOrDefault()); else return null;
             }
         }
         private UserDeviceToken _UserDeviceTokenUserDeviceTokenFK = null;
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
                     var x = _MobileAppMobileAppFK;
                     if (x == null)
                     {
-                        x = _MobileAppMobileAppFK = DTO.MobileApp_X("SELECT * FROM [viwMobileApp]\nWHERE EntryID = " + MobileAppFK)[0];
+                        x = _MobileAppMobileAppFK = DTO.MobileApp_X("SELECT * FROM [viwMobileApp]\nWHERE EntryID = " + MobileAppFK).FirstOrDefault();
                     }
                     return x;
                 }
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
                     var x = _UserDeviceSenderDeviceFK;
                     if (x == null)
                     {
-                        x = _UserDeviceSenderDeviceFK = DTO.UserDevice_X("SELECT * FROM [viwUserDevice]\nWHERE EntryID = " + SenderDeviceFK)[0];
+                        x = _UserDeviceSenderDeviceFK = DTO.UserDevice_X("SELECT * FROM [viwUserDevice]\nWHERE EntryID = " + SenderDeviceFK).FirstOrDefault();
                     }
                     return x;
                 }

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 		{
 			get{
 				if (ParentFK != null && _UserGroupParentFK == null){
-					_UserGroupParentFK = ErpWeb.Services.Models.DTO.UserGroup_X("SELECT * FROM tbUserGroup WHERE tbUserGroup.EntryID = " + ParentFK.ToString())[0];
+					_UserGroupParentFK = ErpWeb.Services.Models.DTO.UserGroup_X("SELECT * FROM tbUserGroup WHERE tbUserGroup.EntryID = " + ParentFK.ToString()).FirstOrDefault();
 				}
 				return ParentFK == null ? null : _UserGroupParentFK;
 			}

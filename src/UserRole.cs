@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 return _UserDataUserDataFK ??
-                (_UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK.ToString())[0]);
+                (_UserDataUserDataFK = DTO.UserData_X("SELECT * FROM tbUserData WHERE EntryID = " + UserDataFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 return _ACLRoleACLRoleFK ??
-                (_ACLRoleACLRoleFK = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID = " + ACLRoleFK.ToString())[0]);
+                (_ACLRoleACLRoleFK = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID = " + ACLRoleFK.ToString()).FirstOrDefault());
             }
         }
 

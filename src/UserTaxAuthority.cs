@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.Entity;
 using System.Web;
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.UserDataFK >= 1)
-                    return (this._UserDataUserDataFK ?? (this._UserDataUserDataFK = DTO.UserData_X($"SELECT * FROM tbUserData WHERE EntryID = {this.UserDataFK}")[0] ));
+                    return (this._UserDataUserDataFK ?? (this._UserDataUserDataFK = DTO.UserData_X($"SELECT * FROM tbUserData WHERE EntryID = {this.UserDataFK}").FirstOrDefault() ));
                 else
                     return null;
             }
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.TaxAuthorityFK >= 1)
-                    return (this._TaxAuthorityTaxAuthorityFK ?? (this._TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X($"SELECT * FROM tbTaxAuthority WHERE EntryID = {this.TaxAuthorityFK}")[0] ));
+                    return (this._TaxAuthorityTaxAuthorityFK ?? (this._TaxAuthorityTaxAuthorityFK = DTO.TaxAuthority_X($"SELECT * FROM tbTaxAuthority WHERE EntryID = {this.TaxAuthorityFK}").FirstOrDefault() ));
                 else
                     return null;
             }
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.TaxTypeFK.HasValue)
-                    return (this._TaxTypeTaxTypeFK ?? (this._TaxTypeTaxTypeFK = DTO.TaxType_X($"SELECT * FROM tbTaxType WHERE EntryID = {this.TaxTypeFK}")[0] ));
+                    return (this._TaxTypeTaxTypeFK ?? (this._TaxTypeTaxTypeFK = DTO.TaxType_X($"SELECT * FROM tbTaxType WHERE EntryID = {this.TaxTypeFK}").FirstOrDefault() ));
                 else
                     return null;
             }

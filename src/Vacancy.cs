@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+	using System.Linq;
 	using System.ComponentModel.DataAnnotations;
     using System.Threading.Tasks;
     using System.Data.SqlClient;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models {
 			get 
 			{ 
 				// Loads Parent if CorporateOfficer is set. 
-				return (this.CorporateOfficer < 1 ? null : _CorporateOfficers == null ? _CorporateOfficers = DTO.CorporateOfficers_X("SELECT * FROM tbCorporateOfficers WHERE EntryID = " + this.CorporateOfficer.ToString())[0] : _CorporateOfficers); 
+				return (this.CorporateOfficer < 1 ? null : _CorporateOfficers == null ? _CorporateOfficers = DTO.CorporateOfficers_X("SELECT * FROM tbCorporateOfficers WHERE EntryID = " + this.CorporateOfficer.ToString()).FirstOrDefault() : _CorporateOfficers); 
 			}
 		}
 		private CorporateOfficers _CorporateOfficers; 

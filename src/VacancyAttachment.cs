@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             {
                 if (VacancyFK >= 1)
                 {
-                    return _VacancyVacancyFK ?? (_VacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID = " + VacancyFK.ToString())[0]);
+                    return _VacancyVacancyFK ?? (_VacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID = " + VacancyFK.ToString()).FirstOrDefault());
                 }
                 return null;
             }
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
             {
                 if ( AttachmentType != null)
                 {
-                    return _VacancyAttachmentTypeAttachmentType ?? (_VacancyAttachmentTypeAttachmentType = DTO.VacancyAttachmentType_X("SELECT * FROM tbVacancyAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                    return _VacancyAttachmentTypeAttachmentType ?? (_VacancyAttachmentTypeAttachmentType = DTO.VacancyAttachmentType_X("SELECT * FROM tbVacancyAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
                 }
                 return null;
             }

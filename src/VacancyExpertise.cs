@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.ComponentModel.DataAnnotations;
@@ -73,7 +74,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("VacancyFK"), InverseProperty("VacancyExpertiseVacancyFKs")]
         public virtual Vacancy VacancyVacancyFK
         {
-            get { return VacancyFK < 1 ? null : (m_VacancyVacancyFK ?? (m_VacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID = " + VacancyFK.ToString())[0])); }
+            get { return VacancyFK < 1 ? null : (m_VacancyVacancyFK ?? (m_VacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID = " + VacancyFK.ToString()).FirstOrDefault())); }
         }
 
         /// <summary>
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ExpertiseAreaFK"), InverseProperty("VacancyExpertiseExpertiseAreaFKs")]
         public virtual ExpertiseArea ExpertiseAreaExpertiseAreaFK
         {
-            get { return ExpertiseAreaFK < 1 ? null : (m_ExpertiseAreaExpertiseAreaFK ?? (m_ExpertiseAreaExpertiseAreaFK = DTO.ExpertiseArea_X("SELECT * FROM tbExpertiseArea WHERE EntryID = " + ExpertiseAreaFK.ToString())[0])); }
+            get { return ExpertiseAreaFK < 1 ? null : (m_ExpertiseAreaExpertiseAreaFK ?? (m_ExpertiseAreaExpertiseAreaFK = DTO.ExpertiseArea_X("SELECT * FROM tbExpertiseArea WHERE EntryID = " + ExpertiseAreaFK.ToString()).FirstOrDefault())); }
         }
 
         /// <summary>
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ExpertiseLevelFK"), InverseProperty("VacancyExpertiseExpertiseLevelFKs")]
         public virtual ExpertiseLevel ExpertiseLevelExpertiseLevelFK
         {
-            get { return ExpertiseLevelFK < 1 ? null : (m_ExpertiseLevelExpertiseLevelFK ?? (m_ExpertiseLevelExpertiseLevelFK = DTO.ExpertiseLevel_X("SELECT * FROM tbExpertiseLevel WHERE EntryID = " + ExpertiseLevelFK.ToString())[0])); }
+            get { return ExpertiseLevelFK < 1 ? null : (m_ExpertiseLevelExpertiseLevelFK ?? (m_ExpertiseLevelExpertiseLevelFK = DTO.ExpertiseLevel_X("SELECT * FROM tbExpertiseLevel WHERE EntryID = " + ExpertiseLevelFK.ToString()).FirstOrDefault())); }
         }
 
         #endregion

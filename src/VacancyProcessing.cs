@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VacancyFK < 1) return null;
-                if (_V == null) { _V = DTO.Vacancy_X(@"SELECT * FROM tbVacancy WHERE EntryID=" + VacancyFK)[0]; }
+                if (_V == null) { _V = DTO.Vacancy_X(@"SELECT * FROM tbVacancy WHERE EntryID=" + VacancyFK).FirstOrDefault(); }
                 return _V;
             }
         }
@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VacancyProcessingActionFK < 1) return null;
-                if (_VAC == null) { _VAC = DTO.VacancyProcessingAction_X(@"SELECT * FROM tbVacancyProcessingAction WHERE EntryID=" + VacancyProcessingActionFK)[0]; }
+                if (_VAC == null) { _VAC = DTO.VacancyProcessingAction_X(@"SELECT * FROM tbVacancyProcessingAction WHERE EntryID=" + VacancyProcessingActionFK).FirstOrDefault(); }
                 return _VAC;
             }
         }
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ActionBy < 1) return null;
-                if (_E == null) { _E = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy)[0]; }
+                if (_E == null) { _E = DTO.Employee_X(@"SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy).FirstOrDefault(); }
                 return _E;
             }
         }

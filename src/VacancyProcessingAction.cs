@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 if (ProcessingActionFK < 1) return null;
-                return _processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X($"SELECT * FROM tbProcessingAction WHERE EntryID = {ProcessingActionFK}")[0]);
+                return _processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X($"SELECT * FROM tbProcessingAction WHERE EntryID = {ProcessingActionFK}").FirstOrDefault());
             }
         }
 
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 if (ParentFK == null) return null;
-                return _vacancyProcessingActionParentFK ?? (_vacancyProcessingActionParentFK = DTO.VacancyProcessingAction_X($"{_TableName}?entryid={ParentFK}")[0]);
+                return _vacancyProcessingActionParentFK ?? (_vacancyProcessingActionParentFK = DTO.VacancyProcessingAction_X($"{_TableName}?entryid={ParentFK}").FirstOrDefault());
             }
         }
 
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 if (ActionBy < 1) return null;
-                return _departmentActionBy ?? (_departmentActionBy = DTO.Department_X($"SELECT * FROM tbDepartment WHERE EntryID = {ActionBy}")[0]);
+                return _departmentActionBy ?? (_departmentActionBy = DTO.Department_X($"SELECT * FROM tbDepartment WHERE EntryID = {ActionBy}").FirstOrDefault());
             }
         }
 
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 if (DurationUnit < 1) return null;
-                return _frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X($"SELECT * FROM tbFrequency WHERE EntryID = {DurationUnit}")[0]);
+                return _frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X($"SELECT * FROM tbFrequency WHERE EntryID = {DurationUnit}").FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return VacancyFK >= 1 ? (vacancyVacancyFK ?? (vacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID=" + VacancyFK.ToString())[0])) : null;
+				return VacancyFK >= 1 ? (vacancyVacancyFK ?? (vacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID=" + VacancyFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ExceptionTypeFK >= 1 ? (exceptionTypeExceptionTypeFK ?? (exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString())[0])) : null;
+				return ExceptionTypeFK >= 1 ? (exceptionTypeExceptionTypeFK ?? (exceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = " + ExceptionTypeFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -75,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VacancyFK < 1 ? null : (_vacancyVacancyFK ?? (_vacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID = "+VacancyFK.ToString())[0]));
+                return VacancyFK < 1 ? null : (_vacancyVacancyFK ?? (_vacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID = "+VacancyFK.ToString()).FirstOrDefault()));
             }
         }
         [ForeignKey("QualificationTypeFK")]
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return QualificationTypeFK < 1 ? null : (_qualificationTypeQualificationTypeFK ?? (_qualificationTypeQualificationTypeFK = DTO.QualificationType_X("SELECT * FROM tbQualificationType WHERE EntryID = "+QualificationTypeFK.ToString())[0]));
+                return QualificationTypeFK < 1 ? null : (_qualificationTypeQualificationTypeFK ?? (_qualificationTypeQualificationTypeFK = DTO.QualificationType_X("SELECT * FROM tbQualificationType WHERE EntryID = "+QualificationTypeFK.ToString()).FirstOrDefault()));
             }
         }
         [ForeignKey("FieldOfStudyFK")]
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return FieldOfStudyFK==null ? null : (_fieldOfStudyFieldOfStudyFK ?? (_fieldOfStudyFieldOfStudyFK = DTO.FieldOfStudy_X("SELECT * FROM tbFieldOfStudy WHERE EntryID = "+FieldOfStudyFK.ToString())[0]));
+                return FieldOfStudyFK==null ? null : (_fieldOfStudyFieldOfStudyFK ?? (_fieldOfStudyFieldOfStudyFK = DTO.FieldOfStudy_X("SELECT * FROM tbFieldOfStudy WHERE EntryID = "+FieldOfStudyFK.ToString()).FirstOrDefault()));
             }
         }
         [ForeignKey("MinClassAwardedFK")]
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return MinClassAwardedFK < 1 ? null : (_classAwardedMinClassAwardedFK ?? (_classAwardedMinClassAwardedFK = DTO.ClassAwarded_X("SELECT * FROM tbClassAwarded WHERE EntryID = "+MinClassAwardedFK.ToString())[0]));
+                return MinClassAwardedFK < 1 ? null : (_classAwardedMinClassAwardedFK ?? (_classAwardedMinClassAwardedFK = DTO.ClassAwarded_X("SELECT * FROM tbClassAwarded WHERE EntryID = "+MinClassAwardedFK.ToString()).FirstOrDefault()));
             }
         }
          #endregion Virtual Fields

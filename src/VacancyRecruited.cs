@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -75,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VacancyFK < 1 ? null : (_vacancyVacancyFK ?? (_vacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID = "+VacancyFK.ToString())[0]));
+                return VacancyFK < 1 ? null : (_vacancyVacancyFK ?? (_vacancyVacancyFK = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID = "+VacancyFK.ToString()).FirstOrDefault()));
             }
         }
         [ForeignKey("EmploymentApplicationFK")]
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EmploymentApplicationFK < 1 ? null : (_employmentApplicationEmploymentApplicationFK ?? (_employmentApplicationEmploymentApplicationFK = DTO.EmploymentApplication_X("SELECT * FROM tbEmploymentApplication WHERE EntryID = "+EmploymentApplicationFK.ToString())[0]));
+                return EmploymentApplicationFK < 1 ? null : (_employmentApplicationEmploymentApplicationFK ?? (_employmentApplicationEmploymentApplicationFK = DTO.EmploymentApplication_X("SELECT * FROM tbEmploymentApplication WHERE EntryID = "+EmploymentApplicationFK.ToString()).FirstOrDefault()));
             }
         }
         [ForeignKey("EmployeeFK")]
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EmployeeFK==null ? null : (_employeeEmployeeFK ?? (_employeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = "+EmployeeFK.ToString())[0]));
+                return EmployeeFK==null ? null : (_employeeEmployeeFK ?? (_employeeEmployeeFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = "+EmployeeFK.ToString()).FirstOrDefault()));
             }
         }
          #endregion Virtual Fields

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
 			[ForeignKey("VacancyFK")] 
 			public virtual Vacancy VacancyVacancyFK { get {
                 if (this.VacancyFK < 1) return null;
-                if (_vacancy == null) _vacancy = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID=" + this.VacancyFK.ToString())[0];
+                if (_vacancy == null) _vacancy = DTO.Vacancy_X("SELECT * FROM tbVacancy WHERE EntryID=" + this.VacancyFK.ToString()).FirstOrDefault();
                 return _vacancy;
             }  
 			}
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
 			[InverseProperty("VacancylocationLocations")] 
 			public virtual AddressTown AddressTownLocation { get {
                 if (!this.Location.HasValue) return null;
-                if (_addressTown == null) _addressTown = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + this.Location.ToString())[0];
+                if (_addressTown == null) _addressTown = DTO.AddressTown_X("SELECT * FROM tbAddressTown WHERE EntryID=" + this.Location.ToString()).FirstOrDefault();
                 return _addressTown;
             }  
 			}
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
 			[InverseProperty("VacancylocationCurrencyFKs")] 
 			public virtual Currency CurrencyCurrencyFK { get {
                 if (!this.CurrencyFK.HasValue) return null;
-                if (_currency == null) _currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString())[0];
+                if (_currency == null) _currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK.ToString()).FirstOrDefault();
                 return _currency;
             }  
 			}
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
 			[ForeignKey("FrequencyFK")] 
 			public virtual Frequency FrequencyFrequencyFK { get {
                 if (!this.FrequencyFK.HasValue) return null;
-                if (_frequency == null) _frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.FrequencyFK.ToString())[0];
+                if (_frequency == null) _frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + this.FrequencyFK.ToString()).FirstOrDefault();
                 return _frequency;
             }  
 			}

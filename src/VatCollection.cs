@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.CollectedBy < 1 ? null :
-                  (_customerCollectedBy == null) ? _customerCollectedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CollectedBy.ToString())[0] : _customerCollectedBy;
+                  (_customerCollectedBy == null) ? _customerCollectedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CollectedBy.ToString()).FirstOrDefault() : _customerCollectedBy;
             }
         }
 
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.CollectedFrom < 1 ? null :
-                  (_customerCollectedFrom == null) ? _customerCollectedFrom = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CollectedFrom.ToString())[0] : _customerCollectedFrom;
+                  (_customerCollectedFrom == null) ? _customerCollectedFrom = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CollectedFrom.ToString()).FirstOrDefault() : _customerCollectedFrom;
             }
         }
 
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return !this.CurrencyFK.HasValue ? null :
-                  (_currencyCurrencyFK == null) ? _currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0] : _currencyCurrencyFK;
+                  (_currencyCurrencyFK == null) ? _currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault() : _currencyCurrencyFK;
             }
         }
 
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return this.TransactionSourceFK < 1 ? null :
-                  (_expenditureSourceTransactionSourceFK == null) ? _expenditureSourceTransactionSourceFK = DTO.ExpenditureSource_X("SELECT * FROM tbExpenditureSource WHERE EntryID = " + TransactionSourceFK.ToString())[0] : _expenditureSourceTransactionSourceFK;
+                  (_expenditureSourceTransactionSourceFK == null) ? _expenditureSourceTransactionSourceFK = DTO.ExpenditureSource_X("SELECT * FROM tbExpenditureSource WHERE EntryID = " + TransactionSourceFK.ToString()).FirstOrDefault() : _expenditureSourceTransactionSourceFK;
             }
         }
 
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return !this.VatRemittanceFK.HasValue ? null :
-                  (_vatRemittanceVatRemittanceFK == null) ? _vatRemittanceVatRemittanceFK = DTO.VatRemittance_X("SELECT * FROM tbVatRemittance WHERE EntryID = " + VatRemittanceFK.ToString())[0] : _vatRemittanceVatRemittanceFK;
+                  (_vatRemittanceVatRemittanceFK == null) ? _vatRemittanceVatRemittanceFK = DTO.VatRemittance_X("SELECT * FROM tbVatRemittance WHERE EntryID = " + VatRemittanceFK.ToString()).FirstOrDefault() : _vatRemittanceVatRemittanceFK;
             }
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

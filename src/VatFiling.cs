@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models	 {
                 }
                 // Takes the first row returned by the lookup. The cache is not cleared when the
                 // key property changes later.
-                return customerTaxAuthorityCustomerTaxAuthorityFK ?? (customerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK.ToString())[0]);
+                return customerTaxAuthorityCustomerTaxAuthorityFK ?? (customerTaxAuthorityCustomerTaxAuthorityFK = DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models	 {
                 {
                     return null;
                 }
-                return currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]);
+                return currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models	 {
                 {
                     return null;
                 }
-                return billDetailsVatBillDetailsFK ?? (billDetailsVatBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + VatBillDetailsFK.ToString())[0]);
+                return billDetailsVatBillDetailsFK ?? (billDetailsVatBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + VatBillDetailsFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -195,7 +196,7 @@ namespace ErpWeb.Services.Models	 {
                 {
                     return null;
                 }
-                return billDetailsSalesTaxBillDetailsFK ?? (billDetailsSalesTaxBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + SalesTaxBillDetailsFK.ToString())[0]);
+                return billDetailsSalesTaxBillDetailsFK ?? (billDetailsSalesTaxBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + SalesTaxBillDetailsFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -235,7 +235,7 @@ using System.Globalization;
 				if( VatFilingFK < 1)
 					return null; 
 
-				return _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling_X("SELECT * FROM tbVatFiling WHERE EntryID = " + VatFilingFK.ToString())[0] ); 
+				return _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling_X("SELECT * FROM tbVatFiling WHERE EntryID = " + VatFilingFK.ToString()).FirstOrDefault() ); 
 			} 
 		}
 		VatFiling _VatFilingVatFilingFK;
@@ -253,7 +253,7 @@ using System.Globalization;
 				if (!AttachmentType.HasValue)
 					return null; 
 
-				return _VatFilingAttachmentTypeAttachmentType ?? (_VatFilingAttachmentTypeAttachmentType = DTO.VatFilingAttachmentType_X("SELECT * FROM tbVatFilingAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0] ); 
+				return _VatFilingAttachmentTypeAttachmentType ?? (_VatFilingAttachmentTypeAttachmentType = DTO.VatFilingAttachmentType_X("SELECT * FROM tbVatFilingAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault() ); 
 			}
 
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -60,9 +61,9 @@ namespace ErpWeb.Services.Models
 			return ToStringUrlParameters(withParents: false).Replace("&", "").Replace(",", "");
 		}
 		[ForeignKey("VatFilingFK"), InverseProperty("VatFilingAttachmentVatFilingFKs")]
-		public virtual VatFiling VatFilingVatFilingFK { get {return VatFilingFK >= 1 ? _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling_X("SELECT * FROM vwVatFiling WHERE EntryID=" + VatFilingFK)[0]) : null;} }
+		public virtual VatFiling VatFilingVatFilingFK { get {return VatFilingFK >= 1 ? _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling_X("SELECT * FROM vwVatFiling WHERE EntryID=" + VatFilingFK).FirstOrDefault()) : null;} }
 		[ ForeignKey("AttachmentType"), InverseProperty("VatFilingAttachmentAttachmentTypes") ] 
-		public virtual VatFilingAttachmentType VatFilingAttachmentTypeAttachmentType { get {return AttachmentType != null ? _VatFilingAttachmentTypeAttachmentType ?? (_VatFilingAttachmentTypeAttachmentType = DTO.VatFilingAttachmentType_X("SELECT * FROM vwVatFilingAttachmentType WHERE EntryID=" + AttachmentType)[0]) : null;} }
+		public virtual VatFilingAttachmentType VatFilingAttachmentTypeAttachmentType { get {return AttachmentType != null ? _VatFilingAttachmentTypeAttachmentType ?? (_VatFilingAttachmentTypeAttachmentType = DTO.VatFilingAttachmentType_X("SELECT * FROM vwVatFilingAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault()) : null;} }
 		#endif
 
 

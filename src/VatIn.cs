@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.Models.Objects;
@@ -82,37 +83,37 @@ namespace ErpWeb.Services.Models // VatIn
         [InverseProperty("VatInVatFilingFKs")]
         public virtual VatFiling VatFilingVatFilingFK
         {
-            get { return this.VatFilingFK < 1 ? null : (this._vatFiling == null ? this._vatFiling = DTO.VatFiling_X("SELECT * FROM tbVatFiling WHERE EntryID = " + this.VatFilingFK.ToString())[0] : this._vatFiling); }
+            get { return this.VatFilingFK < 1 ? null : (this._vatFiling == null ? this._vatFiling = DTO.VatFiling_X("SELECT * FROM tbVatFiling WHERE EntryID = " + this.VatFilingFK.ToString()).FirstOrDefault() : this._vatFiling); }
         }
         [ForeignKey("CustomerFK")]
         [InverseProperty("VatInCustomerFKs")]
         public virtual Customer CustomerCustomerFK
         {
-            get { return !this.CustomerFK.HasValue ? null : (this._customer == null ? this._customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString())[0] : this._customer); }
+            get { return !this.CustomerFK.HasValue ? null : (this._customer == null ? this._customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString()).FirstOrDefault() : this._customer); }
         }
         [ForeignKey("IncomeSourceFK")]
         [InverseProperty("VatInIncomeSourceFKs")]
         public virtual IncomeSource IncomeSourceIncomeSourceFK
         {
-            get { return !this.IncomeSourceFK.HasValue ? null : (this._incomeSource == null ? this._incomeSource = DTO.IncomeSource_X("SELECT * FROM tbIncomeSource WHERE EntryID = " + this.IncomeSourceFK.ToString())[0] : this._incomeSource); }
+            get { return !this.IncomeSourceFK.HasValue ? null : (this._incomeSource == null ? this._incomeSource = DTO.IncomeSource_X("SELECT * FROM tbIncomeSource WHERE EntryID = " + this.IncomeSourceFK.ToString()).FirstOrDefault() : this._incomeSource); }
         }
         [ForeignKey("CurrencyFK")]
         [InverseProperty("VatInCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return !this.CurrencyFK.HasValue ? null : (this._currency == null ? this._currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0] : this._currency); }
+            get { return !this.CurrencyFK.HasValue ? null : (this._currency == null ? this._currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).FirstOrDefault() : this._currency); }
         }
         [ForeignKey("SettlementTypeFK")]
         [InverseProperty("VatInSettlementTypeFKs")]
         public virtual SettlementType SettlementTypeSettlementTypeFK
         {
-            get { return !this.SettlementTypeFK.HasValue ? null : (this._settlementType == null ? this._settlementType = DTO.SettlementType_X("SELECT * FROM tbSettlementType WHERE EntryID = " + this.SettlementTypeFK.ToString())[0] : this._settlementType); }
+            get { return !this.SettlementTypeFK.HasValue ? null : (this._settlementType == null ? this._settlementType = DTO.SettlementType_X("SELECT * FROM tbSettlementType WHERE EntryID = " + this.SettlementTypeFK.ToString()).FirstOrDefault() : this._settlementType); }
         }
         [ForeignKey("IceCheckFK")]
         [InverseProperty("VatInIceCheckFKs")]
         public virtual IceCheck IceCheckIceCheckFK
         {
-            get { return !this.IceCheckFK.HasValue ? null : (this._iceCheck == null ? this._iceCheck = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + this.IceCheckFK.ToString())[0] : this._iceCheck); }
+            get { return !this.IceCheckFK.HasValue ? null : (this._iceCheck == null ? this._iceCheck = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + this.IceCheckFK.ToString()).FirstOrDefault() : this._iceCheck); }
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

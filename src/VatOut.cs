@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
                 if (VatFilingFK < 1)
                     return null;
                 if (_vatFiling == null)
-                    _vatFiling = DTO.VatFiling_X(global::A.OTWB.B(575187) + VatFilingFK.ToString())[0];
+                    _vatFiling = DTO.VatFiling_X(global::A.OTWB.B(575187) + VatFilingFK.ToString()).FirstOrDefault();
                 return _vatFiling;
             }
         }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                 if (!Supplier.HasValue)
                     return null;
                 if (_customerSupplier == null)
-                    _customerSupplier = DTO.Customer_X(global::A.OTWB.B(182262) + Supplier.ToString())[0];
+                    _customerSupplier = DTO.Customer_X(global::A.OTWB.B(182262) + Supplier.ToString()).FirstOrDefault();
                 return _customerSupplier;
             }
         }
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 if (!ExpenditureSourceFK.HasValue)
                     return null;
                 if (_expenditureSource == null)
-                    _expenditureSource = DTO.ExpenditureSource_X(global::A.OTWB.B(653694) + ExpenditureSourceFK.ToString())[0];
+                    _expenditureSource = DTO.ExpenditureSource_X(global::A.OTWB.B(653694) + ExpenditureSourceFK.ToString()).FirstOrDefault();
                 return _expenditureSource;
             }
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
                 if (!CurrencyFK.HasValue)
                     return null;
                 if (_currency == null)
-                    _currency = DTO.Currency_X(global::A.OTWB.B(190021) + CurrencyFK.ToString())[0];
+                    _currency = DTO.Currency_X(global::A.OTWB.B(190021) + CurrencyFK.ToString()).FirstOrDefault();
                 return _currency;
             }
         }
@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
                 if (!SettlementTypeFK.HasValue)
                     return null;
                 if (_settlementType == null)
-                    _settlementType = DTO.SettlementType_X(global::A.OTWB.B(653223) + SettlementTypeFK.ToString())[0];
+                    _settlementType = DTO.SettlementType_X(global::A.OTWB.B(653223) + SettlementTypeFK.ToString()).FirstOrDefault();
                 return _settlementType;
             }
         }
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
                 if (!IcePaymentFK.HasValue)
                     return null;
                 if (_icePayment == null)
-                    _icePayment = DTO.IcePayment_X(global::A.OTWB.B(190235) + IcePaymentFK.ToString())[0];
+                    _icePayment = DTO.IcePayment_X(global::A.OTWB.B(190235) + IcePaymentFK.ToString()).FirstOrDefault();
                 return _icePayment;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
@@ -54,7 +55,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.CurrencyFK == null) ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE [EntryID] = " + this.CurrencyFK.ToString())[0]);
+				return (this.CurrencyFK == null) ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE [EntryID] = " + this.CurrencyFK.ToString()).FirstOrDefault());
 			}
 		}
 		private CustomerBankAccount _CustomerBankAccountRemittedToFirsAccountFK;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.RemittedToFirsAccountFK < 1) ? null : _CustomerBankAccountRemittedToFirsAccountFK ?? (_CustomerBankAccountRemittedToFirsAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE [EntryID] = " + this.RemittedToFirsAccountFK.ToString())[0]);
+				return (this.RemittedToFirsAccountFK < 1) ? null : _CustomerBankAccountRemittedToFirsAccountFK ?? (_CustomerBankAccountRemittedToFirsAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE [EntryID] = " + this.RemittedToFirsAccountFK.ToString()).FirstOrDefault());
 			}
 		}
 		private VatFiling _VatFilingVatFilingFK;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.VatFilingFK == null) ? null : _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling_X("SELECT * FROM tbVatFiling WHERE [EntryID] = " + this.VatFilingFK.ToString())[0]);
+				return (this.VatFilingFK == null) ? null : _VatFilingVatFilingFK ?? (_VatFilingVatFilingFK = DTO.VatFiling_X("SELECT * FROM tbVatFiling WHERE [EntryID] = " + this.VatFilingFK.ToString()).FirstOrDefault());
 			}
 		}
 	

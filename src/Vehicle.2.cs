@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("VehicleFK")]
         public virtual Vehicle VehicleVehicleFK
         {
-            get { return VehicleFK < 1 ? null : _VehicleVehicleFK ?? (_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryId = " + VehicleFK)[0]); }
+            get { return VehicleFK < 1 ? null : _VehicleVehicleFK ?? (_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryId = " + VehicleFK).FirstOrDefault()); }
         }
 
         /// <summary>
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("NfcCardFK")]
         public virtual NfcCard NfcCardNfcCardFK
         {
-            get { return NfcCardFK < 1 ? null : _NfcCardNfcCardFK ?? (_NfcCardNfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryId = " + NfcCardFK)[0]); }
+            get { return NfcCardFK < 1 ? null : _NfcCardNfcCardFK ?? (_NfcCardNfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryId = " + NfcCardFK).FirstOrDefault()); }
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

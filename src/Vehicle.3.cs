@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
             // Loads the parent on first access and caches it, so a later change to TripFK does not
             // reload the parent. It takes the first row of the lookup, so it relies on at least
             // one matching row existing.
-            get { return (TripFK < 1 ? null : (_TripTripFK ?? (_TripTripFK = DTO.Trip_X("SELECT * FROM tbTrip WHERE EntryID=" + TripFK.ToString())[0]))); }
+            get { return (TripFK < 1 ? null : (_TripTripFK ?? (_TripTripFK = DTO.Trip_X("SELECT * FROM tbTrip WHERE EntryID=" + TripFK.ToString()).FirstOrDefault()))); }
         }
 
         [ForeignKey("TripRatingItemFK"), InverseProperty("TripRatingTripRatingItemFKs")]
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             // Caches the first matching item on first access. It is not refreshed if
             // TripRatingItemFK changes later.
-            get { return (TripRatingItemFK < 1 ? null : (_TripRatingItemTripRatingItemFK ?? (_TripRatingItemTripRatingItemFK = DTO.TripRatingItem_X("SELECT * FROM tbTripRatingItem WHERE EntryID=" + TripRatingItemFK.ToString())[0]))); }
+            get { return (TripRatingItemFK < 1 ? null : (_TripRatingItemTripRatingItemFK ?? (_TripRatingItemTripRatingItemFK = DTO.TripRatingItem_X("SELECT * FROM tbTripRatingItem WHERE EntryID=" + TripRatingItemFK.ToString()).FirstOrDefault()))); }
         }
 
         [ForeignKey("RatedBy"), InverseProperty("TripRatingRatedBys")]
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             // RatedBy is resolved against trip passenger entries, not users. The result is cached
             // after the first lookup.
-            get { return (RatedBy < 1 ? null : (_TripPassengersRatedBy ?? (_TripPassengersRatedBy = DTO.TripPassengers_X("SELECT * FROM tbTripPassengers WHERE EntryID=" + RatedBy.ToString())[0]))); }
+            get { return (RatedBy < 1 ? null : (_TripPassengersRatedBy ?? (_TripPassengersRatedBy = DTO.TripPassengers_X("SELECT * FROM tbTripPassengers WHERE EntryID=" + RatedBy.ToString()).FirstOrDefault()))); }
         }
 
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -236,22 +237,22 @@ namespace ErpWeb.Services.Models
         }
         [ForeignKey("VehicleTypeFK")]
         [InverseProperty("VehicleVehicleTypeFKs")]
-        public virtual VehicleType VehicleTypeVehicleTypeFK { get { return VehicleTypeFK < 1 ? null : vehicleType ?? (vehicleType = DTO.VehicleType_X(A.OTWB.B(654892) + VehicleTypeFK.ToString())[0]); } }
+        public virtual VehicleType VehicleTypeVehicleTypeFK { get { return VehicleTypeFK < 1 ? null : vehicleType ?? (vehicleType = DTO.VehicleType_X(A.OTWB.B(654892) + VehicleTypeFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("VehicleModelFK")]
         [InverseProperty("VehicleVehicleModelFKs")]
-        public virtual VehicleModel VehicleModelVehicleModelFK { get { return VehicleModelFK < 1 ? null : vehicleModel ?? (vehicleModel = DTO.VehicleModel_X(A.OTWB.B(184987) + VehicleModelFK.ToString())[0]); } }
+        public virtual VehicleModel VehicleModelVehicleModelFK { get { return VehicleModelFK < 1 ? null : vehicleModel ?? (vehicleModel = DTO.VehicleModel_X(A.OTWB.B(184987) + VehicleModelFK.ToString()).FirstOrDefault()); } }
         [ForeignKey("VehicleColorFK")]
         [InverseProperty("VehicleVehicleColorFKs")]
-        public virtual VehicleColor VehicleColorVehicleColorFK { get { return !VehicleColorFK.HasValue ? null : vehicleColor ?? (vehicleColor = DTO.VehicleColor_X(A.OTWB.B(654941) + VehicleColorFK.ToString())[0]); } }
+        public virtual VehicleColor VehicleColorVehicleColorFK { get { return !VehicleColorFK.HasValue ? null : vehicleColor ?? (vehicleColor = DTO.VehicleColor_X(A.OTWB.B(654941) + VehicleColorFK.ToString()).FirstOrDefault()); } }
         [InverseProperty("VehicleCurrencyFKs")]
         [ForeignKey("CurrencyFK")]
-        public virtual Currency CurrencyCurrencyFK { get { return !CurrencyFK.HasValue ? null : currency ?? (currency = DTO.Currency_X(A.OTWB.B(190021) + CurrencyFK.ToString())[0]); } }
+        public virtual Currency CurrencyCurrencyFK { get { return !CurrencyFK.HasValue ? null : currency ?? (currency = DTO.Currency_X(A.OTWB.B(190021) + CurrencyFK.ToString()).FirstOrDefault()); } }
         [InverseProperty("VehicleCustomsDutyFKs")]
         [ForeignKey("CustomsDutyFK")]
-        public virtual CustomsDuty CustomsDutyCustomsDutyFK { get { return !CustomsDutyFK.HasValue ? null : customsDuty ?? (customsDuty = DTO.CustomsDuty_X(A.OTWB.B(654992) + CustomsDutyFK.ToString())[0]); } }
+        public virtual CustomsDuty CustomsDutyCustomsDutyFK { get { return !CustomsDutyFK.HasValue ? null : customsDuty ?? (customsDuty = DTO.CustomsDuty_X(A.OTWB.B(654992) + CustomsDutyFK.ToString()).FirstOrDefault()); } }
         [InverseProperty("VehicleParentFKs")]
         [ForeignKey("ParentFK")]
-        public virtual Vehicle VehicleParentFK { get { return !ParentFK.HasValue ? null : parentVehicle ?? (parentVehicle = DTO.Vehicle_X(A.OTWB.B(210291) + ParentFK.ToString())[0]); } }
+        public virtual Vehicle VehicleParentFK { get { return !ParentFK.HasValue ? null : parentVehicle ?? (parentVehicle = DTO.Vehicle_X(A.OTWB.B(210291) + ParentFK.ToString()).FirstOrDefault()); } }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         { return A.OTWB.B(5722) + SysDataSP + A.OTWB.B(16373) + Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(16427) + Utils.valNull(search) + A.OTWB.B(16452) + pageNo.ToString(CultureInfo.InvariantCulture) + A.OTWB.B(16477) + pageSize.ToString(CultureInfo.InvariantCulture); }
         public static string RowFirst(int id, string search = "")

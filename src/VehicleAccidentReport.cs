@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("VehicleAccidentReportAccidentLocations")]
 		public virtual AddressLocation AddressLocationAccidentLocation
 		{
-			get => AccidentLocation < 1 ? null : _AddressLocationAccidentLocation ?? (_AddressLocationAccidentLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AccidentLocation)[0]) ;
+			get => AccidentLocation < 1 ? null : _AddressLocationAccidentLocation ?? (_AddressLocationAccidentLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + AccidentLocation).FirstOrDefault()) ;
 		}
 		
 		/// <summary>

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -240,7 +241,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("VehicleAccidentReportFK")]
         public virtual VehicleAccidentReport VehicleAccidentReportVehicleAccidentReportFK
         {
-            get { return VehicleAccidentReportFK < 1 ? null : (_mVehicleAccidentReportVehicleAccidentReportFK ?? (_mVehicleAccidentReportVehicleAccidentReportFK = DTO.VehicleAccidentReport_X("SELECT * FROM tbVehicleAccidentReport WHERE EntryID=" + VehicleAccidentReportFK)[0])) ; }
+            get { return VehicleAccidentReportFK < 1 ? null : (_mVehicleAccidentReportVehicleAccidentReportFK ?? (_mVehicleAccidentReportVehicleAccidentReportFK = DTO.VehicleAccidentReport_X("SELECT * FROM tbVehicleAccidentReport WHERE EntryID=" + VehicleAccidentReportFK).FirstOrDefault())) ; }
         }
         #endif
         
@@ -255,7 +256,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleAccidentReportAttachmentAttachmentTypes")]
         public virtual VehicleAccidentReportAttachmentType VehicleAccidentReportAttachmentTypeAttachmentType
         {
-            get { return AttachmentType.HasValue ? (_mVehicleAccidentReportAttachmentTypeAttachmentType ?? (_mVehicleAccidentReportAttachmentTypeAttachmentType = DTO.VehicleAccidentReportAttachmentType_X("SELECT * FROM tbVehicleAccidentReportAttachmentType WHERE EntryID=" + AttachmentType)[0])) : null ; }
+            get { return AttachmentType.HasValue ? (_mVehicleAccidentReportAttachmentTypeAttachmentType ?? (_mVehicleAccidentReportAttachmentTypeAttachmentType = DTO.VehicleAccidentReportAttachmentType_X("SELECT * FROM tbVehicleAccidentReportAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault())) : null ; }
         }
         #endif
         

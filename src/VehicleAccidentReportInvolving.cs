@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 	            return VehicleAccidentReportFK < 1 ? null
-	                : _vehicleAccidentReport ?? (_vehicleAccidentReport = DTO.VehicleAccidentReport_X("SELECT * FROM tbVehicleAccidentReport WHERE EntryID=" + VehicleAccidentReportFK)[0]);
+	                : _vehicleAccidentReport ?? (_vehicleAccidentReport = DTO.VehicleAccidentReport_X("SELECT * FROM tbVehicleAccidentReport WHERE EntryID=" + VehicleAccidentReportFK).FirstOrDefault());
 			} 
 		}
 
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 	            return VehicleFK < 1 ? null
-	                : _vehicle ?? (_vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK)[0]);
+	                : _vehicle ?? (_vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK).FirstOrDefault());
 			} 
 		}
 
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 	            return !DriverFK.HasValue ? null
-	                : _drivingLicense ?? (_drivingLicense = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID=" + DriverFK)[0]);
+	                : _drivingLicense ?? (_drivingLicense = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID=" + DriverFK).FirstOrDefault());
 			} 
 		}
 

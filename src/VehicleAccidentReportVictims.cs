@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 	            return VehicleAccidentReportFK < 1 ? null
-	                : _vehicleAccidentReport ?? (_vehicleAccidentReport = DTO.VehicleAccidentReport_X("SELECT * FROM tbVehicleAccidentReport WHERE EntryID=" + VehicleAccidentReportFK)[0]);
+	                : _vehicleAccidentReport ?? (_vehicleAccidentReport = DTO.VehicleAccidentReport_X("SELECT * FROM tbVehicleAccidentReport WHERE EntryID=" + VehicleAccidentReportFK).FirstOrDefault());
 			} 
 		}
 
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 	            return NoncorporateFK < 1 ? null
-	                : _noncorporate ?? (_noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK)[0]);
+	                : _noncorporate ?? (_noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK).FirstOrDefault());
 			} 
 		}
 

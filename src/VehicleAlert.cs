@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.VehicleFK < 1 ? null : _VehicleVehicleFK == null ? _VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + this.VehicleFK.ToString())[0] : _VehicleVehicleFK;
+				return this.VehicleFK < 1 ? null : _VehicleVehicleFK == null ? _VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + this.VehicleFK.ToString()).FirstOrDefault() : _VehicleVehicleFK;
 			}
 		}
 		#endif
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.AlertTypeFK < 1 ? null : _AlertTypeAlertTypeFK == null ? _AlertTypeAlertTypeFK = DTO.AlertType_X("SELECT * FROM tbAlertType WHERE EntryID=" + this.AlertTypeFK.ToString())[0] : _AlertTypeAlertTypeFK;
+				return this.AlertTypeFK < 1 ? null : _AlertTypeAlertTypeFK == null ? _AlertTypeAlertTypeFK = DTO.AlertType_X("SELECT * FROM tbAlertType WHERE EntryID=" + this.AlertTypeFK.ToString()).FirstOrDefault() : _AlertTypeAlertTypeFK;
 			}
 		}
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations; 
 using System.Web;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
 		public virtual GoodsReceivedNotes GoodsReceivedNotesGoodsReceivedNotesFK
 		{
 			get
-				=> GoodsReceivedNotesFK < 1 ? null : _GoodsReceivedNotesGoodsReceivedNotesFK ?? (_GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE tbGoodsReceivedNotes.EntryID=" + GoodsReceivedNotesFK.ToString())[0]);
+				=> GoodsReceivedNotesFK < 1 ? null : _GoodsReceivedNotesGoodsReceivedNotesFK ?? (_GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("SELECT * FROM tbGoodsReceivedNotes WHERE tbGoodsReceivedNotes.EntryID=" + GoodsReceivedNotesFK.ToString()).FirstOrDefault());
 		} GoodsReceivedNotes _GoodsReceivedNotesGoodsReceivedNotesFK;
 
 		[InverseProperty("VehicleAllocationAllocatedToFKs")]
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
 		public virtual Employee EmployeeAllocatedToFK
 		{
 			get
-				=> AllocatedToFK < 1 ? null : _EmployeeAllocatedToFK ?? (_EmployeeAllocatedToFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID=" + AllocatedToFK.ToString())[0]);
+				=> AllocatedToFK < 1 ? null : _EmployeeAllocatedToFK ?? (_EmployeeAllocatedToFK = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID=" + AllocatedToFK.ToString()).FirstOrDefault());
 		} Employee _EmployeeAllocatedToFK;
 
 		[ForeignKey("DrivenBy")]
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
 		public virtual Customer CustomerDrivenBy
 		{
 			get
-				=> !DrivenBy.HasValue ? null : _CustomerDrivenBy ?? (_CustomerDrivenBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID=" + DrivenBy.ToString())[0]);
+				=> !DrivenBy.HasValue ? null : _CustomerDrivenBy ?? (_CustomerDrivenBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID=" + DrivenBy.ToString()).FirstOrDefault());
 		} Customer _CustomerDrivenBy;
 
 // ----------------------------------------------------------------------

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -158,13 +159,13 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleAttachment.cs
         [ForeignKey("VehicleFK")]
         [InverseProperty("VehicleAttachmentVehicleFKs")]
-        public virtual Vehicle VehicleVehicleFK { get => VehicleFK < 1 ? null : vehicleVehicleFK ?? (vehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK)[0]); }
+        public virtual Vehicle VehicleVehicleFK { get => VehicleFK < 1 ? null : vehicleVehicleFK ?? (vehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK).FirstOrDefault()); }
         #endif
         Vehicle vehicleVehicleFK;
         #if REPEAT // built in VehicleAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("VehicleAttachmentAttachmentTypes")]
-        public virtual VehicleAttachmentType VehicleAttachmentTypeAttachmentType { get => !AttachmentType.HasValue ? null : vehicleAttachmentTypeAttachmentType ?? (vehicleAttachmentTypeAttachmentType = DTO.VehicleAttachmentType_X("SELECT * FROM tbVehicleAttachmentType WHERE EntryID=" + AttachmentType)[0]); }
+        public virtual VehicleAttachmentType VehicleAttachmentTypeAttachmentType { get => !AttachmentType.HasValue ? null : vehicleAttachmentTypeAttachmentType ?? (vehicleAttachmentTypeAttachmentType = DTO.VehicleAttachmentType_X("SELECT * FROM tbVehicleAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault()); }
         #endif
         VehicleAttachmentType vehicleAttachmentTypeAttachmentType;
     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace ErpWeb.Services.Models
@@ -75,7 +76,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VehicleFK >= 1 && _VehicleVehicleFK == null)
-                    _VehicleVehicleFK = (DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString()))[0];
+                    _VehicleVehicleFK = (DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())).FirstOrDefault();
                 return VehicleFK >= 1 ? _VehicleVehicleFK : null;
             }
         }
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType != null && _VehicleAttachmentTypeAttachmentType == null)
-                    _VehicleAttachmentTypeAttachmentType = (DTO.VehicleAttachmentType_X("SELECT * FROM tbVehicleAttachmentType WHERE EntryID = " + AttachmentType.ToString()))[0];
+                    _VehicleAttachmentTypeAttachmentType = (DTO.VehicleAttachmentType_X("SELECT * FROM tbVehicleAttachmentType WHERE EntryID = " + AttachmentType.ToString())).FirstOrDefault();
                 return AttachmentType != null ? _VehicleAttachmentTypeAttachmentType : null;
             }
         }

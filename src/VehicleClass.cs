@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models
 			get 
 			{
 				return ((VehicleTypeFK >= 1) ? (_VehicleTypeVehicleTypeFK 
-					?? (_VehicleTypeVehicleTypeFK = DTO.VehicleType_X(@"SELECT * FROM tbVehicleType WHERE EntryID = " + VehicleTypeFK)[0]))
+					?? (_VehicleTypeVehicleTypeFK = DTO.VehicleType_X(@"SELECT * FROM tbVehicleType WHERE EntryID = " + VehicleTypeFK).FirstOrDefault()))
 					: null);
 			}
 		}

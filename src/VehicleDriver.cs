@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 if (VehicleFK >= 1)
-                    return _VehicleVehicleFK ?? (_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK.ToString())[0]);
+                    return _VehicleVehicleFK ?? (_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }
@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 if (DriverFK >= 1)
-                    return _DrivingLicenseDriverFK ?? (_DrivingLicenseDriverFK = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID=" + DriverFK.ToString())[0]);
+                    return _DrivingLicenseDriverFK ?? (_DrivingLicenseDriverFK = DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID=" + DriverFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -54,7 +55,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("VehicleFK")]
 		public virtual Vehicle VehicleVehicleFK
 		{
-			get { return VehicleFK>= 1? (_VehicleVehicleFK??(_VehicleVehicleFK=DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = "+VehicleFK.ToString())[0])):null; }
+			get { return VehicleFK>= 1? (_VehicleVehicleFK??(_VehicleVehicleFK=DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = "+VehicleFK.ToString()).FirstOrDefault())):null; }
 		}
 		#endif
 
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("DriverFK")]
 		public virtual DrivingLicense DrivingLicenseDriverFK
 		{
-			get { return DriverFK>= 1? (_DrivingLicenseDriverFK??(_DrivingLicenseDriverFK=DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID = "+DriverFK.ToString())[0])):null; }
+			get { return DriverFK>= 1? (_DrivingLicenseDriverFK??(_DrivingLicenseDriverFK=DTO.DrivingLicense_X("SELECT * FROM tbDrivingLicense WHERE EntryID = "+DriverFK.ToString()).FirstOrDefault())):null; }
 		}
 		#endif
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
                     if (VehicleFK < 1)
                         return null;
                     if (_Vehicle == null)
-                        _Vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE [tbVehicle].[EntryID] = " + this.VehicleFK.ToString() + "")[0];
+                        _Vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE [tbVehicle].[EntryID] = " + this.VehicleFK.ToString() + "").FirstOrDefault();
                     return _Vehicle;
             }
         }
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
                     if (this.IssuedBy == null)
                         return null;
                     if (_Corporate == null)
-                        _Corporate = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE [tbCorporate].[EntryID] = " + this.IssuedBy.ToString() + "")[0];
+                        _Corporate = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE [tbCorporate].[EntryID] = " + this.IssuedBy.ToString() + "").FirstOrDefault();
                     return _Corporate;
             }
         }
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
                     if (this.BillDetailsFK == null)
                         return null;
                     if (_BillDetails == null)
-                        _BillDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE [tbBillDetails].[EntryID] = " + this.BillDetailsFK.ToString() + "")[0];
+                        _BillDetails = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE [tbBillDetails].[EntryID] = " + this.BillDetailsFK.ToString() + "").FirstOrDefault();
                     return _BillDetails;
             }
         }

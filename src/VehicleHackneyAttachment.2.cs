@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("VehicleHackneyAttachmentVehicleHackneyFKs")]
 		public virtual VehicleHackney VehicleHackneyVehicleHackneyFK
 		{
-			get { return this.VehicleHackneyFK<1 ? null : _VehicleHackneyVehicleHackneyFK==null ? (_VehicleHackneyVehicleHackneyFK= DTO.VehicleHackney_X("SELECT * FROM tbVehicleHackney WHERE EntryID=" + this.VehicleHackneyFK)[0]) :_VehicleHackneyVehicleHackneyFK; }
+			get { return this.VehicleHackneyFK<1 ? null : _VehicleHackneyVehicleHackneyFK==null ? (_VehicleHackneyVehicleHackneyFK= DTO.VehicleHackney_X("SELECT * FROM tbVehicleHackney WHERE EntryID=" + this.VehicleHackneyFK).FirstOrDefault()) :_VehicleHackneyVehicleHackneyFK; }
 		}
 		#endif
 		VehicleHackney _VehicleHackneyVehicleHackneyFK;
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("VehicleHackneyAttachmentAttachmentTypes")]
 		public virtual VehicleHackneyAttachmentType VehicleHackneyAttachmentTypeAttachmentType
 		{
-			get { return this.AttachmentType==null ? null : _VehicleHackneyAttachmentTypeAttachmentType==null ? (_VehicleHackneyAttachmentTypeAttachmentType= DTO.VehicleHackneyAttachmentType_X("SELECT * FROM tbVehicleHackneyAttachmentType WHERE EntryID=" + this.AttachmentType)[0]) :_VehicleHackneyAttachmentTypeAttachmentType; }
+			get { return this.AttachmentType==null ? null : _VehicleHackneyAttachmentTypeAttachmentType==null ? (_VehicleHackneyAttachmentTypeAttachmentType= DTO.VehicleHackneyAttachmentType_X("SELECT * FROM tbVehicleHackneyAttachmentType WHERE EntryID=" + this.AttachmentType).FirstOrDefault()) :_VehicleHackneyAttachmentTypeAttachmentType; }
 		}
 		#endif
 		VehicleHackneyAttachmentType _VehicleHackneyAttachmentTypeAttachmentType;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VehicleHackneyFK < 1 ? null : VehicleHackneyVehicleHackneyFKBackingField ?? (VehicleHackneyVehicleHackneyFKBackingField = DTO.VehicleHackney_X("SELECT * FROM tbVehicleHackney WHERE EntryID=" + VehicleHackneyFK)[0]);
+                return VehicleHackneyFK < 1 ? null : VehicleHackneyVehicleHackneyFKBackingField ?? (VehicleHackneyVehicleHackneyFKBackingField = DTO.VehicleHackney_X("SELECT * FROM tbVehicleHackney WHERE EntryID=" + VehicleHackneyFK).FirstOrDefault());
             }
         }
         VehicleHackneyAttachmentType VehicleHackneyAttachmentTypeAttachmentTypeBackingField;
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType == null ? null : VehicleHackneyAttachmentTypeAttachmentTypeBackingField ?? (VehicleHackneyAttachmentTypeAttachmentTypeBackingField = DTO.VehicleHackneyAttachmentType_X("SELECT * FROM tbVehicleHackneyAttachmentType WHERE EntryID=" + AttachmentType)[0]);
+                return AttachmentType == null ? null : VehicleHackneyAttachmentTypeAttachmentTypeBackingField ?? (VehicleHackneyAttachmentTypeAttachmentTypeBackingField = DTO.VehicleHackneyAttachmentType_X("SELECT * FROM tbVehicleHackneyAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault());
             }
         }
 

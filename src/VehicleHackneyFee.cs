@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.Web;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
             { 
                 if(VehicleClassFK >= 1) {
                     if(_VehicleClassVehicleClassFK == null)
-                        _VehicleClassVehicleClassFK = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE [tbVehicleClass].[EntryID] = " + VehicleClassFK.ToString())[0];
+                        _VehicleClassVehicleClassFK = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE [tbVehicleClass].[EntryID] = " + VehicleClassFK.ToString()).FirstOrDefault();
                 
 	                return _VehicleClassVehicleClassFK;
                 } else 
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
             { 
                 if(CurrencyFK != null) {
                     if(_CurrencyCurrencyFK == null)
-                        _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE [tbCurrency].[EntryID] = " + CurrencyFK.ToString())[0];
+                        _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE [tbCurrency].[EntryID] = " + CurrencyFK.ToString()).FirstOrDefault();
                 
 	                return _CurrencyCurrencyFK;
                 } else 
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
             { 
                 if(FeeFrequencyFK >= 1) {
                     if(_FrequencyFeeFrequencyFK == null)
-                        _FrequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE [tbFrequency].[EntryID] = " + FeeFrequencyFK.ToString())[0];
+                        _FrequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE [tbFrequency].[EntryID] = " + FeeFrequencyFK.ToString()).FirstOrDefault();
                 
 	                return _FrequencyFeeFrequencyFK;
                 } else 
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
             { 
                 if(PostingChartFK != null) {
                     if(_PostingChartPostingChartFK == null)
-                        _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE [tbPostingChart].[EntryID] = " + PostingChartFK.ToString())[0];
+                        _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE [tbPostingChart].[EntryID] = " + PostingChartFK.ToString()).FirstOrDefault();
                 
 	                return _PostingChartPostingChartFK;
                 } else 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Globalization;
     using System.Threading.Tasks;
@@ -102,11 +103,11 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("VehicleImageCapturedBys")]
         [ForeignKey("CapturedBy")]
-        public virtual Noncorporate NoncorporateCapturedBy { get { return CapturedBy >= 1 ? tbNoncorporate ?? (tbNoncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + CapturedBy)[0]) : null; } }
+        public virtual Noncorporate NoncorporateCapturedBy { get { return CapturedBy >= 1 ? tbNoncorporate ?? (tbNoncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + CapturedBy).FirstOrDefault()) : null; } }
 
         [InverseProperty("VehicleImageProcessedBys")]
         [ForeignKey("ProcessedBy")]
-        public virtual Noncorporate NoncorporateProcessedBy { get { return ProcessedBy.HasValue ? tbNoncorporate1 ?? (tbNoncorporate1 = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ProcessedBy)[0]) : null; } }
+        public virtual Noncorporate NoncorporateProcessedBy { get { return ProcessedBy.HasValue ? tbNoncorporate1 ?? (tbNoncorporate1 = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + ProcessedBy).FirstOrDefault()) : null; } }
 
         // all selects in a single function
         public static string SysDataSP { private get { return sysDataSP; } set { sysDataSP = value; } }

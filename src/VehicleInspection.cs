@@ -79,7 +79,7 @@ public string ToStringJson(bool withParents = true)
 			get
 			{
 			    if (VehicleFK >= 1) // ID was set
-				    return _FK_VehicleFK ??  ( _FK_VehicleFK = DTO.Vehicle_X($"{new Vehicle()._SelectSQL} WHERE [EntryID] = {VehicleFK}" )[0]) ;
+				    return _FK_VehicleFK ??  ( _FK_VehicleFK = DTO.Vehicle_X($"{new Vehicle()._SelectSQL} WHERE [EntryID] = {VehicleFK}" ).FirstOrDefault()) ;
 				else 
 				    return null;
 			}
@@ -96,7 +96,7 @@ public string ToStringJson(bool withParents = true)
 			get
 			{
 			    if (VehicleInspectionTypeFK >= 1) // ID was set
-				    return _FK_VehicleInspectionTypeFK ??  ( _FK_VehicleInspectionTypeFK = DTO.VehicleInspectionType_X($"{new VehicleInspectionType()._SelectSQL} WHERE [EntryID] = {VehicleInspectionTypeFK}" )[0]) ;
+				    return _FK_VehicleInspectionTypeFK ??  ( _FK_VehicleInspectionTypeFK = DTO.VehicleInspectionType_X($"{new VehicleInspectionType()._SelectSQL} WHERE [EntryID] = {VehicleInspectionTypeFK}" ).FirstOrDefault()) ;
 				else 
 				    return null;
 			}
@@ -130,7 +130,7 @@ public string ToStringJson(bool withParents = true)
 			get
 			{
 			    if (BillDetailsFK.HasValue) // ID was set
-				    return _FK_BillDetailsFK ??  ( _FK_BillDetailsFK = DTO.BillDetails_X($"{new BillDetails()._SelectSQL} WHERE [EntryID] = {BillDetailsFK}" )[0]) ;
+				    return _FK_BillDetailsFK ??  ( _FK_BillDetailsFK = DTO.BillDetails_X($"{new BillDetails()._SelectSQL} WHERE [EntryID] = {BillDetailsFK}" ).FirstOrDefault()) ;
 				else 
 				    return null;
 			}

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VehicleInspectionFK < 1) return null;
-                return _VehicleInspectionVehicleInspectionFK ?? (_VehicleInspectionVehicleInspectionFK = DTO.VehicleInspection_X("SELECT * FROM tbVehicleInspection WHERE EntryID = " + VehicleInspectionFK.ToString())[0]);
+                return _VehicleInspectionVehicleInspectionFK ?? (_VehicleInspectionVehicleInspectionFK = DTO.VehicleInspection_X("SELECT * FROM tbVehicleInspection WHERE EntryID = " + VehicleInspectionFK.ToString()).FirstOrDefault());
             }
         }
         private VehicleInspection _VehicleInspectionVehicleInspectionFK { get; set; }
@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (AttachmentType == null) return null;
-                return _VehicleInspectionAttachmentTypeAttachmentType ?? (_VehicleInspectionAttachmentTypeAttachmentType = DTO.VehicleInspectionAttachmentType_X("SELECT * FROM tbVehicleInspectionAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                return _VehicleInspectionAttachmentTypeAttachmentType ?? (_VehicleInspectionAttachmentTypeAttachmentType = DTO.VehicleInspectionAttachmentType_X("SELECT * FROM tbVehicleInspectionAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         private VehicleInspectionAttachmentType _VehicleInspectionAttachmentTypeAttachmentType { get; set; }

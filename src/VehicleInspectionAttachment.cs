@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -47,10 +48,10 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleInspectionAttachment.2.cs
         [ForeignKey("VehicleInspectionFK")]
         [InverseProperty("VehicleInspectionAttachmentVehicleInspectionFKs")]
-        public virtual VehicleInspection VehicleInspectionVehicleInspectionFK => VehicleInspectionFK < 1 ? (VehicleInspection)null : _VehicleInspectionVehicleInspectionFK ?? (_VehicleInspectionVehicleInspectionFK = DTO.VehicleInspection_X("EXEC [dbo].[VehicleInspection_SELECT] -1,0,'" + (VehicleInspectionFK))[0]);
+        public virtual VehicleInspection VehicleInspectionVehicleInspectionFK => VehicleInspectionFK < 1 ? (VehicleInspection)null : _VehicleInspectionVehicleInspectionFK ?? (_VehicleInspectionVehicleInspectionFK = DTO.VehicleInspection_X("EXEC [dbo].[VehicleInspection_SELECT] -1,0,'" + (VehicleInspectionFK)).FirstOrDefault());
         [ForeignKey("AttachmentType")]
         [InverseProperty("VehicleInspectionAttachmentAttachmentTypes")]
-        public virtual VehicleInspectionAttachmentType VehicleInspectionAttachmentTypeAttachmentType => !AttachmentType.HasValue ? (VehicleInspectionAttachmentType)null : _VehicleInspectionAttachmentTypeAttachmentType ?? (_VehicleInspectionAttachmentTypeAttachmentType = DTO.VehicleInspectionAttachmentType_X("EXEC [dbo].[VehicleInspectionAttachmentType_SELECT] -1,0,'" + (AttachmentType))[0]);
+        public virtual VehicleInspectionAttachmentType VehicleInspectionAttachmentTypeAttachmentType => !AttachmentType.HasValue ? (VehicleInspectionAttachmentType)null : _VehicleInspectionAttachmentTypeAttachmentType ?? (_VehicleInspectionAttachmentTypeAttachmentType = DTO.VehicleInspectionAttachmentType_X("EXEC [dbo].[VehicleInspectionAttachmentType_SELECT] -1,0,'" + (AttachmentType)).FirstOrDefault());
         #endif
         
         #if REPEAT // built in VehicleInspectionAttachment.2.cs

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
     {
       // The parent is loaded on first access and cached; a key below 1 yields null without a
       // lookup. Indexing [0] assumes the lookup returns at least one row.
-      get { return (VehicleClassFK < 1) ? null : _vehicleClass ?? (_vehicleClass = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE EntryID = " + VehicleClassFK)[0]); }
+      get { return (VehicleClassFK < 1) ? null : _vehicleClass ?? (_vehicleClass = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE EntryID = " + VehicleClassFK).FirstOrDefault()); }
     }
 
     [ForeignKey("FrequencyFK")]
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
     {
       // Null key yields null; otherwise the first matching Frequency row is fetched once and
       // cached.
-      get { return (FrequencyFK == null) ? null : _frequency ?? (_frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK)[0]); }
+      get { return (FrequencyFK == null) ? null : _frequency ?? (_frequency = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + FrequencyFK).FirstOrDefault()); }
     }
 
     [ForeignKey("PostingChartFK")]
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
     {
       // Null key yields null; otherwise the first matching PostingChart row is fetched once and
       // cached.
-      get { return (PostingChartFK == null) ? null : _postingChart ?? (_postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK)[0]); }
+      get { return (PostingChartFK == null) ? null : _postingChart ?? (_postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + PostingChartFK).FirstOrDefault()); }
     }
     #endregion
 

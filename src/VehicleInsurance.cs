@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
             get {
                     return  (VehicleFK < 1 ? null : vehicleVehicleFK ?? (vehicleVehicleFK =
                                                 DTO
-                                                .Vehicle_X($"EXEC dbo.spGetVehicleByEntryID @EntryID = {VehicleFK.ToString()}")[0]));
+                                                .Vehicle_X($"EXEC dbo.spGetVehicleByEntryID @EntryID = {VehicleFK.ToString()}").FirstOrDefault()));
             }
         }
 
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
             get {
                     return  (InsuranceCompany < 1 ? null : corporateInsuranceCompany ?? (corporateInsuranceCompany =
                                                 DTO
-                                                .Corporate_X($"EXEC dbo.spGetCorporateByEntryID @EntryID = {InsuranceCompany.ToString()}")[0]));
+                                                .Corporate_X($"EXEC dbo.spGetCorporateByEntryID @EntryID = {InsuranceCompany.ToString()}").FirstOrDefault()));
             }
         }
 
@@ -112,7 +113,7 @@ namespace ErpWeb.Services.Models
             get {
                     return  (InsuranceTypeFK < 1 ? null : insuranceTypeInsuranceTypeFK ?? (insuranceTypeInsuranceTypeFK =
                                                 DTO
-                                                .InsuranceType_X($"EXEC dbo.spGetInsuranceTypeByEntryID @EntryID = {InsuranceTypeFK.ToString()}")[0]));
+                                                .InsuranceType_X($"EXEC dbo.spGetInsuranceTypeByEntryID @EntryID = {InsuranceTypeFK.ToString()}").FirstOrDefault()));
             }
         }
 
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
             get {
                     return  (!BillDetailsFK.HasValue ? null : billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK =
                                                 DTO
-                                                .BillDetails_X($"EXEC dbo.spGetBillDetailsByEntryID @EntryID = {BillDetailsFK.ToString()}")[0]));
+                                                .BillDetails_X($"EXEC dbo.spGetBillDetailsByEntryID @EntryID = {BillDetailsFK.ToString()}").FirstOrDefault()));
             }
         }
 
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
             get {
                     return  (VehicleTypeFK < 1 ? null : vehicleTypeVehicleTypeFK ?? (vehicleTypeVehicleTypeFK =
                                                 DTO
-                                                .VehicleType_X($"EXEC dbo.spGetVehicleTypeByEntryID @EntryID = {VehicleTypeFK.ToString()}")[0]));
+                                                .VehicleType_X($"EXEC dbo.spGetVehicleTypeByEntryID @EntryID = {VehicleTypeFK.ToString()}").FirstOrDefault()));
             }
         }
 

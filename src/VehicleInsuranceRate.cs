@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.InsuranceCompany >= 1)
                 {
-                    return this._CorporateInsuranceCompany ?? (this._CorporateInsuranceCompany = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.InsuranceCompany.ToString())[0]);
+                    return this._CorporateInsuranceCompany ?? (this._CorporateInsuranceCompany = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.InsuranceCompany.ToString()).FirstOrDefault());
                 }
                 else
                 { return null; }
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.VehicleTypeFK >= 1)
                 {
-                    return this._VehicleTypeVehicleTypeFK ?? (this._VehicleTypeVehicleTypeFK = DTO.VehicleType_X("SELECT * FROM tbVehicleType WHERE EntryID=" + this.VehicleTypeFK.ToString())[0]);
+                    return this._VehicleTypeVehicleTypeFK ?? (this._VehicleTypeVehicleTypeFK = DTO.VehicleType_X("SELECT * FROM tbVehicleType WHERE EntryID=" + this.VehicleTypeFK.ToString()).FirstOrDefault());
                 }
                 else
                 { return null; }
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.InsuranceTypeFK >= 1)
                 {
-                    return this._InsuranceTypeInsuranceTypeFK ?? (this._InsuranceTypeInsuranceTypeFK = DTO.InsuranceType_X("SELECT * FROM tbInsuranceType WHERE EntryID=" + this.InsuranceTypeFK.ToString())[0]);
+                    return this._InsuranceTypeInsuranceTypeFK ?? (this._InsuranceTypeInsuranceTypeFK = DTO.InsuranceType_X("SELECT * FROM tbInsuranceType WHERE EntryID=" + this.InsuranceTypeFK.ToString()).FirstOrDefault());
                 }
                 else
                 { return null; }

@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     [System.ComponentModel.DataAnnotations.Schema.Table(@"tbVehicleLicenseAttachment", Schema = @"dbo")]
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (VehicleLicenseFK < 1 ? null :
-                    _vehicleLicense = _vehicleLicense ?? DTO.VehicleLicense_X(@"SELECT * FROM tbVehicleLicense WHERE EntryID = " + VehicleLicenseFK.ToString())[0]
+                    _vehicleLicense = _vehicleLicense ?? DTO.VehicleLicense_X(@"SELECT * FROM tbVehicleLicense WHERE EntryID = " + VehicleLicenseFK.ToString()).FirstOrDefault()
                 );
             }
         }
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (!AttachmentType.HasValue ? null :
-                    _attachmentType = _attachmentType ?? DTO.VehicleLicenseAttachmentType_X(@"SELECT * FROM tbVehicleLicenseAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]
+                    _attachmentType = _attachmentType ?? DTO.VehicleLicenseAttachmentType_X(@"SELECT * FROM tbVehicleLicenseAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault()
                 );
             }
         }

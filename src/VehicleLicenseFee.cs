@@ -3,6 +3,7 @@
 #pragma warning disable CS0162 // Unreachable code detected
 #pragma warning disable CS1591
 
+using System.Linq;
 using System;
 using System.Reflection;
 using System.Data.SqlClient;
@@ -21,19 +22,19 @@ namespace ErpWeb.Services.Models;
 		public int VehicleClassFK { get; set; }
 		[ForeignKey("VehicleClassFK")]
 		[InverseProperty("VehicleLicenseFeeVehicleClassFKs")]
-		public virtual VehicleClass VehicleClassVehicleClassFK { get { return this.VehicleClassFK >= 1 ? _VehicleClassVehicleClassFK ??= DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE EntryID = " + this.VehicleClassFK.ToString())[0] : null; } } private VehicleClass _VehicleClassVehicleClassFK;
+		public virtual VehicleClass VehicleClassVehicleClassFK { get { return this.VehicleClassFK >= 1 ? _VehicleClassVehicleClassFK ??= DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE EntryID = " + this.VehicleClassFK.ToString()).FirstOrDefault() : null; } } private VehicleClass _VehicleClassVehicleClassFK;
 		public int? CurrencyFK { get; set; }
 		[ForeignKey("CurrencyFK")]
 		[InverseProperty("VehicleLicenseFeeCurrencyFKs")]
-		public virtual Currency CurrencyCurrencyFK { get { return this.CurrencyFK.HasValue ? _CurrencyCurrencyFK ??= DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0] : null; } } private Currency _CurrencyCurrencyFK;
+		public virtual Currency CurrencyCurrencyFK { get { return this.CurrencyFK.HasValue ? _CurrencyCurrencyFK ??= DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).FirstOrDefault() : null; } } private Currency _CurrencyCurrencyFK;
 		public int FeeFrequencyFK { get; set; }
 		[ForeignKey("FeeFrequencyFK")]
 		[InverseProperty("VehicleLicenseFeeFeeFrequencyFKs")]
-		public virtual Frequency FrequencyFeeFrequencyFK { get { return this.FeeFrequencyFK >= 1 ? _FrequencyFeeFrequencyFK ??= DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.FeeFrequencyFK.ToString())[0] : null; } } private Frequency _FrequencyFeeFrequencyFK;
+		public virtual Frequency FrequencyFeeFrequencyFK { get { return this.FeeFrequencyFK >= 1 ? _FrequencyFeeFrequencyFK ??= DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.FeeFrequencyFK.ToString()).FirstOrDefault() : null; } } private Frequency _FrequencyFeeFrequencyFK;
 		public int? PostingChartFK { get; set; }
 		[ForeignKey("PostingChartFK")]
 		[InverseProperty("VehicleLicenseFeePostingChartFKs")]
-		public virtual PostingChart PostingChartPostingChartFK { get { return this.PostingChartFK.HasValue ? _PostingChartPostingChartFK ??= DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartFK.ToString())[0] : null; } } private PostingChart _PostingChartPostingChartFK;
+		public virtual PostingChart PostingChartPostingChartFK { get { return this.PostingChartFK.HasValue ? _PostingChartPostingChartFK ??= DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + this.PostingChartFK.ToString()).FirstOrDefault() : null; } } private PostingChart _PostingChartPostingChartFK;
 		public int? CreatedBy { get; set; }
 		public int? UpdatedBy { get; set; }
         

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.VehicleManufacturerFK < 1) return null;
-				return this._VehicleManufacturerVehicleManufacturerFK ?? (this._VehicleManufacturerVehicleManufacturerFK = DTO.VehicleManufacturer_X("SELECT * FROM tbVehicleManufacturer WHERE EntryID=" + this.VehicleManufacturerFK + "")[0]);
+				return this._VehicleManufacturerVehicleManufacturerFK ?? (this._VehicleManufacturerVehicleManufacturerFK = DTO.VehicleManufacturer_X("SELECT * FROM tbVehicleManufacturer WHERE EntryID=" + this.VehicleManufacturerFK + "").FirstOrDefault());
 			}
 		}
 
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (!this.VehicleMakeFK.HasValue) return null;
-				return this._VehicleMakeVehicleMakeFK ?? (this._VehicleMakeVehicleMakeFK = DTO.VehicleMake_X("SELECT * FROM tbVehicleMake WHERE EntryID=" + this.VehicleMakeFK + "")[0]);
+				return this._VehicleMakeVehicleMakeFK ?? (this._VehicleMakeVehicleMakeFK = DTO.VehicleMake_X("SELECT * FROM tbVehicleMake WHERE EntryID=" + this.VehicleMakeFK + "").FirstOrDefault());
 			}
 		}
 
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (!this.FuelTypeFK.HasValue) return null;
-				return this._FuelTypeFuelTypeFK ?? (this._FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID=" + this.FuelTypeFK + "")[0]);
+				return this._FuelTypeFuelTypeFK ?? (this._FuelTypeFuelTypeFK = DTO.FuelType_X("SELECT * FROM tbFuelType WHERE EntryID=" + this.FuelTypeFK + "").FirstOrDefault());
 			}
 		}
 
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (!this.CurrencyFK.HasValue) return null;
-				return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK + "")[0]);
+				return this._CurrencyCurrencyFK ?? (this._CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + this.CurrencyFK + "").FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.VehicleFK >= 1 ? _VehicleVehicleFK ?? (_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE tbVehicle.EntryID=" + VehicleFK.ToString())[0]) : (Vehicle)null;
+                return this.VehicleFK >= 1 ? _VehicleVehicleFK ?? (_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE tbVehicle.EntryID=" + VehicleFK.ToString()).FirstOrDefault()) : (Vehicle)null;
             }
         }
 
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.TransferFrom >= 1 ? _CustomerTransferFrom ?? (_CustomerTransferFrom = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID=" + TransferFrom.ToString())[0]) : (Customer)null;
+                return this.TransferFrom >= 1 ? _CustomerTransferFrom ?? (_CustomerTransferFrom = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID=" + TransferFrom.ToString()).FirstOrDefault()) : (Customer)null;
             }
         }
 
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.TransferTo.HasValue ? _CustomerTransferTo ?? (_CustomerTransferTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID=" + TransferTo.ToString())[0]) : (Customer)null;
+                return this.TransferTo.HasValue ? _CustomerTransferTo ?? (_CustomerTransferTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID=" + TransferTo.ToString()).FirstOrDefault()) : (Customer)null;
             }
         }
 
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.VehicleConditionFK.HasValue ? _VehicleConditionVehicleConditionFK ?? (_VehicleConditionVehicleConditionFK = DTO.VehicleCondition_X("SELECT * FROM tbVehicleCondition WHERE tbVehicleCondition.EntryID=" + VehicleConditionFK.ToString())[0]) : (VehicleCondition)null;
+                return this.VehicleConditionFK.HasValue ? _VehicleConditionVehicleConditionFK ?? (_VehicleConditionVehicleConditionFK = DTO.VehicleCondition_X("SELECT * FROM tbVehicleCondition WHERE tbVehicleCondition.EntryID=" + VehicleConditionFK.ToString()).FirstOrDefault()) : (VehicleCondition)null;
             }
         }
 
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.BillDetailsFK.HasValue ? _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE tbBillDetails.EntryID=" + BillDetailsFK.ToString())[0]) : (BillDetails)null;
+                return this.BillDetailsFK.HasValue ? _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE tbBillDetails.EntryID=" + BillDetailsFK.ToString()).FirstOrDefault()) : (BillDetails)null;
             }
         }
 
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID=" + CurrencyFK.ToString())[0]) : (Currency)null;
+                return this.CurrencyFK.HasValue ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID=" + CurrencyFK.ToString()).FirstOrDefault()) : (Currency)null;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -96,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return _VehicleOwnershipChangeFK >= 1 ? (_VehicleOwnershipChangeVehicleOwnershipChangeFK ?? (_VehicleOwnershipChangeVehicleOwnershipChangeFK = DTO.VehicleOwnershipChange_X("SELECT * FROM tbVehicleOwnershipChange WHERE EntryID = " + _VehicleOwnershipChangeFK.ToString())[0])) : null;
+                return _VehicleOwnershipChangeFK >= 1 ? (_VehicleOwnershipChangeVehicleOwnershipChangeFK ?? (_VehicleOwnershipChangeVehicleOwnershipChangeFK = DTO.VehicleOwnershipChange_X("SELECT * FROM tbVehicleOwnershipChange WHERE EntryID = " + _VehicleOwnershipChangeFK.ToString()).FirstOrDefault())) : null;
             }
         }
         #endif
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? (_VehicleOwnershipChangeAttachmentTypeAttachmentType ?? (_VehicleOwnershipChangeAttachmentTypeAttachmentType = DTO.VehicleOwnershipChangeAttachmentType_X("SELECT * FROM tbVehicleOwnershipChangeAttachmentType WHERE EntryID = " + _AttachmentType.ToString())[0])) : null;
+                return AttachmentType.HasValue ? (_VehicleOwnershipChangeAttachmentTypeAttachmentType ?? (_VehicleOwnershipChangeAttachmentTypeAttachmentType = DTO.VehicleOwnershipChangeAttachmentType_X("SELECT * FROM tbVehicleOwnershipChangeAttachmentType WHERE EntryID = " + _AttachmentType.ToString()).FirstOrDefault())) : null;
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.VehicleOwnershipChangeFK < 1) return null;
                 if (this._vehicleOwnershipChange == null)
-                    this._vehicleOwnershipChange = DTO.VehicleOwnershipChange_X("SELECT * FROM VehicleOwnershipChange WHERE EntryID=" + this.VehicleOwnershipChangeFK.ToString())[0];
+                    this._vehicleOwnershipChange = DTO.VehicleOwnershipChange_X("SELECT * FROM VehicleOwnershipChange WHERE EntryID=" + this.VehicleOwnershipChangeFK.ToString()).FirstOrDefault();
                 return this._vehicleOwnershipChange;
             }
         }
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.AttachmentType == null) return null;
                 if (this._attachmentType == null)
-                    this._attachmentType = DTO.VehicleOwnershipChangeAttachmentType_X("SELECT * FROM VehicleOwnershipChangeAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0];
+                    this._attachmentType = DTO.VehicleOwnershipChangeAttachmentType_X("SELECT * FROM VehicleOwnershipChangeAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault();
                 return this._attachmentType;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Collections.Generic;
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.VehicleClassFK < 1) return null;
-				return (_VehicleClassVehicleClassFK ?? (_VehicleClassVehicleClassFK = (DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE [EntryID]=" + this.VehicleClassFK.ToString()))[0]));
+				return (_VehicleClassVehicleClassFK ?? (_VehicleClassVehicleClassFK = (DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE [EntryID]=" + this.VehicleClassFK.ToString())).FirstOrDefault()));
 			}
 		}
 		//----------------------------------------------------------------------------------------------------
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.CurrencyFK == null) return null;
-				return (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = (DTO.Currency_X("SELECT * FROM tbCurrency WHERE [EntryID]=" + this.CurrencyFK.ToString()))[0]));
+				return (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = (DTO.Currency_X("SELECT * FROM tbCurrency WHERE [EntryID]=" + this.CurrencyFK.ToString())).FirstOrDefault()));
 			}
 		}
 		//----------------------------------------------------------------------------------------------------
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.FeeFrequencyFK < 1) return null;
-				return (_FrequencyFeeFrequencyFK ?? (_FrequencyFeeFrequencyFK = (DTO.Frequency_X("SELECT * FROM tbFrequency WHERE [EntryID]=" + this.FeeFrequencyFK.ToString()))[0]));
+				return (_FrequencyFeeFrequencyFK ?? (_FrequencyFeeFrequencyFK = (DTO.Frequency_X("SELECT * FROM tbFrequency WHERE [EntryID]=" + this.FeeFrequencyFK.ToString())).FirstOrDefault()));
 			}
 		}
 		//----------------------------------------------------------------------------------------------------
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.PostingChartFK == null) return null;
-				return (_PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = (DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE [EntryID]=" + this.PostingChartFK.ToString()))[0]));
+				return (_PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = (DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE [EntryID]=" + this.PostingChartFK.ToString())).FirstOrDefault()));
 			}
 		}
 		//----------------------------------------------------------------------------------------------------

@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.MyCode;
 using System;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
             {
                 return VehicleOwnershipChangeFK < 1 ? null :
                         (_VehicleOwnershipChangeVehicleOwnershipChangeFK == null ?
-                        (_VehicleOwnershipChangeVehicleOwnershipChangeFK = DTO.VehicleOwnershipChange_X(OTWB.B(671328) + VehicleOwnershipChangeFK)[0]) : _VehicleOwnershipChangeVehicleOwnershipChangeFK);
+                        (_VehicleOwnershipChangeVehicleOwnershipChangeFK = DTO.VehicleOwnershipChange_X(OTWB.B(671328) + VehicleOwnershipChangeFK).FirstOrDefault()) : _VehicleOwnershipChangeVehicleOwnershipChangeFK);
             }//eof get
         }//eof FK
 
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
             {
                 return VehicleOwnershipChangeProcessingActionFK < 1 ? null :
                         (_VehicleOwnershipChangeProcessingActionVehicleOwnershipChangeProcessingActionFK == null ?
-                        (_VehicleOwnershipChangeProcessingActionVehicleOwnershipChangeProcessingActionFK = DTO.VehicleOwnershipChangeProcessingAction_X(OTWB.B(673626) + VehicleOwnershipChangeProcessingActionFK)[0]) : _VehicleOwnershipChangeProcessingActionVehicleOwnershipChangeProcessingActionFK);
+                        (_VehicleOwnershipChangeProcessingActionVehicleOwnershipChangeProcessingActionFK = DTO.VehicleOwnershipChangeProcessingAction_X(OTWB.B(673626) + VehicleOwnershipChangeProcessingActionFK).FirstOrDefault()) : _VehicleOwnershipChangeProcessingActionVehicleOwnershipChangeProcessingActionFK);
             }//eof get
         }//eof FK
 
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
             {
                 return ActionBy < 1 ? null :
                         (_EmployeeActionBy == null ?
-                        (_EmployeeActionBy = DTO.Employee_X(OTWB.B(22140) + ActionBy)[0]) : _EmployeeActionBy);
+                        (_EmployeeActionBy = DTO.Employee_X(OTWB.B(22140) + ActionBy).FirstOrDefault()) : _EmployeeActionBy);
             }//eof get
         }//eof FK
 

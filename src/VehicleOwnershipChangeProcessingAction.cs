@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK == null ? _ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK.ToString())[0] : _ProcessingActionProcessingActionFK;
+                return this.ProcessingActionFK < 1 ? null : _ProcessingActionProcessingActionFK == null ? _ProcessingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID = " + this.ProcessingActionFK.ToString()).FirstOrDefault() : _ProcessingActionProcessingActionFK;
             }
         }
 
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !this.ParentFK.HasValue ? null : _VehicleOwnershipChangeProcessingActionParentFK == null ? _VehicleOwnershipChangeProcessingActionParentFK = DTO.VehicleOwnershipChangeProcessingAction_X("SELECT * FROM tbVehicleOwnershipChangeProcessingAction WHERE EntryID = " + this.ParentFK.ToString())[0] : _VehicleOwnershipChangeProcessingActionParentFK;
+                return !this.ParentFK.HasValue ? null : _VehicleOwnershipChangeProcessingActionParentFK == null ? _VehicleOwnershipChangeProcessingActionParentFK = DTO.VehicleOwnershipChangeProcessingAction_X("SELECT * FROM tbVehicleOwnershipChangeProcessingAction WHERE EntryID = " + this.ParentFK.ToString()).FirstOrDefault() : _VehicleOwnershipChangeProcessingActionParentFK;
             }
         }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.ActionBy < 1 ? null : _DepartmentActionBy == null ? _DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy.ToString())[0] : _DepartmentActionBy;
+                return this.ActionBy < 1 ? null : _DepartmentActionBy == null ? _DepartmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID = " + this.ActionBy.ToString()).FirstOrDefault() : _DepartmentActionBy;
             }
         }
 
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.DurationUnit < 1 ? null : _FrequencyDurationUnit == null ? _FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit.ToString())[0] : _FrequencyDurationUnit;
+                return this.DurationUnit < 1 ? null : _FrequencyDurationUnit == null ? _FrequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID = " + this.DurationUnit.ToString()).FirstOrDefault() : _FrequencyDurationUnit;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return VehicleOwnershipChangeFK < 1 ? null : _VehicleOwnershipChangeVehicleOwnershipChangeFK = _VehicleOwnershipChangeVehicleOwnershipChangeFK ?? DTO.VehicleOwnershipChange_X("SELECT * FROM tbVehicleOwnershipChange WHERE EntryID="+VehicleOwnershipChangeFK.ToString())[0] ;
+				return VehicleOwnershipChangeFK < 1 ? null : _VehicleOwnershipChangeVehicleOwnershipChangeFK = _VehicleOwnershipChangeVehicleOwnershipChangeFK ?? DTO.VehicleOwnershipChange_X("SELECT * FROM tbVehicleOwnershipChange WHERE EntryID="+VehicleOwnershipChangeFK.ToString()).FirstOrDefault() ;
 			}
 		}
 		private VehicleOwnershipChange _VehicleOwnershipChangeVehicleOwnershipChangeFK;
@@ -156,7 +157,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK = _ExceptionTypeExceptionTypeFK ?? DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID="+ExceptionTypeFK.ToString())[0] ;
+				return ExceptionTypeFK < 1 ? null : _ExceptionTypeExceptionTypeFK = _ExceptionTypeExceptionTypeFK ?? DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID="+ExceptionTypeFK.ToString()).FirstOrDefault() ;
 			}
 		}
 		private ExceptionType _ExceptionTypeExceptionTypeFK;

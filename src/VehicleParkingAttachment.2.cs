@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+using System.Linq;
 using ErpWeb.Services.MyCode;
 
 #pragma warning disable 1591
@@ -103,7 +104,7 @@ using ErpWeb.Services.MyCode;
 		    {
 		       if(_VehicleParkingVehicleParkingFK==null)
 		       {
-                _VehicleParkingVehicleParkingFK = DTO.VehicleParking_X("SELECT * FROM tbVehicleParking WHERE tbVehicleParking.EntryID = " + VehicleParkingFK.ToString())[0];
+                _VehicleParkingVehicleParkingFK = DTO.VehicleParking_X("SELECT * FROM tbVehicleParking WHERE tbVehicleParking.EntryID = " + VehicleParkingFK.ToString()).FirstOrDefault();
 			   }
 		       return _VehicleParkingVehicleParkingFK;
 		    }else
@@ -125,7 +126,7 @@ using ErpWeb.Services.MyCode;
 		    {
 		       if(_VehicleParkingAttachmentTypeAttachmentType==null)
 		       {
-                _VehicleParkingAttachmentTypeAttachmentType = DTO.VehicleParkingAttachmentType_X("SELECT * FROM tbVehicleParkingAttachmentType WHERE tbVehicleParkingAttachmentType.EntryID = " + AttachmentType.ToString())[0];
+                _VehicleParkingAttachmentTypeAttachmentType = DTO.VehicleParkingAttachmentType_X("SELECT * FROM tbVehicleParkingAttachmentType WHERE tbVehicleParkingAttachmentType.EntryID = " + AttachmentType.ToString()).FirstOrDefault();
 			   }
 		       return _VehicleParkingAttachmentTypeAttachmentType;
 		    }else

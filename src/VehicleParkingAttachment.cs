@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -68,7 +69,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleParkingAttachmentVehicleParkingFKs")]
         public virtual VehicleParking VehicleParkingVehicleParkingFK
         {
-            get => VehicleParkingFK < 1 ? null : _VehicleParkingVehicleParkingFK ?? (_VehicleParkingVehicleParkingFK = DTO.VehicleParking_X("Select_Row_Default @EntryID=" + VehicleParkingFK)[0]);
+            get => VehicleParkingFK < 1 ? null : _VehicleParkingVehicleParkingFK ?? (_VehicleParkingVehicleParkingFK = DTO.VehicleParking_X("Select_Row_Default @EntryID=" + VehicleParkingFK).FirstOrDefault());
         }
         #endif
 
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleParkingAttachmentAttachmentTypes")]
         public virtual VehicleParkingAttachmentType VehicleParkingAttachmentTypeAttachmentType
         {
-            get => AttachmentType == null ? null : _VehicleParkingAttachmentTypeAttachmentType ?? (_VehicleParkingAttachmentTypeAttachmentType = DTO.VehicleParkingAttachmentType_X("Select_Row_Default @EntryID=" + AttachmentType)[0]);
+            get => AttachmentType == null ? null : _VehicleParkingAttachmentTypeAttachmentType ?? (_VehicleParkingAttachmentTypeAttachmentType = DTO.VehicleParkingAttachmentType_X("Select_Row_Default @EntryID=" + AttachmentType).FirstOrDefault());
         }
         #endif
         #endregion

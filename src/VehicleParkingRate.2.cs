@@ -8,6 +8,7 @@
 // </auto-generated>
 //------------------------------------------------------------------------------
 
+using System.Linq;
 using System; 
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -293,19 +294,19 @@ namespace ErpWeb.Services.Models {
 
         [InverseProperty("VehicleParkingRateVehicleClassFKs")]
         [ForeignKey("VehicleClassFK")] 
-        public virtual VehicleClass VehicleClassVehicleClassFK { get { if (VehicleClassFK < 1) return null; else if (_vehicleClass == null) _vehicleClass = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE entryID=" + VehicleClassFK.ToString())[0]; return _vehicleClass; } }
+        public virtual VehicleClass VehicleClassVehicleClassFK { get { if (VehicleClassFK < 1) return null; else if (_vehicleClass == null) _vehicleClass = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE entryID=" + VehicleClassFK.ToString()).FirstOrDefault(); return _vehicleClass; } }
         [InverseProperty("VehicleParkingRateParkingLocationFKs")]
         [ForeignKey("ParkingLocationFK")] 
-        public virtual ParkingLocation ParkingLocationParkingLocationFK { get { if (ParkingLocationFK < 1) return null; else if (_parkingLocation == null) _parkingLocation = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE entryID=" + ParkingLocationFK.ToString())[0]; return _parkingLocation; } }
+        public virtual ParkingLocation ParkingLocationParkingLocationFK { get { if (ParkingLocationFK < 1) return null; else if (_parkingLocation == null) _parkingLocation = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE entryID=" + ParkingLocationFK.ToString()).FirstOrDefault(); return _parkingLocation; } }
         [InverseProperty("VehicleParkingRateDaysOfWeekFKs")]
         [ForeignKey("DaysOfWeekFK")] 
-        public virtual DaysOfWeek DaysOfWeekDaysOfWeekFK { get { if (!DaysOfWeekFK.HasValue) return null; else if (_daysOfWeek == null) _daysOfWeek = DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE entryID=" + DaysOfWeekFK.ToString())[0]; return _daysOfWeek; } }
+        public virtual DaysOfWeek DaysOfWeekDaysOfWeekFK { get { if (!DaysOfWeekFK.HasValue) return null; else if (_daysOfWeek == null) _daysOfWeek = DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE entryID=" + DaysOfWeekFK.ToString()).FirstOrDefault(); return _daysOfWeek; } }
         [InverseProperty("VehicleParkingRateCurrencyFKs")]
         [ForeignKey("CurrencyFK")] 
-        public virtual Currency CurrencyCurrencyFK { get { if (!CurrencyFK.HasValue) return null; else if (_currency == null) _currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE entryID=" + CurrencyFK.ToString())[0]; return _currency; } }
+        public virtual Currency CurrencyCurrencyFK { get { if (!CurrencyFK.HasValue) return null; else if (_currency == null) _currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE entryID=" + CurrencyFK.ToString()).FirstOrDefault(); return _currency; } }
         [InverseProperty("VehicleParkingRatePostingChartFKs")]
         [ForeignKey("PostingChartFK")] 
-        public virtual PostingChart PostingChartPostingChartFK { get { if (!PostingChartFK.HasValue) return null; else if (_postingChart == null) _postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE entryID=" + PostingChartFK.ToString())[0]; return _postingChart; } }
+        public virtual PostingChart PostingChartPostingChartFK { get { if (!PostingChartFK.HasValue) return null; else if (_postingChart == null) _postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE entryID=" + PostingChartFK.ToString()).FirstOrDefault(); return _postingChart; } }
 
         /// <summary>
         /// All Entries 

@@ -222,31 +222,31 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleParkingRate.2.cs
         [ForeignKey("VehicleClassFK")]
         [InverseProperty("VehicleParkingRateVehicleClassFKs")]
-        public virtual VehicleClass VehicleClassVehicleClassFK { get { return (this.VehicleClassFK < 1 ) ? null : (_vehicleClass == null ? _vehicleClass = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE EntryID=" + VehicleClassFK)[0]: _vehicleClass); }  }
+        public virtual VehicleClass VehicleClassVehicleClassFK { get { return (this.VehicleClassFK < 1 ) ? null : (_vehicleClass == null ? _vehicleClass = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE EntryID=" + VehicleClassFK).FirstOrDefault(): _vehicleClass); }  }
         #endif
 
         #if REPEAT // built in VehicleParkingRate.2.cs
         [ForeignKey("ParkingLocationFK")]
         [InverseProperty("VehicleParkingRateParkingLocationFKs")]
-        public virtual ParkingLocation ParkingLocationParkingLocationFK { get { return (this.ParkingLocationFK < 1 ) ? null : (_parkingLocation == null ? _parkingLocation = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + ParkingLocationFK)[0]: _parkingLocation); }  }
+        public virtual ParkingLocation ParkingLocationParkingLocationFK { get { return (this.ParkingLocationFK < 1 ) ? null : (_parkingLocation == null ? _parkingLocation = DTO.ParkingLocation_X("SELECT * FROM tbParkingLocation WHERE EntryID=" + ParkingLocationFK).FirstOrDefault(): _parkingLocation); }  }
         #endif
 
         #if REPEAT // built in VehicleParkingRate.2.cs
         [ForeignKey("DaysOfWeekFK")]
         [InverseProperty("VehicleParkingRateDaysOfWeekFKs")]
-        public virtual DaysOfWeek DaysOfWeekDaysOfWeekFK { get { return (!this.DaysOfWeekFK.HasValue ) ? null : (_daysOfWeek == null ? _daysOfWeek = DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE EntryID=" + DaysOfWeekFK)[0]: _daysOfWeek); }  }
+        public virtual DaysOfWeek DaysOfWeekDaysOfWeekFK { get { return (!this.DaysOfWeekFK.HasValue ) ? null : (_daysOfWeek == null ? _daysOfWeek = DTO.DaysOfWeek_X("SELECT * FROM tbDaysOfWeek WHERE EntryID=" + DaysOfWeekFK).FirstOrDefault(): _daysOfWeek); }  }
         #endif
 
         #if REPEAT // built in VehicleParkingRate.2.cs
         [ForeignKey("CurrencyFK")]
         [InverseProperty("VehicleParkingRateCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK { get { return (!this.CurrencyFK.HasValue ) ? null : (_currency == null ? _currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK)[0]: _currency); }  }
+        public virtual Currency CurrencyCurrencyFK { get { return (!this.CurrencyFK.HasValue ) ? null : (_currency == null ? _currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK).FirstOrDefault(): _currency); }  }
         #endif
 
         #if REPEAT // built in VehicleParkingRate.2.cs
         [ForeignKey("PostingChartFK")]
         [InverseProperty("VehicleParkingRatePostingChartFKs")]
-        public virtual PostingChart PostingChartPostingChartFK { get { return (!this.PostingChartFK.HasValue ) ? null : (_postingChart == null ? _postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK)[0]: _postingChart); }  }
+        public virtual PostingChart PostingChartPostingChartFK { get { return (!this.PostingChartFK.HasValue ) ? null : (_postingChart == null ? _postingChart = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK).FirstOrDefault(): _postingChart); }  }
         #endif
         #endregion
         

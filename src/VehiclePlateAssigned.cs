@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
@@ -274,7 +275,7 @@ namespace ErpWeb.Services.Models
             get { 
                 if (VehiclePlateNumberFK >= 1)
                     return _VehiclePlateNumberVehiclePlateNumberFK ??
-                        (_VehiclePlateNumberVehiclePlateNumberFK = DTO.VehiclePlateNumber_X("SELECT * FROM tbVehiclePlateNumber WHERE EntryID = " + VehiclePlateNumberFK)[0]);
+                        (_VehiclePlateNumberVehiclePlateNumberFK = DTO.VehiclePlateNumber_X("SELECT * FROM tbVehiclePlateNumber WHERE EntryID = " + VehiclePlateNumberFK).FirstOrDefault());
                 else
                     return null;
                 } //lazu loading. garvalia Early loading vs Lazy Loading.
@@ -290,7 +291,7 @@ namespace ErpWeb.Services.Models
             get { 
                 if (VehicleFK >= 1)
                     return _VehicleVehicleFK ??
-                        (_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK)[0]);
+                        (_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK).FirstOrDefault());
                 else
                     return null;
                 } //lazu loading. garvalia Early loading vs Lazy Loading.
@@ -306,7 +307,7 @@ namespace ErpWeb.Services.Models
             get { 
                 if (BillDetailsFK != null)
                     return _BillDetailsBillDetailsFK ??
-                        (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK)[0]);
+                        (_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID = " + BillDetailsFK).FirstOrDefault());
                 else
                     return null;
                 } //lazu loading. garvalia Early loading vs Lazy Loading.
@@ -322,7 +323,7 @@ namespace ErpWeb.Services.Models
             get { 
                 if (VehiclePlateNumberAppnFK != null)
                     return _VehiclePlateNumberAppnVehiclePlateNumberAppnFK ??
-                        (_VehiclePlateNumberAppnVehiclePlateNumberAppnFK = DTO.VehiclePlateNumberAppn_X("SELECT * FROM tbVehiclePlateNumberAppn WHERE EntryID = " + VehiclePlateNumberAppnFK)[0]);
+                        (_VehiclePlateNumberAppnVehiclePlateNumberAppnFK = DTO.VehiclePlateNumberAppn_X("SELECT * FROM tbVehiclePlateNumberAppn WHERE EntryID = " + VehiclePlateNumberAppnFK).FirstOrDefault());
                 else
                     return null;
                 } //lazu loading. garvalia Early loading vs Lazy Loading.

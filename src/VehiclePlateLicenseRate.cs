@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
             // Loads the issuing company on first read and caches it. Indexing [0] throws when the
             // lookup returns no rows, and a key below 1 gives null with no lookup.
             get { return (IssuingCompanyFK < 1 ? null : 
-            _CorporateIssuingCompanyFK ?? (_CorporateIssuingCompanyFK = DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID = {IssuingCompanyFK}")[0])); }
+            _CorporateIssuingCompanyFK ?? (_CorporateIssuingCompanyFK = DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID = {IssuingCompanyFK}").FirstOrDefault())); }
         }
 
         /// <summary>
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
         public virtual VehicleType VehicleTypeVehicleTypeFK
         {
             get { return (VehicleTypeFK < 1 ? null : 
-            _VehicleTypeVehicleTypeFK ?? (_VehicleTypeVehicleTypeFK = DTO.VehicleType_X($"SELECT * FROM tbVehicleType WHERE EntryID = {VehicleTypeFK}")[0])); }
+            _VehicleTypeVehicleTypeFK ?? (_VehicleTypeVehicleTypeFK = DTO.VehicleType_X($"SELECT * FROM tbVehicleType WHERE EntryID = {VehicleTypeFK}").FirstOrDefault())); }
         }
 
         /// <summary>
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
         public virtual PlateLicenseType PlateLicenseTypePlateLicenseTypeFK
         {
             get { return (PlateLicenseTypeFK < 1 ? null : 
-            _PlateLicenseTypePlateLicenseTypeFK ?? (_PlateLicenseTypePlateLicenseTypeFK = DTO.PlateLicenseType_X($"SELECT * FROM tbPlateLicenseType WHERE EntryID = {PlateLicenseTypeFK}")[0])); }
+            _PlateLicenseTypePlateLicenseTypeFK ?? (_PlateLicenseTypePlateLicenseTypeFK = DTO.PlateLicenseType_X($"SELECT * FROM tbPlateLicenseType WHERE EntryID = {PlateLicenseTypeFK}").FirstOrDefault())); }
         }
 
         /// <summary>
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
         public virtual BillItem BillItemBillItemFK
         {
             get { return (BillItemFK < 1 ? null : 
-            _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X($"SELECT * FROM tbBillItem WHERE EntryID = {BillItemFK}")[0])); }
+            _BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X($"SELECT * FROM tbBillItem WHERE EntryID = {BillItemFK}").FirstOrDefault())); }
         }
 
         /// <summary>

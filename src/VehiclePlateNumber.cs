@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-    return VehiclePlateNumberAppnFK < 1? null : _VehiclePlateNumberAppnVehiclePlateNumberAppnFK ?? (_VehiclePlateNumberAppnVehiclePlateNumberAppnFK = DTO.VehiclePlateNumberAppn_X("SELECT * FROM tbVehiclePlateNumberAppn WHERE EntryID=" + VehiclePlateNumberAppnFK.ToString())[0]);
+    return VehiclePlateNumberAppnFK < 1? null : _VehiclePlateNumberAppnVehiclePlateNumberAppnFK ?? (_VehiclePlateNumberAppnVehiclePlateNumberAppnFK = DTO.VehiclePlateNumberAppn_X("SELECT * FROM tbVehiclePlateNumberAppn WHERE EntryID=" + VehiclePlateNumberAppnFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("AttachmentType")]
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-    return AttachmentType == null? null : _VehiclePlateNumberAppnAttachmentTypeAttachmentType ?? (_VehiclePlateNumberAppnAttachmentTypeAttachmentType = DTO.VehiclePlateNumberAppnAttachmentType_X("SELECT * FROM tbVehiclePlateNumberAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+    return AttachmentType == null? null : _VehiclePlateNumberAppnAttachmentTypeAttachmentType ?? (_VehiclePlateNumberAppnAttachmentTypeAttachmentType = DTO.VehiclePlateNumberAppnAttachmentType_X("SELECT * FROM tbVehiclePlateNumberAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (VehicleFK >= 1)
-					return O = O ?? DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK.ToString())[0];
+					return O = O ?? DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID=" + VehicleFK.ToString()).FirstOrDefault();
 				return null;
 			}
 		}
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (ApplicantFK >= 1)
-					return P = P ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ApplicantFK.ToString())[0];
+					return P = P ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + ApplicantFK.ToString()).FirstOrDefault();
 				return null;
 			}
 		}
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (BillDetailsFK != null)
-					return Q = Q ?? DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString())[0];
+					return Q = Q ?? DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK.ToString()).FirstOrDefault();
 				return null;
 			}
 		}

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 		public virtual VehiclePlateNumberAppn VehiclePlateNumberAppnVehiclePlateNumberAppnFK {
 			get {
 				if(VehiclePlateNumberAppnFK >= 1) {
-					return _VehiclePlateNumberAppnVehiclePlateNumberAppnFK ?? (_VehiclePlateNumberAppnVehiclePlateNumberAppnFK = DTO.VehiclePlateNumberAppn_X("SELECT * FROM tbVehiclePlateNumberAppn WHERE EntryID = " + VehiclePlateNumberAppnFK)[0]);
+					return _VehiclePlateNumberAppnVehiclePlateNumberAppnFK ?? (_VehiclePlateNumberAppnVehiclePlateNumberAppnFK = DTO.VehiclePlateNumberAppn_X("SELECT * FROM tbVehiclePlateNumberAppn WHERE EntryID = " + VehiclePlateNumberAppnFK).FirstOrDefault());
                 } else
 						return null;
 			}
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 		public virtual VehiclePlateNumberAppnAttachmentType VehiclePlateNumberAppnAttachmentTypeAttachmentType {
 			get {
 				if(AttachmentType.HasValue) {
-					return _VehiclePlateNumberAppnAttachmentTypeAttachmentType ?? (_VehiclePlateNumberAppnAttachmentTypeAttachmentType = DTO.VehiclePlateNumberAppnAttachmentType_X("SELECT * FROM tbVehiclePlateNumberAppnAttachmentType WHERE EntryID = " + AttachmentType)[0]);
+					return _VehiclePlateNumberAppnAttachmentTypeAttachmentType ?? (_VehiclePlateNumberAppnAttachmentTypeAttachmentType = DTO.VehiclePlateNumberAppnAttachmentType_X("SELECT * FROM tbVehiclePlateNumberAppnAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault());
                 } else
 						return null;
 			}

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(VehiclePlateNumberAppnFK < 1) return null;
-                return this._VehiclePlateNumberAppnVehiclePlateNumberAppnFK ?? (this._VehiclePlateNumberAppnVehiclePlateNumberAppnFK = DTO.VehiclePlateNumberAppn_X("SELECT * FROM tbVehiclePlateNumberAppn WHERE tbVehiclePlateNumberAppn.EntryID=" + VehiclePlateNumberAppnFK.ToString())[0]);
+                return this._VehiclePlateNumberAppnVehiclePlateNumberAppnFK ?? (this._VehiclePlateNumberAppnVehiclePlateNumberAppnFK = DTO.VehiclePlateNumberAppn_X("SELECT * FROM tbVehiclePlateNumberAppn WHERE tbVehiclePlateNumberAppn.EntryID=" + VehiclePlateNumberAppnFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(VehiclePlateNumberAppnProcessingActionFK < 1) return null;
-                return this._VehiclePlateNumberAppnProcessingActionVehiclePlateNumberAppnProcessingActionFK ?? (this._VehiclePlateNumberAppnProcessingActionVehiclePlateNumberAppnProcessingActionFK = DTO.VehiclePlateNumberAppnProcessingAction_X("SELECT * FROM tbVehiclePlateNumberAppnProcessingAction WHERE tbVehiclePlateNumberAppnProcessingAction.EntryID=" + VehiclePlateNumberAppnProcessingActionFK.ToString())[0]);
+                return this._VehiclePlateNumberAppnProcessingActionVehiclePlateNumberAppnProcessingActionFK ?? (this._VehiclePlateNumberAppnProcessingActionVehiclePlateNumberAppnProcessingActionFK = DTO.VehiclePlateNumberAppnProcessingAction_X("SELECT * FROM tbVehiclePlateNumberAppnProcessingAction WHERE tbVehiclePlateNumberAppnProcessingAction.EntryID=" + VehiclePlateNumberAppnProcessingActionFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(ActionBy < 1) return null;
-                return this._EmployeeActionBy ?? (this._EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID=" + ActionBy.ToString())[0]);
+                return this._EmployeeActionBy ?? (this._EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE tbEmployee.EntryID=" + ActionBy.ToString()).FirstOrDefault());
             }
         }
         #endregion Load One by Foreign Key

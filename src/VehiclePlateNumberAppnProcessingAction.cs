@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 //lazy load
-                return ProcessingActionFK < 1 ? null : _processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString())[0]);
+                return ProcessingActionFK < 1 ? null : _processingActionProcessingActionFK ?? (_processingActionProcessingActionFK = DTO.ProcessingAction_X("SELECT * FROM tbProcessingAction WHERE EntryID=" + ProcessingActionFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 //lazy load
-                return !ParentFK.HasValue ? null : _vehiclePlateNumberAppnProcessingActionParentFK ?? (_vehiclePlateNumberAppnProcessingActionParentFK = DTO.VehiclePlateNumberAppnProcessingAction_X("SELECT * FROM tbVehiclePlateNumberAppnProcessingAction WHERE EntryID=" + ParentFK.ToString())[0]);
+                return !ParentFK.HasValue ? null : _vehiclePlateNumberAppnProcessingActionParentFK ?? (_vehiclePlateNumberAppnProcessingActionParentFK = DTO.VehiclePlateNumberAppnProcessingAction_X("SELECT * FROM tbVehiclePlateNumberAppnProcessingAction WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 //lazy load
-                return ActionBy < 1 ? null : _departmentActionBy ?? (_departmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString())[0]);
+                return ActionBy < 1 ? null : _departmentActionBy ?? (_departmentActionBy = DTO.Department_X("SELECT * FROM tbDepartment WHERE EntryID=" + ActionBy.ToString()).FirstOrDefault());
             }
         }
 
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 //lazy load
-                return DurationUnit < 1 ? null : _frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString())[0]);
+                return DurationUnit < 1 ? null : _frequencyDurationUnit ?? (_frequencyDurationUnit = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + DurationUnit.ToString()).FirstOrDefault());
             }
         }
 

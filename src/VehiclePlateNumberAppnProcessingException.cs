@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -100,11 +101,11 @@ namespace ErpWeb.Services.Models
 		//Properties: Lazyloading Objects: These objects are instanciated on the fly only when requested and are then cached
 		[ForeignKey("VehiclePlateNumberAppnFK"),InverseProperty("VehiclePlateNumberAppnProcessingExceptionVehiclePlateNumberAppnFKs")]public virtual VehiclePlateNumberAppn VehiclePlateNumberAppnVehiclePlateNumberAppnFK
 		{ 
-		  get{ if(VehiclePlateNumberAppnFK<1){return null;}if(__VehiclePlateNumberAppnVehiclePlateNumberAppnFK==null){__VehiclePlateNumberAppnVehiclePlateNumberAppnFK=DTO.VehiclePlateNumberAppn_X("SELECT * FROM tbVehiclePlateNumberAppn WHERE EntryID=" + VehiclePlateNumberAppnFK.ToString())[0];}return __VehiclePlateNumberAppnVehiclePlateNumberAppnFK;}
+		  get{ if(VehiclePlateNumberAppnFK<1){return null;}if(__VehiclePlateNumberAppnVehiclePlateNumberAppnFK==null){__VehiclePlateNumberAppnVehiclePlateNumberAppnFK=DTO.VehiclePlateNumberAppn_X("SELECT * FROM tbVehiclePlateNumberAppn WHERE EntryID=" + VehiclePlateNumberAppnFK.ToString()).FirstOrDefault();}return __VehiclePlateNumberAppnVehiclePlateNumberAppnFK;}
 		}  
 		[ForeignKey("ExceptionTypeFK"),InverseProperty("VehiclePlateNumberAppnProcessingExceptionExceptionTypeFKs")]public virtual ExceptionType ExceptionTypeExceptionTypeFK
 		{ 
-		  get{ if(ExceptionTypeFK<1){return null;}if(__ExceptionTypeExceptionTypeFK==null){__ExceptionTypeExceptionTypeFK=DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK.ToString())[0];}return __ExceptionTypeExceptionTypeFK;}
+		  get{ if(ExceptionTypeFK<1){return null;}if(__ExceptionTypeExceptionTypeFK==null){__ExceptionTypeExceptionTypeFK=DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK.ToString()).FirstOrDefault();}return __ExceptionTypeExceptionTypeFK;}
 		}  
 
 

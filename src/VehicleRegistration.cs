@@ -1,3 +1,4 @@
+using System.Linq;
 using Dapper;
 using System;
 using System.Data.Common;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
 				// does not refresh the cached record. Indexing [0] throws if the lookup returns no
 				// rows.
 				if (VehicleFK >= 1)
-					return _VehicleVehicleFK = _VehicleVehicleFK is null ? DTO.Vehicle_X($@"SELECT * FROM tbVehicle WHERE EntryID = {VehicleFK}")[0] : _VehicleVehicleFK;
+					return _VehicleVehicleFK = _VehicleVehicleFK is null ? DTO.Vehicle_X($@"SELECT * FROM tbVehicle WHERE EntryID = {VehicleFK}").FirstOrDefault() : _VehicleVehicleFK;
 				else
 					return null;
 			}
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (RegisterCompanyFK >= 1)
-					return _CorporateRegisterCompanyFK = _CorporateRegisterCompanyFK is null ? DTO.Corporate_X($@"SELECT * FROM tbCorporate WHERE EntryID = {RegisterCompanyFK}")[0] : _CorporateRegisterCompanyFK;
+					return _CorporateRegisterCompanyFK = _CorporateRegisterCompanyFK is null ? DTO.Corporate_X($@"SELECT * FROM tbCorporate WHERE EntryID = {RegisterCompanyFK}").FirstOrDefault() : _CorporateRegisterCompanyFK;
 				else
 					return null;
 			}
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (RegisteredByOwner >= 1)
-					return _CustomerRegisteredByOwner = _CustomerRegisteredByOwner is null ? DTO.Customer_X($@"SELECT * FROM tbCustomer WHERE Id={ RegisteredByOwner }")[0] : _CustomerRegisteredByOwner;
+					return _CustomerRegisteredByOwner = _CustomerRegisteredByOwner is null ? DTO.Customer_X($@"SELECT * FROM tbCustomer WHERE Id={ RegisteredByOwner }").FirstOrDefault() : _CustomerRegisteredByOwner;
 				else
 					return null;
 			}
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (BillItemFK >= 1)
-					return _BillItemBillItemFK = _BillItemBillItemFK is null ? DTO.BillItem_X($@"SELECT * FROM tbBillItem WHERE EntryID = {BillItemFK}")[0] : _BillItemBillItemFK;
+					return _BillItemBillItemFK = _BillItemBillItemFK is null ? DTO.BillItem_X($@"SELECT * FROM tbBillItem WHERE EntryID = {BillItemFK}").FirstOrDefault() : _BillItemBillItemFK;
 				else
 					return null;
 			}
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
 				// Unlike the other keys, any value triggers a lookup here, including 0 or a
 				// negative number.
 				if (BillDetailsFK.HasValue)
-					return _BillDetailsBillDetailsFK = _BillDetailsBillDetailsFK is null ? DTO.BillDetails_X($@"SELECT * FROM tbBillDetails WHERE EntryID = {BillDetailsFK}")[0] : _BillDetailsBillDetailsFK;
+					return _BillDetailsBillDetailsFK = _BillDetailsBillDetailsFK is null ? DTO.BillDetails_X($@"SELECT * FROM tbBillDetails WHERE EntryID = {BillDetailsFK}").FirstOrDefault() : _BillDetailsBillDetailsFK;
 				else
 					return null;
 			}

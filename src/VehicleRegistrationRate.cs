@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(RegisterCompanyFK < 1) { return null; }
-                if(_CorporateRegisterCompanyFK == null) { _CorporateRegisterCompanyFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + RegisterCompanyFK.ToString())[0]; }
+                if(_CorporateRegisterCompanyFK == null) { _CorporateRegisterCompanyFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + RegisterCompanyFK.ToString()).FirstOrDefault(); }
                 return _CorporateRegisterCompanyFK;
             }
         }
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(VehicleModelFK < 1) { return null; }
-                if(_VehicleModelVehicleModelFK == null) { _VehicleModelVehicleModelFK = DTO.VehicleModel_X("SELECT * FROM tbVehicleModel WHERE EntryID=" + VehicleModelFK.ToString())[0]; }
+                if(_VehicleModelVehicleModelFK == null) { _VehicleModelVehicleModelFK = DTO.VehicleModel_X("SELECT * FROM tbVehicleModel WHERE EntryID=" + VehicleModelFK.ToString()).FirstOrDefault(); }
                 return _VehicleModelVehicleModelFK;
             }
         }
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(BillItemFK < 1) { return null; }
-                if(_BillItemBillItemFK == null) { _BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID=" + BillItemFK.ToString())[0]; }
+                if(_BillItemBillItemFK == null) { _BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID=" + BillItemFK.ToString()).FirstOrDefault(); }
                 return _BillItemBillItemFK;
             }
         }

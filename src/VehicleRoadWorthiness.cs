@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("VehicleFK"), InverseProperty("VehicleRoadWorthinessVehicleFKs")]
 
-        public virtual Vehicle VehicleVehicleFK { get { return VehicleFK < 1 ? null : vehicleVehicleFK ?? (vehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE entryID=" + VehicleFK.ToString())[0]); } }
+        public virtual Vehicle VehicleVehicleFK { get { return VehicleFK < 1 ? null : vehicleVehicleFK ?? (vehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE entryID=" + VehicleFK.ToString()).FirstOrDefault()); } }
 
         public virtual async Task<ICollection<VehicleRoadWorthinessAttachment>> VehicleRoadWorthinessAttachmentVehicleRoadWorthinessFKs(string sqlFilter = "")
         {
@@ -140,11 +141,11 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("IssuedBy"), InverseProperty("VehicleRoadWorthinessIssuedBys")]
 
-        public virtual Corporate CorporateIssuedBy { get { return !IssuedBy.HasValue ? null : corporateIssuedBy ?? (corporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE entryID=" + IssuedBy.ToString())[0]); } }
+        public virtual Corporate CorporateIssuedBy { get { return !IssuedBy.HasValue ? null : corporateIssuedBy ?? (corporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE entryID=" + IssuedBy.ToString()).FirstOrDefault()); } }
 
         [ForeignKey("BillDetailsFK"), InverseProperty("VehicleRoadWorthinessBillDetailsFKs")]
 
-        public virtual BillDetails BillDetailsBillDetailsFK { get { return !BillDetailsFK.HasValue ? null : billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE entryID=" + BillDetailsFK.ToString())[0]); } }
+        public virtual BillDetails BillDetailsBillDetailsFK { get { return !BillDetailsFK.HasValue ? null : billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE entryID=" + BillDetailsFK.ToString()).FirstOrDefault()); } }
 
 
 

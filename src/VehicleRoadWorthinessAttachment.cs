@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 				
 				if (_VehicleRoadWorthinessVehicleRoadWorthinessFK == null)
 				{
-					_VehicleRoadWorthinessVehicleRoadWorthinessFK = DTO.VehicleRoadWorthiness_X("select * from tbVehicleRoadWorthiness where EntryID=" + 	VehicleRoadWorthinessFK.ToString())[0];
+					_VehicleRoadWorthinessVehicleRoadWorthinessFK = DTO.VehicleRoadWorthiness_X("select * from tbVehicleRoadWorthiness where EntryID=" + 	VehicleRoadWorthinessFK.ToString()).FirstOrDefault();
 				}
 				return _VehicleRoadWorthinessVehicleRoadWorthinessFK;
 			}
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 				
 				if (_VehicleRoadWorthinessAttachmentTypeAttachmentType == null)
 				{
-					_VehicleRoadWorthinessAttachmentTypeAttachmentType = DTO.VehicleRoadWorthinessAttachmentType_X("select * from tbVehicleRoadWorthinessAttachmentType where EntryID=" + AttachmentType.ToString())[0];
+					_VehicleRoadWorthinessAttachmentTypeAttachmentType = DTO.VehicleRoadWorthinessAttachmentType_X("select * from tbVehicleRoadWorthinessAttachmentType where EntryID=" + AttachmentType.ToString()).FirstOrDefault();
 				}
 				return _VehicleRoadWorthinessAttachmentTypeAttachmentType;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -174,7 +175,7 @@ namespace ErpWeb.Services.Models {
             // A key below 1 means no parent, and no lookup is made. Otherwise the first row
             // returned for that EntryID is cached and reused.
             return VehicleClassFK < 1 ? null :
-                _VehicleClassVehicleClassFK != null ? _VehicleClassVehicleClassFK : _VehicleClassVehicleClassFK = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE EntryID=" + VehicleClassFK.ToString())[0];
+                _VehicleClassVehicleClassFK != null ? _VehicleClassVehicleClassFK : _VehicleClassVehicleClassFK = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE EntryID=" + VehicleClassFK.ToString()).FirstOrDefault();
         }
     }
 
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models {
             // Here the key is nullable, so only null skips the lookup. A value of 0 still queries
             // for EntryID=0.
             return CurrencyFK==null ? null :
-                _CurrencyCurrencyFK != null ? _CurrencyCurrencyFK : _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0];
+                _CurrencyCurrencyFK != null ? _CurrencyCurrencyFK : _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault();
         }
     }
 
@@ -194,7 +195,7 @@ namespace ErpWeb.Services.Models {
     public virtual Frequency FrequencyFeeFrequencyFK {
         get {
             return FeeFrequencyFK < 1 ? null :
-                _FrequencyFeeFrequencyFK != null ? _FrequencyFeeFrequencyFK : _FrequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FeeFrequencyFK.ToString())[0];
+                _FrequencyFeeFrequencyFK != null ? _FrequencyFeeFrequencyFK : _FrequencyFeeFrequencyFK = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FeeFrequencyFK.ToString()).FirstOrDefault();
         }
     }
 
@@ -203,7 +204,7 @@ namespace ErpWeb.Services.Models {
     public virtual PostingChart PostingChartPostingChartFK {
         get {
             return PostingChartFK==null ? null :
-                _PostingChartPostingChartFK != null ? _PostingChartPostingChartFK : _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0];
+                _PostingChartPostingChartFK != null ? _PostingChartPostingChartFK : _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault();
         }
     }
 

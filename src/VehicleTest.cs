@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
                 if (VehicleFK > 0)
 				{
 					if (_VehicleVehicleFK == null)
-						_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID= " + VehicleFK + "")[0];
+						_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID= " + VehicleFK + "").FirstOrDefault();
 					return _VehicleVehicleFK;
 				}
 				return null;
@@ -183,7 +184,7 @@ namespace ErpWeb.Services.Models
                 if (IssuedBy != null)
 				{
 					if (_CorporateIssuedBy == null)
-						_CorporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID= " + IssuedBy + "")[0];
+						_CorporateIssuedBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID= " + IssuedBy + "").FirstOrDefault();
 					return _CorporateIssuedBy;
 				}
 				return null;
@@ -201,7 +202,7 @@ namespace ErpWeb.Services.Models
                 if (BillDetailsFK != null)
 				{
 					if (_BillDetailsBillDetailsFK == null)
-						_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID= " + BillDetailsFK + "")[0];
+						_BillDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID= " + BillDetailsFK + "").FirstOrDefault();
 					return _BillDetailsBillDetailsFK;
 				}
 				return null;

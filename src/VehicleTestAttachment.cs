@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -227,7 +228,7 @@ namespace ErpWeb.Services.Models {
             get
             {
                 return VehicleTestFK < 1 ? null : _VehicleTestVehicleTestFK ?? (_VehicleTestVehicleTestFK =
-                    DTO.VehicleTest_X("SELECT * FROM tbVehicleTest WHERE EntryID=" + VehicleTestFK.ToString())[0]);
+                    DTO.VehicleTest_X("SELECT * FROM tbVehicleTest WHERE EntryID=" + VehicleTestFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -238,7 +239,7 @@ namespace ErpWeb.Services.Models {
             get
             {
                 return AttachmentType.HasValue ? _VehicleTestAttachmentTypeAttachmentType ?? (_VehicleTestAttachmentTypeAttachmentType =
-                    DTO.VehicleTestAttachmentType_X("SELECT * FROM tbVehicleTestAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]) : null;
+                    DTO.VehicleTestAttachmentType_X("SELECT * FROM tbVehicleTestAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()) : null;
             }
         }
         

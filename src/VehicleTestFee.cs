@@ -134,25 +134,25 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VehicleTestFeeVehicleClassFKs")]
         public virtual VehicleClass VehicleClassVehicleClassFK
         {
-            get { return VehicleClassFK >= 1 ? (VehicleClassVehicleClassFK_SingleItem == null ? (VehicleClassVehicleClassFK_SingleItem = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE EntryId=" + VehicleClassFK.ToString())[0]) : VehicleClassVehicleClassFK_SingleItem) : null; }
+            get { return VehicleClassFK >= 1 ? (VehicleClassVehicleClassFK_SingleItem == null ? (VehicleClassVehicleClassFK_SingleItem = DTO.VehicleClass_X("SELECT * FROM tbVehicleClass WHERE EntryId=" + VehicleClassFK.ToString()).FirstOrDefault()) : VehicleClassVehicleClassFK_SingleItem) : null; }
         }
         [ForeignKey("CurrencyFK")]
         [InverseProperty("VehicleTestFeeCurrencyFKs")]
         public virtual Currency CurrencyCurrencyFK
         {
-            get { return CurrencyFK != null ? (CurrencyCurrencyFK_SingleItem == null ? (CurrencyCurrencyFK_SingleItem = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryId=" + CurrencyFK.ToString())[0]) : CurrencyCurrencyFK_SingleItem) : null; }
+            get { return CurrencyFK != null ? (CurrencyCurrencyFK_SingleItem == null ? (CurrencyCurrencyFK_SingleItem = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryId=" + CurrencyFK.ToString()).FirstOrDefault()) : CurrencyCurrencyFK_SingleItem) : null; }
         }
         [ForeignKey("FeeFrequencyFK")]
         [InverseProperty("VehicleTestFeeFeeFrequencyFKs")]
         public virtual Frequency FrequencyFeeFrequencyFK
         {
-            get { return FeeFrequencyFK >= 1 ? (FrequencyFeeFrequencyFK_SingleItem == null ? (FrequencyFeeFrequencyFK_SingleItem = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryId=" + FeeFrequencyFK.ToString())[0]) : FrequencyFeeFrequencyFK_SingleItem) : null; }
+            get { return FeeFrequencyFK >= 1 ? (FrequencyFeeFrequencyFK_SingleItem == null ? (FrequencyFeeFrequencyFK_SingleItem = DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryId=" + FeeFrequencyFK.ToString()).FirstOrDefault()) : FrequencyFeeFrequencyFK_SingleItem) : null; }
         }
         [ForeignKey("PostingChartFK")]
         [InverseProperty("VehicleTestFeePostingChartFKs")]
         public virtual PostingChart PostingChartPostingChartFK
         {
-            get { return PostingChartFK != null ? (PostingChartPostingChartFK_SingleItem == null ? (PostingChartPostingChartFK_SingleItem = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryId=" + PostingChartFK.ToString())[0]) : PostingChartPostingChartFK_SingleItem) : null; }
+            get { return PostingChartFK != null ? (PostingChartPostingChartFK_SingleItem == null ? (PostingChartPostingChartFK_SingleItem = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryId=" + PostingChartFK.ToString()).FirstOrDefault()) : PostingChartPostingChartFK_SingleItem) : null; }
         }
 
         #endregion Entity Nav Props 

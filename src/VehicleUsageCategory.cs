@@ -1,3 +1,4 @@
+using System.Linq;
 #region AVOID UPDATING
 
 namespace ErpWeb.Services.Models
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
 
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("VehicleUsageCategoryParentFKs")]
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("ParentFK")]
-		public virtual VehicleUsageCategory VehicleUsageCategoryParentFK { get { return ParentFK != null ? _VehicleUsageCategoryParentFK ?? (_VehicleUsageCategoryParentFK = DTO.VehicleUsageCategory_X("SELECT * FROM tbVehicleUsageCategory WHERE EntryID=" + ParentFK)[0]) : null; } }
+		public virtual VehicleUsageCategory VehicleUsageCategoryParentFK { get { return ParentFK != null ? _VehicleUsageCategoryParentFK ?? (_VehicleUsageCategoryParentFK = DTO.VehicleUsageCategory_X("SELECT * FROM tbVehicleUsageCategory WHERE EntryID=" + ParentFK).FirstOrDefault()) : null; } }
 		private VehicleUsageCategory _VehicleUsageCategoryParentFK;
 		#endregion Parent
 

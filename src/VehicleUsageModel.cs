@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
                     _Item = this.m_VehicleVehicleFK;
                     if (_Item == null)
                     {
-                        _Item = this.m_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + this.VehicleFK.ToString())[0];
+                        _Item = this.m_VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + this.VehicleFK.ToString()).FirstOrDefault();
                     }
                 }
                 return _Item;
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
                     _Item = this.m_VehicleUsageCategoryVehicleUsageCategoryFK;
                     if (_Item == null)
                     {
-                        _Item = this.m_VehicleUsageCategoryVehicleUsageCategoryFK = DTO.VehicleUsageCategory_X("SELECT * FROM tbVehicleUsageCategory WHERE EntryID = " + this.VehicleUsageCategoryFK.ToString())[0];
+                        _Item = this.m_VehicleUsageCategoryVehicleUsageCategoryFK = DTO.VehicleUsageCategory_X("SELECT * FROM tbVehicleUsageCategory WHERE EntryID = " + this.VehicleUsageCategoryFK.ToString()).FirstOrDefault();
                     }
                 }
                 return _Item;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models {
         if (CrimeReportingFK < 1) return null;
         
         if (_CrimeReportingFKCrimeReporting==null)
-            _CrimeReportingFKCrimeReporting = DTO.CrimeReporting_X(A.OTWB.B(254564) + CrimeReportingFK.ToString())[0];
+            _CrimeReportingFKCrimeReporting = DTO.CrimeReporting_X(A.OTWB.B(254564) + CrimeReportingFK.ToString()).FirstOrDefault();
             
         return _CrimeReportingFKCrimeReporting;
      }
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models {
         if (VehicleFK < 1) return null;
         
         if (_VehicleFKVehicle==null)
-            _VehicleFKVehicle = DTO.Vehicle_X(A.OTWB.B(210291) + VehicleFK.ToString())[0];
+            _VehicleFKVehicle = DTO.Vehicle_X(A.OTWB.B(210291) + VehicleFK.ToString()).FirstOrDefault();
             
         return _VehicleFKVehicle;
      }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -225,7 +226,7 @@ namespace ErpWeb.Services.Models
                 if (VehiclesInvolvedFK < 1)
                     return null;
                 if (_VehiclesInvolvedVehiclesInvolvedFK == null)
-                    _VehiclesInvolvedVehiclesInvolvedFK = DTO.VehiclesInvolved_X(@"SELECT * FROM tbVehiclesInvolved WHERE EntryID=" + VehiclesInvolvedFK.ToString())[0];
+                    _VehiclesInvolvedVehiclesInvolvedFK = DTO.VehiclesInvolved_X(@"SELECT * FROM tbVehiclesInvolved WHERE EntryID=" + VehiclesInvolvedFK.ToString()).FirstOrDefault();
                 return _VehiclesInvolvedVehiclesInvolvedFK;
             }
         }
@@ -241,7 +242,7 @@ namespace ErpWeb.Services.Models
                 if (!AttachmentType.HasValue)
                     return null;
                 if (_VehiclesInvolvedAttachmentTypeAttachmentType == null)
-                    _VehiclesInvolvedAttachmentTypeAttachmentType = DTO.VehiclesInvolvedAttachmentType_X(@"SELECT * FROM tbVehiclesInvolvedAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
+                    _VehiclesInvolvedAttachmentTypeAttachmentType = DTO.VehiclesInvolvedAttachmentType_X(@"SELECT * FROM tbVehiclesInvolvedAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();
                 return _VehiclesInvolvedAttachmentTypeAttachmentType;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
  
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models {
         if (VehiclesInvolvedFK < 1) return null;
         
         if (_VehiclesInvolvedFKVehiclesInvolved==null)
-            _VehiclesInvolvedFKVehiclesInvolved = DTO.VehiclesInvolved_X(A.OTWB.B(677848) + VehiclesInvolvedFK.ToString())[0];
+            _VehiclesInvolvedFKVehiclesInvolved = DTO.VehiclesInvolved_X(A.OTWB.B(677848) + VehiclesInvolvedFK.ToString()).FirstOrDefault();
             
         return _VehiclesInvolvedFKVehiclesInvolved;
      }
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models {
         if (AttachmentType == null) return null;
         
         if (_AttachmentTypeVehiclesInvolvedAttachmentType==null)
-            _AttachmentTypeVehiclesInvolvedAttachmentType = DTO.VehiclesInvolvedAttachmentType_X(A.OTWB.B(677959) + AttachmentType.ToString())[0];
+            _AttachmentTypeVehiclesInvolvedAttachmentType = DTO.VehiclesInvolvedAttachmentType_X(A.OTWB.B(677959) + AttachmentType.ToString()).FirstOrDefault();
             
         return _AttachmentTypeVehiclesInvolvedAttachmentType;
      }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("CustomerFK"), InverseProperty("VendorCustomerFKs")]
 		public virtual Customer CustomerCustomerFK
 		{
-			get { return CustomerFK < 1 ? null : (_CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * from dbo._Customer where entryId=" + CustomerFK.ToString())[0])); } 
+			get { return CustomerFK < 1 ? null : (_CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * from dbo._Customer where entryId=" + CustomerFK.ToString()).FirstOrDefault())); } 
 		}
 
 		#region SysDataSP

@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VendorCustomerFKs")][ForeignKey("CustomerFK")]
         public virtual Customer CustomerCustomerFK
         {
-            get { return CustomerFK >= 1 ? CustomerCustomerFKBackingField ?? (CustomerCustomerFKBackingField = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]) : null; }
+            get { return CustomerFK >= 1 ? CustomerCustomerFKBackingField ?? (CustomerCustomerFKBackingField = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault()) : null; }
         }
         #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (NfcCardFK >= 1 && _NfcCardNfcCardFK == null)
 				{
-					_NfcCardNfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + NfcCardFK.ToString())[0];
+					_NfcCardNfcCardFK = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID=" + NfcCardFK.ToString()).FirstOrDefault();
 				}
 				return NfcCardFK >= 1 ? _NfcCardNfcCardFK : null;
 			}
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
 			{
 				if (VendorFK >= 1 && _VendorVendorFK == null)
 				{
-					_VendorVendorFK = DTO.Vendor_X("SELECT * FROM tbVendor WHERE EntryID=" + VendorFK.ToString())[0];
+					_VendorVendorFK = DTO.Vendor_X("SELECT * FROM tbVendor WHERE EntryID=" + VendorFK.ToString()).FirstOrDefault();
 				}
 				return VendorFK >= 1 ? _VendorVendorFK : null;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
         public virtual Customer CustomerCustomerFK
         {
             get{
-                return CustomerFK < 1 ? null : cCustomerFK ?? (cCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.CustomerFK)[0]);
+                return CustomerFK < 1 ? null : cCustomerFK ?? (cCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + this.CustomerFK).FirstOrDefault());
             }
         }
 
@@ -156,7 +157,7 @@ namespace ErpWeb.Services.Models
         public virtual VerifyResource VerifyResourceVerifyResourceFK
         {
             get{
-                return VerifyResourceFK < 1 ? null : cVerifyResourceFK ?? (cVerifyResourceFK = DTO.VerifyResource_X("SELECT * FROM tbVerifyResource WHERE EntryID=" + this.VerifyResourceFK)[0]);
+                return VerifyResourceFK < 1 ? null : cVerifyResourceFK ?? (cVerifyResourceFK = DTO.VerifyResource_X("SELECT * FROM tbVerifyResource WHERE EntryID=" + this.VerifyResourceFK).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -396,7 +397,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VerifyResourceFK >= 1)
-                    return verifyResourceVerifyResourceFK ?? (verifyResourceVerifyResourceFK = DTO.VerifyResource_X("SELECT * FROM tbVerifyResource WHERE EntryID=" + VerifyResourceFK)[0]);
+                    return verifyResourceVerifyResourceFK ?? (verifyResourceVerifyResourceFK = DTO.VerifyResource_X("SELECT * FROM tbVerifyResource WHERE EntryID=" + VerifyResourceFK).FirstOrDefault());
                 
                 return null;
             }
@@ -408,7 +409,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VerificationAuthorisationFK >= 1)
-                    return verificationAuthorisationVerificationAuthorisationFK ?? (verificationAuthorisationVerificationAuthorisationFK = DTO.VerificationAuthorisation_X("SELECT * FROM tbVerificationAuthorisation WHERE EntryID=" + VerificationAuthorisationFK)[0]);
+                    return verificationAuthorisationVerificationAuthorisationFK ?? (verificationAuthorisationVerificationAuthorisationFK = DTO.VerificationAuthorisation_X("SELECT * FROM tbVerificationAuthorisation WHERE EntryID=" + VerificationAuthorisationFK).FirstOrDefault());
                 
                 return null;
             }
@@ -420,7 +421,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VerifiedBy >= 1)
-                    return noncorporateVerifiedBy ?? (noncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + VerifiedBy)[0]);
+                    return noncorporateVerifiedBy ?? (noncorporateVerifiedBy = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID = " + VerifiedBy).FirstOrDefault());
                 
                 return null;
             }
@@ -432,7 +433,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VerificationLocationFK.HasValue)
-                    return addressLocationVerificationLocationFK ?? (addressLocationVerificationLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + VerificationLocationFK)[0]);
+                    return addressLocationVerificationLocationFK ?? (addressLocationVerificationLocationFK = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + VerificationLocationFK).FirstOrDefault());
                 
                 return null;
             }
@@ -444,7 +445,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (RelatedTransactionTypeFK.HasValue)
-                    return relatedTransactionTypeRelatedTransactionTypeFK ?? (relatedTransactionTypeRelatedTransactionTypeFK = DTO.RelatedTransactionType_X("SELECT * FROM tbRelatedTransactionType WHERE EntryID=" + RelatedTransactionTypeFK)[0]);
+                    return relatedTransactionTypeRelatedTransactionTypeFK ?? (relatedTransactionTypeRelatedTransactionTypeFK = DTO.RelatedTransactionType_X("SELECT * FROM tbRelatedTransactionType WHERE EntryID=" + RelatedTransactionTypeFK).FirstOrDefault());
                 
                 return null;
             }
@@ -456,7 +457,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BillDetailsFK.HasValue)
-                    return billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK)[0]);
+                    return billDetailsBillDetailsFK ?? (billDetailsBillDetailsFK = DTO.BillDetails_X("SELECT * FROM tbBillDetails WHERE EntryID=" + BillDetailsFK).FirstOrDefault());
                 
                 return null;
             }
@@ -468,7 +469,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PostingChartUsageFK.HasValue)
-                    return postingChartPostingChartUsageFK ?? (postingChartPostingChartUsageFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartUsageFK)[0]);
+                    return postingChartPostingChartUsageFK ?? (postingChartPostingChartUsageFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartUsageFK).FirstOrDefault());
                 
                 return null;
             }
@@ -480,7 +481,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (PostingServiceChartFK.HasValue)
-                    return postingChartPostingServiceChartFK ?? (postingChartPostingServiceChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingServiceChartFK)[0]);
+                    return postingChartPostingServiceChartFK ?? (postingChartPostingServiceChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingServiceChartFK).FirstOrDefault());
                 
                 return null;
             }

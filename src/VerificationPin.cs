@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
                 // afterwards still returns the earlier Customer. Indexing [0] throws if the lookup
                 // returns no rows.
                 if (_CustomerCustomerFK == null)
-                    _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString())[0];
+                    _CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString()).FirstOrDefault();
                 return _CustomerCustomerFK;
             }
         }
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
                 // Cached like the Customer parent: a later change to VerifyResourceFK is not
                 // reflected, and an empty lookup result throws on [0].
                 if (_VerifyResourceVerifyResourceFK == null)
-                    _VerifyResourceVerifyResourceFK = DTO.VerifyResource_X("SELECT * FROM tbVerifyResource WHERE EntryID = " + this.VerifyResourceFK.ToString())[0];
+                    _VerifyResourceVerifyResourceFK = DTO.VerifyResource_X("SELECT * FROM tbVerifyResource WHERE EntryID = " + this.VerifyResourceFK.ToString()).FirstOrDefault();
                 return _VerifyResourceVerifyResourceFK;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("CustomerFK")]
 		public virtual Customer CustomerCustomerFK { 
 			get {
-				return this.CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK)[0]) : null;
+				return this.CustomerFK >= 1 ? _CustomerCustomerFK ?? (_CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK).FirstOrDefault()) : null;
 			} }
         #endregion
         #region ChildrenCol

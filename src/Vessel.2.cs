@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -293,7 +294,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return VesselTypeFK < 1 ? null : (_VesselTypeVesselTypeFK ?? (_VesselTypeVesselTypeFK = DTO.VesselType_X("SELECT * FROM dbo.tbVesselType WHERE IsDeleted = 0 and EntryID=" + VesselTypeFK.ToString())[0]));
+				return VesselTypeFK < 1 ? null : (_VesselTypeVesselTypeFK ?? (_VesselTypeVesselTypeFK = DTO.VesselType_X("SELECT * FROM dbo.tbVesselType WHERE IsDeleted = 0 and EntryID=" + VesselTypeFK.ToString()).FirstOrDefault()));
 			}
 		}
 		
@@ -303,7 +304,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BuiltBy < 1 ? null : (_CorporateBuiltBy ?? (_CorporateBuiltBy = DTO.Corporate_X("SELECT * FROM dbo.tbCorporate WHERE IsDeleted = 0 and EntryID=" + BuiltBy.ToString())[0]));
+				return BuiltBy < 1 ? null : (_CorporateBuiltBy ?? (_CorporateBuiltBy = DTO.Corporate_X("SELECT * FROM dbo.tbCorporate WHERE IsDeleted = 0 and EntryID=" + BuiltBy.ToString()).FirstOrDefault()));
 			}
 		}
 		
@@ -313,7 +314,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return VesselMaterialFK == null ? null : (_VesselMaterialVesselMaterialFK ?? (_VesselMaterialVesselMaterialFK = DTO.VesselMaterial_X("SELECT * FROM dbo.tbVesselMaterial WHERE IsDeleted = 0 and EntryID=" + VesselMaterialFK.ToString())[0]));
+				return VesselMaterialFK == null ? null : (_VesselMaterialVesselMaterialFK ?? (_VesselMaterialVesselMaterialFK = DTO.VesselMaterial_X("SELECT * FROM dbo.tbVesselMaterial WHERE IsDeleted = 0 and EntryID=" + VesselMaterialFK.ToString()).FirstOrDefault()));
 			}
 		}
 		

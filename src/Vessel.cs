@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (VesselTypeFK < 1) return null; return _vesselType ?? (_vesselType = DTO.VesselType_X("SELECT * FROM tbVesselType WHERE EntryID = " + VesselTypeFK)[0]);
+				if (VesselTypeFK < 1) return null; return _vesselType ?? (_vesselType = DTO.VesselType_X("SELECT * FROM tbVesselType WHERE EntryID = " + VesselTypeFK).FirstOrDefault());
 			}
 		}
 		#endif
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (BuiltBy < 1) return null; return _corporateBuiltBy ?? (_corporateBuiltBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + BuiltBy)[0]);
+				if (BuiltBy < 1) return null; return _corporateBuiltBy ?? (_corporateBuiltBy = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + BuiltBy).FirstOrDefault());
 			}
 		}
 		#endif
@@ -239,7 +239,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				if (VesselMaterialFK==null) return null; return _vesselMaterial ?? (_vesselMaterial = DTO.VesselMaterial_X("SELECT * FROM tbVesselMaterial WHERE EntryID = " + VesselMaterialFK)[0]);
+				if (VesselMaterialFK==null) return null; return _vesselMaterial ?? (_vesselMaterial = DTO.VesselMaterial_X("SELECT * FROM tbVesselMaterial WHERE EntryID = " + VesselMaterialFK).FirstOrDefault());
 			}
 		}
 		#endif

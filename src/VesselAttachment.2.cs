@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -53,7 +54,7 @@ public partial class VesselAttachment
         {
             if (VesselFK >= 1)
             {
-                return _VesselVesselFK ??= DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + VesselFK)[0];
+                return _VesselVesselFK ??= DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + VesselFK).FirstOrDefault();
             }
             return null;
         }
@@ -67,7 +68,7 @@ public partial class VesselAttachment
         {
             if (AttachmentType.HasValue)
             {
-                return _VesselAttachmentTypeAttachmentType ??= DTO.VesselAttachmentType_X("SELECT * FROM tbVesselAttachmentType WHERE EntryID = " + AttachmentType)[0];
+                return _VesselAttachmentTypeAttachmentType ??= DTO.VesselAttachmentType_X("SELECT * FROM tbVesselAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault();
             }
             return null;
         }

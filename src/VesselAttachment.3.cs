@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA1062:Validate arguments of public methods", MessageId = "1", Justification = "<Pending>")]
         [InverseProperty("VesselAttachmentVesselFKs")]
         [ForeignKey("VesselFK")]
-        public virtual Vessel VesselVesselFK { get { return VesselFK < 1 ? null : _VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + VesselFK.ToString())[0]); } }
+        public virtual Vessel VesselVesselFK { get { return VesselFK < 1 ? null : _VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + VesselFK.ToString()).FirstOrDefault()); } }
         #endif
 
 
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA1062:Validate arguments of public methods", MessageId = "1", Justification = "<Pending>")]
         [ForeignKey("AttachmentType")]
         [InverseProperty("VesselAttachmentAttachmentTypes")]
-        public virtual VesselAttachmentType VesselAttachmentTypeAttachmentType { get { return AttachmentType == null ? null : _VesselAttachmentTypeAttachmentType ?? (_VesselAttachmentTypeAttachmentType = DTO.VesselAttachmentType_X("SELECT * FROM tbVesselAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]); } }
+        public virtual VesselAttachmentType VesselAttachmentTypeAttachmentType { get { return AttachmentType == null ? null : _VesselAttachmentTypeAttachmentType ?? (_VesselAttachmentTypeAttachmentType = DTO.VesselAttachmentType_X("SELECT * FROM tbVesselAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()); } }
         #endif
         
         // The name of the DataBase StoredProcedure that populates the table

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -106,10 +107,10 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselClassification.cs
         [ForeignKey("VesselFK")]
         [InverseProperty("VesselClassificationVesselFKs")]
-        public virtual Vessel VesselVesselFK { get { return this.VesselFK < 1 ? null : (_VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + this.VesselFK.ToString())[0])); } }
+        public virtual Vessel VesselVesselFK { get { return this.VesselFK < 1 ? null : (_VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + this.VesselFK.ToString()).FirstOrDefault())); } }
         [ForeignKey("VesselClassFK")]
         [InverseProperty("VesselClassificationVesselClassFKs")]
-        public virtual VesselClass VesselClassVesselClassFK { get { return this.VesselClassFK < 1 ? null : (_VesselClassVesselClassFK ?? (_VesselClassVesselClassFK = DTO.VesselClass_X("SELECT * FROM tbVesselClass WHERE EntryID = " + this.VesselClassFK.ToString())[0])); } }
+        public virtual VesselClass VesselClassVesselClassFK { get { return this.VesselClassFK < 1 ? null : (_VesselClassVesselClassFK ?? (_VesselClassVesselClassFK = DTO.VesselClass_X("SELECT * FROM tbVesselClass WHERE EntryID = " + this.VesselClassFK.ToString()).FirstOrDefault())); } }
         #endif
     
         public static string SysDataSP { private get {return _SysDataSP;} set{_SysDataSP = value;} }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("VesselFK")]
         [InverseProperty("VesselClassificationVesselFKs")]
         public virtual Vessel VesselVesselFK {
-            get { return VesselFK < 1 ? null : _VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X(new Vessel()._SelectSQL + VesselFK.ToString())[0]); } 
+            get { return VesselFK < 1 ? null : _VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X(new Vessel()._SelectSQL + VesselFK.ToString()).FirstOrDefault()); } 
         }
 
         /// <summary>
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("VesselClassFK")]
         [InverseProperty("VesselClassificationVesselClassFKs")]
         public virtual VesselClass VesselClassVesselClassFK {
-            get { return VesselClassFK < 1 ? null : _VesselClassVesselClassFK ?? (_VesselClassVesselClassFK = DTO.VesselClass_X(new VesselClass()._SelectSQL + VesselClassFK.ToString())[0]); } 
+            get { return VesselClassFK < 1 ? null : _VesselClassVesselClassFK ?? (_VesselClassVesselClassFK = DTO.VesselClass_X(new VesselClass()._SelectSQL + VesselClassFK.ToString()).FirstOrDefault()); } 
         }
         #endregion
         #region =============================== row functions - e.g., First, Next, ... ==========================================

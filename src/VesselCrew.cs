@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -95,7 +96,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("VesselFK")]
         [InverseProperty("VesselCrewVesselFKs")]
         public virtual Vessel VesselVesselFK {
-            get { return VesselFK < 1 ? null : _VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X(new Vessel()._SelectSQL + VesselFK.ToString())[0]); } 
+            get { return VesselFK < 1 ? null : _VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X(new Vessel()._SelectSQL + VesselFK.ToString()).FirstOrDefault()); } 
         }
 
         /// <summary>
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselCrewNoncorporateFKs")]
         [ForeignKey("NoncorporateFK")]
         public virtual Noncorporate NoncorporateNoncorporateFK {
-            get { return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X(new Noncorporate()._SelectSQL + NoncorporateFK.ToString())[0]); } 
+            get { return NoncorporateFK < 1 ? null : _NoncorporateNoncorporateFK ?? (_NoncorporateNoncorporateFK = DTO.Noncorporate_X(new Noncorporate()._SelectSQL + NoncorporateFK.ToString()).FirstOrDefault()); } 
         }
 
         /// <summary>
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselCrewVesselCrewRoleFKs")]
         [ForeignKey("VesselCrewRoleFK")]
         public virtual VesselCrewRole VesselCrewRoleVesselCrewRoleFK {
-            get { return VesselCrewRoleFK < 1 ? null : _VesselCrewRoleVesselCrewRoleFK ?? (_VesselCrewRoleVesselCrewRoleFK = DTO.VesselCrewRole_X(new VesselCrewRole()._SelectSQL + VesselCrewRoleFK.ToString())[0]); } 
+            get { return VesselCrewRoleFK < 1 ? null : _VesselCrewRoleVesselCrewRoleFK ?? (_VesselCrewRoleVesselCrewRoleFK = DTO.VesselCrewRole_X(new VesselCrewRole()._SelectSQL + VesselCrewRoleFK.ToString()).FirstOrDefault()); } 
         }
         #endregion
         #region =============================== row functions - e.g., First, Next, ... ==========================================

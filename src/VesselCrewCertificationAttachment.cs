@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.Diagnostics;
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
                 if (VesselCrewCertificationFK < 1)
                     return null;
                 if (_VesselCrewCertificationVesselCrewCertificationFK == null)
-                    _VesselCrewCertificationVesselCrewCertificationFK = DTO.VesselCrewCertification_X("SELECT * FROM tbVesselCrewCertification WHERE EntryID = " + VesselCrewCertificationFK.ToString())[0];
+                    _VesselCrewCertificationVesselCrewCertificationFK = DTO.VesselCrewCertification_X("SELECT * FROM tbVesselCrewCertification WHERE EntryID = " + VesselCrewCertificationFK.ToString()).FirstOrDefault();
                 return _VesselCrewCertificationVesselCrewCertificationFK;
             }
         }
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
                 if (!AttachmentType.HasValue)
                     return null;
                 if (_VesselCrewCertificationAttachmentTypeAttachmentType == null)
-                    _VesselCrewCertificationAttachmentTypeAttachmentType = DTO.VesselCrewCertificationAttachmentType_X("SELECT * FROM tbVesselCrewCertificationAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
+                    _VesselCrewCertificationAttachmentTypeAttachmentType = DTO.VesselCrewCertificationAttachmentType_X("SELECT * FROM tbVesselCrewCertificationAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault();
                 return _VesselCrewCertificationAttachmentTypeAttachmentType;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VesselCrewRoleFK < 1 ? null : qVesselCrewRoleVesselCrewRoleFK == null ? qVesselCrewRoleVesselCrewRoleFK = DTO.VesselCrewRole_X("SELECT * FROM tbVesselCrewRole WHERE EntryID = " + VesselCrewRoleFK.ToString())[0] : qVesselCrewRoleVesselCrewRoleFK;
+                return VesselCrewRoleFK < 1 ? null : qVesselCrewRoleVesselCrewRoleFK == null ? qVesselCrewRoleVesselCrewRoleFK = DTO.VesselCrewRole_X("SELECT * FROM tbVesselCrewRole WHERE EntryID = " + VesselCrewRoleFK.ToString()).FirstOrDefault() : qVesselCrewRoleVesselCrewRoleFK;
             }
         }
         VesselCrewRole qVesselCrewRoleVesselCrewRoleFK;
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VesselCrewQualificationFK < 1 ? null : qVesselCrewQualificationVesselCrewQualificationFK == null ? qVesselCrewQualificationVesselCrewQualificationFK = DTO.VesselCrewQualification_X("SELECT * FROM tbVesselCrewQualification WHERE EntryID = " + VesselCrewQualificationFK.ToString())[0] : qVesselCrewQualificationVesselCrewQualificationFK;
+                return VesselCrewQualificationFK < 1 ? null : qVesselCrewQualificationVesselCrewQualificationFK == null ? qVesselCrewQualificationVesselCrewQualificationFK = DTO.VesselCrewQualification_X("SELECT * FROM tbVesselCrewQualification WHERE EntryID = " + VesselCrewQualificationFK.ToString()).FirstOrDefault() : qVesselCrewQualificationVesselCrewQualificationFK;
             }
         }
         VesselCrewQualification qVesselCrewQualificationVesselCrewQualificationFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VesselFK < 1 ? null : qVesselVesselFK == null ? qVesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + VesselFK.ToString())[0] : qVesselVesselFK;
+                return VesselFK < 1 ? null : qVesselVesselFK == null ? qVesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + VesselFK.ToString()).FirstOrDefault() : qVesselVesselFK;
             }
         }
         Vessel qVesselVesselFK;
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return EngineTypeFK < 1 ? null : qEngineTypeEngineTypeFK == null ? qEngineTypeEngineTypeFK = DTO.EngineType_X("SELECT * FROM tbEngineType WHERE EntryID = " + EngineTypeFK.ToString())[0] : qEngineTypeEngineTypeFK;
+                return EngineTypeFK < 1 ? null : qEngineTypeEngineTypeFK == null ? qEngineTypeEngineTypeFK = DTO.EngineType_X("SELECT * FROM tbEngineType WHERE EntryID = " + EngineTypeFK.ToString()).FirstOrDefault() : qEngineTypeEngineTypeFK;
             }
         }
         EngineType qEngineTypeEngineTypeFK;

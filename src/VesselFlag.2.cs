@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
         if (VesselFK >= 1)
         {
           if(_VesselVesselFK == null)
-            _VesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + VesselFK.ToString())[0];
+            _VesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID = " + VesselFK.ToString()).FirstOrDefault();
           return _VesselVesselFK;
         }
         else
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
         if (FlagFK >= 1)
         {
           if(_AddressCountryFlagFK == null)
-            _AddressCountryFlagFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + FlagFK.ToString())[0];
+            _AddressCountryFlagFK = DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID = " + FlagFK.ToString()).FirstOrDefault();
           return _AddressCountryFlagFK;
         }
         else

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VesselFK < 1) return null;
-                return _VesselVesselFK = _VesselVesselFK ?? DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + VesselFK.ToString())[0];
+                return _VesselVesselFK = _VesselVesselFK ?? DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + VesselFK.ToString()).FirstOrDefault();
             }
         }
 		#endif
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (FlagFK < 1) return null;
-                return _AddressCountryFlagFK = _AddressCountryFlagFK ?? DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + FlagFK.ToString())[0];
+                return _AddressCountryFlagFK = _AddressCountryFlagFK ?? DTO.AddressCountry_X("SELECT * FROM tbAddressCountry WHERE EntryID=" + FlagFK.ToString()).FirstOrDefault();
             }
         }
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (VesselFlagFK < 1) return null;
-                return _VesselFlagVesselFlagFK = _VesselFlagVesselFlagFK ?? DTO.VesselFlag_X("SELECT * FROM tbVesselFlag WHERE EntryID=" + VesselFlagFK.ToString())[0];
+                return _VesselFlagVesselFlagFK = _VesselFlagVesselFlagFK ?? DTO.VesselFlag_X("SELECT * FROM tbVesselFlag WHERE EntryID=" + VesselFlagFK.ToString()).FirstOrDefault();
             }
         }
 		
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!AttachmentType.HasValue) return null;
-                return _VesselFlagAttachmentTypeAttachmentType = _VesselFlagAttachmentTypeAttachmentType ?? DTO.VesselFlagAttachmentType_X("SELECT * FROM tbVesselFlagAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
+                return _VesselFlagAttachmentTypeAttachmentType = _VesselFlagAttachmentTypeAttachmentType ?? DTO.VesselFlagAttachmentType_X("SELECT * FROM tbVesselFlagAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using System.ComponentModel.DataAnnotations;
@@ -214,7 +215,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VesselNameAppnFK >= 1 ? _VesselNameAppnVesselNameAppnFK ?? (_VesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE EntryID=" + VesselNameAppnFK.ToString())[0]) : null;
+                return VesselNameAppnFK >= 1 ? _VesselNameAppnVesselNameAppnFK ?? (_VesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE EntryID=" + VesselNameAppnFK.ToString()).FirstOrDefault()) : null;
             }
        }
 
@@ -228,7 +229,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AttachmentType.HasValue ? _VesselNameAppnAttachmentTypeAttachmentType ?? (_VesselNameAppnAttachmentTypeAttachmentType = DTO.VesselNameAppnAttachmentType_X("SELECT * FROM tbVesselNameAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]) : null;
+                return AttachmentType.HasValue ? _VesselNameAppnAttachmentTypeAttachmentType ?? (_VesselNameAppnAttachmentTypeAttachmentType = DTO.VesselNameAppnAttachmentType_X("SELECT * FROM tbVesselNameAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault()) : null;
             }
        }
 

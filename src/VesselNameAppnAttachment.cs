@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -62,14 +63,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselNameAppnAttachment.2.cs
         [ForeignKey("VesselNameAppnFK")]
         [InverseProperty("VesselNameAppnAttachmentVesselNameAppnFKs")]
-        public virtual VesselNameAppn VesselNameAppnVesselNameAppnFK { get { return VesselNameAppnFK >= 1 ? _VesselNameAppnVesselNameAppnFK ?? (_VesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE [EntryID] = " + VesselNameAppnFK)[0]) : null; } }
+        public virtual VesselNameAppn VesselNameAppnVesselNameAppnFK { get { return VesselNameAppnFK >= 1 ? _VesselNameAppnVesselNameAppnFK ?? (_VesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE [EntryID] = " + VesselNameAppnFK).FirstOrDefault()) : null; } }
         VesselNameAppn _VesselNameAppnVesselNameAppnFK;
         #endif
 
         #if REPEAT // built in VesselNameAppnAttachment.2.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("VesselNameAppnAttachmentAttachmentTypes")]
-        public virtual VesselNameAppnAttachmentType VesselNameAppnAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ? _VesselNameAppnAttachmentTypeAttachmentType ?? (_VesselNameAppnAttachmentTypeAttachmentType = DTO.VesselNameAppnAttachmentType_X("SELECT * FROM tbVesselNameAppnAttachmentType WHERE [EntryID] = " + AttachmentType)[0]) : null; } }
+        public virtual VesselNameAppnAttachmentType VesselNameAppnAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ? _VesselNameAppnAttachmentTypeAttachmentType ?? (_VesselNameAppnAttachmentTypeAttachmentType = DTO.VesselNameAppnAttachmentType_X("SELECT * FROM tbVesselNameAppnAttachmentType WHERE [EntryID] = " + AttachmentType).FirstOrDefault()) : null; } }
         VesselNameAppnAttachmentType _VesselNameAppnAttachmentTypeAttachmentType;
         #endif
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -68,7 +69,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (VesselNameAppnFK >= 1)
                 {
-                    if(_VesselNameAppnVesselNameAppnFK == null) { _VesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE EntryID=" + VesselNameAppnFK)[0]; }
+                    if(_VesselNameAppnVesselNameAppnFK == null) { _VesselNameAppnVesselNameAppnFK = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE EntryID=" + VesselNameAppnFK).FirstOrDefault(); }
                     return _VesselNameAppnVesselNameAppnFK;
                 }
                 else
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (VesselNameAppnProcessingActionFK >= 1)
                 {
-                    if(_VesselNameAppnProcessingActionVesselNameAppnProcessingActionFK == null) { _VesselNameAppnProcessingActionVesselNameAppnProcessingActionFK = DTO.VesselNameAppnProcessingAction_X("SELECT * FROM tbVesselNameAppnProcessingAction WHERE EntryID=" + VesselNameAppnProcessingActionFK)[0]; }
+                    if(_VesselNameAppnProcessingActionVesselNameAppnProcessingActionFK == null) { _VesselNameAppnProcessingActionVesselNameAppnProcessingActionFK = DTO.VesselNameAppnProcessingAction_X("SELECT * FROM tbVesselNameAppnProcessingAction WHERE EntryID=" + VesselNameAppnProcessingActionFK).FirstOrDefault(); }
                     return _VesselNameAppnProcessingActionVesselNameAppnProcessingActionFK;
                 }
                 else
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (ActionBy >= 1)
                 {
-                    if(_EmployeeActionBy == null) { _EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy)[0]; }
+                    if(_EmployeeActionBy == null) { _EmployeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + ActionBy).FirstOrDefault(); }
                     return _EmployeeActionBy;
                 }
                 else

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.VesselNameAppnFK < 1 ? null
-                    : this._VesselNameAppn ?? (this._VesselNameAppn = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE EntryID=" + this.VesselNameAppnFK.ToString())[0]);
+                    : this._VesselNameAppn ?? (this._VesselNameAppn = DTO.VesselNameAppn_X("SELECT * FROM tbVesselNameAppn WHERE EntryID=" + this.VesselNameAppnFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.ExceptionTypeFK < 1 ? null
-                    : this._ExceptionType ?? (this._ExceptionType = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK.ToString())[0]);
+                    : this._ExceptionType ?? (this._ExceptionType = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + this.ExceptionTypeFK.ToString()).FirstOrDefault());
             }
         }
 

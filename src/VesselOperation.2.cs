@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in VesselOperation.cs
         [ForeignKey("VesselFK"), InverseProperty("VesselOperationVesselFKs")]
-        public virtual Vessel VesselVesselFK { get { if (VesselFK < 1) { return null; } return _VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + VesselFK.ToString())[0]); } }
+        public virtual Vessel VesselVesselFK { get { if (VesselFK < 1) { return null; } return _VesselVesselFK ?? (_VesselVesselFK = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + VesselFK.ToString()).FirstOrDefault()); } }
         #endif
 
 		
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in VesselOperation.cs
         [ForeignKey("OperationalAreaFK"), InverseProperty("VesselOperationOperationalAreaFKs")]
-        public virtual OperationalArea OperationalAreaOperationalAreaFK { get { if (OperationalAreaFK < 1) { return null; } return _OperationalAreaOperationalAreaFK ?? (_OperationalAreaOperationalAreaFK = DTO.OperationalArea_X("SELECT * FROM tbOperationalArea WHERE EntryID=" + OperationalAreaFK.ToString())[0]); } }
+        public virtual OperationalArea OperationalAreaOperationalAreaFK { get { if (OperationalAreaFK < 1) { return null; } return _OperationalAreaOperationalAreaFK ?? (_OperationalAreaOperationalAreaFK = DTO.OperationalArea_X("SELECT * FROM tbOperationalArea WHERE EntryID=" + OperationalAreaFK.ToString()).FirstOrDefault()); } }
         #endif
 		
         #endregion AUTOGEN_NAV_PROP

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -94,7 +95,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.VesselFK < 1 ? null
-                    : this._Vessel ?? (this._Vessel = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + this.VesselFK.ToString())[0]);
+                    : this._Vessel ?? (this._Vessel = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + this.VesselFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 return this.OperationalAreaFK < 1 ? null
-                    : this._OperationalArea ?? (this._OperationalArea = DTO.OperationalArea_X("SELECT * FROM tbOperationalArea WHERE EntryID=" + this.OperationalAreaFK.ToString())[0]);
+                    : this._OperationalArea ?? (this._OperationalArea = DTO.OperationalArea_X("SELECT * FROM tbOperationalArea WHERE EntryID=" + this.OperationalAreaFK.ToString()).FirstOrDefault());
             }
         }
 

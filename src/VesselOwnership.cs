@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.Threading.Tasks;
@@ -51,17 +52,17 @@ namespace ErpWeb.Services.Models
         private VesselRegister vesselRegisterVesselRegisterFK;
         [ForeignKey("VesselRegisterFK"), InverseProperty("VesselOwnershipVesselRegisterFKs")]
         public virtual VesselRegister VesselRegisterVesselRegisterFK {
-            get { return this.VesselRegisterFK >= 1 && (this.vesselRegisterVesselRegisterFK == null) ? this.vesselRegisterVesselRegisterFK = DTO.VesselRegister_X("EXEC usp_VesselRegister_Select @EntryID=" + this.VesselRegisterFK.ToString())[0] : this.vesselRegisterVesselRegisterFK; }
+            get { return this.VesselRegisterFK >= 1 && (this.vesselRegisterVesselRegisterFK == null) ? this.vesselRegisterVesselRegisterFK = DTO.VesselRegister_X("EXEC usp_VesselRegister_Select @EntryID=" + this.VesselRegisterFK.ToString()).FirstOrDefault() : this.vesselRegisterVesselRegisterFK; }
         }
         private Customer customerCustomerFK;
         [ForeignKey("CustomerFK"), InverseProperty("VesselOwnershipCustomerFKs")]
         public virtual Customer CustomerCustomerFK {
-            get { return this.CustomerFK >= 1 && (this.customerCustomerFK == null) ? this.customerCustomerFK = DTO.Customer_X("EXEC usp_Customer_Select @EntryID=" + this.CustomerFK.ToString())[0] : this.customerCustomerFK; }
+            get { return this.CustomerFK >= 1 && (this.customerCustomerFK == null) ? this.customerCustomerFK = DTO.Customer_X("EXEC usp_Customer_Select @EntryID=" + this.CustomerFK.ToString()).FirstOrDefault() : this.customerCustomerFK; }
         }
         private VesselOwnershipAppn vesselOwnershipAppnVesselOwnershipAppnFK;
         [ForeignKey("VesselOwnershipAppnFK"), InverseProperty("VesselOwnershipVesselOwnershipAppnFKs")]
         public virtual VesselOwnershipAppn VesselOwnershipAppnVesselOwnershipAppnFK {
-            get { return this.VesselOwnershipAppnFK.HasValue && (this.vesselOwnershipAppnVesselOwnershipAppnFK == null) ? this.vesselOwnershipAppnVesselOwnershipAppnFK = DTO.VesselOwnershipAppn_X("EXEC usp_VesselOwnershipAppn_Select @EntryID=" + this.VesselOwnershipAppnFK.ToString())[0] : this.vesselOwnershipAppnVesselOwnershipAppnFK; }
+            get { return this.VesselOwnershipAppnFK.HasValue && (this.vesselOwnershipAppnVesselOwnershipAppnFK == null) ? this.vesselOwnershipAppnVesselOwnershipAppnFK = DTO.VesselOwnershipAppn_X("EXEC usp_VesselOwnershipAppn_Select @EntryID=" + this.VesselOwnershipAppnFK.ToString()).FirstOrDefault() : this.vesselOwnershipAppnVesselOwnershipAppnFK; }
         }
         #region "ALL Query"
         public static string SysDataSP {

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselOwnershipAppnVesselRegisterFKs")]
         public virtual VesselRegister VesselRegisterVesselRegisterFK
         {
-            get => VesselRegisterFK < 1 ? null :  _VesselRegisterVesselRegisterFK ?? (_VesselRegisterVesselRegisterFK = DTO.VesselRegister_X("EXEC " + Utils.SysSchema + ".[tbVesselRegister_Get] @prmEntryID = " + VesselRegisterFK)[0]) ;
+            get => VesselRegisterFK < 1 ? null :  _VesselRegisterVesselRegisterFK ?? (_VesselRegisterVesselRegisterFK = DTO.VesselRegister_X("EXEC " + Utils.SysSchema + ".[tbVesselRegister_Get] @prmEntryID = " + VesselRegisterFK).FirstOrDefault()) ;
         }
         private VesselRegister _VesselRegisterVesselRegisterFK;
         #endregion
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselOwnershipAppnApplicantFKs")]
         public virtual Customer CustomerApplicantFK
         {
-            get => ApplicantFK < 1 ? null :  _CustomerApplicantFK ?? (_CustomerApplicantFK = DTO.Customer_X("EXEC " + Utils.SysSchema + ".[tbCustomer_Get] @prmEntryID = " + ApplicantFK)[0]) ;
+            get => ApplicantFK < 1 ? null :  _CustomerApplicantFK ?? (_CustomerApplicantFK = DTO.Customer_X("EXEC " + Utils.SysSchema + ".[tbCustomer_Get] @prmEntryID = " + ApplicantFK).FirstOrDefault()) ;
         }
         private Customer _CustomerApplicantFK;
         #endregion
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselOwnershipAppnBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
         {
-            get => BillDetailsFK ==null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("EXEC " + Utils.SysSchema + ".[tbBillDetails_Get] @prmEntryID = " + BillDetailsFK)[0]) ;
+            get => BillDetailsFK ==null ? null : _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetails_X("EXEC " + Utils.SysSchema + ".[tbBillDetails_Get] @prmEntryID = " + BillDetailsFK).FirstOrDefault()) ;
         }
         private BillDetails _BillDetailsBillDetailsFK;
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
 				if (_VesselOwnershipAppnVesselOwnershipAppnFK == null)
 				{
 					_VesselOwnershipAppnVesselOwnershipAppnFK =
-						DTO.VesselOwnershipAppn_X( @"SELECT * FROM tbVesselOwnershipAppn WHERE EntryID=" + VesselOwnershipAppnFK.ToString())[0];
+						DTO.VesselOwnershipAppn_X( @"SELECT * FROM tbVesselOwnershipAppn WHERE EntryID=" + VesselOwnershipAppnFK.ToString()).FirstOrDefault();
 				}
 				return _VesselOwnershipAppnVesselOwnershipAppnFK;
 			}
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
 				if (_VesselOwnershipAppnAttachmentTypeAttachmentType == null)
 				{
 					_VesselOwnershipAppnAttachmentTypeAttachmentType =
-						DTO.VesselOwnershipAppnAttachmentType_X( @"SELECT * FROM tbVesselOwnershipAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0];
+						DTO.VesselOwnershipAppnAttachmentType_X( @"SELECT * FROM tbVesselOwnershipAppnAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault();
 				}
 				return _VesselOwnershipAppnAttachmentTypeAttachmentType;
 			}

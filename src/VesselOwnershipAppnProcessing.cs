@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.ComponentModel.DataAnnotations;
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
                     obj = this.vesselOwnershipAppn;
                     if (obj == null)
                     {
-                        obj = this.vesselOwnershipAppn = DTO.VesselOwnershipAppn_X("SELECT * FROM tbVesselOwnershipAppn WHERE EntryID = " + this.VesselOwnershipAppnFK.ToString())[0];
+                        obj = this.vesselOwnershipAppn = DTO.VesselOwnershipAppn_X("SELECT * FROM tbVesselOwnershipAppn WHERE EntryID = " + this.VesselOwnershipAppnFK.ToString()).FirstOrDefault();
                     }
                 }
                 else
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
                     obj = this.vesselOwnershipAppnProcessingAction;
                     if (obj == null)
                     {
-                        obj = this.vesselOwnershipAppnProcessingAction = DTO.VesselOwnershipAppnProcessingAction_X("SELECT * FROM tbVesselOwnershipAppnProcessingAction WHERE EntryID = " + this.VesselOwnershipAppnProcessingActionFK.ToString())[0];
+                        obj = this.vesselOwnershipAppnProcessingAction = DTO.VesselOwnershipAppnProcessingAction_X("SELECT * FROM tbVesselOwnershipAppnProcessingAction WHERE EntryID = " + this.VesselOwnershipAppnProcessingActionFK.ToString()).FirstOrDefault();
                     }
                 }
                 else
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
                     obj = this.employeeActionBy;
                     if (obj == null)
                     {
-                        obj = this.employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ActionBy.ToString())[0];
+                        obj = this.employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + this.ActionBy.ToString()).FirstOrDefault();
                     }
                 }
                 else

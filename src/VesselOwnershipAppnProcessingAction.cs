@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.Collections.Generic;
@@ -168,7 +169,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ProcessingActionFK < 1) return null;     
-                return _ProcessingAction ?? (_ProcessingAction = DTO.ProcessingAction_X(global::A.OTWB.B(258505) + ProcessingActionFK.ToString())[0]);
+                return _ProcessingAction ?? (_ProcessingAction = DTO.ProcessingAction_X(global::A.OTWB.B(258505) + ProcessingActionFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ParentFK == null) return null;
-                return _VesselOwnershipAppnProcessingAction ?? (_VesselOwnershipAppnProcessingAction = DTO.VesselOwnershipAppnProcessingAction_X(global::A.OTWB.B(971185) + ParentFK.ToString())[0]);
+                return _VesselOwnershipAppnProcessingAction ?? (_VesselOwnershipAppnProcessingAction = DTO.VesselOwnershipAppnProcessingAction_X(global::A.OTWB.B(971185) + ParentFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ActionBy < 1) return null;
-                return _Department ?? (_Department = DTO.Department_X(global::A.OTWB.B(258698) + ActionBy.ToString())[0]);
+                return _Department ?? (_Department = DTO.Department_X(global::A.OTWB.B(258698) + ActionBy.ToString()).FirstOrDefault());
             }
         }
         
@@ -201,7 +202,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (DurationUnit < 1) return null;
-                return _Frequency ?? (_Frequency = DTO.Frequency_X(global::A.OTWB.B(194944) + DurationUnit.ToString())[0]);
+                return _Frequency ?? (_Frequency = DTO.Frequency_X(global::A.OTWB.B(194944) + DurationUnit.ToString()).FirstOrDefault());
             }
         }
         

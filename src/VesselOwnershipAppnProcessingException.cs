@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.VesselOwnershipAppnFK >= 1)
                 {
-                    return _DTOVesselOwnershipAppnVesselOwnershipAppnFK == null ? _DTOVesselOwnershipAppnVesselOwnershipAppnFK = DTO.VesselOwnershipAppn_X("SELECT * FROM tbVesselOwnershipAppn WHERE tbVesselOwnershipAppn.EntryID = " + this.VesselOwnershipAppnFK.ToString())[0] : _DTOVesselOwnershipAppnVesselOwnershipAppnFK;
+                    return _DTOVesselOwnershipAppnVesselOwnershipAppnFK == null ? _DTOVesselOwnershipAppnVesselOwnershipAppnFK = DTO.VesselOwnershipAppn_X("SELECT * FROM tbVesselOwnershipAppn WHERE tbVesselOwnershipAppn.EntryID = " + this.VesselOwnershipAppnFK.ToString()).FirstOrDefault() : _DTOVesselOwnershipAppnVesselOwnershipAppnFK;
                 }
                 else
                 {
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.ExceptionTypeFK >= 1)
                 {
-                    return _DTOExceptionTypeExceptionTypeFK == null ? _DTOExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE tbExceptionType.EntryID = " + this.ExceptionTypeFK.ToString())[0] : _DTOExceptionTypeExceptionTypeFK;
+                    return _DTOExceptionTypeExceptionTypeFK == null ? _DTOExceptionTypeExceptionTypeFK = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE tbExceptionType.EntryID = " + this.ExceptionTypeFK.ToString()).FirstOrDefault() : _DTOExceptionTypeExceptionTypeFK;
                 }
                 else
                 {

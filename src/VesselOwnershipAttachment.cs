@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselOwnershipAttachmentVesselOwnershipFKs")]
         public virtual VesselOwnership VesselOwnershipVesselOwnershipFK
         {
-            get { return VesselOwnershipFK < 1 ? null : _VesselOwnershipVesselOwnershipFK ?? (_VesselOwnershipVesselOwnershipFK = DTO.VesselOwnership_X(OTWB.B(972585) + VesselOwnershipFK)[0]); }
+            get { return VesselOwnershipFK < 1 ? null : _VesselOwnershipVesselOwnershipFK ?? (_VesselOwnershipVesselOwnershipFK = DTO.VesselOwnership_X(OTWB.B(972585) + VesselOwnershipFK).FirstOrDefault()); }
         }
         #endif
 
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("AttachmentType")]
         public virtual VesselOwnershipAttachmentType VesselOwnershipAttachmentTypeAttachmentType
         {
-            get { return !AttachmentType.HasValue ? null : _VesselOwnershipAttachmentTypeAttachmentType ?? (_VesselOwnershipAttachmentTypeAttachmentType = DTO.VesselOwnershipAttachmentType_X(OTWB.B(972694) + AttachmentType)[0]); }
+            get { return !AttachmentType.HasValue ? null : _VesselOwnershipAttachmentTypeAttachmentType ?? (_VesselOwnershipAttachmentTypeAttachmentType = DTO.VesselOwnershipAttachmentType_X(OTWB.B(972694) + AttachmentType).FirstOrDefault()); }
         }
         #endif
 

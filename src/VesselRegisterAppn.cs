@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using A;
     using System;
@@ -168,7 +169,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselRegisterAppnVesselFKs")]
         public virtual Vessel VesselVesselFK
         {
-            get { return VesselFK < 1 ? null : _vesselVesselFK ?? (_vesselVesselFK = DTO.Vessel_X(A.OTWB.B(957624) + VesselFK.ToString())[0]); }
+            get { return VesselFK < 1 ? null : _vesselVesselFK ?? (_vesselVesselFK = DTO.Vessel_X(A.OTWB.B(957624) + VesselFK.ToString()).FirstOrDefault()); }
         }
 
         private Customer _customerApplicantFK;
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ApplicantFK")]
         public virtual Customer CustomerApplicantFK
         {
-            get { return ApplicantFK < 1 ? null : _customerApplicantFK ?? (_customerApplicantFK = DTO.Customer_X(A.OTWB.B(182262) + ApplicantFK.ToString())[0]); }
+            get { return ApplicantFK < 1 ? null : _customerApplicantFK ?? (_customerApplicantFK = DTO.Customer_X(A.OTWB.B(182262) + ApplicantFK.ToString()).FirstOrDefault()); }
         }
 
         private BillDetails _billDetailsBillDetailsFK;
@@ -192,7 +193,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("VesselRegisterAppnBillDetailsFKs")]
         public virtual BillDetails BillDetailsBillDetailsFK
         {
-            get { return BillDetailsFK == null ? null : _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X(A.OTWB.B(227590) + BillDetailsFK.ToString())[0]); }
+            get { return BillDetailsFK == null ? null : _billDetailsBillDetailsFK ?? (_billDetailsBillDetailsFK = DTO.BillDetails_X(A.OTWB.B(227590) + BillDetailsFK.ToString()).FirstOrDefault()); }
         }
 
         #endregion Parents

@@ -1,3 +1,4 @@
+using System.Linq;
 #pragma warning disable 1591
 namespace ErpWeb.Services.Models
 {
@@ -239,7 +240,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}
 				else if (this.VesselRegisterAppnFK_VesselRegisterAppn == null)
-				{	this.VesselRegisterAppnFK_VesselRegisterAppn = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID = " + VesselRegisterAppnFK)[0];
+				{	this.VesselRegisterAppnFK_VesselRegisterAppn = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID = " + VesselRegisterAppnFK).FirstOrDefault();
 				}
 				return this.VesselRegisterAppnFK_VesselRegisterAppn;
 			}
@@ -263,7 +264,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}
 				else if (this.AttachmentTypeAttachmentTypeVesselRegisterAppnAttachmentTypeAttachmentType == null)
-				{	this.AttachmentTypeAttachmentTypeVesselRegisterAppnAttachmentTypeAttachmentType = DTO.VesselRegisterAppnAttachmentType_X("SELECT * FROM tbVesselRegisterAppnAttachmentType WHERE EntryID = " + AttachmentType)[0];
+				{	this.AttachmentTypeAttachmentTypeVesselRegisterAppnAttachmentTypeAttachmentType = DTO.VesselRegisterAppnAttachmentType_X("SELECT * FROM tbVesselRegisterAppnAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault();
 				}
 				return this.AttachmentTypeAttachmentTypeVesselRegisterAppnAttachmentTypeAttachmentType;
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Data.SqlClient;
@@ -271,7 +272,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
                 {
                     if (_VesselRegisterAppnVesselRegisterAppnFK == null)
                     {
-                        _VesselRegisterAppnVesselRegisterAppnFK = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID=" + this.VesselRegisterAppnFK.ToString())[0];
+                        _VesselRegisterAppnVesselRegisterAppnFK = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID=" + this.VesselRegisterAppnFK.ToString()).FirstOrDefault();
                     }
                     return _VesselRegisterAppnVesselRegisterAppnFK;
                 }
@@ -290,7 +291,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
                 {
                     if (_VesselRegisterAppnAttachmentTypeAttachmentType == null)
                     {
-                        _VesselRegisterAppnAttachmentTypeAttachmentType = DTO.VesselRegisterAppnAttachmentType_X("SELECT * FROM tbVesselRegisterAppnAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0];
+                        _VesselRegisterAppnAttachmentTypeAttachmentType = DTO.VesselRegisterAppnAttachmentType_X("SELECT * FROM tbVesselRegisterAppnAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault();
                     }
                     return _VesselRegisterAppnAttachmentTypeAttachmentType;
                 }

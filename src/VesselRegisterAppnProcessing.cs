@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -33,11 +34,11 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl() { return(ToStringUrlParameters(false).Replace("&Entry_ID=", "").Replace("&", "")); }
 
-		[InverseProperty("VesselRegisterAppnProcessingVesselRegisterAppnFKs")] [ForeignKey("VesselRegisterAppnFK")] public virtual VesselRegisterAppn VesselRegisterAppnVesselRegisterAppnFK { get { return(VesselRegisterAppnFK < 1 ? null : vesselRegisterAppn ?? (vesselRegisterAppn = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID = " + VesselRegisterAppnFK.ToString())[0])); } }
+		[InverseProperty("VesselRegisterAppnProcessingVesselRegisterAppnFKs")] [ForeignKey("VesselRegisterAppnFK")] public virtual VesselRegisterAppn VesselRegisterAppnVesselRegisterAppnFK { get { return(VesselRegisterAppnFK < 1 ? null : vesselRegisterAppn ?? (vesselRegisterAppn = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID = " + VesselRegisterAppnFK.ToString()).FirstOrDefault())); } }
 
-		[ForeignKey("VesselRegisterAppnProcessingActionFK")] [InverseProperty("VesselRegisterAppnProcessingVesselRegisterAppnProcessingActionFKs")] public virtual VesselRegisterAppnProcessingAction VesselRegisterAppnProcessingActionVesselRegisterAppnProcessingActionFK { get { return(VesselRegisterAppnProcessingActionFK < 1 ? null : vesselRegisterAppnProcessingAction ?? (vesselRegisterAppnProcessingAction = DTO.VesselRegisterAppnProcessingAction_X("SELECT * FROM tbVesselRegisterAppnProcessingAction WHERE EntryID = " + VesselRegisterAppnProcessingActionFK.ToString())[0])); } }
+		[ForeignKey("VesselRegisterAppnProcessingActionFK")] [InverseProperty("VesselRegisterAppnProcessingVesselRegisterAppnProcessingActionFKs")] public virtual VesselRegisterAppnProcessingAction VesselRegisterAppnProcessingActionVesselRegisterAppnProcessingActionFK { get { return(VesselRegisterAppnProcessingActionFK < 1 ? null : vesselRegisterAppnProcessingAction ?? (vesselRegisterAppnProcessingAction = DTO.VesselRegisterAppnProcessingAction_X("SELECT * FROM tbVesselRegisterAppnProcessingAction WHERE EntryID = " + VesselRegisterAppnProcessingActionFK.ToString()).FirstOrDefault())); } }
 
-		[InverseProperty("VesselRegisterAppnProcessingActionBys")] [ForeignKey("ActionBy")] public virtual Employee EmployeeActionBy { get { return(ActionBy < 1 ? null : employeeActionBy ?? (employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ActionBy.ToString())[0])); } }
+		[InverseProperty("VesselRegisterAppnProcessingActionBys")] [ForeignKey("ActionBy")] public virtual Employee EmployeeActionBy { get { return(ActionBy < 1 ? null : employeeActionBy ?? (employeeActionBy = DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID = " + ActionBy.ToString()).FirstOrDefault())); } }
 
 		public static string SysDataSP { private get { return(sysDataSP); } set { sysDataSP = value; } }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -64,22 +65,22 @@ namespace ErpWeb.Services.Models
 		    private ProcessingAction processingActionProcessingActionFK;
             [InverseProperty("VesselRegisterAppnProcessingActionProcessingActionFKs")]
             [ForeignKey("ProcessingActionFK")]
-    		public virtual ProcessingAction ProcessingActionProcessingActionFK { get { return ProcessingActionFK < 1 ? null : processingActionProcessingActionFK != null ? processingActionProcessingActionFK : processingActionProcessingActionFK = DTO.ProcessingAction_X(OTWB.B(258505) + ProcessingActionFK.ToString())[0]; } }
+    		public virtual ProcessingAction ProcessingActionProcessingActionFK { get { return ProcessingActionFK < 1 ? null : processingActionProcessingActionFK != null ? processingActionProcessingActionFK : processingActionProcessingActionFK = DTO.ProcessingAction_X(OTWB.B(258505) + ProcessingActionFK.ToString()).FirstOrDefault(); } }
 
 		    private VesselRegisterAppnProcessingAction vesselRegisterAppnProcessingActionParentFK;
             [InverseProperty("VesselRegisterAppnProcessingActionParentFKs")]
             [ForeignKey("ParentFK")]
-    		public virtual VesselRegisterAppnProcessingAction VesselRegisterAppnProcessingActionParentFK { get { return !ParentFK.HasValue ? null : vesselRegisterAppnProcessingActionParentFK != null ? vesselRegisterAppnProcessingActionParentFK : vesselRegisterAppnProcessingActionParentFK = DTO.VesselRegisterAppnProcessingAction_X(OTWB.B(975814) + ParentFK.ToString())[0]; } }
+    		public virtual VesselRegisterAppnProcessingAction VesselRegisterAppnProcessingActionParentFK { get { return !ParentFK.HasValue ? null : vesselRegisterAppnProcessingActionParentFK != null ? vesselRegisterAppnProcessingActionParentFK : vesselRegisterAppnProcessingActionParentFK = DTO.VesselRegisterAppnProcessingAction_X(OTWB.B(975814) + ParentFK.ToString()).FirstOrDefault(); } }
 
 		    private Department departmentActionBy;
             [InverseProperty("VesselRegisterAppnProcessingActionActionBys")]
             [ForeignKey("ActionBy")]
-    		public virtual Department DepartmentActionBy { get { return ActionBy < 1 ? null : departmentActionBy != null ? departmentActionBy : departmentActionBy = DTO.Department_X(OTWB.B(258698) + ActionBy.ToString())[0]; } }
+    		public virtual Department DepartmentActionBy { get { return ActionBy < 1 ? null : departmentActionBy != null ? departmentActionBy : departmentActionBy = DTO.Department_X(OTWB.B(258698) + ActionBy.ToString()).FirstOrDefault(); } }
 
 		    private Frequency frequencyDurationUnit;
             [InverseProperty("VesselRegisterAppnProcessingActionDurationUnits")]
             [ForeignKey("DurationUnit")]
-            public virtual Frequency FrequencyDurationUnit { get { return DurationUnit < 1 ? null : frequencyDurationUnit != null ? frequencyDurationUnit : frequencyDurationUnit = DTO.Frequency_X(OTWB.B(194944) + DurationUnit.ToString())[0]; } }
+            public virtual Frequency FrequencyDurationUnit { get { return DurationUnit < 1 ? null : frequencyDurationUnit != null ? frequencyDurationUnit : frequencyDurationUnit = DTO.Frequency_X(OTWB.B(194944) + DurationUnit.ToString()).FirstOrDefault(); } }
 
 		   #endregion
 

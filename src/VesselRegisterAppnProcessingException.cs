@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -73,12 +74,12 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("VesselRegisterAppnFK")]
         [InverseProperty("VesselRegisterAppnProcessingExceptionVesselRegisterAppnFKs")]
-        public virtual VesselRegisterAppn VesselRegisterAppnVesselRegisterAppnFK { get {  if (VesselRegisterAppnFK < 1) { return null; } if (_VesselRegisterAppn == null)  _VesselRegisterAppn = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID=" + VesselRegisterAppnFK.ToString())[0]; return _VesselRegisterAppn; } }
+        public virtual VesselRegisterAppn VesselRegisterAppnVesselRegisterAppnFK { get {  if (VesselRegisterAppnFK < 1) { return null; } if (_VesselRegisterAppn == null)  _VesselRegisterAppn = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID=" + VesselRegisterAppnFK.ToString()).FirstOrDefault(); return _VesselRegisterAppn; } }
         private VesselRegisterAppn _VesselRegisterAppn;
 
         [ForeignKey("ExceptionTypeFK")]
         [InverseProperty("VesselRegisterAppnProcessingExceptionExceptionTypeFKs")]
-        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get {  if (ExceptionTypeFK < 1) { return null; } if (_ExceptionType == null)  _ExceptionType = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK.ToString())[0]; return _ExceptionType; } }
+        public virtual ExceptionType ExceptionTypeExceptionTypeFK { get {  if (ExceptionTypeFK < 1) { return null; } if (_ExceptionType == null)  _ExceptionType = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=" + ExceptionTypeFK.ToString()).FirstOrDefault(); return _ExceptionType; } }
         private ExceptionType _ExceptionType;
 
         // * * * * * * * * * * * * * // * * *   Stored Procedure Parameters   * * * * * * * * * * * * * // * * *

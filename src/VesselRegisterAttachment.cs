@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -81,14 +82,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Models_VesselRegisterAttachment.cs
         [ForeignKey("VesselRegisterFK")]
         [InverseProperty("VesselRegisterAttachmentVesselRegisterFKs")]
-        public virtual VesselRegister VesselRegisterVesselRegisterFK { get {  if (VesselRegisterFK < 1) { return null; } if (_VesselRegister == null)  _VesselRegister = DTO.VesselRegister_X("SELECT * FROM tbVesselRegister WHERE EntryID=" + VesselRegisterFK.ToString())[0]; return _VesselRegister; } }
+        public virtual VesselRegister VesselRegisterVesselRegisterFK { get {  if (VesselRegisterFK < 1) { return null; } if (_VesselRegister == null)  _VesselRegister = DTO.VesselRegister_X("SELECT * FROM tbVesselRegister WHERE EntryID=" + VesselRegisterFK.ToString()).FirstOrDefault(); return _VesselRegister; } }
         #endif
         private VesselRegister _VesselRegister;
 
         #if REPEAT // built in Models_VesselRegisterAttachment.cs
         [ForeignKey("AttachmentType")]
         [InverseProperty("VesselRegisterAttachmentAttachmentTypes")]
-        public virtual VesselRegisterAttachmentType VesselRegisterAttachmentTypeAttachmentType { get {  if (AttachmentType == null) { return null; } if (_VesselRegisterAttachmentType == null)  _VesselRegisterAttachmentType = DTO.VesselRegisterAttachmentType_X("SELECT * FROM tbVesselRegisterAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]; return _VesselRegisterAttachmentType; } }
+        public virtual VesselRegisterAttachmentType VesselRegisterAttachmentTypeAttachmentType { get {  if (AttachmentType == null) { return null; } if (_VesselRegisterAttachmentType == null)  _VesselRegisterAttachmentType = DTO.VesselRegisterAttachmentType_X("SELECT * FROM tbVesselRegisterAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault(); return _VesselRegisterAttachmentType; } }
         #endif
         private VesselRegisterAttachmentType _VesselRegisterAttachmentType;
 

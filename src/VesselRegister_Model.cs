@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
 					return null; // orphaned record /  non-enforced FK
 				if (_Vessel == null)
 				{
-					_Vessel = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + VesselFK.ToString())[0]; // lazy loaded by on 'get'
+					_Vessel = DTO.Vessel_X("SELECT * FROM tbVessel WHERE EntryID=" + VesselFK.ToString()).FirstOrDefault(); // lazy loaded by on 'get'
 				}
 				return _Vessel;
 			}
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
 					return null; // orphaned record /  non-enforced FK
 				if (_VesselRegistry == null)
 				{
-					_VesselRegistry = DTO.VesselRegistry_X("SELECT * FROM tbVesselRegistry WHERE EntryID=" + VesselRegistryFK.ToString())[0]; // lazy loaded by on 'get'
+					_VesselRegistry = DTO.VesselRegistry_X("SELECT * FROM tbVesselRegistry WHERE EntryID=" + VesselRegistryFK.ToString()).FirstOrDefault(); // lazy loaded by on 'get'
 				}
 				return _VesselRegistry;
 			}
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
 					return null; // orphaned record /  non-enforced FK
 				if (_VesselRegisterAppn == null)
 				{
-					_VesselRegisterAppn = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID=" + VesselRegisterAppnFK.ToString())[0]; // lazy loaded by on 'get'
+					_VesselRegisterAppn = DTO.VesselRegisterAppn_X("SELECT * FROM tbVesselRegisterAppn WHERE EntryID=" + VesselRegisterAppnFK.ToString()).FirstOrDefault(); // lazy loaded by on 'get'
 				}
 				return _VesselRegisterAppn;
 			}

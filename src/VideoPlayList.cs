@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -65,7 +66,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PlayListFK < 1 ? null : playListPlayListFK = playListPlayListFK ?? DTO.PlayList_X("SELECT * FROM tbPlayList WHERE EntryID = " + this.PlayListFK.ToString())[0];
+                return this.PlayListFK < 1 ? null : playListPlayListFK = playListPlayListFK ?? DTO.PlayList_X("SELECT * FROM tbPlayList WHERE EntryID = " + this.PlayListFK.ToString()).FirstOrDefault();
             }
         }
         private PlayList playListPlayListFK;

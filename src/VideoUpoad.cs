@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.GarvaliaDeviceFK < 1 ? null : garvaliaDeviceGarvaliaDeviceFK = garvaliaDeviceGarvaliaDeviceFK ?? DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + this.GarvaliaDeviceFK.ToString())[0];
+                return this.GarvaliaDeviceFK < 1 ? null : garvaliaDeviceGarvaliaDeviceFK = garvaliaDeviceGarvaliaDeviceFK ?? DTO.GarvaliaDevice_X("SELECT * FROM tbGarvaliaDevice WHERE EntryID = " + this.GarvaliaDeviceFK.ToString()).FirstOrDefault();
             }
         }
         private GarvaliaDevice garvaliaDeviceGarvaliaDeviceFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models
             {
                 if (NfcCardFK.HasValue && _nfcCard==null)
                 {
-                    _nfcCard = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID = " + NfcCardFK.ToString())[0];
+                    _nfcCard = DTO.NfcCard_X("SELECT * FROM tbNfcCard WHERE EntryID = " + NfcCardFK.ToString()).FirstOrDefault();
                 }
                 return NfcCardFK.HasValue ? _nfcCard : null;
             }
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
             {
                 if (UserDeviceFK.HasValue && _userDevice==null)
                 {
-                    _userDevice = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK.ToString())[0];
+                    _userDevice = DTO.UserDevice_X("SELECT * FROM tbUserDevice WHERE EntryID = " + UserDeviceFK.ToString()).FirstOrDefault();
                 }
                 return UserDeviceFK.HasValue ? _userDevice : null;
             }

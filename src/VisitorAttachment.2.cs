@@ -1,4 +1,5 @@
 #pragma warning disable CS0105
+using System.Linq;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using System;
@@ -197,7 +198,7 @@ namespace ErpWeb.Services.Models
     [InverseProperty("VisitorAttachmentVisitorFKs")]
     public virtual Visitor VisitorVisitorFK
     {                
-      get {return VisitorFK >= 1 ? _VisitorVisitorFK = _VisitorVisitorFK ?? DTO.Visitor_X("SELECT * FROM tbVisitor WHERE EntryID="+VisitorFK)[0] : null; }        
+      get {return VisitorFK >= 1 ? _VisitorVisitorFK = _VisitorVisitorFK ?? DTO.Visitor_X("SELECT * FROM tbVisitor WHERE EntryID="+VisitorFK).FirstOrDefault() : null; }        
     }
     #endif
     /// <summary>
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
     [InverseProperty("VisitorAttachmentAttachmentTypes")]
     public virtual VisitorAttachmentType VisitorAttachmentTypeAttachmentType
     {                
-      get {return AttachmentType != null ? _VisitorAttachmentTypeAttachmentType = _VisitorAttachmentTypeAttachmentType ?? DTO.VisitorAttachmentType_X("SELECT * FROM tbVisitorAttachmentType WHERE EntryID="+AttachmentType)[0] : null; }        
+      get {return AttachmentType != null ? _VisitorAttachmentTypeAttachmentType = _VisitorAttachmentTypeAttachmentType ?? DTO.VisitorAttachmentType_X("SELECT * FROM tbVisitorAttachmentType WHERE EntryID="+AttachmentType).FirstOrDefault() : null; }        
     }
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+  using System.Linq;
   using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -125,7 +126,7 @@ public partial class VisitorAttachment
         {
             if (VisitorFK >= 1)
             {
-                return visitorVisitorFKField == null ? visitorVisitorFKField = DTO.Visitor_X("SELECT * FROM tbVisitor WHERE EntryID=" + this.VisitorFK.ToString())[0] : visitorVisitorFKField;
+                return visitorVisitorFKField == null ? visitorVisitorFKField = DTO.Visitor_X("SELECT * FROM tbVisitor WHERE EntryID=" + this.VisitorFK.ToString()).FirstOrDefault() : visitorVisitorFKField;
             }
             else
             {
@@ -142,7 +143,7 @@ public partial class VisitorAttachment
         {
             if (AttachmentType != null)
             {
-                return visitorAttachmentTypeAttachmentTypeField == null ? visitorAttachmentTypeAttachmentTypeField = DTO.VisitorAttachmentType_X("SELECT * FROM tbVisitorAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0] : visitorAttachmentTypeAttachmentTypeField;
+                return visitorAttachmentTypeAttachmentTypeField == null ? visitorAttachmentTypeAttachmentTypeField = DTO.VisitorAttachmentType_X("SELECT * FROM tbVisitorAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault() : visitorAttachmentTypeAttachmentTypeField;
             }
             else
             {

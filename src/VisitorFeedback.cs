@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
 
             get {
                 if (this.Visitor<1) return null;
-                return _NoncorporateVisitor ?? (_NoncorporateVisitor = (Noncorporate)DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Visitor.ToString())[0]);
+                return _NoncorporateVisitor ?? (_NoncorporateVisitor = (Noncorporate)DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + this.Visitor.ToString()).FirstOrDefault());
             }
 
         }
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
 
             get {
                 if (!VisitedMda.HasValue) return null;
-                return _CorporateVisitedMda ?? (_CorporateVisitedMda = (Corporate)DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.VisitedMda.ToString())[0]);
+                return _CorporateVisitedMda ?? (_CorporateVisitedMda = (Corporate)DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID=" + this.VisitedMda.ToString()).FirstOrDefault());
             }
 
         }
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
 
             get {
                 if (!VisitedEmployee.HasValue) return null;
-                return _EmployeeVisitedEmployee ?? (_EmployeeVisitedEmployee = (Employee)DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.VisitedEmployee.ToString())[0]);
+                return _EmployeeVisitedEmployee ?? (_EmployeeVisitedEmployee = (Employee)DTO.Employee_X("SELECT * FROM tbEmployee WHERE EntryID=" + this.VisitedEmployee.ToString()).FirstOrDefault());
             }
 
         }

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VisitorFeedbackFK < 1 ? null : _VisitorFeedbackVisitorFeedbackFK ?? (_VisitorFeedbackVisitorFeedbackFK = DTO.VisitorFeedback_X("SELECT * FROM tbVisitorFeedback WHERE EntryID = " + VisitorFeedbackFK)[0]);
+                return VisitorFeedbackFK < 1 ? null : _VisitorFeedbackVisitorFeedbackFK ?? (_VisitorFeedbackVisitorFeedbackFK = DTO.VisitorFeedback_X("SELECT * FROM tbVisitorFeedback WHERE EntryID = " + VisitorFeedbackFK).FirstOrDefault());
             }
         }
 
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !AttachmentType.HasValue ? null : _VisitorFeedbackAttachmentTypeAttachmentType ?? (_VisitorFeedbackAttachmentTypeAttachmentType = DTO.VisitorFeedbackAttachmentType_X("SELECT * FROM tbVisitorFeedbackAttachmentType WHERE EntryID = " + AttachmentType)[0]);
+                return !AttachmentType.HasValue ? null : _VisitorFeedbackAttachmentTypeAttachmentType ?? (_VisitorFeedbackAttachmentTypeAttachmentType = DTO.VisitorFeedbackAttachmentType_X("SELECT * FROM tbVisitorFeedbackAttachmentType WHERE EntryID = " + AttachmentType).FirstOrDefault());
             }
         }
         

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Dynamic;
@@ -67,12 +68,12 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("VisitorFeedbackAttachmentVisitorFeedbackFKs")]
 		[ForeignKey(nameof(VisitorFeedbackFK))]
 		public virtual VisitorFeedback VisitorFeedbackVisitorFeedbackFK {
-			get { return this.VisitorFeedbackFK < 1 ? null : (this.mVisitorFeedbackVisitorFeedbackFK ?? (this.mVisitorFeedbackVisitorFeedbackFK = DTO.VisitorFeedback_X("SELECT * FROM tbVisitorFeedback WHERE EntryID=" + this.VisitorFeedbackFK.ToString())[0])); }
+			get { return this.VisitorFeedbackFK < 1 ? null : (this.mVisitorFeedbackVisitorFeedbackFK ?? (this.mVisitorFeedbackVisitorFeedbackFK = DTO.VisitorFeedback_X("SELECT * FROM tbVisitorFeedback WHERE EntryID=" + this.VisitorFeedbackFK.ToString()).FirstOrDefault())); }
 			}
 		[InverseProperty("VisitorFeedbackAttachmentAttachmentTypes")]
 		[ForeignKey(nameof(AttachmentType))]
 		public virtual VisitorFeedbackAttachmentType VisitorFeedbackAttachmentTypeAttachmentType {
-			get { return !this.AttachmentType.HasValue ? null : (this.mVisitorFeedbackAttachmentTypeAttachmentType ?? (this.mVisitorFeedbackAttachmentTypeAttachmentType = DTO.VisitorFeedbackAttachmentType_X("SELECT * FROM tbVisitorFeedbackAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0])); }
+			get { return !this.AttachmentType.HasValue ? null : (this.mVisitorFeedbackAttachmentTypeAttachmentType ?? (this.mVisitorFeedbackAttachmentTypeAttachmentType = DTO.VisitorFeedbackAttachmentType_X("SELECT * FROM tbVisitorFeedbackAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault())); }
 			}
 		#endif
 			#endregion

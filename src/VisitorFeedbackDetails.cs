@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return VisitorFeedbackFK >= 1 ? _VisitorFeedbackVisitorFeedbackFK ?? (_VisitorFeedbackVisitorFeedbackFK = DTO.VisitorFeedback_X("SELECT * FROM tbVisitorFeedback WHERE EntryID=" + VisitorFeedbackFK.ToString())[0]) : null;
+                return VisitorFeedbackFK >= 1 ? _VisitorFeedbackVisitorFeedbackFK ?? (_VisitorFeedbackVisitorFeedbackFK = DTO.VisitorFeedback_X("SELECT * FROM tbVisitorFeedback WHERE EntryID=" + VisitorFeedbackFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -112,7 +113,7 @@ namespace ErpWeb.Services.Models
 
             get
             {
-                return FeedbackItemFK >= 1 ? _FeedbackItemFeedbackItemFK ?? (_FeedbackItemFeedbackItemFK = DTO.FeedbackItem_X("SELECT * FROM tbFeedbackItem WHERE EntryID=" + FeedbackItemFK.ToString())[0]) : null;
+                return FeedbackItemFK >= 1 ? _FeedbackItemFeedbackItemFK ?? (_FeedbackItemFeedbackItemFK = DTO.FeedbackItem_X("SELECT * FROM tbFeedbackItem WHERE EntryID=" + FeedbackItemFK.ToString()).FirstOrDefault()) : null;
             }
         }
 

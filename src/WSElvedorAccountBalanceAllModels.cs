@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -186,7 +187,7 @@ namespace ErpWeb.Services.Models
                 if (WsElvedorAccountBalanceAllFK < 1)
                     return null;
                 if (_WsElvedorAccountBalanceAllWsElvedorAccountBalanceAllFK == null)
-                    _WsElvedorAccountBalanceAllWsElvedorAccountBalanceAllFK = DTO.WsElvedorAccountBalanceAll_X("SELECT * FROM tbWsElvedorAccountBalanceAll WHERE EntryID = " + WsElvedorAccountBalanceAllFK.ToString())[0];
+                    _WsElvedorAccountBalanceAllWsElvedorAccountBalanceAllFK = DTO.WsElvedorAccountBalanceAll_X("SELECT * FROM tbWsElvedorAccountBalanceAll WHERE EntryID = " + WsElvedorAccountBalanceAllFK.ToString()).FirstOrDefault();
                 return _WsElvedorAccountBalanceAllWsElvedorAccountBalanceAllFK;
             }
         }

@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 if (AddressStreetFk < 1)
                     return null;
                 if (_AddressStreetAddressStreetFk == null)
-                    _AddressStreetAddressStreetFk = (DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AddressStreetFk.ToString()))[0];
+                    _AddressStreetAddressStreetFk = (DTO.AddressStreet_X("SELECT * FROM tbAddressStreet WHERE EntryID=" + AddressStreetFk.ToString())).FirstOrDefault();
                 return _AddressStreetAddressStreetFk;
             }
         }
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                 if (PropertyUsageFK < 1)
                     return null;
                 if (_PropertyUsagePropertyUsageFK == null)
-                    _PropertyUsagePropertyUsageFK = (DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID=" + PropertyUsageFK.ToString()))[0];
+                    _PropertyUsagePropertyUsageFK = (DTO.PropertyUsage_X("SELECT * FROM tbPropertyUsage WHERE EntryID=" + PropertyUsageFK.ToString())).FirstOrDefault();
                 return _PropertyUsagePropertyUsageFK;
             }
         }
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                 if (FrequencyFK == null)
                     return null;
                 if (_FrequencyFrequencyFK == null)
-                    _FrequencyFrequencyFK = (DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FrequencyFK.ToString()))[0];
+                    _FrequencyFrequencyFK = (DTO.Frequency_X("SELECT * FROM tbFrequency WHERE EntryID=" + FrequencyFK.ToString())).FirstOrDefault();
                 return _FrequencyFrequencyFK;
             }
         }

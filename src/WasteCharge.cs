@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 using ErpWeb.Services.Models;
@@ -133,7 +134,7 @@ namespace ErpWeb.Services.Models
                             return null;
 
                         if (_AddressLocationAddressLocationFK == null)
-                		    _AddressLocationAddressLocationFK = DTO.AddressLocation_X("EXEC uspAddressLocation_X @EntryID1=" + AddressLocationFK.ToString())[0];
+                		    _AddressLocationAddressLocationFK = DTO.AddressLocation_X("EXEC uspAddressLocation_X @EntryID1=" + AddressLocationFK.ToString()).FirstOrDefault();
                         return _AddressLocationAddressLocationFK;
                     }
                 }
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
                             return null;
 
                         if (_CustomerOccupantFK == null)
-                		    _CustomerOccupantFK = DTO.Customer_X("EXEC uspCustomer_X @EntryID1=" + OccupantFK.ToString())[0];
+                		    _CustomerOccupantFK = DTO.Customer_X("EXEC uspCustomer_X @EntryID1=" + OccupantFK.ToString()).FirstOrDefault();
                         return _CustomerOccupantFK;
                     }
                 }
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models
                             return null;
 
                         if (_PropertyUsagePropertyUsageFK == null)
-                		    _PropertyUsagePropertyUsageFK = DTO.PropertyUsage_X("EXEC uspPropertyUsage_X @EntryID1=" + PropertyUsageFK.ToString())[0];
+                		    _PropertyUsagePropertyUsageFK = DTO.PropertyUsage_X("EXEC uspPropertyUsage_X @EntryID1=" + PropertyUsageFK.ToString()).FirstOrDefault();
                         return _PropertyUsagePropertyUsageFK;
                     }
                 }
@@ -184,7 +185,7 @@ namespace ErpWeb.Services.Models
                             return null;
 
                         if (_BillDetailsBillDetailsFK == null)
-                		    _BillDetailsBillDetailsFK = DTO.BillDetails_X("EXEC uspBillDetails_X @EntryID1=" + BillDetailsFK.ToString())[0];
+                		    _BillDetailsBillDetailsFK = DTO.BillDetails_X("EXEC uspBillDetails_X @EntryID1=" + BillDetailsFK.ToString()).FirstOrDefault();
                         return _BillDetailsBillDetailsFK;
                     }
                 }

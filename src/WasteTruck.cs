@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_VehicleVehicleFK == null && VehicleFK >= 1)
                 {
-                    _VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0];
+                    _VehicleVehicleFK = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString()).FirstOrDefault();
                 }
                 return VehicleFK >= 1 ? _VehicleVehicleFK : null;
             }
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerOwnerFK == null && OwnerFK!=null)
                 {
-                    _CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + OwnerFK.ToString())[0];
+                    _CustomerOwnerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + OwnerFK.ToString()).FirstOrDefault();
                 }
                 return OwnerFK != null ? _CustomerOwnerFK : null;
             }

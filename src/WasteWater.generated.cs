@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Threading.Tasks;
 using System;
 using System.Collections;
@@ -82,7 +83,7 @@ FROM [dbo].[tbWasteWater]
 		    get
 		    {
 		        if (AddressLocationFK < 1) return null;
-		        return _addressLocation ?? (_addressLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID =" + AddressLocationFK)[0]);
+		        return _addressLocation ?? (_addressLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID =" + AddressLocationFK).FirstOrDefault());
 		    }
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.SqlClient;
 using ErpWeb.Services.MyCode;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
 		public virtual WasteWater WasteWaterWasteWaterFK
 		{
 			get { 
-				return WasteWaterFK < 1 ? null : _WasteWaterWasteWaterFK ?? (_WasteWaterWasteWaterFK = DTO.WasteWater_X("SELECT * FROM tbWasteWater WHERE EntryID = " + WasteWaterFK.ToString()) [0]); 
+				return WasteWaterFK < 1 ? null : _WasteWaterWasteWaterFK ?? (_WasteWaterWasteWaterFK = DTO.WasteWater_X("SELECT * FROM tbWasteWater WHERE EntryID = " + WasteWaterFK.ToString()).FirstOrDefault()); 
 			}
 		}
 		
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
 		public virtual WasteWaterCriteria WasteWaterCriteriaWasteWaterCriteriaFK
 		{
 			get { 
-				return WasteWaterCriteriaFK < 1 ? null : _WasteWaterCriteriaWasteWaterCriteriaFK ?? (_WasteWaterCriteriaWasteWaterCriteriaFK = DTO.WasteWaterCriteria_X("SELECT * FROM tbWasteWaterCriteria WHERE EntryID = " + WasteWaterCriteriaFK.ToString()) [0]); 
+				return WasteWaterCriteriaFK < 1 ? null : _WasteWaterCriteriaWasteWaterCriteriaFK ?? (_WasteWaterCriteriaWasteWaterCriteriaFK = DTO.WasteWaterCriteria_X("SELECT * FROM tbWasteWaterCriteria WHERE EntryID = " + WasteWaterCriteriaFK.ToString()).FirstOrDefault()); 
 			}
 		}
 				

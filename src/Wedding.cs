@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -168,7 +169,7 @@ namespace ErpWeb.Services.Models
         public virtual Corporate CorporateRegistry { get {
                 if (Registry < 1)
                 return null;
-                return _CorporateRegistry =  _CorporateRegistry ?? DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID={Registry}")[0];
+                return _CorporateRegistry =  _CorporateRegistry ?? DTO.Corporate_X($"SELECT * FROM tbCorporate WHERE EntryID={Registry}").FirstOrDefault();
         }}
         private Noncorporate _NoncorporateBride;
         [ForeignKey("Bride")]
@@ -176,7 +177,7 @@ namespace ErpWeb.Services.Models
         public virtual Noncorporate NoncorporateBride { get {
                 if (Bride < 1)
                 return null;
-                return _NoncorporateBride =  _NoncorporateBride ?? DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID={Bride}")[0];
+                return _NoncorporateBride =  _NoncorporateBride ?? DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID={Bride}").FirstOrDefault();
         }}
         private Noncorporate _NoncorporateGroom;
         [ForeignKey("Groom")]
@@ -184,7 +185,7 @@ namespace ErpWeb.Services.Models
         public virtual Noncorporate NoncorporateGroom { get {
                 if (Groom < 1)
                 return null;
-                return _NoncorporateGroom =  _NoncorporateGroom ?? DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID={Groom}")[0];
+                return _NoncorporateGroom =  _NoncorporateGroom ?? DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID={Groom}").FirstOrDefault();
         }}
         private Noncorporate _NoncorporateOfficiating;
         [ForeignKey("Officiating")]
@@ -192,7 +193,7 @@ namespace ErpWeb.Services.Models
         public virtual Noncorporate NoncorporateOfficiating { get {
                 if (Officiating < 1)
                 return null;
-                return _NoncorporateOfficiating =  _NoncorporateOfficiating ?? DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID={Officiating}")[0];
+                return _NoncorporateOfficiating =  _NoncorporateOfficiating ?? DTO.Noncorporate_X($"SELECT * FROM tbNoncorporate WHERE EntryID={Officiating}").FirstOrDefault();
         }}
         private BillDetails _BillDetailsBillDetailsFK;
         [ForeignKey("BillDetailsFK")]
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
         public virtual BillDetails BillDetailsBillDetailsFK { get {
                 if (BillDetailsFK == null)
                 return null;
-                return _BillDetailsBillDetailsFK =  _BillDetailsBillDetailsFK ?? DTO.BillDetails_X($"SELECT * FROM tbBillDetails WHERE EntryID={BillDetailsFK}")[0];
+                return _BillDetailsBillDetailsFK =  _BillDetailsBillDetailsFK ?? DTO.BillDetails_X($"SELECT * FROM tbBillDetails WHERE EntryID={BillDetailsFK}").FirstOrDefault();
         }}
         private Customer _CustomerApplicant;
         [ForeignKey("Applicant")]
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
         public virtual Customer CustomerApplicant { get {
                 if (Applicant < 1)
                 return null;
-                return _CustomerApplicant =  _CustomerApplicant ?? DTO.Customer_X($"SELECT * FROM tbCustomer WHERE EntryID={Applicant}")[0];
+                return _CustomerApplicant =  _CustomerApplicant ?? DTO.Customer_X($"SELECT * FROM tbCustomer WHERE EntryID={Applicant}").FirstOrDefault();
         }}
     
 

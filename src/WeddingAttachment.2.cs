@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web.Mvc;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.WeddingFK < 1 ? null : (this._WeddingWeddingFK ?? (this._WeddingWeddingFK = DTO.Wedding_X("SELECT * FROM tbWedding WHERE EntryID=" + this.WeddingFK.ToString())[0])));
+                return (this.WeddingFK < 1 ? null : (this._WeddingWeddingFK ?? (this._WeddingWeddingFK = DTO.Wedding_X("SELECT * FROM tbWedding WHERE EntryID=" + this.WeddingFK.ToString()).FirstOrDefault())));
             }
         }
         private Wedding _WeddingWeddingFK { get; set; }
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!this.AttachmentType.HasValue ? null : (this._WeddingAttachmentTypeAttachmentType ?? (this._WeddingAttachmentTypeAttachmentType = DTO.WeddingAttachmentType_X("SELECT * FROM tbWeddingAttachmentType WHERE EntryID=" + this.AttachmentType.ToString())[0])));
+                return (!this.AttachmentType.HasValue ? null : (this._WeddingAttachmentTypeAttachmentType ?? (this._WeddingAttachmentTypeAttachmentType = DTO.WeddingAttachmentType_X("SELECT * FROM tbWeddingAttachmentType WHERE EntryID=" + this.AttachmentType.ToString()).FirstOrDefault())));
             }
         }
         private WeddingAttachmentType _WeddingAttachmentTypeAttachmentType { get; set; }

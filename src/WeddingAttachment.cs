@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -82,13 +83,13 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WeddingAttachment.2.cs
         [ForeignKey("WeddingFK")]
         [InverseProperty("WeddingAttachmentWeddingFKs")]
-        public virtual Wedding WeddingWeddingFK { get { return WeddingFK >= 1 ?  _WeddingWeddingFK ?? (_WeddingWeddingFK = DTO.Wedding_X("SELECT * FROM tbWedding WHERE tbWedding.EntryID="+WeddingFK.ToString())[0]) : null; } }
+        public virtual Wedding WeddingWeddingFK { get { return WeddingFK >= 1 ?  _WeddingWeddingFK ?? (_WeddingWeddingFK = DTO.Wedding_X("SELECT * FROM tbWedding WHERE tbWedding.EntryID="+WeddingFK.ToString()).FirstOrDefault()) : null; } }
         #endif
         
         #if REPEAT // built in WeddingAttachment.2.cs
         [InverseProperty("WeddingAttachmentAttachmentTypes")]
         [ForeignKey("AttachmentType")]
-        public virtual WeddingAttachmentType WeddingAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ?  _WeddingAttachmentTypeAttachmentType ?? (_WeddingAttachmentTypeAttachmentType = DTO.WeddingAttachmentType_X("SELECT * FROM tbWeddingAttachmentType WHERE tbWeddingAttachmentType.EntryID="+AttachmentType.ToString())[0]) : null; } }
+        public virtual WeddingAttachmentType WeddingAttachmentTypeAttachmentType { get { return AttachmentType.HasValue ?  _WeddingAttachmentTypeAttachmentType ?? (_WeddingAttachmentTypeAttachmentType = DTO.WeddingAttachmentType_X("SELECT * FROM tbWeddingAttachmentType WHERE tbWeddingAttachmentType.EntryID="+AttachmentType.ToString()).FirstOrDefault()) : null; } }
         #endif
         
 

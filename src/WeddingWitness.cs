@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
       get {
         if (WeddingFK < 1) return null;
 		if (_weddingWeddingFK != null) return _weddingWeddingFK;
-        return _weddingWeddingFK = DTO.Wedding_X("SELECT TOP 1 * FROM Wedding WHERE Wedding.EntryID = " + WeddingFK.ToString())[0]; 
+        return _weddingWeddingFK = DTO.Wedding_X("SELECT TOP 1 * FROM Wedding WHERE Wedding.EntryID = " + WeddingFK.ToString()).FirstOrDefault(); 
       }
     }
     Wedding _weddingWeddingFK;
@@ -177,7 +178,7 @@ namespace ErpWeb.Services.Models
       get {
         if (Witness < 1) return null;
 		if (_noncorporateWitness != null) return _noncorporateWitness;
-        return _noncorporateWitness = DTO.Noncorporate_X("SELECT TOP 1 * FROM Noncorporate WHERE Noncorporate.EntryID = " + Witness.ToString())[0]; 
+        return _noncorporateWitness = DTO.Noncorporate_X("SELECT TOP 1 * FROM Noncorporate WHERE Noncorporate.EntryID = " + Witness.ToString()).FirstOrDefault(); 
       }
     }
     Noncorporate _noncorporateWitness;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
@@ -84,31 +85,31 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty(nameof(Customer.WhtCollectionCollectedBys))]
         [ForeignKey(nameof(CollectedBy))]
-        public virtual Customer CustomerCollectedBy => CollectedBy < 1 ? null : (cCustomerCollectedBy == null) ? (cCustomerCollectedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CollectedBy.ToString())[0]) : cCustomerCollectedBy;
+        public virtual Customer CustomerCollectedBy => CollectedBy < 1 ? null : (cCustomerCollectedBy == null) ? (cCustomerCollectedBy = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CollectedBy.ToString()).FirstOrDefault()) : cCustomerCollectedBy;
 
         private Customer cCustomerCollectedBy;
 
         [ForeignKey(nameof(CollectedFrom))]
         [InverseProperty(nameof(Customer.WhtCollectionCollectedFroms))]
-        public virtual Customer CustomerCollectedFrom => CollectedFrom < 1 ? null : (cCustomerCollectedFrom == null) ? (cCustomerCollectedFrom = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CollectedFrom.ToString())[0]) : cCustomerCollectedFrom;
+        public virtual Customer CustomerCollectedFrom => CollectedFrom < 1 ? null : (cCustomerCollectedFrom == null) ? (cCustomerCollectedFrom = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CollectedFrom.ToString()).FirstOrDefault()) : cCustomerCollectedFrom;
 
         private Customer cCustomerCollectedFrom;
 
         [InverseProperty(nameof(Currency.WhtCollectionCurrencyFKs))]
         [ForeignKey(nameof(CurrencyFK))]
-        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : (cCurrencyCurrencyFK == null) ? (cCurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]) : cCurrencyCurrencyFK;
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : (cCurrencyCurrencyFK == null) ? (cCurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault()) : cCurrencyCurrencyFK;
 
         private Currency cCurrencyCurrencyFK;
 
         [InverseProperty(nameof(ExpenditureSource.WhtCollectionTransactionSourceFKs))]
         [ForeignKey(nameof(TransactionSourceFK))]
-        public virtual ExpenditureSource ExpenditureSourceTransactionSourceFK => TransactionSourceFK < 1 ? null : (cExpenditureSourceTransactionSourceFK == null) ? (cExpenditureSourceTransactionSourceFK = DTO.ExpenditureSource_X("SELECT * FROM tbExpenditureSource WHERE EntryID = " + TransactionSourceFK.ToString())[0]) : cExpenditureSourceTransactionSourceFK;
+        public virtual ExpenditureSource ExpenditureSourceTransactionSourceFK => TransactionSourceFK < 1 ? null : (cExpenditureSourceTransactionSourceFK == null) ? (cExpenditureSourceTransactionSourceFK = DTO.ExpenditureSource_X("SELECT * FROM tbExpenditureSource WHERE EntryID = " + TransactionSourceFK.ToString()).FirstOrDefault()) : cExpenditureSourceTransactionSourceFK;
 
         private ExpenditureSource cExpenditureSourceTransactionSourceFK;
 
         [ForeignKey(nameof(WhtRemittanceFK))]
         [InverseProperty(nameof(WhtRemittance.WhtCollectionWhtRemittanceFKs))]
-        public virtual WhtRemittance WhtRemittanceWhtRemittanceFK => WhtRemittanceFK == null ? null : (cWhtRemittanceWhtRemittanceFK == null) ? (cWhtRemittanceWhtRemittanceFK = DTO.WhtRemittance_X("SELECT * FROM tbWhtRemittance WHERE EntryID = " + WhtRemittanceFK.ToString())[0]) : cWhtRemittanceWhtRemittanceFK;
+        public virtual WhtRemittance WhtRemittanceWhtRemittanceFK => WhtRemittanceFK == null ? null : (cWhtRemittanceWhtRemittanceFK == null) ? (cWhtRemittanceWhtRemittanceFK = DTO.WhtRemittance_X("SELECT * FROM tbWhtRemittance WHERE EntryID = " + WhtRemittanceFK.ToString()).FirstOrDefault()) : cWhtRemittanceWhtRemittanceFK;
 
         private WhtRemittance cWhtRemittanceWhtRemittanceFK;
 

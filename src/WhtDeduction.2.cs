@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -186,7 +187,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return this.TaxPayer >=1? customerTaxPayer ?? (customerTaxPayer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.TaxPayer.ToString())[0]) : null;
+                return this.TaxPayer >=1? customerTaxPayer ?? (customerTaxPayer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.TaxPayer.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -197,7 +198,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return this.StateOfResidence >=1? addressStateStateOfResidence ?? (addressStateStateOfResidence = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + this.StateOfResidence.ToString())[0]) : null;
+                return this.StateOfResidence >=1? addressStateStateOfResidence ?? (addressStateStateOfResidence = DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + this.StateOfResidence.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 
-                return this.CurrencyFK != null? currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString())[0]) : null;
+                return this.CurrencyFK != null? currencyCurrencyFK ?? (currencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).FirstOrDefault()) : null;
             }
         }
 

@@ -1,6 +1,7 @@
 namespace ErpWeb.Services.Models
 {
   #region Objects
+      using System.Linq;
       using System;
       using System.Collections.Generic;
       using System.ComponentModel.DataAnnotations.Schema;
@@ -42,19 +43,19 @@ namespace ErpWeb.Services.Models
           [ForeignKey("TaxPayer")]
           public virtual Customer CustomerTaxPayer
           {
-              get { return TaxPayer < 1 ? null : (_CustomerTaxPayer = _CustomerTaxPayer ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + TaxPayer)[0]); }
+              get { return TaxPayer < 1 ? null : (_CustomerTaxPayer = _CustomerTaxPayer ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + TaxPayer).FirstOrDefault()); }
           }
           [InverseProperty("WhtDeductionStateOfResidences")]
           [ForeignKey("StateOfResidence")]
           public virtual AddressState AddressStateStateOfResidence
           {
-              get { return StateOfResidence < 1 ? null : (_AddressStateStateOfResidence = _AddressStateStateOfResidence ?? DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + StateOfResidence)[0]); }
+              get { return StateOfResidence < 1 ? null : (_AddressStateStateOfResidence = _AddressStateStateOfResidence ?? DTO.AddressState_X("SELECT * FROM tbAddressState WHERE EntryID = " + StateOfResidence).FirstOrDefault()); }
           }
           [InverseProperty("WhtDeductionCurrencyFKs")]
           [ForeignKey("CurrencyFK")]
           public virtual Currency CurrencyCurrencyFK
           {
-              get { return !CurrencyFK.HasValue ? null : (_CurrencyCurrencyFK = _CurrencyCurrencyFK ?? DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK)[0]); }
+              get { return !CurrencyFK.HasValue ? null : (_CurrencyCurrencyFK = _CurrencyCurrencyFK ?? DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).FirstOrDefault()); }
           }
           #endif
           #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 
 namespace ErpWeb.Services.Models
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
         // No lookup runs for an FK under 1. After the first load, the cached parent is kept even
         // if WhtDeductionFK changes.
         if (WhtDeductionFK >= 1)
-          return _whtDeduction ?? (_whtDeduction = DTO.WhtDeduction_X("SELECT * FROM tbWhtDeduction WHERE EntryID = " + this.WhtDeductionFK.ToString())[0]);
+          return _whtDeduction ?? (_whtDeduction = DTO.WhtDeduction_X("SELECT * FROM tbWhtDeduction WHERE EntryID = " + this.WhtDeductionFK.ToString()).FirstOrDefault());
         return null;
       }
     }
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
       {
         // Only null skips the lookup; 0 or a negative id still queries.
         if (AttachmentType.HasValue)
-          return _attachmentType ?? (_attachmentType = DTO.WhtDeductionAttachmentType_X("SELECT * FROM tbWhtDeductionAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]);
+          return _attachmentType ?? (_attachmentType = DTO.WhtDeductionAttachmentType_X("SELECT * FROM tbWhtDeductionAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault());
         return null;
       }
     }

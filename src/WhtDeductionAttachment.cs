@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {                
-                if (WhtDeductionFK >= 1) return _EXTENSION_WhtDeductionFK ?? (_EXTENSION_WhtDeductionFK = DTO.WhtDeduction_X("SELECT * FROM tbWhtDeduction WHERE EntryID=" + WhtDeductionFK.ToString())[0]);
+                if (WhtDeductionFK >= 1) return _EXTENSION_WhtDeductionFK ?? (_EXTENSION_WhtDeductionFK = DTO.WhtDeduction_X("SELECT * FROM tbWhtDeduction WHERE EntryID=" + WhtDeductionFK.ToString()).FirstOrDefault());
                 else return null;
             }
         }
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
                         get
                         {
                 
-                            if (AttachmentType.HasValue)  return _EXTENSION_AttachmentType ?? (_EXTENSION_AttachmentType = DTO.WhtDeductionAttachmentType_X("SELECT * FROM tbWhtDeductionAttachmentType WHERE EntryID=" + AttachmentType.ToString())[0]);
+                            if (AttachmentType.HasValue)  return _EXTENSION_AttachmentType ?? (_EXTENSION_AttachmentType = DTO.WhtDeductionAttachmentType_X("SELECT * FROM tbWhtDeductionAttachmentType WHERE EntryID=" + AttachmentType.ToString()).FirstOrDefault());
                             else return null;
                         }
                     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -166,7 +167,7 @@ namespace ErpWeb.Services.Models
       get {
         if (WhtDeductionFK < 1) return null;
 		if (_whtDeductionWhtDeductionFK != null) return _whtDeductionWhtDeductionFK;
-        return _whtDeductionWhtDeductionFK = DTO.WhtDeduction_X("SELECT TOP 1 * FROM WhtDeduction WHERE WhtDeduction.EntryID = " + WhtDeductionFK.ToString())[0]; 
+        return _whtDeductionWhtDeductionFK = DTO.WhtDeduction_X("SELECT TOP 1 * FROM WhtDeduction WHERE WhtDeduction.EntryID = " + WhtDeductionFK.ToString()).FirstOrDefault(); 
       }
     }
     WhtDeduction _whtDeductionWhtDeductionFK;
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
       get {
         if (BankFK < 1) return null;
 		if (_bankBankFK != null) return _bankBankFK;
-        return _bankBankFK = DTO.Bank_X("SELECT TOP 1 * FROM Bank WHERE Bank.EntryID = " + BankFK.ToString())[0]; 
+        return _bankBankFK = DTO.Bank_X("SELECT TOP 1 * FROM Bank WHERE Bank.EntryID = " + BankFK.ToString()).FirstOrDefault(); 
       }
     }
     Bank _bankBankFK;
@@ -194,7 +195,7 @@ namespace ErpWeb.Services.Models
       get {
         if (!CustomerBankAccountFK.HasValue) return null;
 		if (_customerBankAccountCustomerBankAccountFK != null) return _customerBankAccountCustomerBankAccountFK;
-        return _customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT TOP 1 * FROM CustomerBankAccount WHERE CustomerBankAccount.EntryID = " + CustomerBankAccountFK.ToString())[0]; 
+        return _customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT TOP 1 * FROM CustomerBankAccount WHERE CustomerBankAccount.EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault(); 
       }
     }
     CustomerBankAccount _customerBankAccountCustomerBankAccountFK;
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
       get {
         if (InvestmentTypeFK < 1) return null;
 		if (_investmentTypeInvestmentTypeFK != null) return _investmentTypeInvestmentTypeFK;
-        return _investmentTypeInvestmentTypeFK = DTO.InvestmentType_X("SELECT TOP 1 * FROM InvestmentType WHERE InvestmentType.EntryID = " + InvestmentTypeFK.ToString())[0]; 
+        return _investmentTypeInvestmentTypeFK = DTO.InvestmentType_X("SELECT TOP 1 * FROM InvestmentType WHERE InvestmentType.EntryID = " + InvestmentTypeFK.ToString()).FirstOrDefault(); 
       }
     }
     InvestmentType _investmentTypeInvestmentTypeFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
 using System;
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.WhtOnBankInterestFK >= 1
-                    ? _WhtOnBankInterestWhtOnBankInterestFK ?? (_WhtOnBankInterestWhtOnBankInterestFK = DTO.WhtOnBankInterest_X("SELECT * FROM tbWhtOnBankInterest WHERE tbWhtOnBankInterest.IsDeleted = 0 AND EntryID=" + this.WhtOnBankInterestFK.ToString())[0])
+                    ? _WhtOnBankInterestWhtOnBankInterestFK ?? (_WhtOnBankInterestWhtOnBankInterestFK = DTO.WhtOnBankInterest_X("SELECT * FROM tbWhtOnBankInterest WHERE tbWhtOnBankInterest.IsDeleted = 0 AND EntryID=" + this.WhtOnBankInterestFK.ToString()).FirstOrDefault())
                     : null);
             }
         }
@@ -164,7 +165,7 @@ namespace ErpWeb.Services.Models
             {
 
                 return (this.CurrencyFK != null
-                    ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.IsDeleted = 0 AND EntryID=" + this.CurrencyFK.ToString())[0])
+                    ? _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.IsDeleted = 0 AND EntryID=" + this.CurrencyFK.ToString()).FirstOrDefault())
                     : null);
             }
         }
@@ -174,7 +175,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (this.CustomerBankAccountFK >= 1
-                    ? _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.IsDeleted = 0 AND EntryID=" + this.CustomerBankAccountFK.ToString())[0])
+                    ? _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.IsDeleted = 0 AND EntryID=" + this.CustomerBankAccountFK.ToString()).FirstOrDefault())
                     : null);
             }
         }
@@ -185,7 +186,7 @@ namespace ErpWeb.Services.Models
             {
 
                 return (this.PaidBy != null
-                    ? _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer_X("SELECT TOP 1 * FROM tbCustomer WHERE tbCustomer.IsDeleted = 0 AND EntryID=" + this.PaidBy.ToString())[0])
+                    ? _CustomerPaidBy ?? (_CustomerPaidBy = DTO.Customer_X("SELECT TOP 1 * FROM tbCustomer WHERE tbCustomer.IsDeleted = 0 AND EntryID=" + this.PaidBy.ToString()).FirstOrDefault())
                     : null);
             }
         }

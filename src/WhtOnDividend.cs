@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
 
 				if (_WhtDeductionWhtDeductionFK == null)
 				{
-					_WhtDeductionWhtDeductionFK = DTO.WhtDeduction_X($@"WhtDeduction_X {WhtDeductionFK}")[0];
+					_WhtDeductionWhtDeductionFK = DTO.WhtDeduction_X($@"WhtDeduction_X {WhtDeductionFK}").FirstOrDefault();
 				}
 
 				return _WhtDeductionWhtDeductionFK;
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
 
 				if (_CorporateDividendDeclaredBy == null)
 				{
-					_CorporateDividendDeclaredBy = DTO.Corporate_X($@"Corporate_X {DividendDeclaredBy}")[0];
+					_CorporateDividendDeclaredBy = DTO.Corporate_X($@"Corporate_X {DividendDeclaredBy}").FirstOrDefault();
 				}
 
 				return _CorporateDividendDeclaredBy;
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
 
 				if (_CorporateRegistrar == null)
 				{
-					_CorporateRegistrar = DTO.Corporate_X($@"Corporate_X {Registrar}")[0];
+					_CorporateRegistrar = DTO.Corporate_X($@"Corporate_X {Registrar}").FirstOrDefault();
 				}
 
 				return _CorporateRegistrar;

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
                 // Loaded once and cached in _WhtDeduction; later changes to WhtDeductionFK do not
                 // refresh the cached parent. Indexing [0] assumes the lookup returns at least one
                 // row.
-                return WhtDeductionFK < 1 ? null : _WhtDeduction ?? (_WhtDeduction = DTO.WhtDeduction_X("SELECT * FROM tbWhtDeduction WHERE EntryID=" + WhtDeductionFK.ToString())[0]);
+                return WhtDeductionFK < 1 ? null : _WhtDeduction ?? (_WhtDeduction = DTO.WhtDeduction_X("SELECT * FROM tbWhtDeduction WHERE EntryID=" + WhtDeductionFK.ToString()).FirstOrDefault());
             }
         }
         /// <summary>
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
             {
                 // Cached in _Customer after the first read; later changes to Landlord do not
                 // reload it. Indexing [0] assumes the lookup finds a row.
-                return Landlord < 1 ? null : _Customer ?? (_Customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Landlord.ToString())[0]);
+                return Landlord < 1 ? null : _Customer ?? (_Customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + Landlord.ToString()).FirstOrDefault());
             }
         }
         private Customer _Customer;
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             {
                 // Cached in _AddressLocation after the first read; later changes to RentedProperty
                 // do not reload it. Indexing [0] assumes the lookup finds a row.
-                return RentedProperty < 1 ? null : _AddressLocation ?? (_AddressLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + RentedProperty.ToString())[0]);
+                return RentedProperty < 1 ? null : _AddressLocation ?? (_AddressLocation = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID=" + RentedProperty.ToString()).FirstOrDefault());
             }
         }
         private AddressLocation _AddressLocation;

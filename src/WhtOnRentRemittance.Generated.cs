@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.WhtOnRentFK >= 1 ? (this._whtOnRent ?? (this._whtOnRent = DTO.WhtOnRent_X("SELECT * FROM tbWhtOnRent WHERE tbWhtOnRent.EntryID=" + this.WhtOnRentFK)[0])) : null;
+                return this.WhtOnRentFK >= 1 ? (this._whtOnRent ?? (this._whtOnRent = DTO.WhtOnRent_X("SELECT * FROM tbWhtOnRent WHERE tbWhtOnRent.EntryID=" + this.WhtOnRentFK).FirstOrDefault())) : null;
             }
         }
 
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CurrencyFK != null ? (this._currency ?? (this._currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID=" + this.CurrencyFK)[0])) : null;
+                return this.CurrencyFK != null ? (this._currency ?? (this._currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID=" + this.CurrencyFK).FirstOrDefault())) : null;
             }
         }
 
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CustomerBankAccountFK >= 1 ? (this._customerBankAccount ?? (this._customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID=" + this.CustomerBankAccountFK)[0])) : null;
+                return this.CustomerBankAccountFK >= 1 ? (this._customerBankAccount ?? (this._customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID=" + this.CustomerBankAccountFK).FirstOrDefault())) : null;
             }
         }
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.PaidBy != null ? (this._customer ?? (this._customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID=" + this.PaidBy)[0])) : null;
+                return this.PaidBy != null ? (this._customer ?? (this._customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryID=" + this.PaidBy).FirstOrDefault())) : null;
             }
         }
 

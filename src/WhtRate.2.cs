@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WhtTypeFK")]
         public virtual WhtType WhtTypeWhtTypeFK
         {
-            get { return WhtTypeFK < 1 ? null : _WhtTypeWhtTypeFK ?? (_WhtTypeWhtTypeFK = DTO.WhtType_X("SELECT * FROM tbWhtType WHERE EntryID = " + WhtTypeFK.ToString())[0]); }
+            get { return WhtTypeFK < 1 ? null : _WhtTypeWhtTypeFK ?? (_WhtTypeWhtTypeFK = DTO.WhtType_X("SELECT * FROM tbWhtType WHERE EntryID = " + WhtTypeFK.ToString()).FirstOrDefault()); }
         }
         #endif
         private WhtType _WhtTypeWhtTypeFK;

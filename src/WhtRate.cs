@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
 				}
 				else
 				{
-					_WhtTypeWhtTypeFK = _WhtTypeWhtTypeFK ?? DTO.WhtType_X("SELECT * FROM tbWhtType WHERE EntryID=" + this.WhtTypeFK)[0];
+					_WhtTypeWhtTypeFK = _WhtTypeWhtTypeFK ?? DTO.WhtType_X("SELECT * FROM tbWhtType WHERE EntryID=" + this.WhtTypeFK).FirstOrDefault();
 					return _WhtTypeWhtTypeFK;
 				}
 			}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web;
@@ -75,23 +76,23 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("WhtDeductionFK")]
         [InverseProperty("WhtRemittanceWhtDeductionFKs")]
-        public virtual WhtDeduction WhtDeductionWhtDeductionFK => WhtDeductionFK < 1 ? null : (_whtDeduction ?? (_whtDeduction = DTO.WhtDeduction_X("SELECT * FROM tbWhtDeduction WHERE tbWhtDeduction.EntryId=" + WhtDeductionFK)[0]));
+        public virtual WhtDeduction WhtDeductionWhtDeductionFK => WhtDeductionFK < 1 ? null : (_whtDeduction ?? (_whtDeduction = DTO.WhtDeduction_X("SELECT * FROM tbWhtDeduction WHERE tbWhtDeduction.EntryId=" + WhtDeductionFK).FirstOrDefault()));
 
         [ForeignKey("CurrencyFK")]
         [InverseProperty("WhtRemittanceCurrencyFKs")]
-        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : (_currency ?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.EntryId=" + CurrencyFK)[0]));
+        public virtual Currency CurrencyCurrencyFK => CurrencyFK == null ? null : (_currency ?? (_currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE tbCurrency.EntryId=" + CurrencyFK).FirstOrDefault()));
 
         [ForeignKey("RemittedFromAccountFK")]
         [InverseProperty("WhtRemittanceRemittedFromAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountRemittedFromAccountFK => RemittedFromAccountFK == null ? null : (_customerBankAccount ?? (_customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryId=" + RemittedFromAccountFK)[0]));
+        public virtual CustomerBankAccount CustomerBankAccountRemittedFromAccountFK => RemittedFromAccountFK == null ? null : (_customerBankAccount ?? (_customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryId=" + RemittedFromAccountFK).FirstOrDefault()));
 
         [ForeignKey("RemittedToAccountFK")]
         [InverseProperty("WhtRemittanceRemittedToAccountFKs")]
-        public virtual CustomerBankTsa CustomerBankTsaRemittedToAccountFK => RemittedToAccountFK < 1 ? null : (_customerBankTsa ?? (_customerBankTsa = DTO.CustomerBankTsa_X("SELECT * FROM tbCustomerBankTsa WHERE tbCustomerBankTsa.EntryId=" + RemittedToAccountFK)[0]));
+        public virtual CustomerBankTsa CustomerBankTsaRemittedToAccountFK => RemittedToAccountFK < 1 ? null : (_customerBankTsa ?? (_customerBankTsa = DTO.CustomerBankTsa_X("SELECT * FROM tbCustomerBankTsa WHERE tbCustomerBankTsa.EntryId=" + RemittedToAccountFK).FirstOrDefault()));
 
         [ForeignKey("RemittedBy")]
         [InverseProperty("WhtRemittanceRemittedBys")]
-        public virtual Customer CustomerRemittedBy => RemittedBy < 1 ? null : (_customer ?? (_customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryId=" + RemittedBy)[0]));
+        public virtual Customer CustomerRemittedBy => RemittedBy < 1 ? null : (_customer ?? (_customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE tbCustomer.EntryId=" + RemittedBy).FirstOrDefault()));
         #endregion C#/.NET Dynamics
 
         #region " METHODS ALL,  ROW...  "

@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (ParentFK == null) return null;
-                return _WorkItemParentFK ?? (_WorkItemParentFK = DTO.WorkItem_X("SELECT * FROM tbWorkItem WHERE EntryID = " + ParentFK.ToString())[0]);
+                return _WorkItemParentFK ?? (_WorkItemParentFK = DTO.WorkItem_X("SELECT * FROM tbWorkItem WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault());
             }
         }
         private WorkItem _WorkItemParentFK;
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BelongsTo == null) return null;
-                return _CustomerBelongsTo ?? (_CustomerBelongsTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BelongsTo.ToString())[0]);
+                return _CustomerBelongsTo ?? (_CustomerBelongsTo = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BelongsTo.ToString()).FirstOrDefault());
             }
         }
         private Customer _CustomerBelongsTo;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -221,14 +222,14 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WsAccessAuthorizationTokenFK")]
         [InverseProperty("WsAccessAccountBalanceWsAccessAuthorizationTokenFKs")]
         public virtual WsAccessAuthorizationToken WsAccessAuthorizationTokenWsAccessAuthorizationTokenFK
-            => WsAccessAuthorizationTokenFK < 1 ? null : __wsAccessAuthorizationTokenWsAccessAuthorizationTokenFK ?? (__wsAccessAuthorizationTokenWsAccessAuthorizationTokenFK = DTO.WsAccessAuthorizationToken_X("SELECT * FROM tbWsAccessAuthorizationToken WHERE EntryID=" + WsAccessAuthorizationTokenFK.ToString())[0]);
+            => WsAccessAuthorizationTokenFK < 1 ? null : __wsAccessAuthorizationTokenWsAccessAuthorizationTokenFK ?? (__wsAccessAuthorizationTokenWsAccessAuthorizationTokenFK = DTO.WsAccessAuthorizationToken_X("SELECT * FROM tbWsAccessAuthorizationToken WHERE EntryID=" + WsAccessAuthorizationTokenFK.ToString()).FirstOrDefault());
         #endif
 
         #if REPEAT // built in WsAccessAccountBalance.cs
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("WsAccessAccountBalanceCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
-            => CustomerBankAccountFK < 1 ? null : __customerBankAccountCustomerBankAccountFK ?? (__customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString())[0]);
+            => CustomerBankAccountFK < 1 ? null : __customerBankAccountCustomerBankAccountFK ?? (__customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString()).FirstOrDefault());
         #endif
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

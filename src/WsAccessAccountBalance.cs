@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             // No query runs when the key is below 1, and the property returns null. Otherwise the
             // first row of the view lookup is cached in the field and returned on later reads
             // without querying again. If the lookup returns no rows, indexing [0] throws.
-            get { return (WsAccessAuthorizationTokenFK >= 1 ? cWsAccessAuthorizationTokenWsAccessAuthorizationTokenFK ?? ( cWsAccessAuthorizationTokenWsAccessAuthorizationTokenFK = (DTO.WsAccessAuthorizationToken_X("SELECT * FROM vwWsAccessAuthorizationToken WHERE EntryID = " + WsAccessAuthorizationTokenFK.ToString() + ""))[0] ) : null); }
+            get { return (WsAccessAuthorizationTokenFK >= 1 ? cWsAccessAuthorizationTokenWsAccessAuthorizationTokenFK ?? ( cWsAccessAuthorizationTokenWsAccessAuthorizationTokenFK = (DTO.WsAccessAuthorizationToken_X("SELECT * FROM vwWsAccessAuthorizationToken WHERE EntryID = " + WsAccessAuthorizationTokenFK.ToString() + "")).FirstOrDefault() ) : null); }
         }
         CustomerBankAccount cCustomerBankAccountCustomerBankAccountFK;
         [ForeignKey("CustomerBankAccountFK")]
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
         {
             // Same rule as the token parent. A key below 1 gives null, and a key of 1 or more
             // loads once, caches the first row, and throws if the view returns no rows.
-            get { return (CustomerBankAccountFK >= 1 ? cCustomerBankAccountCustomerBankAccountFK ?? ( cCustomerBankAccountCustomerBankAccountFK = (DTO.CustomerBankAccount_X("SELECT * FROM vwCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString() + ""))[0] ) : null); }
+            get { return (CustomerBankAccountFK >= 1 ? cCustomerBankAccountCustomerBankAccountFK ?? ( cCustomerBankAccountCustomerBankAccountFK = (DTO.CustomerBankAccount_X("SELECT * FROM vwCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString() + "")).FirstOrDefault() ) : null); }
         }
         
         

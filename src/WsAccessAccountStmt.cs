@@ -93,7 +93,7 @@ CREATE TABLE [dbo].[tbWsAccessAccountStmt] (
         [InverseProperty("WsAccessAccountStmtWsAccessAuthorizationTokenFKs")]
         public virtual WsAccessAuthorizationToken WsAccessAuthorizationTokenWsAccessAuthorizationTokenFK
         {
-            get { return WsAccessAuthorizationTokenFK < 1 ? null : (_WsAccessAuthorizationTokenWsAccessAuthorizationTokenFK ?? (_WsAccessAuthorizationTokenWsAccessAuthorizationTokenFK = DTO.WsAccessAuthorizationToken_X("SELECT * FROM tbWsAccessAuthorizationToken WHERE EntryID = " + WsAccessAuthorizationTokenFK)[0])); }
+            get { return WsAccessAuthorizationTokenFK < 1 ? null : (_WsAccessAuthorizationTokenWsAccessAuthorizationTokenFK ?? (_WsAccessAuthorizationTokenWsAccessAuthorizationTokenFK = DTO.WsAccessAuthorizationToken_X("SELECT * FROM tbWsAccessAuthorizationToken WHERE EntryID = " + WsAccessAuthorizationTokenFK).FirstOrDefault())); }
         }
         /// <summary>
         /// Returns the parent object by loading it from the DB first time it's accessed,
@@ -103,7 +103,7 @@ CREATE TABLE [dbo].[tbWsAccessAccountStmt] (
         [InverseProperty("WsAccessAccountStmtCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         {
-            get { return CustomerBankAccountFK < 1 ? null : (_CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK)[0])); }
+            get { return CustomerBankAccountFK < 1 ? null : (_CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK).FirstOrDefault())); }
         }
         private static string _SysDataSP = "SysDataSP_Model";
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

@@ -2,6 +2,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -225,7 +226,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsAccessAccountStmtFK < 1 ? null : _WsAccessAccountStmtWsAccessAccountStmtFK ?? (_WsAccessAccountStmtWsAccessAccountStmtFK = DTO.WsAccessAccountStmt_X(@"SELECT * FROM tbWsAccessAccountStmt WHERE tbWsAccessAccountStmt.EntryID = " + WsAccessAccountStmtFK.ToString())[0]);
+                return WsAccessAccountStmtFK < 1 ? null : _WsAccessAccountStmtWsAccessAccountStmtFK ?? (_WsAccessAccountStmtWsAccessAccountStmtFK = DTO.WsAccessAccountStmt_X(@"SELECT * FROM tbWsAccessAccountStmt WHERE tbWsAccessAccountStmt.EntryID = " + WsAccessAccountStmtFK.ToString()).FirstOrDefault());
             }
         }
         private WsAccessAccountStmt _WsAccessAccountStmtWsAccessAccountStmtFK;
@@ -235,7 +236,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !TransPartyBankAccountFK.HasValue ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID = " + TransPartyBankAccountFK.ToString())[0]);
+                return !TransPartyBankAccountFK.HasValue ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE tbCustomerBankAccount.EntryID = " + TransPartyBankAccountFK.ToString()).FirstOrDefault());
             }
         }
         private CustomerBankAccount _CustomerBankAccountTransPartyBankAccountFK;

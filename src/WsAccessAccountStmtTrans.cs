@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsAccessAccountStmtTransWsAccessAccountStmtFKs")]
         public virtual WsAccessAccountStmt WsAccessAccountStmtWsAccessAccountStmtFK
         {
-            get { return WsAccessAccountStmtFK < 1 ? null : _WsAccessAccountStmtWsAccessAccountStmtFK = _WsAccessAccountStmtWsAccessAccountStmtFK ?? DTO.WsAccessAccountStmt_X("SELECT * FROM WsAccessAccountStmt WHERE EntryID = " + WsAccessAccountStmtFK.ToString())[0]; }
+            get { return WsAccessAccountStmtFK < 1 ? null : _WsAccessAccountStmtWsAccessAccountStmtFK = _WsAccessAccountStmtWsAccessAccountStmtFK ?? DTO.WsAccessAccountStmt_X("SELECT * FROM WsAccessAccountStmt WHERE EntryID = " + WsAccessAccountStmtFK.ToString()).FirstOrDefault(); }
         }
         #endif
 
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsAccessAccountStmtTransTransPartyBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK
         {
-            get { return TransPartyBankAccountFK.HasValue == false ? null : _CustomerBankAccountTransPartyBankAccountFK = _CustomerBankAccountTransPartyBankAccountFK ?? DTO.CustomerBankAccount_X("SELECT * FROM CustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK.ToString())[0]; }
+            get { return TransPartyBankAccountFK.HasValue == false ? null : _CustomerBankAccountTransPartyBankAccountFK = _CustomerBankAccountTransPartyBankAccountFK ?? DTO.CustomerBankAccount_X("SELECT * FROM CustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK.ToString()).FirstOrDefault(); }
         }
         #endif
 

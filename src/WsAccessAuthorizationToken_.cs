@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -59,7 +60,7 @@ namespace ErpWeb.Services.Models
                     {
                         if(_WsAccessApiWsAccessApiFK == null)
                         {
-                            _WsAccessApiWsAccessApiFK = DTO.WsAccessApi_X("SELECT * FROM [dbo].[tbWsAccessApi] WHERE [EntryID]=" + WsAccessApiFK)[0];
+                            _WsAccessApiWsAccessApiFK = DTO.WsAccessApi_X("SELECT * FROM [dbo].[tbWsAccessApi] WHERE [EntryID]=" + WsAccessApiFK).FirstOrDefault();
                         }
                         return _WsAccessApiWsAccessApiFK;
                     } else

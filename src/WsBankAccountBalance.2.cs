@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.Web;
@@ -242,7 +243,7 @@ namespace ErpWeb.Services.Models
                 // The parent is loaded once and kept, and the cache is never cleared. Changing
                 // WsBankApiFK after the first read still returns the earlier parent.
                 if (_wsBankApiWsBankApiFK == null)
-                    _wsBankApiWsBankApiFK = DTO.WsBankApi_X("SELECT * FROM tbWsBankApi WHERE [EntryId]=" + WsBankApiFK.ToString())[0];
+                    _wsBankApiWsBankApiFK = DTO.WsBankApi_X("SELECT * FROM tbWsBankApi WHERE [EntryId]=" + WsBankApiFK.ToString()).FirstOrDefault();
                 return _wsBankApiWsBankApiFK;
             }
         }
@@ -257,7 +258,7 @@ namespace ErpWeb.Services.Models
                 // The parent is loaded once and kept, and the cache is never cleared. Changing
                 // SenderFK after the first read still returns the earlier parent.
                 if (_customerBankAccountSenderFK == null)
-                    _customerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE [EntryId]=" + SenderFK.ToString())[0];
+                    _customerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE [EntryId]=" + SenderFK.ToString()).FirstOrDefault();
                 return _customerBankAccountSenderFK;
 
             }

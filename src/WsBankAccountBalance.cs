@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("WsBankApiFK")]
         [InverseProperty("WsBankAccountBalanceWsBankApiFKs")]
         public virtual WsBankApi WsBankApiWsBankApiFK {
-            get { return this.WsBankApiFK < 1 ? null : this.WsBankApiRec ?? (this.WsBankApiRec = DTO.WsBankApi_X("SELECT * FROM tbWsBankApi WHERE EntryID=" + this.WsBankApiFK.ToString())[0]); }
+            get { return this.WsBankApiFK < 1 ? null : this.WsBankApiRec ?? (this.WsBankApiRec = DTO.WsBankApi_X("SELECT * FROM tbWsBankApi WHERE EntryID=" + this.WsBankApiFK.ToString()).FirstOrDefault()); }
         }
         #endif
 
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models {
         [InverseProperty("WsBankAccountBalanceSenderFKs")]
         [ForeignKey("SenderFK")]
         public virtual CustomerBankAccount CustomerBankAccountSenderFK {
-            get { return this.SenderFK < 1 ? null : this.CustomerBankAccountRec ?? (this.CustomerBankAccountRec = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.SenderFK.ToString())[0]); }
+            get { return this.SenderFK < 1 ? null : this.CustomerBankAccountRec ?? (this.CustomerBankAccountRec = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.SenderFK.ToString()).FirstOrDefault()); }
         }
         #endif
         #endregion

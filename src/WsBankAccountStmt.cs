@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -149,22 +150,22 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("WsBankApiFK")]
 		[InverseProperty("WsBankAccountStmtWsBankApiFKs")]
 		public virtual WsBankApi WsBankApiWsBankApiFK =>
-			this.WsBankApiFK < 1 ? null : this._WsBankApiWsBankApiFK ?? (this._WsBankApiWsBankApiFK = DTO.WsBankApi_X("SELECT * FROM tbWsBankApi WHERE EntryID = " + this.WsBankApiFK.ToString())[0]);
+			this.WsBankApiFK < 1 ? null : this._WsBankApiWsBankApiFK ?? (this._WsBankApiWsBankApiFK = DTO.WsBankApi_X("SELECT * FROM tbWsBankApi WHERE EntryID = " + this.WsBankApiFK.ToString()).FirstOrDefault());
 
 		[InverseProperty("WsBankAccountStmtSenderFKs")]
 		[ForeignKey("SenderFK")]
 		public virtual CustomerBankAccount CustomerBankAccountSenderFK =>
-			this.SenderFK < 1 ? null : this._CustomerBankAccountSenderFK ?? (this._CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK.ToString())[0]);
+			this.SenderFK < 1 ? null : this._CustomerBankAccountSenderFK ?? (this._CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK.ToString()).FirstOrDefault());
 
 		[InverseProperty("WsBankAccountStmtCustomerMandateFKs")]
 		[ForeignKey("CustomerMandateFK")]
 		public virtual CustomerMandate CustomerMandateCustomerMandateFK =>
-			this.CustomerMandateFK.HasValue == false ? null : this._CustomerMandateCustomerMandateFK ?? (this._CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + this.CustomerMandateFK.ToString())[0]);
+			this.CustomerMandateFK.HasValue == false ? null : this._CustomerMandateCustomerMandateFK ?? (this._CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + this.CustomerMandateFK.ToString()).FirstOrDefault());
 
 		[ForeignKey("IppFundingAccountFK")]
 		[InverseProperty("WsBankAccountStmtIppFundingAccountFKs")]
 		public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK =>
-			this.IppFundingAccountFK.HasValue == false ? null : this._IppFundingAccountIppFundingAccountFK ?? (this._IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + this.IppFundingAccountFK.ToString())[0]);
+			this.IppFundingAccountFK.HasValue == false ? null : this._IppFundingAccountIppFundingAccountFK ?? (this._IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + this.IppFundingAccountFK.ToString()).FirstOrDefault());
 
 		#region GetCollection
 

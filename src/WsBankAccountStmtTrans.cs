@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -255,7 +256,7 @@ namespace ErpWeb.Services.Models
 
                 if (__WsBankAccountStmtWsBankAccountStmtFK != null) return __WsBankAccountStmtWsBankAccountStmtFK;
                 return __WsBankAccountStmtWsBankAccountStmtFK = DTO.WsBankAccountStmt_X(
-                    "SELECT * FROM tbWsBankAccountStmt WHERE [EntryID] = " + WsBankAccountStmtFK.ToString())[0];
+                    "SELECT * FROM tbWsBankAccountStmt WHERE [EntryID] = " + WsBankAccountStmtFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -273,7 +274,7 @@ namespace ErpWeb.Services.Models
                 if (__CustomerBankAccountTransPartyBankAccountFK != null)
                     return __CustomerBankAccountTransPartyBankAccountFK;
                 return __CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X(
-                    "SELECT * FROM tbCustomerBankAccount WHERE [EntryID] = " + TransPartyBankAccountFK.ToString())[0];
+                    "SELECT * FROM tbCustomerBankAccount WHERE [EntryID] = " + TransPartyBankAccountFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -290,7 +291,7 @@ namespace ErpWeb.Services.Models
 
                 if (__CustomerPayerFK != null) return __CustomerPayerFK;
                 return __CustomerPayerFK = DTO.Customer_X(
-                    "SELECT * FROM tbCustomer WHERE [EntryID] = " + PayerFK.ToString())[0];
+                    "SELECT * FROM tbCustomer WHERE [EntryID] = " + PayerFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -307,7 +308,7 @@ namespace ErpWeb.Services.Models
 
                 if (__CustomerPayeeFK != null) return __CustomerPayeeFK;
                 return __CustomerPayeeFK = DTO.Customer_X(
-                    "SELECT * FROM tbCustomer WHERE [EntryID] = " + PayeeFK.ToString())[0];
+                    "SELECT * FROM tbCustomer WHERE [EntryID] = " + PayeeFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -324,7 +325,7 @@ namespace ErpWeb.Services.Models
 
                 if (__PostingChartPostingChartFK != null) return __PostingChartPostingChartFK;
                 return __PostingChartPostingChartFK = DTO.PostingChart_X(
-                    "SELECT * FROM tbPostingChart WHERE [EntryID] = " + PostingChartFK.ToString())[0];
+                    "SELECT * FROM tbPostingChart WHERE [EntryID] = " + PostingChartFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -341,7 +342,7 @@ namespace ErpWeb.Services.Models
 
                 if (__IcePaymentIcePaymentFK != null) return __IcePaymentIcePaymentFK;
                 return __IcePaymentIcePaymentFK = DTO.IcePayment_X(
-                    "SELECT * FROM tbIcePayment WHERE [EntryID] = " + IcePaymentFK.ToString())[0];
+                    "SELECT * FROM tbIcePayment WHERE [EntryID] = " + IcePaymentFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -358,7 +359,7 @@ namespace ErpWeb.Services.Models
 
                 if (__IceCheckIceCheckFK != null) return __IceCheckIceCheckFK;
                 return __IceCheckIceCheckFK = DTO.IceCheck_X(
-                    "SELECT * FROM tbIceCheck WHERE [EntryID] = " + IceCheckFK.ToString())[0];
+                    "SELECT * FROM tbIceCheck WHERE [EntryID] = " + IceCheckFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -375,7 +376,7 @@ namespace ErpWeb.Services.Models
 
                 if (__JobJobFK != null) return __JobJobFK;
                 return __JobJobFK = DTO.Job_X(
-                    "SELECT * FROM tbJob WHERE [EntryID] = " + JobFK.ToString())[0];
+                    "SELECT * FROM tbJob WHERE [EntryID] = " + JobFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -392,7 +393,7 @@ namespace ErpWeb.Services.Models
 
                 if (__TaxableTransactionTaxableTransactionFK != null) return __TaxableTransactionTaxableTransactionFK;
                 return __TaxableTransactionTaxableTransactionFK = DTO.TaxableTransaction_X(
-                    "SELECT * FROM tbTaxableTransaction WHERE [EntryID] = " + TaxableTransactionFK.ToString())[0];
+                    "SELECT * FROM tbTaxableTransaction WHERE [EntryID] = " + TaxableTransactionFK.ToString()).FirstOrDefault();
             }
         }
 

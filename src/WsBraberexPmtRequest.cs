@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
         public virtual WsBraberexApi WsBraberexApiWsBraberexApiFK {
             get {
                 return WsBraberexApiFK < 1 ? null : WsBraberexApiFK_XSource
-                    ?? (WsBraberexApiFK_XSource = DTO.WsBraberexApi_X("SELECT * FROM tbWsBraberexApi WHERE EntryID=" + WsBraberexApiFK)[0]);
+                    ?? (WsBraberexApiFK_XSource = DTO.WsBraberexApi_X("SELECT * FROM tbWsBraberexApi WHERE EntryID=" + WsBraberexApiFK).FirstOrDefault());
             }
         }
             [System.ComponentModel.DataAnnotations.Schema.InverseProperty("WsBraberexPmtRequestSenderFKs")]
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
         public virtual CustomerBankAccount CustomerBankAccountSenderFK {
             get {
                 return SenderFK < 1 ? null : SenderFK_XSource
-                    ?? (SenderFK_XSource = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK)[0]);
+                    ?? (SenderFK_XSource = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK).FirstOrDefault());
             }
         }
             [System.ComponentModel.DataAnnotations.Schema.ForeignKey(nameof(CustomerMandateFK))]
@@ -106,7 +107,7 @@ namespace ErpWeb.Services.Models
         public virtual CustomerMandate CustomerMandateCustomerMandateFK {
             get {
                 return !CustomerMandateFK.HasValue ? null : CustomerMandateFK_XSource
-                    ?? (CustomerMandateFK_XSource = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK)[0]);
+                    ?? (CustomerMandateFK_XSource = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK).FirstOrDefault());
             }
         }
             [System.ComponentModel.DataAnnotations.Schema.ForeignKey(nameof(ProcessingBankAccountFK))]
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
         public virtual CustomerBankAccount CustomerBankAccountProcessingBankAccountFK {
             get {
                 return !ProcessingBankAccountFK.HasValue ? null : ProcessingBankAccountFK_XSource
-                    ?? (ProcessingBankAccountFK_XSource = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + ProcessingBankAccountFK)[0]);
+                    ?? (ProcessingBankAccountFK_XSource = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + ProcessingBankAccountFK).FirstOrDefault());
             }
         }
             [System.ComponentModel.DataAnnotations.Schema.InverseProperty("WsBraberexPmtRequestAggregatorBankAccountFKs")]
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
         public virtual CustomerBankAccount CustomerBankAccountAggregatorBankAccountFK {
             get {
                 return !AggregatorBankAccountFK.HasValue ? null : AggregatorBankAccountFK_XSource
-                    ?? (AggregatorBankAccountFK_XSource = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + AggregatorBankAccountFK)[0]);
+                    ?? (AggregatorBankAccountFK_XSource = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + AggregatorBankAccountFK).FirstOrDefault());
             }
         }
             [System.ComponentModel.DataAnnotations.Schema.ForeignKey(nameof(IppFundingAccountFK))]
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
         public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK {
             get {
                 return !IppFundingAccountFK.HasValue ? null : IppFundingAccountFK_XSource
-                    ?? (IppFundingAccountFK_XSource = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK)[0]);
+                    ?? (IppFundingAccountFK_XSource = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK).FirstOrDefault());
             }
         }
             [System.ComponentModel.DataAnnotations.Schema.ForeignKey(nameof(IceCheckFK))]
@@ -138,7 +139,7 @@ namespace ErpWeb.Services.Models
         public virtual IceCheck IceCheckIceCheckFK {
             get {
                 return !IceCheckFK.HasValue ? null : IceCheckFK_XSource
-                    ?? (IceCheckFK_XSource = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK)[0]);
+                    ?? (IceCheckFK_XSource = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK).FirstOrDefault());
             }
         }
             [System.ComponentModel.DataAnnotations.Schema.InverseProperty("WsBraberexPmtRequestIcePaymentFKs")]
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
         public virtual IcePayment IcePaymentIcePaymentFK {
             get {
                 return !IcePaymentFK.HasValue ? null : IcePaymentFK_XSource
-                    ?? (IcePaymentFK_XSource = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK)[0]);
+                    ?? (IcePaymentFK_XSource = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK).FirstOrDefault());
             }
         }
 

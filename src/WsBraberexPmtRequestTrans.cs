@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Diagnostics.CodeAnalysis;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("WsBraberexPmtRequestFK"), InverseProperty("WsBraberexPmtRequestTransWsBraberexPmtRequestFKs")]
         public virtual WsBraberexPmtRequest WsBraberexPmtRequestWsBraberexPmtRequestFK { get {
             if (WsBraberexPmtRequestFK >= 1) {
-                return _WsBraberexPmtRequestWsBraberexPmtRequestFK ?? ( _WsBraberexPmtRequestWsBraberexPmtRequestFK = DTO.WsBraberexPmtRequest_X("SELECT * FROM tbWsBraberexPmtRequest WHERE EntryID="+WsBraberexPmtRequestFK)[0] ); ;
+                return _WsBraberexPmtRequestWsBraberexPmtRequestFK ?? ( _WsBraberexPmtRequestWsBraberexPmtRequestFK = DTO.WsBraberexPmtRequest_X("SELECT * FROM tbWsBraberexPmtRequest WHERE EntryID="+WsBraberexPmtRequestFK).FirstOrDefault() ); ;
             } else {
                 return null;
             }
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("BeneficiaryFK"), InverseProperty("WsBraberexPmtRequestTransBeneficiaryFKs")]
         public virtual CustomerBankAccount CustomerBankAccountBeneficiaryFK { get {
             if (BeneficiaryFK >= 1) {
-                return _CustomerBankAccountBeneficiaryFK ?? ( _CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID="+BeneficiaryFK)[0] ); ;
+                return _CustomerBankAccountBeneficiaryFK ?? ( _CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID="+BeneficiaryFK).FirstOrDefault() ); ;
             } else {
                 return null;
             }
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("IcePaymentFK"), InverseProperty("WsBraberexPmtRequestTransIcePaymentFKs")]
         public virtual IcePayment IcePaymentIcePaymentFK { get {
             if (IcePaymentFK.HasValue) {
-                return _IcePaymentIcePaymentFK ?? ( _IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID="+IcePaymentFK)[0] ); ;
+                return _IcePaymentIcePaymentFK ?? ( _IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID="+IcePaymentFK).FirstOrDefault() ); ;
             } else {
                 return null;
             }
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models {
         [ForeignKey("EmployeeNetPayFK"), InverseProperty("WsBraberexPmtRequestTransEmployeeNetPayFKs")]
         public virtual EmployeeNetpay EmployeeNetpayEmployeeNetPayFK { get {
             if (EmployeeNetPayFK.HasValue) {
-                return _EmployeeNetpayEmployeeNetPayFK ?? ( _EmployeeNetpayEmployeeNetPayFK = DTO.EmployeeNetpay_X("SELECT * FROM tbEmployeeNetpay WHERE EntryID="+EmployeeNetPayFK)[0] ); ;
+                return _EmployeeNetpayEmployeeNetPayFK ?? ( _EmployeeNetpayEmployeeNetPayFK = DTO.EmployeeNetpay_X("SELECT * FROM tbEmployeeNetpay WHERE EntryID="+EmployeeNetPayFK).FirstOrDefault() ); ;
             } else {
                 return null;
             }

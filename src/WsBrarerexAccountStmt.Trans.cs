@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (WsBrarerexAccountStmtFK < 1) return null;
-                return _wsBrarerexAccountStmt ?? (_wsBrarerexAccountStmt = DTO.WsBrarerexAccountStmt_X("SELECT * FROM tbWsBrarerexAccountStmt WHERE EntryID = " + WsBrarerexAccountStmtFK)[0]);
+                return _wsBrarerexAccountStmt ?? (_wsBrarerexAccountStmt = DTO.WsBrarerexAccountStmt_X("SELECT * FROM tbWsBrarerexAccountStmt WHERE EntryID = " + WsBrarerexAccountStmtFK).FirstOrDefault());
             }
         }
 
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!TransPartyBankAccountFK.HasValue) return null;
-                return _customerBankAccount ?? (_customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK)[0]);
+                return _customerBankAccount ?? (_customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
             { 
                 return (this.WsBrarerexApiFK >= 1) ?
                     _WsBrarerexApiWsBrarerexApiFK ??
-                        (_WsBrarerexApiWsBrarerexApiFK = DTO.WsBrarerexApi_X("SELECT * FROM tbWsBrarerexApi WHERE EntryID = " + this.WsBrarerexApiFK.ToString())[0]) : null;
+                        (_WsBrarerexApiWsBrarerexApiFK = DTO.WsBrarerexApi_X("SELECT * FROM tbWsBrarerexApi WHERE EntryID = " + this.WsBrarerexApiFK.ToString()).FirstOrDefault()) : null;
             }
         }
         
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
             { 
                 return (this.SenderFK >= 1) ?
                     _CustomerBankAccountSenderFK ??
-                        (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK.ToString())[0]) : null;
+                        (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK.ToString()).FirstOrDefault()) : null;
             }
         }
         
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
             { 
                 return (this.CustomerMandateFK.HasValue) ?
                     _CustomerMandateCustomerMandateFK ??
-                        (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + this.CustomerMandateFK.Value.ToString())[0]) : null;
+                        (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + this.CustomerMandateFK.Value.ToString()).FirstOrDefault()) : null;
             }
         }
         
@@ -193,7 +194,7 @@ namespace ErpWeb.Services.Models
             { 
                 return (this.IppFundingAccountFK.HasValue) ?
                     _IppFundingAccountIppFundingAccountFK ??
-                        (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + this.IppFundingAccountFK.Value.ToString())[0]) : null;
+                        (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + this.IppFundingAccountFK.Value.ToString()).FirstOrDefault()) : null;
             }
         }
         

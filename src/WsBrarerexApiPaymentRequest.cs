@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("WsBrarerexApiFK")]
 		[InverseProperty("WsBrarerexApiPaymentRequestWsBrarerexApiFKs")]
-        public virtual WsBrarerexApi WsBrarerexApiWsBrarerexApiFK => (WsBrarerexApiFK<1 ? null : _WsBrarerexApiFK ?? (_WsBrarerexApiFK=DTO.WsBrarerexApi_X("SELECT * FROM tbWsBrarerexApi WHERE EntryID = "+WsBrarerexApiFK)[0]));
+        public virtual WsBrarerexApi WsBrarerexApiWsBrarerexApiFK => (WsBrarerexApiFK<1 ? null : _WsBrarerexApiFK ?? (_WsBrarerexApiFK=DTO.WsBrarerexApi_X("SELECT * FROM tbWsBrarerexApi WHERE EntryID = "+WsBrarerexApiFK).FirstOrDefault()));
 		
 		private WsBrarerexApi _WsBrarerexApiFK;
 
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("SenderFK")]
 		[InverseProperty("WsBrarerexApiPaymentRequestSenderFKs")]
-		public virtual CustomerBankAccount CustomerBankAccountSenderFK => (SenderFK<1 ? null : _SenderFK ?? (_SenderFK=DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = "+SenderFK)[0]));
+		public virtual CustomerBankAccount CustomerBankAccountSenderFK => (SenderFK<1 ? null : _SenderFK ?? (_SenderFK=DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = "+SenderFK).FirstOrDefault()));
 		
 		private CustomerBankAccount _SenderFK;
 
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("IcePaymentFK")]
 		[InverseProperty("WsBrarerexApiPaymentRequestIcePaymentFKs")]
-		public virtual IcePayment IcePaymentIcePaymentFK => (IcePaymentFK==null ? null : _IcePaymentFK ?? (_IcePaymentFK=DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = "+IcePaymentFK)[0]));
+		public virtual IcePayment IcePaymentIcePaymentFK => (IcePaymentFK==null ? null : _IcePaymentFK ?? (_IcePaymentFK=DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = "+IcePaymentFK).FirstOrDefault()));
 		
 		private IcePayment _IcePaymentFK;
 
@@ -249,7 +249,7 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("CustomerMandateFK")]
 		[InverseProperty("WsBrarerexApiPaymentRequestCustomerMandateFKs")]
-		public virtual CustomerMandate CustomerMandateCustomerMandateFK => (CustomerMandateFK==null ? null : _CustomerMandateFK ?? (_CustomerMandateFK=DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = "+CustomerMandateFK)[0]));
+		public virtual CustomerMandate CustomerMandateCustomerMandateFK => (CustomerMandateFK==null ? null : _CustomerMandateFK ?? (_CustomerMandateFK=DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = "+CustomerMandateFK).FirstOrDefault()));
 		
 		private CustomerMandate _CustomerMandateFK;
 
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
 
 		[ForeignKey("IppFundingAccountFK")]
 		[InverseProperty("WsBrarerexApiPaymentRequestIppFundingAccountFKs")]
-		public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK => (IppFundingAccountFK==null ? null : _IppFundingAccountFK ?? (_IppFundingAccountFK=DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = "+IppFundingAccountFK)[0]));
+		public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK => (IppFundingAccountFK==null ? null : _IppFundingAccountFK ?? (_IppFundingAccountFK=DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = "+IppFundingAccountFK).FirstOrDefault()));
 		
 		private IppFundingAccount _IppFundingAccountFK;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.WsBrarerexApiPaymentRequestFK < 1 ? null : this._WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK ?? (this._WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK = DTO.WsBrarerexApiPaymentRequest_X("SELECT * FROM tbWsBrarerexApiPaymentRequest WHERE EntryID = " + this.WsBrarerexApiPaymentRequestFK.ToString())[0]);
+                return this.WsBrarerexApiPaymentRequestFK < 1 ? null : this._WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK ?? (this._WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK = DTO.WsBrarerexApiPaymentRequest_X("SELECT * FROM tbWsBrarerexApiPaymentRequest WHERE EntryID = " + this.WsBrarerexApiPaymentRequestFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.BeneficiaryFK < 1 ? null : this._CustomerBankAccountBeneficiaryFK ?? (this._CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.BeneficiaryFK.ToString())[0]);
+                return this.BeneficiaryFK < 1 ? null : this._CustomerBankAccountBeneficiaryFK ?? (this._CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.BeneficiaryFK.ToString()).FirstOrDefault());
             }
         }
         #endregion 

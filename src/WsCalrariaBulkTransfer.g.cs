@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if(WsCalrariaApiFK >= 1) {
 					if (_WsCalrariaApiWsCalrariaApiFK == null) {
-						_WsCalrariaApiWsCalrariaApiFK = DTO.WsCalrariaApi_X("SELECT * FROM tbWsCalrariaApi WHERE EntryID = " + WsCalrariaApiFK)[0];
+						_WsCalrariaApiWsCalrariaApiFK = DTO.WsCalrariaApi_X("SELECT * FROM tbWsCalrariaApi WHERE EntryID = " + WsCalrariaApiFK).FirstOrDefault();
 					}
 				}
 				else return null;
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if(SenderFK >= 1) {
 					if (_CustomerBankAccountSenderFK == null) {
-						_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK)[0];
+						_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK).FirstOrDefault();
 					}
 				}
 				else return null;
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if(IcePaymentFK.HasValue) {
 					if (_IcePaymentIcePaymentFK == null) {
-						_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK)[0];
+						_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK).FirstOrDefault();
 					}
 				}
 				else return null;
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if(CustomerMandateFK.HasValue) {
 					if (_CustomerMandateCustomerMandateFK == null) {
-					_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK)[0];
+					_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK).FirstOrDefault();
 					}
 				}
 				else return null;
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if(IppFundingAccountFK.HasValue) {
 					if (_IppFundingAccountIppFundingAccountFK == null) {
-					_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK)[0];
+					_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK).FirstOrDefault();
 					}
 				}
 				else return null;

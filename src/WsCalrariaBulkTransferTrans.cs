@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 namespace ErpWeb.Services.Models
 { 
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
       {
         return WsCalrariaBulkTransferFK < 1 ? null :
           (_WsCalrariaBulkTransferWsCalrariaBulkTransferFK = _WsCalrariaBulkTransferWsCalrariaBulkTransferFK ??
-            DTO.WsCalrariaBulkTransfer_X("select * from WsCalrariaBulkTransfer where " + "EntryID" + " = " + WsCalrariaBulkTransferFK.ToString())[0]);
+            DTO.WsCalrariaBulkTransfer_X("select * from WsCalrariaBulkTransfer where " + "EntryID" + " = " + WsCalrariaBulkTransferFK.ToString()).FirstOrDefault());
       }
     }
     ErpWeb.Services.Models.WsCalrariaBulkTransfer _WsCalrariaBulkTransferWsCalrariaBulkTransferFK;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
       {
         return VendorFK < 1 ? null :
           (_CustomerBankAccountVendorFK = _CustomerBankAccountVendorFK ??
-            DTO.CustomerBankAccount_X("select * from CustomerBankAccount where " + "EntryID" + " = " + VendorFK.ToString())[0]);
+            DTO.CustomerBankAccount_X("select * from CustomerBankAccount where " + "EntryID" + " = " + VendorFK.ToString()).FirstOrDefault());
       }
     }
     ErpWeb.Services.Models.CustomerBankAccount _CustomerBankAccountVendorFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -77,7 +78,7 @@ namespace ErpWeb.Services.Models
                 // sends "&paramEntryID_1=7"), takes the first row and caches it. Later reads reuse
                 // the cached object even if WsCalrariaApiFK changes.
                 return WsCalrariaApiFK >= 1
-                ? (_WsCalrariaApiWsCalrariaApiFK ?? (_WsCalrariaApiWsCalrariaApiFK = DTO.WsCalrariaApi_X("SELECT * FROM tbWsCalrariaApi WHERE EntryID = " + this.WsCalrariaApiFK.ToString())[0]))
+                ? (_WsCalrariaApiWsCalrariaApiFK ?? (_WsCalrariaApiWsCalrariaApiFK = DTO.WsCalrariaApi_X("SELECT * FROM tbWsCalrariaApi WHERE EntryID = " + this.WsCalrariaApiFK.ToString()).FirstOrDefault()))
                 : null;
             }
         }
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
                 // Same lazy, cached load for the bank account. Its id is also sent as
                 // paramEntryID_1 because it is a lookup on that table, not on this one.
                 return CustomerBankAccountFK >= 1
-                ? (_CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString())[0]))
+                ? (_CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK.ToString()).FirstOrDefault()))
                 : null;
             }
         }

@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsCalrariaApiFK < 1 ? null : _WsCalrariaApiWsCalrariaApiFK != null ? _WsCalrariaApiWsCalrariaApiFK : _WsCalrariaApiWsCalrariaApiFK = DTO.WsCalrariaApi_X(sql: "EntryID = " + WsCalrariaApiFK.ToString())[0];
+                return WsCalrariaApiFK < 1 ? null : _WsCalrariaApiWsCalrariaApiFK != null ? _WsCalrariaApiWsCalrariaApiFK : _WsCalrariaApiWsCalrariaApiFK = DTO.WsCalrariaApi_X(sql: "EntryID = " + WsCalrariaApiFK.ToString()).FirstOrDefault();
             }
         }
 
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK != null ? _CustomerBankAccountCustomerBankAccountFK : _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(sql: "EntryID = " + CustomerBankAccountFK.ToString())[0];
+                return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK != null ? _CustomerBankAccountCustomerBankAccountFK : _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(sql: "EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault();
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
       get 
       {  
         return (this.WsCalrariaGetStatementFK < 1) ? null : this.wsCalrariaGetStatement 
-        ??  (this.wsCalrariaGetStatement = DTO.WsCalrariaGetStatement_X("SELECT * FROM tbWsCalrariaGetStatement WHERE EntryID=" + this.WsCalrariaGetStatementFK.ToString())[0]) ;
+        ??  (this.wsCalrariaGetStatement = DTO.WsCalrariaGetStatement_X("SELECT * FROM tbWsCalrariaGetStatement WHERE EntryID=" + this.WsCalrariaGetStatementFK.ToString()).FirstOrDefault()) ;
       }
     } WsCalrariaGetStatement wsCalrariaGetStatement;
 
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
       get 
       {  
         return (this.TransPartyBankAccountFK == null) ? null : this.customerBankAccount 
-        ??  (this.customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.TransPartyBankAccountFK.ToString())[0]) ;
+        ??  (this.customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.TransPartyBankAccountFK.ToString()).FirstOrDefault()) ;
       }
     } CustomerBankAccount customerBankAccount;
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Net.Http;
     using System.Web;
@@ -147,7 +148,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsEcoGetBalanceWsEcoApiFKs")]
         public virtual WsEcoApi WsEcoApiWsEcoApiFK
         {
-            get { return WsEcoApiFK >= 1 ? (_WsEcoApiWsEcoApiFK ?? (_WsEcoApiWsEcoApiFK = DTO.WsEcoApi_X("SELECT * FROM tbWsEcoApi WHERE EntryID = " + WsEcoApiFK)[0])) : null; }
+            get { return WsEcoApiFK >= 1 ? (_WsEcoApiWsEcoApiFK ?? (_WsEcoApiWsEcoApiFK = DTO.WsEcoApi_X("SELECT * FROM tbWsEcoApi WHERE EntryID = " + WsEcoApiFK).FirstOrDefault())) : null; }
         }
 
         
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsEcoGetBalanceCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         {
-            get { return CustomerBankAccountFK >= 1 ? (_CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK)[0])) : null; }
+            get { return CustomerBankAccountFK >= 1 ? (_CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK).FirstOrDefault())) : null; }
         }
         #endregion
 

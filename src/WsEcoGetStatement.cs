@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
 	[global::System.ComponentModel.DataAnnotations.Schema.Table(@"tbWsEcoGetStatement", Schema="dbo")]
@@ -82,13 +83,13 @@ namespace ErpWeb.Services.Models
 		[global::System.ComponentModel.DataAnnotations.Schema.ForeignKey("WsEcoApiFK")]
 		public virtual global::ErpWeb.Services.Models.WsEcoApi WsEcoApiWsEcoApiFK
 		{
-			get { return this.WsEcoApiFK < 1 ? null : this._WsEcoApiWsEcoApiFK ?? (this._WsEcoApiWsEcoApiFK = DTO.WsEcoApi_X(@"SELECT * FROM tbWsEcoApi WHERE [tbWsEcoApi].[EntryID] = " + this.WsEcoApiFK.ToString())[0]); }
+			get { return this.WsEcoApiFK < 1 ? null : this._WsEcoApiWsEcoApiFK ?? (this._WsEcoApiWsEcoApiFK = DTO.WsEcoApi_X(@"SELECT * FROM tbWsEcoApi WHERE [tbWsEcoApi].[EntryID] = " + this.WsEcoApiFK.ToString()).FirstOrDefault()); }
 		}
 		[global::System.ComponentModel.DataAnnotations.Schema.InverseProperty("WsEcoGetStatementCustomerBankAccountFKs")]
 		[global::System.ComponentModel.DataAnnotations.Schema.ForeignKey("CustomerBankAccountFK")]
 		public virtual global::ErpWeb.Services.Models.CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
 		{
-			get { return this.CustomerBankAccountFK < 1 ? null : this._CustomerBankAccountCustomerBankAccountFK ?? (this._CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE [tbCustomerBankAccount].[EntryID] = " + this.CustomerBankAccountFK.ToString())[0]); }
+			get { return this.CustomerBankAccountFK < 1 ? null : this._CustomerBankAccountCustomerBankAccountFK ?? (this._CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE [tbCustomerBankAccount].[EntryID] = " + this.CustomerBankAccountFK.ToString()).FirstOrDefault()); }
 		}
 
         private static string _SysDataSP = @"[pWsEcoGetStatement]";

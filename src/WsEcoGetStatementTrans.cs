@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -67,12 +68,12 @@ namespace ErpWeb.Services.Models{
 
         [ForeignKey("WsEcoGetStatementFK")]
         [InverseProperty("WsEcoGetStatementTransWsEcoGetStatementFKs")]
-        public virtual WsEcoGetStatement WsEcoGetStatementWsEcoGetStatementFK { get { return WsEcoGetStatementFK > 0 ? _WsEcoGetStatementWsEcoGetStatementFK ?? (_WsEcoGetStatementWsEcoGetStatementFK = ErpWeb.Services.Models.DTO.WsEcoGetStatement_X("SELECT * FROM tbWsEcoGetStatement WHERE " + "EntryID" + "=" + WsEcoGetStatementFK.ToString())[0]) : null; } }
+        public virtual WsEcoGetStatement WsEcoGetStatementWsEcoGetStatementFK { get { return WsEcoGetStatementFK > 0 ? _WsEcoGetStatementWsEcoGetStatementFK ?? (_WsEcoGetStatementWsEcoGetStatementFK = ErpWeb.Services.Models.DTO.WsEcoGetStatement_X("SELECT * FROM tbWsEcoGetStatement WHERE " + "EntryID" + "=" + WsEcoGetStatementFK.ToString()).FirstOrDefault()) : null; } }
         private WsEcoGetStatement         _WsEcoGetStatementWsEcoGetStatementFK;
 
         [ForeignKey("TransPartyBankAccountFK")]
         [InverseProperty("WsEcoGetStatementTransTransPartyBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return TransPartyBankAccountFK.HasValue ? _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE " + "EntryID" + "=" + TransPartyBankAccountFK.ToString())[0]) : null; } }
+        public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return TransPartyBankAccountFK.HasValue ? _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE " + "EntryID" + "=" + TransPartyBankAccountFK.ToString()).FirstOrDefault()) : null; } }
         private CustomerBankAccount         _CustomerBankAccountTransPartyBankAccountFK;
 
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.Entity;
 using System.Web;
@@ -185,12 +186,12 @@ namespace ErpWeb.Services.Models
         #region Navigation properties
         [ForeignKey("WsElvedorApiFK")]
         [InverseProperty("WsElvedorAccountBalanceWsElvedorApiFKs")]
-        public virtual WsElvedorApi WsElvedorApiWsElvedorApiFK { get { return WsElvedorApiFK < 1 ? null : wsElvedorApiWsElvedorApiFK ?? (wsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X($"SELECT * FROM tbWsElvedorApi WHERE EntryID = {WsElvedorApiFK}")[0]); } }
+        public virtual WsElvedorApi WsElvedorApiWsElvedorApiFK { get { return WsElvedorApiFK < 1 ? null : wsElvedorApiWsElvedorApiFK ?? (wsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X($"SELECT * FROM tbWsElvedorApi WHERE EntryID = {WsElvedorApiFK}").FirstOrDefault()); } }
 
 
         [InverseProperty("WsElvedorAccountBalanceSenderFKs")]
         [ForeignKey("SenderFK")]
-        public virtual CustomerBankAccount CustomerBankAccountSenderFK { get { return SenderFK < 1 ? null : customerBankAccountSenderFK ?? (customerBankAccountSenderFK = DTO.CustomerBankAccount_X($"SELECT * FROM tbCustomerBankAccount WHERE EntryID = {SenderFK}")[0]); } }
+        public virtual CustomerBankAccount CustomerBankAccountSenderFK { get { return SenderFK < 1 ? null : customerBankAccountSenderFK ?? (customerBankAccountSenderFK = DTO.CustomerBankAccount_X($"SELECT * FROM tbCustomerBankAccount WHERE EntryID = {SenderFK}").FirstOrDefault()); } }
         #endregion
 
         #region DTO

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in WsElvedorAccountBalance.2.cs
         [ForeignKey("WsElvedorApiFK"), InverseProperty("WsElvedorAccountBalanceWsElvedorApiFKs")]
-        public virtual WsElvedorApi WsElvedorApiWsElvedorApiFK { get { return WsElvedorApiFK < 1 ? null : (_WsElvedorApiFK_EntryID_WsElvedorApi == null ? _WsElvedorApiFK_EntryID_WsElvedorApi = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString())[0] : _WsElvedorApiFK_EntryID_WsElvedorApi); } }
+        public virtual WsElvedorApi WsElvedorApiWsElvedorApiFK { get { return WsElvedorApiFK < 1 ? null : (_WsElvedorApiFK_EntryID_WsElvedorApi == null ? _WsElvedorApiFK_EntryID_WsElvedorApi = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString()).FirstOrDefault() : _WsElvedorApiFK_EntryID_WsElvedorApi); } }
         #endif
 
         private WsElvedorApi _WsElvedorApiFK_EntryID_WsElvedorApi;
@@ -74,7 +75,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in WsElvedorAccountBalance.2.cs
         [ForeignKey("SenderFK"), InverseProperty("WsElvedorAccountBalanceSenderFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountSenderFK { get { return SenderFK < 1 ? null : (_SenderFK_EntryID_CustomerBankAccount == null ? _SenderFK_EntryID_CustomerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString())[0] : _SenderFK_EntryID_CustomerBankAccount); } }
+        public virtual CustomerBankAccount CustomerBankAccountSenderFK { get { return SenderFK < 1 ? null : (_SenderFK_EntryID_CustomerBankAccount == null ? _SenderFK_EntryID_CustomerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString()).FirstOrDefault() : _SenderFK_EntryID_CustomerBankAccount); } }
         #endif
 
         private CustomerBankAccount _SenderFK_EntryID_CustomerBankAccount;

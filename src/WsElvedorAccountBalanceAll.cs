@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -97,13 +98,13 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("WsElvedorApiFK")]
         [InverseProperty("WsElvedorAccountBalanceAllWsElvedorApiFKs")]
-        public virtual WsElvedorApi WsElvedorApiWsElvedorApiFK { get { return WsElvedorApiFK < 1 ? null :  _WsElvedorApiWsElvedorApiFK != null ?  _WsElvedorApiWsElvedorApiFK :  (_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString())[0]); } }
+        public virtual WsElvedorApi WsElvedorApiWsElvedorApiFK { get { return WsElvedorApiFK < 1 ? null :  _WsElvedorApiWsElvedorApiFK != null ?  _WsElvedorApiWsElvedorApiFK :  (_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString()).FirstOrDefault()); } }
         [InverseProperty("WsElvedorAccountBalanceAllSenderFKs")]
         [ForeignKey("SenderFK")]
-        public virtual Customer CustomerSenderFK { get { return SenderFK < 1 ? null :  _CustomerSenderFK != null ?  _CustomerSenderFK :  (_CustomerSenderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + SenderFK.ToString())[0]); } }
+        public virtual Customer CustomerSenderFK { get { return SenderFK < 1 ? null :  _CustomerSenderFK != null ?  _CustomerSenderFK :  (_CustomerSenderFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + SenderFK.ToString()).FirstOrDefault()); } }
         [InverseProperty("WsElvedorAccountBalanceAllCustomerMandateFKs")]
         [ForeignKey("CustomerMandateFK")] 
-        public virtual CustomerMandate CustomerMandateCustomerMandateFK { get { return CustomerMandateFK == null ? null :  _CustomerMandateCustomerMandateFK != null ?  _CustomerMandateCustomerMandateFK :  (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString())[0]); } }
+        public virtual CustomerMandate CustomerMandateCustomerMandateFK { get { return CustomerMandateFK == null ? null :  _CustomerMandateCustomerMandateFK != null ?  _CustomerMandateCustomerMandateFK :  (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString()).FirstOrDefault()); } }
 
         public virtual async Task<ICollection<WsElvedorAccountBalanceAllTrans> > WsElvedorAccountBalanceAllTransWsElvedorAccountBalanceAllFKs(string sqlFilter = "")
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         public virtual WsElvedorAccountBalance WsElvedorAccountBalanceWsElvedorAccountBalanceFK =>
             WsElvedorAccountBalanceFK < 1 ? null :
             _WsElvedorAccountBalance_WsElvedorAccountBalanceFK ??
-            (_WsElvedorAccountBalance_WsElvedorAccountBalanceFK = DTO.WsElvedorAccountBalance_X("SELECT * FROM tbWsElvedorAccountBalance WHERE EntryID = " + WsElvedorAccountBalanceFK)[0]);
+            (_WsElvedorAccountBalance_WsElvedorAccountBalanceFK = DTO.WsElvedorAccountBalance_X("SELECT * FROM tbWsElvedorAccountBalance WHERE EntryID = " + WsElvedorAccountBalanceFK).FirstOrDefault());
         #region "Static Methods"
         private static string _SysDataSP = "dbo.spWsElvedorAccountBalanceTrans";
 

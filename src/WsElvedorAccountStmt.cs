@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (WsElvedorApiFK >= 1)
-                    return _WsElvedorApiWsElvedorApiFK ?? (_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID=" + WsElvedorApiFK.ToString())[0]); 
+                    return _WsElvedorApiWsElvedorApiFK ?? (_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID=" + WsElvedorApiFK.ToString()).FirstOrDefault()); 
                 else
                     return null; 
             }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (SenderFK >= 1)
-                    return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK.ToString())[0]); 
+                    return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK.ToString()).FirstOrDefault()); 
                 else
                     return null; 
             }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (CustomerMandateFK != null)
-                    return _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK.ToString())[0]); 
+                    return _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK.ToString()).FirstOrDefault()); 
                 else
                     return null; 
             }
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             get 
             {
                 if (IppFundingAccountFK != null)
-                    return _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK.ToString())[0]); 
+                    return _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK.ToString()).FirstOrDefault()); 
                 else
                     return null; 
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -88,42 +89,42 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsElvedorApiUploadFileWsElvedorApiFKs")]
         public virtual WsElvedorApi WsElvedorApiWsElvedorApiFK
         {
-            get { return (WsElvedorApiFK < 1 ? null : _wsElvedorApiWsElvedorApiFK ?? (_wsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString())[0])); }
+            get { return (WsElvedorApiFK < 1 ? null : _wsElvedorApiWsElvedorApiFK ?? (_wsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString()).FirstOrDefault())); }
         }
 
         [ForeignKey("SenderFK")]
         [InverseProperty("WsElvedorApiUploadFileSenderFKs")]
         public virtual CustomerBankAccount CustomerBankAccountSenderFK
         {
-            get { return (SenderFK < 1 ? null : _customerBankAccountSenderFK ?? (_customerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString())[0])); }
+            get { return (SenderFK < 1 ? null : _customerBankAccountSenderFK ?? (_customerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString()).FirstOrDefault())); }
         }
 
         [ForeignKey("CustomerMandateFK")]
         [InverseProperty("WsElvedorApiUploadFileCustomerMandateFKs")]
         public virtual CustomerMandate CustomerMandateCustomerMandateFK
         {
-            get { return (!CustomerMandateFK.HasValue ? null : _customerMandateCustomerMandateFK ?? (_customerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString())[0])); }
+            get { return (!CustomerMandateFK.HasValue ? null : _customerMandateCustomerMandateFK ?? (_customerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString()).FirstOrDefault())); }
         }
 
         [ForeignKey("IppFundingAccountFK")]
         [InverseProperty("WsElvedorApiUploadFileIppFundingAccountFKs")]
         public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK
         {
-            get { return (!IppFundingAccountFK.HasValue ? null : _ippFundingAccountIppFundingAccountFK ?? (_ippFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK.ToString())[0])); }
+            get { return (!IppFundingAccountFK.HasValue ? null : _ippFundingAccountIppFundingAccountFK ?? (_ippFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK.ToString()).FirstOrDefault())); }
         }
 
         [ForeignKey("IceCheckFK")]
         [InverseProperty("WsElvedorApiUploadFileIceCheckFKs")]
         public virtual IceCheck IceCheckIceCheckFK
         {
-            get { return (!IceCheckFK.HasValue ? null : _iceCheckIceCheckFK ?? (_iceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + IceCheckFK.ToString())[0])); }
+            get { return (!IceCheckFK.HasValue ? null : _iceCheckIceCheckFK ?? (_iceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + IceCheckFK.ToString()).FirstOrDefault())); }
         }
 
         [ForeignKey("IcePaymentFK")]
         [InverseProperty("WsElvedorApiUploadFileIcePaymentFKs")]
         public virtual IcePayment IcePaymentIcePaymentFK
         {
-            get { return (!IcePaymentFK.HasValue ? null : _icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString())[0])); }
+            get { return (!IcePaymentFK.HasValue ? null : _icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString()).FirstOrDefault())); }
         }
 
         public static string SysDataSP { private get; set; } = "dbo.api_WsElvedorApiUploadFile_Select";

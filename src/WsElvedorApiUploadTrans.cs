@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services;
 using ErpWeb.Services.MyCode;
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsElvedorApiUploadTransWsElvedorApiUploadFileFKs")]
         public virtual WsElvedorApiUploadFile WsElvedorApiUploadFileWsElvedorApiUploadFileFK
         {
-            get { return WsElvedorApiUploadFileFK < 1 ? null : _WsElvedorApiUploadFileWsElvedorApiUploadFileFK == null ? _WsElvedorApiUploadFileWsElvedorApiUploadFileFK = DTO.WsElvedorApiUploadFile_X("SELECT * FROM tbWsElvedorApiUploadFile WHERE EntryID = " + WsElvedorApiUploadFileFK.ToString())[0] : _WsElvedorApiUploadFileWsElvedorApiUploadFileFK; }
+            get { return WsElvedorApiUploadFileFK < 1 ? null : _WsElvedorApiUploadFileWsElvedorApiUploadFileFK == null ? _WsElvedorApiUploadFileWsElvedorApiUploadFileFK = DTO.WsElvedorApiUploadFile_X("SELECT * FROM tbWsElvedorApiUploadFile WHERE EntryID = " + WsElvedorApiUploadFileFK.ToString()).FirstOrDefault() : _WsElvedorApiUploadFileWsElvedorApiUploadFileFK; }
         }
 
         private CustomerBankAccount _CustomerBankAccountVendorFK;
@@ -78,7 +79,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsElvedorApiUploadTransVendorFKs")]
         public virtual CustomerBankAccount CustomerBankAccountVendorFK
         {
-            get { return VendorFK < 1 ? null : _CustomerBankAccountVendorFK == null ? _CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + VendorFK.ToString())[0] : _CustomerBankAccountVendorFK; }
+            get { return VendorFK < 1 ? null : _CustomerBankAccountVendorFK == null ? _CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + VendorFK.ToString()).FirstOrDefault() : _CustomerBankAccountVendorFK; }
         }
 
         public static String SysDataSP

@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.Models;
 using Newtonsoft.Json;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return WsElvedorApiFK <=0? (WsElvedorApi) null: (_WsElvedorApiWsElvedorApiFK = _WsElvedorApiWsElvedorApiFK ?? DTO.WsElvedorApi_X(OTWB.B(1017142) + WsElvedorApiFK.ToString())[0]);
+				return WsElvedorApiFK <=0? (WsElvedorApi) null: (_WsElvedorApiWsElvedorApiFK = _WsElvedorApiWsElvedorApiFK ?? DTO.WsElvedorApi_X(OTWB.B(1017142) + WsElvedorApiFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.WsElvedorApiFK < 1 ? null : _WsElvedorApiWsElvedorApiFK ?? (_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X(obf.Text.L_15740 + this.WsElvedorApiFK.ToString())[0]);
+                return this.WsElvedorApiFK < 1 ? null : _WsElvedorApiWsElvedorApiFK ?? (_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X(obf.Text.L_15740 + this.WsElvedorApiFK.ToString()).FirstOrDefault());
             }
         }
         #endif

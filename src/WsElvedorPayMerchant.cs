@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
                 // Loaded once on first read and cached in wsElvedorPayApi. Changing WsElvedorPayApiFK
                 // afterwards still returns the cached record. Indexing [0] throws when the view
                 // returns no row for the key.
-                return WsElvedorPayApiFK < 1 ? null : wsElvedorPayApi == null ? wsElvedorPayApi = DTO.WsElvedorPayApi_X(""+"select * from vwWsElvedorPayApi where EntryID = " + WsElvedorPayApiFK)[0] : wsElvedorPayApi;
+                return WsElvedorPayApiFK < 1 ? null : wsElvedorPayApi == null ? wsElvedorPayApi = DTO.WsElvedorPayApi_X(""+"select * from vwWsElvedorPayApi where EntryID = " + WsElvedorPayApiFK).FirstOrDefault() : wsElvedorPayApi;
             }
         }
         CustomerBankAccount customerBankAccountSender;
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             {
                 // Cached the same way as the other parent links. A SenderFK with no matching row
                 // in vwCustomerBankAccount makes the [0] index throw.
-                return SenderFK < 1 ? null : customerBankAccountSender == null ? customerBankAccountSender = DTO.CustomerBankAccount_X("select * from vwCustomerBankAccount where EntryID = " + SenderFK)[0] : customerBankAccountSender;
+                return SenderFK < 1 ? null : customerBankAccountSender == null ? customerBankAccountSender = DTO.CustomerBankAccount_X("select * from vwCustomerBankAccount where EntryID = " + SenderFK).FirstOrDefault() : customerBankAccountSender;
             }
         }
         IcePayment icePayment;
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             {
                 // Here the check is only for null, not below 1, so an IcePaymentFK of 0 still runs
                 // the query. A missing row makes [0] throw.
-                return IcePaymentFK == null ? null : icePayment == null ? icePayment = DTO.IcePayment_X(""+"select * from vwIcePayment where EntryID = " + IcePaymentFK)[0] : icePayment;
+                return IcePaymentFK == null ? null : icePayment == null ? icePayment = DTO.IcePayment_X(""+"select * from vwIcePayment where EntryID = " + IcePaymentFK).FirstOrDefault() : icePayment;
             }
         }
         CustomerMandate customerMandate;
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 // Same null-only check and one-time caching as IcePaymentIcePaymentFK.
-                return CustomerMandateFK == null ? null : customerMandate == null ? customerMandate = DTO.CustomerMandate_X(""+"select * from vwCustomerMandate where EntryID = " + CustomerMandateFK)[0] : customerMandate;
+                return CustomerMandateFK == null ? null : customerMandate == null ? customerMandate = DTO.CustomerMandate_X(""+"select * from vwCustomerMandate where EntryID = " + CustomerMandateFK).FirstOrDefault() : customerMandate;
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("WsElvedorPayTransWsElvedorPayMerchantFKs")]
 		public virtual WsElvedorPayMerchant WsElvedorPayMerchantWsElvedorPayMerchantFK 
 		{
-		    get { return WsElvedorPayMerchantFK >= 1 ? wsElvedorPayMerchant ?? (wsElvedorPayMerchant = DTO.WsElvedorPayMerchant_X("SELECT * FROM tbWsElvedorPayMerchant WHERE EntryID=" + WsElvedorPayMerchantFK.ToString())[0]) : null; }
+		    get { return WsElvedorPayMerchantFK >= 1 ? wsElvedorPayMerchant ?? (wsElvedorPayMerchant = DTO.WsElvedorPayMerchant_X("SELECT * FROM tbWsElvedorPayMerchant WHERE EntryID=" + WsElvedorPayMerchantFK.ToString()).FirstOrDefault()) : null; }
 		}
 
 		private CustomerBankAccount customerBankAccount;
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("WsElvedorPayTransPayingCustomerFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountPayingCustomerFK 
 		{
-		    get { return PayingCustomerFK >= 1 ? customerBankAccount ?? (customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayingCustomerFK.ToString())[0]) : null; }
+		    get { return PayingCustomerFK >= 1 ? customerBankAccount ?? (customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + PayingCustomerFK.ToString()).FirstOrDefault()) : null; }
 		}
 
 		private Currency currency;
@@ -163,7 +164,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("WsElvedorPayTransCurrencyFKs")]
 		public virtual Currency CurrencyCurrencyFK 
 		{
-		    get { return CurrencyFK >= 1 ? currency ?? (currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0]) : null; }
+		    get { return CurrencyFK >= 1 ? currency ?? (currency = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault()) : null; }
 		}
 
 		private PaymentMethod paymentMethod;
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("WsElvedorPayTransPaymentMethodFKs")]
 		public virtual PaymentMethod PaymentMethodPaymentMethodFK 
 		{
-		    get { return PaymentMethodFK != null ? paymentMethod ?? (paymentMethod = DTO.PaymentMethod_X("SELECT * FROM tbPaymentMethod WHERE EntryID=" + PaymentMethodFK.ToString())[0]) : null; }
+		    get { return PaymentMethodFK != null ? paymentMethod ?? (paymentMethod = DTO.PaymentMethod_X("SELECT * FROM tbPaymentMethod WHERE EntryID=" + PaymentMethodFK.ToString()).FirstOrDefault()) : null; }
 		}
 		#endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using ErpWeb.Services.MyCode;
 using System.ComponentModel.DataAnnotations;
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WsElvedorUploadFileTokenTransFK")]
         public virtual WsElvedorUploadFileTokenTrans WsElvedorUploadFileTokenTransWsElvedorUploadFileTokenTransFK
         {
-            get { return WsElvedorUploadFileTokenTransFK < 1 ? null : _WsElvedorUploadFileTokenTransWsElvedorUploadFileTokenTransFK ?? (_WsElvedorUploadFileTokenTransWsElvedorUploadFileTokenTransFK = DTO.WsElvedorUploadFileTokenTrans_X("SELECT * FROM tbWsElvedorUploadFileTokenTrans WHERE EntryID = " + WsElvedorUploadFileTokenTransFK)[0]); }
+            get { return WsElvedorUploadFileTokenTransFK < 1 ? null : _WsElvedorUploadFileTokenTransWsElvedorUploadFileTokenTransFK ?? (_WsElvedorUploadFileTokenTransWsElvedorUploadFileTokenTransFK = DTO.WsElvedorUploadFileTokenTrans_X("SELECT * FROM tbWsElvedorUploadFileTokenTrans WHERE EntryID = " + WsElvedorUploadFileTokenTransFK).FirstOrDefault()); }
         }
 
         #endregion FK

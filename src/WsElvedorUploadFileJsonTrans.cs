@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.Web;
@@ -129,12 +130,12 @@ namespace ErpWeb.Services.Models
     [System.ComponentModel.DataAnnotations.Schema.ForeignKey("WsElvedorUploadFileJsonFK")]
     [System.ComponentModel.DataAnnotations.Schema.InverseProperty("WsElvedorUploadFileJsonTransWsElvedorUploadFileJsonFKs")]
     public virtual WsElvedorUploadFileJson WsElvedorUploadFileJsonWsElvedorUploadFileJsonFK { get { return (this.WsElvedorUploadFileJsonFK < 1
-    ? null : (this.uploadFileJson == null ? (this.uploadFileJson = DTO.WsElvedorUploadFileJson_X(@"exec usp_tbWsElvedorUploadFileJson_Select @WsElvedorUploadFileJsonPK = " + this.WsElvedorUploadFileJsonFK.ToString())[0]) : this.uploadFileJson)); } }
+    ? null : (this.uploadFileJson == null ? (this.uploadFileJson = DTO.WsElvedorUploadFileJson_X(@"exec usp_tbWsElvedorUploadFileJson_Select @WsElvedorUploadFileJsonPK = " + this.WsElvedorUploadFileJsonFK.ToString()).FirstOrDefault()) : this.uploadFileJson)); } }
 
     [System.ComponentModel.DataAnnotations.Schema.ForeignKey("VendorFK")]
     [System.ComponentModel.DataAnnotations.Schema.InverseProperty("WsElvedorUploadFileJsonTransVendorFKs")]
     public virtual CustomerBankAccount CustomerBankAccountVendorFK { get { return (this.VendorFK < 1
-    ? null : (this.vendorBankAccount == null ? (this.vendorBankAccount = DTO.CustomerBankAccount_X("exec usp_tbCustomerBankAccount_Select @CustomerBankAccountPK = " + this.VendorFK.ToString())[0]) : this.vendorBankAccount)); } }
+    ? null : (this.vendorBankAccount == null ? (this.vendorBankAccount = DTO.CustomerBankAccount_X("exec usp_tbCustomerBankAccount_Select @CustomerBankAccountPK = " + this.VendorFK.ToString()).FirstOrDefault()) : this.vendorBankAccount)); } }
 
     #endregion
 

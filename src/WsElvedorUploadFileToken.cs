@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Collections.Generic;
 	using System.Diagnostics;
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.WsElvedorApiFK < 1) return null;
-				return _WsElvedorApiWsElvedorApiFK ?? (_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + this.WsElvedorApiFK)[0]);
+				return _WsElvedorApiWsElvedorApiFK ?? (_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + this.WsElvedorApiFK).FirstOrDefault());
 			}
 		}
 
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (this.SenderFK < 1) return null;
-				return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK)[0]);
+				return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK).FirstOrDefault());
 			}
 		}
 
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (!this.IcePaymentFK.HasValue) return null;
-				return _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + this.IcePaymentFK)[0]);
+				return _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + this.IcePaymentFK).FirstOrDefault());
 			}
 		}
 
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (!this.CustomerMandateFK.HasValue) return null;
-				return _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + this.CustomerMandateFK)[0]);
+				return _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + this.CustomerMandateFK).FirstOrDefault());
 			}
 		}
 
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (!this.IppFundingAccountFK.HasValue) return null;
-				return _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID = " + this.IppFundingAccountFK)[0]);
+				return _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID = " + this.IppFundingAccountFK).FirstOrDefault());
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using static ErpWeb.Services.MyCode.Utils;
 using System;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return WsElvedorUploadFileTokenFK < 1 ? null :
-                    _WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK ?? (_WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK = DTO.WsElvedorUploadFileToken_X("SELECT * FROM tbWsElvedorUploadFileToken WHERE EntryID = " + WsElvedorUploadFileTokenFK.ToString())[0]);
+                    _WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK ?? (_WsElvedorUploadFileTokenWsElvedorUploadFileTokenFK = DTO.WsElvedorUploadFileToken_X("SELECT * FROM tbWsElvedorUploadFileToken WHERE EntryID = " + WsElvedorUploadFileTokenFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return VendorFK < 1 ? null :
-                    _CustomerBankAccountVendorFK ?? (_CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + VendorFK.ToString())[0]);
+                    _CustomerBankAccountVendorFK ?? (_CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + VendorFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return WsElvedorApiFK >= 1 ? (_WsElvedorApiWsElvedorApiFK ?? (_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString())[0])) : null;
+				return WsElvedorApiFK >= 1 ? (_WsElvedorApiWsElvedorApiFK ?? (_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID = " + WsElvedorApiFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return SenderFK >= 1 ? (_CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString())[0])) : null;
+				return SenderFK >= 1 ? (_CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 
@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CustomerMandateFK != null ? (_CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString())[0])) : null;
+				return CustomerMandateFK != null ? (_CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return IppFundingAccountFK != null ? (_IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK.ToString())[0])) : null;
+				return IppFundingAccountFK != null ? (_IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return IceCheckFK != null ? (_IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + IceCheckFK.ToString())[0])) : null;
+				return IceCheckFK != null ? (_IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID = " + IceCheckFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return IcePaymentFK != null ? (_IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString())[0])) : null;
+				return IcePaymentFK != null ? (_IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString()).FirstOrDefault())) : null;
 			}
 		}
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -48,14 +49,14 @@ namespace ErpWeb.Services.Models
         #region ForeignKey WsElvedorUploadFileXmlPK
         [InverseProperty("WsElvedorUploadFileXmlTransWsElvedorUploadFileXmlFKs")]
         [ForeignKey("WsElvedorUploadFileXmlFK")]
-        public virtual WsElvedorUploadFileXml WsElvedorUploadFileXmlWsElvedorUploadFileXmlFK { get { return WsElvedorUploadFileXmlFK < 1 ? null : _WsElvedorUploadFileXmlWsElvedorUploadFileXmlFK ?? (_WsElvedorUploadFileXmlWsElvedorUploadFileXmlFK = DTO.WsElvedorUploadFileXml_X("SELECT * FROM tbWsElvedorUploadFileXml WHERE EntryID=" + WsElvedorUploadFileXmlFK)[0]); } }
+        public virtual WsElvedorUploadFileXml WsElvedorUploadFileXmlWsElvedorUploadFileXmlFK { get { return WsElvedorUploadFileXmlFK < 1 ? null : _WsElvedorUploadFileXmlWsElvedorUploadFileXmlFK ?? (_WsElvedorUploadFileXmlWsElvedorUploadFileXmlFK = DTO.WsElvedorUploadFileXml_X("SELECT * FROM tbWsElvedorUploadFileXml WHERE EntryID=" + WsElvedorUploadFileXmlFK).FirstOrDefault()); } }
         private WsElvedorUploadFileXml _WsElvedorUploadFileXmlWsElvedorUploadFileXmlFK;
         #endregion ForeignKey WsElvedorUploadFileXmlPK
 
         #region ForeignKey VendorPK
         [InverseProperty("WsElvedorUploadFileXmlTransVendorFKs")]
         [ForeignKey("VendorFK")]
-        public virtual CustomerBankAccount CustomerBankAccountVendorFK { get { return VendorFK < 1 ? null : _CustomerBankAccountVendorFK ?? (_CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + VendorFK)[0]); } }
+        public virtual CustomerBankAccount CustomerBankAccountVendorFK { get { return VendorFK < 1 ? null : _CustomerBankAccountVendorFK ?? (_CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + VendorFK).FirstOrDefault()); } }
         private CustomerBankAccount _CustomerBankAccountVendorFK;
         #endregion ForeignKey VendorPK
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.ComponentModel.DataAnnotations;
@@ -56,7 +57,7 @@ namespace ErpWeb.Services.Models
 				if (this.WsElvedorApiFK >= 1)
 				{
 					if (_WsElvedorApiWsElvedorApiFK == null) 
-						_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID="+this.WsElvedorApiFK)[0];
+						_WsElvedorApiWsElvedorApiFK = DTO.WsElvedorApi_X("SELECT * FROM tbWsElvedorApi WHERE EntryID="+this.WsElvedorApiFK).FirstOrDefault();
 					return _WsElvedorApiWsElvedorApiFK; 
 				}
 				return null;
@@ -73,7 +74,7 @@ namespace ErpWeb.Services.Models
 				if (this.SenderFK >= 1)
 				{
 					if (_CustomerBankAccountSenderFK == null) 
-						_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID="+this.SenderFK)[0];
+						_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID="+this.SenderFK).FirstOrDefault();
 					return _CustomerBankAccountSenderFK; 
 				}
 				return null;
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
 				if (this.IcePaymentFK != null)
 				{
 					if (_IcePaymentIcePaymentFK == null) 
-						_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID="+this.IcePaymentFK)[0];
+						_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID="+this.IcePaymentFK).FirstOrDefault();
 					return _IcePaymentIcePaymentFK; 
 				}
 				return null;
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
 				if (this.CustomerMandateFK != null)
 				{
 					if (_CustomerMandateCustomerMandateFK == null) 
-						_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID="+this.CustomerMandateFK)[0];
+						_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID="+this.CustomerMandateFK).FirstOrDefault();
 					return _CustomerMandateCustomerMandateFK; 
 				}
 				return null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -158,7 +159,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.WsFidelityApiFK >= 1) return _WsFidelityApiWsFidelityApiFK = _WsFidelityApiWsFidelityApiFK ?? ErpWeb.Services.Models.DTO.WsFidelityApi_X("A." + " ID = " + this.WsFidelityApiFK.ToString())[0]; else return null; 
+                if (this.WsFidelityApiFK >= 1) return _WsFidelityApiWsFidelityApiFK = _WsFidelityApiWsFidelityApiFK ?? ErpWeb.Services.Models.DTO.WsFidelityApi_X("A." + " ID = " + this.WsFidelityApiFK.ToString()).FirstOrDefault(); else return null; 
             }
         }
 
@@ -168,7 +169,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.CustomerBankAccountFK >= 1) return _CustomerBankAccountCustomerBankAccountFK = _CustomerBankAccountCustomerBankAccountFK ?? ErpWeb.Services.Models.DTO.CustomerBankAccount_X("A." + " ID = " + this.CustomerBankAccountFK.ToString())[0]; else return null; 
+                if (this.CustomerBankAccountFK >= 1) return _CustomerBankAccountCustomerBankAccountFK = _CustomerBankAccountCustomerBankAccountFK ?? ErpWeb.Services.Models.DTO.CustomerBankAccount_X("A." + " ID = " + this.CustomerBankAccountFK.ToString()).FirstOrDefault(); else return null; 
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -74,7 +75,7 @@ public partial class WsFidelityGetStatement
 		{
 			if(this.WsFidelityApiFK >= 1)
 			{
-				return _WsFidelityApiWsFidelityApiFK ?? (_WsFidelityApiWsFidelityApiFK = DTO.WsFidelityApi_X("SELECT * FROM tbWsFidelityApi WHERE EntryID=" + this.WsFidelityApiFK)[0]);
+				return _WsFidelityApiWsFidelityApiFK ?? (_WsFidelityApiWsFidelityApiFK = DTO.WsFidelityApi_X("SELECT * FROM tbWsFidelityApi WHERE EntryID=" + this.WsFidelityApiFK).FirstOrDefault());
 			}
 			else
 			{
@@ -91,7 +92,7 @@ public partial class WsFidelityGetStatement
 		{
 			if(this.CustomerBankAccountFK >= 1)
 			{
-				return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerBankAccountFK)[0]);
+				return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerBankAccountFK).FirstOrDefault());
 			}
 			else
 			{

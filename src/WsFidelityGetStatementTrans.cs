@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
@@ -58,7 +59,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WsFidelityGetStatementFK")]
         public virtual WsFidelityGetStatement WsFidelityGetStatementWsFidelityGetStatementFK
         {
-            get { return this.WsFidelityGetStatementFK < 1 ? null : _WsFidelityGetStatementWsFidelityGetStatementFK ?? (_WsFidelityGetStatementWsFidelityGetStatementFK = DTO.WsFidelityGetStatement_X("SELECT * FROM tbWsFidelityGetStatement WHERE EntryID = " + WsFidelityGetStatementFK)[0]); }
+            get { return this.WsFidelityGetStatementFK < 1 ? null : _WsFidelityGetStatementWsFidelityGetStatementFK ?? (_WsFidelityGetStatementWsFidelityGetStatementFK = DTO.WsFidelityGetStatement_X("SELECT * FROM tbWsFidelityGetStatement WHERE EntryID = " + WsFidelityGetStatementFK).FirstOrDefault()); }
         }
         WsFidelityGetStatement _WsFidelityGetStatementWsFidelityGetStatementFK;
 
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("TransPartyBankAccountFK")]
         public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK
         {
-            get { return this.TransPartyBankAccountFK == null ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK)[0]); }
+            get { return this.TransPartyBankAccountFK == null ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK).FirstOrDefault()); }
         }
         CustomerBankAccount _CustomerBankAccountTransPartyBankAccountFK;
 

@@ -2,6 +2,7 @@
 
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Collections.Generic;
 	using System.Threading.Tasks;
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
     			return (WsGlobalPayApiFK < 1) ? null : _WsGlobalPayApiWsGlobalPayApiFK ?? 
-    					(_WsGlobalPayApiWsGlobalPayApiFK = DTO.WsGlobalPayApi_X("SELECT * FROM tbWsGlobalPayApi WHERE EntryID = " + (WsGlobalPayApiFK))[0]);
+    					(_WsGlobalPayApiWsGlobalPayApiFK = DTO.WsGlobalPayApi_X("SELECT * FROM tbWsGlobalPayApi WHERE EntryID = " + (WsGlobalPayApiFK)).FirstOrDefault());
 			}
         }
         WsGlobalPayApi _WsGlobalPayApiWsGlobalPayApiFK = null;
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
     			return (SenderFK < 1) ? null : _CustomerBankAccountSenderFK ?? 
-    					(_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + (SenderFK))[0]);
+    					(_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + (SenderFK)).FirstOrDefault());
 			}
         }
         CustomerBankAccount _CustomerBankAccountSenderFK = null;
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
     			return (!IcePaymentFK.HasValue) ? null : _IcePaymentIcePaymentFK ?? 
-    					(_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + (IcePaymentFK))[0]);
+    					(_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + (IcePaymentFK)).FirstOrDefault());
 			}
         }
         IcePayment _IcePaymentIcePaymentFK = null;
@@ -170,7 +171,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
     			return (!CustomerMandateFK.HasValue) ? null : _CustomerMandateCustomerMandateFK ?? 
-    					(_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + (CustomerMandateFK))[0]);
+    					(_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + (CustomerMandateFK)).FirstOrDefault());
 			}
         }
         CustomerMandate _CustomerMandateCustomerMandateFK = null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return WsGlobalPayMerchantFK < 1 ? null : _WsGlobalPayMerchantWsGlobalPayMerchantFK ?? (_WsGlobalPayMerchantWsGlobalPayMerchantFK = DTO.WsGlobalPayMerchant_X("SELECT * FROM tbWsGlobalPayMerchant WHERE EntryId=" + WsGlobalPayMerchantFK.ToString())[0]);
+                return WsGlobalPayMerchantFK < 1 ? null : _WsGlobalPayMerchantWsGlobalPayMerchantFK ?? (_WsGlobalPayMerchantWsGlobalPayMerchantFK = DTO.WsGlobalPayMerchant_X("SELECT * FROM tbWsGlobalPayMerchant WHERE EntryId=" + WsGlobalPayMerchantFK.ToString()).FirstOrDefault());
                 
             }
         }
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return PayingCustomerFK < 1 ? null : _CustomerBankAccountPayingCustomerFK ?? (_CustomerBankAccountPayingCustomerFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryId=" + PayingCustomerFK.ToString())[0]);
+                return PayingCustomerFK < 1 ? null : _CustomerBankAccountPayingCustomerFK ?? (_CustomerBankAccountPayingCustomerFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryId=" + PayingCustomerFK.ToString()).FirstOrDefault());
                 
             }
         }
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return CurrencyFK < 1 ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryId=" + CurrencyFK.ToString())[0]);
+                return CurrencyFK < 1 ? null : _CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryId=" + CurrencyFK.ToString()).FirstOrDefault());
                 
             }
         }
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
             get
             {
 
-                return !PaymentMethodFK.HasValue ? null : _PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X("SELECT * FROM tbPaymentMethod WHERE EntryId=" + PaymentMethodFK.ToString())[0]);
+                return !PaymentMethodFK.HasValue ? null : _PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X("SELECT * FROM tbPaymentMethod WHERE EntryId=" + PaymentMethodFK.ToString()).FirstOrDefault());
                 
             }
         }

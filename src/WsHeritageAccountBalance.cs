@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Net.Http;
 using ErpWeb.Services.MyCode;
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
 		    // An FK below 1 returns null without a query. Otherwise the first row returned for
 		    // that EntryID is cached. Later reads reuse the cache even if the FK is changed
 		    // afterwards.
-		    get { return WsHeritageAuthorizationTokenFK < 1 ? null : _WsHeritageAuthorizationTokenWsHeritageAuthorizationTokenFK ?? (_WsHeritageAuthorizationTokenWsHeritageAuthorizationTokenFK = DTO.WsHeritageAuthorizationToken_X("SELECT * FROM tbWsHeritageAuthorizationToken WHERE EntryID = " + WsHeritageAuthorizationTokenFK.ToString())[0]); }
+		    get { return WsHeritageAuthorizationTokenFK < 1 ? null : _WsHeritageAuthorizationTokenWsHeritageAuthorizationTokenFK ?? (_WsHeritageAuthorizationTokenWsHeritageAuthorizationTokenFK = DTO.WsHeritageAuthorizationToken_X("SELECT * FROM tbWsHeritageAuthorizationToken WHERE EntryID = " + WsHeritageAuthorizationTokenFK.ToString()).FirstOrDefault()); }
 			
 		}
 		private WsHeritageAuthorizationToken _WsHeritageAuthorizationTokenWsHeritageAuthorizationTokenFK;
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
 		{ 
 		    // Follows the same rule as the token above: below 1 gives null, and the first match is
 		    // cached once.
-		    get { return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]); }
+		    get { return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault()); }
 			
 		}
 		private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Diagnostics;
 using System.ComponentModel.DataAnnotations;
@@ -107,10 +108,10 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("WsHeritageAuthorizationTokenFK")]
         [InverseProperty("WsHeritageAccountStmtWsHeritageAuthorizationTokenFKs")]
-        public virtual WsHeritageAuthorizationToken WsHeritageAuthorizationTokenWsHeritageAuthorizationTokenFK { get { return (WsHeritageAuthorizationTokenFK >= 1 ? _FK_WsHeritageAccountStmt_WsHeritageAuthorizationToken ?? (_FK_WsHeritageAccountStmt_WsHeritageAuthorizationToken = DTO.WsHeritageAuthorizationToken_X("SELECT * FROM tbWsHeritageAuthorizationToken WHERE EntryID=" + WsHeritageAuthorizationTokenFK)[0]) : null); } }
+        public virtual WsHeritageAuthorizationToken WsHeritageAuthorizationTokenWsHeritageAuthorizationTokenFK { get { return (WsHeritageAuthorizationTokenFK >= 1 ? _FK_WsHeritageAccountStmt_WsHeritageAuthorizationToken ?? (_FK_WsHeritageAccountStmt_WsHeritageAuthorizationToken = DTO.WsHeritageAuthorizationToken_X("SELECT * FROM tbWsHeritageAuthorizationToken WHERE EntryID=" + WsHeritageAuthorizationTokenFK).FirstOrDefault()) : null); } }
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("WsHeritageAccountStmtCustomerBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return (CustomerBankAccountFK >= 1 ? _FK_WsHeritageAccountStmt_CustomerBankAccount ?? (_FK_WsHeritageAccountStmt_CustomerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK)[0]) : null); } }
+        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return (CustomerBankAccountFK >= 1 ? _FK_WsHeritageAccountStmt_CustomerBankAccount ?? (_FK_WsHeritageAccountStmt_CustomerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK).FirstOrDefault()) : null); } }
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         // Static methods Select using stored procedure
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

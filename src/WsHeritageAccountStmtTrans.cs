@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -184,7 +185,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsHeritageAccountStmtFK < 1 ? null : (_WsHeritageAccountStmtWsHeritageAccountStmtFK ?? (_WsHeritageAccountStmtWsHeritageAccountStmtFK = DTO.WsHeritageAccountStmt_X("SELECT * FROM tbWsHeritageAccountStmt WHERE EntryID=" + WsHeritageAccountStmtFK.ToString())[0]));
+                return WsHeritageAccountStmtFK < 1 ? null : (_WsHeritageAccountStmtWsHeritageAccountStmtFK ?? (_WsHeritageAccountStmtWsHeritageAccountStmtFK = DTO.WsHeritageAccountStmt_X("SELECT * FROM tbWsHeritageAccountStmt WHERE EntryID=" + WsHeritageAccountStmtFK.ToString()).FirstOrDefault()));
             }
         }
         //Foreign Key
@@ -194,7 +195,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !TransPartyBankAccountFK.HasValue ? null : (_CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TransPartyBankAccountFK.ToString())[0]));
+                return !TransPartyBankAccountFK.HasValue ? null : (_CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TransPartyBankAccountFK.ToString()).FirstOrDefault()));
             }
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -76,7 +77,7 @@ namespace ErpWeb.Services.Models
                 if(this.WsheritageApiFK >= 1)
 				{
 					if (_wsHeritageApiWsheritageApiFK == null) {
-                        _wsHeritageApiWsheritageApiFK = DTO.WsHeritageApi_X("SELECT * FROM tbWsHeritageApi WHERE EntryID=" + this.WsheritageApiFK)[0];
+                        _wsHeritageApiWsheritageApiFK = DTO.WsHeritageApi_X("SELECT * FROM tbWsHeritageApi WHERE EntryID=" + this.WsheritageApiFK).FirstOrDefault();
                     }
                     return _wsHeritageApiWsheritageApiFK;
                 } else {

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -78,28 +79,28 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("WsJalraviaApiFK")]
 		public virtual WsJalraviaApi WsJalraviaApiWsJalraviaApiFK
 		{
-			get { return WsJalraviaApiFK < 1 ? null : (_wsJalraviaApi == null) ? (_wsJalraviaApi = DTO.WsJalraviaApi_X("SELECT * FROM tbWsJalraviaApi WHERE EntryID = " + WsJalraviaApiFK.ToString())[0]) : _wsJalraviaApi; }
+			get { return WsJalraviaApiFK < 1 ? null : (_wsJalraviaApi == null) ? (_wsJalraviaApi = DTO.WsJalraviaApi_X("SELECT * FROM tbWsJalraviaApi WHERE EntryID = " + WsJalraviaApiFK.ToString()).FirstOrDefault()) : _wsJalraviaApi; }
 		}
 
 		[InverseProperty("WsJalraviaAccountBalanceCustomerBankAccountFKs")]
 		[ForeignKey("CustomerBankAccountFK")]
 		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
 		{
-			get { return CustomerBankAccountFK < 1 ? null : (_customerBankAccount == null) ? (_customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]) : _customerBankAccount; }
+			get { return CustomerBankAccountFK < 1 ? null : (_customerBankAccount == null) ? (_customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault()) : _customerBankAccount; }
 		}
 
 		[InverseProperty("WsJalraviaAccountBalanceCustomerMandateFKs")]
 		[ForeignKey("CustomerMandateFK")]
 		public virtual CustomerMandate CustomerMandateCustomerMandateFK
 		{
-			get { return !CustomerMandateFK.HasValue ? null : (_customerMandate == null) ? (_customerMandate = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString())[0]) : _customerMandate; }
+			get { return !CustomerMandateFK.HasValue ? null : (_customerMandate == null) ? (_customerMandate = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString()).FirstOrDefault()) : _customerMandate; }
 		}
 
 		[InverseProperty("WsJalraviaAccountBalanceIppFundingAccountFKs")]
 		[ForeignKey("IppFundingAccountFK")]
 		public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK
 		{
-			get { return !IppFundingAccountFK.HasValue ? null : (_ippFundingAccount == null) ? (_ippFundingAccount = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK.ToString())[0]) : _ippFundingAccount; }
+			get { return !IppFundingAccountFK.HasValue ? null : (_ippFundingAccount == null) ? (_ippFundingAccount = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK.ToString()).FirstOrDefault()) : _ippFundingAccount; }
 		}
 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
 			{
 				// A key below 1 yields null without any query. Otherwise the first result is
 				// taken, so an empty result throws instead of returning null.
-				return (this.WsJalraviaApiFK < 1 ? null : this.WsJalraviaApiWsJalraviaApiFK_Cached ?? (this.WsJalraviaApiWsJalraviaApiFK_Cached = DTO.WsJalraviaApi_X("SELECT * FROM tbWsJalraviaApi WHERE EntryID = " + this.WsJalraviaApiFK)[0]));
+				return (this.WsJalraviaApiFK < 1 ? null : this.WsJalraviaApiWsJalraviaApiFK_Cached ?? (this.WsJalraviaApiWsJalraviaApiFK_Cached = DTO.WsJalraviaApi_X("SELECT * FROM tbWsJalraviaApi WHERE EntryID = " + this.WsJalraviaApiFK).FirstOrDefault()));
 			}
 		}
 
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.CustomerBankAccountFK < 1 ? null : this.CustomerBankAccountCustomerBankAccountFK_Cached ?? (this.CustomerBankAccountCustomerBankAccountFK_Cached = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK)[0]));
+				return (this.CustomerBankAccountFK < 1 ? null : this.CustomerBankAccountCustomerBankAccountFK_Cached ?? (this.CustomerBankAccountCustomerBankAccountFK_Cached = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK).FirstOrDefault()));
 			}
 		}
 
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
 			{
 				// This key is nullable, so only null skips the lookup, unlike the "< 1" checks
 				// used for the int keys above.
-				return (this.CustomerMandateFK == null ? null : this.CustomerMandateCustomerMandateFK_Cached ?? (this.CustomerMandateCustomerMandateFK_Cached = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + this.CustomerMandateFK)[0]));
+				return (this.CustomerMandateFK == null ? null : this.CustomerMandateCustomerMandateFK_Cached ?? (this.CustomerMandateCustomerMandateFK_Cached = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + this.CustomerMandateFK).FirstOrDefault()));
 			}
 		}
 
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (this.IppFundingAccountFK == null ? null : this.IppFundingAccountIppFundingAccountFK_Cached ?? (this.IppFundingAccountIppFundingAccountFK_Cached = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + this.IppFundingAccountFK)[0]));
+				return (this.IppFundingAccountFK == null ? null : this.IppFundingAccountIppFundingAccountFK_Cached ?? (this.IppFundingAccountIppFundingAccountFK_Cached = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + this.IppFundingAccountFK).FirstOrDefault()));
 			}
 		}
 

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 if (WsJalraviaAccountStmtFK >= 1)
                 {
                     if (_WsJalraviaAccountStmtWsJalraviaAccountStmtFK == null)
-                        _WsJalraviaAccountStmtWsJalraviaAccountStmtFK = DTO.WsJalraviaAccountStmt_X("SELECT * FROM tbWsJalraviaAccountStmt WHERE EntryID = " + WsJalraviaAccountStmtFK)[0];
+                        _WsJalraviaAccountStmtWsJalraviaAccountStmtFK = DTO.WsJalraviaAccountStmt_X("SELECT * FROM tbWsJalraviaAccountStmt WHERE EntryID = " + WsJalraviaAccountStmtFK).FirstOrDefault();
                     return _WsJalraviaAccountStmtWsJalraviaAccountStmtFK;
                 }
                 return null;
@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
                 if (TransPartyBankAccountFK != null)
                 {
                     if (_CustomerBankAccountTransPartyBankAccountFK == null)
-                        _CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK)[0];
+                        _CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK).FirstOrDefault();
                     return _CustomerBankAccountTransPartyBankAccountFK;
                 }
                 return null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.WsNqrAPIFK >= 1)
-                    return this._WsNqrAPIWsNqrAPIFK ?? (this._WsNqrAPIWsNqrAPIFK = DTO.WsNqrAPI_X($"SELECT * FROM tbWsNqrAPI WHERE EntryID={WsNqrAPIFK.ToString()}")[0]);
+                    return this._WsNqrAPIWsNqrAPIFK ?? (this._WsNqrAPIWsNqrAPIFK = DTO.WsNqrAPI_X($"SELECT * FROM tbWsNqrAPI WHERE EntryID={WsNqrAPIFK.ToString()}").FirstOrDefault());
 
                 return null;
             }
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PayerFK != null)
-                    return this._CustomerBankAccountPayerFK ?? (this._CustomerBankAccountPayerFK = DTO.CustomerBankAccount_X($"SELECT * FROM tbCustomerBankAccount WHERE EntryID={PayerFK.ToString()}")[0]);
+                    return this._CustomerBankAccountPayerFK ?? (this._CustomerBankAccountPayerFK = DTO.CustomerBankAccount_X($"SELECT * FROM tbCustomerBankAccount WHERE EntryID={PayerFK.ToString()}").FirstOrDefault());
 
                 return null;
             }
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.PayeeFK != null)
-                    return this._CustomerBankAccountPayeeFK ?? (this._CustomerBankAccountPayeeFK = DTO.CustomerBankAccount_X($"SELECT * FROM tbCustomerBankAccount WHERE EntryID={PayeeFK.ToString()}")[0]);
+                    return this._CustomerBankAccountPayeeFK ?? (this._CustomerBankAccountPayeeFK = DTO.CustomerBankAccount_X($"SELECT * FROM tbCustomerBankAccount WHERE EntryID={PayeeFK.ToString()}").FirstOrDefault());
 
                 return null;
             }

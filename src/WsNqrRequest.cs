@@ -450,7 +450,7 @@ namespace ErpWeb.Services.Models
         get 
         { 
           return (WsNqrAPIFK >= 1 ? (_WsNqrAPIWsNqrAPIFK == null ? (_WsNqrAPIWsNqrAPIFK = DTO.WsNqrAPI_X("SELECT * FROM tbWsNqrAPI WHERE EntryID = " + 
-              WsNqrAPIFK.ToString())[0]) : _WsNqrAPIWsNqrAPIFK) : null);
+              WsNqrAPIFK.ToString()).FirstOrDefault()) : _WsNqrAPIWsNqrAPIFK) : null);
         }
       }
       #endif
@@ -469,7 +469,7 @@ namespace ErpWeb.Services.Models
         get 
         { 
           return (PayerFK == null ? null : (_CustomerBankAccountPayerFK == null ? (_CustomerBankAccountPayerFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + 
-              PayerFK.ToString())[0]) : _CustomerBankAccountPayerFK));
+              PayerFK.ToString()).FirstOrDefault()) : _CustomerBankAccountPayerFK));
         }
       }
       #endif
@@ -488,7 +488,7 @@ namespace ErpWeb.Services.Models
         get 
         { 
           return (PayeeFK == null ? null : (_CustomerBankAccountPayeeFK == null ? (_CustomerBankAccountPayeeFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + 
-              PayeeFK.ToString())[0]) : _CustomerBankAccountPayeeFK));
+              PayeeFK.ToString()).FirstOrDefault()) : _CustomerBankAccountPayeeFK));
         }
       }
       #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -290,7 +291,7 @@ namespace ErpWeb.Services.Models
                 // nothing. The first item of the lookup is used, so the lookup must return at
                 // least one item. Changing WsNqrRequestFK after the first read still returns the
                 // cached parent.
-                return (WsNqrRequestFK < 1) ? null : (_WsNqrRequestWsNqrRequestFK ?? (_WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE EntryID = " + WsNqrRequestFK.ToString())[0]));
+                return (WsNqrRequestFK < 1) ? null : (_WsNqrRequestWsNqrRequestFK ?? (_WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE EntryID = " + WsNqrRequestFK.ToString()).FirstOrDefault()));
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb;
 using ErpWeb.Services;
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
                 if (WsNqrRequestFK >= 1)
                     if (_WsNqrRequestWsNqrRequestFK == null)
                     {
-                        _WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE EntryID=" + WsNqrRequestFK.ToString())[0];
+                        _WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE EntryID=" + WsNqrRequestFK.ToString()).FirstOrDefault();
                     }
                 return (WsNqrRequestFK >= 1) ? _WsNqrRequestWsNqrRequestFK : null;
             }

@@ -350,7 +350,7 @@ select
         [InverseProperty("WsNqrResponseWsNqrRequestFKs")]
         public virtual WsNqrRequest WsNqrRequestWsNqrRequestFK { 
 	        get { return WsNqrRequestFK < 1 ? null : 
-            (_WsNqrRequestWsNqrRequestFK ?? (_WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X($"SELECT * FROM tbWsNqrRequest WHERE EntryID = {WsNqrRequestFK}")[0])); }
+            (_WsNqrRequestWsNqrRequestFK ?? (_WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X($"SELECT * FROM tbWsNqrRequest WHERE EntryID = {WsNqrRequestFK}").FirstOrDefault())); }
         }
         #endif
 

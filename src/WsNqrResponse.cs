@@ -134,7 +134,7 @@ else
 if (_WsNqrRequestWsNqrRequestFK != null)
 return _WsNqrRequestWsNqrRequestFK;
 else
-return _WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE EntryID = " + WsNqrRequestFK.ToString())[0];
+return _WsNqrRequestWsNqrRequestFK = DTO.WsNqrRequest_X("SELECT * FROM tbWsNqrRequest WHERE EntryID = " + WsNqrRequestFK.ToString()).FirstOrDefault();
 } }
 /// <summary>
 /// This is static, so setting it changes the procedure name for every caller. It can only be read

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Web;
@@ -205,7 +206,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsNqrResponseTransWsNqrResponseFKs")]
         public virtual ErpWeb.Services.Models.WsNqrResponse WsNqrResponseWsNqrResponseFK
         {
-            get { return (WsNqrResponseFK < 1) ? null : _WsNqrResponseWsNqrResponseFK ?? (_WsNqrResponseWsNqrResponseFK = DTO.WsNqrResponse_X("SELECT * FROM tbWsNqrResponse WHERE EntryID = " + WsNqrResponseFK.ToString())[0]); }
+            get { return (WsNqrResponseFK < 1) ? null : _WsNqrResponseWsNqrResponseFK ?? (_WsNqrResponseWsNqrResponseFK = DTO.WsNqrResponse_X("SELECT * FROM tbWsNqrResponse WHERE EntryID = " + WsNqrResponseFK.ToString()).FirstOrDefault()); }
         }
 
         public static string SysDataSP { private get => sysDataSP; set => sysDataSP = value; }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WsNqrResponseFK")]
         public virtual WsNqrResponse WsNqrResponseWsNqrResponseFK
         {
-            get => WsNqrResponseFK < 1 ? null : (_WsNqrResponseWsNqrResponseFK = _WsNqrResponseWsNqrResponseFK ?? DTO.WsNqrResponse_X("SELECT * FROM tbWsNqrResponse WHERE EntryID = " + WsNqrResponseFK)[0]);
+            get => WsNqrResponseFK < 1 ? null : (_WsNqrResponseWsNqrResponseFK = _WsNqrResponseWsNqrResponseFK ?? DTO.WsNqrResponse_X("SELECT * FROM tbWsNqrResponse WHERE EntryID = " + WsNqrResponseFK).FirstOrDefault());
         }
         #endif
         #endregion Parent Property

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsPmtGateWayApiProviderNameFKs")]
         public virtual Customer CustomerProviderNameFK
         {
-             get =>  ProviderNameFK >= 1 ? _CustomerProviderNameFK ?? (_CustomerProviderNameFK = DTO.Customer_X($"SELECT * FROM tbCustomer WHERE EntryID = {ProviderNameFK}")[0]) : null;
+             get =>  ProviderNameFK >= 1 ? _CustomerProviderNameFK ?? (_CustomerProviderNameFK = DTO.Customer_X($"SELECT * FROM tbCustomer WHERE EntryID = {ProviderNameFK}").FirstOrDefault()) : null;
         }
         public static string SysDataSP
         {

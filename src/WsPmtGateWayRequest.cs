@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Concurrent;
@@ -85,7 +86,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsPmtGateWayRequestWsPmtGateWayApiFKs")]
         public virtual WsPmtGateWayApi WsPmtGateWayApiWsPmtGateWayApiFK
         {
-            get { return WsPmtGateWayApiFK < 1 ? null : (_wsPmtGateWayApi == null ? (_wsPmtGateWayApi = DTO.WsPmtGateWayApi_X("SELECT * FROM tbWsPmtGateWayApi WHERE EntryID=" + WsPmtGateWayApiFK.ToString())[0]) : _wsPmtGateWayApi); }
+            get { return WsPmtGateWayApiFK < 1 ? null : (_wsPmtGateWayApi == null ? (_wsPmtGateWayApi = DTO.WsPmtGateWayApi_X("SELECT * FROM tbWsPmtGateWayApi WHERE EntryID=" + WsPmtGateWayApiFK.ToString()).FirstOrDefault()) : _wsPmtGateWayApi); }
         }
 
 
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsPmtGateWayRequestPayerFKs")]
         public virtual Customer CustomerPayerFK
         {
-            get { return PayerFK < 1 ? null : (_payer == null ? (_payer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PayerFK.ToString())[0]) : _payer); }
+            get { return PayerFK < 1 ? null : (_payer == null ? (_payer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PayerFK.ToString()).FirstOrDefault()) : _payer); }
         }
 
 
@@ -111,7 +112,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsPmtGateWayRequestBillerAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountBillerAccountFK
         {
-            get { return BillerAccountFK < 1 ? null : (_billerAccount == null ? (_billerAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + BillerAccountFK.ToString())[0]) : _billerAccount); }
+            get { return BillerAccountFK < 1 ? null : (_billerAccount == null ? (_billerAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + BillerAccountFK.ToString()).FirstOrDefault()) : _billerAccount); }
         }
 
 
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsPmtGateWayRequestIceCheckFKs")]
         public virtual IceCheck IceCheckIceCheckFK
         {
-            get { return IceCheckFK == null ? null : (_iceCheck == null ? (_iceCheck = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK.ToString())[0]) : _iceCheck); }
+            get { return IceCheckFK == null ? null : (_iceCheck == null ? (_iceCheck = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK.ToString()).FirstOrDefault()) : _iceCheck); }
         }
 
 
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsPmtGateWayRequestObjectsFKs")]
         public virtual Objects ObjectsObjectsFK
         {
-            get { return ObjectsFK == null ? null : (_objects == null ? (_objects = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString())[0]) : _objects); }
+            get { return ObjectsFK == null ? null : (_objects == null ? (_objects = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString()).FirstOrDefault()) : _objects); }
         }
 
 

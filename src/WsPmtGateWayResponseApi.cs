@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this._WsPmtGateWayRequestWsPmtGateWayRequestFK == null)
                     {
-                        this._WsPmtGateWayRequestWsPmtGateWayRequestFK = DTO.WsPmtGateWayRequest_X("SELECT * FROM tbWsPmtGateWayRequest WHERE EntryID = " + this.WsPmtGateWayRequestFK.ToString())[0];
+                        this._WsPmtGateWayRequestWsPmtGateWayRequestFK = DTO.WsPmtGateWayRequest_X("SELECT * FROM tbWsPmtGateWayRequest WHERE EntryID = " + this.WsPmtGateWayRequestFK.ToString()).FirstOrDefault();
                     }
                     return this._WsPmtGateWayRequestWsPmtGateWayRequestFK;
                 }
@@ -140,7 +141,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this._PgPaymentPgPaymentFK == null)
                     {
-                        this._PgPaymentPgPaymentFK = DTO.PgPayment_X("SELECT * FROM tbPgPayment WHERE EntryID = " + this.PgPaymentFK.ToString())[0];
+                        this._PgPaymentPgPaymentFK = DTO.PgPayment_X("SELECT * FROM tbPgPayment WHERE EntryID = " + this.PgPaymentFK.ToString()).FirstOrDefault();
                     }
                     return this._PgPaymentPgPaymentFK;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -234,7 +235,7 @@ namespace ErpWeb.Services.Models
                 // returned for that id and caches it. The cache is not cleared if WsRechargeAPIFK
                 // changes afterwards.
                 return WsRechargeAPIFK < 1 ? null : _tWsRechargeAPIWsRechargeAPIFK ??
-                    (_tWsRechargeAPIWsRechargeAPIFK = DTO.WsRechargeAPI_X("SELECT * FROM tbWsRechargeAPI WHERE EntryID=" + WsRechargeAPIFK.ToString())[0]);
+                    (_tWsRechargeAPIWsRechargeAPIFK = DTO.WsRechargeAPI_X("SELECT * FROM tbWsRechargeAPI WHERE EntryID=" + WsRechargeAPIFK.ToString()).FirstOrDefault());
             }
         }
         #endregion Navigation

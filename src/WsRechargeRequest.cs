@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 		{
 			get {
 				return WsRechargeAPIFK < 1 ? null : 
-				(cachedWsRechargeAPI ?? (cachedWsRechargeAPI = DTO.WsRechargeAPI_X("SELECT * FROM tbWsRechargeAPI WHERE EntryID="+WsRechargeAPIFK.ToString())[0]));
+				(cachedWsRechargeAPI ?? (cachedWsRechargeAPI = DTO.WsRechargeAPI_X("SELECT * FROM tbWsRechargeAPI WHERE EntryID="+WsRechargeAPIFK.ToString()).FirstOrDefault()));
 			} 
 		} 
 		#endif

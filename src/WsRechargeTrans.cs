@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
       {
         if (this.WsRechargeRequestFK >= 1)
         {
-          return WsRechargeRequestWsRechargeRequestFK_ ?? (WsRechargeRequestWsRechargeRequestFK_ = Models.DTO.WsRechargeRequest_X("SELECT * FROM tbWsRechargeRequest WHERE EntryID = " + this.WsRechargeRequestFK.ToString())[0]);
+          return WsRechargeRequestWsRechargeRequestFK_ ?? (WsRechargeRequestWsRechargeRequestFK_ = Models.DTO.WsRechargeRequest_X("SELECT * FROM tbWsRechargeRequest WHERE EntryID = " + this.WsRechargeRequestFK.ToString()).FirstOrDefault());
         }
         else
           return null;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
       {
         if (this.CustomerFK >= 1)
         {
-          return CustomerCustomerFK_ ?? (CustomerCustomerFK_ = Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString())[0]);
+          return CustomerCustomerFK_ ?? (CustomerCustomerFK_ = Models.DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString()).FirstOrDefault());
         }
         else
           return null;
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
       {
         if (this.DataPlanFK >= 1)
         {
-          return DataPlanDataPlanFK_ ?? (DataPlanDataPlanFK_ = Models.DTO.DataPlan_X("SELECT * FROM tbDataPlan WHERE EntryID = " + this.DataPlanFK.ToString())[0]);
+          return DataPlanDataPlanFK_ ?? (DataPlanDataPlanFK_ = Models.DTO.DataPlan_X("SELECT * FROM tbDataPlan WHERE EntryID = " + this.DataPlanFK.ToString()).FirstOrDefault());
         }
         else
           return null;
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
       {
         if (this.IcePaymentFK >= 1)
         {
-          return IcePaymentIcePaymentFK_ ?? (IcePaymentIcePaymentFK_ = Models.DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + this.IcePaymentFK.ToString())[0]);
+          return IcePaymentIcePaymentFK_ ?? (IcePaymentIcePaymentFK_ = Models.DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + this.IcePaymentFK.ToString()).FirstOrDefault());
         }
         else
           return null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 
 using System;
@@ -123,7 +124,7 @@ public string _SelectSQL {
         [ForeignKey("WsRegencyAPIFK"),InverseProperty("WsRegencyRequestWsRegencyAPIFKs")]
 		public virtual ErpWeb.Services.Models.WsRegencyAPI WsRegencyAPIWsRegencyAPIFK
         {
-            get { return WsRegencyAPIFK >= 1? _WsRegencyAPI ?? (_WsRegencyAPI = DTO.WsRegencyAPI_X("SELECT * FROM tbWsRegencyAPI WHERE EntryID = "+WsRegencyAPIFK)[0]) : null; }
+            get { return WsRegencyAPIFK >= 1? _WsRegencyAPI ?? (_WsRegencyAPI = DTO.WsRegencyAPI_X("SELECT * FROM tbWsRegencyAPI WHERE EntryID = "+WsRegencyAPIFK).FirstOrDefault()) : null; }
         }
 	
 	    // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -347,7 +348,7 @@ namespace ErpWeb.Services.Models
                 if (WsRegencyRequestFK < 1)
                     return null;
 
-                return WsRegencyRequestWsRegencyRequestFKParent ?? (WsRegencyRequestWsRegencyRequestFKParent = DTO.WsRegencyRequest_X("SELECT * FROM tbWsRegencyRequest WHERE EntryID = " + WsRegencyRequestFK)[0]);
+                return WsRegencyRequestWsRegencyRequestFKParent ?? (WsRegencyRequestWsRegencyRequestFKParent = DTO.WsRegencyRequest_X("SELECT * FROM tbWsRegencyRequest WHERE EntryID = " + WsRegencyRequestFK).FirstOrDefault());
             }
         }
         #endif
@@ -363,7 +364,7 @@ namespace ErpWeb.Services.Models
                 if (CustomerFK < 1)
                     return null;
 
-                return CustomerCustomerFKParent ?? (CustomerCustomerFKParent = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK)[0]);
+                return CustomerCustomerFKParent ?? (CustomerCustomerFKParent = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK).FirstOrDefault());
             }
         }
         #endif
@@ -379,7 +380,7 @@ namespace ErpWeb.Services.Models
                 if (VehicleFK < 1)
                     return null;
 
-                return VehicleVehicleFKParent ?? (VehicleVehicleFKParent = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK)[0]);
+                return VehicleVehicleFKParent ?? (VehicleVehicleFKParent = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK).FirstOrDefault());
             }
         }
         #endif

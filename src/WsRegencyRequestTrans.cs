@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -135,7 +136,7 @@ namespace ErpWeb.Services.Models
 				 
 				(WsRegencyRequestFK < 1 ? null :
 				 
-					__WsRegencyRequestWsRegencyRequestFK ?? (__WsRegencyRequestWsRegencyRequestFK = DTO.WsRegencyRequest_X("SP_tbWsRegencyRequest_S1 " + WsRegencyRequestFK.ToString())[0])
+					__WsRegencyRequestWsRegencyRequestFK ?? (__WsRegencyRequestWsRegencyRequestFK = DTO.WsRegencyRequest_X("SP_tbWsRegencyRequest_S1 " + WsRegencyRequestFK.ToString()).FirstOrDefault())
 				);
 			}
 		}
@@ -154,7 +155,7 @@ namespace ErpWeb.Services.Models
 				 
 				(CustomerFK < 1 ? null :
 				 
-					__CustomerCustomerFK ?? (__CustomerCustomerFK = DTO.Customer_X("SP_tbCustomer_S1 " + CustomerFK.ToString())[0])
+					__CustomerCustomerFK ?? (__CustomerCustomerFK = DTO.Customer_X("SP_tbCustomer_S1 " + CustomerFK.ToString()).FirstOrDefault())
 				);
 			}
 		}
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
 				 
 				(VehicleFK < 1 ? null :
 				 
-					__VehicleVehicleFK ?? (__VehicleVehicleFK = DTO.Vehicle_X("SP_tblVehicle_S1 " + VehicleFK.ToString())[0])
+					__VehicleVehicleFK ?? (__VehicleVehicleFK = DTO.Vehicle_X("SP_tblVehicle_S1 " + VehicleFK.ToString()).FirstOrDefault())
 				);
 			}
 		}

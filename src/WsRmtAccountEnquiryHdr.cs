@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 		        if (WsRmtGatewayFunctionsFK >= 1)
-					return _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? (_WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + WsRmtGatewayFunctionsFK.ToString())[0]);
+					return _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? (_WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + WsRmtGatewayFunctionsFK.ToString()).FirstOrDefault());
     			else
     			    return null;
 			}
@@ -173,7 +174,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 		        if (SenderFK >= 1)
-					return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString())[0]);
+					return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString()).FirstOrDefault());
     			else
     			    return null;
 			}

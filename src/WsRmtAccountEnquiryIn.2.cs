@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if(WsRmtAccountEnquiryHdrFK>0)
-                    return _WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK ?? (_WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK = DTO.WsRmtAccountEnquiryHdr_X("SELECT * FROM tbWsRmtAccountEnquiryHdr WHERE EntryID=" +WsRmtAccountEnquiryHdrFK)[0]);
+                    return _WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK ?? (_WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK = DTO.WsRmtAccountEnquiryHdr_X("SELECT * FROM tbWsRmtAccountEnquiryHdr WHERE EntryID=" +WsRmtAccountEnquiryHdrFK).FirstOrDefault());
                 else
                     return null;
 

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models {
             get {
                 if (WsRmtAccountEnquiryHdrFK < 1) return null;
                 if (_WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK == null)
-                    _WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK = Models.DTO.WsRmtAccountEnquiryHdr_X("SELECT * FROM tbWsRmtAccountEnquiryHdr WHERE EntryID = " + WsRmtAccountEnquiryHdrFK.ToString())[0];
+                    _WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK = Models.DTO.WsRmtAccountEnquiryHdr_X("SELECT * FROM tbWsRmtAccountEnquiryHdr WHERE EntryID = " + WsRmtAccountEnquiryHdrFK.ToString()).FirstOrDefault();
                 return _WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK;
             }
         }

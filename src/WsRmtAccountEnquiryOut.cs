@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WsRmtAccountEnquiryHdrFK"), InverseProperty("WsRmtAccountEnquiryOutWsRmtAccountEnquiryHdrFKs")]
         public virtual WsRmtAccountEnquiryHdr WsRmtAccountEnquiryHdrWsRmtAccountEnquiryHdrFK
         {
-            get { return WsRmtAccountEnquiryHdrFK < 1 ? null : _wsRmtAccountEnquiryHdr ?? (_wsRmtAccountEnquiryHdr = DTO.WsRmtAccountEnquiryHdr_X("SELECT * FROM tbWsRmtAccountEnquiryHdr WHERE EntryID = " + WsRmtAccountEnquiryHdrFK)[0]); }
+            get { return WsRmtAccountEnquiryHdrFK < 1 ? null : _wsRmtAccountEnquiryHdr ?? (_wsRmtAccountEnquiryHdr = DTO.WsRmtAccountEnquiryHdr_X("SELECT * FROM tbWsRmtAccountEnquiryHdr WHERE EntryID = " + WsRmtAccountEnquiryHdrFK).FirstOrDefault()); }
         }
         #endregion
         #region SQL Server Stored Procedures

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         public virtual WsRmtGatewayFunctions WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK
 		{get
 			{
-				return WsRmtGatewayFunctionsFK < 1 ? null : gatewayFunctionsCache ?? (gatewayFunctionsCache = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + WsRmtGatewayFunctionsFK.ToString())[0]);
+				return WsRmtGatewayFunctionsFK < 1 ? null : gatewayFunctionsCache ?? (gatewayFunctionsCache = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + WsRmtGatewayFunctionsFK.ToString()).FirstOrDefault());
 			}
 			}
 
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         public virtual CustomerBankAccount CustomerBankAccountSenderFK
 		{get
 			{
-				return SenderFK < 1 ? null : senderAccountCache ?? (senderAccountCache = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString())[0]);
+				return SenderFK < 1 ? null : senderAccountCache ?? (senderAccountCache = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString()).FirstOrDefault());
 			}
 			}
 		

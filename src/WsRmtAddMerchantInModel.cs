@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
             {
                 if (WsRmtAddMerchantHdrFK < 1) return null;
                 else return WsRmtAddMerchantHdrFKValue == null
-                    ? WsRmtAddMerchantHdrFKValue = DTO.WsRmtAddMerchantHdr_X("SELECT * FROM tbWsRmtAddMerchantHdr WHERE EntryID=" + WsRmtAddMerchantHdrFK)[0] : WsRmtAddMerchantHdrFKValue;
+                    ? WsRmtAddMerchantHdrFKValue = DTO.WsRmtAddMerchantHdr_X("SELECT * FROM tbWsRmtAddMerchantHdr WHERE EntryID=" + WsRmtAddMerchantHdrFK).FirstOrDefault() : WsRmtAddMerchantHdrFKValue;
             }
         }
         [ForeignKey("MerchantFK")]
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
             {
                 if (MerchantFK < 1) return null;
                 else return CustomerBankAccountMerchantFKValue == null
-                    ? CustomerBankAccountMerchantFKValue = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + MerchantFK)[0] : CustomerBankAccountMerchantFKValue;
+                    ? CustomerBankAccountMerchantFKValue = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + MerchantFK).FirstOrDefault() : CustomerBankAccountMerchantFKValue;
             }
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

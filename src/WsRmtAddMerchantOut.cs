@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System;
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("WsRmtAddMerchantHdrFK")]
 		public virtual WsRmtAddMerchantHdr WsRmtAddMerchantHdrWsRmtAddMerchantHdrFK { get { 
 			if(this.WsRmtAddMerchantHdrFK < 1) return null;
-			if(P == null) P = DTO.WsRmtAddMerchantHdr_X("SELECT * FROM tbWsRmtAddMerchantHdr WHERE EntryID=" + this.WsRmtAddMerchantHdrFK.ToString())[0];
+			if(P == null) P = DTO.WsRmtAddMerchantHdr_X("SELECT * FROM tbWsRmtAddMerchantHdr WHERE EntryID=" + this.WsRmtAddMerchantHdrFK.ToString()).FirstOrDefault();
             return P;
         } }
 

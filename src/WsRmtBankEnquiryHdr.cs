@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (WsRmtGatewayFunctionsFK >= 1)
-                    return _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? DTO.WsRmtGatewayFunctions_X("Select * from dbo.tbWsRmtGatewayFunctions with(nolock) Where IsDeleted = 0 and EntryID=" + WsRmtGatewayFunctionsFK.ToString())[0];
+                    return _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? DTO.WsRmtGatewayFunctions_X("Select * from dbo.tbWsRmtGatewayFunctions with(nolock) Where IsDeleted = 0 and EntryID=" + WsRmtGatewayFunctionsFK.ToString()).FirstOrDefault();
                 else
                     return null;
             }
@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (SenderFK >= 1)
-                    return _CustomerBankAccountSenderFK = _CustomerBankAccountSenderFK ?? DTO.CustomerBankAccount_X("Select * from dbo.tbCustomerBankAccount with(nolock) Where IsDeleted = 0 and EntryID=" + SenderFK.ToString())[0];
+                    return _CustomerBankAccountSenderFK = _CustomerBankAccountSenderFK ?? DTO.CustomerBankAccount_X("Select * from dbo.tbCustomerBankAccount with(nolock) Where IsDeleted = 0 and EntryID=" + SenderFK.ToString()).FirstOrDefault();
                 else
                     return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
 		[InverseProperty("WsRmtBankEnquiryInWsRmtBankEnquiryHdrFKs")]
 		public virtual WsRmtBankEnquiryHdr WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK
 		{
-		    get { return (WsRmtBankEnquiryHdrFK >= 1) ? _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK ?? (_WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK = (DTO.WsRmtBankEnquiryHdr_X("SELECT * FROM tbWsRmtBankEnquiryHdr WHERE EntryID = " + WsRmtBankEnquiryHdrFK.ToString()))[0] ) : null; }
+		    get { return (WsRmtBankEnquiryHdrFK >= 1) ? _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK ?? (_WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK = (DTO.WsRmtBankEnquiryHdr_X("SELECT * FROM tbWsRmtBankEnquiryHdr WHERE EntryID = " + WsRmtBankEnquiryHdrFK.ToString())).FirstOrDefault() ) : null; }
 		}
 		#endif
 

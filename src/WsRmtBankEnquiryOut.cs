@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             get {
                 if (WsRmtBankEnquiryHdrFK >= 1) {
                     if (_WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK == null) {
-                        _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK = DTO.WsRmtBankEnquiryHdr_X("SELECT * FROM tbWsRmtBankEnquiryHdr WHERE EntryId=" + WsRmtBankEnquiryHdrFK)[0];
+                        _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK = DTO.WsRmtBankEnquiryHdr_X("SELECT * FROM tbWsRmtBankEnquiryHdr WHERE EntryId=" + WsRmtBankEnquiryHdrFK).FirstOrDefault();
                     }
                     return _WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK;
                 }

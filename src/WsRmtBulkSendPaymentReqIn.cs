@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -75,7 +76,7 @@ namespace ErpWeb.Services.Models
 	     public virtual WsRmtBulkSendPaymentReqHdr WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK {
 		    get
 		    {
-			    return WsRmtBulkSendPaymentReqHdrFK < 1 ? null : _WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK = _WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK ?? DTO.WsRmtBulkSendPaymentReqHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqHdr WHERE EntryID = " + WsRmtBulkSendPaymentReqHdrFK.ToString())[0];
+			    return WsRmtBulkSendPaymentReqHdrFK < 1 ? null : _WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK = _WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK ?? DTO.WsRmtBulkSendPaymentReqHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqHdr WHERE EntryID = " + WsRmtBulkSendPaymentReqHdrFK.ToString()).FirstOrDefault();
 		    }
 	     }
 
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
 	     public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK {
 		    get
 		    {
-			    return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK = _CustomerBankAccountCustomerBankAccountFK ?? DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0];
+			    return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK = _CustomerBankAccountCustomerBankAccountFK ?? DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault();
 		    }
 	     }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -318,7 +319,7 @@ namespace ErpWeb.Services.Models
                     // Loads once and caches the first row returned. The cache is kept if
                     // WsRmtBulkSendPaymentReqInFK changes later, so after reassigning the key this
                     // can still return the old parent.
-                    return _WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK ?? (_WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK = DTO.WsRmtBulkSendPaymentReqIn_X(A.OTWB.B(987363) + WsRmtBulkSendPaymentReqInFK.ToString())[0]);
+                    return _WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK ?? (_WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK = DTO.WsRmtBulkSendPaymentReqIn_X(A.OTWB.B(987363) + WsRmtBulkSendPaymentReqInFK.ToString()).FirstOrDefault());
                 }
                 else
                 {
@@ -336,7 +337,7 @@ namespace ErpWeb.Services.Models
                 {
                     // Same rule as the other parent: the first row is loaded once, cached, and
                     // kept even if BeneficiaryFK changes later.
-                    return _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + BeneficiaryFK.ToString())[0]);
+                    return _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + BeneficiaryFK.ToString()).FirstOrDefault());
                 }
                 else
                 {

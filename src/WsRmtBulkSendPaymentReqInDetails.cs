@@ -1,5 +1,6 @@
 #pragma warning disable IDE0058
 
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-              return  WsRmtBulkSendPaymentReqInFK < 1 ? (WsRmtBulkSendPaymentReqIn)null : _WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK ?? (_WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK = DTO.WsRmtBulkSendPaymentReqIn_X("SELECT * FROM tbWsRmtBulkSendPaymentReqIn WHERE EntryID=" + WsRmtBulkSendPaymentReqInFK.ToString())[0]);
+              return  WsRmtBulkSendPaymentReqInFK < 1 ? (WsRmtBulkSendPaymentReqIn)null : _WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK ?? (_WsRmtBulkSendPaymentReqInWsRmtBulkSendPaymentReqInFK = DTO.WsRmtBulkSendPaymentReqIn_X("SELECT * FROM tbWsRmtBulkSendPaymentReqIn WHERE EntryID=" + WsRmtBulkSendPaymentReqInFK.ToString()).FirstOrDefault());
             }
         }
         private CustomerBankAccount _CustomerBankAccountBeneficiaryFK;
@@ -196,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-              return  BeneficiaryFK < 1 ? (CustomerBankAccount)null : _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + BeneficiaryFK.ToString())[0]);
+              return  BeneficiaryFK < 1 ? (CustomerBankAccount)null : _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + BeneficiaryFK.ToString()).FirstOrDefault());
             }
         }
         #endif

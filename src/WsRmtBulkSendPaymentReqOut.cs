@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
 
             get
             {
-                return (WsRmtBulkSendPaymentReqHdrFK < 1) ? null : (this._WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK ?? (this._WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK = DTO.WsRmtBulkSendPaymentReqHdr_X(A.OTWB.B(984761) + WsRmtBulkSendPaymentReqHdrFK.ToString())[0]));
+                return (WsRmtBulkSendPaymentReqHdrFK < 1) ? null : (this._WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK ?? (this._WsRmtBulkSendPaymentReqHdrWsRmtBulkSendPaymentReqHdrFK = DTO.WsRmtBulkSendPaymentReqHdr_X(A.OTWB.B(984761) + WsRmtBulkSendPaymentReqHdrFK.ToString()).FirstOrDefault()));
             }
 
         }

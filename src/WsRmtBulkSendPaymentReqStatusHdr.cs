@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Collections;
 	using System.Collections.Generic;
@@ -67,7 +68,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.WsRmtGatewayFunctionsFK < 1 ? null : (this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? (this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID=" + this.WsRmtGatewayFunctionsFK.ToString())[0]));
+				return this.WsRmtGatewayFunctionsFK < 1 ? null : (this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? (this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID=" + this.WsRmtGatewayFunctionsFK.ToString()).FirstOrDefault()));
 			}
 		}
 		public virtual async System.Threading.Tasks.Task<ICollection<WsRmtBulkSendPaymentReqStatusOut>> WsRmtBulkSendPaymentReqStatusOutWsRmtBulkSendPaymentReqStatusHdrFKs(string sqlFilter = "")
@@ -86,7 +87,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.SenderFK < 1 ? null : (this._CustomerBankAccountSenderFK ?? (this._CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.SenderFK.ToString())[0]));
+				return this.SenderFK < 1 ? null : (this._CustomerBankAccountSenderFK ?? (this._CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.SenderFK.ToString()).FirstOrDefault()));
 			}
 		}
 		private IcePayment _IcePaymentIcePaymentFK;
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.IcePaymentFK == null ? null : (this._IcePaymentIcePaymentFK ?? (this._IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + this.IcePaymentFK.ToString())[0]));
+				return this.IcePaymentFK == null ? null : (this._IcePaymentIcePaymentFK ?? (this._IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + this.IcePaymentFK.ToString()).FirstOrDefault()));
 			}
 		}
 		private CustomerMandate _CustomerMandateCustomerMandateFK;
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return this.CustomerMandateFK == null ? null : (this._CustomerMandateCustomerMandateFK ?? (this._CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + this.CustomerMandateFK.ToString())[0]));
+				return this.CustomerMandateFK == null ? null : (this._CustomerMandateCustomerMandateFK ?? (this._CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + this.CustomerMandateFK.ToString()).FirstOrDefault()));
 			}
 		}
 		public static string SysDataSP

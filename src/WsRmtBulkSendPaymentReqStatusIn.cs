@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
@@ -35,7 +36,7 @@ namespace ErpWeb.Services.Models
         #region Navigation properties
 	[ForeignKey("WsRmtBulkSendPaymentReqStatusHdrFK")]
 	[InverseProperty("WsRmtBulkSendPaymentReqStatusInWsRmtBulkSendPaymentReqStatusHdrFKs")]
-	public virtual WsRmtBulkSendPaymentReqStatusHdr WsRmtBulkSendPaymentReqStatusHdrWsRmtBulkSendPaymentReqStatusHdrFK {get { return WsRmtBulkSendPaymentReqStatusHdrFK < 1 ? null : (_hdr= _hdr == null ? DTO.WsRmtBulkSendPaymentReqStatusHdr_X(A.OTWB.B(989990)+WsRmtBulkSendPaymentReqStatusHdrFK.ToString())[0] : _hdr);} }
+	public virtual WsRmtBulkSendPaymentReqStatusHdr WsRmtBulkSendPaymentReqStatusHdrWsRmtBulkSendPaymentReqStatusHdrFK {get { return WsRmtBulkSendPaymentReqStatusHdrFK < 1 ? null : (_hdr= _hdr == null ? DTO.WsRmtBulkSendPaymentReqStatusHdr_X(A.OTWB.B(989990)+WsRmtBulkSendPaymentReqStatusHdrFK.ToString()).FirstOrDefault() : _hdr);} }
 	private WsRmtBulkSendPaymentReqStatusHdr _hdr = null;
         #endregion
 	public static string SysDataSP { set; private get; } = A.OTWB.B(990134);

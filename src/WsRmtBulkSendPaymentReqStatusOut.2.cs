@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -141,7 +142,7 @@ FROM  [dbo].[tbWsRmtBulkSendPaymentReqStatusOut] WITH (NOLOCK) WHERE SysRef=SysR
 				{
 					if (WsRmtBulkSendPaymentReqStatusHdr == null)
 					{
-						WsRmtBulkSendPaymentReqStatusHdr = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqStatusHdr WHERE EntryID = " + WsRmtBulkSendPaymentReqStatusHdrFK.ToString())[0];
+						WsRmtBulkSendPaymentReqStatusHdr = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqStatusHdr WHERE EntryID = " + WsRmtBulkSendPaymentReqStatusHdrFK.ToString()).FirstOrDefault();
 					}
 					return WsRmtBulkSendPaymentReqStatusHdr;
 				}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using System;
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
                 }
                 if (_wsRmtBulkSendPaymentReqStatusHdr == null)
                 {
-                    _wsRmtBulkSendPaymentReqStatusHdr = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqStatusHdr WHERE EntryID=" + WsRmtBulkSendPaymentReqStatusHdrFK.ToString())[0];
+                    _wsRmtBulkSendPaymentReqStatusHdr = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("SELECT * FROM tbWsRmtBulkSendPaymentReqStatusHdr WHERE EntryID=" + WsRmtBulkSendPaymentReqStatusHdrFK.ToString()).FirstOrDefault();
                 }
                 return _wsRmtBulkSendPaymentReqStatusHdr;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using ErpWeb.Services.MyCode;
 
@@ -63,7 +64,7 @@ public partial class WsRmtBulkSendPaymentReqStatusOutDetails
     [System.ComponentModel.DataAnnotations.Schema.ForeignKey("WsRmtBulkSendPaymentReqStatusHdrFK")]
     [System.ComponentModel.DataAnnotations.Schema.InverseProperty("WsRmtBulkSendPaymentReqStatusOutDetailsWsRmtBulkSendPaymentReqStatusHdrFKs")]
     public virtual WsRmtBulkSendPaymentReqStatusHdr WsRmtBulkSendPaymentReqStatusHdrWsRmtBulkSendPaymentReqStatusHdrFK { get
-        { return WsRmtBulkSendPaymentReqStatusHdrFK< 1 ? null : _wsRmtBulkSendPaymentReqStatusHdr ?? (_wsRmtBulkSendPaymentReqStatusHdr = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("EXEC dbo.prWsRmtBulkSendPaymentReqStatusHdrRowSelect @RowTrace_EntryID=" + WsRmtBulkSendPaymentReqStatusHdrFK.ToString())[0]); }
+        { return WsRmtBulkSendPaymentReqStatusHdrFK< 1 ? null : _wsRmtBulkSendPaymentReqStatusHdr ?? (_wsRmtBulkSendPaymentReqStatusHdr = DTO.WsRmtBulkSendPaymentReqStatusHdr_X("EXEC dbo.prWsRmtBulkSendPaymentReqStatusHdrRowSelect @RowTrace_EntryID=" + WsRmtBulkSendPaymentReqStatusHdrFK.ToString()).FirstOrDefault()); }
     }
 
     // Columns used by the class and its callers (DTO readers, searches) that no file declared.

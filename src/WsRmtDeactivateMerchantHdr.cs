@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -114,13 +115,13 @@ int _EntryID;
 	[InverseProperty("WsRmtDeactivateMerchantHdrWsRmtGatewayFunctionsFKs")]
 	public virtual WsRmtGatewayFunctions WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK
     {
-        get {return (WsRmtGatewayFunctionsFK < 1) ? null : _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK == null ? _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + this.WsRmtGatewayFunctionsFK)[0] : _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK;}
+        get {return (WsRmtGatewayFunctionsFK < 1) ? null : _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK == null ? _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + this.WsRmtGatewayFunctionsFK).FirstOrDefault() : _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK;}
     }
 	[ForeignKey("SenderFK")]
 	[InverseProperty("WsRmtDeactivateMerchantHdrSenderFKs")]
 	public virtual CustomerBankAccount CustomerBankAccountSenderFK
     {
-        get {return (SenderFK < 1) ? null : _CustomerBankAccountSenderFK == null ? _CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK)[0] : _CustomerBankAccountSenderFK;}
+        get {return (SenderFK < 1) ? null : _CustomerBankAccountSenderFK == null ? _CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK).FirstOrDefault() : _CustomerBankAccountSenderFK;}
     }
 	
 	public static string SysDataSP {private get; set;} = "[ErpWeb.Services1.ZALLANIX_RMT_DATABASE]..TB_WSRMT_DEACTIVATE_MERCHANT_HDR_SP_DATA";

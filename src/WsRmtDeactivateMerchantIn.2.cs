@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -235,7 +236,7 @@ namespace ErpWeb.Services.Models
                 WsRmtDeactivateMerchantHdr rows = (WsRmtDeactivateMerchantHdrFK < 1 ? null : _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK);
                 if (rows == null && WsRmtDeactivateMerchantHdrFK >= 1)
                 {
-                    rows = _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK = DTO.WsRmtDeactivateMerchantHdr_X(A.OTWB.B(992025) + WsRmtDeactivateMerchantHdrFK.ToString())[0];
+                    rows = _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK = DTO.WsRmtDeactivateMerchantHdr_X(A.OTWB.B(992025) + WsRmtDeactivateMerchantHdrFK.ToString()).FirstOrDefault();
                 }
                 return rows;
             }
@@ -249,7 +250,7 @@ namespace ErpWeb.Services.Models
                 CustomerBankAccount rows = (MerchantFK < 1 ? null : _CustomerBankAccountMerchantFK);
                 if (rows == null && MerchantFK >= 1)
                 {
-                    rows = _CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + MerchantFK.ToString())[0];
+                    rows = _CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + MerchantFK.ToString()).FirstOrDefault();
                 }
                 return rows;
             }

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -73,7 +74,7 @@ namespace ErpWeb.Services.Models
                     if (this._WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK == null)
                     {
                         // wsRmtDeactivateMerchantHdr-single
-                        this._WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK = DTO.WsRmtDeactivateMerchantHdr_X("SELECT * FROM tbWsRmtDeactivateMerchantHdr WHERE EntryID = " + this.WsRmtDeactivateMerchantHdrFK.ToString())[0];
+                        this._WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK = DTO.WsRmtDeactivateMerchantHdr_X("SELECT * FROM tbWsRmtDeactivateMerchantHdr WHERE EntryID = " + this.WsRmtDeactivateMerchantHdrFK.ToString()).FirstOrDefault();
                     }
                     return this._WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK;
                 }
@@ -92,7 +93,7 @@ namespace ErpWeb.Services.Models
                     if (this._CustomerBankAccountMerchantFK == null)
                     {
                         // customerBankAccount-single
-                        this._CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.MerchantFK.ToString())[0];
+                        this._CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.MerchantFK.ToString()).FirstOrDefault();
                     }
                     return this._CustomerBankAccountMerchantFK;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 
 namespace ErpWeb.Services.Models
@@ -66,7 +67,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsRmtDeactivateMerchantOutWsRmtDeactivateMerchantHdrFKs"), ForeignKey("WsRmtDeactivateMerchantHdrFK")]
         public virtual WsRmtDeactivateMerchantHdr WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK
         {
-            get { return WsRmtDeactivateMerchantHdrFK < 1 ? null : _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK != null ? _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK : (_WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK = DTO.WsRmtDeactivateMerchantHdr_X(A.OTWB.B(992025) + WsRmtDeactivateMerchantHdrFK.ToString())[0]); }
+            get { return WsRmtDeactivateMerchantHdrFK < 1 ? null : _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK != null ? _WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK : (_WsRmtDeactivateMerchantHdrWsRmtDeactivateMerchantHdrFK = DTO.WsRmtDeactivateMerchantHdr_X(A.OTWB.B(992025) + WsRmtDeactivateMerchantHdrFK.ToString()).FirstOrDefault()); }
         }
         #endif
 

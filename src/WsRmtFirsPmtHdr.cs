@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return WsRmtGatewayFunctionsFK < 1 ? null : _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK??( _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID=" + WsRmtGatewayFunctionsFK)[0]);
+				return WsRmtGatewayFunctionsFK < 1 ? null : _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK??( _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID=" + WsRmtGatewayFunctionsFK).FirstOrDefault());
 			}
 		}//PubUqACxAGGrJlTruh3szbTmaKK7yeWqKHw23ZPIyyUMIE=  bqFgv8TPkucQi0dDOXbgsns62toZYCZeK0Txe\WHyDU=
 		private WsRmtGatewayFunctions _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK;
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return SenderFK < 1 ? null : _CustomerBankAccountSenderFK??( _CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK)[0]);
+				return SenderFK < 1 ? null : _CustomerBankAccountSenderFK??( _CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK).FirstOrDefault());
 			}
 		}//PubCMq2H4sjDENOolf6mfgfjmyjfiXkVSYI06q/ZNAPNeA=  vzSq3Bq+GmN6Xvz5nX8onWrm5Bb3eU5PqWqCAZPv4uU=
 		private CustomerBankAccount _CustomerBankAccountSenderFK;
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !IcePaymentFK.HasValue ? null : _IcePaymentIcePaymentFK??( _IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK)[0]);
+				return !IcePaymentFK.HasValue ? null : _IcePaymentIcePaymentFK??( _IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK).FirstOrDefault());
 			}
 		}//PubCMq2H4sjDENOolf6mfgfjmyjfiXkVSYI06q/ZNAPNeA=  QBPSPnHjUib9as9wXWh2s+8VbDVv8gLFGytGyzzchF0=
 		private IcePayment _IcePaymentIcePaymentFK;
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !CustomerMandateFK.HasValue ? null : _CustomerMandateCustomerMandateFK??( _CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK)[0]);
+				return !CustomerMandateFK.HasValue ? null : _CustomerMandateCustomerMandateFK??( _CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK).FirstOrDefault());
 			}
 		}//NtspQFUNY8QfG9Vr2q2VngkEaXoLF5fkWiV/XOs0hZg=  64bEkcZ1KdHkRY9uSHnHi9N5BdqRCMbIX1Qx5Vis4Ag=
 		private CustomerMandate _CustomerMandateCustomerMandateFK;
@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !IppFundingAccountFK.HasValue ? null : _IppFundingAccountIppFundingAccountFK??( _IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK)[0]);
+				return !IppFundingAccountFK.HasValue ? null : _IppFundingAccountIppFundingAccountFK??( _IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK).FirstOrDefault());
 			}
 		}//QDt7/tRUrykJmNiIKbfd7+BoPtK788FcT9Y7qTpO3Mk=  oKJOBx66CpVU6q0aW4PV3Q==
 		private IppFundingAccount _IppFundingAccountIppFundingAccountFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Web.Mvc;
@@ -227,7 +228,7 @@ namespace ErpWeb.Services.Models
                     parent = _WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK;
                     if (parent == null)
                     {
-                        parent = _WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK = DTO.WsRmtFirsPmtHdr_X("SELECT * FROM tbWsRmtFirsPmtHdr WHERE EntryID = " + WsRmtFirsPmtHdrFK.ToString())[0];
+                        parent = _WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK = DTO.WsRmtFirsPmtHdr_X("SELECT * FROM tbWsRmtFirsPmtHdr WHERE EntryID = " + WsRmtFirsPmtHdrFK.ToString()).FirstOrDefault();
                     }
                 }
                 return parent;
@@ -248,7 +249,7 @@ namespace ErpWeb.Services.Models
                     parent = _CustomerBankAccountCustomerBankAccountFK;
                     if (parent == null)
                     {
-                        parent = _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0];
+                        parent = _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault();
                     }
                 }
                 return parent;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
 				return WsRmtFirsPmtHdrFK < 1
 					? null
 					: _WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK == null
-					? _WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK = DTO.WsRmtFirsPmtHdr_X("SELECT * FROM tbWsRmtFirsPmtHdr WHERE EntryID=" + WsRmtFirsPmtHdrFK)[0]
+					? _WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK = DTO.WsRmtFirsPmtHdr_X("SELECT * FROM tbWsRmtFirsPmtHdr WHERE EntryID=" + WsRmtFirsPmtHdrFK).FirstOrDefault()
 					: _WsRmtFirsPmtHdrWsRmtFirsPmtHdrFK
 					;
 			}
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
 				return CustomerBankAccountFK < 1
 					? null
 					: _CustomerBankAccountCustomerBankAccountFK == null
-					? _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK)[0]
+					? _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK).FirstOrDefault()
 					: _CustomerBankAccountCustomerBankAccountFK
 					;
 			}

@@ -2,6 +2,7 @@ namespace ErpWeb.Services.Models
 {
     #region
 
+    using System.Linq;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
     using System;
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.WsRmtGatewayFunctionsFK >= 1 ? (this._wsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? (this._wsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + this.WsRmtGatewayFunctionsFK)[0])) : null);
+                return (this.WsRmtGatewayFunctionsFK >= 1 ? (this._wsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? (this._wsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + this.WsRmtGatewayFunctionsFK).FirstOrDefault())) : null);
             }
         }
 
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.SenderFK >= 1 ? (this._customerBankAccountSenderFK ?? (this._customerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK)[0])) : null);
+                return (this.SenderFK >= 1 ? (this._customerBankAccountSenderFK ?? (this._customerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK).FirstOrDefault())) : null);
             }
         }
 

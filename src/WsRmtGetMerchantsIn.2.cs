@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -151,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (WsRmtGetMerchantsHdrFK >= 1) ? _WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK ?? (_WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK = DTO.WsRmtGetMerchantsHdr_X("SELECT * FROM tbWsRmtGetMerchantsHdr WHERE EntryID = " + WsRmtGetMerchantsHdrFK.ToString())[0]) : null;
+                return (WsRmtGetMerchantsHdrFK >= 1) ? _WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK ?? (_WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK = DTO.WsRmtGetMerchantsHdr_X("SELECT * FROM tbWsRmtGetMerchantsHdr WHERE EntryID = " + WsRmtGetMerchantsHdrFK.ToString()).FirstOrDefault()) : null;
             }
         }
         #endif
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (MerchantFK >= 1) ? _CustomerBankAccountMerchantFK ?? (_CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + MerchantFK.ToString())[0]) : null;
+                return (MerchantFK >= 1) ? _CustomerBankAccountMerchantFK ?? (_CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + MerchantFK.ToString()).FirstOrDefault()) : null;
             }
         }
         #endif

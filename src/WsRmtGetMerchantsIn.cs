@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
     { get {
         return _WsRmtGetMerchantsHdrFK < 1 ? null
             : _WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK ??
-              (_WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK = DTO.WsRmtGetMerchantsHdr_X("SELECT * FROM tbWsRmtGetMerchantsHdr WHERE EntryID = " + _WsRmtGetMerchantsHdrFK.ToString())[0]);
+              (_WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK = DTO.WsRmtGetMerchantsHdr_X("SELECT * FROM tbWsRmtGetMerchantsHdr WHERE EntryID = " + _WsRmtGetMerchantsHdrFK.ToString()).FirstOrDefault());
       }
     }
     [ForeignKey("MerchantFK")]
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
     { get {
         return _MerchantFK < 1 ? null
             : _CustomerBankAccountMerchantFK ??
-              (_CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + _MerchantFK.ToString())[0]);
+              (_CustomerBankAccountMerchantFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + _MerchantFK.ToString()).FirstOrDefault());
       }
     }
 

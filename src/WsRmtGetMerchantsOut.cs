@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -102,7 +103,7 @@ namespace ErpWeb.Services.Models
     { get {
         return _WsRmtGetMerchantsHdrFK < 1 ? null
             : _WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK ??
-              (_WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK = DTO.WsRmtGetMerchantsHdr_X("SELECT * FROM tbWsRmtGetMerchantsHdr WHERE EntryID = " + _WsRmtGetMerchantsHdrFK.ToString())[0]);
+              (_WsRmtGetMerchantsHdrWsRmtGetMerchantsHdrFK = DTO.WsRmtGetMerchantsHdr_X("SELECT * FROM tbWsRmtGetMerchantsHdr WHERE EntryID = " + _WsRmtGetMerchantsHdrFK.ToString()).FirstOrDefault());
       }
     }
 

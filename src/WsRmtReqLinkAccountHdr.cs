@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -72,7 +73,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK == null)
                     {
-                        this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + this.WsRmtGatewayFunctionsFK)[0]; //FK
+                        this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + this.WsRmtGatewayFunctionsFK).FirstOrDefault(); //FK
                     }
                     return this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK;
                 }
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this._CustomerBankAccountSenderFK == null)
                     {
-                        this._CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK)[0]; //FK
+                        this._CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.SenderFK).FirstOrDefault(); //FK
                     }
                     return this._CustomerBankAccountSenderFK;
                 }

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[ForeignKey("WsRmtReqLinkAccountHdrFK")]
         [InverseProperty("WsRmtReqLinkAccountInWsRmtReqLinkAccountHdrFKs")]
-        public virtual WsRmtReqLinkAccountHdr WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK { get { return WsRmtReqLinkAccountHdrFK < 1 ? null : (_wsRmtReqLinkAccountHdr ?? (_wsRmtReqLinkAccountHdr = DTO.WsRmtReqLinkAccountHdr_X("SELECT * FROM tbWsRmtReqLinkAccountHdr WHERE EntryID = " + WsRmtReqLinkAccountHdrFK)[0])); } }
+        public virtual WsRmtReqLinkAccountHdr WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK { get { return WsRmtReqLinkAccountHdrFK < 1 ? null : (_wsRmtReqLinkAccountHdr ?? (_wsRmtReqLinkAccountHdr = DTO.WsRmtReqLinkAccountHdr_X("SELECT * FROM tbWsRmtReqLinkAccountHdr WHERE EntryID = " + WsRmtReqLinkAccountHdrFK).FirstOrDefault())); } }
 		
 		//kcSelectDetail-end
 

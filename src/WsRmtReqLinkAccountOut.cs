@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -65,7 +66,7 @@ namespace ErpWeb.Services.Models
         private WsRmtReqLinkAccountHdr _wsRmtReqLinkAccountHdr;
 
         [ForeignKey("WsRmtReqLinkAccountHdrFK"), InverseProperty("WsRmtReqLinkAccountOutWsRmtReqLinkAccountHdrFKs")]
-        public virtual WsRmtReqLinkAccountHdr WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK { get { if (WsRmtReqLinkAccountHdrFK >= 1) { return (_wsRmtReqLinkAccountHdr ?? (_wsRmtReqLinkAccountHdr = DTO.WsRmtReqLinkAccountHdr_X($"SELECT * FROM tbWsRmtReqLinkAccountHdr WHERE EntryID = {WsRmtReqLinkAccountHdrFK.ToString()}")[0])); } else { return (null); } } }
+        public virtual WsRmtReqLinkAccountHdr WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK { get { if (WsRmtReqLinkAccountHdrFK >= 1) { return (_wsRmtReqLinkAccountHdr ?? (_wsRmtReqLinkAccountHdr = DTO.WsRmtReqLinkAccountHdr_X($"SELECT * FROM tbWsRmtReqLinkAccountHdr WHERE EntryID = {WsRmtReqLinkAccountHdrFK.ToString()}").FirstOrDefault())); } else { return (null); } } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {

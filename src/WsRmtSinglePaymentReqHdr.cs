@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsRmtGatewayFunctionsFK < 1 ? null : _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? (_WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID=" + WsRmtGatewayFunctionsFK.ToString())[0]);
+                return WsRmtGatewayFunctionsFK < 1 ? null : _WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK ?? (_WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID=" + WsRmtGatewayFunctionsFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("SenderFK"), InverseProperty("WsRmtSinglePaymentReqHdrSenderFKs")]
@@ -118,7 +119,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SenderFK < 1 ? null : _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK.ToString())[0]);
+                return SenderFK < 1 ? null : _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("IcePaymentFK"), InverseProperty("WsRmtSinglePaymentReqHdrIcePaymentFKs")]
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !IcePaymentFK.HasValue ? null : _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString())[0]);
+                return !IcePaymentFK.HasValue ? null : _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("CustomerMandateFK"), InverseProperty("WsRmtSinglePaymentReqHdrCustomerMandateFKs")]
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CustomerMandateFK.HasValue ? null : _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK.ToString())[0]);
+                return !CustomerMandateFK.HasValue ? null : _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK.ToString()).FirstOrDefault());
             }
         }
         [ForeignKey("IppFundingAccountFK"), InverseProperty("WsRmtSinglePaymentReqHdrIppFundingAccountFKs")]
@@ -142,7 +143,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !IppFundingAccountFK.HasValue ? null : _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK.ToString())[0]);
+                return !IppFundingAccountFK.HasValue ? null : _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models
                 if (WsRmtSinglePaymentReqHdrFK < 1) return null;
                 if (_WsRmtSinglePaymentReqHdrWsRmtSinglePaymentReqHdrFK == null)
                 {
-                    _WsRmtSinglePaymentReqHdrWsRmtSinglePaymentReqHdrFK = DTO.WsRmtSinglePaymentReqHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqHdr WHERE EntryID = " + WsRmtSinglePaymentReqHdrFK.ToString())[0];
+                    _WsRmtSinglePaymentReqHdrWsRmtSinglePaymentReqHdrFK = DTO.WsRmtSinglePaymentReqHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqHdr WHERE EntryID = " + WsRmtSinglePaymentReqHdrFK.ToString()).FirstOrDefault();
                 }
                 return _WsRmtSinglePaymentReqHdrWsRmtSinglePaymentReqHdrFK;
             }

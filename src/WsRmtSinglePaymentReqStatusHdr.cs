@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ErpWeb.Services.MyCode;
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
             {
                 return WsRmtGatewayFunctionsFK < 1
                     ? null
- 	                : _WsRmtSinglePaymentReqStatusHdr_WsRmtGatewayFunctionsFK ?? (_WsRmtSinglePaymentReqStatusHdr_WsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + WsRmtGatewayFunctionsFK.ToString())[0]);
+ 	                : _WsRmtSinglePaymentReqStatusHdr_WsRmtGatewayFunctionsFK ?? (_WsRmtSinglePaymentReqStatusHdr_WsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + WsRmtGatewayFunctionsFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
             {
                 return SenderFK < 1
                     ? null
- 	                : _WsRmtSinglePaymentReqStatusHdr_SenderFK ?? (_WsRmtSinglePaymentReqStatusHdr_SenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString())[0]);
+ 	                : _WsRmtSinglePaymentReqStatusHdr_SenderFK ?? (_WsRmtSinglePaymentReqStatusHdr_SenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString()).FirstOrDefault());
             }
         }
 

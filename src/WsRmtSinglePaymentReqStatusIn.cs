@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     if (_WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK == null)
-                        _WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK = DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString())[0];
+                        _WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK = DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE EntryID = " + WsRmtSinglePaymentReqStatusHdrFK.ToString()).FirstOrDefault();
                     return _WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK;
                 }
             }

@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models {
         if (WsRmtSinglePaymentReqStatusHdrFK < 1)
           return null;
         else if (_WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK == null)
-          _WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK = DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE EntryID="+ WsRmtSinglePaymentReqStatusHdrFK.ToString())[0];
+          _WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK = DTO.WsRmtSinglePaymentReqStatusHdr_X("SELECT * FROM tbWsRmtSinglePaymentReqStatusHdr WHERE EntryID="+ WsRmtSinglePaymentReqStatusHdrFK.ToString()).FirstOrDefault();
         return _WsRmtSinglePaymentReqStatusHdrWsRmtSinglePaymentReqStatusHdrFK;
        }
     }

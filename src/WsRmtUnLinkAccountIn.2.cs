@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -197,7 +198,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsRmtUnLinkAccountInWsRmtUnLinkAccountHdrFKs")]
         public virtual WsRmtUnLinkAccountHdr WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK
         {
-            get { return WsRmtUnLinkAccountHdrFK < 1 ? null : __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK = __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK ?? DTO.WsRmtUnLinkAccountHdr_X("SELECT * FROM tbWsRmtUnLinkAccountHdr WHERE EntryID = " + WsRmtUnLinkAccountHdrFK.ToString())[0]; }
+            get { return WsRmtUnLinkAccountHdrFK < 1 ? null : __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK = __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK ?? DTO.WsRmtUnLinkAccountHdr_X("SELECT * FROM tbWsRmtUnLinkAccountHdr WHERE EntryID = " + WsRmtUnLinkAccountHdrFK.ToString()).FirstOrDefault(); }
         }
         #endif
         private WsRmtUnLinkAccountHdr __WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 
 namespace ErpWeb.Services.Models
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
                 WsRmtUnLinkAccountHdr Result;
                 if (this.WsRmtUnLinkAccountHdrFK >= 1)
                 {
-                    Result = this._wsRmtUnLinkAccountHdr ?? (this._wsRmtUnLinkAccountHdr = DTO.WsRmtUnLinkAccountHdr_X(A.OTWB.B(999487) + this.WsRmtUnLinkAccountHdrFK.ToString())[0]);
+                    Result = this._wsRmtUnLinkAccountHdr ?? (this._wsRmtUnLinkAccountHdr = DTO.WsRmtUnLinkAccountHdr_X(A.OTWB.B(999487) + this.WsRmtUnLinkAccountHdrFK.ToString()).FirstOrDefault());
                 }
                 else
                 {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.Entity;
 using System.ComponentModel.DataAnnotations;
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models {
 		[ForeignKey("WsRmtUnLinkAccountHdrFK")]
 		virtual public WsRmtUnLinkAccountHdr WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK {
 			get {
-				return WsRmtUnLinkAccountHdrFK < 1 ? null : wsRmtUnLinkAccountHdr ?? (wsRmtUnLinkAccountHdr = DTO.WsRmtUnLinkAccountHdr_X("EXEC dbWs_Rmt_AirtelMoney.dbo.spWsRmtUnLinkAccountHdr_Json @UserID=" + WsRmtUnLinkAccountHdrFK.ToString())[0]);
+				return WsRmtUnLinkAccountHdrFK < 1 ? null : wsRmtUnLinkAccountHdr ?? (wsRmtUnLinkAccountHdr = DTO.WsRmtUnLinkAccountHdr_X("EXEC dbWs_Rmt_AirtelMoney.dbo.spWsRmtUnLinkAccountHdr_Json @UserID=" + WsRmtUnLinkAccountHdrFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endif

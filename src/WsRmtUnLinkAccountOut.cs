@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 
@@ -146,7 +147,7 @@ namespace ErpWeb.Services.Models
 
 	            if(this._WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK == null)
 	            {
-	                this._WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK = DTO.WsRmtUnLinkAccountHdr_X("SELECT * FROM tbWsRmtUnLinkAccountHdr WHERE EntryID = " + WsRmtUnLinkAccountHdrFK.ToString() + "")[0];
+	                this._WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK = DTO.WsRmtUnLinkAccountHdr_X("SELECT * FROM tbWsRmtUnLinkAccountHdr WHERE EntryID = " + WsRmtUnLinkAccountHdrFK.ToString() + "").FirstOrDefault();
 	            };
 
 	            return this._WsRmtUnLinkAccountHdrWsRmtUnLinkAccountHdrFK;

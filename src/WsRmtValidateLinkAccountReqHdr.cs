@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -155,7 +156,7 @@ namespace ErpWeb.Services.Models
 
 	            if(this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK == null)
 	            {
-	                this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + WsRmtGatewayFunctionsFK.ToString() + "")[0];
+	                this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK = DTO.WsRmtGatewayFunctions_X("SELECT * FROM tbWsRmtGatewayFunctions WHERE EntryID = " + WsRmtGatewayFunctionsFK.ToString() + "").FirstOrDefault();
 	            };
 
 	            return this._WsRmtGatewayFunctionsWsRmtGatewayFunctionsFK;
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
 
 	            if(this._CustomerBankAccountSenderFK == null)
 	            {
-	                this._CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString() + "")[0];
+	                this._CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK.ToString() + "").FirstOrDefault();
 	            };
 
 	            return this._CustomerBankAccountSenderFK;

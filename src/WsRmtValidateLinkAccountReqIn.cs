@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 //  many(WsRmtValidateLinkAccountReqIn
-                return (WsRmtValidateLinkAccountReqHdrFK < 1) ? null : this.intWsRmtValidateLinkAccountReqHdrFKWsRmtValidateLinkAccountReqHdr ?? (this.intWsRmtValidateLinkAccountReqHdrFKWsRmtValidateLinkAccountReqHdr = DTO.WsRmtValidateLinkAccountReqHdr_X("SELECT * FROM tbWsRmtValidateLinkAccountReqHdr WHERE EntryID=" + WsRmtValidateLinkAccountReqHdrFK.ToString())[0]);
+                return (WsRmtValidateLinkAccountReqHdrFK < 1) ? null : this.intWsRmtValidateLinkAccountReqHdrFKWsRmtValidateLinkAccountReqHdr ?? (this.intWsRmtValidateLinkAccountReqHdrFKWsRmtValidateLinkAccountReqHdr = DTO.WsRmtValidateLinkAccountReqHdr_X("SELECT * FROM tbWsRmtValidateLinkAccountReqHdr WHERE EntryID=" + WsRmtValidateLinkAccountReqHdrFK.ToString()).FirstOrDefault());
             }
         }
 

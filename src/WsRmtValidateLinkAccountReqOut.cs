@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -84,7 +85,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.WsRmtValidateLinkAccountReqHdrFK < 1) return null;
-                return this._WsRmtValidateLinkAccountReqHdr = this._WsRmtValidateLinkAccountReqHdr ?? DTO.WsRmtValidateLinkAccountReqHdr_X("SELECT * FROM tbWsRmtValidateLinkAccountReqHdr WHERE EntryID = " + this.WsRmtValidateLinkAccountReqHdrFK)[0];
+                return this._WsRmtValidateLinkAccountReqHdr = this._WsRmtValidateLinkAccountReqHdr ?? DTO.WsRmtValidateLinkAccountReqHdr_X("SELECT * FROM tbWsRmtValidateLinkAccountReqHdr WHERE EntryID = " + this.WsRmtValidateLinkAccountReqHdrFK).FirstOrDefault();
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -69,10 +70,10 @@ namespace ErpWeb.Services.Models
         /// <returns><see cref="WsStanbicAccountBalanceDetail"/></returns>
         public virtual async Task<ICollection<WsStanbicAccountBalanceDetail>> WsStanbicAccountBalanceDetailWsStanbicAccountBalanceFKs(string sqlFilter = "") { return DTO.WsStanbicAccountBalanceDetail_X("SELECT * FROM tbWsStanbicAccountBalanceDetail WHERE WsStanbicAccountBalanceFK = " + EntryID.ToString()); }
         [ForeignKey("WsStanbicApiFK")][InverseProperty("WsStanbicAccountBalanceWsStanbicApiFKs")]
-        public virtual WsStanbicApi WsStanbicApiWsStanbicApiFK { get { return WsStanbicApiFK < 1 ? null : _wsStanbicApiWsStanbicApiFK ?? (_wsStanbicApiWsStanbicApiFK = DTO.WsStanbicApi_X("SELECT * FROM tbWsStanbicApi WHERE EntryID = " + WsStanbicApiFK.ToString())[0]); } }
+        public virtual WsStanbicApi WsStanbicApiWsStanbicApiFK { get { return WsStanbicApiFK < 1 ? null : _wsStanbicApiWsStanbicApiFK ?? (_wsStanbicApiWsStanbicApiFK = DTO.WsStanbicApi_X("SELECT * FROM tbWsStanbicApi WHERE EntryID = " + WsStanbicApiFK.ToString()).FirstOrDefault()); } }
         
         [ForeignKey("CustomerBankAccountFK")][InverseProperty("WsStanbicAccountBalanceCustomerBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return CustomerBankAccountFK < 1 ? null : _customerBankAccountCustomerBankAccountFK ?? (_customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]); } }
+        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return CustomerBankAccountFK < 1 ? null : _customerBankAccountCustomerBankAccountFK ?? (_customerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault()); } }
 
         public static string SysDataSP { private get { return _sysDataSP; } set { _sysDataSP = value; } }
 

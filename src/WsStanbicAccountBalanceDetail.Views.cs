@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Data.Common;
 
@@ -70,6 +71,6 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("WsStanbicAccountBalanceFK")]
         [InverseProperty("WsStanbicAccountBalanceDetailWsStanbicAccountBalanceFKs")]
-        public virtual WsStanbicAccountBalance WsStanbicAccountBalanceWsStanbicAccountBalanceFK { get { return WsStanbicAccountBalanceFK < 1 ? null : WsStanbicAccountBalanceFK_WsStanbicAccountBalance ?? (WsStanbicAccountBalanceFK_WsStanbicAccountBalance = DTO.WsStanbicAccountBalance_X("SELECT * FROM tbWsStanbicAccountBalance WHERE EntryID = " + WsStanbicAccountBalanceFK.ToString())[0]); } }
+        public virtual WsStanbicAccountBalance WsStanbicAccountBalanceWsStanbicAccountBalanceFK { get { return WsStanbicAccountBalanceFK < 1 ? null : WsStanbicAccountBalanceFK_WsStanbicAccountBalance ?? (WsStanbicAccountBalanceFK_WsStanbicAccountBalance = DTO.WsStanbicAccountBalance_X("SELECT * FROM tbWsStanbicAccountBalance WHERE EntryID = " + WsStanbicAccountBalanceFK.ToString()).FirstOrDefault()); } }
     }
 }

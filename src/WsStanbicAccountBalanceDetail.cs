@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WsStanbicAccountBalanceDetail.Views.cs
 		[System.ComponentModel.DataAnnotations.Schema.ForeignKey("WsStanbicAccountBalanceFK")] 
 		[System.ComponentModel.DataAnnotations.Schema.InverseProperty("WsStanbicAccountBalanceDetailWsStanbicAccountBalanceFKs")]
-		public virtual WsStanbicAccountBalance WsStanbicAccountBalanceWsStanbicAccountBalanceFK { get {return WsStanbicAccountBalanceFK>=1 ? (wsStanbicAccountBalanceWsStanbicAccountBalanceFK ?? (wsStanbicAccountBalanceWsStanbicAccountBalanceFK = Models.DTO.WsStanbicAccountBalance_X("SELECT * FROM tbWsStanbicAccountBalance WHERE EntryID=" + WsStanbicAccountBalanceFK.ToString())[0])) : null; } } private WsStanbicAccountBalance wsStanbicAccountBalanceWsStanbicAccountBalanceFK;
+		public virtual WsStanbicAccountBalance WsStanbicAccountBalanceWsStanbicAccountBalanceFK { get {return WsStanbicAccountBalanceFK>=1 ? (wsStanbicAccountBalanceWsStanbicAccountBalanceFK ?? (wsStanbicAccountBalanceWsStanbicAccountBalanceFK = Models.DTO.WsStanbicAccountBalance_X("SELECT * FROM tbWsStanbicAccountBalance WHERE EntryID=" + WsStanbicAccountBalanceFK.ToString()).FirstOrDefault())) : null; } } private WsStanbicAccountBalance wsStanbicAccountBalanceWsStanbicAccountBalanceFK;
 		#endif
 		#endregion FK Parent Divs
 

@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsStanbicApiFK < 1 ? null : wsStanbicApi ?? (wsStanbicApi = DTO.WsStanbicApi_X("SELECT * FROM tbWsStanbicApi WHERE entryid = " + WsStanbicApiFK)[0]);
+                return WsStanbicApiFK < 1 ? null : wsStanbicApi ?? (wsStanbicApi = DTO.WsStanbicApi_X("SELECT * FROM tbWsStanbicApi WHERE entryid = " + WsStanbicApiFK).FirstOrDefault());
             }
         }
         private WsStanbicApi wsStanbicApi;
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CustomerBankAccountFK < 1 ? null : customerBankAccount ?? (customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE entryid = " + CustomerBankAccountFK)[0]);
+                return CustomerBankAccountFK < 1 ? null : customerBankAccount ?? (customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE entryid = " + CustomerBankAccountFK).FirstOrDefault());
             }
         }
         private CustomerBankAccount customerBankAccount;

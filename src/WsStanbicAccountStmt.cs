@@ -126,8 +126,8 @@ namespace ErpWeb.Services.Models
         #region Table relationship
             #if REPEAT // built in WsStanbicAccountStmt.2.cs
             public virtual async Task<ICollection<WsStanbicAccountStmtDetail>> WsStanbicAccountStmtDetailWsStanbicAccountStmtFKs(string sqlFilter = "") { var b = DTO.WsStanbicAccountStmtDetail_X("SELECT * FROM tbWsStanbicAccountStmtDetail WHERE WsStanbicAccountStmtFK = " + this.EntryID); foreach (var m in b) m.WsStanbicAccountStmtWsStanbicAccountStmtFK = this; return b; }
-            [InverseProperty("WsStanbicAccountStmtWsStanbicApiFKs")][ForeignKey("WsStanbicApiFK")] public virtual WsStanbicApi WsStanbicApiWsStanbicApiFK { get { if (this.WsStanbicApiFK >= 1) { var m = LB; if (m == null) { m = LB = DTO.WsStanbicApi_X("SELECT * FROM tbWsStanbicApi WHERE EntryID = " + this.WsStanbicApiFK)[0]; } return m; } else return null; } }
-            [InverseProperty("WsStanbicAccountStmtCustomerBankAccountFKs")][ForeignKey("CustomerBankAccountFK")] public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { if (this.CustomerBankAccountFK >= 1) { var m = MB; if (m == null) { m = MB = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK)[0]; } return m; } else return null; } }
+            [InverseProperty("WsStanbicAccountStmtWsStanbicApiFKs")][ForeignKey("WsStanbicApiFK")] public virtual WsStanbicApi WsStanbicApiWsStanbicApiFK { get { if (this.WsStanbicApiFK >= 1) { var m = LB; if (m == null) { m = LB = DTO.WsStanbicApi_X("SELECT * FROM tbWsStanbicApi WHERE EntryID = " + this.WsStanbicApiFK).FirstOrDefault(); } return m; } else return null; } }
+            [InverseProperty("WsStanbicAccountStmtCustomerBankAccountFKs")][ForeignKey("CustomerBankAccountFK")] public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { if (this.CustomerBankAccountFK >= 1) { var m = MB; if (m == null) { m = MB = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK).FirstOrDefault(); } return m; } else return null; } }
             #endif
         #endregion
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using ErpWeb.Services.MyCode;
@@ -27,11 +28,11 @@ namespace ErpWeb.Services.Models
         #region referencing...
         [ForeignKey("WsStanbicAccountStmtFK")]
         [InverseProperty("WsStanbicAccountStmtDetailWsStanbicAccountStmtFKs")]
-        public virtual WsStanbicAccountStmt WsStanbicAccountStmtWsStanbicAccountStmtFK { get { return (WsStanbicAccountStmtFK < 1) ? null : _wsStanbicAccountStmtWsStanbicAccountStmtFK = (_wsStanbicAccountStmtWsStanbicAccountStmtFK == null) ? DTO.WsStanbicAccountStmt_X("SELECT * FROM tbWsStanbicAccountStmt WHERE EntryID=" + WsStanbicAccountStmtFK)[0] : _wsStanbicAccountStmtWsStanbicAccountStmtFK; } }
+        public virtual WsStanbicAccountStmt WsStanbicAccountStmtWsStanbicAccountStmtFK { get { return (WsStanbicAccountStmtFK < 1) ? null : _wsStanbicAccountStmtWsStanbicAccountStmtFK = (_wsStanbicAccountStmtWsStanbicAccountStmtFK == null) ? DTO.WsStanbicAccountStmt_X("SELECT * FROM tbWsStanbicAccountStmt WHERE EntryID=" + WsStanbicAccountStmtFK).FirstOrDefault() : _wsStanbicAccountStmtWsStanbicAccountStmtFK; } }
         WsStanbicAccountStmt _wsStanbicAccountStmtWsStanbicAccountStmtFK;
         [InverseProperty("WsStanbicAccountStmtDetailTransPartyBankAccountFKs")]
         [ForeignKey("TransPartyBankAccountFK")]
-        public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return (!TransPartyBankAccountFK.HasValue) ? null : _customerBankAccountTransPartyBankAccountFK = (_customerBankAccountTransPartyBankAccountFK == null) ? DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TransPartyBankAccountFK)[0] : _customerBankAccountTransPartyBankAccountFK; } }
+        public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return (!TransPartyBankAccountFK.HasValue) ? null : _customerBankAccountTransPartyBankAccountFK = (_customerBankAccountTransPartyBankAccountFK == null) ? DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TransPartyBankAccountFK).FirstOrDefault() : _customerBankAccountTransPartyBankAccountFK; } }
         CustomerBankAccount _customerBankAccountTransPartyBankAccountFK;
         #endregion
 

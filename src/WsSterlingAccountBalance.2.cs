@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using ErpWeb.Services.MyCode;
     using System;
     using System.ComponentModel.DataAnnotations;
@@ -189,7 +190,7 @@ namespace ErpWeb.Services.Models
         public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK
         {
             get {
-                if (this.WsSterlingApiFK > 0) { return _WsSterlingApiWsSterlingApiFK ?? (this._WsSterlingApiWsSterlingApiFK = DTO.WsSterlingApi_X( "SELECT * FROM tbWsSterlingApi WHERE EntryID=" + this.WsSterlingApiFK.ToString() )[0]); }
+                if (this.WsSterlingApiFK > 0) { return _WsSterlingApiWsSterlingApiFK ?? (this._WsSterlingApiWsSterlingApiFK = DTO.WsSterlingApi_X( "SELECT * FROM tbWsSterlingApi WHERE EntryID=" + this.WsSterlingApiFK.ToString() ).FirstOrDefault()); }
                 else { return null; }
             }
         }
@@ -200,7 +201,7 @@ namespace ErpWeb.Services.Models
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         {
             get {
-                if (this.CustomerBankAccountFK > 0) { return _CustomerBankAccountCustomerBankAccountFK ?? (this._CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X( "SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerBankAccountFK.ToString() )[0]); }
+                if (this.CustomerBankAccountFK > 0) { return _CustomerBankAccountCustomerBankAccountFK ?? (this._CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X( "SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerBankAccountFK.ToString() ).FirstOrDefault()); }
                 else { return null; }
             }
         }

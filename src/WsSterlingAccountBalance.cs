@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsSterlingAccountBalance.2.cs
         [ForeignKey("WsSterlingApiFK")]
         [InverseProperty("WsSterlingAccountBalanceWsSterlingApiFKs")]
-        public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK { get { return WsSterlingApiFK < 1 ? null : _wsSterlingApi == null ? _wsSterlingApi = DTO.WsSterlingApi_X("SELECT * FROM tbWsSterlingApi WHERE EntryID = " + WsSterlingApiFK)[0] : _wsSterlingApi; }}
+        public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK { get { return WsSterlingApiFK < 1 ? null : _wsSterlingApi == null ? _wsSterlingApi = DTO.WsSterlingApi_X("SELECT * FROM tbWsSterlingApi WHERE EntryID = " + WsSterlingApiFK).FirstOrDefault() : _wsSterlingApi; }}
         #endif
 
         /// <summary>
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsSterlingAccountBalance.2.cs
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("WsSterlingAccountBalanceCustomerBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return CustomerBankAccountFK < 1 ? null : _customerBankAccount == null ? _customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK)[0] : _customerBankAccount; }}
+        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return CustomerBankAccountFK < 1 ? null : _customerBankAccount == null ? _customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK).FirstOrDefault() : _customerBankAccount; }}
         #endif
 
         private static string _sysDataSP = "WsSterlingAccountBalance_X";

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -79,14 +80,14 @@ namespace ErpWeb.Services.Models
         [ForeignKey("WsSterlingApiFK")]
         public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK
         {
-            get { return WsSterlingApiFK < 1 ? null : _WsSterlingApiFK == null ? (_WsSterlingApiFK = DTO.WsSterlingApi_X("SELECT * FROM tbWsSterlingApi WHERE [EntryID] = " + WsSterlingApiFK.ToString())[0]) : _WsSterlingApiFK; }
+            get { return WsSterlingApiFK < 1 ? null : _WsSterlingApiFK == null ? (_WsSterlingApiFK = DTO.WsSterlingApi_X("SELECT * FROM tbWsSterlingApi WHERE [EntryID] = " + WsSterlingApiFK.ToString()).FirstOrDefault()) : _WsSterlingApiFK; }
         }
         private WsSterlingApi _WsSterlingApiFK;
         [InverseProperty("WsSterlingAccountStmtCustomerBankAccountFKs")]
         [ForeignKey("CustomerBankAccountFK")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         {
-            get { return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountFK == null ? (_CustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE [EntryID] = " + CustomerBankAccountFK.ToString())[0]) : _CustomerBankAccountFK; }
+            get { return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountFK == null ? (_CustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE [EntryID] = " + CustomerBankAccountFK.ToString()).FirstOrDefault()) : _CustomerBankAccountFK; }
         }
         private CustomerBankAccount _CustomerBankAccountFK;
         //************************  DTO-START

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel.DataAnnotations;
@@ -55,7 +56,7 @@ public partial class WsSterlingAccountStmtTrans
 		{
 			if (WsSterlingAccountStmtFK >= 1)
 			{
-				return _WsSterlingAccountStmtWsSterlingAccountStmtFK ?? (_WsSterlingAccountStmtWsSterlingAccountStmtFK = DTO.WsSterlingAccountStmt_X("SELECT * FROM tbWsSterlingAccountStmt WHERE EntryID=" + WsSterlingAccountStmtFK)[0]);
+				return _WsSterlingAccountStmtWsSterlingAccountStmtFK ?? (_WsSterlingAccountStmtWsSterlingAccountStmtFK = DTO.WsSterlingAccountStmt_X("SELECT * FROM tbWsSterlingAccountStmt WHERE EntryID=" + WsSterlingAccountStmtFK).FirstOrDefault());
 			}
 			return null;
 		}
@@ -69,7 +70,7 @@ public partial class WsSterlingAccountStmtTrans
 		{
 			if (TransPartyBankAccountFK.HasValue)
 			{
-				return _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TransPartyBankAccountFK)[0]);
+				return _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TransPartyBankAccountFK).FirstOrDefault());
 			}
 			return null;
 		}

@@ -104,11 +104,11 @@ namespace ErpWeb.Services.Models
 
         [ForeignKey("WsSterlingApiFK")]
         [InverseProperty("WsSterlingCustomerDetailWsSterlingApiFKs")]
-        public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK => WsSterlingApiFK < 1 ? null as WsSterlingApi : _wsSterlingApi ?? (_wsSterlingApi = DTO.WsSterlingApi_X("" + "SELECT * FROM tbWsSterlingApi WHERE EntryID=" + WsSterlingApiFK.ToString())[0]);
+        public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK => WsSterlingApiFK < 1 ? null as WsSterlingApi : _wsSterlingApi ?? (_wsSterlingApi = DTO.WsSterlingApi_X("" + "SELECT * FROM tbWsSterlingApi WHERE EntryID=" + WsSterlingApiFK.ToString()).FirstOrDefault());
 
         [ForeignKey("CustomerBankAccountFK")]
         [InverseProperty("WsSterlingCustomerDetailCustomerBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK => CustomerBankAccountFK < 1 ? null as CustomerBankAccount : _customerBankAccount ?? (_customerBankAccount = DTO.CustomerBankAccount_X("" + "SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString())[0]);
+        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK => CustomerBankAccountFK < 1 ? null as CustomerBankAccount : _customerBankAccount ?? (_customerBankAccount = DTO.CustomerBankAccount_X("" + "SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString()).FirstOrDefault());
 
         public static string SysDataSP
         {

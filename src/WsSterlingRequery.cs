@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using ErpWeb.Services.MyCode;
@@ -64,9 +65,9 @@ namespace ErpWeb.Services.Models
         }
 
 		[ForeignKey("WsSterlingApiFK"), InverseProperty("WsSterlingRequeryWsSterlingApiFKs")]
-		public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK { get { return WsSterlingApiFK < 1 ? null : WsSterlingApiFK_ != null ? WsSterlingApiFK_ : WsSterlingApiFK_ = DTO.WsSterlingApi_X("SELECT * FROM tbWsSterlingApi WHERE EntryID = " + WsSterlingApiFK.ToString())[0]; } }
+		public virtual WsSterlingApi WsSterlingApiWsSterlingApiFK { get { return WsSterlingApiFK < 1 ? null : WsSterlingApiFK_ != null ? WsSterlingApiFK_ : WsSterlingApiFK_ = DTO.WsSterlingApi_X("SELECT * FROM tbWsSterlingApi WHERE EntryID = " + WsSterlingApiFK.ToString()).FirstOrDefault(); } }
 		[ForeignKey("CustomerBankAccountFK"), InverseProperty("WsSterlingRequeryCustomerBankAccountFKs")]
-		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return CustomerBankAccountFK < 1 ? null : CustomerBankAccountFK_ != null ? CustomerBankAccountFK_ : CustomerBankAccountFK_ = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]; } }
+		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return CustomerBankAccountFK < 1 ? null : CustomerBankAccountFK_ != null ? CustomerBankAccountFK_ : CustomerBankAccountFK_ = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault(); } }
 		private WsSterlingApi WsSterlingApiFK_;
 		private CustomerBankAccount CustomerBankAccountFK_;
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -58,11 +59,11 @@ namespace ErpWeb.Services.Models
         private WsNibssppApi _WsNibssppApiWsNibssppApiFK;
         [ForeignKey("WsNibssppApiFK")]
         [InverseProperty("WsSynenexAccountBalanceWsNibssppApiFKs")]
-        public virtual WsNibssppApi WsNibssppApiWsNibssppApiFK { get { if (WsNibssppApiFK < 1) return null; return _WsNibssppApiWsNibssppApiFK ?? (_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X(OTWB.B( 1008845) + WsNibssppApiFK.ToString())[0]); } }
+        public virtual WsNibssppApi WsNibssppApiWsNibssppApiFK { get { if (WsNibssppApiFK < 1) return null; return _WsNibssppApiWsNibssppApiFK ?? (_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X(OTWB.B( 1008845) + WsNibssppApiFK.ToString()).FirstOrDefault()); } }
         private WsSynenexChannelCode _WsSynenexChannelCodeWsSynenexChannelCodeFK;
         [ForeignKey("WsSynenexChannelCodeFK")]
         [InverseProperty("WsSynenexAccountBalanceWsSynenexChannelCodeFKs")]
-        public virtual WsSynenexChannelCode WsSynenexChannelCodeWsSynenexChannelCodeFK { get { if (WsSynenexChannelCodeFK == null) return null; return _WsSynenexChannelCodeWsSynenexChannelCodeFK ?? (_WsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X(OTWB.B( 1108363) + WsSynenexChannelCodeFK.ToString())[0]); } }
+        public virtual WsSynenexChannelCode WsSynenexChannelCodeWsSynenexChannelCodeFK { get { if (WsSynenexChannelCodeFK == null) return null; return _WsSynenexChannelCodeWsSynenexChannelCodeFK ?? (_WsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X(OTWB.B( 1108363) + WsSynenexChannelCodeFK.ToString()).FirstOrDefault()); } }
         #endregion
 
         #region Static Search Methods

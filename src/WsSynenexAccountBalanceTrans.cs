@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using A;
     using System;
     using System.ComponentModel.DataAnnotations;
@@ -40,7 +41,7 @@ namespace ErpWeb.Services.Models
                 {
                     if ((parent = wsSynenexAccountBalance) == null)
                     {
-                        parent = (wsSynenexAccountBalance = DTO.WsSynenexAccountBalance_X(OTWB.B(1109348) + WsSynenexAccountBalanceFK.ToString())[0]);
+                        parent = (wsSynenexAccountBalance = DTO.WsSynenexAccountBalance_X(OTWB.B(1109348) + WsSynenexAccountBalanceFK.ToString()).FirstOrDefault());
                     }
                 }
                 else
@@ -61,7 +62,7 @@ namespace ErpWeb.Services.Models
                 {
                     if ((parent = customerBankAccount) == null)
                     {
-                        parent = (customerBankAccount = DTO.CustomerBankAccount_X(OTWB.B(22075) + CustomerBankAccountFK.ToString())[0]);
+                        parent = (customerBankAccount = DTO.CustomerBankAccount_X(OTWB.B(22075) + CustomerBankAccountFK.ToString()).FirstOrDefault());
                     }
                 }
                 else

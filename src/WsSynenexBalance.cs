@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -32,7 +33,7 @@ namespace ErpWeb.Services.Models
 				WsNibssppApi result;
 				if (WsNibssppApiFK >= 1)
 				{
-					result = _WsNibssppApiWsNibssppApiFK ?? (_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID=" + WsNibssppApiFK.ToString())[0]);
+					result = _WsNibssppApiWsNibssppApiFK ?? (_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID=" + WsNibssppApiFK.ToString()).FirstOrDefault());
 				}
 				else
 				{
@@ -70,7 +71,7 @@ namespace ErpWeb.Services.Models
 				CustomerBankAccount result;
 				if (CustomerBankAccountFK >= 1)
 				{
-					result = _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString())[0]);
+					result = _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString()).FirstOrDefault());
 				}
 				else
 				{

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return (WsNibssppApiFK < 1) ? null :
-                    (_wsNibssppApi == null) ? _wsNibssppApi = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID=" + WsNibssppApiFK.ToString())[0] : _wsNibssppApi;
+                    (_wsNibssppApi == null) ? _wsNibssppApi = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID=" + WsNibssppApiFK.ToString()).FirstOrDefault() : _wsNibssppApi;
             }
         }
 
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return NoncorporateFK == null ? null :
-                    (_noncorporate == null) ? _noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString())[0] : _noncorporate;
+                    (_noncorporate == null) ? _noncorporate = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE EntryID=" + NoncorporateFK.ToString()).FirstOrDefault() : _noncorporate;
             }
         }
 

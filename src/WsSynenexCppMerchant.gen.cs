@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -63,7 +64,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsSynenexCppMerchantWsSynenexCppApiFKs")]
         public virtual WsSynenexCppApi WsSynenexCppApiWsSynenexCppApiFK {
             get { return (WsSynenexCppApiFK >= 1 ? 
-            _WsSynenexCppApiFK  == null ? _WsSynenexCppApiFK = DTO.WsSynenexCppApi_X("SELECT * FROM tbWsSynenexCppApi WHERE EntryID=" + WsSynenexCppApiFK)[0] : _WsSynenexCppApiFK
+            _WsSynenexCppApiFK  == null ? _WsSynenexCppApiFK = DTO.WsSynenexCppApi_X("SELECT * FROM tbWsSynenexCppApi WHERE EntryID=" + WsSynenexCppApiFK).FirstOrDefault() : _WsSynenexCppApiFK
             : null); } 
         }
 
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsSynenexCppMerchantSenderFKs")]
         public virtual CustomerBankAccount CustomerBankAccountSenderFK {
             get { return (SenderFK >= 1 ? 
-            _SenderFK  == null ? _SenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK)[0] : _SenderFK
+            _SenderFK  == null ? _SenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK).FirstOrDefault() : _SenderFK
             : null); } 
         }
 
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsSynenexCppMerchantIcePaymentFKs")]
         public virtual IcePayment IcePaymentIcePaymentFK {
             get { return (IcePaymentFK != null ? 
-            _IcePaymentFK  == null ? _IcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK)[0] : _IcePaymentFK
+            _IcePaymentFK  == null ? _IcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK).FirstOrDefault() : _IcePaymentFK
             : null); } 
         }
 
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsSynenexCppMerchantCustomerMandateFKs")]
         public virtual CustomerMandate CustomerMandateCustomerMandateFK {
             get { return (CustomerMandateFK != null ? 
-            _CustomerMandateFK  == null ? _CustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK)[0] : _CustomerMandateFK
+            _CustomerMandateFK  == null ? _CustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK).FirstOrDefault() : _CustomerMandateFK
             : null); } 
         }
 

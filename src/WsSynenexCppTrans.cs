@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsSynenexCppMerchantFK < 1 ? (null) : (_WsSynenexCppMerchantWsSynenexCppMerchantFK ?? (_WsSynenexCppMerchantWsSynenexCppMerchantFK = DTO.WsSynenexCppMerchant_X("SELECT * FROM tbWsSynenexCppMerchant WHERE EntryID = " + WsSynenexCppMerchantFK.ToString())[0]));
+                return WsSynenexCppMerchantFK < 1 ? (null) : (_WsSynenexCppMerchantWsSynenexCppMerchantFK ?? (_WsSynenexCppMerchantWsSynenexCppMerchantFK = DTO.WsSynenexCppMerchant_X("SELECT * FROM tbWsSynenexCppMerchant WHERE EntryID = " + WsSynenexCppMerchantFK.ToString()).FirstOrDefault()));
             }
         }
         private WsSynenexCppMerchant _WsSynenexCppMerchantWsSynenexCppMerchantFK;
@@ -117,7 +118,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PayingCustomerFK < 1 ? (null) : (_CustomerBankAccountPayingCustomerFK ?? (_CustomerBankAccountPayingCustomerFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayingCustomerFK.ToString())[0]));
+                return PayingCustomerFK < 1 ? (null) : (_CustomerBankAccountPayingCustomerFK ?? (_CustomerBankAccountPayingCustomerFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + PayingCustomerFK.ToString()).FirstOrDefault()));
             }
         }
         private CustomerBankAccount _CustomerBankAccountPayingCustomerFK;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CurrencyFK < 1 ? (null) : (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString())[0]));
+                return CurrencyFK < 1 ? (null) : (_CurrencyCurrencyFK ?? (_CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK.ToString()).FirstOrDefault()));
             }
         }
         private Currency _CurrencyCurrencyFK;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !PaymentMethodFK.HasValue ? (null) : (_PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X("SELECT * FROM tbPaymentMethod WHERE EntryID = " + PaymentMethodFK.ToString())[0]));
+                return !PaymentMethodFK.HasValue ? (null) : (_PaymentMethodPaymentMethodFK ?? (_PaymentMethodPaymentMethodFK = DTO.PaymentMethod_X("SELECT * FROM tbPaymentMethod WHERE EntryID = " + PaymentMethodFK.ToString()).FirstOrDefault()));
             }
         }
         private PaymentMethod _PaymentMethodPaymentMethodFK;

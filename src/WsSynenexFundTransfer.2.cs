@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -263,7 +264,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsNibssppApiFK < 1 ? null : (_wsNibssppApiWsNibssppApiFK ?? (_wsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID = " + WsNibssppApiFK)[0]));
+                return WsNibssppApiFK < 1 ? null : (_wsNibssppApiWsNibssppApiFK ?? (_wsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID = " + WsNibssppApiFK).FirstOrDefault()));
             }
         }
         /// <summary>
@@ -274,7 +275,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !WsSynenexChannelCodeFK.HasValue ? null : (_wsSynenexChannelCodeWsSynenexChannelCodeFK ?? (_wsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X("SELECT * FROM tbWsSynenexChannelCode WHERE EntryID = " + WsSynenexChannelCodeFK)[0]));
+                return !WsSynenexChannelCodeFK.HasValue ? null : (_wsSynenexChannelCodeWsSynenexChannelCodeFK ?? (_wsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X("SELECT * FROM tbWsSynenexChannelCode WHERE EntryID = " + WsSynenexChannelCodeFK).FirstOrDefault()));
             }
         }
         /// <summary>
@@ -285,7 +286,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DebitAccountFK < 1 ? null : (_customerBankAccountDebitAccountFK ?? (_customerBankAccountDebitAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DebitAccountFK)[0]));
+                return DebitAccountFK < 1 ? null : (_customerBankAccountDebitAccountFK ?? (_customerBankAccountDebitAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DebitAccountFK).FirstOrDefault()));
             }
         }
         /// <summary>
@@ -296,7 +297,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CreditAccountFK < 1 ? null : (_customerBankAccountCreditAccountFK ?? (_customerBankAccountCreditAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CreditAccountFK)[0]));
+                return CreditAccountFK < 1 ? null : (_customerBankAccountCreditAccountFK ?? (_customerBankAccountCreditAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CreditAccountFK).FirstOrDefault()));
             }
         }
         /// <summary>
@@ -307,7 +308,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !IcePaymentFK.HasValue ? null : (_icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK)[0]));
+                return !IcePaymentFK.HasValue ? null : (_icePaymentIcePaymentFK ?? (_icePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK).FirstOrDefault()));
             }
         }
         /// <summary>
@@ -318,7 +319,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !CustomerMandateFK.HasValue ? null : (_customerMandateCustomerMandateFK ?? (_customerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK)[0]));
+                return !CustomerMandateFK.HasValue ? null : (_customerMandateCustomerMandateFK ?? (_customerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK).FirstOrDefault()));
             }
         }
         /// <summary>
@@ -329,7 +330,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return !IppFundingAccountFK.HasValue ? null : (_ippFundingAccountIppFundingAccountFK ?? (_ippFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK)[0]));
+                return !IppFundingAccountFK.HasValue ? null : (_ippFundingAccountIppFundingAccountFK ?? (_ippFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK).FirstOrDefault()));
             }
         }
         #endregion Parent Records

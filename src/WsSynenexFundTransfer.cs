@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -237,43 +238,43 @@ namespace ErpWeb.Services.Models
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
         #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("WsNibssppApiFK")] [InverseProperty("WsSynenexFundTransferWsNibssppApiFKs")]
-        public virtual WsNibssppApi WsNibssppApiWsNibssppApiFK => (WsNibssppApiFK >= 1) ? (pWsNibssppApiWsNibssppApiFK ?? (pWsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID = " + WsNibssppApiFK)[0])) : null;
+        public virtual WsNibssppApi WsNibssppApiWsNibssppApiFK => (WsNibssppApiFK >= 1) ? (pWsNibssppApiWsNibssppApiFK ?? (pWsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID = " + WsNibssppApiFK).FirstOrDefault())) : null;
         #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
         #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("WsSynenexChannelCodeFK")] [InverseProperty("WsSynenexFundTransferWsSynenexChannelCodeFKs")]
-        public virtual WsSynenexChannelCode WsSynenexChannelCodeWsSynenexChannelCodeFK => (WsSynenexChannelCodeFK.HasValue) ? (pWsSynenexChannelCodeWsSynenexChannelCodeFK ?? (pWsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X("SELECT * FROM tbWsSynenexChannelCode WHERE EntryID = " + WsSynenexChannelCodeFK)[0])) : null;
+        public virtual WsSynenexChannelCode WsSynenexChannelCodeWsSynenexChannelCodeFK => (WsSynenexChannelCodeFK.HasValue) ? (pWsSynenexChannelCodeWsSynenexChannelCodeFK ?? (pWsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X("SELECT * FROM tbWsSynenexChannelCode WHERE EntryID = " + WsSynenexChannelCodeFK).FirstOrDefault())) : null;
         #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
         #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("DebitAccountFK")] [InverseProperty("WsSynenexFundTransferDebitAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountDebitAccountFK => (DebitAccountFK >= 1) ? (pCustomerBankAccountDebitAccountFK ?? (pCustomerBankAccountDebitAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DebitAccountFK)[0])) : null;
+        public virtual CustomerBankAccount CustomerBankAccountDebitAccountFK => (DebitAccountFK >= 1) ? (pCustomerBankAccountDebitAccountFK ?? (pCustomerBankAccountDebitAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + DebitAccountFK).FirstOrDefault())) : null;
         #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
         #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("CreditAccountFK")] [InverseProperty("WsSynenexFundTransferCreditAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountCreditAccountFK => (CreditAccountFK >= 1) ? (pCustomerBankAccountCreditAccountFK ?? (pCustomerBankAccountCreditAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CreditAccountFK)[0])) : null;
+        public virtual CustomerBankAccount CustomerBankAccountCreditAccountFK => (CreditAccountFK >= 1) ? (pCustomerBankAccountCreditAccountFK ?? (pCustomerBankAccountCreditAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CreditAccountFK).FirstOrDefault())) : null;
         #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
         #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("IcePaymentFK")] [InverseProperty("WsSynenexFundTransferIcePaymentFKs")]
-        public virtual IcePayment IcePaymentIcePaymentFK => (IcePaymentFK.HasValue) ? (pIcePaymentIcePaymentFK ?? (pIcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK)[0])) : null;
+        public virtual IcePayment IcePaymentIcePaymentFK => (IcePaymentFK.HasValue) ? (pIcePaymentIcePaymentFK ?? (pIcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK).FirstOrDefault())) : null;
         #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
         #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("CustomerMandateFK")] [InverseProperty("WsSynenexFundTransferCustomerMandateFKs")]
-        public virtual CustomerMandate CustomerMandateCustomerMandateFK => (CustomerMandateFK.HasValue) ? (pCustomerMandateCustomerMandateFK ?? (pCustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK)[0])) : null;
+        public virtual CustomerMandate CustomerMandateCustomerMandateFK => (CustomerMandateFK.HasValue) ? (pCustomerMandateCustomerMandateFK ?? (pCustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK).FirstOrDefault())) : null;
         #endif
 
         // FK Names: WithPrefix (Child-Side) - Single Parent per Gender - 13 April 2023
         #if REPEAT // built in WsSynenexFundTransfer.2.cs
         [ForeignKey("IppFundingAccountFK")] [InverseProperty("WsSynenexFundTransferIppFundingAccountFKs")]
-        public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK => (IppFundingAccountFK.HasValue) ? (pIppFundingAccountIppFundingAccountFK ?? (pIppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK)[0])) : null;
+        public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK => (IppFundingAccountFK.HasValue) ? (pIppFundingAccountIppFundingAccountFK ?? (pIppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK).FirstOrDefault())) : null;
         #endif
 
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Web;
 using System.Web.Mvc;
@@ -109,11 +110,11 @@ public class WsSynenexNameEnquiry
 	
 	[ForeignKey("WsNibssppApiFK")]
 	[InverseProperty("WsSynenexNameEnquiryWsNibssppApiFKs")]
-	public virtual WsNibssppApi WsNibssppApiWsNibssppApiFK { get { return (this.WsNibssppApiFK < 1 ? null : wsNibssppApi = wsNibssppApi ?? DTO.WsNibssppApi_X("_WsNibssppApi_SEL " + this.WsNibssppApiFK.ToString())[0]); } }
+	public virtual WsNibssppApi WsNibssppApiWsNibssppApiFK { get { return (this.WsNibssppApiFK < 1 ? null : wsNibssppApi = wsNibssppApi ?? DTO.WsNibssppApi_X("_WsNibssppApi_SEL " + this.WsNibssppApiFK.ToString()).FirstOrDefault()); } }
 	
 	[ForeignKey("WsSynenexChannelCodeFK")]
 	[InverseProperty("WsSynenexNameEnquiryWsSynenexChannelCodeFKs")]
-	public virtual ErpWeb.Services.Models.WsSynenexChannelCode WsSynenexChannelCodeWsSynenexChannelCodeFK { get { return (!this.WsSynenexChannelCodeFK.HasValue ? null : wsSynenexChannelCode = wsSynenexChannelCode ?? DTO.WsSynenexChannelCode_X("_WsSynenexChannelCode_SEL " + this.WsSynenexChannelCodeFK.ToString())[0]); } }
+	public virtual ErpWeb.Services.Models.WsSynenexChannelCode WsSynenexChannelCodeWsSynenexChannelCodeFK { get { return (!this.WsSynenexChannelCodeFK.HasValue ? null : wsSynenexChannelCode = wsSynenexChannelCode ?? DTO.WsSynenexChannelCode_X("_WsSynenexChannelCode_SEL " + this.WsSynenexChannelCodeFK.ToString()).FirstOrDefault()); } }
 	
 	private static string sysDataSP = @"_App_Data_X ";
 	public static string SysDataSP

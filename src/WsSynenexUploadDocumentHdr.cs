@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using ErpWeb.Services.MyCode;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.WsNibssppApiFK < 1) return null;
 
-                return _WsNibssppApiWsNibssppApiFK ?? (_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID=" + this.WsNibssppApiFK)[0]);
+                return _WsNibssppApiWsNibssppApiFK ?? (_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID=" + this.WsNibssppApiFK).FirstOrDefault());
             }
 		 }
         /// <summary>
@@ -101,7 +102,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.SenderFK < 1) return null;
 
-                return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.SenderFK)[0]);
+                return _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.SenderFK).FirstOrDefault());
             }
 		 }
         /// <summary>
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.IcePaymentFK == null) return null;
 
-                return _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + this.IcePaymentFK)[0]);
+                return _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + this.IcePaymentFK).FirstOrDefault());
             }
 		 }
         /// <summary>
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.CustomerMandateFK == null) return null;
 
-                return _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + this.CustomerMandateFK)[0]);
+                return _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + this.CustomerMandateFK).FirstOrDefault());
             }
 		 }
         /// <summary>
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this.IppFundingAccountFK == null) return null;
 
-                return _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + this.IppFundingAccountFK)[0]);
+                return _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + this.IppFundingAccountFK).FirstOrDefault());
             }
 		 } 
         #endregion

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -104,7 +105,7 @@ namespace ErpWeb.Services.Models
                 if (WsSynenexUploadDocumentHdrFK < 1) {
                     return null;
                 } else if (_WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK == null) {
-                    _WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK = DTO.WsSynenexUploadDocumentHdr_X("SELECT * FROM tbWsSynenexUploadDocumentHdr WHERE EntryID=" + WsSynenexUploadDocumentHdrFK.ToString())[0];
+                    _WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK = DTO.WsSynenexUploadDocumentHdr_X("SELECT * FROM tbWsSynenexUploadDocumentHdr WHERE EntryID=" + WsSynenexUploadDocumentHdrFK.ToString()).FirstOrDefault();
                 }
                 return _WsSynenexUploadDocumentHdrWsSynenexUploadDocumentHdrFK;
             }
@@ -120,7 +121,7 @@ namespace ErpWeb.Services.Models
                 if (VendorFK < 1) {
                     return null;
                 } else if (_CustomerBankAccountVendorFK == null) {
-                    _CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + VendorFK.ToString())[0];
+                    _CustomerBankAccountVendorFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + VendorFK.ToString()).FirstOrDefault();
                 }
                 return _CustomerBankAccountVendorFK;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -152,7 +153,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				if (WsNibssppApiFK < 1) return null;
 				if(_WsNibssppApiWsNibssppApiFK == null) {
-					_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID = " + WsNibssppApiFK)[0];
+					_WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID = " + WsNibssppApiFK).FirstOrDefault();
 				}
 				return _WsNibssppApiWsNibssppApiFK;
 			}
@@ -168,7 +169,7 @@ namespace ErpWeb.Services.Models {
 			get {
 				if (SenderFK < 1) return null;
 				if(_CustomerBankAccountSenderFK == null) {
-					_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK)[0];
+					_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + SenderFK).FirstOrDefault();
 				}
 				return _CustomerBankAccountSenderFK;
 			}

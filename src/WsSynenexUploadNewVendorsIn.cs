@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.ComponentModel.DataAnnotations;
 	using System.ComponentModel.DataAnnotations.Schema;
@@ -28,7 +29,7 @@ namespace ErpWeb.Services.Models
 				if (WsSynenexUploadNewVendorsHdrFK < 1) // OneToMany
                     return null;
 				return _wsSynenexUploadNewVendorsHdrWsSynenexUploadNewVendorsHdrFK ?? (_wsSynenexUploadNewVendorsHdrWsSynenexUploadNewVendorsHdrFK =
-                    DTO.WsSynenexUploadNewVendorsHdr_X("SELECT * FROM tbWsSynenexUploadNewVendorsHdr WHERE EntryID=" + WsSynenexUploadNewVendorsHdrFK.ToString())[0]);
+                    DTO.WsSynenexUploadNewVendorsHdr_X("SELECT * FROM tbWsSynenexUploadNewVendorsHdr WHERE EntryID=" + WsSynenexUploadNewVendorsHdrFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -44,7 +45,7 @@ namespace ErpWeb.Services.Models
 				if (VendorFK < 1) // OneToMany
                     return null;
 				return _customerBankAccountVendorFK ?? (_customerBankAccountVendorFK =
-                    DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + VendorFK.ToString())[0]);
+                    DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + VendorFK.ToString()).FirstOrDefault());
 			}
 		}
 

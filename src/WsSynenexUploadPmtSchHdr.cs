@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections;
@@ -134,7 +135,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return WsNibssppApiFK < 1 ? null :
-                        _WsNibssppApiWsNibssppApiFK == null ? _WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X(@"SELECT * FROM tbWsNibssppApi WHERE EntryID=" + WsNibssppApiFK.ToString())[0] :
+                        _WsNibssppApiWsNibssppApiFK == null ? _WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X(@"SELECT * FROM tbWsNibssppApi WHERE EntryID=" + WsNibssppApiFK.ToString()).FirstOrDefault() :
                         _WsNibssppApiWsNibssppApiFK;
             }
         }
@@ -148,7 +149,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return SenderFK < 1 ? null :
-                        _CustomerBankAccountSenderFK == null ? _CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK.ToString())[0] :
+                        _CustomerBankAccountSenderFK == null ? _CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK.ToString()).FirstOrDefault() :
                         _CustomerBankAccountSenderFK;
             }
         }
@@ -162,7 +163,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return CustomerMandateFK.HasValue == false ? null :
-                        _CustomerMandateCustomerMandateFK == null ? _CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X(@"SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK.ToString())[0] :
+                        _CustomerMandateCustomerMandateFK == null ? _CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X(@"SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK.ToString()).FirstOrDefault() :
                         _CustomerMandateCustomerMandateFK;
             }
         }
@@ -176,7 +177,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ProcessingBankAccountFK.HasValue == false ? null :
-                        _CustomerBankAccountProcessingBankAccountFK == null ? _CustomerBankAccountProcessingBankAccountFK = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + ProcessingBankAccountFK.ToString())[0] :
+                        _CustomerBankAccountProcessingBankAccountFK == null ? _CustomerBankAccountProcessingBankAccountFK = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + ProcessingBankAccountFK.ToString()).FirstOrDefault() :
                         _CustomerBankAccountProcessingBankAccountFK;
             }
         }
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return AggregatorBankAccountFK.HasValue == false ? null :
-                        _CustomerBankAccountAggregatorBankAccountFK == null ? _CustomerBankAccountAggregatorBankAccountFK = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + AggregatorBankAccountFK.ToString())[0] :
+                        _CustomerBankAccountAggregatorBankAccountFK == null ? _CustomerBankAccountAggregatorBankAccountFK = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + AggregatorBankAccountFK.ToString()).FirstOrDefault() :
                         _CustomerBankAccountAggregatorBankAccountFK;
             }
         }
@@ -204,7 +205,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return IppFundingAccountFK.HasValue == false ? null :
-                        _IppFundingAccountIppFundingAccountFK == null ? _IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X(@"SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK.ToString())[0] :
+                        _IppFundingAccountIppFundingAccountFK == null ? _IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X(@"SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK.ToString()).FirstOrDefault() :
                         _IppFundingAccountIppFundingAccountFK;
             }
         }
@@ -218,7 +219,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return IceCheckFK.HasValue == false ? null :
-                        _IceCheckIceCheckFK == null ? _IceCheckIceCheckFK = DTO.IceCheck_X(@"SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK.ToString())[0] :
+                        _IceCheckIceCheckFK == null ? _IceCheckIceCheckFK = DTO.IceCheck_X(@"SELECT * FROM tbIceCheck WHERE EntryID=" + IceCheckFK.ToString()).FirstOrDefault() :
                         _IceCheckIceCheckFK;
             }
         }
@@ -232,7 +233,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return IcePaymentFK.HasValue == false ? null :
-                        _IcePaymentIcePaymentFK == null ? _IcePaymentIcePaymentFK = DTO.IcePayment_X(@"SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString())[0] :
+                        _IcePaymentIcePaymentFK == null ? _IcePaymentIcePaymentFK = DTO.IcePayment_X(@"SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK.ToString()).FirstOrDefault() :
                         _IcePaymentIcePaymentFK;
             }
         }
@@ -246,7 +247,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 return ObjectsFK.HasValue == false ? null :
-                        _ObjectsObjectsFK == null ? _ObjectsObjectsFK = DTO.Objects_X(@"SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString())[0] :
+                        _ObjectsObjectsFK == null ? _ObjectsObjectsFK = DTO.Objects_X(@"SELECT * FROM tbObjects WHERE EntryID=" + ObjectsFK.ToString()).FirstOrDefault() :
                         _ObjectsObjectsFK;
             }
         }

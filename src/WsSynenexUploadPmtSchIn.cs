@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -196,7 +197,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return WsSynenexUploadPmtSchHdrFK < 1 ? null : _WsSynenexUploadPmtSchHdrWsSynenexUploadPmtSchHdrFK ?? (_WsSynenexUploadPmtSchHdrWsSynenexUploadPmtSchHdrFK = DTO.WsSynenexUploadPmtSchHdr_X("SELECT * FROM tbWsSynenexUploadPmtSchHdr WHERE EntryID = " + WsSynenexUploadPmtSchHdrFK.ToString())[0]);
+				return WsSynenexUploadPmtSchHdrFK < 1 ? null : _WsSynenexUploadPmtSchHdrWsSynenexUploadPmtSchHdrFK ?? (_WsSynenexUploadPmtSchHdrWsSynenexUploadPmtSchHdrFK = DTO.WsSynenexUploadPmtSchHdr_X("SELECT * FROM tbWsSynenexUploadPmtSchHdr WHERE EntryID = " + WsSynenexUploadPmtSchHdrFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -206,7 +207,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return BeneficiaryFK < 1 ? null : _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + BeneficiaryFK.ToString())[0]);
+				return BeneficiaryFK < 1 ? null : _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + BeneficiaryFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -216,7 +217,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !PayHistoryFK.HasValue ? null : _PayHistoryPayHistoryFK ?? (_PayHistoryPayHistoryFK = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE EntryID = " + PayHistoryFK.ToString())[0]);
+				return !PayHistoryFK.HasValue ? null : _PayHistoryPayHistoryFK ?? (_PayHistoryPayHistoryFK = DTO.PayHistory_X("SELECT * FROM tbPayHistory WHERE EntryID = " + PayHistoryFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -226,7 +227,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !EmployeeNetPayFK.HasValue ? null : _EmployeeNetpayEmployeeNetPayFK ?? (_EmployeeNetpayEmployeeNetPayFK = DTO.EmployeeNetpay_X("SELECT * FROM tbEmployeeNetpay WHERE EntryID = " + EmployeeNetPayFK.ToString())[0]);
+				return !EmployeeNetPayFK.HasValue ? null : _EmployeeNetpayEmployeeNetPayFK ?? (_EmployeeNetpayEmployeeNetPayFK = DTO.EmployeeNetpay_X("SELECT * FROM tbEmployeeNetpay WHERE EntryID = " + EmployeeNetPayFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -236,7 +237,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !SelectionRowsFK.HasValue ? null : _SelectionRowsSelectionRowsFK ?? (_SelectionRowsSelectionRowsFK = DTO.SelectionRows_X("SELECT * FROM tbSelectionRows WHERE EntryID = " + SelectionRowsFK.ToString())[0]);
+				return !SelectionRowsFK.HasValue ? null : _SelectionRowsSelectionRowsFK ?? (_SelectionRowsSelectionRowsFK = DTO.SelectionRows_X("SELECT * FROM tbSelectionRows WHERE EntryID = " + SelectionRowsFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -246,7 +247,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !IcePaymentFK.HasValue ? null : _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString())[0]);
+				return !IcePaymentFK.HasValue ? null : _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID = " + IcePaymentFK.ToString()).FirstOrDefault());
 			}
 		}
 
@@ -256,7 +257,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !ObjectsFK.HasValue ? null : _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE Entryid = " + ObjectsFK.ToString())[0]);
+				return !ObjectsFK.HasValue ? null : _ObjectsObjectsFK ?? (_ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE Entryid = " + ObjectsFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endregion lazyload

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -80,7 +81,7 @@ $"&";
             {
                 if (WsNibssppApiFK >= 1)
                 {
-                    if (_WsNibssppApiWsNibssppApiFK == null) { _WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID=" + WsNibssppApiFK.ToString())[0]; }
+                    if (_WsNibssppApiWsNibssppApiFK == null) { _WsNibssppApiWsNibssppApiFK = DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID=" + WsNibssppApiFK.ToString()).FirstOrDefault(); }
                     return _WsNibssppApiWsNibssppApiFK;
                 }
                 else return null;
@@ -95,7 +96,7 @@ $"&";
             {
                 if (WsSynenexChannelCodeFK != null)
                 {
-                    if (_WsSynenexChannelCodeWsSynenexChannelCodeFK == null) { _WsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X("SELECT * FROM tbWsSynenexChannelCode WHERE EntryID=" + WsSynenexChannelCodeFK.ToString())[0]; }
+                    if (_WsSynenexChannelCodeWsSynenexChannelCodeFK == null) { _WsSynenexChannelCodeWsSynenexChannelCodeFK = DTO.WsSynenexChannelCode_X("SELECT * FROM tbWsSynenexChannelCode WHERE EntryID=" + WsSynenexChannelCodeFK.ToString()).FirstOrDefault(); }
                     return _WsSynenexChannelCodeWsSynenexChannelCodeFK;
                 }
                 else return null;

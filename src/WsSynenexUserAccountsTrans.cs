@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -110,7 +111,7 @@ namespace ErpWeb.Services.Models
                 // on the result throws when no row comes back for that id.
                 return (WsSynenexUserAccountsFK < 1) ? null :
                     (_WsSynenexUserAccountsWsSynenexUserAccountsFK ?? (_WsSynenexUserAccountsWsSynenexUserAccountsFK =
-                    DTO.WsSynenexUserAccounts_X("SELECT * FROM tbWsSynenexUserAccounts WHERE EntryID = " + WsSynenexUserAccountsFK.ToString())[0]));
+                    DTO.WsSynenexUserAccounts_X("SELECT * FROM tbWsSynenexUserAccounts WHERE EntryID = " + WsSynenexUserAccountsFK.ToString()).FirstOrDefault()));
             }
         }
         #endregion
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
                 // CustomerBankAccountFK is set, and a missing row throws on [0].
                 return (CustomerBankAccountFK == null) ? null :
                     (_CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK =
-                    DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]));
+                    DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault()));
             }
         }
         #endregion

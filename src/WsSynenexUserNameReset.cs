@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
                 // life of this instance, and a call that returns no row throws on [0].
                 return (WsNibssppApiFK < 1) ? null :
                     (_WsNibssppApiWsNibssppApiFK ?? (_WsNibssppApiWsNibssppApiFK =
-                    DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID = " + WsNibssppApiFK.ToString())[0]));
+                    DTO.WsNibssppApi_X("SELECT * FROM tbWsNibssppApi WHERE EntryID = " + WsNibssppApiFK.ToString()).FirstOrDefault()));
             }
         }
         #endregion

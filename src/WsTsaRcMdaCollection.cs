@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations; 
 using System.ComponentModel.DataAnnotations.Schema; 
@@ -35,19 +36,19 @@ namespace ErpWeb.Services.Models
         private WsTsaRcMdaList _WsTsaRcMdaListWsTsaRcMdaListFK;
         [InverseProperty("WsTsaRcMdaCollectionWsTsaRcMdaListFKs")]
 		[ForeignKey("WsTsaRcMdaListFK")]
-        public virtual WsTsaRcMdaList WsTsaRcMdaListWsTsaRcMdaListFK => WsTsaRcMdaListFK >= 1 ? (_WsTsaRcMdaListWsTsaRcMdaListFK ?? (_WsTsaRcMdaListWsTsaRcMdaListFK = DTO.WsTsaRcMdaList_X("SELECT * FROM tbWsTsaRcMdaList WHERE EntryID IN (" + WsTsaRcMdaListFK.ToString())[0])) : null;
+        public virtual WsTsaRcMdaList WsTsaRcMdaListWsTsaRcMdaListFK => WsTsaRcMdaListFK >= 1 ? (_WsTsaRcMdaListWsTsaRcMdaListFK ?? (_WsTsaRcMdaListWsTsaRcMdaListFK = DTO.WsTsaRcMdaList_X("SELECT * FROM tbWsTsaRcMdaList WHERE EntryID IN (" + WsTsaRcMdaListFK.ToString()).FirstOrDefault())) : null;
 
         //.. ?CollectionType [1] CollectionTypeFK=>CollectionType.EntryID//CollectionTypeCollectionTypeFK
         private CollectionType _CollectionTypeCollectionTypeFK;
         [ForeignKey("CollectionTypeFK")]
         [InverseProperty("WsTsaRcMdaCollectionCollectionTypeFKs")]
-        public virtual CollectionType CollectionTypeCollectionTypeFK => CollectionTypeFK >= 1 ? (_CollectionTypeCollectionTypeFK ?? (_CollectionTypeCollectionTypeFK = DTO.CollectionType_X("SELECT * FROM tbCollectionType WHERE EntryID IN (" + CollectionTypeFK.ToString())[0])) : null;
+        public virtual CollectionType CollectionTypeCollectionTypeFK => CollectionTypeFK >= 1 ? (_CollectionTypeCollectionTypeFK ?? (_CollectionTypeCollectionTypeFK = DTO.CollectionType_X("SELECT * FROM tbCollectionType WHERE EntryID IN (" + CollectionTypeFK.ToString()).FirstOrDefault())) : null;
 
         //.. ?BillItem [1] BillItemFK=>BillItem.EntryID//BillItemBillItemFK
         private BillItem _BillItemBillItemFK;
         [InverseProperty("WsTsaRcMdaCollectionBillItemFKs")]
 		[ForeignKey("BillItemFK")]
-        public virtual BillItem BillItemBillItemFK => BillItemFK >= 1 ? (_BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID IN (" + BillItemFK.ToString())[0])) : null;              
+        public virtual BillItem BillItemBillItemFK => BillItemFK >= 1 ? (_BillItemBillItemFK ?? (_BillItemBillItemFK = DTO.BillItem_X("SELECT * FROM tbBillItem WHERE EntryID IN (" + BillItemFK.ToString()).FirstOrDefault())) : null;              
  
 
         //Constructor

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models {
         public virtual Corporate CorporateCorporateFK {
             get {
                 if (CorporateFK != null)
-                    return _corporateCorporateFK ?? (_corporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryId=" + CorporateFK.ToString())[0]);
+                    return _corporateCorporateFK ?? (_corporateCorporateFK = DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryId=" + CorporateFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }

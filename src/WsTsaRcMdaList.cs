@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -124,7 +125,7 @@ namespace ErpWeb.Services.Models
                 { return null; }
 
                 if (_corporateCorporateFK == null) // Lazy-Load if null but has Foreign Key value
-                { _corporateCorporateFK = ErpWeb.Services.Models.DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK.ToString())[0]; }
+                { _corporateCorporateFK = ErpWeb.Services.Models.DTO.Corporate_X("SELECT * FROM tbCorporate WHERE EntryID = " + CorporateFK.ToString()).FirstOrDefault(); }
                 return _corporateCorporateFK;
             }
         }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -843,7 +844,7 @@ private WsTsaRcRequest WsTsaRcRequestWsTsaRcRequestFKE;
 #if REPEAT // built in WsTsaRcNotifications.cs
 [ForeignKey("WsTsaRcRequestFK")]
 [InverseProperty("WsTsaRcNotificationsWsTsaRcRequestFKs")]
-public virtual WsTsaRcRequest WsTsaRcRequestWsTsaRcRequestFK { get { return WsTsaRcRequestFK < 1 ? null : WsTsaRcRequestWsTsaRcRequestFKE ?? (WsTsaRcRequestWsTsaRcRequestFKE = DTO.WsTsaRcRequest_X("SELECT * FROM tbWsTsaRcRequest WHERE EntryID=" + WsTsaRcRequestFK)[0]); } }
+public virtual WsTsaRcRequest WsTsaRcRequestWsTsaRcRequestFK { get { return WsTsaRcRequestFK < 1 ? null : WsTsaRcRequestWsTsaRcRequestFKE ?? (WsTsaRcRequestWsTsaRcRequestFKE = DTO.WsTsaRcRequest_X("SELECT * FROM tbWsTsaRcRequest WHERE EntryID=" + WsTsaRcRequestFK).FirstOrDefault()); } }
 #endif
 	
 //---------------------------------------------
@@ -852,7 +853,7 @@ private Customer CustomerPayerFKE;
 #if REPEAT // built in WsTsaRcNotifications.cs
 [ForeignKey("PayerFK")]
 [InverseProperty("WsTsaRcNotificationsPayerFKs")]
-public virtual Customer CustomerPayerFK { get { return PayerFK < 1 ? null : CustomerPayerFKE ?? (CustomerPayerFKE = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PayerFK)[0]); } }
+public virtual Customer CustomerPayerFK { get { return PayerFK < 1 ? null : CustomerPayerFKE ?? (CustomerPayerFKE = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + PayerFK).FirstOrDefault()); } }
 #endif
 	
 //---------------------------------------------
@@ -861,7 +862,7 @@ private Customer CustomerBeneficiaryFKE;
 #if REPEAT // built in WsTsaRcNotifications.cs
 [ForeignKey("BeneficiaryFK")]
 [InverseProperty("WsTsaRcNotificationsBeneficiaryFKs")]
-public virtual Customer CustomerBeneficiaryFK { get { return BeneficiaryFK < 1 ? null : CustomerBeneficiaryFKE ?? (CustomerBeneficiaryFKE = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BeneficiaryFK)[0]); } }
+public virtual Customer CustomerBeneficiaryFK { get { return BeneficiaryFK < 1 ? null : CustomerBeneficiaryFKE ?? (CustomerBeneficiaryFKE = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID=" + BeneficiaryFK).FirstOrDefault()); } }
 #endif
 	
 //---------------------------------------------
@@ -870,7 +871,7 @@ private WsTsaRcMdaList WsTsaRcMdaListMdaRecipientFKE;
 #if REPEAT // built in WsTsaRcNotifications.cs
 [ForeignKey("MdaRecipientFK")]
 [InverseProperty("WsTsaRcNotificationsMdaRecipientFKs")]
-public virtual WsTsaRcMdaList WsTsaRcMdaListMdaRecipientFK { get { return MdaRecipientFK < 1 ? null : WsTsaRcMdaListMdaRecipientFKE ?? (WsTsaRcMdaListMdaRecipientFKE = DTO.WsTsaRcMdaList_X("SELECT * FROM tbWsTsaRcMdaList WHERE EntryID=" + MdaRecipientFK)[0]); } }
+public virtual WsTsaRcMdaList WsTsaRcMdaListMdaRecipientFK { get { return MdaRecipientFK < 1 ? null : WsTsaRcMdaListMdaRecipientFKE ?? (WsTsaRcMdaListMdaRecipientFKE = DTO.WsTsaRcMdaList_X("SELECT * FROM tbWsTsaRcMdaList WHERE EntryID=" + MdaRecipientFK).FirstOrDefault()); } }
 #endif
 	
 //---------------------------------------------	

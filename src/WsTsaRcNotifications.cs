@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -186,7 +187,7 @@ namespace ErpWeb.Services.Models
                     {
                         // Only the first row the query returns is kept. Reads after that come from
                         // the cache without another query.
-                        m = _wsTsaRcRequestFK = DTO.WsTsaRcRequest_X("SELECT * FROM tbWsTsaRcRequest WHERE EntryID = " + WsTsaRcRequestFK.ToString())[0];
+                        m = _wsTsaRcRequestFK = DTO.WsTsaRcRequest_X("SELECT * FROM tbWsTsaRcRequest WHERE EntryID = " + WsTsaRcRequestFK.ToString()).FirstOrDefault();
                     }
                 }
                 else
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
                     m = _payerFK;
                     if (m == null)
                     {
-                        m = _payerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + PayerFK.ToString())[0];
+                        m = _payerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + PayerFK.ToString()).FirstOrDefault();
                     }
                 }
                 else
@@ -230,7 +231,7 @@ namespace ErpWeb.Services.Models
                     m = _beneficiaryFK;
                     if (m == null)
                     {
-                        m = _beneficiaryFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BeneficiaryFK.ToString())[0];
+                        m = _beneficiaryFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + BeneficiaryFK.ToString()).FirstOrDefault();
                     }
                 }
                 else
@@ -252,7 +253,7 @@ namespace ErpWeb.Services.Models
                     m = _mdaRecipientFK;
                     if (m == null)
                     {
-                        m = _mdaRecipientFK = DTO.WsTsaRcMdaList_X("SELECT * FROM tbWsTsaRcMdaList WHERE EntryID = " + MdaRecipientFK.ToString())[0];
+                        m = _mdaRecipientFK = DTO.WsTsaRcMdaList_X("SELECT * FROM tbWsTsaRcMdaList WHERE EntryID = " + MdaRecipientFK.ToString()).FirstOrDefault();
                     }
                 }
                 else

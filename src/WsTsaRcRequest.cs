@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -100,7 +101,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if(this.WsTsaRcAPIFK >= 1)
 				{
-					return this._wsTsaRcAPI != null ? this._wsTsaRcAPI : (this._wsTsaRcAPI = DTO.WsTsaRcAPI_X("SELECT * FROM tbWsTsaRcAPI WHERE EntryID=" + this.WsTsaRcAPIFK)[0]);
+					return this._wsTsaRcAPI != null ? this._wsTsaRcAPI : (this._wsTsaRcAPI = DTO.WsTsaRcAPI_X("SELECT * FROM tbWsTsaRcAPI WHERE EntryID=" + this.WsTsaRcAPIFK).FirstOrDefault());
 				}
 				else {
 					return null;
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if(this.IppFundingAccountFK.HasValue==true)
 				{
-					return this._ippFundingAccount != null ? this._ippFundingAccount : (this._ippFundingAccount = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + this.IppFundingAccountFK)[0]);
+					return this._ippFundingAccount != null ? this._ippFundingAccount : (this._ippFundingAccount = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + this.IppFundingAccountFK).FirstOrDefault());
 				}
 				else {
 					return null;
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if(this.IceCheckFK.HasValue==true)
 				{
-					return this._iceCheck != null ? this._iceCheck : (this._iceCheck = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + this.IceCheckFK)[0]);
+					return this._iceCheck != null ? this._iceCheck : (this._iceCheck = DTO.IceCheck_X("SELECT * FROM tbIceCheck WHERE EntryID=" + this.IceCheckFK).FirstOrDefault());
 				}
 				else {
 					return null;
@@ -145,7 +146,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if(this.IcePaymentFK.HasValue==true)
 				{
-					return this._icePayment != null ? this._icePayment : (this._icePayment = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + this.IcePaymentFK)[0]);
+					return this._icePayment != null ? this._icePayment : (this._icePayment = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + this.IcePaymentFK).FirstOrDefault());
 				}
 				else {
 					return null;
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if(this.CustomerMandateFK.HasValue==true)
 				{
-					return this._customerMandate != null ? this._customerMandate : (this._customerMandate = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + this.CustomerMandateFK)[0]);
+					return this._customerMandate != null ? this._customerMandate : (this._customerMandate = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + this.CustomerMandateFK).FirstOrDefault());
 				}
 				else {
 					return null;
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
 			get {
 				if(this.PaymentGatewayFK.HasValue==true)
 				{
-					return this._paymentGateway != null ? this._paymentGateway : (this._paymentGateway = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID=" + this.PaymentGatewayFK)[0]);
+					return this._paymentGateway != null ? this._paymentGateway : (this._paymentGateway = DTO.PaymentGateway_X("SELECT * FROM tbPaymentGateway WHERE EntryID=" + this.PaymentGatewayFK).FirstOrDefault());
 				}
 				else {
 					return null;

@@ -167,16 +167,16 @@ namespace ErpWeb.Services.Models
 
 
         [ForeignKey("WsUbaApiFK"), InverseProperty("WsUbaAccountStmtWsUbaApiFKs")]
-        public virtual WsUbaApi WsUbaApiWsUbaApiFK { get { return (WsUbaApiFK >= 1 ? _WsUbaApiWsUbaApiFK ?? (_WsUbaApiWsUbaApiFK = DTO.WsUbaApi_X("SELECT * FROM [tbWsUbaApi] WHERE EntryID = " + WsUbaApiFK)[0]) : null); } }
+        public virtual WsUbaApi WsUbaApiWsUbaApiFK { get { return (WsUbaApiFK >= 1 ? _WsUbaApiWsUbaApiFK ?? (_WsUbaApiWsUbaApiFK = DTO.WsUbaApi_X("SELECT * FROM [tbWsUbaApi] WHERE EntryID = " + WsUbaApiFK).FirstOrDefault()) : null); } }
         
         [ForeignKey("CustomerBankAccountFK"), InverseProperty("WsUbaAccountStmtCustomerBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return (CustomerBankAccountFK >= 1 ? _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM [tbCustomerBankAccount] WHERE EntryID = " + CustomerBankAccountFK)[0]) : null); } }
+        public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { return (CustomerBankAccountFK >= 1 ? _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM [tbCustomerBankAccount] WHERE EntryID = " + CustomerBankAccountFK).FirstOrDefault()) : null); } }
         
         [ForeignKey("CustomerMandateFK"), InverseProperty("WsUbaAccountStmtCustomerMandateFKs")]
-        public virtual CustomerMandate CustomerMandateCustomerMandateFK { get { return (CustomerMandateFK != null ? _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM [tbCustomerMandate] WHERE EntryID = " + CustomerMandateFK)[0]) : null); } }
+        public virtual CustomerMandate CustomerMandateCustomerMandateFK { get { return (CustomerMandateFK != null ? _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM [tbCustomerMandate] WHERE EntryID = " + CustomerMandateFK).FirstOrDefault()) : null); } }
         
         [ForeignKey("IppFundingAccountFK"), InverseProperty("WsUbaAccountStmtIppFundingAccountFKs")]
-        public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK { get { return (IppFundingAccountFK != null ? _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID = " + IppFundingAccountFK)[0]) : null); } }
+        public virtual IppFundingAccount IppFundingAccountIppFundingAccountFK { get { return (IppFundingAccountFK != null ? _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID = " + IppFundingAccountFK).FirstOrDefault()) : null); } }
         #endregion
 
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -179,7 +180,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.WsUbaAccountStmtFK < 1) return null;
-                if (_wsUbaAccountStmt == null) _wsUbaAccountStmt = DTO.WsUbaAccountStmt_X("SELECT * FROM tbWsUbaAccountStmt WHERE EntryID = " + this.WsUbaAccountStmtFK.ToString())[0];
+                if (_wsUbaAccountStmt == null) _wsUbaAccountStmt = DTO.WsUbaAccountStmt_X("SELECT * FROM tbWsUbaAccountStmt WHERE EntryID = " + this.WsUbaAccountStmtFK.ToString()).FirstOrDefault();
                 return _wsUbaAccountStmt;
             }
         }private WsUbaAccountStmt _wsUbaAccountStmt;
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.TransPartyBankAccountFK == null) return null;
-                if (_customerBankAccount == null) _customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.TransPartyBankAccountFK.ToString())[0];
+                if (_customerBankAccount == null) _customerBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.TransPartyBankAccountFK.ToString()).FirstOrDefault();
                 return _customerBankAccount;
             }
         }private CustomerBankAccount _customerBankAccount;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Globalization;
 using System.ComponentModel.DataAnnotations;
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in WsUbaAccountStmtTrans.2.cs
         [ForeignKey("WsUbaAccountStmtFK"), InverseProperty("WsUbaAccountStmtTransWsUbaAccountStmtFKs")]
-        public virtual WsUbaAccountStmt WsUbaAccountStmtWsUbaAccountStmtFK { get { return WsUbaAccountStmtFK<1?null:_wsUbaAccountStmt  ?? (_wsUbaAccountStmt  = DTO.WsUbaAccountStmt_X("SELECT TOP(1) p.* FROM [dbo].[tbWsUbaAccountStmt] p WHERE p.[EntryID]="+WsUbaAccountStmtFK)[0]); } }
+        public virtual WsUbaAccountStmt WsUbaAccountStmtWsUbaAccountStmtFK { get { return WsUbaAccountStmtFK<1?null:_wsUbaAccountStmt  ?? (_wsUbaAccountStmt  = DTO.WsUbaAccountStmt_X("SELECT TOP(1) p.* FROM [dbo].[tbWsUbaAccountStmt] p WHERE p.[EntryID]="+WsUbaAccountStmtFK).FirstOrDefault()); } }
         #endif
 
         /// <summary>
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         #if REPEAT // built in WsUbaAccountStmtTrans.2.cs
         [ForeignKey("TransPartyBankAccountFK"), InverseProperty("WsUbaAccountStmtTransTransPartyBankAccountFKs")]
-        public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return !TransPartyBankAccountFK.HasValue?null:_customerBankAccount  ?? (_customerBankAccount  = DTO.CustomerBankAccount_X("SELECT TOP(1) p.* FROM [dbo].[tbCustomerBankAccount] p WHERE p.[EntryID]="+TransPartyBankAccountFK)[0]); } }
+        public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return !TransPartyBankAccountFK.HasValue?null:_customerBankAccount  ?? (_customerBankAccount  = DTO.CustomerBankAccount_X("SELECT TOP(1) p.* FROM [dbo].[tbCustomerBankAccount] p WHERE p.[EntryID]="+TransPartyBankAccountFK).FirstOrDefault()); } }
         #endif
 
         #if REPEAT // built in WsUbaAccountStmtTrans.2.cs

@@ -243,7 +243,7 @@ public partial class WsUbnAccountBalance
       {
       if (WsUbnAuthorizationTokenFK >= 1)
         {
-        return WsUbnAuthorizationToken_WhereClass ?? (WsUbnAuthorizationToken_WhereClass = DTO.WsUbnAuthorizationToken_X(@"SELECT * FROM tbWsUbnAuthorizationToken WHERE tbWsUbnAuthorizationToken.EntryID=" + WsUbnAuthorizationTokenFK.ToString())[0]);
+        return WsUbnAuthorizationToken_WhereClass ?? (WsUbnAuthorizationToken_WhereClass = DTO.WsUbnAuthorizationToken_X(@"SELECT * FROM tbWsUbnAuthorizationToken WHERE tbWsUbnAuthorizationToken.EntryID=" + WsUbnAuthorizationTokenFK.ToString()).FirstOrDefault());
         }
       else  {  return null;  }
       }
@@ -256,7 +256,7 @@ public partial class WsUbnAccountBalance
       {
       if (CustomerBankAccountFK >= 1)
         {
-        return CustomerBankAccount_WhereClass ?? (CustomerBankAccount_WhereClass = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]);
+        return CustomerBankAccount_WhereClass ?? (CustomerBankAccount_WhereClass = DTO.CustomerBankAccount_X(@"SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault());
         }
       else  {  return null;  }
       }

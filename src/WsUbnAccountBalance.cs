@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return WsUbnAuthorizationTokenFK < 1 ? null :(_wsUbnAuthorizationToken = _wsUbnAuthorizationToken ?? DTO.WsUbnAuthorizationToken_X("SELECT * FROM tbWsUbnAuthorizationToken WHERE EntryID = " + WsUbnAuthorizationTokenFK.ToString())[0]);;
+				return WsUbnAuthorizationTokenFK < 1 ? null :(_wsUbnAuthorizationToken = _wsUbnAuthorizationToken ?? DTO.WsUbnAuthorizationToken_X("SELECT * FROM tbWsUbnAuthorizationToken WHERE EntryID = " + WsUbnAuthorizationTokenFK.ToString()).FirstOrDefault());;
 			}
 		} private WsUbnAuthorizationToken _wsUbnAuthorizationToken;
 		#endif
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return CustomerBankAccountFK < 1 ? null :(_customerBankAccount = _customerBankAccount ?? DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]);;
+				return CustomerBankAccountFK < 1 ? null :(_customerBankAccount = _customerBankAccount ?? DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault());;
 			}
 		} private CustomerBankAccount _customerBankAccount;
 		#endif

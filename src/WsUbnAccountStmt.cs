@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 namespace ErpWeb.Services.Models
 {
@@ -222,7 +223,7 @@ namespace ErpWeb.Services.Models
                     if (_WsUbnAuthorizationTokenWsUbnAuthorizationTokenFK == null)
                     {
                         // Takes element 0 of the lookup by EntryID.
-                        _WsUbnAuthorizationTokenWsUbnAuthorizationTokenFK = DTO.WsUbnAuthorizationToken_X("SELECT * FROM tbWsUbnAuthorizationToken WHERE EntryID = " + this.WsUbnAuthorizationTokenFK)[0];
+                        _WsUbnAuthorizationTokenWsUbnAuthorizationTokenFK = DTO.WsUbnAuthorizationToken_X("SELECT * FROM tbWsUbnAuthorizationToken WHERE EntryID = " + this.WsUbnAuthorizationTokenFK).FirstOrDefault();
                     }
                 }
                 else
@@ -243,7 +244,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerBankAccountCustomerBankAccountFK == null)
                     {
-                        _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK)[0];
+                        _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.CustomerBankAccountFK).FirstOrDefault();
                     }
                 }
                 else

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -180,7 +181,7 @@ namespace ErpWeb.Services.Models {
                     return this._WsUbnAccountStmtWsUbnAccountStmtFK ?? 
                         (this._WsUbnAccountStmtWsUbnAccountStmtFK = 
                         ErpWeb.Services.Models.DTO.WsUbnAccountStmt_X("&  SodOp =rfnW1"
-                            + this.WsUbnAccountStmtFK.ToString())[0]);
+                            + this.WsUbnAccountStmtFK.ToString()).FirstOrDefault());
                 }
                 else
                     return null;
@@ -195,7 +196,7 @@ namespace ErpWeb.Services.Models {
                     return this._CustomerBankAccountTransPartyBankAccountFK ?? 
                         (this._CustomerBankAccountTransPartyBankAccountFK = 
                         ErpWeb.Services.Models.DTO.CustomerBankAccount_X(".:4TK7P V=06Yo0" 
-                            + this.TransPartyBankAccountFK.ToString())[0]);
+                            + this.TransPartyBankAccountFK.ToString()).FirstOrDefault());
                 }
                 else
                     return null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.Web;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return WsUbnAccountStmtFK < 1 ? null : _WsUbnAccountStmtWsUbnAccountStmtFK ?? (_WsUbnAccountStmtWsUbnAccountStmtFK = DTO.WsUbnAccountStmt_X("SELECT * FROM tbWsUbnAccountStmt WHERE EntryID=" + WsUbnAccountStmtFK.ToString())[0]);
+				return WsUbnAccountStmtFK < 1 ? null : _WsUbnAccountStmtWsUbnAccountStmtFK ?? (_WsUbnAccountStmtWsUbnAccountStmtFK = DTO.WsUbnAccountStmt_X("SELECT * FROM tbWsUbnAccountStmt WHERE EntryID=" + WsUbnAccountStmtFK.ToString()).FirstOrDefault());
 			}
 		}
 		private WsUbnAccountStmt _WsUbnAccountStmtWsUbnAccountStmtFK = null;
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return  TransPartyBankAccountFK == null ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TransPartyBankAccountFK.ToString())[0]);
+				return  TransPartyBankAccountFK == null ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + TransPartyBankAccountFK.ToString()).FirstOrDefault());
 			}
 		}
 		private CustomerBankAccount _CustomerBankAccountTransPartyBankAccountFK = null;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -126,7 +127,7 @@ namespace ErpWeb.Services.Models
 		public virtual WsUbnApi WsUbnApiWsUbnApiFK {
 			get {
 				if(WsUbnApiFK < 1) return null; 
-				if (_WsUbnApiWsUbnApiFK == null) _WsUbnApiWsUbnApiFK = DTO.WsUbnApi_X("SELECT * FROM tbWsUbnApi WHERE EntryID = " + WsUbnApiFK.ToString())[0];
+				if (_WsUbnApiWsUbnApiFK == null) _WsUbnApiWsUbnApiFK = DTO.WsUbnApi_X("SELECT * FROM tbWsUbnApi WHERE EntryID = " + WsUbnApiFK.ToString()).FirstOrDefault();
 				return _WsUbnApiWsUbnApiFK;
 			}
 		}

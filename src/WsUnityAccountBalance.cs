@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.ComponentModel.DataAnnotations;
@@ -151,7 +152,7 @@ get { return "SELECT *, {BeforeUpdate: AC_Click|AddOns/mdlGlWsUnityAccountBalanc
 		[InverseProperty("WsUnityAccountBalanceWsUnityApiFKs")]
 		public virtual WsUnityApi WsUnityApiWsUnityApiFK { get { 
 			if (WsUnityApiFK >= 1) {
-				return _WsUnityApiWsUnityApiFK ?? (_WsUnityApiWsUnityApiFK = DTO.WsUnityApi_X("SELECT * FROM tbWsUnityApi WHERE EntryID=" + WsUnityApiFK.ToString())[0]); 
+				return _WsUnityApiWsUnityApiFK ?? (_WsUnityApiWsUnityApiFK = DTO.WsUnityApi_X("SELECT * FROM tbWsUnityApi WHERE EntryID=" + WsUnityApiFK.ToString()).FirstOrDefault()); 
 			} else return null; 
 		} }
 		
@@ -162,7 +163,7 @@ get { return "SELECT *, {BeforeUpdate: AC_Click|AddOns/mdlGlWsUnityAccountBalanc
 		[InverseProperty("WsUnityAccountBalanceCustomerBankAccountFKs")]
 		public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK { get { 
 			if (CustomerBankAccountFK >= 1) {
-				return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString())[0]); 
+				return _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + CustomerBankAccountFK.ToString()).FirstOrDefault()); 
 			} else return null; 
 		} }
 		

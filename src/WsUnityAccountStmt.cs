@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsUnityAccountStmtWsUnityApiFKs")]
         public virtual WsUnityApi WsUnityApiWsUnityApiFK
         { // variável privada para as constantes serem guardadas. Guarda objeto mantido pelo 'get'
-            get { return WsUnityApiFK < 1 ? null : _WsUnityApiWsUnityApiFK ?? (_WsUnityApiWsUnityApiFK = ErpWeb.Services.Models.DTO.WsUnityApi_X("SELECT * FROM tbWsUnityApi WHERE EntryID=" + this.WsUnityApiFK.ToString())[0]); }
+            get { return WsUnityApiFK < 1 ? null : _WsUnityApiWsUnityApiFK ?? (_WsUnityApiWsUnityApiFK = ErpWeb.Services.Models.DTO.WsUnityApi_X("SELECT * FROM tbWsUnityApi WHERE EntryID=" + this.WsUnityApiFK.ToString()).FirstOrDefault()); }
         }
         private WsUnityApi _WsUnityApiWsUnityApiFK = null;
 
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         [InverseProperty("WsUnityAccountStmtCustomerBankAccountFKs")]
         public virtual CustomerBankAccount CustomerBankAccountCustomerBankAccountFK
         { // variável privada para as constantes serem guardadas. Guarda objeto mantido pelo 'get'
-            get { return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerBankAccountFK.ToString())[0]); }
+            get { return CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = ErpWeb.Services.Models.DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.CustomerBankAccountFK.ToString()).FirstOrDefault()); }
         }
         private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK = null;
 

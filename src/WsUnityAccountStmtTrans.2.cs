@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -444,7 +445,7 @@ namespace ErpWeb.Services.Models
                 if (this.WsUnityAccountStmtFK >= 1)
                 {
                     if (_wsUnityAccountStmtWsUnityAccountStmtFK == null) _wsUnityAccountStmtWsUnityAccountStmtFK = Models.DTO.WsUnityAccountStmt_X(
-                       OTWB.B(1143202) + WsUnityAccountStmtFK.ToString())[0];
+                       OTWB.B(1143202) + WsUnityAccountStmtFK.ToString()).FirstOrDefault();
                 }
                 else
                 {
@@ -463,7 +464,7 @@ namespace ErpWeb.Services.Models
                 if (this.TransPartyBankAccountFK != null)
                 {
                     if (_customerBankAccountTransPartyBankAccountFK == null) _customerBankAccountTransPartyBankAccountFK = Models.DTO.CustomerBankAccount_X(
-                       OTWB.B(22075) + TransPartyBankAccountFK.ToString())[0];
+                       OTWB.B(22075) + TransPartyBankAccountFK.ToString()).FirstOrDefault();
                 }
                 else
                 {

@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (WsUnityAccountStmtFK < 1 ? null : _WsUnityAccountStmtWsUnityAccountStmtFK ?? (_WsUnityAccountStmtWsUnityAccountStmtFK = DTO.WsUnityAccountStmt_X("SELECT * FROM tbWsUnityAccountStmt WHERE EntryID = " + WsUnityAccountStmtFK.ToString())[0]));
+                return (WsUnityAccountStmtFK < 1 ? null : _WsUnityAccountStmtWsUnityAccountStmtFK ?? (_WsUnityAccountStmtWsUnityAccountStmtFK = DTO.WsUnityAccountStmt_X("SELECT * FROM tbWsUnityAccountStmt WHERE EntryID = " + WsUnityAccountStmtFK.ToString()).FirstOrDefault()));
             }
         }
         #endif
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!TransPartyBankAccountFK.HasValue ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK.ToString())[0]));
+                return (!TransPartyBankAccountFK.HasValue ? null : _CustomerBankAccountTransPartyBankAccountFK ?? (_CustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + TransPartyBankAccountFK.ToString()).FirstOrDefault()));
             }
         }
         #endif

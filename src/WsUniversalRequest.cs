@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Collections;
@@ -88,7 +89,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (WsUniversalAPIFK >= 1) 
-                    return _WsUniversalAPIWsUniversalAPIFK ?? (_WsUniversalAPIWsUniversalAPIFK = DTO.WsUniversalAPI_X("SELECT * FROM tbWsUniversalAPI WHERE EntryID==" + WsUniversalAPIFK.ToString())[0]);
+                    return _WsUniversalAPIWsUniversalAPIFK ?? (_WsUniversalAPIWsUniversalAPIFK = DTO.WsUniversalAPI_X("SELECT * FROM tbWsUniversalAPI WHERE EntryID==" + WsUniversalAPIFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -143,7 +144,7 @@ namespace ErpWeb.Services.Models
 		[ForeignKey("WsUniversalRequestFK")]
 		[InverseProperty("WsUniversalRequestPinWsUniversalRequestFKs")]
 		public virtual WsUniversalRequest WsUniversalRequestWsUniversalRequestFK {
-			get { return WsUniversalRequestFK < 1 ? null : WsUniversalRequestFK1 ?? (WsUniversalRequestFK1 = DTO.WsUniversalRequest_X($"SELECT * FROM tbWsUniversalRequest WHERE EntryID = {WsUniversalRequestFK.ToString()}")[0]); }
+			get { return WsUniversalRequestFK < 1 ? null : WsUniversalRequestFK1 ?? (WsUniversalRequestFK1 = DTO.WsUniversalRequest_X($"SELECT * FROM tbWsUniversalRequest WHERE EntryID = {WsUniversalRequestFK.ToString()}").FirstOrDefault()); }
 		}
 		#endif
 		private WsUniversalRequest WsUniversalRequestFK1;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -83,7 +84,7 @@ namespace ErpWeb.Services.Models {
              tbWsUniversalRequest 
          WHERE 
              1 = 1 " + @" 
-                 AND EntryID = " + WsUniversalRequestFK.ToString())[0])); } }
+                 AND EntryID = " + WsUniversalRequestFK.ToString()).FirstOrDefault())); } }
 
         #endregion Properties
 

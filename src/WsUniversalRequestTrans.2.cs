@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Net.Http;
 using System.Net.Http.Headers;
@@ -293,17 +294,17 @@ public string ToStringUrl() => ToStringUrlParameters(false).Replace("?","").Repl
 
   #if REPEAT // built in WsUniversalRequestTrans.cs
   [InverseProperty("WsUniversalRequestTransWsUniversalRequestPinFKs"), ForeignKey("WsUniversalRequestPinFK")]
-  public virtual WsUniversalRequestPin WsUniversalRequestPinWsUniversalRequestPinFK => WsUniversalRequestPinFK<1?null:(_wsUniversalRequestPin ?? (_wsUniversalRequestPin = DTO.WsUniversalRequestPin_X("SELECT * FROM tbWsUniversalRequestPin WHERE EntryID = " + WsUniversalRequestPinFK.ToString())[0]));//Please do not remove, used by auto code generator
+  public virtual WsUniversalRequestPin WsUniversalRequestPinWsUniversalRequestPinFK => WsUniversalRequestPinFK<1?null:(_wsUniversalRequestPin ?? (_wsUniversalRequestPin = DTO.WsUniversalRequestPin_X("SELECT * FROM tbWsUniversalRequestPin WHERE EntryID = " + WsUniversalRequestPinFK.ToString()).FirstOrDefault()));//Please do not remove, used by auto code generator
   #endif
 
   #if REPEAT // built in WsUniversalRequestTrans.cs
   [InverseProperty("WsUniversalRequestTransCustomerFKs"), ForeignKey("CustomerFK")]
-  public virtual Customer CustomerCustomerFK => CustomerFK<1?null:(_customer ?? (_customer = DTO.Customer_X($"WHERE tb.EntryID = " + CustomerFK.ToString())[0]));//Please do not remove, used by auto code generator
+  public virtual Customer CustomerCustomerFK => CustomerFK<1?null:(_customer ?? (_customer = DTO.Customer_X($"WHERE tb.EntryID = " + CustomerFK.ToString()).FirstOrDefault()));//Please do not remove, used by auto code generator
   #endif
 
   #if REPEAT // built in WsUniversalRequestTrans.cs
   [InverseProperty("WsUniversalRequestTransVehicleFKs"), ForeignKey("VehicleFK")]
-  public virtual Vehicle VehicleVehicleFK => VehicleFK<1?null:(_vehicle ?? (_vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0]));//Please do not remove, used by auto code generator
+  public virtual Vehicle VehicleVehicleFK => VehicleFK<1?null:(_vehicle ?? (_vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString()).FirstOrDefault()));//Please do not remove, used by auto code generator
   #endif
 
 

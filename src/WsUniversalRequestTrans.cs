@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+	using System.Linq;
 	using System;
 	using System.Diagnostics;
 	using System.ComponentModel.DataAnnotations;
@@ -158,7 +159,7 @@ namespace ErpWeb.Services.Models
 			// Loads the linked pin on first read and caches it. A key below 1 means no link, so
 			// null is returned and no query runs. The cached object stays in place even if
 			// WsUniversalRequestPinFK changes later, and only the first returned row is used.
-			get {	return this.WsUniversalRequestPinFK < 1 ? null : _WsUniversalRequestPin ?? (_WsUniversalRequestPin = DTO.WsUniversalRequestPin_X("SELECT * FROM tbWsUniversalRequestPin WHERE EntryID = " + WsUniversalRequestPinFK.ToString())[0]); }
+			get {	return this.WsUniversalRequestPinFK < 1 ? null : _WsUniversalRequestPin ?? (_WsUniversalRequestPin = DTO.WsUniversalRequestPin_X("SELECT * FROM tbWsUniversalRequestPin WHERE EntryID = " + WsUniversalRequestPinFK.ToString()).FirstOrDefault()); }
 		}
 
 		[ForeignKey("CustomerFK")]
@@ -167,7 +168,7 @@ namespace ErpWeb.Services.Models
 		{
 			// Same lazy load as the pin: no query when CustomerFK is below 1, then the first row
 			// is cached and reused for later reads.
-			get {	return this.CustomerFK < 1 ? null : _Customer ?? (_Customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString())[0]); }
+			get {	return this.CustomerFK < 1 ? null : _Customer ?? (_Customer = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CustomerFK.ToString()).FirstOrDefault()); }
 		}
 
 		[InverseProperty("WsUniversalRequestTransVehicleFKs")]
@@ -176,7 +177,7 @@ namespace ErpWeb.Services.Models
 		{
 			// Same lazy load for the vehicle. VehicleFK below 1 gives null without a database
 			// call.
-			get {	return this.VehicleFK < 1 ? null : _Vehicle ?? (_Vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString())[0]); }
+			get {	return this.VehicleFK < 1 ? null : _Vehicle ?? (_Vehicle = DTO.Vehicle_X("SELECT * FROM tbVehicle WHERE EntryID = " + VehicleFK.ToString()).FirstOrDefault()); }
 		}
 
 #endregion setters and getters

@@ -1,3 +1,4 @@
+using System.Linq;
 using A;
 using ErpWeb.Services.MyCode;
 using System;
@@ -79,7 +80,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsWrittenApiFK >= 1 ? _WsWrittenApiWsWrittenApiFK ?? (_WsWrittenApiWsWrittenApiFK = DTO.WsWrittenApi_X(OTWB.B(1105527) + WsWrittenApiFK.ToString())[0]) : null;
+                return WsWrittenApiFK >= 1 ? _WsWrittenApiWsWrittenApiFK ?? (_WsWrittenApiWsWrittenApiFK = DTO.WsWrittenApi_X(OTWB.B(1105527) + WsWrittenApiFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -89,7 +90,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SenderFK >= 1 ? _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X(OTWB.B(22075) + SenderFK.ToString())[0]) : null;
+                return SenderFK >= 1 ? _CustomerBankAccountSenderFK ?? (_CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X(OTWB.B(22075) + SenderFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -99,7 +100,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return SelectionPurposeFK.HasValue ? _SelectionPurposeSelectionPurposeFK ?? (_SelectionPurposeSelectionPurposeFK = DTO.SelectionPurpose_X(OTWB.B(1104278) + SelectionPurposeFK.ToString())[0]) : null;
+                return SelectionPurposeFK.HasValue ? _SelectionPurposeSelectionPurposeFK ?? (_SelectionPurposeSelectionPurposeFK = DTO.SelectionPurpose_X(OTWB.B(1104278) + SelectionPurposeFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -109,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ProcessingBankAccountFK.HasValue ? _CustomerBankAccountProcessingBankAccountFK ?? (_CustomerBankAccountProcessingBankAccountFK = DTO.CustomerBankAccount_X(OTWB.B(22075) + ProcessingBankAccountFK.ToString())[0]) : null;
+                return ProcessingBankAccountFK.HasValue ? _CustomerBankAccountProcessingBankAccountFK ?? (_CustomerBankAccountProcessingBankAccountFK = DTO.CustomerBankAccount_X(OTWB.B(22075) + ProcessingBankAccountFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return AggregatorBankAccountFK.HasValue ? _CustomerBankAccountAggregatorBankAccountFK ?? (_CustomerBankAccountAggregatorBankAccountFK = DTO.CustomerBankAccount_X(OTWB.B(22075) + AggregatorBankAccountFK.ToString())[0]) : null;
+                return AggregatorBankAccountFK.HasValue ? _CustomerBankAccountAggregatorBankAccountFK ?? (_CustomerBankAccountAggregatorBankAccountFK = DTO.CustomerBankAccount_X(OTWB.B(22075) + AggregatorBankAccountFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -129,7 +130,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return IppFundingAccountFK.HasValue ? _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X(OTWB.B(228003) + IppFundingAccountFK.ToString())[0]) : null;
+                return IppFundingAccountFK.HasValue ? _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X(OTWB.B(228003) + IppFundingAccountFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return IceCheckFK.HasValue ? _IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X(OTWB.B(227903) + IceCheckFK.ToString())[0]) : null;
+                return IceCheckFK.HasValue ? _IceCheckIceCheckFK ?? (_IceCheckIceCheckFK = DTO.IceCheck_X(OTWB.B(227903) + IceCheckFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -149,7 +150,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return IcePaymentFK.HasValue ? _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X(OTWB.B(190235) + IcePaymentFK.ToString())[0]) : null;
+                return IcePaymentFK.HasValue ? _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X(OTWB.B(190235) + IcePaymentFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -159,7 +160,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CustomerMandateFK.HasValue ? _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X(OTWB.B(224611) + CustomerMandateFK.ToString())[0]) : null;
+                return CustomerMandateFK.HasValue ? _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X(OTWB.B(224611) + CustomerMandateFK.ToString()).FirstOrDefault()) : null;
             }
         }
 
@@ -169,7 +170,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PaymentGatewayFK.HasValue ? _PaymentGatewayPaymentGatewayFK ?? (_PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X(OTWB.B(285800) + PaymentGatewayFK.ToString())[0]) : null;
+                return PaymentGatewayFK.HasValue ? _PaymentGatewayPaymentGatewayFK ?? (_PaymentGatewayPaymentGatewayFK = DTO.PaymentGateway_X(OTWB.B(285800) + PaymentGatewayFK.ToString()).FirstOrDefault()) : null;
             }
         }
 

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("WsWrittenPaymentTransWsWrittenPaymentFKs"), ForeignKey("WsWrittenPaymentFK")]
 		public virtual WsWrittenPayment WsWrittenPaymentWsWrittenPaymentFK => 
-			WsWrittenPaymentFK < 1 ? null : _WsWrittenPaymentWsWrittenPaymentFK ?? (_WsWrittenPaymentWsWrittenPaymentFK = DTO.WsWrittenPayment_X(A.OTWB.B(1105982)+ WsWrittenPaymentFK.ToString())[0]);
+			WsWrittenPaymentFK < 1 ? null : _WsWrittenPaymentWsWrittenPaymentFK ?? (_WsWrittenPaymentWsWrittenPaymentFK = DTO.WsWrittenPayment_X(A.OTWB.B(1105982)+ WsWrittenPaymentFK.ToString()).FirstOrDefault());
 		private WsWrittenPayment _WsWrittenPaymentWsWrittenPaymentFK;
 
 		
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("WsWrittenPaymentTransBeneficiaryFKs"), ForeignKey("BeneficiaryFK")]
 		public virtual CustomerBankAccount CustomerBankAccountBeneficiaryFK => 
-			BeneficiaryFK < 1 ? null : _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075)+ BeneficiaryFK.ToString())[0]);
+			BeneficiaryFK < 1 ? null : _CustomerBankAccountBeneficiaryFK ?? (_CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075)+ BeneficiaryFK.ToString()).FirstOrDefault());
 		private CustomerBankAccount _CustomerBankAccountBeneficiaryFK;
 
 		
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("WsWrittenPaymentTransSelectionRowsFKs"), ForeignKey("SelectionRowsFK")]
 		public virtual SelectionRows SelectionRowsSelectionRowsFK => 
-			SelectionRowsFK == null ? null : _SelectionRowsSelectionRowsFK ?? (_SelectionRowsSelectionRowsFK = DTO.SelectionRows_X(A.OTWB.B(1013777)+ SelectionRowsFK.ToString())[0]);
+			SelectionRowsFK == null ? null : _SelectionRowsSelectionRowsFK ?? (_SelectionRowsSelectionRowsFK = DTO.SelectionRows_X(A.OTWB.B(1013777)+ SelectionRowsFK.ToString()).FirstOrDefault());
 		private SelectionRows _SelectionRowsSelectionRowsFK;
 
 		
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		[InverseProperty("WsWrittenPaymentTransIcePaymentFKs"), ForeignKey("IcePaymentFK")]
 		public virtual IcePayment IcePaymentIcePaymentFK => 
-			IcePaymentFK == null ? null : _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X(A.OTWB.B(190235)+ IcePaymentFK.ToString())[0]);
+			IcePaymentFK == null ? null : _IcePaymentIcePaymentFK ?? (_IcePaymentIcePaymentFK = DTO.IcePayment_X(A.OTWB.B(190235)+ IcePaymentFK.ToString()).FirstOrDefault());
 		private IcePayment _IcePaymentIcePaymentFK;
 
 		

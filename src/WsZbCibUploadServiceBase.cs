@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -128,7 +129,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (WsZbApiFK < 1) return null;
-                return _wsZbApi ?? (_wsZbApi = DTO.WsZbApi_X("SELECT * FROM tbWsZbApi WHERE EntryID=" + WsZbApiFK)[0]);
+                return _wsZbApi ?? (_wsZbApi = DTO.WsZbApi_X("SELECT * FROM tbWsZbApi WHERE EntryID=" + WsZbApiFK).FirstOrDefault());
             }
         }
         private CustomerBankAccount _senderBankAccount;
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (SenderFK < 1) return null;
-                return _senderBankAccount ?? (_senderBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK)[0]);
+                return _senderBankAccount ?? (_senderBankAccount = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + SenderFK).FirstOrDefault());
             }
         }
         private IcePayment _icePayment;
@@ -150,7 +151,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!IcePaymentFK.HasValue) return null;
-                return _icePayment ?? (_icePayment = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK)[0]);
+                return _icePayment ?? (_icePayment = DTO.IcePayment_X("SELECT * FROM tbIcePayment WHERE EntryID=" + IcePaymentFK).FirstOrDefault());
             }
         }
         private CustomerMandate _customerMandate;
@@ -161,7 +162,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!CustomerMandateFK.HasValue) return null;
-                return _customerMandate ?? (_customerMandate = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK)[0]);
+                return _customerMandate ?? (_customerMandate = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID=" + CustomerMandateFK).FirstOrDefault());
             }
         }
         private IppFundingAccount _ippFundingAccount;
@@ -172,7 +173,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!IppFundingAccountFK.HasValue) return null;
-                return _ippFundingAccount ?? (_ippFundingAccount = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK)[0]);
+                return _ippFundingAccount ?? (_ippFundingAccount = DTO.IppFundingAccount_X("SELECT * FROM [tbIppFundingAccount] WHERE EntryID=" + IppFundingAccountFK).FirstOrDefault());
             }
         }
         #endregion WsZbCibUploadService parent properties

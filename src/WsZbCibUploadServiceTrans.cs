@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return WsZbCibUploadServiceFK < 1 ? null : wsZbCibUploadServiceWsZbCibUploadServiceFK ?? (wsZbCibUploadServiceWsZbCibUploadServiceFK = DTO.WsZbCibUploadService_X("SELECT * FROM tbWsZbCibUploadService WHERE EntryID=" + WsZbCibUploadServiceFK.ToString())[0]);
+                return WsZbCibUploadServiceFK < 1 ? null : wsZbCibUploadServiceWsZbCibUploadServiceFK ?? (wsZbCibUploadServiceWsZbCibUploadServiceFK = DTO.WsZbCibUploadService_X("SELECT * FROM tbWsZbCibUploadService WHERE EntryID=" + WsZbCibUploadServiceFK.ToString()).FirstOrDefault());
             }
         }
         private WsZbCibUploadService wsZbCibUploadServiceWsZbCibUploadServiceFK;
@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BeneficiaryFK < 1 ? null : customerBankAccountBeneficiaryFK ?? (customerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + BeneficiaryFK.ToString())[0]);
+                return BeneficiaryFK < 1 ? null : customerBankAccountBeneficiaryFK ?? (customerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + BeneficiaryFK.ToString()).FirstOrDefault());
             }
         }
         private CustomerBankAccount customerBankAccountBeneficiaryFK;

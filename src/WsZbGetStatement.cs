@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -58,7 +59,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (WsZbApiFK < 1 ? null : _WsZbApiWsZbApiFK ?? (_WsZbApiWsZbApiFK = DTO.WsZbApi_X("SELECT * FROM tbWsZbApi WHERE EntryID = " + WsZbApiFK.ToString())[0]));
+				return (WsZbApiFK < 1 ? null : _WsZbApiWsZbApiFK ?? (_WsZbApiWsZbApiFK = DTO.WsZbApi_X("SELECT * FROM tbWsZbApi WHERE EntryID = " + WsZbApiFK.ToString()).FirstOrDefault()));
 			}
 		}
 		private WsZbApi _WsZbApiWsZbApiFK;
@@ -69,7 +70,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString())[0]));
+				return (CustomerBankAccountFK < 1 ? null : _CustomerBankAccountCustomerBankAccountFK ?? (_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + CustomerBankAccountFK.ToString()).FirstOrDefault()));
 			}
 		}
 		private CustomerBankAccount _CustomerBankAccountCustomerBankAccountFK;
@@ -80,7 +81,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (CustomerMandateFK == null ? null : _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString())[0]));
+				return (CustomerMandateFK == null ? null : _CustomerMandateCustomerMandateFK ?? (_CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X("SELECT * FROM tbCustomerMandate WHERE EntryID = " + CustomerMandateFK.ToString()).FirstOrDefault()));
 			}
 		}
 		private CustomerMandate _CustomerMandateCustomerMandateFK;
@@ -91,7 +92,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return (IppFundingAccountFK == null ? null : _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK.ToString())[0]));
+				return (IppFundingAccountFK == null ? null : _IppFundingAccountIppFundingAccountFK ?? (_IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X("SELECT * FROM tbIppFundingAccount WHERE EntryID = " + IppFundingAccountFK.ToString()).FirstOrDefault()));
 			}
 		}
 		private IppFundingAccount _IppFundingAccountIppFundingAccountFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -245,9 +246,9 @@ namespace ErpWeb.Services.Models
 
 		#if REPEAT // built in WsZbGetStatementTrans.cs
 		[ForeignKey("WsZbGetStatementFK"), InverseProperty("WsZbGetStatementTransWsZbGetStatementFKs")]
-		public virtual WsZbGetStatement WsZbGetStatementWsZbGetStatementFK { get { return (WsZbGetStatementFK < 1 ? null : localWsZbGetStatementWsZbGetStatementFK ?? (localWsZbGetStatementWsZbGetStatementFK = DTO.WsZbGetStatement_X("SELECT * FROM tbWsZbGetStatement WHERE [EntryID]=" + WsZbGetStatementFK.ToString())[0])); } }
+		public virtual WsZbGetStatement WsZbGetStatementWsZbGetStatementFK { get { return (WsZbGetStatementFK < 1 ? null : localWsZbGetStatementWsZbGetStatementFK ?? (localWsZbGetStatementWsZbGetStatementFK = DTO.WsZbGetStatement_X("SELECT * FROM tbWsZbGetStatement WHERE [EntryID]=" + WsZbGetStatementFK.ToString()).FirstOrDefault())); } }
 		[ForeignKey("TransPartyBankAccountFK"), InverseProperty("WsZbGetStatementTransTransPartyBankAccountFKs")]
-		public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return (!TransPartyBankAccountFK.HasValue ? null : localCustomerBankAccountTransPartyBankAccountFK ?? (localCustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE [EntryID]=" + TransPartyBankAccountFK.ToString())[0])); } }
+		public virtual CustomerBankAccount CustomerBankAccountTransPartyBankAccountFK { get { return (!TransPartyBankAccountFK.HasValue ? null : localCustomerBankAccountTransPartyBankAccountFK ?? (localCustomerBankAccountTransPartyBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE [EntryID]=" + TransPartyBankAccountFK.ToString()).FirstOrDefault())); } }
 		#endif
 
 		#region SysDataSP

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
@@ -136,7 +137,7 @@ this.SysRowVersion.ToString() + @"" +
             {
                 if (this.WsZbGetStatementFK >= 1)
                 {
-                    return (this._WsZbGetStatementWsZbGetStatementFK ?? (this._WsZbGetStatementWsZbGetStatementFK = (DTO.WsZbGetStatement_X("SELECT * FROM tbWsZbGetStatement WHERE EntryID = " + this.WsZbGetStatementFK.ToString())[0])));
+                    return (this._WsZbGetStatementWsZbGetStatementFK ?? (this._WsZbGetStatementWsZbGetStatementFK = (DTO.WsZbGetStatement_X("SELECT * FROM tbWsZbGetStatement WHERE EntryID = " + this.WsZbGetStatementFK.ToString()).FirstOrDefault())));
                 }
                 else
                 {
@@ -155,7 +156,7 @@ this.SysRowVersion.ToString() + @"" +
             {
                 if (this.TransPartyBankAccountFK != null)
                 {
-                    return (this._CustomerBankAccountTransPartyBankAccountFK ?? (this._CustomerBankAccountTransPartyBankAccountFK = (DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.TransPartyBankAccountFK.ToString())[0])));
+                    return (this._CustomerBankAccountTransPartyBankAccountFK ?? (this._CustomerBankAccountTransPartyBankAccountFK = (DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID = " + this.TransPartyBankAccountFK.ToString()).FirstOrDefault())));
                 }
                 else
                 {

@@ -1,4 +1,5 @@
 namespace ErpWeb.Services.Models {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -182,7 +183,7 @@ namespace ErpWeb.Services.Models {
                 if (this.WsZbSendRequestUserFK < 1) {
                     return null;
                 } else if (_WsZbSendRequestUserWsZbSendRequestUserFK == null) {
-                    return _WsZbSendRequestUserWsZbSendRequestUserFK = DTO.WsZbSendRequestUser_X("SELECT * FROM tbWsZbSendRequestUser WHERE Entryid = " + this.WsZbSendRequestUserFK)[0];
+                    return _WsZbSendRequestUserWsZbSendRequestUserFK = DTO.WsZbSendRequestUser_X("SELECT * FROM tbWsZbSendRequestUser WHERE Entryid = " + this.WsZbSendRequestUserFK).FirstOrDefault();
 				} else {
                     return _WsZbSendRequestUserWsZbSendRequestUserFK;
                 }
@@ -198,7 +199,7 @@ namespace ErpWeb.Services.Models {
                 if (this.BeneficiaryFK < 1) {
                     return null;
                 } else if (_CustomerBankAccountBeneficiaryFK == null) {
-                    return _CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE Entryid = " + this.BeneficiaryFK)[0];
+                    return _CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE Entryid = " + this.BeneficiaryFK).FirstOrDefault();
 				} else {
                     return _CustomerBankAccountBeneficiaryFK;
                 }

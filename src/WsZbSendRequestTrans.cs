@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.WsZbSendRequestUserFK < 1 ? null : _WsZbSendRequestUserWsZbSendRequestUserFK != null ? _WsZbSendRequestUserWsZbSendRequestUserFK : _WsZbSendRequestUserWsZbSendRequestUserFK = DTO.WsZbSendRequestUser_X("SELECT * FROM tbWsZbSendRequestUser WHERE EntryID=" + this.WsZbSendRequestUserFK.ToString())[0];
+                return this.WsZbSendRequestUserFK < 1 ? null : _WsZbSendRequestUserWsZbSendRequestUserFK != null ? _WsZbSendRequestUserWsZbSendRequestUserFK : _WsZbSendRequestUserWsZbSendRequestUserFK = DTO.WsZbSendRequestUser_X("SELECT * FROM tbWsZbSendRequestUser WHERE EntryID=" + this.WsZbSendRequestUserFK.ToString()).FirstOrDefault();
             }
         }
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("BeneficiaryFK")]
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.BeneficiaryFK < 1 ? null : _CustomerBankAccountBeneficiaryFK != null ? _CustomerBankAccountBeneficiaryFK : _CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.BeneficiaryFK.ToString())[0];
+                return this.BeneficiaryFK < 1 ? null : _CustomerBankAccountBeneficiaryFK != null ? _CustomerBankAccountBeneficiaryFK : _CustomerBankAccountBeneficiaryFK = DTO.CustomerBankAccount_X("SELECT * FROM tbCustomerBankAccount WHERE EntryID=" + this.BeneficiaryFK.ToString()).FirstOrDefault();
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_WsZbApiWsZbApiFK == null)
                     {
-                        _WsZbApiWsZbApiFK = DTO.WsZbApi_X(A.OTWB.B(1024135) + WsZbApiFK.ToString())[0];
+                        _WsZbApiWsZbApiFK = DTO.WsZbApi_X(A.OTWB.B(1024135) + WsZbApiFK.ToString()).FirstOrDefault();
                     }
                 }
                 else
@@ -144,7 +145,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerBankAccountSenderFK == null)
                     {
-                        _CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + SenderFK.ToString())[0];
+                        _CustomerBankAccountSenderFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + SenderFK.ToString()).FirstOrDefault();
                     }
                 }
                 else
@@ -165,7 +166,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_IcePaymentIcePaymentFK == null)
                     {
-                        _IcePaymentIcePaymentFK = DTO.IcePayment_X(A.OTWB.B(190235) + IcePaymentFK.ToString())[0];
+                        _IcePaymentIcePaymentFK = DTO.IcePayment_X(A.OTWB.B(190235) + IcePaymentFK.ToString()).FirstOrDefault();
                     }
                 }
                 else
@@ -186,7 +187,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerMandateCustomerMandateFK == null)
                     {
-                        _CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X(A.OTWB.B(224611) + CustomerMandateFK.ToString())[0];
+                        _CustomerMandateCustomerMandateFK = DTO.CustomerMandate_X(A.OTWB.B(224611) + CustomerMandateFK.ToString()).FirstOrDefault();
                     }
                 }
                 else
@@ -207,7 +208,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_IppFundingAccountIppFundingAccountFK == null)
                     {
-                        _IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X(A.OTWB.B(228003) + IppFundingAccountFK.ToString())[0];
+                        _IppFundingAccountIppFundingAccountFK = DTO.IppFundingAccount_X(A.OTWB.B(228003) + IppFundingAccountFK.ToString()).FirstOrDefault();
                     }
                 }
                 else

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -499,7 +500,7 @@ namespace ErpWeb.Services.Models
 			{ 
 				if(ParentFK.HasValue)
 					return _PayItemParentFK ?? 
-						(_PayItemParentFK = DTO.PayItem_X(A.OTWB.B(227810) + ParentFK.ToString())[0]);
+						(_PayItemParentFK = DTO.PayItem_X(A.OTWB.B(227810) + ParentFK.ToString()).FirstOrDefault());
 				return null;
 			}
 		}
@@ -528,7 +529,7 @@ namespace ErpWeb.Services.Models
 			{ 
 				if(FrequencyFK.HasValue)
 					return _FrequencyFrequencyFK ?? 
-						(_FrequencyFrequencyFK = DTO.Frequency_X(A.OTWB.B(194944) + FrequencyFK.ToString())[0]);
+						(_FrequencyFrequencyFK = DTO.Frequency_X(A.OTWB.B(194944) + FrequencyFK.ToString()).FirstOrDefault());
 				return null;
 			}
 		}
@@ -543,7 +544,7 @@ namespace ErpWeb.Services.Models
 			{ 
 				if(AccountChartFK.HasValue)
 					return _GLChartAccountChartFK ?? 
-						(_GLChartAccountChartFK = DTO.GLChart_X(A.OTWB.B(236296) + AccountChartFK.ToString())[0]);
+						(_GLChartAccountChartFK = DTO.GLChart_X(A.OTWB.B(236296) + AccountChartFK.ToString()).FirstOrDefault());
 				return null;
 			}
 		}
@@ -558,7 +559,7 @@ namespace ErpWeb.Services.Models
 			{ 
 				if(CustomerBankAccountFK.HasValue)
 					return _CustomerBankAccountCustomerBankAccountFK ?? 
-						(_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + CustomerBankAccountFK.ToString())[0]);
+						(_CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X(A.OTWB.B(22075) + CustomerBankAccountFK.ToString()).FirstOrDefault());
 				return null;
 			}
 		}
@@ -573,7 +574,7 @@ namespace ErpWeb.Services.Models
 			{ 
 				if(CurrencyFK.HasValue)
 					return _CurrencyCurrencyFK ?? 
-						(_CurrencyCurrencyFK = DTO.Currency_X(A.OTWB.B(190021) + CurrencyFK.ToString())[0]);
+						(_CurrencyCurrencyFK = DTO.Currency_X(A.OTWB.B(190021) + CurrencyFK.ToString()).FirstOrDefault());
 				return null;
 			}
 		}
@@ -588,7 +589,7 @@ namespace ErpWeb.Services.Models
 			{ 
 				if(PostingChartFK.HasValue)
 					return _PostingChartPostingChartFK ?? 
-						(_PostingChartPostingChartFK = DTO.PostingChart_X(A.OTWB.B(16270) + PostingChartFK.ToString())[0]);
+						(_PostingChartPostingChartFK = DTO.PostingChart_X(A.OTWB.B(16270) + PostingChartFK.ToString()).FirstOrDefault());
 				return null;
 			}
 		}
@@ -603,7 +604,7 @@ namespace ErpWeb.Services.Models
 			{ 
 				if(DeductionBeneficiaryObkectsFK.HasValue)
 					return _ObjectsDeductionBeneficiaryObkectsFK ?? 
-						(_ObjectsDeductionBeneficiaryObkectsFK = DTO.Objects_X(A.OTWB.B(257451) + DeductionBeneficiaryObkectsFK.ToString())[0]);
+						(_ObjectsDeductionBeneficiaryObkectsFK = DTO.Objects_X(A.OTWB.B(257451) + DeductionBeneficiaryObkectsFK.ToString()).FirstOrDefault());
 				return null;
 			}
 		}
@@ -618,7 +619,7 @@ namespace ErpWeb.Services.Models
 			{ 
 				if(DeductionBeneficiaryCustomerFK.HasValue)
 					return _CustomerDeductionBeneficiaryCustomerFK ?? 
-						(_CustomerDeductionBeneficiaryCustomerFK = DTO.Customer_X(A.OTWB.B(182262) + DeductionBeneficiaryCustomerFK.ToString())[0]);
+						(_CustomerDeductionBeneficiaryCustomerFK = DTO.Customer_X(A.OTWB.B(182262) + DeductionBeneficiaryCustomerFK.ToString()).FirstOrDefault());
 				return null;
 			}
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -81,7 +82,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.CategoryFK < 1 ? null : this._CategoryCategoryFK == null ? this._CategoryCategoryFK = DTO.Category_X("SELECT * FROM tbCategory WHERE EntryID=" + this.CategoryFK.ToString())[0] : this._CategoryCategoryFK;
+                return this.CategoryFK < 1 ? null : this._CategoryCategoryFK == null ? this._CategoryCategoryFK = DTO.Category_X("SELECT * FROM tbCategory WHERE EntryID=" + this.CategoryFK.ToString()).FirstOrDefault() : this._CategoryCategoryFK;
             }
         }
 
@@ -93,7 +94,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.ObjectMenuFK == null ? null : this._ObjectMenuObjectMenuFK == null ? this._ObjectMenuObjectMenuFK = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE EntryID=" + this.ObjectMenuFK.ToString())[0] : this._ObjectMenuObjectMenuFK;
+                return this.ObjectMenuFK == null ? null : this._ObjectMenuObjectMenuFK == null ? this._ObjectMenuObjectMenuFK = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE EntryID=" + this.ObjectMenuFK.ToString()).FirstOrDefault() : this._ObjectMenuObjectMenuFK;
             }
         }
 
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return this.ACLRoleFK == null ? null : this._ACLRoleACLRoleFK == null ? this._ACLRoleACLRoleFK = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID=" + this.ACLRoleFK.ToString())[0] : this._ACLRoleACLRoleFK;
+                return this.ACLRoleFK == null ? null : this._ACLRoleACLRoleFK == null ? this._ACLRoleACLRoleFK = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID=" + this.ACLRoleFK.ToString()).FirstOrDefault() : this._ACLRoleACLRoleFK;
             }
         }
 

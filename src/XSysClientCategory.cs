@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ParentFK.HasValue ? _XSysClientCategoryParentFK ?? (_XSysClientCategoryParentFK = DTO.XSysClientCategory_X($"SELECT * FROM tbxSysClientCategory WHERE EntryID = {ParentFK}")[0]) : null;
+                return ParentFK.HasValue ? _XSysClientCategoryParentFK ?? (_XSysClientCategoryParentFK = DTO.XSysClientCategory_X($"SELECT * FROM tbxSysClientCategory WHERE EntryID = {ParentFK}").FirstOrDefault()) : null;
             }
         }
 

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [InverseProperty("XSysClientCategoryListCategoryFKs")]
         [ForeignKey("CategoryFK")]
-        public virtual XSysClientCategory XSysClientCategoryCategoryFK { get { return CategoryFK < 1 ? null : (_xSysClientCategoryCategoryFK ?? (_xSysClientCategoryCategoryFK = (DTO.XSysClientCategory_X("SELECT * FROM tbxSysClientCategory WHERE EntryID = " + CategoryFK.ToString()))[0])); } }
+        public virtual XSysClientCategory XSysClientCategoryCategoryFK { get { return CategoryFK < 1 ? null : (_xSysClientCategoryCategoryFK ?? (_xSysClientCategoryCategoryFK = (DTO.XSysClientCategory_X("SELECT * FROM tbxSysClientCategory WHERE EntryID = " + CategoryFK.ToString())).FirstOrDefault())); } }
 
         /// <summary>
         /// Same rule as the category: a ClientFK below 1 yields null, and otherwise the first
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         [ForeignKey("ClientFK")]
         [InverseProperty("XSysClientCategoryListClientFKs")]
-        public virtual XSysClient XSysClientClientFK { get { return ClientFK < 1 ? null : (_xSysClientClientFK ?? (_xSysClientClientFK = (DTO.XSysClient_X("SELECT * FROM tbxSysClient WHERE EntryID = " + ClientFK.ToString()))[0])); } }
+        public virtual XSysClient XSysClientClientFK { get { return ClientFK < 1 ? null : (_xSysClientClientFK ?? (_xSysClientClientFK = (DTO.XSysClient_X("SELECT * FROM tbxSysClient WHERE EntryID = " + ClientFK.ToString())).FirstOrDefault())); } }
 
 
 

@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.ComponentModel.DataAnnotations.Schema;
@@ -85,35 +86,35 @@ namespace ErpWeb.Services.Models
         [ForeignKey("xSysClientFK")]
         public virtual XSysClient XSysClientxSysClientFK
         {
-            get { return xSysClientFK < 1 ? null : xSysClientxSysClientFK == null ? (xSysClientxSysClientFK = DTO.XSysClient_X("SELECT * FROM tbxSysClient WHERE EntryID = " + xSysClientFK)[0]) : xSysClientxSysClientFK; }
+            get { return xSysClientFK < 1 ? null : xSysClientxSysClientFK == null ? (xSysClientxSysClientFK = DTO.XSysClient_X("SELECT * FROM tbxSysClient WHERE EntryID = " + xSysClientFK).FirstOrDefault()) : xSysClientxSysClientFK; }
         }
 
         [InverseProperty("XSysClientMenuObjectMenuFKs")]
         [ForeignKey("ObjectMenuFK")]
         public virtual ObjectMenu ObjectMenuObjectMenuFK
         {
-            get { return ObjectMenuFK == null ? null : objectMenuObjectMenuFK == null ? (objectMenuObjectMenuFK = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE entryID == " + ObjectMenuFK)[0]) : objectMenuObjectMenuFK; }
+            get { return ObjectMenuFK == null ? null : objectMenuObjectMenuFK == null ? (objectMenuObjectMenuFK = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE entryID == " + ObjectMenuFK).FirstOrDefault()) : objectMenuObjectMenuFK; }
         }
 
         [InverseProperty("XSysClientMenuCategoryFKs")]
         [ForeignKey("CategoryFK")]
         public virtual Category CategoryCategoryFK
         {
-            get { return CategoryFK == null ? null : categoryCategoryFK == null ? (categoryCategoryFK = DTO.Category_X("SELECT * FROM tbCategory WHERE entryID == " + CategoryFK)[0]) : categoryCategoryFK; }
+            get { return CategoryFK == null ? null : categoryCategoryFK == null ? (categoryCategoryFK = DTO.Category_X("SELECT * FROM tbCategory WHERE entryID == " + CategoryFK).FirstOrDefault()) : categoryCategoryFK; }
         }
 
         [InverseProperty("XSysClientMenuACLRoleFKs")]
         [ForeignKey("ACLRoleFK")]
         public virtual ACLRole ACLRoleACLRoleFK
         {
-            get { return ACLRoleFK == null ? null : aCLRoleACLRoleFK == null ? (aCLRoleACLRoleFK = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID == " + ACLRoleFK)[0]) : aCLRoleACLRoleFK; }
+            get { return ACLRoleFK == null ? null : aCLRoleACLRoleFK == null ? (aCLRoleACLRoleFK = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID == " + ACLRoleFK).FirstOrDefault()) : aCLRoleACLRoleFK; }
         }
 
         [InverseProperty("XSysClientMenuxSysCategoryMenuFKs")]
         [ForeignKey("xSysCategoryMenuFK")]
         public virtual XSysCategoryMenu XSysCategoryMenuxSysCategoryMenuFK
         {
-            get { return xSysCategoryMenuFK == null ? null : xSysCategoryMenuxSysCategoryMenuFK == null ? (xSysCategoryMenuxSysCategoryMenuFK = DTO.XSysCategoryMenu_X("SELECT * FROM tbxSysCategoryMenu WHERE EntryID = " + xSysCategoryMenuFK)[0]) : xSysCategoryMenuxSysCategoryMenuFK; }
+            get { return xSysCategoryMenuFK == null ? null : xSysCategoryMenuxSysCategoryMenuFK == null ? (xSysCategoryMenuxSysCategoryMenuFK = DTO.XSysCategoryMenu_X("SELECT * FROM tbxSysCategoryMenu WHERE EntryID = " + xSysCategoryMenuFK).FirstOrDefault()) : xSysCategoryMenuxSysCategoryMenuFK; }
         }
         #endregion
         #region parents

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.Web;
@@ -292,7 +293,7 @@ public partial class PhoneLogCall
     {
         get
         {
-            return !CallingCustomerFK.HasValue ? null : _CustomerCallingCustomerFK ?? (_CustomerCallingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CallingCustomerFK.ToString())[0]);
+            return !CallingCustomerFK.HasValue ? null : _CustomerCallingCustomerFK ?? (_CustomerCallingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + CallingCustomerFK.ToString()).FirstOrDefault());
         }
     }
 	/// <summary>  Get parent CustomerReceivingCustomerFK record </summary>
@@ -303,7 +304,7 @@ public partial class PhoneLogCall
     {
         get
         {
-            return !ReceivingCustomerFK.HasValue ? null : _CustomerReceivingCustomerFK ?? (_CustomerReceivingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ReceivingCustomerFK.ToString())[0]);
+            return !ReceivingCustomerFK.HasValue ? null : _CustomerReceivingCustomerFK ?? (_CustomerReceivingCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ReceivingCustomerFK.ToString()).FirstOrDefault());
         }
     }
     

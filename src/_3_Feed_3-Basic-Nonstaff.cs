@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -113,13 +114,13 @@ namespace ErpWeb.Services.Models
         [InverseProperty("NoncorporateTypeParentFKs")]
         public virtual NoncorporateType NoncorporateTypeParentFK
         {
-            get { return ParentFK == null ? null : _NoncorporateTypeParentFK ?? (_NoncorporateTypeParentFK = DTO.NoncorporateType_X("SELECT * FROM [dbo].[tbNoncorporateType] WHERE EntryID = " + ParentFK)[0]); }
+            get { return ParentFK == null ? null : _NoncorporateTypeParentFK ?? (_NoncorporateTypeParentFK = DTO.NoncorporateType_X("SELECT * FROM [dbo].[tbNoncorporateType] WHERE EntryID = " + ParentFK).FirstOrDefault()); }
         }
         [ForeignKey("AcctOfficer")]
         [InverseProperty("NoncorporateTypeAcctOfficers")]
         public virtual Employee EmployeeAcctOfficer
         {
-            get { return AcctOfficer == null ? null : _EmployeeAcctOfficer ?? (_EmployeeAcctOfficer = DTO.Employee_X("SELECT * FROM [dbo].[tbEmployee] WHERE EntryID = " + AcctOfficer)[0]); }
+            get { return AcctOfficer == null ? null : _EmployeeAcctOfficer ?? (_EmployeeAcctOfficer = DTO.Employee_X("SELECT * FROM [dbo].[tbEmployee] WHERE EntryID = " + AcctOfficer).FirstOrDefault()); }
         }
         #endregion
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Collections.Generic;
@@ -112,7 +113,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.CustomerFK == null || this.CustomerFK < 1) ?null: _BilledCustomerCustomerFK ?? (this._BilledCustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString())[0]);
+                return (this.CustomerFK == null || this.CustomerFK < 1) ?null: _BilledCustomerCustomerFK ?? (this._BilledCustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -121,7 +122,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.BilledCustomerClassFK == null) ?null: _BilledCustomerBilledCustomerClassFK ?? (this._BilledCustomerBilledCustomerClassFK = DTO.BilledCustomerClass_X("SELECT * FROM tbBilledCustomerClass WHERE EntryID = " + this.BilledCustomerClassFK.ToString())[0]);
+                return (this.BilledCustomerClassFK == null) ?null: _BilledCustomerBilledCustomerClassFK ?? (this._BilledCustomerBilledCustomerClassFK = DTO.BilledCustomerClass_X("SELECT * FROM tbBilledCustomerClass WHERE EntryID = " + this.BilledCustomerClassFK.ToString()).FirstOrDefault());
             }
         }
         
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (this.BillGroupFK < 1) ?null: _BilledCustomerBillGroupFK ?? (this._BilledCustomerBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + this.BillGroupFK.ToString())[0]);
+                return (this.BillGroupFK < 1) ?null: _BilledCustomerBillGroupFK ?? (this._BilledCustomerBillGroupFK = DTO.BillGroup_X("SELECT * FROM tbBillGroup WHERE EntryID = " + this.BillGroupFK.ToString()).FirstOrDefault());
             }
         }
         

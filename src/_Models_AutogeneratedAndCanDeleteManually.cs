@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
             get   // parent_to_child
             {
                 if (ParentFK.HasValue)
-                    return _IndustryClassificationParentFK ?? (_IndustryClassificationParentFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID=" + ParentFK.ToString())[0]);
+                    return _IndustryClassificationParentFK ?? (_IndustryClassificationParentFK = DTO.IndustryClassification_X("SELECT * FROM tbIndustryClassification WHERE EntryID=" + ParentFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }

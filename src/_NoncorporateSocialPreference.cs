@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -54,7 +55,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}
 				if (NoncorporateFK2 == null) {
-					NoncorporateFK2 = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID] = " + NoncorporateFK)[0];
+					NoncorporateFK2 = DTO.Noncorporate_X("SELECT * FROM tbNoncorporate WHERE [EntryID] = " + NoncorporateFK).FirstOrDefault();
 				}
 				return NoncorporateFK2;
 			}
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}
 				if (SocialPreferenceFK2 == null) {
-					SocialPreferenceFK2 = DTO.SocialPreference_X("SELECT * FROM tbSocialPreference WHERE [EntryID] = " + SocialPreferenceFK)[0];
+					SocialPreferenceFK2 = DTO.SocialPreference_X("SELECT * FROM tbSocialPreference WHERE [EntryID] = " + SocialPreferenceFK).FirstOrDefault();
 				}
 				return SocialPreferenceFK2;
 			}

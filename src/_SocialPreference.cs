@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -62,7 +63,7 @@ namespace ErpWeb.Services.Models
 					return null;
 				}
 				if (SocialPreferenceTypeFK2 == null) {
-					SocialPreferenceTypeFK2 = DTO.SocialPreferenceType_X("SELECT * FROM tbSocialPreferenceType WHERE [EntryID] = " + SocialPreferenceTypeFK)[0];
+					SocialPreferenceTypeFK2 = DTO.SocialPreferenceType_X("SELECT * FROM tbSocialPreferenceType WHERE [EntryID] = " + SocialPreferenceTypeFK).FirstOrDefault();
 				}
 				return SocialPreferenceTypeFK2;
 			}

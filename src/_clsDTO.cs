@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.Web;
@@ -294,7 +295,7 @@ namespace ErpWeb.Services.Models
                 {
                     if ((this._BilledPropertyBilledPropertyFK == null))
                     {
-                        this._BilledPropertyBilledPropertyFK = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID = " + this.BilledPropertyFK)[0];
+                        this._BilledPropertyBilledPropertyFK = DTO.BilledProperty_X("SELECT * FROM tbBilledProperty WHERE EntryID = " + this.BilledPropertyFK).FirstOrDefault();
                     }
                     return this._BilledPropertyBilledPropertyFK;
                 }
@@ -312,7 +313,7 @@ namespace ErpWeb.Services.Models
                 {
                     if ((this._CustomerCustomerFK == null))
                     {
-                        this._CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK)[0];
+                        this._CustomerCustomerFK = DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + this.CustomerFK).FirstOrDefault();
                     }
                     return this._CustomerCustomerFK;
                 }

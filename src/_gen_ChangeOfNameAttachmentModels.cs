@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Web;
@@ -75,7 +76,7 @@ namespace ErpWeb.Services.Models
                 if (ChangeOfNameFK < 1) return null;
                 if (_changeOfNameChangeOfNameFK == null)
                 {
-                    _changeOfNameChangeOfNameFK = DTO.ChangeOfName_X("SELECT * FROM tbChangeOfName WHERE EntryID=" + ChangeOfNameFK)[0];
+                    _changeOfNameChangeOfNameFK = DTO.ChangeOfName_X("SELECT * FROM tbChangeOfName WHERE EntryID=" + ChangeOfNameFK).FirstOrDefault();
                 }
                 return _changeOfNameChangeOfNameFK;
             }
@@ -90,7 +91,7 @@ namespace ErpWeb.Services.Models
                 if (!AttachmentType.HasValue) return null;
                 if (_changeOfNameAttachmentTypeAttachmentType == null)
                 {
-                    _changeOfNameAttachmentTypeAttachmentType = DTO.ChangeOfNameAttachmentType_X("SELECT * FROM tbChangeOfNameAttachmentType WHERE EntryID=" + AttachmentType)[0];
+                    _changeOfNameAttachmentTypeAttachmentType = DTO.ChangeOfNameAttachmentType_X("SELECT * FROM tbChangeOfNameAttachmentType WHERE EntryID=" + AttachmentType).FirstOrDefault();
                 }
                 return _changeOfNameAttachmentTypeAttachmentType;
             }

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this.vesselownership == null)
                     {
-                        this.vesselownership = DTO.VesselOwnership_X("SELECT * FROM tbVesselOwnership WHERE EntryID = " + VesselOwnershipFK.ToString())[0];
+                        this.vesselownership = DTO.VesselOwnership_X("SELECT * FROM tbVesselOwnership WHERE EntryID = " + VesselOwnershipFK.ToString()).FirstOrDefault();
                     }
                     return this.vesselownership;
                 }
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (this.vesselownershipattachmenttype == null)
                     {
-                        this.vesselownershipattachmenttype = DTO.VesselOwnershipAttachmentType_X("SELECT * FROM tbVesselOwnershipAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0];
+                        this.vesselownershipattachmenttype = DTO.VesselOwnershipAttachmentType_X("SELECT * FROM tbVesselOwnershipAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault();
                     }
                     return this.vesselownershipattachmenttype;
                 }

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -97,7 +98,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (BuildingFK >= 1)
-                    return buildingBuildingFK == null ? buildingBuildingFK = ErpWeb.Services.Models.DTO.Building_X("SELECT * FROM tbBuilding WHERE EntryID=" + BuildingFK.ToString())[0] : buildingBuildingFK;
+                    return buildingBuildingFK == null ? buildingBuildingFK = ErpWeb.Services.Models.DTO.Building_X("SELECT * FROM tbBuilding WHERE EntryID=" + BuildingFK.ToString()).FirstOrDefault() : buildingBuildingFK;
                 else
                 {
                     return null;

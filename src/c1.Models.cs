@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Web;
@@ -160,7 +161,7 @@ public CaseFiling() { }
           // changes to FilingTypeFK do not refresh it. The filter is built as "EntryID"=<key>, and
           // the first element of the result is taken.
           this._CaseFilingTypeFilingTypeFK = (DTO.CaseFilingType_X
-          ($"\"EntryID\"={this.FilingTypeFK}"))[0]; // r1.cs
+          ($"\"EntryID\"={this.FilingTypeFK}")).FirstOrDefault(); // r1.cs
         } // A
         return this._CaseFilingTypeFilingTypeFK;
       } // p2
@@ -187,7 +188,7 @@ public CaseFiling() { }
         { // A
           // Same one-time load-and-cache rule as the filing type, keyed on FiledByApplicantFK.
           this._ApplicantCounselFiledByApplicantFK = (DTO.ApplicantCounsel_X
-          ($"\"EntryID\"={this.FiledByApplicantFK}"))[0]; // r1.cs
+          ($"\"EntryID\"={this.FiledByApplicantFK}")).FirstOrDefault(); // r1.cs
         } // A
         return this._ApplicantCounselFiledByApplicantFK;
       } // p2
@@ -212,7 +213,7 @@ public CaseFiling() { }
         { // A
           // Same one-time load-and-cache rule, keyed on FiledByDefendantFK.
           this._DefendantCounselFiledByDefendantFK = (DTO.DefendantCounsel_X
-          ($"\"EntryID\"={this.FiledByDefendantFK}"))[0]; // r1.cs
+          ($"\"EntryID\"={this.FiledByDefendantFK}")).FirstOrDefault(); // r1.cs
         } // A
         return this._DefendantCounselFiledByDefendantFK;
       } // p2
@@ -237,7 +238,7 @@ public CaseFiling() { }
         { // A
           // Same one-time load-and-cache rule, keyed on BillDetailsFK.
           this._BillDetailsBillDetailsFK = (DTO.BillDetails_X
-          ($"\"EntryID\"={this.BillDetailsFK}"))[0]; // r1.cs
+          ($"\"EntryID\"={this.BillDetailsFK}")).FirstOrDefault(); // r1.cs
         } // A
         return this._BillDetailsBillDetailsFK;
       } // p2

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -191,7 +192,7 @@ namespace ErpWeb.Services.Models
 		{ 
 		if (this.ParentFK.HasValue)
 		{
-			if (this._ChatBotqParentFK == null) { this._ChatBotqParentFK = DTO.ChatBotq_X("SELECT * FROM tbChatBotq WHERE EntryID = " + this.ParentFK.ToString())[0]; };
+			if (this._ChatBotqParentFK == null) { this._ChatBotqParentFK = DTO.ChatBotq_X("SELECT * FROM tbChatBotq WHERE EntryID = " + this.ParentFK.ToString()).FirstOrDefault(); };
 			return this._ChatBotqParentFK;
 		}
 		else
@@ -208,7 +209,7 @@ namespace ErpWeb.Services.Models
 		{ 
 		if (this.ObjectsFK.HasValue)
 		{
-			if (this._ObjectsObjectsFK == null) { this._ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + this.ObjectsFK.ToString())[0]; };
+			if (this._ObjectsObjectsFK == null) { this._ObjectsObjectsFK = DTO.Objects_X("SELECT * FROM tbObjects WHERE EntryID = " + this.ObjectsFK.ToString()).FirstOrDefault(); };
 			return this._ObjectsObjectsFK;
 		}
 		else
@@ -225,7 +226,7 @@ namespace ErpWeb.Services.Models
 		{ 
 		if (this.ChatBotIntroFK.HasValue)
 		{
-			if (this._ChatBotIntroChatBotIntroFK == null) { this._ChatBotIntroChatBotIntroFK = DTO.ChatBotIntro_X("SELECT * FROM tbChatBotIntro WHERE entryID = " + this.ChatBotIntroFK.ToString())[0]; };
+			if (this._ChatBotIntroChatBotIntroFK == null) { this._ChatBotIntroChatBotIntroFK = DTO.ChatBotIntro_X("SELECT * FROM tbChatBotIntro WHERE entryID = " + this.ChatBotIntroFK.ToString()).FirstOrDefault(); };
 			return this._ChatBotIntroChatBotIntroFK;
 		}
 		else
@@ -242,7 +243,7 @@ namespace ErpWeb.Services.Models
 		{ 
 		if (this.FailureStep.HasValue)
 		{
-			if (this._ChatBotqFailureStep == null) { this._ChatBotqFailureStep = DTO.ChatBotq_X("SELECT * FROM tbChatBotq WHERE EntryID = " + this.FailureStep.ToString())[0]; };
+			if (this._ChatBotqFailureStep == null) { this._ChatBotqFailureStep = DTO.ChatBotq_X("SELECT * FROM tbChatBotq WHERE EntryID = " + this.FailureStep.ToString()).FirstOrDefault(); };
 			return this._ChatBotqFailureStep;
 		}
 		else

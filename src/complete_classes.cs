@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -113,7 +114,7 @@ namespace ErpWeb.Services.Models
 				if (BedLocationFK < 1) {
 					return null;
 				} 
-				return _HospitalWardsBedLocationFK ?? (_HospitalWardsBedLocationFK = DTO.HospitalWards_X("ID/" + BedLocationFK.ToString())[0]);
+				return _HospitalWardsBedLocationFK ?? (_HospitalWardsBedLocationFK = DTO.HospitalWards_X("ID/" + BedLocationFK.ToString()).FirstOrDefault());
 			} 
 		}
 			

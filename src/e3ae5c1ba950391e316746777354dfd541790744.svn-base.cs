@@ -1,5 +1,6 @@
 namespace ErpWeb.Services.Models
 {
+    using System.Linq;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel.DataAnnotations;
@@ -136,7 +137,7 @@ namespace ErpWeb.Services.Models
         {
           get
             {
-              return CaseApplicantFK < 1 ? null : _CaseApplicantCaseApplicantFK ?? (_CaseApplicantCaseApplicantFK = DTO.CaseApplicant_X("SELECT * FROM tbCaseApplicant WHERE EntryID = " + CaseApplicantFK)[0]);
+              return CaseApplicantFK < 1 ? null : _CaseApplicantCaseApplicantFK ?? (_CaseApplicantCaseApplicantFK = DTO.CaseApplicant_X("SELECT * FROM tbCaseApplicant WHERE EntryID = " + CaseApplicantFK).FirstOrDefault());
             }
         }
 
@@ -157,7 +158,7 @@ namespace ErpWeb.Services.Models
         {
           get
             {
-              return CounselFK < 1 ? null : _LicensedCustomerCounselFK ?? (_LicensedCustomerCounselFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + CounselFK)[0]);
+              return CounselFK < 1 ? null : _LicensedCustomerCounselFK ?? (_LicensedCustomerCounselFK = DTO.LicensedCustomer_X("SELECT * FROM tbLicensedCustomer WHERE EntryID = " + CounselFK).FirstOrDefault());
             }
         }
 

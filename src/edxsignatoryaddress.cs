@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
 using System.Globalization;
@@ -112,7 +113,7 @@ namespace ErpWeb.Services.Models
                 {
                     if(_AllatiaAccountSignatoryAllatiaAccountSignatoryFK == null)
                     {
-                        _AllatiaAccountSignatoryAllatiaAccountSignatoryFK = DTO.AllatiaAccountSignatory_X("SELECT * FROM tbAllatiaAccountSignatory WHERE EntryID=" + this.AllatiaAccountSignatoryFK.ToString())[0];
+                        _AllatiaAccountSignatoryAllatiaAccountSignatoryFK = DTO.AllatiaAccountSignatory_X("SELECT * FROM tbAllatiaAccountSignatory WHERE EntryID=" + this.AllatiaAccountSignatoryFK.ToString()).FirstOrDefault();
                     }
                     return _AllatiaAccountSignatoryAllatiaAccountSignatoryFK;
                 }

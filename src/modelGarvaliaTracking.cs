@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
         {
 			get
 			{
-				return (CourierCustomerFK == null || CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("&"+"EntryID=" + CourierCustomerFK.ToString())[0]));
+				return (CourierCustomerFK == null || CourierCustomerFK < 1 ? null : _CourierCustomerCourierCustomerFK ?? (_CourierCustomerCourierCustomerFK = DTO.CourierCustomer_X("&"+"EntryID=" + CourierCustomerFK.ToString()).FirstOrDefault()));
 			}
 		}
         private CourierCustomer _CourierCustomerCourierCustomerFK;
@@ -98,7 +99,7 @@ namespace ErpWeb.Services.Models
         {
 			get
 			{
-				return (PickupRequestScheduleFK == null ? null : _PickupRequestSchedulePickupRequestScheduleFK ?? (_PickupRequestSchedulePickupRequestScheduleFK = DTO.PickupRequestSchedule_X("&"+"EntryID=" + PickupRequestScheduleFK.ToString())[0]));
+				return (PickupRequestScheduleFK == null ? null : _PickupRequestSchedulePickupRequestScheduleFK ?? (_PickupRequestSchedulePickupRequestScheduleFK = DTO.PickupRequestSchedule_X("&"+"EntryID=" + PickupRequestScheduleFK.ToString()).FirstOrDefault()));
 			}
 		}
         private PickupRequestSchedule _PickupRequestSchedulePickupRequestScheduleFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -115,7 +116,7 @@ namespace ErpWeb.Services.Models
             {
                 return (SenderFK == null) 
                         ? null 
-                        : (_customerSenderFK = _customerSenderFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + SenderFK.ToString() )[0]);
+                        : (_customerSenderFK = _customerSenderFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + SenderFK.ToString() ).FirstOrDefault());
             }
         }
         private Customer _customerSenderFK;
@@ -127,7 +128,7 @@ namespace ErpWeb.Services.Models
             {
                 return (ReceiverFK == null) 
                         ? null 
-                        : (_customerReceiverFK = _customerReceiverFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ReceiverFK.ToString() )[0]);
+                        : (_customerReceiverFK = _customerReceiverFK ?? DTO.Customer_X("SELECT * FROM tbCustomer WHERE EntryID = " + ReceiverFK.ToString() ).FirstOrDefault());
             }
         }
         private Customer _customerReceiverFK;
@@ -139,7 +140,7 @@ namespace ErpWeb.Services.Models
             {
                 return (NfcPaymentFK == null) 
                         ? null 
-                        : (_nfcPaymentNfcPaymentFK = _nfcPaymentNfcPaymentFK ?? DTO.NfcPayment_X("SELECT * FROM tbNfcPayment WHERE EntryID=" + NfcPaymentFK.ToString() )[0]);
+                        : (_nfcPaymentNfcPaymentFK = _nfcPaymentNfcPaymentFK ?? DTO.NfcPayment_X("SELECT * FROM tbNfcPayment WHERE EntryID=" + NfcPaymentFK.ToString() ).FirstOrDefault());
             }
         }
         private NfcPayment _nfcPaymentNfcPaymentFK;

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -25,7 +26,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.BillingServiceFK < 1) return null;
-                return _BillingServiceBillingServiceFK == null ? _BillingServiceBillingServiceFK = ErpWeb.Services.Models.DTO.BillingService_X($"SELECT * FROM tbBillingService WHERE EntryID = {this.BillingServiceFK}")[0] : _BillingServiceBillingServiceFK;
+                return _BillingServiceBillingServiceFK == null ? _BillingServiceBillingServiceFK = ErpWeb.Services.Models.DTO.BillingService_X($"SELECT * FROM tbBillingService WHERE EntryID = {this.BillingServiceFK}").FirstOrDefault() : _BillingServiceBillingServiceFK;
             }
         }
         private BillingService _BillingServiceBillingServiceFK;
@@ -38,7 +39,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (this.AttachmentType == null) return null;
-                return _BillingServiceAttachmentTypeAttachmentType == null ? _BillingServiceAttachmentTypeAttachmentType = ErpWeb.Services.Models.DTO.BillingServiceAttachmentType_X($"SELECT * FROM tbBillingServiceAttachmentType WHERE EntryID = {this.AttachmentType}")[0] : _BillingServiceAttachmentTypeAttachmentType;
+                return _BillingServiceAttachmentTypeAttachmentType == null ? _BillingServiceAttachmentTypeAttachmentType = ErpWeb.Services.Models.DTO.BillingServiceAttachmentType_X($"SELECT * FROM tbBillingServiceAttachmentType WHERE EntryID = {this.AttachmentType}").FirstOrDefault() : _BillingServiceAttachmentTypeAttachmentType;
             }
         }
         private BillingServiceAttachmentType _BillingServiceAttachmentTypeAttachmentType;

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -105,7 +106,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return CacCompanyFK < 1 ? null : (_cacCompanycaccompanyfk == null) ? _cacCompanycaccompanyfk = DTO.CacCompany_X(OTWB.B(1114876) + CacCompanyFK.ToString())[0] : _cacCompanycaccompanyfk;
+                return CacCompanyFK < 1 ? null : (_cacCompanycaccompanyfk == null) ? _cacCompanycaccompanyfk = DTO.CacCompany_X(OTWB.B(1114876) + CacCompanyFK.ToString()).FirstOrDefault() : _cacCompanycaccompanyfk;
             }
         }
         private CacAffiliates _cacaffiliatesdirectorremovedfk;
@@ -114,7 +115,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return DirectorRemovedFK < 1 ? null : (_cacaffiliatesdirectorremovedfk == null) ? _cacaffiliatesdirectorremovedfk = DTO.CacAffiliates_X(OTWB.B(1116042) + DirectorRemovedFK.ToString())[0] : _cacaffiliatesdirectorremovedfk;
+                return DirectorRemovedFK < 1 ? null : (_cacaffiliatesdirectorremovedfk == null) ? _cacaffiliatesdirectorremovedfk = DTO.CacAffiliates_X(OTWB.B(1116042) + DirectorRemovedFK.ToString()).FirstOrDefault() : _cacaffiliatesdirectorremovedfk;
             }
         }
         private Customer _customerfiledby;
@@ -123,7 +124,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return FiledBy < 1 ? null : (_customerfiledby == null) ? _customerfiledby = DTO.Customer_X(OTWB.B(182262) + FiledBy.ToString())[0] : _customerfiledby;
+                return FiledBy < 1 ? null : (_customerfiledby == null) ? _customerfiledby = DTO.Customer_X(OTWB.B(182262) + FiledBy.ToString()).FirstOrDefault() : _customerfiledby;
             }
         }
         private Noncorporate _noncorporateconfirmedby;
@@ -132,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return ConfirmedBy == null ? null : (_noncorporateconfirmedby == null) ? _noncorporateconfirmedby = DTO.Noncorporate_X(OTWB.B(179161) + ConfirmedBy.ToString())[0] : _noncorporateconfirmedby;
+                return ConfirmedBy == null ? null : (_noncorporateconfirmedby == null) ? _noncorporateconfirmedby = DTO.Noncorporate_X(OTWB.B(179161) + ConfirmedBy.ToString()).FirstOrDefault() : _noncorporateconfirmedby;
             }
         }
         private BillDetails _billdetailsbilldetailsfk;
@@ -141,7 +142,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return BillDetailsFK == null ? null : (_billdetailsbilldetailsfk == null) ? _billdetailsbilldetailsfk = DTO.BillDetails_X(OTWB.B(227590) + BillDetailsFK.ToString())[0] : _billdetailsbilldetailsfk;
+                return BillDetailsFK == null ? null : (_billdetailsbilldetailsfk == null) ? _billdetailsbilldetailsfk = DTO.BillDetails_X(OTWB.B(227590) + BillDetailsFK.ToString()).FirstOrDefault() : _billdetailsbilldetailsfk;
             }
         }
     }

@@ -1,3 +1,4 @@
+using System.Linq;
 using Newtonsoft.Json;
 using System;
 using System.Web;
@@ -195,7 +196,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.OnlineJobReportFK >= 1) { return _OnlineJobReportOnlineJobReportFK ?? (_OnlineJobReportOnlineJobReportFK = DTO.OnlineJobReport_X("SELECT * FROM tbOnlineJobReport WHERE EntryID = " + this.OnlineJobReportFK.ToString())[0]); } else { return null; }
+                if (this.OnlineJobReportFK >= 1) { return _OnlineJobReportOnlineJobReportFK ?? (_OnlineJobReportOnlineJobReportFK = DTO.OnlineJobReport_X("SELECT * FROM tbOnlineJobReport WHERE EntryID = " + this.OnlineJobReportFK.ToString()).FirstOrDefault()); } else { return null; }
             }
         }
         #endif
@@ -207,7 +208,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                if (this.AttachmentType.HasValue) { return _OnlineJobReportAttachmentTypeAttachmentType ?? (_OnlineJobReportAttachmentTypeAttachmentType = DTO.OnlineJobReportAttachmentType_X("SELECT * FROM tbOnlineJobReportAttachmentType WHERE EntryID = " + this.AttachmentType.ToString())[0]); } else { return null; }
+                if (this.AttachmentType.HasValue) { return _OnlineJobReportAttachmentTypeAttachmentType ?? (_OnlineJobReportAttachmentTypeAttachmentType = DTO.OnlineJobReportAttachmentType_X("SELECT * FROM tbOnlineJobReportAttachmentType WHERE EntryID = " + this.AttachmentType.ToString()).FirstOrDefault()); } else { return null; }
             }
         }
         #endif

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Globalization;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
@@ -108,7 +109,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return SubscriptionServiceFK < 1 ? null : _SubscriptionServiceSubscriptionServiceFK != null ? _SubscriptionServiceSubscriptionServiceFK : _SubscriptionServiceSubscriptionServiceFK = DTO.SubscriptionService_X("SELECT * FROM tbSubscriptionService WHERE EntryID=" + SubscriptionServiceFK.ToString())[0];
+				return SubscriptionServiceFK < 1 ? null : _SubscriptionServiceSubscriptionServiceFK != null ? _SubscriptionServiceSubscriptionServiceFK : _SubscriptionServiceSubscriptionServiceFK = DTO.SubscriptionService_X("SELECT * FROM tbSubscriptionService WHERE EntryID=" + SubscriptionServiceFK.ToString()).FirstOrDefault();
 			}
 		}
 
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !CurrencyFK.HasValue ? null : _CurrencyCurrencyFK != null ? _CurrencyCurrencyFK : _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString())[0];
+				return !CurrencyFK.HasValue ? null : _CurrencyCurrencyFK != null ? _CurrencyCurrencyFK : _CurrencyCurrencyFK = DTO.Currency_X("SELECT * FROM tbCurrency WHERE EntryID=" + CurrencyFK.ToString()).FirstOrDefault();
 			}
 		}
 
@@ -130,7 +131,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK != null ? _PostingChartPostingChartFK : _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString())[0];
+				return !PostingChartFK.HasValue ? null : _PostingChartPostingChartFK != null ? _PostingChartPostingChartFK : _PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID=" + PostingChartFK.ToString()).FirstOrDefault();
 			}
 		}
 

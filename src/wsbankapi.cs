@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
@@ -125,7 +126,7 @@ namespace ErpWeb.Services.Models
                     return null;
 
                 if (this._BankBankFK == null)
-                    this._BankBankFK = DTO.Bank_X($"SELECT * FROM tbBank WHERE EntryID = {this.BankFK}")[0];
+                    this._BankBankFK = DTO.Bank_X($"SELECT * FROM tbBank WHERE EntryID = {this.BankFK}").FirstOrDefault();
 
                 return this._BankBankFK;
             }

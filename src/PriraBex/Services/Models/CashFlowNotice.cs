@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -62,7 +63,7 @@ namespace PriraBex.Services.Models
         [ForeignKey("CashFlowFK")]
         public virtual CashFlow CashFlowCashFlowFK //Property _CashFlowCashFlowFK
         {
-            get { return CashFlowFK >= 1 ? (_CashFlowCashFlowFK ?? (_CashFlowCashFlowFK = DTO.CashFlow_X("SELECT * FROM tbCashFlow WHERE EntryID = " + CashFlowFK.ToString())[0])) : null; }
+            get { return CashFlowFK >= 1 ? (_CashFlowCashFlowFK ?? (_CashFlowCashFlowFK = DTO.CashFlow_X("SELECT * FROM tbCashFlow WHERE EntryID = " + CashFlowFK.ToString()).FirstOrDefault())) : null; }
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

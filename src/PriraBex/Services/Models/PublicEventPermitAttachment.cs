@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -202,7 +203,7 @@ namespace PriraBex.Services.Models
         public virtual PublicEventPermit PublicEventPermitPublicEventPermitFK
         {
             get {
-                 return PublicEventPermitFK < 1 ? null : _PublicEventPermitPublicEventPermitFK ?? (_PublicEventPermitPublicEventPermitFK = DTO.PublicEventPermit_X("SELECT * FROM tbPublicEventPermit WHERE EntryID = " + PublicEventPermitFK.ToString())[0]);
+                 return PublicEventPermitFK < 1 ? null : _PublicEventPermitPublicEventPermitFK ?? (_PublicEventPermitPublicEventPermitFK = DTO.PublicEventPermit_X("SELECT * FROM tbPublicEventPermit WHERE EntryID = " + PublicEventPermitFK.ToString()).FirstOrDefault());
             }
         }
 
@@ -214,7 +215,7 @@ namespace PriraBex.Services.Models
         public virtual PublicEventPermitAttachmentType PublicEventPermitAttachmentTypeAttachmentType
         {
             get {
-                 return !AttachmentType.HasValue ? null : _PublicEventPermitAttachmentTypeAttachmentType ?? (_PublicEventPermitAttachmentTypeAttachmentType = DTO.PublicEventPermitAttachmentType_X("SELECT * FROM tbPublicEventPermitAttachmentType WHERE EntryID = " + AttachmentType.ToString())[0]);
+                 return !AttachmentType.HasValue ? null : _PublicEventPermitAttachmentTypeAttachmentType ?? (_PublicEventPermitAttachmentTypeAttachmentType = DTO.PublicEventPermitAttachmentType_X("SELECT * FROM tbPublicEventPermitAttachmentType WHERE EntryID = " + AttachmentType.ToString()).FirstOrDefault());
             }
         }
 

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -116,7 +117,7 @@ namespace ErpWeb.Services.Models {
 			get
 			{
 				if (this.SchoolFK < 1) return null;
-				if (this._SchoolSchoolFK == null) this._SchoolSchoolFK = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID = " + this.SchoolFK.ToString())[0];
+				if (this._SchoolSchoolFK == null) this._SchoolSchoolFK = DTO.School_X("SELECT * FROM tbSchool WHERE EntryID = " + this.SchoolFK.ToString()).FirstOrDefault();
 				return this._SchoolSchoolFK;
 			}
 		}
@@ -131,7 +132,7 @@ namespace ErpWeb.Services.Models {
 			get
 			{
 				if (this.ActivityFK < 1) return null;
-				if (this._AmenityActivityFK == null) this._AmenityActivityFK = DTO.Amenity_X("SELECT * FROM tbAmenity WHERE EntryID = " + this.ActivityFK.ToString())[0];
+				if (this._AmenityActivityFK == null) this._AmenityActivityFK = DTO.Amenity_X("SELECT * FROM tbAmenity WHERE EntryID = " + this.ActivityFK.ToString()).FirstOrDefault();
 				return this._AmenityActivityFK;
 			}
 		}

@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using Newtonsoft.Json;
 using System;
@@ -107,7 +108,7 @@ namespace ErpWeb.Services.Models {
 			get
 			{
 				if (this.SchoolYearFK < 1) return null;
-				if (this._SchoolYearSchoolYearFK == null) this._SchoolYearSchoolYearFK = DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID = " + this.SchoolYearFK.ToString())[0];
+				if (this._SchoolYearSchoolYearFK == null) this._SchoolYearSchoolYearFK = DTO.SchoolYear_X("SELECT * FROM tbSchoolYear WHERE EntryID = " + this.SchoolYearFK.ToString()).FirstOrDefault();
 				return this._SchoolYearSchoolYearFK;
 			}
 		}
@@ -122,7 +123,7 @@ namespace ErpWeb.Services.Models {
 			get
 			{
 				if (this.SchoolCourseFK < 1) return null;
-				if (this._SchoolCourseSchoolCourseFK == null) this._SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + this.SchoolCourseFK.ToString())[0];
+				if (this._SchoolCourseSchoolCourseFK == null) this._SchoolCourseSchoolCourseFK = DTO.SchoolCourse_X("SELECT * FROM tbSchoolCourse WHERE EntryID = " + this.SchoolCourseFK.ToString()).FirstOrDefault();
 				return this._SchoolCourseSchoolCourseFK;
 			}
 		}
