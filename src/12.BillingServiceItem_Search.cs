@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 			+ (!UnitPrice_2.HasValue ? "" : "AND UnitPrice <= " + Utils.valNull (UnitPrice_2.ToString (), isNumeric: true))
 			// Quantity
 			+ (!Quantity_1.HasValue ? "" : "AND Quantity >= " + Utils.valNull (Quantity_1.ToString (), isNumeric: true))
-			+ (!Quantity_2.HasValue ? "" : "AND Quantity <= " + Utils.valNull (Quantity_2.ToString (), isNumeric: true))
+			+ (!Quantity_2.HasValue ? "" : "AND Quantity <= " + Utils.valNull (Quantity_2.ToString (), isNumeric: true)) + ")"
 			;
 		}
 

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 			+ (!DiscountTypeFK_2.HasValue ? "" : "AND DiscountTypeFK <= " + Utils.valNull (DiscountTypeFK_2.ToString (), isNumeric: true))
 			// DiscountAmount
 			+ (!DiscountAmount_1.HasValue ? "" : "AND DiscountAmount >= " + Utils.valNull (DiscountAmount_1.ToString (), isNumeric: true))
-			+ (!DiscountAmount_2.HasValue ? "" : "AND DiscountAmount <= " + Utils.valNull (DiscountAmount_2.ToString (), isNumeric: true))
+			+ (!DiscountAmount_2.HasValue ? "" : "AND DiscountAmount <= " + Utils.valNull (DiscountAmount_2.ToString (), isNumeric: true)) + ")"
 			;
 		}
 

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             return "select * from " + SysDataSP + " ('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                 ((EntryID_1.HasValue)? ", " + Utils.valNull(EntryID_1.ToString(), true) : "")  +
                 ((EntryID_2.HasValue) ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
-                ((AssessmentTypeName_1 != null)? ", " + Utils.valNull(AssessmentTypeName_1, false) : "");
+                ((AssessmentTypeName_1 != null)? ", " + Utils.valNull(AssessmentTypeName_1, false) : "") + ")";
         }
         #endregion Generated Methods
         public string AssessmentTypeName_1 { get; set; }

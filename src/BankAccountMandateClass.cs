@@ -65,35 +65,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BankAccountMandateClass.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := " + pageNo.ToString(CultureInfo.InvariantCulture) + ", pageSize := " + pageSize.ToString(CultureInfo.InvariantCulture);   
+            return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := " + pageNo.ToString(CultureInfo.InvariantCulture) + ", pageSize := " + pageSize.ToString(CultureInfo.InvariantCulture) + ")";   
         }
         #endif
 
         #if REPEAT // built in BankAccountMandateClass.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := -1, rowID := " + id.ToString(CultureInfo.InvariantCulture);
+            return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := -1, rowID := " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
         #if REPEAT // built in BankAccountMandateClass.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := -2, rowID := " + id.ToString(CultureInfo.InvariantCulture);
+            return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := -2, rowID := " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
         #if REPEAT // built in BankAccountMandateClass.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := -3, rowID := " + id.ToString(CultureInfo.InvariantCulture);
+            return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := -3, rowID := " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endif
 
         #if REPEAT // built in BankAccountMandateClass.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := -4, rowID := " + id.ToString(CultureInfo.InvariantCulture);
+            return "select * from " + SysDataSP + "(UserEntryID := " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", SessionID := " + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ", " + "search := " + MyCode.Utils.valNull(search) + ", pageNo := -4, rowID := " + id.ToString(CultureInfo.InvariantCulture) + ")";
         }
         #endif
 

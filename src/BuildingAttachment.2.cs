@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
                     (this.MimeType_1 == null ? "" : "',@MimeType_1 = '" + Utils.valNull(this.MimeType_1, false)) +
                     (this.Notes_1 == null ? "" : "',@Notes_1 = '" + Utils.valNull(this.Notes_1, false)) +
                     (!this.AttachmentType_1.HasValue ? "" : "',@AttachmentType_1 = '" + Utils.valNull(this.AttachmentType_1.ToString(), true)) +
-                    (!this.AttachmentType_2.HasValue ? "" : "',@AttachmentType_2 = '" + Utils.valNull(this.AttachmentType_2.ToString(), true));
+                    (!this.AttachmentType_2.HasValue ? "" : "',@AttachmentType_2 = '" + Utils.valNull(this.AttachmentType_2.ToString(), true)) + "')";
         }
         #endif
     }

@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             if (Top0.ToLower() != "null" && (!int.TryParse(Top0, out int Top)))
                 throw new Exception("Top must be an integer");
 
-            var data = await Utils.V("Select * from ListOfProbateAssetsLifeInsurancePolicyDistribution(" + Filter0 + "," + Top0);
+            var data = await Utils.V("Select * from ListOfProbateAssetsLifeInsurancePolicyDistribution(" + Filter0 + "," + Top0 + ")");
             return DTO.ProbateAssetsLifeInsurancePolicyDistribution(data);
         }
 

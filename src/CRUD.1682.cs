@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 List<Models.Config> cc = await DTO.Config("SELECT rowguid as RecID FROM config WHERE entryid=" + X.UpdatedBy.Value.ToString() + "");
                 if (cc == null || cc.Count == 0)
                 {
-                    List<UserData> Me = await DTO.UserData("SELECT * FROM dbo.get_userdata((SELECT TOP 1 rowid FROM dbo.erpusersessions WHERE connectionid = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "'   AND statuscode = 0  OR sessionfk = (SELECT rowid  FROM dbo.erpuserlogins WHERE rowguid='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "')),3," + E.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
+                    List<UserData> Me = await DTO.UserData("SELECT * FROM dbo.get_userdata((SELECT TOP 1 rowid FROM dbo.erpusersessions WHERE connectionid = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "'   AND statuscode = 0  OR sessionfk = (SELECT rowid  FROM dbo.erpuserlogins WHERE rowguid='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "')),3," + E.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString() + ")");
                     if (Me != null && Me.Count > 0 && Me[0].IsActive && !Me[0].IsDeleted)
                     {
                         System.Data.DataTable dtbl = await Utils.GetDTAsync("SELECT  CASE WHEN (createdby =" + X.UpdatedBy.Value.ToString() + " OR " + E.CreatedBy.Value.ToString() + "  = createdby ) THEN 'GRANT'  ELSE 'DENY' END AS Permission FROM systables WHERE parenttable='customerbankaccount'", false, "", "");

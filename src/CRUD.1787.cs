@@ -21,7 +21,7 @@ namespace ErpWeb.Services.Models
         public async static Task<List<InspectionTeamAgent>> InspectionTeamAgents(int searchTerm)
             => DTO.InspectionTeamAgent(
                     await Utils.V(
-                        "SELECT * FROM [dbo].[ufn_01INSPECTIONTEAMAGENT_ALL](" + searchTerm.ToString(CultureInfo.InvariantCulture)
+                        "SELECT * FROM [dbo].[ufn_01INSPECTIONTEAMAGENT_ALL](" + searchTerm.ToString(CultureInfo.InvariantCulture) + ")"
                     )
                 );
 

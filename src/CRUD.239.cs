@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 
                 if (potencialRootEnitities == null || potencialRootEnitities.Count == 0)
                 {
-                    var returnUsers = await DTO.UserData("SELECT *FROM         dbo.tfnListUsers('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + existingUser.CreatedBy.Value.ToString() + ", 0, " + 1.ToString() + ", " + 1.ToString());
+                    var returnUsers = await DTO.UserData("SELECT *FROM         dbo.tfnListUsers('" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + existingUser.CreatedBy.Value.ToString() + ", 0, " + 1.ToString() + ", " + 1.ToString() + ")");
                     if (returnUsers != null && returnUsers.Count > 0 &&
                             returnUsers[0].IsActive && !returnUsers[0].IsDeleted)
                     {

@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
                 var updatedByUser = await DTO.Config("%|User|" + item.UpdatedBy.Value.ToString() + "|isPublicForAllSubsystems%");
                 if (updatedByUser != null && updatedByUser.Count > 0) return oldItem;
 
-                var currentUsers = await DTO.UserData("SELECT * FROM UserData(NOLOCK) WHERE UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null").Replace("'", "''") + "' AND (LastUpdatedByUserEntryID=" + oldItem.CreatedBy.Value.ToString() + " OR LastUpdatedByUserEntryID in(" + 1.ToString() + "," + 1.ToString());
+                var currentUsers = await DTO.UserData("SELECT * FROM UserData(NOLOCK) WHERE UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null").Replace("'", "''") + "' AND (LastUpdatedByUserEntryID=" + oldItem.CreatedBy.Value.ToString() + " OR LastUpdatedByUserEntryID in(" + 1.ToString() + "," + 1.ToString() + "))");
                 if (currentUsers != null && currentUsers.Count > 0 && currentUsers[0].IsActive && !currentUsers[0].IsDeleted)
                 {
                     var checkOnline = await Utils.GetDTAsync("SELECT TOP 1 [ClientInfo] FROM AccessLog(NOLOCK) WHERE RelatedLogEntryID IS NULL AND AccessLog.[Action]='login' AND AccessLog.SysEndUserEntryID IN(" + item.UpdatedBy.Value.ToString() + "," + oldItem.CreatedBy.Value.ToString() + ")");

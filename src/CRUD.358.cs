@@ -17,7 +17,7 @@ return DTO.CaseHearingAttachment(rdr);
 
         public static async Task<List<CaseHearingAttachment>> CaseHearingAttachment(string HearingCaseEntityID, string PageID, int UserEntryID, int PageIndex, int PageSize) 
         {
-SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CaseHearingAttachment.ALL(HearingCaseEntityID, PageIndex, PageSize) + " AND AT.CaseHearingAttachmentTypeID IN (SELECT RecordEntryID FROM  dbo.ufn_AdvanceSearchData(" + PageID + ", " + UserEntryID.ToString(CultureInfo.InvariantCulture));
+SqlDataReader rdr = await Utils.V(ErpWeb.Services.Models.CaseHearingAttachment.ALL(HearingCaseEntityID, PageIndex, PageSize) + " AND AT.CaseHearingAttachmentTypeID IN (SELECT RecordEntryID FROM  dbo.ufn_AdvanceSearchData(" + PageID + ", " + UserEntryID.ToString(CultureInfo.InvariantCulture) + "))");
 return DTO.CaseHearingAttachment(rdr);
         }
 

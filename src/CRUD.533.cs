@@ -38,12 +38,12 @@ namespace ErpWeb.Services.Models
 
         public static async Task<List<TaxTransDetails>> FUNCALL (int CompanyID)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM DBO.FUN_GetTaxTransDetails(" + CompanyID.ToString(CultureInfo.InvariantCulture));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM DBO.FUN_GetTaxTransDetails(" + CompanyID.ToString(CultureInfo.InvariantCulture) + ")");
             return DTO.TaxTransDetails(dr);
         }
         public static async Task<List<TaxTransDetails>> FUNALLBYKEYWORD(string ColumnNameArray, string KeyWord)
         {
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM DBO.FUN_GetTaxTransDetailsFilterByKeyword(" + ColumnNameArray + ",'" + (KeyWord ?? "").Replace("'", "''"));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V("SELECT * FROM DBO.FUN_GetTaxTransDetailsFilterByKeyword(" + ColumnNameArray + ",'" + (KeyWord ?? "").Replace("'", "''") + "')");
             return DTO.TaxTransDetails(dr);
         }
         private static async Task<TaxTransDetails> TaxTransDetails(TaxTransDetails pDetail)

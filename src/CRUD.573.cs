@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                     return OldVesselCrewCertificationAttachment;
                 }
 
-                List<UserData> _userData = await DTO.UserData("Select * From dbo.fnsysUserData(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "', " + OldVesselCrewCertificationAttachment.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
+                List<UserData> _userData = await DTO.UserData("Select * From dbo.fnsysUserData(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "', " + OldVesselCrewCertificationAttachment.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString() + ")");
 
                 if (_userData != null && _userData.Count > 0 && _userData[0].IsActive && !_userData[0].IsDeleted)
                 {

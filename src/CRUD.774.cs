@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<PayrollServiceItem>> PayrollServiceItem(int RowStart)
         {
             return DTO.PayrollServiceItem(await Utils.V("select * from fnPayrollServiceItemByPage(" +
-                RowStart.ToString(CultureInfo.InvariantCulture)));
+                RowStart.ToString(CultureInfo.InvariantCulture) + ")"));
         }
         public static async Task<List<PayrollServiceItem>> PayrollServiceItem(string RowStart, string RowsPerPage)
         {
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                     throw new Exception("Invalid Rows Per Page.");
             }
 
-            return DTO.PayrollServiceItem(await Utils.V("select * from fnPayrollServiceItemByPage(" + RowStart + ", "+ RowsPerPage));
+            return DTO.PayrollServiceItem(await Utils.V("select * from fnPayrollServiceItemByPage(" + RowStart + ", "+ RowsPerPage + ")"));
         }
         public static async Task<List<PayrollServiceItem>> PayrollServiceItem(string Criteria, int RowStart, int RowsPerPage)
         {

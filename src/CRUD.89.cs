@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                 var Cfg = await DTO.Config($"Select * From dbo.Config WHERE (KeyName = '{C.UpdatedBy.Value} Update New Versions') AND (IsDeleted = 0) AND (IsActive = 1)");
                 if (Cfg != null && Cfg.Count > 0) return Old_C_Item;
 
-                var Ud = await DTO.UserData($"Select * From dbo.UserData({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}', {Old_C_Item.CreatedBy.Value}, {1}, {1}");
+                var Ud = await DTO.UserData($"Select * From dbo.UserData({MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")}, '{MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}', {Old_C_Item.CreatedBy.Value}, {1}, {1})");
                 if ((Ud != null) && (Ud.Count > 0) && (Ud[0].IsActive) && (!Ud[0].IsDeleted))
                 {
                     DataTable rs = await MyCode.Utils.GetDTAsync($"SELECT CASE WHEN CreatedBy = {C.UpdatedBy.Value} THEN 'True' ELSE 'False' END" +

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
                 }
             }
 
-            SqlDataReader dr = await Utils.V("SELECT * FROM EmployeeEquipment_All(" + SearchPhrase + "," + OrderBy + ",'" + OrderType + "'");
+            SqlDataReader dr = await Utils.V("SELECT * FROM EmployeeEquipment_All(" + SearchPhrase + "," + OrderBy + ",'" + OrderType + "')");
 
             return DTO.EmployeeEquipment(dr);
         }

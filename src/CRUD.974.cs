@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 List<Config> UIL2 = await DTO.Config("Select dbo.fnConfig(" + Data.UpdatedBy.Value.ToString() + " ,'ALLOW-POST-OTHER-USER-RECORDS','')");
                 if (UIL2 == null || UIL2.Count == 0)
                 {
-                    List<UserData> UIL3 = await DTO.UserData("Select * From fnUserData(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " + UIV3.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
+                    List<UserData> UIL3 = await DTO.UserData("Select * From fnUserData(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "', " + UIV3.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString() + ")");
                     if (UIL3 != null && UIL3.Count > 0 && UIL3[0].IsActive && !UIL3[0].IsDeleted)
                     {
                         DataTable UIL4 = await MyCode.Utils.GetDTAsync("Select cast(1 as bit) From hrmPosition Where `EntryID` = " + Data.UpdatedBy.Value.ToString() + " and `ParentPositionEntryID` = (Select `PositionEntryID` From hrpPersonnel Where `EntryID` = " + UIV3.CreatedBy.Value.ToString() + ")");

@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
 						  (DateResolved_2.HasValue ? ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_2)) : "") + 
 						  (ExceptionNotes_1 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(ExceptionNotes_1, false) : "") + 
 						  (ResolutionNotes_1 != null ? ", " + ErpWeb.Services.MyCode.Utils.valNull(ResolutionNotes_1, false) : "") +
-			"";
+			")";
 		}
 		#endif
 	}

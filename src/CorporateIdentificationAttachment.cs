@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 			    if (this.CorporateIdentificationFK < 1)
 			        return null;
 
-				return _CorporateIdentificationCorporateIdentificationFK ?? (_CorporateIdentificationCorporateIdentificationFK = DTO.CorporateIdentification_X("SELECT * FROM [dbo].[FCorporateIdentification] (" + CorporateIdentificationFK.ToString()).FirstOrDefault());
+				return _CorporateIdentificationCorporateIdentificationFK ?? (_CorporateIdentificationCorporateIdentificationFK = DTO.CorporateIdentification_X("SELECT * FROM [dbo].[FCorporateIdentification] (" + CorporateIdentificationFK.ToString() + ")").FirstOrDefault());
 			}
 		}
 		#if REPEAT // built in CorporateIdentificationAttachment.2.cs
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
 			    if (this.AttachmentType == null)
 			        return null;
 
-				return _CorporateIdentificationAttachmentTypeAttachmentType ?? (_CorporateIdentificationAttachmentTypeAttachmentType = DTO.CorporateIdentificationAttachmentType_X("SELECT * FROM [dbo].[FCorporateIdentificationAttachmentType] (" + AttachmentType.ToString()).FirstOrDefault());
+				return _CorporateIdentificationAttachmentTypeAttachmentType ?? (_CorporateIdentificationAttachmentTypeAttachmentType = DTO.CorporateIdentificationAttachmentType_X("SELECT * FROM [dbo].[FCorporateIdentificationAttachmentType] (" + AttachmentType.ToString() + ")").FirstOrDefault());
 			}
 		}
 		#if REPEAT // built in CorporateIdentificationAttachment.2.cs

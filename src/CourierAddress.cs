@@ -313,7 +313,7 @@ namespace ErpWeb.Services.Models
                     + (!this.Lat_1.HasValue ? "" : "," + Utils.valNull(this.Lat_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
                     + (!this.Lat_2.HasValue ? "" : "," + Utils.valNull(this.Lat_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
                     + (!this.Lng_1.HasValue ? "" : "," + Utils.valNull(this.Lng_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
-                    + (!this.Lng_2.HasValue ? "" : "," + Utils.valNull(this.Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
+                    + (!this.Lng_2.HasValue ? "" : "," + Utils.valNull(this.Lng_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) + ")"
                     ;
         }
     }

@@ -149,23 +149,23 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierTeam.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"PageNo\":" + pageNo.ToString(CultureInfo.InvariantCulture) + ",\"PageSize\":" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"PageNo\":" + pageNo.ToString(CultureInfo.InvariantCulture) + ",\"PageSize\":" + pageSize.ToString(CultureInfo.InvariantCulture) + "}')";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowFirst\":1,\"RowID\":" + id.ToString(CultureInfo.InvariantCulture);
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowFirst\":1,\"RowID\":" + id.ToString(CultureInfo.InvariantCulture) + "}')";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowLast\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture);
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowLast\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture) + "}')";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowPrevious\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture);
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowPrevious\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture) + "}')";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowNext\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture);
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowNext\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture) + "}')";
         }
         #endif
 
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierTeam_Search.cs
         public string Search()
         {
-            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + "" + (EntryID_1.HasValue ? ",\"EntryID_1\":" + valNull(EntryID_1.ToString(), true) + "" : "") + "" + (EntryID_2.HasValue ? ",\"EntryID_2\":" + valNull(EntryID_2.ToString(), true) + "" : "") + "" + (TeamName_1 == null ? "" : ",\"TeamName_1\":" + valNull(TeamName_1, false) + "") + "" + (CorporateFK_1.HasValue ? ",\"CorporateFK_1\":" + valNull(CorporateFK_1.ToString(), true) + "" : "") + "" + (CorporateFK_2.HasValue ? ",\"CorporateFK_2\":" + valNull(CorporateFK_2.ToString(), true) + "" : "") + "";
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + "" + (EntryID_1.HasValue ? ",\"EntryID_1\":" + valNull(EntryID_1.ToString(), true) + "" : "") + "" + (EntryID_2.HasValue ? ",\"EntryID_2\":" + valNull(EntryID_2.ToString(), true) + "" : "") + "" + (TeamName_1 == null ? "" : ",\"TeamName_1\":" + valNull(TeamName_1, false) + "") + "" + (CorporateFK_1.HasValue ? ",\"CorporateFK_1\":" + valNull(CorporateFK_1.ToString(), true) + "" : "") + "" + (CorporateFK_2.HasValue ? ",\"CorporateFK_2\":" + valNull(CorporateFK_2.ToString(), true) + "" : "") + "}')";
         }
         #endif
 

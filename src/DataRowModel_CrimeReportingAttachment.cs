@@ -247,7 +247,7 @@ namespace ErpWeb.Services.Models
 				(MimeType_1 == null ? "" : ",@MimeType_1=" + MyCode.Utils.valNull(MimeType_1)) +
 				(Notes_1 == null ? "" : ",@Notes_1=" + MyCode.Utils.valNull(Notes_1)) +
 				(AttachmentType_1 == null ? "" : ",@AttachmentType_1=" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
-				(AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true));
+				(AttachmentType_2 == null ? "" : ",@AttachmentType_2=" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) + ")";
 		}
 		public int? AttachmentType_1 { get { return _AttachmentType_1; } set { _AttachmentType_1 = value; } }
 		public int? AttachmentType_2 { get { return _AttachmentType_2; } set { _AttachmentType_2 = value; } }

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
 				(EntryID_1 == null ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				(EntryID_2 == null ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(CrimeReportingAttachmentTypeName_1 == null ? "" : ",@CrimeReportingAttachmentTypeName_1=" + MyCode.Utils.valNull(CrimeReportingAttachmentTypeName_1)) +
-				(IsRequired_1 == null ? "" : ",@IsRequired_1=" + MyCode.Utils.valNull(IsRequired_1.ToString(), true));
+				(IsRequired_1 == null ? "" : ",@IsRequired_1=" + MyCode.Utils.valNull(IsRequired_1.ToString(), true)) + ")";
 		}
 		public string CrimeReportingAttachmentTypeName_1 { get { return _CrimeReportingAttachmentTypeName_1; } set { _CrimeReportingAttachmentTypeName_1 = value; } }
 		public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                     + (PayeeBankAccountFK_2.HasValue ? ", " + Utils.valNull(PayeeBankAccountFK_2.ToString(), numeric: true) + "" : "")
                     + (PaySlipUrl_1 != null ? ", " + Utils.valNull(PaySlipUrl_1, textBox: false) + "" : "")
                     + (JobFK_1.HasValue ? ", " + Utils.valNull(JobFK_1.ToString(), numeric: true) + "" : "")
-                    + (JobFK_2.HasValue ? ", " + Utils.valNull(JobFK_2.ToString(), numeric: true) + "" : "");
+                    + (JobFK_2.HasValue ? ", " + Utils.valNull(JobFK_2.ToString(), numeric: true) + "" : "") + ")";
             return sql;
         }
         #endif

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
 				+ (EquipmentName_1 == null ? "" : "&EquipmentName_1=" + Utils.valNull(EquipmentName_1, false))
 				+ (GoodsReceivedNotesFK_1 == null ? "" : "&GoodsReceivedNotesFK_1=" + Utils.valNull(GoodsReceivedNotesFK_1.ToString(), true))
 				+ (GoodsReceivedNotesFK_2 == null ? "" : "&GoodsReceivedNotesFK_2=" + Utils.valNull(GoodsReceivedNotesFK_2.ToString(), true))
-				+ (SerialNumber_1 == null ? "" : "&SerialNumber_1=" + Utils.valNull(SerialNumber_1, false));
+				+ (SerialNumber_1 == null ? "" : "&SerialNumber_1=" + Utils.valNull(SerialNumber_1, false)) + "')";
 		}
 		#endif
 

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 (IsExpense_1 == null ? "" : ", " + Utils.valNull(IsExpense_1.ToString(), true)) + 
                 (IsRevenue_1 == null ? "" : ", " + Utils.valNull(IsRevenue_1.ToString(), true)) + 
                 (IsAsset_1 == null ? "" : ", " + Utils.valNull(IsAsset_1.ToString(), true)) + 
-                (IsLiability_1 == null ? "" : ", " + Utils.valNull(IsLiability_1.ToString(), true));
+                (IsLiability_1 == null ? "" : ", " + Utils.valNull(IsLiability_1.ToString(), true)) + ")";
         }
     } // GLChart_Search Service Class
 } // namespace 

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 if (GoodsReceivedNotesFK < 1) return null;
                 if (_GoodsReceivedNotesGoodsReceivedNotesFK == null)
                 {
-                   _GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("select * from SysData_List_GoodsReceivedNotes(" + GoodsReceivedNotesFK.ToString()).FirstOrDefault();
+                   _GoodsReceivedNotesGoodsReceivedNotesFK = DTO.GoodsReceivedNotes_X("select * from SysData_List_GoodsReceivedNotes(" + GoodsReceivedNotesFK.ToString() + ")").FirstOrDefault();
                 }
                 return _GoodsReceivedNotesGoodsReceivedNotesFK;
             }
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
                 if (AttachmentType == null) return null;
                 if (_GoodsReceivedNotesAttachmentTypeAttachmentType == null)
                 {
-                   _GoodsReceivedNotesAttachmentTypeAttachmentType = DTO.GoodsReceivedNotesAttachmentType_X("select * from SysData_List_GoodsReceivedNotesAttachmentType(" + AttachmentType.ToString()).FirstOrDefault();
+                   _GoodsReceivedNotesAttachmentTypeAttachmentType = DTO.GoodsReceivedNotesAttachmentType_X("select * from SysData_List_GoodsReceivedNotesAttachmentType(" + AttachmentType.ToString() + ")").FirstOrDefault();
                 }
                 return _GoodsReceivedNotesAttachmentTypeAttachmentType;
             }
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
             + (Notes_1 == null ? "" : " and [Notes] >=" + Utils.valNull(Notes_1))
             + (Notes_2 == null ? "" : " and [Notes] <=" + Utils.valNull(Notes_2))
             + (AttachmentType_1 == null ? "" : " and [AttachmentType] >=" + Utils.valNull(AttachmentType_1.ToString(), true))
-            + (AttachmentType_2 == null ? "" : " and [AttachmentType] <=" + Utils.valNull(AttachmentType_2.ToString(), true));
+            + (AttachmentType_2 == null ? "" : " and [AttachmentType] <=" + Utils.valNull(AttachmentType_2.ToString(), true)) + ")";
             return sql;
         }
         #endregion

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
             + (EntryID_1.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
             + (GoodsReceivedNotesAttachmentTypeName_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(GoodsReceivedNotesAttachmentTypeName_1, false))
-            + (IsRequired_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true))
+            + (IsRequired_1 == null ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true)) + ")"
             ;
         }
     }

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             + (MimeType_1 == null ? "" : @" AND Replace(MimeType,'  ',' ') LIKE '%' + " + Utils.valNull(MimeType_1, false) + " + '%'")
             + (Notes_1 == null ? "" : @" AND Replace(Notes,'  ',' ') LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%'")
             + (AttachmentType_1.HasValue ? @"AND AttachmentType>=" + Utils.valNull(AttachmentType_1.ToString(), true) : "")
-            + (AttachmentType_2.HasValue ? @"AND AttachmentType<=" + Utils.valNull(AttachmentType_2.ToString(), true) : "");
+            + (AttachmentType_2.HasValue ? @"AND AttachmentType<=" + Utils.valNull(AttachmentType_2.ToString(), true) : "") + ")";
 
 
     }

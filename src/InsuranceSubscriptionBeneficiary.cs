@@ -277,7 +277,7 @@ namespace ErpWeb.Services.Models
                 "" + (InsuranceSubscriptionFK_1.HasValue ? "&InsuranceSubscriptionFK=" + Utils.valNull(InsuranceSubscriptionFK_1.ToString(), true) : "") +
                 "" + (InsuranceSubscriptionFK_2.HasValue ? "&InsuranceSubscriptionFK=" + Utils.valNull(InsuranceSubscriptionFK_2.ToString(), true) : "") +
                 "" + (BeneficiaryFK_1.HasValue ? "&BeneficiaryFK=" + Utils.valNull(BeneficiaryFK_1.ToString(), true) : "") +
-                "" + (BeneficiaryFK_2.HasValue ? "&BeneficiaryFK=" + Utils.valNull(BeneficiaryFK_2.ToString(), true) : "");
+                "" + (BeneficiaryFK_2.HasValue ? "&BeneficiaryFK=" + Utils.valNull(BeneficiaryFK_2.ToString(), true) : "") + ")";
         }
     }
 }

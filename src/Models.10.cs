@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                 (StartDate_1 != null ? ",@StartDate_1="+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1)) : "") +
                 (StartDate_2 != null ? ",@StartDate_2="+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)) : "") +
                 (EndDate_1 != null ? ",@EndDate_1="+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1)) : "") +
-                (EndDate_2 != null ? ",@EndDate_2="+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2)) : "");
+                (EndDate_2 != null ? ",@EndDate_2="+ ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2)) : "") + ")";
         }
 
     }

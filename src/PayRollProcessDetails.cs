@@ -110,19 +110,19 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcessDetails.2.cs
         public static string
             ALL(string search="", int pageNo=1, int pageSize=25)
-        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @"," + pageNo.ToString(CultureInfo.InvariantCulture) + @"," + pageSize.ToString(CultureInfo.InvariantCulture); }
+        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @"," + pageNo.ToString(CultureInfo.InvariantCulture) + @"," + pageSize.ToString(CultureInfo.InvariantCulture) + ")"; }
         public static string
             RowFirst(int id, string search="")
-        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",1," + id.ToString(CultureInfo.InvariantCulture); }
+        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",1," + id.ToString(CultureInfo.InvariantCulture) + ")"; }
         public static string
             RowLast(int id, string search="")
-        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",2," + id.ToString(CultureInfo.InvariantCulture); }
+        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",2," + id.ToString(CultureInfo.InvariantCulture) + ")"; }
         public static string
             RowPrevious(int id, string search="")
-        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",3," + id.ToString(CultureInfo.InvariantCulture); }
+        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",3," + id.ToString(CultureInfo.InvariantCulture) + ")"; }
         public static string
             RowNext(int id, string search="")
-        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",4," + id.ToString(CultureInfo.InvariantCulture); }
+        { return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + @"," + MyCode.Utils.valNull(search) + @",4," + id.ToString(CultureInfo.InvariantCulture) + ")"; }
         #endif
     }
 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 + (!ReviewedOn_1.HasValue ? "" : @"and ReviewedOn >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReviewedOn_1)))
                 + (!ReviewedOn_2.HasValue ? "" : @"and ReviewedOn <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReviewedOn_2)))
                 + (Notes_1 == null ? "" : @"and Notes like '%' + " + MyCode.Utils.valNull(Notes_1, false) + " + '%'")
-                + (!IsApproved_1.HasValue ? "" : @"and IsApproved = " + MyCode.Utils.valNull(IsApproved_1.ToString(), true));
+                + (!IsApproved_1.HasValue ? "" : @"and IsApproved = " + MyCode.Utils.valNull(IsApproved_1.ToString(), true)) + ")";
         }
         #endif
     }

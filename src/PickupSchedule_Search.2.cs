@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 			  + (!EndTime_1.HasValue ? "" : ", " + Utils.valNull(EndTime_1.ToString(), true))
 			  + (!EndTime_2.HasValue ? "" : ", " + Utils.valNull(EndTime_2.ToString(), true))
 			  + (!StartMinute_1.HasValue ? "" : ", " + Utils.valNull(StartMinute_1.ToString(), true))
-			  + (!StartMinute_2.HasValue ? "" : ", " + Utils.valNull(StartMinute_2.ToString(), true))
+			  + (!StartMinute_2.HasValue ? "" : ", " + Utils.valNull(StartMinute_2.ToString(), true)) + ")"
 			;	
         }
 		

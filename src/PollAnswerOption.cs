@@ -201,7 +201,7 @@ SysDataSP
 +(PollQuestionFK_1 == null ? "" : ",@PollQuestionFK_1="+Utils.valNull(PollQuestionFK_1.ToString(), true))
 +(PollQuestionFK_2 == null ? "" : ",@PollQuestionFK_2="+Utils.valNull(PollQuestionFK_2.ToString(), true))
 +(PollAnswer_1 == null ? "" : ",@PollAnswer_1="+Utils.valNull(PollAnswer_1.ToString(), true))
-+(PollAnswer_2 == null ? "" : ",@PollAnswer_2="+Utils.valNull(PollAnswer_2.ToString(), true));
++(PollAnswer_2 == null ? "" : ",@PollAnswer_2="+Utils.valNull(PollAnswer_2.ToString(), true)) + ")";
 				}
                 // Columns used by the class and its callers (DTO readers, searches) that no file declared.
                 public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }

@@ -194,7 +194,7 @@ SysDataSP
 +(EntryID_2 == null ? "" : ",@EntryID_2="+Utils.valNull(EntryID_2.ToString(), true))
 +(PollFK_1 == null ? "" : ",@PollFK_1="+Utils.valNull(PollFK_1.ToString(), true))
 +(PollFK_2 == null ? "" : ",@PollFK_2="+Utils.valNull(PollFK_2.ToString(), true))
-+(Question_1 == null ? "" : ",@Question="+Utils.valNull(Question_1, false));
++(Question_1 == null ? "" : ",@Question="+Utils.valNull(Question_1, false)) + ")";
 				}
                 // Columns used by the class and its callers (DTO readers, searches) that no file declared.
                 public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 				+ (!ActualDate_2.HasValue ? "" : ", " + Utils.valNull(ActualDate_2.ToDateString()))
 				+ (Notes_1 == null ? "" : ", " + Utils.valNull(Notes_1.ToString()))
 				+ (!ProbateAttachmentFK_1.HasValue ? "" : ", " + Utils.valNull(ProbateAttachmentFK_1.ToString(), true))
-				+ (!ProbateAttachmentFK_2.HasValue ? "" : ", " + Utils.valNull(ProbateAttachmentFK_2.ToString(), true));
+				+ (!ProbateAttachmentFK_2.HasValue ? "" : ", " + Utils.valNull(ProbateAttachmentFK_2.ToString(), true)) + ")";
 		}
 		#endif
 

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_PayrollPaymentInstructionPayrollPaymentInstructionFK == null)
                     {
-                        _PayrollPaymentInstructionPayrollPaymentInstructionFK = DTO.PayrollPaymentInstruction_X("SELECT * FROM fnPayrollPaymentInstruction(" + PayrollPaymentInstructionFK.ToString()).FirstOrDefault();
+                        _PayrollPaymentInstructionPayrollPaymentInstructionFK = DTO.PayrollPaymentInstruction_X("SELECT * FROM fnPayrollPaymentInstruction(" + PayrollPaymentInstructionFK.ToString() + ")").FirstOrDefault();
                     }
                     return _PayrollPaymentInstructionPayrollPaymentInstructionFK;
                 }
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 {
                     if (_CustomerBankAccountCustomerBankAccountFK == null)
                     {
-                        _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM fnCustomerBankAccount(" + CustomerBankAccountFK.ToString()).FirstOrDefault();
+                        _CustomerBankAccountCustomerBankAccountFK = DTO.CustomerBankAccount_X("SELECT * FROM fnCustomerBankAccount(" + CustomerBankAccountFK.ToString() + ")").FirstOrDefault();
                     }
                     return _CustomerBankAccountCustomerBankAccountFK;
                 }

@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
         (this.SortOrder_1 == null ? "" : ", " + MyCode.Utils.valNull(this.SortOrder_1, false)) +
         (!this.IsInternal_1.HasValue ? "" : ", " + MyCode.Utils.valNull(this.IsInternal_1.ToString(), true)) +
         (this.QueueRequirements_1 == null ? "" : ", " + MyCode.Utils.valNull(this.QueueRequirements_1, false)) +
-        "";
+        ")";
     }
   }
 }

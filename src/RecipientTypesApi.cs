@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 				(EntryID_1==null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))+ 
 				(EntryID_2==null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))+ 
 				(RecipientTypeName_1==null ? "" : "," + Utils.valNull(RecipientTypeName_1, false))+ 
-				(IsRequired_1==null ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true));
+				(IsRequired_1==null ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true)) + ")";
 		}
     }
 	

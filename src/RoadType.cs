@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
                     + Utils.GetSessionValue(Sessions.SessionID) + "" 
                     + (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), isNumeric: true) + "" : "")
                     + (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), isNumeric: true) + "" : "")
-                    + (RoadTypeName_1 != null ? ", " + Utils.valNull(RoadTypeName_1, isNumeric: false) + "" : "");
+                    + (RoadTypeName_1 != null ? ", " + Utils.valNull(RoadTypeName_1, isNumeric: false) + "" : "") + ")";
             return sql;
         }
 

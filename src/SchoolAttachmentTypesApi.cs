@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 				(EntryID_1==null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))+ 
 				(EntryID_2==null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))+ 
 				(SchoolAttachmentTypeName_1==null ? "" : "," + Utils.valNull(SchoolAttachmentTypeName_1, false))+ 
-				(IsRequired_1==null ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true));
+				(IsRequired_1==null ? "" : "," + Utils.valNull(IsRequired_1.ToString(), true)) + ")";
 		}
     }
 	

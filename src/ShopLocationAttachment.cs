@@ -15,23 +15,23 @@ namespace ErpWeb.Services.Models
         public static string SysDataSP { private get; set; } = "sysData";
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)},{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'1',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'1',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'2',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'2',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'3',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'3',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'4',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"SELECT * FROM [{ShopLocationAttachment.SysDataSP}]('{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}',{Utils.valNull(search)},'4',{id.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
         }
         #endif
 

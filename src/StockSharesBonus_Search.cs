@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                                                                                                           (!BonusFactor_2.HasValue ? "" : ',' + Utils.valNull(BonusFactor_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
                                                                                                           (!BonusDate_1.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(BonusDate_1))) +
                                                                                                           (!BonusDate_2.HasValue ? "" : "," + Utils.valNull(Utils.ToDateString(BonusDate_2))) +
-                                                                                                          (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1, false));
+                                                                                                          (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1, false)) + ")";
         } // Search
         #endif
 

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 				(IsNumeric_1 == null ? "" : "," + Utils.valNull(IsNumeric_1.ToString(), true)) +
 				(IsDate_1 == null ? "" : "," + Utils.valNull(IsDate_1.ToString(), true)) +
 				(IsString_1 == null ? "" : "," + Utils.valNull(IsString_1.ToString(), true)) +
-				(FeatureDescription_1 == null ? "" : ",N" + Utils.valNull(FeatureDescription_1, false));
+				(FeatureDescription_1 == null ? "" : ",N" + Utils.valNull(FeatureDescription_1, false)) + ")";
 		}
 		#endif
 	}

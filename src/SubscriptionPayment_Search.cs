@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 				(BankTransactionFK_1 == null ? "" : "," + Utils.valNull(BankTransactionFK_1.ToString(), true)) +
 				(BankTransactionFK_2 == null ? "" : "," + Utils.valNull(BankTransactionFK_2.ToString(), true)) +
 				(BankTransactionObjectFK_1 == null ? "" : "," + Utils.valNull(BankTransactionObjectFK_1.ToString(), true)) +
-				(BankTransactionObjectFK_2 == null ? "" : "," + Utils.valNull(BankTransactionObjectFK_2.ToString(), true));
+				(BankTransactionObjectFK_2 == null ? "" : "," + Utils.valNull(BankTransactionObjectFK_2.ToString(), true)) + ")";
 		}
 		#endif
 	}

@@ -480,7 +480,7 @@ namespace ErpWeb.Services.Models
 				+ ((DataChangeRequestFK_2 == null) ? "" : ", " + Utils.valNull(DataChangeRequestFK_2.ToString(), true))
 				+ ((SqlChangeRequestFK_1 == null) ? "" : ", " + Utils.valNull(SqlChangeRequestFK_1.ToString(), true))
 				+ ((SqlChangeRequestFK_2 == null) ? "" : ", " + Utils.valNull(SqlChangeRequestFK_2.ToString(), true))
-				+ ((IsResolvedCompletely_1 == null) ? "" : ", " + Utils.valNull(IsResolvedCompletely_1.ToString(), true));
+				+ ((IsResolvedCompletely_1 == null) ? "" : ", " + Utils.valNull(IsResolvedCompletely_1.ToString(), true)) + ")";
         }
     }
 

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             + (TodoFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TodoFK_1.ToString(), true)) + (TodoFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(TodoFK_2.ToString(), true))
             + (FrequencyFK_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(FrequencyFK_1.ToString(), true)) + (FrequencyFK_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(FrequencyFK_2.ToString(), true))
             + (StartDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1))) + (StartDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)))
-            + (EndDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1))) + (EndDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2)));
+            + (EndDate_1 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_1))) + (EndDate_2 == null ? "" : ", " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(EndDate_2))) + ")";
         }
         #endif
 

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 + (EntryID_1 == null ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (VacancyAttachmentTypeName_1 == null ? "" : ",@VacancyAttachmentTypeName_1=" + Utils.valNull(VacancyAttachmentTypeName_1, false))
-                + (IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
+                + (IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true)) + ")";
         }
 
         #endregion

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
                 + (ExpertiseAreaFK_2 == null ? "" : ",@ExpertiseAreaFK_2=" + Utils.valNull(ExpertiseAreaFK_2.ToString(), true))
                 + (ExpertiseType_1 == null ? "" : ",@ExpertiseType_1=" + Utils.valNull(ExpertiseType_1, false))
                 + (ExpertiseLevelFK_1 == null ? "" : ",@ExpertiseLevelFK_1=" + Utils.valNull(ExpertiseLevelFK_1.ToString(), true))
-                + (ExpertiseLevelFK_2 == null ? "" : ",@ExpertiseLevelFK_2=" + Utils.valNull(ExpertiseLevelFK_2.ToString(), true));
+                + (ExpertiseLevelFK_2 == null ? "" : ",@ExpertiseLevelFK_2=" + Utils.valNull(ExpertiseLevelFK_2.ToString(), true)) + ")";
         }
 
         #endregion

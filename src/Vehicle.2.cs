@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
                                                     + (VehicleFK_1 != null ? ", " + (MyCode.Utils.valNull(VehicleFK_1.ToString(), true)) : "")
                                                             + (VehicleFK_2 != null ? ", " + (MyCode.Utils.valNull(VehicleFK_2.ToString(), true)) : "")
                                                     + (NfcCardFK_1 != null ? ", " + (MyCode.Utils.valNull(NfcCardFK_1.ToString(), true)) : "")
-                                                            + (NfcCardFK_2 != null ? ", " + (MyCode.Utils.valNull(NfcCardFK_2.ToString(), true)) : "");
+                                                            + (NfcCardFK_2 != null ? ", " + (MyCode.Utils.valNull(NfcCardFK_2.ToString(), true)) : "") + ")";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string SysDataSP { get; set; }

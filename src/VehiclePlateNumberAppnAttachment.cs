@@ -97,22 +97,22 @@ namespace ErpWeb.Services.Models
 		// SELECT: All
 		#if REPEAT // built in VehiclePlateNumber.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID,"-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		#endif
 		// SELECT: Row
 		#if REPEAT // built in VehiclePlateNumber.cs
 		public static string RowFirst(int id, string search= "") {
-			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ",0,0,-1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ",0,0,-1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		public static string RowLast(int id, string search = "") {
-			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ",0,0,+1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ",0,0,+1, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ",0,0,-2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ",0,0,-2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		} 
 		public static string RowNext(int id, string search = "") {
-			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ",0,0,+2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ",0,0,+2, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 		}
 		#endif
 		#endregion

@@ -14,7 +14,7 @@ namespace ErpWeb.Services.Models {
                 + (EntryID_1.HasValue ? "," + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? "," + Utils.valNull(EntryID_2.ToString(), true) : "")
 				+ (VehiclePlateNumberAppnAttachmentTypeName_1 != null ? "," + Utils.valNull(VehiclePlateNumberAppnAttachmentTypeName_1) : "")
-				+ (IsRequired_1.HasValue ? "," + Utils.valNull(IsRequired_1.ToString(), true) : "");
+				+ (IsRequired_1.HasValue ? "," + Utils.valNull(IsRequired_1.ToString(), true) : "") + ")";
 		}
         #endregion
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

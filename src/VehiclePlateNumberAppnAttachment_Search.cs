@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models {
 				+ (MimeType_1 != null ? "," + Utils.valNull(MimeType_1) : "")
 				+ (Notes_1 != null ? "," + Utils.valNull(Notes_1) : "")
 				+ (AttachmentType_1.HasValue ? "," + Utils.valNull(AttachmentType_1.ToString(), true) : "")
-				+ (AttachmentType_2.HasValue ? "," + Utils.valNull(AttachmentType_2.ToString(), true) : "");
+				+ (AttachmentType_2.HasValue ? "," + Utils.valNull(AttachmentType_2.ToString(), true) : "") + ")";
 		}
         #endif
         #endregion

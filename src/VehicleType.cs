@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                                                     + (EntryID_1 != null ? ", " + (MyCode.Utils.valNull(EntryID_1.ToString(), true)) : "")
                                                             + (EntryID_2 != null ? ", " + (MyCode.Utils.valNull(EntryID_2.ToString(), true)) : "")
-                                                    + (VehicleTypeName_1 != null ? ", " + (MyCode.Utils.valNull(VehicleTypeName_1, false)) : "");
+                                                    + (VehicleTypeName_1 != null ? ", " + (MyCode.Utils.valNull(VehicleTypeName_1, false)) : "") + ")";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public string SysDataSP { get; set; }

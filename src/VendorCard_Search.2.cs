@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 (DailyLimitDr_1 != null ? " AND DailyLimitDr >= "+Utils.valNull(DailyLimitDr_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                 (DailyLimitDr_2 != null ? " AND DailyLimitDr <= "+Utils.valNull(DailyLimitDr_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                 (DailyLimitCr_1 != null ? " AND DailyLimitCr >= "+Utils.valNull(DailyLimitCr_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                (DailyLimitCr_2 != null ? " AND DailyLimitCr <= "+Utils.valNull(DailyLimitCr_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
+                (DailyLimitCr_2 != null ? " AND DailyLimitCr <= "+Utils.valNull(DailyLimitCr_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + ")";
         }
         #endif
     }

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
                 $"{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}, " +
-                $"{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $"{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)})";
         }
         #endif
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
                 $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
-                $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}')";
         }
         #endif
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
                 $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
-                $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $"'{nameof(EntryID)} = {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}')";
         }
         #endif
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
                 $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
-                $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachmentType WHERE {nameof(EntryID)} < {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachmentType WHERE {nameof(EntryID)} < {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})')";
         }
         #endif
 
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
                 $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}, " +
                 $"{MyCode.Utils.valNull(search)}, " +
-                $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachmentType WHERE {nameof(EntryID)} > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+                $"'{nameof(EntryID)} = (SELECT TOP 1 {nameof(EntryID)} FROM tbVesselCrewCertificationAttachmentType WHERE {nameof(EntryID)} > {id.ToString(System.Globalization.CultureInfo.InvariantCulture)})')";
         }
         #endif
 

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                 $"{(MimeType_1 == null ? "" : $" AND p.MimeType LIKE " + MyCode.Utils.valNull(MimeType_1, false))}" +
                 $"{(Notes_1 == null ? "" : $" AND p.Notes LIKE " + MyCode.Utils.valNull(Notes_1, false))}" +
                 $"{(!AttachmentType_1.HasValue ? "" : $" AND p.AttachmentType >= " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true))}" +
-                $"{(!AttachmentType_2.HasValue ? "" : $" AND p.AttachmentType <= " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true))}";
+                $"{(!AttachmentType_2.HasValue ? "" : $" AND p.AttachmentType <= " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true))})";
         }
         #endif
 

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1.HasValue ? ", EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "") + (VesselNameAppnAttachmentTypeName_1 != null ? ", VesselNameAppnAttachmentTypeName = " + Utils.valNull(VesselNameAppnAttachmentTypeName_1, false) : "") + (IsRequired_1.HasValue ? ", IsRequired = " + Utils.valNull(IsRequired_1.ToString(), true) : "");
+            return "SELECT * FROM " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + (EntryID_1.HasValue ? ", EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "") + (EntryID_2.HasValue ? ", EntryID <= " + Utils.valNull(EntryID_2.ToString(), true) : "") + (VesselNameAppnAttachmentTypeName_1 != null ? ", VesselNameAppnAttachmentTypeName = " + Utils.valNull(VesselNameAppnAttachmentTypeName_1, false) : "") + (IsRequired_1.HasValue ? ", IsRequired = " + Utils.valNull(IsRequired_1.ToString(), true) : "") + ")";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }

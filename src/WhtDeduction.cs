@@ -146,27 +146,27 @@ namespace ErpWeb.Services.Models
           public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
           {
               return "SELECT * FROM " + SysDataSP +
-                  "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                  "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
           }
           public static string RowFirst(int id, string search = "")
           {
               return "SELECT * FROM " + SysDataSP +
-                  "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                  "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
           }
           public static string RowLast(int id, string search = "")
           {
               return "SELECT * FROM " + SysDataSP +
-                  "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                  "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
           }
           public static string RowPrevious(int id, string search = "")
           {
               return "SELECT * FROM " + SysDataSP +
-                  "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                  "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
           }
           public static string RowNext(int id, string search = "")
           {
               return "SELECT * FROM " + SysDataSP +
-                  "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                  "(" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'," + Utils.valNull(search) + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
           }
           #endif
           #endregion
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
                   ((!DateDeducted_1.HasValue) ? "" : ",@DateDeducted_1:" + Utils.valNull(Utils.ToDateString(DateDeducted_1))) +
                   ((!DateDeducted_2.HasValue) ? "" : ",@DateDeducted_2:" + Utils.valNull(Utils.ToDateString(DateDeducted_2))) +
                   ((Reference_1 == null) ? "" : ",@Reference_1:" + Utils.valNull(Reference_1, false)) +
-                  ((Notes_1 == null) ? "" : ",@Notes_1:" + Utils.valNull(Notes_1, false));
+                  ((Notes_1 == null) ? "" : ",@Notes_1:" + Utils.valNull(Notes_1, false)) + ")";
           }
           #endif
           #endregion

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 				+ ((DateConfirmed_1 != null) ? (", @DateConfirmed_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_1))) : "")
 				+ ((DateConfirmed_2 != null) ? (", @DateConfirmed_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_2))) : "")
 				+ ((CustomerMandateFK_1 != null) ? (", @CustomerMandateFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_1.ToString(), true)) : "")
-				+ ((CustomerMandateFK_2 != null) ? (", @CustomerMandateFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_2.ToString(), true)) : "");
+				+ ((CustomerMandateFK_2 != null) ? (", @CustomerMandateFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_2.ToString(), true)) : "") + ")";
         }
     }
 }

@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
                     + (SenderName_1 != null ? ", SenderName = " + ErpWeb.Services.MyCode.Utils.valNull(SenderName_1) : "")
                     + (SenderId_1 != null ? ", SenderId = " + ErpWeb.Services.MyCode.Utils.valNull(SenderId_1) : "")
                     + (SenderFK_1.HasValue ? ", SenderFK = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true) : "")
-                    + (SenderFK_2.HasValue ? ", SenderFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true) : "");
+                    + (SenderFK_2.HasValue ? ", SenderFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true) : "") + ")";
         }
 
         #endregion

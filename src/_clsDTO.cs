@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             + (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), isNumeric: true))
             + (BilledPropertyClassName_1 == null ? "" : ", @BilledPropertyClassName_1 = " + Utils.valNull(BilledPropertyClassName_1))
             + (PropertyClassRate_1 == null ? "" : ", @PropertyClassRate_1 = " + Utils.valNull(PropertyClassRate_1?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true))
-            + (PropertyClassRate_2 == null ? "" : ", @PropertyClassRate_2 = " + Utils.valNull(PropertyClassRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true));
+            + (PropertyClassRate_2 == null ? "" : ", @PropertyClassRate_2 = " + Utils.valNull(PropertyClassRate_2?.ToString(CultureInfo.InvariantCulture) ?? "", isNumeric: true)) + ")";
 
             return sql;
         }
@@ -401,7 +401,7 @@ namespace ErpWeb.Services.Models
             + (DateStarted_1 == null ? "" : ", @DateStarted_1 = " + Utils.valNull(Utils.ToDateString(DateStarted_1)))
             + (DateStarted_2 == null ? "" : ", @DateStarted_2 = " + Utils.valNull(Utils.ToDateString(DateStarted_2)))
             + (DateStopped_1 == null ? "" : ", @DateStopped_1 = " + Utils.valNull(Utils.ToDateString(DateStopped_1)))
-            + (DateStopped_2 == null ? "" : ", @DateStopped_2 = " + Utils.valNull(Utils.ToDateString(DateStopped_2)));
+            + (DateStopped_2 == null ? "" : ", @DateStopped_2 = " + Utils.valNull(Utils.ToDateString(DateStopped_2))) + ")";
 
             return sql;
         }

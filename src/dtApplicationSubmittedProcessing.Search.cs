@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 + (DateCompleted_2 == null ? "" : " and DateCompleted<=" + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
                 + (Notes_1 == null ? "" : " and Notes like " + Utils.valNull(Notes_1, false))
 
-                + ""
+                + ")"
             ; return _str;
         }
         #endif

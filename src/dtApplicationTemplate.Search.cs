@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 + (SortOrder_1 == null ? "" : " and SortOrder like " + Utils.valNull(SortOrder_1, false))
                 + (IsRequired_1 == null ? "" : " and IsRequired=" + Utils.valNull(IsRequired_1.ToString(), true))
 
-                + ""
+                + ")"
             ; return _str;
         }
         #endif
