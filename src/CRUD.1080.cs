@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 					List<UserData> u = await DTO.UserData(@"SELECT Sys24HourUserList_ITSOnly.IsActive, Sys24HourUserList_ITSOnly.IsDeleted
 FROM Sys24HourUserList_ITSOnly INNER JOIN
 	 K2.dbo.UserData ON Sys24HourUserList_ITSOnly.sAMAccountName = dbo.UserData.ADDomainUserName
-			WHERE  (UserData.UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "na") + @" AND UserData.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "na") + @"' AND UserData.UserEntryID = " + oldRow.CreatedBy.Value.ToString() + @") AND (UserData.ExpireDateTime > GETDATE()) AND (UserData.ProtocolCode = " + 1.ToString() + @") AND (UserData.IsLoggedOut = " + 1.ToString());
+			WHERE  (UserData.UserEntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "na") + @" AND UserData.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "na") + @"' AND UserData.UserEntryID = " + oldRow.CreatedBy.Value.ToString() + @") AND (UserData.ExpireDateTime > GETDATE()) AND (UserData.ProtocolCode = " + 1.ToString() + @") AND (UserData.IsLoggedOut = " + 1.ToString() + ")");
 
 					if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)
 					{

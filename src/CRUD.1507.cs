@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                                                      + ") AND (UserData.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "") + ") "
                                                      + "AND (UserData.sys_userfk = " + D.CreatedBy.Value.ToString() + ")"
                                                      + "AND (UserData.BrandFK = " + 1.ToString() + ")"
-                                                     + "AND (UserData.Branch_U_FK = " + 1.ToString());
+                                                     + "AND (UserData.Branch_U_FK = " + 1.ToString() + ")");
 
                 if (V != null && V.Count > 0 && V[0].IsActive && !V[0].IsDeleted)
                 {

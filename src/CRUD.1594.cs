@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
             if (ID.ToLower() != "-1" && !int.TryParse(ID, out deger)) throw new Exception("You must enter a number for EntryID");
             if (_TRow_.ToLower() != "-1" && !int.TryParse(_TRow_, out deger)) throw new Exception("You must enter a number for _TRow_");
 
-            return DTO.BilledPropertyItemSchedule(await Utils.V("SELECT * FROM BilledPropertyItemSchedule WHERE (TRow >= " + SerNoFrom + " AND TRow <= " + SerNoTo + ") AND (EntryID = " + ID + " OR  _TRow_ = " + _TRow_));
+            return DTO.BilledPropertyItemSchedule(await Utils.V("SELECT * FROM BilledPropertyItemSchedule WHERE (TRow >= " + SerNoFrom + " AND TRow <= " + SerNoTo + ") AND (EntryID = " + ID + " OR  _TRow_ = " + _TRow_ + ")"));
 
         }
 

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
 				Cfg = null;
 				if (myCfg is null)
 				{
-					var udt = await DTO.UserData("Where (CreatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " Or (EntryID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ") And Exists (Select 1 From VwDefinedRolePermissionObjectEmp Where EmployeeFK=" + Rec.CreatedBy.Value.ToString() + " And PermissionObjectFK=" + 1.ToString() + " And BasicPermissionFK=" + 1.ToString());
+					var udt = await DTO.UserData("Where (CreatedBy=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " Or (EntryID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ") And Exists (Select 1 From VwDefinedRolePermissionObjectEmp Where EmployeeFK=" + Rec.CreatedBy.Value.ToString() + " And PermissionObjectFK=" + 1.ToString() + " And BasicPermissionFK=" + 1.ToString() + "))");
 					List<UserData> myudt = udt;
 					udt = null;
 					if (myudt != null && myudt.Count > 0 && myudt[0].IsActive && !myudt[0].IsDeleted)

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
 
         public async static Task<List<Project>> NHDB(int SessionTravail)
         {
-            var tmpReader = await Utils.V("SELECT * FROM [ProjectReportCC] WHERE(([Utilisateur] = " + SessionTravail.ToString(CultureInfo.InvariantCulture));
+            var tmpReader = await Utils.V("SELECT * FROM [ProjectReportCC] WHERE(([Utilisateur] = " + SessionTravail.ToString(CultureInfo.InvariantCulture) + "))");
             return DTO.Project(tmpReader);
         }
 

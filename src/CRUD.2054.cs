@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             /*end */
 
             strSQL = strSQL + "DELETE Stock.StockSharesHolding" +
-                 " WHERE (EntryID = " + strRowID;
+                 " WHERE (EntryID = " + strRowID + ")";
 
             return await MyCode.Utils.ExecSQLAsync(MyCode.Database.StockDB, strSQL.Substring(5).Replace(MyCode.UI.SingleEnter, MyCode.UI.CloseUI_Elements));
 

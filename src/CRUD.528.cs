@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V("select * from (select E2.*, TP.TaxPayerName from EntryTransTaxPayer E2 join MstTaxPayer TP on E2.TaxPayerEntryID = TP.EntryID ) AS TaxCodePayer where EntryID = " + EntryID.ToString(CultureInfo.InvariantCulture)));
 
 		public async static Task<List<TaxCodePayer>> TaxCodePayer(string param, string param2) =>
-			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V("select * from (select E2.*, TP.TaxPayerName from EntryTransTaxPayer E2 join MstTaxPayer TP on E2.TaxPayerEntryID = TP.EntryID ) AS TaxCodePayer where (" + param + ") AND (" + param2));
+			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V("select * from (select E2.*, TP.TaxPayerName from EntryTransTaxPayer E2 join MstTaxPayer TP on E2.TaxPayerEntryID = TP.EntryID ) AS TaxCodePayer where (" + param + ") AND (" + param2 + ")"));
 
 		public async static Task<List<TaxCodePayer>> TaxCodePayer(string param, int page, int pageSize) =>
 			DTO.TaxCodePayer(await ErpWeb.Services.MyCode.Utils.V(ErpWeb.Services.Models.TaxCodePayer.ALL(param, page, pageSize)));

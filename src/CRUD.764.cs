@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
         public static async Task<List<BillPaymentInstruction>> BillPaymentInstruction(int pEntryID)
         {
             var sqlString = "";
-            sqlString = "WHERE (EntryID = " + pEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            sqlString = "WHERE (EntryID = " + pEntryID.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
             SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.V(sqlString);
             return DTO.BillPaymentInstruction(dr);
         }

@@ -122,22 +122,22 @@ namespace ErpWeb.Services.Models
         #region reference
         [ForeignKey("InvoiceFK")]
         [InverseProperty("InvoiceTaxIncludedInvoiceFKs")]
-        public virtual Invoice InvoiceInvoiceFK => (this.InvoiceFK < 1) ? null : (this.invoiceInvoiceFK??(this.invoiceInvoiceFK=DTO.Invoice_X("SELECT * FROM tbInvoice WHERE (EntryID='" + InvoiceFK.ToString()).FirstOrDefault()));
+        public virtual Invoice InvoiceInvoiceFK => (this.InvoiceFK < 1) ? null : (this.invoiceInvoiceFK??(this.invoiceInvoiceFK=DTO.Invoice_X("SELECT * FROM tbInvoice WHERE (EntryID='" + InvoiceFK.ToString() + "')").FirstOrDefault()));
         private Invoice invoiceInvoiceFK;
 
         [InverseProperty("InvoiceTaxIncludedTaxTypeFKs")]
         [ForeignKey("TaxTypeFK")]
-        public virtual TaxType TaxTypeTaxTypeFK => (this.TaxTypeFK < 1) ? null : (this.taxTypeTaxTypeFK??(this.taxTypeTaxTypeFK=DTO.TaxType_X("SELECT * FROM tbTaxType WHERE (EntryID='" + TaxTypeFK.ToString()).FirstOrDefault()));
+        public virtual TaxType TaxTypeTaxTypeFK => (this.TaxTypeFK < 1) ? null : (this.taxTypeTaxTypeFK??(this.taxTypeTaxTypeFK=DTO.TaxType_X("SELECT * FROM tbTaxType WHERE (EntryID='" + TaxTypeFK.ToString() + "')").FirstOrDefault()));
         private TaxType taxTypeTaxTypeFK;
 
         [InverseProperty("InvoiceTaxIncludedCustomerTaxAuthorityFKs")]
         [ForeignKey("CustomerTaxAuthorityFK")]
-        public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK => (this.CustomerTaxAuthorityFK < 1) ? null : (this.customerTaxAuthorityCustomerTaxAuthorityFK??(this.customerTaxAuthorityCustomerTaxAuthorityFK=DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE (EntryID='" + CustomerTaxAuthorityFK.ToString()).FirstOrDefault()));
+        public virtual CustomerTaxAuthority CustomerTaxAuthorityCustomerTaxAuthorityFK => (this.CustomerTaxAuthorityFK < 1) ? null : (this.customerTaxAuthorityCustomerTaxAuthorityFK??(this.customerTaxAuthorityCustomerTaxAuthorityFK=DTO.CustomerTaxAuthority_X("SELECT * FROM tbCustomerTaxAuthority WHERE (EntryID='" + CustomerTaxAuthorityFK.ToString() + "')").FirstOrDefault()));
         private CustomerTaxAuthority customerTaxAuthorityCustomerTaxAuthorityFK;
 
         [InverseProperty("InvoiceTaxIncludedPostingChartFKs")]
         [ForeignKey("PostingChartFK")]
-        public virtual PostingChart PostingChartPostingChartFK => (this.PostingChartFK == null) ? null : (this.postingChartPostingChartFK??(this.postingChartPostingChartFK=DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE (EntryID='" + PostingChartFK.ToString()).FirstOrDefault()));
+        public virtual PostingChart PostingChartPostingChartFK => (this.PostingChartFK == null) ? null : (this.postingChartPostingChartFK??(this.postingChartPostingChartFK=DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE (EntryID='" + PostingChartFK.ToString() + "')").FirstOrDefault()));
         private PostingChart postingChartPostingChartFK;
 
         #endregion
