@@ -210,27 +210,27 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "Exec " + SysDataSP + " '[CacAffiliates]','','','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
-                (EntryID_1.HasValue ? " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true): "") +
-                (EntryID_2.HasValue ? " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true): "") +
-                (CacCompanyFK_1.HasValue ? " and CacCompanyFK >= " + Utils.valNull(CacCompanyFK_1.ToString(), true): "") +
-                (CacCompanyFK_2.HasValue ? " and CacCompanyFK <= " + Utils.valNull(CacCompanyFK_2.ToString(), true): "") +
-                (DirectorName_1 != null ? " and DirectorName like " + Utils.valNull(DirectorName_1, false): "") +
-                (FilingYear_1.HasValue ? " and FilingYear >= " + Utils.valNull(FilingYear_1.ToString(), true): "") +
-                (FilingYear_2.HasValue ? " and FilingYear <= " + Utils.valNull(FilingYear_2.ToString(), true): "") +
-                (DirectorFK_1.HasValue ? " and DirectorFK >= " + Utils.valNull(DirectorFK_1.ToString(), true): "") +
-                (DirectorFK_2.HasValue ? " and DirectorFK <= " + Utils.valNull(DirectorFK_2.ToString(), true): "") +
-                (FilingDate_1.HasValue ? " and FilingDate >= " + Utils.valNull(Utils.ToDateString(FilingDate_1)): "") +
-                (FilingDate_2.HasValue ? " and FilingDate <= " + Utils.valNull(Utils.ToDateString(FilingDate_2)): "") +
-                (FiledBy_1.HasValue ? " and FiledBy >= " + Utils.valNull(FiledBy_1.ToString(), true): "") +
-                (FiledBy_2.HasValue ? " and FiledBy <= " + Utils.valNull(FiledBy_2.ToString(), true): "") +
-                (DateConfirmed_1.HasValue ? " and DateConfirmed >= " + Utils.valNull(Utils.ToDateString(DateConfirmed_1)): "") +
-                (DateConfirmed_2.HasValue ? " and DateConfirmed <= " + Utils.valNull(Utils.ToDateString(DateConfirmed_2)): "") +
-                (ConfirmedBy_1.HasValue ? " and ConfirmedBy >= " + Utils.valNull(ConfirmedBy_1.ToString(), true): "") +
-                (ConfirmedBy_2.HasValue ? " and ConfirmedBy <= " + Utils.valNull(ConfirmedBy_2.ToString(), true): "") +
-                (BillDetailsFK_1.HasValue ? " and BillDetailsFK >= " + Utils.valNull(BillDetailsFK_1.ToString(), true): "") +
-                (BillDetailsFK_2.HasValue ? " and BillDetailsFK <= " + Utils.valNull(BillDetailsFK_2.ToString(), true): "") +
-                (AffiliateTypeFK_1.HasValue ? " and AffiliateTypeFK >= " + Utils.valNull(AffiliateTypeFK_1.ToString(), true): "") +
-                (AffiliateTypeFK_2.HasValue ? " and AffiliateTypeFK <= " + Utils.valNull(AffiliateTypeFK_2.ToString(), true): "");
+                (EntryID_1.HasValue ? ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true): "") +
+                (EntryID_2.HasValue ? ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true): "") +
+                (CacCompanyFK_1.HasValue ? ", @CacCompanyFK_1 = " + Utils.valNull(CacCompanyFK_1.ToString(), true): "") +
+                (CacCompanyFK_2.HasValue ? ", @CacCompanyFK_2 = " + Utils.valNull(CacCompanyFK_2.ToString(), true): "") +
+                (DirectorName_1 != null ? ", @DirectorName_1 = " + Utils.valNull(DirectorName_1, false): "") +
+                (FilingYear_1.HasValue ? ", @FilingYear_1 = " + Utils.valNull(FilingYear_1.ToString(), true): "") +
+                (FilingYear_2.HasValue ? ", @FilingYear_2 = " + Utils.valNull(FilingYear_2.ToString(), true): "") +
+                (DirectorFK_1.HasValue ? ", @DirectorFK_1 = " + Utils.valNull(DirectorFK_1.ToString(), true): "") +
+                (DirectorFK_2.HasValue ? ", @DirectorFK_2 = " + Utils.valNull(DirectorFK_2.ToString(), true): "") +
+                (FilingDate_1.HasValue ? ", @FilingDate_1 = " + Utils.valNull(Utils.ToDateString(FilingDate_1)): "") +
+                (FilingDate_2.HasValue ? ", @FilingDate_2 = " + Utils.valNull(Utils.ToDateString(FilingDate_2)): "") +
+                (FiledBy_1.HasValue ? ", @FiledBy_1 = " + Utils.valNull(FiledBy_1.ToString(), true): "") +
+                (FiledBy_2.HasValue ? ", @FiledBy_2 = " + Utils.valNull(FiledBy_2.ToString(), true): "") +
+                (DateConfirmed_1.HasValue ? ", @DateConfirmed_1 = " + Utils.valNull(Utils.ToDateString(DateConfirmed_1)): "") +
+                (DateConfirmed_2.HasValue ? ", @DateConfirmed_2 = " + Utils.valNull(Utils.ToDateString(DateConfirmed_2)): "") +
+                (ConfirmedBy_1.HasValue ? ", @ConfirmedBy_1 = " + Utils.valNull(ConfirmedBy_1.ToString(), true): "") +
+                (ConfirmedBy_2.HasValue ? ", @ConfirmedBy_2 = " + Utils.valNull(ConfirmedBy_2.ToString(), true): "") +
+                (BillDetailsFK_1.HasValue ? ", @BillDetailsFK_1 = " + Utils.valNull(BillDetailsFK_1.ToString(), true): "") +
+                (BillDetailsFK_2.HasValue ? ", @BillDetailsFK_2 = " + Utils.valNull(BillDetailsFK_2.ToString(), true): "") +
+                (AffiliateTypeFK_1.HasValue ? ", @AffiliateTypeFK_1 = " + Utils.valNull(AffiliateTypeFK_1.ToString(), true): "") +
+                (AffiliateTypeFK_2.HasValue ? ", @AffiliateTypeFK_2 = " + Utils.valNull(AffiliateTypeFK_2.ToString(), true): "");
         }
         #endif
     }

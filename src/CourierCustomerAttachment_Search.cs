@@ -129,17 +129,17 @@ namespace ErpWeb.Services.Models
                             "'','','','" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','" +
                             Utils.GetSessionValue(Sessions.SessionID, "-1") + "'";
 
-            search += EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true);
-            search += EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true);
-            search += CourierCustomerFK_1 == null ? "" : " and CourierCustomerFK >= " + Utils.valNull(CourierCustomerFK_1.ToString(), true);
-            search += CourierCustomerFK_2 == null ? "" : " and CourierCustomerFK <= " + Utils.valNull(CourierCustomerFK_2.ToString(), true);
-            search += Filename_1 == null ? "" : " and Filename = " + Utils.valNull(Filename_1, false);
-            search += FileSize_1 == null ? "" : " and FileSize >= " + Utils.valNull(FileSize_1.ToString(), true);
-            search += FileSize_2 == null ? "" : " and FileSize <= " + Utils.valNull(FileSize_2.ToString(), true);
-            search += MimeType_1 == null ? "" : " and MimeType = " + Utils.valNull(MimeType_1, false);
-            search += Notes_1 == null ? "" : " and Notes = " + Utils.valNull(Notes_1, false);
-            search += AttachmentType_1 == null ? "" : " and AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString(), true);
-            search += AttachmentType_2 == null ? "" : " and AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true);
+            search += EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true);
+            search += EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true);
+            search += CourierCustomerFK_1 == null ? "" : ", @CourierCustomerFK_1 = " + Utils.valNull(CourierCustomerFK_1.ToString(), true);
+            search += CourierCustomerFK_2 == null ? "" : ", @CourierCustomerFK_2 = " + Utils.valNull(CourierCustomerFK_2.ToString(), true);
+            search += Filename_1 == null ? "" : ", @Filename_1 = " + Utils.valNull(Filename_1, false);
+            search += FileSize_1 == null ? "" : ", @FileSize_1 = " + Utils.valNull(FileSize_1.ToString(), true);
+            search += FileSize_2 == null ? "" : ", @FileSize_2 = " + Utils.valNull(FileSize_2.ToString(), true);
+            search += MimeType_1 == null ? "" : ", @MimeType_1 = " + Utils.valNull(MimeType_1, false);
+            search += Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1, false);
+            search += AttachmentType_1 == null ? "" : ", @AttachmentType_1 = " + Utils.valNull(AttachmentType_1.ToString(), true);
+            search += AttachmentType_2 == null ? "" : ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true);
 
             return search;
         }

@@ -27,17 +27,17 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string sql = "exec dbo." + this.SysDataSP + " @SqlFilter = N'" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @SessionID = N'" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
-                                    (!this.EntryID_1.HasValue ? "" : " and [EntryID] >= " + Utils.valNull(this.EntryID_1.ToString(), true)) +
-                                    (!this.EntryID_2.HasValue ? "" : " and [EntryID] <= " + Utils.valNull(this.EntryID_2.ToString(), true)) +
-                                    (!this.ParentFK_1.HasValue ? "" : " and [ParentFK] >= " + Utils.valNull(this.ParentFK_1.ToString(), true)) +
-                                    (!this.ParentFK_2.HasValue ? "" : " and [ParentFK] <= " + Utils.valNull(this.ParentFK_2.ToString(), true)) +
-                                    (this.EmployeeGroupName_1 == null ? "" : " and [EmployeeGroupName] >= " + Utils.valNull(this.EmployeeGroupName_1, false)) +
-                                    (!this.DepartmentFK_1.HasValue ? "" : " and [DepartmentFK] >= " + Utils.valNull(this.DepartmentFK_1.ToString(), true)) +
-                                    (!this.DepartmentFK_2.HasValue ? "" : " and [DepartmentFK] <= " + Utils.valNull(this.DepartmentFK_2.ToString(), true)) +
-                                    (this.Notes_1 == null ? "" : " and [Notes] >= " + Utils.valNull(this.Notes_1, false)) +
-                                    (this.Email_1 == null ? "" : " and [Email] >= " + Utils.valNull(this.Email_1, false)) +
-                                    (!this.UserdataFK_1.HasValue ? "" : " and [UserdataFK] >= " + Utils.valNull(this.UserdataFK_1.ToString(), true)) +
-                                    (!this.UserdataFK_2.HasValue ? "" : " and [UserdataFK] <= " + Utils.valNull(this.UserdataFK_2.ToString(), true));
+                                    (!this.EntryID_1.HasValue ? "" : ", @EntryID_1 = " + Utils.valNull(this.EntryID_1.ToString(), true)) +
+                                    (!this.EntryID_2.HasValue ? "" : ", @EntryID_2 = " + Utils.valNull(this.EntryID_2.ToString(), true)) +
+                                    (!this.ParentFK_1.HasValue ? "" : ", @ParentFK_1 = " + Utils.valNull(this.ParentFK_1.ToString(), true)) +
+                                    (!this.ParentFK_2.HasValue ? "" : ", @ParentFK_2 = " + Utils.valNull(this.ParentFK_2.ToString(), true)) +
+                                    (this.EmployeeGroupName_1 == null ? "" : ", @EmployeeGroupName_1 = " + Utils.valNull(this.EmployeeGroupName_1, false)) +
+                                    (!this.DepartmentFK_1.HasValue ? "" : ", @DepartmentFK_1 = " + Utils.valNull(this.DepartmentFK_1.ToString(), true)) +
+                                    (!this.DepartmentFK_2.HasValue ? "" : ", @DepartmentFK_2 = " + Utils.valNull(this.DepartmentFK_2.ToString(), true)) +
+                                    (this.Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(this.Notes_1, false)) +
+                                    (this.Email_1 == null ? "" : ", @Email_1 = " + Utils.valNull(this.Email_1, false)) +
+                                    (!this.UserdataFK_1.HasValue ? "" : ", @UserdataFK_1 = " + Utils.valNull(this.UserdataFK_1.ToString(), true)) +
+                                    (!this.UserdataFK_2.HasValue ? "" : ", @UserdataFK_2 = " + Utils.valNull(this.UserdataFK_2.ToString(), true));
             return sql;
         }
     }

@@ -48,17 +48,17 @@ public string Search () {
 string result = "EXEC " + SysDataSP + @" 
 @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) +
-	(EntryID_1.HasValue ? @" and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true) : "" )
+	(EntryID_1.HasValue ? @", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) : "" )
 	
-	+ (!EntryID_2.HasValue ? "" : @" and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true))
+	+ (!EntryID_2.HasValue ? "" : @", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true))
 	
-	+ (!InsuranceCompany_1.HasValue ? "" : @" and InsuranceCompany >= " + Utils.valNull(InsuranceCompany_1.ToString(), true))
+	+ (!InsuranceCompany_1.HasValue ? "" : @", @InsuranceCompany_1 = " + Utils.valNull(InsuranceCompany_1.ToString(), true))
 	
-	+ (!InsuranceCompany_2.HasValue ? "" : @" and InsuranceCompany <= " + Utils.valNull(InsuranceCompany_2.ToString(), true))
+	+ (!InsuranceCompany_2.HasValue ? "" : @", @InsuranceCompany_2 = " + Utils.valNull(InsuranceCompany_2.ToString(), true))
 	
-	+ (!HealthInsuranceTypeFK_1.HasValue ? "" : @" and HealthInsuranceTypeFK >= " + Utils.valNull(HealthInsuranceTypeFK_1.ToString(), true))
+	+ (!HealthInsuranceTypeFK_1.HasValue ? "" : @", @HealthInsuranceTypeFK_1 = " + Utils.valNull(HealthInsuranceTypeFK_1.ToString(), true))
 	
-	+ (!HealthInsuranceTypeFK_2.HasValue ? "" : @" and HealthInsuranceTypeFK <= " + Utils.valNull(HealthInsuranceTypeFK_2.ToString(), true))
+	+ (!HealthInsuranceTypeFK_2.HasValue ? "" : @", @HealthInsuranceTypeFK_2 = " + Utils.valNull(HealthInsuranceTypeFK_2.ToString(), true))
 	
 ;
 return result;}

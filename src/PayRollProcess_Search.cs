@@ -136,18 +136,18 @@ namespace ErpWeb.Services.Models
 			return  SysDataSP
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ","
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-				+ (EntryID_1 == null ? "" : " and EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
-				+ (EntryID_2 == null ? "" : " and EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
-				+ (PayRollProcessName_1 == null ? "" : " and PayRollProcessName like " + ErpWeb.Services.MyCode.Utils.valNull(PayRollProcessName_1))
-				+ (pYear_1 == null ? "" : " and pYear >= " + ErpWeb.Services.MyCode.Utils.valNull(pYear_1.ToString(), true))
-				+ (pYear_2 == null ? "" : " and pYear <= " + ErpWeb.Services.MyCode.Utils.valNull(pYear_2.ToString(), true))
-				+ (pMonth_1 == null ? "" : " and pMonth >= " + ErpWeb.Services.MyCode.Utils.valNull(pMonth_1.ToString(), true))
-				+ (pMonth_2 == null ? "" : " and pMonth <= " + ErpWeb.Services.MyCode.Utils.valNull(pMonth_2.ToString(), true))
-				+ (IsClosed_1 == null ? "" : " and IsClosed = " + ErpWeb.Services.MyCode.Utils.valNull(IsClosed_1.ToString(), true))
-				+ (ClosedDate_1 == null ? "" : " and ClosedDate >= " + ErpWeb.Services.MyCode.Utils.valNull(Utils.ToDateString(ClosedDate_1)))
-				+ (ClosedDate_2 == null ? "" : " and ClosedDate <= " + ErpWeb.Services.MyCode.Utils.valNull(Utils.ToDateString(ClosedDate_2)))
-				+ (DepartmentFK_1 == null ? "" : " and DepartmentFK >= " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_1.ToString(), true))
-				+ (DepartmentFK_2 == null ? "" : " and DepartmentFK <= " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_2.ToString(), true))
+				+ (EntryID_1 == null ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
+				+ (EntryID_2 == null ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))
+				+ (PayRollProcessName_1 == null ? "" : ", @PayRollProcessName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(PayRollProcessName_1))
+				+ (pYear_1 == null ? "" : ", @pYear_1 = " + ErpWeb.Services.MyCode.Utils.valNull(pYear_1.ToString(), true))
+				+ (pYear_2 == null ? "" : ", @pYear_2 = " + ErpWeb.Services.MyCode.Utils.valNull(pYear_2.ToString(), true))
+				+ (pMonth_1 == null ? "" : ", @pMonth_1 = " + ErpWeb.Services.MyCode.Utils.valNull(pMonth_1.ToString(), true))
+				+ (pMonth_2 == null ? "" : ", @pMonth_2 = " + ErpWeb.Services.MyCode.Utils.valNull(pMonth_2.ToString(), true))
+				+ (IsClosed_1 == null ? "" : ", @IsClosed_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IsClosed_1.ToString(), true))
+				+ (ClosedDate_1 == null ? "" : ", @ClosedDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Utils.ToDateString(ClosedDate_1)))
+				+ (ClosedDate_2 == null ? "" : ", @ClosedDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(Utils.ToDateString(ClosedDate_2)))
+				+ (DepartmentFK_1 == null ? "" : ", @DepartmentFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_1.ToString(), true))
+				+ (DepartmentFK_2 == null ? "" : ", @DepartmentFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_2.ToString(), true))
 				;
 		}
 	}

@@ -29,10 +29,10 @@ namespace ErpWeb.Services.Models
             sqlSearch += "exec " + SysDataSP;
             sqlSearch += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
             sqlSearch += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
-            sqlSearch += (EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true));
-            sqlSearch += (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true));
-            sqlSearch += (PublicEventPermitAttachmentTypeName_1 == null ? "" : " and PublicEventPermitAttachmentTypeName like " + Utils.valNull(PublicEventPermitAttachmentTypeName_1, false));
-            sqlSearch += (IsRequired_1 == null ? "" : " and IsRequired >= " + Utils.valNull(IsRequired_1.ToString(), true));
+            sqlSearch += (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true));
+            sqlSearch += (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true));
+            sqlSearch += (PublicEventPermitAttachmentTypeName_1 == null ? "" : ", @PublicEventPermitAttachmentTypeName_1 = " + Utils.valNull(PublicEventPermitAttachmentTypeName_1, false));
+            sqlSearch += (IsRequired_1 == null ? "" : ", @IsRequired_1 = " + Utils.valNull(IsRequired_1.ToString(), true));
 
             return sqlSearch;
         }

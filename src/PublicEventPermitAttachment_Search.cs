@@ -37,17 +37,17 @@ namespace ErpWeb.Services.Models
             sqlSearch += "exec " + SysDataSP;
             sqlSearch += " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID);
             sqlSearch += ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID);
-            sqlSearch += (EntryID_1 == null ? "" : " and EntryID >= " + Utils.valNull(EntryID_1.ToString(), true));
-            sqlSearch += (EntryID_2 == null ? "" : " and EntryID <= " + Utils.valNull(EntryID_2.ToString(), true));
-            sqlSearch += (PublicEventPermitFK_1 == null ? "" : " and PublicEventPermitFK >= " + Utils.valNull(PublicEventPermitFK_1.ToString(), true));
-            sqlSearch += (PublicEventPermitFK_2 == null ? "" : " and PublicEventPermitFK <= " + Utils.valNull(PublicEventPermitFK_2.ToString(), true));
-            sqlSearch += (Filename_1 == null ? "" : " and Filename like " + Utils.valNull(Filename_1, false));
-            sqlSearch += (FileSize_1 == null ? "" : " and FileSize >= " + Utils.valNull(FileSize_1.ToString(), true));
-            sqlSearch += (FileSize_2 == null ? "" : " and FileSize <= " + Utils.valNull(FileSize_2.ToString(), true));
-            sqlSearch += (MimeType_1 == null ? "" : " and MimeType like " + Utils.valNull(MimeType_1, false));
-            sqlSearch += (Notes_1 == null ? "" : " and Notes like " + Utils.valNull(Notes_1, false));
-            sqlSearch += (AttachmentType_1 == null ? "" : " and AttachmentType >= " + Utils.valNull(AttachmentType_1.ToString(), true));
-            sqlSearch += (AttachmentType_2 == null ? "" : " and AttachmentType <= " + Utils.valNull(AttachmentType_2.ToString(), true));
+            sqlSearch += (EntryID_1 == null ? "" : ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true));
+            sqlSearch += (EntryID_2 == null ? "" : ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true));
+            sqlSearch += (PublicEventPermitFK_1 == null ? "" : ", @PublicEventPermitFK_1 = " + Utils.valNull(PublicEventPermitFK_1.ToString(), true));
+            sqlSearch += (PublicEventPermitFK_2 == null ? "" : ", @PublicEventPermitFK_2 = " + Utils.valNull(PublicEventPermitFK_2.ToString(), true));
+            sqlSearch += (Filename_1 == null ? "" : ", @Filename_1 = " + Utils.valNull(Filename_1, false));
+            sqlSearch += (FileSize_1 == null ? "" : ", @FileSize_1 = " + Utils.valNull(FileSize_1.ToString(), true));
+            sqlSearch += (FileSize_2 == null ? "" : ", @FileSize_2 = " + Utils.valNull(FileSize_2.ToString(), true));
+            sqlSearch += (MimeType_1 == null ? "" : ", @MimeType_1 = " + Utils.valNull(MimeType_1, false));
+            sqlSearch += (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1, false));
+            sqlSearch += (AttachmentType_1 == null ? "" : ", @AttachmentType_1 = " + Utils.valNull(AttachmentType_1.ToString(), true));
+            sqlSearch += (AttachmentType_2 == null ? "" : ", @AttachmentType_2 = " + Utils.valNull(AttachmentType_2.ToString(), true));
 
             return sqlSearch;
         }

@@ -59,18 +59,18 @@ namespace ErpWeb.Services.Models
             string search = " exec " + SysDataSP + " " +
                       ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " +
                       ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")
-                     + (EntryID_1.HasValue ? " and EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
-                     + (EntryID_2.HasValue ? " and EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
-                     + (VehicleFK_1.HasValue ? " and VehicleFK >= " + ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_1.ToString(), true) : "")
-                     + (VehicleFK_2.HasValue ? " and VehicleFK <= " + ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_2.ToString(), true) : "")
-                     + (VehicleInspectionTypeFK_1.HasValue ? " and VehicleInspectionTypeFK >= " + ErpWeb.Services.MyCode.Utils.valNull(VehicleInspectionTypeFK_1.ToString(), true) : "")
-                     + (VehicleInspectionTypeFK_2.HasValue ? " and VehicleInspectionTypeFK <= " + ErpWeb.Services.MyCode.Utils.valNull(VehicleInspectionTypeFK_2.ToString(), true) : "")
-                     + (InspectionDate_1.HasValue ? " and InspectionDate >= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(InspectionDate_1)) : "")
-                     + (InspectionDate_2.HasValue ? " and InspectionDate <= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(InspectionDate_2)) : "")
-                     + (InspectionGarage_1.HasValue ? " and InspectionGarage >= " + ErpWeb.Services.MyCode.Utils.valNull(InspectionGarage_1.ToString(), true) : "")
-                     + (InspectionGarage_2.HasValue ? " and InspectionGarage <= " + ErpWeb.Services.MyCode.Utils.valNull(InspectionGarage_2.ToString(), true) : "")
-                     + (BillDetailsFK_1.HasValue ? " and BillDetailsFK >= " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true) : "")
-                     + (BillDetailsFK_2.HasValue ? " and BillDetailsFK <= " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true) : "")
+                     + (EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")
+                     + (EntryID_2.HasValue ? ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "")
+                     + (VehicleFK_1.HasValue ? ", @VehicleFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_1.ToString(), true) : "")
+                     + (VehicleFK_2.HasValue ? ", @VehicleFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(VehicleFK_2.ToString(), true) : "")
+                     + (VehicleInspectionTypeFK_1.HasValue ? ", @VehicleInspectionTypeFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(VehicleInspectionTypeFK_1.ToString(), true) : "")
+                     + (VehicleInspectionTypeFK_2.HasValue ? ", @VehicleInspectionTypeFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(VehicleInspectionTypeFK_2.ToString(), true) : "")
+                     + (InspectionDate_1.HasValue ? ", @InspectionDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(InspectionDate_1)) : "")
+                     + (InspectionDate_2.HasValue ? ", @InspectionDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(InspectionDate_2)) : "")
+                     + (InspectionGarage_1.HasValue ? ", @InspectionGarage_1 = " + ErpWeb.Services.MyCode.Utils.valNull(InspectionGarage_1.ToString(), true) : "")
+                     + (InspectionGarage_2.HasValue ? ", @InspectionGarage_2 = " + ErpWeb.Services.MyCode.Utils.valNull(InspectionGarage_2.ToString(), true) : "")
+                     + (BillDetailsFK_1.HasValue ? ", @BillDetailsFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_1.ToString(), true) : "")
+                     + (BillDetailsFK_2.HasValue ? ", @BillDetailsFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(BillDetailsFK_2.ToString(), true) : "")
                      ;
             return search;
         }

@@ -114,21 +114,21 @@ namespace ErpWeb.Services.Models
             Result = "Exec " + SysDataSP + " @CallerEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")
             + " ,@SessionEntryID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1");
             
-            Result += EntryID_1.HasValue ? " and EntryID>= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "";
-            Result += !EntryID_2.HasValue ? "" : " and EntryID<= " + MyCode.Utils.valNull(EntryID_2.ToString(), true);
-            Result += !WsCalrariaApiFK_1.HasValue ? "" : " and WsCalrariaApiFK>= " + MyCode.Utils.valNull(WsCalrariaApiFK_1.ToString(), true);
-            Result += !WsCalrariaApiFK_2.HasValue ? "" : " and WsCalrariaApiFK<= " + MyCode.Utils.valNull(WsCalrariaApiFK_2.ToString(), true);
-            Result += AppId_1 == null ? "" : " and AppId like " + MyCode.Utils.valNull(AppId_1, false);
-            Result += AppKey_1 == null ? "" : " and AppKey like " + MyCode.Utils.valNull(AppKey_1, false);
-            Result += AccountNumber_1 == null ? "" : " and AccountNumber like " + MyCode.Utils.valNull(AccountNumber_1, false);
-            Result += !StartDate_1.HasValue ? "" : " and StartDate>= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1));
-            Result += !StartDate_2.HasValue ? "" : " and StartDate<= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_2));
-            Result += !EndDate_1.HasValue ? "" : " and EndDate>= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_1));
-            Result += !EndDate_2.HasValue ? "" : " and EndDate<= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_2));
-            Result += StatusCode_1 == null ? "" : " and StatusCode like " + MyCode.Utils.valNull(StatusCode_1, false);
-            Result += StatusMessage_1 == null ? "" : " and StatusMessage like " + MyCode.Utils.valNull(StatusMessage_1, false);
-            Result += !CustomerBankAccountFK_1.HasValue ? "" : " and CustomerBankAccountFK>= " + MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true);
-            Result += !CustomerBankAccountFK_2.HasValue ? "" : " and CustomerBankAccountFK<= " + MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true);
+            Result += EntryID_1.HasValue ? ", @EntryID_1= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "";
+            Result += !EntryID_2.HasValue ? "" : ", @EntryID_2= " + MyCode.Utils.valNull(EntryID_2.ToString(), true);
+            Result += !WsCalrariaApiFK_1.HasValue ? "" : ", @WsCalrariaApiFK_1= " + MyCode.Utils.valNull(WsCalrariaApiFK_1.ToString(), true);
+            Result += !WsCalrariaApiFK_2.HasValue ? "" : ", @WsCalrariaApiFK_2= " + MyCode.Utils.valNull(WsCalrariaApiFK_2.ToString(), true);
+            Result += AppId_1 == null ? "" : ", @AppId_1 = " + MyCode.Utils.valNull(AppId_1, false);
+            Result += AppKey_1 == null ? "" : ", @AppKey_1 = " + MyCode.Utils.valNull(AppKey_1, false);
+            Result += AccountNumber_1 == null ? "" : ", @AccountNumber_1 = " + MyCode.Utils.valNull(AccountNumber_1, false);
+            Result += !StartDate_1.HasValue ? "" : ", @StartDate_1= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_1));
+            Result += !StartDate_2.HasValue ? "" : ", @StartDate_2= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(StartDate_2));
+            Result += !EndDate_1.HasValue ? "" : ", @EndDate_1= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_1));
+            Result += !EndDate_2.HasValue ? "" : ", @EndDate_2= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(EndDate_2));
+            Result += StatusCode_1 == null ? "" : ", @StatusCode_1 = " + MyCode.Utils.valNull(StatusCode_1, false);
+            Result += StatusMessage_1 == null ? "" : ", @StatusMessage_1 = " + MyCode.Utils.valNull(StatusMessage_1, false);
+            Result += !CustomerBankAccountFK_1.HasValue ? "" : ", @CustomerBankAccountFK_1= " + MyCode.Utils.valNull(CustomerBankAccountFK_1.ToString(), true);
+            Result += !CustomerBankAccountFK_2.HasValue ? "" : ", @CustomerBankAccountFK_2= " + MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true);
 
 		    return Result;
 	    }

@@ -113,25 +113,25 @@ namespace ErpWeb.Services.Models {
 							,@toRow				= 1000000
 							,@UserID			= {ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "1")}
 							,@sessionID			= {ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1")}" + 
-							(EntryID_1.HasValue ? " and EntryID >= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
-							(EntryID_2.HasValue ? " and EntryID <= " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
-							(WsRmtGatewayFunctionsFK_1.HasValue ? " and WsRmtGatewayFunctionsFK >= " + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true) : "") +
-							(WsRmtGatewayFunctionsFK_2.HasValue ? " and WsRmtGatewayFunctionsFK <= " + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString(), true) : "") +
-							(REQUEST_ID_1 is null ?  "" : " and REQUEST_ID = " + ErpWeb.Services.MyCode.Utils.valNull(REQUEST_ID_1, false)) +
-							(REQUEST_TS_1 is null ?  "" : " and REQUEST_TS = " + ErpWeb.Services.MyCode.Utils.valNull(REQUEST_TS_1, false)) +
-							(REQUEST_HASH_1 is null ?  "" : " and REQUEST_HASH = " + ErpWeb.Services.MyCode.Utils.valNull(REQUEST_HASH_1, false)) +
-							(SenderName_1 is null ?  "" : " and SenderName = " + ErpWeb.Services.MyCode.Utils.valNull(SenderName_1, false)) +
-							(SenderId_1 is null ?  "" : " and SenderId = " + ErpWeb.Services.MyCode.Utils.valNull(SenderId_1, false)) +
-							(SenderFK_1.HasValue ? " and SenderFK >= " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true) : "") +
-							(SenderFK_2.HasValue ? " and SenderFK <= " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true) : "") +
-							(IcePaymentFK_1.HasValue ? " and IcePaymentFK >= " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1.ToString(), true) : "") +
-							(IcePaymentFK_2.HasValue ? " and IcePaymentFK <= " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_2.ToString(), true) : "") +
-							(DateConfirmed_1.HasValue ? " and DateConfirmed >= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_1)) : "") +
-							(DateConfirmed_2.HasValue ? " and DateConfirmed <= " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_2)) : "") +
-							(CustomerMandateFK_1.HasValue ? " and CustomerMandateFK >= " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_1.ToString(), true) : "") +
-							(CustomerMandateFK_2.HasValue ? " and CustomerMandateFK <= " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_2.ToString(), true) : "") +
-							(IppFundingAccountFK_1.HasValue ? " and IppFundingAccountFK >= " + ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(), true) : "") +
-							(IppFundingAccountFK_2.HasValue ? " and IppFundingAccountFK <= " + ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_2.ToString(), true) : "");
+							(EntryID_1.HasValue ? ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
+							(EntryID_2.HasValue ? ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) : "") +
+							(WsRmtGatewayFunctionsFK_1.HasValue ? ", @WsRmtGatewayFunctionsFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_1.ToString(), true) : "") +
+							(WsRmtGatewayFunctionsFK_2.HasValue ? ", @WsRmtGatewayFunctionsFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(WsRmtGatewayFunctionsFK_2.ToString(), true) : "") +
+							(REQUEST_ID_1 is null ?  "" : ", @REQUEST_ID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(REQUEST_ID_1, false)) +
+							(REQUEST_TS_1 is null ?  "" : ", @REQUEST_TS_1 = " + ErpWeb.Services.MyCode.Utils.valNull(REQUEST_TS_1, false)) +
+							(REQUEST_HASH_1 is null ?  "" : ", @REQUEST_HASH_1 = " + ErpWeb.Services.MyCode.Utils.valNull(REQUEST_HASH_1, false)) +
+							(SenderName_1 is null ?  "" : ", @SenderName_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderName_1, false)) +
+							(SenderId_1 is null ?  "" : ", @SenderId_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderId_1, false)) +
+							(SenderFK_1.HasValue ? ", @SenderFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(), true) : "") +
+							(SenderFK_2.HasValue ? ", @SenderFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(), true) : "") +
+							(IcePaymentFK_1.HasValue ? ", @IcePaymentFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_1.ToString(), true) : "") +
+							(IcePaymentFK_2.HasValue ? ", @IcePaymentFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(IcePaymentFK_2.ToString(), true) : "") +
+							(DateConfirmed_1.HasValue ? ", @DateConfirmed_1 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_1)) : "") +
+							(DateConfirmed_2.HasValue ? ", @DateConfirmed_2 = " + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateConfirmed_2)) : "") +
+							(CustomerMandateFK_1.HasValue ? ", @CustomerMandateFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_1.ToString(), true) : "") +
+							(CustomerMandateFK_2.HasValue ? ", @CustomerMandateFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_2.ToString(), true) : "") +
+							(IppFundingAccountFK_1.HasValue ? ", @IppFundingAccountFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(), true) : "") +
+							(IppFundingAccountFK_2.HasValue ? ", @IppFundingAccountFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_2.ToString(), true) : "");
         }
     }
 }
