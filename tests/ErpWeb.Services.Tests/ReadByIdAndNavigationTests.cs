@@ -62,5 +62,14 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal("P-72", new HealthInsurancePayments { PaidBy = payer.EntryID }.CustomerPaidBy.PayerID);
 			Assert.Null(new HealthInsurancePayments().CustomerPaidBy);
 		}
+
+		// A parent whose row was deleted reads as none (the lookup took [0] of the empty result and threw).
+		[Fact]
+		public async Task ADeletedParentIsReadAsNone() {
+			SqlChangeDelete kept = Assert.Single(DTO.SqlChangeDelete(await Utils.I("dbo.tbSqlChangeDelete", "RequestNotes", "'Kept'", "IsDeleted = 0", "RequestNotes = 'Kept'")));
+			SqlChangeDelete gone = Assert.Single(DTO.SqlChangeDelete(await Utils.I("dbo.tbSqlChangeDelete", "RequestNotes, IsDeleted", "'Gone', 1", "IsDeleted = 1", "RequestNotes = 'Gone'")));
+			Assert.Equal("Kept", new SqlChangeDeleteDetails { SqlChangeDeleteFK = kept.EntryID }.SqlChangeDeleteSqlChangeDeleteFK.RequestNotes);
+			Assert.Null(new SqlChangeDeleteDetails { SqlChangeDeleteFK = gone.EntryID }.SqlChangeDeleteSqlChangeDeleteFK);
+		}
 	}
 }
