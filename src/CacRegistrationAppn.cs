@@ -50,27 +50,27 @@ namespace ErpWeb.Services.Models
 		
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid=\"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
+			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid=\"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.ReplaceQuote(search) + "\", @pageNo = " + pageNo.ToString(CultureInfo.InvariantCulture) + ", @pageSize = " + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 				
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @id=" + id.ToString(CultureInfo.InvariantCulture) + "'";
+			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.ReplaceQuote(search) + "\", @id=" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 		
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @id_last=" + id.ToString(CultureInfo.InvariantCulture) + "'";
+			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.ReplaceQuote(search) + "\", @id_last=" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 		
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @id_previous=" + id.ToString(CultureInfo.InvariantCulture) + "'";
+			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.ReplaceQuote(search) + "\", @id_previous=" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 		
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.valNull(search) + "\", @id_next=" + id.ToString(CultureInfo.InvariantCulture) + "'";
+			return "exec " + (SysDataSP) + " @sql='EXEC [_Sys_Select_CacRegistrationAppns] @loginEntryFK=\""+ Utils.GetSessionValue(Sessions.UserEntryID) + "\", @os_sid = \"" + Utils.GetSessionValue(Sessions.SessionID) + "\", @search=\"" + Utils.ReplaceQuote(search) + "\", @id_next=" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 		
 		
@@ -301,21 +301,21 @@ namespace ErpWeb.Services.Models
 		{
 			return "exec " + (SysDataSP) + " @sql='_Sys_Data_Search @Table=\"tbCacRegistrationAppn\""
 			+ ", @UserEntryID=\"" + Utils.GetSessionValue(Sessions.UserEntryID) + "\""
-			+ ", @os_sid=\"" + Utils.GetSessionValue(Sessions.SessionID)
-			+ (!EntryID_1.HasValue ? "" : ", @EntryID_1=\"" + Utils.valNull(EntryID_1.ToString(), true))
-			+ (!EntryID_2.HasValue ? "" : ", @EntryID_2=\"" + Utils.valNull(EntryID_2.ToString(), true))
-			+ (!CacNameReservationFK_1.HasValue ? "" : ", @CacNameReservationFK_1=\"" + Utils.valNull(CacNameReservationFK_1.ToString(), true))
-			+ (!CacNameReservationFK_2.HasValue ? "" : ", @CacNameReservationFK_2=\"" + Utils.valNull(CacNameReservationFK_2.ToString(), true))
-			+ (!ApplicantFK_1.HasValue ? "" : ", @ApplicantFK_1=\"" + Utils.valNull(ApplicantFK_1.ToString(), true))
-			+ (!ApplicantFK_2.HasValue ? "" : ", @ApplicantFK_2=\"" + Utils.valNull(ApplicantFK_2.ToString(), true))
-			+ (!DateSubmitted_1.HasValue ? "" : ", @DateSubmitted_1=\"" + Utils.valNull(Utils.ToDateString(DateSubmitted_1)))
-			+ (!DateSubmitted_2.HasValue ? "" : ", @DateSubmitted_2=\"" + Utils.valNull(Utils.ToDateString(DateSubmitted_2)))
-			+ (!IncorporationTypeFK_1.HasValue ? "" : ", @IncorporationTypeFK_1=\"" + Utils.valNull(IncorporationTypeFK_1.ToString(), true))
-			+ (!IncorporationTypeFK_2.HasValue ? "" : ", @IncorporationTypeFK_2=\"" + Utils.valNull(IncorporationTypeFK_2.ToString(), true))
-			+ (!DateCompleted_1.HasValue ? "" : ", @DateCompleted_1=\"" + Utils.valNull(Utils.ToDateString(DateCompleted_1)))
-			+ (!DateCompleted_2.HasValue ? "" : ", @DateCompleted_2=\"" + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
-			+ (!BillDetailsFK_1.HasValue ? "" : ", @BillDetailsFK_1=\"" + Utils.valNull(BillDetailsFK_1.ToString(), true))
-			+ (!BillDetailsFK_2.HasValue ? "" : ", @BillDetailsFK_2=\"" + Utils.valNull(BillDetailsFK_2.ToString(), true));
+			+ ", @os_sid=\"" + Utils.GetSessionValue(Sessions.SessionID) + "\""
+			+ (!EntryID_1.HasValue ? "" : ", @EntryID_1=\"" + Utils.valNull(EntryID_1.ToString(), true) + "\"")
+			+ (!EntryID_2.HasValue ? "" : ", @EntryID_2=\"" + Utils.valNull(EntryID_2.ToString(), true) + "\"")
+			+ (!CacNameReservationFK_1.HasValue ? "" : ", @CacNameReservationFK_1=\"" + Utils.valNull(CacNameReservationFK_1.ToString(), true) + "\"")
+			+ (!CacNameReservationFK_2.HasValue ? "" : ", @CacNameReservationFK_2=\"" + Utils.valNull(CacNameReservationFK_2.ToString(), true) + "\"")
+			+ (!ApplicantFK_1.HasValue ? "" : ", @ApplicantFK_1=\"" + Utils.valNull(ApplicantFK_1.ToString(), true) + "\"")
+			+ (!ApplicantFK_2.HasValue ? "" : ", @ApplicantFK_2=\"" + Utils.valNull(ApplicantFK_2.ToString(), true) + "\"")
+			+ (!DateSubmitted_1.HasValue ? "" : ", @DateSubmitted_1=\"" + Utils.ReplaceQuote(Utils.ToDateString(DateSubmitted_1)) + "\"")
+			+ (!DateSubmitted_2.HasValue ? "" : ", @DateSubmitted_2=\"" + Utils.ReplaceQuote(Utils.ToDateString(DateSubmitted_2)) + "\"")
+			+ (!IncorporationTypeFK_1.HasValue ? "" : ", @IncorporationTypeFK_1=\"" + Utils.valNull(IncorporationTypeFK_1.ToString(), true) + "\"")
+			+ (!IncorporationTypeFK_2.HasValue ? "" : ", @IncorporationTypeFK_2=\"" + Utils.valNull(IncorporationTypeFK_2.ToString(), true) + "\"")
+			+ (!DateCompleted_1.HasValue ? "" : ", @DateCompleted_1=\"" + Utils.ReplaceQuote(Utils.ToDateString(DateCompleted_1)) + "\"")
+			+ (!DateCompleted_2.HasValue ? "" : ", @DateCompleted_2=\"" + Utils.ReplaceQuote(Utils.ToDateString(DateCompleted_2)) + "\"")
+			+ (!BillDetailsFK_1.HasValue ? "" : ", @BillDetailsFK_1=\"" + Utils.valNull(BillDetailsFK_1.ToString(), true) + "\"")
+			+ (!BillDetailsFK_2.HasValue ? "" : ", @BillDetailsFK_2=\"" + Utils.valNull(BillDetailsFK_2.ToString(), true) + "\"") + "'";
 		}
 		#endif
 	}

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models {
                 @QueryString=N'?" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
-                            "search=" +  ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
+                            "search=" +  ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + 
                             "pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+ "&"+
                             "pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models {
                 @QueryString=N'?" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
-                            "search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
+                            "search=" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + 
                             "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowLast(int id, string search = "") {
@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models {
                 @QueryString=N'?" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
-                            "search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
+                            "search=" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + 
                             "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowPrevious(int id, string search = "") {
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models {
                 @QueryString=N'?" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
-                            "search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
+                            "search=" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + 
                             "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowNext(int id, string search = "") {
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models {
                 @QueryString=N'?" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
-                            "search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
+                            "search=" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + 
                             "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         //End sysData
@@ -156,8 +156,8 @@ namespace ErpWeb.Services.Models {
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
             (EntryID_1 == null ? "" : "&EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + 
             (EntryID_2 == null ? "" : "&EntryID=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + 
-            (ChatAttachmentTypeName_1 == null ? "" : "&ChatAttachmentTypeName=" + ErpWeb.Services.MyCode.Utils.valNull(ChatAttachmentTypeName_1)) +
-            (IsRequired_1 == null ? "" : "&IsRequired=" + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true))
+            (ChatAttachmentTypeName_1 == null ? "" : "&ChatAttachmentTypeName=" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(ChatAttachmentTypeName_1))) +
+            (IsRequired_1 == null ? "" : "&IsRequired=" + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true)) + "'"
             ;
         }
         // END SEARCH

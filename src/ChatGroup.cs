@@ -181,9 +181,9 @@ namespace ErpWeb.Services.Models {
                 @QueryString=N'?" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
-                            "search=" +  ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
+                            "search=" +  ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + 
                             "pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)+ "&"+
-                            "pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                            "pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowFirst(int id, string search = "") {
             return "EXECUTE " + SysDataSP + @" @Controller=N'ChatGroup',
@@ -191,8 +191,8 @@ namespace ErpWeb.Services.Models {
                 @QueryString=N'?" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
-                            "search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
-                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                            "search=" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + 
+                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowLast(int id, string search = "") {
             return "EXECUTE " + SysDataSP + @" @Controller=N'ChatGroup',
@@ -200,8 +200,8 @@ namespace ErpWeb.Services.Models {
                 @QueryString=N'?" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
-                            "search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
-                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                            "search=" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + 
+                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowPrevious(int id, string search = "") {
             return "EXECUTE " + SysDataSP + @" @Controller=N'ChatGroup',
@@ -209,8 +209,8 @@ namespace ErpWeb.Services.Models {
                 @QueryString=N'?" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
-                            "search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
-                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                            "search=" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + 
+                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowNext(int id, string search = "") {
             return "EXECUTE " + SysDataSP + @" @Controller=N'ChatGroup',
@@ -218,8 +218,8 @@ namespace ErpWeb.Services.Models {
                 @QueryString=N'?" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&" +
                             ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&" +
-                            "search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + 
-                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                            "search=" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + 
+                            "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         //End sysData
         

@@ -196,22 +196,22 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'first|" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'first|" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'last|" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'last|" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'prev|" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'prev|" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'next|" + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + ContainerType.SysDataSP_global + " @QueryType='ROW', @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"0") + ", @StartNode=8, @Search=" +  Utils.valNull(search) + ",@Find = 'next|" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
 
         #endregion

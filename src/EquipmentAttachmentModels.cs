@@ -344,11 +344,11 @@ namespace ErpWeb.Services.Models
                    (!EntryID_2.HasValue ? "" : "', @iEntryID = '" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                    (!EquipmentFK_1.HasValue ? "" : "', @iEquipmentFK = '" + MyCode.Utils.valNull(EquipmentFK_1.ToString(), true)) +
                    (!EquipmentFK_2.HasValue ? "" : "', @iEquipmentFK = '" + MyCode.Utils.valNull(EquipmentFK_2.ToString(), true)) +
-                   (Filename_1 == null ? "" : "', @iFilename = '" + MyCode.Utils.valNull(Filename_1, false)) +
+                   (Filename_1 == null ? "" : "', @iFilename = '" + MyCode.Utils.ReplaceQuote(Filename_1)) +
                    (!FileSize_1.HasValue ? "" : "', @iFileSize = '" + MyCode.Utils.valNull(FileSize_1.ToString(), true)) +
                    (!FileSize_2.HasValue ? "" : "', @iFileSize = '" + MyCode.Utils.valNull(FileSize_2.ToString(), true)) +
-                   (MimeType_1 == null ? "" : "', @iMimeType = '" + MyCode.Utils.valNull(MimeType_1, false)) +
-                   (Notes_1 == null ? "" : "', @iNotes = '" + MyCode.Utils.valNull(Notes_1, false)) +
+                   (MimeType_1 == null ? "" : "', @iMimeType = '" + MyCode.Utils.ReplaceQuote(MimeType_1)) +
+                   (Notes_1 == null ? "" : "', @iNotes = '" + MyCode.Utils.ReplaceQuote(Notes_1)) +
                    (!AttachmentType_1.HasValue ? "" : "', @iAttachmentType = '" + MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
                    (!AttachmentType_2.HasValue ? "" : "', @iAttachmentType = '" + MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) + "'";
         }

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                 "@Str='S', " +
                 "@_SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                 "@_SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
-                "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.valNull(search) + " ', " +
+                "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.ReplaceQuote(Utils.valNull(search)) + " ', " +
                 "@_PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", " +
                 "@_PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                 "@Str='S', " +
                 "@_SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                 "@_SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
-                "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.valNull(search) + " ', " +
+                "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.ReplaceQuote(Utils.valNull(search)) + " ', " +
                 "@_PrimaryKeyID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                 "@Str='S', " +
                 "@_SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                 "@_SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
-                "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.valNull(search) + " ', " +
+                "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.ReplaceQuote(Utils.valNull(search)) + " ', " +
                 "@_PrimaryKeyID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
                 "@Str='S', " +
                 "@_SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                 "@_SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
-                "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.valNull(search) + " ', " +
+                "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.ReplaceQuote(Utils.valNull(search)) + " ', " +
                 "@_PrimaryKeyID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                 "@Str='S', " +
                 "@_SysUserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                 "@_SysSessionFK=" + Utils.GetSessionValue(Sessions.SessionID) + ", " +
-                "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.valNull(search) + " ', " +
+                "@_SelectSQL='SELECT TOP (100) PERCENT dbo.tbInvoiceRequestQuotesDetails.* FROM dbo.tbInvoiceRequestQuotesDetails " + Utils.ReplaceQuote(Utils.valNull(search)) + " ', " +
                 "@_PrimaryKeyID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public int? ApprovedBy { get; set; }

@@ -167,27 +167,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC "+SysDataSP+" @Filters='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC "+SysDataSP+" @Filters='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC "+SysDataSP+" @Filters='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC "+SysDataSP+" @Filters='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', @RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC "+SysDataSP+" @Filters='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC "+SysDataSP+" @Filters='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', @RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC "+SysDataSP+" @Filters='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC "+SysDataSP+" @Filters='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', @RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC "+SysDataSP+" @Filters='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + "', @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC "+SysDataSP+" @Filters='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1") + "," + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(search)) + "', @RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     } // end class JudicialCourt
 	
@@ -250,12 +250,12 @@ namespace ErpWeb.Services.Models
             "" +
                 ((EntryID_1 == null) ? "" : ",t1.EntryID>="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true)) +
             ((EntryID_2 == null) ? "" : ",t1.EntryID<="+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true)) +
-                ((CourtName_1 == null) ? "" : ",t1.CourtName LIKE "+ErpWeb.Services.MyCode.Utils.valNull(CourtName_1,false)) +
+                ((CourtName_1 == null) ? "" : ",t1.CourtName LIKE "+ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(CourtName_1,false))) +
                 ((AddressLocationFK_1 == null) ? "" : ",t1.AddressLocationFK>="+ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_1.ToString(),true)) +
             ((AddressLocationFK_2 == null) ? "" : ",t1.AddressLocationFK<="+ErpWeb.Services.MyCode.Utils.valNull(AddressLocationFK_2.ToString(),true)) +
                 ((DepartmentFK_1 == null) ? "" : ",t1.DepartmentFK>="+ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_1.ToString(),true)) +
             ((DepartmentFK_2 == null) ? "" : ",t1.DepartmentFK<="+ErpWeb.Services.MyCode.Utils.valNull(DepartmentFK_2.ToString(),true)) +
-                "";
+                "'";
         }
         
     } // end class JudicialCourt_Search

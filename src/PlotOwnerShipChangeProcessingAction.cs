@@ -207,28 +207,28 @@ namespace ErpWeb.Services.Models
 		public static string ALL(string search = "",int pageNo = 1, int pageSize = 25)
 		{
 			return
-				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", \"PageSize\":" +  pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
+				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\", \"PageNo\": " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", \"PageSize\":" +  pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 
 		public  static string RowFirst(int id, string search = "")
 		{
 			return
-				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowFirst\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
+				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowFirst\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 		public  static string RowLast(int id, string search = "")
 		{
 			return
-				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowLast\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
+				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowLast\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 		public  static string RowPrevious(int id, string search = "")
 		{
 			return
-				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowPrevious\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
+				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowPrevious\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 		public  static string RowNext(int id, string search = "")
 		{
 			return
-				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowNext\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
+				"Exec " + SysDataSP + " @jsonFilter='{ \"EntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID) +", \"SessionID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID) +", \"FilterSearchText\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\", \"PageNo\": 1, \"PageSize\":1, \"Mode\":\"RowNext\", \"ID\":"+id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
         #endregion Static List methods for PlotOwnerShipChangeProcessingAction:
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
@@ -270,13 +270,13 @@ namespace ErpWeb.Services.Models
 				(ParentFK_2 == null ? "" : ", \"ParentFKlteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(ParentFK_2.ToString(),true))+
 				(ActionBy_1 == null ? "" : ", \"ActionBygteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(ActionBy_1.ToString(),true))+
 				(ActionBy_2 == null ? "" : ", \"ActionBylteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(ActionBy_2.ToString(),true))+
-				(ActionRequired_1 == null ? "" : ", \"ActionRequiredlike%\":" +  ErpWeb.Services.MyCode.Utils.valNull(ActionRequired_1,false))+
+				(ActionRequired_1 == null ? "" : ", \"ActionRequiredlike%\":" +  ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(ActionRequired_1,false)))+
 				(ExpectedDuration_1 == null ? "" : ", \"ExpectedDurationgteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(ExpectedDuration_1.ToString(),true))+
 				(ExpectedDuration_2 == null ? "" : ", \"ExpectedDurationlteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(ExpectedDuration_2.ToString(),true))+
 				(DurationUnit_1 == null ? "" : ", \"DurationUnitgteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(DurationUnit_1.ToString(),true))+
 				(DurationUnit_2 == null ? "" : ", \"DurationUnitlteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(DurationUnit_2.ToString(),true))+
-				(SortOrder_1 == null ? "" : ", \"SortOrderlike%\":" +  ErpWeb.Services.MyCode.Utils.valNull(SortOrder_1,false))+
-				(IsRequired_1 == null ? "" : ", \"IsRequired:\":" +  ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(),true));
+				(SortOrder_1 == null ? "" : ", \"SortOrderlike%\":" +  ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(SortOrder_1,false)))+
+				(IsRequired_1 == null ? "" : ", \"IsRequired:\":" +  ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(),true)) + "}'";
         }
 		#endif
     }
