@@ -47,8 +47,8 @@ namespace ErpWeb.Services.Tests {
 		}
 
 		// A list page's search with criteria: the procedure takes each filter the search sends and gives the rows in their
-		// range alone (NoncorporateTaxClassification's filters were tacked onto the EXEC as "and e.X = n"; PortLocation's
-		// sent both ends of a range under one name, @AddressLocationFK).
+		// range alone (NoncorporateTaxClassification's and SchoolAttachment's filters were tacked onto the EXEC as "and e.X = n";
+		// PortLocation's sent both ends of a range under one name, @AddressLocationFK).
 		[Fact]
 		public async Task ASearchsRangeFilterGivesTheRowsInItsRange() {
 			Utils.SetSessionValue(Sessions.UserEntryID, "1", true);
@@ -60,6 +60,9 @@ namespace ErpWeb.Services.Tests {
 			using (await Utils.I("dbo.tbPortLocation", "AddressLocationFK, PortLocationName", "71, 'Quay 1'", "IsDeleted = 0", "AddressLocationFK = 71")) { }
 			using (await Utils.I("dbo.tbPortLocation", "AddressLocationFK, PortLocationName", "72, 'Quay 2'", "IsDeleted = 0", "AddressLocationFK = 72")) { }
 			Assert.Equal(new[] { "Quay 2" }, await Column(new PortLocation_Search { AddressLocationFK_1 = 72, AddressLocationFK_2 = 72 }.Search(), "PortLocationName"));
+			using (await Utils.I("dbo.tbSchoolAttachment", "SchoolFK, Filename", "81, 'plan.pdf'", "IsDeleted = 0", "SchoolFK = 81")) { }
+			using (await Utils.I("dbo.tbSchoolAttachment", "SchoolFK, Filename", "82, 'fees.pdf'", "IsDeleted = 0", "SchoolFK = 82")) { }
+			Assert.Equal(new[] { "fees.pdf" }, await Column(new SchoolAttachment_Search { SchoolFK_1 = 82, SchoolFK_2 = 82 }.Search(), "Filename"));
 		}
 
 		static async Task<List<string>> Column(string sql, string column) {
