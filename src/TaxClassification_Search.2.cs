@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
             + (!ParentFK_1.HasValue ? "" : "; ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true))
             + (!ParentFK_2.HasValue ? "" : "; ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), true))
             + (ClassName_1 == null ? "" : "; ClassName_1=" + Utils.valNull(ClassName_1, false))
-            + (Notes_1 == null ? "" : "; Notes_1=" + Utils.valNull(Notes_1, false));
+            + (Notes_1 == null ? "" : "; Notes_1=" + Utils.valNull(Notes_1, false)) + "')";
         }
         #endif
         #endregion
