@@ -104,20 +104,20 @@ namespace ErpWeb.Services.Models
 
                 Sq = "SELECT * FROM " + SysDataSP + "('" +
                     Utils.GetSessionValue(Sessions.UserEntryID) + "','" +  //Session["UserEntryID"]
-                    Utils.GetSessionValue(Sessions.SessionID) +  //Session["SessionID"]
-                    ((EntryID_1 != null)? "'" + Utils.valNull(EntryID_1.ToString(), true): "") +  //EntryID_1
-                    ((EntryID_2 != null)? "'" + Utils.valNull(EntryID_2.ToString(), true): "") +  //EntryID_2
-                    ((TaxClearanceFK_1 != null)? "'" + Utils.valNull(TaxClearanceFK_1.ToString(), true): "") +  //TaxClearanceFK_1
-                    ((TaxClearanceFK_2 != null)? "'" + Utils.valNull(TaxClearanceFK_2.ToString(), true): "") +  //TaxClearanceFK_2
-                    ((TaxClearanceProcessingActionFK_1 != null)? "'" + Utils.valNull(TaxClearanceProcessingActionFK_1.ToString(), true): "") +  //TaxClearanceProcessingActionFK_1
-                    ((TaxClearanceProcessingActionFK_2 != null)? "'" + Utils.valNull(TaxClearanceProcessingActionFK_2.ToString(), true): "") +  //TaxClearanceProcessingActionFK_2
-                    ((ActionBy_1 != null)? "'" + Utils.valNull(ActionBy_1.ToString(), true): "") +  //ActionBy_1
-                    ((ActionBy_2 != null)? "'" + Utils.valNull(ActionBy_2.ToString(), true): "") +  //ActionBy_2
-                    ((DateStarted_1 != null)? "'" + Utils.valNull(Utils.ToDateString(DateStarted_1)): "") +  //DateStarted_1
-                    ((DateStarted_2 != null)? "'" + Utils.valNull(Utils.ToDateString(DateStarted_2)): "") +  //DateStarted_2
-                    ((DateCompleted_1 != null)? "'" + Utils.valNull(Utils.ToDateString(DateCompleted_1)): "") +  //DateCompleted_1
-                    ((DateCompleted_2 != null)? "'" + Utils.valNull(Utils.ToDateString(DateCompleted_2)): "") +  //DateCompleted_2
-                    ((Notes_1 != null)? "'" + Utils.valNull(Notes_1, false): ""); //Notes_1
+                    Utils.GetSessionValue(Sessions.SessionID) + "'" +  //Session["SessionID"]
+                    ((EntryID_1 != null)? ", " + Utils.valNull(EntryID_1.ToString(), true): ", NULL") +  //EntryID_1
+                    ((EntryID_2 != null)? ", " + Utils.valNull(EntryID_2.ToString(), true): ", NULL") +  //EntryID_2
+                    ((TaxClearanceFK_1 != null)? ", " + Utils.valNull(TaxClearanceFK_1.ToString(), true): ", NULL") +  //TaxClearanceFK_1
+                    ((TaxClearanceFK_2 != null)? ", " + Utils.valNull(TaxClearanceFK_2.ToString(), true): ", NULL") +  //TaxClearanceFK_2
+                    ((TaxClearanceProcessingActionFK_1 != null)? ", " + Utils.valNull(TaxClearanceProcessingActionFK_1.ToString(), true): ", NULL") +  //TaxClearanceProcessingActionFK_1
+                    ((TaxClearanceProcessingActionFK_2 != null)? ", " + Utils.valNull(TaxClearanceProcessingActionFK_2.ToString(), true): ", NULL") +  //TaxClearanceProcessingActionFK_2
+                    ((ActionBy_1 != null)? ", " + Utils.valNull(ActionBy_1.ToString(), true): ", NULL") +  //ActionBy_1
+                    ((ActionBy_2 != null)? ", " + Utils.valNull(ActionBy_2.ToString(), true): ", NULL") +  //ActionBy_2
+                    ((DateStarted_1 != null)? ", " + Utils.valNull(Utils.ToDateString(DateStarted_1)): ", NULL") +  //DateStarted_1
+                    ((DateStarted_2 != null)? ", " + Utils.valNull(Utils.ToDateString(DateStarted_2)): ", NULL") +  //DateStarted_2
+                    ((DateCompleted_1 != null)? ", " + Utils.valNull(Utils.ToDateString(DateCompleted_1)): ", NULL") +  //DateCompleted_1
+                    ((DateCompleted_2 != null)? ", " + Utils.valNull(Utils.ToDateString(DateCompleted_2)): ", NULL") +  //DateCompleted_2
+                    ((Notes_1 != null)? ", " + Utils.valNull(Notes_1, false): ", NULL") + ")"; //Notes_1
 
             #endregion Search Query
 
