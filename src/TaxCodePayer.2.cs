@@ -83,8 +83,9 @@ namespace ErpWeb.Services.Models {
         public string _SelectSQL { get { return "select * from vwTaxCodePayer"; } }
         #if REPEAT // built in TaxCodePayer.cs
         public virtual async Task<ICollection<TaxCodePayee >> TaxCodePayeeTaxCodePayerFKs(string sqlFilter = "") {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) sqlFilter = " and " + sqlFilter;
-            return await DTO.TaxCodePayee("select * from vwTaxCodePayee where TaxCodePayerFK = " + this.EntryID.ToString() + sqlFilter + " order by EntryId desc");
+            bool hasOrder = sqlFilter.Trim().ToLower().StartsWith("order by");
+            if (sqlFilter.Trim() != "" && !hasOrder) sqlFilter = " and " + sqlFilter;
+            return await DTO.TaxCodePayee("select * from vwTaxCodePayee where TaxCodePayerFK = " + this.EntryID.ToString() + (hasOrder ? " " + sqlFilter : sqlFilter + " order by EntryId desc"));
         }
         [ForeignKey("PayerFK")]
         [InverseProperty("TaxCodePayerPayerFKs")]
