@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
             // code.
             return "EXEC " + SysDataSP + " " +
             "@UserCode='" + QuoteText(Utils.GetSessionValue(Sessions.UserEntryID, Database.EMPTY)) + "'" +
-            ",@SessionCode='" + QuoteText(Utils.GetSessionValue(Sessions.SessionID, Database.EMPTY)) +
+            ",@SessionCode='" + QuoteText(Utils.GetSessionValue(Sessions.SessionID, Database.EMPTY)) + "'" +
             (EntryID_1.HasValue ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
             (EntryID_2.HasValue ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
             (TaxFilingProcessingFK_1.HasValue ? ",@TaxFilingProcessingFK_1=" + Utils.valNull(TaxFilingProcessingFK_1.ToString(), true) : "") +
