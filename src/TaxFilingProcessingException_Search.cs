@@ -87,8 +87,8 @@ namespace ErpWeb.Services.Models
         }
         public string Search()
         {
-            return "EXEC " + SysDataSP + " WHERE " + Utils.GetSessionValue(Sessions.UserEntryID, "") +
-                "AND Session_Id = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
+            return "EXEC " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "") +
+                ", '" + Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
                 (EntryID_1.HasValue == false ? "" : ",@EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
   (EntryID_2.HasValue == false ? "" : ",@EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
   (TaxFilingFK_1.HasValue == false ? "" : ",@TaxFilingFK_1 = " + Utils.valNull(TaxFilingFK_1.ToString(), true)) +
