@@ -156,6 +156,8 @@ namespace ErpWeb.Services.Models
             + (PayableDueDate_1.HasValue ? ", @PayableDueDate_1 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.PayableDueDate_1)) : "")
             + (PayableDueDate_2.HasValue ? ", @PayableDueDate_2 = " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(this.PayableDueDate_2)) : "")
 
+            + (!string.IsNullOrEmpty(Notes_1) ? ", @Notes_1 = " + MyCode.Utils.valNull(this.Notes_1) : "")
+
             + (BillDetailsFK_1.HasValue ? ", @BillDetailsFK_1 = " + MyCode.Utils.valNull(this.BillDetailsFK_1.ToString(), true) : "")
             + (BillDetailsFK_2.HasValue ? ", @BillDetailsFK_2 = " + MyCode.Utils.valNull(this.BillDetailsFK_2.ToString(), true) : "");
             }
