@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             string _Result = "";
             _Result = "exec " + SysDataSP + " " +
                 "@Param1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, ErpWeb.Services.MyCode.Utils.IDType.String) + "' " +
-                "@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ErpWeb.Services.MyCode.Utils.IDType.String) + "' " +
+                ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, ErpWeb.Services.MyCode.Utils.IDType.String) + "' " +
                 (EntryID_1 == null ? "" : ",@Field_95_01=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : ",@Field_95_02=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (TaxFilingFK_1 == null ? "" : ",@Field_270_01=" + ErpWeb.Services.MyCode.Utils.valNull(TaxFilingFK_1.ToString(), true)) +
