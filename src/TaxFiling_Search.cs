@@ -132,8 +132,8 @@ namespace ErpWeb.Services.Models
 				+ (ActualFilingDate_2 == null ? "" : ", @ActualFilingDate_2 = " + Utils.valNull(ActualFilingDate_2.ToDateString()))
 				+ (TaxClearanceFK_1 == null ? "" : ", @TaxClearanceFK_1 = " + Utils.valNull(TaxClearanceFK_1.ToString(), true))
 				+ (TaxClearanceFK_2 == null ? "" : ", @TaxClearanceFK_2 = " + Utils.valNull(TaxClearanceFK_2.ToString(), true))
-				+ (AssessmentReference_1 == null ? "" : ", [" + SQLColumns.AssessmentReference + "_1] = " + Utils.valNull(AssessmentReference_1, false))
-				+ (Notes_1 == null ? "" : ", [" + SQLColumns.Notes + "_1] = " + Utils.valNull(Notes_1, false))
+				+ (AssessmentReference_1 == null ? "" : ", @" + SQLColumns.AssessmentReference + "_1 = " + Utils.valNull(AssessmentReference_1, false))
+				+ (Notes_1 == null ? "" : ", @" + SQLColumns.Notes + "_1 = " + Utils.valNull(Notes_1, false))
 				;
 		}
 	}
