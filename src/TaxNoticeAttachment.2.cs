@@ -99,13 +99,13 @@ AND ISNULL(i.Filename,'') LIKE '%' + ISNULL(@Filename  , ISNULL(i.Filename,'')) 
 AND ISNULL(i.FileSize,0) = ISNULL(@FileSize, ISNULL(i.FileSize,0))
 AND ISNULL(i.MimeType,'') LIKE '%' + ISNULL(@MimeType  , ISNULL(i.MimeType,'')) + '%'
 AND ISNULL(i.Notes,'') LIKE '%' + ISNULL(@Notes  , ISNULL(i.Notes,'')) + '%'
-AND i.AttachmentType = ISNULL(@AttachmentType, i.AttachmentType)
+AND ISNULL(i.AttachmentType,0) = ISNULL(@AttachmentType, ISNULL(i.AttachmentType,0))
 AND ISNULL(i.CreatedBy,0) = ISNULL(@CreatedBy, ISNULL(i.CreatedBy,0))
-AND COALESCE(  @CreatedOn, i.CreatedOn,'ZZZ') >= ISNULL(i.CreatedOn ,'ZZZ')
-AND COALESCE(  @CreatedOnTo, @CreatedOn, i.CreatedOn, 'ZZZ') <= ISNULL(i.CreatedOn,'ZZZ')
+AND (@CreatedOn IS NULL OR i.CreatedOn >= @CreatedOn)
+AND (COALESCE(@CreatedOnTo, @CreatedOn) IS NULL OR i.CreatedOn <= COALESCE(@CreatedOnTo, @CreatedOn))
 AND ISNULL(i.UpdatedBy,0) = ISNULL(@UpdatedBy, ISNULL(i.UpdatedBy,0))
-AND COALESCE(  @UpdatedOn, i.UpdatedOn,'ZZZ') >= ISNULL(i.UpdatedOn ,'ZZZ')
-AND COALESCE(  @UpdatedOnTo, @UpdatedOn, i.UpdatedOn, 'ZZZ') <= ISNULL(i.UpdatedOn,'ZZZ')
+AND (@UpdatedOn IS NULL OR i.UpdatedOn >= @UpdatedOn)
+AND (COALESCE(@UpdatedOnTo, @UpdatedOn) IS NULL OR i.UpdatedOn <= COALESCE(@UpdatedOnTo, @UpdatedOn))
 AND i.IsDeleted = ISNULL(@IsDeleted, i.IsDeleted)
 AND ISNULL(i.SysRef,'') LIKE '%' + ISNULL(@SysRef  , ISNULL(i.SysRef,'')) + '%'
 ORDER BY i.EntryID
