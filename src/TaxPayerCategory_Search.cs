@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             string search =
                         $@"EXEC {SysDataSP}
         @pEntryStaffID = {Utils.GetSessionValue(Sessions.UserEntryID)}
-       ,@pSessionID = ''{Utils.GetSessionValue(Sessions.SessionID)}" +
+       ,@pSessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'" +
             (!EntryID_1.HasValue ? "" : @",@pEntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true)) +
                         (!EntryID_2.HasValue ? "" : @",@pEntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true)) +
                         (!CustomerTaxAuthorityFK_1.HasValue ? "" : @",@pCustomerTaxAuthorityFK_1 = " + Utils.valNull(CustomerTaxAuthorityFK_1.ToString(), true)) +
