@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{" +
-                    (EntryID < 1 ? "\"EntryID\":\"" : "\"EntryID\":\"" + EntryID.ToString() + "\"") +
+                    (EntryID < 1 ? "\"EntryID\":\"\"" : "\"EntryID\":\"" + EntryID.ToString() + "\"") +
                     (TaxRegistrationFK < 1 ? "" : (withParents ? ",\"TaxRegistrationFK\":\"" + CustomerTaxAuthorityTaxRegistrationFK.ToStringUrlParameters(withParents) : ",\"TaxRegistrationFK\":\"" + TaxRegistrationFK.ToString() + "\"")) +
                     (TaxRegistrationProcessingActionFK < 1 ? "" : (withParents ? ",\"TaxRegistrationProcessingActionFK\":\"" + TaxRegistrationProcessingActionTaxRegistrationProcessingActionFK.ToStringUrlParameters(withParents) : ",\"TaxRegistrationProcessingActionFK\":\"" + TaxRegistrationProcessingActionFK.ToString() + "\"")) +
                     (ActionBy < 1 ? "" : (withParents ? ",\"ActionBy\":\"" + EmployeeActionBy.ToStringUrlParameters(withParents) : ",\"ActionBy\":\"" + ActionBy.ToString() + "\"")) +
