@@ -45,19 +45,19 @@ namespace ErpWeb.Services.Models
     {
       return "{"   +
         ( this.EntryID < 1 ? "" : "'EntryID':'" + this.EntryID.ToString() + "',") +
-        (String.IsNullOrEmpty(this.TaxTypeName) ? "'TaxTypeName':''" : "'TaxTypeName':'" + this.TaxTypeName + "',") +
+        (String.IsNullOrEmpty(this.TaxTypeName) ? "'TaxTypeName':''," : "'TaxTypeName':'" + this.TaxTypeName + "',") +
         ( this.PaymentFrequencyFK < 1 ? "" :  withParents ? "'PaymentFrequencyFK':" + FrequencyPaymentFrequencyFK.ToStringUrlParameters (withParents) + "," : "'PaymentFrequencyFK':'" + this.PaymentFrequencyFK.ToString() + "',") +
         "'IsPaidByCorporate':'" + this.IsPaidByCorporate.ToString() + "'," + 
         "'IsPaidByNoncorporate':'" + this.IsPaidByNoncorporate.ToString() + "'," + 
         "'IsPaidToState':'" + this.IsPaidToState.ToString() + "'," + 
         (! this.AccountChartFK.HasValue ? "" :  withParents ? "'AccountChartFK':" + GLChartAccountChartFK.ToStringUrlParameters (withParents) + "," : "'AccountChartFK':'" + this.AccountChartFK.ToString() + "',") +
-        (!this.CreatedBy.HasValue ? "'CreatedBy':''" : "'CreatedBy':'" + this.CreatedBy.ToString() + "',") +
-        (!this.CreatedOn.HasValue ? "'CreatedOn':''" : "'CreatedOn':'" + this.CreatedOn.ToString() + "',") +
-        (!this.UpdatedBy.HasValue ? "'UpdatedBy':''" : "'UpdatedBy':'" + this.UpdatedBy.ToString() + "',") +
-        (!this.UpdatedOn.HasValue ? "'UpdatedOn':''" : "'UpdatedOn':'" + this.UpdatedOn.ToString() + "',") +
+        (!this.CreatedBy.HasValue ? "'CreatedBy':''," : "'CreatedBy':'" + this.CreatedBy.ToString() + "',") +
+        (!this.CreatedOn.HasValue ? "'CreatedOn':''," : "'CreatedOn':'" + this.CreatedOn.ToString() + "',") +
+        (!this.UpdatedBy.HasValue ? "'UpdatedBy':''," : "'UpdatedBy':'" + this.UpdatedBy.ToString() + "',") +
+        (!this.UpdatedOn.HasValue ? "'UpdatedOn':''," : "'UpdatedOn':'" + this.UpdatedOn.ToString() + "',") +
         "'IsDeleted':'" + this.IsDeleted.ToString() + "'," + 
         "'SysRowVersion':'" + this.SysRowVersion.ToString() + "',"  +
-        (String.IsNullOrEmpty(this.SysRef) ? "'SysRef':''" : "'SysRef':'" + this.SysRef + "',") +
+        (String.IsNullOrEmpty(this.SysRef) ? "'SysRef':''," : "'SysRef':'" + this.SysRef + "',") +
         "'IsPaidToLocal':'" + this.IsPaidToLocal.ToString() + "'," + 
         "'IsPaidToFederal':'" + this.IsPaidToFederal.ToString() + "'" + 
        "}";
