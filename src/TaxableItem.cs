@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         {
             return (
                 "/TaxableItem"
-                + ( EntryID < 1 ? "new" : "EntryID=" + EntryID.ToString() + "&" )
+                + ( EntryID < 1 ? "new&" : "EntryID=" + EntryID.ToString() + "&" )
                 + "TaxableItemName=" + (string.IsNullOrEmpty(TaxableItemName) ? "" :  TaxableItemName) + "&"
                 + (!RevenueFK.HasValue ? "" : (withParents ? "RevenueRevenueFK=" + RevenueRevenueFK.ToStringUrlParameters(withParents) + "&" : "RevenueFK=" + RevenueFK.ToString() + "&"))
                 + (CreatedBy.HasValue ? "CreatedBy=" + CreatedBy.ToString()+"&" : "")
