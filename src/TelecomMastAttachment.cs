@@ -31,15 +31,15 @@ namespace ErpWeb.Services.Models {
         }
 
         static public string RowLast(int id, string search = "") {
-            return $"exec {SysDataSP} @p0={"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")}, @p1={"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")}, @p2={"@Search=" + Utils.valNull(search)}, @p3={"@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @p0={"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")}, @p1={"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")}, @p2={"@Search=" + Utils.valNull(search)}, @p3={"@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @p4={"@Action=Last"}";
         }
 
         static public string RowPrevious(int id, string search = "") {
-            return $"exec {SysDataSP} @p0={"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")}, @p1={"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")}, @p2={"@Search=" + Utils.valNull(search)}, @p3={"@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @p0={"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")}, @p1={"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")}, @p2={"@Search=" + Utils.valNull(search)}, @p3={"@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @p4={"@Action=Previous"}";
         }
 
         static public string RowNext(int id, string search = "") {
-            return $"exec {SysDataSP} @p0={"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")}, @p1={"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")}, @p2={"@Search=" + Utils.valNull(search)}, @p3={"@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+            return $"exec {SysDataSP} @p0={"@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")}, @p1={"@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")}, @p2={"@Search=" + Utils.valNull(search)}, @p3={"@id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)}, @p4={"@Action=Next"}";
         }
 
         [Display(Name = "Id")]
