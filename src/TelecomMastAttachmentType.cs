@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         
         
         public virtual async Task<ICollection<TelecomMastAttachment>> TelecomMastAttachmentAttachmentTypes(string sqlFilter = ""){
-                string sql1 = "SELECT NULL AS TelecomMastAttachmentTypeTelecomMastAttachmentAttachmentTypes, * FROM " + TelecomMastAttachment.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " + " @actionValue='TelecomMastAttachmentAttachmentTypes', @FilterID1=" + EntryID;
+                string sql1 = " EXEC " + TelecomMastAttachment.SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ", " + " @actionValue='TelecomMastAttachmentAttachmentTypes', @FilterID1=" + EntryID;
                 return DTO.TelecomMastAttachment(await Utils.V(sql1));
 
         }
