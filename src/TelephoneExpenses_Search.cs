@@ -94,10 +94,10 @@ namespace ErpWeb.Services.Models
                  + "&TelephoneNumber_2=" + Utils.valNull(TelephoneNumber_2.ToString(), true)
                  + "&SupplierFK_1=" + Utils.valNull(SupplierFK_1.ToString(), true)
                  + "&SupplierFK_2=" + Utils.valNull(SupplierFK_2.ToString(), true)
-                 + "&SupplierRef_1=" + Utils.valNull(SupplierRef_1, false)
+                 + "&SupplierRef_1=" + Utils.valNull(HttpUtility.UrlEncode(SupplierRef_1), false)
                  + "&JobFK_1=" + Utils.valNull(JobFK_1.ToString(), true)
                  + "&JobFK_2=" + Utils.valNull(JobFK_2.ToString(), true)
-                 + "&Notes_1=" + Utils.valNull(Notes_1, false);
+                 + "&Notes_1=" + Utils.valNull(HttpUtility.UrlEncode(Notes_1), false);
             return newLine;
         }
 
