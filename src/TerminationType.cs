@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            var link = "?page=main&action=GetModelAll&SysDataPointID=SysDataPoint1&UserEntryID=1&SessionID=0&modelName=EmployeeTerminated&sqlWhere=TerminationTypeFK=" + this.EntryID;
+            var link = "?page=main&action=GetModelAll&SysDataPointID=SysDataPoint1&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&modelName=EmployeeTerminated&sqlWhere=TerminationTypeFK=" + this.EntryID;
             List<EmployeeTerminated> models = new List<EmployeeTerminated>();
             try
             {
