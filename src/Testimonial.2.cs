@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " 
                 + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) 
-                + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID) 
+                + ", @SessionID='" + (Convert.ToString(Utils.GetSessionValue(Sessions.SessionID)) ?? "").Replace("'", "''") + "'"
                 + ",@search=" + Utils.valNull(search)
                 + ",@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + ",@pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
