@@ -9,6 +9,7 @@ using ErpWeb.Services.Models;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class TitleDocValidationAppnProcessing_Search
     {
         private string _SysDataSP = OTWB.B(1089626);
