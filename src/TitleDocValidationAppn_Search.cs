@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
  		public string Search()
         {
             var search =
-                "EXEC " + SysDataSP + ", " +
+                "EXEC " + SysDataSP + " " +
                 " @EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                 ", @SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
 		        (EntryID_1.HasValue ? " ,@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") +
