@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringJson(bool withParents = true)
 			{
 
-            return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "','").Replace(@"amp;", "").Replace(@"=", @"':'")+ @"'}";
+            return @"{'" + this.ToStringUrlParameters(withParents).TrimStart('&').Replace("?", "").Replace("&", "','").Replace(@"amp;", "").Replace(@"=", @"':'")+ @"'}";
 			}
 
 		public string ToStringUrlParameters(bool withParents = false)
@@ -181,21 +181,21 @@ namespace ErpWeb.Services.Models
 			{
 			if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(@"order by ")))
 				sqlFilter = " AND " + sqlFilter;	
-			return await DTO.TopupGloProduct(@"SELECT top 10 * FROM dbo.tbTopupGloProduct WHERE ParentFK = " + EntryID + sqlFilter + @" ORDER BY EntryID DESC");
+			return await DTO.TopupGloProduct(@"SELECT top 10 * FROM dbo.tbTopupGloProduct WHERE ParentFK = " + EntryID + (sqlFilter.Trim().ToLower().StartsWith(@"order by ") ? " " + sqlFilter : sqlFilter + @" ORDER BY EntryID DESC"));
 			}
 
 		public virtual async Task<ICollection<TopupGloTrans>> TopupGloTransProductFKs(string sqlFilter = "")
 			{
 			if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(@"order by ")))
 				sqlFilter = " AND " + sqlFilter;	
-			return await DTO.TopupGloTrans(@"SELECT top 10 * FROM dbo.tbTopupGloTrans WHERE ProductFK = " + EntryID + sqlFilter + @" ORDER BY EntryID DESC");
+			return await DTO.TopupGloTrans(@"SELECT top 10 * FROM dbo.tbTopupGloTrans WHERE ProductFK = " + EntryID + (sqlFilter.Trim().ToLower().StartsWith(@"order by ") ? " " + sqlFilter : sqlFilter + @" ORDER BY EntryID DESC"));
 			}
 
 		public virtual async Task<ICollection<TopUpGloTransDetails>> TopUpGloTransDetailsTopupGloProductFKs(string sqlFilter = "")
 			{
 			if (sqlFilter.Trim() != "" && (!sqlFilter.Trim().ToLower().StartsWith(@"order by ")))
 				sqlFilter = " AND " + sqlFilter;	
-			return await DTO.TopUpGloTransDetails(@"SELECT top 10 * FROM dbo.tbTopUpGloTransDetails WHERE TopupGloProductFK = " + EntryID + sqlFilter + @" ORDER BY EntryID DESC");
+			return await DTO.TopUpGloTransDetails(@"SELECT top 10 * FROM dbo.tbTopUpGloTransDetails WHERE TopupGloProductFK = " + EntryID + (sqlFilter.Trim().ToLower().StartsWith(@"order by ") ? " " + sqlFilter : sqlFilter + @" ORDER BY EntryID DESC"));
 			}
 		#if REPEAT // built in TopupGloProduct.cs
 		[InverseProperty("TopupGloProductTopupGloRequestFKs")]
