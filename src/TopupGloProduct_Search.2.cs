@@ -5,6 +5,7 @@ using System.Web.Script.Serialization;
 using System.ComponentModel.DataAnnotations;
 using ErpWeb.Services.MyCode;
 using System.Data.SqlClient;
+using System.Text.RegularExpressions;
 
 namespace ErpWeb.Services.Models
 {
@@ -120,7 +121,12 @@ namespace ErpWeb.Services.Models
         public string SysDataSP
         {
             private get { return _SysDataSP; }
-            set { _SysDataSP = value; }
+            set
+            {
+                if (value != null && !Regex.IsMatch(value, @"^[A-Za-z0-9_.\[\]]*$"))
+                    throw new ArgumentException("Invalid procedure prefix.", "value");
+                _SysDataSP = value;
+            }
         }
 
         public string Search()
