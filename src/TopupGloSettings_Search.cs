@@ -22,11 +22,11 @@ namespace ErpWeb.Services.Models
 			return 
 			"select * from "+SysDataSP+ "(" +
 			""+Utils.GetSessionValue(Sessions.UserEntryID)+"," +
-			""+Utils.GetSessionValue(Sessions.SessionID)+
-			(!EntryID_1.HasValue ? "" : "'Page=TopupGloSettings|Id=" +Utils.valNull(EntryID_1.ToString(),true)) +
+			""+Utils.GetSessionValue(Sessions.SessionID)+",'Page=TopupGloSettings" +
+			(!EntryID_1.HasValue ? "" : "|Id=" +Utils.valNull(EntryID_1.ToString(),true)) +
 			(!EntryID_2.HasValue ? "" : "|_Id=" +Utils.valNull(EntryID_2.ToString(),true)) +
-			(SettingsKey_1 == null ? "" : "|SettingsKey=" +Utils.valNull(SettingsKey_1,false)) +
-			(SettingsValue_1 == null ? "" : "|SettingsValue=" +Utils.valNull(SettingsValue_1,false));
+			(SettingsKey_1 == null ? "" : "|SettingsKey=" +Utils.ReplaceQuote(Utils.valNull(SettingsKey_1,false))) +
+			(SettingsValue_1 == null ? "" : "|SettingsValue=" +Utils.ReplaceQuote(Utils.valNull(SettingsValue_1,false))) + "')";
         }
     }
 }
