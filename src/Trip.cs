@@ -150,11 +150,11 @@ namespace ErpWeb.Services.Models
 			{
 				return @"
 		select 
-			Row._EntryID,
-			Row._RouteFK,
-			Row._VehicleFK,
+			Row.EntryID,
+			Row.RouteFK,
+			Row.VehicleFK,
 			Row.StartTime,
-			Row._DriverFK,
+			Row.DriverFK,
 			Row.EndTime,
 			Row.EstimatedStartTime,
 			Row.EstimatedEndTime,
@@ -164,7 +164,6 @@ namespace ErpWeb.Services.Models
 			Row.CreatedOn,
 			Row.UpdatedBy,
 			Row.UpdatedOn,
-			Row.SysDataSP_Wrapper_Method,
 			Row.IsDeleted,
 			Row.SysRowVersion,
 			Row.SysRef,
