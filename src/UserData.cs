@@ -75,9 +75,9 @@ namespace ErpWeb.Services.Models
                 IsSubscribeToNewsLetter.ToString() +
                 "&" +
                 (string.IsNullOrEmpty(EmailGuid) ? "" : "EmailGuid=" + EmailGuid + "&") +
-                (string.IsNullOrEmpty(Password) ? "" : "Password=" + Password + "&") +
-                (string.IsNullOrEmpty(ReadOnlyPassword) ? "" : "ReadOnlyPassword=" + ReadOnlyPassword + "&") +
-                (string.IsNullOrEmpty(SmsPassword) ? "" : "SmsPassword=" + SmsPassword + "&") +
+                (string.IsNullOrEmpty(Password) ? "" : "Password=******&") +
+                (string.IsNullOrEmpty(ReadOnlyPassword) ? "" : "ReadOnlyPassword=******&") +
+                (string.IsNullOrEmpty(SmsPassword) ? "" : "SmsPassword=******&") +
                 (string.IsNullOrEmpty(ipAddress) ? "" : "ipAddress=" + ipAddress + "&") +
                 "IsEmployee=" +
                 IsEmployee.ToString() +
