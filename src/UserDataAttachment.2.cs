@@ -139,9 +139,9 @@ namespace ErpWeb.Services.Models
                     "AttachmentType/" + (this.AttachmentType.ToString()) + "/")
                 ) +
                 (!this.CreatedBy.HasValue ? "CreatedBy/0/" : "CreatedBy/" + (this.CreatedBy.ToString()) + "/") +
-                (!this.CreatedOn.HasValue ? "CreatedOn/0/" : "CreatedOn/" + (this.CreatedOn.ToString()) + "/") +
+                (!this.CreatedOn.HasValue ? "CreatedOn/0/" : "CreatedOn/" + (this.CreatedOn.Value.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture)) + "/") +
                 (!this.UpdatedBy.HasValue ? "UpdatedBy/0/" : "UpdatedBy/" + (this.UpdatedBy.ToString()) + "/") +
-                (!this.UpdatedOn.HasValue ? "UpdatedOn/0/" : "UpdatedOn/" + (this.UpdatedOn.ToString()) + "/") +
+                (!this.UpdatedOn.HasValue ? "UpdatedOn/0/" : "UpdatedOn/" + (this.UpdatedOn.Value.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture)) + "/") +
                 "IsDeleted/" + this.IsDeleted.ToString() + "/" +
                 "SysRowVersion/" + this.SysRowVersion.ToString() + "/" +
             (String.IsNullOrEmpty(this.SysRef) ? "SysRef/0" : "SysRef/" + this.SysRef + "/") +
