@@ -97,10 +97,18 @@ namespace ErpWeb.Services.Models
 
 
         #if REPEAT // built in UserTaxAuthority_Search.cs
+        private static string QuoteName(string name)
+        {
+            string[] parts = name.Split('.');
+            for (int i = 0; i < parts.Length; i++)
+                parts[i] = "[" + parts[i].Replace("]", "]]") + "]";
+            return string.Join(".", parts);
+        }
+
         public string Search()
         {
             return "exec "
-                + SysDataSP
+                + QuoteName(SysDataSP)
                 + " @sys_userEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
                 + ", @sys_SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
                 + (EntryID_1 == null ? "" : ", @EntryID_start = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))
