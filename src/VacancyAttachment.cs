@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TEMPDOO.cs
         public string _ModelName { get { return "VacancyAttachment"; } }
         public string _TableName { get { return "tbVacancyAttachment"; } }
-        public string _SelectSQL { get { return "select "+ _TableName + ".Entry_ID EntryID, "+ _TableName + ".Vacancy_FK VacancyFK, "+ _TableName + ".Filename Filename, "+ _TableName + ".File_Size FileSize, "+ _TableName + ".Mime_Type MimeType, "+ _TableName + ".Notes Notes, "+ _TableName + ".Attachment_Type AttachmentType, "+ _TableName + ".Created_By CreatedBy, "+ _TableName + ".Created_On CreatedOn, "+ _TableName + ".Updated_By UpdatedBy, "+ _TableName + ".Updated_On UpdatedOn, "+ _TableName + ".Deleted Deleted, "+ _TableName + ".SysRowVersion SysRowVersion, "+ _TableName + ".Sys_Ref SysRef from "+ _TableName; } }
+        public string _SelectSQL { get { return "select "+ _TableName + ".Entry_ID EntryID, "+ _TableName + ".Vacancy_FK VacancyFK, "+ _TableName + ".Filename Filename, "+ _TableName + ".File_Size FileSize, "+ _TableName + ".Mime_Type MimeType, "+ _TableName + ".Notes Notes, "+ _TableName + ".Attachment_Type AttachmentType, "+ _TableName + ".Created_By CreatedBy, "+ _TableName + ".Created_On CreatedOn, "+ _TableName + ".Updated_By UpdatedBy, "+ _TableName + ".Updated_On UpdatedOn, "+ _TableName + ".Deleted IsDeleted, "+ _TableName + ".SysRowVersion SysRowVersion, "+ _TableName + ".Sys_Ref SysRef from "+ _TableName; } }
         #endif
 
         #if REPEAT // built in TEMPDOO.cs
