@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace(Char.ConvertFromUtf32(38), "&amp;").Replace("+", "%2B").Replace("&", "\",\"").Replace(";", "").Replace("=", "\":\"");
+            return "{\"" + ToStringUrlParameters(withParents).Replace("{&", "{").Replace("&&}", "}").Trim('&').Replace("+", "%2B").Replace("&", "\",\"").Replace("=", "\":\"").Replace("\":\"{", "\":{\"").Replace("}\"", "\"}") + "\"}";
         }
         /// <summary>
         /// Creates a single-line string of parameters from the object.
