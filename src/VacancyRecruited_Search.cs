@@ -16,7 +16,12 @@ namespace ErpWeb.Services.Models
         public string SysDataSP
         {
             private get { return _SysDataSP; }
-            set { _SysDataSP = value; }
+            set
+            {
+                if (value == null || !System.Text.RegularExpressions.Regex.IsMatch(value, @"^\[?[A-Za-z_][A-Za-z0-9_]*\]?(\.\[?[A-Za-z_][A-Za-z0-9_]*\]?)?$"))
+                    throw new System.ArgumentException("Invalid procedure name.", "value");
+                _SysDataSP = value;
+            }
         }
 
         #endregion
