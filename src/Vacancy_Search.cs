@@ -232,6 +232,7 @@ namespace ErpWeb.Services.Models
                 + (NumberRequired_1 == null ? "" : ", @NumberRequired_1 = " + Utils.valNull(NumberRequired_1.ToString()))
                 + (NumberRequired_2 == null ? "" : ", @NumberRequired_2 = " + Utils.valNull(NumberRequired_2.ToString()))
                 + (TitleOfPosition_1 == null ? "" : ", @TitleOfPosition_1 = " + Utils.valNull(TitleOfPosition_1, false))
+                + (Notes_1 == null ? "" : ", @Notes_1 = " + Utils.valNull(Notes_1, false))
                 + (PreferredSex_1 == null ? "" : ", @PreferredSex_1 = " + Utils.valNull(PreferredSex_1, false))
                 + (MinAge_1 == null ? "" : ", @MinAge_1 = " + Utils.valNull(MinAge_1.ToString()))
                 + (MinAge_2 == null ? "" : ", @MinAge_2 = " + Utils.valNull(MinAge_2.ToString()))
