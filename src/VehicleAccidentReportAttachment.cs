@@ -424,17 +424,17 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "exec " + SysDataSP + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-            + (!EntryID_1.HasValue ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
+            + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
             + (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-            + (!VehicleAccidentReportFK_1.HasValue ? "" : "&VehicleAccidentReportFK_1=" + Utils.valNull(VehicleAccidentReportFK_1.ToString(), true))
-            + (!VehicleAccidentReportFK_2.HasValue ? "" : "&VehicleAccidentReportFK_2=" + Utils.valNull(VehicleAccidentReportFK_2.ToString(), true))
-            + (Filename_1 == null ? "" : "&Filename_1=" + Utils.valNull(Filename_1, false))
-            + (!FileSize_1.HasValue ? "" : "&FileSize_1=" + Utils.valNull(FileSize_1.ToString(), true))
-            + (!FileSize_2.HasValue ? "" : "&FileSize_2=" + Utils.valNull(FileSize_2.ToString(), true))
-            + (MimeType_1 == null ? "" : "&MimeType_1=" + Utils.valNull(MimeType_1, false))
-            + (Notes_1 == null ? "" : "&Notes_1=" + Utils.valNull(Notes_1, false))
-            + (!AttachmentType_1.HasValue ? "" : "&AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true))
-            + (!AttachmentType_2.HasValue ? "" : "&AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true))
+            + (!VehicleAccidentReportFK_1.HasValue ? "" : ",@VehicleAccidentReportFK_1=" + Utils.valNull(VehicleAccidentReportFK_1.ToString(), true))
+            + (!VehicleAccidentReportFK_2.HasValue ? "" : ",@VehicleAccidentReportFK_2=" + Utils.valNull(VehicleAccidentReportFK_2.ToString(), true))
+            + (Filename_1 == null ? "" : ",@Filename_1=" + Utils.valNull(Filename_1, false))
+            + (!FileSize_1.HasValue ? "" : ",@FileSize_1=" + Utils.valNull(FileSize_1.ToString(), true))
+            + (!FileSize_2.HasValue ? "" : ",@FileSize_2=" + Utils.valNull(FileSize_2.ToString(), true))
+            + (MimeType_1 == null ? "" : ",@MimeType_1=" + Utils.valNull(MimeType_1, false))
+            + (Notes_1 == null ? "" : ",@Notes_1=" + Utils.valNull(Notes_1, false))
+            + (!AttachmentType_1.HasValue ? "" : ",@AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true))
+            + (!AttachmentType_2.HasValue ? "" : ",@AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true))
             ;
         }
         #endif
