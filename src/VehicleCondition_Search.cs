@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
             return $@"SELECT * FROM {SysDataSP} WHERE UserFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")} AND SessionID = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")}" +
                 (!EntryID_1.HasValue ? "" : @"' AND P01 = '" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : @"' AND P02 = '" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-                (VehicleConditionName_1 == null ? "" : @"' AND P03 = '" + MyCode.Utils.valNull(VehicleConditionName_1, false));
+                (VehicleConditionName_1 == null ? "" : @"' AND P03 = '" + MyCode.Utils.ReplaceQuote(VehicleConditionName_1)) + "'";
         }
     }
 }
