@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
             ", @par3=" + Utils.valNull(search) + 
             ", @par4='" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" +
-            ", @par5='" + pageSize.ToString(CultureInfo.InvariantCulture);
+            ", @par5='" + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowFirst(int id, string search = "")
         {
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
             ", @par3=" + Utils.valNull(search) + 
             ", @par4='First'" +
-            ", @par5='" + id.ToString(CultureInfo.InvariantCulture);
+            ", @par5='" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowLast(int id, string search = "")
         {
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
             ", @par3=" + Utils.valNull(search) + 
             ", @par4='Last'" +
-            ", @par5='" + id.ToString(CultureInfo.InvariantCulture);
+            ", @par5='" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
             ", @par3=" + Utils.valNull(search) + 
             ", @par4='Previous'" +
-            ", @par5='" + id.ToString(CultureInfo.InvariantCulture);
+            ", @par5='" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowNext(int id, string search = "")
         {
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             ", @par2='" + Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "1").ToString() + "'" +
             ", @par3=" + Utils.valNull(search) + 
             ", @par4='Next'" +
-            ", @par5='" + id.ToString(CultureInfo.InvariantCulture);
+            ", @par5='" + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         #endregion
     }
@@ -244,10 +244,10 @@ namespace ErpWeb.Services.Models
             (!VehicleFK_2.HasValue ? "" : "', @par6='" + Utils.valNull(VehicleFK_2.ToString(), true)) +
             (!DriverFK_1.HasValue ? "" : "', @par7='" + Utils.valNull(DriverFK_1.ToString(), true)) +
             (!DriverFK_2.HasValue ? "" : "', @par8='" + Utils.valNull(DriverFK_2.ToString(), true)) +
-            (!StartDate_1.HasValue ? "" : "', @par9='" + Utils.valNull(Utils.ToDateString(StartDate_1))) +
-            (!StartDate_2.HasValue ? "" : "', @par10='" + Utils.valNull(Utils.ToDateString(StartDate_2))) +
-            (!EndDate_1.HasValue ? "" : "', @par11='" + Utils.valNull(Utils.ToDateString(EndDate_1))) +
-            (!EndDate_2.HasValue ? "" : "', @par12='" + Utils.valNull(Utils.ToDateString(EndDate_2)));
+            (!StartDate_1.HasValue ? "" : "', @par9='" + Utils.ToDateString(StartDate_1)) +
+            (!StartDate_2.HasValue ? "" : "', @par10='" + Utils.ToDateString(StartDate_2)) +
+            (!EndDate_1.HasValue ? "" : "', @par11='" + Utils.ToDateString(EndDate_1)) +
+            (!EndDate_2.HasValue ? "" : "', @par12='" + Utils.ToDateString(EndDate_2)) + "'";
         }
         #endregion
     }
