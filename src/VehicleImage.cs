@@ -75,16 +75,16 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "{"
-                            + "" + (EntryID >= 1 ? "\"entryID\":" + EntryID + "\"" : "NULL")
-                            + ((CapturedBy < 1) ? "" : withParents ? ",\"noncorporateCapturedBy\":" + NoncorporateCapturedBy.ToStringUrlParameters(withParents) + "" : ",\"capturedBy\":" + CapturedBy + "\"")
-                                        + ",\"dateCaptured\":\"" + DateCaptured + "\"" + ((!ProcessedBy.HasValue) ? "" : withParents ? ",\"noncorporateProcessedBy\":" + NoncorporateProcessedBy.ToStringUrlParameters(withParents) + "" : ",\"processedBy\":" + ProcessedBy + "\"")
+                            + "" + (EntryID >= 1 ? "\"entryID\":" + EntryID + "" : "NULL")
+                            + ((CapturedBy < 1) ? "" : withParents ? ",\"noncorporateCapturedBy\":" + NoncorporateCapturedBy.ToStringUrlParameters(withParents) + "" : ",\"capturedBy\":" + CapturedBy + "")
+                                        + ",\"dateCaptured\":\"" + DateCaptured + "\"" + ((!ProcessedBy.HasValue) ? "" : withParents ? ",\"noncorporateProcessedBy\":" + NoncorporateProcessedBy.ToStringUrlParameters(withParents) + "" : ",\"processedBy\":" + ProcessedBy + "")
                             + ""                + (!DateProcessed.HasValue ? ",\"dateProcessed\":NULL" : ",\"dateProcessed\":\"" + DateProcessed + "\"") + (string.IsNullOrEmpty(Filename) ? ",\"filename\":NULL" : ",\"filename\":\"" + Filename + "\"")
-                            + ""                + (!FileSize.HasValue ? ",\"fileSize\":NULL" : ",\"fileSize\":" + FileSize + "\"") + (string.IsNullOrEmpty(MimeType) ? ",\"mimeType\":NULL" : ",\"mimeType\":\"" + MimeType + "\"")
-                            + ""                + (string.IsNullOrEmpty(Notes) ? ",\"notes\":NULL" : ",\"notes\":\"" + Notes + "\"") + (!CreatedBy.HasValue ? ",\"createdBy\":NULL" : ",\"createdBy\":" + CreatedBy + "\"")
-                            + ""                + (!CreatedOn.HasValue ? ",\"createdOn\":NULL" : ",\"createdOn\":\"" + CreatedOn + "\"") + (!UpdatedBy.HasValue ? ",\"updatedBy\":NULL" : ",\"updatedBy\":" + UpdatedBy + "\"")
-                            + ""                + (!UpdatedOn.HasValue ? ",\"updatedOn\":NULL" : ",\"updatedOn\":\"" + UpdatedOn + "\"") + "" + ",\"isDeleted\":" + IsDeleted + ""
-                            + ",\"sysRowVersion\":" + SysRowVersion + "\""                             + (string.IsNullOrEmpty(SysRef) ? ",\"sysRef\":NULL" : ",\"sysRef\":\"" + SysRef + "\"") + (string.IsNullOrEmpty(GoogleStreetName) ? ",\"googleStreetName\":NULL" : ",\"googleStreetName\":\"" + GoogleStreetName + "\"")
-                            + ""                + (!Lat.HasValue ? ",\"lat\":NULL" : ",\"lat\":" + Lat + "\"") + (!Lng.HasValue ? ",\"lng\":NULL" : ",\"lng\":" + Lng + "\"")
+                            + ""                + (!FileSize.HasValue ? ",\"fileSize\":NULL" : ",\"fileSize\":" + FileSize + "") + (string.IsNullOrEmpty(MimeType) ? ",\"mimeType\":NULL" : ",\"mimeType\":\"" + MimeType + "\"")
+                            + ""                + (string.IsNullOrEmpty(Notes) ? ",\"notes\":NULL" : ",\"notes\":\"" + Notes + "\"") + (!CreatedBy.HasValue ? ",\"createdBy\":NULL" : ",\"createdBy\":" + CreatedBy + "")
+                            + ""                + (!CreatedOn.HasValue ? ",\"createdOn\":NULL" : ",\"createdOn\":\"" + CreatedOn + "\"") + (!UpdatedBy.HasValue ? ",\"updatedBy\":NULL" : ",\"updatedBy\":" + UpdatedBy + "")
+                            + ""                + (!UpdatedOn.HasValue ? ",\"updatedOn\":NULL" : ",\"updatedOn\":\"" + UpdatedOn + "\"") + "" + ",\"isDeleted\":" + (IsDeleted ? "true" : "false") + ""
+                            + ",\"sysRowVersion\":" + SysRowVersion + ""                             + (string.IsNullOrEmpty(SysRef) ? ",\"sysRef\":NULL" : ",\"sysRef\":\"" + SysRef + "\"") + (string.IsNullOrEmpty(GoogleStreetName) ? ",\"googleStreetName\":NULL" : ",\"googleStreetName\":\"" + GoogleStreetName + "\"")
+                            + ""                + (!Lat.HasValue ? ",\"lat\":NULL" : ",\"lat\":" + Lat + "") + (!Lng.HasValue ? ",\"lng\":NULL" : ",\"lng\":" + Lng + "")
                             + "}"
                         ;
         } // ./ function _toStringUrlParameters
