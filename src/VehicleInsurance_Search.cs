@@ -346,31 +346,32 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return string.Concat(new string[23]
+			return string.Concat(new string[24]
 			{
 				"{\"P\":\"",
 				SysDataSP,
 				"\",\"Filters\":[{\"N\":\"UserEntryID\",\"V\":\"",
 				Utils.GetSessionValue(Sessions.UserEntryID, ""),
 				"\"},{\"N\":\"ClientCode\",\"V\":\"",
-				Utils.GetSessionValue(Sessions.SessionID, ""),
-				EntryID_1.HasValue ? ",{\"N\":\"VehicleInsurance_Entry.EntryID_1\",\"V\":" + Utils.valNull(EntryID_1.ToString(), true) : "",
-				(!EntryID_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.EntryID_2\",\"V\":" + Utils.valNull(EntryID_2.ToString(), true),
-				(!VehicleFK_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.VehicleFK_1\",\"V\":" + Utils.valNull(VehicleFK_1.ToString(), true),
-				(!VehicleFK_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.VehicleFK_2\",\"V\":" + Utils.valNull(VehicleFK_2.ToString(), true),
-				(!InsuranceCompany_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.InsuranceCompany_1\",\"V\":" + Utils.valNull(InsuranceCompany_1.ToString(), true),
-				(!InsuranceCompany_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.InsuranceCompany_2\",\"V\":" + Utils.valNull(InsuranceCompany_2.ToString(), true),
-				(!InsuranceTypeFK_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.InsuranceTypeFK_1\",\"V\":" + Utils.valNull(InsuranceTypeFK_1.ToString(), true),
-				(!InsuranceTypeFK_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.InsuranceTypeFK_2\",\"V\":" + Utils.valNull(InsuranceTypeFK_2.ToString(), true),
-				(!CoverageStartDate_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.CoverageStartDate_1\",\"V\":" + Utils.valNull(Utils.ToDateString(CoverageStartDate_1)),
-				(!CoverageStartDate_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.CoverageStartDate_2\",\"V\":" + Utils.valNull(Utils.ToDateString(CoverageStartDate_2)),
-				(!CoverageExpiryDate_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.CoverageExpiryDate_1\",\"V\":" + Utils.valNull(Utils.ToDateString(CoverageExpiryDate_1)),
-				(!CoverageExpiryDate_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.CoverageExpiryDate_2\",\"V\":" + Utils.valNull(Utils.ToDateString(CoverageExpiryDate_2)),
-				(InsuranceRef_1 == null) ? "" : ",{\"N\":\"VehicleInsurance_Entry.InsuranceRef_1\",\"V\":" + Utils.valNull(InsuranceRef_1, false),
-				(!BillDetailsFK_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.BillDetailsFK_1\",\"V\":" + Utils.valNull(BillDetailsFK_1.ToString(), true),
-				(!BillDetailsFK_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.BillDetailsFK_2\",\"V\":" + Utils.valNull(BillDetailsFK_2.ToString(), true),
-				(!VehicleTypeFK_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.VehicleTypeFK_1\",\"V\":" + Utils.valNull(VehicleTypeFK_1.ToString(), true),
-				(!VehicleTypeFK_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.VehicleTypeFK_2\",\"V\":" + Utils.valNull(VehicleTypeFK_2.ToString(), true)
+				Utils.GetSessionValue(Sessions.SessionID, "") + "\"}",
+				EntryID_1.HasValue ? ",{\"N\":\"VehicleInsurance_Entry.EntryID_1\",\"V\":" + Utils.valNull(EntryID_1.ToString(), true) + "}" : "",
+				(!EntryID_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.EntryID_2\",\"V\":" + Utils.valNull(EntryID_2.ToString(), true) + "}",
+				(!VehicleFK_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.VehicleFK_1\",\"V\":" + Utils.valNull(VehicleFK_1.ToString(), true) + "}",
+				(!VehicleFK_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.VehicleFK_2\",\"V\":" + Utils.valNull(VehicleFK_2.ToString(), true) + "}",
+				(!InsuranceCompany_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.InsuranceCompany_1\",\"V\":" + Utils.valNull(InsuranceCompany_1.ToString(), true) + "}",
+				(!InsuranceCompany_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.InsuranceCompany_2\",\"V\":" + Utils.valNull(InsuranceCompany_2.ToString(), true) + "}",
+				(!InsuranceTypeFK_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.InsuranceTypeFK_1\",\"V\":" + Utils.valNull(InsuranceTypeFK_1.ToString(), true) + "}",
+				(!InsuranceTypeFK_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.InsuranceTypeFK_2\",\"V\":" + Utils.valNull(InsuranceTypeFK_2.ToString(), true) + "}",
+				(!CoverageStartDate_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.CoverageStartDate_1\",\"V\":" + Utils.valNull(Utils.ToDateString(CoverageStartDate_1)) + "}",
+				(!CoverageStartDate_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.CoverageStartDate_2\",\"V\":" + Utils.valNull(Utils.ToDateString(CoverageStartDate_2)) + "}",
+				(!CoverageExpiryDate_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.CoverageExpiryDate_1\",\"V\":" + Utils.valNull(Utils.ToDateString(CoverageExpiryDate_1)) + "}",
+				(!CoverageExpiryDate_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.CoverageExpiryDate_2\",\"V\":" + Utils.valNull(Utils.ToDateString(CoverageExpiryDate_2)) + "}",
+				(InsuranceRef_1 == null) ? "" : ",{\"N\":\"VehicleInsurance_Entry.InsuranceRef_1\",\"V\":" + Utils.valNull(InsuranceRef_1, false) + "}",
+				(!BillDetailsFK_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.BillDetailsFK_1\",\"V\":" + Utils.valNull(BillDetailsFK_1.ToString(), true) + "}",
+				(!BillDetailsFK_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.BillDetailsFK_2\",\"V\":" + Utils.valNull(BillDetailsFK_2.ToString(), true) + "}",
+				(!VehicleTypeFK_1.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.VehicleTypeFK_1\",\"V\":" + Utils.valNull(VehicleTypeFK_1.ToString(), true) + "}",
+				(!VehicleTypeFK_2.HasValue) ? "" : ",{\"N\":\"VehicleInsurance_Entry.VehicleTypeFK_2\",\"V\":" + Utils.valNull(VehicleTypeFK_2.ToString(), true) + "}",
+				"]}"
 			});
 		}
 	}
