@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         {
             return (ToStringUrlParameters(withParents)
                                                 .Replace(@"?", @"{")
-                                                .Replace(@"&", @"?")
+                                                .Replace(@"&amp;", @"}")
                                                 .Replace(@"=", @":")
                                                 .Replace(@"&", @",")
                                                 .Replace(@"Vehicle License ", @"VehicleLicense")
