@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
                    + @", ""Search"": """ + SearchText(search) + @""""
                    + @", ""Action"": ""DATALIST"""
                    + @", ""PageNo"": " + pageNo.ToString(CultureInfo.InvariantCulture)
-                   + @", ""PageSize"": " + pageSize.ToString(CultureInfo.InvariantCulture);
+                   + @", ""PageSize"": " + pageSize.ToString(CultureInfo.InvariantCulture) + "}'";
         }
 
         public static string RowFirst(int id, string search = "")
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
                    + @", ""SessionID"": """ + Utils.GetSessionValue(Sessions.SessionID, "1") + @""""
                    + @", ""Search"": """ + SearchText(search) + @""""
                    + @", ""Action"": ""DATAFIRST"""
-                   + @", ""Id"": " + id.ToString(CultureInfo.InvariantCulture);
+                   + @", ""Id"": " + id.ToString(CultureInfo.InvariantCulture) + "}'";
 
         }
 
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models
                    + @", ""SessionID"": """ + Utils.GetSessionValue(Sessions.SessionID, "1") + @""""
                    + @", ""Search"": """ + SearchText(search) + @""""
                    + @", ""Action"": ""DATALAST"""
-                   + @", ""Id"": " + id.ToString(CultureInfo.InvariantCulture);
+                   + @", ""Id"": " + id.ToString(CultureInfo.InvariantCulture) + "}'";
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
                    + @", ""SessionID"": """ + Utils.GetSessionValue(Sessions.SessionID, "1") + @""""
                    + @", ""Search"": """ + SearchText(search) + @""""
                    + @", ""Action"": ""DATAPREVIOUS"""
-                   + @", ""Id"": " + id.ToString(CultureInfo.InvariantCulture);
+                   + @", ""Id"": " + id.ToString(CultureInfo.InvariantCulture) + "}'";
         }
 
         public static string RowNext(int id, string search = "")
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
                    + @", ""SessionID"": """ + Utils.GetSessionValue(Sessions.SessionID, "1") + @""""
                    + @", ""Search"": """ + SearchText(search) + @""""
                    + @", ""Action"": ""DATANEXT"""
-                   + @", ""Id"": " + id.ToString(CultureInfo.InvariantCulture);
+                   + @", ""Id"": " + id.ToString(CultureInfo.InvariantCulture) + "}'";
         }
 
         private static string SearchText(string search)
