@@ -167,21 +167,21 @@ namespace ErpWeb.Services.Models
         {
             return $"{SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}'," +
                 $"'{Utils.GetSessionValue(Sessions.SessionID)}'" +
-                $"{(EntryID_1 == null ? string.Empty : $",{ Utils.valNull(EntryID_1.ToString(), true)}" )}" +
-                $"{(EntryID_2 == null ? string.Empty : $",{ Utils.valNull(EntryID_2.ToString(), true)}" )}" +
-                $"{(ProcessingActionFK_1 == null ? string.Empty : $",{ Utils.valNull(ProcessingActionFK_1.ToString(), true)}" )}" +
-                $"{(ProcessingActionFK_2 == null ? string.Empty : $",{ Utils.valNull(ProcessingActionFK_2.ToString(), true)}" )}" +
-                $"{(ParentFK_1 == null ? string.Empty : $",{ Utils.valNull(ParentFK_1.ToString(), true)}" )}" +
-                $"{(ParentFK_2 == null ? string.Empty : $",{ Utils.valNull(ParentFK_2.ToString(), true)}" )}" +
-                $"{(ActionBy_1 == null ? string.Empty : $",{ Utils.valNull(ActionBy_1.ToString(), true)}" )}" +
-                $"{(ActionBy_2 == null ? string.Empty : $",{ Utils.valNull(ActionBy_2.ToString(), true)}" )}" +
-                $"{(ActionRequired_1 == null ? string.Empty : $",{ Utils.valNull(ActionRequired_1, false)}" )}" +
-                $"{(ExpectedDuration_1 == null ? string.Empty : $",{ Utils.valNull(ExpectedDuration_1.ToString(), true)}" )}" +
-                $"{(ExpectedDuration_2 == null ? string.Empty : $",{ Utils.valNull(ExpectedDuration_2.ToString(), true)}" )}" +
-                $"{(DurationUnit_1 == null ? string.Empty : $",{ Utils.valNull(DurationUnit_1.ToString(), true)}" )}" +
-                $"{(DurationUnit_2 == null ? string.Empty : $",{ Utils.valNull(DurationUnit_2.ToString(), true)}" )}" +
-                $"{(SortOrder_1 == null ? string.Empty : $",{ Utils.valNull(SortOrder_1, false)}" )}" +
-                $"{(IsRequired_1 == null ? string.Empty : $",{ Utils.valNull(IsRequired_1.ToString(), true)}" )}"
+                $"{(EntryID_1 == null ? ",NULL" : $",{ Utils.valNull(EntryID_1.ToString(), true)}" )}" +
+                $"{(EntryID_2 == null ? ",NULL" : $",{ Utils.valNull(EntryID_2.ToString(), true)}" )}" +
+                $"{(ProcessingActionFK_1 == null ? ",NULL" : $",{ Utils.valNull(ProcessingActionFK_1.ToString(), true)}" )}" +
+                $"{(ProcessingActionFK_2 == null ? ",NULL" : $",{ Utils.valNull(ProcessingActionFK_2.ToString(), true)}" )}" +
+                $"{(ParentFK_1 == null ? ",NULL" : $",{ Utils.valNull(ParentFK_1.ToString(), true)}" )}" +
+                $"{(ParentFK_2 == null ? ",NULL" : $",{ Utils.valNull(ParentFK_2.ToString(), true)}" )}" +
+                $"{(ActionBy_1 == null ? ",NULL" : $",{ Utils.valNull(ActionBy_1.ToString(), true)}" )}" +
+                $"{(ActionBy_2 == null ? ",NULL" : $",{ Utils.valNull(ActionBy_2.ToString(), true)}" )}" +
+                $"{(ActionRequired_1 == null ? ",NULL" : $",{ Utils.valNull(ActionRequired_1, false)}" )}" +
+                $"{(ExpectedDuration_1 == null ? ",NULL" : $",{ Utils.valNull(ExpectedDuration_1.ToString(), true)}" )}" +
+                $"{(ExpectedDuration_2 == null ? ",NULL" : $",{ Utils.valNull(ExpectedDuration_2.ToString(), true)}" )}" +
+                $"{(DurationUnit_1 == null ? ",NULL" : $",{ Utils.valNull(DurationUnit_1.ToString(), true)}" )}" +
+                $"{(DurationUnit_2 == null ? ",NULL" : $",{ Utils.valNull(DurationUnit_2.ToString(), true)}" )}" +
+                $"{(SortOrder_1 == null ? ",NULL" : $",{ Utils.valNull(SortOrder_1, false)}" )}" +
+                $"{(IsRequired_1 == null ? ",NULL" : $",{ Utils.valNull(IsRequired_1.ToString(), true)}" )}"
                 ;
         }
         #endif
