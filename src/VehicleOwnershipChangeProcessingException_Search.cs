@@ -76,19 +76,19 @@ namespace ErpWeb.Services.Models
         {
             string sql = "exec " + SysDataSP + " 'VehicleOwnershipChangeProcessingException', '1=1 " +
                 " and SessionUserEntryID = " + MyCode.Utils.GetSessionValue<int>(Sessions.UserEntryID) +
-                " and SessionID = '" + MyCode.Utils.GetSessionValue<string>(Sessions.SessionID) + "' " +
+                " and SessionID = ''" + MyCode.Utils.GetSessionValue<string>(Sessions.SessionID) + "'' " +
                 (EntryID_1 == null ? "" : " and EntryID >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : " and EntryID <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
                 (VehicleOwnershipChangeFK_1 == null ? "" : " and VehicleOwnershipChangeFK >= " + MyCode.Utils.valNull(VehicleOwnershipChangeFK_1.ToString(), true)) +
                 (VehicleOwnershipChangeFK_2 == null ? "" : " and VehicleOwnershipChangeFK <= " + MyCode.Utils.valNull(VehicleOwnershipChangeFK_2.ToString(), true)) +
                 (ExceptionTypeFK_1 == null ? "" : " and ExceptionTypeFK >= " + MyCode.Utils.valNull(ExceptionTypeFK_1.ToString(), true)) +
                 (ExceptionTypeFK_2 == null ? "" : " and ExceptionTypeFK <= " + MyCode.Utils.valNull(ExceptionTypeFK_2.ToString(), true)) +
-                (DateRaised_1 == null ? "" : " and cast(DateRaised as date) >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_1))) +
-                (DateRaised_2 == null ? "" : " and cast(DateRaised as date) <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_2))) +
-                (DateResolved_1 == null ? "" : " and cast(DateResolved as date) >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_1))) +
-                (DateResolved_2 == null ? "" : " and cast(DateResolved as date) <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_2))) +
-                (ExceptionNotes_1 == null ? "" : " and ExceptionNotes like " + MyCode.Utils.valNull(ExceptionNotes_1, false)) +
-                (ResolutionNotes_1 == null ? "" : " and ResolutionNotes like " + MyCode.Utils.valNull(ResolutionNotes_1, false));
+                (DateRaised_1 == null ? "" : " and cast(DateRaised as date) >= " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_1)))) +
+                (DateRaised_2 == null ? "" : " and cast(DateRaised as date) <= " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_2)))) +
+                (DateResolved_1 == null ? "" : " and cast(DateResolved as date) >= " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_1)))) +
+                (DateResolved_2 == null ? "" : " and cast(DateResolved as date) <= " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_2)))) +
+                (ExceptionNotes_1 == null ? "" : " and ExceptionNotes like " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(ExceptionNotes_1, false))) +
+                (ResolutionNotes_1 == null ? "" : " and ResolutionNotes like " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(ResolutionNotes_1, false))) + "'";
             return sql;
         }
     }
