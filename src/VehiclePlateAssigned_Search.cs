@@ -2,6 +2,7 @@ namespace ErpWeb.Services.Models
 {
     using System;
     using System.ComponentModel.DataAnnotations;
+    using System.Text.RegularExpressions;
 
     public class VehiclePlateAssigned_Search
     {
@@ -166,7 +167,15 @@ namespace ErpWeb.Services.Models
         public string SysDataSP
         {
             private get => this.sysDataSp;
-            set => this.sysDataSp = value;
+            set
+            {
+                if (value != null && !Regex.IsMatch(value, "^[A-Za-z0-9_.\\[\\]]+$"))
+                {
+                    throw new ArgumentException("Invalid procedure name.", nameof(value));
+                }
+
+                this.sysDataSp = value;
+            }
         }
 
         public string Search()
