@@ -43,11 +43,12 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents)
+            return System.Text.RegularExpressions.Regex.Replace(
+                ToStringUrlParameters(withParents)
                 .Replace("parm=", "")
                 .Replace("~Parms/", "")
-                .Replace("://", "~~~")
-                .Replace("/", "")
+                .Replace("://", "~~~"),
+                "/(?=['{/~]|$)", "")
                 .Replace("~~~", "://");
         }
 
