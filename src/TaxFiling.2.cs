@@ -168,9 +168,9 @@ namespace ErpWeb.Services.Models
     {
       if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
       {
-        sqlFilter = " WHERE " + sqlFilter;
+        sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
       }
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingDetails>)await DTO.TaxFilingDetails("SELECT * FROM tbTaxFilingDetails WHERE TaxFilingFK=" + this.EntryID.ToString() + sqlFilter + "  ORDER BY EntryID ASC ");
+      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingDetails>)await DTO.TaxFilingDetails("SELECT * FROM tbTaxFilingDetails WHERE TaxFilingFK=" + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + "  ORDER BY EntryID ASC "));
     }
     
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingParties>> TaxFilingPartiesTaxFilingFKs(string sqlFilter = "")
@@ -182,18 +182,18 @@ namespace ErpWeb.Services.Models
     {
       if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
       {
-        sqlFilter = " WHERE " + sqlFilter;
+        sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
       }
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessing>)await DTO.TaxFilingProcessing("SELECT * FROM tbTaxFilingProcessing WHERE TaxFilingFK=" + this.EntryID.ToString() + sqlFilter + "  ORDER BY EntryID ASC ");
+      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessing>)await DTO.TaxFilingProcessing("SELECT * FROM tbTaxFilingProcessing WHERE TaxFilingFK=" + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + "  ORDER BY EntryID ASC "));
     }
     
     public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessingException>> TaxFilingProcessingExceptionTaxFilingFKs(string sqlFilter = "")
     {
       if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by"))
       {
-        sqlFilter = " WHERE " + sqlFilter;
+        sqlFilter = " AND " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
       }
-      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessingException>)await DTO.TaxFilingProcessingException("SELECT * FROM tbTaxFilingProcessingException WHERE TaxFilingFK=" + this.EntryID.ToString() + sqlFilter + "  ORDER BY EntryID ASC ");
+      return (System.Collections.Generic.ICollection<ErpWeb.Services.Models.TaxFilingProcessingException>)await DTO.TaxFilingProcessingException("SELECT * FROM tbTaxFilingProcessingException WHERE TaxFilingFK=" + this.EntryID.ToString() + (sqlFilter.Trim().ToLower().StartsWith("order by") ? " " + sqlFilter : sqlFilter + "  ORDER BY EntryID ASC "));
     }
     
     [System.ComponentModel.DataAnnotations.Schema.InverseProperty("TaxFilingCustomerTaxAuthorityFKs")]
