@@ -61,13 +61,13 @@ namespace ErpWeb.Services.Models
             return "" +
                 "{" +
                 (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString()+ ",") +
-                (string.IsNullOrEmpty(TaxNoticeAttachmentTypeName) ? "\"TaxNoticeAttachmentTypeName\":null,"  : "\"TaxNoticeAttachmentTypeName\":\"" + TaxNoticeAttachmentTypeName+ ",") +
-                "\"IsRequired\":" + IsRequired.ToString()+ "," +
+                (string.IsNullOrEmpty(TaxNoticeAttachmentTypeName) ? "\"TaxNoticeAttachmentTypeName\":null,"  : "\"TaxNoticeAttachmentTypeName\":\"" + TaxNoticeAttachmentTypeName+ "\",") +
+                "\"IsRequired\":" + (IsRequired ? "true" : "false")+ "," +
                 (CreatedBy.HasValue ? "\"CreatedBy\":" + CreatedBy.ToString()+ ","  : "\"CreatedBy\":null,") +
-                (!CreatedOn.HasValue ? "\"CreatedOn\":null,"  : "\"CreatedOn\":\"" + CreatedOn.ToString()+ ",") +
+                (!CreatedOn.HasValue ? "\"CreatedOn\":null,"  : "\"CreatedOn\":\"" + CreatedOn.ToString()+ "\",") +
                 (!UpdatedBy.HasValue ? "\"UpdatedBy\":null,"  : "\"UpdatedBy\":" + UpdatedBy.ToString()+ ",") +
-                (!UpdatedOn.HasValue ? "\"UpdatedOn\":null,"  : "\"UpdatedOn\":\"" + UpdatedOn.ToString()+ ",") +
-                "\"IsDeleted\":" + IsDeleted.ToString()+ "," +
+                (!UpdatedOn.HasValue ? "\"UpdatedOn\":null,"  : "\"UpdatedOn\":\"" + UpdatedOn.ToString()+ "\",") +
+                "\"IsDeleted\":" + (IsDeleted ? "true" : "false")+ "," +
                 "\"SysRowVersion\":" + SysRowVersion.ToString()+
                   "}";
         }
