@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson( bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("\"\"", "null").Replace("\"SysRowVersion\":0,", "{").Replace("\"_TaxNoticeAttachmentListCount\":0,", "").Replace("\"isExpanded\":false,", "").Replace("\"ErpRuleValidationElementCount\":0,", "");
+            return ToStringUrlParameters(withParents).Replace("\"\"", "null").Replace("\"SysRowVersion\":0,", "").Replace("\"_TaxNoticeAttachmentListCount\":0,", "").Replace("\"isExpanded\":false,", "").Replace("\"ErpRuleValidationElementCount\":0,", "");
         }
         public string ToStringUrlParameters(bool withParents = false)
         {
@@ -72,14 +72,14 @@ namespace ErpWeb.Services.Models
                 (!ReceivedBy.HasValue ? ""
                 : withParents ? "\"ReceivedBy\":{" + CustomerReceivedBy.ToStringUrlParameters(withParents) + "},"
                 : "\"ReceivedBy\":" + ReceivedBy.ToString()+ ",") +
-                (string.IsNullOrEmpty(Notes) ? "\"Notes\":null,"  : "\"Notes\":\"" + Notes+ ",") +
+                (string.IsNullOrEmpty(Notes) ? "\"Notes\":null,"  : "\"Notes\":\"" + Notes.Replace("\\", "\\\\").Replace("\"", "\\\"")+ "\",") +
                 (!CreatedBy.HasValue ? "\"CreatedBy\":null,"  : "\"CreatedBy\":" + CreatedBy.ToString()+ ",") +
-                (!CreatedOn.HasValue ? "\"CreatedOn\":null,"  : "\"CreatedOn\":\"" + CreatedOn.ToString()+ ",") +
+                (!CreatedOn.HasValue ? "\"CreatedOn\":null,"  : "\"CreatedOn\":\"" + CreatedOn.ToString()+ "\",") +
                 (!UpdatedBy.HasValue ? "\"UpdatedBy\":null,"  : "\"UpdatedBy\":" + UpdatedBy.ToString()+ ",") +
-                (!UpdatedOn.HasValue ? "\"UpdatedOn\":null,"  : "\"UpdatedOn\":\"" + UpdatedOn.ToString()+ ",") +
+                (!UpdatedOn.HasValue ? "\"UpdatedOn\":null,"  : "\"UpdatedOn\":\"" + UpdatedOn.ToString()+ "\",") +
                 "\"IsDeleted\":" + IsDeleted.ToString()+ "," +
                 "\"SysRowVersion\":" + SysRowVersion.ToString()+ "," +
-                (string.IsNullOrEmpty(SysRef) ? "\"SysRef\":null"  : "\"SysRef\":\"" + SysRef+ ",") +
+                (string.IsNullOrEmpty(SysRef) ? "\"SysRef\":null"  : "\"SysRef\":\"" + SysRef+ "\"") +
                   "}";
         }
 
