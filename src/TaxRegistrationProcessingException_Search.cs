@@ -108,18 +108,18 @@ namespace ErpWeb.Services.Models
             string search = "";
             search = search
              + " '" + SysDataSP + "', '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-(EntryID_1.HasValue ? (" " + "@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString())) : "") +
-(EntryID_2.HasValue ? (" " + "@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString())) : "") +
-(CustomerTaxAuthorityFK_1.HasValue ? (" " + "@CustomerTaxAuthorityFK_1=" + MyCode.Utils.valNull(CustomerTaxAuthorityFK_1.ToString())) : "") +
-(CustomerTaxAuthorityFK_2.HasValue ? (" " + "@CustomerTaxAuthorityFK_2=" + MyCode.Utils.valNull(CustomerTaxAuthorityFK_2.ToString())) : "") +
-(ExceptionTypeFK_1.HasValue ? (" " + "@ExceptionTypeFK_1=" + MyCode.Utils.valNull(ExceptionTypeFK_1.ToString())) : "") +
-(ExceptionTypeFK_2.HasValue ? (" " + "@ExceptionTypeFK_2=" + MyCode.Utils.valNull(ExceptionTypeFK_2.ToString())) : "") +
-(DateRaised_1.HasValue ? (" " + "@DateRaised_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_1))) : "") +
-(DateRaised_2.HasValue ? (" " + "@DateRaised_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_2))) : "") +
-(DateResolved_1.HasValue ? (" " + "@DateResolved_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_1))) : "") +
-(DateResolved_2.HasValue ? (" " + "@DateResolved_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_2))) : "") +
-(ExceptionNotes_1 != null ? (" " + "@ExceptionNotes_1=" + MyCode.Utils.valNull(ExceptionNotes_1, false)) : "") +
-(ResolutionNotes_1 != null ? (" " + "@ResolutionNotes_1=" + MyCode.Utils.valNull(ResolutionNotes_1, false)) : "")
+(EntryID_1.HasValue ? (", " + "@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString())) : "") +
+(EntryID_2.HasValue ? (", " + "@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString())) : "") +
+(CustomerTaxAuthorityFK_1.HasValue ? (", " + "@CustomerTaxAuthorityFK_1=" + MyCode.Utils.valNull(CustomerTaxAuthorityFK_1.ToString())) : "") +
+(CustomerTaxAuthorityFK_2.HasValue ? (", " + "@CustomerTaxAuthorityFK_2=" + MyCode.Utils.valNull(CustomerTaxAuthorityFK_2.ToString())) : "") +
+(ExceptionTypeFK_1.HasValue ? (", " + "@ExceptionTypeFK_1=" + MyCode.Utils.valNull(ExceptionTypeFK_1.ToString())) : "") +
+(ExceptionTypeFK_2.HasValue ? (", " + "@ExceptionTypeFK_2=" + MyCode.Utils.valNull(ExceptionTypeFK_2.ToString())) : "") +
+(DateRaised_1.HasValue ? (", " + "@DateRaised_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_1))) : "") +
+(DateRaised_2.HasValue ? (", " + "@DateRaised_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateRaised_2))) : "") +
+(DateResolved_1.HasValue ? (", " + "@DateResolved_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_1))) : "") +
+(DateResolved_2.HasValue ? (", " + "@DateResolved_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(DateResolved_2))) : "") +
+(ExceptionNotes_1 != null ? (", " + "@ExceptionNotes_1=" + MyCode.Utils.valNull(ExceptionNotes_1, false)) : "") +
+(ResolutionNotes_1 != null ? (", " + "@ResolutionNotes_1=" + MyCode.Utils.valNull(ResolutionNotes_1, false)) : "")
              ;
 
             return search;
