@@ -221,7 +221,7 @@ From
 				if (PaymentFrequencyFK < 1) {
 					return null;
 				}
-				if (_FrequencyPaymentFrequencyFK == null) { _FrequencyPaymentFrequencyFK = DTO.Frequency_X("EXEC dbo.AfterLogin @FilterSQL = ';Where EntryID = " + PaymentFrequencyFK.ToString()).FirstOrDefault(); }
+				if (_FrequencyPaymentFrequencyFK == null) { _FrequencyPaymentFrequencyFK = DTO.Frequency_X("EXEC dbo.AfterLogin @FilterSQL = ';Where EntryID = " + PaymentFrequencyFK.ToString() + "'").FirstOrDefault(); }
 				return _FrequencyPaymentFrequencyFK;
 			}
 		}
@@ -233,7 +233,7 @@ From
 				if (AccountChartFK == null) {
 					return null;
 				}
-				if (_GLChartAccountChartFK == null) { _GLChartAccountChartFK = DTO.GLChart_X("EXEC dbo.AfterLogin @FilterSQL = ';Where EntryID = " + AccountChartFK.ToString()).FirstOrDefault(); }
+				if (_GLChartAccountChartFK == null) { _GLChartAccountChartFK = DTO.GLChart_X("EXEC dbo.AfterLogin @FilterSQL = ';Where EntryID = " + AccountChartFK.ToString() + "'").FirstOrDefault(); }
 				return _GLChartAccountChartFK;
 			}
 		}
