@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
-                var cmd = new SqlCommand(new EventsFare()._SelectSQL.Trim() + " WHERE T.ticketTypeENT = " + this.EntryID, cn);
+                var cmd = new SqlCommand(new EventsFare()._SelectSQL.Trim() + " WHERE T.ticketTypeENT = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), cn);
                 cmd.Parameters.Add("@WhereClause", SqlDbType.NVarChar).Value = sqlFilter;
                 cmd.Parameters.Add("@OffsetNum", SqlDbType.BigInt).Value = 0;
                 cmd.Parameters.Add("@LimitNum", SqlDbType.BigInt).Value = 9999;
@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
-                var cmd = new SqlCommand(new EventsTicket()._SelectSQL.Trim() + " WHERE T.ticketTypeENT = " + this.EntryID, cn);
+                var cmd = new SqlCommand(new EventsTicket()._SelectSQL.Trim() + " WHERE T.ticketTypeENT = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), cn);
                 cmd.Parameters.Add("@WhereClause", SqlDbType.NVarChar).Value = sqlFilter;
                 cmd.Parameters.Add("@OffsetNum", SqlDbType.BigInt).Value = 0;
                 cmd.Parameters.Add("@LimitNum", SqlDbType.BigInt).Value = 9999;
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
-                var cmd = new SqlCommand(new RouteFare()._SelectSQL.Trim() + " WHERE T.ticketTypeENT = " + this.EntryID, cn);
+                var cmd = new SqlCommand(new RouteFare()._SelectSQL.Trim() + " WHERE T.ticketTypeENT = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), cn);
                 cmd.Parameters.Add("@WhereClause", SqlDbType.NVarChar).Value = sqlFilter;
                 cmd.Parameters.Add("@OffsetNum", SqlDbType.BigInt).Value = 0;
                 cmd.Parameters.Add("@LimitNum", SqlDbType.BigInt).Value = 9999;
@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
             using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
-                var cmd = new SqlCommand(new TripTicket()._SelectSQL.Trim() + " WHERE T.ticketTypeENT = " + this.EntryID, cn);
+                var cmd = new SqlCommand(new TripTicket()._SelectSQL.Trim() + " WHERE T.ticketTypeENT = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), cn);
                 cmd.Parameters.Add("@WhereClause", SqlDbType.NVarChar).Value = sqlFilter;
                 cmd.Parameters.Add("@OffsetNum", SqlDbType.BigInt).Value = 0;
                 cmd.Parameters.Add("@LimitNum", SqlDbType.BigInt).Value = 9999;
@@ -283,7 +283,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
             + (EntryID_1 != null ? (",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
             + (EntryID_2 != null ? (",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "")
-            + (TicketTypeName_1 != null ? (",@TicketTypeName_1" + Utils.valNull(TicketTypeName_1, false)) : "");
+            + (TicketTypeName_1 != null ? (",@TicketTypeName_1=" + Utils.valNull(TicketTypeName_1, false)) : "");
         }
         #endif
     }
