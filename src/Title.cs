@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
-                var cmd = new SqlCommand(new Employee()._SelectSQL.Trim() + " WHERE T.titleENT = " + this.EntryID, cn);
+                var cmd = new SqlCommand(new Employee()._SelectSQL.Trim() + " WHERE T.titleENT = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), cn);
                 cmd.Parameters.Add("@WhereClause", SqlDbType.NVarChar).Value = sqlFilter;
                 cmd.Parameters.Add("@OffsetNum", SqlDbType.BigInt).Value = 0;
                 cmd.Parameters.Add("@LimitNum", SqlDbType.BigInt).Value = 9999;
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
-                var cmd = new SqlCommand(new Noncorporate()._SelectSQL.Trim() + " WHERE T.titleENT = " + this.EntryID, cn);
+                var cmd = new SqlCommand(new Noncorporate()._SelectSQL.Trim() + " WHERE T.titleENT = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), cn);
                 cmd.Parameters.Add("@WhereClause", SqlDbType.NVarChar).Value = sqlFilter;
                 cmd.Parameters.Add("@OffsetNum", SqlDbType.BigInt).Value = 0;
                 cmd.Parameters.Add("@LimitNum", SqlDbType.BigInt).Value = 9999;
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             using (SqlConnection cn = new SqlConnection(Utils.GetDataSource()))
             {
                 await cn.OpenAsync();
-                var cmd = new SqlCommand(new UserData()._SelectSQL.Trim() + " WHERE T.titleENT = " + this.EntryID, cn);
+                var cmd = new SqlCommand(new UserData()._SelectSQL.Trim() + " WHERE T.titleENT = " + this.EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")"), cn);
                 cmd.Parameters.Add("@WhereClause", SqlDbType.NVarChar).Value = sqlFilter;
                 cmd.Parameters.Add("@OffsetNum", SqlDbType.BigInt).Value = 0;
                 cmd.Parameters.Add("@LimitNum", SqlDbType.BigInt).Value = 9999;
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " @UserEntryID='" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @SessionID='" + Utils.GetSessionValue(Sessions.SessionID) + "'"
             + (EntryID_1 != null ? (",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
             + (EntryID_2 != null ? (",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) : "")
-            + (TitleName_1 != null ? (",@TitleName_1" + Utils.valNull(TitleName_1, false)) : "");
+            + (TitleName_1 != null ? (",@TitleName_1=" + Utils.valNull(TitleName_1, false)) : "");
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get { return _EntryID_1; } set { _EntryID_1 = value; } }
