@@ -100,7 +100,7 @@ FROM tbTopupGloChannel";
             using (DapperDB db = new DapperDB())
             {
                 TopupGloTrans model = new TopupGloTrans();
-                return (await db._Data.QueryAsync<TopupGloTrans>(model._SelectSQL + "WHERE [tbTopupGloTrans].Channel = " + Utils.valNull(this.Channel, true) + " " + sqlFilter, null, db._DbTran)).AsList();
+                return (await db._Data.QueryAsync<TopupGloTrans>(model._SelectSQL + "WHERE m.ChannelFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + " " + sqlFilter, null, db._DbTran)).AsList();
             }
         }
 
