@@ -112,7 +112,7 @@ FROM tbTopupGloClient";
             using (DapperDB db = new DapperDB())
             {
                 TopupGloTrans model = new TopupGloTrans();
-                return (await db._Data.QueryAsync<TopupGloTrans>(model._SelectSQL + "WHERE [tbTopupGloTrans].ClientId = " + Utils.valNull(this.ClientId, true) + " " + sqlFilter, null, db._DbTran)).AsList();
+                return (await db._Data.QueryAsync<TopupGloTrans>(model._SelectSQL + "WHERE m.ClientFK = " + EntryID.ToString(CultureInfo.InvariantCulture) + " " + sqlFilter, null, db._DbTran)).AsList();
             }
         }
 
