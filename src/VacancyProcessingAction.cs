@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             get {
                 if (ParentFK == null) return null;
-                return _vacancyProcessingActionParentFK ?? (_vacancyProcessingActionParentFK = DTO.VacancyProcessingAction_X($"{_TableName}?entryid={ParentFK}").FirstOrDefault());
+                return _vacancyProcessingActionParentFK ?? (_vacancyProcessingActionParentFK = DTO.VacancyProcessingAction_X($"SELECT * FROM tbVacancyProcessingAction WHERE EntryID = {ParentFK}").FirstOrDefault());
             }
         }
 
