@@ -33,25 +33,25 @@ namespace ErpWeb.Services.Models
         {
             return
                 "{"
-                    + (this.EntryID < 1 ? "" : "\"EntryID\":" + this.EntryID.ToString() + "\"") +
-                    (this.CollectedBy < 1 ? "" : withParents ? "\"CustomerCollectedBy\":{" + this.CustomerCollectedBy.ToStringUrlParameters(withParents) + "}" : "\"CollectedBy\":" + this.CollectedBy.ToString() + "\"") +
-                    (this.CollectedFrom < 1 ? "" : withParents ? "\"CustomerCollectedFrom\":{" + this.CustomerCollectedFrom.ToStringUrlParameters(withParents) + "}" : "\"CollectedFrom\":" + this.CollectedFrom.ToString() + "\"") +
+                    + (this.EntryID < 1 ? "" : "\"EntryID\":\"" + this.EntryID.ToString() + "\",") +
+                    (this.CollectedBy < 1 ? "" : withParents ? "\"CustomerCollectedBy\":{" + this.CustomerCollectedBy.ToStringUrlParameters(withParents) + "}," : "\"CollectedBy\":\"" + this.CollectedBy.ToString() + "\",") +
+                    (this.CollectedFrom < 1 ? "" : withParents ? "\"CustomerCollectedFrom\":{" + this.CustomerCollectedFrom.ToStringUrlParameters(withParents) + "}," : "\"CollectedFrom\":\"" + this.CollectedFrom.ToString() + "\",") +
                     "\"DateCollected\":\"" + this.DateCollected.ToString() + "\"" +
-                    (!this.TransCount.HasValue ? "" : "\"TransCount\":" + this.TransCount.ToString() + "\"") +
-                    (!this.CurrencyFK.HasValue ? "" : withParents ? "\"CurrencyCurrencyFK\":{" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}" : "\"CurrencyFK\":" + this.CurrencyFK.ToString() + "\"") +
-                    (this.VatAmount == 0 ? "" : "\"VatAmount\":" + this.VatAmount.ToString() + "\"") +
-                    (this.PrincipalAmount == 0 ? "" : "\"PrincipalAmount\":" + this.PrincipalAmount.ToString() + "\"") +
-                    (!this.TransactionAmount.HasValue ? "" : "\"TransactionAmount\":" + this.TransactionAmount.ToString() + "\"") +
-                    (this.TransactionSourceFK < 1 ? "" : withParents ? "\"ExpenditureSourceTransactionSourceFK\":{" + this.ExpenditureSourceTransactionSourceFK.ToStringUrlParameters(withParents) + "}" : "\"TransactionSourceFK\":" + this.TransactionSourceFK.ToString() + "\"") +
-                    (!this.VatRemittanceFK.HasValue ? "" : withParents ? "\"VatRemittanceVatRemittanceFK\":{" + this.VatRemittanceVatRemittanceFK.ToStringUrlParameters(withParents) + "}" : "\"VatRemittanceFK\":" + this.VatRemittanceFK.ToString() + "\"") +
-                    (string.IsNullOrEmpty(this.Notes) ? "" : "\"Notes\":\"" + this.Notes + "\"") +
-                    (!this.CreatedBy.HasValue ? "" : "\"CreatedBy\":" + this.CreatedBy.ToString() + "\"") +
-                    (!this.CreatedOn.HasValue ? "" : "\"CreatedOn\":" + this.CreatedOn.ToString() + "\"") +
-                    (!this.UpdatedBy.HasValue ? "" : "\"UpdatedBy\":" + this.UpdatedBy.ToString() + "\"") +
-                    (!this.UpdatedOn.HasValue ? "" : "\"UpdatedOn\":" + this.UpdatedOn.ToString() + "\"") +
-                    "\"IsDeleted\":\"" + this.IsDeleted.ToString() + "\"" +
-                    "\"SysRowVersion\":" + this.SysRowVersion.ToString() + "\"" +
-                    (string.IsNullOrEmpty(this.SysRef) ? "" : "\"SysRef\":\"" + this.SysRef + "\"") +
+                    (!this.TransCount.HasValue ? "" : ",\"TransCount\":\"" + this.TransCount.ToString() + "\"") +
+                    (!this.CurrencyFK.HasValue ? "" : withParents ? ",\"CurrencyCurrencyFK\":{" + this.CurrencyCurrencyFK.ToStringUrlParameters(withParents) + "}" : ",\"CurrencyFK\":\"" + this.CurrencyFK.ToString() + "\"") +
+                    (this.VatAmount == 0 ? "" : ",\"VatAmount\":\"" + this.VatAmount.ToString() + "\"") +
+                    (this.PrincipalAmount == 0 ? "" : ",\"PrincipalAmount\":\"" + this.PrincipalAmount.ToString() + "\"") +
+                    (!this.TransactionAmount.HasValue ? "" : ",\"TransactionAmount\":\"" + this.TransactionAmount.ToString() + "\"") +
+                    (this.TransactionSourceFK < 1 ? "" : withParents ? ",\"ExpenditureSourceTransactionSourceFK\":{" + this.ExpenditureSourceTransactionSourceFK.ToStringUrlParameters(withParents) + "}" : ",\"TransactionSourceFK\":\"" + this.TransactionSourceFK.ToString() + "\"") +
+                    (!this.VatRemittanceFK.HasValue ? "" : withParents ? ",\"VatRemittanceVatRemittanceFK\":{" + this.VatRemittanceVatRemittanceFK.ToStringUrlParameters(withParents) + "}" : ",\"VatRemittanceFK\":\"" + this.VatRemittanceFK.ToString() + "\"") +
+                    (string.IsNullOrEmpty(this.Notes) ? "" : ",\"Notes\":\"" + this.Notes + "\"") +
+                    (!this.CreatedBy.HasValue ? "" : ",\"CreatedBy\":\"" + this.CreatedBy.ToString() + "\"") +
+                    (!this.CreatedOn.HasValue ? "" : ",\"CreatedOn\":\"" + this.CreatedOn.ToString() + "\"") +
+                    (!this.UpdatedBy.HasValue ? "" : ",\"UpdatedBy\":\"" + this.UpdatedBy.ToString() + "\"") +
+                    (!this.UpdatedOn.HasValue ? "" : ",\"UpdatedOn\":\"" + this.UpdatedOn.ToString() + "\"") +
+                    ",\"IsDeleted\":\"" + this.IsDeleted.ToString() + "\"" +
+                    ",\"SysRowVersion\":\"" + this.SysRowVersion.ToString() + "\"" +
+                    (string.IsNullOrEmpty(this.SysRef) ? "" : ",\"SysRef\":\"" + this.SysRef + "\"") +
                 "}";
         }
 
