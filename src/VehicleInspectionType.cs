@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringJson(bool withParents = true)
 		{
 			return this.ToStringUrlParameters(withParents)
-				  .Replace("\"", "'").Replace("::", "\":\"").Replace(":", "\":")
+				  .Replace("\"", "'").Replace("::", "\":\"")
 				  .Replace("/", @"\/")
 				  .Replace("~", @"\r\n");
 		}
