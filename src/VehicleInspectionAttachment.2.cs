@@ -278,11 +278,11 @@ FROM     [dbo].[tbVehicleInspectionAttachment]
                 (EntryID_2 == null ? "" : @") OR (" + @"[EntryID] <= " + Utils.valNull(EntryID_2.ToString(), true)) +
                 (VehicleInspectionFK_1 == null ? "" : @") OR (" + @"[VehicleInspectionFK] >= " + Utils.valNull(VehicleInspectionFK_1.ToString(), true)) +
                 (VehicleInspectionFK_2 == null ? "" : @") OR (" + @"[VehicleInspectionFK] <= " + Utils.valNull(VehicleInspectionFK_2.ToString(), true)) +
-                (Filename_1 == null ? "" : @") OR (" + @"upper( [Filename] ) like N'%' + upper( '" + Utils.valNull(Filename_1, false)) +
+                (Filename_1 == null ? "" : @") OR (" + @"upper( [Filename] ) like N'%' + upper( " + Utils.valNull(Filename_1, false) + @" ) + N'%'") +
                 (FileSize_1 == null ? "" : @") OR (" + @"[FileSize] >= " + Utils.valNull(FileSize_1.ToString(), true)) +
                 (FileSize_2 == null ? "" : @") OR (" + @"[FileSize] <= " + Utils.valNull(FileSize_2.ToString(), true)) +
-                (MimeType_1 == null ? "" : @") OR (" + @"upper( [MimeType] ) like N'%' + upper( '" + Utils.valNull(MimeType_1, false)) +
-                (Notes_1 == null ? "" : @") OR (" + @"upper( [Notes] ) like N'%' + upper( '" + Utils.valNull(Notes_1, false)) +
+                (MimeType_1 == null ? "" : @") OR (" + @"upper( [MimeType] ) like N'%' + upper( " + Utils.valNull(MimeType_1, false) + @" ) + N'%'") +
+                (Notes_1 == null ? "" : @") OR (" + @"upper( [Notes] ) like N'%' + upper( " + Utils.valNull(Notes_1, false) + @" ) + N'%'") +
                 (AttachmentType_1 == null ? "" : @") OR (" + @"[AttachmentType] >= " + Utils.valNull(AttachmentType_1.ToString(), true)) +
                 (AttachmentType_2 == null ? "" : @") OR (" + @"[AttachmentType] <= " + Utils.valNull(AttachmentType_2.ToString(), true));
         }
