@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.2.cs
 		public virtual async Task<ICollection<VehicleOvernightParkingFeeAttachment>> VehicleOvernightParkingFeeAttachmentVehicleOvernightParkingFeeFKs(string sqlFilter = "")
 		{
-			return await DTO.VehicleOvernightParkingFeeAttachment("SELECT * FROM tbVehicleOvernightParkingFeeAttachment WHERE VehicleOvernightParkingFeeFK = " + this.EntryID.ToString() + " and " + sqlFilter + DTO.OrderBy());
+			return await DTO.VehicleOvernightParkingFeeAttachment("SELECT * FROM tbVehicleOvernightParkingFeeAttachment WHERE VehicleOvernightParkingFeeFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + DTO.OrderBy());
 		}
 		#endif
 		/// <summary>
@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.2.cs
 		public virtual async Task<ICollection<VehicleOvernightParkingFeePayments>> VehicleOvernightParkingFeePaymentsVehicleOvernightParkingFeeFKs(string sqlFilter = "")
 		{
-			return await DTO.VehicleOvernightParkingFeePayments("SELECT * FROM tbVehicleOvernightParkingFeePayments WHERE VehicleOvernightParkingFeeFK = " + this.EntryID.ToString() + " and " + sqlFilter + DTO.OrderBy());
+			return await DTO.VehicleOvernightParkingFeePayments("SELECT * FROM tbVehicleOvernightParkingFeePayments WHERE VehicleOvernightParkingFeeFK = " + this.EntryID.ToString() + (string.IsNullOrEmpty(sqlFilter) ? "" : " and " + sqlFilter) + DTO.OrderBy());
 		}
 		#endif
 		/// <summary>
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParkingFee', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParkingFee', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 		#endif
 		/// <summary>
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParkingFee', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParkingFee', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 		#endif
 		/// <summary>
@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParkingFee', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParkingFee', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 		#endif
 		/// <summary>
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in VehicleOvernightParkingFee.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParkingFee', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + "spu_WebSelectDataTableFirstLastPreviousNext 'dbo.tbVehicleOvernightParkingFee', 'EntryID', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "'," + Utils.valNull(search) + ", '" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 		private static string SysDataSP = "sysData.";
 		#endif
