@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 				VehicleClass vehicleClass = this.cachedVehicleClass;
 				if (vehicleClass == null)
 				{
-					vehicleClass = (this.cachedVehicleClass = DTO.VehicleClass("*[@Key = \"" + this.VehicleClassFK.ToString()).Result.FirstOrDefault());
+					vehicleClass = (this.cachedVehicleClass = DTO.VehicleClass("SELECT * FROM tbVehicleClass WHERE EntryID = " + this.VehicleClassFK.ToString()).Result.FirstOrDefault());
 				}
 				return vehicleClass;
 			}
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 				ParkingLocation parkingLocation = this.cachedParkingLocation;
 				if (parkingLocation == null)
 				{
-					parkingLocation = (this.cachedParkingLocation = DTO.ParkingLocation("*[@Key = \"" + this.ParkingLocationFK.ToString()).Result.FirstOrDefault());
+					parkingLocation = (this.cachedParkingLocation = DTO.ParkingLocation("SELECT * FROM tbParkingLocation WHERE EntryID = " + this.ParkingLocationFK.ToString()).Result.FirstOrDefault());
 				}
 				return parkingLocation;
 			}
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 				Currency currency = this.cachedCurrency;
 				if (currency == null && this.CurrencyFK != null)
 				{
-					currency = (this.cachedCurrency = DTO.Currency("*[@Key = \"" + this.CurrencyFK.ToString()).Result.FirstOrDefault());
+					currency = (this.cachedCurrency = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault());
 				}
 				return currency;
 			}
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 				Frequency frequency = this.cachedFeeFrequency;
 				if (frequency == null)
 				{
-					frequency = (this.cachedFeeFrequency = DTO.Frequency("*[@Key = \"" + this.FeeFrequencyFK.ToString()).Result.FirstOrDefault());
+					frequency = (this.cachedFeeFrequency = DTO.Frequency("SELECT * FROM tbFrequency WHERE EntryID = " + this.FeeFrequencyFK.ToString()).Result.FirstOrDefault());
 				}
 				return frequency;
 			}
