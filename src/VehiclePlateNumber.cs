@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("?", "{").Replace("&", ",\n").Replace("&", "'").Replace("=", "':'").Replace("%7E", "~");
+            return ToStringUrlParameters(withParents).Replace("?", "{'").Replace("&", "'&'").Replace("&", ",\n").Replace("=", "':'").Replace("%7E", "~");
         }
 
         public string ToStringUrlParameters(bool withParents = false)
