@@ -71,5 +71,22 @@ namespace ErpWeb.Services.Tests {
 			Assert.Equal("Kept", new SqlChangeDeleteDetails { SqlChangeDeleteFK = kept.EntryID }.SqlChangeDeleteSqlChangeDeleteFK.RequestNotes);
 			Assert.Null(new SqlChangeDeleteDetails { SqlChangeDeleteFK = gone.EntryID }.SqlChangeDeleteSqlChangeDeleteFK);
 		}
+
+		// A parking fee's frequency is read through its navigation property by its key (the reader, which runs its text as a
+		// whole statement, was handed "*[@Key = \"<key>").
+		[Fact]
+		public async Task AParkingFeesFrequencyIsReadThroughItsNavigationProperty() {
+			Assert.Single(DTO.Frequency(await Utils.I("dbo.Frequency", "FrequencyName", "'Daily'", "IsDeleted = 0", "FrequencyName = 'Daily'")));
+			Frequency weekly = Assert.Single(DTO.Frequency(await Utils.I("dbo.Frequency", "FrequencyName", "'Weekly'", "IsDeleted = 0", "FrequencyName = 'Weekly'")));
+			Assert.Equal("Weekly", new VehicleParkingFee { FeeFrequencyFK = weekly.EntryID }.FrequencyFeeFrequencyFK.FrequencyName);
+		}
+
+		// A channel's transactions are the ones whose ChannelFK names it (the query filtered on a Channel column the table lacks).
+		[Fact]
+		public async Task AChannelsTransactionsAreTheOnesThatNameIt() {
+			await Utils.I("dbo.topupgloTrans", "ChannelFK, Amount", "7001, 10", "Amount = 10", "ChannelFK = 7001");
+			await Utils.I("dbo.topupgloTrans", "ChannelFK, Amount", "7002, 20", "Amount = 20", "ChannelFK = 7002");
+			Assert.Equal(20m, Assert.Single(await new TopupGloChannel { EntryID = 7002 }.TopupGloTransChannelFKs()).Amount);
+		}
 	}
 }
