@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (CaseTypeFK < 1) { return null; }
-                return _CaseTypes ?? (_CaseTypes = DTO.CaseType_X("SELECT * FROM tbCaseType WHERE EntryID==" + CaseTypeFK.ToString()).FirstOrDefault());
+                return _CaseTypes ?? (_CaseTypes = DTO.CaseType_X("SELECT * FROM tbCaseType WHERE EntryID = " + CaseTypeFK.ToString()).FirstOrDefault());
             }
         }
         private CaseType _CaseTypes = null;
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!ParentFK.HasValue) { return null; }
-                return _JudicialCases ?? (_JudicialCases = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID==" + ParentFK.ToString()).FirstOrDefault());
+                return _JudicialCases ?? (_JudicialCases = DTO.JudicialCase_X("SELECT * FROM tbJudicialCase WHERE EntryID = " + ParentFK.ToString()).FirstOrDefault());
             }
         }
         private JudicialCase _JudicialCases = null;
@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!PoliceStation.HasValue) { return null; }
-                return _AddressLocations ?? (_AddressLocations = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID==" + PoliceStation.ToString()).FirstOrDefault());
+                return _AddressLocations ?? (_AddressLocations = DTO.AddressLocation_X("SELECT * FROM tbAddressLocation WHERE EntryID = " + PoliceStation.ToString()).FirstOrDefault());
             }
         }
         private AddressLocation _AddressLocations = null;
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (!JudicialCourtFK.HasValue) { return null; }
-                return _JudicialCourts ?? (_JudicialCourts = DTO.JudicialCourt_X("SELECT * FROM tbJudicialCourt WHERE EntryID==" + JudicialCourtFK.ToString()).FirstOrDefault());
+                return _JudicialCourts ?? (_JudicialCourts = DTO.JudicialCourt_X("SELECT * FROM tbJudicialCourt WHERE EntryID = " + JudicialCourtFK.ToString()).FirstOrDefault());
             }
         }
         private JudicialCourt _JudicialCourts = null;

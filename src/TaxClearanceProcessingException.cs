@@ -128,12 +128,12 @@ namespace ErpWeb.Services.Models
         [ForeignKey("TaxClearanceFK")]
         [InverseProperty("TaxClearanceProcessingExceptionTaxClearanceFKs")]
         public virtual TaxClearance TaxClearanceTaxClearanceFK 
-                { get { return ((TaxClearanceFK <= 0) ? null :  TaxClearanceTaxClearanceFK1 ?? (TaxClearanceTaxClearanceFK1 = DTO.TaxClearance_X("SELECT * FROM tbTaxClearance WHERE EntryID=="+  TaxClearanceFK.ToString()).FirstOrDefault())); } }
+                { get { return ((TaxClearanceFK <= 0) ? null :  TaxClearanceTaxClearanceFK1 ?? (TaxClearanceTaxClearanceFK1 = DTO.TaxClearance_X("SELECT * FROM tbTaxClearance WHERE EntryID = "+  TaxClearanceFK.ToString()).FirstOrDefault())); } }
         
         [ForeignKey("ExceptionTypeFK")]
         [InverseProperty("TaxClearanceProcessingExceptionExceptionTypeFKs")]
         public virtual ExceptionType ExceptionTypeExceptionTypeFK 
-                { get { return ((ExceptionTypeFK <= 0) ? null :  ExceptionTypeExceptionTypeFK1 ?? (ExceptionTypeExceptionTypeFK1 = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID=="+  ExceptionTypeFK.ToString()).FirstOrDefault())); } }
+                { get { return ((ExceptionTypeFK <= 0) ? null :  ExceptionTypeExceptionTypeFK1 ?? (ExceptionTypeExceptionTypeFK1 = DTO.ExceptionType_X("SELECT * FROM tbExceptionType WHERE EntryID = "+  ExceptionTypeFK.ToString()).FirstOrDefault())); } }
 
         #endregion
 

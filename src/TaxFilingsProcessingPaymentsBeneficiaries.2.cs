@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                 if (_TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK == null)
                 {
                     _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK =
-                        DTO.TaxFilingProcessingPayments("SELECT * FROM tbTaxFilingProcessingPayments WHERE EntryID == " + TaxFilingProcessingPaymentsFK).Result.FirstOrDefault();
+                        DTO.TaxFilingProcessingPayments("SELECT * FROM tbTaxFilingProcessingPayments WHERE EntryID = " + TaxFilingProcessingPaymentsFK).Result.FirstOrDefault();
                 }
                 return _TaxFilingProcessingPaymentsTaxFilingProcessingPaymentsFK;
             }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
                 if (_TaxPayerBeneficiary == null)
                 {
                     _TaxPayerBeneficiary =
-                        DTO.TaxPayer("SELECT * FROM tbTaxPayer WHERE EntryID == " + Beneficiary).Result.FirstOrDefault();
+                        DTO.TaxPayer("SELECT * FROM tbTaxPayer WHERE EntryID = " + Beneficiary).Result.FirstOrDefault();
                 }
                 return _TaxPayerBeneficiary;
             }

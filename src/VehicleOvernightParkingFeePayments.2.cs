@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK == null)
                 {
-                    _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK = DTO.VehicleOvernightParkingFee("SELECT * FROM tbVehicleOvernightParkingFee WHERE EntryID==" + VehicleOvernightParkingFeeFK).Result.FirstOrDefault();
+                    _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK = DTO.VehicleOvernightParkingFee("SELECT * FROM tbVehicleOvernightParkingFee WHERE EntryID = " + VehicleOvernightParkingFeeFK).Result.FirstOrDefault();
                 }
 
                 return _VehicleOvernightParkingFeeVehicleOvernightParkingFeeFK;
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_BankAccountBankAccountFK == null)
                 {
-                    _BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID==" + BankAccountFK).Result.FirstOrDefault();
+                    _BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID = " + BankAccountFK).Result.FirstOrDefault();
                 }
 
                 return _BankAccountBankAccountFK;
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CurrencyCurrencyFK == null && CurrencyFK != null)
                 {
-                    _CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID==" + CurrencyFK).Result.FirstOrDefault();
+                    _CurrencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + CurrencyFK).Result.FirstOrDefault();
                 }
 
                 return _CurrencyCurrencyFK;
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             {
                 if (_CustomerPaidBy == null && PaidBy != null)
                 {
-                    _CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID==" + PaidBy).Result.FirstOrDefault();
+                    _CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + PaidBy).Result.FirstOrDefault();
                 }
 
                 return _CustomerPaidBy;

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return PaidBy == null ? null : _Customer ?? (_Customer = DTO.Customer($"SELECT * FROM tbCustomer WHERE ID == {PaidBy}").Result.FirstOrDefault());
+                return PaidBy == null ? null : _Customer ?? (_Customer = DTO.Customer($"SELECT * FROM tbCustomer WHERE EntryID = {PaidBy}").Result.FirstOrDefault());
             }
         }
         #endif

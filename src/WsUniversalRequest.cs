@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (WsUniversalAPIFK >= 1) 
-                    return _WsUniversalAPIWsUniversalAPIFK ?? (_WsUniversalAPIWsUniversalAPIFK = DTO.WsUniversalAPI_X("SELECT * FROM tbWsUniversalAPI WHERE EntryID==" + WsUniversalAPIFK.ToString()).FirstOrDefault());
+                    return _WsUniversalAPIWsUniversalAPIFK ?? (_WsUniversalAPIWsUniversalAPIFK = DTO.WsUniversalAPI_X("SELECT * FROM tbWsUniversalAPI WHERE EntryID = " + WsUniversalAPIFK.ToString()).FirstOrDefault());
                 else
                     return null;
             }

@@ -93,21 +93,21 @@ namespace ErpWeb.Services.Models
         [ForeignKey("ObjectMenuFK")]
         public virtual ObjectMenu ObjectMenuObjectMenuFK
         {
-            get { return ObjectMenuFK == null ? null : objectMenuObjectMenuFK == null ? (objectMenuObjectMenuFK = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE entryID == " + ObjectMenuFK).FirstOrDefault()) : objectMenuObjectMenuFK; }
+            get { return ObjectMenuFK == null ? null : objectMenuObjectMenuFK == null ? (objectMenuObjectMenuFK = DTO.ObjectMenu_X("SELECT * FROM tbObjectMenu WHERE entryID = " + ObjectMenuFK).FirstOrDefault()) : objectMenuObjectMenuFK; }
         }
 
         [InverseProperty("XSysClientMenuCategoryFKs")]
         [ForeignKey("CategoryFK")]
         public virtual Category CategoryCategoryFK
         {
-            get { return CategoryFK == null ? null : categoryCategoryFK == null ? (categoryCategoryFK = DTO.Category_X("SELECT * FROM tbCategory WHERE entryID == " + CategoryFK).FirstOrDefault()) : categoryCategoryFK; }
+            get { return CategoryFK == null ? null : categoryCategoryFK == null ? (categoryCategoryFK = DTO.Category_X("SELECT * FROM tbCategory WHERE entryID = " + CategoryFK).FirstOrDefault()) : categoryCategoryFK; }
         }
 
         [InverseProperty("XSysClientMenuACLRoleFKs")]
         [ForeignKey("ACLRoleFK")]
         public virtual ACLRole ACLRoleACLRoleFK
         {
-            get { return ACLRoleFK == null ? null : aCLRoleACLRoleFK == null ? (aCLRoleACLRoleFK = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID == " + ACLRoleFK).FirstOrDefault()) : aCLRoleACLRoleFK; }
+            get { return ACLRoleFK == null ? null : aCLRoleACLRoleFK == null ? (aCLRoleACLRoleFK = DTO.ACLRole_X("SELECT * FROM tbACLRole WHERE EntryID = " + ACLRoleFK).FirstOrDefault()) : aCLRoleACLRoleFK; }
         }
 
         [InverseProperty("XSysClientMenuxSysCategoryMenuFKs")]
