@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 				VehicleParking vehicleParking = this.cachedVehicleParking;
 				if (vehicleParking == null)
 				{
-					vehicleParking = (this.cachedVehicleParking = DTO.VehicleParking("*[@Key = \"" + this.VehicleParkingFK.ToString()).Result.FirstOrDefault());
+					vehicleParking = (this.cachedVehicleParking = DTO.VehicleParking("SELECT * FROM tbVehicleParking WHERE EntryID = " + this.VehicleParkingFK.ToString()).Result.FirstOrDefault());
 				}
 				return vehicleParking;
 			}
@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
 				BankAccount bankAccount = this.cachedBankAccount;
 				if (bankAccount == null)
 				{
-					bankAccount = (this.cachedBankAccount = DTO.BankAccount("*[@Key = \"" + this.BankAccountFK.ToString()).Result.FirstOrDefault());
+					bankAccount = (this.cachedBankAccount = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID = " + this.BankAccountFK.ToString()).Result.FirstOrDefault());
 				}
 				return bankAccount;
 			}
@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 				Currency currency = this.cachedCurrency;
 				if (currency == null && this.CurrencyFK != null)
 				{
-					currency = (this.cachedCurrency = DTO.Currency("*[@Key = \"" + this.CurrencyFK.ToString()).Result.FirstOrDefault());
+					currency = (this.cachedCurrency = DTO.Currency("SELECT * FROM tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString()).Result.FirstOrDefault());
 				}
 				return currency;
 			}
@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
 				Customer customer = this.cachedPaidBy;
 				if (customer == null && this.PaidBy != null)
 				{
-					customer = (this.cachedPaidBy = DTO.Customer("*[@Key = \"" + this.PaidBy.ToString()).Result.FirstOrDefault());
+					customer = (this.cachedPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + this.PaidBy.ToString()).Result.FirstOrDefault());
 				}
 				return customer;
 			}
