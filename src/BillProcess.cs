@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BillProcess.2.cs
         public virtual async Task<ICollection<BillProcessDetails>> BillProcessDetailsBillProcessFKs(string sqlFilter = "")
         {
-            return DTO.BillProcessDetails_X("?EntryID=-&BillProcessFK=" + EntryID + (sqlFilter == "" ? "" : "&" + sqlFilter + "&"));
+            return DTO.BillProcessDetails_X("SELECT * FROM tbBillProcessDetails WHERE BillProcessFK = " + EntryID + (sqlFilter == "" ? "" : " and " + sqlFilter));
         }
         #endif
 

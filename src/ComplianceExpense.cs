@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!CashFlowFK.HasValue ? null : _CashFlowCashFlowFK ?? (_CashFlowCashFlowFK = DTO.CashFlow_X("CashFlowPK?Id=" + (CashFlowFK ?? 0).ToString()).FirstOrDefault()));
+                return (!CashFlowFK.HasValue ? null : _CashFlowCashFlowFK ?? (_CashFlowCashFlowFK = DTO.CashFlow_X("SELECT * FROM tbCashFlow WHERE EntryID = " + (CashFlowFK ?? 0).ToString()).FirstOrDefault()));
             }
         }
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         {
             get
             {
-                return (!PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("PostingChartPK?Id=" + (PostingChartFK ?? 0).ToString()).FirstOrDefault()));
+                return (!PostingChartFK.HasValue ? null : _PostingChartPostingChartFK ?? (_PostingChartPostingChartFK = DTO.PostingChart_X("SELECT * FROM tbPostingChart WHERE EntryID = " + (PostingChartFK ?? 0).ToString()).FirstOrDefault()));
             }
         }
 

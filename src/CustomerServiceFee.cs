@@ -146,7 +146,7 @@ public string ToStringJson(bool withParents = true) {
 			get {
 				// Same rule as CustomerCustomerFK: no lookup below 1, and the first row is cached
 				// in _serviceMenuServiceMenuFK.
-				return ServiceMenuFK < 1 ? null : _serviceMenuServiceMenuFK ?? ( _serviceMenuServiceMenuFK = DTO.ServiceMenu_X("?fullobject=1&entryID=" + ServiceMenuFK.ToString()).FirstOrDefault());
+				return ServiceMenuFK < 1 ? null : _serviceMenuServiceMenuFK ?? ( _serviceMenuServiceMenuFK = DTO.ServiceMenu_X("SELECT * FROM tbServiceMenu WHERE EntryID = " + ServiceMenuFK.ToString()).FirstOrDefault());
 			}
 		}
 		#endif

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (EmployeeFK >= 1)
-					return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X($"?EntryID={EmployeeFK}").FirstOrDefault());
+					return _EmployeeEmployeeFK ?? (_EmployeeEmployeeFK = DTO.Employee_X($"SELECT * FROM tbEmployee WHERE EntryID = {EmployeeFK}").FirstOrDefault());
 				else
 					return null;
 			}
@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 			get
 			{
 				if (PaypointFK >= 1)
-					return _PaypointPaypointFK ?? (_PaypointPaypointFK = DTO.Paypoint_X($"?EntryID={PaypointFK}").FirstOrDefault());
+					return _PaypointPaypointFK ?? (_PaypointPaypointFK = DTO.Paypoint_X($"SELECT * FROM tbPaypoint WHERE EntryID = {PaypointFK}").FirstOrDefault());
 				else
 					return null;
 			}

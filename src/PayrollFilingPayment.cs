@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
       #if REPEAT // built in PayrollFilingPayment.2.cs
       [InverseProperty("PayrollFilingPaymentPayrollFilingFKs")]
       [ForeignKey("PayrollFilingFK")] 
-      public virtual PayrollFiling PayrollFilingPayrollFilingFK => _PayrollFiling ?? (_PayrollFiling = DTO.PayrollFiling($"?EntryID={PayrollFilingFK}").Result.FirstOrDefault()); 
+      public virtual PayrollFiling PayrollFilingPayrollFilingFK => _PayrollFiling ?? (_PayrollFiling = DTO.PayrollFiling($"SELECT * FROM tbPayrollFiling WHERE EntryID = {PayrollFilingFK}").Result.FirstOrDefault()); 
       #endif
       private PayrollFiling _PayrollFiling; 
 

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                 if (TaxTransPayeeNubanFK < 1)
                     return null;
                 else
-                   return _TaxTransPayeeNubanTaxTransPayeeNubanFK ?? (_TaxTransPayeeNubanTaxTransPayeeNubanFK = DTO.TaxTransPayeeNuban_X("TaxTransPayeeNuban/GetTaxTransPayeeNuban_X/?EntryID=" + TaxTransPayeeNubanFK.ToString()).FirstOrDefault());
+                   return _TaxTransPayeeNubanTaxTransPayeeNubanFK ?? (_TaxTransPayeeNubanTaxTransPayeeNubanFK = DTO.TaxTransPayeeNuban_X("SELECT * FROM tbTaxTransPayeeNuban WHERE EntryID = " + TaxTransPayeeNubanFK.ToString()).FirstOrDefault());
             }
         }
         private TaxTransPayeeNuban _TaxTransPayeeNubanTaxTransPayeeNubanFK;

@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
                 // call blocks until the request completes, and only the first returned row is
                 // used.
                 return _VehicleVehicleFK ?? 
-                    (_VehicleVehicleFK = DTO.Vehicle("http://localhost:48889/Data.svc/prVehicleSel?entryID=" + 
+                    (_VehicleVehicleFK = DTO.Vehicle("SELECT * FROM tbVehicle WHERE EntryID = " + 
                     VehicleFK.ToString()).Result.FirstOrDefault());
             }
         }
@@ -255,7 +255,7 @@ namespace ErpWeb.Services.Models
                 // Fetched once and cached like VehicleVehicleFK, so changing VerifyingCustomerFK
                 // afterwards does not reload it. Only the first returned row is used.
                 return _CustomerVerifyingCustomerFK ?? 
-                    (_CustomerVerifyingCustomerFK = DTO.Customer("http://localhost:48889/Data.svc/prCustomerSel?entryID=" + 
+                    (_CustomerVerifyingCustomerFK = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID = " + 
                     VerifyingCustomerFK.ToString()).Result.FirstOrDefault());
             }
         }
@@ -271,7 +271,7 @@ namespace ErpWeb.Services.Models
                 // Fetched once and cached, so changing VerifiedBy afterwards does not reload it.
                 // Only the first returned row is used.
                 return _NoncorporateVerifiedBy ?? 
-                    (_NoncorporateVerifiedBy = DTO.Noncorporate("http://localhost:48889/Data.svc/prNoncorporateSel?entryID=" + 
+                    (_NoncorporateVerifiedBy = DTO.Noncorporate("SELECT * FROM tbNoncorporate WHERE EntryID = " + 
                     VerifiedBy.ToString()).Result.FirstOrDefault());
             }
         }
@@ -287,7 +287,7 @@ namespace ErpWeb.Services.Models
                 // Fetched once and cached, so changing VerificationLocationFK afterwards does not
                 // reload it. Only the first returned row is used.
                 return VerificationLocationFK == null ? null : _AddressLocationVerificationLocationFK ?? 
-                    (_AddressLocationVerificationLocationFK = DTO.AddressLocation("http://localhost:48889/Data.svc/prAddressLocationSel?entryID=" + 
+                    (_AddressLocationVerificationLocationFK = DTO.AddressLocation("SELECT * FROM tbAddressLocation WHERE EntryID = " + 
                     VerificationLocationFK.ToString()).Result.FirstOrDefault());
             }
         }
@@ -304,7 +304,7 @@ namespace ErpWeb.Services.Models
                 // not reload it. Only the first returned row is used.
                 return RelatedTransactionTypeFK == null ? null : _RelatedTransactionTypeRelatedTransactionTypeFK ?? 
                     (_RelatedTransactionTypeRelatedTransactionTypeFK = 
-                    DTO.RelatedTransactionType("http://localhost:48889/Data.svc/prRelatedTransactionTypeSel?entryID=" + 
+                    DTO.RelatedTransactionType("SELECT * FROM tbRelatedTransactionType WHERE EntryID = " + 
                     RelatedTransactionTypeFK.ToString()).Result.FirstOrDefault());
             }
         }
