@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT * FROM " + XSysClientMenu.SysDataSP +
+            return "EXEC " + XSysClientMenu.SysDataSP +
                     " @EID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                     ",@ClientID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                     ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM " + XSysClientMenu.SysDataSP +
+            return "EXEC " + XSysClientMenu.SysDataSP +
                     " @EID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                     ",@ClientID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                     ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM " + XSysClientMenu.SysDataSP +
+            return "EXEC " + XSysClientMenu.SysDataSP +
                     " @EID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                     ",@ClientID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                     ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM " + XSysClientMenu.SysDataSP +
+            return "EXEC " + XSysClientMenu.SysDataSP +
                     " @EID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                     ",@ClientID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                     ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
         }
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM " + XSysClientMenu.SysDataSP +
+            return "EXEC " + XSysClientMenu.SysDataSP +
                     " @EID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                     ",@ClientID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) +
                     ",@Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
