@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         private string _searchSP = "pSysData_ccGetList_PatientAdmission";
         public string Search()
         {
-            return "EXECUTE " + SysDataSP + ",NULL,0,1"
+            return "EXECUTE " + SysDataSP + " NULL,0,1"
             + "," + Utils.GetSessionValue(Sessions.UserEntryID)
             + "," + Utils.GetSessionValue(Sessions.SessionID)
             + (EntryID_1.HasValue ? ",AND a.EntryID>=" + Utils.valNull(EntryID_1.ToString(), true) : "")

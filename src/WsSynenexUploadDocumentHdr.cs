@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
         /// <param name="pageSize">The number of items to return per page</param>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + " 10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Simple full text search with the pattern %search%</param>
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + 1 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + " 10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + 1 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         } 
         /// <summary>
         /// Instant pagination method to return the last row as an array. It is evaluated on the sql server and is very fast.
@@ -317,7 +317,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Simple full text search with the pattern %search%</param>
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + 2 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + " 10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + 2 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
 
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Simple full text search with the pattern %search%</param>
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + 2 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + " 10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + 2 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -344,7 +344,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search">Simple full text search with the pattern %search%</param>
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + 1 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + WsSynenexUploadDocumentHdr.SysDataSP + " 10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + ErpWeb.Services.MyCode.Utils.valNull(search) + "," + 1 + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion
@@ -460,7 +460,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return
-"EXEC " + SysDataSP + ",10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + 
+"EXEC " + SysDataSP + " 10611,'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + (!EntryID_1.HasValue ? "" : ",@EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) + 
 (!EntryID_2.HasValue ? "" : ",@EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) + 
 (!WsNibssppApiFK_1.HasValue ? "" : ",@WsNibssppApiFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(WsNibssppApiFK_1.ToString(), true)) + 
 (!WsNibssppApiFK_2.HasValue ? "" : ",@WsNibssppApiFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(WsNibssppApiFK_2.ToString(), true)) + 
