@@ -78,14 +78,14 @@ namespace ErpWeb.Services.Models
             @"exec " + SysDataSP + @".dbo.CourseResults_X " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', " +
             @"'" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" +
-(!EntryID_1.HasValue ? "" : @", @EntryID_" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
-(!EntryID_2.HasValue ? "" : @", @EndEntryID_" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-(!SchoolCourseRegistrationFK_1.HasValue ? "" : @", @CourseRegistrationFK_" + MyCode.Utils.valNull(SchoolCourseRegistrationFK_1.ToString(), true)) +
-(!SchoolCourseRegistrationFK_2.HasValue ? "" : @", @EndCourseRegistrationFK_" + MyCode.Utils.valNull(SchoolCourseRegistrationFK_2.ToString(), true)) +
-(!ExamDate_1.HasValue ? "" : @", @ExamDate_" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExamDate_1))) +
-(!ExamDate_2.HasValue ? "" : @", @EndExamDate_" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExamDate_2))) +
-(!MarkScored_1.HasValue ? "" : @", @MarkScored_" + MyCode.Utils.valNull(MarkScored_1.ToString(), true)) +
-(!MarkScored_2.HasValue ? "" : @", @EndMarkScored_" + MyCode.Utils.valNull(MarkScored_2.ToString(), true)) 
+(!EntryID_1.HasValue ? "" : @", @EntryID_=" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
+(!EntryID_2.HasValue ? "" : @", @EndEntryID_=" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
+(!SchoolCourseRegistrationFK_1.HasValue ? "" : @", @CourseRegistrationFK_=" + MyCode.Utils.valNull(SchoolCourseRegistrationFK_1.ToString(), true)) +
+(!SchoolCourseRegistrationFK_2.HasValue ? "" : @", @EndCourseRegistrationFK_=" + MyCode.Utils.valNull(SchoolCourseRegistrationFK_2.ToString(), true)) +
+(!ExamDate_1.HasValue ? "" : @", @ExamDate_=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExamDate_1))) +
+(!ExamDate_2.HasValue ? "" : @", @EndExamDate_=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExamDate_2))) +
+(!MarkScored_1.HasValue ? "" : @", @MarkScored_=" + MyCode.Utils.valNull(MarkScored_1.ToString(), true)) +
+(!MarkScored_2.HasValue ? "" : @", @EndMarkScored_=" + MyCode.Utils.valNull(MarkScored_2.ToString(), true)) 
 			;
 
         }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             // Paging numbers are formatted with the invariant culture so the digits never depend
             // on the server's culture. For example, pageNo 2 and pageSize 25 end the string with
             // "&@pageNo=2&@pageSize=25".
-            return "@SysDataSP=" + SysDataSP + "&@userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&@search" + Utils.valNull(search) + "&@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "@SysDataSP=" + SysDataSP + "&@userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&@search=" + Utils.valNull(search) + "&@pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&@pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         //-------------------------------------------------------------------------------
@@ -127,13 +127,13 @@ namespace ErpWeb.Services.Models
         {
             // RowFirst, RowLast and the row-step methods differ only in the last parameter name,
             // which tells the procedure which id is meant.
-            return "@SysDataSP=" + SysDataSP + "&@userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&@search" + Utils.valNull(search) + "&@firstId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "@SysDataSP=" + SysDataSP + "&@userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&@search=" + Utils.valNull(search) + "&@firstId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         //-------------------------------------------------------------------------------
         public static string RowLast(int id, string search = "")
         {
-            return "@SysDataSP=" + SysDataSP + "&@userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&@search" + Utils.valNull(search) + "&@lastId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "@SysDataSP=" + SysDataSP + "&@userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&@search=" + Utils.valNull(search) + "&@lastId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         //-------------------------------------------------------------------------------
@@ -141,13 +141,13 @@ namespace ErpWeb.Services.Models
         {
             // RowPrevious and RowNext build identical strings. Only @currentId is passed, with
             // nothing here marking the direction.
-            return "@SysDataSP=" + SysDataSP + "&@userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&@search" + Utils.valNull(search) + "&@currentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "@SysDataSP=" + SysDataSP + "&@userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&@search=" + Utils.valNull(search) + "&@currentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
 
         //-------------------------------------------------------------------------------
         public static string RowNext(int id, string search = "")
         {
-            return "@SysDataSP=" + SysDataSP + "&@userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&@search" + Utils.valNull(search) + "&@currentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
+            return "@SysDataSP=" + SysDataSP + "&@userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&@sessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&@search=" + Utils.valNull(search) + "&@currentId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
     }
 }
