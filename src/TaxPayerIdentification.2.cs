@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP}
         @pEntryStaffID = {Utils.GetSessionValue(Sessions.UserEntryID)}
-       ,@pSessionID = ''{Utils.GetSessionValue(Sessions.SessionID)}''{Utils.valNull(search)}{$@" " +
+       ,@pSessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'{Utils.valNull(search)}{$@" " +
                         $@",@pPageNo={pageNo }" +
                         $@",@pPageSize={pageSize }"}";
         }
@@ -119,28 +119,28 @@ namespace ErpWeb.Services.Models
         {
             return $@"EXEC {SysDataSP}  
         @pEntryStaffID = {Utils.GetSessionValue(Sessions.UserEntryID)}
-       ,@pSessionID = ''{Utils.GetSessionValue(Sessions.SessionID)}''{Utils.valNull(search)}
+       ,@pSessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'{Utils.valNull(search)}
             " + $@",@pFirstEntryID = {id}";
         }
         public static string RowLast(int id, string search = "")
         {
             return $@"EXEC {SysDataSP}  
         @pEntryStaffID = {Utils.GetSessionValue(Sessions.UserEntryID)}
-       ,@pSessionID = ''{Utils.GetSessionValue(Sessions.SessionID)}''{Utils.valNull(search)}
+       ,@pSessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'{Utils.valNull(search)}
             " + $@",@pLastEntryID = {id}";
         }
         public static string RowPrevious(int id, string search = "")
         {
             return $@"EXEC {SysDataSP}  
         @pEntryStaffID = {Utils.GetSessionValue(Sessions.UserEntryID)}
-       ,@pSessionID = ''{Utils.GetSessionValue(Sessions.SessionID)}''{Utils.valNull(search)}
+       ,@pSessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'{Utils.valNull(search)}
             " + $@",@pPreviousEntryID = {id}";
         }
         public static string RowNext(int id, string search = "")
         {
             return $@"EXEC {SysDataSP}  
         @pEntryStaffID = {Utils.GetSessionValue(Sessions.UserEntryID)}
-       ,@pSessionID = ''{Utils.GetSessionValue(Sessions.SessionID)}''{Utils.valNull(search)}
+       ,@pSessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'{Utils.valNull(search)}
             " + $@",@pNextEntryID = {id}";
         }
 
