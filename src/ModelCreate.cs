@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VesselOwnershipAppnAttachmentModels.cs
         public string ToStringJson(Boolean withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("+","%2B").Replace("&", "%26").Replace("&", ",").Replace("=", ":").Replace("'", "\"");
+            return ToStringUrlParameters(withParents).Replace("+","%2B").Replace("&", ",").Replace("=", ":").Replace("'", "\"");
         }
         public string ToStringUrlParameters(Boolean withParents = false)
         {

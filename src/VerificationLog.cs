@@ -568,7 +568,7 @@ namespace ErpWeb.Services.Models
         // ToStringJson
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("?","{").Replace("&amp;", "").Replace("=", ":'").Replace("&", ", ").Replace("&", "', ") + "}";
+            return ToStringUrlParameters(withParents).Replace("?","{").Replace("&amp;", "").Replace("=", ":'").Replace("&", "', ") + "}";
         }
                
         // ToStringUrlParameters
