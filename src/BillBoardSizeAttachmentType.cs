@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
         {
             return "{" + 
                 (EntryID >= 1 ? Environment.NewLine +  "EntryID:" +  EntryID.ToString() + "," : "") +   
-                (!string.IsNullOrEmpty(BillBoardSizeAttachmentTypeName) ? Environment.NewLine +  "BillBoardSizeAttachmentTypeName: " + @"""" + BillBoardSizeAttachmentTypeName + "," : "") +   
+                (!string.IsNullOrEmpty(BillBoardSizeAttachmentTypeName) ? Environment.NewLine +  "BillBoardSizeAttachmentTypeName: " + @"""" + BillBoardSizeAttachmentTypeName + @"""" + "," : "") +   
                 (Environment.NewLine +  "IsRequired:" +  IsRequired + ",") +   
                 (CreatedBy != null ? Environment.NewLine +  "CreatedBy:" +  CreatedBy + "," : "null,") +   
                 (CreatedOn != null ? Environment.NewLine +  "CreatedOn:" +  CreatedOn + "," : "null,") +   

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                 (UpdatedOn != null ? Environment.NewLine +  "UpdatedOn:" +  UpdatedOn + "," : "null,") +   
                 (Environment.NewLine +  "IsDeleted:" +  IsDeleted + ",") + 
                 (Environment.NewLine +  "SysRowVersion:" +  SysRowVersion + "," + 
-                (!string.IsNullOrEmpty(SysRef) ? Environment.NewLine +  "SysRef: " + @"""" + SysRef + "," : "")) + 
+                (!string.IsNullOrEmpty(SysRef) ? Environment.NewLine +  "SysRef: " + @"""" + SysRef + @"""" + "," : "")) + 
                 Environment.NewLine + "}";
         }
         

@@ -46,18 +46,18 @@ namespace ErpWeb.Services.Models
             // Amount and dates go through CURRENCY_FORMAT and DATE_FORMAT from Utils, so changing
             // those constants changes every notice in this file.
             notification = notification + "\"Amount\":" + affPayment.Amount.ToString(CURRENCY_FORMAT) + ",";
-            notification = notification + "\"TransDate\":\"" + affPayment.TransDate.ToString(DATE_FORMAT) + ",";
+            notification = notification + "\"TransDate\":\"" + affPayment.TransDate.ToString(DATE_FORMAT) + "\",";
             // Optional fields are left out entirely when they have no value, so the fields in the
             // body vary from record to record.
-            if (affPayment.ValueDate.HasValue) notification = notification + "\"ValueDate\":\"" + affPayment.ValueDate.Value.ToString(DATE_FORMAT) + ",";
+            if (affPayment.ValueDate.HasValue) notification = notification + "\"ValueDate\":\"" + affPayment.ValueDate.Value.ToString(DATE_FORMAT) + "\",";
             notification = notification + "\"BankAccountFK\":" + affPayment.BankAccountFK.ToString() + ",";
             if (affPayment.PaidBy.HasValue) notification = notification + "\"PaidBy\":" + affPayment.PaidBy.ToString() + ",";
             // PaymentRef is always written. A null value adds nothing to the string, leaving just
             // the key.
-            notification = notification + "\"PaymentRef\":\"" + affPayment.PaymentRef + ",";
-            if (affPayment.ReceiptRef != null) notification = notification + "\"ReceiptRef\":\"" + affPayment.ReceiptRef + ",";
-            if (affPayment.Notes != null) notification = notification + "\"Notes\":\"" + affPayment.Notes + ",";
-            if (affPayment.SysRef != null) notification = notification + "\"SysRef\":\"" + affPayment.SysRef + ",";
+            notification = notification + "\"PaymentRef\":\"" + affPayment.PaymentRef + "\",";
+            if (affPayment.ReceiptRef != null) notification = notification + "\"ReceiptRef\":\"" + affPayment.ReceiptRef + "\",";
+            if (affPayment.Notes != null) notification = notification + "\"Notes\":\"" + affPayment.Notes + "\",";
+            if (affPayment.SysRef != null) notification = notification + "\"SysRef\":\"" + affPayment.SysRef + "\",";
             // The client name is upper-cased for the footer, so a null name throws
             // NullReferenceException before any mail is sent.
             string clientName = Utils.GetClientName();
@@ -115,12 +115,12 @@ namespace ErpWeb.Services.Models
             notification = notification + "\"BirthsFK\":" + brFee.BirthsFK.ToString() + ",";
             notification = notification + "\"Amount\":" + brFee.Amount.ToString(CURRENCY_FORMAT) + ",";
             // DueDate appears only when set, and WebGUID only when non-null.
-            if (brFee.DueDate.HasValue) notification = notification + "\"DueDate\":\"" + brFee.DueDate.Value.ToString(DATE_FORMAT) + ",";
+            if (brFee.DueDate.HasValue) notification = notification + "\"DueDate\":\"" + brFee.DueDate.Value.ToString(DATE_FORMAT) + "\",";
             if (brFee.WebGUID != null) notification = notification + "\"WebGUID\":" + brFee.WebGUID + ",";
             // A fee always writes Notes, even when null, whereas the payment methods leave Notes
             // out when null.
-            notification = notification + "\"Notes\":\"" + brFee.Notes + ",";
-            if (brFee.SysRef != null) notification = notification + "\"SysRef\":\"" + brFee.SysRef + ",";
+            notification = notification + "\"Notes\":\"" + brFee.Notes + "\",";
+            if (brFee.SysRef != null) notification = notification + "\"SysRef\":\"" + brFee.SysRef + "\",";
             string clientName = Utils.GetClientName();
 
             string adapterEmail = await CommonBusinessLogic.GetUserEmail();
@@ -170,14 +170,14 @@ namespace ErpWeb.Services.Models
             // BirthsFK.
             notification = notification + "\"BirthRegistrationFeeFK\":" + brPayment.BirthRegistrationFeeFK.ToString() + ",";
             notification = notification + "\"Amount\":" + brPayment.Amount.ToString(CURRENCY_FORMAT) + ",";
-            notification = notification + "\"TransDate\":\"" + brPayment.TransDate.ToString(DATE_FORMAT) + ",";
-            if (brPayment.ValueDate.HasValue) notification = notification + "\"ValueDate\":\"" + brPayment.ValueDate.Value.ToString(DATE_FORMAT) + ",";
+            notification = notification + "\"TransDate\":\"" + brPayment.TransDate.ToString(DATE_FORMAT) + "\",";
+            if (brPayment.ValueDate.HasValue) notification = notification + "\"ValueDate\":\"" + brPayment.ValueDate.Value.ToString(DATE_FORMAT) + "\",";
             notification = notification + "\"BankAccountFK\":" + brPayment.BankAccountFK.ToString() + ",";
             if (brPayment.PaidBy.HasValue) notification = notification + "\"PaidBy\":" + brPayment.PaidBy.ToString() + ",";
-            notification = notification + "\"PaymentRef\":\"" + brPayment.PaymentRef + ",";
-            if (brPayment.ReceiptRef != null) notification = notification + "\"ReceiptRef\":\"" + brPayment.ReceiptRef + ",";
-            if (brPayment.Notes != null) notification = notification + "\"Notes\":\"" + brPayment.Notes + ",";
-            if (brPayment.SysRef != null) notification = notification + "\"SysRef\":\"" + brPayment.SysRef + ",";
+            notification = notification + "\"PaymentRef\":\"" + brPayment.PaymentRef + "\",";
+            if (brPayment.ReceiptRef != null) notification = notification + "\"ReceiptRef\":\"" + brPayment.ReceiptRef + "\",";
+            if (brPayment.Notes != null) notification = notification + "\"Notes\":\"" + brPayment.Notes + "\",";
+            if (brPayment.SysRef != null) notification = notification + "\"SysRef\":\"" + brPayment.SysRef + "\",";
             string clientName = Utils.GetClientName();
 
             // Same recipient rule as the affidavit notice: the address comes from GetUserEmail.
@@ -227,11 +227,11 @@ namespace ErpWeb.Services.Models
             if (crudAction == CrudAction.Delete) notification = notification + "\"UpdatedBy\":" + drFee.UpdatedBy.ToString() + ",";
             notification = notification + "\"DeathsFK\":" + drFee.DeathsFK.ToString() + ",";
             notification = notification + "\"Amount\":" + drFee.Amount.ToString(CURRENCY_FORMAT) + ",";
-            if (drFee.DueDate.HasValue) notification = notification + "\"DueDate\":\"" + drFee.DueDate.Value.ToString(DATE_FORMAT) + ",";
+            if (drFee.DueDate.HasValue) notification = notification + "\"DueDate\":\"" + drFee.DueDate.Value.ToString(DATE_FORMAT) + "\",";
             if (drFee.WebGUID != null) notification = notification + "\"WebGUID\":" + drFee.WebGUID + ",";
             // Notes is always written for a fee; a null value leaves just the key.
-            notification = notification + "\"Notes\":\"" + drFee.Notes + ",";
-            if (drFee.SysRef != null) notification = notification + "\"SysRef\":\"" + drFee.SysRef + ",";
+            notification = notification + "\"Notes\":\"" + drFee.Notes + "\",";
+            if (drFee.SysRef != null) notification = notification + "\"SysRef\":\"" + drFee.SysRef + "\",";
             // A null client name makes ToUpper below throw before the mail is sent.
             string clientName = Utils.GetClientName();
 
@@ -282,15 +282,15 @@ namespace ErpWeb.Services.Models
             // reached through that fee's DeathsFK.
             notification = notification + "\"DeathRegistrationFeeFK\":" + drPayment.DeathRegistrationFeeFK.ToString() + ",";
             notification = notification + "\"Amount\":" + drPayment.Amount.ToString(CURRENCY_FORMAT) + ",";
-            notification = notification + "\"TransDate\":\"" + drPayment.TransDate.ToString(DATE_FORMAT) + ",";
-            if (drPayment.ValueDate.HasValue) notification = notification + "\"ValueDate\":\"" + drPayment.ValueDate.Value.ToString(DATE_FORMAT) + ",";
+            notification = notification + "\"TransDate\":\"" + drPayment.TransDate.ToString(DATE_FORMAT) + "\",";
+            if (drPayment.ValueDate.HasValue) notification = notification + "\"ValueDate\":\"" + drPayment.ValueDate.Value.ToString(DATE_FORMAT) + "\",";
             notification = notification + "\"BankAccountFK\":" + drPayment.BankAccountFK.ToString() + ",";
             // PaidBy is included only when it has a value.
             if (drPayment.PaidBy.HasValue) notification = notification + "\"PaidBy\":" + drPayment.PaidBy.ToString() + ",";
-            notification = notification + "\"PaymentRef\":\"" + drPayment.PaymentRef + ",";
-            if (drPayment.ReceiptRef != null) notification = notification + "\"ReceiptRef\":\"" + drPayment.ReceiptRef + ",";
-            if (drPayment.Notes != null) notification = notification + "\"Notes\":\"" + drPayment.Notes + ",";
-            if (drPayment.SysRef != null) notification = notification + "\"SysRef\":\"" + drPayment.SysRef + ",";
+            notification = notification + "\"PaymentRef\":\"" + drPayment.PaymentRef + "\",";
+            if (drPayment.ReceiptRef != null) notification = notification + "\"ReceiptRef\":\"" + drPayment.ReceiptRef + "\",";
+            if (drPayment.Notes != null) notification = notification + "\"Notes\":\"" + drPayment.Notes + "\",";
+            if (drPayment.SysRef != null) notification = notification + "\"SysRef\":\"" + drPayment.SysRef + "\",";
             string clientName = Utils.GetClientName();
 
             // The recipient is whatever GetUserEmail returns; any exception from it or from

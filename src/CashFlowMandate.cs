@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 				(!UpdatedOn.HasValue ? "" : "\"UpdatedOn\":" + UpdatedOn.ToString() + "") +
 				"\"IsDeleted\":" + IsDeleted.ToString() +
 				"\"SysRowVersion\":" + SysRowVersion.ToString() + "" +
-				(string.IsNullOrEmpty(SysRef) ? "" : "\"SysRef\":\"" + SysRef + "") +
+				(string.IsNullOrEmpty(SysRef) ? "" : "\"SysRef\":\"" + SysRef + "\"") +
 				"}";
 		}
 

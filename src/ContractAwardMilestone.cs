@@ -43,8 +43,8 @@ namespace ErpWeb.Services.Models
                 + ",CreatedOn:" + (!CreatedOn.HasValue ? "" : "" + CreatedOn.ToString() + "")
                 + ",UpdatedBy:" + (!UpdatedBy.HasValue ? "" : "" + UpdatedBy.ToString() + "")
                 + ",UpdatedOn:" + (!UpdatedOn.HasValue ? "" : "" + UpdatedOn.ToString() + "")
-                + ",IsDeleted:" + "\"" + this.IsDeleted + ""
-                + ",SysRowVersion:" + "\"" + SysRowVersion.ToString() + ""
+                + ",IsDeleted:" + "\"" + this.IsDeleted + "\""
+                + ",SysRowVersion:" + "\"" + SysRowVersion.ToString() + "\""
                 + "}";
         }
 

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
                 + "EntryID:" + (EntryID < 1 ? "" : EntryID.ToString() + "")
                 + (ContractAwardFK < 1 ? "" : ",ContractAwardFK:" + (withParents ? "ContractAwardContractAwardFK:" + ContractAwardContractAwardFK.ToStringUrlParameters(withParents) + "}" : "RowAs:" + ContractAwardFK.ToString() + ""))
                 + (AwardeeFK < 1 ? "" : ",AwardeeFK:" + (withParents ? "CustomerAwardeeFK:" + CustomerAwardeeFK.ToStringUrlParameters(withParents) + "}" : "RowAs:" + AwardeeFK.ToString() + ""))
-                + ",DateStarted:" + "\"" + this.DateStarted + ""
+                + ",DateStarted:" + "\"" + this.DateStarted + "\""
                 + ",DateStopped:" + (!DateStopped.HasValue ? "" : "" + this.DateStopped + "")
                 + ",ContractSum:" + (!ContractSum.HasValue ? "" : "" + ContractSum.ToString() + "")
                 + (!ContractAwardRoleFK.HasValue ? "" : ",ContractAwardRoleFK:" + (withParents ? "ContractAwardRoleContractAwardRoleFK:" + ContractAwardRoleContractAwardRoleFK.ToStringUrlParameters(withParents) + "}" : "RowAs:" + ContractAwardRoleFK.ToString() + ""))
@@ -46,8 +46,8 @@ namespace ErpWeb.Services.Models
                 + ",CreatedOn:" + (!CreatedOn.HasValue ? "" : "" + CreatedOn.ToString() + "")
                 + ",UpdatedBy:" + (!UpdatedBy.HasValue ? "" : "" + UpdatedBy.ToString() + "")
                 + ",UpdatedOn:" + (!UpdatedOn.HasValue ? "" : "" + UpdatedOn.ToString() + "")
-                + ",IsDeleted:" + "\"" + this.IsDeleted + ""
-                + ",SysRowVersion:" + "\"" + SysRowVersion.ToString() + ""
+                + ",IsDeleted:" + "\"" + this.IsDeleted + "\""
+                + ",SysRowVersion:" + "\"" + SysRowVersion.ToString() + "\""
                 + ",SysRef:" + (string.IsNullOrEmpty(SysRef) ? "" : "\"" + SysRef + "\"")
                 + "}";
         }

@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
                     + ((UpdatedOn == null) ? "\"UpdatedOn\": null, " : "\"UpdatedOn\": " + UpdatedOn.ToString() + ", " )
                     + "\"IsDeleted\": " + IsDeleted.ToString()
                     + "\"SysRowVersion\": " + SysRowVersion.ToString() + ", "
-                    + ((string.IsNullOrEmpty(SysRef)) ? "\"SysRef\": null " : "\"SysRef\": \"" + SysRef + ", " )
+                    + ((string.IsNullOrEmpty(SysRef)) ? "\"SysRef\": null " : "\"SysRef\": \"" + SysRef + "\" " )
                 + "}";
         }
 

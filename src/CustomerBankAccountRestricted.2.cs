@@ -179,15 +179,15 @@ namespace ErpWeb.Services.Models
             ((CustomerFK < 1) ? "" : (withParents) ? ("CustomerCustomerFK" + "=" + CustomerCustomerFK.ToStringUrlParameters(withParents) + "&") : ("CustomerFK" + "=" + CustomerFK.ToString() + "&")) +
             ((RestrictionTypeFK < 1) ? "" : (withParents) ? ("RestrictionTypeRestrictionTypeFK" + "=" + RestrictionTypeRestrictionTypeFK.ToStringUrlParameters(withParents) + "&") : ("RestrictionTypeFK" + "=" + RestrictionTypeFK.ToString() + "&")) +
             ("RestrictionStarted" + "=" + RestrictionStarted.ToString() + "&") +
-            ("RestrictionEnded" + "=" + ((RestrictionEnded.HasValue) ? "\"" + RestrictionEnded.ToString() + "" : "null") + "&") +
-            ("Notes" + "=" + ((string.IsNullOrEmpty(Notes)) ? "null" : "\"" + Notes + "") + "&") +
+            ("RestrictionEnded" + "=" + ((RestrictionEnded.HasValue) ? "\"" + RestrictionEnded.ToString() + "\"" : "null") + "&") +
+            ("Notes" + "=" + ((string.IsNullOrEmpty(Notes)) ? "null" : "\"" + Notes + "\"") + "&") +
             ("CreatedBy" + "=" + ((CreatedBy.HasValue) ? "" + CreatedBy.ToString() + "" : "null") + "&") +
-            ("CreatedOn" + "=" + ((CreatedOn.HasValue) ? "\"" + CreatedOn.ToString() + "" : "null") + "&") +
+            ("CreatedOn" + "=" + ((CreatedOn.HasValue) ? "\"" + CreatedOn.ToString() + "\"" : "null") + "&") +
             ("UpdatedBy" + "=" + ((UpdatedBy.HasValue) ? "" + UpdatedBy.ToString() + "" : "null") + "&") +
-            ("UpdatedOn" + "=" + ((UpdatedOn.HasValue) ? "\"" + UpdatedOn.ToString() + "" : "null") + "&") +
+            ("UpdatedOn" + "=" + ((UpdatedOn.HasValue) ? "\"" + UpdatedOn.ToString() + "\"" : "null") + "&") +
             ("IsDeleted" + "=" + IsDeleted.ToString() + "&") +
             ("SysRowVersion" + "=" + SysRowVersion.ToString() + "") +
-            ((string.IsNullOrEmpty(SysRef)) ? "" : ("&" + "SysRef" + "=" + "\"" + SysRef + "")) +
+            ((string.IsNullOrEmpty(SysRef)) ? "" : ("&" + "SysRef" + "=" + "\"" + SysRef + "\"")) +
             ("")
             ;
         }

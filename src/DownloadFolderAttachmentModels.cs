@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
         {
             var jsonString = "{DownloadFolderAttachmentType}"
                             + "{EntryID:" + ((EntryID >= 1) ? EntryID.ToString() + "}" : "null}")
-                            + (string.IsNullOrEmpty(DocumentDownloadAttachmentTypeName) ? "{DocumentDownloadAttachmentTypeName:null}" : "{DocumentDownloadAttachmentTypeName:\"" + DocumentDownloadAttachmentTypeName + "}")
+                            + (string.IsNullOrEmpty(DocumentDownloadAttachmentTypeName) ? "{DocumentDownloadAttachmentTypeName:null}" : "{DocumentDownloadAttachmentTypeName:\"" + DocumentDownloadAttachmentTypeName + "\"}")
                             + "{IsRequired:" + IsRequired + "}"
                             + "{CreatedBy:" + ((CreatedBy.HasValue)?CreatedBy.ToString() + "}" : "null}")
                             + "{CreatedOn:" + ((CreatedOn.HasValue) ? CreatedOn.ToString() + "}" : "null}")

@@ -143,15 +143,15 @@ namespace ErpWeb.Services.Models
                 + ((BillItemFK < 1 ) ? "" : (withParents ? @"""BillItemBillItemFK"":" + BillItemBillItemFK.ToStringUrlParameters(withParents) + "," : @"""BillItemFK"":" +BillItemFK.ToString() + ","))
                 + ((BenefitAmount == 0) ? "" : @"""BenefitAmount"":" +BenefitAmount.ToString() + ",")
                 + ((BenefitAnnualFrequencyFK == null) ? "" : (withParents ? @"""FrequencyBenefitAnnualFrequencyFK"":" + FrequencyBenefitAnnualFrequencyFK.ToStringUrlParameters(withParents) + "," : @"""BenefitAnnualFrequencyFK"":" +BenefitAnnualFrequencyFK.ToString() + ","))
-                + (@"""DateStarted"":" + ("\""+DateStarted.ToString()+","))
-                + ((DateStopped == null) ? @",""DateStopped"":""""" : @",""DateStopped"":" + ("\""+DateStopped.ToString()+","))
+                + (@"""DateStarted"":" + ("\""+DateStarted.ToString()+"\","))
+                + ((DateStopped == null) ? @",""DateStopped"":""""" : @",""DateStopped"":" + ("\""+DateStopped.ToString()+"\","))
                 + ((CreatedBy == null) ? @",""CreatedBy"":""""" : @",""CreatedBy"":" +CreatedBy.ToString() + ",")
-                + ((CreatedOn == null) ? @",""CreatedOn"":""""" : @",""CreatedOn"":" + ("\""+CreatedOn.ToString()+","))
+                + ((CreatedOn == null) ? @",""CreatedOn"":""""" : @",""CreatedOn"":" + ("\""+CreatedOn.ToString()+"\","))
                 + ((UpdatedBy == null) ? @",""UpdatedBy"":""""" : @",""UpdatedBy"":" +UpdatedBy.ToString() + ",")
-                + ((UpdatedOn == null) ? @",""UpdatedOn"":""""" : @",""UpdatedOn"":" + ("\""+UpdatedOn.ToString()+","))
+                + ((UpdatedOn == null) ? @",""UpdatedOn"":""""" : @",""UpdatedOn"":" + ("\""+UpdatedOn.ToString()+"\","))
                 + @",""IsDeleted"":" +IsDeleted.ToString()
                 + @",""SysRowVersion"":" +SysRowVersion.ToString() + ","
-                + ((string.IsNullOrEmpty(SysRef)) ?  @",""SysRef"":""""" :@",""SysRef"":" + ("\""+SysRef+","))
+                + ((string.IsNullOrEmpty(SysRef)) ?  @",""SysRef"":""""" :@",""SysRef"":" + ("\""+SysRef+"\","))
                 + @",""IsUnlimited"":" +IsUnlimited.ToString()
                 + @"}"; 
         }

@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             (UpdatedOn == null ? "" : "\"UpdatedOn\": " + UpdatedOn.ToString() + ",") +
             "\"IsDeleted\": " + IsDeleted.ToString() + "," +
             "\"SysRowVersion\": " + SysRowVersion.ToString() + "," +
-            (string.IsNullOrEmpty(SysRef) ? "" : ",\"SysRef\": \"" + SysRef + ",") +
+            (string.IsNullOrEmpty(SysRef) ? "" : ",\"SysRef\": \"" + SysRef + "\",") +
             "}";
 
             return str;

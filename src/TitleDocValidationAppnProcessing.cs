@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                 : "\"DateCompleted\":" + DateCompleted + ",")
             + (String.IsNullOrEmpty(Notes)
                 ? ""
-                : "\"Notes\":\"" + Notes + ",")
+                : "\"Notes\":\"" + Notes + "\",")
             + (!CreatedBy.HasValue
                 ? ""
                 : "\"CreatedBy\":" + CreatedBy + ",")
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             + "\"SysRowVersion\":" + SysRowVersion + ","
             + (String.IsNullOrEmpty(SysRef)
                 ? ""
-                : "\"SysRef\":\"" + SysRef + ",")
+                : "\"SysRef\":\"" + SysRef + "\",")
             + "}";
         }
 
