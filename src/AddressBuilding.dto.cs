@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 				(!CreatedOn.HasValue ? @"""CreatedOn"": ""<null>"", " : @"""CreatedOn"": " + CreatedOn + ", ") +
 				(!UpdatedBy.HasValue ? @"""UpdatedBy"": ""<null>"", " : @"""UpdatedBy"": " + UpdatedBy + ", ") +
 				(!UpdatedOn.HasValue ? @"""UpdatedOn"": ""<null>"", " : @"""UpdatedOn"": " + UpdatedOn + ", ") +
-				@"""IsDeleted"": " + IsDeleted + ", " +
+				@"""IsDeleted"": " + IsDeleted.ToString().ToLower() + ", " +
 				@"""SysRowVersion"": " + SysRowVersion + ", " +
 				(String.IsNullOrEmpty(SysRef) ? @"""SysRef"": """", " : @"""SysRef"": """ + SysRef + @""", ") +
 			 @"}";

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                 + (this.CreatedOn == null ? "" : ",\"CreatedOn\":\"" + this.CreatedOn.ToString() + "\"")
                 + (this.UpdatedBy == null ? "" : ",\"UpdatedBy\":" + this.UpdatedBy.ToString() + "")
                 + (this.UpdatedOn == null ? "" : ",\"UpdatedOn\":\"" + this.UpdatedOn.ToString() + "\"")
-                + ",\"IsDeleted\":" + this.IsDeleted.ToString()
+                + ",\"IsDeleted\":" + this.IsDeleted.ToString().ToLower()
                 + ",\"SysRowVersion\":" + this.SysRowVersion.ToString()
                 + (string.IsNullOrEmpty(this.SysRef) ? "" : ",\"SysRef\":\"" + this.SysRef + "\"")
                 + "";

@@ -65,12 +65,12 @@ namespace ErpWeb.Services.Models
                 + "\"_ModelName\":\"CacBodMeetingAttachmentType\""
                 + (this.EntryID < 1 ? "" : ",\"EntryID\":" + this.EntryID.ToString() + "")
                 + (string.IsNullOrEmpty(this.CacBodMeetingAttachmentTypeName) ? "" : ",\"CacBodMeetingAttachmentTypeName\":\"" + this.CacBodMeetingAttachmentTypeName + "\"")
-                + ",\"IsRequired\":" + this.IsRequired.ToString() + ""
+                + ",\"IsRequired\":" + this.IsRequired.ToString().ToLower() + ""
                 + (this.CreatedBy == null ? "" : ",\"CreatedBy\":" + this.CreatedBy.ToString() + "")
                 + (this.CreatedOn == null ? "" : ",\"CreatedOn\":\"" + this.CreatedOn.ToString() + "\"")
                 + (this.UpdatedBy == null ? "" : ",\"UpdatedBy\":" + this.UpdatedBy.ToString() + "")
                 + (this.UpdatedOn == null ? "" : ",\"UpdatedOn\":\"" + this.UpdatedOn.ToString() + "\"")
-                + ",\"IsDeleted\":" + this.IsDeleted.ToString()
+                + ",\"IsDeleted\":" + this.IsDeleted.ToString().ToLower()
                 + ",\"SysRowVersion\":" + this.SysRowVersion.ToString()
                 + "";
         }        

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 				(!CreatedOn.HasValue ? "" : "\"CreatedOn\":" + CreatedOn.ToString() + "") +
 				(!UpdatedBy.HasValue ? "" : "\"UpdatedBy\":" + UpdatedBy.ToString() + "") +
 				(!UpdatedOn.HasValue ? "" : "\"UpdatedOn\":" + UpdatedOn.ToString() + "") +
-				"\"IsDeleted\":" + IsDeleted.ToString() +
+				"\"IsDeleted\":" + IsDeleted.ToString().ToLower() +
 				"\"SysRowVersion\":" + SysRowVersion.ToString() + "" +
 				(string.IsNullOrEmpty(SysRef) ? "" : "\"SysRef\":\"" + SysRef + "\"") +
 				"}";

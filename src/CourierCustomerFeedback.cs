@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
 				"\"CreatedOn\": " + (!CreatedOn.HasValue ? "null" : "" + CreatedOn + "") + ", " +
 				"\"UpdatedBy\": " + (!UpdatedBy.HasValue ? "null" : "" + UpdatedBy + "") + ", " +
 				"\"UpdatedOn\": " + (!UpdatedOn.HasValue ? "null" : "" + UpdatedOn + "") + ", " +
-				"\"IsDeleted\": " + IsDeleted + ", " +
+				"\"IsDeleted\": " + IsDeleted.ToString().ToLower() + ", " +
 				"\"SysRowVersion\": " + SysRowVersion + ", " +
 				"\"SysRef\": " + (String.IsNullOrEmpty(SysRef) ? "null" : "\"" + SysRef + "\"") +
 			"}";

@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 + (CreatedOn == null ? @"""CreatedOn"":null," : @"""CreatedOn"":""" + CreatedOn.ToString() + @""",")
 + (UpdatedBy == null ? @"""UpdatedBy"":null," : @"""UpdatedBy"":" + UpdatedBy.ToString() + ",")
 + (UpdatedOn == null ? @"""UpdatedOn"":null," : @"""UpdatedOn"":""" + UpdatedOn.ToString() + @""",")
-+ @"""IsDeleted"":" + IsDeleted.ToString()
++ @"""IsDeleted"":" + IsDeleted.ToString().ToLower()
 + @",""SysRowVersion"":" + SysRowVersion.ToString() + ","
 + (string.IsNullOrEmpty(SysRef) ? @"""SysRef"":null," : @"""SysRef"":" + SysRef + ",")
 + "\r\n";

@@ -149,10 +149,10 @@ namespace ErpWeb.Services.Models
                 + ((CreatedOn == null) ? @",""CreatedOn"":""""" : @",""CreatedOn"":" + ("\""+CreatedOn.ToString()+"\","))
                 + ((UpdatedBy == null) ? @",""UpdatedBy"":""""" : @",""UpdatedBy"":" +UpdatedBy.ToString() + ",")
                 + ((UpdatedOn == null) ? @",""UpdatedOn"":""""" : @",""UpdatedOn"":" + ("\""+UpdatedOn.ToString()+"\","))
-                + @",""IsDeleted"":" +IsDeleted.ToString()
+                + @",""IsDeleted"":" +IsDeleted.ToString().ToLower()
                 + @",""SysRowVersion"":" +SysRowVersion.ToString() + ","
                 + ((string.IsNullOrEmpty(SysRef)) ?  @",""SysRef"":""""" :@",""SysRef"":" + ("\""+SysRef+"\","))
-                + @",""IsUnlimited"":" +IsUnlimited.ToString()
+                + @",""IsUnlimited"":" +IsUnlimited.ToString().ToLower()
                 + @"}"; 
         }
 

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
                                 "\"CreatedOn\": " + (CreatedOn == null ? "null" : CreatedOn.ToString()) + ", " +
                                 "\"UpdatedBy\": " + (UpdatedBy == null ? "null" : UpdatedBy.ToString()) + ", " +
                                 "\"UpdatedOn\": " + (UpdatedOn == null ? "null" : UpdatedOn.ToString()) + ", " +
-                                "\"IsDeleted\": " + IsDeleted.ToString() + ", " +
+                                "\"IsDeleted\": " + IsDeleted.ToString().ToLower() + ", " +
                                 "\"SysRowVersion\": " + SysRowVersion.ToString() + ", " +
                                 "\"SysRef\": " + (string.IsNullOrEmpty(SysRef) ? "null" : "\"" + SysRef + "\"") + ", " +
                                 "\"PaymentRef\": " + (string.IsNullOrEmpty(PaymentRef) ? "null" : "\"" + PaymentRef + "\"") + ", " +

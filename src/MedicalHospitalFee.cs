@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                         + $",\"CreatedOn\":" + (this.CreatedOn == null ? "null" : "\"" + this.CreatedOn.ToString() + "\"")
                         + $",\"UpdatedBy\":" + (this.UpdatedBy == null ? "null" : "" + this.UpdatedBy.ToString() + "")
                         + $",\"UpdatedOn\":" + (this.UpdatedOn == null ? "null" : "\"" + this.UpdatedOn.ToString() + "\"")
-                        + $",\"IsDeleted\":" + this.IsDeleted.ToString()
+                        + $",\"IsDeleted\":" + this.IsDeleted.ToString().ToLower()
                         + $",\"SysRowVersion\":" + this.SysRowVersion.ToString()
                         + $",\"SysRef\":" + (string.IsNullOrEmpty(this.SysRef) ? "null" : "\"" + this.SysRef + "\"")
                         + "}";

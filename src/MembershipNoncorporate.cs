@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                        ((CreatedOn == null) ? "\"CreatedOn\":null," : "\"CreatedOn\":\"" + CreatedOn + "\"" + ",") +
                        ((UpdatedBy == null) ? "\"UpdatedBy\":null," : "\"UpdatedBy\":\"" + UpdatedBy + "\"" + ",") +
                        ((UpdatedOn == null) ? "\"UpdatedOn\":null," : "\"UpdatedOn\":\"" + UpdatedOn + "\"" + ",") +
-                       "\"IsDeleted\":" + IsDeleted + "," +
+                       "\"IsDeleted\":" + IsDeleted.ToString().ToLower() + "," +
                        "\"SysRowVersion\":" + SysRowVersion + "," +
                        ((string.IsNullOrEmpty(SysRef)) ? "\"SysRef\":null" : "\"SysRef\":\"" + SysRef + "\"" + ",") +
                        "}";

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                 ((!CreatedOn.HasValue) ? "\"CreatedOn\":null," : "\"CreatedOn\":\"" + CreatedOn + "\",") +
                 ((!UpdatedBy.HasValue) ? "\"UpdatedBy\":null," : "\"UpdatedBy\":\"" + UpdatedBy + "\",") +
                 ((!UpdatedOn.HasValue) ? "\"UpdatedOn\":null," : "\"UpdatedOn\":\"" + UpdatedOn + "\",") +
-                "\"IsDeleted\":" + IsDeleted.ToString() + "," +
+                "\"IsDeleted\":" + IsDeleted.ToString().ToLower() + "," +
                 "\"SysRowVersion\":" + SysRowVersion + "," +
                 ((String.IsNullOrEmpty(InstructionsLink)) ? "\"InstructionsLink\":null," : "\"InstructionsLink\":\"" + JsonEscape(InstructionsLink) + "\",") +
                 ((!FieldCount.HasValue) ? "\"FieldCount\":null," : "\"FieldCount\":\"" + FieldCount + "\"," )+

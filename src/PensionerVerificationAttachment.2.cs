@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                + ((CreatedOn == null) ? "" :      @"""CreatedOn"":""" + CreatedOn.ToString() + @""",")
                + ((UpdatedBy == null) ? "" :        @"""UpdatedBy"":" + UpdatedBy.ToString() + @",")
                + ((UpdatedOn == null) ? "" :      @"""UpdatedOn"":""" + UpdatedOn.ToString() + @""",")
-               + @"""IsDeleted"":" + IsDeleted.ToString() + @","
+               + @"""IsDeleted"":" + IsDeleted.ToString().ToLower() + @","
                + @"""SysRowVersion"":" + SysRowVersion.ToString() + @","
                + ((string.IsNullOrEmpty(SysRef)) ? "" :       @"""SysRef"":""" + SysRef + @""",")
                + @"}"

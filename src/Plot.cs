@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 + (!UpdatedOn.HasValue ? "\"UpdatedOn\":null," : "\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\",")
 + "\"IsDeleted\":\"" + IsDeleted.ToString() + "\",\"SysRowVersion\":\"" + SysRowVersion.ToString() + "\","
 + (string.IsNullOrEmpty(SysRef) ? "\"SysRef\":null," : "\"SysRef\":\"" + SysRef + "\",")
-+ "\"IsLeasehold\":" + IsLeasehold.ToString() + ",\"IsFreehold\":" + IsFreehold.ToString() + ""
++ "\"IsLeasehold\":" + IsLeasehold.ToString().ToLower() + ",\"IsFreehold\":" + IsFreehold.ToString().ToLower() + ""
 + "}";
         #endif
 

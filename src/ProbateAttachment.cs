@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                 + (CreatedOn == null ? "" : ",\"CreatedOn\":\"" + CreatedOn.ToString() + "\"")
                 + (UpdatedBy == null ? "" : ",\"UpdatedBy\":" + UpdatedBy.ToString() + "")
                 + (UpdatedOn == null ? "" : ",\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\"")
-                + ",\"IsDeleted\":" + IsDeleted
+                + ",\"IsDeleted\":" + IsDeleted.ToString().ToLower()
                 + ",\"SysRowVersion\":" + SysRowVersion + ""
                 + (SysRef == null || SysRef == "" ? "" : ",\"SysRef\":\"" + SysRef + "\"")
                 + "}";

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
             s += (!this.CreatedOn.HasValue ? "\"CreatedOn\" : null" : "\"CreatedOn\" : \"" + this.CreatedOn.ToString() + "\"") + ",";
             s += (!this.UpdatedBy.HasValue ? "\"UpdatedBy\" : null" : "\"UpdatedBy\" : \"" + this.UpdatedBy.ToString() + "\"") + ",";
             s += (!this.UpdatedOn.HasValue ? "\"UpdatedOn\" : null" : "\"UpdatedOn\" : \"" + this.UpdatedOn.ToString() + "\"") + ",";
-            s += "\"IsDeleted\":" + this.IsDeleted.ToString() + ",";
+            s += "\"IsDeleted\":" + this.IsDeleted.ToString().ToLower() + ",";
             s += "\"SysRowVersion\":" + this.SysRowVersion.ToString() + ",";
             s += "" + (string.IsNullOrEmpty(this.SysRef) ? "" : "\"SysRef\" : \"" + this.SysRef + "\"") + ",";
             s += "}";

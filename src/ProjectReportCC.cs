@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                 )
                 + ("" + (!UpdatedOn.HasValue ? @"""UpdatedOn"":null," : @"""UpdatedOn"":" + this.UpdatedOn + @",")
                 )
-                + @"""IsDeleted"":" + this.IsDeleted.ToString() + @","
+                + @"""IsDeleted"":" + this.IsDeleted.ToString().ToLower() + @","
                 + @"""SysRowVersion"":" + this.SysRowVersion.ToString() + @","
                 + (string.IsNullOrEmpty(this.SysRef) ? @"""SysRef"":""""" : @"""SysRef"":""" + this.SysRef + @"""")
           + "}"

@@ -45,12 +45,12 @@ namespace ErpWeb.Services.Models
     public string ToStringUrlParameters(bool withParents = false) =>
       "{" + (EntryID < 1 ? "" : @"""EntryID"":" + EntryID.ToString() + ",") +
       (string.IsNullOrEmpty(QuestionBankAttachmentTypeName) ? "" : @"""QuestionBankAttachmentTypeName"":""" + QuestionBankAttachmentTypeName + @""",") +
-      @"""IsRequired"":" + IsRequired.ToString() + @"," +
+      @"""IsRequired"":" + IsRequired.ToString().ToLower() + @"," +
       (!CreatedBy.HasValue ? "" : @"""CreatedBy"":" + CreatedBy.ToString() + ",") +
       (!CreatedOn.HasValue ? "" : @"""CreatedOn"":""" + CreatedOn.ToString() + @""",") +
       (!UpdatedBy.HasValue ? "" : @"""UpdatedBy"":" + UpdatedBy.ToString() + ",") +
       (!UpdatedOn.HasValue ? "" : @"""UpdatedOn"":""" + UpdatedOn.ToString() + @""",") +
-      @"""IsDeleted"":" + IsDeleted.ToString() + @"," +
+      @"""IsDeleted"":" + IsDeleted.ToString().ToLower() + @"," +
       @"""SysRowVersion"":" + SysRowVersion.ToString() + @",""LastEntryId"":null";
     public string ToStringUrl() =>
             ToStringUrlParameters().Replace(@"{", "").Replace("LastEntryId\":null", "").Replace(@"""", "");

@@ -335,14 +335,14 @@ namespace ErpWeb.Services.Models
     			"\"entryID\": " + (EntryID < 1 ? "0" : EntryID.ToString()) + @",\n" +
     			"\"taxTypeName\": " + (string.IsNullOrEmpty(TaxTypeName) ? "null" : @"""" + TaxTypeName + @"""") + @",\n" +
     			"\"taxRate\": " + (this.TaxRate == null ? "null" : this.TaxRate.ToString()) + @",\n" +
-    			"\"isMonthlyInvoiced\": " + IsMonthlyInvoiced.ToString() + @",\n" +
-    			"\"isAnnualyInvoiced\": " + IsAnnualyInvoiced.ToString() + @",\n" +
-    			"\"isTransactionBased\": " + IsTransactionBased.ToString() + @",\n" +
+    			"\"isMonthlyInvoiced\": " + IsMonthlyInvoiced.ToString().ToLower() + @",\n" +
+    			"\"isAnnualyInvoiced\": " + IsAnnualyInvoiced.ToString().ToLower() + @",\n" +
+    			"\"isTransactionBased\": " + IsTransactionBased.ToString().ToLower() + @",\n" +
     			"\"createdBy\": " + (!this.CreatedBy.HasValue ? "null" : this.CreatedBy.ToString()) + @",\n" +
     			"\"createdOn\": " + (!this.CreatedOn.HasValue ? "null" : this.CreatedOn.ToString()) + @",\n" +
     			"\"updatedBy\": " + (!this.UpdatedBy.HasValue ? "null" : this.UpdatedBy.ToString()) + @",\n" +
     			"\"updatedOn\": " + (!this.UpdatedOn.HasValue ? "null" : this.UpdatedOn.ToString()) + @",\n" +
-    			"\"isDeleted\": " + IsDeleted.ToString() + @",\n" +
+    			"\"isDeleted\": " + IsDeleted.ToString().ToLower() + @",\n" +
     			"\"sysRowVersion\": " + SysRowVersion.ToString() + @",\n" +
     		"}";
         }

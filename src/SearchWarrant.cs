@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 (!CreatedOn.HasValue ? "" : ("\"CreatedOn\":" + CreatedOn + ",")) +
                 (!UpdatedBy.HasValue ? "" : ("\"UpdatedBy\":" + UpdatedBy + ",")) +
                 (!UpdatedOn.HasValue ? "" : ("\"UpdatedOn\":" + UpdatedOn + ",")) +
-                ("\"IsDeleted\":" + IsDeleted + ",") +
+                ("\"IsDeleted\":" + IsDeleted.ToString().ToLower() + ",") +
                 ("\"SysRowVersion\":" + SysRowVersion + ",") +
                 (string.IsNullOrEmpty(SysRef) ? "" : ("\"SysRef\":\"" + SysRef + "\",")) +
                 "}";

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                     + (CreatedOn == null ? @",""CreatedOn"": null" : @",""CreatedOn"": """ + CreatedOn + @"""")
                     + (UpdatedBy == null ? @",""UpdatedBy"": 0" : @",""UpdatedBy"": " + UpdatedBy + @"""")
                     + (UpdatedOn == null ? @",""UpdatedOn"": null" : @",""UpdatedOn"": """ + UpdatedOn + @"""")
-                    + @",""IsDeleted"": " + IsDeleted + @""
+                    + @",""IsDeleted"": " + IsDeleted.ToString().ToLower() + @""
                     + @",""SysRowVersion"": " + SysRowVersion + @""""
                     + (string.IsNullOrEmpty(SysRef) ? @",""SysRef"": null" : @",""SysRef"": """ + SysRef + @"""")
                     + @"}";

@@ -49,12 +49,12 @@ namespace ErpWeb.Services.Models
             return "{" +  
                 (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString() + "," ) + 
                 (string.IsNullOrEmpty(StaffAttendanceAttachmentTypeName) ? "" : "\"StaffAttendanceAttachmentTypeName\":\"" + StaffAttendanceAttachmentTypeName + "\"," ) + 
-                "\"IsRequired\":" + IsRequired.ToString() + "," + 
+                "\"IsRequired\":" + IsRequired.ToString().ToLower() + "," + 
                 (!CreatedBy.HasValue ? "" : "\"CreatedBy\":" + CreatedBy.ToString() + "," ) + 
                 (!CreatedOn.HasValue ? "" : "\"CreatedOn\":" + CreatedOn.ToString() + "," ) + 
                 (!UpdatedBy.HasValue ? "" : "\"UpdatedBy\":" + UpdatedBy.ToString() + "," ) + 
                 (!UpdatedOn.HasValue ? "" : "\"UpdatedOn\":" + UpdatedOn.ToString() + "," ) + 
-                "\"IsDeleted\":" + IsDeleted.ToString() + "," + 
+                "\"IsDeleted\":" + IsDeleted.ToString().ToLower() + "," + 
                 "\"SysRowVersion\":" + SysRowVersion.ToString() + "," + 
                 "}";
         }

@@ -74,7 +74,7 @@ using static ErpWeb.Services.MyCode.Utils;
                     (!CreatedOn.HasValue ? "" : "\"CreatedOn\": \"" + CreatedOn  + "\",") +
                     (!UpdatedBy.HasValue ? "" : "\"UpdatedBy\": " + UpdatedBy  + ",") +
                     (!UpdatedOn.HasValue ? "" : "\"UpdatedOn\": \"" + UpdatedOn  + "\",") +
-                    "\"IsDeleted\": " + IsDeleted  + "," +
+                    "\"IsDeleted\": " + IsDeleted.ToString().ToLower()  + "," +
                     "\"SysRowVersion\": " + SysRowVersion  + "," +
                     (string.IsNullOrEmpty(SysRef) ? "" : "\"SysRef\": \"" + SysRef + "\",") +
                     "}";

@@ -88,7 +88,7 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 						    +(UpdatedBy == null ? "\"UpdatedBy\":null," : "\"UpdatedBy\":"+UpdatedBy+",")
 						    +(UpdatedOn == null ? "\"UpdatedOn\":null," : "\"UpdatedOn\":\""+UpdatedOn+"\",")
 
-				    			+"\"IsDeleted\":"+IsDeleted+","
+				    			+"\"IsDeleted\":"+IsDeleted.ToString().ToLower()+","
 				    			+"\"SysRowVersion\":"+SysRowVersion+","
 						    +(string.IsNullOrEmpty(SysRef) ? "\"SysRef\":null" : "\"SysRef\":\""+SysRef+"\"")
 					+"}";
@@ -269,7 +269,7 @@ public override string ToString() { return ToStringUrlParameters(withParents:fal
 						    +(UpdatedBy == null ? "\"UpdatedBy\":null," : "\"UpdatedBy\":"+UpdatedBy+",")
 						    +(UpdatedOn == null ? "\"UpdatedOn\":null," : "\"UpdatedOn\":\""+UpdatedOn+"\",")
 
-				    			+"\"IsDeleted\":"+IsDeleted+","
+				    			+"\"IsDeleted\":"+IsDeleted.ToString().ToLower()+","
 				    			+"\"SysRowVersion\":"+SysRowVersion+","
 						    +(string.IsNullOrEmpty(SysRef) ? "\"SysRef\":null" : "\"SysRef\":\""+SysRef+"\"")
 					+"}";

@@ -66,7 +66,7 @@ namespace ErpWeb.Services.Models
 				+ ( !CreatedOn.HasValue ? ",\"CreatedOn\":null" : ",\"CreatedOn\":" + CreatedOn.ToString() + "" ) // DateTime?
 				+ ( !UpdatedBy.HasValue ? ",\"UpdatedBy\":null" : ",\"UpdatedBy\":" + UpdatedBy.ToString() + "" ) // int?
 				+ ( !UpdatedOn.HasValue ? ",\"UpdatedOn\":null" : ",\"UpdatedOn\":" + UpdatedOn.ToString() + "" ) // DateTime?
- + ",\"IsDeleted\":" + IsDeleted.ToString() + "" // bool
+ + ",\"IsDeleted\":" + IsDeleted.ToString().ToLower() + "" // bool
 + ",\"SysRowVersion\":" + SysRowVersion.ToString() + "" // long
 				+ ( string.IsNullOrEmpty(SysRef) ? ",\"SysRef\":null" : ",\"SysRef\":\"" + SysRef + "\"" ) // string
 + "}";

@@ -194,12 +194,12 @@ namespace ErpWeb.Services.Models
                 // Data Propertys
                     (!this.DateStarted.HasValue ? "\"DateStarted\":null" : "\"DateStarted\":\"" + this.DateStarted.ToString() + "\"") + "," +
                     (!this.DateEnded.HasValue ? "\"DateEnded\":null" : "\"DateEnded\":\"" + this.DateEnded.ToString() + "\"") + "," +
-                    "\"IsTeamLeader\":" + this.IsTeamLeader.ToString() + "," +
+                    "\"IsTeamLeader\":" + this.IsTeamLeader.ToString().ToLower() + "," +
                     (!this.CreatedBy.HasValue ? "\"CreatedBy\":null" : "\"CreatedBy\":" + this.CreatedBy.ToString() + "") + "," +
                     (!this.CreatedOn.HasValue ? "\"CreatedOn\":null" : "\"CreatedOn\":\"" + this.CreatedOn.ToString() + "\"") + "," +
                     (!this.UpdatedBy.HasValue ? "\"UpdatedBy\":null" : "\"UpdatedBy\":" + this.UpdatedBy.ToString() + "") + "," +
                     (!this.UpdatedOn.HasValue ? "\"UpdatedOn\":null" : "\"UpdatedOn\":\"" + this.UpdatedOn.ToString() + "\"") + "," +
-                    "\"IsDeleted\":" + this.IsDeleted.ToString() + "," +
+                    "\"IsDeleted\":" + this.IsDeleted.ToString().ToLower() + "," +
                     "\"SysRowVersion\":" + this.SysRowVersion.ToString() + "" +
                     (string.IsNullOrEmpty(this.SysRef) ? ",\"SysRef\":null" : ",\"SysRef\":\"" + this.SysRef + "\"") +
                 "}";

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                 (!CreatedOn.HasValue ? "\"CreatedOn\":null,"  : "\"CreatedOn\":\"" + CreatedOn.ToString()+ "\",") +
                 (!UpdatedBy.HasValue ? "\"UpdatedBy\":null,"  : "\"UpdatedBy\":" + UpdatedBy.ToString()+ ",") +
                 (!UpdatedOn.HasValue ? "\"UpdatedOn\":null,"  : "\"UpdatedOn\":\"" + UpdatedOn.ToString()+ "\",") +
-                "\"IsDeleted\":" + IsDeleted.ToString()+ "," +
+                "\"IsDeleted\":" + IsDeleted.ToString().ToLower()+ "," +
                 "\"SysRowVersion\":" + SysRowVersion.ToString()+ "," +
                 (string.IsNullOrEmpty(SysRef) ? "\"SysRef\":null"  : "\"SysRef\":\"" + SysRef+ "\"") +
                   "}";

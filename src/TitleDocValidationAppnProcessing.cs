@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             + (!UpdatedOn.HasValue
                 ? ""
                 : "\"UpdatedOn\":" + UpdatedOn + ",")
-            + "\"IsDeleted\":" + IsDeleted + ","
+            + "\"IsDeleted\":" + IsDeleted.ToString().ToLower() + ","
             + "\"SysRowVersion\":" + SysRowVersion + ","
             + (String.IsNullOrEmpty(SysRef)
                 ? ""

@@ -104,7 +104,7 @@ public partial class VisitorAttachment
             + (!this.CreatedOn.HasValue ? "" : "\"CreatedOn\":" + this.CreatedOn.ToString() + "")
             + (!this.UpdatedBy.HasValue ? "" : "\"UpdatedBy\":" + this.UpdatedBy.ToString() + "")
             + (!this.UpdatedOn.HasValue ? "" : "\"UpdatedOn\":" + this.UpdatedOn.ToString() + "")
-            + "\"IsDeleted\":" + this.IsDeleted
+            + "\"IsDeleted\":" + this.IsDeleted.ToString().ToLower()
             + "\"SysRowVersion\":" + this.SysRowVersion + ""
             + (string.IsNullOrEmpty(this.SysRef) ? "" : "\"SysRef\":\"" + this.SysRef + "\"")
             + "}"

@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             (!CreatedOn.HasValue ? ",\"CreatedOn\":\"\"" : ",\"CreatedOn\":" + CreatedOn.ToString() + "") +
             (!UpdatedBy.HasValue ? ",\"UpdatedBy\":\"\"" : ",\"UpdatedBy\":" + UpdatedBy.ToString() + "") +
             (!UpdatedOn.HasValue ? ",\"UpdatedOn\":\"\"" : ",\"UpdatedOn\":" + UpdatedOn.ToString() + "") +
-            ",\"IsDeleted\":" + IsDeleted.ToString() +
+            ",\"IsDeleted\":" + IsDeleted.ToString().ToLower() +
             ",\"SysRowVersion\":" + SysRowVersion.ToString() + "" +
             (string.IsNullOrEmpty(SysRef) ? ",\"SysRef\":\"\"" : ",\"SysRef\":\"" + SysRef + "\"") +
             (string.IsNullOrEmpty(BankUniqueID) ? ",\"BankUniqueID\":\"\"" : ",\"BankUniqueID\":\"" + BankUniqueID + "\"") +

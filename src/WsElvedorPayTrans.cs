@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
 		    	+ (!CreatedOn.HasValue ? "" : "\"CreatedOn\":\"" + CreatedOn + "\",")
 		    	+ (!UpdatedBy.HasValue ? "" : "\"UpdatedBy\":" + UpdatedBy + ",")
 		    	+ (!UpdatedOn.HasValue ? "" : "\"UpdatedOn\":\"" + UpdatedOn + "\",")
-		    	+ "\"IsDeleted\":" + IsDeleted + ","
+		    	+ "\"IsDeleted\":" + IsDeleted.ToString().ToLower() + ","
 		    	+ "\"SysRowVersion\":" + SysRowVersion + ","
 		    	+ (String.IsNullOrEmpty(SysRef) ? "" : "\"SysRef\":\"" + SysRef + "\",")
 		    	+ (String.IsNullOrEmpty(ResponseDescription) ? "" : "\"ResponseDescription\":\"" + ResponseDescription + "\",")

@@ -331,7 +331,7 @@ select
       			(CreatedOn == null ? "" : @"""CreatedOn"": " + CreatedOn.ToString() + @"," ) + 
       			(UpdatedBy == null ? "" : @"""UpdatedBy"": " + UpdatedBy.ToString() + @"," ) + 
       			(UpdatedOn == null ? "" : @"""UpdatedOn"": " + UpdatedOn.ToString() + @"," ) + 
-      				@"""IsDeleted"": " + IsDeleted.ToString() + @"," + 
+      				@"""IsDeleted"": " + IsDeleted.ToString().ToLower() + @"," + 
       				@"""SysRowVersion"": " + SysRowVersion.ToString() + @"," + 
       			(string.IsNullOrEmpty(SysRef) ? "" : @"""SysRef"": """ + SysRef + @"""," ) + 
 				@"""_"": 0 }";

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             "\"CreatedOn\":" + (this.CreatedOn == null ? "null" : $"\"{this.CreatedOn}\"") + "," +
             "\"UpdatedBy\":" + (this.UpdatedBy == null ? "null" : $"{this.UpdatedBy}") + "," +
             "\"UpdatedOn\":" + (this.UpdatedOn == null ? "null" : $"\"{this.UpdatedOn}\"") + "," +
-            "\"IsDeleted\":" + this.IsDeleted.ToString() + "," +
+            "\"IsDeleted\":" + this.IsDeleted.ToString().ToLower() + "," +
             "\"SysRowVersion\":\"" + this.SysRowVersion.ToString() + "\"}";
             return data;
         }
