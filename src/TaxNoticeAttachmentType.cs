@@ -47,14 +47,14 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxNoticeAttachmentType.2.cs
         public override string ToString()
         {
-            return ToStringUrlParameters().Replace("\"\"", "null").Replace("\"SysRowVersion\":0,", "{").Replace(",", "");
+            return ToStringUrlParameters().Replace("\"\"", "null").Replace("\"SysRowVersion\":0,", "").Replace(",", "");
         }
         #endif
 
         #if REPEAT // built in TaxNoticeAttachmentType.2.cs
         public string ToStringJson( bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("\"\"", "null").Replace("\"SysRowVersion\":0,", "{").Replace("\"_TaxNoticeAttachmentAttachmentTypeListCount\":0,", "").Replace("\"isExpanded\":false,", "").Replace("\"ErpRuleValidationElementCount\":0,", "");
+            return ToStringUrlParameters(withParents).Replace("\"\"", "null").Replace("\"SysRowVersion\":0,", "").Replace("\"_TaxNoticeAttachmentAttachmentTypeListCount\":0,", "").Replace("\"isExpanded\":false,", "").Replace("\"ErpRuleValidationElementCount\":0,", "");
         }
         public string ToStringUrlParameters(bool withParents = false)
         {

@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public override string ToString()
         {
-            return ToStringUrlParameters().Replace("\"\"", "null").Replace("\"SysRowVersion\":0,", "{").Replace(",", "");
+            return ToStringUrlParameters().Replace("\"\"", "null").Replace("\"SysRowVersion\":0,", "").Replace(",", "");
         }
 
         public string ToStringJson( bool withParents = true)
