@@ -45,15 +45,15 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             string s = "{"
-                + (EntryID < 1 ? "[EntryID]:null" : "[EntryID]:" + EntryID.ToString() + "\"")
+                + (EntryID < 1 ? "[EntryID]:null" : "[EntryID]:" + EntryID.ToString() + "")
                 + (string.IsNullOrEmpty(DonationPurposeName) ? ",[DonationPurposeName]:null" : ",[DonationPurposeName]:\"" + DonationPurposeName + "\"")
-                + (CreatedBy == null ? ",[CreatedBy]:null" : ",[CreatedBy]:" + CreatedBy.ToString() + "\"")
+                + (CreatedBy == null ? ",[CreatedBy]:null" : ",[CreatedBy]:" + CreatedBy.ToString() + "")
                 + (CreatedOn == null ? ",[CreatedOn]:null" : ",[CreatedOn]:\"" + CreatedOn.ToString() + "\"")
-                + (UpdatedBy == null ? ",[UpdatedBy]:null" : ",[UpdatedBy]:" + UpdatedBy.ToString() + "\"")
+                + (UpdatedBy == null ? ",[UpdatedBy]:null" : ",[UpdatedBy]:" + UpdatedBy.ToString() + "")
                 + (UpdatedOn == null ? ",[UpdatedOn]:null" : ",[UpdatedOn]:\"" + UpdatedOn.ToString() + "\"")
                 + ",[IsDeleted]:" + IsDeleted.ToString()
-                + ",[SysRowVersion]:" + SysRowVersion.ToString() + "\""
-                + (ParentFK == null ? "" : withParents ? ",[DonationPurposeParentFK]:" + DonationPurposeParentFK.ToStringUrlParameters(withParents) + "}" : ",[DonationPurposeParentFK]:{[EntryID]:" + ParentFK.ToString() + "\"")
+                + ",[SysRowVersion]:" + SysRowVersion.ToString() + ""
+                + (ParentFK == null ? "" : withParents ? ",[DonationPurposeParentFK]:" + DonationPurposeParentFK.ToStringUrlParameters(withParents) + "}" : ",[DonationPurposeParentFK]:{[EntryID]:" + ParentFK.ToString() + "}")
                 + (string.IsNullOrEmpty(SysRef) ? ",[SysRef]:null" : ",[SysRef]:\"" + SysRef + "\"")
                 + "}";
             return s;

@@ -54,14 +54,14 @@ namespace ErpWeb.Services.Models
         {
             return "{"
                     + (EntryID < 1 ? "\"EntryID\":\"\"" : "\"EntryID\":\"" + EntryID.ToString() + "\"")
-                    + (ProbateFK < 1 ? ",\"ProbateFK\":\"\"" : withParents ? ",\"ProbateFK\":" + ProbateProbateFK.ToStringUrlParameters(withParents) + "\"" : ",\"ProbateFK\":\"" + ProbateFK.ToString() + "\"")
-                    + (CorporateFK < 1 ? ",\"CorporateFK\":\"\"" : withParents ? ",\"CorporateFK\":" + CorporateCorporateFK.ToStringUrlParameters(withParents) + "\"" : ",\"CorporateFK\":\"" + CorporateFK.ToString() + "\"")
+                    + (ProbateFK < 1 ? ",\"ProbateFK\":\"\"" : withParents ? ",\"ProbateFK\":" + ProbateProbateFK.ToStringUrlParameters(withParents) + "" : ",\"ProbateFK\":\"" + ProbateFK.ToString() + "\"")
+                    + (CorporateFK < 1 ? ",\"CorporateFK\":\"\"" : withParents ? ",\"CorporateFK\":" + CorporateCorporateFK.ToStringUrlParameters(withParents) + "" : ",\"CorporateFK\":\"" + CorporateFK.ToString() + "\"")
                     + (string.IsNullOrEmpty(QuotedStockSymbol) ? ",\"QuotedStockSymbol\":null" : ",\"QuotedStockSymbol\":\"" + QuotedStockSymbol + "\"")
                     + (Quantity < 1 ? ",\"Quantity\":\"\"" : ",\"Quantity\":\"" + Quantity.ToString() + "\"")
                     + (CurrentPricePerShare == 0 ? ",\"CurrentPricePerShare\":\"\"" : ",\"CurrentPricePerShare\":\"" + CurrentPricePerShare.ToString() + "\"")
                     + ",\"PriceDate\":\"" + PriceDate.ToString() + "\""
                     + (string.IsNullOrEmpty(Notes) ? ",\"Notes\":null" : ",\"Notes\":\"" + Notes + "\"")
-                    + (!ProbateAttachmentFK.HasValue ? ",\"ProbateAttachmentFK\":null" : withParents ? ",\"ProbateAttachmentFK\":" + ProbateAttachmentProbateAttachmentFK.ToStringUrlParameters(withParents) + "\"" : ",\"ProbateAttachmentFK\":\"" + ProbateAttachmentFK.ToString() + "\"")
+                    + (!ProbateAttachmentFK.HasValue ? ",\"ProbateAttachmentFK\":null" : withParents ? ",\"ProbateAttachmentFK\":" + ProbateAttachmentProbateAttachmentFK.ToStringUrlParameters(withParents) + "" : ",\"ProbateAttachmentFK\":\"" + ProbateAttachmentFK.ToString() + "\"")
                     + (!CreatedBy.HasValue ? ",\"CreatedBy\":null" : ",\"CreatedBy\":\"" + CreatedBy.ToString() + "\"")
                     + (!CreatedOn.HasValue ? ",\"CreatedOn\":null" : ",\"CreatedOn\":\"" + CreatedOn.ToString() + "\"")
                     + (!UpdatedBy.HasValue ? ",\"UpdatedBy\":null" : ",\"UpdatedBy\":\"" + UpdatedBy.ToString() + "\"")

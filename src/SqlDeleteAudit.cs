@@ -104,23 +104,23 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return @"{"
-                    + (EntryID < 1 ? "" : @",""EntryID"": " + EntryID.ToString() + @"""")
+                    + (EntryID < 1 ? "" : @",""EntryID"": " + EntryID.ToString() + @"")
                     + (string.IsNullOrEmpty(ObjectName) ? @",""ObjectName"": null" : @",""ObjectName"": """ + ObjectName + @"""")
-                    + (RequestedBy < 1 ? "" : (withParents ? @",""RequestedBy"": " + NoncorporateRequestedBy.ToStringUrlParameters(withParents) : @",""RequestedBy"": " + RequestedBy.ToString() + @""""))
+                    + (RequestedBy < 1 ? "" : (withParents ? @",""RequestedBy"": " + NoncorporateRequestedBy.ToStringUrlParameters(withParents) : @",""RequestedBy"": " + RequestedBy.ToString() + @""))
                     + @",""DateRequested"": """ + DateRequested.ToString() + @""""
                     + (string.IsNullOrEmpty(RequestNotes) ? "" : @",""RequestNotes"": """ + RequestNotes + @"""")
-                    + (ReviewedBy == null ? "" : (withParents ? @",""ReviewedBy"": " + NoncorporateReviewedBy.ToStringUrlParameters(withParents) : @",""ReviewedBy"": " + ReviewedBy.ToString() + @""""))
-                    + (ApprovedBy == null ? "" : (withParents ? @",""ApprovedBy"": " + NoncorporateApprovedBy.ToStringUrlParameters(withParents) : @",""ApprovedBy"": " + ApprovedBy.ToString() + @""""))
-                    + (SupportFK == null ? "" : (withParents ? @",""SupportFK"": " + SupportSupportFK.ToStringUrlParameters(withParents) : @",""SupportFK"": " + SupportFK.ToString() + @""""))
+                    + (ReviewedBy == null ? "" : (withParents ? @",""ReviewedBy"": " + NoncorporateReviewedBy.ToStringUrlParameters(withParents) : @",""ReviewedBy"": " + ReviewedBy.ToString() + @""))
+                    + (ApprovedBy == null ? "" : (withParents ? @",""ApprovedBy"": " + NoncorporateApprovedBy.ToStringUrlParameters(withParents) : @",""ApprovedBy"": " + ApprovedBy.ToString() + @""))
+                    + (SupportFK == null ? "" : (withParents ? @",""SupportFK"": " + SupportSupportFK.ToStringUrlParameters(withParents) : @",""SupportFK"": " + SupportFK.ToString() + @""))
                     + (string.IsNullOrEmpty(DeleteSqlCmd) ? "" : @",""DeleteSqlCmd"": """ + DeleteSqlCmd + @"""")
                     + (DateCompleted == null ? @",""DateCompleted"": null" : @",""DateCompleted"": """ + DateCompleted + @"""")
                     + (string.IsNullOrEmpty(ExecutionResult) ? "" : @",""ExecutionResult"": """ + ExecutionResult + @"""")
-                    + (CreatedBy == null ? @",""CreatedBy"": 0" : @",""CreatedBy"": " + CreatedBy + @"""")
+                    + (CreatedBy == null ? @",""CreatedBy"": 0" : @",""CreatedBy"": " + CreatedBy + @"")
                     + (CreatedOn == null ? @",""CreatedOn"": null" : @",""CreatedOn"": """ + CreatedOn + @"""")
-                    + (UpdatedBy == null ? @",""UpdatedBy"": 0" : @",""UpdatedBy"": " + UpdatedBy + @"""")
+                    + (UpdatedBy == null ? @",""UpdatedBy"": 0" : @",""UpdatedBy"": " + UpdatedBy + @"")
                     + (UpdatedOn == null ? @",""UpdatedOn"": null" : @",""UpdatedOn"": """ + UpdatedOn + @"""")
                     + @",""IsDeleted"": " + IsDeleted.ToString().ToLower() + @""
-                    + @",""SysRowVersion"": " + SysRowVersion + @""""
+                    + @",""SysRowVersion"": " + SysRowVersion + @""
                     + (string.IsNullOrEmpty(SysRef) ? @",""SysRef"": null" : @",""SysRef"": """ + SysRef + @"""")
                     + @"}";
         }
