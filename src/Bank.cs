@@ -363,23 +363,23 @@ namespace ErpWeb.Services.Models
         private static string SqlLiteralText(string value) => value?.Replace("'", "''");
 
         #if REPEAT // built in Bank.2.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank','{Utils.valNull(SqlLiteralText(search))}',{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank',{Utils.valNull(SqlLiteralText(search))},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}";
         #endif
         
         #if REPEAT // built in Bank.2.cs
-        public static string RowFirst(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank','{Utils.valNull(SqlLiteralText(search))}',-1,{id.ToString(CultureInfo.InvariantCulture)}";
+        public static string RowFirst(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank',{Utils.valNull(SqlLiteralText(search))},-1,{id.ToString(CultureInfo.InvariantCulture)}";
         #endif
         
         #if REPEAT // built in Bank.2.cs
-        public static string RowLast(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank','{Utils.valNull(SqlLiteralText(search))}',-2,{id.ToString(CultureInfo.InvariantCulture)}";
+        public static string RowLast(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank',{Utils.valNull(SqlLiteralText(search))},-2,{id.ToString(CultureInfo.InvariantCulture)}";
         #endif
         
         #if REPEAT // built in Bank.2.cs
-        public static string RowPrevious(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank','{Utils.valNull(SqlLiteralText(search))}',-3,{id.ToString(CultureInfo.InvariantCulture)}";
+        public static string RowPrevious(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank',{Utils.valNull(SqlLiteralText(search))},-3,{id.ToString(CultureInfo.InvariantCulture)}";
         #endif
         
         #if REPEAT // built in Bank.2.cs
-        public static string RowNext(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank','{Utils.valNull(SqlLiteralText(search))}',-4,{id.ToString(CultureInfo.InvariantCulture)}";
+        public static string RowNext(int id, string search = "") => $"Exec {SysDataSP} {Utils.GetSessionValue<string>(Sessions.UserEntryID)},'{Utils.GetSessionValue<string>(Sessions.SessionID)}','vwBank',{Utils.valNull(SqlLiteralText(search))},-4,{id.ToString(CultureInfo.InvariantCulture)}";
         #endif
 
         #endregion

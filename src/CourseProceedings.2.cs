@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
 exec " + CourseProceedings.SysDataSP + @"
     @UserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
     @SessionFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
-    @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search).Replace("'", "''") + @"',
+    @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",
     @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @",
     @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -188,7 +188,7 @@ exec " + CourseProceedings.SysDataSP + @"
 exec " + CourseProceedings.SysDataSP + @"
     @UserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
     @SessionFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
-    @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search).Replace("'", "''") + @"',
+    @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",
     @FirstRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -198,7 +198,7 @@ exec " + CourseProceedings.SysDataSP + @"
 exec " + CourseProceedings.SysDataSP + @"
     @UserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
     @SessionFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
-    @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search).Replace("'", "''") + @"',
+    @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",
     @LastRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -208,7 +208,7 @@ exec " + CourseProceedings.SysDataSP + @"
 exec " + CourseProceedings.SysDataSP + @"
     @UserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
     @SessionFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
-    @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search).Replace("'", "''") + @"',
+    @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",
     @PreviousRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -218,7 +218,7 @@ exec " + CourseProceedings.SysDataSP + @"
 exec " + CourseProceedings.SysDataSP + @"
     @UserFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + @",
     @SessionFK = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + @",
-    @Search = N'" + ErpWeb.Services.MyCode.Utils.valNull(search).Replace("'", "''") + @"',
+    @Search = " + ErpWeb.Services.MyCode.Utils.valNull(search) + @",
     @NextRowID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }

@@ -74,12 +74,12 @@ public partial class EmployeePromotionsProcessingException_Search
         $"{(EmployeePromotionsFK_2.HasValue ? ",@EmployeePromotionsFK_='" + valNull(EmployeePromotionsFK_2.ToString(), true) + "'" : "")}" +
         $"{(ExceptionTypeFK_1.HasValue ? ",@ExceptionTypeFK='" + valNull(ExceptionTypeFK_1.ToString(), true) + "'" : "")}" +
         $"{(ExceptionTypeFK_2.HasValue ? ",@ExceptionTypeFK_='" + valNull(ExceptionTypeFK_2.ToString(), true) + "'" : "")}" +
-        $"{(DateRaised_1.HasValue ? ",@DateRaised='" + valNull(DateRaised_1.ToDateString()) + "'" : "")}" +
-        $"{(DateRaised_2.HasValue ? ",@DateRaised_='" + valNull(DateRaised_2.ToDateString()) + "'" : "")}" +
-        $"{(DateResolved_1.HasValue ? ",@DateResolved='" + valNull(DateResolved_1.ToDateString()) + "'" : "")}" +
-        $"{(DateResolved_2.HasValue ? ",@DateResolved_='" + valNull(DateResolved_2.ToDateString()) + "'" : "")}" +
-        $"{(ExceptionNotes_1 != null ? ",@ExceptionNotes='" + valNull(ExceptionNotes_1, false) + "'" : "")}" +
-        $"{(ResolutionNotes_1 != null ? ",@ResolutionNotes='" + valNull(ResolutionNotes_1, false) + "'" : "")}";
+        $"{(DateRaised_1.HasValue ? ",@DateRaised=" + valNull(DateRaised_1.ToDateString()) : "")}" +
+        $"{(DateRaised_2.HasValue ? ",@DateRaised_=" + valNull(DateRaised_2.ToDateString()) : "")}" +
+        $"{(DateResolved_1.HasValue ? ",@DateResolved=" + valNull(DateResolved_1.ToDateString()) : "")}" +
+        $"{(DateResolved_2.HasValue ? ",@DateResolved_=" + valNull(DateResolved_2.ToDateString()) : "")}" +
+        $"{(ExceptionNotes_1 != null ? ",@ExceptionNotes=" + valNull(ExceptionNotes_1, false) : "")}" +
+        $"{(ResolutionNotes_1 != null ? ",@ResolutionNotes=" + valNull(ResolutionNotes_1, false) : "")}";
         }
     }
 }

@@ -400,14 +400,14 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in ExceptionType.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{ // default
-			return " exec " + SysDataSP + " @CreatedByEmailAddress='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @CreatedFromSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + Utils.valNull(search).Replace("'", "''") + "', @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return " exec " + SysDataSP + " @CreatedByEmailAddress='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @CreatedFromSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in ExceptionType.2.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return " exec " + SysDataSP + " @CreatedByEmailAddress='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @CreatedFromSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + Utils.valNull(search).Replace("'", "''") + "', @Navigation='First', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return " exec " + SysDataSP + " @CreatedByEmailAddress='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @CreatedFromSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + Utils.valNull(search) + ", @Navigation='First', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -416,7 +416,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in ExceptionType.2.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return " exec " + SysDataSP + " @CreatedByEmailAddress='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @CreatedFromSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + Utils.valNull(search).Replace("'", "''") + "', @Navigation='Last', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return " exec " + SysDataSP + " @CreatedByEmailAddress='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @CreatedFromSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + Utils.valNull(search) + ", @Navigation='Last', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -425,7 +425,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in ExceptionType.2.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return " exec " + SysDataSP + " @CreatedByEmailAddress='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @CreatedFromSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + Utils.valNull(search).Replace("'", "''") + "', @Navigation='Previous', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return " exec " + SysDataSP + " @CreatedByEmailAddress='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @CreatedFromSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + Utils.valNull(search) + ", @Navigation='Previous', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -434,7 +434,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in ExceptionType.2.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return " exec " + SysDataSP + " @CreatedByEmailAddress='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @CreatedFromSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search='" + Utils.valNull(search).Replace("'", "''") + "', @Navigation='Next', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+			return " exec " + SysDataSP + " @CreatedByEmailAddress='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "', @CreatedFromSessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "', @Search=" + Utils.valNull(search) + ", @Navigation='Next', @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 	}

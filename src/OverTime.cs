@@ -148,27 +148,27 @@ namespace ErpWeb.Services.Models
         //===========================
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "" + "exec " + SysDataSP + " @Action='all'" + ",@UserEntryID=" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID='" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + ",@Search='" + global::ErpWeb.Services.MyCode.Utils.valNull(search) + "'" + ",@PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'" + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "" + "exec " + SysDataSP + " @Action='all'" + ",@UserEntryID=" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID='" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + ",@Search=" + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ",@PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'" + ",@PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         //==============================
         public static string RowFirst(int id, string search = "")
         {
-            return "" + "exec " + SysDataSP + " @Action='first'" + ",@UserEntryID=" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID='" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + ",@Search='" + global::ErpWeb.Services.MyCode.Utils.valNull(search) + "'" + ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "" + "exec " + SysDataSP + " @Action='first'" + ",@UserEntryID=" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID='" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + ",@Search=" + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         //=============================
         public static string RowLast(int id, string search = "")
         {
-            return "" + "exec " + SysDataSP + " @Action='last'" + ",@UserEntryID=" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID='" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + ",@Search='" + global::ErpWeb.Services.MyCode.Utils.valNull(search) + "'" + ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "" + "exec " + SysDataSP + " @Action='last'" + ",@UserEntryID=" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID='" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + ",@Search=" + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         //=============================
         public static string RowPrevious(int id, string search = "")
         {
-            return "" + "exec " + SysDataSP + " @Action='previous'" + ",@UserEntryID=" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID='" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + ",@Search='" + global::ErpWeb.Services.MyCode.Utils.valNull(search) + "'" + ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "" + "exec " + SysDataSP + " @Action='previous'" + ",@UserEntryID=" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID='" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + ",@Search=" + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         //=============================
         public static string RowNext(int id, string search = "")
         {
-            return "" + "exec " + SysDataSP + " @Action='next'" + ",@UserEntryID=" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID='" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + ",@Search='" + global::ErpWeb.Services.MyCode.Utils.valNull(search) + "'" + ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "" + "exec " + SysDataSP + " @Action='next'" + ",@UserEntryID=" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + ",@SessionID='" + global::ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" + ",@Search=" + global::ErpWeb.Services.MyCode.Utils.valNull(search) + ",@RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -60,11 +60,11 @@ namespace ErpWeb.Services.Models
         + "'" + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")?.Replace("'", "''"));
     }
     public static string SysDataSP { private get; set; } = "dbo.sp_QuestionBankAttachmentType_Data";
-    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{ GetSessionValue(Sessions.SessionID, "-1")}','{valNull(search)}','lookup','{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}','{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
-    public static string RowFirst(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}','{valNull(search)}','lkuprowfirst','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
-    public static string RowLast(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}','{valNull(search)}','lkuprowlast','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
-    public static string RowPrevious(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}','{valNull(search)}','lkuprowprevious','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
-    public static string RowNext(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}','{valNull(search)}','lkuprownext','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+    public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{ GetSessionValue(Sessions.SessionID, "-1")}',{valNull(search)},'lookup','{pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}','{pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+    public static string RowFirst(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}',{valNull(search)},'lkuprowfirst','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+    public static string RowLast(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}',{valNull(search)},'lkuprowlast','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+    public static string RowPrevious(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}',{valNull(search)},'lkuprowprevious','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+    public static string RowNext(int id, string search = "") => $"call {SysDataSP}('1=1','','{GetSessionValue(Sessions.UserEntryID, "-1")}','{GetSessionValue(Sessions.SessionID, "-1")}',{valNull(search)},'lkuprownext','{id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     #endif
   }
 }

@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 				(Eid_2 == null ? "" : "," + Utils.valNull(Eid_2.ToString(), isNumeric: true)) +
 				(DepartmentFK_1 == null ? "" : "," + Utils.valNull(DepartmentFK_1.ToString(), isNumeric: true)) +
 				(DepartmentFK_2 == null ? "" : "," + Utils.valNull(DepartmentFK_2.ToString(), isNumeric: true)) +
-				(ReportFullPath_1 == null ? "" : ",'" + Utils.valNull(ReportFullPath_1, isNumeric: false)) +
+				(ReportFullPath_1 == null ? "" : "," + Utils.valNull(ReportFullPath_1, isNumeric: false)) +
 				"";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.

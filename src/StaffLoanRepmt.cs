@@ -397,27 +397,27 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "EXEC " + StaffLoanRepmt.SysDataSP + " @EntryID=-1, @DukeUsername=\'" + Utils.GetSessionValue(Sessions.UserEntryID) + "\', @DukeSessionID=\'" + Utils.GetSessionValue(Sessions.SessionID) + "\', @Search=\'" + Utils.valNull(search) + "\', @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + StaffLoanRepmt.SysDataSP + " @EntryID=-1, @DukeUsername=\'" + Utils.GetSessionValue(Sessions.UserEntryID) + "\', @DukeSessionID=\'" + Utils.GetSessionValue(Sessions.SessionID) + "\', @Search=" + Utils.valNull(search) + ", @PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
-            return "EXEC " + StaffLoanRepmt.SysDataSP + " @EntryID=-2, @DukeUsername=\'" + Utils.GetSessionValue(Sessions.UserEntryID) + "\', @DukeSessionID=\'" + Utils.GetSessionValue(Sessions.SessionID) + "\', @Search=\'" + Utils.valNull(search) + "\', @FindID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + StaffLoanRepmt.SysDataSP + " @EntryID=-2, @DukeUsername=\'" + Utils.GetSessionValue(Sessions.UserEntryID) + "\', @DukeSessionID=\'" + Utils.GetSessionValue(Sessions.SessionID) + "\', @Search=" + Utils.valNull(search) + ", @FindID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "EXEC " + StaffLoanRepmt.SysDataSP + " @EntryID=-3, @DukeUsername=\'" + Utils.GetSessionValue(Sessions.UserEntryID) + "\', @DukeSessionID=\'" + Utils.GetSessionValue(Sessions.SessionID) + "\', @Search=\'" + Utils.valNull(search) + "\', @FindID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + StaffLoanRepmt.SysDataSP + " @EntryID=-3, @DukeUsername=\'" + Utils.GetSessionValue(Sessions.UserEntryID) + "\', @DukeSessionID=\'" + Utils.GetSessionValue(Sessions.SessionID) + "\', @Search=" + Utils.valNull(search) + ", @FindID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "EXEC " + StaffLoanRepmt.SysDataSP + " @EntryID=-4, @DukeUsername=\'" + Utils.GetSessionValue(Sessions.UserEntryID) + "\', @DukeSessionID=\'" + Utils.GetSessionValue(Sessions.SessionID) + "\', @Search=\'" + Utils.valNull(search) + "\', @FindID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + StaffLoanRepmt.SysDataSP + " @EntryID=-4, @DukeUsername=\'" + Utils.GetSessionValue(Sessions.UserEntryID) + "\', @DukeSessionID=\'" + Utils.GetSessionValue(Sessions.SessionID) + "\', @Search=" + Utils.valNull(search) + ", @FindID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "EXEC " + StaffLoanRepmt.SysDataSP + " @EntryID=-5, @DukeUsername=\'" + Utils.GetSessionValue(Sessions.UserEntryID) + "\', @DukeSessionID=\'" + Utils.GetSessionValue(Sessions.SessionID) + "\', @Search=\'" + Utils.valNull(search) + "\', @FindID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXEC " + StaffLoanRepmt.SysDataSP + " @EntryID=-5, @DukeUsername=\'" + Utils.GetSessionValue(Sessions.UserEntryID) + "\', @DukeSessionID=\'" + Utils.GetSessionValue(Sessions.SessionID) + "\', @Search=" + Utils.valNull(search) + ", @FindID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get { return _sysDataSP; } set { _sysDataSP = value; } }

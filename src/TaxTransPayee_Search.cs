@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models {
 				(DepartmentCode_1 == null ? "" : " AND [DepartmentCode] = N" + MyCode.Utils.valNull(DepartmentCode_1, false) + " ")+
 				(RevenueCode_1 == null ? "" : " AND [RevenueCode] = N" + MyCode.Utils.valNull(RevenueCode_1, false) + " ")+
 				(TaxTransRef_1 == null ? "" : " AND [TaxTransRef] = N" + MyCode.Utils.valNull(TaxTransRef_1, false) + " ")+
-				(Notes_1 == null ? "" : " AND [Notes] LIKE dbo.WildCard(N'" + MyCode.Utils.valNull(Notes_1, false) + "') ")+
+				(Notes_1 == null ? "" : " AND [Notes] LIKE dbo.WildCard(N" + MyCode.Utils.valNull(Notes_1, false) + ") ")+
 			"";
 		}
 		#endif

@@ -191,8 +191,8 @@ namespace ErpWeb.Services.Models
         {
             return $"SELECT * FROM " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
             Utils.GetSessionValue(Sessions.SessionID) + "','" +
-            "VehicleUsage', '" +
-            Utils.valNull(search) + "', '-2', '" +
+            "VehicleUsage', " +
+            Utils.valNull(search) + ", '-2', '" +
             id.ToString(CultureInfo.InvariantCulture) + "')";
         }
 
@@ -200,8 +200,8 @@ namespace ErpWeb.Services.Models
         {
             return $"SELECT * FROM " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
             Utils.GetSessionValue(Sessions.SessionID) + "','" +
-            "VehicleUsage', '" +
-            Utils.valNull(search) + "', '-3', '" +
+            "VehicleUsage', " +
+            Utils.valNull(search) + ", '-3', '" +
             id.ToString(CultureInfo.InvariantCulture) + "')";
         }
 
@@ -209,8 +209,8 @@ namespace ErpWeb.Services.Models
         {
             return $"SELECT * FROM " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
             Utils.GetSessionValue(Sessions.SessionID) + "','" +
-            "VehicleUsage', '" +
-            Utils.valNull(search) + "', '-4', '" +
+            "VehicleUsage', " +
+            Utils.valNull(search) + ", '-4', '" +
             id.ToString(CultureInfo.InvariantCulture) + "')";
         }
 
@@ -218,8 +218,8 @@ namespace ErpWeb.Services.Models
         {
             return $"SELECT * FROM " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
             Utils.GetSessionValue(Sessions.SessionID) + "','" +
-            "VehicleUsage', '" +
-            Utils.valNull(search) + "', '-5', '" +
+            "VehicleUsage', " +
+            Utils.valNull(search) + ", '-5', '" +
             id.ToString(CultureInfo.InvariantCulture) + "')";
         }
     }

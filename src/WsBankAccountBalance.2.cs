@@ -282,7 +282,7 @@ namespace ErpWeb.Services.Models
             
                         + " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                         + ", @TokenValue = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-                        + ", @TokenSearchSession = '" + Utils.valNull(search).Replace("'", "''") + "'"
+                        + ", @TokenSearchSession = " + Utils.valNull(search)
                         + ", @CurrentPage = " + pageNo.ToString(CultureInfo.InvariantCulture)
                         + ", @PageSize = " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
             
                         + " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                         + ", @TokenValue = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-                        + ", @TokenSearchSession = '" + Utils.valNull(search).Replace("'", "''") + "'"
+                        + ", @TokenSearchSession = " + Utils.valNull(search)
                         + ", @RowFirst = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "") {
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
             
                         + " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                         + ", @TokenValue = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-                        + ", @TokenSearchSession = '" + Utils.valNull(search).Replace("'", "''") + "'"
+                        + ", @TokenSearchSession = " + Utils.valNull(search)
                         + ", @RowLast = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "") {
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
             
                         + " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                         + ", @TokenValue = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-                        + ", @TokenSearchSession = '" + Utils.valNull(search).Replace("'", "''") + "'"
+                        + ", @TokenSearchSession = " + Utils.valNull(search)
                         + ", @RowPrevious = " + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "") {
@@ -319,7 +319,7 @@ namespace ErpWeb.Services.Models
             
                         + " @UserId = " + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                         + ", @TokenValue = '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "'"
-                        + ", @TokenSearchSession = '" + Utils.valNull(search).Replace("'", "''") + "'"
+                        + ", @TokenSearchSession = " + Utils.valNull(search)
                         + ", @RowNext = " + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -412,7 +412,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " " + "'WsBankAccountStmtTrans', " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", '" +
                    Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + 
-                   "'List', '" + Utils.valNull(EscapeSql(search)) + "'" + 
+                   "'List', " + Utils.valNull(EscapeSql(search)) + 
                    ", " + pageNo.ToString(CultureInfo.InvariantCulture) + 
                    ", " + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -423,7 +423,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "  + SysDataSP + " " + "'WsBankAccountStmtTrans', " +
                    Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", '" + 
                    Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + 
-                   "'List', '" + Utils.valNull(EscapeSql(search)) + "', " + id.ToString(CultureInfo.InvariantCulture);
+                   "'List', " + Utils.valNull(EscapeSql(search)) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
@@ -431,7 +431,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "  + SysDataSP + " " + "'WsBankAccountStmtTrans', " +
                    Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", '" + 
                    Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + 
-                   "'List', '" + Utils.valNull(EscapeSql(search)) + "', " + id.ToString(CultureInfo.InvariantCulture);
+                   "'List', " + Utils.valNull(EscapeSql(search)) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -439,7 +439,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "  + SysDataSP + " " + "'WsBankAccountStmtTrans', " +
                    Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", '" + 
                    Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + 
-                   "'List', '" + Utils.valNull(EscapeSql(search)) + "', " + id.ToString(CultureInfo.InvariantCulture);
+                   "'List', " + Utils.valNull(EscapeSql(search)) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
@@ -447,7 +447,7 @@ namespace ErpWeb.Services.Models
             return "EXEC "  + SysDataSP + " " + "'WsBankAccountStmtTrans', " +
                    Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", '" + 
                    Utils.GetSessionValue(Sessions.SessionID, "1") + "', " + 
-                   "'List', '" + Utils.valNull(EscapeSql(search)) + "', " + id.ToString(CultureInfo.InvariantCulture);
+                   "'List', " + Utils.valNull(EscapeSql(search)) + ", " + id.ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion

@@ -129,35 +129,35 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsNqrRequest.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText='{Utils.valNull(QuoteSearch(search))}',@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText={Utils.valNull(QuoteSearch(search))},@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in WsNqrRequest.cs
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText='{Utils.valNull(QuoteSearch(search))}',@BookMark={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText={Utils.valNull(QuoteSearch(search))},@BookMark={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in WsNqrRequest.cs
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText='{Utils.valNull(QuoteSearch(search))}',@RowIndexTag=-9999999,@BookMark={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText={Utils.valNull(QuoteSearch(search))},@RowIndexTag=-9999999,@BookMark={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in WsNqrRequest.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText='{Utils.valNull(QuoteSearch(search))}',@RowIndexTag=-1,@BookMark={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText={Utils.valNull(QuoteSearch(search))},@RowIndexTag=-1,@BookMark={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
         #if REPEAT // built in WsNqrRequest.cs
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText='{Utils.valNull(QuoteSearch(search))}',@RowIndexTag=+1,@BookMark={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @WsNqrRequestFK={Utils.GetSessionValue(Sessions.UserEntryID, "1")},@SessionRef='{Utils.GetSessionValue(Sessions.SessionID, "1")}',@SearchText={Utils.valNull(QuoteSearch(search))},@RowIndexTag=+1,@BookMark={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
 
