@@ -237,13 +237,13 @@ namespace ErpWeb.Services.Models
                 (this.ParentFK_2 == null ? "" : "','" + Utils.valNull(this.ParentFK_2.ToString(), true)) +
                 (this.ActionBy_1 == null ? "" : "','" + Utils.valNull(this.ActionBy_1.ToString(), true)) +
                 (this.ActionBy_2 == null ? "" : "','" + Utils.valNull(this.ActionBy_2.ToString(), true)) +
-                (this.ActionRequired_1 == null ? "" : "','" + Utils.valNull(this.ActionRequired_1,false)) +
+                (this.ActionRequired_1 == null ? "" : "','" + Utils.ReplaceQuote(this.ActionRequired_1)) +
                 (this.ExpectedDuration_1 == null ? "" : "','" + Utils.valNull(this.ExpectedDuration_1.ToString(), true)) +
                 (this.ExpectedDuration_2 == null ? "" : "','" + Utils.valNull(this.ExpectedDuration_2.ToString(), true)) +
                 (this.DurationUnit_1 == null ? "" : "','" + Utils.valNull(this.DurationUnit_1.ToString(), true)) +
                 (this.DurationUnit_2 == null ? "" : "','" + Utils.valNull(this.DurationUnit_2.ToString(), true)) +
-                (this.SortOrder_1 == null ? "" : "','" + Utils.valNull(this.SortOrder_1,false)) +
-                (this.IsRequired_1 == null ? "" : "','" + Utils.valNull(this.IsRequired_1.ToString(), true))
+                (this.SortOrder_1 == null ? "" : "','" + Utils.ReplaceQuote(this.SortOrder_1)) +
+                (this.IsRequired_1 == null ? "" : "','" + Utils.valNull(this.IsRequired_1.ToString(), true)) + "'"
                 ;
         }
     }

@@ -316,13 +316,13 @@ namespace ErpWeb.Services.Models
 				((EntryID_2 == null) ? "" : "', @EntryID_2=N'" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				((ContractFK_1 == null) ? "" : "', @ContractFK_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(ContractFK_1.ToString(), true)) +
 				((ContractFK_2 == null) ? "" : "', @ContractFK_2=N'" + ErpWeb.Services.MyCode.Utils.valNull(ContractFK_2.ToString(), true)) +
-				((Filename_1 == null) ? "" : "', @Filename_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1)) +
+				((Filename_1 == null) ? "" : "', @Filename_1=N'" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(Filename_1)) +
 				((FileSize_1 == null) ? "" : "', @FileSize_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true)) +
 				((FileSize_2 == null) ? "" : "', @FileSize_2=N'" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true)) +
-				((MimeType_1 == null) ? "" : "', @MimeType_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1)) +
-				((Notes_1 == null) ? "" : "', @Notes_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1)) +
+				((MimeType_1 == null) ? "" : "', @MimeType_1=N'" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(MimeType_1)) +
+				((Notes_1 == null) ? "" : "', @Notes_1=N'" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(Notes_1)) +
 				((AttachmentType_1 == null) ? "" : "', @AttachmentType_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
-				((AttachmentType_2 == null) ? "" : "', @AttachmentType_2=N'" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) 
+				((AttachmentType_2 == null) ? "" : "', @AttachmentType_2=N'" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)) + "'"
 				;
 		}
 

@@ -195,8 +195,8 @@ namespace ErpWeb.Services.Models
 				", @UserSessionID=N'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
 				((EntryID_1 == null) ? "" : "', @EntryID_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
 				((EntryID_2 == null) ? "" : "', @EntryID_2=N'" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-				((ContractAttachmentTypeName_1 == null) ? "" : "', @ContractAttachmentTypeName_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(ContractAttachmentTypeName_1)) +
-				((IsRequired_1 == null) ? "" : "', @IsRequired_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true)) 
+				((ContractAttachmentTypeName_1 == null) ? "" : "', @ContractAttachmentTypeName_1=N'" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ContractAttachmentTypeName_1)) +
+				((IsRequired_1 == null) ? "" : "', @IsRequired_1=N'" + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true)) + "'"
 				;
 		}
 

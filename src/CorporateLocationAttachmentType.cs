@@ -108,16 +108,16 @@ namespace ErpWeb.Services.Models
 			return "EXEC [" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', " + Utils.valNull(search) + ", '" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', '" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 		public static string RowFirst(int id, string search = "") {
-			return "EXEC [" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "|First" + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.ReplaceQuote(search) + "|First" + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "") {
-			return "EXEC [" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "|Last" + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.ReplaceQuote(search) + "|Last" + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "") {
-			return "EXEC [" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "|Previous" + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.ReplaceQuote(search) + "|Previous" + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "") {
-			return "EXEC [" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.valNull(search) + "|Next" + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC [" + SysDataSP + "] '" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "', '" + Utils.ReplaceQuote(search) + "|Next" + "', " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
 	

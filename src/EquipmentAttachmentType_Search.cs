@@ -27,10 +27,10 @@ namespace ErpWeb.Services.Models
       string result = "EXEC "+ SysDataSP + " @EntryID_1='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
         (EntryID_1  == null ? "" : "',@EntryID_1='" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) )+
         (EntryID_2  == null ? "" : "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) )+
-        (EquipmentAttachmentTypeName_1  == null ? "" : "',@EquipmentAttachmentTypeName_1='" + ErpWeb.Services.MyCode.Utils.valNull(EquipmentAttachmentTypeName_1, false) )+
+        (EquipmentAttachmentTypeName_1  == null ? "" : "',@EquipmentAttachmentTypeName_1='" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(EquipmentAttachmentTypeName_1) )+
         (IsRequired_1  == null ? "" : "',@IsRequired_1='" + ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(), true) )+
 
-        "";
+        "'";
 
 
       return result;

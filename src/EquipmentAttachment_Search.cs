@@ -42,15 +42,15 @@ namespace ErpWeb.Services.Models
         (EntryID_2  == null ? "" : "',@EntryID_2='" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) )+
         (EquipmentFK_1  == null ? "" : "',@EquipmentFK_1='" + ErpWeb.Services.MyCode.Utils.valNull(EquipmentFK_1.ToString(), true) )+
         (EquipmentFK_2  == null ? "" : "',@EquipmentFK_2='" + ErpWeb.Services.MyCode.Utils.valNull(EquipmentFK_2.ToString(), true) )+
-        (Filename_1  == null ? "" : "',@Filename_1='" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false) )+
+        (Filename_1  == null ? "" : "',@Filename_1='" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(Filename_1) )+
         (FileSize_1  == null ? "" : "',@FileSize_1='" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true) )+
         (FileSize_2  == null ? "" : "',@FileSize_2='" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true) )+
-        (MimeType_1  == null ? "" : "',@MimeType_1='" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false) )+
-        (Notes_1  == null ? "" : "',@Notes_1='" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false) )+
+        (MimeType_1  == null ? "" : "',@MimeType_1='" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(MimeType_1) )+
+        (Notes_1  == null ? "" : "',@Notes_1='" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(Notes_1) )+
         (AttachmentType_1  == null ? "" : "',@AttachmentType_1='" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true) )+
         (AttachmentType_2  == null ? "" : "',@AttachmentType_2='" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true) )+
 
-        "";
+        "'";
 
 
       return result;

@@ -193,8 +193,8 @@ namespace ErpWeb.Services.Models
     + (EntryID_2 == null ? "" : "', @EntryIDRange = N'" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) 
     + (GoodsReceivedNotesFK_1 == null ? "" : "', @GoodsReceivedNotesFKCompare = N'" + MyCode.Utils.valNull(GoodsReceivedNotesFK_1.ToString(), true)) 
     + (GoodsReceivedNotesFK_2 == null ? "" : "', @GoodsReceivedNotesFKRange = N'" + MyCode.Utils.valNull(GoodsReceivedNotesFK_2.ToString(), true)) 
-    + (IssuanceDate_1 == null ? "" : "', @IssuanceDateCompare = N'" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(IssuanceDate_1))) 
-    + (IssuanceDate_2 == null ? "" : "', @IssuanceDateRange = N'" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(IssuanceDate_2))) 
+    + (IssuanceDate_1 == null ? "" : "', @IssuanceDateCompare = N'" + MyCode.Utils.ToDateString(IssuanceDate_1)) 
+    + (IssuanceDate_2 == null ? "" : "', @IssuanceDateRange = N'" + MyCode.Utils.ToDateString(IssuanceDate_2)) 
     + (QuantityIssued_1 == null ? "" : "', @QuantityIssuedCompare = N'" + MyCode.Utils.valNull(QuantityIssued_1.ToString(), true)) 
     + (QuantityIssued_2 == null ? "" : "', @QuantityIssuedRange = N'" + MyCode.Utils.valNull(QuantityIssued_2.ToString(), true)) 
     + (PercentMarkup_1 == null ? "" : "', @PercentMarkupCompare = N'" + MyCode.Utils.valNull(PercentMarkup_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) 
@@ -209,8 +209,8 @@ namespace ErpWeb.Services.Models
     + (IssuedTo_2 == null ? "" : "', @IssuedToRange = N'" + MyCode.Utils.valNull(IssuedTo_2.ToString(), true)) 
     + (IssuedBy_1 == null ? "" : "', @IssuedByCompare = N'" + MyCode.Utils.valNull(IssuedBy_1.ToString(), true)) 
     + (IssuedBy_2 == null ? "" : "', @IssuedByRange = N'" + MyCode.Utils.valNull(IssuedBy_2.ToString(), true)) 
-    + (ExpectedReturnDate_1 == null ? "" : "', @ExpectedReturnDateCompare = N'" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExpectedReturnDate_1))) 
-    + (ExpectedReturnDate_2 == null ? "" : "', @ExpectedReturnDateRange = N'" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ExpectedReturnDate_2))) 
+    + (ExpectedReturnDate_1 == null ? "" : "', @ExpectedReturnDateCompare = N'" + MyCode.Utils.ToDateString(ExpectedReturnDate_1)) 
+    + (ExpectedReturnDate_2 == null ? "" : "', @ExpectedReturnDateRange = N'" + MyCode.Utils.ToDateString(ExpectedReturnDate_2)) 
     + (JobFK_1 == null ? "" : "', @JobFKCompare = N'" + MyCode.Utils.valNull(JobFK_1.ToString(), true)) 
     + (JobFK_2 == null ? "" : "', @JobFKRange = N'" + MyCode.Utils.valNull(JobFK_2.ToString(), true)) 
     + (PostingChartCostFK_1 == null ? "" : "', @PostingChartCostFKCompare = N'" + MyCode.Utils.valNull(PostingChartCostFK_1.ToString(), true)) 
@@ -219,10 +219,10 @@ namespace ErpWeb.Services.Models
     + (PostingChartMarkupFK_2 == null ? "" : "', @PostingChartMarkupFKRange = N'" + MyCode.Utils.valNull(PostingChartMarkupFK_2.ToString(), true)) 
     + (PostingChartDiscountFK_1 == null ? "" : "', @PostingChartDiscountFKCompare = N'" + MyCode.Utils.valNull(PostingChartDiscountFK_1.ToString(), true)) 
     + (PostingChartDiscountFK_2 == null ? "" : "', @PostingChartDiscountFKRange = N'" + MyCode.Utils.valNull(PostingChartDiscountFK_2.ToString(), true)) 
-    + (Notes_1 == null ? "" : "', @NotesCompare = N'" + MyCode.Utils.valNull(Notes_1)) 
-    + (IssuanceRef_1 == null ? "" : "', @IssuanceRefCompare = N'" + MyCode.Utils.valNull(IssuanceRef_1)) 
+    + (Notes_1 == null ? "" : "', @NotesCompare = N'" + MyCode.Utils.ReplaceQuote(Notes_1)) 
+    + (IssuanceRef_1 == null ? "" : "', @IssuanceRefCompare = N'" + MyCode.Utils.ReplaceQuote(IssuanceRef_1)) 
     + (IssuanceCount_1 == null ? "" : "', @IssuanceCountCompare = N'" + MyCode.Utils.valNull(IssuanceCount_1.ToString(), true)) 
-    + (IssuanceCount_2 == null ? "" : "', @IssuanceCountRange = N'" + MyCode.Utils.valNull(IssuanceCount_2.ToString(), true));
+    + (IssuanceCount_2 == null ? "" : "', @IssuanceCountRange = N'" + MyCode.Utils.valNull(IssuanceCount_2.ToString(), true)) + "'";
         }
     }
 }

@@ -145,8 +145,8 @@ namespace ErpWeb.Services.Models
                 "', '" + Utils.GetSessionValue(Sessions.SessionID, "") +
                 (EntryID_1 == null ? "" : "', @EntryID1 = '" + Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : "', @EntryID2 = '" + Utils.valNull(EntryID_2.ToString(), true)) +
-                (InsuranceTypeName_1 == null ? "" : "', @InsuranceTypeName = N'" + Utils.valNull(InsuranceTypeName_1, false)) +
-            "";
+                (InsuranceTypeName_1 == null ? "" : "', @InsuranceTypeName = N'" + Utils.ReplaceQuote(InsuranceTypeName_1)) +
+            "'";
         }
         public int? EntryID_1 { get; set; }
         public int? EntryID_2 { get; set; }

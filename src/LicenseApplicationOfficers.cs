@@ -299,7 +299,7 @@ namespace ErpWeb.Services.Models
             // falling back to "-1" when absent. The search text passes through Utils.valNull.
             // Every column filter is sent empty, and paging is formatted with the invariant
             // culture, so page 2 of 25 always renders as "2" and "25".
-            return "{['" +  SysDataSP + "'='spu_LicenseApplicationOfficers (SelectX)','UserID'='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','SessionID'='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','Search'='" + Utils.valNull(search) + "', EntryID='', LicenseApplicationFK='', Officer='', DateStarted='', DateStopped='', IsChairmanPresident='', IsMdCeo='', IsCfo='', IsCto='', IsCoySec='', EntryID_1='', EntryID_2='', LicenseApplicationFK_1='', LicenseApplicationFK_2='', Officer_1='', Officer_2='', DateStarted_1='', DateStarted_2='', DateStopped_1='', DateStopped_2='', IsChairmanPresident_1='', IsMdCeo_1='', IsCfo_1='', IsCto_1='', IsCoySec_1='', pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "', pageSize='" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "{['" +  SysDataSP + "'='spu_LicenseApplicationOfficers (SelectX)','UserID'='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','SessionID'='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','Search'='" + Utils.ReplaceQuote(search) + "', EntryID='', LicenseApplicationFK='', Officer='', DateStarted='', DateStopped='', IsChairmanPresident='', IsMdCeo='', IsCfo='', IsCto='', IsCoySec='', EntryID_1='', EntryID_2='', LicenseApplicationFK_1='', LicenseApplicationFK_2='', Officer_1='', Officer_2='', DateStarted_1='', DateStarted_2='', DateStopped_1='', DateStopped_2='', IsChairmanPresident_1='', IsMdCeo_1='', IsCfo_1='', IsCto_1='', IsCoySec_1='', pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "', pageSize='" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
 
@@ -312,22 +312,22 @@ namespace ErpWeb.Services.Models
         {
             // Request text for a single row, keyed by EntryID with invariant digits. The same
             // session values and search text are sent as in ALL.
-            return "{['" +  SysDataSP + "'='spu_LicenseApplicationOfficers (SelectX)','UserID'='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','SessionID'='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','Search'='" + Utils.valNull(search) + "', EntryID='" + id.ToString(CultureInfo.InvariantCulture);
+            return "{['" +  SysDataSP + "'='spu_LicenseApplicationOfficers (SelectX)','UserID'='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','SessionID'='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','Search'='" + Utils.ReplaceQuote(search) + "', EntryID='" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             // Builds the same request shape as RowFirst for the given id.
-            return "{['" +  SysDataSP + "'='spu_LicenseApplicationOfficers (SelectX)','UserID'='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','SessionID'='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','Search'='" + Utils.valNull(search) + "', EntryID='" + id.ToString(CultureInfo.InvariantCulture);
+            return "{['" +  SysDataSP + "'='spu_LicenseApplicationOfficers (SelectX)','UserID'='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','SessionID'='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','Search'='" + Utils.ReplaceQuote(search) + "', EntryID='" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             // Builds the same request shape as RowFirst for the given id.
-            return "{['" +  SysDataSP + "'='spu_LicenseApplicationOfficers (SelectX)','UserID'='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','SessionID'='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','Search'='" + Utils.valNull(search) + "', EntryID='" + id.ToString(CultureInfo.InvariantCulture);
+            return "{['" +  SysDataSP + "'='spu_LicenseApplicationOfficers (SelectX)','UserID'='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','SessionID'='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','Search'='" + Utils.ReplaceQuote(search) + "', EntryID='" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             // Builds the same request shape as RowFirst for the given id.
-            return "{['" +  SysDataSP + "'='spu_LicenseApplicationOfficers (SelectX)','UserID'='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','SessionID'='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','Search'='" + Utils.valNull(search) + "', EntryID='" + id.ToString(CultureInfo.InvariantCulture);
+            return "{['" +  SysDataSP + "'='spu_LicenseApplicationOfficers (SelectX)','UserID'='" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + "','SessionID'='" + Utils.GetSessionValue(Sessions.SessionID, "-1") + "','Search'='" + Utils.ReplaceQuote(search) + "', EntryID='" + id.ToString(CultureInfo.InvariantCulture);
         }
 
 
@@ -432,10 +432,10 @@ namespace ErpWeb.Services.Models
             +(!this.LicenseApplicationFK_2.HasValue ? "" : "','LicenseApplicationFK_2'='" + Utils.valNull(this.LicenseApplicationFK_2.ToString(), true))
             +(!this.Officer_1.HasValue ? "" : "','Officer_1'='" + Utils.valNull(this.Officer_1.ToString(), true))
             +(!this.Officer_2.HasValue ? "" : "','Officer_2'='" + Utils.valNull(this.Officer_2.ToString(), true))
-            +(!this.DateStarted_1.HasValue ? "" : "','DateStarted_1'='" + Utils.valNull(Utils.ToDateString(this.DateStarted_1)))
-            +(!this.DateStarted_2.HasValue ? "" : "','DateStarted_2'='" + Utils.valNull(Utils.ToDateString(this.DateStarted_2)))
-            +(!this.DateStopped_1.HasValue ? "" : "','DateStopped_1'='" + Utils.valNull(Utils.ToDateString(this.DateStopped_1)))
-            +(!this.DateStopped_2.HasValue ? "" : "','DateStopped_2'='" + Utils.valNull(Utils.ToDateString(this.DateStopped_2)))
+            +(!this.DateStarted_1.HasValue ? "" : "','DateStarted_1'='" + Utils.ToDateString(this.DateStarted_1))
+            +(!this.DateStarted_2.HasValue ? "" : "','DateStarted_2'='" + Utils.ToDateString(this.DateStarted_2))
+            +(!this.DateStopped_1.HasValue ? "" : "','DateStopped_1'='" + Utils.ToDateString(this.DateStopped_1))
+            +(!this.DateStopped_2.HasValue ? "" : "','DateStopped_2'='" + Utils.ToDateString(this.DateStopped_2))
             +(!this.IsChairmanPresident_1.HasValue ? "" : "','IsChairmanPresident_1'='" + Utils.valNull(this.IsChairmanPresident_1.ToString(), true))
             +(!this.IsMdCeo_1.HasValue ? "" : "','IsMdCeo_1'='" + Utils.valNull(this.IsMdCeo_1.ToString(), true))
             +(!this.IsCfo_1.HasValue ? "" : "','IsCfo_1'='" + Utils.valNull(this.IsCfo_1.ToString(), true))

@@ -751,24 +751,24 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @Action=N'MergeRequestCorporate', @Sessions=N'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + "', @SessionID=N'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") +
                 (EntryID_1 == null ? "" : "', @EntryID_1=N'" + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (EntryID_2 == null ? "" : "', @EntryID_2=N'" + MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
-                (OldCorporateFullName_1 == null ? "" : "', @OldCorporateFullName_1=N'" + MyCode.Utils.valNull(OldCorporateFullName_1)) +
-                (NewCorporateFullName_1 == null ? "" : "', @NewCorporateFullName_1=N'" + MyCode.Utils.valNull(NewCorporateFullName_1)) +
+                (OldCorporateFullName_1 == null ? "" : "', @OldCorporateFullName_1=N'" + MyCode.Utils.ReplaceQuote(OldCorporateFullName_1)) +
+                (NewCorporateFullName_1 == null ? "" : "', @NewCorporateFullName_1=N'" + MyCode.Utils.ReplaceQuote(NewCorporateFullName_1)) +
                 (OldEntryId_1 == null ? "" : "', @OldEntryId_1=N'" + MyCode.Utils.valNull(OldEntryId_1.ToString(), true)) +
                 (OldEntryId_2 == null ? "" : "', @OldEntryId_2=N'" + MyCode.Utils.valNull(OldEntryId_2.ToString(), true)) +
                 (NewEntryId_1 == null ? "" : "', @NewEntryId_1=N'" + MyCode.Utils.valNull(NewEntryId_1.ToString(), true)) +
                 (NewEntryId_2 == null ? "" : "', @NewEntryId_2=N'" + MyCode.Utils.valNull(NewEntryId_2.ToString(), true)) +
-                (ReasonForMerge_1 == null ? "" : "', @ReasonForMerge_1=N'" + MyCode.Utils.valNull(ReasonForMerge_1)) +
+                (ReasonForMerge_1 == null ? "" : "', @ReasonForMerge_1=N'" + MyCode.Utils.ReplaceQuote(ReasonForMerge_1)) +
                 (ReviewedBy_1 == null ? "" : "', @ReviewedBy_1=N'" + MyCode.Utils.valNull(ReviewedBy_1.ToString(), true)) +
                 (ReviewedBy_2 == null ? "" : "', @ReviewedBy_2=N'" + MyCode.Utils.valNull(ReviewedBy_2.ToString(), true)) +
-                (ReviewedOn_1 == null ? "" : "', @ReviewedOn_1=N'" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReviewedOn_1))) +
-                (ReviewedOn_2 == null ? "" : "', @ReviewedOn_2=N'" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReviewedOn_2))) +
+                (ReviewedOn_1 == null ? "" : "', @ReviewedOn_1=N'" + MyCode.Utils.ToDateString(ReviewedOn_1)) +
+                (ReviewedOn_2 == null ? "" : "', @ReviewedOn_2=N'" + MyCode.Utils.ToDateString(ReviewedOn_2)) +
                 (ApprovedBy_1 == null ? "" : "', @ApprovedBy_1=N'" + MyCode.Utils.valNull(ApprovedBy_1.ToString(), true)) +
                 (ApprovedBy_2 == null ? "" : "', @ApprovedBy_2=N'" + MyCode.Utils.valNull(ApprovedBy_2.ToString(), true)) +
-                (ApprovedOn_1 == null ? "" : "', @ApprovedOn_1=N'" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ApprovedOn_1))) +
-                (ApprovedOn_2 == null ? "" : "', @ApprovedOn_2=N'" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ApprovedOn_2))) +
+                (ApprovedOn_1 == null ? "" : "', @ApprovedOn_1=N'" + MyCode.Utils.ToDateString(ApprovedOn_1)) +
+                (ApprovedOn_2 == null ? "" : "', @ApprovedOn_2=N'" + MyCode.Utils.ToDateString(ApprovedOn_2)) +
                 (EmployeeQueriesFK_1 == null ? "" : "', @EmployeeQueriesFK_1=N'" + MyCode.Utils.valNull(EmployeeQueriesFK_1.ToString(), true)) +
                 (EmployeeQueriesFK_2 == null ? "" : "', @EmployeeQueriesFK_2=N'" + MyCode.Utils.valNull(EmployeeQueriesFK_2.ToString(), true)) +
-                "";
+                "'";
         }
         #endif
     }

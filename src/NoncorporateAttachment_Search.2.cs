@@ -68,13 +68,13 @@ return
 + (!this.EntryID_2.HasValue ? "" : "','EntryID_2','" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) 
 + (!this.NoncorporateFK_1.HasValue ? "" : "','NoncorporateFK_1','" + MyCode.Utils.valNull(this.NoncorporateFK_1.ToString(), true)) 
 + (!this.NoncorporateFK_2.HasValue ? "" : "','NoncorporateFK_2','" + MyCode.Utils.valNull(this.NoncorporateFK_2.ToString(), true)) 
-+ (this.Filename_1 == null ? "" : "','Filename_1','" + MyCode.Utils.valNull(this.Filename_1, false)) 
++ (this.Filename_1 == null ? "" : "','Filename_1','" + MyCode.Utils.ReplaceQuote(this.Filename_1)) 
 + (!this.FileSize_1.HasValue ? "" : "','FileSize_1','" + MyCode.Utils.valNull(this.FileSize_1.ToString(), true)) 
 + (!this.FileSize_2.HasValue ? "" : "','FileSize_2','" + MyCode.Utils.valNull(this.FileSize_2.ToString(), true)) 
-+ (this.MimeType_1 == null ? "" : "','MimeType_1','" + MyCode.Utils.valNull(this.MimeType_1, false)) 
-+ (this.Notes_1 == null ? "" : "','Notes_1','" + MyCode.Utils.valNull(this.Notes_1, false)) 
++ (this.MimeType_1 == null ? "" : "','MimeType_1','" + MyCode.Utils.ReplaceQuote(this.MimeType_1)) 
++ (this.Notes_1 == null ? "" : "','Notes_1','" + MyCode.Utils.ReplaceQuote(this.Notes_1)) 
 + (!this.AttachmentType_1.HasValue ? "" : "','AttachmentType_1','" + MyCode.Utils.valNull(this.AttachmentType_1.ToString(), true)) 
-+ (!this.AttachmentType_2.HasValue ? "" : "','AttachmentType_2','" + MyCode.Utils.valNull(this.AttachmentType_2.ToString(), true));
++ (!this.AttachmentType_2.HasValue ? "" : "','AttachmentType_2','" + MyCode.Utils.valNull(this.AttachmentType_2.ToString(), true)) + "'";
 }
 }
 }

@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
                 "exec " + SysDataSP + " " + 
                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" +
                 MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                "'1=1 " + MyCode.Utils.valNull(search) + "'," +
+                "'1=1 " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search)) + "'," +
                 "0,0,0,default,@pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + ",@pageSize="+pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
                 "exec " + SysDataSP + " " + 
                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" +
                 MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                "'1=1 " + MyCode.Utils.valNull(search) + "'," +
+                "'1=1 " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search)) + "'," +
                 "0,0,-1," + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
                 "exec " + SysDataSP + " " + 
                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" +
                 MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                "'1=1 " + MyCode.Utils.valNull(search) + "'," +
+                "'1=1 " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search)) + "'," +
                 "0,0,1," + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
                 "exec " + SysDataSP + " " + 
                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" +
                 MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                "'1=1 " + MyCode.Utils.valNull(search) + "'," +
+                "'1=1 " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search)) + "'," +
                 "0,0,-1," + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -321,7 +321,7 @@ namespace ErpWeb.Services.Models
                 "exec " + SysDataSP + " " + 
                 MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" +
                 MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +
-                "'1=1 " + MyCode.Utils.valNull(search) + "'," +
+                "'1=1 " + MyCode.Utils.ReplaceQuote(MyCode.Utils.valNull(search)) + "'," +
                 "0,0,1," + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -251,13 +251,13 @@ namespace ErpWeb.Services.Models
         + (!this.EntryID_2.HasValue ? "" : ",\"EntryID_2\":" + Utils.valNull(this.EntryID_2.ToString(), true))
         + (!this.WeddingFK_1.HasValue ? "" : ",\"WeddingFK_1\":" + Utils.valNull(this.WeddingFK_1.ToString(), true))
         + (!this.WeddingFK_2.HasValue ? "" : ",\"WeddingFK_2\":" + Utils.valNull(this.WeddingFK_2.ToString(), true))
-        + (this.Filename_1 == null ? "" : ",\"Filename_1\":'" + Utils.valNull(this.Filename_1, false))
+        + (this.Filename_1 == null ? "" : ",\"Filename_1\":" + Utils.ReplaceQuote(Utils.valNull(this.Filename_1, false)))
         + (!this.FileSize_1.HasValue ? "" : ",\"FileSize_1\":" + Utils.valNull(this.FileSize_1.ToString(), true))
         + (!this.FileSize_2.HasValue ? "" : ",\"FileSize_2\":" + Utils.valNull(this.FileSize_2.ToString(), true))
-        + (this.MimeType_1 == null ? "" : ",\"MimeType_1\":'" + Utils.valNull(this.MimeType_1, false))
-        + (this.Notes_1 == null ? "" : ",\"Notes_1\":'" + Utils.valNull(this.Notes_1, false))
+        + (this.MimeType_1 == null ? "" : ",\"MimeType_1\":" + Utils.ReplaceQuote(Utils.valNull(this.MimeType_1, false)))
+        + (this.Notes_1 == null ? "" : ",\"Notes_1\":" + Utils.ReplaceQuote(Utils.valNull(this.Notes_1, false)))
         + (!this.AttachmentType_1.HasValue ? "" : ",\"AttachmentType_1\":" + Utils.valNull(this.AttachmentType_1.ToString(), true))
-        + (!this.AttachmentType_2.HasValue ? "" : ",\"AttachmentType_2\":" + Utils.valNull(this.AttachmentType_2.ToString(), true));
+        + (!this.AttachmentType_2.HasValue ? "" : ",\"AttachmentType_2\":" + Utils.valNull(this.AttachmentType_2.ToString(), true)) + "'";
 		}
 	}
 }
