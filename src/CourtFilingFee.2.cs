@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async Task<ICollection<CourtFilingFeePayments>> CourtFilingFeePaymentsCourtFilingFeeFKs(string sqlFilter = "")
         {
-            if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("where")) { sqlFilter = " where "  + sqlFilter; }
+            if (sqlFilter.Trim() != "") { sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
             return await DTO.CourtFilingFeePayments("SELECT * FROM tbCourtFilingFeePayments WHERE CourtFilingFeeFK = " + EntryID.ToString() + sqlFilter);
         }
 

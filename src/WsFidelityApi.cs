@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
             string sqlFilter = "")
         {
             if (!string.IsNullOrEmpty(sqlFilter))
-                sqlFilter = " WHERE " + sqlFilter;
+                sqlFilter = " WHERE " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             var list = (List<WsFidelityGetBalance>)MyCode.SQL.SelectTypeList((new WsFidelityGetBalance()).GetType(),
                 "SELECT tbWsFidelityGetBalance.* FROM tbWsFidelityGetBalance" +
                 " INNER JOIN tbWsFidelityApi ON tbWsFidelityApi.EntryID = tbWsFidelityGetBalance.WsFidelityApiFK" +
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
             string sqlFilter = "")
         {
             if (!string.IsNullOrEmpty(sqlFilter))
-                sqlFilter = " WHERE " + sqlFilter;
+                sqlFilter = " WHERE " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             var list = (List<WsFidelityGetStatement>)MyCode.SQL.SelectTypeList((new WsFidelityGetStatement()).GetType(),
                 "SELECT tbWsFidelityGetStatement.* FROM tbWsFidelityGetStatement" +
                 " INNER JOIN tbWsFidelityApi ON tbWsFidelityApi.EntryID = tbWsFidelityGetStatement.WsFidelityApiFK" +
