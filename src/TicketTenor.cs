@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<RouteFare>> RouteFareTicketTenorFKs(string sqlFilter = "")
         {
 
-            var link = "?page=main&action=GetModelAll&SysDataPointID=SysDataPoint1&UserEntryID=1&SessionID=0&modelName=RouteFare&sqlWhere=TicketTenorFK=" + this.EntryID;
+            var link = "?page=main&action=GetModelAll&SysDataPointID=SysDataPoint1&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&modelName=RouteFare&sqlWhere=TicketTenorFK=" + this.EntryID;
             List<RouteFare> models = new List<RouteFare>();
             try
             {
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         public virtual async Task<ICollection<TripTicket>> TripTicketTicketTenorFKs(string sqlFilter = "")
         {
 
-            var link = "?page=main&action=GetModelAll&SysDataPointID=SysDataPoint1&UserEntryID=1&SessionID=0&modelName=TripTicket&sqlWhere=TicketTenorFK=" + this.EntryID;
+            var link = "?page=main&action=GetModelAll&SysDataPointID=SysDataPoint1&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&modelName=TripTicket&sqlWhere=TicketTenorFK=" + this.EntryID;
             List<TripTicket> models = new List<TripTicket>();
             try
             {
