@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 			return ""
 				+ "," + (EntryID < 1 ? "" : "'EntryID':" + EntryID.ToString() + ",")
 	+ "" + (CourierCustomerFK < 1 ? "" : (withParents ? "'CourierCustomerCourierCustomerFK':{" + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + "}," : "'CourierCustomerFK':" + CourierCustomerFK.ToString() +  ","))
-	+ "" + (string.IsNullOrEmpty(Password) ? "'Password':null,"  : "'Password':'" + Password + "'," )
+	+ "" + (string.IsNullOrEmpty(Password) ? "'Password':null,"  : "'Password':'******'," )
 	+ "" + (!CreatedBy.HasValue ? "'CreatedBy':null,"  : "'CreatedBy':'" + CreatedBy.ToString() + "'," )
 	+ "" + (!CreatedOn.HasValue ? "'CreatedOn':null,"  : "'CreatedOn':'" + CreatedOn.ToString() + "'," )
 	+ "" + (!UpdatedBy.HasValue ? "'UpdatedBy':null,"  : "'UpdatedBy':'" + UpdatedBy.ToString() + "'," )

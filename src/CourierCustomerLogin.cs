@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 			return "{" +
 				"\"EntryID\": " + (EntryID >= 1 ? "" + EntryID + "" : "null") + ", " +
 				(CourierCustomerFK >= 1 ? ("\"CourierCustomerFK\": " + (withParents ? CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) : ("" + CourierCustomerFK + "")) + ", ") : "") +
-				"\"Password\": " + (String.IsNullOrEmpty(Password) ? "null" : "\"" + Password + "\"") + ", " +
+				"\"Password\": " + (String.IsNullOrEmpty(Password) ? "null" : "\"******\"") + ", " +
 				"\"CreatedBy\": " + (!CreatedBy.HasValue ? "null" : "" + CreatedBy + "") + ", " +
 				"\"CreatedOn\": " + (!CreatedOn.HasValue ? "null" : "" + CreatedOn + "") + ", " +
 				"\"UpdatedBy\": " + (!UpdatedBy.HasValue ? "null" : "" + UpdatedBy + "") + ", " +

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             "IsDeleted: " + IsDeleted.ToString() + ", " +
             "SysRowVersion: " + SysRowVersion.ToString() + ", " +
             "SysRef: " + (String.IsNullOrEmpty(SysRef) ? "null" : "'" + SysRef + "'") + ", " +
-            "EmailPassword: " + (String.IsNullOrEmpty(EmailPassword) ? "null" : "'" + EmailPassword + "'") + " }";
+            "EmailPassword: " + (String.IsNullOrEmpty(EmailPassword) ? "null" : "'******'") + " }";
         }
 
         public string ToStringUrl() => this.ToStringUrlParameters(false).Replace("CustomerEmail: { ", "").Replace(" }", "").Replace("'", "");

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 				(String.IsNullOrEmpty(CustomerId) ? "&CustomerId" : "&CustomerId=" + CustomerId + "") +
 				(String.IsNullOrEmpty(BatchId) ? "&BatchId" : "&BatchId=" + BatchId + "") +
 				(String.IsNullOrEmpty(Username) ? "&Username" : "&Username=" + Username + "") +
-				(String.IsNullOrEmpty(Password) ? "&Password" : "&Password=" + Password + "") +
+				(String.IsNullOrEmpty(Password) ? "&Password" : "&Password=******") +
 				(String.IsNullOrEmpty(Hash) ? "&Hash" : "&Hash=" + Hash + "") +
 				((SenderFK < 1) ? "" : (withParents) ? "&SenderFK=" + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + "" : "&SenderFK=" + SenderFK.ToString() + "") +
 				(String.IsNullOrEmpty(Responsecode) ? "&Responsecode" : "&Responsecode=" + Responsecode + "") +

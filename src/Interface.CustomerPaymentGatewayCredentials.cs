@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                 + (PaymentGatewayApiFK == null ? "" : withParents ? "&" + "PaymentGatewayApiFK=" + PaymentGatewayApiPaymentGatewayApiFK.ToStringUrlParameters(withParents) + "" : "&" + "PaymentGatewayApiFK=" + PaymentGatewayApiFK.ToString() + "")
                 + (string.IsNullOrEmpty(CustomerId) ? "" : "&" + "CustomerId=" + CustomerId + "")
                 + (string.IsNullOrEmpty(UserName) ? "" : "&" + "UserName=" + UserName + "")
-                + (string.IsNullOrEmpty(Password) ? "" : "&" + "Password=" + Password + "")
+                + (string.IsNullOrEmpty(Password) ? "" : "&" + "Password=******")
                 + (CreatedBy == null ? "" : "&" + "CreatedBy=" + CreatedBy.ToString() + "")
                 + (CreatedOn == null ? "" : "&" + "CreatedOn=" + CreatedOn.ToString() + "")
                 + (UpdatedBy == null ? "" : "&" + "UpdatedBy=" + UpdatedBy.ToString() + "")

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 					(string.IsNullOrEmpty(FirstName) ? "FirstName=&amp;" : "FirstName=" + FirstName + "&amp;") +
 					(string.IsNullOrEmpty(LastName) ? "LastName=&amp;" : "LastName=" + LastName + "&amp;") +
 					(!BirthDate.HasValue ? "BirthDate=&amp;" : "BirthDate=" + BirthDate + "&amp;") +
-					(string.IsNullOrEmpty(Password) ? "Password=&amp;" : "Password=" + Password + "&amp;") +
+					(string.IsNullOrEmpty(Password) ? "Password=&amp;" : "Password=******&amp;") +
 					(string.IsNullOrEmpty(Notes) ? "" : "Notes=" + Notes + "&amp;") +
 					(!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "&amp;") +
 					(!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + "&amp;") +

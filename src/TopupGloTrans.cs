@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
                                                                                                             ? "ClientFK=" + TopupGloClientClientFK.ToStringUrlParameters(withParents) + "&&"
                                                                                                             : "ClientFK=" + ((ClientFK??0).ToString()) + "&" ) 
 								+ "InitiatorPrincipalId=" + ((InitiatorPrincipalId) == null ? "" : ((InitiatorPrincipalId).Length == 0 ? "" : (InitiatorPrincipalId) )) + "&" 
-								+ "Password=" + ((Password) == null ? "" : ((Password).Length == 0 ? "" : (Password) )) + "&" 
+								+ "Password=" + ((Password) == null ? "" : ((Password).Length == 0 ? "" : "******" )) + "&" 
 								+ "PrepareOnly=" + PrepareOnly.ToString() + "&" 
 																								+ ((SettingsFK == null) ? "" : withParents
                                                                                                             ? "SettingsFK=" + TopupGloSettingsSettingsFK.ToStringUrlParameters(withParents) + "&&"

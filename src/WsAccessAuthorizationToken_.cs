@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 + (WsAccessApiFK < 1 ? "" : (withParents? "WsAccessApiWsAccessApiFK" + WsAccessApiWsAccessApiFK.ToStringUrlParameters(withParents) + "/" : "WsAccessApiFK/" + WsAccessApiFK + "~"))
                 + (string.IsNullOrEmpty(CustomerID) ? "" : "CustomerID=" + CustomerID + "~")
                 + (string.IsNullOrEmpty(UserName) ? "" : "UserName=" + UserName + "~")
-                + (string.IsNullOrEmpty(Password) ? "" : "Password=" + Password + "~")
+                + (string.IsNullOrEmpty(Password) ? "" : "Password=******~")
                 + (string.IsNullOrEmpty(AppId) ? "" : "AppId=" + AppId + "~")
                 + (string.IsNullOrEmpty(ResponseCode) ? "" : "ResponseCode=" + ResponseCode + "~")
                 + (string.IsNullOrEmpty(ErrorMessage) ? "" : "ErrorMessage=" + ErrorMessage + "~")

@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
                 + (String.IsNullOrEmpty(BatchId) ? "" : "BatchId=" + BatchId + "&")
                 + (String.IsNullOrEmpty(CustomerId) ? "" : "CustomerId=" + CustomerId + "&")
                 + (String.IsNullOrEmpty(Username) ? "" : "Username=" + Username + "&")
-                + (String.IsNullOrEmpty(Password) ? "" : "Password=" + Password + "&")
+                + (String.IsNullOrEmpty(Password) ? "" : "Password=******&")
                 + (String.IsNullOrEmpty(AccountNumber) ? "" : "AccountNumber=" + AccountNumber + "&")
                 + (String.IsNullOrEmpty(Hash) ? "" : "Hash=" + Hash + "&")
                 + (String.IsNullOrEmpty(Responsecode) ? "" : "Responsecode=" + Responsecode + "&")

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models {
             (String.IsNullOrEmpty(BatchId) ? "&BatchId=null" : "&BatchId=" + this.BatchId + "") +
             (String.IsNullOrEmpty(CustomerId) ? "&CustomerId=null" : "&CustomerId=" + this.CustomerId + "") +
             (String.IsNullOrEmpty(Username) ? "&Username=null" : "&Username=" + this.Username + "") +
-            (String.IsNullOrEmpty(Password) ? "&Password=null" : "&Password=" + this.Password + "") +
+            (String.IsNullOrEmpty(Password) ? "&Password=null" : "&Password=******") +
             (String.IsNullOrEmpty(AccountNumber) ? "&AccountNumber=null" : "&AccountNumber=" + this.AccountNumber + "") +
             (String.IsNullOrEmpty(Hash) ? "&Hash=null" : "&Hash=" + this.Hash + "") +
             (String.IsNullOrEmpty(Responsecode) ? "&Responsecode=null" : "&Responsecode=" + this.Responsecode + "") +

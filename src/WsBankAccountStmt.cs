@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
 			"&BatchId=" + (string.IsNullOrEmpty(this.BatchId) ? "''" : "'" + this.BatchId + "'") + //Auto Created ID
 			"&CustomerId=" + (string.IsNullOrEmpty(this.CustomerId) ? "''" : "'" + this.CustomerId + "'") + //Auto Created ID
 			"&Username=" + (string.IsNullOrEmpty(this.Username) ? "''" : "'" + this.Username + "'") + //Auto Created ID
-			"&Password=" + (string.IsNullOrEmpty(this.Password) ? "''" : "'" + this.Password + "'") + //Auto Created ID
+			"&Password=" + (string.IsNullOrEmpty(this.Password) ? "''" : "'******'") + //Auto Created ID
 			"&AccountNumber=" + (string.IsNullOrEmpty(this.AccountNumber) ? "''" : "'" + this.AccountNumber + "'") + //Auto Created ID
 			"&StartDate=" + (this.StartDate == null ? "" : "'" + this.StartDate.ToString() + "'") + //Date ID
 			"&EndDate=" + (this.EndDate == null ? "" : "'" + this.EndDate.ToString() + "'") + //Date ID

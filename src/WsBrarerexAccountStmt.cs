@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             sb.AppendFormat(string.IsNullOrEmpty( this.BatchId) ? "" : "&BatchId={0}&", this.BatchId);
 			sb.AppendFormat(string.IsNullOrEmpty( this.CustomerId) ? "" : "&CustomerId={0}&", this.CustomerId);
 			sb.AppendFormat(string.IsNullOrEmpty( this.Username) ? "" : "&Username={0}&", this.Username);
-			sb.AppendFormat(string.IsNullOrEmpty( this.Password) ? "" : "&Password={0}&", this.Password);
+			sb.Append(string.IsNullOrEmpty( this.Password) ? "" : "&Password=******&");
 			sb.AppendFormat(string.IsNullOrEmpty( this.AccountNumber) ? "" : "&AccountNumber={0}&", this.AccountNumber);
 			sb.AppendFormat(!this.StartDate.HasValue ? "" : "&StartDate={0}&", this.StartDate.ToString());
             sb.AppendFormat(!this.EndDate.HasValue ? "" : "&EndDate={0}&", this.EndDate.ToString());

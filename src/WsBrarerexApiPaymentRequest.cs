@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 				+ (WsBrarerexApiFK < 1 ? "" : (!withParents) ? $",WsBrarerexApiFK={WsBrarerexApiFK}" : "," + WsBrarerexApiWsBrarerexApiFK.ToStringUrlParameters(withParents))
 				+ (string.IsNullOrEmpty(BatchId) ? "" : $",BatchId={BatchId}")
 				+ (string.IsNullOrEmpty(CustomerId) ? "" : $",CustomerId={CustomerId}")
-				+ (string.IsNullOrEmpty(Password) ? "" : $",Password={Password}")
+				+ (string.IsNullOrEmpty(Password) ? "" : $",Password=******")
 				
 
 				+ ",BatchDate=" + BatchDate.ToString()

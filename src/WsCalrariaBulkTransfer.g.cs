@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 				$"EffectiveDate={EffectiveDate}&" +
 				( string.IsNullOrEmpty(DebitAccountNumber) ? $"DebitAccountNumber=&" : $"DebitAccountNumber={DebitAccountNumber}&" ) +
 				( string.IsNullOrEmpty(Username) ? $"Username=&" : $"Username={Username}&" ) +
-				( string.IsNullOrEmpty(Password) ? $"Password=&" : $"Password={Password}&" ) +
+				( string.IsNullOrEmpty(Password) ? $"Password=&" : $"Password=******&" ) +
 				((SenderFK >= 1) ? ( withParents ? ("CustomerBankAccountSenderFK="+CustomerBankAccountSenderFK.ToStringUrlParameters(withParents)+"&") : "SenderFK="+SenderFK+"&") : "") +
 				( string.IsNullOrEmpty(BulkPaymentDebitType) ? $"BulkPaymentDebitType=&" : $"BulkPaymentDebitType={BulkPaymentDebitType}&" ) +
 				( string.IsNullOrEmpty(MatrixId) ? $"MatrixId=&" : $"MatrixId={MatrixId}&" ) +

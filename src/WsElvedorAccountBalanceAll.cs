@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(BatchId)           ?  @"" : @"&BatchId=" +           BatchId + @"'")
                 + (string.IsNullOrEmpty(CustomerId)        ?  @"" : @"&CustomerId=" +        CustomerId + @"'")
                 + (string.IsNullOrEmpty(Username)          ?  @"" : @"&Username=" +          Username + @"'")
-                + (string.IsNullOrEmpty(Password)          ?  @"" : @"&Password=" +          Password + @"'")
+                + (string.IsNullOrEmpty(Password)          ?  @"" : @"&Password=******'")
                 + (string.IsNullOrEmpty(Hash)              ?  @"" : @"&Hash=" +              Hash + @"'")
                 + (Count == null                           ?  @"" : @"&Count=" +             Count.ToString() + @"'")
                 + (string.IsNullOrEmpty(Responsecode)      ?  @"" : @"&Responsecode=" +      Responsecode + @"'")

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                 + (string.IsNullOrEmpty(BatchId) ? "" : "BatchId=" + BatchId + "~")  
                 + (string.IsNullOrEmpty(CustomerId) ? "" : "CustomerId=" + CustomerId + "~")  
                 + (string.IsNullOrEmpty(Username) ? "" : "Username=" + Username + "~")  
-                + (string.IsNullOrEmpty(Password) ? "" : "Password=" + Password + "~")  
+                + (string.IsNullOrEmpty(Password) ? "" : "Password=******~")  
                 + (string.IsNullOrEmpty(AccountNumber) ? "" : "AccountNumber=" + AccountNumber + "~")  
                 + (!StartDate.HasValue ? "" : "StartDate=" + StartDate.ToString() + "~")            
                 + (!EndDate.HasValue ? "" : "EndDate=" + EndDate.ToString() + "~")            

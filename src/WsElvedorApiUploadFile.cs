@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
                 "&IsBinary=" + IsBinary.ToString() + "" + "" +
                 (string.IsNullOrEmpty(CustomerId) ? "&CustomerId=null" : "&CustomerId=" + CustomerId + "") + "" +
                 (string.IsNullOrEmpty(Username) ? "&Username=null" : "&Username=" + Username + "") + "" +
-                (string.IsNullOrEmpty(Password) ? "&Password=null" : "&Password=" + Password + "") + "" +
+                (string.IsNullOrEmpty(Password) ? "&Password=null" : "&Password=******") + "" +
                 (!UploadFileResult.HasValue ? "&UploadFileResult=null" : "&UploadFileResult=" + UploadFileResult.ToString() + "") + "" +
                 (SenderFK < 1 ? "" : (!withParents ? "&SenderFK=" + SenderFK.ToString() + "" : "&" + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + "")) + "" +
                 (!CreatedBy.HasValue ? "&CreatedBy=null" : "&CreatedBy=" + CreatedBy.ToString() + "") + "" +

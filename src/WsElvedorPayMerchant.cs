@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
                    (string.IsNullOrEmpty(MerchantName) ? "" : "" + "MerchantName=" + MerchantName + "&") +
                    (string.IsNullOrEmpty(BatchId) ? "" : "" + "BatchId=" + BatchId + "&") +
                    (string.IsNullOrEmpty(MerchantID) ? "" : "" + "MerchantID=" + MerchantID + "&") +
-                   (string.IsNullOrEmpty(MerchantPassword) ? "" : "" + "MerchantPassword=" + MerchantPassword + "&") +
+                   (string.IsNullOrEmpty(MerchantPassword) ? "" : "" + "MerchantPassword=******&") +
                    (SenderFK < 1 ? "" : withParents ? "" + "CustomerBankAccountSenderFK=" + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + "&" : "" + "SenderFK=" + SenderFK + "&") +
                    (string.IsNullOrEmpty(GwayName) ? "" : "" + "GwayName=" + GwayName + "&") +
                  "IsGwayFirst=" + IsGwayFirst + "&" +

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
                 (string.IsNullOrEmpty(TransRef) ? string.Empty : "TransRef=" + TransRef + "%") +
                 (string.IsNullOrEmpty(Customer_id) ? string.Empty : "Customer_id=" + Customer_id + "%") +
                 (string.IsNullOrEmpty(Username) ? string.Empty : "Username=" + Username + "%") +
-                (string.IsNullOrEmpty(Password) ? string.Empty : "Password=" + Password + "%") +
+                (string.IsNullOrEmpty(Password) ? string.Empty : "Password=******%") +
                 (string.IsNullOrEmpty(Hash) ? string.Empty : "Hash=" + Hash + "%") +
                 (string.IsNullOrEmpty(Responsecode) ? string.Empty : "Responsecode=" + Responsecode + "%") +
                 (string.IsNullOrEmpty(Responsedesc) ? string.Empty : "Responsedesc=" + Responsedesc + "%") +

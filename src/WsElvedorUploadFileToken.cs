@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 				((String.IsNullOrEmpty(BatchId)) ? "BatchId=/" : "BatchId=" + BatchId + "/") +
 				((String.IsNullOrEmpty(Accesscode)) ? "Accesscode=/" : "Accesscode=" + Accesscode + "/") +
 				((String.IsNullOrEmpty(Username)) ? "Username=/" : "Username=" + Username + "/") +
-				((String.IsNullOrEmpty(Password)) ? "Password=/" : "Password=" + Password + "/") +
+				((String.IsNullOrEmpty(Password)) ? "Password=/" : "Password=******/") +
 				((String.IsNullOrEmpty(Token)) ? "Token=/" : "Token=" + Token + "/") +
 				((String.IsNullOrEmpty(Hash)) ? "Hash=/" : "Hash=" + Hash + "/") +
 				((String.IsNullOrEmpty(Responsecode)) ? "Responsecode=/" : "Responsecode=" + Responsecode + "/") +

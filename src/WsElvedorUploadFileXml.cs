@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 				+ (string.IsNullOrEmpty(CustomerId) ? "" : "&" + "CustomerId_" + CustomerId + "=")
 				+ (string.IsNullOrEmpty(BatchId) ? "" : "&" + "BatchId_" + BatchId + "=")
 				+ (string.IsNullOrEmpty(Username) ? "" : "&" + "Username_" + Username + "=")
-				+ (string.IsNullOrEmpty(Password) ? "" : "&" + "Password_" + Password + "=")
+				+ (string.IsNullOrEmpty(Password) ? "" : "&" + "Password_******=")
 				+ (string.IsNullOrEmpty(Hash) ? "" : "&" + "Hash_" + Hash + "=")
 				+ (SenderFK < 1 ? "" : (withParents ? ("&" + "SenderFK" + "." + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents)) : ("&" + "SenderFK_" + SenderFK + "=")))
 				+ (string.IsNullOrEmpty(Responsecode) ? "" : "&" + "Responsecode_" + Responsecode + "=")

@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 				(string.IsNullOrEmpty(MerchantName) ? "" : "MerchantName=" + MerchantName + "&") + 
 				(string.IsNullOrEmpty(BatchId) ? "" : "BatchId=" + BatchId + "&") + 
 				(string.IsNullOrEmpty(MerchantID) ? "" : "MerchantID=" + MerchantID + "&") + 
-				(string.IsNullOrEmpty(MerchantPassword) ? "" : "MerchantPassword=" + MerchantPassword + "&") + 
+				(string.IsNullOrEmpty(MerchantPassword) ? "" : "MerchantPassword=******&") + 
 				(this.SenderFK < 1 ? "" : withParents ? "&CustomerBankAccountSender" + this.CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + "&" : "SenderFK=" + SenderFK + "&") + 
 				(this.CreatedBy == null ? "" : "CreatedBy=" + CreatedBy + "&") + 
 				(this.CreatedOn == null ? "" : "CreatedOn=" + CreatedOn + "&") + 

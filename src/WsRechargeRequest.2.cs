@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
                 (EntryID >= 1 ? "&EntryID=" + EntryID.ToString() + "" : "&EntryID=") +
                 (WsRechargeAPIFK < 1 ? "" : withParents ? "&WsRechargeAPIFK=" + WsRechargeAPIWsRechargeAPIFK.ToStringUrlParameters(withParents) + "&quot;" : "&WsRechargeAPIFK=" + WsRechargeAPIFK.ToString() + "") +
                   (string.IsNullOrEmpty(LoginUser) ? "&LoginUser=&quot;&quot;" : "&LoginUser=\"" + LoginUser + "\"") +
-                  (string.IsNullOrEmpty(EncryptedPassword) ? "&EncryptedPassword=&quot;&quot;" : "&EncryptedPassword=\"" + EncryptedPassword + "\"") +
+                  (string.IsNullOrEmpty(EncryptedPassword) ? "&EncryptedPassword=&quot;&quot;" : "&EncryptedPassword=\"******\"") +
                   (string.IsNullOrEmpty(ResponseCode) ? "&ResponseCode=&quot;&quot;" : "&ResponseCode=\"" + ResponseCode + "\"") +
                 (!CreatedBy.HasValue ? "&CreatedBy=" : "&CreatedBy=" + CreatedBy.ToString() + "") +
                 (!CreatedOn.HasValue ? "&CreatedOn=" : "&CreatedOn=" + CreatedOn.ToString() + "") +

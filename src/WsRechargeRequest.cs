@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 					? "WsRechargeAPIWsRechargeAPIFK= "+ WsRechargeAPIWsRechargeAPIFK.ToStringUrlParameters(withParents)+ "" 
 					: "WsRechargeAPIFK="+WsRechargeAPIFK.ToString() + "" )
 + (string.IsNullOrEmpty(LoginUser) ? "" :"LoginUser="+ LoginUser + "" )
-+ (string.IsNullOrEmpty(EncryptedPassword) ? "" :"EncryptedPassword="+ EncryptedPassword + "" )
++ (string.IsNullOrEmpty(EncryptedPassword) ? "" :"EncryptedPassword=******" )
 + (string.IsNullOrEmpty(ResponseCode) ? "" :"ResponseCode="+ ResponseCode + "" )
 + (!CreatedBy.HasValue ? "" :"CreatedBy="+ CreatedBy.ToString() + "" )
 + (!CreatedOn.HasValue ? "" :"CreatedOn="+ CreatedOn.ToString() + "" )

@@ -60,7 +60,7 @@ public string _SelectSQL {
 			+ (EntryID < 1 ? "" : "EntryID=" + EntryID + "&")
 			+ (WsRegencyAPIFK < 1 ? "" : withParents? "WsRegencyAPIWsRegencyAPIFK="+WsRegencyAPIWsRegencyAPIFK.ToStringUrlParameters(withParents)+"&": "WsRegencyAPIFK=" + WsRegencyAPIFK + "&")
 			+ (String.IsNullOrEmpty(UserName) ? "": "UserName=" + UserName + "&")
-			+ (String.IsNullOrEmpty(EncryptedPassword) ? "": "EncryptedPassword=" + EncryptedPassword + "&")
+			+ (String.IsNullOrEmpty(EncryptedPassword) ? "": "EncryptedPassword=******&")
 			+ (String.IsNullOrEmpty(GrantType) ? "": "GrantType=" + GrantType + "&")
 			+ (String.IsNullOrEmpty(AccessToken) ? "": "AccessToken=" + AccessToken + "&")
 			+ (String.IsNullOrEmpty(TokenType) ? "": "TokenType=" + TokenType + "&")

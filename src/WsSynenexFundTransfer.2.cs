@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
                     (string.IsNullOrEmpty(RequestID) ? "RequestID=&" : ("RequestID=" + RequestID + "&")) +
                     (string.IsNullOrEmpty(Username) ? "Username=&" : ("Username=" + Username + "&")) +
                     ("RequestDate=" + RequestDate.ToString() + "&") +
-                    (string.IsNullOrEmpty(HashedPassword) ? "HashedPassword=&" : ("HashedPassword=" + HashedPassword + "&")) +
+                    (string.IsNullOrEmpty(HashedPassword) ? "HashedPassword=&" : ("HashedPassword=******&")) +
                     (!WsSynenexChannelCodeFK.HasValue ? "" : withParents ? "WsSynenexChannelCodeWsSynenexChannelCodeFK=" + WsSynenexChannelCodeWsSynenexChannelCodeFK.ToStringUrlParameters(withParents) + "&" : "WsSynenexChannelCodeFK=" + WsSynenexChannelCodeFK.ToString() + "&") +
                     (DebitAccountFK < 1 ? "" : withParents ? "CustomerBankAccountDebitAccountFK=" + CustomerBankAccountDebitAccountFK.ToStringUrlParameters(withParents) + "&" : "DebitAccountFK=" + DebitAccountFK.ToString() + "&") +
                     (string.IsNullOrEmpty(DebitInstitutionCode) ? "DebitInstitutionCode=&" : ("DebitInstitutionCode=" + DebitInstitutionCode + "&")) +

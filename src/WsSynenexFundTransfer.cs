@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                  + ($"&xRequestDate=")
                  + $"{RequestDate}"
                  + ""
-                 + (string.IsNullOrEmpty(HashedPassword) ? "&xHashedPassword=null" : $"&xHashedPassword={HashedPassword}")
+                 + (string.IsNullOrEmpty(HashedPassword) ? "&xHashedPassword=null" : $"&xHashedPassword=******")
                  + (WsSynenexChannelCodeFK.HasValue == false ? "" : (withParents == false ? $"&xWsSynenexChannelCodeFK={WsSynenexChannelCodeFK}" : $"&xWsSynenexChannelCodeFK={WsSynenexChannelCodeWsSynenexChannelCodeFK.ToStringUrlParameters(withParents)}"))
                  + (DebitAccountFK < 1 ? "" : (withParents == false ? $"&xDebitAccountFK={DebitAccountFK}" : $"&xDebitAccountFK={CustomerBankAccountDebitAccountFK.ToStringUrlParameters(withParents)}"))
                  + (string.IsNullOrEmpty(DebitInstitutionCode) ? "&xDebitInstitutionCode=null" : $"&xDebitInstitutionCode={DebitInstitutionCode}")

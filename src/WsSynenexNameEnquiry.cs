@@ -85,7 +85,7 @@ public class WsSynenexNameEnquiry
 			(this.WsNibssppApiFK < 1 ? "" : withParents ? "WsNibssppApi=" + this.WsNibssppApiWsNibssppApiFK.ToStringUrlParameters(withParents) + "&" : "WsNibssppApiFK=" + this.WsNibssppApiFK.ToString() + "&") + 
 			(string.IsNullOrEmpty(this.RequestID) ? "&RequestID=" : "&RequestID=" + RequestID + "&") + 
 			(string.IsNullOrEmpty(this.Username) ? "&Username=" : "&Username=" + Username + "&") + 
-			(string.IsNullOrEmpty(this.HashedPassword) ? "&HashedPassword=" : "&HashedPassword=" + HashedPassword + "&") + 
+			(string.IsNullOrEmpty(this.HashedPassword) ? "&HashedPassword=" : "&HashedPassword=******&") + 
 			(this.InstitutionCode < 1 ? "&InstitutionCode=&" : "&InstitutionCode=" + InstitutionCode.ToString() + "&") + 
 			(!this.WsSynenexChannelCodeFK.HasValue ? "" : withParents ? "WsSynenexChannelCode=" + this.WsSynenexChannelCodeWsSynenexChannelCodeFK.ToStringUrlParameters(withParents) + "&" : "WsSynenexChannelCodeFK=" + this.WsSynenexChannelCodeFK.ToString() + "&") + 
 			(string.IsNullOrEmpty(this.AccountNumber) ? "&AccountNumber=" : "&AccountNumber=" + AccountNumber + "&") + 

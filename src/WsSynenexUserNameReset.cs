@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
                 (WsNibssppApiFK < 1 ? "" : (withParents ? "&WsNibssppApiFK=" + WsNibssppApiWsNibssppApiFK.ToStringUrlParameters(withParents) + "" : "&WsNibssppApiFK=" + WsNibssppApiFK.ToString() + "")) +
                 (string.IsNullOrEmpty(RequestID) ? "" : ("&RequestID=" + RequestID + "")) +
                 (string.IsNullOrEmpty(Username) ? "" : ("&Username=" + Username + "")) +
-                (string.IsNullOrEmpty(HashedPassword) ? "" : ("&HashedPassword=" + HashedPassword + "")) +
+                (string.IsNullOrEmpty(HashedPassword) ? "" : ("&HashedPassword=******")) +
                 (PrincipalInstitutionCode < 1 ? "&PrincipalInstitutionCode=1" : "&PrincipalInstitutionCode=" + PrincipalInstitutionCode.ToString() + "") +
                 (string.IsNullOrEmpty(ResponseCode) ? "" : ("&ResponseCode=" + ResponseCode + "")) +
                 (ResponseDate == null ? "" : ("&ResponseDate=" + ResponseDate.ToString() + "")) +

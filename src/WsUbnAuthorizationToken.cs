@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
 				+ (WsUbnApiFK < 1 ? "" : (!withParents ? $",WsUbnApiFK={WsUbnApiFK}" : $",WsUbnApiWsUbnApiFK={WsUbnApiWsUbnApiFK.ToStringUrlParameters(withParents)}"))
 				+ (String.IsNullOrEmpty(CustomerID) ? "" : $",CustomerID={CustomerID}")
 				+ (String.IsNullOrEmpty(UserName) ? "" : $",UserName={UserName}")
-				+ (String.IsNullOrEmpty(Password) ? "" : $",Password={Password}")
+				+ (String.IsNullOrEmpty(Password) ? "" : $",Password=******")
 				+ (String.IsNullOrEmpty(Token) ? "" : $",Token={Token}")
 				+ (String.IsNullOrEmpty(ResponseCode) ? "" : $",ResponseCode={ResponseCode}")
 				+ (String.IsNullOrEmpty(ErrorMessage) ? "" : $",ErrorMessage={ErrorMessage}")

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
 	+ (EntryID< 1 ? "&EntryID=" : "&EntryID=" + EntryID.ToString() + "")
 	+ (WsUniversalAPIFK< 1 ? "" : (withParents) ? "&WsUniversalAPIWsUniversalAPIFK=" + WsUniversalAPIWsUniversalAPIFK.ToStringUrlParameters(withParents)+ "" : "&WsUniversalAPIFK=" + WsUniversalAPIFK.ToString() + "")
 	+ (String.IsNullOrEmpty(UserName) ? "" : "&UserName=" + UserName + "")
-	+ (String.IsNullOrEmpty(EncryptedPassword) ? "" : "&EncryptedPassword=" + EncryptedPassword + "")
+	+ (String.IsNullOrEmpty(EncryptedPassword) ? "" : "&EncryptedPassword=******")
 	+ (String.IsNullOrEmpty(GrantType) ? "" : "&GrantType=" + GrantType + "")
 	+ (String.IsNullOrEmpty(AccessToken) ? "" : "&AccessToken=" + AccessToken + "")
 	+ (String.IsNullOrEmpty(TokenType) ? "" : "&TokenType=" + TokenType + "")

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 
                 (string.IsNullOrEmpty(CompanyCode) ? "" : "<br>CompanyCode=" + CompanyCode + "&") +
                 (string.IsNullOrEmpty(UserID) ? "" : "<br>UserID=" + UserID + "&") +
-                (string.IsNullOrEmpty(Password) ? "" : "<br>Password=" + Password + "&") +
+                (string.IsNullOrEmpty(Password) ? "" : "<br>Password=******&") +
                 "<br>UseSingleDebitMultipleCredit=" + UseSingleDebitMultipleCredit + "&" +
                 (!TotalFailed.HasValue ? "" : "<br>TotalFailed=" + TotalFailed + "&") +
                 (!TotalProcessed.HasValue ? "" : "<br>TotalProcessed=" + TotalProcessed + "&") +

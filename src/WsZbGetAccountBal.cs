@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             (string.IsNullOrEmpty(this.AccountNumber) ? "" : "&AccountNumber=" + this.AccountNumber) +
             (string.IsNullOrEmpty(this.CustomerID) ? "" : "&CustomerID=" + this.CustomerID) +
             (string.IsNullOrEmpty(this.Username) ? "" : "&Username=" + this.Username) +
-            (string.IsNullOrEmpty(this.Password) ? "" : "&Password=" + this.Password) +
+            (string.IsNullOrEmpty(this.Password) ? "" : "&Password=******") +
             "&RequestDate=" + this.RequestDate.ToString() +
             (this.SenderFK < 1
              ? ""

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 			(string.IsNullOrEmpty(AccountNumber) ? "" : $"AccountNumber{AccountNumber}&") +
 			(string.IsNullOrEmpty(CustomerID) ? "" : $"CustomerID{CustomerID}&") +
 			(string.IsNullOrEmpty(Username) ? "" : $"Username{Username}&") +
-			(string.IsNullOrEmpty(Password) ? "" : $"Password{Password}&") +
+			(string.IsNullOrEmpty(Password) ? "" : $"Password******&") +
 			"fromTransactionDate" + fromTransactionDate + "&" +
 			"toTransactionDate" + toTransactionDate + "&" +
 			"RequestDate" + RequestDate + "&" +

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 				+ ((Amount== 0) ? "&Amount=0" : "&Amount=" + Amount.ToString() + "&")
 				+ ((String.IsNullOrEmpty(SenderReference)) ? "&SenderReference=" : "&SenderReference=" + SenderReference + "&")
 				+ ((String.IsNullOrEmpty(ValidationReference)) ? "&ValidationReference=" : "&ValidationReference=" + ValidationReference + "&")
-				+ ((String.IsNullOrEmpty(EncryptedPasswordPIN)) ? "&EncryptedPasswordPIN=" : "&EncryptedPasswordPIN=" + EncryptedPasswordPIN + "&")
+				+ ((String.IsNullOrEmpty(EncryptedPasswordPIN)) ? "&EncryptedPasswordPIN=" : "&EncryptedPasswordPIN=******&")
 				+ ((ReplySmsDate == null) ? "&ReplySmsDate=" : "&ReplySmsDate=" + ReplySmsDate.ToString() + "&")
 				+ ((PinCount== null) ? "&PinCount=0" : "&PinCount=" + PinCount.ToString() + "&")
 				+ ((LastPinAttempt == null) ? "&LastPinAttempt=" : "&LastPinAttempt=" + LastPinAttempt.ToString() + "&")
