@@ -99,9 +99,9 @@ namespace ErpWeb.Services.Models
             "IsRequired/" +
             IsRequired.ToString() + "/" +
             (CreatedBy == null ? "" : "CreatedBy/" + CreatedBy.ToString() + "/") +
-            (CreatedOn == null ? "" : "CreatedOn/" + CreatedOn.ToString() + "/") +
+            (CreatedOn == null ? "" : "CreatedOn/" + CreatedOn.Value.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "/") +
             (UpdatedBy == null ? "" : "UpdatedBy/" + UpdatedBy.ToString() + "/") +
-            (UpdatedOn == null ? "" : "UpdatedOn/" + UpdatedOn.ToString() + "/") + 
+            (UpdatedOn == null ? "" : "UpdatedOn/" + UpdatedOn.Value.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "/") + 
             "IsDeleted/" +
             IsDeleted.ToString() + "/" +
             "SysRowVersion/" +

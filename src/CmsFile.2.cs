@@ -149,14 +149,14 @@ namespace ErpWeb.Services.Models
             + (string.IsNullOrEmpty(HtmlContent) ? "HtmlContent/=/" : "HtmlContent/=/" + HtmlContent + "/&/")
             + (string.IsNullOrEmpty(Notes) ? "Notes/=/" : "Notes/=/" + Notes + "/&/")
             + (CreatedBy == null ? "CreatedBy/=/" : "CreatedBy/=/" + CreatedBy.ToString() + "/&/")
-            + (CreatedOn == null ? "CreatedOn/=/" : "CreatedOn/=/" + CreatedOn.ToString() + "/&/")
+            + (CreatedOn == null ? "CreatedOn/=/" : "CreatedOn/=/" + CreatedOn.Value.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "/&/")
             + (UpdatedBy == null ? "UpdatedBy/=/" : "UpdatedBy/=/" + UpdatedBy.ToString() + "/&/")
-            + (UpdatedOn == null ? "UpdatedOn/=/" : "UpdatedOn/=/" + UpdatedOn.ToString() + "/&/")
+            + (UpdatedOn == null ? "UpdatedOn/=/" : "UpdatedOn/=/" + UpdatedOn.Value.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "/&/")
             + "IsDeleted/=/" + IsDeleted.ToString() + "/&/"
             + "SysRowVersion/=/" + SysRowVersion.ToString() + "/&/"
             + (string.IsNullOrEmpty(SysRef) ? "SysRef/=/" : "SysRef/=/" + SysRef + "/&/")
-            + (StartDisplay == null ? "StartDisplay/=/" : "StartDisplay/=/" + StartDisplay.ToString() + "/&/")
-            + (StopDisplay == null ? "StopDisplay/=/" : "StopDisplay/=/" + StopDisplay.ToString() + "/&/")
+            + (StartDisplay == null ? "StartDisplay/=/" : "StartDisplay/=/" + StartDisplay.Value.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "/&/")
+            + (StopDisplay == null ? "StopDisplay/=/" : "StopDisplay/=/" + StopDisplay.Value.ToString("dd-MMM-yyyy", CultureInfo.InvariantCulture) + "/&/")
             + "/&";
         }
 

@@ -154,9 +154,9 @@ namespace ErpWeb.Services.Models
                 "" + (String.IsNullOrEmpty(Notes) ? "" : "Notes/" + Notes + "/") + "" +
                 "" + (AttachmentType == null ? "" : withParents ? "InsuranceCompanyAttachmentTypeAttachmentType/" + InsuranceCompanyAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "/" : "AttachmentType/" + AttachmentType + "/") + "" +
                 "" + (CreatedBy == null ? "" : "CreatedBy/" + CreatedBy + "/") + "" +
-                "" + (CreatedOn == null ? "" : "CreatedOn/" + CreatedOn + "/") + "" +
+                "" + (CreatedOn == null ? "" : "CreatedOn/" + CreatedOn.Value.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "/") + "" +
                 "" + (UpdatedBy == null ? "" : "UpdatedBy/" + UpdatedBy + "/") + "" +
-                "" + (UpdatedOn == null ? "" : "UpdatedOn/" + UpdatedOn + "/") + "" +
+                "" + (UpdatedOn == null ? "" : "UpdatedOn/" + UpdatedOn.Value.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + "/") + "" +
                 "" + "IsDeleted/" + IsDeleted + "/" +
                 "" + "SysRowVersion/" + SysRowVersion + "/" +
                 "" + (String.IsNullOrEmpty(SysRef) ? "" : "SysRef/" + SysRef + "/") + "" +

@@ -64,9 +64,9 @@ namespace ErpWeb.Services.Models
 			bb[7] = string.IsNullOrEmpty(SenderId) ? "" : "/SenderId/" + SenderId + ", ";
 			bb[8] = (SenderFK < 1) ? "" : (withParents ? "/CustomerBankAccountSenderFK." + CustomerBankAccountSenderFK.ToStringUrlParameters(withParents) + ", " : "/SenderFK/" + SenderFK.ToString() + ", ");
 			bb[9] = (!CreatedBy.HasValue) ? "" : "/CreatedBy/" + CreatedBy.ToString() + ", ";
-			bb[10] = (!CreatedOn.HasValue) ? "" : "/CreatedOn/" + CreatedOn.ToString() + ", ";
+			bb[10] = (!CreatedOn.HasValue) ? "" : "/CreatedOn/" + CreatedOn.Value.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + ", ";
 			bb[11] = (!UpdatedBy.HasValue) ? "" : "/UpdatedBy/" + UpdatedBy.ToString() + ", ";
-			bb[12] = (!UpdatedOn.HasValue) ? "" : "/UpdatedOn/" + UpdatedOn.ToString() + ", ";
+			bb[12] = (!UpdatedOn.HasValue) ? "" : "/UpdatedOn/" + UpdatedOn.Value.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture) + ", ";
 			bb[13] = "/IsDeleted/";
 			bb[14] = IsDeleted.ToString();
 			bb[15] = "/SysRowVersion/";
