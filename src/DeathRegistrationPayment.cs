@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
     using global::System;
@@ -160,7 +161,7 @@ namespace ErpWeb.Services.Models
                 if (this._DeathRegistrationFeeDeathRegistrationFeeFK == null)
                 {
                     this._DeathRegistrationFeeDeathRegistrationFeeFK = DTO.DeathRegistrationFee("SELECT * FROM tbDeathRegistrationFee WHERE EntryID=" + this.DeathRegistrationFeeFK.ToString())
-                                .Result[0];
+                                .Result.FirstOrDefault();
                 }
                 return this._DeathRegistrationFeeDeathRegistrationFeeFK;
             }
@@ -175,7 +176,7 @@ namespace ErpWeb.Services.Models
                 if (this._BankAccountBankAccountFK == null)
                 {
                     this._BankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE EntryID=" + this.BankAccountFK.ToString())
-                                .Result[0];
+                                .Result.FirstOrDefault();
                 }
                 return this._BankAccountBankAccountFK;
             }
@@ -190,7 +191,7 @@ namespace ErpWeb.Services.Models
                 if (this._CustomerPaidBy == null && this.PaidBy.HasValue)
                 {
                     this._CustomerPaidBy = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + this.PaidBy.ToString())
-                                .Result[0];
+                                .Result.FirstOrDefault();
                 }
                 return this._CustomerPaidBy;
             }

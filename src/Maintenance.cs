@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (JobPaymentStatusFK < 1) return null;
-                if (_JobPaymentStatusJobPaymentStatusFK == null) _JobPaymentStatusJobPaymentStatusFK = new List<JobPaymentStatus>(Utils.GetModelsAsync<JobPaymentStatus>(0, "SELECT * FROM tbJobPaymentStatus WHERE EntryID=" + JobPaymentStatusFK).Result)[0];
+                if (_JobPaymentStatusJobPaymentStatusFK == null) _JobPaymentStatusJobPaymentStatusFK = new List<JobPaymentStatus>(Utils.GetModelsAsync<JobPaymentStatus>(0, "SELECT * FROM tbJobPaymentStatus WHERE EntryID=" + JobPaymentStatusFK).Result).FirstOrDefault();
                 return _JobPaymentStatusJobPaymentStatusFK;
             }
         }
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (JobRatingFK < 1) return null;
-                if (_JobRatingJobRatingFK == null) _JobRatingJobRatingFK = new List<JobRating>(Utils.GetModelsAsync<JobRating>(0, "SELECT * FROM tbJobRating WHERE EntryID=" + JobRatingFK).Result)[0];
+                if (_JobRatingJobRatingFK == null) _JobRatingJobRatingFK = new List<JobRating>(Utils.GetModelsAsync<JobRating>(0, "SELECT * FROM tbJobRating WHERE EntryID=" + JobRatingFK).Result).FirstOrDefault();
                 return _JobRatingJobRatingFK;
             }
         }
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
             get
             {
                 if (JobStatusFK < 1) return null;
-                if (_JobStatusJobStatusFK == null) _JobStatusJobStatusFK = new List<JobStatus>(Utils.GetModelsAsync<JobStatus>(0, "SELECT * FROM tbJobStatus WHERE EntryID=" + JobStatusFK).Result)[0];
+                if (_JobStatusJobStatusFK == null) _JobStatusJobStatusFK = new List<JobStatus>(Utils.GetModelsAsync<JobStatus>(0, "SELECT * FROM tbJobStatus WHERE EntryID=" + JobStatusFK).Result).FirstOrDefault();
                 return _JobStatusJobStatusFK;
             }
         }

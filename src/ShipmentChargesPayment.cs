@@ -265,7 +265,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this._ShipmentShipmentFK == null && ShipmentFK != null)
                     this._ShipmentShipmentFK = DTO.Shipment("SP_ReturnRecord tbShipment, " + ShipmentFK.ToString())
-                        .Result[0];
+                        .Result.FirstOrDefault();
 
                 return this._ShipmentShipmentFK;
             }
@@ -285,7 +285,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this._CurrencyCurrencyFK == null && CurrencyFK != null)
                     this._CurrencyCurrencyFK = DTO.Currency("SP_ReturnRecord tbCurrency, " + CurrencyFK.ToString())
-                        .Result[0];
+                        .Result.FirstOrDefault();
 
                 return this._CurrencyCurrencyFK;
             }
@@ -345,7 +345,7 @@ namespace ErpWeb.Services.Models
             {
                 if (this._CustomerPaidBy == null && PaidBy != null)
                     this._CustomerPaidBy = DTO.Customer("SP_ReturnRecord tbCustomer, " + PaidBy.ToString())
-                        .Result[0];
+                        .Result.FirstOrDefault();
 
                 return this._CustomerPaidBy;
             }

@@ -17,7 +17,7 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("ShipmentItemsChargeShipmentItemsFKs")]
         [ForeignKey("ShipmentItemsFK")]
-        public virtual ShipmentItem ShipmentItemsShipmentItemsFK { get { return (ShipmentItemsFK >= 1) ? _ShipmentItemsShipmentItemsFK ?? (_ShipmentItemsShipmentItemsFK = DTO.ShipmentItem_X("SELECT * FROM tbShipmentItems WHERE tbShipmentItems.EntryID=" + ShipmentItemsFK.ToString())[0]) : null; } }
+        public virtual ShipmentItem ShipmentItemsShipmentItemsFK { get { return (ShipmentItemsFK >= 1) ? _ShipmentItemsShipmentItemsFK ?? (_ShipmentItemsShipmentItemsFK = DTO.ShipmentItem_X("SELECT * FROM tbShipmentItems WHERE tbShipmentItems.EntryID=" + ShipmentItemsFK.ToString()).FirstOrDefault()) : null; } }
 
         [InverseProperty("ShipmentItemsChargeChargeTypeFKs")]
         [ForeignKey("ChargeTypeFK")]
@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 
         [InverseProperty("ShipmentItemsChargeBillDetailsFKs")]
         [ForeignKey("BillDetailsFK")]
-        public virtual BillDetail BillDetailsBillDetailsFK { get { return (BillDetailsFK >= 1) ? _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetail_X("SELECT * FROM tbBillDetails WHERE tbBillDetails.EntryID=" + BillDetailsFK.ToString())[0]) : null; } }
+        public virtual BillDetail BillDetailsBillDetailsFK { get { return (BillDetailsFK >= 1) ? _BillDetailsBillDetailsFK ?? (_BillDetailsBillDetailsFK = DTO.BillDetail_X("SELECT * FROM tbBillDetails WHERE tbBillDetails.EntryID=" + BillDetailsFK.ToString()).FirstOrDefault()) : null; } }
 
         public string _ModelName { get { return "Charge"; } }
         public string _TableName { get { return "tbShipmentItemsCharges"; } }

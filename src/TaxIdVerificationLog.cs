@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
             get {
                 if( _CustomerTaxAuthorityCustomerTaxAuthorityFK == null){			
 			        var t = DTO.CustomerTaxAuthority("SELECT * FROM tbCustomerTaxAuthority WHERE EntryID=" + CustomerTaxAuthorityFK.ToString());
-				    _CustomerTaxAuthorityCustomerTaxAuthorityFK = t.Result[0];
+				    _CustomerTaxAuthorityCustomerTaxAuthorityFK = t.Result.FirstOrDefault();
 			}
 			return _CustomerTaxAuthorityCustomerTaxAuthorityFK;
       }
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
             get {
                 if( _CustomerVerifyingCustomerFK == null){			
 			        var t = DTO.Customer("SELECT * FROM tbCustomer WHERE EntryID=" + VerifyingCustomerFK.ToString());
-				    _CustomerVerifyingCustomerFK = t.Result[0];
+				    _CustomerVerifyingCustomerFK = t.Result.FirstOrDefault();
 			}
 			return _CustomerVerifyingCustomerFK;
       }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             get {
                 if( _NoncorporateVerifiedBy == null){			
 			        var t = DTO.Noncorporate("SELECT * FROM tbNoncorporate WHERE EntryID=" + VerifiedBy.ToString());
-				    _NoncorporateVerifiedBy = t.Result[0];
+				    _NoncorporateVerifiedBy = t.Result.FirstOrDefault();
 			}
 			return _NoncorporateVerifiedBy;
       }
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             get {
                 if( _AddressLocationVerificationLocationFK == null && VerificationLocationFK != null){			
 			        var t = DTO.AddressLocation("SELECT * FROM tbAddressLocation WHERE EntryID=" + VerificationLocationFK.ToString());
-				    _AddressLocationVerificationLocationFK = t.Result[0];
+				    _AddressLocationVerificationLocationFK = t.Result.FirstOrDefault();
 			}
 			return _AddressLocationVerificationLocationFK;
       }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             get {
                 if( _RelatedTransactionTypeRelatedTransactionTypeFK == null && RelatedTransactionTypeFK != null){			
 			        var t = DTO.RelatedTransactionType("SELECT * FROM tbRelatedTransactionType WHERE EntryID=" + RelatedTransactionTypeFK.ToString());
-				    _RelatedTransactionTypeRelatedTransactionTypeFK = t.Result[0];
+				    _RelatedTransactionTypeRelatedTransactionTypeFK = t.Result.FirstOrDefault();
 			}
 			return _RelatedTransactionTypeRelatedTransactionTypeFK;
       }

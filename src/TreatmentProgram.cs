@@ -1,3 +1,4 @@
+using System.Linq;
 namespace ErpWeb.Services.Models
 {
 	using MyCode;
@@ -247,7 +248,7 @@ namespace ErpWeb.Services.Models
 		public virtual PatientRegistration PatientRegistrationPatientFK
 		{
 			get => PatientRegistrationPatientFK_ ?? (PatientRegistrationPatientFK_ = DTO.PatientRegistration(global::A.OTWB.B(793406) + PatientFK)
-			.Result[0]);
+			.Result.FirstOrDefault());
 		}
 		PatientRegistration PatientRegistrationPatientFK_;
 		
@@ -256,7 +257,7 @@ namespace ErpWeb.Services.Models
 		public virtual TreatmentStopReason TreatmentStopReasonTreatmentStopReasonFK
 		{
 			get => TreatmentStopReasonTreatmentStopReasonFK_ ?? (TreatmentStopReasonTreatmentStopReasonFK_ = DTO.TreatmentStopReason(global::A.OTWB.B(793523) + TreatmentStopReasonFK)
-			.Result[0]);
+			.Result.FirstOrDefault());
 		}
 		TreatmentStopReason TreatmentStopReasonTreatmentStopReasonFK_;
 		
@@ -265,7 +266,7 @@ namespace ErpWeb.Services.Models
 		public virtual HealthInsurance HealthInsuranceHealthInsuranceFK
 		{
 			get => HealthInsuranceHealthInsuranceFK_ ?? (HealthInsuranceHealthInsuranceFK_ = DTO.HealthInsurance(global::A.OTWB.B(429734) + HealthInsuranceFK)
-			.Result[0]);
+			.Result.FirstOrDefault());
 		}
 		HealthInsurance HealthInsuranceHealthInsuranceFK_;
 		
@@ -274,7 +275,7 @@ namespace ErpWeb.Services.Models
 		public virtual Hospital HospitalRetainershipFK
 		{
 			get => HospitalRetainershipFK_ ?? (HospitalRetainershipFK_ = DTO.Hospital(global::A.OTWB.B(431578) + RetainershipFK)
-			.Result[0]);
+			.Result.FirstOrDefault());
 		}
 		Hospital HospitalRetainershipFK_;
 		
@@ -283,7 +284,7 @@ namespace ErpWeb.Services.Models
 		public virtual NoncorporateRelatives NoncorporateRelativesNextOfKin01
 		{
 			get => NoncorporateRelativesNextOfKin01_ ?? (NoncorporateRelativesNextOfKin01_ = DTO.NoncorporateRelatives(global::A.OTWB.B(793640) + NextOfKin01)
-			.Result[0]);
+			.Result.FirstOrDefault());
 		}
 		NoncorporateRelatives NoncorporateRelativesNextOfKin01_;
 
@@ -292,7 +293,7 @@ namespace ErpWeb.Services.Models
 		public virtual NoncorporateRelatives NoncorporateRelativesNextOfKin02
 		{
 			get => NoncorporateRelativesNextOfKin02_ ?? (NoncorporateRelativesNextOfKin02_ = DTO.NoncorporateRelatives(global::A.OTWB.B(793640) + NextOfKin02)
-			.Result[0]);
+			.Result.FirstOrDefault());
 		}
 		NoncorporateRelatives NoncorporateRelativesNextOfKin02_;
 		
@@ -301,7 +302,7 @@ namespace ErpWeb.Services.Models
 		public virtual NoncorporateRelatives NoncorporateRelativesNextOfKin03
 		{
 			get => NoncorporateRelativesNextOfKin03_ ?? (NoncorporateRelativesNextOfKin03_ = DTO.NoncorporateRelatives(global::A.OTWB.B(793640) + NextOfKin03)
-			.Result[0]);
+			.Result.FirstOrDefault());
 		}
 		NoncorporateRelatives NoncorporateRelativesNextOfKin03_;
 		

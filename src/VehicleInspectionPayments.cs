@@ -1,3 +1,4 @@
+using System.Linq;
 using ErpWeb.Services.MyCode;
 using System;
 using System.Diagnostics;
@@ -71,7 +72,7 @@ namespace ErpWeb.Services.Models
 				if (this.vehicleInspectionVehicleInspectionFK == null)
 				{
 					this.vehicleInspectionVehicleInspectionFK = DTO.VehicleInspection("SELECT * FROM tbVehicleInspection WHERE tbVehicleInspection.EntryID = " + this.VehicleInspectionFK.ToString())
-						.Result[0];
+						.Result.FirstOrDefault();
 				}
 				return this.vehicleInspectionVehicleInspectionFK;
 			}
@@ -87,7 +88,7 @@ namespace ErpWeb.Services.Models
 				if (this.bankAccountBankAccountFK == null)
 				{
 					this.bankAccountBankAccountFK = DTO.BankAccount("SELECT * FROM tbBankAccount WHERE tbBankAccount.EntryID = " + this.BankAccountFK.ToString())
-						.Result[0];
+						.Result.FirstOrDefault();
 				}
 				return this.bankAccountBankAccountFK;
 			}
@@ -103,7 +104,7 @@ namespace ErpWeb.Services.Models
 				if (this.currencyCurrencyFK == null && this.CurrencyFK != null)
 				{
 					this.currencyCurrencyFK = DTO.Currency("SELECT * FROM tbCurrency WHERE tbCurrency.EntryID = " + this.CurrencyFK.ToString())
-						.Result[0];
+						.Result.FirstOrDefault();
 				}
 				return this.currencyCurrencyFK;
 			}
@@ -119,7 +120,7 @@ namespace ErpWeb.Services.Models
 				if (this.customerPaidBy == null && this.PaidBy != null)
 				{
 					this.customerPaidBy = DTO.Customer("tbPartners.EntryID = " + this.PaidBy.ToString())
-						.Result[0];
+						.Result.FirstOrDefault();
 				}
 				return this.customerPaidBy;
 			}

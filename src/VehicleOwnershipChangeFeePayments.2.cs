@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
@@ -137,7 +138,7 @@ namespace ErpWeb.Services.Models
                     if (_VehicleOwnershipChangeFeeVehicleOwnershipChangeFeeFK == null)
                     {
                         var cs = DTO.VehicleOwnershipChangeFee("SELECT * FROM dbo.tbVehicleOwnershipChangeFee WHERE EntryID = " + this.VehicleOwnershipChangeFeeFK.ToString());
-                _VehicleOwnershipChangeFeeVehicleOwnershipChangeFeeFK = cs.Result[0];
+                _VehicleOwnershipChangeFeeVehicleOwnershipChangeFeeFK = cs.Result.FirstOrDefault();
                 }
                 return _VehicleOwnershipChangeFeeVehicleOwnershipChangeFeeFK;
             }
@@ -153,7 +154,7 @@ namespace ErpWeb.Services.Models
                     if (_BankAccountBankAccountFK == null)
                     {
                         var cs = DTO.BankAccount("SELECT * FROM dbo.tbBankAccount WHERE EntryID = " + this.BankAccountFK.ToString());
-                _BankAccountBankAccountFK = cs.Result[0];
+                _BankAccountBankAccountFK = cs.Result.FirstOrDefault();
                 }
                 return _BankAccountBankAccountFK;
             }
@@ -168,7 +169,7 @@ namespace ErpWeb.Services.Models
                     if (_CurrencyCurrencyFK == null && this.CurrencyFK.HasValue)
                     {
                         var cs = DTO.Currency("SELECT * FROM dbo.tbCurrency WHERE EntryID = " + this.CurrencyFK.ToString());
-                _CurrencyCurrencyFK = cs.Result[0];
+                _CurrencyCurrencyFK = cs.Result.FirstOrDefault();
                 }
                     return _CurrencyCurrencyFK;
                 }
@@ -183,7 +184,7 @@ namespace ErpWeb.Services.Models
                         if (_CustomerPaidBy == null && this.PaidBy.HasValue)
                         {
                             var cs = DTO.Customer("SELECT * FROM dbo.tbCustomer WHERE EntryID = " + this.PaidBy.ToString());
-                    _CustomerPaidBy = cs.Result[0];
+                    _CustomerPaidBy = cs.Result.FirstOrDefault();
                     }
                         return _CustomerPaidBy;
                     }
