@@ -8,6 +8,7 @@ using System.Security.Policy;
 
 namespace ErpWeb.Services.Models
 {    
+    [Bind(Exclude = "SysDataSP")]
     public class VehicleVerificationLog_Search
     {
         public VehicleVerificationLog_Search() { }
