@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return $@"SELECT *, TotalRecords = COUNT(*) OVER() 
-                FROM {SysDataSP}(default,default,default,default,{Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)}" +
+                FROM {SysDataSP}(default,default,default,default,{Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)}) WHERE 1=1" +
                 (EntryID_1 != null ? " AND EntryID >= "+Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2 != null ? " AND EntryID <= "+Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (NfcCardFK_1 != null ? " AND NfcCardFK >= "+Utils.valNull(NfcCardFK_1.ToString(), true) : "") +
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 (DailyLimitDr_1 != null ? " AND DailyLimitDr >= "+Utils.valNull(DailyLimitDr_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                 (DailyLimitDr_2 != null ? " AND DailyLimitDr <= "+Utils.valNull(DailyLimitDr_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
                 (DailyLimitCr_1 != null ? " AND DailyLimitCr >= "+Utils.valNull(DailyLimitCr_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") +
-                (DailyLimitCr_2 != null ? " AND DailyLimitCr <= "+Utils.valNull(DailyLimitCr_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + ")";
+                (DailyLimitCr_2 != null ? " AND DailyLimitCr <= "+Utils.valNull(DailyLimitCr_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "");
         }
         #endif
     }
