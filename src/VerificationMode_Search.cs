@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
         public String Search()
         {
-            string search = "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = " + Utils.GetSessionValue(Sessions.SessionID) + 
+            string search = "EXEC " + SysDataSP + " @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID) + "'" + 
                 ( !EntryID_1.HasValue ? "" :  ", @EntryID_1 = " + Utils.valNull(EntryID_1.ToString(), true) )+
                 ( !EntryID_2.HasValue ? "" :  ", @EntryID_2 = " + Utils.valNull(EntryID_2.ToString(), true) )+
                 ( VerificationModeName_1 == null ? "" :  ", @VerificationModeName_1 = " + Utils.valNull(VerificationModeName_1) )
