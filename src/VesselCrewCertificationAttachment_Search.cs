@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             return "SELECT * " +
                 $"FROM {SysDataSP}(" +
                 $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "-1")}, " +
-                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}" +
+                $"{MyCode.Utils.GetSessionValue(Sessions.SessionID, "-1")}) p WHERE 1=1" +
                 $"{(!EntryID_1.HasValue ? "" : $" AND p.EntryID >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true))}" +
                 $"{(!EntryID_2.HasValue ? "" : $" AND p.EntryID <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true))}" +
                 $"{(!VesselCrewCertificationFK_1.HasValue ? "" : $" AND p.VesselCrewCertificationFK >= " + MyCode.Utils.valNull(VesselCrewCertificationFK_1.ToString(), true))}" +
@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                 $"{(MimeType_1 == null ? "" : $" AND p.MimeType LIKE " + MyCode.Utils.valNull(MimeType_1, false))}" +
                 $"{(Notes_1 == null ? "" : $" AND p.Notes LIKE " + MyCode.Utils.valNull(Notes_1, false))}" +
                 $"{(!AttachmentType_1.HasValue ? "" : $" AND p.AttachmentType >= " + MyCode.Utils.valNull(AttachmentType_1.ToString(), true))}" +
-                $"{(!AttachmentType_2.HasValue ? "" : $" AND p.AttachmentType <= " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true))})";
+                $"{(!AttachmentType_2.HasValue ? "" : $" AND p.AttachmentType <= " + MyCode.Utils.valNull(AttachmentType_2.ToString(), true))}";
         }
         #endif
 
