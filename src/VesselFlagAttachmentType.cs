@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models {
 		/// Serialization of object for WebAPI responses
 		/// </summary>
 		public string ToStringJson(bool withParents = true) {
-			return this.ToStringUrlParameters(withParents).Replace("&", "?").Replace("?&", "?").Replace("=", ":").Replace("EntryID", "id").Replace("$", @"""$"); 
+			return JsonConvert.SerializeObject(new { id = EntryID, VesselFlagAttachmentTypeName, IsRequired, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, IsDeleted, SysRowVersion });
 		}
 
 		/// <summary>
