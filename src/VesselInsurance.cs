@@ -35,19 +35,16 @@ namespace ErpWeb.Services.Models
         [Display(Name = "EntryID")]
         public int EntryID { get; set; }
 
-        [MaxLength(250)]
         [Required]
         [Display(Name = "Vessel FK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Range(1, 2147483647, ErrorMessage = "Please enter a value Greater than 0 and Less than 2147483647")]
         public int VesselFK { get; set; }
 
-        [MaxLength(100)]
         [Display(Name = "Insurance Company")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         public int? InsuranceCompany { get; set; }
 
-        [MaxLength(100)]
         [Required]
         [Display(Name = "Insurance Type FK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
@@ -76,7 +73,6 @@ namespace ErpWeb.Services.Models
         /// 
         /// Note: the EnteredByID, EnteredOn, CreatedByID, CreatedOn, FieldVCID &amp; Deleted are saved in the usual way.
         /// </summary>
-        [MaxLength(250)]
         [Display(Name = "Bill Details FK")]
         [RegularExpression(@"^\d+$", ErrorMessage = "Please enter only numbers")]
         [Range(1, 2147483647, ErrorMessage = "Please enter a value Greater than 0 and Less than 2147483647")]
