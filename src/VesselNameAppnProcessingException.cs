@@ -44,7 +44,6 @@ namespace ErpWeb.Services.Models
 
         DateTime? _DateResolved;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [Common.IsRequired("DateResolved is required")]
         [Display(Name="DateResolved"), JsonProperty("DateResolved")]
         public DateTime? DateResolved { get { return this._DateResolved; } set { this._DateResolved = value; } }
 
