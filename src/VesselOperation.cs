@@ -44,7 +44,6 @@ namespace ErpWeb.Services.Models
 
         DateTime? _DateStopped;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        [Common.IsRequired("DateStopped is required")]
         [Display(Name="DateStopped"), JsonProperty("DateStopped")]
         public DateTime? DateStopped { get { return this._DateStopped; } set { this._DateStopped = value; } }
 
