@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 
             //Update  
             //Identity type fields are removed
-            var dr = await K("dbo.L_VesselRegister", spValues.Substring(2), fieldAudit.Substring(5).Replace(",", "|"));
+            var dr = await K("dbo.L_VesselRegister", spValues.Substring(1), fieldAudit.Substring(5).Replace(",", "|"));
             return DTO.VesselRegister(dr);
         }
         private static async Task<VesselRegister> GetCurrentForPost(VesselRegister dto)
