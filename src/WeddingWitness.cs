@@ -133,18 +133,18 @@ namespace ErpWeb.Services.Models
       return 
         "{" + 
         "\"EntryID\":" + (EntryID < 1 ? "null" : EntryID.ToString() + "") + 
-        (WeddingFK < 1 ? "" : (!withParents ? "\"WeddingFK\":" + WeddingFK.ToString() + "" : "\"WeddingWeddingFK\":" + WeddingWeddingFK.ToStringUrlParameters(withParents) + "")) +
-        (Witness < 1 ? "" : (!withParents ? "\"Witness\":" + Witness.ToString() + "" : "\"NoncorporateWitness\":" + NoncorporateWitness.ToStringUrlParameters(withParents) + "")) +
-        "\"IsForBride\":\"" + IsForBride.ToString() + "\"" + 
-        "\"IsForGroom\":\"" + IsForGroom.ToString() + "\"" + 
-        "\"IsOfficial\":\"" + IsOfficial.ToString() + "\"" + 
-        (!CreatedBy.HasValue ? "" : "\"CreatedBy\":" + CreatedBy.ToString() + "") + 
-        (!CreatedOn.HasValue ? "" : "\"CreatedOn\":\"" + CreatedOn.ToString() + "\"") + 
-        (!UpdatedBy.HasValue ? "" : "\"UpdatedBy\":" + UpdatedBy.ToString() + "") + 
-        (!UpdatedOn.HasValue ? "" : "\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\"") + 
-        "\"IsDeleted\":\"" + IsDeleted.ToString() + "\"" + 
-        "\"SysRowVersion\":" + SysRowVersion.ToString() + "" +
-        (string.IsNullOrEmpty(SysRef) ? "" : "\"SysRef\":\"" + SysRef + "\"") + "}"; 
+        (WeddingFK < 1 ? "" : (!withParents ? ",\"WeddingFK\":" + WeddingFK.ToString() + "" : ",\"WeddingWeddingFK\":" + WeddingWeddingFK.ToStringUrlParameters(withParents) + "")) +
+        (Witness < 1 ? "" : (!withParents ? ",\"Witness\":" + Witness.ToString() + "" : ",\"NoncorporateWitness\":" + NoncorporateWitness.ToStringUrlParameters(withParents) + "")) +
+        ",\"IsForBride\":\"" + IsForBride.ToString() + "\"" + 
+        ",\"IsForGroom\":\"" + IsForGroom.ToString() + "\"" + 
+        ",\"IsOfficial\":\"" + IsOfficial.ToString() + "\"" + 
+        (!CreatedBy.HasValue ? "" : ",\"CreatedBy\":" + CreatedBy.ToString() + "") + 
+        (!CreatedOn.HasValue ? "" : ",\"CreatedOn\":\"" + CreatedOn.ToString() + "\"") + 
+        (!UpdatedBy.HasValue ? "" : ",\"UpdatedBy\":" + UpdatedBy.ToString() + "") + 
+        (!UpdatedOn.HasValue ? "" : ",\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\"") + 
+        ",\"IsDeleted\":\"" + IsDeleted.ToString() + "\"" + 
+        ",\"SysRowVersion\":" + SysRowVersion.ToString() + "" +
+        (string.IsNullOrEmpty(SysRef) ? "" : ",\"SysRef\":\"" + SysRef + "\"") + "}"; 
 	}
 
 	/// <summary>
@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
     /// <return>string</return>
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	{
-      return @"SELECT * FROM " + SysDataSP + " WHERE " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " LIMIT " + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+      return @"SELECT * FROM " + SysDataSP + " WHERE " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " LIMIT " + ((pageNo - 1) * pageSize).ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 	}
 
   /// <summary>
