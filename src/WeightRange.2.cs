@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 
 		public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraWeightRangeFKs(string sqlFilter = "")
 		{if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")) { sqlFilter = "and " + sqlFilter; }
-			return await DTO.PickupDetailsExtra("exec dbo.syssel_ERP_PickupDetailsExtra_WeightRange " + this.EntryID.ToString() + sqlFilter );
+			return await DTO.PickupDetailsExtra("SELECT * FROM tbPickupDetailsExtra WHERE WeightRangeFK = " + this.EntryID.ToString() + " " + sqlFilter );
 		} 
 		
 		#region StoreProcedures
