@@ -63,8 +63,8 @@ namespace ErpWeb.Services.Models
 
     #if REPEAT // built in WeightRange.2.cs
     public virtual async Task<ICollection<PickupDetailsExtra>> PickupDetailsExtraWeightRangeFKs(string sqlFilter = "") {
-      return await MyEntitySQLDB<int, PickupDetailsExtra, PickupDetailsExtraMapper>.FindBySqlAsync(STT.con, _SelectSQL +
-        " where PickupDetailsExtra.WeightRangeID = " + EntryID + (!String.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "")
+      return await MyEntitySQLDB<int, PickupDetailsExtra, PickupDetailsExtraMapper>.FindBySqlAsync(STT.con, new PickupDetailsExtra()._SelectSQL +
+        " AND WeightRangeFK = " + EntryID + (!String.IsNullOrEmpty(sqlFilter) ? " and " + sqlFilter : "")
       );
     }
     #endif
