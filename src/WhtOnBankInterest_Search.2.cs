@@ -119,12 +119,12 @@ namespace ErpWeb.Services.Models
             string S8 = (CustomerBankAccountFK_2.HasValue) ? A.OTWB.B(22765) + MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true) : "";
             string S9 = (InvestmentTypeFK_1.HasValue) ? A.OTWB.B(443759) + MyCode.Utils.valNull(InvestmentTypeFK_1.ToString(), true) : "";
             string S10 = (InvestmentTypeFK_2.HasValue) ? A.OTWB.B(443808) + MyCode.Utils.valNull(InvestmentTypeFK_2.ToString(), true) : "";
-            // decimal.ToString() follows the current thread culture, so the decimal separator in
-            // the text depends on that culture.
-            string S11 = (InvestmentAmount_1.HasValue) ? A.OTWB.B(443340) + MyCode.Utils.valNull(InvestmentAmount_1.ToString(), true) : "";
-            string S12 = (InvestmentAmount_2.HasValue) ? A.OTWB.B(443389) + MyCode.Utils.valNull(InvestmentAmount_2.ToString(), true) : "";
-            string S13 = (WhtDeducted_1.HasValue) ? A.OTWB.B(460141) + MyCode.Utils.valNull(WhtDeducted_1.ToString(), true) : "";
-            string S14 = (WhtDeducted_2.HasValue) ? A.OTWB.B(460180) + MyCode.Utils.valNull(WhtDeducted_2.ToString(), true) : "";
+            // The amounts are written with the invariant culture, so the decimal separator in
+            // the text is always a point.
+            string S11 = (InvestmentAmount_1.HasValue) ? A.OTWB.B(443340) + MyCode.Utils.valNull(InvestmentAmount_1.Value.ToString(System.Globalization.CultureInfo.InvariantCulture), true) : "";
+            string S12 = (InvestmentAmount_2.HasValue) ? A.OTWB.B(443389) + MyCode.Utils.valNull(InvestmentAmount_2.Value.ToString(System.Globalization.CultureInfo.InvariantCulture), true) : "";
+            string S13 = (WhtDeducted_1.HasValue) ? A.OTWB.B(460141) + MyCode.Utils.valNull(WhtDeducted_1.Value.ToString(System.Globalization.CultureInfo.InvariantCulture), true) : "";
+            string S14 = (WhtDeducted_2.HasValue) ? A.OTWB.B(460180) + MyCode.Utils.valNull(WhtDeducted_2.Value.ToString(System.Globalization.CultureInfo.InvariantCulture), true) : "";
             // The order is fixed: each start value comes before its end, and the fields follow
             // declaration order.
             return SS + S1 + S2 + S3 + S4 + S5 + S6 + S7 + S8 + S9 + S10 + S11 + S12 + S13 + S14;
