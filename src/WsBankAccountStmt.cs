@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
 
 		public string _ModelName { get { return "WsBankAccountStmt"; } }
 		public string _TableName { get { return "tbWsBankAccountStmt"; } }
-		public string _SelectSQL { get { return "SELECT * FROM Ws.tbWsBankAccountStmt"; } }
+		public string _SelectSQL { get { return "SELECT * FROM dbo.tbWsBankAccountStmt"; } }
 		public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; }
 		[global::System.Diagnostics.DebuggerBrowsableAttribute(global::System.Diagnostics.DebuggerBrowsableState.Never)]
 		int _EntryID;
