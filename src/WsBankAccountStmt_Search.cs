@@ -158,40 +158,40 @@ public string SysDataSP { private get { return _SysDataSP; } set{ _SysDataSP = v
 					var sWh = "exec "+ SysDataSP + ".[SelWsBankAccountStmt] " 
 					+ "@UserEntryFK =" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") 
 					+ ", @SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")
-					+ (!EntryID_1.HasValue ? "" : " ,[EntryID_1] = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))
-+ (!EntryID_2.HasValue ? "" : " ,[EntryID_2] = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
-+ (!WsBankApiFK_1.HasValue ? "" : " ,[WsBankApiFK_1] = " + ErpWeb.Services.MyCode.Utils.valNull(WsBankApiFK_1.ToString(),true))
-+ (!WsBankApiFK_2.HasValue ? "" :" ,[WsBankApiFK_2] = " + ErpWeb.Services.MyCode.Utils.valNull(WsBankApiFK_2.ToString(),true))
+					+ (!EntryID_1.HasValue ? "" : " ,@EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))
++ (!EntryID_2.HasValue ? "" : " ,@EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
++ (!WsBankApiFK_1.HasValue ? "" : " ,@WsBankApiFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(WsBankApiFK_1.ToString(),true))
++ (!WsBankApiFK_2.HasValue ? "" :" ,@WsBankApiFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(WsBankApiFK_2.ToString(),true))
 
-+ (BatchId_1 == null ? "" : " ,[BatchId_1] = " + ErpWeb.Services.MyCode.Utils.valNull(BatchId_1))
++ (BatchId_1 == null ? "" : " ,@BatchId_1 = " + ErpWeb.Services.MyCode.Utils.valNull(BatchId_1))
 
-+ (CustomerId_1 == null ? "" : " ,[CustomerId_1] = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerId_1))
++ (CustomerId_1 == null ? "" : " ,@CustomerId_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerId_1))
 
-+ (Username_1 == null ? "" : " ,[Username_1] = " + ErpWeb.Services.MyCode.Utils.valNull(Username_1))
++ (Username_1 == null ? "" : " ,@Username_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Username_1))
 
-+ (Password_1 == null ? "" : " ,[Password_1] = " + ErpWeb.Services.MyCode.Utils.valNull(Password_1))
++ (Password_1 == null ? "" : " ,@Password_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Password_1))
 
-+ (AccountNumber_1 == null ? "" : " ,[AccountNumber_1] = " + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1))
-+ (!StartDate_1.HasValue ? "" : " ,[StartDate_1] = " + ErpWeb.Services.MyCode.Utils.valNull(StartDate_1.ToDateString()))
-+ (!StartDate_2.HasValue ? "" : " ,[StartDate_2] = " + ErpWeb.Services.MyCode.Utils.valNull(StartDate_2.ToDateString()))
-+ (!EndDate_1.HasValue ? "" : " ,[EndDate_1] = " + ErpWeb.Services.MyCode.Utils.valNull(EndDate_1.ToDateString()))
-+ (!EndDate_2.HasValue ? "" :" ,[EndDate_2] = " + ErpWeb.Services.MyCode.Utils.valNull(EndDate_2.ToDateString()))
++ (AccountNumber_1 == null ? "" : " ,@AccountNumber_1 = " + ErpWeb.Services.MyCode.Utils.valNull(AccountNumber_1))
++ (!StartDate_1.HasValue ? "" : " ,@StartDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(StartDate_1.ToDateString()))
++ (!StartDate_2.HasValue ? "" : " ,@StartDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(StartDate_2.ToDateString()))
++ (!EndDate_1.HasValue ? "" : " ,@EndDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EndDate_1.ToDateString()))
++ (!EndDate_2.HasValue ? "" :" ,@EndDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EndDate_2.ToDateString()))
 
-+ (Hash_1 == null ? "" : " ,[Hash_1] = " + ErpWeb.Services.MyCode.Utils.valNull(Hash_1))
-+ (!RequestDate_1.HasValue ? "" : " ,[RequestDate_1] = " + ErpWeb.Services.MyCode.Utils.valNull(RequestDate_1.ToDateString()))
-+ (!RequestDate_2.HasValue ? "" :" ,[RequestDate_2] = " + ErpWeb.Services.MyCode.Utils.valNull(RequestDate_2.ToDateString()))
++ (Hash_1 == null ? "" : " ,@Hash_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Hash_1))
++ (!RequestDate_1.HasValue ? "" : " ,@RequestDate_1 = " + ErpWeb.Services.MyCode.Utils.valNull(RequestDate_1.ToDateString()))
++ (!RequestDate_2.HasValue ? "" :" ,@RequestDate_2 = " + ErpWeb.Services.MyCode.Utils.valNull(RequestDate_2.ToDateString()))
 
-+ (Responsecode_1 == null ? "" : " ,[Responsecode_1] = " + ErpWeb.Services.MyCode.Utils.valNull(Responsecode_1))
++ (Responsecode_1 == null ? "" : " ,@Responsecode_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Responsecode_1))
 
-+ (Responsedesc_1 == null ? "" : " ,[Responsedesc_1] = " + ErpWeb.Services.MyCode.Utils.valNull(Responsedesc_1))
-+ (!SenderFK_1.HasValue ? "" : " ,[SenderFK_1] = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(),true))
-+ (!SenderFK_2.HasValue ? "" :" ,[SenderFK_2] = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(),true))
-+ (!DateConfirmed_1.HasValue ? "" : " ,[DateConfirmed_1] = " + ErpWeb.Services.MyCode.Utils.valNull(DateConfirmed_1.ToDateString()))
-+ (!DateConfirmed_2.HasValue ? "" :" ,[DateConfirmed_2] = " + ErpWeb.Services.MyCode.Utils.valNull(DateConfirmed_2.ToDateString()))
-+ (!CustomerMandateFK_1.HasValue ? "" : " ,[CustomerMandateFK_1] = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_1.ToString(),true))
-+ (!CustomerMandateFK_2.HasValue ? "" :" ,[CustomerMandateFK_2] = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_2.ToString(),true))
-+ (!IppFundingAccountFK_1.HasValue ? "" : " ,[IppFundingAccountFK_1] = " + ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(),true))
-+ (!IppFundingAccountFK_2.HasValue ? "" :" ,[IppFundingAccountFK_2] = " + ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_2.ToString(),true))
++ (Responsedesc_1 == null ? "" : " ,@Responsedesc_1 = " + ErpWeb.Services.MyCode.Utils.valNull(Responsedesc_1))
++ (!SenderFK_1.HasValue ? "" : " ,@SenderFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_1.ToString(),true))
++ (!SenderFK_2.HasValue ? "" :" ,@SenderFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(SenderFK_2.ToString(),true))
++ (!DateConfirmed_1.HasValue ? "" : " ,@DateConfirmed_1 = " + ErpWeb.Services.MyCode.Utils.valNull(DateConfirmed_1.ToDateString()))
++ (!DateConfirmed_2.HasValue ? "" :" ,@DateConfirmed_2 = " + ErpWeb.Services.MyCode.Utils.valNull(DateConfirmed_2.ToDateString()))
++ (!CustomerMandateFK_1.HasValue ? "" : " ,@CustomerMandateFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_1.ToString(),true))
++ (!CustomerMandateFK_2.HasValue ? "" :" ,@CustomerMandateFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(CustomerMandateFK_2.ToString(),true))
++ (!IppFundingAccountFK_1.HasValue ? "" : " ,@IppFundingAccountFK_1 = " + ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_1.ToString(),true))
++ (!IppFundingAccountFK_2.HasValue ? "" :" ,@IppFundingAccountFK_2 = " + ErpWeb.Services.MyCode.Utils.valNull(IppFundingAccountFK_2.ToString(),true))
 ;
 								return sWh;
  				}
