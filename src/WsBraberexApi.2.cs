@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
 				sqlFilter = Constants.strAnd + sqlFilter;
 			}
 
-			return await DTO.WsBraberexPmtRequest(@"SELECT * FROM [dbo].[tbWsBraberexPmtRequest] WHERE " + EntryID + sqlFilter + @" ORDER BY WsBraberexApi ASC");
+			return await DTO.WsBraberexPmtRequest(@"SELECT * FROM [dbo].[tbWsBraberexPmtRequest] WHERE WsBraberexApiFK = " + EntryID + sqlFilter + @" ORDER BY WsBraberexApiFK ASC");
 		}
 		#endif
 
