@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrlParameters(bool  withParents = false)
 		=> "?" + (EntryID < 1 ? "" : $",EntryID={EntryID}")
-				+ (WsBrarerexApiFK < 1 ? "" : (!withParents) ? $",WsBrarerexApiFK={WsBrarerexApiFK}" : "," + WsBrarerexApiWsBrarerexApiFK.ToStringUrlParameters(withParents))
+				+ (WsBrarerexApiFK < 1 ? "" : (!withParents) ? $",WsBrarerexApiFK={WsBrarerexApiFK}" : $",WsBrarerexApiFK=" + WsBrarerexApiWsBrarerexApiFK.ToStringUrlParameters(withParents))
 				+ (string.IsNullOrEmpty(BatchId) ? "" : $",BatchId={BatchId}")
 				+ (string.IsNullOrEmpty(CustomerId) ? "" : $",CustomerId={CustomerId}")
 				+ (string.IsNullOrEmpty(Password) ? "" : $",Password=******")
