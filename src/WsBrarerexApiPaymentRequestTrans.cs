@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         {
             return "{" +
             (this.EntryID < 1 ? "\"EntryID\": \"\"" : "\"EntryID\": \"" + this.EntryID.ToString() + "\"") +
-            (this.WsBrarerexApiPaymentRequestFK < 1 ? "" : withParents ? ",\"WsBrarerexApiPaymentRequestFK\": " + this.WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK.ToStringUrlParameters(withParents) + "," : ",\"WsBrarerexApiPaymentRequestFK\": \"" + this.WsBrarerexApiPaymentRequestFK.ToString() + "\"") +
+            (this.WsBrarerexApiPaymentRequestFK < 1 ? "" : withParents ? ",\"WsBrarerexApiPaymentRequestFK\": " + this.WsBrarerexApiPaymentRequestWsBrarerexApiPaymentRequestFK.ToStringUrlParameters(withParents) : ",\"WsBrarerexApiPaymentRequestFK\": \"" + this.WsBrarerexApiPaymentRequestFK.ToString() + "\"") +
             (this.Amount == 0 ? ",\"Amount\": \"\"" : ",\"Amount\": \"" + this.Amount.ToString() + "\"") +
             ",\"PaymentDate\": \"" + this.PaymentDate.ToString() + "\"" +
             (string.IsNullOrEmpty(this.Reference) ? ",\"Reference\": null" : ",\"Reference\": \"" + this.Reference + "\"") +
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             (string.IsNullOrEmpty(this.BeneficiaryBankCode) ? ",\"BeneficiaryBankCode\": null" : ",\"BeneficiaryBankCode\": \"" + this.BeneficiaryBankCode + "\"") +
             (string.IsNullOrEmpty(this.ResponseDescription) ? ",\"ResponseDescription\": null" : ",\"ResponseDescription\": \"" + this.ResponseDescription + "\"") +
             (string.IsNullOrEmpty(this.ResponseCode) ? ",\"ResponseCode\": null" : ",\"ResponseCode\": \"" + this.ResponseCode + "\"") +
-            (this.BeneficiaryFK < 1 ? "" : withParents ? ",\"BeneficiaryFK\": " + this.CustomerBankAccountBeneficiaryFK.ToStringUrlParameters(withParents) + "," : ",\"BeneficiaryFK\": \"" + this.BeneficiaryFK.ToString() + "\"") +
+            (this.BeneficiaryFK < 1 ? "" : withParents ? ",\"BeneficiaryFK\": " + this.CustomerBankAccountBeneficiaryFK.ToStringUrlParameters(withParents) : ",\"BeneficiaryFK\": \"" + this.BeneficiaryFK.ToString() + "\"") +
             (!this.CreatedBy.HasValue ? ",\"CreatedBy\": null" : ",\"CreatedBy\": \"" + this.CreatedBy.ToString() + "\"") +
             (!this.CreatedOn.HasValue ? ",\"CreatedOn\": null" : ",\"CreatedOn\": \"" + this.CreatedOn.ToString() + "\"") +
             (!this.UpdatedBy.HasValue ? ",\"UpdatedBy\": null" : ",\"UpdatedBy\": \"" + this.UpdatedBy.ToString() + "\"") +
