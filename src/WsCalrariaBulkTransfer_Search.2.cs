@@ -388,7 +388,6 @@ namespace ErpWeb.Services.Models
             string result = SysDataSP
                     + " @Action='Search'"
                     + ",@UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                    + "\r\n" + "--"
                     + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 
                     + (EntryID_1.HasValue ? (",@EntryID1=" + Utils.valNull(EntryID_1.ToString(), true)) : "")
