@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                     " + 
                     @" -- set the variables for IIF
                     
-                    SELECT
+                    SELECT *
                        " + 
 					@"
 					FROM dbo.tbWsEcoApi
