@@ -111,6 +111,7 @@ namespace ErpWeb.Services.Models
             return await Task.FromResult(DTO.WsElvedorAccountBalanceAllTrans_X(
                 $@"
                     SELECT * FROM [tbWsElvedorAccountBalanceAllTrans] 
+                    WHERE [WsElvedorAccountBalanceAllFK] = {EntryID}
             " + sqlFilter));
         }
 
