@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
         #region Views
 
-        private static string SysDataSP_Def = "dbo.spWsElvedorTransactionRequeryData";
+        private static string SysDataSP_Def = "spWsElvedorTransactionRequeryData";
         public static string SysDataSP { private get {return SysDataSP_Def;} set { SysDataSP_Def = value; } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
