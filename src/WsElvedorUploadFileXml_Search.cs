@@ -11,9 +11,9 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
         #endif
         public string Search()
-            => "exec [" + SysDataSP + "]';" +
+            => "exec [" + SysDataSP + "] " +
             "'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" +
-            ",'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") +
+            ",'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'" +
             (this.EntryID_1 == null ? "" : ",'WsElvedorUploadFileXml_EntryID_From':" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true)) +
             (this.EntryID_2 == null ? "" : ",'WsElvedorUploadFileXml_EntryID_To':" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true)) +
             (this.WsElvedorApiFK_1 == null ? "" : ",'WsElvedorUploadFileXml_WsElvedorApiFK_From':" + MyCode.Utils.valNull(this.WsElvedorApiFK_1.ToString(), true)) +
