@@ -34,12 +34,20 @@ namespace ErpWeb.Services.Models
 
         public override string ToString()
         {
-            return this.ToStringUrlParameters().Replace("&", "<br/>").Replace("=", "=<i>").Replace("&", "");
+            return this.ToStringMaskedParameters(false).Replace("&", "<br/>").Replace("=", "=<i>").Replace("&", "");
+        }
+
+        private string ToStringMaskedParameters(bool withParents)
+        {
+            var s = this.ToStringUrlParameters(withParents);
+            if (!string.IsNullOrEmpty(this.Password)) s = s.Replace("&Password=" + this.Password + "&Token=", "&Password=***&Token=");
+            if (!string.IsNullOrEmpty(this.Token)) s = s.Replace("&Token=" + this.Token + "&ResponseCode=", "&Token=***&ResponseCode=");
+            return s;
         }
 
         public string ToStringJson(bool withParents = true)
         {
-            return this.ToStringUrlParameters(withParents).Replace("&", "<br/>").Replace("=", "=<i>")
+            return this.ToStringMaskedParameters(withParents).Replace("&", "<br/>").Replace("=", "=<i>")
             .Replace("\"", "&quot;").Replace("{", "<code>{</code>").Replace("}", "<code>}</code>");
         }
 
