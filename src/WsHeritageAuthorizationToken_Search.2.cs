@@ -260,16 +260,16 @@ namespace ErpWeb.Services.Models
             return @"
  exec " + SysDataSP + @" " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") +
 @", " + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
-(EntryID_1 == null ? "" : @", " + Utils.valNull(EntryID_1.ToString(), true)) +
-(EntryID_2 == null ? "" : @", " + Utils.valNull(EntryID_2.ToString(), true)) +
-(WsheritageApiFK_1 == null ? "" : @", " + Utils.valNull(WsheritageApiFK_1.ToString(), true)) +
-(WsheritageApiFK_2 == null ? "" : @", " + Utils.valNull(WsheritageApiFK_2.ToString(), true)) +
-(CustomerID_1 == null ? "" : @", " + Utils.valNull(CustomerID_1, false)) +
-(UserName_1 == null ? "" : @", " + Utils.valNull(UserName_1, false)) +
-(Password_1 == null ? "" : @", " + Utils.valNull(Password_1, false)) +
-(Token_1 == null ? "" : @", " + Utils.valNull(Token_1, false)) +
-(ResponseCode_1 == null ? "" : @", " + Utils.valNull(ResponseCode_1, false)) +
-(ErrorMessage_1 == null ? "" : @", " + Utils.valNull(ErrorMessage_1, false)) +
+@", " + (EntryID_1 == null ? "NULL" : Utils.valNull(EntryID_1.ToString(), true)) +
+@", " + (EntryID_2 == null ? "NULL" : Utils.valNull(EntryID_2.ToString(), true)) +
+@", " + (WsheritageApiFK_1 == null ? "NULL" : Utils.valNull(WsheritageApiFK_1.ToString(), true)) +
+@", " + (WsheritageApiFK_2 == null ? "NULL" : Utils.valNull(WsheritageApiFK_2.ToString(), true)) +
+@", " + (CustomerID_1 == null ? "NULL" : Utils.valNull(CustomerID_1, false)) +
+@", " + (UserName_1 == null ? "NULL" : Utils.valNull(UserName_1, false)) +
+@", " + (Password_1 == null ? "NULL" : Utils.valNull(Password_1, false)) +
+@", " + (Token_1 == null ? "NULL" : Utils.valNull(Token_1, false)) +
+@", " + (ResponseCode_1 == null ? "NULL" : Utils.valNull(ResponseCode_1, false)) +
+@", " + (ErrorMessage_1 == null ? "NULL" : Utils.valNull(ErrorMessage_1, false)) +
 "";
         }
 
