@@ -124,8 +124,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsJalraviaAccountStmt_Search.cs
         public string Search()
         {
-            return "Select *, KCNT = Count(*) Over() from [WsJalraviaAccountStmt] where " + SysDataSP + " EntryID between " + 
-            $"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID) } and { MyCode.Utils.GetSessionValue(Sessions.SessionID) }" +
+            return "Select *, KCNT = Count(*) Over() from [WsJalraviaAccountStmt] where " + SysDataSP + " 1 = 1" +
             ((EntryID_1.HasValue) ? " and EntryID >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "" ) +
             ((EntryID_2.HasValue) ? " and EntryID <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true) : "" ) +
             ((WsJalraviaApiFK_1.HasValue) ? " and WsJalraviaApiFK >= " + MyCode.Utils.valNull(WsJalraviaApiFK_1.ToString(), true) : "" ) +
