@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("EXEC", "").Replace("@", "").Replace("?", "{").Replace("&", ",") + "}";
+            return JsonConvert.SerializeObject(this);
         }
         #endregion return a list of all records 
         #region return one record given an EntryID or any other fields   
