@@ -364,8 +364,8 @@ public partial class WsNqrAPI_Search
     {
         return "execute " + SysDataSP + 
             " @sqlFilter = 'And EntryID In (Select _EntryID From dbo.SearchTextFor('" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + 
-                                (EntryID_1 == null ? "" : " And EntryID " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) ) +
-                                 (EntryID_2 == null ? "" : " Or EntryID " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) ) +
+                                (EntryID_1 == null ? "" : " And EntryID >= " + MyCode.Utils.valNull(this.EntryID_1.ToString(), true) ) +
+                                 (EntryID_2 == null ? "" : " And EntryID <= " + MyCode.Utils.valNull(this.EntryID_2.ToString(), true) ) +
                                 (this.FunctionName_1 == null ? "" : " Or FunctionName " + MyCode.Utils.valNull(this.FunctionName_1, false) ) +
                                 (this.HttpEndPoint_1 == null ? "" : " Or HttpEndPoint " + MyCode.Utils.valNull(this.HttpEndPoint_1, false) ) +
                                 (this.HttpMethod_1 == null ? "" : " Or HttpMethod " + MyCode.Utils.valNull(this.HttpMethod_1, false) ) +
