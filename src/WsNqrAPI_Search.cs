@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
   #if REPEAT // built in WsNqrAPI.cs
   public  string SysDataSP{ private get; set;} = AppClass.mAppClass.Util.GetDataSP("WsNqrAPI");
     public string Search(){
-      return " exec " + SysDataSP + " N'Search' " +
+      return " exec " + SysDataSP + " N'Search', " +
       "@UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"-1") +
       ",@SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID,"-1") +
     ((EntryID_1 == null)?"": ",@EntryID_1 = " + MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
