@@ -321,52 +321,52 @@ namespace ErpWeb.Services.Models
               (EntryID < 1 ?  "" : EntryID.ToString()) + "&" +
               (WsNqrAPIFK < 1 ?  "" : 
               (withParents ?  "WsNqrAPIFK=" + WsNqrAPIWsNqrAPIFK.ToStringUrlParameters(withParents) + "&" :  "WsNqrAPIFK=" + WsNqrAPIFK.ToString() + "&")) + "RequestGuid=" +
-              (String.IsNullOrEmpty(RequestGuid) ?  "" : RequestGuid) + "&account_name=" +
-              (String.IsNullOrEmpty(account_name) ?  "" : account_name) + "&account_number=" +
-              (String.IsNullOrEmpty(account_number) ?  "" : account_number) + "&address=" +
-              (String.IsNullOrEmpty(address) ?  "" : address) + "&amount=" +
+              (String.IsNullOrEmpty(RequestGuid) ?  "" : Uri.EscapeDataString(RequestGuid)) + "&account_name=" +
+              (String.IsNullOrEmpty(account_name) ?  "" : Uri.EscapeDataString(account_name)) + "&account_number=" +
+              (String.IsNullOrEmpty(account_number) ?  "" : Uri.EscapeDataString(account_number)) + "&address=" +
+              (String.IsNullOrEmpty(address) ?  "" : Uri.EscapeDataString(address)) + "&amount=" +
               (amount == null ?  "" : amount.ToString()) + "&bank_no=" +
-              (String.IsNullOrEmpty(bank_no) ?  "" : bank_no) + "&bank_number=" +
-              (String.IsNullOrEmpty(bank_number) ?  "" : bank_number) + "&channel=" +
+              (String.IsNullOrEmpty(bank_no) ?  "" : Uri.EscapeDataString(bank_no)) + "&bank_number=" +
+              (String.IsNullOrEmpty(bank_number) ?  "" : Uri.EscapeDataString(bank_number)) + "&channel=" +
               (channel == null ?  "" : channel.ToString()) + "&code_type=" +
               (code_type == null ?  "" : code_type.ToString()) + "&contact=" +
-              (String.IsNullOrEmpty(contact) ?  "" : contact) + "&email=" +
-              (String.IsNullOrEmpty(email) ?  "" : email) + "&end_time=" +
+              (String.IsNullOrEmpty(contact) ?  "" : Uri.EscapeDataString(contact)) + "&email=" +
+              (String.IsNullOrEmpty(email) ?  "" : Uri.EscapeDataString(email)) + "&end_time=" +
               (end_time == null ?  "" : end_time.ToString()) + "&fee=" +
               (fee == null ?  "" : fee.ToString()) + "&institution_number=" +
-              (String.IsNullOrEmpty(institution_number) ?  "" : institution_number) + "&mch_no=" +
-              (String.IsNullOrEmpty(mch_no) ?  "" : mch_no) + "&name=" +
-              (String.IsNullOrEmpty(name) ?  "" : name) + "&order_no=" +
-              (String.IsNullOrEmpty(order_no) ?  "" : order_no) + "&order_sn=" +
-              (String.IsNullOrEmpty(order_sn) ?  "" : order_sn) + "&order_type=" +
+              (String.IsNullOrEmpty(institution_number) ?  "" : Uri.EscapeDataString(institution_number)) + "&mch_no=" +
+              (String.IsNullOrEmpty(mch_no) ?  "" : Uri.EscapeDataString(mch_no)) + "&name=" +
+              (String.IsNullOrEmpty(name) ?  "" : Uri.EscapeDataString(name)) + "&order_no=" +
+              (String.IsNullOrEmpty(order_no) ?  "" : Uri.EscapeDataString(order_no)) + "&order_sn=" +
+              (String.IsNullOrEmpty(order_sn) ?  "" : Uri.EscapeDataString(order_sn)) + "&order_type=" +
               (order_type == null ?  "" : order_type.ToString()) + "&page=" +
               (page == null ?  "" : page.ToString()) + "&payee_account_name=" +
-              (String.IsNullOrEmpty(payee_account_name) ?  "" : payee_account_name) + "&payee_account_number=" +
-              (String.IsNullOrEmpty(payee_account_number) ?  "" : payee_account_number) + "&payee_bank_no=" +
-              (String.IsNullOrEmpty(payee_bank_no) ?  "" : payee_bank_no) + "&payee_bank_verification_number=" +
-              (String.IsNullOrEmpty(payee_bank_verification_number) ?  "" : payee_bank_verification_number) + "&payee_kyc_level=" +
+              (String.IsNullOrEmpty(payee_account_name) ?  "" : Uri.EscapeDataString(payee_account_name)) + "&payee_account_number=" +
+              (String.IsNullOrEmpty(payee_account_number) ?  "" : Uri.EscapeDataString(payee_account_number)) + "&payee_bank_no=" +
+              (String.IsNullOrEmpty(payee_bank_no) ?  "" : Uri.EscapeDataString(payee_bank_no)) + "&payee_bank_verification_number=" +
+              (String.IsNullOrEmpty(payee_bank_verification_number) ?  "" : Uri.EscapeDataString(payee_bank_verification_number)) + "&payee_kyc_level=" +
               (payee_kyc_level == null ?  "" : payee_kyc_level.ToString()) + "&payer_account_name=" +
-              (String.IsNullOrEmpty(payer_account_name) ?  "" : payer_account_name) + "&payer_account_number=" +
-              (String.IsNullOrEmpty(payer_account_number) ?  "" : payer_account_number) + "&payer_bank_no=" +
-              (String.IsNullOrEmpty(payer_bank_no) ?  "" : payer_bank_no) + "&payer_bank_verification_number=" +
-              (String.IsNullOrEmpty(payer_bank_verification_number) ?  "" : payer_bank_verification_number) + "&payer_kyc_level=" +
+              (String.IsNullOrEmpty(payer_account_name) ?  "" : Uri.EscapeDataString(payer_account_name)) + "&payer_account_number=" +
+              (String.IsNullOrEmpty(payer_account_number) ?  "" : Uri.EscapeDataString(payer_account_number)) + "&payer_bank_no=" +
+              (String.IsNullOrEmpty(payer_bank_no) ?  "" : Uri.EscapeDataString(payer_bank_no)) + "&payer_bank_verification_number=" +
+              (String.IsNullOrEmpty(payer_bank_verification_number) ?  "" : Uri.EscapeDataString(payer_bank_verification_number)) + "&payer_kyc_level=" +
               (payer_kyc_level == null ?  "" : payer_kyc_level.ToString()) + "&phone=" +
               (phone == null ?  "" : phone.ToString()) + "&phone_number=" +
               (phone_number == null ?  "" : phone_number.ToString()) + "&qr_cate=" +
               (qr_cate == null ?  "" : qr_cate.ToString()) + "&sign=" +
-              (String.IsNullOrEmpty(sign) ?  "" : sign) + "&start_time=" +
+              (String.IsNullOrEmpty(sign) ?  "" : Uri.EscapeDataString(sign)) + "&start_time=" +
               (start_time == null ?  "" : start_time.ToString()) + "&sub_amount=" +
               (sub_amount == null ?  "" : sub_amount.ToString()) + "&sub_fixed=" +
               (sub_fixed == null ?  "" : sub_fixed.ToString()) + "&sub_mch_no=" +
-              (String.IsNullOrEmpty(sub_mch_no) ?  "" : sub_mch_no) + "&sub_no=" +
-              (String.IsNullOrEmpty(sub_no) ?  "" : sub_no) + "&timestamp=" +
-              (String.IsNullOrEmpty(timestamp) ?  "" : timestamp) + "&tin=" +
-              (String.IsNullOrEmpty(tin) ?  "" : tin) + "&user_account_name=" +
-              (String.IsNullOrEmpty(user_account_name) ?  "" : user_account_name) + "&user_account_number=" +
-              (String.IsNullOrEmpty(user_account_number) ?  "" : user_account_number) + "&user_bank_no=" +
-              (String.IsNullOrEmpty(user_bank_no) ?  "" : user_bank_no) + "&user_bank_verification_number=" +
-              (String.IsNullOrEmpty(user_bank_verification_number) ?  "" : user_bank_verification_number) + "&user_gps=" +
-              (String.IsNullOrEmpty(user_gps) ?  "" : user_gps) + "&user_kyc_level=" +
+              (String.IsNullOrEmpty(sub_mch_no) ?  "" : Uri.EscapeDataString(sub_mch_no)) + "&sub_no=" +
+              (String.IsNullOrEmpty(sub_no) ?  "" : Uri.EscapeDataString(sub_no)) + "&timestamp=" +
+              (String.IsNullOrEmpty(timestamp) ?  "" : Uri.EscapeDataString(timestamp)) + "&tin=" +
+              (String.IsNullOrEmpty(tin) ?  "" : Uri.EscapeDataString(tin)) + "&user_account_name=" +
+              (String.IsNullOrEmpty(user_account_name) ?  "" : Uri.EscapeDataString(user_account_name)) + "&user_account_number=" +
+              (String.IsNullOrEmpty(user_account_number) ?  "" : Uri.EscapeDataString(user_account_number)) + "&user_bank_no=" +
+              (String.IsNullOrEmpty(user_bank_no) ?  "" : Uri.EscapeDataString(user_bank_no)) + "&user_bank_verification_number=" +
+              (String.IsNullOrEmpty(user_bank_verification_number) ?  "" : Uri.EscapeDataString(user_bank_verification_number)) + "&user_gps=" +
+              (String.IsNullOrEmpty(user_gps) ?  "" : Uri.EscapeDataString(user_gps)) + "&user_kyc_level=" +
               (user_kyc_level == null ?  "" : user_kyc_level.ToString()) + "&" +
               (PayerFK == null ?  "" :
               (withParents ?  "PayerFK=" + CustomerBankAccountPayerFK.ToStringUrlParameters(withParents) + "&" :  "PayerFK=" + PayerFK.ToString() + "&")) +
@@ -378,10 +378,10 @@ namespace ErpWeb.Services.Models
               (UpdatedOn == null ?  "" : UpdatedOn.ToString()) + "&IsDeleted=" +
               IsDeleted.ToString() + "&SysRowVersion=" +
               SysRowVersion.ToString() + "&SysRef=" +
-              (String.IsNullOrEmpty(SysRef) ?  "" : SysRef) + "&DateConfirmed=" +
+              (String.IsNullOrEmpty(SysRef) ?  "" : Uri.EscapeDataString(SysRef)) + "&DateConfirmed=" +
               (DateConfirmed == null ?  "" : DateConfirmed.ToString()) + "&EdReference=" +
-              (String.IsNullOrEmpty(EdReference) ?  "" : EdReference) + "&ClientName=" +
-              (String.IsNullOrEmpty(ClientName) ?  "" : ClientName) + "&errorMsg=";
+              (String.IsNullOrEmpty(EdReference) ?  "" : Uri.EscapeDataString(EdReference)) + "&ClientName=" +
+              (String.IsNullOrEmpty(ClientName) ?  "" : Uri.EscapeDataString(ClientName)) + "&errorMsg=";
       }
       
       #if REPEAT // built in WsNqrRequest.Extented.cs
