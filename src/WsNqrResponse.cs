@@ -160,7 +160,7 @@ public static string ALL(string search = "" , int pageNo=1, int pageSize=25)
 {
 // Both session values fall back to "0" when absent. Page numbers are formatted with the invariant
 // culture so the digits inside the JSON payload never depend on the server's regional settings.
-return "exec " + SysDataSP + " '{\"daoName\":\"WsNqrResponseDAO\",\"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "\",\"search\":\"" + SearchLiteral(search) + "\",\"methodName\":\"RowAll\",\"pageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"pageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+return "exec " + SysDataSP + " '{\"daoName\":\"WsNqrResponseDAO\",\"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "\",\"search\":\"" + SearchLiteral(search) + "\",\"methodName\":\"RowAll\",\"pageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"pageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 }
 /// <summary>
 /// RowFirst, RowLast, RowPrevious and RowNext share one payload shape and differ only in
@@ -168,18 +168,18 @@ return "exec " + SysDataSP + " '{\"daoName\":\"WsNqrResponseDAO\",\"userEntryID\
 /// </summary>
 public static string RowFirst(int id, string search = "")
 {
-return "exec " + SysDataSP + " '{\"daoName\":\"WsNqrResponseDAO\",\"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "\",\"search\":\"" + SearchLiteral(search) + "\",\"methodName\":\"RowFirst\",\"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+return "exec " + SysDataSP + " '{\"daoName\":\"WsNqrResponseDAO\",\"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "\",\"search\":\"" + SearchLiteral(search) + "\",\"methodName\":\"RowFirst\",\"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 }
 public static string RowLast(int id, string search = "")
 {
-return "exec " + SysDataSP + " '{\"daoName\":\"WsNqrResponseDAO\",\"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "\",\"search\":\"" + SearchLiteral(search) + "\",\"methodName\":\"RowLast\",\"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+return "exec " + SysDataSP + " '{\"daoName\":\"WsNqrResponseDAO\",\"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "\",\"search\":\"" + SearchLiteral(search) + "\",\"methodName\":\"RowLast\",\"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 }
 public static string RowPrevious(int id, string search = "")
 {
-return "exec " + SysDataSP + " '{\"daoName\":\"WsNqrResponseDAO\",\"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "\",\"search\":\"" + SearchLiteral(search) + "\",\"methodName\":\"RowPrevious\",\"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+return "exec " + SysDataSP + " '{\"daoName\":\"WsNqrResponseDAO\",\"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "\",\"search\":\"" + SearchLiteral(search) + "\",\"methodName\":\"RowPrevious\",\"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 }
 public static string RowNext(int id, string search = "")
 {
-return "exec " + SysDataSP + " '{\"daoName\":\"WsNqrResponseDAO\",\"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "\",\"search\":\"" + SearchLiteral(search) + "\",\"methodName\":\"RowNext\",\"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+return "exec " + SysDataSP + " '{\"daoName\":\"WsNqrResponseDAO\",\"userEntryID\":" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",\"sessionID\":\"" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "\",\"search\":\"" + SearchLiteral(search) + "\",\"methodName\":\"RowNext\",\"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 } }
 }
