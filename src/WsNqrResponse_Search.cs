@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
         {
             string sql = "EXEC " + QuoteProcedureName(SysDataSP) +
                 " @UserGuid='" + EscapeSql(Utils.GetSessionValue(Sessions.UserEntryID)) + "'" +
-                ",@SessionID='" + EscapeSql(Utils.GetSessionValue(Sessions.SessionID)) +
+                ",@SessionID='" + EscapeSql(Utils.GetSessionValue(Sessions.SessionID)) + "'" +
                 (!(EntryID_1 == null) ? ",@EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) : "") +
     (!(EntryID_2 == null) ? ",@EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
     (!(WsNqrRequestFK_1 == null) ? ",@WsNqrRequestFK_1=" + Utils.valNull(WsNqrRequestFK_1.ToString(), true) : "") +
