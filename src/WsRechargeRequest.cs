@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 		public async virtual Task<ICollection<WsRechargeTrans>> WsRechargeTransWsRechargeRequestFKs(string sqlFilter="")
 		{
 		
-			return await DAL.WsRechargeTrans_XsAsync("select * from dbo.tbWsRechargeTrans"+(string.IsNullOrEmpty(sqlFilter)?"":" Where "+ sqlFilter));
+			return await DAL.WsRechargeTrans_XsAsync("select * from (select * from dbo.tbWsRechargeTrans Where WsRechargeRequestFK="+EntryID.ToString()+") tbWsRechargeTrans"+(string.IsNullOrEmpty(sqlFilter)?"":" Where "+ sqlFilter));
 					
 		}	
 		#endif
