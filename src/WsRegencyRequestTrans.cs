@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
                 + ", '" + SqlText(search) + "'"
                 + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + " )";
         }
 		#endif
 		/// <summary>
@@ -223,25 +223,25 @@ namespace ErpWeb.Services.Models
         {
             return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
                 + ", '" + SqlText(search) + "'"
-                + ", '" + 1 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", '" + 1 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' )";
         }
 		public static string RowLast(int id, string search="")
         {
             return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
                 + ", '" + SqlText(search) + "'"
-                + ", '" + 2 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", '" + 2 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' )";
         }
 		public static string RowPrevious(int id, string search="")
         {
             return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
                 + ", '" + SqlText(search) + "'"
-                + ", '" + 3 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", '" + 3 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' )";
         }
         public static string RowNext(int id, string search="")
         {
             return "call " + SysDataSP + " ( " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
                 + ", '" + SqlText(search) + "'"
-                + ", '" + 4 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ", '" + 4 + "', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "' )";
         }
 		#endif
 		
