@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models {
         public string _SelectSQL {
             get {
                 return "SELECT *FROM (SELECT RowNum= ROW_NUMBER()OVER(ORDER BY tbl.EntryID), tbl.EntryID\n   " +
-                    "         ,tbl.WsRmtAccountEnquiryHdrFK,tbl.accountNo,tbl.bankCode,tbl.DatePostedFROM tb" +
+                    "         ,tbl.WsRmtAccountEnquiryHdrFK,tbl.accountNo,tbl.bankCode,tbl.DatePosted FROM tb" +
                     "WsRmtAccountEnquiryIn tbl) AS tbTransactionForm --WHERE ...";
             }
         }
