@@ -209,7 +209,12 @@ namespace ErpWeb.Services.Models
         public string SysDataSP
         {
             private get { return _SysDataSP; }
-            set { _SysDataSP = value; }
+            set
+            {
+                if (value == null || !System.Text.RegularExpressions.Regex.IsMatch(value, @"^(\w+|\[[^\]]+\])(\.(\w+|\[[^\]]+\]))*$"))
+                    throw new ArgumentException("Invalid procedure name", "value");
+                _SysDataSP = value;
+            }
         }
 
         #if REPEAT // built in WsRmtBankEnquiryHdr_Search.cs

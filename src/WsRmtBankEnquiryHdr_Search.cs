@@ -1,6 +1,7 @@
 using ErpWeb.Services.MyCode;
 using System;
 using System.ComponentModel.DataAnnotations;
+using System.Text.RegularExpressions;
 using System.Web;
 
 namespace ErpWeb.Services.Models
@@ -79,7 +80,12 @@ namespace ErpWeb.Services.Models
         public string SysDataSP
         {
             private get { return _SysDataSP; }
-            set { _SysDataSP = value; }
+            set
+            {
+                if (value == null || !Regex.IsMatch(value, @"^(\w+|\[[^\]]+\])(\.(\w+|\[[^\]]+\]))*$"))
+                    throw new ArgumentException("Invalid procedure name", "value");
+                _SysDataSP = value;
+            }
         }
         #endif
 
