@@ -68,11 +68,11 @@ namespace ErpWeb.Services.Models
             return @"{"
                  + (EntryID < 1 ? "" : $@"'EntryID':" + EntryID + @",")
                  + (WsRmtBankEnquiryHdrFK < 1 ? "" : (withParents ? $@"'WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK': " + WsRmtBankEnquiryHdrWsRmtBankEnquiryHdrFK.ToStringUrlParameters(withParents) + @"," : $@"'WsRmtBankEnquiryHdrFK':" + WsRmtBankEnquiryHdrFK + @","))
-                 + (!DatePosted.HasValue ? @"'DatePosted':null," : @"'DatePosted':" + DatePosted.ToString() + @",")
+                 + (!DatePosted.HasValue ? @"'DatePosted':null," : @"'DatePosted':'" + DatePosted.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + @"Z',")
                  + (!CreatedBy.HasValue ? @"'CreatedBy':null," : @"'CreatedBy':" + CreatedBy.ToString() + @",")
-                 + (!CreatedOn.HasValue ? @"'CreatedOn':null," : @"'CreatedOn':" + CreatedOn.ToString() + @",")
+                 + (!CreatedOn.HasValue ? @"'CreatedOn':null," : @"'CreatedOn':'" + CreatedOn.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + @"Z',")
                  + (!UpdatedBy.HasValue ? @"'UpdatedBy':null," : @"'UpdatedBy':" + UpdatedBy.ToString() + @",")
-                 + (!UpdatedOn.HasValue ? @"'UpdatedOn':null," : @"'UpdatedOn':" + UpdatedOn.ToString() + @",")
+                 + (!UpdatedOn.HasValue ? @"'UpdatedOn':null," : @"'UpdatedOn':'" + UpdatedOn.Value.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) + @"Z',")
                  + @"'IsDeleted':'" + IsDeleted.ToString() + @"',"
                  + @"'SysRowVersion':" + SysRowVersion.ToString() + @","
                  + (string.IsNullOrEmpty(SysRef) ? @"'SysRef':null," : @"'SysRef':'" + SysRef + @"',")
@@ -132,31 +132,31 @@ namespace ErpWeb.Services.Models
                                                            ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                                                            "," + Utils.valNull(search) + 
                                                            ",'PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'" +
-                                                           ",'PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                           ",'PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowFirst(int id, string search = "") {
             return @"exec " + WsRmtBankEnquiryIn.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                            ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                                                            "," + Utils.valNull(search) + 
-                                                           ",'first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                           ",'first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowLast(int id, string search = "") {
             return @"exec " + WsRmtBankEnquiryIn.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                            ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                                                            "," + Utils.valNull(search) + 
-                                                           ",'last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                           ",'last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowPrevious(int id, string search = "") {
             return @"exec " + WsRmtBankEnquiryIn.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                            ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                                                            "," + Utils.valNull(search) + 
-                                                           ",'previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                           ",'previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowNext(int id, string search = "") {
             return @"exec " + WsRmtBankEnquiryIn.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                            ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                                                            "," + Utils.valNull(search) + 
-                                                           ",'next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                           ",'next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         #endif
         #endregion CRUD
