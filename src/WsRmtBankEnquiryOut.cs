@@ -78,9 +78,9 @@ namespace ErpWeb.Services.Models
                  + (string.IsNullOrEmpty(status) ? @"'status':null," : @"'status':'" + status + @"',")
                  + (string.IsNullOrEmpty(responseDescription) ? @"'responseDescription':null," : @"'responseDescription':'" + responseDescription + @"',")
                  + (!CreatedBy.HasValue ? @"'CreatedBy':null," : @"'CreatedBy':" + CreatedBy.ToString() + @",")
-                 + (!CreatedOn.HasValue ? @"'CreatedOn':null," : @"'CreatedOn':" + CreatedOn.ToString() + @",")
+                 + (!CreatedOn.HasValue ? @"'CreatedOn':null," : @"'CreatedOn':'" + CreatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + @"',")
                  + (!UpdatedBy.HasValue ? @"'UpdatedBy':null," : @"'UpdatedBy':" + UpdatedBy.ToString() + @",")
-                 + (!UpdatedOn.HasValue ? @"'UpdatedOn':null," : @"'UpdatedOn':" + UpdatedOn.ToString() + @",")
+                 + (!UpdatedOn.HasValue ? @"'UpdatedOn':null," : @"'UpdatedOn':'" + UpdatedOn.Value.ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + @"',")
                  + @"'IsDeleted':'" + IsDeleted.ToString() + @"',"
                  + @"'SysRowVersion':" + SysRowVersion.ToString() + @","
                  + (string.IsNullOrEmpty(SysRef) ? @"'SysRef':null" : @"'SysRef':'" + SysRef + @"'")
