@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
 	     public string _TableName   { get { return "[dbo].[tbWsRmtBulkSendPaymentReqIn]"; } }
 
 	    public string _SelectSQL {
-		    get { return "SELECT * FROM dbo.[tbWsRmtBulkSendPaymentReqIn] AS OBJ_TB –"; }
+		    get { return "SELECT * FROM dbo.[tbWsRmtBulkSendPaymentReqIn] AS OBJ_TB "; }
 	     }
 
 	     static string _SysDataSP = "spRs_data ";
