@@ -44,8 +44,8 @@ List<UserData> userData = await DTO.UserData($"EXEC ErpWeb.CurrentUser_GetUserRo
             $"@DataEntryCreatedBy = {o.CreatedBy.Value.ToString()}, @GrantScope = {1}, @ReportScope = {1}");
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                 {
-                    var dt = await MyCode.Utils.GetDTAsync($"SELECT   MAX(IIF((a.address_level = c.UserScope  ), 1, 0))  FROM (SELECT ccc.Value AS address_level FROM ErpWeb.GetTableRefrences('ErpWeb', 'CurrentUserEntryID', {obj.UpdatedBy.Value.ToString()}, {o.CreatedBy.Value.ToString()}) ccc WHERE ccc.ColumnName = 'EntryID' AND ccc.RefrencedTable = 'LookupData') a cross apply (SELECT aaa.UserScope ,bbb.UserScope  FROM ErpWeb.GetTablesRelation('ErpWeb', 'LookupData') aaa inner join ErpWeb.GetTablesRelation('ErpWeb', 'WsRmtBulkSendPaymentReqOut') bbb on bbb.ColumnName = 'WsRmtBulkSendPaymentReqHdrFK' and aaa.ColumnName = 'EntryId' WHERE aaa.CasecadeLevel = 0 and  bbb.CasecadeLevel < 0 ) c where a.address_level = c.UserScope", false, "", "");
-                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "0") throw new Exception("Permission Error");
+                    var dt = await MyCode.Utils.GetDTAsync($"SELECT   MAX(IIF((a.address_level = c.UserScope  ), 1, 0))  FROM (SELECT ccc.Value AS address_level FROM ErpWeb.GetTableRefrences('ErpWeb', 'CurrentUserEntryID', {obj.UpdatedBy.Value.ToString()}, {o.CreatedBy.Value.ToString()}) ccc WHERE ccc.ColumnName = 'EntryID' AND ccc.RefrencedTable = 'LookupData') a cross apply (SELECT aaa.UserScope ,bbb.UserScope AS bbbUserScope  FROM ErpWeb.GetTablesRelation('ErpWeb', 'LookupData') aaa inner join ErpWeb.GetTablesRelation('ErpWeb', 'WsRmtBulkSendPaymentReqOut') bbb on bbb.ColumnName = 'WsRmtBulkSendPaymentReqHdrFK' and aaa.ColumnName = 'EntryId' WHERE aaa.CasecadeLevel = 0 and  bbb.CasecadeLevel < 0 ) c where a.address_level = c.UserScope", false, "", "");
+                    if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() != "1") throw new Exception("Permission Error");
                 }
             }
             return o;
