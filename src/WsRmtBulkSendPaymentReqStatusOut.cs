@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsRmtBulkSendPaymentReqStatusOut.2.cs
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("&}", "}").Replace("??", "?").Replace("&", "\", \"").Replace("=", "\": \"").Replace("?", "{ \"");
+            return (ToStringUrlParameters(withParents).TrimEnd('&') + "\"}").Replace("&}", "}").Replace("??", "?").Replace("&", "\", \"").Replace("=", "\": \"").Replace("?", "{ \"");
         }
         #endif
 
