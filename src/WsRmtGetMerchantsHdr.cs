@@ -181,16 +181,16 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "].syssps_CustomSearch " +
                                         "@pUserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", " +
-                                        "@pSessionID=`" + GetSessionValue(Sessions.SessionID) +
+                                        "@pSessionID='" + GetSessionValue(Sessions.SessionID) + "'" +
                                         (this.EntryID_1.HasValue ? ", @pEntryID_1=" + valNull(this.EntryID_1.ToString(), true) : "") +
                                         (this.EntryID_2.HasValue ? ", @pEntryID_2=" + valNull(this.EntryID_2.ToString(), true) : "") +
                                         (this.WsRmtGatewayFunctionsFK_1.HasValue ? ", @pWsRmtGatewayFunctionsFK_1=" + valNull(this.WsRmtGatewayFunctionsFK_1.ToString(), true) : "") +
                                         (this.WsRmtGatewayFunctionsFK_2.HasValue ? ", @pWsRmtGatewayFunctionsFK_2=" + valNull(this.WsRmtGatewayFunctionsFK_2.ToString(), true) : "") +
-                                        (this.REQUEST_ID_1 != null ? ", @pREQUEST_ID_1=`" + valNull(this.REQUEST_ID_1, false) : "") +
-                                        (this.REQUEST_TS_1 != null ? ", @pREQUEST_TS_1=`" + valNull(this.REQUEST_TS_1, false) : "") +
-                                        (this.REQUEST_HASH_1 != null ? ", @pREQUEST_HASH_1=`" + valNull(this.REQUEST_HASH_1, false) : "") +
-                                        (this.SenderName_1 != null ? ", @pSenderName_1=`" + valNull(this.SenderName_1, false) : "") +
-                                        (this.SenderId_1 != null ? ", @pSenderId_1=`" + valNull(this.SenderId_1, false) : "") +
+                                        (this.REQUEST_ID_1 != null ? ", @pREQUEST_ID_1=" + valNull(this.REQUEST_ID_1, false) : "") +
+                                        (this.REQUEST_TS_1 != null ? ", @pREQUEST_TS_1=" + valNull(this.REQUEST_TS_1, false) : "") +
+                                        (this.REQUEST_HASH_1 != null ? ", @pREQUEST_HASH_1=" + valNull(this.REQUEST_HASH_1, false) : "") +
+                                        (this.SenderName_1 != null ? ", @pSenderName_1=" + valNull(this.SenderName_1, false) : "") +
+                                        (this.SenderId_1 != null ? ", @pSenderId_1=" + valNull(this.SenderId_1, false) : "") +
                                         (this.SenderFK_1.HasValue ? ", @pSenderFK_1=" + valNull(this.SenderFK_1.ToString(), true) : "") +
                                         (this.SenderFK_2.HasValue ? ", @pSenderFK_2=" + valNull(this.SenderFK_2.ToString(), true) : "") +
                                         "";
