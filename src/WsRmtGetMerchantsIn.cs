@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                        + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "1"
-                       + ",@PageNo=" + ""
+                       + ",@PageNo=" + "null"
                        + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;
     }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                        + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "2"
-                       + ",@PageNo=" + ""
+                       + ",@PageNo=" + "null"
                        + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;
     }
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                        + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "4"
-                       + ",@PageNo=" + ""
+                       + ",@PageNo=" + "null"
                        + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;
     }
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                        + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "3"
-                       + ",@PageNo=" + ""
+                       + ",@PageNo=" + "null"
                        + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;
     }
