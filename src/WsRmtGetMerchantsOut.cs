@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
                        + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "1"
-                       + ",@PageNo=" + ""
+                       + ",@PageNo=" + "null"
                        + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;
     }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
                        + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "2"
-                       + ",@PageNo=" + ""
+                       + ",@PageNo=" + "null"
                        + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;
     }
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                        + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "4"
-                       + ",@PageNo=" + ""
+                       + ",@PageNo=" + "null"
                        + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;
     }
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
                        + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1")
                        + ",@Search=" + Utils.valNull(search)
                        + ",@Flag=" + "3"
-                       + ",@PageNo=" + ""
+                       + ",@PageNo=" + "null"
                        + ",@PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                        ;
     }
