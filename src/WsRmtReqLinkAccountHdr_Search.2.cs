@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            return "EXEC [" + (SysDataSP == null ? null : SysDataSP.Replace("]", "]]")) + "] @SessionUserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "U") + "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "U") + "'" +
+            return "EXEC [" + (SysDataSP == null ? null : SysDataSP.Replace("]", "]]").Replace(".", "].[")) + "] @SessionUserID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "U") + "', @SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "U") + "'" +
 
 (!EntryID_1.HasValue ? "" : ", @EntryID_1 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                 (!EntryID_2.HasValue ? "" : ", @EntryID_2 = " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
