@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
 				{
 					sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
 				}
-				List<VendorCard> listRows = await DTO.VendorCard("SELECT * FROM dbo.tbVendorCard DataRow WHERE entryID=" + EntryID.ToString() + sqlFilter + " ");
+				List<VendorCard> listRows = await DTO.VendorCard("SELECT * FROM dbo.tbVendorCard DataRow WHERE VendorFK=" + EntryID.ToString() + sqlFilter + " ");
 				return listRows;
 		}
 
