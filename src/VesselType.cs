@@ -89,12 +89,9 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringJson(bool withParents=true)
 		{
-			return ToStringUrlParameters(withParents)
-					.Replace(",\"","{\"")
-					.Replace("://","::/")
-					.Replace("=\"","\"=\"")
-					.Replace("&","\",")
-					.Replace("=","\":");
+			return "{\"" + ToStringUrlParameters(withParents).Substring(1)
+					.Replace("=","\":\"")
+					.Replace("&","\",\"") + "\"}";
 		}
 
 		public string ToStringUrlParameters(bool withParents=false)
@@ -228,7 +225,7 @@ namespace ErpWeb.Services.Models
         #region Methods
         public string Search() 
         {
-			return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK="+Utils.GetSessionValue(Sessions.SessionID, "53")+(EntryID_1.HasValue ? ", @TableName='tbVesselType',@EntryID_1="+Utils.valNull(EntryID_1.ToString(),true):"")+(EntryID_2.HasValue ? ",@EntryID_2="+Utils.valNull(EntryID_2.ToString(),true):"")+(VesselTypeName_1==null?"": ",@VesselTypeName_1="+Utils.valNull(VesselTypeName_1,false));
+			return "EXEC " + SysDataSP + " @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "53") + ", @SessionFK="+Utils.GetSessionValue(Sessions.SessionID, "53")+", @TableName='tbVesselType'"+(EntryID_1.HasValue ? ",@EntryID_1="+Utils.valNull(EntryID_1.ToString(),true):"")+(EntryID_2.HasValue ? ",@EntryID_2="+Utils.valNull(EntryID_2.ToString(),true):"")+(VesselTypeName_1==null?"": ",@VesselTypeName_1="+Utils.valNull(VesselTypeName_1,false));
 		}
 
         #endregion
