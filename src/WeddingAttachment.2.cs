@@ -246,18 +246,18 @@ namespace ErpWeb.Services.Models
 
 		public string Search()
 		{
-			return "EXEC " + SysDataSP + " '{\"DataType\":\"WeddingAttachment\",\"Action\":\"SEARCH\",\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID) +
+			return "EXEC " + SysDataSP + " '{\"DataType\":\"WeddingAttachment\",\"Action\":\"SEARCH\",\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID) + "\"" +
         (!this.EntryID_1.HasValue ? "" : ",\"EntryID_1\":" + Utils.valNull(this.EntryID_1.ToString(), true))
         + (!this.EntryID_2.HasValue ? "" : ",\"EntryID_2\":" + Utils.valNull(this.EntryID_2.ToString(), true))
         + (!this.WeddingFK_1.HasValue ? "" : ",\"WeddingFK_1\":" + Utils.valNull(this.WeddingFK_1.ToString(), true))
         + (!this.WeddingFK_2.HasValue ? "" : ",\"WeddingFK_2\":" + Utils.valNull(this.WeddingFK_2.ToString(), true))
-        + (this.Filename_1 == null ? "" : ",\"Filename_1\":" + Utils.ReplaceQuote(Utils.valNull(this.Filename_1, false)))
+        + (this.Filename_1 == null ? "" : ",\"Filename_1\":\"" + Utils.ReplaceQuote(this.Filename_1) + "\"")
         + (!this.FileSize_1.HasValue ? "" : ",\"FileSize_1\":" + Utils.valNull(this.FileSize_1.ToString(), true))
         + (!this.FileSize_2.HasValue ? "" : ",\"FileSize_2\":" + Utils.valNull(this.FileSize_2.ToString(), true))
-        + (this.MimeType_1 == null ? "" : ",\"MimeType_1\":" + Utils.ReplaceQuote(Utils.valNull(this.MimeType_1, false)))
-        + (this.Notes_1 == null ? "" : ",\"Notes_1\":" + Utils.ReplaceQuote(Utils.valNull(this.Notes_1, false)))
+        + (this.MimeType_1 == null ? "" : ",\"MimeType_1\":\"" + Utils.ReplaceQuote(this.MimeType_1) + "\"")
+        + (this.Notes_1 == null ? "" : ",\"Notes_1\":\"" + Utils.ReplaceQuote(this.Notes_1) + "\"")
         + (!this.AttachmentType_1.HasValue ? "" : ",\"AttachmentType_1\":" + Utils.valNull(this.AttachmentType_1.ToString(), true))
-        + (!this.AttachmentType_2.HasValue ? "" : ",\"AttachmentType_2\":" + Utils.valNull(this.AttachmentType_2.ToString(), true)) + "'";
+        + (!this.AttachmentType_2.HasValue ? "" : ",\"AttachmentType_2\":" + Utils.valNull(this.AttachmentType_2.ToString(), true)) + "}'";
 		}
 	}
 }
