@@ -130,10 +130,10 @@ EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionV
         public string Search() {
             return @"
 EXEC "+SysDataSP+@"_WeddingAttachmentType_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-+ (!EntryID_1.HasValue ? "" : "\n AND @EntryID_1="+MyCode.Utils.valNull(EntryID_1.ToString(),true))
-+ (!EntryID_2.HasValue ? "" : "\n AND @EntryID_2="+MyCode.Utils.valNull(EntryID_2.ToString(),true))
-+ (WeddingAttachmentTypeName_1 == null ? "" : "\n AND @WeddingAttachmentTypeName_1="+MyCode.Utils.valNull(WeddingAttachmentTypeName_1,false))
-+ (!IsRequired_1.HasValue ? "" : "\n AND @IsRequired_1="+MyCode.Utils.valNull(IsRequired_1.ToString(),true));
++ (!EntryID_1.HasValue ? "" : "\n ,@EntryID_1="+MyCode.Utils.valNull(EntryID_1.ToString(),true))
++ (!EntryID_2.HasValue ? "" : "\n ,@EntryID_2="+MyCode.Utils.valNull(EntryID_2.ToString(),true))
++ (WeddingAttachmentTypeName_1 == null ? "" : "\n ,@WeddingAttachmentTypeName_1="+MyCode.Utils.valNull(WeddingAttachmentTypeName_1,false))
++ (!IsRequired_1.HasValue ? "" : "\n ,@IsRequired_1="+MyCode.Utils.valNull(IsRequired_1.ToString(),true));
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? EntryID_1 { get; set; }
