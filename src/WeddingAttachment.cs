@@ -148,17 +148,17 @@ EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue
         public string Search() {
             return @"
 EXEC "+SysDataSP+@"_WeddingAttachment_ALL @UserFK="+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+@",@SessionID="+MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-+ (!EntryID_1.HasValue ? "" : "\n AND @EntryID_1="+MyCode.Utils.valNull(EntryID_1.ToString(),true))
-+ (!EntryID_2.HasValue ? "" : "\n AND @EntryID_2="+MyCode.Utils.valNull(EntryID_2.ToString(),true))
-+ (!WeddingFK_1.HasValue ? "" : "\n AND @WeddingFK_1="+MyCode.Utils.valNull(WeddingFK_1.ToString(),true))
-+ (!WeddingFK_2.HasValue ? "" : "\n AND @WeddingFK_2="+MyCode.Utils.valNull(WeddingFK_2.ToString(),true))
-+ (Filename_1 == null ? "" : "\n AND @Filename_1="+MyCode.Utils.valNull(Filename_1,false))
-+ (!FileSize_1.HasValue ? "" : "\n AND @FileSize_1="+MyCode.Utils.valNull(FileSize_1.ToString(),true))
-+ (!FileSize_2.HasValue ? "" : "\n AND @FileSize_2="+MyCode.Utils.valNull(FileSize_2.ToString(),true))
-+ (MimeType_1 == null ? "" : "\n AND @MimeType_1="+MyCode.Utils.valNull(MimeType_1,false))
-+ (Notes_1 == null ? "" : "\n AND @Notes_1="+MyCode.Utils.valNull(Notes_1,false))
-+ (!AttachmentType_1.HasValue ? "" : "\n AND @AttachmentType_1="+MyCode.Utils.valNull(AttachmentType_1.ToString(),true))
-+ (!AttachmentType_2.HasValue ? "" : "\n AND @AttachmentType_2="+MyCode.Utils.valNull(AttachmentType_2.ToString(),true));
++ (!EntryID_1.HasValue ? "" : "\n ,@EntryID_1="+MyCode.Utils.valNull(EntryID_1.ToString(),true))
++ (!EntryID_2.HasValue ? "" : "\n ,@EntryID_2="+MyCode.Utils.valNull(EntryID_2.ToString(),true))
++ (!WeddingFK_1.HasValue ? "" : "\n ,@WeddingFK_1="+MyCode.Utils.valNull(WeddingFK_1.ToString(),true))
++ (!WeddingFK_2.HasValue ? "" : "\n ,@WeddingFK_2="+MyCode.Utils.valNull(WeddingFK_2.ToString(),true))
++ (Filename_1 == null ? "" : "\n ,@Filename_1="+MyCode.Utils.valNull(Filename_1,false))
++ (!FileSize_1.HasValue ? "" : "\n ,@FileSize_1="+MyCode.Utils.valNull(FileSize_1.ToString(),true))
++ (!FileSize_2.HasValue ? "" : "\n ,@FileSize_2="+MyCode.Utils.valNull(FileSize_2.ToString(),true))
++ (MimeType_1 == null ? "" : "\n ,@MimeType_1="+MyCode.Utils.valNull(MimeType_1,false))
++ (Notes_1 == null ? "" : "\n ,@Notes_1="+MyCode.Utils.valNull(Notes_1,false))
++ (!AttachmentType_1.HasValue ? "" : "\n ,@AttachmentType_1="+MyCode.Utils.valNull(AttachmentType_1.ToString(),true))
++ (!AttachmentType_2.HasValue ? "" : "\n ,@AttachmentType_2="+MyCode.Utils.valNull(AttachmentType_2.ToString(),true));
         }
         #endif
     }
