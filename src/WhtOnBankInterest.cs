@@ -135,19 +135,19 @@ namespace ErpWeb.Services.Models
       return 
         "{" + 
         "\"EntryID\":" + (EntryID < 1 ? "null" : EntryID.ToString() + "") + 
-        (WhtDeductionFK < 1 ? "" : (!withParents ? "\"WhtDeductionFK\":" + WhtDeductionFK.ToString() + "" : "\"WhtDeductionWhtDeductionFK\":" + WhtDeductionWhtDeductionFK.ToStringUrlParameters(withParents) + "")) +
-        (BankFK < 1 ? "" : (!withParents ? "\"BankFK\":" + BankFK.ToString() + "" : "\"BankBankFK\":" + BankBankFK.ToStringUrlParameters(withParents) + "")) +
-        (!CustomerBankAccountFK.HasValue ? "" : (!withParents ? "\"CustomerBankAccountFK\":" + CustomerBankAccountFK.ToString() + "" : "\"CustomerBankAccountCustomerBankAccountFK\":" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "")) +
-        (InvestmentTypeFK < 1 ? "" : (!withParents ? "\"InvestmentTypeFK\":" + InvestmentTypeFK.ToString() + "" : "\"InvestmentTypeInvestmentTypeFK\":" + InvestmentTypeInvestmentTypeFK.ToStringUrlParameters(withParents) + "")) +
-        (InvestmentAmount == 0 ? "" : "\"InvestmentAmount\":" + InvestmentAmount.ToString() + "") + 
-        (WhtDeducted == 0 ? "" : "\"WhtDeducted\":" + WhtDeducted.ToString() + "") + 
-        (!CreatedBy.HasValue ? "" : "\"CreatedBy\":" + CreatedBy.ToString() + "") + 
-        (!CreatedOn.HasValue ? "" : "\"CreatedOn\":\"" + CreatedOn.ToString() + "\"") + 
-        (!UpdatedBy.HasValue ? "" : "\"UpdatedBy\":" + UpdatedBy.ToString() + "") + 
-        (!UpdatedOn.HasValue ? "" : "\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\"") + 
-        "\"IsDeleted\":\"" + IsDeleted.ToString() + "\"" + 
-        "\"SysRowVersion\":" + SysRowVersion.ToString() + "" +
-        (string.IsNullOrEmpty(SysRef) ? "" : "\"SysRef\":\"" + SysRef + "\"") + "}"; 
+        (WhtDeductionFK < 1 ? "" : (!withParents ? ",\"WhtDeductionFK\":" + WhtDeductionFK.ToString() + "" : ",\"WhtDeductionWhtDeductionFK\":" + WhtDeductionWhtDeductionFK.ToStringUrlParameters(withParents) + "")) +
+        (BankFK < 1 ? "" : (!withParents ? ",\"BankFK\":" + BankFK.ToString() + "" : ",\"BankBankFK\":" + BankBankFK.ToStringUrlParameters(withParents) + "")) +
+        (!CustomerBankAccountFK.HasValue ? "" : (!withParents ? ",\"CustomerBankAccountFK\":" + CustomerBankAccountFK.ToString() + "" : ",\"CustomerBankAccountCustomerBankAccountFK\":" + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "")) +
+        (InvestmentTypeFK < 1 ? "" : (!withParents ? ",\"InvestmentTypeFK\":" + InvestmentTypeFK.ToString() + "" : ",\"InvestmentTypeInvestmentTypeFK\":" + InvestmentTypeInvestmentTypeFK.ToStringUrlParameters(withParents) + "")) +
+        (InvestmentAmount == 0 ? "" : ",\"InvestmentAmount\":" + InvestmentAmount.ToString() + "") + 
+        (WhtDeducted == 0 ? "" : ",\"WhtDeducted\":" + WhtDeducted.ToString() + "") + 
+        (!CreatedBy.HasValue ? "" : ",\"CreatedBy\":" + CreatedBy.ToString() + "") + 
+        (!CreatedOn.HasValue ? "" : ",\"CreatedOn\":\"" + CreatedOn.ToString() + "\"") + 
+        (!UpdatedBy.HasValue ? "" : ",\"UpdatedBy\":" + UpdatedBy.ToString() + "") + 
+        (!UpdatedOn.HasValue ? "" : ",\"UpdatedOn\":\"" + UpdatedOn.ToString() + "\"") + 
+        ",\"IsDeleted\":\"" + IsDeleted.ToString() + "\"" + 
+        ",\"SysRowVersion\":" + SysRowVersion.ToString() + "" +
+        (string.IsNullOrEmpty(SysRef) ? "" : ",\"SysRef\":\"" + SysRef + "\"") + "}"; 
 	}
 
 	/// <summary>
@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models
     /// <return>string</return>
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	{
-      return @"SELECT * FROM " + SysDataSP + " WHERE " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " LIMIT " + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+      return @"SELECT * FROM " + SysDataSP + " WHERE " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + " " + ErpWeb.Services.MyCode.Utils.valNull(search) + " LIMIT " + ((pageNo - 1) * pageSize).ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
 	}
 
   /// <summary>
