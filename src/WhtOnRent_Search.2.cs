@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
                 , {"RentedProperty_1", RentedProperty_1 ==null ? "":"|2|"+ErpWeb.Services.MyCode.Utils.valNull(RentedProperty_1.ToString(),true)}
                 , {"RentedProperty_2", RentedProperty_2 ==null ? "":"|16|"+ErpWeb.Services.MyCode.Utils.valNull(RentedProperty_2.ToString(),true)}
                 , {"RentalPeriodAmount_1", RentalPeriodAmount_1 ==null ? "":"|3|"+ErpWeb.Services.MyCode.Utils.valNull(RentalPeriodAmount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true)}
-                , {"RentalPeriodAmount_2", RentalPeriodAmount_2 ==null ? "":"|3|"+ErpWeb.Services.MyCode.Utils.valNull(RentalPeriodAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)}
+                , {"RentalPeriodAmount_2", RentalPeriodAmount_2 ==null ? "":"|16|"+ErpWeb.Services.MyCode.Utils.valNull(RentalPeriodAmount_2?.ToString(CultureInfo.InvariantCulture) ?? "",true)}
                 , {"RentalPeriodStart_1", RentalPeriodStart_1 ==null ? "":"|151|"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RentalPeriodStart_1))}
                 , {"RentalPeriodStart_2", RentalPeriodStart_2 ==null ? "":"|16|"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RentalPeriodStart_2))}
                 , {"RentalPeriodEnd_1", RentalPeriodEnd_1 ==null ? "":"|151|"+ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(RentalPeriodEnd_1))}
