@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             (DrBookBal_1 == null ? "" : @",'DrBookBal_1'," + ErpWeb.Services.MyCode.Utils.valNull(DrBookBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (DrBookBal_2 == null ? "" : @",'DrBookBal_2'," + ErpWeb.Services.MyCode.Utils.valNull(DrBookBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
             (CrBookBal_1 == null ? "" : @",'CrBookBal_1'," + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-            (CrBookBal_2 == null ? "" : @",'CrBookBal_2'," + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
+            (CrBookBal_2 == null ? "" : @",'CrBookBal_2'," + ErpWeb.Services.MyCode.Utils.valNull(CrBookBal_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) + ")";
         }
         #endif
     }
