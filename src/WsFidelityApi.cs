@@ -84,10 +84,11 @@ namespace ErpWeb.Services.Models
             string sqlFilter = "")
         {
             if (!string.IsNullOrEmpty(sqlFilter))
-                sqlFilter = " WHERE " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
+                sqlFilter = " AND (" + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter) + ")";
             var list = (List<WsFidelityGetBalance>)MyCode.SQL.SelectTypeList((new WsFidelityGetBalance()).GetType(),
                 "SELECT tbWsFidelityGetBalance.* FROM tbWsFidelityGetBalance" +
                 " INNER JOIN tbWsFidelityApi ON tbWsFidelityApi.EntryID = tbWsFidelityGetBalance.WsFidelityApiFK" +
+                " WHERE tbWsFidelityApi.EntryID = " + EntryID.ToString() +
                 ((string.IsNullOrEmpty(sqlFilter)) ? "" : sqlFilter) + "",
                 this.GetType());
             return list;
@@ -97,10 +98,11 @@ namespace ErpWeb.Services.Models
             string sqlFilter = "")
         {
             if (!string.IsNullOrEmpty(sqlFilter))
-                sqlFilter = " WHERE " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
+                sqlFilter = " AND (" + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter) + ")";
             var list = (List<WsFidelityGetStatement>)MyCode.SQL.SelectTypeList((new WsFidelityGetStatement()).GetType(),
                 "SELECT tbWsFidelityGetStatement.* FROM tbWsFidelityGetStatement" +
                 " INNER JOIN tbWsFidelityApi ON tbWsFidelityApi.EntryID = tbWsFidelityGetStatement.WsFidelityApiFK" +
+                " WHERE tbWsFidelityApi.EntryID = " + EntryID.ToString() +
                 ((string.IsNullOrEmpty(sqlFilter)) ? "" : sqlFilter) + "",
                 this.GetType());
             return list;
