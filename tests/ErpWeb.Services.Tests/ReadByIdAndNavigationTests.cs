@@ -88,5 +88,13 @@ namespace ErpWeb.Services.Tests {
 			await Utils.I("dbo.topupgloTrans", "ChannelFK, Amount", "7002, 20", "Amount = 20", "ChannelFK = 7002");
 			Assert.Equal(20m, Assert.Single(await new TopupGloChannel { EntryID = 7002 }.TopupGloTransChannelFKs()).Amount);
 		}
+
+		// A vendor's cards are the ones whose VendorFK names it (the list read the card whose own EntryID was the vendor's).
+		[Fact]
+		public async Task AVendorsCardsAreTheOnesThatNameIt() {
+			await Utils.I("dbo.tbVendorCard", "VendorFK, NfcCardFK", "7101, 11", "NfcCardFK = 11", "VendorFK = 7101");
+			await Utils.I("dbo.tbVendorCard", "VendorFK, NfcCardFK", "7102, 22", "NfcCardFK = 22", "VendorFK = 7102");
+			Assert.Equal(22, Assert.Single(await new Vendor { EntryID = 7102 }.VendorCardVendorFKs()).NfcCardFK);
+		}
 	}
 }
