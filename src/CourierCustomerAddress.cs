@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         { 
             try 
             {  
-                return DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE EntryID != 0 " + sqlFilter);
+                return DTO.PickupDetails_X("SELECT * FROM tbPickupDetails WHERE ReceiverFK = " + EntryID + " " + sqlFilter);
             }
             catch (Exception ex)
             {
@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         { 
             try 
             {  
-                return DTO.PickupRequestSchedule_X("SELECT * FROM tbPickupRequestSchedule WHERE EntryID != 0 " + sqlFilter);
+                return DTO.PickupRequestSchedule_X("SELECT * FROM tbPickupRequestSchedule WHERE SenderFK = " + EntryID + " " + sqlFilter);
             }
             catch (Exception ex)
             {

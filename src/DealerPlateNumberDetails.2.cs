@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         #region PublicNavigationProperties
         public async virtual System.Threading.Tasks.Task<ICollection<DealerPlateNumberBilling>> DealerPlateNumberBillingDealerPlateNumberDetailsFKs(string sqlFilter = "")
         {
-            return await DTO.DealerPlateNumberBilling("SELECT [vwDealerPlateNumberBilling].* FROM [vwDealerPlateNumberBilling] INNER JOIN [tbDealerPlateNumberDetails] ON [tbDealerPlateNumberDetails].[Id] = [vwDealerPlateNumberBilling].[dealer_plate_number_details_id] " + sqlFilter);
+            return await DTO.DealerPlateNumberBilling("SELECT [vwDealerPlateNumberBilling].* FROM [vwDealerPlateNumberBilling] INNER JOIN [tbDealerPlateNumberDetails] ON [tbDealerPlateNumberDetails].[Id] = [vwDealerPlateNumberBilling].[dealer_plate_number_details_id] AND [tbDealerPlateNumberDetails].[Id] = " + EntryID + " " + sqlFilter);
         }
 
         #if REPEAT // built in DealerPlateNumberDetails.cs

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 		public async virtual Task<ICollection<WsRechargeRequest>> WsRechargeRequestWsRechargeAPIFKs(string sqlFilter="")
 		{
 		
-			return await DTO.WsRechargeRequest("select * from dbo.tbWsRechargeRequest"+(string.IsNullOrEmpty(sqlFilter)?"":" Where "+ sqlFilter));
+			return await DTO.WsRechargeRequest("select * from (select * from dbo.tbWsRechargeRequest Where WsRechargeAPIFK="+EntryID.ToString()+") tbWsRechargeRequest"+(string.IsNullOrEmpty(sqlFilter)?"":" Where "+ sqlFilter));
 					
 		}	
 		#endregion

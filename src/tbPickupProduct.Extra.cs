@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
             using (ErpDb db = new ErpDb())
             {
                 ICollection<PickupRequestProduct> entities = await db.Database.
-                    SqlQuery<PickupRequestProduct>("SELECT * FROM [tbPickupRequestProduct]  " + (string.IsNullOrEmpty(sqlFilter) ? "" : "WHERE " + sqlFilter)).
+                    SqlQuery<PickupRequestProduct>("SELECT * FROM [tbPickupRequestProduct] WHERE PickupProductFK = " + EntryID + (string.IsNullOrEmpty(sqlFilter) ? "" : " AND (" + sqlFilter + ")")).
                     ToListAsync();
 
                 foreach (PickupRequestProduct x in entities)
