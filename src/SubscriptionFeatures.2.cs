@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         # region SubscriptionFeatures -> SubscriptionServiceFeatures
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<SubscriptionServiceFeatures>> SubscriptionServiceFeaturesSubscriptionFeaturesFKs(string sqlFilter = "")
         {
-            System.Collections.Generic.List<SubscriptionServiceFeatures> result = await DTO.SubscriptionServiceFeatures("SELECT * FROM tbSubscriptionServiceFeatures WHERE EntryID IN (SELECT t.EntryID FROM tbSubscriptionFeatures AS t WHERE t.EntryID = " + EntryID.ToString() + sqlFilter + ")");
+            System.Collections.Generic.List<SubscriptionServiceFeatures> result = await DTO.SubscriptionServiceFeatures("SELECT * FROM tbSubscriptionServiceFeatures WHERE SubscriptionFeaturesFK IN (SELECT t.EntryID FROM tbSubscriptionFeatures AS t WHERE t.EntryID = " + EntryID.ToString() + sqlFilter + ")");
 
             return result;
 

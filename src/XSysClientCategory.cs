@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<Models.XSysClientCategory>> XSysClientCategoryParentFKs(string sqlFilter = "")
         {
-            return await Task.Run(() => { return DTO.XSysClientCategory_X($"SELECT * FROM tbxSysClientCategory WHERE EntryID = {ParentFK}"); });
+            return await Task.Run(() => { return DTO.XSysClientCategory_X($"SELECT * FROM tbxSysClientCategory WHERE ParentFK = {EntryID}"); });
         }
         private XSysClientCategory _XSysClientCategoryParentFK;
 
