@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         {
             if (sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("order by")) { sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter); }
             
-            List<Expertise> items = await DTO.Expertise("select * from tbExpertise where (ExpertiseLevel = " + EntryID + ")" + sqlFilter + "");
+            List<Expertise> items = await DTO.Expertise("select * from tbExpertise where (ExpertiseLevelFK = " + EntryID + ")" + sqlFilter + "");
             return items;
         }
 

@@ -262,14 +262,14 @@ namespace ErpWeb.Services.Models
         /// a SQL condition on the child table.</param>
 		public virtual async Task<ICollection<AnniversaryProfile>> AnniversaryProfileFrequencyFKs(string sqlFilter = "")
 		{
-			// AnniversaryProfile rows are matched on their Frequency column. The first call caches
+			// AnniversaryProfile rows are matched on their FrequencyFK column. The first call caches
 			// them on this instance for good, as the first relational method does; see the
 			// comments on its cache, filter and return steps.
 			if(AnniversaryProfileFrequencyFKs__ == null)
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				AnniversaryProfileFrequencyFKs__ = db.AnniversaryProfile.Where(x => x.Frequency == this.EntryID).ToList<AnniversaryProfile>();
 #else
-				AnniversaryProfileFrequencyFKs__ = DTO.AnniversaryProfile(await Utils.V("SELECT * FROM [dbo].[tbAnniversaryProfile] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				AnniversaryProfileFrequencyFKs__ = DTO.AnniversaryProfile(await Utils.V("SELECT * FROM [dbo].[tbAnniversaryProfile] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			// Filtered calls always query again, are not cached, and use a SQL condition
@@ -278,7 +278,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK
 				return await db.AnniversaryProfile.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<AnniversaryProfile>();
 #else
-				return DTO.AnniversaryProfile(await Utils.V("SELECT * FROM [dbo].[tbAnniversaryProfile] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.AnniversaryProfile(await Utils.V("SELECT * FROM [dbo].[tbAnniversaryProfile] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.AnniversaryProfileFrequencyFKs__;
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				AutoSweepSetupFrequencyFKs__ = db.AutoSweepSetup.Where(x => x.Frequency == this.EntryID).ToList<AutoSweepSetup>();
 #else
-				AutoSweepSetupFrequencyFKs__ = DTO.AutoSweepSetup(await Utils.V("SELECT * FROM [dbo].[tbAutoSweepSetup] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				AutoSweepSetupFrequencyFKs__ = DTO.AutoSweepSetup(await Utils.V("SELECT * FROM [dbo].[tbAutoSweepSetup] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			// Filtered results are always read fresh and are not stored.
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK
 				return await db.AutoSweepSetup.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<AutoSweepSetup>();
 #else
-				return DTO.AutoSweepSetup(await Utils.V("SELECT * FROM [dbo].[tbAutoSweepSetup] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.AutoSweepSetup(await Utils.V("SELECT * FROM [dbo].[tbAutoSweepSetup] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.AutoSweepSetupFrequencyFKs__;
@@ -553,14 +553,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				CourseFrequencyFKs__ = db.Course.Where(x => x.Frequency == this.EntryID).ToList<Course>();
 #else
-				CourseFrequencyFKs__ = DTO.Course(await Utils.V("SELECT * FROM [dbo].[tbCourse] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				CourseFrequencyFKs__ = DTO.Course(await Utils.V("SELECT * FROM [dbo].[tbCourse] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.Course.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<Course>();
 #else
-				return DTO.Course(await Utils.V("SELECT * FROM [dbo].[tbCourse] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.Course(await Utils.V("SELECT * FROM [dbo].[tbCourse] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.CourseFrequencyFKs__;
@@ -578,14 +578,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				CourtFilingTypeFeeFrequencyFKs__ = db.CourtFilingType.Where(x => x.FeeFrequency == this.EntryID).ToList<CourtFilingType>();
 #else
-				CourtFilingTypeFeeFrequencyFKs__ = DTO.CourtFilingType(await Utils.V("SELECT * FROM [dbo].[tbCourtFilingType] WHERE [FeeFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				CourtFilingTypeFeeFrequencyFKs__ = DTO.CourtFilingType(await Utils.V("SELECT * FROM [dbo].[tbCourtFilingType] WHERE [FeeFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.CourtFilingType.Where(x => x.FeeFrequency == this.EntryID).Where(sqlFilter).ToListAsync<CourtFilingType>();
 #else
-				return DTO.CourtFilingType(await Utils.V("SELECT * FROM [dbo].[tbCourtFilingType] WHERE [FeeFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.CourtFilingType(await Utils.V("SELECT * FROM [dbo].[tbCourtFilingType] WHERE [FeeFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.CourtFilingTypeFeeFrequencyFKs__;
@@ -628,14 +628,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				DepartmentKpiAssessmentFrequencyFKs__ = db.DepartmentKpi.Where(x => x.AssessmentFrequency == this.EntryID).ToList<DepartmentKpi>();
 #else
-				DepartmentKpiAssessmentFrequencyFKs__ = DTO.DepartmentKpi(await Utils.V("SELECT * FROM [dbo].[tbDepartmentKpi] WHERE [AssessmentFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				DepartmentKpiAssessmentFrequencyFKs__ = DTO.DepartmentKpi(await Utils.V("SELECT * FROM [dbo].[tbDepartmentKpi] WHERE [AssessmentFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.DepartmentKpi.Where(x => x.AssessmentFrequency == this.EntryID).Where(sqlFilter).ToListAsync<DepartmentKpi>();
 #else
-				return DTO.DepartmentKpi(await Utils.V("SELECT * FROM [dbo].[tbDepartmentKpi] WHERE [AssessmentFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.DepartmentKpi(await Utils.V("SELECT * FROM [dbo].[tbDepartmentKpi] WHERE [AssessmentFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.DepartmentKpiAssessmentFrequencyFKs__;
@@ -703,14 +703,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				EmployeeKpiAssessmentFrequencyFKs__ = db.EmployeeKpi.Where(x => x.AssessmentFrequency == this.EntryID).ToList<EmployeeKpi>();
 #else
-				EmployeeKpiAssessmentFrequencyFKs__ = DTO.EmployeeKpi(await Utils.V("SELECT * FROM [dbo].[tbEmployeeKpi] WHERE [AssessmentFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				EmployeeKpiAssessmentFrequencyFKs__ = DTO.EmployeeKpi(await Utils.V("SELECT * FROM [dbo].[tbEmployeeKpi] WHERE [AssessmentFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.EmployeeKpi.Where(x => x.AssessmentFrequency == this.EntryID).Where(sqlFilter).ToListAsync<EmployeeKpi>();
 #else
-				return DTO.EmployeeKpi(await Utils.V("SELECT * FROM [dbo].[tbEmployeeKpi] WHERE [AssessmentFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.EmployeeKpi(await Utils.V("SELECT * FROM [dbo].[tbEmployeeKpi] WHERE [AssessmentFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.EmployeeKpiAssessmentFrequencyFKs__;
@@ -778,7 +778,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				GLTransRecurringFrequencyFKs__ = db.GLTransRecurring.Where(x => x.Frequency == this.EntryID).ToList<GLTransRecurring>();
 #else
-				GLTransRecurringFrequencyFKs__ = DTO.GLTransRecurring(await Utils.V("SELECT * FROM [dbo].[tbGLTransRecurring] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				GLTransRecurringFrequencyFKs__ = DTO.GLTransRecurring(await Utils.V("SELECT * FROM [dbo].[tbGLTransRecurring] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			// Filtered results are always read fresh and are not stored.
@@ -786,7 +786,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK
 				return await db.GLTransRecurring.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<GLTransRecurring>();
 #else
-				return DTO.GLTransRecurring(await Utils.V("SELECT * FROM [dbo].[tbGLTransRecurring] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.GLTransRecurring(await Utils.V("SELECT * FROM [dbo].[tbGLTransRecurring] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.GLTransRecurringFrequencyFKs__;
@@ -829,14 +829,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				InspectionTypeFeesFeeFrequencyFKs__ = db.InspectionTypeFees.Where(x => x.FeeFrequency == this.EntryID).ToList<InspectionTypeFees>();
 #else
-				InspectionTypeFeesFeeFrequencyFKs__ = DTO.InspectionTypeFees(await Utils.V("SELECT * FROM [dbo].[tbInspectionTypeFees] WHERE [FeeFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				InspectionTypeFeesFeeFrequencyFKs__ = DTO.InspectionTypeFees(await Utils.V("SELECT * FROM [dbo].[tbInspectionTypeFees] WHERE [FeeFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.InspectionTypeFees.Where(x => x.FeeFrequency == this.EntryID).Where(sqlFilter).ToListAsync<InspectionTypeFees>();
 #else
-				return DTO.InspectionTypeFees(await Utils.V("SELECT * FROM [dbo].[tbInspectionTypeFees] WHERE [FeeFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.InspectionTypeFees(await Utils.V("SELECT * FROM [dbo].[tbInspectionTypeFees] WHERE [FeeFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.InspectionTypeFeesFeeFrequencyFKs__;
@@ -854,14 +854,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				InvestmentReturnsFrequencyFKs__ = db.Investment.Where(x => x.ReturnsFrequency == this.EntryID).ToList<Investment>();
 #else
-				InvestmentReturnsFrequencyFKs__ = DTO.Investment(await Utils.V("SELECT * FROM [dbo].[tbInvestment] WHERE [ReturnsFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				InvestmentReturnsFrequencyFKs__ = DTO.Investment(await Utils.V("SELECT * FROM [dbo].[tbInvestment] WHERE [ReturnsFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.Investment.Where(x => x.ReturnsFrequency == this.EntryID).Where(sqlFilter).ToListAsync<Investment>();
 #else
-				return DTO.Investment(await Utils.V("SELECT * FROM [dbo].[tbInvestment] WHERE [ReturnsFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.Investment(await Utils.V("SELECT * FROM [dbo].[tbInvestment] WHERE [ReturnsFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.InvestmentReturnsFrequencyFKs__;
@@ -879,7 +879,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				InvoiceRecurringFrequencyFKs__ = db.Invoice.Where(x => x.RecurringFrequency == this.EntryID).ToList<Invoice>();
 #else
-				InvoiceRecurringFrequencyFKs__ = DTO.Invoice(await Utils.V("SELECT * FROM [dbo].[tbInvoice] WHERE [RecurringFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				InvoiceRecurringFrequencyFKs__ = DTO.Invoice(await Utils.V("SELECT * FROM [dbo].[tbInvoice] WHERE [RecurringFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			// Filtered results are always read fresh and are not stored.
@@ -887,7 +887,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK
 				return await db.Invoice.Where(x => x.RecurringFrequency == this.EntryID).Where(sqlFilter).ToListAsync<Invoice>();
 #else
-				return DTO.Invoice(await Utils.V("SELECT * FROM [dbo].[tbInvoice] WHERE [RecurringFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.Invoice(await Utils.V("SELECT * FROM [dbo].[tbInvoice] WHERE [RecurringFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.InvoiceRecurringFrequencyFKs__;
@@ -980,14 +980,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				JobAccountingTaxFeesBillingFrequencyFKs__ = db.JobAccountingTaxFees.Where(x => x.BillingFrequency == this.EntryID).ToList<JobAccountingTaxFees>();
 #else
-				JobAccountingTaxFeesBillingFrequencyFKs__ = DTO.JobAccountingTaxFees(await Utils.V("SELECT * FROM [dbo].[tbJobAccountingTaxFees] WHERE [BillingFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				JobAccountingTaxFeesBillingFrequencyFKs__ = DTO.JobAccountingTaxFees(await Utils.V("SELECT * FROM [dbo].[tbJobAccountingTaxFees] WHERE [BillingFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.JobAccountingTaxFees.Where(x => x.BillingFrequency == this.EntryID).Where(sqlFilter).ToListAsync<JobAccountingTaxFees>();
 #else
-				return DTO.JobAccountingTaxFees(await Utils.V("SELECT * FROM [dbo].[tbJobAccountingTaxFees] WHERE [BillingFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.JobAccountingTaxFees(await Utils.V("SELECT * FROM [dbo].[tbJobAccountingTaxFees] WHERE [BillingFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.JobAccountingTaxFeesBillingFrequencyFKs__;
@@ -1005,14 +1005,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				JobAuditFeesBillingFrequencyFKs__ = db.JobAuditFees.Where(x => x.BillingFrequency == this.EntryID).ToList<JobAuditFees>();
 #else
-				JobAuditFeesBillingFrequencyFKs__ = DTO.JobAuditFees(await Utils.V("SELECT * FROM [dbo].[tbJobAuditFees] WHERE [BillingFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				JobAuditFeesBillingFrequencyFKs__ = DTO.JobAuditFees(await Utils.V("SELECT * FROM [dbo].[tbJobAuditFees] WHERE [BillingFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.JobAuditFees.Where(x => x.BillingFrequency == this.EntryID).Where(sqlFilter).ToListAsync<JobAuditFees>();
 #else
-				return DTO.JobAuditFees(await Utils.V("SELECT * FROM [dbo].[tbJobAuditFees] WHERE [BillingFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.JobAuditFees(await Utils.V("SELECT * FROM [dbo].[tbJobAuditFees] WHERE [BillingFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.JobAuditFeesBillingFrequencyFKs__;
@@ -1030,14 +1030,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				JobLegalFeesBillingFrequencyFKs__ = db.JobLegalFees.Where(x => x.BillingFrequency == this.EntryID).ToList<JobLegalFees>();
 #else
-				JobLegalFeesBillingFrequencyFKs__ = DTO.JobLegalFees(await Utils.V("SELECT * FROM [dbo].[tbJobLegalFees] WHERE [BillingFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				JobLegalFeesBillingFrequencyFKs__ = DTO.JobLegalFees(await Utils.V("SELECT * FROM [dbo].[tbJobLegalFees] WHERE [BillingFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.JobLegalFees.Where(x => x.BillingFrequency == this.EntryID).Where(sqlFilter).ToListAsync<JobLegalFees>();
 #else
-				return DTO.JobLegalFees(await Utils.V("SELECT * FROM [dbo].[tbJobLegalFees] WHERE [BillingFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.JobLegalFees(await Utils.V("SELECT * FROM [dbo].[tbJobLegalFees] WHERE [BillingFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.JobLegalFeesBillingFrequencyFKs__;
@@ -1055,14 +1055,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				JobSoftwareDevelopmentFeesBillingFrequencyFKs__ = db.JobSoftwareDevelopmentFees.Where(x => x.BillingFrequency == this.EntryID).ToList<JobSoftwareDevelopmentFees>();
 #else
-				JobSoftwareDevelopmentFeesBillingFrequencyFKs__ = DTO.JobSoftwareDevelopmentFees(await Utils.V("SELECT * FROM [dbo].[tbJobSoftwareDevelopmentFees] WHERE [BillingFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				JobSoftwareDevelopmentFeesBillingFrequencyFKs__ = DTO.JobSoftwareDevelopmentFees(await Utils.V("SELECT * FROM [dbo].[tbJobSoftwareDevelopmentFees] WHERE [BillingFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.JobSoftwareDevelopmentFees.Where(x => x.BillingFrequency == this.EntryID).Where(sqlFilter).ToListAsync<JobSoftwareDevelopmentFees>();
 #else
-				return DTO.JobSoftwareDevelopmentFees(await Utils.V("SELECT * FROM [dbo].[tbJobSoftwareDevelopmentFees] WHERE [BillingFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.JobSoftwareDevelopmentFees(await Utils.V("SELECT * FROM [dbo].[tbJobSoftwareDevelopmentFees] WHERE [BillingFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.JobSoftwareDevelopmentFeesBillingFrequencyFKs__;
@@ -1130,14 +1130,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				LicensedActivityRateFeeFrequencyFKs__ = db.LicensedActivityRate.Where(x => x.FeeFrequency == this.EntryID).ToList<LicensedActivityRate>();
 #else
-				LicensedActivityRateFeeFrequencyFKs__ = DTO.LicensedActivityRate(await Utils.V("SELECT * FROM [dbo].[tbLicensedActivityRate] WHERE [FeeFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				LicensedActivityRateFeeFrequencyFKs__ = DTO.LicensedActivityRate(await Utils.V("SELECT * FROM [dbo].[tbLicensedActivityRate] WHERE [FeeFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.LicensedActivityRate.Where(x => x.FeeFrequency == this.EntryID).Where(sqlFilter).ToListAsync<LicensedActivityRate>();
 #else
-				return DTO.LicensedActivityRate(await Utils.V("SELECT * FROM [dbo].[tbLicensedActivityRate] WHERE [FeeFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.LicensedActivityRate(await Utils.V("SELECT * FROM [dbo].[tbLicensedActivityRate] WHERE [FeeFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.LicensedActivityRateFeeFrequencyFKs__;
@@ -1155,7 +1155,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				LoanRepaymentFrequencyFKs__ = db.Loan.Where(x => x.RepaymentFrequency == this.EntryID).ToList<Loan>();
 #else
-				LoanRepaymentFrequencyFKs__ = DTO.Loan(await Utils.V("SELECT * FROM [dbo].[tbLoan] WHERE [RepaymentFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				LoanRepaymentFrequencyFKs__ = DTO.Loan(await Utils.V("SELECT * FROM [dbo].[tbLoan] WHERE [RepaymentFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			// Filtered results are always read fresh and are not stored.
@@ -1163,7 +1163,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK
 				return await db.Loan.Where(x => x.RepaymentFrequency == this.EntryID).Where(sqlFilter).ToListAsync<Loan>();
 #else
-				return DTO.Loan(await Utils.V("SELECT * FROM [dbo].[tbLoan] WHERE [RepaymentFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.Loan(await Utils.V("SELECT * FROM [dbo].[tbLoan] WHERE [RepaymentFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.LoanRepaymentFrequencyFKs__;
@@ -1181,14 +1181,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				LucRateFrequencyFKs__ = db.LucRate.Where(x => x.Frequency == this.EntryID).ToList<LucRate>();
 #else
-				LucRateFrequencyFKs__ = DTO.LucRate(await Utils.V("SELECT * FROM [dbo].[tbLucRate] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				LucRateFrequencyFKs__ = DTO.LucRate(await Utils.V("SELECT * FROM [dbo].[tbLucRate] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.LucRate.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<LucRate>();
 #else
-				return DTO.LucRate(await Utils.V("SELECT * FROM [dbo].[tbLucRate] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.LucRate(await Utils.V("SELECT * FROM [dbo].[tbLucRate] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.LucRateFrequencyFKs__;
@@ -1206,14 +1206,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				MaintenanceScheduleMaintenanceFrequencyFKs__ = db.MaintenanceSchedule.Where(x => x.MaintenanceFrequency == this.EntryID).ToList<MaintenanceSchedule>();
 #else
-				MaintenanceScheduleMaintenanceFrequencyFKs__ = DTO.MaintenanceSchedule(await Utils.V("SELECT * FROM [dbo].[tbMaintenanceSchedule] WHERE [MaintenanceFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				MaintenanceScheduleMaintenanceFrequencyFKs__ = DTO.MaintenanceSchedule(await Utils.V("SELECT * FROM [dbo].[tbMaintenanceSchedule] WHERE [MaintenanceFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.MaintenanceSchedule.Where(x => x.MaintenanceFrequency == this.EntryID).Where(sqlFilter).ToListAsync<MaintenanceSchedule>();
 #else
-				return DTO.MaintenanceSchedule(await Utils.V("SELECT * FROM [dbo].[tbMaintenanceSchedule] WHERE [MaintenanceFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.MaintenanceSchedule(await Utils.V("SELECT * FROM [dbo].[tbMaintenanceSchedule] WHERE [MaintenanceFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.MaintenanceScheduleMaintenanceFrequencyFKs__;
@@ -1231,14 +1231,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				MeetingFrequencyFKs__ = db.Meeting.Where(x => x.Frequency == this.EntryID).ToList<Meeting>();
 #else
-				MeetingFrequencyFKs__ = DTO.Meeting(await Utils.V("SELECT * FROM [dbo].[tbMeeting] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				MeetingFrequencyFKs__ = DTO.Meeting(await Utils.V("SELECT * FROM [dbo].[tbMeeting] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.Meeting.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<Meeting>();
 #else
-				return DTO.Meeting(await Utils.V("SELECT * FROM [dbo].[tbMeeting] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.Meeting(await Utils.V("SELECT * FROM [dbo].[tbMeeting] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.MeetingFrequencyFKs__;
@@ -1256,14 +1256,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				MembershipCategoryMembershipFeeFrequencyFKs__ = db.MembershipCategory.Where(x => x.MembershipFeeFrequency == this.EntryID).ToList<MembershipCategory>();
 #else
-				MembershipCategoryMembershipFeeFrequencyFKs__ = DTO.MembershipCategory(await Utils.V("SELECT * FROM [dbo].[tbMembershipCategory] WHERE [MembershipFeeFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				MembershipCategoryMembershipFeeFrequencyFKs__ = DTO.MembershipCategory(await Utils.V("SELECT * FROM [dbo].[tbMembershipCategory] WHERE [MembershipFeeFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.MembershipCategory.Where(x => x.MembershipFeeFrequency == this.EntryID).Where(sqlFilter).ToListAsync<MembershipCategory>();
 #else
-				return DTO.MembershipCategory(await Utils.V("SELECT * FROM [dbo].[tbMembershipCategory] WHERE [MembershipFeeFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.MembershipCategory(await Utils.V("SELECT * FROM [dbo].[tbMembershipCategory] WHERE [MembershipFeeFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.MembershipCategoryMembershipFeeFrequencyFKs__;
@@ -1281,14 +1281,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				NewsLetterFrequencyFKs__ = db.NewsLetter.Where(x => x.Frequency == this.EntryID).ToList<NewsLetter>();
 #else
-				NewsLetterFrequencyFKs__ = DTO.NewsLetter(await Utils.V("SELECT * FROM [dbo].[tbNewsLetter] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				NewsLetterFrequencyFKs__ = DTO.NewsLetter(await Utils.V("SELECT * FROM [dbo].[tbNewsLetter] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.NewsLetter.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<NewsLetter>();
 #else
-				return DTO.NewsLetter(await Utils.V("SELECT * FROM [dbo].[tbNewsLetter] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.NewsLetter(await Utils.V("SELECT * FROM [dbo].[tbNewsLetter] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.NewsLetterFrequencyFKs__;
@@ -1331,14 +1331,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				PayGradeEntitlementFrequencyFKs__ = db.PayGradeEntitlement.Where(x => x.Frequency == this.EntryID).ToList<PayGradeEntitlement>();
 #else
-				PayGradeEntitlementFrequencyFKs__ = DTO.PayGradeEntitlement(await Utils.V("SELECT * FROM [dbo].[tbPayGradeEntitlement] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				PayGradeEntitlementFrequencyFKs__ = DTO.PayGradeEntitlement(await Utils.V("SELECT * FROM [dbo].[tbPayGradeEntitlement] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.PayGradeEntitlement.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<PayGradeEntitlement>();
 #else
-				return DTO.PayGradeEntitlement(await Utils.V("SELECT * FROM [dbo].[tbPayGradeEntitlement] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.PayGradeEntitlement(await Utils.V("SELECT * FROM [dbo].[tbPayGradeEntitlement] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.PayGradeEntitlementFrequencyFKs__;
@@ -1356,7 +1356,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				PayItemFrequencyFKs__ = db.PayItem.Where(x => x.Frequency == this.EntryID).ToList<PayItem>();
 #else
-				PayItemFrequencyFKs__ = DTO.PayItem(await Utils.V("SELECT * FROM [dbo].[tbPayItem] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				PayItemFrequencyFKs__ = DTO.PayItem(await Utils.V("SELECT * FROM [dbo].[tbPayItem] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			// Filtered results are always read fresh and are not stored.
@@ -1364,7 +1364,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK
 				return await db.PayItem.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<PayItem>();
 #else
-				return DTO.PayItem(await Utils.V("SELECT * FROM [dbo].[tbPayItem] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.PayItem(await Utils.V("SELECT * FROM [dbo].[tbPayItem] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.PayItemFrequencyFKs__;
@@ -1482,14 +1482,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				ProjectBillingFrequencyFKs__ = db.Project.Where(x => x.BillingFrequency == this.EntryID).ToList<Project>();
 #else
-				ProjectBillingFrequencyFKs__ = DTO.Project(await Utils.V("SELECT * FROM [dbo].[tbProject] WHERE [BillingFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				ProjectBillingFrequencyFKs__ = DTO.Project(await Utils.V("SELECT * FROM [dbo].[tbProject] WHERE [BillingFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.Project.Where(x => x.BillingFrequency == this.EntryID).Where(sqlFilter).ToListAsync<Project>();
 #else
-				return DTO.Project(await Utils.V("SELECT * FROM [dbo].[tbProject] WHERE [BillingFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.Project(await Utils.V("SELECT * FROM [dbo].[tbProject] WHERE [BillingFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.ProjectBillingFrequencyFKs__;
@@ -1507,14 +1507,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				ProjectReportCCReportingFrequencyFKs__ = db.ProjectReportCC.Where(x => x.ReportingFrequency == this.EntryID).ToList<ProjectReportCC>();
 #else
-				ProjectReportCCReportingFrequencyFKs__ = DTO.ProjectReportCC(await Utils.V("SELECT * FROM [dbo].[tbProjectReportCC] WHERE [ReportingFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				ProjectReportCCReportingFrequencyFKs__ = DTO.ProjectReportCC(await Utils.V("SELECT * FROM [dbo].[tbProjectReportCC] WHERE [ReportingFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.ProjectReportCC.Where(x => x.ReportingFrequency == this.EntryID).Where(sqlFilter).ToListAsync<ProjectReportCC>();
 #else
-				return DTO.ProjectReportCC(await Utils.V("SELECT * FROM [dbo].[tbProjectReportCC] WHERE [ReportingFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.ProjectReportCC(await Utils.V("SELECT * FROM [dbo].[tbProjectReportCC] WHERE [ReportingFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.ProjectReportCCReportingFrequencyFKs__;
@@ -1607,14 +1607,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				ScheduledPaymentsReminderFrequencyFKs__ = db.ScheduledPayments.Where(x => x.ReminderFrequency == this.EntryID).ToList<ScheduledPayments>();
 #else
-				ScheduledPaymentsReminderFrequencyFKs__ = DTO.ScheduledPayments(await Utils.V("SELECT * FROM [dbo].[tbScheduledPayments] WHERE [ReminderFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				ScheduledPaymentsReminderFrequencyFKs__ = DTO.ScheduledPayments(await Utils.V("SELECT * FROM [dbo].[tbScheduledPayments] WHERE [ReminderFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.ScheduledPayments.Where(x => x.ReminderFrequency == this.EntryID).Where(sqlFilter).ToListAsync<ScheduledPayments>();
 #else
-				return DTO.ScheduledPayments(await Utils.V("SELECT * FROM [dbo].[tbScheduledPayments] WHERE [ReminderFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.ScheduledPayments(await Utils.V("SELECT * FROM [dbo].[tbScheduledPayments] WHERE [ReminderFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.ScheduledPaymentsReminderFrequencyFKs__;
@@ -1632,14 +1632,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				ScheduledReportFrequencyFKs__ = db.ScheduledReport.Where(x => x.Frequency == this.EntryID).ToList<ScheduledReport>();
 #else
-				ScheduledReportFrequencyFKs__ = DTO.ScheduledReport(await Utils.V("SELECT * FROM [dbo].[tbScheduledReport] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				ScheduledReportFrequencyFKs__ = DTO.ScheduledReport(await Utils.V("SELECT * FROM [dbo].[tbScheduledReport] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.ScheduledReport.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<ScheduledReport>();
 #else
-				return DTO.ScheduledReport(await Utils.V("SELECT * FROM [dbo].[tbScheduledReport] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.ScheduledReport(await Utils.V("SELECT * FROM [dbo].[tbScheduledReport] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.ScheduledReportFrequencyFKs__;
@@ -1657,14 +1657,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				ScheduledTaskFrequencyFKs__ = db.ScheduledTask.Where(x => x.Frequency == this.EntryID).ToList<ScheduledTask>();
 #else
-				ScheduledTaskFrequencyFKs__ = DTO.ScheduledTask(await Utils.V("SELECT * FROM [dbo].[tbScheduledTask] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				ScheduledTaskFrequencyFKs__ = DTO.ScheduledTask(await Utils.V("SELECT * FROM [dbo].[tbScheduledTask] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.ScheduledTask.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<ScheduledTask>();
 #else
-				return DTO.ScheduledTask(await Utils.V("SELECT * FROM [dbo].[tbScheduledTask] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.ScheduledTask(await Utils.V("SELECT * FROM [dbo].[tbScheduledTask] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.ScheduledTaskFrequencyFKs__;
@@ -1707,14 +1707,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				StaffActivityReportFrequencyFKs__ = db.StaffActivityReport.Where(x => x.Frequency == this.EntryID).ToList<StaffActivityReport>();
 #else
-				StaffActivityReportFrequencyFKs__ = DTO.StaffActivityReport(await Utils.V("SELECT * FROM [dbo].[tbStaffActivityReport] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				StaffActivityReportFrequencyFKs__ = DTO.StaffActivityReport(await Utils.V("SELECT * FROM [dbo].[tbStaffActivityReport] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.StaffActivityReport.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<StaffActivityReport>();
 #else
-				return DTO.StaffActivityReport(await Utils.V("SELECT * FROM [dbo].[tbStaffActivityReport] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.StaffActivityReport(await Utils.V("SELECT * FROM [dbo].[tbStaffActivityReport] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.StaffActivityReportFrequencyFKs__;
@@ -1732,14 +1732,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				StaffLoanDetailRepmtFrequencyFKs__ = db.StaffLoanDetail.Where(x => x.RepmtFrequency == this.EntryID).ToList<StaffLoanDetail>();
 #else
-				StaffLoanDetailRepmtFrequencyFKs__ = DTO.StaffLoanDetail(await Utils.V("SELECT * FROM [dbo].[tbStaffLoanDetail] WHERE [RepmtFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				StaffLoanDetailRepmtFrequencyFKs__ = DTO.StaffLoanDetail(await Utils.V("SELECT * FROM [dbo].[tbStaffLoanDetail] WHERE [RepmtFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.StaffLoanDetail.Where(x => x.RepmtFrequency == this.EntryID).Where(sqlFilter).ToListAsync<StaffLoanDetail>();
 #else
-				return DTO.StaffLoanDetail(await Utils.V("SELECT * FROM [dbo].[tbStaffLoanDetail] WHERE [RepmtFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.StaffLoanDetail(await Utils.V("SELECT * FROM [dbo].[tbStaffLoanDetail] WHERE [RepmtFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.StaffLoanDetailRepmtFrequencyFKs__;
@@ -1757,14 +1757,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				StaffLoanRequestRepmtFrequencyFKs__ = db.StaffLoanRequest.Where(x => x.RepmtFrequency == this.EntryID).ToList<StaffLoanRequest>();
 #else
-				StaffLoanRequestRepmtFrequencyFKs__ = DTO.StaffLoanRequest(await Utils.V("SELECT * FROM [dbo].[tbStaffLoanRequest] WHERE [RepmtFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				StaffLoanRequestRepmtFrequencyFKs__ = DTO.StaffLoanRequest(await Utils.V("SELECT * FROM [dbo].[tbStaffLoanRequest] WHERE [RepmtFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.StaffLoanRequest.Where(x => x.RepmtFrequency == this.EntryID).Where(sqlFilter).ToListAsync<StaffLoanRequest>();
 #else
-				return DTO.StaffLoanRequest(await Utils.V("SELECT * FROM [dbo].[tbStaffLoanRequest] WHERE [RepmtFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.StaffLoanRequest(await Utils.V("SELECT * FROM [dbo].[tbStaffLoanRequest] WHERE [RepmtFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.StaffLoanRequestRepmtFrequencyFKs__;
@@ -1907,14 +1907,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				TaxTypePaymentFrequencyFKs__ = db.TaxType.Where(x => x.PaymentFrequency == this.EntryID).ToList<TaxType>();
 #else
-				TaxTypePaymentFrequencyFKs__ = DTO.TaxType(await Utils.V("SELECT * FROM [dbo].[tbTaxType] WHERE [PaymentFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				TaxTypePaymentFrequencyFKs__ = DTO.TaxType(await Utils.V("SELECT * FROM [dbo].[tbTaxType] WHERE [PaymentFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.TaxType.Where(x => x.PaymentFrequency == this.EntryID).Where(sqlFilter).ToListAsync<TaxType>();
 #else
-				return DTO.TaxType(await Utils.V("SELECT * FROM [dbo].[tbTaxType] WHERE [PaymentFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.TaxType(await Utils.V("SELECT * FROM [dbo].[tbTaxType] WHERE [PaymentFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.TaxTypePaymentFrequencyFKs__;
@@ -1983,14 +1983,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				VehicleInspectionFrequencyFrequencyFKs__ = db.VehicleInspectionFrequency.Where(x => x.Frequency == this.EntryID).ToList<VehicleInspectionFrequency>();
 #else
-				VehicleInspectionFrequencyFrequencyFKs__ = DTO.VehicleInspectionFrequency(await Utils.V("SELECT * FROM [dbo].[tbVehicleInspectionFrequency] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				VehicleInspectionFrequencyFrequencyFKs__ = DTO.VehicleInspectionFrequency(await Utils.V("SELECT * FROM [dbo].[tbVehicleInspectionFrequency] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.VehicleInspectionFrequency.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<VehicleInspectionFrequency>();
 #else
-				return DTO.VehicleInspectionFrequency(await Utils.V("SELECT * FROM [dbo].[tbVehicleInspectionFrequency] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.VehicleInspectionFrequency(await Utils.V("SELECT * FROM [dbo].[tbVehicleInspectionFrequency] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.VehicleInspectionFrequencyFrequencyFKs__;
@@ -2008,14 +2008,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				VehicleLicenseFeeFeeFrequencyFKs__ = db.VehicleLicenseFee.Where(x => x.FeeFrequency == this.EntryID).ToList<VehicleLicenseFee>();
 #else
-				VehicleLicenseFeeFeeFrequencyFKs__ = DTO.VehicleLicenseFee(await Utils.V("SELECT * FROM [dbo].[tbVehicleLicenseFee] WHERE [FeeFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				VehicleLicenseFeeFeeFrequencyFKs__ = DTO.VehicleLicenseFee(await Utils.V("SELECT * FROM [dbo].[tbVehicleLicenseFee] WHERE [FeeFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.VehicleLicenseFee.Where(x => x.FeeFrequency == this.EntryID).Where(sqlFilter).ToListAsync<VehicleLicenseFee>();
 #else
-				return DTO.VehicleLicenseFee(await Utils.V("SELECT * FROM [dbo].[tbVehicleLicenseFee] WHERE [FeeFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.VehicleLicenseFee(await Utils.V("SELECT * FROM [dbo].[tbVehicleLicenseFee] WHERE [FeeFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.VehicleLicenseFeeFeeFrequencyFKs__;
@@ -2083,14 +2083,14 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				VehicleRoadWorthinessFeeFeeFrequencyFKs__ = db.VehicleRoadWorthinessFee.Where(x => x.FeeFrequency == this.EntryID).ToList<VehicleRoadWorthinessFee>();
 #else
-				VehicleRoadWorthinessFeeFeeFrequencyFKs__ = DTO.VehicleRoadWorthinessFee(await Utils.V("SELECT * FROM [dbo].[tbVehicleRoadWorthinessFee] WHERE [FeeFrequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				VehicleRoadWorthinessFeeFeeFrequencyFKs__ = DTO.VehicleRoadWorthinessFee(await Utils.V("SELECT * FROM [dbo].[tbVehicleRoadWorthinessFee] WHERE [FeeFrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			if(!string.IsNullOrEmpty(sqlFilter))
 #if ENTITY_FRAMEWORK
 				return await db.VehicleRoadWorthinessFee.Where(x => x.FeeFrequency == this.EntryID).Where(sqlFilter).ToListAsync<VehicleRoadWorthinessFee>();
 #else
-				return DTO.VehicleRoadWorthinessFee(await Utils.V("SELECT * FROM [dbo].[tbVehicleRoadWorthinessFee] WHERE [FeeFrequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.VehicleRoadWorthinessFee(await Utils.V("SELECT * FROM [dbo].[tbVehicleRoadWorthinessFee] WHERE [FeeFrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			return this.VehicleRoadWorthinessFeeFeeFrequencyFKs__;
@@ -2184,7 +2184,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK // no DbContext (db) in this project: the rows are read with the DTO reader
 				WasteBillingRateFrequencyFKs__ = db.WasteBillingRate.Where(x => x.Frequency == this.EntryID).ToList<WasteBillingRate>();
 #else
-				WasteBillingRateFrequencyFKs__ = DTO.WasteBillingRate(await Utils.V("SELECT * FROM [dbo].[tbWasteBillingRate] WHERE [Frequency] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				WasteBillingRateFrequencyFKs__ = DTO.WasteBillingRate(await Utils.V("SELECT * FROM [dbo].[tbWasteBillingRate] WHERE [FrequencyFK] = @EntryID", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 
 			// Filtered results are always read fresh and are not stored.
@@ -2192,7 +2192,7 @@ namespace ErpWeb.Services.Models
 #if ENTITY_FRAMEWORK
 				return await db.WasteBillingRate.Where(x => x.Frequency == this.EntryID).Where(sqlFilter).ToListAsync<WasteBillingRate>();
 #else
-				return DTO.WasteBillingRate(await Utils.V("SELECT * FROM [dbo].[tbWasteBillingRate] WHERE [Frequency] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
+				return DTO.WasteBillingRate(await Utils.V("SELECT * FROM [dbo].[tbWasteBillingRate] WHERE [FrequencyFK] = @EntryID AND (" + sqlFilter + ")", new System.Data.SqlClient.SqlParameter("@EntryID", EntryID)));
 #endif
 			
 			// Returns the list cached on this instance. It never reflects database changes made

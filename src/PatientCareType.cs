@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
 
             ErpWeb.Services.MyCode.Data data = new ErpWeb.Services.MyCode.Data(System.Configuration.ConfigurationManager.ConnectionStrings["coconn"].ToString(), System.Configuration.ConfigurationManager.AppSettings["ApplicationName"]);
 
-            return await data.CoreData<PatientCare>("SELECT * FROM PatientCare WHERE ([PatientCareType]='" + this.EntryID + "') " + sqlFilter + "");
+            return await data.CoreData<PatientCare>("SELECT * FROM PatientCare WHERE ([PatientCareTypeFK]='" + this.EntryID + "') " + sqlFilter + "");
 
 
         }

@@ -51,49 +51,49 @@ namespace ErpWeb.Services.Models {
 		{
 
 			int id = this.EntryID;
-			return await DTO.EmploymentApplication("SELECT tbEmploymentApplication.* FROM dbo.tbEmploymentApplication WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.EmploymentApplication("SELECT tbEmploymentApplication.* FROM dbo.tbEmploymentApplication WHERE VacancyFK = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<VacancyAttachment>> VacancyAttachmentVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await DTO.VacancyAttachment("SELECT tbVacancyAttachment.* FROM dbo.tbVacancyAttachment WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.VacancyAttachment("SELECT tbVacancyAttachment.* FROM dbo.tbVacancyAttachment WHERE VacancyFK = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<VacancyExpertise>> VacancyExpertiseVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await DTO.VacancyExpertise("SELECT tbVacancyExpertise.* FROM dbo.tbVacancyExpertise WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.VacancyExpertise("SELECT tbVacancyExpertise.* FROM dbo.tbVacancyExpertise WHERE VacancyFK = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<Vacancylocation>> VacancylocationVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await DTO.Vacancylocation("SELECT tbVacancylocation.* FROM dbo.tbVacancylocation WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.Vacancylocation("SELECT tbVacancylocation.* FROM dbo.tbVacancylocation WHERE VacancyFK = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<VacancyProcessing>> VacancyProcessingVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await DTO.VacancyProcessing("SELECT tbVacancyProcessing.* FROM dbo.tbVacancyProcessing WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.VacancyProcessing("SELECT tbVacancyProcessing.* FROM dbo.tbVacancyProcessing WHERE VacancyFK = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<VacancyProcessingException>> VacancyProcessingExceptionVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await DTO.VacancyProcessingException("SELECT tbVacancyProcessingException.* FROM dbo.tbVacancyProcessingException WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.VacancyProcessingException("SELECT tbVacancyProcessingException.* FROM dbo.tbVacancyProcessingException WHERE VacancyFK = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<VacancyQualification>> VacancyQualificationVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await DTO.VacancyQualification("SELECT tbVacancyQualification.* FROM dbo.tbVacancyQualification WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.VacancyQualification("SELECT tbVacancyQualification.* FROM dbo.tbVacancyQualification WHERE VacancyFK = " + id.ToString() + sqlFilter);  
 		} 
 		public virtual async Task<ICollection<VacancyRecruited>> VacancyRecruitedVacancyFKs(string sqlFilter = "")
 		{
 
 			int id = this.EntryID;
-			return await DTO.VacancyRecruited("SELECT tbVacancyRecruited.* FROM dbo.tbVacancyRecruited WHERE Vacancy = " + id.ToString() + sqlFilter);  
+			return await DTO.VacancyRecruited("SELECT tbVacancyRecruited.* FROM dbo.tbVacancyRecruited WHERE VacancyFK = " + id.ToString() + sqlFilter);  
 		} 
 		[InverseProperty("VacancyCorporateOfficers")]
 		[ForeignKey("CorporateOfficer")]

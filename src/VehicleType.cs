@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Enumeration of <see cref = "Vehicle" />.</returns>
         public virtual async Task<ICollection<Vehicle>> VehicleVehicleTypeFKs(string sqlFilter = "")
         {
-            return await System.Threading.Tasks.Task.Run(() => DTO.Vehicle_X(new Vehicle()._SelectSQL + " WHERE dbo.tbVehicle.VehicleType = " + EntryID + sqlFilter)).ConfigureAwait(false);
+            return await System.Threading.Tasks.Task.Run(() => DTO.Vehicle_X(new Vehicle()._SelectSQL + " WHERE dbo.tbVehicle.VehicleTypeFK = " + EntryID + sqlFilter)).ConfigureAwait(false);
         }
 
         /// <summary>
@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Enumeration of <see cref = "VehicleClass" />.</returns>
         public virtual async Task<ICollection<VehicleClass>> VehicleClassVehicleTypeFKs(string sqlFilter = "")
         {
-            return await System.Threading.Tasks.Task.Run(() => DTO.VehicleClass_X(new VehicleClass()._SelectSQL + " WHERE dbo.tbVehicleClass.VehicleType = " + EntryID + sqlFilter)).ConfigureAwait(false);
+            return await System.Threading.Tasks.Task.Run(() => DTO.VehicleClass_X(new VehicleClass()._SelectSQL + " WHERE dbo.tbVehicleClass.VehicleTypeFK = " + EntryID + sqlFilter)).ConfigureAwait(false);
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

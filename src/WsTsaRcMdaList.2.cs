@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models {
             if(sqlFilter.Trim() != ""){
                 sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
-            var jc = await DTO.WsTsaRcNotifications("select * from [dbo].[tbWsTsaRcNotifications] where MdaRecipient=" + this.EntryID.ToString() + sqlFilter + "order by EntryId desc");
+            var jc = await DTO.WsTsaRcNotifications("select * from [dbo].[tbWsTsaRcNotifications] where MdaRecipientFK=" + this.EntryID.ToString() + sqlFilter + "order by EntryId desc");
             return jc;
         }
 
