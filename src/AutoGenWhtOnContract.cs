@@ -52,17 +52,17 @@ namespace ErpWeb.Services.Models
                 (ContractAwardedBy >= 1 ? "\"ContractAwardedBy\":\"" + (withParents == false? ContractAwardedBy.ToString() + "\"," : CustomerContractAwardedBy.ToStringUrlParameters(withParents) + ",") : "") +
                  
                 // 2. Values
-                "\"ContractName\":\"" + (string.IsNullOrEmpty(ContractName) ? "\"" : ContractName + "\",") +
+                "\"ContractName\":\"" + (string.IsNullOrEmpty(ContractName) ? "\"," : ContractName + "\",") +
                 (ContractTypeFK >= 1 ? "\"ContractTypeFK\":\"" + (withParents == false? ContractTypeFK.ToString() + "\"," : ContractTypeContractTypeFK.ToStringUrlParameters(withParents) + ",") : "") +
-                "\"ContractAmount\":\"" + (ContractAmount == null ? "\"" : ContractAmount.ToString() + "\",") +
-                "\"ContractPayment\":\"" + (ContractPayment == 0 ? "\"" : ContractPayment.ToString() + "\",") +
-                "\"WhtDeducted\":\"" + (WhtDeducted == null ? "\"" : WhtDeducted.ToString() + "\",") +
+                "\"ContractAmount\":\"" + (ContractAmount == null ? "\"," : ContractAmount.ToString() + "\",") +
+                "\"ContractPayment\":\"" + (ContractPayment == 0 ? "\"," : ContractPayment.ToString() + "\",") +
+                "\"WhtDeducted\":\"" + (WhtDeducted == null ? "\"," : WhtDeducted.ToString() + "\",") +
                 "\"ContractStartDate\":\"" + ContractStartDate.ToString() + "\"," +
-                "\"ContractEndDate\":\"" + (ContractEndDate == null ? "\"" : ContractEndDate.ToString() + "\",") +
-                "\"CreatedBy\":\"" + (CreatedBy == null ? "\"" : CreatedBy.ToString() + "\",") +
-                "\"CreatedOn\":\"" + (CreatedOn == null ? "\"" : CreatedOn.ToString() + "\",") +
-                "\"UpdatedBy\":\"" + (UpdatedBy == null ? "\"" : UpdatedBy.ToString() + "\",") +
-                "\"UpdatedOn\":\"" + (UpdatedOn == null ? "\"" : UpdatedOn.ToString() + "\",") +
+                "\"ContractEndDate\":\"" + (ContractEndDate == null ? "\"," : ContractEndDate.ToString() + "\",") +
+                "\"CreatedBy\":\"" + (CreatedBy == null ? "\"," : CreatedBy.ToString() + "\",") +
+                "\"CreatedOn\":\"" + (CreatedOn == null ? "\"," : CreatedOn.ToString() + "\",") +
+                "\"UpdatedBy\":\"" + (UpdatedBy == null ? "\"," : UpdatedBy.ToString() + "\",") +
+                "\"UpdatedOn\":\"" + (UpdatedOn == null ? "\"," : UpdatedOn.ToString() + "\",") +
                 "\"IsDeleted\":\"" + IsDeleted.ToString() + "\"," +
                 "\"SysRowVersion\":\"" + SysRowVersion.ToString() + "\"," +
                 "\"SysRef\":\"" + (string.IsNullOrEmpty(SysRef) ? "\"" : SysRef + "\",") +

@@ -110,18 +110,18 @@ namespace ErpWeb.Services.Models
 		{
 			// for urls that should not contain nulls
 			return "{" + 
-                (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString() + "") +
-                (CashFlowFK < 1 ? "" : withParents ? "\"CashFlowCashFlowFK\":" + CashFlowCashFlowFK.ToStringUrlParameters(withParents) + "" : "\"CashFlowFK\":" + CashFlowFK.ToString() + "") +
-                (CustomerMandateFK < 1 ? "" : withParents ? "\"CustomerMandateCustomerMandateFK\":" + CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + "" : "\"CustomerMandateFK\":" + CustomerMandateFK.ToString() + "") +
+                (EntryID < 1 ? "" : "\"EntryID\":" + EntryID.ToString() + ",") +
+                (CashFlowFK < 1 ? "" : withParents ? "\"CashFlowCashFlowFK\":" + CashFlowCashFlowFK.ToStringUrlParameters(withParents) + "," : "\"CashFlowFK\":" + CashFlowFK.ToString() + ",") +
+                (CustomerMandateFK < 1 ? "" : withParents ? "\"CustomerMandateCustomerMandateFK\":" + CustomerMandateCustomerMandateFK.ToStringUrlParameters(withParents) + "," : "\"CustomerMandateFK\":" + CustomerMandateFK.ToString() + ",") +
 				"\"DateConfirmed\":" + DateConfirmed.ToString() + "" +
-				(RequestedAmount == 0 ? "" : "\"RequestedAmount\":" + RequestedAmount.ToString() + "") +
-				(!CreatedBy.HasValue ? "" : "\"CreatedBy\":" + CreatedBy.ToString() + "") +
-				(!CreatedOn.HasValue ? "" : "\"CreatedOn\":" + CreatedOn.ToString() + "") +
-				(!UpdatedBy.HasValue ? "" : "\"UpdatedBy\":" + UpdatedBy.ToString() + "") +
-				(!UpdatedOn.HasValue ? "" : "\"UpdatedOn\":" + UpdatedOn.ToString() + "") +
-				"\"IsDeleted\":" + IsDeleted.ToString().ToLower() +
-				"\"SysRowVersion\":" + SysRowVersion.ToString() + "" +
-				(string.IsNullOrEmpty(SysRef) ? "" : "\"SysRef\":\"" + SysRef + "\"") +
+				(RequestedAmount == 0 ? "" : ",\"RequestedAmount\":" + RequestedAmount.ToString() + "") +
+				(!CreatedBy.HasValue ? "" : ",\"CreatedBy\":" + CreatedBy.ToString() + "") +
+				(!CreatedOn.HasValue ? "" : ",\"CreatedOn\":" + CreatedOn.ToString() + "") +
+				(!UpdatedBy.HasValue ? "" : ",\"UpdatedBy\":" + UpdatedBy.ToString() + "") +
+				(!UpdatedOn.HasValue ? "" : ",\"UpdatedOn\":" + UpdatedOn.ToString() + "") +
+				",\"IsDeleted\":" + IsDeleted.ToString().ToLower() +
+				",\"SysRowVersion\":" + SysRowVersion.ToString() + "" +
+				(string.IsNullOrEmpty(SysRef) ? "" : ",\"SysRef\":\"" + SysRef + "\"") +
 				"}";
 		}
 

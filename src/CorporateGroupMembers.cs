@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                     + ((CreatedOn == null) ? "\"CreatedOn\": null, " : "\"CreatedOn\": " + CreatedOn.ToString() + ", " )
                     + ((UpdatedBy == null) ? "\"UpdatedBy\": null, " : "\"UpdatedBy\": " + UpdatedBy.ToString() + ", " )
                     + ((UpdatedOn == null) ? "\"UpdatedOn\": null, " : "\"UpdatedOn\": " + UpdatedOn.ToString() + ", " )
-                    + "\"IsDeleted\": " + IsDeleted.ToString().ToLower()
+                    + "\"IsDeleted\": " + IsDeleted.ToString().ToLower() + ", "
                     + "\"SysRowVersion\": " + SysRowVersion.ToString() + ", "
                     + ((string.IsNullOrEmpty(SysRef)) ? "\"SysRef\": null " : "\"SysRef\": \"" + SysRef + "\" " )
                 + "}";

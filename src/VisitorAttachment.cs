@@ -93,20 +93,20 @@ public partial class VisitorAttachment
     {
         return ""
              + "{"
-            + (EntryID <= 0 ? "" : "\"EntryID\":" + this.EntryID.ToString() + "")
-            + (VisitorFK < 1 ? "" : "\"VisitorFK\":" + (withParents ? VisitorVisitorFK.ToStringUrlParameters(withParents) : this.VisitorFK.ToString() + ""))
+            + (EntryID <= 0 ? "" : "\"EntryID\":" + this.EntryID.ToString() + ",")
+            + (VisitorFK < 1 ? "" : "\"VisitorFK\":" + (withParents ? VisitorVisitorFK.ToStringUrlParameters(withParents) : this.VisitorFK.ToString() + "") + ",")
             + (string.IsNullOrEmpty(this.Filename) ? "\"Filename\":null" : "\"Filename\":\"" + this.Filename + "\"")
-            + (!this.FileSize.HasValue ? "\"FileSize\":null" : "\"FileSize\":" + this.FileSize.ToString() + "")
-            + (string.IsNullOrEmpty(this.MimeType) ? "\"MimeType\":null" : "\"MimeType\":\"" + this.MimeType + "\"")
-            + (string.IsNullOrEmpty(this.Notes) ? "" : "\"Notes\":\"" + this.Notes + "\"")
-            + (!this.AttachmentType.HasValue ? "" : "\"AttachmentType\":" + (withParents ? VisitorAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) : this.AttachmentType.ToString() + ""))
-            + (!this.CreatedBy.HasValue ? "" : "\"CreatedBy\":" + this.CreatedBy.ToString() + "")
-            + (!this.CreatedOn.HasValue ? "" : "\"CreatedOn\":" + this.CreatedOn.ToString() + "")
-            + (!this.UpdatedBy.HasValue ? "" : "\"UpdatedBy\":" + this.UpdatedBy.ToString() + "")
-            + (!this.UpdatedOn.HasValue ? "" : "\"UpdatedOn\":" + this.UpdatedOn.ToString() + "")
-            + "\"IsDeleted\":" + this.IsDeleted.ToString().ToLower()
-            + "\"SysRowVersion\":" + this.SysRowVersion + ""
-            + (string.IsNullOrEmpty(this.SysRef) ? "" : "\"SysRef\":\"" + this.SysRef + "\"")
+            + (!this.FileSize.HasValue ? ",\"FileSize\":null" : ",\"FileSize\":" + this.FileSize.ToString() + "")
+            + (string.IsNullOrEmpty(this.MimeType) ? ",\"MimeType\":null" : ",\"MimeType\":\"" + this.MimeType + "\"")
+            + (string.IsNullOrEmpty(this.Notes) ? "" : ",\"Notes\":\"" + this.Notes + "\"")
+            + (!this.AttachmentType.HasValue ? "" : ",\"AttachmentType\":" + (withParents ? VisitorAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) : this.AttachmentType.ToString() + ""))
+            + (!this.CreatedBy.HasValue ? "" : ",\"CreatedBy\":" + this.CreatedBy.ToString() + "")
+            + (!this.CreatedOn.HasValue ? "" : ",\"CreatedOn\":" + this.CreatedOn.ToString() + "")
+            + (!this.UpdatedBy.HasValue ? "" : ",\"UpdatedBy\":" + this.UpdatedBy.ToString() + "")
+            + (!this.UpdatedOn.HasValue ? "" : ",\"UpdatedOn\":" + this.UpdatedOn.ToString() + "")
+            + ",\"IsDeleted\":" + this.IsDeleted.ToString().ToLower()
+            + ",\"SysRowVersion\":" + this.SysRowVersion + ""
+            + (string.IsNullOrEmpty(this.SysRef) ? "" : ",\"SysRef\":\"" + this.SysRef + "\"")
             + "}"
             ;
     }
