@@ -114,12 +114,9 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringJson(bool withParents=true)
 		{
-			return ToStringUrlParameters(withParents)
-					.Replace(",\"","{\"")
-					.Replace("://","::/")
-					.Replace("=\"","\"=\"")
-					.Replace("&","\",")
-					.Replace("=","\":");
+			return "{\"" + ToStringUrlParameters(withParents).Substring(1)
+					.Replace("=","\":\"")
+					.Replace("&","\",\"") + "\"}";
 		}
 
 		public string ToStringUrlParameters(bool withParents=false)
