@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @executeType='FILTER_PAGINATED', @sqlParamsJSON='{" +
                 "\"jwtUserID\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "\""
                 + ",\"jwt\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +
-                ",\"search\":" + Utils.ReplaceQuote(Utils.valNull(search)) + "" +
+                ",\"search\":\"" + Utils.ReplaceQuote(search) + "\"" +
                 ",\"pageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 ",\"pageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @executeType='FILTER_PAGINATED', @sqlParamsJSON='{" +
                     "\"jwtUserID\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "\""
                     + ",\"jwt\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +
-                    ",\"search\":" + Utils.ReplaceQuote(Utils.valNull(search)) + "" +
+                    ",\"search\":\"" + Utils.ReplaceQuote(search) + "\"" +
                     ",\"filterToOneRecordId\":\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
 
@@ -165,7 +165,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @executeType='FILTER_PAGINATED', @sqlParamsJSON='{" +
                     "\"jwtUserID\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "\""
                     + ",\"jwt\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +
-                    ",\"search\":" + Utils.ReplaceQuote(Utils.valNull(search)) + "" +
+                    ",\"search\":\"" + Utils.ReplaceQuote(search) + "\"" +
                     ",\"filterToOneRecordId\":\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
 
@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @executeType='FILTER_PAGINATED', @sqlParamsJSON='{" +
                     "\"jwtUserID\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "\""
                     + ",\"jwt\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +
-                    ",\"search\":" + Utils.ReplaceQuote(Utils.valNull(search)) + "" +
+                    ",\"search\":\"" + Utils.ReplaceQuote(search) + "\"" +
                     ",\"currentRecordId\":\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             return "exec " + SysDataSP + " @executeType='FILTER_PAGINATED', @sqlParamsJSON='{" +
                     "\"jwtUserID\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "\""
                     + ",\"jwt\":\"" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "\"" +
-                    ",\"search\":" + Utils.ReplaceQuote(Utils.valNull(search)) + "" +
+                    ",\"search\":\"" + Utils.ReplaceQuote(search) + "\"" +
                     ",\"currentRecordId\":\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
     }

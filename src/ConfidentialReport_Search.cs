@@ -64,9 +64,9 @@ namespace ErpWeb.Services.Models
 				(!EntryID_2.HasValue ? "" : ",\"EntryID_2\":" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
 				(!TypeOfConfidentialReportFK_1.HasValue ? "" : ",\"TypeOfConfidentialReportFK_1\":" + ErpWeb.Services.MyCode.Utils.valNull(TypeOfConfidentialReportFK_1.ToString(), true)) +
 				(!TypeOfConfidentialReportFK_2.HasValue ? "" : ",\"TypeOfConfidentialReportFK_2\":" + ErpWeb.Services.MyCode.Utils.valNull(TypeOfConfidentialReportFK_2.ToString(), true)) +
-				(!ReportDate_1.HasValue ? "" : ",\"ReportDate_1\":" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(Utils.ToDateString(ReportDate_1)))) +
-				(!ReportDate_2.HasValue ? "" : ",\"ReportDate_2\":" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(Utils.ToDateString(ReportDate_2)))) +
-				(ipAddress_1 == null ? "" : ",\"ipAddress_1\":" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(ipAddress_1, false))) + "}'";
+				(!ReportDate_1.HasValue ? "" : ",\"ReportDate_1\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(Utils.ToDateString(ReportDate_1)) + "\"") +
+				(!ReportDate_2.HasValue ? "" : ",\"ReportDate_2\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(Utils.ToDateString(ReportDate_2)) + "\"") +
+				(ipAddress_1 == null ? "" : ",\"ipAddress_1\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ipAddress_1) + "\"") + "}'";
 		}
 	}
 

@@ -270,12 +270,12 @@ namespace ErpWeb.Services.Models
 				(ParentFK_2 == null ? "" : ", \"ParentFKlteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(ParentFK_2.ToString(),true))+
 				(ActionBy_1 == null ? "" : ", \"ActionBygteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(ActionBy_1.ToString(),true))+
 				(ActionBy_2 == null ? "" : ", \"ActionBylteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(ActionBy_2.ToString(),true))+
-				(ActionRequired_1 == null ? "" : ", \"ActionRequiredlike%\":" +  ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(ActionRequired_1,false)))+
+				(ActionRequired_1 == null ? "" : ", \"ActionRequiredlike%\":\"" +  ErpWeb.Services.MyCode.Utils.ReplaceQuote(ActionRequired_1) + "\"")+
 				(ExpectedDuration_1 == null ? "" : ", \"ExpectedDurationgteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(ExpectedDuration_1.ToString(),true))+
 				(ExpectedDuration_2 == null ? "" : ", \"ExpectedDurationlteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(ExpectedDuration_2.ToString(),true))+
 				(DurationUnit_1 == null ? "" : ", \"DurationUnitgteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(DurationUnit_1.ToString(),true))+
 				(DurationUnit_2 == null ? "" : ", \"DurationUnitlteq\":" +  ErpWeb.Services.MyCode.Utils.valNull(DurationUnit_2.ToString(),true))+
-				(SortOrder_1 == null ? "" : ", \"SortOrderlike%\":" +  ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.valNull(SortOrder_1,false)))+
+				(SortOrder_1 == null ? "" : ", \"SortOrderlike%\":\"" +  ErpWeb.Services.MyCode.Utils.ReplaceQuote(SortOrder_1) + "\"")+
 				(IsRequired_1 == null ? "" : ", \"IsRequired:\":" +  ErpWeb.Services.MyCode.Utils.valNull(IsRequired_1.ToString(),true)) + "}'";
         }
 		#endif
