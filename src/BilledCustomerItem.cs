@@ -23,23 +23,23 @@ namespace ErpWeb.Services.Models {
 		}
 
 		public static string ALL (string search = "", int pageNo = 1, int pageSize = 25) {
-			return "exec " + SysDataSP + " '{\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID,"0") + "\",\"Search\":\"" + Utils.valNull(search == null ? search : search.Replace("'", "''")) + "\",\"PageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"PageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " '{\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID,"0") + "\",\"Search\":\"" + Utils.ReplaceQuote(search) + "\",\"PageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"PageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 
 		public static string RowFirst (int id, string search = "") {
-			return "exec " + SysDataSP + " '{\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID,"0") + "\",\"Search\":\"" + Utils.valNull(search == null ? search : search.Replace("'", "''")) + "\",\"EntryID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " '{\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID,"0") + "\",\"Search\":\"" + Utils.ReplaceQuote(search) + "\",\"EntryID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		} // RowFirst
 
 		public static string RowLast (int id, string search = "") {
-			return "exec " + SysDataSP + " '{\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID,"0") + "\",\"Search\":\"" + Utils.valNull(search == null ? search : search.Replace("'", "''")) + "\",\"EntryID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " '{\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID,"0") + "\",\"Search\":\"" + Utils.ReplaceQuote(search) + "\",\"EntryID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		} // RowLast
 
 		public static string RowPrevious (int id, string search = "") {
-			return "exec " + SysDataSP + " '{\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID,"0") + "\",\"Search\":\"" + Utils.valNull(search == null ? search : search.Replace("'", "''")) + "\",\"EntryID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " '{\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID,"0") + "\",\"Search\":\"" + Utils.ReplaceQuote(search) + "\",\"EntryID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		} // RowPrevious
 
 		public static string RowNext (int id, string search = "") {
-			return "exec " + SysDataSP + " '{\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID,"0") + "\",\"Search\":\"" + Utils.valNull(search == null ? search : search.Replace("'", "''")) + "\",\"EntryID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "exec " + SysDataSP + " '{\"UserEntryID\":" + Utils.GetSessionValue(Sessions.UserEntryID,"0") + ",\"SessionID\":\"" + Utils.GetSessionValue(Sessions.SessionID,"0") + "\",\"Search\":\"" + Utils.ReplaceQuote(search) + "\",\"EntryID\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		} // RowNext
 
 		#endregion Helpers

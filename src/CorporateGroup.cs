@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
               + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
               + "\",Sys_Centre:\""
               + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-              + "\",search:\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\""
+              + "\",search:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\""
               + ",pageNo:\"" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\""
               + ",pageSize:\"" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
               + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
               + "\",Sys_Centre:\""
               + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-              + "\",search:\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\""
+              + "\",search:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\""
               + ",rowId:\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
         public static string RowLast(int id, string search = "")
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
               + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
               + "\",Sys_Centre:\""
               + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-              + "\",search:\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\""
+              + "\",search:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\""
               + ",rowId:\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
         public static string RowPrevious(int id, string search = "")
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
               + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
               + "\",Sys_Centre:\""
               + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-              + "\",search:\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\""
+              + "\",search:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\""
               + ",rowId:\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
         public static string RowNext(int id, string search = "")
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
               + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
               + "\",Sys_Centre:\""
               + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-              + "\",search:\"" + ErpWeb.Services.MyCode.Utils.valNull(search) + "\""
+              + "\",search:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\""
               + ",rowId:\"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"}'";
         }
         public int? BelongsTo { get; set; }

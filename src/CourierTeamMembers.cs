@@ -188,23 +188,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"PageNo\":" + pageNo.ToString(CultureInfo.InvariantCulture) + ",\"PageSize\":" + pageSize.ToString(CultureInfo.InvariantCulture) + "}')";
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + ReplaceQuote(search) + "\"" + ",\"PageNo\":" + pageNo.ToString(CultureInfo.InvariantCulture) + ",\"PageSize\":" + pageSize.ToString(CultureInfo.InvariantCulture) + "}')";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowFirst\":1,\"RowID\":" + id.ToString(CultureInfo.InvariantCulture) + "}')";
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + ReplaceQuote(search) + "\"" + ",\"RowFirst\":1,\"RowID\":" + id.ToString(CultureInfo.InvariantCulture) + "}')";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowLast\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture) + "}')";
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + ReplaceQuote(search) + "\"" + ",\"RowLast\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture) + "}')";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowPrevious\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture) + "}')";
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + ReplaceQuote(search) + "\"" + ",\"RowPrevious\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture) + "}')";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + valNull(search) + "\"" + ",\"RowNext\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture) + "}')";
+            return "select * from " + SysDataSP + "('{\"SessionUserID\":" + GetSessionValue(Sessions.UserEntryID, "0") + ", \"SessionID\":" + GetSessionValue(Sessions.SessionID, "0") + ",\"SearchString\":" + "\"" + ReplaceQuote(search) + "\"" + ",\"RowNext\":1" + ",\"RowID\":" + id.ToString(CultureInfo.InvariantCulture) + "}')";
         }
 
         #endregion

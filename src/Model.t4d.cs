@@ -123,23 +123,23 @@ namespace ErpWeb.Services.Models
 
 		// ALL records
 		#if REPEAT // built in LandSizeUnit.cs
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"PageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"RowsPerPage\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":\"" + G.ReplaceQuote(search) + "\"" + ",\"PageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"RowsPerPage\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'"; }
 		#endif
 
 		#if REPEAT // built in LandSizeUnit.cs
-		public static string RowFirst(int id, string search = ""){ return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_1\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowFirst(int id, string search = ""){ return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":\"" + G.ReplaceQuote(search) + "\"" + ",\"EntryID_1\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'"; }
 		#endif
 
 		#if REPEAT // built in LandSizeUnit.cs
-		public static string RowLast(int id, string search = ""){ return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_2\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowLast(int id, string search = ""){ return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":\"" + G.ReplaceQuote(search) + "\"" + ",\"EntryID_2\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'"; }
 		#endif
 
 		#if REPEAT // built in LandSizeUnit.cs
-		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_3\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":\"" + G.ReplaceQuote(search) + "\"" + ",\"EntryID_3\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'"; }
 		#endif
 
 		#if REPEAT // built in LandSizeUnit.cs
-		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_4\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":\"" + G.ReplaceQuote(search) + "\"" + ",\"EntryID_4\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'"; }
 		#endif
 
 	}
@@ -244,15 +244,15 @@ namespace ErpWeb.Services.Models
 		private Customer _CustomerSurveyorFK = null;
 
 		// ALL records
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"PageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"RowsPerPage\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":\"" + G.ReplaceQuote(search) + "\"" + ",\"PageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"RowsPerPage\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'"; }
 
-		public static string RowFirst(int id, string search = ""){ return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_1\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowFirst(int id, string search = ""){ return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":\"" + G.ReplaceQuote(search) + "\"" + ",\"EntryID_1\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'"; }
 
-		public static string RowLast(int id, string search = ""){ return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_2\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowLast(int id, string search = ""){ return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":\"" + G.ReplaceQuote(search) + "\"" + ",\"EntryID_2\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'"; }
 
-		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_3\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":\"" + G.ReplaceQuote(search) + "\"" + ",\"EntryID_3\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'"; }
 
-		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":" + G.valNull(search) + ",\"EntryID_4\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+		public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " @JSONData='{\"_Token\":\"SysData-ErpApp\",\"UserEntryID\":" + G.GetSessionValue(Sessions.UserEntryID, "NULL") + ",\"SessionID\":" + G.GetSessionValue(Sessions.SessionID, "NULL") + ",\"Search\":\"" + G.ReplaceQuote(search) + "\"" + ",\"EntryID_4\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'"; }
 
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public static string SysDataSP { get; set; }

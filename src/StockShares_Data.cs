@@ -151,23 +151,23 @@ namespace ErpWeb.Services.Models
         private Corporate field_CorporateExchangeFK;
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT * FROM [" + SysDataSP + "_ALL" + "]('[{\"ID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SID\":" + Utils.GetSessionValue(Sessions.SessionID) + ",\"EntityName\":\"" + Utils.valNull(search) + "\",\"CurrentPage\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"PageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}]')";
+            return "SELECT * FROM [" + SysDataSP + "_ALL" + "]('[{\"ID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SID\":" + Utils.GetSessionValue(Sessions.SessionID) + ",\"EntityName\":\"" + Utils.ReplaceQuote(search) + "\",\"CurrentPage\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",\"PageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}]')";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT * FROM [" + SysDataSP + "_ALL" + "]('[{\"ID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SID\":" + Utils.GetSessionValue(Sessions.SessionID) + ",\"EntityName\":\"" + Utils.valNull(search) + "\",\"FirstRow\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}]')";
+            return "SELECT * FROM [" + SysDataSP + "_ALL" + "]('[{\"ID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SID\":" + Utils.GetSessionValue(Sessions.SessionID) + ",\"EntityName\":\"" + Utils.ReplaceQuote(search) + "\",\"FirstRow\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}]')";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT * FROM [" + SysDataSP + "_ALL" + "]('[{\"ID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SID\":" + Utils.GetSessionValue(Sessions.SessionID) + ",\"EntityName\":\"" + Utils.valNull(search) + "\",\"LastRow\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}]')";
+            return "SELECT * FROM [" + SysDataSP + "_ALL" + "]('[{\"ID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SID\":" + Utils.GetSessionValue(Sessions.SessionID) + ",\"EntityName\":\"" + Utils.ReplaceQuote(search) + "\",\"LastRow\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}]')";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT * FROM [" + SysDataSP + "_ALL" + "]('[{\"ID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SID\":" + Utils.GetSessionValue(Sessions.SessionID) + ",\"EntityName\":\"" + Utils.valNull(search) + "\",\"PreviousRow\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}]')";
+            return "SELECT * FROM [" + SysDataSP + "_ALL" + "]('[{\"ID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SID\":" + Utils.GetSessionValue(Sessions.SessionID) + ",\"EntityName\":\"" + Utils.ReplaceQuote(search) + "\",\"PreviousRow\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}]')";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT * FROM [" + SysDataSP + "_ALL" + "]('[{\"ID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SID\":" + Utils.GetSessionValue(Sessions.SessionID) + ",\"EntityName\":\"" + Utils.valNull(search) + "\",\"NextRow\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}]')";
+            return "SELECT * FROM [" + SysDataSP + "_ALL" + "]('[{\"ID\":" + Utils.GetSessionValue(Sessions.UserEntryID) + ",\"SID\":" + Utils.GetSessionValue(Sessions.SessionID) + ",\"EntityName\":\"" + Utils.ReplaceQuote(search) + "\",\"NextRow\": " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}]')";
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public static string SysDataSP { get; set; }

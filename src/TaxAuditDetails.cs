@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
         {
             return
         @"exec " + SysDataSP + @" '{""IsValidSession"":""1"", ""UserEntr"": " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "00") + @", ""Sess"": " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "00") + @"}',
-			'{""SP"":""spTaxAuditDetails_X"", ""Search"":""" + MyCode.Utils.valNull(search) + @""", ""PageNo"":" + pageNo.ToString(CultureInfo.InvariantCulture) + @", ""PageSize"":" + pageSize.ToString(CultureInfo.InvariantCulture)
+			'{""SP"":""spTaxAuditDetails_X"", ""Search"":""" + MyCode.Utils.ReplaceQuote(search) + @""", ""PageNo"":" + pageNo.ToString(CultureInfo.InvariantCulture) + @", ""PageSize"":" + pageSize.ToString(CultureInfo.InvariantCulture) + @"}'"
                     ;
         }
 
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
         {
             return
         @"exec " + SysDataSP + @" '{""IsValidSession"":""1"", ""UserEntr"": " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "00") + @", ""Sess"": " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "00") + @"}',
-			'{""SP"":""spTaxAuditDetails_X"", ""Search"":""" + MyCode.Utils.valNull(search) + @""", ""EntryID"":""top1 where t0.ID < " + id.ToString(CultureInfo.InvariantCulture)
+			'{""SP"":""spTaxAuditDetails_X"", ""Search"":""" + MyCode.Utils.ReplaceQuote(search) + @""", ""EntryID"":""top1 where t0.ID < " + id.ToString(CultureInfo.InvariantCulture) + @"""}'"
                     ;
         }
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
         {
             return
         @"exec " + SysDataSP + @" '{""IsValidSession"":""1"", ""UserEntr"": " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "00") + @", ""Sess"": " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "00") + @"}',
-			'{""SP"":""spTaxAuditDetails_X"", ""Search"":""" + MyCode.Utils.valNull(search) + @""", ""EntryID"":""top1 where t0.ID > " + id.ToString(CultureInfo.InvariantCulture)
+			'{""SP"":""spTaxAuditDetails_X"", ""Search"":""" + MyCode.Utils.ReplaceQuote(search) + @""", ""EntryID"":""top1 where t0.ID > " + id.ToString(CultureInfo.InvariantCulture) + @"""}'"
                     ;
         }
 
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         {
             return
         @"exec " + SysDataSP + @" '{""IsValidSession"":""1"", ""UserEntr"": " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "00") + @", ""Sess"": " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "00") + @"}',
-			'{""SP"":""spTaxAuditDetails_X"", ""Search"":""" + MyCode.Utils.valNull(search) + @""", ""EntryID"":""top1 where t0.ID < " + id.ToString(CultureInfo.InvariantCulture)
+			'{""SP"":""spTaxAuditDetails_X"", ""Search"":""" + MyCode.Utils.ReplaceQuote(search) + @""", ""EntryID"":""top1 where t0.ID < " + id.ToString(CultureInfo.InvariantCulture) + @"""}'"
                     ;
         }
 
@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
         {
             return
         @"exec " + SysDataSP + @" '{""IsValidSession"":""1"", ""UserEntr"": " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "00") + @", ""Sess"": " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "00") + @"}',
-			'{""SP"":""spTaxAuditDetails_X"", ""Search"":""" + MyCode.Utils.valNull(search) + @""", ""EntryID"":""top1 where t0.ID > " + id.ToString(CultureInfo.InvariantCulture)
+			'{""SP"":""spTaxAuditDetails_X"", ""Search"":""" + MyCode.Utils.ReplaceQuote(search) + @""", ""EntryID"":""top1 where t0.ID > " + id.ToString(CultureInfo.InvariantCulture) + @"""}'"
                     ;
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

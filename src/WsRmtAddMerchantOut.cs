@@ -71,23 +71,23 @@ namespace ErpWeb.Services.Models
 
         static public string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "exec " + Q + " '{\"_type\":\"WsRmtAddMerchantOut\", \"_fn\":\"All\", \"UserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"" ) + ", \"SessionID\":" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"") + ", \"search\":" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", \"pageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", \"pageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";	
+			return "exec " + Q + " '{\"_type\":\"WsRmtAddMerchantOut\", \"_fn\":\"All\", \"UserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"" ) + ", \"SessionID\":" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"") + ", \"search\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\"" + ", \"pageNo\":" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", \"pageSize\":" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";	
 		}
 		static public string RowFirst(int id, string search = "")
 		{
-			return "exec " + Q + " '{\"_type\":\"WsRmtAddMerchantOut\", \"_fn\":\"RowFirst\", \"UserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"" ) + ", \"SessionID\":" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"") + ", \"search\":" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
+			return "exec " + Q + " '{\"_type\":\"WsRmtAddMerchantOut\", \"_fn\":\"RowFirst\", \"UserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"" ) + ", \"SessionID\":" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"") + ", \"search\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\"" + ", \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 		static public string RowLast(int id, string search = "")
 		{
-			return "exec " + Q + " '{\"_type\":\"WsRmtAddMerchantOut\", \"_fn\":\"RowLast\", \"UserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"" ) + ", \"SessionID\":" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"") + ", \"search\":" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
+			return "exec " + Q + " '{\"_type\":\"WsRmtAddMerchantOut\", \"_fn\":\"RowLast\", \"UserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"" ) + ", \"SessionID\":" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"") + ", \"search\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\"" + ", \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 		static public string RowPrevious(int id, string search = "")
 		{
-			return "exec " + Q + " '{\"_type\":\"WsRmtAddMerchantOut\", \"_fn\":\"RowPrevious\", \"UserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"" ) + ", \"SessionID\":" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"") + ", \"search\":" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
+			return "exec " + Q + " '{\"_type\":\"WsRmtAddMerchantOut\", \"_fn\":\"RowPrevious\", \"UserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"" ) + ", \"SessionID\":" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"") + ", \"search\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\"" + ", \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 		static public string RowNext(int id, string search = "")
 		{
-			return "exec " + Q + " '{\"_type\":\"WsRmtAddMerchantOut\", \"_fn\":\"RowNext\", \"UserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"" ) + ", \"SessionID\":" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"") + ", \"search\":" + ErpWeb.Services.MyCode.Utils.valNull(search) + ", \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
+			return "exec " + Q + " '{\"_type\":\"WsRmtAddMerchantOut\", \"_fn\":\"RowNext\", \"UserEntryID\":" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"" ) + ", \"SessionID\":" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"") + ", \"search\":\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(search) + "\"" + ", \"id\":" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "}'";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public int? CreatedBy { get; set; }

@@ -169,35 +169,35 @@ namespace ErpWeb.Services.Models
         {
           return @"exec " + SysDataSP + @" @DataRequestParams='{""User"":{""UserEntryID"": " + Utils.GetSessionValue(Sessions.UserEntryID, @"-1")
             + @",""SessionID"": """ + Utils.GetSessionValue(Sessions.SessionID, @"-1")
-            + @"""},""Request"":{""Search"": """ + Utils.valNull(search) + @""", ""PageNo"": " + @"" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", ""PageSize"": " + @"" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"}}'";
+            + @"""},""Request"":{""Search"": """ + Utils.ReplaceQuote(search) + @""", ""PageNo"": " + @"" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @", ""PageSize"": " + @"" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"}}'";
         }
 
         public static string RowFirst(int id, string search = @"")
         {
           return @"exec " + SysDataSP + @" @DataRequestParams='{""User"":{""UserEntryID"": " + Utils.GetSessionValue(Sessions.UserEntryID, @"-1")
             + @",""SessionID"": """ + Utils.GetSessionValue(Sessions.SessionID, @"-1")
-            + @"""},""Request"":{""Search"": """ + Utils.valNull(search) + @""", ""GetFirstEntryID"": " + @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"}}'";
+            + @"""},""Request"":{""Search"": """ + Utils.ReplaceQuote(search) + @""", ""GetFirstEntryID"": " + @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"}}'";
         }
 
         public static string RowLast(int id, string search = @"")
         {
           return @"exec " + SysDataSP + @" @DataRequestParams='{""User"":{""UserEntryID"": " + Utils.GetSessionValue(Sessions.UserEntryID, @"-1")
             + @",""SessionID"": """ + Utils.GetSessionValue(Sessions.SessionID, @"-1")
-            + @"""},""Request"":{""Search"": """ + Utils.valNull(search) + @""", ""GetLastEntryID"": " + @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"}}'";
+            + @"""},""Request"":{""Search"": """ + Utils.ReplaceQuote(search) + @""", ""GetLastEntryID"": " + @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"}}'";
         }
 
         public static string RowPrevious(int id, string search = @"")
         {
           return @"exec " + SysDataSP + @" @DataRequestParams='{""User"":{""UserEntryID"": " + Utils.GetSessionValue(Sessions.UserEntryID, @"-1")
             + @",""SessionID"": """ + Utils.GetSessionValue(Sessions.SessionID, @"-1")
-            + @"""},""Request"":{""Search"": """ + Utils.valNull(search) + @""", ""GetPrevEntryID"": " + @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"}}'";
+            + @"""},""Request"":{""Search"": """ + Utils.ReplaceQuote(search) + @""", ""GetPrevEntryID"": " + @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"}}'";
         }
 
         public static string RowNext(int id, string search = @"")
         {
           return @"exec " + SysDataSP + @" @DataRequestParams='{""User"":{""UserEntryID"": " + Utils.GetSessionValue(Sessions.UserEntryID, @"-1")
             + @",""SessionID"": """ + Utils.GetSessionValue(Sessions.SessionID, @"-1")
-            + @"""},""Request"":{""Search"": """ + Utils.valNull(search) + @""", ""GetNextEntryID"": " + @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"}}'";
+            + @"""},""Request"":{""Search"": """ + Utils.ReplaceQuote(search) + @""", ""GetNextEntryID"": " + @"" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"}}'";
         }
 
     }
