@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
                 + ",@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ",@Search=" + Utils.valNull(search)
-                + ",@PageIndex=-5," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ",@PageIndex=-5,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
                 + ",@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ",@Search=" + Utils.valNull(search)
-                + ",@PageIndex=-6," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ",@PageIndex=-6,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
                 + ",@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ",@Search=" + Utils.valNull(search)
-                + ",@PageIndex=-1," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ",@PageIndex=-1,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                 + ",@pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + ",@Search=" + Utils.valNull(search)
-                + ",@PageIndex=-2," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ",@PageIndex=-2,@EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }
 }

@@ -100,9 +100,9 @@ namespace ErpWeb.Services.Models
                 SysDataSP +
                 " @_EmployeeFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                 ", @_SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                ", " + Utils.valNull(search) +
-                ", " + pageNo.ToString(CultureInfo.InvariantCulture) +
-                ", " + pageSize.ToString(CultureInfo.InvariantCulture);
+                ", @Search=" + Utils.valNull(search) +
+                ", @PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
+                ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")

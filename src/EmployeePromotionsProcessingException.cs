@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "Exec " + SysDataSP + " @userEntryId=" + Utils.GetSessionValue(Sessions.UserEntryID, Utils.ZERO) + ", @sessionID=" + Utils.GetSessionValue(Sessions.SessionID, Utils.ZERO) + "," +
-                              " @search=" + Utils.valNull(search) + ", @pagingDescriptor=" + pageNo.ToString(CultureInfo.InvariantCulture) + "," + pageSize.ToString(CultureInfo.InvariantCulture);
+                              " @search=" + Utils.valNull(search) + ", @pagingDescriptor=" + pageNo.ToString(CultureInfo.InvariantCulture) + ", @PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")

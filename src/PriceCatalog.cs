@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>Returns string</returns>
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC spSearchAll " + SysDataSP + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + MyCode.Utils.valNull(search) + ", @CurrentEntryID=-1," + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC spSearchAll " + SysDataSP + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + MyCode.Utils.valNull(search) + ", @CurrentEntryID=-1, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		/// <summary>
 		/// Select Next Row, Containing With QueryString
@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>Returns string</returns>
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC spSearchAll " + SysDataSP + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + MyCode.Utils.valNull(search) + ", @CurrentEntryID=+1," + id.ToString(CultureInfo.InvariantCulture);
+			return "EXEC spSearchAll " + SysDataSP + ", @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1") + "', @Search=" + MyCode.Utils.valNull(search) + ", @CurrentEntryID=+1, @EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion
 		#endregion
