@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
 			return $"Exec {SysDataSP} " +
 						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
 						$"{MyCode.Utils.valNull(search)}, " +
-						$",{id.ToString(CultureInfo.InvariantCulture)}";
+						$"null,{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		/// <summary>Reads A single record that matches the specified criteria.</summary>
@@ -317,7 +317,7 @@ namespace ErpWeb.Services.Models
 			return $"Exec {SysDataSP} " +
 						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
 						$"{MyCode.Utils.valNull(search)}, " +
-						$",{id.ToString(CultureInfo.InvariantCulture)}";
+						$"null,{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		/// <summary>Reads A single record that matches the specified criteria.</summary>
@@ -329,7 +329,7 @@ namespace ErpWeb.Services.Models
 			return $"Exec {SysDataSP} " +
 						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
 						$"{MyCode.Utils.valNull(search)}, " +
-						$",{id.ToString(CultureInfo.InvariantCulture)}";
+						$"null,{id.ToString(CultureInfo.InvariantCulture)}";
 		}
 
 		/// <summary>Reads A single record that matches the specified criteria.</summary>
@@ -341,7 +341,7 @@ namespace ErpWeb.Services.Models
 			return $"Exec {SysDataSP} " +
 						$"{MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")}, {MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")}, " +
 						$"{MyCode.Utils.valNull(search)}, " +
-						$",{id.ToString(CultureInfo.InvariantCulture)}";
+						$"null,{id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         #endregion

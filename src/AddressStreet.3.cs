@@ -298,19 +298,19 @@ namespace ErpWeb.Services.Models
         }
         public static String RowFirst(int id, String search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",,,2," + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",null,null,2," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static String RowLast(int id, String search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",,,3," + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",null,null,3," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static String RowPrevious(int id, String search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",,,4," + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",null,null,4," + id.ToString(CultureInfo.InvariantCulture);
         }
         public static String RowNext(int id, String search = "")
         {
-            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",,,5," + id.ToString(CultureInfo.InvariantCulture);
+            return "exec " + SysDataSP + " " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "," + Utils.GetSessionValue(Sessions.SessionID, "0") + "," + Utils.valNull(search) + ",null,null,5," + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion "Stored Procedures"
         public int? AddressStreetFK { get; set; }

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
                       ", " + Utils.valNull(search)
-                      + ", "
+                      + ", null"
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
         }
@@ -128,8 +128,8 @@ namespace ErpWeb.Services.Models
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
                       ", " + Utils.valNull(search)
-                      + ", "
-                      + ", "
+                      + ", null"
+                      + ", null"
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
         }
@@ -138,9 +138,9 @@ namespace ErpWeb.Services.Models
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CauseOfDeath_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
                       ", " + Utils.valNull(search)
-                      + ", "
-                      + ", "
-                      + ", "
+                      + ", null"
+                      + ", null"
+                      + ", null"
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
         }

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CertificateType_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
                       ", " + Utils.valNull(search)
-                      + ", "
+                      + ", null"
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
         }
@@ -119,8 +119,8 @@ namespace ErpWeb.Services.Models
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CertificateType_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
                       ", " + Utils.valNull(search)
-                      + ", "
-                      + ", "
+                      + ", null"
+                      + ", null"
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
         }
@@ -129,9 +129,9 @@ namespace ErpWeb.Services.Models
             string sqlCommand = "EXECUTE " + SysDataSP + ".[CertificateType_ALL] " + Utils.GetSessionValue(Sessions.UserEntryID) + ", " + 
                 Utils.GetSessionValue(Sessions.SessionID) +
                       ", " + Utils.valNull(search)
-                      + ", "
-                      + ", "
-                      + ", "
+                      + ", null"
+                      + ", null"
+                      + ", null"
                       + ", " + id.ToString(CultureInfo.InvariantCulture);
             return sqlCommand;
         }

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search"></param>
         public static string RowFirst(int id, string search = "")
         {
-            return "exec " + DesktopIdle.SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", ," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + DesktopIdle.SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", null," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// This returns the last record before the Id provided
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search"></param>
         public static string RowLast(int id, string search = "")
         {
-            return "exec " + DesktopIdle.SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + ",-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + DesktopIdle.SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + "null,-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// This returns the first record before the Id provided
@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search"></param>
         public static string RowPrevious(int id, string search = "")
         {
-            return "exec " + DesktopIdle.SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + ",-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + DesktopIdle.SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + "null,-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// This returns the first record after the Id provided
@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
         /// <param name="search"></param>
         public static string RowNext(int id, string search = "")
         {
-            return "exec " + DesktopIdle.SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + "," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "exec " + DesktopIdle.SysDataSP + " '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + Utils.GetSessionValue(Sessions.SessionID) + "', " + Utils.valNull(search) + ", " + "null," + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public string _ModelName { get { return "DesktopIdle"; } }

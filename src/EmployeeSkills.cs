@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>An SQL procedure for this row.</returns>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
+			return $"set context_info {SysDataSP};exec dbo.usp_tbEmployeeSkills_ROW_Search " + Utils.GetSessionValue(Sessions.UserEntryID) + "," + Utils.GetSessionValue(Sessions.SessionID) + "," + Utils.valNull(search) + ",null," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); 
 		}
 
 		/// <summary>

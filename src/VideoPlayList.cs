@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return "EXEC " + SysDataSP + ".VideoPlayList " + Utils.GetSessionValue(Sessions.UserEntryID, "577658185") + "," + Utils.GetSessionValue(Sessions.SessionID, "577658185")
-                + (EntryID_1 == null ? "" : ",,16798," + Utils.valNull(EntryID_1.ToString(), true))
+                + (EntryID_1 == null ? "" : ",null,16798," + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
                 + (PlayListFK_1 == null ? "" : "," + Utils.valNull(PlayListFK_1.ToString(), true))
                 + (PlayListFK_2 == null ? "" : "," + Utils.valNull(PlayListFK_2.ToString(), true))

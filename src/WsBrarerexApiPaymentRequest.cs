@@ -278,13 +278,13 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
             => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},{pageNo.ToString(CultureInfo.InvariantCulture)},{pageSize.ToString(CultureInfo.InvariantCulture)}" ;
         public static string RowFirst(int id, string search = "")
-            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},,{id.ToString(CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},null,{id.ToString(CultureInfo.InvariantCulture)}";
         public static string RowLast(int id, string search = "")
-            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},,,{id.ToString(CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},null,null,{id.ToString(CultureInfo.InvariantCulture)}";
         public static string RowPrevious(int id, string search = "")
-            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},,,,{id.ToString(CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},null,null,null,{id.ToString(CultureInfo.InvariantCulture)}";
         public static string RowNext(int id, string search = "")
-            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},,,,,{id.ToString(CultureInfo.InvariantCulture)}";
+            => $"exec {SysDataSP} {Utils.GetSessionValue(Sessions.UserEntryID)},{Utils.GetSessionValue(Sessions.SessionID)},{Utils.valNull(search)},null,null,null,null,{id.ToString(CultureInfo.InvariantCulture)}";
 		#endregion // Table SPs
 	}  
 	
