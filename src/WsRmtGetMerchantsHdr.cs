@@ -20,8 +20,8 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "].syssps_CustomSearch " +
                                         "@pUserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", " +
-                                        "@pSessionID=`" + GetSessionValue(Sessions.SessionID) + "`" +
-                                        ", @pSearch=`" + valNull(search) + "`" +
+                                        "@pSessionID='" + GetSessionValue(Sessions.SessionID) + "'" +
+                                        ", @pSearch=" + valNull(search) +
                                         ", @pPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                                         ", @pPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -30,32 +30,32 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC [" + SysDataSP + "].syssps_CustomSearch " +
                                         "@pUserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", " +
-                                        "@pSessionID=`" + GetSessionValue(Sessions.SessionID) + "`" +
-                                        ", @pSearch=`" + valNull(search) + "`" +
+                                        "@pSessionID='" + GetSessionValue(Sessions.SessionID) + "'" +
+                                        ", @pSearch=" + valNull(search) +
                                         ", @pEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
             return "EXEC [" + SysDataSP + "].syssps_CustomSearch " +
                                         "@pUserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", " +
-                                        "@pSessionID=`" + GetSessionValue(Sessions.SessionID) + "`" +
-                                        ", @pSearch=`" + valNull(search) + "`" +
+                                        "@pSessionID='" + GetSessionValue(Sessions.SessionID) + "'" +
+                                        ", @pSearch=" + valNull(search) +
                                         ", @pLastID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
             return "EXEC [" + SysDataSP + "].syssps_CustomSearch " +
                                         "@pUserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", " +
-                                        "@pSessionID=`" + GetSessionValue(Sessions.SessionID) + "`" +
-                                        ", @pSearch=`" + valNull(search) + "`" +
+                                        "@pSessionID='" + GetSessionValue(Sessions.SessionID) + "'" +
+                                        ", @pSearch=" + valNull(search) +
                                         ", @pPreviousID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
             return "EXEC [" + SysDataSP + "].syssps_CustomSearch " +
                                         "@pUserEntryID=" + GetSessionValue(Sessions.UserEntryID) + ", " +
-                                        "@pSessionID=`" + GetSessionValue(Sessions.SessionID) + "`" +
-                                        ", @pSearch=`" + valNull(search) + "`" +
+                                        "@pSessionID='" + GetSessionValue(Sessions.SessionID) + "'" +
+                                        ", @pSearch=" + valNull(search) +
                                         ", @pNextID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
