@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 		public async static Task<List<NfcCollector>> NfcCollector(string PageNumber, string PageSize){
 			int p,s; if(PageNumber.ToLower() != "null" &&  !int.TryParse(PageNumber, out p) ){throw new Exception("PageNumber unable to convert string to integer, sql injection protection!");}
 		if(PageSize.ToLower() != "null" &&  !int.TryParse(PageSize, out s) ){throw new Exception("PageSize unable to convert string to integer, sql injection protection!");}
-			var utils = (Utils.V("SELECT * FROM NfcCollector WHERE QFilter=0 ORDER BY EntryID DESC OFFSET " + PageNumber + " ROWS FETCH NEXT " + PageSize + " ROWS ONLY") );
+			var utils = (Utils.V("SELECT * FROM NfcCollector WHERE QFilter=0 ORDER BY EntryID DESC OFFSET (" + PageNumber + " - 1) * " + PageSize + " ROWS FETCH NEXT " + PageSize + " ROWS ONLY") );
 			return DTO.NfcCollector(await utils);
 		}
         public async static Task<List<NfcCollector>> NfcCollector(string SearchQ, int PageNumber, int PageSize){
