@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
 # endregion
 
 # region "Class Search Stored Procedures"
-    private static string _SysDataSP = "[dbo].[EmployeeGuarantorAttachment_SYSDATA]"; 
+    private static string _SysDataSP = "EmployeeGuarantorAttachment_SYSDATA"; 
 
     public static string SysDataSP
     {

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
         [GenericCompare(CompareToPropertyName = "PatientFK_1", OperatorName = GenericCompareOperator.GreaterThanOrEqual, ErrorMessage = "End value must be greater than or equal to start value")]
         public int? PatientFK_2 { get; set; }
 
-        string _sysDataSP = "dbo.Medical_Search_DS";
+        string _sysDataSP = "Medical_Search_DS";
         public string SysDataSP
         {
             private get { return _sysDataSP; }

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(800)]
         public string Notes_2 { get; set; }
 
-        private string _SysDataSP = "dbo.spTaxNotice_X";
+        private string _SysDataSP = "spTaxNotice_X";
 
         public string SysDataSP
         {

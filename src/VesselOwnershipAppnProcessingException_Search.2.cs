@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
         [MaxLength(800)]
         public string ResolutionNotes_2 { get; set; }
 
-        private string sysDataSP = "dbo.[drpVesselOwnershipAppnProcessingException_List]";
+        private string sysDataSP = "drpVesselOwnershipAppnProcessingException_List";
         public string SysDataSP
         {
             private get { return sysDataSP; }

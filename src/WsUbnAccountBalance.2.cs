@@ -265,7 +265,7 @@ public static string SysDataSP { // Stored procedure used to retrieve general sy
   private get { return _SysDataSP; }
   set { _SysDataSP = value; }
   }
-private static string _SysDataSP = @"dbo.MyUser_sys_Data";
+private static string _SysDataSP = @"MyUser_sys_Data";
 #if REPEAT // built in WsUbnAccountBalance.cs
 public static string ALL(string search="", int pageNo=1, int pageSize=25)
     {
