@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             if (pretty == "") return null;
 
 
-            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("[dbo].[c_x_sp_t11_ClassAssignmentSubmittedAttachmentType]", pretty.Substring(2), sqlCmdKeyValue.Substring(5).Replace("\r\n", " "));
+            SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("[dbo].[c_x_sp_t11_ClassAssignmentSubmittedAttachmentType]", pretty.Substring(1), sqlCmdKeyValue.Substring(5).Replace("\r\n", " "));
 
             return DTO.ClassAssignmentSubmittedAttachmentType(dr);
 

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
             #endregion
             if (changes != "")
-                return DTO.SchoolFeesYear(await Utils.K(Resource1.SchoolFeesYear, changes.Substring(2), keys.Substring(5).Replace("School Fees Year Edited", Resource1.SchoolFeesYearEdited)));
+                return DTO.SchoolFeesYear(await Utils.K(Resource1.SchoolFeesYear, changes.Substring(1), keys.Substring(5).Replace("School Fees Year Edited", Resource1.SchoolFeesYearEdited)));
             return null;
         }
         public async static Task<int> Delete(SchoolFeesYear record)

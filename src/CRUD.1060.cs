@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
             INSERTFields = INSERTFields + ",RowVersion" + FLD;
 
             return DTO.HospitalManager(await Utils.I("Web_ERP_INSERT_HospitalManager",
-                VALUES.Substring(2),
+                VALUES.Substring(1),
                 INSERTVALUES.Substring(1),
                 INSERTFields.Substring(1),
                 Fields.Substring(5)));

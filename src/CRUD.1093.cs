@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 
 
             //Create post
-            SqlDataReader DR = await Utils.I("SPR_SchoolRating",fieldsPassedToFn.Substring(2),valuesPassedToFn.Substring(2),fieldsToUpdate.Substring(1),parameterPassedToFn.Substring(5).Replace(CultureInfo.InstalledUICulture.TextInfo.ListSeparator,Utils.token));
+            SqlDataReader DR = await Utils.I("SPR_SchoolRating",fieldsPassedToFn.Substring(1),valuesPassedToFn.Substring(2),fieldsToUpdate.Substring(1),parameterPassedToFn.Substring(5).Replace(CultureInfo.InstalledUICulture.TextInfo.ListSeparator,Utils.token));
             list =  DTO.SchoolRating(DR);
             return list;
         }

@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
                 //get data
 
                 var dr = await Utils.I("CrudAdd",
-                    fields2.Substring(1), values.Substring(1), edits.Substring(2), fields.Substring(5).Replace(
+                    fields2.Substring(1), values.Substring(1), edits.Substring(1), fields.Substring(5).Replace(
                     "@ns:", "@")); //proc param
 
                 s = DTO.VehicleDriver(dr);
@@ -294,7 +294,7 @@ namespace ErpWeb.Services.Models
                 {
                     //get data
                     var dr = await Utils.K("CrudSet",
-                        edits.Substring(2), // xedits param
+                        edits.Substring(1), // xedits param
                         fields.Substring(5).Replace("@ns:", "@")); //proc param
 
                     s = DTO.VehicleDriver(dr);

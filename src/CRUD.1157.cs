@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
             f = ""; chg += $",'{f}"; val += "[UpdatedOn],"; col += $",UpdatedOn='{f}";
             f = "True"; chg += $",'{f}"; val += "[IsDeleted],"; col += $",IsDeleted='{f}";
 
-            SDR = await Utils.I("pgProcessing", val.TrimEnd(',', ' '), chg.Substring(2), col.Substring(2), fld.Substring(5).Replace("1=1,", ""));
+            SDR = await Utils.I("pgProcessing", val.TrimEnd(',', ' '), chg.Substring(2), col.Substring(1), fld.Substring(5).Replace("1=1,", ""));
             return DTO.PgProcessing(SDR);
 
         }
@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             f = Utils.valNull(entry.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (f != Utils.valNull(tmp.IsDeleted.ToString(CultureInfo.InvariantCulture), true)) chg += $",IsDeleted='{f}";
 
             if (chg == "") return null;
-            return DTO.PgProcessing(await Utils.K("pgProcessing", chg.Substring(2), col.Substring(5).Replace("1=1,", "")));
+            return DTO.PgProcessing(await Utils.K("pgProcessing", chg.Substring(1), col.Substring(5).Replace("1=1,", "")));
 
         }
 

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
             WHERE = WHERE + " and IsDeleted = " + stringValue;
 
             SqlDataReader rd = await I("BillReminderCall",
-                            FIELDS.Substring(2),
+                            FIELDS.Substring(1),
                             OLDVALUE.Substring(2),
                             WHERE.Substring(2),
                             VALUE.Substring(5).Replace("null", "Default")

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
             var dr = await Utils.I(
                    global::A.OTWB.B(2334732),
-                      B.Substring(2),
+                      B.Substring(1),
                       F.Substring(1),
                       JH.Substring(2),
                       L.Substring(5).Replace("'NULL'", "NULL")

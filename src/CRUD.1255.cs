@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
             INSERT_VALUES += "|" + xy;
             INSERT_PAIRS += "|IsDeleted=" + xy;
 
-            SqlDataReader dr = await I("customer_bank_account_restricted", INSERT_KEYS.Substring(2), INSERT_VALUES.Substring(2), INSERT_PAIRS.Substring(2), PARAMS.Substring(5).Replace("NULL", ""));
+            SqlDataReader dr = await I("customer_bank_account_restricted", INSERT_KEYS.Substring(1), INSERT_VALUES.Substring(1), INSERT_PAIRS.Substring(1), PARAMS.Substring(5).Replace("NULL", ""));
             return DTO.CustomerBankAccountRestricted(dr);
         }
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
 
             if (X == "") return null;   // no updates
 
-            SqlDataReader dr = await K("customer_bank_account_restricted", X.Substring(2), Z.Substring(5).Replace("NULL", ""));
+            SqlDataReader dr = await K("customer_bank_account_restricted", X.Substring(1), Z.Substring(5).Replace("NULL", ""));
             return DTO.CustomerBankAccountRestricted(dr);
         }
 

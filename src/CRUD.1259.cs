@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models {
 			sReValue = valNull(oSocialMediaAccountDB.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
 			if (sValue != sReValue) sLogFields += ",IsDeleted|" + sValue;
 			if (sLogFields == "") return null;
-			var oSqlDataReader = await K("formerSocialMediaAccount", sLogFields.Substring(2), sLogValues.Substring(5).Replace("=NULL", "=NULL"));
+			var oSqlDataReader = await K("formerSocialMediaAccount", sLogFields.Substring(1), sLogValues.Substring(5).Replace("=NULL", "=NULL"));
 			List<SocialMediaAccount> oSocialMediaAccounts = DTO.SocialMediaAccount(oSqlDataReader);
 			return oSocialMediaAccounts;
 		}

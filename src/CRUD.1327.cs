@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
             voColumns = voColumns + ",IsDeleted";
             voVal = voVal + ",IsDeleted=" + vVal;
 
-            return DTO.ProbateAssetsMovableItems(await Utils.I("ProbateAssetsMovableItems", voColumns.Substring(2), voColVals.Substring(2), voVal.Substring(2), vCond.Substring(5).Replace("AND", "OR")));
+            return DTO.ProbateAssetsMovableItems(await Utils.I("ProbateAssetsMovableItems", voColumns.Substring(1), voColVals.Substring(2), voVal.Substring(2), vCond.Substring(5).Replace("AND", "OR")));
         }
         public async Task<List<ProbateAssetsMovableItems>> Update(ProbateAssetsMovableItems instance)
         {
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             if (vSet == "")
                 return null;
             else
-                return DTO.ProbateAssetsMovableItems(await Utils.K("ProbateAssetsMovableItems", vSet.Substring(2), vCond.Substring(5).Replace("AND", "OR")));
+                return DTO.ProbateAssetsMovableItems(await Utils.K("ProbateAssetsMovableItems", vSet.Substring(1), vCond.Substring(5).Replace("AND", "OR")));
         }
         public async Task<int> Delete(ProbateAssetsMovableItems instance)
         {

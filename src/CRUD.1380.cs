@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (log == "") return null;
             // The Substring calls rely on the guard above, which ensures log holds at least one
             // entry.
-            SqlDataReader dr = await Utils.K("s_StaffLoanRequestGuarantor_update_sql", log.Substring(2), almostSame.Substring(5).Replace("Edited", "-Record Edited"));
+            SqlDataReader dr = await Utils.K("s_StaffLoanRequestGuarantor_update_sql", log.Substring(1), almostSame.Substring(5).Replace("Edited", "-Record Edited"));
             return DTO.StaffLoanRequestGuarantor(dr);
         }
 

@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             Value = "0"; Values += "," + Value; Columns += ", [IsDeleted]"; Params += ", " + Value; 
             Value = "1"; Values += "," + Value; Columns += ", [IsActive]"; Params += ", " + Value; 
 
-            var DataReader = await MyCode.Utils.I("InsuranceSubscriptionBeneficiary", Columns.Substring(2), Values.Substring(2), Params.Substring(2), Conditions.Substring(5).Replace(", NULL", ", 0"));
+            var DataReader = await MyCode.Utils.I("InsuranceSubscriptionBeneficiary", Columns.Substring(2), Values.Substring(1), Params.Substring(2), Conditions.Substring(5).Replace(", NULL", ", 0"));
 
             return DTO.InsuranceSubscriptionBeneficiary(DataReader);
         }

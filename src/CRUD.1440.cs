@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 col_values += "," + s4;
                 col_values_sql += ",IS_DELETED=" + s4;
 
-                SqlDataReader result = await Utils.I("InsuranceBroker", col_names.Substring(2), col_values.Substring(2), col_values_sql.Substring(2), col_values_dbmon.Substring(5).Replace("'NULL'", "NULL"));
+                SqlDataReader result = await Utils.I("InsuranceBroker", col_names.Substring(1), col_values.Substring(1), col_values_sql.Substring(1), col_values_dbmon.Substring(5).Replace("'NULL'", "NULL"));
                 return DTO.InsuranceBroker(result);
             }
             catch
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
                 return null;
             else
             {
-                SqlDataReader result = await Utils.K("InsuranceBroker", updateText.Substring(2), updateText_sql.Substring(5).Replace("'NULL'", "NULL"));
+                SqlDataReader result = await Utils.K("InsuranceBroker", updateText.Substring(1), updateText_sql.Substring(5).Replace("'NULL'", "NULL"));
                 return DTO.InsuranceBroker(result);
             }
         }

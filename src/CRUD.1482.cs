@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
             columns += ",IsDeleted";
             sets = sets + ",`IsDeleted`=" + value;
 
-            var reader = await ErpWeb.Services.MyCode.Utils.I("tb_taxfilingpaymentsdetails", columns.Substring(2), values.Substring(2), sets.Substring(2), where.Substring(5).Replace("'NULL'", "NULL"));
+            var reader = await ErpWeb.Services.MyCode.Utils.I("tb_taxfilingpaymentsdetails", columns.Substring(1), values.Substring(1), sets.Substring(1), where.Substring(5).Replace("'NULL'", "NULL"));
 
             var result = DTO.TaxFilingPaymentsDetails(reader);
             return result;
@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
             // update
-            var reader = await ErpWeb.Services.MyCode.Utils.K("tb_taxfilingpaymentsdetails", sets.Substring(2), where.Substring(5).Replace("'NULL'", "NULL"));
+            var reader = await ErpWeb.Services.MyCode.Utils.K("tb_taxfilingpaymentsdetails", sets.Substring(1), where.Substring(5).Replace("'NULL'", "NULL"));
 
             var result = DTO.TaxFilingPaymentsDetails(reader);
             return result;

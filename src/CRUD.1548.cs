@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
             lcc = lcc + "," + v;
             ucc = ucc + ",IsDeleted= " + v;
 
-            var sqrdr = await MyCode.Utils.I("ApprovalType", n.Substring(2), lcc.Substring(2), ucc.Substring(2), f.Substring(5).Replace(" where ", ""));
+            var sqrdr = await MyCode.Utils.I("ApprovalType", n.Substring(1), lcc.Substring(1), ucc.Substring(1), f.Substring(5).Replace(" where ", ""));
             return DTO.ApprovalType(sqrdr);
         }
         public static async Task<List<ApprovalType>> Update_ApprovalType(ApprovalType C)
@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
                 //nothing to update.
                 return null;
             }
-            var sqrdr = await MyCode.Utils.K("ApprovalType", n.Substring(2), f.Substring(5).Replace(" where ", ""));
+            var sqrdr = await MyCode.Utils.K("ApprovalType", n.Substring(1), f.Substring(5).Replace(" where ", ""));
             return DTO.ApprovalType(sqrdr);
         }
         public static async Task<List<AppraisalPeriod>> AppraisalPeriod()

@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models
             AlsoVals2 += "," + valHolder2; VALUES += "|SysRowVersion:" + "GetDate()";
 
 
-            var reader = await Utils.I("tbBilledCustomerItemSchedule", VALUES2.Substring(1), AlsoVals2.Substring(1), VALUES.Substring(2), WhereVals.Substring(5).Replace("TBD", ""));
+            var reader = await Utils.I("tbBilledCustomerItemSchedule", VALUES2.Substring(1), AlsoVals2.Substring(1), VALUES.Substring(1), WhereVals.Substring(5).Replace("TBD", ""));
 
             return DTO.BilledCustomerItemSchedule(reader);
 

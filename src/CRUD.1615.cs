@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models {
             val = "null"; sValues = sValues + "," + val; sFields = sFields + ",UpdatedOn"; sSets = sSets + "," + "UpdatedOn = " + val;
             val = "0"; sValues = sValues + "," + val; sFields = sFields + ",IsDeleted"; sSets = sSets + "," + "IsDeleted = " + val;
 
-            var x = await Utils.I("HR.ChangeOfNameCorporateAttachmentType", sFields.Substring(1), sValues.Substring(1), sSets.Substring(2), sExec.Substring(5).Replace(",@", ", @"));
+            var x = await Utils.I("HR.ChangeOfNameCorporateAttachmentType", sFields.Substring(1), sValues.Substring(1), sSets.Substring(1), sExec.Substring(5).Replace(",@", ", @"));
             return DTO.ChangeOfNameCorporateAttachmentType(x);
         }
         public static async Task<List<ChangeOfNameCorporateAttachmentType>> ChangeOfNameCorporateAttachmentTypeEdit(ChangeOfNameCorporateAttachmentType obj) {
@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models {
             val = ErpWeb.Services.MyCode.Utils.valNull(obj.IsDeleted.ToString(CultureInfo.InvariantCulture), true); if (val != ErpWeb.Services.MyCode.Utils.valNull(oldData.IsDeleted.ToString(CultureInfo.InvariantCulture), true)) sSets = sSets + "," + "IsDeleted = " + val;
 
             if (sSets == "") return null;
-            var x = await Utils.K("HR.ChangeOfNameCorporateAttachmentType", sSets.Substring(2), sExec.Substring(1).Replace(",@", ", @"));
+            var x = await Utils.K("HR.ChangeOfNameCorporateAttachmentType", sSets.Substring(1), sExec.Substring(1).Replace(",@", ", @"));
             return DTO.ChangeOfNameCorporateAttachmentType(x);
         }
         public static async Task<int> ChangeOfNameCorporateAttachmentTypeDelete(ChangeOfNameCorporateAttachmentType obj) {

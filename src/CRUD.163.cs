@@ -321,7 +321,7 @@ namespace ErpWeb.Services.Models
             pvalues = pvalues + ",<" + p + ">";
 
 
-            var response = await Utils.I(global::A.OTWB.B(1490377) + rec.Oid, colms.Substring(2), pnames.Substring(2), pvalues.Substring(2), pnames.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            var response = await Utils.I(global::A.OTWB.B(1490377) + rec.Oid, colms.Substring(2), pnames.Substring(1), pvalues.Substring(1), pnames.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return (DTO.BankReconcilingItems(response));
 
         }
@@ -477,7 +477,7 @@ namespace ErpWeb.Services.Models
                 colmParamValues = colmParamValues + ",<" + p + ">";
             }
 
-            var response = await Utils.I(global::A.OTWB.B(1610948), colmNames.Substring(2), colmNamesParams.Substring(2), colmParamValues.Substring(2), colmNamesParams.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            var response = await Utils.I(global::A.OTWB.B(1610948), colmNames.Substring(2), colmNamesParams.Substring(1), colmParamValues.Substring(1), colmNamesParams.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
             return (DTO.BankReconciliation(response));
 
@@ -634,7 +634,7 @@ namespace ErpWeb.Services.Models
                 colmParamValues = colmParamValues + ",<" + p + ">";
             }
 
-            var response = await Utils.I(global::A.OTWB.B(1490013) + rec.Oid, colmNames.Substring(2), colmNamesParams.Substring(2), colmParamValues.Substring(2), colmNamesParams.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+            var response = await Utils.I(global::A.OTWB.B(1490013) + rec.Oid, colmNames.Substring(2), colmNamesParams.Substring(1), colmParamValues.Substring(1), colmNamesParams.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
             return (DTO.BankReconciliation(response));
 
         }

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             SqlFields += "," + sqlValue;
             sqlName = sqlName + ",ProceedingDate";
             Sqlinsert = Sqlinsert + ", ProceedingDate=" + sqlValue;
-            SqlDataReader objRd = await I(DataModels.TableNames.CourseProceedings, sqlName.Substring(2), SqlFields.Substring(2), Sqlinsert.Substring(2), sqlcreatedby.Substring(5).Replace(",#SessLine#", "")); return DTO.CourseProceedings(objRd);
+            SqlDataReader objRd = await I(DataModels.TableNames.CourseProceedings, sqlName.Substring(2), SqlFields.Substring(1), Sqlinsert.Substring(2), sqlcreatedby.Substring(5).Replace(",#SessLine#", "")); return DTO.CourseProceedings(objRd);
         }
 
         public static async Task<CourseAttendance> CourseAttendance(CourseAttendance item)

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
             SqlDataReader dr = await Utils.IU(alert.EntryID
                 ,"CustomerAlert"
-                , pn_uid.Substring(2) // removing , sign at the start
+                , pn_uid.Substring(1) // removing , sign at the start
                 , pv_uv.Substring(2) // removing , sign at the start
                 , pv_pmn.Substring(2) // removing , sign at the start
                 , pv_cc.Substring(5).Replace("=Not Selected", "=99999") // Removing , Substring

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
             V = "NULL"; P += "&deletedbycomment="+ V ; G +="\r\nDeletedByComment";
             PostData += "&data[0][deletedbycomment_s3]="+ V;
 
-            System.Data.SqlClient.SqlDataReader L1 = await Utils.I( "customerbankaccountbalance",G.Substring(2),P.Substring(2),PostData.Substring(2),S.Substring(5).Replace("and","AND"));
+            System.Data.SqlClient.SqlDataReader L1 = await Utils.I( "customerbankaccountbalance",G.Substring(2),P.Substring(1),PostData.Substring(2),S.Substring(5).Replace("and","AND"));
 
             List <Models.CustomerBankAccountBalance> l = DTO.CustomerBankAccountBalance(L1); 
             return l;

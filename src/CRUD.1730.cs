@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
             if (Info == "")
                 return null;
 
-            SqlDataReader dr = await K("EXEC EmployeeRelativesPost ", Info.Substring(2), ItemEdited.Substring(5).Replace("&#8594", "&#8592"));
+            SqlDataReader dr = await K("EXEC EmployeeRelativesPost ", Info.Substring(1), ItemEdited.Substring(5).Replace("&#8594", "&#8592"));
             return DTO.EmployeeRelatives(dr); // It returns the EmployeeRelatives updated
         }
 

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             dbwhere = dbwhere + optSep + cur1; 
             cur1 = valNull(data.FrequencyName);prev1 = valNull(v1.FrequencyName);if(cur1!=prev1)auditText = auditText + "|" + cur1;cur1 = valNull(data.UpdatedBy.ToString(), true);prev1 = valNull(v1.UpdatedBy.ToString(), true);if(cur1!=prev1)auditText = auditText + "|" + cur1;cur1 = valNull(ToDateString(data.UpdatedOn));prev1 = valNull(ToDateString(v1.UpdatedOn));if(cur1!=prev1)auditText = auditText + "|" + cur1;var obj1i = data.IsDeleted; 
             cur1 = valNull(obj1i.ToString(System.Globalization.CultureInfo.InvariantCulture), true);var obj2i = v1.IsDeleted;prev1 = valNull(obj2i.ToString(System.Globalization.CultureInfo.InvariantCulture), true);if(cur1!=prev1)auditText = auditText + "|" + cur1; 
-            if(auditText=="")return null;SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("Frequency", auditText.Substring(2),dbwhere.Substring(5).Replace("'['","[").Replace("]']","]"));
+            if(auditText=="")return null;SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("Frequency", auditText.Substring(1),dbwhere.Substring(5).Replace("'['","[").Replace("]']","]"));
             return DTO.Frequency(dr);
         }
         public async static Task<int> Delete(Frequency data)

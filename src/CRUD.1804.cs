@@ -161,7 +161,7 @@ public partial class CRUD
 				statements += "|IS_DELETED = " + newValue;
 			if (statements == "")
 				return null;
-			var rdr = await Utils.K("INVOICE_REQUEST_ATTACHMENT", statements.Substring(2), entryId.Substring(5).Replace("SingleQuotesExceptNull", "string"));
+			var rdr = await Utils.K("INVOICE_REQUEST_ATTACHMENT", statements.Substring(1), entryId.Substring(5).Replace("SingleQuotesExceptNull", "string"));
 			return DTO.InvoiceRequestAttachment(rdr);
 		}
 

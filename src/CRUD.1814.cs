@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             colValues = colValues + "'" + tempVal;
             CsvProps = CsvProps + ",IsPrivacyAccepted";
             colEdit = colEdit + ",\"IsPrivacyAccepted\":'" + tempVal;
-            SqlDataReader dr = await Utils.I("--you", CsvProps.Substring(1), colValues.Substring(2), colEdit.Substring(2), CsvVals.Substring(5).Replace("&quot;", "\""));
+            SqlDataReader dr = await Utils.I("--you", CsvProps.Substring(1), colValues.Substring(2), colEdit.Substring(1), CsvVals.Substring(5).Replace("&quot;", "\""));
             return DTO.IpList(dr);
         }
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader dr = await Utils.K("--you", CsvValues.Substring(2), colEdit.Substring(5).Replace("&quot;", "\""));
+                SqlDataReader dr = await Utils.K("--you", CsvValues.Substring(1), colEdit.Substring(5).Replace("&quot;", "\""));
                 return DTO.IpList(dr);
             }
         }

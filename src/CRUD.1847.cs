@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 Log = Log + "\r" + "IsDeleted" + "»" + NewValue;
 
             if (Log == "") return null;
-            return DTO.LicenseApplication(await Utils.K("LicenseApplication", Log.Substring(2), Values.Substring(2).Replace(Utils.SysRowVersionClause(),"")));
+            return DTO.LicenseApplication(await Utils.K("LicenseApplication", Log.Substring(1), Values.Substring(2).Replace(Utils.SysRowVersionClause(),"")));
         }
 
         public async static Task<int> Delete(LicenseApplication LicenseApplication)

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
 
 
-            SqlDataReader sqlDataReader = await Utils.I( "[LicenseApplicationAttachmentTypeCreate]",ColumnNames.Substring(2),ColumnValue.Substring(1),UpdateValues.Substring(2),WhereClause.Substring(5).Replace("EntryID", "[LicenseApplicationAttachmentType].EntryID"));
+            SqlDataReader sqlDataReader = await Utils.I( "[LicenseApplicationAttachmentTypeCreate]",ColumnNames.Substring(1),ColumnValue.Substring(1),UpdateValues.Substring(1),WhereClause.Substring(5).Replace("EntryID", "[LicenseApplicationAttachmentType].EntryID"));
 
 
             return DTO.LicenseApplicationAttachmentType(sqlDataReader);
@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                 return null;
             }
 
-            SqlDataReader sqlDataReader = await Utils.K( "[LicenseApplicationAttachmentType]", ColumnNames.Substring(2), ColumnValue.Substring(4).Replace("EntryID", "[LicenseApplicationAttachmentType].EntryID"));
+            SqlDataReader sqlDataReader = await Utils.K( "[LicenseApplicationAttachmentType]", ColumnNames.Substring(1), ColumnValue.Substring(4).Replace("EntryID", "[LicenseApplicationAttachmentType].EntryID"));
             return DTO.LicenseApplicationAttachmentType(sqlDataReader);
 
           

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 
             fieldValues = fieldValues + ",sP_NT0022=" + value;
 
-            var activity = await Utils.I("sssssssssssSISCD536_v2003222sssssssssssPrTabLicense_Revocationtsssss_wxsssssssSNssqxc22012020sssssssseco;NT003232dsssssisss`", fields.Substring(2), values.Substring(1), fieldValues.Substring(1), condition.Substring(5).Replace("dtot_t1001320152521201453", "nt_n0001320623"));
+            var activity = await Utils.I("sssssssssssSISCD536_v2003222sssssssssssPrTabLicense_Revocationtsssss_wxsssssssSNssqxc22012020sssssssseco;NT003232dsssssisss`", fields.Substring(1), values.Substring(1), fieldValues.Substring(1), condition.Substring(5).Replace("dtot_t1001320152521201453", "nt_n0001320623"));
 
             return DTO.LicensedActivity(activity);
         }

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
       B += "," + F;
       V += " ,[IsDeleted] = " + F;
 
-      SqlDataReader Rs = await Utils.I(global::A.OTWB.B(2735802), S.Substring(2), B.Substring(2), V.Substring(1), D.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
+      SqlDataReader Rs = await Utils.I(global::A.OTWB.B(2735802), S.Substring(1), B.Substring(1), V.Substring(1), D.Substring(5).Replace(global::A.OTWB.B(1492606), global::A.OTWB.B(1492621)));
 
       return DTO.LicensedActivityType(Rs);
     }

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
 			oldVal = Utils.valNull(oldObj.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
 			if (thisVal != oldVal) ChangedFields += (",[" + "IsDeleted" + "]" + thisVal);
 			if (ChangedFields == "") return null;
-			SqlDataReader SqlDR = await Utils.K("spa_BiometricIrisProcessing_Edit", ChangedFields.Substring(2), ChangedValues.Substring(5).Replace(",'", ","));
+			SqlDataReader SqlDR = await Utils.K("spa_BiometricIrisProcessing_Edit", ChangedFields.Substring(1), ChangedValues.Substring(5).Replace(",'", ","));
 
 			return DTO.BiometricIrisProcessing(SqlDR);
 		}

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
 
             if (JsonFields == "") return null;
 
-            var DR = await ERP.K(NoncorporateAttachment.PartialChange, JsonFields.Substring(2), CondtionFields.Substring(5).Replace(Tables.Version ,Tables.VersionAttendance));
+            var DR = await ERP.K(NoncorporateAttachment.PartialChange, JsonFields.Substring(1), CondtionFields.Substring(5).Replace(Tables.Version ,Tables.VersionAttendance));
             return DTO.NoncorporateAttachment(DR);
         }
 

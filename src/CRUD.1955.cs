@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
             r = Utils.valNull(o.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (l != r) set_clause += "," + "IsDeleted=" + Utils.valNull(n.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (set_clause == "") return null;
-            var dr = await Utils.K("Pensioner_Attachment", set_clause.Substring(2), where_clause.Substring(5).Replace("'null'", "Null"));
+            var dr = await Utils.K("Pensioner_Attachment", set_clause.Substring(1), where_clause.Substring(5).Replace("'null'", "Null"));
             return DTO.PensionerAttachment(dr);
         }
 

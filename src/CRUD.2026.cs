@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                 QryWhere += " AND UpdatedBy=" + StrTemp;
 
                 SqlDataReader oSqlDataReader = await
-                    Utils.I("SecurityTpe_Add", QryColumn.Substring(2), QryValues.Substring(2), QryWhere.Substring(2), QryValues1.Substring(5).Replace(",,", ",NULL,"));
+                    Utils.I("SecurityTpe_Add", QryColumn.Substring(1), QryValues.Substring(2), QryWhere.Substring(2), QryValues1.Substring(5).Replace(",,", ",NULL,"));
                 return DTO.SettlementType(oSqlDataReader);
             }
         }

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             SqlLogFldNames += @",""IsDeleted""" ; 
             SqlLogCQ += @",""IsDeleted""" + tempValue ; 
 
-            var dr = await Utils.I("dbo.[TruckRouting]", SqlLogFldNames.Substring(2), SqlLogOldValue.Substring(2), SqlLogCQ.Substring(2), SqlLogNewVal.Substring(5).Replace(@"','", @""",""" ));
+            var dr = await Utils.I("dbo.[TruckRouting]", SqlLogFldNames.Substring(1), SqlLogOldValue.Substring(2), SqlLogCQ.Substring(1), SqlLogNewVal.Substring(5).Replace(@"','", @""",""" ));
             return DTO.TruckRouting(dr); 
             
         }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
             if (SqlLogFldNames == "") return null;
 
-            var dr = await Utils.K("dbo.[TruckRouting]", SqlLogFldNames.Substring(2), SqlLogOldValue.Substring(5).Replace(@"','", @""",""" ));
+            var dr = await Utils.K("dbo.[TruckRouting]", SqlLogFldNames.Substring(1), SqlLogOldValue.Substring(5).Replace(@"','", @""",""" ));
             return DTO.TruckRouting(dr);
         }
 

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
 
             var _ = DTO.VatFilingAttachmentType(await Utils.I("VatFilingAttachmentType"
-                                , Columns.Substring(2), Values.Substring(2), msg.Substring(2), ColumnLocalLanguageName.Substring(7).Replace("\"", "\\\"")));
+                                , Columns.Substring(2), Values.Substring(2), msg.Substring(1), ColumnLocalLanguageName.Substring(7).Replace("\"", "\\\"")));
             return _;
         }
 
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 
 
             var _ = DTO.VatFilingAttachmentType(await Utils.K("VatFilingAttachmentType"
-                            , new_values.Substring(2), key.Substring(5).Replace("\"", "\\\"")));
+                            , new_values.Substring(1), key.Substring(5).Replace("\"", "\\\"")));
 
             return _;
         }

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
             else
             {
 
-                SqlDataReader dr = await Utils.K("vehicleaccidentreportattachmenttype", Logs.Substring(2), Where.Substring(1).Replace("\n", " and "));
+                SqlDataReader dr = await Utils.K("vehicleaccidentreportattachmenttype", Logs.Substring(1), Where.Substring(1).Replace("\n", " and "));
                 return DTO.VehicleAccidentReportAttachmentType(dr);
             }
         }

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             if (lvalue != rvalue) sql += ",[IsDeleted]:" + lvalue;
             return sql == ""
                 ? null
-                : DTO.VehicleOwnershipChangeProcessing(await Utils.K("disErpWeb_VehicleOwnershipChangeProcessingModify_BL27", sql.Substring(2), sqlBody.Substring(1).Replace("'", "''")));
+                : DTO.VehicleOwnershipChangeProcessing(await Utils.K("disErpWeb_VehicleOwnershipChangeProcessingModify_BL27", sql.Substring(1), sqlBody.Substring(1).Replace("'", "''")));
         }
 
         public static async Task<int> DeleteVehicleOwnershipChangeProcessing(VehicleOwnershipChangeProcessing pVehicleOwnershipChangeProcessing)

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
 			if (audit == "")
 				return null;
-			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("CaseFiling_Edit", audit.Substring(2), audX.Substring(5).Replace(",Y", ",1"));
+			SqlDataReader dr = await ErpWeb.Services.MyCode.Utils.K("CaseFiling_Edit", audit.Substring(1), audX.Substring(5).Replace(",Y", ",1"));
 			return DTO.CaseFiling(dr);			
 		}
 		public static async System.Threading.Tasks.Task<int> DeleteAsync(CaseFiling item)

@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
                 Names += ", IsDeleted";
                 Pairs = Pairs + "|IsDeleted|" + Val;
             }
-            SqlDataReader DR = await MyCode.Utils.I("sprCaseFilingAttachment", Names.Substring(2), Values.Substring(2), Pairs.Substring(2), SPParams.Substring(5).Replace(",", "|"));
+            SqlDataReader DR = await MyCode.Utils.I("sprCaseFilingAttachment", Names.Substring(2), Values.Substring(2), Pairs.Substring(1), SPParams.Substring(5).Replace(",", "|"));
             return DTO.CaseFilingAttachment(DR);
         }
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
 
             if (V1 == "") { return null; }
 
-            SqlDataReader DR = await MyCode.Utils.K("sprCaseFilingAttachment", V1.Substring(2), SPParams.Substring(1).Replace(",", "|"));
+            SqlDataReader DR = await MyCode.Utils.K("sprCaseFilingAttachment", V1.Substring(1), SPParams.Substring(1).Replace(",", "|"));
             return DTO.CaseFilingAttachment(DR);
         }
 

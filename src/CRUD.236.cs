@@ -64,9 +64,9 @@ namespace ErpWeb.Services.Models
             vals += ",IsDeleted=" + v;
 
             // cols and vals start with , and need trimming
-            s0 = s0.Substring(2);
-            cols = cols.Substring(2);
-            vals = vals.Substring(2);
+            s0 = s0.Substring(1);
+            cols = cols.Substring(1);
+            vals = vals.Substring(1);
 
             var s = await I("CaseRuling", cols, s0, vals, s1.Substring(5).Replace(" WHERE ", ""));
 

@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             }
             else
             {
-                SqlDataReader dr = await Utils.K("TodoGroup", U.Substring(2), SQLWHERE.Substring(5).Replace("'null'", "null"));
+                SqlDataReader dr = await Utils.K("TodoGroup", U.Substring(1), SQLWHERE.Substring(5).Replace("'null'", "null"));
                 return DTO.TodoGroup(dr);
             }
         }

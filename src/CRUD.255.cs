@@ -51,7 +51,7 @@ namespace ErpWeb.Services.Models
             QRY1 = QRY1 + ",IsDeleted ";
             Cols4 = Cols4 + ",IsDeleted " + "='" + Cols;
 
-            DR = await Utils.I(Resources.TableName.XWB("Q66UF5QBq9abwdbrB54mvIOqF1VU9AJawykQyHwNq7Q="), QRY1.Substring(1), Cols3.Substring(2), Cols4.Substring(1), Cols2.Substring(5).Replace(Resource.SinglequoteWrite, Resource.SinglequoteR));
+            DR = await Utils.I(Resources.TableName.XWB("Q66UF5QBq9abwdbrB54mvIOqF1VU9AJawykQyHwNq7Q="), QRY1.Substring(1), Cols3.Substring(1), Cols4.Substring(1), Cols2.Substring(5).Replace(Resource.SinglequoteWrite, Resource.SinglequoteR));
             return DTO.HospitalityType(DR);
         }
 

@@ -88,9 +88,9 @@ namespace ErpWeb.Services.Models {
       SBValuesNew = SBValuesNew + ",@new" + valueToAdd; SBColumns += ",IsDeleted";
       SqlDataReader SdrTodoRecurring = await I(
           "TodoRecurring",
-          SBColumns.Substring(2),
-          valOld.Substring(2),
-          SBValuesNew.Substring(2),
+          SBColumns.Substring(1),
+          valOld.Substring(1),
+          SBValuesNew.Substring(1),
           valNew.Substring(5).Replace(",", ",")
       );
       return DTO.TodoRecurring(SdrTodoRecurring);
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models {
       if (SBColumns == "") return null;
       SqlDataReader SdrTodoRecurring = await K(
           "TodoRecurring",
-          SBColumns.Substring(2),
+          SBColumns.Substring(1),
           SBValuesOld.Substring(5).Replace(",", ",")
       );
       return DTO.TodoRecurring(SdrTodoRecurring);

@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             var dr = await Utils.I("EntryID",
               Names.Substring(1)
             , colNames.Substring(1)
-            , Data.Substring(2)
+            , Data.Substring(1)
             , Values.Substring(5).Replace(",", " And "));
             return DTO.InvoiceItemsWithNoBidding(dr);
         }

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
             A2 = (A2 + ".") + v2;
             V += ",@IsDeleted";
             K = (K + ",IsDeleted=") + v2;
-            SqlDataReader reader = await MyCode.Utils.I("ClassRegistration", V.Substring(2), A2.Substring(2), K.Substring(2), A.Substring(5).Replace("'", ""));
+            SqlDataReader reader = await MyCode.Utils.I("ClassRegistration", V.Substring(1), A2.Substring(2), K.Substring(2), A.Substring(5).Replace("'", ""));
             List<ClassRegistration> list = DTO.ClassRegistration(reader);
             return list;
         }

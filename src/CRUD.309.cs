@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
                 fv += ",IsDeleted:" + strValue + "";
 
                 // Moment of truth!
-                SqlDataReader sqlDataReader = await Utils.I(@"_erp.proc_HotelRatingI", f.Substring(2), fvEncoded.Substring(2), fv.Substring(2), v.Substring(5).Replace(",", "<|,|>"));
+                SqlDataReader sqlDataReader = await Utils.I(@"_erp.proc_HotelRatingI", f.Substring(2), fvEncoded.Substring(2), fv.Substring(1), v.Substring(5).Replace(",", "<|,|>"));
 
                 return DTO.HotelRating(sqlDataReader);
             }

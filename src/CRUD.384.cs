@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             val = Utils.cISV + "";
             flds = flds + ",isdeleted"; pm = pm + ", " + val; audit = audit + "|isdeleted=" + val;
             //---
-            SqlDataReader drEntity = await Utils.I("T_SearchWarrantProcessingException", flds.Substring(1), pm.Substring(2), audit.Substring(2), vals.Substring(5).Replace("~/|/", "|"));
+            SqlDataReader drEntity = await Utils.I("T_SearchWarrantProcessingException", flds.Substring(1), pm.Substring(2), audit.Substring(1), vals.Substring(5).Replace("~/|/", "|"));
             return DTO.SearchWarrantProcessingException(drEntity);
         }
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             oldval = Utils.valNull(dataBeforeUpdate.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (val != oldval) flds = flds + "|isdeleted=" + val;
             if (flds == "") { return null; }
-            SqlDataReader drEntity = await Utils.K("T_SearchWarrantProcessingException", flds.Substring(2), vals.Substring(5).Replace("~/|/", "|"));
+            SqlDataReader drEntity = await Utils.K("T_SearchWarrantProcessingException", flds.Substring(1), vals.Substring(5).Replace("~/|/", "|"));
             return DTO.SearchWarrantProcessingException(drEntity);
         }
 

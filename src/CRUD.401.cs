@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             fi_p += ",[UpdatedOn]"; fi_v += "," + v; iv += "," + "UpdatedOn" + "=" + v;
             v = "'False'";
             fi_p += ",[IsDeleted]"; fi_v += "," + v; iv += "," + "IsDeleted" + "=" + v;
-            SqlDataReader o = await Utils.I("BilledVehicleAttachments", fi_p.Substring(1), fi_v.Substring(1), iv.Substring(2), p.Substring(5).Replace("SET ", ""));
+            SqlDataReader o = await Utils.I("BilledVehicleAttachments", fi_p.Substring(1), fi_v.Substring(1), iv.Substring(1), p.Substring(5).Replace("SET ", ""));
             List<BilledVehicleAttachment> l = DTO.BilledVehicleAttachment(o);
             return l;
         }

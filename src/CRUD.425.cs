@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                 if (cv != cv2) co += ",IsDeleted Old:" + cv;
 
                 if (co == "") return null;
-                SqlDataReader DR = await Utils.K("FacilityType", co.Substring(2), cn.Substring(1).Replace(",", ";;"));
+                SqlDataReader DR = await Utils.K("FacilityType", co.Substring(1), cn.Substring(1).Replace(",", ";;"));
                 return DTO.FacilityType(DR);
             }
             catch (Exception ex)

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 
                 SqlDataReader DR = await ErpWeb.Services.MyCode.Utils.I( "BillDetailsTax",
                     D_Insert.Substring(2),
-                    I_Insert.Substring(2),
+                    I_Insert.Substring(1),
                     D_Edit.Substring(2),
                     ValueDelimeter.Substring(5).Replace("NULL", "null"));
                 return DTO.BillDetailsTax(DR);

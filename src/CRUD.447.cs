@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
             Fields += ",IsDeleted";
             Values += "," + valStr;
 
-            var dt = await Utils.I("TaxClearanceProcessing", Fields.Substring(2), Values.Substring(2), Columns.Substring(2), UpdateConditions.Substring(3).Replace(" and TaxClearanceProcessing.SysRowVersion = @SysRowVersion_In", ""));
+            var dt = await Utils.I("TaxClearanceProcessing", Fields.Substring(1), Values.Substring(1), Columns.Substring(1), UpdateConditions.Substring(3).Replace(" and TaxClearanceProcessing.SysRowVersion = @SysRowVersion_In", ""));
 
             return DTO.TaxClearanceProcessing(dt);
         }

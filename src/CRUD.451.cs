@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models {
                 logger += ",IsDeleted= " + loggerValue;
 
             if (logger == "") return null;
-            return DTO.VerificationLog(await Utils.K("Sp_VerificationLog", logger.Substring(2), loggerColumn.Substring(5).Replace("=", "=N'")));
+            return DTO.VerificationLog(await Utils.K("Sp_VerificationLog", logger.Substring(1), loggerColumn.Substring(5).Replace("=", "=N'")));
         }
         public static async Task<int> PostDeletedVerificationLog(VerificationLog VerificationLog) {
             await BusinessLogic.ValidateBeforePost(VerificationLog, Utils.CrudAction.Delete);

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
             return DTO.AuditPlan(await Utils.I(
                 $"dbo.{nameof(AuditPlan)}",
-                    MyInsertCols.Substring(2),
+                    MyInsertCols.Substring(1),
                     MyInsertVals.Substring(2),
                     MyUpdate.Substring(2),
                     MyInsertKeys.Substring(5).Replace("=NULL", " IS NULL")
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 return DTO.AuditPlan(
                     await Utils.K(
                         $"dbo.{nameof(AuditPlan)}",
-                            MyUpdateCols.Substring(2),
+                            MyUpdateCols.Substring(1),
                             MyInsertKeys.Substring(5).Replace("=NULL", " IS NULL")
                     ));
         }

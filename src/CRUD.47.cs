@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             var _UpdatedOn = Constants.N; ObjectStr += "|" + _UpdatedOn; Fields += ", [UpdatedOn]"; tmpObjectStr += ", [UpdatedOn]" + Constants.C_CA + _UpdatedOn;
             var _IsDeleted = Constants.F; ObjectStr += "|" + _IsDeleted; Fields += ", [IsDeleted]"; tmpObjectStr += ", [IsDeleted]" + Constants.C_CA + _IsDeleted;
 
-            var reader = await Utils.I(Constants.Customer, Fields.Substring(2), ObjectStr.Substring(2), tmpObjectStr.Substring(2), Values.Substring(5).Replace(Constants.PLs, Constants.RPLs));
+            var reader = await Utils.I(Constants.Customer, Fields.Substring(2), ObjectStr.Substring(1), tmpObjectStr.Substring(2), Values.Substring(5).Replace(Constants.PLs, Constants.RPLs));
             return DTO.CustomerFullName(reader);
         }
         public static async Task<List<CustomerFullName>> EDIT(CustomerFullName OBJ)

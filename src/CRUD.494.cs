@@ -192,7 +192,7 @@ namespace ErpWeb.Services.Models
 
             if (Params == "") return null;
 
-            return DTO.CpDestination(await ErpWeb.Services.MyCode.Utils.K("cpDestination", Params.Substring(2), LOGWhere.Substring(5).Replace(" = ", " to ")));
+            return DTO.CpDestination(await ErpWeb.Services.MyCode.Utils.K("cpDestination", Params.Substring(1), LOGWhere.Substring(5).Replace(" = ", " to ")));
         }
 
 

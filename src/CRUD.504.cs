@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 				#endregion
 
                 if (B == "") return null;
-                SqlDataReader Z = await Utils.K("Cp_Vehicle", B.Substring(2), E.Substring(5).Replace("This", "Create"));
+                SqlDataReader Z = await Utils.K("Cp_Vehicle", B.Substring(1), E.Substring(5).Replace("This", "Create"));
                 D = DTO.CpVehicle(Z);
             }
 			catch (Exception ex)
@@ -234,7 +234,7 @@ namespace ErpWeb.Services.Models
 				B += ",[IsDeleted]";
 				H += ",@IsDeleted" + C;
 				#endregion
-				SqlDataReader Z = await Utils.I("Cp_Vehicle", B.Substring(1), G.Substring(1), H.Substring(2), E.Substring(5).Replace("This", "Create"));
+				SqlDataReader Z = await Utils.I("Cp_Vehicle", B.Substring(1), G.Substring(1), H.Substring(1), E.Substring(5).Replace("This", "Create"));
 				D = DTO.CpVehicle(Z);
 			}
 			catch (Exception ex)

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             C += @",IsDeleted";
             s += @",IsDeleted:" + F;
 
-            var x = await ErpWeb.Services.MyCode.Utils.I("ChatAttachment", C.Substring(1), V.Substring(1), s.Substring(2), K.Substring(5).Replace(@",updatedby:", ""));
+            var x = await ErpWeb.Services.MyCode.Utils.I("ChatAttachment", C.Substring(1), V.Substring(1), s.Substring(1), K.Substring(5).Replace(@",updatedby:", ""));
             var p = DTO.ChatAttachment(x);
 
             return p;

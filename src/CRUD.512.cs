@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             lcp += "," + lp;
             lf += "SysStatus,";
             lpp += "," + "0";
-            var dr = await ErpWeb.Services.MyCode.Utils.I("CRNoncorporateDrivingLicense", lf.TrimEnd(',', ' '), lcp.Substring(1), lpp.Substring(2), lv.Substring(5).Replace("=null", " IS NULL"));
+            var dr = await ErpWeb.Services.MyCode.Utils.I("CRNoncorporateDrivingLicense", lf.TrimEnd(',', ' '), lcp.Substring(1), lpp.Substring(1), lv.Substring(5).Replace("=null", " IS NULL"));
             return DTO.NoncorporateDrivingLicense(dr);
         }
     }

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
             List<DuplicatedCorporate> lObj = DTO.DuplicatedCorporate(
                 await MyCode.Utils.K("DuplicatedCorporate",
-                        filter.Substring(2),
+                        filter.Substring(1),
                         param.Substring(5).Replace("NULL", "null")));
             return lObj;
         }

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
 
             var newDT = await Utils.K(
                 "AllatiaSignatoryAddress",
-                logText.Substring(2),
+                logText.Substring(1),
                 entryID.Substring(5).Replace(@"'", @"''")
             );
 

@@ -33,7 +33,7 @@ namespace ErpWeb.Services.Models
             OV = Utils.valNull(prev.IsDeleted.ToString(CultureInfo.InvariantCulture), true);
             if (V != OV) SQL = SQL + ",IsDeleted:" + V;
             if (SQL == "") return null;
-            var dr = await Utils.K("Update", SQL.Substring(2), FIELDS.Substring(1).Replace("'", "\""));
+            var dr = await Utils.K("Update", SQL.Substring(1), FIELDS.Substring(1).Replace("'", "\""));
             return DTO.VesselMaterial(dr);
         }
         public static async Task<int> Delete(VesselMaterial Data)

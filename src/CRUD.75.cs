@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
             J = J + "," + F;
             C += ",IsDeleted";
             M = M + ",@IsDeleted" + F;
-            var R = await I("CourierCustomerAttachment", C.Substring(1), J.Substring(1), M.Substring(2), H.Substring(5).Replace(",", " AND "));
+            var R = await I("CourierCustomerAttachment", C.Substring(1), J.Substring(1), M.Substring(1), H.Substring(5).Replace(",", " AND "));
             return DTO.CourierCustomerAttachment(R);
         }
         public static async Task<List<CourierCustomerAttachment>> Update(CourierCustomerAttachment D)

@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
             PDM = valNull(BStore.IsDeleted.ToString(System.Globalization.CultureInfo.InvariantCulture), true);
             if (PDR != PDM) UpdQ += "," + @"IsDeleted=@pIsDeleted " + PDR;
             if (UpdQ == "") { return null; }
-            SqlDataReader SDRD = await K(@"ERP_BillingServiceRecurring", UpdQ.Substring(2), PV.Substring(5).Replace("VALUES", ""));
+            SqlDataReader SDRD = await K(@"ERP_BillingServiceRecurring", UpdQ.Substring(1), PV.Substring(5).Replace("VALUES", ""));
             return DTO.BillingServiceRecurring(SDRD);
         }
 

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             dtJson = dtJson + @",""IsDeleted"":";
             AstJson = AstJson + @",""IsDeleted"":""" + value;
 
-            var dr = await MyCode.Utils.I("usp_WsGlobalPayApi_iOne", dtJson.Substring(2), astJson.Substring(2), AstJson.Substring(2), ftJson.Substring(1).Replace(",", @""","""));
+            var dr = await MyCode.Utils.I("usp_WsGlobalPayApi_iOne", dtJson.Substring(1), astJson.Substring(2), AstJson.Substring(1), ftJson.Substring(1).Replace(",", @""","""));
             return DTO.WsGlobalPayApi(dr);
         }
 
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
 
             if (dtJson == "") return null;
 
-            var dr = await MyCode.Utils.K("usp_WsGlobalPayApi_iOne", dtJson.Substring(2), ftJson.Substring(5).Replace(",", @""","""));
+            var dr = await MyCode.Utils.K("usp_WsGlobalPayApi_iOne", dtJson.Substring(1), ftJson.Substring(5).Replace(",", @""","""));
             return DTO.WsGlobalPayApi(dr);
         }
 

@@ -343,7 +343,7 @@ namespace ErpWeb.Services.Models
             }
 
             SqlDataReader r = await MyCode.Utils.K(
-                "SpWsGlobalPayTrans", qry.Substring(2), q.Substring(5).Replace("@SysRowVersion =", "@McSysRowVersion ="));
+                "SpWsGlobalPayTrans", qry.Substring(1), q.Substring(5).Replace("@SysRowVersion =", "@McSysRowVersion ="));
             return DTO.WsGlobalPayTrans(r);
         }
 

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             
             //endregion End Pre-Post Validation
 
-            SqlDataReader reader = await Utils.I("tbWsElvedorGetAccountInOther", strFields.Substring(2), strValues.Substring(2), strUpdate.Substring(2), strWC.Substring(5).Replace("~A.OTWB(18", "~A.OTWB(19"));
+            SqlDataReader reader = await Utils.I("tbWsElvedorGetAccountInOther", strFields.Substring(1), strValues.Substring(2), strUpdate.Substring(2), strWC.Substring(5).Replace("~A.OTWB(18", "~A.OTWB(19"));
             return DTO.WsElvedorGetAccountInOther(reader);
         }
 

@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
             f = Utils.valNull(value.IcePaymentFK.ToString(), true); q1 += B(2226)+f; q2 += $",IcePaymentFK"; q3 += $",a.IcePaymentFK={f}";
 
             f = B(2068089);
-            var dr = await Utils.I(f, q2.Substring(2), q1.Substring(2), q3.Substring(2),f2.Substring(5).Replace(B(1492606),B(1492621)));
+            var dr = await Utils.I(f, q2.Substring(1), q1.Substring(2), q3.Substring(1),f2.Substring(5).Replace(B(1492606),B(1492621)));
 
             return DTO.WsWrittenPaymentTrans(dr);
         }

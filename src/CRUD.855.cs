@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             cols += $",SysRowVersion";
             vals += $",{v}";
             updt += global::A.OTWB.B(1492516) + v;
-            SqlDataReader sqlDataReader = await ErpWeb.Services.MyCode.Utils.I(global::A.OTWB.B(2085440), cols.Substring(2), vals.Substring(2), updt.Substring(2), cond.Substring(5).Replace("SysRowVersion=,", ""));
+            SqlDataReader sqlDataReader = await ErpWeb.Services.MyCode.Utils.I(global::A.OTWB.B(2085440), cols.Substring(1), vals.Substring(1), updt.Substring(2), cond.Substring(5).Replace("SysRowVersion=,", ""));
             return DTO.CacCompanyLienHolders(sqlDataReader);
 
         }

@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             ColumnListAudit = ColumnListAudit + "," + "[ItemCount] = " + Value;
             ValuesListAudit = ValuesListAudit + " and [ItemCount] = " + Value;
 
-            SqlDataReader dr = await Utils.I("JobSoftwareDevelopmentFees", ColumnList.Substring(1), ValuesList.Substring(1), ColumnListAudit.Substring(2), ValuesListAudit.Substring(5).Replace("NULL", "null"));
+            SqlDataReader dr = await Utils.I("JobSoftwareDevelopmentFees", ColumnList.Substring(1), ValuesList.Substring(1), ColumnListAudit.Substring(1), ValuesListAudit.Substring(5).Replace("NULL", "null"));
 
             return DTO.JobSoftwareDevelopmentFees(dr);
         }

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
             var dr = await ErpWeb.Services.MyCode.Utils.I(
                 "HQS.USR_Procurement_ContractAwardeePOST",
                 columns.Substring(2),
-                values.Substring(2),
+                values.Substring(1),
                 parameters.Substring(2),
                 filter.Substring(5).Replace("@IsDeleted = 0", "@IsDeleted = 1"));
             return DTO.ContractAwardee(dr);

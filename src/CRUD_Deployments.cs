@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             if (LogOperations == "")
                 return null;
             #endregion
-            SqlDataReader reader = await Utils.K("Operation", LogOperations.Substring(2), _SQLParametrs.Substring(5).Replace("'", "''"));
+            SqlDataReader reader = await Utils.K("Operation", LogOperations.Substring(1), _SQLParametrs.Substring(5).Replace("'", "''"));
             return DTO.Deployment(reader);
         }
 

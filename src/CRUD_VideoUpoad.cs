@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
             r += ",@IsDeleted";
             v = v + ",[IsDeleted]=" + t;
 
-            SqlDataReader i = await Utils.I("INSERT", r.Substring(2), u.Substring(1), v.Substring(1), s.Substring(1).Replace("@@IDENTITY;", ""));
+            SqlDataReader i = await Utils.I("INSERT", r.Substring(1), u.Substring(1), v.Substring(1), s.Substring(1).Replace("@@IDENTITY;", ""));
             return DTO.VideoUpoad(i);
         }
         #endregion

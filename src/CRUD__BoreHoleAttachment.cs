@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                 SqlDataReader DR;
 
                 DR = await Utils.K("spUpdateBoreHoleAttachment"
-                    , MyColumns.Substring(2)
+                    , MyColumns.Substring(1)
                     , MyeValue.Substring(5).Replace("<!comma!>", ",")
                 );
                 return DTO.BoreHoleAttachment(DR);

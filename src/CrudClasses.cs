@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
             queryFields = queryFields + ",isDeleted";
             queryValues = queryValues + ",isDeleted:" + field;
 
-            SqlDataReader sqlDataReader = await Utils.I("detentionRequest", queryFields.Substring(1), queryValueList.Substring(2), queryValues.Substring(2), queryParentKeys.Substring(5).Replace("NV.X2.BC.X", "\""));
+            SqlDataReader sqlDataReader = await Utils.I("detentionRequest", queryFields.Substring(1), queryValueList.Substring(2), queryValues.Substring(1), queryParentKeys.Substring(5).Replace("NV.X2.BC.X", "\""));
 
             return DTO.DetentionRequest(sqlDataReader);
 

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             values = values + ", " + V;
             JS_Insert = JS_Insert + "&IsDeleted=" + V;
 
-            var reader = await MyCode.Utils.I("ProjectReportingAttachment", fields.Substring(2), values.Substring(2), JS_Insert.Substring(2), keys.Substring(5).Replace(" = ", "="));
+            var reader = await MyCode.Utils.I("ProjectReportingAttachment", fields.Substring(2), values.Substring(2), JS_Insert.Substring(1), keys.Substring(5).Replace(" = ", "="));
             return DTO.ProjectReportingAttachment(reader);
         }
 
