@@ -68,19 +68,19 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)})"; }
+        { return $"SELECT * FROM [{SysDataSP.Replace(".", "].[")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)})"; }
 
         public static string RowFirst(int id, string search = "")
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -11, {id.ToString(CultureInfo.InvariantCulture)})"; }
+        { return $"SELECT * FROM [{SysDataSP.Replace(".", "].[")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -11, {id.ToString(CultureInfo.InvariantCulture)})"; }
 
         public static string RowLast(int id, string search = "")
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -12, {id.ToString(CultureInfo.InvariantCulture)})"; }
+        { return $"SELECT * FROM [{SysDataSP.Replace(".", "].[")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -12, {id.ToString(CultureInfo.InvariantCulture)})"; }
 
         public static string RowPrevious(int id, string search = "")
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -19, {id.ToString(CultureInfo.InvariantCulture)})"; }
+        { return $"SELECT * FROM [{SysDataSP.Replace(".", "].[")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -19, {id.ToString(CultureInfo.InvariantCulture)})"; }
 
         public static string RowNext(int id, string search = "")
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -22, {id.ToString(CultureInfo.InvariantCulture)})"; }
+        { return $"SELECT * FROM [{SysDataSP.Replace(".", "].[")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -22, {id.ToString(CultureInfo.InvariantCulture)})"; }
         public int AffidavitAttachmentTypeID { get; set; }
         public int? CreatedBy { get; set; }
         public DateTime? CreatedOn { get; set; }
@@ -107,7 +107,7 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         public string Search()
         {
             string strSql =
-                $"SELECT * FROM [{(SysDataSP ?? "").Replace("]", "]]")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}'" +
+                $"SELECT * FROM [{(SysDataSP ?? "").Replace("]", "]]").Replace(".", "].[")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}'" +
                 (EntryID_1.HasValue ? ", " + Utils.valNull(EntryID_1.ToString(), true) : "") +
                 (EntryID_2.HasValue ? ", " + Utils.valNull(EntryID_2.ToString(), true) : "") +
                 (DivorceAttachmentTypeName_1 == null ? "" : ", " + Utils.valNull(DivorceAttachmentTypeName_1, false)) +

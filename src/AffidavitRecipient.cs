@@ -119,19 +119,19 @@ $"&UpdatedOn={(UpdatedOn == null ? "" : "" + $"{UpdatedOn}" + "")}" +
         public virtual CorporateLocation CorporateLocationCorporateLocationFK { get { return CorporateLocationFK == null ? null : _corporateLocation ?? (_corporateLocation = DTO.CorporateLocation_X(@"SELECT * FROM tbCorporateLocation WHERE EntryID=" + CorporateLocationFK).FirstOrDefault()); } }
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)})"; }
+        { return $"SELECT * FROM [{SysDataSP.Replace(".", "].[")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, {pageNo.ToString(CultureInfo.InvariantCulture)}, {pageSize.ToString(CultureInfo.InvariantCulture)})"; }
 
         public static string RowFirst(int id, string search = "")
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -11, {id.ToString(CultureInfo.InvariantCulture)})"; }
+        { return $"SELECT * FROM [{SysDataSP.Replace(".", "].[")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -11, {id.ToString(CultureInfo.InvariantCulture)})"; }
 
         public static string RowLast(int id, string search = "")
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -12, {id.ToString(CultureInfo.InvariantCulture)})"; }
+        { return $"SELECT * FROM [{SysDataSP.Replace(".", "].[")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -12, {id.ToString(CultureInfo.InvariantCulture)})"; }
 
         public static string RowPrevious(int id, string search = "")
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -19, {id.ToString(CultureInfo.InvariantCulture)})"; }
+        { return $"SELECT * FROM [{SysDataSP.Replace(".", "].[")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -19, {id.ToString(CultureInfo.InvariantCulture)})"; }
 
         public static string RowNext(int id, string search = "")
-        { return $"SELECT * FROM [{SysDataSP}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -22, {id.ToString(CultureInfo.InvariantCulture)})"; }
+        { return $"SELECT * FROM [{SysDataSP.Replace(".", "].[")}]({Utils.GetSessionValue(Sessions.UserEntryID, "0")}, '{Utils.GetSessionValue(Sessions.SessionID, "0")}', {Utils.valNull(search)}, -22, {id.ToString(CultureInfo.InvariantCulture)})"; }
         public string Address1 { get; set; }
         public string Address2 { get; set; }
         public int AffidavitFK { get; set; }

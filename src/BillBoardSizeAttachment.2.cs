@@ -253,23 +253,23 @@ namespace ErpWeb.Services.Models
 		#region ---- S Q L ----
 		public static string ALL(string search="",int pageNo=1,int pageSize=25)
 		{
-             return "EXEC [" + SysDataSP + "] @Action='search', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +	", @SessionRef='" 	+ Utils.GetSessionValue(Sessions.SessionID) + 	"', @searchsql=" 	+ Utils.valNull(search) + 	",@pageNo=" 	+ pageNo.ToString(CultureInfo.InvariantCulture) + 		",@pageSize=" 	+ pageSize. ToString(CultureInfo.InvariantCulture);
+             return "EXEC [" + SysDataSP.Replace(".", "].[") + "] @Action='search', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +	", @SessionRef='" 	+ Utils.GetSessionValue(Sessions.SessionID) + 	"', @searchsql=" 	+ Utils.valNull(search) + 	",@pageNo=" 	+ pageNo.ToString(CultureInfo.InvariantCulture) + 		",@pageSize=" 	+ pageSize. ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-             return "EXEC [" + SysDataSP + "] @Action='select-first', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +	", @SessionRef='" 	+ Utils.GetSessionValue(Sessions.SessionID) + 	"', @searchsql=" 	+ Utils.valNull(search) + 	",@searchid=" 	+ id.ToString(CultureInfo.InvariantCulture);
+             return "EXEC [" + SysDataSP.Replace(".", "].[") + "] @Action='select-first', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +	", @SessionRef='" 	+ Utils.GetSessionValue(Sessions.SessionID) + 	"', @searchsql=" 	+ Utils.valNull(search) + 	",@searchid=" 	+ id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-             return "EXEC [" + SysDataSP + "] @Action='select-last', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +	", @SessionRef='" 	+ Utils.GetSessionValue(Sessions.SessionID) + 	"', @searchsql=" 	+ Utils.valNull(search) + 	",@searchid=" 	+ id.ToString(CultureInfo.InvariantCulture);
+             return "EXEC [" + SysDataSP.Replace(".", "].[") + "] @Action='select-last', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +	", @SessionRef='" 	+ Utils.GetSessionValue(Sessions.SessionID) + 	"', @searchsql=" 	+ Utils.valNull(search) + 	",@searchid=" 	+ id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-             return "EXEC [" + SysDataSP + "] @Action='select-prev', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +	", @SessionRef='" 	+ Utils.GetSessionValue(Sessions.SessionID) + 	"', @searchsql=" 	+ Utils.valNull(search) + 	",@searchid=" 	+ id.ToString(CultureInfo.InvariantCulture);
+             return "EXEC [" + SysDataSP.Replace(".", "].[") + "] @Action='select-prev', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +	", @SessionRef='" 	+ Utils.GetSessionValue(Sessions.SessionID) + 	"', @searchsql=" 	+ Utils.valNull(search) + 	",@searchid=" 	+ id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-             return "EXEC [" + SysDataSP + "] @Action='select-next', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +	", @SessionRef='" 	+ Utils.GetSessionValue(Sessions.SessionID) + 	"', @searchsql=" 	+ Utils.valNull(search) + 	",@searchid=" 	+ id.ToString(CultureInfo.InvariantCulture);
+             return "EXEC [" + SysDataSP.Replace(".", "].[") + "] @Action='select-next', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +	", @SessionRef='" 	+ Utils.GetSessionValue(Sessions.SessionID) + 	"', @searchsql=" 	+ Utils.valNull(search) + 	",@searchid=" 	+ id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endregion
 	}

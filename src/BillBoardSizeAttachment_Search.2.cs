@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			return
-				  "EXEC [" + SysDataSP + "] @Action='search', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
+				  "EXEC [" + SysDataSP.Replace(".", "].[") + "] @Action='search', @SessionUserID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
 				", @SessionRef='" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
 				(!EntryID_1.HasValue ? "" : ", @EntryID=" + Utils.valNull(EntryID_1.ToString(), true)) +
 				(!EntryID_2.HasValue ? "" : ", @EntryID_End=" + Utils.valNull(EntryID_2.ToString(), true)) + 

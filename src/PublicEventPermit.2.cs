@@ -258,7 +258,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = " and "+ sqlFilter; 
             }
 
-            var mySqlSELECT = "[pr.PublicEventPermitAttachment] 699, " + this.EntryID.ToString() + sqlFilter + ", 0, 1000";
+            var mySqlSELECT = "[pr].[PublicEventPermitAttachment] 699, " + this.EntryID.ToString() + sqlFilter + ", 0, 1000";
 
             var newRow = await DTO.PublicEventPermitAttachment(mySqlSELECT);
             return newRow;
@@ -273,7 +273,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = " and "+ sqlFilter; 
             }
 
-            var mySqlSELECT = "[pr.PublicEventPermitProcessing] 699, " + this.EntryID.ToString() + sqlFilter + ", 0, 1000";
+            var mySqlSELECT = "[pr].[PublicEventPermitProcessing] 699, " + this.EntryID.ToString() + sqlFilter + ", 0, 1000";
 
             var newRow = await DTO.PublicEventPermitProcessing(mySqlSELECT);
             return newRow;
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
                 sqlFilter = " and "+ sqlFilter; 
             }
 
-            var mySqlSELECT = "[pr.PublicEventPermitProcessingException] 699, " + this.EntryID.ToString() + sqlFilter + ", 0, 1000";
+            var mySqlSELECT = "[pr].[PublicEventPermitProcessingException] 699, " + this.EntryID.ToString() + sqlFilter + ", 0, 1000";
 
             var newRow = await DTO.PublicEventPermitProcessingException(mySqlSELECT);
             return newRow;

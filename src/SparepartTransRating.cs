@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 		{
 			get
 			{
-				return "SELECT [dbo.tbSparepartTransRating].[EntryID], [dbo.tbSparepartTransRating].[SparepartTransFK], [dbo.tbSparepartTransRating].[SparepartTransRatingItemFK], [dbo.tbSparepartTransRating].[Rating], [dbo.tbSparepartTransRating].[CreatedBy], [dbo.tbSparepartTransRating].[CreatedOn], [dbo.tbSparepartTransRating].[UpdatedBy], [dbo.tbSparepartTransRating].[UpdatedOn], [dbo.tbSparepartTransRating].[IsDeleted], [dbo.tbSparepartTransRating].[SysRowVersion], [dbo.tbSparepartTransRating].[SysRef], [dbo.tbSparepartTransRating].[RatedBy]  FROM  [dbo].[tbSparepartTransRating]";
+				return "SELECT [dbo].[tbSparepartTransRating].[EntryID], [dbo].[tbSparepartTransRating].[SparepartTransFK], [dbo].[tbSparepartTransRating].[SparepartTransRatingItemFK], [dbo].[tbSparepartTransRating].[Rating], [dbo].[tbSparepartTransRating].[CreatedBy], [dbo].[tbSparepartTransRating].[CreatedOn], [dbo].[tbSparepartTransRating].[UpdatedBy], [dbo].[tbSparepartTransRating].[UpdatedOn], [dbo].[tbSparepartTransRating].[IsDeleted], [dbo].[tbSparepartTransRating].[SysRowVersion], [dbo].[tbSparepartTransRating].[SysRef], [dbo].[tbSparepartTransRating].[RatedBy]  FROM  [dbo].[tbSparepartTransRating]";
 			}
 		}
 		
