@@ -203,7 +203,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 ///         Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsTaxable
 		{
@@ -218,7 +217,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsDeduction
 		{
@@ -233,7 +231,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsMandatory
 		{
@@ -248,7 +245,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth01
 		{
@@ -263,7 +259,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth02
 		{
@@ -278,7 +273,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth03
 		{
@@ -293,7 +287,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth04
 		{
@@ -308,7 +301,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth05
 		{
@@ -323,7 +315,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth06
 		{
@@ -338,7 +329,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth07
 		{
@@ -353,7 +343,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth08
 		{
@@ -368,7 +357,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth09
 		{
@@ -383,7 +371,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth10
 		{
@@ -398,7 +385,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth11
 		{
@@ -413,7 +399,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth12
 		{
@@ -428,7 +413,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidInMonth13
 		{
@@ -443,7 +427,6 @@ namespace ErpWeb.Services.Models
                 /// 
                 /// Null possible value - no<br />
                 /// [MYS] - bit(1)<br />
-                [StringLength(1)]
                 [DataType(DataType.Text)]
 		public bool IsPaidBySchedule
 		{
