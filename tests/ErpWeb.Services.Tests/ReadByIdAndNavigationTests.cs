@@ -96,5 +96,13 @@ namespace ErpWeb.Services.Tests {
 			await Utils.I("dbo.tbVendorCard", "VendorFK, NfcCardFK", "7102, 22", "NfcCardFK = 22", "VendorFK = 7102");
 			Assert.Equal(22, Assert.Single(await new Vendor { EntryID = 7102 }.VendorCardVendorFKs()).NfcCardFK);
 		}
+
+		// A frequency's anniversary profiles are the ones whose FrequencyFK names it (the list asked for a Frequency column the table lacks).
+		[Fact]
+		public async Task AFrequencysAnniversaryProfilesAreTheOnesThatNameIt() {
+			await Utils.I("dbo.AnniversaryProfile", "FrequencyFK, NoncorporateFK", "7201, 1", "NoncorporateFK = 1", "FrequencyFK = 7201");
+			await Utils.I("dbo.AnniversaryProfile", "FrequencyFK, NoncorporateFK", "7202, 2", "NoncorporateFK = 2", "FrequencyFK = 7202");
+			Assert.Equal(2, Assert.Single(await new Frequency { EntryID = 7202 }.AnniversaryProfileFrequencyFKs()).NoncorporateFK);
+		}
 	}
 }
