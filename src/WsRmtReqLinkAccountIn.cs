@@ -44,18 +44,18 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" 
-                 + (EntryID < 1 ? "" : $"&EntryID={EntryID.ToString()}=")
-                 + (WsRmtReqLinkAccountHdrFK < 1 ? "" : withParents ? $"&WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK={WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK.ToStringUrlParameters(withParents)}]" : $"&WsRmtReqLinkAccountHdrFK={WsRmtReqLinkAccountHdrFK.ToString()}=")
-                 + (string.IsNullOrEmpty(accountNo) ? "" : $"&accountNo={accountNo}=")
-                 + (string.IsNullOrEmpty(bankCode) ? "" : $"&bankCode={bankCode}=")
-                 + (!DatePosted.HasValue ? "" : $"&DatePosted={DatePosted.ToString()}=")
-                 + (!CreatedBy.HasValue ? "&EntryID={CreatedBy}" : $"&CreatedBy={CreatedBy.ToString()}=")
-                 + (!CreatedOn.HasValue ? "&CreatedOn={CreatedOn}" : $"&CreatedOn={CreatedOn.ToString()}=")
-                 + (!UpdatedBy.HasValue ? "&UpdatedBy={UpdatedBy}" : $"&UpdatedBy={UpdatedBy.ToString()}=")
-                 + (!UpdatedOn.HasValue ? "&UpdatedOn={UpdatedOn}" : $"&UpdatedOn={UpdatedOn.ToString()}=")
-                 + $"&IsDeleted={IsDeleted.ToString()}&SysRowVersion={SysRowVersion.ToString()}="
-                 + (string.IsNullOrEmpty(SysRef) ? "&SysRef={SysRef}" : $"&SysRef={SysRef}=")
-                 + (string.IsNullOrEmpty(TransactionId) ? "" : $"&TransactionId={TransactionId}=")
+                 + (EntryID < 1 ? "" : $"&EntryID={EntryID.ToString()}")
+                 + (WsRmtReqLinkAccountHdrFK < 1 ? "" : withParents ? $"&WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK={WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK.ToStringUrlParameters(withParents)}]" : $"&WsRmtReqLinkAccountHdrFK={WsRmtReqLinkAccountHdrFK.ToString()}")
+                 + (string.IsNullOrEmpty(accountNo) ? "" : $"&accountNo={accountNo}")
+                 + (string.IsNullOrEmpty(bankCode) ? "" : $"&bankCode={bankCode}")
+                 + (!DatePosted.HasValue ? "" : $"&DatePosted={DatePosted.ToString()}")
+                 + (!CreatedBy.HasValue ? "" : $"&CreatedBy={CreatedBy.ToString()}")
+                 + (!CreatedOn.HasValue ? "" : $"&CreatedOn={CreatedOn.ToString()}")
+                 + (!UpdatedBy.HasValue ? "" : $"&UpdatedBy={UpdatedBy.ToString()}")
+                 + (!UpdatedOn.HasValue ? "" : $"&UpdatedOn={UpdatedOn.ToString()}")
+                 + $"&IsDeleted={IsDeleted.ToString()}&SysRowVersion={SysRowVersion.ToString()}"
+                 + (string.IsNullOrEmpty(SysRef) ? "" : $"&SysRef={SysRef}")
+                 + (string.IsNullOrEmpty(TransactionId) ? "" : $"&TransactionId={TransactionId}")
                  + "";
         }
         #endif
@@ -78,31 +78,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)})}}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowFirst={id.ToString(CultureInfo.InvariantCulture)}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowFirst={id.ToString(CultureInfo.InvariantCulture)})}}";
         }
 
         public static string RowLast(int id, string search = "")
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowLast={id.ToString(CultureInfo.InvariantCulture)}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowLast={id.ToString(CultureInfo.InvariantCulture)})}}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowPrevious={id.ToString(CultureInfo.InvariantCulture)})}}";
         }
 
         public static string RowNext(int id, string search = "")
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowNext={id.ToString(CultureInfo.InvariantCulture)}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowNext={id.ToString(CultureInfo.InvariantCulture)})}}";
         }
         // ------------------------------------------------------------------------------------------------------------
     } // public class WsRmtReqLinkAccountIn
@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                 + (!DatePosted_1.HasValue ? "" : $",@DatePosted_1={Utils.valNull(Utils.ToDateString(DatePosted_1))}")
                 + (!DatePosted_2.HasValue ? "" : $",@DatePosted_2={Utils.valNull(Utils.ToDateString(DatePosted_2))}")
                 + (TransactionId_1 == null ? "" : $",@TransactionId={Utils.valNull(TransactionId_1, false)}")
-                + "";
+                + ")}";
         }
     } // public class WsRmtReqLinkAccountIn_Search
 }
