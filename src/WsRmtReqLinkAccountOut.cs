@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                  + (string.IsNullOrEmpty(responseCode) ? "" : $"&responseCode={responseCode}=")
                  + (string.IsNullOrEmpty(status) ? "" : $"&status={status}=")
                  + (string.IsNullOrEmpty(responseDescription) ? "" : $"&responseDescription={responseDescription}=")
-                 + (!CreatedBy.HasValue ? "&EntryID={CreatedBy}" : $"&CreatedBy={CreatedBy.ToString()}=")
+                 + (!CreatedBy.HasValue ? "&CreatedBy={CreatedBy}" : $"&CreatedBy={CreatedBy.ToString()}=")
                  + (!CreatedOn.HasValue ? "&CreatedOn={CreatedOn}" : $"&CreatedOn={CreatedOn.ToString()}=")
                  + (!UpdatedBy.HasValue ? "&UpdatedBy={UpdatedBy}" : $"&UpdatedBy={UpdatedBy.ToString()}=")
                  + (!UpdatedOn.HasValue ? "&UpdatedOn={UpdatedOn}" : $"&UpdatedOn={UpdatedOn.ToString()}=")
