@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsRmtReqLinkAccountOut_Search.2.cs
         public string Search()
         {
-            return @"EXEC [" + SysDataSP + @"] @mode='read', @model='WsRmtReqLinkAccountIn', @userNo='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
+            return @"EXEC [" + SysDataSP + @"] @mode='read', @model='WsRmtReqLinkAccountOut', @userNo='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + @"', @sessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'"
                              + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(),true))
                              + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(),true))
                              + (!WsRmtReqLinkAccountHdrFK_1.HasValue ? "" : ", @WsRmtReqLinkAccountHdrFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(WsRmtReqLinkAccountHdrFK_1.ToString(),true))
