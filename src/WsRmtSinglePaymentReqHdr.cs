@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringJson(bool withParents=true)
         {
-            return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", "\r\n").Replace("'", "\"").Replace(" =", ":").Replace("\r\n", ",");
+            return "{" + ToStringUrlParameters(withParents).Replace("?", "\"").Replace("&", ",\"").Replace("='", "\":'").Replace("={", "\":{").Replace("'", "\"").Replace(";", "") + "}";
         }
         public string ToStringUrlParameters(bool withParents=false)
         {
