@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
         }
 
 
-        static string _SysDataSP = "[dbo].[spWsRmtSinglePaymentReqStatusHdr]";
+        static string _SysDataSP = "pWsRmtSinglePaymentReqStatusIn_X";
         public static string SysDataSP
         {
             private get
