@@ -63,11 +63,15 @@ namespace ErpWeb.Services.Models
         public string ToStringJson(bool withParents = true)
         {
             //  Model Class
-            return (this.ToStringUrlParameters(withParents)
-                   .Replace("&", "\r\n")
-                   .Replace("?", "{\r\n")
-                   .Replace("=", ":\"")
-                   .Replace("\r\n", "\",\r\n") + "}");
+            var json = new System.Text.StringBuilder("{");
+            foreach (string pair in this.ToStringUrlParameters(withParents).Split(new[] { '&' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                int eq = pair.IndexOf('=');
+                if (eq < 0) continue;
+                if (json.Length > 1) json.Append(",");
+                json.Append("\r\n\"" + HttpUtility.JavaScriptStringEncode(pair.Substring(0, eq).TrimStart('?')) + "\":\"" + HttpUtility.JavaScriptStringEncode(pair.Substring(eq + 1)) + "\"");
+            }
+            return json.Append("\r\n}").ToString();
         }
 
         public string ToStringUrlParameters(bool withParents = false)
