@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
 
             sOut = sOut.Replace("\"\"", "\"").Replace(",,", ",");
 
-            sOut = sOut.Replace("'", "%27").Replace("%", "%25").Replace("&", "%26");
+            sOut = sOut.Replace("%", "%25").Replace("'", "%27").Replace("&", "%26");
 
             return sOut;
         }
