@@ -48,20 +48,20 @@ namespace ErpWeb.Services.Models
                     "\"EntryID\" : " + (EntryID < 1 ? "0" : EntryID.ToString()) + "," +
                     (WsSterlingApiFK < 1 ? "" : (withParents ? "\"WsSterlingApiWsSterlingApiFK\" : " + WsSterlingApiWsSterlingApiFK.ToStringUrlParameters(withParents) + "," : "\"WsSterlingApiFK\" : " + WsSterlingApiFK.ToString() + ",")) + "" +
                     (CustomerBankAccountFK < 1 ? "" : (withParents ? "\"CustomerBankAccountCustomerBankAccountFK\" : " + CustomerBankAccountCustomerBankAccountFK.ToStringUrlParameters(withParents) + "," : "\"CustomerBankAccountFK\" : " + CustomerBankAccountFK.ToString() + ",")) + "" +
-                    "\"AccountNumber\" : " + (string.IsNullOrEmpty(AccountNumber) ? "null" : "\"" + AccountNumber + "\"" + ",") + "" +
-                    "\"ReferenceID\" : " + (string.IsNullOrEmpty(ReferenceID) ? "null" : "\"" + ReferenceID + "\"" + ",") + "" +
-                    "\"RequestType\" : " + (string.IsNullOrEmpty(RequestType) ? "null" : "\"" + RequestType + "\"" + ",") + "" +
+                    "\"AccountNumber\" : " + (string.IsNullOrEmpty(AccountNumber) ? "null" : "\"" + AccountNumber + "\"") + "," +
+                    "\"ReferenceID\" : " + (string.IsNullOrEmpty(ReferenceID) ? "null" : "\"" + ReferenceID + "\"") + "," +
+                    "\"RequestType\" : " + (string.IsNullOrEmpty(RequestType) ? "null" : "\"" + RequestType + "\"") + "," +
                     "\"StartDate\" : " + "\"" + StartDate.ToString() + "\"" + "," +
                     "\"EndDate\" : " + "\"" + EndDate.ToString() + "\"" + "," +
                     "\"RequestDate\" : " + "\"" + RequestDate.ToString() + "\"" + "," +
-                    "\"ResponseCode\" : " + (string.IsNullOrEmpty(ResponseCode) ? "null" : "\"" + ResponseCode + "\"" + ",") + "" +
-                    "\"CreatedBy\" : " + (!CreatedBy.HasValue ? "null" : "\"" + CreatedBy.ToString() + "\"" + ",") + "" +
-                    "\"CreatedOn\" : " + (!CreatedOn.HasValue ? "null" : "\"" + CreatedOn.ToString() + "\"" + ",") + "" +
-                    "\"UpdatedBy\" : " + (!UpdatedBy.HasValue ? "null" : "\"" + UpdatedBy.ToString() + "\"" + ",") + "" +
-                    "\"UpdatedOn\" : " + (!UpdatedOn.HasValue ? "null" : "\"" + UpdatedOn.ToString() + "\"" + ",") + "" +
+                    "\"ResponseCode\" : " + (string.IsNullOrEmpty(ResponseCode) ? "null" : "\"" + ResponseCode + "\"") + "," +
+                    "\"CreatedBy\" : " + (!CreatedBy.HasValue ? "null" : "\"" + CreatedBy.ToString() + "\"") + "," +
+                    "\"CreatedOn\" : " + (!CreatedOn.HasValue ? "null" : "\"" + CreatedOn.ToString() + "\"") + "," +
+                    "\"UpdatedBy\" : " + (!UpdatedBy.HasValue ? "null" : "\"" + UpdatedBy.ToString() + "\"") + "," +
+                    "\"UpdatedOn\" : " + (!UpdatedOn.HasValue ? "null" : "\"" + UpdatedOn.ToString() + "\"") + "," +
                     "\"IsDeleted\" : " + "\"" + IsDeleted.ToString() + "\"" + "," +
                     "\"SysRowVersion\" : " + "\"" + SysRowVersion.ToString() + "\"" + "," +
-                    "\"SysRef\" : " + (string.IsNullOrEmpty(SysRef) ? "null" : "\"" + SysRef + "\"" + ",") + "" +
+                    "\"SysRef\" : " + (string.IsNullOrEmpty(SysRef) ? "null" : "\"" + SysRef + "\"") + "," +
                 "\"" + "\"" + "}";
         }
 
