@@ -286,7 +286,7 @@ namespace ErpWeb.Services.Models
 			// without the flag. Keep a new field on the same path as others of its type. Numbers
 			// use plain ToString(), not the 0.00 display format, so 12.5 is sent as 12.5, not
 			// 12.50, and the current thread culture decides the decimal separator.
-			return "request:{SysDataSP:\'"+this.SysDataSP+"\',UserEntryID:\'"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+"\',SessionValue:\'"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+((!EntryID_1.HasValue)?"":
+			return "request:{SysDataSP:\'"+this.SysDataSP+"\',UserEntryID:\'"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")+"\',SessionValue:\'"+ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")+"\'"+((!EntryID_1.HasValue)?"":
 			   ",EntryID_1:"+ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true))+((!EntryID_2.HasValue)?"":
 			   ",EntryID_2:"+ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true))+((!WsSterlingAccountStmtFK_1.HasValue)?"":
 			   ",WsSterlingAccountStmtFK_1:"+ErpWeb.Services.MyCode.Utils.valNull(WsSterlingAccountStmtFK_1.ToString(), true))+((!WsSterlingAccountStmtFK_2.HasValue)?"":
@@ -312,7 +312,7 @@ namespace ErpWeb.Services.Models
 			   ",TransPartyPhoneCsv_1:"+ErpWeb.Services.MyCode.Utils.valNull(TransPartyPhoneCsv_1, false))+((BankUniqueID_1==null)?"":
 			   ",BankUniqueID_1:"+ErpWeb.Services.MyCode.Utils.valNull(BankUniqueID_1, false))+((!TransPartyBankAccountFK_1.HasValue)?"":
 			   ",TransPartyBankAccountFK_1:"+ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankAccountFK_1.ToString(), true))+((!TransPartyBankAccountFK_2.HasValue)?"":
-			   ",TransPartyBankAccountFK_2:"+ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankAccountFK_2.ToString(), true)); 
+			   ",TransPartyBankAccountFK_2:"+ErpWeb.Services.MyCode.Utils.valNull(TransPartyBankAccountFK_2.ToString(), true))+"}"; 
 		}
 	}
 
