@@ -155,13 +155,13 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string SqlString = " SELECT *  ";
+            string SqlString = " SELECT * FROM ";
 
             // Builds Where Clause for Data Filtering - Start
             string WhereClause = "WHERE IsActive = 1 AND Deleted = 0 AND UserFk = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") + (this.EntryID_1 == null ? "" : " AND _." + " EntryID >= " + Utils.valNull(this.EntryID_1.ToString(), true)) + (this.EntryID_2 == null ? "" : " AND _." + " EntryID <= " + Utils.valNull(this.EntryID_2.ToString(), true)) + (this.WsSterlingApiFK_1 == null ? "" : " AND _." + " WsSterlingApiFK >= " + Utils.valNull(this.WsSterlingApiFK_1.ToString(), true)) + (this.WsSterlingApiFK_2 == null ? "" : " AND _." + " WsSterlingApiFK <= " + Utils.valNull(this.WsSterlingApiFK_2.ToString(), true)) + (this.CustomerBankAccountFK_1 == null ? "" : " AND _." + " CustomerBankAccountFK >= " + Utils.valNull(this.CustomerBankAccountFK_1.ToString(), true)) + (this.CustomerBankAccountFK_2 == null ? "" : " AND _." + " CustomerBankAccountFK <= " + Utils.valNull(this.CustomerBankAccountFK_2.ToString(), true)) + (this.AccountNumber_1 == null ? "" : " AND _." + " AccountNumber = " + Utils.valNull(this.AccountNumber_1.ToString(), false)) + (this.ReferenceID_1 == null ? "" : " AND _." + " ReferenceID = " + Utils.valNull(this.ReferenceID_1.ToString(), false)) + (this.RequestType_1 == null ? "" : " AND _." + " RequestType = " + Utils.valNull(this.RequestType_1.ToString(), false)) + (this.StartDate_1 == null ? "" : " AND _." + " StartDate >= " + Utils.valNull(Utils.ToDateString(this.StartDate_1))) + (this.StartDate_2 == null ? "" : " AND _." + " StartDate <= " + Utils.valNull(Utils.ToDateString(this.StartDate_2))) + (this.EndDate_1 == null ? "" : " AND _." + " EndDate >= " + Utils.valNull(Utils.ToDateString(this.EndDate_1))) + (this.EndDate_2 == null ? "" : " AND _." + " EndDate <= " + Utils.valNull(Utils.ToDateString(this.EndDate_2))) + (this.RequestDate_1 == null ? "" : " AND _." + " RequestDate >= " + Utils.valNull(Utils.ToDateString(this.RequestDate_1))) + (this.RequestDate_2 == null ? "" : " AND _." + " RequestDate <= " + Utils.valNull(Utils.ToDateString(this.RequestDate_2))) + (this.ResponseCode_1 == null ? "" : " AND _." + " ResponseCode = " + Utils.valNull(this.ResponseCode_1.ToString(), false)) + (this.CustomerName_1 == null ? "" : " AND _." + " CustomerName = " + Utils.valNull(this.CustomerName_1.ToString(), false)) + (this.CustomerEmail_1 == null ? "" : " AND _." + " CustomerEmail = " + Utils.valNull(this.CustomerEmail_1.ToString(), false));
 
             // Builds Where Clause for Data Filtering - End
-            return SqlString + SysDataSP + WhereClause;
+            return SqlString + SysDataSP + " _ " + WhereClause;
         }
 
         public string SysDataSP
