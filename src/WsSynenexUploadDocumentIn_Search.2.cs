@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 		[Display(Name = "VendorFK")]
 		[GenericCompare(CompareToPropertyName="VendorFK_1", ErrorMessage = "End value must be greater than or equal to start value", OperatorName = GenericCompareOperator.GreaterThanOrEqual)]
 		public int? VendorFK_2 { get; set; }
-        private string _sysDataSP = "dboSPs.WsSynenexUploadDocumentHdrData";
+        private string _sysDataSP = "dboSPs.WsSynenexUploadDocumentInData";
         #if REPEAT // built in WsSynenexUploadDocumentIn_Search.cs
         public string SysDataSP { set { _sysDataSP = value; } private get { return _sysDataSP; } }
 		public string Search() {
