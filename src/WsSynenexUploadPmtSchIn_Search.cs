@@ -6,6 +6,7 @@ using System.Web;
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsSynenexUploadPmtSchIn_Search
     {
         #if REPEAT // built in WsSynenexUploadPmtSchIn_Search.2.cs
