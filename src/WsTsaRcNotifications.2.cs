@@ -782,7 +782,7 @@ public override string ToString() { string json = ToStringUrlParameters(false); 
 
 #if REPEAT // built in WsTsaRcNotifications.cs
 public string ToStringJson(bool withParents = true) {
-	return ToStringUrlParameters(withParents).Replace("&","{").Replace("[fc]","}").Replace("[cm]","[").Replace("[qu]","]").Replace("[pc]","%");
+	return ToStringUrlParameters(withParents).Replace("[br]","{").Replace("[fc]","}").Replace("[cm]","[").Replace("[qu]","]").Replace("[pc]","%");
 }
 #endif
 
