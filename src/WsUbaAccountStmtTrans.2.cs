@@ -98,8 +98,8 @@ namespace ErpWeb.Services.Models
         public string TransPartyBankAccountNumber { get; set; }
 
         [MaxLength(800)]
-        [DataType(DataType.EmailAddress)]
-        [EmailAddress(ErrorMessage = "Invalid Email Address")]
+        [DataType(DataType.MultilineText)]
+        [RegularExpression(@"^\s*[^@\s,]+@[^@\s,]+\.[^@\s,]+\s*(,\s*[^@\s,]+@[^@\s,]+\.[^@\s,]+\s*)*$", ErrorMessage = "Invalid Email Address")]
         [Display(Name = "Trans Party Email Csv")]
         public string TransPartyEmailCsv { get; set; }
 
