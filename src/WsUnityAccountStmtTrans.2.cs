@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
                 _transPartyBankAccountNumber = value;
             }
         }
-        [EmailAddress(ErrorMessage = "Invalid Email Address")]
+        [RegularExpression("^\\s*[^@\\s,]+@[^@\\s,]+(\\s*,\\s*[^@\\s,]+@[^@\\s,]+)*\\s*,?\\s*$", ErrorMessage = "Invalid Email Address")]
         [DataType(DataType.EmailAddress)]
         [Display(Name = "Trans Party Email Csv")]
         [MaxLength(800)]
