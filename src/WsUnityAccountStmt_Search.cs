@@ -10,6 +10,7 @@ using System.ComponentModel.DataAnnotations;//add this too if you use the annota
 
 namespace ErpWeb.Services.Models
 {
+    [System.Web.Mvc.Bind(Exclude = "SysDataSP")]
     public partial class WsUnityAccountStmt_Search 
     { 
         [Display(Name = nameof(WsUnityAccountStmt.EntryID))]
