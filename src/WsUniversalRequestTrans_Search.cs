@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         public String Search()
         {
             string sql = ""
-                + " spSysData" + SysDataSP
+                + " " + SysDataSP
                 + " @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",@SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                 + (!this.EntryID_1.HasValue ? "" : ",@EntryID_1=" + Utils.valNull(this.EntryID_1.ToString(), false))
