@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         public string SysDataSP { private get; set; } = "XSysClientCategory";
 
         public string Search() {
-        return $"EXEC {SysDataSP} @XTenantFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @XUserFK = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}{(EntryID_1.HasValue ? $", @EntryID_1 = {MyCode.Utils.valNull(EntryID_1.ToString(), true)}" : "")}{(!EntryID_2.HasValue ? "" : $", @EntryID_2 = {MyCode.Utils.valNull(EntryID_2.ToString(), true)}")}{(!ParentFK_1.HasValue ? "" : $", @ParentFK_1 = {MyCode.Utils.valNull(ParentFK_1.ToString(), true)}")}{(!ParentFK_2.HasValue ? "" : $", @ParentFK_2 = {MyCode.Utils.valNull(ParentFK_2.ToString(), true)}")}{(CategoryName_1 == null ? "" : $", @CategoryName_1 = '{MyCode.Utils.valNull(CategoryName_1, false)}")}";
+        return $"EXEC {SysDataSP} @XTenantFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}, @XUserFK = {MyCode.Utils.GetSessionValue(Sessions.SessionID)}{(EntryID_1.HasValue ? $", @EntryID_1 = {MyCode.Utils.valNull(EntryID_1.ToString(), true)}" : "")}{(!EntryID_2.HasValue ? "" : $", @EntryID_2 = {MyCode.Utils.valNull(EntryID_2.ToString(), true)}")}{(!ParentFK_1.HasValue ? "" : $", @ParentFK_1 = {MyCode.Utils.valNull(ParentFK_1.ToString(), true)}")}{(!ParentFK_2.HasValue ? "" : $", @ParentFK_2 = {MyCode.Utils.valNull(ParentFK_2.ToString(), true)}")}{(CategoryName_1 == null ? "" : $", @CategoryName_1 = {MyCode.Utils.valNull(CategoryName_1, false)}")}";
         }
     }
 }
