@@ -84,7 +84,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringJson(bool withParents=true)
         {
-                return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("\"", "\\").Replace("'", "\'").Replace("\r\n", "");
+                return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("\"", "\\\"").Replace("'", "\\'").Replace("\r\n", "");
         }
         #endif
 
