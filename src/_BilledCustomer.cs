@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringJson(bool withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("BilledCustomer?","{&").Replace("EntryID=","eid=").Replace("{&","{\"").Replace("=","\":\"").Replace("&&","\",\"");
+            return ToStringUrlParameters(withParents).Replace("BilledCustomer?","{&").Replace("EntryID=","eid=").Replace("{&","{\"").Replace("=","\":\"").Replace("&&","\"}").Replace("&","\",\"");
         }
         public string ToStringUrlParameters(bool withParents  = false)
         {
