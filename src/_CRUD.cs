@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 if (config == null)
                 {
                     List<UserData> userData;
-                    userData = await DTO.UserData("select * from tblUserProfile inner join sys_TaskDefinition on sys_TaskDefinition.LogID=tblUserProfile.LogID and sys_TaskDefinition.TaskID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and tblUserProfile.EntryID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and tblUserProfile.UserID=" + currentRecord.CreatedBy.Value.ToString() + " and (( select [Entry] from sys_TaskGroupRights_v_3 where  sys_TaskDefinition.GroupFK = sys_TaskGroupRights_v_3.TaskGroupFK and TaskID =TaskFK and UserFK =tblUserProfile.EntryID )=" + 1.ToString() + " or IsAdmin = " + 1.ToString());
+                    userData = await DTO.UserData("select * from tblUserProfile inner join sys_TaskDefinition on sys_TaskDefinition.LogID=tblUserProfile.LogID and sys_TaskDefinition.TaskID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and tblUserProfile.EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and tblUserProfile.UserID=" + currentRecord.CreatedBy.Value.ToString() + " and (( select [Entry] from sys_TaskGroupRights_v_3 where  sys_TaskDefinition.GroupFK = sys_TaskGroupRights_v_3.TaskGroupFK and TaskID =TaskFK and UserFK =tblUserProfile.EntryID )=" + 1.ToString() + " or IsAdmin = " + 1.ToString() + ")");
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                     {
                         DataTable adjacentCreator;
@@ -126,19 +126,19 @@ namespace ErpWeb.Services.Models
                 throw (new Exception("Invalid Search Value"));
             if (boxID.ToLower() != "null" && !int.TryParse(boxID, out outInt))
                 throw (new Exception("Invalid Search Value"));
-            reader = await Utils.V("exec Procs_ScrollableData N'' ,1 ,200 ,''" + g + "'',''" + boxID);
+            reader = await Utils.V("exec Procs_ScrollableData N'' ,1 ,200 ," + g + "," + boxID);
             return (DTO.AddressStreetValuation(reader));
         }
         public static async Task<List<AddressStreetValuation>> AddressStreetValuation(string Skip, string field, int value, int pageSize, int startPage)
         {
             SqlDataReader reader;
-            reader = await Utils.V(ErpWeb.Services.Models.AddressStreetValuation.ALL(Skip, pageSize, startPage) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
+            reader = await Utils.V(ErpWeb.Services.Models.AddressStreetValuation.ALL(Skip, startPage, pageSize) + " AND " + field + "=" + value.ToString(CultureInfo.InvariantCulture));
             return (DTO.AddressStreetValuation(reader));
         }
         public static async Task<List<AddressStreetValuation>> AddressStreetValuation(string Skip, int pageSize, int startPage, string where)
         {
             SqlDataReader reader;
-            reader = await Utils.V(ErpWeb.Services.Models.AddressStreetValuation.ALL(Skip, pageSize, startPage) + where);
+            reader = await Utils.V(ErpWeb.Services.Models.AddressStreetValuation.ALL(Skip, startPage, pageSize) + where);
             return (DTO.AddressStreetValuation(reader));
         }
         public static async Task<List<AddressTown>> AddressTownUpdate(AddressTown c)
