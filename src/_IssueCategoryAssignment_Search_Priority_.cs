@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
 
         public override string ToString()
         {
-            return ToStringUrlParameters(withParents: false).Replace("&", "|").Replace("?", "~").Replace("1", "");
+            return ToStringUrlParameters(withParents: false).Replace("&", "|").Replace("?", "~");
         }
         public string ToStringJson(bool withParents = true)
         {
@@ -127,20 +127,20 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrlParameters(bool withParents = false)
         {
-            return "?" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "1") +
-                (string.IsNullOrEmpty(PriorityName) ? "" : "PriorityName=" + PriorityName + "1") +
-                (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "1") +
-                (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + "1") +
-                (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy + "1") +
-                (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn + "1") +
-                "IsDeleted=" + IsDeleted + "1" +
+            return "?" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") +
+                (string.IsNullOrEmpty(PriorityName) ? "" : "PriorityName=" + PriorityName + "&") +
+                (!CreatedBy.HasValue ? "" : "CreatedBy=" + CreatedBy + "&") +
+                (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + "&") +
+                (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy + "&") +
+                (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn + "&") +
+                "IsDeleted=" + IsDeleted + "&" +
                 "SysRowVersion=" + SysRowVersion +
                 "";
 
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("~", "").Replace("1", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("~", "").Replace("&", "");
         }
 
         public virtual async Task<ICollection<IssueCategory>> IssueCategoryPriorityFKs(string sqlFilter = "")
