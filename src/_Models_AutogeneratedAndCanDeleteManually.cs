@@ -115,24 +115,24 @@ namespace ErpWeb.Services.Models
         //============================================= AllRows
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ",  " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ",  " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
         }
         /* RowsFirstLastPreNext */
         public static string RowFirst(int id, string search = "")
         {
-            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowFIRST_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowFIRST_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowLAST_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowLAST_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowPREVIOUS_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowPREVIOUS_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowNEXT_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "SELECT " + SysDataSP + ".tbIndustryClassification_X" + "('', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ", " + Utils.valNull(search) + ", null, null, tbMainMenuItem_fFOUND_SET(@RowNEXT_ID, " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "))";
         }
         public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
         public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
