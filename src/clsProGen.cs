@@ -65,8 +65,8 @@ namespace ErpWeb.Services.Models
         
         /// <summary>
         /// Filename, MimeType and Notes are sent only as a single _1 value rather than a pair.
-        /// Their text is not converted through ToString and is not URL encoded, so a '&amp;' in a
-        /// file name splits the parameter.
+        /// Their text is not converted through ToString and is URL encoded, so a '&amp;' in a
+        /// file name stays within its parameter.
         /// </summary>
         public string Search()
         {
@@ -77,11 +77,11 @@ namespace ErpWeb.Services.Models
             (EntryID_2 == null ? "" : "&EntryID_2=" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
             (DeathsFK_1 == null ? "": "&DeathsFK_1=" + ErpWeb.Services.MyCode.Utils.valNull(DeathsFK_1.ToString(), true)) +
             (DeathsFK_2 == null ? "": "&DeathsFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(DeathsFK_2.ToString(), true)) +
-            (Filename_1 == null ? "" : "&Filename_1=" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1)) +
+            (Filename_1 == null ? "" : "&Filename_1=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(Filename_1))) +
             (FileSize_1 == null ? "": "&FileSize_1=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true)) +
             (FileSize_2 == null ? "": "&FileSize_2=" + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true)) +
-            (MimeType_1 == null ? "" : "&MimeType_1=" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1)) +
-            (Notes_1 == null ? "" : "&Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1)) +
+            (MimeType_1 == null ? "" : "&MimeType_1=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(MimeType_1))) +
+            (Notes_1 == null ? "" : "&Notes_1=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(Notes_1))) +
             (AttachmentType_1 == null ? "": "&AttachmentType_1=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true)) +
               (AttachmentType_2 == null ? "" : "&AttachmentType_2=" + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true));      
         }
