@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 "UserData.EntryID = " + GetSessionValue(Sessions.UserEntryID, "") + " and UserData.SessionID = " + GetSessionValue(Sessions.SessionID, "") + " and " +
                 "UserXRole.RoleFK = " + db.CreatedBy.Value.ToString() + " and " +
                 "UserXRole.IsActive = " + 1.ToString() + " and " +
-                "UserXRole.IsDeleted = " + 1.ToString()));
+                "UserXRole.IsDeleted = " + 0.ToString()));
 
                 if (userx != null && userx.Count > 0 && userx[0].IsActive && !userx[0].IsDeleted)
                 {
