@@ -356,17 +356,17 @@ namespace ErpWeb.Services.Models
                 "@SysAction='LIST', " +
                 "@SysUserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " +
                 "@SysSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "-1") +
-                "" + (!EntryID_1.HasValue ? "" : Utils.valNull(EntryID_1.ToString(), true)) +
-                "" + (!EntryID_2.HasValue ? "" : Utils.valNull(EntryID_2.ToString(), true)) +
-                "" + (!OnlineJobReportFK_1.HasValue ? "" : Utils.valNull(OnlineJobReportFK_1.ToString(), true)) +
-                "" + (!OnlineJobReportFK_2.HasValue ? "" : Utils.valNull(OnlineJobReportFK_2.ToString(), true)) +
-                "" + (Filename_1 == null ? "" : Utils.valNull(Filename_1, false)) +
-                "" + (!FileSize_1.HasValue ? "" : Utils.valNull(FileSize_1.ToString(), true)) +
-                "" + (!FileSize_2.HasValue ? "" : Utils.valNull(FileSize_2.ToString(), true)) +
-                "" + (MimeType_1 == null ? "" : Utils.valNull(MimeType_1, false)) +
-                "" + (Notes_1 == null ? "" : Utils.valNull(Notes_1, false)) +
-                "" + (!AttachmentType_1.HasValue ? "" : Utils.valNull(AttachmentType_1.ToString(), true)) +
-                "" + (!AttachmentType_2.HasValue ? "" : Utils.valNull(AttachmentType_2.ToString(), true));
+                "" + (!EntryID_1.HasValue ? "" : ", @EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
+                "" + (!EntryID_2.HasValue ? "" : ", @EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
+                "" + (!OnlineJobReportFK_1.HasValue ? "" : ", @OnlineJobReportFK_1=" + Utils.valNull(OnlineJobReportFK_1.ToString(), true)) +
+                "" + (!OnlineJobReportFK_2.HasValue ? "" : ", @OnlineJobReportFK_2=" + Utils.valNull(OnlineJobReportFK_2.ToString(), true)) +
+                "" + (Filename_1 == null ? "" : ", @Filename_1=" + Utils.valNull(Filename_1, false)) +
+                "" + (!FileSize_1.HasValue ? "" : ", @FileSize_1=" + Utils.valNull(FileSize_1.ToString(), true)) +
+                "" + (!FileSize_2.HasValue ? "" : ", @FileSize_2=" + Utils.valNull(FileSize_2.ToString(), true)) +
+                "" + (MimeType_1 == null ? "" : ", @MimeType_1=" + Utils.valNull(MimeType_1, false)) +
+                "" + (Notes_1 == null ? "" : ", @Notes_1=" + Utils.valNull(Notes_1, false)) +
+                "" + (!AttachmentType_1.HasValue ? "" : ", @AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) +
+                "" + (!AttachmentType_2.HasValue ? "" : ", @AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true));
         }
 
     }
