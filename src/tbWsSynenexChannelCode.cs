@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             + (!CreatedOn.HasValue ? "" : "CreatedOn=" + CreatedOn + App._A)
             + (!UpdatedBy.HasValue ? "" : "UpdatedBy=" + UpdatedBy + App._A)
             + (!UpdatedOn.HasValue ? "" : "UpdatedOn=" + UpdatedOn + App._A)
-            + "IsDeleted=" + IsDeleted
+            + "IsDeleted=" + IsDeleted + App._A
             + "SysRowVersion=" + SysRowVersion
             + App._A;
         }
