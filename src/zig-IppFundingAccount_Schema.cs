@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
 	       #if REPEAT // built in IppFundingAccount_Search.Search.cs
 	       public string Search()
 	       {
-	            string txt = @"EXEC " + SysDataSP + @" @TableName="""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")+@""", @ViewName="""+MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")
+	            string txt = @"EXEC " + SysDataSP + @" @TableName="""+MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"0")+@""", @ViewName="""+MyCode.Utils.GetSessionValue(Sessions.SessionID, @"0")+@""", @ParentTableName="""", @ParentRowID=0, @Filter=""1=1"
 	                + (!EntryID_1.HasValue ? "" : @" AND [tbIppFundingAccount].[EntryID]>=" + MyCode.Utils.valNull(this.EntryID_1.ToString(), true))
 	                + (!EntryID_2.HasValue ? "" : @" AND [tbIppFundingAccount].[EntryID]<=" + MyCode.Utils.valNull(this.EntryID_2.ToString(), true))
 	                + (!CustomerFK_1.HasValue ? "" : @" AND [tbIppFundingAccount].[CustomerFK]>=" + MyCode.Utils.valNull(this.CustomerFK_1.ToString(), true))
@@ -56,6 +56,7 @@ namespace ErpWeb.Services.Models
 	                + (!CustomerBankAccountFK_1.HasValue ? "" : @" AND [tbIppFundingAccount].[CustomerBankAccountFK]>=" + MyCode.Utils.valNull(this.CustomerBankAccountFK_1.ToString(), true))
 	                + (!CustomerBankAccountFK_2.HasValue ? "" : @" AND [tbIppFundingAccount].[CustomerBankAccountFK]<=" + MyCode.Utils.valNull(this.CustomerBankAccountFK_2.ToString(), true))
 	                + (this.Notes_1 == null ? "" : @" AND [tbIppFundingAccount].[Notes]=" + MyCode.Utils.valNull(this.Notes_1, false))
+	                + @""""
 	                ;
 	            return txt;
 	        }
