@@ -125,27 +125,27 @@ public class WsSynenexNameEnquiry
 	
 	public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 	{
-		return "Exec " + SysDataSP + "'_WsSynenexNameEnquiry_SEL_All" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" + ",'" + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
+		return "Exec " + SysDataSP + "'_WsSynenexNameEnquiry_SEL_All'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'" + ",'" + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
 	}
 
 	public static string RowFirst(int id, string search = "")
 	{
-		return "Exec " + SysDataSP + "'_WsSynenexNameEnquiry_SEL_First" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "'";
+		return "Exec " + SysDataSP + "'_WsSynenexNameEnquiry_SEL_First'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "'";
 	}
 	
 	public static string RowLast(int id, string search = "")
 	{
-		return "Exec " + SysDataSP + "'_WsSynenexNameEnquiry_SEL_Last" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "'";
+		return "Exec " + SysDataSP + "'_WsSynenexNameEnquiry_SEL_Last'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "'";
 	}
 	
 	public static string RowPrevious(int id, string search = "")
 	{
-		return "Exec " + SysDataSP + "'_WsSynenexNameEnquiry_SEL_Previous" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "'";
+		return "Exec " + SysDataSP + "'_WsSynenexNameEnquiry_SEL_Previous'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "'";
 	}
 	
 	public static string RowNext(int id, string search = "")
 	{
-		return "Exec " + SysDataSP + "'_WsSynenexNameEnquiry_SEL_Next" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "'";
+		return "Exec " + SysDataSP + "'_WsSynenexNameEnquiry_SEL_Next'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "'" + ",'" +  ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'" + "," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + id.ToString(CultureInfo.InvariantCulture) + "'";
 	}
 }
 }
