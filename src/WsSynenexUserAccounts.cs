@@ -109,19 +109,19 @@ $"&";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='First', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='First', @EntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='Last', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='Last', @EntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='Previous', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='Previous', @EntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='Next', {id.ToString(CultureInfo.InvariantCulture)}";
+            return $"EXEC {SysDataSP} @UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}, @CurrentSessionID='{Utils.GetSessionValue(Sessions.SessionID)}', @SearchText={Utils.valNull(search)}, @GoTo='Next', @EntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
     }
     public partial class WsSynenexUserAccounts_Search
