@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models {
             if(sqlFilter.Trim() != ""){
                 sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
-            var jc = await DTO.WsTsaRcMdaCollection("select * from [dbo].[tbWsTsaRcMdaCollection] where MdaListFK=" + this.EntryID.ToString() + sqlFilter + "order by EntryId desc");
+            var jc = await DTO.WsTsaRcMdaCollection("select * from [dbo].[tbWsTsaRcMdaCollection] where MdaListFK=" + this.EntryID.ToString() + sqlFilter + " order by EntryId desc");
             return jc;
         }
 
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models {
             if(sqlFilter.Trim() != ""){
                 sqlFilter = " and " + (sqlFilter.Trim().ToLower().StartsWith("where") ? sqlFilter.Trim().Substring(5) : sqlFilter);
             }
-            var jc = await DTO.WsTsaRcNotifications("select * from [dbo].[tbWsTsaRcNotifications] where MdaRecipientFK=" + this.EntryID.ToString() + sqlFilter + "order by EntryId desc");
+            var jc = await DTO.WsTsaRcNotifications("select * from [dbo].[tbWsTsaRcNotifications] where MdaRecipientFK=" + this.EntryID.ToString() + sqlFilter + " order by EntryId desc");
             return jc;
         }
 
@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models {
                 + "', '"
                 + pageNo.ToString(CultureInfo.InvariantCulture)
                 + "', '"
-                + pageSize.ToString(CultureInfo.InvariantCulture);
+                + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowFirst(int id, string search = "") {
             return "exec " + SysDataSP + " '"
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models {
                 + "WsTsaRcMdaList', 'One', '1', '"
                 + SqlLiteralText(search)
                 + "', '"
-                + id.ToString(CultureInfo.InvariantCulture);
+                + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowLast(int id, string search = "") {
             return "exec " + SysDataSP + " '"
@@ -215,7 +215,7 @@ namespace ErpWeb.Services.Models {
                 + "WsTsaRcMdaList', 'One', '2', '"
                 + SqlLiteralText(search)
                 + "', '"
-                + id.ToString(CultureInfo.InvariantCulture);
+                + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowPrevious(int id, string search = "") {
             return "exec " + SysDataSP + " '"
@@ -225,7 +225,7 @@ namespace ErpWeb.Services.Models {
                 + "WsTsaRcMdaList', 'One', '3', '"
                 + SqlLiteralText(search)
                 + "', '"
-                + id.ToString(CultureInfo.InvariantCulture);
+                + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
         public static string RowNext(int id, string search = "") {
             return "exec " + SysDataSP + " '"
@@ -235,7 +235,7 @@ namespace ErpWeb.Services.Models {
                 + "WsTsaRcMdaList', 'One', '4', '"
                 + SqlLiteralText(search)
                 + "', '"
-                + id.ToString(CultureInfo.InvariantCulture);
+                + id.ToString(CultureInfo.InvariantCulture) + "'";
         }
     }
 }
