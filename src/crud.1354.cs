@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             }
             SO += "Delete from NewsGroup where EntryID =" + MyEntryID;
 
-            int r = await Utils.M("ASYNC_INSERT_UPDATE_NewsGroup", SO.Substring(5).Replace("\r", "").Replace("\n", " "));
+            int r = await Utils.M("ASYNC_INSERT_UPDATE_NewsGroup", SO.Replace("\r", "").Replace("\n", " "));
             return r;
         }
 
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                                                             Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                                                             " and IsNull(CompanyEntryID,0)=" +
                                                             Utils.GetSessionValue(Sessions.SessionID, "null") +
-                                                            " and IsNull(EntryID,0)=" + O.CreatedBy.Value.ToString() + " ORDER BY EntryID DESC OFFSET " + 1.ToString() + " ROWS FETCH NEXT " + 1.ToString() + " ROWS ONLY");
+                                                            " and IsNull(EntryID,0)=" + O.CreatedBy.Value.ToString() + " ORDER BY EntryID DESC OFFSET " + 0.ToString() + " ROWS FETCH NEXT " + 1.ToString() + " ROWS ONLY");
                     if (_LU != null &&
                         _LU.Count > 0 &&
                         _LU[0].IsActive &&
