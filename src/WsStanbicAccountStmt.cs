@@ -208,27 +208,27 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-        return " exec [" + SysDataSP + "] 'all', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        return " exec " + SysDataSP + " 'all', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);}
         #endif
 
         #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public static string RowFirst(int id , string search = "") {
-        return " exec [" + SysDataSP + "] 'first', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        return " exec " + SysDataSP + " 'first', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
         #endif
 
         #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public static string RowLast(int id , string search = "") {
-        return " exec [" + SysDataSP + "] 'last', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        return " exec " + SysDataSP + " 'last', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
         #endif
 
         #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public static string RowPrevious(int id , string search = "") {
-        return " exec [" + SysDataSP + "] 'prev', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        return " exec " + SysDataSP + " 'prev', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
         #endif
 
         #if REPEAT // built in WsStanbicAccountStmt.2.cs
         public static string RowNext(int id , string search = "") {
-        return " exec [" + SysDataSP + "] 'next', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
+        return " exec " + SysDataSP + " 'next', '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "', " + Utils.valNull(SqlLiteralText(search)) + ", " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);}
         #endif
         #endregion
     }
