@@ -105,7 +105,7 @@ public partial class WsSterlingAccountStmtTrans
 
 	public static string RowPrevious(int id, string search = "")
 	{
-		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowOption=1&RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\")";
+		return "SELECT * FROM " + SysDataSP + "(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + ", \" Qry=1" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&RowOption=3&RowID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\")";
 	}
 
 	public static string RowNext(int id, string search = "")
