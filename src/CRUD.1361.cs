@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 var x = await DTO.UserData("SELECT * FROM vPortal_TBMST_UserData WHERE IsActive=1 AND IsDeleted=0" +
                     " AND EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                     " AND SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") +
-                    "' AND UserEntryID<>" + obj.CreatedBy.Value.ToString() + " ORDER BY 1 OFFSET " + 1.ToString() + " ROWS FETCH FIRST " + 1.ToString() + " ROWS ONLY");
+                    "' AND UserEntryID<>" + obj.CreatedBy.Value.ToString() + " ORDER BY 1 OFFSET " + 0.ToString() + " ROWS FETCH FIRST " + 1.ToString() + " ROWS ONLY");
 
                 if (x != null && x.Count > 0 && x[0].IsActive && !x[0].IsDeleted)
                 {

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 var objConfig = await DTO.Config("Select * from Config where FieldID = 'LocationHeadUsersAfterApproval' and FieldValue like '%" + M.UpdatedBy.Value + "%'");
                 if (objConfig == null || objConfig.Count == 0)
                 {
-                    var objUser = await DTO.UserData("Select * from v_UserData where Status IN('Active') and UserLogin = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and EntryID = " + C.CreatedBy.Value + " OFFSET " + 1 + " ROWS FETCH NEXT " + 1 + " ROWS ONLY");
+                    var objUser = await DTO.UserData("Select * from v_UserData where Status IN('Active') and UserLogin = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and EntryID = " + C.CreatedBy.Value + " OFFSET " + 0 + " ROWS FETCH NEXT " + 1 + " ROWS ONLY");
                     if (objUser != null && objUser.Count > 0 && objUser[0].IsActive && !objUser[0].IsDeleted)
                     {
                         var dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync(@"Select Case When EXISTS(Select * from Config where FieldID = 'LocationHeadUsersAfterApproval' and FieldValue like '%"

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 // may UpdatedBy be the CreatedBy, if so, then no need for below check
                 if (Config == null || Config.Count == 0)
                 {
-                    List<UserData> UserData = await DTO.UserData("IsActive AND NOT IsDeleted AND UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserEntryID IN (ANY(SELECT COALESCE(UpdatedBy, CreatedBy) FROM HealthInsuranceHospital WHERE EntryID = " + existing.CreatedBy.Value + ") LIMIT " + 1 + " OFFSET " + 1);
+                    List<UserData> UserData = await DTO.UserData("IsActive AND NOT IsDeleted AND UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserEntryID IN (ANY(SELECT COALESCE(UpdatedBy, CreatedBy) FROM HealthInsuranceHospital WHERE EntryID = " + existing.CreatedBy.Value + ") LIMIT " + 1 + " OFFSET " + 0);
                     //check userAccount for chk.IsActive
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                     {

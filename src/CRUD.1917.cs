@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
 
                 if (lvl == null || lvl.Count == 0)
                 {
-                    var cre = await DTO.UserData(Constants.DEFAULT_SELECT + @"u.UserDataID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" and u.Sessionid = '" + Utils.GetSessionValue(Sessions.SessionID) + @"');WHERE UserDataId = " + old.CreatedBy.Value.ToString() + Constants.ORDER_BY + "1" + @" OFFSET " + "1" + " ROWS FETCH NEXT " + "1" + " ROWS ONLY");
+                    var cre = await DTO.UserData(Constants.DEFAULT_SELECT + @"u.UserDataID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" and u.Sessionid = '" + Utils.GetSessionValue(Sessions.SessionID) + @"');WHERE UserDataId = " + old.CreatedBy.Value.ToString() + Constants.ORDER_BY + "1" + @" OFFSET " + "0" + " ROWS FETCH NEXT " + "1" + " ROWS ONLY");
 
                     if (cre == null || cre.Count <= 0 || !(cre[0].IsActive && !cre[0].IsDeleted))
                     {
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
 
                 if (lvl == null || lvl.Count == 0)
                 {
-                    var cre = await DTO.UserData(Constants.DEFAULT_SELECT + @"u.UserDataID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" and u.Sessionid = '" + Utils.GetSessionValue(Sessions.SessionID) + @"');WHERE UserDataId = " + old.CreatedBy.Value.ToString() + Constants.ORDER_BY + "1" + @" OFFSET " + 1 + " ROWS FETCH NEXT " + 1 + " ROWS ONLY");
+                    var cre = await DTO.UserData(Constants.DEFAULT_SELECT + @"u.UserDataID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @" and u.Sessionid = '" + Utils.GetSessionValue(Sessions.SessionID) + @"');WHERE UserDataId = " + old.CreatedBy.Value.ToString() + Constants.ORDER_BY + "1" + @" OFFSET " + 0 + " ROWS FETCH NEXT " + 1 + " ROWS ONLY");
 
                     if (cre != null && cre.Count > 0 && cre[0].IsActive && !cre[0].IsDeleted)
                     {

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                     //سپس بدنبال تنظیم دسترسی در صورت عدم وجود تنظیم دسترسی ایجاد کننده می گردد
 
                     //ابتدا کاربر جاری محاسبه می گردد
-                    List<UserData> userData = await DTO.UserData($"u.[Field] = N'UserMenu' And u.[SubField] = 'DesktopMainMenu' And u.[Value] = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")}' And u.[Comment] = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}' And u.[ReferenceID] = {old.CreatedBy.Value.ToString()}" + $" Order by E4.[FirstName],E4.[LastName] Offset { 1.ToString() } Rows Fetch Next { 1.ToString() } Rows Only");
+                    List<UserData> userData = await DTO.UserData($"u.[Field] = N'UserMenu' And u.[SubField] = 'DesktopMainMenu' And u.[Value] = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")}' And u.[Comment] = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}' And u.[ReferenceID] = {old.CreatedBy.Value.ToString()}" + $" Order by E4.[FirstName],E4.[LastName] Offset { 0.ToString() } Rows Fetch Next { 1.ToString() } Rows Only");
 
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                     {

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                         " AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "'" +
                         " AND EntryID = " + _dbItem.CreatedBy.Value.ToString() +
                         " ORDER BY Name1, Name2, Name3, Ranks DESC" +
-                        " OFFSET " + 1.ToString() + " ROWS FETCH NEXT " + 1.ToString() + " ROWS ONLY");
+                        " OFFSET " + 0.ToString() + " ROWS FETCH NEXT " + 1.ToString() + " ROWS ONLY");
 
                     if (_createdBy != null && _createdBy.Count > 0 && _createdBy[0].IsActive && !_createdBy[0].IsDeleted)
                     {

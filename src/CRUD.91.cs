@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 "UNION ALL " +
 "Select EntryID from UserData where PrimaryGroupFK in (Select PeerAccessPermissionID AS PrimaryGroupFK from UserAccessControl where AccessPermissionFK=1 and Declaration=47) " +
 ")";
-                        var l = await DTO.UserData(selectChildUsers + " and EntryID=" + oldRowBilledCustomerAttachment.CreatedBy.Value.ToString() + " ORDER BY EntryID OFFSET " + 1.ToString() + " ROWS FETCH NEXT " + 1.ToString() + " ROWS ONLY");
+                        var l = await DTO.UserData(selectChildUsers + " and EntryID=" + oldRowBilledCustomerAttachment.CreatedBy.Value.ToString() + " ORDER BY EntryID OFFSET " + 0.ToString() + " ROWS FETCH NEXT " + 1.ToString() + " ROWS ONLY");
                         if (l != null && l.Count > 0 && l[0].IsActive && !l[0].IsDeleted)
                         {
                             var uw = await GetDTAsync("EXEC [spCheckUserHierarchyForAccess] " + m.UpdatedBy.Value.ToString() + "," + oldRowBilledCustomerAttachment.CreatedBy.Value.ToString());

@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
                 List<Config> userConfig = await DTO.Config("EntryID in (" + info.UpdatedBy.Value.ToString() + ")");
                 if (userConfig != null && userConfig.Count > 0) return oriInfo;
 
-                List<UserData> userConfig2 = await DTO.UserData("where userdata.entryid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and userdata.sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " and chat.entryid = " + oriInfo.CreatedBy.Value.ToString() + " limit " + 1.ToString() + " offset " + 1.ToString());
+                List<UserData> userConfig2 = await DTO.UserData("where userdata.entryid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and userdata.sessionid = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + " and chat.entryid = " + oriInfo.CreatedBy.Value.ToString() + " limit " + 1.ToString() + " offset " + 0.ToString());
                 if (userConfig2 != null && userConfig2.Count > 0 && userConfig2[0].IsActive && !userConfig2[0].IsDeleted)
                 {
                     DataTable dt2;
