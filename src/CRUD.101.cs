@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
             if ((boreholeissuedetails.UpdatedBy.HasValue) && (oldRecord.CreatedBy.HasValue) && (oldRecord.CreatedBy.Value != boreholeissuedetails.UpdatedBy.Value) )
             {
                 List<Config>? l = await DTO.Config("Where UserEntryID = " + boreholeissuedetails.UpdatedBy.Value.ToString() + "\r\nand ConfigID = 'IsApplyPostingForOtherUsersData' ");
-                if (l == null)
+                if (l == null || l.Count == 0)
                 {
                     // Check if the user is inactive or deleted. if so, no problem
                     List<UserData>? lll = await DTO.UserData(@"Where UserID = " + Utils.GetSessionValue(Sessions.UserEntryID,"0") 

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                 List<Config> myObject1 = null;
 
                 myObject1 = await DTO.Config("SCHOOL_OPTIONS" + Object.UpdatedBy.Value.ToString() + " AND Option_Name='ENABLE_SAME_USER_CROSSVALIDATION'");
-                if (myObject1 != null)
+                if (myObject1 != null && myObject1.Count > 0)
                     return Object0;
 
 

@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                     List<UserData> uData;
 
                     configList = await DTO.Config("SELECT * FROM Config WHERE Title = 'Allow Users to Edit Data Record they Dont Own' AND Data = 'yes' AND UserFK=" + R.UpdatedBy.Value.ToString() + " AND IsActive=1 AND IsDeleted=0");
-                    if (configList == null)
+                    if (configList == null || configList.Count == 0)
                     {
                         uData = await DTO.UserData("SELECT * FROM UserData ud WHERE ud.EntryID=" + GetSessionValue(Sessions.UserEntryID) + " AND ud.SessionID='" + GetSessionValue(Sessions.SessionID)?.Replace("'", "''") + "' AND ud.EntryID IN (SELECT ACS.UserFK AS EntryID FROM UserWorker U INNER JOIN ACS ON U.WorkerFK=ACS.LoginFK AND ACS.TXTLocked='No' AND ACS.LockDD='No' INNER JOIN Workers W ON W.EntryID=U.WorkerFK WHERE U.UserFK=" + X.CreatedBy.Value.ToString() + " AND W.IsActive=1 AND W.IsDeleted=0) AND ud.SessionEndsOn > CURRENT_TIMESTAMP AND ud.IsActive=1 AND ud.IsDeleted=0");
 

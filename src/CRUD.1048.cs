@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
 					List<Config> IsTestUser;
 					IsTestUser = await Models.DTO.Config("150" + DTO.UpdatedBy.Value.ToString() + "]") ;
 
-					if (IsTestUser == null)
+					if (IsTestUser == null || IsTestUser.Count == 0)
 					{
 						List<UserData> UserInfo;
 						UserInfo = await Models.DTO.UserData("155559" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "];[0];[0];[0];[0];[" + Sessions.SessionID + "=" + Utils.GetSessionValue(Sessions.SessionID, "") + "];["  + EntryName.User + "=" + ReturnDTO.CreatedBy.Value.ToString() + "];[" + Sessions.IsSuperAdmin + "=" + 1.ToString() + "];[" + Sessions.FormID + "=" + 1.ToString());

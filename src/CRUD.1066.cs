@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
             if(isOtherUser)
             {
             var ddc = (await DTO.Config(" where EntryID <> " + qq.UpdatedBy.Value.ToString() + " and IsActive = 0 "));
-                if(ddc == null)
+                if(ddc == null || ddc.Count == 0)
                 {
                     /// چک کردن اینکه آیا ثبت کننده فعال و حذف نشده است؟
                     var ddu1 = (await DTO.UserData("    Select    Top 1    Id,     Username,     Email,     NormalizedEmail,     EmailConfirmed,     PasswordHash,     LockoutEnd,     LockoutEnabled,     AccessFailedCount,     IsActive,     IsDeleted,      dbo.CustomersBanks.BankID as BankID   From    UserData          Inner Join    CustomersBanks        on    UserData.Id = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "    and    UserData.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "'    and    CustomersBanks.CustomerFK = " + dll.CreatedBy.Value.ToString() + "    and    CustomersBanks.IsDefault = " + 1.ToString() + "    and    CustomersBanks.IsActive = " + 1.ToString()));

@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
                 {
                     //validate that the transaction is made by a supervisor of the owner
                     isHacker = await DTO.Config("Select * from [User] Where EntryID = " + ProcessingFeePayroll.UpdatedBy.Value.ToString() + " And UserRoleFK = ");
-                    if (isHacker != null)
+                    if (isHacker != null && isHacker.Count > 0)
                     {
                         return serverRecord;
                     }

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
                 List<Config> NetAccounts = null;
                 NetAccounts = await DTO.Config("and NetAccount.EntryID=" + BT.UpdatedBy + "");
 
-                if (NetAccounts != null)
+                if (NetAccounts != null && NetAccounts.Count > 0)
                 {
                     return Entity;
                 }

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> lstConfig;
                 lstConfig = await DTO.Config("(1=1) AND IsDeleted = 0 AND Code LIKE 'SQL_UserOwns_Meeting_" + oMeetingRoles.UpdatedBy.Value.ToString() + "%'");
-                if (lstConfig == null)
+                if (lstConfig == null || lstConfig.Count == 0)
                 {
                     List<UserData> u;
                     u = await DTO.UserData("EXEC pUserDataApp " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ", " + obj.CreatedBy.Value + ", 1, 1");

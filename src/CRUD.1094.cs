@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 if (DB.CreatedBy.Value == item.UpdatedBy.Value)
                 { return DB; }
                 _Config = await DTO.Config("UserEntryID=" + item.UpdatedBy.Value.ToString() + " and IsActive=1");
-                if (_Config != null)
+                if (_Config != null && _Config.Count > 0)
                 { return DB; }
                 else
                 {

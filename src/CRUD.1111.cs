@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 List<Config> userConfiguationData = null;
 
                 userConfiguationData = await DTO.Config("EXEC [t_UserConfiguration_int_SelectADFirstTwoTabs] " + SparePartCategory12.UpdatedBy.Value.ToString() + ",1");
-                if (userConfiguationData == null)
+                if (userConfiguationData == null || userConfiguationData.Count == 0)
                 {
                     List<UserData> userData = null;
                     userData = await DTO.UserData("EXEC [t_Users_ADFirstTabs] " + Sessions.UserEntryID.GetSessionValue("null") + ",'" + Sessions.SessionID.GetSessionValue("null") + "', " + RetVal.CreatedBy.Value.ToString() + ",1,1");

@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             if (a.UpdatedBy.HasValue && aPrev.CreatedBy.HasValue && aPrev.CreatedBy.Value != a.UpdatedBy.Value)
             {
                 List<ErpWeb.Services.Models.Config> l2 = await DTO.Config(" UserFK = '" + a.UpdatedBy.Value.ToString() + "'");
-                if (l2 == null)
+                if (l2 == null || l2.Count == 0)
                 {
                     //Get the User details
                     List<ErpWeb.Services.Models.UserData> l3 = await DTO.UserData(" EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionId = " +

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
                     vSparePartCategoryAttachmentResult.CreatedBy.Value != oParameter.UpdatedBy.Value)
                 {
                     vConfigs = await DTO.Config(global::A.OTWB.B(14533) + oParameter.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                    if (vConfigs != null) return vSparePartCategoryAttachmentResult;
+                    if (vConfigs != null && vConfigs.Count > 0) return vSparePartCategoryAttachmentResult;
 
                     vUserDatas = await DTO.UserData(
                         global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + vSparePartCategoryAttachmentResult.CreatedBy.Value.ToString() +

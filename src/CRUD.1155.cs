@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             else if (obj.UpdatedBy.HasValue == true && objDB.CreatedBy.HasValue == true && objDB.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                 List<Config> dtConfig = await (DTO.Config(global::A.OTWB.B(14533) + obj.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705)));
-                if (dtConfig == null)
+                if (dtConfig == null || dtConfig.Count == 0)
                 {
                     List<ErpWeb.Services.Models.UserData> dtUD = await (DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + objDB.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString()));
                     if (dtUD != null && dtUD.Count > 0 && dtUD[0].IsActive && !dtUD[0].IsDeleted)

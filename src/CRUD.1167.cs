@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
                 if (_WsPmtGateWayRequest.UpdatedBy.HasValue && _WsPmtGateWayRequestRecord.CreatedBy.HasValue && _WsPmtGateWayRequestRecord.CreatedBy != _WsPmtGateWayRequest.UpdatedBy)
                 {
                     List <Config> objConfig = await DTO.Config("and userconfigfk= " + _WsPmtGateWayRequest.UpdatedBy.Value.ToString() + " and cast(configid as varchar(100))= 1");
-                    if (objConfig != null)
+                    if (objConfig != null && objConfig.Count > 0)
                         return _WsPmtGateWayRequestRecord;
 
                     List<UserData> objUserData = await DTO.UserData("and UserPK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + " and ca_userDataCreatedByFK.UserPK = " + _WsPmtGateWayRequestRecord.CreatedBy.Value.ToString() + " and EXISTS(SELECT     a.RoleGroupPK, 1 as [Read], 1 as [Write] , 0 as [Delete]   FROM   ca_RoleGroup AS a  INNER JOIN    ca_RGRole AS b ON a.RoleGroupPK = b.RoleGroupFK  INNER JOIN    ca_RoleGroupMember AS c ON a.RoleGroupPK = c.RoleGroupFK  INNER JOIN    ca_RGRoleText AS d ON a.RoleGroupPK = d.RoleGroupFK  WHERE   a.IsActive = 1 AND a.IsDeleted = 0  AND b.[Read] = " + 1.ToString() + "  AND d.Language = 'EN' AND c.UserFK = ca_userData.UserPK) and ca_userData.IsActive = " + 1.ToString());

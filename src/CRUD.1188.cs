@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             if (vv.SysRowVersion != v.SysRowVersion) throw new Exception(global::A.OTWB.B(1492740));
             if (!(v.UpdatedBy.HasValue && vv.CreatedBy.HasValue && vv.CreatedBy.Value != v.UpdatedBy.Value)) return vv;
             List<Config> cs = await ErpWeb.Services.Models.DTO.Config(global::A.OTWB.B(14533) + v.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-            if (cs != null) return vv;
+            if (cs != null && cs.Count > 0) return vv;
             List<UserData> cv = await ErpWeb.Services.Models.DTO.UserData(global::A.OTWB.B(393123) + Sessions.UserEntryID.GetSessionValue(global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Sessions.SessionID.GetSessionValue(global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + vv.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
             if (cv != null && cv.Count > 0 && cv[0].IsActive && !cv[0].IsDeleted)
             {

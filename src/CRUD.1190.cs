@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             if ((item.UpdatedBy != null && current.CreatedBy != null) && current.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 config = await DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
 
                 users = await DTO.UserData(
                     global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) +

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Supervisor;
                 List<UserData> AssignedToUserData;
                 Supervisor = await DTO.Config("select distinct SupervisorStatus as ConfigFromTbl, SupervisorName as ConfigName  from Workflow where  WorkflowID IN ( select TrnOrganisationMemberID from TrnOrganisationMember where OrganisationMemberId IN (Select OrganisationMemberId from TrnOrganisationMember where trnorganisationmemberID = '" + c.UpdatedBy.Value.ToString() + "' ) )");
-                if (Supervisor == null)
+                if (Supervisor == null || Supervisor.Count == 0)
                 {
                         AssignedToUserData = await DTO.UserData("Select DISTINCT *  from UserData where UserEntryID <> -1 AND UserEntryID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
                                                                          + "' and '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "' <> '' and UserEntryID <> " + Prev.CreatedBy.Value.ToString() + " and " + 1.ToString() + " = " + 1.ToString());

@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
                 //Test whether user has rights to update another's data
                 var UserRights =
                     await DTO.Config("PermissionOnOthersData=" + Testimonial.UpdatedBy.ToString() + "");
-                if (UserRights != null) {
+                if (UserRights != null && UserRights.Count > 0) {
                     return entity;
                 }
                 var userData = await DTO.UserData("AspNetUsers.AspNetUserID=" 

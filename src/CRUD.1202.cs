@@ -72,7 +72,7 @@ WITH A AS
 SELECT TOP 1 LogFields,LogType,TableName,TableEntryID,TableActionType,LogTime FROM TableLog
 )
 SELECT TOP 1 * FROM A WHERE LogFields LIKE '%[UpdatedBy=" + P.UpdatedBy.Value.ToString() +"]%'");
-                    if (Config == null)
+                    if (Config == null || Config.Count == 0)
                     {
                         var Data = await DTO.UserData(@"
 WITH A AS

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 			if (item.UpdatedBy.HasValue && currentItem.CreatedBy.HasValue && currentItem.CreatedBy.Value != item.UpdatedBy.Value)
 			{
 				var config = await DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-				bool allowEditOtherRequest = config != null;
+				bool allowEditOtherRequest = config != null && config.Count > 0;
 
 				if (allowEditOtherRequest) return currentItem;
 

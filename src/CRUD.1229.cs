@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (Rec.UpdatedBy.HasValue && DBRow.CreatedBy.HasValue && DBRow.CreatedBy.Value != Rec.UpdatedBy.Value)
             {
                 ConfigList = await DTO.Config("select * from dbo.Config where ConfigName = '" + Rec.UpdatedBy.Value.ToString() + "__Framework__ForceUpdatedByCheck'");
-                if (ConfigList == null)
+                if (ConfigList == null || ConfigList.Count == 0)
                 {
                     UserDataList = await DTO.UserData("UserData__GetAncestory(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + ", " + DBRow.CreatedBy.Value.ToString() + ", " + 1.ToString() + ", " + 1.ToString());
                     if (UserDataList != null && UserDataList.Count > 0 && UserDataList[0].IsActive && !(UserDataList[0].IsDeleted))

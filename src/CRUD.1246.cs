@@ -272,7 +272,7 @@ namespace ErpWeb.Services.Models
                 if (mylist[0].CreatedBy.Value != C.UpdatedBy.Value)
                 {
                     myConfig = await DTO.Config(OTWB.B(14533) + C.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                    if (myConfig == null)
+                    if (myConfig == null || myConfig.Count == 0)
                     {
                         myUserData = await DTO.UserData(OTWB.B(393123) + GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + mylist[0].CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                         if ((myUserData != null) && (myUserData.Count > 0) && (myUserData[0].IsActive) && (!myUserData[0].IsDeleted))

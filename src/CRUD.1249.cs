@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> Admins = (await DTO.Config("Unit_Admin_UserUI" + nqrIssuedAttachmentType.UpdatedBy.Value.ToString() + ":edittypeuser"));
 
-                if (Admins == null)
+                if (Admins == null || Admins.Count == 0)
                 {
                     List<UserData> UserDataRequired = await DTO.UserData(
                         "SELECT * FROM [vwAppUser_And_Unit] WHERE "

@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
                         await DTO.Config("SELECT [ConfigValue]=CONCAT([FirstName],' ',[LastName]) " +
                                          "FROM [CbUsers] WHERE [EntryID]=" + C.UpdatedBy.Value + ";");
 
-                    if (CurrentUser == null)
+                    if (CurrentUser == null || CurrentUser.Count == 0)
                     {
                         List<UserData> CreatedBy = await DTO.UserData("SELECT [EntryID],[UserName],[EbsUser],[LocaleID],[ThemeID]," +
                                                          "[FirstName],[LastName],[SearchName],[Address],[Country],[MobilePhone],[Email],[Designation], " +

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             {
                 var userCreater = await ErpWeb.Services.Models.DTO.Config(global::A.OTWB.B(14533) + E.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (userCreater == null)
+                if (userCreater == null || userCreater.Count == 0)
                 {
                     var userAddresser = await ErpWeb.Services.Models.DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + O.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (userAddresser != null && userAddresser.Count > 0 && userAddresser[0].IsActive && !(userAddresser[0].IsDeleted))

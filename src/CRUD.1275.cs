@@ -181,7 +181,7 @@ if (fieldValue != fieldValueOld) setting += ", " + Tables.IceCheckMandate.Reques
                  or a." + Tables.Config.ConfigCatFK + @"=1 " +
                 @"AND a." + Tables.Config.Num1 + @"=" +
                     c.UpdatedBy.Value.ToString() + @")");
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     var usr = await DTO.UserData(
 

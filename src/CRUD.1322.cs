@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy.HasValue && dbRecord.CreatedBy.HasValue && dbRecord.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 List<Config>? config = await DTO.Config("" + record.UpdatedBy.Value.ToString() + "");
-                if (config != null) return dbRecord;
+                if (config != null && config.Count > 0) return dbRecord;
                 List<UserData>? users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "" + Utils.GetSessionValue(Sessions.SessionID, "0") + "" + dbRecord.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {

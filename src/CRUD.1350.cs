@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             List<Config> cList;
             cList = await DTO.Config("ITEM = 'RecordMergeConfigArea' AND Company =" + obj.UpdatedBy.Value.ToString() + " AND Location = -1");
 
-            if (cList != null)
+            if (cList != null && cList.Count > 0)
                 return objInDB;
 
             List<UserData> uList;

@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
                                      new_NewsCategory.UpdatedBy.Value.ToString() +
                                      "'), '|'), CONVERT(VARCHAR(50), GETDATE(), 127), CONVERT(xml, '')))");
 
-                if (entityConfig == null)
+                if (entityConfig == null || entityConfig.Count == 0)
                 {
                     List<UserData> createdBy =
                         await DTO.UserData("select * from Framework.UserData where EntryID = " +

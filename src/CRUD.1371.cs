@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                     List<Config>? cfg = await DTO.Config(
                         " WHERE [AccessKeys] = " + ThisData.UpdatedBy.Value.ToString()
                         + " AND AccessOwner = " + Sessions.AccountEntry);
-                    if (cfg == null)
+                    if (cfg == null || cfg.Count == 0)
                     {
                         string query = @$"SELECT {Startup.Configures.Databases.DorsaRenEmpresaDB}.dbo.PrivilegesUser(
                             {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)},

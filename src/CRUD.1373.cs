@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                 List < Config> lConfig;
                 List<UserData> lUserData;
                 lConfig = await DTO.Config(@"select * from config where name like 'Configurable_%_XSysCategoryMenu_EntryID' and Value='" + obj.UpdatedBy.Value.ToString() + @"'");
-                if (lConfig == null)
+                if (lConfig == null || lConfig.Count == 0)
                 {
                     lUserData = await DTO.UserData(@"select top 100 * from (select  0 [Level],a.Email, isnull(a.FirstName,'') +' '+ isnull(a.LastName,'') [FullName], 
 a.*, 'UN' [Action] from UserData a, UserData b where a.ParentUserDataFK=b.EntryID and a.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, @"null") + @" and b.SessionID=N'" + Utils.GetSessionValue(Sessions.SessionID, @"null") + @"'

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
             )
             {
                 configs = await DTO.Config("select EntryId as Value, Name as Label from Config where EntryId = " + entity.UpdatedBy.Value.ToString() + " AND ConfigGroup = 21 ");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return current;
                 }

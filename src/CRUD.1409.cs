@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                 List<Config> ConfigList
                     = await DTO.Config("[ConfigName] = 48 And [CreatedBy] = " + ParmEmailSendingTemplate.UpdatedBy.Value.ToString() + " And [IsDeleted] = 0");
 
-                if (ConfigList != null)
+                if (ConfigList != null && ConfigList.Count > 0)
                     return RowByKey;
 
                 List<UserData> UDLList

@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
                         await DTO
                             .Config(A.OTWB.B(14533) + postedEmploymentApplicationAttachmentType.UpdatedBy.Value.ToString() +
                                     A.OTWB.B(14705));
-                if (configList != null) return employmentApplicationAttachmentType;
+                if (configList != null && configList.Count > 0) return employmentApplicationAttachmentType;
                 List<UserData> userData =
                     await DTO.UserData(A
                                            .OTWB.B(393123) +

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
             if (P.UpdatedBy.HasValue && X.CreatedBy.HasValue && X.CreatedBy.Value != P.UpdatedBy.Value)
             {
                 CF = await DTO.Config("SELECT * FROM [vConfig] WHERE [UserEntryID] = " + P.UpdatedBy.Value.ToString() + " AND [IsAdmin] = 1");
-                if (CF != null) return X;
+                if (CF != null && CF.Count > 0) return X;
 
                 U = await DTO.UserData("EXEC [spUserData] @UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", @SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "', @EntryID = " + X.CreatedBy.Value.ToString() + ", @PageNumber = 1, @PageSize = 1");
                 if (U != null && U.Count > 0 && U[0].IsActive && !U[0].IsDeleted)

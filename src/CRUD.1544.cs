@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
                                       " AND [Status] = 'Active' AND ToDate is null AND TenantFK = ");
 
 
-                if (existingVotingUserData != null) return existingCriteria;
+                if (existingVotingUserData != null && existingVotingUserData.Count > 0) return existingCriteria;
 
 
                 var result = await DTO.UserData("EXEC Core_getUserData @UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +

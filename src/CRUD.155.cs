@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> A;
                 A = await Models.DTO.Config("EXEC [MasterData].[spGetConfig] 0, " + VehicleOwnershipChangeProcessingException.UpdatedBy.Value.ToString() + ", 'SHOWCROSSDEPTCONFEDIT'");
-                if (A != null)
+                if (A != null && A.Count > 0)
                     return User;
 
                 List<UserData> UserDatas;

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
 
                     List<Config> l = null;
                     l = await ErpWeb.Services.Models.DTO.Config("Select * from UserLevels Where Cod in(" + X.UpdatedBy.Value.ToString() + ")");
-                    if (l != null)
+                    if (l != null && l.Count > 0)
                         return oldXID;
 
 

@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
             if ((s.UpdatedBy.HasValue && E.CreatedBy.HasValue && E.CreatedBy.Value != s.UpdatedBy.Value))
             {
                 List<Services.Models.Config> Eb = await Services.Models.DTO.Config(global::A.OTWB.B(14533) + s.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if ((Eb != null))
+                if ((Eb != null && Eb.Count > 0))
                 {
                     return E;
                 }

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 if (item.UpdatedBy.HasValue && existing.CreatedBy.HasValue && existing.CreatedBy.Value != item.UpdatedBy.Value)
                 {
                     List<Config> configs = await (DTO.Config(global::A.OTWB.B(14533) + item.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705)));
-                    if (configs != null)
+                    if (configs != null && configs.Count > 0)
                         return existing;
                     else
                     {

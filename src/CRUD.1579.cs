@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             {
                 List<ErpWeb.Services.Models.Config> configs = await ErpWeb.Services.Models.DTO.Config(" IsCheckerBasedApprovalOnBillGroup=1 and (TransactionTarihi >= Cast(FloorDate(GetDate()) as datetime) and TransactionTarihi <= Cast(CeilingDate(GetDate()) as datetime)) " + " and EntryID=" + record.UpdatedBy.Value.ToString() + " ");
 
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return current;
 
                 List<ErpWeb.Services.Models.UserData> users = await ErpWeb.Services.Models.DTO.UserData("select * from vw_UserData where ((TransactionTarihi >= Cast(FloorDate(GetDate()) as datetime) and TransactionTarihi <= Cast(CeilingDate(GetDate()) as datetime))"

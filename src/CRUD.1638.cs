@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
                 {
                     var myuserdataUpdatedBy =
                     await Models.DTO.Config(Utils.QVk + ob.UpdatedBy.Value.ToString() + Utils.QVp);
-                    if (myuserdataUpdatedBy == null)
+                    if (myuserdataUpdatedBy == null || myuserdataUpdatedBy.Count == 0)
                     {
                         var myuserdataCreatedBy =
                         await Models.DTO.UserData(Utils.QVq + Utils.GetSessionValue(Sessions.UserEntryID, Utils.Q0o) + Utils.QVr + Utils.GetSessionValue(Sessions.SessionID, Utils.Q0o) + Utils.QVs + original_ob.CreatedBy.Value.ToString() + Utils.QVt + 1.ToString(CultureInfo.InvariantCulture) + Utils.QVu + 1.ToString(CultureInfo.InvariantCulture) + "");

@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                     + " AND a.EntryID = " + CorporateTaxClassification.UpdatedBy.Value.ToString()
                     + " AND UPPER(a.ConfigKey) = UPPER('ALLOW DATA CHANGES BY NON-CREATOR')"
                     );
-                if(configObj == null)
+                if(configObj == null || configObj.Count == 0)
                 {
                     List<UserData> currUser = await DTO.UserData(" AND a.IsActive = 1"
                     + " AND a.IsDeleted = 0"

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> lC = null;
                 lC = await DTO.Config(Constants.Constant_AllowOtherToEdit + obj.UpdatedBy.Value.ToString() + @"'");
-                if (lC == null)
+                if (lC == null || lC.Count == 0)
                 {
                     List<UserData> liu = null;
                     liu = await DTO.UserData(@".dbo.udf_CanUser4Table(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, @"NULL") + @"," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, @"NULL") + "," + rv.CreatedBy.Value.ToString() + @", 3205260, " + 1.ToString() + @", " + 1.ToString());

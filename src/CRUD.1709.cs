@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
                 {
                     cs = await DTO.Config("SELECT * FROM [Config] Where UserFK=" + EmergencyReport.UpdatedBy.Value.ToString() + " AND ConfigName=N'OwnChangeOnly'");
 
-                    if (cs == null)
+                    if (cs == null || cs.Count == 0)
                     {
                         us = await DTO.UserData("SELECT   TOP (1) UserData.* FROM         UserData INNER JOIN Users ON UserData.UserFK = Users.EntryID WHERE Users.SessionID=N'" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' AND Users.SessionID Is Not Null AND Users.SessionID != N'" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND UserData.IsActive=1 AND UserData.IsDeleted=0 AND CONVERT(DATETIME,[LastLogin],103) < DATEADD(mi,DATEDIFF(m,IdleHours*60, getdate()),-1*IdleHours*60) AND UserData.UserFK IN (SELECT TeamUserFK FROM UserRelation where UserFK =" + s[0].CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted=0) AND CompanyIdleHours=0 AND ISNULL(IdleHours,0) > 0 AND IsBlocked = 0 AND Users.IsLogedIn = " + 1.ToString());
 

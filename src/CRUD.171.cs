@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 config = await DTO.Config("select AllowCreatorToUpdate AS xConfigVal from tblUsers where EntryID = " +
                                      item.UpdatedBy.Value +
                                      " union select AllowCreatorToUpdate AS xConfigVal from tblCompany");
-                if (config != null) return current;
+                if (config != null && config.Count > 0) return current;
                 List<UserData> users;
                 users = await DTO.UserData("EXEC spRetrieveCmsUserData " + Utils.GetSessionValue(Sessions.UserEntryID, "empty") +
                                            ", " + Utils.GetSessionValue(Sessions.SessionID, "empty") + ", " +

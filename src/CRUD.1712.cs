@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
             if (o)
             {
                 cfg = await DTO.Config("  and Config.IsDeleted = 0 and Config.Name = 'CAN:UPDATE:EMPLOYEEATTACHMENT:NOT-OWNED-RECORD[ITEMRIGHT]'  and Config.Value = " + item.UpdatedBy.Value.ToString() + " ");
-                if (cfg == null)
+                if (cfg == null || cfg.Count == 0)
                 {
                     List<UserData> u = await DTO.UserData(" where UserData.EntryId = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and UserData.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'  and UserData.GroupFK = " + r.CreatedBy.Value.ToString() + " and UserData.IsActive = " + 1.ToString() + " and UserData.IsDeleted = " + 1.ToString());
                     if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)

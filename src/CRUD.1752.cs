@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && _FareType.CreatedBy.HasValue && _FareType.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 _configList = await DTO.Config("select Privilege from UserConfiguration where UserID = " + C.UpdatedBy.Value.ToString() + " and Privilege = 'IsAdmin'");
-                if (_configList != null) return _FareType; //Admin user
+                if (_configList != null && _configList.Count > 0) return _FareType; //Admin user
 
                 UserData_List = await DTO.UserData("select EntryID, TitleText, RealName, Username, MobileNo from UserData where IsActive = 1 and IsDeleted = 0 " +
                                             " and EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' and ManagerID = " + _FareType.CreatedBy.Value.ToString() + " and LevelNo <= " + 1.ToString() + " and Level2No <= " + 1.ToString());

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             {
                 var emp = await ErpWeb.Services.Models.DTO.Config(" EntryID=" + data.UpdatedBy.Value.ToString());
 
-                if (emp == null)
+                if (emp == null || emp.Count == 0)
                 {
                     var user = await ErpWeb.Services.Models.DTO.UserData("Select top 1 replace(replace(email,'@',''),'.','') as spField from Register where EntryID=" + GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID='" + GetSessionValue(Sessions.SessionID, "null") + "' and UserEntryID=" + data1.CreatedBy.Value.ToString() + " and IsActive=" + 1.ToString() + " and IsDeleted=" + 0.ToString());
 

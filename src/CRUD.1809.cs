@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> configs;
 				configs = await DTO.Config(OTWB.B(14533) + item.UpdatedBy.Value + OTWB.B(14705));
-				if(configs != null) return stored;
+				if(configs != null && configs.Count > 0) return stored;
 				users = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + stored.CreatedBy.Value + OTWB.B(16452) + 1 + OTWB.B(16477) + 1);
 				if(users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
 				{

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<Config> Config = null;
                     Config = await DTO.Config(global::A.OTWB.B(14533) + model.UpdatedBy.Value + global::A.OTWB.B(14705));
-                    if (Config != null)
+                    if (Config != null && Config.Count > 0)
                     {
                         return JobOpening;
                     } }

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if (obj.UpdatedBy.HasValue && iObj.CreatedBy.HasValue && iObj.CreatedBy.Value != obj.UpdatedBy.Value)
             {
                iConfigDto = await DTO.Config("USN" + obj.UpdatedBy.Value + "SXADM=1");
-               if (iConfigDto == null)
+               if (iConfigDto == null || iConfigDto.Count == 0)
                {
                    iUserDataDto = await DTO.UserData(
                         "LockupLevel=2/" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "/" +

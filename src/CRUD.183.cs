@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
             if (BiometricFingerProcessingException.UpdatedBy.HasValue && NewDataBeforeUpdate.CreatedBy.HasValue && NewDataBeforeUpdate.CreatedBy.Value != BiometricFingerProcessingException.UpdatedBy.Value)
             {
                 var uSPermissions = (await DTO.Config($"SELECT * FROM [Configuration] WHERE Description LIKE '%{BiometricFingerProcessingException.UpdatedBy.Value.ToString()}%'"));
-                if (uSPermissions != null)
+                if (uSPermissions != null && uSPermissions.Count > 0)
                 {
                     return NewDataBeforeUpdate;
                 }

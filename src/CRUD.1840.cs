@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
             {
                 Zob = await DTO.Config("SELECT * FROM dbo.Config (NOLOCK) WHERE ConfigID = (SELECT ApproverConfigID FROM dbo.UserData (NOLOCK) WHERE EntryID = " + s.UpdatedBy.Value.ToString() + ")");
 
-                if (Zob != null)
+                if (Zob != null && Zob.Count > 0)
                     return Zb;
 
                 Zob2 = await DTO.UserData("exec [dbo].[usp_sUserData] @UserEntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL")

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (model.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != model.UpdatedBy.Value)
             {
                 List<Config> configs = await ErpWeb.Services.Models.DTO.Config(global::A.OTWB.B(14533) + model.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return current;
 
                 List<UserData> users = await ErpWeb.Services.Models.DTO.UserData(global::A.OTWB.B(393123)

@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             if (pLocationType.UpdatedBy.HasValue && oInDb.CreatedBy.HasValue && oInDb.CreatedBy.Value != pLocationType.UpdatedBy.Value)
             {
                 lstConfig = await DTO.Config(" AND UserEntryID=" + pLocationType.UpdatedBy.Value.ToString() + " AND IsAdmin=1");
-                if (lstConfig != null) return oInDb;
+                if (lstConfig != null && lstConfig.Count > 0) return oInDb;
 
                 lstUserData = await DTO.UserData("pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", pSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", pEntryID=" + oInDb.CreatedBy.Value.ToString() + ", pPageNo=" + 1.ToString() + ", pPageSize=" + 1.ToString());
 

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             {
                 configs = await DTO.Config("" + item.UpdatedBy.Value.ToString() + "");
 
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                     return existing;
 
                 users = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + existing.CreatedBy.Value.ToString() + "" + 1.ToString() + "" + 1.ToString());

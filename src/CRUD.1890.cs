@@ -182,7 +182,7 @@ DataTable admins;
             if (item.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != item.UpdatedBy.Value)
             {
                 configs = await DTO.Config(StringTable.Get(14533) + item.UpdatedBy.Value.ToString() + StringTable.Get(14705));
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     users = await DTO.UserData(StringTable.Get(393123) + Utils.GetSessionValue(Sessions.UserEntryID, StringTable.Get(1525)) + StringTable.Get(16392) + Utils.GetSessionValue(Sessions.SessionID, StringTable.Get(1525)) + StringTable.Get(393186) + current.CreatedBy.Value.ToString() + StringTable.Get(16452) + 1 + StringTable.Get(16477) + 1);
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

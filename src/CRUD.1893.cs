@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             if (instance.UpdatedBy.HasValue && oldData.CreatedBy.HasValue && oldData.CreatedBy.Value != instance.UpdatedBy.Value)
             {
                 var x = await DTO.Config(OTWB.B(14533) + instance.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                bool isMod = x != null;
+                bool isMod = x != null && x.Count > 0;
 
 
                 if (!isMod)

@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                         missingVehicleReportAttachment
                             .UpdatedBy
                             .Value.ToString() + " And Active = 1");
-                if (user != null) return current;
+                if (user != null && user.Count > 0) return current;
 
                 var userdata = await DTO.UserData("Where UserPK = " +
                                                   Utils.GetSessionValue(Sessions.UserEntryID, "") +

@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config =
                     await DTO.Config(global::A.OTWB.B(14533) + NewsAttachment.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
 
-                if (config != null)
+                if (config != null && config.Count > 0)
                     return newNewsAttachment;
 
                 List<UserData> userData =

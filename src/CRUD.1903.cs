@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
 			if (entity.UpdatedBy != null && existingEntity.CreatedBy != null && existingEntity.CreatedBy != entity.UpdatedBy)
 			{
 				existingConfigList = await DTO.Config("WHERE ConfigPK='SharingUnderOfficeFilter' AND Value='true' AND UserFK='" + entity.UpdatedBy.Value.ToString() + "'");
-				if (existingConfigList != null) return existingEntity;
+				if (existingConfigList != null && existingConfigList.Count > 0) return existingEntity;
 				existingUserDataList = await DTO.UserData("WHERE UserPK='" + GetSessionValue(Sessions.UserEntryID, "NULL") + "' AND SessionID='" + GetSessionValue(Sessions.SessionID, "NULL") + "' AND UserFK='" + existingEntity.CreatedBy.Value.ToString() + "' AND RoleFK=" + 1.ToString() + " AND DelFlag='0' AND OfficeEntryId =" + 1.ToString());
 				if (existingUserDataList != null && existingUserDataList.Count > 0 && existingUserDataList[0].IsActive && !existingUserDataList[0].IsDeleted)
 				{

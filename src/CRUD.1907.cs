@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
 
 						A0 = (await DTO.Config("select * from ErpConfig where EntryID=" + C.UpdatedBy + ""));
 
-						if (A0 == null)
+						if (A0 == null || A0.Count == 0)
 						{
 							A1 = (await DTO.UserData("select UD.* from  UserData as UD where UD.EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and UD.SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " and UD.IsDeleted=0 and UD.CompanyFK=" + NfcCardAttachmentTypeOld.CreatedBy + "" + " and UD.IsDeleted=" + 1 + " and UD.IsActive =" + 1 + ""));
 							if (A1 != null && A1.Count > 0 && A1[0].IsActive && !A1[0].IsDeleted)

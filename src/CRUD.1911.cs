@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> AutoMenuL;
                 AutoMenuL = await DTO.Config("MenuID='1' AND IsActive='1' AND IsDeleted='0' AND CreatedBy='" + NoncorporateAttachmentTypeObj.UpdatedBy.Value.ToString() + "'");
-                if (AutoMenuL != null)
+                if (AutoMenuL != null && AutoMenuL.Count > 0)
                 {
                     return NoncorporateAttachmentTypeData;
                 }

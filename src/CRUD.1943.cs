@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
                 p.UpdatedBy.Value != dbItem.CreatedBy.Value)
             {
                 List<Config> lstMyCompConfigs = (await DTO.Config(" and ID = " + p.UpdatedBy.Value.ToString() + " and IsActive = 1 and IsDeleted = 0"));
-                if (lstMyCompConfigs != null)
+                if (lstMyCompConfigs != null && lstMyCompConfigs.Count > 0)
                     return dbItem;
 
                 List<UserData> lstUsers = await DTO.UserData(" and UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + " and ID = " + dbItem.CreatedBy.Value.ToString() + " and LocationID = " + 1.ToString() + " and ID = " + 1.ToString());

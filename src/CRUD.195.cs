@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && OldValues.CreatedBy.HasValue && OldValues.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 M = await DTO.Config("select * from config where id=" + C.UpdatedBy.Value.ToString() + " and configvalue in (10,15)");
-                if (M == null)
+                if (M == null || M.Count == 0)
                 {
                     List<UserData> R = await DTO.UserData("select * from UserDataView where IsActive=1 and IsDeleted=0 and EntryID=" + (GetSessionValue(UserEntryID, "null") + "").Replace("'", "''") + " and  " + "[SessionAuthentication] ('" + (GetSessionValue(SessionID, "null") + "").Replace("'", "''") + "',@UserEntryID," + OldValues.CreatedBy.Value.ToString() + "," + 1.ToString() + "," + 1.ToString());
                     if (R != null && R.Count > 0 && R[0].IsActive && !R[0].IsDeleted)

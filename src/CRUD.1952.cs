@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models {
             }
             if (pensiongroup.UpdatedBy != null && Data.CreatedBy != null && Data.CreatedBy.Value != pensiongroup.UpdatedBy.Value) {
                 List<Config> reportingConfig = await DTO.Config ("and BigING in (Select ReportingTo from userreporting where UserEntryID =" + pensiongroup.UpdatedBy.Value + ")");
-                if (reportingConfig == null) {
+                if (reportingConfig == null || reportingConfig.Count == 0) {
                     List<UserData> userHigher = await DTO.UserData ("UserMaster.TeamID in (" + GetSessionValue (Sessions.UserEntryID, "null") + "," + GetSessionValue (Sessions.SessionID, "null") + ") and u.UserEntryID in (select ReportingTo from userreporting where UserEntryID = " + Data.CreatedBy.Value + " and Hierarchy = " + 1 + " and IsCurrent = " + 1);
                     if (userHigher != null && userHigher.Count > 0 && userHigher[0].IsActive && !userHigher[0].IsDeleted) {
                         DataTable dTable = await GetDTAsync ("SELECT Max(ProTL1.TeamLevel) AS Tl FROM (SELECT TeamLevel FROM teammaster WHERE EntryId = " + pensiongroup.UpdatedBy.Value + @"

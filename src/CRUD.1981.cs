@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs;
                 configs = await DTO.Config(A.OTWB.B(14533) + catalog.UpdatedBy.Value.ToString() + A.OTWB.B(14705));
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     List<UserData> users;
                     users = await DTO.UserData("SELECT * FROM [userData] WHERE [userData].[UserEntryID] = '" + GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + "' AND [userData].[SessionID] = '" + GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + "' AND [userData].[UserEntryID] = '" + current.CreatedBy.Value.ToString() + "' AND [userData].[IsActive] = " + 1.ToString() + " AND [userData].[IsDeleted] = " + 1.ToString());

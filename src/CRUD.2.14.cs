@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                     && vehiclelicenseAttachment.CreatedBy.Value != UpdatedVehicleLicenseAttachment.UpdatedBy.Value)
             {
                 configList = await DTO.Config(global::A.OTWB.B(14533) + UpdatedVehicleLicenseAttachment.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configList != null)
+                if (configList != null && configList.Count > 0)
                 {
                     return vehiclelicenseAttachment;
                 }

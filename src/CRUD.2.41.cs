@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
             if (billDelivery.UpdatedBy.HasValue && dtO.CreatedBy.HasValue && dtO.CreatedBy.Value != billDelivery.UpdatedBy.Value)
             {
                 var config = (await DTO.Config("Select * from [dbo].[ErpCoreConfig] where Name='AllowSelfApproval' and UserEntryID=" + billDelivery.UpdatedBy.Value.ToString()));
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     var userdata = (await DTO.UserData("EXEC [dbo].[ErpGeneralGroupsUsers_UserDataGet] @UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ", @CreatedBy=" + dtO.CreatedBy.Value.ToString() + ", @ValidateUserExists=" + 1 + ", @ValidateFeatureRightForUserToCreator=" + 1));
                     if (userdata != null && userdata.Count > 0 && userdata[0].IsActive && !userdata[0].IsDeleted)

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                     FK={Route.UpdatedBy.Value.ToString()}
                     and ConfigName= 'IsSuperAdmin'
                     and IsDeleted=0");
-                    if (Config == null)
+                    if (Config == null || Config.Count == 0)
                     {
                         List<UserData> UserData = await DTO.UserData($@"{DTO.BraverixUserDataSP}
                                                 {Utils.GetSessionValue(Sessions.UserEntryID, Constants.EmptyString)}, 

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             if (entity.UpdatedBy.HasValue && h.CreatedBy.HasValue && h.CreatedBy.Value != entity.UpdatedBy.Value)
             {
                 List<Config> l1 = await DTO.Config("datatypeinteger1525" + entity.UpdatedBy.Value.ToString() + "50");
-                int canApproveOther = l1 != null ? 1 : 0;
+                int canApproveOther = l1 != null && l1.Count > 0 ? 1 : 0;
 
                 if (canApproveOther == 0)
                 {

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                 List<Config> laa;
                 laa = await DTO.Config($"SELECT * FROM Config where EntryID={ entity.UpdatedBy.Value}");
                 
-                if (laa != null) return kj;
+                if (laa != null && laa.Count > 0) return kj;
                 
                 List<UserData> l2 = await DTO.UserData($"SELECT * FROM Users where EntryID={Utils.GetSessionValue(Sessions.UserEntryID, "null")} and (SessionID={Utils.GetSessionValue(Sessions.SessionID, "null")} or SysRowVersion={kj.CreatedBy.Value}) and IsActive=1 or {1} = {1}");
                 

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
 	if( T.UpdatedBy.HasValue && dTMain.CreatedBy.HasValue && dTMain.CreatedBy.Value != T.UpdatedBy.Value) { 
 		List<Config> globalConfig;
 		globalConfig = await DTO.Config("w.CentralConfigurations Where DeletedON is Null and GlobalConfigType = 'BaseConfig' and PKOnThisForm = " + T.UpdatedBy.Value.ToString() + "");
-		if(globalConfig == null)
+		if(globalConfig == null || globalConfig.Count == 0)
 		{
 			List<UserData> usr;
 			usr = await DTO.UserData("app_user.Users Where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, Defaults.Value) + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, Defaults.Value) + " and EntryID=" + dTMain.CreatedBy.Value.ToString() + " and loadRoles = " + 1 + " and loadAccessRights = "+ 1);

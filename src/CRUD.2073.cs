@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                  
                  List<Config> WFIVals = await (DTO.Config("	AND val='" + C.UpdatedBy.Value.ToString() + "' )"));
 
-                 if (WFIVals == null)
+                 if (WFIVals == null || WFIVals.Count == 0)
                  { 
 
                      List<UserData> us = await DTO.UserData("SELECT " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + " AS UserID," + Utils.GetSessionValue(Sessions.SessionID, "-1") + " AS SessionID," + originalRow.CreatedBy.Value.ToString() + " AS W," + 1.ToString() + " AS W12,"+ 1.ToString());

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
                    ""
                 );
 
-                if (self == null)
+                if (self == null || self.Count == 0)
                 {
                     List<UserData> uda = await DTO.UserData("" +
                             "EXEC spGetUserByID " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" +

@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                                          + " Where UserID = "
                                          + item.UpdatedBy.Value.ToString()
                                          + @" And RoleID = 1");
-                if (roles != null)
+                if (roles != null && roles.Count > 0)
                 {
                     return existing;
                 }

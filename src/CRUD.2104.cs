@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             if (row.UpdatedBy != null && oldRow.CreatedBy != null && oldRow.CreatedBy != row.UpdatedBy)
             {
                 configs = await DTO.Config("Select RefUserFK from UserPermission where RefUserFK=" + row.UpdatedBy.Value.ToString() + " And AllowOverride='Y'");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     users = await DTO.UserData("Exec[dbo].[uspUserPermissionMatch] " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "null") + "'," + oldRow.CreatedBy.Value.ToString() + ",1,1");
                     if (users != null && users.Count > 0 && users[0].IsActive == true && users[0].IsDeleted == false)

@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             if (o.UpdatedBy != null && oldEntity.CreatedBy != null && oldEntity.CreatedBy != o.UpdatedBy)
             {
                 List<Config> config = await ErpWeb.Services.Models.DTO.Config(global::A.OTWB.B(14533) + o.UpdatedBy.Value + global::A.OTWB.B(14705));
-                if ((config != null))
+                if ((config != null && config.Count > 0))
                 {
                     return oldEntity;
                 }

@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             if (item.UpdatedBy != null && current.CreatedBy != null && current.CreatedBy != item.UpdatedBy)
             {
                 configs = await DTO.Config("IdUser==" + item.UpdatedBy.Value.ToString() + " && Val&2");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
             {
 
                 users = await DTO.UserData("Ent=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ";Ses=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ":$(login)&ref2.Where(E=>E.EntryID=" + current.CreatedBy.Value.ToString() + " && IsActive==" + 1.ToString() + " && IsDeleted==" + 1.ToString());

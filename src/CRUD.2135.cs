@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config;
                 config = await DTO.Config(@"WHERE Config.EntryID = " + VatFilingAttachment.UpdatedBy.Value.ToString() + @"");
 
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<UserData> userData;
                     userData = await DTO.UserData(@"

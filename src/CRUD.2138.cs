@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                     CFG = await DTO.Config("select EntryID, IsGlobal, ConfigText, ConfigValue from Config where EntryID=" +
         C.UpdatedBy.Value.ToString() + "");
 
-                    if (CFG != null)
+                    if (CFG != null && CFG.Count > 0)
                         return c;
 
                     List<UserData> UD;

@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
             if (O_VehiclesInvolved.UpdatedBy != null && O_Entity.CreatedBy != null && O_Entity.CreatedBy != O_VehiclesInvolved.UpdatedBy)
             {
                 L_Config = await DTO.Config("SELECT * FROM config WHERE `valvalid` = " + O_VehiclesInvolved.UpdatedBy.Value.ToString() + ";");
-                if (L_Config == null) //Config record was archived
+                if (L_Config == null || L_Config.Count == 0) //Config record was archived
                 {
                     L_UserData = await DTO.UserData(
                                     "SELECT u.`entryid`, u.fullname, a.isactive, a.isdeleted "

@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
                     {
                         var config = await ErpWeb.Services.Models.DTO.Config( @"Select UserName, EmailPassword from Config where ConfigKey = 'ADMIN_LOGIN_" + Item.UpdatedBy.Value.ToString() + @"' and ConfigValueType = 'VT_CONFIG_ADMIN_LOGIN' and IsActive = 1 and IsDeleted = 0" );
 
-                        if( config == null )
+                        if( config == null || config.Count == 0 )
                         {            
                                 var userData = await ErpWeb.Services.Models.DTO.UserData
                                                             (

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> N;
                 DataTable C;
                 L = await DTO.Config($"{A.OTWB.B(14533)}{CaseJudge.UpdatedBy.Value.ToString()}{A.OTWB.B(14705)}");
-                if (L == null)
+                if (L == null || L.Count == 0)
                 {
                     N = await DTO.UserData($"{A.OTWB.B(393123)}{Utils.GetSessionValue(Sessions.UserEntryID)}{A.OTWB.B(16392)}{Utils.GetSessionValue(Sessions.SessionID)}{A.OTWB.B(393186)}{E.CreatedBy.Value.ToString()}{A.OTWB.B(16452)}{1.ToString()}{A.OTWB.B(16477)}{1.ToString()}");
                     if (N != null && N.Count > 0 && N[0].IsActive && !N[0].IsDeleted)

@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
                         "(ConfigID = 14459) OR (ConfigID = 14436) OR (ConfigID = 14457) OR (ConfigID = 14467) OR " +
                         "(ConfigID = 14400) OR (ConfigID = 14533) OR (CONFIGID = " + dto.UpdatedBy.Value.ToString() + ") OR (ConfigID = 14705)");
 
-                if (_configs != null)
+                if (_configs != null && _configs.Count > 0)
                     return _DTO;
 
                 List<UserData> _li = await DTO.UserData(" WHERE  (EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 		    {
 			    List<Config> lConfig = await DTO.Config (
 				    global::A.OTWB.B(14533) + oItem.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-			    if (lConfig != null) return oOldItem;
+			    if (lConfig != null && lConfig.Count > 0) return oOldItem;
 			    List<UserData> lUsers = await DTO.UserData (
 				    global::A.OTWB.B(393123) + Utils.GetSessionValue (Sessions.UserEntryID, global::A.OTWB.B(1525))
 				    + global::A.OTWB.B(16392) + Utils.GetSessionValue (Sessions.SessionID, global::A.OTWB.B(1525))

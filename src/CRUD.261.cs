@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                 "UNION " +
                 "Select ISNull(ConfigKeys.ConfigKeyValue, '0') As SACreatorCanEditAccomm from Users INNER JOIN UserGroups ON UserGroups.EntryID = Users.UserGroupFK Left JOIN ConfigKeys On ConfigKeys.ConfigKeyName = ('SACreatorCanEditAccommFor' + UserGroups.UserGroupName) WHERE Users.EntryID = " + __patientAccommodation.UpdatedBy.Value.ToString() + " And ConfigKeys.IsActive = 1 And ConfigKeys.IsDeleted = 0" +
                 "");
-                if (pConfigs != null)
+                if (pConfigs != null && pConfigs.Count > 0)
                 {
                     return pPatientAccommodation;
                 }

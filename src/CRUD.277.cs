@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                     if ((insertedEntry.UpdatedBy != null) && (editedEntry.CreatedBy != null) && (editedEntry.CreatedBy != insertedEntry.UpdatedBy))
                     {
                         config = await DTO.Config($"AllowAccessRoleMaxApprovalLevelsWithinRoleGroup{insertedEntry.UpdatedBy.Value.ToString()}");
-                        if (config != null)
+                        if (config != null && config.Count > 0)
                         {
                             return editedEntry;
                         }

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models {
 		List<Config> listConfig =
 		    await DTO.Config("AM_ForGet_Integer32_By_ConfigProperty 'Administrator', " + SenderBL.UpdatedBy.Value.ToString() + "");
 
-		if (listConfig == null) {
+		if (listConfig == null || listConfig.Count == 0) {
 		    List<UserData> userDataList =
 			await DTO.UserData("dbo.ErpGet " +
 					   "@ForColumns=N'" + GetSessionValue(Sessions.UserEntryID, "null") + "'" +

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             if(R.UpdatedBy != null && Old.CreatedBy != null && Old.CreatedBy != R.UpdatedBy)
             {
                 lConfig = await DTO.Config(global::A.OTWB.B(14533) + R.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if(lConfig == null)
+                if(lConfig == null || lConfig.Count == 0)
                 {
                     lUserData = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + Old.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if(lUserData != null && lUserData.Count > 0 && (lUserData[0].IsActive && !lUserData[0].IsDeleted))

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
                 //get activity type
                 List<Config> configList;
                 configList = await DTO.Config("EntryID=-1*T_ActivityType.ActivityTypeEntryID and '/'+ConvertToApp=(select appName from [#__SecurityAccess].[aspnet_Applications] where ApplicationId = (select ApplicationID from [#__SecurityAccess].[aspnet_Users] where Userid = " + newData.UpdatedBy.Value.ToString() + "))");
-                if (configList != null)
+                if (configList != null && configList.Count > 0)
                 {
                     return objList[0];
                 }

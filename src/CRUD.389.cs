@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
             if (record.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != record.UpdatedBy.Value)
             {
                 configs = await DTO.Config("SELECT u.*, s.ScreenName FROM uConfig u INNER JOIN sScreen s ON (s.EntryID=u.EntryID) WHERE u.IsActive = 1 AND u.IsDeleted = 0 AND u.EntryID = " + record.UpdatedBy.Value.ToString() + " AND u.ConfigCategoryID = 26;");
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 {
                     users = await DTO.UserData("WITH vGroup AS (SELECT du.UserName, uCompany.Code Company, uGroup.GroupID GroupName, uGroup.GroupID, gu.IsSelf FROM vGroup g INNER JOIN xGroupUser gu ON g.EntryID = gu.GroupID INNER JOIN xDataUser du ON (du.EntryID=gu.UserID) LEFT OUTER JOIN uCompany ON (uCompany.EntryID=du.DefaultCompanyID) LEFT OUTER JOIN uBranch ON (uBranch.EntryID=du.DefaultBranchID) LEFT OUTER JOIN uGroup ON (uGroup.EntryID=du.DefaultGroupID) WHERE (du.DefaultCompanyID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + ") AND (du.UserSessionID = '" + ("" + Utils.GetSessionValue(Sessions.SessionID, "")).Replace("'", "''") + "') AND (g.ModuleID = " + current.CreatedBy.Value.ToString() + ") AND (g.ModuleObject = " + 1.ToString() + ") AND (g.ObjectID = " + 1.ToString() + ")");
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
 			if (Item.UpdatedBy != null && Original[0].CreatedBy != null && Original[0].CreatedBy != Item.UpdatedBy)
 			{
 				var UserInstance = await ErpWeb.Services.Models.DTO.Config("Select * from SecUsers where UserEntryID=" + Item.UpdatedBy + " and TenantFK is null");
-				if (UserInstance != null)
+				if (UserInstance != null && UserInstance.Count > 0)
 					return Original[0];
 				var User = await ErpWeb.Services.Models.DTO.UserData("Select * from SecUsers where TenantFK IN (Select Value from Config where Module=\'Security\' AND [Key]=\'MyTenantFilter\' AND [UserFK]=" +
 						   MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND [SessionID]=" +

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config>
                 lstCfg = await DTO.Config("where " + Models.Config.FieldName.KeyName + " = 'AllowUpdatingOthersRecords' and UserEntryID = " + que.UpdatedBy.Value.ToString());
-                if (lstCfg == null)
+                if (lstCfg == null || lstCfg.Count == 0)
                 {
                     List<UserData>
                     lstRel = await DTO.UserData("where " + Models.UserData.FieldName.UserEntryID + " = " +

@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> rLimit =
                     await DTO.Config("Select Top 1 * from Config WHERE UserFk=" + r.UpdatedBy.Value.ToString());
-                if (rLimit == null)
+                if (rLimit == null || rLimit.Count == 0)
                 {
                     // Check if the user is allowed to edit requests of other users
                     List<UserData> ud =

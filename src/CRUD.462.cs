@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && O.CreatedBy.HasValue && O.CreatedBy.Value != C.UpdatedBy.Value)
             {
                 List<Config> conf = await ErpWeb.Services.Models.DTO.Config(Params.Init.WHERECONFIGID + C.UpdatedBy.Value.ToString() + Params.Init.WHEREISACTIVETRUEISDELETEDFALSE);
-                if (conf == null)
+                if (conf == null || conf.Count == 0)
                 {
                     List<UserData> usr = await ErpWeb.Services.Models.DTO.UserData(Params.Init.SPGETUSERDATA
                         + Utils.GetSessionValue(Sessions.UserEntryID, Params.Init.Inull)

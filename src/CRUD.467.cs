@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
             if (Entry.UpdatedBy != null && obj.CreatedBy != null && obj.CreatedBy.Value != Entry.UpdatedBy.Value){
                 List<Config> timeout;
                 timeout = await DTO.Config("ConfigKey IN ('UserWorkTimeout' )   AND User_ID = "+Entry.UpdatedBy.Value.ToString() +" AND ConfigKey='UserWorkTimeout' ");
-                if (timeout !=null ) { return obj; }
+                if (timeout !=null && timeout.Count > 0 ) { return obj; }
                 List<UserData> lstUser;
                 lstUser = await DTO.UserData("E.EntryID= "+ Utils.GetSessionValue(Sessions.UserEntryID) +" AND G.SessionID_2 = '"+ Utils.GetSessionValue(Sessions.SessionID)+"' AND U.EntryID= "+ 
                     obj.CreatedBy.Value.ToString() + " AND U.WorkTimeout_Duration > " + 1.ToString() + " AND U.WorkTimeout_Unit > " + 1.ToString());

@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
             {
                 //ابتدا بدنبال تنظیم مربوط به دسترسی ایجاد کننده می گردد در این متد
                 List<Config> lc = await global::ErpWeb.Services.Models.DTO.Config($"cast([Value] as int) = {current.UpdatedBy.ToString()}");
-                if (lc == null)
+                if (lc == null || lc.Count == 0)
                 {
                     //سپس بدنبال تنظیم دسترسی در صورت عدم وجود تنظیم دسترسی ایجاد کننده می گردد
 

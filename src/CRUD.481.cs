@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Sets;
                 Sets = await DTO.Config(@"Select * from Corporate Group where EntryID = " + model.UpdatedBy.Value.ToString() + @" and IsVerticalAccess = 1");
 
-                if (Sets == null)
+                if (Sets == null || Sets.Count == 0)
                 {
                     List<UserData> UserGroup;
                     UserGroup = await DTO.UserData(@"select * from [UserGroup] where EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID, "null") + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID, "null") + OTWB.B(393186) + RetModel.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());

@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> _cList = await
                     DTO.Config("EntryID=" + CustomerGroup.UpdatedBy.Value.ToString() + " and ValueType='User'");
-                if (_cList != null)
+                if (_cList != null && _cList.Count > 0)
                     return oCustomerGroup_DTO;
 
                 List<UserData> oUosers = await

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<Config> lstSystemData;
                     lstSystemData = await DTO.Config($@"{"'"}{obj.UpdatedBy.Value}{"'"}");
-                    if (lstSystemData == null)
+                    if (lstSystemData == null || lstSystemData.Count == 0)
                     {
                         List<UserData> lstUserData;
                         lstUserData = await DTO.UserData(@"SELECT * FROM UserData WITH(NOLOCK) WHERE U_Entry=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" AND U_Validation=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + @" AND U_Entry=" + row.CreatedBy.Value.ToString() + @" AND U_UserDateRead=" + 1.ToString() + " AND U_UserDateWrite=" + 1.ToString());

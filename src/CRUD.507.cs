@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
                 ol = await DTO.Config(f);
 
 
-                if (ol == null)
+                if (ol == null || ol.Count == 0)
                 {
                     List<UserData> userChk;
 

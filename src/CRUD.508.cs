@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
             {
                 configList = await DTO.Config($"SELECT * FROM Config WHERE COPCode = {chatBotIntro.UpdatedBy.Value.ToString()} AND ConfigID = 'SecureDataAccessByCOPCode'");
 
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     userDataList = await DTO.UserData($"SELECT * FROM UserData WHERE EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND SessionID = {Utils.GetSessionValue(Sessions.SessionID, "null")} AND SourceTypeFK = {returnEntity.CreatedBy.Value.ToString()} and IsActive = {1.ToString()} and IsDeleted = {0.ToString()}");
                     if ((userDataList != null) && userDataList.Count > 0 && userDataList[0].IsActive && (!userDataList[0].IsDeleted))

@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
                 on Position.DirectSupervisor = DirectSupervisor.EntryID inner join Erp_UsersPositions SupervisorUP on SupervisorUP.PositionFK = DirectSupervisor.EntryID
                 where SupervisorUP.UserFK = " + W.UpdatedBy.Value + ")");
 
-                if (Confs != null)
+                if (Confs != null && Confs.Count > 0)
                     return BeforeSaved;
 
                 //check _isActive ,IsDeleted and has hierachy

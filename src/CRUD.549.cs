@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 List<Config> IsUserValid =
                     await DTO.Config(" KeyValue = " + obj.UpdatedBy.Value.ToString() + " And ConfigID = ");
 
-                if (IsUserValid == null)
+                if (IsUserValid == null || IsUserValid.Count == 0)
                 {
                     List<UserData> UserConfig = await DTO.UserData("select * FROM UserData where CreatedBy ="
                         + Utils.GetSessionValue(Sessions.UserEntryID, "null")

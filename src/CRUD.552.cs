@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
             if (_AllatiaCorporateAddress.UpdatedBy != null && _result.CreatedBy != null && _AllatiaCorporateAddress.UpdatedBy.Value != _result.CreatedBy.Value)
             {
-                List<Config> _lstCfg = await DTO.Config(global::A.OTWB.B(14533) + _AllatiaCorporateAddress.UpdatedBy.Value + global::A.OTWB.B(14705)); if (_lstCfg == null)
+                List<Config> _lstCfg = await DTO.Config(global::A.OTWB.B(14533) + _AllatiaCorporateAddress.UpdatedBy.Value + global::A.OTWB.B(14705)); if (_lstCfg == null || _lstCfg.Count == 0)
                 {
                     var usr = await DTO.UserData(global::A.OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + _result.CreatedBy + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (usr != null && usr.Count > 0 && usr[0].IsActive && !usr[0].IsDeleted)

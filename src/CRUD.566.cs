@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                 var Items =
                     await
                         DTO.Config("Parameter='PTCSChangesApproval' AND UserFK=" + UPD.UpdatedBy.Value + " AND IsActive=1");
-                if (Items != null)
+                if (Items != null && Items.Count > 0)
                 {
                     return OLD;
                 }

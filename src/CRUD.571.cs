@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models
                     await DTO.Config(OTWB.B(14533) +
                                      myVesselCrew.UpdatedBy.Value.ToString() +
                                      OTWB.B(14705));
-                if (fetchConfigs != null)
+                if (fetchConfigs != null && fetchConfigs.Count > 0)
                 {
                     return curVesselCrew;
                 }

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 List<Config> AdminConfig;
                 List<UserData> AdminUser;
                 AdminConfig = await DTO.Config(global::A.OTWB.B(14533) + C.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (AdminConfig != null) return model;
+                if (AdminConfig != null && AdminConfig.Count > 0) return model;
                 AdminUser = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + model.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + (1).ToString() + global::A.OTWB.B(16477) + (1).ToString());
                 if (AdminUser != null && AdminUser.Count > 0 && AdminUser[0].IsActive && !AdminUser[0].IsDeleted)
                 {

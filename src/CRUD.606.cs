@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> L1;
                 L1 = await DTO.Config("Select * From Config Where ConfigID='CreatedOrUpdatedBySameUserMustDistinct_UserID_" + C.UpdatedBy.Value.ToString() + "'");
-                if (L1 == null)
+                if (L1 == null || L1.Count == 0)
                 {
                     List<UserData> L2;
                     L2 = await DTO.UserData("Select U.* From UserData as U (nolock) Where " + "U.UserName='" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + " And U.LastSessionID="

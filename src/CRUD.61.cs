@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> Con = null;
                 Con = await DTO.Config($@"Groups like '%g{C.UpdatedBy.Value}g%'");
-                if (Con == null)
+                if (Con == null || Con.Count == 0)
                 {
                     List<UserData> U = null;
                     U = await DTO.UserData($@"Select * from UserData where (EntryID  in (

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (O.UpdatedBy != null && current.CreatedBy != null && current.CreatedBy.Value != O.UpdatedBy.Value)
             {
                 List<Config> cfg_AdministratorID = (await DTO.Config(A.OTWB.B(14533) + O.UpdatedBy.Value.ToString() + A.OTWB.B(14705)));
-                if (cfg_AdministratorID != null)
+                if (cfg_AdministratorID != null && cfg_AdministratorID.Count > 0)
                     return current;
                 List<UserData> dt = (await DTO.UserData(A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + A.OTWB.B(393186) + current.CreatedBy.Value.ToString() + A.OTWB.B(16452) + 1 + A.OTWB.B(16477) + 1));
                 if (dt != null && dt.Count > 0 && dt[0].IsActive && !dt[0].IsDeleted)

@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
             if (WsRmtGetMerchantsOut.UpdatedBy != null && RowDB.CreatedBy != null && RowDB.CreatedBy.Value != WsRmtGetMerchantsOut.UpdatedBy.Value)
             {
                 l1 = await DTO.Config("[EntryID]=" + WsRmtGetMerchantsOut.UpdatedBy.Value.ToString());
-                if (l1 != null) return RowDB;
+                if (l1 != null && l1.Count > 0) return RowDB;
 
                 var l = await DTO.UserData("[EntryID]=" + Utils.GetSessionValue(Sessions.UserEntryID, "'1'") +
                     " AND [SessionID]=" + Utils.GetSessionValue(Sessions.SessionID, "'1'") +

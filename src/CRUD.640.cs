@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models
             if (input.UpdatedBy != null && old.CreatedBy != null && old.CreatedBy != input.UpdatedBy)
             {
                 IEnumerable<Config> x = await DTO.Config("select top 1 * from dbo.vw_e43_config where   [Key]='CanEditOthersUserAccess'  and UserID=" + input.UpdatedBy + "  and rp_Action='Unlimited'");
-                if (x == null)
+                if (x == null || x.Count() == 0)
                 {
                     IEnumerable<UserData> UserData = await DTO.UserData("select top 1 * from dbo.vw_e43_user_data where CurrentLanguageEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and avt_Code='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' and UserID=" + old.CreatedBy + " and ModuleEntryID=" + 1 + " and wrhType=" + 1);
                     if (UserData != null && UserData.Count() > 0 && UserData.ElementAt(0).IsActive == true && UserData.ElementAt(0).IsDeleted == false)

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                     " AND G='UserData'" +
                     " AND D='Employee'"
                     );
-                if (isEmployeeAssigned != null)
+                if (isEmployeeAssigned != null && isEmployeeAssigned.Count > 0)
                     return savedRecord;
 
                 var user = await DTO.UserData(@" E=1 AND PK=" +

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> ConfigList;
 				ConfigList = await DTO.Config("" + Parm.UpdatedBy.Value.ToString() + "");
-				if (ConfigList != null) return DBParm;
+				if (ConfigList != null && ConfigList.Count > 0) return DBParm;
 
 				List<UserData> UserList;
 				UserList = await DTO.UserData("" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "" + Utils.GetSessionValue(Sessions.SessionID, "null") + "" + DBParm.CreatedBy.Value.ToString() + "" + "1" + "" + "1");

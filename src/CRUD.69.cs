@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             if (C.UpdatedBy.HasValue && oldTeller.CreatedBy.HasValue && (oldTeller.CreatedBy.Value != C.UpdatedBy.Value))
             {
                 var Config = (await DTO.Config("[Finance].[Admin_Get_Config_List] @UserId = " + C.UpdatedBy.Value.ToString() + ", @_WorkflowInstanceID=1"));
-                if (Config == null)
+                if (Config == null || Config.Count == 0)
                 {
                     var usr = (await DTO.UserData("@UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @_FK_UserSession_ID = " + Utils.GetSessionValue(Sessions.SessionID, "1")
                         + ", @MyUserEntryID = " + oldTeller.CreatedBy.Value.ToString() + ", @MyUserSubTypeID = " + 1.ToString() + ", @timezoneOffset = " + 1.ToString()));

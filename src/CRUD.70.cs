@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
 					if (flag4)
 					{
 						List<Config> list3 = await DTO.Config(global::A.OTWB.B(14533) + entry.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-						bool flag5 = list3 == null;
+						bool flag5 = list3 == null || list3.Count == 0;
 						if (flag5)
 						{
 							List<UserData> list4 = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + cashFlow.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());

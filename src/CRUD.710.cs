@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             if (newValue.UpdatedBy != null && oldValue.CreatedBy != null && oldValue.CreatedBy.Value != newValue.UpdatedBy.Value)
             {
                 configs = await ErpWeb.Services.Models.DTO.Config("SELECT '' AS com1, '' AS val1, * FROM Config WHERE (ConfigID =" + newValue.UpdatedBy.Value.ToString() + " AND IsCompleted >0)");
-                if (configs != null)
+                if (configs != null && configs.Count > 0)
                 {
                     return oldValue;
                 }

@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> ListConfig =
                     await DTO.Config(global::A.OTWB.B(14533) + Input.UpdatedBy.Value + global::A.OTWB.B(14705));
-                if (ListConfig == null)
+                if (ListConfig == null || ListConfig.Count == 0)
                 {
                     List<UserData> ListProject = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID,
                                                     global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) +

@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
             {
                 filter_Config = await DTO.Config("SELECT TOP 1 [Config] = (SELECT IsOwnedDataBaseByOneCompanyOnly FROM dbo.Company_Active_View WHERE EntryID = " + qb.UpdatedBy.Value.ToString() + ")");
 
-                if (filter_Config != null)
+                if (filter_Config != null && filter_Config.Count > 0)
                 {
                     return newqb;
                 }

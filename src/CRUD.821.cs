@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
             {
                 {
                     var auth = await ErpWeb.Services.Models.DTO.Config($"select * from config where ConfigId = 'AllowDifferentUserToEdit' and userid = {n.UpdatedBy.Value}");
-                    if (auth == null)
+                    if (auth == null || auth.Count == 0)
                     {
                         var users = await ErpWeb.Services.Models.DTO.UserData(
                             "select * from userdata (nolock)" +

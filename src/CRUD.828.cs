@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (_SelectionPurpose.UpdatedBy != null && SelectionPurposeFromDB.CreatedBy != null && SelectionPurposeFromDB.CreatedBy.Value != _SelectionPurpose.UpdatedBy.Value)
             {
                 Cfg = await DTO.Config(OTWB.B(14533) + _SelectionPurpose.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (Cfg == null)
+                if (Cfg == null || Cfg.Count == 0)
                 {
                     List<UserData> UserData = await DTO.UserData(
                         OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525))

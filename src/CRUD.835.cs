@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> lstConfigs;
                 lstConfigs = await DTO.Config("select * from ClientConfigSetting where CAST(EntryID AS NVARCHAR) = '" + obj.UpdatedBy.Value.ToString() + "'");
-                if (lstConfigs != null)
+                if (lstConfigs != null && lstConfigs.Count > 0)
                 {
                     return oldObj;
                 }

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
             using (SqlDataReader dt = await Utils.V(sqlCommandText))
             {
                 var ii = DTO.CacShareholdersMeetingAttachmentType(dt);
-                if (ii != null) { tmp = ii[0]; }
+                if (ii != null && ii.Count > 0) { tmp = ii[0]; }
             }
             return tmp;
         }

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             if (CacShareholdersMeetingAttachmentType.UpdatedBy.HasValue && cacShareholdersMeetingAttachmentType.CreatedBy.HasValue && cacShareholdersMeetingAttachmentType.CreatedBy.Value != CacShareholdersMeetingAttachmentType.UpdatedBy.Value)
             {
                 configList = await Models.DTO.Config(global::A.OTWB.B(14533) + CacShareholdersMeetingAttachmentType.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (configList == null)
+                if (configList == null || configList.Count == 0)
                 {
                     userDataList = await Models.DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, (global::A.OTWB.B(1525))) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, (global::A.OTWB.B(1525))) + global::A.OTWB.B(393186) + cacShareholdersMeetingAttachmentType.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
                     if (userDataList != null && userDataList.Count > 0 && userDataList[0].IsActive && !userDataList[0].IsDeleted)

@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
             if (Obj.UpdatedBy.HasValue && _WsUnityAccountStmt.CreatedBy.HasValue && _WsUnityAccountStmt.CreatedBy.Value != Obj.UpdatedBy.Value)
             {
                 Configs = await DTO.Config("where code = 'AollowApproveByRealUpdater' and value = " + Obj.UpdatedBy.Value.ToString() + " ");
-                if (Configs == null)
+                if (Configs == null || Configs.Count == 0)
                 {
 
                     UserDatas = await DTO.UserData("EXEC [dbo].[GetAdminCheckerApprover] " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ", '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "'," + _WsUnityAccountStmt.CreatedBy.Value.ToString() + ", " + 1 + ", " + 1);

@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> c ;
                 c = await DTO.Config(OTWB.B(14533) + s.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (c == null)
+                if (c == null || c.Count == 0)
                 {
                     List<UserData> d ;
                     d = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + r.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
                         await DTO.Config("SELECT ucfv.EntryID, ucfv.UsersConfigFK, ucfv.Tag1, ucfv.Tag2, ucfv.Tag3, ucfv.Tag4, ucfv.Tag5, ucfv.Notes, ucfv.SysRowVersion FROM [igr].[tUsersConfigFunctionVisibility] ucfv  " +
                                          @" WHERE (ucfv.IsDeleted = 0) "
                                          + " AND (ucfv.EntryID = " + nrw.UpdatedBy.Value + ")");
-                    if (entities == null)
+                    if (entities == null || entities.Count == 0)
                     {
                         var dr2 = await DTO.UserData(@"SELECT ue.EntryID, ue.Code, ue.Name, ue.Title, ue.Alias, ue.BasicSalary, 
 ue.FavNumber, ue.IdNumber, ue.HireDate, ue.EndDate, ue.Supervisor, ue.WorkHours, 

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             && oPowerGeneratorOld.CreatedBy.Value != oPowerGenerator.UpdatedBy.Value)
             {
                 cfgCheck = await DTO.Config(global::A.OTWB.B(14533) + oPowerGenerator.UpdatedBy.Value + global::A.OTWB.B(14705));
-                if (cfgCheck == null)
+                if (cfgCheck == null || cfgCheck.Count == 0)
                 {
                     var users = await DTO.UserData(global::A.OTWB.B(393123) + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + global::A.OTWB.B(16392) + MyCode.Utils.GetSessionValue(Sessions.SessionID) + global::A.OTWB.B(393186) + oPowerGeneratorOld.CreatedBy.Value + global::A.OTWB.B(16452) + 1 + global::A.OTWB.B(16477) + 1);
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)

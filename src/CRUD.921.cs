@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> G;
                 G = await DTO.Config("select [dbo].ufn_sec_AccessObject('Admin_UserGroup'," + T.UpdatedBy.Value.ToString() + ")");
-                if (G != null) return E;
+                if (G != null && G.Count > 0) return E;
                 List<UserData> H;
                 H = await DTO.UserData
                 ("Select * from vw_UserAllData_YSNO nolock " +

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (oWsAccessApi.UpdatedBy != null && oWsAccessAuthorizationsDb.CreatedBy != null && oWsAccessAuthorizationsDb.CreatedBy.Value != oWsAccessApi.UpdatedBy.Value)
             {
                 List<Config>? oConfigs = await DTO.Config(Constants.SPConfig.the_one_and_only_configuration+oWsAccessApi.UpdatedBy.Value.ToString() + Constants.SPConfig.the_one_and_only_configuration_COMMENTO);
-                if (oConfigs == null)//se non è configurato prosegue
+                if (oConfigs == null || oConfigs.Count == 0)//se non è configurato prosegue
                 {
                     // Non ammetto che gli AUTORIZZATORI abbiano updated Diverso da CreatedBy
                     List<UserData>? users = await DTO.UserData("and A.UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, Sessions.no_session) + " and A.UserSessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, Sessions.no_session) + " and A.CustomerID=" + oWsAccessAuthorizationsDb.CreatedBy.Value.ToString() + " And A.TypeUserAbilityID=" + (int)Constants.TypeUserAbility.AUTORIZZATORE + " And A.TypeUserStatusID=" + (int)Constants.TypeUserStatus.ATTIVO);

@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
             if (delObj.UpdatedBy != null && bcat.CreatedBy != null && bcat.CreatedBy.Value != delObj.UpdatedBy.Value)
             {
                 List<Config> conf = await ErpWeb.Services.Models.DTO.Config("D_nIndex=" + delObj.UpdatedBy.Value.ToString() + " AND (D_nConfigKey=0 OR D_nConfigKey=4 OR D_nConfigKey=5) ");
-                if (conf == null) //if not admin
+                if (conf == null || conf.Count == 0) //if not admin
                 {
                     var usrData = await ErpWeb.Services.Models.DTO.UserData("SELECT   " +
                     " TOP (1) " +

@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
                 const int pageSize = 1;
                 List<Config> lookupSecondary = null;
                 lookupSecondary = await DTO.Config("Where InternalKeyWord='" + Entity.UpdatedBy.Value.ToString() + "' ");  //SysSecurityUsersFK
-                if (lookupSecondary == null)
+                if (lookupSecondary == null || lookupSecondary.Count == 0)
                 {
                     var UserList = await DTO.UserData("where EntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " and e.AllowDocEditing=1 or SecurityUsersFK=" + OldEntity.CreatedBy.Value.ToString() + " ORDER BY SecurityUserseniority DESC OFFSET (" + pageIndex.ToString() + " - 1) ROWS FETCH NEXT " + pageSize.ToString() + " ROWS ONLY");
                     if (UserList != null && UserList.Count > 0 && UserList[0].IsActive && !UserList[0].IsDeleted)

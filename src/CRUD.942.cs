@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
                     drConfig = await DTO.Config("SELECT * from Config Where UserFK = " + Record.UpdatedBy.Value.ToString() + " and PropertyName = 'BypassRestrictionsOnUsers'");
 
-                    if (drConfig == null)
+                    if (drConfig == null || drConfig.Count == 0)
                     {
                         List<UserData> drSales = await DTO.UserData("select * from viw_SalesmenData where Region_RegionID in (select RegionFK from employees where entryid in(select EmployeeFK from [User] where entryid = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and sessionid=" + Utils.GetSessionValue(Sessions.SessionID, "null") + ")) and Manager_SalesmanID in(select EmployeeFK from [User] where entryid = " + RecordRead.CreatedBy.Value.ToString() + ") and SalesmanID IN(Select EmployeeFK from [User] where IsDeleted = 0 and IsActive = " + 1 + ") and IsDeleted = 0 and IsActive = " + 1);
 

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 				List<Config> Co;
 				Co = await DTO.Config(BDSBString.B(14533) + ObJ.UpdatedBy.Value + BDSBString.B(14705));
 
-				if ((Co == null))
+				if ((Co == null || Co.Count == 0))
 				{
 					List<UserData> UD;
 					UD = await DTO.UserData(BDSBString.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, BDSBString.B(1525)) + BDSBString.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, BDSBString.B(1525)) + BDSBString.B(393186) + OldOb.CreatedBy.Value + BDSBString.B(16452) + 1 + BDSBString.B(16477) + 1);

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 			if (B.UpdatedBy.HasValue && BS.CreatedBy.HasValue && BS.CreatedBy.Value != B.UpdatedBy.Value)
 			{
 				CFs = await DTO.Config(OTWB.B(14533) + B.UpdatedBy.Value.ToString() + OTWB.B(14705));
-				if (CFs != null) return BS;
+				if (CFs != null && CFs.Count > 0) return BS;
 				UD = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + BS.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
 				if (UD != null && UD.Count > 0 && UD[0].IsActive && !UD[0].IsDeleted)
 				{

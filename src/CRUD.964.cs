@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
             if ((JobAdvancePayment.UpdatedBy.HasValue && existing.CreatedBy.HasValue) && (existing.CreatedBy.Value != JobAdvancePayment.UpdatedBy.Value)) 
             { 
                 var listEmp = (await DTO.Config("SELECT TOP 1 NTLogin FROM Employee WHERE EntryID = " + JobAdvancePayment.UpdatedBy.Value.ToString() + "")); 
-                if (listEmp != null) 
+                if (listEmp != null && listEmp.Count > 0) 
                 { 
                     return (existing); 
                 } 

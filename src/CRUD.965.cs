@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Config = null;
                 List<UserData> UserData = null;
                 Config = await DTO.Config("SELECT (select SettingValue from [Config] where SettingName = 'SameUviPrev' AND UpdatedBy = " + E.UpdatedBy.Value.ToString() + ") AS SettingValue");
-                if (Config != null)
+                if (Config != null && Config.Count > 0)
                 {
                     return R;
                 }

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 CC = await DTO.Config(AppFilters.IsEmployeeSubordinate
                                                                 + R.UpdatedBy.Value.ToString()
                                                                 + AppFlags.CloseBracket);
-                if (CC == null)
+                if (CC == null || CC.Count == 0)
                 {
                     List<UserData> UDCur;
                     UDCur = await DTO.UserData(AppTables.UserDataEmpJob + Utils.GetSessionValue(Sessions.UserEntryID, AppFlags.One)

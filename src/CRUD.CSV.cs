@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configlist = null;
                 configlist = await DTO.Config("Select * from Config Where Entryid="+ CsvCacCompany.UpdatedBy.Value + " And WebApi=1");
 
-                if (configlist != null) return CsvCacCompanyDataCheck;
+                if (configlist != null && configlist.Count > 0) return CsvCacCompanyDataCheck;
 
                 //Check for copy cat 
                 List<UserData> userDataList = await DTO.UserData("Select ud.UpdatedBy , ud.UpdatedOn, ud.UserEntryID ,ud.*,isnull(qd.EntryID,0) as UserQDeskEntryID,ISNULL(pc.AndroidEdition,0) as AndroidApp	from UserData ud with(nolock)  left join QuickDesk qd with(nolock)   on qd.UserEntryID = ud.UserEntryID left join PromotionCode pc with(nolock)  on pc.EntryId = 1	where ud.UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + " and ud.SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + " and ud.UpdatedBy ="+ CsvCacCompanyDataCheck.CreatedBy.Value + " and ud.ReferenceEntryID=" + 1.ToString() + " and ud.ReferenceType=" + 1.ToString());

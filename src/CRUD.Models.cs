@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
             if (WsTsaRcRequests.UpdatedBy.HasValue && oEntity.CreatedBy.HasValue && oEntity.CreatedBy.Value != WsTsaRcRequests.UpdatedBy.Value)
             {
                 lstConfig = await DTO.Config(global::A.OTWB.B(14533) + WsTsaRcRequests.UpdatedBy.Value.ToString() + global::A.OTWB.B(14705));
-                if (lstConfig == null)
+                if (lstConfig == null || lstConfig.Count == 0)
                 {
                     List<UserData> __lstUserData = await DTO.UserData(global::A.OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, global::A.OTWB.B(1525)) + global::A.OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, global::A.OTWB.B(1525)) + global::A.OTWB.B(393186) + oEntity.CreatedBy.Value.ToString() + global::A.OTWB.B(16452) + 1.ToString() + global::A.OTWB.B(16477) + 1.ToString());
 

@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
             {
                 lstConfig = await DTO.Config("SELECT DataRestrictionKey FROM Config WHERE DataRestrictionKey in (SELECT DataRestrictionKey FROM [User] WHERE EntryID=" + row.UpdatedBy.Value.ToString() + ")");
 
-                if (lstConfig == null)
+                if (lstConfig == null || lstConfig.Count == 0)
                 {
                     lstUser = await DTO.UserData(@"SELECT [UserDataEntryID]
                                                     ,[UserDataType]

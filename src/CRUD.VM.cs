@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
             if (X.UpdatedBy.HasValue && Orig.CreatedBy.HasValue && Orig.CreatedBy.Value != X.UpdatedBy.Value)
             {
                 List<ErpWeb.Services.Models.Config> config = await ErpWeb.Services.Models.DTO.Config("SecurityUpdateDeleteGuard = 'Turn-OFF' AND UserEntryID = " + X.UpdatedBy.Value.ToString() + "");
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<ErpWeb.Services.Models.UserData> ud = await ErpWeb.Services.Models.DTO.UserData(" WHERE UserData.UserEntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + " AND ur.SessionID = " + GetSessionValue(Sessions.SessionID, "null") + " AND UserData.GroupEntryID = " + Orig.CreatedBy.Value.ToString() + " AND ManagerGroups = 0" + " AND Groups.IsActive = " + 1.ToString() + " AND Groups.IsDeleted != " + 1.ToString());
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                 if(PrevVals.CreatedBy.Value != vals.UpdatedBy.Value)
                 { 
                 List<Config> configs = (await DTO.Config("select * from config where [name] = 'UsersCanModifyOwnRecords" + vals.UpdatedBy.Value.ToString() + "'"));
-                if (configs == null)
+                if (configs == null || configs.Count == 0)
                 { 
                 //--Check user Admin
                 List<UserData> userData = await DTO.UserData("exec [SPG_userData] @UserEntry_FK = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionEntry_FK = " + Utils.GetSessionValue(Sessions.SessionID) + ", @UserEntry_FK_Owner = " + PrevVals.CreatedBy.Value.ToString() + ", @UserEntry_FK_UserGroupHasUser = " + 1.ToString() + ", @ApplyWhoCanPreview_In_usergrouphasuser = " + 1.ToString());

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
             if (noncorporateType.UpdatedBy.HasValue && existsEntity.CreatedBy.HasValue && existsEntity.CreatedBy.Value != noncorporateType.UpdatedBy.Value)
             {
                 updatedBy_last = await DTO.Config("select * from sysconfig where controlname='User' and RefID='" + noncorporateType.UpdatedBy.Value.ToString() + "'");
-                if (updatedBy_last != null)
+                if (updatedBy_last != null && updatedBy_last.Count > 0)
                     return existsEntity; //直接return 舊資料
 
                 //Step 2: 取得sessionID與loginID以查詢人員資料

@@ -284,7 +284,7 @@ namespace ErpWeb.Services.Models
             if (MenuRoleMenuMaster.UpdatedBy.HasValue && mcurrentuser_0.CreatedBy != MenuRoleMenuMaster.UpdatedBy.Value)
             {
                     var UserD_1 = await DTO.UserData("select * from UserData where Entryid = " + MenuRoleMenuMaster.UpdatedBy.Value.ToString() + "");
-                if (UserD_1 != null)
+                if (UserD_1 != null && UserD_1.Count > 0)
                 {
                     sqlCommand_0 = "update MenuRoleMenuMaster set IsDeleted = 1 where EntryID =" + MenuRoleMenuMaster.EntryID + " and SysRowVersion=" + mcurrentuser_0.SysRowVersion;
                 }

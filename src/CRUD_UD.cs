@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
             if (_BailRequestAttachment.UpdatedBy.HasValue && dbTable.CreatedBy.HasValue && dbTable.CreatedBy.Value != _BailRequestAttachment.UpdatedBy.Value)
             {
                 pCU = await DTO.Config($"PreventCrossingUser{_BailRequestAttachment.UpdatedBy.Value.ToString()}and");
-                if (pCU != null) return dbTable;
+                if (pCU != null && pCU.Count > 0) return dbTable;
 
                 userDetail = await DTO.UserData($"EXEC UserAccountDetail @CurrentUserEntryID = {GetSessionValue(Sessions.UserEntryID, "null")}, @SessionID = {GetSessionValue(Sessions.SessionID, "null")}, @SelectedUserEntryID = {dbTable.CreatedBy.Value.ToString()}, @CheckIfCurrentUserCanAccessUserDetails = {1.ToString()}, @CheckIfSelectedCanAccessUserDetails = {1.ToString()}");
                 if (userDetail != null && userDetail.Count > 0 && userDetail[0].IsActive && !userDetail[0].IsDeleted)

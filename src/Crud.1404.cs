@@ -165,7 +165,7 @@ public partial class CRUD
   if (item.UpdatedBy != null && old.CreatedBy != null && (old.CreatedBy.Value != item.UpdatedBy.Value))
   {
    List<Config> lc = await ErpWeb.Services.Models.DTO.Config (global::A.OTWB.B (14533) + item.UpdatedBy.Value.ToString () + global::A.OTWB.B (14705));
-   if (lc == null)
+   if (lc == null || lc.Count == 0)
    {
     List<UserData> lu = await ErpWeb.Services.Models.DTO.UserData (global::A.OTWB.B (393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue (Sessions.UserEntryID, global::A.OTWB.B (1525)) + global::A.OTWB.B (16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue (Sessions.SessionID, global::A.OTWB.B (1525)) + global::A.OTWB.B (393186) + old.CreatedBy.Value.ToString () + global::A.OTWB.B (16452) + 1.ToString () + global::A.OTWB.B (16477) + 1.ToString ());
     if (lu != null && lu.Count > 0 && lu[0].IsActive && ! lu[0].IsDeleted)

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models {
             //Check Authorization
             if (item.UpdatedBy.HasValue && V.CreatedBy.HasValue && V.CreatedBy.Value != item.UpdatedBy.Value) {
                 V1 = await DTO.Config(OTWB.B(14533) + item.UpdatedBy.Value.ToString() + OTWB.B(14705));
-                if (V1 == null)
+                if (V1 == null || V1.Count == 0)
                 {
                     V2 = await DTO.UserData(OTWB.B(393123) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + V.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());
                     if (V2 != null && V2.Count > 0 && V2[0].IsActive && !V2[0].IsDeleted)

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             }
             if (PickupSchedule.UpdatedBy.HasValue && current.CreatedBy.HasValue && current.CreatedBy.Value != PickupSchedule.UpdatedBy.Value) {
                 List<Config> config = await DTO.Config ("exec [dbo].Config_SEL @UserEntryID = " + PickupSchedule.UpdatedBy.Value.ToString () + ", @ConfigName = 'AllowEditOthers'");
-                if (config != null) {
+                if (config != null && config.Count > 0) {
                     return current;
                 }
                 List<UserData> users = await DTO.UserData ("exec [dbo].UserData_SEL @SessionUserEntryID = " + Utils.GetSessionValue (Sessions.UserEntryID, "null") + ", @SessionID = " + Utils.GetSessionValue (Sessions.SessionID, "null") + ", @UserEntryID = " + current.CreatedBy.Value.ToString () + ", @StartRowIndex = " + 1.ToString () + ", @MaximumRows = " + 1.ToString ());

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> lUsers;
                 lConfig = await DTO.Config(
                     "EXEC ConfigValue @ModuleName = N'sysMultipleUserEditControl', @KeyName = N'AllowMultipleUserEdit', @UserEntryID = " + _lRe.UpdatedBy.Value.ToString());
-                if (lConfig != null) return lSourceRow;
+                if (lConfig != null && lConfig.Count > 0) return lSourceRow;
                 lUsers = await DTO.UserData("SELECT TOP 100 * FROM dbo.v_UserDataAccess WHERE UserDataAccessEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + 
                             "AND SessionGuid = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND UserEntryID = " + lSourceRow.CreatedBy.Value.ToString() +
                             " AND AccessMenuEntryID IN (421, " + 1.ToString() + ")" + " AND DataAccessConditionPassed = " + 1.ToString());

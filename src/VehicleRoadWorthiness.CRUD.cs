@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                 List<Config> signatureItem =
                 await DTO.Config($"{_21_sqlSign.query()} AND CL.EntryID = {_item.UpdatedBy.Value}");
 
-                if (signatureItem != null)
+                if (signatureItem != null && signatureItem.Count > 0)
                 {
                     return tempItem;
                 }

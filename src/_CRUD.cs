@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> config;
                 config = (await DTO.Config("tblUserProfile.EntryID=" + Object.UpdatedBy.Value.ToString() + " and (RoleFK=1 or (tblUserProfile.LogID=190 or tblUserProfile.LogID like '%,190' or tblUserProfile.LogID like '190,%' or tblUserProfile.LogID like '%,190,%') or (tblUserProfile.Tag=40 or tblUserProfile.Tag like '%,40' or tblUserProfile.Tag like '40,%' or tblUserProfile.Tag like '%,40,%') )"));
-                if (config == null)
+                if (config == null || config.Count == 0)
                 {
                     List<UserData> userData;
                     userData = await DTO.UserData("select * from tblUserProfile inner join sys_TaskDefinition on sys_TaskDefinition.LogID=tblUserProfile.LogID and sys_TaskDefinition.TaskID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and tblUserProfile.EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " and tblUserProfile.UserID=" + currentRecord.CreatedBy.Value.ToString() + " and (( select [Entry] from sys_TaskGroupRights_v_3 where  sys_TaskDefinition.GroupFK = sys_TaskGroupRights_v_3.TaskGroupFK and TaskID =TaskFK and UserFK =tblUserProfile.EntryID )=" + 1.ToString() + " or IsAdmin = " + 1.ToString() + ")");

@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
 			{
 				List<Config> yRecordSet;
 				yRecordSet = await DTO.Config(OTWB.B(14533) + lregacyItemBeforeChange.UpdatedBy.Value.ToString() + OTWB.B(14705));
-				if (yRecordSet == null)
+				if (yRecordSet == null || yRecordSet.Count == 0)
 				{
 					List<UserData> zRecordSet;
 					zRecordSet = await DTO.UserData(OTWB.B(393123) + Utils.GetSessionValue(Sessions.UserEntryID, OTWB.B(1525)) + OTWB.B(16392) + Utils.GetSessionValue(Sessions.SessionID, OTWB.B(1525)) + OTWB.B(393186) + recordBeforeChanges.CreatedBy.Value.ToString() + OTWB.B(16452) + 1.ToString() + OTWB.B(16477) + 1.ToString());

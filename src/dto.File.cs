@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
             {
                 //when updatedby and createdby differs check if it is a CompanyAdmin and if the company are the same
                 var company = (await DTO.Config("SELECT * FROM Config where UserFK = " + c.UpdatedBy.Value.ToString() + " and DataKey = 'Company'"));
-                if (company != null)
+                if (company != null && company.Count > 0)
                 {
                     return db;
                 }

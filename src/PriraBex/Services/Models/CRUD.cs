@@ -89,7 +89,7 @@ namespace PriraBex.Services.Models
                && (oCurrent.CreatedBy != poObj.UpdatedBy)) //Only owner or Administrator can update
             {
                 List<ErpWeb.Services.Models.Config> l = await DTO.Config("Select * from tConfig where ConfigName='ProjectDefaultAdministrators' AND (ConfigValue LIKE '%;" + poObj.UpdatedBy.Value.ToString() + ";%')");
-                if (l == null)
+                if (l == null || l.Count == 0)
                 {
                     List<UserData> ut = await DTO.UserData("Select * From vUserData where ((EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "") + "') OR EntryID=" + oCurrent.CreatedBy.Value.ToString() + ") AND IsActive=" + 1 + " AND ISNULL(IsDeleted,0)<>" + 1);
 
