@@ -389,7 +389,7 @@ namespace ErpWeb.Services.Models
             (!this.BelongsTo_1.HasValue ? "" : ",\r\n" + "@BelongsTo_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.BelongsTo_1.ToString(), true)) +
             (!this.BelongsTo_2.HasValue ? "" : ",\r\n" + "@BelongsTo_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.BelongsTo_2.ToString(), true)) +
             (!this.ParentFK_1.HasValue ? "" : ",\r\n" + "@ParentFK_1" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_1.ToString(), true)) +
-            (!this.ParentFK_2.HasValue ? "" : ",\r\n" + "@ParentFK_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_2.ToString(), true));
+            (!this.ParentFK_2.HasValue ? "" : ",\r\n" + "@ParentFK_2" + " = " + ErpWeb.Services.MyCode.Utils.valNull(this.ParentFK_2.ToString(), true)) + ")}";
         }
         #endif
 	}

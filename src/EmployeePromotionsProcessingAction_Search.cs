@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
             + (DurationUnit_1 == null ? "" : ",@DurationUnit_1=" + Utils.valNull(DurationUnit_1.ToString(), true))
             + (DurationUnit_2 == null ? "" : ",@DurationUnit_2=" + Utils.valNull(DurationUnit_2.ToString(), true))
             + (SortOrder_1 == null ? "" : ",@SortOrder_1=" + Utils.valNull(SortOrder_1, false))
-            + (IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true));
+            + (IsRequired_1 == null ? "" : ",@IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true)) + ")}";
         }
         #endif
     }

@@ -214,7 +214,7 @@ private Int32? _PaidBy_2 = null;
 				+ "', '" + Utils.valNull(Amount_1?.ToString(CultureInfo.InvariantCulture) ?? "",true) + "','" + Utils.valNull(Amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)
 				+ "', " + Utils.valNull(PaymentRef_1,false) + "," + Utils.valNull(ReceiptRef_1,false)
 				+ ", '" + Utils.valNull(CurrencyFK_1.ToString(),true) + "','" + Utils.valNull(CurrencyFK_2.ToString(), true)
-				+ "', '" + Utils.valNull(PaidBy_1.ToString(),true) + "'," + Utils.valNull(PaidBy_2.ToString(), true);
+				+ "', '" + Utils.valNull(PaidBy_1.ToString(),true) + "'," + Utils.valNull(PaidBy_2.ToString(), true) + ")}";
 		}
 					
 

@@ -71,31 +71,31 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@PageNo={pageNo.ToString(CultureInfo.InvariantCulture)},@PageSize={pageSize.ToString(CultureInfo.InvariantCulture)})}}";
         }
 
         public static string RowFirst(int id, string search = "")
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowFirst={id.ToString(CultureInfo.InvariantCulture)}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowFirst={id.ToString(CultureInfo.InvariantCulture)})}}";
         }
 
         public static string RowLast(int id, string search = "")
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowLast={id.ToString(CultureInfo.InvariantCulture)}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowLast={id.ToString(CultureInfo.InvariantCulture)})}}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowPrevious={id.ToString(CultureInfo.InvariantCulture)}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowPrevious={id.ToString(CultureInfo.InvariantCulture)})}}";
         }
 
         public static string RowNext(int id, string search = "")
         {
             return $"{{call {SysDataSP}(1"
-                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowNext={id.ToString(CultureInfo.InvariantCulture)}";
+                + $",@UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "")},@SessionID={Utils.GetSessionValue(Sessions.SessionID, "")},@WCF={Utils.valNull(search)},@RowNext={id.ToString(CultureInfo.InvariantCulture)})}}";
         }
         // ------------------------------------------------------------------------------------------------------------
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
