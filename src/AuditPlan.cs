@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
         #region [Search]
         public string Search()
         {
-            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + (EntryID_1.HasValue ? " AND EntryID = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : " AND EntryID >= " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (_AuditPlanName == null ? "" : " AND AuditPlanName ILIKE '" + MyCode.Utils.valNull(AuditPlanName_1, false)) + (!ParentFK_1.HasValue ? "" : " AND ParentFK = " + MyCode.Utils.valNull(ParentFK_1.ToString(), true)) + (!ParentFK_2.HasValue ? "" : " AND ParentFK >= " + MyCode.Utils.valNull(ParentFK_2.ToString(), true)) + ")";
+            return "SELECT * FROM " + SysDataSP + "(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ") WHERE 1=1" + (EntryID_1.HasValue ? " AND EntryID = " + MyCode.Utils.valNull(EntryID_1.ToString(), true) : "") + (!EntryID_2.HasValue ? "" : " AND EntryID >= " + MyCode.Utils.valNull(EntryID_2.ToString(), true)) + (_AuditPlanName == null ? "" : " AND AuditPlanName ILIKE '" + MyCode.Utils.valNull(AuditPlanName_1, false)) + (!ParentFK_1.HasValue ? "" : " AND ParentFK = " + MyCode.Utils.valNull(ParentFK_1.ToString(), true)) + (!ParentFK_2.HasValue ? "" : " AND ParentFK >= " + MyCode.Utils.valNull(ParentFK_2.ToString(), true));
         }
         #endregion [Search]
         

@@ -281,7 +281,7 @@ namespace ErpWeb.Services.Models
 
         public string Search()
         {
-            string sql = "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'"
+            string sql = "select * from " + SysDataSP + "(" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ",'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "') WHERE 1=1"
                  + (EntryID_1 == null ? "" : " and [EntryID] >=" + Utils.valNull(EntryID_1.ToString(), true))
             + (EntryID_2 == null ? "" : " and [EntryID] <=" + Utils.valNull(EntryID_2.ToString(), true))
             + (GoodsReceivedNotesFK_1 == null ? "" : " and [GoodsReceivedNotesFK] >=" + Utils.valNull(GoodsReceivedNotesFK_1.ToString(), true))
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
             + (Notes_1 == null ? "" : " and [Notes] >=" + Utils.valNull(Notes_1))
             + (Notes_2 == null ? "" : " and [Notes] <=" + Utils.valNull(Notes_2))
             + (AttachmentType_1 == null ? "" : " and [AttachmentType] >=" + Utils.valNull(AttachmentType_1.ToString(), true))
-            + (AttachmentType_2 == null ? "" : " and [AttachmentType] <=" + Utils.valNull(AttachmentType_2.ToString(), true)) + ")";
+            + (AttachmentType_2 == null ? "" : " and [AttachmentType] <=" + Utils.valNull(AttachmentType_2.ToString(), true));
             return sql;
         }
         #endregion

@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         public int? AttachmentType_2 { get; set; }
 
 
-        public string Search() => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0")
+        public string Search() => @"SELECT * FROM " + SysDataSP + @"('VbHospitalVisitsAttachment', " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", " + Utils.GetSessionValue(Sessions.SessionID, "0") + ") WHERE 1=1 "
             + (EntryID_1.HasValue ? @"AND EntryID>=" + Utils.valNull(EntryID_1.ToString(), true) : "")
             + (EntryID_2.HasValue ? @"AND EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "")
             + (HospitalVisitsFK_1.HasValue ? @"AND HospitalVisitsFK>=" + Utils.valNull(HospitalVisitsFK_1.ToString(), true) : "")
@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models
             + (MimeType_1 == null ? "" : @" AND Replace(MimeType,'  ',' ') LIKE '%' + " + Utils.valNull(MimeType_1, false) + " + '%'")
             + (Notes_1 == null ? "" : @" AND Replace(Notes,'  ',' ') LIKE '%' + " + Utils.valNull(Notes_1, false) + " + '%'")
             + (AttachmentType_1.HasValue ? @"AND AttachmentType>=" + Utils.valNull(AttachmentType_1.ToString(), true) : "")
-            + (AttachmentType_2.HasValue ? @"AND AttachmentType<=" + Utils.valNull(AttachmentType_2.ToString(), true) : "") + ")";
+            + (AttachmentType_2.HasValue ? @"AND AttachmentType<=" + Utils.valNull(AttachmentType_2.ToString(), true) : "");
 
 
     }

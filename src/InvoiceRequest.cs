@@ -386,7 +386,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in InvoiceRequest_Search.cs.__L3-88_.cs
         public string Search()
         {
-            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "" 
+            return "SELECT * FROM " + SysDataSP + ".fnInvoiceRequest_All(" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + ") WHERE 1=1" 
             +""+ (EntryID_1 == null ? "" : " AND EntryID >= "+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) +"") 
             +""+ (EntryID_2 == null ? "" : " AND EntryID <= "+ ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true) +"") 
             +""+ (IsForEmployee_1 == null ? "" : " AND IsForEmployee = "+ ErpWeb.Services.MyCode.Utils.valNull(IsForEmployee_1.ToString(), true) +"") 

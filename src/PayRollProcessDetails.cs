@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in PayRollProcessDetails_Search.cs
         public string Search()
         {
-            return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID)
+            return @"select * from " + SysDataSP + @"(" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "," + MyCode.Utils.GetSessionValue(Sessions.SessionID) + ") WHERE 1=1 "
                 + (!EntryID_1.HasValue ? "" : @"and EntryID >= " + MyCode.Utils.valNull(EntryID_1.ToString(), true))
                 + (!EntryID_2.HasValue ? "" : @"and EntryID <= " + MyCode.Utils.valNull(EntryID_2.ToString(), true))
                 + (!PayRollProcessFK_1.HasValue ? "" : @"and PayRollProcessFK >= " + MyCode.Utils.valNull(PayRollProcessFK_1.ToString(), true))
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 + (!ReviewedOn_1.HasValue ? "" : @"and ReviewedOn >= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReviewedOn_1)))
                 + (!ReviewedOn_2.HasValue ? "" : @"and ReviewedOn <= " + MyCode.Utils.valNull(MyCode.Utils.ToDateString(ReviewedOn_2)))
                 + (Notes_1 == null ? "" : @"and Notes like '%' + " + MyCode.Utils.valNull(Notes_1, false) + " + '%'")
-                + (!IsApproved_1.HasValue ? "" : @"and IsApproved = " + MyCode.Utils.valNull(IsApproved_1.ToString(), true)) + ")";
+                + (!IsApproved_1.HasValue ? "" : @"and IsApproved = " + MyCode.Utils.valNull(IsApproved_1.ToString(), true));
         }
         #endif
     }

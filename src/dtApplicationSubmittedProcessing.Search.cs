@@ -13,7 +13,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string _str="select * from " + SysDataSP + "(mpUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                +",mpSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                +",mpSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ") WHERE 1=1"
                 + (EntryID_1 == null ? "" : " and EntryID>=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : " and EntryID<=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (ApplicationSubmittedFK_1 == null ? "" : " and ApplicationSubmittedFK>=" + Utils.valNull(ApplicationSubmittedFK_1.ToString(), true))
@@ -28,7 +28,6 @@ namespace ErpWeb.Services.Models
                 + (DateCompleted_2 == null ? "" : " and DateCompleted<=" + Utils.valNull(Utils.ToDateString(DateCompleted_2)))
                 + (Notes_1 == null ? "" : " and Notes like " + Utils.valNull(Notes_1, false))
 
-                + ")"
             ; return _str;
         }
         #endif

@@ -12,7 +12,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string _str="select * from " + SysDataSP + "(mpUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
-                +",mpSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
+                +",mpSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + ") WHERE 1=1"
                 + (EntryID_1 == null ? "" : " and EntryID>=" + Utils.valNull(EntryID_1.ToString(), true))
                 + (EntryID_2 == null ? "" : " and EntryID<=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (ApplicationTypeFK_1 == null ? "" : " and ApplicationTypeFK>=" + Utils.valNull(ApplicationTypeFK_1.ToString(), true))
@@ -22,7 +22,6 @@ namespace ErpWeb.Services.Models
                 + (SortOrder_1 == null ? "" : " and SortOrder like " + Utils.valNull(SortOrder_1, false))
                 + (IsRequired_1 == null ? "" : " and IsRequired=" + Utils.valNull(IsRequired_1.ToString(), true))
 
-                + ")"
             ; return _str;
         }
         #endif
