@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ACLRole.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&", "").Replace("=", "").Replace("\"", "");
+            return ToStringUrlParameters().Replace("&", "").Replace("\"", "");
         }
         #endif
 

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models
 		}
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?","").Replace("=","").Replace("&","");
+			return ToStringUrlParameters().Replace("?","").Replace("&","");
 		}
 
 		//#####################
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
 		}
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?","").Replace("=","").Replace("&","");
+			return ToStringUrlParameters().Replace("?","").Replace("&","");
 		}
 
 		//#####################

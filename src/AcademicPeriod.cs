@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace(this._ModelName + ".","").Replace("&","").Replace("=","");
+            return this.ToStringUrlParameters().Replace(this._ModelName + ".","").Replace("&","");
         }
 
         public virtual async Task<ICollection<AdmissionApplication>> AdmissionApplicationAcademicPeriodFKs(string sqlFilter = "")

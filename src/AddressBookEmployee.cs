@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
             );
         }
         public string ToStringUrl() {
-            return (this.ToStringUrlParameters()).Replace("?", "").Replace("=", "").Replace(",", "");
+            return (this.ToStringUrlParameters()).Replace("?", "").Replace(",", "");
         }
 
         private Employee _EmployeeEmployeeFK;

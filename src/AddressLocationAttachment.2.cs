@@ -154,7 +154,7 @@ namespace ErpWeb.Services.Models
 
     public string ToStringUrl()
     {
-      return this.ToStringUrlParameters().Replace("?", "").Replace("&amp;", "").Replace("=", "");
+      return this.ToStringUrlParameters().Replace("?", "").Replace("&amp;", "");
     }
 
     #region Data access functions

@@ -69,7 +69,7 @@ namespace ErpWeb.Services.Models
         }
 
         public string ToStringUrl(){
-            return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
+            return ToStringUrlParameters().Replace("?","").Replace("&","");
         }
 
 

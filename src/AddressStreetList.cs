@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "")
-                .Replace("&", "").Replace("=", "");
+                .Replace("&", "");
         }
         #endregion
 

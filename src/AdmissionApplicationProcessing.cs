@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl()
 		{
 			return
-				ToStringUrlParameters(false).Replace("AdmissionApplicationProcessing?EntryID=","").Replace("&", "").Replace("=", "");
+				ToStringUrlParameters(false).Replace("AdmissionApplicationProcessing?EntryID=","").Replace("&", "");
 
 		}
 		#endregion

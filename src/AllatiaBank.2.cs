@@ -118,10 +118,10 @@ namespace ErpWeb.Services.Models
 			"";
 		}
 		/// <summary>
-		/// Drops every "?", "=" and "&amp;", leaving the names and values run together.
+		/// Drops every "?" and "&amp;", leaving the fields run together.
 		/// </summary>
 		#if REPEAT // built in AllatiaBank.cs
-		public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", ""); }
+		public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
 		#endif
 
 		#endregion

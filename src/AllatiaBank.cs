@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         #endif
         
         public string ToStringUrl()
-            => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            => ToStringUrlParameters().Replace("?", "").Replace("&", "");
         
         // Children
 

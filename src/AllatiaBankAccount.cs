@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         
         #if REPEAT // built in AllatiaBankAccount.2.cs
         public string ToStringUrl()
-            => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            => ToStringUrlParameters().Replace("?", "").Replace("&", "");
         #endif
         
         // Children

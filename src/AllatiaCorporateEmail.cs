@@ -71,8 +71,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             return ToStringUrlParameters()
-                .Replace("?", "")
-                .Replace("=", "");
+                .Replace("?", "");
         }
 
         #region R E L A T I O N S H I P S

@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                     + "";
         }
         #if REPEAT // built in AllatiaCorporatePhone.cs
-        public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
         #endif
 
         #endregion

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
             (string.IsNullOrEmpty(SysRef) ? "SysRef=&" : "SysRef=" + SysRef + "&") +
         "";
 
-        public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+        public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "");
 
         /// <summary>One(0) is related to many(M) ones</summary>
         public virtual async Task<ICollection<VesselNameAppnProcessing>> VesselNameAppnProcessingVesselNameAppnProcessingActionFKs(string sqlFilter = "") => await DTO.VesselNameAppnProcessing(

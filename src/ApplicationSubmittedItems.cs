@@ -53,7 +53,7 @@ from tbApplicationSubmittedItems A";
 
 		public string ToStringUrl()
 		{
-			return this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+			return this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 
 		[ForeignKey("ApplicationSubmittedFK")]

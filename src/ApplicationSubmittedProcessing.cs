@@ -56,7 +56,7 @@ from tbApplicationSubmittedProcessing A";
 
 		public string ToStringUrl()
 		{
-			return this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+			return this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 
 		[ForeignKey("ApplicationSubmittedFK")]

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         #endif
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
         public virtual async Task<ICollection<ApplicationProcessingAction>> ApplicationProcessingActionApplicationTypeFKs(string sqlFilter = "")

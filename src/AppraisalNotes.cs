@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
         public override string ToString() { return ToStringUrlParameters(false).Replace("%3D", "=").Replace("%2F", "/").Replace("%26", "&"); }
         public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("%3D", "=").Replace("%2F", "/").Replace("%22", "\"").Replace("%26", "&").Replace("%25", "%"); }
         public string ToStringUrlParameters(bool withParents = false) { return ("") + ("EntryID=" + (EntryID < 1 ? "" : EntryID.ToString()) + "&") + ("AppraisalFK=" + (AppraisalFK < 1 ? "&" : !withParents ? AppraisalFK.ToString() + "&" : "(" + AppraisalAppraisalFK.ToStringUrlParameters(withParents) + ")")) + ("Notes=" + (String.IsNullOrEmpty(Notes) ? "" : Notes) + "&") + ("IsHodNotes=" + IsHodNotes.ToString() + "&") + ("IsHhrmdNotes=" + IsHhrmdNotes.ToString() + "&") + ("IsMdNotes=" + IsMdNotes.ToString() + "&") + ("CreatedBy=" + (!CreatedBy.HasValue ? "" : CreatedBy.ToString()) + "&") + ("CreatedOn=" + (!CreatedOn.HasValue ? "" : CreatedOn.ToString()) + "&") + ("UpdatedBy=" + (!UpdatedBy.HasValue ? "" : UpdatedBy.ToString()) + "&") + ("UpdatedOn=" + (!UpdatedOn.HasValue ? "" : UpdatedOn.ToString()) + "&") + ("IsDeleted=" + IsDeleted.ToString() + "&") + ("SysRowVersion=" + SysRowVersion.ToString() + "&") + ("SysRef=" + (String.IsNullOrEmpty(SysRef) ? "" : SysRef + "&")) + ""; }
-        public string ToStringUrl() { return (ToStringUrlParameters(false)).Replace("&", "").Replace("=", ""); }
+        public string ToStringUrl() { return (ToStringUrlParameters(false)).Replace("&", ""); }
         #endif
 
         /// <summary>

@@ -170,8 +170,7 @@ namespace ErpWeb.Services.Models
         {
           return ToStringUrlParameters()
               .Replace("?", "")
-              .Replace("&", "")
-              .Replace("=", "");
+              .Replace("&", "");
         }
 
 

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("Bank?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("Bank?", "").Replace("&", "");
         }
 
 

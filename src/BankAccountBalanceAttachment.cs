@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace(",", "").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace(",", "");
         }
         #endregion
 

@@ -318,7 +318,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BankDeposit.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("&","").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&","");
         }
         #endif
 

@@ -328,8 +328,7 @@ namespace ErpWeb.Services.Models {
 		{
 			return ToStringUrlParameters(false)
 						.Replace("?", "")
-						.Replace("&", "")
-						.Replace("=", "");
+						.Replace("&", "");
 		}
 
 		#endregion

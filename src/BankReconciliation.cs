@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 		/// ToString url parameters - redirect to page         
 		/// </summary>
         public string ToStringUrl() {
-            return ToStringUrlParameters().Replace("?EntryID=","").Replace("=","").Replace("&","");
+            return ToStringUrlParameters().Replace("?EntryID=","").Replace("&","");
         }
         #endregion ToStrings
 

@@ -71,7 +71,6 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false)
-			.Replace("=", "")
 			.Replace(";", "")
             + "";
 		}			

@@ -156,7 +156,7 @@ LEFT OUTER JOIN tbBenefitType ON x.BenefitTypeFK = tbBenefitType.EntryID  Order 
 		}
 		#if REPEAT // built in BenefitType.cs
 		public string ToStringUrl(){
-			return ToStringUrlParameters(withParents: false).Replace("?","").Replace("&","").Replace("=","");
+			return ToStringUrlParameters(withParents: false).Replace("?","").Replace("&","");
 		}
 		public virtual async Task<ICollection<BenefitInKind>> BenefitInKindBenefitTypeFKs(string sqlFilter = ""){
             if(sqlFilter.Trim() != "" && !sqlFilter.Trim().ToLower().StartsWith("and ")){sqlFilter=" AND " + sqlFilter;};

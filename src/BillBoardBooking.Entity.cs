@@ -63,7 +63,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("BillBoardBooking?", "").Replace("&", "").Replace("=", "");
+            return this.ToStringUrlParameters().Replace("BillBoardBooking?", "").Replace("&", "");
         }
 
         public virtual async Task<ICollection<BillBoardBookingAttachment>> BillBoardBookingAttachmentBillBoardBookingFKs(string sqlFilter = "")

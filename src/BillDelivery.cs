@@ -77,11 +77,11 @@ namespace ErpWeb.Services.Models
 		}
 		
 		/// <summary>
-		/// Not Nullable.  Returns the URL parameters without the EntryID label and without & or = signs.
+		/// Not Nullable.  Returns the URL parameters without the EntryID label and without & signs.
 		/// </summary>
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters(false).Replace("EntryID=", "").Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters(false).Replace("EntryID=", "").Replace("&", "");
 		}
 		
 		/// <summary>

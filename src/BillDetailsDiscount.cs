@@ -148,8 +148,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false)
 				   .Replace("?", "")
-				   .Replace("&", "")
-				   .Replace("=", "");
+				   .Replace("&", "");
         }
 
 		#endregion

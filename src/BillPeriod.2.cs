@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
         static string sysDataSP = "[spAppWeb2_BillPeriod_REST]";

@@ -342,7 +342,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in BilledCacItem.2.cs
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
+			return ToStringUrlParameters().Replace("?","").Replace("&","");
 		}
 		#endif
 

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models {
 
         #if REPEAT // built in BilledCustomerAttachment.2.cs
         public string ToStringUrl() {
-            return ToStringUrlParameters().Replace("?___=", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?___=", "").Replace("&", "");
         }
         #endif
 

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models {
         }
 
         public string ToStringUrl() {
-            return ToStringUrlParameters().Replace("?___=", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?___=", "").Replace("&", "");
         }
 
 

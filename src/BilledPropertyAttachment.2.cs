@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledPropertyAttachment.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         #endif
 

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&", "").Replace("=", "").Replace("'", "");
+            return ToStringUrlParameters().Replace("&", "").Replace("'", "");
         }
 
         private static string _SysDataSP = "[dbo].[tbBilledPropertyClass_SysData]";

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 
 		public async virtual System.Threading.Tasks.Task<ICollection<BilledVehicle>> BilledVehicleBilledVehicleClassFKs(string sqlFilter = "")

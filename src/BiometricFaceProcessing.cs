@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models {
         {
             // The second Replace("&", "") has nothing left to match, because the first call
             // already removed every "&".
-            return ToStringUrlParameters().Replace("&", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("&", "").Replace("&", "");
         } // ToStringUrl
 
         #region generate properties of parents

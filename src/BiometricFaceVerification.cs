@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
 
     public string ToStringUrl()
     {
-      return ToStringUrlParameters().Replace("&", "").Replace("=", "");
+      return ToStringUrlParameters().Replace("&", "");
     }
 
     // Referenced objects (for Model / Entity Framework navigation)

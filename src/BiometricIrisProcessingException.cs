@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
 		#endregion ModelMisc

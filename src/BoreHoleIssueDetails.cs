@@ -85,7 +85,7 @@ FROM
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("@", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("@", "");
         }
         #endregion
         #region "RelationShips"

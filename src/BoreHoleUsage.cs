@@ -82,7 +82,7 @@ FROM
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("@", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("@", "");
         }
         #endregion
         #region "RelationShips"

@@ -66,9 +66,9 @@ namespace ErpWeb.Services.Models
 		//# To string url
 		public string ToStringUrl()
 		{
-			// Each "&" is turned into "?" and then every "?" and "=" is removed, so "&EntryID=5"
-			// becomes "EntryID5". The result is names and values run together with no separators.
-			return ToStringUrlParameters().Replace("&", "?").Replace("?", "").Replace("=", "");
+			// Each "&" is turned into "?" and then every "?" is removed, so "&EntryID=5"
+			// becomes "EntryID=5". The fields run together with no "&" between them.
+			return ToStringUrlParameters().Replace("&", "?").Replace("?", "");
 		}
 
 //</gen>

@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacCompanyLienAttachment.cs
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("?", "").Replace("=", "");
+            return this.ToStringUrlParameters().Replace("?", "");
         }
         #endif
 

@@ -83,9 +83,9 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public string ToStringUrl()
         {
-            // Removes all delimiters, so field names and values run together, e.g.
-            // "EntryID5IsDeletedFalse".
-            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "");
+            // Removes the "&" separators, so the fields run together, e.g.
+            // "EntryID=5IsDeleted=False".
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
 
         #endregion

@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters(false).Replace("?","").Replace("&","").Replace("=","");
+			return ToStringUrlParameters(false).Replace("?","").Replace("&","");
 		}
 
 		

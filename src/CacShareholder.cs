@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models{
     }
 
     public string ToStringUrl() {
-        return ToStringUrlParameters().Replace("{", "").Replace("}", "").Replace("=", "");
+        return ToStringUrlParameters().Replace("{", "").Replace("}", "");
     }
 
     public async virtual Task<ICollection<CacShareholdersMeetingAttendance>> CacShareholdersMeetingAttendanceCacShareholderFKs(string sqlFilter = "") {

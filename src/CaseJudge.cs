@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 
     public String ToStringUrl()
     {
-      return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "");
+      return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
     }
 
     public virtual async System.Threading.Tasks.Task<ICollection<CaseRuling>> CaseRulingRulingBys(string sqlFilter = "") {

@@ -60,8 +60,7 @@ namespace ErpWeb.Services.Models {
         {
             return ToStringUrlParameters(false)
                 .Replace("&Id=", "")
-                .Replace("&", "")
-                .Replace("=", "");
+                .Replace("&", "");
         }
 
         public virtual async Task<ICollection<CaseApplicant>> CaseApplicantApplicantFKs(string sqlFilter = "")

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
 
 				public string ToStringUrl()
 				{
-					return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+					return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 				}
 
 				public virtual async Task<System.Collections.Generic.ICollection<CaseType>> CaseTypeParentFKs(string sqlFilter = "")

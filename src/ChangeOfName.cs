@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
         /// <returns>Parameter string.</returns>
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 
         }
         

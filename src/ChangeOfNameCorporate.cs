@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
         public virtual async Task<ICollection<ChangeOfNameCorporateAttachment>> ChangeOfNameCorporateAttachmentChangeOfNameCorporateFKs(string sqlFilter = "")

@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Models.ChangeOfNameCorporateAttachment.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         #endif
 

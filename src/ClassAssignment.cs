@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("&", "").Replace("=","").Replace("&nbsp;", "");
+            return this.ToStringUrlParameters().Replace("&", "").Replace("&nbsp;", "");
         }
 
         

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
 		//      GET /Controller/Index/search-userID->(1)~pageNo->(1)~pageSize->(20)
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", ""); 
+			return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); 
 		}
 		
 		// ============

@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("&", "").Replace("&amp;", "").Replace("=", "");
+			return ToStringUrlParameters().Replace("&", "").Replace("&amp;", "");
 		}
 
 

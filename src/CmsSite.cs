@@ -104,7 +104,6 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(false)
                 .Replace("&", "")
-                .Replace("=", "")
             .Replace("&nbsp;", "");
         }
 

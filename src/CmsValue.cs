@@ -109,7 +109,6 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(false)
                 .Replace("&", "")
-                .Replace("=", "")
             .Replace("&nbsp;", "");
         }
 

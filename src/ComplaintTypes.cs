@@ -100,7 +100,7 @@ public static string SysDataSP { private get; set; } = "ueComplaintTypesSysData"
 
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?","").Replace("&amp;","").Replace("=", "");
+			return ToStringUrlParameters().Replace("?","").Replace("&amp;","");
 		}
 
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("null", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("null", "");
         }
 
         public virtual async Task<ICollection < ConfidentialReportAttachment >> ConfidentialReportAttachmentAttachmentTypes(string sqlFilter = "")

@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("null", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("null", "");
         }
         #endif
 

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in ContractAward.2.cs
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 		#endif
 

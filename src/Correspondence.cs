@@ -82,7 +82,6 @@ namespace ErpWeb.Services.Models
 				ToStringUrlParameters()
 				.Replace("?", "")
 				.Replace("&", "")
-				.Replace("=", "")
 			;
 		}
 

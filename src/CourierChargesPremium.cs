@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         { //Limited, for Action urls
-            return ToStringUrlParameters(false).Replace("&", "").Replace("?", "").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("&", "").Replace("?", "");
         }
 
         /// <summary>

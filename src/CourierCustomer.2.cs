@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourierCustomer.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         #endif
 

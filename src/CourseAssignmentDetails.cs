@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                         "=";
         }
 
-        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "") ; }
+        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", "") ; }
 
         [InverseProperty("CourseAssignmentDetailsCourseAssignmentFKs")]
         [ForeignKey("CourseAssignmentFK")]

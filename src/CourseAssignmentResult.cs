@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                         "=";
         }
 
-        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "") ; }
+        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", "") ; }
 
         [ForeignKey("CourseAssignmentSubmittedFK")]
         [InverseProperty("CourseAssignmentResultCourseAssignmentSubmittedFKs")]

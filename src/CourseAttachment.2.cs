@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models {
 
 		#if REPEAT // built in CourseAttachment.cs
 		public string ToStringUrl() { 
-			return ToStringUrlParameters(withParents:false).Replace("=", "").Replace("}", "").Replace("&", ""); 
+			return ToStringUrlParameters(withParents:false).Replace("}", "").Replace("&", ""); 
 		} 
 		#endif
 

@@ -75,8 +75,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false)
                 .Replace("&", "")
-                .Replace("?", "")
-                .Replace("=", "");
+                .Replace("?", "");
         }
         public virtual async Task<ICollection<CourseAttachment>> CourseAttachmentAttachmentTypes(string sqlFilter = "")
         {

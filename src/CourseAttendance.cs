@@ -82,8 +82,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false)
                 .Replace("&", "")
-                .Replace("?", "")
-                .Replace("=", "");
+                .Replace("?", "");
         }
         public virtual async Task<ICollection<CourseAttendanceAttachment>> CourseAttendanceAttachmentCourseAttendanceFKs(string sqlFilter = "")
         {

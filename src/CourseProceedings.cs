@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CourseProceedings.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
         public virtual async Task<ICollection<CourseAttendance>> CourseAttendanceCourseProceedingsFKs(string sqlFilter = "")
         {

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             	
         public string ToStringUrl()
         {
-            return  this.ToStringUrlParameters().Replace("&", "").Replace("=", "");
+            return  this.ToStringUrlParameters().Replace("&", "");
         }
 
         CourseScheduling courseScheduling;

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl() 
         {
-            return ToStringUrlParameters().Replace("?","").Replace("=","");
+            return ToStringUrlParameters().Replace("?","");
         }
         [InverseProperty("CourtFilingAttachmentCourtFilingFKs")]
         [ForeignKey("CourtFilingFK")]

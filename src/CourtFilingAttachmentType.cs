@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl() 
         {
-            return ToStringUrlParameters().Replace("?","").Replace("=","");
+            return ToStringUrlParameters().Replace("?","");
         }
         public virtual async Task<ICollection<CourtFilingAttachment>> CourtFilingAttachmentAttachmentTypes(string sqlFilter = "")
         {

@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>
 		/// Converts the object to URI string format including the Route Url
 		/// </summary>
-		public string ToStringUrl() => ToStringUrlParameters(false).Replace("CpVehicle/Id?", "").Replace("&", "").Replace("=", "");
+		public string ToStringUrl() => ToStringUrlParameters(false).Replace("CpVehicle/Id?", "").Replace("&", "");
 
 		public virtual async Task<ICollection<CpDriverFromDestination>> CpDriverFromDestinationVehicleFKs(string sqlFilter = "")
 		{

@@ -155,7 +155,7 @@ public partial class CsvTaxTrans {
 	#endif
 
 	public string ToStringUrl() {
-		return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+		return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 	}
 
 	private static string sysDataSP = "[dbo].[sp_tbCsvTaxTrans]";

@@ -195,7 +195,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("EntryID=", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("EntryID=", "").Replace("&", "");
         }
 
         #endregion

@@ -100,7 +100,7 @@ WHERE	m.IsDeleted = 0
         }
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters(false).Replace("?", "").Replace("=", "").Replace("&", "");
+            return this.ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
 
 

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
     #endif
 
     #if REPEAT // built in CustomerBankAccountRestricted.2.cs
-    public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+    public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "");
     #endif
 
       #if REPEAT // built in CustomerBankAccountRestricted.2.cs

@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "");
+            return this.ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
 
         public async virtual Task<ICollection<CustomerIdentification>> CustomerIdentificationParentFKs(string sqlFilter = "")

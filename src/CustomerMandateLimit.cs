@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters(false).Replace("CustomerMandateLimit?", "").Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters(false).Replace("CustomerMandateLimit?", "").Replace("&", "");
 		}
 
 		#region -- Stored Procedures --

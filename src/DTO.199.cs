@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
 		{
-			return this.ToStringUrlParameters().Replace("?searchField", "").Replace("&", "").Replace("=", "");
+			return this.ToStringUrlParameters().Replace("?searchField", "").Replace("&", "");
 		}
 
 		private static string _SysDataSP = "ERP_WsElvedorUploadFileJsonChoose";

@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters(false).Replace("&", "").Replace("?", "").Replace("=", "");
+            return this.ToStringUrlParameters(false).Replace("&", "").Replace("?", "");
         }
 
         /// <summary>Retrieve the collection of AddressGroup filtered by: DepartmentFK</summary>

@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models
         
         public string ToStringUrl()
         {
-				return this.ToStringUrlParameters().Replace("?", "").Replace("=", "");
+				return this.ToStringUrlParameters().Replace("?", "");
         }
 
         private ProcessingAction _ProcessingActionProcessingActionFK;

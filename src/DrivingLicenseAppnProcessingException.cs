@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
         #region Values Inlcuded as Foreign key Data

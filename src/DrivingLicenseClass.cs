@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in DrivingLicenseClass.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         #endif
 

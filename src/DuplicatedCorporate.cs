@@ -75,8 +75,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters()
                 .Replace("?", "")
-                .Replace("&", "")
-                .Replace("=", "");
+                .Replace("&", "");
         } // string ToStringUrl()
         #endregion "C# METHODS"
 

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmailReceived.2.cs
 		public string ToStringUrl()
 		{
-			return this.ToStringUrlParameters(withParents: false).Replace("&", "").Replace("&", "").Replace("=", "");
+			return this.ToStringUrlParameters(withParents: false).Replace("&", "").Replace("&", "");
 		}
 		#endif
 

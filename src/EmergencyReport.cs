@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
+			return ToStringUrlParameters().Replace("?","").Replace("&","");
 		}
 
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.ICollection<EmergencyReportAttachment>> EmergencyReportAttachmentEmergencyReportFKs(string sqlFilter = "")

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in EmergencyReportAttachment.2.cs
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
+			return ToStringUrlParameters().Replace("?","").Replace("&","");
 		}
 		#endif
 

@@ -85,7 +85,7 @@ FROM tbEmergencyReportAttachmentType m
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
 
         public virtual async Task<ICollection<EmergencyReportAttachment>> EmergencyReportAttachmentAttachmentTypes(string sqlFilter = "")

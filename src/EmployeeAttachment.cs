@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 		#endif
         
 		#if REPEAT // built in EmployeeAttachment.2.cs
-		public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", ""); }
+		public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
 		#endif
 		
         #if REPEAT // built in EmployeeAttachment.2.cs

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
 			;
         }
         
-		public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", ""); }
+		public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
 		
 
 		public virtual async Task<ICollection<EmployeeAttachment>> EmployeeAttachmentAttachmentTypes(string sqlFilter = "")

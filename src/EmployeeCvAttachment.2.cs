@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
         }
 
         #if REPEAT // built in EmployeeCvAttachment.cs
-        public string ToStringUrl() { return  ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+        public string ToStringUrl() { return  ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
         #endif
 
         #if REPEAT // built in EmployeeCvAttachment.cs

@@ -52,7 +52,7 @@ namespace ErpWeb.Services.Models {
 
 		//---------------------
 		public string ToStringUrl() {
-			return this.ToStringUrlParameters(false).Replace("?", "").Replace("=", "").Replace("&", "");
+			return this.ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
 		}
 
 		//----------------------------------------------------------------------

@@ -112,7 +112,6 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             return ToStringUrlParameters(false)
-                .Replace("=", "")
                 .Replace("```", "")
                 .Replace("``", "")
                 ;

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>Returns the core data, in the form of a URL, that represents the class instance.</returns>
 		public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("&", "").Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters(false).Replace("&", "").Replace("&", "");
         }
 		[InverseProperty("EmployeeSkillsEmployeeFKs")][ForeignKey("EmployeeFK")]
 		public virtual Employee EmployeeEmployeeFK { 

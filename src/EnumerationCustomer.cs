@@ -126,8 +126,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <returns></returns>
         public string ToStringUrl() => ToStringUrlParameters().Replace("/", "")
-            .Replace("&", "")
-            .Replace("=", "");
+            .Replace("&", "");
         #endregion
         
     #region "Common.ModelBase Properties"

@@ -238,10 +238,10 @@ namespace ErpWeb.Services.Models
         }
 
         /// <summary>
-        /// All separators are removed, so "?EntryID=5&amp;ExpectedHours=2&amp;" becomes
-        /// "EntryID5ExpectedHours2".
+        /// The "?" and "&amp;" separators are removed, so "?EntryID=5&amp;ExpectedHours=2&amp;" becomes
+        /// "EntryID=5ExpectedHours=2".
         /// </summary>
-        public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
         public virtual async Task<ICollection<VehicleParking>> VehicleParkingExpectedDurationFKs(string sqlFilter = "")
         {
             // Each '?' in sqlFilter becomes a single quote, so callers write text literals as

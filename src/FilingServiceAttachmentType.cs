@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         }
 		public string ToStringUrl()
         {
-            return this.ToStringUrlParameters(false).Replace("?","").Replace("=","").Replace("&","");
+            return this.ToStringUrlParameters(false).Replace("?","").Replace("&","");
         }
 
 		// FilingServiceAttachment_IB_EntryID

@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("=", "").Replace("null", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("null", "").Replace("&", "");
         }
 
 	#endregion

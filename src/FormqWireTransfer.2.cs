@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
 		#endif
 
 		#if REPEAT // built in FormqWireTransfer.cs
-		public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("=", "").Replace(";", ""); }
+		public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace(";", ""); }
 		#endif
 
 		[ForeignKey("FormqFK")]

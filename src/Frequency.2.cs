@@ -117,7 +117,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in Frequency.cs
         public string ToStringUrl()
         {
-            return  ToStringUrlParameters().Replace("&","").Replace("=","").Replace("&&","");
+            return  ToStringUrlParameters().Replace("&","").Replace("&&","");
         }
         #endif
 

@@ -158,7 +158,7 @@ LEFT OUTER JOIN [dbo].[vCustomer] Par_0 ON Par_0.[EntryID] = TX.[CustomerFK]  ";
 
 		#if REPEAT // built in FsOwner.cs
 		public string ToStringUrl()
-		{ return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+		{ return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
 		#endif
 		#endregion
 

@@ -79,7 +79,7 @@ namespace ErpWeb.Services.Models {
     public string ToStringJson(bool withParents = true) { return this.ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ";").Replace("=", ":").Replace("'", "\"").Replace("|", "'"); }
     public string ToStringUrlParameters(bool withParents = false) { return "?"+ (this.EntryID < 1 ? "" : "EntryID=" + this.EntryID + "&")+ (this.FsTransFK < 1 ? "" : withParents? "FsTransFK=" + this.FsTransFsTransFK.ToStringUrlParameters(withParents) + "&" : "FsTransFK=" + this.FsTransFK + "&")+ (this.RefundAmount == 0 ? "" : "RefundAmount=" + this.RefundAmount + "&")+ (!this.RefundDate.HasValue ? "" : "RefundDate=" + this.RefundDate + "&")+ (!this.CreatedBy.HasValue ? "" : "CreatedBy=" + this.CreatedBy + "&")+ (!this.CreatedOn.HasValue ? "" : "CreatedOn=" + this.CreatedOn + "&")+ (!this.UpdatedBy.HasValue ? "" : "UpdatedBy=" + this.UpdatedBy + "&")+ (!this.UpdatedOn.HasValue ? "" : "UpdatedOn=" + this.UpdatedOn + "&")+ "IsDeleted=" + this.IsDeleted + "&"+ "SysRowVersion=" + this.SysRowVersion + "&" + (string.IsNullOrEmpty(this.SysRef) ? "" : "SysRef=" + this.SysRef + "&")+ ""; }
     #endif
-    public string ToStringUrl() { return this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=",""); }
+    public string ToStringUrl() { return this.ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
     
     
     #if REPEAT // built in FsRefund.cs

@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("&", "").Replace("=", "");
+            return this.ToStringUrlParameters().Replace("&", "");
         }
         #endif
         #region Action Methods

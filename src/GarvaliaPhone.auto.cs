@@ -144,8 +144,7 @@ namespace ErpWeb.Services.Models
 	{
 		return ToStringUrlParameters(withParents : false)
 			.Replace("&", "")
-			.Replace("&&", "")
-			.Replace("=", "");
+			.Replace("&&", "");
 	}
 
 

@@ -47,7 +47,7 @@ return "?"
 + "IsDeleted=" + IsDeleted + "&"
 + "SysRowVersion=" + SysRowVersion;
 }
-public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", ""); }
+public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize= " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @RowFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) ; }
 public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " @EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + ", @SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + ", @Search=" + Utils.valNull(search) + ", @RowLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }

@@ -54,7 +54,7 @@ return "?"
 + (string.IsNullOrEmpty(SysRef) ? "SysRef=null&" : "SysRef=" + SysRef + "&")
 ;
 }
-public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", ""); }
+public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
 [ForeignKey("ParentFK"), InverseProperty("GoodsClassificationParentFKs")]
 public virtual GoodsClassification GoodsClassificationParentFK { get { return !ParentFK.HasValue ? null : _goodsClassificationParentFK ?? (_goodsClassificationParentFK = DTO.GoodsClassification_X("SELECT * FROM tbGoodsClassification WHERE EntryID=" + ParentFK).FirstOrDefault()); } }
 public virtual async Task<ICollection<CustomsDutyRate>> CustomsDutyRateGoodsClassificationFKs(string sqlFilter = "")

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
 		{
-            return this.ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
+            return this.ToStringUrlParameters().Replace("?","").Replace("&","");
 		}
 
   		public virtual async Task<ICollection<BillDetails>> BillDetailsSourceFKs(string sqlFilter = "")

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("&", "").Replace("=", "").Replace("null", "");
+            return ToStringUrlParameters(false).Replace("&", "").Replace("null", "");
         }
 
         public virtual async Task<ICollection<HealthInsurance>> HealthInsuranceHealthInsuranceTypeFKs(string sqlFilter = "")

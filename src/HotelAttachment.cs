@@ -53,7 +53,7 @@ public string ToStringUrlParameters(bool withParents = false)
 #if REPEAT // built in HotelAttachment.2.cs
 public string ToStringUrl()
 {
-    return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+    return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 }
 #endif
 //---------------------------------------------------------------//

@@ -62,8 +62,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters()
-                           .Replace("&", "")
-                           .Replace("=", "");
+                           .Replace("&", "");
         }
 
         #region "Parents"

@@ -55,8 +55,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             return this.ToStringUrlParameters()
-                           .Replace("&", "")
-                           .Replace("=", "");
+                           .Replace("&", "");
         }
 
         #region "Children"

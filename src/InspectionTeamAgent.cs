@@ -59,9 +59,9 @@ namespace ErpWeb.Services.Models
         #endif
         public string ToStringUrl()
         {
-            // Removes "?", "&" and "=", so "?EntryID=5&IsDeleted=False&" turns into
-            // "EntryID5IsDeletedFalse".
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            // Removes "?" and "&", so "?EntryID=5&IsDeleted=False&" turns into
+            // "EntryID=5IsDeleted=False".
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
         /// <summary>

@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
         #region "ChildPostNav"
         public virtual async Task<ICollection<InsuranceBrokerage>> InsuranceBrokerageInsurancePlanPremiumFKs(string sqlFilter = "")

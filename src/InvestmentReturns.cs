@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             return (ToStringUrlParameters().Replace("&", "")
-                 .Replace("=", "").Replace("\"", ""));
+                 .Replace("\"", ""));
         }
 
         [ForeignKey("InvestmentFK")]

@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters(false).Replace("&", "").Replace("=", "");
+            return this.ToStringUrlParameters(false).Replace("&", "");
         }
 
 				[ForeignKey("InvoiceItemFK")]

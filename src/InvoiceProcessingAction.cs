@@ -77,7 +77,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
+            return ToStringUrlParameters().Replace("?","").Replace("&","");
         }
 		
         #region "Related data"

@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("=","").Replace("_s",""); 
+            return ToStringUrlParameters(false).Replace("?", "").Replace("_s",""); 
     	}
 
 		private IssueCategory _IssueCategoryIssueCategoryFK;

@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("~", "").Replace("=", "");
+            return this.ToStringUrlParameters().Replace("~", "");
         }
         #endregion
         #region Parent/Child

@@ -279,7 +279,7 @@ private ContractAward _ContractAwardContractAwardFK;
 	public string ToStringUrl() {
 		// Format object status and values for output to Http GET in URL string, OR printed value
 		String s = ToStringUrlParameters();
-        s = s.Replace("&", "").Replace("ZZZ", "").Replace("=", "");
+        s = s.Replace("&", "").Replace("ZZZ", "");
         return s;
 	}
 

@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
                 + "&ItemCount=" + (ItemCount == null ? "" : ItemCount + "")
                 + "";
         }
-        public string ToStringUrl() { return this.ToStringUrlParameters().Replace("&", "").Replace("MyRef=", "").Replace("=", ""); }
+        public string ToStringUrl() { return this.ToStringUrlParameters().Replace("&", "").Replace("MyRef=", ""); }
 
         #endregion 2# ToString()
 

@@ -128,8 +128,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters()
                 .Replace("&","")
-                .Replace("?", "")
-                .Replace("=", "");
+                .Replace("?", "");
         }
 
         [InverseProperty("JobAdvertJobFKs")]

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("?", "").Replace("^", "").Replace("=", "");
+            return this.ToStringUrlParameters().Replace("?", "").Replace("^", "");
         }
 
         Job jobJobFK;

@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "");
         }
 
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("JobFK")]

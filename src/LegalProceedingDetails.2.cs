@@ -79,13 +79,13 @@ namespace ErpWeb.Services.Models
         }
         #endif
         /// <summary>
-        /// To send values into server [url parameters with no null] without "?/=/&/" so you can use it in the url line
+        /// To send values into server [url parameters with no null] without "?/&/" so you can use it in the url line
         /// </summary>
         /// <returns></returns>
         public string ToStringUrl()
         {
             string Return = ToStringUrlParameters();
-            return Return.Replace("?", "").Replace("&", "").Replace("=", "");
+            return Return.Replace("?", "").Replace("&", "");
         }
 
         /// <summary>

@@ -49,7 +49,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&fk_show:0", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&fk_show:0", "");
         }
 
         #region FK : (CourtFiling)

@@ -292,7 +292,7 @@ namespace ErpWeb.Services.Models
 			#if REPEAT // built in LicenseApplication.cs
 			public string ToStringUrl()
 			{
-				var s = ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
+				var s = ToStringUrlParameters().Replace("?", "").Replace("&", "");
 				return s;
 			}
 			#endif

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in LicenseApplicationAttachment.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("=null&", "").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("=null&", "");
         }
         #endif
 

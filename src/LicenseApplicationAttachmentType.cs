@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("=null&", "").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("=null&", "");
         }
 
         #endregion

@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
 		/// <summary>Converts to a url parameters.</summary>
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?","").Replace("=","").Replace("&","");
+			return ToStringUrlParameters().Replace("?","").Replace("&","");
 		}
 		/// <summary>Accessor for child items LicenseApplicationProcessingActionFK in LicenseApplicationProcessingActionFK</summary>
 		/// <returns>Returns a list of LicenseApplicationProcessingActionFK related to 'this' by LicenseApplicationProcessingActionFK</returns> 

@@ -86,7 +86,6 @@ namespace ErpWeb.Services.Models
 		public string ToStringUrl()
 		{
 			return ToStringUrlParameters(false)
-			.Replace("=", "")
 			.Replace(";", "")
             + "";
 		}			

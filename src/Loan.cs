@@ -85,7 +85,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             return
-                 this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "")
+                 this.ToStringUrlParameters().Replace("?", "").Replace("&", "")
                 ;
         }
         

@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 
 
@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in Approvals.cs
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 		#endif
 

@@ -61,7 +61,7 @@ public string _SelectSQL {
 			;
         }
 		public string ToStringUrl() {
-           return ToStringUrlParameters(false).Replace("MdaValidation?", "").Replace("&", "").Replace("=", "");
+           return ToStringUrlParameters(false).Replace("MdaValidation?", "").Replace("&", "");
         }
 		
         public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models {
 
 
 		public string ToStringUrl () {
-			return "" + this.ToStringUrlParameters(false).Replace("fubar0","").Replace(";","").Replace("=",""); 
+			return "" + this.ToStringUrlParameters(false).Replace("fubar0","").Replace(";",""); 
 		}		
 
 		#region Parent Records											

@@ -95,7 +95,7 @@ public partial class MeetingRoles
                 + ""
                 );
     }
-    public string ToStringUrl() { return (ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "")); }
+    public string ToStringUrl() { return (ToStringUrlParameters().Replace("?", "").Replace("&", "")); }
 
     #endregion //ModelStrings
     #endregion //Properties

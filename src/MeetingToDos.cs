@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models {
 
 		#if REPEAT // built in MeetingToDos.2.cs
 		public string ToStringUrl () {
-			return "" + this.ToStringUrlParameters(false).Replace("fubar0","").Replace(";","").Replace("=",""); 
+			return "" + this.ToStringUrlParameters(false).Replace("fubar0","").Replace(";",""); 
 		}		
 		#endif
 

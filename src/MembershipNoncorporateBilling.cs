@@ -68,8 +68,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             return ToStringUrlParameters(withParents: false).Replace("?", "")
-                                                            .Replace("&", "")
-                                                            .Replace("=", "");
+                                                            .Replace("&", "");
         }
 
 

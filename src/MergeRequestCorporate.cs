@@ -402,7 +402,7 @@ namespace ErpWeb.Services.Models
                 (EmployeeQueriesFK == null ? "" : withParents ? "#EmployeeQueriesFK=" + EmployeeQueriesEmployeeQueriesFK.ToStringUrlParameters(withParents) + "&" : "#EmployeeQueriesFK=" + EmployeeQueriesFK + "&") +
                 "";
         }
-        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
 
         #region Static Functions
 

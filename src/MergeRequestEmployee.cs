@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public string ToStringUrl()
         {
-			return ToStringUrlParameters(withParents: false).Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters(withParents: false).Replace("&", "");
         }
 
         #region StoredProc - CRUD

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in MethodOfBirth.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("&", "").Replace("=", "").Replace("'", "");
+            return ToStringUrlParameters(false).Replace("&", "").Replace("'", "");
         }
         #endif
 

@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("&", "").Replace("=", "").Replace("'", "");
+            return ToStringUrlParameters(false).Replace("&", "").Replace("'", "");
         }
 
         public async virtual Task<ICollection<MissingPersonReportAttachment>> MissingPersonReportAttachmentMissingPersonReportFKs(string sqlFilter = "")

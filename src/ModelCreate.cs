@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         #endif
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&", "").Replace("=", "").Replace("?", "");
+            return ToStringUrlParameters().Replace("&", "").Replace("?", "");
         }
 
         public string _ModelName { get { return "VesselOwnershipAppnAttachment"; } }

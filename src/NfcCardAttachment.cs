@@ -280,8 +280,7 @@ namespace ErpWeb.Services.Models
 		{
 			return this.ToStringUrlParameters()
 						.Replace("?","")
-						.Replace("&","")
-						.Replace("=","");
+						.Replace("&","");
 		}
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -78,8 +78,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters().
                          Replace("{", "").
-                         Replace("}", "").
-                         Replace("=", "");
+                         Replace("}", "");
         }
 
         // ------ Table Foreign Key Related Objects ------ //

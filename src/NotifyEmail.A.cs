@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         [ForeignKey("SenderFK")]
         [InverseProperty("NotifyEmailSenderFKs")]

@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            string st = ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
+            string st = ToStringUrlParameters().Replace("?", "").Replace("&", "");
             return st;
         }
         public async virtual Task<ICollection<NqrIssued>> NqrIssuedNqrApplicationFKs(string sqlFilter = "")

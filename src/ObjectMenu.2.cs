@@ -269,7 +269,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ObjectMenu.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("&", "").Replace("#", "").Replace("=", ""); ;
+            return ToStringUrlParameters(false).Replace("&", "").Replace("#", ""); ;
         }
         #endif
 

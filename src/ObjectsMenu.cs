@@ -68,8 +68,7 @@ namespace ErpWeb.Services.Models {
         {
             return ToStringUrlParameters(false)
                 .Replace("&Id=", "")
-                .Replace("&", "")
-                .Replace("=", "");
+                .Replace("&", "");
         }
 
         public virtual async Task<ICollection<ObjectsMenu>> ObjectsMenuParentFKs(string sqlFilter = "")

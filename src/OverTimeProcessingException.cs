@@ -200,8 +200,7 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(false)
                 .Replace("?", "")
-                .Replace("&", "")
-                .Replace("=", "");
+                .Replace("&", "");
 
         }
         #endregion

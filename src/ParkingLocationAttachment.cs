@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         /// <returns></returns>
         public string ToStringUrl()
-        { return ToStringUrlParameters(false).Replace("?","").Replace("=","").Replace("&",""); }
+        { return ToStringUrlParameters(false).Replace("?","").Replace("&",""); }
 
         [ForeignKey("ParkingLocationFK"), InverseProperty("ParkingLocationAttachmentParkingLocationFKs")]
         public virtual ParkingLocation ParkingLocationParkingLocationFK

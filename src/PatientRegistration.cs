@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
 		{
-			return this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+			return this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 
 		// PatientAdmissionPatientFK

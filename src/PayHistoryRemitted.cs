@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
         // Parents
         PayHistoryUnremitted _PayHistoryUnremittedPayHistoryUnremittedFK = null;

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
             + (!StaffLoanRequestFK.HasValue ? "" : withParents ? "&StaffLoanRequestStaffLoanRequest=" + this.StaffLoanRequestStaffLoanRequestFK.ToStringUrlParameters(withParents) + "" : "&StaffLoanRequestFK=" + StaffLoanRequestFK.ToString() + "")
             + "&";
         }
-        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
 
 
         public virtual async Task<ICollection<PayHistory>> PayHistoryPayItemDeductionBeneficiaryFKs(string sqlFilter = "")

@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
                 ""
                 ;
         }
-        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&", ""); }
 
         public virtual async Task<ICollection<PayRollProcessProcessing>> PayRollProcessProcessingPayRollProcessProcessingActionFKs(string sqlFilter = "")
         {

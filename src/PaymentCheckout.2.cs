@@ -112,8 +112,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
             => this.ToStringUrlParameters()
             .Replace("?", "")
-            .Replace("&", "")
-            .Replace("=","");
+            .Replace("&", "");
         #endif
 
 

@@ -150,7 +150,6 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false)
                     .Replace("&", "")
-                    .Replace("=","")
                 ;
         }
 

@@ -98,7 +98,7 @@ public string SysRef { get; set; }
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
 
         #region Navigation Properties

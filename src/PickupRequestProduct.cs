@@ -51,8 +51,8 @@ namespace ErpWeb.Services.Models
                         "";
         }
 
-        //Simple string, without parents or row marks: ?,&,=.
-        public string ToStringUrl() { return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=",""); }
+        //Simple string, without parents or row marks: ?,&.
+        public string ToStringUrl() { return ToStringUrlParameters().Replace("?","").Replace("&",""); }
 
         #endregion Constructors
 

@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("&", "").Replace("EntryID=", "").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("&", "").Replace("EntryID=", "");
         }
 
         public virtual async Task<ICollection<AddressBuilding>> AddressBuildingPlotFKs(string sqlFilter = "")

@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
 

@@ -96,7 +96,7 @@ public partial class PostingChart {
     #endif
 
     public string ToStringUrl() {
-        return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+        return ToStringUrlParameters().Replace("?", "").Replace("&", "");
     }
 
     // Lazy loading Child DTO's

@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                     + "";
 
         #if REPEAT // built in PostingChart.2.cs
-        public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+        public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "");
         #endif
         #endregion
 

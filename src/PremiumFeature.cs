@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         { //Limited, for Action urls
-            return ToStringUrlParameters(false).Replace("&", "").Replace("?", "").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("&", "").Replace("?", "");
         }
 
         public async virtual Task<ICollection<CourierChargesPremium>> CourierChargesPremiumPremiumFeatureFKs(string sqlFilter = "")

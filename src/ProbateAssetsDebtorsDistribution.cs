@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 		#endif
 

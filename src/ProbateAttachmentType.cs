@@ -69,7 +69,6 @@ namespace ErpWeb.Services.Models
         {
             string strUrl = ToStringUrlParameters()
                                 .Replace("?", "")
-                              .Replace("=", "")
                               .Replace(@"&", "");
             return strUrl;
         }

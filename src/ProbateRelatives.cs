@@ -87,7 +87,6 @@ namespace ErpWeb.Services.Models
         {
             return this.ToStringUrlParameters(false)
                 .Replace("&", "")
-                .Replace("=", "")
                 ;
         }
 

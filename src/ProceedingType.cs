@@ -63,7 +63,6 @@ namespace ErpWeb.Services.Models
         {
             string strUrl = ToStringUrlParameters()
                                 .Replace("?", "")
-                              .Replace("=", "")
                               .Replace(@"&", "");
             return strUrl;
         }

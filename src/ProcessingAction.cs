@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in ProcessingAction.2.cs
         public string ToStringUrl() {
-            return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         #endif
 

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&", "").Replace("EntryID=", "").Replace("=", "")
+            return ToStringUrlParameters().Replace("&", "").Replace("EntryID=", "")
               ;
         }
     }

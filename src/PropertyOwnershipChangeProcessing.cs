@@ -42,7 +42,7 @@ namespace ErpWeb.Services.Models
             (string.IsNullOrEmpty(this.SysRef) ? "SysRef=NULL&" : "SysRef=" + this.SysRef + "&") +
             "";
 
-        public string ToStringUrl() => this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+        public string ToStringUrl() => this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
 
         /// <summary> 
         /// List of [tbpropertyownershipchange.PropertyOwnershipChangeFK.Value].[EntryID] in [tbpropertyownershipchangeprocessing.PropertyOwnershipChangeFK] 

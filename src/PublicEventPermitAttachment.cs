@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("EntryID=", "").Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters().Replace("EntryID=", "").Replace("&", "");
 		}
 
 

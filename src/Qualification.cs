@@ -184,8 +184,7 @@ namespace ErpWeb.Services.Models
 			return //For HTTP GET requests
 			ToStringUrlParameters(false)
 			.Replace("&", "")
-			.Replace("\0", "")
-			.Replace("=", "");
+			.Replace("\0", "");
 		}
 
 		#region Parents

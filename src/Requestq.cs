@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
         
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         
         /// <summary>

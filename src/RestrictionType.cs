@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
        "&SysRowVersion=" + SysRowVersion.ToString() +
        "";
 
-    public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+    public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "");
 
     public static string SysDataSP { private get => _SysDataSP; set => _SysDataSP = value; } private static string _SysDataSP = "dbo.usp_ModelCore_RestrictionType_";
 

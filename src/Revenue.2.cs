@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models {
 
         #if REPEAT // built in Revenue.cs
         public string ToStringUrl() { 
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");  
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");  
         }
         #endif
         #endregion

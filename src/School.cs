@@ -420,7 +420,7 @@ namespace ErpWeb.Services.Models {
 	    /// To String Url
 	    /// </summary>
 	    public string ToStringUrl() {
-	        return ToStringUrlParameters().Replace("&", "").Replace("Accept=application/json", "").Replace("=", "");
+	        return ToStringUrlParameters().Replace("&", "").Replace("Accept=application/json", "");
 	    }
 
 	    

@@ -161,8 +161,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters(false)
                 .Replace("SchoolClass_Search", "")
-                .Replace("SchoolClass_Search", "")
-                .Replace("=", "");
+                .Replace("SchoolClass_Search", "");
         }
         #endregion
         #region Commands

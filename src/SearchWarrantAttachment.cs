@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         // ToString method for paths in url...for when the Class is given new parameters after saving....\\
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
 

@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models {
 			;
 			return parameters;
 		}
-		public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");}
+		public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "");}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
 			return "exec " + SysDataSP

@@ -53,7 +53,7 @@ namespace ErpWeb.Services.Models {
 
         #if REPEAT // built in SentChatAttachment.2.cs
         public string ToStringUrl() {
-            return ToStringUrlParameters().Replace("?", "").Replace("|amp;", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("|amp;", "");
         }
         [InverseProperty("SentChatAttachmentSentChatFKs"),ForeignKey("SentChatFK")]
         public virtual SentChat SentChatSentChatFK { get { return SentChatFK < 1 ? null : SentChatFK_cache == null ? SentChatFK_cache = (DTO.SentChat_X("SELECT * FROM tbSentChat WHERE EntryID=" + SentChatFK.ToString()).FirstOrDefault()) : SentChatFK_cache; } }

@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public int? CreatedBy { get; set; }

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in ShipmentTracking.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         #endif
 

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
         //Simple string, without parents or row marks: ?,&,=.
         #if REPEAT // built in Shop.2.cs
-        public string ToStringUrl() { return ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=",""); }
+        public string ToStringUrl() { return ToStringUrlParameters().Replace("?","").Replace("&",""); }
         #endif
 
         #endregion Constructors

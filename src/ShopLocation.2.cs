@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
         #endif
 
         #if REPEAT // built in ShopLocation.cs
-        public string ToStringUrl() => ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
+        public string ToStringUrl() => ToStringUrlParameters().Replace("?","").Replace("&","");
         #endif
 
 

@@ -114,8 +114,7 @@ namespace ErpWeb.Services.Models
         { 
             string s = ToStringUrlParameters()
                 .Replace("?", "")
-                .Replace("&", "")
-                .Replace("=", "");
+                .Replace("&", "");
 
             return s;
         }

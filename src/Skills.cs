@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
 		/// <returns>Returns the core data, in the form of a URL, that represents the class instance.</returns>
 		public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("&", "").Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters(false).Replace("&", "").Replace("&", "");
         }
 		public virtual async Task<ICollection<EmployeeSkills>> EmployeeSkillsSkillsFKs(string sqlFilter = "")
 		{

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in SkypeMessage.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
         #endif
         #endregion

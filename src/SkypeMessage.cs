@@ -109,7 +109,6 @@ namespace ErpWeb.Services.Models
             + ToStringUrlParameters(false)
             .Replace("?", "")
             .Replace("&", "")
-            .Replace("=", "")
             ;
         }
         

@@ -107,7 +107,6 @@ namespace ErpWeb.Services.Models
             + ToStringUrlParameters(false)
             .Replace("?", "")
             .Replace("&", "")
-            .Replace("=", "")
             ;
         }
         

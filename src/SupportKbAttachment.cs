@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("&", "");
         }
         #endregion
     }

@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
         #endif
         /// URL-friendly string.
         #if REPEAT // built in TaxAgentCriteria.2.cs
-        public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
         #endif
         #endregion
 

@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
             ;
         }
         /// URL-friendly string.
-        public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
         #endregion
 
         #region Parent foreign keys

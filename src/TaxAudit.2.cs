@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models {
 
         #if REPEAT // built in TaxAudit.cs
         public string ToStringUrl() { // PRJ ToStringUrl_Start Activated
-            return ToStringUrlParameters().Replace("?", "").Replace("=", ""); // PRJ ToStringUrl_Stop
+            return ToStringUrlParameters().Replace("?", ""); // PRJ ToStringUrl_Stop
         } // PRJ ToStringUrl_Stop
         #endif
 

@@ -239,8 +239,7 @@ namespace ErpWeb.Services.Models
         public string ToStringUrl()
         {
             return ToStringUrlParameters().Replace("?", "")
-                                          .Replace("&", "")
-                                          .Replace("=", "");
+                                          .Replace("&", "");
         }
 
         [InverseProperty("TaxAuditProcessingExceptionTaxAuditFKs")]

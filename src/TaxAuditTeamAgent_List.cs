@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxAuditTeamAgent.cs
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("TaxAuditTeamAgent?", "").Replace("TaxAuditTeamAgent[]", "").Replace("=", "");
+            return this.ToStringUrlParameters().Replace("TaxAuditTeamAgent?", "").Replace("TaxAuditTeamAgent[]", "");
         }
         public async virtual Task<ICollection<TaxAgentRating>> TaxAgentRatingTaxAuditTeamAgentFKs(string sqlFilter = "")
         {

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("TaxAuditTeamStaff?", "").Replace("TaxAuditTeamStaff[]", "").Replace("=", "");
+            return this.ToStringUrlParameters().Replace("TaxAuditTeamStaff?", "").Replace("TaxAuditTeamStaff[]", "");
         }
         public async virtual Task<ICollection<AuditPlanWork>> AuditPlanWorkTaxAuditTeamStaffFKs(string sqlFilter = "")
         {

@@ -200,14 +200,14 @@ namespace ErpWeb.Services.Models
                 "";
         }
         /// <summary>
-        /// Removes every question mark, ampersand and equals sign, so "?EntryID=5&amp;" becomes
-        /// "EntryID5". Keys and values run together, and the result cannot be split back into
+        /// Removes every question mark and ampersand, so "?EntryID=5&amp;" becomes
+        /// "EntryID=5". The fields run together, and the result cannot be split back into
         /// fields.
         /// </summary>
         public string ToStringUrl() // parameters for Url
         {
             return ToStringUrlParameters()
-                .Replace("?", "").Replace("&", "").Replace("=", ""); // remove all
+                .Replace("?", "").Replace("&", ""); // remove all
         }
         #endregion
         #region virtual models

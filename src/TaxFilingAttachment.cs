@@ -110,7 +110,7 @@ from ""tbTaxFilingAttachment"" ""TaxFilingAttachment""
         #if REPEAT // built in TaxFilingAttachment.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("=&", "").Replace("=", "").Replace("&amp;", "");
+            return ToStringUrlParameters().Replace("=&", "").Replace("&amp;", "");
         }
         #endif
 

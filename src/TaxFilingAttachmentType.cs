@@ -85,7 +85,7 @@ from ""tbTaxFilingAttachmentType"" ""TaxFilingAttachmentType""
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("=&", "").Replace("=", "").Replace("&amp;", "");
+            return ToStringUrlParameters().Replace("=&", "").Replace("&amp;", "");
         }
 
         #endregion Conversions

@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("" + SysDataSP, "").Replace("" + SysDataSP, "").Replace("=", "");
+			return ToStringUrlParameters().Replace("" + SysDataSP, "").Replace("" + SysDataSP, "");
 		}
 
 

@@ -212,7 +212,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TaxNoticeAttachmentType.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("&", "").Replace("?", "").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("&", "").Replace("?", "");
         }
         #endif
 

@@ -147,8 +147,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters()
                 .Replace("?", "")
-                .Replace("&", "")
-                .Replace("=", "");
+                .Replace("&", "");
         }
         [ForeignKey("CustomerTaxAuthorityFK")]
         [InverseProperty("TaxPaymentTrendMonthlyCustomerTaxAuthorityFKs")]

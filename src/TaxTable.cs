@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in TaxTable.2.cs
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("&", "").Replace("EntryID=", "").Replace("=", "");
+			return ToStringUrlParameters().Replace("&", "").Replace("EntryID=", "");
 		}
 		#endif
 

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models {
         #endif
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("?","").Replace("&","").Replace("=","");
+            return this.ToStringUrlParameters().Replace("?","").Replace("&","");
         }
 		//# </ToString>	
         //# <Code>

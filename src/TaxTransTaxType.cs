@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("/", "").Replace("&SessionID=", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("/", "").Replace("&SessionID=", "");
         }
         #endif
 

@@ -156,8 +156,7 @@ public string ToStringUrl()
 {
 return ToStringUrlParameters()
 .Replace("Teller?",  "")
-.Replace("&",  "")
-.Replace("=",  "");
+.Replace("&",  "");
 }
 
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

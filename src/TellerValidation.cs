@@ -145,8 +145,7 @@ public string ToStringUrl()
 {
 return ToStringUrlParameters()
 .Replace("TellerValidation?",  "")
-.Replace("&",  "")
-.Replace("=",  "");
+.Replace("&",  "");
 }
 
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)

@@ -81,8 +81,7 @@ namespace ErpWeb.Services.Models
         {
             var UrlData = ToStringUrlParameters()
                 .Replace("?", "")
-                .Replace("&", "")
-                .Replace("=", "");
+                .Replace("&", "");
             return UrlData;
         }
 

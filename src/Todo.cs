@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
 		}
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 
 		[ForeignKey(nameof(ChatUserFK))]

@@ -75,7 +75,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TrafficViolationAttachment.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         #endif
         #endregion

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 									$"&SysRef={(string.IsNullOrEmpty(SysRef) ? "null" : "'" + SysRef + "'")}"
 									;
 		#if REPEAT // built in UnitsOfMeasure.cs
-		public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+		public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		#endif
 
 		#region Many - to - One

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models {
 
 		public string ToStringUrl()
 		{
-			string urlstr = this.ToStringUrlParameters(false).Replace("?", "").Replace("&", "").Replace("=", "");
+			string urlstr = this.ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
 
 			return urlstr;
 		}

@@ -101,7 +101,7 @@ namespace ErpWeb.Services.Models
         }
         public String ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 
         }
         private UserData _UserDataUserDataFK;

@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in TEMPDOO.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("&","").Replace("=", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace("&","");
         }
         #endif
 

@@ -217,7 +217,7 @@ using System.Globalization;
 		///</summary>
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 		#endregion toString
 

@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
     /// <summary>
     /// Unlike ToString, this keeps the EntryID key but drops the trailing "&amp;pk=" marker.
     /// </summary>
-    public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&pk=", "").Replace("=", ""); }
+    public string ToStringUrl() { return ToStringUrlParameters(false).Replace("?", "").Replace("&pk=", ""); }
 
     #region Parents
     [ForeignKey("VehicleClassFK")]

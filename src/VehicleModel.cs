@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 
 		public string ToStringUrl()
         {
-			return this.ToStringUrlParameters(false).Replace("?", "").Replace("&sys.NoUpper=1", "").Replace("=", "");
+			return this.ToStringUrlParameters(false).Replace("?", "").Replace("&sys.NoUpper=1", "");
         }
 
 		// <summary>

@@ -90,8 +90,7 @@ namespace ErpWeb.Services.Models
 		{
 			return this.ToStringUrlParameters()
 				.Replace("?", "")
-				.Replace("&", "")
-				.Replace("=", "");
+				.Replace("&", "");
 		}
 		//----------------------------------------------------------------------------------------------------
 		// VehicleOwnershipChangeAttachment -> VehicleOwnershipChangeAttachments -> AttachmentTypeFK

@@ -117,8 +117,7 @@ namespace ErpWeb.Services.Models
 		{
 			return this.ToStringUrlParameters()
 				.Replace("?", "")
-				.Replace("&", "")
-				.Replace("=", "");
+				.Replace("&", "");
 		}
 		//----------------------------------------------------------------------------------------------------
 		// VehicleClass --> VehicleOwnershipChangeFees -> VehicleClassFK

@@ -54,7 +54,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in VehicleParkingAttachment.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&", "").Replace("=", "").Replace("!", "");
+            return ToStringUrlParameters().Replace("&", "").Replace("!", "");
         }
         #endif
 

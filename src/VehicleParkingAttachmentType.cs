@@ -39,7 +39,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&", "").Replace("=", "").Replace("!", "");
+            return ToStringUrlParameters().Replace("&", "").Replace("!", "");
         }
 
         #endregion Model Properties

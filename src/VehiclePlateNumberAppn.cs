@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 ;
 			return r;
 		}
-		public string ToStringUrl() { return ToStringUrlParameters().Replace("&", "").Replace("=", ""); }
+		public string ToStringUrl() { return ToStringUrlParameters().Replace("&", ""); }
 
 		//properties relationships
 		

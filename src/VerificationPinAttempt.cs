@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         /// <returns></returns>
         public string ToStringUrl() {
-            return this.ToStringUrlParameters(false).Replace("?", "").Replace("=", "").Replace("&", "");
+            return this.ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         }
 
         #endregion

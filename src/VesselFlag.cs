@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary> Returns the <see cref="VesselFlag"/> object without default values.</summary>
         #if REPEAT // built in VesselFlag.2.cs
-        public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+        public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "");
         #endif
 
 		#if REPEAT // built in VesselFlag.2.cs

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
 
         /// <summary> Returns the <see cref="VesselFlagAttachment"/> object without default values.</summary>
         #if REPEAT // built in Data.VesselFlagAttachment.cs
-        public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+        public string ToStringUrl() => ToStringUrlParameters().Replace("?", "").Replace("&", "");
         #endif
 
 		

@@ -178,7 +178,7 @@ public string _SelectSQL { get { return @"SELECT [tbVesselRegisterAppnAttachment
             return this.ToStringUrlParameters()
             .Replace("?", String.Empty) // The principle of this method is to make a stright up url parameters void of any prefixes to be used for, for example: if the object was joined to another as a child element
         .Replace("&", "") // i.e.  the urlparamters were added to another urlparameters so the overlapping characters must be removed, ? and &
-            .Replace("=", ""); // the = are also removed
+            ;
         }
 
         // NAV PROPERTIES

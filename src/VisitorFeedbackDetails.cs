@@ -92,8 +92,7 @@ namespace ErpWeb.Services.Models
         {
             return ToStringUrlParameters()
                 .Replace("?", "")
-                .Replace("&", "")
-                .Replace("=", "");
+                .Replace("&", "");
         }
 
         [ForeignKey("VisitorFeedbackFK")]

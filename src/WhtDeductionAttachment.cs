@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WhtDeductionAttachment.2.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         #endif
         

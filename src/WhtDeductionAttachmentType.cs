@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         
         #endregion

@@ -76,7 +76,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(withParents: false).Replace("?", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters(withParents: false).Replace("?", "").Replace("&", "");
         }
 
         private ErpWeb.Services.Models.WhtOnRent _whtOnRent;

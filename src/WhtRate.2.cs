@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("?", "").Replace("=", "").Replace("&", "");
+            return this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         private static string _SysDataSP = "[1290/1009]";
         #if REPEAT // built in WhtRate.cs

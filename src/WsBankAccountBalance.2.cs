@@ -222,12 +222,11 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            // Names and values are run together with no separators. For example, "EntryID=5&"
-            // becomes "EntryID5".
+            // The fields are run together with no "&" separators. For example, "EntryID=5&"
+            // becomes "EntryID=5".
             return ToStringUrlParameters(false)
                 .Replace("?", "")
                 .Replace("&", "")
-                .Replace("=", "")
                 ;
         }
 

@@ -170,12 +170,12 @@ namespace ErpWeb.Services.Models
         }                
 
         /// <summary>
-        /// Strips the key prefix and all separators so the field values run together as one compact
+        /// Strips the key prefix and the "&amp;" separators so the fields run together as one compact
         /// string.
         /// </summary>
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&paramEntryID_1=", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("&paramEntryID_1=", "").Replace("&", "");
         }
               
         /// <summary>

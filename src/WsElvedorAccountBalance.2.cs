@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 
         #if REPEAT // built in WsElvedorAccountBalance.cs
         public string ToStringUrlParameters(bool withParents = false) => "?" + (EntryID < 1 ? "EntryID=" : $"EntryID={EntryID}") + (WsElvedorApiFK < 1 ? "" : withParents ? "&WsElvedorApiFK=" + $"{WsElvedorApiWsElvedorApiFK.ToStringUrlParameters(withParents)}" + '&' : "&WsElvedorApiFK=" + $"{WsElvedorApiFK}") + $"&BatchId={BatchId}&CustomerId={CustomerId}&Username={Username}&Password=******&AccountNumber={AccountNumber}&Hash={Hash}&Responsecode={Responsecode}&Responsedesc={Responsedesc}" + (SenderFK < 1 ? "" : withParents ? "&SenderFK=" + $"{CustomerBankAccountSenderFK.ToStringUrlParameters(withParents)}" + '&' : "&SenderFK=" + $"{SenderFK}") + $"&DrLedgerBal={DrLedgerBal}&CrLedgerBal={CrLedgerBal}&Ccy={Ccy}&BalDate={BalDate}&CreatedBy={CreatedBy}&CreatedOn={CreatedOn}&UpdatedBy={UpdatedBy}&UpdatedOn={UpdatedOn}&IsDeleted={IsDeleted}&SysRowVersion={SysRowVersion}&SysRef={SysRef}&DrAvailBal={DrAvailBal}&CrAvailBal={CrAvailBal}";
-        public string ToStringUrl() => this.ToStringUrlParameters(false).Replace("?", "").Replace("=", "").Replace("&", "");
+        public string ToStringUrl() => this.ToStringUrlParameters(false).Replace("?", "").Replace("&", "");
         #endif
 
         #region Navigation properties

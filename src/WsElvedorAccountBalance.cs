@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(withParents: false).Replace("EntryID=", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters(withParents: false).Replace("EntryID=", "").Replace("&", "");
         }
 
 

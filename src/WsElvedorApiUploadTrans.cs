@@ -50,7 +50,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("@", "").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("@", "").Replace("&", "");
         }
 
         public string _ModelName

@@ -69,8 +69,7 @@ namespace ErpWeb.Services.Models
 		{
 			return ToStringUrlParameters(false)
 				.Replace("?", "")
-				.Replace("Api", "")
-				.Replace("=", "");
+				.Replace("Api", "");
 		}
 
 		public virtual async Task<ICollection<CustomerMandateApproval>> CustomerMandateApprovalWsElvedorUploadFileXmlFKs(string sqlFilter = "")

@@ -272,9 +272,9 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            // Removes every "?", "&" and "=", including any inside values, so names and values run
-            // together with no delimiters. The result cannot be parsed back.
-            return this.ToStringUrlParameters(withParents: false).Replace("?", "").Replace("&", "").Replace("=", "");
+            // Removes every "?" and "&", including any inside values, so the fields run
+            // together with no "&" between them. The result cannot be parsed back.
+            return this.ToStringUrlParameters(withParents: false).Replace("?", "").Replace("&", "");
         }
         /*END [ToString]*/
         /*END [Class Definitions]*/

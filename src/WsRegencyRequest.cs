@@ -79,7 +79,7 @@ public string _SelectSQL {
 			;
         }
 		public string ToStringUrl() {
-           return ToStringUrlParameters(false).Replace("WsRegencyRequest?", "").Replace("&", "").Replace("=", "");
+           return ToStringUrlParameters(false).Replace("WsRegencyRequest?", "").Replace("&", "");
         }
 		
         public virtual async Task<ICollection<WsRegencyRequestTrans>> WsRegencyRequestTransWsRegencyRequestFKs( string sqlFilter = "") { return null; }

@@ -114,7 +114,7 @@ namespace ErpWeb.Services.Models
         //Will Return Parameters List with '&' sep
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("&", "").Replace("X_Search=null", "").Replace("=", "");
+            return this.ToStringUrlParameters().Replace("&", "").Replace("X_Search=null", "");
         }
     
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]

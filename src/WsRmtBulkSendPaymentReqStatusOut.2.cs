@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
 		}
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters(false).Replace("&","").Replace("Parents=False", "").Replace("=","");
+			return ToStringUrlParameters(false).Replace("&","").Replace("Parents=False", "");
 		}
 		public string _ModelName { get { return "WsRmtBulkSendPaymentReqStatusOut"; } }public string _TableName { get { return "tbWsRmtBulkSendPaymentReqStatusOut"; } }public string _SelectSQL { get { return @"
 SELECT 

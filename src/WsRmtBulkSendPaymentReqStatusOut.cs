@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?","").Replace("=","").Replace("&","");
+            return ToStringUrlParameters(false).Replace("?","").Replace("&","");
         }
         #endif
         #endregion model

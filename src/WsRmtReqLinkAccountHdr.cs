@@ -229,7 +229,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace(",", "").Replace("=", "");
+            return ToStringUrlParameters().Replace(",", "");
         }
     }
 }

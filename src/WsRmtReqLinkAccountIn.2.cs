@@ -125,10 +125,10 @@ namespace ErpWeb.Services.Models
             "";
         }
         /// <summary>
-        /// Strips '?', '&amp;' and '='. "EntryID=5&amp;" becomes "EntryID5".
+        /// Strips '?' and '&amp;'. "EntryID=5&amp;" becomes "EntryID=5".
         /// </summary>
         #if REPEAT // built in WsRmtReqLinkAccountIn.cs
-        public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", ""); }
+        public string ToStringUrl() { return ToStringUrlParameters().Replace("?", "").Replace("&", ""); }
         #endif
 		
 		/// <summary>

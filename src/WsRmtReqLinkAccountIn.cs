@@ -62,7 +62,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&", "").Replace("%7D", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("&", "").Replace("%7D", "");
         }
 
         // ------------------------------------------------------------------------------------------------------------

@@ -130,8 +130,7 @@ namespace ErpWeb.Services.Models
 	    {
 	        return ToStringUrlParameters()
 	            .Replace("?", "")
-	            .Replace(";", "")
-	            .Replace("=", "");
+	            .Replace(";", "");
 	    }
 	    #endregion
 	

@@ -139,8 +139,7 @@ namespace ErpWeb.Services.Models
 	    {
 	        return ToStringUrlParameters()
 	            .Replace("?", "")
-	            .Replace(";", "")
-	            .Replace("=", "");
+	            .Replace(";", "");
 	    }
 	    #endregion
 	

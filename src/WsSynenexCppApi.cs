@@ -71,7 +71,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("&", "").Replace("?EntryID:", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("&", "").Replace("?EntryID:", "");
         }
 
         public virtual async Task<ICollection<WsSynenexCppMerchant>> WsSynenexCppMerchantWsSynenexCppApiFKs(string sqlFilter = "")

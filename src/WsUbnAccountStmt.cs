@@ -190,8 +190,7 @@ namespace ErpWeb.Services.Models
 
             return ToStringUrlParameters()
                         .Replace("?EntryID=", "")
-                        .Replace("&", "")
-                        .Replace("=", "");
+                        .Replace("&", "");
         }
 
 

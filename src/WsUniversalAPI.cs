@@ -114,7 +114,7 @@ public partial class WsUniversalAPI
                                 + ""
                 );
     }
-    public string ToStringUrl() { return (ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "")); }
+    public string ToStringUrl() { return (ToStringUrlParameters().Replace("?", "").Replace("&", "")); }
     #endif
 
     #endregion //ModelStrings

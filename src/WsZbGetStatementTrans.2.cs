@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in WsZbGetStatementTrans.cs
 		public string ToStringUrl()
 		{
-			return ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters().Replace("?", "").Replace("&", "");
 		}
 		#endif
 

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in xValidation.cs
         public string ToStringUrl()
         {
-            return ToStringUrlParameters(false).Replace("?", "").Replace("=", "").Replace(".", "");
+            return ToStringUrlParameters(false).Replace("?", "").Replace(".", "");
         }
         #endif
 

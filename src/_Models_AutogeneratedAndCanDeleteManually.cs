@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return ToStringUrlParameters().Replace("?","").Replace("&", "").Replace("=", "");
+            return ToStringUrlParameters().Replace("?","").Replace("&", "");
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)] //https://is.gd/hLL2Ql doesn't appear in debugger as children

@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledPropertyClass.cs
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
         #endif
 
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
 
         public string ToStringUrl()
         {
-            return this.ToStringUrlParameters().Replace("?", "").Replace("&", "").Replace("=", "");
+            return this.ToStringUrlParameters().Replace("?", "").Replace("&", "");
         }
 
 

@@ -76,10 +76,10 @@ namespace ErpWeb.Services.Models
         {
 			return "&" + (EntryID < 1 ? "" : "EntryID=" + EntryID.ToString() + "&") + "TrackTime=" +TrackTime.ToString() + "&" + (Lat == 0 ? "" : "Lat=" + Lat.ToString() + "&") + (Lng == 0 ? "" : "Lng=" + Lng.ToString() + "&") + (CreatedBy == null ? "": "CreatedBy=" + CreatedBy.ToString() + "&") + (CreatedOn == null ? "": "CreatedOn=" + CreatedOn.ToString() + "&") + (UpdatedBy == null ? "": "UpdatedBy=" + UpdatedBy.ToString() + "&") + (UpdatedOn == null ? "": "UpdatedOn=" + UpdatedOn.ToString() + "&") + "IsDeleted=" + IsDeleted.ToString() + "&SysRowVersion=" + SysRowVersion.ToString() + "&" + (string.IsNullOrEmpty(IpAddress) ? "": "IpAddress=" + IpAddress + "&") + (CourierCustomerFK == null || CourierCustomerFK < 1 ? "" : (withParents ? "CourierCustomerCourierCustomerFK={ " + CourierCustomerCourierCustomerFK.ToStringUrlParameters(withParents) + " }&" : "CourierCustomer=" + CourierCustomerFK.ToString() + "&")) + (string.IsNullOrEmpty(SysRef) ? "": "SysRef=" + SysRef + "&") + (PickupRequestScheduleFK == null ? "" : (withParents ? "PickupRequestSchedulePickupRequestScheduleFK={ " + PickupRequestSchedulePickupRequestScheduleFK.ToStringUrlParameters(withParents) + " }" : "PickupRequestSchedule=" + PickupRequestScheduleFK.ToString() + "&")) + "&";
 		}
-        ///<summary>.ToStringUrlParameters().Replace("&EntryID=", "").Replace("&", "").Replace("=", "")</summary>
+        ///<summary>.ToStringUrlParameters().Replace("&EntryID=", "").Replace("&", "")</summary>
         public string ToStringUrl()
         {
-			return ToStringUrlParameters().Replace("&EntryID=", "").Replace("&", "").Replace("=", "");
+			return ToStringUrlParameters().Replace("&EntryID=", "").Replace("&", "");
 		}
         ///<summary>Parent CourierCustomer CourierCustomerCourierCustomerFK</summary>
         [System.ComponentModel.DataAnnotations.Schema.ForeignKey("CourierCustomerFK")]

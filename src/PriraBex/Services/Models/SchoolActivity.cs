@@ -102,8 +102,7 @@ namespace ErpWeb.Services.Models {
 		{
 			string sFilter = this.ToStringUrlParameters()
 				.Replace("?", "")
-				.Replace("&", "")
-				.Replace("=", "");
+				.Replace("&", "");
 			return sFilter;
 		}
 		

@@ -93,8 +93,7 @@ namespace ErpWeb.Services.Models {
 		{
 			string sFilter = this.ToStringUrlParameters()
 				.Replace("?", "")
-				.Replace("&", "")
-				.Replace("=", "");
+				.Replace("&", "");
 			return sFilter;
 		}
 		
