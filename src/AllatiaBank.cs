@@ -66,16 +66,16 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in AllatiaBank.2.cs
         public string ToStringUrlParameters(bool withParents = false)
             => $"?"
-             + (EntryID < 1 ? "&entryId=" : $"&entryId={EntryID}=")
-             + (Id < 1 ? "&id=" : $"&id={Id}=")
-             + (string.IsNullOrEmpty(BankName) ? "&bankName=" : $"&bankName={BankName}=")
-             + (CbnCode < 1 ? "&cbnCode=" : $"&cbnCode={CbnCode}=")
-             + (CreatedBy == null ? "&createdBy=" : $"&createdBy={CreatedBy}=")
-             + (CreatedOn == null ? "&createdOn=" : $"&createdOn={CreatedOn}=")
-             + (UpdatedBy == null ? "&updatedBy=" : $"&updatedBy={UpdatedBy}=")
-             + (UpdatedOn == null ? "&updatedOn=" : $"&updatedOn={UpdatedOn}=")
-             + $"&isDeleted={IsDeleted}="
-             + $"&sysRowVersion={SysRowVersion}="
+             + (EntryID < 1 ? "&entryId=" : $"&entryId={EntryID}")
+             + (Id < 1 ? "&id=" : $"&id={Id}")
+             + (string.IsNullOrEmpty(BankName) ? "&bankName=" : $"&bankName={BankName}")
+             + (CbnCode < 1 ? "&cbnCode=" : $"&cbnCode={CbnCode}")
+             + (CreatedBy == null ? "&createdBy=" : $"&createdBy={CreatedBy}")
+             + (CreatedOn == null ? "&createdOn=" : $"&createdOn={CreatedOn}")
+             + (UpdatedBy == null ? "&updatedBy=" : $"&updatedBy={UpdatedBy}")
+             + (UpdatedOn == null ? "&updatedOn=" : $"&updatedOn={UpdatedOn}")
+             + $"&isDeleted={IsDeleted}"
+             + $"&sysRowVersion={SysRowVersion}"
              + "&"
             ;
         #endif

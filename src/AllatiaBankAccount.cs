@@ -92,23 +92,23 @@ namespace ErpWeb.Services.Models
         
         public string ToStringUrlParameters(bool withParents = false)
             => $"?"
-             + (EntryID < 1 ? "&entryId=" : $"&entryId={EntryID}=")
-             + (Id < 1 ? "&id=" : $"&id={Id}=")
-             + (AllatiaBankReportId < 1 ? "&allatiaBankReportId=" : $"&allatiaBankReportId={AllatiaBankReportId}=")
-             + (AllatiaBankReportFK < 1 ? "" : withParents ? $"&allatiaBankReportAllatiaBankReportFK=({AllatiaBankReportAllatiaBankReportFK.ToStringUrlParameters(withParents)})" : $"&allatiaBankReportFK={AllatiaBankReportFK}=")
-             + (string.IsNullOrEmpty(AccountName) ? "&accountName=" : $"&accountName={AccountName}=")
-             + (Nuban == null ? "&nuban=" : $"&nuban={Nuban}=")
-             + (string.IsNullOrEmpty(AccountNumber) ? "&accountNumber=" : $"&accountNumber={AccountNumber}=")
-             + (string.IsNullOrEmpty(AccountCurrency) ? "&accountCurrency=" : $"&accountCurrency={AccountCurrency}=")
-             + $"&dateOpened={DateOpened}="
-             + (DateClosed == null ? "&dateClosed=" : $"&dateClosed={DateClosed}=")
-             + (CreatedBy == null ? "&createdBy=" : $"&createdBy={CreatedBy}=")
-             + (CreatedOn == null ? "&createdOn=" : $"&createdOn={CreatedOn}=")
-             + (UpdatedBy == null ? "&updatedBy=" : $"&updatedBy={UpdatedBy}=")
-             + (UpdatedOn == null ? "&updatedOn=" : $"&updatedOn={UpdatedOn}=")
-             + $"&isDeleted={IsDeleted}="
-             + $"&sysRowVersion={SysRowVersion}="
-             + (string.IsNullOrEmpty(SysRef) ? "&sysRef=" : $"&sysRef={SysRef}=")
+             + (EntryID < 1 ? "&entryId=" : $"&entryId={EntryID}")
+             + (Id < 1 ? "&id=" : $"&id={Id}")
+             + (AllatiaBankReportId < 1 ? "&allatiaBankReportId=" : $"&allatiaBankReportId={AllatiaBankReportId}")
+             + (AllatiaBankReportFK < 1 ? "" : withParents ? $"&allatiaBankReportAllatiaBankReportFK=({AllatiaBankReportAllatiaBankReportFK.ToStringUrlParameters(withParents)})" : $"&allatiaBankReportFK={AllatiaBankReportFK}")
+             + (string.IsNullOrEmpty(AccountName) ? "&accountName=" : $"&accountName={AccountName}")
+             + (Nuban == null ? "&nuban=" : $"&nuban={Nuban}")
+             + (string.IsNullOrEmpty(AccountNumber) ? "&accountNumber=" : $"&accountNumber={AccountNumber}")
+             + (string.IsNullOrEmpty(AccountCurrency) ? "&accountCurrency=" : $"&accountCurrency={AccountCurrency}")
+             + $"&dateOpened={DateOpened}"
+             + (DateClosed == null ? "&dateClosed=" : $"&dateClosed={DateClosed}")
+             + (CreatedBy == null ? "&createdBy=" : $"&createdBy={CreatedBy}")
+             + (CreatedOn == null ? "&createdOn=" : $"&createdOn={CreatedOn}")
+             + (UpdatedBy == null ? "&updatedBy=" : $"&updatedBy={UpdatedBy}")
+             + (UpdatedOn == null ? "&updatedOn=" : $"&updatedOn={UpdatedOn}")
+             + $"&isDeleted={IsDeleted}"
+             + $"&sysRowVersion={SysRowVersion}"
+             + (string.IsNullOrEmpty(SysRef) ? "&sysRef=" : $"&sysRef={SysRef}")
              + "&"
             ;
         

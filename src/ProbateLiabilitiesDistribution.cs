@@ -64,7 +64,7 @@ get {
         {
             return
 "?"
-+ "&EntryID=" + (this.EntryID >= 1 ? this.EntryID.ToString() + "" : "&EntryID={EntryID}")
++ "&EntryID=" + (this.EntryID >= 1 ? this.EntryID.ToString() + "" : "")
 + (this.ProbateLiabilitiesFK < 1 ? "" : withParents? "&ProbateLiabilitiesFK={ProbateLiabilities:" + this.ProbateLiabilitiesProbateLiabilitiesFK.ToStringUrlParameters(withParents) + "}": "&ProbateLiabilitiesFK=" + this.ProbateLiabilitiesFK.ToString() + "")
 + (this.ProbateRelativesFK < 1 ? "" : withParents? "&ProbateRelativesFK={ProbateRelatives:" + this.ProbateRelativesProbateRelativesFK.ToStringUrlParameters(withParents) + "}": "&ProbateRelativesFK=" + this.ProbateRelativesFK.ToString() + "")
 + (this.AmountDue == 0M ? "&AmountDue='" + "'" : "&AmountDue='" + this.AmountDue.ToString() + "'")

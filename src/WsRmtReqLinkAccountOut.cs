@@ -37,23 +37,23 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "" 
-                 + (EntryID < 1 ? "" : $"&EntryID={EntryID.ToString()}=")
-                 + (WsRmtReqLinkAccountHdrFK < 1 ? "" : withParents ? $"&WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK={WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK.ToStringUrlParameters(withParents)}]" : $"&WsRmtReqLinkAccountHdrFK={WsRmtReqLinkAccountHdrFK.ToString()}=")
-                 + (string.IsNullOrEmpty(RmtTransRef) ? "" : $"&RmtTransRef={RmtTransRef}=")
-                 + (string.IsNullOrEmpty(param1) ? "" : $"&param1={param1}=")
-                 + (string.IsNullOrEmpty(param1_description) ? "" : $"&param1_description={param1_description}=")
-                 + (string.IsNullOrEmpty(param2) ? "" : $"&param2={param2}=")
-                 + (string.IsNullOrEmpty(param2_Description) ? "" : $"&param2_Description={param2_Description}=")
-                 + (string.IsNullOrEmpty(responseId) ? "" : $"&responseId={responseId}=")
-                 + (string.IsNullOrEmpty(responseCode) ? "" : $"&responseCode={responseCode}=")
-                 + (string.IsNullOrEmpty(status) ? "" : $"&status={status}=")
-                 + (string.IsNullOrEmpty(responseDescription) ? "" : $"&responseDescription={responseDescription}=")
-                 + (!CreatedBy.HasValue ? "&CreatedBy={CreatedBy}" : $"&CreatedBy={CreatedBy.ToString()}=")
-                 + (!CreatedOn.HasValue ? "&CreatedOn={CreatedOn}" : $"&CreatedOn={CreatedOn.ToString()}=")
-                 + (!UpdatedBy.HasValue ? "&UpdatedBy={UpdatedBy}" : $"&UpdatedBy={UpdatedBy.ToString()}=")
-                 + (!UpdatedOn.HasValue ? "&UpdatedOn={UpdatedOn}" : $"&UpdatedOn={UpdatedOn.ToString()}=")
-                 + $"&IsDeleted={IsDeleted.ToString()}&SysRowVersion={SysRowVersion.ToString()}="
-                 + (string.IsNullOrEmpty(SysRef) ? "&SysRef={SysRef}" : $"&SysRef={SysRef}=")
+                 + (EntryID < 1 ? "" : $"&EntryID={EntryID.ToString()}")
+                 + (WsRmtReqLinkAccountHdrFK < 1 ? "" : withParents ? $"&WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK={WsRmtReqLinkAccountHdrWsRmtReqLinkAccountHdrFK.ToStringUrlParameters(withParents)}]" : $"&WsRmtReqLinkAccountHdrFK={WsRmtReqLinkAccountHdrFK.ToString()}")
+                 + (string.IsNullOrEmpty(RmtTransRef) ? "" : $"&RmtTransRef={RmtTransRef}")
+                 + (string.IsNullOrEmpty(param1) ? "" : $"&param1={param1}")
+                 + (string.IsNullOrEmpty(param1_description) ? "" : $"&param1_description={param1_description}")
+                 + (string.IsNullOrEmpty(param2) ? "" : $"&param2={param2}")
+                 + (string.IsNullOrEmpty(param2_Description) ? "" : $"&param2_Description={param2_Description}")
+                 + (string.IsNullOrEmpty(responseId) ? "" : $"&responseId={responseId}")
+                 + (string.IsNullOrEmpty(responseCode) ? "" : $"&responseCode={responseCode}")
+                 + (string.IsNullOrEmpty(status) ? "" : $"&status={status}")
+                 + (string.IsNullOrEmpty(responseDescription) ? "" : $"&responseDescription={responseDescription}")
+                 + (!CreatedBy.HasValue ? "" : $"&CreatedBy={CreatedBy.ToString()}")
+                 + (!CreatedOn.HasValue ? "" : $"&CreatedOn={CreatedOn.ToString()}")
+                 + (!UpdatedBy.HasValue ? "" : $"&UpdatedBy={UpdatedBy.ToString()}")
+                 + (!UpdatedOn.HasValue ? "" : $"&UpdatedOn={UpdatedOn.ToString()}")
+                 + $"&IsDeleted={IsDeleted.ToString()}&SysRowVersion={SysRowVersion.ToString()}"
+                 + (string.IsNullOrEmpty(SysRef) ? "" : $"&SysRef={SysRef}")
                  + "";
         }
 
