@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
     	    	
         [Display(Name="Trans Party Email Csv")]
         [MaxLength(800)]
-        [EmailAddress(ErrorMessage = "Invalid Email Address")]
+        [RegularExpression(@"^\s*[^@\s,]+@[^@\s,]+(\s*,\s*[^@\s,]+@[^@\s,]+)*\s*$", ErrorMessage = "Invalid Email Address")]
         [DataType(DataType.EmailAddress)]
         public string TransPartyEmailCsv { get; set; }        
     	    	

@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models {
         [MaxLength(800)]
         [Display(Name="Trans Party Email Csv")]
         [DataType(DataType.EmailAddress)]
-        [EmailAddress(ErrorMessage ="Invalid Email Address")]
+        [RegularExpression("^\\s*[^@\\s,]+@[^@\\s,]+(\\s*,\\s*[^@\\s,]+@[^@\\s,]+)*\\s*$", ErrorMessage ="Invalid Email Address")]
         public string TransPartyEmailCsv { get; set; }
         [MaxLength(800)]
         [Display(Name="Trans Party Phone Csv")]
