@@ -267,8 +267,8 @@ namespace ErpWeb.Services.Models
 				(EntryID_2.HasValue ? "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) : "") +
 				(Id_1.HasValue ? "&Id_1=" + Utils.valNull(Id_1.ToString(), true) : "") +
 				(Id_2.HasValue ? "&Id_2=" + Utils.valNull(Id_2.ToString(), true) : "") +
-								(BankName_1 != null ? "&BankName_1=" + Utils.valNull(BankName_1, false) : "") +
-				(BankName_2 != null ? "&BankName_2=" + Utils.valNull(BankName_2, false) : "") +
+								(BankName_1 != null ? "&BankName_1=" + HttpUtility.UrlEncode(Utils.valNull(BankName_1, false)) : "") +
+				(BankName_2 != null ? "&BankName_2=" + HttpUtility.UrlEncode(Utils.valNull(BankName_2, false)) : "") +
 				(CbnCode_1.HasValue ? "&CbnCode_1=" + Utils.valNull(CbnCode_1.ToString(), true) : "") +
 				(CbnCode_2.HasValue ? "&CbnCode_2=" + Utils.valNull(CbnCode_2.ToString(), true) : "") +
 				"";

@@ -38,7 +38,7 @@ namespace ErpWeb.Services.Models
             // Session identity always comes first. A filter appears only when it is set, so unset
             // criteria add nothing to the query. Pairs such as EntryID_1 and EntryID_2 are passed
             // separately.
-            return "" + SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (!ParentFK_1.HasValue ? "" : "&ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true)) + (!ParentFK_2.HasValue ? "" : "&ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), true)) + (BankAccountGroupName_1 == null ? "" : "&BankAccountGroupName_1=" + Utils.valNull(BankAccountGroupName_1, false)) + (Notes_1 == null ? "" : "&Notes_1=" + Utils.valNull(Notes_1, false));
+            return "" + SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + (!EntryID_1.HasValue ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) + (!EntryID_2.HasValue ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) + (!ParentFK_1.HasValue ? "" : "&ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true)) + (!ParentFK_2.HasValue ? "" : "&ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), true)) + (BankAccountGroupName_1 == null ? "" : "&BankAccountGroupName_1=" + HttpUtility.UrlEncode(Utils.valNull(BankAccountGroupName_1, false))) + (Notes_1 == null ? "" : "&Notes_1=" + HttpUtility.UrlEncode(Utils.valNull(Notes_1, false)));
         }
     }
 

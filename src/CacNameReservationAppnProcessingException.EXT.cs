@@ -33,8 +33,8 @@ namespace ErpWeb.Services.Models
             + ((DateRaised_2 == null) ? "" : "&DateRaised_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateRaised_2)))
             + ((DateResolved_1 == null) ? "" : "&DateResolved_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_1)))
             + ((DateResolved_2 == null) ? "" : "&DateResolved_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateResolved_2)))
-            + ((ExceptionNotes_1 == null) ? "" : "&ExceptionNotes_1=" + ErpWeb.Services.MyCode.Utils.valNull(ExceptionNotes_1, false))
-            + ((ResolutionNotes_1 == null) ? "" : "&ResolutionNotes_1=" + ErpWeb.Services.MyCode.Utils.valNull(ResolutionNotes_1, false));
+            + ((ExceptionNotes_1 == null) ? "" : "&ExceptionNotes_1=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(ExceptionNotes_1, false)))
+            + ((ResolutionNotes_1 == null) ? "" : "&ResolutionNotes_1=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(ResolutionNotes_1, false)));
         }
 
     }

@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
          + (FiledBy_2 == null ? "" : "&FiledBy_2=" + Utils.valNull(FiledBy_2.ToString(), true)) 
          + (BillDetailsFK_1 == null ? "" : "&BillDetailsFK_1=" + Utils.valNull(BillDetailsFK_1.ToString(), true)) 
          + (BillDetailsFK_2 == null ? "" : "&BillDetailsFK_2=" + Utils.valNull(BillDetailsFK_2.ToString(), true)) 
-         + (Notes_1 == null ? "" : "&Notes_1=" + Utils.valNull(Notes_1, false))
+         + (Notes_1 == null ? "" : "&Notes_1=" + System.Uri.EscapeDataString(Utils.valNull(Notes_1, false)))
          ;
          }
       }

@@ -73,8 +73,8 @@ namespace ErpWeb.Services.Models
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
         + (EntryID_1 == null ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
         + (EntryID_2 == null ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-        + (ClassAwardedName_1 == null ? "" : "&ClassAwardedName_1=" + Utils.valNull(ClassAwardedName_1, false))
-        + (AlternativeName_1 == null ? "" : "&AlternativeName_1=" + Utils.valNull(AlternativeName_1, false))
+        + (ClassAwardedName_1 == null ? "" : "&ClassAwardedName_1=" + System.Uri.EscapeDataString(Utils.valNull(ClassAwardedName_1, false)))
+        + (AlternativeName_1 == null ? "" : "&AlternativeName_1=" + System.Uri.EscapeDataString(Utils.valNull(AlternativeName_1, false)))
                 ;
         }
         #endif

@@ -210,8 +210,8 @@ namespace ErpWeb.Services.Models
             var queryEnd = "" +
                 (EntryID_1.HasValue ? "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true) + "" : "") +
                 (EntryID_2.HasValue ? "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "" : "") +
-                (CorporateTypeName_1 == null ? "" : "&Name_1=" + Utils.valNull(CorporateTypeName_1, false) + "") +
-                (CorporateTypeName_2 == null ? "" : "&Name_2=" + Utils.valNull(CorporateTypeName_2, false) + "") +
+                (CorporateTypeName_1 == null ? "" : "&Name_1=" + HttpUtility.UrlEncode(Utils.valNull(CorporateTypeName_1, false)) + "") +
+                (CorporateTypeName_2 == null ? "" : "&Name_2=" + HttpUtility.UrlEncode(Utils.valNull(CorporateTypeName_2, false)) + "") +
                 (ParentFK_1.HasValue ? "&ParentFK_1=" + Utils.valNull(ParentFK_1.ToString(), true) + "" : "") +
                 (ParentFK_2.HasValue ? "&ParentFK_2=" + Utils.valNull(ParentFK_2.ToString(), true) + "" : "") +
                 (AcctOfficer_1.HasValue ? "&AcctOfficer_1=" + Utils.valNull(AcctOfficer_1.ToString(), true) + "" : "") +

@@ -137,19 +137,19 @@ namespace ErpWeb.Services.Models
             "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
             (EntryID_1.HasValue ? "&Entryid_1=" + Utils.valNull(EntryID_1.ToString(), true): "") +
             (EntryID_2.HasValue ? "&Entryid_2=" + Utils.valNull(EntryID_2.ToString(), true): "") +
-            (FullName_1 != null ?  "&FullName_1=" + Utils.valNull(FullName_1, false): "") +
-            (Gender_1 != null ?  "&Gender_1=" + Utils.valNull(Gender_1, false): "") +
+            (FullName_1 != null ?  "&FullName_1=" + HttpUtility.UrlEncode(Utils.valNull(FullName_1, false)): "") +
+            (Gender_1 != null ?  "&Gender_1=" + HttpUtility.UrlEncode(Utils.valNull(Gender_1, false)): "") +
             (Birthdate_1.HasValue ? "&Birthdate_1=" + Utils.valNull(Utils.ToDateString(Birthdate_1)): "") +
             (Birthdate_2.HasValue ? "&Birthdate_2=" + Utils.valNull(Utils.ToDateString(Birthdate_2)): "") +
             (Phone_1.HasValue ? "&Phone_1=" + Utils.valNull(Phone_1?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
             (Phone_2.HasValue ? "&Phone_2=" + Utils.valNull(Phone_2?.ToString(CultureInfo.InvariantCulture) ?? "", true): "") +
-            (EmailAddress_1 != null ?  "&EmailAddress_1=" + Utils.valNull(EmailAddress_1, false): "") +
+            (EmailAddress_1 != null ?  "&EmailAddress_1=" + HttpUtility.UrlEncode(Utils.valNull(EmailAddress_1, false)): "") +
             (CustomerFK_1.HasValue ? "&CustomerFK_1=" + Utils.valNull(CustomerFK_1.ToString(), true): "") +
             (CustomerFK_2.HasValue ? "&CustomerFK_2=" + Utils.valNull(CustomerFK_2.ToString(), true): "") +
-            (DeviceID_1 != null ?  "&DeviceID_1=" + Utils.valNull(DeviceID_1, false): "") +
-            (IpAddress_1 != null ?  "&IpAddress_1=" + Utils.valNull(IpAddress_1, false): "") +
-            (DeviceFcmToken_1 != null ?  "&DeviceFcmToken_1=" + Utils.valNull(DeviceFcmToken_1, false): "") +
-            (LoginQrCode_1 != null ?  "&LoginQrCode_1=" + Utils.valNull(LoginQrCode_1, false): "") +
+            (DeviceID_1 != null ?  "&DeviceID_1=" + HttpUtility.UrlEncode(Utils.valNull(DeviceID_1, false)): "") +
+            (IpAddress_1 != null ?  "&IpAddress_1=" + HttpUtility.UrlEncode(Utils.valNull(IpAddress_1, false)): "") +
+            (DeviceFcmToken_1 != null ?  "&DeviceFcmToken_1=" + HttpUtility.UrlEncode(Utils.valNull(DeviceFcmToken_1, false)): "") +
+            (LoginQrCode_1 != null ?  "&LoginQrCode_1=" + HttpUtility.UrlEncode(Utils.valNull(LoginQrCode_1, false)): "") +
             (QrCodeDate_1.HasValue ? "&QrCodeDate_1=" + Utils.valNull(Utils.ToDateString(QrCodeDate_1)): "") +
             (QrCodeDate_2.HasValue ? "&QrCodeDate_2=" + Utils.valNull(Utils.ToDateString(QrCodeDate_2)): "") +
             (ChatLoginFK_1.HasValue ? "&ChatLoginFK_1=" + Utils.valNull(ChatLoginFK_1.ToString(), true): "") +

@@ -300,11 +300,11 @@ namespace ErpWeb.Services.Models
 				(!EntryID_2.HasValue ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
 				(!DivorceFK_1.HasValue ? "" : "&DivorceFK_1=" + Utils.valNull(DivorceFK_1.ToString(), true)) +
 				(!DivorceFK_2.HasValue ? "" : "&DivorceFK_2=" + Utils.valNull(DivorceFK_2.ToString(), true)) +
-				(Filename_1 == null ? "" : "&Filename_1=" + Utils.valNull(Filename_1, false)) +
+				(Filename_1 == null ? "" : "&Filename_1=" + System.Uri.EscapeDataString(Utils.valNull(Filename_1, false))) +
 				(!FileSize_1.HasValue ? "" : "&FileSize_1=" + Utils.valNull(FileSize_1.ToString(), true)) +
 				(!FileSize_2.HasValue ? "" : "&FileSize_2=" + Utils.valNull(FileSize_2.ToString(), true)) +
-				(MimeType_1 == null ? "" : "&MimeType_1=" + Utils.valNull(MimeType_1, false)) +
-				(Notes_1 == null ? "" : "&Notes_1=" + Utils.valNull(Notes_1, false)) +
+				(MimeType_1 == null ? "" : "&MimeType_1=" + System.Uri.EscapeDataString(Utils.valNull(MimeType_1, false))) +
+				(Notes_1 == null ? "" : "&Notes_1=" + System.Uri.EscapeDataString(Utils.valNull(Notes_1, false))) +
 				(!AttachmentType_1.HasValue ? "" : "&AttachmentType_1=" + Utils.valNull(AttachmentType_1.ToString(), true)) +
 				(!AttachmentType_2.HasValue ? "" : "&AttachmentType_2=" + Utils.valNull(AttachmentType_2.ToString(), true)) +
 				"";

@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
 				"SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") +
 				(!EntryID_1.HasValue ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true)) +
 				(!EntryID_2.HasValue ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
-				(DivorceAttachmentTypeName_1 == null ? "" : "&DivorceAttachmentTypeName_1=" + Utils.valNull(DivorceAttachmentTypeName_1, false)) +
+				(DivorceAttachmentTypeName_1 == null ? "" : "&DivorceAttachmentTypeName_1=" + System.Uri.EscapeDataString(Utils.valNull(DivorceAttachmentTypeName_1, false))) +
 				(!IsRequired_1.HasValue ? "" : "&IsRequired_1=" + Utils.valNull(IsRequired_1.ToString(), true)) +
 				"";
 

@@ -206,7 +206,7 @@ namespace ErpWeb.Services.Models
                 + (EntryID_2 == null ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
                 + (FormqFK_1 == null ? "" : "&FormqFK_1=" + Utils.valNull(FormqFK_1.ToString(), true))
                 + (FormqFK_2 == null ? "" : "&FormqFK_2=" + Utils.valNull(FormqFK_2.ToString(), true))
-                + (ItemDescription_1 == null ? "" : "&ItemDescription_1=" + Utils.valNull(ItemDescription_1, false))
+                + (ItemDescription_1 == null ? "" : "&ItemDescription_1=" + System.Uri.EscapeDataString(Utils.valNull(ItemDescription_1, false)))
                 + (Quantity_1 == null ? "" : "&Quantity_1=" + Utils.valNull(Quantity_1.ToString(), true))
                 + (Quantity_2 == null ? "" : "&Quantity_2=" + Utils.valNull(Quantity_2.ToString(), true))
                 + (UnitsOfMeasureFK_1 == null ? "" : "&UnitsOfMeasureFK_1=" + Utils.valNull(UnitsOfMeasureFK_1.ToString(), true))

@@ -83,7 +83,7 @@ namespace ErpWeb.Services.Models
                 (HotelAmenityFK_2 == null ? "" : "&HotelAmenityFK_2=" + ErpWeb.Services.MyCode.Utils.valNull(HotelAmenityFK_2.ToString(), true)) +
                 (Quantity_1 == null ? "" : "&Quantity_1=" + ErpWeb.Services.MyCode.Utils.valNull(Quantity_1.ToString(), true)) +
                 (Quantity_2 == null ? "" : "&Quantity_2=" + ErpWeb.Services.MyCode.Utils.valNull(Quantity_2.ToString(), true)) +
-                (Notes_1 == null ? "" : "&Notes_1=" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)) +
+                (Notes_1 == null ? "" : "&Notes_1=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false))) +
                 (DateStarted_1 == null ? "" : "&DateStarted_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_1))) +
                 (DateStarted_2 == null ? "" : "&DateStarted_2=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStarted_2))) +
                 (DateStopped_1 == null ? "" : "&DateStopped_1=" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(DateStopped_1))) +

@@ -191,8 +191,8 @@ namespace ErpWeb.Services.Models
                         + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                         + (EntryID_1 == null ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                         + (EntryID_2 == null ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-                        + (IssueTypeName_1 == null ? "" : "&IssueTypeName_1=" + Utils.valNull(IssueTypeName_1, false))
-                        + (IssueTypeName_2 == null ? "" : "&IssueTypeName_2=" + Utils.valNull(IssueTypeName_2, false))
+                        + (IssueTypeName_1 == null ? "" : "&IssueTypeName_1=" + System.Uri.EscapeDataString(Utils.valNull(IssueTypeName_1, false)))
+                        + (IssueTypeName_2 == null ? "" : "&IssueTypeName_2=" + System.Uri.EscapeDataString(Utils.valNull(IssueTypeName_2, false)))
                 ;
         }
 

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
                         + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                         + (EntryID_1 == null ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                         + (EntryID_2 == null ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-                        + (ItemCategoryName_1 == null ? "" : "&ItemCategoryName_1=" + Utils.valNull(ItemCategoryName_1, false))
+                        + (ItemCategoryName_1 == null ? "" : "&ItemCategoryName_1=" + System.Uri.EscapeDataString(Utils.valNull(ItemCategoryName_1, false)))
                 ;
         }
 

@@ -228,8 +228,8 @@ namespace ErpWeb.Services.Models
                         (!CurrencyFK_2.HasValue ? "" : "&CurrencyFK_2=" + Utils.valNull(CurrencyFK_2.ToString(), true)) +
                         (!TransDate_1.HasValue ? "" : "&TransDate_1=" + Utils.valNull(Utils.ToDateString(TransDate_1))) +
                         (!TransDate_2.HasValue ? "" : "&TransDate_2=" + Utils.valNull(Utils.ToDateString(TransDate_2))) +
-                        (Reference_1 == null ? "" : "&Reference_1=" + Utils.valNull(Reference_1, false)) +
-                        (Notes_1 == null ? "" : "&Notes_1=" + Utils.valNull(Notes_1, false)) +
+                        (Reference_1 == null ? "" : "&Reference_1=" + System.Uri.EscapeDataString(Utils.valNull(Reference_1, false))) +
+                        (Notes_1 == null ? "" : "&Notes_1=" + System.Uri.EscapeDataString(Utils.valNull(Notes_1, false))) +
                         (!CostAllocation_1.HasValue ? "" : "&CostAllocation_1=" + Utils.valNull(CostAllocation_1.ToString(), true)) +
                         (!CostAllocation_2.HasValue ? "" : "&CostAllocation_2=" + Utils.valNull(CostAllocation_2.ToString(), true)) +
                         (!ItemCount_1.HasValue ? "" : "&ItemCount_1=" + Utils.valNull(ItemCount_1.ToString(), true)) +

@@ -36,15 +36,15 @@ namespace ErpWeb.Services.Models {
 				(DateReceived_1 !=null ? "&DateReceived_1=" + Utils.valNull(Utils.ToDateString(DateReceived_1)) : "") + (DateReceived_2 !=null ? "&DateReceived_2=" + Utils.valNull(Utils.ToDateString(DateReceived_2)) : "") +
 				(ReceivedBy_1 !=null ? "&ReceivedBy_1=" + Utils.valNull(ReceivedBy_1.ToString()) : "") + (ReceivedBy_2 !=null ? "&ReceivedBy_2=" + Utils.valNull(ReceivedBy_2.ToString()) : "") +
 				(IsTestedOk_1 !=null ? "&IsTestedOk_1=" + Utils.valNull(IsTestedOk_1.ToString()) : "") + (WarehouseFK_1 !=null ? "&WarehouseFK_1=" + Utils.valNull(WarehouseFK_1.ToString()) : "") +
-				(WarehouseFK_2 !=null ? "&WarehouseFK_2=" + Utils.valNull(WarehouseFK_2.ToString()) : "") + (ShelfLocation_1 != null ? "&ShelfLocation_1=" + Utils.valNull(ShelfLocation_1, false) : "") +
-				(BatchNo_1 != null ? "&BatchNo_1=" + Utils.valNull(BatchNo_1, false) : "") + (ExpiryDate_1 !=null ? "&ExpiryDate_1=" + Utils.valNull(Utils.ToDateString(ExpiryDate_1)) : "") +
-				(ExpiryDate_2 !=null ? "&ExpiryDate_2=" + Utils.valNull(Utils.ToDateString(ExpiryDate_2)) : "") + (AssetCode_1 != null ? "&AssetCode_1=" + Utils.valNull(AssetCode_1, false) : "") +
-				(SerialNo_1 != null ? "&SerialNo_1=" + Utils.valNull(SerialNo_1, false) : "") + (AssetTypeFK_1 !=null ? "&AssetTypeFK_1=" + Utils.valNull(AssetTypeFK_1.ToString()) : "") +
+				(WarehouseFK_2 !=null ? "&WarehouseFK_2=" + Utils.valNull(WarehouseFK_2.ToString()) : "") + (ShelfLocation_1 != null ? "&ShelfLocation_1=" + System.Uri.EscapeDataString(Utils.valNull(ShelfLocation_1, false)) : "") +
+				(BatchNo_1 != null ? "&BatchNo_1=" + System.Uri.EscapeDataString(Utils.valNull(BatchNo_1, false)) : "") + (ExpiryDate_1 !=null ? "&ExpiryDate_1=" + Utils.valNull(Utils.ToDateString(ExpiryDate_1)) : "") +
+				(ExpiryDate_2 !=null ? "&ExpiryDate_2=" + Utils.valNull(Utils.ToDateString(ExpiryDate_2)) : "") + (AssetCode_1 != null ? "&AssetCode_1=" + System.Uri.EscapeDataString(Utils.valNull(AssetCode_1, false)) : "") +
+				(SerialNo_1 != null ? "&SerialNo_1=" + System.Uri.EscapeDataString(Utils.valNull(SerialNo_1, false)) : "") + (AssetTypeFK_1 !=null ? "&AssetTypeFK_1=" + Utils.valNull(AssetTypeFK_1.ToString()) : "") +
 				(AssetTypeFK_2 !=null ? "&AssetTypeFK_2=" + Utils.valNull(AssetTypeFK_2.ToString()) : "") + (ExpectedLifeSpanMonths_1 !=null ? "&ExpectedLifeSpanMonths_1=" + Utils.valNull(ExpectedLifeSpanMonths_1.ToString()) : "") +
 				(ExpectedLifeSpanMonths_2 !=null ? "&ExpectedLifeSpanMonths_2=" + Utils.valNull(ExpectedLifeSpanMonths_2.ToString()) : "") + (DepreciationRate_1 !=null ? "&DepreciationRate_1=" + Utils.valNull(DepreciationRate_1.ToString()) : "") +
 				(DepreciationRate_2 !=null ? "&DepreciationRate_2=" + Utils.valNull(DepreciationRate_2.ToString()) : "") + (PostingChartCostFK_1 !=null ? "&PostingChartCostFK_1=" + Utils.valNull(PostingChartCostFK_1.ToString()) : "") +
 				(PostingChartCostFK_2 !=null ? "&PostingChartCostFK_2=" + Utils.valNull(PostingChartCostFK_2.ToString()) : "") + (PostingChartDepnFK_1 !=null ? "&PostingChartDepnFK_1=" + Utils.valNull(PostingChartDepnFK_1.ToString()) : "") +
-				(PostingChartDepnFK_2 !=null ? "&PostingChartDepnFK_2=" + Utils.valNull(PostingChartDepnFK_2.ToString()) : "") + (Notes_1 != null ? "&Notes_1=" + Utils.valNull(Notes_1, false) : "");
+				(PostingChartDepnFK_2 !=null ? "&PostingChartDepnFK_2=" + Utils.valNull(PostingChartDepnFK_2.ToString()) : "") + (Notes_1 != null ? "&Notes_1=" + System.Uri.EscapeDataString(Utils.valNull(Notes_1, false)) : "");
 		}
 	} /////////// end of Search
 

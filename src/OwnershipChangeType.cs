@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             return "SearchModelSP=" + SysDataSP + "&SysSessionUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) 
                         + (EntryID_1 == null ? "" : ("&EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true))) 
                         + (EntryID_2 == null ? "" : ("&EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true))) 
-                        + (OwnershipChangeTypeName_1 == null ? "" : ("&OwnershipChangeTypeName_1=" + MyCode.Utils.valNull(OwnershipChangeTypeName_1, false))) 
+                        + (OwnershipChangeTypeName_1 == null ? "" : ("&OwnershipChangeTypeName_1=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(OwnershipChangeTypeName_1, false)))) 
                         + "";
         }
 

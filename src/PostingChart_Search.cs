@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
 			s += !CreditAccountFK_2.HasValue ? "" : "&CreditAccountFK_2=" + MyCode.Utils.valNull(CreditAccountFK_2.ToString(), true);
 			// The Notes check is against null, not empty. An empty string is still appended and
 			// passed through valNull, unlike an unset numeric bound.
-			s += Notes_1 == null ? "" : "&Notes_1=" + MyCode.Utils.valNull(Notes_1, false);
+			s += Notes_1 == null ? "" : "&Notes_1=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(Notes_1, false));
 
 			return s;
 		}

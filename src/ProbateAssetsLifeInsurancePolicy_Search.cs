@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 + (ProbateFK_1.HasValue ? "&ProbateFK_1=" + Utils.valNull(ProbateFK_1.ToString(), true) : "") + (ProbateFK_2.HasValue ? "&ProbateFK_2=" + Utils.valNull(ProbateFK_2.ToString(), true) : "")
                 + (CorporateFK_1.HasValue ? "&CorporateFK_1=" + Utils.valNull(CorporateFK_1.ToString(), true) : "") + (CorporateFK_2.HasValue ? "&CorporateFK_2=" + Utils.valNull(CorporateFK_2.ToString(), true) : "")
                 + (CurrentValuation_1.HasValue ? "&CurrentValuation_1=" + Utils.valNull(CurrentValuation_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "") + (CurrentValuation_2.HasValue ? "&CurrentValuation_2=" + Utils.valNull(CurrentValuation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
-                + (Notes_1 != null ? "&Notes_1=" + Utils.valNull(Notes_1) : "") 
+                + (Notes_1 != null ? "&Notes_1=" + System.Uri.EscapeDataString(Utils.valNull(Notes_1)) : "") 
                 + (ProbateAttachmentFK_1.HasValue ? "&ProbateAttachmentFK_1=" + Utils.valNull(ProbateAttachmentFK_1.ToString(), true) : "") + (ProbateAttachmentFK_2.HasValue ? "&ProbateAttachmentFK_2=" + Utils.valNull(ProbateAttachmentFK_2.ToString(), true) : "")
                 ;
         }

@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
                 (CurrentValuation_2 == null
                     ? ""
                     : "&CurrentValuation_2=" + Utils.valNull(CurrentValuation_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) + "") +
-                (Notes_1 == null ? "" : "&Notes_1=" + Utils.valNull(Notes_1, false) + "") +
+                (Notes_1 == null ? "" : "&Notes_1=" + System.Uri.EscapeDataString(Utils.valNull(Notes_1, false)) + "") +
                 (ProbateAttachmentFK_1 == null
                     ? ""
                     : "&ProbateAttachmentFK_1=" + Utils.valNull(ProbateAttachmentFK_1.ToString(), true) + "") +

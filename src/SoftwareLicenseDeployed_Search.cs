@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             myPredicate = myPredicate + (AllocatedTo_1 == null ? "" : "&AllocatedTo_1=" + Utils.valNull(AllocatedTo_1.ToString(), true));
             myPredicate = myPredicate + (AllocatedTo_2 == null ? "" : "&AllocatedTo_2=" + Utils.valNull(AllocatedTo_2.ToString(), true));
             // Notes is passed with false where the numeric fields pass true.
-            myPredicate = myPredicate + (Notes_1 == null ? "" : "&Notes_1=" + Utils.valNull(Notes_1, false));
+            myPredicate = myPredicate + (Notes_1 == null ? "" : "&Notes_1=" + System.Uri.EscapeDataString(Utils.valNull(Notes_1, false)));
 
             return myPredicate;
         }

@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                  + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                  + ((EntryID_1 == null) ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                  + ((EntryID_2 == null) ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-                 + ((TerminationTypeName_1 == null) ? "" : "&TerminationTypeName_1=" + Utils.valNull(TerminationTypeName_1, false));
+                 + ((TerminationTypeName_1 == null) ? "" : "&TerminationTypeName_1=" + HttpUtility.UrlEncode(Utils.valNull(TerminationTypeName_1, false)));
             return newLine;
         }
 

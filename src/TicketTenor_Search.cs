@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                  + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
                  + ((EntryID_1 == null) ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
                  + ((EntryID_2 == null) ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-                 + ((TenorName_1 == null) ? "" : "&TenorName_1=" + Utils.valNull(TenorName_1, false));
+                 + ((TenorName_1 == null) ? "" : "&TenorName_1=" + HttpUtility.UrlEncode(Utils.valNull(TenorName_1, false)));
             return newLine;
         }
 

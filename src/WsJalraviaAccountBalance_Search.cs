@@ -81,19 +81,19 @@ namespace ErpWeb.Services.Models
 			urlSearch += (CustomerBankAccountFK_2 == null ? "" : "&CustomerBankAccountFK_2=" + MyCode.Utils.valNull(CustomerBankAccountFK_2.ToString(), true));
 			// String filters pass false to valNull while numeric ones pass true. An empty string
 			// is not null, so it still emits its key.
-			urlSearch += (AccountNumber_1 == null ? "" : "&AccountNumber_1=" + MyCode.Utils.valNull(AccountNumber_1, false));
+			urlSearch += (AccountNumber_1 == null ? "" : "&AccountNumber_1=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(AccountNumber_1, false)));
 			// Dates go through ToDateString before valNull and use the one-argument overload, so
 			// they follow a different formatting path from the numbers.
 			urlSearch += (RequestDate_1 == null ? "" : "&RequestDate_1=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RequestDate_1)));
 			urlSearch += (RequestDate_2 == null ? "" : "&RequestDate_2=" + MyCode.Utils.valNull(MyCode.Utils.ToDateString(RequestDate_2)));
-			urlSearch += (ResponseCode_1 == null ? "" : "&ResponseCode_1=" + MyCode.Utils.valNull(ResponseCode_1, false));
+			urlSearch += (ResponseCode_1 == null ? "" : "&ResponseCode_1=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(ResponseCode_1, false)));
 			// Decimals are turned into text with the current culture's ToString, so the decimal
 			// separator depends on the thread culture.
 			urlSearch += (DrBalance_1 == null ? "" : "&DrBalance_1=" + MyCode.Utils.valNull(DrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 			urlSearch += (DrBalance_2 == null ? "" : "&DrBalance_2=" + MyCode.Utils.valNull(DrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 			urlSearch += (CrBalance_1 == null ? "" : "&CrBalance_1=" + MyCode.Utils.valNull(CrBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 			urlSearch += (CrBalance_2 == null ? "" : "&CrBalance_2=" + MyCode.Utils.valNull(CrBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
-			urlSearch += (Currency_1 == null ? "" : "&Currency_1=" + MyCode.Utils.valNull(Currency_1, false));
+			urlSearch += (Currency_1 == null ? "" : "&Currency_1=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(Currency_1, false)));
 			urlSearch += (DrBookBalance_1 == null ? "" : "&DrBookBalance_1=" + MyCode.Utils.valNull(DrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 			urlSearch += (DrBookBalance_2 == null ? "" : "&DrBookBalance_2=" + MyCode.Utils.valNull(DrBookBalance_2?.ToString(CultureInfo.InvariantCulture) ?? "", true));
 			urlSearch += (CrBookBalance_1 == null ? "" : "&CrBookBalance_1=" + MyCode.Utils.valNull(CrBookBalance_1?.ToString(CultureInfo.InvariantCulture) ?? "", true));

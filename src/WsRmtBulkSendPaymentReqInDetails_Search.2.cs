@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             string sqlRes;
-            // Values are joined as raw text. Nothing here escapes '&' or '=' inside them. Integer
+            // Text values are URL encoded, so '&' or '=' inside them stay in their key. Integer
             // and decimal criteria go through valNull with true and text criteria with false, so
             // keep that flag matching the property type when adding a field. An empty string is
             // not null, so a blank text criterion still adds its key.
@@ -48,25 +48,25 @@ namespace ErpWeb.Services.Models
               (EntryID_2 == null ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true)) +
               (WsRmtBulkSendPaymentReqInFK_1 == null ? "" : "&WsRmtBulkSendPaymentReqInFK_1=" + Utils.valNull(WsRmtBulkSendPaymentReqInFK_1.ToString(), true)) +
               (WsRmtBulkSendPaymentReqInFK_2 == null ? "" : "&WsRmtBulkSendPaymentReqInFK_2=" + Utils.valNull(WsRmtBulkSendPaymentReqInFK_2.ToString(), true)) +
-              (beneficiaryName_1 == null ? "" : "&beneficiaryName_1=" + Utils.valNull(beneficiaryName_1, false)) +
-              (beneficiaryEmail_1 == null ? "" : "&beneficiaryEmail_1=" + Utils.valNull(beneficiaryEmail_1, false)) +
-              (beneficiaryBankCode_1 == null ? "" : "&beneficiaryBankCode_1=" + Utils.valNull(beneficiaryBankCode_1, false)) +
-              (beneficiaryAccountNumber_1 == null ? "" : "&beneficiaryAccountNumber_1=" + Utils.valNull(beneficiaryAccountNumber_1, false)) +
-              (beneficiaryBvn_1 == null ? "" : "&beneficiaryBvn_1=" + Utils.valNull(beneficiaryBvn_1, false)) +
-              (beneficiaryLocation_1 == null ? "" : "&beneficiaryLocation_1=" + Utils.valNull(beneficiaryLocation_1, false)) +
-              (originalPayerName_1 == null ? "" : "&originalPayerName_1=" + Utils.valNull(originalPayerName_1, false)) +
-              (originalPayerEmail_1 == null ? "" : "&originalPayerEmail_1=" + Utils.valNull(originalPayerEmail_1, false)) +
-              (originalPayerPhone_1 == null ? "" : "&originalPayerPhone_1=" + Utils.valNull(originalPayerPhone_1, false)) +
-              (originalPayerLocation_1 == null ? "" : "&originalPayerLocation_1=" + Utils.valNull(originalPayerLocation_1, false)) +
-              (originalPayerBankCode_1 == null ? "" : "&originalPayerBankCode_1=" + Utils.valNull(originalPayerBankCode_1, false)) +
-              (originalPayerAccountNumber_1 == null ? "" : "&originalPayerAccountNumber_1=" + Utils.valNull(originalPayerAccountNumber_1, false)) +
-              (originalPayerBvn_1 == null ? "" : "&originalPayerBvn_1=" + Utils.valNull(originalPayerBvn_1, false)) +
-              (narration_1 == null ? "" : "&narration_1=" + Utils.valNull(narration_1, false)) +
+              (beneficiaryName_1 == null ? "" : "&beneficiaryName_1=" + System.Uri.EscapeDataString(Utils.valNull(beneficiaryName_1, false))) +
+              (beneficiaryEmail_1 == null ? "" : "&beneficiaryEmail_1=" + System.Uri.EscapeDataString(Utils.valNull(beneficiaryEmail_1, false))) +
+              (beneficiaryBankCode_1 == null ? "" : "&beneficiaryBankCode_1=" + System.Uri.EscapeDataString(Utils.valNull(beneficiaryBankCode_1, false))) +
+              (beneficiaryAccountNumber_1 == null ? "" : "&beneficiaryAccountNumber_1=" + System.Uri.EscapeDataString(Utils.valNull(beneficiaryAccountNumber_1, false))) +
+              (beneficiaryBvn_1 == null ? "" : "&beneficiaryBvn_1=" + System.Uri.EscapeDataString(Utils.valNull(beneficiaryBvn_1, false))) +
+              (beneficiaryLocation_1 == null ? "" : "&beneficiaryLocation_1=" + System.Uri.EscapeDataString(Utils.valNull(beneficiaryLocation_1, false))) +
+              (originalPayerName_1 == null ? "" : "&originalPayerName_1=" + System.Uri.EscapeDataString(Utils.valNull(originalPayerName_1, false))) +
+              (originalPayerEmail_1 == null ? "" : "&originalPayerEmail_1=" + System.Uri.EscapeDataString(Utils.valNull(originalPayerEmail_1, false))) +
+              (originalPayerPhone_1 == null ? "" : "&originalPayerPhone_1=" + System.Uri.EscapeDataString(Utils.valNull(originalPayerPhone_1, false))) +
+              (originalPayerLocation_1 == null ? "" : "&originalPayerLocation_1=" + System.Uri.EscapeDataString(Utils.valNull(originalPayerLocation_1, false))) +
+              (originalPayerBankCode_1 == null ? "" : "&originalPayerBankCode_1=" + System.Uri.EscapeDataString(Utils.valNull(originalPayerBankCode_1, false))) +
+              (originalPayerAccountNumber_1 == null ? "" : "&originalPayerAccountNumber_1=" + System.Uri.EscapeDataString(Utils.valNull(originalPayerAccountNumber_1, false))) +
+              (originalPayerBvn_1 == null ? "" : "&originalPayerBvn_1=" + System.Uri.EscapeDataString(Utils.valNull(originalPayerBvn_1, false))) +
+              (narration_1 == null ? "" : "&narration_1=" + System.Uri.EscapeDataString(Utils.valNull(narration_1, false))) +
               (amount_1 == null ? "" : "&amount_1=" + Utils.valNull(amount_1?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
               (amount_2 == null ? "" : "&amount_2=" + Utils.valNull(amount_2?.ToString(CultureInfo.InvariantCulture) ?? "", true)) +
-              (currencyCode_1 == null ? "" : "&currencyCode_1=" + Utils.valNull(currencyCode_1, false)) +
-              (transRef_1 == null ? "" : "&transRef_1=" + Utils.valNull(transRef_1, false)) +
-              (paymentReference_1 == null ? "" : "&paymentReference_1=" + Utils.valNull(paymentReference_1, false)) +
+              (currencyCode_1 == null ? "" : "&currencyCode_1=" + System.Uri.EscapeDataString(Utils.valNull(currencyCode_1, false))) +
+              (transRef_1 == null ? "" : "&transRef_1=" + System.Uri.EscapeDataString(Utils.valNull(transRef_1, false))) +
+              (paymentReference_1 == null ? "" : "&paymentReference_1=" + System.Uri.EscapeDataString(Utils.valNull(paymentReference_1, false))) +
               (BeneficiaryFK_1 == null ? "" : "&BeneficiaryFK_1=" + Utils.valNull(BeneficiaryFK_1.ToString(), true)) +
               (BeneficiaryFK_2 == null ? "" : "&BeneficiaryFK_2=" + Utils.valNull(BeneficiaryFK_2.ToString(), true));
             return sqlRes;

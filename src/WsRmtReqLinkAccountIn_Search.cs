@@ -81,10 +81,10 @@ namespace ErpWeb.Services.Models
             return $"{SysDataSP}eSysDataSearch?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
 				(!EntryID_1.HasValue ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(),true)) + (!EntryID_2.HasValue ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(),true)) + 
 				(!WsRmtReqLinkAccountHdrFK_1.HasValue ? "" : "&WsRmtReqLinkAccountHdrFK_1=" + Utils.valNull(WsRmtReqLinkAccountHdrFK_1.ToString(),true)) + (!WsRmtReqLinkAccountHdrFK_2.HasValue ? "" : "&WsRmtReqLinkAccountHdrFK_2=" + Utils.valNull(WsRmtReqLinkAccountHdrFK_2.ToString(),true)) +
-				(accountNo_1 == null ? "" : "&accountNo_1=" + Utils.valNull(accountNo_1)) +
-				(bankCode_1 == null ? "" : "&bankCode_1=" + Utils.valNull(bankCode_1)) +
+				(accountNo_1 == null ? "" : "&accountNo_1=" + System.Uri.EscapeDataString(Utils.valNull(accountNo_1))) +
+				(bankCode_1 == null ? "" : "&bankCode_1=" + System.Uri.EscapeDataString(Utils.valNull(bankCode_1))) +
 				(!DatePosted_1.HasValue ? "" : "&DatePosted_1=" + Utils.valNull(Utils.ToDateString(DatePosted_1))) + (!DatePosted_2.HasValue ? "" : "&DatePosted_2=" + Utils.valNull(Utils.ToDateString(DatePosted_2))) +
-				(TransactionId_1 == null ? "" : "&TransactionId_1=" + Utils.valNull(TransactionId_1)) +
+				(TransactionId_1 == null ? "" : "&TransactionId_1=" + System.Uri.EscapeDataString(Utils.valNull(TransactionId_1))) +
             "";
         }
         #endif

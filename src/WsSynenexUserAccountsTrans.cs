@@ -274,9 +274,9 @@ namespace ErpWeb.Services.Models
                 "" + (EntryID_2 == null ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true) + "") +
                 "" + (WsSynenexUserAccountsFK_1 == null ? "" : "&WsSynenexUserAccountsFK_1=" + Utils.valNull(WsSynenexUserAccountsFK_1.ToString(), true) + "") +
                 "" + (WsSynenexUserAccountsFK_2 == null ? "" : "&WsSynenexUserAccountsFK_2=" + Utils.valNull(WsSynenexUserAccountsFK_2.ToString(), true) + "") +
-                "" + (InstitutionCode_1 == null ? "" : "&InstitutionCode_1=" + Utils.valNull(InstitutionCode_1) + "") +
-                "" + (AccountNumber_1 == null ? "" : "&AccountNumber_1=" + Utils.valNull(AccountNumber_1) + "") +
-                "" + (AccountName_1 == null ? "" : "&AccountName_1=" + Utils.valNull(AccountName_1) + "") +
+                "" + (InstitutionCode_1 == null ? "" : "&InstitutionCode_1=" + System.Uri.EscapeDataString(Utils.valNull(InstitutionCode_1)) + "") +
+                "" + (AccountNumber_1 == null ? "" : "&AccountNumber_1=" + System.Uri.EscapeDataString(Utils.valNull(AccountNumber_1)) + "") +
+                "" + (AccountName_1 == null ? "" : "&AccountName_1=" + System.Uri.EscapeDataString(Utils.valNull(AccountName_1)) + "") +
                 "" + (CustomerBankAccountFK_1 == null ? "" : "&CustomerBankAccountFK_1=" + Utils.valNull(CustomerBankAccountFK_1.ToString(), true) + "") +
                 "" + (CustomerBankAccountFK_2 == null ? "" : "&CustomerBankAccountFK_2=" + Utils.valNull(CustomerBankAccountFK_2.ToString(), true) + "") +
                 "";

@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 				+ "&AppSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ (!EntryID_1.HasValue ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-				+ (AdvertCategoryName_1 == null ? "" : "&AdvertCategoryName_1=" + Utils.valNull(AdvertCategoryName_1, false))
+				+ (AdvertCategoryName_1 == null ? "" : "&AdvertCategoryName_1=" + System.Uri.EscapeDataString(Utils.valNull(AdvertCategoryName_1, false)))
 				;
 		}
 		#endif

@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
 				+ "&AppSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 				+ (!EntryID_1.HasValue ? "" : "&EntryID_1=" + Utils.valNull(EntryID_1.ToString(), true))
 				+ (!EntryID_2.HasValue ? "" : "&EntryID_2=" + Utils.valNull(EntryID_2.ToString(), true))
-				+ (AdvertMediumName_1 == null ? "" : "&AdvertMediumName_1=" + Utils.valNull(AdvertMediumName_1, false))
+				+ (AdvertMediumName_1 == null ? "" : "&AdvertMediumName_1=" + System.Uri.EscapeDataString(Utils.valNull(AdvertMediumName_1, false)))
 				;
 		}
 		public string AdvertMediumName_1 { get { return _AdvertMediumName_1; } set { _AdvertMediumName_1 = value; } }
