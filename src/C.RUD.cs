@@ -48,7 +48,7 @@ public partial class CRUD
 			{
 				var config = await DTO.Config("select c.EntryID from config c join UserData ud on ud.Designation = c.EntryID where ud.EntryID = " + vehicleParking.UpdatedBy.Value.ToString() + " and IsControlledPerUser = 1");
 				if (config != null && config.Count > 0) return existingClient;
-				var userData = await DTO.UserData("select top 1 * from UserData where CCDepartment_FK = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and EntryID = " + existingClient.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
+				var userData = await DTO.UserData("select top 1 * from UserData where CCDepartment_FK = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and EntryID = " + existingClient.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
 				if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
 				{
 					var dtUpdatedBy = await Utils.GetDTAsync("select dbo.GetAdminControlStatus( " + vehicleParking.UpdatedBy.Value.ToString() + " , " + existingClient.CreatedBy.Value.ToString() + " ) ", false, "", "");

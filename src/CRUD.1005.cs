@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                List<UserData> lstUser = await DTO.UserData("Users Where (EntryID = " + GetSessionValue(Sessions.UserEntryID, "null") +
                   ") AND (SessionID = '" + GetSessionValue(Sessions.SessionID, "null").Replace("'", "''") + "') AND (EntryID <> " +
                   oldItem.CreatedBy.Value.ToString() + ") AND (IsActive = " + 1.ToString() +
-                  ") AND IsDeleted = " + 1.ToString());
+                  ") AND IsDeleted = " + 0.ToString());
                if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && (!lstUser[0].IsDeleted))
                {
                   DataTable dt = await GetDTAsync("Select dbo.IsResourceStudent(" + paramItem.UpdatedBy.Value.ToString() +

@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
                         + " and UserLoginEntryID = " + Utils.GetSessionValue(Sessions.SessionID, "0")
                         + @" and entryid = " + oldRecord.CreatedBy.Value.ToString()
                         +@" and isactive = "+ 1.ToString() 
-                        +@" and IsDeleted = "+ 1.ToString() );
+                        +@" and IsDeleted = "+ 0.ToString() );
                     if ((lll != null) && (lll.Count > 0) && (lll[0].IsActive == true) && (lll[0].IsDeleted == false))
                     {
                         var DR = await Utils.GetDTAsync("select UserID from UserData where entryid = "

@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
                 {
                     return f;
                 }
-                List<UserData> _u = await DTO.UserData("Select Top 1 * From UserData where SchemaName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and UserDataEntryID = " + f.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
+                List<UserData> _u = await DTO.UserData("Select Top 1 * From UserData where SchemaName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and UserDataEntryID = " + f.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
                 if (_u != null && _u.Count > 0 && _u[0].IsActive && !_u[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT CompanyEntryID FROM UserData where UserDataEntryID = " + i.UpdatedBy.Value.ToString() + " and CompanyEntryID IN (SELECT CompanyEntryID FROM UserData where UserDataEntryID = " + f.CreatedBy.Value.ToString() + ")", false, "", "");

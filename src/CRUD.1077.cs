@@ -200,7 +200,7 @@ namespace ErpWeb.Services.Models
                     return returnValue;
 
                 List<UserData> objUserData;
-                objUserData = await DTO.UserData("EXEC [Schema_Users].[usp_UserData_Get4086196] @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "',@EntryID=" + returnValue.CreatedBy.Value.ToString() + ",@IsActive = " + 1.ToString() + ",@IsDeleted = " + 1.ToString());
+                objUserData = await DTO.UserData("EXEC [Schema_Users].[usp_UserData_Get4086196] @UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ",@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") + "',@EntryID=" + returnValue.CreatedBy.Value.ToString() + ",@IsActive = " + 1.ToString() + ",@IsDeleted = " + 0.ToString());
                 if (objUserData is not null && objUserData.Count > 0 && objUserData[0].IsActive && !objUserData[0].IsDeleted)
                 {
                     DataTable dt;

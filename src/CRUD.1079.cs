@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                         "WHERE userentryid='" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + "' " +
                         "and sessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' " +
                         "and tblUserDataFK='" + oldX.CreatedBy.Value.ToString() + "' " +
-                        "and isactive='" + 1.ToString() + "' and isdeleted=" + 1.ToString());
+                        "and isactive='" + 1.ToString() + "' and isdeleted=" + 0.ToString());
                     if (usr != null && usr.Count > 0 && usr[0].IsActive && !usr[0].IsDeleted)
                     {
                         DataTable dt = await MyCode.Utils.GetDTAsync(

@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 
                 if (Configs == null || Configs.Count == 0)
                 {
-                    var user = await DTO.UserData("Select * From [User] Where Type In (" + Utils.GetSessionValue(Sessions.UserEntryID, "all") + ") And ModifierSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "all") + " And EntryID = " + schoolActivity.CreatedBy.Value.ToString() + " And IsActive = " + 1.ToString() + "  And IsDeleted = " + 1.ToString());
+                    var user = await DTO.UserData("Select * From [User] Where Type In (" + Utils.GetSessionValue(Sessions.UserEntryID, "all") + ") And ModifierSessionFK = " + Utils.GetSessionValue(Sessions.SessionID, "all") + " And EntryID = " + schoolActivity.CreatedBy.Value.ToString() + " And IsActive = " + 1.ToString() + "  And IsDeleted = " + 0.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {
                         var roleServiceUserFKDT = await Utils.GetDTAsync("Select [Service].Entryid From [Service] Inner Join [ServiceUserCrudCategory] On [Service].EntryID = [ServiceUserCrudCategory].ServiceFK Where ServiceUserCrudCategory.[Type] = 'dg'  And UserFK In (" + UDC.UpdatedBy.Value.ToString() + ", " + schoolActivity.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                 
                 if (configRecords == null || configRecords.Count == 0)
                 {
-                    List<UserData> userRecords = await DTO.UserData(" NOLOCK WHERE UserName='" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "' AND UserID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +" AND EmployeeID = (SELECT EmployeeID From Users WHERE EntryID= " + ExistingMaintenanceAction.CreatedBy.Value.ToString() + ") AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 1.ToString());
+                    List<UserData> userRecords = await DTO.UserData(" NOLOCK WHERE UserName='" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "' AND UserID=" + Utils.GetSessionValue(Sessions.SessionID, "NULL") +" AND EmployeeID = (SELECT EmployeeID From Users WHERE EntryID= " + ExistingMaintenanceAction.CreatedBy.Value.ToString() + ") AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 0.ToString());
 
                     if (userRecords != null && userRecords.Count > 0 && userRecords[0].IsActive && !userRecords[0].IsDeleted)
                     {

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                 if (SendEmailReplyTo != null && SendEmailReplyTo.Count > 0)
                     return o;
 
-                List<UserData> UserRRAccessList = await DTO.UserData("Select * from UserData Where  EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionObject='" + ("" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")).Replace("'", "''") + "' AND UserRole= " + o.CreatedBy.Value.ToString() + " AND IsActive= " + 1.ToString() + " AND IsDeleted=  " + 1.ToString());
+                List<UserData> UserRRAccessList = await DTO.UserData("Select * from UserData Where  EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND SessionObject='" + ("" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "")).Replace("'", "''") + "' AND UserRole= " + o.CreatedBy.Value.ToString() + " AND IsActive= " + 1.ToString() + " AND IsDeleted=  " + 0.ToString());
                 if (UserRRAccessList == null || UserRRAccessList.Count <= 0 || !UserRRAccessList[0].IsActive || UserRRAccessList[0].IsDeleted)
                     return o;
 

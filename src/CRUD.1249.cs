@@ -72,7 +72,7 @@ namespace ErpWeb.Services.Models
                         + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "")
                         + " AND CreatedBy <> " + old.CreatedBy.Value.ToString()
                         + " AND IsActive = " + 1.ToString()
-                        + " AND IsDeleted = " + 1.ToString()
+                        + " AND IsDeleted = " + 0.ToString()
                         );
                     if (UserDataRequired != null && UserDataRequired.Count > 0 && UserDataRequired[0].IsActive && !UserDataRequired[0].IsDeleted)
                     {

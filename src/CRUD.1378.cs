@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
                 List<Config> EmployeeList = await DTO.Config(( "EmployeeID = " + ( ApplicantCounselLegalFees.UpdatedBy.Value.ToString() + " AND IsActive = 0" ) ));
                 if (( EmployeeList == null || EmployeeList.Count == 0 ))
                 {
-                    List<UserData> UserDataList = await DTO.UserData(( "EntryID IN (" + ( Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ( ",0) AND SessionID = " + ( Utils.GetSessionValue(Sessions.SessionID, "NULL") + ( " AND DepartmentID = " + ( CurrentApplicantCounselLegalFees.CreatedBy.Value.ToString() + ( " AND IsActive = " + ( 1.ToString() + ( " AND IsDeleted = " + 1.ToString() ) ) ) ) ) ) ) ) ));
+                    List<UserData> UserDataList = await DTO.UserData(( "EntryID IN (" + ( Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + ( ",0) AND SessionID = " + ( Utils.GetSessionValue(Sessions.SessionID, "NULL") + ( " AND DepartmentID = " + ( CurrentApplicantCounselLegalFees.CreatedBy.Value.ToString() + ( " AND IsActive = " + ( 1.ToString() + ( " AND IsDeleted = " + 0.ToString() ) ) ) ) ) ) ) ) ));
                     if ((UserDataList != null && ( UserDataList.Count > 0 && ( UserDataList[0].IsActive && !UserDataList[0].IsDeleted ))))
                     {
                         DataTable AccessGroupIDBySessionIDDataTable = await Utils.GetDTAsync(( "EXEC spAccessGroupIDBySessionID @UpdatedByDeptID = " + ( ApplicantCounselLegalFees.UpdatedBy.Value.ToString() + ( ", " + ( CurrentApplicantCounselLegalFees.CreatedBy.Value.ToString() + ", @AddOns = 'md_employee_list'" ) ) ) ), false, "", "");

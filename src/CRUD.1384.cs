@@ -43,7 +43,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<UserData> mUserData = await DTO.UserData( //<-- If created by belongs to an inactive user, any security user can update.
                          "SELECT [Security].[User].*, [Security].[Session].EntryID AS SessionFKEntryID, [Security].[Session].UserFK FROM [Security].[User] INNER JOIN [Security].[Session] ON [Security].[User].EntryID = [Security].[Session].EntryID WHERE [Security].[Session].EntryID = " +
-                         Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND [Security].[Session].GUID = \'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "\' AND [Security].[User].EntryID = " + maDirectLoanRequestAttachmentType.CreatedBy.Value.ToString() + " AND [Security].[User].IsActive = " + 1.ToString() + " AND [Security].[User].IsDeleted = " + 1.ToString());
+                         Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND [Security].[Session].GUID = \'" + Utils.GetSessionValue(Sessions.SessionID, "0") + "\' AND [Security].[User].EntryID = " + maDirectLoanRequestAttachmentType.CreatedBy.Value.ToString() + " AND [Security].[User].IsActive = " + 1.ToString() + " AND [Security].[User].IsDeleted = " + 0.ToString());
                     if (
                     mUserData != null && 
                     mUserData.Count > 0 && 

@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                     + Utils.GetSessionValue(Sessions.UserEntryID, "null")
                     + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null")
                     + " AND Entry_AccountID = " + vl_0.CreatedBy.Value.ToString()
-                    + " AND IsActive = " + 1.ToString() + @" AND IsDeleted = " + 1.ToString());
+                    + " AND IsActive = " + 1.ToString() + @" AND IsDeleted = " + 0.ToString());
 
                 if (userdata != null && userdata.Count > 0 && userdata[0].IsActive == true && userdata[0].IsDeleted == false)
                 {

@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
 
                 List<UserData> ud = await DTO.UserData("SELECT u.EntryID, u.ActiveDirectory, u.IsSSO, u.IsActive, u.IsDeleted, u.CreatedBy FROM UserData u WHERE u.EntryID = "
                     + Utils.GetSessionValue(Sessions.UserEntryID) + @" and u.sessionid = '" + ("" + Utils.GetSessionValue(Sessions.SessionID)).Replace("'", "''") + "' and u.ActiveDirectory = '"
-                    + v.CreatedBy.Value.ToString() + @"' and u.IsActive = " + 1.ToString() + " and u.IsDeleted = " + 1.ToString());
+                    + v.CreatedBy.Value.ToString() + @"' and u.IsActive = " + 1.ToString() + " and u.IsDeleted = " + 0.ToString());
                 if (ud != null && ud.Count > 0 && ud[0].IsActive == true && ud[0].IsDeleted == false)
                 {
                     DataTable d = await Utils.GetDTAsync("SELECT CASE WHEN EmployeeID is not null  THEN 'True' ELSE 'False' END HasReportees FROM Hierarchy WHERE ManagerUserEntryFK = " +

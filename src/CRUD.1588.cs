@@ -48,7 +48,7 @@ namespace ErpWeb.Services.Models
 
                     var userList = await DTO.UserData("SELECT * FROM VwUsers WHERE UserEntryID =" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                         + " AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "' AND EntryID = " + existingItem.CreatedBy.Value.ToString()
-                        + " AND IsActive = " + 1.ToString() + "  AND isDeleted=" + 1.ToString());
+                        + " AND IsActive = " + 1.ToString() + "  AND isDeleted=" + 0.ToString());
 
 
                     if (userList != null && userList.Count > 0 && userList[0].IsActive && !userList[0].IsDeleted)

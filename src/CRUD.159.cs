@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 }
 
                 List<UserData> aLissignedUser = await DTO.UserData("where UserData.ID = " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + " and UserData.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "-1") + 
-                " and UserData.UserEntryID = " + aInvoiceItemCategory.CreatedBy.Value.ToString() + " and UserData.IsActive = " + 1.ToString() + " and UserData.IsDeleted = " + 1.ToString());
+                " and UserData.UserEntryID = " + aInvoiceItemCategory.CreatedBy.Value.ToString() + " and UserData.IsActive = " + 1.ToString() + " and UserData.IsDeleted = " + 0.ToString());
 
                 if (aLissignedUser!=null && aLissignedUser.Count > 0 && aLissignedUser[0].IsActive == true && aLissignedUser[0].IsDeleted == false)
                 {

@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
                 var usrs = await DTO.Config("CompanyEmailAddress = '" + Record.UpdatedBy.Value.ToString() + "'");
                 if (usrs == null || usrs.Count == 0)
                 {
-                    var usrsArr = await DTO.UserData("Where EntryID = '" + GetSessionValue(Sessions.UserEntryID, "NULL").Replace("'", "''") + "' AND CurrentSessionID = '" + GetSessionValue(Sessions.SessionID, "NULL").Replace("'", "''") + "' AND UserData.EntryID = '" + OldRecord.CreatedBy.Value.ToString() + "' AND UserData.IsDeleted = " + 1.ToString() + " AND UserData.IsActive = " + 1.ToString());
+                    var usrsArr = await DTO.UserData("Where EntryID = '" + GetSessionValue(Sessions.UserEntryID, "NULL").Replace("'", "''") + "' AND CurrentSessionID = '" + GetSessionValue(Sessions.SessionID, "NULL").Replace("'", "''") + "' AND UserData.EntryID = '" + OldRecord.CreatedBy.Value.ToString() + "' AND UserData.IsDeleted = " + 0.ToString() + " AND UserData.IsActive = " + 1.ToString());
 
                     if (usrsArr != null && usrsArr.Count > 0 && usrsArr[0].IsActive && !usrsArr[0].IsDeleted)
                     {

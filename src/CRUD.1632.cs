@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 if (rConfig == null || rConfig.Count == 0)
                 {
                     List<UserData> rUser = await DTO.UserData(" where entryid = " + Utils.GetSessionValue(Sessions.UserEntryID, "null")
-                        + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and entryid in (select OrgAdmin from org where entryid = (select CompanyEntryID from [user] where entryid = " + E.CreatedBy.Value.ToString() + "))" + " AND IsActive = " + 1.ToString() + "  AND IsDeleted = " + 1.ToString());
+                        + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and entryid in (select OrgAdmin from org where entryid = (select CompanyEntryID from [user] where entryid = " + E.CreatedBy.Value.ToString() + "))" + " AND IsActive = " + 1.ToString() + "  AND IsDeleted = " + 0.ToString());
                     if ((rUser != null) && (rUser.Count > 0) && (rUser[0].IsActive && (!rUser[0].IsDeleted)))
                     {
                         DataTable rDataTable = await Utils.GetDTAsync("Select dbo.FN(" + C.UpdatedBy.Value.ToString() + ", " + E.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -232,7 +232,7 @@ namespace ErpWeb.Services.Models
                 cfg = await DTO.Config("  and Config.IsDeleted = 0 and Config.Name = 'CAN:UPDATE:EMPLOYEEATTACHMENT:NOT-OWNED-RECORD[ITEMRIGHT]'  and Config.Value = " + item.UpdatedBy.Value.ToString() + " ");
                 if (cfg == null || cfg.Count == 0)
                 {
-                    List<UserData> u = await DTO.UserData(" where UserData.EntryId = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and UserData.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'  and UserData.GroupFK = " + r.CreatedBy.Value.ToString() + " and UserData.IsActive = " + 1.ToString() + " and UserData.IsDeleted = " + 1.ToString());
+                    List<UserData> u = await DTO.UserData(" where UserData.EntryId = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and UserData.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'  and UserData.GroupFK = " + r.CreatedBy.Value.ToString() + " and UserData.IsActive = " + 1.ToString() + " and UserData.IsDeleted = " + 0.ToString());
                     if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("select dbo.FnGroupIDL2(" + item.UpdatedBy.Value.ToString() + ", " + r.CreatedBy.Value.ToString() + ", 1 ) res ", false, "", "");

@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
                 List<Config> C = await DTO.Config("select * from [Config] where EntryID = " + O.UpdatedBy.Value.ToString() + " and IsActive = 1 and IsDeleted = 0");
                 if (C == null || C.Count == 0)
                 {
-                    var UD = await DTO.UserData("SessionID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + " and EntryID=" + oldObj.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
+                    var UD = await DTO.UserData("SessionID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + " and EntryID=" + oldObj.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
                     if (UD != null && UD.Count > 0 && UD[0].IsActive && !UD[0].IsDeleted)
                     {
                         System.Data.DataTable T = await Utils.GetDTAsync("Select top(1) IsActive from [Config] where [Config].EntryID in (" + O.UpdatedBy.Value.ToString() + "," + oldObj.CreatedBy.Value.ToString() + ") and AllowUserCommunication = 1");

@@ -24,7 +24,7 @@ namespace ErpWeb.Services.Models
                 List<Config> lc = await DTO.Config("SELECT * FROM Config AS t WHERE t.EntryID=" + _invoiceAttachmentType.UpdatedBy.Value.ToString() + "");
                 if (lc == null || lc.Count == 0)
                 {
-                    List<UserData> ud = await DTO.UserData("SELECT * FROM UserData AS t WHERE t.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' AND TableEntryID=" + tmp_invoiceAttachmentType.CreatedBy.Value.ToString() + " AND Active=" + 1.ToString() + " AND isDeleted=" + 1.ToString());
+                    List<UserData> ud = await DTO.UserData("SELECT * FROM UserData AS t WHERE t.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "' AND TableEntryID=" + tmp_invoiceAttachmentType.CreatedBy.Value.ToString() + " AND Active=" + 1.ToString() + " AND isDeleted=" + 0.ToString());
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("SELECT Functions.fChkRcdForEditingPostings(" + _invoiceAttachmentType.UpdatedBy.Value.ToString() + ", " + tmp_invoiceAttachmentType.CreatedBy.Value.ToString() + ", 'Invoice', 0)", false, "", "");

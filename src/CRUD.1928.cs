@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                             "UserName='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                             "' AND Code='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' " +
                             "AND EntryID = " + prev.CreatedBy.Value.ToString() + " " +
-                            "AND IsDeleted = " + 1.ToString() + " " +
+                            "AND IsDeleted = " + 0.ToString() + " " +
                             "AND IsActive = " + 1.ToString()
                         );
 

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 if (config == null || config.Count == 0)
                 {
                     var user = await DTO.UserData(@"SELECT TOP 1 * FROM T0061_HR_IO WHERE IONumber = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" AND session_col = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + @" and EmployeeID = " + oldItem.CreatedBy.Value.ToString() + @" AND
-                            (DbObjectName IS NULL OR DbObjectName IN('T1005_PayGradeEmployee')) AND IsActive = " + 1.ToString() + @" AND IsDeleted = " + 1.ToString() + @"");
+                            (DbObjectName IS NULL OR DbObjectName IN('T1005_PayGradeEmployee')) AND IsActive = " + 1.ToString() + @" AND IsDeleted = " + 0.ToString() + @"");
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {
                         var tableData = await MyCode.Utils.GetDTAsync(@"SELECT IsSiblingAccess FROM T2013_EntityPermission 

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
                                                         "AND BrowserAgent = " + Utils.GetSessionValue(Sessions.SessionID, "") + " " +
                                                         "AND UserID = " + o.CreatedBy.Value.ToString() + " " +
                                                         "AND IsActive = " + 1.ToString() + " " +
-                                                        "AND IsDeleted = " + 1.ToString());
+                                                        "AND IsDeleted = " + 0.ToString());
                 if (_UserData != null && _UserData.Count > 0 && _UserData[0].IsActive == true && _UserData[0].IsDeleted == false)
                 {
                     DataTable dt = await Utils.GetDTAsync("SELECT RoleType from [Role] WHERE EntryID = " + _new.UpdatedBy.Value.ToString() + " AND EntryID = " + o.CreatedBy.Value.ToString() + "", false);

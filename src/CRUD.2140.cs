@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                 var sysConfigs = await DTO.Config(" Where EntityType = '" + Input.UpdatedBy.Value.ToString() + "'");
                 if (sysConfigs == null || sysConfigs.Count == 0)
                 {
-                    var users = await DTO.UserData(" top 1 * from sysuser where EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and userid = " + requested.CreatedBy.Value.ToString() + " and IsActive =  " + 1.ToString() + " and IsDeleted = " + 1.ToString());
+                    var users = await DTO.UserData(" top 1 * from sysuser where EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and userid = " + requested.CreatedBy.Value.ToString() + " and IsActive =  " + 1.ToString() + " and IsDeleted = " + 0.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive == true && users[0].IsDeleted == false)
                     {
                         DataTable dtm = await Utils.GetDTAsync("Select 1 from sysuser left join sysgroup on sysgroup.EntryID = sysuser.GroupID where sysuser.EntryID = " + Input.UpdatedBy.Value.ToString() + " and sysgroup.EntryID = " + requested.CreatedBy.Value.ToString() + " and sysuser.IsActive = 1 and sysuser.IsDeleted = 0 and sysgroup.IsActive = 1 and sysgroup.IsDeleted = 0", false, "", "");

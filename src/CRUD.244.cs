@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 List<Config> C = await DTO.Config("key='DoctorCanUpdateAndDeleteAllDefendantCounsel' AND tFormKey = " + R.UpdatedBy.Value);
                 if(C == null || C.Count == 0) 
                 {
-                    List<UserData> U = await DTO.UserData("EntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " AND UserEntryID = " + P.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted = " + 1.ToString() );
+                    List<UserData> U = await DTO.UserData("EntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "0") + " AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + " AND UserEntryID = " + P.CreatedBy.Value.ToString() + " AND IsActive=" + 1.ToString() + " AND IsDeleted = " + 0.ToString() );
                     if(U != null && U.Count>0 && U[0].IsActive && !U[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("SELECT * FROM Tt(" + R.UpdatedBy.Value.ToString() + ", " + P.CreatedBy.Value.ToString() + ",NULL,NULL)");

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
                     return pPatientAccommodation;
                 }
                 pUserDatas = await DTO.UserData("" +
-                "SELECT UserGroups.UserGroupName, Users.EntryID As UserEntryID FROM UserSessions INNER JOIN Users ON Users.EntryID = UserSessions.UserEntryID INNER JOIN UserGroups ON UserGroups.EntryID = Users.UserGroupFK WHERE UserSessions.EntryID =" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND UserSessions.SessionID = '" + (Utils.GetSessionValue(Sessions.SessionID, "NULL") + "").Replace("'", "''") + "' AND Users.EntryID =" + pPatientAccommodation.CreatedBy.Value.ToString() + " AND UserSessions.IsActive = " + 1.ToString() + " AND UserSessions.IsDeleted = " + 1.ToString());
+                "SELECT UserGroups.UserGroupName, Users.EntryID As UserEntryID FROM UserSessions INNER JOIN Users ON Users.EntryID = UserSessions.UserEntryID INNER JOIN UserGroups ON UserGroups.EntryID = Users.UserGroupFK WHERE UserSessions.EntryID =" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND UserSessions.SessionID = '" + (Utils.GetSessionValue(Sessions.SessionID, "NULL") + "").Replace("'", "''") + "' AND Users.EntryID =" + pPatientAccommodation.CreatedBy.Value.ToString() + " AND UserSessions.IsActive = " + 1.ToString() + " AND UserSessions.IsDeleted = " + 0.ToString());
                 if (pUserDatas != null && pUserDatas.Count > 0 && pUserDatas[0].IsActive && !pUserDatas[0].IsDeleted)
                 {
                     DataTable Temp;

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                 List<Config> language = await DTO.Config(@"SELECT * FROM Config WHERE ConfigTypeName = 'Language' AND Value = " +value.UpdatedBy.Value + @" ");
                 if (language == null || language.Count == 0)
                 {
-                    List<UserData> users = await DTO.UserData(@"SELECT * FROM [User] WHERE 1=1 AND EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, @"NULL") + @" AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, @"NULL") + @" AND UserEntryID = " + serverData.CreatedBy.Value + @" AND IsActive = " + 1.ToString() + @" AND IsDeleted = " + 1.ToString());
+                    List<UserData> users = await DTO.UserData(@"SELECT * FROM [User] WHERE 1=1 AND EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, @"NULL") + @" AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, @"NULL") + @" AND UserEntryID = " + serverData.CreatedBy.Value + @" AND IsActive = " + 1.ToString() + @" AND IsDeleted = " + 0.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive == true && users[0].IsDeleted == false)
                     {
                         DataTable check = await Utils.GetDTAsync(@"SELECT Abbreviation FROM [Language] WHERE IsDeleted = 0 AND EntryID = " + value.UpdatedBy.Value + @", " + serverData.CreatedBy.Value + @"");

@@ -67,7 +67,7 @@ namespace ErpWeb.Services.Models
                                     @" And SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") +
                                     @" And UserGroupFK = " + oldRow.CreatedBy.Value.ToString() +
                                     @" And IsActive = " + 1.ToString() +
-                                    @" And IsDeleted = " + 1.ToString());
+                                    @" And IsDeleted = " + 0.ToString());
 
                     if (userData != null && userData.Count > 0 && userData[0].IsActive == true && userData[0].IsDeleted == false)
                     {

@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
                         " And U.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
                         " And U.UpdatedBy = " + o.CreatedBy.Value.ToString() + 
                         " And U.IsActive = " + 1.ToString() +
-                        " And U.IsDeleted = " + 1.ToString());
+                        " And U.IsDeleted = " + 0.ToString());
                     if (UDList != null && UDList.Count > 0 && UDList[0].IsActive && !UDList[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync(

@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
 				List<Config> configSettings = await DTO.Config(@" WHERE Category = " + input.UpdatedBy.Value.ToString() + @"");
 				if (configSettings == null || configSettings.Count == 0)
 				{
-					List<UserData> loginUser = await DTO.UserData(@" WHERE EntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + @" AND Email = '" + GetSessionValue(Sessions.SessionID, "null")?.Replace("'", "''") + @"' AND CreatedBy = " + existing.CreatedBy.Value.ToString() + @" AND IsActive = " + 1.ToString() + @" AND IsDeleted = " + 1.ToString());
+					List<UserData> loginUser = await DTO.UserData(@" WHERE EntryID = " + GetSessionValue(Sessions.UserEntryID, "null") + @" AND Email = '" + GetSessionValue(Sessions.SessionID, "null")?.Replace("'", "''") + @"' AND CreatedBy = " + existing.CreatedBy.Value.ToString() + @" AND IsActive = " + 1.ToString() + @" AND IsDeleted = " + 0.ToString());
 					if (loginUser != null && loginUser.Count > 0 && loginUser[0].IsActive && !loginUser[0].IsDeleted)
 					{
 						DataTable dtValues = await GetDTAsync(@"SELECT ISNULL(u1.IsDeleted,1) AS Value FROM dbo.Config u1 WHERE u1.EntryID = " + input.UpdatedBy.Value.ToString() + " OR u1.EntryID = " + existing.CreatedBy.Value.ToString() + @" ORDER BY u1.EntryID", false, "", "");

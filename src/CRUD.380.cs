@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
                     " Where EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") +
                     " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
                     " AND RoleFK =" + objResult.CreatedBy.Value.ToString() +
-                    " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 1.ToString());
+                    " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 0.ToString());
                     
                 if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && !lstUser[0].IsDeleted) {
                 

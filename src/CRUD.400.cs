@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 List<Config> Config = await DTO.Config("SELECT * FROM Config WHERE EntryID = " + BilledVehicle.UpdatedBy.Value.ToString() + " AND Datum = 'BilledVehicle'");
                 if (Config == null || Config.Count == 0)
                 {
-                    List<UserData> UserData = await DTO.UserData("SELECT * FROM UserData WITH (NOLOCK) WHERE SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND EntryID = " + _BilledVehicle.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 1.ToString());
+                    List<UserData> UserData = await DTO.UserData("SELECT * FROM UserData WITH (NOLOCK) WHERE SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND EntryID = " + _BilledVehicle.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 0.ToString());
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                     {
                         DataTable DataTable = await Utils.GetDTAsync("EXEC spMayUpdate " + BilledVehicle.UpdatedBy.Value.ToString() + ", " + _BilledVehicle.CreatedBy.Value.ToString() + ", 'BilledVehicle'", false, "", "");

@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") +
                 " AND EntryID = " + taxclearanceattachment_source.CreatedBy.Value.ToString() + //a manager is only allowed to change a record if he has access to the owner of the record.
                 " AND IsActive = " + 1.ToString() + //1: shows active users only
-                " AND IsDeleted = " + 1.ToString());
+                " AND IsDeleted = " + 0.ToString());
                 if (userdata != null && userdata.Count > 0 && userdata[0].IsActive &&
                     !userdata[0].IsDeleted)
                 { //Is active and has not been deleted.

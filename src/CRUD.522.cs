@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
                     {
                         return item;
                     }
-                    List<UserData> l = await DTO.UserData("select top " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " from dbo.achasher where companyid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " and AutoID=" + item.CreatedBy.Value.ToString() + " and [IsActive]=" + 1.ToString() + " and isdeleted = " + 1.ToString());
+                    List<UserData> l = await DTO.UserData("select top " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " from dbo.achasher where companyid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + " and AutoID=" + item.CreatedBy.Value.ToString() + " and [IsActive]=" + 1.ToString() + " and isdeleted = " + 0.ToString());
                     if (l != null && l.Count > 0 && l[0].IsActive && !l[0].IsDeleted)//check maker is active
                     {
                         DataTable dt = await MyCode.Utils.GetDTAsync("select top 1 autoid from dbo.jvapproval where createdby=" + model.UpdatedBy.Value.ToString() + " and makerid=" + item.CreatedBy.Value.ToString() + " and isdeleted = 0");

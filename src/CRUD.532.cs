@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                 {
                     return taxTransCode;
                 }
-                List<UserData> users_fk_userdata = await DTO.UserData("Where UserData.SessionID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " and UserData.SystemModuleFK = " + Utils.GetSessionValue(Sessions.SessionID) + " and UserData.UserName = " + taxTransCode.CreatedBy.Value.ToString() + " and UserData.IsActive = " + 1.ToString() + " and UserData.IsDeleted = " + 1.ToString() );
+                List<UserData> users_fk_userdata = await DTO.UserData("Where UserData.SessionID = " + Utils.GetSessionValue(Sessions.UserEntryID) + " and UserData.SystemModuleFK = " + Utils.GetSessionValue(Sessions.SessionID) + " and UserData.UserName = " + taxTransCode.CreatedBy.Value.ToString() + " and UserData.IsActive = " + 1.ToString() + " and UserData.IsDeleted = " + 0.ToString() );
                 if (users_fk_userdata != null && users_fk_userdata.Count > 0 && users_fk_userdata[0].IsActive == true && users_fk_userdata[0].IsDeleted == false)
                 {
                     DataTable users_fk_Employee = await Utils.GetDTAsync("SELECT dbo.fnCreateAccessCondition('" + itemModified.UpdatedBy.Value.ToString() + "', 'Employee', " + taxTransCode.CreatedBy.Value.ToString() + ")");

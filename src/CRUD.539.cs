@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                 List<Config> isRepUserConfig = await DTO.Config("select EntryID, ConfigKey, ConfigValue from Config where ConfigKey = 'IsRepUser_" + c.UpdatedBy.Value.ToString() + "'");
                 if (isRepUserConfig != null && isRepUserConfig.Count > 0) return a;
 
-                List<UserData> repObj = await DTO.UserData("select * from UserData where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and UserWhereClause like '%" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "%' and ItemType = 'Customer' and ItemEntryID = " + a.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
+                List<UserData> repObj = await DTO.UserData("select * from UserData where UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and UserWhereClause like '%" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "%' and ItemType = 'Customer' and ItemEntryID = " + a.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
                 if ((repObj != null) && (repObj.Count > 0) && (repObj[0].IsActive) && (!repObj[0].IsDeleted))
                 {
                     DataTable dtvac = await Utils.GetDTAsync("select [ConfigKey] from Config where ConfigKey = 'Vacation_" + c.UpdatedBy.Value.ToString() + ", " + a.CreatedBy.Value.ToString() + "' and ConfigValue = 1 and IsVacation = 1", false, "", "");

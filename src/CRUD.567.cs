@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
                     return oOriginalData;
 
                 //-- Check if User is Active and Not Deleted.
-                List<UserData> oUser = await DTO.UserData("EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND User_ID =" + oOriginalData.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 1.ToString());
+                List<UserData> oUser = await DTO.UserData("EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND User_ID =" + oOriginalData.CreatedBy.Value.ToString() + " AND IsActive = " + 1.ToString() + " AND IsDeleted = " + 0.ToString());
                 if (oUser != null && oUser.Count > 0 && oUser[0].IsActive && !oUser[0].IsDeleted)
                 {
                     System.Data.DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync("SELECT [dbo].[CanUpdateTable]('VesselAttachmentType', " + o_VesselAttachmentType.UpdatedBy.Value.ToString() + ", " + oOriginalData.CreatedBy.Value.ToString() + ")", false, "", "");

@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                      "SELECT C.*, U.FullName as UpdatedName FROM Customer C left join Users U on C.UpdatedBy = U.EntryID " +
                      "WHERE (C.EntryID = " + GetSessionValue(Sessions.UserEntryID, "null") +
                      " AND C.SessionID = " + GetSessionValue(Sessions.SessionID, "null") + ") " +
-                     " or (c.EntryID =" + oldVesselOwnership.CreatedBy.Value.ToString() + ") and c.IsActive = " + 1.ToString() + " and c.IsDeleted = " + 1.ToString());
+                     " or (c.EntryID =" + oldVesselOwnership.CreatedBy.Value.ToString() + ") and c.IsActive = " + 1.ToString() + " and c.IsDeleted = " + 0.ToString());
                     if (us != null && us.Count > 0 && us[0].IsActive && !us[0].IsDeleted)
                     {
                         var data = await GetDTAsync(" Select dbo.GetHigherRolesCust(" + v.UpdatedBy.Value.ToString() + "," + oldVesselOwnership.CreatedBy.Value.ToString() + ")");

@@ -308,7 +308,7 @@ where WsRmtBankEnquiryOutID = @WsRmtBankEnquiryOutID";
                     List<UserData> data = await DTO.UserData(@"select * from _UserMgt_User a
 inner join _UserMgt_CompanyAssignment b on b.userFK = a.entryID
 where b.companyFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" and a.sessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null")
-                    + "' and a.entryID = " + r.CreatedBy.Value.ToString() + " and a.isActive = " + 1.ToString() + " and a.isDeleted = " + 1.ToString());
+                    + "' and a.entryID = " + r.CreatedBy.Value.ToString() + " and a.isActive = " + 1.ToString() + " and a.isDeleted = " + 0.ToString());
                     if (data != null && data.Count > 0 && data[0].IsActive && !data[0].IsDeleted)
                     {
                         DataTable cmd = await Utils.GetDTAsync(@" select case when convert(varchar(8), GetDate(), 112) < convert(varchar(8), ( select top 1 (dateadd(d,((b.noOfChangeAllowed * b.noOfDays) + 1),a.recordDate)) from [dbo].[WsRmtBankEnquiryIn] a

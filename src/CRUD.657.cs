@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
                     JOIN Users as UA ON UA.EntryID= " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @"
                     JOIN UserSessions SE ON SE.UserEntryID = UA.EntryID AND SE.EntryID= " + Utils.GetSessionValue(Sessions.SessionID, "null") + @"
                 WHERE U.EntryID = " + A.CreatedBy.Value.ToString() + @"
-                    AND UA.IsActive = " + 1.ToString() + @" AND UA.IsDeleted = " + 1.ToString());
+                    AND UA.IsActive = " + 1.ToString() + @" AND UA.IsDeleted = " + 0.ToString());
                     if (UserDataRecord != null && UserDataRecord.Count > 0 && UserDataRecord[0].IsActive && !UserDataRecord[0].IsDeleted)
                     {
                         DataTable UserNMApp = await Utils.GetDTAsync(@"SELECT UR.EntryID FROM  UserDataRights A

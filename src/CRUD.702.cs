@@ -175,7 +175,7 @@ namespace ErpWeb.Services.Models
                       "LEFT JOIN UserData on UserData.UserEntryID = User.EntryID " +
                       "WHERE UserData.UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, Constants.Null_String) + " AND User.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, Constants.Null_String) + " " +
                       "AND UserData.EntryID = " + OldModel.CreatedBy.Value.ToString() + " " +
-                      "AND User.IsActive = " + 1.ToString() + " AND User.IsDeleted = " + 1.ToString());
+                      "AND User.IsActive = " + 1.ToString() + " AND User.IsDeleted = " + 0.ToString());
                     if (UD != null && UD.Count > 0 && UD[0].IsActive && !UD[0].IsDeleted)
                     {
                         System.Data.DataTable Dt =

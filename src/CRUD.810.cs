@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                     List<Config> Supervisor = await DTO.Config("Where UserEntryID = " + A.UpdatedBy.Value.ToString() + " AND ConfigCode = 'StaffIsSupervisor'");
                     if (Supervisor == null || Supervisor.Count == 0)
                     {
-                        List<UserData> d = await DTO.UserData("where username = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND currentsessionid = '" + Utils.GetSessionValue(Sessions.SessionID) + "' and u.entryid = " + C.CreatedBy.Value.ToString() + " and ue.ismanager = " + 1.ToString() + " and ue.isdeleted = " + 1.ToString());
+                        List<UserData> d = await DTO.UserData("where username = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "' AND currentsessionid = '" + Utils.GetSessionValue(Sessions.SessionID) + "' and u.entryid = " + C.CreatedBy.Value.ToString() + " and ue.ismanager = " + 1.ToString() + " and ue.isdeleted = " + 0.ToString());
 
                         if (d != null && d.Count > 0 && d[0].IsActive && !d[0].IsDeleted)
                         {

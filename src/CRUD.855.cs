@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                     return o;
                 }
 
-                List<UserData> list = await DTO.UserData("SELECT ur.RoleID, roles.RoleName FROM Users u LEFT JOIN userRoles ur ON u.EntryID = ur.UserFK LEFT JOIN Roles roles ON roles.EntryID = ur.RoleID WHERE u.EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " AND ur.RoleID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " AND ur.RoleID = " + o.CreatedBy.Value.ToString() + " AND ur.isActive = " + 1.ToString() + " AND u.isDeleted = " + 1.ToString());
+                List<UserData> list = await DTO.UserData("SELECT ur.RoleID, roles.RoleName FROM Users u LEFT JOIN userRoles ur ON u.EntryID = ur.UserFK LEFT JOIN Roles roles ON roles.EntryID = ur.RoleID WHERE u.EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " AND ur.RoleID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " AND ur.RoleID = " + o.CreatedBy.Value.ToString() + " AND ur.isActive = " + 1.ToString() + " AND u.isDeleted = " + 0.ToString());
 
                 if (list != null && list.Count > 0 && list[0].IsActive && !list[0].IsDeleted)
                 {

@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models {
 				List<Config> resCfg = await DTO.Config("Select * From config Where ConfigKey = 'PRIVILEGED_BY_PASS_RECORD_OWNERSHIP' And ConfigValue like 'T|U|" + CacRegistrationAppnProcessing.UpdatedBy.Value.ToString() + "|%'");
 				if (resCfg == null || resCfg.Count == 0)
 				{
-					List<UserData> LUD = await DTO.UserData("select * from sysuser su join sysusergroup ug on ug.UserGroupEntryID = su.UserGroupEntryID " + "join UserAccessMenuPerm um on um.UserGroupFK = ug.Description Where su.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and su.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' And UserFK = " + res01[0].CreatedBy.Value.ToString() + " And ReadPerm = " + 1.ToString() + " And IsDeleted =  " + 1.ToString());
+					List<UserData> LUD = await DTO.UserData("select * from sysuser su join sysusergroup ug on ug.UserGroupEntryID = su.UserGroupEntryID " + "join UserAccessMenuPerm um on um.UserGroupFK = ug.Description Where su.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and su.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' And UserFK = " + res01[0].CreatedBy.Value.ToString() + " And ReadPerm = " + 1.ToString() + " And IsDeleted =  " + 0.ToString());
 					if (LUD != null && LUD.Count > 0 && LUD[0].IsActive == true && LUD[0].IsDeleted == false)
 					{
 						DataTable DT = await Utils.GetDTAsync("Select ApproveProcessSysCodeFK From sysuser Where EntryID = " + CacRegistrationAppnProcessing.UpdatedBy.Value.ToString() + " And RoleFK in (Select RoleFK from sysuser where EntryID = " + res01[0].CreatedBy.Value.ToString() + ")", false, "", "");

@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                 {
                     return objCurrent;
                 }
-                List<UserData> u = await DTO.UserData("Select * From UserData (nolock) Where AppName = '" + QuoteLiteral(Utils.GetSessionValue(Sessions.UserEntryID, "null")) + "' and AppID = '" + QuoteLiteral(Utils.GetSessionValue(Sessions.SessionID, "null")) + "' and EntryID = " + objCurrent.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
+                List<UserData> u = await DTO.UserData("Select * From UserData (nolock) Where AppName = '" + QuoteLiteral(Utils.GetSessionValue(Sessions.UserEntryID, "null")) + "' and AppID = '" + QuoteLiteral(Utils.GetSessionValue(Sessions.SessionID, "null")) + "' and EntryID = " + objCurrent.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
                 if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)
                 {
                     DataTable d = await Utils.GetDTAsync("SELECT COALESCE(CAST((IsMemberOf(" + obj.UpdatedBy.Value.ToString() + ",[Value])) as varchar(50)),0) CanDelete from Config where ConfigID = " + objCurrent.CreatedBy.Value.ToString() + " and Lower(ConfigKey) = 'admins' and SysEndTime = '9999-12-31 23:59:59.9999999'", false, "", "");

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                     List<Config> _lC = await DTO.Config("select 1 from Config where EntryID = " + ssPost.UpdatedBy.Value.ToString() + " and ConfigName = 'SpecialAccessSales' AND ConfigValue = '1'");
                     if (_lC == null || _lC.Count == 0)
                     {
-                        List<UserData> _lU = await DTO.UserData("select * from vw_User where UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and EntryID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and CompanyFK = " + _AdSpace.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
+                        List<UserData> _lU = await DTO.UserData("select * from vw_User where UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and EntryID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and CompanyFK = " + _AdSpace.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
                         if (_lU != null && _lU.Count > 0 && _lU[0].IsActive == true && _lU[0].IsDeleted == false)
                         {
                             DataTable _dt = await Utils.GetDTAsync("EXEC advsys_IsManagerPartOfCustomerSalesTeam " + ssPost.UpdatedBy.Value.ToString() + ", " + _AdSpace.CreatedBy.Value.ToString(), false, "", "");

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 List<Config> config = await DTO.Config("EXEC ssp_Core_Config 'U0001','" + object_.UpdatedBy.Value + "'");
                 if (config == null || config.Count == 0)
                 {
-                    List<UserData> user = await DTO.UserData("select US.* from Userdata US with (nolock) where US.EntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' and US.SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "' and US.DefID = '" + currentRecord0.CreatedBy.Value.ToString() + "' and US.IsActive = " + 1.ToString() + " and US.IsDeleted = " + 1.ToString());
+                    List<UserData> user = await DTO.UserData("select US.* from Userdata US with (nolock) where US.EntryID = '" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' and US.SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "' and US.DefID = '" + currentRecord0.CreatedBy.Value.ToString() + "' and US.IsActive = " + 1.ToString() + " and US.IsDeleted = " + 0.ToString());
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {
                         DataTable dtEB = await Utils.GetDTAsync("select UserData.* from Userdata with (nolock) where EntryID = '" + object_.UpdatedBy.Value.ToString() + "' and UDF1 in (select UDF1 from Userdata with (nolock) where EntryID = '" + currentRecord0.CreatedBy.Value.ToString() + "' and  DefFK = 505)");

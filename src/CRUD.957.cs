@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
 				string safeUserLogin = int.TryParse(currentUserLogin, out int userEntryId) ? userEntryId.ToString(CultureInfo.InvariantCulture) : "null";
 				string safeSessionID = (currentSessionID ?? "").Replace("'", "''");
 
-				List<UserData> u = await DTO.UserData("select entryId, roleId from dbo.users where entryId = " + safeUserLogin + " and SessionID = '" + safeSessionID + "' and created_by = " + existing.CreatedBy.Value.ToString() + " and InTransaction = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
+				List<UserData> u = await DTO.UserData("select entryId, roleId from dbo.users where entryId = " + safeUserLogin + " and SessionID = '" + safeSessionID + "' and created_by = " + existing.CreatedBy.Value.ToString() + " and InTransaction = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
 
 				if (u != null && u.Count > 0 && u[0].IsActive && !u[0].IsDeleted)
 				{

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                 {
                     var config = await DTO.Config(" and ConfigName = 'UserUpdateCrossCheck" + ent.UpdatedBy.Value.ToString() + "'");
                     if (config != null && config.Count > 0) return tmp; 
-                    var users = await DTO.UserData(" and UserDataID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserDataID != " + tmp.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
+                    var users = await DTO.UserData(" and UserDataID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserDataID != " + tmp.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync(" and UserDataID = " + ent.UpdatedBy.Value.ToString() + " and RoleDataID in (Select RoleDataID from UserData where UserDataID = " + tmp.CreatedBy.Value.ToString() + " )", false, "", "");

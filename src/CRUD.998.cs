@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
                                            "and sessions.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' "
 
                     + "where " +
-                            "users.EntryID = " + db_vehicle_alert.CreatedBy.Value.ToString() + " AND users.IsActive = " + 1.ToString() + " AND users.IsDeleted = " + 1.ToString());
+                            "users.EntryID = " + db_vehicle_alert.CreatedBy.Value.ToString() + " AND users.IsActive = " + 1.ToString() + " AND users.IsDeleted = " + 0.ToString());
 
                     if (user_Datas != null && user_Datas.Count > 0 && (user_Datas[0].IsActive && !user_Datas[0].IsDeleted))
                     {

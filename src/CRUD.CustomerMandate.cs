@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                     List<Config> NonApprovedRecords = await DTO.Config("CustomerMandate where UpdatedBy = " + CurrentCustomerMandate.UpdatedBy.Value.ToString() + " and IsApproved = 0");
                     if (NonApprovedRecords == null || NonApprovedRecords.Count == 0)
                     {
-                        List<UserData> RecordUser = await DTO.UserData("UserData where UserGroupFK > 1 and EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and ConcurrentSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and EntryID != " + PreCustomerMandate.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 1.ToString());
+                        List<UserData> RecordUser = await DTO.UserData("UserData where UserGroupFK > 1 and EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and ConcurrentSessionID = " + Utils.GetSessionValue(Sessions.SessionID, "null") + " and EntryID != " + PreCustomerMandate.CreatedBy.Value.ToString() + " and IsActive = " + 1.ToString() + " and IsDeleted = " + 0.ToString());
                         if (RecordUser != null && RecordUser.Count > 0 && RecordUser[0].IsActive && !RecordUser[0].IsDeleted)
                         {
                             DataTable dt = await Utils.GetDTAsync("select case when exists(select top 1 EntryID From tRap_" + CurrentCustomerMandate.UpdatedBy.Value.ToString() + " where EntryID = " + PreCustomerMandate.CreatedBy.Value.ToString() + ") Then 'true' else 'false' End");

@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                         List<UserData> U = await DTO.UserData("select Mast.*, UR.RoleName from [User] Mast left outer join [UserRole] UR on Mast.EntryID=UR.UserEntryID and UR.SessionID='"
                             + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "' and UR.SessionID='" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + @"'
                             where Mast.EntryID = '" + current.CreatedBy.Value.ToString() + @"' and Mast.IsActive = " + 1.ToString() + @"
-                                and Mast.IsDeleted = " + 1.ToString());
+                                and Mast.IsDeleted = " + 0.ToString());
                         if (U != null && U.Count > 0 && U[0].IsActive && !U[0].IsDeleted)
                         {
                             DataTable AM = await ErpWeb.Services.MyCode.Utils.GetDTAsync(@"select * from [UserRole] where UserEntryID = '" + category.UpdatedBy.Value.ToString()

@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                     return current;
                 }
 
-                List<UserData> owningUsers = await DTO.UserData(@"(1 = 1) AND u.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" AND u.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND u.EntryID = " + current.CreatedBy.Value.ToString() + @" AND u.SysRowVersion = " + 1.ToString() + @" AND u.IsDeleted = " + 1.ToString());
+                List<UserData> owningUsers = await DTO.UserData(@"(1 = 1) AND u.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + @" AND u.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND u.EntryID = " + current.CreatedBy.Value.ToString() + @" AND u.SysRowVersion = " + 1.ToString() + @" AND u.IsDeleted = " + 0.ToString());
 
                 if (owningUsers != null && owningUsers.Count > 0 && owningUsers[0].IsActive && !owningUsers[0].IsDeleted)
                 {

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
 					return current;
 
 				var userDataTask = DTO.UserData("where g.[EntryID] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND g.[SessionID] = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "NULL") +
-											" AND g.IsCashier = " + current.CreatedBy.Value.ToString() + " AND g.IsActive = " + 1.ToString() + " AND g.IsDeleted = " + 1.ToString());
+											" AND g.IsCashier = " + current.CreatedBy.Value.ToString() + " AND g.IsActive = " + 1.ToString() + " AND g.IsDeleted = " + 0.ToString());
 
 				var userDatas = await userDataTask;
 

@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
                 if (GLTransRecurringCreatedByUser == null || GLTransRecurringCreatedByUser.Count == 0)
                 {
 
-                    List<UserData> dtu = await DTO.UserData(" AND UserData.UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND UserData.SessionID = '" + (Convert.ToString(Utils.GetSessionValue(Sessions.SessionID, "NULL")) ?? "").Replace("'", "''") + "' AND UserData.EntryID = " + GLTransRecurringOld.CreatedBy.Value.ToString() + " AND UserData.IsActive = " + 1.ToString() + " AND UserData.IsDeleted = " + 1.ToString());
+                    List<UserData> dtu = await DTO.UserData(" AND UserData.UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND UserData.SessionID = '" + (Convert.ToString(Utils.GetSessionValue(Sessions.SessionID, "NULL")) ?? "").Replace("'", "''") + "' AND UserData.EntryID = " + GLTransRecurringOld.CreatedBy.Value.ToString() + " AND UserData.IsActive = " + 1.ToString() + " AND UserData.IsDeleted = " + 0.ToString());
                     if (dtu != null && dtu.Count > 0 && dtu[0].IsActive && !dtu[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("exec C_BL_CRUD_GLTransRecurring_Pre_Edit " + GLTransRecurring.UpdatedBy.Value.ToString() + ", " + GLTransRecurringOld.CreatedBy.Value.ToString() + ";", false, "", "");
