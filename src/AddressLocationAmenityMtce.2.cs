@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 @SessionSysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
 @Search = " + Utils.valNull(search) + @", 
-@ID_First = '" + id.ToString(CultureInfo.InvariantCulture)
+@ID_First = '" + id.ToString(CultureInfo.InvariantCulture) + "'"
 ;
             return sql;
         }
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 @SessionSysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
 @Search = " + Utils.valNull(search) + @", 
-@ID_Last = '" + id.ToString(CultureInfo.InvariantCulture)
+@ID_Last = '" + id.ToString(CultureInfo.InvariantCulture) + "'"
 ;
             return sql;
         }
@@ -181,7 +181,7 @@ namespace ErpWeb.Services.Models
 @SessionSysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
 @Search = " + Utils.valNull(search) + @", 
-@ID_Prev = '" + id.ToString(CultureInfo.InvariantCulture)
+@ID_Prev = '" + id.ToString(CultureInfo.InvariantCulture) + "'"
 ;
             return sql;
         }
@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 @SessionSysUserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID) + @",
 @SessionSysUserToken = '" + Utils.GetSessionValue(Sessions.SessionID) + @"',
 @Search = " + Utils.valNull(search) + @", 
-@ID_Next = '" + id.ToString(CultureInfo.InvariantCulture)
+@ID_Next = '" + id.ToString(CultureInfo.InvariantCulture) + "'"
 ;
             return sql;
         }

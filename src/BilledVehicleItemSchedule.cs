@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " '|SessionUserEntryID:" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "|', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " +
                 Utils.valNull(search) +
-                ", null, null, 'EntryID', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", null, null, 'EntryID', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary> Gets fully formed sql select command to retrieve specific row from the database view. </summary>
@@ -222,7 +222,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " '|SessionUserEntryID:" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "|', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " +
                 Utils.valNull(search) +
-                ", null, null, 'EntryID Desc', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", null, null, 'EntryID Desc', '" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary> Gets fully formed sql select command to retrieve specific row from the database view. </summary>
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " '|SessionUserEntryID:" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "|', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " +
                 Utils.valNull(search) +
-                ", null, null, 'EntryID Desc', '<" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", null, null, 'EntryID Desc', '<" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary> Gets fully formed sql select command to retrieve specific row from the database view. </summary>
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
         {
             return "EXEC " + SysDataSP + " '|SessionUserEntryID:" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "|', '" + Utils.GetSessionValue(Sessions.SessionID, "1") + "', " +
                 Utils.valNull(search) +
-                ", null, null, 'EntryID', '>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                ", null, null, 'EntryID', '>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
     }
 

@@ -229,7 +229,7 @@ return "exec " + SysDataSP + " "
 + "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
 + "@search = '" + QuoteLiteral(search) + "'," 
 + "@findWhat = 1," 
-+ "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
++ "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
  ;
 }
 public static string RowLast(int id, string search = "")
@@ -239,7 +239,7 @@ return "exec " + SysDataSP + " "
 + "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
 + "@search = '" + QuoteLiteral(search) + "'," 
 + "@findWhat = 2," 
-+ "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
++ "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
  ;
 }
 public static string RowPrevious(int id, string search = "")
@@ -249,7 +249,7 @@ return "exec " + SysDataSP + " "
 + "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
 + "@search = '" + QuoteLiteral(search) + "'," 
 + "@findWhat = 3," 
-+ "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
++ "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
  ;
 }
 public static string RowNext(int id, string search = "")
@@ -259,7 +259,7 @@ return "exec " + SysDataSP + " "
 + "@SSK = '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," 
 + "@search = '" + QuoteLiteral(search) + "'," 
 + "@findWhat = 4," 
-+ "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
++ "@findWhereClause = ' AND E.EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
  ;
 }
 }

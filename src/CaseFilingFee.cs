@@ -245,23 +245,23 @@ namespace ErpWeb.Services.Models
 		}
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "EXEC " + SysDataSP + " @CMD='ALL',@UserFK='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.UserEntryID, "0") + "',@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.SessionID, "0") + "',@Search='" + SearchLiteral(search) + "',@PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',@PageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @CMD='ALL',@UserFK='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.UserEntryID, "0") + "',@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.SessionID, "0") + "',@Search='" + SearchLiteral(search) + "',@PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "',@PageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 		public static string RowFirst(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @CMD='FirstId2',@UserFK='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.UserEntryID, "0") + "',@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.SessionID, "0") + "',@Search='" + SearchLiteral(search) + "',@EntryID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @CMD='FirstId2',@UserFK='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.UserEntryID, "0") + "',@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.SessionID, "0") + "',@Search='" + SearchLiteral(search) + "',@EntryID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @CMD='LastId2',@UserFK='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.UserEntryID, "0") + "',@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.SessionID, "0") + "',@Search='" + SearchLiteral(search) + "',@EntryID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @CMD='LastId2',@UserFK='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.UserEntryID, "0") + "',@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.SessionID, "0") + "',@Search='" + SearchLiteral(search) + "',@EntryID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @CMD='PreviousId2',@UserFK='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.UserEntryID, "0") + "',@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.SessionID, "0") + "',@Search='" + SearchLiteral(search) + "',@EntryID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @CMD='PreviousId2',@UserFK='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.UserEntryID, "0") + "',@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.SessionID, "0") + "',@Search='" + SearchLiteral(search) + "',@EntryID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "EXEC " + SysDataSP + " @CMD='NextId2',@UserFK='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.UserEntryID, "0") + "',@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.SessionID, "0") + "',@Search='" + SearchLiteral(search) + "',@EntryID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return "EXEC " + SysDataSP + " @CMD='NextId2',@UserFK='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.UserEntryID, "0") + "',@SessionID='" + ErpWeb.Services.MyCode.Utils.GetSessionValue<string>(Sessions.SessionID, "0") + "',@Search='" + SearchLiteral(search) + "',@EntryID='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 		}
 		#endregion
 	}

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + ",@ALL_SEARCH=N" + Utils.valNull(search)
                    + ",@ALL_PAGE_NUMBER=N'" + pageNo.ToString(CultureInfo.InvariantCulture) + "'"
-                   + ",@ALL_PAGE_SIZE=N'" + pageSize.ToString(CultureInfo.InvariantCulture)
+                   + ",@ALL_PAGE_SIZE=N'" + pageSize.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
         public static string RowFirst(int id, string search = "")
@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + ",@ALL_SEARCH=N" + Utils.valNull(search)
-                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
+                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
         public static string RowLast(int id, string search = "")
@@ -177,7 +177,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + ",@ALL_SEARCH=N" + Utils.valNull(search)
-                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
+                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
         public static string RowPrevious(int id, string search = "")
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + ",@ALL_SEARCH=N" + Utils.valNull(search)
-                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
+                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
         public static string RowNext(int id, string search = "")
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             return "EXEC " + SysDataSP + " N'" + Utils.GetSessionValue(Sessions.UserEntryID) + "', N'"
                    + Utils.GetSessionValue(Sessions.SessionID) + "'"
                    + ",@ALL_SEARCH=N" + Utils.valNull(search)
-                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture)
+                   + ",@CURRENT_ID=N'" + id.ToString(CultureInfo.InvariantCulture) + "'"
                    ;
         }
 

@@ -15,35 +15,35 @@ public partial class NoncorporateAttachment
 #if REPEAT // built in NoncorporateAttachment.cs
 public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) 
 {
-    return "EXEC " + SysDataSP + " 'NoncorporateAttachment','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "','" + pageSize.ToString(CultureInfo.InvariantCulture);
+    return "EXEC " + SysDataSP + " 'NoncorporateAttachment','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "','" + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
 }
 #endif
 
 #if REPEAT // built in NoncorporateAttachment.cs
 public static string RowFirst(int id, string search = "")
 {
-    return "EXEC " + SysDataSP + " 'NoncorporateAttachment','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",'1','1','" + id.ToString(CultureInfo.InvariantCulture);
+    return "EXEC " + SysDataSP + " 'NoncorporateAttachment','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",'1','1','" + id.ToString(CultureInfo.InvariantCulture) + "'";
 }
 #endif
 
 #if REPEAT // built in NoncorporateAttachment.cs
 public static string RowLast(int id, string search = "")
 {
-    return "EXEC " + SysDataSP + " 'NoncorporateAttachment','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",'1','2','" + id.ToString(CultureInfo.InvariantCulture);
+    return "EXEC " + SysDataSP + " 'NoncorporateAttachment','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",'1','2','" + id.ToString(CultureInfo.InvariantCulture) + "'";
 }
 #endif
 
 #if REPEAT // built in NoncorporateAttachment.cs
 public static string RowPrevious(int id, string search = "")
 {
-    return "EXEC " + SysDataSP + " 'NoncorporateAttachment','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",'3','4','" + id.ToString(CultureInfo.InvariantCulture);
+    return "EXEC " + SysDataSP + " 'NoncorporateAttachment','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",'3','4','" + id.ToString(CultureInfo.InvariantCulture) + "'";
 }
 #endif
 
 #if REPEAT // built in NoncorporateAttachment.cs
 public static string RowNext(int id, string search = "")
 {
-    return "EXEC " + SysDataSP + " 'NoncorporateAttachment','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",'3','5','" + id.ToString(CultureInfo.InvariantCulture); 
+    return "EXEC " + SysDataSP + " 'NoncorporateAttachment','" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "','" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," + MyCode.Utils.valNull(search) + ",'3','5','" + id.ToString(CultureInfo.InvariantCulture) + "'"; 
 }
 #endif
 }

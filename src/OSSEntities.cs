@@ -110,7 +110,7 @@ namespace ErpWeb.Services.Models
         {
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
-                , '', " + Utils.valNull(search) + @", '" + pageNo.ToString(CultureInfo.InvariantCulture) + @"', '" + pageSize.ToString(CultureInfo.InvariantCulture)
+                , '', " + Utils.valNull(search) + @", '" + pageNo.ToString(CultureInfo.InvariantCulture) + @"', '" + pageSize.ToString(CultureInfo.InvariantCulture) + "'"
             ;
         }
         public static string RowFirst(int id, string search = "" )
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
                 , '', " + Utils.valNull(search) + @" 
-                , '" + id.ToString(CultureInfo.InvariantCulture)
+                , '" + id.ToString(CultureInfo.InvariantCulture) + "'"
             ;
         }
         public static string RowLast(int id, string search = "" )
@@ -126,7 +126,7 @@ namespace ErpWeb.Services.Models
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
                 , '', " + Utils.valNull(search) + @" 
-                , '" + id.ToString(CultureInfo.InvariantCulture)
+                , '" + id.ToString(CultureInfo.InvariantCulture) + "'"
             ;
         }
 
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
                 , '', " + Utils.valNull(search) + @" 
-                , '" + id.ToString(CultureInfo.InvariantCulture)
+                , '" + id.ToString(CultureInfo.InvariantCulture) + "'"
             ;
         }
         public static string RowNext(int id, string search = "" )
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
          return 
                 @"EXEC " + SysDataSP + @" '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + @"', '" + Utils.GetSessionValue(Sessions.SessionID, "0") + @"', 'S'
                 , '', " + Utils.valNull(search) + @" 
-                , '" + id.ToString(CultureInfo.InvariantCulture)
+                , '" + id.ToString(CultureInfo.InvariantCulture) + "'"
             ;
         }
 

@@ -698,25 +698,25 @@ namespace ErpWeb.Services.Models
             + " @UserEntryFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
             + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
             + ",@Search='" + SqlText(search)
-            + "',@Filter='First: EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            + "',@Filter='First: EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 
         public static string RowLast(int id, string search = "") => "exec " + SysDataSP
             + " @UserEntryFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
             + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
             + ",@Search='" + SqlText(search)
-            + "',@Filter='Last: EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            + "',@Filter='Last: EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 
         public static string RowPrevious(int id, string search = "") => "exec " + SysDataSP
            + " @UserEntryFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
            + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
             + ",@Search='" + SqlText(search)
-          + "',@Filter='Previous: EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+          + "',@Filter='Previous: EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
 
         public static string RowNext(int id, string search = "") => "exec " + SysDataSP
            + " @UserEntryFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
            + ",@SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
            + ",@Search='" + SqlText(search)
-           + "',@Filter='Next: EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+           + "',@Filter='Next: EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         #endregion
 
         #endregion

@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return string.Format("{0} '{1}', '{2}', '{3}',{4},'{5}','{6}", SysDataSP,
+			return string.Format("{0} '{1}', '{2}', '{3}',{4},'{5}','{6}'", SysDataSP,
 				Utils.GetSessionValue(Sessions.UserEntryID),
 				Utils.GetSessionValue(Sessions.SessionID),
 				"",
@@ -188,27 +188,27 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return $"{SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}', '', {Utils.valNull(search)}, '{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}', '', {Utils.valNull(search)}, '{id.ToString(CultureInfo.InvariantCulture)}'";
 		}
 		#endif
 
 		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return $"{SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','', {Utils.valNull(search)},'{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}','{Utils.GetSessionValue(Sessions.SessionID)}','', {Utils.valNull(search)},'{id.ToString(CultureInfo.InvariantCulture)}'";
 		}
 		#endif
 
 		#if REPEAT // built in Models.ProbateAssetsDebtorsDistribution.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return $"{SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '', {Utils.valNull(search)}, '{id.ToString(CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP} '{Utils.GetSessionValue(Sessions.UserEntryID)}', '{Utils.GetSessionValue(Sessions.SessionID)}', '', {Utils.valNull(search)}, '{id.ToString(CultureInfo.InvariantCulture)}'";
 		}
 		#endif
 
 		public static string RowNext(int id, string search = "")
 		{
-			return string.Format("{0} '{1}', '{2}', '{3}', {4}, '{5}", SysDataSP,
+			return string.Format("{0} '{1}', '{2}', '{3}', {4}, '{5}'", SysDataSP,
 				Utils.GetSessionValue(Sessions.UserEntryID),
 				Utils.GetSessionValue(Sessions.SessionID),
 				"",

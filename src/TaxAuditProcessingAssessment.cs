@@ -150,7 +150,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
                 + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
                 + " , @Search=N" + MyCode.Utils.valNull(search)
                 + " , @PageNumber=N'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                + "' , @PageSize=N'" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "' , @PageSize=N'" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowFirst(int id, string search = "")
         {
@@ -158,7 +158,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
                 + " , @Search=N" + MyCode.Utils.valNull(search)
-                + " , @RowFirst=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " , @RowFirst=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowLast(int id, string search = "")
         {
@@ -166,7 +166,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
                 + " , @Search=N" + MyCode.Utils.valNull(search)
-                + " , @RowLast=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " , @RowLast=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowPrevious(int id, string search = "")
         {
@@ -174,7 +174,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
                 + " , @Search=N" + MyCode.Utils.valNull(search)
-                + " , @RowPrevious=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " , @RowPrevious=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowNext(int id, string search = "")
         {
@@ -182,7 +182,7 @@ SELECT	A.EntryID, A.TaxAuditProcessingFK, A.IncomeSourceFK, A.TaxableItemFK
                 + " @UserEntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + " , @SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
                 + " , @Search=N" + MyCode.Utils.valNull(search)
-                + " , @RowNext=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + " , @RowNext=N'" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
 			"', @SessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + 
 			"', @Search = '" + EscapeLiteral(search) + 
 			"', @PageNo = '" + pageNo.ToString(CultureInfo.InvariantCulture) + 
-			"', @PageSize = '" + pageSize.ToString(CultureInfo.InvariantCulture);
+			"', @PageSize = '" + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 	
 		public static string RowFirst(int id, string search = "")
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
 			SysDataSP + " @UserId = '" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 			"', @SessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + 
 			"', @Search = '" + EscapeLiteral(search) + 
-			 "', @RowFirst = '" + id.ToString(CultureInfo.InvariantCulture);
+			 "', @RowFirst = '" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 	
 		public static string RowLast(int id, string search = "")
@@ -113,7 +113,7 @@ namespace ErpWeb.Services.Models
 			SysDataSP + " @UserId = '" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 			"', @SessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + 
 			"', @Search = '" + EscapeLiteral(search) + 
-			 "', @RowLast = '" + id.ToString(CultureInfo.InvariantCulture);
+			 "', @RowLast = '" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 	
 		public static string RowPrevious(int id, string search = "")
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
 			SysDataSP + " @UserId = '" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 			"', @SessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + 
 			"', @Search = '" + EscapeLiteral(search) + 
-			 "', @RowPrevious = '" + id.ToString(CultureInfo.InvariantCulture);
+			 "', @RowPrevious = '" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 	
 		public static string RowNext(int id, string search = "")
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 			SysDataSP + " @UserId = '" + Utils.GetSessionValue(Sessions.UserEntryID) + 
 			"', @SessionId = '" + Utils.GetSessionValue(Sessions.SessionID) + 
 			"', @Search = '" + EscapeLiteral(search) + 
-			 "', @RowNext = '" + id.ToString(CultureInfo.InvariantCulture);
+			 "', @RowNext = '" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 	
 		/* END - Sp Methods*/

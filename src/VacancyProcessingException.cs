@@ -115,27 +115,27 @@ namespace ErpWeb.Services.Models
 
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return VacancyProcessingException.SysDataSP + " 'vTBVacancyProcessingException'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','EntryID,VacancyFK,ExceptionTypeFK,DateRaised,ExceptionNotes,SysRef'," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "','" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return VacancyProcessingException.SysDataSP + " 'vTBVacancyProcessingException'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','EntryID,VacancyFK,ExceptionTypeFK,DateRaised,ExceptionNotes,SysRef'," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'" + pageNo.ToString(CultureInfo.InvariantCulture) + "','" + pageSize.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 
 		public static string RowFirst(int id, string search = "")
 		{
-			return VacancyProcessingException.SysDataSP + " 'vTBVacancyProcessingException'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','EntryID,VacancyFK,ExceptionTypeFK,DateRaised,ExceptionNotes,SysRef'," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'First','" + id.ToString(CultureInfo.InvariantCulture);
+			return VacancyProcessingException.SysDataSP + " 'vTBVacancyProcessingException'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','EntryID,VacancyFK,ExceptionTypeFK,DateRaised,ExceptionNotes,SysRef'," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'First','" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return VacancyProcessingException.SysDataSP + " 'vTBVacancyProcessingException'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','EntryID,VacancyFK,ExceptionTypeFK,DateRaised,ExceptionNotes,SysRef'," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Last','" + id.ToString(CultureInfo.InvariantCulture);
+			return VacancyProcessingException.SysDataSP + " 'vTBVacancyProcessingException'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','EntryID,VacancyFK,ExceptionTypeFK,DateRaised,ExceptionNotes,SysRef'," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Last','" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return VacancyProcessingException.SysDataSP + " 'vTBVacancyProcessingException'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','EntryID,VacancyFK,ExceptionTypeFK,DateRaised,ExceptionNotes,SysRef'," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Previous','" + id.ToString(CultureInfo.InvariantCulture);
+			return VacancyProcessingException.SysDataSP + " 'vTBVacancyProcessingException'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','EntryID,VacancyFK,ExceptionTypeFK,DateRaised,ExceptionNotes,SysRef'," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Previous','" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return VacancyProcessingException.SysDataSP + " 'vTBVacancyProcessingException'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','EntryID,VacancyFK,ExceptionTypeFK,DateRaised,ExceptionNotes,SysRef'," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Next','" + id.ToString(CultureInfo.InvariantCulture);
+			return VacancyProcessingException.SysDataSP + " 'vTBVacancyProcessingException'," + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ",'" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "','EntryID,VacancyFK,ExceptionTypeFK,DateRaised,ExceptionNotes,SysRef'," + ErpWeb.Services.MyCode.Utils.valNull(search) + ",'Next','" + id.ToString(CultureInfo.InvariantCulture) + "'";
 		}
 
 		public override string ToString()

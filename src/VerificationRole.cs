@@ -25,23 +25,23 @@ namespace ErpWeb.Services.Models
         public VerificationRole() { }
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', @PageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @PageNo='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "', @PageSize='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @First='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @First='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowLast(int id, string search = "")
         {
-            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @Last='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @Last='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @Previous='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @Previous='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @Next='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "{EXEC [" + SysDataSP + "].VerificationRole_Select @EntryID = '" + Utils.GetSessionValue(Sessions.UserEntryID) + "', @DataBase='" + Utils.GetSessionValue(Sessions.SessionID) + "', @Search=" + (Utils.valNull(search)) + ", @Next='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         public override string ToString()

@@ -68,7 +68,7 @@ namespace ErpWeb.Services.Models
             int pageSize = 25
           ) => "exec [" + SysDataSP + "] 'WsElvedorUploadFileXmlTrans'" + ",'~/View/'" + ",'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + ",'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
             + "," + MyCode.Utils.valNull(search)
-            + ",'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'" + ",'" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
+            + ",'" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'" + ",'" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"
             ;
         public static string RowFirst
           (
@@ -76,28 +76,28 @@ namespace ErpWeb.Services.Models
             string search = ""
           ) => "exec [" + SysDataSP + "] 'WsElvedorUploadFileXmlTrans'" + ",'~/View/'" + ",'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + ",'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
             + "," + MyCode.Utils.valNull(search)
-            + ",'wsgtbuploadfilexmltransentryid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            + ",'wsgtbuploadfilexmltransentryid=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         public static string RowLast
           (
             int id,
             string search = ""
           ) => "exec [" + SysDataSP + "] 'WsElvedorUploadFileXmlTrans'" + ",'~/View/'" + ",'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + ",'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
             + "," + MyCode.Utils.valNull(search)
-            + ",'wsgtbuploadfilexmltransentryid>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            + ",'wsgtbuploadfilexmltransentryid>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         public static string RowPrevious
           (
             int id,
             string search = ""
           ) => "exec [" + SysDataSP + "] 'WsElvedorUploadFileXmlTrans'" + ",'~/View/'" + ",'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + ",'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
             + "," + MyCode.Utils.valNull(search)
-            + ",'wsgtbuploadfilexmltransentryid<" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            + ",'wsgtbuploadfilexmltransentryid<" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         public static string RowNext
           (
             int id,
             string search = ""
           ) => "exec [" + SysDataSP + "] 'WsElvedorUploadFileXmlTrans'" + ",'~/View/'" + ",'" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") + "'" + ",'" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + "'"
             + "," + MyCode.Utils.valNull(search)
-            + ",'wsgtbuploadfilexmltransentryid>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            + ",'wsgtbuploadfilexmltransentryid>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         #endregion C# code
 
 

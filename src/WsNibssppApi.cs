@@ -374,7 +374,7 @@ namespace ErpWeb.Services.Models
                 + ",_adtUsrEntrPC='" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + "',_v1=" + MyCode.Utils.valNull(EscapeLiteral(search))
                 + ",_v2='" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
-                + "',_v3='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + "',_v3='" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             return sqlCmd;
         }
 
@@ -387,7 +387,7 @@ namespace ErpWeb.Services.Models
                 + ",_usrId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",_adtUsrEntrPC='" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + "',_v1=" + MyCode.Utils.valNull(EscapeLiteral(search))
-                + ",_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ",_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             return sqlCmd;
         }
 
@@ -400,7 +400,7 @@ namespace ErpWeb.Services.Models
                 + ",_usrId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",_adtUsrEntrPC='" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + "',_v1=" + MyCode.Utils.valNull(EscapeLiteral(search))
-                + ",_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ",_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             return sqlCmd;
         }
 
@@ -413,7 +413,7 @@ namespace ErpWeb.Services.Models
                 + ",_usrId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",_adtUsrEntrPC='" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + "',_v1=" + MyCode.Utils.valNull(EscapeLiteral(search))
-                + ",_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ",_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             return sqlCmd;
         }
 
@@ -426,7 +426,7 @@ namespace ErpWeb.Services.Models
                 + ",_usrId=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                 + ",_adtUsrEntrPC='" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
                 + "',_v1=" + MyCode.Utils.valNull(EscapeLiteral(search))
-                + ",_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + ",_v2='" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
             return sqlCmd;
         }
 

@@ -139,31 +139,31 @@ namespace ErpWeb.Services.Models
                                                             ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                                                             "," + Utils.valNull(search) + 
                                                             ",'PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'" +
-                                                            ",'PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                            ",'PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowFirst(int id, string search = "") {
             return @"exec " + WsRmtBankEnquiryOut.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                             ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                                                             "," + Utils.valNull(search) + 
-                                                            ",'first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                            ",'first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowLast(int id, string search = "") {
             return @"exec " + WsRmtBankEnquiryOut.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                             ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                                                             "," + Utils.valNull(search) + 
-                                                            ",'last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                            ",'last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowPrevious(int id, string search = "") {
             return @"exec " + WsRmtBankEnquiryOut.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                             ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                                                             "," + Utils.valNull(search) + 
-                                                            ",'previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                            ",'previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         public static string RowNext(int id, string search = "") {
             return @"exec " + WsRmtBankEnquiryOut.SysDataSP + " 'SysUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "'" +
                                                             ",'SysSessionId=" + Utils.GetSessionValue(Sessions.SessionID) + "'" +
                                                             "," + Utils.valNull(search) + 
-                                                            ",'next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                                            ",'next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
         #endif
         #endregion CRUD

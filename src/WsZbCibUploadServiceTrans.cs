@@ -92,28 +92,28 @@ namespace ErpWeb.Services.Models
                 + Utils.GetSessionValue(Sessions.SessionID) + "',"
                 + Utils.valNull(search) + ",'"
                 + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "','"
-                + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'";
         }
 
         /// <summary>
         /// Fetches the first item
         /// </summary>
-        public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 'WsZbCibUploadServiceTrans','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'ROW_FIRST','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowFirst(int id, string search = "") { return "EXEC " + SysDataSP + " 'WsZbCibUploadServiceTrans','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'ROW_FIRST','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
 
         /// <summary>
         /// Fetches the last item
         /// </summary>
-        public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 'WsZbCibUploadServiceTrans','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'ROW_LAST','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowLast(int id, string search = "") { return "EXEC " + SysDataSP + " 'WsZbCibUploadServiceTrans','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'ROW_LAST','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
 
         /// <summary>
         /// Fetches the previous item
         /// </summary>
-        public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 'WsZbCibUploadServiceTrans','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'ROW_PREVIOUS','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowPrevious(int id, string search = "") { return "EXEC " + SysDataSP + " 'WsZbCibUploadServiceTrans','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'ROW_PREVIOUS','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
 
         /// <summary>
         /// Fetches the next item
         /// </summary>
-        public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'WsZbCibUploadServiceTrans','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'ROW_NEXT','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        public static string RowNext(int id, string search = "") { return "EXEC " + SysDataSP + " 'WsZbCibUploadServiceTrans','" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" + Utils.GetSessionValue(Sessions.SessionID) + "'," + Utils.valNull(search) + ",'ROW_NEXT','" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + "'"; }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public decimal Amount { get; set; }
         public string BeneficiaryAccount { get; set; }
