@@ -363,27 +363,27 @@ namespace ErpWeb.Services.Models {
 
 		// select all records
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return SysDataSP + "@Select = 0, @EntryID = 0, @OldLevel = 0, @Log = 0, @DataSource = 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return SysDataSP + " @Select = 0, @EntryID = 0, @OldLevel = 0, @Log = 0, @DataSource = 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @PageSize = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		// select record by id first
 		public static string RowFirst(int id, string search = "") {
-			return SysDataSP + "@Select = 0, @EntryID = 0, @OldLevel = 0, @Log = 0, @DataSource = 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = 1, @PageSize = 1, @EntryIDFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return SysDataSP + " @Select = 0, @EntryID = 0, @OldLevel = 0, @Log = 0, @DataSource = 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = 1, @PageSize = 1, @EntryIDFirst = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		// select record by id last
 		public static string RowLast(int id, string search = "") {
-			return SysDataSP + "@Select = 0, @EntryID = 0, @OldLevel = 0, @Log = 0, @DataSource = 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = 1, @PageSize = 1, @EntryIDLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return SysDataSP + " @Select = 0, @EntryID = 0, @OldLevel = 0, @Log = 0, @DataSource = 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = 1, @PageSize = 1, @EntryIDLast = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		// select record by id during previous
 		public static string RowPrevious(int id, string search = "") {
-			return SysDataSP + "@Select = 0, @EntryID = 0, @OldLevel = 0, @Log = 0, @DataSource = 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = 1, @PageSize = 1, @EntryIDPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return SysDataSP + " @Select = 0, @EntryID = 0, @OldLevel = 0, @Log = 0, @DataSource = 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = 1, @PageSize = 1, @EntryIDPrevious = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		// select record by id during next
 		public static string RowNext(int id, string search = "") {
-			return SysDataSP + "@Select = 0, @EntryID = 0, @OldLevel = 0, @Log = 0, @DataSource = 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = 1, @PageSize = 1, @EntryIDNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return SysDataSP + " @Select = 0, @EntryID = 0, @OldLevel = 0, @Log = 0, @DataSource = 0, " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", @Session = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "', @Search = " + MyCode.Utils.valNull(search) + ", @PageNo = 1, @PageSize = 1, @EntryIDNext = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endregion
 	}
