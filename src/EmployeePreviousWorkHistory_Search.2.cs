@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
         public string Search()
         {
             return SysDataSP + " " +
-                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + " " +
+                    ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + ", " +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + " " +
                       (!EntryID_1.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)) +
                       (!EntryID_2.HasValue ? "" : "," + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)) +
