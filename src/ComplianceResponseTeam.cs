@@ -310,31 +310,31 @@ namespace ErpWeb.Services.Models
         // - EXECUTE command for all ComplianceResponseTeam rows (paged)...
         public static string ALL(string search = "" , int pageNo = 1 , int pageSize = 25) 
         {
-            return "EXECUTE [dbo].[" + SysDataSP + "]" + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +  "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +  "," + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }       
 
         // - EXECUTE command for the FIRST ComplianceResponseTeam row...
         public static string RowFirst(int id , string search = "") 
         {            
-                    return "EXECUTE [dbo].[" + SysDataSP + "]" + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);     
+                    return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);     
         }
 
         // - EXECUTE command for the LAST ComplianceResponseTeam row...
         public static string RowLast(int id , string search = "") 
         {
-           return "EXECUTE [dbo].[" + SysDataSP + "]" + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);     
+           return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);     
         }
 
         // - EXECUTE command for the ComplianceResponseTeam row PREVIOUS TO 'id'...
         public static string RowPrevious(int id , string search = "") 
         {
-            return "EXECUTE [dbo].[" + SysDataSP + "]" + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);     
+            return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);     
         }
 
         // - EXECUTE command for the ComplianceResponseTeam row NEXT AFTER 'id'...
         public static string RowNext(int id , string search = "") 
         {
-             return "EXECUTE [dbo].[" + SysDataSP + "]" + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);     
+             return "EXECUTE [dbo]." + SysDataSP + " " + "'GET' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "' , '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "'," +  ErpWeb.Services.MyCode.Utils.valNull(search) + "," + "'@EntryID = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);     
         }
         // -  -------------------------------------------------------------------------------------------------
         // -  -------------------------------------------------------------------------------------------------
