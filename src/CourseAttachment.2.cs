@@ -164,31 +164,31 @@ namespace ErpWeb.Services.Models {
 		public static string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#if REPEAT // built in CourseAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-				return "EXEC dbo.SysData" + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @itemsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "EXEC " + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @pageNo = " + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", @itemsPerPage = " + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CourseAttachment.cs
 		public static string RowFirst(int id, string search = "") {
-				return "EXEC dbo.SysData" + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @getDefaultResult = 'FIRST', @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "EXEC " + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @getDefaultResult = 'FIRST', @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CourseAttachment.cs
 		public static string RowLast(int id, string search = "") {
-				return "EXEC dbo.SysData" + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @getDefaultResult = 'LAST', @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "EXEC " + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @getDefaultResult = 'LAST', @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CourseAttachment.cs
 		public static string RowPrevious(int id, string search = "") {
-				return "EXEC dbo.SysData" + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @getDefaultResult = 'PREVIOUS', @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "EXEC " + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @getDefaultResult = 'PREVIOUS', @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in CourseAttachment.cs
 		public static string RowNext(int id, string search = "") {
-				return "EXEC dbo.SysData" + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @getDefaultResult = 'NEXT', @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+				return "EXEC " + SysDataSP + " '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "', @action = " + ErpWeb.Services.MyCode.Utils.valNull(search) + ", @getDefaultResult = 'NEXT', @entryId = " + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -267,7 +267,7 @@ public partial class CourseAttachment_Search  {
 		public string SysDataSP { private get { return _SysDataSP; } set { _SysDataSP = value; } }
 		#if REPEAT // built in CourseAttachment_Search.cs
 		public string Search() {
-				return "EXEC dbo.SysData" + SysDataSP + " '" 
+				return "EXEC " + SysDataSP + " '" 
 					+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "', '" 
 					+ ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) 
                     +  (this.EntryID_1.HasValue ? "', @id = ''" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true) : "")

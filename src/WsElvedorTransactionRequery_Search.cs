@@ -11,7 +11,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsElvedorTransactionRequery_Search.2.cs
         public string Search()
         {
-            return "dbo." + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
+            return " " + SysDataSP + "('" + Utils.GetSessionValue(Sessions.UserEntryID) + "','" +
                    Utils.GetSessionValue(Sessions.SessionID) +
                    (EntryID_1 == null ? "" : "' AND EntryID>='" + Utils.valNull(EntryID_1.ToString(), true)) +
                    (EntryID_2 == null ? "" : "' AND EntryID<='" + Utils.valNull(EntryID_2.ToString(), true)) +
