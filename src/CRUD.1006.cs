@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
                     {
                          var specUser = await DTO.UserData("Select * from dbo.userdata where EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "") +
                                                           " and SessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "") + " and UserEntryID="+  fromDb.CreatedBy.Value +
-                                                           " and IsActive=" + 1 + " AND IsDeleted=" + 1);
+                                                           " and IsActive=" + 1 + " AND IsDeleted=" + 0);
                          if (specUser != null && specUser.Count>0 && specUser[0].IsActive && !specUser[0].IsDeleted)
                          {
                               var policyDT = await MyCode.Utils.GetDTAsync("Select top 1 ValueFieldValue From dbo.ProcessProfileDetail where ProcessProfileHeaderFk in (Select ProcessProfileHeaderEntryId From dbo.SecurityRoleProfile where SecurityRoleEntryId In (Select SecurityRoleFK From erpcontainer.dbo.UserSecurityRoleData where UserDataFK in (" + obj.UpdatedBy.Value + ", " + fromDb.CreatedBy.Value + ") and " +

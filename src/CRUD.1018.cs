@@ -111,7 +111,7 @@ namespace ErpWeb.Services.Models
                 if (cfg == null || cfg.Count == 0) //if the ini file of the user does not exist, then the user cannot update other users' records.
                 {
 
-                    List<UserData> uaOldUpdatedBy = await DTO.UserData("EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserFK = " + qbNew.CreatedBy.Value.ToString() + " AND IsActive=" + (1).ToString() + " AND IsDeleted=" + (1).ToString());
+                    List<UserData> uaOldUpdatedBy = await DTO.UserData("EntryID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND SessionID = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " AND UserFK = " + qbNew.CreatedBy.Value.ToString() + " AND IsActive=" + (1).ToString() + " AND IsDeleted=" + (0).ToString());
                     if (uaOldUpdatedBy != null && uaOldUpdatedBy.Count > 0 && uaOldUpdatedBy[0].IsActive && !uaOldUpdatedBy[0].IsDeleted)//if the user is logged in as the user, then let him update this record. This is useful to the admin and support team.
                     {
                         //If there is an explicit positive right over this record, then allow.

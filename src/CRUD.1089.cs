@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
 						+ " from zUser zu left outer join zUserConfiguration zc on zu.EntryID=zc.UserFK" 
 						+ " where zu.UniqueID='" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "'"
 						+ " and zu.SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "null") + "'"
-						+ " and zu.EntryID=" + original.CreatedBy.Value +" and zu.IsActive=" + 1 + " and zu.IsDeleted=" + 1);
+						+ " and zu.EntryID=" + original.CreatedBy.Value +" and zu.IsActive=" + 1 + " and zu.IsDeleted=" + 0);
 					if(users != null && users.Count > 0 && users[0].IsActive && users[0].IsDeleted == false)
 					{
 						System.Data.DataTable dt = await Utils.GetDTAsync("select dbo.fCheckDatamanCanModifyOthers(" + form.UpdatedBy.Value + "," + original.CreatedBy.Value 

@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
 
                     var signedInUsers = await DTO.UserData("WHERE UserName = '" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' AND SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "0") + "'    " +
                                            "UNION SELECT '' AndPermissions, EntryId, EntryId UserId, UserName, FirstName, LastName, FirstName + ' ' + LastName FullName, MI, Password, '' Role, Active IsActive, SecurityLevel, '' LockType, null RetriesLeft, null ExpirationDays, Email, 0 IsOnline, 0 IsDeleted, CreatedBy, CreatedOn, UpdatedBy, UpdatedOn, CreationInfo, SysRowVersion, '' IPLog  FROM Logins  " +
-                                           "WHERE EntryID = " + entry.CreatedBy.Value + "   AND Active = " + 1 + "    AND Deleted = " + 1);
+                                           "WHERE EntryID = " + entry.CreatedBy.Value + "   AND Active = " + 1 + "    AND Deleted = " + 0);
                     var exists1 = signedInUsers != null && signedInUsers.Count > 0 && signedInUsers[0].IsActive && !signedInUsers[0].IsDeleted;
                     if (exists1)
                     {

@@ -73,7 +73,7 @@ AND SessionId = " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.Sessio
 "0") + @"
 AND CustomerId = " + existing.CreatedBy.Value + @"
 AND Active = " + 1 + @"
-AND Deleted = " + 1);
+AND Deleted = " + 0);
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
                     DataTable rank = await Utils.GetDTAsync(@"

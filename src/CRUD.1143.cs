@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models
                 List<Config> lstConfig = await DTO.Config("WHERE ConfigID = " + o.UpdatedBy.Value.ToString() + "");
                 if (lstConfig == null || lstConfig.Count == 0)
                 {
-                    List<UserData> cUD = await DTO.UserData($"WHERE UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND Guid = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}' AND IfNull(IsSessionAlive,1) = {ret.CreatedBy.Value} AND IsActive = 1 AND IsDeleted = 1");
+                    List<UserData> cUD = await DTO.UserData($"WHERE UserEntryID = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND Guid = '{MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}' AND IfNull(IsSessionAlive,1) = {ret.CreatedBy.Value} AND IsActive = 1 AND IsDeleted = 0");
                     if (cUD != null && cUD.Count > 0 && cUD[0].IsActive && !cUD[0].IsDeleted)
                     {
                         DataTable dt = await MyCode.Utils.GetDTAsync("SELECT UserEntryID AS ReportingToUserEntryID FROM Vw_AllRptDataView_a " +

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
 
                 if (UserList == null || UserList.Count == 0)
                 {
-                    var UserList2 = await Models.DTO.UserData($@"SELECT TOP 1 * FROM UserData WHERE UserID='{Utils.GetSessionValue(Models.Sessions.UserEntryID, "NULL")}' AND SessionID={Utils.GetSessionValue(Models.Sessions.SessionID, "NULL")} AND EntryID={DBTable.CreatedBy.Value.ToString()} AND IsActive={1.ToString()} AND IsDeleted={1.ToString()}");
+                    var UserList2 = await Models.DTO.UserData($@"SELECT TOP 1 * FROM UserData WHERE UserID='{Utils.GetSessionValue(Models.Sessions.UserEntryID, "NULL")}' AND SessionID={Utils.GetSessionValue(Models.Sessions.SessionID, "NULL")} AND EntryID={DBTable.CreatedBy.Value.ToString()} AND IsActive={1.ToString()} AND IsDeleted={0.ToString()}");
                     if (UserList2 != null && UserList2.Count > 0 && UserList2[0].IsActive == true && UserList2[0].IsDeleted == false)
                     {
                         var Var = await Utils.GetDTAsync($@"SELECT FirstName FROM UserData WHERE EntryID IN ({Table.UpdatedBy.Value.ToString()}, {DBTable.CreatedBy.Value.ToString()}) AND UserData.IsDeleted=0 ORDER BY InsertDateTime DESC", false, "", "");

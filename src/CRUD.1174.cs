@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 if (createBy == null || createBy.Count == 0)
                 {
                     var lstUser = await DTO.UserData(
-                          $"select * from [userdata] where entryid={Utils.GetSessionValue(Sessions.UserEntryID, "0")} and sessionid='{Convert.ToString(Utils.GetSessionValue(Sessions.SessionID, "0"))?.Replace("'", "''")}' and EntryID={rv.CreatedBy.Value.ToString()} and s_access=1 and  isdeleted=1");
+                          $"select * from [userdata] where entryid={Utils.GetSessionValue(Sessions.UserEntryID, "0")} and sessionid='{Convert.ToString(Utils.GetSessionValue(Sessions.SessionID, "0"))?.Replace("'", "''")}' and EntryID={rv.CreatedBy.Value.ToString()} and s_access=1 and  isdeleted=0");
 
                     if (lstUser != null && lstUser.Count > 0 && lstUser[0].IsActive && !lstUser[0].IsDeleted)
                     {

@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 var userToUpdate = await DTO.Config("+[user]." + newM.UpdatedBy.Value.ToString() + ".is_topLevel");
                 if (userToUpdate == null || userToUpdate.Count == 0)
                 {
-                    var userConfigQry = await DTO.UserData("SELECT a.*,u.is_Active,u.is_Deleted FROM [Config] c LEFT JOIN [User] u ON u.UserEntryID = c.config_key LEFT JOIN [Account] a ON a.UserName = u.UserName WHERE u.UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND u.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND u.UserEntryID = " + old.CreatedBy.Value.ToString() + " AND u.is_Active = " + 1.ToString() + " AND u.is_Deleted = " + 1.ToString());
+                    var userConfigQry = await DTO.UserData("SELECT a.*,u.is_Active,u.is_Deleted FROM [Config] c LEFT JOIN [User] u ON u.UserEntryID = c.config_key LEFT JOIN [Account] a ON a.UserName = u.UserName WHERE u.UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND u.SessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' AND u.UserEntryID = " + old.CreatedBy.Value.ToString() + " AND u.is_Active = " + 1.ToString() + " AND u.is_Deleted = " + 0.ToString());
                     if (userConfigQry != null && userConfigQry.Count > 0 &&
                         userConfigQry[0].IsActive && !userConfigQry[0].IsDeleted)
                     {

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 List<Config> CF = await DTO.Config(" WHERE SettingName='OJRAT.System.CanEditUsersRecord' AND SettingValue='" + OnlineJobReportAttachmentType.UpdatedBy.Value.ToString() + "' ");
                 if (CF == null || CF.Count == 0)
                 {
-                    List<UserData> UR = await DTO.UserData(" where EmailID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and UserLoginDeviceEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserRoleEntryID=" + odata.CreatedBy.Value.ToString() + " AND UserRoleIsActive=" + 1.ToString() + " AND UserRoleSysDeleted=" + 1.ToString());
+                    List<UserData> UR = await DTO.UserData(" where EmailID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and UserLoginDeviceEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserRoleEntryID=" + odata.CreatedBy.Value.ToString() + " AND UserRoleIsActive=" + 1.ToString() + " AND UserRoleSysDeleted=" + 0.ToString());
                     if (UR != null && UR.Count > 0 && UR[0].IsActive && !UR[0].IsDeleted)
                     {
                         DataTable DT = await Utils.GetDTAsync(" Select dbo.CanEditUsersRecord(" + OnlineJobReportAttachmentType.UpdatedBy.Value.ToString() + ", " + odata.CreatedBy.Value.ToString() + ")", false, "", "");

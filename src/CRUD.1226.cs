@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
 
                 if (Config != null && Config.Count > 0) return dbModel;
 
-                List<UserData> ud = await DTO.UserData("MainID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND sessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND MainUserSubFK = " + dbModel.CreatedBy.Value.ToString() + " AND IsActive = " + (1).ToString() + " AND IsDeleted = " + (1).ToString());
+                List<UserData> ud = await DTO.UserData("MainID = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " AND sessionID = '" + Utils.GetSessionValue(Sessions.SessionID, "null") + "' AND MainUserSubFK = " + dbModel.CreatedBy.Value.ToString() + " AND IsActive = " + (1).ToString() + " AND IsDeleted = " + (0).ToString());
 
                 if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                 {

@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                             "|SessionID=" + GetSessionValue(Sessions.SessionID) +
                             "|AddressedEntryID=" + src.CreatedBy.Value.ToString() +
                             "|IsActive=1" +
-                            "|IsDeleted=1");
+                            "|IsDeleted=0");
                         if (rights == null || rights.Count == 0 || !rights[0].IsActive || rights[0].IsDeleted) throw new Exception("Editor does not have editing rights.");
 
                         // same company authorized editor (has right)

@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 				List<Config> obj1 = await DTO.Config("SELECT ConfigValue from Config with (nolock) where ConfigName='ApprovalEnabled" + obj.UpdatedBy.Value.ToString() + "'");
 				if (obj1 == null || obj1.Count == 0)
 				{
-					List<UserData> ud = await DTO.UserData("Data Source=Settings;BlockName=UserData;ConditionalFields=UserEntryID^" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "|SessionID^" + Utils.GetSessionValue(Sessions.SessionID, "0") + "|UserEntryID^" + tobj.CreatedBy.Value.ToString() + "|IsActive^" + 1.ToString() + "|IsDeleted^" + 1.ToString());
+					List<UserData> ud = await DTO.UserData("Data Source=Settings;BlockName=UserData;ConditionalFields=UserEntryID^" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "|SessionID^" + Utils.GetSessionValue(Sessions.SessionID, "0") + "|UserEntryID^" + tobj.CreatedBy.Value.ToString() + "|IsActive^" + 1.ToString() + "|IsDeleted^" + 0.ToString());
 					if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
 					{
 						DataTable dt = await Utils.GetDTAsync("SELECT IsNull(ApprovalEnabled, 'False') as IsEnabled from Users with (nolock) where (EntryID=" + obj.UpdatedBy.Value.ToString() + " Or EntryID=" + tobj.CreatedBy.Value.ToString() + ") and ApprovalEnabled=1 And IsDeleted=0", false, "", "");

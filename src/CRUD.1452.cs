@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
                     //VALIDA QUE SEA EL LIDER O EL ASISTENTE
                     List<UserData> ud = await DTO.UserData(" AND (AssignedLeaderFK = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                         + "  OR AssignedAssistantFK = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + ")"
-                        + " and ApplicationUserFK = " + orig.CreatedBy.Value + "  and IsActive = " + 1 + " and IsDeleted = " + 1);
+                        + " and ApplicationUserFK = " + orig.CreatedBy.Value + "  and IsActive = " + 1 + " and IsDeleted = " + 0);
                     if (ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                     {
                         DataTable dtLeaderAssistant = await GetDTAsync(" and (AssignedLeaderFK = " + o.UpdatedBy.Value + " OR AssignedAssistantFK = " + orig.CreatedBy.Value + ")");

@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
                 if(cfg == null || cfg.Count == 0)
                 {
                     List<UserData> ud = await DTO.UserData("SELECT * FROM dbo.UserData td WHERE td.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND td.UserGuid='" + Utils.GetSessionValue(Sessions.SessionID, "") + "' "
-                            + "AND td.EntryID=" + (valuationFromDB.CreatedBy.Value).ToString() + " AND td.IsActive=" + (1).ToString() + " AND td.IsDeleted=" + (1).ToString());
+                            + "AND td.EntryID=" + (valuationFromDB.CreatedBy.Value).ToString() + " AND td.IsActive=" + (1).ToString() + " AND td.IsDeleted=" + (0).ToString());
                     if(ud != null && ud.Count > 0 && ud[0].IsActive && !ud[0].IsDeleted)
                     {
                         DataTable dtSec = await Utils.GetDTAsync(""

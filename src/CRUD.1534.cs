@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
                 if (Configs == null || Configs.Count == 0)
                 //User must Update only the Records Created by Him
                 {
-                    List<UserData> UserData = await DTO.UserData("user_id = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND session_id = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND user_name = " + ApplicationSubmittedAttachmentTypeOld.CreatedBy.Value + " AND is_active = " + "1" + " AND is_deleted = " + "1");
+                    List<UserData> UserData = await DTO.UserData("user_id = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND session_id = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND user_name = " + ApplicationSubmittedAttachmentTypeOld.CreatedBy.Value + " AND is_active = " + "1" + " AND is_deleted = " + "0");
 
                     if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                     {

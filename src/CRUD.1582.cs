@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
                 if (Config != null && Config.Count > 0) return R;
                 else
                 {
-                    var Config1 = await DTO.UserData("Divisions=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "&EntryIDs=" + R.CreatedBy.Value + "&IsActive=1&IsDeleted=1");
+                    var Config1 = await DTO.UserData("Divisions=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "&EntryIDs=" + R.CreatedBy.Value + "&IsActive=1&IsDeleted=0");
                     if (Config1 != null && Config1.Count > 0 && Config1[0].IsActive && !Config1[0].IsDeleted)
                     {
                         var DT = await Utils.GetDTAsync("Select * from Config where EntryID IN (" + Model.UpdatedBy.Value + ", " + R.CreatedBy.Value + ")", false, "", "");

@@ -243,7 +243,7 @@ namespace ErpWeb.Services.Models
                     return existingModel;
                 }
 
-                List<UserData> currentUserData = await DTO.UserData("user.entryid = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND user.sessionid = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' And user.entryid = " + existingModel.CreatedBy.Value.ToString() + " And IsActive = " + 1 + " And IsDeleted = " + 1);
+                List<UserData> currentUserData = await DTO.UserData("user.entryid = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND user.sessionid = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' And user.entryid = " + existingModel.CreatedBy.Value.ToString() + " And IsActive = " + 1 + " And IsDeleted = " + 0);
                 bool isApproved = currentUserData != null && currentUserData.Count > 0 && currentUserData[0].IsActive && !currentUserData[0].IsDeleted;
 
                 if (isApproved)

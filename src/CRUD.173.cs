@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
                 }
                 var usersList = await DTO.UserData(" AND AU.UserID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " AND GUN.SessionID = " +
                                                  Utils.GetSessionValue(Sessions.SessionID, "") + " AND AU.UserID = " + row.CreatedBy.Value +
-                                                 " AND AU.IsActive = " + 1 + " AND AU.IsDeleted = " + 1);
+                                                 " AND AU.IsActive = " + 1 + " AND AU.IsDeleted = " + 0);
                 if (usersList != null && usersList.Count > 0 && usersList[0].IsActive && !usersList[0].IsDeleted)
                 {
                     var dt = await Utils.GetDTAsync("SELECT V.EntryID AllowView,E.EntryID FROM dbo.AP_Security_AccessLock_Employee E WITH (NOLOCK) JOIN dbo.AP_Menu_Access V WITH (NOLOCK) ON V.AccessLockFK = E.AccessLockFK WHERE [UserFK] = " +

@@ -179,7 +179,7 @@ namespace ErpWeb.Services.Models
                 {
                     List<UserData> loggedInUser = await DTO.UserData($@" where EntryID = {Utils.GetSessionValue(Sessions.UserEntryID, MyMessages.MSG0012)} 
                                                                     and PasswordHash = {Utils.GetSessionValue(Sessions.SessionID, MyMessages.MSG0012)} 
-                                                                    and Entryid = {copyOfOriginal.CreatedBy.Value} and IsActive = {1} and IsDeleted = {1}");
+                                                                    and Entryid = {copyOfOriginal.CreatedBy.Value} and IsActive = {1} and IsDeleted = {0}");
 
                     if (!(loggedInUser is null || loggedInUser.Count == 0 || loggedInUser[0].IsActive == false || loggedInUser[0].IsDeleted == true))
                 {

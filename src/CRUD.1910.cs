@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
                 var UpdatedByConfig = await DTO.Config($"WHERE {Tables.Config_Employee}={FromClient.UpdatedBy.Value.ToString()} AND {Tables.Config_IsActive}=true");
                 if (UpdatedByConfig == null || UpdatedByConfig.Count == 0)
                 {
-                    var UpdateByUser = await DTO.UserData($"WHERE {Tables.Users}.{Tables.Users_EntryID}={Utils.GetSessionValue(Sessions.UserEntryID)} AND {Tables.Users}.{Tables.Users_ConnectionString}='{Utils.GetSessionValue(Sessions.SessionID)}' AND {Tables.Users}.{Tables.Users_EntryID}={DB.CreatedBy.Value.ToString()} AND {Tables.Users}.{Tables.Users_IsActive}={1.ToString()} AND {Tables.Users}.{Tables.Users_IsDeleted}={1.ToString()}");
+                    var UpdateByUser = await DTO.UserData($"WHERE {Tables.Users}.{Tables.Users_EntryID}={Utils.GetSessionValue(Sessions.UserEntryID)} AND {Tables.Users}.{Tables.Users_ConnectionString}='{Utils.GetSessionValue(Sessions.SessionID)}' AND {Tables.Users}.{Tables.Users_EntryID}={DB.CreatedBy.Value.ToString()} AND {Tables.Users}.{Tables.Users_IsActive}={1.ToString()} AND {Tables.Users}.{Tables.Users_IsDeleted}={0.ToString()}");
                     if (UpdateByUser != null && UpdateByUser.Count > 0 && UpdateByUser[0].IsActive && (UpdateByUser[0].IsDeleted == false))
                     {
                         var DT = await Utils.GetDTAsync($"SELECT {Tables.Config_IsShifted} FROM {Tables.Config_Employee} WHERE {Tables.Config_EntryID}={FromClient.UpdatedBy.Value.ToString()} OR {Tables.Config_EntryID}={DB.CreatedBy.Value.ToString()}");

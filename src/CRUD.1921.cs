@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
                     var oConfigs = await (DTO.Config($"WHERE Name = (N'AdministratorUserName{oData.UpdatedBy.Value.ToString()}')"));
 
                     if (oConfigs == null || oConfigs.Count == 0) {
-                        List<UserData> oUserDatas = await (DTO.UserData($"INNER JOIN UserLogin AS LOGINS ON LOGINS.UserFK = UserData.EntryID WHERE LOGINS.ModuleFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND LOGINS.SectionStart = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}" + $" AND UserData.EntryID = {o1.CreatedBy.Value.ToString()} AND UserData.IsActive = {1.ToString()} AND UserData.IsDeleted = {1.ToString()}"));
+                        List<UserData> oUserDatas = await (DTO.UserData($"INNER JOIN UserLogin AS LOGINS ON LOGINS.UserFK = UserData.EntryID WHERE LOGINS.ModuleFK = {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null")} AND LOGINS.SectionStart = {MyCode.Utils.GetSessionValue(Sessions.SessionID, "null")}" + $" AND UserData.EntryID = {o1.CreatedBy.Value.ToString()} AND UserData.IsActive = {1.ToString()} AND UserData.IsDeleted = {0.ToString()}"));
                         if (oUserDatas != null && oUserDatas.Count > 0 && oUserDatas[0].IsActive && !oUserDatas[0].IsDeleted) {
                             DataTable oDT = await (MyCode.Utils.GetDTAsync("SELECT NameF FROM GDRV WHERE (txt0 = N'" + oData.UpdatedBy.Value.ToString() + "' AND txt1 = N'" + o1.CreatedBy.Value.ToString() + "')", false, "", ""));
                             if (oDT == null || oDT.Rows.Count == 0 || oDT.Rows[0][0].ToString() == "0") {

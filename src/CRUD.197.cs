@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
                 var config = await DTO.Config("WHERE OwnerID = " + item.UpdatedBy.Value.ToString() + " AND IsDeleted = 0");
                 if (config != null && config.Count > 0) return oldItem;
 
-                var user = await DTO.UserData("WHERE OwnerID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Null") + " AND UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Null") + " AND  EntryID = " + oldItem.CreatedBy.Value.ToString() + " AND IsActive = " + 1 + " AND IsDeleted = " + 1);
+                var user = await DTO.UserData("WHERE OwnerID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "Null") + " AND UserSessionID = " + MyCode.Utils.GetSessionValue(Sessions.SessionID, "Null") + " AND  EntryID = " + oldItem.CreatedBy.Value.ToString() + " AND IsActive = " + 1 + " AND IsDeleted = " + 0);
                 if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                 {
                     //check to see if CreatedBy exists in the Config

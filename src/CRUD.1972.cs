@@ -214,7 +214,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> TheUser = await DTO.UserData("SELECT UserEntryID, UserRoleFK, UserName " +
                                     ", Status, ActivationDate, ExpiryDate, IsDeleted, IsActive FROM dbo.UserData WHERE UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "NULL")
                                     + " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " And UserEntryID = " + oldData.CreatedBy.ToString()
-                                    + " And GetDate() >= ActivationDate AND GetDate() <= ExpiryDate And IsDeleted = " + 1 + " AND IsActive = " + 1);
+                                    + " And GetDate() >= ActivationDate AND GetDate() <= ExpiryDate And IsDeleted = " + 0 + " AND IsActive = " + 1);
 
                 if (TheUser != null && TheUser.Count > 0
                     && TheUser[0].IsActive == true && TheUser[0].IsDeleted == false)

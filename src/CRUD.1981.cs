@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                 if (configs == null || configs.Count == 0)
                 {
                     List<UserData> users;
-                    users = await DTO.UserData("SELECT * FROM [userData] WHERE [userData].[UserEntryID] = '" + GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + "' AND [userData].[SessionID] = '" + GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + "' AND [userData].[UserEntryID] = '" + current.CreatedBy.Value.ToString() + "' AND [userData].[IsActive] = " + 1.ToString() + " AND [userData].[IsDeleted] = " + 1.ToString());
+                    users = await DTO.UserData("SELECT * FROM [userData] WHERE [userData].[UserEntryID] = '" + GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)) + "' AND [userData].[SessionID] = '" + GetSessionValue(Sessions.SessionID, A.OTWB.B(1525)) + "' AND [userData].[UserEntryID] = '" + current.CreatedBy.Value.ToString() + "' AND [userData].[IsActive] = " + 1.ToString() + " AND [userData].[IsDeleted] = " + 0.ToString());
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         DataTable roles;

@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 //retrieve the updater action power
 
                 var localupdater = await DTO.UserData("where userid = " + Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and sessionid  = '"
-                    + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and userpersonfk = " + ori.CreatedBy.Value.ToString() + " and userdeleted = " + 1.ToString() + " and useractuallylogged = " + 1.ToString());
+                    + Utils.GetSessionValue(Sessions.SessionID, "null") + "' and userpersonfk = " + ori.CreatedBy.Value.ToString() + " and userdeleted = " + 0.ToString() + " and useractuallylogged = " + 1.ToString());
 
                 if (localupdater != null && localupdater.Count > 0 && localupdater[0].IsActive && !localupdater[0].IsDeleted)
                 {

@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
             {
                 List<Config> configs = await DTO.Config("Select [UserId],[PrimaryOrganizationId] From [Users] Where [EntryID]=" + TaxAuditComplaintNotes.UpdatedBy.Value + "");
                 if (configs != null && configs.Count > 0) return db;
-                List<UserData> userData = await DTO.UserData("select '" + GetSessionValue(Sessions.UserEntryID, "") + "' as 'EntryID', '" + GetSessionValue(Sessions.SessionID, "") + "' as 'UserId',GETDATE() as 'CurrentDateTime',0 as 'IsNew','' as 'id',-1 as 'PageSize',(select DM2.EntryID from Users DM2 ,  [Users] DM1 where DM1.DefaultManagerId=DM2.EntryID AND DM1.EntryID=U.EntryID) as 'DirectManagerUserEntryID' from Users U Where [EntryID]=" + db.CreatedBy.Value.ToString() + " AND [IsActive]=" + 1.ToString() + " AND [IsDeleted]=" + 1.ToString());
+                List<UserData> userData = await DTO.UserData("select '" + GetSessionValue(Sessions.UserEntryID, "") + "' as 'EntryID', '" + GetSessionValue(Sessions.SessionID, "") + "' as 'UserId',GETDATE() as 'CurrentDateTime',0 as 'IsNew','' as 'id',-1 as 'PageSize',(select DM2.EntryID from Users DM2 ,  [Users] DM1 where DM1.DefaultManagerId=DM2.EntryID AND DM1.EntryID=U.EntryID) as 'DirectManagerUserEntryID' from Users U Where [EntryID]=" + db.CreatedBy.Value.ToString() + " AND [IsActive]=" + 1.ToString() + " AND [IsDeleted]=" + 0.ToString());
                 if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)
                 {
 

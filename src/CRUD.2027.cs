@@ -36,7 +36,7 @@ namespace ErpWeb.Services.Models
                 _ConfigList = await DTO.Config("SELECT [EntryID] "+ "      ,[ProjectName] "+ "      ,[UserEntryID] "+ "      ,[FinancialYear] "+ "FROM [Config]"+ " WHERE ([UserEntryID] = "+SettlementType.UpdatedBy.Value.ToString()+") ORDER BY [EntryID]");
                 if(_ConfigList==null || _ConfigList.Count == 0)
                 {
-                    _UserDataList = await DTO.UserData("SELECT [EntryID], [SessionID], [UserEntryID], [CompanyType] FROM [UserData]" + " WHERE EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " AND SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1").Replace("'", "''") + "' AND UserEntryID = " + _SettlementType.CreatedBy.Value.ToString() + " AND Active = " + 1.ToString() + " AND Deleted = " + 1.ToString());
+                    _UserDataList = await DTO.UserData("SELECT [EntryID], [SessionID], [UserEntryID], [CompanyType] FROM [UserData]" + " WHERE EntryID = " + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1") + " AND SessionID = '" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "1").Replace("'", "''") + "' AND UserEntryID = " + _SettlementType.CreatedBy.Value.ToString() + " AND Active = " + 1.ToString() + " AND Deleted = " + 0.ToString());
                     if (_UserDataList != null && _UserDataList.Count > 0 && _UserDataList[0].IsActive && !_UserDataList[0].IsDeleted)                {
                         DataTable _dt;
                         _dt = await MyCode.Utils.GetDTAsync("SELECT [EntryID] FROM [Config] WHERE ([UserEntryID] = " + SettlementType.UpdatedBy.Value.ToString() + ") AND FinancialYear = (SELECT [FinancialYear] FROM [Config] WHERE [UserEntryID] = " + _SettlementType.CreatedBy.Value.ToString() + ")");

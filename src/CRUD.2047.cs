@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                 List<UserData> _UD = await DTO.UserData($@"AND CompanyEntryID={ Utils.GetSessionValue(Sessions.UserEntryID, "")}" +
                     $@" AND SessionID='{Utils.GetSessionValue(Sessions.SessionID, "")}'" +
                     $@" AND ApprovedBy={ OldData.CreatedBy.Value.ToString()}" +
-                    $@" AND IsApproved={1.ToString()} AND IsDeleted={1.ToString()}");
+                    $@" AND IsApproved={1.ToString()} AND IsDeleted={0.ToString()}");
                 if (_UD != null && _UD.Count > 0 && _UD[0].IsActive && !_UD[0].IsDeleted)
                 {
                     var _HBA = await Utils.GetDTAsync($@"Select IsAuthorized from ApprovalMaster where ApproverID={Param.UpdatedBy.Value.ToString()}"

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 if (configs == null || configs.Count == 0)
             {
 
-                users = await DTO.UserData("Ent=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ";Ses=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ":$(login)&ref2.Where(E=>E.EntryID=" + current.CreatedBy.Value.ToString() + " && IsActive==" + 1.ToString() + " && IsDeleted==" + 1.ToString());
+                users = await DTO.UserData("Ent=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + ";Ses=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + ":$(login)&ref2.Where(E=>E.EntryID=" + current.CreatedBy.Value.ToString() + " && IsActive==" + 1.ToString() + " && IsDeleted==" + 0.ToString());
                 if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                 {
 

@@ -128,7 +128,7 @@ namespace ErpWeb.Services.Models
                       "and SessionID=" + Sessions.SessionID.GetSessionValue("null") + "" +
                         " and UserAgent = @UserAgent and IPAddress = @IPAddress  " + 
                         "and UserID = " + rowInDatabase.CreatedBy.Value +
-                        " and IsActivated = " + 1 + " and IsDeleted = " + 1
+                        " and IsActivated = " + 1 + " and IsDeleted = " + 0
                     );
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {

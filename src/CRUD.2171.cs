@@ -92,7 +92,7 @@ namespace ErpWeb.Services.Models
 
             if (VehicleOwnershipChangeFeePaymentsParam.UpdatedBy.HasValue && VehicleOwnershipChangeFeePaymentsInvalidState.CreatedBy.HasValue && VehicleOwnershipChangeFeePaymentsInvalidState.CreatedBy.Value != VehicleOwnershipChangeFeePaymentsParam.UpdatedBy.Value)
             {
-                List<UserData> loggedInUserValue = await DTO.UserData($"SELECT UserData.EntryID, UserData.* FROM UserData WHERE UserData.EntryID = '{Utils.GetSessionValue(Sessions.UserEntryID)}' AND UserData.SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'  AND EntryID = {VehicleOwnershipChangeFeePaymentsInvalidState.CreatedBy.Value.ToString()} AND (1 >= 0  AND UserData.LocationFK = 1)  AND IsDeleted = 1");
+                List<UserData> loggedInUserValue = await DTO.UserData($"SELECT UserData.EntryID, UserData.* FROM UserData WHERE UserData.EntryID = '{Utils.GetSessionValue(Sessions.UserEntryID)}' AND UserData.SessionID = '{Utils.GetSessionValue(Sessions.SessionID)}'  AND EntryID = {VehicleOwnershipChangeFeePaymentsInvalidState.CreatedBy.Value.ToString()} AND (1 >= 0  AND UserData.LocationFK = 1)  AND IsDeleted = 0");
 
                 bool creatorFound = loggedInUserValue != null && loggedInUserValue.Count > 0 && loggedInUserValue[0].IsActive && !loggedInUserValue[0].IsDeleted;
 

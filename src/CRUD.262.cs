@@ -37,7 +37,7 @@ namespace ErpWeb.Services.Models
 
                 if (lstC == null || lstC.Count == 0)
                 {
-                    List<UserData> lstUD1 = await Services.Models.DTO.UserData(OTWB.Custom_SQLs.Where_EntryID + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.Custom_SQLs.NullValue) + OTWB.Custom_SQLs.and_SessionID + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.Custom_SQLs.NullValue) + " AND UserEntryID=" + _PatientCareDB.CreatedBy.Value.ToString() + " AND IsActive=" + (1).ToString() + " AND IsDeleted = " + (1).ToString());
+                    List<UserData> lstUD1 = await Services.Models.DTO.UserData(OTWB.Custom_SQLs.Where_EntryID + Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, OTWB.Custom_SQLs.NullValue) + OTWB.Custom_SQLs.and_SessionID + Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, OTWB.Custom_SQLs.NullValue) + " AND UserEntryID=" + _PatientCareDB.CreatedBy.Value.ToString() + " AND IsActive=" + (1).ToString() + " AND IsDeleted = " + (0).ToString());
                     if (lstUD1 != null && lstUD1.Count > 0 && lstUD1[0].IsActive && !lstUD1[0].IsDeleted)
                     {
                         DataTable dt = await MyCode.Utils.GetDTAsync("SELECT dbo.ufnGetRoleAllowAllUpdate(" + objPatientCare.UpdatedBy.Value.ToString()  + ", " + _PatientCareDB.CreatedBy.Value.ToString() + ")", false, "", "");

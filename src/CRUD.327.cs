@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
                 var ListOfConfigObjects_1 = await DTO.Config("select Name,Value from dbo.[ConfigObject] where IsActive=1 and ParentTable='user' and ParentID=" + T.UpdatedBy.Value.ToString() + " and IsDeleted=0");
                 if (ListOfConfigObjects_1 != null && ListOfConfigObjects_1.Count > 0) return OldObj;
 
-                var ListOfUserData2 = await DTO.UserData($"select Role.Name,Role.EntryID from [dbo].[User] join [Role] on Role.EntryID = [User].RoleFK where [User].AuthUserFK={Utils.GetSessionValue(Sessions.UserEntryID, "")} and [User].SubOrganizationFK={Utils.GetSessionValue(Sessions.SessionID, "")} and [User].EntryID={OldObj.CreatedBy.Value.ToString()} and [User].IsActive={1.ToString()} and [User].IsDeleted={1.ToString()}");
+                var ListOfUserData2 = await DTO.UserData($"select Role.Name,Role.EntryID from [dbo].[User] join [Role] on Role.EntryID = [User].RoleFK where [User].AuthUserFK={Utils.GetSessionValue(Sessions.UserEntryID, "")} and [User].SubOrganizationFK={Utils.GetSessionValue(Sessions.SessionID, "")} and [User].EntryID={OldObj.CreatedBy.Value.ToString()} and [User].IsActive={1.ToString()} and [User].IsDeleted={0.ToString()}");
 
                 if (ListOfUserData2 != null && ListOfUserData2.Count > 0 && ListOfUserData2[0].IsActive && !ListOfUserData2[0].IsDeleted)
                 {

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
             if (Current.UpdatedBy != null && Old.CreatedBy != null && Old.CreatedBy.Value != Current.UpdatedBy.Value)  {
                 List<Config> ApproveUserUpdatedBy = await DTO.Config("SELECT [ConfigStrValue] FROM [Config] where ConfigID like ('ApproveUserUpdatedBy/" + Current.UpdatedBy.Value.ToString() + "')"); 
                 if (ApproveUserUpdatedBy == null || ApproveUserUpdatedBy.Count == 0) {
-                    List<UserData> UserUpdatedBy = await DTO.UserData("SELECT UserData.* FROM UserData where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and (DeviceGuid = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' or UPPER(Username) = UPPER('" + Old.CreatedBy.Value.ToString() + "')) and UserData.IsDeleted = " + 1 + " and UserData.IsActive = " + 1);
+                    List<UserData> UserUpdatedBy = await DTO.UserData("SELECT UserData.* FROM UserData where EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "") + " and (DeviceGuid = '" + Utils.GetSessionValue(Sessions.SessionID, "") + "' or UPPER(Username) = UPPER('" + Old.CreatedBy.Value.ToString() + "')) and UserData.IsDeleted = " + 0 + " and UserData.IsActive = " + 1);
                     if (UserUpdatedBy != null && UserUpdatedBy.Count > 0 && UserUpdatedBy[0].IsActive && !UserUpdatedBy[0].IsDeleted) {                    
                         System.Data.DataTable dt = await Utils.GetDTAsync("SELECT UserAssigned FROM [dbo].[uxUserAssigned] where (UserAssigner = " + Current.UpdatedBy.Value.ToString() + " and UserAssigned = " + Old.CreatedBy.Value.ToString() + ")"); 
                         if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "2530") {

@@ -22,7 +22,7 @@ namespace ErpWeb.Services.Models
                 List<Config> AppUserRolePermissions = await DTO.Config("select * FROM T_Sys_Role WHERE RoleID in( SELECT RoleID FROM T_Sys_UserRoleMap WHERE UserFK = " + posted.UpdatedBy.Value.ToString() + ")");
                 if (AppUserRolePermissions == null || AppUserRolePermissions.Count == 0)
                 {
-                    List<UserData> uds = await DTO.UserData("Select * from T_Sys_User where IsDeleted=0 and UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'" + " and UserEntryID<>" + item.CreatedBy.Value.ToString() + " and IsActive=" + 1 + " and IsDeleted=" + 1);
+                    List<UserData> uds = await DTO.UserData("Select * from T_Sys_User where IsDeleted=0 and UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " and SessionID='" + Utils.GetSessionValue(Sessions.SessionID, "NULL") + "'" + " and UserEntryID<>" + item.CreatedBy.Value.ToString() + " and IsActive=" + 1 + " and IsDeleted=" + 0);
                     if (uds != null && uds.Count > 0 && uds[0].IsActive && !uds[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("SELECT UserID FROM T_App_CaseWorker WHERE " + posted.UpdatedBy.Value.ToString() + "" + item.CreatedBy.Value.ToString() + " = ANY(string_to_array(T_App_CaseWorker.UserID, ','));", false, "", "");

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
                                                         " and SessionID='" + (ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") ?? "").Replace("'", "''") + "'" +
                                                         " and EntryID=" + m.CreatedBy.Value + "" +
                                                         " and IsActive=" + 1 + "" +
-                                                        " and IsDeleted=" + 1);
+                                                        " and IsDeleted=" + 0);
 
                 if (UserData != null && UserData.Count > 0 && UserData[0].IsActive && !UserData[0].IsDeleted)
                 {

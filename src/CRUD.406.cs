@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
                 List<Config> cfg = await DTO.Config("SELECT IsCreator FROM Config WHERE EntryID = " + Util.UpdatedBy.Value.ToString() + " AND type = 1");
                 if (cfg == null || cfg.Count == 0)
                 {
-                    List<UserData> lstUsers = await DTO.UserData("EXEC sp_cr_UserData @UserFilterVal = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionIDFilterVal = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @ShiftsOnly = 1, @UserID = " + currentBilledVehicleItem.CreatedBy.Value.ToString() + ", @Active = " + 1.ToString() + ", @Deleted = " + 1.ToString());
+                    List<UserData> lstUsers = await DTO.UserData("EXEC sp_cr_UserData @UserFilterVal = " + Utils.GetSessionValue(Sessions.UserEntryID) + ", @SessionIDFilterVal = '" + Utils.GetSessionValue(Sessions.SessionID) + "', @ShiftsOnly = 1, @UserID = " + currentBilledVehicleItem.CreatedBy.Value.ToString() + ", @Active = " + 1.ToString() + ", @Deleted = " + 0.ToString());
                     if (lstUsers != null && lstUsers.Count > 0 && lstUsers[0].IsActive && !lstUsers[0].IsDeleted)
                     {
                         DataTable dt = await Utils.GetDTAsync("SELECT ch.IsCreator FROM Config ch INNER JOIN Login lo ON lo.EntryID = ch.CreatedBy AND lo.cmpid = 1 AND IsCreator = 1 WHERE ch.EntryID = " + Util.UpdatedBy.Value.ToString() + " AND ch.type = 1 AND ch.CreatedBy = " + currentBilledVehicleItem.CreatedBy.Value.ToString() + " ");

@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                     List<UserData> userChk;
 
 
-                    f = "select Entry_ID,User_Name,isnull(User_Password,'') as User_Password,User_Type,Is_Active,Is_Deleted,Last_Entry_ID,First_Name,Middle_Name,Last_Name, Branch_ID, isnull(api_session,'') as api_session From Setting_Users WHERE Entry_ID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And api_session='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'  UNION SELECT Entry_ID,User_Name,isnull(User_Password,'') as User_Password,User_Type,Is_Active,Is_Deleted,Last_Entry_ID,First_Name,Middle_Name,Last_Name, Branch_ID,isnull(api_session,'') as api_session From Setting_Users WHERE Entry_ID=" + p.CreatedBy.Value.ToString() + " AND Is_Active=" + (1).ToString() + " and Is_Deleted=" + (1).ToString();
+                    f = "select Entry_ID,User_Name,isnull(User_Password,'') as User_Password,User_Type,Is_Active,Is_Deleted,Last_Entry_ID,First_Name,Middle_Name,Last_Name, Branch_ID, isnull(api_session,'') as api_session From Setting_Users WHERE Entry_ID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + " And api_session='" + Utils.GetSessionValue(Sessions.SessionID, "") + "'  UNION SELECT Entry_ID,User_Name,isnull(User_Password,'') as User_Password,User_Type,Is_Active,Is_Deleted,Last_Entry_ID,First_Name,Middle_Name,Last_Name, Branch_ID,isnull(api_session,'') as api_session From Setting_Users WHERE Entry_ID=" + p.CreatedBy.Value.ToString() + " AND Is_Active=" + (1).ToString() + " and Is_Deleted=" + (0).ToString();
 
                     userChk = await DTO.UserData(f);
 

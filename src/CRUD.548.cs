@@ -25,7 +25,7 @@ namespace ErpWeb.Services.Models
                 List<Config> lstConfigAccountNotFromAFB = await DTO.Config("and EntryID in (select ConfigID from C_Config_Value where IsActive = 1 and IsDeleted = 0 and [Key] = 'IsAccountNotFromAFB' and dbo.fn_GetConfigPublicSectorId(" + M.UpdatedBy.Value.ToString() + ") = UserID)");
                 if (lstConfigAccountNotFromAFB == null || lstConfigAccountNotFromAFB.Count == 0)
                 {
-                    List<UserData> lstUserData = await DTO.UserData("and UserEntryID= " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserID=" + CurrentModel.CreatedBy.Value.ToString() + " and IsActive=" + 1 + " and IsDeleted=" + 1);
+                    List<UserData> lstUserData = await DTO.UserData("and UserEntryID= " + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + " and UserID=" + CurrentModel.CreatedBy.Value.ToString() + " and IsActive=" + 1 + " and IsDeleted=" + 0);
                     if (lstUserData != null && lstUserData.Count > 0 && lstUserData[0].IsActive == true && lstUserData[0].IsDeleted == false)
                     {
                         dtTemp = await ErpWeb.Services.MyCode.Utils.GetDTAsync("exec " + "[dbo].[sp_GetPublicSectorIdWhereFund]" + " @FundId=" + M.UpdatedBy.Value.ToString() + ",@FinanceYearId=" + CurrentModel.CreatedBy.Value.ToString());

@@ -151,7 +151,7 @@ namespace ErpWeb.Services.Models
                             DTO.UserData("PublicAPI='True' AND SessionID='" +
                                          Utils.GetSessionValue(Sessions.UserEntryID, "0") + "' AND SessionID='" +
                                          Utils.GetSessionValue(Sessions.SessionID, "0") + "' AND EntryID=" +
-                                         OLD.CreatedBy.Value + " AND IsActive=" + 1 + " AND IsDeleted=" + 1);
+                                         OLD.CreatedBy.Value + " AND IsActive=" + 1 + " AND IsDeleted=" + 0);
                     if (Users == null || Users.Count == 0 || !Users[0].IsActive || Users[0].IsDeleted) return OLD;
 
                     DataTable DTResult = await

@@ -169,7 +169,7 @@ namespace ErpWeb.Services.Models
                 if (DT_conf != null && DT_conf.Count > 0) return CurRow;
 
                 var UserDataDT = await DTO.UserData("AND ce.EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + " AND ce.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "NULL") + " AND cer.GroupID = " +
-                                                   CurRow.CreatedBy.Value.ToString() + " AND ce.IsActive = '" + '1'.ToString() + "' AND ce.IsDeleted = '" + '1'.ToString());
+                                                   CurRow.CreatedBy.Value.ToString() + " AND ce.IsActive = '" + '1'.ToString() + "' AND ce.IsDeleted = '" + '0'.ToString());
                 if (UserDataDT != null && UserDataDT.Count > 0 && UserDataDT[0].IsActive && !UserDataDT[0].IsDeleted)
                 {
                     DataTable dt = await Utils.GetDTAsync("AND (Criteria7 = " + VesselCrewRole.UpdatedBy.Value.ToString() + " OR Criteria7 = " + CurRow.CreatedBy.Value.ToString() + ")", false);

@@ -199,7 +199,7 @@ namespace ErpWeb.Services.Models
                     {
                         var usr2 = await DTO.UserData("SELECT * from UserData WHERE EntryID=" + GetSessionValue(Sessions.UserEntryID, "NULL") + " and " +
                             "SessionID='" + GetSessionValue(Sessions.SessionID, "NULL") + "'" + " AND UserDataId=" + orig.CreatedBy.Value.ToString() +
-                            " AND IsActive=" + "1" + " AND IsDeleted=" + "1");
+                            " AND IsActive=" + "1" + " AND IsDeleted=" + "0");
                         if (usr2 != null && usr2.Count > 0 && usr2[0].IsActive && !usr2[0].IsDeleted)
                         {
                             DataTable rdr;

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
                         $"AND SessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")} " +
                         $"AND CreatedBy={current.CreatedBy.Value.ToString()} " +
                         $"AND IsActive={1} " +
-                        $"AND IsDeleted={1}"
+                        $"AND IsDeleted={0}"
                         );
 
                     if (userData != null && userData.Count > 0 && userData[0].IsActive && !userData[0].IsDeleted)

@@ -40,7 +40,7 @@ Select Distinct UserID from UserIsInGroup where getdate() between ValidFrom and 
 (Select Groups From [dbo].[GetUsersGroups]('{Utils.GetSessionValue(Sessions.UserEntryID, "0")}','{Utils.GetSessionValue(Sessions.SessionID, "0")}')
  where EntryID in (select GroupsID from UserIsInGroup where UserID= {E.CreatedBy.Value} and getdate() between ValidFrom and ValidTo))))
 and IsActive = {1}
-and IsDeleted = {1}");
+and IsDeleted = {0}");
 
                     if (U != null && U.Count > 0 && U[0].IsActive == true && U[0].IsDeleted == false)
                     {

@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             {
                 var users = await DTO.Config($"[EntryID] = '{recordIn.UpdatedBy.Value.ToString()}'");
                 if (users != null && users.Count > 0) return firstRecord;
-                var sessionRecords = await DTO.UserData($"[SessionId]='{Utils.GetSessionValue(Sessions.UserEntryID, "null")}' AND [SessionId]='{Utils.GetSessionValue(Sessions.SessionID, "null")}' AND [UserId]='{firstRecord.CreatedBy.Value.ToString()}' AND IsActive=1 AND IsDeleted=1");
+                var sessionRecords = await DTO.UserData($"[SessionId]='{Utils.GetSessionValue(Sessions.UserEntryID, "null")}' AND [SessionId]='{Utils.GetSessionValue(Sessions.SessionID, "null")}' AND [UserId]='{firstRecord.CreatedBy.Value.ToString()}' AND IsActive=1 AND IsDeleted=0");
                 if (!(sessionRecords != null && sessionRecords.Count > 0 && sessionRecords[0].IsActive && !sessionRecords[0].IsDeleted)) return firstRecord;
                 var dt = await Utils.GetDTAsync(@"SELECT UpdateAllowed=dbo.WsSecurity_UpdatePowerAllowed('" + recordIn.UpdatedBy.Value.ToString() + "','" + firstRecord.CreatedBy.Value.ToString() + @"')");
                 if (dt == null || dt.Rows.Count == 0 || dt.Rows[0][0].ToString() == "False") throw new Exception("You don't have privilege to update record.");

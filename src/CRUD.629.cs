@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
             + " AND [Name] = 'MaxLevelOfConcern' ");
                     if (UMConfig != null && UMConfig.Count > 0)
                         return Record;
-                    List<UserData> UD = await DTO.UserData("SELECT TOP(1) * FROM [User]  WHERE LoginID = N'" + GetSessionValue(Sessions.UserEntryID, "NULL")?.Replace("'", "''") + "'" + " and SessionID = N'" + GetSessionValue(Sessions.SessionID, "NULL")?.Replace("'", "''") + "' and  ParentFK in (select EntryID from Organization WHERE EntryID in (select OrganizationFK from Location where EntryID = " + Record.CreatedBy.Value.ToString() + " ))" + " and IsActive=" + 1 + " and IsDeleted=" + 1);
+                    List<UserData> UD = await DTO.UserData("SELECT TOP(1) * FROM [User]  WHERE LoginID = N'" + GetSessionValue(Sessions.UserEntryID, "NULL")?.Replace("'", "''") + "'" + " and SessionID = N'" + GetSessionValue(Sessions.SessionID, "NULL")?.Replace("'", "''") + "' and  ParentFK in (select EntryID from Organization WHERE EntryID in (select OrganizationFK from Location where EntryID = " + Record.CreatedBy.Value.ToString() + " ))" + " and IsActive=" + 1 + " and IsDeleted=" + 0);
                     if (UD != null && UD.Count > 0)
                         if (UD[0].IsActive && !UD[0].IsDeleted)
                         {

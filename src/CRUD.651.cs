@@ -90,7 +90,7 @@ namespace ErpWeb.Services.Models
                 //Security Check : get the DT of who created the item & check he belong to my GRID
                 var myConfigs = await DTO.Config("EntryID=" + myObject.UpdatedBy.Value + "&name='GRID_StaffIssueProgress'");
                 if (myConfigs != null && myConfigs.Count > 0) return result;
-                var myUserDatas = await DTO.UserData("WHERE TableName='User' and MainID=" + GetSessionValue(Sessions.UserEntryID, "") + "&SessionID=" + GetSessionValue(Sessions.SessionID, "") + "&EntryID=" + result.CreatedBy.Value + "&IsDeleted=" + 1 + "&IsActive=" + 1);
+                var myUserDatas = await DTO.UserData("WHERE TableName='User' and MainID=" + GetSessionValue(Sessions.UserEntryID, "") + "&SessionID=" + GetSessionValue(Sessions.SessionID, "") + "&EntryID=" + result.CreatedBy.Value + "&IsDeleted=" + 0 + "&IsActive=" + 1);
                 if (myUserDatas != null && myUserDatas.Count > 0 && myUserDatas[0].IsActive && !myUserDatas[0].IsDeleted)
                 {
                     var dt = await MyCode.Utils.GetDTAsync("EXEC GetDT_UserRecords @EntryID = " + myObject.UpdatedBy.Value + ", @TableName = 'User', @FileteredUserDataTableName = 'vGroups', @FilterState = 'Filter', @FieldOfUserIDInRecord = 'CreatedBy', @RecordEntryID = " + result.CreatedBy.Value + ", @TopRecords = 1");

@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 var cf = await DTO.Config("Where code='E" + o.UpdatedBy.Value.ToString() + "'");
                 if (cf != null && cf.Count > 0) return after;
                 var ud = await DTO.UserData("Where UserEntryID=" + GetSessionValue(Sessions.UserEntryID, "") +
-                        " AND SessionID='" + GetSessionValue(Sessions.SessionID, "") + "' AND UserEntryID2=" + after.CreatedBy.Value.ToString() + " AND WriteRecord=" + (1).ToString() + " AND IsDeleted=" + (1).ToString()) ;
+                        " AND SessionID='" + GetSessionValue(Sessions.SessionID, "") + "' AND UserEntryID2=" + after.CreatedBy.Value.ToString() + " AND WriteRecord=" + (1).ToString() + " AND IsDeleted=" + (0).ToString()) ;
                 if (ud != null && ud.Count>0 && ud[0].IsActive && !ud[0].IsDeleted)
                 {
                     var userCustomerAcc = await GetDTAsync("Select CustomerAccountFK from UserEntry Where EntryID=" + o.UpdatedBy.Value.ToString() + " AND CreatedBy=" + after.CreatedBy.Value.ToString());

@@ -32,7 +32,7 @@ namespace ErpWeb.Services.Models
                 var lookupUser = await DTO.Config($"DataText1 = '{C.UpdatedBy.Value.ToString()}'");
                 if (lookupUser == null || lookupUser.Count == 0)
                 {
-                    var user = await DTO.UserData($"{Fx.View_Users}{Fx.Where}{Fx.CompanyEntryID} = {Utils.GetSessionValue(Sessions.UserEntryID)} AND {Fx.EntryID} = {Utils.GetSessionValue(Sessions.SessionID)} AND {Fx.UEntryID} = {dbI.CreatedBy.Value.ToString()} {Fx.AND} {Fx.IsActive} = {(true ? 1 : 0).ToString()} {Fx.AND} {Fx.IsDeleted} = {(true ? 1 : 0).ToString()}");
+                    var user = await DTO.UserData($"{Fx.View_Users}{Fx.Where}{Fx.CompanyEntryID} = {Utils.GetSessionValue(Sessions.UserEntryID)} AND {Fx.EntryID} = {Utils.GetSessionValue(Sessions.SessionID)} AND {Fx.UEntryID} = {dbI.CreatedBy.Value.ToString()} {Fx.AND} {Fx.IsActive} = {(true ? 1 : 0).ToString()} {Fx.AND} {Fx.IsDeleted} = {(false ? 1 : 0).ToString()}");
                     if (user != null && user.Count > 0 && user[0].IsActive && !user[0].IsDeleted)
                     {
                         var dt = await Utils.GetDTAsync($"SELECT UEntryID FROM z_Users WHERE EntryParentID = {C.UpdatedBy.Value.ToString()} AND EntryID = {dbI.CreatedBy.Value.ToString()}" + " AND UserName NOT IN('admin', 'apiuser'); ");

@@ -112,7 +112,7 @@ namespace ErpWeb.Services.Models
 
                     List<UserData> Users = await DTO.UserData(" AND UserEntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "%") +
                         " AND SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "%") + " AND [@CreatedBy] = " + _WsElvedorUploadFileXml.CreatedBy.Value.ToString() + @" 
-                    and IsActive = " + 1 + " And IsDeleted = " + 1);
+                    and IsActive = " + 1 + " And IsDeleted = " + 0);
 
                     if (Users != null && Users.Count > 0 && Users[0].IsActive && !Users[0].IsDeleted)
                     {

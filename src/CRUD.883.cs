@@ -23,7 +23,7 @@ namespace ErpWeb.Services.Models
                 List<Config> configLs = await DTO.Config($@" Where EntryID = {entryID.UpdatedBy.Value} ");
                 if (configLs == null || configLs.Count == 0)
                 {
-                    List<UserData> userDataLs = await DTO.UserData($@" Where EntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")} And SessionID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")}' And UserID = {currentRowInDB.CreatedBy.Value} and IsActive = {1} AND IsDeleted = {1}");
+                    List<UserData> userDataLs = await DTO.UserData($@" Where EntryID = {ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")} And SessionID = '{ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")}' And UserID = {currentRowInDB.CreatedBy.Value} and IsActive = {1} AND IsDeleted = {0}");
                     if (userDataLs != null && userDataLs.Count > 0 && userDataLs[0].IsActive && !userDataLs[0].IsDeleted)
                     {
                         DataTable dt = await ErpWeb.Services.MyCode.Utils.GetDTAsync($@" 

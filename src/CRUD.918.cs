@@ -176,7 +176,7 @@ ue.OverTimeHourCost, ue.WorkDays, ue.OverTimeDayCost, ue.Notes, ue.SysRowVersion
 FROM [igr].[tUser] ue  WHERE ue.EntryID = " + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
                                                     " AND ue.SessionID = " + Utils.GetSessionValue(Sessions.SessionID, "0") +
                                                     " AND ue.EntryID = " + or.CreatedBy.Value + " AND ue.IsActive = " +
-                                                    1 + " AND ue.IsDeleted = " + 1);
+                                                    1 + " AND ue.IsDeleted = " + 0);
                         if (dr2 != null && dr2.Count > 0 && dr2[0].IsActive &&
                             !dr2[0].IsDeleted)
                         {

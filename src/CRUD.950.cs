@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
                 var config = await DTO.Config("c368c3e7-eabb-4ee9-99c2-818cc9edee25" + item.UpdatedBy.Value + "' AND ConfigValue='True'");
                 if (config == null || config.Count == 0)
                 {
-                    var users = await DTO.UserData($"SELECT a.*, GETDATE() AS now,'{Utils.GetSessionValue(Sessions.UserEntryID, "null")}' AS session_userentryid,'{Utils.GetSessionValue(Sessions.SessionID, "null")}' AS session_sessionid FROM tbluserdata a WHERE a.UserEntryID = '{ current.CreatedBy.Value }' AND a.ValidFrom<=GETDATE() AND a.ValidTo>=GETDATE() AND a.IsActive ={ 1 } AND a.IsDeleted ={ 1 }");
+                    var users = await DTO.UserData($"SELECT a.*, GETDATE() AS now,'{Utils.GetSessionValue(Sessions.UserEntryID, "null")}' AS session_userentryid,'{Utils.GetSessionValue(Sessions.SessionID, "null")}' AS session_sessionid FROM tbluserdata a WHERE a.UserEntryID = '{ current.CreatedBy.Value }' AND a.ValidFrom<=GETDATE() AND a.ValidTo>=GETDATE() AND a.IsActive ={ 1 } AND a.IsDeleted ={ 0 }");
                     if (users != null && users.Count > 0 && users[0].IsActive && !users[0].IsDeleted)
                     {
                         var result = await Utils.GetDTAsync("SELECT dbo.fnc_UpdatedByEditValidation(" + item.UpdatedBy.Value + ", " + current.CreatedBy.Value + ") AS retvalue");

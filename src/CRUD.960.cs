@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                 var objUserDataCurrentUserEntryID = await DTO.Config("Active=1 AND IsDeleted=0 AND Name='" + entity.UpdatedBy.Value.ToString() + "'");
                 if (objUserDataCurrentUserEntryID == null || objUserDataCurrentUserEntryID.Count == 0)
                 {
-                    var objUserDataManager = await DTO.UserData("EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "AND CreatedBy=" + objentity.CreatedBy.Value.ToString() + "AND IsActive="+1 +"AND IsDeleted="+1);
+                    var objUserDataManager = await DTO.UserData("EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "null") + "AND SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "null") + "AND CreatedBy=" + objentity.CreatedBy.Value.ToString() + "AND IsActive="+1 +"AND IsDeleted="+0);
                     if (objUserDataManager != null && objUserDataManager.Count > 0 && objUserDataManager[0].IsActive == true && objUserDataManager[0].IsDeleted == false )
                     {
                         DataTable dt = await Utils.GetDTAsync("Select dbo.Ufn_check_if_userentryid2_is_immidiate_manager_of_userentryid1(" + entity.UpdatedBy.Value.ToString() + ", " + objentity.CreatedBy.Value.ToString()+")", false, "", "");

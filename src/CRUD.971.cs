@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                 }
 
                 List<UserData> UR = await DTO.UserData("select * from UserData where EntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "null") + " and UserAccountEntryID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "null") + @" 
-and UserName in (select cast(EntryID as varchar) from UserData where ParentEntryID in (select ParentEntryID from UserData where EntryID= " + E.CreatedBy.Value + ") and IsActive=" + 1 + " and IsDeleted =" + 1);
+and UserName in (select cast(EntryID as varchar) from UserData where ParentEntryID in (select ParentEntryID from UserData where EntryID= " + E.CreatedBy.Value + ") and IsActive=" + 1 + " and IsDeleted =" + 0);
                 if (UR != null && UR.Count > 0 && UR[0].IsActive && !UR[0].IsDeleted)
                 {
                     DataTable DT = await MyCode.Utils.GetDTAsync("select IsActive from vwSS_Users_UserData where UserData_EntryID = " + W.UpdatedBy.Value + @"

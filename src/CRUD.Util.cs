@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
                             " FROM UserData AS E INNER JOIN GetSubordinates AS d ON E.ParentID = d.UserEntryID)" +
                             " SELECT GetSubordinates.UserEntryID, GetSubordinates.ParentID, GetSubordinates.lvl, UserData.DisplayName, UserData.Email, UserData.UserCategoryEntryID" +
                             " FROM GetSubordinates LEFT OUTER JOIN UserData ON GetSubordinates.UserEntryID = UserData.UserEntryID" +
-                            $@" WHERE (GetSubordinates.UserEntryID = {CurrentVehicleInspectionAttachmentType.CreatedBy.Value.ToString()}) AND (UserData.IsActive = {1.ToString()}) AND (UserData.IsDeleted = {1.ToString()})");
+                            $@" WHERE (GetSubordinates.UserEntryID = {CurrentVehicleInspectionAttachmentType.CreatedBy.Value.ToString()}) AND (UserData.IsActive = {1.ToString()}) AND (UserData.IsDeleted = {0.ToString()})");
 
                         List<UserData> lUserData = await T3;
                         if ((lUserData != null && lUserData.Count > 0 && lUserData[0].IsActive && !lUserData[0].IsDeleted))

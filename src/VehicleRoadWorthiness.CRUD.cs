@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 else
                 {
                     List<UserData> tempUsers =
-                    await DTO.UserData($"{_19_MUser.I} {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, _zero)} {_and} {_20_session.SessionID} = {MyCode.Utils.GetSessionValue(Sessions.SessionID, _zero)} {_and} {_19_MUser.SessionLE} = {tempItem.CreatedBy.Value.ToString()} {_and} {_19_MUser.IsActive} = {1.ToString()} {_and} {_19_MUser.IsDeleted} = {1.ToString()}");
+                    await DTO.UserData($"{_19_MUser.I} {MyCode.Utils.GetSessionValue(Sessions.UserEntryID, _zero)} {_and} {_20_session.SessionID} = {MyCode.Utils.GetSessionValue(Sessions.SessionID, _zero)} {_and} {_19_MUser.SessionLE} = {tempItem.CreatedBy.Value.ToString()} {_and} {_19_MUser.IsActive} = {1.ToString()} {_and} {_19_MUser.IsDeleted} = {0.ToString()}");
 
                     if (tempUsers != null && tempUsers.Count > 0 && tempUsers[0].IsActive && !tempUsers[0].IsDeleted)
                     {
