@@ -163,7 +163,7 @@ namespace ErpWeb.Services.Models
 			{
 				return "/api/v1/sysdata/" + AllatiaBank.SysDataSP + "?UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
 					"&SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") +
-					"&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
+					"&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 					"&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 			}
 			#endif
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
 			{
 				return "/api/v1/sysdata/" + AllatiaBank.SysDataSP + "?UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
 					"&SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") +
-					"&search=" + Utils.valNull(search) + "&sysAction=FIRST&id=" + id.ToString(CultureInfo.InvariantCulture);
+					"&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&sysAction=FIRST&id=" + id.ToString(CultureInfo.InvariantCulture);
 			}
 			#endif
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 			{
 				return "/api/v1/sysdata/" + AllatiaBank.SysDataSP + "?UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
 					"&SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") +
-					"&search=" + Utils.valNull(search) + "&sysAction=LAST&id=" + id.ToString(CultureInfo.InvariantCulture);
+					"&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&sysAction=LAST&id=" + id.ToString(CultureInfo.InvariantCulture);
 			}
 			#endif
 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
 			{
 				return "/api/v1/sysdata/" + AllatiaBank.SysDataSP + "?UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
 					"&SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") +
-					"&search=" + Utils.valNull(search) + "&sysAction=PREVIOUS&id=" + id.ToString(CultureInfo.InvariantCulture);
+					"&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&sysAction=PREVIOUS&id=" + id.ToString(CultureInfo.InvariantCulture);
 			}
 			#endif
 
@@ -203,7 +203,7 @@ namespace ErpWeb.Services.Models
 			{
 				return "/api/v1/sysdata/" + AllatiaBank.SysDataSP + "?UserId=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
 					"&SessionId=" + Utils.GetSessionValue(Sessions.SessionID, "") +
-					"&search=" + Utils.valNull(search) + "&sysAction=NEXT&id=" + id.ToString(CultureInfo.InvariantCulture);
+					"&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&sysAction=NEXT&id=" + id.ToString(CultureInfo.InvariantCulture);
 			}
 			#endif
 	}

@@ -138,7 +138,7 @@ namespace ErpWeb.Services.Models
             // Missing session values fall back to "no_user". Page numbers use the invariant
             // culture so the text does not depend on the server culture. For example, pageNo 2 and
             // pageSize 25 end the address with "&pageNo=2&pageSize=25".
-            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
+            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
                 "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                 "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -152,7 +152,7 @@ namespace ErpWeb.Services.Models
         {
             // Uses the same prefix as ALL but sends no paging values. Only the current id is
             // added, as firstId.
-            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
+            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
                 "&firstId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static string RowLast(int id, string search = "")
         {
-            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
+            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
                 "&lastId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
         {
             // The id is sent under the beforeTenantId key, and RowNext sends it under
             // afterTenantId. Both differ from the firstId and lastId keys used above.
-            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
+            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
                  "&beforeTenantId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
         /// <returns></returns>
         public static string RowNext(int id, string search = "")
         {
-            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + Utils.valNull(search) +
+            return Constants.LocalAPIURL + SysDataSP + "/Browse?userEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "no_user") + "&sessionID=" + Utils.GetSessionValue(Sessions.SessionID, "no_user") + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
                  "&afterTenantId=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion

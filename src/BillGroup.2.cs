@@ -556,7 +556,7 @@ namespace ErpWeb.Services.Models
             + SysDataSP
             + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "true")
             + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "true") 
-            + "&search=" + MyCode.Utils.valNull(search) 
+            + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) 
             + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) 
             + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -564,28 +564,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "") {
             return "?" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "true") + "&SessionID=" 
             + MyCode.Utils.GetSessionValue(Sessions.SessionID, "true") 
-            + "&search=" + MyCode.Utils.valNull(search) 
+            + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) 
             + "&FirstOf=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
          public static string RowLast(int id, string search = "") {
             return "?" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "true") + "&SessionID=" 
             + MyCode.Utils.GetSessionValue(Sessions.SessionID, "true") 
-            + "&search=" + MyCode.Utils.valNull(search) 
+            + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) 
             + "&LastOf=" + id.ToString(CultureInfo.InvariantCulture);
         }
         
         public static string RowPrevious(int id, string search = "") {
             return "?" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "true") + "&SessionID=" 
             + MyCode.Utils.GetSessionValue(Sessions.SessionID, "true") 
-            + "&search=" + MyCode.Utils.valNull(search)
+            + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search))
             + "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }    
          
         public static string RowNext(int id, string search = "") {
             return "?" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "true") + "&SessionID=" 
             + MyCode.Utils.GetSessionValue(Sessions.SessionID, "true") 
-            + "&search=" + MyCode.Utils.valNull(search)
+            + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search))
             + "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
        

@@ -339,7 +339,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledProperty.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + Utils.valNull(search) + "&PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -350,28 +350,28 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in BilledProperty.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + Utils.valNull(search) + "&afterEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&afterEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }        
         #endif
 
         #if REPEAT // built in BilledProperty.cs
         public static string RowLast(int id, string search = "")
         {
-            return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + Utils.valNull(search) + "&beforeEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&beforeEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BilledProperty.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + Utils.valNull(search) + "&previousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&previousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
         #if REPEAT // built in BilledProperty.cs
         public static string RowNext(int id, string search = "")
         {
-            return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + Utils.valNull(search) + "&nextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "" + SysDataSP + "_SelectAll?UserMenuFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +"&SessionKey="+ Utils.GetSessionValue(Sessions.SessionID) +"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&nextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         #endregion SQL Stored Procedures used

@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacCompanyLienDiscount.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         #endif
         /// <summary>
@@ -172,22 +172,22 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in CacCompanyLienDiscount.cs
         public static string RowFirst(int id, string search = "")
         {
-            return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&rowFirstId=" + id.ToString(CultureInfo.InvariantCulture);
+            return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&rowFirstId=" + id.ToString(CultureInfo.InvariantCulture);
 
         }
         public static string RowLast(int id, string search = "")
         {
-            return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&rowLastId=" + id.ToString(CultureInfo.InvariantCulture);
+            return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&rowLastId=" + id.ToString(CultureInfo.InvariantCulture);
 
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&previousId=" + id.ToString(CultureInfo.InvariantCulture);
+            return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&previousId=" + id.ToString(CultureInfo.InvariantCulture);
 
         }
         public static string RowNext(int id, string search = "")
         {
-            return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&nextId=" + id.ToString(CultureInfo.InvariantCulture);
+            return "/" + SysDataSP + "?pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&nextId=" + id.ToString(CultureInfo.InvariantCulture);
 
         }
         #endif

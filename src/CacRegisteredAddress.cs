@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
       /// </summary>
       public static string ALL( string search = "", int pageNo = 1, int pageSize = 25 )
          {
-         return SysDataSP + "?Action=List&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&Search=" + Utils.valNull( search ) + "&pageNo=" + pageNo.ToString( CultureInfo.InvariantCulture ) + "&pageSize=" + pageSize.ToString( CultureInfo.InvariantCulture );
+         return SysDataSP + "?Action=List&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&Search=" + System.Uri.EscapeDataString(Utils.valNull( search )) + "&pageNo=" + pageNo.ToString( CultureInfo.InvariantCulture ) + "&pageSize=" + pageSize.ToString( CultureInfo.InvariantCulture );
          }
 
       /// <summary>
@@ -167,22 +167,22 @@ namespace ErpWeb.Services.Models
       /// </summary>
       public static string RowFirst( int id, string search = "" )
          {
-         return SysDataSP + "?Action=First&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&Search=" + Utils.valNull( search ) + "&id=" + id.ToString( CultureInfo.InvariantCulture )  ; 
+         return SysDataSP + "?Action=First&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&Search=" + System.Uri.EscapeDataString(Utils.valNull( search )) + "&id=" + id.ToString( CultureInfo.InvariantCulture )  ; 
          }
 
       public static string RowLast( int id, string search = "" )
          {
-         return SysDataSP + "?Action=Last&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&Search=" + Utils.valNull( search ) + "&id=" + id.ToString( CultureInfo.InvariantCulture )  ; 
+         return SysDataSP + "?Action=Last&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&Search=" + System.Uri.EscapeDataString(Utils.valNull( search )) + "&id=" + id.ToString( CultureInfo.InvariantCulture )  ; 
          }
       
       public static string RowPrevious( int id, string search = "" )
          {
-         return SysDataSP + "?Action=Previous&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&Search=" + Utils.valNull( search ) + "&id=" + id.ToString( CultureInfo.InvariantCulture )  ; 
+         return SysDataSP + "?Action=Previous&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&Search=" + System.Uri.EscapeDataString(Utils.valNull( search )) + "&id=" + id.ToString( CultureInfo.InvariantCulture )  ; 
          }
 
       public static string RowNext( int id, string search = "" )
          {
-         return SysDataSP + "?Action=Next&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&Search=" + Utils.valNull( search ) + "&id=" + id.ToString( CultureInfo.InvariantCulture )  ; 
+         return SysDataSP + "?Action=Next&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&Search=" + System.Uri.EscapeDataString(Utils.valNull( search )) + "&id=" + id.ToString( CultureInfo.InvariantCulture )  ; 
          }
 
           public int? BillDetailsFK { get; set; }

@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string ALL (string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "?" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "?" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -127,22 +127,22 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowFirst(int id, string search = "" )
 		{
-			return "?" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+			return "?" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowLast(int id, string search = "" )
 		{
-			return "?" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&RowLast=" + id.ToString(CultureInfo.InvariantCulture);
+			return "?" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&RowLast=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowPrevious(int id, string search = "" )
 		{
-			return "?" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+			return "?" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		
 		public static string RowNext(int id, string search = "" )
 		{
-			return "?" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
+			return "?" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public int ActionBy { get; set; }
 		public string AppId { get; set; }

@@ -166,7 +166,7 @@ namespace ErpWeb.Services.Models
             return "/svc/" + SysDataSP + ".json?"
                 + "User=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
-        + "&search=" + Utils.valNull(search)
+        + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
         + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
         + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             return "/svc/" + SysDataSP + ".json?"
                 + "User=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
-        + "&search=" + Utils.valNull(search)
+        + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
         + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             return "/svc/" + SysDataSP + ".json?"
                 + "User=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
-        + "&search=" + Utils.valNull(search)
+        + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
         + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             return "/svc/" + SysDataSP + ".json?"
                 + "User=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
-        + "&search=" + Utils.valNull(search)
+        + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
         + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             return "/svc/" + SysDataSP + ".json?"
                 + "User=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
-        + "&search=" + Utils.valNull(search)
+        + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
         + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }

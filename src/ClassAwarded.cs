@@ -202,7 +202,7 @@ namespace ErpWeb.Services.Models
             return "/svc/" + SysDataSP + ".json?"
                 + "User=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
-        + "&search=" + Utils.valNull(search)
+        + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
         + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
         + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
             return "/svc/" + SysDataSP + ".json?"
                 + "User=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
-        + "&search=" + Utils.valNull(search)
+        + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
         + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -236,7 +236,7 @@ namespace ErpWeb.Services.Models
             return "/svc/" + SysDataSP + ".json?"
                 + "User=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
-        + "&search=" + Utils.valNull(search)
+        + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
         + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
             return "/svc/" + SysDataSP + ".json?"
                 + "User=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
-        + "&search=" + Utils.valNull(search)
+        + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
         + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -268,7 +268,7 @@ namespace ErpWeb.Services.Models
             return "/svc/" + SysDataSP + ".json?"
                 + "User=" + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0")
-        + "&search=" + Utils.valNull(search)
+        + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
         + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }

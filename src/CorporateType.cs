@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             return "sp=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
                 + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -141,7 +141,7 @@ namespace ErpWeb.Services.Models
             return "sp=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
                 + "&RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
             return "sp=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
                 + "&RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
             return "sp=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
                 + "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -168,7 +168,7 @@ namespace ErpWeb.Services.Models
             return "sp=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1")
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1")
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
                 + "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -337,7 +337,7 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DeathsAttachment.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + Utils.valNull(search) + @"&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + @"&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -348,28 +348,28 @@ namespace ErpWeb.Services.Models
 		#if REPEAT // built in DeathsAttachment.cs
 		public static string RowFirst(int id, string search = "")
 		{
-			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + Utils.valNull(search) + @"&RowFirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + @"&RowFirstEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in DeathsAttachment.cs
 		public static string RowLast(int id, string search = "")
 		{
-			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + Utils.valNull(search) + @"&RowLastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + @"&RowLastEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in DeathsAttachment.cs
 		public static string RowPrevious(int id, string search = "")
 		{
-			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + Utils.valNull(search) + @"&RowPreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + @"&RowPreviousEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in DeathsAttachment.cs
 		public static string RowNext(int id, string search = "")
 		{
-			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + Utils.valNull(search) + @"&RowNextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+			return SysDataSP + @"?METHOD=SELECT_ById&Model=DeathsAttachment&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + @"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + @"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + @"&RowNextEntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		#endif
 	} // DeathsAttachment

@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             return "?FuncName=" + SysDataSP + "&UserEntryID=" +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                    "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                    "&Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) +
                     "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                     "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             return "?FuncName=" + SysDataSP + "&UserEntryID=" +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                    "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                    "&Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) +
                     "&RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
             return "?FuncName=" + SysDataSP + "&UserEntryID=" +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                    "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                    "&Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) +
                     "&RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
             return "?FuncName=" + SysDataSP + "&UserEntryID=" +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                    "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                    "&Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) +
                     "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
             return "?FuncName=" + SysDataSP + "&UserEntryID=" +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" +
                     ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") +
-                    "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) +
+                    "&Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) +
                     "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 			return "SysDataSP=" + SysDataSP
 				+ "&SessionLogin=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-				+ "&search=" + Utils.valNull(search)
+				+ "&search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 				+ "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 				+ "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
 				;
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models
 			return "SysDataSP=" + SysDataSP
 				+ "&SessionLogin=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-				+ "&search=" + Utils.valNull(search)
+				+ "&search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 				+ "&rowFirst=" + id.ToString(CultureInfo.InvariantCulture)
 				;
 		}
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 			return "SysDataSP=" + SysDataSP
 				+ "&SessionLogin=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-				+ "&search=" + Utils.valNull(search)
+				+ "&search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 				+ "&rowLast=" + id.ToString(CultureInfo.InvariantCulture)
 				;
 		}
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
 			return "SysDataSP=" + SysDataSP
 				+ "&SessionLogin=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-				+ "&search=" + Utils.valNull(search)
+				+ "&search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 				+ "&rowPrevious=" + id.ToString(CultureInfo.InvariantCulture)
 				;
 		}
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
 			return "SysDataSP=" + SysDataSP
 				+ "&SessionLogin=" + Utils.GetSessionValue(Sessions.UserEntryID)
 				+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-				+ "&search=" + Utils.valNull(search)
+				+ "&search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 				+ "&rowNext=" + id.ToString(CultureInfo.InvariantCulture)
 				;
 		}

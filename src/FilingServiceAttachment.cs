@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             // Each request carries the procedure name together with the current session's user and
             // session ids. Paging numbers use the invariant culture so the digits are formatted
             // the same whatever the thread culture.
-            return "/Get_DataByteJson?Proc=" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "/Get_DataByteJson?Proc=" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -164,10 +164,10 @@ namespace ErpWeb.Services.Models
         /// gotoLast, gotoPrevious, gotoNext) differs, and it tells the procedure which way to move
         /// from the given id.
         /// </summary>
-        static public string RowFirst(int id, string search = "") { return "/Get_DataByteJson?Proc=" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        static public string RowLast(int id, string search = "") { return "/Get_DataByteJson?Proc=" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&gotoLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        static public string RowPrevious(int id, string search = "") { return "/Get_DataByteJson?Proc=" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&gotoPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
-        static public string RowNext(int id, string search = "") { return "/Get_DataByteJson?Proc=" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + MyCode.Utils.valNull(search) + "&gotoNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        static public string RowFirst(int id, string search = "") { return "/Get_DataByteJson?Proc=" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        static public string RowLast(int id, string search = "") { return "/Get_DataByteJson?Proc=" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&gotoLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        static public string RowPrevious(int id, string search = "") { return "/Get_DataByteJson?Proc=" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&gotoPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
+        static public string RowNext(int id, string search = "") { return "/Get_DataByteJson?Proc=" + SysDataSP + "&UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&gotoNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture); }
 
         public bool IsActive { get; set; }
         public bool IsDefaultItem { get; set; }

@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
             return "?SysDataSP=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
             return "?SysDataSP=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             return "?SysDataSP=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             return "?SysDataSP=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
             return "?SysDataSP=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
 		

@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
             return "?SysDataSP=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -125,7 +125,7 @@ namespace ErpWeb.Services.Models
             return "?SysDataSP=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             return "?SysDataSP=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
             return "?SysDataSP=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif
@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
             return "?SysDataSP=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&Search=" + Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endif

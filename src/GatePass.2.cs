@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
             return "SP=" + SysDataSP +
                     "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                     "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                    "&Search=" + Utils.valNull(search) +
+                    "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                     "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                     "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -222,25 +222,25 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "SP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Navigate=First&Id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "SP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&Navigate=First&Id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
 
         public static string RowLast(int id, string search = "")
         {
-            return "SP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Navigate=Last&Id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "SP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&Navigate=Last&Id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "SP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Navigate=Previous&Id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "SP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&Navigate=Previous&Id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
 
         public static string RowNext(int id, string search = "")
         {
-            return "SP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Navigate=Next&Id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "SP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&Navigate=Next&Id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
 

@@ -31,7 +31,7 @@ namespace ErpWeb.Services.Models
             return "/GetData/" + HealthInsurancePayments.SysDataSP +
                             "?uuid=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                             "&sid=" + Utils.GetSessionValue(Sessions.SessionID) +
-                            "&search=" + Utils.valNull(search) +
+                            "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
                             "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                             "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -46,7 +46,7 @@ namespace ErpWeb.Services.Models
             return "/GetData/" + HealthInsurancePayments.SysDataSP +
                             "?uuid=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                             "&sid=" + Utils.GetSessionValue(Sessions.SessionID) +
-                            "&search=" + Utils.valNull(search) +
+                            "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
                             "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -58,7 +58,7 @@ namespace ErpWeb.Services.Models
             return "/GetData/" + HealthInsurancePayments.SysDataSP +
                             "?uuid=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                             "&sid=" + Utils.GetSessionValue(Sessions.SessionID) +
-                            "&search=" + Utils.valNull(search) +
+                            "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
                             "&id=-" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
             return "/GetData/" + HealthInsurancePayments.SysDataSP +
                             "?uuid=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                             "&sid=" + Utils.GetSessionValue(Sessions.SessionID) +
-                            "&search=" + Utils.valNull(search) +
+                            "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
                             "&id=>" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -82,7 +82,7 @@ namespace ErpWeb.Services.Models
             return "/GetData/" + HealthInsurancePayments.SysDataSP +
                             "?uuid=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                             "&sid=" + Utils.GetSessionValue(Sessions.SessionID) +
-                            "&search=" + Utils.valNull(search) +
+                            "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
                             "&id=<" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 

@@ -240,7 +240,7 @@ namespace ErpWeb.Services.Models
 			return "&SearchColumns=" + SysDataSP +
 				"&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
 				"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-				"&Search=" + Utils.valNull(search) +
+				"&Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
 				"&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				"&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
 			return "&SearchColumns=" + SysDataSP +
 				"&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
 				"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-				"&Search=" + Utils.valNull(search) +
+				"&Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
 				"&FirstID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -261,7 +261,7 @@ namespace ErpWeb.Services.Models
 			return "&SearchColumns=" + SysDataSP +
 				"&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
 				"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-				"&Search=" + Utils.valNull(search) +
+				"&Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
 				"&LastID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -270,7 +270,7 @@ namespace ErpWeb.Services.Models
 			return "&SearchColumns=" + SysDataSP +
 				"&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
 				"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-				"&Search=" + Utils.valNull(search) +
+				"&Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
 				"&PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
 			return "&SearchColumns=" + SysDataSP +
 				"&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") +
 				"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") +
-				"&Search=" + Utils.valNull(search) +
+				"&Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) +
 				"&NextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif

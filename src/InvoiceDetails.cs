@@ -293,7 +293,7 @@ namespace ErpWeb.Services.Models
             return "?" + ErpWeb.Services.Models.InvoiceDetails.SysDataSP
                  + "&SysDataUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                  + "&SysDataSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                 + "&Search=" + MyCode.Utils.valNull(search)
+                 + "&Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search))
                  + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                  + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
             return "?" + ErpWeb.Services.Models.InvoiceDetails.SysDataSP
                  + "&SysDataUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                  + "&SysDataSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                 + "&Search=" + MyCode.Utils.valNull(search)
+                 + "&Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search))
                  + "&RowFirstID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -315,7 +315,7 @@ namespace ErpWeb.Services.Models
             return "?" + ErpWeb.Services.Models.InvoiceDetails.SysDataSP
                  + "&SysDataUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                  + "&SysDataSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                 + "&Search=" + MyCode.Utils.valNull(search)
+                 + "&Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search))
                  + "&RowLastID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -323,7 +323,7 @@ namespace ErpWeb.Services.Models
             return "?" + ErpWeb.Services.Models.InvoiceDetails.SysDataSP
                  + "&SysDataUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                  + "&SysDataSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                 + "&Search=" + MyCode.Utils.valNull(search)
+                 + "&Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search))
                  + "&RowPrevID=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
             return "?" + ErpWeb.Services.Models.InvoiceDetails.SysDataSP
                  + "&SysDataUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID)
                  + "&SysDataSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                 + "&Search=" + MyCode.Utils.valNull(search)
+                 + "&Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search))
                  + "&RowNextID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 

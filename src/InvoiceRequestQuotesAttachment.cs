@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 		/// thread culture. The user and session come from the current session.
 		/// </summary>
 		#if REPEAT // built in InvoiceRequestQuotesAttachment.2.cs
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		#endif
 
 		/// <summary>
@@ -137,10 +137,10 @@ namespace ErpWeb.Services.Models
 		/// from, e.g. Command=Next&amp;EntryID=12.
 		/// </summary>
 		#if REPEAT // built in InvoiceRequestQuotesAttachment.2.cs
-		public static string RowFirst(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Command=First&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
-		public static string RowLast(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Command=Last&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
-		public static string RowPrevious(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Command=Previous&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
-		public static string RowNext(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Command=Next&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+		public static string RowFirst(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&Command=First&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+		public static string RowLast(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&Command=Last&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+		public static string RowPrevious(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&Command=Previous&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+		public static string RowNext(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&Command=Next&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		#endif
 	}
 

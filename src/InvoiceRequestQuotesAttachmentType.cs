@@ -77,15 +77,15 @@ namespace ErpWeb.Services.Models
 		/// Same paging request as the attachment model. Page numbers are formatted with the
 		/// invariant culture.
 		/// </summary>
-		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 
 		/// <summary>
 		/// The Command value selects the direction and id is the current record.
 		/// </summary>
-		public static string RowFirst(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Command=First&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
-		public static string RowLast(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Command=Last&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
-		public static string RowPrevious(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Command=Previous&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
-		public static string RowNext(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + Utils.valNull(search) + "&Command=Next&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+		public static string RowFirst(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&Command=First&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+		public static string RowLast(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&Command=Last&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+		public static string RowPrevious(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&Command=Previous&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
+		public static string RowNext(int id, string search = "") => "SysDataSP=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&Command=Next&EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }
 		public DateTime? CreatedOn { get { return _CreatedOn; } set { _CreatedOn = value; } }
 		public int EntryID { get { return _EntryID; } set { _EntryID = value; } }

@@ -108,7 +108,7 @@ namespace ErpWeb.Services.Models
                     + "&pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                     + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 
-                    + "&search=" + Utils.valNull(search)
+                    + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                     + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                     + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
                 + "&pDataSP=" + SysDataSP
                 + "&pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
                 + "&pDataSP=" + SysDataSP
                 + "&pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
                 + "&pDataSP=" + SysDataSP
                 + "&pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 + "&pDataSP=" + SysDataSP
                 + "&pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }

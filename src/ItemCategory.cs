@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                     + "&pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                     + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
 
-                    + "&search=" + Utils.valNull(search)
+                    + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                     + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                     + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -119,7 +119,7 @@ namespace ErpWeb.Services.Models
                 + "&pDataSP=" + SysDataSP
                 + "&pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
                 + "&pDataSP=" + SysDataSP
                 + "&pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
                 + "&pDataSP=" + SysDataSP
                 + "&pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
                 + "&pDataSP=" + SysDataSP
                 + "&pUserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&pSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&id=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }

@@ -706,7 +706,7 @@ private ContractAward _ContractAwardContractAwardFK;
     			string xLgParms =
     				"?UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
     				+ "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-    				+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+    				+ "&search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) 
     				+ "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
     			;
@@ -726,7 +726,7 @@ private ContractAward _ContractAwardContractAwardFK;
     			string xLgRowParms =
     				"?UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
     				+ "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-    				+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+    				+ "&search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) 
     				+ "&RowFirstForId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
     			;
     
@@ -745,7 +745,7 @@ private ContractAward _ContractAwardContractAwardFK;
     			string xLgRowParms =
     				"?UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
     				+ "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-    				+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+    				+ "&search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) 
     				+ "&RowLastForId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     
     			return SysDataSP + xLgRowParms;
@@ -762,7 +762,7 @@ private ContractAward _ContractAwardContractAwardFK;
     			string xLgRowParms =
     				"?UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
     				+ "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-    				+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+    				+ "&search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) 
     				+ "&RowPreviousForId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     
     			return SysDataSP + xLgRowParms;
@@ -779,7 +779,7 @@ private ContractAward _ContractAwardContractAwardFK;
     			string xLgRowParms =
     				"?UserFK=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "1")
     				+ "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "1")
-    				+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search) 
+    				+ "&search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) 
     				+ "&RowNextForId=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
     
     			return SysDataSP + xLgRowParms;

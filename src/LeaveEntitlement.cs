@@ -129,7 +129,7 @@ namespace ErpWeb.Services.Models
 			return "&DataSP=" + SysDataSP 
 			+ "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ "&Search=" + Utils.valNull(search)
+			+ "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 			+ "&PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 			+ "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -143,7 +143,7 @@ namespace ErpWeb.Services.Models
 			return "&DataSP=" + SysDataSP 
 			+ "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ "&Search=" + Utils.valNull(search)
+			+ "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 			+ "&PageNumber=" + "1"
 			+ "&PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
 			return "&DataSP=" + SysDataSP 
 			+ "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ "&Search=" + Utils.valNull(search)
+			+ "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 			+ "&PageSize=" + "1"
 			+ "&SelectTopRows=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 			return "&DataSP=" + SysDataSP 
 			+ "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ "&Search=" + Utils.valNull(search)
+			+ "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 			+ "&RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -180,7 +180,7 @@ namespace ErpWeb.Services.Models
 			return "&DataSP=" + SysDataSP 
 			+ "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ "&Search=" + Utils.valNull(search)
+			+ "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 			+ "&RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}

@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 			return "&DataSP=" + SysDataSP 
 			+ "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ "&Search=" + Utils.valNull(search)
+			+ "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 			+ "&PageNumber=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 			+ "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -230,7 +230,7 @@ namespace ErpWeb.Services.Models
 			return "&DataSP=" + SysDataSP 
 			+ "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ "&Search=" + Utils.valNull(search)
+			+ "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 			+ "&PageNumber=" + "1"
 			+ "&PageSize=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -244,7 +244,7 @@ namespace ErpWeb.Services.Models
 			return "&DataSP=" + SysDataSP 
 			+ "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ "&Search=" + Utils.valNull(search)
+			+ "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 			+ "&PageSize=" + "1"
 			+ "&SelectTopRows=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
 			return "&DataSP=" + SysDataSP 
 			+ "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ "&Search=" + Utils.valNull(search)
+			+ "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 			+ "&RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -263,7 +263,7 @@ namespace ErpWeb.Services.Models
 			return "&DataSP=" + SysDataSP 
 			+ "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			+ "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			+ "&Search=" + Utils.valNull(search)
+			+ "&Search=" + HttpUtility.UrlEncode(Utils.valNull(search))
 			+ "&RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}

@@ -133,7 +133,7 @@ namespace ErpWeb.Services.Models {
 		#if REPEAT // built in GroupMembers.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
 			return $"{{action}}{SysDataSP}?sessionUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&sessionSessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
-				"&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+				"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
@@ -144,28 +144,28 @@ namespace ErpWeb.Services.Models {
 		#if REPEAT // built in GroupMembers.cs
 		public static string RowFirst(int id, string search = "") {
 			return $"{{action}}{SysDataSP}?sessionUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&sessionSessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
-				"&search=" + Utils.valNull(search) + "&rowFirst=" + id.ToString(CultureInfo.InvariantCulture);
+				"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&rowFirst=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in GroupMembers.cs
 		public static string RowLast(int id, string search = "") {
 			return $"{{action}}{SysDataSP}?sessionUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&sessionSessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
-				"&search=" + Utils.valNull(search) + "&rowLast=" + id.ToString(CultureInfo.InvariantCulture);
+				"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&rowLast=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in GroupMembers.cs
 		public static string RowPrevious(int id, string search = "") {
 			return $"{{action}}{SysDataSP}?sessionUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&sessionSessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
-				"&search=" + Utils.valNull(search) + "&rowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+				"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&rowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 
 		#if REPEAT // built in GroupMembers.cs
 		public static string RowNext(int id, string search = "") {
 			return $"{{action}}{SysDataSP}?sessionUserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&sessionSessionID={Utils.GetSessionValue(Sessions.SessionID)}" +
-				"&search=" + Utils.valNull(search) + "&rowNext=" + id.ToString(CultureInfo.InvariantCulture);
+				"&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&rowNext=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
 	} /////////// END OF GroupMembers

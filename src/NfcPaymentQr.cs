@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
 			return "SysDataSP=" + SysDataSP +
 				"&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
 				"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-				"&Search=" + Utils.valNull(search) +
+				"&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 				"&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 				"&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
 			return "SysDataSP=" + SysDataSP +
 				"&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
 				"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-				"&Search=" + Utils.valNull(search) +
+				"&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 				"&FirstID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
 			return "SysDataSP=" + SysDataSP +
 				"&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
 				"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-				"&Search=" + Utils.valNull(search) +
+				"&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 				"&LastID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
 			return "SysDataSP=" + SysDataSP +
 				"&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
 				"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-				"&Search=" + Utils.valNull(search) +
+				"&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 				"&PreviousID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
@@ -221,7 +221,7 @@ namespace ErpWeb.Services.Models
 			return "SysDataSP=" + SysDataSP +
 				"&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
 				"&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-				"&Search=" + Utils.valNull(search) +
+				"&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 				"&NextID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	}

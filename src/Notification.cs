@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "?SP=" + SysDataSP + "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+            return "?SP=" + SysDataSP + "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         /// <summary>
@@ -155,22 +155,22 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "?SP=" + SysDataSP + "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + Utils.valNull(search) + "&interface=first&currRowID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "?SP=" + SysDataSP + "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&interface=first&currRowID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "?SP=" + SysDataSP + "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + Utils.valNull(search) + "&interface=last&currRowID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "?SP=" + SysDataSP + "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&interface=last&currRowID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "?SP=" + SysDataSP + "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + Utils.valNull(search) + "&interface=previous&currRowID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "?SP=" + SysDataSP + "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&interface=previous&currRowID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "?SP=" + SysDataSP + "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + Utils.valNull(search) + "&interface=next&currRowID=" + id.ToString(CultureInfo.InvariantCulture) + "";
+            return "?SP=" + SysDataSP + "&UserID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&interface=next&currRowID=" + id.ToString(CultureInfo.InvariantCulture) + "";
         }
     }
 }

@@ -279,23 +279,23 @@ public string ToStringUrl()
             /// "...&amp;search=&lt;valNull("")&gt;&amp;pageNo=1&amp;pageSize=25".
             /// </summary>
             public static string ALL(string search="", int pageNo=1, int pageSize=25)
-                {  return SysDataSP + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + MyCode.Utils.valNull(search) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
+                {  return SysDataSP + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
             
 /// <summary>
 /// The first, last, previous and next builders produce identical text. Direction is carried only by
 /// SysDataSP, so it must be set to the matching value before each call.
 /// </summary>
 public static string RowFirst(int id, string search = "")
-    { return SysDataSP + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + MyCode.Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
+    { return SysDataSP + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
 
 public static string RowLast(int id, string search = "")
-    { return SysDataSP + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + MyCode.Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
+    { return SysDataSP + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
 
 public static string RowPrevious(int id, string search = "")
-    { return SysDataSP + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + MyCode.Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
+    { return SysDataSP + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
 
 public static string RowNext(int id, string search = "")
-    { return SysDataSP + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + MyCode.Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
+    { return SysDataSP + "=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture) + ""; }
 
  
             #endregion  

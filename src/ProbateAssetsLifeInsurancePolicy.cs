@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -144,22 +144,22 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "SysDataSP=" + SysDataSP + "&UID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

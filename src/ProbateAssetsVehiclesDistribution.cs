@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
             return "&QuerySP=" + SysDataSP +
                    "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                    "&MySessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "&Search=" + Utils.valNull(search) +
+                   "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                    "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                    "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -118,7 +118,7 @@ namespace ErpWeb.Services.Models
             return "&QuerySP=" + SysDataSP +
                    "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                    "&MySessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "&Search=" + Utils.valNull(search) +
+                   "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                    "&RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -127,7 +127,7 @@ namespace ErpWeb.Services.Models
             return "&QuerySP=" + SysDataSP +
                    "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                    "&MySessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "&Search=" + Utils.valNull(search) +
+                   "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                    "&RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
             return "&QuerySP=" + SysDataSP +
                    "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                    "&MySessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "&Search=" + Utils.valNull(search) +
+                   "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                    "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             return "&QuerySP=" + SysDataSP +
                    "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                    "&MySessionID=" + Utils.GetSessionValue(Sessions.SessionID) +
-                   "&Search=" + Utils.valNull(search) +
+                   "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                    "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -150,26 +150,26 @@ namespace ErpWeb.Services.Models{
             // The EntryID query value comes from the session user, not from this row's EntryID.
             // InvariantCulture keeps the numbers in one form whatever the server culture is, e.g.
             // pageSize 25 gives "25".
-            return "/" + SysDataSP + "/dbo_ProbateBeneficiary_RowALL?EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"1") + "&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "/" + SysDataSP + "/dbo_ProbateBeneficiary_RowALL?EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"1") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
  
 		public static string RowFirst(int id, string search = "")
         {
             // id is the current row's key and is sent as idColumn. RowLast, RowPrevious and
             // RowNext build the same address with only the action name changed.
-            return "/" + SysDataSP + "/dbo_ProbateBeneficiary_RowFirst?EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"1") + "&search=" + Utils.valNull(search) + "&idColumn=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "/" + SysDataSP + "/dbo_ProbateBeneficiary_RowFirst?EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"1") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&idColumn=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}		
         public static string RowLast(int id, string search = "")
         {
-            return "/" + SysDataSP + "/dbo_ProbateBeneficiary_RowLast?EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"1") + "&search=" + Utils.valNull(search) + "&idColumn=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "/" + SysDataSP + "/dbo_ProbateBeneficiary_RowLast?EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"1") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&idColumn=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}		
         public static string RowPrevious(int id, string search = "")
         {
-            return "/" + SysDataSP + "/dbo_ProbateBeneficiary_RowPrevious?EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"1") + "&search=" + Utils.valNull(search) + "&idColumn=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "/" + SysDataSP + "/dbo_ProbateBeneficiary_RowPrevious?EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"1") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&idColumn=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}		
         public static string RowNext(int id, string search = "")
         {
-            return "/" + SysDataSP + "/dbo_ProbateBeneficiary_RowNext?EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"1") + "&search=" + Utils.valNull(search) + "&idColumn=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "/" + SysDataSP + "/dbo_ProbateBeneficiary_RowNext?EntryID=" + Utils.GetSessionValue(Sessions.UserEntryID,"1") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID,"1") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&idColumn=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}		
     }
 

@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(String search = "", Int32 pageNo = 1, Int32 pageSize = 25)
         {
             return "RevenueBankAccount/json_sql?storedProcedure=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) +
+                "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -207,28 +207,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(Int32 id, String search = "")
         {
             return "RevenueBankAccount/json_sql?storedProcedure=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) +
+                "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(Int32 id, String search = "")
         {
             return "RevenueBankAccount/json_sql?storedProcedure=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) +
+                "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(Int32 id, String search = "")
         {
             return "RevenueBankAccount/json_sql?storedProcedure=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) +
+                "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(Int32 id, String search = "")
         {
             return "RevenueBankAccount/json_sql?storedProcedure=" + SysDataSP + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) +
-                "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) +
+                "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion Additional

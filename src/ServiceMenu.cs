@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
             return "?Sys_dataSP=" + ServiceMenu.SysDataSP
                 + "&Sys_UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&Sys_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             return "?Sys_dataSP=" + ServiceMenu.SysDataSP
                 + "&Sys_UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&Sys_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&IdFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
         }
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             return "?Sys_dataSP=" + ServiceMenu.SysDataSP
                 + "&Sys_UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&Sys_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&IdLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
         }
@@ -183,7 +183,7 @@ namespace ErpWeb.Services.Models
             return "?Sys_dataSP=" + ServiceMenu.SysDataSP
                 + "&Sys_UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&Sys_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&IdPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
         }
@@ -193,7 +193,7 @@ namespace ErpWeb.Services.Models
             return "?Sys_dataSP=" + ServiceMenu.SysDataSP
                 + "&Sys_UserID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&Sys_SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&IdNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 ;
         }

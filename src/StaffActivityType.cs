@@ -135,7 +135,7 @@ namespace ErpWeb.Services.Models
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
             return "?sp=" + SysDataSP + "Search&p1=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&p2=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + "&search=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))
                 + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -147,28 +147,28 @@ namespace ErpWeb.Services.Models
         public static string RowFirst(int id, string search = "")
         {
             return "?sp=" + SysDataSP + "Search&p1=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&p2=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + "&search=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))
                 + "&first=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
             return "?sp=" + SysDataSP + "Search&p1=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&p2=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + "&search=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))
                 + "&last=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
             return "?sp=" + SysDataSP + "Search&p1=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&p2=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + "&search=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))
                 + "&previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
             return "?sp=" + SysDataSP + "Search&p1=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&p2=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + "&search=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))
                 + "&next=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }

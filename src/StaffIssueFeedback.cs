@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
   /// locale.
   /// </summary>
   public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&pgno=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pgsize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&pgno=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pgsize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
   /// <summary>
   /// The row-navigation URLs differ only in the final key (first, last, prev, nxt). Each carries
@@ -128,16 +128,16 @@ namespace ErpWeb.Services.Models
   /// within the filtered set.
   /// </summary>
   public static string RowFirst(int id, string search = "") {
-   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
   public static string RowLast(int id, string search = "") {
-   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
   public static string RowPrevious(int id, string search = "") {
-   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&prev=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&prev=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
   public static string RowNext(int id, string search = "") {
-   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&nxt=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&nxt=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
 
      // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -120,23 +120,23 @@ namespace ErpWeb.Services.Models
   /// of 25 rows.
   /// </summary>
   public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&pgno=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pgsize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&pgno=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pgsize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
   /// <summary>
   /// The navigation URLs share the search text and differ only by first, last, prev or nxt plus the
   /// current row id.
   /// </summary>
   public static string RowFirst(int id, string search = "") {
-   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
   public static string RowLast(int id, string search = "") {
-   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
   public static string RowPrevious(int id, string search = "") {
-   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&prev=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&prev=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
   public static string RowNext(int id, string search = "") {
-   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&nxt=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+   return Options.RootURL + SysDataSP + "?userid=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&nxt=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
   }
 
      // Columns used by the class and its callers (DTO readers, searches) that no file declared.

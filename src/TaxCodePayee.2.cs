@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
                 return "?SysDataSP=" + SysDataSP
                                             + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
                                             + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
-                                            + "&search=" + Utils.valNull(search)
+                                            + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search))
                                             + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                                             "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                 return "?SysDataSP=" + SysDataSP
                                            + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
                                            + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
-                                           + "&search=" + Utils.valNull(search)
+                                           + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search))
                                            + "&rowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             #endif
@@ -174,7 +174,7 @@ namespace ErpWeb.Services.Models
                 return "?SysDataSP=" + SysDataSP
                                             + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
                                             + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
-                                            + "&search=" + Utils.valNull(search)
+                                            + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search))
                                             + "&rowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             #endif
@@ -186,7 +186,7 @@ namespace ErpWeb.Services.Models
                 return "?SysDataSP=" + SysDataSP
                                             + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
                                             + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
-                                            + "&search=" + Utils.valNull(search)
+                                            + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search))
                                             + "&rowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             #endif
@@ -197,7 +197,7 @@ namespace ErpWeb.Services.Models
                 return "?SysDataSP=" + SysDataSP
                                             + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "")
                                             + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "")
-                                            + "&search=" + Utils.valNull(search)
+                                            + "&search=" + HttpUtility.UrlEncode(Utils.valNull(search))
                                             + "&rowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
             #endif

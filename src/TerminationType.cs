@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
                 + "&SysDataPointID=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
                 + "&SysDataPointID=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&firstId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
                 + "&SysDataPointID=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&lastId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
                + "&SysDataPointID=" + SysDataSP
                + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-               + "&search=" + Utils.valNull(search)
+               + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                + "&previousId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -227,7 +227,7 @@ namespace ErpWeb.Services.Models
                + "&SysDataPointID=" + SysDataSP
                + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-               + "&search=" + Utils.valNull(search)
+               + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                + "&nextId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
                 + "&SysDataPointID=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
                 + "&SysDataPointID=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&firstId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -220,7 +220,7 @@ namespace ErpWeb.Services.Models
                 + "&SysDataPointID=" + SysDataSP
                 + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&search=" + Utils.valNull(search)
+                + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&lastId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -231,7 +231,7 @@ namespace ErpWeb.Services.Models
                + "&SysDataPointID=" + SysDataSP
                + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-               + "&search=" + Utils.valNull(search)
+               + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                + "&previousId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
                + "&SysDataPointID=" + SysDataSP
                + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-               + "&search=" + Utils.valNull(search)
+               + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search))
                + "&nextId=" + id.ToString(CultureInfo.InvariantCulture);
         }
 

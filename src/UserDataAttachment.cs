@@ -148,7 +148,7 @@ namespace ErpWeb.Services.Models {
       /// </summary>
       public static string ALL(string search="",int pageNo = 1, int pageSize = 25){
         return "SP=" + SysDataSP + "&UserEntryIDSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)  + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-		+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+		+ "&search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))
         + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
         + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
         ;	
@@ -159,25 +159,25 @@ namespace ErpWeb.Services.Models {
       /// </summary>
       public static string RowFirst(int id, string search=""){
         return "SP=" + SysDataSP + "&UserEntryIDSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)  + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-		+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+		+ "&search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))
 		+ "&id=" + id.ToString(CultureInfo.InvariantCulture)
         ;
       }
       public static string RowLast(int id, string search=""){
         return "SP=" + SysDataSP + "&UserEntryIDSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)  + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-		+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+		+ "&search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))
 		+ "&id=" + id.ToString(CultureInfo.InvariantCulture)
         ;
       }
       public static string RowPrevious(int id, string search=""){
         return "SP=" + SysDataSP + "&UserEntryIDSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)  + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-		+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+		+ "&search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))
 		+ "&id=" + id.ToString(CultureInfo.InvariantCulture)
         ;
       }
       public static string RowNext(int id, string search=""){
         return "SP=" + SysDataSP + "&UserEntryIDSession=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)  + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)
-		+ "&search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+		+ "&search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))
 		+ "&id=" + id.ToString(CultureInfo.InvariantCulture)
         ;
       }

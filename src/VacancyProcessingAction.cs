@@ -145,7 +145,7 @@ namespace ErpWeb.Services.Models
             return "&SP=" + SysDataSP
                 + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
                 + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-                + "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))
                 + "&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             return "&SP=" + SysDataSP
                 + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
                 + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-                + "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))
                 + "&RowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             return "&SP=" + SysDataSP
                 + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
                 + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-                + "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))
                 + "&RowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -173,7 +173,7 @@ namespace ErpWeb.Services.Models
             return "&SP=" + SysDataSP
                 + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
                 + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-                + "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))
                 + "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -182,7 +182,7 @@ namespace ErpWeb.Services.Models
             return "&SP=" + SysDataSP
                 + "&UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "")
                 + "&SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "")
-                + "&Search=" + ErpWeb.Services.MyCode.Utils.valNull(search)
+                + "&Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))
                 + "&RowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
 

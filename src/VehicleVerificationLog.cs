@@ -45,7 +45,7 @@ namespace ErpWeb.Services.Models
                 "&sessionID=" +
                     Utils.GetSessionValue(Sessions.SessionID, "0") +
                 "&search=" +
-                    Utils.valNull(search) +
+                    System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&pageNo=" +
                     pageNo.ToString(CultureInfo.InvariantCulture) +
                 "&pageSize=" +
@@ -65,7 +65,7 @@ namespace ErpWeb.Services.Models
                 "&sessionID=" +
                     Utils.GetSessionValue(Sessions.SessionID, "0") +
                 "&search=" +
-                    Utils.valNull(search) +
+                    System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&rowFirst=" +
                     id.ToString(CultureInfo.InvariantCulture);
         }
@@ -78,7 +78,7 @@ namespace ErpWeb.Services.Models
                 "&sessionID=" +
                     Utils.GetSessionValue(Sessions.SessionID, "0") +
                 "&search=" +
-                    Utils.valNull(search) +
+                    System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&rowLast=" +
                     id.ToString(CultureInfo.InvariantCulture);
         }
@@ -91,7 +91,7 @@ namespace ErpWeb.Services.Models
                 "&sessionID=" +
                     Utils.GetSessionValue(Sessions.SessionID, "0") +
                 "&search=" +
-                    Utils.valNull(search) +
+                    System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&rowPrevious=" +
                     id.ToString(CultureInfo.InvariantCulture);
         }
@@ -104,7 +104,7 @@ namespace ErpWeb.Services.Models
                 "&sessionID=" +
                     Utils.GetSessionValue(Sessions.SessionID, "0") +
                 "&search=" +
-                    Utils.valNull(search) +
+                    System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&rowNext=" +
                     id.ToString(CultureInfo.InvariantCulture);
         }

@@ -172,7 +172,7 @@ namespace ErpWeb.Services.Models
             // Builds a request text for the stored data procedure, not a URL. Session values fall
             // back to "0" when absent. Page numbers use invariant culture so digits never pick up
             // local separators.
-            return "\"" + SysDataSP + "\"" +"?Action=ALL" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "\"" + SysDataSP + "\"" +"?Action=ALL" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -181,19 +181,19 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "\"" + SysDataSP + "\"" +"?Action=ROW-FIRST" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "\"" + SysDataSP + "\"" +"?Action=ROW-FIRST" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "\"" + SysDataSP + "\"" +"?Action=ROW-LAST" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "\"" + SysDataSP + "\"" +"?Action=ROW-LAST" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "\"" + SysDataSP + "\"" +"?Action=ROW-PREVIOUS" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "\"" + SysDataSP + "\"" +"?Action=ROW-PREVIOUS" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "\"" + SysDataSP + "\"" +"?Action=ROW-NEXT" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "\"" + SysDataSP + "\"" +"?Action=ROW-NEXT" + "&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "0") + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns BusinessLogic.141.cs reads on WsElvedorPayMerchant.
         public string Amount { get; set; }

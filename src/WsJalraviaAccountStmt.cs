@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "?SysDataSP=" + SysDataSP + "&SysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + MyCode.Utils.valNull(search) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
+			return "?SysDataSP=" + SysDataSP + "&SysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture) + "";
 		}
 
 		/// <summary>
@@ -165,22 +165,22 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowFirst(int id, string search = "")
 		{
-			return "?SysDataSP=" + SysDataSP + "&SysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + MyCode.Utils.valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture) + "";
+			return "?SysDataSP=" + SysDataSP + "&SysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "?SysDataSP=" + SysDataSP + "&SysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + MyCode.Utils.valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture) + "";
+			return "?SysDataSP=" + SysDataSP + "&SysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "?SysDataSP=" + SysDataSP + "&SysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + MyCode.Utils.valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture) + "";
+			return "?SysDataSP=" + SysDataSP + "&SysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "?SysDataSP=" + SysDataSP + "&SysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + MyCode.Utils.valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture) + "";
+			return "?SysDataSP=" + SysDataSP + "&SysUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) + "";
 		}
 
 		#endregion

@@ -327,7 +327,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsNqrRequestTrans.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "?Sys=" + SysDataSP + "&sysUser=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sysSessid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "?Sys=" + SysDataSP + "&sysUser=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sysSessid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         /// <summary>
@@ -336,19 +336,19 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "?Sys=" + SysDataSP + "&sysUser=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sysSessid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "?Sys=" + SysDataSP + "&sysUser=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sysSessid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "?Sys=" + SysDataSP + "&sysUser=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sysSessid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "?Sys=" + SysDataSP + "&sysUser=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sysSessid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "?Sys=" + SysDataSP + "&sysUser=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sysSessid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "?Sys=" + SysDataSP + "&sysUser=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sysSessid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "?Sys=" + SysDataSP + "&sysUser=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sysSessid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + Utils.valNull(search) + "&next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "?Sys=" + SysDataSP + "&sysUser=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&sysSessid=" + Utils.GetSessionValue(Sessions.SessionID) + "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         /*END [Filtered Record Set(s)]*/
     }

@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
 		{
 			// Paging values are formatted with the invariant culture so the digits never depend on
 			// the request thread's culture. Defaults give page 1 of 25 rows.
-			return "REQUEST=[SEARCH]&SPNAME=" + SysDataSP + "&ACTION_USER_ENTRYID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SESSIONID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SEARCH=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&PAGE_NO=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&PAGE_SIZE=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "REQUEST=[SEARCH]&SPNAME=" + SysDataSP + "&ACTION_USER_ENTRYID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SESSIONID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SEARCH=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&PAGE_NO=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&PAGE_SIZE=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -70,22 +70,22 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowFirst(int id, string search = "")
 		{
-			return "REQUEST=[SEARCH]&SPNAME=" + SysDataSP + "&ACTION_USER_ENTRYID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SESSIONID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SEARCH=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&ROW_FIRST=" + id.ToString(CultureInfo.InvariantCulture);
+			return "REQUEST=[SEARCH]&SPNAME=" + SysDataSP + "&ACTION_USER_ENTRYID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SESSIONID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SEARCH=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&ROW_FIRST=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-			return "REQUEST=[SEARCH]&SPNAME=" + SysDataSP + "&ACTION_USER_ENTRYID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SESSIONID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SEARCH=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&ROW_LAST=" + id.ToString(CultureInfo.InvariantCulture);
+			return "REQUEST=[SEARCH]&SPNAME=" + SysDataSP + "&ACTION_USER_ENTRYID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SESSIONID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SEARCH=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&ROW_LAST=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "REQUEST=[SEARCH]&SPNAME=" + SysDataSP + "&ACTION_USER_ENTRYID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SESSIONID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SEARCH=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&ROW_PREVIOUS=" + id.ToString(CultureInfo.InvariantCulture);
+			return "REQUEST=[SEARCH]&SPNAME=" + SysDataSP + "&ACTION_USER_ENTRYID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SESSIONID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SEARCH=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&ROW_PREVIOUS=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-			return "REQUEST=[SEARCH]&SPNAME=" + SysDataSP + "&ACTION_USER_ENTRYID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SESSIONID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SEARCH=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&ROW_NEXT=" + id.ToString(CultureInfo.InvariantCulture);
+			return "REQUEST=[SEARCH]&SPNAME=" + SysDataSP + "&ACTION_USER_ENTRYID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&SESSIONID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&SEARCH=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&ROW_NEXT=" + id.ToString(CultureInfo.InvariantCulture);
 		}
     	// Columns used by the class and its callers (DTO readers, searches) that no file declared.
     	public int? CreatedBy { get; set; }

@@ -153,7 +153,7 @@ namespace ErpWeb.Services.Models
                 "/?EntryID_1=0&EntryID_2=0" +
                 "&UserEntryID_1=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
-                "&search=" + Utils.valNull(search) + "" +
+                "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "" +
                 "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "" +
                 "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) + "";
         }
@@ -167,7 +167,7 @@ namespace ErpWeb.Services.Models
                 "/?EntryID_1=0&EntryID_2=0" +
                 "&UserEntryID_1=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
-                "&search=" + Utils.valNull(search) + "" +
+                "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "" +
                 "&RowFirst="+ id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
@@ -176,7 +176,7 @@ namespace ErpWeb.Services.Models
                 "/?EntryID_1=0&EntryID_2=0" +
                 "&UserEntryID_1=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
-                "&search=" + Utils.valNull(search) + "" +
+                "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "" +
                 "&RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
                 "/?EntryID_1=0&EntryID_2=0" +
                 "&UserEntryID_1=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
-                "&search=" + Utils.valNull(search) + "" +
+                "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "" +
                 "&RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
@@ -194,7 +194,7 @@ namespace ErpWeb.Services.Models
                 "/?EntryID_1=0&EntryID_2=0" +
                 "&UserEntryID_1=" + Utils.GetSessionValue(Sessions.UserEntryID) + "" +
                 "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "" +
-                "&search=" + Utils.valNull(search) + "" +
+                "&search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "" +
                 "&RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

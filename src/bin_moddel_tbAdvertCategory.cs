@@ -105,7 +105,7 @@ namespace ErpWeb.Services.Models
 		{ 
 			return SysDataSP + "/?SearchText=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			 + "&AppSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			 + "&Search=" + Utils.valNull(search)
+			 + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
 			 + "&PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 			 + "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture) 
 			;
@@ -114,28 +114,28 @@ namespace ErpWeb.Services.Models
 		{ 
 			return SysDataSP + "/?SearchText=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			 + "&AppSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			 + "&Search=" + Utils.valNull(search)
+			 + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
 			 + "&RowFirst=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{ 
 			return SysDataSP + "/?SearchText=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			 + "&AppSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			 + "&Search=" + Utils.valNull(search)
+			 + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
 			 + "&RowLast=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{ 
 			return SysDataSP + "/?SearchText=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			 + "&AppSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			 + "&Search=" + Utils.valNull(search)
+			 + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
 			 + "&RowPrevious=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{ 
 			return SysDataSP + "/?SearchText=" + Utils.GetSessionValue(Sessions.UserEntryID)
 			 + "&AppSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-			 + "&Search=" + Utils.valNull(search)
+			 + "&Search=" + System.Uri.EscapeDataString(Utils.valNull(search))
 			 + "&RowNext=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
