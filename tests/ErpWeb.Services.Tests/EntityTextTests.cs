@@ -1,8 +1,9 @@
+using System.Linq;
 using ErpWeb.Services.Models;
 using Xunit;
 
 namespace ErpWeb.Services.Tests {
-	// The text forms of an entity (ToStringUrl), as the generated entity classes build them.
+	// The text forms of an entity (ToStringUrl, ToStringJson) and of a search's query, as the generated classes build them.
 	public class EntityTextTests {
 		[Fact]
 		public void ARolesUrlTextHoldsItsFields() {
@@ -23,6 +24,26 @@ namespace ErpWeb.Services.Tests {
 		[Fact]
 		public void AQuerysUrlTextKeepsCoordinatesBelowOne() {
 			Assert.Contains("Lat=-6.45&Lng=0.5&", new GarvaliaQuery { Lat = -6.45m, Lng = 0.5m }.ToStringUrlParameters());
+		}
+
+		// A pricing's URL text keeps each name to its value (its '=' were stripped, so names and values ran together).
+		[Fact]
+		public void APricingsUrlTextKeepsEachNameToItsValue() {
+			Assert.StartsWith("entryID=3amount=5isHourly=False", new SubscriptionPricing { EntryID = 3, Amount = 5 }.ToStringUrl());
+		}
+
+		// A billed customer's JSON text is an object of its fields (an '&' was left between each two).
+		[Fact]
+		public void ABilledCustomersJsonTextIsAnObjectOfItsFields() {
+			var json = Newtonsoft.Json.Linq.JObject.Parse(new BilledCustomer { EntryID = 5, CustomerFK = 2, BillGroupFK = 3 }.ToStringJson(false));
+			Assert.Equal("2", (string)json["CustomerFK"]);
+		}
+
+		// A file name with '&' and '=' stays within its parameter of the search's query text (it was sent unescaped).
+		[Fact]
+		public void ASearchsFileNameStaysWithinItsParameter() {
+			var value = new DeathsAttachment_Search { Filename_1 = "a&b=c.pdf" }.Search().Split('&').Single(p => p.StartsWith("Filename_1="));
+			Assert.Equal("Filename_1='a&b=c.pdf'", System.Uri.UnescapeDataString(value));
 		}
 	}
 }
