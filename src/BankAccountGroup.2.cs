@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "" + SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + Utils.valNull(search) + "&_pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&_pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "" + SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&_pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&_pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// Each Row* method uses the same prefix and search. Only the cursor parameter name
@@ -145,19 +145,19 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "" + SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + Utils.valNull(search) + "&EntryID_Cursor=" + id.ToString(CultureInfo.InvariantCulture);
+            return "" + SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&EntryID_Cursor=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "" + SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + Utils.valNull(search) + "&EntryID_CursorLast=" + id.ToString(CultureInfo.InvariantCulture);
+            return "" + SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&EntryID_CursorLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "" + SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + Utils.valNull(search) + "&EntryID_CursorPrevious=" + id.ToString(CultureInfo.InvariantCulture);
+            return "" + SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&EntryID_CursorPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return "" + SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + Utils.valNull(search) + "&EntryID_CursorNext=" + id.ToString(CultureInfo.InvariantCulture);
+            return "" + SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&EntryID_CursorNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }
 

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
+			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 				 "&x_pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&x_pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public static string RowFirst(int id, string search = "") {
-			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
+			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -208,7 +208,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public static string RowLast(int id, string search = "") {
-			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
+			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public static string RowPrevious(int id, string search = "") {
-			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
+			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models {
 		/// </summary>
 		#if REPEAT // built in BillBoardBookingAttachment.2.cs
 		public static string RowNext(int id, string search = "") {
-			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
+			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		#endif

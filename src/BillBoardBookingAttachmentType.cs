@@ -115,7 +115,7 @@ namespace ErpWeb.Services.Models {
 		/// Paging is formatted with the invariant culture. The session values fall back to "1".
 		/// </summary>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
+			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 				 "&x_pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&x_pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models {
 		/// Sends the session identity, the search text and the EntryID.
 		/// </summary>
 		public static string RowFirst(int id, string search = "") {
-			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
+			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -131,7 +131,7 @@ namespace ErpWeb.Services.Models {
 		/// Parameters are identical to RowFirst.
 		/// </summary>
 		public static string RowLast(int id, string search = "") {
-			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
+			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -139,7 +139,7 @@ namespace ErpWeb.Services.Models {
 		/// Parameters are identical to RowFirst.
 		/// </summary>
 		public static string RowPrevious(int id, string search = "") {
-			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
+			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models {
 		/// Parameters are identical to RowFirst.
 		/// </summary>
 		public static string RowNext(int id, string search = "") {
-			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + Utils.valNull(search) +
+			return SysDataSP + "?x_UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "1") + "&x_UserSessionID=" + Utils.GetSessionValue(Sessions.SessionID, "1") + "&x_mySearch=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 			"&x_EntryID=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public string BillBoardBookingAttachmentTypeName { get { return _BillBoardBookingAttachmentTypeName; } set { _BillBoardBookingAttachmentTypeName = value; } }

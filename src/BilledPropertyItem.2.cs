@@ -491,7 +491,7 @@ namespace ErpWeb.Services.Models
                 return "db/" + SysDataSP +
                 "?pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 "&pSysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                "&Filters=" + MyCode.Utils.valNull(search) + 
+                "&Filters=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) + 
                 "&pPageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
                 "&pPageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
             }
@@ -510,7 +510,7 @@ namespace ErpWeb.Services.Models
                 return "db/" + SysDataSP +
                 "?pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 "&pSysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                "&Filters=" + MyCode.Utils.valNull(search) + 
+                "&Filters=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) + 
                 "&pToRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
@@ -528,7 +528,7 @@ namespace ErpWeb.Services.Models
                 return "db/" + SysDataSP +
                 "?pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 "&pSysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                "&Filters=" + MyCode.Utils.valNull(search) + "&pFromRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "&Filters=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) + "&pFromRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -545,7 +545,7 @@ namespace ErpWeb.Services.Models
                 return "db/" + SysDataSP +
                 "?pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 "&pSysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                "&Filters=" + MyCode.Utils.valNull(search) + "&pBeforeRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "&Filters=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) + "&pBeforeRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 
@@ -562,7 +562,7 @@ namespace ErpWeb.Services.Models
                 return "db/" + SysDataSP +
                 "?pUserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 "&pSysSessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                "&Filters=" + MyCode.Utils.valNull(search) + "&pAfterRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                "&Filters=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) + "&pAfterRow=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
 

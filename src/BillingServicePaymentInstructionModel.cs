@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
 					"SysDataSP="+SysDataSP +"&"+
 					"SysRef_User="+Utils.GetSessionValue(Sessions.UserEntryID)+"&"+
 					"SysRef_Session="+Utils.GetSessionValue(Sessions.SessionID)+"&"+
-					"Search_ALL="+Utils.valNull(search)+"&"+
+					"Search_ALL="+HttpUtility.UrlEncode(Utils.valNull(search))+"&"+
 					"PageNo="+pageNo.ToString(CultureInfo.InvariantCulture)+"&"+
 					"PageSize="+pageSize.ToString(CultureInfo.InvariantCulture)
 			;
@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 					"SysDataSP="+SysDataSP +"&"+
 					"SysRef_User="+Utils.GetSessionValue(Sessions.UserEntryID)+"&"+
 					"SysRef_Session="+Utils.GetSessionValue(Sessions.SessionID)+"&"+
-					"Search_ALL="+Utils.valNull(search)+"&"+
+					"Search_ALL="+HttpUtility.UrlEncode(Utils.valNull(search))+"&"+
 					"RowFirst="+id.ToString(CultureInfo.InvariantCulture)
 			;
 		}
@@ -198,7 +198,7 @@ namespace ErpWeb.Services.Models
 					"SysDataSP="+SysDataSP +"&"+
 					"SysRef_User="+Utils.GetSessionValue(Sessions.UserEntryID)+"&"+
 					"SysRef_Session="+Utils.GetSessionValue(Sessions.SessionID)+"&"+
-					"Search_ALL="+Utils.valNull(search)+"&"+
+					"Search_ALL="+HttpUtility.UrlEncode(Utils.valNull(search))+"&"+
 					"RowLast="+id.ToString(CultureInfo.InvariantCulture)
 			;
 		}
@@ -213,7 +213,7 @@ namespace ErpWeb.Services.Models
 					"SysDataSP="+SysDataSP +"&"+
 					"SysRef_User="+Utils.GetSessionValue(Sessions.UserEntryID)+"&"+
 					"SysRef_Session="+Utils.GetSessionValue(Sessions.SessionID)+"&"+
-					"Search_ALL="+Utils.valNull(search)+"&"+
+					"Search_ALL="+HttpUtility.UrlEncode(Utils.valNull(search))+"&"+
 					"RowPrevious="+id.ToString(CultureInfo.InvariantCulture)
 			;
 		}
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
 					"SysDataSP="+SysDataSP +"&"+
 					"SysRef_User="+Utils.GetSessionValue(Sessions.UserEntryID)+"&"+
 					"SysRef_Session="+Utils.GetSessionValue(Sessions.SessionID)+"&"+
-					"Search_ALL="+Utils.valNull(search)+"&"+
+					"Search_ALL="+HttpUtility.UrlEncode(Utils.valNull(search))+"&"+
 					"RowNext="+id.ToString(CultureInfo.InvariantCulture)
 			;
 		}

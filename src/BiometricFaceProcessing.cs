@@ -223,7 +223,7 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"{SysDataSP}?t=log&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")}&search={Utils.valNull(search)}&pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}?t=log&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")}&search={HttpUtility.UrlEncode(Utils.valNull(search))}&pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         /// <summary>
@@ -232,22 +232,22 @@ namespace ErpWeb.Services.Models {
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return $"{SysDataSP}?t=log&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")}&search={Utils.valNull(search)}&first={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}?t=log&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")}&search={HttpUtility.UrlEncode(Utils.valNull(search))}&first={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return $"{SysDataSP}?t=log&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")}&search={Utils.valNull(search)}&last={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}?t=log&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")}&search={HttpUtility.UrlEncode(Utils.valNull(search))}&last={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"{SysDataSP}?t=log&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")}&search={Utils.valNull(search)}&previous={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}?t=log&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")}&search={HttpUtility.UrlEncode(Utils.valNull(search))}&previous={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"{SysDataSP}?t=log&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")}&search={Utils.valNull(search)}&next={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}?t=log&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "-1")}&search={HttpUtility.UrlEncode(Utils.valNull(search))}&next={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         #endregion

@@ -482,9 +482,9 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            // The search text goes through valNull before it is added. The result is joined into
-            // the address as it stands.
-            return "/DataSources_b/JsonDataCsv3/" + SysDataSP + "?src=3&usr=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&sesid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&qry=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&pn=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&ps=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            // The search text goes through valNull and is escaped before it is joined into the
+            // address.
+            return "/DataSources_b/JsonDataCsv3/" + SysDataSP + "?src=3&usr=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&sesid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&qry=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&pn=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&ps=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -493,22 +493,22 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "/DataSources_b/JsonDataCsv3/" + SysDataSP + "?src=3&usr=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&sesid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&qry=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&first=" + id.ToString(CultureInfo.InvariantCulture);
+            return "/DataSources_b/JsonDataCsv3/" + SysDataSP + "?src=3&usr=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&sesid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&qry=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&first=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "/DataSources_b/JsonDataCsv3/" + SysDataSP + "?src=3&usr=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&sesid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&qry=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&last=" + id.ToString(CultureInfo.InvariantCulture);
+            return "/DataSources_b/JsonDataCsv3/" + SysDataSP + "?src=3&usr=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&sesid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&qry=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&last=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "/DataSources_b/JsonDataCsv3/" + SysDataSP + "?src=3&usr=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&sesid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&qry=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&previous=" + id.ToString(CultureInfo.InvariantCulture);
+            return "/DataSources_b/JsonDataCsv3/" + SysDataSP + "?src=3&usr=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&sesid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&qry=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&previous=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "/DataSources_b/JsonDataCsv3/" + SysDataSP + "?src=3&usr=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&sesid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&qry=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&next=" + id.ToString(CultureInfo.InvariantCulture);
+            return "/DataSources_b/JsonDataCsv3/" + SysDataSP + "?src=3&usr=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&sesid=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&qry=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&next=" + id.ToString(CultureInfo.InvariantCulture);
         }
         public static string SysDataSP { get; set; }
     }

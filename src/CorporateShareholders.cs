@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "?" + SysDataSP + "&" + "UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" + "SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&" + "Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + "pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&" + "pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "?" + SysDataSP + "&" + "UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" + "SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&" + "Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + "pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&" + "pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -141,22 +141,22 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return "?" + SysDataSP + "&" + "UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" + "SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&" + "Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + "id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "?" + SysDataSP + "&" + "UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" + "SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&" + "Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + "id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "?" + SysDataSP + "&" + "UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" + "SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&" + "Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + "id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "?" + SysDataSP + "&" + "UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" + "SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&" + "Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + "id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "?" + SysDataSP + "&" + "UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" + "SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&" + "Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + "id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "?" + SysDataSP + "&" + "UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" + "SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&" + "Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + "id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "?" + SysDataSP + "&" + "UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" + "SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&" + "Search=" + ErpWeb.Services.MyCode.Utils.valNull(search) + "&" + "id=" + id.ToString(CultureInfo.InvariantCulture);
+            return "?" + SysDataSP + "&" + "UserEntryID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + "&" + "SessionID=" + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0") + "&" + "Search=" + System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search)) + "&" + "id=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         #endregion

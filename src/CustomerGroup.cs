@@ -310,27 +310,27 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "@Html.Action(EE.PageTab/EResultsView/0?usp=" + SysDataSP + "&p0=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&p1=" + Utils.GetSessionValue(Sessions.SessionID) + "&p2=" + Utils.valNull(search) + "&p3=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&p4=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "@Html.Action(EE.PageTab/EResultsView/0?usp=" + SysDataSP + "&p0=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&p1=" + Utils.GetSessionValue(Sessions.SessionID) + "&p2=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&p3=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&p4=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             // Row navigation reuses the p3 slot with a keyword prefix instead of a page number.
             // Here it is "id=", and the other builders use "last=", "previous=" and "next=" with
             // the same id.
-            return "@Html.Action(EE.PageTab/EResultsView/0?usp=" + SysDataSP + "&p0=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&p1=" + Utils.GetSessionValue(Sessions.SessionID) + "&p2=" + Utils.valNull(search) + "&p3=" + "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "@Html.Action(EE.PageTab/EResultsView/0?usp=" + SysDataSP + "&p0=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&p1=" + Utils.GetSessionValue(Sessions.SessionID) + "&p2=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&p3=" + "id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return "@Html.Action(EE.PageTab/EResultsView/0?usp=" + SysDataSP + "&p0=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&p1=" + Utils.GetSessionValue(Sessions.SessionID) + "&p2=" + Utils.valNull(search) + "&p3=" + "last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "@Html.Action(EE.PageTab/EResultsView/0?usp=" + SysDataSP + "&p0=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&p1=" + Utils.GetSessionValue(Sessions.SessionID) + "&p2=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&p3=" + "last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "@Html.Action(EE.PageTab/EResultsView/0?usp=" + SysDataSP + "&p0=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&p1=" + Utils.GetSessionValue(Sessions.SessionID) + "&p2=" + Utils.valNull(search) + "&p3=" + "previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "@Html.Action(EE.PageTab/EResultsView/0?usp=" + SysDataSP + "&p0=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&p1=" + Utils.GetSessionValue(Sessions.SessionID) + "&p2=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&p3=" + "previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "@Html.Action(EE.PageTab/EResultsView/0?usp=" + SysDataSP + "&p0=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&p1=" + Utils.GetSessionValue(Sessions.SessionID) + "&p2=" + Utils.valNull(search) + "&p3=" + "next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return "@Html.Action(EE.PageTab/EResultsView/0?usp=" + SysDataSP + "&p0=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&p1=" + Utils.GetSessionValue(Sessions.SessionID) + "&p2=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&p3=" + "next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
         #endregion

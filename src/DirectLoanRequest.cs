@@ -219,23 +219,23 @@ namespace ErpWeb.Services.Models
 
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={HttpUtility.UrlEncode(Utils.valNull(search))}&pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowFirst(int id, string search = "")
         {
-            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&action=rowFirst&id={id.ToString(CultureInfo.InvariantCulture)}";
+            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={HttpUtility.UrlEncode(Utils.valNull(search))}&action=rowFirst&id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&action=rowLast&id={id.ToString(CultureInfo.InvariantCulture)}";
+            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={HttpUtility.UrlEncode(Utils.valNull(search))}&action=rowLast&id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&action=rowPrevious&id={id.ToString(CultureInfo.InvariantCulture)}";
+            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={HttpUtility.UrlEncode(Utils.valNull(search))}&action=rowPrevious&id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={Utils.valNull(search)}&action=rowNext&id={id.ToString(CultureInfo.InvariantCulture)}";
+            return  $"{Utils.GetConfigValue("DataServiceURI")}?storedProc={SysDataSP}&userID={Utils.GetSessionValue(Sessions.UserEntryID, "1")}&sessionID={Utils.GetSessionValue(Sessions.SessionID, "1")}&query={HttpUtility.UrlEncode(Utils.valNull(search))}&action=rowNext&id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion
 

@@ -191,7 +191,7 @@ namespace ErpWeb.Services.Models
 
 							"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&" + "SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&" +
 
-							"FullReturn=0&Search=" + Utils.valNull(search) +
+							"FullReturn=0&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 							"&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 							"&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
 							;
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
 
 							"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&" + "SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&" +
 
-							"FullReturn=0&Search=" + Utils.valNull(search) +
+							"FullReturn=0&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 							"&RowFirstId=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 
 							"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&" + "SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&" +
 
-							"FullReturn=0&Search=" + Utils.valNull(search) +
+							"FullReturn=0&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 							"&RowLastId=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
 
 							"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&" + "SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&" +
 
-							"FullReturn=0&Search=" + Utils.valNull(search) +
+							"FullReturn=0&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 							"&RowPreviousId=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
 
 							"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&" + "SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&" +
 
-							"FullReturn=0&Search=" + Utils.valNull(search) +
+							"FullReturn=0&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 							"&RowNextId=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 	}

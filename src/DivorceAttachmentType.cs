@@ -124,7 +124,7 @@ namespace ErpWeb.Services.Models
 
 							"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&" + "SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&" +
 
-							"FullReturn=0&Search=" + Utils.valNull(search) +
+							"FullReturn=0&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 							"&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
 							"&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
 							;
@@ -140,7 +140,7 @@ namespace ErpWeb.Services.Models
 
 							"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&" + "SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&" +
 
-							"FullReturn=0&Search=" + Utils.valNull(search) +
+							"FullReturn=0&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 							"&RowFirstId=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -150,7 +150,7 @@ namespace ErpWeb.Services.Models
 
 							"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&" + "SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&" +
 
-							"FullReturn=0&Search=" + Utils.valNull(search) +
+							"FullReturn=0&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 							"&RowLastId=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 
 							"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&" + "SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&" +
 
-							"FullReturn=0&Search=" + Utils.valNull(search) +
+							"FullReturn=0&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 							"&RowPreviousId=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
@@ -171,7 +171,7 @@ namespace ErpWeb.Services.Models
 
 							"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") + "&" + "SessionID=" + Utils.GetSessionValue(Sessions.SessionID, "") + "&" +
 
-							"FullReturn=0&Search=" + Utils.valNull(search) +
+							"FullReturn=0&Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
 							"&RowNextId=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public int? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

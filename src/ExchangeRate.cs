@@ -93,7 +93,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return Constants.LocalAPIURL + SysDataSP + "/ALL" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + valNull(search) + "&PageNo="+ pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize="+ pageSize.ToString(CultureInfo.InvariantCulture);
+            return Constants.LocalAPIURL + SysDataSP + "/ALL" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&PageNo="+ pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize="+ pageSize.ToString(CultureInfo.InvariantCulture);
         }
         /// <summary>
         /// id is the current row the navigation starts from. Pass the same search text that was
@@ -101,22 +101,22 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return Constants.LocalAPIURL + SysDataSP + "/RowFirst" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
+            return Constants.LocalAPIURL + SysDataSP + "/RowFirst" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return Constants.LocalAPIURL + SysDataSP + "/RowLast" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
+            return Constants.LocalAPIURL + SysDataSP + "/RowLast" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return Constants.LocalAPIURL + SysDataSP + "/RowPrevious" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
+            return Constants.LocalAPIURL + SysDataSP + "/RowPrevious" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return Constants.LocalAPIURL + SysDataSP + "/RowNext" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
+            return Constants.LocalAPIURL + SysDataSP + "/RowNext" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
         }
     }
 }

@@ -98,34 +98,34 @@ namespace ErpWeb.Services.Models
         {
             // Every request carries the session user and session id. Page numbers use the
             // invariant culture so they format the same under any UI culture.
-            return DTO._api_request + SysDataSP + "/ALL" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + valNull(search) + "&PageNo="+ pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize="+ pageSize.ToString(CultureInfo.InvariantCulture);
+            return DTO._api_request + SysDataSP + "/ALL" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&PageNo="+ pageNo.ToString(CultureInfo.InvariantCulture) + "&PageSize="+ pageSize.ToString(CultureInfo.InvariantCulture);
         }
         public static string RowFirst(int id, string search = "")
         {
             // id is the current row the navigation starts from. Pass the same search text that was
             // used for the list so the move stays within the filtered rows.
-            return DTO._api_request + SysDataSP + "/RowFirst" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
+            return DTO._api_request + SysDataSP + "/RowFirst" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
         }
         #endif
 
         #if REPEAT // built in ExchangeRate.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return DTO._api_request + SysDataSP + "/RowLast" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
+            return DTO._api_request + SysDataSP + "/RowLast" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
         }
         #endif
 
         #if REPEAT // built in ExchangeRate.2.cs
         public static string RowPrevious(int id, string search = "")
         {
-            return DTO._api_request + SysDataSP + "/RowPrevious" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
+            return DTO._api_request + SysDataSP + "/RowPrevious" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
         }
         #endif
 
         #if REPEAT // built in ExchangeRate.2.cs
         public static string RowNext(int id, string search = "")
         {
-            return DTO._api_request + SysDataSP + "/RowNext" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + valNull(search) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
+            return DTO._api_request + SysDataSP + "/RowNext" + "?UID=" + GetSessionValue(Sessions.UserEntryID) + "&SID=" + GetSessionValue(Sessions.SessionID) + "&Ftx=" + HttpUtility.UrlEncode(valNull(search)) + "&id=" + id.ToString(CultureInfo.InvariantCulture) ;
         }
         #endif
     }

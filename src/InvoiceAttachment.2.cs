@@ -321,7 +321,7 @@ SELECT [tbInvoiceAttachment].[EntryID], [tbInvoiceAttachment].[InvoiceFK], [tbIn
                 "&SysDataSP=" + SysDataSP +
                 "&UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                "&SysParam0=" + MyCode.Utils.valNull(search) +
+                "&SysParam0=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) +
                 "&SysParam1=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                 "&SysParam2=" + pageSize.ToString(CultureInfo.InvariantCulture) +
                 "";
@@ -336,7 +336,7 @@ SELECT [tbInvoiceAttachment].[EntryID], [tbInvoiceAttachment].[InvoiceFK], [tbIn
                 "&SysDataSP=" + SysDataSP +
                 "&UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                "&SysParam0=" + MyCode.Utils.valNull(search) +
+                "&SysParam0=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) +
                 "&SysParam1=" + id.ToString(CultureInfo.InvariantCulture) +
                 "";
         }
@@ -346,7 +346,7 @@ SELECT [tbInvoiceAttachment].[EntryID], [tbInvoiceAttachment].[InvoiceFK], [tbIn
                 "&SysDataSP=" + SysDataSP +
                 "&UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                "&SysParam0=" + MyCode.Utils.valNull(search) +
+                "&SysParam0=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) +
                 "&SysParam1=" + id.ToString(CultureInfo.InvariantCulture) +
                 "";
         }
@@ -356,7 +356,7 @@ SELECT [tbInvoiceAttachment].[EntryID], [tbInvoiceAttachment].[InvoiceFK], [tbIn
                 "&SysDataSP=" + SysDataSP +
                 "&UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                "&SysParam0=" + MyCode.Utils.valNull(search) +
+                "&SysParam0=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) +
                 "&SysParam1=" + id.ToString(CultureInfo.InvariantCulture) +
                 "";
         }
@@ -366,7 +366,7 @@ SELECT [tbInvoiceAttachment].[EntryID], [tbInvoiceAttachment].[InvoiceFK], [tbIn
                 "&SysDataSP=" + SysDataSP +
                 "&UserID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) +
                 "&SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) +
-                "&SysParam0=" + MyCode.Utils.valNull(search) +
+                "&SysParam0=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) +
                 "&SysParam1=" + id.ToString(CultureInfo.InvariantCulture) +
                 "";
         }

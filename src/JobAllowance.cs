@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-			return "http://api.erpservice.example/execSP?alt=json&_SPname=" + SysDataSP + "&_AppName=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&_AppKey=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + Utils.valNull(search) + "&_UserPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&_UserPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
+			return "http://api.erpservice.example/execSP?alt=json&_SPname=" + SysDataSP + "&_AppName=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&_AppKey=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&_UserPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&_UserPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 		/// <summary>
 		/// The four Row* addresses differ only in the last parameter name; id is the row the server
@@ -150,19 +150,19 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowFirst(int id, string search = "")
 		{
-			return "http://api.erpservice.example/execSP?alt=json&_SPname=" + SysDataSP + "&_AppName=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&_AppKey=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + Utils.valNull(search) + "&_UserFirstRow=" + id.ToString(CultureInfo.InvariantCulture);
+			return "http://api.erpservice.example/execSP?alt=json&_SPname=" + SysDataSP + "&_AppName=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&_AppKey=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&_UserFirstRow=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowLast(int id, string search = "")
 		{
-			return "http://api.erpservice.example/execSP?alt=json&_SPname=" + SysDataSP + "&_AppName=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&_AppKey=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + Utils.valNull(search) + "&_UserLastRow=" + id.ToString(CultureInfo.InvariantCulture);
+			return "http://api.erpservice.example/execSP?alt=json&_SPname=" + SysDataSP + "&_AppName=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&_AppKey=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&_UserLastRow=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowPrevious(int id, string search = "")
 		{
-			return "http://api.erpservice.example/execSP?alt=json&_SPname=" + SysDataSP + "&_AppName=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&_AppKey=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + Utils.valNull(search) + "&_UserPreviousRow=" + id.ToString(CultureInfo.InvariantCulture);
+			return "http://api.erpservice.example/execSP?alt=json&_SPname=" + SysDataSP + "&_AppName=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&_AppKey=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&_UserPreviousRow=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		public static string RowNext(int id, string search = "")
 		{
-			return "http://api.erpservice.example/execSP?alt=json&_SPname=" + SysDataSP + "&_AppName=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&_AppKey=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + Utils.valNull(search) + "&_UserNextRow=" + id.ToString(CultureInfo.InvariantCulture);
+			return "http://api.erpservice.example/execSP?alt=json&_SPname=" + SysDataSP + "&_AppName=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&_AppKey=" + Utils.GetSessionValue(Sessions.SessionID) + "&_Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) + "&_UserNextRow=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		#endregion

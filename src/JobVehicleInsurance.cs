@@ -123,7 +123,7 @@ namespace ErpWeb.Services.Models
             return "~/" + SysDataSP +
                         "?UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                         "&Sessionid=" + Utils.GetSessionValue(Sessions.SessionID) +
-                        "&_Search=" + Utils.valNull(search) +
+                        "&_Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                         "&_pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                         "&_pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
             return "~/" + SysDataSP +
                         "?UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                         "&Sessionid=" + Utils.GetSessionValue(Sessions.SessionID) +
-                        "&_Search=" + Utils.valNull(search) +
+                        "&_Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                     "&_rowFirst=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -146,7 +146,7 @@ namespace ErpWeb.Services.Models
             return "~/" + SysDataSP +
                        "?UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                        "&Sessionid=" + Utils.GetSessionValue(Sessions.SessionID) +
-                       "&_Search=" + Utils.valNull(search) +
+                       "&_Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                    "&_rowLast=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
             return "~/" + SysDataSP +
                         "?UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                         "&Sessionid=" + Utils.GetSessionValue(Sessions.SessionID) +
-                        "&_Search=" + Utils.valNull(search) +
+                        "&_Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                     "&_rowPrevious=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -164,7 +164,7 @@ namespace ErpWeb.Services.Models
             return "~/" + SysDataSP +
                         "?UserFK=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                         "&Sessionid=" + Utils.GetSessionValue(Sessions.SessionID) +
-                        "&_Search=" + Utils.valNull(search) +
+                        "&_Search=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                     "&_rowNext=" + id.ToString(CultureInfo.InvariantCulture);
         }
         #endregion

@@ -287,29 +287,29 @@ namespace ErpWeb.Services.Models
         {
             // Paged list query with an invariant-culture page and size. The defaults give
             // "&p=1&z=25".
-            return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + MyCode.Utils.valNull(search) + "&p=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&z=" + pageSize.ToString(CultureInfo.InvariantCulture);
+            return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) + "&p=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&z=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowFirst(int id, string search = "")
         {
             // rf, rl, rp and rn select first, last, previous or next relative to id, with the
-            // search text passed along unchanged.
-            return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + MyCode.Utils.valNull(search) + "&rf=" + id.ToString(CultureInfo.InvariantCulture);
+            // search text passed along escaped.
+            return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) + "&rf=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + MyCode.Utils.valNull(search) + "&rl=" + id.ToString(CultureInfo.InvariantCulture);
+            return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) + "&rl=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + MyCode.Utils.valNull(search) + "&rp=" + id.ToString(CultureInfo.InvariantCulture);
+            return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) + "&rp=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + MyCode.Utils.valNull(search) + "&rn=" + id.ToString(CultureInfo.InvariantCulture);
+            return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search)) + "&rn=" + id.ToString(CultureInfo.InvariantCulture);
         }
         /*search - end*/
 

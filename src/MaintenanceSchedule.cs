@@ -354,7 +354,7 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
 		{
-	        return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + MyCode.Utils.valNull(search) + "&p=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&z=" + pageSize.ToString(CultureInfo.InvariantCulture);
+	        return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&p=" + pageNo.ToString(CultureInfo.InvariantCulture) + "&z=" + pageSize.ToString(CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>
@@ -363,22 +363,22 @@ namespace ErpWeb.Services.Models
 		/// </summary>
 		public static string RowFirst(int id, string search = "")
 		{
-	        return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + MyCode.Utils.valNull(search) + "&rf=" + id.ToString(CultureInfo.InvariantCulture);
+	        return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&rf=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
-	        return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + MyCode.Utils.valNull(search) + "&rl=" + id.ToString(CultureInfo.InvariantCulture);
+	        return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&rl=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
-	        return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + MyCode.Utils.valNull(search) + "&rp=" + id.ToString(CultureInfo.InvariantCulture);
+	        return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&rp=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
-	        return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + MyCode.Utils.valNull(search) + "&rn=" + id.ToString(CultureInfo.InvariantCulture);
+	        return "?sp=" + SysDataSP + "&uid=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&sid=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&s=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&rn=" + id.ToString(CultureInfo.InvariantCulture);
 		}
 		/*search - end*/
 	}

@@ -201,31 +201,31 @@ namespace ErpWeb.Services.Models
         // STORED PROCEDURE
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "_SelectSP?_SP=" + (SysDataSP) + "&UserEntryID=" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "&SessionID=" + (Utils.GetSessionValue(Sessions.SessionID)) + "&Search=" + (Utils.valNull(search)) + "&PageNo=" + (pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)) + "&PageSize=" + (pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return "_SelectSP?_SP=" + (SysDataSP) + "&UserEntryID=" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "&SessionID=" + (Utils.GetSessionValue(Sessions.SessionID)) + "&Search=" + (System.Uri.EscapeDataString(Utils.valNull(search))) + "&PageNo=" + (pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)) + "&PageSize=" + (pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         // STORED PROCEDURE
         public static string RowFirst(int id, string search = "")
         {
-            return "_SelectSP?_SP=" + (SysDataSP) + "&UserEntryID=" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "&SessionID=" + (Utils.GetSessionValue(Sessions.SessionID)) + "&Search=" + (Utils.valNull(search)) + "&id=" + (id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return "_SelectSP?_SP=" + (SysDataSP) + "&UserEntryID=" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "&SessionID=" + (Utils.GetSessionValue(Sessions.SessionID)) + "&Search=" + (System.Uri.EscapeDataString(Utils.valNull(search))) + "&id=" + (id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         // STORED PROCEDURE
         public static string RowLast(int id, string search = "")
         {
-            return "_SelectSP?_SP=" + (SysDataSP) + "&UserEntryID=" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "&SessionID=" + (Utils.GetSessionValue(Sessions.SessionID)) + "&Search=" + (Utils.valNull(search)) + "&id=" + (id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return "_SelectSP?_SP=" + (SysDataSP) + "&UserEntryID=" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "&SessionID=" + (Utils.GetSessionValue(Sessions.SessionID)) + "&Search=" + (System.Uri.EscapeDataString(Utils.valNull(search))) + "&id=" + (id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         // STORED PROCEDURE
         public static string RowPrevious(int id, string search = "")
         {
-            return "_SelectSP?_SP=" + (SysDataSP) + "&UserEntryID=" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "&SessionID=" + (Utils.GetSessionValue(Sessions.SessionID)) + "&Search=" + (Utils.valNull(search)) + "&id=" + (id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return "_SelectSP?_SP=" + (SysDataSP) + "&UserEntryID=" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "&SessionID=" + (Utils.GetSessionValue(Sessions.SessionID)) + "&Search=" + (System.Uri.EscapeDataString(Utils.valNull(search))) + "&id=" + (id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         // STORED PROCEDURE
         public static string RowNext(int id, string search = "")
         {
-            return "_SelectSP?_SP=" + (SysDataSP) + "&UserEntryID=" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "&SessionID=" + (Utils.GetSessionValue(Sessions.SessionID)) + "&Search=" + (Utils.valNull(search)) + "&id=" + (id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            return "_SelectSP?_SP=" + (SysDataSP) + "&UserEntryID=" + (Utils.GetSessionValue(Sessions.UserEntryID)) + "&SessionID=" + (Utils.GetSessionValue(Sessions.SessionID)) + "&Search=" + (System.Uri.EscapeDataString(Utils.valNull(search))) + "&id=" + (id.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
     }
 }

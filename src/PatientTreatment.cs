@@ -217,7 +217,7 @@ namespace ErpWeb.Services.Models
 			// and sizes are formatted with the invariant culture so digits never depend on server
 			// locale. Nothing limits pageNo or pageSize, so zero or negative values are passed
 			// through unchanged.
-			return $"{SysDataSP}?Mode=ALL&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}&SearchText={ErpWeb.Services.MyCode.Utils.valNull(search)}&PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}&Limit={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP}?Mode=ALL&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}&SearchText={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}&PageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}&Limit={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
 		public static string RowFirst(int id, string search = "")
@@ -225,20 +225,20 @@ namespace ErpWeb.Services.Models
 			// The row-navigation modes send the current EntryID along with the search text. The
 			// stored procedure chooses the first, last, previous or next row from that id and that
 			// search.
-			return $"{SysDataSP}?Mode=ROW-FIRST&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}&SearchText={ErpWeb.Services.MyCode.Utils.valNull(search)}&EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP}?Mode=ROW-FIRST&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}&SearchText={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}&EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 		public static string RowLast(int id, string search = "")
         {
-			return $"{SysDataSP}?Mode=ROW-LAST&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}&SearchText={ErpWeb.Services.MyCode.Utils.valNull(search)}&EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP}?Mode=ROW-LAST&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}&SearchText={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}&EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		public static string RowPrevious(int id, string search = "")
         {
-			return $"{SysDataSP}?Mode=ROW-PREVIOUS&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}&SearchText={ErpWeb.Services.MyCode.Utils.valNull(search)}&EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP}?Mode=ROW-PREVIOUS&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}&SearchText={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}&EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 
 		public static string RowNext(int id, string search = "")
         {
-			return $"{SysDataSP}?Mode=ROW-NEXT&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}&SearchText={ErpWeb.Services.MyCode.Utils.valNull(search)}&EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+			return $"{SysDataSP}?Mode=ROW-NEXT&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID,"1")}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID,"1")}&SearchText={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}&EntryID={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
         }
 	}
 }

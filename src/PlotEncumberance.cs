@@ -352,7 +352,7 @@ namespace ErpWeb.Services.Models
 			return $@"{SysDataSP}/PlotEncumberance_Search?"
                            + @"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
                            + @"&SessionUser=" + Utils.GetSessionValue(Sessions.SessionID, "") 
-						   + @"&SearchText=" + Utils.valNull(search)
+						   + @"&SearchText=" + HttpUtility.UrlEncode(Utils.valNull(search))
 						   + @"&PageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
 						   + @"&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
 
@@ -367,7 +367,7 @@ namespace ErpWeb.Services.Models
 			return $@"{SysDataSP}/PlotEncumberance_Search?"
                            + @"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
                            + @"&SessionUser=" + Utils.GetSessionValue(Sessions.SessionID, "") 
-						   + @"&SearchText=" + Utils.valNull(search)
+						   + @"&SearchText=" + HttpUtility.UrlEncode(Utils.valNull(search))
 						   + @"&RowData=" + id.ToString(CultureInfo.InvariantCulture);
 
 		}
@@ -377,7 +377,7 @@ namespace ErpWeb.Services.Models
 			return $@"{SysDataSP}/PlotEncumberance_Search?"
                            + @"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
                            + @"&SessionUser=" + Utils.GetSessionValue(Sessions.SessionID, "") 
-						   + @"&SearchText=" + Utils.valNull(search)
+						   + @"&SearchText=" + HttpUtility.UrlEncode(Utils.valNull(search))
 						   + @"&RowData=-" + id.ToString(CultureInfo.InvariantCulture);
 
 		}
@@ -387,7 +387,7 @@ namespace ErpWeb.Services.Models
 			return $@"{SysDataSP}/PlotEncumberance_Search?"
                            + @"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
                            + @"&SessionUser=" + Utils.GetSessionValue(Sessions.SessionID, "") 
-						   + @"&SearchText=" + Utils.valNull(search)
+						   + @"&SearchText=" + HttpUtility.UrlEncode(Utils.valNull(search))
 						   + @"&RowData=-" + id.ToString(CultureInfo.InvariantCulture);
 
 		}
@@ -397,7 +397,7 @@ namespace ErpWeb.Services.Models
 			return $@"{SysDataSP}/PlotEncumberance_Search?"
                            + @"UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID, "") 
                            + @"&SessionUser=" + Utils.GetSessionValue(Sessions.SessionID, "") 
-						   + @"&SearchText=" + Utils.valNull(search)
+						   + @"&SearchText=" + HttpUtility.UrlEncode(Utils.valNull(search))
 						   + @"&RowData=" + id.ToString(CultureInfo.InvariantCulture);
 
 		}

@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
             return "search="     + SysDataSP
                  + "&session_id="    + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + "&login="         + Utils.GetSessionValue(Sessions.SessionID,   "0")
-                 + "&search_term="   + Utils.valNull(search)
+                 + "&search_term="   + System.Uri.EscapeDataString(Utils.valNull(search))
                  + "&pageNo="        + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
                  + "&pageSize="      + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models
             return "search="      + SysDataSP
                  + "&session_id="     + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + "&login="          + Utils.GetSessionValue(Sessions.SessionID,   "0")
-                 + "&search_term="    + Utils.valNull(search)
+                 + "&search_term="    + System.Uri.EscapeDataString(Utils.valNull(search))
                  + "&first="          + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -238,7 +238,7 @@ namespace ErpWeb.Services.Models
             return "search="      + SysDataSP
                  + "&session_id="     + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + "&login="          + Utils.GetSessionValue(Sessions.SessionID,   "0")
-                 + "&search_term="    + Utils.valNull(search)
+                 + "&search_term="    + System.Uri.EscapeDataString(Utils.valNull(search))
                  + "&last="           + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -252,7 +252,7 @@ namespace ErpWeb.Services.Models
             return "search="     + SysDataSP
                  + "&session_id="    + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + "&login="         + Utils.GetSessionValue(Sessions.SessionID,   "0")
-                 + "&search_term="   + Utils.valNull(search)
+                 + "&search_term="   + System.Uri.EscapeDataString(Utils.valNull(search))
                  + "&previous="      + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
             return "search="      + SysDataSP
                  + "&session_id="     + Utils.GetSessionValue(Sessions.UserEntryID, "0")
                  + "&login="          + Utils.GetSessionValue(Sessions.SessionID,   "0")
-                 + "&search_term="    + Utils.valNull(search)
+                 + "&search_term="    + System.Uri.EscapeDataString(Utils.valNull(search))
                  + "&next="           + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
     }

@@ -99,12 +99,12 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"?Operation={Operations.Search}&Id={SysDataSP}&spUserID={Utils.GetSessionValue(Sessions.UserEntryID)}&spSessionID={Utils.GetSessionValue(Sessions.SessionID)}&SearchAll={Utils.valNull(search)}&PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}&PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"?Operation={Operations.Search}&Id={SysDataSP}&spUserID={Utils.GetSessionValue(Sessions.UserEntryID)}&spSessionID={Utils.GetSessionValue(Sessions.SessionID)}&SearchAll={System.Uri.EscapeDataString(Utils.valNull(search))}&PageNo={pageNo.ToString(CultureInfo.InvariantCulture)}&PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         
         public static string RowFirst(int id, string search = "")
         {
-            return $"?Operation={Operations.Search}&Id={SysDataSP}&spUserID={Utils.GetSessionValue(Sessions.UserEntryID)}&spSessionID={Utils.GetSessionValue(Sessions.SessionID)}&SearchAll={Utils.valNull(search)}&spFilter={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"?Operation={Operations.Search}&Id={SysDataSP}&spUserID={Utils.GetSessionValue(Sessions.UserEntryID)}&spSessionID={Utils.GetSessionValue(Sessions.SessionID)}&SearchAll={System.Uri.EscapeDataString(Utils.valNull(search))}&spFilter={id.ToString(CultureInfo.InvariantCulture)}";
         }
         /// <summary>
         /// A leading "-" on spFilter marks the last row; "&lt;" and "&gt;" mark previous and next,
@@ -112,17 +112,17 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowLast(int id, string search = "")
         {
-            return $"?Operation={Operations.Search}&Id={SysDataSP}&spUserID={Utils.GetSessionValue(Sessions.UserEntryID)}&spSessionID={Utils.GetSessionValue(Sessions.SessionID)}&SearchAll={Utils.valNull(search)}&spFilter=-{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"?Operation={Operations.Search}&Id={SysDataSP}&spUserID={Utils.GetSessionValue(Sessions.UserEntryID)}&spSessionID={Utils.GetSessionValue(Sessions.SessionID)}&SearchAll={System.Uri.EscapeDataString(Utils.valNull(search))}&spFilter=-{id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"?Operation={Operations.Search}&Id={SysDataSP}&spUserID={Utils.GetSessionValue(Sessions.UserEntryID)}&spSessionID={Utils.GetSessionValue(Sessions.SessionID)}&SearchAll={Utils.valNull(search)}&spFilter=<{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"?Operation={Operations.Search}&Id={SysDataSP}&spUserID={Utils.GetSessionValue(Sessions.UserEntryID)}&spSessionID={Utils.GetSessionValue(Sessions.SessionID)}&SearchAll={System.Uri.EscapeDataString(Utils.valNull(search))}&spFilter=<{id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"?Operation={Operations.Search}&Id={SysDataSP}&spUserID={Utils.GetSessionValue(Sessions.UserEntryID)}&spSessionID={Utils.GetSessionValue(Sessions.SessionID)}&SearchAll={Utils.valNull(search)}&spFilter=>{id.ToString(CultureInfo.InvariantCulture)}";
+            return $"?Operation={Operations.Search}&Id={SysDataSP}&spUserID={Utils.GetSessionValue(Sessions.UserEntryID)}&spSessionID={Utils.GetSessionValue(Sessions.SessionID)}&SearchAll={System.Uri.EscapeDataString(Utils.valNull(search))}&spFilter=>{id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

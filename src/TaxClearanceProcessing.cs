@@ -254,7 +254,7 @@ namespace ErpWeb.Services.Models
             return TaxClearanceProcessing.SysDataSP +
                     "?search=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                     "&pageNo=" + Utils.GetSessionValue(Sessions.SessionID) +
-                    "&pageSize=" + Utils.valNull(search) + // convert empty string to null
+                    "&pageSize=" + HttpUtility.UrlEncode(Utils.valNull(search)) + // convert empty string to null
                     "&Criteria=" + pageNo.ToString(CultureInfo.InvariantCulture) +
                     "&PageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }
@@ -267,7 +267,7 @@ namespace ErpWeb.Services.Models
             return TaxClearanceProcessing.SysDataSP +
                     "?search=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                     "&pageNo=" + Utils.GetSessionValue(Sessions.SessionID) +
-                    "&pageSize=" + Utils.valNull(search) + // convert empty string to null
+                    "&pageSize=" + HttpUtility.UrlEncode(Utils.valNull(search)) + // convert empty string to null
                     "&Table=RowFirst" +
                     "&Criteria=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
             return TaxClearanceProcessing.SysDataSP +
                     "?search=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                     "&pageNo=" + Utils.GetSessionValue(Sessions.SessionID) +
-                    "&pageSize=" + Utils.valNull(search) + // convert empty string to null
+                    "&pageSize=" + HttpUtility.UrlEncode(Utils.valNull(search)) + // convert empty string to null
                     "&Table=RowLast" +
                     "&Criteria=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -291,7 +291,7 @@ namespace ErpWeb.Services.Models
             return TaxClearanceProcessing.SysDataSP +
                     "?search=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                     "&pageNo=" + Utils.GetSessionValue(Sessions.SessionID) +
-                    "&pageSize=" + Utils.valNull(search) + // convert empty string to null
+                    "&pageSize=" + HttpUtility.UrlEncode(Utils.valNull(search)) + // convert empty string to null
                     "&Table=RowPrevious" +
                     "&Criteria=" + id.ToString(CultureInfo.InvariantCulture);
         }
@@ -303,7 +303,7 @@ namespace ErpWeb.Services.Models
             return TaxClearanceProcessing.SysDataSP +
                 "?search=" + Utils.GetSessionValue(Sessions.UserEntryID) +
                     "&pageNo=" + Utils.GetSessionValue(Sessions.SessionID) +
-                    "&pageSize=" + Utils.valNull(search) + // convert empty string to null
+                    "&pageSize=" + HttpUtility.UrlEncode(Utils.valNull(search)) + // convert empty string to null
                     "&Table=RowNext" +
                     "&Criteria=" + id.ToString(CultureInfo.InvariantCulture);
         }

@@ -331,7 +331,7 @@ namespace ErpWeb.Services.Models
             // A paged listing request. Page numbers are formatted with the invariant culture, so
             // the digits stay culture-neutral. The search text passes through valNull before it
             // goes into the query.
-            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&Page={pageNo.ToString(CultureInfo.InvariantCulture)}&PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))}&Page={pageNo.ToString(CultureInfo.InvariantCulture)}&PageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowFirst(int id, string search = "")
@@ -339,22 +339,22 @@ namespace ErpWeb.Services.Models
             // The Row* builders differ only in the parameter that carries id: EntryID,
             // LastEntryID, PreviousEntryID or NextEntryID. The search filter goes along so
             // navigation stays within the filtered set.
-            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&EntryID={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))}&EntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         
         public static string RowLast(int id, string search = "")
         {
-            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&LastEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))}&LastEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&PreviousEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))}&PreviousEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={ErpWeb.Services.MyCode.Utils.valNull(search)}&NextEntryID={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"{SysDataSP}&UserEntry_FK={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.UserEntryID)}&SessionID={ErpWeb.Services.MyCode.Utils.GetSessionValue(ErpWeb.Services.Models.Sessions.SessionID)}&Search={System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))}&NextEntryID={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endregion Static
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.

@@ -266,7 +266,7 @@ namespace ErpWeb.Services.Models
             return "Usp=" + SysDataSP
                 + "&UserID~" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID~" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-			    + "&SysRef=" + MyCode.Utils.valNull(search)
+			    + "&SysRef=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search))
 			    + "&PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)
 			    + "&PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
@@ -280,7 +280,7 @@ namespace ErpWeb.Services.Models
             return "Usp=" + SysDataSP
                 + "&UserID~" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID~" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-			    + "&SysRef=" + MyCode.Utils.valNull(search)
+			    + "&SysRef=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search))
 			    + "&EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -289,7 +289,7 @@ namespace ErpWeb.Services.Models
             return "Usp=" + SysDataSP
                 + "&UserID~" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID~" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-			    + "&SysRef=" + MyCode.Utils.valNull(search)
+			    + "&SysRef=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search))
 			    + "&EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -298,7 +298,7 @@ namespace ErpWeb.Services.Models
             return "Usp=" + SysDataSP
                 + "&UserID~" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID~" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-			    + "&SysRef=" + MyCode.Utils.valNull(search)
+			    + "&SysRef=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search))
 			    + "&EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 
@@ -307,7 +307,7 @@ namespace ErpWeb.Services.Models
             return "Usp=" + SysDataSP
                 + "&UserID~" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")
                 + "&SessionID~" + MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-			    + "&SysRef=" + MyCode.Utils.valNull(search)
+			    + "&SysRef=" + HttpUtility.UrlEncode(MyCode.Utils.valNull(search))
 			    + "&EntryID=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 		}
 

@@ -248,7 +248,7 @@ namespace ErpWeb.Services.Models
             return SysDataSP
                 + "?FU=_vw&ModelName=TopupGloProduct&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&s=" + Utils.valNull(search)
+                + "&s=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&pageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + "&pageSize=" + pageSize.ToString(CultureInfo.InvariantCulture)
                 ;
@@ -262,7 +262,7 @@ namespace ErpWeb.Services.Models
             return SysDataSP
                 + "?FU=_vw&ModelName=TopupGloProduct&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&s=" + Utils.valNull(search)
+                + "&s=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&First=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -275,7 +275,7 @@ namespace ErpWeb.Services.Models
             return SysDataSP
                 + "?FU=_vw&ModelName=TopupGloProduct&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&s=" + Utils.valNull(search)
+                + "&s=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&Last=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -288,7 +288,7 @@ namespace ErpWeb.Services.Models
             return SysDataSP
                 + "?FU=_vw&ModelName=TopupGloProduct&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&s=" + Utils.valNull(search)
+                + "&s=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&RowPrevious=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }
@@ -301,7 +301,7 @@ namespace ErpWeb.Services.Models
             return SysDataSP
                 + "?FU=_vw&ModelName=TopupGloProduct&UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&s=" + Utils.valNull(search)
+                + "&s=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&RowNext=" + id.ToString(CultureInfo.InvariantCulture)
                 ;
         }

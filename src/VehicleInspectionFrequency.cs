@@ -106,7 +106,7 @@ namespace ErpWeb.Services.Models
             return "/" + SysDataSP +
                 "?User=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "&Session=" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "&WhereClause=" + Utils.valNull(search) +
+                "&WhereClause=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&CurrentPage=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) +
                 "&LimitPerPage=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
@@ -120,7 +120,7 @@ namespace ErpWeb.Services.Models
             return "/" + SysDataSP +
                 "?User=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "&Session=" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "&WhereClause=" + Utils.valNull(search) +
+                "&WhereClause=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&first=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
             return "/" + SysDataSP +
                 "?User=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "&Session=" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "&WhereClause=" + Utils.valNull(search) +
+                "&WhereClause=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&last=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -144,7 +144,7 @@ namespace ErpWeb.Services.Models
             return "/" + SysDataSP +
                 "?User=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "&Session=" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "&WhereClause=" + Utils.valNull(search) +
+                "&WhereClause=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&previous=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
 
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
             return "/" + SysDataSP +
                 "?User=" + Utils.GetSessionValue(Sessions.UserEntryID, "") +
                 "&Session=" + Utils.GetSessionValue(Sessions.SessionID, "") +
-                "&WhereClause=" + Utils.valNull(search) +
+                "&WhereClause=" + System.Uri.EscapeDataString(Utils.valNull(search)) +
                 "&next=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endregion

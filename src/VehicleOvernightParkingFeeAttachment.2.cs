@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
     {
-        return $"{SysDataSP_}?UxUserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}&UxSessionsID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}&Param0={ErpWeb.Services.MyCode.Utils.valNull(search)}&pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"{SysDataSP_}?UxUserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}&UxSessionsID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}&Param0={System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))}&pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 
     /// <summary>
@@ -188,18 +188,18 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public static string RowFirst(int id, string search = "")
     {
-        return $"{SysDataSP_}?UxUserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}&UxSessionsID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}&Param0={ErpWeb.Services.MyCode.Utils.valNull(search)}&pageNo=-1&pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"{SysDataSP_}?UxUserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}&UxSessionsID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}&Param0={System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))}&pageNo=-1&pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 
 
     public static string RowLast(int id, string search = "")
     {
-        return $"{SysDataSP_}?UxUserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}&UxSessionsID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}&Param0={ErpWeb.Services.MyCode.Utils.valNull(search)}&pageNo=-2&pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"{SysDataSP_}?UxUserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}&UxSessionsID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}&Param0={System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))}&pageNo=-2&pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 
     public static string RowPrevious(int id, string search = "")
     {
-        return $"{SysDataSP_}?UxUserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}&UxSessionsID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}&Param0={ErpWeb.Services.MyCode.Utils.valNull(search)}&pageNo=-3&pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"{SysDataSP_}?UxUserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}&UxSessionsID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}&Param0={System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))}&pageNo=-3&pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 
     /// <summary>
@@ -207,7 +207,7 @@ namespace ErpWeb.Services.Models
     /// </summary>
     public static string RowNext(int id, string search = "")
     {
-        return $"{SysDataSP_}?UxUserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}&UxSessionsID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}&Param0={ErpWeb.Services.MyCode.Utils.valNull(search)}&pageNo=-4&pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"{SysDataSP_}?UxUserEntryId={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID)}&UxSessionsID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID)}&Param0={System.Uri.EscapeDataString(ErpWeb.Services.MyCode.Utils.valNull(search))}&pageNo=-4&pageSize={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 
     #endregion

@@ -149,7 +149,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return $"?DoTop=500&SysDataSP={SysDataSP}&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}&SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}&search={Utils.valNull(search)}&Action=ALL&searchOr=&pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return $"?DoTop=500&SysDataSP={SysDataSP}&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}&SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&Action=ALL&searchOr=&pageNo={pageNo.ToString(CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         /// <summary>
         /// The four Row methods differ only in Action and navigate relative to row id, filtered by
@@ -157,19 +157,19 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return $"?DoTop=500&SysDataSP={SysDataSP}&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}&SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}&search={Utils.valNull(search)}&Action=ROW_FIRST&id={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"?DoTop=500&SysDataSP={SysDataSP}&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}&SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&Action=ROW_FIRST&id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowLast(int id, string search = "")
         {
-            return $"?DoTop=500&SysDataSP={SysDataSP}&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}&SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}&search={Utils.valNull(search)}&Action=ROW_LAST&id={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"?DoTop=500&SysDataSP={SysDataSP}&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}&SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&Action=ROW_LAST&id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return $"?DoTop=500&SysDataSP={SysDataSP}&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}&SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}&search={Utils.valNull(search)}&Action=ROW_PREVIOUS&id={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"?DoTop=500&SysDataSP={SysDataSP}&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}&SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&Action=ROW_PREVIOUS&id={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return $"?DoTop=500&SysDataSP={SysDataSP}&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}&SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}&search={Utils.valNull(search)}&Action=ROW_NEXT&id={id.ToString(CultureInfo.InvariantCulture)}";
+            return $"?DoTop=500&SysDataSP={SysDataSP}&userEntryID={Utils.GetSessionValue(Sessions.UserEntryID, "0")}&SessionID={Utils.GetSessionValue(Sessions.SessionID, "0")}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&Action=ROW_NEXT&id={id.ToString(CultureInfo.InvariantCulture)}";
         }
     }
 

@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"SP_Models='{SysDataSP}'" + 
 				$@"&UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-				$@"&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+				$@"&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={HttpUtility.UrlEncode(Utils.valNull(search))}&pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		/// <summary>
@@ -173,28 +173,28 @@ namespace ErpWeb.Services.Models
 		{
 			return $@"SP_Models='{SysDataSP}'" +
 				$@"&UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-				$@"&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&rowFirst={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+				$@"&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={HttpUtility.UrlEncode(Utils.valNull(search))}&rowFirst={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowLast(int id, string search = "")
 		{
 			return $@"SP_Models='{SysDataSP}'" +
 				$@"&UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-				$@"&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&rowLast={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+				$@"&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={HttpUtility.UrlEncode(Utils.valNull(search))}&rowLast={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowPrevious(int id, string search = "")
 		{
 			return $@"SP_Models='{SysDataSP}'" +
 				$@"&UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-				$@"&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&rowPrevious={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+				$@"&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={HttpUtility.UrlEncode(Utils.valNull(search))}&rowPrevious={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 
 		public static string RowNext(int id, string search = "")
 		{
 			return $@"SP_Models='{SysDataSP}'" +
 				$@"&UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}" +
-				$@"&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&rowNext={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+				$@"&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={HttpUtility.UrlEncode(Utils.valNull(search))}&rowNext={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
 		}
 		// Columns used by the class and its callers (DTO readers, searches) that no file declared.
 		public decimal Amount { get; set; }

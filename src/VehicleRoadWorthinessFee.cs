@@ -224,7 +224,7 @@ namespace ErpWeb.Services.Models {
     /// locale. For example, page 2 of 25 gives "...&amp;pageNo=2&amp;pageSize=25".
     /// </summary>
     public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) {
-        return $"{SysDataSP}?Method=q&UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionFK={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"{SysDataSP}?Method=q&UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionFK={Utils.GetSessionValue(Sessions.SessionID)}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
 
     /// <summary>
@@ -232,16 +232,16 @@ namespace ErpWeb.Services.Models {
     /// within the same search filter.
     /// </summary>
     public static string RowFirst(int id, string search = "") {
-        return $"{SysDataSP}?Method=f&UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionFK={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"{SysDataSP}?Method=f&UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionFK={Utils.GetSessionValue(Sessions.SessionID)}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowLast(int id, string search = "") {
-        return $"{SysDataSP}?Method=l&UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionFK={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"{SysDataSP}?Method=l&UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionFK={Utils.GetSessionValue(Sessions.SessionID)}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowPrevious(int id, string search = "") {
-        return $"{SysDataSP}?Method=p&UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionFK={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"{SysDataSP}?Method=p&UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionFK={Utils.GetSessionValue(Sessions.SessionID)}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     public static string RowNext(int id, string search = "") {
-        return $"{SysDataSP}?Method=n&UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionFK={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
+        return $"{SysDataSP}?Method=n&UserFK={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionFK={Utils.GetSessionValue(Sessions.SessionID)}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}";
     }
     #endregion
 

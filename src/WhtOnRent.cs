@@ -161,7 +161,7 @@ namespace ErpWeb.Services.Models
         ) => "?" + SysDataSP + "&amp;" +
             "UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&amp;" +
             "SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&amp;" +
-            "Search=" + MyCode.Utils.valNull(search) + "&amp;" +
+            "Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&amp;" +
              "PageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&amp;" +
              "PageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         /// <summary>
@@ -172,25 +172,25 @@ namespace ErpWeb.Services.Models
         ) => "?" + SysDataSP + "&amp;" +
             "UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&amp;" +
             "SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&amp;" +
-            "Search=" + MyCode.Utils.valNull(search) + "&amp;" +
+            "Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&amp;" +
             "Row=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowLast(int id, string search = ""
         ) => "?" + SysDataSP + "&amp;" +
             "UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&amp;" +
             "SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&amp;" +
-            "Search=" + MyCode.Utils.valNull(search) + "&amp;" +
+            "Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&amp;" +
             "Row=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowPrevious(int id, string search = ""
         ) => "?" + SysDataSP + "&amp;" +
             "UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&amp;" +
             "SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&amp;" +
-            "Search=" + MyCode.Utils.valNull(search) + "&amp;" +
+            "Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&amp;" +
             "Row=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         public static string RowNext(int id, string search = ""
         ) => "?" + SysDataSP + "&amp;" +
             "UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID) + "&amp;" +
             "SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID) + "&amp;" +
-            "Search=" + MyCode.Utils.valNull(search) + "&amp;" +
+            "Search=" + System.Uri.EscapeDataString(MyCode.Utils.valNull(search)) + "&amp;" +
             "Row=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         // Columns used by the class and its callers (DTO readers, searches) that no file declared.
         public System.Int32? CreatedBy { get { return _CreatedBy; } set { _CreatedBy = value; } }

@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsAccessAccountBalance.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.SessionID )+ @"&q=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"&sp=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&ps=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.SessionID )+ @"&q=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search)) + @"&sp=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + @"&ps=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
         /// <summary>
@@ -180,19 +180,19 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsAccessAccountBalance.2.cs
         public static string RowFirst(int id, string search = "")
         {
-            return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.SessionID )+ @"&q=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"&F=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.SessionID )+ @"&q=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search)) + @"&F=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowLast(int id, string search = "")
         {
-            return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.SessionID )+ @"&q=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"&L=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.SessionID )+ @"&q=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search)) + @"&L=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.SessionID )+ @"&q=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"&P=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.SessionID )+ @"&q=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search)) + @"&P=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         public static string RowNext(int id, string search = "")
         {
-            return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.SessionID )+ @"&q=" + ErpWeb.Services.MyCode.Utils.valNull(search) + @"&N=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + @" v=7&w=-&x=-&id="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.UserEntryID )+ @"&s="+ ErpWeb.Services.MyCode.Utils.GetSessionValue( ErpWeb.Services.Models.Sessions.SessionID )+ @"&q=" + HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search)) + @"&N=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
         }
         #endif
     }

@@ -187,7 +187,7 @@ namespace ErpWeb.Services.Models
             return "?sysDataSp=" + SysDataSP
                 + "&paramLoginEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&paramSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&paramSearch=" + Utils.valNull(search)
+                + "&paramSearch=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&paramPageNo=" + pageNo.ToString(CultureInfo.InvariantCulture)
                 + "&paramPageSize=" + pageSize.ToString(CultureInfo.InvariantCulture);
         }              
@@ -201,7 +201,7 @@ namespace ErpWeb.Services.Models
             return "?sysDataSp=" + SysDataSP
                 + "&paramLoginEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&paramSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&paramSearch=" + Utils.valNull(search)
+                + "&paramSearch=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&paramQueryFirst=1&paramQueryEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
             return "?sysDataSp=" + SysDataSP
                 + "&paramLoginEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&paramSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&paramSearch=" + Utils.valNull(search)
+                + "&paramSearch=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&paramQueryLast=1&paramQueryEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
             return "?sysDataSp=" + SysDataSP
                 + "&paramLoginEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&paramSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&paramSearch=" + Utils.valNull(search)
+                + "&paramSearch=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&paramQueryPrevious=1&paramQueryEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
 
@@ -228,7 +228,7 @@ namespace ErpWeb.Services.Models
             return "?sysDataSp=" + SysDataSP
                 + "&paramLoginEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID)
                 + "&paramSessionID=" + Utils.GetSessionValue(Sessions.SessionID)
-                + "&paramSearch=" + Utils.valNull(search)
+                + "&paramSearch=" + System.Uri.EscapeDataString(Utils.valNull(search))
                 + "&paramQueryNext=1&paramQueryEntryID=" + id.ToString(CultureInfo.InvariantCulture);
         }
     }

@@ -157,16 +157,16 @@ namespace ErpWeb.Services.Models
         /// with 25 rows.
         /// </summary>
         #if REPEAT // built in WsRmtReqLinkAccountIn.cs
-        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"{SysDataSP}eSysDataALL?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        public static string ALL(string search = "", int pageNo = 1, int pageSize = 25) { return $"{SysDataSP}eSysDataALL?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&pageNo={pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture)}&pageSize={pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
         #endif
         /// <summary>
         /// The row navigation builders differ only in endpoint name. id is the record to move from.
         /// </summary>
         #if REPEAT // built in WsRmtReqLinkAccountIn.cs
-        public static string RowFirst(int id, string search = "") { return $"{SysDataSP}eSysDataRowFirst?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
-        public static string RowLast(int id, string search = "") { return $"{SysDataSP}eSysDataRowLast?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
-        public static string RowPrevious(int id, string search = "") { return $"{SysDataSP}eSysDataRowPrevious?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
-        public static string RowNext(int id, string search = "") { return $"{SysDataSP}eSysDataRowNext?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={Utils.valNull(search)}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        public static string RowFirst(int id, string search = "") { return $"{SysDataSP}eSysDataRowFirst?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        public static string RowLast(int id, string search = "") { return $"{SysDataSP}eSysDataRowLast?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        public static string RowPrevious(int id, string search = "") { return $"{SysDataSP}eSysDataRowPrevious?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
+        public static string RowNext(int id, string search = "") { return $"{SysDataSP}eSysDataRowNext?UserEntryID={Utils.GetSessionValue(Sessions.UserEntryID)}&SessionID={Utils.GetSessionValue(Sessions.SessionID)}&search={System.Uri.EscapeDataString(Utils.valNull(search))}&id={id.ToString(System.Globalization.CultureInfo.InvariantCulture)}"; }
         #endif
 
         #endregion

@@ -296,7 +296,7 @@ namespace ErpWeb.Services.Models
         #if REPEAT // built in WsSynenexFundTransfer.2.cs
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={ErpWeb.Services.MyCode.Utils.valNull(search)}" + $"&xpageNo={pageNo.ToString(CultureInfo.InvariantCulture)}" + $"&xpageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
+            return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}" + $"&xpageNo={pageNo.ToString(CultureInfo.InvariantCulture)}" + $"&xpageSize={pageSize.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
         public static string RowFirst(int id, string search = "")
@@ -304,20 +304,20 @@ namespace ErpWeb.Services.Models
             // This carries the current row id and the search text for stepping from one row to
             // another. The query string it builds is the same for First, Last, Previous and Next,
             // so any difference in direction is not part of this text.
-            return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={ErpWeb.Services.MyCode.Utils.valNull(search)}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";
+            return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #if REPEAT // built in WsSynenexFundTransfer.2.cs
         public static string RowLast(int id, string search = "")
         {
-            return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={ErpWeb.Services.MyCode.Utils.valNull(search)}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";
+            return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowPrevious(int id, string search = "")
         {
-            return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={ErpWeb.Services.MyCode.Utils.valNull(search)}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";
+            return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";
         }
         public static string RowNext(int id, string search = "")
         {
-            return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={ErpWeb.Services.MyCode.Utils.valNull(search)}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";
+            return "?Exec=" + SysDataSP + $"&UserEntryID={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0")}&seid={ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")}" + $"&xsearch={HttpUtility.UrlEncode(ErpWeb.Services.MyCode.Utils.valNull(search))}" + $"&xcurrentId={id.ToString(CultureInfo.InvariantCulture)}";
         }
         #endif
         #endregion

@@ -264,7 +264,7 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string ALL(string search = "", int pageNo = 1, int pageSize = 25)
         {
-            return SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&sqlFilter=" + Utils.valNull(search) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&sqlFilter=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&pageNo=" + pageNo.ToString(System.Globalization.CultureInfo.InvariantCulture) + "&pageSize=" + pageSize.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
 
@@ -274,25 +274,25 @@ namespace ErpWeb.Services.Models
         /// </summary>
         public static string RowFirst(int id, string search = "")
         {
-            return SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&sqlFilter=" + Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&sqlFilter=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
 
         public static string RowLast(int id, string search = "")
         {
-            return SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&sqlFilter=" + Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&sqlFilter=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
 
         public static string RowPrevious(int id, string search = "")
         {
-            return SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&sqlFilter=" + Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&sqlFilter=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
 
         public static string RowNext(int id, string search = "")
         {
-            return SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&sqlFilter=" + Utils.valNull(search) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
+            return SysDataSP + "?UserEntryID=" + Utils.GetSessionValue(Sessions.UserEntryID) + "&SessionID=" + Utils.GetSessionValue(Sessions.SessionID) + "&sqlFilter=" + HttpUtility.UrlEncode(Utils.valNull(search)) + "&id=" + id.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         }
 
