@@ -79,19 +79,19 @@ namespace ErpWeb.Services.Models
             return "?" +
                    (EntryID < 1 ? "" : "Pk_" + EntryID.ToString() + "=") + "&amp;" +
 
-                   (string.IsNullOrEmpty(ApplicationItemName) ? "" : "ApplicationItemName_1=" + ApplicationItemName + "=") + "&amp;" +
+                   (string.IsNullOrEmpty(ApplicationItemName) ? "" : "ApplicationItemName_1=" + ApplicationItemName) + "&amp;" +
 
-                   (!ObjectsFK.HasValue ? "" : withParents ? ObjectsObjectsFK.ToStringUrlParameters(withParents) + "&amp;" : "ObjectsFK_1=" + ObjectsFK.ToString() + "=") + "&amp;" +
+                   (!ObjectsFK.HasValue ? "" : withParents ? ObjectsObjectsFK.ToStringUrlParameters(withParents) + "&amp;" : "ObjectsFK_1=" + ObjectsFK.ToString()) + "&amp;" +
 
-                   (string.IsNullOrEmpty(ColWhere) ? "" : "ColWhere_1=" + ColWhere + "=") + "&amp;" +
-                   (string.IsNullOrEmpty(ColSelect) ? "" : "ColSelect_1=" + ColSelect + "=") + "&amp;" +
-                   (!CreatedBy.HasValue ? "" : "CreatedBy_1=" + CreatedBy.ToString() + "=") + "&amp;" +
-                   (!CreatedOn.HasValue ? "" : "CreatedOn_1=" + CreatedOn.ToString() + "=") + "&amp;" +
-                   (!UpdatedBy.HasValue ? "" : "UpdatedBy_1=" + UpdatedBy.ToString() + "=") + "&amp;" +
-                   (!UpdatedOn.HasValue ? "" : "UpdatedOn_1=" + UpdatedOn.ToString() + "=") + "&amp;" +
-                   "IsDeleted_1=" + IsDeleted.ToString() + "=" + "&amp;" +
-                   "SysRowVersion_1=" + SysRowVersion.ToString() + "=" +
-                   (string.IsNullOrEmpty(SysRef) ? "" : "&amp;" + "SysRef_1=" + SysRef + "=") + "&amp;" +
+                   (string.IsNullOrEmpty(ColWhere) ? "" : "ColWhere_1=" + ColWhere) + "&amp;" +
+                   (string.IsNullOrEmpty(ColSelect) ? "" : "ColSelect_1=" + ColSelect) + "&amp;" +
+                   (!CreatedBy.HasValue ? "" : "CreatedBy_1=" + CreatedBy.ToString()) + "&amp;" +
+                   (!CreatedOn.HasValue ? "" : "CreatedOn_1=" + CreatedOn.ToString()) + "&amp;" +
+                   (!UpdatedBy.HasValue ? "" : "UpdatedBy_1=" + UpdatedBy.ToString()) + "&amp;" +
+                   (!UpdatedOn.HasValue ? "" : "UpdatedOn_1=" + UpdatedOn.ToString()) + "&amp;" +
+                   "IsDeleted_1=" + IsDeleted.ToString() + "&amp;" +
+                   "SysRowVersion_1=" + SysRowVersion.ToString() +
+                   (string.IsNullOrEmpty(SysRef) ? "" : "&amp;" + "SysRef_1=" + SysRef) + "&amp;" +
                    "";
         }
 

@@ -116,27 +116,26 @@ namespace ErpWeb.Services.Models
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
-                + (EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString() + "=") 
-                + (this.HotelRoomCategoryFK < 1 ? "" : withParents ? "&HotelRoomCategoryHotelRoomCategoryFKfKey=" + HotelRoomCategoryHotelRoomCategoryFK.ToStringUrlParameters(withParents) + "&" : "&HotelRoomCategoryFK=" + HotelRoomCategoryFK.ToString() + "=") 
-            + (string.IsNullOrEmpty(Filename) ? "" : "&Filename=" + Filename + "=") 
-                + (FileSize == null ? "" : "&FileSize=" + FileSize.ToString() + "=") 
-                + (string.IsNullOrEmpty(MimeType) ? "" : "&MimeType=" + MimeType + "=") 
-                + (string.IsNullOrEmpty(Notes) ? "" : "&Notes=" + Notes + "=") 
+                + (EntryID < 1 ? "" : "&EntryID=" + EntryID.ToString()) 
+                + (this.HotelRoomCategoryFK < 1 ? "" : withParents ? "&HotelRoomCategoryHotelRoomCategoryFKfKey=" + HotelRoomCategoryHotelRoomCategoryFK.ToStringUrlParameters(withParents) + "&" : "&HotelRoomCategoryFK=" + HotelRoomCategoryFK.ToString()) 
+            + (string.IsNullOrEmpty(Filename) ? "" : "&Filename=" + Filename) 
+                + (FileSize == null ? "" : "&FileSize=" + FileSize.ToString()) 
+                + (string.IsNullOrEmpty(MimeType) ? "" : "&MimeType=" + MimeType) 
+                + (string.IsNullOrEmpty(Notes) ? "" : "&Notes=" + Notes) 
                 + (AttachmentType == null
                     ? ""
                     : withParents
                         ? "&HotelRoomCategoryAttachmentTypeAttachmentTypefKey=" + HotelRoomCategoryAttachmentTypeAttachmentType.ToStringUrlParameters(withParents) + "&"
-                        : "&AttachmentType=" + AttachmentType.ToString() + "=")
-                + (CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy.ToString() + "=") 
-                + (CreatedOn == null ? "" : "&CreatedOn=" + CreatedOn.ToString() + "=") 
-                + (UpdatedBy == null ? "" : "&UpdatedBy=" + UpdatedBy.ToString() + "=") 
-                + (UpdatedOn == null ? "" : "&UpdatedOn=" + UpdatedOn.ToString() + "=") 
+                        : "&AttachmentType=" + AttachmentType.ToString())
+                + (CreatedBy == null ? "" : "&CreatedBy=" + CreatedBy.ToString()) 
+                + (CreatedOn == null ? "" : "&CreatedOn=" + CreatedOn.ToString()) 
+                + (UpdatedBy == null ? "" : "&UpdatedBy=" + UpdatedBy.ToString()) 
+                + (UpdatedOn == null ? "" : "&UpdatedOn=" + UpdatedOn.ToString()) 
                 + "&IsDeleted="
                 + IsDeleted.ToString()
                 + "&SysRowVersion="
                 + SysRowVersion.ToString()
-                + "="
-                + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef + "=") 
+                + (string.IsNullOrEmpty(SysRef) ? "" : "&SysRef=" + SysRef) 
                 + "&";
         }
         
