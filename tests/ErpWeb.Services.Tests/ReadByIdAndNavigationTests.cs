@@ -104,5 +104,16 @@ namespace ErpWeb.Services.Tests {
 			await Utils.I("dbo.AnniversaryProfile", "FrequencyFK, NoncorporateFK", "7202, 2", "NoncorporateFK = 2", "FrequencyFK = 7202");
 			Assert.Equal(2, Assert.Single(await new Frequency { EntryID = 7202 }.AnniversaryProfileFrequencyFKs()).NoncorporateFK);
 		}
+
+		// A payment status request's page and record navigation read its own rows (they ran its header's procedure).
+		[Fact]
+		public async Task APaymentStatusRequestsPageAndRowNextReadItsOwnRows() {
+			Utils.SetSessionValue(Sessions.UserEntryID, "1", true);
+			Utils.SetSessionValue(Sessions.SessionID, "42", true);
+			var first = Assert.Single(await CRUD.Add(new WsRmtSinglePaymentReqStatusIn { WsRmtSinglePaymentReqStatusHdrFK = 7301, transRef = "R1 " + Guid.NewGuid() }));
+			var second = Assert.Single(await CRUD.Add(new WsRmtSinglePaymentReqStatusIn { WsRmtSinglePaymentReqStatusHdrFK = 7301, transRef = "R2 " + Guid.NewGuid() }));
+			Assert.Contains(await CRUD.WsRmtSinglePaymentReqStatusIn(), r => r.transRef == second.transRef);
+			Assert.Equal(second.EntryID, Assert.Single(DTO.WsRmtSinglePaymentReqStatusIn(await Utils.V(WsRmtSinglePaymentReqStatusIn.RowNext(first.EntryID)))).EntryID);
+		}
 	}
 }
