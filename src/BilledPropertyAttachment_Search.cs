@@ -41,17 +41,17 @@ namespace ErpWeb.Services.Models
 			return "EXEC " + SysDataSP + " 'Search','BilledPropertyAttachment',"
 				+ Utils.GetSessionValue(Sessions.UserEntryID, "NULL") + "," // EntryID of user (used by the database security filter @SecFilter).
 				+ Utils.GetSessionValue(Sessions.SessionID, "NULL") // tbUserSession.EntryID (used for table logging).
-				+ (EntryID_1 == null ? "" : "," + Utils.valNull(EntryID_1.ToString(), true))
-				+ (EntryID_2 == null ? "" : "," + Utils.valNull(EntryID_2.ToString(), true))
-				+ (BilledPropertyFK_1 == null ? "" : "," + Utils.valNull(BilledPropertyFK_1.ToString(), true))
-				+ (BilledPropertyFK_2 == null ? "" : "," + Utils.valNull(BilledPropertyFK_2.ToString(), true))
-				+ (Filename_1 == null ? "" : "," + Utils.valNull(Filename_1, false))
-				+ (FileSize_1 == null ? "" : "," + Utils.valNull(FileSize_1.ToString(), true))
-				+ (FileSize_2 == null ? "" : "," + Utils.valNull(FileSize_2.ToString(), true))
-				+ (MimeType_1 == null ? "" : "," + Utils.valNull(MimeType_1, false))
-				+ (Notes_1 == null ? "" : "," + Utils.valNull(Notes_1, false))
-				+ (AttachmentType_1 == null ? "" : "," + Utils.valNull(AttachmentType_1.ToString(), true))
-				+ (AttachmentType_2 == null ? "" : "," + Utils.valNull(AttachmentType_2.ToString(), true));
+				+ "," + Utils.valNull(EntryID_1?.ToString(), true)
+				+ "," + Utils.valNull(EntryID_2?.ToString(), true)
+				+ "," + Utils.valNull(BilledPropertyFK_1?.ToString(), true)
+				+ "," + Utils.valNull(BilledPropertyFK_2?.ToString(), true)
+				+ "," + Utils.valNull(Filename_1, false)
+				+ "," + Utils.valNull(FileSize_1?.ToString(), true)
+				+ "," + Utils.valNull(FileSize_2?.ToString(), true)
+				+ "," + Utils.valNull(MimeType_1, false)
+				+ "," + Utils.valNull(Notes_1, false)
+				+ "," + Utils.valNull(AttachmentType_1?.ToString(), true)
+				+ "," + Utils.valNull(AttachmentType_2?.ToString(), true);
 		}
 	}
 }
