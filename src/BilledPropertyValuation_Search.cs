@@ -262,11 +262,11 @@ namespace ErpWeb.Services.Models
             string fieldWhere = "dbo.[ud_FL](" + SysDataSP 
                 + ",'" + Utils.GetSessionValue(Sessions.UserEntryID, "-1") 
                 + "','" + Utils.GetSessionValue(Sessions.SessionID, "-1") 
-                + (EntryID_1.HasValue ? "','N','EntryID" + Utils.valNull(EntryID_1.ToString(), true) : "")
+                + (EntryID_1.HasValue ? "','N','EntryID," + Utils.valNull(EntryID_1.ToString(), true) : "")
                 + (EntryID_2.HasValue ? "','N','EntryID,+" + Utils.valNull(EntryID_2.ToString(), true) : "")
-                + (BilledPropertyFK_1.HasValue ? "','N','BilledPropertyFK" + Utils.valNull(BilledPropertyFK_1.ToString(), true) : "")
+                + (BilledPropertyFK_1.HasValue ? "','N','BilledPropertyFK," + Utils.valNull(BilledPropertyFK_1.ToString(), true) : "")
                 + (BilledPropertyFK_2.HasValue ? "','N','BilledPropertyFK,+" + Utils.valNull(BilledPropertyFK_2.ToString(), true) : "")
-                + (PropertyUsageFK_1.HasValue ? "','N','PropertyUsageFK" + Utils.valNull(PropertyUsageFK_1.ToString(), true) : "")
+                + (PropertyUsageFK_1.HasValue ? "','N','PropertyUsageFK," + Utils.valNull(PropertyUsageFK_1.ToString(), true) : "")
                 + (PropertyUsageFK_2.HasValue ? "','N','PropertyUsageFK,+" + Utils.valNull(PropertyUsageFK_2.ToString(), true) : "")
                 + (RatePerSquareMeterLand_1.HasValue ? "','N','RatePerSquareMeterLand," + Utils.valNull(RatePerSquareMeterLand_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (RatePerSquareMeterLand_2.HasValue ? "','N','RatePerSquareMeterLand,+" + Utils.valNull(RatePerSquareMeterLand_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
@@ -279,7 +279,7 @@ namespace ErpWeb.Services.Models
                 + (RevisedAssessedValue_1.HasValue ? "','N','RevisedAssessedValue," + Utils.valNull(RevisedAssessedValue_1?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (RevisedAssessedValue_2.HasValue ? "','N','RevisedAssessedValue,+" + Utils.valNull(RevisedAssessedValue_2?.ToString(CultureInfo.InvariantCulture) ?? "", true) : "")
                 + (ValuationDate_1.HasValue ? "','D','ValuationDate," + Utils.valNull(Utils.ToDateString(ValuationDate_1)) : "")
-                + (ValuationDate_2.HasValue ? "','D','ValuationDate,,+ " + Utils.valNull(Utils.ToDateString(ValuationDate_2)) : "");
+                + (ValuationDate_2.HasValue ? "','D','ValuationDate,+" + Utils.valNull(Utils.ToDateString(ValuationDate_2)) : "");
             return fieldWhere;
         }
     }
