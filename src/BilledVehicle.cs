@@ -109,7 +109,7 @@ namespace ErpWeb.Services.Models
         }
         public string ToStringJson(Boolean withParents = true)
         {
-            return ToStringUrlParameters(withParents).Replace("\'", "\\x27").Replace("\"", "\\x22").Replace("=", "\":\"").Replace("&", "\",\"").Replace("?", "{\"");
+            return "{\"" + ToStringUrlParameters(withParents).Replace("?&", "").Replace("?", "").Replace("\'", "\\x27").Replace("\"", "\\x22").Replace("=", "\":\"").Replace("&", "\",\"") + "\"}";
         }
         public string ToStringUrlParameters(Boolean withParents = false)
         {
