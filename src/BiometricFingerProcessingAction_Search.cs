@@ -220,24 +220,24 @@ namespace ErpWeb.Services.Models
 		public string Search()
 		{
 			string Search = "exec " + SysDataSP;
-			Search += " Auth_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
-			Search += ",Auth_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID);
+			Search += " @Auth_UserEntryID=" + MyCode.Utils.GetSessionValue(Sessions.UserEntryID);
+			Search += ",@Auth_SessionID=" + MyCode.Utils.GetSessionValue(Sessions.SessionID);
 
-			Search += !EntryID_1.HasValue ? "" : ",EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true);
-			Search += !EntryID_2.HasValue ? "" : ",EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true);
-			Search += !ProcessingActionFK_1.HasValue ? "" : ",ProcessingActionFK_1=" + MyCode.Utils.valNull(ProcessingActionFK_1.ToString(), true);
-			Search += !ProcessingActionFK_2.HasValue ? "" : ",ProcessingActionFK_2=" + MyCode.Utils.valNull(ProcessingActionFK_2.ToString(), true);
-			Search += !ParentFK_1.HasValue ? "" : ",ParentFK_1=" + MyCode.Utils.valNull(ParentFK_1.ToString(), true);
-			Search += !ParentFK_2.HasValue ? "" : ",ParentFK_2=" + MyCode.Utils.valNull(ParentFK_2.ToString(), true);
-			Search += !ActionBy_1.HasValue ? "" : ",ActionBy_1=" + MyCode.Utils.valNull(ActionBy_1.ToString(), true);
-			Search += !ActionBy_2.HasValue ? "" : ",ActionBy_2=" + MyCode.Utils.valNull(ActionBy_2.ToString(), true);
-			Search += ActionRequired_1 == null ? "" : ",ActionRequired_1=" + MyCode.Utils.valNull(ActionRequired_1, false);
-			Search += !ExpectedDuration_1.HasValue ? "" : ",ExpectedDuration_1=" + MyCode.Utils.valNull(ExpectedDuration_1.ToString(), true);
-			Search += !ExpectedDuration_2.HasValue ? "" : ",ExpectedDuration_2=" + MyCode.Utils.valNull(ExpectedDuration_2.ToString(), true);
-			Search += !DurationUnit_1.HasValue ? "" : ",DurationUnit_1=" + MyCode.Utils.valNull(DurationUnit_1.ToString(), true);
-			Search += !DurationUnit_2.HasValue ? "" : ",DurationUnit_2=" + MyCode.Utils.valNull(DurationUnit_2.ToString(), true);
-			Search += SortOrder_1 == null ? "" : ",SortOrder_1=" + MyCode.Utils.valNull(SortOrder_1, false);
-			Search += !IsRequired_1.HasValue ? "" : ",IsRequired_1=" + MyCode.Utils.valNull(IsRequired_1.ToString(), true);
+			Search += !EntryID_1.HasValue ? "" : ",@EntryID_1=" + MyCode.Utils.valNull(EntryID_1.ToString(), true);
+			Search += !EntryID_2.HasValue ? "" : ",@EntryID_2=" + MyCode.Utils.valNull(EntryID_2.ToString(), true);
+			Search += !ProcessingActionFK_1.HasValue ? "" : ",@ProcessingActionFK_1=" + MyCode.Utils.valNull(ProcessingActionFK_1.ToString(), true);
+			Search += !ProcessingActionFK_2.HasValue ? "" : ",@ProcessingActionFK_2=" + MyCode.Utils.valNull(ProcessingActionFK_2.ToString(), true);
+			Search += !ParentFK_1.HasValue ? "" : ",@ParentFK_1=" + MyCode.Utils.valNull(ParentFK_1.ToString(), true);
+			Search += !ParentFK_2.HasValue ? "" : ",@ParentFK_2=" + MyCode.Utils.valNull(ParentFK_2.ToString(), true);
+			Search += !ActionBy_1.HasValue ? "" : ",@ActionBy_1=" + MyCode.Utils.valNull(ActionBy_1.ToString(), true);
+			Search += !ActionBy_2.HasValue ? "" : ",@ActionBy_2=" + MyCode.Utils.valNull(ActionBy_2.ToString(), true);
+			Search += ActionRequired_1 == null ? "" : ",@ActionRequired_1=" + MyCode.Utils.valNull(ActionRequired_1, false);
+			Search += !ExpectedDuration_1.HasValue ? "" : ",@ExpectedDuration_1=" + MyCode.Utils.valNull(ExpectedDuration_1.ToString(), true);
+			Search += !ExpectedDuration_2.HasValue ? "" : ",@ExpectedDuration_2=" + MyCode.Utils.valNull(ExpectedDuration_2.ToString(), true);
+			Search += !DurationUnit_1.HasValue ? "" : ",@DurationUnit_1=" + MyCode.Utils.valNull(DurationUnit_1.ToString(), true);
+			Search += !DurationUnit_2.HasValue ? "" : ",@DurationUnit_2=" + MyCode.Utils.valNull(DurationUnit_2.ToString(), true);
+			Search += SortOrder_1 == null ? "" : ",@SortOrder_1=" + MyCode.Utils.valNull(SortOrder_1, false);
+			Search += !IsRequired_1.HasValue ? "" : ",@IsRequired_1=" + MyCode.Utils.valNull(IsRequired_1.ToString(), true);
 
 			return Search;
 		}
