@@ -120,13 +120,13 @@ namespace ErpWeb.Services.Models
                 $"DateRaised:" +
                 DateRaised + "" + $"," +
 
-                (!DateResolved.HasValue ? $"DateResolved:''" : $"DateResolved:" + DateResolved + "" + $",")
-                + (string.IsNullOrEmpty(ExceptionNotes) ? $"ExceptionNotes:''": $"ExceptionNotes:" + ExceptionNotes + "" + $",")
-                + (string.IsNullOrEmpty(ResolutionNotes) ? $"ResolutionNotes:''": $"ResolutionNotes:" + ResolutionNotes + "" + $",")
-                + (!CreatedBy.HasValue ? $"CreatedBy:''": $"CreatedBy:" + CreatedBy + "" + $",")
-                + (!CreatedOn.HasValue ? $"CreatedOn:''": $"CreatedOn:" + CreatedOn + "" + $",")
-                + (!UpdatedBy.HasValue ? $"UpdatedBy:''": $"UpdatedBy:" + UpdatedBy + "" + $",")
-                + (!UpdatedOn.HasValue ? $"UpdatedOn:''": $"UpdatedOn:" + UpdatedOn + "" + $",")
+                (!DateResolved.HasValue ? $"DateResolved:''," : $"DateResolved:" + DateResolved + "" + $",")
+                + (string.IsNullOrEmpty(ExceptionNotes) ? $"ExceptionNotes:'',": $"ExceptionNotes:" + ExceptionNotes + "" + $",")
+                + (string.IsNullOrEmpty(ResolutionNotes) ? $"ResolutionNotes:'',": $"ResolutionNotes:" + ResolutionNotes + "" + $",")
+                + (!CreatedBy.HasValue ? $"CreatedBy:'',": $"CreatedBy:" + CreatedBy + "" + $",")
+                + (!CreatedOn.HasValue ? $"CreatedOn:'',": $"CreatedOn:" + CreatedOn + "" + $",")
+                + (!UpdatedBy.HasValue ? $"UpdatedBy:'',": $"UpdatedBy:" + UpdatedBy + "" + $",")
+                + (!UpdatedOn.HasValue ? $"UpdatedOn:'',": $"UpdatedOn:" + UpdatedOn + "" + $",")
                 + $"IsDeleted:" +
                 IsDeleted + "" + $"," +
                 $"SysRowVersion:" +
