@@ -35,7 +35,7 @@ namespace ErpWeb.Services.Models {
 		public string Search() {
 			return "Exec " + SysDataSP + " 'tbBiometricIrisAttachmentType', " + Utils.GetSessionValue(Sessions.UserEntryID, "-1") + ", " + Utils.GetSessionValue(Sessions.SessionID, "-1")
 				+ ((EntryID_1.HasValue) ? " ,'EntryID=" + Utils.valNull(EntryID_1.ToString(), true) : "")
-		 + ((EntryID_2.HasValue) ? " ,'EntryID>=" + Utils.valNull(EntryID_2.ToString(), true) : "")
+		 + ((EntryID_2.HasValue) ? " ,'EntryID<=" + Utils.valNull(EntryID_2.ToString(), true) : "")
 		 + ((BiometricIrisAttachmentTypeName_1 != null) ? " ,'BiometricIrisAttachmentTypeName like " + Utils.valNull(BiometricIrisAttachmentTypeName_1) : "")
 		 + ((IsRequired_1.HasValue) ? " ,'IsRequired=" + Utils.valNull(IsRequired_1.ToString(), true) : "");
 		}
