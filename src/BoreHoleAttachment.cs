@@ -221,15 +221,15 @@ namespace ErpWeb.Services.Models
             return "CALL " + SysDataSP + "("
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.UserEntryID, "0") + ", "
                 + ErpWeb.Services.MyCode.Utils.GetSessionValue(Sessions.SessionID, "0")
-                + (EntryID_1 == null ? "" : (", \"" + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)))
+                + (EntryID_1 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_1.ToString(), true)))
 + (EntryID_2 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(EntryID_2.ToString(), true)))
                 + (BoreHoleFK_1 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(BoreHoleFK_1.ToString(), true)))
 + (BoreHoleFK_2 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(BoreHoleFK_2.ToString(), true)))
-+ (Filename_1 == null ? "" : (", \"" + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false)))
++ (Filename_1 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(Filename_1, false)))
                 + (FileSize_1 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_1.ToString(), true)))
 + (FileSize_2 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(FileSize_2.ToString(), true)))
-+ (MimeType_1 == null ? "" : (", \"" + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)))
-+ (Notes_1 == null ? "" : (", \"" + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)))
++ (MimeType_1 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(MimeType_1, false)))
++ (Notes_1 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(Notes_1, false)))
                 + (AttachmentType_1 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_1.ToString(), true)))
 + (AttachmentType_2 == null ? "" : (", " + ErpWeb.Services.MyCode.Utils.valNull(AttachmentType_2.ToString(), true)))
             ;
