@@ -74,31 +74,32 @@ namespace ErpWeb.Services.Models
              + (!EmployeeGroupFK_1.HasValue ? "" : "\",EmployeeGroupFK_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(EmployeeGroupFK_1.ToString(), true))
              + (!EmployeeGroupFK_2.HasValue ? "" : "\",EmployeeGroupFK_2:\"" + ErpWeb.Services.MyCode.Utils.valNull(EmployeeGroupFK_2.ToString(), true))
 
-             + (this.MessageName_1 == null ? "" : "\",MessageName_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(this.MessageName_1, false))
-             + (this.EmailTemplateFile_1 == null ? "" : "\",EmailTemplateFile_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(this.EmailTemplateFile_1, false))
-             + (this.SmsTemplateFile_1 == null ? "" : "\",SmsTemplateFile_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(this.SmsTemplateFile_1, false))
-             + (this.AttachmentFormat_1 == null ? "" : "\",AttachmentFormat_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(this.AttachmentFormat_1, false))
+             + (this.MessageName_1 == null ? "" : "\",MessageName_1:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(this.MessageName_1))
+             + (this.EmailTemplateFile_1 == null ? "" : "\",EmailTemplateFile_1:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(this.EmailTemplateFile_1))
+             + (this.SmsTemplateFile_1 == null ? "" : "\",SmsTemplateFile_1:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(this.SmsTemplateFile_1))
+             + (this.AttachmentFormat_1 == null ? "" : "\",AttachmentFormat_1:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(this.AttachmentFormat_1))
 
              + (!FrequencyFK_1.HasValue ? "" : "\",FrequencyFK_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(FrequencyFK_1.ToString(), true))
              + (!FrequencyFK_2.HasValue ? "" : "\",FrequencyFK_2:\"" + ErpWeb.Services.MyCode.Utils.valNull(FrequencyFK_2.ToString(), true))
 
-             + (!LastSentDate_1.HasValue ? "" : "\",LastSentDate_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastSentDate_1)))
-             + (!LastSentDate_2.HasValue ? "" : "\",LastSentDate_2:\"" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(LastSentDate_2)))
+             + (!LastSentDate_1.HasValue ? "" : "\",LastSentDate_1:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.ToDateString(LastSentDate_1)))
+             + (!LastSentDate_2.HasValue ? "" : "\",LastSentDate_2:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.ToDateString(LastSentDate_2)))
 
              + (!IsColumnarFormat_1.HasValue ? "" : "\",IsColumnarFormat_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(IsColumnarFormat_1.ToString(), true))
              + (!IsEnabled_1.HasValue ? "" : "\",IsEnabled_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(IsEnabled_1.ToString(), true))
 
-             + (this.Notes_1 == null ? "" : "\",Notes_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(this.Notes_1, false))
+             + (this.Notes_1 == null ? "" : "\",Notes_1:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(this.Notes_1))
              + (!UserGroupFK_1.HasValue ? "" : "\",UserGroupFK_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(UserGroupFK_1.ToString(), true))
              + (!UserGroupFK_2.HasValue ? "" : "\",UserGroupFK_2:\"" + ErpWeb.Services.MyCode.Utils.valNull(UserGroupFK_2.ToString(), true))
              + (!CustomerFK_1.HasValue ? "" : "\",CustomerFK_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_1.ToString(), true))
              + (!CustomerFK_2.HasValue ? "" : "\",CustomerFK_2:\"" + ErpWeb.Services.MyCode.Utils.valNull(CustomerFK_2.ToString(), true))
 
-             + (!StartDate_1.HasValue ? "" : "\",StartDate_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1)))
-             + (!StartDate_2.HasValue ? "" : "\",StartDate_2:\"" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)))
+             + (!StartDate_1.HasValue ? "" : "\",StartDate_1:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_1)))
+             + (!StartDate_2.HasValue ? "" : "\",StartDate_2:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.ToDateString(StartDate_2)))
 
-             + (!StopDate_1.HasValue ? "" : "\",StopDate_1:\"" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StopDate_1)))
-             + (!StopDate_2.HasValue ? "" : "\",StopDate_2:\"" + ErpWeb.Services.MyCode.Utils.valNull(ErpWeb.Services.MyCode.Utils.ToDateString(StopDate_2)));
+             + (!StopDate_1.HasValue ? "" : "\",StopDate_1:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.ToDateString(StopDate_1)))
+             + (!StopDate_2.HasValue ? "" : "\",StopDate_2:\"" + ErpWeb.Services.MyCode.Utils.ReplaceQuote(ErpWeb.Services.MyCode.Utils.ToDateString(StopDate_2)))
+             + "\"}'";
         }
     }
 }
