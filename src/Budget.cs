@@ -40,7 +40,7 @@ namespace ErpWeb.Services.Models
 		}
 		public string ToStringJson(bool withParents = true)
 		{
-			return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("&", "&amp;").Replace("&", @"\u0026").Replace("+", "%2B").Replace("'", "%27");
+			return ToStringUrlParameters(withParents).Replace("&amp;", "&").Replace("undefined", "").Replace("&", @"\u0026").Replace("+", "%2B").Replace("'", "%27");
 
 		}
 
