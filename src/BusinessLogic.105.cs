@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                 Message += "EncryptedPassword:	" + Record.EncryptedPassword + "<br>";
                 Message += "RX:	" + Record.RX + "<br>";
                 if(Record.ResponseCode != null) Message = Message + "ResponseCode:	" + Record.ResponseCode + "<br>";
-                if(Record.Bearer != null) Message += "Bearer:	" + Record.Bearer + "<br>";
+                if(Record.Bearer != null) Message += "Bearer:	********<br>";
                 if(Record.SysRef != null) Message += "SysRef:	" + Record.SysRef + "<br>";
                 if(Record.IppFundingAccountFK != null) Message += "IppFundingAccountFK:	" + Record.IppFundingAccountFK.Value.ToString("N") + "<br>";
                 if(Record.IceCheckFK != null) Message += "IceCheckFK:	" + Record.IceCheckFK.Value.ToString("N") + "<br>";
