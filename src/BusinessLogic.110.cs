@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
                 _message = _message + "<p1><strong>companyID:</strong> " + System.Web.HttpUtility.HtmlEncode(_WsEcoGetBalance.companyID) + "</p1>";
                 _message = _message + "<p1><strong>terminalId:</strong> " + System.Web.HttpUtility.HtmlEncode(_WsEcoGetBalance.terminalId) + "</p1>";
                 _message = _message + "<p1><strong>RequestRef:</strong> " + System.Web.HttpUtility.HtmlEncode(_WsEcoGetBalance.RequestRef) + "</p1>";
-                _message = _message + "<p1><strong>PIN:</strong> " + System.Web.HttpUtility.HtmlEncode(_WsEcoGetBalance.PIN) + "</p1>";
+                _message = _message + "<p1><strong>PIN:</strong> " + (string.IsNullOrEmpty(_WsEcoGetBalance.PIN) ? "" : "********") + "</p1>";
                 if (_WsEcoGetBalance.EndPoint != null) _message = _message + "<p1><strong>EndPoint:</strong> " + System.Web.HttpUtility.HtmlEncode(_WsEcoGetBalance.EndPoint) + "</p1>";
                 if (_WsEcoGetBalance.accountId != null) _message = _message + "<p1><strong>accountId:</strong> " + System.Web.HttpUtility.HtmlEncode(_WsEcoGetBalance.accountId) + "</p1>";
                 if (_WsEcoGetBalance.Terminalcard != null) _message = _message + "<p1><strong>Terminalcard:</strong> " + System.Web.HttpUtility.HtmlEncode(_WsEcoGetBalance.Terminalcard) + "</p1>";
