@@ -103,8 +103,8 @@ namespace ErpWeb.Services.Models
                 if (lm.PercentOthers != null) Body += "PercentOthers : " + lm.PercentOthers.Value.ToString("F2") + "<br/>";
                 // StartDate always appears because it is not nullable. EndDate appears only when
                 // the split has an end.
-                Body += "StartDate : " + lm.StartDate.ToString("F2") + "<br/>";
-                if (lm.EndDate != null) Body += "EndDate : " + lm.EndDate.Value.ToString("F2") + "<br/>";
+                Body += "StartDate : " + lm.StartDate.ToString() + "<br/>";
+                if (lm.EndDate != null) Body += "EndDate : " + lm.EndDate.Value.ToString() + "<br/>";
                 if (lm.SysRef != null) Body += "SysRef : " + lm.SysRef + "<br/>";
                         
                         
@@ -147,7 +147,7 @@ namespace ErpWeb.Services.Models
                 // AccountNumber is added without a null check. A null string simply adds nothing
                 // after the label.
                 Body += "AccountNumber : " + lm.AccountNumber + "<br/>";
-                Body += "RequestDate : " + lm.RequestDate.ToString("F2") + "<br/>";
+                Body += "RequestDate : " + lm.RequestDate.ToString() + "<br/>";
                 if (lm.ResponseCode != null) Body += "ResponseCode : " + lm.ResponseCode + "<br/>";
                 // Debit and credit balances come in pairs, each printed only when present, so a
                 // notice may show one side of a pair without the other.
@@ -158,9 +158,9 @@ namespace ErpWeb.Services.Models
                 if (lm.CrBookBalance != null) Body += "CrBookBalance : " + lm.CrBookBalance.Value.ToString("F2") + "<br/>";
                 if (lm.DrAvailableBalance != null) Body += "DrAvailableBalance : " + lm.DrAvailableBalance.Value.ToString("F2") + "<br/>";
                 if (lm.CrAvailableBalance != null) Body += "CrAvailableBalance : " + lm.CrAvailableBalance.Value.ToString("F2") + "<br/>";
-                Body += "ResponseDate : " + lm.ResponseDate.ToString("F2") + "<br/>";
+                Body += "ResponseDate : " + lm.ResponseDate.ToString() + "<br/>";
                 if (lm.SysRef != null) Body += "SysRef : " + lm.SysRef + "<br/>";
-                if (lm.DateConfirmed != null) Body += "DateConfirmed : " + lm.DateConfirmed.Value.ToString("F2") + "<br/>";
+                if (lm.DateConfirmed != null) Body += "DateConfirmed : " + lm.DateConfirmed.Value.ToString() + "<br/>";
                 // Nullable keys are printed with "F2" like the amounts, so a key of 7 shows as
                 // "7.00".
                 if (lm.CustomerMandateFK != null) Body += "CustomerMandateFK : " + lm.CustomerMandateFK.Value.ToString("F2") + "<br/>";
@@ -205,7 +205,7 @@ namespace ErpWeb.Services.Models
                 Body += "WsJalraviaAccountBalanceFK : " + lm.WsJalraviaAccountBalanceFK.ToString() + "<br/>";
                 Body += "WsJalraviaApiFK : " + lm.WsJalraviaApiFK.ToString() + "<br/>";
                 Body += "AccountNumber : " + lm.AccountNumber + "<br/>";
-                Body += "RequestDate : " + lm.RequestDate.ToString("F2") + "<br/>";
+                Body += "RequestDate : " + lm.RequestDate.ToString() + "<br/>";
                 if (lm.ResponseCode != null) Body += "ResponseCode : " + lm.ResponseCode + "<br/>";
                 if (lm.DrAmount != null) Body += "DrAmount : " + lm.DrAmount.Value.ToString("F2") + "<br/>";
                 if (lm.CrAmount != null) Body += "CrAmount : " + lm.CrAmount.Value.ToString("F2") + "<br/>";
@@ -219,7 +219,7 @@ namespace ErpWeb.Services.Models
                 Body += "BatchNo : " + lm.BatchNo.ToString() + "<br/>";
                 if (lm.BundleNo != null) Body += "BundleNo : " + lm.BundleNo + "<br/>";
                 if (lm.SerialNo != null) Body += "SerialNo : " + lm.SerialNo + "<br/>";
-                Body += "ResponseDate : " + lm.ResponseDate.ToString("F2") + "<br/>";
+                Body += "ResponseDate : " + lm.ResponseDate.ToString() + "<br/>";
                 if (lm.SysRef != null) Body += "SysRef : " + lm.SysRef + "<br/>";
                         
                         
