@@ -34,7 +34,7 @@ namespace ErpWeb.Services.Models
                 _Msg += "<br>BatchId: " + _ClassObject.BatchId;
                 _Msg += "<br>MerchantID: " + _ClassObject.MerchantID;
                 if (_ClassObject.MerchantPassword != null)
-                    _Msg += "<br>MerchantPassword: " + _ClassObject.MerchantPassword;
+                    _Msg += "<br>MerchantPassword: ********";
 
                 _Msg += "<br>SenderFK: " + _ClassObject.SenderFK;
                 if (_ClassObject.GwayName != null)
