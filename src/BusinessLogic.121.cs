@@ -30,7 +30,7 @@ namespace ErpWeb.Services.Models
                 body = string.Format("{0}<p>AccountNumber: {1}</p>", body, System.Net.WebUtility.HtmlEncode(Convert.ToString(o.AccountNumber)));
                 body = string.Format("{0}<p>CustomerID: {1}</p>", body,  System.Net.WebUtility.HtmlEncode(Convert.ToString(o.CustomerID)));
                 body = string.Format("{0}<p>Username: {1}</p>", body,  System.Net.WebUtility.HtmlEncode(Convert.ToString(o.Username)));
-                if (o.Password != null) body = string.Format("{0}<p>Password: {1}</p>", body,  System.Net.WebUtility.HtmlEncode(Convert.ToString(o.Password)));
+                if (o.Password != null) body = string.Format("{0}<p>Password: {1}</p>", body,  "********");
                 body = string.Format("{0}<p>RequestDate: {1}</p>", body,  o.RequestDate.ToString("yyyy-MM-dd HH:mm:ss"));
                 body = string.Format("{0}<p>SenderFK: {1}</p>", body,  o.SenderFK.ToString());
                 if (o.ResponseCode != null) body = string.Format("{0}<p>ResponseCode: {1}</p>", body, System.Net.WebUtility.HtmlEncode(Convert.ToString(o.ResponseCode)));
