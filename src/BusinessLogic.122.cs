@@ -44,7 +44,7 @@ namespace ErpWeb.Services.Models
                 if (socialMediaAccount.LastName != null) emailBody += $"Last Name: {HttpUtility.HtmlEncode(socialMediaAccount.LastName)}<br/>";
                 if (socialMediaAccount.BirthDate != null)
                     emailBody += $"Birth Date: {socialMediaAccount.BirthDate.Value.ToString("dd MMM yyyy")}<br/>";
-                if (socialMediaAccount.Password != null) emailBody += $"Password: {HttpUtility.HtmlEncode(socialMediaAccount.Password)}<br/>";
+                if (socialMediaAccount.Password != null) emailBody += "Password: ********<br/>";
                 if (socialMediaAccount.Notes != null) emailBody += $"Notes: {HttpUtility.HtmlEncode(socialMediaAccount.Notes)}<br/>";
                 if (socialMediaAccount.SysRef != null) emailBody += $"Ref: {HttpUtility.HtmlEncode(socialMediaAccount.SysRef)}<br/>";
 
