@@ -241,6 +241,7 @@ namespace ErpWeb.Services.Models
                     "Subject = " + WebUtility.HtmlEncode(entity.Subject) + "<br />" +
                     "Description = " + WebUtility.HtmlEncode(entity.Description) + "<br />" +
                     "ReceivedIDFK = " + entity.ReceivedIDFK.ToString() + "<br />" +
+                    attachmentHeader + attachmentsHtml + attachmentFooter +
                     "";
                 string _ToAdd = emailAddress;
                 string _FromEmail = await CommonBusinessLogic.GetUserEmail();
