@@ -177,8 +177,8 @@ namespace ErpWeb.Services.Models
                 if (action == Utils.CrudAction.Delete) MessageBody += "DeletedBy: " + HttpUtility.HtmlEncode(wsfcmbgetbalance.UpdatedBy) + "<br>";
                 MessageBody += "WsCalrariaApiFK: " + HttpUtility.HtmlEncode(wsfcmbgetbalance.WsCalrariaApiFK) + "<br>";
                 if (wsfcmbgetbalance.AppId != null) MessageBody += "AppId: " + HttpUtility.HtmlEncode(wsfcmbgetbalance.AppId) + "<br>";
-                // AppKey is written into the email body when it is present.
-                if (wsfcmbgetbalance.AppKey != null) MessageBody += "AppKey: " + HttpUtility.HtmlEncode(wsfcmbgetbalance.AppKey) + "<br>";
+                // AppKey is shown masked in the email body when it is present.
+                if (wsfcmbgetbalance.AppKey != null) MessageBody += "AppKey: ********" + "<br>";
                 MessageBody += "AccountNumber: " + HttpUtility.HtmlEncode(wsfcmbgetbalance.AccountNumber) + "<br>";
                 // Dates use a fixed dd/MM/yyyy pattern rather than the culture default. For
                 // example, 5 March 2024 becomes 05/03/2024.
@@ -336,7 +336,7 @@ namespace ErpWeb.Services.Models
                 if (action == Utils.CrudAction.Delete) MessageBody += "DeletedBy: " + HttpUtility.HtmlEncode(wsgtbpaymerchant.UpdatedBy) + "<br>";
                 MessageBody += "WsCalrariaApiFK: " + HttpUtility.HtmlEncode(wsgtbpaymerchant.WsCalrariaApiFK) + "<br>";
                 if (wsgtbpaymerchant.AppId != null) MessageBody += "AppId: " + HttpUtility.HtmlEncode(wsgtbpaymerchant.AppId) + "<br>";
-                if (wsgtbpaymerchant.AppKey != null) MessageBody += "AppKey: " + HttpUtility.HtmlEncode(wsgtbpaymerchant.AppKey) + "<br>";
+                if (wsgtbpaymerchant.AppKey != null) MessageBody += "AppKey: ********" + "<br>";
                 if (wsgtbpaymerchant.Mcc != null) MessageBody += "Mcc: " + HttpUtility.HtmlEncode(wsgtbpaymerchant.Mcc) + "<br>";
                 if (wsgtbpaymerchant.Rrr != null) MessageBody += "Rrr: " + HttpUtility.HtmlEncode(wsgtbpaymerchant.Rrr) + "<br>";
                 if (wsgtbpaymerchant.Reference != null) MessageBody += "Reference: " + HttpUtility.HtmlEncode(wsgtbpaymerchant.Reference) + "<br>";
