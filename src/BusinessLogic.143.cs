@@ -92,9 +92,9 @@ LEFT JOIN CacNameReservationAppnProcessing AS cnrapad
                     bodyHTML += Utils.HtmlTableFromDataTable(dt, "<td align='center'><strong>Qty</strong></td>", "td");
                 }
 
-                // The same query runs a second time with its single quotes doubled, and its result
-                // replaces dt for the steps table and the notice below.
-                dt = await Utils.GetDTAsync(content.Replace("'", "''"));
+                // The same query runs a second time, and its result replaces dt for the steps
+                // table and the notice below.
+                dt = await Utils.GetDTAsync(content);
                 if (dt == null || dt.Rows.Count == 0)
                 {
                     bodyHTML += "<br /><br />(Processing Steps not found)";
@@ -113,11 +113,11 @@ LEFT JOIN CacNameReservationAppnProcessing AS cnrapad
                     adminMsg += @"<br />Please attend to this step at your earliest convenience.";
                     // An empty Email value falls back to the fixed admin address, so the notice
                     // always has a recipient.
-                    string actionEmail = dt.Rows[0]["Email"].ToString() == "" ? "admin@realty.example" : dt.Rows[0]["Email"].ToString();
+                    string actionEmail = !dt.Columns.Contains("Email") || dt.Rows[0]["Email"].ToString() == "" ? "admin@realty.example" : dt.Rows[0]["Email"].ToString();
                     string _LinkPwd = await CommonBusinessLogic.GetUserEmail();
                     // The subject ends with the first row's action code, so the recipient can tell
                     // steps apart.
-                    await Utils.SendMail(actionEmail, _LinkPwd, dt.Rows[0]["CcEmail"].ToString(), "", adminMsg, @"Northwind Realty Real Estate System " + appURL.ToUpper() + " Name Reservation Appn Processing Step - " + dt.Rows[0]["Action Code"]?.ToString(), true, null, null);
+                    await Utils.SendMail(actionEmail, _LinkPwd, dt.Columns.Contains("CcEmail") ? dt.Rows[0]["CcEmail"].ToString() : "", "", adminMsg, @"Northwind Realty Real Estate System " + appURL.ToUpper() + " Name Reservation Appn Processing Step - " + dt.Rows[0]["Action Code"]?.ToString(), true, null, null);
                 }
 
                 // The summary mail is sent only after the step notice. A failure in the notice
