@@ -227,18 +227,18 @@ namespace ErpWeb.Services.Models
                     emailBody2 += "Dear Applicant,<br />";
                     emailBody2 += $@"<br />Application: {objData.CacRegistrationAppnFK}";
                     // Only the first returned row is used for the applicant mail.
-                    emailBody2 += $@"<br />Company Name: {HttpUtility.HtmlEncode(objDT2.Rows[0]["CompanyName"]?.ToString())}";
-                    emailBody2 += $@"<br />Current Status: {HttpUtility.HtmlEncode(objDT2.Rows[0]["Status"]?.ToString())}";
+                    emailBody2 += $@"<br />Company Name: {HttpUtility.HtmlEncode(objDT2.Rows[0]["Company Name"]?.ToString())}";
+                    emailBody2 += $@"<br />Current Status: {HttpUtility.HtmlEncode(objDT2.Rows[0]["Current Status"]?.ToString())}";
                     emailBody2 += "<br /><br />Thank you.";
 
                     // An applicant row with an empty email falls back to a fixed mailbox, so the
                     // status mail is still sent somewhere.
-                    var emailTo2 = objDT2.Rows[0]["ApplicantEmail"].ToString() == "" ? "orders@mail.example" : objDT2.Rows[0]["ApplicantEmail"].ToString();
+                    var emailTo2 = objDT2.Rows[0]["Apllicant Email"].ToString() == "" ? "orders@mail.example" : objDT2.Rows[0]["Apllicant Email"].ToString();
 
                     var emailFrom = await CommonBusinessLogic.GetUserEmail();
                     // The Agent column goes as the third SendMail argument, and the subject
                     // carries the current status text.
-                    await Utils.SendMail(emailTo2, emailFrom, objDT2.Rows[0]["Agent"].ToString(), "", emailBody2, "GarriRel(eFinancials " + clientName.ToUpper() + ") - " + objDT2.Rows[0]["Status"]?.ToString(), true, null, null);
+                    await Utils.SendMail(emailTo2, emailFrom, objDT2.Rows[0]["Agent"].ToString(), "", emailBody2, "GarriRel(eFinancials " + clientName.ToUpper() + ") - " + objDT2.Rows[0]["Current Status"]?.ToString(), true, null, null);
                     emailTo2 = null;
                     emailFrom = null;
                 }
