@@ -49,8 +49,8 @@ namespace ErpWeb.Services.Models
                 InvoiceItemDeductionEntryLogHtml += nameof(tbl.DeductionBeneficiaryFK).PadLeft(25) + ": " + tbl.DeductionBeneficiaryFK.ToString() + "<br>";
                 // DateStarted is non-nullable here and always printed. The optional dates below
                 // are printed only when set.
-                InvoiceItemDeductionEntryLogHtml += nameof(tbl.DateStarted).PadLeft(25) + ": " + tbl.DateStarted.ToString("dd-MMM-yyyy hh:mm") + "<br>";
-                if (tbl.DateStopped.HasValue) InvoiceItemDeductionEntryLogHtml += nameof(tbl.DateStopped).PadLeft(25) + ": " + tbl.DateStopped.Value.ToString("dd-MMM-yyyy hh:mm") + "<br>";
+                InvoiceItemDeductionEntryLogHtml += nameof(tbl.DateStarted).PadLeft(25) + ": " + tbl.DateStarted.ToString("dd-MMM-yyyy HH:mm") + "<br>";
+                if (tbl.DateStopped.HasValue) InvoiceItemDeductionEntryLogHtml += nameof(tbl.DateStopped).PadLeft(25) + ": " + tbl.DateStopped.Value.ToString("dd-MMM-yyyy HH:mm") + "<br>";
                 if (tbl.DeductionID != null) InvoiceItemDeductionEntryLogHtml += nameof(tbl.DeductionID).PadLeft(25) + ": " + tbl.DeductionID + "<br>";
                 InvoiceItemDeductionEntryLogHtml += nameof(tbl.DeductionBeneficiaryAccountFK).PadLeft(25) + ": " + tbl.DeductionBeneficiaryAccountFK.ToString() + "<br>";
                 // "#,##0.####" adds group separators and keeps up to four decimals without
@@ -105,8 +105,8 @@ namespace ErpWeb.Services.Models
                 if (tbl.CustomerDeductionBeneficiaryFK.CorporateFK.HasValue) InvoiceItemDeductionBeneficiaryEntryLogHtml += "".PadLeft((25 - nameof(tbl.CustomerDeductionBeneficiaryFK).Length)) + "-->" + "Corperate: " + tbl.CustomerDeductionBeneficiaryFK.CorporateCorporateFK.CorporateFullName + "<br>";
                 if (tbl.CustomerDeductionBeneficiaryFK.NoncorporateFK.HasValue) InvoiceItemDeductionBeneficiaryEntryLogHtml += "".PadLeft((25 - nameof(tbl.CustomerDeductionBeneficiaryFK).Length)) + "-->" + "Non-Cop: " + tbl.CustomerDeductionBeneficiaryFK.NoncorporateNoncorporateFK.NoncorporateFullName + "<br>";
                 InvoiceItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DeductionBeneficiaryFK).PadLeft(25) + ": " + tbl.DeductionBeneficiaryFK.ToString() + "<br>";
-                InvoiceItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DateStarted).PadLeft(25) + ": " + tbl.DateStarted.ToString("dd-MMM-yyyy hh:mm") + "<br>";
-                if (tbl.DateStopped.HasValue) InvoiceItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DateStopped).PadLeft(25) + ": " + tbl.DateStopped.Value.ToString("dd-MMM-yyyy hh:mm") + "<br>";
+                InvoiceItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DateStarted).PadLeft(25) + ": " + tbl.DateStarted.ToString("dd-MMM-yyyy HH:mm") + "<br>";
+                if (tbl.DateStopped.HasValue) InvoiceItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DateStopped).PadLeft(25) + ": " + tbl.DateStopped.Value.ToString("dd-MMM-yyyy HH:mm") + "<br>";
                 if (tbl.SysRef != null) InvoiceItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.SysRef).PadLeft(25) + ": " + tbl.SysRef + "<br>";
                 if (tbl.DeductionID != null) InvoiceItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DeductionID).PadLeft(25) + ": " + tbl.DeductionID + "<br>";
                 // This key and ParentInvoiceItemFK go through the numeric format, so large ids
@@ -152,8 +152,8 @@ namespace ErpWeb.Services.Models
                 if (tbl.InvoiceItemFK.HasValue) InvoicePaymentInstructionEntryLogHtml += nameof(tbl.InvoiceItemFK).PadLeft(25) + ": " + tbl.InvoiceItemFK.Value.ToString("#,##0.####") + "<br>";
                 if (tbl.PayerBankFK.HasValue) InvoicePaymentInstructionEntryLogHtml += nameof(tbl.PayerBankFK).PadLeft(25) + ": " + tbl.PayerBankFK.Value.ToString("#,##0.####") + "<br>";
                 InvoicePaymentInstructionEntryLogHtml += nameof(tbl.PayeeBankAccountFK).PadLeft(25) + ": " + tbl.PayeeBankAccountFK.ToString() + "<br>";
-                InvoicePaymentInstructionEntryLogHtml += nameof(tbl.PaymentStartDate).PadLeft(25) + ": " + tbl.PaymentStartDate.ToString("dd-MMM-yyyy hh:mm") + "<br>";
-                if (tbl.PaymentEndDate.HasValue) InvoicePaymentInstructionEntryLogHtml += nameof(tbl.PaymentEndDate).PadLeft(25) + ": " + tbl.PaymentEndDate.Value.ToString("dd-MMM-yyyy hh:mm") + "<br>";
+                InvoicePaymentInstructionEntryLogHtml += nameof(tbl.PaymentStartDate).PadLeft(25) + ": " + tbl.PaymentStartDate.ToString("dd-MMM-yyyy HH:mm") + "<br>";
+                if (tbl.PaymentEndDate.HasValue) InvoicePaymentInstructionEntryLogHtml += nameof(tbl.PaymentEndDate).PadLeft(25) + ": " + tbl.PaymentEndDate.Value.ToString("dd-MMM-yyyy HH:mm") + "<br>";
                 if (tbl.SysRef != null) InvoicePaymentInstructionEntryLogHtml += nameof(tbl.SysRef).PadLeft(25) + ": " + tbl.SysRef + "<br>";
                 // The fee fields are listed as stored: percent, minimum, fixed, then maximum. No
                 // fee is computed here.
@@ -202,8 +202,8 @@ namespace ErpWeb.Services.Models
                 if (tbl.CustomerDeductionBeneficiaryFK.CorporateFK.HasValue) PayItemDeductionBeneficiaryEntryLogHtml += "".PadLeft((25 - nameof(tbl.CustomerDeductionBeneficiaryFK).Length)) + "-->" + "Corperate: " + tbl.CustomerDeductionBeneficiaryFK.CorporateCorporateFK.CorporateFullName + "<br>";
                 if (tbl.CustomerDeductionBeneficiaryFK.NoncorporateFK.HasValue) PayItemDeductionBeneficiaryEntryLogHtml += "".PadLeft((25 - nameof(tbl.CustomerDeductionBeneficiaryFK).Length)) + "-->" + "Non-Cop: " + tbl.CustomerDeductionBeneficiaryFK.NoncorporateNoncorporateFK.NoncorporateFullName + "<br>";
                 PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DeductionBeneficiaryFK).PadLeft(25) + ": " + tbl.DeductionBeneficiaryFK.ToString() + "<br>";
-                PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DateStarted).PadLeft(25) + ": " + tbl.DateStarted.ToString("dd-MMM-yyyy hh:mm") + "<br>";
-                if (tbl.DateStopped.HasValue) PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DateStopped).PadLeft(25) + ": " + tbl.DateStopped.Value.ToString("dd-MMM-yyyy hh:mm") + "<br>";
+                PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DateStarted).PadLeft(25) + ": " + tbl.DateStarted.ToString("dd-MMM-yyyy HH:mm") + "<br>";
+                if (tbl.DateStopped.HasValue) PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DateStopped).PadLeft(25) + ": " + tbl.DateStopped.Value.ToString("dd-MMM-yyyy HH:mm") + "<br>";
                 if (tbl.SysRef != null) PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.SysRef).PadLeft(25) + ": " + tbl.SysRef + "<br>";
                 if (tbl.DeductionID != null) PayItemDeductionBeneficiaryEntryLogHtml += nameof(tbl.DeductionID).PadLeft(25) + ": " + tbl.DeductionID + "<br>";
                 // Unlike the invoice-side version, this key is printed without the numeric format,
