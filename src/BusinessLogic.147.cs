@@ -406,7 +406,7 @@ namespace ErpWeb.Services.Models
                     if (obj.DonationCode != null) emailBody += "DonationCode: " + obj.DonationCode + "<br>";
                     if (obj.MerchantCode != null) emailBody += "MerchantCode: " + obj.MerchantCode + "<br>";
                     if (obj.Narration != null) emailBody += "Narration: " + obj.Narration + "<br>";
-                    if (obj.Password != null) emailBody += "Password: " + obj.Password + "<br>";
+                    if (obj.Password != null) emailBody += "Password: ********" + "<br>";
                     if (obj.RecipientAccountName != null) emailBody += "RecipientAccountName: " + obj.RecipientAccountName + "<br>";
                     if (obj.RecipientAccountNumber != null) emailBody += "RecipientAccountNumber: " + obj.RecipientAccountNumber + "<br>";
                     if (obj.RecipientBankSortCode != null) emailBody += "RecipientBankSortCode: " + obj.RecipientBankSortCode + "<br>";
@@ -478,7 +478,7 @@ namespace ErpWeb.Services.Models
                 if (obj.DonationCode != null) emailBody += "DonationCode: " + obj.DonationCode + "<br>";
                 if (obj.MerchantCode != null) emailBody += "MerchantCode: " + obj.MerchantCode + "<br>";
                 if (obj.Narration != null) emailBody += "Narration: " + obj.Narration + "<br>";
-                if (obj.Password != null) emailBody += "Password: " + obj.Password + "<br>";
+                if (obj.Password != null) emailBody += "Password: ********" + "<br>";
                 if (obj.RecipientAccountName != null) emailBody += "RecipientAccountName: " + obj.RecipientAccountName + "<br>";
                 if (obj.RecipientAccountNumber != null) emailBody += "RecipientAccountNumber: " + obj.RecipientAccountNumber + "<br>";
                 if (obj.RecipientBankSortCode != null) emailBody += "RecipientBankSortCode: " + obj.RecipientBankSortCode + "<br>";
