@@ -80,7 +80,7 @@ namespace ErpWeb.Services.Models
                     {
                         msgBody += "<br /><br /><b>Attachments:</b>";
                         var fileMapPath = HttpContext.Current.Server.MapPath("/Uploads/");
-                        var hostUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        var hostUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/Uploads/";
                         var remoteUrl = physicalPath.Replace(fileMapPath, hostUrl).Replace("\\", "/");
 
                         var _attachments = await entry.CacBodMeetingAttachmentCacBodMeetingFKs("_Model");
@@ -92,8 +92,8 @@ namespace ErpWeb.Services.Models
                             if (item != null && File.Exists(Path.Combine(physicalPath, item.Filename)))
                             {
                                 // UrlEncode turns "/" into %2f. Restoring it keeps a file name
-                                // that holds a subfolder as a path. Spaces become "+".
-                                var filePath = remoteUrl + "/" + HttpUtility.UrlEncode(item.Filename).Replace("%2f", "/");
+                                // that holds a subfolder as a path. Spaces become "%20".
+                                var filePath = remoteUrl + "/" + HttpUtility.UrlEncode(item.Filename).Replace("%2f", "/").Replace("+", "%20");
                                 // The same URL is encoded once for the href attribute and once for
                                 // the visible text, so quotes or angle brackets in a file name
                                 // cannot break the markup.
