@@ -41,7 +41,7 @@ namespace ErpWeb.Services.Models
 
                 if (_CustomerPaymentGatewayCredentials.CustomerId != null) BodyAboutRecord = BodyAboutRecord + "<b>CustomerId </b> : " + _CustomerPaymentGatewayCredentials.CustomerId + "<br/>";
                 if (_CustomerPaymentGatewayCredentials.UserName != null) BodyAboutRecord = BodyAboutRecord + "<b> UserName </b> : " + _CustomerPaymentGatewayCredentials.UserName + "<br/>";
-                if (_CustomerPaymentGatewayCredentials.Password != null) BodyAboutRecord = BodyAboutRecord + "<b> Password </b> : " + _CustomerPaymentGatewayCredentials.Password + "<br/>";
+                if (_CustomerPaymentGatewayCredentials.Password != null) BodyAboutRecord = BodyAboutRecord + "<b> Password </b> : " + "********" + "<br/>";
                 if (_CustomerPaymentGatewayCredentials.SysRef != null) BodyAboutRecord = BodyAboutRecord + "<b> SysRef </b> : " + _CustomerPaymentGatewayCredentials.SysRef + "<br/>";
                 if (_CustomerPaymentGatewayCredentials.PaymentGatewayRoleFK != null) BodyAboutRecord = BodyAboutRecord + "<b>Payment Gateway Role_FK </b> : " + _CustomerPaymentGatewayCredentials.PaymentGatewayRoleFK.Value.ToString("N") + "<br/>";
                 if (_CustomerPaymentGatewayCredentials.PasswordNotes != null) BodyAboutRecord = BodyAboutRecord + "<b>Password Notes </b> : " + _CustomerPaymentGatewayCredentials.PasswordNotes + "<br/>";
@@ -98,7 +98,7 @@ namespace ErpWeb.Services.Models
                 BodyAboutRecord = BodyAboutRecord + "<b> BatchId </b> : " + _WsElvedorAccountBalanceAll.BatchId + "<br/>";
                 BodyAboutRecord = BodyAboutRecord + "<b>CustomerId </b> : " + _WsElvedorAccountBalanceAll.CustomerId + "<br/>";
                 BodyAboutRecord = BodyAboutRecord + "<b> UserName </b> : " + _WsElvedorAccountBalanceAll.Username + "<br/>";
-                if (_WsElvedorAccountBalanceAll.Password != null) BodyAboutRecord = BodyAboutRecord + "<b> Password </b> : " + _WsElvedorAccountBalanceAll.Password + "<br/>";
+                if (_WsElvedorAccountBalanceAll.Password != null) BodyAboutRecord = BodyAboutRecord + "<b> Password </b> : " + "********" + "<br/>";
                 if (_WsElvedorAccountBalanceAll.Hash != null) BodyAboutRecord = BodyAboutRecord + "<b> Hash </b> : " + _WsElvedorAccountBalanceAll.Hash + "<br/>";
                 if (_WsElvedorAccountBalanceAll.Count != null) BodyAboutRecord = BodyAboutRecord + "<b> Count </b> : " + _WsElvedorAccountBalanceAll.Count.Value.ToString("N") + "<br/>";
                 if (_WsElvedorAccountBalanceAll.Responsecode != null) BodyAboutRecord = BodyAboutRecord + "<b> ResponseCode </b> : " + _WsElvedorAccountBalanceAll.Responsecode + "<br/>";
@@ -160,7 +160,7 @@ namespace ErpWeb.Services.Models
                 BodyAboutRecord = BodyAboutRecord + "<b>CustomerId </b> : " + _WsElvedorAccountBalance.CustomerId + "<br/>";
                 BodyAboutRecord = BodyAboutRecord + "<b> UserName </b> : " + _WsElvedorAccountBalance.Username + "<br/>";
 
-                if (_WsElvedorAccountBalance.Password != null) BodyAboutRecord = BodyAboutRecord + "<b> Password </b> : " + _WsElvedorAccountBalance.Password + "<br/>";
+                if (_WsElvedorAccountBalance.Password != null) BodyAboutRecord = BodyAboutRecord + "<b> Password </b> : " + "********" + "<br/>";
 
                 BodyAboutRecord = BodyAboutRecord + "<b> Account Number </b> : " + _WsElvedorAccountBalance.AccountNumber + "<br/>";
                 if (_WsElvedorAccountBalance.Hash != null) BodyAboutRecord = BodyAboutRecord + "<b> Hash </b> : " + _WsElvedorAccountBalance.Hash + "<br/>";
