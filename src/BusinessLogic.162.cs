@@ -65,9 +65,9 @@ namespace ErpWeb.Services.Models
                         var serverPath = HttpContext.Current.Server.MapPath("/Content");
                         var protocolHostAndPort = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
                         // The URL is built by replacing the physical "/Content" root with the
-                        // request's scheme and authority, then turning backslashes into forward
-                        // slashes. The "Content" segment therefore does not appear in the link.
-                        var fileWebUrl = sDataPath.Replace(serverPath, protocolHostAndPort).Replace(@"\", @"/");
+                        // request's scheme and authority followed by "Content", then turning
+                        // backslashes into forward slashes.
+                        var fileWebUrl = sDataPath.Replace(serverPath, protocolHostAndPort + "Content").Replace(@"\", @"/");
                         foreach (BillingServiceAttachment ServiceAttachment in await Record.BillingServiceAttachmentBillingServiceFKs())
                         {
                             // A link is added only for attachment rows whose file exists in the
