@@ -132,7 +132,7 @@ namespace ErpWeb.Services.Models
                     // never blank.
                     string _bodyMessage = GetStatus.Rows[0]["Remarks"].ToString() == "" ? "NO REMARKS" : GetStatus.Rows[0]["Remarks"].ToString();
                     var _closer = await CommonBusinessLogic.GetUserEmail();
-                    await Utils.SendMail(_bodyMessage, _closer, GetStatus.Rows[0]["Email"].ToString(), "", requestbody, $"NOTICE FROM {_EntityNameCapitalCase.ToUpper()} SYSTEM UPDATE FOR PUBLIC EVENT PERMIT STATUS - {GetStatus.Rows[0]["StatusChangedTo"]}", true, null, null);
+                    await Utils.SendMail(GetStatus.Rows[0]["Email"].ToString(), _closer, "", "", _bodyMessage + requestbody, $"NOTICE FROM {_EntityNameCapitalCase.ToUpper()} SYSTEM UPDATE FOR PUBLIC EVENT PERMIT STATUS - {GetStatus.Rows[0]["StatusChangedTo"]}", true, null, null);
                 }
 
                 var _To = _NotifyByMail;
@@ -188,7 +188,7 @@ namespace ErpWeb.Services.Models
 				if (_oVehiclePlateNumberAppn.SysRef != null) htmlBody += $"<br>SysRef: {_oVehiclePlateNumberAppn.SysRef} ";
 
                 htmlBody += $"<br>== Process Logs == ";
-                var getActionLogs = await DTO.VehiclePlateNumberAppnProcessingAction("WHERE ([VehiclePlateNumberAppn] = {int.Parse(sysparamValue)})");
+                var getActionLogs = await DTO.VehiclePlateNumberAppnProcessingAction($"WHERE ([VehiclePlateNumberAppn] = {int.Parse(sysparamValue)})");
                 // The log rows are projected to four display columns, so the table shows the date
                 // as formatted text instead of the raw DateTime.
                 var actionLogsList = getActionLogs.Select(x => new { DateStarted = x.DateStarted.ToString("dd-MMM-yyyy hh:mm tt"), Action = x.PublicEventPermitProcessingAction.Name, ActionBy = x.ActionBy, Notes = x.Notes });
