@@ -107,7 +107,7 @@ namespace ErpWeb.Services.Models {
                 if(WsElvedorApiUploadFile.Username != null)
                 Body = Body + "<p><b>Username :</b> " + HttpUtility.HtmlEncode(WsElvedorApiUploadFile.Username) + "</p>";
                 if(WsElvedorApiUploadFile.Password != null)
-                Body = Body + "<p><b>Password :</b> " + HttpUtility.HtmlEncode(WsElvedorApiUploadFile.Password) + "</p>";
+                Body = Body + "<p><b>Password :</b> ********</p>";
                 if(WsElvedorApiUploadFile.UploadFileResult != null)
                 Body = Body + "<p><b>UploadFileResult :</b> " + WsElvedorApiUploadFile.UploadFileResult?.ToString("N0") + "</p>";
                 Body = Body + "<p><b>SenderFK :</b> " + WsElvedorApiUploadFile.SenderFK.ToString() + "</p>";
