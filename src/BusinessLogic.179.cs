@@ -29,7 +29,7 @@ namespace ErpWeb.Services.Models
 				s1 += "<br>" + sr.BatchId + ": <b>" + db.BatchId + "</b>";
 				s1 += "<br>" + sr.CustomerId + ": <b>" + db.CustomerId + "</b>";
 				s1 += "<br>" + sr.Username + ": <b>" + db.Username + "</b>";
-				if (db.Password != null) s1 += "<br>" + sr.Password + ": <b>" + db.Password + "</b>";
+				if (db.Password != null) s1 += "<br>" + sr.Password + ": <b>" + "********" + "</b>";
 				if (db.AccountNumber != null) s1 += "<br>" + sr.AccountNumber + ": <b>" + db.AccountNumber + "</b>";
 				if (db.StartDate.HasValue) s1 += "<br>" + sr.StartDate + ": <b>" + db.StartDate.Value.ToString(Tx.SqlDateFormat) + "</b>";
 				if (db.EndDate.HasValue) s1 += "<br>" + sr.EndDate + ": <b>" + db.EndDate.Value.ToString(Tx.SqlDateFormat) + "</b>";
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
 				s1 += "<br>" + sr.WsBrarerexApi + "<b>" + db.WsBrarerexApiFK + "</b>";
 				s1 += "<br>" + sr.BatchId + ": <b>" + db.BatchId + "</b>";
 				s1 += "<br>" + sr.CustomerId + ": <b>" + db.CustomerId + "</b>";
-				if (db.Password != null) s1 += "<br>" + sr.Password + ": <b>" + db.Password + "</b>";
+				if (db.Password != null) s1 += "<br>" + sr.Password + ": <b>" + "********" + "</b>";
 				s1 += "<br>" + sr.BatchDate + ": <b>" + db.BatchDate.ToString(Tx.SqlDateTimeFormat) + "</b>";
 				s1 += "<br>" + sr.TransactionSum + ": <b>" + db.TransactionSum.ToString() + "</b>";
 				if (db.TransactionMode != null) s1 += "<br>" + sr.TransactionMode + ": <b>" + db.TransactionMode + "</b>";
