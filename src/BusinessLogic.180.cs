@@ -155,7 +155,7 @@ namespace ErpWeb.Services.Models
                 result = result + "IsAsynch:   " + _OrgObj.IsAsynch.ToString() + "<br />";
                 result = result + "CompanyCode:   " + _OrgObj.CompanyCode + "<br />";
                 result = result + "UserID:   " + _OrgObj.UserID + "<br />";
-                result = result + "Password:   " + _OrgObj.Password + "<br />";
+                result = result + "Password:   " + "********" + "<br />";
                 if (_OrgObj.BulkDebitReference != null) result = result + "BulkDebitReference:   " + _OrgObj.BulkDebitReference + "<br />";
                 result = result + "IsUseSingleDebitMultiplecredit:   " + _OrgObj.IsUseSingleDebitMultiplecredit.ToString() + "<br />";
                 if (_OrgObj.HashValue != null) result = result + "HashValue:   " + _OrgObj.HashValue + "<br />";
