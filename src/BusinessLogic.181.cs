@@ -27,7 +27,7 @@ namespace ErpWeb.Services.Models
 
             // The addresses start as "" and are only acted on when non-empty after this call. An
             // empty address means that channel is skipped.
-            await Utils.GetEmailSmsAddress(BroadcastObjects._TableName, BroadcastObjects.EntryID, _EmailAddress, _SmsAddress);
+            (_EmailAddress, _SmsAddress) = await Utils.GetEmailSmsAddress(BroadcastObjects._TableName, BroadcastObjects.EntryID, _EmailAddress, _SmsAddress);
 
             if (_EmailAddress != "")
             {
@@ -103,7 +103,7 @@ namespace ErpWeb.Services.Models
             string _EmailAddress = "";
             string _SmsAddress = "";
 
-            await Utils.GetEmailSmsAddress(VisitorFeedback._TableName, VisitorFeedback.EntryID, _EmailAddress, _SmsAddress);
+            (_EmailAddress, _SmsAddress) = await Utils.GetEmailSmsAddress(VisitorFeedback._TableName, VisitorFeedback.EntryID, _EmailAddress, _SmsAddress);
 
             if (_EmailAddress != "")
             {
@@ -233,7 +233,7 @@ namespace ErpWeb.Services.Models
             string _EmailAddress = "";
             string _SmsAddress = "";
 
-            await Utils.GetEmailSmsAddress(WsSynenexUploadDocumentHdr._TableName, WsSynenexUploadDocumentHdr.EntryID, _EmailAddress, _SmsAddress);
+            (_EmailAddress, _SmsAddress) = await Utils.GetEmailSmsAddress(WsSynenexUploadDocumentHdr._TableName, WsSynenexUploadDocumentHdr.EntryID, _EmailAddress, _SmsAddress);
 
             if (_EmailAddress != "")
             {
@@ -308,7 +308,7 @@ namespace ErpWeb.Services.Models
             string _EmailAddress = "";
             string _SmsAddress = "";
 
-            await Utils.GetEmailSmsAddress(WsSynenexUploadDocumentIn._TableName, WsSynenexUploadDocumentIn.EntryID, _EmailAddress, _SmsAddress);
+            (_EmailAddress, _SmsAddress) = await Utils.GetEmailSmsAddress(WsSynenexUploadDocumentIn._TableName, WsSynenexUploadDocumentIn.EntryID, _EmailAddress, _SmsAddress);
 
             if (_EmailAddress != "")
             {
