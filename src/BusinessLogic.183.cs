@@ -253,9 +253,9 @@ namespace ErpWeb.Services.Models
                         body = body + "<tr><td>ATTACHMENTS </td><td>";
 
                         var serverPath = HttpContext.Current.Server.MapPath("/TempFiles");
-                        var serverUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        var serverUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/TempFiles";
                         // This turns the physical folder path into a web address. The /TempFiles
-                        // physical root is replaced with the site's scheme and host, and Windows
+                        // physical root is replaced with the site's scheme, host and /TempFiles path, and Windows
                         // backslashes become forward slashes so the result can be used as a URL
                         // path.
                         var webPath = savedTempFilesPath.Replace(serverPath, serverUrl).Replace(@"\", "/");
