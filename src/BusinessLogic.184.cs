@@ -184,7 +184,7 @@ namespace ErpWeb.Services.Models
                 // place related data into a list
                 var relDataList = await DTO.VesselNameAppnProcessingAction("UniqueNo, CreatedDt, " +
                     "CreatedBy.CreatedBy.UserDetails.FullName as _CreatedBy, " +
-                    "Action");
+                    "Action, Remarks");
 
                 // create an anonymous list
                 var drAction = from a in relDataList select new
