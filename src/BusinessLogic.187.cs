@@ -100,7 +100,7 @@ namespace ErpWeb.Services.Models
                 // application key, so it returns only the current processing row with the same
                 // joins and columns. The replaced text must stay exactly as written in the FROM
                 // clause, or Replace matches nothing and the full history comes back again.
-                dt = await GetDTAsync(SQL.Replace("VesselRegisterAppnProcessing.VesselRegisterAppnFK", "VesselRegisterAppnProcessing.EntryID"));
+                dt = await GetDTAsync(SQL.Replace("VesselRegisterAppnProcessing.VesselRegisterAppnFK = " + objVesselRegisterAppnProcessing.VesselRegisterAppnFK.ToString() + ")", "VesselRegisterAppnProcessing.EntryID = " + objVesselRegisterAppnProcessing.EntryID.ToString() + ")"));
                 if (dt == null || dt.Rows.Count == 0)
                 {
                     txt += "<h3>No Records Available.</h3>";
