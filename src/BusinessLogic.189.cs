@@ -142,7 +142,7 @@ namespace ErpWeb.Services.Models
                 strBody += "toBank " + row.toBank + "\n";
                 strBody += "creditAccount " + row.creditAccount + "\n";
                 strBody += "narration " + row.narration + "\n";
-                strBody += "amount " + row.amount.ToString("dddd dd MMMM yyyy hh:mm") + "\n";
+                strBody += "amount " + row.amount.ToString() + "\n";
                 strBody += "transRef " + row.transRef + "\n";
                 // The posting date is listed only once it has been set.
                 if (row.DatePosted.HasValue)
@@ -210,7 +210,7 @@ namespace ErpWeb.Services.Models
                 strBody += "toBank " + row.toBank + "\n";
                 strBody += "creditAccount " + row.creditAccount + "\n";
                 strBody += "narration " + row.narration + "\n";
-                strBody += "amount " + row.amount.ToString("dddd dd MMMM yyyy hh:mm") + "\n";
+                strBody += "amount " + row.amount.ToString() + "\n";
                 // The transaction and payment dates are each listed only when set, so a status
                 // received before payment shows neither.
                 if (row.transDate.HasValue)
