@@ -96,7 +96,7 @@ namespace ErpWeb.Services.Models
             {
                 await MyCode.Utils.SendSMS(
                   SenderMobileNumber,
-                  "Web ERP - " + ClientName + ": ", "", "555-0100", "", "");
+                  "Web ERP - " + ClientName + ": " + SMS_Text, "", "555-0100", "", "");
             }
         }
 
@@ -170,7 +170,7 @@ namespace ErpWeb.Services.Models
             {
                 await MyCode.Utils.SendSMS(
                   SenderMobileNumber,
-                  "Web ERP - " + ClientName + ": ", "", "555-0100", "", "");
+                  "Web ERP - " + ClientName + ": " + SMS_Text, "", "555-0100", "", "");
             }
         }
 
@@ -311,7 +311,7 @@ namespace ErpWeb.Services.Models
             {
                 await MyCode.Utils.SendSMS(
                   SenderMobileNumber,
-                  "Web ERP - " + ClientName + ": ", "", "555-0100", "", "");
+                  "Web ERP - " + ClientName + ": " + SMS_Text, "", "555-0100", "", "");
             }
         }
 
@@ -345,8 +345,8 @@ namespace ErpWeb.Services.Models
                 // subtitle
                 string Subhead = "";
                 if (_Task == Utils.CrudAction.Create) Subhead = "a new ";
-                if (_Task == Utils.CrudAction.Create) Subhead = "edited ";
-                if (_Task == Utils.CrudAction.Create) Subhead = "deleted ";
+                if (_Task == Utils.CrudAction.Edit) Subhead = "edited ";
+                if (_Task == Utils.CrudAction.Delete) Subhead = "deleted ";
 
                 #region "create email message body"
 
@@ -446,7 +446,7 @@ namespace ErpWeb.Services.Models
             {
                 await MyCode.Utils.SendSMS(
                   SenderMobileNumber,
-                  "Web ERP - " + ClientName + ": ", "", "555-0100", "", "");
+                  "Web ERP - " + ClientName + ": " + SMS_Text, "", "555-0100", "", "");
             }
         }
 
