@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                     if (Directory.Exists(sPath))
                     {
                         sHtml += "<p>Application attached documents:</p>";
-                        string sPathRoot = HttpContext.Current.Server.MapPath("~/UserFiles/Files");
+                        string sPathRoot = HttpContext.Current.Server.MapPath("~/");
                         string sUrlRoot = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
                         // This turns a physical path into a URL by replacing the file root with
                         // the site's scheme and authority, then flipping backslashes to slashes.
@@ -156,7 +156,7 @@ namespace ErpWeb.Services.Models
                     sHtml += ErpWeb.Services.MyCode.Utils.HtmlTableFromDataTable(oDT, "<table border='1'>", "</table>");
                 }
 
-                oDT = await ErpWeb.Services.MyCode.Utils.GetDTAsync(sSql.Replace(@"<> b3.StageStatus", @"<=3"));
+                oDT = await ErpWeb.Services.MyCode.Utils.GetDTAsync(sSql.Replace(@"where a.DateCompleted is null", @"where a.DateCompleted is not null"));
                 if (oDT == null || oDT.Rows.Count == 0)
                 {
                     sHtml += @"<p>There are no completed stages.</p>";
