@@ -19,7 +19,7 @@ namespace ErpWeb.Services.Models
             var email = "";
             var phone = "";
             // Looks up the recipient by the record's table name and EntryID.
-            await GetEmailSmsAddress(pickupRequest._TableName, pickupRequest.EntryID, email, phone);
+            (email, phone) = await GetEmailSmsAddress(pickupRequest._TableName, pickupRequest.EntryID, email, phone);
             if (email != "")
             {
                 #region EMAIL RECIPIENT
