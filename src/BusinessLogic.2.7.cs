@@ -20,7 +20,7 @@ namespace ErpWeb.Services.Models
             string sSmsNumbers = "";
 
             // get all email addresses associated to table and record
-            await Utils.GetEmailSmsAddress(Meeting._TableName, Meeting.EntryID, sEmailAddress, sSmsNumbers);
+            (sEmailAddress, sSmsNumbers) = await Utils.GetEmailSmsAddress(Meeting._TableName, Meeting.EntryID, sEmailAddress, sSmsNumbers);
             if (sEmailAddress != "")
             {
                 string sBody = "";
@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                             // we have uploaded files
                             string sBasePath = HttpContext.Current.Server.MapPath("~");
                             string sHostName = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/";
-                            string sServerPath = sUploadPath.Replace(sBasePath, sHostName).Replace(@"/", @"\");
+                            string sServerPath = sUploadPath.Replace(sBasePath, sHostName).Replace(@"\", @"/");
                             var attachmentsResult = await Meeting.MeetingAttachmentMeetingFKs("");
                             foreach (MeetingAttachment attachment in attachmentsResult)
                             {
@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                                     if (File.Exists(Path.Combine(sUploadPath, attachment.Filename)))
                                     {
                                         // found file - include it in email notification
-                                        string sFullFilePath = sServerPath + @"\" + HttpUtility.UrlEncode(attachment.Filename).Replace(@"+", @"%20");
+                                        string sFullFilePath = sServerPath + @"/" + HttpUtility.UrlEncode(attachment.Filename).Replace(@"+", @"%20");
                                         sBody += @"<tr class=""r8"">
 <td class=""r8"">
 <a href=""" + sFullFilePath + @""" target=""_blank"">" + sFullFilePath + @"</a>
