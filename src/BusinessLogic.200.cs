@@ -318,10 +318,10 @@ namespace ErpWeb.Services.Models
                 var userEmail = await CommonBusinessLogic.GetUserEmail();
 
                 // The extra recipients are added only when the scope was switched in the
-                // isUpdateConsi check above and still differs from the value assigned there. The
+                // isUpdateConsi check above and still holds the value assigned there. The
                 // recipients come from the query result, one email column and one mobile column
                 // per row.
-                if (!sendNotificationToSelected && notificationScope != global::A.OTWB.B(3152710))
+                if (!sendNotificationToSelected && notificationScope == global::A.OTWB.B(3152710))
                 {
                     var sqlMarkers = $"{A.OTWB.B(3331401)}{data.TaxClearanceFK}{A.OTWB.B(3351472)}";
                     var dtMarkers = await new Hr().GetData(sqlMarkers, null);
