@@ -28,7 +28,7 @@ namespace ErpWeb.Services.Models
             string MyClientName = Utils.GetClientName();
             string AdminEmail = "";
             string AdminSms = "";
-            await Utils.GetEmailSmsAddress(oGoodsIssuance._TableName, oGoodsIssuance.EntryID, AdminEmail, AdminSms);
+            CommonBusinessLogic.GetAdminEmailSmsAddress(oGoodsIssuance._TableName, oGoodsIssuance.EntryID, ref AdminEmail, ref AdminSms);
 
             // An empty address skips the whole e-mail body build, including the user-email lookup.
             if (AdminEmail != "")
@@ -134,7 +134,7 @@ namespace ErpWeb.Services.Models
             string MyClientName = Utils.GetClientName();
             string AdminEmail = "";
             string AdminSms = "";
-            await Utils.GetEmailSmsAddress(oGoodsIssuanceAuthorisation._TableName, oGoodsIssuanceAuthorisation.EntryID, AdminEmail, AdminSms);
+            CommonBusinessLogic.GetAdminEmailSmsAddress(oGoodsIssuanceAuthorisation._TableName, oGoodsIssuanceAuthorisation.EntryID, ref AdminEmail, ref AdminSms);
 
             if (AdminEmail != "")
             {
@@ -196,7 +196,7 @@ namespace ErpWeb.Services.Models
             string MyClientName = Utils.GetClientName();
             string AdminEmail = "";
             string AdminSms = "";
-            await Utils.GetEmailSmsAddress(oPhysicalVerification._TableName, oPhysicalVerification.EntryID, AdminEmail, AdminSms);
+            CommonBusinessLogic.GetAdminEmailSmsAddress(oPhysicalVerification._TableName, oPhysicalVerification.EntryID, ref AdminEmail, ref AdminSms);
 
             if (AdminEmail != "")
             {
