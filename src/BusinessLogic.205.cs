@@ -403,9 +403,9 @@ namespace ErpWeb.Services.Models
 
                 string MailFrom = await CommonBusinessLogic.GetUserEmail();
 
-                // The argument order here differs from the other three handlers: MailFrom is
-                // passed first and the contact second.
-                await Utils.SendMail(MailFrom, MailContactName, "", "", systemMessage,
+                // The argument order here matches the other three handlers: the contact is
+                // passed first and MailFrom second.
+                await Utils.SendMail(MailContactName, MailFrom, "", "", systemMessage,
                     systemName.ToUpper() + " - TranspVehicleRoadWorthiness has been " + action + "!",
                         true, "", new string[0]);
 
