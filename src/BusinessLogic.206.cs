@@ -188,7 +188,10 @@ namespace ErpWeb.Services.Models
                     @"FROM " +
                     @"AdmissionApplicationProcessingActions AS T " +
                     @"JOIN " +
-                    	@"ApplicationProcessingActions AS X "
+                    	@"ApplicationProcessingActions AS X " +
+                    @"ON X.EntryID = T.ActionCodeFK " +
+                    @"WHERE T.AdmissionApplicationFK = " + AdmissionApplication.EntryID + " " +
+                    @"ORDER BY T.TimeStamp"
                 );
 
                 // The four projected columns must stay in the same order as the header cells
