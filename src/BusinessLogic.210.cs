@@ -94,11 +94,9 @@ namespace ErpWeb.Services.Models
                             //Validate the physsical presence of the file
                             if (_Document != null && File.Exists(Path.Combine(FilePath, _Document.Filename)))
                             {
-                                // The name is URL-encoded first, and then every "%" from that
-                                // encoding becomes "%25". For example, "é" encodes to "%c3%a9" and
-                                // ends up as "%25c3%25a9" in the link. A space becomes "+" and is
-                                // left as it is.
-                                string TmpSrc = FilePath2 + "/" + HttpUtility.UrlEncode(_Document.Filename).Replace("%", "%25");
+                                // The name is escaped once as URI data. For example, "é" encodes
+                                // to "%C3%A9", a space to "%20" and "%" to "%25".
+                                string TmpSrc = FilePath2 + "/" + Uri.EscapeDataString(_Document.Filename);
 
                                 // Each link opens in a new tab, carries no opener or referrer, and
                                 // asks the browser to download the file. The URL is also used as
@@ -190,9 +188,9 @@ namespace ErpWeb.Services.Models
                             //Validate the physsical presence of the file
                             if (_Document != null && File.Exists(Path.Combine(FilePath, _Document.Filename)))
                             {
-                                // This uses the same encoding order as the qualification links:
-                                // encode first, then rewrite "%" as "%25".
-                                string TmpSrc = FilePath2 + "/" + HttpUtility.UrlEncode(_Document.Filename).Replace("%", "%25");
+                                // This uses the same encoding as the qualification links: the
+                                // name is escaped once as URI data.
+                                string TmpSrc = FilePath2 + "/" + Uri.EscapeDataString(_Document.Filename);
 
                                 MessageBody = MessageBody + "<a target = \"_blank\" rel=\"noopener noreferrer\" download href=\"" + TmpSrc + "\">" + TmpSrc + "</a><br /> ";
 
@@ -306,11 +304,10 @@ namespace ErpWeb.Services.Models
                                 //Validate the physsical presence of the file
                                 if (_Document != null && File.Exists(Path.Combine(FilePath, _Document.Filename)))
                                 {
-                                    // Here "%" is rewritten before encoding, so a literal "%" in
-                                    // the name becomes "%25" and is then encoded to "%2525". Other
-                                    // characters get a single encoding. For example, "é" gives
-                                    // "%c3%a9".
-                                    string TmpSrc = FilePath2 + "/" + HttpUtility.UrlEncode(_Document.Filename.Replace("%", "%25"));
+                                    // The name is escaped once as URI data, so a literal "%"
+                                    // becomes "%25" and a space "%20". For example, "é" gives
+                                    // "%C3%A9".
+                                    string TmpSrc = FilePath2 + "/" + Uri.EscapeDataString(_Document.Filename);
 
                                     MessageBody = MessageBody + "<a target = \"_blank\" rel=\"noopener noreferrer\" download href=\"" + TmpSrc + "\">" + TmpSrc + "</a><br /> ";
 
