@@ -175,11 +175,11 @@ namespace ErpWeb.Services.Models
                 if (oModel.EmailHostAndPort != null) strb.AppendFormat("The EmailHostAndPort is: {0}<br />", oModel.EmailHostAndPort);
                 strb.AppendFormat("The IsSSLEnabled is: {0}<br />", oModel.IsSSLEnabled);
                 strb.AppendFormat("The NetworkEmail is: {0}<br />", oModel.NetworkEmail);
-                strb.AppendFormat("The NetworkPassword is: {0}<br />", oModel.NetworkPassword);
+                strb.AppendFormat("The NetworkPassword is: {0}<br />", "********");
                 strb.AppendFormat("The SmtpHost is: {0}<br />", oModel.SmtpHost);
                 strb.AppendFormat("The SmtpPortNo is: {0}<br />", oModel.SmtpPortNo);
                 if (oModel.SmsLogin != null) strb.AppendFormat("The SmsLogin is: {0}<br />", oModel.SmsLogin);
-                if (oModel.SmsPassword != null) strb.AppendFormat("The SmsPassword is: {0}<br />", oModel.SmsPassword);
+                if (oModel.SmsPassword != null) strb.AppendFormat("The SmsPassword is: {0}<br />", "********");
                 if (oModel.SmsHostAndPort != null) strb.AppendFormat("The SmsHostAndPort is: {0}<br />", oModel.SmsHostAndPort);
 
                 string toEmail = email;
