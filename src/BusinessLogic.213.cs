@@ -41,8 +41,8 @@ namespace ErpWeb.Services.Models
                 _emailText = _emailText + "Gateway Name: " + _source.GatewayName + "<br />";
                 if (_source.ProductID != null) _emailText = _emailText + "Product ID: " + _source.ProductID + "<br />";
                 if (_source.FullName != null) _emailText = _emailText + "Full Name: " + _source.FullName + "<br />";
-                if (_source.HashKey != null) _emailText = _emailText + "Hash Key: " + _source.HashKey + "<br />";
-                if (_source.MacKey != null) _emailText = _emailText + "Mac Key: " + _source.MacKey + "<br />";
+                if (_source.HashKey != null) _emailText = _emailText + "Hash Key: " + "********" + "<br />";
+                if (_source.MacKey != null) _emailText = _emailText + "Mac Key: " + "********" + "<br />";
                 if (_source.SimSerialNumber != null) _emailText = _emailText + "Sim Serial Number: " + _source.SimSerialNumber + "<br />";
                 if (_source.HeaderValues != null) _emailText = _emailText + "Header Values: " + _source.HeaderValues + "<br />";
                 if (_source.PostUrlSample != null) _emailText = _emailText + "Post Url Sample: " + _source.PostUrlSample + "<br />";
