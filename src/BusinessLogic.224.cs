@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                 // Resolves in steps: processing entry, then finger, then device serial, then
                 // device location. If any step finds no row, the variables after it stay null and
                 // the final select returns nothing, which produces the "not linked" text below.
-                _Sql += "select @BiometricFingerFK=BiometricFingerFK from BiometricFingerProcessing where EntryID=" + _oBiometricFingerProcessing.BiometricFingerFK + ";";
+                _Sql += "select @BiometricFingerFK=BiometricFingerFK from BiometricFingerProcessing where EntryID=" + _oBiometricFingerProcessing.EntryID + ";";
                 _Sql += "select @SerialNo=BioDeviceSerialNo from BiometricFinger where EntryID=@BiometricFingerFK;";
                 _Sql += "select @LocationFK=LocationFK from BiometricDevice where BioDeviceSerialNo=@SerialNo;";
                 _Sql += "select * from vwLocation where EntryID=@LocationFK;";
@@ -216,7 +216,7 @@ namespace ErpWeb.Services.Models
                         string rootPath = System.Web.HttpContext.Current.Server.MapPath("~/Resources");
                         string scheme = System.Web.HttpContext.Current.Request.Url.Scheme;
                         string _Host = System.Web.HttpContext.Current.Request.Url.Authority;
-                        string baseUrl = scheme + "://" + _Host + "/";
+                        string baseUrl = scheme + "://" + _Host + "/Resources";
                         string _BaseUrl = _Path.Replace(rootPath, baseUrl).Replace(@"\", "/");
 
                         string _Url = "";
