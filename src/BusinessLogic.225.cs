@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
                     var candidateContent = "";
                     candidateContent += "<b><u>Pre-Verified Biometric Captured Iris Verification</u></b><br>";
                     candidateContent = candidateContent + "Current Iris entryID: " + _Bal.BiometricIrisFK + "<br>";
-                    candidateContent = candidateContent + "Pre-verified iris entryID: " + _dt1.Rows[0]["BiometricIrisFK"]?.ToString() + "<br>";
+                    candidateContent = candidateContent + "Pre-verified iris entryID: " + _dt1.Rows[0]["BiometricIrisPvFK"]?.ToString() + "<br>";
                     candidateContent = candidateContent + "Pre-verified iris fileName: " + HttpUtility.HtmlEncode(_dt1.Rows[0]["ImageName"]?.ToString()) + "<br>";
                     candidateContent += "Select pre-verified iris to verify with<br>";
 
