@@ -33,10 +33,11 @@ namespace ErpWeb.Services.Models
                 if (location.GoogleStreetName != null) message += "Google Address - <b>" + HttpUtility.HtmlEncode(location.GoogleStreetName) + "</b><br />";
                 message += "Street - <b>" + HttpUtility.HtmlEncode(location.StreetNumber) + "</b><br />";
                 if (location.LocationName != null) message += "Location Name - <b>" + HttpUtility.HtmlEncode(location.LocationName) + "</b><br />";
-                // "#,##0" adds group separators and drops decimals, so 1234.7 prints as "1,235".
+                // Coordinates are written in full. Keys below use "#,##0", which adds group
+                // separators and drops decimals, so 1234.7 prints as "1,235".
                 // The separator follows the current culture.
-                if (location.Lat.HasValue) message += "Latitude - <b>" + location.Lat.Value.ToString("#,##0") + "</b><br />";
-                if (location.Lng.HasValue) message += "Longitude - <b>" + location.Lng.Value.ToString("#,##0") + "</b><br />";
+                if (location.Lat.HasValue) message += "Latitude - <b>" + location.Lat.Value.ToString() + "</b><br />";
+                if (location.Lng.HasValue) message += "Longitude - <b>" + location.Lng.Value.ToString() + "</b><br />";
                 message += "Country - <b>" + HttpUtility.HtmlEncode(location.AddressCountryFK) + "</b><br />";
                 // Optional foreign keys appear only when set. A key of 12345 prints as "12,345".
                 if (location.AddressStateFK.HasValue) message += "State - <b>" + location.AddressStateFK.Value.ToString("#,##0") + "</b><br />";
