@@ -39,20 +39,20 @@ namespace ErpWeb.Services.Models
                     if ((AddressStreet.AdjoiningStreet2 == AddressStreet.AdjoiningStreet1))
                         throw new Exception(InvalidAdjoiningStreets + @"Adjoining Street 1 can't be identical to Adjoining Street 2!");
                 }
-                else
+                else if (AddressStreet.AdjoiningStreet2 != null)
                 {
                     throw new Exception(InvalidAdjoiningStreets + @"If Adjoining Street 2 is specified, Adjoining Street 1 must also be specified!");
                 }
 
-                if ((AddressStreet.AddressStreetAdjoiningStreet1.AdjoiningStreet1 == (int)AddressStreet.EntryID))
+                if ((AddressStreet.AddressStreetAdjoiningStreet1?.AdjoiningStreet1 == (int)AddressStreet.EntryID))
                     throw new Exception(InvalidAdjoiningStreets + @"The existing Adjoining Street 1 record about-to-be-modified can't have this subject address as *it's* Adjoining Street 1!");
-                if ((AddressStreet.AddressStreetAdjoiningStreet1.AdjoiningStreet2 == (int)AddressStreet.EntryID))
+                if ((AddressStreet.AddressStreetAdjoiningStreet1?.AdjoiningStreet2 == (int)AddressStreet.EntryID))
                     throw new Exception(InvalidAdjoiningStreets + @"The existing Adjoining Street 1 record about-to-be-modified can't have this subject address as *it's* Adjoining Street 2!");
 
 
-                if ((AddressStreet.AddressStreetAdjoiningStreet2.AdjoiningStreet1 == (int)AddressStreet.EntryID))
+                if ((AddressStreet.AddressStreetAdjoiningStreet2?.AdjoiningStreet1 == (int)AddressStreet.EntryID))
                     throw new Exception(InvalidAdjoiningStreets + @"The existing Adjoining Street 2 record about-to-be-modified can't have this subject address as *it's* Adjoining Street 1!");
-                if ((AddressStreet.AddressStreetAdjoiningStreet2.AdjoiningStreet2 == (int)AddressStreet.EntryID))
+                if ((AddressStreet.AddressStreetAdjoiningStreet2?.AdjoiningStreet2 == (int)AddressStreet.EntryID))
                     throw new Exception(InvalidAdjoiningStreets + @"The existing Adjoining Street 2 record about-to-be-modified can't have this subject address as *it's* Adjoining Street 2!");
 
             } // edit or delete
