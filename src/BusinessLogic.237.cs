@@ -239,14 +239,13 @@ namespace ErpWeb.Services.Models
                     vClientMessageHTML = vClientMessageHTML + CommonConstants.HTMLCLIENTAPPLICATIONTYPE + HttpUtility.HtmlEncode(dtApplicationSubmittedProcessing.Rows[0][CommonConstants.ApplicationTypeName]?.ToString()) + CommonConstants.newlineHTML;
                     vClientMessageHTML = vClientMessageHTML + CommonConstants.HTMLCLIENTMESSAGEFOOTER;
 
-                    // An empty action name is shown as NONE. This value is passed as SendMail's
-                    // first argument.
+                    // An empty action name is shown as NONE.
                     string varApplicationType = dtApplicationSubmittedProcessing.Rows[0][CommonConstants.ApplicationProcessingActionName].ToString() == "" ? CommonConstants.NONE : dtApplicationSubmittedProcessing.Rows[0][CommonConstants.ApplicationProcessingActionName].ToString();
                     string UserEmail = await CommonBusinessLogic.GetUserEmail();
                     // The customer address comes from the first row's Noncorporate e-mail column,
                     // so only non-corporate customers get an address here. This call passes null
                     // where the staff calls pass empty values.
-                    await Utils.SendMail(varApplicationType, UserEmail, dtApplicationSubmittedProcessing.Rows[0][CommonConstants.NoncorporateEmailAddress].ToString(), "", vClientMessageHTML, CommonConstants.ApplicationSubmittedProcessingCreated + " - " + ClientName.ToUpper() + CommonConstants.ApplicationSubmittedProcessingCreatedTO + dtApplicationSubmittedProcessing.Rows[0][CommonConstants.ApplicationTypeName]?.ToString(), true, null, null);
+                    await Utils.SendMail(dtApplicationSubmittedProcessing.Rows[0][CommonConstants.NoncorporateEmailAddress].ToString(), UserEmail, "", "", vClientMessageHTML, CommonConstants.ApplicationSubmittedProcessingCreated + " - " + ClientName.ToUpper() + CommonConstants.ApplicationSubmittedProcessingCreatedTO + dtApplicationSubmittedProcessing.Rows[0][CommonConstants.ApplicationTypeName]?.ToString(), true, null, null);
                 }
 
 
