@@ -246,8 +246,7 @@ namespace ErpWeb.Services.Models
         // action create,edit,delete
         public async Task BalanceCheckSendEmail(BalanceCheck _BalanceCheck, Utils.CrudAction crudAction, string emailMessage, bool isTest = false)
         {
-            // Unlike the other methods, this body has no EntryID line, and the email is addressed
-            // to _RequestTypeTo even though sending is gated on _RequestTypeFrom.
+            // Unlike the other methods, this body has no EntryID line.
             var clientName = Utils.GetClientName();
             var _RequestTypeFrom = "";
             var _RequestTypeTo = "";
@@ -281,7 +280,7 @@ namespace ErpWeb.Services.Models
                 if (_BalanceCheck.AmountAllocatedLCY != null) emailBody = emailBody + $"<b>AmountAllocatedLCY</b>: {_BalanceCheck.AmountAllocatedLCY.Value.ToString("N2")}<br/>";
 
                 // send email
-                var toEmailAddress = _RequestTypeTo;
+                var toEmailAddress = _RequestTypeFrom;
                 var ccEmailAddress = await CommonBusinessLogic.GetUserEmail();
                 await Utils.SendMail(toEmailAddress, ccEmailAddress, "", "", emailBody, "ZHR " + clientName.ToUpper() + " Balance Check", true, "");
                 toEmailAddress = null;
