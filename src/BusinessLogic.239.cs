@@ -51,8 +51,8 @@ namespace ErpWeb.Services.Models
                 if (balanceCheck.NfcCardFK.HasValue) mailBody += "<p><b>Nfc Card:</b> " + balanceCheck.NfcCardFK.Value.ToString("n0 ") + "</p>";
                 if (balanceCheck.UserDeviceFK.HasValue) mailBody += "<p><b>User Device:</b> " + balanceCheck.UserDeviceFK.Value.ToString("n0 ") + "</p>";
                 if (balanceCheck.GoogleStreetName != null) mailBody += "<p><b>Street Name:</b> " + HttpUtility.HtmlEncode(balanceCheck.GoogleStreetName) + "</p>";
-                if (balanceCheck.Lat.HasValue) mailBody += "<p><b>Lat:</b> " + balanceCheck.Lat.Value.ToString("n0 ") + "</p>";
-                if (balanceCheck.Lng.HasValue) mailBody += "<p><b>Lng:</b> " + balanceCheck.Lng.Value.ToString("n0 ") + "</p>";
+                if (balanceCheck.Lat.HasValue) mailBody += "<p><b>Lat:</b> " + balanceCheck.Lat.Value.ToString() + "</p>";
+                if (balanceCheck.Lng.HasValue) mailBody += "<p><b>Lng:</b> " + balanceCheck.Lng.Value.ToString() + "</p>";
                 mailBody += "<p><b>Notes:</b> " + HttpUtility.HtmlEncode(balanceCheck.Notes) + "</p>";
                 if (balanceCheck.SysRef != null) mailBody += "<p><b>Sys Ref:</b> " + HttpUtility.HtmlEncode(balanceCheck.SysRef) + "</p>";
 
