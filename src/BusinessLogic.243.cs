@@ -204,7 +204,7 @@ namespace ErpWeb.Services.Models
             string SiteName = Utils.GetClientName();
             string SmsTelNos = "";
             string EmailAddresses = "";
-            await Utils.GetEmailSmsAddress(BillGroup._TableName, BillGroup.EntryID, SmsTelNos, EmailAddresses);
+            await Utils.GetEmailSmsAddress(BillGroup._TableName, BillGroup.EntryID, EmailAddresses, SmsTelNos);
             if (EmailAddresses != "")
             {
                 string EmailSubject = "", EmailBody = "";
