@@ -243,9 +243,9 @@ namespace ErpWeb.Services.Models
             {
                 // This text is sent as part of the SMS itself, not logged. Every number configured
                 // for the table receives it.
-                var phonesStr = $"Your settting for SMS DeliveryMethods for the tracked table: {item._TableName} seems to be NOT setup correctly. It must be at least one cell phone number.";
+                var phonesStr = $"Bill Item change ({action}) for the tracked table: {item._TableName}, ID: {item.EntryID}.";
 
-                await Utils.SendSMS(toPhones, $"{ClientName} DOTNET ERP - New Bill Created sms example to {phonesStr}", "", "", "", "");
+                await Utils.SendSMS(toPhones, $"{ClientName} DOTNET ERP - {phonesStr}", "", "", "", "");
             }
 
         }
