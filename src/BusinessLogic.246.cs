@@ -150,9 +150,9 @@ namespace ErpWeb.Services.Models
 					{
 						emailBody += "<br />" + "Attachment(s) : ";
 						string FolderPath1 = HttpContext.Current.Server.MapPath(@"~/Files");
-						string FolderPath2 = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
-						// The physical path of ~/Files is replaced by the request's scheme and
-						// host, and backslashes become forward slashes. This turns the disk folder
+						string FolderPath2 = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/Files";
+						// The physical path of ~/Files is replaced by the request's scheme, host
+						// and /Files, and backslashes become forward slashes. This turns the disk folder
 						// into a URL prefix, so it depends on the current HTTP request.
 						string FilePathAdj = FolderPath.Replace(FolderPath1, FolderPath2).Replace(@"\", "/");
 
