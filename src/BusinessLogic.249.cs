@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                     if (System.IO.Directory.Exists(attmFilePath))
                     {
                         msgBody = msgBody + "<h3>ATTACHMENTS</h3>";
-                        var _mapPath = System.Web.HttpContext.Current.Server.MapPath("~/Files/");
+                        var _mapPath = System.Web.HttpContext.Current.Server.MapPath("~/");
                         var _baseUrl = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
                         var attmFileURL = attmFilePath.Replace(_mapPath, _baseUrl).Replace(@"\", @"/");
 
@@ -157,7 +157,7 @@ namespace ErpWeb.Services.Models
                     if (System.IO.Directory.Exists(attmFilePath))
                     {
                         msgBody = msgBody + "<h3>ATTACHMENTS</h3>";
-                        var _mapPath = System.Web.HttpContext.Current.Server.MapPath("~/Files/");
+                        var _mapPath = System.Web.HttpContext.Current.Server.MapPath("~/");
                         var _baseUrl = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
                         var attmFileURL = attmFilePath.Replace(_mapPath, _baseUrl).Replace(@"\", @"/");
 
@@ -242,7 +242,7 @@ namespace ErpWeb.Services.Models
                     if (System.IO.Directory.Exists(attmFilePath))
                     {
                         msgBody = msgBody + "<h3>ATTACHMENTS</h3>";
-                        var _mapPath = System.Web.HttpContext.Current.Server.MapPath("~/Files/");
+                        var _mapPath = System.Web.HttpContext.Current.Server.MapPath("~/");
                         var _baseUrl = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
                         var attmFileURL = attmFilePath.Replace(_mapPath, _baseUrl).Replace(@"\", @"/");
 
