@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
 
                         oStringBuilder.Append("<tr><td>Attachments:</td></tr>");
 
-                        string sServerMapPathImages = HttpContext.Current.Server.MapPath(".../Images");
+                        string sServerMapPathImages = HttpContext.Current.Server.MapPath("../Images");
 
                         // The base address comes from the current request's scheme and host, so
                         // links point at whichever host served the request. HttpContext.Current
@@ -237,7 +237,7 @@ namespace ErpWeb.Services.Models
 
                         oStringBuilder.Append("<tr><td>Attachments:</td></tr>");
 
-                        string sServerMapPathImages = HttpContext.Current.Server.MapPath(".../Images");
+                        string sServerMapPathImages = HttpContext.Current.Server.MapPath("../Images");
 
                         string sHttpRequestAddress = $"{ HttpContext.Current.Request.Url.Scheme + Uri.SchemeDelimiter + HttpContext.Current.Request.Url.Authority}/";
                         // The URL is built the same way as for course attendance. Only the entry
