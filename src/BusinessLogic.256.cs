@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                         FROM dbo.[CustomerMandate] [t]
                         WHERE 1 = 1 and 
                               [t].[IsDeleted] = 0 AND 
-                              [t].[CustomerMandateSignatory] = " + item.EntryID);
+                              [t].[CustomerMandateSignatory] = " + item.CustomerMandateSignatoryCustomerMandateSignatoryFK.EntryID);
 
                     // Exactly one row is required; no row at all or a null table both raise the
                     // generic business-logic exception.
