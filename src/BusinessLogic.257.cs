@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
                     {
                         msg += "<tr><th>Attachments</th><td>";
                         var mapPath = HttpContext.Current.Server.MapPath("~/ErpGhApp");
-                        var fullHost = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
+                        var fullHost = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/ErpGhApp";
 
                         // Swaps the physical app root for the base URL built above and flips
                         // backslashes, as in the deaths overload.
