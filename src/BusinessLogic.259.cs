@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 throw new Exception(A.OTWB.B(3579499) + ENTITY.DepartmentFK + A.OTWB.B(1427716) + ENTITY.DepartmentDepartmentFK.DepartmentName);
 
             // A seniority-1 posting is refused when any matching posting already exists.
-            if (DT.Count() > 0 && ENTITY.SeniorityPosition == 1)
+            if (DT.Count(d => d.EntryID != ENTITY.EntryID) > 0 && ENTITY.SeniorityPosition == 1)
                 throw new Exception(A.OTWB.B(3579590) + ENTITY.DepartmentFK + A.OTWB.B(1427716) + ENTITY.DepartmentDepartmentFK.DepartmentName);
 
             int UserEntryID = Convert.ToInt32(Utils.GetSessionValue(Sessions.UserEntryID, A.OTWB.B(1525)));
