@@ -101,9 +101,9 @@ namespace ErpWeb.Services.Models
                         //GET SCHEME
                         var baseDir = HttpContext.Current.Server.MapPath("~");
                         var fullServerNameUrl = HttpContext.Current.Request.Url.Scheme + Uri.SchemeDelimiter + HttpContext.Current.Request.Url.Authority + "/";
-                        // The physical folder path becomes a URL only where it contains the
-                        // application root path; backslashes are then turned into URL slashes.
-                        var completeFolderUrl = folder.Replace(baseDir, fullServerNameUrl).Replace(@"\", "/");
+                        // The folder's virtual path is resolved against the application root and
+                        // prefixed with the request's scheme and host.
+                        var completeFolderUrl = fullServerNameUrl.TrimEnd('/') + VirtualPathUtility.ToAbsolute(@"~/../" + clientName + "/" + t.EntryID);
 
                         // Documents
                         var attchCol = await t.EmployeeAttachmentEmployeeFKs("EntryID");
