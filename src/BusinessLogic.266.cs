@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                     {
                         body += "<p><strong>Attachments:</strong></p><ol>";
                         string serrverMapPath = System.Web.HttpContext.Current.Server.MapPath(@"content");
-                        string urlRootServer = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + @"/";
+                        string urlRootServer = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + @"/content";
 
 
                         string sdocUrl = singleSignOnFolderPath.Replace(serrverMapPath, urlRootServer).Replace(@"\", @"/");
