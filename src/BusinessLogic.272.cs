@@ -88,7 +88,7 @@ namespace ErpWeb.Services.Models
                 MsgBody += "</table>";
 
                 MsgBody += "<br/><b>Invoice Processing History</b>";
-                var actions = await DTO.InvoiceProcessingAction("A.EntryID = ");
+                var actions = await DTO.InvoiceProcessingAction("SELECT A.* FROM tbInvoiceProcessingAction A INNER JOIN tbInvoiceProcessing P ON P.InvoiceProcessingActionFK = A.EntryID WHERE P.InvoiceFK = " + Invoice.EntryID);
                 // Only these four columns go into the history table, in this order.
                 var lst = from x in actions select new { x.ProcessedBy, x.Notes, x.FromStatus, x.ToStatus };
                 actions = null;
@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
 
                 MsgBody += "<br/><br/><b>Invoice Attachments</b>";
 
-                var attachments = await Invoice.InvoiceAttachmentInvoiceFKs("A.InvoiceFK = ");
+                var attachments = await Invoice.InvoiceAttachmentInvoiceFKs("");
                 if (attachments.Any())
                 {
                     attachments = null;
@@ -116,7 +116,7 @@ namespace ErpWeb.Services.Models
                         var serverPath = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + @"\";
                         var attachmentPath = @path.Replace(localPath, serverPath).Replace(@"\", @"/");
 
-                        var fattachments = await Invoice.InvoiceAttachmentInvoiceFKs("A.InvoiceFK = ");
+                        var fattachments = await Invoice.InvoiceAttachmentInvoiceFKs("");
                         foreach (var a in fattachments)
                         {
                             if (a != null)
