@@ -218,7 +218,7 @@ namespace ErpWeb.Services.Models
                     {
                         bodyContent += @"Files are available via the respective Links<br />";
                         //3)Get Tablet App File URL
-                        var tabletFileUrL = System.Web.HttpContext.Current.Server.MapPath(@"~/ErpWeb/Uploads/");
+                        var tabletFileUrL = System.Web.HttpContext.Current.Server.MapPath(@"~/");
                         var strUrl = System.Web.HttpContext.Current.Request.Url.Scheme + @"://" + System.Web.HttpContext.Current.Request.Url.Authority + @"/";
                         // The physical folder becomes a URL by swapping the tablet upload root for
                         // the site root. The swap changes the path only when it starts with that
@@ -232,10 +232,9 @@ namespace ErpWeb.Services.Models
                             // Records whose file is not on disk get no link.
                             if (!File.Exists(Path.Combine(serverFileUrL, item.Filename))) continue;
 
-                            // UrlEncode turns a space into '+'. Doubling each '%' to "%25" then
-                            // encodes every escape twice, e.g. "a b&c.pdf" becomes
-                            // "a+b%2526c.pdf".
-                            var uploadedFileUl = fileUrl + @"/" + HttpUtility.UrlEncode(item.Filename).Replace("%", "%25");
+                            // The file name is percent-encoded once, e.g. "a b&c.pdf" becomes
+                            // "a%20b%26c.pdf".
+                            var uploadedFileUl = fileUrl + @"/" + Uri.EscapeDataString(item.Filename);
                             bodyContent = bodyContent + @"Click Link to View :  <a href=""" + uploadedFileUl + @""" target=""_blank"">" + uploadedFileUl + @"</a><br />";
                         }
                     }
