@@ -176,8 +176,8 @@ namespace ErpWeb.Services.Models
         public static async Task InvoiceSettlementDetailsNotification(InvoiceSettlement it, CrudAction crudAction, string post, bool Notificationemail_pdf)
         {
             string esc_name = GetClientName();
-            // HeaderFK is used as the customer key to find the sales representative.
-            Customer it_ = await GetEntity<Customer>($"select * From Customer where EntryID={it.HeaderFK}");
+            // The signed-in user's ClientActualFK is used as the customer key to find the sales representative.
+            Customer it_ = await GetEntity<Customer>($"select * From Customer where EntryID={Utils.GetInt(_User.ClientActualFK)}");
             Employee emp = await GetEntity<Employee>($"select * From Employee where EntryID={it_.SalesRepresentativeFK}");
             var customer = new Customer();
             string EmailAddress = "", SmsPhoneNumber = "";
