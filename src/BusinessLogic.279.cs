@@ -183,14 +183,14 @@ namespace ErpWeb.Services.Models
 
                 Subject = $"{Subject}{Properties.Resources.LeaveTypeFK} : {obj.LeaveTypeFK.ToString()}{Properties.Resources.BreakLine}";
                 if (obj.LeaveScheduleFK != null)
-                    Subject = $"{Subject}{Properties.Resources.LeaveScheduleFK} : {((int)obj.LeaveScheduleFK).ToString("ddd, dd MMM, yyyy")}{Properties.Resources.BreakLine}";
+                    Subject = $"{Subject}{Properties.Resources.LeaveScheduleFK} : {((int)obj.LeaveScheduleFK).ToString()}{Properties.Resources.BreakLine}";
                 Subject = $"{Subject}{Properties.Resources.DateStarted} : {obj.DateStarted.ToString($"yyyy-MM-dd")}{Properties.Resources.BreakLine}";
                 if (obj.ActualReliefStaff != null)
-                    Subject = $"{Subject}{Properties.Resources.ActualReliefStaff} : {((int)obj.ActualReliefStaff).ToString("ddd, dd MMM, yyyy")}{Properties.Resources.BreakLine}";
+                    Subject = $"{Subject}{Properties.Resources.ActualReliefStaff} : {((int)obj.ActualReliefStaff).ToString()}{Properties.Resources.BreakLine}";
                 Subject = $"{Subject}{Properties.Resources.DateResumed} : {obj.DateResumed.ToString($"yyyy-MM-dd")}{Properties.Resources.BreakLine}";
                 Subject = $"{Subject}{Properties.Resources.IsConfirmed} : {obj.IsConfirmed.ToString()}{Properties.Resources.BreakLine}";
                 if (obj.IsConfirmedByFK != null)
-                    Subject = $"{Subject}{Properties.Resources.IsConfirmedByFK} : {((int)obj.IsConfirmedByFK).ToString("ddd, dd MMM, yyyy")}{Properties.Resources.BreakLine}";
+                    Subject = $"{Subject}{Properties.Resources.IsConfirmedByFK} : {((int)obj.IsConfirmedByFK).ToString()}{Properties.Resources.BreakLine}";
                 if (obj.SysRef != null)
                     Subject = $"{Subject}{Properties.Resources.SysRef} : {System.Net.WebUtility.HtmlEncode(obj.SysRef)}{Properties.Resources.BreakLine}";
 
