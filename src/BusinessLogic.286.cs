@@ -59,7 +59,7 @@ namespace ErpWeb.Services.Models
                 htmlMessage += "Vendor restricted: " + thisNfcCard.IsVendorRestricted.ToString() + "<br/>";
                 htmlMessage += "Per transaction limit: " + thisNfcCard.PerTransactionLimit.ToString() + "<br/>";
                 if (thisNfcCard.PerdailyLimit != null) htmlMessage += "Daily limit: " + thisNfcCard.PerdailyLimit.Value.ToString("#,##0.00") + "<br/>";
-                htmlMessage += "Enabled: " + thisNfcCard.IsSuspended.ToString() + "<br/>";
+                htmlMessage += "Enabled: " + (!thisNfcCard.IsSuspended).ToString() + "<br/>";
                 htmlMessage += "Name: " + HttpUtility.HtmlEncode(thisNfcCard.sysNfcCardName) + "<br/>";
                 // "MMM dd, yyyy" gives, for example, "Mar 05, 2024". Month names follow the
                 // current culture.
