@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
 
                         var _localUrlScheme = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
 
-                        var _attachmentRelativeUrl = _uploadPath.Replace(_mapPath, _localUrlScheme).Replace(@"\", "/");
+                        var _attachmentRelativeUrl = _uploadPath.Replace(_mapPath, _localUrlScheme + "Uploads/").Replace(@"\", "/");
 
                         var _attachments = await _Notify.NotifyAttachmentNotifyFKs("");
 
@@ -334,8 +334,8 @@ namespace ErpWeb.Services.Models
                  // The table is closed before the body is passed to the mailer.
                  body = body + @"</table>";
 
-                // The sender comes from the record itself.
-                var _sender =  _Objects.Sender ;
+                // The recipient is the looked-up e-mail address.
+                var _sender =  toEmail ;
 
                 var _currentUserEmail = await CommonBusinessLogic.GetUserEmail();
 
