@@ -89,7 +89,7 @@ namespace ErpWeb.Services.Models
                     // Values come from the first row. The subquery filters on a single EntryID, so
                     // at most one overtime row is expected.
                     MsgDetail = MsgDetail + "Date Start:" + dt2.Rows[0]["Overtime Date Started"] + "<BR>";
-                    MsgDetail = MsgDetail + "Date Finished:" + dt2.Rows[0]["EntryID"] + "<BR>";
+                    MsgDetail = MsgDetail + "Date Finished:" + dt2.Rows[0]["Overtime Date Completed"] + "<BR>";
 
                     MsgDetail += "<BR>" + "<BR>" + "<BR>";
                     // Email is never DBNull here because of isnull in the query. An empty address
