@@ -102,7 +102,7 @@ namespace ErpWeb.Services.Models
                 mailBody += "<hr/>";
                 // Loads the processing results. Each row keeps its key, exception message and
                 // connection error number, with an empty Remarks column for the table.
-                var d = await DTO.PayRollProcessProcessingAction("PayRollProcessFK");
+                var d = await DTO.PayRollProcessProcessingAction("SELECT * FROM tbPayRollProcessProcessingAction WHERE PayRollProcessFK = " + Obj.EntryID);
                 var payRollProcessExucutionResultArre = d
                     .Select(m => new
                     {
