@@ -191,11 +191,11 @@ namespace ErpWeb.Services.Models
                 {
                     // HttpContext.Current must refer to a live request. Called outside a request,
                     // these lines would throw instead of building links.
-                    var serverpath = HttpContext.Current.Server.MapPath("Content/plotownership/" + ClientName + "/" + PlotOwnerShip.EntryID.ToString());
+                    var serverpath = HttpContext.Current.Server.MapPath("~/Content/plotownership/" + ClientName + "/" + PlotOwnerShip.EntryID.ToString());
                     if (Directory.Exists(serverpath))
                     {
                         EmailBody += "<h2>Attached Files</h2>";
-                        var physicalPathserver = HttpContext.Current.Server.MapPath("././");
+                        var physicalPathserver = HttpContext.Current.Server.MapPath("~/");
                         var baseUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
                         var linkUrl = serverpath.Replace(physicalPathserver, baseUrl).Replace("\\", "/");
 
