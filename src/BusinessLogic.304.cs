@@ -97,7 +97,7 @@ namespace ErpWeb.Services.Models
                             // File names are URL-encoded so spaces and reserved characters survive
                             // in the link. UrlEncode writes a slash as lowercase "%2f", which this
                             // replace turns back into a path separator.
-                            var attachmentfilePath = publicAttFileUrl + "/" + HttpUtility.UrlEncode(att.Filename).Replace("%2f", "//");
+                            var attachmentfilePath = publicAttFileUrl + "/" + HttpUtility.UrlEncode(att.Filename).Replace("%2f", "//").Replace("+", "%20");
                             htmlBody += "<a href=\"" + attachmentfilePath + "\" target=\"_blank\" rel=\"noopener noreferrer\">" + attachmentfilePath + "</a>";
                             attachmentfilePath = null;
                         }
@@ -189,7 +189,7 @@ namespace ErpWeb.Services.Models
                             // Missing files are skipped silently, so the mail lists only the
                             // attachments that can actually be downloaded.
                             if (!File.Exists(Path.Combine(serverAttachmentPath, att.Filename))) continue;
-                            var attachmentfilePath = publicAttFileUrl + "/" + HttpUtility.UrlEncode(att.Filename).Replace("%2f", "//");
+                            var attachmentfilePath = publicAttFileUrl + "/" + HttpUtility.UrlEncode(att.Filename).Replace("%2f", "//").Replace("+", "%20");
                             htmlBody += "<a href=\"" + attachmentfilePath + "\" target=\"_blank\" rel=\"noopener noreferrer\">" + attachmentfilePath + "</a>";
                             attachmentfilePath = null;
                         }
