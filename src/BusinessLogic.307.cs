@@ -185,7 +185,7 @@ namespace ErpWeb.Services.Models
 
                         var stream2 = HttpContext.Current.Server.MapPath($@"~/AppUploads/");
                         var stream2a = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority
-                            + "/";
+                            + "/AppUploads/";
                         var stream3 = Uploadfolder.Replace(stream2,stream2a)
                             .Replace(@"\","/");
                         // The attachment list is fetched a second time here because the first
