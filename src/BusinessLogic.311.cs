@@ -162,7 +162,7 @@ namespace ErpWeb.Services.Models
                     bodyOfMail += Utils.HtmlTableFromDataTable(dtMail, "", "");
                 }
                 //GET IF EXISTS TO EMAIL ADDRESS - PHONE ONLY FOR STAFF ALLOCATION
-                string sqlMail_ = sqlMail.Replace("P.[Notes] Comments,", "P.[Notes] Comments ");
+                string sqlMail_ = sqlMail.Replace("P.[Notes] Comments,", "P.[Notes] Comments, ");
 
                 DataTable dtMail_ = await Utils.GetDTAsync(sqlMail_, false, "", "");
 
