@@ -274,10 +274,8 @@ namespace ErpWeb.Services.Models
                     }
                 }
 
-                // Recipients for the notice mail come from the _Message argument, not from _Subs;
-                // with the default empty _Message the call gets no address, even though it only
-                // runs when _Subs is non-empty.
-                string _Emails = _Message;
+                // Recipients for the notice mail come from _Subs, as in the other notices.
+                string _Emails = _Subs;
                 string email = prepared_by;
                 await Utils.SendMail(_Emails, email, "", "", s1, "" + s.ToUpper() + " Notice", true, "", emails.ToArray());
 
