@@ -89,9 +89,9 @@ namespace ErpWeb.Services.Models
                 emailMessage += "<strong>IsAgreeWithTermsAndConditions <span style='color:#f37ac1'>#</span>: </strong>" + dataRow.IsAgreeWithTermsAndConditions + "<br />";
                 emailMessage += "<strong>IsSubscribeToNewsLetter <span style='color:#f37ac1'>#</span>: </strong>" + dataRow.IsSubscribeToNewsLetter + "<br />";
                 if (dataRow.EmailGuid != null) emailMessage += "<strong>EmailGuid <span style='color:#f37ac1'>#</span>: </strong>" + HttpUtility.HtmlEncode(dataRow.EmailGuid) + "<br />";
-                if (dataRow.Password != null) emailMessage += "<strong>Password <span style='color:#f37ac1'>#</span>: </strong>" + HttpUtility.HtmlEncode(dataRow.Password) + "<br />";
-                if (dataRow.ReadOnlyPassword != null) emailMessage += "<strong>ReadOnlyPassword <span style='color:#f37ac1'>#</span>: </strong>" + HttpUtility.HtmlEncode(dataRow.ReadOnlyPassword) + "<br />";
-                if (dataRow.SmsPassword != null) emailMessage += "<strong>SmsPassword <span style='color:#f37ac1'>#</span>: </strong>" + HttpUtility.HtmlEncode(dataRow.SmsPassword) + "<br />";
+                if (dataRow.Password != null) emailMessage += "<strong>Password <span style='color:#f37ac1'>#</span>: </strong>" + "********" + "<br />";
+                if (dataRow.ReadOnlyPassword != null) emailMessage += "<strong>ReadOnlyPassword <span style='color:#f37ac1'>#</span>: </strong>" + "********" + "<br />";
+                if (dataRow.SmsPassword != null) emailMessage += "<strong>SmsPassword <span style='color:#f37ac1'>#</span>: </strong>" + "********" + "<br />";
                 if (dataRow.ipAddress != null) emailMessage += "<strong>ipAddress <span style='color:#f37ac1'>#</span>: </strong>" + HttpUtility.HtmlEncode(dataRow.ipAddress) + "<br />";
                 emailMessage += "<strong>IsEmployee <span style='color:#f37ac1'>#</span>: </strong>" + dataRow.IsEmployee + "<br />";
                 emailMessage += "<strong>IsCustomer <span style='color:#f37ac1'>#</span>: </strong>" + dataRow.IsCustomer + "<br />";
