@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
                     var userEmail = await CommonBusinessLogic.GetUserEmail();
 
                     // The subject takes the title as plain text. Only the HTML body encodes it.
-                    await MyCode.Utils.SendMail(userEmailAddress, userEmail, dt.Rows[0]["Email"].ToString(), "", emailMsgToUser, ClientName.ToUpper() + " - Vacancy: " + dt.Rows[0]["VacancyTitle"]?.ToString(), true, null, null);
+                    await MyCode.Utils.SendMail(userEmailAddress, userEmail, "", "", emailMsgToUser, ClientName.ToUpper() + " - Vacancy: " + dt.Rows[0]["VacancyTitle"]?.ToString(), true, null, null);
                 }
 
                 string mailTo = recepientAddress;
