@@ -212,9 +212,8 @@ namespace ErpWeb.Services.Models
                             // skipped, so only files present on disk are linked.
                             if (eAttachment is null || !System.IO.File.Exists(System.IO.Path.Combine(attachmentPath, eAttachment.Filename))) continue;
 
-                            // UrlEncode writes spaces as '+'. The encoded '+' sequence is then
-                            // rewritten as %20.
-                            string attachementURL = remotePath + @"/" + System.Web.HttpUtility.UrlEncode(eAttachment.Filename).Replace(@"%2B", "%20");
+                            // UrlEncode writes spaces as '+'. Each '+' is then rewritten as %20.
+                            string attachementURL = remotePath + @"/" + System.Web.HttpUtility.UrlEncode(eAttachment.Filename).Replace(@"+", "%20");
                             // The URL is attribute-encoded for the href and HTML-encoded for the
                             // visible text.
                             EmailMessage += @"<br />" + @"<a href='" + System.Web.HttpUtility.HtmlAttributeEncode(attachementURL) + @"'>" + System.Web.HttpUtility.HtmlEncode(attachementURL) + @"</a>";
