@@ -61,7 +61,7 @@ namespace ErpWeb.Services.Models
                 {
                     // The folder is keyed by client name and entry ID, so each record's files sit
                     // in their own directory.
-                    var vthumbpath = HttpContext.Current.Server.MapPath(@"\\Attachment\\VehicleOwnershipChange\\" + ClientName + "/" + c.EntryID);
+                    var vthumbpath = HttpContext.Current.Server.MapPath("~/Attachment/VehicleOwnershipChange/" + ClientName + "/" + c.EntryID);
 
 
                     // Attachment rows with no folder on disk add no links and no heading to the
