@@ -66,8 +66,8 @@ namespace ErpWeb.Services.Models
                 if (db.UserDeviceFK.HasValue) body_Logs += _htmlTable.DataCell("User Device Id", db.UserDeviceFK.Value.ToString("00000000"));
 
                 if (db.GoogleStreetName != null) body_Logs += _htmlTable.DataCell("Google Street Name", db.GoogleStreetName);
-                if (db.Lat.HasValue) body_Logs += _htmlTable.DataCell("Lat", db.Lat.Value.ToString("00000000"));
-                if (db.Lng.HasValue) body_Logs += _htmlTable.DataCell("Lng", db.Lng.Value.ToString("00000000"));
+                if (db.Lat.HasValue) body_Logs += _htmlTable.DataCell("Lat", db.Lat.Value.ToString());
+                if (db.Lng.HasValue) body_Logs += _htmlTable.DataCell("Lng", db.Lng.Value.ToString());
 
                 body_Logs += _htmlTable.DataCell("Entry Time", db.EntryTime.ToString(_Formats.ErpWeb_DefaultDateFormat_1));
                 if (db.ExitTime.HasValue) body_Logs += _htmlTable.DataCell("Exit Time", db.ExitTime.Value.ToString(_Formats.ErpWeb_DefaultDateFormat_1));
@@ -122,7 +122,7 @@ namespace ErpWeb.Services.Models
                             // The file name is URL-encoded so that spaces and reserved characters
                             // survive inside the href. Any space still left is turned into '+', so
                             // the name stays on one token in the link.
-                            string attReferURL = attachmentBaseURL + _String.Slash + HttpUtility.UrlEncode(att.Filename).Replace(_String.Space, _String.Plus);
+                            string attReferURL = attachmentBaseURL + _String.Slash + Uri.EscapeDataString(att.Filename).Replace(_String.Space, _String.Plus);
                             body_Logs += _htmlTable.Cell.Open(2) + "<div align='center'><a href='" + attReferURL + "'><font color='red'><u>" + attReferURL + "</u></font></a></div>" + _htmlTable.Cell.Close();
 
                             attReferURL = null;
@@ -249,9 +249,8 @@ namespace ErpWeb.Services.Models
 
                 body_Logs += _htmlTable.DataCell("Start Date", db.StartDate.ToString(_Formats.TC_Date_Custom_D_MMM_YYYY));
                 if (db.EndDate.HasValue) body_Logs += _htmlTable.DataCell("End Date", db.EndDate.Value.ToString(_Formats.TC_Date_Custom_D_MMM_YYYY));
-                // AmountDue is padded to eight integer digits by this format, so 12.5 is shown as
-                // "00000013".
-                body_Logs += _htmlTable.DataCell("Amount Due", db.AmountDue.ToString("00000000"));
+                // AmountDue is shown with its fractional part, so 12.5 is shown as "12.5".
+                body_Logs += _htmlTable.DataCell("Amount Due", db.AmountDue.ToString());
                 body_Logs += _htmlTable.DataCell("Due Date", db.DueDate.ToString(_Formats.TC_Date_Custom_D_MMM_YYYY));
                 if (db.BillDetailsFK.HasValue) body_Logs += _htmlTable.DataCell("Bill Details Id", db.BillDetailsFK.Value.ToString("00000000"));
                 if (db.SysRef != null) body_Logs += _htmlTable.DataCell("SysRef", db.SysRef);
