@@ -215,15 +215,19 @@ namespace ErpWeb.Services.Models
                                     // before "image/", or "data:" would be left over.
                                     string f = MediaContainer.WriteFileFromBinaryData2(binaryFile, att.Extension.ToLower().Replace("data:image/", "").Replace(";file", "").Replace("image/", ""));
 
-                                    // The file written and the view rendered here come from the
-                                    // item that closes the batch. The count in the subject covers
-                                    // the whole batch.
-                                    string fileContentsFilePath = ViewContainer.ConvertViewAsStringToResultFile(ttFileBytes, "step1", tableName + "_" + att.DeliveryProgressId.ToString());
+                                    // The file written here comes from the item that closes the
+                                    // batch. A view is rendered for every item in the batch, and
+                                    // the count in the subject covers the whole batch.
+                                    List<string> FilePaths = new List<string>();
+                                    foreach (DeliveryProgressAttachment item in listempty)
+                                    {
+                                        FilePaths.Add(ViewContainer.ConvertViewAsStringToResultFile(ttFileBytes, "step1", tableName + "_" + item.DeliveryProgressId.ToString()));
+                                    }
 
                                     string filesubject = listempty.Count().ToString() + " adet dosya email'e belirtilen dosyalar";
 
-                                    await Utils.SendMail(Email, "", "", fileContentsFilePath, filesubject, AppName.ToUpper() + "<br/>Bildiriminiz<br/>" + listempty.Count().ToString() + " adet dosya email'e belirtilen dosyalar."
-                                        + "<br/>Dosyanın sunucudaki dizindeki yeri.<br/>" + f, false);
+                                    await Utils.SendMail(Email, "", "", "", filesubject, AppName.ToUpper() + "<br/>Bildiriminiz<br/>" + listempty.Count().ToString() + " adet dosya email'e belirtilen dosyalar."
+                                        + "<br/>Dosyanın sunucudaki dizindeki yeri.<br/>" + f, false, "", FilePaths.ToArray());
                                     prcSayisi = 0;
                                     listempty = new List<DeliveryProgressAttachment>();
                                 }
