@@ -26,7 +26,7 @@ namespace ErpWeb.Services.Models
 			string _EmailAddress = "";
 			string _SmsAddress = "";
 			//****************************************
-			await MyCode.Utils.GetEmailSmsAddress(pickupaction._TableName, pickupaction.EntryID,
+			(_EmailAddress, _SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(pickupaction._TableName, pickupaction.EntryID,
 				_EmailAddress, _SmsAddress);
 			//****************************************
 			if (_EmailAddress != "")
@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
 			string _EmailAddress = "";
 			string _SmsAddress = "";
 			//****************************************
-			await MyCode.Utils.GetEmailSmsAddress(pickupactiondetails._TableName, pickupactiondetails.EntryID,
+			(_EmailAddress, _SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(pickupactiondetails._TableName, pickupactiondetails.EntryID,
 				_EmailAddress, _SmsAddress);
 			//****************************************
 			if (_EmailAddress != "")
@@ -137,7 +137,7 @@ namespace ErpWeb.Services.Models
 			string _EmailAddress = "";
 			string _SmsAddress = "";
 			//****************************************
-			await MyCode.Utils.GetEmailSmsAddress(pickupdetailsfrequency._TableName, pickupdetailsfrequency.EntryID,
+			(_EmailAddress, _SmsAddress) = await MyCode.Utils.GetEmailSmsAddress(pickupdetailsfrequency._TableName, pickupdetailsfrequency.EntryID,
 				_EmailAddress, _SmsAddress);
 			//****************************************
 			if (_EmailAddress != "")
@@ -209,7 +209,7 @@ namespace ErpWeb.Services.Models
 					{
 						_EmailAddress += ";" + pickupdetails.RequestedByFK.Email;
 					}
-					if (pickupdetails.RequestedByFK.Email != "")
+					else if (pickupdetails.RequestedByFK.Email != "")
 					{
 						_EmailAddress = pickupdetails.RequestedByFK.Email;
 					}
