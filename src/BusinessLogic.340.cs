@@ -104,9 +104,9 @@ namespace ErpWeb.Services.Models
                 // concatenation treats null as empty, so the label is shown with no value.
                 strBody += "Ip Address : " + HttpUtility.HtmlEncode(Obj.IpAddress) + "<br/>";
                 if (Obj.Lat != null)
-                    strBody += "Lat : " + Obj.Lat.Value.ToString("0") + "<br/>";
+                    strBody += "Lat : " + Obj.Lat.Value.ToString() + "<br/>";
                 if (Obj.Lng != null)
-                    strBody += "Lng : " + Obj.Lng.Value.ToString("0") + "<br/>";
+                    strBody += "Lng : " + Obj.Lng.Value.ToString() + "<br/>";
                 if (Obj.SysRef != null)
                     strBody += "System Ref : " + HttpUtility.HtmlEncode(Obj.SysRef) + "<br/>";
                 if (Obj.GoogleStreetName != null)
