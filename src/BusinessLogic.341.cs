@@ -275,11 +275,11 @@ namespace ErpWeb.Services.Models
             var mobileNumber = "";
             var email = "";
 
-            await Utils.GetEmailSmsAddress(paymentCheckout._TableName, paymentCheckout.EntryID, mobileNumber, email);
+            (email, mobileNumber) = await Utils.GetEmailSmsAddress(paymentCheckout._TableName, paymentCheckout.EntryID, email, mobileNumber);
 
-            // The first mail block is guarded by the mobileNumber value and the second by the
-            // email value. Either block can run without the other.
-            if (mobileNumber != "")
+            // Both mail blocks need an email value. The first runs when a mobile number is also
+            // present and the second when it is not, so at most one mail is sent.
+            if (mobileNumber != "" && email != "")
             {
 
                 string body = "";
@@ -295,7 +295,7 @@ namespace ErpWeb.Services.Models
                 body += "PaymentDate: " + paymentCheckout.PaymentDate + ";";
 
 
-                var toAddress = mobileNumber;
+                var toAddress = email;
                 var userEmail = await CommonBusinessLogic.GetUserEmail();
 
                 await Utils.SendMail(toAddress, userEmail, "", "", body, "سامانه انبارداری جامع - " + ClientName.ToUpper() + " - اخطار تغییر خروج مرسوله", true);
@@ -305,7 +305,7 @@ namespace ErpWeb.Services.Models
                 body = null;
 
             }
-            if (email != "")
+            if (email != "" && mobileNumber == "")
             {
 
                 string body = "";
