@@ -194,6 +194,7 @@ namespace ErpWeb.Services.Models
 
             if (eMailBody != "")
             {
+                var eMailAddress = eMailBody;
                 // Unlike the other notices, this text is appended to eMailBody itself. It
                 // therefore follows whatever eMailBody already holds. The heading and record ID
                 // are added only on Create, so an Edit or Delete message starts at its "Updated
@@ -220,10 +221,10 @@ namespace ErpWeb.Services.Models
                 if (dealerPlateNumber.SysRef != null)
                     eMailBody += "Sys. Ref. : " + dealerPlateNumber.SysRef + "<br>";
 
-                var eMail = eMailBody;
+                var eMail = eMailAddress;
                 var eMailTo = await CommonBusinessLogic.GetUserEmail();
-                // eMail is taken after the message has been appended, so it holds the same text as
-                // eMailBody.
+                // eMail is taken from the address held before the message was appended, so it
+                // holds only the address.
                 await Utils.SendMail(eMail, eMailTo, "", "", eMailBody, "Notification from lanbeVia Systems to " + clientName.ToUpper() + "");
 
                 eMail = null;
