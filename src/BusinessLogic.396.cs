@@ -158,7 +158,7 @@ namespace ErpWeb.Services.Models
                 EmailBody += String.Format("SchoolCourseFK:{0}<br />", _ClassTimetable.SchoolCourseFK);
                 EmailBody += String.Format("SchoolClassFK:{0}<br />", _ClassTimetable.SchoolClassFK);
                 EmailBody += String.Format("ClassTeacherFK:{0}<br />", _ClassTimetable.ClassTeacherFK);
-                if (_ClassTimetable.SchoolTimetableFK.HasValue) EmailBody += String.Format("SchoolTimetableFK:{0}<br />", _ClassTimetable.SchoolTimetableFK.Value.ToString("Value"));
+                if (_ClassTimetable.SchoolTimetableFK.HasValue) EmailBody += String.Format("SchoolTimetableFK:{0}<br />", _ClassTimetable.SchoolTimetableFK.Value.ToString());
                 EmailBody += String.Format("DaysOfWeekFK:{0}<br />", _ClassTimetable.DaysOfWeekFK.ToString());
                 // Times use a 12-hour clock with AM/PM, so 14:30 appears as 02:30 PM.
                 EmailBody += String.Format("StartTime:{0}<br />", _ClassTimetable.StartTime.ToString("hh:mm tt"));
