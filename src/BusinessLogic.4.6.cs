@@ -64,7 +64,7 @@ namespace ErpWeb.Services.Models
                         body = body + @"<b>Attachment(s)</b><br/>";
                         string pdfFieldsFolderWebLink = HttpContext.Current.Server.MapPath(@"\PdfFields");
                         string domainName = HttpContext.Current.Request.Url.Scheme + @"://" + HttpContext.Current.Request.Url.Authority + @"/";
-                        string pdfFieldsfileWebPath = pdfFieldsFilepath.Replace(pdfFieldsFolderWebLink, domainName).Replace("\\", @"/");
+                        string pdfFieldsfileWebPath = pdfFieldsFilepath.Replace(pdfFieldsFolderWebLink, domainName + "PdfFields").Replace("\\", @"/");
                         // The list is queried again in Filename order for the loop.
                         foreach (var pdfFieldsAttachment in await pdfFields.PdfFieldsAttachmentPdfFieldsFKs("Filename ASC"))
                         {
@@ -74,7 +74,7 @@ namespace ErpWeb.Services.Models
                                 // Spaces produced as + by UrlEncode are restored to literal
                                 // spaces. Other characters stay percent-encoded.
                                 var pdfFieldsAttachmentUrl = pdfFieldsfileWebPath + @"/" + HttpUtility.UrlEncode(pdfFieldsAttachment.Filename).Replace("+", " ");
-                                body = body + @" <img src=""cid:" + pdfFieldsAttachmentUrl + @""" alt=""" + pdfFieldsAttachment + @""" width=""960"" style=""margin-bottom:30px;"">";
+                                body = body + @" <img src=""" + pdfFieldsAttachmentUrl + @""" alt=""" + HttpUtility.HtmlEncode(pdfFieldsAttachment.Filename) + @""" width=""960"" style=""margin-bottom:30px;"">";
                                 pdfFieldsAttachmentUrl = null;
                             }
                         }
