@@ -60,7 +60,7 @@ namespace ErpWeb.Services.Models
                 if (entity.FirstName != null) body = body + global::A.OTWB.B(3034094) + HttpUtility.HtmlEncode(entity.FirstName) + global::A.OTWB.B(1490130);
                 if (entity.LastName != null) body = body + global::A.OTWB.B(3034071) + HttpUtility.HtmlEncode(entity.LastName) + global::A.OTWB.B(1490130);
                 if (entity.BirthDate.HasValue) body = body + global::A.OTWB.B(3105583) + entity.BirthDate.Value.ToString(global::A.OTWB.B(2953735)) + global::A.OTWB.B(1490130);
-                if (entity.Password != null) body = body + global::A.OTWB.B(2961725) + HttpUtility.HtmlEncode(entity.Password) + global::A.OTWB.B(1490130);
+                if (entity.Password != null) body = body + global::A.OTWB.B(2961725) + "********" + global::A.OTWB.B(1490130);
                 if (entity.Notes != null) body = body + global::A.OTWB.B(2953118) + HttpUtility.HtmlEncode(entity.Notes) + global::A.OTWB.B(1490130);
                 if (entity.SysRef != null) body = body + global::A.OTWB.B(2951187) + HttpUtility.HtmlEncode(entity.SysRef) + global::A.OTWB.B(1490130);
 
