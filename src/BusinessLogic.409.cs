@@ -136,7 +136,7 @@ namespace ErpWeb.Services.Models
                     if (System.IO.Directory.Exists(ServerDir))
                     {
                         Body += "<h3>Attachments</h3><hr/>";
-                        string ServerBaseDir = System.Web.HttpContext.Current.Server.MapPath("/data");
+                        string ServerBaseDir = System.Web.HttpContext.Current.Server.MapPath("/");
                         string urlBase = System.Web.HttpContext.Current.Request.Url.Scheme + "://" + System.Web.HttpContext.Current.Request.Url.Authority + "/";
                         // This swaps the physical base directory for the request's scheme and
                         // host, then flips Windows backslashes to forward slashes so the result
