@@ -68,8 +68,8 @@ namespace ErpWeb.Services.Models
         _Html += "WsheritageApiFK = " + obj.WsheritageApiFK.ToString() + "<br>";
         _Html += "CustomerID = " + HttpUtility.HtmlEncode(obj.CustomerID) + "<br>";
         _Html += "UserName = " + HttpUtility.HtmlEncode(obj.UserName) + "<br>";
-        if (obj.Password != null) _Html += "Password = " + HttpUtility.HtmlEncode(obj.Password) + "<br>";
-        if (obj.Token != null) _Html += "Token = " + HttpUtility.HtmlEncode(obj.Token) + "<br>";
+        if (obj.Password != null) _Html += "Password = ********<br>";
+        if (obj.Token != null) _Html += "Token = ********<br>";
         if (obj.ResponseCode != null) _Html += "ResponseCode = " + HttpUtility.HtmlEncode(obj.ResponseCode) + "<br>";
         if (obj.ErrorMessage != null) _Html += "ErrorMessage = " + HttpUtility.HtmlEncode(obj.ErrorMessage) + "<br>";
         if (obj.SysRef != null) _Html += "SysRef = " + HttpUtility.HtmlEncode(obj.SysRef) + "<br>";
