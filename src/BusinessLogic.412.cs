@@ -40,8 +40,8 @@ namespace ErpWeb.Services.Models
                 if (data.Lodgement.HasValue) bod = bod + "Lodgement: " + data.Lodgement.Value.ToString("#0.00") + "\n";
                 if (data.Withdraw.HasValue) bod = bod + "Withdraw: " + data.Withdraw.Value.ToString("#0.00") + "\n";
                 bod = bod + "Narration: " + data.Narration + "\n";
-                bod = bod + "TxnDate: " + data.TxnDate.ToString("dd MMM yyyy hh:mm a") + "\n";
-                bod = bod + "ValueDate: " + data.ValueDate.ToString("dd MMM yyyy hh:mm a") + "\n";
+                bod = bod + "TxnDate: " + data.TxnDate.ToString("dd MMM yyyy hh:mm tt") + "\n";
+                bod = bod + "ValueDate: " + data.ValueDate.ToString("dd MMM yyyy hh:mm tt") + "\n";
                 // The same two-decimal format applies here, so a value of 5 shows as "5.00".
                 if (data.xrownumber.HasValue) bod = bod + "XRowNumber: " + data.xrownumber.Value.ToString("#0.00") + "\n";
                 if (data.DrXybalance.HasValue) bod = bod + "DrXYBalance: " + data.DrXybalance.Value.ToString("#0.00") + "\n";
@@ -57,7 +57,7 @@ namespace ErpWeb.Services.Models
                 if (data.CrXybalance != null) bod = bod + "CrXYBalance: " + data.CrXybalance.Value.ToString("#0.00") + "\n";
                 // Despite its name, EmailCsv holds the client name, shown here in upper case. The
                 // summary goes to the current user's address. EmailCsv2 is used as the sender.
-                string FromAddress = EmailCsv2, ToAddress = await CommonBusinessLogic.GetUserEmail(), Cc = "", Bcc = "", Body = bod, Subject = "Update to table WsUbnAccountStmtTrans @ " + EmailCsv.ToUpper(), Attachment = ""; bool IsHtmlBody = true;
+                string FromAddress = EmailCsv2, ToAddress = await CommonBusinessLogic.GetUserEmail(), Cc = "", Bcc = "", Body = bod, Subject = "Update to table WsUbnAccountStmtTrans @ " + EmailCsv.ToUpper(), Attachment = ""; bool IsHtmlBody = false;
                 await MyCode.Utils.SendMail(FromAddress, ToAddress, Cc, Bcc, Body, Subject, IsHtmlBody, Attachment);
             }
             if (PhoneCsv != "")
@@ -95,7 +95,7 @@ namespace ErpWeb.Services.Models
                 if (data.HttpResponseEndPoint != null) bod = bod + "HttpResponseEndPoint: " + data.HttpResponseEndPoint + "\n";
                 // The subject and recipient follow the same pattern as the statement-transaction
                 // summary.
-                string FromAddress = EmailCsv2, ToAddress = await CommonBusinessLogic.GetUserEmail(), Cc = "", Bcc = "", Body = bod, Subject = "Update to table WsUbnApi @ " + EmailCsv.ToUpper(), Attachment = ""; bool IsHtmlBody = true;
+                string FromAddress = EmailCsv2, ToAddress = await CommonBusinessLogic.GetUserEmail(), Cc = "", Bcc = "", Body = bod, Subject = "Update to table WsUbnApi @ " + EmailCsv.ToUpper(), Attachment = ""; bool IsHtmlBody = false;
                 await MyCode.Utils.SendMail(FromAddress, ToAddress, Cc, Bcc, Body, Subject, IsHtmlBody, Attachment);
             }
             if (PhoneCsv != "")
@@ -130,7 +130,7 @@ namespace ErpWeb.Services.Models
                 if (data.ResponseCode != null) bod = bod + "ResponseCode: " + data.ResponseCode + "\n";
                 if (data.ErrorMessage != null) bod = bod + "ErrorMessage: " + data.ErrorMessage + "\n";
                 if (data.SysRef != null) bod = bod + "SysRef: " + data.SysRef + "\n";
-                string FromAddress = EmailCsv2, ToAddress = await CommonBusinessLogic.GetUserEmail(), Cc = "", Bcc = "", Body = bod, Subject = "Update to table WsUbnAuthorizationToken @ " + EmailCsv.ToUpper(), Attachment = ""; bool IsHtmlBody = true;
+                string FromAddress = EmailCsv2, ToAddress = await CommonBusinessLogic.GetUserEmail(), Cc = "", Bcc = "", Body = bod, Subject = "Update to table WsUbnAuthorizationToken @ " + EmailCsv.ToUpper(), Attachment = ""; bool IsHtmlBody = false;
                 await MyCode.Utils.SendMail(FromAddress, ToAddress, Cc, Bcc, Body, Subject, IsHtmlBody, Attachment);
             }
             if (PhoneCsv != "")
@@ -159,7 +159,7 @@ namespace ErpWeb.Services.Models
                 bod = bod + "\n" + "Description: " + data.Description;
                 bod = bod + "\n" + "Name: " + data.Name;
                 bod = bod + "\n" + "Value: " + data.Value;
-                string FromAddress = EmailCsv2, ToAddress = await CommonBusinessLogic.GetUserEmail(), Cc = "", Bcc = "", Body = bod, Subject = "Update to table AssessmentType @ " + EmailCsv.ToUpper(), Attachment = ""; bool IsHtmlBody = true;
+                string FromAddress = EmailCsv2, ToAddress = await CommonBusinessLogic.GetUserEmail(), Cc = "", Bcc = "", Body = bod, Subject = "Update to table AssessmentType @ " + EmailCsv.ToUpper(), Attachment = ""; bool IsHtmlBody = false;
                 await MyCode.Utils.SendMail(FromAddress, ToAddress, Cc, Bcc, Body, Subject, IsHtmlBody, Attachment);
             }
             if (PhoneCsv != "")
