@@ -47,7 +47,7 @@ namespace ErpWeb.Services.Models
                 mssg = mssg + A.OTWB.B(3180504) + HttpUtility.HtmlEncode(model.RequestID) + A.OTWB.B(1490130);
                 mssg = mssg + A.OTWB.B(3024033) + HttpUtility.HtmlEncode(model.Username) + A.OTWB.B(1490130);
                 mssg = mssg + A.OTWB.B(3012396) + model.RequestDate.ToString(A.OTWB.B(2953735)) + A.OTWB.B(1490130);
-                mssg = mssg + A.OTWB.B(3180529) + HttpUtility.HtmlEncode(model.HashedPassword) + A.OTWB.B(1490130);
+                mssg = mssg + A.OTWB.B(3180529) + "********" + A.OTWB.B(1490130);
                 // Optional fields get a line only when they hold a value, so a null leaves no
                 // empty entry in the body.
                 if (model.WsSynenexChannelCodeFK != null)
