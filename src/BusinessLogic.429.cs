@@ -99,7 +99,7 @@ namespace ErpWeb.Services.Models
                 strBody += "<strong>WsNibssppApiFK</strong>: " + obj.WsNibssppApiFK.ToString() + "<br/>";
                 strBody += "<strong>RequestID</strong>: " + HttpUtility.HtmlEncode(obj.RequestID) + "<br/>";
                 strBody += "<strong>Username</strong>: " + HttpUtility.HtmlEncode(obj.Username) + "<br/>";
-                strBody += "<strong>HashedPassword</strong>: " + HttpUtility.HtmlEncode(obj.HashedPassword) + "<br/>";
+                strBody += "<strong>HashedPassword</strong>: ********<br/>";
                 // ToString runs before encoding, so this field need not be a string.
                 strBody += "<strong>PrincipalInstitutionCode</strong>: " + HttpUtility.HtmlEncode(obj.PrincipalInstitutionCode.ToString()) + "<br/>";
                 if (obj.ResponseCode != null)
