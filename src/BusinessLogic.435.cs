@@ -190,7 +190,7 @@ namespace ErpWeb.Services.Models
                     // falls back, because DBNull.ToString() returns an empty string.
                     var _ApproverEmail = _DataTableApproval.Rows[0]["Email"].ToString() == "" ? "cs@helpdesk.example" : _DataTableApproval.Rows[0]["Email"].ToString();
                     var _objUserEmail = await CommonBusinessLogic.GetUserEmail();
-                    await SendMail(_ApproverEmail, _objUserEmail, _DataTableApproval.Rows[0]["PayrollProcessFK"].ToString(), "", _SQLStrEmail,
+                    await SendMail(_ApproverEmail, _objUserEmail, _DataTableApproval.Rows[0]["PayrollProcessFK"].ToString(), "", _Subject,
                         "GARVOLIA PH Payroll Log Alert:" + _ClientName.ToUpper() + " (Payrollfk:" + _DataTableApproval.Rows[0]["PayrollProcessFK"], true, null, null);
 
                     _ApproverEmail = null; _objUserEmail = null; _SQLStrEmail = null;
