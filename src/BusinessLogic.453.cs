@@ -178,7 +178,7 @@ namespace ErpWeb.Services.Models
                 SQL += " and PEP.Status=1 ";
                 SQL += " and AC.Status=1 ";
                 SQL += " and AC.IsCancelled=0 ";
-                SQL += " and (SELECT COUNT(*) FROM ERP_PublicEventPermit_PublicEventPermitProcessing WHERE PublicEventPermitFK = PEP.PublicEventPermitFK AND PublicEventPermitProcessingActionCatFK = AC.EntryID AND Status = 1 AND IsCancelled = 0) >= MIN(AC.RequiredActions)";
+                SQL += " and (SELECT COUNT(*) FROM ERP_PublicEventPermit_PublicEventPermitProcessing WHERE PublicEventPermitFK = PEP.PublicEventPermitFK AND PublicEventPermitProcessingActionCatFK = AC.EntryID AND Status = 1 AND IsCancelled = 0) >= AC.RequiredActions";
 
                 // A null or empty result adds just a line break and no table, so the summary mail
                 // is still sent.
