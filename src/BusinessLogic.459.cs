@@ -94,7 +94,7 @@ namespace ErpWeb.Services.Models
                 if (item.RejectedBy != null) mailBody += $"RejectedBy  : {Convert.ToInt32(item.RejectedBy)} <br />";
                 if (item.BatchId != null) mailBody += $"BatchId  : {HttpUtility.HtmlEncode(item.BatchId)} <br />";
                 mailBody += "<br />";
-                var dataChangeRequestProcessingActionDataChangeRequestKeyFk = await DTO.DataChangeRequestProcessingAction("where DataChangeRequestKeyFK = ");
+                var dataChangeRequestProcessingActionDataChangeRequestKeyFk = await DTO.DataChangeRequestProcessingAction($"where DataChangeRequestKeyFK = {item.EntryID}");
                 var x = from n in dataChangeRequestProcessingActionDataChangeRequestKeyFk
                         select new
                         {
