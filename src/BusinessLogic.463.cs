@@ -49,17 +49,17 @@ namespace ErpWeb.Services.Models
                 // Optional fields are left out when null rather than shown empty.
                 if (PropertyOwnershipChange.Notes != null) emailBody += "<b>Notes</b> : " + System.Web.HttpUtility.HtmlEncode(PropertyOwnershipChange.Notes) + "<br/>";
                 if (PropertyOwnershipChange.BillDetailsFK != null)
-                    emailBody += "<b>Bill Details</b> : " + PropertyOwnershipChange.BillDetailsFK.Value.ToString("yyyy-MM-dd") + "<br/>";
+                    emailBody += "<b>Bill Details</b> : " + PropertyOwnershipChange.BillDetailsFK.Value.ToString() + "<br/>";
                 emailBody += "<b>Applicant</b> : " + System.Web.HttpUtility.HtmlEncode(PropertyOwnershipChange.Applicant) + "<br/>";
                 if (PropertyOwnershipChange.SysRef != null) emailBody += "<b>SysRef</b> : " + System.Web.HttpUtility.HtmlEncode(PropertyOwnershipChange.SysRef) + "<br/>";
                 if (PropertyOwnershipChange.ConsiderationAmount != null)
-                    emailBody += "<b>Consideration Amount</b> : " + PropertyOwnershipChange.ConsiderationAmount.Value.ToString("yyyy-MM-dd") + "<br/>";
+                    emailBody += "<b>Consideration Amount</b> : " + PropertyOwnershipChange.ConsiderationAmount.Value.ToString() + "<br/>";
                 if (PropertyOwnershipChange.CurrencyFK != null)
                     emailBody += "<b>Currency</b> : " + PropertyOwnershipChange.CurrencyFK + "/" + System.Web.HttpUtility.HtmlEncode(PropertyOwnershipChange.CurrencyCurrencyFK.CurrencyName) + "<br/>";
 
                 emailBody += "<br/><h3>Processing Actions</h3>";
 
-               var PropertyOwnershipChangeProcessingActionFKs = await DTO.PropertyOwnershipChangeProcessingAction("Where PropertyOwnershipChange= ");
+               var PropertyOwnershipChangeProcessingActionFKs = await DTO.PropertyOwnershipChangeProcessingAction("Where PropertyOwnershipChange= " + PropertyOwnershipChange.EntryID);
 
                 // This query captured the fetched list when it was built, so setting the variable
                 // to null below does not empty it. The rows are read when HtmlTableFromList
