@@ -2,7 +2,7 @@ using ErpWeb.Context;
 using ErpWeb.DataLayers;
 using ErpWeb.Models;
 using ErpWeb.Services.MyCode.Logic;
-using ErpWeb.Services.MyCode.Utils;
+using static ErpWeb.Services.MyCode.Utils;
 using ErpWeb.Services.ViewModels;
 using System.Data.SqlClient;
 using System.Threading.Tasks;
