@@ -87,7 +87,7 @@ namespace ErpWeb.Services.Models
                                 // becomes "crew%20cert.pdf".
                                 string EncodedUrl = FilePathUrl + "/" + System.Web.HttpUtility.UrlEncode(item.Filename).Replace("+", "%20");
 
-                                Body = Body + "<br><a href=" + EncodedUrl + " download=" + EncodedUrl + "> </a>";
+                                Body = Body + "<br><a href=" + EncodedUrl + " download=" + EncodedUrl + ">" + System.Web.HttpUtility.HtmlEncode(item.Filename) + "</a>";
 
                                 EncodedUrl = null;
                             }
