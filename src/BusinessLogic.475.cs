@@ -56,7 +56,7 @@ namespace ErpWeb.Services.Models
                 if (_ssu.SysRef != null) strSubject = strSubject + "Sys ref " + HttpUtility.HtmlEncode(_ssu.SysRef) + ' ';
 
                 string strQry = "";    
-                strQry = strQry + "-- --------------------------------------------------------------------------------------------------- ";
+                strQry = strQry + "-- --------------------------------------------------------------------------------------------------- \n";
                 strQry = strQry + "select ";
                 strQry = strQry + "     VesselNameAppnProcessingAction.ActionRequired";
                 // isnull turns a missing person or email into '' rather than DBNull, so the
