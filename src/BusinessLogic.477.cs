@@ -171,8 +171,8 @@ namespace ErpWeb.Services.Models
                     {
                         xBody += "<br/><br/>________________<br/>";
                         string MediaRootDir = HttpContext.Current.Server.MapPath("~/Content/App_Media");
-                        string RootUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/";
-                        // The physical media root is swapped for the site URL, then backslashes
+                        string RootUrl = HttpContext.Current.Request.Url.Scheme + "://" + HttpContext.Current.Request.Url.Authority + "/Content/App_Media";
+                        // The physical media root is swapped for the media URL, then backslashes
                         // become slashes. This only works while RootDir starts with exactly the
                         // MapPath result for the media root.
                         string XURL = RootDir.Replace(MediaRootDir, RootUrl).Replace(@"\", "/");
