@@ -55,7 +55,7 @@ namespace ErpWeb.Services.Models
                     bodyhtml1 += "Env: " + entity.UrlEnv + "<br/>";
                     bodyhtml1 += "MerchantId: " + entity.MerchantId + "<br/>";
                     bodyhtml1 += "Services: " + entity.Services + "<br/>";
-                    bodyhtml1 += "ApiKey: " + entity.ApiKey + "<br/>";
+                    bodyhtml1 += "ApiKey: ********<br/>";
 
                     string bodyhtml = bodyhtml1;
  
@@ -121,7 +121,7 @@ namespace ErpWeb.Services.Models
                     bodyhtml1 += "Env: " + entity.UrlEnv + "<br/>";
                     bodyhtml1 += "MerchantId: " + entity.MerchantId + "<br/>";
                     bodyhtml1 += "Services: " + entity.Services + "<br/>";
-                    bodyhtml1 += "ApiKey: " + entity.ApiKey + "<br/>";
+                    bodyhtml1 += "ApiKey: ********<br/>";
 
                     string bodyhtml = bodyhtml1; 
 
