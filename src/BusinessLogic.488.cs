@@ -70,7 +70,7 @@ namespace ErpWeb.Services.Models
                 if (bankAccount.RoutingNumber != null) body += $"<br/>RoutingNumber: {bankAccount.RoutingNumber}";
                 if (bankAccount.URL_Link != null) body += $"<br/>URL_Link: {bankAccount.URL_Link}";
                 if (bankAccount.URL_UserName != null) body += $"<br/>URL_UserName: {bankAccount.URL_UserName}";
-                if (bankAccount.URL_Password != null) body += $"<br/>URL_Password: {bankAccount.URL_Password}";
+                if (bankAccount.URL_Password != null) body += "<br/>URL_Password: ********";
                 var subject = subj + " Bank Account [" + bankAccount.AccountName.ToUpper() + "]";
                 var emailTo = toAdd;
                 var emailCc = await CommonBusinessLogic.GetUserEmail();
