@@ -81,7 +81,7 @@ namespace ErpWeb.Services.Models
         public string _TableName { get { return "tbBiometricFingerAttachment"; } }
         public string _SelectSQL { get { return "select t1.* from tbBiometricFingerAttachment t1 where 1=1 and t1.IsDeleted = 0 "; } }
         public override string ToString() { return ToStringUrlParameters().Replace("?", "").Replace("&", ", ").Replace("=", ""); }
-        public string ToStringJson(bool withParents = true) { return ToStringUrlParameters(withParents).Replace("?", "").Replace("&", ", ").Replace("=", ": ").Replace(", ", "}, {").Replace(": ", "\":\""); }
+        public string ToStringJson(bool withParents = true) { return "{\"" + ToStringUrlParameters(withParents).Replace("?", "").TrimStart('&').Replace("&", "\", \"").Replace("=", "\": \"") + "\"}"; }
         public string ToStringUrlParameters(bool withParents = false)
         {
             return "?"
