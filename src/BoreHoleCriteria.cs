@@ -86,7 +86,7 @@ namespace ErpWeb.Services.Models
 		
         public string ToStringUrlParameters(bool withParents=false  /* No parents to add */)
         {
-            return "{" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") + "BoreHoleCriteriaName=" + (string.IsNullOrEmpty(BoreHoleCriteriaName) ? "" : BoreHoleCriteriaName) + "&" + "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&" + "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&" + "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&" + "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&" + "IsDeleted=" + IsDeleted + "SysRowVersion=" + SysRowVersion + "}";
+            return "{" + (EntryID < 1 ? "" : "EntryID=" + EntryID + "&") + "BoreHoleCriteriaName=" + (string.IsNullOrEmpty(BoreHoleCriteriaName) ? "" : BoreHoleCriteriaName) + "&" + "CreatedBy=" + (CreatedBy == null ? "" : CreatedBy.ToString()) + "&" + "CreatedOn=" + (CreatedOn == null ? "" : CreatedOn.ToString()) + "&" + "UpdatedBy=" + (UpdatedBy == null ? "" : UpdatedBy.ToString()) + "&" + "UpdatedOn=" + (UpdatedOn == null ? "" : UpdatedOn.ToString()) + "&" + "IsDeleted=" + IsDeleted + "&" + "SysRowVersion=" + SysRowVersion + "}";
         }
 		
         public string ToStringUrl()
