@@ -73,7 +73,7 @@ namespace ErpWeb.Services.Models
                     string _ActionBody = "";
                     _ActionBody += "<p>Processing information for the property ownership change.";
                     _ActionBody += "<br>Property Ownership Change: " + _PropertyOwnershipChangeProcessing.PropertyOwnershipChangeFK + "<br>";
-                    _ActionBody += "Action Required: " + dt.Rows[0]["ActionRequired"]?.ToString() + "<br>";
+                    _ActionBody += "Action Required: " + _PropertyOwnershipChangeProcessing.PropertyOwnershipChangeProcessingActionPropertyOwnershipChangeProcessingActionFK?.ActionRequired + "<br>";
                     _ActionBody += "Property: " + dt.Rows[0]["PropertyID"]?.ToString() + "<br>";
                     _ActionBody += "</p><br>";
 
